@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Renlator.Presentation.Windows;
+using BelteTix.Data;
+using DevExpress.XtraGrid.Scrolling;
+using DevExpress.XtraGrid.Columns;
+using Renlator.Library.Service;
+using AgencyService;
+using BelteTix.Windows.Dialog;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraReports.UI;
+using Renlator.Library;
+using BelteTix.Framework;
+using DevExpress.XtraRichEdit.Fields;
+
+namespace BelteTix
+{
+    public partial class CrossDefination : DevExpress.XtraEditors.XtraForm
+    {
+        private void gridView3_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            gridView3.CloseEditor();
+            CrossRoomType row = (CrossRoomType)gridView3.GetRow(e.RowHandle);
+            try
+            {
+                // Rows still marked New keep that state, and only existing rows become Dirty.
+                if (row.State != State.New)
+                    row.State = State.Dirty;
+
+                row.OperatorGroupId = row.HotelRoomType.HotelId;
+
+                if (e.Column == this.colSourceId2 && !string.IsNullOrEmpty(row.SourceId))
+                {
+                    // A non-numeric SourceId throws here. The empty catch then skips every later
+                    // step without notice.
+                    int sourceId = Convert.ToInt32(row.SourceId);
+                    if (sourceId > 0)
+                    {
+                        ValueObjectBase sourceRoom = SourceRooms.FirstOrDefault(r => r.Id == sourceId);
+
+                        // If no source room has this Id, reading Name throws and is swallowed the
+                        // same way.
+                        row.OperatorRoomCode = sourceRoom.Name;
+                    }
+                }
+
+                if (e.Column.FieldName == "HotelRoomType.HotelId")
+                {
+                    // A hotel change drops the earlier room type choice.
+                    if (e.Value != null)
+                        row.HotelRoomTypeRecId = 0;
+                }
+
+                int adet = CrossDeffList[0].CrossRoomTypeList.Where(cl => cl.OperatorRoomCode == row.OperatorRoomCode && cl.HotelRoomType.HotelId == row.HotelRoomType.HotelId && cl.OperatorGroupId == row.OperatorGroupId && cl.SalesBegin == row.SalesBegin && cl.SalesEnd == row.SalesEnd).Count();
+                // The edited row also matches itself when it is in this list, so a count of 2
+                // means exactly one other mapping. Clearing the code ends the duplicate.
+                if (adet == 2)
+                {
+                    MessageBox.Show("Aynı Oda Tipi Tannımı Mevcut");
+                    row.OperatorRoomCode = "";
+                }
+            }
+            catch
+            {
+
+            }
+
+        }
+
+        private void gridView4_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            CrossRegion row = (CrossRegion)gridView4.GetRow(e.RowHandle);
+
+            if (row.State != State.New)
+                row.State = State.Dirty;
+        }
+
+        private void gridView4_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
+        {
+            CrossRegion row = (CrossRegion)gridView4.GetRow(e.RowHandle);
+
+            row.State = State.New;
+            row.RecId = 0;
+
+            // A null lookup value gives OperatorRecId 0.
+            row.OperatorRecId = Convert.ToInt32(OperatorlookUpEdit2.EditValue);
+        }
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Framework;
+using BelteTix.Data;
+using BelteTix.MailServ.Reports;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors;
+
+namespace BelteTix
+{
+    public partial class OnlyTransfersList : DevExpress.XtraEditors.XtraForm
+    {
+        private void simpleButton2_Click_1(object sender, EventArgs e)
+        {
+            // The date is cleared on close so a later opening of the panel starts empty.
+            CsvTheDate.EditValue = null;
+            panelControlCsv.Visible = false;
+        }
+
+        private void gridView4_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+        {
+            OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(e.RowHandle);
+            if (Info1 != null && Info1.IsChanged)
+            { e.Appearance.BackColor = Color.LightSeaGreen; }
+            // Checked after the changed test, so a row that is both changed and deleted is drawn
+            // red.
+            if (Info1 != null && Info1.Deleted == 1)
+            { e.Appearance.BackColor = Color.Red; }
+        }
+        private void barButtonItem51_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // With an empty grid no confirmation is asked and nothing happens.
+            if (gridView4.RowCount > 0)
+            {
+                if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Geri Almayı Onaylıyor Musunuz?"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
+                int[] rows = gridView4.GetSelectedRows();
+                for (int i = 0; i < rows.Length; i++)
+                {
+                    OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
+                    // A null row, a permission message or a locked booking ends the whole run at
+                    // that row. Rows before it stay restored, and the refresh and selection clear
+                    // below are skipped.
+                    if (Info1 == null) return;
+                    string mtext = BelteTixMain.SecControl(formName, Info1.Authority, islemTipi.Iptal).ToString().Trim();
+                    if (mtext.Length > 0)
+                    { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, mtext), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
+                    if (Info1.Lock)
+                    { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Rezervasyon kitli"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
+                    OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
+                    obj.State = BelteTix.Data.State.Update;
+                    obj.Deleted = 0;
+                    // The booking's customers are restored along with it, all sent in the same
+                    // update.
+                    obj.OnlyTransferCustomers.ForEach(r => { r.State = BelteTix.Data.State.Update; r.Deleted = 0; });
+                    returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
+                    // Only error type 3 is reported. Any other result passes silently.
+                    if (rm.ErrorType == 3)
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                gridControl4.RefreshDataSource();
+                gridView4.ClearSelection();
+            }
+        }
+        private void barButtonItem52_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Import.OnlyTransferTempForm OnlyTransferTempForm1 = new Import.OnlyTransferTempForm();
+            // If no open form is named "MainForm", the cast gives null and the import screen opens
+            // as a top-level window.
+            OnlyTransferTempForm1.MdiParent = (MainForm)System.Windows.Forms.Application.OpenForms["MainForm"];
+            OnlyTransferTempForm1.Show();
+        }
+        private void barButtonItem54_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            int[] rows = gridView4.GetSelectedRows();
+            if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+            for (int i = 0; i < rows.Length; i++)
+            {
+                try
+                {
+                    OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
+                    if (Info1 == null)
+                    {
+                        // Every early exit closes the wait form first so it is not left open.
+                        if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                        return;
+                    }
+                    string mtext = BelteTixMain.SecControl(formName, Info1.Authority, islemTipi.Duzeltme).ToString().Trim();
+                    if (mtext.Length > 0)
+                    {
+                        if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, mtext), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
+                    // Rows already locked are skipped, so no service call is made for them.
+                    if (!Info1.ResLock)
+                    {
+                        // The grid flag changes before the fetch and update. If either throws, the
+                        // empty catch below swallows it and the flag stays set.
+                        Info1.ResLock = true;
+                        OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
+                        obj.State = BelteTix.Data.State.Update;
+                        obj.Lock = true;
+                        returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
+                        if (rm.ErrorType == 3)
+                            XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                }
+                catch (Exception) { }
+            }
+            if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+            gridControl4.RefreshDataSource();
+            gridView4.ClearSelection();
+        }
+        private void barButtonItem53_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            int[] rows = gridView4.GetSelectedRows();
+            if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+            for (int i = 0; i < rows.Length; i++)
+            {
+                try
+                {
+                    OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
+                    if (Info1 == null)
+                    {
+                        if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                        return;
+                    }
+                    string mtext = BelteTixMain.SecControl(formName, Info1.Authority, islemTipi.Duzeltme).ToString().Trim();
+                    if (mtext.Length > 0)
+                    {
+                        if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, mtext), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
+                    }
+                    // Only locked rows are sent. Unlocked ones are skipped without a service call.
+                    if (Info1.ResLock)
+                    {
+                        // As with locking, the grid flag is cleared before the service call and is
+                        // not restored if it throws.
+                        Info1.ResLock = false;
+                        OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
+                        obj.State = BelteTix.Data.State.Update;
+                        obj.Lock = false;
+                        returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
+                        if (rm.ErrorType == 3)
+                            XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                }
+                catch (Exception) { }
+            }
+            if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+            gridControl4.RefreshDataSource();
+            gridView4.ClearSelection();
+        }
+        private void barButtonItem55_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // The same CSV panel serves another import. Here the flag is set and the date controls
+            // are hidden.
+            isFenriroImport = true;
+            labelControl5.Visible = false;
+            CsvTheDate.Visible = false;
+            CsvOpId.EditValue = null;
+            panelControlCsv.Visible = true;
+            panelControlCsv.BringToFront();
+        }
+    }
+}

@@ -1,0 +1,685 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Layout;
+using BelteTix.Dal;
+using DevExpress.XtraGrid.Views.Grid;
+using SuplierPortal.Data;
+using BelteTix.Data;
+using BelteTix.Framework;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+
+using DevExpress.XtraPivotGrid;
+using DevExpress.XtraPrintingLinks;
+using Renlator.Library;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraBars;
+
+namespace BelteTix 
+{
+    public partial class ReservationDetailEdit : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Sets up the form for one reservation line and opens it as a modal dialog. It fills the
+        /// choice lists, then either builds a new line or loads oDetail, applies the locks, and
+        /// lists the guests. ShowDialog at the end means this call returns only after the form
+        /// closes. oReservation must have BeginDate, EndDate and OperatorId set, because their
+        /// .Value reads throw when they are null.
+        /// </summary>
+        public void Show(islemTipi iIslem,ReservationDetail oDetail,List<ReservationCustomer> oCustomer,Reservation oReservation)
+        {
+            // Hotels whose IsProduct is null count as 0, so they are listed only when the form is
+            // not a product card.
+            byte product = IsProductCard ? (byte)1 : (byte)0;
+            this.hotelBindingSource.DataSource = (from r in BelteTixMain.hotelList
+                                                  where (r.IsProduct.GetValueOrDefault() == product)
+                                                  select r).ToList<Hotel>();
+            List<ContractRemarkId> list12 = new List<ContractRemarkId>();
+            list12.Add(new ContractRemarkId
+            {
+                RecId = 0,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Geliş", false)
+            });
+            list12.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Dönüş", false)
+            });
+            this.Directionsbinding.DataSource = list12;
+            this.FlightSourceRefresh(DateTime.Today, DateTime.Today);
+            this.islem = iIslem;
+            this.orjDetail = BelteTixMain.DataContractSerialization<ReservationDetail>(oDetail);
+            this.oReservationDetail = new ReservationDetail();
+            this.dtRez1 = oReservation.BeginDate.Value;
+            this.dtRez2 = oReservation.EndDate.Value;
+            this.OperatorID = oReservation.OperatorId.Value;
+            // If the operator is not in operatorList, FirstOrDefault gives null, and string.Concat
+            // adds it as an empty string, so the title ends at "Operator: ".
+            this.Text = string.Concat(new string[]
+            {
+                "Voucher No: ",
+                oReservation.Voucher,
+                " , Operator: ",
+                (from r in BelteTixMain.operatorList
+                 where r.RecId == this.OperatorID
+                 select r.OperatorCode).FirstOrDefault<string>()
+            });
+            // Page 3 is selected before page 2, so page 2 is the one shown when the dialog opens.
+            this.xtraTabControl1.SelectedTabPage = this.xtraTabPage3;
+            this.xtraTabControl1.SelectedTabPage = this.xtraTabPage2;
+            List<ContractRemarkId> list2 = new List<ContractRemarkId>();
+            list2.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Normal", false)
+            });
+            list2.Add(new ContractRemarkId
+            {
+                RecId = 2,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Garanti", false)
+            });
+            list2.Add(new ContractRemarkId
+            {
+                RecId = 3,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Sor-Sat", false)
+            });
+            this.KontenjanSource.DataSource = list2;
+            List<ContractRemarkId> list3 = new List<ContractRemarkId>();
+            list3.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = "O.K"
+            });
+            list3.Add(new ContractRemarkId
+            {
+                RecId = 2,
+                Remark = "No Show"
+            });
+            list3.Add(new ContractRemarkId
+            {
+                RecId = 3,
+                Remark = "Go Show"
+            });
+            list3.Add(new ContractRemarkId
+            {
+                RecId = 4,
+                Remark = "Opsiyon"
+            });
+            list3.Add(new ContractRemarkId
+            {
+                RecId = 5,
+                Remark = "Cancel Request"
+            });
+            this.ResStSource.DataSource = list3;
+            List<ContractRemarkId> list4 = new List<ContractRemarkId>();
+            list4.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Yeni", false)
+            });
+            list4.Add(new ContractRemarkId
+            {
+                RecId = 2,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Değişiklik", false)
+            });
+            list4.Add(new ContractRemarkId
+            {
+                RecId = 3,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "iptal", false)
+            });
+            list4.Add(new ContractRemarkId
+            {
+                RecId = 4,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Pasif", false)
+            });
+            this.ResTypeSource.DataSource = list4;
+
+            List<ContractRemarkId> list5 = new List<ContractRemarkId>();
+            list5.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Evet", false)
+            });
+            list5.Add(new ContractRemarkId
+            {
+                RecId = 2,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Hayır", false)
+            });
+            // ToList gives each of the three sources its own list. The confirmation lists at 202
+            // and 203 share a single list instead.
+            this.FaturaAlisSource.DataSource = list5.ToList();
+            this.FaturaSatisSource.DataSource = list5.ToList();
+            this.BaskiSource.DataSource = list5.ToList();
+
+            List<ContractRemarkId> list6 = new List<ContractRemarkId>();
+            list6.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Individual", false)
+            });
+            list6.Add(new ContractRemarkId
+            {
+                RecId = 2,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "İç Hat Transfer", false)
+            });
+            list6.Add(new ContractRemarkId
+            {
+                RecId = 3,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Dış Hat Transfer", false)
+            });
+            list6.Add(new ContractRemarkId
+            {
+                RecId = 4,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Ara Transfer", false)
+            });
+            this.TransferTypeSource.DataSource = list6;
+            List<ContractRemarkId> list7 = new List<ContractRemarkId>();
+            list7.Add(new ContractRemarkId
+            {
+                RecId = 1,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Evet", false)
+            });
+            list7.Add(new ContractRemarkId
+            {
+                RecId = 2,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Hayır", false)
+            });
+            list7.Add(new ContractRemarkId
+            {
+                RecId = 3,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Beklemede", false)
+            });
+            list7.Add(new ContractRemarkId
+            {
+                RecId = 4,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Gönderildi", false)
+            });
+            list7.Add(new ContractRemarkId
+            {
+                RecId = 5,
+                Remark = BelteTixMain.kelimeKontrol(base.Name, "Gönderilmedi", false)
+            });
+            this.HotelConfirmeSource.DataSource = list7;
+            this.OpConfirmeSource.DataSource = list7;
+
+            // orjDetail's State is taken from oDetail after the DataContractSerialization call.
+            orjDetail.State = oDetail.State;
+            oRes = oReservation;
+            if (islem == islemTipi.Yeni)
+            {
+                oReservationDetail = new ReservationDetail();
+                oReservationDetail.IsProduct = false;
+                // A null HotelId fails the > 0 test, so only a line with a positive hotel id is
+                // built from oDetail's values.
+                if(oDetail.HotelId>0 && oDetail.HotelId != null)
+                {
+                    // Fresh child collections are created so the new line starts with no guests,
+                    // daily rows, invoice controls or markups of its own.
+                    oReservationDetail.ReservationDetailCustomers = new List<ReservationDetailCustomer>();
+                    oReservationDetail.InvoiceCalcControls = new List<InvoiceCalcControl>();
+                    oReservationDetail.ResDailyDetails = new List<ResDailyDetail>();
+                    oReservationDetail.ReservationB2BMarkup = new List<ReservationB2BMarkup>();
+                    oReservationDetail.ReservationSummary = null;
+                    oReservationDetail.IsProduct = false;
+                    oReservationDetail.ServiceType = 1;
+                    oReservationDetail.AccommodationType = oDetail.AccommodationType;
+                    oReservationDetail.AccommodationTypeId = oDetail.AccommodationTypeId;
+                    oReservationDetail.Adult = oDetail.Adult;
+                    oReservationDetail.Amount = oDetail.Amount;
+                    oReservationDetail.Authority = oDetail.Authority;
+                    oReservationDetail.B2bArrivalPrice = oDetail.B2bArrivalPrice;
+                    oReservationDetail.B2bDeparturePrice = oDetail.B2bDeparturePrice;
+                    oReservationDetail.B2bFromFlightId = oDetail.B2bFromFlightId;
+                    oReservationDetail.B2bSalePrice = oDetail.B2bSalePrice;
+                    oReservationDetail.B2bToFlightId = oDetail.B2bToFlightId;
+                    oReservationDetail.Baby = oDetail.Baby;
+                    oReservationDetail.Balloon = oDetail.Balloon;
+                    oReservationDetail.BoardCostId = oDetail.BoardCostId;
+                    oReservationDetail.BoardId = oDetail.BoardId;
+                    oReservationDetail.BuyAccommodationType = oDetail.BuyAccommodationType;
+                    oReservationDetail.BuyAmount = oDetail.BuyAmount;
+                    oReservationDetail.BuyBabyFree = oDetail.BuyBabyFree;
+                    oReservationDetail.BuyBoardId = oDetail.BuyBoardId;
+                    oReservationDetail.BuyCheckinDate = oDetail.BuyCheckinDate;
+                    oReservationDetail.BuyCheckOutDate = oDetail.BuyCheckOutDate;
+                    oReservationDetail.BuyChild = oDetail.BuyChild;
+                    oReservationDetail.BuyHotelComp = oDetail.BuyHotelComp;
+                    oReservationDetail.BuyHotelId = oDetail.BuyHotelId;
+                    oReservationDetail.BuyInvContractId = oDetail.BuyInvContractId;
+                    oReservationDetail.BuyInvContractId2 = oDetail.BuyInvContractId2;
+                    oReservationDetail.BuyInvoice = oDetail.BuyInvoice;
+                    oReservationDetail.BuyInvoiceHotel = oDetail.BuyInvoiceHotel;
+                    oReservationDetail.BuyOperatorId = oDetail.BuyOperatorId;
+                    oReservationDetail.BuyRoomTypeId = oDetail.BuyRoomTypeId;
+                    oReservationDetail.CheckinDate = oDetail.CheckinDate;
+                    oReservationDetail.CheckOutDate = oDetail.CheckOutDate;
+                    oReservationDetail.Child = oDetail.Child;
+                    oReservationDetail.Code1 = oDetail.Code1;
+                    oReservationDetail.Code2 = oDetail.Code2;
+                    oReservationDetail.Code3 = oDetail.Code3;
+                    oReservationDetail.ContractId = oDetail.ContractId;
+                    oReservationDetail.ContractId2 = oDetail.ContractId2;
+                    oReservationDetail.FreeChild = oDetail.FreeChild;
+                    oReservationDetail.HoneyMoon = oDetail.HoneyMoon;
+                    oReservationDetail.HotelId = oDetail.HotelId;
+                    oReservationDetail.HotelRemark = oDetail.HotelRemark;
+                    oReservationDetail.HtConfirme = oDetail.HtConfirme;
+                    oReservationDetail.HtConfirmeDate = oDetail.HtConfirmeDate;
+                    oReservationDetail.InvoicePurchase = oDetail.InvoicePurchase;
+                    oReservationDetail.InvoiceSale = oDetail.InvoiceSale;
+                    oReservationDetail.OpConfirme = oDetail.OpConfirme;
+                    oReservationDetail.OpConfirmeDate = oDetail.OpConfirmeDate;
+                    oReservationDetail.OperatorRemark = oDetail.OperatorRemark;
+                    oReservationDetail.PaidChild = oDetail.PaidChild;
+                    oReservationDetail.PrintState = oDetail.PrintState;
+                    oReservationDetail.RecordDate = DateTime.Now;
+                    oReservationDetail.RecordSource = 0;
+                    oReservationDetail.Remark = oDetail.Remark;
+                    oReservationDetail.ReservationId = oDetail.ReservationId;
+                    oReservationDetail.ReservationType = 1;
+                    oReservationDetail.RoomTypeId = oDetail.RoomTypeId;
+                    oReservationDetail.SaleAccommodationType = oDetail.SaleAccommodationType;
+                    oReservationDetail.SaleBabyFree = oDetail.SaleBabyFree;
+                    oReservationDetail.SaleBoardId = oDetail.SaleBoardId;
+                    oReservationDetail.SaleCheckinDate = oDetail.SaleCheckinDate;
+                    oReservationDetail.SaleCheckOutDate = oDetail.SaleCheckOutDate;
+                    oReservationDetail.SaleChild = oDetail.SaleChild;
+                    oReservationDetail.SaleContractId = oDetail.SaleContractId;
+                    oReservationDetail.SaleContractId2 = oDetail.SaleContractId2;
+                    oReservationDetail.SaleHotelComp = oDetail.SaleHotelComp;
+                    oReservationDetail.SaleHotelId = oDetail.SaleHotelId;
+                    oReservationDetail.SaleInvContractId = oDetail.SaleInvContractId;
+                    oReservationDetail.SaleInvContractId2 = oDetail.SaleInvContractId2;
+                    oReservationDetail.SaleInvoice = oDetail.SaleInvoice;
+                    oReservationDetail.SaleInvoiceHotel = oDetail.SaleInvoiceHotel;
+                    oReservationDetail.SaleOperatorId = oDetail.SaleOperatorId;
+                    oReservationDetail.SaleRoomTypeId = oDetail.SaleRoomTypeId;
+                    oReservationDetail.SpoCode = oDetail.SpoCode;
+                    oReservationDetail.TransferRemark = oDetail.TransferRemark;
+                    oReservationDetail.TransferType = oDetail.TransferType;
+                    oReservationDetail.State = State.New;
+                    // The line number follows the count of lines already on the reservation. The
+                    // RecId is its negative, so with 3 lines present OrderNumber is 4 and RecId is
+                    // -4. The short cast wraps in an unchecked context once the count passes
+                    // 32766.
+                    oReservationDetail.OrderNumber = (short)(oReservation.ReservationDetails.Count + 1);
+                    oReservationDetail.RecId = oReservationDetail.OrderNumber.Value * -1;
+                    oReservationDetail.BuySaleDate = DateTime.Today;
+                    oReservationDetail.SaleDate = DateTime.Today;
+                    oReservationDetail.BuyPacketSelect = 0;
+                    oReservationDetail.SalePacketSelect = 0;
+                    oReservationDetail.Guaranty = oDetail.Guaranty;
+                    oReservationDetail.RoomNumber = oDetail.RoomNumber;
+                    oReservationDetail.ReservationType = 1;
+                    oReservationDetail.ReservationStatus = oDetail.ReservationStatus;
+                    oReservationDetail.RecordSource = 0;
+                    oReservationDetail.Authority = oDetail.Authority;
+                    oReservationDetail.Quata = oDetail.Quata;
+                }
+                else
+                {
+                    // A line without a hotel starts from defaults. Stay, buy and sale dates are
+                    // all taken from the reservation's begin and end dates.
+                    oReservationDetail.ReservationDetailCustomers = new List<ReservationDetailCustomer>();
+                    oReservationDetail.InvoiceCalcControls = new List<InvoiceCalcControl>();
+                    oReservationDetail.ResDailyDetails = new List<ResDailyDetail>();
+                    oReservationDetail.ReservationB2BMarkup = new List<ReservationB2BMarkup>();
+                    oReservationDetail.ReservationSummary = null;
+                    oReservationDetail.OrderNumber = (short)(oReservation.ReservationDetails.Count + 1);
+                    oReservationDetail.RecId = oReservationDetail.OrderNumber.Value * -1;
+                    oReservationDetail.BuySaleDate = DateTime.Today;
+                    oReservationDetail.SaleDate = DateTime.Today;
+                    oReservationDetail.CheckinDate = dtRez1;
+                    oReservationDetail.CheckOutDate = dtRez2;
+                    oReservationDetail.BuyInvoiceHotel = 1;
+                    oReservationDetail.ServiceType = 1;
+                    oReservationDetail.SaleInvoiceHotel = 0;
+                    oReservationDetail.BuyCheckinDate = dtRez1;
+                    oReservationDetail.BuyCheckOutDate = dtRez2;
+                    oReservationDetail.SaleCheckinDate = dtRez1;
+                    oReservationDetail.SaleCheckOutDate = dtRez2;
+                    oReservationDetail.Guaranty = 0;
+                    oReservationDetail.Adult = 0;
+                    oReservationDetail.Baby = 0;
+                    oReservationDetail.Child = 0;
+                    oReservationDetail.BuyChild = 0;
+                    oReservationDetail.SaleChild = 0;
+                    oReservationDetail.RoomNumber = 1;
+                    oReservationDetail.Quata = 1;  
+                    oReservationDetail.PrintState = 2;
+                    oReservationDetail.InvoicePurchase = 1;
+                    oReservationDetail.InvoiceSale = 1;
+                    oReservationDetail.BuyOperatorId = oRes.OperatorId;
+                    oReservationDetail.SaleOperatorId = oRes.OperatorId;
+                    // OpConfirme takes the operator's own Confirme value with today's date when
+                    // that value is non-zero, and 5 otherwise. If the operator is not in
+                    // operatorList, OpConfirme is left as constructed.
+                    var ops = BelteTixMain.operatorList.Where(r => r.RecId == oRes.OperatorId).FirstOrDefault();
+                    if (ops != null)
+                    {
+                        if(ops.Confirme != null && ops.Confirme!=0)
+                        {
+                            oReservationDetail.OpConfirme = ops.Confirme.Value;
+                            oReservationDetail.OpConfirmeDate = DateTime.Today;
+                        }
+                        else oReservationDetail.OpConfirme = 5;
+                    }
+                    
+                    // 5 is the RecId of the last entry in the confirmation list filled at 176.
+                    oReservationDetail.HtConfirme = 5;
+
+                    oReservationDetail.ReservationType = 1;
+                    oReservationDetail.Authority = oRes.Authority;
+                    oReservationDetail.BuyInvoice = 1;
+                    oReservationDetail.SaleInvoice = 1;
+                    oReservationDetail.Balloon = 0;
+                    oReservationDetail.HoneyMoon = 0;
+                    oReservationDetail.ReservationStatus = 1;
+                    oReservationDetail.RecordSource = 0;
+                    oReservationDetail.State = State.New;
+                }
+                // New lines open with this box cleared; existing lines have it checked at 606.
+                checkEdit5.Checked = false;
+            }
+            else
+            {
+                // This is a notice only; the form still opens, and the transfer locks are applied
+                // further down.
+                if(TransferBuyLock || TransferSaleLock)
+                {
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, "Transfer araç ataması yapılmış!", false));
+                }
+                oReservationDetail = oDetail;
+                // ReservationType 4 matches RecId 4 in the list filled at 116. Such a line is
+                // locked on both sides and switched to view mode, which the check at 423 then
+                // applies.
+                if (oDetail.ReservationType == 4)
+                {
+                    BuyLock = true;
+                    SaleLock = true;
+                    islem = islemTipi.Izleme;
+                }
+                 
+                // Set only when an existing line is loaded, never for a new one.
+                ilkAcilis = true;
+                barButtonItem4.Enabled = true;
+                barButtonItem5.Enabled = true;
+                barButtonItem6.Enabled = true;
+
+                // A private-price invoice control with service type 1 marks special pricing.
+                // BuySale 0 is used for the buy side here and 1 for the sale side below.
+                if (oReservationDetail.InvoiceCalcControls.Where(r => r.ServiceType == 1 && r.BuySale == 0 && r.PrivatePrice == 1).Any())
+                {
+                    ozelfiyatAlis = true;
+
+                    if(oReservationDetail.InvoiceCalcControls.Where(r => r.ServiceType == 1 && r.BuySale == 0 && r.PrivatePrice == 1).Any())
+                    {
+                        // GroupBy yields each positive PacketId once. PacketId > 0 already
+                        // excludes null, so Key.Value cannot throw.
+                        SpecialBuyPacket = oReservationDetail.ResDailyDetails.Where(r => r.BuySale==0 && r.PacketId>0).GroupBy(r=>r.PacketId).Select(r=>r.Key.Value).ToList();
+                    }
+
+                }
+                if (oReservationDetail.InvoiceCalcControls.Where(r => r.ServiceType == 1 && r.BuySale == 1 && r.PrivatePrice == 1).Any())
+                {
+                    ozelfiyatSatis = true;
+
+                    if (oReservationDetail.InvoiceCalcControls.Where(r => r.ServiceType == 1 && r.BuySale == 1 && r.PrivatePrice == 1).Any())
+                    {
+                        SpecialSalePacket = oReservationDetail.ResDailyDetails.Where(r => r.BuySale == 1 && r.PacketId > 0).GroupBy(r => r.PacketId).Select(r => r.Key.Value).ToList();
+                    }
+
+                }
+                // The tab caption shows the number of extra services, so 3 gives "Ek Servis (3)".
+                // An empty result leaves the caption as it was.
+                if (!string.IsNullOrEmpty(oReservationDetail.AdditionalServiceRemark)) 
+                { 
+                    var exJObject = BelteTixMain.rClient.GetAddinitionService(oReservationDetail.AdditionalServiceRemark);
+                    additionalServiceBindingSource.DataSource = exJObject;
+                    if (exJObject.Any())
+                    {
+                        
+                        xtraTabPage5.Text = string.Format("Ek Servis ({0})", exJObject.Count);
+                    }
+                }
+                
+            }
+            // This only ever sets IsProduct to true. A new line was set to false above, so product
+            // cards override that value here.
+            if (product == 1)
+            {
+                oReservationDetail.IsProduct = true;
+            }
+            // View mode makes the form read-only, disables the action buttons, and marks it saved.
+            if (islem == islemTipi.Izleme)
+            {
+                this.readOnlyYap();
+                barButtonItem1.Enabled = false;
+                barButtonItem4.Enabled = false;
+                gridView17.OptionsBehavior.Editable = false;
+                barButtonItem6.Enabled = false;
+                barButtonItem5.Enabled = false;
+                saved = true;
+            }
+            // Either lock disables the type and main groups. Each side then disables only its own
+            // controls, and the sale lock also stops grid editing.
+            if (BuyLock || SaleLock)
+            {
+                grpRezType.Enabled = false;
+                grpMain.Enabled = false;
+                if (BuyLock)
+                {
+                    grpBuy.Enabled = false;
+                   
+                    dtBuySaleDate.Enabled = false;
+                    lookUpEdit9.Enabled = false;
+                    gridLookUpEdit1.Enabled = false;
+                    gridView17.Columns.ColumnByName("colcheck").OptionsColumn.AllowEdit = false;
+                }
+                if (SaleLock)
+                {
+                    grpSale.Enabled = false;
+                   
+                    dtSaleDate.Enabled = false;
+                    lookUpEdit12.Enabled = false;
+                    lookUpEdit10.Enabled = false;
+                    gridView17.OptionsBehavior.Editable = false;
+                    groupControl5.Enabled = false;
+                }
+                
+            }
+            // Once transfers are assigned, the hotel, the stay start and the arrival fields are
+            // frozen. The sale-side lock below also freezes the stay end and the day count.
+            if(TransferBuyLock)
+            {
+                hotelSearchLookUpEdit.Enabled = false;
+                dtStyBeg.Enabled = false;
+                colSrc1ID.OptionsColumn.AllowEdit = false;
+                colSrc4ID.OptionsColumn.AllowEdit = false;
+                colSrc5ID.OptionsColumn.AllowEdit = false;
+                colArrTransfer.OptionsColumn.AllowEdit = false;
+                checkEdit6.Enabled = false;
+                lookUpEdit13.Enabled = false;
+                dateEdit5.Enabled = false;
+                ArrFlightlookUpEdit1.Enabled = false;
+                searchLookUpEdit2.Enabled = false;
+            }
+            if (TransferSaleLock)
+            { 
+                hotelSearchLookUpEdit.Enabled = false;
+                dtStyBeg.Enabled = false;
+                dtStyEnd.Enabled = false;
+                spDay.Enabled = false;
+                colTrg1ID.OptionsColumn.AllowEdit = false;
+                colTrg4ID.OptionsColumn.AllowEdit = false;
+                colTrg5ID.OptionsColumn.AllowEdit = false;
+
+                lookUpEdit14.Enabled = false;
+                dateEdit6.Enabled = false;
+                DepFlightlookUpEdit1.Enabled = false;
+                searchLookUpEdit7.Enabled = false;
+                checkEdit7.Enabled = false;
+            }
+            // Collects guests already placed on the reservation's other lines, including ones
+            // marked deleted. The line is excluded by RecId, so for a new line this depends on the
+            // negative RecId set above.
+            List<ReservationDetail> otDetail1 = oRes.ReservationDetails.Where((ReservationDetail rs) => rs.RecId != oReservationDetail.RecId).ToList<ReservationDetail>();
+            if (otDetail1 != null)
+            {
+                foreach (ReservationDetail dt in otDetail1)
+                {
+                    this.usedCustomerList.AddRange(dt.ReservationDetailCustomers.Select((ReservationDetailCustomer rs) => rs).ToList<ReservationDetailCustomer>());
+                }
+            }
+            this.ServiceSource.DataSource = this.oService.ToList<ServiceType>();
+            // This is subscribed only after every field value above has been set, so none of those
+            // setup assignments reach the handler. Assigning fields before this line keeps them
+            // out of change handling.
+            this.oReservationDetail.PropertyChanged += new PropertyChangedEventHandler(this.oReservationDetail_PropertyChanged);
+            // Guests are numbered from 1 in the order oCustomer gives them.
+            short num = 1;
+            using (List<ReservationCustomer>.Enumerator gd = oCustomer.GetEnumerator())
+            {
+                while (gd.MoveNext())
+                {
+                    ReservationCustomer item = gd.Current;
+                    // Only non-deleted links count. A guest is therefore matched to this line only
+                    // when a live ReservationDetailCustomer exists for that CustomerId.
+                    ReservationDetailCustomer gr = oReservationDetail.ReservationDetailCustomers.Where((ReservationDetailCustomer rs) => rs.CustomerId == item.CustomerId && rs.State != BelteTix.Data.State.Delete).FirstOrDefault();
+                    PCustomer gx = new PCustomer();
+                    gx.customer = item.Customer;
+                    // 0 marks a guest who has no link to this line yet.
+                    gx.RecIdID = gr == null ? 0 : gr.RecId;
+                    gx.Name = item.Customer.FirstName + " " + item.Customer.LastName;
+                    gx.Titler = item.Customer.Titler;
+                    gx.OrderNumber = num;
+                    gx.CalcAge = item.Customer.CalcAge.GetValueOrDefault(0);
+                    gx.Yas = item.Customer.Age.GetValueOrDefault(0);
+                    // Age is computed only when a real birth date is present, excluding null and
+                    // 1/1/0001, and no CalcAge is stored. It is measured at the reservation's
+                    // begin date. The decimal-to-short cast truncates, so a result of 7.9 gives 7.
+                    if (item.Customer.BirthDate != null && item.Customer.BirthDate != new DateTime(1, 1, 1) && gx.CalcAge == 0)
+                    {
+                        gx.DogumTarih = item.Customer.BirthDate.Value;
+                        decimal age = BelteTixMain.AgeCalc(oReservation.BeginDate.Value, item.Customer.BirthDate.Value);
+                        gx.Yas = (short)(age);
+                    }
+                    // CustomerId must be set on every ReservationCustomer, because .Value throws
+                    // when it is null.
+                    gx.CustomerID = item.CustomerId.Value;
+                    if(gr!=null)
+                    {
+                        // gr is never in Delete state here because of the filter at 504, so a
+                        // matched guest always starts checked.
+                        gx.check = (gr.State == State.Delete ? false : true);
+                        xy = false;
+                        gx.SrcFlightId = gr.SrcFlightId.GetValueOrDefault();
+                        gx.SrcHotelId = gr.SrcHotelId.GetValueOrDefault();
+                        gx.SrcRegionId = gr.SrcRegionId.GetValueOrDefault();
+                        gx.TrgTransfer = gr.TrgTransfer.GetValueOrDefault();
+                        gx.SrcTransfer = gr.SrcTransfer.GetValueOrDefault();
+                        gx.TrgFlightId = gr.TrgFlightId.GetValueOrDefault();
+                        gx.TrgHotelId = gr.TrgHotelId.GetValueOrDefault();
+                        gx.TrgRegionId = gr.TrgRegionId.GetValueOrDefault();
+                        gx.TrgTransferDate = gr.TrgTransferDate;
+                        gx.SrcTransferDate = gr.SrcTransferDate;                        
+                        gx.SrcTransferType = gr.SrcTransferType.GetValueOrDefault();
+                        gx.TrgTransferType = gr.TrgTransferType.GetValueOrDefault();
+                    }
+                    else
+                    {
+                        gx.check = false;
+                    }
+                    gx.ExtraServices = gr == null ? new List<ReservationExtraService>() : gr.ReservationExtraServices;
+                    gx.ArrServices = "";
+                    gx.DepServices = "";
+
+                    // Deleted services are skipped. ArrDep 0 goes to the arrival list and 1 to the
+                    // departure list, and any other value is ignored. A ServiceTypeId with no
+                    // matching type adds only a comma.
+                    foreach (var service in gx.ExtraServices)
+                    {
+                        if (service.Deleted)
+                            continue;
+                        if (service.ArrDep == 0)
+                            gx.ArrServices += ExtraServiceTypes.Where(p => p.RecId == service.ServiceTypeId).Select(s => s.Code).FirstOrDefault() + ",";
+                        if (service.ArrDep == 1)
+                            gx.DepServices += ExtraServiceTypes.Where(p => p.RecId == service.ServiceTypeId).Select(s => s.Code).FirstOrDefault() + ",";
+                    }
+                    // TrimEnd removes every trailing comma. For example, "VIP,WC," becomes
+                    // "VIP,WC", and "VIP,," from an unmatched last code becomes "VIP".
+                    gx.ArrServices = gx.ArrServices.TrimEnd(',');
+                    gx.DepServices = gx.DepServices.TrimEnd(',');
+                    this.Custom.Add(gx);
+                    num+=1;
+                }
+            }
+            this.grdCustomer.DataSource = this.Custom;
+            this.Text += string.Format(" ,Oda No:{0}", this.oReservationDetail.OrderNumber);
+
+            // CheckinDate and CheckOutDate must both be set. The span is in days and carries a
+            // fraction if the times differ; check-in on the 1st and check-out on the 8th at the
+            // same time gives 7.
+            spDay.EditValue = (oReservationDetail.CheckOutDate.Value - oReservationDetail.CheckinDate.Value).TotalDays;
+            txtBuyDay.EditValue = (oReservationDetail.BuyCheckOutDate.Value - oReservationDetail.BuyCheckinDate.Value).TotalDays;
+            CodeCaption code1Caption = BelteTixMain.codeCaptionList.Where(cl => cl.CodeName == "Code1" && cl.TableName == formName).FirstOrDefault();
+            CodeCaption code2Caption = BelteTixMain.codeCaptionList.Where(cl => cl.CodeName == "Code2" && cl.TableName == formName).FirstOrDefault();
+            CodeCaption code3Caption = BelteTixMain.codeCaptionList.Where(cl => cl.CodeName == "Code3" && cl.TableName == formName).FirstOrDefault();
+            // codeCaptionList must hold a Code1, Code2 and Code3 caption for formName, because a
+            // missing one leaves FirstOrDefault null and .CodeDefaults throws. When defaults exist
+            // the lookup editor is used, otherwise the text editor is. The hidden editor's
+            // bindings are cleared so only the visible one stays bound to the line.
+            if (code1Caption.CodeDefaults.Count > 0)
+            {
+                code1TextEdit.DataBindings.Clear();
+                code1TextEdit.Visible = false;
+                this.codeDefaultsBindingSource.DataSource = code1Caption.CodeDefaults;
+            }
+            else
+            {
+                code1LookUpEdit.DataBindings.Clear();
+                code1LookUpEdit.Visible = false;
+            }
+            if (code2Caption.CodeDefaults.Count > 0)
+            {
+                code2TextEdit.DataBindings.Clear();
+                code2TextEdit.Visible = false;
+                this.codeDefaultsBindingSource1.DataSource = code2Caption.CodeDefaults;
+            }
+            else
+            {
+                code2LookUpEdit.DataBindings.Clear();
+                code2LookUpEdit.Visible = false;
+            }
+            if (code3Caption.CodeDefaults.Count > 0)
+            {
+                code3TextEdit.DataBindings.Clear();
+                code3TextEdit.Visible = false;
+                this.codeDefaultsBindingSource2.DataSource = code3Caption.CodeDefaults;
+            }
+            else
+            {
+                code3LookUpEdit.DataBindings.Clear();
+                code3LookUpEdit.Visible = false;
+            }
+            List<LabelControl> ol = new List<LabelControl>();
+            ol.Add(this.labelControl4);
+            ol.Add(this.labelControl5);
+            ol.Add(this.labelControl6);
+            this.oTool.UpdateLabel(ol, formName);
+            if (islem != islemTipi.Yeni)
+                this.checkEdit5.Checked = true;
+            base.ShowDialog();
+        }
+    }
+}

@@ -1,0 +1,184 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTabbedMdi;
+using Dll_Modul_RenlatorTask;
+using Newtonsoft.Json;
+using BelteTix.Data;
+using BelteTix.Framework;
+using BelteTix.Framework.UserInterface;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace BelteTix
+{
+
+
+    public partial class TextIntegrationForm : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Reads rows from the first sheet into olist and binds them to gridControl5. Only paths
+        /// containing ".csv" or ".txt" that exist are read; any other path returns without touching
+        /// the form.
+        /// </summary>
+        private void GetLmxExcel(String filePath)
+        {
+            if ((!filePath.Contains(".csv") && !filePath.Contains(".txt")) || !File.Exists(filePath))
+            {
+                return;
+            }
+
+
+            if (!BelteTixMain.Splash.IsSplashFormVisible)
+            {
+                BelteTixMain.Splash.ShowWaitForm();
+            }
+
+            Microsoft.Office.Interop.Excel.Application excelapp = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Workbook excelworkBook = excelapp.Workbooks.Add(true);
+            // The path checked above is filePath, but the file opened is recr.FilePath. The file
+            // is opened read-only, tab-delimited, with "\t" as the delimiter argument.
+            excelworkBook = excelapp.Workbooks.Open(recr.FilePath,
+                                               0,
+                                               true,
+                                               5,
+                                               "",
+                                               "",
+                                               true,
+                                               Microsoft.Office.Interop.Excel.XlPlatform.xlWindows,
+                                               "\t",
+                                               false,
+                                               false,
+                                               0,
+                                               true,
+                                               Type.Missing,
+                                               Type.Missing);
+
+            var excelSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelworkBook.Worksheets[1];
+
+            olist = new List<TrList>();
+
+            Operator ofass = BelteTixMain.operatorList.Where(p => p.RecId == recr.OperatorRecId).FirstOrDefault();
+            int jjj = 0;
+            // Row 1 is skipped, so data starts at row 2; column 2 decides whether a row is empty.
+            int j = 2;
+            int s = 1;
+            string ustr = "";
+
+            while (true)
+            {
+                try
+                {
+                    #region Ürün Döngüsü
+
+                    ustr = Convert.ToString(excelSheet.Cells[j, 2].Value2);
+                    if (string.IsNullOrEmpty(ustr))
+                    {
+                        jjj++;
+                        // Reading stops after 20 consecutive rows with an empty column 2. A filled
+                        // row resets the count, so gaps shorter than 20 rows are skipped.
+                        if (jjj == 20)
+                        {
+                            break;
+                        }
+                        j++;
+                        continue;
+
+                    }
+                    jjj = 0;
+                    TrList obj = new TrList();
+
+                    s = 2;
+                    obj.Voucher = "XRES/" + Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    obj.OtelAdi = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    obj.OtelKodu = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    // Columns 5 and 6 are never read; the route starts at column 7.
+                    s = 7;
+                    obj.From = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    obj.To = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    obj.Ucus = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    // Column 10 is skipped and the time is read from column 11.
+                    s += 2;
+                    try
+                    {
+                        // A numeric cell is an OLE Automation date, so 0.5 gives "12:00". Text
+                        // cells throw here and are kept as written.
+                        DateTime dt = DateTime.FromOADate(excelSheet.Cells[j, s].Value2);
+                        obj.Saat = dt.ToString("HH:mm");
+                    }
+                    catch
+                    {
+                        obj.Saat = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    }
+                    s++;
+                    try
+                    {
+                        obj.Tarih = DateTime.FromOADate(excelSheet.Cells[j, s].Value2);
+                    }
+                    catch
+                    {
+                        // If this conversion also fails, the outer catch reports the row and this
+                        // column and abandons the whole file.
+                        obj.Tarih = Convert.ToDateTime(excelSheet.Cells[j, s].Value2);
+                    }
+                    s++;
+
+                    // Column 13 is appended to the flight from column 9 with no separator, so "TK"
+                    // and "1234" become "TK1234".
+                    obj.Ucus = obj.Ucus + Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+
+                    string g = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    obj.Soyisim = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    obj.isim = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    s++;
+                    // Only the exact lowercase "return" in column 14 gives "D"; any other value,
+                    // including empty, gives "A".
+                    obj.Yonu = g == "return" ? "D" : "A";
+                    obj.error = "";
+                    obj.Statu = "";
+                    obj.DTarih = null;
+                    obj.Tip = Convert.ToString(excelSheet.Cells[j, 1].Value2) ?? "";
+                    olist.Add(obj);
+                    ++j;
+                    #endregion
+                }
+                catch (Exception)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    {
+                        BelteTixMain.Splash.CloseWaitForm();
+                    }
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Hata:Satır = " + j + " Sütun = " + s);
+                    return;
+
+                }
+
+            }
+
+            transfer = true;
+            dockPanel1.Visibility = DockVisibility.Hidden;
+            dockPanel2.Visibility = DockVisibility.Hidden;
+            dockPanel3.Visibility = DockVisibility.Hidden;
+            dockPanel4.Dock = DockingStyle.Top;
+            dockPanel4.Anchor = (AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom | AnchorStyles.Left);
+            gridControl5.DataSource = olist;
+
+
+            if (BelteTixMain.Splash.IsSplashFormVisible)
+            {
+                BelteTixMain.Splash.CloseWaitForm();
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+using DevExpress.XtraEditors;
+using Newtonsoft.Json;
+using BelteTix.Data;
+using RestSharp;
+using BelteTix.BusinessService.Catalog;
+using BelteTix.BusinessService;
+using BelteTix.Data.DataAccess;
+using RestSharp.Deserializers;
+using Renlator;
+using BelteTix.Business;
+
+namespace BelteTix
+{
+    public partial class TextIntegrationForm : XtraForm
+    {
+        public TextIntegrationForm()
+        {
+            // Designer setup must run before any control is touched.
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Column positions in an imported voucher row, as used by this form. Numbering has gaps,
+        /// so unlisted columns are not read; changing a value shifts which cell feeds that field.
+        /// </summary>
+        private enum JAK_SATIR
+        {
+            VOUCHER = 1,
+            STATUS = 3,
+            SALE_DATE = 5,
+            HOTEL = 7,
+            ROOM = 9,
+            CHEKIN = 12,
+            CHEKOUT = 13,
+            DAY = 14,
+            OPERATOR = 15,
+            FIRSTNAME = 17,
+            LASTNAME = 18,
+            AGE = 19,
+            TITLER = 20,
+            ROOMNO = 21,
+
+        }
+    }
+}

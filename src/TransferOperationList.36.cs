@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors;
+
+namespace BelteTix
+{
+  public partial class TransferOperationList : XtraForm
+  {
+  }
+}

@@ -1,0 +1,510 @@
+using DevExpress.XtraEditors;
+using BelteTix.Data;
+using BelteTix.Framework;
+using BelteTix.Integrations;
+using Renlator.Library;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace BelteTix
+{
+    public partial class TransferVehicleEdit : XtraForm
+    {
+        private void TransferVehicleEdit_Load(object sender, EventArgs e)
+        {
+            // Bulk edit applies to several vehicles, so per-vehicle passenger, capacity, price and
+            // colour fields are hidden.
+            if (TopluDuzeltme)
+            {
+                this.Text = BelteTixMain.kelimeKontrol(this.Name, "Toplu Değişiklik Formu", false).ToUpper();
+                gridLookUpEdit1.Visible = false;
+                labelControl12.Visible = false;
+                labelControl36.Visible = false;
+                labelControl37.Visible = false;
+                labelControl38.Visible = false;
+                labelControl14.Visible = false;
+                labelControl15.Visible = false;
+                labelControl17.Visible = false;
+                yetpinEdit.Visible = false;
+                cocspinEdit1.Visible = false;
+                bebspinEdit2.Visible = false;
+                TopspinEdit1.Visible = false;
+                kapSprin.Visible = false;
+                spinEdit2.Visible = false;
+                spinEdit1.Visible = false;
+                txtspinEdit2.Visible = false;
+                checkEdit1.Visible = false;
+            }
+            FormExtensions.localize(this, false, this.Name);
+            // Cost rows can be added later without a null check.
+            if (oTourVehicle.TourVehicleCosts == null)
+                oTourVehicle.TourVehicleCosts = new List<TourVehicleCost>();
+            // The totals come from all passed transfers. The overall total in TopspinEdit1 leaves
+            // babies out.
+            yetpinEdit.EditValue = TransferInfoList.Sum(p => p.Adult);
+            cocspinEdit1.EditValue = TransferInfoList.Sum(p => p.Child);
+            bebspinEdit2.EditValue = TransferInfoList.Sum(p => p.Baby);
+            TopspinEdit1.EditValue = TransferInfoList.Sum(p => p.Adult + p.Child);
+            int? nullable1;
+            // A missing or zero vehicle type shows 0 as both minimum and maximum capacity.
+            if (oTourVehicle.VehicleType.GetValueOrDefault() == 0)
+            {
+                kapSprin.EditValue = "0";
+                spinEdit2.EditValue = "0";
+            }
+            else
+            {
+                // A set vehicle type is looked up to show its capacity range.
+                VehicleType vehicleType = BelteTixMain.VehicleTypeList.Where(p => p.RecId == oTourVehicle.VehicleType.GetValueOrDefault()).FirstOrDefault();
+                kapSprin.EditValue = vehicleType.MinCapacity.ToString();
+                spinEdit2.EditValue = vehicleType.MaxCapacity.ToString();
+            }
+            // Tab headers are hidden. The page is chosen in code: page 0 for a single vehicle,
+            // page 1 when Ekle is set.
+            xtraTabControl1.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
+            if (!Ekle)
+            {
+                xtraTabControl1.SelectedTabPageIndex = 0;
+                if (islem == islemTipi.Yeni)
+                {
+                    oTourVehicle.State = State.New;
+                    // With no UETDS user configured, a new vehicle is flagged not to be sent.
+                    if (string.IsNullOrEmpty(BelteTixMain.RenlatorParamater.UETDSUser))
+                        oTourVehicle.UETDSDontSend = new bool?(true);
+                    oTourVehicle.MeetingTime = meetingTime;
+                    tourVehicleBindingSource.DataSource = (object)oTourVehicle;
+                    List<VehicleType> list = BelteTixMain.VehicleTypeList.Where(c => c.UseAtOperation).ToList();
+                    byte? nullable2 = yon;
+                    int? nullable3;
+                    if (!nullable2.HasValue)
+                    {
+                        nullable1 = new int?();
+                        nullable3 = nullable1;
+                    }
+                    else
+                        nullable3 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                    nullable1 = nullable3;
+                    int num2 = 0;
+                    // A null yon fails this check as well as the other yon checks, so a null
+                    // direction skips the arrival-only steps.
+                    if ((nullable1.GetValueOrDefault() == num2 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    {
+                        DateTime dateTime1 = Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime);
+                        DateTime dateTime2 = new DateTime(1900, 1, 1);
+                        if (TransferInfoList.Count > 0)
+                            dateTime2 = Convert.ToDateTime((object)TransferInfoList.LastOrDefault().FlightTime);
+                        // A value of exactly 1900-01-01 00:00 means no usable time. With it,
+                        // MeetingTime keeps the value assigned above.
+                        if (dateTime2 != new DateTime(1900, 1, 1, 0, 0, 0) && dateTime1 != new DateTime(1900, 1, 1, 0, 0, 0))
+                        {
+                            // A flight time that carries only a time of day, with year 1900, is
+                            // moved onto the date of the current MeetingTime. If MeetingTime is
+                            // null, Convert.ToDateTime returns DateTime.MinValue, so the date
+                            // becomes 0001-01-01.
+                            if (Convert.ToDateTime(dateTime2).Year == 1900)
+                                dateTime2 = new DateTime(Convert.ToDateTime((object)oTourVehicle.MeetingTime).Year, Convert.ToDateTime((object)oTourVehicle.MeetingTime).Month, Convert.ToDateTime((object)oTourVehicle.MeetingTime).Day, Convert.ToDateTime(dateTime2).Hour, Convert.ToDateTime(dateTime2).Minute, Convert.ToDateTime(dateTime2).Second);
+                            // Only the minute part of the MeetingTime parameter is subtracted and
+                            // its hour is ignored. A 14:30 flight with a parameter of 01:45 gives
+                            // a meeting time of 13:45, not 12:45.
+                            oTourVehicle.MeetingTime = new DateTime?(dateTime2.AddMinutes((double)(dateTime1.Minute * -1)));
+                        }
+                    }
+                    if (list != null)
+                    {
+                        nullable1 = oTourVehicle.VehicleType;
+                        int num3 = 0;
+                        // A vehicle type is picked automatically only when none is set yet. The
+                        // count uses the Adult and Child fields, not the list sums, and babies are
+                        // not counted. With 5 adults and 2 children, 7 falls inside a 5–8 type.
+                        // When ranges overlap, the first match in list order wins.
+                        if (nullable1.GetValueOrDefault() == num3 && list.Count > 0 && Adult + Child > 0)
+                        {
+                            VehicleType vehicleType = list.Where(p => p.MinCapacity <= Adult + Child && p.MaxCapacity >= Adult + Child).FirstOrDefault();
+                            if (vehicleType != null)
+                            {
+                                oTourVehicle.VehicleType = new int?(vehicleType.RecId);
+                                kapSprin.EditValue = vehicleType.MinCapacity.ToString();
+                                spinEdit2.EditValue = vehicleType.MaxCapacity.ToString();
+                            }
+                        }
+                    }
+                    // The flight's meeting place is copied only when it is a positive ID.
+                    if (FlightId.GetValueOrDefault() > 0)
+                    {
+                        Flight flight = BelteTixMain.FlightList.Where(c => c.RecId == FlightId.GetValueOrDefault()).FirstOrDefault();
+                        if (flight != null)
+                        {
+                            nullable1 = flight.MeetingPlaceId;
+                            int num3 = 0;
+                            if ((nullable1.GetValueOrDefault() > num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                                oTourVehicle.MeetingPlaceId = flight.MeetingPlaceId;
+                        }
+                    }
+                    nullable2 = yon;
+                    int? nullable4;
+                    if (!nullable2.HasValue)
+                    {
+                        nullable3 = new int?();
+                        nullable4 = nullable3;
+                    }
+                    else
+                        nullable4 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                    nullable1 = nullable4;
+                    int num4 = 0;
+                    // Arrival: the hotel of the last transfer by ArrivalNummer supplies
+                    // ArrRouteId, and the task type is 2. A route ID of zero or null leaves
+                    // RouteId unchanged.
+                    if ((nullable1.GetValueOrDefault() == num4 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    {
+                        TransferInfo transferInfo = TransferInfoList.OrderBy(c => c.ArrivalNummer).ToList().LastOrDefault();
+                        if (transferInfo != null)
+                        {
+                            Hotel hotel = BelteTixMain.hotelList.Where(c => c.RecId == transferInfo.HotelId.GetValueOrDefault()).FirstOrDefault();
+                            if (hotel != null)
+                            {
+                                nullable1 = hotel.ArrRouteId;
+                                int num3 = 0;
+                                if ((nullable1.GetValueOrDefault() > num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                                    oTourVehicle.RouteId = hotel.ArrRouteId;
+                            }
+                        }
+                        oTourVehicle.TaskType = 2;
+                    }
+                    nullable2 = yon;
+                    int? nullable5;
+                    if (!nullable2.HasValue)
+                    {
+                        nullable3 = new int?();
+                        nullable5 = nullable3;
+                    }
+                    else
+                        nullable5 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                    nullable1 = nullable5;
+                    int num5 = 1;
+                    // Departure: the hotel of the last transfer by LineNummer supplies DepRouteId,
+                    // and the task type is 4.
+                    if ((nullable1.GetValueOrDefault() == num5 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    {
+                        TransferInfo transferInfo = TransferInfoList.OrderBy(c => c.LineNummer).ToList().LastOrDefault();
+                        if (transferInfo != null)
+                        {
+                            Hotel hotel = BelteTixMain.hotelList.Where(c => c.RecId == transferInfo.HotelId.GetValueOrDefault()).FirstOrDefault();
+                            if (hotel != null)
+                            {
+                                nullable1 = hotel.DepRouteId;
+                                int num3 = 0;
+                                if ((nullable1.GetValueOrDefault() > num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                                    oTourVehicle.RouteId = hotel.DepRouteId;
+                            }
+                        }
+                        oTourVehicle.TaskType = 4;
+                    }
+                    // Route planning overrides the hotel-based RouteId only when some planning row
+                    // has a start region. Any exception in this block is swallowed, so RouteId
+                    // then keeps the hotel route set above.
+                    if (BelteTixMain.RoutePlanningList.Any(p =>
+                    {
+                        int? startRegion = p.StartRegion;
+                        int num3 = 0;
+                        return (startRegion.GetValueOrDefault() > num3 ? (startRegion.HasValue ? 1 : 0) : 0) != 0;
+                    }))
+                    {
+                        try
+                        {
+                            nullable2 = yon;
+                            if (!nullable2.HasValue)
+                            {
+                                nullable1 = new int?();
+                                nullable3 = nullable1;
+                            }
+                            else
+                                nullable3 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                            nullable1 = nullable3;
+                            int num3 = 0;
+                            // For arrivals, the flight's ToId is matched to the route's start
+                            // region and the hotel's TransferRegion to its end region.
+                            if ((nullable1.GetValueOrDefault() == num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                            {
+                                // Only the first transfer with a flight ID is used for the region
+                                // lookup.
+                                int flightId = TransferInfoList.Where(p => p.FlightId.HasValue).Select(s => s.FlightId.GetValueOrDefault()).FirstOrDefault();
+                                if (flightId > 0)
+                                {
+                                    int startRegionId = BelteTixMain.FlightList.Where(p => p.RecId == flightId).Select(s => s.ToId.GetValueOrDefault()).FirstOrDefault();
+                                    if (startRegionId > 0)
+                                    {
+                                        // The same hotel as the arrival route above is used: the
+                                        // last one by ArrivalNummer.
+                                        int hotelId = TransferInfoList.OrderBy(p => p.ArrivalNummer).Select(s => s.HotelId.GetValueOrDefault()).LastOrDefault();
+                                        if (hotelId > 0)
+                                        {
+                                            Hotel hotel = BelteTixMain.hotelList.Where(p => p.RecId == hotelId).FirstOrDefault();
+                                            RoutePlanning routePlanning = BelteTixMain.RoutePlanningList.Where(p =>
+                                            {
+                                                int? startRegion = p.StartRegion;
+                                                int regionId = startRegionId;
+                                                return startRegion.GetValueOrDefault() == regionId & startRegion.HasValue && p.EndRegion.GetValueOrDefault() == hotel.TransferRegion & p.EndRegion.HasValue;
+                                            }).FirstOrDefault();
+                                            if (routePlanning != null)
+                                                oTourVehicle.RouteId = new int?(routePlanning.RecId);
+                                        }
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                int flightId = TransferInfoList.Where(p => p.FlightId.HasValue).Select(s => s.FlightId.GetValueOrDefault()).FirstOrDefault();
+                                if (flightId > 0)
+                                {
+                                    int startRegionId = BelteTixMain.FlightList.Where(p => p.RecId == flightId).Select(s => s.FromId.GetValueOrDefault()).FirstOrDefault();
+                                    if (startRegionId > 0)
+                                    {
+                                        // Here the first hotel by LineNummer is used. The
+                                        // departure route above uses the last one.
+                                        int hotelId = TransferInfoList.OrderBy(p => p.LineNummer).Select(s => s.HotelId.GetValueOrDefault()).FirstOrDefault();
+                                        if (hotelId > 0)
+                                        {
+                                            Hotel hotel = BelteTixMain.hotelList.Where(p => p.RecId == hotelId).FirstOrDefault();
+                                            RoutePlanning routePlanning = BelteTixMain.RoutePlanningList.Where(p =>
+                                            {
+                                                int? endRegion = p.EndRegion;
+                                                int regionId = startRegionId;
+                                                return endRegion.GetValueOrDefault() == regionId & endRegion.HasValue && p.StartRegion.GetValueOrDefault() == hotel.TransferRegion & p.StartRegion.HasValue;
+                                            }).FirstOrDefault();
+                                            if (routePlanning != null)
+                                                oTourVehicle.RouteId = new int?(routePlanning.RecId);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
+                }
+                if (islem == islemTipi.Duzeltme)
+                {
+                    // Editing replaces oTourVehicle with a fresh copy from the server. Everything
+                    // below therefore works on that instance, and the binding has to be reset to
+                    // it.
+                    oTourVehicle = BelteTixMain.rClient.GetTransferVehicle(oTourVehicle.RecId);
+                    tourVehicleBindingSource.DataSource = (object)oTourVehicle;
+                    if (oTourVehicle.VehicleId.HasValue)
+                    {
+                        // The lookups show Code and VehicleCode, so the stored IDs are translated
+                        // back into those display values.
+                        CodegridLookUpEdit2.EditValue = (object)BelteTixMain.VehicleList.Where(p =>
+                        {
+                            int recId =p.RecId;
+                            int? vehicleId1 = oTourVehicle.VehicleId;
+                            int valueOrDefault = vehicleId1.GetValueOrDefault();
+                            return recId == valueOrDefault & vehicleId1.HasValue;
+                        }).Select(s => s.Code).FirstOrDefault();
+                    }
+                    if (oTourVehicle.VehicleType.HasValue)
+                    {
+                        aractipilookup.EditValue = (object)BelteTixMain.VehicleTypeList.Where(p =>
+                        {
+                            int recId = p.RecId;
+                            int? vehicleType = oTourVehicle.VehicleType;
+                            int valueOrDefault = vehicleType.GetValueOrDefault();
+                            return recId == valueOrDefault & vehicleType.HasValue;
+                        }).Select(s => s.VehicleCode).FirstOrDefault();
+                    }
+                }
+                else
+                {
+                    CodegridLookUpEdit2.BringToFront();
+                    CodegridLookUpEdit2.Focus();
+                }
+                // Colour names in this list are never offered for new vehicles. Names longer than
+                // 15 characters are dropped as well.
+                List<string> source = new List<string>();
+                source.Add("ActiveCaption");
+                source.Add("AppWorkspace");
+                source.Add("ControlDark");
+                source.Add("ControlDarkDark");
+                source.Add("ControlText");
+                source.Add("Desktop");
+                source.Add("GrayText");
+                source.Add("ControlDark");
+                source.Add("Highlight");
+                source.Add("HotTrack");
+                source.Add("InactiveCaption");
+                source.Add("InfoText");
+                source.Add("MenuText");
+                source.Add("WindowFrame");
+                source.Add("WindowText");
+                source.Add("Black");
+                source.Add("DarkBlue");
+                source.Add("DarkGreen");
+                source.Add("DarkRed");
+                source.Add("DarkSlateBlue");
+                source.Add("DarkSlateGray");
+                source.Add("DimGray");
+                source.Add("Indigo");
+                source.Add("Maroon");
+                source.Add("MediumBlue");
+                source.Add("MidnightBlue");
+                source.Add("Navy");
+                source.Add("Purple");
+                source.Add("MenuHighlight");
+                source.Add("ButtonShadow");
+                source.Add("SaddleBrown");
+                source.Add("Control");
+                source.Add("ControlLight");
+                source.Add("HighlightText");
+                source.Add("InactiveBorder");
+                source.Add("Info");
+                source.Add("Menu");
+                source.Add("ScrollBar");
+                source.Add("Window");
+                source.Add("DarkGray");
+                source.Add("DarkMagenta");
+                source.Add("Gray");
+                source.Add("Snow");
+                source.Add("MenuBar");
+                source.Add("Bisque");
+                source.Add("GhostWhite");
+                source.Add("Ivory");
+                source.Add("Linen");
+                source.Add("MintCream");
+                source.Add("OldLace");
+                source.Add("Blue");
+                source.Add("SlateGray");
+                source.Add("Teal");
+                source.Add("Transparent");
+                source.Add("HoneyDew");
+                source.Add("FloralWhite");
+                source.Add("White");
+                source.Add("AliceBlue");
+                source.Add("Azure");
+                source.Add("Beige");
+                source.Add("Gainsboro");
+                source.Add("LightCyan");
+                source.Add("Honeydew");
+                source.Add("LavenderBlush");
+                source.Add("LightYellow");
+                source.Add("MistyRose");
+                source.Add("ButtonHighlight");
+                source.Add("Cornsilk");
+                source.Add("PapayaWhip");
+                source.Add("SeaShell");
+                source.Add("WhiteSmoke");
+                source.Add("ButtonFace");
+                foreach (string allColor in allColors)
+                {
+                    RenlatorColors renlatorColors = new RenlatorColors();
+                    renlatorColors.ColorName = allColor;
+                    if (renlatorColors.ColorName.ToString().Trim().Length <= 15 && !source.Contains(allColor))
+                        colorList.Add(renlatorColors);
+                }
+                // A new vehicle gets the colour that follows the server's last used colour in
+                // colorList. If the last colour is the final entry or is not in the list,
+                // "ActiveBorder" is used. For [Red, Green, Blue], a last colour of Green gives
+                // Blue, and Blue gives ActiveBorder.
+                if (oTourVehicle.State == State.New)
+                {
+                    string lastColor = BelteTixMain.rClient.GetLastColor();
+                    bool flag = false;
+                    string str1 = "ActiveBorder";
+                    foreach (RenlatorColors renlatorColors in colorList)
+                    {
+                        if (flag)
+                        {
+                            str1 = renlatorColors.ColorName;
+                            flag = false;
+                        }
+                        if (renlatorColors.ColorName.Trim() == lastColor.Trim())
+                            flag = true;
+                    }
+                    oTourVehicle.Color = str1;
+                }
+                // The same rule fills in a missing colour on an existing record.
+                if (string.IsNullOrEmpty(oTourVehicle.Color))
+                {
+                    string lastColor = BelteTixMain.rClient.GetLastColor();
+                    bool flag = false;
+                    string str1 = "ActiveBorder";
+                    foreach (RenlatorColors renlatorColors in colorList)
+                    {
+                        if (flag)
+                        {
+                            str1 = renlatorColors.ColorName;
+                            flag = false;
+                        }
+                        if (renlatorColors.ColorName.Trim() == lastColor.Trim())
+                            flag = true;
+                    }
+                    oTourVehicle.Color = str1;
+                }
+                renlatorColorsBindingSource.DataSource = (object)colorList;
+                // The lookup's background is painted with the colour its text names. The text must
+                // therefore be a name that ColorConverter accepts.
+                if (!string.IsNullOrEmpty(gridLookUpEdit1.Text))
+                {
+                    ColorConverter colorConverter = new ColorConverter();
+                    System.Drawing.Color color = (System.Drawing.Color)colorConverter.ConvertFromString(gridLookUpEdit1.Text);
+                    gridLookUpEdit1.BackColor = color;
+                }
+            }
+            // Ekle binds the form to araclist instead of the single vehicle.
+            if (Ekle)
+            {
+                xtraTabControl1.SelectedTabPageIndex = 1;
+                tourVehicleBindingSource.DataSource = (object)araclist;
+            }
+            // The handler is attached only after all the assignments above. Those assignments
+            // therefore do not raise it, and in edit mode it is attached to the reloaded instance
+            // rather than the one passed in.
+            oTourVehicle.PropertyChanged += new PropertyChangedEventHandler(oTourVehicle_PropertyChanged);
+            textEdit5.EditValue = (object)"";
+            if (islem == islemTipi.Duzeltme)
+            {
+                if (oTourVehicle.VehicleId.HasValue)
+                {
+                    CodegridLookUpEdit2.EditValue = (object)BelteTixMain.VehicleList.Where(p =>
+                    {
+                        int recId =p.RecId;
+                        int? vehicleId1 = oTourVehicle.VehicleId;
+                        int valueOrDefault = vehicleId1.GetValueOrDefault();
+                        return recId == valueOrDefault & vehicleId1.HasValue;
+                    }).Select(s => s.Code).FirstOrDefault();
+                }
+            }
+            else
+            {
+                CodegridLookUpEdit2.Focus();
+            }
+            // DutyCode is applied only to new vehicles, so an edited record keeps its stored duty
+            // code.
+            if (oTourVehicle.State == State.New)
+                oTourVehicle.DutyCode = DutyCode;
+            // The vehicle code lookup takes focus last, after all other setup has run.
+            CodegridLookUpEdit2.TabIndex = 0;
+            CodegridLookUpEdit2.TabStop = true;
+            CodegridLookUpEdit2.Focus();
+            var authority = BelteTixMain.AuthorityList.Where(cl => cl.FormName == "TransferOperation" && cl.Remark == "Genel").Select(cl => new { Id = cl.RecId }).FirstOrDefault();
+            var transferOperationFiyatYetki = BelteTixMain.SecControl("TransferOperation", authority.Id, islemTipi.Fiyat).ToString().Trim();
+            // A non-empty result from the price permission check hides the price fields.
+            if (transferOperationFiyatYetki.Length != 0)
+            {
+                labelControl17.Visible = false;
+                spinEdit1.Visible = false;
+                txtspinEdit2.Visible = false;
+                checkEdit1.Visible = false;
+            }
+            if (BelteTixMain.RenlatorParamater.UseGroupCodeForTabelaOnVehicle == true)
+            {
+                txtTabela.Enabled = false;
+                simpleButton1.Enabled = false;
+            }
+        }
+    }
+}
