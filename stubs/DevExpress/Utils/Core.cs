@@ -1,0 +1,83 @@
+// Stand-in for DevExpress.Utils (DevExpress WinForms suite): the shared appearance, format and
+// image types that editors, grids, bars and reports all use. Plain classes over System.Drawing.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    /// <summary>How a value is turned into display text: a format string applied as String.Format does.</summary>
+    public partial class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+
+        public string GetDisplayText(object value)
+        {
+            if (value == null || value is DBNull) return "";
+            if (string.IsNullOrEmpty(FormatString) || FormatType == FormatType.None) return Convert.ToString(value);
+            var f = FormatString.Contains("{") ? FormatString : "{0:" + FormatString + "}";
+            return string.Format(f, value);
+        }
+    }
+
+    public partial class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+    }
+
+    /// <summary>Colours and font of an element; designer files set them, painting code reads them.</summary>
+    public partial class AppearanceObject
+    {
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BorderColor { get; set; }
+        public Font Font { get; set; }
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+
+        public void Assign(AppearanceObject other)
+        {
+            if (other == null) return;
+            BackColor = other.BackColor; BackColor2 = other.BackColor2; ForeColor = other.ForeColor;
+            BorderColor = other.BorderColor; Font = other.Font;
+        }
+
+        public void Reset() { BackColor = BackColor2 = ForeColor = BorderColor = Color.Empty; Font = null; }
+    }
+
+    public partial class AppearanceOptions
+    {
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseBorderColor { get; set; }
+    }
+
+    public partial class SerializableAppearanceObject : AppearanceObject { }
+
+    /// <summary>A list of images shown by bars, buttons and grids.</summary>
+    public partial class ImageCollection : Component
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        public List<Image> Images { get; } = new List<Image>();
+    }
+
+    public partial class SuperToolTip { }
+    public partial class ToolTipController : Component
+    {
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container?.Add(this); }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for the base types of DevExpress.XtraEditors (DevExpress WinForms suite): forms, user
+// controls, the editor base and the repository items that grids and bars host.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>The skinned form: a plain Windows Forms form.</summary>
+    public partial class XtraForm : Form { }
+
+    /// <summary>The skinned user control: a plain user control.</summary>
+    public partial class XtraUserControl : UserControl { }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The settings of an editor kind, shared by a standalone editor (its Properties), a grid
+    /// column (ColumnEdit) and a bar item (BarEditItem.Edit).</summary>
+    public partial class RepositoryItem : Component
+    {
+        public string Name { get; set; }
+        public bool ReadOnly { get; set; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public event EventHandler EditValueChanged;
+        public void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
+    }
+
+    public partial class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) => base.AddRange(items);
+    }
+
+    public partial class PersistentRepository : Component
+    {
+        public PersistentRepository() { }
+        public PersistentRepository(IContainer container) { container?.Add(this); }
+        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
+    }
+}
