@@ -27,10 +27,13 @@ namespace DevExpress.Utils
         }
     }
 
+    public enum WordWrap { Default, Wrap, NoWrap }
+
     public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
     }
 
     /// <summary>Colours and font of an element; designer files set them, painting code reads them.</summary>
@@ -71,8 +74,32 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
+
+        /// <summary>The designer's serialized image list; the images themselves are missing art, so
+        /// whatever the resources hold is kept and the key names set later describe the slots.</summary>
+        public ImageCollectionStreamer ImageStream { get; set; }
     }
+
+    /// <summary>The images of an ImageCollection with their key names.</summary>
+    public partial class ImageCollectionImages : List<Image>
+    {
+        readonly List<string> keys = new List<string>();
+
+        /// <summary>Names slot <paramref name="index"/>; slots beyond the loaded images stay empty (null).</summary>
+        public void SetKeyName(int index, string name)
+        {
+            while (keys.Count <= index) keys.Add(null);
+            keys[index] = name;
+        }
+
+        public Image GetImage(int index) => index >= 0 && index < Count ? this[index] : null;
+        public Image this[string key] => GetImage(keys.IndexOf(key));
+    }
+
+    /// <summary>The designer's serialized form of an ImageCollection's images.</summary>
+    [Serializable]
+    public partial class ImageCollectionStreamer { }
 
     public partial class SuperToolTip { }
     public partial class ToolTipController : Component

@@ -20,8 +20,9 @@ namespace DevExpress.XtraEditors.Repository
     /// column (ColumnEdit) and a bar item (BarEditItem.Edit).</summary>
     public partial class RepositoryItem : Component
     {
+        bool readOnly;
         public string Name { get; set; }
-        public bool ReadOnly { get; set; }
+        public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public event EventHandler EditValueChanged;
         public void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);

@@ -1,0 +1,191 @@
+// Stand-in for the plain controls of DevExpress.XtraEditors (DevExpress WinForms suite), each the
+// Windows Forms control it resembles: SimpleButton (Button), LabelControl (Label), GroupControl
+// (GroupBox), PanelControl (Panel), SplitContainerControl (SplitContainer), list boxes, and
+// XtraMessageBox (MessageBox).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum Alignment { Default, Near, Center, Far }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+
+    /// <summary>The image settings of a SimpleButton: the image and where it sits.</summary>
+    public partial class SimpleButtonImageOptions : ImageCollectionImageOptions
+    {
+        internal event EventHandler Changed;
+        Image image;
+        ImageLocation location;
+        public new Image Image { get => image; set { image = value; base.Image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public ImageLocation Location { get => location; set { location = value; Changed?.Invoke(this, EventArgs.Empty); } }
+    }
+
+    /// <summary>A push button.</summary>
+    public partial class SimpleButton : Button
+    {
+        readonly ToolTip toolTip = new ToolTip();
+        string toolTipText;
+
+        public SimpleButton()
+        {
+            ImageOptions.Changed += (s, e) => ApplyImage();
+            UseVisualStyleBackColor = true;
+        }
+
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IStyleController StyleController { get; set; }
+        public bool AllowFocus { get; set; } = true;
+
+        public new Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
+        public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
+
+        public string ToolTip
+        {
+            get => toolTipText;
+            set { toolTipText = value; toolTip.SetToolTip(this, value); }
+        }
+
+        void ApplyImage()
+        {
+            base.Image = ImageOptions.Image;
+            switch (ImageOptions.Location)
+            {
+                case ImageLocation.MiddleCenter: ImageAlign = ContentAlignment.MiddleCenter; TextImageRelation = TextImageRelation.Overlay; break;
+                case ImageLocation.TopCenter: ImageAlign = ContentAlignment.TopCenter; TextImageRelation = TextImageRelation.ImageAboveText; break;
+                case ImageLocation.MiddleRight: ImageAlign = ContentAlignment.MiddleRight; TextImageRelation = TextImageRelation.TextBeforeImage; break;
+                default: ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; break;
+            }
+        }
+    }
+
+    /// <summary>A button with a drop-down part.</summary>
+    public partial class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
+    }
+
+    /// <summary>A text label; it sizes itself to its text unless AutoSizeMode is None.</summary>
+    public partial class LabelControl : Label
+    {
+        LabelAutoSizeMode autoSizeMode;
+
+        public LabelControl() { AutoSize = true; }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IStyleController StyleController { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => autoSizeMode;
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+    }
+
+    /// <summary>A captioned group box.</summary>
+    public partial class GroupControl : GroupBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; } = true;
+        public new BorderStyles BorderStyle { get; set; }
+    }
+
+    /// <summary>A panel.</summary>
+    public partial class PanelControl : Panel
+    {
+        BorderStyles borderStyle;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public new BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+    }
+
+    /// <summary>The panel a PopupContainerEdit drops down.</summary>
+    public partial class PopupContainerControl : PanelControl { }
+
+    /// <summary>Two panels with a splitter; Horizontal (the default) puts them side by side.</summary>
+    public partial class SplitContainerControl : SplitContainer
+    {
+        bool horizontal = true;
+        SplitPanelVisibility panelVisibility;
+
+        public bool Horizontal
+        {
+            get => horizontal;
+            set { horizontal = value; Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+        }
+
+        public int SplitterPosition
+        {
+            get => SplitterDistance;
+            set { if (value > 0) try { SplitterDistance = value; } catch (ArgumentException) { } }
+        }
+
+        public new SplitFixedPanel FixedPanel
+        {
+            get => (SplitFixedPanel)(int)base.FixedPanel;
+            set => base.FixedPanel = (FixedPanel)(int)value;
+        }
+
+        public SplitPanelVisibility PanelVisibility
+        {
+            get => panelVisibility;
+            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
+
+        public bool Collapsed { get => Panel1Collapsed || Panel2Collapsed; set => Panel1Collapsed = value; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public partial class SplitterControl : Splitter { }
+
+    /// <summary>A list box.</summary>
+    public partial class ListBoxControl : ListBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A list of check boxes.</summary>
+    public partial class CheckedListBoxControl : CheckedListBox
+    {
+        public CheckedListBoxControl() { CheckOnClick = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
+    }
+
+    /// <summary>A search box: a text editor whose text filters its client.</summary>
+    public partial class SearchControl : ButtonEdit
+    {
+        public object Client { get; set; }
+    }
+
+    /// <summary>The suite's message box: shows as MessageBox.Show does.</summary>
+    public static partial class XtraMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+    }
+}
