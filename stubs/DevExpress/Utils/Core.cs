@@ -34,6 +34,16 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
+
+        /// <summary>A string format laid out as these options say.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var f = new StringFormat();
+            f.Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+            f.LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+            if (WordWrap == WordWrap.NoWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+            return f;
+        }
     }
 
     /// <summary>Colours and font of an element; designer files set them, painting code reads them.</summary>

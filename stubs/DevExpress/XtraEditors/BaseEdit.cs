@@ -148,7 +148,14 @@ namespace DevExpress.XtraEditors
         public virtual void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); }
         public virtual void Reset() => EditValue = null;
 
+        bool entered;
+
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
+
+        /// <summary>Enter is raised once when the focus comes into the editor (not again when it
+        /// moves on from the editor to its inner control).</summary>
+        protected override void OnEnter(EventArgs e) { if (entered) return; entered = true; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { if (!entered) return; entered = false; base.OnLeave(e); }
         protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (Inner != null) Inner.BackColor = BackColor; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (Inner != null) Inner.ForeColor = ForeColor; }
         protected override void OnTabStopChanged(EventArgs e) { base.OnTabStopChanged(e); if (Inner != null) Inner.TabStop = TabStop; }
@@ -333,7 +340,7 @@ namespace DevExpress.XtraEditors
                 var btn = new Button
                 {
                     Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Height = 20, Margin = Padding.Empty,
-                    Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Tag = b, FlatStyle = FlatStyle.System
+                    Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Tag = b, Padding = Padding.Empty
                 };
                 var button = b;
                 btn.Click += (s, e) => PerformClick(button);

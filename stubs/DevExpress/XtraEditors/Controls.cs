@@ -224,6 +224,7 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
         public CheckedListBoxItem Add(object value, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, null, state, enabled); Add(i); return i; }
         public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); Add(i); return i; }
+        public new CheckedListBoxItem this[int index] { get => base[index]; set => base[index] = value; }
         public CheckedListBoxItem this[object value] => this.FirstOrDefault(i => RadioGroupItemCollection.ValuesEqual(i.Value, value));
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
     }

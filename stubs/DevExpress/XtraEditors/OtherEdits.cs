@@ -16,7 +16,10 @@ namespace DevExpress.XtraEditors
         public CheckEdit()
         {
             var c = Box;
-            c.CheckStateChanged += (s, e) => { if (!UpdatingInner) InnerChanged(Properties.GetValueByState(c.CheckState)); };
+            // Mono raises only CheckedChanged when Checked is set, so both events are followed.
+            EventHandler changed = (s, e) => { if (!UpdatingInner) InnerChanged(Properties.GetValueByState(c.CheckState)); };
+            c.CheckStateChanged += changed;
+            c.CheckedChanged += changed;
             EditValue = false;
         }
 

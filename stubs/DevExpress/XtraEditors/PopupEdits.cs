@@ -111,6 +111,7 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler DateTimeChanged;
+        public event SpinEventHandler Spin;
 
         public override object EditValue
         {
@@ -122,6 +123,18 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             DateTimeChanged?.Invoke(this, EventArgs.Empty);
+            Properties.RaiseDateTimeChanged(this);
+        }
+
+        /// <summary>The mouse wheel spins the date by a day (after the Spin handlers, unless one handled it).</summary>
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (e.Delta == 0 || Properties.ReadOnly) return;
+            var args = new SpinEventArgs(e.Delta > 0);
+            Spin?.Invoke(this, args);
+            Properties.RaiseSpin(this, args);
+            if (!args.Handled) DateTime = (EditValue is DateTime d ? d : DateTime.Today).AddDays(args.IsSpinUp ? 1 : -1);
         }
 
         static object ToDate(object value)

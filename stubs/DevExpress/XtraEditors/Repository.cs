@@ -115,6 +115,10 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public event EventHandler DateTimeChanged;
+        public event SpinEventHandler Spin;
+        protected internal void RaiseDateTimeChanged(object sender) => DateTimeChanged?.Invoke(sender, EventArgs.Empty);
+        protected internal void RaiseSpin(object sender, SpinEventArgs e) => Spin?.Invoke(sender, e);
     }
 
     public partial class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
@@ -265,7 +269,11 @@ namespace DevExpress.XtraEditors.Repository
 
     /// <summary>Settings of the lookups that show a grid view in their drop-down; the view itself
     /// (View/PopupView) is declared with the grid.</summary>
-    public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase { }
+    public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
+    {
+        /// <summary>The editors of the drop-down grid's columns.</summary>
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+    }
 
     public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
     {
@@ -366,7 +374,7 @@ namespace DevExpress.XtraEditors.Repository
         public CheckStyles CheckStyle { get; set; }
         public StyleIndeterminate NullStyle { get; set; } = StyleIndeterminate.Grayed;
         public HorzAlignment GlyphAlignment { get; set; }
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         protected internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
@@ -389,6 +397,13 @@ namespace DevExpress.XtraEditors.Repository
             var t = s == CheckState.Checked ? DisplayValueChecked : s == CheckState.Unchecked ? DisplayValueUnchecked : DisplayValueGrayed;
             return t ?? (s == CheckState.Checked ? "Checked" : s == CheckState.Unchecked ? "Unchecked" : "");
         }
+    }
+
+    /// <summary>The glyphs a check editor shows for its checked and unchecked states.</summary>
+    public partial class CheckEditImageOptions : ImageOptions
+    {
+        public Image ImageChecked { get; set; }
+        public Image ImageUnchecked { get; set; }
     }
 
     public partial class RepositoryItemRadioGroup : RepositoryItem
