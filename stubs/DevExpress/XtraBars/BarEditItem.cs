@@ -23,7 +23,6 @@ namespace DevExpress.XtraBars
         public int EditWidth { get; set; }
         public int EditHeight { get; set; }
         public bool CausesValidation { get; set; }
-        public AppearanceObject ItemAppearance { get; } = new AppearanceObject();
 
         public object EditValue
         {

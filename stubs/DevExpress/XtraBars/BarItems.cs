@@ -72,6 +72,9 @@ namespace DevExpress.XtraBars
         public int Width { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; }
+        public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
+        public bool AllowRightClickInMenu { get; set; } = true;
+        public bool VisibleInSearchMenu { get; set; } = true;
 
         /// <summary>The bar manager whose Items hold this item (a ribbon's items report the ribbon's manager).</summary>
         public BarManager Manager { get; set; }
@@ -89,6 +92,7 @@ namespace DevExpress.XtraBars
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
 
         public event ItemClickEventHandler ItemClick;
+        public event ItemClickEventHandler ItemDoubleClick;
 
         /// <summary>Runs the item as a click on it does.</summary>
         public void PerformClick() => OnClick(Links.FirstOrDefault());
@@ -113,6 +117,8 @@ namespace DevExpress.XtraBars
             views.RemoveAll(v => v.Key.IsDisposed);
             views.Add(new KeyValuePair<ToolStripItem, BarItemLink>(strip, link));
             strip.Tag = link;
+            strip.DoubleClickEnabled = true;
+            strip.DoubleClick += (s, e) => { if (Enabled) ItemDoubleClick?.Invoke((object)Ribbon ?? (object)Manager ?? this, new ItemClickEventArgs(this, link)); };
             if (Ribbon != null)
                 strip.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) Ribbon.ShowCustomization(this, link); };
             ApplyTo(strip, link);
@@ -134,6 +140,8 @@ namespace DevExpress.XtraBars
             strip.ToolTipText = Hint;
             strip.Image = ResolveImage();
             strip.Enabled = Enabled;
+            if (ItemAppearance.Normal.Font != null) strip.Font = ItemAppearance.Normal.Font;
+            if (!ItemAppearance.Normal.ForeColor.IsEmpty) strip.ForeColor = ItemAppearance.Normal.ForeColor;
             strip.Available = IsShown && (link == null || link.Visible);
             if (link != null && link.Alignment == BarItemLinkAlignment.Right || Alignment == BarItemLinkAlignment.Right)
                 strip.Alignment = ToolStripItemAlignment.Right;
@@ -277,6 +285,14 @@ namespace DevExpress.XtraBars
             foreach (var v in Views.OfType<ToolStripDropDownItem>().ToArray())
                 BarStrips.Fill(v.DropDownItems, ItemLinks, true);
         }
+    }
+
+    public partial class BarItemAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     public partial class BarMenuAppearance

@@ -1,0 +1,427 @@
+// Stand-in for DevExpress.XtraLayout (DevExpress WinForms suite): the layout control and its items.
+// The control places its items' controls one under another, each after its caption (the item's
+// Text, when TextVisible), stretched to the control's width; groups with borders show their
+// caption, a tabbed group shows a button per page and the selected page's items; items whose
+// Visibility is Never, and hidden items, are not shown.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType { Default, Custom, SupportHorzAlignment }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
+    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
+
+    /// <summary>Holds the controls of its items and lays them out one under another.</summary>
+    public partial class LayoutControl : ContainerControl, ISupportInitialize
+    {
+        LayoutControlGroup root;
+        int updateCount;
+        readonly Dictionary<BaseLayoutItem, Control> chrome = new Dictionary<BaseLayoutItem, Control>();
+
+        public LayoutControl()
+        {
+            AutoScroll = true;
+            HiddenItems = new LayoutItemCollection(null);
+            Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
+        }
+
+        public LayoutControlGroup Root
+        {
+            get => root;
+            set { if (root != null) root.owner = null; root = value; if (root != null) root.owner = this; Relayout(); }
+        }
+        public LayoutItemCollection HiddenItems { get; }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
+        public bool AllowCustomizationMenu { get; set; } = true;
+        public object MenuManager { get; set; }
+
+        /// <summary>Every item of the layout (groups included), the hidden ones too.</summary>
+        public IList<BaseLayoutItem> Items => (root == null ? Enumerable.Empty<BaseLayoutItem>() : root.AllItems()).Concat(HiddenItems).ToList();
+
+        public void BeginInit() => updateCount++;
+        public void EndInit() { if (updateCount > 0) updateCount--; Relayout(); }
+        public void BeginUpdate() => updateCount++;
+        public void EndUpdate() { if (updateCount > 0) updateCount--; Relayout(); }
+        public void BestFit() => Relayout();
+
+        public LayoutControlItem GetItemByControl(Control control) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
+
+        internal void Relayout() { if (updateCount == 0) PerformLayout(); }
+
+        bool arranging;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (updateCount > 0 || root == null || arranging) return;
+            arranging = true;
+            try { Arrange(); } finally { arranging = false; }
+        }
+
+        void Arrange()
+        {
+            var shown = new HashSet<Control>();
+            int y = 4 + AutoScrollPosition.Y;
+            ArrangeGroup(root, 4 + AutoScrollPosition.X, ref y, Math.Max(40, ClientSize.Width - 8), shown, true);
+            foreach (var item in Items.OfType<LayoutControlItem>())
+                if (item.Control != null && !shown.Contains(item.Control)) item.Control.Visible = false;
+            foreach (var pair in chrome) if (!shown.Contains(pair.Value)) pair.Value.Visible = false;
+        }
+
+        void ArrangeGroup(LayoutControlGroup group, int x, ref int y, int width, HashSet<Control> shown, bool isRoot)
+        {
+            if (!isRoot && group.GroupBordersVisible && group.TextVisible && !string.IsNullOrEmpty(group.Text))
+            {
+                var caption = Chrome<Label>(group);
+                caption.Text = group.Text;
+                caption.Font = new Font(Font, FontStyle.Bold);
+                caption.SetBounds(x, y, width, caption.PreferredHeight);
+                shown.Add(caption); caption.Visible = true;
+                y += caption.Height + 2;
+            }
+            int indent = !isRoot && group.GroupBordersVisible ? 8 : 0;
+            foreach (var item in group.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X).ToList())
+            {
+                if (!item.IsShown) continue;
+                if (item is TabbedControlGroup tabs) ArrangeTabs(tabs, x + indent, ref y, width - indent, shown);
+                else if (item is LayoutControlGroup sub) ArrangeGroup(sub, x + indent, ref y, width - indent, shown, false);
+                else if (item is LayoutControlItem lci) ArrangeItem(lci, x + indent, ref y, width - indent, shown);
+            }
+        }
+
+        void ArrangeTabs(TabbedControlGroup tabs, int x, ref int y, int width, HashSet<Control> shown)
+        {
+            var strip = Chrome<ToolStrip>(tabs);
+            strip.Dock = DockStyle.None;
+            strip.GripStyle = ToolStripGripStyle.Hidden;
+            var pages = tabs.TabPages.Where(p => p.IsShown).ToList();
+            if (strip.Items.Count != pages.Count || pages.Where((p, i) => strip.Items[i].Tag != p || strip.Items[i].Text != p.Text).Any())
+            {
+                strip.Items.Clear();
+                foreach (var p in pages)
+                {
+                    var page = p;
+                    var button = new ToolStripButton(p.Text) { Tag = p };
+                    button.Click += (s, e) => tabs.SelectedTabPage = page;
+                    strip.Items.Add(button);
+                }
+            }
+            foreach (ToolStripButton b in strip.Items) b.Checked = b.Tag == tabs.SelectedTabPage;
+            strip.SetBounds(x, y, width, strip.PreferredSize.Height);
+            shown.Add(strip); strip.Visible = true;
+            y += strip.Height + 2;
+            if (tabs.SelectedTabPage != null && tabs.SelectedTabPage.IsShown) ArrangeGroup(tabs.SelectedTabPage, x, ref y, width, shown, true);
+        }
+
+        void ArrangeItem(LayoutControlItem item, int x, ref int y, int width, HashSet<Control> shown)
+        {
+            var control = item.Control;
+            int textWidth = 0;
+            bool textOnTop = item.TextLocation != null && item.TextLocation.ToString() == "Top";
+            if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
+            {
+                var label = Chrome<Label>(item);
+                label.Text = item.Text;
+                label.AutoSize = false;
+                int w = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width + 6;
+                if (textOnTop || control == null)
+                {
+                    label.SetBounds(x, y, width, label.PreferredHeight);
+                    y += label.Height + 2;
+                }
+                else
+                {
+                    textWidth = Math.Min(w, width / 2) + 4;
+                    label.SetBounds(x, y + 3, textWidth - 4, label.PreferredHeight);
+                }
+                shown.Add(label); label.Visible = true;
+            }
+            if (control == null) return;
+            if (control.Parent != this) Controls.Add(control);
+            control.Dock = DockStyle.None;
+            int height = control.Height > 0 ? control.Height : 20;
+            control.SetBounds(x + textWidth, y, Math.Max(20, width - textWidth), height);
+            shown.Add(control); control.Visible = true;
+            y += height + 4;
+        }
+
+        T Chrome<T>(BaseLayoutItem item) where T : Control, new()
+        {
+            if (!chrome.TryGetValue(item, out var c) || !(c is T))
+            {
+                c = new T();
+                chrome[item] = c;
+                Controls.Add(c);
+            }
+            return (T)c;
+        }
+    }
+
+    public partial class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public bool ShowPropertyGrid { get; set; }
+    }
+    public partial class OptionsView
+    {
+        public bool UseDefaultDragAndDropRendering { get; set; }
+        public bool AllowItemSkinning { get; set; }
+        public bool DrawItemBorders { get; set; }
+    }
+    public partial class OptionsItemText
+    {
+        public int TextToControlDistance { get; set; }
+        public TextAlignModeGroup TextAlignMode { get; set; }
+    }
+    public partial class LayoutAppearanceCollection
+    {
+        public AppearanceObject Control { get; } = new AppearanceObject();
+        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Anything the layout shows: a control item, an empty space, a splitter or a group.</summary>
+    public abstract partial class BaseLayoutItem : Component, ISupportInitialize
+    {
+        string text = "";
+        bool textVisible = true;
+        LayoutVisibility visibility;
+
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string CustomizationFormText { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
+        public int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
+        public Size TextSize { get; set; }
+        public object TextLocation { get; set; }
+        public int TextToControlDistance { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public bool AllowHtmlStringInCaption { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public BaseLayoutItemAppearance AppearanceItemCaption { get; } = new BaseLayoutItemAppearance();
+        public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
+        public LayoutControlGroup Parent { get; internal set; }
+
+        public string Text { get => text; set { text = value ?? ""; Owner?.Relayout(); } }
+        public bool TextVisible { get => textVisible; set { textVisible = value; Owner?.Relayout(); } }
+        public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Relayout(); } }
+        public bool Visible => IsShown;
+
+        /// <summary>The layout control whose tree holds this item.</summary>
+        public virtual LayoutControl Owner => Parent?.Owner;
+
+        internal bool IsShown => visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime;
+
+        public void BeginInit() { }
+        public void EndInit() => Owner?.Relayout();
+        public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
+    }
+
+    public partial class BaseLayoutItemAppearance : AppearanceObject { }
+    public partial class BaseLayoutItemOptionsToolTip
+    {
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+    }
+
+    /// <summary>An item that shows a control after its caption.</summary>
+    public partial class LayoutControlItem : BaseLayoutItem
+    {
+        Control control;
+        public LayoutControlItem() { }
+        public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; layoutControl?.Root.Items.Add(this); }
+        public Control Control { get => control; set { control = value; Owner?.Relayout(); } }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public ContentAlignment ContentAlignment { get; set; }
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+    }
+
+    public partial class ImageOptions
+    {
+        public Image Image { get; set; }
+        public int ImageIndex { get; set; } = -1;
+    }
+
+    /// <summary>Empty room in the layout; shows nothing.</summary>
+    public partial class EmptySpaceItem : BaseLayoutItem
+    {
+        public EmptySpaceItem() { TextVisible = false; }
+    }
+
+    /// <summary>A splitter between items; shows nothing.</summary>
+    public partial class SplitterItem : BaseLayoutItem
+    {
+        public SplitterItem() { TextVisible = false; }
+        public bool IsVertical { get; set; }
+    }
+
+    /// <summary>A label item: shows only its text.</summary>
+    public partial class SimpleLabelItem : BaseLayoutItem { }
+    public partial class SimpleSeparator : BaseLayoutItem { }
+
+    /// <summary>A group of items, with or without a bordered caption.</summary>
+    public partial class LayoutControlGroup : BaseLayoutItem
+    {
+        internal LayoutControl owner;
+        bool groupBordersVisible = true, expanded = true;
+
+        public LayoutControlGroup() { Items = new LayoutItemCollection(this); }
+
+        public LayoutItemCollection Items { get; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Owner?.Relayout(); } }
+        public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
+        public bool ExpandButtonVisible { get; set; }
+        public TextAlignModeGroup TextAlignMode { get; set; }
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public BaseLayoutItemAppearance AppearanceGroup { get; } = new BaseLayoutItemAppearance();
+        public TabbedControlGroup ParentTabbedGroup { get; internal set; }
+        public int ItemCount => Items.Count;
+
+        public override LayoutControl Owner => owner ?? Parent?.Owner ?? ParentTabbedGroup?.Owner;
+
+        public LayoutControlItem AddItem(string text, Control control)
+        {
+            var item = new LayoutControlItem { Text = text, Control = control, Name = control?.Name };
+            Items.Add(item);
+            return item;
+        }
+        public LayoutControlItem AddItem() => AddItem("", null);
+        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
+        public TabbedControlGroup AddTabbedGroup() { var t = new TabbedControlGroup(); Items.Add(t); return t; }
+
+        /// <summary>This group's items and, recursively, those of its groups and tab pages.</summary>
+        internal IEnumerable<BaseLayoutItem> AllItems()
+        {
+            foreach (var item in Items)
+            {
+                yield return item;
+                if (item is TabbedControlGroup tabs)
+                    foreach (var page in tabs.TabPages) { yield return page; foreach (var i in page.AllItems()) yield return i; }
+                else if (item is LayoutControlGroup g)
+                    foreach (var i in g.AllItems()) yield return i;
+            }
+        }
+    }
+
+    /// <summary>Pages (groups) of which one is shown at a time.</summary>
+    public partial class TabbedControlGroup : BaseLayoutItem
+    {
+        int selectedIndex;
+
+        public TabbedControlGroup() { TabPages = new TabbedGroupPages(this); }
+
+        public TabbedGroupPages TabPages { get; }
+        public TabbedGroupPages Pages => TabPages;
+        public DefaultBoolean ShowTabHeader { get; set; }
+        public BaseLayoutItemAppearance AppearanceTabPage { get; } = new BaseLayoutItemAppearance();
+
+        public int SelectedTabPageIndex
+        {
+            get => TabPages.Count == 0 ? -1 : Math.Min(selectedIndex, TabPages.Count - 1);
+            set
+            {
+                if (value < 0 || value >= TabPages.Count || value == selectedIndex) { selectedIndex = Math.Max(0, value); return; }
+                var oldPage = SelectedTabPage;
+                var newPage = TabPages[value];
+                var changing = new LayoutTabPageChangingEventArgs(oldPage, newPage);
+                SelectedPageChanging?.Invoke(this, changing);
+                if (changing.Cancel) return;
+                selectedIndex = value;
+                Owner?.Relayout();
+                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(oldPage, newPage));
+            }
+        }
+
+        public LayoutControlGroup SelectedTabPage
+        {
+            get { var i = SelectedTabPageIndex; return i < 0 ? null : TabPages[i]; }
+            set { var i = TabPages.IndexOf(value); if (i >= 0) SelectedTabPageIndex = i; }
+        }
+
+        public event LayoutTabPageChangingEventHandler SelectedPageChanging;
+        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+
+        public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
+    }
+
+    public partial class TabbedGroupPages : System.Collections.ObjectModel.Collection<LayoutControlGroup>
+    {
+        readonly TabbedControlGroup owner;
+        internal TabbedGroupPages(TabbedControlGroup owner) { this.owner = owner; }
+        public void AddRange(BaseLayoutItem[] pages) { foreach (var p in pages.OfType<LayoutControlGroup>()) Add(p); }
+        protected override void InsertItem(int index, LayoutControlGroup page)
+        {
+            page.ParentTabbedGroup = owner;
+            base.InsertItem(index, page);
+            owner.Owner?.Relayout();
+        }
+    }
+
+    /// <summary>The items of a group (or the layout's hidden items).</summary>
+    public partial class LayoutItemCollection : System.Collections.ObjectModel.Collection<BaseLayoutItem>
+    {
+        readonly LayoutControlGroup group;
+        internal LayoutItemCollection(LayoutControlGroup group) { this.group = group; }
+        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+        public BaseLayoutItem FindByName(string name) => this.FirstOrDefault(i => i.Name == name);
+        protected override void InsertItem(int index, BaseLayoutItem item)
+        {
+            if (item == null) return;
+            if (group != null) item.Parent = group;
+            base.InsertItem(index, item);
+            group?.Owner?.Relayout();
+        }
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            group?.Owner?.Relayout();
+        }
+    }
+
+    public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
+    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+
+    public partial class LayoutTabPageChangedEventArgs : EventArgs
+    {
+        public LayoutTabPageChangedEventArgs(LayoutControlGroup prevPage, LayoutControlGroup page) { PrevPage = prevPage; Page = page; }
+        public LayoutControlGroup PrevPage { get; }
+        public LayoutControlGroup Page { get; }
+    }
+    public partial class LayoutTabPageChangingEventArgs : LayoutTabPageChangedEventArgs
+    {
+        public LayoutTabPageChangingEventArgs(LayoutControlGroup prevPage, LayoutControlGroup page) : base(prevPage, page) { }
+        public bool Cancel { get; set; }
+    }
+}
+
+namespace DevExpress.XtraLayout.Converter
+{
+    /// <summary>The designer's converter of plain forms to layouts; does nothing at run time.</summary>
+    public partial class LayoutConverter : Component
+    {
+        public LayoutConverter() { }
+        public LayoutConverter(IContainer container) { container?.Add(this); }
+    }
+}
