@@ -1,0 +1,9 @@
+// BelteTix.Data.ReservationStatus: status of a reservation detail.
+namespace BelteTix.Data
+{
+    public enum ReservationStatus
+    {
+        Beklemede,
+        Sip,
+    }
+}

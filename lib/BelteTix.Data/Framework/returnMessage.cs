@@ -1,0 +1,7 @@
+// BelteTix.Framework.returnMessage: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Framework
+{
+    public class returnMessage
+    {
+    }
+}

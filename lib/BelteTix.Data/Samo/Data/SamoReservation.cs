@@ -1,0 +1,7 @@
+// BelteTix.Samo.Data.SamoReservation: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Samo.Data
+{
+    public class SamoReservation
+    {
+    }
+}
