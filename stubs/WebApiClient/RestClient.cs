@@ -1,5 +1,11 @@
 // Stand-in for the client library BelteTix.WebApiClient and the company's Web API service behind it:
-// the service's work is done in-process on a local store (see Store.cs).
+// the service's work is done in-process on the local store of the service URL (see Store.cs).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
 namespace BelteTix.WebApiClient
 {
     public partial class RestClient
@@ -9,6 +15,86 @@ namespace BelteTix.WebApiClient
             ServiceUrl = serviceUrl;
         }
 
-        public string ServiceUrl { get; set; }
+        public string ServiceUrl { get; }
+
+        /// <summary>The user code the client works for; record and update users are stamped with it.</summary>
+        public string UserName { get; set; }
+
+        public string Password { get; set; }
+
+        public string TempPath { get; set; }
+
+        Store store;
+        internal Store Db => store ?? (store = Store.For(ServiceUrl));
+
+        // ---- the service's generic work on stored rows ----
+
+        List<T> All<T>() => Db.All<T>();
+
+        List<T> Where<T>(Func<T, bool> match) => Db.All<T>().Where(match).ToList();
+
+        T First<T>(Func<T, bool> match) => Db.All<T>().FirstOrDefault(match);
+
+        T ById<T>(long id) where T : class => id <= 0 ? null : Db.Get<T>(id);
+
+        T Save<T>(T row) where T : class => Db.Save(row, UserName);
+
+        List<T> SaveAll<T>(IEnumerable<T> rows) where T : class => Db.SaveAll(rows, UserName);
+
+        int Remove<T>(Func<T, bool> match) => Db.Delete(match);
+
+        List<T> Change<T>(Func<T, bool> match, Action<T> change) => Db.Change(match, change);
+
+        static long IdOf(object row) => Entity.Id(row);
+
+        /// <summary>True when d lies in [begin, end]; a missing bound does not limit. Days count
+        /// whole: the end day is included.</summary>
+        static bool In(DateTime? d, DateTime? begin, DateTime? end)
+        {
+            if (d == null)
+                return begin == null && end == null;
+            return (begin == null || d.Value.Date >= begin.Value.Date) && (end == null || d.Value.Date <= end.Value.Date);
+        }
+
+        /// <summary>True when the periods [b1, e1] and [b2, e2] share a day; a missing bound is open.</summary>
+        static bool Overlaps(DateTime? b1, DateTime? e1, DateTime? b2, DateTime? e2)
+        {
+            return (b1 == null || e2 == null || b1.Value.Date <= e2.Value.Date) && (b2 == null || e1 == null || b2.Value.Date <= e1.Value.Date);
+        }
+
+        // ---- asynchronous calls ----
+
+        /// <summary>Does the work on a worker thread and calls back with its result on the
+        /// caller's synchronization context (the window's message loop), or on the worker when
+        /// the caller has none.</summary>
+        static void Async<T>(Func<T> work, Action<T> callback)
+        {
+            var context = SynchronizationContext.Current;
+            Task.Run(() =>
+            {
+                T result = default(T);
+                Exception error = null;
+                try
+                {
+                    result = work();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                Action deliver = () =>
+                {
+                    if (error != null)
+                        throw new InvalidOperationException(error.Message, error);
+                    callback?.Invoke(result);
+                };
+                if (context != null)
+                    context.Post(_ => deliver(), null);
+                else
+                    deliver();
+            });
+        }
+
+        static Task<T> Run<T>(Func<T> work) => Task.Run(work);
     }
 }

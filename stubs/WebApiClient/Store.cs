@@ -1,0 +1,484 @@
+// Stand-in for the company's Web API service and its database: every row the service keeps lives
+// in one JSON file (Newtonsoft.Json) in the folder that the client's service URL names.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json.Serialization;
+
+namespace BelteTix.WebApiClient
+{
+    /// <summary>
+    /// The service's data for one service URL: rows kept per entity type in one JSON file. Every
+    /// read reloads the file when another client (or process) wrote it since; every write saves it
+    /// at once. Reads hand out copies, as a service does.
+    /// </summary>
+    internal sealed class Store
+    {
+        public const string FileName = "store.json";
+        public const string FirstRunFileName = "FirstRunStore.json";
+
+        static readonly Dictionary<string, Store> open = new Dictionary<string, Store>(StringComparer.OrdinalIgnoreCase);
+
+        internal static readonly JsonSerializerSettings Settings = new JsonSerializerSettings
+        {
+            ContractResolver = new StoreContractResolver(),
+            ReferenceLoopHandling = ReferenceLoopHandling.Ignore,
+            ObjectCreationHandling = ObjectCreationHandling.Replace,
+            MissingMemberHandling = MissingMemberHandling.Ignore,
+            Error = (s, e) => e.ErrorContext.Handled = true,
+        };
+        static readonly JsonSerializer serializer = JsonSerializer.Create(Settings);
+
+        readonly object gate = new object();
+        JObject rows = new JObject();
+        JObject nextIds = new JObject();
+        DateTime stamp;
+        long length = -1;
+
+        Store(string folder)
+        {
+            Folder = folder;
+            FilePath = Path.Combine(folder, FileName);
+        }
+
+        public string Folder { get; }
+        public string FilePath { get; }
+
+        /// <summary>The store of a service URL: a rooted path or file:// URI is the folder itself;
+        /// any other URL maps to a folder under the user's local application data named after its
+        /// host, port and path.</summary>
+        public static Store For(string serviceUrl)
+        {
+            string folder = FolderFor(serviceUrl);
+            lock (open)
+            {
+                Store s;
+                if (!open.TryGetValue(folder, out s))
+                    open[folder] = s = new Store(folder);
+                return s;
+            }
+        }
+
+        public static string FolderFor(string serviceUrl)
+        {
+            if (string.IsNullOrWhiteSpace(serviceUrl))
+                throw new ArgumentException("The service URL is empty.", nameof(serviceUrl));
+            string url = serviceUrl.Trim();
+            Uri uri;
+            if (Uri.TryCreate(url, UriKind.Absolute, out uri) && uri.IsFile)
+                return Path.GetFullPath(uri.LocalPath);
+            if (Path.IsPathRooted(url))
+                return Path.GetFullPath(url);
+            string name = url;
+            if (uri != null)
+                name = uri.Host + (uri.IsDefaultPort ? "" : "_" + uri.Port) + uri.AbsolutePath;
+            var safe = new string(name.Select(c => char.IsLetterOrDigit(c) || c == '.' || c == '-' ? c : '_').ToArray()).Trim('_');
+            string root = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
+            return Path.Combine(root, "BelteTix", "WebApiStore", safe.Length == 0 ? "default" : safe);
+        }
+
+        // ---- file ----
+
+        void Refresh()
+        {
+            if (!File.Exists(FilePath))
+                Seed();
+            var info = new FileInfo(FilePath);
+            // A file time may be as coarse as a second: a file written lately is read again.
+            if (info.LastWriteTimeUtc == stamp && info.Length == length && (DateTime.UtcNow - stamp).TotalSeconds > 2)
+                return;
+            for (int attempt = 0; ; attempt++)
+            {
+                try
+                {
+                    string text;
+                    using (var fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    using (var rd = new StreamReader(fs))
+                        text = rd.ReadToEnd();
+                    var doc = text.Length == 0 ? new JObject() : JObject.Parse(text);
+                    rows = doc["Rows"] as JObject ?? new JObject();
+                    nextIds = doc["NextIds"] as JObject ?? new JObject();
+                    info.Refresh();
+                    stamp = info.LastWriteTimeUtc;
+                    length = info.Length;
+                    return;
+                }
+                catch (Exception) when (attempt < 10)
+                {
+                    System.Threading.Thread.Sleep(50); // another client is writing the file
+                }
+            }
+        }
+
+        /// <summary>A new store starts from the first-run data shipped beside this assembly.</summary>
+        void Seed()
+        {
+            Directory.CreateDirectory(Folder);
+            string dir = Path.GetDirectoryName(typeof(Store).Assembly.Location) ?? "";
+            string seed = Path.Combine(dir, FirstRunFileName);
+            try
+            {
+                if (File.Exists(seed))
+                    File.Copy(seed, FilePath, false);
+                else
+                {
+                    rows = new JObject();
+                    nextIds = new JObject();
+                    Save();
+                }
+            }
+            catch (IOException) when (File.Exists(FilePath))
+            {
+                // another client seeded it at the same moment
+            }
+        }
+
+        void Save()
+        {
+            Directory.CreateDirectory(Folder);
+            var doc = new JObject { ["NextIds"] = nextIds, ["Rows"] = rows };
+            string tmp = FilePath + "." + Guid.NewGuid().ToString("N") + ".tmp";
+            File.WriteAllText(tmp, doc.ToString(Formatting.Indented));
+            if (File.Exists(FilePath))
+                File.Copy(tmp, FilePath, true);
+            else
+                File.Move(tmp, FilePath);
+            File.Delete(tmp);
+            var info = new FileInfo(FilePath);
+            stamp = info.LastWriteTimeUtc;
+            length = info.Length;
+        }
+
+        static string Key(Type t) => t.FullName;
+
+        JArray Table(Type t)
+        {
+            var a = rows[Key(t)] as JArray;
+            if (a == null)
+                rows[Key(t)] = a = new JArray();
+            return a;
+        }
+
+        // ---- reads ----
+
+        public List<T> All<T>()
+        {
+            lock (gate)
+            {
+                Refresh();
+                var a = rows[Key(typeof(T))] as JArray;
+                return a == null ? new List<T>() : a.ToObject<List<T>>(serializer);
+            }
+        }
+
+        public T Get<T>(long id) where T : class
+        {
+            lock (gate)
+            {
+                Refresh();
+                var a = rows[Key(typeof(T))] as JArray;
+                var row = a?.FirstOrDefault(r => IdOf(r) == id);
+                return row?.ToObject<T>(serializer);
+            }
+        }
+
+        // ---- writes ----
+
+        /// <summary>Inserts the row (a new id when its id is 0; record date and user set) or
+        /// replaces the stored row of that id (update date and user set). Child rows held in its
+        /// lists get their own ids; children marked deleted are dropped. Returns the stored copy.</summary>
+        public T Save<T>(T row, string user) where T : class
+        {
+            if (row == null)
+                throw new ArgumentNullException(nameof(row));
+            lock (gate)
+            {
+                Refresh();
+                var saved = SaveOne(row, typeof(T), user);
+                Save();
+                return saved.ToObject<T>(serializer);
+            }
+        }
+
+        public List<T> SaveAll<T>(IEnumerable<T> list, string user) where T : class
+        {
+            lock (gate)
+            {
+                Refresh();
+                var saved = new List<T>();
+                foreach (var row in list ?? Enumerable.Empty<T>())
+                {
+                    if (row == null)
+                        continue;
+                    if (Entity.IsDeleted(row))
+                    {
+                        long id = Entity.Id(row);
+                        RemoveWhere(typeof(T), r => IdOf(r) == id);
+                        continue;
+                    }
+                    saved.Add(SaveOne(row, typeof(T), user).ToObject<T>(serializer));
+                }
+                Save();
+                return saved;
+            }
+        }
+
+        JObject SaveOne(object given, Type type, string user)
+        {
+            // The service works on its own copy: the caller's object is left as it was sent.
+            var row = JObject.FromObject(given, serializer).ToObject(type, serializer);
+            var table = Table(type);
+            long id = Entity.Id(row);
+            bool insert = id <= 0 || !table.Any(r => IdOf(r) == id);
+            if (id <= 0)
+                Entity.SetId(row, id = NewId(type));
+            else if (insert)
+                BumpId(type, id);
+            JObject stored = insert ? null : (JObject)table.First(r => IdOf(r) == id);
+            Entity.Stamp(row, user, insert, stored);
+            AssignChildIds(row, user, new HashSet<object>(ReferenceComparer.Instance));
+            var json = JObject.FromObject(row, serializer);
+            if (insert)
+                table.Add(json);
+            else
+                stored.Replace(json);
+            return json;
+        }
+
+        void AssignChildIds(object row, string user, HashSet<object> seen)
+        {
+            if (!seen.Add(row))
+                return;
+            foreach (var p in Entity.ListProperties(row.GetType()))
+            {
+                var list = p.GetValue(row) as IList;
+                if (list == null || list.IsReadOnly)
+                    continue;
+                for (int i = list.Count - 1; i >= 0; i--)
+                {
+                    var child = list[i];
+                    if (child == null || !Entity.HasId(child.GetType()))
+                        continue;
+                    if (Entity.IsDeleted(child))
+                    {
+                        if (!list.IsFixedSize)
+                            list.RemoveAt(i);
+                        continue;
+                    }
+                    if (Entity.Id(child) <= 0)
+                    {
+                        Entity.SetId(child, NewId(child.GetType()));
+                        Entity.Stamp(child, user, true, null);
+                    }
+                    AssignChildIds(child, user, seen);
+                }
+            }
+        }
+
+        long NewId(Type t)
+        {
+            long max = Table(t).Select(IdOf).DefaultIfEmpty(0).Max();
+            long next = Math.Max(max, (long?)nextIds[Key(t)] ?? 0) + 1;
+            nextIds[Key(t)] = next;
+            return next;
+        }
+
+        void BumpId(Type t, long id)
+        {
+            if (((long?)nextIds[Key(t)] ?? 0) < id)
+                nextIds[Key(t)] = id;
+        }
+
+        /// <summary>Removes the rows of type T that match; returns how many went.</summary>
+        public int Delete<T>(Func<T, bool> match)
+        {
+            lock (gate)
+            {
+                Refresh();
+                int n = RemoveWhere(typeof(T), r => match(r.ToObject<T>(serializer)));
+                if (n > 0)
+                    Save();
+                return n;
+            }
+        }
+
+        int RemoveWhere(Type t, Func<JToken, bool> match)
+        {
+            var table = Table(t);
+            var gone = table.Where(match).ToList();
+            foreach (var r in gone)
+                r.Remove();
+            return gone.Count;
+        }
+
+        /// <summary>Changes the stored rows of type T that match and saves them; returns the
+        /// changed rows.</summary>
+        public List<T> Change<T>(Func<T, bool> match, Action<T> change)
+        {
+            lock (gate)
+            {
+                Refresh();
+                var table = Table(typeof(T));
+                var changed = new List<T>();
+                foreach (JObject r in table.ToList())
+                {
+                    var row = r.ToObject<T>(serializer);
+                    if (!match(row))
+                        continue;
+                    change(row);
+                    r.Replace(JObject.FromObject(row, serializer));
+                    changed.Add(row);
+                }
+                if (changed.Count > 0)
+                    Save();
+                return changed;
+            }
+        }
+
+        static long IdOf(JToken row)
+        {
+            var o = row as JObject;
+            var v = o?["RecId"] ?? o?["RecID"] ?? o?["Id"] ?? o?["ID"];
+            if (v == null || v.Type == JTokenType.Null)
+                return 0;
+            long id;
+            return long.TryParse(v.ToString(), out id) ? id : 0;
+        }
+
+        sealed class ReferenceComparer : IEqualityComparer<object>
+        {
+            public static readonly ReferenceComparer Instance = new ReferenceComparer();
+            public new bool Equals(object a, object b) => ReferenceEquals(a, b);
+            public int GetHashCode(object o) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
+        }
+    }
+
+    /// <summary>Every public read/write property is kept, whatever serialization attributes the
+    /// data model carries; members that are not data (delegates, images, controls) are left out.</summary>
+    internal sealed class StoreContractResolver : DefaultContractResolver
+    {
+        protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization)
+        {
+            return base.CreateProperties(type, MemberSerialization.OptOut)
+                .Where(p => p.Readable && p.Writable && IsData(p.PropertyType))
+                .ToList();
+        }
+
+        static bool IsData(Type t)
+        {
+            if (typeof(Delegate).IsAssignableFrom(t))
+                return false;
+            string ns = t.Namespace ?? "";
+            return !(ns.StartsWith("System.Drawing") || ns.StartsWith("System.Windows") || ns.StartsWith("DevExpress") || t == typeof(Type));
+        }
+    }
+
+    /// <summary>Reflection over the data model's rows: id, deleted state, record stamps.</summary>
+    internal static class Entity
+    {
+        static readonly string[] idNames = { "RecId", "RecID", "Id", "ID" };
+
+        public static PropertyInfo IdProperty(Type t)
+        {
+            foreach (var n in idNames)
+            {
+                var p = t.GetProperty(n, BindingFlags.Public | BindingFlags.Instance);
+                if (p != null && p.CanRead && p.CanWrite && IsInteger(Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType))
+                    return p;
+            }
+            return null;
+        }
+
+        static bool IsInteger(Type t) => t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte);
+
+        public static bool HasId(Type t) => IdProperty(t) != null;
+
+        public static long Id(object row)
+        {
+            var p = row == null ? null : IdProperty(row.GetType());
+            var v = p?.GetValue(row);
+            return v == null ? 0 : Convert.ToInt64(v);
+        }
+
+        public static void SetId(object row, long id)
+        {
+            var p = IdProperty(row.GetType());
+            if (p == null)
+                return;
+            var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            p.SetValue(row, Convert.ChangeType(id, t));
+        }
+
+        /// <summary>A row whose State says deleted (the data model's State enum).</summary>
+        public static bool IsDeleted(object row)
+        {
+            var p = row.GetType().GetProperty("State", BindingFlags.Public | BindingFlags.Instance);
+            var v = p?.GetValue(row)?.ToString();
+            return string.Equals(v, "Deleted", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "Delete", StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static IEnumerable<PropertyInfo> ListProperties(Type t)
+        {
+            return t.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && typeof(IList).IsAssignableFrom(p.PropertyType)
+                            && p.PropertyType.IsGenericType);
+        }
+
+        /// <summary>Insert: record date/user (and creation date) are set where empty. Update: the
+        /// stored record date/user stay where the row lost them; update date/user are set.</summary>
+        public static void Stamp(object row, string user, bool insert, JObject stored)
+        {
+            var now = DateTime.Now;
+            if (insert)
+            {
+                SetIfEmpty(row, "RecordDate", now);
+                SetIfEmpty(row, "CreationDate", now);
+                SetIfEmpty(row, "RecordUser", user);
+            }
+            else
+            {
+                foreach (var n in new[] { "RecordDate", "CreationDate", "RecordUser" })
+                {
+                    var v = stored?[n];
+                    if (v != null && v.Type != JTokenType.Null && IsEmpty(Read(row, n)))
+                        Write(row, n, v.ToObject(PropType(row, n)));
+                }
+                Write(row, "UpdateDate", now);
+                Write(row, "UpdateUser", user);
+            }
+        }
+
+        static Type PropType(object row, string name) => row.GetType().GetProperty(name)?.PropertyType;
+
+        static object Read(object row, string name)
+        {
+            var p = row.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            return p != null && p.CanRead ? p.GetValue(row) : null;
+        }
+
+        static bool IsEmpty(object v) => v == null || (v is string s && s.Length == 0) || (v is DateTime d && d == default(DateTime));
+
+        static void SetIfEmpty(object row, string name, object value)
+        {
+            if (IsEmpty(Read(row, name)))
+                Write(row, name, value);
+        }
+
+        static void Write(object row, string name, object value)
+        {
+            var p = row.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            if (p == null || !p.CanWrite || value == null)
+                return;
+            var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            if (t.IsInstanceOfType(value))
+                p.SetValue(row, value);
+            else if (t == typeof(string))
+                p.SetValue(row, value.ToString());
+        }
+    }
+}
