@@ -32,7 +32,7 @@ namespace BelteTix.WebApiClient
             MissingMemberHandling = MissingMemberHandling.Ignore,
             Error = (s, e) => e.ErrorContext.Handled = true,
         };
-        static readonly JsonSerializer serializer = JsonSerializer.Create(Settings);
+        static readonly Newtonsoft.Json.JsonSerializer serializer = Newtonsoft.Json.JsonSerializer.Create(Settings);
 
         readonly object gate = new object();
         JObject rows = new JObject();
