@@ -1,0 +1,19 @@
+// Records of the program's own data model that the shared state (BelteTixMain) holds and the Web API
+// returns: company and plug-in parameters, translations, user groups and the code lists that
+// refreshDefaults loads.
+namespace BelteTix.Data
+{
+    public class CompanyParameter { }
+    public class SednaParameter { }
+    public class UserTracking { }
+    public class Translation { }
+    public class TourExtra { }
+    public class City { }
+    public class HotelGroup { }
+    public class ShopCommissionParameter { }
+    public class Product { }
+    public class UserGroup { }
+    public class WebUser { }
+    public class FuelCost { }
+    public class DefaultRemark { }
+}
