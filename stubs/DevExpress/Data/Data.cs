@@ -26,10 +26,6 @@ namespace DevExpress.Data
         public object Row { get; set; }
         public object TotalValue { get; set; }
         public bool TotalValueReady { get; set; }
-        public bool IsTotalSummary { get; set; } = true;
-        public bool IsGroupSummary => !IsTotalSummary;
-        public int GroupRowHandle { get; set; }
-        public int GroupLevel { get; set; }
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 

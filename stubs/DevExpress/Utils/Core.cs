@@ -102,9 +102,6 @@ namespace DevExpress.Utils
             while (keys.Count <= index) keys.Add(null);
             keys[index] = name;
         }
-
-        public Image GetImage(int index) => index >= 0 && index < Count ? this[index] : null;
-        public Image this[string key] => GetImage(keys.IndexOf(key));
     }
 
     /// <summary>The designer's serialized form of an ImageCollection's images.</summary>

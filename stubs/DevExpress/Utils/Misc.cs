@@ -16,9 +16,6 @@ namespace DevExpress.Utils
         public KeyShortcut() : this(Keys.None) { }
         public KeyShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
-        public static KeyShortcut Empty => new KeyShortcut(Keys.None);
-        public override string ToString() => IsExist ? Key.ToString() : "";
     }
 
     /// <summary>A point with float coordinates (report control locations).</summary>
@@ -33,8 +30,6 @@ namespace DevExpress.Utils
     public partial class ImageOptions
     {
         public Image Image { get; set; }
-        public Size SvgImageSize { get; set; }
-        public bool HasImage => Image != null;
     }
 
     /// <summary>Image settings that can also pick an image of an image list by index.</summary>
@@ -84,7 +79,6 @@ namespace DevExpress.Utils
         }
 
         public string Caption { get => label.Text; set { label.Text = value; Application.DoEvents(); } }
-        public void SetCaption(string caption) => Caption = caption;
     }
 }
 

@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>The base of all editors: an EditValue shown by a hosted Windows Forms control.
     /// Changing the value (by code or by the user) raises EditValueChanging and EditValueChanged.</summary>
-    public partial class BaseEdit : Control
+    public partial class BaseEdit : Control, ISupportInitialize
     {
         object editValue;
         bool updatingInner;
@@ -65,13 +65,11 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties => properties;
         public IDXMenuManager MenuManager { get; set; }
         public IStyleController StyleController { get; set; }
-        public bool IsModified { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         /// <summary>The edited value; setting it shows the value and raises the change events.</summary>
         [Bindable(true)]
@@ -96,12 +94,8 @@ namespace DevExpress.XtraEditors
         {
             if (value is DBNull) value = null;
             if (ValuesEqual(editValue, value)) { if (!fromUser) RefreshInner(); return; }
-            var changing = new ChangingEventArgs(editValue, value);
-            EditValueChanging?.Invoke(this, changing);
-            if (changing.Cancel) { RefreshInner(); return; }
-            editValue = changing.NewValue;
+            editValue = value;
             if (!fromUser) RefreshInner();
-            IsModified = fromUser || IsModified;
             OnEditValueChanged();
         }
 
@@ -137,6 +131,9 @@ namespace DevExpress.XtraEditors
         protected virtual void ApplyProperties() => RefreshInner();
 
         /// <summary>Runs the editor's validation (Validating, then Validated when not cancelled).</summary>
+        public void BeginInit() => Properties.BeginInit();
+        public void EndInit() => Properties.EndInit();
+
         public bool DoValidate()
         {
             var e = new CancelEventArgs();
@@ -207,7 +204,6 @@ namespace DevExpress.XtraEditors
             get => Inner is TextBoxBase t ? t.SelectedText : Inner is ComboBox c ? c.SelectedText : "";
             set { if (Inner is TextBoxBase t) t.SelectedText = value ?? ""; else if (Inner is ComboBox c) c.SelectedText = value ?? ""; }
         }
-        public void DeselectAll() { if (Inner is TextBoxBase t) t.DeselectAll(); }
 
         protected override void SetText(string text) => EditValue = ParseText(text);
 
@@ -252,8 +248,6 @@ namespace DevExpress.XtraEditors
                 t.ReadOnly = p.ReadOnly || (p is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
                 t.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
                 t.PasswordChar = p.PasswordChar;
-                t.UseSystemPasswordChar = p.UseSystemPasswordChar;
-                t.CharacterCasing = p.CharacterCasing;
                 if (p.GetType() == typeof(RepositoryItemTextEdit) && !p.Appearance.BackColor.IsEmpty) t.BackColor = p.Appearance.BackColor;
             }
             base.ApplyProperties();
@@ -275,14 +269,6 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        public string[] Lines { get => TextBox.Lines; set => Text = string.Join(Environment.NewLine, value ?? new string[0]); }
-
-        protected override void ApplyProperties()
-        {
-            TextBox.ScrollBars = Properties.ScrollBars;
-            TextBox.WordWrap = Properties.WordWrap;
-            base.ApplyProperties();
-        }
     }
 
     /// <summary>A text editor with buttons beside the text; clicking one raises ButtonClick.</summary>
@@ -303,16 +289,14 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
 
-        /// <summary>Clicks an editor button: ButtonPressed, then ButtonClick (the editor's and its Properties').</summary>
+        /// <summary>Clicks an editor button: the editor's own action (a drop-down), else ButtonClick
+        /// (the editor's and its Properties').</summary>
         public void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled) return;
-            var e = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, e);
-            Properties.RaiseButtonPressed(this, e);
             if (OnEditorButton(button)) return;
+            var e = new ButtonPressedEventArgs(button);
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
         }
@@ -425,7 +409,6 @@ namespace DevExpress.XtraEditors
             try { d = Convert.ToDecimal(value, CultureInfo.CurrentCulture); } catch (Exception) { return value; }
             var p = Properties;
             if (p.MinValue != 0m || p.MaxValue != 0m) d = Math.Max(p.MinValue, Math.Min(p.MaxValue, d));
-            if (!p.IsFloatValue) d = Math.Truncate(d);
             return d;
         }
 
@@ -433,7 +416,7 @@ namespace DevExpress.XtraEditors
             string.IsNullOrWhiteSpace(text) ? 0m
             : decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : (object)text;
 
-        protected override void OnSpin(bool up) => Value += up ? Properties.Increment : -Properties.Increment;
+        protected override void OnSpin(bool up) => Value += up ? 1m : -1m;
         protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); if (e.Delta != 0) DoSpin(e.Delta > 0); }
         protected override void OnLeave(EventArgs e) { EditValue = ToNumber(EditValue); base.OnLeave(e); }
     }

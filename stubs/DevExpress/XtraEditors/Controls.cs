@@ -51,7 +51,7 @@ namespace DevExpress.XtraEditors.Controls
             ToolTipAnchor toolTipAnchor) : this(kind)
         {
             Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
-            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut ?? KeyShortcut.Empty;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut ?? new KeyShortcut();
             ToolTip = toolTip; Tag = tag; SuperTip = superTip; ToolTipAnchor = toolTipAnchor;
         }
 
@@ -62,7 +62,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
-        public KeyShortcut Shortcut { get; set; } = KeyShortcut.Empty;
+        public KeyShortcut Shortcut { get; set; } = new KeyShortcut();
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -210,10 +210,17 @@ namespace DevExpress.XtraEditors.Controls
         {
             Description = description; CheckState = checkState; Enabled = enabled;
         }
-        public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        string description;
+        CheckState checkState;
+
+        public string Description { get => description; set { description = value; Owner?.OnItemChanged(this); } }
+        public CheckState CheckState { get => checkState; set { checkState = value; Owner?.OnItemChanged(this); } }
         public bool Enabled { get; set; } = true;
         public override string ToString() => Description ?? Convert.ToString(Value);
+
+        /// <summary>The list control showing this item, told when its caption or check state changes.</summary>
+        internal CheckedListBoxControl Owner { get; set; }
+        internal void SetCheckStateSilently(CheckState state) => checkState = state;
     }
 
     public partial class CheckedListBoxItemCollection : ChangingCollection<CheckedListBoxItem>
@@ -235,7 +242,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Index { get; }
         public CheckState State { get; set; }
     }
-    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
     public partial class SpinEventArgs : EventArgs
     {
@@ -261,23 +267,9 @@ namespace DevExpress.XtraEditors.Controls
         public object Value { get; }
         public string DisplayText { get; set; }
     }
-    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
-    public partial class AddNewValueEventArgs : EventArgs
-    {
-        public object NewValue { get; set; }
-        public bool Cancel { get; set; }
-    }
-    public delegate void AddNewValueEventHandler(object sender, AddNewValueEventArgs e);
-
-    /// <summary>Raised before an editor's value changes; Cancel keeps the old value.</summary>
-    public partial class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+    /// <summary>Raised when a lookup is asked to add a value it does not list.</summary>
+    public partial class AddNewValueEventArgs : EventArgs { }
 
     /// <summary>Validation of a value typed into a grid cell editor: the handler clears Valid and sets ErrorText to reject it.</summary>
     public partial class BaseContainerValidateEditorEventArgs : EventArgs

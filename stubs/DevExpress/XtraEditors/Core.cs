@@ -8,7 +8,21 @@ using System.Windows.Forms;
 namespace DevExpress.XtraEditors
 {
     /// <summary>The skinned form: a plain Windows Forms form.</summary>
-    public partial class XtraForm : Form { }
+    public partial class XtraForm : Form
+    {
+        public XtraForm() { IconOptions = new FormIconOptions(this); }
+        public FormIconOptions IconOptions { get; }
+    }
+
+    /// <summary>The icon settings of a form, passed on to the form's own Icon and ShowIcon.</summary>
+    public partial class FormIconOptions
+    {
+        readonly Form form;
+        public FormIconOptions(Form form) { this.form = form; }
+        public System.Drawing.Icon Icon { get => form.Icon; set { if (value != null) form.Icon = value; } }
+        public System.Drawing.Image Image { get; set; }
+        public bool ShowIcon { get => form.ShowIcon; set => form.ShowIcon = value; }
+    }
 
     /// <summary>The skinned user control: a plain user control.</summary>
     public partial class XtraUserControl : UserControl { }

@@ -25,8 +25,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public bool HasErrors => withErrors.Count > 0;
 
-        public Control[] GetControlsWithError() => withErrors.ToArray();
-
         public void ClearErrors()
         {
             foreach (var c in withErrors.ToList()) base.SetError(c, "");

@@ -19,6 +19,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public void Set(string name, object value) => values[name] = value;
-        public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
+        internal object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
     }
 }

@@ -61,7 +61,6 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             Box.Text = p.Caption;
             Box.AutoCheck = !p.ReadOnly;
-            Box.ThreeState = p.AllowGrayed;
             Box.CheckAlign = p.GlyphAlignment == DevExpress.Utils.HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
             Box.TextAlign = ContentAlignment.MiddleLeft;
             base.ApplyProperties();
@@ -172,11 +171,6 @@ namespace DevExpress.XtraEditors
             else Box.Image = null;
         }
 
-        protected override void ApplyProperties()
-        {
-            Box.SizeMode = Properties.SizeMode;
-            base.ApplyProperties();
-        }
     }
 
     /// <summary>The base of the progress bars: a ProgressBar.</summary>
@@ -214,7 +208,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void PerformStep() => Position += Properties.Step;
-        public void Increment(int value) => Position += value;
         public override void Reset() => Position = Properties.Minimum;
 
         protected override void ShowValue(object value)
@@ -239,10 +232,5 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMarqueeProgressBar();
         public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
 
-        protected override void ApplyProperties()
-        {
-            Bar.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Properties.MarqueeAnimationSpeed;
-            base.ApplyProperties();
-        }
     }
 }

@@ -15,8 +15,6 @@ namespace DevExpress.XtraEditors
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum Alignment { Default, Near, Center, Far }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     /// <summary>The image settings of a SimpleButton: the image and where it sits.</summary>
     public partial class SimpleButtonImageOptions : ImageCollectionImageOptions
@@ -70,7 +68,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A button with a drop-down part.</summary>
     public partial class DropDownButton : SimpleButton
     {
-        public object DropDownControl { get; set; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
     }
 
@@ -92,17 +89,20 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A captioned group box.</summary>
-    public partial class GroupControl : GroupBox
+    public partial class GroupControl : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
         public new BorderStyles BorderStyle { get; set; }
     }
 
     /// <summary>A panel.</summary>
-    public partial class PanelControl : Panel
+    public partial class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         BorderStyles borderStyle;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
@@ -117,10 +117,13 @@ namespace DevExpress.XtraEditors
     public partial class PopupContainerControl : PanelControl { }
 
     /// <summary>Two panels with a splitter; Horizontal (the default) puts them side by side.</summary>
-    public partial class SplitContainerControl : SplitContainer
+    public partial class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         bool horizontal = true;
-        SplitPanelVisibility panelVisibility;
+        int splitterPosition = -1;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() => ApplySplitterPosition();
 
         public bool Horizontal
         {
@@ -128,25 +131,25 @@ namespace DevExpress.XtraEditors
             set { horizontal = value; Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         }
 
+        /// <summary>The splitter's distance from the left (or top); a position the control is still too
+        /// small for is applied once it has grown (designers set it before the size).</summary>
         public int SplitterPosition
         {
             get => SplitterDistance;
-            set { if (value > 0) try { SplitterDistance = value; } catch (ArgumentException) { } }
+            set { splitterPosition = value; ApplySplitterPosition(); }
         }
 
-        public new SplitFixedPanel FixedPanel
+        void ApplySplitterPosition()
         {
-            get => (SplitFixedPanel)(int)base.FixedPanel;
-            set => base.FixedPanel = (FixedPanel)(int)value;
+            if (splitterPosition < 0) return;
+            int length = Orientation == Orientation.Vertical ? Width : Height;
+            if (splitterPosition < Panel1MinSize || splitterPosition > length - Panel2MinSize - SplitterWidth) return;
+            SplitterDistance = splitterPosition;
+            splitterPosition = -1;
         }
 
-        public SplitPanelVisibility PanelVisibility
-        {
-            get => panelVisibility;
-            set { panelVisibility = value; Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplySplitterPosition(); }
 
-        public bool Collapsed { get => Panel1Collapsed || Panel2Collapsed; set => Panel1Collapsed = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -158,14 +161,53 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    /// <summary>A list of check boxes.</summary>
+    /// <summary>A list of check boxes whose entries are CheckedListBoxItems (CheckedItems lists
+    /// the checked ones).</summary>
     public partial class CheckedListBoxControl : CheckedListBox
     {
-        public CheckedListBoxControl() { CheckOnClick = true; }
+        public CheckedListBoxControl() { CheckOnClick = true; Items = new CheckedListBoxControlItems(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new CheckedListBoxControlItems Items { get; }
 
-        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
+        public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) SetItemChecked(i, false); }
+
+        /// <summary>Keeps each item's CheckState as the list shows it.</summary>
+        protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
+        {
+            if (base.Items[ice.Index] is CheckedListBoxItem item) item.SetCheckStateSilently(ice.NewValue);
+            base.OnItemCheck(ice);
+        }
+
+        internal void OnItemChanged(CheckedListBoxItem item)
+        {
+            int index = base.Items.IndexOf(item);
+            if (index < 0) return;
+            if (GetItemCheckState(index) != item.CheckState) SetItemCheckState(index, item.CheckState);
+            RefreshItem(index);
+        }
+
+        /// <summary>The entries of a CheckedListBoxControl.</summary>
+        public partial class CheckedListBoxControlItems : System.Collections.Generic.IEnumerable<CheckedListBoxItem>
+        {
+            readonly CheckedListBoxControl owner;
+            internal CheckedListBoxControlItems(CheckedListBoxControl owner) { this.owner = owner; }
+
+            public int Count => owner.base_Items.Count;
+            public CheckedListBoxItem this[int index] => (CheckedListBoxItem)owner.base_Items[index];
+
+            public CheckedListBoxItem Add(object value, string description, CheckState checkState, bool enabled)
+            {
+                var item = new CheckedListBoxItem(value, description, checkState, enabled) { Owner = owner };
+                owner.base_Items.Add(item, checkState);
+                return item;
+            }
+
+            public System.Collections.Generic.IEnumerator<CheckedListBoxItem> GetEnumerator() => owner.base_Items.Cast<CheckedListBoxItem>().GetEnumerator();
+            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        }
+
+        ObjectCollection base_Items => base.Items;
     }
 
     /// <summary>A search box: a text editor whose text filters its client.</summary>

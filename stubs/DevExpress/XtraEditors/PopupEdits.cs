@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event EventHandler Closed;
-        public event CancelEventHandler QueryCloseUp;
 
         /// <summary>Whether the drop-down is open.</summary>
         public virtual bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
@@ -45,14 +44,9 @@ namespace DevExpress.XtraEditors
         public void ClosePopup()
         {
             if (!IsPopupOpen) return;
-            var e = new CancelEventArgs();
-            QueryCloseUp?.Invoke(this, e);
-            if (e.Cancel) return;
             ClosePopupCore();
             OnPopupClosed();
         }
-
-        public void CancelPopup() => ClosePopup();
 
         protected virtual void OpenPopup() { if (Inner is ComboBox c) c.DroppedDown = true; }
         protected virtual void ClosePopupCore() { if (Inner is ComboBox c) c.DroppedDown = false; }
@@ -292,12 +286,10 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
 
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         void RaiseSelectedIndexChanged()
         {
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseSelectedIndexChanged(this);
         }
 
@@ -312,12 +304,6 @@ namespace DevExpress.XtraEditors
                 EditValue = value < 0 ? null : Properties.Items[value];
                 if (old != SelectedIndex) RaiseSelectedIndexChanged();
             }
-        }
-
-        public object SelectedItem
-        {
-            get { int i = SelectedIndex; return i >= 0 ? Properties.Items[i] : null; }
-            set => SelectedIndex = Properties.Items.IndexOf(value);
         }
 
         int IndexOfValue(object value)
@@ -389,13 +375,10 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
 
-        /// <summary>The data source row of the edit value (null when none).</summary>
-        public object GetSelectedDataRow() => Properties.GetRowByKeyValue(EditValue);
-
-        /// <summary>A field of the row of the edit value.</summary>
+        /// <summary>A field of the data source row of the edit value.</summary>
         public object GetColumnValue(string fieldName)
         {
-            var row = GetSelectedDataRow();
+            var row = Properties.GetRowByKeyValue(EditValue);
             return row == null ? null : Properties.GetMemberValue(row, fieldName);
         }
 
@@ -480,7 +463,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
         public event QueryResultValueEventHandler QueryResultValue;
-        public event QueryResultValueEventHandler QueryDisplayText;
 
         public override bool IsPopupOpen => dropDown != null && dropDown.Visible;
         protected override bool HasNativeDropDown => false;
@@ -489,7 +471,7 @@ namespace DevExpress.XtraEditors
         {
             var content = PopupContent();
             if (content == null) return;
-            dropDown = new ToolStripDropDown { AutoClose = Properties.CloseOnOuterMouseClick, Padding = Padding.Empty };
+            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             var size = Properties.PopupFormSize.IsEmpty ? new Size(Math.Max(Width, content.Width), content.Height) : Properties.PopupFormSize;
             content.Visible = true;
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
@@ -517,13 +499,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnPopupResult(object value) => EditValue = value;
 
-        protected override void ShowValue(object value)
-        {
-            var e = new QueryResultValueEventArgs(value);
-            e.Value = Properties.GetDisplayText(value);
-            QueryDisplayText?.Invoke(this, e);
-            Inner.Text = Convert.ToString(e.Value);
-        }
+        protected override void ShowValue(object value) => Inner.Text = Properties.GetDisplayText(value);
     }
 
     /// <summary>A drop-down list of check boxes. EditValue is the checked values joined by the
@@ -542,7 +518,6 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false, DropDownHeight = 1 };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
 
         public override object EditValue
         {
@@ -565,7 +540,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Makes EditValue the values of the checked items.</summary>
-        public void RefreshEditValue()
+        void RefreshEditValue()
         {
             var text = Properties.GetCheckedValuesText();
             base.EditValue = text;
@@ -605,7 +580,7 @@ namespace DevExpress.XtraEditors
         protected override Control PopupContent()
         {
             list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = BorderStyle.None };
-            if (Properties.SelectAllItemVisible) list.Items.Add(Properties.SelectAllItemCaption, Properties.Items.Count > 0 && Properties.Items.All(i => i.CheckState == CheckState.Checked));
+            list.Items.Add(Properties.SelectAllItemCaption, Properties.Items.Count > 0 && Properties.Items.All(i => i.CheckState == CheckState.Checked));
             foreach (var item in Properties.Items) list.Items.Add(item, item.CheckState);
             list.Height = Math.Min(300, Math.Max(1, list.Items.Count) * 18 + 4);
             list.Width = Math.Max(Width, 150);
@@ -613,26 +588,19 @@ namespace DevExpress.XtraEditors
             return list;
         }
 
+        /// <summary>The first entry checks or unchecks all the others.</summary>
         void OnListItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
         {
-            int offset = Properties.SelectAllItemVisible ? 1 : 0;
-            if (e.Index < offset)
-            {
-                list.ItemCheck -= OnListItemCheck;
-                for (int i = offset; i < list.Items.Count; i++) list.SetItemCheckState(i, e.NewValue);
-                list.ItemCheck += OnListItemCheck;
-                return;
-            }
-            var args = new Controls.ItemCheckEventArgs(e.Index - offset, e.NewValue);
-            ItemCheck?.Invoke(this, args);
-            Properties.RaiseItemCheck(this, args);
+            if (e.Index != 0) return;
+            list.ItemCheck -= OnListItemCheck;
+            for (int i = 1; i < list.Items.Count; i++) list.SetItemCheckState(i, e.NewValue);
+            list.ItemCheck += OnListItemCheck;
         }
 
         protected override void OnPopupResult(object value)
         {
             if (list == null) return;
-            int offset = Properties.SelectAllItemVisible ? 1 : 0;
-            for (int i = offset; i < list.Items.Count; i++)
+            for (int i = 1; i < list.Items.Count; i++)
                 ((CheckedListBoxItem)list.Items[i]).CheckState = list.GetItemCheckState(i);
             list = null;
             RefreshEditValue();

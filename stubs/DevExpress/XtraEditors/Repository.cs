@@ -48,14 +48,6 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The text shown for a value: the display format applied to it.</summary>
         public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
-
-        /// <summary>Copies the settings of another item of the same kind.</summary>
-        public virtual void Assign(RepositoryItem item)
-        {
-            if (item == null) return;
-            ReadOnly = item.ReadOnly; AutoHeight = item.AutoHeight; BorderStyle = item.BorderStyle;
-            Appearance.Assign(item.Appearance);
-        }
     }
 
     public partial class RepositoryItemTextEdit : RepositoryItem
@@ -65,18 +57,12 @@ namespace DevExpress.XtraEditors.Repository
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public int MaxLength { get; set; }
         public char PasswordChar { get; set; }
-        public bool UseSystemPasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
         public string NullText { get => nullText; set { nullText = value ?? ""; OnPropertiesChanged(); } }
         public override string GetDisplayText(object editValue) =>
             editValue == null || editValue is DBNull ? NullText : base.GetDisplayText(editValue);
     }
 
-    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
-    }
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
 
     public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
@@ -84,16 +70,13 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
         protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
-        protected internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);
     }
 
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
-        public bool PopupSizeable { get; set; } = true;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event EventHandler Closed;
@@ -131,8 +114,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1m;
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public partial class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
@@ -144,10 +125,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public partial class RepositoryItemCalcEdit : RepositoryItemPopupBase
-    {
-        public int Precision { get; set; } = 6;
-    }
+    public partial class RepositoryItemCalcEdit : RepositoryItemPopupBase { }
 
     /// <summary>The items of a combo box; the text editor may be disabled so only items can be picked.</summary>
     public partial class RepositoryItemComboBox : RepositoryItemPopupBaseAutoSearchEdit
@@ -156,15 +134,13 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
-        protected internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
+        protected internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
     }
 
     public partial class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public RepositoryItemImageComboBox() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
-        public object SmallImages { get; set; }
 
         /// <summary>Shows the description of the item whose value equals the edit value.</summary>
         public override string GetDisplayText(object editValue)
@@ -197,9 +173,7 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
         public int DropDownRows { get; set; } = 7;
-        public int PopupWidth { get; set; }
         public bool ShowFooter { get; set; } = true;
-        public bool ShowHeader { get; set; } = true;
         public BestFitMode BestFitMode { get; set; }
         public SearchMode SearchMode { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
@@ -229,21 +203,6 @@ namespace DevExpress.XtraEditors.Repository
                 if (RadioGroupItemCollection.ValuesEqual(GetKeyValue(row), keyValue)) return row;
             return null;
         }
-        public object GetDataSourceRowByKeyValue(object keyValue) => GetRowByKeyValue(keyValue);
-
-        /// <summary>The DisplayMember of the row whose ValueMember equals the key.</summary>
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            var row = GetRowByKeyValue(keyValue);
-            return row == null ? null : GetMemberValue(row, string.IsNullOrEmpty(DisplayMember) ? ValueMember : DisplayMember);
-        }
-
-        public object GetDataSourceValue(string fieldName, int rowIndex)
-        {
-            var rows = GetRows();
-            return rowIndex >= 0 && rowIndex < rows.Count ? GetMemberValue(rows[rowIndex], fieldName) : null;
-        }
-
         public int GetIndexByKeyValue(object keyValue)
         {
             var rows = GetRows();
@@ -264,7 +223,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemLookUpEdit() { Columns.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public int AutoSearchColumnIndex { get; set; }
     }
 
     /// <summary>Settings of the lookups that show a grid view in their drop-down; the view itself
@@ -290,9 +248,7 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
         public event QueryResultValueEventHandler QueryResultValue;
-        public event QueryResultValueEventHandler QueryDisplayText;
         protected internal void RaiseQueryResultValue(object sender, QueryResultValueEventArgs e) => QueryResultValue?.Invoke(sender, e);
     }
 
@@ -307,13 +263,10 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; } = "(Select All)";
-        public bool SelectAllItemVisible { get; set; } = true;
         public bool AllowMultiSelect { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; OnPropertiesChanged(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
-        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-        protected internal void RaiseItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e) => ItemCheck?.Invoke(sender, e);
 
         /// <summary>Rebuilds Items from the data source (keeping check marks of values still present).</summary>
         internal void SyncItemsFromDataSource()
@@ -370,7 +323,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public string DisplayValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public CheckStyles CheckStyle { get; set; }
         public StyleIndeterminate NullStyle { get; set; } = StyleIndeterminate.Grayed;
         public HorzAlignment GlyphAlignment { get; set; }
@@ -403,7 +355,6 @@ namespace DevExpress.XtraEditors.Repository
     public partial class CheckEditImageOptions : ImageOptions
     {
         public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
     }
 
     public partial class RepositoryItemRadioGroup : RepositoryItem
@@ -421,11 +372,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public partial class RepositoryItemPictureEdit : RepositoryItem
-    {
-        public PictureBoxSizeMode SizeMode { get; set; }
-        public bool ShowMenu { get; set; } = true;
-    }
+    public partial class RepositoryItemPictureEdit : RepositoryItem { }
 
     public partial class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
     public partial class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { }
@@ -449,9 +396,5 @@ namespace DevExpress.XtraEditors.Repository
         public bool PercentView { get; set; } = true;
     }
 
-    public partial class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
-    {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool Stopped { get; set; }
-    }
+    public partial class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar { }
 }
