@@ -1,0 +1,66 @@
+// Stand-in for the master-detail members of DevExpress.XtraGrid.Views.Grid.GridView (DevExpress
+// WinForms suite): expanding a master row binds a detail view (the level's template, or the one the
+// MasterRowGetLevelDefaultView handler gives) to the row's relation list. Detail views are not drawn.
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        readonly Dictionary<object, Dictionary<int, BaseView>> details = new Dictionary<object, Dictionary<int, BaseView>>();
+
+        GridLevelNode LevelNode()
+        {
+            if (GridControl == null) return null;
+            if (GridControl.MainView == this) return GridControl.LevelTree;
+            return Find(GridControl.LevelTree);
+            GridLevelNode Find(GridLevelNode n) { foreach (var c in n.Nodes) { if (c.LevelTemplate == this) return c; var f = Find(c); if (f != null) return f; } return null; }
+        }
+
+        public int GetRelationCount(int rowHandle) => LevelNode()?.Nodes.Count ?? 0;
+        public string GetRelationName(int rowHandle, int relationIndex) { var n = LevelNode(); return n != null && relationIndex < n.Nodes.Count ? n.Nodes[relationIndex].RelationName : ""; }
+
+        public void ExpandMasterRow(int rowHandle) => ExpandMasterRow(rowHandle, 0);
+
+        public void ExpandMasterRow(int rowHandle, int relationIndex)
+        {
+            var row = GetRow(rowHandle);
+            var node = LevelNode();
+            if (row == null || node == null || relationIndex < 0 || relationIndex >= node.Nodes.Count) return;
+            var level = node.Nodes[relationIndex];
+            var view = RaiseMasterRowGetLevelDefaultView(rowHandle, relationIndex, level.LevelTemplate);
+            if (!(view is ColumnView detail)) return;
+            var rel = TypeDescriptor.GetProperties(row).Find(level.RelationName, true)?.GetValue(row);
+            if (detail.GridControl == null) detail.GridControl = GridControl;
+            detail.ParentView = this;
+            detail.SourceRow = row;
+            detail.SourceRowHandle = rowHandle;
+            detail.LevelName = level.RelationName;
+            detail.SetDataSource(rel is IEnumerable && !(rel is string) ? rel : null, "");
+            if (!details.TryGetValue(row, out var rels)) details[row] = rels = new Dictionary<int, BaseView>();
+            rels[relationIndex] = detail;
+        }
+
+        public void CollapseMasterRow(int rowHandle) { var row = GetRow(rowHandle); if (row != null) details.Remove(row); }
+        public void CollapseMasterRow(int rowHandle, int relationIndex) { var row = GetRow(rowHandle); if (row != null && details.TryGetValue(row, out var r)) r.Remove(relationIndex); }
+        public void CollapseAllDetails() => details.Clear();
+        public void ExpandAllDetails() { for (int h = 0; h < RowCount; h++) ExpandMasterRow(h); }
+        public bool GetMasterRowExpanded(int rowHandle) { var row = GetRow(rowHandle); return row != null && details.TryGetValue(row, out var r) && r.Count > 0; }
+        public void SetMasterRowExpanded(int rowHandle, bool expanded) { if (expanded) ExpandMasterRow(rowHandle); else CollapseMasterRow(rowHandle); }
+
+        /// <summary>The detail view of an expanded master row, or null when the row is not expanded.</summary>
+        public BaseView GetDetailView(int rowHandle, int relationIndex)
+        {
+            var row = GetRow(rowHandle);
+            return row != null && details.TryGetValue(row, out var r) && r.TryGetValue(relationIndex, out var v) ? v : null;
+        }
+
+        public BaseView GetVisibleDetailView(int rowHandle) => GetDetailView(rowHandle, 0);
+        public void CloseEditForm() => CloseEditor();
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
+    }
+}
