@@ -1,7 +1,37 @@
 // BelteTix.Data.AccommodationType: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class AccommodationType
     {
+        public double Adult { get; set; }
+        public static int AllRoom { get; set; }
+        public int? Child { get; set; }
+        public byte? Child1Begin { get; set; }
+        public byte? Child1End { get; set; }
+        public decimal Child1Percent { get; set; }
+        public byte? Child2Begin { get; set; }
+        public byte? Child2End { get; set; }
+        public decimal Child2Percent { get; set; }
+        public byte? Child3Begin { get; set; }
+        public byte? Child3End { get; set; }
+        public decimal Child3Percent { get; set; }
+        public byte? Child4Begin { get; set; }
+        public byte? Child4End { get; set; }
+        public decimal Child4Percent { get; set; }
+        public byte? Child5Begin { get; set; }
+        public byte? Child5End { get; set; }
+        public decimal Child5Percent { get; set; }
+        public byte Child6Begin { get; set; }
+        public byte Child6End { get; set; }
+        public decimal Child6Percent { get; set; }
+        public string ChildInfo { get; set; }
+        public List<ContractRoomPrice> ContractRoomPrices { get; set; }
+        public ContractRoomType ContractRoomType { get; set; }
+        public int ContractRoomTypeId { get; set; }
+        public double? Multiplier { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public double Value { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class AlternativeFlight
     {
+        public string Departure { get; set; }
+        public decimal PackagePrice { get; set; }
+        public string Return { get; set; }
     }
 }

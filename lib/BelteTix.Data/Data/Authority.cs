@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class Authority
     {
+        public string Code { get; set; }
+        public string FormName { get; set; }
+        public int MainAuthority { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public State State { get; set; }
     }
 }

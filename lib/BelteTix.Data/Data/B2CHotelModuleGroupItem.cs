@@ -3,5 +3,16 @@ namespace BelteTix.Data
 {
     public class B2CHotelModuleGroupItem
     {
+        public int Child { get; set; }
+        public int Child1Age { get; set; }
+        public int Child2Age { get; set; }
+        public int Child3Age { get; set; }
+        public int Child4Age { get; set; }
+        public int Child5Age { get; set; }
+        public int Child6Age { get; set; }
+        public int HotelModuleGroupId { get; set; }
+        public int Pax { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class B2CPage
     {
+        public string ContentHtml { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

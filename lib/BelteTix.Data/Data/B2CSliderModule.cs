@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class B2CSliderModule
     {
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class B2Cmoduletype
     {
+        public static B2Cmoduletype B2CChalet { get; set; }
+        public static B2Cmoduletype B2CHotelIzmirRecommended { get; set; }
+        public static B2Cmoduletype B2CHotelRecommended { get; set; }
+        public static B2Cmoduletype MenuModules { get; set; }
     }
 }

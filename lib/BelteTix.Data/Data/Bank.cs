@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class Bank
     {
+        public string IBAN { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class BoardCost
     {
+        public int? BoardId { get; set; }
+        public int ContractId { get; set; }
+        public bool MainBoard { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

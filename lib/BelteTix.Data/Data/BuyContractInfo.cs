@@ -3,5 +3,15 @@ namespace BelteTix.Data
 {
     public class BuyContractInfo
     {
+        public int BuyContractId { get; set; }
+        public short? BuySale { get; set; }
+        public int ContractDate { get; set; }
+        public int ContractDateEnd { get; set; }
+        public string DirectlyHotel { get; set; }
+        public string GroupRemark { get; set; }
+        public int HotelId { get; set; }
+        public int IntegrationStatus { get; set; }
+        public int RecId { get; set; }
+        public int? SourceId { get; set; }
     }
 }

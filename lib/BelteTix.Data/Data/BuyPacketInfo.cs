@@ -3,5 +3,15 @@ namespace BelteTix.Data
 {
     public class BuyPacketInfo
     {
+        public int? Authority { get; set; }
+        public int BuyPacktetId { get; set; }
+        public int? BuySale { get; set; }
+        public int ContractId { get; set; }
+        public string GroupRemark { get; set; }
+        public int? HotelId { get; set; }
+        public int IntegrationStatus { get; set; }
+        public int PacketType { get; set; }
+        public int RecId { get; set; }
+        public int? SourceId { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class CIPResponse
     {
+        public string message { get; set; }
+        public bool success { get; set; }
     }
 }

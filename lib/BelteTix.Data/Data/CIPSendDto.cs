@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CIPSendDto
     {
+        public bool Departure { get; set; }
+        public int RecId { get; set; }
+        public bool Reservation { get; set; }
+        public bool Send { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class CanDeletedInfo
     {
+        public string TableName { get; set; }
     }
 }

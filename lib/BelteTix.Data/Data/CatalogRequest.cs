@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CatalogRequest
     {
+        public bool FromFile { get; set; }
+        public int OperatorId { get; set; }
+        public int SeasonId { get; set; }
+        public int SubRegionId { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class ChargeInvoice
     {
+        public bool IlkSatir { get; set; }
+        public SupplierInvoice SupplierInvoice { get; set; }
+        public TicketCharge TicketCharge { get; set; }
     }
 }

@@ -1,7 +1,18 @@
 // BelteTix.Data.CheckStopSaleRequest: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class CheckStopSaleRequest
     {
+        public int Active { get; set; }
+        public DateTime BeginDate { get; set; }
+        public List<int> Boards { get; set; }
+        public DateTime EndDate { get; set; }
+        public List<Hotel> Hotels { get; set; }
+        public int OperatorId { get; set; }
+        public int Pax { get; set; }
+        public List<RoomType> RoomTypes { get; set; }
+        public int StopType { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class CodeCaption
     {
+        public string Caption { get; set; }
+        public System.Collections.ICollection CodeDefaults { get; set; }
+        public string CodeName { get; set; }
+        public int Forced { get; set; }
+        public State State { get; set; }
+        public string TableName { get; set; }
     }
 }

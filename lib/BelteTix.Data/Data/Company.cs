@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class Company
     {
+        public string CompanyCode { get; set; }
+        public string Name { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ConMinStayRoom
     {
+        public int MinStayId { get; set; }
+        public int RecId { get; set; }
+        public int RoomTypeId { get; set; }
+        public State State { get; set; }
     }
 }

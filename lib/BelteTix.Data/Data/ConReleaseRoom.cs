@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ConReleaseRoom
     {
+        public int RecId { get; set; }
+        public int ReleaseId { get; set; }
+        public int RoomTypeId { get; set; }
+        public State State { get; set; }
     }
 }

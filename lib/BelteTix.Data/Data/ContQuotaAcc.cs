@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class ContQuotaAcc
     {
+        public byte Adult { get; set; }
+        public int QuotaId { get; set; }
+        public State State { get; set; }
     }
 }

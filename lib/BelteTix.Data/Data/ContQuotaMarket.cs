@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ContQuotaMarket
     {
+        public int MarketId { get; set; }
+        public int QuotaId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class ContQuotaRoom
     {
+        public int RoomTypeId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class ContractMarket
     {
+        public int ContractId { get; set; }
+        public Market Market { get; set; }
+        public int? MarketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ContractOperator
     {
+        public int ContractId { get; set; }
+        public int? OperatorId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

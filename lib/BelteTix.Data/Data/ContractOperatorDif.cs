@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class ContractOperatorDif
     {
+        public int? OperatorId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ContractOperatorGroup
     {
+        public int ContractId { get; set; }
+        public int? OperatorGroupId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

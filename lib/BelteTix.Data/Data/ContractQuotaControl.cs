@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ContractQuotaControl
     {
+        public int GroupType { get; set; }
+        public int Quota { get; set; }
+        public string Remark { get; set; }
+        public int RoomNumber { get; set; }
     }
 }

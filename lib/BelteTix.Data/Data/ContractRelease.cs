@@ -1,7 +1,17 @@
 // BelteTix.Data.ContractRelease: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ContractRelease
     {
+        public DateTime? BeginDate { get; set; }
+        public List<ConReleaseRoom> ConReleaseRooms { get; set; }
+        public int ContractId { get; set; }
+        public byte? DayNumber { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int RecId { get; set; }
+        public string RoomRemark { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,16 @@ namespace BelteTix.Data
 {
     public class ContractRemarkId
     {
+        public int AccType { get; set; }
+        public int BoardId { get; set; }
+        public int BuyContractId { get; set; }
+        public int BuySale { get; set; }
+        public short MinStayDay { get; set; }
+        public int? OptionDay { get; set; }
+        public int PaymentDay { get; set; }
+        public int QuotaContractId { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public int SeasonId { get; set; }
     }
 }

@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class ContractRoomPrice
     {
+        public int? AccommodationTypeId { get; set; }
+        public int? ContractPeriodId { get; set; }
+        public double Multiplier { get; set; }
+        public int RecId { get; set; }
+        public double? RoomPrice { get; set; }
+        public State State { get; set; }
+        public int Value { get; set; }
     }
 }

@@ -1,7 +1,22 @@
 // BelteTix.Data.ContractRoomType: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ContractRoomType
     {
+        public List<AccommodationType> AccommodationTypes { get; set; }
+        public int BuySale { get; set; }
+        public int ContractId { get; set; }
+        public List<ContractPeriod> ContractPeriods { get; set; }
+        public int? HotelId { get; set; }
+        public HotelRoomType HotelRoomType { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+        public int MaxAdult { get; set; }
+        public int MaxChildren { get; set; }
+        public int MaxGuest { get; set; }
+        public int MinPaidAdult { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int StayDay { get; set; }
     }
 }

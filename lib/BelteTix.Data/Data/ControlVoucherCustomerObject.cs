@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class ControlVoucherCustomerObject
     {
+        public short? Age { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
     }
 }

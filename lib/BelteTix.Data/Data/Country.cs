@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class Country
     {
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class CrossCountry
     {
+        public string OperatorCountryCode { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CrossCurrency
     {
+        public int CurrencyId { get; set; }
+        public string CurrencyName { get; set; }
+        public int OperatorId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class CrossFlight
     {
+        public object CrossFlightEntegrass { get; set; }
+        public int? FlightId { get; set; }
+        public dynamic OperatorFlight { get; set; }
     }
 }

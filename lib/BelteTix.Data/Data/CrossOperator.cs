@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class CrossOperator
     {
+        public int? OperatorId { get; set; }
+        public dynamic OperatorText { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class CrossRegion
     {
+        public int OperatorRecId { get; set; }
+        public string OperatorRegionCode { get; set; }
+        public int RecId { get; set; }
+        public int RegionRecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CrossSeason
     {
+        public int OperatorId { get; set; }
+        public string OperatorSeason { get; set; }
+        public int SeasonId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CrossTransferType
     {
+        public string Code { get; set; }
+        public string Direction { get; set; }
+        public string OperatorTransferType { get; set; }
+        public int? TransferTypeId { get; set; }
     }
 }

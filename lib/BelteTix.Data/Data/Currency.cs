@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class Currency
     {
+        public string Code { get; set; }
+        public string Code3 { get; set; }
+        public string CurencyCode { get; set; }
+        public static string CurrencyEUR { get; set; }
+        public int CurrencyId { get; set; }
+        public bool IsBase { get; set; }
+        public bool ManualUpdate { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CustomerPriceDetail
     {
+        public int index { get; set; }
+        public int PacketExtraPrice { get; set; }
+        public double Price { get; set; }
+        public int Type { get; set; }
     }
 }

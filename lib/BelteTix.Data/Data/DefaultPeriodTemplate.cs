@@ -1,7 +1,9 @@
 // BelteTix.Data.DefaultPeriodTemplate: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class DefaultPeriodTemplate
     {
+        public List<object> DefaultPeriodDetails { get; set; }
     }
 }

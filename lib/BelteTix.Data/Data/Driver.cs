@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class Driver
     {
+        public string DriverName { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class Egitim
     {
+        public string Name { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class ExtraPrice
     {
+        public int ExtraType { get; set; }
+        public int RecId { get; set; }
     }
 }

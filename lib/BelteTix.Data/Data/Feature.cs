@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class Feature
     {
+        public string Code { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

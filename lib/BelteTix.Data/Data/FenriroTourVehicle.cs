@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class FenriroTourVehicle
     {
+        public int BreakPoint { get; set; }
+        public bool isChanged { get; set; }
+        public int? MainRecId { get; set; }
+        public int RecId { get; set; }
+        public int TourVehicleJobId { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class FieldLogDetail
     {
+        public string Name { get; set; }
+        public decimal NewValue { get; set; }
+        public decimal OldValue { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class FilterChildAgeInfo
     {
+        public byte BeginAge { get; set; }
+        public byte EndAge { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class FilterDayInfo
     {
+        public int BeginDay { get; set; }
+        public int EndDay { get; set; }
     }
 }

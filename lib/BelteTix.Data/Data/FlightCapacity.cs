@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class FlightCapacity
     {
+        public string FlightClass { get; set; }
+        public int MainClassId { get; set; }
+        public int RecId { get; set; }
+        public string SeatCapacity { get; set; }
+        public int SeatFilledNumber { get; set; }
+        public State State { get; set; }
+        public int SubClassId { get; set; }
     }
 }

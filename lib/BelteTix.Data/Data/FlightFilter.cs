@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class FlightFilter
     {
+        public int FlightType { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class FlightInfo
     {
+        public int? RoundTrip { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class FlightInsurance
     {
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class FlightObject
     {
+        public string Departure { get; set; }
+        public int InsuranceId { get; set; }
+        public string Return { get; set; }
     }
 }

@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class FlightPriceList
     {
+        public int ArrivalContractId { get; set; }
+        public double ArrivalPrice { get; set; }
+        public decimal CommisionPrice { get; set; }
+        public double FlightMarkupPrice { get; set; }
+        public int InsuranceId { get; set; }
+        public double InsuranceMarkupPrice { get; set; }
+        public double InsurancePrice { get; set; }
     }
 }

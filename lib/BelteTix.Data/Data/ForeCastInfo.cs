@@ -1,7 +1,21 @@
 // BelteTix.Data.ForeCastInfo: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ForeCastInfo
     {
+        public List<object> Accommodations { get; set; }
+        public int BeginDate { get; set; }
+        public string Contract { get; set; }
+        public int ContractId { get; set; }
+        public int EndDate { get; set; }
+        public string Guaranty { get; set; }
+        public string HotelID { get; set; }
+        public string Operator { get; set; }
+        public List<Operator> Operators { get; set; }
+        public int Quota { get; set; }
+        public List<object> QuotaContracts { get; set; }
+        public int RecId { get; set; }
+        public string? RoomDescription { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class ForecastReleaseLine
     {
+        public int BeginDate { get; set; }
+        public int ContractId { get; set; }
+        public int EndDate { get; set; }
     }
 }

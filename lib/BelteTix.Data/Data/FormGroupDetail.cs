@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class FormGroupDetail
     {
+        public int? FormId { get; set; }
+        public int? GroupId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int? WebView { get; set; }
     }
 }

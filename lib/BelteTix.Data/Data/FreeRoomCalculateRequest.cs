@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class FreeRoomCalculateRequest
     {
+        public bool IsSale { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class FreeRoomInfo
     {
+        public int? Authority { get; set; }
+        public int? HotelId { get; set; }
+        public int RecId { get; set; }
     }
 }

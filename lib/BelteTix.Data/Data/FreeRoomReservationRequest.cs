@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class FreeRoomReservationRequest
     {
+        public int BuySale { get; set; }
+        public int FreeRoomId { get; set; }
     }
 }

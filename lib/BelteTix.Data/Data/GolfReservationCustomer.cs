@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class GolfReservationCustomer
     {
+        public Customer Customer { get; set; }
+        public int? CustomerId { get; set; }
+        public int ReservationId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class GolfReservationDetail
     {
+        public int? CourseId { get; set; }
+        public int? GameTypeId { get; set; }
+        public int RecId { get; set; }
+        public int ReservationId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class GridSetting
     {
+        public string FormName { get; set; }
+        public string GridName { get; set; }
+        public string UserCode { get; set; }
+        public char XmlData { get; set; }
     }
 }

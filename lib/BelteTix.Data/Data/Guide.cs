@@ -1,7 +1,12 @@
 // BelteTix.Data.Guide: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class Guide
     {
+        public string GuideCode { get; set; }
+        public List<GuideHotelInfo> GuideHotelInfoes { get; set; }
+        public string GuideName { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class GuideCommControl
     {
+        public bool CollectControl { get; set; }
+        public int CommisionId { get; set; }
+        public int CommLock { get; set; }
+        public int? ComRecId { get; set; }
+        public Currency Currency { get; set; }
+        public bool? Lock { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class GuideFlyRep
     {
+        public decimal ATotal { get; set; }
+        public int CYPPax { get; set; }
+        public int ISRPax { get; set; }
+        public int ISTPax { get; set; }
+        public decimal TotalPax { get; set; }
     }
 }

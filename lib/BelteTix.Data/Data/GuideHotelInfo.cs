@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class GuideHotelInfo
     {
+        public int HotelId { get; set; }
     }
 }

@@ -1,7 +1,14 @@
 // BelteTix.Data.GuideOperationFilter: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class GuideOperationFilter
     {
+        public DateTime BeginDate { get; set; }
+        public DateTime EndDate { get; set; }
+        public List<int> Guides { get; set; }
+        public List<Tour> Tours { get; set; }
+        public byte Type { get; set; }
     }
 }

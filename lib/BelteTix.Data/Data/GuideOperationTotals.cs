@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class GuideOperationTotals
     {
+        public int GuideId { get; set; }
+        public int TransferCount { get; set; }
+        public string TransferRoute { get; set; }
+        public int TurCount { get; set; }
+        public string TurRoute { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class GuidePerform
     {
+        public double? ATotal { get; set; }
+        public int GRevenue { get; set; }
+        public double? GTotal { get; set; }
+        public int SRevenue { get; set; }
+        public double? STotal { get; set; }
     }
 }

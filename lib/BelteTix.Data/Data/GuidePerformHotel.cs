@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class GuidePerformHotel
     {
+        public decimal? ATotal { get; set; }
+        public int GRevenue { get; set; }
+        public decimal? GTotal { get; set; }
+        public int SRevenue { get; set; }
+        public decimal? STotal { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class GuideType
     {
+        public int GuideTypeRemark { get; set; }
+        public int GuidTypeCode { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class HotelAuthorizedOperatorList
     {
+        public int HotelId { get; set; }
+        public int OperatorId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class HotelCategory
     {
+        public string Code { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class HotelChildAge
     {
+        public int HotelId { get; set; }
+        public int MaxAge { get; set; }
+        public int MinAge { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

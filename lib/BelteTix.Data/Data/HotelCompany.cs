@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class HotelCompany
     {
+        public int? CompanyId { get; set; }
+        public int HotelId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

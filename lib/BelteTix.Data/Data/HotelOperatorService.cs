@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class HotelOperatorService
     {
+        public int HotelId { get; set; }
+        public int IntegrationId { get; set; }
+        public int OperatorId { get; set; }
+        public int RecId { get; set; }
+        public int? ServiceId { get; set; }
+        public State State { get; set; }
     }
 }

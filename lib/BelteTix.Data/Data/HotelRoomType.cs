@@ -3,5 +3,16 @@ namespace BelteTix.Data
 {
     public class HotelRoomType
     {
+        public int? HotelId { get; set; }
+        public int MaxAdult { get; set; }
+        public int MaxChildren { get; set; }
+        public int MaxGuest { get; set; }
+        public int MinPaidAdult { get; set; }
+        public bool Passive { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public RoomType RoomType { get; set; }
+        public int? RoomTypeId { get; set; }
+        public State State { get; set; }
     }
 }

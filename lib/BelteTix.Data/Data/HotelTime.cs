@@ -1,7 +1,9 @@
 // BelteTix.Data.HotelTime: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class HotelTime
     {
+        public DateTime Time { get; set; }
     }
 }

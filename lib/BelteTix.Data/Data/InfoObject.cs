@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class InfoObject
     {
+        public int? HotelId { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class IntAccommodation
     {
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public int Multiple { get; set; }
+        public int RecId { get; set; }
+        public object SpecialPrices { get; set; }
+        public decimal Value { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class IntContractRoom
     {
+        public object Accommodations { get; set; }
+        public IntHotelRoom HotelRoom { get; set; }
+        public object Periods { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class IntContractRoomPrice
     {
+        public int AccommodationId { get; set; }
+        public int Multiple { get; set; }
+        public int PeriodId { get; set; }
+        public decimal Price { get; set; }
+        public int RecId { get; set; }
+        public decimal Value { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class IntPacketDays
     {
+        public int BeginDay { get; set; }
+        public int DayNumber { get; set; }
+        public int EndDay { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class IntPacketFreeDays
     {
+        public int BeginDay { get; set; }
+        public int EndDay { get; set; }
+        public int FreeDay { get; set; }
     }
 }

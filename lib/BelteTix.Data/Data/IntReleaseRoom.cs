@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class IntReleaseRoom
     {
+        public int RecId { get; set; }
+        public int ReleaseId { get; set; }
+        public int RoomId { get; set; }
     }
 }

@@ -1,7 +1,13 @@
 // BelteTix.Data.IntRoomPeriod: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class IntRoomPeriod
     {
+        public DateTime BeginDate { get; set; }
+        public DateTime EndDate { get; set; }
+        public string IsAccommodation { get; set; }
+        public decimal Price { get; set; }
+        public int RecId { get; set; }
     }
 }

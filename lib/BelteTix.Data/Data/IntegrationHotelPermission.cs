@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class IntegrationHotelPermission
     {
+        public int HotelId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int UserId { get; set; }
     }
 }

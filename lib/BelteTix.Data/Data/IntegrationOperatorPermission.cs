@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class IntegrationOperatorPermission
     {
+        public int? OperatorId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int UserId { get; set; }
     }
 }

@@ -3,5 +3,14 @@ namespace BelteTix.Data
 {
     public class IntegrationServiceConfig
     {
+        public string Address { get; set; }
+        public string Description { get; set; }
+        public int IntegrationId { get; set; }
+        public string Name { get; set; }
+        public int? OperatorId { get; set; }
+        public string Password { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public string Username { get; set; }
     }
 }

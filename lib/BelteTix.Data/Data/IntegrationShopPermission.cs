@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class IntegrationShopPermission
     {
+        public int RecId { get; set; }
+        public int ShopId { get; set; }
+        public State State { get; set; }
+        public int UserId { get; set; }
     }
 }

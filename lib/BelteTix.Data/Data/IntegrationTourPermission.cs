@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class IntegrationTourPermission
     {
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int TourId { get; set; }
+        public int UserId { get; set; }
     }
 }

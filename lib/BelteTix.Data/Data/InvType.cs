@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class InvType
     {
+        public string Name { get; set; }
+        public int Value { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class InvoiceImportType
     {
+        public static InvoiceImportType JSON { get; set; }
+        public static InvoiceImportType XML { get; set; }
     }
 }

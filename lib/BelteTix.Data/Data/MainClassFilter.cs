@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class MainClassFilter
     {
+        public int ClassType { get; set; }
     }
 }

@@ -1,7 +1,10 @@
 // BelteTix.Data.MissingDatesInfo: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class MissingDatesInfo
     {
+        public Hotel Hotel { get; set; }
+        public DateTime MissingDate { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class MyRemark
     {
+        public string Remark { get; set; }
+        public string Voucher { get; set; }
     }
 }

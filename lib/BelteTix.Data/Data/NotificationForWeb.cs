@@ -1,7 +1,11 @@
 // BelteTix.Data.NotificationForWeb: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class NotificationForWeb
     {
+        public List<WebMessage> Descriptions { get; set; }
+        public List<WebMessage> Errors { get; set; }
+        public bool IsSuccess { get; set; }
     }
 }

@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class OTCustomer
     {
+        public string ExtraService { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public int OnlyTransferId { get; set; }
+        public string Titler { get; set; }
+        public string TransferRemark { get; set; }
+        public string Voucher { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class OnlyTransferChangeCustomer
     {
+        public int ArrVehicle { get; set; }
+        public int DepVehicle { get; set; }
+        public string ErrorRemark { get; set; }
+        public int OnlyTransferId { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class OnlyTransferExtraService
     {
+        public int ArrDep { get; set; }
+        public bool Deleted { get; set; }
+        public int OnlyTransferCustomerId { get; set; }
+        public int ServiceTypeId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class OnlyTransferInfo
     {
+        public int? Authority { get; set; }
+        public int Deleted { get; set; }
+        public int? HandingFeePrice { get; set; }
+        public bool IsChanged { get; set; }
+        public bool Lock { get; set; }
+        public int RecId { get; set; }
+        public bool ResLock { get; set; }
+        public string Voucher { get; set; }
     }
 }

@@ -3,5 +3,18 @@ namespace BelteTix.Data
 {
     public class OperationControl
     {
+        public int? Adult { get; set; }
+        public int? Baby { get; set; }
+        public int? Child { get; set; }
+        public double Cost { get; set; }
+        public int CostCurrencyId { get; set; }
+        public double ExtraCost { get; set; }
+        public double ExtraCostLocal { get; set; }
+        public int InvoiceCurr { get; set; }
+        public double LocalAmount { get; set; }
+        public int RecId { get; set; }
+        public int? TourId { get; set; }
+        public bool TvLock { get; set; }
+        public double TvRate { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class OperationOperators
     {
+        public int Adult { get; set; }
+        public int Baby { get; set; }
+        public int Chd { get; set; }
+        public string OperatorCode { get; set; }
+        public int PaidChd { get; set; }
     }
 }

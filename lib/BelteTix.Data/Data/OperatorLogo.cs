@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class OperatorLogo
     {
+        public byte[] Logo { get; set; }
+        public int OperatorId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class OperatorPriceGroup
     {
+        public string Code { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class OtherOperatorDto
     {
+        public int ContractId { get; set; }
+        public int OperatorId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class OtherOperatorPrice
     {
+        public string CurrencyCode { get; set; }
+        public double DiffPrice { get; set; }
+        public double NewPrice { get; set; }
+        public string OperatorName { get; set; }
     }
 }

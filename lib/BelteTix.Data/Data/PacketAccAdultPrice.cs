@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class PacketAccAdultPrice
     {
+        public int? Adult { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public decimal Percent { get; set; }
+        public double? Price { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

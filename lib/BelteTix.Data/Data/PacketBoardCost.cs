@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class PacketBoardCost
     {
+        public int? BoardCostId { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

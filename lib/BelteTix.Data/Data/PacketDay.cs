@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class PacketDay
     {
+        public short? BeginDay { get; set; }
+        public short? DayNumber { get; set; }
+        public short? EndDay { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

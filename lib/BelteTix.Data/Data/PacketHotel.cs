@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class PacketHotel
     {
+        public int? HotelId { get; set; }
+        public State State { get; set; }
     }
 }

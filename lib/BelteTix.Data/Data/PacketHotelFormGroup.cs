@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class PacketHotelFormGroup
     {
+        public int? GroupId { get; set; }
+        public State State { get; set; }
     }
 }

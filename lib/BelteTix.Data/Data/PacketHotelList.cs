@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class PacketHotelList
     {
+        public int? HotelId { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

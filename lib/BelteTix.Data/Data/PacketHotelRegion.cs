@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class PacketHotelRegion
     {
+        public int? RegionId { get; set; }
+        public State State { get; set; }
     }
 }

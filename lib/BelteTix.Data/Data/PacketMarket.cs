@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class PacketMarket
     {
+        public Market Market { get; set; }
+        public int? MarketId { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

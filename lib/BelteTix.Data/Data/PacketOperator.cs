@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class PacketOperator
     {
+        public int? OperatorId { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class PacketOperatorList
     {
+        public int? OperatorId { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

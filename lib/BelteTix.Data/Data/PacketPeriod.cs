@@ -1,7 +1,18 @@
 // BelteTix.Data.PacketPeriod: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class PacketPeriod
     {
+        public int? AccommodationType { get; set; }
+        public double? BasicRoomPrice { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public List<PacketRoomPrice> PacketRoomPrices { get; set; }
+        public int PacketRoomTypeId { get; set; }
+        public PacketSpoRoomType PacketSpoRoomType { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -1,7 +1,17 @@
 // BelteTix.Data.PacketRelease: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class PacketRelease
     {
+        public DateTime BeginDate { get; set; }
+        public int DayNumber { get; set; }
+        public DateTime EndDate { get; set; }
+        public int PacketId { get; set; }
+        public List<PacketReleaseRoom> PacketReleaseRooms { get; set; }
+        public int RecId { get; set; }
+        public string RoomRemark { get; set; }
+        public State State { get; set; }
     }
 }

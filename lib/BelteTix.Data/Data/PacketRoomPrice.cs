@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class PacketRoomPrice
     {
+        public int Multiplier { get; set; }
+        public int PacketAccommodationTypeId { get; set; }
+        public int PacketPeriodId { get; set; }
+        public int RecId { get; set; }
+        public int RoomPrice { get; set; }
+        public State State { get; set; }
+        public int? Value { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class PacketRoomType
     {
+        public HotelRoomType HotelRoomType { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

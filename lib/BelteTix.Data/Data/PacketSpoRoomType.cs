@@ -1,7 +1,19 @@
 // BelteTix.Data.PacketSpoRoomType: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class PacketSpoRoomType
     {
+        public HotelRoomType HotelRoomType { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+        public int MaxAdult { get; set; }
+        public int MaxChildren { get; set; }
+        public string MaxGuest { get; set; }
+        public Packet Packet { get; set; }
+        public List<PacketAccommodationType> PacketAccommodationTypes { get; set; }
+        public int PacketId { get; set; }
+        public List<PacketPeriod> PacketPeriods { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -1,7 +1,13 @@
 // BelteTix.Data.PacketValidDateObject: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class PacketValidDateObject
     {
+        public DateTime isBeginDate { get; set; }
+        public List<int> PacketIds { get; set; }
+        public string UpdateUser { get; set; }
+        public DateTime ValidDate { get; set; }
     }
 }

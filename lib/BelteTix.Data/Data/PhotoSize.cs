@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class PhotoSize
     {
+        public int HeightSize { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public State State { get; set; }
+        public int Type { get; set; }
+        public int WithSize { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class PivotReport
     {
+        public int Category { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+        public State State { get; set; }
+        public string UserCode { get; set; }
+        public string XmlData { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class PlaceCategory
     {
+        public static string Airport { get; set; }
+        public static PlaceCategory City { get; set; }
+        public static PlaceCategory Country { get; set; }
+        public static PlaceCategory Hotel { get; set; }
+        public static PlaceCategory Region { get; set; }
     }
 }

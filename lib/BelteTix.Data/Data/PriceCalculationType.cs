@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class PriceCalculationType
     {
+        public static PriceCalculationType Both { get; set; }
+        public static PriceCalculationType Buy { get; set; }
+        public static PriceCalculationType BuyPrice { get; set; }
+        public static PriceCalculationType CustomPricePlanCross { get; set; }
+        public static decimal DefaultPrice { get; set; }
+        public static PriceCalculationType Sale { get; set; }
+        public static PriceCalculationType SaleBuyPrice { get; set; }
+        public static PriceCalculationType SalePrice { get; set; }
     }
 }

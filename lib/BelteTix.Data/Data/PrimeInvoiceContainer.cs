@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class PrimeInvoiceContainer
     {
+        public object Collects { get; set; }
+        public object Matches { get; set; }
+        public int ResId { get; set; }
     }
 }

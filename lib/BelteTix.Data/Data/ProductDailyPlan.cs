@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class ProductDailyPlan
     {
+        public int BoardId { get; set; }
+        public int? HotelId { get; set; }
+        public int HotelRoomTypeId { get; set; }
+        public int? OperationType { get; set; }
+        public int ProductId { get; set; }
+        public State State { get; set; }
+        public int? StayDay { get; set; }
+        public int? TourId { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class ProductPlanTemplateDetail
     {
+        public int BoardId { get; set; }
+        public int HotelId { get; set; }
+        public int HotelRoomTypeId { get; set; }
+        public int OperationType { get; set; }
+        public int StayDay { get; set; }
+        public int TourId { get; set; }
     }
 }

@@ -1,7 +1,13 @@
-// BelteTix.Data.ProductType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ProductType: kind of product a contract or a product screen handles.
 namespace BelteTix.Data
 {
-    public class ProductType
+    public enum ProductType
     {
+        Hotel = 1,
+        Transfer,
+        Activity,
+        Product,
+        YurtDisi,
+        GolfOyun,
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ProformaDetail
     {
+        public string? ServiceTypeCode { get; set; }
     }
 }

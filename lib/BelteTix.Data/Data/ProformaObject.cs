@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ProformaObject
     {
+        public string HotelName { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ProformaTotals
     {
+        public string CurencyCode { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class RegionsDuration
     {
+        public int FromRegion { get; set; }
+        public int ToRegion { get; set; }
     }
 }

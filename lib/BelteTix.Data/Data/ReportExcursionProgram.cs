@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ReportExcursionProgram
     {
+        public int SIRA { get; set; }
     }
 }

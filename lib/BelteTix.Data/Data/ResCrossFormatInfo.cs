@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ResCrossFormatInfo
     {
+        public string ResCrossExcludeLists { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class ResCrossMain
     {
+        public string FilePath { get; set; }
+        public Operator Operator { get; set; }
+        public int OperatorRecId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int? Type { get; set; }
     }
 }

@@ -1,7 +1,27 @@
 // BelteTix.Data.ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class ResDailyDetail
     {
+        public double? Amount { get; set; }
+        public double? BasicRoomPrice { get; set; }
+        public int BoardCostId { get; set; }
+        public int? BuyAmount { get; set; }
+        public int? BuySale { get; set; }
+        public int? ContractId { get; set; }
+        public int? CurrencyId { get; set; }
+        public int DayPacketId { get; set; }
+        public int? Extra { get; set; }
+        public double? LoacalAmount { get; set; }
+        public int? PacketId { get; set; }
+        public int? PacketType { get; set; }
+        public double? Rate { get; set; }
+        public int RecId { get; set; }
+        public int? ResDetailId { get; set; }
+        public ReservationDetail ReservationDetail { get; set; }
+        public State State { get; set; }
+        public DateTime? StayDate { get; set; }
+        public int? StayDay { get; set; }
     }
 }

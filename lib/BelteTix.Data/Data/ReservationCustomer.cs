@@ -1,7 +1,31 @@
 // BelteTix.Data.ReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class ReservationCustomer
     {
+        public int? ArrId { get; set; }
+        public int ArrTransfer { get; set; }
+        public Customer Customer { get; set; }
+        public int? CustomerId { get; set; }
+        public static string DataSource { get; set; }
+        public int? DepId { get; set; }
+        public int DepTransfer { get; set; }
+        public int RecId { get; set; }
+        public Reservation Reservation { get; set; }
+        public int ReservationId { get; set; }
+        public int? SrcFlightId { get; set; }
+        public int? SrcHotelId { get; set; }
+        public int? SrcRegionId { get; set; }
+        public int? SrcTransfer { get; set; }
+        public DateTime? SrcTransferDate { get; set; }
+        public int? SrcTransferType { get; set; }
+        public State State { get; set; }
+        public int? TrgFlightId { get; set; }
+        public int? TrgHotelId { get; set; }
+        public int? TrgRegionId { get; set; }
+        public int? TrgTransfer { get; set; }
+        public DateTime? TrgTransferDate { get; set; }
+        public int? TrgTransferType { get; set; }
     }
 }

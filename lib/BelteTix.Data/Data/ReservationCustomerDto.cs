@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class ReservationCustomerDto
     {
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -1,7 +1,37 @@
 // BelteTix.Data.ReservationDetailCustomer: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ReservationDetailCustomer
     {
+        public decimal ArrTransferPrice { get; set; }
+        public double? BuyAmount { get; set; }
+        public int BuyPacketExt { get; set; }
+        public Customer Customer { get; set; }
+        public int? CustomerId { get; set; }
+        public decimal DepTransferPrice { get; set; }
+        public int RecId { get; set; }
+        public ReservationDetail ReservationDetail { get; set; }
+        public int? ReservationDetailId { get; set; }
+        public List<ReservationExtraService> ReservationExtraServices { get; set; }
+        public double? SaleAmount { get; set; }
+        public int SalePacketExt { get; set; }
+        public int? Seperate { get; set; }
+        public int? SrcFlightId { get; set; }
+        public int? SrcHotelId { get; set; }
+        public int? SrcRegionId { get; set; }
+        public int? SrcTransfer { get; set; }
+        public DateTime SrcTransferDate { get; set; }
+        public int? SrcTransferType { get; set; }
+        public State State { get; set; }
+        public int? TransferArrId { get; set; }
+        public int? TransferDepId { get; set; }
+        public int? TrgFlightId { get; set; }
+        public int? TrgHotelId { get; set; }
+        public int? TrgRegionId { get; set; }
+        public int? TrgTransfer { get; set; }
+        public DateTime? TrgTransferDate { get; set; }
+        public int? TrgTransferType { get; set; }
     }
 }

@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class ReservationExtraService
     {
+        public int ArrDep { get; set; }
+        public int CustomerId { get; set; }
+        public bool Deleted { get; set; }
+        public int ServiceTypeId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class ReservationTypeForResTypeName
     {
+        public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

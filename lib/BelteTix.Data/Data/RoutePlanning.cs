@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class RoutePlanning
     {
+        public string Distance { get; set; }
+        public int RecId { get; set; }
+        public object RouteDetails { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class SINFacilityType
     {
+        public int? Authority { get; set; }
+        public int Id { get; set; }
+        public string LanguageCode { get; set; }
+        public string Name { get; set; }
+        public int? ParentFacilityTypeId { get; set; }
+        public State State { get; set; }
     }
 }

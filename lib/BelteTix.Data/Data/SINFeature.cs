@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class SINFeature
     {
+        public int? Authority { get; set; }
+        public int? FeatureCategoryId { get; set; }
+        public int Id { get; set; }
+        public string LanguageCode { get; set; }
+        public string Name { get; set; }
+        public int ParentFeatureId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,12 @@ namespace BelteTix.Data
 {
     public class SINFeatureCategory
     {
+        public int? Authority { get; set; }
+        public int Id { get; set; }
+        public string LanguageCode { get; set; }
+        public string Name { get; set; }
+        public int ParentFeatureCategoryId { get; set; }
+        public State State { get; set; }
+        public int Type { get; set; }
     }
 }

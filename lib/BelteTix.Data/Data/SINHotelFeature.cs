@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class SINHotelFeature
     {
+        public int? Authority { get; set; }
+        public int HotelId { get; set; }
+        public int Id { get; set; }
+        public bool IsSurcharge { get; set; }
+        public State State { get; set; }
     }
 }

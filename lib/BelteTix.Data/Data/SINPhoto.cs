@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class SINPhoto
     {
+        public int? Authority { get; set; }
+        public int HotelId { get; set; }
+        public int Id { get; set; }
+        public string Path { get; set; }
+        public int? RoomTypeId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -1,7 +1,20 @@
 // BelteTix.Data.SINRoomType: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class SINRoomType
     {
+        public int? Authority { get; set; }
+        public string Authority1 { get; set; }
+        public Hotel Hotel { get; set; }
+        public int HotelId { get; set; }
+        public HotelRoomType HotelRoomType { get; set; }
+        public int Id { get; set; }
+        public int MainRoomTypeId { get; set; }
+        public string Name { get; set; }
+        public List<SINPhoto> SINPhotoes { get; set; }
+        public List<SINRoomTypeFeature> SINRoomTypeFeatures { get; set; }
+        public List<SINRoomTypeTranslation> SINRoomTypeTranslations { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,14 @@ namespace BelteTix.Data
 {
     public class SINRoomTypeFeature
     {
+        public int? Authority { get; set; }
+        public string Authority1 { get; set; }
+        public int FeatureId { get; set; }
+        public int Id { get; set; }
+        public bool IsSurcharge { get; set; }
+        public int RoomTypeId { get; set; }
+        public SINFeature SINFeature { get; set; }
+        public SINRoomType SINRoomType { get; set; }
+        public State State { get; set; }
     }
 }

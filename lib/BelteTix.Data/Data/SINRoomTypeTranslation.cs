@@ -3,5 +3,16 @@ namespace BelteTix.Data
 {
     public class SINRoomTypeTranslation
     {
+        public int? Authority { get; set; }
+        public string Authority1 { get; set; }
+        public string BedSize { get; set; }
+        public string Description { get; set; }
+        public int Id { get; set; }
+        public string LanguageCode { get; set; }
+        public string Name { get; set; }
+        public string RoomSize { get; set; }
+        public int RoomTypeId { get; set; }
+        public SINRoomType SINRoomType { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class Season
     {
+        public string Code { get; set; }
+        public int RecId { get; set; }
     }
 }

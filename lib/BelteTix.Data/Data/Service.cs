@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class Service
     {
+        public int? RecId { get; set; }
+        public string ServiceCode { get; set; }
+        public string ServiceName { get; set; }
     }
 }

@@ -5,5 +5,11 @@ namespace BelteTix.Data
     {
         /// <summary>Service type code of a hotel reservation in invoice control rows.</summary>
         public const byte Rezervasyon = 1;
+        public string Code { get; set; }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public State State { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class Sex
     {
+        public string Name { get; set; }
+        public string Value { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class Shop
     {
+        public int RecId { get; set; }
+        public string ShopCode { get; set; }
+        public string ShopName { get; set; }
     }
 }

@@ -1,7 +1,107 @@
 // BelteTix.Data.ShopCalcControl: record of the program's own data model, as the screens and the Web API use it.
+using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ShopCalcControl
     {
+        public int? Adult { get; set; }
+        public string Age { get; set; }
+        public double Amount { get; set; }
+        public string Approval { get; set; }
+        public int? Baby { get; set; }
+        public DateTime? BirthDate { get; set; }
+        public decimal BonusAmount { get; set; }
+        public int? CancelAdult { get; set; }
+        public int? CancelBaby { get; set; }
+        public int? CancelChild { get; set; }
+        public DateTime CancelDate { get; set; }
+        public string CGuideCode { get; set; }
+        public string CGuideName { get; set; }
+        public int ChiefGuide { get; set; }
+        public int? Child { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
+        public decimal? CollectAmount { get; set; }
+        public DateTime CollectDate { get; set; }
+        public int? Control { get; set; }
+        public Country Country { get; set; }
+        public int CsCurrencyId { get; set; }
+        public string CustomerRemark { get; set; }
+        public DateTime DeliveryDate { get; set; }
+        public decimal? Discount { get; set; }
+        public decimal? DiscountPlus { get; set; }
+        public string FirstName { get; set; }
+        public string Free { get; set; }
+        public string GroupCode { get; set; }
+        public Guide Guide { get; set; }
+        public Hotel Hotel { get; set; }
+        public string HotelCode { get; set; }
+        public string HotelGuideCode { get; set; }
+        public string HotelGuideName { get; set; }
+        public string HotelName { get; set; }
+        public int InShop { get; set; }
+        public string LastName { get; set; }
+        public bool Lock { get; set; }
+        public string Neccessary { get; set; }
+        public decimal? NetPrice { get; set; }
+        public int operatorId { get; set; }
+        public int OwnerId { get; set; }
+        public int PassNo { get; set; }
+        public int PassSerialNo { get; set; }
+        public DateTime PickUpTime { get; set; }
+        public decimal ProductAmount { get; set; }
+        public int ProductId { get; set; }
+        public int? RecId { get; set; }
+        public string Remark { get; set; }
+        public Room Room { get; set; }
+        public DateTime SalesDate { get; set; }
+        public int? SellAdult { get; set; }
+        public int? SellBaby { get; set; }
+        public int? SellChild { get; set; }
+        public int SellType { get; set; }
+        public string Serial { get; set; }
+        public double ShopAdult { get; set; }
+        public int ShopChild { get; set; }
+        public string ShopControl { get; set; }
+        public DateTime ShopDate { get; set; }
+        public int? ShopId { get; set; }
+        public int ShopInfant { get; set; }
+        public List<Shop> Shops { get; set; }
+        public int? ShopTeen { get; set; }
+        public DateTime ShopTime { get; set; }
+        public int ShopType { get; set; }
+        public List<Supplier> Suppliers { get; set; }
+        public int TcNo { get; set; }
+        public int TCurrency { get; set; }
+        public string TDGuideCode { get; set; }
+        public int TDGuideId { get; set; }
+        public string TDGuideName { get; set; }
+        public string TdSubregion { get; set; }
+        public int? TdTourId { get; set; }
+        public string Teen { get; set; }
+        public int TicketCustomerId { get; set; }
+        public int? TicketId { get; set; }
+        public int TicketNo { get; set; }
+        public int TicketShopCustomerId { get; set; }
+        public int TicTourDateId { get; set; }
+        public string? Titler { get; set; }
+        public DateTime TourDate1 { get; set; }
+        public string TourGuideCode { get; set; }
+        public int TourGuideId { get; set; }
+        public string TourGuideName { get; set; }
+        public int TourPacketId { get; set; }
+        public string TourPacketName { get; set; }
+        public TourPrice TourPrice { get; set; }
+        public int TourShopId { get; set; }
+        public int TourVehicleId { get; set; }
+        public int TransferRegionId { get; set; }
+        public DateTime TransferTime { get; set; }
+        public int TscAmount { get; set; }
+        public int TscCurrencyId { get; set; }
+        public int TsSubRegion { get; set; }
+        public int TsTourId { get; set; }
+        public string Voucher { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class ShopCom
     {
+        public int ChiefGuide { get; set; }
+        public string CurencyCode { get; set; }
+        public string Remark { get; set; }
+        public int SellType { get; set; }
     }
 }

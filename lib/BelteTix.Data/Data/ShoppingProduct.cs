@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ShoppingProduct
     {
+        public int ChiefGuide { get; set; }
     }
 }

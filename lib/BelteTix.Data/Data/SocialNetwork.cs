@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class SocialNetwork
     {
+        public string Link { get; set; }
+        public string Name { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -1,7 +1,39 @@
 // BelteTix.Data.SpoExcelObject: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class SpoExcelObject
     {
+        public int? Adult { get; set; }
+        public double? BasicRoomPrice { get; set; }
+        public DateTime BeginDate { get; set; }
+        public string Board { get; set; }
+        public int? Child { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
+        public int? CurrencyId { get; set; }
+        public DateTime EndDate { get; set; }
+        public string HotelCode { get; set; }
+        public string HotelName { get; set; }
+        public int Market { get; set; }
+        public string? MarketRemark { get; set; }
+        public double? Multiplier { get; set; }
+        public int PeriodId { get; set; }
+        public int Quota { get; set; }
+        public int RecId { get; set; }
+        public DateTime RecordDate { get; set; }
+        public string Release { get; set; }
+        public string Remark { get; set; }
+        public double? RoomPriceRP { get; set; }
+        public string RoomType { get; set; }
+        public int? RoundType { get; set; }
+        public DateTime SalesDateBegin { get; set; }
+        public DateTime SalesDateEnd { get; set; }
+        public int StayType { get; set; }
+        public int? StdFam { get; set; }
+        public DateTime UpdateDate { get; set; }
+        public double? Value { get; set; }
+        public double? ValueRP { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class StopSaleBoard
     {
+        public int BoardId { get; set; }
+        public State State { get; set; }
+        public int StopId { get; set; }
     }
 }

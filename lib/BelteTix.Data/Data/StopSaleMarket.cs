@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class StopSaleMarket
     {
+        public int? MarketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int StopSaleId { get; set; }
     }
 }

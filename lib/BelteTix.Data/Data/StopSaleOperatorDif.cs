@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class StopSaleOperatorDif
     {
+        public int? OperatorId { get; set; }
+        public State State { get; set; }
+        public int StopSaleId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class StopSaleRoomAccAccomodation
     {
+        public int? Accomodation { get; set; }
+        public int RecId { get; set; }
+        public int RoomId { get; set; }
+        public State State { get; set; }
     }
 }

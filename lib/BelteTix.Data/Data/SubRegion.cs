@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class SubRegion
     {
+        public string Code { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public System.Data.DataRow SubRegionName { get; set; }
     }
 }

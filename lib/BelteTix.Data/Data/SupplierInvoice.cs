@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class SupplierInvoice
     {
+        public int Deleted { get; set; }
+        public State State { get; set; }
     }
 }

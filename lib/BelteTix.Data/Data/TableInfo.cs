@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TableInfo
     {
+        public string DataType { get; set; }
+        public string FieldName { get; set; }
+        public string LongName { get; set; }
+        public string MaxLenght { get; set; }
     }
 }

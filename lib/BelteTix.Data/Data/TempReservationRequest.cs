@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class TempReservationRequest
     {
+        public int RecId { get; set; }
+        public int Status { get; set; }
+        public int TempType { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class TicketAdd
     {
+        public int GuideId { get; set; }
     }
 }

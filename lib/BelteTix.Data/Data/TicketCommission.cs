@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class TicketCommission
     {
+        public int Amount { get; set; }
+        public Commission Commission { get; set; }
+        public Guide Guide { get; set; }
+        public State State { get; set; }
+        public Ticket Ticket { get; set; }
     }
 }

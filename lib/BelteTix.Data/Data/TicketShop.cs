@@ -1,7 +1,21 @@
 // BelteTix.Data.TicketShop: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class TicketShop
     {
+        public int Approval { get; set; }
+        public int Deleted { get; set; }
+        public int Neccessary { get; set; }
+        public int OrderNumber { get; set; }
+        public string Remark { get; set; }
+        public DateTime ShopDate { get; set; }
+        public bool ShopId { get; set; }
+        public DateTime ShopTime { get; set; }
+        public int ShopType { get; set; }
+        public State State { get; set; }
+        public Ticket Ticket { get; set; }
+        public int TicketId { get; set; }
+        public int TourShopId { get; set; }
     }
 }

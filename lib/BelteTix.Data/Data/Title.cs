@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class Title
     {
+        public string Type { get; set; }
     }
 }

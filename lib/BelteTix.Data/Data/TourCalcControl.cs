@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class TourCalcControl
     {
+        public decimal? ColAmount { get; set; }
+        public int ColCurrencyId { get; set; }
+        public decimal? ColRate { get; set; }
+        public Currency Currency { get; set; }
+        public bool hide { get; set; }
+        public sbyte NetPrice { get; set; }
+        public decimal PaymentDiff { get; set; }
+        public int RecId { get; set; }
     }
 }

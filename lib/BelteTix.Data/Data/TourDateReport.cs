@@ -3,5 +3,10 @@ namespace BelteTix.Data
 {
     public class TourDateReport
     {
+        public string beb { get; set; }
+        public string coc { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public string yet { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class TourPacket
     {
+        public Packet Packet { get; set; }
+        public int Passive { get; set; }
+        public bool RecId { get; set; }
+        public State State { get; set; }
+        public int? SupplierId { get; set; }
+        public int? TourId { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class TourType
     {
+        public int RecId { get; set; }
+        public int TourTypeCde { get; set; }
+        public int TourTypeName { get; set; }
     }
 }

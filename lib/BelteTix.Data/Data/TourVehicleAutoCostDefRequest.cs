@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class TourVehicleAutoCostDefRequest
     {
+        public TourDate TourDate { get; set; }
+        public int TourId { get; set; }
+        public int VehicleTypeId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TourVehicleCostDef
     {
+        public int Amount { get; set; }
+        public int CurrId { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class TourVehicleTicket
     {
+        public State State { get; set; }
+        public Ticket Ticket { get; set; }
+        public int TicketId { get; set; }
+        public int? TourVehicle { get; set; }
+        public int Transfer { get; set; }
+        public int TransferId { get; set; }
     }
 }

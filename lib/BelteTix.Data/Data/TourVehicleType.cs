@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class TourVehicleType
     {
+        public int Id { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TransferArrivalSubRegion
     {
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int SubRegionId { get; set; }
+        public int TransferPriceId { get; set; }
     }
 }

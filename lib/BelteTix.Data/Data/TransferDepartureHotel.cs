@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TransferDepartureHotel
     {
+        public int HotelId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int TransferPriceId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TransferDepartureRegion
     {
+        public int RecId { get; set; }
+        public int RegionId { get; set; }
+        public State State { get; set; }
+        public int TransferPriceId { get; set; }
     }
 }

@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class TransferIncExpReport
     {
+        public sbyte ArrPax { get; set; }
+        public decimal Cost { get; set; }
+        public int DeppPax { get; set; }
+        public sbyte NetAmount { get; set; }
+        public string OperatorCode { get; set; }
+        public double Profit { get; set; }
+        public int TotPax { get; set; }
+        public string Transfer { get; set; }
     }
 }

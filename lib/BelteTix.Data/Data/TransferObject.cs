@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class TransferObject
     {
+        public TransferItem Departure { get; set; }
+        public TransferItem Return { get; set; }
     }
 }

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class TransferOperation
     {
+        public int? TransferType { get; set; }
     }
 }

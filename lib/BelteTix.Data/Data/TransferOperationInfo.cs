@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class TransferOperationInfo
     {
+        public int HotelId { get; set; }
+        public int OperatorId { get; set; }
+        public int RecId { get; set; }
     }
 }

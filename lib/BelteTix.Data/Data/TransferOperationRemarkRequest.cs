@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TransferOperationRemarkRequest
     {
+        public object RecIdList { get; set; }
+        public string Remark { get; set; }
+        public string TransferRemark { get; set; }
+        public string VehicleRemark { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class TransferPriceDetail
     {
+        public int PaxCountBegin { get; set; }
+        public int PaxCountEnd { get; set; }
+        public decimal Price { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int TransferPriceId { get; set; }
     }
 }

@@ -3,5 +3,11 @@ namespace BelteTix.Data
 {
     public class TransferPriceInfo
     {
+        public double Amount { get; set; }
+        public decimal DepartureCommisionPrice { get; set; }
+        public int DepartureContractId { get; set; }
+        public string DepartureMarkup { get; set; }
+        public int DepartureSupplierId { get; set; }
+        public double Price { get; set; }
     }
 }

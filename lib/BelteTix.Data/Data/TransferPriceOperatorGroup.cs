@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class TransferPriceOperatorGroup
     {
+        public int? GroupId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int TransferPriceID { get; set; }
     }
 }

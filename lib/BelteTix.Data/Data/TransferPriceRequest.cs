@@ -1,7 +1,11 @@
 // BelteTix.Data.TransferPriceRequest: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class TransferPriceRequest
     {
+        public List<Customer> Customers { get; set; }
+        public TransferItem Departure { get; set; }
+        public int OperatorId { get; set; }
     }
 }

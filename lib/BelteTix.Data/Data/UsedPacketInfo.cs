@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class UsedPacketInfo
     {
+        public bool Active { get; set; }
+        public int BuySale { get; set; }
+        public bool Check { get; set; }
+        public int RecId { get; set; }
     }
 }

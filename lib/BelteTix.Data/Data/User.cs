@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class User
     {
+        public string Password { get; set; }
+        public string UserCode { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class UserRight
     {
+        public int ActionId { get; set; }
+        public int Authorized { get; set; }
+        public string FormName { get; set; }
     }
 }

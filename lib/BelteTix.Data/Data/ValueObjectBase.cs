@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class ValueObjectBase
     {
+        public int Id { get; set; }
+        public string Name { get; set; }
     }
 }

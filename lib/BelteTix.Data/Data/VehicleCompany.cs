@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class VehicleCompany
     {
+        public int RecId { get; set; }
     }
 }

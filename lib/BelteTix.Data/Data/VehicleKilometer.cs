@@ -1,7 +1,11 @@
 // BelteTix.Data.VehicleKilometer: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class VehicleKilometer
     {
+        public DateTime DateBegin { get; set; }
+        public DateTime DateEnd { get; set; }
+        public State State { get; set; }
     }
 }

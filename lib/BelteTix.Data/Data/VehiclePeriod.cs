@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class VehiclePeriod
     {
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int VehicleId { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class VehicleRentControls
     {
+        public double Amount { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class VehicleType
     {
+        public int MaxCapacity { get; set; }
+        public int MinCapacity { get; set; }
+        public int RecId { get; set; }
+        public string VehicleCode { get; set; }
     }
 }

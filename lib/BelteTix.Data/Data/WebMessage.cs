@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class WebMessage
     {
+        public string Description { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class WebTour
     {
+        public string Category { get; set; }
+        public string Code { get; set; }
+        public int CurrencyId { get; set; }
+        public bool IsActive { get; set; }
+        public int Price { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int TourTime { get; set; }
     }
 }

@@ -3,5 +3,18 @@ namespace BelteTix.Data
 {
     public class WebTourDeffination
     {
+        public string Description { get; set; }
+        public string Description1 { get; set; }
+        public string Description2 { get; set; }
+        public bool IsActive { get; set; }
+        public string LanguageCode { get; set; }
+        public string Latitude { get; set; }
+        public string Longitude { get; set; }
+        public int MainParentId { get; set; }
+        public int? ParentId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int Type { get; set; }
+        public int WebTourId { get; set; }
     }
 }

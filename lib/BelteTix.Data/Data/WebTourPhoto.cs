@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class WebTourPhoto
     {
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int WebTourId { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class XmlAccommodation
     {
+        public string PeriodBegin { get; set; }
+        public string PeriodEnd { get; set; }
     }
 }

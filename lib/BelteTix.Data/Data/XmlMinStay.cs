@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class XmlMinStay
     {
+        public int Day { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Samo.Data
 {
     public class SamoReservation
     {
+        public BelteTix.Data.Hotel Hotel { get; set; }
+        public string Meal { get; set; }
+        public string Room { get; set; }
     }
 }

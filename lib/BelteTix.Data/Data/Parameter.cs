@@ -1,0 +1,13 @@
+// BelteTix.Data.Parameter: record of the program's own data model, as the screens and the Web API use it.
+using System;
+namespace BelteTix.Data
+{
+    public class Parameter
+    {
+        public string Name { get; set; }
+        public int Value { get; set; }
+        public bool Visible { get; set; }
+        public DateTime WorkingPeriodBegin { get; set; }
+        public DateTime WorkingPeriodEnd { get; set; }
+    }
+}

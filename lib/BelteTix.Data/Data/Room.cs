@@ -1,0 +1,8 @@
+// BelteTix.Data.Room: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class Room
+    {
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// BelteTix.Data.TourVehicleExtraCost: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
+namespace BelteTix.Data
+{
+    public class TourVehicleExtraCost
+    {
+        public List<int> tourVehicleIDs { get; set; }
+    }
+}
