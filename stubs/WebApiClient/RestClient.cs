@@ -24,14 +24,20 @@ namespace BelteTix.WebApiClient
 
         public string TempPath { get; set; }
 
+        /// <summary>The database the client works on (changeDb, login); each is its own store under the service URL's folder.</summary>
+        public string DataBase
+        {
+            get { return dataBase; }
+            set { dataBase = value; store = null; }
+        }
+        string dataBase;
+
         Store store;
-        internal Store Db => store ?? (store = Store.For(ServiceUrl));
+        internal Store Db => store ?? (store = Store.For(ServiceUrl, DataBase));
 
         // ---- the service's generic work on stored rows ----
 
         List<T> All<T>() => Db.All<T>();
-
-        List<T> Where<T>(Func<T, bool> match) => Db.All<T>().Where(match).ToList();
 
         T First<T>(Func<T, bool> match) => Db.All<T>().FirstOrDefault(match);
 

@@ -52,9 +52,11 @@ namespace BelteTix.WebApiClient
         /// <summary>The store of a service URL: a rooted path or file:// URI is the folder itself;
         /// any other URL maps to a folder under the user's local application data named after its
         /// host, port and path.</summary>
-        public static Store For(string serviceUrl)
+        public static Store For(string serviceUrl, string dataBase = null)
         {
             string folder = FolderFor(serviceUrl);
+            if (!string.IsNullOrWhiteSpace(dataBase))
+                folder = Path.Combine(folder, new string(dataBase.Trim().Select(c => char.IsLetterOrDigit(c) || c == '.' || c == '-' ? c : '_').ToArray()));
             lock (open)
             {
                 Store s;
@@ -166,13 +168,20 @@ namespace BelteTix.WebApiClient
 
         // ---- reads ----
 
+        IList Load(Type t)
+        {
+            var a = rows[Key(t)] as JArray ?? new JArray();
+            return (IList)a.ToObject(typeof(List<>).MakeGenericType(t), serializer);
+        }
+
         public List<T> All<T>()
         {
             lock (gate)
             {
                 Refresh();
-                var a = rows[Key(typeof(T))] as JArray;
-                return a == null ? new List<T>() : a.ToObject<List<T>>(serializer);
+                var list = (List<T>)Load(typeof(T));
+                Attach(typeof(T), list, 0);
+                return list;
             }
         }
 
@@ -181,17 +190,51 @@ namespace BelteTix.WebApiClient
             lock (gate)
             {
                 Refresh();
-                var a = rows[Key(typeof(T))] as JArray;
-                var row = a?.FirstOrDefault(r => IdOf(r) == id);
-                return row?.ToObject<T>(serializer);
+                return Read<T>((rows[Key(typeof(T))] as JArray)?.FirstOrDefault(r => IdOf(r) == id));
+            }
+        }
+
+        T Read<T>(JToken json) where T : class
+        {
+            var row = json?.ToObject<T>(serializer);
+            if (row != null)
+                Attach(typeof(T), new List<T> { row }, 0);
+            return row;
+        }
+
+        /// <summary>Fills the parents' child lists from the child rows' own tables (a child row
+        /// points at its parent with a "ParentTypeId" property).</summary>
+        void Attach(Type t, IList parents, int depth)
+        {
+            if (parents.Count == 0 || depth > 4)
+                return;
+            foreach (var link in Link.Of(t))
+            {
+                var byParent = Load(link.Child).Cast<object>().GroupBy(c => link.ParentId(c)).ToDictionary(g => g.Key, g => g.ToList());
+                var used = new List<object>();
+                foreach (var parent in parents)
+                {
+                    List<object> kids;
+                    if (!byParent.TryGetValue(Entity.Id(parent), out kids) && link.List.GetValue(parent) != null)
+                        continue; // rows kept inside the parent (first-run data) stay as they are
+                    var list = link.NewList();
+                    foreach (var k in kids ?? new List<object>())
+                    {
+                        list.Add(k);
+                        used.Add(k);
+                    }
+                    link.List.SetValue(parent, list);
+                }
+                Attach(link.Child, used, depth + 1);
             }
         }
 
         // ---- writes ----
 
         /// <summary>Inserts the row (a new id when its id is 0; record date and user set) or
-        /// replaces the stored row of that id (update date and user set). Child rows held in its
-        /// lists get their own ids; children marked deleted are dropped. Returns the stored copy.</summary>
+        /// replaces the stored row of that id (update date and user set). Child rows go to their
+        /// own tables (or stay in the row where they don't point back at it) with their own ids;
+        /// children marked deleted are removed. Returns the stored copy.</summary>
         public T Save<T>(T row, string user) where T : class
         {
             if (row == null)
@@ -201,7 +244,7 @@ namespace BelteTix.WebApiClient
                 Refresh();
                 var saved = SaveOne(row, typeof(T), user);
                 Save();
-                return saved.ToObject<T>(serializer);
+                return Read<T>(saved);
             }
         }
 
@@ -210,7 +253,7 @@ namespace BelteTix.WebApiClient
             lock (gate)
             {
                 Refresh();
-                var saved = new List<T>();
+                var saved = new List<JObject>();
                 foreach (var row in list ?? Enumerable.Empty<T>())
                 {
                     if (row == null)
@@ -221,10 +264,10 @@ namespace BelteTix.WebApiClient
                         RemoveWhere(typeof(T), r => IdOf(r) == id);
                         continue;
                     }
-                    saved.Add(SaveOne(row, typeof(T), user).ToObject<T>(serializer));
+                    saved.Add(SaveOne(row, typeof(T), user));
                 }
                 Save();
-                return saved;
+                return saved.Select(Read<T>).ToList();
             }
         }
 
@@ -241,7 +284,27 @@ namespace BelteTix.WebApiClient
                 BumpId(type, id);
             JObject stored = insert ? null : (JObject)table.First(r => IdOf(r) == id);
             Entity.Stamp(row, user, insert, stored);
+            foreach (var link in Link.Of(type))
+            {
+                var list = link.List.GetValue(row) as IList;
+                foreach (var child in list ?? new object[0])
+                {
+                    if (child == null)
+                        continue;
+                    if (Entity.IsDeleted(child))
+                    {
+                        long cid = Entity.Id(child);
+                        if (cid > 0)
+                            RemoveWhere(link.Child, r => IdOf(r) == cid);
+                        continue;
+                    }
+                    link.SetParentId(child, id);
+                    SaveOne(child, link.Child, user);
+                }
+                link.List.SetValue(row, null); // kept in the child's own table
+            }
             AssignChildIds(row, user, new HashSet<object>(ReferenceComparer.Instance));
+            Entity.ClearState(row, new HashSet<object>(ReferenceComparer.Instance));
             var json = JObject.FromObject(row, serializer);
             if (insert)
                 table.Add(json);
@@ -250,6 +313,8 @@ namespace BelteTix.WebApiClient
             return json;
         }
 
+        /// <summary>Child rows kept inside their parent's row get ids too; children marked
+        /// deleted are dropped.</summary>
         void AssignChildIds(object row, string user, HashSet<object> seen)
         {
             if (!seen.Add(row))
@@ -307,12 +372,17 @@ namespace BelteTix.WebApiClient
             }
         }
 
+        /// <summary>Removes the matching rows of a table and, with them, their child rows.</summary>
         int RemoveWhere(Type t, Func<JToken, bool> match)
         {
             var table = Table(t);
             var gone = table.Where(match).ToList();
             foreach (var r in gone)
                 r.Remove();
+            var ids = new HashSet<long>(gone.Select(IdOf));
+            if (ids.Count > 0)
+                foreach (var link in Link.Of(t))
+                    RemoveWhere(link.Child, c => ids.Contains(IdOf(c, link.ForeignKey.Name)));
             return gone.Count;
         }
 
@@ -340,6 +410,13 @@ namespace BelteTix.WebApiClient
             }
         }
 
+        static long IdOf(JToken row, string name)
+        {
+            var v = (row as JObject)?[name];
+            long id;
+            return v == null || v.Type == JTokenType.Null || !long.TryParse(v.ToString(), out id) ? 0 : id;
+        }
+
         static long IdOf(JToken row)
         {
             var o = row as JObject;
@@ -350,11 +427,66 @@ namespace BelteTix.WebApiClient
             return long.TryParse(v.ToString(), out id) ? id : 0;
         }
 
-        sealed class ReferenceComparer : IEqualityComparer<object>
+        internal sealed class ReferenceComparer : IEqualityComparer<object>
         {
             public static readonly ReferenceComparer Instance = new ReferenceComparer();
             public new bool Equals(object a, object b) => ReferenceEquals(a, b);
             public int GetHashCode(object o) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
+        }
+    }
+
+    /// <summary>A parent's list of child rows that live in their own table: the child type has
+    /// an id and a property naming the parent ("ContractId" for a Contract's rows).</summary>
+    internal sealed class Link
+    {
+        static readonly Dictionary<Type, List<Link>> links = new Dictionary<Type, List<Link>>();
+
+        public PropertyInfo List { get; private set; }
+        public Type Child { get; private set; }
+        public PropertyInfo ForeignKey { get; private set; }
+
+        public static List<Link> Of(Type t)
+        {
+            lock (links)
+            {
+                List<Link> l;
+                if (!links.TryGetValue(t, out l))
+                    links[t] = l = Find(t).ToList();
+                return l;
+            }
+        }
+
+        static IEnumerable<Link> Find(Type t)
+        {
+            foreach (var p in Entity.ListProperties(t))
+            {
+                if (!p.CanWrite)
+                    continue;
+                var e = p.PropertyType.GetGenericArguments()[0];
+                if (!e.IsClass || e == typeof(string) || !Entity.HasId(e))
+                    continue;
+                var fk = e.GetProperty(t.Name + "Id", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                var ft = fk == null ? null : Nullable.GetUnderlyingType(fk.PropertyType) ?? fk.PropertyType;
+                if (fk == null || !fk.CanWrite || !(ft == typeof(int) || ft == typeof(long) || ft == typeof(short)))
+                    continue;
+                if (!p.PropertyType.IsAssignableFrom(typeof(List<>).MakeGenericType(e)))
+                    continue;
+                yield return new Link { List = p, Child = e, ForeignKey = fk };
+            }
+        }
+
+        public IList NewList() => (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(Child));
+
+        public long ParentId(object child)
+        {
+            var v = ForeignKey.GetValue(child);
+            return v == null ? 0 : Convert.ToInt64(v);
+        }
+
+        public void SetParentId(object child, long id)
+        {
+            var t = Nullable.GetUnderlyingType(ForeignKey.PropertyType) ?? ForeignKey.PropertyType;
+            ForeignKey.SetValue(child, Convert.ChangeType(id, t));
         }
     }
 
@@ -414,12 +546,32 @@ namespace BelteTix.WebApiClient
             p.SetValue(row, Convert.ChangeType(id, t));
         }
 
-        /// <summary>A row whose State says deleted (the data model's State enum).</summary>
+        /// <summary>A row whose State (the data model's State enum) is Deleted.</summary>
         public static bool IsDeleted(object row)
         {
             var p = row.GetType().GetProperty("State", BindingFlags.Public | BindingFlags.Instance);
-            var v = p?.GetValue(row)?.ToString();
-            return string.Equals(v, "Deleted", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "Delete", StringComparison.OrdinalIgnoreCase);
+            var v = p?.GetValue(row);
+            if (v == null || !v.GetType().IsEnum)
+                return false;
+            foreach (var name in new[] { "Deleted", "Delete" })
+                if (Enum.IsDefined(v.GetType(), name))
+                    return Convert.ToInt64(v) == Convert.ToInt64(Enum.Parse(v.GetType(), name));
+            return false;
+        }
+
+        /// <summary>A stored row is unchanged: its State (and its children's) goes back to 0.</summary>
+        public static void ClearState(object row, HashSet<object> seen)
+        {
+            if (row == null || !seen.Add(row))
+                return;
+            var p = row.GetType().GetProperty("State", BindingFlags.Public | BindingFlags.Instance);
+            if (p != null && p.CanWrite && p.PropertyType.IsEnum)
+                p.SetValue(row, Enum.ToObject(p.PropertyType, 0));
+            foreach (var lp in ListProperties(row.GetType()))
+                if (lp.GetValue(row) is IList list)
+                    foreach (var child in list)
+                        if (child != null && !(child is string) && !child.GetType().IsValueType)
+                            ClearState(child, seen);
         }
 
         public static IEnumerable<PropertyInfo> ListProperties(Type t)

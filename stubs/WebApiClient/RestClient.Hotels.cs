@@ -1,0 +1,345 @@
+// Stand-in for the company's Web API service: hotels, contracts, packets, prices, quotas and stop sales, done on the local store.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using BelteTix.Data;
+using BelteTix.Framework;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        public returnMessage CalculateFreeRoomForReservation(FreeRoomCalculateRequest param) => FreeRoomsForReservation(param);
+        public bool CheckContractAccState(DateTime checkIn, DateTime checkOut, DateTime saleDate, int crossHotelId, int crossRoomTypeId, int contractId, int adult, int child, int age1, int age2, int age3, int age4, int age5, int age6)
+            => ContractAccommodations(contractId, CrossRoomTypeToHotelRoomType(crossRoomTypeId), adult, child).Any();
+        /// <summary>The contracts' accommodation rule: RecId 1 when its rooms ask for a lady guest, 2 when no children are taken.</summary>
+        public returnMessage CheckContractAccType(int buyContractId, int saleContractId) => Ok((long)Rows<Contract>(In("RecId", new[] { buyContractId, saleContractId })).Select(c => N(c, "AccType")).DefaultIfEmpty(0).Max());
+        public returnMessage CheckContractMinStay(ContractMinStayControl mintsPrm)
+        {
+            var min = Rows<ContractMinStay>(Eq("ContractId", N(mintsPrm, "ContractId")), Period("BeginDate", "EndDate", D(mintsPrm, "CheckinDate"), D(mintsPrm, "CheckinDate"))).Select(m => N(m, "MinStay")).DefaultIfEmpty(0).Max();
+            return N(mintsPrm, "Night") < min ? Fail("Minimum stay " + min, 1) : Ok();
+        }
+        /// <summary>ErrorType 3 when another contract of the hotel, side and operators overlaps the dates.</summary>
+        public returnMessage CheckContractState(CheckContractStateRequest crs) => CheckContractState((int)N(crs, "RecId"), (int)N(crs, "HotelId"), null, (int)N(crs, "BuySale"), V(crs, "OperatorIds") as List<int>, D(crs, "BeginDate") ?? DateTime.MinValue, D(crs, "EndDate") ?? DateTime.MinValue, (int)N(crs, "SeasonId"), (int)N(crs, "QuotaType"));
+        public returnMessage CheckContractState(int recId, int hotelId, List<int> boards, int buySale, List<int> ops, DateTime beginDate, DateTime endDate, int seasonId, int quotaType)
+        {
+            var clash = Rows<Contract>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Active(), Period("BeginDate", "EndDate", beginDate, endDate))
+                .Where(c => ops == null || ops.Count == 0 || Rows<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", ops)).Any()).FirstOrDefault();
+            return clash == null ? Ok() : Msg(3, "Çakışan kontrat: " + IdOf(clash), IdOf(clash));
+        }
+        /// <summary>ErrorType 3 when another packet of the hotel and side is equal in kind, operators and dates.</summary>
+        public returnMessage CheckPacketState(int recId, int hotelId, short buySale, List<int> ops, FilterDateInfo sale, FilterDateInfo stay, FilterDateInfo checkIn, short style, short packetType, List<int> rooms, FilterDayInfo stayDays, double percent, double amount)
+        {
+            var same = Rows<Packet>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Eq("PacketType", packetType), Active(),
+                Period("SalesDateBegin", "SalesDateEnd", D(sale, "BeginDate"), D(sale, "EndDate")), Period("StayDateBegin", "StayDateEnd", D(stay, "BeginDate"), D(stay, "EndDate")))
+                .Where(p => N(p, "Percent") == (decimal)percent && N(p, "Amount") == (decimal)amount).FirstOrDefault(p => ops == null || ops.Count == 0 || Rows<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", ops)).Any());
+            return same == null ? Ok() : Msg(3, "Aynı paket mevcut: " + IdOf(same), IdOf(same));
+        }
+        public List<ContractQuotaControl> CheckResQuota(int contractId, int roomTypeId, DateTime checkIn, DateTime checkOut, int operatorId, int accommodationType) => QuotaControl(contractId, roomTypeId, checkIn, checkOut, operatorId);
+        /// <summary>True when reservations in the stop sale's dates have not been sent to the hotel.</summary>
+        public bool CheckStopSaleForReservation(CheckStopSaleForReservationRequest request)
+            => Any<ReservationDetail>(Eq("HotelId", N(request, "HotelId")), Period("CheckinDate", "CheckOutDate", D(request, "BeginDate"), D(request, "EndDate")), Eq("HotelSend", 0));
+        public List<ResStopSale> CheckStopSalePeriod(CheckStopSaleRequest f) => StopSalesFor((int)N(f, "HotelId"), D(f, "BeginDate"), D(f, "EndDate"), (int)N(f, "OperatorId"), V(f, "Rooms") as List<int>, V(f, "Boards") as List<int>, (int)N(f, "StopType"));
+        /// <summary>How many other stop sales of the hotel clash with the dates, operators, rooms and boards.</summary>
+        public int? CheckStopSaleState(int recId, int hotelId, DateTime beginDate, DateTime endDate, List<int> operatorList, List<int> roomKeys, int stopType, List<int> boardList)
+            => StopSalesFor(hotelId, beginDate, endDate, 0, roomKeys, boardList, stopType).Count(s => IdOf(s) != recId && (operatorList == null || operatorList.Count == 0 || Rows<StopSaleOperatorList>(Eq("ResStopSaleId", IdOf(s)), In("OperatorId", operatorList)).Any()));
+        /// <summary>The packets of the hotel and side that a stay on these dates can use.</summary>
+        public List<UsedPacketInfo> CheckUsedPacketList(int hotelId, int operatorId, int roomTypeId, int boardId, DateTime checkIn, DateTime checkOut, DateTime saleDate, int buySale, bool quota, int contractId)
+            => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Active(), Dates("SalesDateBegin", null, saleDate), Dates("SalesDateEnd", saleDate, null), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut)).Select(p => Copy<UsedPacketInfo>(p)).ToList();
+        /// <summary>Stores a copy of the packet as a new packet (its rows copied with it).</summary>
+        public returnMessage CopyPacket(Packet destPacket) => Ok(IdOf(Save(AsNew(destPacket))));
+        /// <summary>The contract's room prices as hotel price rows.</summary>
+        public List<HotelPriceLight> CreateHotelPrice(int contractId, int hotelId, int p3) => Rows<ContractRoomPrice>(Eq("ContractId", contractId)).Select(p => Copy<HotelPriceLight>(p)).ToList();
+        public returnMessage DeleteAccommodationById(int recId) => Del<AccommodationType>(recId);
+        public returnMessage DeleteContractPeriod(int recId) => Del<ContractPeriod>(recId);
+        public returnMessage DeleteDocument(HotelPriceParameter p) => DelWhere<ContractDocument>(Opt("ContractId", N(p, "ContractId")), Opt("HotelId", N(p, "HotelId")));
+        public void DeleteFreeRoom(int recId) => Del<FreeRoomInfo>(recId);
+        public returnMessage DeletePacket(int recId) => Del<Packet>(recId);
+        public returnMessage DeletePacketPeriod(int recId) => Del<PacketPeriod>(recId);
+        public void DeleteStopSale(int recId) => Del<ResStopSale>(recId);
+        public returnMessage DelteContract(int recId) => Any<Packet>(Eq("ContractId", recId)) ? Fail("Kontrata bağlı paketler var") : Del<Contract>(recId);
+        public bool ExistsContractPacket(int recId, int buySale) => Any<Packet>(Eq("ContractId", recId));
+        public List<Packet> GeContractPacketList(int recId) => Rows<Packet>(Eq("ContractId", recId));
+        public string GerMarketRemark(int contractId) => string.Join(Environment.NewLine, Rows<ContractMarket>(Eq("ContractId", contractId)).Select(m => S(m, "Remark")).Where(s => s.Length > 0));
+        public AccommodationType GetAccommodationType(int recId) => ById<AccommodationType>(recId);
+        public AccommodationType GetAccommodationTypeWithSpecialPrice(int recId) => ById<AccommodationType>(recId);
+        public List<HotelRoomType> GetAllHotelRoomTypeList() => All<HotelRoomType>();
+        public List<ResStopSale> GetAllStopSaleByOperatorContractService(StopSaleRequest request) => Rows<ResStopSale>(Opt("OperatorId", N(request, "OperatorId")), Opt("HotelId", N(request, "HotelId")), Opt("ContractId", N(request, "ContractId")));
+        public List<BoardCost> GetBoardCostList(int contractId) => Rows<BoardCost>(Eq("ContractId", contractId));
+        public Packet GetBoardPacketForContract(int contractId, int boardId) => Row<Packet>(Eq("ContractId", contractId), Opt("BoardId", boardId), Active());
+        public List<int> GetBooardTypeFromContract(int hotelId) => Rows<Contract>(Eq("HotelId", hotelId)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
+        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => Rows<Contract>(Opt("HotelId", N(cRequest, "HotelId")), Opt("SeasonId", N(cRequest, "SeasonId"))).Select(c => Copy<XmlContract>(c)).ToList();
+        public Contract GetContract(int recId) => ById<Contract>(recId);
+        public Contract GetContractBySourceId(int sourceId) => Row<Contract>(Eq("SourceId", sourceId));
+        public List<ContractCancelOperator> GetContractCancelOperator(int contractId) => Rows<ContractCancelOperator>(Eq("ContractId", contractId));
+        public List<ContractMarket> GetContractMarketList(int contractId) => Rows<ContractMarket>(Eq("ContractId", contractId));
+        public List<ContractMinStay> GetContractMinStays(int contractId) => Rows<ContractMinStay>(Eq("ContractId", contractId));
+        public List<ContractMinStay> GetContractMinStaysForReservation(List<int> contractIds) => Rows<ContractMinStay>(In("ContractId", contractIds));
+        public List<ContractOperatorDif> GetContractOperatorDif(int contractId) => Rows<ContractOperatorDif>(Eq("ContractId", contractId));
+        public List<ContractOperatorList> GetContractOperatorList(int contractId) => Rows<ContractOperatorList>(Eq("ContractId", contractId));
+        public List<ContractOperator> GetContractOperators(int contractId) => Rows<ContractOperator>(Eq("ContractId", contractId));
+        public List<ContractOperatorGroup> GetContractOpGroup(int contractId) => Rows<ContractOperatorGroup>(Eq("ContractId", contractId));
+        public List<UsedPacketInfo> GetContractPacketInfo(int contractId) => Rows<Packet>(Eq("ContractId", contractId)).Select(p => Copy<UsedPacketInfo>(p)).ToList();
+        public List<ContractQuota> GetContractQuotaList(int contractId) => Rows<ContractQuota>(Eq("ContractId", contractId));
+        public List<ContractRelease> GetContractReleaseList(int contractId) => Rows<ContractRelease>(Eq("ContractId", contractId));
+        public List<ContractRoomType> GetContractRoomType(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
+        public ContractRoomType GetContractRoomTypeById(int recId) => ById<ContractRoomType>(recId);
+        public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
+        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
+        public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => Copy<ContractRoomInfo>(r)).ToList();
+        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("CurrencyId", N(r, "CurrencyId"))).Select(c => Copy<BuyContractInfo>(c)).ToList();
+        public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r).Where(c => !Any<ContractIntegrationStatu>(Eq("ContractId", IdOf(c)), Eq("Status", 1))).ToList();
+        public Packet GetDayDiscount(int recId) => ById<Packet>(recId);
+        public List<CodeDefault> GetDefaultAccTypeTemplates(int roomTypeId) => Rows<CodeDefault>(Eq("Kind", "AccType"), Opt("RoomTypeId", roomTypeId));
+        public List<DefaultPeriodTemplate> GetDefaultPeriodTemplates(int seasonId, int kind) => Rows<DefaultPeriodTemplate>(Opt("SeasonId", seasonId));
+        public Packet GetEbDiscount(int recId) => ById<Packet>(recId);
+        public List<Feature> GetFeatureList() => All<Feature>();
+        public List<PriceList> GetFlexibleHotelPrice(PriceRequest parameter) => HotelPrices(Copy<SearchHotelsRequest>(parameter));
+        public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(Opt("HotelId", N(r, "HotelId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
+        public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate")));
+        public List<Contract> GetGolfContract(GolfContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "CourseId")), Opt("OperatorId", N(r, "OperatorId")), Eq("IsGolf", 1));
+        public List<Packet> GetGolfPackets() => Rows<Packet>(Eq("IsGolf", 1));
+        public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);
+        public List<HotelAuthorizedOperatorList> GetHotelAuthorizedOperators(int hotelId) => Rows<HotelAuthorizedOperatorList>(Eq("HotelId", hotelId));
+        /// <summary>The boards the hotel's contracts of that side price.</summary>
+        public List<int> GetHotelBoardCostList(int hotelId, byte buySale) => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
+        /// <summary>The boards of the hotel's contracts valid on the date.</summary>
+        public List<Board> GetHotelBoardList(int hotelId, DateTime date)
+        {
+            var ids = Rows<Contract>(Eq("HotelId", hotelId), Period("BeginDate", "EndDate", date, date)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => N(b, "BoardId")).ToList();
+            return Rows<Board>(r => ids.Contains(IdOf(r)));
+        }
+        public List<HotelCategory> GetHotelCategoryList() => All<HotelCategory>();
+        /// <summary>The hotel's contracts of that side (1 sale, 0 buy) as id and remark; only active ones when asked; a market (0 = any).</summary>
+        public List<ContractRemarkId> GetHotelContract(int hotelId, int buySale, bool activeOnly, int marketId)
+            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), activeOnly ? Active() : r => true).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
+        public List<HotelCompany> GetHotelGrouplist() => All<HotelCompany>();
+        public List<Hotel> GetHotellist() => All<Hotel>();
+        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(Copy<SearchHotelsRequest>(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
+        public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
+        public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
+        public int GetHotelRoomTypeId(string operatorCode, string hotelCode) => (int)IdOf(Row<HotelRoomType>(Eq("Code", hotelCode)) ?? new HotelRoomType());
+        public List<HotelRoomType> GetHotelRoomTypelist(int hotelId) => Rows<HotelRoomType>(Eq("HotelId", hotelId));
+        public List<HotelRoomType> GetHotelRoomTypelistAll(List<int?> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
+        public void GetHotelRoomTypelistAsync(int hotelId, Action<List<HotelRoomType>> callback) => Async(() => GetHotelRoomTypelist(hotelId), callback);
+        public List<HotelRoomType> GetHotelRoomTypes(List<int> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
+        public List<HotelRoomType> GetHotelRoomTypesWithoudRoom() => Rows<HotelRoomType>(Eq("HotelId", 0));
+        public List<Hotel> GetHotelsWithRoom() => All<Hotel>().Where(h => Any<HotelRoomType>(Eq("HotelId", IdOf(h)))).ToList();
+        public List<ResStopSale> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Eq("Source", "HotelInformation"), Opt("HotelId", N(f, "HotelId")));
+        /// <summary>The kick-back packet of the contract valid for the sale and check-in dates.</summary>
+        public Packet GetKBPacketByContractId(int contractId, DateTime saleDate, DateTime checkinDate) => Row<Packet>(Eq("ContractId", contractId), Eq("PacketType", KickBackPacket), Active(), Period("SalesDateBegin", "SalesDateEnd", saleDate, saleDate), Period("StayDateBegin", "StayDateEnd", checkinDate, checkinDate));
+        /// <summary>The operator's next stop-sale number: its highest stored number plus one.</summary>
+        public string GetLastStopNumberByOperator(int operatorId) => (Rows<ResStopSale>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "StopNumber"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
+        public List<MainClass> GetMainClasses(MainClassFilter f) => Rows<MainClass>(Opt("ClassType", N(f, "ClassType")));
+        public List<Packet> GetMainPacketElements(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
+        public List<int> GetMainPacketItems(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId)).Select(p => (int)IdOf(p)).ToList();
+        public List<BuyPacketInfo> GetMainPackets(List<int> hotelIds, List<int> operatorIds, int currencyId, int seasonId, int buySale) => Rows<Packet>(Eq("IsMain", 1), In("HotelId", hotelIds), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Eq("BuySale", buySale)).Select(p => Copy<BuyPacketInfo>(p)).ToList();
+        /// <summary>The agency codes of the operators, joined in Message.</summary>
+        public returnMessage GetNucleusAgencyCodes() => Ok(0, string.Join(",", All<Operator>().Select(o => S(o, "AgencyCode")).Where(s => s.Length > 0)));
+        public Operator GetOperator(int recId) => ById<Operator>(recId);
+        /// <summary>The room types of the contract (or of the hotel's contracts for the operators) on the date.</summary>
+        public List<HotelRoomType> GetOperatorHotelRoomList(List<int> operators, int contractId, DateTime date)
+        {
+            var ids = Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => N(r, "HotelRoomTypeId")).ToList();
+            return Rows<HotelRoomType>(r => ids.Contains(IdOf(r)));
+        }
+        public List<Operator> GetOperatorlist() => All<Operator>();
+        public OperatorLogo GetOperatorLogo(int operatorId) => Row<OperatorLogo>(Eq("OperatorId", operatorId));
+        public List<string> GetOperatorMailAddress(int operatorId) => Rows<OperatorEmail>(Eq("OperatorId", operatorId)).Select(e => S(e, "Email")).Where(s => s.Length > 0).ToList();
+        public List<OperatorPriceGroup> GetOperatorPriceGroupList() => All<OperatorPriceGroup>();
+        public Packet GetOtherDiscount(int recId) => ById<Packet>(recId);
+        public Packet GetPacket(int recId) => ById<Packet>(recId);
+        public Packet GetPacketBySourceId(int sourceId) => Row<Packet>(Eq("SourceId", sourceId));
+        public List<PacketsCombination> GetPacketCombinations(int packetId) => Rows<PacketsCombination>(Eq("PacketId", packetId));
+        /// <summary>The contract of the hotel, side and season that the packet request names, valid on its date.</summary>
+        public Contract GetPacketContract(PacketContractRequest r) => Row<Contract>(Eq("HotelId", N(r, "HotelId")), Opt("BuySale", N(r, "BuySale")), Opt("SeasonId", N(r, "SeasonId")), Period("BeginDate", "EndDate", D(r, "Date"), D(r, "Date")));
+        public List<Packet> GetPacketForMainPacket(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
+        public List<int> GetPacketIdListForImportCombination(int packetId) => Rows<PacketsCombination>(Eq("PacketId", packetId)).Select(c => (int)N(c, "CombinePacketId")).ToList();
+        public List<Combination> GetPacketInfoForPriceList(List<int> packetIds) => Rows<Packet>(IdIn(packetIds)).Select(p => Copy<Combination>(p)).ToList();
+        public List<BuyPacketInfo> GetPacketList(PacketRequest r) => Rows<Packet>(Opt("HotelId", N(r, "HotelId")), Opt("ContractId", N(r, "ContractId")), Opt("SeasonId", N(r, "SeasonId"))).Select(p => Copy<BuyPacketInfo>(p)).ToList();
+        public List<PacketMarket> GetPacketMarkets(int packetId) => Rows<PacketMarket>(Eq("PacketId", packetId));
+        public List<PackettOperatorDif> GetPacketOperatorDif(int packetId) => Rows<PackettOperatorDif>(Eq("PacketId", packetId));
+        public List<PacketOperatorGroup> GetPacketOperatorGroups(int packetId) => Rows<PacketOperatorGroup>(Eq("PacketId", packetId));
+        public List<int> GetPacketOperatorList(int packetId, List<int> operatorIds) => Rows<PacketOperatorList>(Eq("PacketId", packetId), In("OperatorId", operatorIds)).Select(o => (int)N(o, "OperatorId")).ToList();
+        public List<PacketOperator> GetPacketOperators(int packetId) => Rows<PacketOperator>(Eq("PacketId", packetId));
+        public byte GetPacketRoundType(int packetId) => (byte)N(ById<Packet>(packetId) ?? new Packet(), "RoundType");
+        public List<PacketsOrder> GetPacketsOrdersForContract(int contractId) => Rows<PacketsOrder>(Eq("ContractId", contractId));
+        public List<PacketSpoRoomType> GetPacketSpoRoomType(int packetId) => Rows<PacketSpoRoomType>(Eq("PacketId", packetId));
+        public List<QuotaControlObject> GetQuotaControlList(DateTime begin, DateTime end, int operatorId, int hotelId, string balloon, string roomType, int roomTypeId) => QuotaReport(begin, end, operatorId, hotelId, roomTypeId);
+        public List<SaleInfo> GetSaleFromHotelInformation(string authorizationToken, InformationFilterForStopSales f) => Rows<ReservationDetail>(Opt("HotelId", N(f, "HotelId")), Dates("CheckinDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(d => Copy<SaleInfo>(d)).ToList();
+        public List<Hotel> GetSinHotelList() => Rows<Hotel>(Eq("SinHotel", 1));
+        public Packet GetSpo(int recId) => ById<Packet>(recId);
+        public PacketAccommodationType GetSpoAccommodationType(int recId) => ById<PacketAccommodationType>(recId);
+        public ResStopSale GetStopSale(int recId) => ById<ResStopSale>(recId);
+        public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(In("OperatorId", operatorIds), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end)).Select(s => Copy<StopSaleByDate>(s)).ToList();
+        public ResStopSale GetStopSaleBySourceId(int sourceId) => Row<ResStopSale>(Eq("SourceId", sourceId));
+        public List<StopSaleInfo> GetStopSaleListContract(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Select(s => Copy<StopSaleInfo>(s)).ToList();
+        public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(s => Copy<StopSaleInfo>(s)).ToList();
+        public List<int> GetStopSaleOperatorByToday(DateTime date) => Rows<ResStopSale>(Dates("RecordDate", date, date)).Select(s => (int)N(s, "OperatorId")).Distinct().ToList();
+        public List<ResStopSale> GetStopSaleTodayByOperator(StopSaleRequest r) => Rows<ResStopSale>(Opt("OperatorId", N(r, "OperatorId")), Dates("RecordDate", DateTime.Today, DateTime.Today));
+        public List<QuotaControlObject> GetTempQuotaList(TempQuotaRequest r) => QuotaReport(D(r, "BeginDate") ?? DateTime.Today, D(r, "EndDate") ?? DateTime.Today, (int)N(r, "OperatorId"), (int)N(r, "HotelId"), 0);
+        public List<string> GetTuiOperators() => Rows<Operator>(Like("Name", "TUI")).Select(o => S(o, "Code")).ToList();
+        /// <summary>Stores an imported contract (its rows with it) and answers with its id.</summary>
+        public returnMessage ImportContract(Contract newContract) => Put(newContract);
+        public returnMessage IsHaveContractRoomType(int hotelRoomTypeId) => Any<ContractRoomType>(Eq("HotelRoomTypeId", hotelRoomTypeId)) ? Fail("Oda tipi kontratlarda kullanılıyor", 1) : Ok();
+        public bool IsPacketUseReservation(int packetId) => Any<ResDailyDetail>(Eq("PacketId", packetId));
+        public bool isUsingHotel(int hotelId) => Any<Contract>(Eq("HotelId", hotelId)) || Any<ReservationDetail>(Eq("HotelId", hotelId));
+        /// <summary>Adds the packet to the hotel's packet order list at its position.</summary>
+        public returnMessage PacketOrdersAdd(int hotelId, short buySale, int packetId, int extra, short condition)
+        {
+            var order = new PacketsOrder();
+            Set(order, "HotelId", hotelId);
+            Set(order, "PacketId", packetId);
+            Set(order, "OrderNo", Count<PacketsOrder>(Eq("HotelId", hotelId)) + 1);
+            return Put(order);
+        }
+        /// <summary>The release days of the contract room for the stay (the largest that applies).</summary>
+        public int ReleaseAny(DateTime checkIn, DateTime checkOut, int roomTypeId, int contractId) => (int)Rows<ContractRelease>(Eq("ContractId", contractId), Period("BeginDate", "EndDate", checkIn, checkOut)).Select(r => N(r, "ReleaseDay")).DefaultIfEmpty(0).Max();
+        /// <summary>The hotel's room type of a general room type; a new one is stored when the hotel has none yet.</summary>
+        public HotelRoomType ReturnHotelRoomType(int roomTypeId, int hotelId)
+        {
+            var r = Row<HotelRoomType>(Eq("HotelId", hotelId), Eq("RoomTypeId", roomTypeId));
+            if (r != null)
+                return r;
+            r = new HotelRoomType();
+            Set(r, "HotelId", hotelId);
+            Set(r, "RoomTypeId", roomTypeId);
+            return Save(r);
+        }
+        public List<PriceList> SearchDynamicPackage(FligtPriceRequest request) => HotelPrices(Copy<SearchHotelsRequest>(request));
+        public Task<List<PriceList>> SearchHotelByObject(SearchHotelsRequest filter) => Run(() => HotelPrices(filter));
+        /// <summary>Replaces the contract's packet order list.</summary>
+        public returnMessage SetPacketsOrdersForContract(int contractId, List<PacketsOrder> orders)
+        {
+            Remove<PacketsOrder>(r => N(r, "ContractId") == contractId);
+            foreach (var o in orders ?? new List<PacketsOrder>())
+            {
+                Entity.SetId(o, 0);
+                Set(o, "ContractId", contractId);
+            }
+            return PutAll(orders ?? new List<PacketsOrder>());
+        }
+        /// <summary>The first stop sale that closes the stay for the operator, hotel, room and accommodation; null when it is open.</summary>
+        public StopSaleByDate StopSaleAny(int operatorId, int hotelId, DateTime begin, DateTime end, int roomTypeId, int accommodationTypeId, int boardId, int marketId)
+            => StopSalesFor(hotelId, begin, end, operatorId, new List<int> { roomTypeId }, boardId > 0 ? new List<int> { boardId } : null, 0).Select(s => Copy<StopSaleByDate>(s)).FirstOrDefault();
+        /// <summary>True when a balloon (partial) stop sale of the hotel covers the dates for the operators and rooms.</summary>
+        public bool StopSaleHaveBallon(int hotelId, DateTime begin, DateTime end, List<int> operatorIds, List<int> roomTypeIds, int recId)
+            => StopSalesFor(hotelId, begin, end, 0, roomTypeIds, null, 1).Any(s => IdOf(s) != recId);
+        public returnMessage updateAccommodationType(AccommodationType accType) => Put(accType);
+        public void updateAccommodationTypeListWithReturnAsync(List<AccommodationType> accTypes, Action<List<AccommodationType>> callback) => Async(() => SaveAll(accTypes), callback);
+        /// <summary>Replaces the packet's combinations.</summary>
+        public returnMessage UpdateCombineList(List<Combination> combinations, int packetId, int buySale, int hotelId)
+        {
+            Remove<Combination>(r => N(r, "PacketId") == packetId);
+            foreach (var c in combinations ?? new List<Combination>())
+                Set(c, "PacketId", packetId);
+            return PutAll(combinations ?? new List<Combination>());
+        }
+        public returnMessage updateContractPeriod(ContractPeriod oPeriod) => Put(oPeriod);
+        public void updateContractRoomTypeAsync(List<ContractRoomType> roomTypes, Action<List<ContractRoomType>> callback) => Async(() => SaveAll(roomTypes), callback);
+        public returnMessage UpdateHotel(Hotel hotel) => Put(hotel);
+        public void UpdateHotelAsync(Hotel hotel, Action<returnMessage> callback) => Async(() => UpdateHotel(hotel), callback);
+        public returnMessage UpdateHotelRoomType(HotelRoomType roomType) => Put(roomType);
+        public returnMessage UpdateHotelSin(Hotel hotel) => Put(hotel);
+        /// <summary>Marks stop-sale salable rooms sent to the channel (1) or open for free sale (2).</summary>
+        public void UpdateNucleusSalableRoom(List<int> ids, bool p2, int state) => Edit<StopSaleSalableRoom>(IdIn(ids), r => Set(r, "Status", state));
+        public returnMessage UpdateOperator(Operator op) => Put(op);
+        public void UpdateOperatorAsync(Operator op, Action<returnMessage> callback) => Async(() => UpdateOperator(op), callback);
+        public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
+        public returnMessage UpdatePacket(Packet packet) => Put(packet);
+        public void UpdatePacketAsync(Packet packet, Action<returnMessage> callback) => Async(() => UpdatePacket(packet), callback);
+        /// <summary>Stores the packet's combinations with the other packets.</summary>
+        public returnMessage UpdatePacketCombinationForImport(int packetId, List<int> packetIds)
+        {
+            Remove<PacketsCombination>(r => N(r, "PacketId") == packetId);
+            return PutAll((packetIds ?? new List<int>()).Select(id => { var c = new PacketsCombination(); Set(c, "PacketId", packetId); Set(c, "CombinePacketId", id); return c; }));
+        }
+        public void UpdatePacketLogUser(int packetId) => Edit<Packet>(IdIs(packetId), p => { Set(p, "UpdateUser", UserName); Set(p, "UpdateDate", DateTime.Now); });
+        public void UpdatePacketMailStatus(List<int> packetIds) => Edit<Packet>(IdIn(packetIds), p => Set(p, "MailSend", 1));
+        /// <summary>Gives the packet the contract's operators.</summary>
+        public returnMessage UpdatePacketOperatorFromContract(int contractId, int packetId)
+        {
+            Remove<PacketOperatorList>(r => N(r, "PacketId") == packetId);
+            return PutAll(Rows<ContractOperatorList>(Eq("ContractId", contractId)).Select(o => { var p = new PacketOperatorList(); Set(p, "PacketId", packetId); Set(p, "OperatorId", N(o, "OperatorId")); return p; }));
+        }
+        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIs((long)N(pv, "PacketId")), ("SalesDateEnd", D(pv, "ValidDate")));
+        public returnMessage UpdateQuotaBlokade(List<QuotaOpenSaleObject> rows) => PutAll(rows);
+        public returnMessage UpdateQuotaOpenSale(List<QuotaOpenSaleObject> rows) => PutAll(rows);
+        public returnMessage updateSpoAccommodationType(PacketAccommodationType nw) => Put(nw);
+        public void updateSpoAccommodationTypeListWithReturnAsync(List<PacketAccommodationType> list, Action<List<PacketAccommodationType>> callback) => Async(() => SaveAll(list), callback);
+        public void UpdateSpoNumber(int operatorId, string spoTrackingNumber) => Edit<Operator>(IdIs(operatorId), o => Set(o, "SpoTrackingNumber", spoTrackingNumber));
+        public returnMessage updateSpoPeriod(PacketPeriod period) => Put(period);
+        public void updateSpoRoomTypeAsync(updateSpoRoomTypeRequest r, Action<List<PacketSpoRoomType>> callback) => Async(() => SaveAll((V(r, "RoomTypes") as IEnumerable<PacketSpoRoomType>) ?? new List<PacketSpoRoomType>()), callback);
+        public returnMessage UpdateStopSale(ResStopSale model) => Put(model);
+        /// <summary>Stores the stop sale that the reservation request asks for on its hotel, rooms and dates.</summary>
+        public returnMessage UpdateStopSaleRoom(ReservationStopSaleRequest r) => Put(Copy<ResStopSale>(r));
+        public returnMessage UpdateStopSaleSalableRoom(StopSaleSalableRoom ssr) => Put(ssr);
+        /// <summary>Closes the salable rooms of the hotel's operator and rooms from the dates on.</summary>
+        public void UpdateStopSaleSalableRoomAfterStop(DateTime begin, DateTime end, int hotelId, int operatorId, List<int> roomTypeIds)
+            => Edit<StopSaleSalableRoom>(Eq("HotelId", hotelId), Opt("OperatorId", operatorId), In("RoomTypeId", roomTypeIds), Dates("SaleDate", begin, end), r => Set(r, "Salable", 0));
+        public List<ContractAnalyseBasePrice> GetContractAnalyseBasePrices(ContractAnalyseDataFilter f) => Rows<ContractRoomPrice>(Opt("ContractId", N(f, "ContractId")), Opt("HotelRoomTypeId", N(f, "RoomTypeId")), Opt("BoardId", N(f, "BoardId"))).Select(p => Copy<ContractAnalyseBasePrice>(p)).ToList();
+        /// <summary>The contract's rooms' quotas, sold rooms and reservations for the filter's dates.</summary>
+        public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f)
+        {
+            var data = new ContractAnalyseData();
+            Set(data, "ContractQuotas", Rows<ContractQuota>(Opt("ContractId", N(f, "ContractId"))).Select(q => Copy<ContractAnalyseQuota>(q)).ToList());
+            Set(data, "ContractReservations", Rows<ReservationDetail>(Opt("BuyInvContractId", N(f, "ContractId")), Period("CheckinDate", "CheckOutDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(r => Copy<ContractAnalyseReservation>(r)).ToList());
+            return data;
+        }
+        public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
+        /// <summary>The contract's room prices for the request's room, board and dates, by date.</summary>
+        public List<ContractRoomPrice> GetContractBasePrices(ContractPriceRequest r) => Rows<ContractRoomPrice>(Opt("ContractId", N(r, "ContractId")), Opt("HotelRoomTypeId", N(r, "RoomTypeId")), Opt("BoardId", N(r, "BoardId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate"))).OrderBy(p => D(p, "BeginDate")).ToList();
+        /// <summary>The contract's child age rule (how ages are counted).</summary>
+        public int? GetContractCalcAge(int contractId) { var c = ById<Contract>(contractId); return c == null ? (int?)null : (int)N(c, "CalcAge"); }
+        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
+        public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd)
+            => Rows<Contract>(In("HotelId", hotelIds), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", recBegin, recEnd)).Select(c => Copy<SpoExcelObject>(c)).ToList();
+        public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)
+            => Rows<Packet>(Eq("HotelId", hotelId), Opt("SeasonId", seasonId), Eq("BuySale", buySale), Period("SalesDateBegin", "SalesDateEnd", date, date)).Select(p => Copy<ContractRepAction>(p)).ToList();
+        public List<ContractExcelRep> GetContractExcelRep(int hotelId, List<int> operatorIds, int buySale) => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Select(c => Copy<ContractExcelRep>(c)).ToList();
+        /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
+        public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
+            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Active()).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
+        /// <summary>The contracts of the side (1 buy, 0 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
+        public List<int> GetContractId(int buy, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
+        {
+            var cross = ById<CrossHotelOperator>(crossHotelId);
+            var hotelId = cross == null ? crossHotelId : (int)N(cross, "HotelId");
+            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buy == 1 ? 0 : 1), Active(), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
+                .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
+        }
+        /// <summary>For each hotel, the contract of the side and operators valid in the dates, as id (RecId) and hotel (Message).</summary>
+        public List<returnMessage> GetContractIdByHotel(List<int> hotelIds, List<int> operatorIds, int buySale, DateTime beginDate, DateTime endDate, int seasonId, int currencyId, int taxCompany)
+            => Rows<Contract>(In("HotelId", hotelIds), Eq("BuySale", buySale), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Period("BeginDate", "EndDate", beginDate, endDate)).Select(c => Ok(IdOf(c), S(c, "HotelId"))).ToList();
+        /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark.</summary>
+        public List<ContractRemarkId> GetContractInfo(DateTime beginDate, DateTime endDate, short buySale, int operatorId, int hotelId, DateTime saleDate, byte quotaType)
+            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Active(), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf).Select(c => Copy<ContractRemarkId>(c)).ToList();
+        public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
+            => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();
+        public List<ForeCastInfo> GetForeCasts(DateTime begin, DateTime end, int hotelGroupId, int hotelId, List<int> forms, int subRegionId, int mainRegionId, int seasonId)
+            => Rows<ReservationDetail>(Opt("HotelId", hotelId), Period("CheckinDate", "CheckOutDate", begin, end)).GroupBy(d => N(d, "HotelId")).Select(g => { var f = new ForeCastInfo(); Set(f, "HotelId", g.Key); Set(f, "RoomCount", g.Count()); return f; }).ToList();
+        /// <summary>The contract's season prices for the hotel, as hotel price rows.</summary>
+        public List<HotelPriceLight> GetSeasonPriceOnMongo(HotelPriceParameter p) => Rows<ContractRoomPrice>(Opt("ContractId", p.ContractId)).Select(x => Copy<HotelPriceLight>(x)).ToList();
+        /// <summary>The special price of a stay: the local amount less the packets' discount percents and the given percent.</summary>
+        public PriceList GetSpecialPrice(DateTime checkIn, DateTime checkOut, double localAmount, List<PriceListDetail> detail, List<int> packetIds, List<short> adultAges, List<short> childAges, int discountPercent)
+        {
+            var amount = (decimal)localAmount;
+            foreach (var p in Rows<Packet>(IdIn(packetIds)))
+                amount -= amount * N(p, "Percent") / 100m;
+            amount -= amount * discountPercent / 100m;
+            var row = new PriceList();
+            Set(row, "Amount", amount);
+            return row;
+        }
+        public List<SpoExcelObject> GetSpoExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime recBegin, DateTime recEnd, List<int> status, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
+            => Rows<Packet>(In("HotelId", hotelIds), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Eq("BuySale", buySale), In("RecId", spoIds), Period("StayDateBegin", "StayDateEnd", beginDate, endDate), Dates("RecordDate", recBegin, recEnd)).Select(p => Copy<SpoExcelObject>(p)).ToList();
+        public List<int> GetStopSaleOperators(int hotelId, DateTime recordBegin, DateTime recordEnd, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int operatorId, int marketId, int groupId, int p11, int p12, int p13, DateTime begin, DateTime end)
+            => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("RecordDate", recordBegin, recordEnd), Opt("OperatorId", operatorId)).Select(s => (int)N(s, "OperatorId")).Distinct().ToList();
+        /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts.</summary>
+        public List<PriceList> SearchHotels(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, int adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int reservationDetailId, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> flags, List<int> packetIds, int contractId2, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27 = false, int p28 = 0, bool p29 = false, bool p30 = false, bool p31 = false, int agencyId = 0, int userId = 0, int p34 = 0, List<int> p35 = null, bool p36 = false, List<int> p37 = null, List<int> p38 = null, bool p39 = false, int p40 = 0, int p41 = 0, string packetCode = null, string spoCode = null, bool p44 = false, int p45 = 0, int p46 = 0, List<int> marketIds = null, int p48 = 0, bool p49 = false, bool p50 = false, bool p51 = false, bool p52 = false, bool p53 = false, object tPanel = null)
+            => StayPrices(hotelId, contractId, roomTypeId, boardId, adult, child, checkIn, checkOut, buySale).Where(p => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", N(p, "ContractId"))) || Any<ContractOperatorList>(Eq("ContractId", N(p, "ContractId")), Eq("OperatorId", operatorId))).ToList();
+        public List<HotelPriceLight> SearchHotelsMongo(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, int adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int p13, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> p18, List<int> p19, int p20, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27, int p28, bool p29, bool p30, bool p31, int agencyId, int userId, int p34, List<int> p35, bool p36, List<int> p37, List<int> p38, bool p39, int p40, int p41, string packetCode, string spoCode, bool p44, int p45, int p46, List<int> marketIds, int p48, bool p49)
+            => SearchHotels(operatorId, regionId, checkIn, checkOut, hotelId, stars, adult, child, childAges, detail, roomTypeId, buySale, 0, saleDate, contractId, saleCurrencyId, currencyId, p18, p19, p20, saleDate2, p22, boardId, stop, release, quota).Select(p => Copy<HotelPriceLight>(p)).ToList();
+    }
+}

@@ -1,0 +1,249 @@
+// Stand-in for the company's Web API service: reservations, customers, invoices and payments, done on the local store.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using BelteTix.Data;
+using BelteTix.Framework;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        public bool AnyInvoiceMatch(int recId) => Any<InvoiceMatch>(Eq("ReservationDetailId", recId));
+        public returnMessage CancelReservationForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("Status", ResCancelled));
+        public returnMessage ChangeTempResStatus(TempReservationRequest req) => SetWhere<TempReservation>(IdIs((long)N(req, "RecId")), ("Status", N(req, "Status")));
+        /// <summary>A warning (ErrorType 1) when payments are recorded for the reservation detail.</summary>
+        public returnMessage CheckPayRecForDetail(int recId) => Any<CollectPayment>(Eq("ReservationDetailId", recId)) ? Fail("Ödeme kaydı var", 1) : Ok();
+        /// <summary>Removes temporary reservations that repeat an earlier one's voucher and operator.</summary>
+        public returnMessage ClearDublicateTempReservation()
+        {
+            var repeats = All<TempReservation>().GroupBy(t => S(t, "Voucher") + "|" + N(t, "OperatorId")).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
+            return DelWhere<TempReservation>(r => repeats.Contains(IdOf(r)));
+        }
+        public returnMessage ClearReservationLockUser() => SetWhere<Reservation>(Eq("LockUser", UserName), ("LockUser", null));
+        /// <summary>ErrorType 1 when another reservation or transfer of the operator already has the voucher.</summary>
+        public returnMessage ControlLastVoucher(int operatorId, int recId, string voucher)
+            => Any<Reservation>(Eq("OperatorId", operatorId), Eq("Voucher", voucher), Not(IdIs(recId))) || Any<OnlyTransfer>(Eq("OperatorId", operatorId), Eq("Voucher", voucher), Not(IdIs(recId))) ? Fail("Voucher mevcut", 1) : Ok();
+        /// <summary>The stored reservations of the operator that the text reservations' vouchers no longer carry.</summary>
+        public List<changedText> ControlRenlatorVoucher(int operatorId, int pax, DateTime checkinBegin, DateTime checkinEnd, List<string> vouchers, string rooms, int hotelId, DateTime saleBegin, DateTime saleEnd)
+            => Rows<Reservation>(Eq("OperatorId", operatorId), Dates("CheckinDate", checkinBegin, checkinEnd), Opt("HotelId", hotelId)).Where(r => vouchers == null || !vouchers.Contains(S(r, "Voucher"))).Select(r => Copy<changedText>(r)).ToList();
+        /// <summary>The fields of the stored reservation with the voucher that the text changes.</summary>
+        public List<changedText> ControlVoucher(ControlVoucherObject cvo)
+        {
+            var changes = new List<changedText>();
+            var r = Row<Reservation>(Eq("Voucher", cvo.Voucher));
+            if (r == null)
+                return changes;
+            Action<string, object, object> diff = (field, stored, text) => { if (!Same(stored, text)) changes.Add(new changedText { Voucher = cvo.Voucher, Field = field, OldValue = Convert.ToString(stored), NewValue = Convert.ToString(text) }); };
+            diff("CheckinDate", D(r, "CheckinDate"), cvo.CheckinDate);
+            diff("CheckoutDate", D(r, "CheckOutDate"), cvo.CheckoutDate);
+            diff("Adult", N(r, "Adult"), cvo.Adult);
+            diff("Child", N(r, "Child"), cvo.Child);
+            return changes;
+        }
+        public returnMessage DeleteReservationByDetail(int recId) => Del<ReservationDetail>(recId);
+        public AdditionalService GetAddinitionService(string remark) => Row<AdditionalService>(Eq("Remark", remark));
+        public List<TempReservation> GetAllTempJuniper() => Rows<TempReservation>(Eq("Source", "Juniper"));
+        public List<CollectPayment> GetCollectPaymentList(int payRecId, int buySale, string documentNo) => Rows<CollectPayment>(Eq("PayRecId", payRecId));
+        public List<CollectPayment> GetCollectPaymentList(List<int> payRecIds, int processType) => Rows<CollectPayment>(In("PayRecId", payRecIds));
+        public Customer GetCustomer(int recId) => ById<Customer>(recId);
+        /// <summary>The guests of a reservation detail.</summary>
+        public List<CustomerInfo> GetCustomerInfoDetail(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => Copy<CustomerInfo>(ById<Customer>((long)N(c, "CustomerId")) ?? (object)c)).ToList();
+        public List<Customer> GetCustomerListForShop(List<int> customerIds) => Rows<Customer>(IdIn(customerIds));
+        /// <summary>The special-offer packets that the daily price rows of the packets used.</summary>
+        public List<int> GetDailyDetailSpoes(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => (int)N(d, "PacketId")).Distinct().ToList();
+        /// <summary>The price lines of a reservation detail's daily rows.</summary>
+        public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId) => (days ?? Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId))).Select(d => Copy<PriceListDetail>(d)).ToList();
+        public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
+        /// <summary>The reservation details in house on the request's date (checked in, not yet out).</summary>
+        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r) => Rows<ReservationDetail>(Opt("HotelId", N(r, "HotelId")), Period("CheckinDate", "CheckOutDate", D(r, "Date") ?? DateTime.Today, D(r, "Date") ?? DateTime.Today)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ReservationDetailId", reservationDetailId));
+        public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
+        public List<InvoiceMatch> GetInvoiceMatchtList(int calcControlId, int onlyTransferId, byte buySale, string invoiceNo, int resDetailId, int tourVehicleId, int vRentId, bool all)
+            => Rows<InvoiceMatch>(Opt("InvoiceCalcControlId", calcControlId), Opt("OnlyTransferId", onlyTransferId), Eq("BuySale", buySale), Like("InvoiceNo", invoiceNo), Opt("ReservationDetailId", resDetailId), Opt("TourVehicleId", tourVehicleId), Opt("VehicleRentControlId", vRentId));
+        public List<InvoiceMatch> GetInvoiceMatchtListAll(List<int> detailIds) => Rows<InvoiceMatch>(In("ReservationDetailId", detailIds));
+        public List<InvoiceMatch> GetInvoiceMatchtListAllOnly(List<int> onlyTransferIds) => Rows<InvoiceMatch>(In("OnlyTransferId", onlyTransferIds));
+        /// <summary>The operator's next voucher: its highest numeric voucher plus one.</summary>
+        public string getLastVoucher(int operatorId) => (Rows<Reservation>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
+        /// <summary>Guests marked lost, by name.</summary>
+        public List<string> GetLostCustomers() => Rows<Customer>(Eq("Lost", 1)).Select(c => (S(c, "FirstName") + " " + S(c, "LastName")).Trim()).ToList();
+        /// <summary>The packet payment of an invoice line: its amount times its packet's percent.</summary>
+        public double GetPacketByDetailId(InvoiceCalc i) => (double)(N(i, "Amount") * N(ById<Packet>((long)N(i, "PacketId")) ?? new Packet(), "Percent") / 100m);
+        public List<ResDailyDetail> GetPriceDaily(int reservationDetailId) => Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId));
+        public PrimeInvoiceContainer GetPrimeInvoice(int reservationDetailId) => Row<PrimeInvoiceContainer>(Eq("ReservationDetailId", reservationDetailId));
+        public ResCrossFormatInfo GetResCrossFormatInfo(int operatorId, string kind) => Row<ResCrossFormatInfo>(Eq("OperatorId", operatorId), Eq("Kind", kind));
+        public List<ResCrossMain> GetResCrossList() => All<ResCrossMain>();
+        public void GetResCrossListAsync(Action<List<ResCrossMain>> callback) => Async(GetResCrossList, callback);
+        /// <summary>The stored guests of the ids.</summary>
+        public List<Customer> GetReservationByCustomer(List<int> customerIds) => Rows<Customer>(IdIn(customerIds));
+        public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
+        public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
+        public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Dates("CheckinDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(d => Copy<InvoiceCalcRow>(d)).ToList();
+        public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
+        public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
+        public List<Customer> GetReservationCustomerForText(List<int> customerIds) => Rows<Customer>(IdIn(customerIds));
+        public ReservationDetail GetReservationDetail(int recId) => ById<ReservationDetail>(recId);
+        public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", N(r, "FreeRoomId"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);
+        public List<ReservationDetailInfo> GetReservationDetailbyPacket(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => N(d, "ReservationDetailId")).Distinct().Select(id => Copy<ReservationDetailInfo>(ById<ReservationDetail>((long)id))).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailByResId(int reservationId) => Rows<ReservationDetail>(Eq("ReservationId", reservationId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailCustomer> GetReservationDetailCustomerById(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId));
+        public List<ReservationDetailCustomer> GetReservationDetailCustomers(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId));
+        public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
+        public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
+        public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
+        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(Opt("HotelId", N(f, "HotelId")), Dates("CheckinDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(d => Copy<RoomOrderReport>(d)).ToList();
+        public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("Source", "Juniper"), In("Voucher", codes));
+        public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Opt("Status", N(r, "Status")), Opt("OperatorId", N(r, "OperatorId")));
+        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(In("TourId", tourIds));
+        /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
+        public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
+        public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
+        public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId, bool withCancelled)
+            => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Eq("Status", ResCancelled)))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), vouchers[i])).ToList();
+        public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
+        public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
+        public returnMessage InsertPacgkageReservation(PackageReservationItem reservation) => Put(Copy<Reservation>(reservation));
+        /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>
+        public List<ReservationDetailInfo> IsChangedReservationPrice(BuyPacketInfo pkt) => GetReservationDetailbyPacket(new List<int> { (int)IdOf(pkt) });
+        public bool IsMatch(int reservationDetailId) => Any<InvoiceMatch>(Eq("ReservationDetailId", reservationDetailId));
+        /// <summary>Locks (or unlocks) the invoice controls for the user; ErrorType 1 when another user holds one.</summary>
+        public returnMessage LockAndControlInvoice(List<int> ids, bool lockIt, bool control, int kind, string userCode, bool force, bool payment)
+        {
+            var held = Rows<InvoiceCalcControl>(IdIn(ids)).FirstOrDefault(c => S(c, "LockUser").Length > 0 && S(c, "LockUser") != userCode);
+            if (held != null && lockIt && !force)
+                return Fail(S(held, "LockUser") + " kilitlemiş", 1);
+            Edit<InvoiceCalcControl>(IdIn(ids), c => { Set(c, "Lock", lockIt ? 1 : 0); Set(c, "LockUser", lockIt ? userCode : null); });
+            return Ok();
+        }
+        public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale) { Edit<InvoiceCalcControl>(In("ReservationDetailId", reservationDetailIds), c => Set(c, "Lock", lockIt ? 1 : 0)); return Ok(); }
+        public returnMessage RemoveHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("HandlingFee", 0));
+        /// <summary>The ages of the reservation detail's child guests.</summary>
+        public List<byte?> ReservationChildInfo(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => ById<Customer>((long)N(c, "CustomerId"))).Where(c => c != null && N(c, "Age") < 18 && N(c, "Age") > 0).Select(c => (byte?)N(c, "Age")).ToList();
+        public InvoiceCalcRow ReservationPrices(InvoiceCalcRow calc, PriceCalculationType priceCalcType, bool p3 = false) => PriceReservation(calc, priceCalcType);
+        public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind) => PutAll(payments);
+        public void UpdateExportState(List<int> reservationIds) => Edit<Reservation>(IdIn(reservationIds), r => Set(r, "Exported", 1));
+        /// <summary>Puts the handling fee of the operator on the reservation detail.</summary>
+        public returnMessage UpdateHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("HandlingFee", N(ById<Operator>((long)N(ById<ReservationDetail>(recId) ?? new ReservationDetail(), "OperatorId")) ?? new Operator(), "HandlingFee")));
+        public returnMessage UpdateInvoiceMatchtList(List<InvoiceMatch> matches, int kind, DateTime date)
+        {
+            foreach (var m in matches ?? new List<InvoiceMatch>())
+                if (date.Year > 1)
+                    Set(m, "InvoiceDate", date);
+            return PutAll(matches ?? new List<InvoiceMatch>());
+        }
+        public returnMessage UpdatePrimeInvoice(PrimeInvoiceContainer container) => Put(container);
+        public returnMessage UpdateResCrossMain(ResCrossMain record) => Put(record);
+        public void UpdateResCrossMainAsync(ResCrossMain record, Action<returnMessage> callback) => Async(() => UpdateResCrossMain(record), callback);
+        /// <summary>Sets the hotel confirmation (and the other given states) of a reservation detail.</summary>
+        public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, int discountedPrice, string confirmNo, bool p6, string remark, bool p8)
+            => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HotelConfirme", hotelConfirm), ("HotelConfirmeNo", confirmNo ?? ""));
+        /// <summary>Stores the reservation with its details and guests; ErrorType 3 when another reservation of the operator has the voucher.</summary>
+        public returnMessage UpdateReservation(Reservation r)
+        {
+            var voucher = S(r, "Voucher");
+            if (voucher.Length > 0 && Any<Reservation>(Eq("Voucher", voucher), Eq("OperatorId", N(r, "OperatorId")), Not(IdIs(IdOf(r)))))
+                return Fail("Bu voucher başka bir rezervasyonda var");
+            return Put(r);
+        }
+        public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(IdOf(item)), ("SalePrice", N(item, "SalePrice")), ("BuyPrice", N(item, "BuyPrice")));
+        public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
+        public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level) => SetWhere<ReservationDetail>(IdIs((long)N(level, "ReservationDetailId")), ("CatalogId", IdOf(level)));
+        /// <summary>Writes the remark on the reservation details (transfer remark when asked).</summary>
+        public returnMessage UpdateReservationDetailRemark(List<int> detailIds, string remark, bool transfer, bool closeAll, string userCode) { Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, transfer ? "TransferRemark" : "Remark", remark)); return Ok(); }
+        public returnMessage UpdateReservationForGolf(GolfReservation r) => Put(r);
+        /// <summary>Claims (lock) or releases a reservation for the user. ErrorType 1 with the holder's code when another user holds it; a reservation may be named by voucher when its id is 0.</summary>
+        public returnMessage UpdateReservationLockUser(int reservationId, int detailId, string userCode, string voucher, bool lockIt, bool checkOnly = false)
+        {
+            var res = reservationId > 0 ? ById<Reservation>(reservationId) : Row<Reservation>(Eq("Voucher", voucher));
+            if (res == null)
+                return Fail("Rezervasyon bulunamadı", 1);
+            var holder = S(res, "LockUser");
+            if (lockIt && holder.Length > 0 && !string.Equals(holder, userCode, StringComparison.OrdinalIgnoreCase))
+                return Msg(1, holder, IdOf(res));
+            if (!lockIt && holder.Length > 0 && !string.Equals(holder, userCode, StringComparison.OrdinalIgnoreCase))
+                return Msg(1, holder, IdOf(res));
+            Edit<Reservation>(IdIs(IdOf(res)), r => Set(r, "LockUser", lockIt ? userCode : ""));
+            return Ok(IdOf(res), lockIt ? userCode : "");
+        }
+        /// <summary>True when a user holds the reservation of the detail.</summary>
+        public bool IsReservationLock(int reservationDetailId) => S(ById<Reservation>((long)N(ById<ReservationDetail>(reservationDetailId) ?? new ReservationDetail(), "ReservationId")) ?? new Reservation(), "LockUser").Length > 0;
+        /// <summary>Gives the reservation's details the operator of their supplier.</summary>
+        public returnMessage UpdateReservationOperatorForSupplier(int reservationId) { Edit<ReservationDetail>(Eq("ReservationId", reservationId), d => { if (N(d, "SupplierOperatorId") > 0) Set(d, "OperatorId", N(d, "SupplierOperatorId")); }); return Ok(reservationId); }
+        /// <summary>Sets the detail's prices to the sums of its daily rows.</summary>
+        public returnMessage UpdateReservationPriceByDailyDetail(ReservationDetailInfo d)
+        {
+            var days = Rows<ResDailyDetail>(Eq("ReservationDetailId", IdOf(d)));
+            return SetWhere<ReservationDetail>(IdIs(IdOf(d)), ("BuyPrice", days.Sum(x => N(x, "BuyPrice"))), ("SalePrice", days.Sum(x => N(x, "SalePrice"))));
+        }
+        public returnMessage UpdateReservationRemark(ReservationNoteInfo note) => SetWhere<Reservation>(IdIs((long)N(note, "ReservationId")), ("Remark", S(note, "Remark")));
+        public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, "RoomOrderSend", 1));
+        public returnMessage UpdateReservationStopSale(ReservationStopSaleRequest r) => SetWhere<ReservationDetail>(IdIs((long)N(r, "ReservationDetailId")), ("IsStopSalePeriod", V(r, "IsStopSale")));
+        public void UpdateReservationStopSaleAsync(ReservationStopSaleRequest r, Action<returnMessage> callback) => Async(() => UpdateReservationStopSale(r), callback);
+        /// <summary>Sums the reservation's details into the reservation.</summary>
+        public returnMessage UpdateReservationSummary(int reservationId)
+        {
+            var details = Rows<ReservationDetail>(Eq("ReservationId", reservationId));
+            return SetWhere<Reservation>(IdIs(reservationId), ("BuyPrice", details.Sum(d => N(d, "BuyPrice"))), ("SalePrice", details.Sum(d => N(d, "SalePrice"))));
+        }
+        public returnMessage UpdateReservationVisibleState(int reservationId, bool isVisible) => SetWhere<Reservation>(IdIs(reservationId), ("IsVisible", isVisible));
+        public returnMessage UpdateResOptionDate(int reservationDetailId) => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OptionDate", null));
+        public TempReservation UpdateTempReservation(TempReservation temp) => Save(temp);
+        /// <summary>Marks a text file as being processed (true) or done (false); ErrorType 1 when another user processes it.</summary>
+        public returnMessage UpdateTextName(string path, bool processing)
+        {
+            var name = System.IO.Path.GetFileName(path ?? "");
+            var busy = Row<TextProcess>(Eq("FileName", name));
+            if (processing && busy != null && busy.UserCode != UserName)
+                return Fail(busy.UserCode + " bu dosyayı işliyor", 1);
+            Remove<TextProcess>(r => r.FileName == name);
+            return processing ? Ok(IdOf(Save(new TextProcess { FileName = name, UserCode = UserName }))) : Ok();
+        }
+        /// <summary>Places the reservation's product details on the tour dates of their products: a ticket per detail for its service day.</summary>
+        public returnMessage ApplyTourPlanForReservation(Reservation r)
+        {
+            foreach (var d in (V(r, "ReservationDetails") as IEnumerable<ReservationDetail> ?? Rows<ReservationDetail>(Eq("ReservationId", IdOf(r)))).Where(d => N(d, "ProductId") > 0))
+            {
+                var date = D(d, "CheckinDate") ?? DateTime.Today;
+                var tourDate = GetTourDateQuick((int)N(d, "ProductId"), 0, date);
+                Upsert<Ticket>(Eq("ReservationDetailId", IdOf(d)), t => { Set(t, "ReservationDetailId", IdOf(d)); Set(t, "TourId", N(d, "ProductId")); Set(t, "TourDateId", IdOf(tourDate)); Set(t, "TourDate", date); Set(t, "Adult", N(d, "Adult")); Set(t, "Child", N(d, "Child")); });
+            }
+            return Ok(IdOf(r));
+        }
+        /// <summary>The guests of the reservations in the dates whose name, passport or birth date match.</summary>
+        public List<CustomerInfo> GetDetailCustomer(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string firstName, string lastName, string passNo, DateTime birthDate, string voucher, string remark, string resType, int operatorId, bool all)
+        {
+            var details = Rows<ReservationDetail>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Select(IdOf).ToList();
+            var customerIds = Rows<ReservationDetailCustomer>(r => details.Contains((long)N(r, "ReservationDetailId"))).Select(c => (int)N(c, "CustomerId")).ToList();
+            return Rows<Customer>(IdIn(customerIds), Like("FirstName", firstName), Like("LastName", lastName), Like("PassNo", passNo)).Select(c => Copy<CustomerInfo>(c)).ToList();
+        }
+        public List<DetailInvoice> GetDetailInvoiceList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
+            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<DetailInvoice>(d)).ToList();
+        public List<HotelIncome> GetHotelIncomeList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, string rs, string p31, string marketCode, string hotelCode, string regionCode, object text, object text35, object text36, object text37, object text38, byte buySale, string operatorCode, int selectedIndex)
+            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<HotelIncome>(d)).ToList();
+        public List<InvoiceIcmal> GetInvoiceIcmal(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd, string status, string operators, string reservations, string p12, string markets, string region, string company, string accOperatorId, int selectedIndex, byte p18, string marketStr, string hotelStr, int operatorId, object p22, DateTime g1, DateTime g2, DateTime d1, DateTime d2, int p27, byte buySale)
+            => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<InvoiceIcmal>(d)).ToList();
+        public List<CollectPayment> GetPayRecCalcList(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int regionId, int hotelGroupId, int operatorGroupId, int personel, int payRecId, string resNo, int currencyId, short cancel, DateTime invoiceBegin, DateTime invoiceEnd, string invoiceNo, bool packetFilter, DateTime payBegin, DateTime payEnd, string hotelCodeBegin, string hotelCodeEnd, string resStatus, int selectedIndex, DateTime recBegin, DateTime recEnd, byte group, object p26, string payProcess, string p28, string p29, string p30, bool c31, string p32, bool c33, int s34, bool c35, bool c36)
+            => Rows<CollectPayment>(Opt("PayRecId", payRecId), Opt("CurrencyId", currencyId), Dates("PayDate", payBegin, payEnd), Like("InvoiceNo", invoiceNo));
+        public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
+            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<ProformaObject>(d)).ToList();
+        public List<ProformaReport> GetProformaReport(int reservationId, int buySale, int reservationDetailId, string prStart, string prEnd, string operatorId, string hotelId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, byte rep, List<int> details)
+            => Rows<ReservationDetail>(Opt("ReservationId", reservationId), Opt("RecId", reservationDetailId), In("RecId", details), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Select(d => Copy<ProformaReport>(d)).ToList();
+        /// <summary>The reservations of the dates, voucher, type and operators.</summary>
+        public List<ReservationInfo> GetReservations(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string resType, bool withCancelled, List<int> operatorList, int marketId, bool p12, List<int> quotaType)
+            => Rows<Reservation>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recordBegin, recordEnd), Like("Voucher", voucher), In("OperatorId", operatorList), Opt("MarketId", marketId), withCancelled ? r => true : Not(Eq("Status", ResCancelled))).Select(r => Copy<ReservationInfo>(r)).ToList();
+        public List<ReservationInfo> GetReservationsForOutgoing(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string status, bool withCancelled, List<int> operatorIds, int cancelTypeId, bool p12, List<int> filterIds)
+            => GetReservations(checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recordBegin, recordEnd, voucher, status, withCancelled, operatorIds, 0, p12, filterIds);
+        public List<ReservationImport> GetSamoReservations(DateTime begin, DateTime end, string source, string web) => Rows<ReservationImport>(Dates("RecordDate", begin, end), Like("Source", source));
+        public List<BelteTix.Samo.Data.SamoInfo> GetSamoReservationsForInfo(DateTime begin, DateTime end, DateTime checkinBegin, DateTime checkinEnd, List<int> hotelIds, byte kind, bool all)
+            => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", checkinBegin, checkinEnd)).Select(d => Copy<BelteTix.Samo.Data.SamoInfo>(d)).ToList();
+        /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
+        public TempReservation GetTuiReservation(int tuiId, int recId, string filePath) => Row<TempReservation>(Opt("RecId", recId > 0 ? recId : tuiId), Like("FilePath", recId > 0 || tuiId > 0 ? "" : filePath));
+        /// <summary>The reservation details that the report filters ask for.</summary>
+        List<ReservationDetail> DetailRows(int hotelId, int operatorId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, DateTime saleBegin, DateTime saleEnd)
+            => Rows<ReservationDetail>(Opt("HotelId", hotelId), Opt("OperatorId", operatorId), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recBegin, recEnd), Dates("SaleDate", saleBegin, saleEnd));
+    }
+}

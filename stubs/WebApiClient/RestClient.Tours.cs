@@ -1,0 +1,306 @@
+// Stand-in for the company's Web API service: tours, tickets, shops, guides, commissions and suppliers, done on the local store.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using BelteTix.Data;
+using BelteTix.Framework;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>Adds to the ticket the tour's charges valid on its tour date that it does not have yet.</summary>
+        public returnMessage AddNewTicketCharges(Ticket oTicket)
+        {
+            var date = D(oTicket, "TourDate") ?? DateTime.Today;
+            var have = Rows<TicketCharge>(Eq("TicketId", IdOf(oTicket))).Select(c => N(c, "TourChargeId")).ToList();
+            int added = 0;
+            foreach (var charge in GetChargeForTicket((int)N(oTicket, "TourId"), (int)N(oTicket, "SubRegionId"), date).Where(c => !have.Contains(IdOf(c))))
+            {
+                var tc = new TicketCharge();
+                Set(tc, "TicketId", IdOf(oTicket));
+                Set(tc, "TourChargeId", IdOf(charge));
+                Save(tc);
+                added++;
+            }
+            return Ok(IdOf(oTicket), added.ToString());
+        }
+        /// <summary>The ticket's shop turnover: the sum of its shop customers' amounts, as text.</summary>
+        public string CalcShopSql(int recId) => Rows<TicketShop>(Eq("TicketId", recId)).SelectMany(s => Rows<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)))).Sum(c => N(c, "Amount")).ToString("0.##");
+        /// <summary>Counts each tour vehicle's people from the tickets placed on it.</summary>
+        public returnMessage CalcTourVehiclePeople(List<int> li_Ids)
+        {
+            foreach (var id in li_Ids ?? new List<int>())
+            {
+                var pax = Rows<TourVehicleTicket>(Eq("TourVehicleId", id)).Sum(t => N(t, "Adult") + N(t, "Child"));
+                Change<TourVehicle>(IdIs(id).Invoke, v => Set(v, "Pax", pax));
+            }
+            return Ok();
+        }
+        /// <summary>The ticket with its extra points: the tour's extra prices for its tour date and pax.</summary>
+        public Ticket CalculateTicketExtra(Ticket oTicket) => TicketExtra(oTicket);
+        public returnMessage CancelInvoiceGroup(List<SupplierInvoice> oinvoicelist)
+        {
+            foreach (var inv in oinvoicelist ?? new List<SupplierInvoice>())
+                Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
+            return Ok();
+        }
+        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(Eq("SourceRecId", pRecId).Invoke, t => Set(t, "Cancel", 1));
+        /// <summary>Marks the tour charge necessary (or not) on the tickets of its tour that do not carry it yet.</summary>
+        public returnMessage ChangeChargeNecessary(TourCharge editedTourCharge) => Put(editedTourCharge);
+        /// <summary>Copies one tour's hotel pick-up times onto another tour.</summary>
+        public returnMessage CopyHotelTimes(int fromTourId, int toTourId)
+        {
+            foreach (var t in Rows<HotelTime>(Eq("TourId", fromTourId)))
+            {
+                Entity.SetId(t, 0);
+                Set(t, "TourId", toTourId);
+                Remove<HotelTime>(r => N(r, "TourId") == toTourId && N(r, "HotelId") == N(t, "HotelId"));
+                Save(t);
+            }
+            return Ok();
+        }
+        public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => DelWhere<ShopCalcControl>(IdIn(deleteList));
+        public returnMessage DeleteShopingCommissions(List<int> deleteList) => DelWhere<ShopCom>(IdIn(deleteList));
+        public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceRecId", pRecId));
+        /// <summary>ErrorType 2 when shop purchases are entered, 3 when foot traffic is calculated; else removes the shop customers.</summary>
+        public returnMessage DeleteTicketShopCustomerAll(List<int> ticketShopIds)
+        {
+            var customers = Rows<TicketShopCustomer>(In("TicketShopId", ticketShopIds));
+            if (customers.Any(c => N(c, "Amount") > 0))
+                return Fail("Mağazaya girilmiş alışverişler", 2);
+            if (Rows<TicketShop>(IdIn(ticketShopIds)).Any(s => N(s, "Calculated") > 0))
+                return Fail("Ayakbastı hesaplanmış", 3);
+            return DelWhere<TicketShopCustomer>(In("TicketShopId", ticketShopIds));
+        }
+        public returnMessage DeleteTourCharge(TourCharge otourCharge) => Any<TicketCharge>(Eq("TourChargeId", IdOf(otourCharge))) ? Fail("Masraf biletlerde kullanılıyor") : Del<TourCharge>(IdOf(otourCharge));
+        /// <summary>The ticket numbers of the ticket's book that may still be cancelled (not used on another ticket).</summary>
+        public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => Rows<Ticket>(Eq("Serial", S(oTicket, "Serial")), Eq("TicketNo", N(oTicket, "TicketNo")), Eq("Cancel", 0)).Select(t => S(t, "TicketNo")).ToList();
+        /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
+        public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
+        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<ChargeInvoice>(Eq("TicketChargeId", chargeId));
+        public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));
+        public List<CommFilterPacket> GetCommFilterPacketList() => All<CommFilterPacket>();
+        public Commission GetCommission(int recId) => ById<Commission>(recId);
+        public List<Commission> GetCommissionlist() => All<Commission>();
+        /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
+        public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
+        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<ChargeInvoice>(In("TicketChargeId", ticketChargeIds)).Select(i => Hold(N(i, "TicketChargeId"), "Faturalanmış masraf")).ToList();
+        public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => N(c, "Amount") > 0))).Select(s => S(s, "ShopName")).ToList();
+        public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
+        public List<GroupCard> GetGroupCardlist() => All<GroupCard>();
+        public Guide GetGuide(int recId) => ById<Guide>(recId);
+        public List<GuideHotelInfo> GetGuideHotelInfo(int guideId) => Rows<GuideHotelInfo>(Opt("GuideId", guideId));
+        public List<GuideHotelInfo> GetGuideHotelInfoListByToday(int hotelId) => Rows<GuideHotelInfo>(Eq("HotelId", hotelId), Period("BeginDate", "EndDate", DateTime.Today, DateTime.Today));
+        public List<GuideInfo> GetGuideInfo(DateTime begin, DateTime end, int guideId) => Rows<GuideInfo>(Dates("InfoDate", begin, end), Opt("GuideId", guideId));
+        public GuideInfoTime GetGuideInfoTimeById(int recId) => Row<GuideInfoTime>(Eq("GuideInfoId", recId));
+        public List<Guide> GetGuideList() => All<Guide>();
+        public List<GuideType> GetGuideTypelist() => All<GuideType>();
+        /// <summary>The pick-up times of the tour vehicle's hotels as text in Message.</summary>
+        public returnMessage GetHotelPickUpTimeString(int tourVehicleId) => Ok(tourVehicleId, string.Join(", ", Rows<TourVehicleTicket>(Eq("TourVehicleId", tourVehicleId)).Select(t => S(t, "HotelName") + " " + S(t, "PickUpTime")).Distinct()));
+        public HotelTime GetHotelTime(int tourId, int hotelId) => Row<HotelTime>(Eq("TourId", tourId), Eq("HotelId", hotelId));
+        public List<InfoObject> GetInfoObjectList(DateTime begin, DateTime end, List<int> operators, bool onlyOpen) => Rows<GuideInfo>(Dates("InfoDate", begin, end), In("OperatorId", operators)).Select(g => Copy<InfoObject>(g)).ToList();
+        public List<TourDateLimit> GetLimitList(int tourId) => Rows<TourDateLimit>(Eq("TourId", tourId));
+        /// <summary>The first (0) or last (1) tour date of the tickets that carry the tour charge.</summary>
+        public DateTime GetMaxTicketForTCharge(int which, int tourChargeId) => TicketDateEdge(which, Rows<TicketCharge>(Eq("TourChargeId", tourChargeId)).Select(c => N(c, "TicketId")));
+        public DateTime GetMaxTicketForTshop(int which, int tourShopId) => TicketDateEdge(which, Rows<TicketShop>(Eq("TourShopId", tourShopId)).Select(c => N(c, "TicketId")));
+        public TourDatePacketLimit GetPacketLimit(int recId) => ById<TourDatePacketLimit>(recId);
+        public List<TourDatePacketLimit> GetPacketLimitList(int tourId) => Rows<TourDatePacketLimit>(Eq("TourId", tourId));
+        /// <summary>The shop calculations of a ticket customer: before (false) or including (true) the given one.</summary>
+        public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => Rows<ShopCalcControl>(Eq("TicketCustomerId", ticketCustomerId)).Where(s => including ? IdOf(s) <= recId : IdOf(s) < recId).ToList();
+        public List<ShopCom> GetShopCommissionParameterList() => All<ShopCom>();
+        public List<ShopCom> GetShopCommissionSummary(List<int?> shopCalcIds) => Rows<ShopCom>(In("ShopCalcControlId", shopCalcIds));
+        public List<TourShop> GetShopForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourShop>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
+        public List<Shop> GetShoplist() => All<Shop>();
+        public List<Supplier> GetSupplierlist() => All<Supplier>();
+        public void GetSupplierlistAsync(Action<List<Supplier>> callback) => Async(GetSupplierlist, callback);
+        public SupplierPrice GetSupplierPrice(int recId) => ById<SupplierPrice>(recId);
+        /// <summary>The supplier's prices of a product type (0 = all).</summary>
+        public List<SupplierPrice> GetSupplierPricelistBySupplier(int supplierId, int productType) => Rows<SupplierPrice>(Eq("SupplierId", supplierId), Opt("ProductType", productType));
+        public void GetSupplierPricelistBySupplierAsync(int supplierId, int productType, Action<List<SupplierPrice>> callback) => Async(() => GetSupplierPricelistBySupplier(supplierId, productType), callback);
+        public Ticket GetTicket(int recId) => ById<Ticket>(recId);
+        /// <summary>The ticket book (zimmet) that holds the ticket number and serial on the date.</summary>
+        public TicketAdd GetTicketAddEqualTicNo(int ticketNo, string serial, DateTime date) => Rows<TicketAdd>(Eq("Serial", serial)).FirstOrDefault(a => N(a, "TicketNoBegin") <= ticketNo && ticketNo <= N(a, "TicketNoEnd"));
+        public int GetTicketAddOperator(int ticketNo) => (int)N(Rows<TicketAdd>().FirstOrDefault(a => N(a, "TicketNoBegin") <= ticketNo && ticketNo <= N(a, "TicketNoEnd")) ?? new TicketAdd(), "OperatorId");
+        public Ticket GetTicketByRecId(int recId) => ById<Ticket>(recId);
+        public List<Ticket> GetTicketByTicketNo(int ticketNo, string serial) => Rows<Ticket>(Eq("TicketNo", ticketNo), Like("Serial", serial));
+        public TicketCharge GetTicketChargeByTourChargeId(int tourChargeId) => Row<TicketCharge>(Eq("TourChargeId", tourChargeId));
+        public TicketCommission GetTicketCommission(int recId) => ById<TicketCommission>(recId);
+        public List<TicketCustomer> GetTicketCustomer(List<int?> ticketIds) => Rows<TicketCustomer>(In("TicketId", ticketIds));
+        public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("TicketOwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
+        public List<Ticket> GetTicketlist(int tourDateId) => Rows<Ticket>(Eq("TourDateId", tourDateId));
+        public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
+            => Rows<Ticket>(Dates("TourDate", begin, end), Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("SaleDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Opt("HotelSupplierId", hotelSupplierId));
+        public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
+        public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
+        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("ShopCalcControlId", shopCalcControlId));
+        public Tour GetTour(int recId) => ById<Tour>(recId);
+        public void GetTourAsync(int recId, Action<Tour> callback) => Async(() => GetTour(recId), callback);
+        public List<TourCalcControl> GetTourCalcControl(int ticketId) => Rows<TourCalcControl>(Eq("TicketId", ticketId));
+        public TourCharge GetTourCharge(int recId) => ById<TourCharge>(recId);
+        public List<TourCharge> GetTourChargelistByProduct(int hotelId, int tourId) => Rows<TourCharge>(Opt("HotelId", hotelId), Opt("TourId", tourId));
+        public List<TourCharge> GetTourChargelistByTour(int tourId) => Rows<TourCharge>(Eq("TourId", tourId));
+        public void GetTourChargelistByTourAsync(int tourId, Action<List<TourCharge>> callback) => Async(() => GetTourChargelistByTour(tourId), callback);
+        public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourCombine>(In("TourVehicleId", tourVehicleIds));
+        public TourDate GetTourDate(int recId) => ById<TourDate>(recId);
+        public List<TourDate> GetTourDateForOp(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => ById<TourDate>((long)N(v, "TourDateId"))).Where(d => d != null).ToList();
+        public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("RegionId", regionId), Opt("TourId", tourId), Opt("TourGroupId", tourGroupId));
+        public void GetTourDateListForServiceAsync(List<int?> regionIds, List<int?> tourIds, DateTime begin, DateTime end, Action<List<TourDate>> callback) => Async(() => Rows<TourDate>(In("SubRegionId", regionIds), In("TourId", tourIds), Dates("TourDate1", begin, end)), callback);
+        public List<TourDate> getTourDateListManegment(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => getTourDateList(begin, end, subRegionId, regionId, tourId, tourGroupId);
+        public List<TourRegionLock> GetTourDatelockInfo(int tourDateId, int subRegionId) => Rows<TourRegionLock>(Eq("TourDateId", tourDateId), Opt("SubRegionId", subRegionId));
+        /// <summary>The tour's date row for the sub-region and day; a new one is stored when there is none yet.</summary>
+        public TourDate GetTourDateQuick(int tourId, int subRegionId, DateTime date)
+        {
+            var d = Row<TourDate>(Eq("TourId", tourId), Eq("SubRegionId", subRegionId), Dates("TourDate1", date, date));
+            if (d != null)
+                return d;
+            d = new TourDate();
+            Set(d, "TourId", tourId);
+            Set(d, "SubRegionId", subRegionId);
+            Set(d, "TourDate1", date.Date);
+            return Save(d);
+        }
+        public List<TourPriceExtra> GetTourExtraList() => All<TourPriceExtra>();
+        public List<Tour> GetTourlist() => All<Tour>();
+        public void GetTourlistAsync(Action<List<Tour>> callback) => Async(GetTourlist, callback);
+        public List<TourPacket> GetTourPacketForTicket(int tourId) => Rows<TourPacket>(Eq("TourId", tourId));
+        public List<TourPacket> getTourPacketList(int tourId) => Rows<TourPacket>(Opt("TourId", tourId));
+        public List<TourPacket> getTourPacketListAll() => All<TourPacket>();
+        public TourPrice GetTourPrice(int recId) => ById<TourPrice>(recId);
+        public List<TourPriceExtra> GetTourPriceExtraList() => All<TourPriceExtra>();
+        public List<TourPrice> GetTourPricelistByProduct(int hotelId, int tourId) => Rows<TourPrice>(Opt("HotelId", hotelId), Opt("TourId", tourId));
+        public List<TourPrice> GetTourPricelistByTour(int tourId) => Rows<TourPrice>(Eq("TourId", tourId));
+        public void GetTourPricelistByTourAsync(int tourId, Action<List<TourPrice>> callback) => Async(() => GetTourPricelistByTour(tourId), callback);
+        public TourQuotation GetTourQuotation(int recId) => ById<TourQuotation>(recId);
+        public void GetTourQuotationlistByTourAsync(int tourId, Action<List<TourQuotation>> callback) => Async(() => Rows<TourQuotation>(Eq("TourId", tourId)), callback);
+        public TourShop GetTourShop(int recId) => ById<TourShop>(recId);
+        public List<TourShop> GetTourShoplistByTour(int tourId) => Rows<TourShop>(Eq("TourId", tourId));
+        public void GetTourShoplistByTourAsync(int tourId, Action<List<TourShop>> callback) => Async(() => GetTourShoplistByTour(tourId), callback);
+        public List<TourType> GetTourTypelist() => All<TourType>();
+        public List<TourVehicleTicket> GetTourVehicleTicketList(int ticketId) => Rows<TourVehicleTicket>(Eq("TicketId", ticketId));
+        public List<WebTicketCross> GetWebTicketCross(int recId, int operatorId) => Rows<WebTicketCross>(Opt("RecId", recId), Opt("OperatorId", operatorId));
+        public List<WebTourDeffination> GetWebTourDeffination(int recId, int type) => Rows<WebTourDeffination>(Opt("RecId", recId), type < 0 ? r => true : Eq("Type", type));
+        public List<WebTour> GetWebTourList(int recId) => Rows<WebTour>(Opt("RecId", recId));
+        public List<WebTourPhoto> GetWebTourPhoto(int webTourId) => Rows<WebTourPhoto>(Opt("WebTourId", webTourId));
+        public bool IsCollected(int ticketId) => Any<TourCalcControl>(Eq("TicketId", ticketId), Eq("Collected", 1));
+        /// <summary>True when the ticket number lies in a ticket book (zimmet) of its serial.</summary>
+        public bool IsTicketNoInAdd(Ticket ticket) => GetTicketAddEqualTicNo((int)N(ticket, "TicketNo"), S(ticket, "Serial"), D(ticket, "SaleDate") ?? DateTime.Today) != null;
+        public bool IsTicketNoRepeated(int ticketNo, string serial, int operatorId, int recId, int guideId) => Any<Ticket>(Eq("TicketNo", ticketNo), Eq("Serial", serial), Not(IdIs(recId)));
+        public bool isTourPacketUsed(int tourPacketId) => Any<Ticket>(Eq("TourPacketId", tourPacketId));
+        /// <summary>ErrorType 1 when some of the tickets are already placed on a vehicle.</summary>
+        public returnMessage isTourVehiclAdded(List<int> ticketIds) => Any<TourVehicleTicket>(In("TicketId", ticketIds)) ? Fail("Araca eklenmiş bilet var", 1) : Ok();
+        public returnMessage IsUsedTourCharge(int tourChargeId) => Any<TicketCharge>(Eq("TourChargeId", tourChargeId)) ? Fail("Masraf kullanılıyor", 1) : Ok();
+        public returnMessage isUsing(int supplierId) => Any<SupplierPrice>(Eq("SupplierId", supplierId)) || Any<TourCharge>(Eq("SupplierId", supplierId)) ? Fail("Esnaf kullanılıyor", 1) : Ok();
+        public List<int> isVehicleAddedTicketId(List<int?> ticketIds) => Rows<TourVehicleTicket>(In("TicketId", ticketIds)).Select(t => (int)N(t, "TicketId")).Distinct().ToList();
+        public returnMessage LockTicketCommList(List<int> ticketCommissionIds) { Edit<TicketCommission>(IdIn(ticketCommissionIds), c => Set(c, "Lock", 1)); return Ok(); }
+        /// <summary>Calculates the shop commissions of the shop customers: amount times the tour shop's commission percent.</summary>
+        public returnMessage ShopCalculate(List<ShopCustomer> customers, bool save) => ShopCommissions(customers, save);
+        public List<ShopComRep> ShopComExcel(DateTime begin, DateTime end, string tourIds, string shopIds, string typeId) => Rows<ShopCom>(Dates("ShopDate", begin, end), In("TourId", IdsOf(tourIds)), In("ShopId", IdsOf(shopIds))).Select(s => Copy<ShopComRep>(s)).ToList();
+        public returnMessage TourDateMultiDelete(List<int> tourDateIds) => Any<Ticket>(In("TourDateId", tourDateIds)) ? Fail("Bilet girilmiş tarihler var") : DelWhere<TourDate>(IdIn(tourDateIds));
+        public void TourDateMultiDelete2(List<TourDate> dates) => TourDateMultiDelete((dates ?? new List<TourDate>()).Select(d => (int)IdOf(d)).ToList());
+        /// <summary>Marks the ticket commissions collected (1) or not (0).</summary>
+        public returnMessage UpdateCollectControl(List<int> ticketCommissionIds, int collected) { Edit<TicketCommission>(IdIn(ticketCommissionIds), c => Set(c, "Collected", collected)); return Ok(); }
+        public returnMessage UpdateCommission(Commission oCommission) => Put(oCommission);
+        public void UpdateCommissionAsync(Commission oCommission, Action<returnMessage> callback) => Async(() => UpdateCommission(oCommission), callback);
+        public returnMessage UpdateGroupCard(GroupCard oGroupCard) => Put(oGroupCard);
+        public void UpdateGroupCardAsync(GroupCard oGroupCard, Action<returnMessage> callback) => Async(() => UpdateGroupCard(oGroupCard), callback);
+        public returnMessage UpdateGuideInfo(GuideInfo item) => Put(item);
+        public returnMessage UpdateGuideInfoTime(GuideInfoTime gf) => Put(gf);
+        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes) { foreach (var n in notes ?? new List<InfoNoteRequest>()) Edit<GuideInfo>(IdIs((long)N(n, "RecId")), g => Set(g, "Note", V(n, "Note"))); return Ok(); }
+        public void UpdateShopCodes(int ticketId, string codeName, string value) => Edit<Ticket>(IdIs(ticketId), t => Set(t, codeName, value));
+        public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("ControlStatus", status));
+        public returnMessage UpdateShopInShop(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("InShop", status));
+        public void UpdateShopPax(int ticketShopCustomerId, int pax, string kind) => Edit<TicketShopCustomer>(IdIs(ticketShopCustomerId), c => Set(c, "Shop" + kind, pax));
+        public returnMessage UpdateSupplier(Supplier s) => Put(s);
+        public void UpdateSupplierAsync(Supplier s, Action<returnMessage> callback) => Async(() => UpdateSupplier(s), callback);
+        public void UpdateSupplierPrice(SupplierPrice p) => Put(p);
+        public void UpdateSupplierPriceAsync(SupplierPrice p, Action<returnMessage> callback) => Async(() => Put(p), callback);
+        /// <summary>Stores the ticket with its customers, charges, shops and commissions.</summary>
+        public returnMessage UpdateTicket(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7 = 0, bool p8 = false, bool p9 = false, string formName = "", bool p11 = false, bool p12 = false, int p13 = 0)
+            => IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ticket);
+        public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
+        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
+        public returnMessage UpdateTicketCommission(TicketCommission c) => Put(c);
+        public returnMessage UpdateTicketOwner(TicketOwner owner, string formName) => Put(owner);
+        public returnMessage UpdateTicketShopCustomer(TicketShopCustomer c) => Put(c);
+        public returnMessage UpdateTicketShopCustomer(int recId) => SetWhere<TicketShopCustomer>(IdIs(recId), ("Amount", 0));
+        public void UpdateTicketShopCustomerAsync(TicketShopCustomer c, Action<returnMessage> callback) => Async(() => UpdateTicketShopCustomer(c), callback);
+        public returnMessage UpdateTour(Tour tour) => Put(tour);
+        public void UpdateTourAsync(Tour tour, Action<returnMessage> callback) => Async(() => UpdateTour(tour), callback);
+        public returnMessage UpdateTourCharge(TourCharge charge) => Put(charge);
+        public void UpdateTourChargeAsync(TourCharge charge, Action<returnMessage> callback) => Async(() => UpdateTourCharge(charge), callback);
+        public returnMessage UpdateTourDateAndLimit(List<TourDate> dates) => PutAll(dates);
+        public void UpdateTourDateAndLimitAsync(List<TourDate> dates, Action<returnMessage> callback) => Async(() => UpdateTourDateAndLimit(dates), callback);
+        public returnMessage UpdateTourDateLimit(TourDateLimit limit) => Put(limit);
+        public void UpdateTourDateLimitAsync(TourDateLimit limit, Action<returnMessage> callback) => Async(() => UpdateTourDateLimit(limit), callback);
+        public returnMessage UpdateTourDateLimitForWizard(List<TourDateLimit> limits) => PutAll(limits);
+        public void UpdateTourDateLimitForWizardAsync(List<TourDateLimit> limits, Action<returnMessage> callback) => Async(() => UpdateTourDateLimitForWizard(limits), callback);
+        /// <summary>Counts the tour date's tickets and people into the tour date.</summary>
+        public returnMessage UpdateTourDateListForService(int tourDateId)
+        {
+            var tickets = Rows<Ticket>(Eq("TourDateId", tourDateId), Eq("Cancel", 0));
+            return SetWhere<TourDate>(IdIs(tourDateId), ("Adult", tickets.Sum(t => N(t, "Adult"))), ("Child", tickets.Sum(t => N(t, "Child"))));
+        }
+        public returnMessage UpdateTourDatePacketLimit(TourDatePacketLimit limit) => Put(limit);
+        public returnMessage UpdateTourPrice(TourPrice price) => Put(price);
+        public void UpdateTourPriceAsync(TourPrice price, Action<returnMessage> callback) => Async(() => UpdateTourPrice(price), callback);
+        public returnMessage UpdateTourPriceExtra(TourPriceExtra extra) => Put(extra);
+        public void UpdateTourQuotationAsync(TourQuotation q, Action<returnMessage> callback) => Async(() => Put(q), callback);
+        public void UpdateTourShopAsync(TourShop shop, Action<returnMessage> callback) => Async(() => Put(shop), callback);
+        public void UpdateTourVehicleTicketList(List<TourVehicleTicket> rows, List<int> removeIds, int p3)
+        {
+            Remove<TourVehicleTicket>(r => (removeIds ?? new List<int>()).Contains((int)IdOf(r)));
+            PutAll(rows ?? new List<TourVehicleTicket>());
+        }
+        public returnMessage UpdateWebTicketCross(WebTicketCross w) => Put(w);
+        public returnMessage UpdateWebTour(WebTour t) => Put(t);
+        public returnMessage UpdateWebTourDeffination(WebTourDeffination d) => Put(d);
+        public returnMessage UpdateWebTourPhoto(WebTourPhoto p) => Put(p);
+        public void WriteRemark(int ticketId, List<int> remarkIds) => Edit<Ticket>(IdIs(ticketId), t => Set(t, "RemarkIds", string.Join(",", remarkIds ?? new List<int>())));
+        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotals(Rows<Ticket>(Opt("TourId", N(f, "TourId")), Opt("Guide", N(f, "GuideId")), Dates("TourDate", D(f, "BeginDate"), D(f, "EndDate"))));
+        public List<CommissionTotal> GetCommTotalForTourCalc(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int fiyatGrubuId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string makbuzNoBegin, string makbuzNoEnd, DateTime makbuzTarihBegin, DateTime makbuzTarihEnd, int accType)
+            => CommissionTotals(TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId));
+        public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
+            => Async(() => Rows<ChargeInvoice>(Opt("SupplierId", supplierId), Opt("ServiceId", serviceId), Dates("InvoiceDate", invoiceDate1, invoiceDate2), Dates("TourDate", tourDate1, tourDate2), Like("InvoiceNo", invoiceNo), Opt("TourId", tourId)), callback);
+        public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
+            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).Select(t => Copy<GuideFlyRep>(t)).ToList();
+        public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
+            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => N(t, "Guide")).Select(g => { var p = new GuidePerform(); Set(p, "GuideId", g.Key); Set(p, "Adult", g.Sum(t => N(t, "Adult"))); Set(p, "Child", g.Sum(t => N(t, "Child"))); Set(p, "Amount", g.Sum(t => N(t, "Amount"))); return p; }).ToList();
+        public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
+            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => N(t, "HotelId")).Select(g => { var p = new GuidePerformHotel(); Set(p, "HotelId", g.Key); Set(p, "Adult", g.Sum(t => N(t, "Adult"))); Set(p, "Child", g.Sum(t => N(t, "Child"))); Set(p, "Amount", g.Sum(t => N(t, "Amount"))); return p; }).ToList();
+        public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
+            => Rows<TourVehicle>(Opt("VehicleId", vehicleId), Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("TourDate", begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();
+        public List<TourGuideSell> GetSellingTourReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int currencyId, string country, string city, string region, int tourGroup, int regionGroup, int operatorGroup, int hotelGroup, int cancels, int seller, int chief, object p20)
+            => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
+        public List<ShopCalcControl> GetShopCalcControlList(int tourId, int shopId, int regionId, DateTime checkinBegin, DateTime checkinEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int tGId, DateTime sellBegin, DateTime sellEnd, int operatorGroup, DateTime p18, DateTime p19, string camp, int tourType, int p22)
+            => Rows<ShopCalcControl>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("GuideId", guideId), Opt("OperatorId", operatorId), Opt("HotelId", hotelId));
+        public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
+            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("GuideId", guideId), Opt("OperatorId", operatorId), Opt("HotelId", hotelId));
+        public List<StoreShopRep> GetStoreShopRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25)
+            => Rows<ShopCom>(Opt("TourId", tourId), Opt("HotelId", hotelId), Opt("OperatorId", operaturId), Dates("ShopDate", tourDate1, tourDate2)).Select(s => Copy<StoreShopRep>(s)).ToList();
+        public List<TourCalcControl> GetTourCalcControlList(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int priceGroupId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string receiptNoBegin, string receiptNoEnd, DateTime receiptDateBegin, DateTime receiptDateEnd, int accType, string sGroup1, string sGroup2, string sGroup3, string sGroup4, string sGroup5, string sHotelEmail, string txtOption, string invoiced, string slipCode, int details, string envelope, string accStatus, DateTime accDate, string accUser, List<int> collectTicket)
+            => TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId).Select(t => Copy<TourCalcControl>(t)).ToList();
+        public List<TourDateReport> GetTourDateReport(int tourId, DateTime date1, DateTime date2, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20, bool p21, int salesRegion, int trfRegion)
+            => TourDateRows(tourId, date1, date2, subRegionId).Select(d => Copy<TourDateReport>(d)).ToList();
+        public List<TourDateReportGroup> GetTourDateReport2(int tourId, DateTime start, DateTime finish, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20)
+            => TourDateRows(tourId, start, finish, subRegionId).Select(d => Copy<TourDateReportGroup>(d)).ToList();
+        public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
+            => Rows<TourVehicle>(Opt("TourId", tourId), Dates("TourDate", begin, end), Opt("SubRegionId", subRegionId), Opt("GuideId", guideId), Opt("VehicleId", vehicleId)).Select(v => Copy<ReportExcursionProgram>(v)).ToList();
+        public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
+            => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
+        public List<MyTour> GetTourTicketList(DateTime saleBegin, DateTime saleEnd, DateTime tourDateBegin, DateTime tourDateEnd, int tourId, int tourGroup, int seller, int chief, string country, string city, string region, int subRegionId, int hotelId, int hotelGroup, int operatorId, int operatorGroup, int currencyId, bool c18, object p19, bool c20, int guideId)
+            => TicketsFor(tourId, guideId, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<MyTour>(t)).ToList();
+        public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
+            => Rows<TourVehicle>(Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("TourDate", date, date2), Opt("GuideId", guideId)).Select(v => Copy<TourGeneralReport>(v)).ToList();
+        public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
+            => Rows<ShoppingProduct>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd));
+        /// <summary>The tickets that the report filters ask for.</summary>
+        List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)
+            => Rows<Ticket>(Opt("TourId", tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SaleDate", saleBegin, saleEnd), Dates("TourDate", tourBegin, tourEnd), Opt("SubRegionId", subRegionId), Opt("HotelId", hotelId), Opt("Operator", operatorId));
+        /// <summary>Commission totals of the tickets per guide: their commission rows summed.</summary>
+        List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
+            => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TicketId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();
+        List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId) => Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId));
+    }
+}

@@ -1,0 +1,52 @@
+// Stand-in for the company's Web API service: the records the service keeps for itself (logins,
+// text files in work, blocked machines) and the SMS gateway's outbox. No screen reads them directly.
+using System;
+
+namespace BelteTix.WebApiClient
+{
+    /// <summary>One sign-in of a user: who, from which machine, when in and out.</summary>
+    internal class LoginInfo
+    {
+        public int RecId { get; set; }
+        public string UserCode { get; set; }
+        public string MachineName { get; set; }
+        public DateTime LoginDate { get; set; }
+        public DateTime? LogoutDate { get; set; }
+    }
+
+    /// <summary>A reservation text file that a user is processing.</summary>
+    internal class TextProcess
+    {
+        public int RecId { get; set; }
+        public string FileName { get; set; }
+        public string UserCode { get; set; }
+    }
+
+    /// <summary>A machine (by MAC address) that may not use the service.</summary>
+    internal class MacBlock
+    {
+        public int RecId { get; set; }
+        public string MacAddress { get; set; }
+    }
+
+    /// <summary>A message that the SMS gateway took.</summary>
+    internal class SmsMessage
+    {
+        public int RecId { get; set; }
+        public string Phone { get; set; }
+        public string Text { get; set; }
+        public string Account { get; set; }
+        public DateTime SentDate { get; set; }
+    }
+}
+
+namespace BelteTix.WebApiClient
+{
+    /// <summary>The integration state of a stop sale sent to an agency.</summary>
+    internal class StopSaleIntegration
+    {
+        public int RecId { get; set; }
+        public int ResStopSaleId { get; set; }
+        public int Status { get; set; }
+    }
+}
