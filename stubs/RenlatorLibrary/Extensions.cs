@@ -1,0 +1,31 @@
+// Stand-in for Renlator.Library.Extensions.Extensions (the maker's library): turning id lists
+// into separated text and back.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Renlator.Library.Extensions
+{
+    public static class Extensions
+    {
+        /// <summary>"3, 5,8" with ',' gives 3, 5, 8; empty parts are skipped.</summary>
+        public static List<int> StringToList(this string text, char separator)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return new List<int>();
+            return text.Split(separator)
+                .Select(part => part.Trim())
+                .Where(part => part.Length > 0)
+                .Select(int.Parse)
+                .ToList();
+        }
+
+        /// <summary>The items joined by the separator, each in single quotes when quoted is true ('a','b').</summary>
+        public static string ListToString<T>(this IEnumerable<T> list, char separator, bool quoted = false)
+        {
+            if (list == null)
+                return "";
+            return string.Join(separator.ToString(), list.Select(item => quoted ? "'" + item + "'" : Convert.ToString(item)));
+        }
+    }
+}
