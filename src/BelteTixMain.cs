@@ -170,9 +170,9 @@ namespace BelteTix
         {
             if (string.IsNullOrEmpty(word) || language == "Tur") return word;
             var key = word.Trim();
-            var rows = Translations.Where(t => t.LanguageId == languageId && string.Equals((t.Word ?? "").Trim(), key, StringComparison.CurrentCultureIgnoreCase)).ToList();
+            var rows = Translations.Where(t => t.LanguageCode == language && string.Equals((t.Text ?? "").Trim(), key, StringComparison.CurrentCultureIgnoreCase)).ToList();
             var found = (formFirst ? rows.FirstOrDefault(t => t.FormName == formName) : null) ?? rows.FirstOrDefault();
-            if (found != null && !string.IsNullOrEmpty(found.Text)) return found.Text;
+            if (found != null && !string.IsNullOrEmpty(found.Translated)) return found.Translated;
             return LangText(key) ?? word;
         }
 
@@ -192,9 +192,8 @@ namespace BelteTix
         public static string ReportKelimeKontrol(string word, string reportLanguage)
         {
             if (string.IsNullOrEmpty(word) || reportLanguage == "Tur") return word;
-            var langId = userLanguages.Where(l => l.LanguageCode == reportLanguage).Select(l => l.RecId).FirstOrDefault();
-            var found = Translations.FirstOrDefault(t => t.LanguageId == langId && string.Equals((t.Word ?? "").Trim(), word.Trim(), StringComparison.CurrentCultureIgnoreCase));
-            return found != null && !string.IsNullOrEmpty(found.Text) ? found.Text : LangText(word.Trim(), reportLanguage) ?? word;
+            var found = Translations.FirstOrDefault(t => t.LanguageCode == reportLanguage && string.Equals((t.Text ?? "").Trim(), word.Trim(), StringComparison.CurrentCultureIgnoreCase));
+            return found != null && !string.IsNullOrEmpty(found.Translated) ? found.Translated : LangText(word.Trim(), reportLanguage) ?? word;
         }
 
         /// <summary>Translates the texts of every label and table cell of a report into its language.</summary>

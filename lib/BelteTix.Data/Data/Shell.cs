@@ -5,14 +5,10 @@ namespace BelteTix.Data
 {
     public class CompanyParameter { }
     public class SednaParameter { }
-    public class UserTracking { }
-    public class Translation { }
     public class TourExtra { }
-    public class City { }
     public class HotelGroup { }
     public class ShopCommissionParameter { }
     public class Product { }
-    public class UserGroup { }
     public class WebUser { }
     public class FuelCost { }
     public class DefaultRemark { }
