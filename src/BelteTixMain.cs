@@ -10,7 +10,6 @@ using System.Net.NetworkInformation;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using BelteTix.Data;
-using BelteTix.Data.Enums;
 using BelteTix.WebApiClient;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;

@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class FieldLogDetail
     {
         public string Name { get; set; }
-        public decimal NewValue { get; set; }
-        public decimal OldValue { get; set; }
+        public object NewValue { get; set; }
+        public object OldValue { get; set; }
     }
 }

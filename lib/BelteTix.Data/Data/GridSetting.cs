@@ -6,6 +6,6 @@ namespace BelteTix.Data
         public string FormName { get; set; }
         public string GridName { get; set; }
         public string UserCode { get; set; }
-        public char XmlData { get; set; }
+        public string XmlData { get; set; }
     }
 }
