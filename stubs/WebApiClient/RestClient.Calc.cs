@@ -156,7 +156,7 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The buy and sale prices of a reservation line from the stored contract prices.</summary>
-        InvoiceCalcRow PriceReservation(InvoiceCalcRow calc, PriceCalculationType type)
+        InvoiceCalcRow PriceReservation(InvoiceCalcRow calc, object type)
         {
             var checkIn = D(calc, "CheckinDate") ?? DateTime.Today;
             var checkOut = D(calc, "CheckOutDate") ?? checkIn.AddDays(1);

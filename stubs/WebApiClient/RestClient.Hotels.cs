@@ -29,7 +29,7 @@ namespace BelteTix.WebApiClient
             return clash == null ? Ok() : Msg(3, "Çakışan kontrat: " + IdOf(clash), IdOf(clash));
         }
         /// <summary>ErrorType 3 when another packet of the hotel and side is equal in kind, operators and dates.</summary>
-        public returnMessage CheckPacketState(int recId, int hotelId, short buySale, List<int> ops, FilterDateInfo sale, FilterDateInfo stay, FilterDateInfo checkIn, short style, short packetType, List<int> rooms, FilterDayInfo stayDays, double percent, double amount)
+        public returnMessage CheckPacketState(int recId, int hotelId, int buySale, List<int> ops, FilterDateInfo sale, FilterDateInfo stay, FilterDateInfo checkIn, int packetType, int style, List<int> rooms, FilterDayInfo stayDays, double percent, double amount)
         {
             var same = Rows<Packet>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Eq("PacketType", packetType), Active(),
                 Period("SalesDateBegin", "SalesDateEnd", D(sale, "BeginDate"), D(sale, "EndDate")), Period("StayDateBegin", "StayDateEnd", D(stay, "BeginDate"), D(stay, "EndDate")))
@@ -293,8 +293,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) { var c = ById<Contract>(contractId); return c == null ? (int?)null : (int)N(c, "CalcAge"); }
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
-        public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd)
-            => Rows<Contract>(In("HotelId", hotelIds), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", recBegin, recEnd)).Select(c => Copy<SpoExcelObject>(c)).ToList();
+        public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
+            => Rows<Contract>(In("HotelId", hotel), Opt("SeasonId", season), Opt("CurrencyId", currency_id), Eq("BuySale", buysale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", begRecord, finRecord)).Select(c => Copy<SpoExcelObject>(c)).ToList();
         public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)
             => Rows<Packet>(Eq("HotelId", hotelId), Opt("SeasonId", seasonId), Eq("BuySale", buySale), Period("SalesDateBegin", "SalesDateEnd", date, date)).Select(p => Copy<ContractRepAction>(p)).ToList();
         public List<ContractExcelRep> GetContractExcelRep(int hotelId, List<int> operatorIds, int buySale) => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Select(c => Copy<ContractExcelRep>(c)).ToList();

@@ -83,8 +83,10 @@ namespace BelteTix.WebApiClient
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Dates("CheckinDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(d => Copy<InvoiceCalcRow>(d)).ToList();
         public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
-        public List<Customer> GetReservationCustomerForText(List<int> customerIds) => Rows<Customer>(IdIn(customerIds));
+        public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));
         public ReservationDetail GetReservationDetail(int recId) => ById<ReservationDetail>(recId);
+        /// <summary>The reservation details that the request names (reservation, detail, voucher, dates).</summary>
+        public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("ReservationId", N(r, "ReservationId")), Opt("RecId", N(r, "RecId")), Period("CheckinDate", "CheckOutDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", N(r, "FreeRoomId"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);
@@ -123,7 +125,7 @@ namespace BelteTix.WebApiClient
         public returnMessage RemoveHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>The ages of the reservation detail's child guests.</summary>
         public List<byte?> ReservationChildInfo(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => ById<Customer>((long)N(c, "CustomerId"))).Where(c => c != null && N(c, "Age") < 18 && N(c, "Age") > 0).Select(c => (byte?)N(c, "Age")).ToList();
-        public InvoiceCalcRow ReservationPrices(InvoiceCalcRow calc, PriceCalculationType priceCalcType, bool p3 = false) => PriceReservation(calc, priceCalcType);
+        public InvoiceCalcRow ReservationPrices(InvoiceCalcRow calc, object priceCalcType, bool p3 = false) => PriceReservation(calc, priceCalcType);
         public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind) => PutAll(payments);
         public void UpdateExportState(List<int> reservationIds) => Edit<Reservation>(IdIn(reservationIds), r => Set(r, "Exported", 1));
         /// <summary>Puts the handling fee of the operator on the reservation detail.</summary>

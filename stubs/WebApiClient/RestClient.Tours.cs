@@ -211,7 +211,7 @@ namespace BelteTix.WebApiClient
         public void UpdateShopCodes(int ticketId, string codeName, string value) => Edit<Ticket>(IdIs(ticketId), t => Set(t, codeName, value));
         public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("ControlStatus", status));
         public returnMessage UpdateShopInShop(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("InShop", status));
-        public void UpdateShopPax(int ticketShopCustomerId, int pax, string kind) => Edit<TicketShopCustomer>(IdIs(ticketShopCustomerId), c => Set(c, "Shop" + kind, pax));
+        public void UpdateShopPax(int ticketShopCustomerId, double pax, string kind) => Edit<TicketShopCustomer>(IdIs(ticketShopCustomerId), c => Set(c, "Shop" + kind, pax));
         public returnMessage UpdateSupplier(Supplier s) => Put(s);
         public void UpdateSupplierAsync(Supplier s, Action<returnMessage> callback) => Async(() => UpdateSupplier(s), callback);
         public void UpdateSupplierPrice(SupplierPrice p) => Put(p);

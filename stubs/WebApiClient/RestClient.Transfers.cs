@@ -41,7 +41,7 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
         /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate.</summary>
-        public decimal GetExtraCostLocal(OperationControl row) => Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "TourVehicleId"))).Sum(c => N(c, "Amount") * RateOf((int)N(c, "CurrencyId"), D(row, "TourDate") ?? DateTime.Today));
+        public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "TourVehicleId"))).Sum(c => N(c, "Amount") * RateOf((int)N(c, "CurrencyId"), D(row, "TourDate") ?? DateTime.Today));
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
         public List<string> GetFlightCompanyList(string code, string name) => Rows<Flight>(Like("FlightCode", code), Like("Company", name)).Select(f => S(f, "Company")).Where(s => s.Length > 0).Distinct().ToList();
@@ -123,7 +123,7 @@ namespace BelteTix.WebApiClient
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
-        public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, string phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", phoneNumber));
+        public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, object phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", Convert.ToString(phoneNumber)));
         public returnMessage UpdateFlight(Flight flight) => Put(flight);
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
