@@ -34,7 +34,9 @@ namespace BelteTix.WebApiClient
         {
             yield return name;
             var forms = new List<string> { name };
-            foreach (var (a, b) in new[] { ("Hotel", "Otel"), ("Currency", "Curr"), ("Currency", "Currency"), ("CheckOut", "Checkout"), ("Checkin", "CheckIn"), ("Date", "Date1"), ("Guide", "GuideId"), ("Operator", "OperatorId") })
+            foreach (var (a, b) in new[] { ("Hotel", "Otel"), ("Currency", "Curr"), ("CheckOut", "Checkout"), ("Checkin", "CheckIn"), ("SaleDate", "SalesDate"),
+                                           ("BeginDate", "StayDateBegin"), ("EndDate", "StayDateEnd"), ("BeginDate", "DateBegin"), ("EndDate", "DateEnd"),
+                                           ("ServiceType", "ServiceTypeId"), ("Cancel", "Deleted"), ("Status", "ReservationStatus") })
                 if (name.Contains(a))
                     forms.Add(name.Replace(a, b));
             foreach (var f in forms)
