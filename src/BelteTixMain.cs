@@ -30,7 +30,7 @@ namespace BelteTix
         #region service, user and settings
         public static RestClient rClient { get; set; }
         public static User bizimUser { get; set; }
-        public static CompanyParameter RenlatorParamater { get; set; }
+        public static Parameter RenlatorParamater { get; set; }
         public static SednaParameter SednaParamater { get; set; } = new SednaParameter();
         public static UserTracking CurrentTracking { get; set; } = new UserTracking();
         public static ErrorSetting AgencyErrorSettings { get; set; }

@@ -3,7 +3,6 @@
 // refreshDefaults loads.
 namespace BelteTix.Data
 {
-    public class CompanyParameter { }
     public class SednaParameter { }
     public class TourExtra { }
     public class HotelGroup { }
