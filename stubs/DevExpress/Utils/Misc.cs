@@ -62,8 +62,6 @@ namespace DevExpress.Utils
     {
         readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
 
-        public WaitDialogForm() : this("") { }
-        public WaitDialogForm(string caption) : this(caption, "") { }
         public WaitDialogForm(string caption, string title)
         {
             FormBorderStyle = FormBorderStyle.FixedToolWindow;

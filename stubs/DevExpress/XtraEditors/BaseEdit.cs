@@ -4,6 +4,7 @@
 // BaseEdit), so each editor is a Control that hosts the Windows Forms control it is based on
 // (a TextBox here) and keeps EditValue in step with it.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -274,16 +275,11 @@ namespace DevExpress.XtraEditors
     /// <summary>A text editor with buttons beside the text; clicking one raises ButtonClick.</summary>
     public partial class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel rightButtons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
-        readonly FlowLayoutPanel leftButtons = new FlowLayoutPanel { Dock = DockStyle.Left, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        readonly List<Button> buttons = new List<Button>();
+        string buttonsKey;
+        static readonly Font ButtonFont = new Font(FontFamily.GenericSansSerif, 6.5f);
 
-        public ButtonEdit()
-        {
-            Controls.Add(rightButtons);
-            Controls.Add(leftButtons);
-            Inner.BringToFront();
-            RebuildButtons();
-        }
+        public ButtonEdit() { RebuildButtons(); }
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
@@ -314,22 +310,29 @@ namespace DevExpress.XtraEditors
             RebuildButtons();
         }
 
+        /// <summary>Shows each editor button as a small button docked beside the text.</summary>
         void RebuildButtons()
         {
-            if (rightButtons == null) return;
-            rightButtons.Controls.Clear();
-            leftButtons.Controls.Clear();
-            foreach (var b in Properties.Buttons.Where(ShowsButton).ToList())
+            if (buttons == null) return;
+            var shown = Properties.Buttons.Where(ShowsButton).ToList();
+            var key = string.Join("|", shown.Select(x => $"{x.GetHashCode()}:{x.Kind}:{x.Enabled}:{x.IsLeft}:{x.Caption}"));
+            if (key == buttonsKey) return;
+            buttonsKey = key;
+            foreach (var b in buttons) { Controls.Remove(b); b.Dispose(); }
+            buttons.Clear();
+            foreach (var b in shown)
             {
                 var btn = new Button
                 {
-                    Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Height = 20, Margin = Padding.Empty,
-                    Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Tag = b, Padding = Padding.Empty
+                    Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right,
+                    Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Padding = Padding.Empty, Font = ButtonFont
                 };
                 var button = b;
                 btn.Click += (s, e) => PerformClick(button);
-                (b.IsLeft ? leftButtons : rightButtons).Controls.Add(btn);
+                buttons.Add(btn);
+                Controls.Add(btn);
             }
+            Inner.BringToFront();
         }
 
         static string ButtonText(EditorButton b)

@@ -54,6 +54,14 @@ namespace DevExpress.XtraEditors.Controls
             ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut ?? new KeyShortcut();
             ToolTip = toolTip; Tag = tag; SuperTip = superTip; ToolTipAnchor = toolTipAnchor;
         }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            DevExpress.XtraEditors.ImageLocation imageLocation, System.Drawing.Image image, KeyShortcut shortcut,
+            AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency) : this(kind)
+        {
+            Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
+            ImageOptions.Image = image; Shortcut = shortcut ?? new KeyShortcut();
+            ToolTip = toolTip; Tag = tag; SuperTip = superTip;
+        }
 
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
@@ -92,15 +100,12 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A column shown in a lookup editor's drop-down: the field it shows and its caption.</summary>
     public partial class LookUpColumnInfo
     {
-        public LookUpColumnInfo() : this("") { }
-        public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName) { }
-        public LookUpColumnInfo(string fieldName, string caption) : this(fieldName, caption, 20) { }
-        public LookUpColumnInfo(string fieldName, int width) : this(fieldName, fieldName, width) { }
-        public LookUpColumnInfo(string fieldName, string caption, int width) { FieldName = fieldName; Caption = caption; Width = width; }
+        public LookUpColumnInfo() : this("", "") { }
+        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
-            : this(fieldName, caption, width)
+            : this(fieldName, caption)
         {
-            FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment;
+            Width = width; FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment;
         }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder)
             : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }
@@ -109,7 +114,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
+        public int Width { get; set; } = 20;
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
         public bool Visible { get; set; } = true;
@@ -121,8 +126,6 @@ namespace DevExpress.XtraEditors.Controls
     public partial class LookUpColumnInfoCollection : ChangingCollection<LookUpColumnInfo>
     {
         public void AddRange(LookUpColumnInfo[] columns) => base.AddRange(columns);
-        public LookUpColumnInfo this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public LookUpColumnInfo Add(string fieldName) { var c = new LookUpColumnInfo(fieldName); Add(c); return c; }
     }
 
     /// <summary>One choice of a radio group: the value it stands for and its caption.</summary>
@@ -130,7 +133,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public RadioGroupItem(object value, string description, bool enabled) : this(value, description) { Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
@@ -157,7 +159,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A combo box item that wraps a value; shown by the value's text.</summary>
     public partial class ComboBoxItem
     {
-        public ComboBoxItem() { }
         public ComboBoxItem(object value) { Value = value; }
         public object Value { get; set; }
         public override string ToString() => Convert.ToString(Value);
@@ -172,10 +173,7 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>An image combo box item: a value shown by its description.</summary>
     public partial class ImageComboBoxItem : ComboBoxItem
     {
-        public ImageComboBoxItem() { }
         public ImageComboBoxItem(string description, object value, int imageIndex) : base(value) { Description = description; ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, object value) : this(description, value, -1) { }
-        public ImageComboBoxItem(object value) : this(Convert.ToString(value), value, -1) { }
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() => Description;
@@ -184,13 +182,11 @@ namespace DevExpress.XtraEditors.Controls
     public partial class ImageComboBoxItemCollection : ComboBoxItemCollection
     {
         public void AddRange(ImageComboBoxItem[] items) => base.AddRange(items);
-        public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
     }
 
     /// <summary>An item of a list box: a value shown by its text.</summary>
     public partial class ListBoxItem
     {
-        public ListBoxItem() { }
         public ListBoxItem(object value) { Value = value; }
         public object Value { get; set; }
         public object Tag { get; set; }
@@ -200,11 +196,8 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A checkable item: the value, its caption and its check state.</summary>
     public partial class CheckedListBoxItem : ListBoxItem
     {
-        public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) : base(value) { }
-        public CheckedListBoxItem(object value, bool isChecked) : this(value, null, isChecked ? CheckState.Checked : CheckState.Unchecked) { }
         public CheckedListBoxItem(object value, string description) : this(value, description, CheckState.Unchecked) { }
-        public CheckedListBoxItem(object value, CheckState checkState) : this(value, null, checkState) { }
         public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description, checkState, true) { }
         public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : base(value)
         {
@@ -226,11 +219,9 @@ namespace DevExpress.XtraEditors.Controls
     public partial class CheckedListBoxItemCollection : ChangingCollection<CheckedListBoxItem>
     {
         public void AddRange(CheckedListBoxItem[] items) => base.AddRange(items);
-        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, null, state, enabled); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); Add(i); return i; }
+        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
         public new CheckedListBoxItem this[int index] { get => base[index]; set => base[index] = value; }
         public CheckedListBoxItem this[object value] => this.FirstOrDefault(i => RadioGroupItemCollection.ValuesEqual(i.Value, value));
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();

@@ -12,10 +12,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     {
         readonly HashSet<Control> withErrors = new HashSet<Control>();
 
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) : base(container) { }
-        public DXErrorProvider(ContainerControl parentControl) : base(parentControl) { }
-
         /// <summary>Sets (or with an empty text clears) the error of a control.</summary>
         public new void SetError(Control control, string text)
         {

@@ -29,27 +29,51 @@ namespace DevExpress.XtraEditors
         /// <summary>Whether the drop-down is open.</summary>
         public virtual bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
 
+        bool openingByCode;
+
         public void ShowPopup()
         {
-            if (Properties.ReadOnly || IsPopupOpen) return;
+            if (Properties.ReadOnly || IsPopupOpen || !QueryPopUpAllowed()) return;
+            openingByCode = true;
+            try { OpenPopup(); }
+            finally { openingByCode = false; }
+            OnPopupShown();
+        }
+
+        /// <summary>Closes the drop-down; its closing raises Closed.</summary>
+        public void ClosePopup()
+        {
+            if (IsPopupOpen) ClosePopupCore();
+        }
+
+        bool QueryPopUpAllowed()
+        {
             var e = new CancelEventArgs();
             QueryPopUp?.Invoke(this, e);
             Properties.RaiseQueryPopUp(this, e);
-            if (e.Cancel) return;
-            OpenPopup();
+            return !e.Cancel;
+        }
+
+        protected virtual void OpenPopup() { if (Inner is ComboBox c && c.IsHandleCreated && c.Visible) c.DroppedDown = true; }
+        protected virtual void ClosePopupCore() { if (Inner is ComboBox c) c.DroppedDown = false; }
+
+        /// <summary>Raises QueryPopUp/Popup/Closed when the user opens or closes a ComboBox's list.</summary>
+        protected void FollowComboDropDown(ComboBox c)
+        {
+            c.DropDown += (s, e) =>
+            {
+                if (openingByCode) return;
+                if (Properties.ReadOnly || !QueryPopUpAllowed()) { BeginInvoke((Action)(() => c.DroppedDown = false)); return; }
+                OnPopupShown();
+            };
+            c.DropDownClosed += (s, e) => OnPopupClosed();
+        }
+
+        void OnPopupShown()
+        {
             Popup?.Invoke(this, EventArgs.Empty);
             Properties.RaisePopup(this);
         }
-
-        public void ClosePopup()
-        {
-            if (!IsPopupOpen) return;
-            ClosePopupCore();
-            OnPopupClosed();
-        }
-
-        protected virtual void OpenPopup() { if (Inner is ComboBox c) c.DroppedDown = true; }
-        protected virtual void ClosePopupCore() { if (Inner is ComboBox c) c.DroppedDown = false; }
 
         protected void OnPopupClosed()
         {
@@ -270,6 +294,7 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit()
         {
             var c = Combo;
+            FollowComboDropDown(c);
             c.SelectedIndexChanged += (s, e) =>
             {
                 if (UpdatingInner) return;
@@ -363,6 +388,7 @@ namespace DevExpress.XtraEditors
         public LookUpEditBase()
         {
             var c = Combo;
+            FollowComboDropDown(c);
             c.SelectedIndexChanged += (s, e) =>
             {
                 if (UpdatingInner) return;
