@@ -1,0 +1,11 @@
+// BelteTix.Data.ConReleaseRoom: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ConReleaseRoom
+    {
+        public int RecId { get; set; }
+        public int ReleaseId { get; set; }
+        public int RoomTypeId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// BelteTix.Data.ContractOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ContractOperatorGroup
+    {
+        public int ContractId { get; set; }
+        public int? OperatorGroupId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

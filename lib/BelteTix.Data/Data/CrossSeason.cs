@@ -1,0 +1,11 @@
+// BelteTix.Data.CrossSeason: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class CrossSeason
+    {
+        public int OperatorId { get; set; }
+        public string OperatorSeason { get; set; }
+        public int SeasonId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// BelteTix.Data.Currency: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class Currency
+    {
+        public string Code { get; set; }
+        public string Code3 { get; set; }
+        public string CurencyCode { get; set; }
+        public static string CurrencyEUR { get; set; }
+        public int CurrencyId { get; set; }
+        public bool IsBase { get; set; }
+        public bool ManualUpdate { get; set; }
+        public int RecId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// BelteTix.Data.Driver: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class Driver
+    {
+        public string DriverName { get; set; }
+    }
+}

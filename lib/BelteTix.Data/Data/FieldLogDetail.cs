@@ -1,0 +1,10 @@
+// BelteTix.Data.FieldLogDetail: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class FieldLogDetail
+    {
+        public string Name { get; set; }
+        public decimal NewValue { get; set; }
+        public decimal OldValue { get; set; }
+    }
+}

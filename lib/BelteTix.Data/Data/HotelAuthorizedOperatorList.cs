@@ -1,0 +1,10 @@
+// BelteTix.Data.HotelAuthorizedOperatorList: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class HotelAuthorizedOperatorList
+    {
+        public int HotelId { get; set; }
+        public int OperatorId { get; set; }
+        public State State { get; set; }
+    }
+}

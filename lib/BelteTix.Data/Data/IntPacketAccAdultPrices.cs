@@ -1,0 +1,10 @@
+// BelteTix.Data.IntPacketAccAdultPrices: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class IntPacketAccAdultPrices
+    {
+        public int Adult { get; set; }
+        public decimal Percent { get; set; }
+        public decimal Price { get; set; }
+    }
+}

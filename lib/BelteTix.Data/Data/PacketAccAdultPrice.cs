@@ -1,0 +1,14 @@
+// BelteTix.Data.PacketAccAdultPrice: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class PacketAccAdultPrice
+    {
+        public int? Adult { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public decimal Percent { get; set; }
+        public double? Price { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// BelteTix.Data.PacketMarket: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class PacketMarket
+    {
+        public Market Market { get; set; }
+        public int? MarketId { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// BelteTix.Data.ServiceType: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ServiceType
+    {
+        /// <summary>Service type code of a hotel reservation in invoice control rows.</summary>
+        public const byte Rezervasyon = 1;
+        public string Code { get; set; }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public State State { get; set; }
+    }
+}

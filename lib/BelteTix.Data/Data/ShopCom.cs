@@ -1,0 +1,11 @@
+// BelteTix.Data.ShopCom: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ShopCom
+    {
+        public int ChiefGuide { get; set; }
+        public string CurencyCode { get; set; }
+        public string Remark { get; set; }
+        public int SellType { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// BelteTix.Data.TransferArrivalSubRegion: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class TransferArrivalSubRegion
+    {
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int SubRegionId { get; set; }
+        public int TransferPriceId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// BelteTix.Data.TransferOperationInfo: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class TransferOperationInfo
+    {
+        public int HotelId { get; set; }
+        public int OperatorId { get; set; }
+        public int RecId { get; set; }
+    }
+}

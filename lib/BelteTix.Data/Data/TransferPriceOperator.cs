@@ -1,0 +1,11 @@
+// BelteTix.Data.TransferPriceOperator: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class TransferPriceOperator
+    {
+        public int? OperatorId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int TransferPriceID { get; set; }
+    }
+}

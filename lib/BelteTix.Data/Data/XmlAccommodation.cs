@@ -1,0 +1,9 @@
+// BelteTix.Data.XmlAccommodation: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class XmlAccommodation
+    {
+        public string PeriodBegin { get; set; }
+        public string PeriodEnd { get; set; }
+    }
+}
