@@ -139,7 +139,8 @@ namespace DevExpress.XtraGrid
         internal void PostEditor(ColumnView view) { if (view == mainView) display.PostEdit(); }
         internal void CloseEditor(ColumnView view) { if (view == mainView) display.CloseEdit(); }
         internal void ShowEditor(ColumnView view) { if (view == mainView) display.OpenEdit(); }
-        internal bool IsEditing(ColumnView view) => view == mainView && display.IsCurrentCellInEditMode;
+        internal bool IsEditing(ColumnView view) => view == mainView && (display.IsCurrentCellInEditMode || display.ActiveEditor != null);
+        internal DevExpress.XtraEditors.BaseEdit GetActiveEditor(ColumnView view) => view == mainView ? display.ActiveEditor : null;
         internal object GetEditingValue(ColumnView view) => display.EditingValue;
         internal void SetEditingValue(ColumnView view, object value) => display.EditingValue = value;
 

@@ -48,10 +48,6 @@ namespace DevExpress.XtraGrid
             return text;
         }
 
-        /// <summary>The texts a lookup cell can be set to (its rows' display texts).</summary>
-        public static string[] LookupTexts(RepositoryItem item) =>
-            item is RepositoryItemLookUpEditBase lookup ? lookup.GetRows().Cast<object>().Select(lookup.GetRowDisplayText).Where(t => t != null).Distinct().ToArray() : new string[0];
-
         /// <summary>Whether a value shows as a ticked check box.</summary>
         public static bool IsChecked(RepositoryItem item, object value)
         {

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -92,6 +93,8 @@ namespace DevExpress.XtraGrid
             : base(summaryType, fieldName, null) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
             : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat, object tag)
+            : this(summaryType, fieldName, showInGroupColumnFooter, displayFormat) { Tag = tag; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
         public string ShowInGroupColumnFooterName => ShowInGroupColumnFooter?.Name;
     }
@@ -143,9 +146,9 @@ namespace DevExpress.XtraGrid
             var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i;
         }
         public void Add(GridColumnSummaryItem item) { item.OwnerColumn = column; List.Add(item); }
-        public void AddRange(GridColumnSummaryItem[] items)
+        public void AddRange(GridSummaryItem[] items)
         {
-            foreach (var i in items)
+            foreach (var i in items.OfType<GridColumnSummaryItem>())
             {
                 if (Count == 1 && this[0].SummaryType == SummaryItemType.None && this[0] != i) { this[0].Assign(i); i.OwnerColumn = column; }
                 else Add(i);

@@ -483,6 +483,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditorByMouse() => ShowEditor();
         public void ShowEditorByKeyPress(System.Windows.Forms.KeyPressEventArgs e) => ShowEditor();
         public bool IsEditing => GridControl != null && GridControl.IsEditing(this);
+
+        /// <summary>The editor open over the focused cell (an editor of the column's ColumnEdit kind), or null.</summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => GridControl?.GetActiveEditor(this);
         public bool ValidateEditor() { PostEditor(); return true; }
 
         /// <summary>The value in the open in-place editor, or the focused cell's value.</summary>

@@ -40,7 +40,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             detail.SourceRow = row;
             detail.SourceRowHandle = rowHandle;
             detail.LevelName = level.RelationName;
-            detail.SetDataSource(rel is IEnumerable && !(rel is string) ? rel : null, "");
+            bool usable = rel is IList || DataController.AllowIEnumerableDetails && rel is IEnumerable && !(rel is string);
+            detail.SetDataSource(usable ? rel : null, "");
             if (!details.TryGetValue(row, out var rels)) details[row] = rels = new Dictionary<int, BaseView>();
             rels[relationIndex] = detail;
         }
@@ -60,6 +61,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public BaseView GetVisibleDetailView(int rowHandle) => GetDetailView(rowHandle, 0);
+
+        /// <summary>The view's data settings (whether IEnumerable relations feed detail views).</summary>
+        public DevExpress.Data.CurrencyDataController DataController { get; } = new DevExpress.Data.CurrencyDataController();
         public void CloseEditForm() => CloseEditor();
         public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
     }
