@@ -35,15 +35,17 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetDataSource(object source, string member)
         {
             if (watchedList != null) watchedList.ListChanged -= OnListChanged;
+            if (dataSource is BindingSource oldBs) oldBs.PositionChanged -= OnBindingPositionChanged;
             dataSource = source;
             dataMember = member ?? "";
             list = ResolveList(source, dataMember);
             props = ResolveProperties();
             watchedList = list as IBindingList;
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
+            if (source is BindingSource bs) bs.PositionChanged += OnBindingPositionChanged;
             pendingNewIndex = -1;
             unboundValues.Clear();
-            if (Columns.Count == 0 && !IsInitializing && AutoPopulateColumns) PopulateColumns();
+            if (Columns.Count == 0 && !IsInitializing && !(GridControl?.IsInitializing ?? false) && AutoPopulateColumns) PopulateColumns();
             rowsDirty = true;
             RaiseDataSourceChanged();
             OnDataChanged(true);
@@ -76,12 +78,21 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.Reset)
                 props = ResolveProperties();
             if (e.ListChangedType == ListChangedType.ItemChanged) { Invalidate(); return; }
             if (e.ListChangedType == ListChangedType.Reset) pendingNewIndex = -1;
             rowsDirty = true;
             OnDataChanged(false);
+        }
+
+        /// <summary>The code moved the binding source's current row: the grid focuses that row.</summary>
+        void OnBindingPositionChanged(object sender, EventArgs e)
+        {
+            var bs = (BindingSource)sender;
+            if (bs.Position < 0 || IsInitializing) return;
+            int h = GetRowHandle(bs.Position);
+            if (h >= 0 && h != FocusedRowHandle) FocusedRowHandle = h;
         }
 
         /// <summary>Rebuilds the row handles and the display after the data or its order changed.</summary>
