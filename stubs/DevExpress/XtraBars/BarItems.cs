@@ -301,6 +301,25 @@ namespace DevExpress.XtraBars
         public AppearanceObject HeaderItem { get; } = new AppearanceObject();
     }
 
+    /// <summary>An item that stands for its links, shown as a menu of them.</summary>
+    public partial class BarLinkContainerItem : BarItem
+    {
+        public BarLinkContainerItem()
+        {
+            ItemLinks = new BarItemLinkCollection(this);
+            LinksPersistInfo = new LinksInfo(ItemLinks);
+        }
+        public BarItemLinkCollection ItemLinks { get; }
+        public LinksInfo LinksPersistInfo { get; }
+
+        protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
+        {
+            var strip = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            BarStrips.Fill(strip.DropDownItems, ItemLinks, true);
+            return strip;
+        }
+    }
+
     /// <summary>A row of buttons shown together (drawn as its links side by side).</summary>
     public partial class BarButtonGroup : BarItem
     {

@@ -126,6 +126,11 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelEventArgs(DockPanel panel) { Panel = panel; }
         public DockPanel Panel { get; }
     }
+    public partial class DockPanelCancelEventArgs : DockPanelEventArgs
+    {
+        public DockPanelCancelEventArgs(DockPanel panel) : base(panel) { }
+        public bool Cancel { get; set; }
+    }
     public partial class EndDockingEventArgs : DockPanelEventArgs
     {
         public EndDockingEventArgs(DockPanel panel) : base(panel) { }
