@@ -14,7 +14,6 @@ namespace DevExpress.Export
     {
         public SheetAreaType AreaType { get; set; }
         public int RowHandle { get; set; }
-        public string ColumnFieldName { get; set; }
         public object Value { get; set; }
         public XlFormattingObject Formatting { get; set; } = new XlFormattingObject();
         public bool Handled { get; set; }

@@ -21,7 +21,6 @@ namespace DevExpress.XtraBars
 
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
         public bool CausesValidation { get; set; }
 
         public object EditValue
@@ -36,8 +35,6 @@ namespace DevExpress.XtraBars
             }
         }
         public event EventHandler EditValueChanged;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
 
         protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {

@@ -16,7 +16,6 @@ namespace DevExpress.XtraBars
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
     public enum BarItemLinkAlignment { Default, Left, Right }
     public enum BarLinkUserDefines { None = 0, Caption = 1, PaintStyle = 2, Width = 4, KeyTip = 8 }
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -70,7 +69,6 @@ namespace DevExpress.XtraBars
         public BarItemLinkAlignment Alignment { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public int Width { get; set; }
-        public SuperToolTip SuperTip { get; set; }
         public BarItemImageOptions ImageOptions { get; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
         public bool AllowRightClickInMenu { get; set; } = true;
@@ -84,7 +82,6 @@ namespace DevExpress.XtraBars
         public bool Enabled { get => enabled; set { enabled = value; UpdateViews(); } }
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; UpdateViews(); } }
         public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
         public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
 
@@ -182,22 +179,6 @@ namespace DevExpress.XtraBars
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
         public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
-        public BarButtonStyle ButtonStyle { get; set; }
-        /// <summary>The popup a DropDown-style button opens.</summary>
-        public PopupMenu DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public bool AllowDrawArrow { get; set; }
-
-        protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
-        {
-            if (ButtonStyle != BarButtonStyle.DropDown || DropDownControl == null) return base.CreateStripItem(link, inMenu);
-            ToolStripDropDownItem strip = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripSplitButton();
-            strip.Click += (s, e) => OnClick(link);
-            if (strip is ToolStripSplitButton split) split.ButtonClick += (s, e) => OnClick(link);
-            strip.DropDownOpening += (s, e) => BarStrips.Fill(strip.DropDownItems, DropDownControl.ItemLinks, true);
-            BarStrips.Fill(strip.DropDownItems, DropDownControl.ItemLinks, true);
-            return strip;
-        }
     }
 
     public partial class BarLargeButtonItem : BarButtonItem { }
@@ -208,7 +189,6 @@ namespace DevExpress.XtraBars
         bool isChecked;
         public BarCheckItem() { }
         public BarCheckItem(BarManager manager, bool check) { isChecked = check; manager?.Items.Add(this); }
-        public int GroupIndex { get; set; }
         public bool Checked
         {
             get => isChecked;
@@ -225,7 +205,7 @@ namespace DevExpress.XtraBars
         protected internal override void OnClick(BarItemLink link)
         {
             if (!Enabled) return;
-            Checked = GroupIndex == 0 ? !Checked : true;
+            Checked = !Checked;
             base.OnClick(link);
         }
 
@@ -265,10 +245,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
         public event EventHandler Popup;
 
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
 
         protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
@@ -290,15 +268,6 @@ namespace DevExpress.XtraBars
     public partial class BarItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
-    }
-
-    public partial class BarMenuAppearance
-    {
-        public AppearanceObject Menu { get; } = new AppearanceObject();
-        public AppearanceObject HeaderItem { get; } = new AppearanceObject();
     }
 
     /// <summary>An item that stands for its links, shown as a menu of them.</summary>
@@ -353,7 +322,6 @@ namespace DevExpress.XtraBars
         public object Data { get; set; }
         public bool Visible { get => visible; set { visible = value; Item?.UpdateViews(); } }
         public bool Enabled => Item != null && Item.Enabled;
-        public string DisplayCaption => string.IsNullOrEmpty(Caption) ? Item?.Caption : Caption;
         public void Focus() { }
     }
 

@@ -31,18 +31,10 @@ namespace DevExpress.XtraBars
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
-        public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool ShowScreenTipsInToolbars { get; set; } = true;
-        public bool CloseButtonAffectAllTabs { get; set; }
         public object Controller { get; set; }
-        public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public Docking.DockManager DockManager { get; set; }
-        public object ToolTipController { get; set; }
 
         /// <summary>The form (or control) whose dock controls show the bars.</summary>
         public Control Form { get => form; set { form = value; if (initCount == 0) Realize(); } }
@@ -76,21 +68,6 @@ namespace DevExpress.XtraBars
                 form.Controls.Add(dc);
             }
             return dc;
-        }
-
-        /// <summary>Shows popup when the user right-clicks control.</summary>
-        public void SetPopupContextMenu(Control control, PopupMenu popup)
-        {
-            if (control == null) return;
-            popups[control] = popup;
-            control.MouseUp -= ContextMouseUp;
-            if (popup != null) control.MouseUp += ContextMouseUp;
-        }
-        public PopupMenu GetPopupContextMenu(Control control) => control != null && popups.TryGetValue(control, out var p) ? p : null;
-        readonly Dictionary<Control, PopupMenu> popups = new Dictionary<Control, PopupMenu>();
-        void ContextMouseUp(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Right && popups.TryGetValue((Control)sender, out var p)) p?.ShowPopup(Control.MousePosition);
         }
     }
 
@@ -140,12 +117,6 @@ namespace DevExpress.XtraBars
         public bool UseWholeRow { get; set; }
         public bool DrawDragBorder { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
-        public bool AllowRename { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool RotateWhenVertical { get; set; } = true;
         public bool Hidden { get; set; }
     }
 
@@ -171,18 +142,13 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
-        public Point FloatLocation { get; set; }
-        public Size FloatSize { get; set; }
-        public int Offset { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
         public bool Visible { get => visible; set { visible = value; if (strip != null) { strip.Visible = value; (strip.Parent as BarDockControl)?.Arrange(); } } }
-        public bool IsMainMenu => Manager?.MainMenu == this;
-        public bool IsStatusBar => Manager?.StatusBar == this;
+        internal bool IsStatusBar => Manager?.StatusBar == this;
 
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
 
         /// <summary>The tool strip that shows this bar, once its manager has a form.</summary>
@@ -194,7 +160,7 @@ namespace DevExpress.XtraBars
             if (dc == null) return;
             if (strip == null)
             {
-                strip = IsMainMenu ? new MenuStrip() : IsStatusBar ? new StatusStrip() : new ToolStrip();
+                strip = IsStatusBar ? new StatusStrip() : new ToolStrip();
                 strip.Name = BarName;
                 strip.Text = Text;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
@@ -232,8 +198,6 @@ namespace DevExpress.XtraBars
     /// <summary>A dock control placed anywhere on the form, for bars docked Standalone.</summary>
     public partial class StandaloneBarDockControl : BarDockControl
     {
-        public bool AutoSizeInLayoutControl { get; set; }
-        public bool IsVertical { get; set; }
     }
 
     /// <summary>A context menu of links, shown as a ContextMenuStrip.</summary>
@@ -254,37 +218,22 @@ namespace DevExpress.XtraBars
         public Ribbon.RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
-        public string MenuCaption { get; set; }
-        public bool ShowCaption { get; set; }
         public bool Visible => menu != null && menu.Visible;
         public ContextMenuStrip ContextMenuStrip => menu;
 
-        public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public void ClearLinks() => ItemLinks.Clear();
 
         /// <summary>Shows the menu at a screen point.</summary>
         public void ShowPopup(Point screenPoint)
         {
-            var cancel = new CancelEventArgs();
-            BeforePopup?.Invoke(this, cancel);
-            if (cancel.Cancel) return;
-            if (menu == null)
-            {
-                menu = new ContextMenuStrip();
-                menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            }
+            if (menu == null) menu = new ContextMenuStrip();
             BarStrips.Fill(menu.Items, ItemLinks, true);
             menu.Show(screenPoint);
             Popup?.Invoke(this, EventArgs.Empty);
         }
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
-        public void HidePopup() => menu?.Close();
     }
 
     /// <summary>A panel that a bar item shows as its dropdown.</summary>
@@ -292,10 +241,6 @@ namespace DevExpress.XtraBars
     {
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-        public void ShowPopup(Point p) { Location = p; Show(); BringToFront(); }
-        public void HidePopup() => Hide();
     }
 
     /// <summary>Shared look settings of bars and dock panels.</summary>

@@ -15,7 +15,7 @@ namespace DevExpress.XtraBars
     {
         public RibbonGalleryBarItem() { Gallery = new InRibbonGallery(); }
         public InRibbonGallery Gallery { get; }
-        public event GalleryItemClickEventHandler GalleryItemClick;
+        internal event Action<GalleryItem> GalleryItemClick;
 
         protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
@@ -41,22 +41,13 @@ namespace DevExpress.XtraBars
         void OnGalleryItemClick(GalleryItem item)
         {
             foreach (var g in Gallery.Groups) foreach (var i in g.Items) i.Checked = i == item;
-            GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(Gallery, item));
+            GalleryItemClick?.Invoke(item);
         }
     }
 }
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
-
-    public partial class GalleryItemClickEventArgs : EventArgs
-    {
-        public GalleryItemClickEventArgs(BaseGallery gallery, GalleryItem item) { Gallery = gallery; Item = item; }
-        public BaseGallery Gallery { get; }
-        public GalleryItem Item { get; }
-    }
-
     public partial class BaseGallery
     {
         public List<GalleryItemGroup> Groups { get; } = new List<GalleryItemGroup>();
@@ -74,14 +65,11 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class GalleryAppearances
     {
         public StateAppearances ItemCaptionAppearance { get; } = new StateAppearances();
-        public StateAppearances ItemDescriptionAppearance { get; } = new StateAppearances();
     }
 
     public partial class StateAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
     }
 
     public partial class GalleryItemGroup

@@ -21,7 +21,6 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, Custom, SupportHorzAlignment }
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
-    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
 
     /// <summary>Holds the controls of its items and lays them out one under another.</summary>
     public partial class LayoutControl : ContainerControl, ISupportInitialize
@@ -44,10 +43,6 @@ namespace DevExpress.XtraLayout
         }
         public LayoutItemCollection HiddenItems { get; }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
-        public OptionsView OptionsView { get; } = new OptionsView();
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
-        public bool AllowCustomizationMenu { get; set; } = true;
         public object MenuManager { get; set; }
 
         /// <summary>Every item of the layout (groups included), the hidden ones too.</summary>
@@ -58,8 +53,6 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() => updateCount++;
         public void EndUpdate() { if (updateCount > 0) updateCount--; Relayout(); }
         public void BestFit() => Relayout();
-
-        public LayoutControlItem GetItemByControl(Control control) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
 
         internal void Relayout() { if (updateCount == 0) PerformLayout(); }
 
@@ -175,25 +168,6 @@ namespace DevExpress.XtraLayout
     public partial class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
-    }
-    public partial class OptionsView
-    {
-        public bool UseDefaultDragAndDropRendering { get; set; }
-        public bool AllowItemSkinning { get; set; }
-        public bool DrawItemBorders { get; set; }
-    }
-    public partial class OptionsItemText
-    {
-        public int TextToControlDistance { get; set; }
-        public TextAlignModeGroup TextAlignMode { get; set; }
-    }
-    public partial class LayoutAppearanceCollection
-    {
-        public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
     }
 
     /// <summary>Anything the layout shows: a control item, an empty space, a splitter or a group.</summary>
@@ -214,12 +188,9 @@ namespace DevExpress.XtraLayout
         public object TextLocation { get; set; }
         public int TextToControlDistance { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool AllowHtmlStringInCaption { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
-        public BaseLayoutItemAppearance AppearanceItemCaption { get; } = new BaseLayoutItemAppearance();
-        public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
         public LayoutControlGroup Parent { get; internal set; }
 
         public string Text { get => text; set { text = value ?? ""; Owner?.Relayout(); } }
@@ -234,15 +205,8 @@ namespace DevExpress.XtraLayout
 
         public void BeginInit() { }
         public void EndInit() => Owner?.Relayout();
-        public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
     }
 
-    public partial class BaseLayoutItemAppearance : AppearanceObject { }
-    public partial class BaseLayoutItemOptionsToolTip
-    {
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-    }
 
     /// <summary>An item that shows a control after its caption.</summary>
     public partial class LayoutControlItem : BaseLayoutItem
@@ -252,15 +216,8 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; layoutControl?.Root.Items.Add(this); }
         public Control Control { get => control; set { control = value; Owner?.Relayout(); } }
         public TextAlignModeItem TextAlignMode { get; set; }
-        public ContentAlignment ContentAlignment { get; set; }
-        public ImageOptions ImageOptions { get; } = new ImageOptions();
     }
 
-    public partial class ImageOptions
-    {
-        public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-    }
 
     /// <summary>Empty room in the layout; shows nothing.</summary>
     public partial class EmptySpaceItem : BaseLayoutItem
@@ -272,7 +229,6 @@ namespace DevExpress.XtraLayout
     public partial class SplitterItem : BaseLayoutItem
     {
         public SplitterItem() { TextVisible = false; }
-        public bool IsVertical { get; set; }
     }
 
     /// <summary>A label item: shows only its text.</summary>
@@ -283,33 +239,16 @@ namespace DevExpress.XtraLayout
     public partial class LayoutControlGroup : BaseLayoutItem
     {
         internal LayoutControl owner;
-        bool groupBordersVisible = true, expanded = true;
+        bool groupBordersVisible = true;
 
         public LayoutControlGroup() { Items = new LayoutItemCollection(this); }
 
         public LayoutItemCollection Items { get; }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Owner?.Relayout(); } }
-        public bool Expanded { get => expanded; set { expanded = value; Owner?.Relayout(); } }
-        public bool ExpandButtonVisible { get; set; }
-        public TextAlignModeGroup TextAlignMode { get; set; }
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public BaseLayoutItemAppearance AppearanceGroup { get; } = new BaseLayoutItemAppearance();
-        public TabbedControlGroup ParentTabbedGroup { get; internal set; }
-        public int ItemCount => Items.Count;
+        internal TabbedControlGroup ParentTabbedGroup { get; set; }
 
         public override LayoutControl Owner => owner ?? Parent?.Owner ?? ParentTabbedGroup?.Owner;
-
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            var item = new LayoutControlItem { Text = text, Control = control, Name = control?.Name };
-            Items.Add(item);
-            return item;
-        }
-        public LayoutControlItem AddItem() => AddItem("", null);
-        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
-        public TabbedControlGroup AddTabbedGroup() { var t = new TabbedControlGroup(); Items.Add(t); return t; }
 
         /// <summary>This group's items and, recursively, those of its groups and tab pages.</summary>
         internal IEnumerable<BaseLayoutItem> AllItems()
@@ -335,7 +274,6 @@ namespace DevExpress.XtraLayout
         public TabbedGroupPages TabPages { get; }
         public TabbedGroupPages Pages => TabPages;
         public DefaultBoolean ShowTabHeader { get; set; }
-        public BaseLayoutItemAppearance AppearanceTabPage { get; } = new BaseLayoutItemAppearance();
 
         public int SelectedTabPageIndex
         {
@@ -362,8 +300,6 @@ namespace DevExpress.XtraLayout
 
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
-
-        public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
     }
 
     public partial class TabbedGroupPages : System.Collections.ObjectModel.Collection<LayoutControlGroup>
@@ -385,7 +321,6 @@ namespace DevExpress.XtraLayout
         readonly LayoutControlGroup group;
         internal LayoutItemCollection(LayoutControlGroup group) { this.group = group; }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) => this.FirstOrDefault(i => i.Name == name);
         protected override void InsertItem(int index, BaseLayoutItem item)
         {
             if (item == null) return;
@@ -405,8 +340,7 @@ namespace DevExpress.XtraLayout
 
     public partial class LayoutTabPageChangedEventArgs : EventArgs
     {
-        public LayoutTabPageChangedEventArgs(LayoutControlGroup prevPage, LayoutControlGroup page) { PrevPage = prevPage; Page = page; }
-        public LayoutControlGroup PrevPage { get; }
+        public LayoutTabPageChangedEventArgs(LayoutControlGroup prevPage, LayoutControlGroup page) { Page = page; }
         public LayoutControlGroup Page { get; }
     }
     public partial class LayoutTabPageChangingEventArgs : LayoutTabPageChangedEventArgs

@@ -8,7 +8,6 @@ namespace DevExpress.XtraMap
 {
     public partial class MapControl : Panel, ISupportInitialize
     {
-        public List<LayerBase> Layers { get; } = new List<LayerBase>();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -20,7 +19,6 @@ namespace DevExpress.XtraMap
 
     public partial class ImageTilesLayer : LayerBase
     {
-        public OpenStreetMapDataProvider DataProvider { get; set; }
     }
 
     public partial class VectorItemsLayer : LayerBase { }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraNavBar (DevExpress WinForms suite): the navigation bar shows each
 // group's caption with its item links under it as link labels; clicking one raises the item's
-// LinkClicked (sender: the item) and the control's.
+// LinkClicked (sender: the item).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -31,13 +31,9 @@ namespace DevExpress.XtraNavBar
         }
         public NavBarGroupCollection Groups { get; }
         public NavBarItemCollection Items { get; }
-        public NavBarGroup ActiveGroup { get; set; }
-        public event NavBarLinkEventHandler LinkClicked;
 
         public void BeginInit() { }
         public void EndInit() => Rebuild();
-
-        internal void RaiseLinkClicked(NavBarItemLink link) => LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link));
 
         /// <summary>Shows the groups and their links.</summary>
         internal void Rebuild()
@@ -46,7 +42,6 @@ namespace DevExpress.XtraNavBar
             foreach (var group in Groups.Where(g => g.Visible))
             {
                 Controls.Add(new Label { Text = group.Caption, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
-                if (!group.Expanded) continue;
                 foreach (var link in group.ItemLinks.Where(l => l.Item != null && l.Item.Visible))
                 {
                     var label = new LinkLabel { Text = link.Item.Caption, AutoSize = true, Enabled = link.Item.Enabled, Margin = new Padding(12, 2, 2, 2) };
@@ -81,7 +76,7 @@ namespace DevExpress.XtraNavBar
 
     public partial class NavBarGroup : Component
     {
-        bool expanded, visible = true;
+        bool visible = true;
         public NavBarGroup() { ItemLinks = new NavLinkCollection(this); }
         public NavBarGroup(string caption) : this() { Caption = caption; }
         internal NavBarControl NavBar { get; set; }
@@ -89,7 +84,6 @@ namespace DevExpress.XtraNavBar
         public string Caption { get; set; }
         public object Tag { get; set; }
         public NavLinkCollection ItemLinks { get; }
-        public bool Expanded { get => expanded; set { expanded = value; NavBar?.Rebuild(); } }
         public bool Visible { get => visible; set { visible = value; NavBar?.Rebuild(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
@@ -123,8 +117,6 @@ namespace DevExpress.XtraNavBar
         public string Caption { get => caption; set { caption = value; if (View != null) View.Text = value; } }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
         public NavItemAppearance Appearance { get; }
         public event NavBarLinkEventHandler LinkClicked;
 
@@ -132,7 +124,6 @@ namespace DevExpress.XtraNavBar
         {
             var e = new NavBarLinkEventArgs(link);
             LinkClicked?.Invoke(this, e);
-            NavBar?.RaiseLinkClicked(link);
         }
 
         internal void ApplyAppearance()

@@ -22,7 +22,6 @@ namespace DevExpress.XtraTab
         /// <summary>Every page, shown or not.</summary>
         public new XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
         public DefaultBoolean ShowTabHeader
         {
             get => showTabHeader;
@@ -101,8 +100,6 @@ namespace DevExpress.XtraTab
     public partial class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>The pages of a tab control, hidden ones included.</summary>
@@ -152,7 +149,6 @@ namespace DevExpress.XtraTab
         public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public PageAppearance Appearance { get; } = new PageAppearance();
         public Image Image { get; set; }
-        public string Tooltip { get; set; }
     }
 
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);

@@ -24,9 +24,8 @@ namespace DevExpress.XtraBars.Alerter
 
     public partial class AlertClickEventArgs : EventArgs
     {
-        public AlertClickEventArgs(AlertInfo info, Form alertForm) { Info = info; AlertForm = alertForm; }
+        public AlertClickEventArgs(AlertInfo info) { Info = info; }
         public AlertInfo Info { get; }
-        public Form AlertForm { get; }
     }
 
     /// <summary>Shows alert windows.</summary>
@@ -40,7 +39,6 @@ namespace DevExpress.XtraBars.Alerter
         public int AutoFormDelay { get; set; } = 7000;
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHotTrackedText { get; } = new AppearanceObject();
         public event AlertClickEventHandler AlertClick;
 
         public void Show(Form owner, string caption, string text) => Show(owner, new AlertInfo(caption, text));
@@ -65,10 +63,10 @@ namespace DevExpress.XtraBars.Alerter
             if (!string.IsNullOrEmpty(info.HotTrackedText))
             {
                 var link = new LinkLabel { Dock = DockStyle.Bottom, Text = info.HotTrackedText, Padding = new Padding(6, 0, 0, 4) };
-                link.Click += (s, e) => AlertClick?.Invoke(this, new AlertClickEventArgs(info, form));
+                link.Click += (s, e) => AlertClick?.Invoke(this, new AlertClickEventArgs(info));
                 form.Controls.Add(link);
             }
-            label.Click += (s, e) => AlertClick?.Invoke(this, new AlertClickEventArgs(info, form));
+            label.Click += (s, e) => AlertClick?.Invoke(this, new AlertClickEventArgs(info));
             var area = Screen.PrimaryScreen.WorkingArea;
             form.Location = new Point(area.Right - form.Width - 8, area.Bottom - form.Height - 8);
             var timer = new Timer { Interval = Math.Max(1, AutoFormDelay) };

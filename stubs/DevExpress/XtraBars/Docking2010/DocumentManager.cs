@@ -26,11 +26,9 @@ namespace DevExpress.XtraBars.Docking2010
             get => mdiParent;
             set { mdiParent = value; if (value != null) value.IsMdiContainer = true; }
         }
-        public ContainerControl ContainerControl { get; set; }
         public object MenuManager { get; set; }
         public BaseView View { get => view; set { view = value; if (value != null) { value.Manager = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); } } }
         public BaseViewCollection ViewCollection { get; }
-        public bool ShowThumbnailsInTaskBar { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -70,7 +68,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         protected virtual BaseDocument CreateDocument(Form form) => new BaseDocument(form);
 
-        public void ActivateDocument(Control control) { if (control is Form f) f.Activate(); else control?.Focus(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -89,7 +86,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
             return true;
         }
         public bool Close(BaseDocument document) { document?.Form?.Close(); return document?.Form?.IsDisposed ?? false; }
-        public void CloseAll() { foreach (var d in view.Documents.ToList()) d.Form.Close(); }
     }
 
     /// <summary>An MDI child window as the view sees it.</summary>
@@ -106,10 +102,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
     public partial class DocumentProperties
     {
         public bool AllowFloat { get; set; } = true;
-        public bool AllowClose { get; set; } = true;
-        public bool AllowActivate { get; set; } = true;
-        public bool AllowPin { get; set; }
-        public bool AllowTabReordering { get; set; } = true;
     }
 }
 

@@ -21,7 +21,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 
     /// <summary>The ribbon: pages of groups of item links, drawn as a menu bar.</summary>
@@ -66,12 +65,9 @@ namespace DevExpress.XtraBars.Ribbon
         public int MaxItemId { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowApplicationButton { get; set; }
-        public bool ShowPageHeadersMode { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public bool Minimized { get; set; }
-        public RibbonPage SelectedPage { get; set; }
         /// <summary>The menu bar that shows the ribbon.</summary>
         public MenuStrip MenuStrip => menu;
 
@@ -147,9 +143,7 @@ namespace DevExpress.XtraBars.Ribbon
                 HitTest = owner == QuickToolbarItemLinks ? ViewInfo.RibbonHitTest.Toolbar
                     : owner == PageHeaderItemLinks ? ViewInfo.RibbonHitTest.PageHeaderItem
                     : owner?.Owner is RibbonPageGroup ? ViewInfo.RibbonHitTest.PageItem : ViewInfo.RibbonHitTest.Item,
-                PageGroup = owner?.Owner as RibbonPageGroup,
             };
-            hit.Page = hit.PageGroup?.Page;
             bool inToolbar = QuickToolbarItemLinks.Any(l => l.Item == item);
             customizationMenu.ItemLinks[0].Visible = !inToolbar;
             customizationMenu.ItemLinks[1].Visible = inToolbar;
@@ -290,10 +284,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get => visible; set { visible = value; Page?.Ribbon?.Changed(); } }
         public bool AllowTextClipping { get; set; } = true;
         public DefaultBoolean CaptionButtonVisible { get; set; }
-        public bool ShowCaptionButton { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public event EventHandler CaptionButtonClick;
-        public void PerformCaptionButtonClick() => CaptionButtonClick?.Invoke(this, EventArgs.Empty);
     }
 
     public partial class RibbonPageGroupItemLinkCollection : BarItemLinkCollection
@@ -307,9 +298,6 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
-        public Control RightPaneControlContainer { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
     }
 
     /// <summary>The status bar under a ribbon form: its links on a StatusStrip.</summary>
@@ -352,7 +340,6 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class BackstageViewTabItem : BackstageViewItemBase
     {
         public bool Selected { get; set; }
-        public Control ContentControl { get; set; }
     }
     public partial class BackstageViewButtonItem : BackstageViewItemBase { }
     public partial class BackstageViewItemSeparator : BackstageViewItemBase { }
@@ -368,7 +355,5 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
         public RibbonHitTest HitTest { get; set; }
         public BarItem Item { get; set; }
         public BarItemLink Link { get; set; }
-        public RibbonPage Page { get; set; }
-        public RibbonPageGroup PageGroup { get; set; }
     }
 }

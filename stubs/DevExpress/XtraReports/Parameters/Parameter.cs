@@ -14,7 +14,6 @@ namespace DevExpress.XtraReports.Parameters
         public object Value { get; set; }
         public Type Type { get; set; } = typeof(string);
         public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
         public object Tag { get; set; }
     }
 

@@ -15,9 +15,6 @@ using DevExpress.XtraReports.Parameters;
 namespace DevExpress.XtraReports.UI
 {
     public enum BandKind { TopMargin, ReportHeader, PageHeader, GroupHeader, Detail, DetailReport, GroupFooter, ReportFooter, PageFooter, BottomMargin, SubBand }
-    public enum GroupFooterUnion { None, WithLastDetail }
-    public enum GroupUnion { None, WholePage, WithFirstDetail }
-    public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
 
     /// <summary>A horizontal strip of the report printed once, per page, per group or per row.</summary>
     public abstract partial class Band : XRControl
@@ -25,7 +22,6 @@ namespace DevExpress.XtraReports.UI
         protected Band() { SizeF = new SizeF(650f, 100f); }
         public abstract BandKind BandKind { get; }
         public PageBreak PageBreak { get; set; }
-        public bool RepeatEveryPage { get; set; }
         public override float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
         public override XtraReport RootReport => (Parent as XtraReportBase)?.RootReport ?? Parent?.RootReport;
     }
@@ -45,7 +41,6 @@ namespace DevExpress.XtraReports.UI
     {
         public override BandKind BandKind => BandKind.Detail;
         public GroupFieldCollection SortFields { get; } = new GroupFieldCollection();
-        public int MultiColumnCount { get; set; }
     }
 
     /// <summary>Printed before each group of rows sharing its GroupFields' values.</summary>
@@ -53,14 +48,12 @@ namespace DevExpress.XtraReports.UI
     {
         public override BandKind BandKind => BandKind.GroupHeader;
         public GroupFieldCollection GroupFields { get; } = new GroupFieldCollection();
-        public GroupUnion GroupUnion { get; set; }
         public int Level { get; set; }
     }
 
     public partial class GroupFooterBand : Band
     {
         public override BandKind BandKind => BandKind.GroupFooter;
-        public GroupFooterUnion GroupUnion { get; set; }
         public int Level { get; set; }
         public bool PrintAtBottom { get; set; }
     }
@@ -72,8 +65,6 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
-        public object DataAdapter { get; set; }
-        public string FilterString { get; set; }
 
         internal T Find<T>() where T : Band => Bands.OfType<T>().FirstOrDefault();
         internal IList<GroupHeaderBand> GroupHeaders => Bands.OfType<GroupHeaderBand>().OrderBy(b => b.Level).ToList();
@@ -118,12 +109,8 @@ namespace DevExpress.XtraReports.UI
         public bool Landscape { get; set; }
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;
-        public ReportUnit ReportUnit { get; set; }
         public string Version { get; set; }
         public string DisplayName { get; set; }
-        public bool RequestParameters { get; set; } = true;
-        public bool ShowPrintMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
 
         public event DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler DesignerLoaded;
         internal void RaiseDesignerLoaded(DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e) => DesignerLoaded?.Invoke(this, e);
@@ -145,8 +132,7 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>Lays out the report's bands for its data; the exports and previews use the result.</summary>
-        public void CreateDocument() => CreateDocument(false);
-        public void CreateDocument(bool buildPagesInBackground) { Document = new ReportDocument(this); }
+        public void CreateDocument() { Document = new ReportDocument(this); }
 
         /// <summary>The last document CreateDocument made.</summary>
         internal ReportDocument Document { get; private set; }
@@ -159,33 +145,24 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXls(string path) => ExportToXlsx(path);
         public void ExportToHtml(string path) { CreateDocument(); File.WriteAllText(path, ReportExport.ToHtml(Document)); }
         public void ExportToHtml(Stream stream) { CreateDocument(); var b = System.Text.Encoding.UTF8.GetBytes(ReportExport.ToHtml(Document)); stream.Write(b, 0, b.Length); }
-        public void ExportToMht(string path) => ExportToHtml(path);
-        public void ExportToRtf(string path) { CreateDocument(); File.WriteAllText(path, ReportExport.ToRtf(Document)); }
-        public void ExportToText(string path) { CreateDocument(); File.WriteAllText(path, ReportExport.ToText(Document)); }
-        public void ExportToCsv(string path) { CreateDocument(); File.WriteAllText(path, ReportExport.ToCsv(Document)); }
-        public void ExportToImage(string path) { CreateDocument(); ReportExport.ToImage(Document, path, null); }
-        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { CreateDocument(); ReportExport.ToImage(Document, path, format); }
+        public void ExportToImage(string path) { CreateDocument(); ReportExport.ToImage(Document, path); }
 
         /// <summary>Prints to the default printer; without one, the pages go to a PDF file in the temp folder.</summary>
         public void Print() => Print(null);
         public void Print(string printerName) { CreateDocument(); ReportExport.Print(Document, printerName); }
-        public DialogResult PrintDialog() { Print(); return DialogResult.OK; }
 
         /// <summary>Shows the report's pages in a plain preview window.</summary>
         public void ShowPreview() { CreateDocument(); new ReportPreviewForm(Document).Show(); }
         public void ShowPreviewDialog() { CreateDocument(); using (var f = new ReportPreviewForm(Document)) f.ShowDialog(); }
         public void ShowRibbonPreview() => ShowPreview();
-        public void ShowRibbonPreviewDialog() => ShowPreviewDialog();
 
         /// <summary>Writes the report's layout (bands, controls, bindings, fields, parameters) as XML.</summary>
         public void SaveLayout(string fileName) { using (var s = File.Create(fileName)) SaveLayout(s); }
         public void SaveLayout(Stream stream) => ReportLayout.Save(this, stream);
-        public void SaveLayoutToXml(string fileName) => SaveLayout(fileName);
 
         /// <summary>Replaces the report's bands and fields by those of a layout written by SaveLayout.</summary>
         public void LoadLayout(string fileName) { using (var s = File.OpenRead(fileName)) LoadLayout(s); }
         public void LoadLayout(Stream stream) => ReportLayout.Load(this, stream);
-        public void LoadLayoutFromXml(string fileName) => LoadLayout(fileName);
 
     }
 }

@@ -31,12 +31,9 @@ namespace DevExpress.XtraReports.UI
         public object Tag { get; set; }
         public bool Visible { get; set; } = true;
         public PointFloat LocationFloat { get; set; }
-        public PointF LocationF { get => new PointF(LocationFloat.X, LocationFloat.Y); set => LocationFloat = new PointFloat(value.X, value.Y); }
         public SizeF SizeF { get; set; } = new SizeF(100f, 23f);
         public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public virtual float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-        public float LeftF { get => LocationFloat.X; set => LocationFloat = new PointFloat(value, LocationFloat.Y); }
-        public float TopF { get => LocationFloat.Y; set => LocationFloat = new PointFloat(LocationFloat.X, value); }
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
@@ -48,16 +45,10 @@ namespace DevExpress.XtraReports.UI
         public string StyleName { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
         public string TextFormatString { get; set; }
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
         public bool WordWrap { get; set; } = true;
         public bool Multiline { get; set; }
-        public float Dpi { get; set; } = 100f;
-        public ValueSuppressType ProcessDuplicates { get; set; }
         public ValueSuppressType ProcessNullValues { get; set; }
-        public bool KeepTogether { get; set; }
         public System.Windows.Forms.Cursor Cursor { get; set; }
-        public string NavigateUrl { get; set; }
 
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public List<ExpressionBinding> ExpressionBindings { get; } = new List<ExpressionBinding>();
@@ -71,9 +62,7 @@ namespace DevExpress.XtraReports.UI
         public XtraReport Report => RootReport;
 
         public event PrintEventHandler BeforePrint;
-        public event PrintEventHandler AfterPrint;
         internal void RaiseBeforePrint(PrintEventArgs e) => BeforePrint?.Invoke(this, e);
-        internal void RaiseAfterPrint(PrintEventArgs e) => AfterPrint?.Invoke(this, e);
 
         /// <summary>This control and, recursively, every control it holds, of type T.</summary>
         internal IEnumerable<T> AllControls<T>() where T : XRControl
@@ -94,13 +83,9 @@ namespace DevExpress.XtraReports.UI
     public partial class StylePriority
     {
         public bool UseFont { get; set; } = true;
-        public bool UseForeColor { get; set; } = true;
         public bool UseBackColor { get; set; } = true;
         public bool UseBorders { get; set; } = true;
-        public bool UseBorderColor { get; set; } = true;
-        public bool UseBorderWidth { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
-        public bool UsePadding { get; set; } = true;
     }
 
     /// <summary>The controls a control or band holds.</summary>
@@ -121,14 +106,11 @@ namespace DevExpress.XtraReports.UI
     public partial class XRLabel : XRControl
     {
         public XRSummary Summary { get; set; } = new XRSummary();
-        public bool AutoWidth { get; set; }
-        public float Angle { get; set; }
     }
 
     public partial class XRTableCell : XRLabel
     {
         public double Weight { get; set; } = 1;
-        public int RowSpan { get; set; } = 1;
     }
 
     public partial class XRTableRow : XRControl
@@ -143,7 +125,6 @@ namespace DevExpress.XtraReports.UI
         public XRTableRowCollection Rows => new XRTableRowCollection(this);
         public void BeginInit() { }
         public void EndInit() { }
-        public void AdjustSize() { }
     }
 
     public partial class XRTableRowCollection
@@ -161,7 +142,6 @@ namespace DevExpress.XtraReports.UI
     public partial class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
-        public string ImageUrl { get; set; }
         public ImageSizeMode Sizing { get; set; }
     }
 
@@ -170,12 +150,6 @@ namespace DevExpress.XtraReports.UI
     {
         public PageInfo PageInfo { get; set; } = PageInfo.NumberOfTotal;
         public string Format { get; set; }
-        public int StartPageNumber { get; set; } = 1;
-    }
-
-    public partial class XRLine : XRControl
-    {
-        public int LineWidth { get; set; } = 1;
     }
 
     /// <summary>Takes a control property (Text) from a data field, with an optional format.</summary>
@@ -218,7 +192,6 @@ namespace DevExpress.XtraReports.UI
         public SummaryRunning Running { get; set; }
         public SummaryFunc Func { get; set; }
         public string FormatString { get; set; }
-        public bool IgnoreNullValues { get; set; }
     }
 
     /// <summary>A named look that controls refer to by StyleName.</summary>
@@ -252,27 +225,9 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public object DataSource { get; set; }
         public FieldType FieldType { get; set; }
-        public event GetValueEventHandler GetValue;
-        internal bool HasGetValue => GetValue != null;
-        internal object RaiseGetValue(object row, XtraReport report)
-        {
-            var e = new GetValueEventArgs(row, report);
-            GetValue?.Invoke(this, e);
-            return e.Value;
-        }
     }
 
     public enum FieldType { None, String, DateTime, TimeSpan, Byte, Int16, Int32, Float, Double, Decimal, Boolean, Guid, Object }
-
-    public delegate void GetValueEventHandler(object sender, GetValueEventArgs e);
-    public partial class GetValueEventArgs : EventArgs
-    {
-        internal GetValueEventArgs(object row, XtraReport report) { Row = row; Report = report; }
-        public object Row { get; }
-        public XtraReport Report { get; }
-        public object Value { get; set; }
-        public object GetColumnValue(string name) => ReportData.FieldValue(Row, name);
-    }
 
     public partial class CalculatedFieldCollection : List<CalculatedField>
     {

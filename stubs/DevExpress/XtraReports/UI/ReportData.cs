@@ -91,7 +91,6 @@ namespace DevExpress.XtraReports.UI
                 var calc = report.CalculatedFields.FirstOrDefault(f => f.Name == path || (!string.IsNullOrEmpty(f.DataMember) && f.DataMember + "." + f.Name == path));
                 if (calc != null)
                 {
-                    if (calc.HasGetValue) return calc.RaiseGetValue(ctx.Row, report);
                     return string.IsNullOrEmpty(calc.Expression) ? null : Evaluate(calc.Expression, ctx);
                 }
             }

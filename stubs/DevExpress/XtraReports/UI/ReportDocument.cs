@@ -68,7 +68,6 @@ namespace DevExpress.XtraReports.UI
             Emit(report.Find<ReportFooterBand>(), rows.LastOrDefault(), rows, rows);
             Emit(report.Find<PageFooterBand>(), rows.LastOrDefault(), rows, rows);
             Emit(report.Find<BottomMarginBand>(), null, rows, rows);
-            report.RaiseAfterPrint(new PrintEventArgs());
         }
 
         /// <summary>The group headers, detail rows (with their detail reports) and group footers of a report or detail report.</summary>
@@ -153,7 +152,6 @@ namespace DevExpress.XtraReports.UI
             foreach (var control in band.Controls) Render(control, 0, 0, row, group, all, rendered);
             if (rendered.Items.Count > 0) rendered.Height = Math.Max(rendered.Height, rendered.Items.Max(i => i.Bounds.Bottom));
             Bands.Add(rendered);
-            band.RaiseAfterPrint(new PrintEventArgs());
         }
 
         /// <summary>The row the band being printed shows (report code may read it in BeforePrint).</summary>
@@ -189,7 +187,6 @@ namespace DevExpress.XtraReports.UI
                 if (!(control is XRPanel) || item.BackColor != Color.Empty || item.Borders != BorderSide.None) band.Items.Add(item);
                 foreach (var child in control.Controls) Render(child, bounds.X, bounds.Y, row, group, all, band);
             }
-            control.RaiseAfterPrint(new PrintEventArgs());
         }
 
         void RenderTable(XRTable table, RectangleF bounds, object row, IList<object> group, IList<object> all, RenderedBand band)

@@ -1,7 +1,7 @@
 // Part of the DevExpress.XtraReports stand-in: writing a report document to files. Spreadsheets go
 // through ClosedXML (one sheet row per printed line, one column per distinct left edge), PDF
 // through iTextSharp (the pages as laid out, text at its place), images and printing through
-// System.Drawing, HTML/RTF/text/CSV as plain renderings of the printed lines.
+// System.Drawing, HTML as the bands with their items placed as printed.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -150,39 +150,8 @@ namespace DevExpress.XtraReports.UI
             return sb.Append("</body></html>\n").ToString();
         }
 
-        public static string ToText(ReportDocument doc) =>
-            string.Join(Environment.NewLine, Lines(doc).Select(l => string.Join("\t", l.Select(i => i.TextOn(1, 1))))) + Environment.NewLine;
-
-        public static string ToCsv(ReportDocument doc) =>
-            string.Join(Environment.NewLine, Lines(doc).Select(l => string.Join(",", l.Select(i => "\"" + i.TextOn(1, 1).Replace("\"", "\"\"") + "\"")))) + Environment.NewLine;
-
-        /// <summary>The printed lines as a plain RTF document, cells separated by tabs.</summary>
-        public static string ToRtf(ReportDocument doc)
-        {
-            var sb = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Tahoma;}}\f0\fs16 ");
-            foreach (var line in Lines(doc))
-            {
-                sb.Append(string.Join(@"\tab ", line.Select(i => RtfEscape(i.TextOn(1, 1)))));
-                sb.Append(@"\par ");
-            }
-            return sb.Append("}").ToString();
-        }
-
-        static string RtfEscape(string s)
-        {
-            var sb = new StringBuilder();
-            foreach (var c in s)
-            {
-                if (c == '\\' || c == '{' || c == '}') sb.Append('\\').Append(c);
-                else if (c == '\n') sb.Append(@"\line ");
-                else if (c > 127) sb.Append(@"\u").Append((int)c).Append('?');
-                else if (c != '\r') sb.Append(c);
-            }
-            return sb.ToString();
-        }
-
         /// <summary>All pages, one under another, as one image (PNG unless another format is given).</summary>
-        public static void ToImage(ReportDocument doc, string path, ImageFormat format)
+        public static void ToImage(ReportDocument doc, string path)
         {
             var pages = doc.Pages();
             int w = (int)Math.Ceiling(doc.PageSize.Width), h = (int)Math.Ceiling(doc.PageSize.Height);
@@ -191,7 +160,7 @@ namespace DevExpress.XtraReports.UI
             {
                 g.Clear(Color.White);
                 for (int i = 0; i < pages.Count; i++) doc.DrawPage(g, pages[i], i + 1, pages.Count, 1f, new PointF(0, i * h));
-                bmp.Save(path, format ?? FormatFor(path));
+                bmp.Save(path, FormatFor(path));
             }
         }
 

@@ -24,7 +24,6 @@ namespace DevExpress.XtraReports.UserDesigner
         readonly XRDesignPanel panel;
         internal DesignerHost(XRDesignPanel panel) { this.panel = panel; }
         public object GetService(Type serviceType) => serviceType.IsInstanceOfType(panel) ? panel : null;
-        public object RootComponent => panel.Report;
     }
 
     /// <summary>Holds the opened report and the file its layout is saved to.</summary>
@@ -43,7 +42,6 @@ namespace DevExpress.XtraReports.UserDesigner
 
         /// <summary>Writes the report's layout to FileName.</summary>
         public void SaveReport() { if (Report != null && !string.IsNullOrEmpty(FileName)) Report.SaveLayout(FileName); }
-        public void SaveReport(string fileName) { FileName = fileName; SaveReport(); }
         public void CloseReport() { Report = null; Controls.Clear(); }
         public void OpenReport(XtraReport report) => Open(report);
 
