@@ -27,10 +27,23 @@ namespace DevExpress.Utils
         }
     }
 
+    public enum WordWrap { Default, Wrap, NoWrap }
+
     public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+
+        /// <summary>A string format laid out as these options say.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var f = new StringFormat();
+            f.Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+            f.LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+            if (WordWrap == WordWrap.NoWrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+            return f;
+        }
     }
 
     /// <summary>Colours and font of an element; designer files set them, painting code reads them.</summary>
@@ -71,8 +84,29 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
+
+        /// <summary>The designer's serialized image list; the images themselves are missing art, so
+        /// whatever the resources hold is kept and the key names set later describe the slots.</summary>
+        public ImageCollectionStreamer ImageStream { get; set; }
     }
+
+    /// <summary>The images of an ImageCollection with their key names.</summary>
+    public partial class ImageCollectionImages : List<Image>
+    {
+        readonly List<string> keys = new List<string>();
+
+        /// <summary>Names slot <paramref name="index"/>; slots beyond the loaded images stay empty (null).</summary>
+        public void SetKeyName(int index, string name)
+        {
+            while (keys.Count <= index) keys.Add(null);
+            keys[index] = name;
+        }
+    }
+
+    /// <summary>The designer's serialized form of an ImageCollection's images.</summary>
+    [Serializable]
+    public partial class ImageCollectionStreamer { }
 
     public partial class SuperToolTip { }
     public partial class ToolTipController : Component

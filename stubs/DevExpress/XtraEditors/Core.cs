@@ -8,7 +8,21 @@ using System.Windows.Forms;
 namespace DevExpress.XtraEditors
 {
     /// <summary>The skinned form: a plain Windows Forms form.</summary>
-    public partial class XtraForm : Form { }
+    public partial class XtraForm : Form
+    {
+        public XtraForm() { IconOptions = new FormIconOptions(this); }
+        public FormIconOptions IconOptions { get; }
+    }
+
+    /// <summary>The icon settings of a form, passed on to the form's own Icon and ShowIcon.</summary>
+    public partial class FormIconOptions
+    {
+        readonly Form form;
+        public FormIconOptions(Form form) { this.form = form; }
+        public System.Drawing.Icon Icon { get => form.Icon; set { if (value != null) form.Icon = value; } }
+        public System.Drawing.Image Image { get; set; }
+        public bool ShowIcon { get => form.ShowIcon; set => form.ShowIcon = value; }
+    }
 
     /// <summary>The skinned user control: a plain user control.</summary>
     public partial class XtraUserControl : UserControl { }
@@ -20,8 +34,9 @@ namespace DevExpress.XtraEditors.Repository
     /// column (ColumnEdit) and a bar item (BarEditItem.Edit).</summary>
     public partial class RepositoryItem : Component
     {
+        bool readOnly;
         public string Name { get; set; }
-        public bool ReadOnly { get; set; }
+        public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public event EventHandler EditValueChanged;
         public void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);

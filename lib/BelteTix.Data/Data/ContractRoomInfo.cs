@@ -1,0 +1,13 @@
+// BelteTix.Data.ContractRoomInfo: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ContractRoomInfo
+    {
+        public double Adult { get; set; }
+        public int Child { get; set; }
+        public string ChildInfo { get; set; }
+        public string Code { get; set; }
+        public int HotelRoomTypeId { get; set; }
+        public string RoomRemark { get; set; }
+    }
+}

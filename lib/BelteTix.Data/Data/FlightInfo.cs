@@ -1,0 +1,8 @@
+// BelteTix.Data.FlightInfo: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class FlightInfo
+    {
+        public int? RoundTrip { get; set; }
+    }
+}

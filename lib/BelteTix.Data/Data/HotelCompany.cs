@@ -1,0 +1,11 @@
+// BelteTix.Data.HotelCompany: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class HotelCompany
+    {
+        public int? CompanyId { get; set; }
+        public int HotelId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// BelteTix.Data.IntAccommodation: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class IntAccommodation
+    {
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public int Multiple { get; set; }
+        public int RecId { get; set; }
+        public object SpecialPrices { get; set; }
+        public decimal Value { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// BelteTix.Data.OperatorAirPort: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class OperatorAirPort
+    {
+        public int AirPortId { get; set; }
+        public int OperatorId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// BelteTix.Data.OperatorEmail: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class OperatorEmail
+    {
+        public int OperatorId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// BelteTix.Data.PacketFreeDay: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class PacketFreeDay
+    {
+        public short BeginDay { get; set; }
+        public short EndDay { get; set; }
+        public short FreeDay { get; set; }
+        public int PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

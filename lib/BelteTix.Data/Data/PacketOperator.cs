@@ -1,0 +1,12 @@
+// BelteTix.Data.PacketOperator: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class PacketOperator
+    {
+        public int? OperatorId { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// BelteTix.Data.PacketRoomPrice: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class PacketRoomPrice
+    {
+        public int Multiplier { get; set; }
+        public int PacketAccommodationTypeId { get; set; }
+        public int PacketPeriodId { get; set; }
+        public int RecId { get; set; }
+        public int RoomPrice { get; set; }
+        public State State { get; set; }
+        public int? Value { get; set; }
+    }
+}

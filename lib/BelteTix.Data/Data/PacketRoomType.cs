@@ -1,0 +1,13 @@
+// BelteTix.Data.PacketRoomType: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class PacketRoomType
+    {
+        public HotelRoomType HotelRoomType { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+        public Packet Packet { get; set; }
+        public int? PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+    }
+}

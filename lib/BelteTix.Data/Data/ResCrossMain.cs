@@ -1,0 +1,13 @@
+// BelteTix.Data.ResCrossMain: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ResCrossMain
+    {
+        public string FilePath { get; set; }
+        public Operator Operator { get; set; }
+        public int OperatorRecId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        public int? Type { get; set; }
+    }
+}

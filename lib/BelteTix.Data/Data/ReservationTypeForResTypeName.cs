@@ -1,0 +1,9 @@
+// BelteTix.Data.ReservationTypeForResTypeName: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class ReservationTypeForResTypeName
+    {
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+    }
+}

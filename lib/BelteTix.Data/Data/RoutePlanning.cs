@@ -1,0 +1,10 @@
+// BelteTix.Data.RoutePlanning: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class RoutePlanning
+    {
+        public string Distance { get; set; }
+        public int RecId { get; set; }
+        public object RouteDetails { get; set; }
+    }
+}

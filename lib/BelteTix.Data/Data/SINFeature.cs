@@ -1,0 +1,14 @@
+// BelteTix.Data.SINFeature: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class SINFeature
+    {
+        public int? Authority { get; set; }
+        public int? FeatureCategoryId { get; set; }
+        public int Id { get; set; }
+        public string LanguageCode { get; set; }
+        public string Name { get; set; }
+        public int ParentFeatureId { get; set; }
+        public State State { get; set; }
+    }
+}

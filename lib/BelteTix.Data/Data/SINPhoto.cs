@@ -1,0 +1,13 @@
+// BelteTix.Data.SINPhoto: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class SINPhoto
+    {
+        public int? Authority { get; set; }
+        public int HotelId { get; set; }
+        public int Id { get; set; }
+        public string Path { get; set; }
+        public int? RoomTypeId { get; set; }
+        public State State { get; set; }
+    }
+}

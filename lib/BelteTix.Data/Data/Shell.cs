@@ -1,0 +1,15 @@
+// Records of the program's own data model that the shared state (BelteTixMain) holds and the Web API
+// returns: company and plug-in parameters, translations, user groups and the code lists that
+// refreshDefaults loads.
+namespace BelteTix.Data
+{
+    public class CompanyParameter { }
+    public class SednaParameter { }
+    public class TourExtra { }
+    public class HotelGroup { }
+    public class ShopCommissionParameter { }
+    public class Product { }
+    public class WebUser { }
+    public class FuelCost { }
+    public class DefaultRemark { }
+}

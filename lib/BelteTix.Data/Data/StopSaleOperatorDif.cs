@@ -1,0 +1,10 @@
+// BelteTix.Data.StopSaleOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class StopSaleOperatorDif
+    {
+        public int? OperatorId { get; set; }
+        public State State { get; set; }
+        public int StopSaleId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// BelteTix.Data.TourVehicleAutoCostDefRequest: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class TourVehicleAutoCostDefRequest
+    {
+        public TourDate TourDate { get; set; }
+        public int TourId { get; set; }
+        public int VehicleTypeId { get; set; }
+    }
+}
