@@ -1,11 +1,12 @@
-// BelteTix.Data.AccommodationType: record of the program's own data model, as the screens and the Web API use it.
+// AccommodationType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class AccommodationType
+    public class AccommodationType : StateObject
     {
         public double Adult { get; set; }
-        public static int AllRoom { get; set; }
+        /// <summary>Accommodation type code of prices given for the whole room.</summary>
+        public const int AllRoom = 1;
         public int? Child { get; set; }
         public byte? Child1Begin { get; set; }
         public byte? Child1End { get; set; }

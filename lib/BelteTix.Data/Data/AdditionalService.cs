@@ -1,4 +1,4 @@
-// BelteTix.Data.AdditionalService: record of the program's own data model, as the screens and the Web API use it.
+// AdditionalService: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class AdditionalService

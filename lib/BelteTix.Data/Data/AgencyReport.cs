@@ -1,8 +1,8 @@
-// BelteTix.Data.AgencyReport: record of the program's own data model, as the screens and the Web API use it.
+// AgencyReport: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class AgencyReport
+    public class AgencyReport : StateObject
     {
         public int Deleted { get; set; }
         public string KategoriName { get; set; }

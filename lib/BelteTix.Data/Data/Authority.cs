@@ -1,7 +1,7 @@
-// BelteTix.Data.Authority: record of the program's own data model, as the screens and the Web API use it.
+// Authority: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class Authority
+    public class Authority : StateObject
     {
         public string Code { get; set; }
         public string FormName { get; set; }

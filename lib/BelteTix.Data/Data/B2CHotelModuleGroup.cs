@@ -1,8 +1,8 @@
-// BelteTix.Data.B2CHotelModuleGroup: record of the program's own data model, as the screens and the Web API use it.
+// B2CHotelModuleGroup: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class B2CHotelModuleGroup
+    public class B2CHotelModuleGroup : StateObject
     {
         public List<B2CHotelModuleGroupItem> B2CHotelModuleGroupItem { get; set; }
         public int Child { get; set; }

@@ -1,7 +1,8 @@
-// BelteTix.Data.B2CHotelModuleGroupItem: record of the program's own data model, as the screens and the Web API use it.
+// B2CHotelModuleGroupItem: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class B2CHotelModuleGroupItem
+    public class B2CHotelModuleGroupItem : StateObject
     {
         public int Child { get; set; }
         public int Child1Age { get; set; }
@@ -14,5 +15,7 @@ namespace BelteTix.Data
         public int Pax { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        public List<object> B2CModuleGroupHotel { get; set; }
+        public int PlaceCategoryId { get; set; }
     }
 }

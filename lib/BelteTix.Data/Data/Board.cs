@@ -1,8 +1,8 @@
-// BelteTix.Data.Board: record of the program's own data model, as the screens and the Web API use it.
+// Board: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class Board
+    public class Board : StateObject
     {
         public int Authority { get; set; }
         public string Code { get; set; }

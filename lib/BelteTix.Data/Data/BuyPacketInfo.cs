@@ -1,4 +1,4 @@
-// BelteTix.Data.BuyPacketInfo: record of the program's own data model, as the screens and the Web API use it.
+// BuyPacketInfo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class BuyPacketInfo
@@ -13,5 +13,6 @@ namespace BelteTix.Data
         public int PacketType { get; set; }
         public int RecId { get; set; }
         public int? SourceId { get; set; }
+        public string PacketStyle { get; set; }
     }
 }

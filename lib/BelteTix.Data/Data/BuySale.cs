@@ -1,4 +1,4 @@
-// BelteTix.Data.BuySale: buy (0) or sale (1) side of a price, contract or invoice row.
+// BuySale: buy (0) or sale (1) side of a price, contract or invoice row.
 namespace BelteTix.Data
 {
     public enum BuySale

@@ -1,7 +1,7 @@
-// BelteTix.Data.CodeCaption: record of the program's own data model, as the screens and the Web API use it.
+// CodeCaption: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class CodeCaption
+    public class CodeCaption : StateObject
     {
         public string Caption { get; set; }
         public System.Collections.ICollection CodeDefaults { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.CollectPayment: record of the program's own data model, as the screens and the Web API use it.
+// CollectPayment: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class CollectPayment
+    public class CollectPayment : StateObject
     {
         public double Amount { get; set; }
         public string Code1 { get; set; }
@@ -20,5 +20,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string? Remark { get; set; }
         public State State { get; set; }
+        public int Id { get; set; }
     }
 }

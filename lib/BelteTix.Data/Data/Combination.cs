@@ -1,7 +1,7 @@
-// BelteTix.Data.Combination: record of the program's own data model, as the screens and the Web API use it.
+// Combination: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class Combination
+    public class Combination : StateObject
     {
         public int BuySale { get; set; }
         public int ContactId { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.Commission: record of the program's own data model, as the screens and the Web API use it.
+// Commission: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Commission : NotifyingRecord
+    public class Commission : NotifyingRecord, StateObject
     {
         public int AdultPrice { get => adultPrice_; set => Set(ref adultPrice_, value); }
         public int AdultRate { get => adultRate_; set => Set(ref adultRate_, value); }

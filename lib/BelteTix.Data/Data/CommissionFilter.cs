@@ -1,8 +1,8 @@
-// BelteTix.Data.CommissionFilter: record of the program's own data model, as the screens and the Web API use it.
+// CommissionFilter: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class CommissionFilter
+    public class CommissionFilter : StateObject
     {
         public int CommissionId { get; set; }
         public DateTime? DateTimeValue { get; set; }

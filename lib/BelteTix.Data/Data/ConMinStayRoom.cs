@@ -1,7 +1,7 @@
-// BelteTix.Data.ConMinStayRoom: record of the program's own data model, as the screens and the Web API use it.
+// ConMinStayRoom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ConMinStayRoom
+    public class ConMinStayRoom : StateObject
     {
         public int MinStayId { get; set; }
         public int RecId { get; set; }

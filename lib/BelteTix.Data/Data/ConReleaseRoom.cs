@@ -1,11 +1,12 @@
-// BelteTix.Data.ConReleaseRoom: record of the program's own data model, as the screens and the Web API use it.
+// ConReleaseRoom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ConReleaseRoom
+    public class ConReleaseRoom : StateObject
     {
         public int RecId { get; set; }
         public int ReleaseId { get; set; }
         public int RoomTypeId { get; set; }
         public State State { get; set; }
+        public ContractRelease ContractRelease { get; set; }
     }
 }

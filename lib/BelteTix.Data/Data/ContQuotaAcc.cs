@@ -1,7 +1,7 @@
-// BelteTix.Data.ContQuotaAcc: record of the program's own data model, as the screens and the Web API use it.
+// ContQuotaAcc: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContQuotaAcc
+    public class ContQuotaAcc : StateObject
     {
         public byte Adult { get; set; }
         public int QuotaId { get; set; }

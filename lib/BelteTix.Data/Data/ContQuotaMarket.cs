@@ -1,7 +1,7 @@
-// BelteTix.Data.ContQuotaMarket: record of the program's own data model, as the screens and the Web API use it.
+// ContQuotaMarket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContQuotaMarket
+    public class ContQuotaMarket : StateObject
     {
         public int MarketId { get; set; }
         public int QuotaId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.ContQuotaOpGroup: record of the program's own data model, as the screens and the Web API use it.
+// ContQuotaOpGroup: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContQuotaOpGroup
+    public class ContQuotaOpGroup : StateObject
     {
         public int OperatorGroupId { get; set; }
         public int QuotaId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.ContQuotaOperator: record of the program's own data model, as the screens and the Web API use it.
+// ContQuotaOperator: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContQuotaOperator
+    public class ContQuotaOperator : StateObject
     {
         public int OperatorId { get; set; }
         public int QuotaId { get; set; }

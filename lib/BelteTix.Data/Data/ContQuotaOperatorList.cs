@@ -1,7 +1,7 @@
-// BelteTix.Data.ContQuotaOperatorList: record of the program's own data model, as the screens and the Web API use it.
+// ContQuotaOperatorList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContQuotaOperatorList
+    public class ContQuotaOperatorList : StateObject
     {
         public int OperatorId { get; set; }
         public int QuotaId { get; set; }

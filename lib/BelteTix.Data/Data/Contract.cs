@@ -1,9 +1,9 @@
-// BelteTix.Data.Contract: record of the program's own data model, as the screens and the Web API use it.
+// Contract: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Contract
+    public class Contract : StateObject
     {
         public int AccType { get; set; }
         public int Authority { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractAnalyseBasePrice: record of the program's own data model, as the screens and the Web API use it.
+// ContractAnalyseBasePrice: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -14,5 +14,6 @@ namespace BelteTix.Data
         public int RoundType { get; set; }
         public decimal? Value { get; set; }
         public decimal? ValueRP { get; set; }
+        public int CurrencyId { get; set; }
     }
 }

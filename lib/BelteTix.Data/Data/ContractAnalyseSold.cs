@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractAnalyseSold: record of the program's own data model, as the screens and the Web API use it.
+// ContractAnalyseSold: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -6,5 +6,6 @@ namespace BelteTix.Data
     {
         public DateTime Date { get; set; }
         public DateTime Std { get; set; }
+        public DateTime StayDate { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractCatalogRequest: record of the program's own data model, as the screens and the Web API use it.
+// ContractCatalogRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public DateTime EndDate { get; set; }
         public int HotelGroupId { get; set; }
         public int HotelId { get; set; }
-        public decimal IsReservationPrice { get; set; }
+        public bool IsReservationPrice { get; set; }
         public bool? IsUsed { get; set; }
         public int MainRegionId { get; set; }
         public int MarketId { get; set; }

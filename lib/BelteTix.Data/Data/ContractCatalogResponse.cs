@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractCatalogResponse: record of the program's own data model, as the screens and the Web API use it.
+// ContractCatalogResponse: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -22,7 +22,7 @@ namespace BelteTix.Data
         public int? ContractId { get; set; }
         public int ContractRemark { get; set; }
         public int? CPercent { get; set; }
-        public decimal Ctype { get; set; }
+        public int Ctype { get; set; }
         public int? CurrencyId { get; set; }
         public DateTime EndDate { get; set; }
         public int GroupId { get; set; }

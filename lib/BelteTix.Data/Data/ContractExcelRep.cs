@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractExcelRep: record of the program's own data model, as the screens and the Web API use it.
+// ContractExcelRep: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -40,5 +40,6 @@ namespace BelteTix.Data
         public string StdFam { get; set; }
         public string UpCode { get; set; }
         public string UpCodpnew { get; set; }
+        public int Sira { get; set; }
     }
 }

@@ -1,7 +1,8 @@
-// BelteTix.Data.ContractIntegrationStatu: record of the program's own data model, as the screens and the Web API use it.
+// ContractIntegrationStatu: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ContractIntegrationStatu
     {
+        public Contract Contract { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.ContractMarket: record of the program's own data model, as the screens and the Web API use it.
+// ContractMarket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContractMarket
+    public class ContractMarket : StateObject
     {
         public int ContractId { get; set; }
         public Market Market { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.ContractMinStay: record of the program's own data model, as the screens and the Web API use it.
+// ContractMinStay: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractMinStay
+    public class ContractMinStay : StateObject
     {
         public DateTime BeginDate { get; set; }
         public int BoardId { get; set; }

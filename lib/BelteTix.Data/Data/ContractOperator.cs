@@ -1,7 +1,7 @@
-// BelteTix.Data.ContractOperator: record of the program's own data model, as the screens and the Web API use it.
+// ContractOperator: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContractOperator
+    public class ContractOperator : StateObject
     {
         public int ContractId { get; set; }
         public int? OperatorId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.ContractOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+// ContractOperatorDif: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContractOperatorDif
+    public class ContractOperatorDif : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.ContractOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
+// ContractOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContractOperatorGroup
+    public class ContractOperatorGroup : StateObject
     {
         public int ContractId { get; set; }
         public int? OperatorGroupId { get; set; }

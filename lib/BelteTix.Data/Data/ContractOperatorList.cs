@@ -1,7 +1,7 @@
-// BelteTix.Data.ContractOperatorList: record of the program's own data model, as the screens and the Web API use it.
+// ContractOperatorList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ContractOperatorList
+    public class ContractOperatorList : StateObject
     {
         public int ContractId { get; set; }
         public int? OperatorId { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.ContractPeriod: record of the program's own data model, as the screens and the Web API use it.
+// ContractPeriod: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractPeriod
+    public class ContractPeriod : StateObject
     {
         public int? AccommodationType { get; set; }
         public double BackRate { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.ContractQuota: record of the program's own data model, as the screens and the Web API use it.
+// ContractQuota: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractQuota
+    public class ContractQuota : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public List<ContQuotaAcc> ContQuotaAccs { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.ContractRelease: record of the program's own data model, as the screens and the Web API use it.
+// ContractRelease: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractRelease
+    public class ContractRelease : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public List<ConReleaseRoom> ConReleaseRooms { get; set; }
@@ -13,5 +13,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string RoomRemark { get; set; }
         public State State { get; set; }
+        public Contract Contract { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractRemarkId: record of the program's own data model, as the screens and the Web API use it.
+// ContractRemarkId: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ContractRemarkId
@@ -14,5 +14,9 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public int SeasonId { get; set; }
+        public int BoardCostId { get; set; }
+        public int ChildCalc { get; set; }
+        public int? HotelId { get; set; }
+        public byte QuotaType { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ContractRoomInfo: record of the program's own data model, as the screens and the Web API use it.
+// ContractRoomInfo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ContractRoomInfo
@@ -9,5 +9,7 @@ namespace BelteTix.Data
         public string Code { get; set; }
         public int HotelRoomTypeId { get; set; }
         public string RoomRemark { get; set; }
+        public int MaxAdult { get; set; }
+        public int RoomTypeId { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.ContractRoomType: record of the program's own data model, as the screens and the Web API use it.
+// ContractRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractRoomType
+    public class ContractRoomType : StateObject
     {
         public List<AccommodationType> AccommodationTypes { get; set; }
         public int BuySale { get; set; }

@@ -1,8 +1,9 @@
-// BelteTix.Data.Country: record of the program's own data model, as the screens and the Web API use it.
+// Country: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Country
     {
         public int RecId { get; set; }
+        public string ETDSCode { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.CrossBoard: record of the program's own data model, as the screens and the Web API use it.
+// CrossBoard: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class CrossBoard
+    public class CrossBoard : StateObject
     {
         public DateTime BeginDate { get; set; }
         public int BoardRecId { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.CrossHotelOperator: record of the program's own data model, as the screens and the Web API use it.
+// CrossHotelOperator: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class CrossHotelOperator
+    public class CrossHotelOperator : StateObject
     {
         public int Authority { get; set; }
         public DateTime BeginDate { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.CrossRegion: record of the program's own data model, as the screens and the Web API use it.
+// CrossRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class CrossRegion
+    public class CrossRegion : StateObject
     {
         public int OperatorRecId { get; set; }
         public string OperatorRegionCode { get; set; }

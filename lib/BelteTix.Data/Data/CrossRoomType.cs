@@ -1,8 +1,8 @@
-// BelteTix.Data.CrossRoomType: record of the program's own data model, as the screens and the Web API use it.
+// CrossRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class CrossRoomType
+    public class CrossRoomType : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public DateTime? EndDate { get; set; }

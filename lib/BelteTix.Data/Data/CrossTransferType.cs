@@ -1,4 +1,4 @@
-// BelteTix.Data.CrossTransferType: record of the program's own data model, as the screens and the Web API use it.
+// CrossTransferType: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class CrossTransferType

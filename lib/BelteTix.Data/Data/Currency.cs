@@ -1,4 +1,4 @@
-// BelteTix.Data.Currency: record of the program's own data model, as the screens and the Web API use it.
+// Currency: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Currency
@@ -6,7 +6,8 @@ namespace BelteTix.Data
         public string Code { get; set; }
         public string Code3 { get; set; }
         public string CurencyCode { get; set; }
-        public static string CurrencyEUR { get; set; }
+        /// <summary>The euro currency record; the program sets it once the currency list is loaded.</summary>
+        public static Currency CurrencyEUR { get; set; }
         public int CurrencyId { get; set; }
         public bool IsBase { get; set; }
         public bool ManualUpdate { get; set; }

@@ -1,14 +1,14 @@
-// BelteTix.Data.Customer: record of the program's own data model, as the screens and the Web API use it.
+// Customer: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 using System;
 namespace BelteTix.Data
 {
-    public class Customer
+    public class Customer : StateObject
     {
         public int? Age { get; set; }
         public int? Authority { get; set; }
         public DateTime? BirthDate { get; set; }
         public int? CalcAge { get; set; }
-        public static string DataSource { get; set; }
         public string FirstName { get; set; }
         public int Id { get; set; }
         public string LastName { get; set; }
@@ -17,5 +17,15 @@ namespace BelteTix.Data
         public State State { get; set; }
         public string Surname { get; set; }
         public string Titler { get; set; }
+        public DateTime Birthday { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
+        public int? Country { get; set; }
+        public string PassNo { get; set; }
+        public string PassSerialNo { get; set; }
+        public List<ReservationCustomer> ReservationCustomers { get; set; }
+        public string SurName { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.CustomerAgeCalc: whether a customer's age is calculated from the birth date.
+// CustomerAgeCalc: whether a customer's age is calculated from the birth date.
 namespace BelteTix.Data
 {
     public enum CustomerAgeCalc

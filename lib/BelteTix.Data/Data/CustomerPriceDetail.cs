@@ -1,4 +1,4 @@
-// BelteTix.Data.CustomerPriceDetail: record of the program's own data model, as the screens and the Web API use it.
+// CustomerPriceDetail: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class CustomerPriceDetail
@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int PacketExtraPrice { get; set; }
         public double Price { get; set; }
         public int Type { get; set; }
+        public int? Age { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.CustomerShopping: record of the program's own data model, as the screens and the Web API use it.
+// CustomerShopping: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class CustomerShopping
+    public class CustomerShopping : StateObject
     {
         public decimal Amount { get; set; }
         public int CurrencyId { get; set; }

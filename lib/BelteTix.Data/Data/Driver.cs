@@ -1,8 +1,9 @@
-// BelteTix.Data.Driver: record of the program's own data model, as the screens and the Web API use it.
+// Driver: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Driver
     {
         public string DriverName { get; set; }
+        public string DriverCode { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.EnumChargeSaveType: how a ticket charge is saved.
+// EnumChargeSaveType: how a ticket charge is saved.
 namespace BelteTix.Data
 {
     public enum EnumChargeSaveType

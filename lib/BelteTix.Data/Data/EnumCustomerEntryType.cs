@@ -1,4 +1,4 @@
-// BelteTix.Data.EnumCustomerEntryType: how much customer data a ticket entry takes.
+// EnumCustomerEntryType: how much customer data a ticket entry takes.
 namespace BelteTix.Data
 {
     public enum EnumCustomerEntryType

@@ -1,4 +1,4 @@
-// BelteTix.Data.EnumNoAddTicketEntry: ticket entry mode.
+// EnumNoAddTicketEntry: ticket entry mode.
 namespace BelteTix.Data
 {
     public enum EnumNoAddTicketEntry

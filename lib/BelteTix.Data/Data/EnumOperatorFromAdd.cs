@@ -1,4 +1,4 @@
-// BelteTix.Data.EnumOperatorFromAdd: where an operator was added from.
+// EnumOperatorFromAdd: where an operator was added from.
 namespace BelteTix.Data
 {
     public enum EnumOperatorFromAdd

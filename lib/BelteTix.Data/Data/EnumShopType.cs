@@ -1,4 +1,4 @@
-// BelteTix.Data.EnumShopType: which shops a tour offers.
+// EnumShopType: which shops a tour offers.
 namespace BelteTix.Data
 {
     public enum EnumShopType

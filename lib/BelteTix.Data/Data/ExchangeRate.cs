@@ -1,8 +1,8 @@
-// BelteTix.Data.ExchangeRate: record of the program's own data model, as the screens and the Web API use it.
+// ExchangeRate: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class ExchangeRate
+    public class ExchangeRate : StateObject
     {
         public int BankId { get; set; }
         public double? Buying { get; set; }

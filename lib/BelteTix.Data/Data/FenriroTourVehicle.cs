@@ -1,4 +1,5 @@
-// BelteTix.Data.FenriroTourVehicle: record of the program's own data model, as the screens and the Web API use it.
+// FenriroTourVehicle: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class FenriroTourVehicle
@@ -8,5 +9,14 @@ namespace BelteTix.Data
         public int? MainRecId { get; set; }
         public int RecId { get; set; }
         public int TourVehicleJobId { get; set; }
+        public string GroupCode { get; set; }
+        public int? GuideId { get; set; }
+        public int? MeetingPlaceId { get; set; }
+        public DateTime MeetingTime { get; set; }
+        public string OperationCode { get; set; }
+        public string Remark { get; set; }
+        public int? RouteId { get; set; }
+        public DateTime TransferDate { get; set; }
+        public string TransferRemark { get; set; }
     }
 }

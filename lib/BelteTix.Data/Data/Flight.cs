@@ -1,9 +1,9 @@
-// BelteTix.Data.Flight: record of the program's own data model, as the screens and the Web API use it.
+// Flight: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Flight : NotifyingRecord
+    public class Flight : NotifyingRecord, StateObject
     {
         public int AirPortId { get => airPortId_; set => Set(ref airPortId_, value); }
         public string All21 { get => all21_; set => Set(ref all21_, value); }
@@ -58,5 +58,11 @@ namespace BelteTix.Data
         private int? roundTrip_;
         private State state_;
         private int? toId_;
+        public string Departure { get => departure_; set => Set(ref departure_, value); }
+        public int InsuranceId { get => insuranceId_; set => Set(ref insuranceId_, value); }
+        public string Return { get => return_; set => Set(ref return_, value); }
+        private string departure_;
+        private int insuranceId_;
+        private string return_;
     }
 }

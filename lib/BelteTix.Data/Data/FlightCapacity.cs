@@ -1,7 +1,7 @@
-// BelteTix.Data.FlightCapacity: record of the program's own data model, as the screens and the Web API use it.
+// FlightCapacity: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class FlightCapacity
+    public class FlightCapacity : StateObject
     {
         public string FlightClass { get; set; }
         public int MainClassId { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.FlightDate: record of the program's own data model, as the screens and the Web API use it.
+// FlightDate: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class FlightDate
+    public class FlightDate : StateObject
     {
         public double AdultPrice { get; set; }
         public byte BabyEnd { get; set; }

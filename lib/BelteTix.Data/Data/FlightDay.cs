@@ -1,9 +1,9 @@
-// BelteTix.Data.FlightDay: record of the program's own data model, as the screens and the Web API use it.
+// FlightDay: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class FlightDay
+    public class FlightDay : StateObject
     {
         public DateTime ArrivalTime { get; set; }
         public DateTime DepartureTime { get; set; }

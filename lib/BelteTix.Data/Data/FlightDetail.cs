@@ -1,8 +1,8 @@
-// BelteTix.Data.FlightDetail: record of the program's own data model, as the screens and the Web API use it.
+// FlightDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class FlightDetail
+    public class FlightDetail : StateObject
     {
         public DateTime ArrTime { get; set; }
         public DateTime BeginDate { get; set; }

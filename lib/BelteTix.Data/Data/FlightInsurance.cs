@@ -1,8 +1,9 @@
-// BelteTix.Data.FlightInsurance: record of the program's own data model, as the screens and the Web API use it.
+// FlightInsurance: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class FlightInsurance
     {
         public int RecId { get; set; }
+        public object[] Name { get; set; }
     }
 }

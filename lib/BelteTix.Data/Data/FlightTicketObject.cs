@@ -1,4 +1,4 @@
-// BelteTix.Data.FlightTicketObject: record of the program's own data model, as the screens and the Web API use it.
+// FlightTicketObject: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -21,5 +21,8 @@ namespace BelteTix.Data
         public DateTime SaleDate { get; set; }
         public DateTime TakeOffTime { get; set; }
         public int TicketId { get; set; }
+        public int ReturnCost { get; set; }
+        public int TicketCost { get; set; }
+        public int TicketPrice { get; set; }
     }
 }

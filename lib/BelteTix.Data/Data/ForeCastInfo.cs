@@ -1,14 +1,15 @@
-// BelteTix.Data.ForeCastInfo: record of the program's own data model, as the screens and the Web API use it.
+// ForeCastInfo: record of the program's own data model, as the screens and the Web API use it.
+using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ForeCastInfo
     {
         public List<object> Accommodations { get; set; }
-        public int BeginDate { get; set; }
+        public DateTime BeginDate { get; set; }
         public string Contract { get; set; }
         public int ContractId { get; set; }
-        public int EndDate { get; set; }
+        public DateTime EndDate { get; set; }
         public string Guaranty { get; set; }
         public string HotelID { get; set; }
         public string Operator { get; set; }

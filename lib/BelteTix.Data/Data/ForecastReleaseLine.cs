@@ -1,10 +1,11 @@
-// BelteTix.Data.ForecastReleaseLine: record of the program's own data model, as the screens and the Web API use it.
+// ForecastReleaseLine: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class ForecastReleaseLine
     {
-        public int BeginDate { get; set; }
+        public DateTime BeginDate { get; set; }
         public int ContractId { get; set; }
-        public int EndDate { get; set; }
+        public DateTime EndDate { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.FormGroup: record of the program's own data model, as the screens and the Web API use it.
+// FormGroup: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class FormGroup
+    public class FormGroup : StateObject
     {
         public string Code { get; set; }
         public List<FormGroupDetail> FormGroupDetails { get; set; }

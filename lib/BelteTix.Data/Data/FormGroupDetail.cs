@@ -1,7 +1,7 @@
-// BelteTix.Data.FormGroupDetail: record of the program's own data model, as the screens and the Web API use it.
+// FormGroupDetail: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class FormGroupDetail
+    public class FormGroupDetail : StateObject
     {
         public int? FormId { get; set; }
         public int? GroupId { get; set; }

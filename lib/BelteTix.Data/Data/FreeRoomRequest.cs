@@ -1,4 +1,4 @@
-// BelteTix.Data.FreeRoomRequest: record of the program's own data model, as the screens and the Web API use it.
+// FreeRoomRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data

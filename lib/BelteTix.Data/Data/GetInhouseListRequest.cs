@@ -1,4 +1,4 @@
-// BelteTix.Data.GetInhouseListRequest: record of the program's own data model, as the screens and the Web API use it.
+// GetInhouseListRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -10,8 +10,8 @@ namespace BelteTix.Data
         public byte buySale { get; set; }
         public byte checkin { get; set; }
         public int CurrencyId { get; set; }
-        public int dayBuy { get; set; }
-        public int daySale { get; set; }
+        public bool dayBuy { get; set; }
+        public bool daySale { get; set; }
         public string ebBuy { get; set; }
         public string ebSale { get; set; }
         public DateTime endDate { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.GolfCustomerDto: record of the program's own data model, as the screens and the Web API use it.
+// GolfCustomerDto: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class GolfCustomerDto
+    public class GolfCustomerDto : StateObject
     {
         public DateTime CheckinDate { get; set; }
         public DateTime CheckOutDate { get; set; }

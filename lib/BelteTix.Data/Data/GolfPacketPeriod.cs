@@ -1,8 +1,8 @@
-// BelteTix.Data.GolfPacketPeriod: record of the program's own data model, as the screens and the Web API use it.
+// GolfPacketPeriod: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class GolfPacketPeriod
+    public class GolfPacketPeriod : StateObject
     {
         public DateTime GameDateBegin { get; set; }
         public DateTime GameDateEnd { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.GolfReservation: record of the program's own data model, as the screens and the Web API use it.
+// GolfReservation: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class GolfReservation : NotifyingRecord
+    public class GolfReservation : NotifyingRecord, StateObject
     {
         public List<GolfReservationCustomer> GolfReservationCustomers { get => golfReservationCustomers_; set => Set(ref golfReservationCustomers_, value); }
         public List<GolfReservationDetail> GolfReservationDetails { get => golfReservationDetails_; set => Set(ref golfReservationDetails_, value); }

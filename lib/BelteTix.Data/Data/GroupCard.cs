@@ -1,8 +1,8 @@
-// BelteTix.Data.GroupCard: record of the program's own data model, as the screens and the Web API use it.
+// GroupCard: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class GroupCard : NotifyingRecord
+    public class GroupCard : NotifyingRecord, StateObject
     {
         public string Code { get => code_; set => Set(ref code_, value); }
         public List<GroupRow> GroupRows { get => groupRows_; set => Set(ref groupRows_, value); }

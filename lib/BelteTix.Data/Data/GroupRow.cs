@@ -1,8 +1,8 @@
-// BelteTix.Data.GroupRow: record of the program's own data model, as the screens and the Web API use it.
+// GroupRow: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class GroupRow
+    public class GroupRow : StateObject
     {
         public DateTime? DateTimeValue { get; set; }
         public decimal? DecimalValue { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.GuideCommControl: record of the program's own data model, as the screens and the Web API use it.
+// GuideCommControl: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class GuideCommControl
@@ -10,5 +10,13 @@ namespace BelteTix.Data
         public Currency Currency { get; set; }
         public bool? Lock { get; set; }
         public int RecId { get; set; }
+        public int Adult { get; set; }
+        public int Amount { get; set; }
+        public int Baby { get; set; }
+        public int CancelAdult { get; set; }
+        public int CancelBaby { get; set; }
+        public int CancelChild { get; set; }
+        public int Child { get; set; }
+        public int NetPrice { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.GuideInfo: record of the program's own data model, as the screens and the Web API use it.
+// GuideInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class GuideInfo
+    public class GuideInfo : StateObject
     {
         public DateTime ArrivalDate { get; set; }
         public int GuideId { get; set; }

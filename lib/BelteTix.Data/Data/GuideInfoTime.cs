@@ -1,8 +1,8 @@
-// BelteTix.Data.GuideInfoTime: record of the program's own data model, as the screens and the Web API use it.
+// GuideInfoTime: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class GuideInfoTime
+    public class GuideInfoTime : StateObject
     {
         public string CompanyCode { get; set; }
         public DateTime InfoDate { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.GuideOperationBase: record of the program's own data model, as the screens and the Web API use it.
+// GuideOperationBase: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

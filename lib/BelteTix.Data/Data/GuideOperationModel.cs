@@ -1,4 +1,4 @@
-// BelteTix.Data.GuideOperationModel: record of the program's own data model, as the screens and the Web API use it.
+// GuideOperationModel: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -13,5 +13,23 @@ namespace BelteTix.Data
         public int RecentTVRecId { get; set; }
         public int RecentType { get; set; }
         public int RowId { get; set; }
+        public DateTime Prv1MeetingTime { get; set; }
+        public string Prv1Route { get; set; }
+        public DateTime Prv1TourDate { get; set; }
+        public TourType Prv1TourType { get; set; }
+        public int Prv1TVRecId { get; set; }
+        public int Prv1Type { get; set; }
+        public DateTime Prv2MeetingTime { get; set; }
+        public string Prv2Route { get; set; }
+        public DateTime Prv2TourDate { get; set; }
+        public TourType Prv2TourType { get; set; }
+        public int Prv2TVRecId { get; set; }
+        public int Prv2Type { get; set; }
+        public DateTime Prv3MeetingTime { get; set; }
+        public string Prv3Route { get; set; }
+        public DateTime Prv3TourDate { get; set; }
+        public TourType Prv3TourType { get; set; }
+        public int Prv3TVRecId { get; set; }
+        public int Prv3Type { get; set; }
     }
 }

@@ -1,9 +1,9 @@
-// BelteTix.Data.Hotel: record of the program's own data model, as the screens and the Web API use it.
+// Hotel: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Hotel
+    public class Hotel : StateObject
     {
         public int ArrRouteId { get; set; }
         public int Authority { get; set; }
@@ -47,5 +47,6 @@ namespace BelteTix.Data
         public State State { get; set; }
         public int SubRegionId { get; set; }
         public int TransferRegion { get; set; }
+        public Region Region2 { get; set; }
     }
 }

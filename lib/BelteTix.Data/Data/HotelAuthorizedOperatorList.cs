@@ -1,7 +1,7 @@
-// BelteTix.Data.HotelAuthorizedOperatorList: record of the program's own data model, as the screens and the Web API use it.
+// HotelAuthorizedOperatorList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class HotelAuthorizedOperatorList
+    public class HotelAuthorizedOperatorList : StateObject
     {
         public int HotelId { get; set; }
         public int OperatorId { get; set; }

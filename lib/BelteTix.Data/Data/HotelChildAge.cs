@@ -1,7 +1,7 @@
-// BelteTix.Data.HotelChildAge: record of the program's own data model, as the screens and the Web API use it.
+// HotelChildAge: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class HotelChildAge
+    public class HotelChildAge : StateObject
     {
         public int HotelId { get; set; }
         public int MaxAge { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.HotelCompany: record of the program's own data model, as the screens and the Web API use it.
+// HotelCompany: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class HotelCompany
+    public class HotelCompany : StateObject
     {
         public int? CompanyId { get; set; }
         public int HotelId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.HotelFeature: record of the program's own data model, as the screens and the Web API use it.
+// HotelFeature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class HotelFeature
+    public class HotelFeature : StateObject
     {
         public int FeatureId { get; set; }
         public int HotelId { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.HotelIncome: record of the program's own data model, as the screens and the Web API use it.
+// HotelIncome: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

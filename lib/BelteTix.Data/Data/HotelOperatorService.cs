@@ -1,7 +1,7 @@
-// BelteTix.Data.HotelOperatorService: record of the program's own data model, as the screens and the Web API use it.
+// HotelOperatorService: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class HotelOperatorService
+    public class HotelOperatorService : StateObject
     {
         public int HotelId { get; set; }
         public int IntegrationId { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.HotelPriceLight: record of the program's own data model, as the screens and the Web API use it.
+// HotelPriceLight: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class HotelPriceLight

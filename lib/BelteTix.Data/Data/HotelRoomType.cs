@@ -1,7 +1,8 @@
-// BelteTix.Data.HotelRoomType: record of the program's own data model, as the screens and the Web API use it.
+// HotelRoomType: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class HotelRoomType
+    public class HotelRoomType : StateObject
     {
         public int? HotelId { get; set; }
         public int MaxAdult { get; set; }
@@ -14,5 +15,8 @@ namespace BelteTix.Data
         public RoomType RoomType { get; set; }
         public int? RoomTypeId { get; set; }
         public State State { get; set; }
+        public List<PacketRoomType> PacketRoomTypes { get; set; }
+        public List<PacketSpoRoomType> PacketSpoRoomTypes { get; set; }
+        public int RoomTypeInformationId { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ImportInvoiceDto: record of the program's own data model, as the screens and the Web API use it.
+// ImportInvoiceDto: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -17,5 +17,6 @@ namespace BelteTix.Data
         public string Remark { get; set; }
         public string TaxNo { get; set; }
         public dynamic Voucher { get; set; }
+        public bool Imported { get; set; }
     }
 }

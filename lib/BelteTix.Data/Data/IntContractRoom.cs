@@ -1,4 +1,4 @@
-// BelteTix.Data.IntContractRoom: record of the program's own data model, as the screens and the Web API use it.
+// IntContractRoom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class IntContractRoom

@@ -1,4 +1,4 @@
-// BelteTix.Data.IntPackage: record of the program's own data model, as the screens and the Web API use it.
+// IntPackage: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -42,7 +42,7 @@ namespace BelteTix.Data
         public int RoomPax { get; set; }
         public decimal RoomPaxPercent { get; set; }
         public decimal RoomPaxPrice { get; set; }
-        public List<Room> Rooms { get; set; }
+        public List<IntContractRoom> Rooms { get; set; }
         public int RoundType { get; set; }
         public DateTime SalesDateBegin { get; set; }
         public DateTime SalesDateEnd { get; set; }

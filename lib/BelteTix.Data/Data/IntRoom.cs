@@ -1,4 +1,4 @@
-// BelteTix.Data.IntRoom: record of the program's own data model, as the screens and the Web API use it.
+// IntRoom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class IntRoom

@@ -1,7 +1,7 @@
-// BelteTix.Data.IntegrationHotelPermission: record of the program's own data model, as the screens and the Web API use it.
+// IntegrationHotelPermission: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class IntegrationHotelPermission
+    public class IntegrationHotelPermission : StateObject
     {
         public int HotelId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.IntegrationOperatorPermission: record of the program's own data model, as the screens and the Web API use it.
+// IntegrationOperatorPermission: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class IntegrationOperatorPermission
+    public class IntegrationOperatorPermission : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

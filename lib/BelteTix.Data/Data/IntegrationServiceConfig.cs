@@ -1,7 +1,7 @@
-// BelteTix.Data.IntegrationServiceConfig: record of the program's own data model, as the screens and the Web API use it.
+// IntegrationServiceConfig: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class IntegrationServiceConfig
+    public class IntegrationServiceConfig : StateObject
     {
         public string Address { get; set; }
         public string Description { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.IntegrationUser: record of the program's own data model, as the screens and the Web API use it.
+// IntegrationUser: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class IntegrationUser : NotifyingRecord
+    public class IntegrationUser : NotifyingRecord, StateObject
     {
         public string FileUrl { get => fileUrl_; set => Set(ref fileUrl_, value); }
         public string IntegrationHotelPermissions { get => integrationHotelPermissions_; set => Set(ref integrationHotelPermissions_, value); }

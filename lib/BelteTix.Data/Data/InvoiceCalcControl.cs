@@ -1,8 +1,8 @@
-// BelteTix.Data.InvoiceCalcControl: record of the program's own data model, as the screens and the Web API use it.
+// InvoiceCalcControl: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class InvoiceCalcControl
+    public class InvoiceCalcControl : StateObject
     {
         public string AccReceiptNo { get; set; }
         public double? Amount { get; set; }
@@ -33,5 +33,7 @@ namespace BelteTix.Data
         public int SrvRoundTrip { get; set; }
         public int SrvTypeId { get; set; }
         public State State { get; set; }
+        public int CollectPaymentId { get; set; }
+        public decimal SrvRate { get; set; }
     }
 }

@@ -1,9 +1,9 @@
-// BelteTix.Data.InvoiceImportType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.InvoiceImportType: file format of an imported invoice.
 namespace BelteTix.Data
 {
-    public class InvoiceImportType
+    public enum InvoiceImportType
     {
-        public static InvoiceImportType JSON { get; set; }
-        public static InvoiceImportType XML { get; set; }
+        JSON,
+        XML,
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.InvoiceMatch: record of the program's own data model, as the screens and the Web API use it.
+// InvoiceMatch: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class InvoiceMatch
+    public class InvoiceMatch : StateObject
     {
         public int AccInt { get; set; }
         public bool AccomTaxIncluded { get; set; }

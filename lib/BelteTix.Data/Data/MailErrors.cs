@@ -1,4 +1,4 @@
-// BelteTix.Data.MailErrors: record of the program's own data model, as the screens and the Web API use it.
+// MailErrors: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class MailErrors

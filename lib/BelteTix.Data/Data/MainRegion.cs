@@ -1,8 +1,8 @@
-// BelteTix.Data.MainRegion: record of the program's own data model, as the screens and the Web API use it.
+// MainRegion: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class MainRegion
+    public class MainRegion : StateObject
     {
         public int? Authority { get; set; }
         public string Code { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.Market: record of the program's own data model, as the screens and the Web API use it.
+// Market: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Market
@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int ParentId { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -1,7 +1,9 @@
-// BelteTix.Data.MeetingPlace: record of the program's own data model, as the screens and the Web API use it.
+// MeetingPlace: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class MeetingPlace
     {
+        public string MeetingPlaceCode { get; set; }
+        public string Remark { get; set; }
     }
 }

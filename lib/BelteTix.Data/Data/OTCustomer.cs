@@ -1,4 +1,4 @@
-// BelteTix.Data.OTCustomer: record of the program's own data model, as the screens and the Web API use it.
+// OTCustomer: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class OTCustomer
@@ -10,5 +10,6 @@ namespace BelteTix.Data
         public string Titler { get; set; }
         public string TransferRemark { get; set; }
         public string Voucher { get; set; }
+        public string Age { get; set; }
     }
 }

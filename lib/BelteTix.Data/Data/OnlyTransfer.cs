@@ -1,9 +1,9 @@
-// BelteTix.Data.OnlyTransfer: record of the program's own data model, as the screens and the Web API use it.
+// OnlyTransfer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class OnlyTransfer : NotifyingRecord
+    public class OnlyTransfer : NotifyingRecord, StateObject
     {
         public int? Authority { get => authority_; set => Set(ref authority_, value); }
         public DateTime? BeginDate { get => beginDate_; set => Set(ref beginDate_, value); }

@@ -1,9 +1,9 @@
-// BelteTix.Data.OnlyTransferCustomer: record of the program's own data model, as the screens and the Web API use it.
+// OnlyTransferCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class OnlyTransferCustomer
+    public class OnlyTransferCustomer : StateObject
     {
         public int? ArrFreeTransfer { get; set; }
         public int? ArrFromFlightId { get; set; }
@@ -36,5 +36,8 @@ namespace BelteTix.Data
         public int OnlyTransferId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        public int? ArrOperationId { get; set; }
+        public int? DepOperationId { get; set; }
+        public byte? TransferGroupType { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.OnlyTransferExtraService: record of the program's own data model, as the screens and the Web API use it.
+// OnlyTransferExtraService: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class OnlyTransferExtraService
+    public class OnlyTransferExtraService : StateObject
     {
         public int ArrDep { get; set; }
         public bool Deleted { get; set; }

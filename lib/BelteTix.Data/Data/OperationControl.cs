@@ -1,4 +1,4 @@
-// BelteTix.Data.OperationControl: record of the program's own data model, as the screens and the Web API use it.
+// OperationControl: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class OperationControl
@@ -16,5 +16,6 @@ namespace BelteTix.Data
         public int? TourId { get; set; }
         public bool TvLock { get; set; }
         public double TvRate { get; set; }
+        public int InvoiceAmount { get; set; }
     }
 }

@@ -1,9 +1,9 @@
-// BelteTix.Data.Operator: record of the program's own data model, as the screens and the Web API use it.
+// Operator: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Operator : NotifyingRecord
+    public class Operator : NotifyingRecord, StateObject
     {
         public string Address1 { get => address1_; set => Set(ref address1_, value); }
         public string Address2 { get => address2_; set => Set(ref address2_, value); }
@@ -58,5 +58,15 @@ namespace BelteTix.Data
         private string tuiOperators_;
         private string webIntegrationAddress_;
         private int? webIntegrationUser_;
+        public int Country { get => country_; set => Set(ref country_, value); }
+        public string CurCode { get => curCode_; set => Set(ref curCode_, value); }
+        public bool Deleted { get => deleted_; set => Set(ref deleted_, value); }
+        public int Id { get => id_; set => Set(ref id_, value); }
+        public int OperatorId { get => operatorId_; set => Set(ref operatorId_, value); }
+        private int country_;
+        private string curCode_;
+        private bool deleted_;
+        private int id_;
+        private int operatorId_;
     }
 }

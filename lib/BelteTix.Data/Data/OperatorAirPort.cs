@@ -1,7 +1,7 @@
-// BelteTix.Data.OperatorAirPort: record of the program's own data model, as the screens and the Web API use it.
+// OperatorAirPort: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class OperatorAirPort
+    public class OperatorAirPort : StateObject
     {
         public int AirPortId { get; set; }
         public int OperatorId { get; set; }

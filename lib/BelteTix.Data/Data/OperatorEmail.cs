@@ -1,10 +1,11 @@
-// BelteTix.Data.OperatorEmail: record of the program's own data model, as the screens and the Web API use it.
+// OperatorEmail: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class OperatorEmail
+    public class OperatorEmail : StateObject
     {
         public int OperatorId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        public string Email { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.OperatorLogo: record of the program's own data model, as the screens and the Web API use it.
+// OperatorLogo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class OperatorLogo
+    public class OperatorLogo : StateObject
     {
         public byte[] Logo { get; set; }
         public int OperatorId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.OperatorServiceAddress: record of the program's own data model, as the screens and the Web API use it.
+// OperatorServiceAddress: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class OperatorServiceAddress
+    public class OperatorServiceAddress : StateObject
     {
         public int OperatorId { get; set; }
         public int RecId { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.Packet: record of the program's own data model, as the screens and the Web API use it.
+// Packet: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Packet : NotifyingRecord
+    public class Packet : NotifyingRecord, StateObject
     {
         public int? AddDiscount { get => addDiscount_; set => Set(ref addDiscount_, value); }
         public int AdultAge { get => adultAge_; set => Set(ref adultAge_, value); }

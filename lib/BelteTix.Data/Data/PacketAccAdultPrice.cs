@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketAccAdultPrice: record of the program's own data model, as the screens and the Web API use it.
+// PacketAccAdultPrice: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketAccAdultPrice
+    public class PacketAccAdultPrice : StateObject
     {
         public int? Adult { get; set; }
         public Packet Packet { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.PacketAccommodationType: record of the program's own data model, as the screens and the Web API use it.
+// PacketAccommodationType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class PacketAccommodationType
+    public class PacketAccommodationType : StateObject
     {
         public double Adult { get; set; }
         public int Child { get; set; }

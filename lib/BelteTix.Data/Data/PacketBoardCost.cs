@@ -1,11 +1,12 @@
-// BelteTix.Data.PacketBoardCost: record of the program's own data model, as the screens and the Web API use it.
+// PacketBoardCost: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketBoardCost
+    public class PacketBoardCost : StateObject
     {
         public int? BoardCostId { get; set; }
         public int? PacketId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        public Packet Packet { get; set; }
     }
 }

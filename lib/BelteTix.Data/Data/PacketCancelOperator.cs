@@ -1,7 +1,8 @@
-// BelteTix.Data.PacketCancelOperator: record of the program's own data model, as the screens and the Web API use it.
+// PacketCancelOperator: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class PacketCancelOperator
     {
+        public Packet Packet { get; set; }
     }
 }

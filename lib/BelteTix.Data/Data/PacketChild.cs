@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketChild: record of the program's own data model, as the screens and the Web API use it.
+// PacketChild: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketChild
+    public class PacketChild : StateObject
     {
         public double? Child1 { get; set; }
         public double? Child2 { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketDay: record of the program's own data model, as the screens and the Web API use it.
+// PacketDay: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketDay
+    public class PacketDay : StateObject
     {
         public short? BeginDay { get; set; }
         public short? DayNumber { get; set; }
@@ -9,5 +9,6 @@ namespace BelteTix.Data
         public int? PacketId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        public Packet Packet { get; set; }
     }
 }

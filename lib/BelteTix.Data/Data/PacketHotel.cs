@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketHotel: record of the program's own data model, as the screens and the Web API use it.
+// PacketHotel: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketHotel
+    public class PacketHotel : StateObject
     {
         public int? HotelId { get; set; }
         public State State { get; set; }

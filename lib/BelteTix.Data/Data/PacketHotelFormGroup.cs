@@ -1,9 +1,10 @@
-// BelteTix.Data.PacketHotelFormGroup: record of the program's own data model, as the screens and the Web API use it.
+// PacketHotelFormGroup: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketHotelFormGroup
+    public class PacketHotelFormGroup : StateObject
     {
         public int? GroupId { get; set; }
         public State State { get; set; }
+        public Packet Packet { get; set; }
     }
 }

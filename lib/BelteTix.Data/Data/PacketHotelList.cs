@@ -1,11 +1,12 @@
-// BelteTix.Data.PacketHotelList: record of the program's own data model, as the screens and the Web API use it.
+// PacketHotelList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketHotelList
+    public class PacketHotelList : StateObject
     {
         public int? HotelId { get; set; }
         public int? PacketId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        public Packet Packet { get; set; }
     }
 }

@@ -1,7 +1,8 @@
-// BelteTix.Data.PacketIntegrationStatu: record of the program's own data model, as the screens and the Web API use it.
+// PacketIntegrationStatu: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class PacketIntegrationStatu
     {
+        public Packet Packet { get; set; }
     }
 }

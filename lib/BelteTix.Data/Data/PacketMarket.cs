@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketMarket: record of the program's own data model, as the screens and the Web API use it.
+// PacketMarket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketMarket
+    public class PacketMarket : StateObject
     {
         public Market Market { get; set; }
         public int? MarketId { get; set; }

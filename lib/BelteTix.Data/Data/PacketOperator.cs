@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketOperator: record of the program's own data model, as the screens and the Web API use it.
+// PacketOperator: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketOperator
+    public class PacketOperator : StateObject
     {
         public int? OperatorId { get; set; }
         public Packet Packet { get; set; }

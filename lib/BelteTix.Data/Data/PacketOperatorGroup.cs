@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
+// PacketOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketOperatorGroup
+    public class PacketOperatorGroup : StateObject
     {
         public int? OperatorGroupId { get; set; }
         public Packet Packet { get; set; }

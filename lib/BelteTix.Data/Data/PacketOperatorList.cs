@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketOperatorList: record of the program's own data model, as the screens and the Web API use it.
+// PacketOperatorList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketOperatorList
+    public class PacketOperatorList : StateObject
     {
         public int? OperatorId { get; set; }
         public int? PacketId { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.PacketPeriod: record of the program's own data model, as the screens and the Web API use it.
+// PacketPeriod: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class PacketPeriod
+    public class PacketPeriod : StateObject
     {
         public int? AccommodationType { get; set; }
         public double? BasicRoomPrice { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketReleaseRoom: record of the program's own data model, as the screens and the Web API use it.
+// PacketReleaseRoom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketReleaseRoom
+    public class PacketReleaseRoom : StateObject
     {
         public int RecId { get; set; }
         public int ReleaseId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketRoomPrice: record of the program's own data model, as the screens and the Web API use it.
+// PacketRoomPrice: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketRoomPrice
+    public class PacketRoomPrice : StateObject
     {
         public int Multiplier { get; set; }
         public int PacketAccommodationTypeId { get; set; }
@@ -10,5 +10,7 @@ namespace BelteTix.Data
         public int RoomPrice { get; set; }
         public State State { get; set; }
         public int? Value { get; set; }
+        public PacketAccommodationType PacketAccommodationType { get; set; }
+        public PacketPeriod PacketPeriod { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.PacketRoomType: record of the program's own data model, as the screens and the Web API use it.
+// PacketRoomType: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PacketRoomType
+    public class PacketRoomType : StateObject
     {
         public HotelRoomType HotelRoomType { get; set; }
         public int? HotelRoomTypeId { get; set; }

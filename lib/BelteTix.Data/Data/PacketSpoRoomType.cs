@@ -1,8 +1,8 @@
-// BelteTix.Data.PacketSpoRoomType: record of the program's own data model, as the screens and the Web API use it.
+// PacketSpoRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class PacketSpoRoomType
+    public class PacketSpoRoomType : StateObject
     {
         public HotelRoomType HotelRoomType { get; set; }
         public int? HotelRoomTypeId { get; set; }

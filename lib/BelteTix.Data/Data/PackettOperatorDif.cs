@@ -1,7 +1,7 @@
-// BelteTix.Data.PackettOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+// PackettOperatorDif: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PackettOperatorDif
+    public class PackettOperatorDif : StateObject
     {
         public int? OperatorId { get; set; }
         public Packet Packet { get; set; }

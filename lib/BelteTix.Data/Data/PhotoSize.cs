@@ -1,7 +1,7 @@
-// BelteTix.Data.PhotoSize: record of the program's own data model, as the screens and the Web API use it.
+// PhotoSize: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PhotoSize
+    public class PhotoSize : StateObject
     {
         public int HeightSize { get; set; }
         public int RecId { get; set; }

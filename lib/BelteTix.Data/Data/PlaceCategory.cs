@@ -1,12 +1,12 @@
-// BelteTix.Data.PlaceCategory: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.PlaceCategory: kind of place a hotel price search is limited to.
 namespace BelteTix.Data
 {
-    public class PlaceCategory
+    public enum PlaceCategory
     {
-        public static string Airport { get; set; }
-        public static PlaceCategory City { get; set; }
-        public static PlaceCategory Country { get; set; }
-        public static PlaceCategory Hotel { get; set; }
-        public static PlaceCategory Region { get; set; }
+        Hotel,
+        Region,
+        City,
+        Country,
+        Airport,
     }
 }

@@ -1,15 +1,15 @@
-// BelteTix.Data.PriceCalculationType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.PriceCalculationType: which side of a reservation the price calculation works out.
 namespace BelteTix.Data
 {
-    public class PriceCalculationType
+    public enum PriceCalculationType
     {
-        public static PriceCalculationType Both { get; set; }
-        public static PriceCalculationType Buy { get; set; }
-        public static PriceCalculationType BuyPrice { get; set; }
-        public static PriceCalculationType CustomPricePlanCross { get; set; }
-        public static decimal DefaultPrice { get; set; }
-        public static PriceCalculationType Sale { get; set; }
-        public static PriceCalculationType SaleBuyPrice { get; set; }
-        public static PriceCalculationType SalePrice { get; set; }
+        Both,
+        Buy,
+        Sale,
+        SaleBuyPrice,
+        BuyPrice,
+        SalePrice,
+        CustomPricePlanCross,
+        DefaultPrice,
     }
 }

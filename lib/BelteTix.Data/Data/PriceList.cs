@@ -1,4 +1,4 @@
-// BelteTix.Data.PriceList: record of the program's own data model, as the screens and the Web API use it.
+// PriceList: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
@@ -34,5 +34,6 @@ namespace BelteTix.Data
         public string StopSaleErrorCode { get; set; }
         public string StopSaleRemark { get; set; }
         public int TransferPrice { get; set; }
+        public decimal TotalPrice { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.PriceListDetail: record of the program's own data model, as the screens and the Web API use it.
+// PriceListDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -25,5 +25,6 @@ namespace BelteTix.Data
         public DateTime StayDate { get; set; }
         public int StayDay { get; set; }
         public string Type { get; set; }
+        public int AdultTotal { get; set; }
     }
 }

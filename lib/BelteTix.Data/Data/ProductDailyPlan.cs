@@ -1,7 +1,7 @@
-// BelteTix.Data.ProductDailyPlan: record of the program's own data model, as the screens and the Web API use it.
+// ProductDailyPlan: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ProductDailyPlan
+    public class ProductDailyPlan : StateObject
     {
         public int BoardId { get; set; }
         public int? HotelId { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ProductPlanTemplateDetail: record of the program's own data model, as the screens and the Web API use it.
+// ProductPlanTemplateDetail: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ProductPlanTemplateDetail
@@ -9,5 +9,9 @@ namespace BelteTix.Data
         public int OperationType { get; set; }
         public int StayDay { get; set; }
         public int TourId { get; set; }
+        public bool ArrTransfer { get; set; }
+        public int ArrType { get; set; }
+        public bool DepTransfer { get; set; }
+        public int DepType { get; set; }
     }
 }

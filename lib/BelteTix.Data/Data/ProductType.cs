@@ -1,4 +1,4 @@
-// BelteTix.Data.ProductType: kind of product a contract or a product screen handles.
+// ProductType: kind of product a contract or a product screen handles.
 namespace BelteTix.Data
 {
     public enum ProductType
@@ -9,5 +9,10 @@ namespace BelteTix.Data
         Product,
         YurtDisi,
         GolfOyun,
+        Flight,
+        Insurance,
+        Tour,
+        HotelProduct,
+        Golf,
     }
 }

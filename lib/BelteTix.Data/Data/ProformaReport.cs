@@ -1,4 +1,4 @@
-// BelteTix.Data.ProformaReport: record of the program's own data model, as the screens and the Web API use it.
+// ProformaReport: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -16,5 +16,6 @@ namespace BelteTix.Data
         public List<ProformaPayment> ProformaPaymentList { get; set; }
         public IEnumerable<ProformaTotals> ProformaTotal { get; set; }
         public int RecId { get; set; }
+        public string Voucher { get; set; }
     }
 }

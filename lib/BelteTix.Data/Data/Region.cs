@@ -1,8 +1,8 @@
-// BelteTix.Data.Region: record of the program's own data model, as the screens and the Web API use it.
+// Region: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class Region
+    public class Region : StateObject
     {
         public int Authority { get; set; }
         public string Code3 { get; set; }

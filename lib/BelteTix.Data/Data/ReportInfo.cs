@@ -1,4 +1,4 @@
-// BelteTix.Data.ReportInfo: record of the program's own data model, as the screens and the Web API use it.
+// ReportInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

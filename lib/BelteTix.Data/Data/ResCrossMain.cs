@@ -1,7 +1,7 @@
-// BelteTix.Data.ResCrossMain: record of the program's own data model, as the screens and the Web API use it.
+// ResCrossMain: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ResCrossMain
+    public class ResCrossMain : StateObject
     {
         public string FilePath { get; set; }
         public Operator Operator { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
+// ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class ResDailyDetail
+    public class ResDailyDetail : StateObject
     {
         public double? Amount { get; set; }
         public double? BasicRoomPrice { get; set; }
@@ -23,5 +23,6 @@ namespace BelteTix.Data
         public State State { get; set; }
         public DateTime? StayDate { get; set; }
         public int? StayDay { get; set; }
+        public int ReservationDetailId { get; set; }
     }
 }

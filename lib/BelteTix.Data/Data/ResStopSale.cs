@@ -1,9 +1,9 @@
-// BelteTix.Data.ResStopSale: record of the program's own data model, as the screens and the Web API use it.
+// ResStopSale: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ResStopSale : NotifyingRecord
+    public class ResStopSale : NotifyingRecord, StateObject
     {
         public int Active { get => active_; set => Set(ref active_, value); }
         public int? Authority { get => authority_; set => Set(ref authority_, value); }

@@ -1,9 +1,9 @@
-// BelteTix.Data.Reservation: record of the program's own data model, as the screens and the Web API use it.
+// Reservation: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Reservation : NotifyingRecord
+    public class Reservation : NotifyingRecord, StateObject
     {
         public double? Amount { get => amount_; set => Set(ref amount_, value); }
         public int? Authority { get => authority_; set => Set(ref authority_, value); }

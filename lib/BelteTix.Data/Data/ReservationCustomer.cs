@@ -1,14 +1,13 @@
-// BelteTix.Data.ReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
+// ReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class ReservationCustomer
+    public class ReservationCustomer : StateObject
     {
         public int? ArrId { get; set; }
         public int ArrTransfer { get; set; }
         public Customer Customer { get; set; }
         public int? CustomerId { get; set; }
-        public static string DataSource { get; set; }
         public int? DepId { get; set; }
         public int DepTransfer { get; set; }
         public int RecId { get; set; }
@@ -27,5 +26,15 @@ namespace BelteTix.Data
         public int? TrgTransfer { get; set; }
         public DateTime? TrgTransferDate { get; set; }
         public int? TrgTransferType { get; set; }
+        public int? Discount { get; set; }
+        public int Id { get; set; }
+        public int? NetCurrencyRate { get; set; }
+        public int NetSalePrice { get; set; }
+        public int? NetTlRate { get; set; }
+        public int OpenAccountId { get; set; }
+        public int? SaleCurrencyRate { get; set; }
+        public int SalePrice { get; set; }
+        public int? SaleTlRate { get; set; }
+        public string SuppCurCode { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.ReservationCustomerAirportTransfer: whether a customer has an airport transfer.
+// BelteTix.Data.ReservationCustomerAirportTransfer: whether a guest takes the airport transfer (SrcTransfer/TrgTransfer 1).
 namespace BelteTix.Data
 {
     public enum ReservationCustomerAirportTransfer
     {
-        Var,
+        Var = 1,
     }
 }

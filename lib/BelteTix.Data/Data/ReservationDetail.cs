@@ -1,9 +1,9 @@
-// BelteTix.Data.ReservationDetail: record of the program's own data model, as the screens and the Web API use it.
+// ReservationDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ReservationDetail : NotifyingRecord
+    public class ReservationDetail : NotifyingRecord, StateObject
     {
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }
@@ -56,7 +56,6 @@ namespace BelteTix.Data
         public int? ContractId { get => contractId_; set => Set(ref contractId_, value); }
         public int? ContractId2 { get => contractId2_; set => Set(ref contractId2_, value); }
         public int? DailyPlanId { get => dailyPlanId_; set => Set(ref dailyPlanId_, value); }
-        public static string DataSource { get; set; }
         public string DepartureFlightCode { get => departureFlightCode_; set => Set(ref departureFlightCode_, value); }
         public int? DepartureId { get => departureId_; set => Set(ref departureId_, value); }
         public bool DontShowOnWebForBuy { get => dontShowOnWebForBuy_; set => Set(ref dontShowOnWebForBuy_, value); }
@@ -289,5 +288,19 @@ namespace BelteTix.Data
         private DateTime updateDate_;
         private string updateUser_;
         private string webHotelRemark_;
+        public bool Cancel { get => cancel_; set => Set(ref cancel_, value); }
+        public bool Desicions { get => desicions_; set => Set(ref desicions_, value); }
+        public string Direction { get => direction_; set => Set(ref direction_, value); }
+        public string InfCompany { get => infCompany_; set => Set(ref infCompany_, value); }
+        public string ReservationDetailSamo { get => reservationDetailSamo_; set => Set(ref reservationDetailSamo_, value); }
+        public string ReservationDetailServices { get => reservationDetailServices_; set => Set(ref reservationDetailServices_, value); }
+        public int Type { get => type_; set => Set(ref type_, value); }
+        private bool cancel_;
+        private bool desicions_;
+        private string direction_;
+        private string infCompany_;
+        private string reservationDetailSamo_;
+        private string reservationDetailServices_;
+        private int type_;
     }
 }

@@ -1,13 +1,13 @@
-// BelteTix.Data.ReservationDetailCustomer: record of the program's own data model, as the screens and the Web API use it.
+// ReservationDetailCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ReservationDetailCustomer
+    public class ReservationDetailCustomer : StateObject
     {
         public decimal ArrTransferPrice { get; set; }
         public double? BuyAmount { get; set; }
-        public int BuyPacketExt { get; set; }
+        public double BuyPacketExt { get; set; }
         public Customer Customer { get; set; }
         public int? CustomerId { get; set; }
         public decimal DepTransferPrice { get; set; }
@@ -16,7 +16,7 @@ namespace BelteTix.Data
         public int? ReservationDetailId { get; set; }
         public List<ReservationExtraService> ReservationExtraServices { get; set; }
         public double? SaleAmount { get; set; }
-        public int SalePacketExt { get; set; }
+        public double SalePacketExt { get; set; }
         public int? Seperate { get; set; }
         public int? SrcFlightId { get; set; }
         public int? SrcHotelId { get; set; }
@@ -33,5 +33,27 @@ namespace BelteTix.Data
         public int? TrgTransfer { get; set; }
         public DateTime? TrgTransferDate { get; set; }
         public int? TrgTransferType { get; set; }
+        public DateTime ArrivalFlightDate { get; set; }
+        public int ArrivalFlightId { get; set; }
+        public string ArrivalFlights { get; set; }
+        public DateTime ArrivalTime { get; set; }
+        public DateTime DepartureFlightDate { get; set; }
+        public int DepartureFlightId { get; set; }
+        public object DetailCustomerServices { get; set; }
+        public int ExtraInt2 { get; set; }
+        public string FilightArrival { get; set; }
+        public int FlightDetailId { get; set; }
+        public string Index { get; set; }
+        public string Input { get; set; }
+        public int OnlineId { get; set; }
+        public int OperatorId { get; set; }
+        public ReservationCustomer ReservationCustomer { get; set; }
+        public string ReservationDetailAditional1 { get; set; }
+        public string ReservationDetailAditional2 { get; set; }
+        public string ReservationDetailAditional3 { get; set; }
+        public DateTime ReservationDetailAditional4 { get; set; }
+        public int RoomId { get; set; }
+        public int Status { get; set; }
+        public int You { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
+// ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -28,7 +28,7 @@ namespace BelteTix.Data
         public DateTime BuyDueDate { get; set; }
         public int BuyHotelExtraCurrency { get; set; }
         public int BuyHotelExtraCurrencyId { get; set; }
-        public double? BuyHotelExtraPrice { get; set; }
+        public decimal? BuyHotelExtraPrice { get; set; }
         public object? BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int BuyInvoiceCurrency { get; set; }
@@ -130,7 +130,7 @@ namespace BelteTix.Data
         public DateTime SaleDueDate { get; set; }
         public int SaleHotelExtraCurrency { get; set; }
         public int SaleHotelExtraCurrencyId { get; set; }
-        public double? SaleHotelExtraPrice { get; set; }
+        public decimal? SaleHotelExtraPrice { get; set; }
         public int? SaleInvContractId { get; set; }
         public int SaleInvoiceCurrency { get; set; }
         public double? SaleInvoiceDifference { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.ReservationExtraService: record of the program's own data model, as the screens and the Web API use it.
+// ReservationExtraService: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ReservationExtraService
+    public class ReservationExtraService : StateObject
     {
         public int ArrDep { get; set; }
         public int CustomerId { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ReservationSourceInfo: record of the program's own data model, as the screens and the Web API use it.
+// ReservationSourceInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -10,8 +10,8 @@ namespace BelteTix.Data
         public int BoardId { get; set; }
         public int BuyInvoice { get; set; }
         public DateTime BuySaleDate { get; set; }
-        public decimal CancelPrivatePriceForBuy { get; set; }
-        public decimal CancelPrivatePriceForSale { get; set; }
+        public bool CancelPrivatePriceForBuy { get; set; }
+        public bool CancelPrivatePriceForSale { get; set; }
         public DateTime CheckinDate { get; set; }
         public DateTime CheckOutDate { get; set; }
         public string Code1 { get; set; }

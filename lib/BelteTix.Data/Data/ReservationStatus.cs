@@ -1,4 +1,4 @@
-// BelteTix.Data.ReservationStatus: status of a reservation detail.
+// ReservationStatus: status of a reservation detail.
 namespace BelteTix.Data
 {
     public enum ReservationStatus

@@ -1,4 +1,4 @@
-// BelteTix.Data.RoomOrderReport: record of the program's own data model, as the screens and the Web API use it.
+// RoomOrderReport: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class RoomOrderReport

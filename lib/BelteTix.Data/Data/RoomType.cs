@@ -1,4 +1,5 @@
-// BelteTix.Data.RoomType: record of the program's own data model, as the screens and the Web API use it.
+// RoomType: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class RoomType
@@ -7,5 +8,9 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public int StdFam { get; set; }
+        public List<object> Accomodations { get; set; }
+        public bool Check { get; set; }
+        public int Id { get; set; }
+        public int Name { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINFacilityType: record of the program's own data model, as the screens and the Web API use it.
+// SINFacilityType: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINFacilityType
+    public class SINFacilityType : StateObject
     {
         public int? Authority { get; set; }
         public int Id { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINFeature: record of the program's own data model, as the screens and the Web API use it.
+// SINFeature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINFeature
+    public class SINFeature : StateObject
     {
         public int? Authority { get; set; }
         public int? FeatureCategoryId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINFeatureCategory: record of the program's own data model, as the screens and the Web API use it.
+// SINFeatureCategory: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINFeatureCategory
+    public class SINFeatureCategory : StateObject
     {
         public int? Authority { get; set; }
         public int Id { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINHotelCondition: record of the program's own data model, as the screens and the Web API use it.
+// SINHotelCondition: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINHotelCondition
+    public class SINHotelCondition : StateObject
     {
         public string AcceptCreditCards { get; set; }
         public int? Authority { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINHotelDescription: record of the program's own data model, as the screens and the Web API use it.
+// SINHotelDescription: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINHotelDescription
+    public class SINHotelDescription : StateObject
     {
         public int? Authority { get; set; }
         public string Authority1 { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINHotelFeature: record of the program's own data model, as the screens and the Web API use it.
+// SINHotelFeature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINHotelFeature
+    public class SINHotelFeature : StateObject
     {
         public int? Authority { get; set; }
         public int HotelId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.SINPhoto: record of the program's own data model, as the screens and the Web API use it.
+// SINPhoto: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINPhoto
+    public class SINPhoto : StateObject
     {
         public int? Authority { get; set; }
         public int HotelId { get; set; }
@@ -9,5 +9,7 @@ namespace BelteTix.Data
         public string Path { get; set; }
         public int? RoomTypeId { get; set; }
         public State State { get; set; }
+        public Hotel Hotel { get; set; }
+        public SINRoomType SINRoomType { get; set; }
     }
 }

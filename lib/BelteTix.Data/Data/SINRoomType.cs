@@ -1,8 +1,8 @@
-// BelteTix.Data.SINRoomType: record of the program's own data model, as the screens and the Web API use it.
+// SINRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class SINRoomType
+    public class SINRoomType : StateObject
     {
         public int? Authority { get; set; }
         public string Authority1 { get; set; }

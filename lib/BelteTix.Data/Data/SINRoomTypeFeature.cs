@@ -1,7 +1,7 @@
-// BelteTix.Data.SINRoomTypeFeature: record of the program's own data model, as the screens and the Web API use it.
+// SINRoomTypeFeature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINRoomTypeFeature
+    public class SINRoomTypeFeature : StateObject
     {
         public int? Authority { get; set; }
         public string Authority1 { get; set; }

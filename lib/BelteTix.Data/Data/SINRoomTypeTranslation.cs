@@ -1,7 +1,7 @@
-// BelteTix.Data.SINRoomTypeTranslation: record of the program's own data model, as the screens and the Web API use it.
+// SINRoomTypeTranslation: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINRoomTypeTranslation
+    public class SINRoomTypeTranslation : StateObject
     {
         public int? Authority { get; set; }
         public string Authority1 { get; set; }

@@ -1,4 +1,5 @@
-// BelteTix.Data.SaleInfo: record of the program's own data model, as the screens and the Web API use it.
+// SaleInfo: record of the program's own data model, as the screens and the Web API use it.
+using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
@@ -8,5 +9,13 @@ namespace BelteTix.Data
         public int Id { get; set; }
         public bool isSuccess { get; set; }
         public List<RoomType> RoomTypes { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public DateTime CreationDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public string ErrorDescription { get; set; }
+        public Hotel Hotel { get; set; }
+        public bool isError { get; set; }
+        public List<Market> Markets { get; set; }
+        public SaleType Type { get; set; }
     }
 }

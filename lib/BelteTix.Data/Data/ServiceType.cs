@@ -1,7 +1,7 @@
-// BelteTix.Data.ServiceType: record of the program's own data model, as the screens and the Web API use it.
+// ServiceType: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class ServiceType
+    public class ServiceType : StateObject
     {
         /// <summary>Service type code of a hotel reservation in invoice control rows.</summary>
         public const byte Rezervasyon = 1;

@@ -1,4 +1,4 @@
-// BelteTix.Data.ShopCom: record of the program's own data model, as the screens and the Web API use it.
+// ShopCom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ShopCom
@@ -7,5 +7,7 @@ namespace BelteTix.Data
         public string CurencyCode { get; set; }
         public string Remark { get; set; }
         public int SellType { get; set; }
+        public int Amount { get; set; }
+        public int BonusAmount { get; set; }
     }
 }

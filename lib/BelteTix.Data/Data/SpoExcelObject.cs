@@ -1,4 +1,5 @@
-// BelteTix.Data.SpoExcelObject: record of the program's own data model, as the screens and the Web API use it.
+// SpoExcelObject: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 using System;
 namespace BelteTix.Data
 {
@@ -35,5 +36,10 @@ namespace BelteTix.Data
         public DateTime UpdateDate { get; set; }
         public double? Value { get; set; }
         public double? ValueRP { get; set; }
+        public int AccId { get; set; }
+        public string BoardRemark { get; set; }
+        public IEnumerable<ContractRepCatalog> catalog { get; set; }
+        public int HotelId { get; set; }
+        public string Remark2 { get; set; }
     }
 }

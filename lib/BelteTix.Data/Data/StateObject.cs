@@ -1,7 +1,9 @@
-// BelteTix.Data.StateObject: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.StateObject: any record that carries a change State; some screens set the state
+// through this view of a record.
 namespace BelteTix.Data
 {
-    public class StateObject
+    public interface StateObject
     {
+        State State { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.StopSaleByDate: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleByDate: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -6,9 +6,9 @@ namespace BelteTix.Data
     {
         public string Accommodation { get; set; }
         public string AccommodationRemark { get; set; }
-        public int BeginDate { get; set; }
+        public DateTime BeginDate { get; set; }
         public DateTime Date { get; set; }
-        public int EndDate { get; set; }
+        public DateTime EndDate { get; set; }
         public string HotelId { get; set; }
         public int OperatorId { get; set; }
         public int RoomTypeId { get; set; }

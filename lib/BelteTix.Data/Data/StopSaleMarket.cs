@@ -1,7 +1,7 @@
-// BelteTix.Data.StopSaleMarket: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleMarket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class StopSaleMarket
+    public class StopSaleMarket : StateObject
     {
         public int? MarketId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.StopSaleOperator: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleOperator: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class StopSaleOperator
+    public class StopSaleOperator : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

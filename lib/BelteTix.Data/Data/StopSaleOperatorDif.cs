@@ -1,10 +1,11 @@
-// BelteTix.Data.StopSaleOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleOperatorDif: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class StopSaleOperatorDif
+    public class StopSaleOperatorDif : StateObject
     {
         public int? OperatorId { get; set; }
         public State State { get; set; }
         public int StopSaleId { get; set; }
+        public int RecId { get; set; }
     }
 }

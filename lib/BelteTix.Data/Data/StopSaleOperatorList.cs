@@ -1,7 +1,7 @@
-// BelteTix.Data.StopSaleOperatorList: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleOperatorList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class StopSaleOperatorList
+    public class StopSaleOperatorList : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

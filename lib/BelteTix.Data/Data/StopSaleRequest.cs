@@ -1,4 +1,4 @@
-// BelteTix.Data.StopSaleRequest: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -15,15 +15,15 @@ namespace BelteTix.Data
         public int HotelGroupId { get; set; }
         public int HotelId { get; set; }
         public bool isActive { get; set; }
-        public List<MainRegion> MainRegions { get; set; }
+        public List<int> MainRegions { get; set; }
         public int MarketId { get; set; }
         public int OperatorId { get; set; }
         public DateTime RecorDateEnd { get; set; }
         public DateTime RecordDateBegin { get; set; }
         public string RecordSource { get; set; }
         public List<byte> RecordStatus { get; set; }
-        public List<Region> Regions { get; set; }
+        public List<int> Regions { get; set; }
         public string SendStatus { get; set; }
-        public List<SubRegion> SubRegions { get; set; }
+        public List<int> SubRegions { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.StopSaleRoom: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleRoom: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class StopSaleRoom
+    public class StopSaleRoom : StateObject
     {
         public int? Accommodation { get; set; }
         public string AccommodationRemark { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.StopSaleRoomAccAccomodation: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleRoomAccAccomodation: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class StopSaleRoomAccAccomodation
+    public class StopSaleRoomAccAccomodation : StateObject
     {
         public int? Accomodation { get; set; }
         public int RecId { get; set; }

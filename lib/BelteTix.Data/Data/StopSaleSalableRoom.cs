@@ -1,8 +1,8 @@
-// BelteTix.Data.StopSaleSalableRoom: record of the program's own data model, as the screens and the Web API use it.
+// StopSaleSalableRoom: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class StopSaleSalableRoom
+    public class StopSaleSalableRoom : StateObject
     {
         public bool FreeSale { get; set; }
         public int HotelId { get; set; }
@@ -16,6 +16,6 @@ namespace BelteTix.Data
         public int SalableRoom { get; set; }
         public DateTime SoldDate { get; set; }
         public State State { get; set; }
-        public int StopId { get; set; }
+        public bool StopId { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.Supplier: record of the program's own data model, as the screens and the Web API use it.
+// Supplier: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Supplier
+    public class Supplier : StateObject
     {
         public int? Authority { get; set; }
         public int RecId { get; set; }

@@ -1,9 +1,17 @@
-// BelteTix.Data.SupplierInvoice: record of the program's own data model, as the screens and the Web API use it.
+// SupplierInvoice: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
-    public class SupplierInvoice
+    public class SupplierInvoice : StateObject
     {
         public int Deleted { get; set; }
         public State State { get; set; }
+        public int? Amount { get; set; }
+        public int? Control { get; set; }
+        public DateTime? ControlDate { get; set; }
+        public int CurrencyId { get; set; }
+        public DateTime InvoiceDate { get; set; }
+        public string InvoiceNo { get; set; }
+        public int? Transfered { get; set; }
     }
 }

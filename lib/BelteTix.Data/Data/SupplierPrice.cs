@@ -1,8 +1,8 @@
-// BelteTix.Data.SupplierPrice: record of the program's own data model, as the screens and the Web API use it.
+// SupplierPrice: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class SupplierPrice
+    public class SupplierPrice : StateObject
     {
         public int AdultPrice { get; set; }
         public int BabeAge2 { get; set; }

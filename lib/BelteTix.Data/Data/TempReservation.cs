@@ -1,8 +1,8 @@
-// BelteTix.Data.TempReservation: record of the program's own data model, as the screens and the Web API use it.
+// TempReservation: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TempReservation
+    public class TempReservation : StateObject
     {
         public DateTime Code1 { get; set; }
         public bool? Code2 { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.Ticket: record of the program's own data model, as the screens and the Web API use it.
+// Ticket: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Ticket
+    public class Ticket : StateObject
     {
         public int? Adult { get; set; }
         public int Baby { get; set; }
@@ -74,7 +74,7 @@ namespace BelteTix.Data
         public int? TicketNo { get; set; }
         public TicketOwner TicketOwner { get; set; }
         public List<TicketShop> TicketShops { get; set; }
-        public bool TourDate { get; set; }
+        public int TourDate { get; set; }
         public TourDate TourDate1 { get; set; }
         public TourPacket TourPacket { get; set; }
         public int? TourPacketId { get; set; }
@@ -85,5 +85,6 @@ namespace BelteTix.Data
         public DateTime? UpdateDate { get; set; }
         public string UpdateUser { get; set; }
         public string Voucher { get; set; }
+        public string GroupCode5 { get; set; }
     }
 }

@@ -1,9 +1,9 @@
-// BelteTix.Data.TicketCharge: record of the program's own data model, as the screens and the Web API use it.
+// TicketCharge: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TicketCharge
+    public class TicketCharge : StateObject
     {
         public int Adult { get; set; }
         public int? Amount { get; set; }

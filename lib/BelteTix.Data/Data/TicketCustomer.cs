@@ -1,8 +1,8 @@
-// BelteTix.Data.TicketCustomer: record of the program's own data model, as the screens and the Web API use it.
+// TicketCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TicketCustomer
+    public class TicketCustomer : StateObject
     {
         public int Cancel { get; set; }
         public DateTime CheckInDate { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TicketOwner: record of the program's own data model, as the screens and the Web API use it.
+// TicketOwner: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TicketOwner
+    public class TicketOwner : StateObject
     {
         public int Deleted { get; set; }
         public string Remark { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TicketShop: record of the program's own data model, as the screens and the Web API use it.
+// TicketShop: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TicketShop
+    public class TicketShop : StateObject
     {
         public int Approval { get; set; }
         public int Deleted { get; set; }
@@ -17,5 +17,6 @@ namespace BelteTix.Data
         public Ticket Ticket { get; set; }
         public int TicketId { get; set; }
         public int TourShopId { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TicketShopCustomer: record of the program's own data model, as the screens and the Web API use it.
+// TicketShopCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TicketShopCustomer
+    public class TicketShopCustomer : StateObject
     {
         public double Amount { get; set; }
         public int? CurrencyId { get; set; }

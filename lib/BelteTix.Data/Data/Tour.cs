@@ -1,9 +1,9 @@
-// BelteTix.Data.Tour: record of the program's own data model, as the screens and the Web API use it.
+// Tour: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Tour : NotifyingRecord
+    public class Tour : NotifyingRecord, StateObject
     {
         public int? Authority { get => authority_; set => Set(ref authority_, value); }
         public int? BabyBegin { get => babyBegin_; set => Set(ref babyBegin_, value); }
@@ -58,5 +58,13 @@ namespace BelteTix.Data
         private string tourName_;
         private List<TourPacket> tourPackets_;
         private List<TourPrice> tourPrices_;
+        public string Remark { get => remark_; set => Set(ref remark_, value); }
+        public int ShopNecessary { get => shopNecessary_; set => Set(ref shopNecessary_, value); }
+        public int SupplierNecessary { get => supplierNecessary_; set => Set(ref supplierNecessary_, value); }
+        public string TicketRemark { get => ticketRemark_; set => Set(ref ticketRemark_, value); }
+        private string remark_;
+        private int shopNecessary_;
+        private int supplierNecessary_;
+        private string ticketRemark_;
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TourCharge: record of the program's own data model, as the screens and the Web API use it.
+// TourCharge: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourCharge
+    public class TourCharge : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public int? BoardId { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TourDate: record of the program's own data model, as the screens and the Web API use it.
+// TourDate: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourDate
+    public class TourDate : StateObject
     {
         public int Adult { get; set; }
         public int Baby { get; set; }
@@ -19,5 +19,6 @@ namespace BelteTix.Data
         public Tour Tour { get; set; }
         public DateTime? TourDate1 { get; set; }
         public int? TourId { get; set; }
+        public SubRegion SubRegion { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TourDateLimit: record of the program's own data model, as the screens and the Web API use it.
+// TourDateLimit: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourDateLimit
+    public class TourDateLimit : StateObject
     {
         public int Limit { get; set; }
         public int Limit2 { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.TourGuideSell: record of the program's own data model, as the screens and the Web API use it.
+// TourGuideSell: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TourGuideSell
@@ -13,12 +13,12 @@ namespace BelteTix.Data
         public string CurrencyCode { get; set; }
         public int Deleted { get; set; }
         public string GuideName { get; set; }
-        public string iade { get; set; }
+        public decimal? iade { get; set; }
         public decimal Komisyon { get; set; }
         public decimal Netprice { get; set; }
         public string OperatorName { get; set; }
-        public string Tahsilat { get; set; }
+        public decimal? Tahsilat { get; set; }
         public string TourName { get; set; }
-        public TourPrice TourPrice { get; set; }
+        public decimal? TourPrice { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TourPacket: record of the program's own data model, as the screens and the Web API use it.
+// TourPacket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TourPacket
+    public class TourPacket : StateObject
     {
         public Packet Packet { get; set; }
         public int Passive { get; set; }

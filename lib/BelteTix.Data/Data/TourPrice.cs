@@ -1,8 +1,8 @@
-// BelteTix.Data.TourPrice: record of the program's own data model, as the screens and the Web API use it.
+// TourPrice: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourPrice
+    public class TourPrice : StateObject
     {
         public sbyte AdultPrice { get; set; }
         public int BabyAge1 { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TourPriceExtra: record of the program's own data model, as the screens and the Web API use it.
+// TourPriceExtra: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourPriceExtra
+    public class TourPriceExtra : StateObject
     {
         public int AdultPrice { get; set; }
         public DateTime BeginDate { get; set; }

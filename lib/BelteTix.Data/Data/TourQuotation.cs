@@ -1,8 +1,8 @@
-// BelteTix.Data.TourQuotation: record of the program's own data model, as the screens and the Web API use it.
+// TourQuotation: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourQuotation
+    public class TourQuotation : StateObject
     {
         public int Adult { get; set; }
         public int Baby { get; set; }

@@ -1,8 +1,8 @@
-// BelteTix.Data.TourShop: record of the program's own data model, as the screens and the Web API use it.
+// TourShop: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TourShop
+    public class TourShop : StateObject
     {
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.TourVehicle: record of the program's own data model, as the screens and the Web API use it.
+// TourVehicle: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TourVehicle : NotifyingRecord
+    public class TourVehicle : NotifyingRecord, StateObject
     {
         public int? Adult { get => adult_; set => Set(ref adult_, value); }
         public int? Baby { get => baby_; set => Set(ref baby_, value); }

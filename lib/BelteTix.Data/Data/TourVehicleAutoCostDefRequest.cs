@@ -1,4 +1,4 @@
-// BelteTix.Data.TourVehicleAutoCostDefRequest: record of the program's own data model, as the screens and the Web API use it.
+// TourVehicleAutoCostDefRequest: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TourVehicleAutoCostDefRequest

@@ -1,7 +1,7 @@
-// BelteTix.Data.TourVehicleCost: record of the program's own data model, as the screens and the Web API use it.
+// TourVehicleCost: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TourVehicleCost
+    public class TourVehicleCost : StateObject
     {
         public int? Cost { get; set; }
         public int? CurrId { get; set; }

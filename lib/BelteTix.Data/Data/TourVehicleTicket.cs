@@ -1,7 +1,7 @@
-// BelteTix.Data.TourVehicleTicket: record of the program's own data model, as the screens and the Web API use it.
+// TourVehicleTicket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TourVehicleTicket
+    public class TourVehicleTicket : StateObject
     {
         public State State { get; set; }
         public Ticket Ticket { get; set; }

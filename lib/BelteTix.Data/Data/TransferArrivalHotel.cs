@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferArrivalHotel: record of the program's own data model, as the screens and the Web API use it.
+// TransferArrivalHotel: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferArrivalHotel
+    public class TransferArrivalHotel : StateObject
     {
         public int HotelId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferArrivalRegion: record of the program's own data model, as the screens and the Web API use it.
+// TransferArrivalRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferArrivalRegion
+    public class TransferArrivalRegion : StateObject
     {
         public int RecId { get; set; }
         public int RegionId { get; set; }

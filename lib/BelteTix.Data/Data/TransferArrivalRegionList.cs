@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferArrivalRegionList: record of the program's own data model, as the screens and the Web API use it.
+// TransferArrivalRegionList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferArrivalRegionList
+    public class TransferArrivalRegionList : StateObject
     {
         public int RecId { get; set; }
         public int? RegionId { get; set; }

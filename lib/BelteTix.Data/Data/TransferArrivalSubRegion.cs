@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferArrivalSubRegion: record of the program's own data model, as the screens and the Web API use it.
+// TransferArrivalSubRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferArrivalSubRegion
+    public class TransferArrivalSubRegion : StateObject
     {
         public int RecId { get; set; }
         public State State { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferDepartureHotel: record of the program's own data model, as the screens and the Web API use it.
+// TransferDepartureHotel: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferDepartureHotel
+    public class TransferDepartureHotel : StateObject
     {
         public int HotelId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferDepartureRegion: record of the program's own data model, as the screens and the Web API use it.
+// TransferDepartureRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferDepartureRegion
+    public class TransferDepartureRegion : StateObject
     {
         public int RecId { get; set; }
         public int RegionId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferDepartureRegionList: record of the program's own data model, as the screens and the Web API use it.
+// TransferDepartureRegionList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferDepartureRegionList
+    public class TransferDepartureRegionList : StateObject
     {
         public int RecId { get; set; }
         public int? RegionId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferDepartureSubRegion: record of the program's own data model, as the screens and the Web API use it.
+// TransferDepartureSubRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferDepartureSubRegion
+    public class TransferDepartureSubRegion : StateObject
     {
         public int RecId { get; set; }
         public State State { get; set; }

@@ -1,9 +1,9 @@
-// BelteTix.Data.TransferInfo: record of the program's own data model, as the screens and the Web API use it.
+// TransferInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TransferInfo
+    public class TransferInfo : StateObject
     {
         public int Adult { get; set; }
         public string ArrivalNummer { get; set; }
@@ -62,7 +62,8 @@ namespace BelteTix.Data
         public string ToAirport { get; set; }
         public int? ToId { get; set; }
         public int? TourVehicleId { get; set; }
-        public static int Transfer { get; set; }
+        /// <summary>ArrTransfer/DepTransfer value of a guest who takes the transfer.</summary>
+        public const int Transfer = 1;
         public DateTime? TransferDate { get; set; }
         public string TransferRemark { get; set; }
         public int? TransferType { get; set; }
@@ -70,5 +71,7 @@ namespace BelteTix.Data
         public string VehicleCompanyName { get; set; }
         public int VehicleId { get; set; }
         public string VehicleRemark { get; set; }
+        public string Irid { get; set; }
+        public string MpRemark { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// BelteTix.Data.TransferOperationDetailObject: record of the program's own data model, as the screens and the Web API use it.
+// TransferOperationDetailObject: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
@@ -20,5 +20,6 @@ namespace BelteTix.Data
         public int? TransferArrId { get; set; }
         public string TvRemark { get; set; }
         public int VehicleType { get; set; }
+        public string Voucher { get; set; }
     }
 }

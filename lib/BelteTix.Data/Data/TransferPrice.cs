@@ -1,9 +1,9 @@
-// BelteTix.Data.TransferPrice: record of the program's own data model, as the screens and the Web API use it.
+// TransferPrice: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TransferPrice : NotifyingRecord
+    public class TransferPrice : NotifyingRecord, StateObject
     {
         public string ArrivalRegionRemark { get => arrivalRegionRemark_; set => Set(ref arrivalRegionRemark_, value); }
         public byte BuySale { get => buySale_; set => Set(ref buySale_, value); }

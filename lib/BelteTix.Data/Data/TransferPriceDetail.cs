@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferPriceDetail: record of the program's own data model, as the screens and the Web API use it.
+// TransferPriceDetail: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferPriceDetail
+    public class TransferPriceDetail : StateObject
     {
         public int PaxCountBegin { get; set; }
         public int PaxCountEnd { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferPriceMarket: record of the program's own data model, as the screens and the Web API use it.
+// TransferPriceMarket: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferPriceMarket
+    public class TransferPriceMarket : StateObject
     {
         public int? MarketId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferPriceOperator: record of the program's own data model, as the screens and the Web API use it.
+// TransferPriceOperator: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferPriceOperator
+    public class TransferPriceOperator : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

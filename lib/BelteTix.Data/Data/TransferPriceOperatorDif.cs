@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferPriceOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+// TransferPriceOperatorDif: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferPriceOperatorDif
+    public class TransferPriceOperatorDif : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferPriceOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
+// TransferPriceOperatorGroup: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferPriceOperatorGroup
+    public class TransferPriceOperatorGroup : StateObject
     {
         public int? GroupId { get; set; }
         public int RecId { get; set; }

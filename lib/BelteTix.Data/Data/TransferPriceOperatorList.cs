@@ -1,7 +1,7 @@
-// BelteTix.Data.TransferPriceOperatorList: record of the program's own data model, as the screens and the Web API use it.
+// TransferPriceOperatorList: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class TransferPriceOperatorList
+    public class TransferPriceOperatorList : StateObject
     {
         public int? OperatorId { get; set; }
         public int RecId { get; set; }

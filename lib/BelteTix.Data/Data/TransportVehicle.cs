@@ -1,8 +1,8 @@
-// BelteTix.Data.TransportVehicle: record of the program's own data model, as the screens and the Web API use it.
+// TransportVehicle: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class TransportVehicle
+    public class TransportVehicle : StateObject
     {
         public int Adult { get; set; }
         public int Baby { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.UsedPacketInfo: record of the program's own data model, as the screens and the Web API use it.
+// UsedPacketInfo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class UsedPacketInfo
@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int BuySale { get; set; }
         public bool Check { get; set; }
         public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// BelteTix.Data.Vehicle: record of the program's own data model, as the screens and the Web API use it.
+// Vehicle: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Vehicle : NotifyingRecord
+    public class Vehicle : NotifyingRecord, StateObject
     {
         public int Capacity { get => capacity_; set => Set(ref capacity_, value); }
         public string Code { get => code_; set => Set(ref code_, value); }
@@ -25,5 +25,9 @@ namespace BelteTix.Data
         private List<VehicleDeposit> vehicleDeposits_;
         private List<VehiclePeriod> vehiclePeriods_;
         private int? vehicleTypeId_;
+        public string Mark { get => mark_; set => Set(ref mark_, value); }
+        public VehicleCompany Model { get => model_; set => Set(ref model_, value); }
+        private string mark_;
+        private VehicleCompany model_;
     }
 }

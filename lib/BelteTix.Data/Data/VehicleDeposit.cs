@@ -1,8 +1,8 @@
-// BelteTix.Data.VehicleDeposit: record of the program's own data model, as the screens and the Web API use it.
+// VehicleDeposit: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class VehicleDeposit
+    public class VehicleDeposit : StateObject
     {
         public int Amount { get; set; }
         public int CurrencyId { get; set; }

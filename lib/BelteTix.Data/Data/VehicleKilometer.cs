@@ -1,8 +1,8 @@
-// BelteTix.Data.VehicleKilometer: record of the program's own data model, as the screens and the Web API use it.
+// VehicleKilometer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
-    public class VehicleKilometer
+    public class VehicleKilometer : StateObject
     {
         public DateTime DateBegin { get; set; }
         public DateTime DateEnd { get; set; }

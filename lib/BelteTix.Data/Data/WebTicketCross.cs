@@ -1,7 +1,7 @@
-// BelteTix.Data.WebTicketCross: record of the program's own data model, as the screens and the Web API use it.
+// WebTicketCross: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class WebTicketCross
+    public class WebTicketCross : StateObject
     {
         public string FlightCode { get; set; }
         public string FlightCrossCode { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.WebTour: record of the program's own data model, as the screens and the Web API use it.
+// WebTour: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class WebTour
+    public class WebTour : StateObject
     {
         public string Category { get; set; }
         public string Code { get; set; }

@@ -1,7 +1,7 @@
-// BelteTix.Data.WebTourDeffination: record of the program's own data model, as the screens and the Web API use it.
+// WebTourDeffination: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class WebTourDeffination
+    public class WebTourDeffination : StateObject
     {
         public string Description { get; set; }
         public string Description1 { get; set; }

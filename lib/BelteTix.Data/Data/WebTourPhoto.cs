@@ -1,7 +1,7 @@
-// BelteTix.Data.WebTourPhoto: record of the program's own data model, as the screens and the Web API use it.
+// WebTourPhoto: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class WebTourPhoto
+    public class WebTourPhoto : StateObject
     {
         public int RecId { get; set; }
         public State State { get; set; }
