@@ -15,7 +15,7 @@ namespace BelteTix.Data
         public int Pax { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
-        public List<object> B2CModuleGroupHotel { get; set; }
+        public List<B2CModuleGroupHotel> B2CModuleGroupHotel { get; set; }
         public int PlaceCategoryId { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 // BuyPacketInfo: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class BuyPacketInfo
@@ -14,5 +15,14 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public int? SourceId { get; set; }
         public string PacketStyle { get; set; }
+        public string CheckinDateBegin { get; set; }
+        public string CheckinDateEnd { get; set; }
+        public bool MailSend { get; set; }
+        public string PacketName { get; set; }
+        public decimal? PacketPercent { get; set; }
+        public DateTime? SalesDateBegin { get; set; }
+        public DateTime? SalesDateEnd { get; set; }
+        public DateTime? StayDateBegin { get; set; }
+        public DateTime? StayDateEnd { get; set; }
     }
 }

@@ -21,5 +21,8 @@ namespace BelteTix.Data
         public string? Remark { get; set; }
         public State State { get; set; }
         public int Id { get; set; }
+        public int Deleted { get; set; }
+        public Ticket Ticket { get; set; }
+        public int TicketId { get; set; }
     }
 }

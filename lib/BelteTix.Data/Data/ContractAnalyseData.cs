@@ -9,10 +9,10 @@ namespace BelteTix.Data
         public IEnumerable<PriceListDetail> DiscountedBuyPrices { get; set; }
         public IEnumerable<PriceListDetail> DiscountedSalePrices { get; set; }
         public string ErrorMessage { get; set; }
-        public object FreeStops { get; set; }
+        public List<StopSaleByDate> FreeStops { get; set; }
         public IEnumerable<ContractAnalyseQuota> QuotaList { get; set; }
         public IEnumerable<ContractAnalyseReservation> Reservations { get; set; }
         public IEnumerable<ContractAnalyseSold> SoldList { get; set; }
-        public object Stops { get; set; }
+        public List<StopSaleByDate> Stops { get; set; }
     }
 }

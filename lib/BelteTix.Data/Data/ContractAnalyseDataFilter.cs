@@ -1,5 +1,6 @@
 // ContractAnalyseDataFilter: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ContractAnalyseDataFilter
@@ -13,7 +14,7 @@ namespace BelteTix.Data
         public string ConfirmStatus { get; set; }
         public DateTime EndDate { get; set; }
         public int HotelId { get; set; }
-        public object OperatorList { get; set; }
+        public List<int> OperatorList { get; set; }
         public int RoomTypeId { get; set; }
         public int SaleContractId { get; set; }
         public DateTime SaleDate { get; set; }

@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public DateTime Date { get; set; }
         public DateTime Std { get; set; }
         public DateTime StayDate { get; set; }
+        public int SoldRoom { get; set; }
     }
 }

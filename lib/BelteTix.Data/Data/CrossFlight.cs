@@ -1,9 +1,10 @@
 // CrossFlight: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class CrossFlight
     {
-        public object CrossFlightEntegrass { get; set; }
+        public List<CrossFlightEntegras> CrossFlightEntegrass { get; set; }
         public int? FlightId { get; set; }
         public dynamic OperatorFlight { get; set; }
     }

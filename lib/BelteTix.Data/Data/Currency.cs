@@ -12,5 +12,6 @@ namespace BelteTix.Data
         public bool IsBase { get; set; }
         public bool ManualUpdate { get; set; }
         public int RecId { get; set; }
+        public string CurrencyName { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace BelteTix.Data
 {
     public class DefaultPeriodTemplate
     {
-        public List<object> DefaultPeriodDetails { get; set; }
+        public List<DefaultPeriodDetail> DefaultPeriodDetails { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace BelteTix.Data
 {
     public class ForeCastInfo
     {
-        public List<object> Accommodations { get; set; }
+        public List<ContractRoomInfo> Accommodations { get; set; }
         public DateTime BeginDate { get; set; }
         public string Contract { get; set; }
         public int ContractId { get; set; }
@@ -15,7 +15,7 @@ namespace BelteTix.Data
         public string Operator { get; set; }
         public List<Operator> Operators { get; set; }
         public int Quota { get; set; }
-        public List<object> QuotaContracts { get; set; }
+        public List<int> QuotaContracts { get; set; }
         public int RecId { get; set; }
         public string? RoomDescription { get; set; }
     }

@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public DateTime BeginDate { get; set; }
         public int ContractId { get; set; }
         public DateTime EndDate { get; set; }
+        public int? DayNumber { get; set; }
     }
 }

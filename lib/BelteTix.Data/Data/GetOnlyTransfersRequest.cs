@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public string lastName { get; set; }
         public List<int> operatorIdList { get; set; }
         public FilterDateInfo record { get; set; }
-        public object RecordStatus { get; set; }
+        public List<byte> RecordStatus { get; set; }
         public FilterDateInfo update { get; set; }
         public int voucherNo { get; set; }
     }

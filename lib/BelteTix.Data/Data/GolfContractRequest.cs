@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class GolfContractRequest
     {
         public int CourseId { get; set; }
-        public System.DateTime GameDate { get; set; }
+        public DateTime GameDate { get; set; }
         public int GameTypeId { get; set; }
         public bool IsSaleContract { get; set; }
         public int OperatorId { get; set; }

@@ -37,16 +37,17 @@ namespace BelteTix.Data
         public int Region { get; set; }
         public string Region1 { get; set; }
         public int RegionId { get; set; }
-        public List<object> SINHotelBillingInformations { get; set; }
+        public List<SINHotelBillingInformation> SINHotelBillingInformations { get; set; }
         public List<SINHotelCondition> SINHotelConditions { get; set; }
         public List<SINHotelDescription> SINHotelDescriptions { get; set; }
         public List<SINHotelFeature> SINHotelFeatures { get; set; }
-        public List<object> SINHotelGeneralInformations { get; set; }
+        public List<SINHotelGeneralInformation> SINHotelGeneralInformations { get; set; }
         public List<SINPhoto> SINPhotoes { get; set; }
         public List<SINRoomType> SINRoomTypes { get; set; }
         public State State { get; set; }
         public int SubRegionId { get; set; }
         public int TransferRegion { get; set; }
         public Region Region2 { get; set; }
+        public string Name { get; set; }
     }
 }

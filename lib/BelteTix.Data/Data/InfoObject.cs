@@ -9,5 +9,9 @@ namespace BelteTix.Data
         public DateTime InfoDate { get; set; }
         public string SelectedGuide { get; set; }
         public DateTime SrcTransferDate { get; set; }
+        public int Adult { get; set; }
+        public int Baby { get; set; }
+        public int Child { get; set; }
+        public int Pax { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 // IntAccommodation: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class IntAccommodation
@@ -7,7 +8,7 @@ namespace BelteTix.Data
         public int Child { get; set; }
         public int Multiple { get; set; }
         public int RecId { get; set; }
-        public object SpecialPrices { get; set; }
+        public List<IntContractRoomPrice> SpecialPrices { get; set; }
         public decimal Value { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public int PaymentDay { get; set; }
         public int QuotaType { get; set; }
         public int RecId { get; set; }
-        public object Releases { get; set; }
+        public List<IntContractRelease> Releases { get; set; }
         public string Remark { get; set; }
         public List<IntContractRoom> Rooms { get; set; }
         public int RoundType { get; set; }

@@ -1,10 +1,11 @@
 // IntContractRoom: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class IntContractRoom
     {
-        public object Accommodations { get; set; }
+        public List<IntAccommodation> Accommodations { get; set; }
         public IntHotelRoom HotelRoom { get; set; }
-        public object Periods { get; set; }
+        public List<IntRoomPeriod> Periods { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace BelteTix.Data
         public int HotelId { get; set; }
         public DateTime MaxCheckOutDate { get; set; }
         public int Monday { get; set; }
-        public object PacketAdultPrice { get; set; }
+        public List<IntPacketAccAdultPrices> PacketAdultPrice { get; set; }
         public List<PacketChild> PacketChilds { get; set; }
         public List<PacketDay> PacketDays { get; set; }
         public List<PacketFreeDay> PacketFreeDays { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.InvoiceImportType: file format of an imported invoice.
+// InvoiceImportType: file format of an imported invoice.
 namespace BelteTix.Data
 {
     public enum InvoiceImportType

@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public string Name { get; set; }
+        public int Id { get; set; }
     }
 }

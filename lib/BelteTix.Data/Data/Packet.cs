@@ -49,7 +49,7 @@ namespace BelteTix.Data
         public List<PacketBoardCost> PacketBoardCosts { get => packetBoardCosts_; set => Set(ref packetBoardCosts_, value); }
         public List<PacketCancelOperator> PacketCancelOperators { get => packetCancelOperators_; set => Set(ref packetCancelOperators_, value); }
         public List<PacketChild> PacketChilds { get => packetChilds_; set => Set(ref packetChilds_, value); }
-        public object PacketCombinations { get => packetCombinations_; set => Set(ref packetCombinations_, value); }
+        public List<PacketsCombination> PacketCombinations { get => packetCombinations_; set => Set(ref packetCombinations_, value); }
         public List<PacketDay> PacketDays { get => packetDays_; set => Set(ref packetDays_, value); }
         public List<PacketFreeDay> PacketFreeDays { get => packetFreeDays_; set => Set(ref packetFreeDays_, value); }
         public List<PacketHotelFormGroup> PacketHotelFormGroups { get => packetHotelFormGroups_; set => Set(ref packetHotelFormGroups_, value); }
@@ -153,7 +153,7 @@ namespace BelteTix.Data
         private List<PacketBoardCost> packetBoardCosts_;
         private List<PacketCancelOperator> packetCancelOperators_;
         private List<PacketChild> packetChilds_;
-        private object packetCombinations_;
+        private List<PacketsCombination> packetCombinations_;
         private List<PacketDay> packetDays_;
         private List<PacketFreeDay> packetFreeDays_;
         private List<PacketHotelFormGroup> packetHotelFormGroups_;

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class PacketsCombination
     {
+        public Packet Packet { get; set; }
     }
 }

@@ -26,5 +26,6 @@ namespace BelteTix.Data
         public int StayDay { get; set; }
         public string Type { get; set; }
         public int AdultTotal { get; set; }
+        public int SaleAmount { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public OperatorLogo OperatorLogo { get; set; }
         public bool OptionDay { get; set; }
         public int PaymentDay { get; set; }
-        public IEnumerable<object> ProformaDetailList { get; set; }
+        public List<ProformaDetail> ProformaDetailList { get; set; }
         public List<ProformaDetailTotals> ProformaDetTotals { get; set; }
         public List<ProformaPayment> ProformaPaymentList { get; set; }
         public IEnumerable<ProformaTotals> ProformaTotal { get; set; }

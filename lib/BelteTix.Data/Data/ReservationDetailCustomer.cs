@@ -39,7 +39,7 @@ namespace BelteTix.Data
         public DateTime ArrivalTime { get; set; }
         public DateTime DepartureFlightDate { get; set; }
         public int DepartureFlightId { get; set; }
-        public object DetailCustomerServices { get; set; }
+        public List<DetailCustomerService> DetailCustomerServices { get; set; }
         public int ExtraInt2 { get; set; }
         public string FilightArrival { get; set; }
         public int FlightDetailId { get; set; }
@@ -55,5 +55,8 @@ namespace BelteTix.Data
         public int RoomId { get; set; }
         public int Status { get; set; }
         public int You { get; set; }
+        public DateTime FlightDate { get; set; }
+        public int FlightId { get; set; }
+        public string LeavingTime { get; set; }
     }
 }

@@ -101,7 +101,7 @@ namespace BelteTix.Data
         public string Pricing { get; set; }
         public int PrintState { get; set; }
         public int ProductId { get; set; }
-        public int RealEuroRate { get; set; }
+        public decimal RealEuroRate { get; set; }
         public int RecId { get; set; }
         public DateTime? RecordDate { get; set; }
         public int RecordSource { get; set; }

@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public List<Board> Boards { get; set; }
         public List<Country> Countries { get; set; }
         public List<CountryGroup> CountryGroups { get; set; }
-        public IEnumerable<object> CurrencyList { get; set; }
+        public List<Currency> CurrencyList { get; set; }
         public List<HotelCategory> HotelCategories { get; set; }
         public List<Hotel> Hotels { get; set; }
         public List<MainRegion> MainRegions { get; set; }

@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public int StdFam { get; set; }
-        public List<object> Accomodations { get; set; }
+        public List<AccommodationType> Accomodations { get; set; }
         public bool Check { get; set; }
         public int Id { get; set; }
         public int Name { get; set; }

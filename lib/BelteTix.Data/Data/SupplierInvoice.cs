@@ -13,5 +13,6 @@ namespace BelteTix.Data
         public DateTime InvoiceDate { get; set; }
         public string InvoiceNo { get; set; }
         public int? Transfered { get; set; }
+        public decimal? LocalAmount { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public string Code3 { get; set; }
         public int CollectAmount { get; set; }
         public bool CollectControl { get; set; }
-        public object Collects { get; set; }
+        public List<CollectPayment> Collects { get; set; }
         public int Currency { get; set; }
         public string Currency1 { get; set; }
         public int Customers { get; set; }
@@ -70,7 +70,7 @@ namespace BelteTix.Data
         public List<TicketCharge> TicketCharges { get; set; }
         public List<TicketCommission> TicketCommissions { get; set; }
         public List<TicketCustomer> TicketCustomers { get; set; }
-        public object TicketExtras { get; set; }
+        public List<TicketExtra> TicketExtras { get; set; }
         public int? TicketNo { get; set; }
         public TicketOwner TicketOwner { get; set; }
         public List<TicketShop> TicketShops { get; set; }

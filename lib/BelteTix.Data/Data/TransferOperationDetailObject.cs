@@ -1,5 +1,6 @@
 // TransferOperationDetailObject: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class TransferOperationDetailObject
@@ -14,7 +15,7 @@ namespace BelteTix.Data
         public int ReservationDetailId { get; set; }
         public int? SrcNoShow { get; set; }
         public DateTime SrcTransferDate { get; set; }
-        public object Titler { get; set; }
+        public string Titler { get; set; }
         public int TourGuideId { get; set; }
         public int? TourVehicleId { get; set; }
         public int? TransferArrId { get; set; }

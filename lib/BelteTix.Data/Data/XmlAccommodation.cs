@@ -8,5 +8,8 @@ namespace BelteTix.Data
         public int Child { get; set; }
         public int Price { get; set; }
         public RoomType RoomType { get; set; }
+        public int Adult { get; set; }
+        public int BasicRoomPrice { get; set; }
+        public string Room { get; set; }
     }
 }

@@ -1,0 +1,9 @@
+// B2CModuleGroupHotel: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class B2CModuleGroupHotel
+    {
+        public B2CHotelModuleGroupItem B2CHotelModuleGroupItem { get; set; }
+        public int B2CHotelModuleGroupItemd { get; set; }
+    }
+}

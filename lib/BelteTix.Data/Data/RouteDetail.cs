@@ -1,0 +1,8 @@
+// RouteDetail: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class RouteDetail
+    {
+        public int? TransferRegionId { get; set; }
+    }
+}

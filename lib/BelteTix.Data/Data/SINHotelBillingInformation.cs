@@ -1,0 +1,9 @@
+// SINHotelBillingInformation: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class SINHotelBillingInformation
+    {
+        public int Id { get; set; }
+        public State State { get; set; }
+    }
+}

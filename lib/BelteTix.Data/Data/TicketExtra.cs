@@ -1,0 +1,7 @@
+// TicketExtra: record of the program's own data model, as the screens and the Web API use it.
+namespace BelteTix.Data
+{
+    public class TicketExtra
+    {
+    }
+}
