@@ -1,4 +1,4 @@
-// BelteTix.Data.IntPackage: record of the program's own data model, as the screens and the Web API use it.
+// IntPackage: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -24,7 +24,7 @@ namespace BelteTix.Data
         public int HotelId { get; set; }
         public DateTime MaxCheckOutDate { get; set; }
         public int Monday { get; set; }
-        public object PacketAdultPrice { get; set; }
+        public List<IntPacketAccAdultPrices> PacketAdultPrice { get; set; }
         public List<PacketChild> PacketChilds { get; set; }
         public List<PacketDay> PacketDays { get; set; }
         public List<PacketFreeDay> PacketFreeDays { get; set; }
@@ -42,7 +42,7 @@ namespace BelteTix.Data
         public int RoomPax { get; set; }
         public decimal RoomPaxPercent { get; set; }
         public decimal RoomPaxPrice { get; set; }
-        public List<Room> Rooms { get; set; }
+        public List<IntContractRoom> Rooms { get; set; }
         public int RoundType { get; set; }
         public DateTime SalesDateBegin { get; set; }
         public DateTime SalesDateEnd { get; set; }

@@ -1,4 +1,4 @@
-// BelteTix.Data.ProformaReport: record of the program's own data model, as the screens and the Web API use it.
+// ProformaReport: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -11,10 +11,11 @@ namespace BelteTix.Data
         public OperatorLogo OperatorLogo { get; set; }
         public bool OptionDay { get; set; }
         public int PaymentDay { get; set; }
-        public IEnumerable<object> ProformaDetailList { get; set; }
+        public List<ProformaDetail> ProformaDetailList { get; set; }
         public List<ProformaDetailTotals> ProformaDetTotals { get; set; }
         public List<ProformaPayment> ProformaPaymentList { get; set; }
         public IEnumerable<ProformaTotals> ProformaTotal { get; set; }
         public int RecId { get; set; }
+        public string Voucher { get; set; }
     }
 }

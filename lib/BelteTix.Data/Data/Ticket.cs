@@ -1,9 +1,9 @@
-// BelteTix.Data.Ticket: record of the program's own data model, as the screens and the Web API use it.
+// Ticket: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Ticket
+    public class Ticket : StateObject
     {
         public int? Adult { get; set; }
         public int Baby { get; set; }
@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public string Code3 { get; set; }
         public int CollectAmount { get; set; }
         public bool CollectControl { get; set; }
-        public object Collects { get; set; }
+        public List<CollectPayment> Collects { get; set; }
         public int Currency { get; set; }
         public string Currency1 { get; set; }
         public int Customers { get; set; }
@@ -70,11 +70,11 @@ namespace BelteTix.Data
         public List<TicketCharge> TicketCharges { get; set; }
         public List<TicketCommission> TicketCommissions { get; set; }
         public List<TicketCustomer> TicketCustomers { get; set; }
-        public object TicketExtras { get; set; }
+        public List<TicketExtra> TicketExtras { get; set; }
         public int? TicketNo { get; set; }
         public TicketOwner TicketOwner { get; set; }
         public List<TicketShop> TicketShops { get; set; }
-        public bool TourDate { get; set; }
+        public int TourDate { get; set; }
         public TourDate TourDate1 { get; set; }
         public TourPacket TourPacket { get; set; }
         public int? TourPacketId { get; set; }
@@ -85,5 +85,6 @@ namespace BelteTix.Data
         public DateTime? UpdateDate { get; set; }
         public string UpdateUser { get; set; }
         public string Voucher { get; set; }
+        public string GroupCode5 { get; set; }
     }
 }
