@@ -257,38 +257,36 @@ namespace Microsoft.Office.Interop.Excel
     {
         public static XLAlignmentHorizontalValues Horizontal(int xl)
         {
-            switch (Checked(xl, -4108, -4131, -4152, -4130, -4117, 5, 7, 1))
+            switch (xl)
             {
-                case -4108: return XLAlignmentHorizontalValues.Center;
-                case -4131: return XLAlignmentHorizontalValues.Left;
-                case -4152: return XLAlignmentHorizontalValues.Right;
-                case -4130: return XLAlignmentHorizontalValues.Justify;
-                case -4117: return XLAlignmentHorizontalValues.Distributed;
+                case -4108: case 3: return XLAlignmentHorizontalValues.Center;
+                case -4131: case 2: return XLAlignmentHorizontalValues.Left;
+                case -4152: case 4: return XLAlignmentHorizontalValues.Right;
+                case -4130: case 6: return XLAlignmentHorizontalValues.Justify;
+                case -4117: case 8: return XLAlignmentHorizontalValues.Distributed;
                 case 5: return XLAlignmentHorizontalValues.Fill;
                 case 7: return XLAlignmentHorizontalValues.CenterContinuous;
-                default: return XLAlignmentHorizontalValues.General;
+                case 1: return XLAlignmentHorizontalValues.General;
+                default: throw Refused(xl);
             }
         }
 
         public static XLAlignmentVerticalValues Vertical(int xl)
         {
-            switch (Checked(xl, -4108, -4160, -4130, -4117, -4107))
+            switch (xl)
             {
-                case -4108: return XLAlignmentVerticalValues.Center;
-                case -4160: return XLAlignmentVerticalValues.Top;
-                case -4130: return XLAlignmentVerticalValues.Justify;
-                case -4117: return XLAlignmentVerticalValues.Distributed;
-                default: return XLAlignmentVerticalValues.Bottom;
+                case -4160: case 1: return XLAlignmentVerticalValues.Top;
+                case -4108: case 2: return XLAlignmentVerticalValues.Center;
+                case -4107: case 3: return XLAlignmentVerticalValues.Bottom;
+                case -4130: case 4: return XLAlignmentVerticalValues.Justify;
+                case -4117: case 5: return XLAlignmentVerticalValues.Distributed;
+                default: throw Refused(xl);
             }
         }
 
-        /// <summary>Excel refuses an alignment number it does not know.</summary>
-        private static int Checked(int xl, params int[] known)
-        {
-            if (Array.IndexOf(known, xl) < 0)
-                throw new System.Runtime.InteropServices.COMException("Unable to set the alignment property: " + xl + " is not an Excel alignment.");
-            return xl;
-        }
+        /// <summary>Excel takes its alignment constants or its own alignment numbers (1-8) and refuses anything else.</summary>
+        private static Exception Refused(int xl) =>
+            new System.Runtime.InteropServices.COMException("Unable to set the alignment property: " + xl + " is not an Excel alignment.");
 
         public static XlHAlign ToXl(XLAlignmentHorizontalValues v)
         {
