@@ -198,8 +198,16 @@ namespace BelteTix
         /// <summary>Translates the texts of every label and table cell of a report into its language.</summary>
         public static void ReportLocalize(XtraReport report, string reportLanguage)
         {
-            foreach (var control in report.AllControls<XRLabel>())
-                control.Text = ReportKelimeKontrol(control.Text, reportLanguage);
+            foreach (Band band in report.Bands) LocalizeControls(band, reportLanguage);
+        }
+
+        static void LocalizeControls(XRControl parent, string reportLanguage)
+        {
+            foreach (XRControl control in parent.Controls)
+            {
+                if (control is XRLabel label) label.Text = ReportKelimeKontrol(label.Text, reportLanguage);
+                LocalizeControls(control, reportLanguage);
+            }
         }
         #endregion
 
@@ -407,7 +415,7 @@ namespace BelteTix
         public static void GetHotelListRegion()
         {
             var regionIds = regionList.Select(r => r.RecId).ToList();
-            hotelListRegion = hotelList.Where(h => h.RegionId == null || regionIds.Contains(h.RegionId.Value)).ToList();
+            hotelListRegion = hotelList.Where(h => regionIds.Contains(h.RegionId)).ToList();
         }
         #endregion
     }

@@ -12,15 +12,11 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 using Sedna;
 using Sedna.Library;
-using Sedna.DataAccess;
-using Sedna.DevExpress;
 using BelteTix.Data;
 using BelteTix.Samo;
-using Sedna.Task.Library;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
 using BelteTix.Integrations;
-using BelteTix.Framework.Connectors;
 
 namespace BelteTix
 {

@@ -27,6 +27,9 @@ namespace BelteTix.Data
     {
         public int RecId { get; set; }
         public string Name { get; set; }
+        public System.Collections.Generic.List<UserGroupRight> UserGroupRights { get; set; } = new System.Collections.Generic.List<UserGroupRight>();
+        public System.Collections.Generic.List<UserFormRight> UserGroupFormRights { get; set; } = new System.Collections.Generic.List<UserFormRight>();
+        public System.Collections.Generic.List<UserPanelRight> GroupPanelRights { get; set; } = new System.Collections.Generic.List<UserPanelRight>();
     }
 
     /// <summary>A city (BelteTixMain.CityList).</summary>

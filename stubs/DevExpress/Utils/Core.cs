@@ -53,7 +53,9 @@ namespace DevExpress.Utils
         public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
-        public Font Font { get; set; }
+        Font font;
+        /// <summary>The element's font; the default font of controls until one is set.</summary>
+        public Font Font { get => font ?? System.Windows.Forms.Control.DefaultFont; set => font = value; }
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
 

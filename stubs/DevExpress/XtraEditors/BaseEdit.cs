@@ -64,6 +64,8 @@ namespace DevExpress.XtraEditors
         protected virtual Control CreateInner() => new TextBox();
 
         public RepositoryItem Properties => properties;
+        /// <summary>Set when the user changed the value; the grid posts an in-place editor only then.</summary>
+        public bool IsModified { get; set; }
         public IDXMenuManager MenuManager { get; set; }
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
@@ -97,6 +99,7 @@ namespace DevExpress.XtraEditors
             if (ValuesEqual(editValue, value)) { if (!fromUser) RefreshInner(); return; }
             editValue = value;
             if (!fromUser) RefreshInner();
+            IsModified = fromUser || IsModified;
             OnEditValueChanged();
         }
 
@@ -285,12 +288,16 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
 
         /// <summary>Clicks an editor button: the editor's own action (a drop-down), else ButtonClick
         /// (the editor's and its Properties').</summary>
         public void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled) return;
+            var pressed = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, pressed);
+            Properties.RaiseButtonPressed(this, pressed);
             if (OnEditorButton(button)) return;
             var e = new ButtonPressedEventArgs(button);
             ButtonClick?.Invoke(this, e);

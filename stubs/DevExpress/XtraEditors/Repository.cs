@@ -48,6 +48,14 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The text shown for a value: the display format applied to it.</summary>
         public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
+
+        /// <summary>Copies the settings of another item of the same kind (the grid's in-place editors).</summary>
+        public virtual void Assign(RepositoryItem item)
+        {
+            if (item == null) return;
+            ReadOnly = item.ReadOnly;
+            Appearance.Assign(item.Appearance);
+        }
     }
 
     public partial class RepositoryItemTextEdit : RepositoryItem
@@ -71,6 +79,8 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
+        public event ButtonPressedEventHandler ButtonPressed;
+        protected internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);
     }
 
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -247,6 +257,7 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>A drop-down that shows a PopupContainerControl; QueryResultValue gives the value when it closes.</summary>
     public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
+        public bool CloseOnOuterMouseClick { get; set; } = true;
         public PopupContainerControl PopupControl { get; set; }
         public event QueryResultValueEventHandler QueryResultValue;
         protected internal void RaiseQueryResultValue(object sender, QueryResultValueEventArgs e) => QueryResultValue?.Invoke(sender, e);

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.WebApiClient;
+using DevExpress.XtraEditors;
+using DevExpress.XtraSplashScreen;
+
+namespace BelteTix.Tests
+{
+    /// <summary>Sets BelteTixMain up as MainForm_Load and Login leave it, on a fresh store of its own:
+    /// the paths, the Web API client on a new service folder, the wait-form manager, the first-run
+    /// administrator logged in through the Login dialog's own code, and the company parameters.
+    /// The licence gate of MainForm_Shown comes after this point, as in the program.</summary>
+    static class TestSession
+    {
+        public const string AdminCode = "admin";
+        public const string AdminPassword = "BelteTix1";
+
+        /// <summary>The folder of this session: paths and the store live under it.</summary>
+        public static string Folder { get; private set; }
+
+        public static void Start()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "BelteTix.Tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            BelteTixMain.xmlPath = Folder + Path.DirectorySeparatorChar;
+            BelteTixMain.reportPath = Directory.CreateDirectory(Path.Combine(Folder, "Report")).FullName;
+            BelteTixMain.settingsPath = Directory.CreateDirectory(Path.Combine(Folder, "Settings")).FullName;
+            BelteTixMain.VersionPath = Directory.CreateDirectory(Path.Combine(Folder, "Version")).FullName + Path.DirectorySeparatorChar;
+            BelteTixMain.Splash = new SplashScreenManager(null, typeof(WaitForm1), true, true);
+            BelteTixMain.rClient = new RestClient(Path.Combine(Folder, "Store"));
+            if (LogIn(AdminCode, AdminPassword) == null) throw new InvalidOperationException("the first-run administrator could not log in");
+            BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
+        }
+
+        /// <summary>Fills the Login dialog and clicks its OK button, as a user does; the user it leaves
+        /// in BelteTixMain.bizimUser (null when refused). Message boxes it shows go to <paramref name="messages"/>.</summary>
+        public static User LogIn(string userCode, string password, List<string> messages = null)
+        {
+            using (var login = new Login { Baglimi = true })
+            {
+                login.Show();
+                Find<TextEdit>(login, "userCodeTextEdit").Text = userCode;
+                Find<TextEdit>(login, "passwordTextEdit").Text = password;
+                var shown = Dialogs.Answer(DialogResult.OK, () => Find<SimpleButton>(login, "okButton").PerformClick());
+                messages?.AddRange(shown);
+            }
+            return BelteTixMain.bizimUser;
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            var found = root.Controls.Find(name, true);
+            if (found.Length != 1) throw new InvalidOperationException(name + " not found among " + string.Join(",", root.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Name)));
+            return (T)found[0];
+        }
+    }
+
+    /// <summary>Answers the message boxes a screen shows while an action runs (as a user clicking
+    /// the given button) and returns their texts.</summary>
+    static class Dialogs
+    {
+        public static List<string> Answer(DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                    box.DialogResult = answer;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}
