@@ -66,6 +66,10 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties => properties;
         public IDXMenuManager MenuManager { get; set; }
         public IStyleController StyleController { get; set; }
+
+        /// <summary>Whether the edit value changed since this was last cleared (the grid posts an
+        /// in-place editor's value only then).</summary>
+        public bool IsModified { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
@@ -97,6 +101,7 @@ namespace DevExpress.XtraEditors
             if (ValuesEqual(editValue, value)) { if (!fromUser) RefreshInner(); return; }
             editValue = value;
             if (!fromUser) RefreshInner();
+            IsModified = true;
             OnEditValueChanged();
         }
 
@@ -285,14 +290,17 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
 
-        /// <summary>Clicks an editor button: the editor's own action (a drop-down), else ButtonClick
-        /// (the editor's and its Properties').</summary>
+        /// <summary>Clicks an editor button: ButtonPressed, then the editor's own action (a
+        /// drop-down) or else ButtonClick (the editor's and its Properties').</summary>
         public void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled) return;
-            if (OnEditorButton(button)) return;
             var e = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            Properties.RaiseButtonPressed(this, e);
+            if (OnEditorButton(button)) return;
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
         }

@@ -143,6 +143,7 @@ namespace DevExpress.XtraEditors.Controls
     public partial class RadioGroupItemCollection : ChangingCollection<RadioGroupItem>
     {
         public void AddRange(RadioGroupItem[] items) => base.AddRange(items);
+        public void Add(object item) => base.Add((RadioGroupItem)item);
         public int GetItemIndexByValue(object value)
         {
             for (int i = 0; i < Count; i++) if (ValuesEqual(this[i].Value, value)) return i;

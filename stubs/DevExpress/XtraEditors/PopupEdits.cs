@@ -497,7 +497,7 @@ namespace DevExpress.XtraEditors
         {
             var content = PopupContent();
             if (content == null) return;
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown = new ToolStripDropDown { AutoClose = Properties.CloseOnOuterMouseClick, Padding = Padding.Empty };
             var size = Properties.PopupFormSize.IsEmpty ? new Size(Math.Max(Width, content.Width), content.Height) : Properties.PopupFormSize;
             content.Visible = true;
             var host = new ToolStripControlHost(content) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };

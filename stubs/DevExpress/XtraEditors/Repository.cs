@@ -48,6 +48,19 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The text shown for a value: the display format applied to it.</summary>
         public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
+
+        /// <summary>Copies the settings of another item (of the same kind, for the kind's own settings).</summary>
+        public virtual void Assign(RepositoryItem item)
+        {
+            if (item == null) return;
+            BeginInit();
+            ReadOnly = item.ReadOnly; AutoHeight = item.AutoHeight; BorderStyle = item.BorderStyle; Tag = item.Tag;
+            EditValueChangedFiringMode = item.EditValueChangedFiringMode; ExportMode = item.ExportMode;
+            Appearance.Assign(item.Appearance);
+            DisplayFormat.FormatType = item.DisplayFormat.FormatType; DisplayFormat.FormatString = item.DisplayFormat.FormatString;
+            EditFormat.FormatType = item.EditFormat.FormatType; EditFormat.FormatString = item.EditFormat.FormatString;
+            EndInit();
+        }
     }
 
     public partial class RepositoryItemTextEdit : RepositoryItem
@@ -58,6 +71,14 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get; set; }
         public char PasswordChar { get; set; }
         public string NullText { get => nullText; set { nullText = value ?? ""; OnPropertiesChanged(); } }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (!(item is RepositoryItemTextEdit t)) return;
+            Mask.MaskType = t.Mask.MaskType; Mask.EditMask = t.Mask.EditMask; Mask.UseMaskAsDisplayFormat = t.Mask.UseMaskAsDisplayFormat;
+            MaxLength = t.MaxLength; PasswordChar = t.PasswordChar; NullText = t.NullText;
+        }
         public override string GetDisplayText(object editValue) =>
             editValue == null || editValue is DBNull ? NullText : base.GetDisplayText(editValue);
     }
@@ -70,7 +91,15 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
         protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
+        protected internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemButtonEdit b) TextEditStyle = b.TextEditStyle;
+        }
     }
 
     public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
@@ -98,6 +127,12 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemDateEdit d) { MinValue = d.MinValue; MaxValue = d.MaxValue; }
+        }
         public event EventHandler DateTimeChanged;
         public event SpinEventHandler Spin;
         protected internal void RaiseDateTimeChanged(object sender) => DateTimeChanged?.Invoke(sender, EventArgs.Empty);
@@ -114,6 +149,12 @@ namespace DevExpress.XtraEditors.Repository
     {
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemSpinEdit s) { MinValue = s.MinValue; MaxValue = s.MaxValue; }
+        }
     }
 
     public partial class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
@@ -248,6 +289,7 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
+        public bool CloseOnOuterMouseClick { get; set; } = true;
         public event QueryResultValueEventHandler QueryResultValue;
         protected internal void RaiseQueryResultValue(object sender, QueryResultValueEventArgs e) => QueryResultValue?.Invoke(sender, e);
     }
@@ -323,6 +365,15 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public string DisplayValueGrayed { get; set; }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (!(item is RepositoryItemCheckEdit c)) return;
+            Caption = c.Caption; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; ValueGrayed = c.ValueGrayed;
+            DisplayValueChecked = c.DisplayValueChecked; DisplayValueUnchecked = c.DisplayValueUnchecked; DisplayValueGrayed = c.DisplayValueGrayed;
+            CheckStyle = c.CheckStyle; NullStyle = c.NullStyle; GlyphAlignment = c.GlyphAlignment;
+        }
         public CheckStyles CheckStyle { get; set; }
         public StyleIndeterminate NullStyle { get; set; } = StyleIndeterminate.Grayed;
         public HorzAlignment GlyphAlignment { get; set; }
