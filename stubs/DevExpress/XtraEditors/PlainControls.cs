@@ -86,6 +86,15 @@ namespace DevExpress.XtraEditors
             get => autoSizeMode;
             set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
         }
+
+        /// <summary>The size of the text on its lines, no smaller than MinimumSize (the text is not
+        /// wrapped to a minimum width).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var text = TextRenderer.MeasureText(string.IsNullOrEmpty(Text) ? " " : Text, Font);
+            return new Size(Math.Max(MinimumSize.Width, text.Width + Padding.Horizontal),
+                            Math.Max(MinimumSize.Height, text.Height + Padding.Vertical));
+        }
     }
 
     /// <summary>A captioned group box.</summary>
