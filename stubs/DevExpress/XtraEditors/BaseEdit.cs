@@ -64,10 +64,12 @@ namespace DevExpress.XtraEditors
         protected virtual Control CreateInner() => new TextBox();
 
         public RepositoryItem Properties => properties;
-        /// <summary>Set when the user changed the value; the grid posts an in-place editor only then.</summary>
-        public bool IsModified { get; set; }
         public IDXMenuManager MenuManager { get; set; }
         public IStyleController StyleController { get; set; }
+
+        /// <summary>Whether the edit value changed since this was last cleared (the grid posts an
+        /// in-place editor's value only then).</summary>
+        public bool IsModified { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
@@ -99,7 +101,7 @@ namespace DevExpress.XtraEditors
             if (ValuesEqual(editValue, value)) { if (!fromUser) RefreshInner(); return; }
             editValue = value;
             if (!fromUser) RefreshInner();
-            IsModified = fromUser || IsModified;
+            IsModified = true;
             OnEditValueChanged();
         }
 
@@ -290,16 +292,15 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
-        /// <summary>Clicks an editor button: the editor's own action (a drop-down), else ButtonClick
-        /// (the editor's and its Properties').</summary>
+        /// <summary>Clicks an editor button: ButtonPressed, then the editor's own action (a
+        /// drop-down) or else ButtonClick (the editor's and its Properties').</summary>
         public void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled) return;
-            var pressed = new ButtonPressedEventArgs(button);
-            ButtonPressed?.Invoke(this, pressed);
-            Properties.RaiseButtonPressed(this, pressed);
-            if (OnEditorButton(button)) return;
             var e = new ButtonPressedEventArgs(button);
+            ButtonPressed?.Invoke(this, e);
+            Properties.RaiseButtonPressed(this, e);
+            if (OnEditorButton(button)) return;
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
         }
