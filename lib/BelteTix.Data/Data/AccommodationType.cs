@@ -1,5 +1,6 @@
 // AccommodationType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class AccommodationType : StateObject
@@ -27,7 +28,9 @@ namespace BelteTix.Data
         public byte Child6End { get; set; }
         public decimal Child6Percent { get; set; }
         public string ChildInfo { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractRoomPrice> ContractRoomPrices { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ContractRoomType ContractRoomType { get; set; }
         public int ContractRoomTypeId { get; set; }
         public double? Multiplier { get; set; }

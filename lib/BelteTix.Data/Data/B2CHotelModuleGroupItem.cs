@@ -1,5 +1,6 @@
 // B2CHotelModuleGroupItem: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class B2CHotelModuleGroupItem : StateObject
@@ -15,6 +16,7 @@ namespace BelteTix.Data
         public int Pax { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<B2CModuleGroupHotel> B2CModuleGroupHotel { get; set; }
         public int PlaceCategoryId { get; set; }
     }

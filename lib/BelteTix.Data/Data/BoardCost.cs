@@ -1,4 +1,5 @@
 // BoardCost: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class BoardCost : StateObject
@@ -8,6 +9,7 @@ namespace BelteTix.Data
         public bool MainBoard { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Contract Contract { get; set; }
     }
 }

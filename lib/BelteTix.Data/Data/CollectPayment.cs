@@ -1,5 +1,6 @@
 // CollectPayment: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class CollectPayment : StateObject
@@ -22,6 +23,7 @@ namespace BelteTix.Data
         public State State { get; set; }
         public int Id { get; set; }
         public int Deleted { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int TicketId { get; set; }
     }

@@ -1,4 +1,5 @@
 // ConReleaseRoom: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ConReleaseRoom : StateObject
@@ -7,6 +8,7 @@ namespace BelteTix.Data
         public int ReleaseId { get; set; }
         public int RoomTypeId { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ContractRelease ContractRelease { get; set; }
     }
 }

@@ -1,12 +1,14 @@
 // Contract: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Contract : StateObject
     {
         public int AccType { get; set; }
         public int Authority { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<BoardCost> BoardCosts { get; set; }
         public string BoardRemark { get; set; }
         public int BuyContractId { get; set; }
@@ -17,6 +19,7 @@ namespace BelteTix.Data
         public DateTime? ContractDate { get; set; }
         public DateTime? ContractDateEnd { get; set; }
         public List<ContractDocument> ContractDocuments { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractIntegrationStatu> ContractIntegrationStatus { get; set; }
         public List<ContractMarket> ContractMarkets { get; set; }
         public List<ContractMinStay> ContractMinStays { get; set; }
@@ -25,6 +28,7 @@ namespace BelteTix.Data
         public List<ContractOperatorList> ContractOperatorLists { get; set; }
         public List<ContractOperator> ContractOperators { get; set; }
         public List<ContractQuota> ContractQuotas { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractRelease> ContractReleases { get; set; }
         public string ContractRemark { get; set; }
         public List<ContractRoomType> ContractRoomTypes { get; set; }

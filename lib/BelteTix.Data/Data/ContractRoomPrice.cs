@@ -1,4 +1,5 @@
 // ContractRoomPrice: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ContractRoomPrice : StateObject
@@ -10,7 +11,9 @@ namespace BelteTix.Data
         public double? RoomPrice { get; set; }
         public State State { get; set; }
         public int Value { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public AccommodationType AccommodationType { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ContractPeriod ContractPeriod { get; set; }
     }
 }

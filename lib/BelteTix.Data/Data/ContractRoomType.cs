@@ -1,14 +1,18 @@
 // ContractRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ContractRoomType : StateObject
     {
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<AccommodationType> AccommodationTypes { get; set; }
         public int BuySale { get; set; }
         public int ContractId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractPeriod> ContractPeriods { get; set; }
         public int? HotelId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public HotelRoomType HotelRoomType { get; set; }
         public int? HotelRoomTypeId { get; set; }
         public int MaxAdult { get; set; }

@@ -1,6 +1,7 @@
 // Customer: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Customer : StateObject
@@ -24,6 +25,7 @@ namespace BelteTix.Data
         public int? Country { get; set; }
         public string PassNo { get; set; }
         public string PassSerialNo { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationCustomer> ReservationCustomers { get; set; }
         public string SurName { get; set; }
         public string Title { get; set; }

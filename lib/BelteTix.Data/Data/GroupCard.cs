@@ -1,10 +1,12 @@
 // GroupCard: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class GroupCard : NotifyingRecord, StateObject
     {
         public string Code { get => code_; set => Set(ref code_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<GroupRow> GroupRows { get => groupRows_; set => Set(ref groupRows_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }

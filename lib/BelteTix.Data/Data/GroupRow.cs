@@ -1,5 +1,6 @@
 // GroupRow: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class GroupRow : StateObject
@@ -8,6 +9,7 @@ namespace BelteTix.Data
         public decimal? DecimalValue { get; set; }
         public string FieldName { get; set; }
         public string FieldType { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public GroupCard GroupCard { get; set; }
         public int GroupCardId { get; set; }
         public int? IntValue { get; set; }

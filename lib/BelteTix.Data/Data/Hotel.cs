@@ -1,6 +1,7 @@
 // Hotel: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Hotel : StateObject
@@ -38,11 +39,15 @@ namespace BelteTix.Data
         public string Region1 { get; set; }
         public int RegionId { get; set; }
         public List<SINHotelBillingInformation> SINHotelBillingInformations { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<SINHotelCondition> SINHotelConditions { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<SINHotelDescription> SINHotelDescriptions { get; set; }
         public List<SINHotelFeature> SINHotelFeatures { get; set; }
         public List<SINHotelGeneralInformation> SINHotelGeneralInformations { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<SINPhoto> SINPhotoes { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<SINRoomType> SINRoomTypes { get; set; }
         public State State { get; set; }
         public int SubRegionId { get; set; }

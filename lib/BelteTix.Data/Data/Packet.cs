@@ -1,6 +1,7 @@
 // Packet: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Packet : NotifyingRecord, StateObject
@@ -45,31 +46,50 @@ namespace BelteTix.Data
         public int? Monday { get => monday_; set => Set(ref monday_, value); }
         public string OperatorRemark { get => operatorRemark_; set => Set(ref operatorRemark_, value); }
         public int OptionDay { get => optionDay_; set => Set(ref optionDay_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketAccAdultPrice> PacketAccAdultPrices { get => packetAccAdultPrices_; set => Set(ref packetAccAdultPrices_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketBoardCost> PacketBoardCosts { get => packetBoardCosts_; set => Set(ref packetBoardCosts_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketCancelOperator> PacketCancelOperators { get => packetCancelOperators_; set => Set(ref packetCancelOperators_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketChild> PacketChilds { get => packetChilds_; set => Set(ref packetChilds_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketsCombination> PacketCombinations { get => packetCombinations_; set => Set(ref packetCombinations_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketDay> PacketDays { get => packetDays_; set => Set(ref packetDays_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketFreeDay> PacketFreeDays { get => packetFreeDays_; set => Set(ref packetFreeDays_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketHotelFormGroup> PacketHotelFormGroups { get => packetHotelFormGroups_; set => Set(ref packetHotelFormGroups_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketHotelList> PacketHotelLists { get => packetHotelLists_; set => Set(ref packetHotelLists_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketHotelRegion> PacketHotelRegions { get => packetHotelRegions_; set => Set(ref packetHotelRegions_, value); }
         public List<PacketHotel> PacketHotels { get => packetHotels_; set => Set(ref packetHotels_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketIntegrationStatu> PacketIntegrationStatus { get => packetIntegrationStatus_; set => Set(ref packetIntegrationStatus_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketMarket> PacketMarkets { get => packetMarkets_; set => Set(ref packetMarkets_, value); }
         public string PacketName { get => packetName_; set => Set(ref packetName_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketOperatorGroup> PacketOperatorGroups { get => packetOperatorGroups_; set => Set(ref packetOperatorGroups_, value); }
         public List<PacketOperatorList> PacketOperatorLists { get => packetOperatorLists_; set => Set(ref packetOperatorLists_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketOperator> PacketOperators { get => packetOperators_; set => Set(ref packetOperators_, value); }
         public double? PacketPercent { get => packetPercent_; set => Set(ref packetPercent_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketRelease> PacketReleases { get => packetReleases_; set => Set(ref packetReleases_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketRoomType> PacketRoomTypes { get => packetRoomTypes_; set => Set(ref packetRoomTypes_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketsCombination> PacketsCombinations { get => packetsCombinations_; set => Set(ref packetsCombinations_, value); }
         public List<PacketsOrder> PacketsOrders { get => packetsOrders_; set => Set(ref packetsOrders_, value); }
         public List<PacketSpecialOrder> PacketSpecialOrders { get => packetSpecialOrders_; set => Set(ref packetSpecialOrders_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketSpoRoomType> PacketSpoRoomTypes { get => packetSpoRoomTypes_; set => Set(ref packetSpoRoomTypes_, value); }
         public int? PacketStyle { get => packetStyle_; set => Set(ref packetStyle_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PackettOperatorDif> PackettOperatorDifs { get => packettOperatorDifs_; set => Set(ref packettOperatorDifs_, value); }
         public int? PacketType { get => packetType_; set => Set(ref packetType_, value); }
         public decimal PayAmount { get => payAmount_; set => Set(ref payAmount_, value); }

@@ -1,5 +1,6 @@
 // PacketAccommodationType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketAccommodationType : StateObject
@@ -20,8 +21,10 @@ namespace BelteTix.Data
         public byte? Child6End { get; set; }
         public string ChildInfo { get; set; }
         public double? Multiplier { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<PacketRoomPrice> PacketRoomPrices { get; set; }
         public int? PacketRoomTypeId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public PacketSpoRoomType PacketSpoRoomType { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }

@@ -1,4 +1,5 @@
 // PacketChild: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketChild : StateObject
@@ -11,6 +12,7 @@ namespace BelteTix.Data
         public double? Child6 { get; set; }
         public short? ChildAgeBegin { get; set; }
         public short? ChildAgeEnd { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
         public int? PacketId { get; set; }
         public double? Price { get; set; }

@@ -1,4 +1,5 @@
 // PacketHotelList: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketHotelList : StateObject
@@ -7,6 +8,7 @@ namespace BelteTix.Data
         public int? PacketId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
     }
 }

@@ -1,10 +1,12 @@
 // PacketMarket: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketMarket : StateObject
     {
         public Market Market { get; set; }
         public int? MarketId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
         public int? PacketId { get; set; }
         public int RecId { get; set; }

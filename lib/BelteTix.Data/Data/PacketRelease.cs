@@ -1,6 +1,7 @@
 // PacketRelease: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketRelease : StateObject
@@ -13,6 +14,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string RoomRemark { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 // PacketRoomPrice: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketRoomPrice : StateObject
@@ -10,7 +11,9 @@ namespace BelteTix.Data
         public int RoomPrice { get; set; }
         public State State { get; set; }
         public int? Value { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public PacketAccommodationType PacketAccommodationType { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public PacketPeriod PacketPeriod { get; set; }
     }
 }

@@ -1,10 +1,13 @@
 // PacketRoomType: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class PacketRoomType : StateObject
     {
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public HotelRoomType HotelRoomType { get; set; }
         public int? HotelRoomTypeId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
         public int? PacketId { get; set; }
         public int RecId { get; set; }

@@ -1,5 +1,6 @@
 // ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ResDailyDetail : StateObject
@@ -19,6 +20,7 @@ namespace BelteTix.Data
         public double? Rate { get; set; }
         public int RecId { get; set; }
         public int? ResDetailId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ReservationDetail ReservationDetail { get; set; }
         public State State { get; set; }
         public DateTime? StayDate { get; set; }

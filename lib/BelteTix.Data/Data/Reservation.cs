@@ -1,6 +1,7 @@
 // Reservation: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Reservation : NotifyingRecord, StateObject
@@ -27,7 +28,9 @@ namespace BelteTix.Data
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }
         public ReservationContactDetail ReservationContactDetail { get => reservationContactDetail_; set => Set(ref reservationContactDetail_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationCustomer> ReservationCustomers { get => reservationCustomers_; set => Set(ref reservationCustomers_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetail> ReservationDetails { get => reservationDetails_; set => Set(ref reservationDetails_, value); }
         public DateTime SaleDate { get => saleDate_; set => Set(ref saleDate_, value); }
         public double? SalePrice { get => salePrice_; set => Set(ref salePrice_, value); }

@@ -1,16 +1,19 @@
 // ReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ReservationCustomer : StateObject
     {
         public int? ArrId { get; set; }
         public int ArrTransfer { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Customer Customer { get; set; }
         public int? CustomerId { get; set; }
         public int? DepId { get; set; }
         public int DepTransfer { get; set; }
         public int RecId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Reservation Reservation { get; set; }
         public int ReservationId { get; set; }
         public int? SrcFlightId { get; set; }

@@ -1,6 +1,7 @@
 // ReservationDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ReservationDetail : NotifyingRecord, StateObject
@@ -103,9 +104,12 @@ namespace BelteTix.Data
         public int? RecordSource { get => recordSource_; set => Set(ref recordSource_, value); }
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ResDailyDetail> ResDailyDetails { get => resDailyDetails_; set => Set(ref resDailyDetails_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Reservation Reservation { get => reservation_; set => Set(ref reservation_, value); }
         public List<ReservationB2BMarkup> ReservationB2BMarkup { get => reservationB2BMarkup_; set => Set(ref reservationB2BMarkup_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get => reservationDetailCustomers_; set => Set(ref reservationDetailCustomers_, value); }
         public int? ReservationId { get => reservationId_; set => Set(ref reservationId_, value); }
         public string ReservationPackets { get => reservationPackets_; set => Set(ref reservationPackets_, value); }

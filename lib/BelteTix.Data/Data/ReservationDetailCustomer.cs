@@ -1,6 +1,7 @@
 // ReservationDetailCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ReservationDetailCustomer : StateObject
@@ -8,10 +9,12 @@ namespace BelteTix.Data
         public decimal ArrTransferPrice { get; set; }
         public double? BuyAmount { get; set; }
         public double BuyPacketExt { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Customer Customer { get; set; }
         public int? CustomerId { get; set; }
         public decimal DepTransferPrice { get; set; }
         public int RecId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ReservationDetail ReservationDetail { get; set; }
         public int? ReservationDetailId { get; set; }
         public List<ReservationExtraService> ReservationExtraServices { get; set; }
@@ -47,6 +50,7 @@ namespace BelteTix.Data
         public string Input { get; set; }
         public int OnlineId { get; set; }
         public int OperatorId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ReservationCustomer ReservationCustomer { get; set; }
         public string ReservationDetailAditional1 { get; set; }
         public string ReservationDetailAditional2 { get; set; }

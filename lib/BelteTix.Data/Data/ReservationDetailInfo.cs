@@ -1,6 +1,7 @@
 // ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ReservationDetailInfo
@@ -15,6 +16,7 @@ namespace BelteTix.Data
         public int? Balloon { get; set; }
         public int? BoardId { get; set; }
         public int BoardPrice { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetailInfo> Breakdown { get; set; }
         public double? BuyAmount { get; set; }
         public string BuyArrivalTransferCurrency { get; set; }

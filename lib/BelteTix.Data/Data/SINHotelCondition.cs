@@ -1,4 +1,5 @@
 // SINHotelCondition: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class SINHotelCondition : StateObject
@@ -10,6 +11,7 @@ namespace BelteTix.Data
         public string Checkin { get; set; }
         public string Checkout { get; set; }
         public string ChildrensAndExtraBed { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Hotel Hotel { get; set; }
         public int HotelId { get; set; }
         public int Id { get; set; }

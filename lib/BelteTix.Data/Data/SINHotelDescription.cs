@@ -1,4 +1,5 @@
 // SINHotelDescription: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class SINHotelDescription : StateObject
@@ -6,6 +7,7 @@ namespace BelteTix.Data
         public int? Authority { get; set; }
         public string Authority1 { get; set; }
         public string General { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Hotel Hotel { get; set; }
         public int HotelId { get; set; }
         public int Id { get; set; }

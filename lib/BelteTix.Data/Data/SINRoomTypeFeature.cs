@@ -1,4 +1,5 @@
 // SINRoomTypeFeature: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class SINRoomTypeFeature : StateObject
@@ -10,6 +11,7 @@ namespace BelteTix.Data
         public bool IsSurcharge { get; set; }
         public int RoomTypeId { get; set; }
         public SINFeature SINFeature { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public SINRoomType SINRoomType { get; set; }
         public State State { get; set; }
     }

@@ -1,4 +1,5 @@
 // SINRoomTypeTranslation: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class SINRoomTypeTranslation : StateObject
@@ -12,6 +13,7 @@ namespace BelteTix.Data
         public string Name { get; set; }
         public string RoomSize { get; set; }
         public int RoomTypeId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public SINRoomType SINRoomType { get; set; }
         public State State { get; set; }
     }

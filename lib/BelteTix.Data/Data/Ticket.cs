@@ -1,6 +1,7 @@
 // Ticket: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Ticket : StateObject
@@ -17,6 +18,7 @@ namespace BelteTix.Data
         public string Code3 { get; set; }
         public int CollectAmount { get; set; }
         public bool CollectControl { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<CollectPayment> Collects { get; set; }
         public int Currency { get; set; }
         public string Currency1 { get; set; }
@@ -67,18 +69,24 @@ namespace BelteTix.Data
         public SubRegion SubRegion { get; set; }
         public string Suppliers { get; set; }
         public int TempPosRec { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketCharge> TicketCharges { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketCommission> TicketCommissions { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketCustomer> TicketCustomers { get; set; }
         public List<TicketExtra> TicketExtras { get; set; }
         public int? TicketNo { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public TicketOwner TicketOwner { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketShop> TicketShops { get; set; }
         public int TourDate { get; set; }
         public TourDate TourDate1 { get; set; }
         public TourPacket TourPacket { get; set; }
         public int? TourPacketId { get; set; }
         public double? TourPrice { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TourVehicleTicket> TourVehicleTickets { get; set; }
         public int? TransferRegionId { get; set; }
         public DateTime TransferTime { get; set; }

@@ -1,6 +1,7 @@
 // TicketCharge: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class TicketCharge : StateObject
@@ -31,6 +32,7 @@ namespace BelteTix.Data
         public int SupplierId { get; set; }
         public List<SupplierInvoice> SupplierInvoices { get; set; }
         public DateTime SupplierTime { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int? TicketId { get; set; }
         public int TourChargeId { get; set; }

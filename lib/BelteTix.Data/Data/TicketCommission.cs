@@ -1,4 +1,5 @@
 // TicketCommission: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class TicketCommission : StateObject
@@ -7,6 +8,7 @@ namespace BelteTix.Data
         public Commission Commission { get; set; }
         public Guide Guide { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int TickecId { get; set; }
     }

@@ -1,5 +1,6 @@
 // TicketCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class TicketCustomer : StateObject
@@ -15,6 +16,7 @@ namespace BelteTix.Data
         public int SourceId { get; set; }
         public State State { get; set; }
         public int Ticket { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket1 { get; set; }
         public string Voucher { get; set; }
     }

@@ -1,5 +1,6 @@
 // TicketShop: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class TicketShop : StateObject
@@ -14,6 +15,7 @@ namespace BelteTix.Data
         public DateTime ShopTime { get; set; }
         public int ShopType { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int TicketId { get; set; }
         public int TourShopId { get; set; }

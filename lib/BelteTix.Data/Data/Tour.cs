@@ -1,6 +1,7 @@
 // Tour: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Tour : NotifyingRecord, StateObject
@@ -27,6 +28,7 @@ namespace BelteTix.Data
         public int? ShoppingAge { get => shoppingAge_; set => Set(ref shoppingAge_, value); }
         public State State { get => state_; set => Set(ref state_, value); }
         public string TourCode { get => tourCode_; set => Set(ref tourCode_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TourDate> TourDates { get => tourDates_; set => Set(ref tourDates_, value); }
         public string TourName { get => tourName_; set => Set(ref tourName_, value); }
         public List<TourPacket> TourPackets { get => tourPackets_; set => Set(ref tourPackets_, value); }

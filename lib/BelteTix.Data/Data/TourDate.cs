@@ -1,5 +1,6 @@
 // TourDate: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class TourDate : StateObject
@@ -16,6 +17,7 @@ namespace BelteTix.Data
         public State State { get; set; }
         public int? SubRegionId { get; set; }
         public int TotalNetPrice { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Tour Tour { get; set; }
         public DateTime? TourDate1 { get; set; }
         public int? TourId { get; set; }
