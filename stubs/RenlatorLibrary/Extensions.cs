@@ -1,5 +1,5 @@
 // Stand-in for Renlator.Library.Extensions.Extensions (the maker's library): turning id lists
-// into separated text and back.
+// into separated text and back, and editor values into flags.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +18,16 @@ namespace Renlator.Library.Extensions
                 .Where(part => part.Length > 0)
                 .Select(int.Parse)
                 .ToList();
+        }
+
+        /// <summary>An editor's value as a flag: null (or DBNull) is false, else bool / "true" / a non-zero number.</summary>
+        public static bool ToBoolean(this object value)
+        {
+            if (value == null || value is DBNull)
+                return false;
+            if (value is string text)
+                return bool.TryParse(text.Trim(), out bool flag) ? flag : double.TryParse(text, out double number) && number != 0;
+            return Convert.ToBoolean(value);
         }
 
         /// <summary>The items joined by the separator, each in single quotes when quoted is true ('a','b').</summary>
