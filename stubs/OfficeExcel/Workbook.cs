@@ -60,8 +60,8 @@ namespace Microsoft.Office.Interop.Excel
             Saved = true;
         }
 
-        /// <summary>Saves to the file it came from; a new workbook gets its name in the current folder, as Excel's default folder.</summary>
-        public void Save() => SaveAs(FullName ?? Name + ".xlsx");
+        /// <summary>Saves to the file it came from; a new workbook is saved under its name in the user's documents folder, as Excel does.</summary>
+        public void Save() => SaveAs(FullName ?? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Name + ".xlsx"));
 
         /// <summary>Closes the workbook, saving it first when SaveChanges is true.</summary>
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
