@@ -25,7 +25,14 @@ namespace BelteTix
             /// </summary>
             public List<excelPeriod> periods { get; set; }
             public string roomType { get; set; }
-
+            public string typeandFamily { get; set; }
+            public int order { get; set; }
+            public string occupany { get; set; }
+            public Int16 P_col1 { get; set; }
+            public Int16 P_col2 { get; set; }
+            public Int16 P_col3 { get; set; }
+            public Int16 P_col4 { get; set; }
+            public string boardCode { get; set; }
         }
         private class excelPeriod
         {

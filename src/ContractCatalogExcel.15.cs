@@ -12,49 +12,6 @@ namespace BelteTix
 {    
     public partial class ContractCatalogExcel: DevExpress.XtraEditors.XtraForm
     {
-        class KonaklamaTipi
-        {
-            public string accStr { get; set; }
-            public int? order { get; set; }
-        }
-        class Periods
-        {
-            public DateTime? beginDate { get; set; }
-            public DateTime? endDate { get; set; }
-            public int? spoId { get; set; }
-            public string staytype { get; set; }
-            public int? Release { get; set; }
-        }
-        class Xpossition
-        {
-            public string AcType { get; set; }
-            public short? StFam { get; set; }
-            public int Order { get; set; }
-        }
-        class excellAcc
-        {
-            public string typeandFamily { get; set; }
-            public int order { get; set; }
-            public string occupany { get; set; }
-            public string roomType { get; set; }
-            public Int16 P_col1 { get; set; }
-            public Int16 P_col2 { get; set; }
-            public Int16 P_col3 { get; set; }
-            public Int16 P_col4 { get; set; }
-            public string boardName { get; set; }
-            public string boardCode { get; set; }
-        }
-        class excelPeriod
-        {
-            public DateTime beginDate { get; set; }
-            public DateTime endDate { get; set; }
-            public Int32 spoId { get; set; }
-            public string staytype { get; set; }                                        
-            public DateTime SaleDateBegin { get; set; }
-            public DateTime SaleDateEnd { get; set; }
-            public string accStr { get; set; }
-            public int? Release { get; set; }
-        }
         /// <summary>
         /// Rewrites AcType codes in dtContractExcelRep in place into the labels written to the
         /// spreadsheet. The order of the steps matters: prefix rewrites run first, then exact

@@ -20,10 +20,6 @@ namespace BelteTix
 {
     public partial class ContractCatalogExcel : DevExpress.XtraEditors.XtraForm
     {
-        List<BelteTix.Data.Company> IsyeriListesi;
-        List<Hotel> OtelListesi;
-        List<string> Remark;
-        int? SubRegionId = null;
 
         /// <summary>
         /// Fills the active sheet of App as the index and returns it. RegionId 0 lists every hotel

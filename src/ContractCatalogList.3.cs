@@ -39,148 +39,9 @@ namespace BelteTix
         public ContractQueue ContractQueue { get; set; }
         public DialogHandling Exist { get; set; }
         private bool combine;
+
         #endregion
-        
-        public ContractCatalogList()
-        {
-            InitializeComponent();
-        }
-
-
         #region EventHandlers
-
-        void ContractCatalogList_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape)
-            {
-                this.Close();
-            }
-        }
-        private void gridView4_DoubleClick(object sender, EventArgs e)
-        {
-
-            if (gridView4.RowCount == 0 || gridView4.FocusedRowHandle < 0) return;
-            Exist.MethodWithNoParameter2();
-
-        }
-        public void xtraTabControl1_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
-        {
-            // The reservation tab is rebuilt from the current contract rows each time it is
-            // opened.
-            if (e.Page == xtraTabPage2 )
-            {
-                BindingList<ReservationDetailInfo> reservationDetails = new BindingList<ReservationDetailInfo>();
-
-                foreach (ContractCatalogResponse catal in contractCatalogResponseBindingSource.List)
-                {
-                    reservationDetails.ThreadSafeAdd(ReservationDetailInfoToCotractResponse(catal));
-                }
-
-                ReserDetailbindingSource.DataSource = reservationDetails;
-            }
-            
-        }
-        private void gridView1_MouseDown(object sender, MouseEventArgs e)
-        {
-            GridHitInfo info;
-            info = gridView1.CalcHitInfo(new Point(e.X, e.Y));
-            if (info.InRow && e.Button == MouseButtons.Right)
-                contractCatalogResponseBindingSource.Position = (int)info.RowHandle;
-        }
-
-        void gridView1_DoubleClick(object sender, EventArgs e)
-        {
-            // Double-clicking in the IsUsed column does not trigger recalculation.
-            if (gridView1.RowCount == 0 || gridView1.FocusedRowHandle < 0 || gridView1.FocusedColumn == colIsUsed) return;
-            ContractCatalogResponse selected = gridView1.GetFocusedRow() as ContractCatalogResponse;
-            validateData(selected);
-        }
-        void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            if (gridView4.RowCount < 1) return;
-            extend = Extent.Excel;
-            ExportSelectionToExcel();
-        }
-        void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            extend = Extent.Pdf;
-            ExportSelectionToPdf();
-        }
-
-        private void ContractCatalogList_Load(object sender, EventArgs e)
-        {
-            ContractQueue = new ContractQueue();
-            DevUtils.SetDoubleBuffered(gridControl1);
-            DevUtils.SetDoubleBuffered(gridControl4);
-            repositoryItemLookUpEdit3.DataSource = new HotelService(AppData.AuthUser).GetHotels();
-            repositoryItemLookUpEdit1.DataSource = new HotelService(AppData.AuthUser).GetHotels();
-            HotelSource.DataSource = repositoryItemLookUpEdit1.DataSource;
-            OtelGrplookUpEdit1.Properties.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new FormGroup() { Code = Modul.OtelGrp, Remark = "" }).ToList();
-            KatkiTurSource.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.KatkiTuru) ;
-            CurrencyRepo currencyRepo = new CurrencyRepo();
-            repositoryItemLookUpEdit2.DataSource = currencyRepo.GetCurrencies();
-            repositoryItemLookUpEdit4.DataSource = currencyRepo.GetSeasons();
-            repositoryItemLookUpEdit5.DataSource = currencyRepo.GetCurrencies();
-            repositoryItemLookUpEdit6.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.KatkiTuru);
-            repositoryItemLookUpEdit7.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.KdvType);
-            repositoryItemLookUpEdit8.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.Karsilik);
-            // All these currency lookups share the source of repositoryItemLookUpEdit5.
-            repositoryItemLookUpEdit49.DataSource = repositoryItemLookUpEdit38.DataSource = repositoryItemLookUpEdit37.DataSource = repositoryItemLookUpEdit36.DataSource
-                = repositoryItemLookUpEdit39.DataSource = repositoryItemLookUpEdit50.DataSource = repositoryItemLookUpEdit48.DataSource = repositoryItemLookUpEdit5.DataSource;
-            repositoryItemLookUpEdit24.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.Authority);
-            repositoryItemLookUpEdit30.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Hotel() { Code = "!" }).ToList();
-            repositoryItemLookUpEdit26.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Board() { Code = "!" });
-            repositoryItemLookUpEdit31.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Room() { Code = "!" });
-            repositoryItemLookUpEdit57.DataSource = new CompanyRepo().GetCompanies();
-            KarsilikSource.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.Karsilik);
-            repositoryItemLookUpEdit45.DataSource = repositoryItemLookUpEdit46.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.KontratKonfirm);
-            repositoryItemLookUpEdit47.DataSource = new ContractRemarkIdService(AppData.AuthUser).GetContractRemarkIds().Where(x => x.Type == ContractRemarkType.ReservationType);
-            repositoryItemLookUpEdit40.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new SubRegion() { Code = "!" });
-            repositoryItemLookUpEdit41.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Region() { Code = "!"} );
-            repositoryItemLookUpEdit42.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new MainRegion() { Code = "!"} );
-            repositoryItemLookUpEdit43.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Market() { Code = "!" });
-            repositoryItemLookUpEdit44.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new OperatorPriceGroup() { Code = "!"} );
-            // This replaces the source set at line 122. The same goes for line 144 replacing line
-            // 123.
-            repositoryItemLookUpEdit2.DataSource =  new ClassByIdService(AppData.AuthUser).GetClassById(new Currency() { Code = "!" });
-            repositoryItemLookUpEdit4.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Season() { Code = "!" });
-            repositoryItemSearchLookUpEdit1.DataSource = new ClassByIdService(AppData.AuthUser).GetClassById(new Operator() { Code = "!" });
-            // The form is kept at least 370 pixels tall. previousClientSize is taken after that
-            // adjustment.
-            if (ClientSize.Height < 370)
-                this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, 370);
-            previousClientSize = ClientSize;
-            resizeWasProcessed = true;
-            // Users outside the listed auth groups do not see the price, currency, extras and
-            // catalog columns.
-            if (AppData.AuthUser.AuthGroup != "السيد المسؤل" && AppData.AuthUser.AuthGroup != "admin" && AppData.AuthUser.AuthGroup != "ADMIN")
-            {
-                colBuyContractCurrency.Visible = false;
-                colSaleContractCurrency.Visible = false;
-                colBuyHotelExtraCurrency.Visible = false;
-                colSaleHotelExtraPrice.Visible = false;
-                colBuyPacketExtraCurrency.Visible = false;
-                colSaleHotelExtraPrice.Visible = false;
-                colSaleContractCurrency.Visible = false;
-                gridBand9.Visible = false;//konaklama
-                gridBand13.Visible = false;//otel ekatrs
-                gridBand15.Visible = false;//paket ekstra
-                colSalePacketExtraPrice.Visible = false;
-                colBuyPacketExtraPrice.Visible = false;
-                colBuyPacketExtraCurrency.Visible = false;
-                colArrivalTransferPrice.Visible = false;
-                colArrivalTransferCurrency.Visible = false;
-                colPacketRemark.Visible = false;
-                colSalePacketRemark.Visible = false;
-                colBuyKb.Visible = false;
-                colCatalogAmount.Visible = false;
-            }
-        }
-    
-        private void ContractCatalogList_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            Exist.MethodWithNoParameter2();
-        }
         #endregion
 
         #region Methods
@@ -462,12 +323,8 @@ namespace BelteTix
             ValidationRules.SetHotel(catalogResponse);
             contractCatalogResponseBindingSource.Insert(0, catalogResponse);
         }
+
        #endregion
-     
-        private void simpleButton1_Click(object sender, EventArgs e)
-        {
-            this.Refresher();
-        }
         void Refresher()
         {
             BindingList<ContractCatalogResponse> contractList = new BindingList<ContractCatalogResponse>();
@@ -955,31 +812,6 @@ namespace BelteTix
                 "<span style=' color: darkred;font:bold'>  Until the date of " + start + " There is " + start + "" + " a period where the catalog of the hotel( " + hote.HotelName + " ) is missing. " + "</span>"  ;
             RichEditBuilderDialog RE = new RichEditBuilderDialog(AppData.AuthUser);
             RE.webBrowser1.DocumentText = heder;
-        }
-
-        private void OtelGrplookUpEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
-        {
-            if (e.Button.Kind == ButtonPredefines.Plus)
-            {
-                CatalogRequestFrm requestFrm = new CatalogRequestFrm(contractCatalogRequestBindingSource.List[0] as ContractCatalogRequest, 2); 
-                if (requestFrm.ShowDialog() == DialogResult.OK)
-                    contractCatalogRequestBindingSource.ResetCurrentItem();
-                // A new AgencyApi is created after the Plus button even when the dialog is
-                // cancelled.
-                api = new AgencyApi(AppData.AuthUser);
-                return; 
-            }
-        }
-
-        private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            contractCatalogResponseBindingSource.Position = gridView1.FocusedRowHandle;
-            Kullanilan();
-        }
-
-        private void simpleButton5_Click(object sender, EventArgs e)
-        {
-            simpleButton1_Click(null, null);
         }
 
         private void InitializeComponent()

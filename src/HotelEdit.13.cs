@@ -16,9 +16,6 @@ namespace BelteTix
 			set;
 		}
 
-		private Hotel otel;
-		private List<HotelCompanyInfo> oCompanyInfo;
-
 		private void AddCompanyInfo(Company r)
 		{
 			this.oCompanyInfo.Add(new HotelCompanyInfo {Check = false, Code = r.CompanyCode, RecId = r.RecId, Remark = r.Name});

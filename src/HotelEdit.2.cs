@@ -47,7 +47,6 @@ namespace BelteTix
         private List<OperatorView> usedOperator = new List<OperatorView>();
         private List<OperatorView> oView = new List<OperatorView>();
         public bool HotelCodeChange = false;
-        private bool transBolgeDegisti = false;
         private List<HotelFeatureInfo> oFeatureInfo = new List<HotelFeatureInfo>();
         private List<HotelCompanyInfo> oCompanyInfo = new List<HotelCompanyInfo>();
         private List<HotelOperatorConnectionInfo> oConnectionInfo = new List<HotelOperatorConnectionInfo>();
@@ -92,7 +91,6 @@ namespace BelteTix
 
             }
         }
-        public int RecId{ get; set; }
 
 
         #region ilk Form Açılışları
