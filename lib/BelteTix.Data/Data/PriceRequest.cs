@@ -1,11 +1,11 @@
-// BelteTix.Data.PriceRequest: record of the program's own data model, as the screens and the Web API use it.
+// PriceRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class PriceRequest
     {
-        public object Accommodations { get; set; }
+        public List<AccommodationRequest> Accommodations { get; set; }
         public int ArrivalTransferType { get; set; }
         public DateTime BeginDate { get; set; }
         public int BeginStayDay { get; set; }
