@@ -20,7 +20,6 @@ namespace BelteTix
 {
     public partial class ResStopSaleEdit : DevExpress.XtraEditors.XtraForm
     {
-        List<OperatorView> haricView;
         private void repositoryItemCheckEdit8_CheckedChanged(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.CheckEdit edit = sender as CheckEdit;

@@ -19,52 +19,10 @@ namespace BelteTix
     /// </summary>
     public partial class ReservationDetailEdit : XtraForm
     {
-        /// <summary>
-        /// The rez line detail
-        /// </summary>
-        private ReservationDetail oReservationDetail;
-
-        /// <summary>
-        /// The rez service header
-        /// </summary>
-        private Reservation oRes;        
-        private BindingSource ReservationBindingSource;
-        private BindingSource FlightDepSource;
-        private BindingSource FlightArrSource;
-        private BindingSource ContractSaleSource2;
-        private BindingSource BuyBoardSource;
-        private BindingSource SaleBoardSource;
-        private BindingSource ContractBoardSource;
-
-        public List<Flight> oInfo;
-        private bool BuySale;
-        public bool IsProductCard { get; set; }
-
 
         #region GetContractInfo
 
 
-        /// <summary>
-        /// While this is true, GetContractList only fills the lists and never resets the chosen
-        /// ids.
-        /// </summary>
-        private bool ilkAcilis;
-
-        //kontratlarn alnd liste
-
-        private List<ContractRemarkId> KontratAlis;
-        private List<ContractRemarkId> OtherContract;
-        private List<ContractRemarkId> OtherContract2;
-        /// <summary>
-        /// The room lists are cleared whenever their side's selection is reset or no contract is
-        /// found.
-        /// </summary>
-        private List<ContractRoomInfo> CntRoom;
-        private List<ContractRoomInfo> BuyCntRoom;
-        private List<ContractRoomInfo> SaleCntRoom;
-        private List<ContractRemarkId> BuyRoom;
-        private List<ContractRemarkId> SaleRoom;
-        private List<ContractRemarkId> Room;
 
 
         /// <summary>

@@ -9,7 +9,6 @@ namespace BelteTix
 {
     public partial class ReservationDetailEdit : DevExpress.XtraEditors.XtraForm
     {
-        public bool IsProductCard { get; set; }
         private void gridLookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
             // Treats a null or empty EditValue as no selection before casting to int.

@@ -474,6 +474,5 @@ namespace BelteTix
         }
 
         #endregion
-        public byte HotelConfirmeValue { get; set; }
     }
 }

@@ -146,8 +146,6 @@ namespace BelteTix
             }
         }
 
-        public int BehaviorType { get; set; }
-
         public PriceCalculationType PriceCalcType { get; set; }
 
         /// <summary>

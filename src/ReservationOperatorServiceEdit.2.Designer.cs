@@ -2,10 +2,6 @@ namespace BelteTix
 {
     partial class ReservationOperatorServiceEdit
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
