@@ -8,12 +8,12 @@ namespace BelteTix.Data
         public string CountryType { get; set; }
         public string Destination { get; set; }
         public string Direction { get; set; }
-        public int FlightNumber { get; set; }
+        public string FlightNumber { get; set; }
         public bool Lounge { get; set; }
         public string Notes { get; set; }
         public string PassengerArrivalTime { get; set; }
         public List<CIPPassenger> Passengers { get; set; }
-        public int ReferenceNo { get; set; }
+        public string ReferenceNo { get; set; }
         public string Routing { get; set; }
         public DateTime ScheduledTime { get; set; }
         public string ScheduledTimeSaat { get; set; }

@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public double LocalAmount { get; set; }
         public int PayType { get; set; }
         public int ProcessType { get; set; }
-        public decimal? Rate { get; set; }
+        public double? Rate { get; set; }
         public int RecId { get; set; }
         public string? Remark { get; set; }
         public State State { get; set; }

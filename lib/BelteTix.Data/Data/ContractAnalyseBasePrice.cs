@@ -12,8 +12,8 @@ namespace BelteTix.Data
         public double Multiplier { get; set; }
         public double RoomPriceRP { get; set; }
         public int RoundType { get; set; }
-        public decimal? Value { get; set; }
-        public decimal? ValueRP { get; set; }
+        public double? Value { get; set; }
+        public double? ValueRP { get; set; }
         public int CurrencyId { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class ContractAnalyseReservation
     {
         public DateTime CheckIn { get; set; }
-        public decimal GrossTotal { get; set; }
-        public decimal NetTotal { get; set; }
+        public double GrossTotal { get; set; }
+        public double NetTotal { get; set; }
     }
 }

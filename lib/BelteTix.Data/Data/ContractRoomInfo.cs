@@ -3,11 +3,11 @@ namespace BelteTix.Data
 {
     public class ContractRoomInfo
     {
-        public double Adult { get; set; }
+        public int Adult { get; set; }
         public int Child { get; set; }
         public string ChildInfo { get; set; }
         public string Code { get; set; }
-        public int HotelRoomTypeId { get; set; }
+        public int? HotelRoomTypeId { get; set; }
         public string RoomRemark { get; set; }
         public int MaxAdult { get; set; }
         public int RoomTypeId { get; set; }

@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public int ContractId { get; set; }
         public DateTime EndDate { get; set; }
         public string Guaranty { get; set; }
-        public string HotelID { get; set; }
+        public int HotelID { get; set; }
         public string Operator { get; set; }
         public List<Operator> Operators { get; set; }
         public int Quota { get; set; }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class ForeCastObject
     {
-        public AccommodationType AccommodationType { get; set; }
+        public int AccommodationType { get; set; }
         public string BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int? BuyInvContractId2 { get; set; }

@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public int CommLock { get; set; }
         public int? ComRecId { get; set; }
         public Currency Currency { get; set; }
-        public bool? Lock { get; set; }
+        public int? Lock { get; set; }
         public int RecId { get; set; }
         public int Adult { get; set; }
         public int Amount { get; set; }

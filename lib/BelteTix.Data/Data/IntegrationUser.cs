@@ -5,11 +5,11 @@ namespace BelteTix.Data
     public class IntegrationUser : NotifyingRecord, StateObject
     {
         public string FileUrl { get => fileUrl_; set => Set(ref fileUrl_, value); }
-        public string IntegrationHotelPermissions { get => integrationHotelPermissions_; set => Set(ref integrationHotelPermissions_, value); }
+        public List<IntegrationHotelPermission> IntegrationHotelPermissions { get => integrationHotelPermissions_; set => Set(ref integrationHotelPermissions_, value); }
         public List<IntegrationOperatorPermission> IntegrationOperatorPermissions { get => integrationOperatorPermissions_; set => Set(ref integrationOperatorPermissions_, value); }
         public IEnumerable<IntegrationServiceConfig> IntegrationServiceConfigs { get => integrationServiceConfigs_; set => Set(ref integrationServiceConfigs_, value); }
-        public string IntegrationShopPermissions { get => integrationShopPermissions_; set => Set(ref integrationShopPermissions_, value); }
-        public string IntegrationTourPermissions { get => integrationTourPermissions_; set => Set(ref integrationTourPermissions_, value); }
+        public List<IntegrationShopPermission> IntegrationShopPermissions { get => integrationShopPermissions_; set => Set(ref integrationShopPermissions_, value); }
+        public List<IntegrationTourPermission> IntegrationTourPermissions { get => integrationTourPermissions_; set => Set(ref integrationTourPermissions_, value); }
         public int IntegrationType { get => integrationType_; set => Set(ref integrationType_, value); }
         public bool IsActive { get => isActive_; set => Set(ref isActive_, value); }
         public string Name { get => name_; set => Set(ref name_, value); }
@@ -19,11 +19,11 @@ namespace BelteTix.Data
         public string UniqueId { get => uniqueId_; set => Set(ref uniqueId_, value); }
     
         private string fileUrl_;
-        private string integrationHotelPermissions_;
+        private List<IntegrationHotelPermission> integrationHotelPermissions_;
         private List<IntegrationOperatorPermission> integrationOperatorPermissions_;
         private IEnumerable<IntegrationServiceConfig> integrationServiceConfigs_;
-        private string integrationShopPermissions_;
-        private string integrationTourPermissions_;
+        private List<IntegrationShopPermission> integrationShopPermissions_;
+        private List<IntegrationTourPermission> integrationTourPermissions_;
         private int integrationType_;
         private bool isActive_;
         private string name_;

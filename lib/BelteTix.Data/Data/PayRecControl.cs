@@ -14,13 +14,13 @@ namespace BelteTix.Data
         public double EBRate { get; set; }
         public double? ExtraAmount { get; set; }
         public int ExtraCurr { get; set; }
-        public decimal? ExtraLocalAmount { get; set; }
-        public decimal? HandlingAmount { get; set; }
+        public double? ExtraLocalAmount { get; set; }
+        public double? HandlingAmount { get; set; }
         public int HandlingCurr { get; set; }
         public decimal? HandlingLocalAmount { get; set; }
         public double? HotelExtraAmount { get; set; }
         public int HotelExtraCurr { get; set; }
-        public decimal? HotelExtraLocalAmount { get; set; }
+        public double? HotelExtraLocalAmount { get; set; }
         public int? HotelId { get; set; }
         public decimal? LocalAmount { get; set; }
         public bool Lock { get; set; }
@@ -34,7 +34,7 @@ namespace BelteTix.Data
         public decimal TotAmount { get; set; }
         public double? TransferAmount { get; set; }
         public int TransferCurr { get; set; }
-        public decimal? TransferLocalAmount { get; set; }
+        public double? TransferLocalAmount { get; set; }
         public string Voucher { get; set; }
     }
 }

@@ -1,7 +1,9 @@
-// ReservationData: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationData: a reservation record seen through its change State (some
+// screens cast reservation details to it).
 namespace BelteTix.Data
 {
-    public class ReservationData
+    public interface ReservationData
     {
+        State State { get; set; }
     }
 }

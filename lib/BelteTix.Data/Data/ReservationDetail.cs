@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class ReservationDetail : NotifyingRecord, StateObject
+    public class ReservationDetail : NotifyingRecord, StateObject, ReservationData
     {
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }

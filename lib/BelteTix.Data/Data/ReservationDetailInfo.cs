@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public int? Adult { get; set; }
         public double? Amount { get; set; }
         public int ArrivalId { get; set; }
-        public double? ArrivalTransferPrice { get; set; }
+        public decimal? ArrivalTransferPrice { get; set; }
         public int? Authority { get; set; }
         public int? Baby { get; set; }
         public int? Balloon { get; set; }

@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class ReservationResponse
     {
         public string ArrivalTransferCurrency { get; set; }
-        public double ArrivalTransferPrice { get; set; }
+        public decimal ArrivalTransferPrice { get; set; }
         public int Authority { get; set; }
         public decimal BoardPrice { get; set; }
         public List<ReservationDetailInfo> BreakdownCatalog { get; set; }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class StopSaleByDate
     {
-        public string Accommodation { get; set; }
+        public int Accommodation { get; set; }
         public string AccommodationRemark { get; set; }
         public DateTime BeginDate { get; set; }
         public DateTime Date { get; set; }

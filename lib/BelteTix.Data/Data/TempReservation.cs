@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class TempReservation : StateObject
     {
         public DateTime Code1 { get; set; }
-        public bool? Code2 { get; set; }
+        public string Code2 { get; set; }
         public string JData { get; set; }
         public string Operator { get; set; }
         public int RecId { get; set; }

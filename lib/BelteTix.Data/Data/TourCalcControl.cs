@@ -6,7 +6,7 @@ namespace BelteTix.Data
         public decimal? ColAmount { get; set; }
         public int ColCurrencyId { get; set; }
         public decimal? ColRate { get; set; }
-        public Currency Currency { get; set; }
+        public int Currency { get; set; }
         public bool hide { get; set; }
         public sbyte NetPrice { get; set; }
         public decimal PaymentDiff { get; set; }

@@ -34,7 +34,7 @@ namespace BelteTix.Data
         public string GuideName { get; set; }
         public int? HotelId { get; set; }
         public string HotelName { get; set; }
-        public int? IsOpposite { get; set; }
+        public bool? IsOpposite { get; set; }
         public DateTime? LandingTime { get; set; }
         public string LineNummer { get; set; }
         public string MeetingPlaceCode { get; set; }

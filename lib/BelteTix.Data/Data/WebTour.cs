@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class WebTour : StateObject
     {
-        public string Category { get; set; }
+        public int Category { get; set; }
         public string Code { get; set; }
         public int CurrencyId { get; set; }
         public bool IsActive { get; set; }
