@@ -1,4 +1,4 @@
-// B2CHotelModuleGroup: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.B2CHotelModuleGroup: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// B2CPage: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.B2CPage: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class B2CPage : StateObject

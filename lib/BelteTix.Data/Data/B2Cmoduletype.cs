@@ -1,4 +1,4 @@
-// B2Cmoduletype: kind of module group of the B2C web site.
+// BelteTix.Data.B2Cmoduletype: kind of module group of the B2C web site.
 namespace BelteTix.Data
 {
     public enum B2Cmoduletype

@@ -1,4 +1,4 @@
-// BuyContractInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.BuyContractInfo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class BuyContractInfo

@@ -1,4 +1,4 @@
-// CIPPassenger: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.CIPPassenger: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// ConMinStayRoom: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ConMinStayRoom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ConMinStayRoom : StateObject

@@ -1,4 +1,4 @@
-// ContractAnalyseData: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ContractAnalyseData: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {

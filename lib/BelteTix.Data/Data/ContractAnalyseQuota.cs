@@ -1,4 +1,4 @@
-// ContractAnalyseQuota: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ContractAnalyseQuota: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// ContractDocument: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ContractDocument: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ContractDocument

@@ -1,4 +1,4 @@
-// ContractOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ContractOperatorDif: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ContractOperatorDif : StateObject

@@ -1,4 +1,4 @@
-// ContractRoomPrice: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ContractRoomPrice: record of the program's own data model, as the screens and the Web API use it.
 using Newtonsoft.Json;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// CrossTour: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.CrossTour: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class CrossTour

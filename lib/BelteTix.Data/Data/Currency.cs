@@ -1,4 +1,4 @@
-// Currency: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.Currency: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Currency

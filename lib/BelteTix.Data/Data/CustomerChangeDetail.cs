@@ -1,4 +1,4 @@
-// CustomerChangeDetail: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.CustomerChangeDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

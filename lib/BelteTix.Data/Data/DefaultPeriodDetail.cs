@@ -1,4 +1,4 @@
-// DefaultPeriodDetail: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.DefaultPeriodDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

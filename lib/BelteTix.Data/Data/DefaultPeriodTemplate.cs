@@ -1,4 +1,4 @@
-// DefaultPeriodTemplate: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.DefaultPeriodTemplate: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {

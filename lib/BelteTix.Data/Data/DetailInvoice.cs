@@ -1,4 +1,4 @@
-// DetailInvoice: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.DetailInvoice: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class DetailInvoice

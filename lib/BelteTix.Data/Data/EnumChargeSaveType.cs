@@ -1,4 +1,4 @@
-// EnumChargeSaveType: how a ticket charge is saved.
+// BelteTix.Data.EnumChargeSaveType: how a ticket charge is saved.
 namespace BelteTix.Data
 {
     public enum EnumChargeSaveType

@@ -1,4 +1,4 @@
-// EnumCustomerEntryType: how much customer data a ticket entry takes.
+// BelteTix.Data.EnumCustomerEntryType: how much customer data a ticket entry takes.
 namespace BelteTix.Data
 {
     public enum EnumCustomerEntryType

@@ -1,4 +1,4 @@
-// EnumNoAddTicketEntry: ticket entry mode.
+// BelteTix.Data.EnumNoAddTicketEntry: ticket entry mode.
 namespace BelteTix.Data
 {
     public enum EnumNoAddTicketEntry

@@ -1,4 +1,4 @@
-// EnumOperatorFromAdd: where an operator was added from.
+// BelteTix.Data.EnumOperatorFromAdd: where an operator was added from.
 namespace BelteTix.Data
 {
     public enum EnumOperatorFromAdd

@@ -1,4 +1,4 @@
-// EnumShopType: which shops a tour offers.
+// BelteTix.Data.EnumShopType: which shops a tour offers.
 namespace BelteTix.Data
 {
     public enum EnumShopType

@@ -1,4 +1,4 @@
-// FreeRoomInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.FreeRoomInfo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class FreeRoomInfo

@@ -1,4 +1,4 @@
-// GolfReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.GolfReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class GolfReservationCustomer : StateObject

@@ -1,4 +1,4 @@
-// GridSetting: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.GridSetting: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class GridSetting

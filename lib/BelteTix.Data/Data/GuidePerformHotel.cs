@@ -1,4 +1,4 @@
-// GuidePerformHotel: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.GuidePerformHotel: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class GuidePerformHotel

@@ -1,4 +1,4 @@
-// HotelFeature: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.HotelFeature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class HotelFeature : StateObject

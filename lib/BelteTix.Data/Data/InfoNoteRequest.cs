@@ -1,4 +1,4 @@
-// InfoNoteRequest: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.InfoNoteRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

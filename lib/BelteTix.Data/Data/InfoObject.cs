@@ -1,4 +1,4 @@
-// InfoObject: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.InfoObject: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// IntContractRoom: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.IntContractRoom: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {

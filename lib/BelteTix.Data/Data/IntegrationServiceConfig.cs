@@ -1,4 +1,4 @@
-// IntegrationServiceConfig: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.IntegrationServiceConfig: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class IntegrationServiceConfig : StateObject

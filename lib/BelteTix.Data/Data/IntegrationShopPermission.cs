@@ -1,4 +1,4 @@
-// IntegrationShopPermission: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.IntegrationShopPermission: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class IntegrationShopPermission : StateObject

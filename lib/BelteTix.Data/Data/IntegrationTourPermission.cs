@@ -1,4 +1,4 @@
-// IntegrationTourPermission: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.IntegrationTourPermission: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class IntegrationTourPermission : StateObject

@@ -1,4 +1,4 @@
-// InvoiceCalcRow: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.InvoiceCalcRow: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// InvoiceControlType: codes of invoice control rows; BuySale is 0 for buy, 1 for sale.
+// BelteTix.Data.InvoiceControlType: codes of invoice control rows; BuySale is 0 for buy, 1 for sale.
 namespace BelteTix.Data
 {
     public static class InvoiceControlType

@@ -1,4 +1,4 @@
-// InvoiceImportType: file format of an imported invoice.
+// BelteTix.Data.InvoiceImportType: file format of an imported invoice.
 namespace BelteTix.Data
 {
     public enum InvoiceImportType

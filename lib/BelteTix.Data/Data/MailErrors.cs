@@ -1,4 +1,4 @@
-// MailErrors: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.MailErrors: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class MailErrors

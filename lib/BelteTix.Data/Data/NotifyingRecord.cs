@@ -1,4 +1,4 @@
-// NotifyingRecord: base of the records whose edit screens listen to PropertyChanged
+// BelteTix.Data.NotifyingRecord: base of the records whose edit screens listen to PropertyChanged
 // (they mark the record Modified when the user changes a field). Setters raise the event only
 // when the value really changes.
 using System.Collections.Generic;

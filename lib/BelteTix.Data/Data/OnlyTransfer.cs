@@ -1,4 +1,4 @@
-// OnlyTransfer: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.OnlyTransfer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// OnlyTransferChangeRequest: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.OnlyTransferChangeRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// OnlyTransferExtraService: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.OnlyTransferExtraService: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class OnlyTransferExtraService : StateObject

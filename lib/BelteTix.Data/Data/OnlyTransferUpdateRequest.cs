@@ -1,4 +1,4 @@
-// OnlyTransferUpdateRequest: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.OnlyTransferUpdateRequest: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

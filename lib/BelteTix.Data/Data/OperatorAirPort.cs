@@ -1,4 +1,4 @@
-// OperatorAirPort: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.OperatorAirPort: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class OperatorAirPort : StateObject

@@ -1,4 +1,4 @@
-// Packet: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.Packet: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;

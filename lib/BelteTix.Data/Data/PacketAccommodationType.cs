@@ -1,4 +1,4 @@
-// PacketAccommodationType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.PacketAccommodationType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 using Newtonsoft.Json;
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// PacketSpoRoomType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.PacketSpoRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 using Newtonsoft.Json;
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// PackettOperatorDif: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.PackettOperatorDif: record of the program's own data model, as the screens and the Web API use it.
 using Newtonsoft.Json;
 namespace BelteTix.Data
 {

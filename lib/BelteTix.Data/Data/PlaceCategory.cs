@@ -1,4 +1,4 @@
-// PlaceCategory: kind of place a hotel price search is limited to.
+// BelteTix.Data.PlaceCategory: kind of place a hotel price search is limited to.
 namespace BelteTix.Data
 {
     public enum PlaceCategory

@@ -1,4 +1,4 @@
-// PriceCalculationType: which side of a reservation the price calculation works out.
+// BelteTix.Data.PriceCalculationType: which side of a reservation the price calculation works out.
 namespace BelteTix.Data
 {
     public enum PriceCalculationType

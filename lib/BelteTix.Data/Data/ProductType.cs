@@ -1,4 +1,4 @@
-// ProductType: kind of product a contract or a product screen handles.
+// BelteTix.Data.ProductType: kind of product a contract or a product screen handles.
 namespace BelteTix.Data
 {
     public enum ProductType

@@ -1,4 +1,4 @@
-// RegionsDuration: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.RegionsDuration: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class RegionsDuration

@@ -1,4 +1,4 @@
-// ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using Newtonsoft.Json;
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// ResStopSale: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ResStopSale: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// ReservationB2BMarkup: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationB2BMarkup: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ReservationB2BMarkup

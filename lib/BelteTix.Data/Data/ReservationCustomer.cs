@@ -1,4 +1,4 @@
-// ReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationCustomer: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using Newtonsoft.Json;
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// ReservationCustomerAirportTransfer: whether a guest takes the airport transfer (SrcTransfer/TrgTransfer 1).
+// BelteTix.Data.ReservationCustomerAirportTransfer: whether a guest takes the airport transfer (SrcTransfer/TrgTransfer 1).
 namespace BelteTix.Data
 {
     public enum ReservationCustomerAirportTransfer

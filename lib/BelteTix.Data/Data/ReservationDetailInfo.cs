@@ -1,4 +1,4 @@
-// ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;

@@ -1,4 +1,4 @@
-// ReservationSourceInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationSourceInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// ReservationStatus: status of a reservation detail.
+// BelteTix.Data.ReservationStatus: status of a reservation detail.
 namespace BelteTix.Data
 {
     public enum ReservationStatus

@@ -1,4 +1,4 @@
-// ReservationTypeForResTypeName: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationTypeForResTypeName: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ReservationTypeForResTypeName

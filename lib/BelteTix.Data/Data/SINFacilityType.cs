@@ -1,4 +1,4 @@
-// SINFacilityType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.SINFacilityType: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class SINFacilityType : StateObject

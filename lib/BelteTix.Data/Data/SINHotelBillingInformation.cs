@@ -1,4 +1,4 @@
-// SINHotelBillingInformation: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.SINHotelBillingInformation: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class SINHotelBillingInformation

@@ -1,4 +1,4 @@
-// SINRoomType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.SINRoomType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 using Newtonsoft.Json;
 namespace BelteTix.Data

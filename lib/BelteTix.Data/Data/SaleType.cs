@@ -1,4 +1,4 @@
-// SaleType: enumeration of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.SaleType: enumeration of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public enum SaleType

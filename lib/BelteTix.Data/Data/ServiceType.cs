@@ -1,4 +1,4 @@
-// ServiceType: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ServiceType: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ServiceType : StateObject

@@ -1,4 +1,4 @@
-// Sex: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.Sex: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Sex

@@ -1,4 +1,4 @@
-// Shop: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.Shop: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Shop

@@ -1,4 +1,4 @@
-// ShopCom: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ShopCom: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class ShopCom

@@ -1,4 +1,4 @@
-// ShopComRep: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ShopComRep: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// SpoExcelObject: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.SpoExcelObject: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 using System;
 namespace BelteTix.Data

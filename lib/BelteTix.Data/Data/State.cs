@@ -1,4 +1,4 @@
-// State: change state of a record, as the screens set it and the Web API reads it.
+// BelteTix.Data.State: change state of a record, as the screens set it and the Web API reads it.
 // The screens name the four states in many ways; every other name is an alias of one of them,
 // so the service sees one value per meaning. MoveCodeAuto marks code mappings matched by code.
 namespace BelteTix.Data

@@ -1,4 +1,4 @@
-// StopSaleBoard: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.StopSaleBoard: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class StopSaleBoard : StateObject

@@ -1,4 +1,4 @@
-// StopSaleSalableRoom: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.StopSaleSalableRoom: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

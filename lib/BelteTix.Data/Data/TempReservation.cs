@@ -1,4 +1,4 @@
-// TempReservation: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TempReservation: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

@@ -1,4 +1,4 @@
-// Title: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.Title: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Title

@@ -1,4 +1,4 @@
-// TourGuide: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TourGuide: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TourGuide

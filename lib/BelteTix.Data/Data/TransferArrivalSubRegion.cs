@@ -1,4 +1,4 @@
-// TransferArrivalSubRegion: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TransferArrivalSubRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TransferArrivalSubRegion : StateObject

@@ -1,4 +1,4 @@
-// TransferDepartureSubRegion: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TransferDepartureSubRegion: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TransferDepartureSubRegion : StateObject

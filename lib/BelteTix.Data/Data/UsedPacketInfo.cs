@@ -1,4 +1,4 @@
-// UsedPacketInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.UsedPacketInfo: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class UsedPacketInfo

@@ -1,4 +1,4 @@
-// VehicleDeposit: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.VehicleDeposit: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {

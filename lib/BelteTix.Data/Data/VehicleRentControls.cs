@@ -1,4 +1,4 @@
-// VehicleRentControls: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.VehicleRentControls: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class VehicleRentControls

@@ -1,4 +1,4 @@
-// XmlContract: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.XmlContract: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {

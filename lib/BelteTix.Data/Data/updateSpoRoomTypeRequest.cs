@@ -1,4 +1,4 @@
-// updateSpoRoomTypeRequest: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.updateSpoRoomTypeRequest: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
