@@ -1,10 +1,10 @@
-// ForeCastObject: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ForeCastObject: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
     public class ForeCastObject
     {
-        public AccommodationType AccommodationType { get; set; }
+        public int AccommodationType { get; set; }
         public string BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int? BuyInvContractId2 { get; set; }

@@ -1,4 +1,4 @@
-// ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public int? Adult { get; set; }
         public double? Amount { get; set; }
         public int ArrivalId { get; set; }
-        public double? ArrivalTransferPrice { get; set; }
+        public decimal? ArrivalTransferPrice { get; set; }
         public int? Authority { get; set; }
         public int? Baby { get; set; }
         public int? Balloon { get; set; }
