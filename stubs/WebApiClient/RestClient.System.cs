@@ -83,7 +83,10 @@ namespace BelteTix.WebApiClient
         public IntegrationUser GetIntegrationUser(int recId) => ById<IntegrationUser>(recId);
         public void GetIntegrationUsersAsync(Action<List<IntegrationUser>> callback) => Async(All<IntegrationUser>, callback);
         public List<Language> GetLanguagelist() => All<Language>();
-        public List<AgencyLog> GetLogListForMail(string userCode, DateTime date, string tableName, int recId) => Rows<AgencyLog>(Eq("UserCode", userCode), Dates("LogDate", date, date), Eq("TableName", tableName), Eq("RecordId", recId));
+        public List<AgencyLog> GetLogListForMail(string userCode, DateTime date, string tableName, int recId) => Rows<AgencyLog>(Eq("UserCode", userCode), Dates("ActionDate", date, date), Eq("TableName", tableName), Eq("MasterId", recId));
+        /// <summary>The change log of one record (of one field when a field name is given), newest first.</summary>
+        public List<AgencyLog> GetLogList(string tableName, int recId, string fieldName) => Rows<AgencyLog>(Eq("TableName", tableName), Eq("MasterId", recId))
+            .Where(l => string.IsNullOrEmpty(fieldName) || l.FieldName == fieldName).OrderByDescending(l => l.ActionDate).ToList();
         public List<MainRegion> GetMainRegionlist() => All<MainRegion>();
         public List<Market> GetMarketlist() => All<Market>();
         public List<MeetingPlace> GetMeetingPlacelist() => All<MeetingPlace>();

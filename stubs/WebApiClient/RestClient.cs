@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using BelteTix.Data;
 
 namespace BelteTix.WebApiClient
 {
@@ -43,7 +44,40 @@ namespace BelteTix.WebApiClient
 
         T ById<T>(long id) where T : class => id <= 0 ? null : Db.Get<T>(id);
 
-        T Save<T>(T row) where T : class => Db.Save(row, UserName);
+        T Save<T>(T row) where T : class
+        {
+            long id = IdOf(row);
+            var before = id > 0 ? Db.Get<T>(id) : null;
+            var saved = Db.Save(row, UserName);
+            WriteLog(saved, before);
+            return saved;
+        }
+
+        static readonly HashSet<string> unlogged = new HashSet<string> { "RecordDate", "RecordUser", "UpdateDate", "UpdateUser", "State" };
+
+        /// <summary>The change log of a saved row (what LogList and the log mails read): one line for a
+        /// new row, else one line for each plain field whose value changed.</summary>
+        void WriteLog<T>(T saved, T before) where T : class
+        {
+            if (saved == null || typeof(T) == typeof(AgencyLog)) return;
+            var lines = new List<AgencyLog>();
+            AgencyLog Line(string field, object oldValue, object newValue) => new AgencyLog
+            {
+                TableName = typeof(T).Name, MasterId = (int)IdOf(saved), FieldName = field, LongName = field,
+                OldValue = Convert.ToString(oldValue), NewValue = Convert.ToString(newValue),
+                UserCode = UserName, ActionDate = DateTime.Now, PcName = Environment.MachineName
+            };
+            if (before == null)
+                lines.Add(Line("Yeni Kayıt", null, IdOf(saved)));
+            else
+                foreach (var p in typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !unlogged.Contains(p.Name)
+                    && (p.PropertyType.IsValueType || p.PropertyType == typeof(string))))
+                {
+                    object o = p.GetValue(before, null), n = p.GetValue(saved, null);
+                    if (!Equals(o, n)) lines.Add(Line(p.Name, o, n));
+                }
+            if (lines.Count > 0) Db.SaveAll(lines, UserName);
+        }
 
         List<T> SaveAll<T>(IEnumerable<T> rows) where T : class => Db.SaveAll(rows, UserName);
 

@@ -51,6 +51,21 @@ namespace BelteTix.Tests
             return BelteTixMain.bizimUser;
         }
 
+        /// <summary>Gives the logged-in user every action on a new authority "Genel" of the form, as the
+        /// Authority_List and UserRights screens do; returns the authority's id.</summary>
+        public static int Grant(string formName)
+        {
+            var authority = new Authority { FormName = formName, Code = "Genel", Remark = "Genel" };
+            BelteTixMain.rClient.UpdateAuthority(authority);
+            authority = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == formName);
+            var user = BelteTixMain.bizimUser;
+            foreach (islemTipi action in Enum.GetValues(typeof(islemTipi)))
+                user.UserRights.Add(new UserRight { UserId = user.RecId, AuthorityId = authority.RecId, Authority1 = authority, ActionId = (int)action, Authorized = 1, FormName = formName });
+            BelteTixMain.rClient.UpdateUser(user);
+            BelteTixMain.bizimUser = BelteTixMain.rClient.getUserByCode(user.UserCode);
+            return authority.RecId;
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             var found = root.Controls.Find(name, true);
@@ -60,20 +75,30 @@ namespace BelteTix.Tests
     }
 
     /// <summary>Answers the message boxes a screen shows while an action runs (as a user clicking
-    /// the given button) and returns their texts.</summary>
+    /// the given button) and returns their texts; any other dialog the action opens is handed once to
+    /// <paramref name="onDialog"/>, which fills it in and closes it as a user would.</summary>
     static class Dialogs
     {
-        public static List<string> Answer(DialogResult answer, Action action)
+        static bool IsMessageBox(Form f) => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm";
+
+        public static List<string> Answer(DialogResult answer, Action action, Action<Form> onDialog = null)
         {
             var texts = new List<string>();
+            var handled = new HashSet<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => (f.Modal || IsMessageBox(f)) && !handled.Contains(f)).ToList())
                 {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
-                    box.DialogResult = answer;
-                    box.Close();
+                    handled.Add(form);
+                    if (IsMessageBox(form))
+                    {
+                        texts.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form));
+                        form.DialogResult = answer;
+                        form.Close();
+                    }
+                    else if (onDialog != null) onDialog(form);
+                    else form.Close();
                 }
             };
             timer.Start();

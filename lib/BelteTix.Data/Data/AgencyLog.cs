@@ -8,9 +8,10 @@ namespace BelteTix.Data
         public string FieldName { get; set; }
         public string LongName { get; set; }
         public int MasterId { get; set; }
-        public decimal NewValue { get; set; }
-        public decimal OldValue { get; set; }
+        public string NewValue { get; set; }
+        public string OldValue { get; set; }
         public string PcName { get; set; }
+        public string TableName { get; set; }
         public string UserCode { get; set; }
     }
 }

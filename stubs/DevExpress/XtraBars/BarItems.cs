@@ -62,7 +62,7 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public object Tag { get; set; }
         public string Description { get; set; }
-        public string Hint { get; set; }
+        public string Hint { get; set; } = "";
         public Guid CategoryGuid { get; set; }
         public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
         public BarItemPaintStyle PaintStyle { get; set; }
