@@ -58,6 +58,16 @@ namespace DevExpress.XtraEditors
             Controls.Add(Inner);
             ForwardEvents(Inner);
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ParseEmptyForNullable; };
+        }
+
+        /// <summary>An empty edit value is written to a nullable or reference-typed property as null
+        /// (Mono's binding would try DBNull, which such a property does not take).</summary>
+        static void ParseEmptyForNullable(object sender, ConvertEventArgs e)
+        {
+            var t = e.DesiredType;
+            if (e.Value is DBNull && t != null && t != typeof(object) && !t.IsAssignableFrom(typeof(DBNull))
+                && (!t.IsValueType || Nullable.GetUnderlyingType(t) != null)) e.Value = null;
         }
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();

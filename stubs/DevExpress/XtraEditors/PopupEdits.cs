@@ -112,7 +112,16 @@ namespace DevExpress.XtraEditors
             var p = Picker;
             p.Format = DateTimePickerFormat.Custom;
             p.ValueChanged += (s, e) => { if (!UpdatingInner) InnerChanged(FromPicker(p.Value)); };
+            // A date picked while the editor is empty may equal the picker's hidden value (no ValueChanged).
+            p.CloseUp += (s, e) => { if (EditValue == null) InnerChanged(FromPicker(p.Value)); };
             RefreshInner();
+        }
+
+        /// <summary>The shown date text ("" when empty).</summary>
+        public override string Text
+        {
+            get => Inner == null ? "" : EditValue is DateTime d ? d.ToString(ToPickerFormat(FormatString)) : "";
+            set => base.Text = value;
         }
 
         protected override Control CreateInner() => new DateTimePicker();
@@ -250,6 +259,13 @@ namespace DevExpress.XtraEditors
             p.ShowUpDown = true;
             p.ValueChanged += (s, e) => { if (!UpdatingInner) InnerChanged(p.Value); };
             RefreshInner();
+        }
+
+        /// <summary>The shown time text ("" when empty).</summary>
+        public override string Text
+        {
+            get => Inner == null ? "" : EditValue is DateTime d ? d.ToString(Picker.CustomFormat) : "";
+            set => base.Text = value;
         }
 
         protected override Control CreateInner() => new DateTimePicker();
