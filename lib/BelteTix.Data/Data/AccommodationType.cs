@@ -1,11 +1,13 @@
 // BelteTix.Data.AccommodationType: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class AccommodationType
+    public class AccommodationType : StateObject
     {
         public double Adult { get; set; }
-        public static int AllRoom { get; set; }
+        /// <summary>Accommodation type code of prices given for the whole room.</summary>
+        public const int AllRoom = 1;
         public int? Child { get; set; }
         public byte? Child1Begin { get; set; }
         public byte? Child1End { get; set; }
@@ -26,7 +28,9 @@ namespace BelteTix.Data
         public byte Child6End { get; set; }
         public decimal Child6Percent { get; set; }
         public string ChildInfo { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractRoomPrice> ContractRoomPrices { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ContractRoomType ContractRoomType { get; set; }
         public int ContractRoomTypeId { get; set; }
         public double? Multiplier { get; set; }

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class B2CHotelModuleGroup
+    public class B2CHotelModuleGroup : StateObject
     {
         public List<B2CHotelModuleGroupItem> B2CHotelModuleGroupItem { get; set; }
         public int Child { get; set; }

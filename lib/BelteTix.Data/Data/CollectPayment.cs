@@ -1,8 +1,9 @@
 // BelteTix.Data.CollectPayment: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class CollectPayment
+    public class CollectPayment : StateObject
     {
         public double Amount { get; set; }
         public string Code1 { get; set; }
@@ -16,9 +17,14 @@ namespace BelteTix.Data
         public double LocalAmount { get; set; }
         public int PayType { get; set; }
         public int ProcessType { get; set; }
-        public decimal? Rate { get; set; }
+        public double? Rate { get; set; }
         public int RecId { get; set; }
         public string? Remark { get; set; }
         public State State { get; set; }
+        public int Id { get; set; }
+        public int Deleted { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
+        public Ticket Ticket { get; set; }
+        public int TicketId { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class CommissionFilter
+    public class CommissionFilter : StateObject
     {
         public int CommissionId { get; set; }
         public DateTime? DateTimeValue { get; set; }

@@ -6,5 +6,7 @@ namespace BelteTix.Data
     {
         public DateTime Date { get; set; }
         public DateTime Std { get; set; }
+        public DateTime StayDate { get; set; }
+        public int SoldRoom { get; set; }
     }
 }

@@ -40,5 +40,6 @@ namespace BelteTix.Data
         public string StdFam { get; set; }
         public string UpCode { get; set; }
         public string UpCodpnew { get; set; }
+        public int Sira { get; set; }
     }
 }

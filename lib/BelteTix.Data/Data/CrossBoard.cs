@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class CrossBoard
+    public class CrossBoard : StateObject
     {
         public DateTime BeginDate { get; set; }
         public int BoardRecId { get; set; }

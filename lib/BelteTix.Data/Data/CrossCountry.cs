@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class CrossCountry
     {
         public string OperatorCountryCode { get; set; }
+        public int? CountryRecId { get; set; }
     }
 }

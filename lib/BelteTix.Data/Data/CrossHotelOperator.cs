@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class CrossHotelOperator
+    public class CrossHotelOperator : StateObject
     {
         public int Authority { get; set; }
         public DateTime BeginDate { get; set; }

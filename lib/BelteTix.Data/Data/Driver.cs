@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class Driver
     {
         public string DriverName { get; set; }
+        public string DriverCode { get; set; }
     }
 }

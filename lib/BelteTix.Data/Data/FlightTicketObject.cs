@@ -21,5 +21,8 @@ namespace BelteTix.Data
         public DateTime SaleDate { get; set; }
         public DateTime TakeOffTime { get; set; }
         public int TicketId { get; set; }
+        public int ReturnCost { get; set; }
+        public int TicketCost { get; set; }
+        public int TicketPrice { get; set; }
     }
 }

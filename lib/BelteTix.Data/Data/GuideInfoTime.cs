@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class GuideInfoTime
+    public class GuideInfoTime : StateObject
     {
         public string CompanyCode { get; set; }
         public DateTime InfoDate { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class InvoiceMatch
+    public class InvoiceMatch : StateObject
     {
         public int AccInt { get; set; }
         public bool AccomTaxIncluded { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class MainRegion
+    public class MainRegion : StateObject
     {
         public int? Authority { get; set; }
         public string Code { get; set; }

@@ -10,5 +10,6 @@ namespace BelteTix.Data
         public string Titler { get; set; }
         public string TransferRemark { get; set; }
         public string Voucher { get; set; }
+        public string Age { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class OnlyTransfer : NotifyingRecord
+    public class OnlyTransfer : NotifyingRecord, StateObject
     {
         public int? Authority { get => authority_; set => Set(ref authority_, value); }
         public DateTime? BeginDate { get => beginDate_; set => Set(ref beginDate_, value); }

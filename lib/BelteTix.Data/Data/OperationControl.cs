@@ -16,5 +16,6 @@ namespace BelteTix.Data
         public int? TourId { get; set; }
         public bool TvLock { get; set; }
         public double TvRate { get; set; }
+        public int InvoiceAmount { get; set; }
     }
 }

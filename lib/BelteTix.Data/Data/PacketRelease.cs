@@ -1,9 +1,10 @@
 // BelteTix.Data.PacketRelease: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class PacketRelease
+    public class PacketRelease : StateObject
     {
         public DateTime BeginDate { get; set; }
         public int DayNumber { get; set; }
@@ -13,5 +14,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string RoomRemark { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
+        public Packet Packet { get; set; }
     }
 }

@@ -34,5 +34,6 @@ namespace BelteTix.Data
         public string StopSaleErrorCode { get; set; }
         public string StopSaleRemark { get; set; }
         public int TransferPrice { get; set; }
+        public decimal TotalPrice { get; set; }
     }
 }

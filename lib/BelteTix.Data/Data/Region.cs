@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class Region
+    public class Region : StateObject
     {
         public int Authority { get; set; }
         public string Code3 { get; set; }

@@ -1,8 +1,9 @@
 // BelteTix.Data.ResDailyDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class ResDailyDetail
+    public class ResDailyDetail : StateObject
     {
         public double? Amount { get; set; }
         public double? BasicRoomPrice { get; set; }
@@ -19,9 +20,11 @@ namespace BelteTix.Data
         public double? Rate { get; set; }
         public int RecId { get; set; }
         public int? ResDetailId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ReservationDetail ReservationDetail { get; set; }
         public State State { get; set; }
         public DateTime? StayDate { get; set; }
         public int? StayDay { get; set; }
+        public int ReservationDetailId { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 // BelteTix.Data.ReservationDetailInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class ReservationDetailInfo
@@ -9,12 +10,13 @@ namespace BelteTix.Data
         public int? Adult { get; set; }
         public double? Amount { get; set; }
         public int ArrivalId { get; set; }
-        public double? ArrivalTransferPrice { get; set; }
+        public decimal? ArrivalTransferPrice { get; set; }
         public int? Authority { get; set; }
         public int? Baby { get; set; }
         public int? Balloon { get; set; }
         public int? BoardId { get; set; }
         public int BoardPrice { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetailInfo> Breakdown { get; set; }
         public double? BuyAmount { get; set; }
         public string BuyArrivalTransferCurrency { get; set; }
@@ -28,7 +30,7 @@ namespace BelteTix.Data
         public DateTime BuyDueDate { get; set; }
         public int BuyHotelExtraCurrency { get; set; }
         public int BuyHotelExtraCurrencyId { get; set; }
-        public double? BuyHotelExtraPrice { get; set; }
+        public decimal? BuyHotelExtraPrice { get; set; }
         public object? BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int BuyInvoiceCurrency { get; set; }
@@ -101,7 +103,7 @@ namespace BelteTix.Data
         public string Pricing { get; set; }
         public int PrintState { get; set; }
         public int ProductId { get; set; }
-        public int RealEuroRate { get; set; }
+        public decimal RealEuroRate { get; set; }
         public int RecId { get; set; }
         public DateTime? RecordDate { get; set; }
         public int RecordSource { get; set; }
@@ -130,7 +132,7 @@ namespace BelteTix.Data
         public DateTime SaleDueDate { get; set; }
         public int SaleHotelExtraCurrency { get; set; }
         public int SaleHotelExtraCurrencyId { get; set; }
-        public double? SaleHotelExtraPrice { get; set; }
+        public decimal? SaleHotelExtraPrice { get; set; }
         public int? SaleInvContractId { get; set; }
         public int SaleInvoiceCurrency { get; set; }
         public double? SaleInvoiceDifference { get; set; }

@@ -1,7 +1,8 @@
 // BelteTix.Data.SINRoomTypeTranslation: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class SINRoomTypeTranslation
+    public class SINRoomTypeTranslation : StateObject
     {
         public int? Authority { get; set; }
         public string Authority1 { get; set; }
@@ -12,6 +13,7 @@ namespace BelteTix.Data
         public string Name { get; set; }
         public string RoomSize { get; set; }
         public int RoomTypeId { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public SINRoomType SINRoomType { get; set; }
         public State State { get; set; }
     }

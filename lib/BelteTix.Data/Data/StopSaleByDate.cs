@@ -4,11 +4,11 @@ namespace BelteTix.Data
 {
     public class StopSaleByDate
     {
-        public string Accommodation { get; set; }
+        public int Accommodation { get; set; }
         public string AccommodationRemark { get; set; }
-        public int BeginDate { get; set; }
+        public DateTime BeginDate { get; set; }
         public DateTime Date { get; set; }
-        public int EndDate { get; set; }
+        public DateTime EndDate { get; set; }
         public string HotelId { get; set; }
         public int OperatorId { get; set; }
         public int RoomTypeId { get; set; }

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class StopSaleRoom
+    public class StopSaleRoom : StateObject
     {
         public int? Accommodation { get; set; }
         public string AccommodationRemark { get; set; }

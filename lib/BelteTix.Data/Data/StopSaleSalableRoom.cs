@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class StopSaleSalableRoom
+    public class StopSaleSalableRoom : StateObject
     {
         public bool FreeSale { get; set; }
         public int HotelId { get; set; }
@@ -16,6 +16,6 @@ namespace BelteTix.Data
         public int SalableRoom { get; set; }
         public DateTime SoldDate { get; set; }
         public State State { get; set; }
-        public int StopId { get; set; }
+        public bool StopId { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Supplier
+    public class Supplier : StateObject
     {
         public int? Authority { get; set; }
         public int RecId { get; set; }

@@ -2,10 +2,10 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TempReservation
+    public class TempReservation : StateObject
     {
         public DateTime Code1 { get; set; }
-        public bool? Code2 { get; set; }
+        public string Code2 { get; set; }
         public string JData { get; set; }
         public string Operator { get; set; }
         public int RecId { get; set; }

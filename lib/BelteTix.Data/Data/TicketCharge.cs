@@ -1,9 +1,10 @@
 // BelteTix.Data.TicketCharge: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class TicketCharge
+    public class TicketCharge : StateObject
     {
         public int Adult { get; set; }
         public int? Amount { get; set; }
@@ -31,6 +32,7 @@ namespace BelteTix.Data
         public int SupplierId { get; set; }
         public List<SupplierInvoice> SupplierInvoices { get; set; }
         public DateTime SupplierTime { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int? TicketId { get; set; }
         public int TourChargeId { get; set; }

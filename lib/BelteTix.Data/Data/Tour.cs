@@ -1,9 +1,10 @@
 // BelteTix.Data.Tour: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class Tour : NotifyingRecord
+    public class Tour : NotifyingRecord, StateObject
     {
         public int? Authority { get => authority_; set => Set(ref authority_, value); }
         public int? BabyBegin { get => babyBegin_; set => Set(ref babyBegin_, value); }
@@ -27,6 +28,7 @@ namespace BelteTix.Data
         public int? ShoppingAge { get => shoppingAge_; set => Set(ref shoppingAge_, value); }
         public State State { get => state_; set => Set(ref state_, value); }
         public string TourCode { get => tourCode_; set => Set(ref tourCode_, value); }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TourDate> TourDates { get => tourDates_; set => Set(ref tourDates_, value); }
         public string TourName { get => tourName_; set => Set(ref tourName_, value); }
         public List<TourPacket> TourPackets { get => tourPackets_; set => Set(ref tourPackets_, value); }
@@ -58,5 +60,13 @@ namespace BelteTix.Data
         private string tourName_;
         private List<TourPacket> tourPackets_;
         private List<TourPrice> tourPrices_;
+        public string Remark { get => remark_; set => Set(ref remark_, value); }
+        public int ShopNecessary { get => shopNecessary_; set => Set(ref shopNecessary_, value); }
+        public int SupplierNecessary { get => supplierNecessary_; set => Set(ref supplierNecessary_, value); }
+        public string TicketRemark { get => ticketRemark_; set => Set(ref ticketRemark_, value); }
+        private string remark_;
+        private int shopNecessary_;
+        private int supplierNecessary_;
+        private string ticketRemark_;
     }
 }

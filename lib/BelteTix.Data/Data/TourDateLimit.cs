@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourDateLimit
+    public class TourDateLimit : StateObject
     {
         public int Limit { get; set; }
         public int Limit2 { get; set; }

@@ -8,5 +8,8 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public string yet { get; set; }
+        public int TAdult { get; set; }
+        public int TBaby { get; set; }
+        public int TChild { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourQuotation
+    public class TourQuotation : StateObject
     {
         public int Adult { get; set; }
         public int Baby { get; set; }

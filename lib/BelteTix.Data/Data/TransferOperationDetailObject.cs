@@ -1,5 +1,6 @@
 // BelteTix.Data.TransferOperationDetailObject: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class TransferOperationDetailObject
@@ -14,11 +15,12 @@ namespace BelteTix.Data
         public int ReservationDetailId { get; set; }
         public int? SrcNoShow { get; set; }
         public DateTime SrcTransferDate { get; set; }
-        public object Titler { get; set; }
+        public string Titler { get; set; }
         public int TourGuideId { get; set; }
         public int? TourVehicleId { get; set; }
         public int? TransferArrId { get; set; }
         public string TvRemark { get; set; }
         public int VehicleType { get; set; }
+        public string Voucher { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TransferPrice : NotifyingRecord
+    public class TransferPrice : NotifyingRecord, StateObject
     {
         public string ArrivalRegionRemark { get => arrivalRegionRemark_; set => Set(ref arrivalRegionRemark_, value); }
         public byte BuySale { get => buySale_; set => Set(ref buySale_, value); }

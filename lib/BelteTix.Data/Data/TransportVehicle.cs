@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TransportVehicle
+    public class TransportVehicle : StateObject
     {
         public int Adult { get; set; }
         public int Baby { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class VehicleKilometer
+    public class VehicleKilometer : StateObject
     {
         public DateTime DateBegin { get; set; }
         public DateTime DateEnd { get; set; }

@@ -1,9 +1,9 @@
 // BelteTix.Data.WebTour: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class WebTour
+    public class WebTour : StateObject
     {
-        public string Category { get; set; }
+        public int Category { get; set; }
         public string Code { get; set; }
         public int CurrencyId { get; set; }
         public bool IsActive { get; set; }

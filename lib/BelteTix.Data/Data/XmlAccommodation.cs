@@ -5,5 +5,11 @@ namespace BelteTix.Data
     {
         public string PeriodBegin { get; set; }
         public string PeriodEnd { get; set; }
+        public int Child { get; set; }
+        public int Price { get; set; }
+        public RoomType RoomType { get; set; }
+        public int Adult { get; set; }
+        public int BasicRoomPrice { get; set; }
+        public string Room { get; set; }
     }
 }
