@@ -143,8 +143,16 @@ namespace DevExpress.XtraEditors
 
         protected bool UpdatingInner => updatingInner;
 
-        /// <summary>Applies the repository item's settings to the inner control.</summary>
-        protected virtual void ApplyProperties() => RefreshInner();
+        /// <summary>Applies the repository item's settings (and the colours its appearance says to use)
+        /// to the inner control.</summary>
+        protected virtual void ApplyProperties()
+        {
+            var a = Properties.Appearance;
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) Inner.BackColor = a.BackColor;
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) Inner.ForeColor = a.ForeColor;
+            if (a.Options.UseFont && a.Font != null) Inner.Font = a.Font;
+            RefreshInner();
+        }
 
         /// <summary>Runs the editor's validation (Validating, then Validated when not cancelled).</summary>
         public void BeginInit() => Properties.BeginInit();
@@ -264,7 +272,6 @@ namespace DevExpress.XtraEditors
                 t.ReadOnly = p.ReadOnly || (p is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
                 t.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
                 t.PasswordChar = p.PasswordChar;
-                if (p.GetType() == typeof(RepositoryItemTextEdit) && !p.Appearance.BackColor.IsEmpty) t.BackColor = p.Appearance.BackColor;
             }
             base.ApplyProperties();
         }
