@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The base of all editors: an EditValue shown by a hosted Windows Forms control.
-    /// Changing the value (by code or by the user) raises EditValueChanging and EditValueChanged.</summary>
+    /// Changing the value (by code or by the user) raises EditValueChanged.</summary>
     public partial class BaseEdit : Control, ISupportInitialize
     {
         object editValue;
@@ -154,18 +154,9 @@ namespace DevExpress.XtraEditors
             RefreshInner();
         }
 
-        /// <summary>Runs the editor's validation (Validating, then Validated when not cancelled).</summary>
         public void BeginInit() => Properties.BeginInit();
         public void EndInit() => Properties.EndInit();
 
-        public bool DoValidate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (e.Cancel) return false;
-            OnValidated(EventArgs.Empty);
-            return true;
-        }
         public virtual void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); }
         public virtual void Reset() => EditValue = null;
 

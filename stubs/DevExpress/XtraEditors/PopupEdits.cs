@@ -291,7 +291,8 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void ApplyProperties() { Picker.Enabled = !Properties.ReadOnly; base.ApplyProperties(); }
-        protected override void OnSpin(bool up) => Time = (EditValue is DateTime d ? d : DateTime.Today).AddMinutes(up ? 1 : -1);
+        /// <summary>The picker's own up/down buttons and keys change the time; Spin is only raised.</summary>
+        protected override void OnSpin(bool up) { }
     }
 
     /// <summary>One entry of a ComboBox that stands for a data row or an item.</summary>
