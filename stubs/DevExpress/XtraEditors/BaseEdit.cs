@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The base of all editors: an EditValue shown by a hosted Windows Forms control.
-    /// Changing the value (by code or by the user) raises EditValueChanging and EditValueChanged.</summary>
+    /// Changing the value (by code or by the user) raises EditValueChanged.</summary>
     public partial class BaseEdit : Control, ISupportInitialize
     {
         object editValue;
@@ -58,6 +58,16 @@ namespace DevExpress.XtraEditors
             Controls.Add(Inner);
             ForwardEvents(Inner);
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ParseEmptyForNullable; };
+        }
+
+        /// <summary>An empty edit value is written to a nullable or reference-typed property as null
+        /// (Mono's binding would try DBNull, which such a property does not take).</summary>
+        static void ParseEmptyForNullable(object sender, ConvertEventArgs e)
+        {
+            var t = e.DesiredType;
+            if (e.Value is DBNull && t != null && t != typeof(object) && !t.IsAssignableFrom(typeof(DBNull))
+                && (!t.IsValueType || Nullable.GetUnderlyingType(t) != null)) e.Value = null;
         }
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
@@ -133,21 +143,20 @@ namespace DevExpress.XtraEditors
 
         protected bool UpdatingInner => updatingInner;
 
-        /// <summary>Applies the repository item's settings to the inner control.</summary>
-        protected virtual void ApplyProperties() => RefreshInner();
+        /// <summary>Applies the repository item's settings (and the colours its appearance says to use)
+        /// to the inner control.</summary>
+        protected virtual void ApplyProperties()
+        {
+            var a = Properties.Appearance;
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) Inner.BackColor = a.BackColor;
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) Inner.ForeColor = a.ForeColor;
+            if (a.Options.UseFont && a.Font != null) Inner.Font = a.Font;
+            RefreshInner();
+        }
 
-        /// <summary>Runs the editor's validation (Validating, then Validated when not cancelled).</summary>
         public void BeginInit() => Properties.BeginInit();
         public void EndInit() => Properties.EndInit();
 
-        public bool DoValidate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (e.Cancel) return false;
-            OnValidated(EventArgs.Empty);
-            return true;
-        }
         public virtual void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); }
         public virtual void Reset() => EditValue = null;
 
@@ -254,7 +263,6 @@ namespace DevExpress.XtraEditors
                 t.ReadOnly = p.ReadOnly || (p is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
                 t.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
                 t.PasswordChar = p.PasswordChar;
-                if (p.GetType() == typeof(RepositoryItemTextEdit) && !p.Appearance.BackColor.IsEmpty) t.BackColor = p.Appearance.BackColor;
             }
             base.ApplyProperties();
         }
