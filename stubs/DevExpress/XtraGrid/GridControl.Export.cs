@@ -17,7 +17,6 @@ namespace DevExpress.XtraGrid
         public void ExportToText(string filePath) => ExportView?.ExportToText(filePath);
         public void ExportToPdf(string filePath) => ExportView?.ExportToPdf(filePath);
         public void ExportToPdf(Stream stream) => ExportView?.ExportToPdf(stream);
-        public bool IsPrintingAvailable => true;
         public void ShowPrintPreview() => ExportView?.ShowPrintPreview();
         public void ShowRibbonPrintPreview() => ExportView?.ShowRibbonPrintPreview();
         public void Print() => ExportView?.Print();

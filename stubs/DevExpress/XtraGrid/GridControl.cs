@@ -68,12 +68,8 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelTree LevelTree { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public GridControlNavigator EmbeddedNavigator { get; } = new GridControlNavigator();
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public bool UseDisabledStatePainter { get; set; } = true;
 
         /// <summary>Adds a view to the control's views (the designer's view.GridControl = grid does this).</summary>
         internal void RegisterView(BaseView view)
@@ -203,8 +199,6 @@ namespace DevExpress.XtraGrid
         public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; }
         public GridLevelNode Parent { get; internal set; }
-        public bool IsRootLevel => Parent == null;
-        public bool HasChildren => Nodes.Count > 0;
     }
 
     public partial class GridLevelTree : GridLevelNode

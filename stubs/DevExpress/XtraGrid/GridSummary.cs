@@ -96,7 +96,6 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat, object tag)
             : this(summaryType, fieldName, showInGroupColumnFooter, displayFormat) { Tag = tag; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
-        public string ShowInGroupColumnFooterName => ShowInGroupColumnFooter?.Name;
     }
 
     public partial class GridSummaryItemCollection : CollectionBase, IEnumerable<GridSummaryItem>

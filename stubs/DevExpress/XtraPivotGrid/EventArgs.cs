@@ -16,7 +16,6 @@ namespace DevExpress.XtraPivotGrid
         public object Value { get; }
         public PivotGridValueType ValueType { get; }
         public string DisplayText { get; set; }
-        public bool IsColumn => Field != null && Field.Area == PivotArea.ColumnArea;
     }
 
     /// <summary>A computed cell: where it is and what it holds.</summary>
@@ -29,7 +28,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridField ColumnField => Cell.ColumnField;
         public int RowIndex => Cell.RowIndex;
         public int ColumnIndex => Cell.ColumnIndex;
-        public int RowFieldIndex => Cell.RowField?.AreaIndex ?? -1;
         public int ColumnFieldIndex => Cell.ColumnField?.AreaIndex ?? -1;
         public PivotGridValueType RowValueType => Cell.RowValueType;
         public PivotGridValueType ColumnValueType => Cell.ColumnValueType;
@@ -76,8 +74,6 @@ namespace DevExpress.XtraPivotGrid
         public string FieldName => Cell.DataField?.FieldName;
         public PivotGridField RowField => Cell.RowField;
         public PivotGridField ColumnField => Cell.ColumnField;
-        public object RowFieldValue => Cell.RowField == null ? null : Cell.GetFieldValue(Cell.RowField);
-        public object ColumnFieldValue => Cell.ColumnField == null ? null : Cell.GetFieldValue(Cell.ColumnField);
         public object CustomValue { get; set; }
     }
 

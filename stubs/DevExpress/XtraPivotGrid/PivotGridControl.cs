@@ -240,7 +240,6 @@ namespace DevExpress.XtraPivotGrid
         public void ExportToHtml(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteHtml(w)); }
         public void ExportToCsv(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteCsv(w, ",")); }
         public void ExportToText(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteText(w)); }
-        public bool IsPrintingAvailable => true;
         public void ShowPrintPreview() => GridPrintPreview.Show(ExportTable(), FindForm());
         public void ShowRibbonPrintPreview() => ShowPrintPreview();
         public void Print() => GridPrintPreview.Print(ExportTable());
@@ -285,8 +284,6 @@ namespace DevExpress.XtraPivotGrid
     {
         public bool ShowRowGrandTotals { get; set; } = true;
         public bool ShowColumnGrandTotals { get; set; } = true;
-        public bool ShowRowTotals { get; set; } = true;
-        public bool ShowColumnTotals { get; set; } = true;
         public bool ShowDataHeaders { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowRowHeaders { get; set; } = true;

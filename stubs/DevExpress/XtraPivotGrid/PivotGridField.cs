@@ -77,10 +77,6 @@ namespace DevExpress.XtraPivotGrid
         public AppearanceObject Cell { get; } = new AppearanceObject();
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject Value { get; } = new AppearanceObject();
-        public AppearanceObject ValueTotal { get; } = new AppearanceObject();
-        public AppearanceObject ValueGrandTotal { get; } = new AppearanceObject();
-        public AppearanceObject CellTotal { get; } = new AppearanceObject();
-        public AppearanceObject CellGrandTotal { get; } = new AppearanceObject();
     }
 
     public partial class PivotGridFieldOptionsEx
@@ -90,9 +86,6 @@ namespace DevExpress.XtraPivotGrid
         public DefaultBoolean AllowFilter { get; set; }
         public DefaultBoolean AllowSort { get; set; }
         public DefaultBoolean AllowExpand { get; set; }
-        public bool ShowGrandTotal { get; set; } = true;
-        public bool ShowTotals { get; set; } = true;
-        public bool ShowValues { get; set; } = true;
     }
 
     /// <summary>The fields of a pivot grid, reached by position or by field (or component) name.</summary>

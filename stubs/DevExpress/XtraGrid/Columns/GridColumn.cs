@@ -31,12 +31,10 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get => caption ?? ""; set { caption = value; View?.OnColumnChanged(this, false); } }
         /// <summary>The header text: the caption, or the field name split into words when there is none.</summary>
         public string GetCaption() => !string.IsNullOrEmpty(caption) ? caption : SplitWords(FieldName);
-        public string GetTextCaption() => GetCaption();
         public string ToolTip { get; set; }
         public string CustomizationCaption { get; set; }
         public object Tag { get; set; }
         public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
-        public int ColumnHandle => AbsoluteIndex;
 
         public bool Visible
         {
@@ -61,25 +59,18 @@ namespace DevExpress.XtraGrid.Columns
         int width = 75;
         public int Width { get => width; set { width = value; View?.OnColumnChanged(this, false); } }
         public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
-        public int VisibleWidth => Width;
         public FixedStyle Fixed { get; set; }
 
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo GroupFormat { get; } = new FormatInfo();
 
         RepositoryItem columnEdit;
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; View?.OnColumnChanged(this, false); } }
-        public RepositoryItem RealColumnEdit => ColumnEdit;
 
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         string unboundExpression = "";
         public string UnboundExpression { get => unboundExpression; set { unboundExpression = value ?? ""; View?.OnColumnChanged(this, true); } }
         public bool IsUnbound => UnboundType != DevExpress.Data.UnboundColumnType.Bound;
-        public bool ShowUnboundExpressionMenu { get; set; }
 
-        /// <summary>The type of the column's values: the bound property's type or the unbound type.</summary>
-        public Type ColumnType => View?.GetColumnType(this) ?? typeof(object);
 
         internal DevExpress.Data.ColumnSortOrder sortOrderRaw;
         internal int sortIndexRaw = -1;
@@ -123,13 +114,10 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
-        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
         public DevExpress.XtraGrid.Views.Grid.ColumnImageOptions ImageOptions { get; } = new DevExpress.XtraGrid.Views.Grid.ColumnImageOptions();
         public System.Drawing.Image Image { get; set; }
-        public System.Drawing.StringAlignment ImageAlignment { get; set; }
 
         public void BestFit() => View?.BestFitColumn(this);
-        public void ClearFilter() => FilterInfo = ColumnFilterInfo.Empty;
         public override string ToString() => GetCaption();
 
         internal static string SplitWords(string s)
@@ -159,44 +147,21 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowGroup { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool ShowInExpressionEditor { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
-        public bool Printable { get; set; } = true;
         public bool TabStop { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public DefaultBoolean AllowMerge { get; set; }
         public DefaultBoolean AllowCellMerge { get; set; }
-        public DefaultBoolean AllowSummaryMenu { get; set; }
-        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowEditorButtonMode { get; set; }
     }
 
     public partial class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
-        public bool AllowFilterModeChanging { get; set; }
         public DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
         public DevExpress.XtraGrid.Columns.FilterPopupMode FilterPopupMode { get; set; }
-        public bool ShowEmptyDateFilter { get; set; }
-        public bool ShowBlanksFilterItems { get; set; }
     }
 
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith, DoesNotContain, DoesNotEqual, Greater, GreaterOrEqual, Less, LessOrEqual }
     public enum FilterPopupMode { Default, List, CheckedList, DateSmart, Date, DateAlt, Excel }
-
-    public partial class OptionsColumnEditForm
-    {
-        public bool Visible { get; set; } = true;
-        public int RowSpan { get; set; } = 1;
-        public int ColumnSpan { get; set; } = 1;
-        public bool StartNewRow { get; set; }
-        public string Caption { get; set; }
-    }
 
     /// <summary>A column's filter: a criteria string over the view's fields.</summary>
     public partial class ColumnFilterInfo
@@ -209,7 +174,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnFilterType Type { get; }
         public object Value { get; }
         public string FilterString { get; } = "";
-        public string FilterDisplayText => FilterString;
         public bool IsEmpty => string.IsNullOrWhiteSpace(FilterString);
         public override string ToString() => FilterString;
     }

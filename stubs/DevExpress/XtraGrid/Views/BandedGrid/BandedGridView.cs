@@ -24,8 +24,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new BandedGridColumnCollection Columns => (BandedGridColumnCollection)base.Columns;
         protected override GridColumnCollection CreateColumnCollection() => new BandedGridColumnCollection(this);
         public override GridColumn CreateColumn() => new BandedGridColumn();
-        public int BandPanelRowHeight { get; set; } = -1;
-        public int MinBandPanelRowCount { get; set; }
 
         /// <summary>The visible bands' visible columns, left to right (a band's columns in its order).</summary>
         public override GridColumnReadOnlyCollection VisibleColumns
@@ -86,10 +84,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
 
         internal void SetOwnerBandCore(GridBand band) => ownerBand = band;
-        public int ColVIndex { get => OwnerBand?.Columns.IndexOf(this) ?? -1; set { } }
         public int RowIndex { get; set; }
         public int RowCount { get; set; } = 1;
-        public bool AutoFillDown { get; set; }
         public new BandedGridView View => base.View as BandedGridView;
     }
 
@@ -128,13 +124,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBandColumnCollection Columns { get; }
         public GridBandCollection Children { get; }
         public GridBand ParentBand { get; internal set; }
-        public bool HasChildren => Children.Count > 0;
         public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
         public OptionsBand OptionsBand { get; } = new OptionsBand();
         public GridBandImageOptions ImageOptions { get; } = new GridBandImageOptions();
         internal GridBandCollection Collection { get; set; }
         public BandedGridView View => Collection?.View ?? ParentBand?.View;
-        public string GetTextCaption() => Caption;
         public override string ToString() => Caption;
     }
 
@@ -142,12 +136,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowPress { get; set; } = true;
         public bool AllowHotTrack { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool AllowChangeParent { get; set; }
     }
 
     public partial class GridBandImageOptions
@@ -175,9 +166,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void Remove(GridBand band) { if (List.Contains(band)) List.Remove(band); }
         public bool Contains(GridBand band) => List.Contains(band);
         public int IndexOf(GridBand band) => List.IndexOf(band);
-        public GridBand FirstVisibleBand => VisibleBands().FirstOrDefault();
-        public GridBand LastVisibleBand => VisibleBands().LastOrDefault();
-        public int VisibleBandCount => VisibleBands().Count;
 
         internal List<GridBand> VisibleBands() => this.Where(b => b.Visible).ToList();
 
@@ -222,7 +210,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void Remove(BandedGridColumn column) { if (column.OwnerBand == band) column.OwnerBand = null; }
         public bool Contains(BandedGridColumn column) => InnerList.Contains(column);
         public int IndexOf(BandedGridColumn column) => InnerList.IndexOf(column);
-        public int VisibleColumnCount => this.Count(c => c.Visible);
         internal void AddCore(BandedGridColumn c) { if (!InnerList.Contains(c)) InnerList.Add(c); band.View?.OnBandsChanged(); }
         internal void RemoveCore(BandedGridColumn c) { InnerList.Remove(c); band.View?.OnBandsChanged(); }
         public new IEnumerator<BandedGridColumn> GetEnumerator() { foreach (BandedGridColumn c in InnerList) yield return c; }

@@ -16,7 +16,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public string ViewCaption { get; set; } = "";
         public string LevelName { get; internal set; } = "";
-        public virtual string DetailLevelName => LevelName;
 
         /// <summary>The control that shows this view (set by the designer or by GridControl.MainView).</summary>
         public GridControl GridControl
@@ -31,10 +30,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public BaseView ParentView { get; internal set; }
         public object SourceRow { get; internal set; }
         public int SourceRowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public bool IsFocusedView => gridControl != null && gridControl.FocusedView == this;
-        public virtual bool IsVisible => gridControl != null && gridControl.MainView == this;
         public virtual bool Editable => true;
-        public bool IsDefaultState => true;
 
         public virtual void BeginInit() => initCount++;
         public virtual void EndInit() { if (initCount > 0 && --initCount == 0) OnEndInit(); }
@@ -42,9 +38,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public virtual void BeginUpdate() => updateCount++;
         public virtual void EndUpdate() { if (updateCount > 0 && --updateCount == 0) LayoutChanged(); }
-        public void CancelUpdate() { if (updateCount > 0) updateCount--; }
-        public virtual void BeginDataUpdate() => BeginUpdate();
-        public virtual void EndDataUpdate() { RefreshData(); EndUpdate(); }
 
         public virtual object GetRow(int rowHandle) => null;
         public object GetFocusedRow() => GetRow(FocusedRowHandleCore);
@@ -58,12 +51,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Redraws the rows without rebuilding them.</summary>
         public virtual void Invalidate() { if (!IsInitializing) gridControl?.InvalidateDisplay(this); }
-        public void InvalidateRect(System.Drawing.Rectangle r) => Invalidate();
         public void Refresh() => Invalidate();
 
         public void Focus() => gridControl?.Focus();
-        public virtual void SynchronizeVisual(BaseView source) { }
-        public virtual void SynchronizeData(BaseView source) { }
         public virtual void Assign(BaseView v, bool copyEvents) { }
 
         public event EventHandler Click;

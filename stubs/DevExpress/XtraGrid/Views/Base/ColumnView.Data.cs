@@ -345,28 +345,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int RowCount { get { EnsureRows(); return rows.Count; } }
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => GetDataSourceRowIndex(rowHandle) >= 0;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-        public bool IsRowVisible(int rowHandle) => IsValidRowHandle(rowHandle);
-        public int GetVisibleRowHandle(int rowVisibleIndex) => rowVisibleIndex >= 0 && rowVisibleIndex < RowCount ? rowVisibleIndex : GridControl.InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? (rowHandle == GridControl.NewItemRowHandle ? RowCount : rowHandle) : -1;
-        public int GetNextVisibleRow(int rowVisibleIndex) => rowVisibleIndex + 1 < RowCount ? rowVisibleIndex + 1 : GridControl.InvalidRowHandle;
-        public int GetPrevVisibleRow(int rowVisibleIndex) => rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < RowCount ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
-        public int GetRowLevel(int rowHandle) => 0;
         public int LocateByValue(string fieldName, object value) => LocateByValue(0, Columns.ColumnByFieldName(fieldName), value);
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
             if (column == null) return GridControl.InvalidRowHandle;
             for (int h = Math.Max(0, startRowHandle); h < RowCount; h++)
                 if (GridExpression.Compare(GetRowCellValue(h, column), value) == 0) return h;
-            return GridControl.InvalidRowHandle;
-        }
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
-        {
-            for (int h = Math.Max(0, startRowHandle); h < RowCount; h++)
-                if (GetRowCellDisplayText(h, column) == text) return h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -382,7 +369,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
-        public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName);
@@ -390,7 +376,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedValue() => FocusedColumn == null ? null : GetFocusedRowCellValue(FocusedColumn);
-        public object FocusedValue => GetFocusedValue();
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
@@ -401,7 +386,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public string GetFocusedDisplayText() => FocusedColumn == null ? "" : GetFocusedRowCellDisplayText(FocusedColumn);
 
         /// <summary>The text a cell shows: the editor's text for the value (lookup display member,
         /// format), then the CustomColumnDisplayText handlers' say.</summary>
@@ -454,12 +438,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void RefreshRow(int rowHandle) => Invalidate();
         public void RefreshRowCell(int rowHandle, GridColumn column) => Invalidate();
-        public void InvalidateRow(int rowHandle) => Invalidate();
-        public void InvalidateRowCell(int rowHandle, GridColumn column) => Invalidate();
-        public void InvalidateRows() => Invalidate();
         public void UpdateTotalSummary() => Invalidate();
         public void UpdateSummary() => Invalidate();
-        public void UpdateGroupSummary() => Invalidate();
 
         // ---- adding and deleting rows ----
 
@@ -534,17 +514,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return false;
         }
 
-        public void CancelUpdateCurrentRow()
-        {
-            if (pendingNewIndex < 0) return;
-            var row = list[pendingNewIndex];
-            if (list is ICancelAddNew can) can.CancelNew(pendingNewIndex);
-            else if (row is IEditableObject eo) eo.CancelEdit();
-            if (list.Count > pendingNewIndex && list[pendingNewIndex] == row) list.RemoveAt(pendingNewIndex);
-            pendingNewIndex = -1;
-            rowsDirty = true;
-            OnDataChanged(false);
-        }
 
         /// <summary>Posts the open editor and, for the new item row, validates and keeps it.</summary>
         public virtual bool UpdateCurrentRow()

@@ -42,8 +42,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridCell[] GetSelectedCells(int rowHandle) => IsRowSelected(rowHandle) ? GetDisplayColumns().Select(c => new GridCell(rowHandle, c)).ToArray() : new GridCell[0];
         public bool IsCellSelected(int rowHandle, GridColumn column) => IsRowSelected(rowHandle) && column != null && column.Visible;
-        public void SelectCell(int rowHandle, GridColumn column) => SelectRow(rowHandle);
-        public void UnselectCell(int rowHandle, GridColumn column) => UnselectRow(rowHandle);
 
         /// <summary>Shows the focused cell's current value again in its open editor.</summary>
         public void RefreshEditor(bool updateEditorValue) { if (updateEditorValue && IsEditing) GridControl?.SetEditingValue(this, GetFocusedRowCellDisplayText(FocusedColumn)); }

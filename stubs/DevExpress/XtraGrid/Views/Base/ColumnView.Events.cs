@@ -16,7 +16,6 @@ namespace DevExpress.XtraGrid.Views.Base
         { Exception = exception; ErrorText = errorText; RowHandle = rowHandle; Row = row; }
         public Exception Exception { get; }
         public string ErrorText { get; set; }
-        public string WindowCaption { get; set; } = "Error";
         public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; } = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
         public int RowHandle { get; }
         public object Row { get; }

@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToPdf(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (Stream s) => t.WritePdf(s)); }
         public void ExportToPdf(Stream stream) => ExportTable().WritePdf(stream);
 
-        public bool IsPrintingAvailable => true;
 
         /// <summary>Shows the rows as the printed page would list them, in a window of their own.</summary>
         public void ShowPrintPreview() => GridPrintPreview.Show(ExportTable(), GridControl?.FindForm());

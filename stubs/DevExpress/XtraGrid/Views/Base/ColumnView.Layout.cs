@@ -16,26 +16,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToStream(Stream stream) => LayoutDocument().Save(stream);
         public void RestoreLayoutFromStream(Stream stream) => ApplyLayout(XDocument.Load(stream));
 
-        /// <summary>Keeps the layout under HKEY_CURRENT_USER\path (or the full key path given).</summary>
-        public void SaveLayoutToRegistry(string path)
-        {
-            using (var key = OpenKey(path, true)) key?.SetValue("Layout", LayoutDocument().ToString());
-        }
 
-        public void RestoreLayoutFromRegistry(string path)
-        {
-            using (var key = OpenKey(path, false))
-                if (key?.GetValue("Layout") is string xml) ApplyLayout(XDocument.Parse(xml));
-        }
 
-        static Microsoft.Win32.RegistryKey OpenKey(string path, bool write)
-        {
-            var p = path ?? "";
-            var root = Microsoft.Win32.Registry.CurrentUser;
-            foreach (var prefix in new[] { "HKEY_CURRENT_USER\\", "HKCU\\" })
-                if (p.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)) p = p.Substring(prefix.Length);
-            return write ? root.CreateSubKey(p) : root.OpenSubKey(p);
-        }
 
         protected virtual XDocument LayoutDocument() => new XDocument(new XElement("Layout", new XAttribute("View", Name)));
         protected virtual void ApplyLayout(XDocument doc) { }

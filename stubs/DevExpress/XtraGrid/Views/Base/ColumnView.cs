@@ -151,7 +151,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void BestFitColumns() => GridControl?.BestFit(this, null);
         public void BestFitColumns(bool fitAllRows) => BestFitColumns();
         internal void BestFitColumn(GridColumn c) => GridControl?.BestFit(this, c);
-        public GridColumn GetVisibleColumn(int visibleIndex) => visibleIndex >= 0 && visibleIndex < VisibleColumns.Count ? VisibleColumns[visibleIndex] : null;
 
         // ---- sorting and grouping ----
 
@@ -196,7 +195,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public int GroupCount => SortInfo.GroupCount;
-        public int SortedColumnsCount => SortInfo.Count - SortInfo.GroupCount;
         public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(SortInfo.Cast<GridColumnSortInfo>().Take(SortInfo.GroupCount).Select(s => s.Column).ToList());
         public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(SortInfo.Cast<GridColumnSortInfo>().Skip(SortInfo.GroupCount).Select(s => s.Column).ToList());
 
@@ -207,7 +205,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearSorting() { BeginSort(); try { var g = SortInfo.Cast<GridColumnSortInfo>().Take(SortInfo.GroupCount).ToArray(); SortInfo.ClearAndAddRange(g, g.Length); } finally { EndSort(); } }
         public void ClearGrouping() { BeginSort(); try { SortInfo.GroupCount = 0; } finally { EndSort(); } }
         public virtual void ExpandAllGroups() { }
-        public virtual void CollapseAllGroups() { }
 
         // ---- filtering ----
 
@@ -228,21 +225,11 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool ActiveFilterEnabled { get => activeFilterEnabled; set { activeFilterEnabled = value; OnFilterChanged(); } }
         public string FindFilterText { get; private set; } = "";
 
         public void ApplyFindFilter(string text) { FindFilterText = text ?? ""; OnFilterChanged(); }
-        public void ClearFindFilter() => ApplyFindFilter("");
         public void ClearColumnsFilter() => ActiveFilterString = "";
         public void ResetColumnsFilter() => ActiveFilterString = "";
-        public void SetAutoFilterValue(GridColumn column, object value, DevExpress.XtraGrid.Columns.AutoFilterCondition condition)
-        {
-            if (value == null) { column.FilterInfo = ColumnFilterInfo.Empty; return; }
-            var lit = value is string s ? "'" + s.Replace("'", "''") + "'" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
-            string f = condition == DevExpress.XtraGrid.Columns.AutoFilterCondition.Contains || (condition == DevExpress.XtraGrid.Columns.AutoFilterCondition.Default && value is string)
-                ? "Contains([" + column.FieldName + "], " + lit + ")" : "[" + column.FieldName + "] = " + lit;
-            column.FilterInfo = new ColumnFilterInfo(ColumnFilterType.AutoFilter, value, f);
-        }
 
         internal void OnFilterChanged() { if (!IsInitializing) { OnDataChanged(false); RaiseColumnFilterChanged(); } }
 
@@ -359,21 +346,14 @@ namespace DevExpress.XtraGrid.Views.Base
             if (prev != c) RaiseFocusedColumnChanged(new FocusedColumnChangedEventArgs(prev, c));
         }
 
-        public bool IsFirstRow => FocusedRowHandle == 0;
-        public bool IsLastRow => FocusedRowHandle == RowCount - 1;
         public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = RowCount - 1;
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
         public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
         public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, FocusedRowHandle + delta);
         public void MoveTo(int rowHandle) => FocusedRowHandle = rowHandle;
-        public void MoveLastVisible() => MoveLast();
-        public void MoveNextPage() => MoveBy(20);
-        public void MovePrevPage() => MoveBy(-20);
-        public int TopRowIndex { get; set; }
         public void MakeRowVisible(int rowHandle) => GridControl?.ScrollTo(this, rowHandle);
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
-        public void MakeColumnVisible(GridColumn column) { }
 
         // ---- selection ----
 
@@ -412,7 +392,6 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { EndSelection(); }
         }
 
-        public void SelectRows(int startRowHandle, int endRowHandle) => SelectRange(startRowHandle, endRowHandle);
         public void SelectAll() { if (IsMultiSelect) SelectRange(0, RowCount - 1); }
 
         public void ClearSelection()
@@ -426,7 +405,6 @@ namespace DevExpress.XtraGrid.Views.Base
         bool selectionChangedPending;
         public void BeginSelection() => selectionLock++;
         public void EndSelection() { if (--selectionLock == 0 && selectionChangedPending) { selectionChangedPending = false; OnSelectionChanged(GridControl.InvalidRowHandle, true); } }
-        public void CancelSelection() { if (selectionLock > 0) selectionLock--; }
 
         void OnSelectionChanged(int rowHandle, bool added)
         {
@@ -479,9 +457,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void CloseEditor() { PostEditor(); GridControl?.CloseEditor(this); }
         public virtual void HideEditor() => GridControl?.CloseEditor(this);
         public virtual void ShowEditor() => GridControl?.ShowEditor(this);
-        public void ShowEditorByKey(System.Windows.Forms.KeyEventArgs e) => ShowEditor();
-        public void ShowEditorByMouse() => ShowEditor();
-        public void ShowEditorByKeyPress(System.Windows.Forms.KeyPressEventArgs e) => ShowEditor();
         public bool IsEditing => GridControl != null && GridControl.IsEditing(this);
 
         /// <summary>The editor open over the focused cell (an editor of the column's ColumnEdit kind), or null.</summary>
@@ -516,7 +491,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Add(ViewColumnFilterInfo info) => Add(info.Column, info.Filter);
         public void Remove(GridColumn column) { if (column != null) column.FilterInfo = ColumnFilterInfo.Empty; }
         public void Clear() => view.ActiveFilterString = "";
-        public void NonColumnFilter(string filter) => view.ActiveFilterString = filter;
         public IEnumerator<ViewColumnFilterInfo> GetEnumerator() => view.Columns.Where(c => !c.FilterInfo.IsEmpty).Select(c => new ViewColumnFilterInfo(c, c.FilterInfo)).GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }

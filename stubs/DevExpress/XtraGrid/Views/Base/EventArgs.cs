@@ -38,7 +38,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
     }
 
-    public delegate void RowEventHandler(object sender, RowEventArgs e);
     public partial class RowEventArgs : EventArgs
     {
         public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
@@ -91,7 +90,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
         public int GroupRowHandle { get; }
-        public bool IsForGroupRow => GroupRowHandle < 0 && GroupRowHandle != GridControl.InvalidRowHandle;
     }
 
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
@@ -103,7 +101,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public bool Handled { get; set; }
-        public void DefaultDraw() { }
     }
 
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);

@@ -37,7 +37,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
         public GridRowCellState State { get; }
-        public bool HighPriority { get; set; }
     }
 
     [Flags]

@@ -21,8 +21,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridLevelNode Find(GridLevelNode n) { foreach (var c in n.Nodes) { if (c.LevelTemplate == this) return c; var f = Find(c); if (f != null) return f; } return null; }
         }
 
-        public int GetRelationCount(int rowHandle) => LevelNode()?.Nodes.Count ?? 0;
-        public string GetRelationName(int rowHandle, int relationIndex) { var n = LevelNode(); return n != null && relationIndex < n.Nodes.Count ? n.Nodes[relationIndex].RelationName : ""; }
 
         public void ExpandMasterRow(int rowHandle) => ExpandMasterRow(rowHandle, 0);
 
@@ -50,8 +48,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CollapseMasterRow(int rowHandle, int relationIndex) { var row = GetRow(rowHandle); if (row != null && details.TryGetValue(row, out var r)) r.Remove(relationIndex); }
         public void CollapseAllDetails() => details.Clear();
         public void ExpandAllDetails() { for (int h = 0; h < RowCount; h++) ExpandMasterRow(h); }
-        public bool GetMasterRowExpanded(int rowHandle) { var row = GetRow(rowHandle); return row != null && details.TryGetValue(row, out var r) && r.Count > 0; }
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { if (expanded) ExpandMasterRow(rowHandle); else CollapseMasterRow(rowHandle); }
 
         /// <summary>The detail view of an expanded master row, or null when the row is not expanded.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex)
@@ -60,7 +56,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return row != null && details.TryGetValue(row, out var r) && r.TryGetValue(relationIndex, out var v) ? v : null;
         }
 
-        public BaseView GetVisibleDetailView(int rowHandle) => GetDetailView(rowHandle, 0);
 
         /// <summary>The view's data settings (whether IEnumerable relations feed detail views).</summary>
         public DevExpress.Data.CurrencyDataController DataController { get; } = new DevExpress.Data.CurrencyDataController();

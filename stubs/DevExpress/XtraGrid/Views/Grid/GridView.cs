@@ -27,50 +27,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override ColumnViewOptionsSelection CreateOptionsSelection() => new GridOptionsSelection();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
-        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
-        public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
-        public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
-        public GridOptionsImageLoad OptionsImageLoad { get; } = new GridOptionsImageLoad();
-        public GridOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new GridOptionsScrollAnnotations();
-        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
-        public GridViewPaintAppearances PaintAppearance => new GridViewPaintAppearances(Appearance);
 
         /// <summary>Summaries computed for each group of rows.</summary>
         public GridGroupSummaryItemCollection GroupSummary { get; }
-        public GridSummaryItemCollection GroupSummarySortInfo => GroupSummary;
 
         public DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
-        public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
-        public string GroupPanelText { get; set; } = "";
-        public string NewItemRowText { get; set; } = "";
-        public string PreviewFieldName { get; set; } = "";
-        public int PreviewIndent { get; set; } = -1;
-        public int PreviewLineCount { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
-        public int RowSeparatorHeight { get; set; }
         public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int HorzScrollStep { get; set; }
-        public int LevelIndent { get; set; } = -1;
         public int DetailHeight { get; set; } = 350;
-        public int FixedLineWidth { get; set; } = 2;
-        public int ScrollStyle { get; set; }
         public int BorderStyle { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
         public object Images { get; set; }
-        public string ChildGridLevelName { get; set; }
-        public bool IsFindPanelVisible => OptionsFind.AlwaysVisible || findPanelShown;
         bool findPanelShown;
-        public void ShowFindPanel() { findPanelShown = true; LayoutChanged(); }
-        public void HideFindPanel() { findPanelShown = false; ApplyFindFilter(""); LayoutChanged(); }
 
         internal override bool AutoPopulateColumns => base.AutoPopulateColumns && OptionsBehavior.PopulateColumns;
 
@@ -83,26 +53,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- row groups (plain: rows are sorted by the grouped columns; no group rows are made) ----
 
-        public int GetChildRowCount(int rowHandle) => 0;
-        public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
-        public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
-        public bool GetRowExpanded(int rowHandle) => true;
-        public void SetRowExpanded(int rowHandle, bool expanded) { }
-        public void SetRowExpanded(int rowHandle, bool expanded, bool recursive) { }
-        public object GetGroupRowValue(int rowHandle) => null;
-        public object GetGroupRowValue(int rowHandle, GridColumn column) => null;
-        public string GetGroupRowDisplayText(int rowHandle) => "";
 
         /// <summary>The group summary of the rows that share the given row's group values.</summary>
         public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item) => CalcSummary(item, GroupRowsOf(rowHandle));
-        public string GetGroupSummaryDisplayText(int rowHandle, GridGroupSummaryItem item) => item.GetDisplayText(GetGroupSummaryValue(rowHandle, item), false);
-        public string GetGroupSummaryText(int rowHandle) => string.Join(", ", GroupSummary.Cast<GridSummaryItem>().Select(i => i.GetDisplayText(CalcSummary(i, GroupRowsOf(rowHandle)), false)));
-        public System.Collections.Hashtable GetGroupSummaryValues(int rowHandle)
-        {
-            var h = new System.Collections.Hashtable();
-            foreach (GridSummaryItem i in GroupSummary) h[i] = CalcSummary(i, GroupRowsOf(rowHandle));
-            return h;
-        }
 
         List<int> GroupRowsOf(int rowHandle)
         {
@@ -213,55 +166,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
         public GridViewInfo GetViewInfo() => new GridViewInfo(this);
 
-        public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public void ShowFilterPopup(GridColumn column) { }
-        public void CopyToClipboard()
-        {
-            var text = string.Join(Environment.NewLine, GetSelectedRows().Select(h => string.Join("\t", GetDisplayColumns().Select(c => GetRowCellDisplayText(h, c)))));
-            if (text.Length > 0) try { System.Windows.Forms.Clipboard.SetText(text); } catch (Exception) { }
-        }
     }
-
-    public enum ScrollVisibility { Auto, Always, Never }
 
     /// <summary>The appearances of a grid view's parts; designers set them, painting reads Row and FocusedRow.</summary>
     public partial class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
         public AppearanceObject Lines { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
         public AppearanceObject HeaderGroupLine { get; } = new AppearanceObject();
         public AppearanceObject FilterSeparator { get; } = new AppearanceObject();
-        public AppearanceObject DetailTip { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
-        public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
-        public AppearanceObject FixedLine { get; } = new AppearanceObject();
-        public AppearanceObject GroupButton { get; } = new AppearanceObject();
-        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRowCell { get; } = new AppearanceObject();
-        public AppearanceObject EvenCell { get; } = new AppearanceObject();
-        public AppearanceObject OddCell { get; } = new AppearanceObject();
         public AppearanceObject TotalCell { get; } = new AppearanceObject();
     }
 

@@ -14,7 +14,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         public LayoutView() { }
         public LayoutView(GridControl ownerGrid) : this() { GridControl = ownerGrid; }
         public override GridColumn CreateColumn() => new LayoutViewColumn();
-        public string CardCaptionFormat { get; set; } = "";
         public event LayoutViewCustomDrawCardCaptionEventHandler CustomDrawCardCaption;
         internal void RaiseCustomDrawCardCaption(LayoutViewCustomDrawCardCaptionEventArgs e) => CustomDrawCardCaption?.Invoke(this, e);
     }

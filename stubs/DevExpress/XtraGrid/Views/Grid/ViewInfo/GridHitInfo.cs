@@ -18,14 +18,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumn Column { get; set; }
         public BaseView View { get; set; }
         public bool InRow => HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator;
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InDataRow => InRow && RowHandle >= 0;
-        public bool InGroupRow => false;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InFooter => HitTest == GridHitTest.Footer;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
-        public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
         public bool IsValid => HitTest != GridHitTest.None;
     }
 
