@@ -1,7 +1,8 @@
-// BelteTix.Data.Bank: record of the program's own data model, as the screens and the Web API use it.
+// Bank: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Bank
     {
+        public string IBAN { get; set; }
     }
 }

@@ -1,7 +1,11 @@
-// BelteTix.Data.CrossFlight: record of the program's own data model, as the screens and the Web API use it.
+// CrossFlight: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class CrossFlight
     {
+        public List<CrossFlightEntegras> CrossFlightEntegrass { get; set; }
+        public int? FlightId { get; set; }
+        public dynamic OperatorFlight { get; set; }
     }
 }

@@ -1,7 +1,10 @@
-// BelteTix.Data.Feature: record of the program's own data model, as the screens and the Web API use it.
+// Feature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Feature
     {
+        public string Code { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

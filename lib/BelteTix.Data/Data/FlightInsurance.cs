@@ -1,7 +1,10 @@
-// BelteTix.Data.FlightInsurance: record of the program's own data model, as the screens and the Web API use it.
+// FlightInsurance: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class FlightInsurance
     {
+        public int RecId { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -1,7 +1,11 @@
-// BelteTix.Data.HotelCompany: record of the program's own data model, as the screens and the Web API use it.
+// HotelCompany: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class HotelCompany
+    public class HotelCompany : StateObject
     {
+        public int? CompanyId { get; set; }
+        public int HotelId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
     }
 }

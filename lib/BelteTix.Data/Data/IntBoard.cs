@@ -1,7 +1,11 @@
-// BelteTix.Data.IntBoard: record of the program's own data model, as the screens and the Web API use it.
+// IntBoard: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class IntBoard
     {
+        public string Code { get; set; }
+        public string IsMainBoard { get; set; }
+        public string Name { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -1,7 +1,16 @@
-// BelteTix.Data.PacketFreeDay: record of the program's own data model, as the screens and the Web API use it.
+// PacketFreeDay: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class PacketFreeDay
+    public class PacketFreeDay : StateObject
     {
+        public short BeginDay { get; set; }
+        public short EndDay { get; set; }
+        public short FreeDay { get; set; }
+        public int PacketId { get; set; }
+        public int RecId { get; set; }
+        public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
+        public Packet Packet { get; set; }
     }
 }

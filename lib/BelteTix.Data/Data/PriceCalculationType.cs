@@ -1,7 +1,15 @@
-// BelteTix.Data.PriceCalculationType: record of the program's own data model, as the screens and the Web API use it.
+// PriceCalculationType: which side of a reservation the price calculation works out.
 namespace BelteTix.Data
 {
-    public class PriceCalculationType
+    public enum PriceCalculationType
     {
+        Both,
+        Buy,
+        Sale,
+        SaleBuyPrice,
+        BuyPrice,
+        SalePrice,
+        CustomPricePlanCross,
+        DefaultPrice,
     }
 }

@@ -1,7 +1,14 @@
-// BelteTix.Data.SINFeature: record of the program's own data model, as the screens and the Web API use it.
+// SINFeature: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class SINFeature
+    public class SINFeature : StateObject
     {
+        public int? Authority { get; set; }
+        public int? FeatureCategoryId { get; set; }
+        public int Id { get; set; }
+        public string LanguageCode { get; set; }
+        public string Name { get; set; }
+        public int ParentFeatureId { get; set; }
+        public State State { get; set; }
     }
 }

@@ -1,7 +1,10 @@
-// BelteTix.Data.Service: record of the program's own data model, as the screens and the Web API use it.
+// Service: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Service
     {
+        public int? RecId { get; set; }
+        public string ServiceCode { get; set; }
+        public string ServiceName { get; set; }
     }
 }

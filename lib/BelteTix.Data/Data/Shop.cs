@@ -1,7 +1,10 @@
-// BelteTix.Data.Shop: record of the program's own data model, as the screens and the Web API use it.
+// Shop: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class Shop
     {
+        public int RecId { get; set; }
+        public string ShopCode { get; set; }
+        public string ShopName { get; set; }
     }
 }

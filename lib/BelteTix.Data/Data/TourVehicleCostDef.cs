@@ -1,7 +1,11 @@
-// BelteTix.Data.TourVehicleCostDef: record of the program's own data model, as the screens and the Web API use it.
+// TourVehicleCostDef: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TourVehicleCostDef
     {
+        public int Amount { get; set; }
+        public int CurrId { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

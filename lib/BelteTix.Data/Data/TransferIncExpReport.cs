@@ -1,7 +1,15 @@
-// BelteTix.Data.TransferIncExpReport: record of the program's own data model, as the screens and the Web API use it.
+// TransferIncExpReport: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TransferIncExpReport
     {
+        public sbyte ArrPax { get; set; }
+        public decimal Cost { get; set; }
+        public int DeppPax { get; set; }
+        public sbyte NetAmount { get; set; }
+        public string OperatorCode { get; set; }
+        public double Profit { get; set; }
+        public int TotPax { get; set; }
+        public string Transfer { get; set; }
     }
 }

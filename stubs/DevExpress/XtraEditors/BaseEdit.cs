@@ -4,6 +4,7 @@
 // BaseEdit), so each editor is a Control that hosts the Windows Forms control it is based on
 // (a TextBox here) and keeps EditValue in step with it.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -38,7 +39,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>The base of all editors: an EditValue shown by a hosted Windows Forms control.
     /// Changing the value (by code or by the user) raises EditValueChanging and EditValueChanged.</summary>
-    public partial class BaseEdit : Control
+    public partial class BaseEdit : Control, ISupportInitialize
     {
         object editValue;
         bool updatingInner;
@@ -65,13 +66,15 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties => properties;
         public IDXMenuManager MenuManager { get; set; }
         public IStyleController StyleController { get; set; }
+
+        /// <summary>Whether the edit value changed since this was last cleared (the grid posts an
+        /// in-place editor's value only then).</summary>
         public bool IsModified { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         /// <summary>The edited value; setting it shows the value and raises the change events.</summary>
         [Bindable(true)]
@@ -96,12 +99,9 @@ namespace DevExpress.XtraEditors
         {
             if (value is DBNull) value = null;
             if (ValuesEqual(editValue, value)) { if (!fromUser) RefreshInner(); return; }
-            var changing = new ChangingEventArgs(editValue, value);
-            EditValueChanging?.Invoke(this, changing);
-            if (changing.Cancel) { RefreshInner(); return; }
-            editValue = changing.NewValue;
+            editValue = value;
             if (!fromUser) RefreshInner();
-            IsModified = fromUser || IsModified;
+            IsModified = true;
             OnEditValueChanged();
         }
 
@@ -137,6 +137,9 @@ namespace DevExpress.XtraEditors
         protected virtual void ApplyProperties() => RefreshInner();
 
         /// <summary>Runs the editor's validation (Validating, then Validated when not cancelled).</summary>
+        public void BeginInit() => Properties.BeginInit();
+        public void EndInit() => Properties.EndInit();
+
         public bool DoValidate()
         {
             var e = new CancelEventArgs();
@@ -207,7 +210,6 @@ namespace DevExpress.XtraEditors
             get => Inner is TextBoxBase t ? t.SelectedText : Inner is ComboBox c ? c.SelectedText : "";
             set { if (Inner is TextBoxBase t) t.SelectedText = value ?? ""; else if (Inner is ComboBox c) c.SelectedText = value ?? ""; }
         }
-        public void DeselectAll() { if (Inner is TextBoxBase t) t.DeselectAll(); }
 
         protected override void SetText(string text) => EditValue = ParseText(text);
 
@@ -252,8 +254,6 @@ namespace DevExpress.XtraEditors
                 t.ReadOnly = p.ReadOnly || (p is RepositoryItemButtonEdit b && b.TextEditStyle != TextEditStyles.Standard);
                 t.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
                 t.PasswordChar = p.PasswordChar;
-                t.UseSystemPasswordChar = p.UseSystemPasswordChar;
-                t.CharacterCasing = p.CharacterCasing;
                 if (p.GetType() == typeof(RepositoryItemTextEdit) && !p.Appearance.BackColor.IsEmpty) t.BackColor = p.Appearance.BackColor;
             }
             base.ApplyProperties();
@@ -275,29 +275,16 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        public string[] Lines { get => TextBox.Lines; set => Text = string.Join(Environment.NewLine, value ?? new string[0]); }
-
-        protected override void ApplyProperties()
-        {
-            TextBox.ScrollBars = Properties.ScrollBars;
-            TextBox.WordWrap = Properties.WordWrap;
-            base.ApplyProperties();
-        }
     }
 
     /// <summary>A text editor with buttons beside the text; clicking one raises ButtonClick.</summary>
     public partial class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel rightButtons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
-        readonly FlowLayoutPanel leftButtons = new FlowLayoutPanel { Dock = DockStyle.Left, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        readonly List<Button> buttons = new List<Button>();
+        string buttonsKey;
+        static readonly Font ButtonFont = new Font(FontFamily.GenericSansSerif, 6.5f);
 
-        public ButtonEdit()
-        {
-            Controls.Add(rightButtons);
-            Controls.Add(leftButtons);
-            Inner.BringToFront();
-            RebuildButtons();
-        }
+        public ButtonEdit() { RebuildButtons(); }
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
@@ -305,7 +292,8 @@ namespace DevExpress.XtraEditors
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
 
-        /// <summary>Clicks an editor button: ButtonPressed, then ButtonClick (the editor's and its Properties').</summary>
+        /// <summary>Clicks an editor button: ButtonPressed, then the editor's own action (a
+        /// drop-down) or else ButtonClick (the editor's and its Properties').</summary>
         public void PerformClick(EditorButton button)
         {
             if (button == null || !button.Enabled) return;
@@ -330,22 +318,29 @@ namespace DevExpress.XtraEditors
             RebuildButtons();
         }
 
+        /// <summary>Shows each editor button as a small button docked beside the text.</summary>
         void RebuildButtons()
         {
-            if (rightButtons == null) return;
-            rightButtons.Controls.Clear();
-            leftButtons.Controls.Clear();
-            foreach (var b in Properties.Buttons.Where(ShowsButton).ToList())
+            if (buttons == null) return;
+            var shown = Properties.Buttons.Where(ShowsButton).ToList();
+            var key = string.Join("|", shown.Select(x => $"{x.GetHashCode()}:{x.Kind}:{x.Enabled}:{x.IsLeft}:{x.Caption}"));
+            if (key == buttonsKey) return;
+            buttonsKey = key;
+            foreach (var b in buttons) { Controls.Remove(b); b.Dispose(); }
+            buttons.Clear();
+            foreach (var b in shown)
             {
                 var btn = new Button
                 {
-                    Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Height = 20, Margin = Padding.Empty,
-                    Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Tag = b, Padding = Padding.Empty
+                    Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right,
+                    Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Padding = Padding.Empty, Font = ButtonFont
                 };
                 var button = b;
                 btn.Click += (s, e) => PerformClick(button);
-                (b.IsLeft ? leftButtons : rightButtons).Controls.Add(btn);
+                buttons.Add(btn);
+                Controls.Add(btn);
             }
+            Inner.BringToFront();
         }
 
         static string ButtonText(EditorButton b)
@@ -425,7 +420,6 @@ namespace DevExpress.XtraEditors
             try { d = Convert.ToDecimal(value, CultureInfo.CurrentCulture); } catch (Exception) { return value; }
             var p = Properties;
             if (p.MinValue != 0m || p.MaxValue != 0m) d = Math.Max(p.MinValue, Math.Min(p.MaxValue, d));
-            if (!p.IsFloatValue) d = Math.Truncate(d);
             return d;
         }
 
@@ -433,7 +427,7 @@ namespace DevExpress.XtraEditors
             string.IsNullOrWhiteSpace(text) ? 0m
             : decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : (object)text;
 
-        protected override void OnSpin(bool up) => Value += up ? Properties.Increment : -Properties.Increment;
+        protected override void OnSpin(bool up) => Value += up ? 1m : -1m;
         protected override void OnMouseWheel(MouseEventArgs e) { base.OnMouseWheel(e); if (e.Delta != 0) DoSpin(e.Delta > 0); }
         protected override void OnLeave(EventArgs e) { EditValue = ToNumber(EditValue); base.OnLeave(e); }
     }
