@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid.Views.Base
         IBindingList watchedList;
         PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
         readonly List<int> rows = new List<int>();
+        readonly Dictionary<int, int> handleOfIndex = new Dictionary<int, int>();
         bool rowsDirty = true;
         int pendingNewIndex = -1;
         readonly Dictionary<object, Dictionary<GridColumn, object>> unboundValues = new Dictionary<object, Dictionary<GridColumn, object>>(ReferenceComparer.Instance);
@@ -36,6 +37,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (watchedList != null) watchedList.ListChanged -= OnListChanged;
             if (dataSource is BindingSource oldBs) oldBs.PositionChanged -= OnBindingPositionChanged;
+            bool changed = !ReferenceEquals(source, dataSource);
             dataSource = source;
             dataMember = member ?? "";
             list = ResolveList(source, dataMember);
@@ -44,11 +46,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
             if (source is BindingSource bs) bs.PositionChanged += OnBindingPositionChanged;
             pendingNewIndex = -1;
-            unboundValues.Clear();
+            if (changed) unboundValues.Clear();
             if (Columns.Count == 0 && !IsInitializing && !(GridControl?.IsInitializing ?? false) && AutoPopulateColumns) PopulateColumns();
             rowsDirty = true;
             RaiseDataSourceChanged();
-            OnDataChanged(true);
+            OnDataChanged(changed);
         }
 
         /// <summary>Whether binding a source to a view without columns creates one per field.</summary>
@@ -111,6 +113,7 @@ namespace DevExpress.XtraGrid.Views.Base
             rowsDirty = false;
             if ((props == null || props.Count == 0) && list != null && list.Count > 0) props = ResolveProperties();
             rows.Clear();
+            handleOfIndex.Clear();
             if (list == null) return;
             if (pendingNewIndex >= list.Count) pendingNewIndex = -1;
             var filter = BuildFilter();
@@ -134,6 +137,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     return a.CompareTo(b);
                 });
             }
+            for (int h = 0; h < rows.Count; h++) handleOfIndex[rows[h]] = h;
         }
 
         object SortKey(int listIndex, GridColumn c)
@@ -335,8 +339,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             EnsureRows();
             if (dataSourceIndex >= 0 && dataSourceIndex == pendingNewIndex) return GridControl.NewItemRowHandle;
-            int h = rows.IndexOf(dataSourceIndex);
-            return h >= 0 ? h : GridControl.InvalidRowHandle;
+            return handleOfIndex.TryGetValue(dataSourceIndex, out var h) ? h : GridControl.InvalidRowHandle;
         }
 
         internal int[] GetListIndices() { EnsureRows(); return rows.ToArray(); }
@@ -494,7 +497,7 @@ namespace DevExpress.XtraGrid.Views.Base
             pendingNewIndex = -1;
             rowsDirty = true;
             EnsureRows();
-            int h = rows.IndexOf(idx);
+            int h = handleOfIndex.TryGetValue(idx, out var nh) ? nh : -1;
             SetFocusedRowHandleCore(h >= 0 ? h : (rows.Count > 0 ? rows.Count - 1 : GridControl.InvalidRowHandle), GridControl.NewItemRowHandle, true);
             RaiseRowUpdated(h, row);
             LayoutChanged();
