@@ -34,7 +34,6 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         public string CustomizationCaption { get; set; }
         public object Tag { get; set; }
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
 
         public bool Visible
         {

@@ -37,7 +37,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsView OptionsView => optionsView ?? (optionsView = CreateOptionsView());
         public ColumnViewOptionsSelection OptionsSelection => optionsSelection ?? (optionsSelection = CreateOptionsSelection());
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
-        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior() => new ColumnViewOptionsBehavior();
         protected virtual ColumnViewOptionsView CreateOptionsView() => new ColumnViewOptionsView();
         protected virtual ColumnViewOptionsSelection CreateOptionsSelection() => new ColumnViewOptionsSelection();
@@ -225,9 +224,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public string FindFilterText { get; private set; } = "";
 
-        public void ApplyFindFilter(string text) { FindFilterText = text ?? ""; OnFilterChanged(); }
         public void ClearColumnsFilter() => ActiveFilterString = "";
         public void ResetColumnsFilter() => ActiveFilterString = "";
 
@@ -245,12 +242,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     try { ex = GridExpression.Parse(f); } catch (FormatException) { }
                     if (ex != null) tests.Add(i => { try { return ex.Fit(n => GetListSourceRowCellValue(i, n)); } catch (FormatException) { return true; } });
                 }
-            }
-            if (!string.IsNullOrWhiteSpace(FindFilterText))
-            {
-                var words = FindFilterText.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                var cols = VisibleColumns.ToList();
-                tests.Add(i => words.All(w => cols.Any(c => GetDisplayText(i, c, GetListSourceRowCellValue(i, c)).IndexOf(w, StringComparison.CurrentCultureIgnoreCase) >= 0)));
             }
             if (tests.Count == 0) return null;
             return i => tests.All(t => t(i));
@@ -350,7 +341,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveLast() => FocusedRowHandle = RowCount - 1;
         public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
         public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
-        public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, FocusedRowHandle + delta);
         public void MoveTo(int rowHandle) => FocusedRowHandle = rowHandle;
         public void MakeRowVisible(int rowHandle) => GridControl?.ScrollTo(this, rowHandle);
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);

@@ -31,13 +31,4 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool AllowFilterEditor { get; set; } = true;
     }
-
-    public partial class ColumnViewOptionsFind : ViewBaseOptions
-    {
-        public bool AlwaysVisible { get; set; }
-        public bool ShowClearButton { get; set; } = true;
-        public FindMode FindMode { get; set; }
-    }
-
-    public enum FindMode { Default, Always, FindClick }
 }

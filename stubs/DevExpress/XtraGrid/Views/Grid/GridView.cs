@@ -40,7 +40,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int DetailHeight { get; set; } = 350;
         public int BorderStyle { get; set; }
         public object Images { get; set; }
-        bool findPanelShown;
 
         internal override bool AutoPopulateColumns => base.AutoPopulateColumns && OptionsBehavior.PopulateColumns;
 
@@ -54,16 +53,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         // ---- row groups (plain: rows are sorted by the grouped columns; no group rows are made) ----
 
 
-        /// <summary>The group summary of the rows that share the given row's group values.</summary>
-        public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item) => CalcSummary(item, GroupRowsOf(rowHandle));
 
-        List<int> GroupRowsOf(int rowHandle)
-        {
-            var groups = GroupedColumns;
-            if (groups.Count == 0 || !IsValidRowHandle(rowHandle)) return Enumerable.Range(0, RowCount).ToList();
-            var key = groups.Select(c => GetRowCellValue(rowHandle, c)).ToArray();
-            return Enumerable.Range(0, RowCount).Where(h => groups.Select((c, k) => GridExpression.Compare(GetRowCellValue(h, c), key[k]) == 0).All(b => b)).ToList();
-        }
 
         // ---- per-cell editor and style ----
 
