@@ -61,14 +61,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
-        public event MouseEventHandler MouseWheel;
-        public event EventHandler MouseEnter;
-        public event EventHandler MouseLeave;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event EventHandler Layout;
         public event EventHandler DataSourceChanged;
 
@@ -77,15 +72,10 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
         internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
         internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
-        internal void RaiseMouseWheel(MouseEventArgs e) => MouseWheel?.Invoke(this, e);
-        internal void RaiseMouseEnter(EventArgs e) => MouseEnter?.Invoke(this, e);
-        internal void RaiseMouseLeave(EventArgs e) => MouseLeave?.Invoke(this, e);
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
         internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
         internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
-        internal void RaiseGotFocus(EventArgs e) => GotFocus?.Invoke(this, e);
-        internal void RaiseLostFocus(EventArgs e) => LostFocus?.Invoke(this, e);
-        protected void RaiseLayout() => Layout?.Invoke(this, EventArgs.Empty);
+        internal void RaiseLayout() => Layout?.Invoke(this, EventArgs.Empty);
         protected void RaiseDataSourceChanged() => DataSourceChanged?.Invoke(this, EventArgs.Empty);
 
         public override string ToString() => string.IsNullOrEmpty(Name) ? GetType().Name : Name;

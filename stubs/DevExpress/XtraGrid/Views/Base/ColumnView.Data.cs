@@ -541,14 +541,12 @@ namespace DevExpress.XtraGrid.Views.Base
             int i = GetDataSourceRowIndex(rowHandle);
             if (i < 0) return;
             var row = list[i];
-            RaiseRowDeleting(rowHandle, row);
             if (row is DataRowView drv) drv.Delete();
             else list.RemoveAt(i);
             if (i == pendingNewIndex) pendingNewIndex = -1;
             else if (pendingNewIndex > i) pendingNewIndex--;
             selectedRows.Remove(RowKey(row));
             rowsDirty = true;
-            RaiseRowDeleted(rowHandle, row);
             OnDataChanged(false);
         }
 

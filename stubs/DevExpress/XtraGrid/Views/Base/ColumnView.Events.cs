@@ -32,17 +32,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event RowObjectEventHandler RowUpdated;
         public event RowAllowEventHandler BeforeLeaveRow;
-        public event RowDeletingEventHandler RowDeleting;
-        public event RowDeletedEventHandler RowDeleted;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler ColumnFilterChanged;
 
         internal void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e) => FocusedRowChanged?.Invoke(this, e);
         internal void RaiseFocusedColumnChanged(FocusedColumnChangedEventArgs e) => FocusedColumnChanged?.Invoke(this, e);
@@ -52,38 +48,20 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseValidateRow(ValidateRowEventArgs e) => ValidateRow?.Invoke(this, e);
         internal void RaiseInvalidRowException(InvalidRowExceptionEventArgs e) => InvalidRowException?.Invoke(this, e);
         internal void RaiseRowUpdated(int rowHandle, object row) => RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
-        internal void RaiseRowDeleting(int rowHandle, object row) => RowDeleting?.Invoke(this, new RowDeletingEventArgs(rowHandle, row));
-        internal void RaiseRowDeleted(int rowHandle, object row) => RowDeleted?.Invoke(this, new RowDeletedEventArgs(rowHandle, row));
         internal bool HasCustomUnboundColumnData => CustomUnboundColumnData != null;
         internal void RaiseCustomUnboundColumnData(CustomColumnDataEventArgs e) => CustomUnboundColumnData?.Invoke(this, e);
         internal bool HasCustomColumnDisplayText => CustomColumnDisplayText != null;
         internal void RaiseCustomColumnDisplayText(CustomColumnDisplayTextEventArgs e) => CustomColumnDisplayText?.Invoke(this, e);
         internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
         internal void RaiseShownEditor() => ShownEditor?.Invoke(this, EventArgs.Empty);
-        internal void RaiseHiddenEditor() => HiddenEditor?.Invoke(this, EventArgs.Empty);
         internal void RaiseValidatingEditor(DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e) => ValidatingEditor?.Invoke(this, e);
         internal void RaiseInvalidValueException(DevExpress.XtraEditors.Controls.InvalidValueExceptionEventArgs e) => InvalidValueException?.Invoke(this, e);
         internal bool RaiseBeforeLeaveRow(int rowHandle) { var e = new RowAllowEventArgs(rowHandle, true); BeforeLeaveRow?.Invoke(this, e); return e.Allow; }
-        internal void RaiseColumnFilterChanged() => ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
 
         internal void RaiseSelectionChanged(int rowHandle, bool added) =>
             SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(rowHandle == GridControl.InvalidRowHandle ? CollectionChangeAction.Refresh : added ? CollectionChangeAction.Add : CollectionChangeAction.Remove, rowHandle));
 
         internal InvalidRowExceptionEventArgs CreateInvalidRowException(int rowHandle, object row, string errorText) =>
             new InvalidRowExceptionEventArgs(new Exception(errorText), errorText, rowHandle, row);
-    }
-
-    public delegate void RowDeletingEventHandler(object sender, RowDeletingEventArgs e);
-    public partial class RowDeletingEventArgs : CancelEventArgs
-    {
-        public RowDeletingEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-        public int RowHandle { get; }
-        public object Row { get; }
-    }
-
-    public delegate void RowDeletedEventHandler(object sender, RowDeletedEventArgs e);
-    public partial class RowDeletedEventArgs : RowObjectEventArgs
-    {
-        public RowDeletedEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
     }
 }

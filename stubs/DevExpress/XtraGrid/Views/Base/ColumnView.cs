@@ -228,7 +228,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() => ActiveFilterString = "";
         public void ResetColumnsFilter() => ActiveFilterString = "";
 
-        internal void OnFilterChanged() { if (!IsInitializing) { OnDataChanged(false); RaiseColumnFilterChanged(); } }
+
+        internal void OnFilterChanged() { if (!IsInitializing) OnDataChanged(false); }
 
         Func<int, bool> BuildFilter()
         {

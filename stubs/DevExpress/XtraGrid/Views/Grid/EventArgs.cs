@@ -74,14 +74,4 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Merge { get; set; }
         public bool Handled { get; set; }
     }
-
-    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-    public partial class RowClickEventArgs : MouseEventArgs
-    {
-        public RowClickEventArgs(MouseEventArgs me, GridHitInfo hitInfo) : base(me.Button, me.Clicks, me.X, me.Y, me.Delta) { HitInfo = hitInfo; }
-        public GridHitInfo HitInfo { get; }
-        public int RowHandle => HitInfo.RowHandle;
-        public bool Handled { get; set; }
-        public Point Location => new Point(X, Y);
-    }
 }

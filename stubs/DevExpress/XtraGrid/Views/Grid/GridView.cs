@@ -57,26 +57,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- per-cell editor and style ----
 
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
         public event CellMergeEventHandler CellMerge;
-        public event RowClickEventHandler RowClick;
         public event DevExpress.Data.CustomSummaryEventHandler CustomSummaryCalculate;
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
         public event EventHandler RowCountChanged;
-
-        internal override RepositoryItem GetRowCellRepositoryItem(int listIndex, GridColumn column)
-        {
-            var item = column.ColumnEdit;
-            if (CustomRowCellEdit == null) return item;
-            var e = new CustomRowCellEditEventArgs(GetRowHandle(listIndex), column, item);
-            CustomRowCellEdit(this, e);
-            return e.RepositoryItem;
-        }
 
         /// <summary>The editor a cell is edited with (CustomRowCellEditForEditing, then as shown).</summary>
         internal RepositoryItem GetEditingRepositoryItem(int rowHandle, GridColumn column)
@@ -119,7 +108,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal bool HasCustomDrawCell => CustomDrawCell != null;
         internal void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e) => CustomDrawCell?.Invoke(this, e);
         internal void RaiseCustomDrawEmptyForeground(CustomDrawEventArgs e) => CustomDrawEmptyForeground?.Invoke(this, e);
-        internal void RaiseRowClick(RowClickEventArgs e) => RowClick?.Invoke(this, e);
         internal void RaiseRowCountChanged() => RowCountChanged?.Invoke(this, EventArgs.Empty);
 
         internal BaseView RaiseMasterRowGetLevelDefaultView(int rowHandle, int relationIndex, BaseView defaultView)
