@@ -13,13 +13,9 @@ namespace DevExpress.XtraGrid
         public void ExportToXls(string filePath) => ExportView?.ExportToXls(filePath);
         public void ExportToXls(Stream stream) => ExportView?.ExportToXls(stream);
         public void ExportToHtml(string filePath) => ExportView?.ExportToHtml(filePath);
-        public void ExportToCsv(string filePath) => ExportView?.ExportToCsv(filePath);
-        public void ExportToText(string filePath) => ExportView?.ExportToText(filePath);
         public void ExportToPdf(string filePath) => ExportView?.ExportToPdf(filePath);
         public void ExportToPdf(Stream stream) => ExportView?.ExportToPdf(stream);
         public void ShowPrintPreview() => ExportView?.ShowPrintPreview();
-        public void ShowRibbonPrintPreview() => ExportView?.ShowRibbonPrintPreview();
         public void Print() => ExportView?.Print();
-        public void PrintDialog() => ExportView?.PrintDialog();
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the exports of the DevExpress grid (DevExpress WinForms suite): a view's shown columns
-// and rows written to a real file. Workbooks through ClosedXML; HTML, CSV and text as plain text.
+// and rows written to a real file: workbooks through ClosedXML, PDF through iTextSharp, HTML as a plain table.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -91,13 +91,6 @@ namespace DevExpress.XtraGrid
             foreach (var row in Texts) w.WriteLine("<tr>" + string.Concat(row.Select(c => "<td>" + WebUtility.HtmlEncode(c) + "</td>")) + "</tr>");
             if (Footer.Any(f => f.Length > 0)) w.WriteLine("<tr>" + string.Concat(Footer.Select(c => "<td><b>" + WebUtility.HtmlEncode(c) + "</b></td>")) + "</tr>");
             w.WriteLine("</table></body></html>");
-        }
-
-        public void WriteCsv(TextWriter w, string separator)
-        {
-            string Q(string s) => s.IndexOfAny(new[] { '"', '\n', '\r' }) >= 0 || s.Contains(separator) ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
-            w.WriteLine(string.Join(separator, Captions.Select(Q)));
-            foreach (var row in Texts) w.WriteLine(string.Join(separator, row.Select(Q)));
         }
 
         public void WriteText(TextWriter w)

@@ -238,10 +238,7 @@ namespace DevExpress.XtraPivotGrid
         public void ExportToXls(Stream stream) => ExportToXlsx(stream);
         public void ExportToPdf(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (Stream s) => t.WritePdf(s)); }
         public void ExportToHtml(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteHtml(w)); }
-        public void ExportToCsv(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteCsv(w, ",")); }
-        public void ExportToText(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteText(w)); }
         public void ShowPrintPreview() => GridPrintPreview.Show(ExportTable(), FindForm());
-        public void ShowRibbonPrintPreview() => ShowPrintPreview();
         public void Print() => GridPrintPreview.Print(ExportTable());
 
         // ---- layout ----

@@ -16,18 +16,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToXls(Stream stream) => ExportToXlsx(stream);
         public void ExportToHtml(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteHtml(w)); }
         public void ExportToHtml(Stream stream) { var t = ExportTable(); GridExportTable.ToStream(stream, w => t.WriteHtml(w)); }
-        public void ExportToCsv(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteCsv(w, ",")); }
-        public void ExportToCsv(Stream stream) { var t = ExportTable(); GridExportTable.ToStream(stream, w => t.WriteCsv(w, ",")); }
-        public void ExportToText(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (TextWriter w) => t.WriteText(w)); }
-        public void ExportToText(Stream stream) { var t = ExportTable(); GridExportTable.ToStream(stream, w => t.WriteText(w)); }
         public void ExportToPdf(string filePath) { var t = ExportTable(); GridExportTable.ToFile(filePath, (Stream s) => t.WritePdf(s)); }
         public void ExportToPdf(Stream stream) => ExportTable().WritePdf(stream);
 
 
         /// <summary>Shows the rows as the printed page would list them, in a window of their own.</summary>
         public void ShowPrintPreview() => GridPrintPreview.Show(ExportTable(), GridControl?.FindForm());
-        public void ShowRibbonPrintPreview() => ShowPrintPreview();
         public void Print() => GridPrintPreview.Print(ExportTable());
-        public void PrintDialog() => ShowPrintPreview();
     }
 }
