@@ -1,4 +1,4 @@
-// ForeCastInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ForeCastInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public int ContractId { get; set; }
         public DateTime EndDate { get; set; }
         public string Guaranty { get; set; }
-        public string HotelID { get; set; }
+        public int HotelID { get; set; }
         public string Operator { get; set; }
         public List<Operator> Operators { get; set; }
         public int Quota { get; set; }

@@ -1,10 +1,10 @@
-// ReservationDetail: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationDetail: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class ReservationDetail : NotifyingRecord, StateObject
+    public class ReservationDetail : NotifyingRecord, StateObject, ReservationData
     {
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }

@@ -1,11 +1,11 @@
-// ReservationResponse: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.ReservationResponse: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ReservationResponse
     {
         public string ArrivalTransferCurrency { get; set; }
-        public double ArrivalTransferPrice { get; set; }
+        public decimal ArrivalTransferPrice { get; set; }
         public int Authority { get; set; }
         public decimal BoardPrice { get; set; }
         public List<ReservationDetailInfo> BreakdownCatalog { get; set; }

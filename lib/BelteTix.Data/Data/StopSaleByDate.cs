@@ -1,10 +1,10 @@
-// StopSaleByDate: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.StopSaleByDate: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
     public class StopSaleByDate
     {
-        public string Accommodation { get; set; }
+        public int Accommodation { get; set; }
         public string AccommodationRemark { get; set; }
         public DateTime BeginDate { get; set; }
         public DateTime Date { get; set; }

@@ -1,11 +1,11 @@
-// TempReservation: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TempReservation: record of the program's own data model, as the screens and the Web API use it.
 using System;
 namespace BelteTix.Data
 {
     public class TempReservation : StateObject
     {
         public DateTime Code1 { get; set; }
-        public bool? Code2 { get; set; }
+        public string Code2 { get; set; }
         public string JData { get; set; }
         public string Operator { get; set; }
         public int RecId { get; set; }

@@ -1,4 +1,4 @@
-// TourCalcControl: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TourCalcControl: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
     public class TourCalcControl
@@ -6,7 +6,7 @@ namespace BelteTix.Data
         public decimal? ColAmount { get; set; }
         public int ColCurrencyId { get; set; }
         public decimal? ColRate { get; set; }
-        public Currency Currency { get; set; }
+        public int Currency { get; set; }
         public bool hide { get; set; }
         public sbyte NetPrice { get; set; }
         public decimal PaymentDiff { get; set; }

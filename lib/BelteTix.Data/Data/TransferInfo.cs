@@ -1,4 +1,4 @@
-// TransferInfo: record of the program's own data model, as the screens and the Web API use it.
+// BelteTix.Data.TransferInfo: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
@@ -34,7 +34,7 @@ namespace BelteTix.Data
         public string GuideName { get; set; }
         public int? HotelId { get; set; }
         public string HotelName { get; set; }
-        public int? IsOpposite { get; set; }
+        public bool? IsOpposite { get; set; }
         public DateTime? LandingTime { get; set; }
         public string LineNummer { get; set; }
         public string MeetingPlaceCode { get; set; }
