@@ -1,12 +1,12 @@
 // Stand-in for DevExpress.XtraBars.BarEditItem (DevExpress WinForms suite): an editor inside a bar.
-// It keeps EditValue; in a tool strip it shows as a box holding the value's text, and typing there
-// sets EditValue (converted to the type the value had) and raises EditValueChanged.
+// It keeps EditValue and shows, by the kind of its Edit, a check box (check edit), a drop-down
+// list of the data source's rows (lookup editors, the value being the row's ValueMember), a
+// drop-down of the items (combo box), or a text box (others); changing it there sets EditValue
+// and raises EditValueChanged.
 using System;
-using System.ComponentModel;
-using System.Drawing;
+using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
@@ -17,11 +17,9 @@ namespace DevExpress.XtraBars
         bool updating;
 
         public BarEditItem() { }
-        public BarEditItem(BarManager manager, RepositoryItem edit) { Edit = edit; manager?.Items.Add(this); }
 
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; }
-        public bool CausesValidation { get; set; }
 
         public object EditValue
         {
@@ -38,20 +36,73 @@ namespace DevExpress.XtraBars
 
         protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
-            var box = new ToolStripTextBox { Width = EditWidth > 0 ? EditWidth : 100 };
-            box.TextChanged += (s, e) => { if (!updating) SetFromText(box.Text); };
-            return box;
+            int width = EditWidth > 0 ? EditWidth : 100;
+            switch (Edit)
+            {
+                case RepositoryItemCheckEdit check:
+                    var box = new CheckBox { AutoSize = true, BackColor = System.Drawing.Color.Transparent };
+                    box.CheckedChanged += (s, e) => { if (!updating) EditValue = check.GetValueByState(box.Checked ? CheckState.Checked : CheckState.Unchecked); };
+                    return new ToolStripControlHost(box);
+                case RepositoryItemLookUpEditBase lookup:
+                    var list = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    list.DropDown += (s, e) => ApplyTo(list, link);
+                    list.SelectedIndexChanged += (s, e) =>
+                    {
+                        var rows = lookup.GetRows();
+                        if (!updating && list.SelectedIndex >= 0 && list.SelectedIndex < rows.Count) EditValue = lookup.GetKeyValue(rows[list.SelectedIndex]);
+                    };
+                    return list;
+                case RepositoryItemComboBox combo:
+                    var items = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    items.DropDown += (s, e) => ApplyTo(items, link);
+                    items.SelectedIndexChanged += (s, e) =>
+                    {
+                        if (!updating && items.SelectedIndex >= 0 && items.SelectedIndex < combo.Items.Count) EditValue = combo.Items[items.SelectedIndex];
+                    };
+                    return items;
+                default:
+                    var text = new ToolStripTextBox { Width = width };
+                    text.TextChanged += (s, e) => { if (!updating) SetFromText(text.Text); };
+                    return text;
+            }
         }
 
+        /// <summary>Shows the value: ticks the box, selects the row or item, or writes its text.</summary>
         protected override void ApplyTo(ToolStripItem strip, BarItemLink link)
         {
             base.ApplyTo(strip, link);
             strip.Image = null;
-            var text = Convert.ToString(editValue);
-            if (strip.Text == text) return;
+            strip.ToolTipText = Caption;
             updating = true;
-            try { strip.Text = text; }
+            try
+            {
+                if (strip is ToolStripControlHost host && host.Control is CheckBox box && Edit is RepositoryItemCheckEdit check)
+                {
+                    box.Text = "";
+                    box.Checked = check.GetCheckState(editValue) == CheckState.Checked;
+                }
+                else if (strip is ToolStripComboBox list && Edit is RepositoryItemLookUpEditBase lookup)
+                    Fill(list, lookup.GetRows().Cast<object>().Select(lookup.GetRowDisplayText), lookup.GetIndexByKeyValue(editValue));
+                else if (strip is ToolStripComboBox items && Edit is RepositoryItemComboBox combo)
+                    Fill(items, combo.Items.Select(i => Convert.ToString(i)), combo.Items.IndexOf(editValue));
+                else
+                {
+                    var text = Convert.ToString(editValue);
+                    if (strip.Text != text) strip.Text = text;
+                }
+            }
             finally { updating = false; }
+        }
+
+        static void Fill(ToolStripComboBox box, System.Collections.Generic.IEnumerable<string> texts, int selected)
+        {
+            var all = texts.ToArray();
+            if (!box.Items.Cast<object>().Select(Convert.ToString).SequenceEqual(all))
+            {
+                box.Items.Clear();
+                box.Items.AddRange(all);
+            }
+            box.SelectedIndex = selected < box.Items.Count ? selected : -1;
         }
 
         /// <summary>Takes typed text as the new value, in the type the value had (text when it cannot be converted).</summary>

@@ -56,6 +56,42 @@ namespace DevExpress.XtraLayout
 
         internal void Relayout() { if (updateCount == 0) PerformLayout(); }
 
+        /// <summary>Writes each named item's text, caption visibility, visibility and selected tab page as XML.</summary>
+        public void SaveLayoutToXml(string fileName)
+        {
+            new System.Xml.Linq.XElement("Layout", Items.Where(i => !string.IsNullOrEmpty(i.Name)).Select(i =>
+                new System.Xml.Linq.XElement("Item",
+                    new System.Xml.Linq.XAttribute("Name", i.Name),
+                    new System.Xml.Linq.XAttribute("Text", i.Text),
+                    new System.Xml.Linq.XAttribute("TextVisible", i.TextVisible),
+                    new System.Xml.Linq.XAttribute("Visibility", i.Visibility),
+                    new System.Xml.Linq.XAttribute("Hidden", HiddenItems.Contains(i)),
+                    i is TabbedControlGroup t ? new System.Xml.Linq.XAttribute("SelectedTabPageIndex", t.SelectedTabPageIndex) : null))).Save(fileName);
+        }
+
+        /// <summary>Puts back what SaveLayoutToXml wrote, for the items of this layout with those names.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            var root = System.Xml.Linq.XElement.Load(fileName);
+            BeginUpdate();
+            try
+            {
+                var items = Items;
+                foreach (var e in root.Elements("Item"))
+                {
+                    var item = items.FirstOrDefault(i => i.Name == (string)e.Attribute("Name"));
+                    if (item == null) continue;
+                    item.Text = (string)e.Attribute("Text") ?? item.Text;
+                    item.TextVisible = (bool?)e.Attribute("TextVisible") ?? item.TextVisible;
+                    if (Enum.TryParse((string)e.Attribute("Visibility"), out LayoutVisibility v)) item.Visibility = v;
+                    bool hidden = (bool?)e.Attribute("Hidden") ?? false;
+                    if (hidden && !HiddenItems.Contains(item)) { item.Parent?.Items.Remove(item); HiddenItems.Add(item); }
+                    if (item is TabbedControlGroup t && (int?)e.Attribute("SelectedTabPageIndex") is int index) t.SelectedTabPageIndex = index;
+                }
+            }
+            finally { EndUpdate(); }
+        }
+
         bool arranging;
 
         protected override void OnLayout(LayoutEventArgs e)

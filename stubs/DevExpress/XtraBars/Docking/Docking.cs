@@ -23,6 +23,21 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection Panels { get; } = new DockPanelCollection();
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>Puts back the dock side, visibility and size of the named panels a saved layout lists.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            var root = System.Xml.Linq.XElement.Load(fileName);
+            foreach (var e in root.Descendants("Panel"))
+            {
+                var panel = Panels[(string)e.Attribute("Name")];
+                if (panel == null) continue;
+                if (Enum.TryParse((string)e.Attribute("Dock"), out DockingStyle dock)) panel.Dock = dock;
+                if (Enum.TryParse((string)e.Attribute("Visibility"), out DockVisibility visibility)) panel.Visibility = visibility;
+                if ((int?)e.Attribute("Width") is int w) panel.Width = w;
+                if ((int?)e.Attribute("Height") is int h) panel.Height = h;
+            }
+        }
     }
 
     public partial class DockPanelCollection : List<DockPanel>

@@ -166,6 +166,12 @@ namespace DevExpress.XtraReports.UI
                 RenderTable(table, bounds, row, group, all, band);
                 return;
             }
+            if (control is XRPivotGrid pivot)
+            {
+                control.RaiseBeforePrint(new PrintEventArgs());
+                RenderPivot(pivot, bounds, band);
+                return;
+            }
             var value = Value(control, row, group, all, out bool bound);
             var args = new PrintEventArgs();
             if (bound) control.Text = value is string s0 ? s0 : Text(control, value);
@@ -213,6 +219,35 @@ namespace DevExpress.XtraReports.UI
                     x += w;
                 }
                 y += h;
+            }
+        }
+
+        /// <summary>Prints a cross table cell by cell, its rows one under another from the control's top.</summary>
+        void RenderPivot(XRPivotGrid pivot, RectangleF bounds, RenderedBand band)
+        {
+            var table = pivot.Compute();
+            var font = pivot.Appearance.Cell.Font ?? pivot.EffectiveFont;
+            float height = font.GetHeight() * 100f / 96f + 6f, y = bounds.Y;
+            for (int r = 0; r < table.Cells.Length; r++)
+            {
+                float x = bounds.X;
+                bool heading = r < table.HeaderRows || r == table.Cells.Length - 1;
+                for (int c = 0; c < table.Cells[r].Length; c++)
+                {
+                    float w = c < table.Widths.Length ? table.Widths[c] : 100f;
+                    bool isData = c < table.Columns.Length && table.Columns[c].Area == XtraPivotGrid.PivotArea.DataArea;
+                    band.Items.Add(new RenderedItem
+                    {
+                        Bounds = new RectangleF(x, y, w, height),
+                        Text = table.Cells[r][c] ?? "",
+                        Value = table.Cells[r][c],
+                        Font = heading ? new Font(font, FontStyle.Bold) : font,
+                        Borders = BorderSide.All,
+                        Alignment = isData && r >= table.HeaderRows ? TextAlignment.MiddleRight : TextAlignment.MiddleLeft,
+                    });
+                    x += w;
+                }
+                y += height;
             }
         }
 
