@@ -36,14 +36,12 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>The images an item shows: a picture of its own, or an index into its manager's image lists.</summary>
-    public partial class BarItemImageOptions
+    public partial class BarItemImageOptions : ImageCollectionImageOptions
     {
         internal BarItem Owner;
-        Image image, largeImage;
-        int imageIndex = -1, largeImageIndex = -1;
-        public Image Image { get => image; set { image = value; Owner?.UpdateViews(); } }
+        Image largeImage;
+        int largeImageIndex = -1;
         public Image LargeImage { get => largeImage; set { largeImage = value; Owner?.UpdateViews(); } }
-        public int ImageIndex { get => imageIndex; set { imageIndex = value; Owner?.UpdateViews(); } }
         public int LargeImageIndex { get => largeImageIndex; set { largeImageIndex = value; Owner?.UpdateViews(); } }
     }
 
@@ -81,8 +79,8 @@ namespace DevExpress.XtraBars
         public string Caption { get => caption; set { caption = value ?? ""; UpdateViews(); } }
         public bool Enabled { get => enabled; set { enabled = value; UpdateViews(); } }
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; UpdateViews(); } }
-        public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
+        public Image Glyph { get => ImageOptions.Image; set { ImageOptions.Image = value; UpdateViews(); } }
+        public int ImageIndex { get => ImageOptions.ImageIndex; set { ImageOptions.ImageIndex = value; UpdateViews(); } }
         public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
 
         /// <summary>Every link of this item that a bar, group or menu holds.</summary>

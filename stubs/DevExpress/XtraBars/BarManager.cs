@@ -15,7 +15,7 @@ namespace DevExpress.XtraBars
     [Flags] public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
 
     /// <summary>Holds the bars, items and popup menus of one form and shows its bars.</summary>
-    public partial class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         int initCount;
         Control form;

@@ -23,7 +23,7 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
 
     /// <summary>Holds the controls of its items and lays them out one under another.</summary>
-    public partial class LayoutControl : ContainerControl, ISupportInitialize
+    public partial class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         LayoutControlGroup root;
         int updateCount;

@@ -24,7 +24,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The ribbon: pages of groups of item links, drawn as a menu bar.</summary>
-    public partial class RibbonControl : Control, ISupportInitialize
+    public partial class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         readonly MenuStrip menu = new MenuStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         int initCount;

@@ -116,7 +116,18 @@ namespace DevExpress.XtraReports.UI
     public partial class XRTableRow : XRControl
     {
         public double Weight { get; set; } = 1;
-        public IEnumerable<XRTableCell> Cells => Controls.OfType<XRTableCell>();
+        public XRTableCellCollection Cells => new XRTableCellCollection(this);
+    }
+
+    /// <summary>The cells of a row (its controls that are cells).</summary>
+    public partial class XRTableCellCollection
+    {
+        readonly XRTableRow row;
+        internal XRTableCellCollection(XRTableRow row) { this.row = row; }
+        public int Count => row.Controls.OfType<XRTableCell>().Count();
+        public XRTableCell this[int index] => row.Controls.OfType<XRTableCell>().ElementAt(index);
+        public void Add(XRTableCell cell) => row.Controls.Add(cell);
+        public void AddRange(XRTableCell[] cells) { foreach (var c in cells) row.Controls.Add(c); }
     }
 
     /// <summary>Rows of cells; each row takes its share of the table's height by Weight, each cell its share of the width.</summary>
