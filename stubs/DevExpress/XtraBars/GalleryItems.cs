@@ -56,7 +56,7 @@ namespace DevExpress.XtraBars.Ribbon
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
         public Size ImageSize { get; set; }
-        public object ItemImageLocation { get; set; }
+        public Locations ItemImageLocation { get; set; }
         public GalleryAppearances Appearance { get; } = new GalleryAppearances();
     }
 

@@ -112,6 +112,8 @@ namespace DevExpress.XtraLayout
             foreach (var pair in chrome) if (!shown.Contains(pair.Value)) pair.Value.Visible = false;
         }
 
+        int captionWidth;
+
         void ArrangeGroup(LayoutControlGroup group, int x, ref int y, int width, HashSet<Control> shown, bool isRoot)
         {
             if (!isRoot && group.GroupBordersVisible && group.TextVisible && !string.IsNullOrEmpty(group.Text))
@@ -124,6 +126,9 @@ namespace DevExpress.XtraLayout
                 y += caption.Height + 2;
             }
             int indent = !isRoot && group.GroupBordersVisible ? 8 : 0;
+            int outerCaptionWidth = captionWidth;
+            captionWidth = group.Items.OfType<LayoutControlItem>().Where(i => i.IsShown && i.TextVisible && i.TextLocation != Locations.Top && !string.IsNullOrEmpty(i.Text))
+                .Select(i => i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text, Font).Width + 6).DefaultIfEmpty(0).Max();
             foreach (var item in group.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X).ToList())
             {
                 if (!item.IsShown) continue;
@@ -131,6 +136,7 @@ namespace DevExpress.XtraLayout
                 else if (item is LayoutControlGroup sub) ArrangeGroup(sub, x + indent, ref y, width - indent, shown, false);
                 else if (item is LayoutControlItem lci) ArrangeItem(lci, x + indent, ref y, width - indent, shown);
             }
+            captionWidth = outerCaptionWidth;
         }
 
         void ArrangeTabs(TabbedControlGroup tabs, int x, ref int y, int width, HashSet<Control> shown)
@@ -161,13 +167,13 @@ namespace DevExpress.XtraLayout
         {
             var control = item.Control;
             int textWidth = 0;
-            bool textOnTop = item.TextLocation != null && item.TextLocation.ToString() == "Top";
+            bool textOnTop = item.TextLocation == Locations.Top;
             if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
             {
                 var label = Chrome<Label>(item);
                 label.Text = item.Text;
                 label.AutoSize = false;
-                int w = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width + 6;
+                int w = Math.Max(captionWidth, item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width + 6);
                 if (textOnTop || control == null)
                 {
                     label.SetBounds(x, y, width, label.PreferredHeight);
@@ -221,7 +227,7 @@ namespace DevExpress.XtraLayout
         public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
         public int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
         public Size TextSize { get; set; }
-        public object TextLocation { get; set; }
+        public Locations TextLocation { get; set; }
         public int TextToControlDistance { get; set; }
         public bool AllowHotTrack { get; set; }
         public Size MinSize { get; set; }
