@@ -10,7 +10,6 @@ using System.Net.NetworkInformation;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using BelteTix.Data;
-using BelteTix.Data.Enums;
 using BelteTix.WebApiClient;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
@@ -31,7 +30,7 @@ namespace BelteTix
         #region service, user and settings
         public static RestClient rClient { get; set; }
         public static User bizimUser { get; set; }
-        public static CompanyParameter RenlatorParamater { get; set; }
+        public static Parameter RenlatorParamater { get; set; }
         public static SednaParameter SednaParamater { get; set; } = new SednaParameter();
         public static UserTracking CurrentTracking { get; set; } = new UserTracking();
         public static ErrorSetting AgencyErrorSettings { get; set; }
@@ -199,8 +198,16 @@ namespace BelteTix
         /// <summary>Translates the texts of every label and table cell of a report into its language.</summary>
         public static void ReportLocalize(XtraReport report, string reportLanguage)
         {
-            foreach (var control in report.AllControls<XRLabel>())
-                control.Text = ReportKelimeKontrol(control.Text, reportLanguage);
+            foreach (Band band in report.Bands) LocalizeControls(band, reportLanguage);
+        }
+
+        static void LocalizeControls(XRControl parent, string reportLanguage)
+        {
+            foreach (XRControl control in parent.Controls)
+            {
+                if (control is XRLabel label) label.Text = ReportKelimeKontrol(label.Text, reportLanguage);
+                LocalizeControls(control, reportLanguage);
+            }
         }
         #endregion
 
@@ -408,7 +415,7 @@ namespace BelteTix
         public static void GetHotelListRegion()
         {
             var regionIds = regionList.Select(r => r.RecId).ToList();
-            hotelListRegion = hotelList.Where(h => h.RegionId == null || regionIds.Contains(h.RegionId.Value)).ToList();
+            hotelListRegion = hotelList.Where(h => regionIds.Contains(h.RegionId)).ToList();
         }
         #endregion
     }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class AgencyReport
+    public class AgencyReport : StateObject
     {
         public int Deleted { get; set; }
         public string KategoriName { get; set; }

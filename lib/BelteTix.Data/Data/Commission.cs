@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class Commission : NotifyingRecord
+    public class Commission : NotifyingRecord, StateObject
     {
         public int AdultPrice { get => adultPrice_; set => Set(ref adultPrice_, value); }
         public int AdultRate { get => adultRate_; set => Set(ref adultRate_, value); }

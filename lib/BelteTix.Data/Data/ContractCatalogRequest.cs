@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public DateTime EndDate { get; set; }
         public int HotelGroupId { get; set; }
         public int HotelId { get; set; }
-        public decimal IsReservationPrice { get; set; }
+        public bool IsReservationPrice { get; set; }
         public bool? IsUsed { get; set; }
         public int MainRegionId { get; set; }
         public int MarketId { get; set; }

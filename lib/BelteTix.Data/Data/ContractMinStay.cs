@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractMinStay
+    public class ContractMinStay : StateObject
     {
         public DateTime BeginDate { get; set; }
         public int BoardId { get; set; }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ContractQuota
+    public class ContractQuota : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public List<ContQuotaAcc> ContQuotaAccs { get; set; }

@@ -14,5 +14,9 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public int SeasonId { get; set; }
+        public int BoardCostId { get; set; }
+        public int ChildCalc { get; set; }
+        public int? HotelId { get; set; }
+        public byte QuotaType { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class Country
     {
         public int RecId { get; set; }
+        public string ETDSCode { get; set; }
     }
 }

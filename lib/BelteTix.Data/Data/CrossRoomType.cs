@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class CrossRoomType
+    public class CrossRoomType : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public DateTime? EndDate { get; set; }

@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int PacketExtraPrice { get; set; }
         public double Price { get; set; }
         public int Type { get; set; }
+        public int? Age { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class ExchangeRate
+    public class ExchangeRate : StateObject
     {
         public int BankId { get; set; }
         public double? Buying { get; set; }

@@ -5,5 +5,7 @@ namespace BelteTix.Data
     {
         public int ExtraType { get; set; }
         public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class FlightDate
+    public class FlightDate : StateObject
     {
         public double AdultPrice { get; set; }
         public byte BabyEnd { get; set; }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class FlightDay
+    public class FlightDay : StateObject
     {
         public DateTime ArrivalTime { get; set; }
         public DateTime DepartureTime { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class FlightDetail
+    public class FlightDetail : StateObject
     {
         public DateTime ArrTime { get; set; }
         public DateTime BeginDate { get; set; }

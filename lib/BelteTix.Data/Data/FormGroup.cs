@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class FormGroup
+    public class FormGroup : StateObject
     {
         public string Code { get; set; }
         public List<FormGroupDetail> FormGroupDetails { get; set; }

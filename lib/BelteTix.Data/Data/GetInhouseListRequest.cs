@@ -10,8 +10,8 @@ namespace BelteTix.Data
         public byte buySale { get; set; }
         public byte checkin { get; set; }
         public int CurrencyId { get; set; }
-        public int dayBuy { get; set; }
-        public int daySale { get; set; }
+        public bool dayBuy { get; set; }
+        public bool daySale { get; set; }
         public string ebBuy { get; set; }
         public string ebSale { get; set; }
         public DateTime endDate { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class GolfCustomerDto
+    public class GolfCustomerDto : StateObject
     {
         public DateTime CheckinDate { get; set; }
         public DateTime CheckOutDate { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class GolfPacketPeriod
+    public class GolfPacketPeriod : StateObject
     {
         public DateTime GameDateBegin { get; set; }
         public DateTime GameDateEnd { get; set; }

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class GolfReservation : NotifyingRecord
+    public class GolfReservation : NotifyingRecord, StateObject
     {
         public List<GolfReservationCustomer> GolfReservationCustomers { get => golfReservationCustomers_; set => Set(ref golfReservationCustomers_, value); }
         public List<GolfReservationDetail> GolfReservationDetails { get => golfReservationDetails_; set => Set(ref golfReservationDetails_, value); }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class GuideInfo
+    public class GuideInfo : StateObject
     {
         public DateTime ArrivalDate { get; set; }
         public int GuideId { get; set; }

@@ -17,5 +17,6 @@ namespace BelteTix.Data
         public string Remark { get; set; }
         public string TaxNo { get; set; }
         public dynamic Voucher { get; set; }
+        public bool Imported { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace BelteTix.Data
         public int ParentId { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
+        public string Name { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class MeetingPlace
     {
+        public string MeetingPlaceCode { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -25,5 +25,7 @@ namespace BelteTix.Data
         public DateTime StayDate { get; set; }
         public int StayDay { get; set; }
         public string Type { get; set; }
+        public int AdultTotal { get; set; }
+        public int SaleAmount { get; set; }
     }
 }

@@ -9,5 +9,10 @@ namespace BelteTix.Data
         Product,
         YurtDisi,
         GolfOyun,
+        Flight,
+        Insurance,
+        Tour,
+        HotelProduct,
+        Golf,
     }
 }

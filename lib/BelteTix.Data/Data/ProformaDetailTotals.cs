@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class ProformaDetailTotals
     {
+        public string Currency { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class ResStopSale : NotifyingRecord
+    public class ResStopSale : NotifyingRecord, StateObject
     {
         public int Active { get => active_; set => Set(ref active_, value); }
         public int? Authority { get => authority_; set => Set(ref authority_, value); }

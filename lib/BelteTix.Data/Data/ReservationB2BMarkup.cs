@@ -3,5 +3,7 @@ namespace BelteTix.Data
 {
     public class ReservationB2BMarkup
     {
+        public decimal? Amount { get; set; }
+        public decimal? Percent { get; set; }
     }
 }

@@ -10,8 +10,8 @@ namespace BelteTix.Data
         public int BoardId { get; set; }
         public int BuyInvoice { get; set; }
         public DateTime BuySaleDate { get; set; }
-        public decimal CancelPrivatePriceForBuy { get; set; }
-        public decimal CancelPrivatePriceForSale { get; set; }
+        public bool CancelPrivatePriceForBuy { get; set; }
+        public bool CancelPrivatePriceForSale { get; set; }
         public DateTime CheckinDate { get; set; }
         public DateTime CheckOutDate { get; set; }
         public string Code1 { get; set; }

@@ -1,7 +1,8 @@
 // BelteTix.Data.SINRoomTypeFeature: record of the program's own data model, as the screens and the Web API use it.
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class SINRoomTypeFeature
+    public class SINRoomTypeFeature : StateObject
     {
         public int? Authority { get; set; }
         public string Authority1 { get; set; }
@@ -10,6 +11,7 @@ namespace BelteTix.Data
         public bool IsSurcharge { get; set; }
         public int RoomTypeId { get; set; }
         public SINFeature SINFeature { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public SINRoomType SINRoomType { get; set; }
         public State State { get; set; }
     }

@@ -7,5 +7,7 @@ namespace BelteTix.Data
         public string CurencyCode { get; set; }
         public string Remark { get; set; }
         public int SellType { get; set; }
+        public int Amount { get; set; }
+        public int BonusAmount { get; set; }
     }
 }

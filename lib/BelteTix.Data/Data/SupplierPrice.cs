@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class SupplierPrice
+    public class SupplierPrice : StateObject
     {
         public int AdultPrice { get; set; }
         public int BabeAge2 { get; set; }

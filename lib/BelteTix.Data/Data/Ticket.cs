@@ -1,9 +1,10 @@
 // BelteTix.Data.Ticket: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class Ticket
+    public class Ticket : StateObject
     {
         public int? Adult { get; set; }
         public int Baby { get; set; }
@@ -17,7 +18,8 @@ namespace BelteTix.Data
         public string Code3 { get; set; }
         public int CollectAmount { get; set; }
         public bool CollectControl { get; set; }
-        public object Collects { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
+        public List<CollectPayment> Collects { get; set; }
         public int Currency { get; set; }
         public string Currency1 { get; set; }
         public int Customers { get; set; }
@@ -67,23 +69,30 @@ namespace BelteTix.Data
         public SubRegion SubRegion { get; set; }
         public string Suppliers { get; set; }
         public int TempPosRec { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketCharge> TicketCharges { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketCommission> TicketCommissions { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketCustomer> TicketCustomers { get; set; }
-        public object TicketExtras { get; set; }
+        public List<TicketExtra> TicketExtras { get; set; }
         public int? TicketNo { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public TicketOwner TicketOwner { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TicketShop> TicketShops { get; set; }
-        public bool TourDate { get; set; }
+        public int TourDate { get; set; }
         public TourDate TourDate1 { get; set; }
         public TourPacket TourPacket { get; set; }
         public int? TourPacketId { get; set; }
         public double? TourPrice { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<TourVehicleTicket> TourVehicleTickets { get; set; }
         public int? TransferRegionId { get; set; }
         public DateTime TransferTime { get; set; }
         public DateTime? UpdateDate { get; set; }
         public string UpdateUser { get; set; }
         public string Voucher { get; set; }
+        public string GroupCode5 { get; set; }
     }
 }

@@ -1,8 +1,9 @@
 // BelteTix.Data.TicketShop: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class TicketShop
+    public class TicketShop : StateObject
     {
         public int Approval { get; set; }
         public int Deleted { get; set; }
@@ -14,8 +15,10 @@ namespace BelteTix.Data
         public DateTime ShopTime { get; set; }
         public int ShopType { get; set; }
         public State State { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int TicketId { get; set; }
         public int TourShopId { get; set; }
+        public int RecId { get; set; }
     }
 }

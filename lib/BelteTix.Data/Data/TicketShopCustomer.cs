@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TicketShopCustomer
+    public class TicketShopCustomer : StateObject
     {
         public double Amount { get; set; }
         public int? CurrencyId { get; set; }

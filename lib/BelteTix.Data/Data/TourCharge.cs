@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourCharge
+    public class TourCharge : StateObject
     {
         public DateTime? BeginDate { get; set; }
         public int? BoardId { get; set; }

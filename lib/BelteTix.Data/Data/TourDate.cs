@@ -1,8 +1,9 @@
 // BelteTix.Data.TourDate: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
-    public class TourDate
+    public class TourDate : StateObject
     {
         public int Adult { get; set; }
         public int Baby { get; set; }
@@ -16,8 +17,10 @@ namespace BelteTix.Data
         public State State { get; set; }
         public int? SubRegionId { get; set; }
         public int TotalNetPrice { get; set; }
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Tour Tour { get; set; }
         public DateTime? TourDate1 { get; set; }
         public int? TourId { get; set; }
+        public SubRegion SubRegion { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourDatePacketLimit
+    public class TourDatePacketLimit : StateObject
     {
         public int RecId { get; set; }
         public State State { get; set; }

@@ -13,12 +13,12 @@ namespace BelteTix.Data
         public string CurrencyCode { get; set; }
         public int Deleted { get; set; }
         public string GuideName { get; set; }
-        public string iade { get; set; }
+        public decimal? iade { get; set; }
         public decimal Komisyon { get; set; }
         public decimal Netprice { get; set; }
         public string OperatorName { get; set; }
-        public string Tahsilat { get; set; }
+        public decimal? Tahsilat { get; set; }
         public string TourName { get; set; }
-        public TourPrice TourPrice { get; set; }
+        public decimal? TourPrice { get; set; }
     }
 }

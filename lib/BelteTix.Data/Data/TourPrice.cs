@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourPrice
+    public class TourPrice : StateObject
     {
         public sbyte AdultPrice { get; set; }
         public int BabyAge1 { get; set; }

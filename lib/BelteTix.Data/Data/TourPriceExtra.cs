@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourPriceExtra
+    public class TourPriceExtra : StateObject
     {
         public int AdultPrice { get; set; }
         public DateTime BeginDate { get; set; }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class TourShop
+    public class TourShop : StateObject
     {
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }

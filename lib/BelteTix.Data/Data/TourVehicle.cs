@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace BelteTix.Data
 {
-    public class TourVehicle : NotifyingRecord
+    public class TourVehicle : NotifyingRecord, StateObject
     {
         public int? Adult { get => adult_; set => Set(ref adult_, value); }
         public int? Baby { get => baby_; set => Set(ref baby_, value); }

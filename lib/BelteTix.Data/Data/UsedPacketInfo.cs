@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int BuySale { get; set; }
         public bool Check { get; set; }
         public int RecId { get; set; }
+        public string Remark { get; set; }
     }
 }

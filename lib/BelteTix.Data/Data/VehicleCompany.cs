@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class VehicleCompany
     {
         public int RecId { get; set; }
+        public string FirmaCode { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 using System;
 namespace BelteTix.Data
 {
-    public class VehicleDeposit
+    public class VehicleDeposit : StateObject
     {
         public int Amount { get; set; }
         public int CurrencyId { get; set; }

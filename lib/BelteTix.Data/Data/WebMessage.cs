@@ -5,5 +5,6 @@ namespace BelteTix.Data
     {
         public string Description { get; set; }
         public int Id { get; set; }
+        public ReservationDetailDto Item { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class XmlMinStay
     {
         public int Day { get; set; }
+        public string BeginDate { get; set; }
     }
 }
