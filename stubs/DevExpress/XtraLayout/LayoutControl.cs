@@ -56,7 +56,7 @@ namespace DevExpress.XtraLayout
 
         internal void Relayout() { if (updateCount == 0) PerformLayout(); }
 
-        /// <summary>Writes each named item's text, caption visibility, visibility and selected tab page as XML.</summary>
+        /// <summary>Writes each named item's text, caption visibility, visibility, size and selected tab page as XML.</summary>
         public void SaveLayoutToXml(string fileName)
         {
             new System.Xml.Linq.XElement("Layout", Items.Where(i => !string.IsNullOrEmpty(i.Name)).Select(i =>
@@ -66,6 +66,8 @@ namespace DevExpress.XtraLayout
                     new System.Xml.Linq.XAttribute("TextVisible", i.TextVisible),
                     new System.Xml.Linq.XAttribute("Visibility", i.Visibility),
                     new System.Xml.Linq.XAttribute("Hidden", HiddenItems.Contains(i)),
+                    new System.Xml.Linq.XAttribute("Width", i.Width),
+                    new System.Xml.Linq.XAttribute("Height", i.Height),
                     i is TabbedControlGroup t ? new System.Xml.Linq.XAttribute("SelectedTabPageIndex", t.SelectedTabPageIndex) : null))).Save(fileName);
         }
 
@@ -84,6 +86,7 @@ namespace DevExpress.XtraLayout
                     item.Text = (string)e.Attribute("Text") ?? item.Text;
                     item.TextVisible = (bool?)e.Attribute("TextVisible") ?? item.TextVisible;
                     if (Enum.TryParse((string)e.Attribute("Visibility"), out LayoutVisibility v)) item.Visibility = v;
+                    if ((int?)e.Attribute("Width") is int w && (int?)e.Attribute("Height") is int h) item.Size = new Size(w, h);
                     bool hidden = (bool?)e.Attribute("Hidden") ?? false;
                     if (hidden && !HiddenItems.Contains(item)) { item.Parent?.Items.Remove(item); HiddenItems.Add(item); }
                     if (item is TabbedControlGroup t && (int?)e.Attribute("SelectedTabPageIndex") is int index) t.SelectedTabPageIndex = index;
