@@ -98,4 +98,9 @@ namespace DevExpress.XtraBars.Docking
     {
         public EndSizingEventArgs(DockPanel panel) : base(panel) { }
     }
+    public partial class ActivePanelChangedEventArgs : DockPanelEventArgs
+    {
+        public ActivePanelChangedEventArgs(DockPanel panel, DockPanel oldPanel) : base(panel) { OldPanel = oldPanel; }
+        public DockPanel OldPanel { get; }
+    }
 }
