@@ -51,6 +51,23 @@ namespace DevExpress.XtraBars
         {
             if (form == null) return;
             foreach (var bar in Bars) bar.Realize();
+            if (form is Form f && !shortcutsHooked)
+            {
+                shortcutsHooked = true;
+                f.KeyPreview = true;
+                f.KeyDown += OnFormKeyDown;
+            }
+        }
+
+        bool shortcutsHooked;
+
+        /// <summary>A key that is an item's ItemShortcut runs that item.</summary>
+        void OnFormKeyDown(object sender, KeyEventArgs e)
+        {
+            var item = Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key != Keys.None && i.ItemShortcut.Key == e.KeyData && i.Enabled && i.IsShown);
+            if (item == null) return;
+            e.Handled = true;
+            item.PerformClick();
         }
 
         internal BarDockControl DockControlFor(Bar bar)
