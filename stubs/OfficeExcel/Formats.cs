@@ -235,6 +235,11 @@ namespace Microsoft.Office.Interop.Excel
                 range.ApplyStyle(s => Put(s.Border, whole, style, color));
                 return;
             }
+            range.Edit(() => SetEdges(style, color));
+        }
+
+        private void SetEdges(XLBorderStyleValues? style, XLColor color)
+        {
             var target = Edge(out var side);
             if (target == null)
                 return;
@@ -245,7 +250,6 @@ namespace Microsoft.Office.Interop.Excel
                 Put(range.Sheet.Range(r1 + 1, c1, r2, c2).Style.Border, "T", style, color);
             if (index == XlBordersIndex.xlInsideVertical)
                 Put(range.Sheet.Range(r1, c1 + 1, r2, c2).Style.Border, "L", style, color);
-            range.Changed();
         }
 
         private static void Put(IXLBorder b, string side, XLBorderStyleValues? style, XLColor color)

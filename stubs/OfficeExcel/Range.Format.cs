@@ -16,14 +16,13 @@ namespace Microsoft.Office.Interop.Excel
         internal IXLStyle FirstStyle => Sheet.Cell(Row, Column).Style;
 
         /// <summary>Applies a style change to the whole range (whole sheets, rows and columns through their own style).</summary>
-        internal void ApplyStyle(Action<IXLStyle> apply)
+        internal void ApplyStyle(Action<IXLStyle> apply) => Edit(() =>
         {
             if (WholeRows && WholeColumns) apply(Sheet.Style);
             else if (WholeColumns) apply(Sheet.Columns(Column, LastColumn).Style);
             else if (WholeRows) apply(Sheet.Rows(Row, LastRow).Style);
             else apply(XL.Style);
-            Changed();
-        }
+        });
 
         /// <summary>The cell style the range uses: Excel's "Normal" style of the workbook.</summary>
         public dynamic Style => new Style(Worksheet.Parent);
@@ -82,32 +81,23 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic ColumnWidth
         {
             get => Sheet.Column(Column).Width;
-            set
-            {
-                Sheet.Columns(Column, LastColumn).Width = Convert.ToDouble(value);
-                Changed();
-            }
+            set => Edit(() => Sheet.Columns(Column, LastColumn).Width = Convert.ToDouble(value));
         }
 
         public dynamic RowHeight
         {
             get => Sheet.Row(Row).Height;
-            set
-            {
-                Sheet.Rows(Row, LastRow).Height = Convert.ToDouble(value);
-                Changed();
-            }
+            set => Edit(() => Sheet.Rows(Row, LastRow).Height = Convert.ToDouble(value));
         }
 
         public dynamic MergeCells
         {
             get => Sheet.Cell(Row, Column).IsMerged();
-            set
+            set => Edit(() =>
             {
                 if (Convert.ToBoolean(value)) XL.Merge();
                 else XL.Unmerge();
-                Changed();
-            }
+            });
         }
 
         /// <summary>The merged block holding the top-left cell, or that cell alone.</summary>
@@ -131,39 +121,38 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic AutoFilter(object Field = null, object Criteria1 = null, XlAutoFilterOperator Operator = XlAutoFilterOperator.xlAnd,
             object Criteria2 = null, object VisibleDropDown = null)
         {
-            var filter = XL.SetAutoFilter();
             string criteria = Args.Text(Criteria1);
-            if (Args.Given(Field) && criteria != null)
-                filter.Column(Convert.ToInt32(Field)).EqualTo(criteria.TrimStart('='));
-            Changed();
+            Edit(() =>
+            {
+                var filter = XL.SetAutoFilter();
+                if (Args.Given(Field) && criteria != null)
+                    filter.Column(Convert.ToInt32(Field)).EqualTo(criteria.TrimStart('='));
+            });
             return true;
         }
 
         /// <summary>Merges the range into one cell, or each of its rows when Across is true.</summary>
-        public void Merge(object Across = null)
+        public void Merge(object Across = null) => Edit(() =>
         {
             if (Args.Bool(Across, false))
                 for (int r = Row; r <= LastRow; r++)
                     Sheet.Range(r, Column, r, LastColumn).Merge();
             else
                 XL.Merge();
-            Changed();
-        }
+        });
 
-        public void UnMerge()
-        {
-            XL.Unmerge();
-            Changed();
-        }
+        public void UnMerge() => Edit(() => XL.Unmerge());
 
         /// <summary>Fits the widths of the range's columns (or the heights of its rows) to their contents.</summary>
         public dynamic AutoFit()
         {
-            if (kind == Kind.Rows)
-                Sheet.Rows(Row, LastRow).AdjustToContents();
-            else
-                Sheet.Columns(Column, LastColumn).AdjustToContents();
-            Changed();
+            Edit(() =>
+            {
+                if (kind == Kind.Rows)
+                    Sheet.Rows(Row, LastRow).AdjustToContents();
+                else
+                    Sheet.Columns(Column, LastColumn).AdjustToContents();
+            });
             return true;
         }
 
@@ -180,27 +169,30 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Deletes the cells, shifting the rest left or up (whole rows / columns go away).</summary>
         public dynamic Delete(object Shift = null)
         {
-            if (kind == Kind.Rows || WholeRows)
-                Sheet.Rows(Row, LastRow).Delete();
-            else if (kind == Kind.Columns || WholeColumns)
-                Sheet.Columns(Column, LastColumn).Delete();
-            else
+            int shift = Args.Int(Shift, ColumnCount >= RowCount ? (int)XlDirection.xlUp : (int)XlDirection.xlToLeft);
+            Edit(() =>
             {
-                int shift = Args.Int(Shift, ColumnCount >= RowCount ? (int)XlDirection.xlUp : (int)XlDirection.xlToLeft);
-                XL.Delete(shift == (int)XlDirection.xlToLeft ? XLShiftDeletedCells.ShiftCellsLeft : XLShiftDeletedCells.ShiftCellsUp);
-            }
-            Changed();
+                if (kind == Kind.Rows || WholeRows)
+                    Sheet.Rows(Row, LastRow).Delete();
+                else if (kind == Kind.Columns || WholeColumns)
+                    Sheet.Columns(Column, LastColumn).Delete();
+                else
+                    XL.Delete(shift == (int)XlDirection.xlToLeft ? XLShiftDeletedCells.ShiftCellsLeft : XLShiftDeletedCells.ShiftCellsUp);
+            });
             return true;
         }
 
         /// <summary>Inserts as many empty rows (or columns) before the range as it has.</summary>
         public dynamic Insert(object Shift = null, object CopyOrigin = null)
         {
-            if (kind == Kind.Columns || WholeColumns || Args.Int(Shift, 0) == (int)XlDirection.xlToRight)
-                Sheet.Column(Column).InsertColumnsBefore(ColumnCount);
-            else
-                Sheet.Row(Row).InsertRowsAbove(RowCount);
-            Changed();
+            bool columns = kind == Kind.Columns || WholeColumns || Args.Int(Shift, 0) == (int)XlDirection.xlToRight;
+            Edit(() =>
+            {
+                if (columns)
+                    Sheet.Column(Column).InsertColumnsBefore(ColumnCount);
+                else
+                    Sheet.Row(Row).InsertRowsAbove(RowCount);
+            });
             return true;
         }
 

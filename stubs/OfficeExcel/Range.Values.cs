@@ -36,19 +36,23 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic ClearContents()
         {
-            XL.Clear(XLClearOptions.Contents);
-            Changed();
+            Edit(() => XL.Clear(XLClearOptions.Contents));
             return true;
         }
 
         public dynamic Clear()
         {
-            XL.Clear();
-            Changed();
+            Edit(() => XL.Clear());
             return true;
         }
 
         internal object Read(bool serialDates)
+        {
+            lock (Shown.Gate)
+                return ReadCells(serialDates);
+        }
+
+        private object ReadCells(bool serialDates)
         {
             if (RowCount == 1 && ColumnCount == 1)
                 return FromCell(Sheet.Cell(Row, Column), serialDates);
@@ -59,7 +63,9 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>A single value fills every cell; an array fills the block from its top-left.</summary>
-        internal void Write(object value)
+        internal void Write(object value) => Edit(() => WriteCells(value));
+
+        private void WriteCells(object value)
         {
             if (value is Array array && array.Rank == 2)
             {
@@ -82,7 +88,6 @@ namespace Microsoft.Office.Interop.Excel
                     for (int c = Column; c <= LastColumn; c++)
                         ToCell(Sheet.Cell(r, c), value);
             }
-            Changed();
         }
 
         internal static object FromCell(IXLCell cell, bool serialDates)

@@ -120,6 +120,14 @@ namespace Microsoft.Office.Interop.Excel
 
         internal void Changed() => Worksheet.Parent.Touch();
 
+        /// <summary>Makes a change to the workbook under the lock that a background save of a shown workbook takes.</summary>
+        internal void Edit(Action change)
+        {
+            lock (Shown.Gate)
+                change();
+            Changed();
+        }
+
         /// <summary>A range given as an address ("B2", "A1:C3", "A:C", "2:4") or as a Range.</summary>
         internal static Range Resolve(Worksheet ws, object cell)
         {

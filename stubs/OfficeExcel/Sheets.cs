@@ -39,13 +39,16 @@ namespace Microsoft.Office.Interop.Excel
             else at = Items.IndexOf((Worksheet)Parent.ActiveSheet);
             if (at < 0) at = Items.Count;
             Worksheet added = null;
-            for (int n = Args.Int(Count, 1); n > 0; n--)
+            lock (Shown.Gate)
             {
-                var xl = Parent.Book.Worksheets.Add(FreeName(), at + 1);
-                added = new Worksheet(Parent, xl);
-                Items.Insert(at, added);
+                for (int n = Args.Int(Count, 1); n > 0; n--)
+                {
+                    var xl = Parent.Book.Worksheets.Add(FreeName(), at + 1);
+                    added = new Worksheet(Parent, xl);
+                    Items.Insert(at, added);
+                }
+                Renumber();
             }
-            Renumber();
             Parent.ActiveSheet = added;
             Parent.Touch();
             return added;

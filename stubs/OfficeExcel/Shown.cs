@@ -19,6 +19,9 @@ namespace Microsoft.Office.Interop.Excel
     {
         private const int QuietMilliseconds = 500;
 
+        /// <summary>Held while a workbook is changed, read or saved, so a background save never meets a change halfway.</summary>
+        internal static readonly object Gate = new object();
+
         private static readonly object gate = new object();
         private static readonly List<Application> watched = new List<Application>();
         private static readonly Dictionary<_Workbook, int> shownVersion = new Dictionary<_Workbook, int>();
@@ -116,7 +119,8 @@ namespace Microsoft.Office.Interop.Excel
                     copies[wb] = file = Path.Combine(Folder,
                         Path.GetFileNameWithoutExtension(wb.Name) + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".xlsx");
             }
-            Files.Save(wb, file, XlFileFormat.xlOpenXMLWorkbook);
+            lock (Gate)
+                Files.Save(wb, file, XlFileFormat.xlOpenXMLWorkbook);
             return file;
         }
 

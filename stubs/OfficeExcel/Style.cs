@@ -21,9 +21,12 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 var h = Align.Horizontal(Convert.ToInt32(value));
-                workbook.Book.Style.Alignment.Horizontal = h;
-                foreach (var ws in workbook.Book.Worksheets)
-                    ws.Style.Alignment.Horizontal = h;
+                lock (Shown.Gate)
+                {
+                    workbook.Book.Style.Alignment.Horizontal = h;
+                    foreach (var ws in workbook.Book.Worksheets)
+                        ws.Style.Alignment.Horizontal = h;
+                }
                 workbook.Touch();
             }
         }
@@ -34,9 +37,12 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 var v = Align.Vertical(Convert.ToInt32(value));
-                workbook.Book.Style.Alignment.Vertical = v;
-                foreach (var ws in workbook.Book.Worksheets)
-                    ws.Style.Alignment.Vertical = v;
+                lock (Shown.Gate)
+                {
+                    workbook.Book.Style.Alignment.Vertical = v;
+                    foreach (var ws in workbook.Book.Worksheets)
+                        ws.Style.Alignment.Vertical = v;
+                }
                 workbook.Touch();
             }
         }

@@ -21,7 +21,7 @@ namespace Microsoft.Office.Interop.Excel
             get => Sheet.Sheet.ShowGridLines;
             set
             {
-                Sheet.Sheet.ShowGridLines = value;
+                lock (Shown.Gate) Sheet.Sheet.ShowGridLines = value;
                 Sheet.Parent.Touch();
             }
         }
@@ -32,19 +32,22 @@ namespace Microsoft.Office.Interop.Excel
             get => Sheet.Sheet.SheetView.SplitRow > 0 || Sheet.Sheet.SheetView.SplitColumn > 0;
             set
             {
-                var view = Sheet.Sheet.SheetView;
-                if (value)
+                Range at = app.Selection;
+                lock (Shown.Gate)
                 {
-                    Range at = app.Selection;
-                    int rows = at.Row - 1, columns = at.Column - 1;
-                    if (at.Column == 1 && at.LastColumn == Range.MaxColumn) columns = 0;
-                    if (at.Row == 1 && at.LastRow == Range.MaxRow) rows = 0;
-                    view.Freeze(rows, columns);
-                }
-                else
-                {
-                    view.SplitRow = 0;
-                    view.SplitColumn = 0;
+                    var view = Sheet.Sheet.SheetView;
+                    if (value)
+                    {
+                        int rows = at.Row - 1, columns = at.Column - 1;
+                        if (at.Column == 1 && at.LastColumn == Range.MaxColumn) columns = 0;
+                        if (at.Row == 1 && at.LastRow == Range.MaxRow) rows = 0;
+                        view.Freeze(rows, columns);
+                    }
+                    else
+                    {
+                        view.SplitRow = 0;
+                        view.SplitColumn = 0;
+                    }
                 }
                 Sheet.Parent.Touch();
             }
@@ -63,16 +66,19 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Links the Anchor cell to Address (a web or file address) or to SubAddress ("Sheet!A1" inside the workbook).</summary>
         public dynamic Add(object Anchor, string Address, object SubAddress = null, object ScreenTip = null, object TextToDisplay = null)
         {
-            var cell = ((Range)Anchor).Sheet.Cell(((Range)Anchor).Row, ((Range)Anchor).Column);
             string sub = Args.Text(SubAddress);
             var link = string.IsNullOrEmpty(Address)
                 ? new XLHyperlink(sub ?? "")
                 : new XLHyperlink(new Uri(Address, UriKind.RelativeOrAbsolute));
             string tip = Args.Text(ScreenTip);
             if (!string.IsNullOrEmpty(tip)) link.Tooltip = tip;
-            cell.SetHyperlink(link);
             string text = Args.Text(TextToDisplay);
-            if (text != null) cell.Value = text;
+            lock (Shown.Gate)
+            {
+                var cell = ((Range)Anchor).Sheet.Cell(((Range)Anchor).Row, ((Range)Anchor).Column);
+                cell.SetHyperlink(link);
+                if (text != null) cell.Value = text;
+            }
             sheet.Parent.Touch();
             return link;
         }

@@ -53,7 +53,8 @@ namespace Microsoft.Office.Interop.Excel
         {
             string file = Args.Text(Filename) ?? FullName ?? Name;
             file = System.IO.Path.GetFullPath(file);
-            Files.Save(this, file, FileFormat);
+            lock (Shown.Gate)
+                Files.Save(this, file, FileFormat);
             FullName = file;
             Name = System.IO.Path.GetFileName(file);
             ReadOnly = false;

@@ -23,7 +23,11 @@ namespace Microsoft.Office.Interop.Excel
         public string Name
         {
             get => Sheet.Name;
-            set { Sheet.Name = value; Parent.Touch(); }
+            set
+            {
+                lock (Shown.Gate) Sheet.Name = value;
+                Parent.Touch();
+            }
         }
 
         public int Index => Parent.Worksheets.Items.IndexOf((Worksheet)this) + 1;
@@ -66,8 +70,11 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Delete()
         {
-            Parent.Worksheets.Remove((Worksheet)this);
-            Sheet.Delete();
+            lock (Shown.Gate)
+            {
+                Parent.Worksheets.Remove((Worksheet)this);
+                Sheet.Delete();
+            }
             Parent.Touch();
         }
 
