@@ -8,14 +8,10 @@ using DevExpress.XtraEditors;
 using BelteTix.Data;
 using DevExpress.XtraGrid;
 using Renlator.Library;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraEditors.Repository;
 using BelteTix.Framework;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Integrations;
-using DevExpress.XtraGrid.Blending;
-using DevExpress.XtraPivotGrid.Data;
-using RenlatorTask;
 
 namespace BelteTix
 {

@@ -1,5 +1,3 @@
-using DevExpress.Data.ExpressionEditor;
-using DevExpress.Utils.VisualEffects;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -8,11 +6,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraLayout.Customization;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Helper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,13 +12,10 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Repository;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors.Controls;
 
-using Renlator.Library.Solution.XtraReport;
 using DevExpress.XtraReports.UI;
-using Renlator.Library.Solution.Report;
 
 namespace BelteTix
 {

@@ -236,6 +236,8 @@ namespace BelteTix.WebApiClient
                 Set(c, "PacketId", packetId);
             return PutAll(combinations ?? new List<Combination>());
         }
+        /// <summary>Stores the contract card (a new RecId when it is 0).</summary>
+        public returnMessage UpdateContract(Contract contract) => Put(contract);
         public returnMessage updateContractPeriod(ContractPeriod oPeriod) => Put(oPeriod);
         public void updateContractRoomTypeAsync(List<ContractRoomType> roomTypes, Action<List<ContractRoomType>> callback) => Async(() => SaveAll(roomTypes), callback);
         public returnMessage UpdateHotel(Hotel hotel) => Put(hotel);

@@ -1,7 +1,9 @@
 // BelteTix.Data.CodeDefault: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class CodeDefault
     {
+        public List<DefaultAccTypeDetail> DefaultAccTypeDetails { get; set; } = new List<DefaultAccTypeDetail>();
     }
 }

@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.Framework;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+
+namespace BelteTix
+{
+    /// <summary>
+    /// The contract card: a contract's hotel, season, currency, dates and remark, its room types and
+    /// its packets. Opened modally through Show by the hotel card, the lists and the import screens;
+    /// the price, promotion and packet screens it opens call back into it to refresh what they changed.
+    /// </summary>
+    public partial class ContractEdit : XtraForm
+    {
+        /// <summary>One tickable row of a selection list (markets, rooms, hotels) in the contract screens.</summary>
+        public class MarketSelection
+        {
+            public bool Check { get; set; }
+            public int RecId { get; set; }
+            public string Remark { get; set; }
+        }
+
+        private islemTipi islem;
+        private Contract oContract;
+        private List<ContractRoomType> oRoomTypes = new List<ContractRoomType>();
+        private List<Packet> oPackets = new List<Packet>();
+
+        /// <summary>The form that opened the card; told of the saved contract.</summary>
+        public Form CallerForm { get; set; }
+        public ProductType ProductType { get; set; }
+        /// <summary>The hotel (product) a new contract is made for.</summary>
+        public int ProductId { get; set; }
+
+        private System.ComponentModel.IContainer components = null;
+        private BarManager barManager1;
+        private Bar bar3;
+        private BarButtonItem barButtonItem1;
+        private BarButtonItem barButtonItem2;
+        private BarDockControl barDockControlTop;
+        private BarDockControl barDockControlBottom;
+        private BarDockControl barDockControlLeft;
+        private BarDockControl barDockControlRight;
+        private LookUpEdit hotelLookUpEdit;
+        private LookUpEdit seasonLookUpEdit;
+        private LookUpEdit currencyLookUpEdit;
+        private DateEdit stayBeginDateEdit;
+        private DateEdit stayEndDateEdit;
+        private MemoEdit remarkMemoEdit;
+        private DevExpress.XtraGrid.GridControl gridControl1;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.Columns.GridColumn colRecId;
+        private DevExpress.XtraGrid.Columns.GridColumn colHotelRoomTypeId;
+        private DevExpress.XtraGrid.Columns.GridColumn colMaxAdult;
+        private DevExpress.XtraGrid.Columns.GridColumn colMaxChildren;
+        private DevExpress.XtraGrid.GridControl gridControl2;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraGrid.Columns.GridColumn colPacketName;
+        private DevExpress.XtraGrid.Columns.GridColumn colPacketType;
+        private DevExpress.XtraGrid.Columns.GridColumn colRemark;
+
+        public ContractEdit()
+        {
+            InitializeComponent();
+            hotelLookUpEdit.Properties.DataSource = BelteTixMain.hotelList;
+            hotelLookUpEdit.Properties.ValueMember = "RecId";
+            hotelLookUpEdit.Properties.DisplayMember = "HotelName";
+            seasonLookUpEdit.Properties.DataSource = BelteTixMain.SeasonList;
+            seasonLookUpEdit.Properties.ValueMember = "RecId";
+            seasonLookUpEdit.Properties.DisplayMember = "Code";
+            currencyLookUpEdit.Properties.DataSource = BelteTixMain.currencyList;
+            currencyLookUpEdit.Properties.ValueMember = "RecId";
+            currencyLookUpEdit.Properties.DisplayMember = "Code";
+            barButtonItem1.Caption = BelteTixMain.kelimeKontrol(this.Name, "Kaydet");
+            barButtonItem2.Caption = BelteTixMain.kelimeKontrol(this.Name, "Fiyatlar");
+        }
+
+        /// <summary>The contract on the card (a new one until it is saved).</summary>
+        public Contract Contract => oContract;
+
+        /// <summary>
+        /// Loads the contract recId (or starts a new one of the buy/sale kind buySale for ProductId
+        /// when iIslem is Yeni) and shows the card modally.
+        /// </summary>
+        public void Show(islemTipi iIslem, int recId, int buySale = 0)
+        {
+            islem = iIslem;
+            if (islem == islemTipi.Yeni)
+            {
+                oContract = new Contract { BuySale = buySale, HotelId = ProductId, State = State.Added };
+            }
+            else
+            {
+                oContract = BelteTixMain.rClient.GetContract(recId);
+                if (oContract == null)
+                {
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kontrat bulunamadı"));
+                    return;
+                }
+            }
+            FillEditors();
+            refreshContract();
+            if (iIslem == islemTipi.Izleme) barButtonItem1.Enabled = false;
+            ShowDialog();
+        }
+
+        void FillEditors()
+        {
+            hotelLookUpEdit.EditValue = oContract.HotelId;
+            seasonLookUpEdit.EditValue = oContract.SeasonId;
+            currencyLookUpEdit.EditValue = oContract.CurrencyId;
+            stayBeginDateEdit.EditValue = oContract.StayDateBegin;
+            stayEndDateEdit.EditValue = oContract.StayDateEnd;
+            remarkMemoEdit.EditValue = oContract.Remark;
+        }
+
+        /// <summary>Reloads the contract's room types and packets from the store.</summary>
+        public void refreshContract()
+        {
+            if (oContract == null || oContract.RecId == 0) return;
+            oRoomTypes = BelteTixMain.rClient.GetContractRoomType(oContract.RecId);
+            oPackets = BelteTixMain.rClient.GeContractPacketList(oContract.RecId);
+            gridControl1.DataSource = oRoomTypes;
+            gridControl2.DataSource = oPackets;
+        }
+
+        /// <summary>Puts the changed room type in place of the one shown (or adds it).</summary>
+        public void viewYenile(ContractRoomType room, bool refresh)
+        {
+            if (room == null) return;
+            int idx = oRoomTypes.FindIndex(r => r.RecId == room.RecId);
+            if (idx > -1) oRoomTypes[idx] = room; else oRoomTypes.Add(room);
+            if (refresh) gridControl1.RefreshDataSource();
+        }
+
+        /// <summary>Focuses the room type row recId.</summary>
+        public void viewKapatAc(int recId)
+        {
+            int idx = oRoomTypes.FindIndex(r => r.RecId == recId);
+            if (idx > -1) gridView1.FocusedRowHandle = idx;
+        }
+
+        /// <summary>Reloads the room type recId from the store.</summary>
+        public void BandRefresh(int recId)
+        {
+            viewYenile(BelteTixMain.rClient.GetContractRoomTypeById(recId), true);
+        }
+
+        public void GridRowRefresh()
+        {
+            gridControl1.RefreshDataSource();
+            gridControl2.RefreshDataSource();
+        }
+
+        /// <summary>Shows the packet a promotion or board cost screen saved for this contract.</summary>
+        public void PacketLoad(Packet packet)
+        {
+            if (packet == null) return;
+            int idx = oPackets.FindIndex(p => p.RecId == packet.RecId);
+            if (idx > -1) oPackets[idx] = packet; else oPackets.Add(packet);
+            gridControl2.RefreshDataSource();
+        }
+
+        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (hotelLookUpEdit.EditValue == null || Convert.ToInt32(hotelLookUpEdit.EditValue) == 0)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Otel seçiniz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (stayBeginDateEdit.EditValue != null && stayEndDateEdit.EditValue != null && stayEndDateEdit.DateTime < stayBeginDateEdit.DateTime)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bitiş tarihi başlangıç tarihinden önce olamaz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            oContract.HotelId = Convert.ToInt32(hotelLookUpEdit.EditValue);
+            oContract.SeasonId = seasonLookUpEdit.EditValue == null ? (int?)null : Convert.ToInt32(seasonLookUpEdit.EditValue);
+            oContract.CurrencyId = currencyLookUpEdit.EditValue == null ? (int?)null : Convert.ToInt32(currencyLookUpEdit.EditValue);
+            oContract.StayDateBegin = stayBeginDateEdit.EditValue == null ? (DateTime?)null : stayBeginDateEdit.DateTime;
+            oContract.StayDateEnd = stayEndDateEdit.EditValue == null ? (DateTime?)null : stayEndDateEdit.DateTime;
+            oContract.Remark = Convert.ToString(remarkMemoEdit.EditValue);
+            if (oContract.RecId == 0)
+            {
+                oContract.State = State.Added;
+                oContract.RecordDate = DateTime.Now;
+                oContract.RecordUser = BelteTixMain.bizimUser?.UserCode;
+            }
+            else
+            {
+                oContract.State = State.Modified;
+            }
+            oContract.UpdateDate = DateTime.Now;
+            oContract.UpdateUser = BelteTixMain.bizimUser?.UserCode;
+            returnMessage rM = BelteTixMain.rClient.UpdateContract(oContract);
+            if (rM.ErrorType != 0)
+            {
+                XtraMessageBox.Show(rM.Message);
+                return;
+            }
+            oContract.RecId = rM.RecId;
+            oContract.State = State.Unchanged;
+            islem = islemTipi.Duzeltme;
+            if (CallerForm is HotelEdit hotelEdit) hotelEdit.ContractLoad(oContract);
+            refreshContract();
+        }
+
+        /// <summary>Opens the prices of the focused room type.</summary>
+        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(gridView1.GetFocusedRow() is ContractRoomType room)) return;
+            using (var frm = new ContractPrices())
+            {
+                frm.acanForm = this;
+                frm.Show(islemTipi.Duzeltme, room.RecId, oContract);
+            }
+        }
+    }
+}
