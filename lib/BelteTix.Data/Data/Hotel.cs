@@ -26,7 +26,7 @@ namespace BelteTix.Data
         public string HotelName { get; set; }
         public List<HotelRoomType> HotelRoomTypes { get; set; }
         public int Id { get; set; }
-        public string IntegrationMarkUp { get; set; }
+        public double? IntegrationMarkUp { get; set; }
         public byte? IsProduct { get; set; }
         public string Phone1 { get; set; }
         public string Prefix { get; set; }

@@ -4,6 +4,7 @@ namespace BelteTix.Data
 {
     public class Parameter
     {
+        public bool? AllowSaleContract { get; set; }
         public string Name { get; set; }
         public int Value { get; set; }
         public bool Visible { get; set; }
