@@ -506,12 +506,16 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem3);
             this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem4);
             this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4 });
             this.popupMenu1.Manager = this.barManager1;
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
@@ -697,6 +701,9 @@ namespace BelteTix
             this.spinEdit1.EditValueChanged += this.spinEdit1_EditValueChanged;
             this.spinEdit2.EditValueChanged += this.spinEdit2_EditValueChanged;
             this.spinEdit3.EditValueChanged += this.spinEdit3_EditValueChanged;
+            this.comboBoxEdit1.Properties.Items.AddRange(new object[] { "Yuvarlamasın", "Alta Yuvarlasın", "Üste Yuvarlasın", "0,5 Alt/Üst yuvarlasın" });
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem((byte)0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem((byte)1, "Satış") });
+            this.radioGroup1.EditValue = (byte)0;
             ((System.ComponentModel.ISupportInitialize)(this.Parite)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radioGroup3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spParite)).EndInit();

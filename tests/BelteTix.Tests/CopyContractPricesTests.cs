@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>
+    /// The copy-prices dialog the hotel card opens on a contract (HotelEdit's copy item): it lists the
+    /// contract's room types and carries the percent and amounts typed for the copy into each room row
+    /// the hotel card then reads.
+    /// </summary>
+    public class CopyContractPricesTests
+    {
+        /// <summary>A hotel and a buy contract with two room types, stored through the Web API client.</summary>
+        static Contract StoreContract()
+        {
+            var hotel = new Hotel { HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            BelteTixMain.hotelList = new List<Hotel> { hotel };
+            var contract = new Contract
+            {
+                HotelId = hotel.RecId,
+                BuySale = 0,
+                StayDateBegin = new DateTime(2025, 5, 1),
+                StayDateEnd = new DateTime(2025, 10, 31),
+                ContractDate = new DateTime(2025, 1, 1),
+                ContractDateEnd = new DateTime(2025, 10, 31),
+                State = State.Added,
+            };
+            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
+            var rooms = new List<ContractRoomType>
+            {
+                new ContractRoomType { ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 11, HotelRoomType = new HotelRoomType { RoomTypeId = 1 }, State = State.Added },
+                new ContractRoomType { ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 12, HotelRoomType = new HotelRoomType { RoomTypeId = 2 }, State = State.Added },
+            };
+            bool saved = false;
+            using (var pump = new Form())
+            {
+                var handle = pump.Handle; // a window, so the client calls back on this thread's message loop
+                BelteTixMain.rClient.updateContractRoomTypeAsync(rooms, r => saved = true);
+                var until = DateTime.Now.AddSeconds(10);
+                while (!saved && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+            }
+            Assert.True(saved);
+            return contract;
+        }
+
+        /// <summary>Opens the dialog as HotelEdit's copy item does (the contract and its room types loaded from the store).</summary>
+        static CopyContractPrices Open(int contractId)
+        {
+            Contract cont = BelteTixMain.rClient.GetContract(contractId);
+            cont.ContractRoomTypes = BelteTixMain.rClient.GetContractRoomType(cont.RecId);
+            var dialog = new CopyContractPrices();
+            dialog.HotelId = cont.HotelId.Value;
+            dialog.cont = cont;
+            dialog.ProductType = ProductType.Hotel;
+            dialog.Show();
+            return dialog;
+        }
+
+        /// <summary>An editor the screen puts directly on its form, by name.</summary>
+        static T Editor<T>(Form form, string name) where T : Control => form.Controls.OfType<T>().Single(c => c.Name == name);
+
+        [Fact]
+        public void The_percent_and_amounts_typed_go_into_every_room_row_of_the_copy()
+        {
+            TestSession.Start();
+            Contract contract = StoreContract();
+            using (var dialog = Open(contract.RecId))
+            {
+                Editor<SpinEdit>(dialog, "spinEdit1").EditValue = 10m;
+                Editor<SpinEdit>(dialog, "spinEdit2").EditValue = 150m;
+
+                var rows = dialog.ReturnRoomDetailByRow;
+                Assert.Equal(2, rows.Length);
+                var stored = BelteTixMain.rClient.GetContractRoomType(contract.RecId).Select(r => r.RecId).OrderBy(i => i).ToList();
+                Assert.Equal(stored, rows.Select(r => (int)r["ContractRoomTypeId"]).OrderBy(i => i).ToList());
+                Assert.All(rows, r => Assert.Equal(10d, (double)r["ColPeriodPercent1"]));
+                Assert.All(rows, r => Assert.Equal(150d, (double)r["ColPeriodAdult1"]));
+                Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r["RoomTypeId"]).OrderBy(i => i));
+            }
+        }
+    }
+}
