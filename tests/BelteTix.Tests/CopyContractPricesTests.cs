@@ -85,5 +85,24 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { 1, 2 }, rows.Select(r => (int)r["RoomTypeId"]).OrderBy(i => i));
             }
         }
+
+        [Fact]
+        public void A_room_unticked_in_the_grid_is_left_out_and_an_emptied_amount_changes_nothing()
+        {
+            TestSession.Start();
+            Contract contract = StoreContract();
+            using (var dialog = Open(contract.RecId))
+            {
+                Editor<SpinEdit>(dialog, "spinEdit2").EditValue = 80m;
+                var grid = Editor<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1");
+                var view = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)grid.MainView;
+                view.SetRowCellValue(0, "Check", false);
+                Editor<SpinEdit>(dialog, "spinEdit2").EditValue = null;
+
+                var rows = dialog.ReturnRoomDetailByRow;
+                Assert.Single(rows);
+                Assert.Equal(80d, (double)rows[0]["ColPeriodAdult1"]);
+            }
+        }
     }
 }
