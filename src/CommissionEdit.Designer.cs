@@ -304,8 +304,10 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2 });
             this.textEdit2.Location = new System.Drawing.Point(8, 40);
             this.textEdit2.Size = new System.Drawing.Size(160, 24);

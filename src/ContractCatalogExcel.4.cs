@@ -6,7 +6,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using Microsoft.Office;
 using System.Runtime.InteropServices;
-using ContractEdit;
 
 namespace BelteTix
 {

@@ -303,8 +303,10 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem3);
             this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem4);
             this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4 });
             this.radioGroup1.Location = new System.Drawing.Point(8, 40);
             this.radioGroup1.Size = new System.Drawing.Size(160, 24);

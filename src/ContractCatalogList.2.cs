@@ -125,13 +125,13 @@ namespace BelteTix
                 {
                     ContractEdit frm = new ContractEdit();
                     frm.CallerForm = this;
-                    frm.Show(islemTipi.Guncelle, level.ContractId.Value, 1);
+                    frm.Show(islemTipi.Duzeltme, level.ContractId.Value, 1);
                 }
                 else
                 {
                     ContractEdit frm = new ContractEdit();
                     frm.CallerForm = this;
-                    frm.Show(islemTipi.Guncelle, level.ContractId.Value, 0);
+                    frm.Show(islemTipi.Duzeltme, level.ContractId.Value, 0);
                 }
             }
         }

@@ -4,15 +4,6 @@ namespace BelteTix
 {
     partial class ContractEdit
     {
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -125,8 +116,10 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2 });
             this.hotelLookUpEdit.Location = new System.Drawing.Point(8, 40);
             this.hotelLookUpEdit.Size = new System.Drawing.Size(160, 24);

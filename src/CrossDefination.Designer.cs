@@ -4,6 +4,15 @@ namespace BelteTix
 {
     partial class CrossDefination
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1270,20 +1279,28 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem7);
             this.barButtonItem7.Caption = "barButtonItem7";
+            this.barButtonItem7.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem3);
             this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem4);
             this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem5);
             this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem6);
             this.barButtonItem6.Caption = "barButtonItem6";
+            this.barButtonItem6.Hint = "";
             this.barManager1.Items.Add(this.barButton_Log);
             this.barButton_Log.Caption = "barButton_Log";
+            this.barButton_Log.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem7, this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButton_Log });
             this.SeasonlookUpEdit1.Location = new System.Drawing.Point(8, 40);
             this.SeasonlookUpEdit1.Size = new System.Drawing.Size(160, 24);

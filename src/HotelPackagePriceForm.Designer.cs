@@ -976,12 +976,16 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barSubItem1);
             this.barSubItem1.Caption = "barSubItem1";
+            this.barSubItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem3);
             this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barSubItem1, this.barButtonItem1, this.barButtonItem2, this.barButtonItem3 });
             this.popupMenu1.Manager = this.barManager1;
             this.layoutControl1.Location = new System.Drawing.Point(8, 40);

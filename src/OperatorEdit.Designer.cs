@@ -634,8 +634,10 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2 });
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
             this.xtraTabPage1.Text = "xtraTabPage1";

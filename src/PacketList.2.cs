@@ -8,7 +8,6 @@ using BelteTix.Data;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using ContractEdit;
 
 namespace BelteTix
 {

@@ -4,6 +4,15 @@ namespace BelteTix
 {
     partial class SpoExcel
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -243,10 +252,13 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem3);
             this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem4);
             this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem1);
             this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4, this.barButtonItem1 });
             this.radioGroup1.Location = new System.Drawing.Point(8, 40);
             this.radioGroup1.Size = new System.Drawing.Size(160, 24);

@@ -13,7 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BelteTix.WebApiClient;
 using Renlator.Library.Extensions;
-using BelteTix.ContractEdit;
+using static BelteTix.ContractEdit;
 using BelteTix.Sin.Models;
 using BelteTix.Data;
 namespace BelteTix.Sin
