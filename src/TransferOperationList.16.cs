@@ -29,26 +29,7 @@ namespace BelteTix
 {
     public partial class TransferOperationList : XtraForm
     {
-        DevExpress.XtraEditors.DateEdit dtTransferBegin;
-        DevExpress.XtraEditors.SearchLookUpEdit OtelsearchLookUpEdit1;
-        DevExpress.XtraGrid.GridControl gridControlVoucher1;
-        System.Windows.Forms.BindingSource FlightArrSource;
-        DevExpress.XtraEditors.RadioGroup radioGroup1;
-        DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView2;
-        private DevExpress.XtraEditors.SearchLookUpEdit OperatorsearchLookUpEdit2;
-        private DevExpress.XtraEditors.LookUpEdit OperatorLookup;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
-        private DevExpress.XtraEditors.LookUpEdit BolgeGrouplookUpEdit;
-        private DevExpress.XtraEditors.SearchLookUpEdit BolgelookUpEdit1;
-        private DevExpress.XtraEditors.LookUpEdit lookUpEdit1;
-        private DevExpress.XtraGrid.GridControl gridControl2;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView10;
-        private DevExpress.XtraEditors.PanelControl panelControl4;
-        private DevExpress.XtraEditors.LookUpEdit lookUpEdit3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn5;
 
-        public List<TransferInfo> TransferInfoList = new List<TransferInfo>();
-        List<FenriroTourVehicle> FenriroTourvehicleList = new List<FenriroTourVehicle>();
         private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Edits the focused vehicle assignment; does nothing when no vehicle row is focused or

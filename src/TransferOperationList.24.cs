@@ -14,16 +14,6 @@ namespace BelteTix
 {
     public partial class TransferOperationList : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraEditors.DateEdit dtTransferBegin;
-        private DevExpress.XtraGrid.GridControl gridControlVoucher1;
-        private DevExpress.XtraEditors.RadioGroup ServisradioGroup2;
-        private DevExpress.XtraEditors.RadioGroup radioGroup1;
-        private DevExpress.XtraGrid.GridControl gridControlMusteri9;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView2;
-        private DevExpress.XtraEditors.TextEdit VouchertextEdit1;
-        private DevExpress.XtraEditors.TextEdit DutyEnd;
-        private DevExpress.XtraEditors.TextEdit DutyBegin;
-        public List<TransferInfo> TransferInfoList;
         private void secileniCikart()
         {
             // Confirmation comes first, so answering No leaves the selection untouched and no wait

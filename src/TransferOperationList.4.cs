@@ -30,7 +30,6 @@
   {
       public partial class TransferOperationList : XtraForm
       {
-          public List<TransferInfo> TransferInfoList;
           /// <summary>
           /// Assigns the rows selected in gridView2 to ovehicle, keeping transfers already on it,
           /// then saves the vehicle and its transfer list in one update call.

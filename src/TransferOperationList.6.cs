@@ -552,25 +552,5 @@ namespace BelteTix
 
 
         }
-        public List<TransferInfo> TransferInfoList;
-        bool musteri = false;
-        private SimpleButton simpleButton1;
-        private GridControl gridControlVoucher1;
-        private RadioGroup ServisradioGroup2;
-        private RadioGroup radioGroup1;
-        private GridView gridView3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView2;
-        private PopupContainerControl MusteripopupContainerControl1;
-        private CheckedComboBoxEdit checkedComboBoxEdit1;
-        private LookUpEdit OperatorLookup;
-        private SearchLookUpEdit MarketsearchLookUpEdit3;
-        private ComboBoxEdit OnlyTrcomboBoxEdit2;
-        private CheckEdit PricecheckEdit1;
-        private LookUpEdit lookUpEdit1;
-        private CheckedComboBoxEdit ServicelookUpEdit1;
-        private TextEdit DutyEnd;
-        private TextEdit DutyBegin;
-        private SearchLookUpEdit searchLookUpEdit1;
-        private LookUpEdit lookUpEdit2;
     }
 }

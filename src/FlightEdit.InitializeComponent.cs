@@ -1,0 +1,810 @@
+// The designer part of FlightEdit that the first commit lacks: it creates the controls the other
+// parts declare, joins grids, views, columns, bars and bindings, and wires the handlers they hold.
+namespace BelteTix
+{
+    partial class FlightEdit
+    {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
+            this.bar3 = new DevExpress.XtraBars.Bar();
+            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.FlightSource = new System.Windows.Forms.BindingSource(this.components);
+            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager(this.components);
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.radioGroup2 = new DevExpress.XtraEditors.RadioGroup();
+            this.radioGroup1 = new DevExpress.XtraEditors.RadioGroup();
+            this.searchLookUpEdit3 = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.searchLookUpEdit2 = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.searchLookUpEdit1 = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.searchLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.code1TextEdit = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.code2TextEdit = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.code3TextEdit = new DevExpress.XtraEditors.TextEdit();
+            this.code1LookUpEdit = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.gridLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colRemark = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.code2LookUpEdit = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colRemark1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.yetkiKoduLookUpEdit = new DevExpress.XtraEditors.LookUpEdit();
+            this.code3LookUpEdit = new DevExpress.XtraEditors.GridLookUpEdit();
+            this.gridView4 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colRemark2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.memoEdit1 = new DevExpress.XtraEditors.MemoEdit();
+            this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
+            this.codeCaptionBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.codeDefaultsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.codeCaptionBindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+            this.codeDefaultsBindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+            this.codeCaptionBindingSource2 = new System.Windows.Forms.BindingSource(this.components);
+            this.codeDefaultsBindingSource2 = new System.Windows.Forms.BindingSource(this.components);
+            this.authorityBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.SubRegionSource = new System.Windows.Forms.BindingSource(this.components);
+            this.subRegionsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.colCode4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRemark4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRemark3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.companySource = new System.Windows.Forms.BindingSource(this.components);
+            this.colCode6 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colRemark6 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridControl2 = new DevExpress.XtraGrid.GridControl();
+            this.FlightDetailSource = new System.Windows.Forms.BindingSource(this.components);
+            this.bandedGridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.colBeginDate = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemDateEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+            this.colEndDate = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.gridBand2 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.colFlightDay = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.gridBand3 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
+            this.colArrTime = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.colDepTime = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.repositoryItemDateEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+            this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemCalcEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCalcEdit();
+            this.repositoryItemDateEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
+            this.repositoryItemLookUpEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEdit7 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemTimeEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+            this.repositoryItemTimeEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
+            this.weekDaysSource = new System.Windows.Forms.BindingSource(this.components);
+            this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
+            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.popupContainerControl1 = new DevExpress.XtraEditors.PopupContainerControl();
+            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.AllcheckEdit8 = new DevExpress.XtraEditors.CheckEdit();
+            this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
+            this.BitdateEdit2 = new DevExpress.XtraEditors.DateEdit();
+            this.BasdateEdit1 = new DevExpress.XtraEditors.DateEdit();
+            this.chSunday = new DevExpress.XtraEditors.CheckEdit();
+            this.chSaturday = new DevExpress.XtraEditors.CheckEdit();
+            this.chFriday = new DevExpress.XtraEditors.CheckEdit();
+            this.chThursday = new DevExpress.XtraEditors.CheckEdit();
+            this.chWednesday = new DevExpress.XtraEditors.CheckEdit();
+            this.chTuesday = new DevExpress.XtraEditors.CheckEdit();
+            this.chMonday = new DevExpress.XtraEditors.CheckEdit();
+            this.labelControl15 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
+            this.FdateEdit1 = new DevExpress.XtraEditors.DateEdit();
+            this.FdateEdit2 = new DevExpress.XtraEditors.DateEdit();
+            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
+            this.dateEdit2 = new DevExpress.XtraEditors.DateEdit();
+            this.dateEdit1 = new DevExpress.XtraEditors.DateEdit();
+            this.labelControl18 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl17 = new DevExpress.XtraEditors.LabelControl();
+            this.lookUpEdit1 = new DevExpress.XtraEditors.LookUpEdit();
+            this.labelControl19 = new DevExpress.XtraEditors.LabelControl();
+            this.MeetingPlacebindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.flightCapacitiesBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridView5 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMainClassId1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemLookUpEdit10 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.colSubClassId1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemLookUpEdit11 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.labelControl20 = new DevExpress.XtraEditors.LabelControl();
+            this.calcSeatnumber = new DevExpress.XtraEditors.CalcEdit();
+            this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
+            this.SubClassSource = new System.Windows.Forms.BindingSource(this.components);
+            this.mainClassBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
+            this.supplierBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.labelControl21 = new DevExpress.XtraEditors.LabelControl();
+            this.searchLookUpEdit9 = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.searchLookUpEdit9View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colSuplierCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colTitle1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colTitle2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colAuthorizedPerson = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.textEdit3 = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl22 = new DevExpress.XtraEditors.LabelControl();
+            this.checkEdit1 = new DevExpress.XtraEditors.CheckEdit();
+            this.checkEdit2 = new DevExpress.XtraEditors.CheckEdit();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FlightSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEdit1View)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeDefaultsBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeDefaultsBindingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeDefaultsBindingSource2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.authorityBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubRegionSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.subRegionsBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.companySource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FlightDetailSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bandedGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.weekDaysSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MeetingPlacebindingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.flightCapacitiesBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubClassSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mainClassBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.supplierBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit9View)).BeginInit();
+            // barManager1
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar3 });
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.DockControls.Add(this.barDockControlBottom);
+            this.barManager1.DockControls.Add(this.barDockControlLeft);
+            this.barManager1.DockControls.Add(this.barDockControlRight);
+            this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6 });
+            this.bar3.BarName = "Tools";
+            this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6) });
+            this.bar3.Text = "Tools";
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Manager = this.barManager1;
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Manager = this.barManager1;
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Manager = this.barManager1;
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Manager = this.barManager1;
+            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Id = 0;
+            this.barButtonItem1.Name = "barButtonItem1";
+            this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Id = 1;
+            this.barButtonItem2.Name = "barButtonItem2";
+            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Id = 2;
+            this.barButtonItem3.Name = "barButtonItem3";
+            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Id = 3;
+            this.barButtonItem4.Name = "barButtonItem4";
+            this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Id = 4;
+            this.barButtonItem5.Name = "barButtonItem5";
+            this.barButtonItem6.Caption = "barButtonItem6";
+            this.barButtonItem6.Id = 5;
+            this.barButtonItem6.Name = "barButtonItem6";
+            this.barManager1.MaxItemId = 6;
+            // gridControl2
+            this.gridControl2.MainView = this.gridView2;
+            this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2, this.gridLookUpEdit1View, this.gridView3, this.gridView4, this.bandedGridView1 });
+            this.gridControl2.Name = "gridControl2";
+            // gridControl1
+            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1, this.gridView5 });
+            this.gridControl1.Name = "gridControl1";
+            // gridView2
+            this.gridView2.GridControl = this.gridControl2;
+            this.gridView2.Name = "gridView2";
+            // gridView1
+            this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.Name = "gridView1";
+            // searchLookUpEdit1View
+            this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
+            this.searchLookUpEdit1.Properties.PopupView = this.searchLookUpEdit1View;
+            // gridLookUpEdit1View
+            this.gridLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark, this.colCode });
+            this.gridLookUpEdit1View.GridControl = this.gridControl2;
+            this.gridLookUpEdit1View.Name = "gridLookUpEdit1View";
+            // gridView3
+            this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark1, this.colCode1 });
+            this.gridView3.GridControl = this.gridControl2;
+            this.gridView3.Name = "gridView3";
+            // gridView4
+            this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark2, this.colCode2, this.colCode4, this.colRemark4, this.colCode3, this.colRemark3, this.colCode6, this.colRemark6 });
+            this.gridView4.GridControl = this.gridControl2;
+            this.gridView4.Name = "gridView4";
+            // bandedGridView1
+            this.bandedGridView1.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colBeginDate, this.colEndDate, this.colFlightDay, this.colArrTime, this.colDepTime });
+            this.bandedGridView1.GridControl = this.gridControl2;
+            this.bandedGridView1.Name = "bandedGridView1";
+            // gridView5
+            this.gridView5.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn2, this.gridColumn3, this.gridColumn5, this.colMainClassId1, this.colSubClassId1 });
+            this.gridView5.GridControl = this.gridControl1;
+            this.gridView5.Name = "gridView5";
+            // searchLookUpEdit9View
+            this.searchLookUpEdit9View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colSuplierCode, this.colTitle1, this.colTitle2, this.colAuthorizedPerson });
+            this.searchLookUpEdit9View.Name = "searchLookUpEdit9View";
+            this.searchLookUpEdit9.Properties.PopupView = this.searchLookUpEdit9View;
+            this.bandedGridView1.Bands.Add(this.gridBand1);
+            this.gridBand1.Caption = "gridBand1";
+            this.bandedGridView1.Bands.Add(this.gridBand2);
+            this.gridBand2.Caption = "gridBand2";
+            this.bandedGridView1.Bands.Add(this.gridBand3);
+            this.gridBand3.Caption = "gridBand3";
+            this.colRemark.Caption = "Remark";
+            this.colRemark.FieldName = "Remark";
+            this.colRemark.Name = "colRemark";
+            this.colRemark.Visible = true;
+            this.colRemark.VisibleIndex = 0;
+            this.colCode.Caption = "Code";
+            this.colCode.FieldName = "Code";
+            this.colCode.Name = "colCode";
+            this.colCode.Visible = true;
+            this.colCode.VisibleIndex = 1;
+            this.colRemark1.Caption = "Remark";
+            this.colRemark1.FieldName = "Remark";
+            this.colRemark1.Name = "colRemark1";
+            this.colRemark1.Visible = true;
+            this.colRemark1.VisibleIndex = 0;
+            this.colCode1.Caption = "Code1";
+            this.colCode1.FieldName = "Code1";
+            this.colCode1.Name = "colCode1";
+            this.colCode1.Visible = true;
+            this.colCode1.VisibleIndex = 1;
+            this.colRemark2.Caption = "Remark2";
+            this.colRemark2.FieldName = "Remark2";
+            this.colRemark2.Name = "colRemark2";
+            this.colRemark2.Visible = true;
+            this.colRemark2.VisibleIndex = 0;
+            this.colCode2.Caption = "Code2";
+            this.colCode2.FieldName = "Code2";
+            this.colCode2.Name = "colCode2";
+            this.colCode2.Visible = true;
+            this.colCode2.VisibleIndex = 1;
+            this.colCode4.Caption = "Code";
+            this.colCode4.FieldName = "Code";
+            this.colCode4.Name = "colCode4";
+            this.colCode4.Visible = true;
+            this.colCode4.VisibleIndex = 2;
+            this.colRemark4.Caption = "Remark";
+            this.colRemark4.FieldName = "Remark";
+            this.colRemark4.Name = "colRemark4";
+            this.colRemark4.Visible = true;
+            this.colRemark4.VisibleIndex = 3;
+            this.colCode3.Caption = "Code3";
+            this.colCode3.FieldName = "Code3";
+            this.colCode3.Name = "colCode3";
+            this.colCode3.Visible = true;
+            this.colCode3.VisibleIndex = 4;
+            this.colRemark3.Caption = "Remark3";
+            this.colRemark3.FieldName = "Remark3";
+            this.colRemark3.Name = "colRemark3";
+            this.colRemark3.Visible = true;
+            this.colRemark3.VisibleIndex = 5;
+            this.colCode6.Caption = "Code";
+            this.colCode6.FieldName = "Code";
+            this.colCode6.Name = "colCode6";
+            this.colCode6.Visible = true;
+            this.colCode6.VisibleIndex = 6;
+            this.colRemark6.Caption = "Remark";
+            this.colRemark6.FieldName = "Remark";
+            this.colRemark6.Name = "colRemark6";
+            this.colRemark6.Visible = true;
+            this.colRemark6.VisibleIndex = 7;
+            this.colBeginDate.Caption = "BeginDate";
+            this.colBeginDate.FieldName = "BeginDate";
+            this.colBeginDate.Name = "colBeginDate";
+            this.colBeginDate.Visible = true;
+            this.colBeginDate.VisibleIndex = 0;
+            this.colEndDate.Caption = "EndDate";
+            this.colEndDate.FieldName = "EndDate";
+            this.colEndDate.Name = "colEndDate";
+            this.colEndDate.Visible = true;
+            this.colEndDate.VisibleIndex = 1;
+            this.colFlightDay.Caption = "FlightDay";
+            this.colFlightDay.FieldName = "FlightDay";
+            this.colFlightDay.Name = "colFlightDay";
+            this.colFlightDay.Visible = true;
+            this.colFlightDay.VisibleIndex = 2;
+            this.colArrTime.Caption = "ArrTime";
+            this.colArrTime.FieldName = "ArrTime";
+            this.colArrTime.Name = "colArrTime";
+            this.colArrTime.Visible = true;
+            this.colArrTime.VisibleIndex = 3;
+            this.colDepTime.Caption = "DepTime";
+            this.colDepTime.FieldName = "DepTime";
+            this.colDepTime.Name = "colDepTime";
+            this.colDepTime.Visible = true;
+            this.colDepTime.VisibleIndex = 4;
+            this.gridColumn2.Caption = "gridColumn2";
+            this.gridColumn2.Name = "gridColumn2";
+            this.gridColumn2.Visible = true;
+            this.gridColumn2.VisibleIndex = 0;
+            this.gridColumn3.Caption = "gridColumn3";
+            this.gridColumn3.Name = "gridColumn3";
+            this.gridColumn3.Visible = true;
+            this.gridColumn3.VisibleIndex = 1;
+            this.gridColumn5.Caption = "gridColumn5";
+            this.gridColumn5.Name = "gridColumn5";
+            this.gridColumn5.Visible = true;
+            this.gridColumn5.VisibleIndex = 2;
+            this.colMainClassId1.Caption = "MainClassId";
+            this.colMainClassId1.FieldName = "MainClassId";
+            this.colMainClassId1.Name = "colMainClassId1";
+            this.colMainClassId1.Visible = true;
+            this.colMainClassId1.VisibleIndex = 3;
+            this.colSubClassId1.Caption = "SubClassId";
+            this.colSubClassId1.FieldName = "SubClassId";
+            this.colSubClassId1.Name = "colSubClassId1";
+            this.colSubClassId1.Visible = true;
+            this.colSubClassId1.VisibleIndex = 4;
+            this.colSuplierCode.Caption = "SuplierCode";
+            this.colSuplierCode.FieldName = "SuplierCode";
+            this.colSuplierCode.Name = "colSuplierCode";
+            this.colSuplierCode.Visible = true;
+            this.colSuplierCode.VisibleIndex = 0;
+            this.colTitle1.Caption = "Title1";
+            this.colTitle1.FieldName = "Title1";
+            this.colTitle1.Name = "colTitle1";
+            this.colTitle1.Visible = true;
+            this.colTitle1.VisibleIndex = 1;
+            this.colTitle2.Caption = "Title";
+            this.colTitle2.FieldName = "Title";
+            this.colTitle2.Name = "colTitle2";
+            this.colTitle2.Visible = true;
+            this.colTitle2.VisibleIndex = 2;
+            this.colAuthorizedPerson.Caption = "AuthorizedPerson";
+            this.colAuthorizedPerson.FieldName = "AuthorizedPerson";
+            this.colAuthorizedPerson.Name = "colAuthorizedPerson";
+            this.colAuthorizedPerson.Visible = true;
+            this.colAuthorizedPerson.VisibleIndex = 3;
+            this.colBeginDate.ColumnEdit = this.repositoryItemDateEdit2;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemDateEdit2);
+            this.colDepTime.ColumnEdit = this.repositoryItemDateEdit3;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemDateEdit3);
+            this.colMainClassId1.ColumnEdit = this.repositoryItemLookUpEdit10;
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit10);
+            this.colSubClassId1.ColumnEdit = this.repositoryItemLookUpEdit11;
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit11);
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            // labelControl6
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Text = "labelControl6";
+            // radioGroup2
+            this.radioGroup2.Name = "radioGroup2";
+            // radioGroup1
+            this.radioGroup1.Name = "radioGroup1";
+            // searchLookUpEdit3
+            this.searchLookUpEdit3.Name = "searchLookUpEdit3";
+            // labelControl4
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Text = "labelControl4";
+            // searchLookUpEdit2
+            this.searchLookUpEdit2.Name = "searchLookUpEdit2";
+            // labelControl3
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Text = "labelControl3";
+            // searchLookUpEdit1
+            this.searchLookUpEdit1.Name = "searchLookUpEdit1";
+            // labelControl2
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Text = "labelControl2";
+            // textEdit1
+            this.textEdit1.Name = "textEdit1";
+            // labelControl1
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Text = "labelControl1";
+            // labelControl8
+            this.labelControl8.Name = "labelControl8";
+            this.labelControl8.Text = "labelControl8";
+            // code1TextEdit
+            this.code1TextEdit.Name = "code1TextEdit";
+            // labelControl9
+            this.labelControl9.Name = "labelControl9";
+            this.labelControl9.Text = "labelControl9";
+            // code2TextEdit
+            this.code2TextEdit.Name = "code2TextEdit";
+            // labelControl10
+            this.labelControl10.Name = "labelControl10";
+            this.labelControl10.Text = "labelControl10";
+            // code3TextEdit
+            this.code3TextEdit.Name = "code3TextEdit";
+            // code1LookUpEdit
+            this.code1LookUpEdit.Name = "code1LookUpEdit";
+            // code2LookUpEdit
+            this.code2LookUpEdit.Name = "code2LookUpEdit";
+            // yetkiKoduLookUpEdit
+            this.yetkiKoduLookUpEdit.Name = "yetkiKoduLookUpEdit";
+            // code3LookUpEdit
+            this.code3LookUpEdit.Name = "code3LookUpEdit";
+            // labelControl11
+            this.labelControl11.Name = "labelControl11";
+            this.labelControl11.Text = "labelControl11";
+            // labelControl7
+            this.labelControl7.Name = "labelControl7";
+            this.labelControl7.Text = "labelControl7";
+            // memoEdit1
+            this.memoEdit1.Name = "memoEdit1";
+            // labelControl12
+            this.labelControl12.Name = "labelControl12";
+            this.labelControl12.Text = "labelControl12";
+            // gridControl2
+            this.gridControl2.Name = "gridControl2";
+            // textEdit2
+            this.textEdit2.Name = "textEdit2";
+            // popupContainerControl1
+            this.popupContainerControl1.Name = "popupContainerControl1";
+            // simpleButton1
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Text = "simpleButton1";
+            // AllcheckEdit8
+            this.AllcheckEdit8.Name = "AllcheckEdit8";
+            this.AllcheckEdit8.Text = "All";
+            // labelControl14
+            this.labelControl14.Name = "labelControl14";
+            this.labelControl14.Text = "labelControl14";
+            // labelControl13
+            this.labelControl13.Name = "labelControl13";
+            this.labelControl13.Text = "labelControl13";
+            // BitdateEdit2
+            this.BitdateEdit2.Name = "BitdateEdit2";
+            // BasdateEdit1
+            this.BasdateEdit1.Name = "BasdateEdit1";
+            // chSunday
+            this.chSunday.Name = "chSunday";
+            this.chSunday.Text = "chSunday";
+            // chSaturday
+            this.chSaturday.Name = "chSaturday";
+            this.chSaturday.Text = "chSaturday";
+            // chFriday
+            this.chFriday.Name = "chFriday";
+            this.chFriday.Text = "chFriday";
+            // chThursday
+            this.chThursday.Name = "chThursday";
+            this.chThursday.Text = "chThursday";
+            // chWednesday
+            this.chWednesday.Name = "chWednesday";
+            this.chWednesday.Text = "chWednesday";
+            // chTuesday
+            this.chTuesday.Name = "chTuesday";
+            this.chTuesday.Text = "chTuesday";
+            // chMonday
+            this.chMonday.Name = "chMonday";
+            this.chMonday.Text = "chMonday";
+            // labelControl15
+            this.labelControl15.Name = "labelControl15";
+            this.labelControl15.Text = "labelControl15";
+            // labelControl16
+            this.labelControl16.Name = "labelControl16";
+            this.labelControl16.Text = "labelControl16";
+            // FdateEdit1
+            this.FdateEdit1.Name = "FdateEdit1";
+            // FdateEdit2
+            this.FdateEdit2.Name = "FdateEdit2";
+            // simpleButton2
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Text = "simpleButton2";
+            // dateEdit2
+            this.dateEdit2.Name = "dateEdit2";
+            // dateEdit1
+            this.dateEdit1.Name = "dateEdit1";
+            // labelControl18
+            this.labelControl18.Name = "labelControl18";
+            this.labelControl18.Text = "labelControl18";
+            // labelControl17
+            this.labelControl17.Name = "labelControl17";
+            this.labelControl17.Text = "labelControl17";
+            // lookUpEdit1
+            this.lookUpEdit1.Name = "lookUpEdit1";
+            // labelControl19
+            this.labelControl19.Name = "labelControl19";
+            this.labelControl19.Text = "labelControl19";
+            // panelControl2
+            this.panelControl2.Name = "panelControl2";
+            // panelControl1
+            this.panelControl1.Name = "panelControl1";
+            // gridControl1
+            this.gridControl1.Name = "gridControl1";
+            // labelControl20
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Text = "labelControl20";
+            // calcSeatnumber
+            this.calcSeatnumber.Name = "calcSeatnumber";
+            // labelControl21
+            this.labelControl21.Name = "labelControl21";
+            this.labelControl21.Text = "labelControl21";
+            // searchLookUpEdit9
+            this.searchLookUpEdit9.Name = "searchLookUpEdit9";
+            // textEdit3
+            this.textEdit3.Name = "textEdit3";
+            // labelControl22
+            this.labelControl22.Name = "labelControl22";
+            this.labelControl22.Text = "labelControl22";
+            // checkEdit1
+            this.checkEdit1.Name = "checkEdit1";
+            this.checkEdit1.Text = "checkEdit1";
+            // checkEdit2
+            this.checkEdit2.Name = "checkEdit2";
+            this.checkEdit2.Text = "checkEdit2";
+            // labelControl5
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Text = "labelControl5";
+            this.labelControl6.Location = new System.Drawing.Point(8, 42);
+            this.labelControl6.Size = new System.Drawing.Size(110, 20);
+            this.radioGroup2.Location = new System.Drawing.Point(126, 42);
+            this.radioGroup2.Size = new System.Drawing.Size(240, 30);
+            this.radioGroup1.Location = new System.Drawing.Point(374, 42);
+            this.radioGroup1.Size = new System.Drawing.Size(240, 30);
+            this.searchLookUpEdit3.Location = new System.Drawing.Point(622, 42);
+            this.searchLookUpEdit3.Size = new System.Drawing.Size(160, 20);
+            this.labelControl4.Location = new System.Drawing.Point(790, 42);
+            this.labelControl4.Size = new System.Drawing.Size(110, 20);
+            this.searchLookUpEdit2.Location = new System.Drawing.Point(908, 42);
+            this.searchLookUpEdit2.Size = new System.Drawing.Size(160, 20);
+            this.labelControl3.Location = new System.Drawing.Point(8, 78);
+            this.labelControl3.Size = new System.Drawing.Size(110, 20);
+            this.searchLookUpEdit1.Location = new System.Drawing.Point(126, 78);
+            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 20);
+            this.labelControl2.Location = new System.Drawing.Point(294, 78);
+            this.labelControl2.Size = new System.Drawing.Size(110, 20);
+            this.textEdit1.Location = new System.Drawing.Point(412, 78);
+            this.textEdit1.Size = new System.Drawing.Size(160, 20);
+            this.labelControl1.Location = new System.Drawing.Point(580, 78);
+            this.labelControl1.Size = new System.Drawing.Size(110, 20);
+            this.labelControl8.Location = new System.Drawing.Point(698, 78);
+            this.labelControl8.Size = new System.Drawing.Size(110, 20);
+            this.code1TextEdit.Location = new System.Drawing.Point(816, 78);
+            this.code1TextEdit.Size = new System.Drawing.Size(160, 20);
+            this.labelControl9.Location = new System.Drawing.Point(984, 78);
+            this.labelControl9.Size = new System.Drawing.Size(110, 20);
+            this.code2TextEdit.Location = new System.Drawing.Point(8, 104);
+            this.code2TextEdit.Size = new System.Drawing.Size(160, 20);
+            this.labelControl10.Location = new System.Drawing.Point(176, 104);
+            this.labelControl10.Size = new System.Drawing.Size(110, 20);
+            this.code3TextEdit.Location = new System.Drawing.Point(294, 104);
+            this.code3TextEdit.Size = new System.Drawing.Size(160, 20);
+            this.code1LookUpEdit.Location = new System.Drawing.Point(462, 104);
+            this.code1LookUpEdit.Size = new System.Drawing.Size(160, 20);
+            this.code2LookUpEdit.Location = new System.Drawing.Point(630, 104);
+            this.code2LookUpEdit.Size = new System.Drawing.Size(160, 20);
+            this.yetkiKoduLookUpEdit.Location = new System.Drawing.Point(798, 104);
+            this.yetkiKoduLookUpEdit.Size = new System.Drawing.Size(160, 20);
+            this.code3LookUpEdit.Location = new System.Drawing.Point(966, 104);
+            this.code3LookUpEdit.Size = new System.Drawing.Size(160, 20);
+            this.labelControl11.Location = new System.Drawing.Point(8, 130);
+            this.labelControl11.Size = new System.Drawing.Size(110, 20);
+            this.labelControl7.Location = new System.Drawing.Point(126, 130);
+            this.labelControl7.Size = new System.Drawing.Size(110, 20);
+            this.memoEdit1.Location = new System.Drawing.Point(244, 130);
+            this.memoEdit1.Size = new System.Drawing.Size(300, 60);
+            this.labelControl12.Location = new System.Drawing.Point(552, 130);
+            this.labelControl12.Size = new System.Drawing.Size(110, 20);
+            this.gridControl2.Location = new System.Drawing.Point(8, 196);
+            this.gridControl2.Size = new System.Drawing.Size(700, 260);
+            this.textEdit2.Location = new System.Drawing.Point(716, 196);
+            this.textEdit2.Size = new System.Drawing.Size(160, 20);
+            this.popupContainerControl1.Size = new System.Drawing.Size(500, 300);
+            this.popupContainerControl1.Visible = false;
+            this.panelControl2.Location = new System.Drawing.Point(8, 462);
+            this.panelControl2.Size = new System.Drawing.Size(560, 240);
+            this.panelControl1.Location = new System.Drawing.Point(576, 462);
+            this.panelControl1.Size = new System.Drawing.Size(560, 240);
+            this.simpleButton1.Location = new System.Drawing.Point(8, 8);
+            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
+            this.AllcheckEdit8.Location = new System.Drawing.Point(116, 8);
+            this.AllcheckEdit8.Size = new System.Drawing.Size(140, 20);
+            this.labelControl14.Location = new System.Drawing.Point(264, 8);
+            this.labelControl14.Size = new System.Drawing.Size(110, 20);
+            this.labelControl13.Location = new System.Drawing.Point(382, 8);
+            this.labelControl13.Size = new System.Drawing.Size(110, 20);
+            this.BitdateEdit2.Location = new System.Drawing.Point(500, 8);
+            this.BitdateEdit2.Size = new System.Drawing.Size(160, 20);
+            this.BasdateEdit1.Location = new System.Drawing.Point(668, 8);
+            this.BasdateEdit1.Size = new System.Drawing.Size(160, 20);
+            this.chSunday.Location = new System.Drawing.Point(836, 8);
+            this.chSunday.Size = new System.Drawing.Size(140, 20);
+            this.chSaturday.Location = new System.Drawing.Point(8, 38);
+            this.chSaturday.Size = new System.Drawing.Size(140, 20);
+            this.chFriday.Location = new System.Drawing.Point(156, 38);
+            this.chFriday.Size = new System.Drawing.Size(140, 20);
+            this.chThursday.Location = new System.Drawing.Point(304, 38);
+            this.chThursday.Size = new System.Drawing.Size(140, 20);
+            this.chWednesday.Location = new System.Drawing.Point(452, 38);
+            this.chWednesday.Size = new System.Drawing.Size(140, 20);
+            this.chTuesday.Location = new System.Drawing.Point(600, 38);
+            this.chTuesday.Size = new System.Drawing.Size(140, 20);
+            this.chMonday.Location = new System.Drawing.Point(748, 38);
+            this.chMonday.Size = new System.Drawing.Size(140, 20);
+            this.labelControl15.Location = new System.Drawing.Point(896, 38);
+            this.labelControl15.Size = new System.Drawing.Size(110, 20);
+            this.labelControl16.Location = new System.Drawing.Point(8, 64);
+            this.labelControl16.Size = new System.Drawing.Size(110, 20);
+            this.FdateEdit1.Location = new System.Drawing.Point(126, 64);
+            this.FdateEdit1.Size = new System.Drawing.Size(160, 20);
+            this.FdateEdit2.Location = new System.Drawing.Point(294, 64);
+            this.FdateEdit2.Size = new System.Drawing.Size(160, 20);
+            this.simpleButton2.Location = new System.Drawing.Point(462, 64);
+            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
+            this.dateEdit2.Location = new System.Drawing.Point(570, 64);
+            this.dateEdit2.Size = new System.Drawing.Size(160, 20);
+            this.dateEdit1.Location = new System.Drawing.Point(738, 64);
+            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
+            this.labelControl18.Location = new System.Drawing.Point(906, 64);
+            this.labelControl18.Size = new System.Drawing.Size(110, 20);
+            this.labelControl17.Location = new System.Drawing.Point(8, 94);
+            this.labelControl17.Size = new System.Drawing.Size(110, 20);
+            this.lookUpEdit1.Location = new System.Drawing.Point(126, 94);
+            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
+            this.labelControl19.Location = new System.Drawing.Point(294, 94);
+            this.labelControl19.Size = new System.Drawing.Size(110, 20);
+            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.AllcheckEdit8, this.labelControl14, this.labelControl13, this.BitdateEdit2, this.BasdateEdit1, this.chSunday, this.chSaturday, this.chFriday, this.chThursday, this.chWednesday, this.chTuesday, this.chMonday, this.labelControl15, this.labelControl16, this.FdateEdit1, this.FdateEdit2, this.simpleButton2, this.dateEdit2, this.dateEdit1, this.labelControl18, this.labelControl17, this.lookUpEdit1, this.labelControl19 });
+            this.gridControl1.Location = new System.Drawing.Point(8, 8);
+            this.gridControl1.Size = new System.Drawing.Size(700, 260);
+            this.labelControl20.Location = new System.Drawing.Point(716, 8);
+            this.labelControl20.Size = new System.Drawing.Size(110, 20);
+            this.calcSeatnumber.Location = new System.Drawing.Point(834, 8);
+            this.calcSeatnumber.Size = new System.Drawing.Size(160, 20);
+            this.labelControl21.Location = new System.Drawing.Point(8, 274);
+            this.labelControl21.Size = new System.Drawing.Size(110, 20);
+            this.searchLookUpEdit9.Location = new System.Drawing.Point(126, 274);
+            this.searchLookUpEdit9.Size = new System.Drawing.Size(160, 20);
+            this.textEdit3.Location = new System.Drawing.Point(294, 274);
+            this.textEdit3.Size = new System.Drawing.Size(160, 20);
+            this.labelControl22.Location = new System.Drawing.Point(462, 274);
+            this.labelControl22.Size = new System.Drawing.Size(110, 20);
+            this.checkEdit1.Location = new System.Drawing.Point(580, 274);
+            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
+            this.checkEdit2.Location = new System.Drawing.Point(728, 274);
+            this.checkEdit2.Size = new System.Drawing.Size(140, 20);
+            this.labelControl5.Location = new System.Drawing.Point(876, 274);
+            this.labelControl5.Size = new System.Drawing.Size(110, 20);
+            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1, this.labelControl20, this.calcSeatnumber, this.labelControl21, this.searchLookUpEdit9, this.textEdit3, this.labelControl22, this.checkEdit1, this.checkEdit2, this.labelControl5 });
+            // FlightEdit
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.KeyPreview = true;
+            this.Name = "FlightEdit";
+            this.Text = "FlightEdit";
+            this.Controls.Add(this.labelControl6);
+            this.Controls.Add(this.radioGroup2);
+            this.Controls.Add(this.radioGroup1);
+            this.Controls.Add(this.searchLookUpEdit3);
+            this.Controls.Add(this.labelControl4);
+            this.Controls.Add(this.searchLookUpEdit2);
+            this.Controls.Add(this.labelControl3);
+            this.Controls.Add(this.searchLookUpEdit1);
+            this.Controls.Add(this.labelControl2);
+            this.Controls.Add(this.textEdit1);
+            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.labelControl8);
+            this.Controls.Add(this.code1TextEdit);
+            this.Controls.Add(this.labelControl9);
+            this.Controls.Add(this.code2TextEdit);
+            this.Controls.Add(this.labelControl10);
+            this.Controls.Add(this.code3TextEdit);
+            this.Controls.Add(this.code1LookUpEdit);
+            this.Controls.Add(this.code2LookUpEdit);
+            this.Controls.Add(this.yetkiKoduLookUpEdit);
+            this.Controls.Add(this.code3LookUpEdit);
+            this.Controls.Add(this.labelControl11);
+            this.Controls.Add(this.labelControl7);
+            this.Controls.Add(this.memoEdit1);
+            this.Controls.Add(this.labelControl12);
+            this.Controls.Add(this.gridControl2);
+            this.Controls.Add(this.textEdit2);
+            this.Controls.Add(this.popupContainerControl1);
+            this.Controls.Add(this.panelControl2);
+            this.Controls.Add(this.panelControl1);
+            this.Controls.Add(this.barDockControlTop);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.bandedGridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.bandedGridView1_CellValueChanged);
+            this.bandedGridView1.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.bandedGridView1_InitNewRow);
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.AllcheckEdit8.CheckedChanged += new System.EventHandler(this.AllcheckEdit8_CheckedChanged);
+            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.Load += new System.EventHandler(this.FlightEdit_Load);
+            this.gridView5.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView5_InitNewRow);
+            this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FlightEdit_KeyDown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FlightEdit_FormClosing);
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit9View)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.supplierBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mainClassBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubClassSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.flightCapacitiesBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MeetingPlacebindingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.weekDaysSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bandedGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FlightDetailSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.companySource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.subRegionsBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SubRegionSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.authorityBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeDefaultsBindingSource2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeDefaultsBindingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeDefaultsBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridLookUpEdit1View)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.FlightSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
