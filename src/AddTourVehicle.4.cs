@@ -114,7 +114,7 @@ namespace BelteTix
             // characters) is left out. The exclusion check compares exact, case-sensitive names.
             foreach (var item in allColors)
             {
-                RenlatorColors newItem = new RenlatorColors();
+                SednaColors newItem = new SednaColors();
                 newItem.ColorName = item;
                 if (!(newItem.ColorName.ToString().Trim().Length > 15))
                 {

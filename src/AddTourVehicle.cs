@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using BelteTix.Data;
-using Renlator.Library.API;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -30,7 +29,7 @@ namespace BelteTix
         List<TicketCharge> ticketCharge = new List<TicketCharge>();
         List<TourVehicleTicket> digerleri;
         List<Ticket> Oticlist = new List<Ticket>();
-        List<RenlatorColors> ColorList = new List<RenlatorColors>();
+        List<SednaColors> ColorList = new List<SednaColors>();
         islemTipi islem;
         TourVehicle oTourVehicle;
 

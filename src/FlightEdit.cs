@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
-using DevExpress.XtraLayout.Filtering;
-using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraMap;
 using BelteTix.Framework;

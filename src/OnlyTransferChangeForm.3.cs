@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Data;

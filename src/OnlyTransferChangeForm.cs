@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors;
 using BelteTix.Data;
-using BelteTix.Framework.Columns;
-using BelteTix.Framework.Exceptions;
-using BelteTix.Framework.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base; 
 using DevExpress.XtraGrid.Views.Grid; 
 using DevExpress.XtraGrid.Views.Grid.ViewInfo; 
-using DevExpress.XtraGrid.Views.Layout.ViewInfo; 
 using BelteTix.Framework; 
 using DevExpress.XtraPrinting; 
 using DevExpress.XtraPivotGrid; 

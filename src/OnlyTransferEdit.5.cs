@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Framework;
-using BelteTix2Accounting;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 

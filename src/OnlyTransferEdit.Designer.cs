@@ -7,11 +7,9 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit.Layout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.ButtonPanel;
 
 
 namespace BelteTix

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraRichEdit.API.Word;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Renlator.Library;

@@ -930,11 +930,13 @@ namespace BelteTix
                 // Each tablo row is passed on with its four columns in the order Tip, Voucher,
                 // AlanAdı, Hata.
                 var xErrList = tablo.AsEnumerable()
-                    .Select(r => new dm<string, string, string, string>(r.Field<string>("Tip"),
-                        r.Field<string>("Voucher"),
-                        r.Field<string>("AlanAdı"),
-                        r.Field<string>("Hata")
-                        )).ToList();
+                    .Select(r => new
+                    {
+                        Tip = r.Field<string>("Tip"),
+                        Voucher = r.Field<string>("Voucher"),
+                        AlanAdı = r.Field<string>("AlanAdı"),
+                        Hata = r.Field<string>("Hata")
+                    }).ToList();
 
                 // When no row was skipped or failed and nothing was cancelled, the notes window is
                 // not opened.

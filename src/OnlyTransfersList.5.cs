@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using BelteTix.Framework;
 using BelteTix.Data;
-using BelteTix.MailServ.Reports;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 

@@ -404,7 +404,7 @@ namespace BelteTix
                 {
                     BelteTixMain.Splash.CloseWaitForm();
                 }
-                List<dn<int, string, string>> exportData = errorList.Select(cl => new dn<int, string, string>(cl.RowId, cl.ErrorText, cl.ValueText)).ToList();
+                var exportData = errorList.Select(cl => new { cl.RowId, cl.ErrorText, cl.ValueText }).ToList();
                 Cursor = Cursors.WaitCursor;
                 ExportExcelTool.ExportDocument(this, exportData, "xls");
                 Cursor = Cursors.Default;
@@ -596,7 +596,7 @@ namespace BelteTix
                     {
                         BelteTixMain.Splash.CloseWaitForm();
                     }
-                    List<dp<string, string, string>> exportData = OnlyTransferList.Select(cl => new dp<string, string, string>(cl.Voucher, cl.Code2, cl.Remark)).ToList();
+                    var exportData = OnlyTransferList.Select(cl => new { cl.Voucher, cl.Code2, cl.Remark }).ToList();
                     Cursor = Cursors.WaitCursor;
                     ExportExcelTool.ExportDocument(this, exportData, "xls");
                     Cursor = Cursors.Default;

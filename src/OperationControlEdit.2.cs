@@ -19,8 +19,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
 using Integrations = BelteTix.Integrations;
 using System.Data;
-using BelteTix.Framework.Types;
-using BelteTix.WebApiClient.AgencyWebApiReferance;
 using System.Threading;
 
 namespace BelteTix

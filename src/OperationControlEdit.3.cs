@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Menu;
 using BelteTix.Framework;
 using DevExpress.XtraBars;
 namespace BelteTix

@@ -1,13 +1,11 @@
 namespace BelteTix
 {
-    using DevExpress.Utils.Drawing;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-    using DevExpress.XtraGrid.Views.Layout.ViewInfo;
     using BelteTix.Data;
     using BelteTix.Framework;
     using System;

@@ -6,7 +6,6 @@ using System.Runtime;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using System.Data.SqlClient;
-using BelteTix2Accounting;
 
 namespace BelteTix
 {

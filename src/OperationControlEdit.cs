@@ -1,21 +1,16 @@
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
-using BelteTix.Data.Helper;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using DevExpress.XtraEditors.Controls;
-using BelteTix.ReportHelper;
-using DevExpress.Data.Linq;
 using DevExpress.Data;
 using DevExpress.Utils;
-using BelteTix.Controls;
 using BelteTix.WebApiClient;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using BelteTix.Framework;
-using Renlator.Transfer;
 using DevExpress.XtraGrid.Columns;
 
 namespace BelteTix
@@ -297,7 +292,7 @@ namespace BelteTix
                      {
                          c.CostCurrencyId,
                      } into g
-                     select new ds<string, double>(BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == g.Key.CostCurrencyId).CurencyCode, g.Sum(f => f.Cost))).ToList();
+                     select new { CurencyCode = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == g.Key.CostCurrencyId).CurencyCode, Tutar = g.Sum(f => f.Cost) }).ToList();
 
             // Invoice totals are grouped by the invoice currency, which may differ from the cost
             // currency of the same row. One operation can therefore add its cost to one currency
@@ -307,7 +302,7 @@ namespace BelteTix
                       {
                           c.InvoiceCurr,
                       } into g
-                      select new ds<string, double>(BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == g.Key.InvoiceCurr).CurencyCode, g.Sum(f => f.InvoiceAmount))).ToList();
+                      select new { CurencyCode = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == g.Key.InvoiceCurr).CurencyCode, Tutar = g.Sum(f => f.InvoiceAmount) }).ToList();
 
             // The local fields hide the designer fields with the same names, so the designer
             // instances are not touched here. The strings "CurencyCode" and "Tutar" are field
@@ -369,7 +364,7 @@ namespace BelteTix
                           {
                               c.CostCurrencyId,
                           } into g
-                          select new ds<string, double>(BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == g.Key.CostCurrencyId).CurencyCode, g.Sum(f => f.ExtraCost))).ToList();
+                          select new { CurencyCode = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == g.Key.CostCurrencyId).CurencyCode, Tutar = g.Sum(f => f.ExtraCost) }).ToList();
 
                 // The two local field variables from the invoice table are reused here, but new
                 // field objects are created. A PivotGridField belongs to one pivot grid, so the

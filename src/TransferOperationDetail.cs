@@ -18,7 +18,7 @@ namespace BelteTix
     {
         List<TransferInfo> TransferInfoList = new List<TransferInfo>();
        List<TransferOperationDetailObject> TransferOperationDetailObjectList=new List<TransferOperationDetailObject>();
-        List<RenlatorColors> colorList = new List<RenlatorColors>();
+        List<SednaColors> colorList = new List<SednaColors>();
         public TransferOperationDetail()
         {
             InitializeComponent();
@@ -31,7 +31,7 @@ namespace BelteTix
             string[] cololrnames = Enum.GetNames(typeof(KnownColor));
             foreach (string name in cololrnames)
             {
-                RenlatorColors color = new RenlatorColors();
+                SednaColors color = new SednaColors();
                 color.ColorName = name;
                 if (color.ColorName.ToString().Trim().Length <= 15)
                 {
@@ -804,7 +804,7 @@ namespace BelteTix
             {
 
                 string SeciliRenk = ano.Color;
-                RenlatorColors asc = colorList.Where(c => c.ColorName == SeciliRenk).FirstOrDefault();
+                SednaColors asc = colorList.Where(c => c.ColorName == SeciliRenk).FirstOrDefault();
                 if (asc != null)
                 {
                     ColorConverter converter = new ColorConverter();

@@ -19,16 +19,11 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Popup;
 using DevExpress.XtraPivotGrid;
 using DevExpress.Utils;
 using Renlator.Library.Extensions;
 using BelteTix.Data;
-using BelteTix.Data.WorkFlow;
-using BelteTix.Framework.Common;
 using BelteTix.Samo.Data;
-using BelteTix.Samo.Framework;
 using DevExpress.XtraSplashScreen;
 using BelteTix.WebApiClient;
 using DevExpress.XtraReports.UI;

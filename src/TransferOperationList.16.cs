@@ -6,22 +6,16 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraNavBar.ViewInfo;
-using DevExpress.XtraNavBar.Customization;
-using DevExpress.XtraNavBar.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Data;
-using BelteTix.WebApi;
 using BelteTix.WebApiClient;
 using RestSharp;
 using BelteTix.Integrations;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Layout;
 
 
@@ -268,7 +262,7 @@ namespace BelteTix
 
             // Looks up the general authority record of the transfer operation form to check price
             // rights.
-            bb<int> mr = BelteTixMain.AuthorityList.Where(cl => cl.FormName == "TransferOperation" && cl.Remark == "Genel").Select(cl => new bb<int>(cl.RecId)).FirstOrDefault();
+            var mr = BelteTixMain.AuthorityList.Where(cl => cl.FormName == "TransferOperation" && cl.Remark == "Genel").Select(cl => new { cl.RecId }).FirstOrDefault();
             int AutKontrol = mr.RecId;
             string KF = BelteTixMain.SecControl("TransferOperation", AutKontrol, islemTipi.Fiyat).ToString().Trim();
             // A non-empty result from the price check blanks the column's field name, so the price

@@ -1,23 +1,18 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Sedna.Library.Extensions;
-using BelteTix.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Schedule;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Scrolling;
-using DevExpress.XtraGrid.Views.Base.Selection;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraMap;
 
@@ -67,7 +62,7 @@ namespace BelteTix
         List<ExchangeRate> kurlar = new List<ExchangeRate>();
         bool musteri = false;
         List<FlightInfo> oInfo = new List<FlightInfo>();
-        List<TransferBook> olist = new List<TransferBook>();
+        List<TransferInfo> olist = new List<TransferInfo>();
         CodeCaptioner oTool = new CodeCaptioner();
         List<ReservationDetailCustomer> rezCusList = new List<ReservationDetailCustomer>();
         List<ServiceType> ServiceTypeList = new List<ServiceType>();

@@ -13,14 +13,12 @@ using Newtonsoft.Json;
 using DevExpress.XtraMap;
 using DevExpress.XtraLayout.Utils;
 using System.Data.OleDb;
-using DevExpress.Office;
 using BelteTix.Data.Enum;
 using Excel = Microsoft.Office.Interop.Excel;
 using Word = Microsoft.Office.Interop.Word;
 using DevExpress.XtraRichEdit;
 using System.Drawing;
 using HtmlAgilityPack;
-using DevExpress.XtraPivotGrid.Data;
 using Microsoft.Office.Interop.Excel;
 
 namespace BelteTix

@@ -288,7 +288,7 @@ namespace BelteTix
 
 					// A colour is applied only when the row's Color matches a name in colorList;
 					// with checkEdit2 checked the matched rows are drawn transparent instead.
-					foreach (RenlatorColors sc in colorList)
+					foreach (SednaColors sc in colorList)
 					{
 						if (arkaplanRenk == sc.ColorName.ToString())
 						{

@@ -10,13 +10,10 @@ using System.Drawing;
 using System.Linq;
 using System.Xml.Linq;
 using BelteTix.Integrations;
-using DevExpress.XtraRichEdit.Fields;
 using DevExpress.XtraEditors.Controls;
 using GridViewColumn = DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Blending;
 using BelteTix.WebApiClient;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
 
 namespace BelteTix

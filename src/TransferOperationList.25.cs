@@ -1,15 +1,12 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using BelteTix.master_library;
 using BelteTix.Framework;
 using BelteTix.Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
-using BelteTix.Integration;
 using System.Windows.Forms;
-using BelteTix.Printing;
 using DevExpress.XtraGrid;
 using System.Linq;
 using Renlator.Library.Extensions;

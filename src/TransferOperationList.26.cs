@@ -6,12 +6,9 @@ using System.Linq;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Printing.Native;
-using DevExpress.RichEdit.Export.Doc;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -19,25 +16,15 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.ToursPrice;
-using BelteTix.ToursVoucher;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
-using BelteTix.Transfer;
 using VoucherForm = BelteTix.Transfer.VoucherForm;
-using ImageResizer;
 using RestSharp;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics.PerformanceData;
 using System.Xml.Serialization;
-using DevExpress.Pdf;
-using DevExpress.Utils.Export;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Helpers;
 using DevExpress.XtraGrid.Views.Layout;
-using BelteTixLibrary;
 using Color = System.Drawing.Color;
-using DevExpress.XtraEditors.Native;
 
 namespace BelteTix
 {

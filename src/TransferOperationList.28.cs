@@ -361,7 +361,7 @@ namespace BelteTix
             if (!checkEdit2.Checked)
             {
                 String s = Convert.ToString(gridView10.GetRowCellValue(e.RowHandle, "Color"));
-                foreach (RenlatorColors renlatorColor in colorList)
+                foreach (SednaColors renlatorColor in colorList)
                 {
                     if (s == renlatorColor.ColorName.ToString())
                     {

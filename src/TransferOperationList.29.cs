@@ -627,7 +627,7 @@ namespace BelteTix
                     // Rows are grouped by flight code. More than one group means the selection
                     // spans different flights, so the user must confirm before anything is moved.
                     // Transfer-only bookings were already saved above by then.
-                    var id = vs.GroupBy(cl => new mv<string>(cl.FlightCode)).Select(g => new mv<string>(g.Key.FlightCode)).ToList();
+                    var id = vs.GroupBy(cl => new { cl.FlightCode }).Select(g => new { g.Key.FlightCode }).ToList();
                     if (id.Count > 1)
                     {
                         if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Farklı uçaklar var. Devam Etmek İstiyor Musunuz ?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)

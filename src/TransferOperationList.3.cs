@@ -1,4 +1,3 @@
-using DevExpress.Data.Browsing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 using BelteTix.Data;

@@ -208,7 +208,7 @@ namespace BelteTix
         
                 // The endpoint and basic-auth credentials come from the "CIPAPI" integration user
                 // checked at the start.
-                RestClient _client = new RestClient(iu.FileUrl);
+                RestSharp.RestClient _client = new RestSharp.RestClient(iu.FileUrl);
 
                 _client.Authenticator = new HttpBasicAuthenticator(iu.Name, iu.Password);
 

@@ -22,7 +22,6 @@ using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors.Repository;
 using BelteTix.WebApiClient;
 using Application = Microsoft.Office.Interop.Excel.Application;
-using BelteTix.WebApiClient.Helper;
 using DevExpress.XtraBars;
 using BelteTix.Samo.Data;
 

@@ -1,16 +1,4 @@
 using Dll_Modul_RenlatorTask;
-using BelteTix.Data.Frontend;
-using BelteTix.Manager;
-using BelteTix.Manager.Frontend.Accounting;
-using BelteTix.Manager.Frontend.FinanceManager;
-using BelteTix.Manager.Frontend.FlightManager;
-using BelteTix.Manager.Frontend.OtelManager;
-using BelteTix.Manager.Frontend.Tur.NodeManager;
-using BelteTix.Manager.Frontend.Tur.TashimaManager;
-using BelteTix.Manager.Frontend.Tur.TransferManager;
-using BelteTix.Reports.Arac;
-using BelteTix.Reports.Transfer;
-using BelteTix.Reports.Tur;
 
 namespace BelteTix
 {

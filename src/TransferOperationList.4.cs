@@ -8,8 +8,6 @@
   using DevExpress.XtraGrid.Views.Grid;
   using DevExpress.XtraBars;
   using DevExpress.XtraNavBar;
-  using Sedna.Library.Class;
-  using BelteTix.Integrations.Helper;
   using System.Data.OleDb;
   using System.Data;
   using System.Drawing.Drawing2D;
@@ -21,7 +19,6 @@
   using Newtonsoft.Json;
   using DevExpress.XtraPrinting;
   using DevExpress.XtraEditors.Controls;
-  using DevExpress.XtraGrid.Localization;
   using BelteTix.Integrations;
   using DevExpress.XtraGrid.Views.Layout;
   using System.Diagnostics.Eventing.Reader;

@@ -13,25 +13,12 @@ using Renlator.Library;
 using Renlator.Library.Extensions;
 using BelteTix.Framework;
 using DevExpress.XtraLayout;
-using BelteTix.Gateway;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
-using BelteTix.Data.Types;
-using BelteTix.Integration;
-using BelteTix.SAMO;
-using BelteTix.Data.Attributes;
-using BelteTix.OnlyTransferModule;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
-using BelteTix.Frameworks.Utilities;
 using System.Linq;
-using BelteTix.Model;
-using BelteTix.Data.Firma;
-using BelteTix.Data.Helper;
-using BelteTixGateway.ViewModel;
-using BelteTix.Transfer;
 namespace BelteTix
 {
     public partial class TransferOperationList : DevExpress.XtraEditors.XtraForm

@@ -15,8 +15,6 @@ using System.Windows.Forms;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraGrid.Tools;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Layout;
 
 namespace BelteTix

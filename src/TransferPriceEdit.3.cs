@@ -16,8 +16,6 @@ using BelteTix.Framework;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 namespace BelteTix
 {
     public partial class TransferPriceEdit : DevExpress.XtraEditors.XtraForm

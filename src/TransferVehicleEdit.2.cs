@@ -400,7 +400,7 @@ namespace BelteTix
                 source.Add("ButtonFace");
                 foreach (string allColor in allColors)
                 {
-                    RenlatorColors renlatorColors = new RenlatorColors();
+                    SednaColors renlatorColors = new SednaColors();
                     renlatorColors.ColorName = allColor;
                     if (renlatorColors.ColorName.ToString().Trim().Length <= 15 && !source.Contains(allColor))
                         colorList.Add(renlatorColors);
@@ -414,7 +414,7 @@ namespace BelteTix
                     string lastColor = BelteTixMain.rClient.GetLastColor();
                     bool flag = false;
                     string str1 = "ActiveBorder";
-                    foreach (RenlatorColors renlatorColors in colorList)
+                    foreach (SednaColors renlatorColors in colorList)
                     {
                         if (flag)
                         {
@@ -432,7 +432,7 @@ namespace BelteTix
                     string lastColor = BelteTixMain.rClient.GetLastColor();
                     bool flag = false;
                     string str1 = "ActiveBorder";
-                    foreach (RenlatorColors renlatorColors in colorList)
+                    foreach (SednaColors renlatorColors in colorList)
                     {
                         if (flag)
                         {

@@ -11,7 +11,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using Renlator.Library;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout.Printing;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

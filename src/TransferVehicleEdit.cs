@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using Renlator.Library;
-using Renlator.Library.Helper;
-using BelteTix.Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -216,7 +214,7 @@ namespace BelteTix
         /// <summary>
         /// Starts empty. Until it is filled, the custom draw handler colours no rows.
         /// </summary>
-        private List<RenlatorColors> colorList = new List<RenlatorColors>();
+        private List<SednaColors> colorList = new List<SednaColors>();
         private IContainer components = null;
 
         public TransferVehicleEdit()
@@ -276,7 +274,7 @@ namespace BelteTix
         {
             // Convert.ToString turns a null cell value into an empty string rather than throwing.
             string colorName = Convert.ToString(gridLookUpEdit1View.GetRowCellValue(e.RowHandle, ColorName));
-            foreach (RenlatorColors color in colorList)
+            foreach (SednaColors color in colorList)
             {
                 // Exact, case-sensitive match, and no break follows, so repeated names in
                 // colorList just set the same colour again. A null ColorName in colorList throws

@@ -18,7 +18,6 @@ using System.Runtime.InteropServices;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Framework;
-using BelteTix.Data.Enums;
 
 namespace BelteTix {
     public partial class TransportOperationList : DevExpress.XtraEditors.XtraForm { 

@@ -10,11 +10,9 @@ using BelteTix.Framework;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix.UI;
 
 
 namespace BelteTix
@@ -247,10 +245,10 @@ namespace BelteTix
             vehicleBindingSource.DataSource = BelteTixMain.VehicleList;
             // Vehicle choices show code and plate together, e.g. Code "A1" and Plate "P9" give "A1
             // (P9)", while RecId is kept as the value.
-            bindingSource2.DataSource = BelteTixMain.VehicleList.Select(r=> new dx<string,int>(String.Format("{0} ({1})",r.Code,r.Plate),r.RecId)).ToList();
+            bindingSource2.DataSource = BelteTixMain.VehicleList.Select(r=> new { Name = String.Format("{0} ({1})",r.Code,r.Plate), r.RecId }).ToList();
             // Guide choices pair RecId with code and name joined by one space, e.g. "G7 Jane" for
             // GuideCode "G7" and GuideName "Jane".
-            checkedComboBoxEdit1.Properties.DataSource = BelteTixMain.guideList.Select(r=> new fw<int,string>(r.RecId,String.Format("{0} {1}",r.GuideCode,r.GuideName))).ToList();
+            checkedComboBoxEdit1.Properties.DataSource = BelteTixMain.guideList.Select(r=> new { r.RecId, Name = String.Format("{0} {1}",r.GuideCode,r.GuideName) }).ToList();
             driverBindingSource.DataSource = BelteTixMain.DriverList;
             meetingPlaceBindingSource.DataSource = BelteTixMain.MeetingPlaceList;
             mainRegionBindingSource.DataSource = BelteTixMain.MainregionList;

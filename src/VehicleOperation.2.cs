@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraRichEdit.Model;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
 using System;

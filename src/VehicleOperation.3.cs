@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using BelteTix.Data;
-using BelteTix.Framework.Dashboard.Models;
 using BelteTix.WebApiClient;
 using System.Collections.Generic;
 

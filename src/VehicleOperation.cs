@@ -10,7 +10,6 @@ using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using BelteTix.Data;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.Data;
 using System.Security.Cryptography;
 using DevExpress.Utils;
