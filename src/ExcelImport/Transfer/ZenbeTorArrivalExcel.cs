@@ -51,9 +51,10 @@ namespace BelteTix.ExcelImport.Transfer
             excelApp.Quit();
 
             // Releasing the COM references before GC.Collect and WaitForPendingFinalizers lets the
-            // runtime wrappers be finalized, so Excel can exit.
-            Marshal.ReleaseComObject(excelBook);
-            Marshal.ReleaseComObject(excelApp);
+            // runtime wrappers be finalized, so Excel can exit. Only COM objects have references
+            // to release.
+            if (Marshal.IsComObject(excelBook)) Marshal.ReleaseComObject(excelBook);
+            if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
 
             GC.Collect();
             GC.WaitForPendingFinalizers();
