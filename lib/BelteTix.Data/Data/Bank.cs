@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class Bank
     {
         public string IBAN { get; set; }
+        public int RecId { get; set; }
     }
 }

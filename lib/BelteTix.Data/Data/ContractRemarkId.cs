@@ -18,5 +18,6 @@ namespace BelteTix.Data
         public int ChildCalc { get; set; }
         public int? HotelId { get; set; }
         public byte QuotaType { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -18,5 +18,16 @@ namespace BelteTix.Data
         public int? RouteId { get; set; }
         public DateTime TransferDate { get; set; }
         public string TransferRemark { get; set; }
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public string Direction { get; set; }
+        public string MainRegion { get; set; }
+        public bool OutOfCapacity { get; set; }
+        public string Plate { get; set; }
+        public string Region { get; set; }
+        public string TabelaNo { get; set; }
+        public string TransferType { get; set; }
+        public int? VehicleId { get; set; }
+        public int? VehicleType { get; set; }
     }
 }

@@ -64,5 +64,6 @@ namespace BelteTix.Data
         private string departure_;
         private int insuranceId_;
         private string return_;
+        public int? Id { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class FlightInfo
     {
         public int? RoundTrip { get; set; }
+        public int Passive { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public State State { get; set; }
         public int? WebView { get; set; }
+        public int HotelId { get; set; }
     }
 }

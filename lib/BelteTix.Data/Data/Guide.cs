@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public List<GuideHotelInfo> GuideHotelInfoes { get; set; }
         public string GuideName { get; set; }
         public int RecId { get; set; }
+        public int? Id { get; set; }
     }
 }

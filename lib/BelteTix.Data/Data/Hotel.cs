@@ -54,5 +54,8 @@ namespace BelteTix.Data
         public int TransferRegion { get; set; }
         public Region Region2 { get; set; }
         public string Name { get; set; }
+        public int ArrivalNummer { get; set; }
+        public int? DistrictId { get; set; }
+        public int LineNummer { get; set; }
     }
 }

@@ -31,5 +31,6 @@ namespace BelteTix.Data
         private int recId_;
         private State state_;
         private string uniqueId_;
+        public string Code { get; set; }
     }
 }

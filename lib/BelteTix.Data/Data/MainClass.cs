@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class MainClass
     {
+        public int ClassType { get; set; }
     }
 }

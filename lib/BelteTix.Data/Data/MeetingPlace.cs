@@ -5,5 +5,8 @@ namespace BelteTix.Data
     {
         public string MeetingPlaceCode { get; set; }
         public string Remark { get; set; }
+        public int? Id { get; set; }
+        public bool Passive { get; set; }
+        public int RecId { get; set; }
     }
 }

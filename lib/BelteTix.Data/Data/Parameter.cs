@@ -9,5 +9,15 @@ namespace BelteTix.Data
         public bool Visible { get; set; }
         public DateTime WorkingPeriodBegin { get; set; }
         public DateTime WorkingPeriodEnd { get; set; }
+        public bool? IsOutgoingApp { get; set; }
+        public string MeetingTime { get; set; }
+        public int ReachAirportDuration { get; set; }
+        public string SMSPassword { get; set; }
+        public string SMSUser { get; set; }
+        public int TrRegionHotelsDuration { get; set; }
+        public string UETDSUser { get; set; }
+        public bool UpdateVehicleType { get; set; }
+        public bool UseGroupCodeForTabelaOnVehicle { get; set; }
+        public bool UseVehicleManagement { get; set; }
     }
 }

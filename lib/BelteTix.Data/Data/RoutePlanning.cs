@@ -7,5 +7,11 @@ namespace BelteTix.Data
         public string Distance { get; set; }
         public int RecId { get; set; }
         public List<RouteDetail> RouteDetails { get; set; }
+        public string Code { get; set; }
+        public int EndRegion { get; set; }
+        public int? Id { get; set; }
+        public string Remark { get; set; }
+        public int RouteType { get; set; }
+        public int StartRegion { get; set; }
     }
 }

@@ -3,7 +3,14 @@
 // refreshDefaults loads.
 namespace BelteTix.Data
 {
-    public class SednaParameter { }
+    public class SednaParameter
+    {
+        public string SunWebAgencies { get; set; }
+        public bool TransferOperationAutorized { get; set; }
+        public bool TransferOperationIsBold { get; set; }
+        public bool UpdateVehicleType { get; set; }
+        public bool UseVehicleManagement { get; set; }
+    }
     public class TourExtra { }
     public class HotelGroup { }
     public class ShopCommissionParameter { }

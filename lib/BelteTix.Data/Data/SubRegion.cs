@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public System.Data.DataRow SubRegionName { get; set; }
+        public int MainRegionId { get; set; }
     }
 }

@@ -68,5 +68,6 @@ namespace BelteTix.Data
         private int shopNecessary_;
         private int supplierNecessary_;
         private string ticketRemark_;
+        public bool Passive { get; set; }
     }
 }

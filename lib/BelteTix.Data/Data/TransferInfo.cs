@@ -73,5 +73,11 @@ namespace BelteTix.Data
         public string VehicleRemark { get; set; }
         public string Irid { get; set; }
         public string MpRemark { get; set; }
+        public string AirPortName { get; set; }
+        public string FlishtTime { get; set; }
+        public string FormGroupCode { get; set; }
+        public string OperatorCode { get; set; }
+        public string Tipi { get; set; }
+        public string TrType { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class TransferOperation
     {
         public int? TransferType { get; set; }
+        public int TourVehicleId { get; set; }
     }
 }

@@ -29,5 +29,11 @@ namespace BelteTix.Data
         public VehicleCompany Model { get => model_; set => Set(ref model_, value); }
         private string mark_;
         private VehicleCompany model_;
+        public int CompanyId { get; set; }
+        public int? DriverId { get; set; }
+        public int? DriverId1 { get; set; }
+        public bool UseAtOperation { get; set; }
+        public VehicleCompany VehicleCompany { get; set; }
+        public int? VehicleType { get; set; }
     }
 }
