@@ -4,14 +4,14 @@ namespace BelteTix.Data
 {
     public class RoutePlanning
     {
-        public string Distance { get; set; }
+        public double? Distance { get; set; }
         public int RecId { get; set; }
         public List<RouteDetail> RouteDetails { get; set; }
         public string Code { get; set; }
-        public int EndRegion { get; set; }
+        public int? EndRegion { get; set; }
         public int? Id { get; set; }
         public string Remark { get; set; }
         public int RouteType { get; set; }
-        public int StartRegion { get; set; }
+        public int? StartRegion { get; set; }
     }
 }

@@ -22,7 +22,7 @@ namespace BelteTix.Data
         public Driver Driver { get => driver_; set => Set(ref driver_, value); }
         public Driver Driver1 { get => driver1_; set => Set(ref driver1_, value); }
         public int Driver2Id { get => driver2Id_; set => Set(ref driver2Id_, value); }
-        public int DriverId { get => driverId_; set => Set(ref driverId_, value); }
+        public int? DriverId { get => driverId_; set => Set(ref driverId_, value); }
         public string Drivers { get => drivers_; set => Set(ref drivers_, value); }
         public string DutyCode { get => dutyCode_; set => Set(ref dutyCode_, value); }
         public DateTime EndDate { get => endDate_; set => Set(ref endDate_, value); }
@@ -65,7 +65,7 @@ namespace BelteTix.Data
         public List<TourVehicleCost> TourVehicleCosts { get => tourVehicleCosts_; set => Set(ref tourVehicleCosts_, value); }
         public List<TourVehicleTicket> TourVehicleTickets { get => tourVehicleTickets_; set => Set(ref tourVehicleTickets_, value); }
         public int TransferType { get => transferType_; set => Set(ref transferType_, value); }
-        public int TransferTypeId { get => transferTypeId_; set => Set(ref transferTypeId_, value); }
+        public int? TransferTypeId { get => transferTypeId_; set => Set(ref transferTypeId_, value); }
         public string TransferVehicle { get => transferVehicle_; set => Set(ref transferVehicle_, value); }
         public List<TransferVehicleDetail> TransferVehicleDetails { get => transferVehicleDetails_; set => Set(ref transferVehicleDetails_, value); }
         public bool UETDSActive { get => uETDSActive_; set => Set(ref uETDSActive_, value); }
@@ -94,7 +94,7 @@ namespace BelteTix.Data
         private Driver driver_;
         private Driver driver1_;
         private int driver2Id_;
-        private int driverId_;
+        private int? driverId_;
         private string drivers_;
         private string dutyCode_;
         private DateTime endDate_;
@@ -137,7 +137,7 @@ namespace BelteTix.Data
         private List<TourVehicleCost> tourVehicleCosts_;
         private List<TourVehicleTicket> tourVehicleTickets_;
         private int transferType_;
-        private int transferTypeId_;
+        private int? transferTypeId_;
         private string transferVehicle_;
         private List<TransferVehicleDetail> transferVehicleDetails_;
         private bool uETDSActive_;
