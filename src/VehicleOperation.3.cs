@@ -47,5 +47,14 @@ namespace BelteTix
             public string GrupKodu { get; internal set; }
             public string OperasyonKodu { get; set; }
         }
+
+        /// <summary>
+        /// The kind of cost a tour vehicle is booked under (TourVehicle.CostType): 0 is a tour's
+        /// vehicle, as GuideManagement reads it.
+        /// </summary>
+        enum CostType : byte
+        {
+            Transfer = 1
+        }
     }
 }

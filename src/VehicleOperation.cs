@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using static BelteTix.PNRProcessor;
 using static BelteTix.VehicleOperation;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
