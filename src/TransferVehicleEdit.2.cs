@@ -506,5 +506,14 @@ namespace BelteTix
                 simpleButton1.Enabled = false;
             }
         }
+
+        /// <summary>
+        /// An edit of a stored vehicle marks it changed; a new one stays new until it is saved.
+        /// </summary>
+        private void oTourVehicle_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (oTourVehicle.State != State.New && oTourVehicle.State != State.Changed)
+                oTourVehicle.State = State.Changed;
+        }
     }
 }
