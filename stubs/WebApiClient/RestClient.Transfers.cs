@@ -41,7 +41,7 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
         /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate.</summary>
-        public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "TourVehicleId"))).Sum(c => N(c, "Amount") * RateOf((int)N(c, "CurrencyId"), D(row, "TourDate") ?? DateTime.Today));
+        public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "RecId"))).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), D(row, "TourDate") ?? DateTime.Today));
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
         public List<string> GetFlightCompanyList(string code, string name) => Rows<Flight>(Like("FlightCode", code), Like("Company", name)).Select(f => S(f, "Company")).Where(s => s.Length > 0).Distinct().ToList();
@@ -80,6 +80,19 @@ namespace BelteTix.WebApiClient
         public TourVehicle GetTourVehicle(int recId) => ById<TourVehicle>(recId);
         public List<TourVehicleCostDef> GetTourVehicleCostDeflist() => All<TourVehicleCostDef>();
         public List<TourVehicleCost> GetTourVehicleExtraCost(int tourVehicleId) => Rows<TourVehicleCost>(Eq("TourVehicleId", tourVehicleId));
+        /// <summary>Stores a tour vehicle's extra costs: rows marked deleted are removed, the others are
+        /// kept under that tour vehicle (a new id for a new row).</summary>
+        public returnMessage UpdateTourVehicleExtraCost(int tourVehicleId, List<TourVehicleCost> costs)
+        {
+            foreach (var cost in costs ?? new List<TourVehicleCost>())
+            {
+                if (cost.State == State.Deleted) { if (cost.RecId > 0) Del<TourVehicleCost>(cost.RecId); continue; }
+                cost.TourVehicleId = tourVehicleId;
+                cost.State = State.Unchanged;
+                Save(cost);
+            }
+            return Ok(tourVehicleId);
+        }
         public List<TourVehicle> GetTourVehicleList(int vehicleId, int tourId, DateTime begin, DateTime end) => Rows<TourVehicle>(Opt("VehicleId", vehicleId), Opt("TourId", tourId), Dates("TourDate", begin, end));
         public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => Rows<TourVehicle>(Opt("SubRegionId", N(r, "SubRegionId")), Opt("RegionId", N(r, "RegionId")), Dates("TourDate", D(r, "BeginDate"), D(r, "EndDate")));
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferOperation>(IdIs(transferOperationId)).SelectMany(t => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", N(t, "ReservationDetailId")))).Select(c => Copy<TransferCustomers>(c)).ToList();

@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public int? BranchId { get; set; }
         public int? GuideId { get; set; }
         public int? UserGroupId { get; set; }
-        public int? UseGroupRight { get; set; }
+        public short? UseGroupRight { get; set; }
         public bool RegionRight { get; set; }
         public bool OperatorRight { get; set; }
         public bool TransferOrderRight { get; set; }
