@@ -347,8 +347,11 @@ namespace BelteTix
             this.lookUpEdit1.Properties.ValueMember = "RecId";
             this.lookUpEdit1.Properties.DisplayMember = "Plate";
             this.lookUpEdit3.Properties.DataSource = this.driverBindingSource;
+            this.lookUpEdit3.Properties.ValueMember = "RecId";
             this.lookUpEdit3.Properties.DisplayMember = "DriverName";
             this.lookUpEdit4.Properties.DataSource = this.meetingPlaceBindingSource;
+            this.lookUpEdit4.Properties.ValueMember = "RecId";
+            this.lookUpEdit4.Properties.DisplayMember = "Remark";
             this.repositoryItemLookUpEdit1.DataSource = this.currencyBindingSource;
             this.repositoryItemLookUpEdit1.ValueMember = "RecId";
             this.repositoryItemLookUpEdit1.DisplayMember = "Code";

@@ -1113,7 +1113,11 @@ namespace BelteTix
             this.colDepVehicle.ColumnEdit = this.repositoryItemCheckEdit3;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
             this.searchLookUpEditDepServiceType.Properties.DataSource = this.serviceTypeBindingSource;
+            this.searchLookUpEditDepServiceType.Properties.ValueMember = "RecId";
+            this.searchLookUpEditDepServiceType.Properties.DisplayMember = "Name";
             this.searchLookUpEditDepExtra.Properties.DataSource = this.extraBindingSource;
+            this.searchLookUpEditDepExtra.Properties.ValueMember = "RecId";
+            this.searchLookUpEditDepExtra.Properties.DisplayMember = "Name";
             // splitContainerControl6
             this.splitContainerControl6.Name = "splitContainerControl6";
             // groupControl1

@@ -898,7 +898,6 @@ namespace BelteTix
             this.repositoryItemLookUpEdit2.DataSource = this.regionBindingSource;
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
             this.repositoryItemLookUpEdit2.DisplayMember = "RegionName";
-            this.VouchertextEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReserDetailbindingSource, "Voucher", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // xtraTabControl1
             this.xtraTabControl1.Name = "xtraTabControl1";
             // xtraTabPage2

@@ -719,6 +719,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit1.ValueMember = "RecId";
             this.repositoryItemLookUpEdit1.DisplayMember = "FirmaCode";
             this.repositoryItemLookUpEdit2.DataSource = this.driverbindingSource;
+            this.repositoryItemLookUpEdit2.ValueMember = "RecId";
             this.repositoryItemLookUpEdit2.DisplayMember = "DriverName";
             this.repositoryItemLookUpEdit3.DataSource = this.vehiclebindingSource1;
             this.repositoryItemLookUpEdit3.ValueMember = "RecId";

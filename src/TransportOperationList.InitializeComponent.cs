@@ -819,8 +819,6 @@ namespace BelteTix
             this.repositoryItemLookUpEdit34.DataSource = this.pivotReportBindingSource;
             this.repositoryItemLookUpEdit34.ValueMember = "Code";
             this.repositoryItemLookUpEdit34.DisplayMember = "Remark";
-            this.remarkTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TaskTypebindingSource, "Remark", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.codeTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vehicleBindingSource, "Code", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // panelControl1
             this.panelControl1.Name = "panelControl1";
             // filtretemizle

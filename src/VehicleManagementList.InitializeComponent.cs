@@ -650,14 +650,13 @@ namespace BelteTix
             this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit29);
             this.repositoryItemLookUpEdit8.DataSource = this.routePlanningBindingSource;
             this.repositoryItemLookUpEdit8.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit8.DisplayMember = "RecId";
+            this.repositoryItemLookUpEdit8.DisplayMember = "Remark";
             this.repositoryItemLookUpEdit14.DataSource = this.ServiceTypeAllBindingSource;
             this.repositoryItemLookUpEdit14.ValueMember = "RecId";
             this.repositoryItemLookUpEdit14.DisplayMember = "Name";
             this.repositoryItemLookUpEdit25.DataSource = this.tourBindingSource;
-            this.VehicleComboBoxEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "Vehicle", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.remarkTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "Remark", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.codeTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.repositoryItemLookUpEdit25.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit25.DisplayMember = "Remark";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // panelControl1
