@@ -6,22 +6,16 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraNavBar.ViewInfo;
-using DevExpress.XtraNavBar.Customization;
-using DevExpress.XtraNavBar.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Data;
-using BelteTix.WebApi;
 using BelteTix.WebApiClient;
 using RestSharp;
 using BelteTix.Integrations;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Layout;
 
 
@@ -29,26 +23,7 @@ namespace BelteTix
 {
     public partial class TransferOperationList : XtraForm
     {
-        DevExpress.XtraEditors.DateEdit dtTransferBegin;
-        DevExpress.XtraEditors.SearchLookUpEdit OtelsearchLookUpEdit1;
-        DevExpress.XtraGrid.GridControl gridControlVoucher1;
-        System.Windows.Forms.BindingSource FlightArrSource;
-        DevExpress.XtraEditors.RadioGroup radioGroup1;
-        DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView2;
-        private DevExpress.XtraEditors.SearchLookUpEdit OperatorsearchLookUpEdit2;
-        private DevExpress.XtraEditors.LookUpEdit OperatorLookup;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
-        private DevExpress.XtraEditors.LookUpEdit BolgeGrouplookUpEdit;
-        private DevExpress.XtraEditors.SearchLookUpEdit BolgelookUpEdit1;
-        private DevExpress.XtraEditors.LookUpEdit lookUpEdit1;
-        private DevExpress.XtraGrid.GridControl gridControl2;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView10;
-        private DevExpress.XtraEditors.PanelControl panelControl4;
-        private DevExpress.XtraEditors.LookUpEdit lookUpEdit3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn5;
 
-        public List<TransferInfo> TransferInfoList = new List<TransferInfo>();
-        List<FenriroTourVehicle> FenriroTourvehicleList = new List<FenriroTourVehicle>();
         private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Edits the focused vehicle assignment; does nothing when no vehicle row is focused or
@@ -287,7 +262,7 @@ namespace BelteTix
 
             // Looks up the general authority record of the transfer operation form to check price
             // rights.
-            bb<int> mr = BelteTixMain.AuthorityList.Where(cl => cl.FormName == "TransferOperation" && cl.Remark == "Genel").Select(cl => new bb<int>(cl.RecId)).FirstOrDefault();
+            var mr = BelteTixMain.AuthorityList.Where(cl => cl.FormName == "TransferOperation" && cl.Remark == "Genel").Select(cl => new { cl.RecId }).FirstOrDefault();
             int AutKontrol = mr.RecId;
             string KF = BelteTixMain.SecControl("TransferOperation", AutKontrol, islemTipi.Fiyat).ToString().Trim();
             // A non-empty result from the price check blanks the column's field name, so the price
