@@ -8,11 +8,7 @@ using System.IO;
 using Microsoft.Win32;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
-using DevExpress.Pdf;
-using BelteTix2Accounting;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.Layout;
 using DevExpress.XtraPivotGrid;
 using System.Drawing
     .Printing;

@@ -14,7 +14,6 @@ namespace BelteTix
     using BelteTix.Data;
     using System.Linq;
     using BelteTix.WebApiClient;
-    using BelteTix.Parameters;
     using DevExpress.Utils;
 
     public partial class ResStopSaleEdit : DevExpress.XtraEditors.XtraForm

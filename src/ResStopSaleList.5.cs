@@ -6,7 +6,6 @@ using BelteTix.Framework;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using BelteTix.Integrations.Data;
 using System.Xml.Serialization;
 
 namespace BelteTix

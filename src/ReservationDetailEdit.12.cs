@@ -1,4 +1,3 @@
-using DevExpress.Skins;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,12 +1,10 @@
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Tile;
 using BelteTix.Data;
 using System;
 using System.Collections.Generic;
@@ -15,26 +13,16 @@ using BelteTix;
 using static BelteTix.BelteTixMain;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix2.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Framework;
-using DevExpress.Data.Linq.Helpers;
 using BelteTix.WebApiClient;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
-using BelteTix.FindexApiClient;
 using Renlator.Library;
 using System.Resources;
-using DevExpress.XtraCharts;
-using DevExpress.Utils.CommonDialogs;
-using DevExpress.XtraEditors.Frames;
 using System.ServiceModel.Configuration;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.Office.Model;
 using System.Windows.Media.Animation;
-using Renlator.Library.PnrParser;
 
 namespace BelteTix
 {

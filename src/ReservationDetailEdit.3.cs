@@ -8,9 +8,7 @@ using BelteTix.Data;
 using BelteTix.Framework;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
-using RenlatorLibrary;
 using Renlator.Library;
-using Renlator.Library.Enumerations;
 
 namespace BelteTix
 {

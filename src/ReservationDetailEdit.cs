@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.WebApiClient.Models;
 using System;
 using System.Windows.Forms;
 

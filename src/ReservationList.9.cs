@@ -6,21 +6,16 @@ using DevExpress.XtraEditors;
 using BelteTix.Data;
 using System.IO;
 using BelteTix.Framework;
-using BelteTix.Data.Repository;
 using DevExpress.Data.Filtering;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraLayout.Customization.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars;
-using TurAgentis.UI;
 using System.Threading;
 using System.Threading.Tasks;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Dynamic;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using BelteTix.Data.View;
 
 namespace BelteTix
 {

@@ -7,17 +7,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Utilities;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Runtime.Serialization.Formatters.Binary;
-using BelteTix.PayPal;
 using BelteTix.WebApiClient;
 using Newtonsoft.Json;
 using BelteTix.Integrations;
-using BelteTix.Integrations.Restcountries;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 
 namespace BelteTix
 {

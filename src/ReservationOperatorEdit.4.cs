@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using BelteTix.Samo.Data;
-using Renlator.Library.Util;
 
 namespace BelteTix
 {

@@ -5,19 +5,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix.Data.Library;
 using BelteTix.Data.Reservation;
-using BelteTix.Data.Security;
-using BelteTix.Framework.Desktop;
-using BelteTix.Framework.Desktop.Controls;
-using BelteTix.Framework.Desktop.Reporting;
-using BelteTix.Framework.Desktop.Security;
-using BelteTix.Services.Library;
-using BelteTix.Services.Reservation;
-using BelteTix.Services.Reservation.Management;
-using BelteTix.WS_ProductManagement;
-using Sedna.Library.Wait;
-using SednaSalesProducts.Class;
 using System.Windows.Forms;
 
 namespace BelteTix

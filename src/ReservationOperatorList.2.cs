@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
 using BelteTix.Framework;
-using SednaTask.Helpers;
 
 #endregion
 

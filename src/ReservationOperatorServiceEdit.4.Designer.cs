@@ -1,4 +1,3 @@
-using DevExpress.Map.Native;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Renlator.Library.Core.Components.Distribution;
 
 namespace BelteTix
 {

@@ -1,5 +1,4 @@
 namespace BelteTix {
-    using ResEntegration;
     using DevExpress.Data;
     using DevExpress.Data.Filtering;
     using DevExpress.Utils;
@@ -14,7 +13,6 @@ namespace BelteTix {
     using DevExpress.XtraGrid.Views.Grid;
     using BelteTix;
     using BelteTix.Data;
-    using BelteTix.Core;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

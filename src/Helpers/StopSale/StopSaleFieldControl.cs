@@ -1,6 +1,4 @@
 using BelteTix.Data;
-using BelteTix.Data.Entity;
-using BelteTix.Data.EntityHelper;
 using System;
 using System.Linq;
 

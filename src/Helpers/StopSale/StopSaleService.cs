@@ -2,8 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Layout;
 using BelteTix.Helpers.StopSale;
 using BelteTix.Data;
-using BelteTix.Data.Entity;
-using BelteTix.Data.EntityHelper;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
