@@ -97,7 +97,8 @@ namespace BelteTix.Tests
                         form.DialogResult = answer;
                         form.Close();
                     }
-                    else if (onDialog != null) onDialog(form);
+                    // Posted, so that a message box the dialog shows in turn is answered by a later tick.
+                    else if (onDialog != null) form.BeginInvoke(new Action(() => onDialog(form)));
                     else form.Close();
                 }
             };
