@@ -21,7 +21,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils.Menu;
 using BelteTix.Integrations;
-using static BelteTix.VoucherTransaction;
 
 
 

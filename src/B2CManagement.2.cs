@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using ImageResizer;
 using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;

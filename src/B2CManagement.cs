@@ -15,7 +15,6 @@ using System.Data;
 using System.Drawing;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Framework;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
-using Renlator.Library.Core;
 using DevExpress.XtraPivotGrid;
 using System.Data;
 using DevExpress.XtraPrinting;

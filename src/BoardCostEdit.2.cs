@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
 using BelteTix.Data;
-using DevExpress.Map;
 
 namespace BelteTix
 {

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using BelteTix.Framework.Utils;
 using System.Drawing;
 
 namespace BelteTix

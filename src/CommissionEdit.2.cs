@@ -1,10 +1,6 @@
-using DevExpress.Entity.Model.Conventions;
-using DevExpress.Utils.About;
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
-using BelteTix.Library.Reference;
 using System;
 using System.Linq;
 using System.Threading;

@@ -8,14 +8,12 @@ using BelteTix.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors;
 using Excel = Microsoft.Office.Interop.Excel;
 using BelteTix.Framework;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using BelteTix.Framework.Data;
 
 namespace BelteTix
 {

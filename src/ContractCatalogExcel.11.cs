@@ -1,15 +1,8 @@
-using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Office.Interop.Excel;
 using BelteTix.Data;
-using BelteTix.Framework.Core;
-using BelteTix.Framework.Types;
-using Renlator.Library.Framework.Context;
-using Renlator.Library.Framework.Core;
-using Renlator.Library.Framework.Extension;
-using Renlator.Library.Framework.Types;
 using System;
 using System.Collections.Generic;
 using System.Data;

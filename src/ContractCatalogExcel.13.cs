@@ -10,7 +10,6 @@ using BelteTix.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;
-using DevExpress.XtraPrinting.Native;
 using Sedna.Library;
 using Sedna.Library.Extensions;
 

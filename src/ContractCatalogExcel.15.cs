@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BelteTix.Properties;
 using BelteTix.Data;
 using DevExpress.Data.Filtering;
 

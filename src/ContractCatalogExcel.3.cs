@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Microsoft.Office.Interop.Excel;
 using BelteTix.Data;
-using Renlator.Integrations.SamoHotel.Samo.Data;
 using BelteTix.Helpers;
 using System;
 using System.Collections.Generic;
@@ -13,8 +12,6 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using XFaturaTool.library;
-using XFaturaTool.Serialized;
 
 namespace BelteTix
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BelteTix.Framework.Helpers;
 using Microsoft.Office.Interop.Excel;
 using System.Linq;
 using BelteTix.Data.Contract;

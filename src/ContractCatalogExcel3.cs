@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.Pivot.Core;
 using DevExpress.Utils;
 using Microsoft.Office.Interop.Excel;
 

@@ -11,7 +11,6 @@ using BelteTix.WebApiClient;
 using BelteTix.Framework;
 using DevExpress.XtraEditors;
 using BelteTix.Samo.Data;
-using Sedna.Library.Data;
 using BelteTix.Data;
 
 namespace BelteTix

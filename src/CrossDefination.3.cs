@@ -4,18 +4,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using Renlator.Presentation.Windows;
 using BelteTix.Data;
-using DevExpress.XtraGrid.Scrolling;
 using DevExpress.XtraGrid.Columns;
-using Renlator.Library.Service;
-using AgencyService;
-using BelteTix.Windows.Dialog;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraReports.UI;
 using Renlator.Library;
 using BelteTix.Framework;
-using DevExpress.XtraRichEdit.Fields;
 
 namespace BelteTix
 {

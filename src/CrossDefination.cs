@@ -8,8 +8,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraReports.UI;
 using BelteTix.Data;
 using BelteTix.Framework;
-using Renlator.Library.Framework;
-using BelteTix.Integrations.Services;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

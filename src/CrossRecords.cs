@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -9,10 +8,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
-using Library;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.WebApiClient.Repository;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -13,7 +13,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
 using DevExpress.XtraRichEdit;
-using BelteTix.Data.Modules;
 
 namespace BelteTix
 {

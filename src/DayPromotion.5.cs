@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
-using BelteTix.Integrations.Operators.RenlatorAdOps;
 using BelteTix.WebApiClient;
 
 using DevExpress.XtraEditors;

@@ -4,9 +4,6 @@ using System.Linq;
 using System.ComponentModel;
 using DevExpress.XtraBars;
 using BelteTix.Data;
-using BelteTix.Reservations;
-using BelteTix.Configurations;
-using BelteTix.Forms;
 using System.Data;
 using System.Data.SqlClient;
 

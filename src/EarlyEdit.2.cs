@@ -2,7 +2,6 @@
 
 using DevExpress.XtraEditors;
 using BelteTix.Data;
-using BelteTix.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,25 +1,17 @@
-using DevExpress.Charts.Native;
 using DevExpress.Utils;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Helpers;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
-using BelteTix.cs.Chart;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraCharts.Native;
-using BelteTix.Properties;
-using BelteTixValnotix.cs;
-using DevExpress.XtraPrinting.Filtering;
 
 namespace BelteTix {
     public partial class Forecast : DevExpress.XtraEditors.XtraForm {

@@ -1,6 +1,5 @@
 using BelteTix.Data;
 using BelteTix.WebApiClient;
-using Renlator.Library.UserControls;
 using System;
 using System.Linq;
 using DevExpress.XtraEditors;

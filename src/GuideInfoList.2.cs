@@ -1,4 +1,3 @@
-using DevExpress.Skins;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -13,7 +12,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.WebApiClient.Coordinasyon;
 
 namespace BelteTix
 {

@@ -11,12 +11,10 @@ using BelteTix.Samo.Data;
 using System.Drawing;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Data.Helpers;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
-using BelteTix.Data.Enums;
 using BelteTix.Helpers;
 
 namespace BelteTix

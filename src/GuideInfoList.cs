@@ -8,7 +8,6 @@ using BelteTix.Data;
 using BelteTix.Framework;
 using DevExpress.XtraGrid;
 using Sedna.Library;
-using BelteTix.Integrations.SednaService;
 using DevExpress.XtraGrid.Columns;
 using BelteTix.Samo.Data;
 using System.Linq;

@@ -7,11 +7,8 @@ using DevExpress.XtraBars.Ribbon.ViewInfo;
 
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Dal;
 
 
-using BelteTix2Accounting.Data;
-using BelteTix2Accounting.Dal;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 

@@ -11,27 +11,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using BelteTix.Data;
 using BelteTix.Framework;
-using DevExpress.XtraEditors.Filtering.Templates;
-using DevExpress.XtraEditors.Filtering;
-using BelteTix.Res;
-using BelteTix2Accounting;
-using ImageResizer;
 using RestSharp;
 using System.Drawing.Imaging;
 using BelteTix.WebApiClient;
 using BelteTix.Integrations;
-using DevExpress.XtraEditors.Filtering.Templates.InBetween;
-using DevExpress.XtraEditors.Filtering.Templates.Tokens;
-using DevExpress.XtraGrid.Localization;
 using HtmlAgilityPack;
 using BelteTix.Samo.Data;
-using DevExpress.XtraEditors.Filtering.Templates.Axis;
 using DevExpress.XtraMap;
-using DevExpress.XtraEditors.Filtering.Templates.Chart;
-using DevExpress.XtraEditors.Filtering.Templates.GridLayout;
-using DevExpress.XtraEditors.Filtering.Templates.NavBar;
-using DevExpress.XtraEditors.Filtering.Templates.PieChart;
-using DevExpress.XtraEditors.Filtering.Templates.SlideShow;
 
 namespace BelteTix
 {

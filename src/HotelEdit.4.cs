@@ -5,17 +5,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BelteTix.Data;
 using BelteTix.Framework;
-using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
-using BelteTix.Data.SamoHotel;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using BelteTix.Data.PmsModels;
 using System.Xml.Schema;
 
 namespace BelteTix

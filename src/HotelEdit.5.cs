@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.Data.Filtering;
-using DevExpress.XtraRichEdit.Commands;
 
 namespace BelteTix
 {

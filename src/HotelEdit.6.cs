@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
-using BelteTix.Desktop.Callers;
 using BelteTix.Framework;
 
 

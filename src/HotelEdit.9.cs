@@ -4,18 +4,15 @@ using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Framework;
 using System.ServiceModel;
-using Renlator.Tools;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Data.Access;
 using Chilkat;
 using DevExpress.Utils;
 using System.Web.Services;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using BelteTix2Accounting;
 using System.IO.Compression;
 using Microsoft.Win32;
 

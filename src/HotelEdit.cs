@@ -4,9 +4,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
-using BelteTix.Data.Repositories;
 using BelteTix.Framework;
-using BelteTix.Integrations.SamoIntegrations.Tourkiye;
 using BelteTix.WebApiClient;
 
 namespace BelteTix

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using BelteTix.Framework;
-using Renlator.Library.Data;
 using static BelteTix.BelteTixMain;
 
 namespace BelteTix

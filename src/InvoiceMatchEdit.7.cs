@@ -25,11 +25,7 @@ namespace BelteTix {
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraEditors.Repository;
-	using DevExpress.XtraEditors.ButtonPanel;
 	using DevExpress.LookAndFeel;
-	using DevExpress.Skins;
-	using DevExpress.XtraEditors.Drawing;
-	using DevExpress.XtraEditors.ViewInfo;
 	#endregion
 
 	public partial class InvoiceMatchEdit : DevExpress.XtraEditors.XtraForm {

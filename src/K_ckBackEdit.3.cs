@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTab;
 using BelteTix.Data;
-using Renlator.WebApiClient;
 using System;
 using System.Collections.Generic;
 using System.Data;

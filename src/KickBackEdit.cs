@@ -1,4 +1,3 @@
-using DevExpress.Data.ExpressionEditor;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -12,13 +11,9 @@ using DevExpress.XtraLayout.Utils;
 using RestSharp;
 using BelteTix.Data;
 
-using BelteTix.Samo.Data.Objects;
 using BelteTix.WebApiClient;
 using Renlator.Library;
 using BelteTix;
-using BelteTix2.Common;
-using BelteTix2_DLL.Presentations;
-using RenlatorTask;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,3 @@
-using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Docking2010;
@@ -7,8 +5,6 @@ using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraTabbedMdi;
-using BelteTix.Management;
 using BelteTix.Framework;
 using System.Collections.Generic;
 using System.Drawing;

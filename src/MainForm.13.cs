@@ -8,11 +8,7 @@ using BelteTix.Data;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
-using BelteTix.Controls;
-using BelteTix.Forms;
-using DevExpress.XtraLayout.Customization;
 using BelteTix.Framework;
-using BelteTix.Framework.Controls;
 using BelteTix.Integrations;
 namespace BelteTix
 {

@@ -8,7 +8,6 @@ using BelteTix.Integrations;
 using Sedna.Library;
 using System.Runtime.InteropServices;
 using DevExpress.LookAndFeel;
-using BelteTix2Accounting;
 using System.Deployment.Application;
 using BelteTix.WebApiClient;
 

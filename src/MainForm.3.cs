@@ -17,22 +17,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
-using BelteTix.WebApi.Client;
-using BelteTix.Integration.GoSeyahat;
-using Sedna.Framework.WinForms;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;
 using System.ServiceModel.Channels;
-using BelteTix.Data.Enums;
-using BelteTix.Data.DtoModels;
-using BelteTix.Data.DbModels;
-using BelteTix.Integration.SednaPlus.Models;
-using BelteTix.Integration.SednaPlus.Services.HotelService;
-using Library.Tools.ExtFunctions;
 using Popover = DevExpress.Utils.Menu.DXPopupMenu;
 
 

@@ -11,7 +11,6 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
@@ -20,7 +19,6 @@ using Newtonsoft.Json;
 
 using RestSharp;
 
-using BelteTix.Modules;
 
 using BelteTix.Data;
 using BelteTix.Framework;
@@ -28,7 +26,6 @@ using BelteTix.WebApiClient;
 
 using HtmlAgilityPack;
 using DevExpress.Utils;
-using DevExpress.Utils.Localization.Internal;
 using BelteTix.Integrations;
 using BelteTix.Samo.Data;
 using System.ServiceModel;

@@ -1,4 +1,3 @@
-using BelteTix.Properties;
 
 namespace BelteTix
 {

@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using System.Threading.Tasks;
 using System.Linq;
 using System.Dynamic;
-using BelteTix.Integrations.Integrations;
 
 using Newtonsoft.Json.Linq;
 

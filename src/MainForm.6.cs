@@ -1,13 +1,10 @@
 using BelteTix.Data;
-using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Docking2010.Views;
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraExport;
 using DevExpress.XtraLayout;
 using Microsoft.Win32;
 using System;

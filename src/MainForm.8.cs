@@ -1,5 +1,3 @@
-using DevExpress.BonusSkins;
-using DevExpress.UserSkins;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

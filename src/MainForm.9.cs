@@ -6,16 +6,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Utils.Serializing.Helpers;
-using DevExpress.XtraRichEdit.Layout;
 using Dll_Modul_RenlatorTask;
 using BelteTix.Data;
-using BelteTix.Framework.SnDateControls;
-using Beltetix;
 using BelteTix.Import;
 using BelteTix.Reports;
-using BelteTixHtml;
-using Renlator.Library.Mail.Pop;
 
 
 
@@ -26,14 +20,9 @@ using System.Reflection;
 using System.Reflection.Emit;
 
 using DevExpress.XtraBars.Docking;
-using BelteTix.Report;
 using System.Drawing.Drawing2D;
 using System.IO;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraRichEdit.Export.Rtf;
 using DevExpress.XtraRichEdit;
-using DevExpress.DataAccess.ExcelLibrary;
-using DevExpress.Office.Utils;
 
 namespace BelteTix
 {

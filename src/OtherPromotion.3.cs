@@ -1,14 +1,10 @@
-using DevExpress.Data.Extensions;
-using DevExpress.Map;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting.Native;
 using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
-using Renlator.Library.Extistions;
 using System;
 using System.Collections.Generic;
 using System.Data;

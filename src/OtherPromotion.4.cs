@@ -1,13 +1,10 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
-using BelteTix2Accounting;
-using BelteTixMessageBox;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -11,8 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using BelteTix.Data;
 using BelteTix.Framework;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Export;
-using BelteTix.Data.SendMailMessage;
 using System.Net.Mail;
 using DevExpress.XtraTab;
 using DevExpress.XtraReports.UI;

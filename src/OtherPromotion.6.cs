@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
-using Renlator.Library.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraGrid.Localization;
 
 namespace BelteTix
 {

@@ -1,4 +1,3 @@
-using DevExpress.XtraExport;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.UI;
 using HtmlAgilityPack;
@@ -8,7 +7,6 @@ using BelteTix.Integrations;
 using BelteTix.Samo.Data;
 using BelteTix.WebApiClient;
 using Renlator.Library;
-using BelteTix.common;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;

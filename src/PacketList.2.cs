@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Framework;
 using BelteTix.Data;
-using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 

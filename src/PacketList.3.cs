@@ -1,17 +1,14 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering.Templates;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraReports.Design;
 using Microsoft.Win32;
 using BelteTix.Data;
 using Renlator.Library;
 using BelteTix;
-using BelteTix.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,12 +6,9 @@ namespace BelteTix {
   using System.Text.RegularExpressions;
   using System.Windows.Forms;
   using DevExpress.XtraEditors;
-  using DevExpress.XtraPrinting.BarCode;
   using BelteTix.Data;
-  using BelteTix.Data.BusinessView;
   using DevExpress.XtraTab;
   using BelteTix.WebApiClient;
-  using BelteTix.WebApiClient.Models.Renlator360;
 
   public partial class ParameterEdit : XtraForm {
     private void InitializeComponentPart4() {

@@ -1,14 +1,10 @@
-using DataReportDesigner;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using BelteTix.Data;
-using BelteTix.Data.DataRules;
 using BelteTix.Framework;
-using BelteTix.Framework.ConnectHelpers;
-using BelteTix.Framework.Providers;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit.API.Native;
 using System.Data.SqlClient;
 using System.Data;
 using BelteTix.Data;

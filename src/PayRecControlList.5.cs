@@ -10,8 +10,6 @@ using Renlator.Library;
 using BelteTix.Integrations;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
-using BelteTix.Integrations.Sunday;
-using BelteTix.Integrations.Pegasus;
 
 namespace BelteTix
 {

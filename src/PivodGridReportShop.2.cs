@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPivotGrid;
 using BelteTix.Data;
-using Renlator.Framework.Helper;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using DevExpress;
 using DevExpress.XtraPivotGrid;
 using System.Drawing;
 using DevExpress.Data;
-using BelteTix.Common;
 using BelteTix.Data;
 
 namespace BelteTix

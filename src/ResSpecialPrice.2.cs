@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using Renlator.Library;
-using Renlator.Library.DataAccess;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 

@@ -6,13 +6,9 @@ using System.Drawing;
 using System.Linq;
 
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
-using DevExpress.Utils.ViewInfo;
 
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Drawing;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -21,8 +17,6 @@ using DevExpress.XtraBars;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 

@@ -11,8 +11,6 @@ using System.Data;
 using BelteTix.Framework;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraEditors.ViewInfo;
-using BelteTix2Accounting;
 
 
 namespace BelteTix

@@ -11,8 +11,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BelteTix2Accounting;
-using BelteTix2Accounting.Structs.Results;
 
 namespace BelteTix
 {

@@ -1,5 +1,4 @@
 using DevExpress.Data;
-using DevExpress.Map;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -7,10 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
-using BelteTix.Daos;
 using BelteTix.Framework;
-using BelteTix.Framework.ReportPrint;
-using RenlatorTask;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
-using static BelteTix.Data.ControlSet;
 
 namespace BelteTix
 {

@@ -17,11 +17,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using BelteTix.Reports;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 

@@ -8,18 +8,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using BelteTix.Data;
-using BelteTix.Data.Tools;
-using BelteTix.Integrations.Konaklama;
-using BelteTix.Inventory;
-using BelteTix.ClassTools;
-using BelteTix.ClassTools.Tools;
-using BelteTixFiyatlandirma;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static BelteTix.Data.Tools.PriceBase;
 
 namespace BelteTix
 {

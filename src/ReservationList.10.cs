@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ButtonPanel;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.XtraGrid;
@@ -15,19 +14,14 @@ using DevExpress.XtraNavBar;
 using BelteTix.Framework;
 using System.ServiceModel;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Customization;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPivotGrid.Localization;
 using System.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.Parameters;
 using Renlator.Library;
 using System.Collections.Concurrent;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraEditors.DXErrorProvider;
-using RenlatorTask;
-using BelteTix.Dialogs;
 
 namespace BelteTix
 {

@@ -13,16 +13,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Framework;
 using System.Drawing;
-using BelteTixDevExpress = DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
-using DevExpress.Map;
 using DevExpress.XtraMap;
-using BelteTix.WebApiClient.Json;
 using Newtonsoft.Json;
 using System.Net.Http;
 using BelteTix.Integrations;
-using DevExpress.XtraRichEdit.API.Native;
-using BelteTix.Question;
 using Microsoft.Office.Interop.Excel;
 using System.Security.Permissions;
 

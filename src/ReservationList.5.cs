@@ -6,18 +6,13 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ChilkatSharedProject;
 using DevExpress.XtraReports.UI;
-using BelteTix2Accounting;
 using System.Net.Mail;
 using DevExpress.XtraPivotGrid;
 using GenService = BelteTix.Integrations.ADRES.GenService;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using BelteTix.Samo.Data;
-using BelteTix.Data.Dto;
-using SO = BelteTix.Samo.Data.Operational;
-using BelteTix.Integrations.EOS;
 using BelteTix.Data;
 using BelteTix.Integrations;
 

@@ -15,13 +15,9 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using BelteTix.Data;
-using BelteTix.Data.Base;
 using BelteTix.Framework;
-using BelteTix.Framework.Provider;
-using BelteTix.WebApiClient.Wrapper;
 using DataRow = System.Data.DataRow;
 using DevExpress.XtraBars;
-using WebV4;
 
 namespace BelteTix
 {

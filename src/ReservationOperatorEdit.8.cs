@@ -15,16 +15,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.Utils;
 using DevExpress.XtraMap;
-using DevExpress.XtraRichEdit.Commands;
 using System.Transactions;
-using DevExpress.XtraRichEdit.API.Native;
 using BelteTix.Integrations;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid;
 using System.ServiceModel;
-using BelteTix2Accounting;
 using System.Net.Mail;
-using DevExpress.XtraGrid.Views.Card;
 
 namespace BelteTix
 {

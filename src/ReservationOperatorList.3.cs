@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout.Utils;
 using BelteTix.Data;
-using BelteTix.Data.ResponseModel;
 using BelteTix.Framework;
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
 using Sedna.Library;
-using BelteTix.Properties;
 using System;
 using System.Data;
 using System.Linq;

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Framework.XtraForm;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,13 +9,10 @@ using Dll_Modul_RenlatorTask;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraSplashScreen;
 using BelteTix;
 using BelteTix.Data;
-using BelteTix.WebApiClient.Methods;
 using Renlator.Library;
-using BelteTix.Utils;
 using Year = BelteTix.Data.Year;
 
 #endregion

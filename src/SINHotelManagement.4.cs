@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Drawing2D;
-using ImageResizer;
 namespace BelteTix
 {
     public partial class SINHotelManagement : DevExpress.XtraEditors.XtraForm

@@ -7,23 +7,16 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Columns.BestFit;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix.Framework.Extensions;
 using BelteTix.Framework;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
-using BelteTix.Framework.Helper;
 using DevExpress.XtraGrid.Views.WinExplorer;
-using static BelteTix.TaskViewerControl;
-using BelteTix.Data.SamoData.Arrival;
 using BelteTix.WebApiClient;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Drawing;
 
 namespace BelteTix
 {

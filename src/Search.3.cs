@@ -14,8 +14,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Accessibility;
-using DevExpress.Skins;
 using DevExpress.XtraBars;
 
 

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
@@ -8,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraBars;
 using BelteTix.WebApiClient;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,8 +1,5 @@
-using DevExpress.Data.Linq;
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using System.Linq;

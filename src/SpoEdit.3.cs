@@ -18,20 +18,10 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using Renlator.Library;
 using DevExpress.XtraGrid.Columns;
 using BelteTix.Integrations;
-using Dll_Modul_RenlatorTask.Function;
-using BelteTix.Data.Helper;
 using System.Windows;
-using BelteTix.Data.Enums;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using DevExpress.XtraBars.Navigation;
-using static BelteTix.Doviz.CurrencyForm;
-using static BelteTix.Doviz.CurrencyGuncelleme;
 using System.Xml.Linq;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraGrid.Drawing;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.Utils.Win;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace BelteTix

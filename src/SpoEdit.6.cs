@@ -8,9 +8,7 @@ namespace BelteTix
     using System.Drawing;
     using System.Windows.Forms;
     using DevExpress.Utils;
-    using DevExpress.Utils.Drawing;
     using DevExpress.Utils.Menu;
-    using DevExpress.Utils.ViewInfo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
@@ -18,7 +16,6 @@ namespace BelteTix
     using DevExpress.XtraBars;
     using DevExpress.XtraNavBar;
     using BelteTix.Data;
-    using BelteTix.Transfer.TransferProcess;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraGrid.Views.Layout;

@@ -13,7 +13,6 @@ using BelteTix.Data;
 using BelteTix.WebApiClient;
 using DevExpress.XtraReports.UI;
 using System.Data;
-using SagoServices;
 using Renlator.Library;
 using System.Security.Cryptography;
 using DevExpress.XtraGrid;

@@ -8,7 +8,6 @@ using BelteTix.Data;
 using DevExpress.XtraEditors;
 using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraBars;
-using DevExpress.XtraDataLayout;
 using System.Drawing;
 using System.Security.Cryptography;
 using DevExpress.Utils.Svg;

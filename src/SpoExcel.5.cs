@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid.Views.Layout;
 
 namespace BelteTix

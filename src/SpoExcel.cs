@@ -6,11 +6,7 @@ namespace BelteTix
     using BelteTix.Data;
     using BelteTix.Framework;
     using Renlator.Library;
-    using Renlator.Library.Enums;
     using Renlator.Library.Extensions;
-    using Renlator.Library.Helper;
-    using Renlator.Library.Integration.EposWebRest;
-    using BelteTix.Properties;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using BelteTix.Framework.TravelPlan;
 using BelteTix.Framework;
 
 namespace BelteTix

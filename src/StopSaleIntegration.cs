@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -6,22 +6,17 @@ using BelteTix.Framework;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Columns;
-using Renlator.Library.DataTable;
 
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using BelteTix.Data;
-using Renlator.Library.Date;
 using DevExpress.XtraReports.UI;
-using Renlator.Library.Global;
 using System.Data.SqlClient;
-using BelteTix.Data.BelteTix;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
-using BelteTix.Data.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace BelteTix

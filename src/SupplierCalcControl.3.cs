@@ -5,15 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix.Modules;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Utils;
 using DevExpress.XtraPrinting;
-using Renlator.Library.Helpers;
 using BelteTix.Framework;
-using AgencyGLOBAL;
-using BelteTix.Data.Enums;
 
 namespace BelteTix
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 

@@ -1,12 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix.Business;
 using BelteTix.Data;
-using BelteTix.Data.Framework;
-using BelteTix.Data.Framework.Validate;
-using BelteTix.Framework.BusinessObjectSpace;
-using BelteTix.Framework.Client.WinForms;
 using BelteTix.WebApiClient;
 using System.Collections.Generic;
 using System.Windows.Forms;

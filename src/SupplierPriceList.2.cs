@@ -1,4 +1,3 @@
-using DevExpress.Map;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BelteTix.Data;

@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.ARM.TANIMLAR;
 using System;
 using System.Collections.Generic;
 using System.Linq;

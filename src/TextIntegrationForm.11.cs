@@ -9,13 +9,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars.Docking2010.Views;
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 using BelteTix.Data;
 using System.Data.SqlClient;
 using RestSharp;
 using BelteTix.Integrations;
-using SrvSynchro;
-using BelteTix.Framework.Functions;
 
 
 namespace BelteTix

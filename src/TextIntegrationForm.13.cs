@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraSplashScreen;
 using BelteTix.Data;
 using Sedna.Library;
-using BelteTix2Accounting.Data;
 
 
 namespace BelteTix

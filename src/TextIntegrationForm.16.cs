@@ -1,4 +1,3 @@
-using DevExpress.Data.Export;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

@@ -7,7 +7,6 @@ using System.Drawing;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
-using BelteTix.Integrations.Contracts;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 

@@ -18,27 +18,21 @@ namespace BelteTix
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using Renlator.Library;
-    using Renlator.Library.Classes;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
 
 
     using Renlator.Library.Extensions;
-    using DevExpress.XtraNavBar.Docking;
-    using DevExpress.XtraTabbedMdi;
     using DevExpress.XtraBars.Docking2010;
     using DevExpress.Utils;
     using BelteTix.Data;
     using System.Net.Mail;
-    using BelteTix.Framework.Utility;
     using Chilkat;
     using System.Xml.Serialization;
 
     using System.Web.Services.Discovery;
     using System.Net.NetworkInformation;
-    using ImageResizer;
-    using Renlator.Library.Database;
     
     
 

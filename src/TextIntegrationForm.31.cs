@@ -1,15 +1,10 @@
-using DevExpress.ClipboardSource.SpreadsheetML;
 using DevExpress.Utils;
-using DevExpress.Utils.Design;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraExport.Xls;
 using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
-using BelteTix2Accounting;
 using Renlator.Library;
 using System;
 using System.Collections.Generic;

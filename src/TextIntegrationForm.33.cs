@@ -14,14 +14,9 @@ using Microsoft.Office.Interop.Excel;
 using DevExpress.XtraPivotGrid;
 using System.Data;
 
-using Renlator.Library.Excel;
 using System.IO;
-using DevExpress.Pdf;
 using DevExpress.Utils;
-using Renlator.Library.PDFFile;
-using DevExpress.XtraMap.BingMaps;
 using Renlator.Library;
-using DevExpress.XtraRichEdit.Layout;
 
 
 

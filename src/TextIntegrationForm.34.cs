@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
-using BelteTix.DataAccess.SAGEM.Table;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
 using DevExpress.XtraGrid.Columns;

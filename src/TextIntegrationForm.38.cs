@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraRichEdit.Fields;
-using BelteTix2Accounting;
-using ImageResizer;
 using Amazon.S3;
 using Amazon.S3.Model;
 using BelteTix.Framework;
@@ -25,7 +22,6 @@ using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Card;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;

@@ -3,8 +3,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using Microsoft.Office.Interop.Excel;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
-using BelteTix.Acente;
-using BelteTix.DataAccess.Transfer;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -19,7 +17,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.Win32;
 using BelteTix.ExcelImport.Transfer;
-using BelteTix.DataAccess.UtilityTransfer;
 
 namespace BelteTix
 {

@@ -1,13 +1,11 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraExport;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
 using Newtonsoft.Json;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Renlator.Library;
-using BelteTix2Accounting;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -19,7 +17,6 @@ using System.Web.Services;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using static BelteTix.Data.BackOfficeEnums;
 
 namespace BelteTix
 {

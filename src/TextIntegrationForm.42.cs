@@ -19,18 +19,13 @@ using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.Integrations;
-using Renlator.Library.Controls;
-using BelteTix.Operation.Reservations;
 using System.Data.SqlClient;
 using RestSharp;
 using Newtonsoft.Json;
 using Renlator.Library.Extensions;
-using DevExpress.XtraRichEdit.Layout;
-using BelteTix.Operation.Transfers;
 using System.Drawing.Imaging;
 using Chilkat;
 
-using BelteTix.Functions;
 using Mail = Chilkat.Mail;
 using Amazon.S3;
 using Amazon.S3.Model;
@@ -38,9 +33,7 @@ using Amazon.Runtime;
 using Amazon;
 using System.Web;
 using Amazon.S3.Util;
-using ImageResizer;
 using Amazon.S3.Transfer;
-using BelteTix.Framework.Managements;
 using Newtonsoft.Json.Linq;
 
 #endregion  

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BelteTix.data.format;
 using System.IO;
 using BelteTix.Data;
 using Renlator.Library;
 using System.Data;
-using Renlator.Library.Services;
 using System.Web.Services;
 using System.Web;
-using BelteTix.Service;
 using BelteTix;
 
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Renlator.Accounting;
-using Renlator.Accounting.PrintUtils;
 using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.Integrations;

@@ -10,7 +10,6 @@ using BelteTix.Framework;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Diagnostics;
-using DevExpress.XtraPivotGrid.Printing;
 using DevExpress.XtraEditors.Controls;
 using BelteTix.Data;
 using System.Runtime.ExceptionServices;

@@ -1,12 +1,10 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTabbedMdi;
 using Dll_Modul_RenlatorTask;
 using Newtonsoft.Json;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Framework.UserInterface;
 using System;
 using System.Collections.Generic;
 using System.Data;

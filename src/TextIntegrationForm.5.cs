@@ -1,4 +1,3 @@
-using CriMsgNet;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using BelteTix.Data;
@@ -11,17 +10,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.Data;
 using System.ServiceModel;
 using System.Deployment.Application;
-using Renlator.Library.Core.Email;
-using Renlator.Library.Core.Http;
 using System.Net.Mail;
-using Renlator.Library.Core.FileUtilities;
 using DevExpress.XtraBars;
 using System.Diagnostics;
-using Renlator.Library.Core.Msg;
 using HtmlAgilityPack;
 
 namespace BelteTix

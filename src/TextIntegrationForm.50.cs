@@ -6,13 +6,11 @@ using BelteTix.Data;
 using System.Net.WebSockets;
 using System.Web;
 using RestSharp;
-using ImageResizer;
 using System.ServiceModel.Channels;
 using Renlator.Library;
 using Newtonsoft.Json;
 using Amazon.S3.Transfer;
 using Amazon.S3;
-using ImageResizer.Plugins;
 
 namespace BelteTix
 {

@@ -4,12 +4,8 @@ using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using BelteTix.Data;
 using RestSharp;
-using BelteTix.BusinessService.Catalog;
-using BelteTix.BusinessService;
-using BelteTix.Data.DataAccess;
 using RestSharp.Deserializers;
 using Renlator;
-using BelteTix.Business;
 
 namespace BelteTix
 {

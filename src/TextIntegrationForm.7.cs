@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelteTix.Integrations.Configs;
-using BelteTix.Integrations.Contracts;
-using BelteTix.Integrations.Services;
 using BelteTix.Data;
 
 namespace BelteTix

@@ -1,15 +1,11 @@
 using BelteTix.Data;
 using BelteTix.Integrations;
 using BelteTix.Integrations.Configs;
-using BelteTix.Integrations.Contracts;
-using BelteTix.Integrations.Services;
-using Renlator.Library.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BelteTix.SlrModels;
 using System.IO;
 
 namespace BelteTix

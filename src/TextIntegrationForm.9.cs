@@ -8,13 +8,11 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ChilkatMain;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Data;
 using BelteTix.Framework;
-using RenlatorTask;
 
 
 namespace BelteTix

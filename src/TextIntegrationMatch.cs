@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
-using Renlator.Library.Web.API.Request;
-using Renlator.Library.Web.API.Request.Data;
 using BelteTix.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using BelteTix.Shared.Constants;
 
 namespace BelteTix
 {

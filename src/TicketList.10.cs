@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Related;
 using System;
 using System.Collections.Generic;
 using System.Data;

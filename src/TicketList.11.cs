@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;

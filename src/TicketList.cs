@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout.Utils;
 using BelteTix;
 using BelteTix.Data;
-using BelteTix2014;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -13,7 +13,6 @@ namespace BelteTix
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
-    using Dll_Modul_SednaTask;
     using DevExpress.Data;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraLayout;

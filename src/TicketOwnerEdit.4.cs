@@ -9,34 +9,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Integrations.TicketHub;
-using BelteTix.WebApiClient.Model.CheckDepartureTransfer;
-using BelteTix.WebApiClient.Model.CreateCommission;
-using BelteTix.WebApiClient.Model.GetCommissions;
-using Sedna.Library.Hotel.Especial;
-using Sedna.Library.TPT;
-using BelteTix.Exchange;
-using BelteTix2Accounting;
-using BelteTix2Accounting.Enumerations;
-using BelteTix2Accounting.InvoiceModel;
-using BelteTix2Accounting.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using BelteTix.Data.Helper;
 using BelteTix;
-using BelteTixMain.Helpers;
-using Sedna.Core.Data;
-using DevExpress.XtraLayout.Customization;
-using BelteTix.WebApiClient.Model.FindReservation;
-using BelteTix.WebApiClient.Model.THDConfirmReservation;
-using BelteTix.WebApiClient.Model.THDCreateReservation;
-using BelteTix.WebApiClient.Model.THDFindAvailabilityV2;
-using BelteTix.WebApiClient.Model.THDFindAvailability;
-using BelteTix.WebApiClient.Model.THDCancelReservation;
-using BelteTix.WebApiClient.Model.THDPing;
 
 namespace BelteTix
 {

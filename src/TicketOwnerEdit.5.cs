@@ -14,15 +14,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using BelteTix.Integrations.ProvaAPI;
-using BelteTix.WebApi.Models.Provent;
-using BelteTix.Integrations.Jolly;
-using BelteTix.Integrations.AsyaTicketAPI;
-using BelteTix.Integrations.Voygo.Models;
-using BelteTix.Integrations.KonyaligiAPI;
-using BelteTix.WebApi.Models.Express;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using UETS;
 
 namespace BelteTix
 {

@@ -18,8 +18,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout.Customization;
-using DevExpress.XtraLayout.Customization.Controls;
 using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace BelteTix

@@ -14,18 +14,14 @@ using BelteTix.Integrations;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
-using BelteTix.Integrations.Exigo;
 using System.Xml.Linq;
 using System.Web;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using BelteTix.Samo;
 using DevExpress.XtraEditors.Repository;
-using BelteTix.Integrations.Eticaret;
 using Microsoft.CSharp;
 using System.Linq.Expressions;
-using BelteTix.Integrations.Huawei;
-using RenlatorRestService.Mikro;
 
 namespace BelteTix
 {

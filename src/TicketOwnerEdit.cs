@@ -15,7 +15,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using BelteTix.Data;
 using BelteTix;
-using BelteTix.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

@@ -12,7 +12,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraEditors.Filtering;
 
 namespace BelteTix
 {

@@ -1,11 +1,9 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Scrolling;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout.Events;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraPrinting;
 using Microsoft.SqlServer.Server;
 using BelteTix.Data;

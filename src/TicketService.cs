@@ -8,9 +8,6 @@ using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.Integrations;
 using Renlator.Library;
-using Renlator.Library.Accounting;
-using Renlator.Library.DateTimeFormat;
-using Renlator.Library.Language;
 
 namespace BelteTix
 {

@@ -19,9 +19,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using BelteTix.WebApiClient;
 using DevExpress.XtraTab;
-using DevExpress.Utils.Extensions;
-using BelteTix.Framework.Utils;
-using DevExpress.XtraGrid.Menu;
 using BelteTix.Framework;
 using DevExpress.XtraPrinting;
 

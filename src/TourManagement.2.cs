@@ -1,4 +1,3 @@
-using DevExpress.Accessibility;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;

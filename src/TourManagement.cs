@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using BelteTix.Data;
-using BelteTix.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

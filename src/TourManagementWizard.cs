@@ -1,10 +1,8 @@
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using BelteTix.activity;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Renlator.Library;
-using RenlatorTask;
 using System;
 using System.Collections.Generic;
 using System.Linq;

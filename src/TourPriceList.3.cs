@@ -11,10 +11,8 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Framework;
-using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using BelteTix.Forms.Report;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using BelteTix.Framework;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Columns;
 using BelteTix.WebApiClient;
 using System.Collections.Generic;

@@ -8,10 +8,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using System.ComponentModel;
 using DevExpress.XtraGrid.Views.Grid;
-using BelteTix2Accounting;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.Code;
 using DevExpress.XtraGrid.Views.Base;
 
 

@@ -18,7 +18,6 @@ using System.Drawing;
 
 
 using static BelteTix.BelteTixMain;
-using WA = BelteTix.WebApiClient.WebAdapter;
 using BelteTix.Framework;
 using DevExpress.XtraEditors.Controls;
 using System.Net.NetworkInformation;

@@ -1,5 +1,4 @@
 using DevExpress.Data;
-using DevExpress.DataAccess.DataFederation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -8,9 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using BelteTix.Data;
-using BelteTix.CreateOperationExcel;
-using BelteTix.CreateOperationExcel.Operation;
-using BelteTix.OperationIntegration;
 using System.Windows.Forms;
 namespace BelteTix
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
 using BelteTix.Data.Enum;
-using BelteTix.Framework.ClassHelper;
 using Renlator.Library.Extensions;
 
 namespace BelteTix.ExcelImport

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using BelteTix.WebApiClient;
 
 
-using DevExpress.XtraGrid.Views.Tile;
 using BelteTix.Framework;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Columns;

@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors;
 using BelteTix.Data;
-using BelteTix.Orchestra.Library;
-using Renlator.Library.Controller;
-using Renlator.Library.TaskManager;
 using System;
 using System.Collections.Generic;
 using System.Data;

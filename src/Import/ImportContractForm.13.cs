@@ -1,9 +1,7 @@
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using BelteTix.Reservation;
 using BelteTix.Data;
-using BelteTix.Reservation.Farks;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
 using Renlator.Library;
@@ -11,8 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Renlator.Taf;
-using BelteTix.Integrations.Manager.Contract;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;

@@ -11,9 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using Newtonsoft.Json;
 using BelteTix.Data;
-using BelteTix.Data.Wrapper;
 using BelteTix.Framework;
-using BelteTix2Accounting;
 
 #endregion
 

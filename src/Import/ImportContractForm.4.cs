@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
-using BelteTix.Class;
-using BelteTix.User.ListForm;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -6,7 +6,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Generic;
-using Renlator.Library.Base;
 using BelteTix.Data;
 using BelteTix.Framework;
 using System.Linq;

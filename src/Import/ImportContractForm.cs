@@ -1,5 +1,4 @@
 using DevExpress.Data;
-using BelteTix.WebApiClient.Contract;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -12,7 +11,6 @@ using DevExpress.XtraTab;
 using BelteTix.Data;
 using BelteTix.Framework;
 using BelteTix.WebApiClient;
-using BelteTixMain;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -12,7 +12,6 @@ using BelteTix.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Newtonsoft.Json;
-using BelteTix.Data.Enums;
 using System.Runtime;
 using System.Xml.Linq;
 using HtmlAgilityPack;

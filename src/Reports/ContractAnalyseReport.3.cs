@@ -1,11 +1,6 @@
 using DevExpress.XtraEditors;
-using DevPortalRenlator.Rapor;
 using BelteTix.Data;
-using BelteTix.Service.RestClients.Models.DTO;
-using BelteTix.ApplicationBase;
-using BelteTix.ApplicationBase.Extensions;
 using BelteTix.Helpers;
-using BelteTix.ServisIslemi;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -16,10 +11,7 @@ using System;
 using BelteTix.Framework;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPivotGrid.Customization;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 
 namespace BelteTix.Reports

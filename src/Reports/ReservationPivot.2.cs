@@ -14,9 +14,7 @@ using System.Windows.Forms;
 using System.IO;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraBars;
-using DevExpress.XtraMap.Data;
 using DevExpress.XtraEditors.Repository;
-using Renlator.Accounting.Data;
 using DevExpress.XtraEditors.Controls;
 
 namespace BelteTix.Reports

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UserDesigner;
 using Microsoft.Win32;
 using BelteTix.Data;
-using BelteTix.Grid;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.Handler;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using BelteTix.WebApiClient;
 using BelteTix.Data;
-using BelteTix.UI.GridHtmlToXt;
 namespace BelteTix.Reports
 {
     public partial class _002_TourGnReportFilter : DevExpress.XtraEditors.XtraForm

@@ -12,7 +12,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraRichEdit;
-using DevExpress.PivotGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 

@@ -1,5 +1,3 @@
-using BizimMuhasebe;
-using DevExpress.Printing.Core;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -8,8 +6,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
 using BelteTix.Data;
-using BelteTix.Data.Arama;
-using BelteTix.Data.Input;
 using BelteTix.Integrations;
 using BelteTix.WebApiClient;
 using Renlator.Library;

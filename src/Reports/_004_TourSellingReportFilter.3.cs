@@ -1,8 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using BelteTix.Data;
-using BelteTix.Library;
-using BelteTix2Accounting;
 using System;
 using System.Data;
 using System.Linq;

@@ -10,14 +10,10 @@ using BelteTix.Framework;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using BelteTix.Common;
-using DevExpress.XtraGrid.Localization;
 
 using DevExpress.Utils;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraReports.UI;
-using BelteTix.Data.Default;
-using BelteTix.Data.Caption;
 using Sedna.Library;
 
 namespace BelteTix.Reports

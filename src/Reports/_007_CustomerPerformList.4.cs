@@ -2,8 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
 using BelteTix.Data;
 using BelteTix.Framework;
-using BelteTix.CuzdanRapor;
-using BelteTix.CuzdanRapor.List;
 
 namespace BelteTix.Reports
 {

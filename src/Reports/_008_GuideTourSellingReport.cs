@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraLayout;
 using Renlator.Library;
-using DevExpress.XtraPrintingLinks;
 using Microsoft.Win32;
 
 namespace BelteTix.Reports

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
-using BelteTix.CAgency;
 using System;
 using System.Collections.Generic;
 using System.Linq;

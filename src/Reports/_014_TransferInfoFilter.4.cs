@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
 using BelteTix;
-using BelteTix.Interfaces;
 using BelteTix.Reports;
 using System;
 using System.Collections.Generic;
@@ -13,7 +11,6 @@ using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Renlator.Library;
-using BelteTix.Data.Extensions;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraReports.UI;

@@ -4,8 +4,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraEditors.Controls;
 using BelteTix.Framework;
-using BelteTix.Classes_v2;
-using BelteTix.Forms;
 
 namespace BelteTix.Reports
 {

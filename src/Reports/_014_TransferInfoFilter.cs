@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using BelteTix.Helpers;
-using BelteTix.FormHelpers;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;

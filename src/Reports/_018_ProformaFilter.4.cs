@@ -3,19 +3,14 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Sedna.Library;
 using System.Data.SqlClient;
 using System.Web.Services.Description;
-using DevExpress.Xpo;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraRichEdit;
 using DevExpress.Utils;
-using SednaTask;
-using BelteTix.Framework.SednaClient;
 using Newtonsoft.Json;
 using DevExpress.Export;
-using DevExpress.Skins;
 using BelteTix.Data;
 using BelteTix.Framework;
 using RestSharp;
-using SednaEmail.Forms;
 
 namespace BelteTix.Reports {
     public partial class _018_ProformaFilter : DevExpress.XtraEditors.XtraForm {

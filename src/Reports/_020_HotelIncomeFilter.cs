@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraReports.Configuration;
 using BelteTix.Reports;
 using BelteTix.Data;
 using Microsoft.Win32;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UserDesigner;
 using Renlator.Library.Extensions;
-using BelteTix.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

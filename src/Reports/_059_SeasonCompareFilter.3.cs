@@ -3,7 +3,6 @@ using BelteTix.Data;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BelteTix.Classes;
 
 namespace BelteTix.Reports
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using BelteTix.Data;
-using BelteTix.Framework.Utils;
 using BelteTix.WebApiClient;
 using System.Windows.Forms;
 

@@ -11,9 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraMap.Native;
 using System.Dynamic;
-using DevExpress.Map;
 using DevExpress.XtraGrid.Columns;
 
 namespace BelteTix.Reports
