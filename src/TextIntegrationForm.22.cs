@@ -10,9 +10,6 @@ namespace BelteTix
   using BelteTix.Data;
   public partial class TextIntegrationForm : XtraForm
   {
-    public ResCrossMain recr { get; set; }
-    List<TextRezervasyon> RezervasyonList, Adalar;
-    List<returnMessage> RecordedVouchers;
     private void getvoucher(List<string> secilenVoucher)
     {
       // Duplicates are removed so each voucher number is sent once; GroupBy keeps the order of
@@ -48,7 +45,6 @@ namespace BelteTix
         adalarvoucher.Clear();
       }
     }
-    int c;
     private void getVoucherForOperator(List<string> secilenVoucher, Boolean useCode2 = false)
     {
       secilenVoucher = secilenVoucher.GroupBy(c => c).Select(d => d.Key).ToList();

@@ -14,7 +14,6 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : DevExpress.XtraEditors.XtraForm
     {
-        public List<ReservationImport> riList;
         private bool renlator = false;
         private void gridControl1_Click(object sender, EventArgs e)
         {

@@ -15,13 +15,9 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : DevExpress.XtraEditors.XtraForm
 	{
-		public ResCrossMain recr { get; set; }
-		public List<ReservationImport> riList;
 
 
-		private List<short?> CHD;
 
-		private int c;
 
 		
 		/// <summary>

@@ -12,7 +12,6 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : XtraForm
     {
-        public IntegrationServiceConfig JuniperConfig;
 
         private List<TempReservation> GetWebJuniperReservations()
         {

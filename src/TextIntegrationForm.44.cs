@@ -15,8 +15,6 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : DevExpress.XtraEditors.XtraForm
     {
-        public ResCrossMain recr { get; set; }
-        public List<ReservationImport> riList;
         private void barButtonItem18_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (!BelteTixMain.Splash.IsSplashFormVisible)

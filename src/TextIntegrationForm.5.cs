@@ -39,7 +39,6 @@ namespace BelteTix
             return double.TryParse(text, out test);
         }
         bool IsCorporate = false;
-        bool Samo = false;
         int mus_id = 0;
         public int kontrol;
 

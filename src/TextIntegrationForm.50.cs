@@ -16,7 +16,6 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : XtraForm
     {
-        public ResCrossMain recr { get; set; }
         /// <summary>
         /// One entry per failed import, pairing the voucher number with its error text.
         /// </summary>

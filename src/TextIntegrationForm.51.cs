@@ -11,12 +11,6 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : XtraForm
     {
-        public TextIntegrationForm()
-        {
-            // Designer setup must run before any control is touched.
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Column positions in an imported voucher row, as used by this form. Numbering has gaps,
         /// so unlisted columns are not read; changing a value shifts which cell feeds that field.

@@ -11,20 +11,7 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : DevExpress.XtraEditors.XtraForm
     {
-        private ReservationService service;
-        public DateTime? SatisTarih { get; set; }
-        public ResCrossMain recr { get; set; }
-        List<ReservationDto> Reservations = new List<ReservationDto>();
-        private bool SLR;
-        public bool IsTempData;
-        private List<CrossBoard> CrossBoardList = new List<CrossBoard>();
-        private List<CrossHotelOperator> CrossHotelOperatorList = new List<CrossHotelOperator>();
-        private List<CrossRoomType> CrossRoomTypeList = new List<CrossRoomType>();
-        private List<CrossRegion> CrossRegions = new List<CrossRegion>();
-        public List<ReservationImport> riList = new List<ReservationImport>();
 
-        private List<Customer> ReservationCustomers = new List<Customer>();
-        private int c;
 
         /// <summary>
         /// Gives every guest that has no stored id (zero or negative) a temporary negative id, so

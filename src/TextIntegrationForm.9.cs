@@ -19,12 +19,6 @@ namespace BelteTix
 {
     public partial class TextIntegrationForm : DevExpress.XtraEditors.XtraForm
     {
-        public ResCrossMain recr { get; set; }
-        private bool SLR = false;
-        List<CrossOperator> CrossOperators;
-        public List<ReservationImport> riList;
-        private List<short?> CHD;
-        int c;
 
         private void Read_From_Tui()
         {

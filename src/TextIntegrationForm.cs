@@ -345,31 +345,6 @@ namespace BelteTix
             TransferTipi = BelteTixMain.ServiceType.Where(p => p.SType != 3 && p.SType != 4).ToList().FirstOrDefault().RecId;
         }
 
-        /// <summary>
-        /// Cuts the links between customers and the reservation graph, in place, on the given
-        /// reservation. Detail customers lose their Customer reference entirely. Reservation
-        /// customers keep their Customer, but that Customer's ReservationCustomers back-list is
-        /// cleared. This removes the Customer ↔ ReservationCustomer cycle that a JSON serializer
-        /// would otherwise follow.
-        /// </summary>
-        private void nullCustomer(BelteTix.Data.Reservation orez)
-        {
-            // ReservationDetails and ReservationCustomers must not be null, or the loops throw. An
-            // empty collection is simply skipped.
-            foreach (var item in orez.ReservationDetails)
-            {
-                item.ReservationDetailCustomers.ForEach(c => c.Customer = null);
-            }
-            foreach (var item in orez.ReservationCustomers)
-            {
-                // Reservation customers without a Customer are left as they are.
-                if (item.Customer != null)
-                {
-                    item.Customer.ReservationCustomers = null;
-                }
-            }
-        }
-
         private bool sedna = false;
 
         private bool SlrReturn = false;
