@@ -9,5 +9,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Remark { get; set; }
         public State State { get; set; }
+        public int? BranchId { get; set; }
     }
 }

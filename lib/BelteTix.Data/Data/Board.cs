@@ -11,5 +11,6 @@ namespace BelteTix.Data
         public string RecordUser { get; set; }
         public string Remark { get; set; }
         public State State { get; set; }
+        public string Name { get; set; }
     }
 }

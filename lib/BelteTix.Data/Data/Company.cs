@@ -6,5 +6,6 @@ namespace BelteTix.Data
         public string CompanyCode { get; set; }
         public string Name { get; set; }
         public int RecId { get; set; }
+        public int _Id { get; set; }
     }
 }

@@ -6,11 +6,11 @@ namespace BelteTix.Data
     {
         public int? AccommodationTypeId { get; set; }
         public int? ContractPeriodId { get; set; }
-        public double Multiplier { get; set; }
+        public double? Multiplier { get; set; }
         public int RecId { get; set; }
         public double? RoomPrice { get; set; }
         public State State { get; set; }
-        public int Value { get; set; }
+        public int? Value { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public AccommodationType AccommodationType { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]

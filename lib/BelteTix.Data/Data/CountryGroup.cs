@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class CountryGroup
     {
+        public int RecId { get; set; }
     }
 }

@@ -16,5 +16,6 @@ namespace BelteTix.Data
         public int Season { get; set; }
         public string SourceId { get; set; }
         public State State { get; set; }
+        public string ImportCode { get; set; }
     }
 }

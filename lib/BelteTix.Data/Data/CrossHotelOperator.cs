@@ -22,5 +22,12 @@ namespace BelteTix.Data
         public int Season { get; set; }
         public string SourceId { get; set; }
         public State State { get; set; }
+        public int? CompanyId { get; set; }
+        public string CrossListValue { get; set; }
+        public string HotelCode { get; set; }
+        public int? HotelId { get; set; }
+        public string OperatorCode { get; set; }
+        public int? OperatorId { get; set; }
+        public string ShareedReservationNumber { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public int RegionRecId { get; set; }
         public State State { get; set; }
+        public string ImportCode { get; set; }
     }
 }

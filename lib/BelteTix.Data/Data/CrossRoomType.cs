@@ -20,5 +20,6 @@ namespace BelteTix.Data
         public int Season { get; set; }
         public string SourceId { get; set; }
         public State State { get; set; }
+        public int ChildEnd { get; set; }
     }
 }

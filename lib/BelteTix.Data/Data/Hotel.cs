@@ -57,5 +57,12 @@ namespace BelteTix.Data
         public int ArrivalNummer { get; set; }
         public int? DistrictId { get; set; }
         public int LineNummer { get; set; }
+        public string Address1 { get; set; }
+        public int? BranchId { get; set; }
+        public int? CompanyId { get; set; }
+        public int? CountryId { get; set; }
+        public string managerrandevu { get; set; }
+        public string OperatorHotelId { get; set; }
+        public string TaxNo { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class HotelCategory
     {
         public string Code { get; set; }
+        public int RecId { get; set; }
     }
 }

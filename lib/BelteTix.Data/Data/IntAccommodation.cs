@@ -4,11 +4,11 @@ namespace BelteTix.Data
 {
     public class IntAccommodation
     {
-        public int Adult { get; set; }
-        public int Child { get; set; }
-        public int Multiple { get; set; }
+        public double Adult { get; set; }
+        public int? Child { get; set; }
+        public double? Multiple { get; set; }
         public int RecId { get; set; }
         public List<IntContractRoomPrice> SpecialPrices { get; set; }
-        public decimal Value { get; set; }
+        public double? Value { get; set; }
     }
 }

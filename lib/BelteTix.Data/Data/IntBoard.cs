@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class IntBoard
     {
         public string Code { get; set; }
-        public string IsMainBoard { get; set; }
+        public bool IsMainBoard { get; set; }
         public string Name { get; set; }
         public int RecId { get; set; }
     }

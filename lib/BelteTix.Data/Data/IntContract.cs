@@ -15,16 +15,16 @@ namespace BelteTix.Data
         public int MinStayDay { get; set; }
         public int OptionDay { get; set; }
         public int PaymentDay { get; set; }
-        public int QuotaType { get; set; }
+        public int? QuotaType { get; set; }
         public int RecId { get; set; }
         public List<IntContractRelease> Releases { get; set; }
         public string Remark { get; set; }
         public List<IntContractRoom> Rooms { get; set; }
         public int RoundType { get; set; }
         public IntSeason Season { get; set; }
-        public DateTime StayDateBegin { get; set; }
-        public DateTime StayDateEnd { get; set; }
-        public DateTime ValidDateBegin { get; set; }
-        public DateTime ValidDateEnd { get; set; }
+        public DateTime? StayDateBegin { get; set; }
+        public DateTime? StayDateEnd { get; set; }
+        public DateTime? ValidDateBegin { get; set; }
+        public DateTime? ValidDateEnd { get; set; }
     }
 }

@@ -5,11 +5,11 @@ namespace BelteTix.Data
 {
     public class IntContractRelease
     {
-        public DateTime BeginDate { get; set; }
-        public int DayNumber { get; set; }
-        public DateTime EndDate { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public byte? DayNumber { get; set; }
+        public DateTime? EndDate { get; set; }
         public int RecId { get; set; }
         public string RoomRemark { get; set; }
-        public List<Room> Rooms { get; set; }
+        public List<IntReleaseRoom> Rooms { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace BelteTix.Data
         public int AccommodationId { get; set; }
         public int Multiple { get; set; }
         public int PeriodId { get; set; }
-        public decimal Price { get; set; }
+        public double Price { get; set; }
         public int RecId { get; set; }
         public decimal Value { get; set; }
     }

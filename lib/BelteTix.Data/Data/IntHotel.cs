@@ -6,7 +6,7 @@ namespace BelteTix.Data
         public string Address { get; set; }
         public IntHotelCategory Category { get; set; }
         public string Code { get; set; }
-        public string Confirme { get; set; }
+        public int? Confirme { get; set; }
         public IntCountry Country { get; set; }
         public string Name { get; set; }
         public string Phone1 { get; set; }

@@ -3,10 +3,10 @@ namespace BelteTix.Data
 {
     public class IntHotelRoom
     {
-        public int HotelId { get; set; }
+        public int? HotelId { get; set; }
         public int MaxAdult { get; set; }
         public int MaxChildren { get; set; }
-        public string MaxGuest { get; set; }
+        public int MaxGuest { get; set; }
         public int MinPaidAdult { get; set; }
         public string Remark { get; set; }
         public IntRoom Room { get; set; }

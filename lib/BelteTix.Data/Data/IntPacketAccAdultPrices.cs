@@ -3,8 +3,8 @@ namespace BelteTix.Data
 {
     public class IntPacketAccAdultPrices
     {
-        public int Adult { get; set; }
+        public int? Adult { get; set; }
         public decimal Percent { get; set; }
-        public decimal Price { get; set; }
+        public double? Price { get; set; }
     }
 }

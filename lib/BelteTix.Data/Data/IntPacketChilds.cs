@@ -3,14 +3,14 @@ namespace BelteTix.Data
 {
     public class IntPacketChilds
     {
-        public int Child1 { get; set; }
-        public int Child2 { get; set; }
-        public int Child3 { get; set; }
-        public int Child4 { get; set; }
-        public int Child5 { get; set; }
-        public int Child6 { get; set; }
-        public int ChildAgeBegin { get; set; }
-        public int ChildAgeEnd { get; set; }
-        public decimal Price { get; set; }
+        public double? Child1 { get; set; }
+        public double? Child2 { get; set; }
+        public double? Child3 { get; set; }
+        public double? Child4 { get; set; }
+        public double? Child5 { get; set; }
+        public double? Child6 { get; set; }
+        public short? ChildAgeBegin { get; set; }
+        public short? ChildAgeEnd { get; set; }
+        public double? Price { get; set; }
     }
 }

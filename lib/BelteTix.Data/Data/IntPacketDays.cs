@@ -3,8 +3,8 @@ namespace BelteTix.Data
 {
     public class IntPacketDays
     {
-        public int BeginDay { get; set; }
-        public int DayNumber { get; set; }
-        public int EndDay { get; set; }
+        public short? BeginDay { get; set; }
+        public short? DayNumber { get; set; }
+        public short? EndDay { get; set; }
     }
 }

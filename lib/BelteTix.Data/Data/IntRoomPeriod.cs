@@ -6,8 +6,8 @@ namespace BelteTix.Data
     {
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }
-        public string IsAccommodation { get; set; }
-        public decimal Price { get; set; }
+        public int IsAccommodation { get; set; }
+        public double Price { get; set; }
         public int RecId { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public State State { get; set; }
         public string Username { get; set; }
+        public string Config { get; set; }
+        public IntegrationUser IntegrationUser { get; set; }
     }
 }

@@ -29,10 +29,10 @@ namespace BelteTix.Data
         public int ExtraCurrencyId { get; set; }
         public double ExtraLocalAmount { get; set; }
         public double HandlingAmount { get; set; }
-        public string HandlingCurr { get; set; }
+        public int HandlingCurr { get; set; }
         public double HandlingLocalAmount { get; set; }
         public double HotelExtraAmount { get; set; }
-        public string HotelExtraCurr { get; set; }
+        public int HotelExtraCurr { get; set; }
         public double HotelExtraLocalAmount { get; set; }
         public int HotelId { get; set; }
         public int hotelRoomTypeId { get; set; }

@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public string AccReceiptNo { get; set; }
         public double? Amount { get; set; }
         public int? BuySale { get; set; }
-        public int ContractId { get; set; }
+        public int? ContractId { get; set; }
         public bool Control { get; set; }
         public DateTime? ControlDate { get; set; }
         public string ControlUser { get; set; }

@@ -68,5 +68,8 @@ namespace BelteTix.Data
         private bool deleted_;
         private int id_;
         private int operatorId_;
+        public string Code3 { get; set; }
+        public string InitiateCode { get; set; }
+        public string Name { get; set; }
     }
 }

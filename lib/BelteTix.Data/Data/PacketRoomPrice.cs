@@ -4,11 +4,11 @@ namespace BelteTix.Data
 {
     public class PacketRoomPrice : StateObject
     {
-        public int Multiplier { get; set; }
+        public int? Multiplier { get; set; }
         public int PacketAccommodationTypeId { get; set; }
-        public int PacketPeriodId { get; set; }
+        public int? PacketPeriodId { get; set; }
         public int RecId { get; set; }
-        public int RoomPrice { get; set; }
+        public int? RoomPrice { get; set; }
         public State State { get; set; }
         public int? Value { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]

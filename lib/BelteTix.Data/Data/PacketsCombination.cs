@@ -6,5 +6,6 @@ namespace BelteTix.Data
     {
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
+        public int? OtherPacketId { get; set; }
     }
 }

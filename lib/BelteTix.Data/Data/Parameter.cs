@@ -20,5 +20,9 @@ namespace BelteTix.Data
         public bool UpdateVehicleType { get; set; }
         public bool UseGroupCodeForTabelaOnVehicle { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public double? AccomTaxRatio { get; set; }
+        public DateTime? AccountingBlockDate { get; set; }
+        public bool? CalcInvoice { get; set; }
+        public int? InvoiceNumberLength { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace BelteTix.Data
         public int SubRegionId { get; set; }
         public int AirPort { get; set; }
         public int? Id { get; set; }
+        public string Code { get; set; }
     }
 }

@@ -5,9 +5,15 @@ namespace BelteTix.Data
     {
         public string FilePath { get; set; }
         public Operator Operator { get; set; }
-        public int OperatorRecId { get; set; }
+        public int? OperatorRecId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
         public int? Type { get; set; }
+        public int? Authority { get; set; }
+        public string ForNoComeFlight { get; set; }
+        public string ForNoReturnFlight { get; set; }
+        public string Name { get; set; }
+        public string OperatorGuid { get; set; }
+        public string OperatorSign { get; set; }
     }
 }

@@ -6,12 +6,12 @@ namespace BelteTix.Data
     public class ReservationCustomer : StateObject
     {
         public int? ArrId { get; set; }
-        public int ArrTransfer { get; set; }
+        public int? ArrTransfer { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Customer Customer { get; set; }
         public int? CustomerId { get; set; }
         public int? DepId { get; set; }
-        public int DepTransfer { get; set; }
+        public int? DepTransfer { get; set; }
         public int RecId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Reservation Reservation { get; set; }

@@ -25,7 +25,7 @@ namespace BelteTix.Data
         public int? SrcHotelId { get; set; }
         public int? SrcRegionId { get; set; }
         public int? SrcTransfer { get; set; }
-        public DateTime SrcTransferDate { get; set; }
+        public DateTime? SrcTransferDate { get; set; }
         public int? SrcTransferType { get; set; }
         public State State { get; set; }
         public int? TransferArrId { get; set; }

@@ -1,7 +1,10 @@
 // BelteTix.Data.ReservationDto: record of the program's own data model, as the screens and the Web API use it.
+using System.Collections.Generic;
 namespace BelteTix.Data
 {
     public class ReservationDto
     {
+        public List<ReservationDetailDto> Rooms { get; set; }
+        public string Voucher { get; set; }
     }
 }

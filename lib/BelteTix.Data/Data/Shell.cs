@@ -10,6 +10,7 @@ namespace BelteTix.Data
         public bool TransferOperationIsBold { get; set; }
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public bool? AllowSaleContract { get; set; }
     }
     public class TourExtra { }
     public class HotelGroup { }

@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public string JData { get; set; }
         public string Operator { get; set; }
         public int RecId { get; set; }
-        public int Remark { get; set; }
+        public string Remark { get; set; }
         public State State { get; set; }
         public int Status { get; set; }
         public int TempType { get; set; }

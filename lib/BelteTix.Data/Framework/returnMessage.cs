@@ -22,5 +22,11 @@ namespace BelteTix.Framework
         {
             public const int Success = 0;
         }
+        public string arfNo { get; set; }
+        public int ExtraInt { get; set; }
+        public int id { get; set; }
+        public int Id { get; set; }
+        public int OpsId { get; set; }
+        public string voucher { get; set; }
     }
 }
