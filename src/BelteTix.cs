@@ -513,6 +513,13 @@ namespace BelteTix
         {
             return this.MemberwiseClone();
         }
+        public string OperasyonKodu { get; set; }
+        public string Operator { get; set; }
+        public string Oteladi { get; set; }
+        public string Otelcode { get; set; }
+        public string SaSrSr { get; set; }
+        public string Tedarikcikod { get; set; }
+        public string Type { get; set; }
     }
 
     /// <summary>

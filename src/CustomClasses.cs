@@ -343,6 +343,15 @@ namespace BelteTix
         public int Id { get; internal set; }
         public int TempId { get; internal set; }
         public int CountryId { get; set; }
+        public string BuyCode { get; set; }
+        public string BuyCurrencyId { get; set; }
+        public bool CalcAge { get; set; }
+        public string DepTransferType { get; set; }
+        public int EbAge { get; set; }
+        public string OpPansiyonTipi { get; set; }
+        public string SaleCode { get; set; }
+        public string SaleCurrencyId { get; set; }
+        public string Turu { get; set; }
     }
     /// <summary>
     /// One reservation read from a text file, with its guests in RezervasyonMusteri.
@@ -423,6 +432,23 @@ namespace BelteTix
         public string ContactEmail { get; set; }
         public string ContactAddress { get; set; }
         public string ContactVDNo { get; set; }
+        public string ArrivalFlightCode { get; set; }
+        public string ClientCancelExecuted { get; set; }
+        public int CrossBoardId { get; set; }
+        public string CrossHBCode { get; set; }
+        public int? CrossHotelId { get; set; }
+        public int? CrossRoomTypeId { get; set; }
+        public string DepartureFlightCode { get; set; }
+        public string FirstName { get; set; }
+        public bool Iptal { get; set; }
+        public string LastName { get; set; }
+        public string OperatorCode { get; set; }
+        public string Remark { get; set; }
+        public int RenlatorRecId { get; set; }
+        public int? SatisTemsilcisi { get; set; }
+        public bool SingleVoucher { get; set; }
+        public string Voucher { get; set; }
+        public bool VoucherChecked { get; set; }
     }
 
     /// <summary>

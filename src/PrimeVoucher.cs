@@ -8,5 +8,6 @@ namespace BelteTix
         public string Voucher { get; set; }
 
         public int OperatorId { get; set; }
+        public kt<string, int?> kt { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace BelteTix
         public string Voucher { get; set; }
         public DateTime ControlDate { get; set; }
         public string Hotel { get; set; }
+        public int Yone { get; set; }
     }
 }

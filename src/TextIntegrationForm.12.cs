@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using BelteTix.Integrations;
 using BelteTix.Data;
+using BelteTix.Integrations.Contracts;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;

@@ -33,7 +33,7 @@ namespace BelteTix
 			// rows read in this tick.
 			riList.Clear();
 
-			this.BolgeYetki = this.BelteTixMain.AuthorityList.Where(r => r.FormName == "Regions").Select(r => r.RecId).FirstOrDefault();
+			this.BolgeYetki = BelteTixMain.AuthorityList.Where(r => r.FormName == "Regions").Select(r => r.RecId).FirstOrDefault();
 
 			// Type 4 switches to Samo mode. In that mode the operator mapping lists are not
 			// fetched, and each row's own Cross ids are kept as they are.
@@ -49,7 +49,7 @@ namespace BelteTix
 				{
 					try
 					{
-						excludeHotelList = this.BelteTixMain.rClient.GetExcludeHotelList(opr.RecId);
+						excludeHotelList = BelteTixMain.rClient.GetExcludeHotelList(opr.RecId);
 						break;
 					}
 					catch
@@ -59,8 +59,8 @@ namespace BelteTix
 			}
 
 			FormExtensions.localize(this, false, this.Name);
-			this.BelteTixMain.loadGrid(this.Name, gridControl1);
-			this.BelteTixMain.loadGrid(this.Name, gridControl2);
+			BelteTixMain.loadGrid(this.Name, gridControl1);
+			BelteTixMain.loadGrid(this.Name, gridControl2);
 			this.colAdult.OptionsColumn.AllowEdit = true;
 			this.colChild.OptionsColumn.AllowEdit = true;
 			this.colBaby.OptionsColumn.AllowEdit = true;
@@ -73,7 +73,7 @@ namespace BelteTix
 				{
 					try
 					{
-						CrossBoardList = this.BelteTixMain.rClient.GetCrossBoardList(opr.RecId);
+						CrossBoardList = BelteTixMain.rClient.GetCrossBoardList(opr.RecId);
 						break;
 					}
 					catch
@@ -88,7 +88,7 @@ namespace BelteTix
 				{
 					try
 					{
-						CrossHotelOperatorList = this.BelteTixMain.rClient.GetCrossHotelOperatorList(opr.RecId);
+						CrossHotelOperatorList = BelteTixMain.rClient.GetCrossHotelOperatorList(opr.RecId);
 						break;
 					}
 					catch
@@ -107,7 +107,7 @@ namespace BelteTix
 				{
 					try
 					{
-						HotelRoomTypeList = this.BelteTixMain.rClient.GetHotelRoomTypelistAll(hotelIdList);
+						HotelRoomTypeList = BelteTixMain.rClient.GetHotelRoomTypelistAll(hotelIdList);
 						break;
 					}
 					catch
@@ -122,7 +122,7 @@ namespace BelteTix
 				if (otelodatipleri.Count == 0)
 				{
 
-					HotelRoomTypeList = this.BelteTixMain.rClient.GetHotelRoomTypelistAll(hotelId);
+					HotelRoomTypeList = BelteTixMain.rClient.GetHotelRoomTypelistAll(hotelId);
 				}
 				else
 				{
@@ -136,14 +136,14 @@ namespace BelteTix
 				{
 
 
-					int index = this.BelteTixMain.hotelList.FindIndex(p => p.RecId == i);
+					int index = BelteTixMain.hotelList.FindIndex(p => p.RecId == i);
 					if (index != -1)
 					{
 						// Each mapped hotel gets a new list holding only its own room types,
 						// replacing what it had before. The room-type editor is bound to
 						// hotelList.
-						this.BelteTixMain.hotelList[index].HotelRoomTypes = new List<HotelRoomType>();
-						this.BelteTixMain.hotelList[index].HotelRoomTypes = HotelRoomTypeList.Where(p => p.HotelId == i).ToList();
+						BelteTixMain.hotelList[index].HotelRoomTypes = new List<HotelRoomType>();
+						BelteTixMain.hotelList[index].HotelRoomTypes = HotelRoomTypeList.Where(p => p.HotelId == i).ToList();
 
 
 
@@ -151,7 +151,7 @@ namespace BelteTix
 					}
 
 				}
-				hotelBindingSource.DataSource = this.BelteTixMain.hotelList;
+				hotelBindingSource.DataSource = BelteTixMain.hotelList;
 				AllhotelRoomTypesBindingSource.DataSource = HotelRoomTypeList;
 
 			}
@@ -164,29 +164,29 @@ namespace BelteTix
 				{
 
 
-					int index = this.BelteTixMain.hotelList.FindIndex(p => p.RecId == item.HotelRecId);
+					int index = BelteTixMain.hotelList.FindIndex(p => p.RecId == item.HotelRecId);
 					// Mapped hotels missing from the local hotel list are skipped rather than
 					// added.
 					if (index == -1) continue;
-					this.BelteTixMain.hotelList[index].HotelRoomTypes = new List<HotelRoomType>();
-					this.BelteTixMain.hotelList[index].HotelRoomTypes = HotelRoomTypeList.Where(p => p.HotelId == item.HotelRecId).ToList();
+					BelteTixMain.hotelList[index].HotelRoomTypes = new List<HotelRoomType>();
+					BelteTixMain.hotelList[index].HotelRoomTypes = HotelRoomTypeList.Where(p => p.HotelId == item.HotelRecId).ToList();
 
 
 
 				}
-				hotelBindingSource.DataSource = this.BelteTixMain.hotelList;
+				hotelBindingSource.DataSource = BelteTixMain.hotelList;
 				AllhotelRoomTypesBindingSource.DataSource = HotelRoomTypeList;
 
 			}
-			CrossOperators = this.BelteTixMain.rClient.GetCrossOperators(opr.RecId);
+			CrossOperators = BelteTixMain.rClient.GetCrossOperators(opr.RecId);
 			if (!Samo)
 			{
 				while (true)
 				{
 					try
 					{
-						CrossRoomTypeList = this.BelteTixMain.rClient.GetCrossRoomTypeList(opr.RecId);
-						CrossRegions = this.BelteTixMain.rClient.GetCrossRegionList(opr.RecId);
+						CrossRoomTypeList = BelteTixMain.rClient.GetCrossRoomTypeList(opr.RecId);
+						CrossRegions = BelteTixMain.rClient.GetCrossRegionList(opr.RecId);
 						break;
 					}
 					catch
@@ -206,7 +206,7 @@ namespace BelteTix
 			// below.
 			if (recr.Type == 34)
 			{
-				CrossCountries = this.BelteTixMain.rClient.GetCrossCountries(opr.RecId);
+				CrossCountries = BelteTixMain.rClient.GetCrossCountries(opr.RecId);
 				this.barButtonItem12.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 
 				GetJuniperReservations();
@@ -277,7 +277,7 @@ namespace BelteTix
 
 				if (recr.Type == 38)
 				{
-					this.CrossTransferTypes = this.BelteTixMain.rClient.GetCrossTransferTypes(recr.OperatorRecId.GetValueOrDefault());
+					this.CrossTransferTypes = BelteTixMain.rClient.GetCrossTransferTypes(recr.OperatorRecId.GetValueOrDefault());
 
 					BGExcel_Read(recr.FilePath);
 				}
@@ -329,7 +329,7 @@ namespace BelteTix
 					this.barButtonItem12.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 					this.barButtonItem13.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 
-					this.CrossTransferTypes = this.BelteTixMain.rClient.GetCrossTransferTypes(recr.OperatorRecId.GetValueOrDefault());
+					this.CrossTransferTypes = BelteTixMain.rClient.GetCrossTransferTypes(recr.OperatorRecId.GetValueOrDefault());
 
 
 
@@ -1131,7 +1131,7 @@ namespace BelteTix
 						{
 							if (yas.CrossBoardId == 0)
 							{
-								var item2 = this.BelteTixMain.BoardList.Where(p => p.XlsCode == yas.OpPansiyonTipi).FirstOrDefault();
+								var item2 = BelteTixMain.BoardList.Where(p => p.XlsCode == yas.OpPansiyonTipi).FirstOrDefault();
 								if (item2 != null)
 								{
 									yas.CrossBoardId = item2.RecId;
@@ -1147,7 +1147,7 @@ namespace BelteTix
 							{
 								// JAKARANDA guests with no board default to the board coded "AI",
 								// if that board exists.
-								var item2 = this.BelteTixMain.BoardList.Where(p => p.Code == "AI").FirstOrDefault();
+								var item2 = BelteTixMain.BoardList.Where(p => p.Code == "AI").FirstOrDefault();
 								if (item2 != null)
 								{
 									yas.CrossBoardId = item2.RecId;

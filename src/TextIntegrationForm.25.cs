@@ -5,6 +5,7 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using System.Drawing;
 using BelteTix.Data;
+using BelteTix.Integrations.Contracts;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

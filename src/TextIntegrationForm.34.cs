@@ -46,7 +46,7 @@ namespace BelteTix
             // runs only when vouchers were processed, so the early-return and validation-failure
             // paths never send it.
             StartMessage = BelteTixMain.rClient.UpdateTextName(FileName, true);
-            if (StartMessage.ErrorType != (byte)BelteTix.WebApiClient.ErrorType.Normal)//hata varsa
+            if (StartMessage.ErrorType != (byte)BelteTix.Framework.ErrorType.Normal)//hata varsa
             {
                 MessageBox.Show(BelteTixMain.kelimeKontrol(Name, StartMessage.Message));
             }
@@ -1631,7 +1631,7 @@ namespace BelteTix
                             // Clears the processing mark set at the start. This runs only when at
                             // least one voucher existed.
                             returnMessage EndMessage = BelteTixMain.rClient.UpdateTextName(FileName, false);
-                            if (EndMessage.ErrorType != (byte)BelteTix.WebApiClient.ErrorType.Normal)//hata varsa
+                            if (EndMessage.ErrorType != (byte)BelteTix.Framework.ErrorType.Normal)//hata varsa
                             {
                                 MessageBox.Show(BelteTixMain.kelimeKontrol(Name, EndMessage.Message + "hata 6"));
                             }

@@ -26,7 +26,6 @@ using Renlator.Library.Extensions;
 using System.Drawing.Imaging;
 using Chilkat;
 
-using Mail = Chilkat.Mail;
 using Amazon.S3;
 using Amazon.S3.Model;
 using Amazon.Runtime;

@@ -135,7 +135,7 @@ namespace BelteTix
                                 foreach (var it in trs)
                                 {
                                     bool isfirst = true;
-                                    FlightList ucus = GetFlightList(item.Ucus, 0, item.From, item.To, isfirst);
+                                    Flight ucus = GetFlightList(item.Ucus, 0, item.From, item.To, isfirst);
                                     if (ucus == null)
                                     {
                                         item.Statu = "NO";
@@ -220,7 +220,7 @@ namespace BelteTix
                                 foreach (var it in orez.ReservationDetails)
                                 {
                                     bool isfirst = true;
-                                    FlightList ucus = GetFlightList(item.Ucus, 1, item.From, item.To, isfirst);
+                                    Flight ucus = GetFlightList(item.Ucus, 1, item.From, item.To, isfirst);
                                     if (ucus == null)
                                     {
                                         item.Statu = "NO";
@@ -418,7 +418,7 @@ namespace BelteTix
             XtraMessageBox.Show("Transferler Güncellendi,Excel Dosyasından Statusü 'NO' olan kayıtları Kontrol Ediniz");
             // The grid is exported after the message, so rows marked NO can be reviewed in the
             // Excel file.
-            Helpers.FormExtensions.Export2AnyDocument(this, "xls", gridControl8);
+            FormExtensions.Export2AnyDocument(this, "xls", gridControl8);
         }
     }
 }

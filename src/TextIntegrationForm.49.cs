@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Renlator.Library;
-using BelteTixMain = BelteTix.Data.Management.BelteTixMain;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

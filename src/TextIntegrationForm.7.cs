@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelteTix.Integrations.Configs;
 using BelteTix.Data;
+using BelteTix.Integrations.Contracts;
+using BelteTix.Integrations.Services;
 
 namespace BelteTix
 {

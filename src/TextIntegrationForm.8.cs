@@ -1,4 +1,6 @@
 using BelteTix.Data;
+using BelteTix.Integrations.Contracts;
+using BelteTix.Integrations.Services;
 using BelteTix.Integrations;
 using BelteTix.Integrations.Configs;
 using System;

@@ -17,5 +17,7 @@ namespace BelteTix.Integrations
         public int ConfiqId { get; set; }
         public string FilePath { get; set; }
         public string FileUrl { get; set; }
+        public string Description { get; set; }
+        public string Email { get; set; }
     }
 }

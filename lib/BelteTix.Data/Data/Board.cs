@@ -12,5 +12,6 @@ namespace BelteTix.Data
         public string Remark { get; set; }
         public State State { get; set; }
         public string Name { get; set; }
+        public string XlsCode { get; set; }
     }
 }

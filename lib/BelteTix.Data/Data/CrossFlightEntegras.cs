@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class CrossFlightEntegras
     {
         public string OperatorGUID { get; set; }
+        public string CrossListValue { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace BelteTix.Data
         public string OperatorHotelCode { get; set; }
         public int OperatorRecId { get; set; }
         public int RecId { get; set; }
-        public string ReservationHotel { get; set; }
+        public Hotel ReservationHotel { get; set; }
         public DateTime SalesBegin { get; set; }
         public DateTime SalesEnd { get; set; }
         public int Season { get; set; }

@@ -29,5 +29,11 @@ namespace BelteTix.Data
         public List<ReservationCustomer> ReservationCustomers { get; set; }
         public string SurName { get; set; }
         public string Title { get; set; }
+        public string ArrivalFlight { get; set; }
+        public string ArrivalTransferType { get; set; }
+        public string DepartureFlight { get; set; }
+        public string DepartureTransferType { get; set; }
+        public bool HasArrivalTransfer { get; set; }
+        public bool HasDepartureTransfer { get; set; }
     }
 }

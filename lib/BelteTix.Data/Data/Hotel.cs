@@ -36,7 +36,7 @@ namespace BelteTix.Data
         public DateTime RecordDate { get; set; }
         public string RecordUser { get; set; }
         public int Region { get; set; }
-        public string Region1 { get; set; }
+        public Region Region1 { get; set; }
         public int RegionId { get; set; }
         public List<SINHotelBillingInformation> SINHotelBillingInformations { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]

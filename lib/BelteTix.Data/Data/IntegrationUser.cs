@@ -32,5 +32,8 @@ namespace BelteTix.Data
         private State state_;
         private string uniqueId_;
         public string Code { get; set; }
+        public string Description1 { get; set; }
+        public string Email { get; set; }
+        public string FilePath { get; set; }
     }
 }

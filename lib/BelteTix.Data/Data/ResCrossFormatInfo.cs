@@ -4,5 +4,7 @@ namespace BelteTix.Data
     public class ResCrossFormatInfo
     {
         public string ResCrossExcludeLists { get; set; }
+        public int OperatorId { get; set; }
+        public string Kind { get; set; }
     }
 }

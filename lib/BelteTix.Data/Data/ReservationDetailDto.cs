@@ -10,9 +10,26 @@ namespace BelteTix.Data
         public DateTime CheckinDate { get; set; }
         public DateTime CheckoutDate { get; set; }
         public short Child { get; set; }
-        public List<Customer> Customers { get; set; }
+        public List<ReservationCustomerDto> Customers { get; set; }
         public string IntegrationMessage { get; set; }
         public int RecId { get; set; }
         public string Voucher { get; set; }
+        public string Board { get; set; }
+        public int BoardId { get; set; }
+        public string Category { get; set; }
+        public DateTime? CheckIn { get; set; }
+        public DateTime? CheckOut { get; set; }
+        public string Code1 { get; set; }
+        public int HotelId { get; set; }
+        public string HotelName { get; set; }
+        public bool IsValidated { get; set; }
+        public string Operator { get; set; }
+        public int? OperatorId { get; set; }
+        public string ReservationRemark { get; set; }
+        public int ReservationType { get; set; }
+        public int RoomId { get; set; }
+        public string RoomName { get; set; }
+        public DateTime? SaleDate { get; set; }
+        public string SourceId { get; set; }
     }
 }

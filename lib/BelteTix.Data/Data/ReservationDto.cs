@@ -6,5 +6,8 @@ namespace BelteTix.Data
     {
         public List<ReservationDetailDto> Rooms { get; set; }
         public string Voucher { get; set; }
+        public List<ReservationCustomerDto> Customers { get; set; }
+        public bool IsIntegreted { get; set; }
+        public int Status { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class TempReservation : StateObject
     {
-        public DateTime Code1 { get; set; }
+        public string Code1 { get; set; }
         public string Code2 { get; set; }
         public string JData { get; set; }
         public string Operator { get; set; }

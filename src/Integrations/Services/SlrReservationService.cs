@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Integrations.Configs;
+using BelteTix.Integrations.Contracts;
+using BelteTix.WebApiClient;
+using Newtonsoft.Json;
+
+namespace BelteTix.Integrations.Services
+{
+    /// <summary>
+    /// A file whose rows are already the operator's guest rows (SLR, Renlator and Palma lists): a
+    /// JSON list of import rows. The rows go to TextReservations as they are, with the file's
+    /// operator where a row names none; rows of excluded hotels are left out. GetReservations
+    /// groups them by voucher.
+    /// </summary>
+    public class SlrReservationService : ReservationService
+    {
+        readonly RestClient client;
+        readonly AtcoreIntegrationConfig config;
+
+        public SlrReservationService(RestClient client, AtcoreIntegrationConfig config)
+        {
+            this.client = client;
+            this.config = config;
+        }
+
+        public override List<ReservationDto> GetReservations()
+        {
+            var rows = JsonConvert.DeserializeObject<List<ReservationImport>>(File.ReadAllText(config.FilePath)) ?? new List<ReservationImport>();
+            rows = rows.Where(r => !Defination.Excluded(r.OpOtelKodu)).ToList();
+            foreach (var row in rows.Where(r => (r.OperatorId ?? 0) == 0 && config.OperatorId > 0))
+                row.OperatorId = config.OperatorId;
+            TextReservations.Clear();
+            TextReservations.AddRange(rows);
+            return rows.GroupBy(r => r.VoucherNumber).Select(g => new ReservationDto
+            {
+                Voucher = g.Key,
+                Rooms = g.GroupBy(r => r.OdaSayisi).Select(room => new ReservationDetailDto
+                {
+                    Voucher = g.Key,
+                    HotelName = room.First().OpOtelKodu,
+                    RoomName = room.First().OpOdaTipi,
+                    Board = room.First().OpPansiyonTipi,
+                    CheckinDate = room.First().CheckInDate ?? default(System.DateTime),
+                    CheckoutDate = room.First().CheckOutDate ?? default(System.DateTime),
+                    OperatorId = room.First().OperatorId,
+                    Customers = room.Select(c => new ReservationCustomerDto { FirstName = c.Adi, LastName = c.Soyadi, Title = c.Unvan }).ToList()
+                }).ToList()
+            }).ToList();
+        }
+    }
+}
