@@ -11,5 +11,7 @@ namespace BelteTix
         public DateTime ControlDate { get; set; }
         public string Hotel { get; set; }
         public int Yone { get; set; }
+        public DateTime? trdate { get; set; }
+        public DateTime? trtime { get; set; }
     }
 }

@@ -134,8 +134,8 @@ namespace BelteTix
             }
 
 
-            Region fromreg = BelteTixMain.regionList.FirstOrDefault(c => c.RegionCode == fromname);
-            Region toreg = BelteTixMain.regionList.FirstOrDefault(c => c.RegionCode == toname);
+            BelteTix.Data.Region fromreg = BelteTixMain.regionList.FirstOrDefault(c => c.RegionCode == fromname);
+            BelteTix.Data.Region toreg = BelteTixMain.regionList.FirstOrDefault(c => c.RegionCode == toname);
 
 
             // Both region codes must resolve before the full match on direction, code and both

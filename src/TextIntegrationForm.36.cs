@@ -168,7 +168,7 @@ namespace BelteTix
                                     // CheckinDate. Convert.ToDateTime throws on an unparsable
                                     // date, and nothing in this loop catches it.
                                     var trdate = new DateTime(Convert.ToDateTime(item.Tarih).Year, Convert.ToDateTime(item.Tarih).Month, Convert.ToDateTime(item.Tarih).Day, 0, 0, 0);
-                                    var index = det.ReservationDetailCustomers.Where(x => ccustomer.Contains(x.CustomerId)).Select(q => q.CustomerId).ToList();
+                                    var index = det.ReservationDetailCustomers.Where(x => ccustomer.Contains(x.CustomerId.GetValueOrDefault())).Select(q => q.CustomerId).ToList();
                                     if (index.Count > 0)
                                     {
                                         if (opr == null)
@@ -256,7 +256,7 @@ namespace BelteTix
 
                                     }
                                     var trdate = new DateTime(Convert.ToDateTime(item.Tarih).Year, Convert.ToDateTime(item.Tarih).Month, Convert.ToDateTime(item.Tarih).Day, 0, 0, 0);
-                                    var index = det.ReservationDetailCustomers.Where(x => ccustomer.Contains(x.CustomerId)).Select(q => q.CustomerId).ToList();
+                                    var index = det.ReservationDetailCustomers.Where(x => ccustomer.Contains(x.CustomerId.GetValueOrDefault())).Select(q => q.CustomerId).ToList();
                                     if (index.Count > 0)
                                     {
                                         // The detail is marked modified before the date check, so

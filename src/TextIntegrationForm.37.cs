@@ -40,7 +40,7 @@ namespace BelteTix
          if (this.olist.Count == 0)
             this.olist = this.olist1;
 
-         int yetki = this.GetFlightsYetkiKodu();
+         int yetki = GetFlightsYetkiKodu();
          this.progressBarControl3.EditValue = 0;
          this.progressBarControl3.Properties.Minimum = 0;
          this.progressBarControl3.EditValue = 0;
@@ -142,7 +142,7 @@ namespace BelteTix
                   if (item.Yonu.Trim().Contains("A"))
                   {
                      // Only detail lines that include at least one matched guest are visited.
-                     foreach (var cusdet in orez.ReservationDetails.Where(d => d.ReservationDetailCustomers.Where(x => musteris.Contains(x.CustomerId)).Count() > 0).ToList())
+                     foreach (var cusdet in orez.ReservationDetails.Where(d => d.ReservationDetailCustomers.Where(x => musteris.Contains(x.CustomerId.GetValueOrDefault())).Count() > 0).ToList())
                      {
                         // Find returns null when a cross flight has no entry for this operator,
                         // and reading CrossListValue then throws.
@@ -247,7 +247,7 @@ namespace BelteTix
                            Convert.ToDateTime(item.DTarih).Day, 0, 0, 0);
 
 
-                        var index = cusdet.ReservationDetailCustomers.Where(d => musteris.Contains(d.CustomerId)).Select(d => d.Index).ToList();
+                        var index = cusdet.ReservationDetailCustomers.Where(d => musteris.Contains(d.CustomerId.GetValueOrDefault())).Select(d => d.Index).ToList();
                         if (index.Count > 0)
                         {
                            // A departure must fall after check-in and no later than check-out, so

@@ -79,7 +79,7 @@ namespace BelteTix
                 {
                     List<string> vlist = new List<string>();
                     vlist.Add(item.Voucher);
-                    CrossHotelOperator cross = CrossHotelOperatorList.Where(x => x.HotelId == item.Oteli && x.OperatorId == item.Operator).FirstOrDefault();
+                    CrossHotelOperator cross = CrossHotelOperatorList.Where(x => x.HotelCode == item.OtelKodu && x.OperatorCode == item.Operator).FirstOrDefault();
                     if (cross == null)
                     {
                         item.error = "Otel Çaprazlama Bulunamadı";
@@ -157,7 +157,7 @@ namespace BelteTix
                                     // detail dates at midnight. A Tarih that cannot be parsed
                                     // throws and stops the whole method.
                                     DateTime trdate = new DateTime(Convert.ToDateTime(item.Tarih).Year, Convert.ToDateTime(item.Tarih).Month, Convert.ToDateTime(item.Tarih).Day, 0, 0, 0);
-                                    List<int> index = it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId)).Select(x => x.Id).ToList();
+                                    List<int> index = it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).Select(x => x.Id).ToList();
                                     if (index.Count > 0)
                                     {
                                         if (opr == null)
@@ -234,7 +234,7 @@ namespace BelteTix
                                         item.Statu = "NO";
                                     }
                                     DateTime trdate = new DateTime(Convert.ToDateTime(item.Tarih).Year, Convert.ToDateTime(item.Tarih).Month, Convert.ToDateTime(item.Tarih).Day, 0, 0, 0);
-                                    List<int> index = it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId)).Select(x => x.Id).ToList();
+                                    List<int> index = it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).Select(x => x.Id).ToList();
                                     if (index.Count > 0)
                                     {
                                         it.State = State.Modified;
@@ -252,10 +252,10 @@ namespace BelteTix
                                         // departures dated 2 to 8.
                                         if (trdate > it.CheckinDate && trdate <= it.CheckOutDate)
                                         {
-                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId)).ToList().ForEach(y => y.FilightDeparture = item.Ucus);
-                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId)).ToList().ForEach(y => y.DepartureFlights = ucus.Id);
-                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId)).ToList().ForEach(y => y.DepartureTime = item.Saat);
-                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId)).ToList().ForEach(y => y.OperatorId = opr.Id);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.FilightDeparture = item.Ucus);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.DepartureFlights = ucus.Id);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.DepartureTime = item.Saat);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.OperatorId = opr.Id);
                                             orez.State = State.Modified;
                                             item.Statu = "OK";
                                         }

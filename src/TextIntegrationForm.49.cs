@@ -175,7 +175,7 @@ namespace BelteTix
                                     // already holds from before.
                                     opr = BelteTixMain.operatorList.Where(w => w.Code == comboBoxEdit9.Text).FirstOrDefault();
                                     det.State = State.Update;
-                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId)).Select(w => w.RecId).ToList();
+                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId.GetValueOrDefault())).Select(w => w.RecId).ToList();
                                     if (index.Count > 0)
                                     {
                                         if (opr == null)
@@ -244,7 +244,7 @@ namespace BelteTix
                                             continue;
                                         }
                                     }
-                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId)).Select(w => w.RecId).ToList();
+                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId.GetValueOrDefault())).Select(w => w.RecId).ToList();
                                     if (index.Count > 0)
                                     {
                                         det.State = State.Update;

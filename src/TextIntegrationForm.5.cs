@@ -308,7 +308,7 @@ namespace BelteTix
                             #endregion
                             // Holds the detail-customer RecIds in this detail that belong to the
                             // matched customers; when it is empty, the detail is left unchanged.
-                            var index = dt.ReservationDetailCustomers.Where(cr => mus.Contains(cr.CustomerId)).Select(cr => cr.RecId).ToList();
+                            var index = dt.ReservationDetailCustomers.Where(cr => mus.Contains(cr.CustomerId.GetValueOrDefault())).Select(cr => cr.RecId).ToList();
 
                             // A Private code that matches a type-4 service overrides the
                             // operator's transfer type for this direction; the other direction
@@ -451,7 +451,7 @@ namespace BelteTix
 
                             // The reservation-level customers are updated separately from the
                             // detail customers, using the same matched customer ids.
-                            var index2 = orez.ReservationCustomers.Where(cs2 => mus.Contains(cs2.CustomerId)).Select(cs2 => cs2.RecId).ToList();
+                            var index2 = orez.ReservationCustomers.Where(cs2 => mus.Contains(cs2.CustomerId.GetValueOrDefault())).Select(cs2 => cs2.RecId).ToList();
                             if (index2.Count > 0)
                             {
                                 if (opr != null)
@@ -532,7 +532,7 @@ namespace BelteTix
                             var trdate = new DateTime(Convert.ToDateTime(val.Tarih).Year, Convert.ToDateTime(val.Tarih).Month, Convert.ToDateTime(val.Tarih).Day, 0, 0, 0);
                             #endregion
                             var transferTypeId = opr.TransferType ?? 0;
-                            var index = to.ReservationDetailCustomers.Where(cr => mus.Contains(cr.CustomerId)).Select(cr => cr.RecId).ToList();
+                            var index = to.ReservationDetailCustomers.Where(cr => mus.Contains(cr.CustomerId.GetValueOrDefault())).Select(cr => cr.RecId).ToList();
                             if (!string.IsNullOrEmpty(val.Private))
                             {
                                 var sert = BelteTixMain.ServiceType.Where(sc => sc.Type == 3).ToList();
@@ -662,7 +662,7 @@ namespace BelteTix
                                     }
                                 }
                             }
-                            var index2 = orez.ReservationCustomers.Where(cs2 => mus.Contains(cs2.CustomerId)).Select(cs2 => cs2.RecId).ToList();
+                            var index2 = orez.ReservationCustomers.Where(cs2 => mus.Contains(cs2.CustomerId.GetValueOrDefault())).Select(cs2 => cs2.RecId).ToList();
                             if (index2.Count > 0)
                             {
                                 if (opr != null)

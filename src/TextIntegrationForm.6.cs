@@ -42,7 +42,7 @@ namespace BelteTix
 			{
 				this.olist = this.olist1;
 			}
-			int flightsYetkiKodu = this.GetFlightsYetkiKodu();
+			int flightsYetkiKodu = GetFlightsYetkiKodu();
 			List<string> list2 = (from o in this.olist
 								  select o.Voucher).ToList<string>();
 			this.progressBarControl3.EditValue = 0;

@@ -19,5 +19,18 @@ namespace BelteTix.WebApiClient
             => Rows<ResCrossFormatInfo>(Eq("OperatorId", operatorId), Eq("Kind", "Otel"))
                 .SelectMany(f => (f.ResCrossExcludeLists ?? "").Split(new[] { '\r', '\n', ',' }, StringSplitOptions.RemoveEmptyEntries))
                 .Select(c => c.Trim()).Where(c => c != "").Distinct().ToList();
+
+        /// <summary>With a Tui reservation and a reservation id: links the two and answers that Tui
+        /// reservation. Else: the Tui reservations of that file that no reservation was made from yet.</summary>
+        public List<TuiReservation> GetTuiReservation(int tuiId, int recId, string filePath)
+        {
+            if (tuiId > 0 && recId > 0)
+                return Change<TuiReservation>(t => t.RecId == tuiId, t => t.ReservationId = recId);
+            return Rows<TuiReservation>(Eq("FilePath", filePath), Eq("ReservationId", 0));
+        }
+
+        /// <summary>The tour-operator system's reservations made from begin up to end.</summary>
+        public List<BelteTix.Samo.Data.SamoReservation> GetSamoReservations(DateTime begin, DateTime end, string source, string web)
+            => Rows<BelteTix.Samo.Data.SamoReservation>(Dates("ResDate", begin, end));
     }
 }

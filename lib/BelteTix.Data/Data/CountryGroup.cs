@@ -4,5 +4,7 @@ namespace BelteTix.Data
     public class CountryGroup
     {
         public int RecId { get; set; }
+        public string CountryGroupCode { get; set; }
+        public string CountryGroupName { get; set; }
     }
 }

@@ -29,5 +29,6 @@ namespace BelteTix.Data
         public string OperatorCode { get; set; }
         public int? OperatorId { get; set; }
         public string ShareedReservationNumber { get; set; }
+        public int? BranchId { get; set; }
     }
 }

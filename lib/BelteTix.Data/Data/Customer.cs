@@ -6,7 +6,7 @@ namespace BelteTix.Data
 {
     public class Customer : StateObject
     {
-        public int? Age { get; set; }
+        public byte? Age { get; set; }
         public int? Authority { get; set; }
         public DateTime? BirthDate { get; set; }
         public int? CalcAge { get; set; }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class IntContractRoomPrice
     {
         public int AccommodationId { get; set; }
-        public int Multiple { get; set; }
+        public double Multiple { get; set; }
         public int PeriodId { get; set; }
         public double Price { get; set; }
         public int RecId { get; set; }

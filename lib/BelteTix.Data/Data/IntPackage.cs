@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public int? CalcType { get; set; }
         public DateTime? CheckinDateBegin { get; set; }
         public DateTime? CheckinDateEnd { get; set; }
-        public List<Combination> Combinations { get; set; }
+        public List<int> Combinations { get; set; }
         public int? ContractID { get; set; }
         public int DayType { get; set; }
         public int? Extra { get; set; }

@@ -23,6 +23,6 @@ namespace BelteTix.Data
         public double? AccomTaxRatio { get; set; }
         public DateTime? AccountingBlockDate { get; set; }
         public bool? CalcInvoice { get; set; }
-        public int? InvoiceNumberLength { get; set; }
+        public int InvoiceNumberLength { get; set; }
     }
 }

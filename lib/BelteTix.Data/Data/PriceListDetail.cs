@@ -21,7 +21,7 @@ namespace BelteTix.Data
         public string PacketRemark { get; set; }
         public int PacketType { get; set; }
         public double Rate { get; set; }
-        public decimal SalePrice { get; set; }
+        public double SalePrice { get; set; }
         public DateTime StayDate { get; set; }
         public int StayDay { get; set; }
         public string Type { get; set; }

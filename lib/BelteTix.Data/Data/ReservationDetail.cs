@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }
         public int AccommodationTypeId { get => accommodationTypeId_; set => Set(ref accommodationTypeId_, value); }
-        public double? Adult { get => adult_; set => Set(ref adult_, value); }
+        public int? Adult { get => adult_; set => Set(ref adult_, value); }
         public double? Amount { get => amount_; set => Set(ref amount_, value); }
         public string ArrivalFlightCode { get => arrivalFlightCode_; set => Set(ref arrivalFlightCode_, value); }
         public int? ArrivalId { get => arrivalId_; set => Set(ref arrivalId_, value); }
@@ -61,7 +61,7 @@ namespace BelteTix.Data
         public int? DepartureId { get => departureId_; set => Set(ref departureId_, value); }
         public bool DontShowOnWebForBuy { get => dontShowOnWebForBuy_; set => Set(ref dontShowOnWebForBuy_, value); }
         public bool DontShowOnWebForSale { get => dontShowOnWebForSale_; set => Set(ref dontShowOnWebForSale_, value); }
-        public sbyte FirstPrice { get => firstPrice_; set => Set(ref firstPrice_, value); }
+        public double FirstPrice { get => firstPrice_; set => Set(ref firstPrice_, value); }
         public DateTime? FlightDate { get => flightDate_; set => Set(ref flightDate_, value); }
         public int? FlightId { get => flightId_; set => Set(ref flightId_, value); }
         public int FreeChild { get => freeChild_; set => Set(ref freeChild_, value); }
@@ -113,7 +113,7 @@ namespace BelteTix.Data
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get => reservationDetailCustomers_; set => Set(ref reservationDetailCustomers_, value); }
         public int? ReservationId { get => reservationId_; set => Set(ref reservationId_, value); }
         public string ReservationPackets { get => reservationPackets_; set => Set(ref reservationPackets_, value); }
-        public int ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
+        public byte? ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
         public decimal? ReservationSummary { get => reservationSummary_; set => Set(ref reservationSummary_, value); }
         public int? ReservationType { get => reservationType_; set => Set(ref reservationType_, value); }
         public bool ResState { get => resState_; set => Set(ref resState_, value); }
@@ -154,7 +154,7 @@ namespace BelteTix.Data
         private int? accommodationType_;
         private int? accommodationType1_;
         private int accommodationTypeId_;
-        private double? adult_;
+        private int? adult_;
         private double? amount_;
         private string arrivalFlightCode_;
         private int? arrivalId_;
@@ -206,7 +206,7 @@ namespace BelteTix.Data
         private int? departureId_;
         private bool dontShowOnWebForBuy_;
         private bool dontShowOnWebForSale_;
-        private sbyte firstPrice_;
+        private double firstPrice_;
         private DateTime? flightDate_;
         private int? flightId_;
         private int freeChild_;
@@ -255,7 +255,7 @@ namespace BelteTix.Data
         private List<ReservationDetailCustomer> reservationDetailCustomers_;
         private int? reservationId_;
         private string reservationPackets_;
-        private int reservationStatus_;
+        private byte? reservationStatus_;
         private decimal? reservationSummary_;
         private int? reservationType_;
         private bool resState_;
@@ -294,16 +294,16 @@ namespace BelteTix.Data
         private string webHotelRemark_;
         public bool Cancel { get => cancel_; set => Set(ref cancel_, value); }
         public bool Desicions { get => desicions_; set => Set(ref desicions_, value); }
-        public string Direction { get => direction_; set => Set(ref direction_, value); }
-        public string InfCompany { get => infCompany_; set => Set(ref infCompany_, value); }
-        public string ReservationDetailSamo { get => reservationDetailSamo_; set => Set(ref reservationDetailSamo_, value); }
+        public ReservationDirection Direction { get => direction_; set => Set(ref direction_, value); }
+        public int? InfCompany { get => infCompany_; set => Set(ref infCompany_, value); }
+        public ReservationDetailSamo ReservationDetailSamo { get => reservationDetailSamo_; set => Set(ref reservationDetailSamo_, value); }
         public string ReservationDetailServices { get => reservationDetailServices_; set => Set(ref reservationDetailServices_, value); }
         public int Type { get => type_; set => Set(ref type_, value); }
         private bool cancel_;
         private bool desicions_;
-        private string direction_;
-        private string infCompany_;
-        private string reservationDetailSamo_;
+        private ReservationDirection direction_;
+        private int? infCompany_;
+        private ReservationDetailSamo reservationDetailSamo_;
         private string reservationDetailServices_;
         private int type_;
     }

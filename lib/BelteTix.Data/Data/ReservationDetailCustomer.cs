@@ -38,8 +38,8 @@ namespace BelteTix.Data
         public int? TrgTransferType { get; set; }
         public DateTime ArrivalFlightDate { get; set; }
         public int ArrivalFlightId { get; set; }
-        public string ArrivalFlights { get; set; }
-        public DateTime ArrivalTime { get; set; }
+        public int? ArrivalFlights { get; set; }
+        public string ArrivalTime { get; set; }
         public DateTime DepartureFlightDate { get; set; }
         public int DepartureFlightId { get; set; }
         public List<DetailCustomerService> DetailCustomerServices { get; set; }
@@ -47,7 +47,7 @@ namespace BelteTix.Data
         public string FilightArrival { get; set; }
         public int FlightDetailId { get; set; }
         public string Index { get; set; }
-        public string Input { get; set; }
+        public DateTime? Input { get; set; }
         public int OnlineId { get; set; }
         public int OperatorId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
@@ -62,5 +62,9 @@ namespace BelteTix.Data
         public DateTime FlightDate { get; set; }
         public int FlightId { get; set; }
         public string LeavingTime { get; set; }
+        public int? DepartureFlights { get; set; }
+        public string DepartureTime { get; set; }
+        public string FilightDeparture { get; set; }
+        public int Id { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public DateTime? BirthDate { get; set; }
         public decimal? BuyAmount { get; set; }
         public string BuyRemark { get; set; }
-        public string CancelDate { get; set; }
+        public DateTime? CancelDate { get; set; }
         public bool CancelReservation { get; set; }
         public DateTime? CheckInDate { get; set; }
         public DateTime? CheckOutDate { get; set; }
@@ -47,7 +47,7 @@ namespace BelteTix.Data
         public string ImportType { get; set; }
         public string KalkisHavaalani { get; set; }
         public bool KayitVar { get; set; }
-        public int KontTipi { get; set; }
+        public string KontTipi { get; set; }
         public int? OdadakiKacinciKisi { get; set; }
         public int OdaSayisi { get; set; }
         public string OpConfirm { get; set; }
@@ -83,27 +83,5 @@ namespace BelteTix.Data
         public string VoucherNumber { get; set; }
         public string VoucherRemark { get; set; }
         public int? Yasi { get; set; }
-        public int AccomAdultCount { get; set; }
-        public DateTime? BDate { get; set; }
-        public string BFlight { get; set; }
-        public DateTime? Born { get; set; }
-        public DateTime? DateBeg { get; set; }
-        public DateTime? DateEnd { get; set; }
-        public DateTime? DDate { get; set; }
-        public string DFlight { get; set; }
-        public string DSrcPortAlias { get; set; }
-        public string DTrgPortAlias { get; set; }
-        public string Hotel { get; set; }
-        public string Meal { get; set; }
-        public string MrMrs { get; set; }
-        public string Name { get; set; }
-        public string Note { get; set; }
-        public int PaxIndex { get; set; }
-        public DateTime? ResDate { get; set; }
-        public string Room { get; set; }
-        public int RoomCount { get; set; }
-        public string Status { get; set; }
-        public string Surname { get; set; }
-        public string Voucher { get; set; }
     }
 }
