@@ -169,7 +169,7 @@ namespace BelteTix
                             Convert.ToDateTime(item.DTarih).Day, 0, 0, 0);
 
 
-                        var index = cusdet.ReservationDetailCustomers.Where(d => musteris.Contains(d.CustomerId)).Select(d => d.Index).ToList();
+                        var index = cusdet.ReservationDetailCustomers.Where(d => musteris.Contains(d.CustomerId.GetValueOrDefault())).Select(d => d.Index).ToList();
                         if (index.Count > 0)
                         {
                            // An arrival is accepted only on the check-in day itself.

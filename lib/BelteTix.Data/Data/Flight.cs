@@ -25,7 +25,7 @@ namespace BelteTix.Data
         public int Passive { get => passive_; set => Set(ref passive_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public DateTime RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
-        public int RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
+        public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
         public int Region { get => region_; set => Set(ref region_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }
         public int? RoundTrip { get => roundTrip_; set => Set(ref roundTrip_, value); }
@@ -52,7 +52,7 @@ namespace BelteTix.Data
         private int passive_;
         private int recId_;
         private DateTime recordDate_;
-        private int recordUser_;
+        private string recordUser_;
         private int region_;
         private string remark_;
         private int? roundTrip_;

@@ -16,7 +16,7 @@ namespace BelteTix.Data
         public DateTime? EndDate { get => endDate_; set => Set(ref endDate_, value); }
         public string GroupCode1 { get => groupCode1_; set => Set(ref groupCode1_, value); }
         public string GroupCode2 { get => groupCode2_; set => Set(ref groupCode2_, value); }
-        public int GroupCode3 { get => groupCode3_; set => Set(ref groupCode3_, value); }
+        public string GroupCode3 { get => groupCode3_; set => Set(ref groupCode3_, value); }
         public string GroupCode4 { get => groupCode4_; set => Set(ref groupCode4_, value); }
         public string GroupCode5 { get => groupCode5_; set => Set(ref groupCode5_, value); }
         public int HotelId { get => hotelId_; set => Set(ref hotelId_, value); }
@@ -47,7 +47,7 @@ namespace BelteTix.Data
         private DateTime? endDate_;
         private string groupCode1_;
         private string groupCode2_;
-        private int groupCode3_;
+        private string groupCode3_;
         private string groupCode4_;
         private string groupCode5_;
         private int hotelId_;

@@ -97,7 +97,7 @@ namespace BelteTix.Data
         public string? PacketRemark { get => packetRemark_; set => Set(ref packetRemark_, value); }
         public int PaidChild { get => paidChild_; set => Set(ref paidChild_, value); }
         public int PrintState { get => printState_; set => Set(ref printState_, value); }
-        public int ProductId { get => productId_; set => Set(ref productId_, value); }
+        public int? ProductId { get => productId_; set => Set(ref productId_, value); }
         public int? Quata { get => quata_; set => Set(ref quata_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public DateTime? RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
@@ -242,7 +242,7 @@ namespace BelteTix.Data
         private string? packetRemark_;
         private int paidChild_;
         private int printState_;
-        private int productId_;
+        private int? productId_;
         private int? quata_;
         private int recId_;
         private DateTime? recordDate_;

@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public DateTime? BirthDate { get; set; }
         public decimal? BuyAmount { get; set; }
         public string BuyRemark { get; set; }
-        public DateTime? CancelDate { get; set; }
+        public string CancelDate { get; set; }
         public bool CancelReservation { get; set; }
         public DateTime? CheckInDate { get; set; }
         public DateTime? CheckOutDate { get; set; }

@@ -28,7 +28,7 @@ namespace BelteTix.Samo.Data
         public string Surname { get; set; }
         public string Voucher { get; set; }
         public string AccomType { get; set; }
-        public DateTime? CancelDate { get; set; }
+        public string CancelDate { get; set; }
         public bool confirmed { get; set; }
     }
 }
