@@ -1,0 +1,16 @@
+// di: the room-type pair (room type id, accommodation remark) that the stop-sale checks build from
+// a stop sale's rooms before keying them by room type. The first commit uses it and lacks it.
+namespace BelteTix.Helpers.StopSale
+{
+    internal sealed class di<TValue, TAccommodationRemark>
+    {
+        public di(TValue value, TAccommodationRemark accommodationRemark)
+        {
+            Value = value;
+            AccommodationRemark = accommodationRemark;
+        }
+
+        public TValue Value { get; }
+        public TAccommodationRemark AccommodationRemark { get; }
+    }
+}
