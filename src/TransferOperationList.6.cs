@@ -13,25 +13,12 @@ using Renlator.Library;
 using Renlator.Library.Extensions;
 using BelteTix.Framework;
 using DevExpress.XtraLayout;
-using BelteTix.Gateway;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
-using BelteTix.Data.Types;
-using BelteTix.Integration;
-using BelteTix.SAMO;
-using BelteTix.Data.Attributes;
-using BelteTix.OnlyTransferModule;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
-using BelteTix.Frameworks.Utilities;
 using System.Linq;
-using BelteTix.Model;
-using BelteTix.Data.Firma;
-using BelteTix.Data.Helper;
-using BelteTixGateway.ViewModel;
-using BelteTix.Transfer;
 namespace BelteTix
 {
     public partial class TransferOperationList : DevExpress.XtraEditors.XtraForm
@@ -552,25 +539,5 @@ namespace BelteTix
 
 
         }
-        public List<TransferInfo> TransferInfoList;
-        bool musteri = false;
-        private SimpleButton simpleButton1;
-        private GridControl gridControlVoucher1;
-        private RadioGroup ServisradioGroup2;
-        private RadioGroup radioGroup1;
-        private GridView gridView3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView2;
-        private PopupContainerControl MusteripopupContainerControl1;
-        private CheckedComboBoxEdit checkedComboBoxEdit1;
-        private LookUpEdit OperatorLookup;
-        private SearchLookUpEdit MarketsearchLookUpEdit3;
-        private ComboBoxEdit OnlyTrcomboBoxEdit2;
-        private CheckEdit PricecheckEdit1;
-        private LookUpEdit lookUpEdit1;
-        private CheckedComboBoxEdit ServicelookUpEdit1;
-        private TextEdit DutyEnd;
-        private TextEdit DutyBegin;
-        private SearchLookUpEdit searchLookUpEdit1;
-        private LookUpEdit lookUpEdit2;
     }
 }

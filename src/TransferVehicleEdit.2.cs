@@ -400,7 +400,7 @@ namespace BelteTix
                 source.Add("ButtonFace");
                 foreach (string allColor in allColors)
                 {
-                    RenlatorColors renlatorColors = new RenlatorColors();
+                    SednaColors renlatorColors = new SednaColors();
                     renlatorColors.ColorName = allColor;
                     if (renlatorColors.ColorName.ToString().Trim().Length <= 15 && !source.Contains(allColor))
                         colorList.Add(renlatorColors);
@@ -414,7 +414,7 @@ namespace BelteTix
                     string lastColor = BelteTixMain.rClient.GetLastColor();
                     bool flag = false;
                     string str1 = "ActiveBorder";
-                    foreach (RenlatorColors renlatorColors in colorList)
+                    foreach (SednaColors renlatorColors in colorList)
                     {
                         if (flag)
                         {
@@ -432,7 +432,7 @@ namespace BelteTix
                     string lastColor = BelteTixMain.rClient.GetLastColor();
                     bool flag = false;
                     string str1 = "ActiveBorder";
-                    foreach (RenlatorColors renlatorColors in colorList)
+                    foreach (SednaColors renlatorColors in colorList)
                     {
                         if (flag)
                         {
@@ -505,6 +505,15 @@ namespace BelteTix
                 txtTabela.Enabled = false;
                 simpleButton1.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// An edit of a stored vehicle marks it changed; a new one stays new until it is saved.
+        /// </summary>
+        private void oTourVehicle_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (oTourVehicle.State != State.New && oTourVehicle.State != State.Changed)
+                oTourVehicle.State = State.Changed;
         }
     }
 }

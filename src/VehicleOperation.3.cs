@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using BelteTix.Data;
-using BelteTix.Framework.Dashboard.Models;
 using BelteTix.WebApiClient;
 using System.Collections.Generic;
 
@@ -47,6 +46,15 @@ namespace BelteTix
             public string GorevKodu { get; internal set; }
             public string GrupKodu { get; internal set; }
             public string OperasyonKodu { get; set; }
+        }
+
+        /// <summary>
+        /// The kind of cost a tour vehicle is booked under (TourVehicle.CostType): 0 is a tour's
+        /// vehicle, as GuideManagement reads it.
+        /// </summary>
+        enum CostType : byte
+        {
+            Transfer = 1
         }
     }
 }

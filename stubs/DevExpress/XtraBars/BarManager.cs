@@ -15,7 +15,7 @@ namespace DevExpress.XtraBars
     [Flags] public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
 
     /// <summary>Holds the bars, items and popup menus of one form and shows its bars.</summary>
-    public partial class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         int initCount;
         Control form;
@@ -51,6 +51,23 @@ namespace DevExpress.XtraBars
         {
             if (form == null) return;
             foreach (var bar in Bars) bar.Realize();
+            if (form is Form f && !shortcutsHooked)
+            {
+                shortcutsHooked = true;
+                f.KeyPreview = true;
+                f.KeyDown += OnFormKeyDown;
+            }
+        }
+
+        bool shortcutsHooked;
+
+        /// <summary>A key that is an item's ItemShortcut runs that item.</summary>
+        void OnFormKeyDown(object sender, KeyEventArgs e)
+        {
+            var item = Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key != Keys.None && i.ItemShortcut.Key == e.KeyData && i.Enabled && i.IsShown);
+            if (item == null) return;
+            e.Handled = true;
+            item.PerformClick();
         }
 
         internal BarDockControl DockControlFor(Bar bar)

@@ -112,7 +112,16 @@ namespace DevExpress.XtraEditors
             var p = Picker;
             p.Format = DateTimePickerFormat.Custom;
             p.ValueChanged += (s, e) => { if (!UpdatingInner) InnerChanged(FromPicker(p.Value)); };
+            // A date picked while the editor is empty may equal the picker's hidden value (no ValueChanged).
+            p.CloseUp += (s, e) => { if (EditValue == null) InnerChanged(FromPicker(p.Value)); };
             RefreshInner();
+        }
+
+        /// <summary>The shown date text ("" when empty).</summary>
+        public override string Text
+        {
+            get => Inner == null ? "" : EditValue is DateTime d ? d.ToString(ToPickerFormat(FormatString)) : "";
+            set => base.Text = value;
         }
 
         protected override Control CreateInner() => new DateTimePicker();
@@ -252,6 +261,13 @@ namespace DevExpress.XtraEditors
             RefreshInner();
         }
 
+        /// <summary>The shown time text ("" when empty).</summary>
+        public override string Text
+        {
+            get => Inner == null ? "" : EditValue is DateTime d ? d.ToString(Picker.CustomFormat) : "";
+            set => base.Text = value;
+        }
+
         protected override Control CreateInner() => new DateTimePicker();
         protected DateTimePicker Picker => (DateTimePicker)Inner;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
@@ -275,7 +291,8 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void ApplyProperties() { Picker.Enabled = !Properties.ReadOnly; base.ApplyProperties(); }
-        protected override void OnSpin(bool up) => Time = (EditValue is DateTime d ? d : DateTime.Today).AddMinutes(up ? 1 : -1);
+        /// <summary>The picker's own up/down buttons and keys change the time; Spin is only raised.</summary>
+        protected override void OnSpin(bool up) { }
     }
 
     /// <summary>One entry of a ComboBox that stands for a data row or an item.</summary>

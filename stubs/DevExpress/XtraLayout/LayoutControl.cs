@@ -23,7 +23,7 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
 
     /// <summary>Holds the controls of its items and lays them out one under another.</summary>
-    public partial class LayoutControl : ContainerControl, ISupportInitialize
+    public partial class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         LayoutControlGroup root;
         int updateCount;
@@ -56,6 +56,45 @@ namespace DevExpress.XtraLayout
 
         internal void Relayout() { if (updateCount == 0) PerformLayout(); }
 
+        /// <summary>Writes each named item's text, caption visibility, visibility, size and selected tab page as XML.</summary>
+        public void SaveLayoutToXml(string fileName)
+        {
+            new System.Xml.Linq.XElement("Layout", Items.Where(i => !string.IsNullOrEmpty(i.Name)).Select(i =>
+                new System.Xml.Linq.XElement("Item",
+                    new System.Xml.Linq.XAttribute("Name", i.Name),
+                    new System.Xml.Linq.XAttribute("Text", i.Text),
+                    new System.Xml.Linq.XAttribute("TextVisible", i.TextVisible),
+                    new System.Xml.Linq.XAttribute("Visibility", i.Visibility),
+                    new System.Xml.Linq.XAttribute("Hidden", HiddenItems.Contains(i)),
+                    new System.Xml.Linq.XAttribute("Width", i.Width),
+                    new System.Xml.Linq.XAttribute("Height", i.Height),
+                    i is TabbedControlGroup t ? new System.Xml.Linq.XAttribute("SelectedTabPageIndex", t.SelectedTabPageIndex) : null))).Save(fileName);
+        }
+
+        /// <summary>Puts back what SaveLayoutToXml wrote, for the items of this layout with those names.</summary>
+        public void RestoreLayoutFromXml(string fileName)
+        {
+            var root = System.Xml.Linq.XElement.Load(fileName);
+            BeginUpdate();
+            try
+            {
+                var items = Items;
+                foreach (var e in root.Elements("Item"))
+                {
+                    var item = items.FirstOrDefault(i => i.Name == (string)e.Attribute("Name"));
+                    if (item == null) continue;
+                    item.Text = (string)e.Attribute("Text") ?? item.Text;
+                    item.TextVisible = (bool?)e.Attribute("TextVisible") ?? item.TextVisible;
+                    if (Enum.TryParse((string)e.Attribute("Visibility"), out LayoutVisibility v)) item.Visibility = v;
+                    if ((int?)e.Attribute("Width") is int w && (int?)e.Attribute("Height") is int h) item.Size = new Size(w, h);
+                    bool hidden = (bool?)e.Attribute("Hidden") ?? false;
+                    if (hidden && !HiddenItems.Contains(item)) { item.Parent?.Items.Remove(item); HiddenItems.Add(item); }
+                    if (item is TabbedControlGroup t && (int?)e.Attribute("SelectedTabPageIndex") is int index) t.SelectedTabPageIndex = index;
+                }
+            }
+            finally { EndUpdate(); }
+        }
+
         bool arranging;
 
         protected override void OnLayout(LayoutEventArgs e)
@@ -76,6 +115,8 @@ namespace DevExpress.XtraLayout
             foreach (var pair in chrome) if (!shown.Contains(pair.Value)) pair.Value.Visible = false;
         }
 
+        int captionWidth;
+
         void ArrangeGroup(LayoutControlGroup group, int x, ref int y, int width, HashSet<Control> shown, bool isRoot)
         {
             if (!isRoot && group.GroupBordersVisible && group.TextVisible && !string.IsNullOrEmpty(group.Text))
@@ -88,6 +129,9 @@ namespace DevExpress.XtraLayout
                 y += caption.Height + 2;
             }
             int indent = !isRoot && group.GroupBordersVisible ? 8 : 0;
+            int outerCaptionWidth = captionWidth;
+            captionWidth = group.Items.OfType<LayoutControlItem>().Where(i => i.IsShown && i.TextVisible && i.TextLocation != Locations.Top && !string.IsNullOrEmpty(i.Text))
+                .Select(i => i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text, Font).Width + 6).DefaultIfEmpty(0).Max();
             foreach (var item in group.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X).ToList())
             {
                 if (!item.IsShown) continue;
@@ -95,6 +139,7 @@ namespace DevExpress.XtraLayout
                 else if (item is LayoutControlGroup sub) ArrangeGroup(sub, x + indent, ref y, width - indent, shown, false);
                 else if (item is LayoutControlItem lci) ArrangeItem(lci, x + indent, ref y, width - indent, shown);
             }
+            captionWidth = outerCaptionWidth;
         }
 
         void ArrangeTabs(TabbedControlGroup tabs, int x, ref int y, int width, HashSet<Control> shown)
@@ -125,13 +170,13 @@ namespace DevExpress.XtraLayout
         {
             var control = item.Control;
             int textWidth = 0;
-            bool textOnTop = item.TextLocation != null && item.TextLocation.ToString() == "Top";
+            bool textOnTop = item.TextLocation == Locations.Top;
             if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
             {
                 var label = Chrome<Label>(item);
                 label.Text = item.Text;
                 label.AutoSize = false;
-                int w = item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width + 6;
+                int w = Math.Max(captionWidth, item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, Font).Width + 6);
                 if (textOnTop || control == null)
                 {
                     label.SetBounds(x, y, width, label.PreferredHeight);
@@ -185,7 +230,7 @@ namespace DevExpress.XtraLayout
         public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
         public int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
         public Size TextSize { get; set; }
-        public object TextLocation { get; set; }
+        public Locations TextLocation { get; set; }
         public int TextToControlDistance { get; set; }
         public bool AllowHotTrack { get; set; }
         public Size MinSize { get; set; }

@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid.Views.Base
         IBindingList watchedList;
         PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
         readonly List<int> rows = new List<int>();
+        readonly Dictionary<int, int> handleOfIndex = new Dictionary<int, int>();
         bool rowsDirty = true;
         int pendingNewIndex = -1;
         readonly Dictionary<object, Dictionary<GridColumn, object>> unboundValues = new Dictionary<object, Dictionary<GridColumn, object>>(ReferenceComparer.Instance);
@@ -36,6 +37,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (watchedList != null) watchedList.ListChanged -= OnListChanged;
             if (dataSource is BindingSource oldBs) oldBs.PositionChanged -= OnBindingPositionChanged;
+            bool changed = !ReferenceEquals(source, dataSource);
             dataSource = source;
             dataMember = member ?? "";
             list = ResolveList(source, dataMember);
@@ -44,11 +46,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
             if (source is BindingSource bs) bs.PositionChanged += OnBindingPositionChanged;
             pendingNewIndex = -1;
-            unboundValues.Clear();
+            if (changed) unboundValues.Clear();
             if (Columns.Count == 0 && !IsInitializing && !(GridControl?.IsInitializing ?? false) && AutoPopulateColumns) PopulateColumns();
             rowsDirty = true;
             RaiseDataSourceChanged();
-            OnDataChanged(true);
+            OnDataChanged(changed);
         }
 
         /// <summary>Whether binding a source to a view without columns creates one per field.</summary>
@@ -111,6 +113,7 @@ namespace DevExpress.XtraGrid.Views.Base
             rowsDirty = false;
             if ((props == null || props.Count == 0) && list != null && list.Count > 0) props = ResolveProperties();
             rows.Clear();
+            handleOfIndex.Clear();
             if (list == null) return;
             if (pendingNewIndex >= list.Count) pendingNewIndex = -1;
             var filter = BuildFilter();
@@ -134,6 +137,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     return a.CompareTo(b);
                 });
             }
+            for (int h = 0; h < rows.Count; h++) handleOfIndex[rows[h]] = h;
         }
 
         object SortKey(int listIndex, GridColumn c)
@@ -335,8 +339,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             EnsureRows();
             if (dataSourceIndex >= 0 && dataSourceIndex == pendingNewIndex) return GridControl.NewItemRowHandle;
-            int h = rows.IndexOf(dataSourceIndex);
-            return h >= 0 ? h : GridControl.InvalidRowHandle;
+            return handleOfIndex.TryGetValue(dataSourceIndex, out var h) ? h : GridControl.InvalidRowHandle;
         }
 
         internal int[] GetListIndices() { EnsureRows(); return rows.ToArray(); }
@@ -345,28 +348,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int RowCount { get { EnsureRows(); return rows.Count; } }
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => GetDataSourceRowIndex(rowHandle) >= 0;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-        public bool IsRowVisible(int rowHandle) => IsValidRowHandle(rowHandle);
-        public int GetVisibleRowHandle(int rowVisibleIndex) => rowVisibleIndex >= 0 && rowVisibleIndex < RowCount ? rowVisibleIndex : GridControl.InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? (rowHandle == GridControl.NewItemRowHandle ? RowCount : rowHandle) : -1;
-        public int GetNextVisibleRow(int rowVisibleIndex) => rowVisibleIndex + 1 < RowCount ? rowVisibleIndex + 1 : GridControl.InvalidRowHandle;
-        public int GetPrevVisibleRow(int rowVisibleIndex) => rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < RowCount ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
-        public int GetRowLevel(int rowHandle) => 0;
         public int LocateByValue(string fieldName, object value) => LocateByValue(0, Columns.ColumnByFieldName(fieldName), value);
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
             if (column == null) return GridControl.InvalidRowHandle;
             for (int h = Math.Max(0, startRowHandle); h < RowCount; h++)
                 if (GridExpression.Compare(GetRowCellValue(h, column), value) == 0) return h;
-            return GridControl.InvalidRowHandle;
-        }
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
-        {
-            for (int h = Math.Max(0, startRowHandle); h < RowCount; h++)
-                if (GetRowCellDisplayText(h, column) == text) return h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -382,7 +372,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
-        public int GetFocusedDataSourceRowIndex() => GetDataSourceRowIndex(FocusedRowHandle);
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), column);
         public object GetRowCellValue(int rowHandle, string fieldName) => GetListSourceRowCellValue(GetDataSourceRowIndex(rowHandle), fieldName);
@@ -390,7 +379,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedValue() => FocusedColumn == null ? null : GetFocusedRowCellValue(FocusedColumn);
-        public object FocusedValue => GetFocusedValue();
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
@@ -401,7 +389,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
-        public string GetFocusedDisplayText() => FocusedColumn == null ? "" : GetFocusedRowCellDisplayText(FocusedColumn);
 
         /// <summary>The text a cell shows: the editor's text for the value (lookup display member,
         /// format), then the CustomColumnDisplayText handlers' say.</summary>
@@ -454,12 +441,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void RefreshRow(int rowHandle) => Invalidate();
         public void RefreshRowCell(int rowHandle, GridColumn column) => Invalidate();
-        public void InvalidateRow(int rowHandle) => Invalidate();
-        public void InvalidateRowCell(int rowHandle, GridColumn column) => Invalidate();
-        public void InvalidateRows() => Invalidate();
         public void UpdateTotalSummary() => Invalidate();
         public void UpdateSummary() => Invalidate();
-        public void UpdateGroupSummary() => Invalidate();
 
         // ---- adding and deleting rows ----
 
@@ -514,7 +497,7 @@ namespace DevExpress.XtraGrid.Views.Base
             pendingNewIndex = -1;
             rowsDirty = true;
             EnsureRows();
-            int h = rows.IndexOf(idx);
+            int h = handleOfIndex.TryGetValue(idx, out var nh) ? nh : -1;
             SetFocusedRowHandleCore(h >= 0 ? h : (rows.Count > 0 ? rows.Count - 1 : GridControl.InvalidRowHandle), GridControl.NewItemRowHandle, true);
             RaiseRowUpdated(h, row);
             LayoutChanged();
@@ -534,17 +517,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return false;
         }
 
-        public void CancelUpdateCurrentRow()
-        {
-            if (pendingNewIndex < 0) return;
-            var row = list[pendingNewIndex];
-            if (list is ICancelAddNew can) can.CancelNew(pendingNewIndex);
-            else if (row is IEditableObject eo) eo.CancelEdit();
-            if (list.Count > pendingNewIndex && list[pendingNewIndex] == row) list.RemoveAt(pendingNewIndex);
-            pendingNewIndex = -1;
-            rowsDirty = true;
-            OnDataChanged(false);
-        }
 
         /// <summary>Posts the open editor and, for the new item row, validates and keeps it.</summary>
         public virtual bool UpdateCurrentRow()
@@ -569,14 +541,12 @@ namespace DevExpress.XtraGrid.Views.Base
             int i = GetDataSourceRowIndex(rowHandle);
             if (i < 0) return;
             var row = list[i];
-            RaiseRowDeleting(rowHandle, row);
             if (row is DataRowView drv) drv.Delete();
             else list.RemoveAt(i);
             if (i == pendingNewIndex) pendingNewIndex = -1;
             else if (pendingNewIndex > i) pendingNewIndex--;
             selectedRows.Remove(RowKey(row));
             rowsDirty = true;
-            RaiseRowDeleted(rowHandle, row);
             OnDataChanged(false);
         }
 
