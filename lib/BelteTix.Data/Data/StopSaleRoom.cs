@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class StopSaleRoom : StateObject
     {
-        public int? Accommodation { get; set; }
+        public byte? Accommodation { get; set; }
         public string AccommodationRemark { get; set; }
         public int RecId { get; set; }
         public int RoomInformationId { get; set; }
