@@ -112,8 +112,11 @@ namespace BelteTix
         static int Authority(T row) => Convert.ToInt32(Get(row, "Authority") ?? 0);
         static int RecId(T row) => Convert.ToInt32(Get(row, "RecId") ?? 0);
 
+        /// <summary>Whether the user may do the action on the row: checked against the row's authority;
+        /// a kind of record without an authority is not checked.</summary>
         bool Allowed(T row, islemTipi action)
         {
+            if (typeof(T).GetProperty("Authority") == null) return true;
             string message = BelteTixMain.SecControl(formName, Authority(row), action);
             if (message.Length == 0) return true;
             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -126,9 +129,18 @@ namespace BelteTix
             T row = action == islemTipi.Yeni ? new T() : FocusedRow;
             if (row == null) return;
             if (action != islemTipi.Yeni && !Allowed(row, action)) return;
+            Edit(row, action);
+        }
+
+        /// <summary>Opens the editor of the row: the generated record editor, unless the screen has its own.</summary>
+        protected virtual void Edit(T row, islemTipi action)
+        {
             using (var editor = new CodeEditForm<T>(this, row, action))
                 editor.ShowDialog(this);
         }
+
+        /// <summary>Reads the rows again (the name the program's editors call on their list after a save).</summary>
+        public void datayenile() => RefreshRows();
 
         /// <summary>The message that stops a save, or empty: a required field left empty, or a code
         /// that another row already has.</summary>

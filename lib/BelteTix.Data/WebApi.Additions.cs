@@ -38,6 +38,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Name { get; set; }
         public int? CountryId { get; set; }
+        public int Authority { get; set; }
     }
 
     /// <summary>A field of a stored reservation that a reservation text changes.</summary>

@@ -114,7 +114,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The hotel's contracts of that side (1 sale, 0 buy) as id and remark; only active ones when asked; a market (0 = any).</summary>
         public List<ContractRemarkId> GetHotelContract(int hotelId, int buySale, bool activeOnly, int marketId)
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), activeOnly ? Active() : r => true).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
-        public List<HotelCompany> GetHotelGrouplist() => All<HotelCompany>();
+        public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
         public List<Hotel> GetHotellist() => All<Hotel>();
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(Copy<SearchHotelsRequest>(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();

@@ -58,7 +58,7 @@ namespace BelteTix.WebApiClient
         public List<Currency> GetCurrencylist() => All<Currency>();
         /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
         public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
-        public List<MyRemark> GetDefaultRemarkList() => All<MyRemark>();
+        public List<DefaultRemark> GetDefaultRemarkList() => All<DefaultRemark>();
         public void GetErrorSettingAsync(Action<List<ErrorSetting>> callback) => Async(All<ErrorSetting>, callback);
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
         public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("RateDate", null, date)).OrderByDescending(r => D(r, "RateDate")).FirstOrDefault();
@@ -117,7 +117,7 @@ namespace BelteTix.WebApiClient
         public List<UserGroup> GetUserGroupList() => All<UserGroup>();
         public List<Language> GetUserLanguages() => All<Language>();
         public List<User> GetUserlist() => All<User>();
-        public List<WebCustomer> GetWebUserlist() => All<WebCustomer>();
+        public List<WebUser> GetWebUserlist() => All<WebUser>();
         /// <summary>ErrorType 1 when rows of other kinds point at the record (a form's main record).</summary>
         public returnMessage IsUsedAnyWhere(string formName, int recId) => UsedAnywhere(formName, recId);
         /// <summary>Signs the user in: ErrorType 0 with the new login record's id when the code and password match an active user.</summary>

@@ -5,5 +5,7 @@ namespace BelteTix.Data
     {
         public string IBAN { get; set; }
         public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace BelteTix.Data
         public bool ManualUpdate { get; set; }
         public int RecId { get; set; }
         public string CurrencyName { get; set; }
+        public int Authority { get; set; }
     }
 }

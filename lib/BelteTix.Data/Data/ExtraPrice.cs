@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Code { get; set; }
         public string Remark { get; set; }
+        public int Authority { get; set; }
     }
 }

@@ -4,5 +4,8 @@ namespace BelteTix.Data
     public class HotelCategory
     {
         public string Code { get; set; }
+        public int RecId { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
     }
 }

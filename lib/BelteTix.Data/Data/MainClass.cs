@@ -4,5 +4,8 @@ namespace BelteTix.Data
     public class MainClass
     {
         public int ClassType { get; set; }
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace BelteTix.Data
         public string Remark { get; set; }
         public string Name { get; set; }
         public int Id { get; set; }
+        public int Authority { get; set; }
     }
 }

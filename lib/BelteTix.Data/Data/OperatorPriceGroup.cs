@@ -5,5 +5,7 @@ namespace BelteTix.Data
     {
         public string Code { get; set; }
         public int RecId { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
     }
 }

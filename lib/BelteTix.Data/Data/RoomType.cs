@@ -14,5 +14,6 @@ namespace BelteTix.Data
         public bool Check { get; set; }
         public int Id { get; set; }
         public int Name { get; set; }
+        public int Authority { get; set; }
     }
 }

@@ -12,10 +12,29 @@ namespace BelteTix.Data
         public bool UseVehicleManagement { get; set; }
     }
     public class TourExtra { }
-    public class HotelGroup { }
+    public class HotelGroup
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
     public class ShopCommissionParameter { }
     public class Product { }
-    public class WebUser { }
+    public class WebUser
+    {
+        public int RecId { get; set; }
+        public string UserCode { get; set; }
+        public string UserName { get; set; }
+        public string Password { get; set; }
+        public string Email { get; set; }
+        public int? OperatorId { get; set; }
+        public int Passive { get; set; }
+    }
     public class FuelCost { }
-    public class DefaultRemark { }
+    public class DefaultRemark
+    {
+        public int RecId { get; set; }
+        public string RemarkType { get; set; }
+        public string Remark { get; set; }
+    }
 }

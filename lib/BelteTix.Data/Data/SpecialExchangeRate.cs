@@ -8,5 +8,7 @@ namespace BelteTix.Data
         public DateTime BeginDate { get; set; }
         public int CurrencyId { get; set; }
         public DateTime EndDate { get; set; }
+        public int RecId { get; set; }
+        public double Rate { get; set; }
     }
 }

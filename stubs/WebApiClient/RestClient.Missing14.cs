@@ -1,0 +1,90 @@
+// Stand-in for the company's Web API service: the calls of the settings, users and code-list
+// screens (issue 14), on the local store.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Framework;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        public returnMessage DeleteAuthority(int recId) => Del<Authority>(recId);
+
+        public List<Bank> GetBanklist() => All<Bank>();
+        public returnMessage UpdateBank(Bank bank) => Put(bank);
+        public returnMessage DeleteBank(int recId) => Del<Bank>(recId);
+
+        public returnMessage DeleteBoard(int recId) => Del<Board>(recId);
+
+        public returnMessage UpdateCompany(Company company) => Put(company);
+        public returnMessage DeleteCompany(int recId) => Del<Company>(recId);
+
+        public returnMessage UpdateCountry(Country country) => Put(country);
+        public returnMessage DeleteCountry(int recId) => Del<Country>(recId);
+
+        public returnMessage UpdateCurrency(Currency currency) => Put(currency);
+        public returnMessage DeleteCurrency(int recId) => Del<Currency>(recId);
+
+        public returnMessage UpdateExtraPrice(ExtraPrice extraPrice) => Put(extraPrice);
+        public returnMessage DeleteExtraPrice(int recId) => Del<ExtraPrice>(recId);
+
+        public returnMessage UpdateFeature(Feature feature) => Put(feature);
+        public returnMessage DeleteFeature(int recId) => Del<Feature>(recId);
+
+        public returnMessage UpdateHotelCategory(HotelCategory category) => Put(category);
+        public returnMessage DeleteHotelCategory(int recId) => Del<HotelCategory>(recId);
+
+        public returnMessage UpdateHotelGroup(HotelGroup group) => Put(group);
+        public returnMessage DeleteHotelGroup(int recId) => Del<HotelGroup>(recId);
+
+        public returnMessage UpdateMarket(Market market) => Put(market);
+        public returnMessage DeleteMarket(int recId) => Del<Market>(recId);
+
+        public returnMessage UpdateOperatorPriceGroup(OperatorPriceGroup group) => Put(group);
+        public returnMessage DeleteOperatorPriceGroup(int recId) => Del<OperatorPriceGroup>(recId);
+
+        public returnMessage UpdateRoomType(RoomType roomType) => Put(roomType);
+        public returnMessage DeleteRoomType(int recId) => Del<RoomType>(recId);
+
+        public returnMessage UpdateSeason(Season season) => Put(season);
+        public returnMessage DeleteSeason(int recId) => Del<Season>(recId);
+
+        public returnMessage UpdateCity(City city) => Put(city);
+        public returnMessage DeleteCity(int recId) => Del<City>(recId);
+
+        public returnMessage UpdateLanguage(Language language) => Put(language);
+        public returnMessage DeleteLanguage(int recId) => Del<Language>(recId);
+
+        public returnMessage UpdateUserGroup(UserGroup group) => Put(group);
+        public returnMessage DeleteUserGroup(int recId) => Del<UserGroup>(recId);
+
+        public List<EmailTemplate> GetEmailTemplateList() => All<EmailTemplate>();
+        public returnMessage UpdateEmailTemplate(EmailTemplate template) => Put(template);
+        public returnMessage DeleteEmailTemplate(int recId) => Del<EmailTemplate>(recId);
+
+        public returnMessage UpdateTranslation(Translation translation) => Put(translation);
+        public returnMessage DeleteTranslation(int recId) => Del<Translation>(recId);
+
+        public returnMessage UpdateDefaultRemark(DefaultRemark remark) => Put(remark);
+        public returnMessage DeleteDefaultRemark(int recId) => Del<DefaultRemark>(recId);
+
+        public returnMessage UpdateMainClass(MainClass mainClass) => Put(mainClass);
+        public returnMessage DeleteMainClass(int recId) => Del<MainClass>(recId);
+
+        public returnMessage UpdateCurrencyRate(SpecialExchangeRate rate) => Put(rate);
+        public returnMessage DeleteCurrencyRate(int recId) => Del<SpecialExchangeRate>(recId);
+
+        public returnMessage UpdateWebUser(WebUser user) => Put(user);
+        public returnMessage DeleteWebUser(int recId) => Del<WebUser>(recId);
+
+        public List<AgencyNote> GetAgencyNoteList() => All<AgencyNote>();
+        public returnMessage UpdateAgencyNote(AgencyNote note) => Put(note);
+        public returnMessage DeleteAgencyNote(int recId) => Del<AgencyNote>(recId);
+
+        /// <summary>The sign-ins whose login day falls in [begin, end], newest first.</summary>
+        public List<BelteTix.Data.LoginInfo> GetLoginInfoList(DateTime begin, DateTime end) =>
+            Rows<LoginInfo>(Dates("LoginDate", begin, end)).Select(r => Copy<BelteTix.Data.LoginInfo>(r)).OrderByDescending(r => r.LoginDate).ToList();
+    }
+}
