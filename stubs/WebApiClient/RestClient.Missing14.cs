@@ -79,6 +79,22 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateWebUser(WebUser user) => Put(user);
         public returnMessage DeleteWebUser(int recId) => Del<WebUser>(recId);
 
+        /// <summary>An operator is deleted only when no stored row names it (OperatorId).</summary>
+        public returnMessage DeleteOperator(int recId) => DelUnused<Operator>("Operator", recId);
+        /// <summary>A hotel is deleted only when no stored row names it (HotelId).</summary>
+        public returnMessage DeleteHotel(int recId) => DelUnused<Hotel>("Hotel", recId);
+        public returnMessage DeleteGroupCard(int recId) => Del<GroupCard>(recId);
+        public List<IntegrationUser> GetIntegrationUsers() => All<IntegrationUser>();
+        public returnMessage DeleteIntegrationUser(int recId) => Del<IntegrationUser>(recId);
+        /// <summary>The contracts of the given hotels.</summary>
+        public List<Contract> GetContractsOfHotels(List<int> hotelIds) => Rows<Contract>(Where<Contract>(c => hotelIds.Contains(c.HotelId ?? 0)));
+
+        returnMessage DelUnused<T>(string name, int recId)
+        {
+            var used = UsedAnywhere(name, recId);
+            return IsOk(used) ? Del<T>(recId) : used;
+        }
+
         public List<AgencyNote> GetAgencyNoteList() => All<AgencyNote>();
         public returnMessage UpdateAgencyNote(AgencyNote note) => Put(note);
         public returnMessage DeleteAgencyNote(int recId) => Del<AgencyNote>(recId);
