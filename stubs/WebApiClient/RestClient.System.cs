@@ -95,7 +95,7 @@ namespace BelteTix.WebApiClient
         public List<PhotoSize> GetPhotoSize(int recId) => Rows<PhotoSize>(Opt("RecId", recId));
         public PivotReport GetPivotReport(int recId) => ById<PivotReport>(recId);
         public List<PivotReport> GetPivotReportList() => All<PivotReport>();
-        public List<ProductType> GetProductlist() => All<ProductType>();
+        public List<Product> GetProductlist() => All<Product>();
         public List<ProductPlanTemplate> GetProductTemplateList() => All<ProductPlanTemplate>();
         public List<Region> GetRegionlist() => All<Region>();
         public List<RegionsDuration> GetRegionsDurationList() => All<RegionsDuration>();

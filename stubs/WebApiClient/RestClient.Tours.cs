@@ -161,7 +161,7 @@ namespace BelteTix.WebApiClient
             Set(d, "TourDate1", date.Date);
             return Save(d);
         }
-        public List<TourPriceExtra> GetTourExtraList() => All<TourPriceExtra>();
+        public List<TourExtra> GetTourExtraList() => All<TourExtra>();
         public List<Tour> GetTourlist() => All<Tour>();
         public void GetTourlistAsync(Action<List<Tour>> callback) => Async(GetTourlist, callback);
         public List<TourPacket> GetTourPacketForTicket(int tourId) => Rows<TourPacket>(Eq("TourId", tourId));

@@ -18,6 +18,7 @@ namespace BelteTix.Data
         public State State { get => state_; set => Set(ref state_, value); }
         public DateTime TicketBeginDate { get => ticketBeginDate_; set => Set(ref ticketBeginDate_, value); }
         public DateTime TicketEndDate { get => ticketEndDate_; set => Set(ref ticketEndDate_, value); }
+        public int Authority { get; set; }
     
         private int adultPrice_;
         private int adultRate_;

@@ -29,5 +29,7 @@ namespace BelteTix.Data
         public List<ReservationCustomer> ReservationCustomers { get; set; }
         public string SurName { get; set; }
         public string Title { get; set; }
+        public string Phone { get; set; }
+        public string Email { get; set; }
     }
 }

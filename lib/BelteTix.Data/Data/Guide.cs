@@ -9,5 +9,10 @@ namespace BelteTix.Data
         public string GuideName { get; set; }
         public int RecId { get; set; }
         public int? Id { get; set; }
+        public int Authority { get; set; }
+        public int Passive { get; set; }
+        public int ChiefGuide { get; set; }
+        public int? GuideTypeId { get; set; }
+        public string Phone { get; set; }
     }
 }

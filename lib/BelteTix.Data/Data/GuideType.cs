@@ -3,8 +3,9 @@ namespace BelteTix.Data
 {
     public class GuideType
     {
-        public int GuideTypeRemark { get; set; }
-        public int GuidTypeCode { get; set; }
+        public string GuideTypeRemark { get; set; }
+        public string GuidTypeCode { get; set; }
         public int RecId { get; set; }
+        public int Authority { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace BelteTix.Data
         public int? RecId { get; set; }
         public string ServiceCode { get; set; }
         public string ServiceName { get; set; }
+        public int Authority { get; set; }
+        public int Passive { get; set; }
     }
 }

@@ -11,10 +11,21 @@ namespace BelteTix.Data
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
     }
-    public class TourExtra { }
+    public class TourExtra
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+    }
     public class HotelGroup { }
     public class ShopCommissionParameter { }
-    public class Product { }
+    public class Product
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
+    }
     public class WebUser { }
     public class FuelCost { }
     public class DefaultRemark { }

@@ -6,5 +6,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string ShopCode { get; set; }
         public string ShopName { get; set; }
+        public int Authority { get; set; }
+        public bool? Passive { get; set; }
     }
 }

@@ -4,5 +4,11 @@ namespace BelteTix.Data
     public class TicketAdd
     {
         public int GuideId { get; set; }
+        public int RecId { get; set; }
+        public string Serial { get; set; }
+        public int TicketNoBegin { get; set; }
+        public int TicketNoEnd { get; set; }
+        public int OperatorId { get; set; }
+        public System.DateTime AddDate { get; set; }
     }
 }

@@ -6,6 +6,8 @@ namespace BelteTix.Data
     public class TicketOwner : StateObject
     {
         public int Deleted { get; set; }
+        public int RecId { get; set; }
+        public System.DateTime? RecordDate { get; set; }
         public string Remark { get; set; }
         public State State { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]

@@ -4,7 +4,8 @@ namespace BelteTix.Data
     public class TourType
     {
         public int RecId { get; set; }
-        public int TourTypeCde { get; set; }
-        public int TourTypeName { get; set; }
+        public string TourTypeCde { get; set; }
+        public string TourTypeName { get; set; }
+        public int Authority { get; set; }
     }
 }

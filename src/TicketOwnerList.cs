@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using BelteTix.Data;
+using BelteTix.Framework;
+
+namespace BelteTix
+{
+    /// <summary>The quick ticket entries (Hızlı Bilet Girişi): each entry holds the tickets written
+    /// in one go. Deleting marks the entry deleted, and only when none of its tickets is live.</summary>
+    public class TicketOwnerList : CodeListForm<TicketOwner>
+    {
+        public TicketOwnerList() : base("TicketOwners", "Hızlı Bilet Girişi", null,
+            new CodeField("Remark", "Açıklama", true))
+        {
+        }
+
+        /// <summary>Reads the entries again; the ticket entry editor calls it after a save.</summary>
+        public void datayenile() => RefreshRows();
+
+        protected override List<TicketOwner> LoadRows() => BelteTixMain.rClient.GetTicketOwnerlist();
+        protected override returnMessage SaveRow(TicketOwner row) => BelteTixMain.rClient.UpdateTicketOwner(row, formName);
+        protected override returnMessage DeleteRow(TicketOwner row) => BelteTixMain.rClient.DeleteTicketOwner(row.RecId);
+    }
+}
