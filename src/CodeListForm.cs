@@ -114,6 +114,8 @@ namespace BelteTix
 
         bool Allowed(T row, islemTipi action)
         {
+            // A kind of record without an authority is not guarded per authority.
+            if (typeof(T).GetProperty("Authority") == null) return true;
             string message = BelteTixMain.SecControl(formName, Authority(row), action);
             if (message.Length == 0) return true;
             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -121,7 +123,7 @@ namespace BelteTix
         }
 
         /// <summary>Opens the record editor for a new row, or for the focused row to change or view.</summary>
-        public void Open(islemTipi action)
+        public virtual void Open(islemTipi action)
         {
             T row = action == islemTipi.Yeni ? new T() : FocusedRow;
             if (row == null) return;

@@ -5,5 +5,8 @@ namespace BelteTix.Data
     public class CodeDefault
     {
         public List<DefaultAccTypeDetail> DefaultAccTypeDetails { get; set; } = new List<DefaultAccTypeDetail>();
+        public int RecId { get; set; }
+        public string Kind { get; set; }
+        public int RoomTypeId { get; set; }
     }
 }

@@ -25,5 +25,7 @@ namespace BelteTix.Data
         public byte Child6End { get; set; }
         public decimal Child6Percent { get; set; }
         public double? Multiplier { get; set; }
+        public int RecId { get; set; }
+        public int RoomTypeId { get; set; }
     }
 }

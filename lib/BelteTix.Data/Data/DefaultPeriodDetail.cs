@@ -7,5 +7,7 @@ namespace BelteTix.Data
         public DateTime? BeginDate { get; set; }
         public DateTime? EndDate { get; set; }
         public byte PeriodType { get; set; }
+        public int RecId { get; set; }
+        public int SeasonId { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace BelteTix.Data
     public class DefaultPeriodTemplate
     {
         public List<DefaultPeriodDetail> DefaultPeriodDetails { get; set; }
+        public int RecId { get; set; }
+        public int SeasonId { get; set; }
     }
 }

@@ -5,6 +5,7 @@ namespace BelteTix.Data
     public class ProductPlanTemplate
     {
         public string Code { get; set; }
+        public int RecId { get; set; }
         public List<ProductPlanTemplateDetail> ProductPlanTemplateDetails { get; set; }
     }
 }

@@ -4,6 +4,8 @@ namespace BelteTix.Data
     public class ProductPlanTemplateDetail
     {
         public int BoardId { get; set; }
+        public int RecId { get; set; }
+        public string TemplateCode { get; set; }
         public int HotelId { get; set; }
         public int HotelRoomTypeId { get; set; }
         public int OperationType { get; set; }

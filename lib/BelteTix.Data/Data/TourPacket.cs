@@ -5,7 +5,7 @@ namespace BelteTix.Data
     {
         public Packet Packet { get; set; }
         public int Passive { get; set; }
-        public bool RecId { get; set; }
+        public int RecId { get; set; }
         public State State { get; set; }
         public int? SupplierId { get; set; }
         public int? TourId { get; set; }

@@ -10,5 +10,7 @@ namespace BelteTix.Data
         public string LastName { get; set; }
         public int RecId { get; set; }
         public string Title { get; set; }
+        public string Email { get; set; }
+        public string Phone { get; set; }
     }
 }
