@@ -124,7 +124,7 @@ namespace BelteTix
         }
 
         /// <summary>Opens the record editor for a new row, or for the focused row to change or view.</summary>
-        public void Open(islemTipi action)
+        public virtual void Open(islemTipi action)
         {
             T row = action == islemTipi.Yeni ? new T() : FocusedRow;
             if (row == null) return;

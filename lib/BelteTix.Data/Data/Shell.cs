@@ -11,7 +11,12 @@ namespace BelteTix.Data
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
     }
-    public class TourExtra { }
+    public class TourExtra
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+    }
     public class HotelGroup
     {
         public int RecId { get; set; }
@@ -19,7 +24,13 @@ namespace BelteTix.Data
         public string Name { get; set; }
     }
     public class ShopCommissionParameter { }
-    public class Product { }
+    public class Product
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
+    }
     public class WebUser
     {
         public int RecId { get; set; }
