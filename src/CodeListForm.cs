@@ -112,8 +112,11 @@ namespace BelteTix
         static int Authority(T row) => Convert.ToInt32(Get(row, "Authority") ?? 0);
         static int RecId(T row) => Convert.ToInt32(Get(row, "RecId") ?? 0);
 
-        bool Allowed(T row, islemTipi action)
+        /// <summary>Whether the user may do the action on the row; a kind of record without an authority
+        /// is not guarded by rights.</summary>
+        protected bool Allowed(T row, islemTipi action)
         {
+            if (typeof(T).GetProperty("Authority") == null) return true;
             string message = BelteTixMain.SecControl(formName, Authority(row), action);
             if (message.Length == 0) return true;
             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -126,6 +129,12 @@ namespace BelteTix
             T row = action == islemTipi.Yeni ? new T() : FocusedRow;
             if (row == null) return;
             if (action != islemTipi.Yeni && !Allowed(row, action)) return;
+            ShowEditor(row, action);
+        }
+
+        /// <summary>Opens the editor of the row: the generated editor, or the kind's own edit screen.</summary>
+        protected virtual void ShowEditor(T row, islemTipi action)
+        {
             using (var editor = new CodeEditForm<T>(this, row, action))
                 editor.ShowDialog(this);
         }

@@ -44,16 +44,12 @@ namespace BelteTix.WebApiClient
         public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "RecId"))).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), D(row, "TourDate") ?? DateTime.Today));
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
-        public List<string> GetFlightCompanyList(string code, string name) => Rows<Flight>(Like("FlightCode", code), Like("Company", name)).Select(f => S(f, "Company")).Where(s => s.Length > 0).Distinct().ToList();
         public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
         public List<FlightDay> GetFlightDays(int flightId) => Rows<FlightDay>(Eq("FlightId", flightId));
         public List<FlightInfo> GetFlightInfo(string code) => Rows<Flight>(Like("FlightCode", code)).Select(f => Copy<FlightInfo>(f)).ToList();
         public List<FlightInsurance> GetFlightInsurances() => All<FlightInsurance>();
         /// <summary>Flights whose code holds the text ("??" and "" ask for all); passive ones only when asked (1).</summary>
         public List<Flight> GetFlightList(string code, int passive) => Rows<Flight>(Like("FlightCode", code == "??" ? "" : code), Eq("Passive", passive));
-        public List<FlightPriceList> GetFlightPrices(FligtPriceRequest r) => Rows<FlightTicket>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(t => Copy<FlightPriceList>(t)).ToList();
-        public List<FlightTicketObject> GetFlightTicketList(FlightTicketSearchRequest r) => Rows<FlightTicket>(Opt("ReservationId", N(r, "ReservationId")), Opt("FlightId", N(r, "FlightId"))).Select(t => Copy<FlightTicketObject>(t)).ToList();
-        public List<VehicleDeposit> GetFuelCost(int vehicleId) => Rows<VehicleDeposit>(Opt("VehicleId", vehicleId));
         public FlightPriceList GetInsurancePrices(FligtPriceRequest r) => Copy<FlightPriceList>(Row<FlightInsurance>(Opt("RecId", N(r, "InsuranceId"))) ?? new FlightInsurance());
         /// <summary>The colour of the last vehicle job that has one.</summary>
         public string GetLastColor() => All<TourVehicle>().Where(v => S(v, "Color").Length > 0).OrderBy(IdOf).Select(v => S(v, "Color")).LastOrDefault() ?? "";

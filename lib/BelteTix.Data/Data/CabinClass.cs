@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class CabinClass
     {
+        public int RecId { get; set; }
+        public string ClassCode { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace BelteTix.Data
         public string DriverName { get; set; }
         public string DriverCode { get; set; }
         public int RecId { get; set; }
+        public int Authority { get; set; }
     }
 }

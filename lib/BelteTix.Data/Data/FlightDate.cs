@@ -18,5 +18,8 @@ namespace BelteTix.Data
         public int LuggageCap { get; set; }
         public State State { get; set; }
         public DateTime TakeOffTime { get; set; }
+        public int RecId { get; set; }
+        public int FlightId { get; set; }
+        public int CabinClassId { get; set; }
     }
 }

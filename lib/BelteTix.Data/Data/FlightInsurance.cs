@@ -6,5 +6,7 @@ namespace BelteTix.Data
     {
         public int RecId { get; set; }
         public string Name { get; set; }
+        public double InsurancePrice { get; set; }
+        public int CurrencyId { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public int? Id { get; set; }
         public bool Passive { get; set; }
         public int RecId { get; set; }
+        public int Authority { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace BelteTix.Data
         public int FromRegion { get; set; }
         public int ToRegion { get; set; }
         public int Duration { get; set; }
+        public int RecId { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace BelteTix.Data
         public string Remark { get; set; }
         public State State { get; set; }
         public int SType { get; set; }
+        public int Authority { get; set; }
     }
 }

@@ -16,6 +16,13 @@ namespace BelteTix.Data
     public class ShopCommissionParameter { }
     public class Product { }
     public class WebUser { }
-    public class FuelCost { }
+    public class FuelCost
+    {
+        public int RecId { get; set; }
+        public System.DateTime FuelDate { get; set; }
+        public int FuelType { get; set; }
+        public double Price { get; set; }
+        public int CurrencyId { get; set; }
+    }
     public class DefaultRemark { }
 }

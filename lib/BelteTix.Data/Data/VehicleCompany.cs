@@ -5,5 +5,6 @@ namespace BelteTix.Data
     {
         public int RecId { get; set; }
         public string FirmaCode { get; set; }
+        public int Authority { get; set; }
     }
 }

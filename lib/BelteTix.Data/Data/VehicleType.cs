@@ -9,5 +9,6 @@ namespace BelteTix.Data
         public string VehicleCode { get; set; }
         public bool UseAtOperation { get; set; }
         public string VehicleTypeCode { get; set; }
+        public int Authority { get; set; }
     }
 }
