@@ -109,3 +109,12 @@ namespace BelteTix.Data
         public decimal Price { get; set; }
     }
 }
+
+namespace BelteTix.Framework
+{
+    /// <summary>The name the vehicle card compares returnMessage.ErrorType with.</summary>
+    public static class errorType
+    {
+        public const int OK = 0;
+    }
+}

@@ -1,0 +1,11 @@
+namespace BelteTix
+{
+    public partial class VehicleList
+    {
+        partial void OpenVehicleEdit(islemTipi action, int recId)
+        {
+            using (var card = new VehicleEdit())
+                card.Show(action, recId);
+        }
+    }
+}
