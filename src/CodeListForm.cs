@@ -114,7 +114,7 @@ namespace BelteTix
 
         /// <summary>Whether the user may do the action on the row: checked against the row's authority;
         /// a kind of record without an authority is not checked.</summary>
-        bool Allowed(T row, islemTipi action)
+        protected bool Allowed(T row, islemTipi action)
         {
             if (typeof(T).GetProperty("Authority") == null) return true;
             string message = BelteTixMain.SecControl(formName, Authority(row), action);

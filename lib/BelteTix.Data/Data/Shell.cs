@@ -41,7 +41,14 @@ namespace BelteTix.Data
         public int? OperatorId { get; set; }
         public int Passive { get; set; }
     }
-    public class FuelCost { }
+    public class FuelCost
+    {
+        public int RecId { get; set; }
+        public System.DateTime FuelDate { get; set; }
+        public int FuelType { get; set; }
+        public double Price { get; set; }
+        public int CurrencyId { get; set; }
+    }
     public class DefaultRemark
     {
         public int RecId { get; set; }
