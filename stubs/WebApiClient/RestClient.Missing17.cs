@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
+using BelteTix.Framework;
 
 namespace BelteTix.WebApiClient
 {
@@ -98,6 +99,494 @@ namespace BelteTix.WebApiClient
                     Guests = string.Join(", ", (guests.TryGetValue(x.d.RecId, out var g) ? g : new List<Customer>()).Select(RptPerson)),
                     Remark = x.d.HotelRemark,
                 }).ToList();
+        }
+        // ---- money ----
+
+        Dictionary<int, string> RptCurrencies() => RptNames<Currency>(c => c.RecId, c => c.Code);
+
+        /// <summary>The amount in the local currency: times the currency's selling rate of the day (the
+        /// latest stored up to it); a base currency, no currency or no stored rate leaves it as it is.</summary>
+        decimal RptLocal(decimal amount, int? currencyId, DateTime? date, List<Currency> currencies, List<ExchangeRate> rates)
+        {
+            if (amount == 0 || !currencyId.HasValue || currencyId.Value <= 0 || currencies.Any(c => c.RecId == currencyId && c.IsBase))
+                return amount;
+            var day = (date ?? DateTime.Today).Date;
+            var rate = rates.Where(r => r.CurrId == currencyId && r.ExchangeDate.Date <= day).OrderByDescending(r => r.ExchangeDate).FirstOrDefault();
+            var value = rate == null ? 0 : (decimal)(rate.Selling ?? rate.Buying ?? 0);
+            return value > 0 ? Math.Round(amount * value, 2) : amount;
+        }
+
+        static decimal RptPercent(decimal part, decimal whole) => whole == 0 ? 0 : Math.Round(part * 100m / whole, 2);
+
+        // ---- priced reservations (_032_InvoiceListWithPrice) ----
+
+        /// <summary>The reservation details checking in in the period that carry a sale or buy price, with
+        /// both in the local currency and the profit.</summary>
+        public List<ReservationPriceRow> GetReservationPriceList(DateTime begin, DateTime end, int hotelId, int operatorId)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var names = RptCurrencies();
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            return RptDetails(begin, end, hotelId, operatorId)
+                .Where(x => (x.d.Amount ?? 0) != 0 || (x.d.BuyAmount ?? 0) != 0)
+                .OrderBy(x => x.d.CheckinDate).ThenBy(x => x.r?.Voucher)
+                .Select(x =>
+                {
+                    decimal sale = (decimal)(x.d.Amount ?? 0), buy = (decimal)(x.d.BuyAmount ?? 0);
+                    decimal saleLocal = RptLocal(sale, x.d.SaleCurrencyId, x.d.CheckinDate, currencies, rates), buyLocal = RptLocal(buy, x.d.BuyCurrencyId, x.d.CheckinDate, currencies, rates);
+                    return new ReservationPriceRow
+                    {
+                        ReservationId = x.d.ReservationId ?? 0, ReservationDetailId = x.d.RecId, Voucher = x.r?.Voucher,
+                        OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)), HotelName = RptName(hotels, x.d.HotelId),
+                        CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate, Nights = RptNights(x.d),
+                        Pax = (x.d.Adult ?? 0) + (x.d.Child ?? 0), SaleAmount = sale, SaleCurrency = RptName(names, x.d.SaleCurrencyId),
+                        BuyAmount = buy, BuyCurrency = RptName(names, x.d.BuyCurrencyId), SaleLocal = saleLocal, BuyLocal = buyLocal, Profit = saleLocal - buyLocal,
+                    };
+                }).ToList();
+        }
+
+        // ---- profit and loss by group (management reports, ReservationRevenueReport) ----
+
+        /// <summary>Sales, costs and profit in the local currency of the reservation details checking in
+        /// in the period (or, with a season, of the details whose contract is of that season), grouped
+        /// by "Hotel", "Operator", "Market", "Date", "Region" or "Reservation".</summary>
+        public List<RevenueRow> GetRevenueReport(string groupBy, DateTime? begin, DateTime? end, int hotelId, int operatorId, int seasonId)
+        {
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            var details = RptDetails(seasonId > 0 ? null : begin, seasonId > 0 ? null : end, hotelId, operatorId);
+            if (seasonId > 0)
+            {
+                var ofSeason = new HashSet<int>(All<Contract>().Where(c => c.SeasonId == seasonId).Select(c => c.RecId));
+                details = details.Where(x => ofSeason.Contains(x.d.ContractId ?? 0) || ofSeason.Contains(x.d.SaleContractId ?? 0) || ofSeason.Contains(x.d.BuyInvContractId ?? 0) || ofSeason.Contains(x.d.SaleInvContractId ?? 0)).ToList();
+            }
+            Func<(ReservationDetail d, Reservation r), int> group;
+            Func<int, (string code, string name)> label;
+            switch (groupBy)
+            {
+                case "Operator":
+                    var ops = All<Operator>().ToDictionary(o => o.RecId);
+                    group = x => RptOperatorOf(x.d, x.r);
+                    label = id => ops.TryGetValue(id, out var o) ? (o.OperatorCode, o.OperatorName) : ("", "");
+                    break;
+                case "Market":
+                    var marketOf = All<Operator>().ToDictionary(o => o.RecId, o => o.MarketId ?? 0);
+                    var markets = All<Market>().ToDictionary(m => m.RecId);
+                    group = x => marketOf.TryGetValue(RptOperatorOf(x.d, x.r), out var m) ? m : 0;
+                    label = id => markets.TryGetValue(id, out var market) ? (market.Code, market.Name ?? market.Remark) : ("", "");
+                    break;
+                case "Date":
+                    group = x => x.d.CheckinDate.HasValue ? (int)(x.d.CheckinDate.Value.Date - DateTime.MinValue).TotalDays : 0;
+                    label = days => (DateTime.MinValue.AddDays(days).ToString("yyyy-MM-dd"), DateTime.MinValue.AddDays(days).ToString("dd.MM.yyyy"));
+                    break;
+                case "Region":
+                    var regionOf = All<Hotel>().ToDictionary(h => h.RecId, h => h.RegionId);
+                    var regions = All<Region>().ToDictionary(r => r.RecId);
+                    group = x => regionOf.TryGetValue(x.d.HotelId ?? 0, out var rid) ? rid : 0;
+                    label = id => regions.TryGetValue(id, out var region) ? (region.RegionCode, region.RegionName) : ("", "");
+                    break;
+                case "Reservation":
+                    var hotelNames = RptHotels();
+                    var voucherOf = details.GroupBy(x => x.d.ReservationId ?? 0).ToDictionary(g => g.Key, g => (g.First().r?.Voucher ?? "", string.Join(", ", g.Select(x => RptName(hotelNames, x.d.HotelId)).Distinct())));
+                    group = x => x.d.ReservationId ?? 0;
+                    label = id => voucherOf[id];
+                    break;
+                default:
+                    var hotels = All<Hotel>().ToDictionary(h => h.RecId);
+                    group = x => x.d.HotelId ?? 0;
+                    label = id => hotels.TryGetValue(id, out var h) ? (h.HotelCode, h.HotelName) : ("", "");
+                    break;
+            }
+            return details.GroupBy(group)
+                .Select(g =>
+                {
+                    decimal sale = g.Sum(x => RptLocal((decimal)(x.d.Amount ?? 0), x.d.SaleCurrencyId, x.d.CheckinDate, currencies, rates));
+                    decimal cost = g.Sum(x => RptLocal((decimal)(x.d.BuyAmount ?? 0), x.d.BuyCurrencyId, x.d.CheckinDate, currencies, rates));
+                    var (code, name) = label(g.Key);
+                    return new RevenueRow
+                    {
+                        Code = code, Name = name,
+                        Reservations = g.Select(x => x.d.ReservationId ?? 0).Distinct().Count(), Rooms = g.Count(),
+                        Pax = g.Sum(x => (x.d.Adult ?? 0) + (x.d.Child ?? 0)), RoomNights = g.Sum(x => RptNights(x.d)),
+                        Sale = sale, Cost = cost, Profit = sale - cost, ProfitPercent = RptPercent(sale - cost, sale),
+                    };
+                }).OrderBy(r => r.Code).ThenBy(r => r.Name).ToList();
+        }
+
+        // ---- transfers without a price (_034_TransferWithoutPrice) ----
+
+        /// <summary>The guests' arrival and departure transfers (of the details checking in in the period)
+        /// that have no transfer price.</summary>
+        public List<TransferWithoutPriceRow> GetTransferWithoutPrice(DateTime begin, DateTime end, int hotelId, int operatorId)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var rows = new List<TransferWithoutPriceRow>();
+            var details = RptDetails(begin, end, hotelId, operatorId).ToDictionary(x => x.d.RecId);
+            foreach (var c in All<ReservationDetailCustomer>().Where(c => c.ReservationDetailId.HasValue && details.ContainsKey(c.ReservationDetailId.Value)))
+            {
+                var x = details[c.ReservationDetailId.Value];
+                void Add(string direction, DateTime? date) => rows.Add(new TransferWithoutPriceRow
+                {
+                    Voucher = x.r?.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)), HotelName = RptName(hotels, x.d.HotelId),
+                    Guest = RptPerson(c.Customer), Direction = direction, TransferDate = date, CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate,
+                });
+                if ((c.SrcTransfer ?? 0) > 0 && c.ArrTransferPrice == 0)
+                    Add("Geliş", c.SrcTransferDate == DateTime.MinValue ? x.d.CheckinDate : c.SrcTransferDate);
+                if ((c.TrgTransfer ?? 0) > 0 && c.DepTransferPrice == 0)
+                    Add("Dönüş", c.TrgTransferDate ?? x.d.CheckOutDate);
+            }
+            return rows.OrderBy(r => r.TransferDate).ThenBy(r => r.Voucher).ToList();
+        }
+
+        // ---- hotel confirmations (_061_ReservationConfirmGroupFilter) ----
+
+        /// <summary>Per hotel, the rooms checking in in the period that the hotel confirmed and those it has not.</summary>
+        public List<HotelConfirmRow> GetHotelConfirmReport(DateTime begin, DateTime end, int hotelId, int operatorId)
+        {
+            var hotels = RptHotels();
+            return RptDetails(begin, end, hotelId, operatorId).GroupBy(x => x.d.HotelId ?? 0)
+                .Select(g => new HotelConfirmRow
+                {
+                    HotelName = RptName(hotels, g.Key), Rooms = g.Count(),
+                    Confirmed = g.Count(x => (x.d.HtConfirme ?? 0) > 0), Unconfirmed = g.Count(x => (x.d.HtConfirme ?? 0) <= 0),
+                    ConfirmedPercent = RptPercent(g.Count(x => (x.d.HtConfirme ?? 0) > 0), g.Count()),
+                }).OrderBy(r => r.HotelName).ToList();
+        }
+
+        // ---- operators' reservations by record date (_062_OperatorReservationsByRecordDate) ----
+
+        /// <summary>Per operator, the reservations recorded in the period: reservations, rooms, people,
+        /// room nights and sales in the local currency.</summary>
+        public List<RevenueRow> GetOperatorReservationsByRecordDate(DateTime begin, DateTime end, int operatorId)
+        {
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            var ops = All<Operator>().ToDictionary(o => o.RecId);
+            return RptDetails(null, null, 0, operatorId).Where(x => x.r != null && In(x.r.RecordDate, begin, end))
+                .GroupBy(x => RptOperatorOf(x.d, x.r))
+                .Select(g =>
+                {
+                    var sale = g.Sum(x => RptLocal((decimal)(x.d.Amount ?? 0), x.d.SaleCurrencyId, x.d.CheckinDate, currencies, rates));
+                    return new RevenueRow
+                    {
+                        Code = ops.TryGetValue(g.Key, out var o) ? o.OperatorCode : "", Name = o?.OperatorName ?? "",
+                        Reservations = g.Select(x => x.r.RecId).Distinct().Count(), Rooms = g.Count(),
+                        Pax = g.Sum(x => (x.d.Adult ?? 0) + (x.d.Child ?? 0)), RoomNights = g.Sum(x => RptNights(x.d)), Sale = sale,
+                    };
+                }).OrderByDescending(r => r.Reservations).ThenBy(r => r.Name).ToList();
+        }
+
+        // ---- vouchers with more than one stay (_063_DuplicateVoucherList) ----
+
+        /// <summary>The stays (details checking in in the period) of the vouchers that have more than one.</summary>
+        public List<DuplicateVoucherRow> GetDuplicateVoucherList(DateTime begin, DateTime end, int operatorId)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            return RptDetails(begin, end, 0, operatorId).Where(x => !string.IsNullOrWhiteSpace(x.r?.Voucher))
+                .GroupBy(x => RptOperatorOf(x.d, x.r) + "|" + x.r.Voucher.Trim().ToUpperInvariant())
+                .Where(g => g.Count() > 1)
+                .SelectMany(g => g.OrderBy(x => x.d.CheckinDate).Select(x => new DuplicateVoucherRow
+                {
+                    Voucher = x.r.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)), HotelName = RptName(hotels, x.d.HotelId),
+                    CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate, Stays = g.Count(),
+                })).ToList();
+        }
+
+        // ---- daily prices (_067_ReservationDailyAmountFilter) ----
+
+        /// <summary>The daily price rows of the reservation details for the stay days in the period.</summary>
+        public List<DailyAmountRow> GetReservationDailyAmounts(DateTime begin, DateTime end, int hotelId, int operatorId)
+        {
+            var hotels = RptHotels();
+            var names = RptCurrencies();
+            return RptDetails(null, null, hotelId, operatorId)
+                .SelectMany(x => (x.d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(day => In(day.StayDate, begin, end)).Select(day => (x.d, x.r, day)))
+                .OrderBy(x => x.day.StayDate).ThenBy(x => x.d.RecId).ThenBy(x => x.day.BuySale)
+                .Select(x => new DailyAmountRow
+                {
+                    Voucher = x.r?.Voucher, HotelName = RptName(hotels, x.d.HotelId), StayDate = x.day.StayDate,
+                    Kind = x.day.BuySale == 0 ? "Alış" : "Satış", Amount = (decimal)(x.day.Amount ?? 0), Currency = RptName(names, x.day.CurrencyId),
+                }).ToList();
+        }
+
+        // ---- guests by age (_049_ArrivalInhouseCustomersFilter, _056_ChilAgesReportFilter) ----
+
+        /// <summary>The guest's age on the day: the stored age, else counted from the birth date.</summary>
+        static int? RptAge(Customer c, DateTime? on)
+        {
+            if (c == null) return null;
+            if (c.BirthDate.HasValue && c.BirthDate.Value.Year > 1900)
+            {
+                var day = (on ?? DateTime.Today).Date;
+                int age = day.Year - c.BirthDate.Value.Year;
+                return c.BirthDate.Value.Date > day.AddYears(-age) ? age - 1 : age;
+            }
+            return c.Age ?? c.CalcAge;
+        }
+
+        /// <summary>Each guest of the details with the detail and reservation.</summary>
+        List<(Customer c, ReservationDetail d, Reservation r)> RptDetailGuests(IEnumerable<(ReservationDetail d, Reservation r)> details)
+        {
+            var guests = RptGuests();
+            return details.SelectMany(x => (guests.TryGetValue(x.d.RecId, out var g) ? g : new List<Customer>()).Select(c => (c, x.d, x.r))).ToList();
+        }
+
+        /// <summary>The guests staying in the period (arriving in it when asked) whose age on arrival lies
+        /// in [minAge, maxAge] (maxAge 0 = no upper bound).</summary>
+        public List<GuestAgeRow> GetGuestsByAge(DateTime begin, DateTime end, int hotelId, int minAge, int maxAge, bool onlyArrivals)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var details = RptDetails(onlyArrivals ? begin : (DateTime?)null, onlyArrivals ? end : (DateTime?)null, hotelId, 0)
+                .Where(x => onlyArrivals || (x.d.CheckinDate.HasValue && x.d.CheckOutDate.HasValue && Overlaps(x.d.CheckinDate, x.d.CheckOutDate.Value.AddDays(-1), begin, end)));
+            return RptDetailGuests(details)
+                .Select(x => (x.c, x.d, x.r, age: RptAge(x.c, x.d.CheckinDate)))
+                .Where(x => x.age.HasValue && x.age.Value >= minAge && (maxAge <= 0 || x.age.Value <= maxAge))
+                .OrderBy(x => x.d.CheckinDate).ThenBy(x => x.age)
+                .Select(x => new GuestAgeRow
+                {
+                    Guest = RptPerson(x.c), Age = x.age, BirthDate = x.c.BirthDate, HotelName = RptName(hotels, x.d.HotelId), Voucher = x.r?.Voucher,
+                    OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)), CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate,
+                }).ToList();
+        }
+
+        /// <summary>Per hotel, the guests checking in in the period by their age on arrival: babies (under
+        /// babyAge), children (under childAge), elderly (elderlyAge and over) and the other adults; a guest
+        /// of no known age is an adult.</summary>
+        public List<AgeGroupRow> GetAgeGroupReport(DateTime begin, DateTime end, int hotelId, int babyAge, int childAge, int elderlyAge)
+        {
+            var hotels = RptHotels();
+            return RptDetailGuests(RptDetails(begin, end, hotelId, 0))
+                .Select(x => (hotel: x.d.HotelId ?? 0, age: RptAge(x.c, x.d.CheckinDate)))
+                .GroupBy(x => x.hotel)
+                .Select(g => new AgeGroupRow
+                {
+                    HotelName = RptName(hotels, g.Key),
+                    Baby = g.Count(x => x.age < babyAge),
+                    Child = g.Count(x => x.age >= babyAge && x.age < childAge),
+                    Elderly = g.Count(x => x.age >= elderlyAge),
+                    Adult = g.Count(x => !x.age.HasValue || (x.age >= childAge && x.age < elderlyAge)),
+                    Total = g.Count(),
+                }).OrderBy(r => r.HotelName).ToList();
+        }
+
+        // ---- extra services (_060_ExtraPriceFilter) ----
+
+        /// <summary>The priced extra services (invoice lines of an extra price) of the reservation details
+        /// checking in in the period, of the extra when one is given.</summary>
+        public List<ExtraServiceRow> GetExtraServiceReport(DateTime begin, DateTime end, int hotelId, int extraPriceId)
+        {
+            var hotels = RptHotels();
+            var names = RptCurrencies();
+            var extras = RptNames<ExtraPrice>(e => e.RecId, e => string.IsNullOrWhiteSpace(e.Remark) ? e.Code : e.Remark);
+            return RptDetails(begin, end, hotelId, 0)
+                .SelectMany(x => (x.d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(i => (i.ExtraPriceId ?? 0) > 0 && (extraPriceId <= 0 || i.ExtraPriceId == extraPriceId)).Select(i => (i, x)))
+                .OrderBy(p => p.x.d.CheckinDate)
+                .Select(p => new ExtraServiceRow
+                {
+                    Voucher = p.x.r?.Voucher, HotelName = RptName(hotels, p.x.d.HotelId), CheckinDate = p.x.d.CheckinDate, Extra = RptName(extras, p.i.ExtraPriceId),
+                    Kind = p.i.BuySale == 0 ? "Alış" : "Satış", Amount = (decimal)(p.i.Amount ?? 0), Currency = RptName(names, p.i.CurrencyId),
+                }).ToList();
+        }
+
+        // ---- payment and collection plan (_031_PayColPlanReportFilter) ----
+
+        /// <summary>The collections due from the operators (sale amounts) and the payments due to the hotels
+        /// (buy amounts) of the reservation details, by their due dates in the period.</summary>
+        public List<PayColPlanRow> GetPayColPlan(DateTime begin, DateTime end, bool collections, bool payments, int hotelId, int operatorId)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var names = RptCurrencies();
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            var rows = new List<PayColPlanRow>();
+            foreach (var x in RptDetails(null, null, hotelId, operatorId))
+            {
+                if (collections && (x.d.Amount ?? 0) != 0 && x.d.SaleDueDate.Year > 1900 && In(x.d.SaleDueDate, begin, end))
+                    rows.Add(new PayColPlanRow
+                    {
+                        DueDate = x.d.SaleDueDate, Kind = "Tahsilat", Party = RptName(operators, RptOperatorOf(x.d, x.r)), Voucher = x.r?.Voucher,
+                        Amount = (decimal)x.d.Amount.Value, Currency = RptName(names, x.d.SaleCurrencyId), LocalAmount = RptLocal((decimal)x.d.Amount.Value, x.d.SaleCurrencyId, x.d.SaleDueDate, currencies, rates),
+                    });
+                if (payments && (x.d.BuyAmount ?? 0) != 0 && x.d.BuyDueDate.Year > 1900 && In(x.d.BuyDueDate, begin, end))
+                    rows.Add(new PayColPlanRow
+                    {
+                        DueDate = x.d.BuyDueDate, Kind = "Ödeme", Party = RptName(hotels, x.d.HotelId), Voucher = x.r?.Voucher,
+                        Amount = (decimal)x.d.BuyAmount.Value, Currency = RptName(names, x.d.BuyCurrencyId), LocalAmount = RptLocal((decimal)x.d.BuyAmount.Value, x.d.BuyCurrencyId, x.d.BuyDueDate, currencies, rates),
+                    });
+            }
+            return rows.OrderBy(r => r.DueDate).ThenBy(r => r.Kind).ToList();
+        }
+
+        // ---- hotel invoices (_013_HotelInvoiceReportFilter) ----
+
+        /// <summary>The hotels' (purchase) invoices dated in the period, matched to reservation details.</summary>
+        public List<HotelInvoiceRow> GetHotelInvoiceReport(DateTime begin, DateTime end, int hotelId)
+        {
+            var hotels = RptHotels();
+            var names = RptCurrencies();
+            var details = RptDetails(null, null, hotelId, 0, true).ToDictionary(x => x.d.RecId);
+            return All<InvoiceMatch>()
+                .Where(m => (m.BuySale ?? 0) == 0 && details.ContainsKey(m.ResDetailId) && In(m.InvoiceDate, begin, end))
+                .OrderBy(m => m.InvoiceDate).ThenBy(m => m.InvoiceNo)
+                .Select(m => new HotelInvoiceRow
+                {
+                    InvoiceNo = m.InvoiceNo, InvoiceDate = m.InvoiceDate, HotelName = RptName(hotels, details[m.ResDetailId].d.HotelId), Voucher = details[m.ResDetailId].r?.Voucher,
+                    CheckinDate = details[m.ResDetailId].d.CheckinDate, Amount = (decimal)(m.CurrAmount ?? 0), Currency = RptName(names, m.CurrencyId),
+                    LocalAmount = (decimal)(m.LocalAmount ?? 0), Controlled = m.Control,
+                }).ToList();
+        }
+
+        // ---- contract packets (_021_HotelEbFilter, _065_ActiveContractList) ----
+
+        List<PacketListRow> RptPackets(IEnumerable<Contract> contracts, Func<Packet, bool> keep)
+        {
+            var hotels = RptHotels();
+            var seasons = RptNames<Season>(s => s.RecId, s => s.Code);
+            var list = contracts.ToList();
+            var byId = list.ToDictionary(c => c.RecId);
+            return All<Packet>().Where(p => byId.ContainsKey(p.ContractId ?? 0) && keep(p))
+                .Select(p => (p, c: byId[p.ContractId.Value]))
+                .OrderBy(x => RptName(hotels, x.c.HotelId)).ThenBy(x => x.p.PacketName)
+                .Select(x => new PacketListRow
+                {
+                    ContractId = x.c.RecId, PacketId = x.p.RecId, HotelName = RptName(hotels, x.c.HotelId), Season = RptName(seasons, x.c.SeasonId),
+                    BuySale = x.c.BuySale == 0 ? "Alış" : "Satış", ContractBegin = x.c.StayDateBegin, ContractEnd = x.c.StayDateEnd,
+                    PacketName = x.p.PacketName, StayDateBegin = x.p.StayDateBegin, StayDateEnd = x.p.StayDateEnd,
+                    SalesDateBegin = x.p.SalesDateBegin, SalesDateEnd = x.p.SalesDateEnd, Percent = x.p.PacketPercent ?? 0,
+                }).ToList();
+        }
+
+        /// <summary>The packets of the hotel's contracts of the season (buy or sale).</summary>
+        public List<PacketListRow> GetHotelPacketList(int hotelId, int seasonId, int buySale)
+            => RptPackets(All<Contract>().Where(c => (hotelId <= 0 || c.HotelId == hotelId) && (seasonId <= 0 || c.SeasonId == seasonId) && (c.BuySale ?? 0) == buySale), p => true);
+
+        /// <summary>The contracts (buy or sale) whose stay period holds the day, with their packets on sale
+        /// that day.</summary>
+        public List<PacketListRow> GetActiveContractPackets(DateTime day, int hotelId, int buySale)
+            => RptPackets(All<Contract>().Where(c => (hotelId <= 0 || c.HotelId == hotelId) && (c.BuySale ?? 0) == buySale && Overlaps(c.StayDateBegin, c.StayDateEnd, day, day)),
+                p => Overlaps(p.SalesDateBegin, p.SalesDateEnd, day, day));
+
+        // ---- quotas (AvailableQuota, QuotaControlAllHotels) ----
+
+        /// <summary>Each contract quota on each day of the period: its rooms, and the rooms of those types
+        /// (any type when the quota names none) that the hotel's reservations occupy that night.</summary>
+        List<QuotaDayRow> RptQuotaDays(DateTime begin, DateTime end, int hotelId)
+        {
+            var hotels = RptHotels();
+            var rooms = RptRoomTypes();
+            var contracts = All<Contract>().Where(c => hotelId <= 0 || c.HotelId == hotelId).ToDictionary(c => c.RecId);
+            var details = RptDetails(null, null, hotelId, 0);
+            var rows = new List<QuotaDayRow>();
+            foreach (var q in All<ContractQuota>().Where(q => contracts.ContainsKey(q.ContractId) && Overlaps(q.BeginDate, q.EndDate, begin, end)))
+            {
+                var contract = contracts[q.ContractId];
+                var types = (q.ContQuotaRooms ?? new List<ContQuotaRoom>()).Select(r => r.RoomTypeId).ToList();
+                for (var day = Max(begin, q.BeginDate); day <= Min(end, q.EndDate); day = day.AddDays(1))
+                {
+                    int sold = details.Count(x => x.d.HotelId == contract.HotelId && (types.Count == 0 || types.Contains(x.d.RoomTypeId ?? 0))
+                        && x.d.CheckinDate.HasValue && x.d.CheckOutDate.HasValue && x.d.CheckinDate.Value.Date <= day && x.d.CheckOutDate.Value.Date > day);
+                    rows.Add(new QuotaDayRow
+                    {
+                        HotelName = RptName(hotels, contract.HotelId), RoomTypes = string.Join(", ", types.Select(t => RptName(rooms, t))),
+                        Date = day, Quota = q.Quota ?? 0, Sold = sold, Remaining = (q.Quota ?? 0) - sold,
+                    });
+                }
+            }
+            return rows.OrderBy(r => r.HotelName).ThenBy(r => r.RoomTypes).ThenBy(r => r.Date).ToList();
+        }
+
+        /// <summary>The rooms left of the hotel's quotas on each day of the period.</summary>
+        public List<QuotaDayRow> GetAvailableQuota(DateTime begin, DateTime end, int hotelId) => RptQuotaDays(begin, end, hotelId);
+
+        /// <summary>The days of the period on which the hotels sold more rooms than their quota.</summary>
+        public List<QuotaDayRow> GetQuotaOverrun(DateTime begin, DateTime end, int hotelId) => RptQuotaDays(begin, end, hotelId).Where(r => r.Sold > r.Quota).ToList();
+
+        // ---- rooms sold under a stop sale (QuotaControlStopForm) ----
+
+        /// <summary>The reservations sold (recorded) after a stop sale was declared whose stay falls on the
+        /// stop's days, for the stop sales over the period; of the stop's room types when it names any.</summary>
+        public List<StopSaleSoldRow> GetStopSaleSoldList(DateTime begin, DateTime end, int hotelId)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var details = RptDetails(null, null, hotelId, 0);
+            var rows = new List<StopSaleSoldRow>();
+            foreach (var stop in All<ResStopSale>().Where(s => (hotelId <= 0 || s.HotelId == hotelId) && Overlaps(s.BeginDate, s.EndDate, begin, end)))
+            {
+                var types = (stop.StopSaleRooms ?? new List<StopSaleRoom>()).Where(r => r.RoomTypeId.HasValue).Select(r => r.RoomTypeId.Value).ToList();
+                foreach (var x in details.Where(x => x.d.HotelId == stop.HotelId && (types.Count == 0 || types.Contains(x.d.RoomTypeId ?? 0))
+                    && x.d.CheckinDate.HasValue && x.d.CheckOutDate.HasValue && Overlaps(x.d.CheckinDate, x.d.CheckOutDate.Value.AddDays(-1), stop.BeginDate, stop.EndDate)
+                    && (x.d.RecordDate ?? x.r?.RecordDate ?? DateTime.MinValue) >= stop.DeclareDate))
+                    rows.Add(new StopSaleSoldRow
+                    {
+                        HotelName = RptName(hotels, stop.HotelId), StopBegin = stop.BeginDate, StopEnd = stop.EndDate, DeclareDate = stop.DeclareDate,
+                        Voucher = x.r?.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)), CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate,
+                        SaleDate = x.d.RecordDate ?? x.r?.RecordDate,
+                    });
+            }
+            return rows.OrderBy(r => r.HotelName).ThenBy(r => r.CheckinDate).ToList();
+        }
+
+        // ---- quota requests (QuotaTempList) ----
+
+        /// <summary>The requests for more rooms that the hotels' over-quota sales need: each run of days on
+        /// which a contract quota's rooms sold exceed it, per hotel and quota room type, with the largest
+        /// number of rooms over; confirmed when a confirmation of that hotel, room type and period is
+        /// stored. Of the hotel and region asked, over the quota days asked (default: from today on, a
+        /// year), only the waiting ones when asked.</summary>
+        public List<TempQuota> GetTempQuotaRequests(TempQuotaRequest r)
+        {
+            var regionOf = All<Hotel>().ToDictionary(h => h.RecId, h => h.RegionId);
+            var hotelIdByName = All<Hotel>().GroupBy(h => (h.HotelName ?? "").Trim()).ToDictionary(g => g.Key, g => g.First().RecId);
+            var begin = r.QuotaDateBegin.Year > 1900 ? r.QuotaDateBegin.Date : DateTime.Today;
+            var end = r.QuotaDateEnd.Year > 1900 ? r.QuotaDateEnd.Date : begin.AddYears(1);
+            var confirmed = All<TempQuota>().Where(t => t.Confirmed).ToList();
+            var requests = new List<TempQuota>();
+            foreach (var run in RptQuotaDays(begin, end, r.HotelId).Where(d => d.Sold > d.Quota).GroupBy(d => d.HotelName + "|" + d.RoomTypes))
+            {
+                TempQuota current = null;
+                foreach (var day in run.OrderBy(d => d.Date))
+                {
+                    if (current == null || day.Date != current.EndDate.AddDays(1))
+                    {
+                        current = new TempQuota { HotelName = day.HotelName, HotelId = hotelIdByName.TryGetValue(day.HotelName, out var id) ? id : 0, RoomTypes = day.RoomTypes, BeginDate = day.Date, Quota = day.Quota };
+                        requests.Add(current);
+                    }
+                    current.EndDate = day.Date;
+                    current.Sold = Math.Max(current.Sold, day.Sold);
+                    current.Extra = Math.Max(current.Extra, day.Sold - day.Quota);
+                }
+            }
+            foreach (var q in requests)
+            {
+                var c = confirmed.FirstOrDefault(t => t.HotelId == q.HotelId && t.RoomTypes == q.RoomTypes && t.BeginDate.Date <= q.BeginDate && t.EndDate.Date >= q.EndDate && t.Extra >= q.Extra);
+                if (c == null) continue;
+                q.RecId = c.RecId;
+                q.Confirmed = true;
+                q.ConfirmUser = c.ConfirmUser;
+                q.ConfirmDate = c.ConfirmDate;
+            }
+            return requests.Where(q => r.RegionId <= 0 || (regionOf.TryGetValue(q.HotelId, out var region) && region == r.RegionId))
+                .Where(q => !r.OnlyWaiting || !q.Confirmed).OrderBy(q => q.BeginDate).ThenBy(q => q.HotelName).ToList();
+        }
+
+        /// <summary>Stores the user's confirmation of the request; ErrorType 3 when it is confirmed already.</summary>
+        public returnMessage ConfirmTempQuota(TempQuota request)
+        {
+            if (request == null) return Fail("Kayıt yok");
+            if (request.Confirmed) return Fail("Talep daha önce onaylanmış");
+            var c = new TempQuota
+            {
+                HotelId = request.HotelId, HotelName = request.HotelName, RoomTypes = request.RoomTypes, BeginDate = request.BeginDate, EndDate = request.EndDate,
+                Quota = request.Quota, Sold = request.Sold, Extra = request.Extra, Confirmed = true, ConfirmUser = UserName, ConfirmDate = DateTime.Now,
+            };
+            return Put(c);
         }
     }
 }

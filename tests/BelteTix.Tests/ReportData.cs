@@ -27,6 +27,15 @@ namespace BelteTix.Tests
             return o;
         }
 
+        /// <summary>One more stay (detail) of a stored reservation.</summary>
+        public static ReservationDetail Stay(ReservationDetail of, Hotel hotel, DateTime checkin, int nights, double adult, Action<ReservationDetail> more = null)
+        {
+            var d = new ReservationDetail { ReservationId = of.ReservationId, HotelId = hotel.RecId, CheckinDate = checkin, CheckOutDate = checkin.AddDays(nights), Adult = adult, ReservationStatus = 1 };
+            more?.Invoke(d);
+            d.RecId = BelteTixMain.rClient.UpdateReservationDetail(d).RecId;
+            return d;
+        }
+
         public static Customer Guest(string first, string last, DateTime? birth = null, int? age = null)
             => new Customer { FirstName = first, LastName = last, BirthDate = birth, Age = age };
 
@@ -48,11 +57,11 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Opens the report as MainForm opens it (modal), lets the test work on it, and closes it;
-        /// returns the texts of the message boxes it showed.</summary>
-        public static List<string> Modal<T>(T report, Action<T> work) where T : Form
+        /// returns the texts of the message boxes it showed (each answered as given).</summary>
+        public static List<string> Modal<T>(T report, Action<T> work, DialogResult answer = DialogResult.OK) where T : Form
         {
             Exception failed = null;
-            var shown = Dialogs.Answer(DialogResult.OK, () => report.ShowDialog(), d =>
+            var shown = Dialogs.Answer(answer, () => report.ShowDialog(), d =>
             {
                 try { work((T)d); }
                 catch (Exception e) { failed = e; }

@@ -23,4 +23,208 @@ namespace BelteTix.Data
         public string Guests { get; set; }
         public string Remark { get; set; }
     }
+    /// <summary>A priced reservation detail: sale and buy amounts in their currencies and in the local one.</summary>
+    public class ReservationPriceRow
+    {
+        public int ReservationId { get; set; }
+        public int ReservationDetailId { get; set; }
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+        public string HotelName { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
+        public int Nights { get; set; }
+        public double Pax { get; set; }
+        public decimal SaleAmount { get; set; }
+        public string SaleCurrency { get; set; }
+        public decimal BuyAmount { get; set; }
+        public string BuyCurrency { get; set; }
+        public decimal SaleLocal { get; set; }
+        public decimal BuyLocal { get; set; }
+        public decimal Profit { get; set; }
+    }
+
+    /// <summary>Sales, costs and profit (local currency) of the reservations of one group (a hotel, an
+    /// operator, a market, a day, a region, a reservation...).</summary>
+    public class RevenueRow
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public int Reservations { get; set; }
+        public int Rooms { get; set; }
+        public double Pax { get; set; }
+        public int RoomNights { get; set; }
+        public decimal Sale { get; set; }
+        public decimal Cost { get; set; }
+        public decimal Profit { get; set; }
+        public decimal ProfitPercent { get; set; }
+    }
+
+    /// <summary>A guest's arrival or departure transfer that has no price.</summary>
+    public class TransferWithoutPriceRow
+    {
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+        public string HotelName { get; set; }
+        public string Guest { get; set; }
+        public string Direction { get; set; }
+        public DateTime? TransferDate { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
+    }
+
+    /// <summary>The hotel's confirmed and unconfirmed rooms.</summary>
+    public class HotelConfirmRow
+    {
+        public string HotelName { get; set; }
+        public int Rooms { get; set; }
+        public int Confirmed { get; set; }
+        public int Unconfirmed { get; set; }
+        public decimal ConfirmedPercent { get; set; }
+    }
+
+    /// <summary>One stay of a voucher that has more than one.</summary>
+    public class DuplicateVoucherRow
+    {
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+        public string HotelName { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
+        public int Stays { get; set; }
+    }
+
+    /// <summary>One day's price of a reservation detail.</summary>
+    public class DailyAmountRow
+    {
+        public string Voucher { get; set; }
+        public string HotelName { get; set; }
+        public DateTime? StayDate { get; set; }
+        public string Kind { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+    }
+
+    /// <summary>A guest with age, stay and reservation.</summary>
+    public class GuestAgeRow
+    {
+        public string Guest { get; set; }
+        public int? Age { get; set; }
+        public DateTime? BirthDate { get; set; }
+        public string HotelName { get; set; }
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
+    }
+
+    /// <summary>A hotel's guests counted by age group.</summary>
+    public class AgeGroupRow
+    {
+        public string HotelName { get; set; }
+        public int Baby { get; set; }
+        public int Child { get; set; }
+        public int Adult { get; set; }
+        public int Elderly { get; set; }
+        public int Total { get; set; }
+    }
+
+    /// <summary>A priced extra service of a reservation detail.</summary>
+    public class ExtraServiceRow
+    {
+        public string Voucher { get; set; }
+        public string HotelName { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public string Extra { get; set; }
+        public string Kind { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+    }
+
+    /// <summary>A collection due from an operator or a payment due to a hotel.</summary>
+    public class PayColPlanRow
+    {
+        public DateTime DueDate { get; set; }
+        public string Kind { get; set; }
+        public string Party { get; set; }
+        public string Voucher { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+        public decimal LocalAmount { get; set; }
+    }
+
+    /// <summary>A hotel invoice matched to a reservation detail.</summary>
+    public class HotelInvoiceRow
+    {
+        public string InvoiceNo { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public string HotelName { get; set; }
+        public string Voucher { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+        public decimal LocalAmount { get; set; }
+        public bool Controlled { get; set; }
+    }
+
+    /// <summary>A packet of a hotel contract.</summary>
+    public class PacketListRow
+    {
+        public int ContractId { get; set; }
+        public int PacketId { get; set; }
+        public string HotelName { get; set; }
+        public string Season { get; set; }
+        public string BuySale { get; set; }
+        public DateTime? ContractBegin { get; set; }
+        public DateTime? ContractEnd { get; set; }
+        public string PacketName { get; set; }
+        public DateTime? StayDateBegin { get; set; }
+        public DateTime? StayDateEnd { get; set; }
+        public DateTime? SalesDateBegin { get; set; }
+        public DateTime? SalesDateEnd { get; set; }
+        public double Percent { get; set; }
+    }
+
+    /// <summary>A contract quota's rooms on one day: the quota, the rooms sold and those left.</summary>
+    public class QuotaDayRow
+    {
+        public string HotelName { get; set; }
+        public string RoomTypes { get; set; }
+        public DateTime Date { get; set; }
+        public int Quota { get; set; }
+        public int Sold { get; set; }
+        public int Remaining { get; set; }
+    }
+
+    /// <summary>A reservation sold for the days of a stop sale after the stop was declared.</summary>
+    public class StopSaleSoldRow
+    {
+        public string HotelName { get; set; }
+        public DateTime? StopBegin { get; set; }
+        public DateTime? StopEnd { get; set; }
+        public DateTime DeclareDate { get; set; }
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
+        public DateTime? SaleDate { get; set; }
+    }
+
+    /// <summary>A request for more rooms than a hotel's quota gives: a run of days on which the rooms sold
+    /// of a quota's room types exceed it (QuotaTempList confirms it; QuotaControlForm marks its days).</summary>
+    public class TempQuota
+    {
+        public int RecId { get; set; }
+        public int HotelId { get; set; }
+        public string HotelName { get; set; }
+        public string RoomTypes { get; set; }
+        public DateTime BeginDate { get; set; }
+        public DateTime EndDate { get; set; }
+        public int Quota { get; set; }
+        public int Sold { get; set; }
+        public int Extra { get; set; }
+        public bool Confirmed { get; set; }
+        public string ConfirmUser { get; set; }
+        public DateTime? ConfirmDate { get; set; }
+    }
 }
