@@ -474,23 +474,5 @@ namespace BelteTix
         {
             BelteTixMain.saveGrid(this.Name, InfoGridControl);
         }
-
-        /// <summary>
-        /// Row shape for a briefing line read by the save; InfoTarihi, GelisTarihi and Pax are
-        /// copied into each new GuideInfo.
-        /// </summary>
-        class MyInfo
-        {
-            public int RecId { get; set; }
-            public int GuideId { get; set; }
-            public DateTime InfoTarihi { get; set; }
-            public string OtelRehberi { get; set; }
-            public string TurKodu { get; set; }
-            public string Otel { get; set; }
-            public string OtelAdresi { get; set; }
-            public DateTime GelisTarihi { get; set; }
-            public int Pax { get; set; }
-            public bool Islendi { get; set; }
-        }
     }
 }

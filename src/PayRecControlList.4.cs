@@ -10,13 +10,6 @@ namespace BelteTix
 {
     public partial class PayRecControlList : XtraForm
     {
-        private DevExpress.XtraEditors.RadioGroup radioGroup1;
-        private DevExpress.XtraEditors.CheckEdit TransfercheckEdit1;
-        private DevExpress.XtraPivotGrid.PivotGridControl pivotGridControl2;
-        private DevExpress.XtraPivotGrid.PivotGridControl pivotGridControl1;
-        private DevExpress.XtraPivotGrid.PivotGridControl pivotGridControl3;
-        private DevExpress.XtraPivotGrid.PivotGridControl pivotGridControl21;
-        List<PayRecControl> oInvoiceList;
         /// <summary>
         /// Totals use only strictly positive amounts, so zero and negative values never reduce a
         /// sum. A currency id missing from currencyList shows as an empty Birim.

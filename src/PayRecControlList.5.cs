@@ -16,32 +16,6 @@ namespace BelteTix
     public partial class PayRecControlList : DevExpress.XtraEditors.XtraForm
     {
         #region Variables
-        private DevExpress.XtraGrid.GridControl gridlnvoice10;
-        private BindingSource Invoicelist;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView4;
-        private bool first;
-        private DevExpress.XtraBars.PopupMenu popupMenu1;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem21;
-        private DevExpress.XtraEditors.RadioGroup radioGroup1;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem10;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem14;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem15;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
-        private DevExpress.XtraEditors.TextEdit FaturatextEdit13;
-        private DevExpress.XtraEditors.ComboBoxEdit EbDurumcomboBoxEdit;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit1;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit2;
-        private DevExpress.XtraLayout.LayoutControl layoutControlPay0001;
-        private DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxRezType;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem26;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem28;
-        private List<BelteTix.Data.PayRecControl> oInvoiceList;
-        private List<PacketTypeInfo> oPacketTypeList;
-        private DevExpress.XtraBars.BarButtonItem bbi_Import;
-        private DevExpress.XtraBars.BarButtonItem bbi_ServiceCalc;
-        private DevExpress.XtraBars.BarButtonItem bbi_RenlatorImport;
         #endregion
 
         #region Events

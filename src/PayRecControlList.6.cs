@@ -20,20 +20,6 @@ namespace BelteTix
 {
     public partial class PayRecControlList : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gridView4;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colAmount;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colLocalAmount;
-        private DevExpress.XtraEditors.LookUpEdit OperatorGrplookUpEdit1;
-        private DevExpress.XtraEditors.LookUpEdit OtelGrplookUpEdit1;
-        private DevExpress.XtraEditors.RadioGroup radioGroup1;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTotAmountBalance;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colTotLocalAmountBalance;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn4;
-        private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit1;
-        private DevExpress.XtraEditors.SearchLookUpEdit OperatorsearchLookUpEdit2;
-        private DevExpress.XtraEditors.CheckEdit TransfercheckEdit1;
-        private List<PayRecControl> oInvoiceList;
 
         private void searchLookUpEdit2_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {

@@ -20,26 +20,7 @@ namespace BelteTix
 {
     public partial class TicketOwnerEdit : XtraForm
     {
-        Ticket newRow;
-        Ticket orjinalTicket;
-        private BandedGridView bandedGridView1;
-        private BandedGridColumn colHotel;
-        private BandedGridColumn colTicketNo;
-        private BandedGridColumn colCustomers;
-        private BandedGridColumn colTourPrice;
-        private BandedGridColumn colRecId1;
-        private BandedGridColumn colRecordDate;
-        private BandedGridColumn colRecordUser;
-        private BandedGridColumn colUpdateDate;
-        private BandedGridColumn colUpdateUser;
-        private BandedGridColumn colSuppliers;
-        private BandedGridColumn colTransferRegionId;
-        private BandedGridColumn colShops;
-        public bool AllowEdit = false;
-        private int lnOwnerId = 0;
-        List<int?> TicketId;
 
-        List<TicketInfo> TicketInfoList;
         /// <summary>
         /// Fills a new row with zero counts and amounts, empty child lists, today's sales date and
         /// the current owner, so later code can add to the lists without null checks.
