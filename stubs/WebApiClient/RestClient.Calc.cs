@@ -174,8 +174,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The tour's price for the ticket: adult, child and infant prices of its tour (and packet) valid on its tour date times its pax.</summary>
         decimal TicketPrice(Ticket t)
         {
-            var date = D(t, "TourDate") ?? D(t, "SaleDate") ?? DateTime.Today;
-            var price = Rows<TourPrice>(Eq("TourId", N(t, "TourId")), Opt("TourPacketId", N(t, "TourPacketId")), Active(), Dates("BeginDate", null, date), Dates("EndDate", date, null)).FirstOrDefault();
+            var (tourId, date, _) = TicketTour(t);
+            var price = Rows<TourPrice>(Eq("TourId", tourId), Opt("TourPacketId", N(t, "TourPacketId")), Active(), Dates("BeginDate", null, date), Dates("EndDate", date, null)).FirstOrDefault();
             if (price == null)
                 return 0;
             return N(t, "Adult") * N(price, "AdultPrice") + N(t, "Child") * N(price, "ChildPrice") + N(t, "Infant") * N(price, "InfantPrice");
@@ -184,8 +184,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The ticket with its extra price: the tour's extra prices valid on its tour date times its pax.</summary>
         Ticket TicketExtra(Ticket t)
         {
-            var date = D(t, "TourDate") ?? DateTime.Today;
-            var extra = Rows<TourPriceExtra>(Eq("TourId", N(t, "TourId")), Dates("BeginDate", null, date), Dates("EndDate", date, null))
+            var (tourId, date, _) = TicketTour(t);
+            var extra = Rows<TourPriceExtra>(Eq("TourId", tourId), Dates("BeginDate", null, date), Dates("EndDate", date, null))
                 .Sum(e => N(t, "Adult") * N(e, "AdultPrice") + N(t, "Child") * N(e, "ChildPrice"));
             Set(t, "ExtraPrice", extra);
             return t;
@@ -217,7 +217,7 @@ namespace BelteTix.WebApiClient
         DateTime TicketDateEdge(int which, IEnumerable<decimal> ticketIds)
         {
             var ids = ticketIds.Select(i => (int)i).ToList();
-            var dates = Rows<Ticket>(IdIn(ids)).Select(t => D(t, "TourDate")).Where(d => d.HasValue).Select(d => d.Value).ToList();
+            var dates = Rows<Ticket>(IdIn(ids)).Select(t => D(TourDateOf(t), "TourDate1")).Where(d => d.HasValue).Select(d => d.Value).ToList();
             if (dates.Count == 0)
                 return which == 0 ? DateTime.MaxValue.Date : DateTime.MinValue;
             return which == 0 ? dates.Min() : dates.Max();

@@ -13,10 +13,10 @@ namespace BelteTix.WebApiClient
         /// <summary>Adds to the ticket the tour's charges valid on its tour date that it does not have yet.</summary>
         public returnMessage AddNewTicketCharges(Ticket oTicket)
         {
-            var date = D(oTicket, "TourDate") ?? DateTime.Today;
+            var (tourId, date, subRegionId) = TicketTour(oTicket);
             var have = Rows<TicketCharge>(Eq("TicketId", IdOf(oTicket))).Select(c => N(c, "TourChargeId")).ToList();
             int added = 0;
-            foreach (var charge in GetChargeForTicket((int)N(oTicket, "TourId"), (int)N(oTicket, "SubRegionId"), date).Where(c => !have.Contains(IdOf(c))))
+            foreach (var charge in GetChargeForTicket(tourId, subRegionId, date).Where(c => !have.Contains(IdOf(c))))
             {
                 var tc = new TicketCharge();
                 Set(tc, "TicketId", IdOf(oTicket));
@@ -131,7 +131,7 @@ namespace BelteTix.WebApiClient
         public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("TicketOwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
         public List<Ticket> GetTicketlist(int tourDateId) => Rows<Ticket>(Eq("TourDateId", tourDateId));
         public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
-            => Rows<Ticket>(Dates("TourDate", begin, end), Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("SaleDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Opt("HotelSupplierId", hotelSupplierId));
+            => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), Opt("SubRegionId", subRegionId), Dates("SaleDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Opt("HotelSupplierId", hotelSupplierId));
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
         public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
         public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("ShopCalcControlId", shopCalcControlId));
@@ -216,9 +216,14 @@ namespace BelteTix.WebApiClient
         public void UpdateSupplierAsync(Supplier s, Action<returnMessage> callback) => Async(() => UpdateSupplier(s), callback);
         public void UpdateSupplierPrice(SupplierPrice p) => Put(p);
         public void UpdateSupplierPriceAsync(SupplierPrice p, Action<returnMessage> callback) => Async(() => Put(p), callback);
-        /// <summary>Stores the ticket with its customers, charges, shops and commissions.</summary>
+        /// <summary>Stores the ticket with its customers, charges, shops and commissions; with p2 (tour price) its tour price is
+        /// first worked out again from the tour's prices.</summary>
         public returnMessage UpdateTicket(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7 = 0, bool p8 = false, bool p9 = false, string formName = "", bool p11 = false, bool p12 = false, int p13 = 0)
-            => IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ticket);
+        {
+            if (p2)
+                Recalculated(ticket);
+            return IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ticket);
+        }
         public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
         public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
         public returnMessage UpdateTicketCommission(TicketCommission c) => Put(c);
@@ -297,7 +302,7 @@ namespace BelteTix.WebApiClient
             => Rows<ShoppingProduct>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd));
         /// <summary>The tickets that the report filters ask for.</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)
-            => Rows<Ticket>(Opt("TourId", tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SaleDate", saleBegin, saleEnd), Dates("TourDate", tourBegin, tourEnd), Opt("SubRegionId", subRegionId), Opt("HotelId", hotelId), Opt("Operator", operatorId));
+            => Rows<Ticket>(TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SaleDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), Opt("SubRegionId", subRegionId), Opt("HotelId", hotelId), Opt("Operator", operatorId));
         /// <summary>Commission totals of the tickets per guide: their commission rows summed.</summary>
         List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
             => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TicketId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();

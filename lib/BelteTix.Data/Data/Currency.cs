@@ -13,5 +13,7 @@ namespace BelteTix.Data
         public bool ManualUpdate { get; set; }
         public int RecId { get; set; }
         public string CurrencyName { get; set; }
+        public bool AmountPara { get; set; }
+        public string Unit { get; set; }
     }
 }

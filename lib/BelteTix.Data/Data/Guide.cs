@@ -9,5 +9,9 @@ namespace BelteTix.Data
         public string GuideName { get; set; }
         public int RecId { get; set; }
         public int? Id { get; set; }
+        public string Code { get; set; }
+        public string Code3 { get; set; }
+        public int? GuideType { get; set; }
+        public int? Lojman { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace BelteTix.Data
     public class GuideHotelInfo
     {
         public int HotelId { get; set; }
+        public System.DateTime BeginDate { get; set; }
+        public System.DateTime EndDate { get; set; }
     }
 }

@@ -57,5 +57,6 @@ namespace BelteTix.Data
         public int ArrivalNummer { get; set; }
         public int? DistrictId { get; set; }
         public int LineNummer { get; set; }
+        public bool Lojman { get; set; }
     }
 }

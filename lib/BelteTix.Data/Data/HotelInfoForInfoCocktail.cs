@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class HotelInfoForInfoCocktail
     {
+        public int HotelId { get; set; }
+        public string HotelName { get; set; }
+        public string HotelRegion { get; set; }
     }
 }

@@ -68,5 +68,7 @@ namespace BelteTix.Data
         private bool deleted_;
         private int id_;
         private int operatorId_;
+        public string Code1 { get; set; }
+        public int? FormGroupId { get; set; }
     }
 }

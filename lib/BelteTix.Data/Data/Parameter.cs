@@ -20,5 +20,24 @@ namespace BelteTix.Data
         public bool UpdateVehicleType { get; set; }
         public bool UseGroupCodeForTabelaOnVehicle { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public string Clients { get; set; }
+        public int CustomerEntryType { get; set; }
+        public int? DefaultOperator { get; set; }
+        public bool? IsCollectAllowEdit { get; set; }
+        public bool IsTicketOwnerForced { get; set; }
+        public string MailAddress { get; set; }
+        public int MailSend { get; set; }
+        public int NoAddTicketEntry { get; set; }
+        public int OperatorFromAdd { get; set; }
+        public string Password { get; set; }
+        public bool PayRecControlMultiRow { get; set; }
+        public int PortNo { get; set; }
+        public int? PortUse { get; set; }
+        public bool ShopCalControlChildAge { get; set; }
+        public string SmtpAdress { get; set; }
+        public int? SslUse { get; set; }
+        public bool TicketSlipNoForced { get; set; }
+        public bool? UseDefaultSelectionForWeb { get; set; }
+        public bool UseOnlyTransferInhouse { get; set; }
     }
 }

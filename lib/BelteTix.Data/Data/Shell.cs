@@ -10,11 +10,17 @@ namespace BelteTix.Data
         public bool TransferOperationIsBold { get; set; }
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public int CustomerEntryType { get; set; }
+        public int? DefaultOperator { get; set; }
+        public bool IsTicketOwnerForced { get; set; }
+        public int OperatorFromAdd { get; set; }
+        public System.DateTime? WorkingPeriodBegin { get; set; }
+        public System.DateTime? WorkingPeriodEnd { get; set; }
     }
     public class TourExtra { }
     public class HotelGroup { }
     public class ShopCommissionParameter { }
-    public class Product { }
+    public class Product { public int RecId { get; set; } }
     public class WebUser { }
     public class FuelCost { }
     public class DefaultRemark { }

@@ -6,5 +6,9 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string ShopCode { get; set; }
         public string ShopName { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
+        public bool? Passive { get; set; }
     }
 }

@@ -69,5 +69,6 @@ namespace BelteTix.Data
         private int supplierNecessary_;
         private string ticketRemark_;
         public bool Passive { get; set; }
+        public int TourType { get; set; }
     }
 }

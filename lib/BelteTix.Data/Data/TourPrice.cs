@@ -4,16 +4,16 @@ namespace BelteTix.Data
 {
     public class TourPrice : StateObject
     {
-        public sbyte AdultPrice { get; set; }
+        public double AdultPrice { get; set; }
         public int BabyAge1 { get; set; }
         public int BabyAge2 { get; set; }
-        public sbyte BabyPrice { get; set; }
+        public double BabyPrice { get; set; }
         public int BabyRate { get; set; }
         public DateTime BeginDate { get; set; }
         public int? BoardId { get; set; }
         public int ChildAge1 { get; set; }
         public int ChildAge2 { get; set; }
-        public sbyte ChildPrice { get; set; }
+        public double ChildPrice { get; set; }
         public int ChildRate { get; set; }
         public int Currency { get; set; }
         public DateTime EndDate { get; set; }

@@ -11,6 +11,7 @@ namespace BelteTix.Framework
         public int RecType { get; set; }
         public string Vocuher { get; set; }
         public string VoucherPrefix { get; set; }
+        public dynamic AppObject { get; set; }
 
         /// <summary>Codes some screens read off returnMessage itself.</summary>
         public static class ErrorTypes

@@ -1,0 +1,40 @@
+// Stand-in for the company's Web API service: what the tour, ticket, guide, shop and payment screens
+// need beyond RestClient.Tours.cs, done on the local store. A ticket reaches its tour, date and
+// sub-region through its tour date record (Ticket.TourDate is that record's id).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>The ticket's tour date record (its own TourDate1 when it carries one).</summary>
+        TourDate TourDateOf(object ticket) => V(ticket, "TourDate1") as TourDate ?? ById<TourDate>((long)N(ticket, "TourDate"));
+
+        /// <summary>The ticket's tour date falls in [begin, end] by day; a missing bound is open.</summary>
+        Cond TicketOn(DateTime? begin, DateTime? end)
+        {
+            var on = Dates("TourDate1", begin, end);
+            return r => on(TourDateOf(r) ?? new TourDate());
+        }
+
+        /// <summary>The ticket is on the tour (0 = any tour).</summary>
+        Cond TicketOfTour(int tourId) => tourId <= 0 ? (Cond)(r => true) : r => N(TourDateOf(r), "TourId") == tourId;
+
+        /// <summary>The ticket with its tour, tour date and sub-region filled from its tour date record.</summary>
+        (int tourId, DateTime date, int subRegionId) TicketTour(object ticket)
+        {
+            var td = TourDateOf(ticket);
+            return ((int)N(td, "TourId"), D(td, "TourDate1") ?? DateTime.Today, (int)N(td, "SubRegionId"));
+        }
+    
+        /// <summary>The ticket with its tour price worked out from the tour's prices.</summary>
+        Ticket Recalculated(Ticket ticket)
+        {
+            Set(ticket, "TourPrice", TicketPrice(ticket));
+            return ticket;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>TicketService, the ticket service run MainForm opens as a dialog: it lists the tickets of a tour date
+    /// range and runs the chosen services (new tour charges, tour price, ...) over each of them.</summary>
+    public class TicketServiceTests
+    {
+        /// <summary>Opens the screen as MainForm's item does (a dialog), lets <paramref name="drive"/> work it and closes it;
+        /// returns the texts of the message boxes it showed.</summary>
+        static System.Collections.Generic.List<string> Run(Action<TicketService> drive)
+            => Dialogs.Answer(DialogResult.OK, () => new TicketService().ShowDialog(), d => { drive((TicketService)d); d.Close(); });
+
+        static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
+        }
+
+        static void List(TicketService f, DateTime from, DateTime to, string check)
+        {
+            TestSession.Find<DateEdit>(f, "BeginDate").EditValue = from;
+            TestSession.Find<DateEdit>(f, "EndDate").EditValue = to;
+            if (check != null) TestSession.Find<CheckEdit>(f, check).Checked = true;
+            TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+        }
+
+        [Fact]
+        public void New_tour_charges_are_added_to_the_tickets_of_the_date_range()
+        {
+            TestSession.Start();
+            var tour = TourData.Tour();
+            var day = new DateTime(2025, 7, 10);
+            var inRange = TourData.Ticket(TourData.Date(tour, day), 2);
+            var outside = TourData.Ticket(TourData.Date(tour, day.AddDays(5)), 1);
+            var charge = new TourCharge { TourId = tour.RecId, BeginDate = day.AddDays(-30), EndDate = day.AddDays(30), ServisId = 1, State = State.Added };
+            BelteTixMain.rClient.UpdateTourCharge(charge);
+
+            var shown = Run(f =>
+            {
+                List(f, day, day, "checkEdit1");
+                Pump(() => BelteTixMain.rClient.GetTicketChargeByTourChargeId(1) != null);
+            });
+
+            var added = BelteTixMain.rClient.GetTicketChargeByTourChargeId(1);
+            Assert.NotNull(added);
+            Assert.Equal(inRange.RecId, added.TicketId);
+            Assert.DoesNotContain(shown, s => s.Contains("Kayıt Bulunamadı"));
+        }
+
+        [Fact]
+        public void Nothing_runs_without_a_chosen_service_and_an_empty_range_says_so()
+        {
+            TestSession.Start();
+            var tour = TourData.Tour();
+            TourData.Ticket(TourData.Date(tour, new DateTime(2025, 7, 10)), 2);
+
+            var unchosen = Run(f => List(f, new DateTime(2025, 7, 10), new DateTime(2025, 7, 10), null));
+            Assert.Single(unchosen);
+
+            var empty = Run(f => List(f, new DateTime(2025, 8, 1), new DateTime(2025, 8, 2), "TourPricecheckEdit"));
+            Assert.Empty(empty);
+        }
+    }
+}

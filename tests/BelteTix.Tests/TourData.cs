@@ -1,0 +1,32 @@
+using System;
+using System.Linq;
+using BelteTix.Data;
+
+namespace BelteTix.Tests
+{
+    /// <summary>Tours, tour dates and tickets stored through the Web API client, as the tour screens leave them.</summary>
+    static class TourData
+    {
+        public static Tour Tour(string code = "PAM", string name = "Pamukkale")
+        {
+            var tour = new Tour { TourCode = code, TourName = name, State = State.Added };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            BelteTixMain.tourList = BelteTixMain.rClient.GetTourlist();
+            return tour;
+        }
+
+        public static TourDate Date(Tour tour, DateTime day, int? subRegionId = null)
+        {
+            var date = new TourDate { TourId = tour.RecId, TourDate1 = day, SubRegionId = subRegionId, Capacity = 40, State = State.Added };
+            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { date });
+            return BelteTixMain.rClient.getTourDateList(day, day, 0, 0, tour.RecId, 0).Last();
+        }
+
+        public static Ticket Ticket(TourDate date, int adult, int child = 0, DateTime? sold = null)
+        {
+            var ticket = new Ticket { TourDate = date.RecId, Adult = adult, Child = child, SalesDate = sold ?? date.TourDate1.Value.AddDays(-1), State = State.Added };
+            ticket.RecId = BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false).RecId;
+            return ticket;
+        }
+    }
+}
