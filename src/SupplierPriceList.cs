@@ -17,14 +17,12 @@ namespace BelteTix
 {
     public partial class SupplierPriceList : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Tells the save callback whether the last save was a new row, an edit or a cancel.
-        /// </summary>
-        enum islemTipi { Yeni, Duzenleme, Iptal };
-
         CodeCaptioner oTool = new CodeCaptioner();
         List<TourPacket> PacketList = new List<TourPacket>();
 
+        /// <summary>
+        /// Tells the save callback whether the last save was a new row, an edit or a cancel.
+        /// </summary>
         private islemTipi islem;
         private SupplierPrice EditedPrice;
         private SupplierPrice OldOginalPrice;
@@ -281,7 +279,7 @@ namespace BelteTix
             }
 
             oTool.checklayoutRight("Suppliers", layoutControl1);
-            this.localize();
+            this.localize(false, Name);
         }
     }
 }

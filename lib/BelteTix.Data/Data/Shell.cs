@@ -20,7 +20,7 @@ namespace BelteTix.Data
     public class TourExtra { }
     public class HotelGroup { }
     public class ShopCommissionParameter { }
-    public class Product { public int RecId { get; set; } }
+    public class Product { public int RecId { get; set; } public string Remark { get; set; } }
     public class WebUser { }
     public class FuelCost { }
     public class DefaultRemark { }

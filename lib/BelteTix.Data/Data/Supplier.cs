@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class Supplier : StateObject
     {
-        public int? Authority { get; set; }
+        public int Authority { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
         public string SuplierCode { get; set; }

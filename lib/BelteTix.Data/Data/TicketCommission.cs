@@ -11,5 +11,7 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int TickecId { get; set; }
+        public System.DateTime? PayVoucherDate { get; set; }
+        public string PayVoucherNo { get; set; }
     }
 }
