@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public string CountryCode { get; set; }
         public string Name { get; set; }
         public int Authority { get; set; }
+        public string CountryName { get; set; }
     }
 }

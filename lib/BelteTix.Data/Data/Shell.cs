@@ -10,6 +10,12 @@ namespace BelteTix.Data
         public bool TransferOperationIsBold { get; set; }
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public int CustomerEntryType { get; set; }
+        public int? DefaultOperator { get; set; }
+        public bool IsTicketOwnerForced { get; set; }
+        public int OperatorFromAdd { get; set; }
+        public System.DateTime? WorkingPeriodBegin { get; set; }
+        public System.DateTime? WorkingPeriodEnd { get; set; }
     }
     public class TourExtra
     {

@@ -7,6 +7,9 @@ namespace BelteTix.Data
         public string ShopCode { get; set; }
         public string ShopName { get; set; }
         public int Authority { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
         public bool? Passive { get; set; }
     }
 }
