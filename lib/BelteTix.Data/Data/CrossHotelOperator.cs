@@ -16,11 +16,18 @@ namespace BelteTix.Data
         public string OperatorHotelCode { get; set; }
         public int OperatorRecId { get; set; }
         public int RecId { get; set; }
-        public string ReservationHotel { get; set; }
+        public Hotel ReservationHotel { get; set; }
         public DateTime SalesBegin { get; set; }
         public DateTime SalesEnd { get; set; }
         public int Season { get; set; }
         public string SourceId { get; set; }
         public State State { get; set; }
+        public int? CompanyId { get; set; }
+        public string CrossListValue { get; set; }
+        public string HotelCode { get; set; }
+        public int? HotelId { get; set; }
+        public string OperatorCode { get; set; }
+        public int? OperatorId { get; set; }
+        public string ShareedReservationNumber { get; set; }
     }
 }

@@ -31,5 +31,11 @@ namespace BelteTix.Data
         public string Title { get; set; }
         public string Phone { get; set; }
         public string Email { get; set; }
+        public string ArrivalFlight { get; set; }
+        public string ArrivalTransferType { get; set; }
+        public string DepartureFlight { get; set; }
+        public string DepartureTransferType { get; set; }
+        public bool HasArrivalTransfer { get; set; }
+        public bool HasDepartureTransfer { get; set; }
     }
 }

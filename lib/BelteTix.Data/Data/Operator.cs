@@ -70,5 +70,8 @@ namespace BelteTix.Data
         private int operatorId_;
         public string Code1 { get; set; }
         public int? FormGroupId { get; set; }
+        public string Code3 { get; set; }
+        public string InitiateCode { get; set; }
+        public string Name { get; set; }
     }
 }

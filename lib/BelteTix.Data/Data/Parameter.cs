@@ -39,5 +39,9 @@ namespace BelteTix.Data
         public bool TicketSlipNoForced { get; set; }
         public bool? UseDefaultSelectionForWeb { get; set; }
         public bool UseOnlyTransferInhouse { get; set; }
+        public double? AccomTaxRatio { get; set; }
+        public DateTime? AccountingBlockDate { get; set; }
+        public bool? CalcInvoice { get; set; }
+        public int? InvoiceNumberLength { get; set; }
     }
 }

@@ -28,6 +28,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Code { get; set; }
         public string Name { get; set; }
+        public bool? AllowSaleContract { get; set; }
     }
     public class ShopCommissionParameter { }
     public class Product
