@@ -357,7 +357,7 @@ namespace BelteTix
             int Base = 1;
 
             //Excel uygulaması ile aktif çalışma sayfa objelerini oluşturalım.
-            Excel.Application xlApp = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Excel.Application xlApp = new Excel.Application();
             xlApp.Workbooks.Add(System.Type.Missing);
             Excel._Worksheet xlWSheet = xlApp.ActiveSheet;
             xlWSheet.Cells.Borders.Color = Color.Plum;
@@ -469,7 +469,7 @@ namespace BelteTix
             int Base = 1;
 
             //Excel uygulaması ile aktif çalışma sayfa objelerini oluşturalım.
-            Excel.Application xlApp = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Excel.Application xlApp = new Excel.Application();
             xlApp.Workbooks.Add(System.Type.Missing);
             Excel._Worksheet xlWorkSheet = xlApp.ActiveSheet;
             xlWorkSheet.Cells.Borders.Color = Color.White;
@@ -690,7 +690,7 @@ namespace BelteTix
             }
         }
 
-        public static void ChangeControlDefaults(Control Owner)
+        public static void ChangeControlDefaults(this Control Owner)
         {
             Change(Owner);
         }
@@ -837,22 +837,9 @@ namespace BelteTix
 
         public static bool IsExcelInstall()
         {
-            // Only checks that the Excel ProgID is registered; the automation server is not
-            // started.
-            Type officeType = System.Type.GetTypeFromProgID("Excel.Application");
-
-            bool bRetVal=false;
-            
-            if (officeType == null)
-            {
-                bRetVal = false;
-            }
-            else
-            {
-                bRetVal = true;
-            }
-
-            return bRetVal;
+            // Excel's automation library is asked, not the registry (no ProgIDs under Mono); the
+            // automation server is not started.
+            return Renlator.Library.ExportExcelTool.IsExcelInstall();
         }
     }
 
