@@ -59,7 +59,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
         public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
         public List<MyRemark> GetDefaultRemarkList() => All<MyRemark>();
-        public void GetErrorSettingAsync(Action<List<ErrorSetting>> callback) => Async(All<ErrorSetting>, callback);
+        /// <summary>The company's error-mail settings (one record; a new one until saved).</summary>
+        public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(() => All<ErrorSetting>().FirstOrDefault() ?? new ErrorSetting(), callback);
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
         public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("RateDate", null, date)).OrderByDescending(r => D(r, "RateDate")).FirstOrDefault();
         public List<ExchangeRate> GetExchangeRatebyBank(int bankId, DateTime date) => Rows<ExchangeRate>(Opt("BankId", bankId), Dates("RateDate", date, date));
@@ -101,7 +102,9 @@ namespace BelteTix.WebApiClient
         public List<RegionsDuration> GetRegionsDurationList() => All<RegionsDuration>();
         public AgencyReport getReport(int recId) => ById<AgencyReport>(recId);
         /// <summary>The stored report designs of a report category.</summary>
-        public List<ReportInfo> getReportList(int category) => Rows<AgencyReport>(Eq("Category", category)).Select(r => Copy<ReportInfo>(r)).ToList();
+        /// <summary>The report layouts of a category, as the report helper compares them with its folder.</summary>
+        public List<ReportInfo> getReportList(int category) => Rows<AgencyReport>(Eq("ReportKategori", category))
+            .Select(r => new ReportInfo { recId = r.RecId, fileName = r.ReportFileName, hash = r.ReportHash, updateDate = r.UpdateDate, deleted = r.Deleted }).ToList();
         public List<RoomType> GetRoomTypelist() => All<RoomType>();
         public List<RoutePlanning> GetRoutePlanningList() => All<RoutePlanning>();
         public List<Season> GetSeasonlist() => All<Season>();
@@ -151,7 +154,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateCrossHotelList(List<CrossHotelOperator> crossHotels) => PutAll(crossHotels);
         public void UpdateCrossRegion(CrossRegion region) => Put(region);
         public void UpdateCrossRoomType(CrossRoomType room) => Put(room);
-        public void UpdateErrorSetting(List<ErrorSetting> settings) => PutAll(settings);
+        public void UpdateErrorSetting(ErrorSetting settings) => Put(settings);
         public void UpdateExchangeRate(List<ExchangeRate> rates) => PutAll(rates);
         public returnMessage UpdateFormGroup(FormGroup oGroup) => Put(oGroup);
         /// <summary>Stores a user's grid layout, replacing the one of the same user, form and grid.</summary>

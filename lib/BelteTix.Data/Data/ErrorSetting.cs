@@ -3,5 +3,13 @@ namespace BelteTix.Data
 {
     public class ErrorSetting
     {
+        public int RecId { get; set; }
+        public byte CaptureError { get; set; }
+        public string Smtp { get; set; }
+        public string Port { get; set; }
+        public string Sender { get; set; }
+        public string Password { get; set; }
+        public string Recivers { get; set; }
+        public State State { get; set; }
     }
 }
