@@ -59,7 +59,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
         public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
         public List<DefaultRemark> GetDefaultRemarkList() => All<DefaultRemark>();
-        public void GetErrorSettingAsync(Action<List<ErrorSetting>> callback) => Async(All<ErrorSetting>, callback);
+        public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(() => All<ErrorSetting>().FirstOrDefault() ?? new ErrorSetting(), callback);
         /// <summary>The company's error-mail settings (one record; a new one until saved).</summary>
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
         public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("RateDate", null, date)).OrderByDescending(r => D(r, "RateDate")).FirstOrDefault();

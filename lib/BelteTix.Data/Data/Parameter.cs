@@ -31,7 +31,7 @@ namespace BelteTix.Data
         public int OperatorFromAdd { get; set; }
         public string Password { get; set; }
         public bool PayRecControlMultiRow { get; set; }
-        public int PortNo { get; set; }
+        public int? PortNo { get; set; }
         public int? PortUse { get; set; }
         public bool ShopCalControlChildAge { get; set; }
         public string SmtpAdress { get; set; }
