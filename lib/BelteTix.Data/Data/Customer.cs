@@ -6,7 +6,7 @@ namespace BelteTix.Data
 {
     public class Customer : StateObject
     {
-        public byte? Age { get; set; }
+        public int? Age { get; set; }
         public int? Authority { get; set; }
         public DateTime? BirthDate { get; set; }
         public int? CalcAge { get; set; }
@@ -29,6 +29,8 @@ namespace BelteTix.Data
         public List<ReservationCustomer> ReservationCustomers { get; set; }
         public string SurName { get; set; }
         public string Title { get; set; }
+        public string Phone { get; set; }
+        public string Email { get; set; }
         public string ArrivalFlight { get; set; }
         public string ArrivalTransferType { get; set; }
         public string DepartureFlight { get; set; }

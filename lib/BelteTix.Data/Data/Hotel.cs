@@ -57,6 +57,7 @@ namespace BelteTix.Data
         public int ArrivalNummer { get; set; }
         public int? DistrictId { get; set; }
         public int LineNummer { get; set; }
+        public bool Lojman { get; set; }
         public string Address1 { get; set; }
         public int? BranchId { get; set; }
         public int? CompanyId { get; set; }

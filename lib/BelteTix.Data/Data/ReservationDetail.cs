@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }
         public int AccommodationTypeId { get => accommodationTypeId_; set => Set(ref accommodationTypeId_, value); }
-        public int? Adult { get => adult_; set => Set(ref adult_, value); }
+        public double? Adult { get => adult_; set => Set(ref adult_, value); }
         public double? Amount { get => amount_; set => Set(ref amount_, value); }
         public string ArrivalFlightCode { get => arrivalFlightCode_; set => Set(ref arrivalFlightCode_, value); }
         public int? ArrivalId { get => arrivalId_; set => Set(ref arrivalId_, value); }
@@ -154,7 +154,7 @@ namespace BelteTix.Data
         private int? accommodationType_;
         private int? accommodationType1_;
         private int accommodationTypeId_;
-        private int? adult_;
+        private double? adult_;
         private double? amount_;
         private string arrivalFlightCode_;
         private int? arrivalId_;
