@@ -70,6 +70,12 @@ namespace BelteTix.Data
         public int SatisFirmasi { get; set; }
     }
 
+    /// <summary>A service sold with a reservation detail.</summary>
+    public class ReservationDetailService
+    {
+        public int RecId { get; set; }
+    }
+
     /// <summary>One reservation of a Tui file with its guests; ReservationId links it to the
     /// reservation made from it.</summary>
     public class TuiReservation : StateObject

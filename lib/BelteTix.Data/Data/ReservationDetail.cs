@@ -297,14 +297,14 @@ namespace BelteTix.Data
         public ReservationDirection Direction { get => direction_; set => Set(ref direction_, value); }
         public int? InfCompany { get => infCompany_; set => Set(ref infCompany_, value); }
         public ReservationDetailSamo ReservationDetailSamo { get => reservationDetailSamo_; set => Set(ref reservationDetailSamo_, value); }
-        public string ReservationDetailServices { get => reservationDetailServices_; set => Set(ref reservationDetailServices_, value); }
+        public List<ReservationDetailService> ReservationDetailServices { get => reservationDetailServices_; set => Set(ref reservationDetailServices_, value); }
         public int Type { get => type_; set => Set(ref type_, value); }
         private bool cancel_;
         private bool desicions_;
         private ReservationDirection direction_;
         private int? infCompany_;
         private ReservationDetailSamo reservationDetailSamo_;
-        private string reservationDetailServices_;
+        private List<ReservationDetailService> reservationDetailServices_;
         private int type_;
     }
 }
