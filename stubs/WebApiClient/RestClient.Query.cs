@@ -36,7 +36,7 @@ namespace BelteTix.WebApiClient
             var forms = new List<string> { name };
             foreach (var (a, b) in new[] { ("Hotel", "Otel"), ("Currency", "Curr"), ("CheckOut", "Checkout"), ("Checkin", "CheckIn"), ("SaleDate", "SalesDate"),
                                            ("BeginDate", "StayDateBegin"), ("EndDate", "StayDateEnd"), ("BeginDate", "DateBegin"), ("EndDate", "DateEnd"),
-                                           ("ServiceType", "ServiceTypeId"), ("Cancel", "Deleted"), ("Status", "ReservationStatus") })
+                                           ("ServiceType", "ServiceTypeId"), ("Cancel", "Deleted"), ("Status", "ReservationStatus"), ("ReservationDetail", "ResDetail") })
                 if (name.Contains(a))
                     forms.Add(name.Replace(a, b));
             foreach (var f in forms)

@@ -18,5 +18,6 @@ namespace BelteTix.Data
         public string TaxNo { get; set; }
         public dynamic Voucher { get; set; }
         public bool Imported { get; set; }
+        public int? ReservationId { get; set; }
     }
 }
