@@ -205,5 +205,210 @@ namespace BelteTix.WebApiClient
         public List<GolfPacketPeriod> GetGolfPacketPeriods() => All<GolfPacketPeriod>();
         public returnMessage UpdateGolfPacketPeriod(GolfPacketPeriod row) => row.GameDateEnd < row.GameDateBegin ? Fail("Bitiş tarihi başlangıçtan küçük olamaz") : Put(row);
         public returnMessage DeleteGolfPacketPeriod(int recId) => Any<GolfReservationDetail>(Eq("SalePacketId", N(ById<GolfPacketPeriod>(recId) ?? new GolfPacketPeriod(), "PacketId")), Eq("GameTypeId", N(ById<GolfPacketPeriod>(recId) ?? new GolfPacketPeriod(), "GameTypeId"))) ? Fail("Paket rezervasyonlarda kullanılıyor") : Del<GolfPacketPeriod>(recId);
+        /// <summary>The reclamation invoices (invoice matches of source 1) of the invoice dates.</summary>
+        public List<InvoiceMatch> GetReclamations(DateTime begin, DateTime end) => Rows<InvoiceMatch>(Eq("SourceType", 1), Dates("InvoiceDate", begin, end));
+        public returnMessage DeleteInvoiceMatch(int recId) => Any<InvoiceMatch>(IdIs(recId), Eq("Lock", true)) ? Fail("Kilitli kayıt silinemez") : Del<InvoiceMatch>(recId);
+
+        /// <summary>One side (buy 0, sale 1) of the reservation lines checking in in the dates against
+        /// the invoices matched to them, with the control and lock marks of that side.</summary>
+        public List<ResInvoiceRow> GetResInvoiceControl(DateTime begin, DateTime end, byte buySale)
+        {
+            var rows = new List<ResInvoiceRow>();
+            foreach (var d in Rows<ReservationDetail>(Dates("CheckinDate", begin, end)).OrderBy(d => d.CheckinDate))
+            {
+                var matches = Rows<InvoiceMatch>(Eq("ResDetailId", d.RecId), Eq("BuySale", buySale));
+                var control = Row<InvoiceCalcControl>(Eq("ResDetailId", d.RecId), Eq("BuySale", buySale));
+                double amount = buySale == 0 ? d.BuyAmount ?? 0 : d.Amount ?? 0;
+                double invoiced = matches.Sum(m => m.CurrAmount ?? 0);
+                rows.Add(new ResInvoiceRow
+                {
+                    ReservationDetailId = d.RecId, Voucher = S(ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation(), "Voucher"),
+                    HotelId = d.HotelId ?? 0, CheckinDate = d.CheckinDate, CheckOutDate = d.CheckOutDate, BuySale = buySale,
+                    Amount = amount, InvoicedAmount = invoiced, Difference = Math.Round(amount - invoiced, 2),
+                    InvoiceNos = string.Join(", ", matches.Select(m => m.InvoiceNo).Where(n => !string.IsNullOrEmpty(n)).Distinct()),
+                    Control = control?.Control ?? false, Lock = control?.Lock ?? false,
+                });
+            }
+            return rows;
+        }
+        /// <summary>Marks the side of the lines checked (or not); a locked line is not changed.</summary>
+        public returnMessage SetResInvoiceControl(List<int> detailIds, byte buySale, bool control)
+        {
+            if (Any<InvoiceCalcControl>(In("ResDetailId", detailIds), Eq("BuySale", buySale), Eq("Lock", true)))
+                return Fail("Kilitli satırlar değiştirilemez");
+            foreach (var id in detailIds)
+                Upsert<InvoiceCalcControl>(r => Same(V(r, "ResDetailId"), id) && Same(V(r, "BuySale"), buySale), c => { c.ResDetailId = id; c.BuySale = buySale; c.Control = control; c.ControlDate = control ? DateTime.Now : (DateTime?)null; c.ControlUser = control ? UserName : null; });
+            return Ok();
+        }
+        /// <summary>Locks (or opens) the side of the lines.</summary>
+        public returnMessage LockResInvoiceControl(List<int> detailIds, byte buySale, bool lockIt)
+        {
+            foreach (var id in detailIds)
+                Upsert<InvoiceCalcControl>(r => Same(V(r, "ResDetailId"), id) && Same(V(r, "BuySale"), buySale), c => { c.ResDetailId = id; c.BuySale = buySale; c.Lock = lockIt; c.LockDate = lockIt ? DateTime.Now : (DateTime?)null; c.LockUser = lockIt ? UserName : null; });
+            return Ok();
+        }
+
+        /// <summary>The web tickets that wait to be taken in (pending, not deleted), by sale date.</summary>
+        public List<Ticket> GetPendingTickets(DateTime begin, DateTime end) => Rows<Ticket>(Eq("Pending", true), Eq("Deleted", 0), Dates("SalesDate", begin, end));
+        /// <summary>Takes the pending ticket in: it stops waiting and counts as a sold ticket.</summary>
+        public returnMessage AcceptPendingTicket(int recId) => Any<Ticket>(IdIs(recId), Eq("Pending", true)) ? SetWhere<Ticket>(IdIs(recId), ("Pending", false)) : Fail("Bilet bekleyen biletlerde yok");
+        public returnMessage RejectPendingTicket(int recId) => Any<Ticket>(IdIs(recId), Eq("Pending", true)) ? SetWhere<Ticket>(IdIs(recId), ("Deleted", 1)) : Fail("Bilet bekleyen biletlerde yok");
+
+        /// <summary>The customers of the tickets whose tour date lies in the dates.</summary>
+        public List<TourCustomerRow> GetTourCustomerDetails(DateTime begin, DateTime end, int tourId)
+        {
+            var rows = new List<TourCustomerRow>();
+            foreach (var date in Rows<TourDate>(Dates("TourDate1", begin, end), Opt("TourId", tourId)))
+                foreach (var ticket in Rows<Ticket>(Eq("TourDate", date.RecId), Eq("Deleted", 0)))
+                    foreach (var tc in Rows<TicketCustomer>(Eq("Ticket", ticket.RecId), Eq("Deleted", 0)))
+                    {
+                        var c = ById<Customer>(tc.Customer ?? 0) ?? new Customer();
+                        rows.Add(new TourCustomerRow
+                        {
+                            TicketId = ticket.RecId, Serial = ticket.Serial, TicketNo = ticket.TicketNo, TourId = date.TourId ?? 0, TourDate = date.TourDate1,
+                            HotelId = ticket.Hotel ?? 0, Room = ticket.Room, Voucher = tc.Voucher, CustomerName = (c.Name + " " + c.Surname).Trim(),
+                            BirthDate = c.BirthDate, Cancelled = tc.Cancel != 0,
+                        });
+                    }
+            return rows;
+        }
+
+        /// <summary>The services (tour charges) of the tour dates in the dates, with their pax and arrangement marks.</summary>
+        public List<TourServiceRow> GetTourServiceFollow(DateTime begin, DateTime end, int tourId)
+        {
+            var rows = new List<TourServiceRow>();
+            foreach (var date in Rows<TourDate>(Dates("TourDate1", begin, end), Opt("TourId", tourId)).OrderBy(d => d.TourDate1))
+                foreach (var charge in GetChargeForTicket(date.TourId ?? 0, date.SubRegionId ?? 0, date.TourDate1 ?? DateTime.Today))
+                {
+                    var follow = Row<TourServiceFollow>(Eq("TourDateId", date.RecId), Eq("TourChargeId", charge.RecId));
+                    rows.Add(new TourServiceRow
+                    {
+                        TourDateId = date.RecId, TourId = date.TourId ?? 0, TourDate = date.TourDate1, TourChargeId = charge.RecId,
+                        ServiceId = charge.ServisId, SupplierId = charge.SupplierId, Pax = date.Adult + date.Child + date.Baby,
+                        Arranged = follow?.Arranged ?? false, Remark = follow?.Remark,
+                    });
+                }
+            return rows;
+        }
+        public returnMessage UpdateTourServiceFollow(int tourDateId, int tourChargeId, bool arranged, string remark)
+            => Upsert<TourServiceFollow>(r => Same(V(r, "TourDateId"), tourDateId) && Same(V(r, "TourChargeId"), tourChargeId), f => { f.TourDateId = tourDateId; f.TourChargeId = tourChargeId; f.Arranged = arranged; f.Remark = remark; });
+
+        /// <summary>The reservations beginning in the dates with their sale amount (their lines'
+        /// amounts) and what was collected for them.</summary>
+        public List<ReservationCollectRow> GetReservationCollects(DateTime begin, DateTime end, string voucher)
+            => Rows<Reservation>(Dates("BeginDate", begin, end), Like("Voucher", voucher)).Select(r =>
+            {
+                double sale = Rows<ReservationDetail>(Eq("ReservationId", r.RecId)).Sum(d => d.Amount ?? 0);
+                double collected = Rows<CollectPayment>(Eq("ResId", r.RecId), Eq("Deleted", 0)).Sum(c => c.Amount);
+                return new ReservationCollectRow { ReservationId = r.RecId, Voucher = r.Voucher, BeginDate = r.BeginDate, OperatorId = r.OperatorId ?? 0, SaleAmount = sale, Collected = collected, Balance = Math.Round(sale - collected, 2) };
+            }).ToList();
+        public List<CollectPayment> GetReservationPayments(int reservationId) => Rows<CollectPayment>(Eq("ResId", reservationId), Eq("Deleted", 0));
+        /// <summary>Stores a collection of a reservation; it may not be more than the reservation's open balance.</summary>
+        public returnMessage AddReservationPayment(CollectPayment payment)
+        {
+            if (payment.Amount <= 0)
+                return Fail("Tutar giriniz");
+            var open = GetReservationCollects(DateTime.MinValue, DateTime.MinValue, null).FirstOrDefault(r => r.ReservationId == payment.ResId);
+            if (open == null)
+                return Fail("Rezervasyon bulunamadı");
+            if (payment.Amount > open.Balance + 0.005)
+                return Fail("Tahsilat bakiyeden büyük olamaz: " + open.Balance);
+            return Put(payment);
+        }
+
+        /// <summary>The lines held waiting (Beklemede) whose check-in lies in the dates.</summary>
+        public List<ReservationDetail> GetWaitingReservationDetails(DateTime begin, DateTime end) => Rows<ReservationDetail>(Eq("ReservationType", (int)ReservationStatus.Beklemede), Dates("CheckinDate", begin, end));
+        /// <summary>Lets the waiting lines go on as ordered (Sip), or cancels them.</summary>
+        public returnMessage ReleaseWaitingReservations(List<int> detailIds, bool cancel)
+        {
+            var waiting = Rows<ReservationDetail>(IdIn(detailIds), Eq("ReservationType", (int)ReservationStatus.Beklemede));
+            if (waiting.Count != (detailIds ?? new List<int>()).Distinct().Count())
+                return Fail("Seçilen satırlardan bazıları beklemede değil");
+            Edit<ReservationDetail>(IdIn(detailIds), d => { if (cancel) Set(d, "Status", ResCancelled); else d.ReservationType = (int)ReservationStatus.Sip; });
+            return Ok(0, waiting.Count.ToString());
+        }
+
+        /// <summary>Prices the reservation lines checking in in the dates (hotel 0 = all) again from
+        /// the stored contracts: each line's new buy and sale amounts beside the stored ones, or why
+        /// it has no price. With save the new amounts are stored.</summary>
+        public List<ResCalcRow> CalculateReservationPrices(DateTime begin, DateTime end, int hotelId, bool save)
+        {
+            var rows = new List<ResCalcRow>();
+            foreach (var d in Rows<ReservationDetail>(Dates("CheckinDate", begin, end), Opt("HotelId", hotelId), Where<ReservationDetail>(x => N(x, "Status") != ResCancelled)).OrderBy(x => x.CheckinDate))
+            {
+                var checkIn = d.CheckinDate ?? DateTime.Today;
+                var checkOut = d.CheckOutDate ?? checkIn.AddDays(1);
+                int adult = (int)N(d, "Adult"), child = (int)N(d, "Child");
+                var buy = StayPrices(d.BuyHotelId ?? d.HotelId ?? 0, d.BuyInvContractId ?? 0, d.BuyRoomTypeId ?? 0, d.BuyBoardId ?? 0, adult, child, checkIn, checkOut, 0).FirstOrDefault();
+                var sale = StayPrices(d.SaleHotelId ?? d.HotelId ?? 0, d.SaleInvContractId ?? 0, d.SaleRoomTypeId ?? 0, d.SaleBoardId ?? 0, adult, child, checkIn, checkOut, 1).FirstOrDefault();
+                var row = new ResCalcRow
+                {
+                    ReservationDetailId = d.RecId, Voucher = S(ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation(), "Voucher"), HotelId = d.HotelId ?? 0,
+                    CheckinDate = d.CheckinDate, CheckOutDate = d.CheckOutDate, OldBuyAmount = d.BuyAmount ?? 0, OldSaleAmount = d.Amount ?? 0,
+                    NewBuyAmount = buy == null ? d.BuyAmount ?? 0 : (double)N(buy, "Amount"), NewSaleAmount = sale == null ? d.Amount ?? 0 : (double)N(sale, "Amount"),
+                    Message = buy == null && sale == null ? "Fiyat bulunamadı" : buy == null ? "Alış fiyatı bulunamadı" : sale == null ? "Satış fiyatı bulunamadı" : "",
+                };
+                rows.Add(row);
+                if (save && (buy != null || sale != null))
+                    Edit<ReservationDetail>(IdIs(d.RecId), x => { x.BuyAmount = row.NewBuyAmount; x.Amount = row.NewSaleAmount; });
+            }
+            return rows;
+        }
+
+        /// <summary>The contracts' sale (1) or buy (0) prices of a stay in the hotel: one row per contract room that has a price every night.</summary>
+        public List<PriceList> GetContractStayPrices(int hotelId, int roomTypeId, int boardId, int adult, int child, DateTime checkIn, DateTime checkOut, int buySale)
+            => checkOut <= checkIn ? new List<PriceList>() : StayPrices(hotelId, 0, roomTypeId, boardId, adult, child, checkIn, checkOut, buySale);
+
+        /// <summary>The lines of the hotel (0 = all) checking in in the dates that the hotel has not confirmed yet.</summary>
+        public List<ReservationDetail> GetUnconfirmedReservationDetails(DateTime begin, DateTime end, int hotelId) => Rows<ReservationDetail>(Dates("CheckinDate", begin, end), Opt("HotelId", hotelId), Where<ReservationDetail>(d => d.HtConfirmeDate == null && N(d, "Status") != ResCancelled));
+
+        /// <summary>Puts the plan template's rows on the product from the day: each row a plan day, the
+        /// next row starting after the previous one's nights. The product's plan from that day is replaced.</summary>
+        public returnMessage ApplyProductTemplate(int productId, string templateCode, DateTime firstDay)
+        {
+            var template = All<ProductPlanTemplate>().FirstOrDefault(t => string.Equals(t.Code, templateCode, StringComparison.OrdinalIgnoreCase));
+            if (productId <= 0 || template == null || (template.ProductPlanTemplateDetails ?? new List<ProductPlanTemplateDetail>()).Count == 0)
+                return Fail("Ürün ve şablon seçiniz");
+            Remove<ProductDailyPlan>(p => p.ProductId == productId && p.PlanDate >= firstDay.Date);
+            var day = firstDay.Date;
+            foreach (var step in template.ProductPlanTemplateDetails.OrderBy(s => s.RecId))
+            {
+                Save(new ProductDailyPlan { ProductId = productId, PlanDate = day, HotelId = step.HotelId, HotelRoomTypeId = step.HotelRoomTypeId, BoardId = step.BoardId, StayDay = step.StayDay, TourId = step.TourId, OperationType = step.OperationType, State = State.Unchanged });
+                day = day.AddDays(Math.Max(1, step.StayDay));
+            }
+            return Ok(productId, template.ProductPlanTemplateDetails.Count.ToString());
+        }
+        public List<ProductDailyPlan> GetProductDailyPlans(int productId) => Rows<ProductDailyPlan>(Eq("ProductId", productId)).OrderBy(p => p.PlanDate).ToList();
+        public returnMessage DeleteProductDailyPlan(int recId) => Del<ProductDailyPlan>(recId);
+
+        /// <summary>Copies the customers of one customer card onto another and removes the first:
+        /// tickets, reservations and golf reservations that named the first now name the second.</summary>
+        public returnMessage MergeCustomers(int keepId, int dropId)
+        {
+            if (keepId <= 0 || dropId <= 0 || keepId == dropId)
+                return Fail("Birleştirilecek iki farklı müşteri seçiniz");
+            if (ById<Customer>(keepId) == null || ById<Customer>(dropId) == null)
+                return Fail("Müşteri bulunamadı");
+            Edit<TicketCustomer>(Eq("Customer", dropId), c => c.Customer = keepId);
+            Edit<ReservationCustomer>(Eq("CustomerId", dropId), c => Set(c, "CustomerId", keepId));
+            Edit<GolfReservationCustomer>(Eq("CustomerId", dropId), c => c.CustomerId = keepId);
+            Edit<CustomerEventTrack>(Eq("CustomerId", dropId), c => c.CustomerId = keepId);
+            Edit<CustomerTracking>(Eq("CustomerId", dropId), c => c.CustomerId = keepId);
+            Edit<CustomerMessage>(Eq("CustomerId", dropId), c => c.CustomerId = keepId);
+            return Del<Customer>(dropId);
+        }
+
+        /// <summary>The B2B packets valid on the day with the tickets sold of each packet's tours in its dates.</summary>
+        public List<B2BTourPacket> GetB2BTourPacketsOn(DateTime day) => Rows<B2BTourPacket>(Where<B2BTourPacket>(p => p.BeginDate.Date <= day.Date && day.Date <= p.EndDate.Date));
+        public returnMessage SetB2BTourPacketOnSale(int recId, bool onSale) => SetWhere<B2BTourPacket>(IdIs(recId), ("OnSale", onSale));
+        /// <summary>The tickets of the packet's tours whose tour date lies in the packet's dates.</summary>
+        public List<Ticket> GetB2BTourPacketTickets(int recId)
+        {
+            var p = ById<B2BTourPacket>(recId);
+            if (p == null) return new List<Ticket>();
+            var tours = (p.TourIds ?? "").Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(s => int.TryParse(s, out int id) ? id : 0).ToList();
+            var dates = Rows<TourDate>(In("TourId", tours), Dates("TourDate1", p.BeginDate, p.EndDate)).Select(d => d.RecId).ToList();
+            return dates.Count == 0 ? new List<Ticket>() : Rows<Ticket>(In("TourDate", dates), Eq("Deleted", 0));
+        }
     }
 }

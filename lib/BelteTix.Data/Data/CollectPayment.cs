@@ -26,5 +26,6 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }
         public int TicketId { get; set; }
+        public int ResId { get; set; }
     }
 }

@@ -148,4 +148,56 @@ namespace BelteTix.Data
         public int CurrencyId { get; set; }
         public bool OnSale { get; set; }
     }
+
+    /// <summary>A customer of a ticket, with the ticket's tour, date and hotel.</summary>
+    public class TourCustomerRow
+    {
+        public int TicketId { get; set; }
+        public string Serial { get; set; }
+        public int? TicketNo { get; set; }
+        public int TourId { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int HotelId { get; set; }
+        public string Room { get; set; }
+        public string Voucher { get; set; }
+        public string CustomerName { get; set; }
+        public DateTime? BirthDate { get; set; }
+        public bool Cancelled { get; set; }
+    }
+
+    /// <summary>Whether a service (tour charge) of a tour date has been arranged with its supplier.</summary>
+    public class TourServiceFollow
+    {
+        public int RecId { get; set; }
+        public int TourDateId { get; set; }
+        public int TourChargeId { get; set; }
+        public bool Arranged { get; set; }
+        public string Remark { get; set; }
+    }
+
+    /// <summary>A service of a tour date to follow: the tour charge, its supplier, the pax and whether it is arranged.</summary>
+    public class TourServiceRow
+    {
+        public int TourDateId { get; set; }
+        public int TourId { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int TourChargeId { get; set; }
+        public int ServiceId { get; set; }
+        public int SupplierId { get; set; }
+        public int Pax { get; set; }
+        public bool Arranged { get; set; }
+        public string Remark { get; set; }
+    }
+
+    /// <summary>A reservation's sale amount against what was collected for it.</summary>
+    public class ReservationCollectRow
+    {
+        public int ReservationId { get; set; }
+        public string Voucher { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public int OperatorId { get; set; }
+        public double SaleAmount { get; set; }
+        public double Collected { get; set; }
+        public double Balance { get; set; }
+    }
 }

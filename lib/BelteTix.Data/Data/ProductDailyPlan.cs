@@ -8,6 +8,8 @@ namespace BelteTix.Data
         public int HotelRoomTypeId { get; set; }
         public int? OperationType { get; set; }
         public int ProductId { get; set; }
+        public int RecId { get; set; }
+        public System.DateTime PlanDate { get; set; }
         public State State { get; set; }
         public int? StayDay { get; set; }
         public int? TourId { get; set; }

@@ -116,6 +116,7 @@ namespace BelteTix.Data
         public int ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
         public decimal? ReservationSummary { get => reservationSummary_; set => Set(ref reservationSummary_, value); }
         public int? ReservationType { get => reservationType_; set => Set(ref reservationType_, value); }
+        public int Status { get; set; }
         public bool ResState { get => resState_; set => Set(ref resState_, value); }
         public int? RoomNumber { get => roomNumber_; set => Set(ref roomNumber_, value); }
         public int? RoomTypeId { get => roomTypeId_; set => Set(ref roomTypeId_, value); }
