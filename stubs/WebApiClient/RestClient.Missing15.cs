@@ -410,5 +410,76 @@ namespace BelteTix.WebApiClient
             var dates = Rows<TourDate>(In("TourId", tours), Dates("TourDate1", p.BeginDate, p.EndDate)).Select(d => d.RecId).ToList();
             return dates.Count == 0 ? new List<Ticket>() : Rows<Ticket>(In("TourDate", dates), Eq("Deleted", 0));
         }
+        /// <summary>The shop visits of the tickets in the shop dates.</summary>
+        public List<TicketShop> GetTicketShopsBetween(DateTime begin, DateTime end) => Rows<TicketShop>(Dates("ShopDate", begin, end), Eq("Deleted", 0));
+        /// <summary>Approves (or withdraws) what the shop entered on its web page for the visits.</summary>
+        public returnMessage ApproveTicketShops(List<int> ticketShopIds, bool approve) { Edit<TicketShop>(IdIn(ticketShopIds), s => s.Approval = approve ? 1 : 0); return Ok(); }
+
+        /// <summary>Stores a ticket sold with a tour packet: the tour date of the tour and day is found
+        /// (made when missing), the price is the tour's price for the pax.</summary>
+        public returnMessage AddPacketTicket(Ticket ticket, int tourId, DateTime tourDay)
+        {
+            if (tourId <= 0 || (ticket.Adult ?? 0) + (ticket.Child ?? 0) + ticket.Baby <= 0)
+                return Fail("Tur ve kişi sayısı giriniz");
+            var date = Row<TourDate>(Eq("TourId", tourId), Eq("TourDate1", tourDay.Date));
+            if (date == null)
+            {
+                date = new TourDate { TourId = tourId, TourDate1 = tourDay.Date, State = State.New };
+                date.RecId = (int)IdOf(Save(date));
+            }
+            if (N(date, "Lock") > 0)
+                return Fail("Tur tarihi satışa kapalı");
+            ticket.TourDate = date.RecId;
+            ticket.SalesDate = DateTime.Today;
+            var price = GetTourSalePrice(tourId, ticket.TourPacketId ?? 0, tourDay, ticket.Adult ?? 0, ticket.Child ?? 0, ticket.Baby);
+            if (!IsOk(price))
+                return price;
+            ticket.TourId = tourId;
+            ticket.Currency = price.RecId;
+            ticket.TourPrice = double.Parse(price.Message, System.Globalization.CultureInfo.InvariantCulture);
+            var answer = Put(ticket);
+            Edit<TourDate>(IdIs(date.RecId), d => { d.Adult += ticket.Adult ?? 0; d.Child += ticket.Child ?? 0; d.Baby += ticket.Baby; });
+            return answer;
+        }
+
+        /// <summary>The price of a ticket of the tour (and packet, 0 = any) on the day for the pax, from
+        /// the tour's price valid that day: the amount in Message (invariant), its currency in RecId.</summary>
+        public returnMessage GetTourSalePrice(int tourId, int packetId, DateTime day, int adult, int child, int baby)
+        {
+            var price = Rows<TourPrice>(Eq("Tour", tourId), Opt("PacketId", packetId), Active(), Dates("BeginDate", null, day), Dates("EndDate", day, null)).FirstOrDefault();
+            if (price == null)
+                return Fail("Turun bu tarihte fiyatı yok");
+            decimal amount = adult * N(price, "AdultPrice") + child * N(price, "ChildPrice") + baby * N(price, "BabyPrice");
+            return Ok(price.Currency, amount.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The tour dates in the dates (of one tour or all) with their tickets' pax.</summary>
+        public List<TourDate> GetOperationTourDates(DateTime begin, DateTime end, int tourId) => Rows<TourDate>(Dates("TourDate1", begin, end), Opt("TourId", tourId)).OrderBy(d => d.TourDate1).ToList();
+        public List<TourVehicle> GetTourVehiclesOfDate(int tourDateId) => Rows<TourVehicle>(Eq("TourDateId", tourDateId));
+        /// <summary>Opens or closes the tour date for sale.</summary>
+        public returnMessage SetTourDateSale(int tourDateId, bool open) => SetWhere<TourDate>(IdIs(tourDateId), ("Lock", open ? 0 : 1));
+        /// <summary>Puts the tickets on the vehicle (off any other vehicle of the date) and counts the vehicle's people again.</summary>
+        public returnMessage AssignTicketsToVehicle(int tourVehicleId, List<int> ticketIds)
+        {
+            var vehicle = ById<TourVehicle>(tourVehicleId);
+            if (vehicle == null)
+                return Fail("Araç seçiniz");
+            var others = Rows<TourVehicle>(Eq("TourDateId", vehicle.TourDateId)).Select(v => v.RecId).ToList();
+            Remove<TourVehicleTicket>(t => ticketIds.Contains(t.TicketId) && others.Contains(t.TourVehicle ?? 0));
+            foreach (var id in ticketIds)
+                Save(new TourVehicleTicket { TicketId = id, TourVehicle = tourVehicleId, State = State.New });
+            foreach (var v in others)
+            {
+                var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null).ToList();
+                Edit<TourVehicle>(IdIs(v), x => { x.Adult = tickets.Sum(t => t.Adult ?? 0); x.Child = tickets.Sum(t => t.Child ?? 0); x.Baby = tickets.Sum(t => t.Baby); });
+            }
+            return Ok(tourVehicleId);
+        }
+        /// <summary>Removes the vehicle of a tour date with its ticket places.</summary>
+        public returnMessage DeleteTourVehicle(int recId)
+        {
+            Remove<TourVehicleTicket>(t => (t.TourVehicle ?? 0) == recId);
+            return Del<TourVehicle>(recId);
+        }
     }
 }

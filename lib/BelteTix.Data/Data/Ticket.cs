@@ -77,6 +77,7 @@ namespace BelteTix.Data
         public List<TicketCustomer> TicketCustomers { get; set; }
         public List<TicketExtra> TicketExtras { get; set; }
         public int? TicketNo { get; set; }
+        public int TourId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public TicketOwner TicketOwner { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
