@@ -316,12 +316,12 @@ namespace BelteTix.WebApiClient
             return Put(payment);
         }
 
-        /// <summary>The lines held waiting (Beklemede) whose check-in lies in the dates.</summary>
-        public List<ReservationDetail> GetWaitingReservationDetails(DateTime begin, DateTime end) => Rows<ReservationDetail>(Eq("ReservationType", (int)ReservationStatus.Beklemede), Dates("CheckinDate", begin, end));
+        /// <summary>The lines held waiting (Beklemede, not cancelled) whose check-in lies in the dates.</summary>
+        public List<ReservationDetail> GetWaitingReservationDetails(DateTime begin, DateTime end) => Rows<ReservationDetail>(Eq("ReservationType", (int)ReservationStatus.Beklemede), Not(Eq("Status", ResCancelled)), Dates("CheckinDate", begin, end));
         /// <summary>Lets the waiting lines go on as ordered (Sip), or cancels them.</summary>
         public returnMessage ReleaseWaitingReservations(List<int> detailIds, bool cancel)
         {
-            var waiting = Rows<ReservationDetail>(IdIn(detailIds), Eq("ReservationType", (int)ReservationStatus.Beklemede));
+            var waiting = Rows<ReservationDetail>(IdIn(detailIds), Eq("ReservationType", (int)ReservationStatus.Beklemede), Not(Eq("Status", ResCancelled)));
             if (waiting.Count != (detailIds ?? new List<int>()).Distinct().Count())
                 return Fail("Seçilen satırlardan bazıları beklemede değil");
             Edit<ReservationDetail>(IdIn(detailIds), d => { if (cancel) Set(d, "Status", ResCancelled); else d.ReservationType = (int)ReservationStatus.Sip; });
