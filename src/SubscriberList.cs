@@ -17,8 +17,8 @@ namespace BelteTix
         {
         }
 
-        protected override List<WebCustomer> LoadRows() => BelteTixMain.rClient.GetWebUserlist();
-        protected override returnMessage SaveRow(WebCustomer row) => BelteTixMain.rClient.UpdateWebUser(row);
-        protected override returnMessage DeleteRow(WebCustomer row) => BelteTixMain.rClient.DeleteWebUser(row.RecId);
+        protected override List<WebCustomer> LoadRows() => BelteTixMain.rClient.GetSubscriberList();
+        protected override returnMessage SaveRow(WebCustomer row) => BelteTixMain.rClient.UpdateSubscriber(row);
+        protected override returnMessage DeleteRow(WebCustomer row) => BelteTixMain.rClient.DeleteSubscriber(row.RecId);
     }
 }

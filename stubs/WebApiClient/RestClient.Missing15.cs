@@ -59,8 +59,9 @@ namespace BelteTix.WebApiClient
         public List<GolfReservation> GetGolfReservationlist() => All<GolfReservation>();
         public returnMessage DeleteGolfReservation(int recId) => Del<GolfReservation>(recId);
 
-        public returnMessage UpdateWebUser(WebCustomer row) => Put(row);
-        public returnMessage DeleteWebUser(int recId) => Del<WebCustomer>(recId);
+        public List<WebCustomer> GetSubscriberList() => All<WebCustomer>();
+        public returnMessage UpdateSubscriber(WebCustomer row) => Put(row);
+        public returnMessage DeleteSubscriber(int recId) => Del<WebCustomer>(recId);
 
         public List<VirtualPayment> GetVirtualPayments(DateTime begin, DateTime end) => Rows<VirtualPayment>(Dates("PaymentDate", begin, end));
 

@@ -14,5 +14,9 @@ namespace BelteTix.Data
         public int ChiefGuide { get; set; }
         public int? GuideTypeId { get; set; }
         public string Phone { get; set; }
+        public string Code { get; set; }
+        public string Code3 { get; set; }
+        public int? GuideType { get; set; }
+        public int? Lojman { get; set; }
     }
 }

@@ -4,12 +4,12 @@ namespace BelteTix.Data
 {
     public class TempReservation : StateObject
     {
-        public DateTime Code1 { get; set; }
+        public string Code1 { get; set; }
         public string Code2 { get; set; }
         public string JData { get; set; }
         public string Operator { get; set; }
         public int RecId { get; set; }
-        public int Remark { get; set; }
+        public string Remark { get; set; }
         public State State { get; set; }
         public int Status { get; set; }
         public int TempType { get; set; }

@@ -11,6 +11,7 @@ namespace BelteTix.Framework
         public int RecType { get; set; }
         public string Vocuher { get; set; }
         public string VoucherPrefix { get; set; }
+        public dynamic AppObject { get; set; }
 
         /// <summary>Codes some screens read off returnMessage itself.</summary>
         public static class ErrorTypes
@@ -22,5 +23,11 @@ namespace BelteTix.Framework
         {
             public const int Success = 0;
         }
+        public string arfNo { get; set; }
+        public int ExtraInt { get; set; }
+        public int id { get; set; }
+        public int Id { get; set; }
+        public int OpsId { get; set; }
+        public string voucher { get; set; }
     }
 }
