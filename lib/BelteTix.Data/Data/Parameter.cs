@@ -15,12 +15,6 @@ namespace BelteTix.Data
         public int ReachAirportDuration { get; set; }
         public string SMSPassword { get; set; }
         public string SMSUser { get; set; }
-        public string SmtpAdress { get; set; }
-        public int? PortNo { get; set; }
-        public int? PortUse { get; set; }
-        public int? SslUse { get; set; }
-        public string MailAddress { get; set; }
-        public string Password { get; set; }
         public int TrRegionHotelsDuration { get; set; }
         public string UETDSUser { get; set; }
         public bool UpdateVehicleType { get; set; }
