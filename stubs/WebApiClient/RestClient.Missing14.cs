@@ -57,6 +57,25 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateLanguage(Language language) => Put(language);
         public returnMessage DeleteLanguage(int recId) => Del<Language>(recId);
 
+        /// <summary>Stores the user with exactly the screen and action rights it carries: the rights
+        /// stored before are replaced.</summary>
+        public returnMessage UpdateUserRights(User user)
+        {
+            Remove<UserRight>(r => r.UserId == user.RecId);
+            Remove<UserFormRight>(r => r.UserId == user.RecId);
+            foreach (var r in user.UserRights) r.RecId = 0;
+            foreach (var r in user.UserFormRights) r.RecId = 0;
+            return Put(user);
+        }
+
+        /// <summary>Removes the user with its rights.</summary>
+        public returnMessage DeleteUser(int recId)
+        {
+            Remove<UserRight>(r => r.UserId == recId);
+            Remove<UserFormRight>(r => r.UserId == recId);
+            return Del<User>(recId);
+        }
+
         public returnMessage UpdateUserGroup(UserGroup group) => Put(group);
         public returnMessage DeleteUserGroup(int recId) => Del<UserGroup>(recId);
 

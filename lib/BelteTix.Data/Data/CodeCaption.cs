@@ -9,5 +9,6 @@ namespace BelteTix.Data
         public int Forced { get; set; }
         public State State { get; set; }
         public string TableName { get; set; }
+        public int RecId { get; set; }
     }
 }
