@@ -118,6 +118,33 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateAgencyNote(AgencyNote note) => Put(note);
         public returnMessage DeleteAgencyNote(int recId) => Del<AgencyNote>(recId);
 
+        /// <summary>The log line of a deleted row (what the deleted-records list reads): its table,
+        /// id and the text that named it (its code and name or remark).</summary>
+        void LogDeleted(object row, long id)
+        {
+            if (row == null || row is AgencyLog) return;
+            var name = string.Join(" ", new[] { "Code", "UserCode", "HotelCode", "CompanyCode", "CountryCode", "Name", "HotelName", "OperatorName", "UserName", "RegionName", "Remark" }
+                .Where(p => row.GetType().GetProperty(p) != null).Select(p => S(row, p)).Where(v => v.Length > 0).Distinct());
+            Db.SaveAll(new[] { new AgencyLog
+            {
+                TableName = row.GetType().Name, MasterId = (int)id, FieldName = Deleted, LongName = Deleted, OldValue = name, NewValue = "",
+                UserCode = UserName, ActionDate = DateTime.Now, PcName = Environment.MachineName
+            } }, UserName);
+        }
+
+        /// <summary>The field name of the log line of a deleted row.</summary>
+        const string Deleted = "Silindi";
+
+        /// <summary>The log lines of the days [begin, end], newest first: of one user and one table
+        /// when given, of the given users when a list is given.</summary>
+        public List<AgencyLog> GetLogFollowList(DateTime begin, DateTime end, string userCode, string tableName, List<string> userCodes = null) =>
+            Rows<AgencyLog>(Dates("ActionDate", begin, end), Opt("UserCode", userCode), Opt("TableName", tableName), In("UserCode", userCodes))
+                .OrderByDescending(l => l.ActionDate).ToList();
+
+        /// <summary>The log lines of the rows deleted in the days [begin, end], newest first.</summary>
+        public List<AgencyLog> GetDeletedList(DateTime begin, DateTime end) =>
+            Rows<AgencyLog>(Dates("ActionDate", begin, end), Eq("FieldName", Deleted)).OrderByDescending(l => l.ActionDate).ToList();
+
         /// <summary>The sign-ins whose login day falls in [begin, end], newest first.</summary>
         public List<BelteTix.Data.LoginInfo> GetLoginInfoList(DateTime begin, DateTime end) =>
             Rows<LoginInfo>(Dates("LoginDate", begin, end)).Select(r => Copy<BelteTix.Data.LoginInfo>(r)).OrderByDescending(r => r.LoginDate).ToList();

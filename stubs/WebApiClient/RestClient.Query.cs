@@ -216,8 +216,15 @@ namespace BelteTix.WebApiClient
             return Ok(saved.Count == 0 ? 0 : IdOf(saved.Last()));
         }
 
-        /// <summary>Removes the row of that id.</summary>
-        returnMessage Del<T>(long id) => Remove<T>(r => IdOf(r) == id) > 0 ? Ok(id) : Fail("Kayıt bulunamadı", 1);
+        /// <summary>Removes the row of that id and logs the deletion.</summary>
+        returnMessage Del<T>(long id)
+        {
+            var row = All<T>().FirstOrDefault(r => IdOf(r) == id);
+            if (Remove<T>(r => IdOf(r) == id) == 0)
+                return Fail("Kayıt bulunamadı", 1);
+            LogDeleted(row, id);
+            return Ok(id);
+        }
 
         /// <summary>Removes the rows that match.</summary>
         returnMessage DelWhere<T>(params Cond[] conds) => Ok(Remove<T>(r => conds.All(c => c(r))));
