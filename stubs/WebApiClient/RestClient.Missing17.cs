@@ -588,5 +588,391 @@ namespace BelteTix.WebApiClient
             };
             return Put(c);
         }
+        // ---- tickets (tour reports) ----
+
+        Dictionary<int, string> RptTours() => RptNames<Tour>(t => t.RecId, t => t.TourName);
+        Dictionary<int, string> RptGuides() => RptNames<Guide>(g => g.RecId, g => g.GuideName);
+
+        /// <summary>The tour and day of each stored tour date, by its id.</summary>
+        Dictionary<int, (int tourId, DateTime? date)> RptTourDates()
+        {
+            var dates = new Dictionary<int, (int, DateTime?)>();
+            foreach (var d in All<TourDate>())
+                dates[d.RecId] = (d.TourId ?? 0, d.TourDate1);
+            return dates;
+        }
+
+        static (int tourId, DateTime? date) RptTourOf(Ticket t, Dictionary<int, (int tourId, DateTime? date)> dates)
+            => dates.TryGetValue(t.TourDate, out var d) ? d : (t.TourDate1?.TourId ?? 0, t.TourDate1?.TourDate1);
+
+        /// <summary>The stored tickets (not deleted unless asked) with their tour and tour day: tour day in
+        /// [begin, end], of the tour, guide, hotel and operator when given (0 = all).</summary>
+        List<(Ticket t, int tourId, DateTime? date)> RptTickets(DateTime? begin, DateTime? end, int tourId, int guideId, int hotelId, int operatorId, bool withDeleted = false)
+        {
+            var dates = RptTourDates();
+            return All<Ticket>().Select(t => { var (tour, date) = RptTourOf(t, dates); return (t, tour, date); })
+                .Where(x => (withDeleted || x.t.Deleted == 0) && In(x.date, begin, end))
+                .Where(x => (tourId <= 0 || x.tour == tourId) && (guideId <= 0 || x.t.Guide == guideId) && (hotelId <= 0 || x.t.Hotel == hotelId) && (operatorId <= 0 || x.t.Operator == operatorId))
+                .ToList();
+        }
+
+        static int RptPax(Ticket t) => (t.Adult ?? 0) + (t.Child ?? 0) + t.Baby;
+
+        static decimal RptTicketAmount(Ticket t) => (decimal)((t.TourPrice ?? 0) - t.Discount);
+
+        List<TicketReportRow> RptTicketRows(IEnumerable<(Ticket t, int tourId, DateTime? date)> tickets)
+        {
+            var tours = RptTours();
+            var guides = RptGuides();
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var names = RptCurrencies();
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            return tickets.OrderBy(x => x.date).ThenBy(x => x.t.TicketNo).Select(x => new TicketReportRow
+            {
+                TicketId = x.t.RecId, TicketNo = x.t.TicketNo, Serial = x.t.Serial, TourName = RptName(tours, x.tourId), TourDate = x.date,
+                Month = x.date?.ToString("yyyy-MM") ?? "", SalesDate = x.t.SalesDate, GuideName = RptName(guides, x.t.Guide), HotelName = RptName(hotels, x.t.Hotel),
+                OperatorName = RptName(operators, x.t.Operator), Adult = x.t.Adult ?? 0, Child = x.t.Child ?? 0, Baby = x.t.Baby, Pax = RptPax(x.t), Free = x.t.Free ?? 0,
+                Amount = RptTicketAmount(x.t), Currency = RptName(names, x.t.Currency), LocalAmount = RptLocal(RptTicketAmount(x.t), x.t.Currency, x.date, currencies, rates),
+            }).ToList();
+        }
+
+        /// <summary>The bonus tickets of the tour days in the period: given free (no price, or free people).</summary>
+        public List<TicketReportRow> GetBonusTickets(DateTime begin, DateTime end, int tourId, int guideId)
+            => RptTicketRows(RptTickets(begin, end, tourId, guideId, 0, 0).Where(x => (x.t.Free ?? 0) > 0 || RptTicketAmount(x.t) == 0));
+
+        /// <summary>The tickets of the tour days in the period, for the pivot of tours by month.</summary>
+        public List<TicketReportRow> GetTicketPivotList(DateTime begin, DateTime end, int tourId, int guideId, int operatorId)
+            => RptTicketRows(RptTickets(begin, end, tourId, guideId, 0, operatorId));
+
+        /// <summary>The customers of the tickets of the tour days in the period, with their ticket, stay and guide.</summary>
+        public List<TourCustomerRow> GetTourCustomerList(DateTime begin, DateTime end, int tourId, int hotelId, int operatorId, int guideId)
+        {
+            var tours = RptTours();
+            var guides = RptGuides();
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var customers = All<Customer>().GroupBy(c => c.RecId).ToDictionary(g => g.Key, g => g.First());
+            return RptTickets(begin, end, tourId, guideId, hotelId, operatorId)
+                .SelectMany(x => (x.t.TicketCustomers ?? new List<TicketCustomer>()).Where(c => c.Cancel == 0 && c.Deleted == 0).Select(c => (x.t, x.tourId, x.date, c,
+                    person: c.Customer.HasValue && customers.TryGetValue(c.Customer.Value, out var p) ? p : c.Customer1)))
+                .OrderBy(x => x.date).ThenBy(x => RptName(tours, x.tourId)).ThenBy(x => x.t.TicketNo)
+                .Select(x => new TourCustomerRow
+                {
+                    TourName = RptName(tours, x.tourId), TourDate = x.date, TicketNo = x.t.TicketNo, Customer = RptPerson(x.person), Age = RptAge(x.person, x.date),
+                    BirthDate = x.person?.BirthDate, PassNo = x.person?.PassNo, HotelName = RptName(hotels, x.t.Hotel), Room = x.t.Room, Voucher = string.IsNullOrEmpty(x.c.Voucher) ? x.t.Voucher : x.c.Voucher,
+                    OperatorName = RptName(operators, x.t.Operator), GuideName = RptName(guides, x.t.Guide), PickUpTime = x.t.PickUpTime, CheckInDate = x.c.CheckInDate, CheckOutDate = x.c.CheckOutDate,
+                }).ToList();
+        }
+
+        /// <summary>The payments collected on the tickets with a document date in the period, of the guide.</summary>
+        public List<GuideCollectRow> GetGuideCollectList(DateTime begin, DateTime end, int guideId)
+        {
+            var tours = RptTours();
+            var guides = RptGuides();
+            var names = RptCurrencies();
+            return RptTickets(null, null, 0, guideId, 0, 0)
+                .SelectMany(x => (x.t.Collects ?? new List<CollectPayment>()).Where(c => c.Deleted == 0 && In(c.DocumentDate, begin, end)).Select(c => (x.t, x.tourId, x.date, c)))
+                .OrderBy(x => RptName(guides, x.t.Guide)).ThenBy(x => x.c.DocumentDate)
+                .Select(x => new GuideCollectRow
+                {
+                    GuideName = RptName(guides, x.t.Guide), TicketNo = x.t.TicketNo, TourName = RptName(tours, x.tourId), TourDate = x.date, DocumentDate = x.c.DocumentDate,
+                    DocumentNo = x.c.DocumentNo, Amount = (decimal)x.c.Amount, Currency = RptName(names, x.c.CurrencyId), LocalAmount = (decimal)x.c.LocalAmount,
+                }).ToList();
+        }
+
+        /// <summary>The tickets of the tour days in the period (or sold in it, by sale date) totalled by
+        /// "Tour", "Guide", "Seller" (the user who recorded them) or "Team" (the chief guide).</summary>
+        public List<TourStatisticRow> GetTourStatistics(string groupBy, DateTime begin, DateTime end, bool bySaleDate, int tourId, int hotelId, int operatorId)
+        {
+            var tickets = bySaleDate ? RptTickets(null, null, tourId, 0, hotelId, operatorId, true).Where(x => In(x.t.SalesDate, begin, end)).ToList()
+                : RptTickets(begin, end, tourId, 0, hotelId, operatorId, true);
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            Dictionary<int, string> names;
+            Func<Ticket, int, int> key;
+            switch (groupBy)
+            {
+                case "Guide": names = RptGuides(); key = (t, tour) => t.Guide ?? 0; break;
+                case "Team": names = RptGuides(); key = (t, tour) => t.ChiefGuide ?? t.Guide ?? 0; break;
+                case "Seller": names = RptNames<User>(u => u.RecId, u => string.IsNullOrWhiteSpace(u.UserName) ? u.UserCode : u.UserName); key = (t, tour) => t.RecordUser; break;
+                default: names = RptTours(); key = (t, tour) => tour; break;
+            }
+            return tickets.GroupBy(x => key(x.t, x.tourId)).Select(g =>
+            {
+                var sold = g.Where(x => x.t.Deleted == 0).ToList();
+                var amount = sold.Sum(x => RptLocal(RptTicketAmount(x.t), x.t.Currency, x.date, currencies, rates));
+                int pax = sold.Sum(x => RptPax(x.t));
+                return new TourStatisticRow
+                {
+                    Name = RptName(names, g.Key), Tickets = sold.Count, Adult = sold.Sum(x => x.t.Adult ?? 0), Child = sold.Sum(x => x.t.Child ?? 0), Baby = sold.Sum(x => x.t.Baby),
+                    Pax = pax, CancelledPax = g.Where(x => x.t.Deleted != 0).Sum(x => RptPax(x.t)) + sold.Sum(x => x.t.CancelAdult + x.t.CancelChild + x.t.CancelBaby),
+                    Amount = amount, PerPax = pax == 0 ? 0 : Math.Round(amount / pax, 2), Members = g.Select(x => x.t.Guide ?? 0).Where(i => i > 0).Distinct().Count(),
+                };
+            }).OrderByDescending(r => r.Pax).ThenBy(r => r.Name).ToList();
+        }
+
+        /// <summary>Per guide, the people the guide met at hotel infos in the period and the people of the
+        /// guide's tickets sold in it, with the share that bought.</summary>
+        public List<TourStatisticRow> GetInfoPerformance(DateTime begin, DateTime end, int guideId)
+        {
+            var guides = RptGuides();
+            var info = All<GuideInfo>().Where(i => In(i.InfoDate, begin, end) && (guideId <= 0 || i.GuideId == guideId)).GroupBy(i => i.GuideId).ToDictionary(g => g.Key, g => g.Sum(i => i.Pax));
+            var sold = RptTickets(null, null, 0, guideId, 0, 0).Where(x => In(x.t.SalesDate, begin, end)).GroupBy(x => x.t.Guide ?? 0).ToDictionary(g => g.Key, g => g.ToList());
+            return info.Keys.Union(sold.Keys).Where(id => id > 0).Select(id =>
+            {
+                var tickets = sold.TryGetValue(id, out var l) ? l : new List<(Ticket t, int tourId, DateTime? date)>();
+                int infoPax = info.TryGetValue(id, out var p) ? p : 0, pax = tickets.Sum(x => RptPax(x.t));
+                return new TourStatisticRow { Name = RptName(guides, id), InfoPax = infoPax, Tickets = tickets.Count, Pax = pax, Amount = tickets.Sum(x => RptTicketAmount(x.t)), Conversion = RptPercent(pax, infoPax) };
+            }).OrderByDescending(r => r.Conversion).ThenBy(r => r.Name).ToList();
+        }
+
+        /// <summary>The ticket books of the guides: per guide and serial, the ticket numbers sold in the
+        /// period, their range and the numbers of the range not used.</summary>
+        public List<TicketBookRow> GetTicketBookControl(DateTime begin, DateTime end, int guideId)
+        {
+            var guides = RptGuides();
+            return RptTickets(null, null, 0, guideId, 0, 0, true).Where(x => (x.t.TicketNo ?? 0) > 0 && In(x.t.SalesDate, begin, end))
+                .GroupBy(x => (guide: x.t.Guide ?? 0, serial: (x.t.Serial ?? "").Trim()))
+                .Select(g =>
+                {
+                    var numbers = g.Select(x => x.t.TicketNo.Value).Distinct().OrderBy(n => n).ToList();
+                    var missing = Enumerable.Range(numbers.First(), numbers.Last() - numbers.First() + 1).Except(numbers).ToList();
+                    return new TicketBookRow
+                    {
+                        GuideName = RptName(guides, g.Key.guide), Serial = g.Key.serial, FirstNo = numbers.First(), LastNo = numbers.Last(), Used = numbers.Count,
+                        Missing = missing.Count, MissingNumbers = string.Join(", ", missing),
+                    };
+                }).OrderBy(r => r.GuideName).ThenBy(r => r.Serial).ToList();
+        }
+
+        /// <summary>The suppliers' costs on the tickets with a service date in the period, of the supplier.</summary>
+        public List<SupplierCostRow> GetSupplierCostList(DateTime begin, DateTime end, int supplierId)
+        {
+            var suppliers = RptNames<Supplier>(x => x.RecId, x => string.IsNullOrWhiteSpace(x.Title1) ? x.SuplierCode : x.Title1);
+            var services = RptNames<Service>(x => x.RecId ?? 0, x => x.ServiceName);
+            var names = RptCurrencies();
+            var tickets = All<Ticket>().ToDictionary(t => t.RecId);
+            return All<TicketCharge>().Where(c => c.Deleted == 0 && In(c.ServiceDate, begin, end) && (supplierId <= 0 || c.SupplierId == supplierId))
+                .Where(c => !c.TicketId.HasValue || !tickets.TryGetValue(c.TicketId.Value, out var t) || t.Deleted == 0)
+                .OrderBy(c => RptName(suppliers, c.SupplierId)).ThenBy(c => c.ServiceDate)
+                .Select(c => new SupplierCostRow
+                {
+                    SupplierName = RptName(suppliers, c.SupplierId), ServiceName = RptName(services, c.ServisId), ServiceDate = c.ServiceDate,
+                    TicketNo = c.TicketId.HasValue && tickets.TryGetValue(c.TicketId.Value, out var t) ? t.TicketNo : null, Adult = c.Adult, Child = c.Child,
+                    Amount = c.Amount ?? 0, Currency = RptName(names, c.CurrencyId), LocalAmount = c.LocalAmount ?? 0, InvoiceAmount = c.InvoiceAmount ?? 0,
+                    Invoiced = (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => i.Deleted == 0) || (c.InvoiceAmount ?? 0) > 0,
+                }).ToList();
+        }
+
+        /// <summary>The guides' hotel infos dated in the period, of the guide and hotel.</summary>
+        public List<GuideInfoRow> GetGuideInfoReport(DateTime begin, DateTime end, int guideId, int hotelId)
+        {
+            var guides = RptGuides();
+            var hotels = RptHotels();
+            return All<GuideInfo>().Where(i => In(i.InfoDate, begin, end) && (guideId <= 0 || i.GuideId == guideId) && (hotelId <= 0 || i.HotelId == hotelId))
+                .OrderBy(i => i.InfoDate).ThenBy(i => RptName(guides, i.GuideId))
+                .Select(i => new GuideInfoRow { InfoDate = i.InfoDate, GuideName = RptName(guides, i.GuideId), HotelName = RptName(hotels, i.HotelId), ArrivalDate = i.ArrivalDate, InfoType = i.InfoType, Pax = i.Pax })
+                .ToList();
+        }
+
+        // ---- change logs (_064_TicketLogReportFilter, ActionLogReport) ----
+
+        List<AgencyLog> RptLogs(DateTime begin, DateTime end, string userCode, string tableName)
+            => All<AgencyLog>().Where(l => In(l.ActionDate, begin, end) && (string.IsNullOrWhiteSpace(userCode) || string.Equals((l.UserCode ?? "").Trim(), userCode.Trim(), StringComparison.OrdinalIgnoreCase))
+                    && (string.IsNullOrWhiteSpace(tableName) || string.Equals(l.TableName, tableName.Trim(), StringComparison.OrdinalIgnoreCase)))
+                .OrderBy(l => l.ActionDate).ToList();
+
+        /// <summary>The changes of the tickets made in the period (by the user), of the ticket number when given.</summary>
+        public List<TicketLogRow> GetTicketLogReport(DateTime begin, DateTime end, string userCode, int ticketNo)
+        {
+            var tickets = All<Ticket>().ToDictionary(t => t.RecId);
+            return RptLogs(begin, end, userCode, nameof(Ticket))
+                .Select(l => (l, t: tickets.TryGetValue(l.MasterId, out var t) ? t : null))
+                .Where(x => ticketNo <= 0 || x.t?.TicketNo == ticketNo)
+                .Select(x => new TicketLogRow { ActionDate = x.l.ActionDate, UserCode = x.l.UserCode, TicketId = x.l.MasterId, TicketNo = x.t?.TicketNo, FieldName = x.l.FieldName, OldValue = x.l.OldValue, NewValue = x.l.NewValue })
+                .ToList();
+        }
+
+        /// <summary>The changes of the stored records made in the period, by the user and of the table when given.</summary>
+        public List<ActionLogRow> GetActionLogReport(DateTime begin, DateTime end, string userCode, string tableName)
+            => RptLogs(begin, end, userCode, tableName)
+                .Select(l => new ActionLogRow { ActionDate = l.ActionDate, UserCode = l.UserCode, TableName = l.TableName, RecId = l.MasterId, FieldName = l.FieldName, OldValue = l.OldValue, NewValue = l.NewValue, PcName = l.PcName })
+                .ToList();
+
+        // ---- tour limits and tour profit (TourLimitReport, TourCostRevenueReport, TourRevenueReport) ----
+
+        /// <summary>Each tour date limit of the days in the period with the people sold on that tour and day.</summary>
+        public List<TourLimitRow> GetTourLimitReport(DateTime begin, DateTime end, int tourId)
+        {
+            var tours = RptTours();
+            var regions = RptNames<SubRegion>(r => r.RecId, r => r.Remark ?? r.Code);
+            var sold = RptTickets(begin, end, tourId, 0, 0, 0).GroupBy(x => (x.tourId, x.date?.Date)).ToDictionary(g => g.Key, g => g.Sum(x => RptPax(x.t)));
+            return All<TourDateLimit>().Where(l => In(l.TourDate, begin, end) && (tourId <= 0 || l.TourId == tourId))
+                .OrderBy(l => l.TourDate).ThenBy(l => RptName(tours, l.TourId))
+                .Select(l =>
+                {
+                    int pax = sold.TryGetValue((l.TourId, l.TourDate.Date), out var p) ? p : 0;
+                    return new TourLimitRow { TourName = RptName(tours, l.TourId), TourDate = l.TourDate, SubRegion = RptName(regions, l.SubRegionId), Limit = l.Limit, Sold = pax, Remaining = l.Limit - pax };
+                }).ToList();
+        }
+
+        /// <summary>Income (tickets), ticket costs (suppliers) and vehicle costs of the tour days in the
+        /// period, in the local currency, per tour or (byDate) per tour and day.</summary>
+        public List<TourRevenueRow> GetTourRevenue(DateTime begin, DateTime end, int tourId, bool byDate)
+        {
+            var tours = RptTours();
+            var currencies = All<Currency>();
+            var rates = All<ExchangeRate>();
+            var tickets = RptTickets(begin, end, tourId, 0, 0, 0);
+            var charges = All<TicketCharge>().Where(c => c.Deleted == 0 && c.TicketId.HasValue).GroupBy(c => c.TicketId.Value).ToDictionary(g => g.Key, g => g.ToList());
+            var dates = All<TourDate>().ToDictionary(d => d.RecId);
+            var vehicles = All<TourVehicle>().Where(v => v.TourDateId.HasValue && dates.ContainsKey(v.TourDateId.Value))
+                .Select(v => (v, tour: dates[v.TourDateId.Value].TourId ?? 0, date: dates[v.TourDateId.Value].TourDate1))
+                .Where(x => In(x.date, begin, end) && (tourId <= 0 || x.tour == tourId)).ToList();
+            decimal Local(decimal amount, int? currency, DateTime? day) => RptLocal(amount, currency, day, currencies, rates);
+            decimal ChargeCost(TicketCharge c, DateTime? day) => (c.LocalAmount ?? 0) != 0 ? c.LocalAmount.Value : Local(c.Amount ?? 0, c.CurrencyId, day);
+            decimal VehicleCost(TourVehicle v, DateTime? day) => (v.TourVehicleCosts ?? new List<TourVehicleCost>()).Sum(c => Local(c.Cost ?? 0, c.CurrId, day)) + Local((decimal)v.Cost, v.CostCurrencyId, day);
+            var keys = tickets.Select(x => (x.tourId, date: byDate ? x.date?.Date : null)).Union(vehicles.Select(x => (tourId: x.tour, date: byDate ? x.date?.Date : null))).Distinct();
+            return keys.Select(k =>
+            {
+                var ts = tickets.Where(x => x.tourId == k.tourId && (!byDate || x.date?.Date == k.date)).ToList();
+                var vs = vehicles.Where(x => x.tour == k.tourId && (!byDate || x.date?.Date == k.date)).ToList();
+                var income = ts.Sum(x => Local(RptTicketAmount(x.t), x.t.Currency, x.date));
+                var ticketCost = ts.Sum(x => (charges.TryGetValue(x.t.RecId, out var cs) ? cs : new List<TicketCharge>()).Sum(c => ChargeCost(c, x.date)));
+                var vehicleCost = vs.Sum(x => VehicleCost(x.v, x.date));
+                return new TourRevenueRow
+                {
+                    TourName = RptName(tours, k.tourId), TourDate = k.date, Tickets = ts.Count, Pax = ts.Sum(x => RptPax(x.t)),
+                    Income = income, TicketCost = ticketCost, VehicleCost = vehicleCost, Profit = income - ticketCost - vehicleCost,
+                };
+            }).OrderBy(r => r.TourName).ThenBy(r => r.TourDate).ToList();
+        }
+
+        // ---- vehicles and transfers (_043, _051, _058, UETDSControlList) ----
+
+        /// <summary>The people on each vehicle job starting in the period against the vehicle's seats.</summary>
+        public List<VehicleOccupancyRow> GetVehicleOccupancy(DateTime begin, DateTime end, int vehicleId)
+        {
+            var vehicles = All<Vehicle>().ToDictionary(v => v.RecId);
+            var tickets = All<Ticket>().ToDictionary(t => t.RecId);
+            return All<TourVehicle>().Where(v => In(v.BeginDate, begin, end) && (vehicleId <= 0 || v.VehicleId == vehicleId))
+                .OrderBy(v => v.BeginDate)
+                .Select(v =>
+                {
+                    var vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x : null;
+                    var onBoard = (v.TourVehicleTickets ?? new List<TourVehicleTicket>()).Select(t => tickets.TryGetValue(t.TicketId, out var ticket) ? ticket : t.Ticket).Where(t => t != null && t.Deleted == 0).ToList();
+                    int pax = onBoard.Count > 0 ? onBoard.Sum(RptPax) : (v.Adult ?? 0) + (v.Child ?? 0) + (v.Baby ?? 0);
+                    int capacity = vehicle?.Capacity ?? 0;
+                    return new VehicleOccupancyRow
+                    {
+                        Date = v.BeginDate, Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
+                        Capacity = capacity, Pax = pax, Empty = capacity - pax, Occupancy = RptPercent(pax, capacity),
+                    };
+                }).ToList();
+        }
+
+        /// <summary>The guests arriving and departing by flight on the days of the period (arrivals,
+        /// departures or both), of the flight when given.</summary>
+        public List<FlightCustomerRow> GetFlightCustomerList(DateTime begin, DateTime end, bool arrivals, bool departures, int flightId)
+        {
+            var hotels = RptHotels();
+            var operators = RptOperators();
+            var flights = RptNames<Flight>(f => f.RecId, f => f.FlightCode);
+            var details = RptDetails(null, null, 0, 0).ToDictionary(x => x.d.RecId);
+            var rows = new List<FlightCustomerRow>();
+            foreach (var c in All<ReservationDetailCustomer>().Where(c => c.ReservationDetailId.HasValue && details.ContainsKey(c.ReservationDetailId.Value)))
+            {
+                var x = details[c.ReservationDetailId.Value];
+                void Add(string direction, DateTime? date, int? flight) => rows.Add(new FlightCustomerRow
+                {
+                    Direction = direction, Date = date, FlightCode = RptName(flights, flight), Guest = RptPerson(c.Customer), HotelName = RptName(hotels, x.d.HotelId),
+                    Voucher = x.r?.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)),
+                });
+                DateTime? arrival = c.SrcTransferDate.Year > 1900 ? c.SrcTransferDate : x.d.CheckinDate, departure = c.TrgTransferDate ?? x.d.CheckOutDate;
+                if (arrivals && (c.SrcFlightId ?? 0) > 0 && (flightId <= 0 || c.SrcFlightId == flightId) && In(arrival, begin, end))
+                    Add("Geliş", arrival, c.SrcFlightId);
+                if (departures && (c.TrgFlightId ?? 0) > 0 && (flightId <= 0 || c.TrgFlightId == flightId) && In(departure, begin, end))
+                    Add("Dönüş", departure, c.TrgFlightId);
+            }
+            return rows.OrderBy(r => r.Date).ThenBy(r => r.FlightCode).ThenBy(r => r.Guest).ToList();
+        }
+
+        /// <summary>The stored transfer prices valid on the day (all when none is given), of the route ends
+        /// when given, one line per pax range.</summary>
+        public List<TransferPriceRow> GetTransferPriceReport(DateTime? day, int fromId, int toId, int buySale)
+        {
+            var regions = RptNames<Region>(r => r.RecId, r => r.RegionName);
+            return All<TransferPrice>().Where(p => p.BuySale == buySale && (fromId <= 0 || p.FromId == fromId) && (toId <= 0 || p.ToId == toId) && (day == null || Overlaps(p.ValidBegin, p.ValidEnd, day, day)))
+                .SelectMany(p => (p.TransferPriceDetails ?? new List<TransferPriceDetail>()).Select(d => new TransferPriceRow
+                {
+                    From = RptName(regions, p.FromId), To = RptName(regions, p.ToId), BuySale = p.BuySale == 0 ? "Alış" : "Satış", ValidBegin = p.ValidBegin, ValidEnd = p.ValidEnd,
+                    PaxBegin = d.PaxCountBegin, PaxEnd = d.PaxCountEnd, Price = d.Price,
+                }))
+                .OrderBy(r => r.From).ThenBy(r => r.To).ThenBy(r => r.ValidBegin).ThenBy(r => r.PaxBegin).ToList();
+        }
+
+        /// <summary>The vehicle jobs starting in the period with their passenger notification state:
+        /// notified, not to be sent, or waiting (only the waiting ones when asked).</summary>
+        public List<UetdsControlRow> GetUetdsControlList(DateTime begin, DateTime end, bool onlyWaiting)
+        {
+            var vehicles = All<Vehicle>().ToDictionary(v => v.RecId);
+            var drivers = RptNames<Driver>(d => d.RecId, d => d.DriverName);
+            var guides = RptGuides();
+            return All<TourVehicle>().Where(v => In(v.BeginDate, begin, end))
+                .Select(v => new UetdsControlRow
+                {
+                    TourVehicleId = v.RecId, BeginDate = v.BeginDate, Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
+                    Plate = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var y) ? y.Plate : "", Driver = RptName(drivers, v.DriverId), GuideName = RptName(guides, v.GuideId),
+                    Pax = (v.Adult ?? 0) + (v.Child ?? 0) + (v.Baby ?? 0), Notified = v.UETDSActive, DontSend = v.UETDSDontSend == true,
+                    State = v.UETDSActive ? "Bildirildi" : v.UETDSDontSend == true ? "Gönderilmeyecek" : "Bekliyor",
+                })
+                .Where(r => !onlyWaiting || (!r.Notified && !r.DontSend)).OrderBy(r => r.BeginDate).ToList();
+        }
+
+        // ---- documents of the mobile application (StoredDocumentList) ----
+
+        /// <summary>The documents the mobile application uploaded in the period (without their files), of the type when given.</summary>
+        public List<StoredDocument> GetStoredDocumentList(DateTime begin, DateTime end, string documentType)
+            => All<StoredDocument>().Where(d => In(d.RecordDate, begin, end) && (string.IsNullOrWhiteSpace(documentType) || string.Equals(d.DocumentType, documentType.Trim(), StringComparison.OrdinalIgnoreCase)))
+                .OrderByDescending(d => d.RecordDate).Select(d => { d.Content = null; return d; }).ToList();
+
+        /// <summary>A stored document with its file.</summary>
+        public StoredDocument GetStoredDocument(int recId) => ById<StoredDocument>(recId);
+
+        /// <summary>Stores a document as the mobile application uploads it.</summary>
+        public returnMessage UpdateStoredDocument(StoredDocument document) => Put(document);
+
+        public returnMessage DeleteStoredDocument(int recId) => Del<StoredDocument>(recId);
+
+        // ---- price search analysis (SearchAnalyseResultForm) ----
+
+        /// <summary>For each check-in day of the period, the cheapest sale price the hotels' contracts give a
+        /// stay of the nights and adults asked (of the hotel when given), with the number of offers.</summary>
+        public List<SearchAnalyseRow> GetSearchAnalyse(DateTime begin, DateTime end, int nights, int adult, int hotelId)
+        {
+            var hotels = RptHotels();
+            var names = RptCurrencies();
+            var rows = new List<SearchAnalyseRow>();
+            for (var day = begin.Date; day <= end.Date; day = day.AddDays(1))
+                foreach (var g in StayPrices(hotelId, 0, 0, 0, adult, 0, day, day.AddDays(Math.Max(1, nights)), 1).GroupBy(p => (int)N(p, "HotelId")))
+                {
+                    var best = g.OrderBy(p => N(p, "Amount")).First();
+                    rows.Add(new SearchAnalyseRow
+                    {
+                        HotelName = RptName(hotels, g.Key), CheckinDate = day, Nights = Math.Max(1, nights), Adult = adult, Price = N(best, "Amount"),
+                        Currency = RptName(names, (int)N(best, "CurrencyId")), Offers = g.Count(),
+                    });
+                }
+            return rows.OrderBy(r => r.CheckinDate).ThenBy(r => r.Price).ToList();
+        }
+
+        // ---- user report designs (UserReportDesigns) ----
+
+        /// <summary>The report layouts stored for the category (all when 0), without their files; deleted ones only when asked.</summary>
+        public List<AgencyReport> GetUserReportDesigns(int category, bool withDeleted)
+            => All<AgencyReport>().Where(r => (category <= 0 || r.ReportKategori == category) && (withDeleted || r.Deleted == 0))
+                .OrderBy(r => r.ReportKategori).ThenBy(r => r.ReportFileName).Select(r => { r.ReportFile = null; return r; }).ToList();
     }
 }

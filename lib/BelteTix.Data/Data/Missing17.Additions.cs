@@ -227,4 +227,245 @@ namespace BelteTix.Data
         public string ConfirmUser { get; set; }
         public DateTime? ConfirmDate { get; set; }
     }
+    /// <summary>A ticket as the tour reports show it.</summary>
+    public class TicketReportRow
+    {
+        public int TicketId { get; set; }
+        public int? TicketNo { get; set; }
+        public string Serial { get; set; }
+        public string TourName { get; set; }
+        public DateTime? TourDate { get; set; }
+        public string Month { get; set; }
+        public DateTime SalesDate { get; set; }
+        public string GuideName { get; set; }
+        public string HotelName { get; set; }
+        public string OperatorName { get; set; }
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public int Baby { get; set; }
+        public int Pax { get; set; }
+        public int Free { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+        public decimal LocalAmount { get; set; }
+    }
+
+    /// <summary>A tour's customer with the ticket, stay and guide.</summary>
+    public class TourCustomerRow
+    {
+        public string TourName { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int? TicketNo { get; set; }
+        public string Customer { get; set; }
+        public int? Age { get; set; }
+        public DateTime? BirthDate { get; set; }
+        public string PassNo { get; set; }
+        public string HotelName { get; set; }
+        public string Room { get; set; }
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+        public string GuideName { get; set; }
+        public DateTime PickUpTime { get; set; }
+        public DateTime CheckInDate { get; set; }
+        public DateTime CheckOutDate { get; set; }
+    }
+
+    /// <summary>A payment collected on a ticket.</summary>
+    public class GuideCollectRow
+    {
+        public string GuideName { get; set; }
+        public int? TicketNo { get; set; }
+        public string TourName { get; set; }
+        public DateTime? TourDate { get; set; }
+        public DateTime DocumentDate { get; set; }
+        public string DocumentNo { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+        public decimal LocalAmount { get; set; }
+    }
+
+    /// <summary>Tickets, people, amounts of one group (a tour, a guide, a seller, a team...).</summary>
+    public class TourStatisticRow
+    {
+        public string Name { get; set; }
+        public int Tickets { get; set; }
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public int Baby { get; set; }
+        public int Pax { get; set; }
+        public int CancelledPax { get; set; }
+        public decimal Amount { get; set; }
+        public decimal PerPax { get; set; }
+        public int Members { get; set; }
+        public int InfoPax { get; set; }
+        public decimal Conversion { get; set; }
+    }
+
+    /// <summary>The ticket numbers of a guide's ticket book (serial): the range used and the numbers
+    /// missing from it.</summary>
+    public class TicketBookRow
+    {
+        public string GuideName { get; set; }
+        public string Serial { get; set; }
+        public int FirstNo { get; set; }
+        public int LastNo { get; set; }
+        public int Used { get; set; }
+        public int Missing { get; set; }
+        public string MissingNumbers { get; set; }
+    }
+
+    /// <summary>A supplier's cost on a ticket.</summary>
+    public class SupplierCostRow
+    {
+        public string SupplierName { get; set; }
+        public string ServiceName { get; set; }
+        public DateTime ServiceDate { get; set; }
+        public int? TicketNo { get; set; }
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public decimal Amount { get; set; }
+        public string Currency { get; set; }
+        public decimal LocalAmount { get; set; }
+        public decimal InvoiceAmount { get; set; }
+        public bool Invoiced { get; set; }
+    }
+
+    /// <summary>A guide's info meeting at a hotel.</summary>
+    public class GuideInfoRow
+    {
+        public DateTime InfoDate { get; set; }
+        public string GuideName { get; set; }
+        public string HotelName { get; set; }
+        public DateTime ArrivalDate { get; set; }
+        public int InfoType { get; set; }
+        public int Pax { get; set; }
+    }
+
+    /// <summary>A change of a stored ticket.</summary>
+    public class TicketLogRow
+    {
+        public DateTime ActionDate { get; set; }
+        public string UserCode { get; set; }
+        public int TicketId { get; set; }
+        public int? TicketNo { get; set; }
+        public string FieldName { get; set; }
+        public string OldValue { get; set; }
+        public string NewValue { get; set; }
+    }
+
+    /// <summary>A change of any stored record.</summary>
+    public class ActionLogRow
+    {
+        public DateTime ActionDate { get; set; }
+        public string UserCode { get; set; }
+        public string TableName { get; set; }
+        public int RecId { get; set; }
+        public string FieldName { get; set; }
+        public string OldValue { get; set; }
+        public string NewValue { get; set; }
+        public string PcName { get; set; }
+    }
+
+    /// <summary>A tour date's limit and the people sold on it.</summary>
+    public class TourLimitRow
+    {
+        public string TourName { get; set; }
+        public DateTime TourDate { get; set; }
+        public string SubRegion { get; set; }
+        public int Limit { get; set; }
+        public int Sold { get; set; }
+        public int Remaining { get; set; }
+    }
+
+    /// <summary>A tour's (or tour date's) income, costs and profit in the local currency.</summary>
+    public class TourRevenueRow
+    {
+        public string TourName { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int Tickets { get; set; }
+        public int Pax { get; set; }
+        public decimal Income { get; set; }
+        public decimal TicketCost { get; set; }
+        public decimal VehicleCost { get; set; }
+        public decimal Profit { get; set; }
+    }
+
+    /// <summary>A vehicle job: the vehicle's seats and the people on it.</summary>
+    public class VehicleOccupancyRow
+    {
+        public DateTime Date { get; set; }
+        public string Vehicle { get; set; }
+        public string Plate { get; set; }
+        public string Job { get; set; }
+        public int Capacity { get; set; }
+        public int Pax { get; set; }
+        public int Empty { get; set; }
+        public decimal Occupancy { get; set; }
+    }
+
+    /// <summary>A guest's arrival or departure flight.</summary>
+    public class FlightCustomerRow
+    {
+        public string Direction { get; set; }
+        public DateTime? Date { get; set; }
+        public string FlightCode { get; set; }
+        public string Guest { get; set; }
+        public string HotelName { get; set; }
+        public string Voucher { get; set; }
+        public string OperatorName { get; set; }
+    }
+
+    /// <summary>A transfer price line: the route, the validity and the price of a pax range.</summary>
+    public class TransferPriceRow
+    {
+        public string From { get; set; }
+        public string To { get; set; }
+        public string BuySale { get; set; }
+        public DateTime ValidBegin { get; set; }
+        public DateTime? ValidEnd { get; set; }
+        public int PaxBegin { get; set; }
+        public int PaxEnd { get; set; }
+        public decimal Price { get; set; }
+    }
+
+    /// <summary>A vehicle job and its passenger notification (UETDS) state.</summary>
+    public class UetdsControlRow
+    {
+        public int TourVehicleId { get; set; }
+        public DateTime BeginDate { get; set; }
+        public string Vehicle { get; set; }
+        public string Plate { get; set; }
+        public string Driver { get; set; }
+        public string GuideName { get; set; }
+        public int Pax { get; set; }
+        public bool Notified { get; set; }
+        public bool DontSend { get; set; }
+        public string State { get; set; }
+    }
+
+    /// <summary>A document the mobile application uploaded to the service (a photo of a voucher, a
+    /// receipt...), with its file.</summary>
+    public class StoredDocument
+    {
+        public int RecId { get; set; }
+        public string FileName { get; set; }
+        public string DocumentType { get; set; }
+        public string Remark { get; set; }
+        public string Voucher { get; set; }
+        public DateTime RecordDate { get; set; }
+        public string RecordUser { get; set; }
+        public byte[] Content { get; set; }
+    }
+
+    /// <summary>The cheapest price a hotel's contracts give a stay starting on a day.</summary>
+    public class SearchAnalyseRow
+    {
+        public string HotelName { get; set; }
+        public DateTime CheckinDate { get; set; }
+        public int Nights { get; set; }
+        public int Adult { get; set; }
+        public decimal Price { get; set; }
+        public string Currency { get; set; }
+        public int Offers { get; set; }
+    }
 }

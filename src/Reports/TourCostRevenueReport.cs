@@ -1,0 +1,26 @@
+using System.Collections;
+
+namespace BelteTix.Reports
+{
+    /// <summary>Tur Kar Zarar Raporu: per tour, the tickets' income, the suppliers' and vehicles' costs and the profit (local currency) of the tour days in the period.</summary>
+    public class TourCostRevenueReport : ReportFilterForm
+    {
+        internal readonly DevExpress.XtraEditors.DateEdit tourDateBegin, tourDateEnd;
+        internal readonly DevExpress.XtraEditors.LookUpEdit tourLookUp;
+
+        public TourCostRevenueReport() : base("Tur Kar Zarar Raporu")
+        {
+            (tourDateBegin, tourDateEnd) = PeriodFilter("tourDate", "Tur Tarihi");
+            tourLookUp = LookupFilter("tourLookUp", "Tur", BelteTixMain.tourList, "TourName");
+            Column("TourName", "Tur");
+            Column("Tickets", "Bilet", true);
+            Column("Pax", "Kişi", true);
+            Column("Income", "Gelir", true);
+            Column("TicketCost", "Bilet Maliyeti", true);
+            Column("VehicleCost", "Araç Maliyeti", true);
+            Column("Profit", "Kar", true);
+        }
+
+        protected override IList LoadRows() => BelteTixMain.rClient.GetTourRevenue(Day(tourDateBegin), Day(tourDateEnd), Id(tourLookUp), false);
+    }
+}
