@@ -948,24 +948,47 @@ namespace BelteTix.WebApiClient
 
         // ---- price search analysis (SearchAnalyseResultForm) ----
 
-        /// <summary>For each check-in day of the period, the cheapest sale price the hotels' contracts give a
-        /// stay of the nights and adults asked (of the hotel when given), with the number of offers.</summary>
+        /// <summary>For each check-in day of the period, the cheapest price the hotels' sale contracts give a
+        /// stay of the nights and adults asked (of the hotel when given): per contract room type and
+        /// accommodation of that many adults (no children), the room prices of the periods that hold each
+        /// night, summed; a room that lacks a price for a night gives no offer. With the number of offers.</summary>
         public List<SearchAnalyseRow> GetSearchAnalyse(DateTime begin, DateTime end, int nights, int adult, int hotelId)
         {
+            nights = Math.Max(1, nights);
             var hotels = RptHotels();
             var names = RptCurrencies();
+            var contracts = All<Contract>().Where(c => c.BuySale == 1 && (hotelId <= 0 || c.HotelId == hotelId)).ToList();
+            var roomTypes = All<ContractRoomType>().GroupBy(r => r.ContractId).ToDictionary(g => g.Key, g => g.ToList());
+            var periods = All<ContractPeriod>().GroupBy(p => p.ContractRoomTypeId).ToDictionary(g => g.Key, g => g.ToList());
+            var accommodations = All<AccommodationType>().Where(a => (int)a.Adult == adult && (a.Child ?? 0) == 0).GroupBy(a => a.ContractRoomTypeId).ToDictionary(g => g.Key, g => g.ToList());
+            var prices = All<ContractRoomPrice>().Where(p => p.ContractPeriodId.HasValue && p.AccommodationTypeId.HasValue && p.RoomPrice.HasValue)
+                .GroupBy(p => (p.ContractPeriodId.Value, p.AccommodationTypeId.Value)).ToDictionary(g => g.Key, g => (decimal)g.First().RoomPrice.Value);
             var rows = new List<SearchAnalyseRow>();
             for (var day = begin.Date; day <= end.Date; day = day.AddDays(1))
-                foreach (var g in StayPrices(hotelId, 0, 0, 0, adult, 0, day, day.AddDays(Math.Max(1, nights)), 1).GroupBy(p => (int)N(p, "HotelId")))
+                foreach (var c in contracts.Where(c => (c.StayDateBegin == null || c.StayDateBegin.Value.Date <= day) && (c.StayDateEnd == null || c.StayDateEnd.Value.Date >= day.AddDays(nights - 1))))
                 {
-                    var best = g.OrderBy(p => N(p, "Amount")).First();
-                    rows.Add(new SearchAnalyseRow
-                    {
-                        HotelName = RptName(hotels, g.Key), CheckinDate = day, Nights = Math.Max(1, nights), Adult = adult, Price = N(best, "Amount"),
-                        Currency = RptName(names, (int)N(best, "CurrencyId")), Offers = g.Count(),
-                    });
+                    var offers = new List<decimal>();
+                    foreach (var room in roomTypes.TryGetValue(c.RecId, out var r) ? r : new List<ContractRoomType>())
+                        foreach (var acc in accommodations.TryGetValue(room.RecId, out var a) ? a : new List<AccommodationType>())
+                        {
+                            decimal total = 0;
+                            bool all = true;
+                            for (var night = day; night < day.AddDays(nights) && all; night = night.AddDays(1))
+                            {
+                                var period = (periods.TryGetValue(room.RecId, out var ps) ? ps : new List<ContractPeriod>()).FirstOrDefault(p => In(night, p.BeginDate, p.EndDate));
+                                if (period != null && prices.TryGetValue((period.RecId, acc.RecId), out var price)) total += price;
+                                else all = false;
+                            }
+                            if (all) offers.Add(total);
+                        }
+                    if (offers.Count > 0)
+                        rows.Add(new SearchAnalyseRow
+                        {
+                            HotelName = RptName(hotels, c.HotelId), CheckinDate = day, Nights = nights, Adult = adult, Price = offers.Min(),
+                            Currency = RptName(names, c.CurrencyId), Offers = offers.Count,
+                        });
                 }
-            return rows.OrderBy(r => r.CheckinDate).ThenBy(r => r.Price).ToList();
+            return rows.GroupBy(r => (r.HotelName, r.CheckinDate)).Select(g => g.OrderBy(r => r.Price).First()).OrderBy(r => r.CheckinDate).ThenBy(r => r.Price).ToList();
         }
 
         // ---- user report designs (UserReportDesigns) ----
