@@ -62,6 +62,9 @@ namespace BelteTix.WebApiClient
 
         static int RptOperatorOf(ReservationDetail d, Reservation r) => r?.OperatorId ?? d.SaleOperatorId ?? 0;
 
+        /// <summary>The day, or null when none is set (empty or the type's minimum).</summary>
+        static DateTime? RptDay(DateTime? d) => d.HasValue && d.Value.Year > 1900 ? d : null;
+
         static int RptNights(ReservationDetail d) => d.CheckinDate.HasValue && d.CheckOutDate.HasValue ? Math.Max(0, (d.CheckOutDate.Value.Date - d.CheckinDate.Value.Date).Days) : 0;
 
         // ---- voucher list (_017_HotelVoucherFilter) ----
@@ -234,7 +237,7 @@ namespace BelteTix.WebApiClient
                     Guest = RptPerson(c.Customer), Direction = direction, TransferDate = date, CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate,
                 });
                 if ((c.SrcTransfer ?? 0) > 0 && c.ArrTransferPrice == 0)
-                    Add("Geliş", c.SrcTransferDate == DateTime.MinValue ? x.d.CheckinDate : c.SrcTransferDate);
+                    Add("Geliş", RptDay(c.SrcTransferDate) ?? x.d.CheckinDate);
                 if ((c.TrgTransfer ?? 0) > 0 && c.DepTransferPrice == 0)
                     Add("Dönüş", c.TrgTransferDate ?? x.d.CheckOutDate);
             }
@@ -890,7 +893,7 @@ namespace BelteTix.WebApiClient
                     Direction = direction, Date = date, FlightCode = RptName(flights, flight), Guest = RptPerson(c.Customer), HotelName = RptName(hotels, x.d.HotelId),
                     Voucher = x.r?.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)),
                 });
-                DateTime? arrival = c.SrcTransferDate.Year > 1900 ? c.SrcTransferDate : x.d.CheckinDate, departure = c.TrgTransferDate ?? x.d.CheckOutDate;
+                DateTime? arrival = RptDay(c.SrcTransferDate) ?? x.d.CheckinDate, departure = c.TrgTransferDate ?? x.d.CheckOutDate;
                 if (arrivals && (c.SrcFlightId ?? 0) > 0 && (flightId <= 0 || c.SrcFlightId == flightId) && In(arrival, begin, end))
                     Add("Geliş", arrival, c.SrcFlightId);
                 if (departures && (c.TrgFlightId ?? 0) > 0 && (flightId <= 0 || c.TrgFlightId == flightId) && In(departure, begin, end))
