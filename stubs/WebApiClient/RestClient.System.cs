@@ -58,8 +58,9 @@ namespace BelteTix.WebApiClient
         public List<Currency> GetCurrencylist() => All<Currency>();
         /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
         public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
-        public List<MyRemark> GetDefaultRemarkList() => All<MyRemark>();
-        public void GetErrorSettingAsync(Action<List<ErrorSetting>> callback) => Async(All<ErrorSetting>, callback);
+        public List<DefaultRemark> GetDefaultRemarkList() => All<DefaultRemark>();
+        public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(() => All<ErrorSetting>().FirstOrDefault() ?? new ErrorSetting(), callback);
+        /// <summary>The company's error-mail settings (one record; a new one until saved).</summary>
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
         public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("RateDate", null, date)).OrderByDescending(r => D(r, "RateDate")).FirstOrDefault();
         public List<ExchangeRate> GetExchangeRatebyBank(int bankId, DateTime date) => Rows<ExchangeRate>(Opt("BankId", bankId), Dates("RateDate", date, date));
@@ -95,13 +96,15 @@ namespace BelteTix.WebApiClient
         public List<PhotoSize> GetPhotoSize(int recId) => Rows<PhotoSize>(Opt("RecId", recId));
         public PivotReport GetPivotReport(int recId) => ById<PivotReport>(recId);
         public List<PivotReport> GetPivotReportList() => All<PivotReport>();
-        public List<ProductType> GetProductlist() => All<ProductType>();
+        public List<Product> GetProductlist() => All<Product>();
         public List<ProductPlanTemplate> GetProductTemplateList() => All<ProductPlanTemplate>();
         public List<Region> GetRegionlist() => All<Region>();
         public List<RegionsDuration> GetRegionsDurationList() => All<RegionsDuration>();
         public AgencyReport getReport(int recId) => ById<AgencyReport>(recId);
         /// <summary>The stored report designs of a report category.</summary>
-        public List<ReportInfo> getReportList(int category) => Rows<AgencyReport>(Eq("Category", category)).Select(r => Copy<ReportInfo>(r)).ToList();
+        /// <summary>The report layouts of a category, as the report helper compares them with its folder.</summary>
+        public List<ReportInfo> getReportList(int category) => Rows<AgencyReport>(Eq("ReportKategori", category))
+            .Select(r => new ReportInfo { recId = r.RecId, fileName = r.ReportFileName, hash = r.ReportHash, updateDate = r.UpdateDate, deleted = r.Deleted }).ToList();
         public List<RoomType> GetRoomTypelist() => All<RoomType>();
         public List<RoutePlanning> GetRoutePlanningList() => All<RoutePlanning>();
         public List<Season> GetSeasonlist() => All<Season>();
@@ -117,7 +120,7 @@ namespace BelteTix.WebApiClient
         public List<UserGroup> GetUserGroupList() => All<UserGroup>();
         public List<Language> GetUserLanguages() => All<Language>();
         public List<User> GetUserlist() => All<User>();
-        public List<WebCustomer> GetWebUserlist() => All<WebCustomer>();
+        public List<WebUser> GetWebUserlist() => All<WebUser>();
         /// <summary>ErrorType 1 when rows of other kinds point at the record (a form's main record).</summary>
         public returnMessage IsUsedAnyWhere(string formName, int recId) => UsedAnywhere(formName, recId);
         /// <summary>Signs the user in: ErrorType 0 with the new login record's id when the code and password match an active user.</summary>
@@ -151,7 +154,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateCrossHotelList(List<CrossHotelOperator> crossHotels) => PutAll(crossHotels);
         public void UpdateCrossRegion(CrossRegion region) => Put(region);
         public void UpdateCrossRoomType(CrossRoomType room) => Put(room);
-        public void UpdateErrorSetting(List<ErrorSetting> settings) => PutAll(settings);
+        public void UpdateErrorSetting(ErrorSetting settings) => Put(settings);
         public void UpdateExchangeRate(List<ExchangeRate> rates) => PutAll(rates);
         public returnMessage UpdateFormGroup(FormGroup oGroup) => Put(oGroup);
         /// <summary>Stores a user's grid layout, replacing the one of the same user, form and grid.</summary>
