@@ -650,7 +650,7 @@ namespace BelteTix.WebApiClient
             => RptTicketRows(RptTickets(begin, end, tourId, guideId, 0, operatorId));
 
         /// <summary>The customers of the tickets of the tour days in the period, with their ticket, stay and guide.</summary>
-        public List<TourCustomerRow> GetTourCustomerList(DateTime begin, DateTime end, int tourId, int hotelId, int operatorId, int guideId)
+        public List<TourCustListRow> GetTourCustomerList(DateTime begin, DateTime end, int tourId, int hotelId, int operatorId, int guideId)
         {
             var tours = RptTours();
             var guides = RptGuides();
@@ -661,7 +661,7 @@ namespace BelteTix.WebApiClient
                 .SelectMany(x => (x.t.TicketCustomers ?? new List<TicketCustomer>()).Where(c => c.Cancel == 0 && c.Deleted == 0).Select(c => (x.t, x.tourId, x.date, c,
                     person: c.Customer.HasValue && customers.TryGetValue(c.Customer.Value, out var p) ? p : c.Customer1)))
                 .OrderBy(x => x.date).ThenBy(x => RptName(tours, x.tourId)).ThenBy(x => x.t.TicketNo)
-                .Select(x => new TourCustomerRow
+                .Select(x => new TourCustListRow
                 {
                     TourName = RptName(tours, x.tourId), TourDate = x.date, TicketNo = x.t.TicketNo, Customer = RptPerson(x.person), Age = RptAge(x.person, x.date),
                     BirthDate = x.person?.BirthDate, PassNo = x.person?.PassNo, HotelName = RptName(hotels, x.t.Hotel), Room = x.t.Room, Voucher = string.IsNullOrEmpty(x.c.Voucher) ? x.t.Voucher : x.c.Voucher,

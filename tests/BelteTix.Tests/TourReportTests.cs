@@ -89,9 +89,9 @@ namespace BelteTix.Tests
             TestSession.Start();
             var s = new Tours();
             Assert.Equal(103, Assert.Single(Listed<BonusTicketFilter, TicketReportRow>(new BonusTicketFilter(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd))).TicketNo);
-            var customer = Assert.Single(Listed<_003_TourCustListReportFilter, TourCustomerRow>(new _003_TourCustListReportFilter(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd)));
+            var customer = Assert.Single(Listed<_003_TourCustListReportFilter, TourCustListRow>(new _003_TourCustListReportFilter(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd)));
             Assert.Equal(("Anna Berg", "Pamukkale", "Sun Hotel", "12"), (customer.Customer, customer.TourName, customer.HotelName, customer.Room));
-            var detail = Assert.Single(Listed<_050_TourCustDetailReportFilter, TourCustomerRow>(new _050_TourCustDetailReportFilter(), f => { JuneFirstTen(f.tourDateBegin, f.tourDateEnd); f.operatorLookUp.EditValue = BelteTixMain.operatorList[0].RecId; }));
+            var detail = Assert.Single(Listed<_050_TourCustDetailReportFilter, TourCustListRow>(new _050_TourCustDetailReportFilter(), f => { JuneFirstTen(f.tourDateBegin, f.tourDateEnd); f.operatorLookUp.EditValue = BelteTixMain.operatorList[0].RecId; }));
             Assert.Equal(("Tui", 45), (detail.OperatorName, detail.Age.Value));
             var collect = Assert.Single(Listed<_012_GuideCollectReportFilter, GuideCollectRow>(new _012_GuideCollectReportFilter(), f => JuneFirstTen(f.documentBegin, f.documentEnd)));
             Assert.Equal((101, 50m), (collect.TicketNo.Value, collect.Amount));

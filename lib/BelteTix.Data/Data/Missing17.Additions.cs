@@ -251,7 +251,7 @@ namespace BelteTix.Data
     }
 
     /// <summary>A tour's customer with the ticket, stay and guide.</summary>
-    public class TourCustomerRow
+    public class TourCustListRow
     {
         public string TourName { get; set; }
         public DateTime? TourDate { get; set; }
