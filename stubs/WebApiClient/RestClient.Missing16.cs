@@ -121,6 +121,29 @@ namespace BelteTix.WebApiClient
             return result;
         }
 
+        /// <summary>The hotels' transfer prices of one side valid on the date: each stored price that
+        /// reaches a hotel (the hotel itself, its region or its sub-region among the price's arrivals),
+        /// one row per pax range of the price.</summary>
+        public List<TransferHotelPrice> GetTransferHotelPrices(DateTime date, byte buySale)
+        {
+            var result = new List<TransferHotelPrice>();
+            var prices = Rows<TransferPrice>(Eq("BuySale", buySale)).Where(p => In(date, p.ValidBegin, p.ValidEnd)).ToList();
+            foreach (var hotel in All<Hotel>().OrderBy(h => h.HotelName))
+                foreach (var price in prices.Where(p => Reaches(p, hotel)))
+                    foreach (var detail in (price.TransferPriceDetails ?? new List<TransferPriceDetail>()).OrderBy(d => d.PaxCountBegin))
+                        result.Add(new TransferHotelPrice
+                        {
+                            HotelId = hotel.RecId, HotelName = hotel.HotelName, RegionId = hotel.RegionId, FromId = price.FromId, ToId = price.ToId,
+                            TransferPriceId = price.RecId, PaxCountBegin = detail.PaxCountBegin, PaxCountEnd = detail.PaxCountEnd, Price = detail.Price
+                        });
+            return result;
+        }
+
+        static bool Reaches(TransferPrice p, Hotel h) =>
+            (p.TransferArrivalHotels ?? new List<TransferArrivalHotel>()).Any(a => a.HotelId == h.RecId)
+            || (p.TransferArrivalRegions ?? new List<TransferArrivalRegion>()).Any(a => a.RegionId == h.RegionId)
+            || (p.TransferArrivalSubRegions ?? new List<TransferArrivalSubRegion>()).Any(a => a.SubRegionId == h.SubRegionId);
+
         string RegionCode(int? regionId) => ById<Region>(regionId ?? 0)?.RegionCode ?? "";
     }
 }

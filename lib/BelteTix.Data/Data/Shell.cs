@@ -21,6 +21,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public System.DateTime FuelDate { get; set; }
         public int FuelType { get; set; }
+        public int Authority { get; set; }
         public double Price { get; set; }
         public int CurrencyId { get; set; }
     }
