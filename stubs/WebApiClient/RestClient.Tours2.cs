@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
+using BelteTix.Framework;
 
 namespace BelteTix.WebApiClient
 {
@@ -35,6 +36,18 @@ namespace BelteTix.WebApiClient
         {
             Set(ticket, "TourPrice", TicketPrice(ticket));
             return ticket;
+        }
+    
+        /// <summary>The tour's hotel pick-up times.</summary>
+        public List<HotelTime> GetHotelTimeList(int tourId) => Rows<HotelTime>(Eq("TourId", tourId));
+
+        /// <summary>Stores a hotel's pick-up time on a tour, one row per tour and hotel.</summary>
+        public returnMessage UpdateHotelTime(HotelTime time)
+        {
+            var stored = GetHotelTime(time.TourId, time.HotelId);
+            if (stored != null)
+                time.RecId = stored.RecId;
+            return Put(time);
         }
     }
 }

@@ -5,5 +5,8 @@ namespace BelteTix.Data
     public class HotelTime
     {
         public DateTime Time { get; set; }
+        public int RecId { get; set; }
+        public int TourId { get; set; }
+        public int HotelId { get; set; }
     }
 }

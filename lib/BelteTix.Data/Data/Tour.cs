@@ -6,7 +6,7 @@ namespace BelteTix.Data
 {
     public class Tour : NotifyingRecord, StateObject
     {
-        public int? Authority { get => authority_; set => Set(ref authority_, value); }
+        public int Authority { get => authority_; set => Set(ref authority_, value); }
         public int? BabyBegin { get => babyBegin_; set => Set(ref babyBegin_, value); }
         public int? BabyEnd { get => babyEnd_; set => Set(ref babyEnd_, value); }
         public int ChangeOnlyFreeTour { get => changeOnlyFreeTour_; set => Set(ref changeOnlyFreeTour_, value); }
@@ -34,7 +34,7 @@ namespace BelteTix.Data
         public List<TourPacket> TourPackets { get => tourPackets_; set => Set(ref tourPackets_, value); }
         public List<TourPrice> TourPrices { get => tourPrices_; set => Set(ref tourPrices_, value); }
     
-        private int? authority_;
+        private int authority_;
         private int? babyBegin_;
         private int? babyEnd_;
         private int changeOnlyFreeTour_;
