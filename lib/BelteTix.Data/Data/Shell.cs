@@ -17,11 +17,48 @@ namespace BelteTix.Data
         public System.DateTime? WorkingPeriodBegin { get; set; }
         public System.DateTime? WorkingPeriodEnd { get; set; }
     }
-    public class TourExtra { }
-    public class HotelGroup { }
+    public class TourExtra
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+    }
+    public class HotelGroup
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
     public class ShopCommissionParameter { }
-    public class Product { public int RecId { get; set; } public string Remark { get; set; } }
-    public class WebUser { }
-    public class FuelCost { }
-    public class DefaultRemark { }
+    public class Product
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
+    }
+    public class WebUser
+    {
+        public int RecId { get; set; }
+        public string UserCode { get; set; }
+        public string UserName { get; set; }
+        public string Password { get; set; }
+        public string Email { get; set; }
+        public int? OperatorId { get; set; }
+        public int Passive { get; set; }
+    }
+    public class FuelCost
+    {
+        public int RecId { get; set; }
+        public System.DateTime FuelDate { get; set; }
+        public int FuelType { get; set; }
+        public double Price { get; set; }
+        public int CurrencyId { get; set; }
+    }
+    public class DefaultRemark
+    {
+        public int RecId { get; set; }
+        public string RemarkType { get; set; }
+        public string Remark { get; set; }
+    }
 }
