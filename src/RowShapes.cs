@@ -13,6 +13,8 @@ namespace BelteTix
     public class lz<TCode, TName, TId>
     {
         public lz(TCode serviceCode, TName serviceName, TId recId) { ServiceCode = serviceCode; ServiceName = serviceName; RecId = recId; }
+        /// <summary>A service whose id is not set yet counts as id 0.</summary>
+        public lz(TCode serviceCode, TName serviceName, int? recId) : this(serviceCode, serviceName, (TId)(object)(recId ?? 0)) { }
         public TCode ServiceCode { get; }
         public TName ServiceName { get; }
         public TId RecId { get; }

@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class Service
     {
-        public int RecId { get; set; }
+        public int? RecId { get; set; }
         public string ServiceCode { get; set; }
         public string ServiceName { get; set; }
         public int Authority { get; set; }
