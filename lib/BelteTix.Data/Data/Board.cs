@@ -11,5 +11,7 @@ namespace BelteTix.Data
         public string RecordUser { get; set; }
         public string Remark { get; set; }
         public State State { get; set; }
+        public string Name { get; set; }
+        public string XlsCode { get; set; }
     }
 }

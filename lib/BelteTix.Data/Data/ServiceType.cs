@@ -13,5 +13,6 @@ namespace BelteTix.Data
         public State State { get; set; }
         public int SType { get; set; }
         public int Authority { get; set; }
+        public int Type { get; set; }
     }
 }
