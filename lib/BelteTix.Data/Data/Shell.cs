@@ -7,6 +7,7 @@ namespace BelteTix.Data
     {
         public string SunWebAgencies { get; set; }
         public bool TransferOperationAutorized { get; set; }
+        public bool? AllowSaleContract { get; set; }
         public bool TransferOperationIsBold { get; set; }
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
@@ -28,7 +29,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string Code { get; set; }
         public string Name { get; set; }
-        public bool? AllowSaleContract { get; set; }
     }
     public class ShopCommissionParameter { }
     public class Product
