@@ -59,8 +59,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
         public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
         public List<MyRemark> GetDefaultRemarkList() => All<MyRemark>();
-        /// <summary>The company's error-mail settings (one record; a new one until saved).</summary>
-        public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(() => All<ErrorSetting>().FirstOrDefault() ?? new ErrorSetting(), callback);
+        /// <summary>The company's error-mail settings (one record, made on first use).</summary>
+        public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(One<ErrorSetting>, callback);
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
         public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("RateDate", null, date)).OrderByDescending(r => D(r, "RateDate")).FirstOrDefault();
         public List<ExchangeRate> GetExchangeRatebyBank(int bankId, DateTime date) => Rows<ExchangeRate>(Opt("BankId", bankId), Dates("RateDate", date, date));
@@ -168,7 +168,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The company's parameters are one stored row.</summary>
         public returnMessage UpdateParameter(Parameter parameter) => Put(parameter);
         public void UpdateParameterAsync(Parameter parameter, Action<returnMessage> callback) => Async(() => UpdateParameter(parameter), callback);
-        public Parameter getParameter() => All<Parameter>().FirstOrDefault() ?? new Parameter();
+        /// <summary>The company's parameter record (the company has one; it is made on first use).</summary>
+        public Parameter getParameter() => One<Parameter>();
         public void UpdatePhotoSize(PhotoSize r) => Put(r);
         public returnMessage UpdatePivotReport(PivotReport report) => Put(report);
         public returnMessage UpdateRegion(Region region) => Put(region);

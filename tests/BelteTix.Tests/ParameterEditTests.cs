@@ -1,0 +1,73 @@
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>ParameterEdit: the company parameters, opened modally as MainForm's ribbon item does.</summary>
+    public class ParameterEditTests
+    {
+        static void Click(Form form, string item) =>
+            ((BarItem)form.GetType().GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+
+        /// <summary>Opens the editor's tab page, types into the editor and leaves it, so its binding writes the value.</summary>
+        static void Type(Form form, string editor, string text)
+        {
+            var edit = TestSession.Find<TextEdit>(form, editor);
+            for (Control c = edit; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            edit.Text = text;
+            foreach (Binding binding in edit.DataBindings) binding.WriteValue();
+        }
+
+        /// <summary>The company parameters and error settings as MainForm's refreshDefaults leaves them.</summary>
+        static void Start()
+        {
+            TestSession.Start();
+            BelteTixMain.AgencyErrorSettings = null;
+            BelteTixMain.rClient.GetErrorSettingAsync(r => BelteTixMain.AgencyErrorSettings = r);
+            while (BelteTixMain.AgencyErrorSettings == null) Application.DoEvents();
+        }
+
+        /// <summary>Opens the screen as MainForm does, lets <paramref name="edit"/> fill it in and clicks Kaydet, answering the confirmation with <paramref name="answer"/>.</summary>
+        static void EditAndSave(DialogResult answer, System.Action<Form> edit)
+        {
+            Dialogs.Answer(answer, () => new ParameterEdit().ShowDialog(), form =>
+            {
+                edit(form);
+                Click(form, "Kaydet");
+                if (form.Visible) Click(form, "Vazgeç");
+            });
+        }
+
+        [Fact]
+        public void Changed_parameters_are_saved_to_the_store()
+        {
+            Start();
+            EditAndSave(DialogResult.Yes, form =>
+            {
+                Type(form, "smtptextEdit4", "smtp.example.test");
+                Type(form, "textEdit7", "http://127.0.0.1:8080/fax");
+                TestSession.Find<ComboBoxEdit>(form, "comboBoxEdit1").SelectedIndex = 1;
+            });
+            var stored = BelteTixMain.rClient.getParameter();
+            Assert.Equal("smtp.example.test", stored.SmtpAdress);
+            Assert.Equal("http://127.0.0.1:8080/fax", stored.InterFaxWebAdress);
+            Assert.Equal(1, stored.TourCalcType);
+
+            // A second save changes the same record.
+            EditAndSave(DialogResult.Yes, form => Type(form, "smtptextEdit4", "mail.example.test"));
+            Assert.Equal("mail.example.test", BelteTixMain.rClient.getParameter().SmtpAdress);
+        }
+
+        [Fact]
+        public void Nothing_is_saved_when_the_confirmation_is_refused()
+        {
+            Start();
+            EditAndSave(DialogResult.No, form => Type(form, "smtptextEdit4", "smtp.example.test"));
+            Assert.Null(BelteTixMain.rClient.getParameter().SmtpAdress);
+        }
+    }
+}
