@@ -58,7 +58,7 @@ namespace BelteTix.WebApiClient
         public List<Currency> GetCurrencylist() => All<Currency>();
         /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
         public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
-        public List<MyRemark> GetDefaultRemarkList() => All<MyRemark>();
+        public List<DefaultRemark> GetDefaultRemarkList() => All<DefaultRemark>();
         /// <summary>The company's error-mail settings (one record, made on first use).</summary>
         public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(One<ErrorSetting>, callback);
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
@@ -96,7 +96,7 @@ namespace BelteTix.WebApiClient
         public List<PhotoSize> GetPhotoSize(int recId) => Rows<PhotoSize>(Opt("RecId", recId));
         public PivotReport GetPivotReport(int recId) => ById<PivotReport>(recId);
         public List<PivotReport> GetPivotReportList() => All<PivotReport>();
-        public List<ProductType> GetProductlist() => All<ProductType>();
+        public List<Product> GetProductlist() => All<Product>();
         public List<ProductPlanTemplate> GetProductTemplateList() => All<ProductPlanTemplate>();
         public List<Region> GetRegionlist() => All<Region>();
         public List<RegionsDuration> GetRegionsDurationList() => All<RegionsDuration>();
@@ -120,7 +120,7 @@ namespace BelteTix.WebApiClient
         public List<UserGroup> GetUserGroupList() => All<UserGroup>();
         public List<Language> GetUserLanguages() => All<Language>();
         public List<User> GetUserlist() => All<User>();
-        public List<WebCustomer> GetWebUserlist() => All<WebCustomer>();
+        public List<WebUser> GetWebUserlist() => All<WebUser>();
         /// <summary>ErrorType 1 when rows of other kinds point at the record (a form's main record).</summary>
         public returnMessage IsUsedAnyWhere(string formName, int recId) => UsedAnywhere(formName, recId);
         /// <summary>Signs the user in: ErrorType 0 with the new login record's id when the code and password match an active user.</summary>

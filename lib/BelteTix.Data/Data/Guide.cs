@@ -9,5 +9,14 @@ namespace BelteTix.Data
         public string GuideName { get; set; }
         public int RecId { get; set; }
         public int? Id { get; set; }
+        public int Authority { get; set; }
+        public int Passive { get; set; }
+        public int ChiefGuide { get; set; }
+        public int? GuideTypeId { get; set; }
+        public string Phone { get; set; }
+        public string Code { get; set; }
+        public string Code3 { get; set; }
+        public int? GuideType { get; set; }
+        public int? Lojman { get; set; }
     }
 }

@@ -36,7 +36,7 @@ namespace BelteTix.Data
         public DateTime RecordDate { get; set; }
         public string RecordUser { get; set; }
         public int Region { get; set; }
-        public string Region1 { get; set; }
+        public Region Region1 { get; set; }
         public int RegionId { get; set; }
         public List<SINHotelBillingInformation> SINHotelBillingInformations { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
@@ -57,5 +57,13 @@ namespace BelteTix.Data
         public int ArrivalNummer { get; set; }
         public int? DistrictId { get; set; }
         public int LineNummer { get; set; }
+        public bool Lojman { get; set; }
+        public string Address1 { get; set; }
+        public int? BranchId { get; set; }
+        public int? CompanyId { get; set; }
+        public int? CountryId { get; set; }
+        public string managerrandevu { get; set; }
+        public string OperatorHotelId { get; set; }
+        public string TaxNo { get; set; }
     }
 }

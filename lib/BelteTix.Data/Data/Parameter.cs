@@ -20,8 +20,29 @@ namespace BelteTix.Data
         public bool UpdateVehicleType { get; set; }
         public bool UseGroupCodeForTabelaOnVehicle { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public string Clients { get; set; }
+        public int CustomerEntryType { get; set; }
+        public int? DefaultOperator { get; set; }
+        public bool? IsCollectAllowEdit { get; set; }
+        public bool IsTicketOwnerForced { get; set; }
+        public string MailAddress { get; set; }
+        public int MailSend { get; set; }
+        public int NoAddTicketEntry { get; set; }
+        public int OperatorFromAdd { get; set; }
+        public string Password { get; set; }
+        public bool PayRecControlMultiRow { get; set; }
+        public int? PortNo { get; set; }
+        public int? PortUse { get; set; }
+        public bool ShopCalControlChildAge { get; set; }
+        public string SmtpAdress { get; set; }
+        public int? SslUse { get; set; }
+        public bool TicketSlipNoForced { get; set; }
+        public bool? UseDefaultSelectionForWeb { get; set; }
+        public bool UseOnlyTransferInhouse { get; set; }
         public double? AccomTaxRatio { get; set; }
         public DateTime? AccountingBlockDate { get; set; }
+        public bool? CalcInvoice { get; set; }
+        public int? InvoiceNumberLength { get; set; }
         public string ActFaxPath { get; set; }
         public bool AllowHotelRoomTypeName { get; set; }
         public bool AllowTicketSaleToCheckOutDate { get; set; }
@@ -30,17 +51,13 @@ namespace BelteTix.Data
         public bool ApplyPacketCode { get; set; }
         public bool B2BTourPacket { get; set; }
         public string BavelFolderPath { get; set; }
-        public bool? CalcInvoice { get; set; }
         public bool CalcVehicleCostFromType { get; set; }
         public bool ChangeCollectLocalAmount { get; set; }
         public byte CheckAccCount { get; set; }
         public bool ChiefGuideCalcType { get; set; }
-        public string Clients { get; set; }
         public bool? ContractAccDate { get; set; }
         public bool ConvertChdToAdltForVehicleCost { get; set; }
         public int CurrType { get; set; }
-        public byte CustomerEntryType { get; set; }
-        public int? DefaultOperator { get; set; }
         public int DefaultStopConfirmeType { get; set; }
         public int? DefaultVehicleCompany { get; set; }
         public int? DefaultVehicleType { get; set; }
@@ -56,27 +73,16 @@ namespace BelteTix.Data
         public string InterFaxUser { get; set; }
         public string InterFaxWebAdress { get; set; }
         public int InvoiceDayLimit { get; set; }
-        public int InvoiceNumberLength { get; set; }
-        public bool? IsCollectAllowEdit { get; set; }
         public bool IsTicketNumberMandatory { get; set; }
-        public bool IsTicketOwnerForced { get; set; }
         public bool IsTransportCompany { get; set; }
         public bool KBAfterConfirm { get; set; }
         public int? LocalCurrId { get; set; }
-        public string MailAddress { get; set; }
-        public int MailSend { get; set; }
         public bool ManualRate { get; set; }
         public bool MobileCancelTicket { get; set; }
         public bool MobileCollect { get; set; }
-        public byte? NoAddTicketEntry { get; set; }
         public string Office365ClientId { get; set; }
         public string Office365Secret { get; set; }
         public string Office365TenantId { get; set; }
-        public byte OperatorFromAdd { get; set; }
-        public string Password { get; set; }
-        public bool PayRecControlMultiRow { get; set; }
-        public int? PortNo { get; set; }
-        public int? PortUse { get; set; }
         public double? PosCommissionRatio { get; set; }
         public int PosSelectedCurrency { get; set; }
         public int RecId { get; set; }
@@ -90,13 +96,10 @@ namespace BelteTix.Data
         public string S360HotelApiUrl { get; set; }
         public string S360IdentityUrl { get; set; }
         public string S360User { get; set; }
-        public bool ShopCalControlChildAge { get; set; }
         public int ShowMeetingPlace { get; set; }
         public bool SinAgencyOwnData { get; set; }
         public bool SkipTicketCollect { get; set; }
-        public string SmtpAdress { get; set; }
         public string SpecialReportPath { get; set; }
-        public int? SslUse { get; set; }
         public State State { get; set; }
         public string SunWebAgencies { get; set; }
         public string SunWebUrl { get; set; }
@@ -105,7 +108,6 @@ namespace BelteTix.Data
         public int SuppCalcType { get; set; }
         public bool SuppressPacketNames { get; set; }
         public byte TicketOperatorSelection { get; set; }
-        public bool TicketSlipNoForced { get; set; }
         public int? TourCalcType { get; set; }
         public bool TransferOperationAutorized { get; set; }
         public bool TransferOperationIsBold { get; set; }
@@ -115,10 +117,8 @@ namespace BelteTix.Data
         public bool UseCollectCurrencyForTS { get; set; }
         public int UseCurrentData { get; set; }
         public bool UseDefaultOperatorForSIN { get; set; }
-        public bool? UseDefaultSelectionForWeb { get; set; }
         public bool UseFixedRate { get; set; }
         public bool UseMacFilter { get; set; }
-        public bool UseOnlyTransferInhouse { get; set; }
         public bool UseOperatorSelectionForTS { get; set; }
         public bool UsePosRateAtCollect { get; set; }
         public bool UseReplication { get; set; }
