@@ -178,7 +178,7 @@ namespace DevExpress.XtraBars
             if (strip == null)
             {
                 strip = IsStatusBar ? new StatusStrip() : new ToolStrip();
-                strip.Name = BarName;
+                strip.Name = BarName ?? "";
                 strip.Text = Text;
                 strip.GripStyle = ToolStripGripStyle.Hidden;
                 strip.Visible = visible;
