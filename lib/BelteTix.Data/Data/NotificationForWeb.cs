@@ -4,8 +4,8 @@ namespace BelteTix.Data
 {
     public class NotificationForWeb
     {
-        public List<WebMessage> Descriptions { get; set; }
-        public List<WebMessage> Errors { get; set; }
+        public List<WebMessage> Descriptions { get; set; } = new List<WebMessage>();
+        public List<WebMessage> Errors { get; set; } = new List<WebMessage>();
         public bool IsSuccess { get; set; }
     }
 }
