@@ -99,7 +99,8 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
         public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(Opt("HotelId", N(f, "HotelId")), Dates("CheckinDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(d => Copy<RoomOrderReport>(d)).ToList();
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("Source", "Juniper"), In("Voucher", codes));
-        public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Opt("Status", N(r, "Status")), Opt("OperatorId", N(r, "OperatorId")));
+        /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
+        public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
         public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(In("TourId", tourIds));
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
