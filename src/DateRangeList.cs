@@ -38,8 +38,8 @@ namespace BelteTix
             Load += (s, e) =>
             {
                 PlaceButtons();
-                beginDateEdit.DateTime = DateTime.Today;
-                endDateEdit.DateTime = DateTime.Today;
+                beginDateEdit.DateTime = FirstBegin;
+                endDateEdit.DateTime = FirstEnd;
                 List();
                 this.localize(false, Name);
             };
@@ -62,6 +62,10 @@ namespace BelteTix
             filterPanel.Controls.Add(listButton);
             filterPanel.Controls.Add(excelButton);
         }
+
+        /// <summary>The period shown first: today.</summary>
+        protected virtual DateTime FirstBegin => DateTime.Today;
+        protected virtual DateTime FirstEnd => DateTime.Today;
 
         /// <summary>The stored rows of the period [begin, end] that the filters ask for.</summary>
         protected abstract IList Rows(DateTime begin, DateTime end);

@@ -118,6 +118,35 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateAgencyNote(AgencyNote note) => Put(note);
         public returnMessage DeleteAgencyNote(int recId) => Del<AgencyNote>(recId);
 
+        public List<OperatorBalance> GetOperatorBalanceList() => All<OperatorBalance>();
+        public returnMessage UpdateOperatorBalance(OperatorBalance balance) => Put(balance);
+        public returnMessage DeleteOperatorBalance(int recId) => Del<OperatorBalance>(recId);
+
+        public List<HotelBalance> GetHotelBalanceList() => All<HotelBalance>();
+        public returnMessage UpdateHotelBalance(HotelBalance balance) => Put(balance);
+        public returnMessage DeleteHotelBalance(int recId) => Del<HotelBalance>(recId);
+
+        /// <summary>The contract letter (a new one when none is stored).</summary>
+        public ContractLetter GetContractLetter() => All<ContractLetter>().FirstOrDefault() ?? new ContractLetter();
+        public returnMessage UpdateContractLetter(ContractLetter letter) => Put(letter);
+
+        /// <summary>The B2C site's contact details (new ones when none are stored).</summary>
+        public B2CInformation GetB2CInformation() => All<B2CInformation>().FirstOrDefault() ?? new B2CInformation();
+        public returnMessage UpdateB2CInformation(B2CInformation information) => Put(information);
+
+        /// <summary>The room type names in the language.</summary>
+        public List<RoomTypeLanguage> GetRoomTypeLanguages(int languageId) => Rows<RoomTypeLanguage>(Eq("LanguageId", languageId));
+        public returnMessage UpdateRoomTypeLanguages(List<RoomTypeLanguage> names) => PutAll(names);
+
+        /// <summary>The contracts whose stay period shares a day with [begin, end].</summary>
+        public List<Contract> GetContractsOfPeriod(DateTime begin, DateTime end) => Rows<Contract>(Period("StayDateBegin", "StayDateEnd", begin, end));
+
+        /// <summary>The packets that came from another system (SourceId set) whose stay period shares a day with [begin, end].</summary>
+        public List<Packet> GetImportedPackets(DateTime begin, DateTime end) => Rows<Packet>(Where<Packet>(p => p.SourceId > 0), Period("StayDateBegin", "StayDateEnd", begin, end));
+
+        /// <summary>The contracts other companies sent in (AddContract).</summary>
+        public List<IntContract> GetReceivedContracts() => All<IntContract>();
+
         /// <summary>The log line of a deleted row (what the deleted-records list reads): its table,
         /// id and the text that named it (its code and name or remark).</summary>
         void LogDeleted(object row, long id)

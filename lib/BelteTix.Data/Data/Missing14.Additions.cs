@@ -31,4 +31,52 @@ namespace BelteTix.Data
         public DateTime LoginDate { get; set; }
         public DateTime? LogoutDate { get; set; }
     }
+
+    /// <summary>An amount booked on an operator's balance on a day.</summary>
+    public class OperatorBalance
+    {
+        public int RecId { get; set; }
+        public int OperatorId { get; set; }
+        public DateTime BalanceDate { get; set; }
+        public decimal Amount { get; set; }
+        public int CurrencyId { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
+    }
+
+    /// <summary>An amount booked on a hotel's balance on a day.</summary>
+    public class HotelBalance
+    {
+        public int RecId { get; set; }
+        public int HotelId { get; set; }
+        public DateTime BalanceDate { get; set; }
+        public decimal Amount { get; set; }
+        public int CurrencyId { get; set; }
+        public string Remark { get; set; }
+    }
+
+    /// <summary>The letter that goes with the contracts sent to hotels (one text).</summary>
+    public class ContractLetter
+    {
+        public int RecId { get; set; }
+        public string LetterText { get; set; }
+    }
+
+    /// <summary>The contact details the B2C site shows (one record).</summary>
+    public class B2CInformation
+    {
+        public int RecId { get; set; }
+        public string Address { get; set; }
+        public string Phone { get; set; }
+        public string Email { get; set; }
+    }
+
+    /// <summary>The name of a room type in a language.</summary>
+    public class RoomTypeLanguage
+    {
+        public int RecId { get; set; }
+        public int RoomTypeId { get; set; }
+        public int LanguageId { get; set; }
+        public string Name { get; set; }
+    }
 }

@@ -1,0 +1,117 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.Settings;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The code lists of issue 14 that add a rule of their own to CodeListForm.</summary>
+    public class CodeListScreensTests
+    {
+        /// <summary>Fills the generated editor's fields (name, value) and saves.</summary>
+        static void Fill(Form dialog, params (string field, object value)[] values)
+        {
+            foreach (var (field, value) in values)
+                TestSession.Find<BaseEdit>(dialog, field + "Edit").EditValue = value;
+            TestSession.Find<SimpleButton>(dialog, "saveButton").PerformClick();
+            if (dialog.Visible) dialog.Close();
+        }
+
+        [Fact]
+        public void Records_without_an_authority_are_changed_without_a_right()
+        {
+            TestSession.Start();
+            using (var list = new BankList())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Code", "ZRT"), ("Name", "Ziraat")));
+                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("Name", "Ziraat Bankası")));
+                Assert.Equal("Ziraat Bankası", BelteTixMain.BankList.Single().Name);
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => list.deleteItem.PerformClick()));
+                Assert.Empty(BelteTixMain.rClient.GetBanklist());
+            }
+        }
+
+        [Fact]
+        public void Game_types_are_kept_apart_from_room_types()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("RoomTypes");
+            BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = "DBL", Remark = "Double", Authority = authority });
+            using (var list = new RoomTypeList { ProductType = ProductType.Golf })
+            {
+                list.Show();
+                Assert.Empty((IList)list.gridControl1.DataSource);
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Code", "18H"), ("Remark", "18 Holes"), ("Authority", authority)));
+                Assert.Equal("18H", list.FocusedRow.Code);
+                Assert.Equal(5, list.FocusedRow.StdFam);
+            }
+            Assert.Equal(2, BelteTixMain.RoomTypeList.Count);
+            using (var list = new RoomTypeList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                Assert.Equal("DBL", ((IList)list.gridControl1.DataSource).Cast<RoomType>().Single().Code);
+                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Code", "FAM"), ("Remark", "Family"), ("StdFam", 5), ("Authority", authority)));
+                Assert.Single(refused);
+            }
+        }
+
+        [Fact]
+        public void Main_and_sub_classes_are_listed_and_stored_by_their_kind()
+        {
+            TestSession.Start();
+            using (var list = new MainClassList { ClassType = ClassType.Sub })
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Code", "Y"), ("Name", "Economy")));
+            }
+            Assert.Equal((int)ClassType.Sub, BelteTixMain.rClient.GetMainClasses(new MainClassFilter { ClassType = (int)ClassType.Sub }).Single().ClassType);
+            using (var list = new MainClassList { ClassType = ClassType.Main })
+            {
+                list.Show();
+                Assert.Empty((IList)list.gridControl1.DataSource);
+            }
+        }
+
+        [Fact]
+        public void An_authority_code_is_used_once_on_a_screen()
+        {
+            TestSession.Start();
+            BelteTixMain.kodluFormList.Clear();
+            BelteTixMain.kodluFormList.Add(new kodluFormlar("Hotels", "Otel", new[] { islemTipi.Yeni }, true, new string[0]));
+            BelteTixMain.kodluFormList.Add(new kodluFormlar("Tours", "Tur", new[] { islemTipi.Yeni }, true, new string[0]));
+            using (var list = new Authority_List())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Hotels"), ("Code", "Genel"), ("Remark", "Genel")));
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Tours"), ("Code", "Genel"), ("Remark", "Genel")));
+                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Hotels"), ("Code", "GENEL"), ("Remark", "Again")));
+                Assert.Single(refused);
+            }
+            Assert.Equal(new[] { "Hotels", "Tours" }, BelteTixMain.AuthorityList.Select(a => a.FormName));
+        }
+
+        [Fact]
+        public void A_special_rate_ending_before_it_begins_is_refused()
+        {
+            TestSession.Start();
+            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "EUR" });
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            int eur = BelteTixMain.currencyList.Single().RecId;
+            using (var list = new CurrencyRateList())
+            {
+                list.Show();
+                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(),
+                    d => Fill(d, ("CurrencyId", eur), ("BeginDate", new DateTime(2024, 5, 10)), ("EndDate", new DateTime(2024, 5, 1)), ("Rate", 30m)));
+                Assert.Single(refused);
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(),
+                    d => Fill(d, ("CurrencyId", eur), ("BeginDate", new DateTime(2024, 5, 1)), ("EndDate", new DateTime(2024, 5, 10)), ("Rate", 30m)));
+            }
+            Assert.Equal(30, BelteTixMain.rClient.GetCurrencyRates(new CurrencyRateFilter()).Single().Rate);
+        }
+    }
+}
