@@ -114,7 +114,7 @@ namespace BelteTix
 
         /// <summary>Whether the user may do the action on the row: checked against the row's authority;
         /// a kind of record without an authority is not checked.</summary>
-        bool Allowed(T row, islemTipi action)
+        protected bool Allowed(T row, islemTipi action)
         {
             if (typeof(T).GetProperty("Authority") == null) return true;
             string message = BelteTixMain.SecControl(formName, Authority(row), action);
@@ -124,7 +124,7 @@ namespace BelteTix
         }
 
         /// <summary>Opens the record editor for a new row, or for the focused row to change or view.</summary>
-        public void Open(islemTipi action)
+        public virtual void Open(islemTipi action)
         {
             T row = action == islemTipi.Yeni ? new T() : FocusedRow;
             if (row == null) return;

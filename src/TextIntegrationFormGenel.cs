@@ -38,7 +38,7 @@ namespace BelteTix
             /// </summary>
             internal bool asvb(BelteTix.Data.ReservationDetailCustomer c) => c.Customer.Titler == "Chd" || c.Customer.Titler == "Inf";
 
-            internal byte? asvc(BelteTix.Data.ReservationDetailCustomer p) => p.Customer.Age;
+            internal byte? asvc(BelteTix.Data.ReservationDetailCustomer p) => (byte?)p.Customer.Age;
 
             internal bool asvd(BelteTix.Data.CustomerPriceDetail p) => p.Type == 2;
 

@@ -14,5 +14,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string CurrencyName { get; set; }
         public int Authority { get; set; }
+        public bool AmountPara { get; set; }
+        public string Unit { get; set; }
     }
 }

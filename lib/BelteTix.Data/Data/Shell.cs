@@ -7,11 +7,23 @@ namespace BelteTix.Data
     {
         public string SunWebAgencies { get; set; }
         public bool TransferOperationAutorized { get; set; }
+        public bool? AllowSaleContract { get; set; }
         public bool TransferOperationIsBold { get; set; }
         public bool UpdateVehicleType { get; set; }
         public bool UseVehicleManagement { get; set; }
+        public int CustomerEntryType { get; set; }
+        public int? DefaultOperator { get; set; }
+        public bool IsTicketOwnerForced { get; set; }
+        public int OperatorFromAdd { get; set; }
+        public System.DateTime? WorkingPeriodBegin { get; set; }
+        public System.DateTime? WorkingPeriodEnd { get; set; }
     }
-    public class TourExtra { }
+    public class TourExtra
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+    }
     public class HotelGroup
     {
         public int RecId { get; set; }
@@ -19,7 +31,13 @@ namespace BelteTix.Data
         public string Name { get; set; }
     }
     public class ShopCommissionParameter { }
-    public class Product { }
+    public class Product
+    {
+        public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
+        public int Authority { get; set; }
+    }
     public class WebUser
     {
         public int RecId { get; set; }
@@ -30,7 +48,15 @@ namespace BelteTix.Data
         public int? OperatorId { get; set; }
         public int Passive { get; set; }
     }
-    public class FuelCost { }
+    public class FuelCost
+    {
+        public int RecId { get; set; }
+        public System.DateTime FuelDate { get; set; }
+        public int FuelType { get; set; }
+        public int Authority { get; set; }
+        public double Price { get; set; }
+        public int CurrencyId { get; set; }
+    }
     public class DefaultRemark
     {
         public int RecId { get; set; }
