@@ -24,8 +24,8 @@ namespace BelteTix.Import
             public string HotelName { get; set; }
             public string Season { get; set; }
             public string Currency { get; set; }
-            public DateTime StayDateBegin { get; set; }
-            public DateTime StayDateEnd { get; set; }
+            public DateTime? StayDateBegin { get; set; }
+            public DateTime? StayDateEnd { get; set; }
             public bool Imported { get; set; }
             internal IntContract Sent;
         }
