@@ -28,7 +28,8 @@ namespace BelteTix
 
     /// <summary>The list screen of one kind of record, in the style of the program's list screens: a bar
     /// with New, Edit, View, Delete, Log and Refresh over a grid of the stored rows. Each action is
-    /// checked against the user's rights on the record's authority (SecControl); saving checks the
+    /// checked against the user's rights on the record's authority (SecControl), where the kind of
+    /// record has one; New and Edit open the generated editor unless the screen has its own; saving checks the
     /// required fields and that the code is not used twice; after a change the rows are read again and
     /// handed to the BelteTixMain list that holds them.</summary>
     public abstract class CodeListForm<T> : XtraForm where T : class, new()
