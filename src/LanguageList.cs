@@ -7,8 +7,8 @@ namespace BelteTix
     /// <summary>The languages (Diller) that guides speak and tours are sold in.</summary>
     public class LanguageList : CodeListForm<Language>
     {
-        public LanguageList() : base("Languages", "Diller", "Code",
-            new CodeField("Code", "Kod", true),
+        public LanguageList() : base("Languages", "Diller", "LanguageCode",
+            new CodeField("LanguageCode", "Kod", true),
             new CodeField("Name", "Adı", true))
         {
         }

@@ -10,7 +10,7 @@ namespace BelteTix.UserLanguageForms
         public TranslationList() : base("TranslationList", "Dil Çevrimleri", null,
             new CodeField("FormName", "Form"),
             new CodeField("Text", "Metin", true),
-            new CodeField("LanguageCode", "Dil", true) { LookupSource = () => BelteTixMain.userLanguages, ValueMember = "Code", DisplayMember = "Name" },
+            new CodeField("LanguageCode", "Dil", true) { LookupSource = () => BelteTixMain.userLanguages, ValueMember = "LanguageCode", DisplayMember = "Name" },
             new CodeField("Translated", "Çeviri", true))
         {
         }

@@ -4,11 +4,11 @@ using BelteTix.Framework;
 
 namespace BelteTix.UserLanguageForms
 {
-    /// <summary>The languages the program's screens are shown in (Kullanıcı Dilleri); the code is the one the translations carry (Tur, Eng...).</summary>
+    /// <summary>The languages the program's screens are shown in (Kullanıcı Dilleri); the code (LanguageCode) is the one the translations carry (Tur, Eng...).</summary>
     public class UserLanguageList : CodeListForm<Language>
     {
-        public UserLanguageList() : base("UserLanguages", "Kullanıcı Dilleri", "Code",
-            new CodeField("Code", "Kod", true),
+        public UserLanguageList() : base("UserLanguages", "Kullanıcı Dilleri", "LanguageCode",
+            new CodeField("LanguageCode", "Kod", true),
             new CodeField("Name", "Adı", true))
         {
         }

@@ -76,8 +76,8 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = "DBL", Remark = "Double" });
-            int german = BelteTixMain.rClient.UpdateLanguage(new Language { Code = "DE", Name = "Deutsch" }).RecId;
-            int english = BelteTixMain.rClient.UpdateLanguage(new Language { Code = "EN", Name = "English" }).RecId;
+            int german = BelteTixMain.rClient.UpdateLanguage(new Language { LanguageCode = "DE", Name = "Deutsch" }).RecId;
+            int english = BelteTixMain.rClient.UpdateLanguage(new Language { LanguageCode = "EN", Name = "English" }).RecId;
             using (var form = new RoomTypeLanguages())
             {
                 form.Show();
