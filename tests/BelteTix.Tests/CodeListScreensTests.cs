@@ -10,8 +10,15 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The code lists of issue 14 that add a rule of their own to CodeListForm.</summary>
-    public class CodeListScreensTests
+    public class CodeListScreensTests : System.IDisposable
     {
+        /// <summary>The shared lists these tests fill are emptied again for the tests that follow.</summary>
+        public void Dispose()
+        {
+            BelteTixMain.kodluFormList.Clear();
+            BelteTixMain.codeCaptionList.Clear();
+        }
+
         /// <summary>Fills the generated editor's fields (name, value) and saves.</summary>
         static void Fill(Form dialog, params (string field, object value)[] values)
         {

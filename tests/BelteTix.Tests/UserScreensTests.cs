@@ -7,8 +7,15 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The user screens: password change, user and group rights, the user list and the code settings.</summary>
-    public class UserScreensTests
+    public class UserScreensTests : System.IDisposable
     {
+        /// <summary>The shared lists these tests fill are emptied again for the tests that follow.</summary>
+        public void Dispose()
+        {
+            BelteTixMain.kodluFormList.Clear();
+            BelteTixMain.codeCaptionList.Clear();
+        }
+
         [Fact]
         public void The_password_changes_only_with_the_old_one_and_the_same_new_one_twice()
         {
@@ -97,7 +104,7 @@ namespace BelteTix.Tests
         public void Code_captions_are_named_and_handed_to_the_screens()
         {
             TestSession.Start();
-            BelteTixMain.rClient.UpdateCodeCaption(new System.Collections.Generic.List<CodeCaption> { new CodeCaption { TableName = "Tickets", CodeName = "Code1", Caption = "Code1" } });
+            BelteTixMain.rClient.UpdateCodeCaption(new System.Collections.Generic.List<CodeCaption> { new CodeCaption { TableName = "Banks", CodeName = "Code1", Caption = "Code1" } });
             using (var form = new CodeSettings())
             {
                 form.Show();
