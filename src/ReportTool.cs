@@ -67,9 +67,9 @@ namespace BelteTix
                     rName = file.Name.Replace(".repx", "").ToString().Trim();
                     rName = rName.Replace(reportKategori.ToString() + "_", "");
                     rHash = GetMD5Hash(file.FullName);
-                    // The FileInfo goes into a string column, and that value is later matched
-                    // against the server fileName.
-                    ltoUpdateLog.Rows.Add(rName, file, rHash, file.LastWriteTime, file.FullName);
+                    // The file name (without its folder) goes into the string column, and that
+                    // value is later matched against the server fileName.
+                    ltoUpdateLog.Rows.Add(rName, file.Name, rHash, file.LastWriteTime, file.FullName);
                 }
 
                 foreach (DataRow oRow in ltoUpdateLog.Rows)
@@ -135,7 +135,7 @@ namespace BelteTix
                     rName = file.Name.Replace(".repx", "").ToString().Trim();
                     rName = rName.Replace(reportKategori.ToString() + "_", "");
                     rHash = GetMD5Hash(file.FullName);
-                    ltoUpdateLog.Rows.Add(rName, file, rHash, file.LastWriteTime, file.FullName);
+                    ltoUpdateLog.Rows.Add(rName, file.Name, rHash, file.LastWriteTime, file.FullName);
                 }
                 // The list is fetched again so that the server state includes the uploads made
                 // above.
