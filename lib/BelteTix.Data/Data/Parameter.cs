@@ -42,7 +42,7 @@ namespace BelteTix.Data
         public double? AccomTaxRatio { get; set; }
         public DateTime? AccountingBlockDate { get; set; }
         public bool? CalcInvoice { get; set; }
-        public int? InvoiceNumberLength { get; set; }
+        public int InvoiceNumberLength { get; set; }
         public string ActFaxPath { get; set; }
         public bool AllowHotelRoomTypeName { get; set; }
         public bool AllowTicketSaleToCheckOutDate { get; set; }
