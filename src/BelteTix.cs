@@ -671,6 +671,12 @@ namespace BelteTix
             this.PanelList = panelList.ToList();
         }
 
+        /// <summary>A form with no panels of its own (the main window lists most forms so).</summary>
+        public kodluFormlar(string formadi, string languaged, islemTipi[] islemler, bool kodlumu)
+            : this(formadi, languaged, islemler, kodlumu, new string[0])
+        {
+        }
+
         public string FormAdi
         {
             get

@@ -36,7 +36,6 @@ namespace BelteTix
 {
     public partial class MainForm : RibbonForm
     {
-        bool loginBitti = false;
         private void MainForm_Load(object sender, EventArgs e)
         {
             #region Preload Medotları

@@ -427,7 +427,6 @@ namespace BelteTix
         private DevExpress.XtraBars.BarButtonItem barButtonItem243;
         public string FilePath = string.Empty;
         public string FileName = string.Empty;
-        private IContainer components;
 
         /// <summary>
         /// Builds the main window and restores the user's saved skin. The HKCU\Software\BelteTix key

@@ -16,8 +16,8 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, TabletOffice, OfficeUniversal, MacOffice }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
 
-    /// <summary>The main window with a ribbon: a plain form that knows its ribbon and status bar.</summary>
-    public partial class RibbonForm : Form
+    /// <summary>The main window with a ribbon: a skinned form (XtraForm) that knows its ribbon and status bar.</summary>
+    public partial class RibbonForm : DevExpress.XtraEditors.XtraForm
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
