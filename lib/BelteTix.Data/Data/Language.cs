@@ -5,6 +5,7 @@ namespace BelteTix.Data
     {
         public int RecId { get; set; }
         public string Code { get; set; }
+        public string LanguageCode { get; set; }
         public string Name { get; set; }
         public int Authority { get; set; }
     }

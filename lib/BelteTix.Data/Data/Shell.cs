@@ -6,6 +6,9 @@ namespace BelteTix.Data
     public class SednaParameter
     {
         public string SunWebAgencies { get; set; }
+        public string SednaTaskUserCode { get; set; }
+        public int AllowedTrackCount { get; set; }
+        public string SMSUser { get; set; }
         public bool TransferOperationAutorized { get; set; }
         public bool? AllowSaleContract { get; set; }
         public bool TransferOperationIsBold { get; set; }
