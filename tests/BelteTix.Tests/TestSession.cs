@@ -34,6 +34,8 @@ namespace BelteTix.Tests
             BelteTixMain.rClient = new RestClient(Path.Combine(Folder, "Store"));
             if (LogIn(AdminCode, AdminPassword) == null) throw new InvalidOperationException("the first-run administrator could not log in");
             BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
+            // The code captions as a fresh store gives them (another test may have left its own).
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
         }
 
         /// <summary>Fills the Login dialog and clicks its OK button, as a user does; the user it leaves
