@@ -103,8 +103,7 @@ namespace BelteTix.WebApiClient
         public TourDate GetTransferTourDate(DateTime date) => GetTourDateQuick(0, 0, date);
         public TourVehicle GetTransferVehicle(int recId) => ById<TourVehicle>(recId);
         public List<TourVehicle> GetTransferVehicleListByIdList(List<int?> transferIds, List<DateTime> dates) => Rows<TransferOperation>(In("RecId", transferIds)).Select(t => ById<TourVehicle>((long)N(t, "TourVehicleId"))).Where(v => v != null).ToList();
-        /// <summary>The transport vehicles of the dates; only the unlocked ones when asked.</summary>
-        public List<TransportVehicle> GetTransportOperationList(DateTime begin, DateTime end, bool onlyOpen) => Rows<TransportVehicle>(Dates("TransportDate", begin, end)).Where(v => !onlyOpen || !v.Locked).ToList();
+        public List<TransportVehicle> GetTransportOperationList(DateTime begin, DateTime end, bool onlyOpen) => Rows<TransportVehicle>(Dates("TransportDate", begin, end)).Where(v => !onlyOpen || !(V(v, "Sms") is bool b && b)).ToList();
         public TransportVehicle GetTransportVehicle(int recId) => ById<TransportVehicle>(recId);
         public Vehicle GetVehicle(int recId) => ById<Vehicle>(recId);
         public List<VehicleCompany> GetVehicleCompanylist() => All<VehicleCompany>();
