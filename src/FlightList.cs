@@ -33,7 +33,7 @@ namespace BelteTix
         protected override returnMessage SaveRow(Flight row) => BelteTixMain.rClient.UpdateFlight(row);
         protected override returnMessage DeleteRow(Flight row) => BelteTixMain.rClient.DeleteFlight(row.RecId);
         protected override void Publish(List<Flight> fresh) => FlightRefresh();
-        protected override void ShowEditor(Flight row, islemTipi action) => OpenFlightEdit(action, row.RecId);
+        protected override void Edit(Flight row, islemTipi action) => OpenFlightEdit(action, row.RecId);
 
         /// <summary>Opens the flight card (FlightList.Edit.cs, which enters the build with FlightEdit).</summary>
         partial void OpenFlightEdit(islemTipi action, int recId);

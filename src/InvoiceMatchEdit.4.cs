@@ -122,7 +122,7 @@ namespace BelteTix
                         {
                             if (VehicleRent)
                             {
-                                ((VehicleRentControl)Application.OpenForms["VehicleRentControl"]).RefReshSelectedRow();
+                                ((VehicleOperation.VehicleRentControl)Application.OpenForms["VehicleRentControl"]).RefReshSelectedRow();
                             }
                             else
                             {

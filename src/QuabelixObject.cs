@@ -10,5 +10,8 @@ namespace BelteTix
         public string Voucher { get; set; }
         public DateTime ControlDate { get; set; }
         public string Hotel { get; set; }
+        public int Yone { get; set; }
+        public DateTime? trdate { get; set; }
+        public DateTime? trtime { get; set; }
     }
 }

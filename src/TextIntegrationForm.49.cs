@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using BelteTix.Data;
 using BelteTix.Framework;
 using Renlator.Library;
-using BelteTixMain = BelteTix.Data.Management.BelteTixMain;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -176,7 +175,7 @@ namespace BelteTix
                                     // already holds from before.
                                     opr = BelteTixMain.operatorList.Where(w => w.Code == comboBoxEdit9.Text).FirstOrDefault();
                                     det.State = State.Update;
-                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId)).Select(w => w.RecId).ToList();
+                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId.GetValueOrDefault())).Select(w => w.RecId).ToList();
                                     if (index.Count > 0)
                                     {
                                         if (opr == null)
@@ -245,7 +244,7 @@ namespace BelteTix
                                             continue;
                                         }
                                     }
-                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId)).Select(w => w.RecId).ToList();
+                                    var index = det.ReservationDetailCustomers.Where(w => custlist.Contains(w.CustomerId.GetValueOrDefault())).Select(w => w.RecId).ToList();
                                     if (index.Count > 0)
                                     {
                                         det.State = State.Update;

@@ -29,7 +29,7 @@ namespace BelteTix
         protected override List<TransferPrice> LoadRows() => BelteTixMain.rClient.GetTransferPriceList(0).Concat(BelteTixMain.rClient.GetTransferPriceList(1)).ToList();
         protected override returnMessage SaveRow(TransferPrice row) => BelteTixMain.rClient.UpdateTransferPrice(row);
         protected override returnMessage DeleteRow(TransferPrice row) => BelteTixMain.rClient.DeleteTransferPrice(row.RecId);
-        protected override void ShowEditor(TransferPrice row, islemTipi action) => OpenTransferPriceEdit(action, row.RecId, FocusedRow?.BuySale ?? 0);
+        protected override void Edit(TransferPrice row, islemTipi action) => OpenTransferPriceEdit(action, row.RecId, FocusedRow?.BuySale ?? 0);
 
         /// <summary>Opens the price card (TransferPriceList.Edit.cs, which enters the build with TransferPriceEdit).</summary>
         partial void OpenTransferPriceEdit(islemTipi action, int recId, byte buySale);

@@ -22,7 +22,7 @@ namespace BelteTix
         protected override returnMessage SaveRow(Vehicle row) => BelteTixMain.rClient.UpdateVehicle(row);
         protected override returnMessage DeleteRow(Vehicle row) => BelteTixMain.rClient.DeleteVehicle(row.RecId);
         protected override void Publish(List<Vehicle> fresh) => BelteTixMain.VehicleList = fresh;
-        protected override void ShowEditor(Vehicle row, islemTipi action) => OpenVehicleEdit(action, row.RecId);
+        protected override void Edit(Vehicle row, islemTipi action) => OpenVehicleEdit(action, row.RecId);
 
         /// <summary>Opens the vehicle card (VehicleList.Edit.cs, which enters the build with VehicleEdit).</summary>
         partial void OpenVehicleEdit(islemTipi action, int recId);

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class CountryGroup
     {
+        public int RecId { get; set; }
+        public string CountryGroupCode { get; set; }
+        public string CountryGroupName { get; set; }
     }
 }

@@ -47,7 +47,7 @@ namespace BelteTix.Data
         public string ImportType { get; set; }
         public string KalkisHavaalani { get; set; }
         public bool KayitVar { get; set; }
-        public int KontTipi { get; set; }
+        public string KontTipi { get; set; }
         public int? OdadakiKacinciKisi { get; set; }
         public int OdaSayisi { get; set; }
         public string OpConfirm { get; set; }
