@@ -26,8 +26,5 @@ namespace BelteTix
 
         /// <summary>Opens the vehicle card (VehicleList.Edit.cs, which enters the build with VehicleEdit).</summary>
         partial void OpenVehicleEdit(islemTipi action, int recId);
-
-        /// <summary>Reads the vehicles again (the vehicle card calls it after a save).</summary>
-        public void datayenile() => RefreshRows();
     }
 }

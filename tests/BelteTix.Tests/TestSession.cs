@@ -32,6 +32,10 @@ namespace BelteTix.Tests
             BelteTixMain.VersionPath = Directory.CreateDirectory(Path.Combine(Folder, "Version")).FullName + Path.DirectorySeparatorChar;
             BelteTixMain.Splash = new SplashScreenManager(null, typeof(WaitForm1), true, true);
             BelteTixMain.rClient = new RestClient(Path.Combine(Folder, "Store"));
+            // A fresh store holds no records: the shared lists an earlier session filled start empty again.
+            foreach (var list in typeof(BelteTixMain).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Where(p => p.CanWrite && p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(List<>)))
+                list.SetValue(null, Activator.CreateInstance(list.PropertyType));
             if (LogIn(AdminCode, AdminPassword) == null) throw new InvalidOperationException("the first-run administrator could not log in");
             BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
         }
