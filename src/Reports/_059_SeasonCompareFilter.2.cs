@@ -175,11 +175,9 @@ namespace BelteTix.Reports
 					// to that totals column.
 					int maxPeriodCount = (seasonCompareDTO.periods1.Count<ComparePeriodDTO>() > seasonCompareDTO.periods2.Count<ComparePeriodDTO>()) ? seasonCompareDTO.periods1.Count<ComparePeriodDTO>() : seasonCompareDTO.periods2.Count<ComparePeriodDTO>();
 					object missing = Missing.Value;
-					// Excel is created late-bound from its COM class ID. Because the result is
-					// cast to the Interop Application type, Excel must be installed. If it is not,
-					// CreateInstance throws, and the catch below shows the message after closing
+					// If Excel cannot be started, the catch below shows the message after closing
 					// the wait form.
-					Microsoft.Office.Interop.Excel.Application application = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+					Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
 					Microsoft.Office.Interop.Excel.Workbooks workbooks = application.Workbooks;
 					Microsoft.Office.Interop.Excel.Workbook workbook = workbooks.Add(missing);
 					Microsoft.Office.Interop.Excel.Sheets sheets = workbook.Worksheets;
@@ -560,11 +558,11 @@ namespace BelteTix.Reports
 					// WaitForPendingFinalizers runs, letting Excel's reference count drop. Range
 					// wrappers created above are not released explicitly and rely on that
 					// collection.
-					Marshal.ReleaseComObject(worksheet);
-					Marshal.ReleaseComObject(sheets);
-					Marshal.ReleaseComObject(workbooks);
-					Marshal.ReleaseComObject(workbook);
-					Marshal.ReleaseComObject(application);
+					if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
+					if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);
+					if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+					if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+					if (Marshal.IsComObject(application)) Marshal.ReleaseComObject(application);
 					worksheet = null;
 					sheets = null;
 					workbooks = null;

@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class ComparePeriodDTO
     {
         public DateTime BeginDate { get; set; }
-        public double DayCount { get; set; }
+        public int DayCount { get; set; }
         public DateTime EndDate { get; set; }
         public string PeriodType { get; set; }
         public double Price { get; set; }
