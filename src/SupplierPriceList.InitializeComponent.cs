@@ -694,6 +694,8 @@ namespace BelteTix
             this.PassivecheckEdit1.Name = "PassivecheckEdit1";
             this.panelControl3.Controls.Add(this.checkEdit1);
             this.checkEdit1.Name = "checkEdit1";
+            this.gridControl5.DataSource = this.supplierBindingSource;
+            this.gridControl1.DataSource = this.supplierPriceBindingSource;
             this.bandedGridView1.BeforeLeaveRow += new DevExpress.XtraGrid.Views.Base.RowAllowEventHandler(this.bandedGridView1_BeforeLeaveRow);
             this.bandedGridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.bandedGridView1_CellValueChanged);
             this.bandedGridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.bandedGridView1_CustomDrawCell);
@@ -732,6 +734,8 @@ namespace BelteTix
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UserList_KeyDown);
             this.Load += new System.EventHandler(this.UserList_Load);
             this.Name = "SupplierPriceList";
+            this.Text = "Tedarikçiler";
+            this.ClientSize = new System.Drawing.Size(1100, 650);
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bandedGridView2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();

@@ -49,5 +49,8 @@ namespace BelteTix.WebApiClient
                 time.RecId = stored.RecId;
             return Put(time);
         }
+    
+        /// <summary>Stores a tour's packet row.</summary>
+        public returnMessage UpdateTourPacket(TourPacket packet) => Put(packet);
     }
 }
