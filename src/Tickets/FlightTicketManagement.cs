@@ -14,8 +14,9 @@ namespace BelteTix.Tickets
 {
     /// <summary>The dates of a charter flight (Uçak Tarihleri): for the chosen flight and period its
     /// dated flights with times, seats, luggage, cabin class and prices; rows are added, changed in the
-    /// grid and deleted, and Save stores them.</summary>
-    public class FlightTicketManagement : XtraForm
+    /// grid and deleted, and Save stores them; the wizard (FlightDateWizard) makes or changes many dates at
+    /// once and calls RefreshDates after its save.</summary>
+    public partial class FlightTicketManagement : XtraForm
     {
         internal readonly LookUpEdit flightLookUpEdit = new LookUpEdit { Name = "flightLookUpEdit", Location = new Point(60, 10), Width = 150 };
         internal readonly DateEdit beginDateEdit = new DateEdit { Name = "beginDateEdit", Location = new Point(290, 10), Width = 110 };
@@ -26,6 +27,7 @@ namespace BelteTix.Tickets
         internal readonly BarButtonItem newItem = new BarButtonItem { Caption = "Yeni" };
         internal readonly BarButtonItem deleteItem = new BarButtonItem { Caption = "Sil" };
         internal readonly BarButtonItem saveItem = new BarButtonItem { Caption = "Kaydet" };
+        internal readonly BarButtonItem wizardItem = new BarButtonItem { Caption = "Sihirbaz" };
         internal readonly GridControl gridControl1 = new GridControl { Name = "gridControl1", Dock = DockStyle.Fill };
         internal readonly GridView gridView1 = new GridView();
         List<FlightDate> dates = new List<FlightDate>();
@@ -52,7 +54,7 @@ namespace BelteTix.Tickets
 
             barManager1.Form = this;
             barManager1.Bars.Add(bar1);
-            foreach (var item in new[] { newItem, deleteItem, saveItem })
+            foreach (var item in new[] { newItem, deleteItem, saveItem, wizardItem })
             {
                 barManager1.Items.Add(item);
                 bar1.LinksPersistInfo.Add(new LinkPersistInfo(item));
@@ -69,6 +71,7 @@ namespace BelteTix.Tickets
             newItem.ItemClick += (s, e) => AddDate();
             deleteItem.ItemClick += (s, e) => DeleteDate();
             saveItem.ItemClick += (s, e) => Save();
+            wizardItem.ItemClick += (s, e) => { if (FlightId > 0) OpenWizard(gridView1.GetSelectedRows().Select(h => gridView1.GetRow(h)).OfType<FlightDate>().ToList()); };
             Load += (s, e) => this.localize(false, Name);
         }
 
@@ -85,6 +88,13 @@ namespace BelteTix.Tickets
             gridControl1.DataSource = dates;
             gridView1.RefreshData();
         }
+
+        /// <summary>Opens the date wizard on the chosen flight and the selected dates
+        /// (FlightTicketManagement.Wizard.cs, which enters the build with FlightDateWizard).</summary>
+        partial void OpenWizard(List<FlightDate> selected);
+
+        /// <summary>Reads the dates again (the date wizard calls it after its save).</summary>
+        public void RefreshDates() => List();
 
         /// <summary>Adds the day after the last date, with that date's times, seats and prices.</summary>
         public void AddDate()
