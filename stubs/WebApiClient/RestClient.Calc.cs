@@ -34,70 +34,119 @@ namespace BelteTix.WebApiClient
             return Rows<AccommodationType>(r => rooms.Contains((long)N(r, "ContractRoomTypeId")), Eq("Adult", adult), Eq("Child", child));
         }
 
-        /// <summary>Per day of the stay: the contract's quota of the room and what the stored reservations use of it.</summary>
+        /// <summary>Per day of the stay that the contract's quotas of the room cover: the quota ("Kontenjan") and the rooms the stored reservations take of it.</summary>
         List<ContractQuotaControl> QuotaControl(int contractId, int hotelRoomTypeId, DateTime checkIn, DateTime checkOut, int operatorId)
         {
             var contract = ById<Contract>(contractId);
-            var quotas = Rows<ContractQuota>(Eq("ContractId", contractId), Opt("HotelRoomTypeId", hotelRoomTypeId));
+            var quotas = Rows<ContractQuota>(Eq("ContractId", contractId)).Where(q => QuotaHasRoom(q, hotelRoomTypeId)).ToList();
             var result = new List<ContractQuotaControl>();
             for (var day = checkIn.Date; day < checkOut.Date || day == checkIn.Date; day = day.AddDays(1))
             {
                 var d = day;
-                var quota = quotas.Where(q => In(d, D(q, "BeginDate"), D(q, "EndDate"))).Sum(q => N(q, "Quota"));
-                var used = RoomsSold(contract == null ? 0 : (int)N(contract, "HotelId"), hotelRoomTypeId, d, operatorId);
-                var row = new ContractQuotaControl();
-                Set(row, "Date", d);
-                Set(row, "Quota", quota);
-                Set(row, "Used", used);
-                Set(row, "Free", quota - used);
-                result.Add(row);
+                var covering = quotas.Where(q => In(d, q.BeginDate, q.EndDate)).ToList();
+                if (covering.Count > 0)
+                    result.Add(new ContractQuotaControl
+                    {
+                        Remark = "Kontenjan", Quota = covering.Sum(q => q.Quota ?? 0),
+                        RoomNumber = (int)RoomsSold(contract?.HotelId ?? 0, hotelRoomTypeId, d, operatorId),
+                    });
                 if (d >= checkOut.Date.AddDays(-1))
                     break;
             }
             return result;
         }
 
-        /// <summary>Rooms of the hotel's room type sold for the night (not cancelled).</summary>
+        /// <summary>The quota counts for the hotel room type: its rooms (ContQuotaRooms) name it, or it names none.</summary>
+        static bool QuotaHasRoom(ContractQuota q, int hotelRoomTypeId)
+            => hotelRoomTypeId <= 0 || q.ContQuotaRooms == null || q.ContQuotaRooms.Count == 0 || q.ContQuotaRooms.Any(r => r.RoomTypeId == hotelRoomTypeId);
+
+        /// <summary>Rooms (reservation lines) of the hotel's room type sold for the night (not cancelled).</summary>
         decimal RoomsSold(int hotelId, int hotelRoomTypeId, DateTime night, int operatorId)
             => Rows<ReservationDetail>(Opt("HotelId", hotelId), Opt("RoomTypeId", hotelRoomTypeId), Not(Eq("Status", ResCancelled)))
                 .Where(r => D(r, "CheckinDate") <= night && D(r, "CheckOutDate") > night)
-                .Where(r => operatorId <= 0 || Rows<Reservation>(IdIs((long)N(r, "ReservationId"))).All(x => N(x, "OperatorId") == operatorId))
-                .Sum(r => Math.Max(1, N(r, "RoomCount")));
+                .Count(r => operatorId <= 0 || Rows<Reservation>(IdIs((long)N(r, "ReservationId"))).All(x => N(x, "OperatorId") == operatorId));
 
-        /// <summary>Quota, sold and free rooms per hotel, room type and day.</summary>
+        /// <summary>Per hotel, room type and day that a contract quota covers: its quota and the rooms sold.</summary>
+        List<(int hotelId, int roomTypeId, DateTime date, int quota, int sold)> QuotaDays(DateTime begin, DateTime end, int operatorId, int hotelId, int roomTypeId)
+        {
+            var days = new Dictionary<(int, int, DateTime), int>();
+            foreach (var q in Rows<ContractQuota>(Period("BeginDate", "EndDate", begin, end)))
+            {
+                var contract = ById<Contract>(q.ContractId);
+                if (contract == null || (hotelId > 0 && contract.HotelId != hotelId))
+                    continue;
+                var rooms = (q.ContQuotaRooms ?? new List<ContQuotaRoom>()).Select(r => r.RoomTypeId).ToList();
+                if (rooms.Count == 0)
+                    rooms = Rows<ContractRoomType>(Eq("ContractId", q.ContractId)).Select(r => r.HotelRoomTypeId ?? 0).ToList();
+                foreach (var room in rooms.Where(r => roomTypeId <= 0 || r == roomTypeId).Distinct())
+                    for (var d = Max(begin, q.BeginDate); d <= Min(end, q.EndDate); d = d.AddDays(1))
+                    {
+                        var key = (contract.HotelId ?? 0, room, d);
+                        days[key] = (days.TryGetValue(key, out var n) ? n : 0) + (q.Quota ?? 0);
+                    }
+            }
+            return days.OrderBy(x => x.Key.Item3).ThenBy(x => x.Key.Item2)
+                .Select(x => (x.Key.Item1, x.Key.Item2, x.Key.Item3, x.Value, (int)RoomsSold(x.Key.Item1, x.Key.Item2, x.Key.Item3, operatorId))).ToList();
+        }
+
+        /// <summary>The quota chart's cells, by day: "sold/quota" of each hotel room type, with the stop sale
+        /// that closes the day and the salable and blocked rooms stored for it.</summary>
         List<QuotaControlObject> QuotaReport(DateTime begin, DateTime end, int operatorId, int hotelId, int roomTypeId)
         {
+            var salable = Rows<StopSaleSalableRoom>(Opt("OperatorId", operatorId), Dates("SoldDate", begin, end));
+            var blocked = Rows<QuotaOpenSaleObject>(Opt("OperatorId", operatorId), Dates("OpenDate", begin, end));
             var list = new List<QuotaControlObject>();
-            foreach (var q in Rows<ContractQuota>(Opt("HotelRoomTypeId", roomTypeId), Period("BeginDate", "EndDate", begin, end)))
+            foreach (var x in QuotaDays(begin, end, operatorId, hotelId, roomTypeId))
             {
-                var contract = ById<Contract>((long)N(q, "ContractId"));
-                if (contract == null || (hotelId > 0 && N(contract, "HotelId") != hotelId))
-                    continue;
-                for (var d = Max(begin, D(q, "BeginDate")); d <= Min(end, D(q, "EndDate")); d = d.AddDays(1))
+                var room = ById<HotelRoomType>(x.roomTypeId);
+                var type = room?.RoomTypeId > 0 ? ById<RoomType>(room.RoomTypeId.Value) : null;
+                var stop = StopSalesFor(x.hotelId, x.date, x.date, operatorId, new List<int> { x.roomTypeId }, null, 0).FirstOrDefault();
+                var sale = salable.LastOrDefault(s => s.HotelId == x.hotelId && s.RoomTypeId == x.roomTypeId && s.SoldDate.Date == x.date);
+                list.Add(new QuotaControlObject
                 {
-                    var sold = RoomsSold((int)N(contract, "HotelId"), (int)N(q, "HotelRoomTypeId"), d, operatorId);
-                    var row = new QuotaControlObject();
-                    Set(row, "HotelId", N(contract, "HotelId"));
-                    Set(row, "RoomTypeId", N(q, "HotelRoomTypeId"));
-                    Set(row, "Date", d);
-                    Set(row, "Quota", N(q, "Quota"));
-                    Set(row, "Sold", sold);
-                    Set(row, "Free", N(q, "Quota") - sold);
-                    list.Add(row);
+                    HotelId = x.hotelId, RoomTypeId = x.roomTypeId, RoomTypeCode = type?.Code ?? room?.Remark, QuotaDate = x.date,
+                    QuotaRoom = x.quota, DisplayValue = x.sold + "/" + x.quota, isStop = stop?.RecId ?? 0,
+                    FreeSale = sale != null && sale.FreeSale ? 1 : 0, SalableRoom = sale != null && !sale.FreeSale ? sale.SalableRoom : 0,
+                    Blokade = blocked.Where(b => b.HotelId == x.hotelId && b.RoomTypeId == x.roomTypeId && b.OpenDate.Date == x.date).Select(b => b.Quota).LastOrDefault(),
+                });
+            }
+            return list;
+        }
+
+        /// <summary>The waiting requests for more rooms: each run of days on which a hotel room type sold more
+        /// than its quota, with the most rooms over; confirmed when a stored confirmation of the hotel (and
+        /// room type) covers its days.</summary>
+        List<TempQuota> QuotaRequests(DateTime begin, DateTime end, int operatorId, int hotelId)
+        {
+            var confirmed = All<TempQuota>().Where(t => t.Confirmed).ToList();
+            var list = new List<TempQuota>();
+            foreach (var run in QuotaDays(begin, end, operatorId, hotelId, 0).Where(x => x.sold > x.quota).GroupBy(x => (x.hotelId, x.roomTypeId)))
+            {
+                TempQuota current = null;
+                foreach (var day in run.OrderBy(x => x.date))
+                {
+                    if (current == null || day.date != current.EndDate.AddDays(1))
+                        list.Add(current = new TempQuota { HotelId = day.hotelId, RoomTypeId = day.roomTypeId, BeginDate = day.date, Quota = day.quota });
+                    current.EndDate = day.date;
+                    current.Sold = Math.Max(current.Sold, day.sold);
+                    current.Extra = Math.Max(current.Extra, day.sold - day.quota);
                 }
             }
+            foreach (var q in list)
+                q.Confirmed = confirmed.Any(c => c.HotelId == q.HotelId && (c.RoomTypeId == 0 || c.RoomTypeId == q.RoomTypeId) && c.BeginDate.Date <= q.BeginDate && c.EndDate.Date >= q.EndDate);
             return list;
         }
 
         static DateTime Max(DateTime a, DateTime? b) => b.HasValue && b.Value.Date > a.Date ? b.Value.Date : a.Date;
         static DateTime Min(DateTime a, DateTime? b) => b.HasValue && b.Value.Date < a.Date ? b.Value.Date : a.Date;
 
-        /// <summary>The stop sales of the hotel over the dates for the operator (0 = any), rooms and boards of a stop type.</summary>
+        /// <summary>The stop sales of the hotel over the dates for the operator (0 = any), rooms and boards of a stop type;
+        /// not passive (Active 1). A stop sale that names no operators, rooms or boards closes them all.</summary>
         List<ResStopSale> StopSalesFor(int hotelId, DateTime? begin, DateTime? end, int operatorId, List<int> rooms, List<int> boards, int stopType)
-            => Rows<ResStopSale>(Opt("HotelId", hotelId), Period("BeginDate", "EndDate", begin, end), Eq("StopType", stopType), Active())
-                .Where(s => operatorId <= 0 || Rows<StopSaleOperatorList>(Eq("ResStopSaleId", IdOf(s))).Select(o => N(o, "OperatorId")).DefaultIfEmpty(operatorId).Contains(operatorId))
-                .Where(s => rooms == null || rooms.Count == 0 || Rows<StopSaleRoom>(Eq("ResStopSaleId", IdOf(s))).Select(o => (int)N(o, "RoomTypeId")).DefaultIfEmpty(rooms[0]).Any(rooms.Contains))
-                .Where(s => boards == null || boards.Count == 0 || Rows<StopSaleBoard>(Eq("ResStopSaleId", IdOf(s))).Select(o => (int)N(o, "BoardId")).DefaultIfEmpty(boards[0]).Any(boards.Contains))
+            => Rows<ResStopSale>(Opt("HotelId", hotelId), Period("BeginDate", "EndDate", begin, end), Eq("StopType", stopType), Active("Active"))
+                .Where(s => operatorId <= 0 || (s.StopSaleOperatorLists ?? new List<StopSaleOperatorList>()).Select(o => o.OperatorId ?? 0).DefaultIfEmpty(operatorId).Contains(operatorId))
+                .Where(s => rooms == null || rooms.Count == 0 || (s.StopSaleRooms ?? new List<StopSaleRoom>()).Select(o => o.RoomTypeId ?? 0).DefaultIfEmpty(rooms[0]).Any(rooms.Contains))
+                .Where(s => boards == null || boards.Count == 0 || (s.StopSaleBoards ?? new List<StopSaleBoard>()).Select(o => o.BoardId).DefaultIfEmpty(boards[0]).Any(boards.Contains))
                 .ToList();
 
         /// <summary>Gives the request's free rooms to the reservations of the hotel in their dates: each detail gets the free room it falls in.</summary>
@@ -111,61 +160,102 @@ namespace BelteTix.WebApiClient
 
         // ---- hotel prices ----
 
-        /// <summary>The price of a stay from the stored contract room prices: per night the price of the
-        /// room, board and accommodation valid that night, summed; one row per contract room that has a
-        /// price for every night.</summary>
+        /// <summary>The stay prices that a search request asks for: of its hotel (or hotels), room, board,
+        /// pax and contract, checking in on beginDate and out on endDate.</summary>
         List<PriceList> HotelPrices(SearchHotelsRequest r)
         {
-            var checkIn = D(r, "CheckinDate") ?? D(r, "BeginDate") ?? DateTime.Today;
-            var checkOut = D(r, "CheckOutDate") ?? D(r, "EndDate") ?? checkIn.AddDays(1);
-            return StayPrices((int)N(r, "HotelId"), (int)N(r, "ContractId"), (int)N(r, "RoomTypeId"), (int)N(r, "BoardId"), (int)N(r, "Adult"), (int)N(r, "Child"), checkIn, checkOut, (int)N(r, "BuySale"));
+            var hotels = r.hotelList != null && r.hotelList.Count > 0 ? r.hotelList : new List<int> { r.hotelId };
+            return hotels.SelectMany(h => StayPrices(h, r.contractId, r.hotelRoomTypeId, r.boardId, r.pax, r.childs, r.beginDate, r.endDate, r.buySale, r.operatorId)).ToList();
         }
 
-        List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, int adult, int child, DateTime checkIn, DateTime checkOut, int buySale)
+        /// <summary>The hotel stay of a flight package request as a search request.</summary>
+        static SearchHotelsRequest StayRequest(FligtPriceRequest r) => new SearchHotelsRequest
+        {
+            hotelId = r.HotelId, beginDate = r.CheckinDate, endDate = r.CheckOutDate, pax = r.Adult, childs = r.Child, operatorId = r.OperatorId, saleDate = r.SaleDate,
+        };
+
+        /// <summary>The price of a stay from the stored contracts of the side (0 buy, 1 sale) that cover its
+        /// nights, for the operator when the contract names operators: one row per contract room and
+        /// accommodation of the pax (0 adults: any) that has a period for every night. A night costs the
+        /// stored price of its period and accommodation (RoomPrice + Value) when there is one, else the
+        /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.</summary>
+        List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0)
         {
             var result = new List<PriceList>();
-            var contracts = Rows<Contract>(Opt("RecId", contractId), Opt("HotelId", hotelId), Eq("BuySale", buySale), Active(), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)));
+            if (checkOut.Date <= checkIn.Date)
+                checkOut = checkIn.Date.AddDays(1);
+            var contracts = Rows<Contract>(Opt("RecId", contractId), Opt("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
+                .Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", operatorId)));
             foreach (var c in contracts)
             {
-                var prices = Rows<ContractRoomPrice>(Eq("ContractId", IdOf(c)), Opt("HotelRoomTypeId", roomTypeId), Opt("BoardId", boardId), Opt("Adult", adult), Eq("Child", child));
-                foreach (var room in prices.GroupBy(p => N(p, "HotelRoomTypeId") + "|" + N(p, "BoardId")))
-                {
-                    decimal total = 0;
-                    bool all = true;
-                    for (var night = checkIn.Date; night < checkOut.Date; night = night.AddDays(1))
+                var boards = Rows<BoardCost>(Eq("ContractId", c.RecId));
+                var board = boards.Where(b => boardId <= 0 || b.BoardId == boardId).OrderByDescending(b => b.MainBoard).FirstOrDefault();
+                if (boardId > 0 && board == null && boards.Count > 0)
+                    continue;
+                foreach (var room in Rows<ContractRoomType>(Eq("ContractId", c.RecId), Opt("HotelRoomTypeId", roomTypeId)))
+                    foreach (var acc in (room.AccommodationTypes ?? new List<AccommodationType>()).Where(a => (adult <= 0 || a.Adult == adult) && (a.Child ?? 0) == child))
                     {
-                        var n = night;
-                        var p = room.FirstOrDefault(x => In(n, D(x, "BeginDate"), D(x, "EndDate")));
-                        if (p == null) { all = false; break; }
-                        total += N(p, "Price");
+                        var detail = new List<PriceListDetail>();
+                        for (var night = checkIn.Date; night < checkOut.Date; night = night.AddDays(1))
+                        {
+                            var n = night;
+                            var period = (room.ContractPeriods ?? new List<ContractPeriod>()).FirstOrDefault(p => In(n, p.BeginDate, p.EndDate));
+                            if (period == null)
+                                break;
+                            var price = NightPrice(c, period, acc);
+                            detail.Add(new PriceListDetail { Date = n, StayDate = n, StayDay = detail.Count + 1, Type = "A", Amount = price, SalePrice = price, BasicPrice = (decimal)price, ContractId = c.RecId, CurrencyId = c.CurrencyId ?? 0, BuySale = buySale.ToString() });
+                        }
+                        if (detail.Count < (checkOut.Date - checkIn.Date).Days)
+                            continue;
+                        var total = detail.Sum(d => d.SalePrice);
+                        result.Add(new PriceList
+                        {
+                            HotelId = c.HotelId ?? 0, HotelRoomTypeId = room.HotelRoomTypeId, BoardId = board?.BoardId ?? boardId, AccommodationTypeId = acc.RecId, AccommodationType = acc,
+                            CurrencyId = c.CurrencyId ?? 0, ContractPrice = total, Price = total, TotalPrice = (decimal)total, Detail = detail,
+                        });
                     }
-                    if (!all)
-                        continue;
-                    var first = room.First();
-                    var row = new PriceList();
-                    Set(row, "ContractId", IdOf(c));
-                    Set(row, "HotelId", N(c, "HotelId"));
-                    Set(row, "RoomTypeId", N(first, "HotelRoomTypeId"));
-                    Set(row, "BoardId", N(first, "BoardId"));
-                    Set(row, "CurrencyId", N(c, "CurrencyId"));
-                    Set(row, "Amount", total);
-                    result.Add(row);
-                }
             }
             return result;
         }
 
-        /// <summary>The buy and sale prices of a reservation line from the stored contract prices.</summary>
+        /// <summary>A night's price in the period for the accommodation, rounded by the contract (1 up, 2 down, 3 to the nearest).</summary>
+        static double NightPrice(Contract c, ContractPeriod period, AccommodationType acc)
+        {
+            var stored = (acc.ContractRoomPrices ?? new List<ContractRoomPrice>()).FirstOrDefault(p => p.ContractPeriodId == period.RecId);
+            double price = stored != null && stored.RoomPrice > 0 ? stored.RoomPrice.Value + (stored.Value ?? 0)
+                : (period.BasicRoomPrice ?? 0) * (acc.Multiplier ?? 0) + acc.Value;
+            switch (c.RoundType)
+            {
+                case 1: return Math.Ceiling(price);
+                case 2: return Math.Floor(price);
+                case 3: return Math.Round(price, MidpointRounding.AwayFromZero);
+                default: return price;
+            }
+        }
+
+        /// <summary>Prices a reservation line (calc.RecId) from its stored buy and sale contracts: the new buy and
+        /// sale amounts, stored on the line; a side with no price for every night comes back 0.</summary>
         InvoiceCalcRow PriceReservation(InvoiceCalcRow calc, object type)
         {
-            var checkIn = D(calc, "CheckinDate") ?? DateTime.Today;
-            var checkOut = D(calc, "CheckOutDate") ?? checkIn.AddDays(1);
-            foreach (var side in new[] { (buySale: 0, contract: "BuyInvContractId", price: "BuyPrice"), (buySale: 1, contract: "SaleInvContractId", price: "SalePrice") })
+            var d = ById<ReservationDetail>(calc.RecId);
+            if (d == null)
             {
-                var price = StayPrices((int)N(calc, "HotelId"), (int)N(calc, side.contract), (int)N(calc, "RoomTypeId"), (int)N(calc, "BoardId"), (int)N(calc, "Adult"), (int)N(calc, "Child"), checkIn, checkOut, side.buySale).FirstOrDefault();
-                if (price != null)
-                    Set(calc, side.price, N(price, "Amount"));
+                calc.Message = Fail("Rezervasyon bulunamadı", 1);
+                return calc;
             }
+            double? Side(int buySale, int? hotel, int? contract, int? room, int? board, int? child, DateTime? checkIn, DateTime? checkOut)
+            {
+                var cin = checkIn ?? d.CheckinDate ?? DateTime.Today;
+                var price = StayPrices(hotel ?? d.HotelId ?? 0, contract ?? 0, room ?? d.RoomTypeId ?? 0, board ?? d.BoardId ?? 0, d.Adult ?? 0, child ?? d.Child ?? 0,
+                    cin, checkOut ?? d.CheckOutDate ?? cin.AddDays(1), buySale, calc.OperatorId ?? 0).FirstOrDefault();
+                return price?.Price ?? 0;
+            }
+            calc.NewBuyAmount = Side(0, d.BuyHotelId, d.BuyInvContractId, d.BuyRoomTypeId, d.BuyBoardId, d.BuyChild, d.BuyCheckinDate, d.BuyCheckOutDate);
+            calc.NewSaleAmount = Side(1, d.SaleHotelId, d.SaleInvContractId, d.SaleRoomTypeId, d.SaleBoardId, d.SaleChild, d.SaleCheckinDate, d.SaleCheckOutDate);
+            calc.BuyCaclDate = calc.SaleCalcDate = DateTime.Now;
+            calc.BuyCaclUser = calc.SaleCaclUser = UserName;
+            Edit<ReservationDetail>(IdIs(calc.RecId), x => { x.BuyAmount = calc.NewBuyAmount; x.Amount = calc.NewSaleAmount; });
+            calc.Message = Ok(calc.RecId);
             return calc;
         }
 
@@ -274,7 +364,7 @@ namespace BelteTix.WebApiClient
                 return target;
             foreach (var p in typeof(T).GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
             {
-                var s = source.GetType().GetProperty(p.Name);
+                var s = source.GetType().GetProperties().Where(x => string.Equals(x.Name, p.Name, StringComparison.OrdinalIgnoreCase)).OrderBy(x => x.Name == p.Name ? 0 : 1).FirstOrDefault();
                 if (s == null || !s.CanRead || s.GetIndexParameters().Length > 0)
                     continue;
                 var v = s.GetValue(source);

@@ -116,7 +116,7 @@ namespace BelteTix.WebApiClient
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), activeOnly ? Active() : r => true).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
         public List<Hotel> GetHotellist() => All<Hotel>();
-        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(Copy<SearchHotelsRequest>(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
+        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
         public int GetHotelRoomTypeId(string operatorCode, string hotelCode) => (int)IdOf(Row<HotelRoomType>(Eq("Code", hotelCode)) ?? new HotelRoomType());
@@ -178,7 +178,8 @@ namespace BelteTix.WebApiClient
         public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(s => Copy<StopSaleInfo>(s)).ToList();
         public List<int> GetStopSaleOperatorByToday(DateTime date) => Rows<ResStopSale>(Dates("RecordDate", date, date)).Select(s => (int)N(s, "OperatorId")).Distinct().ToList();
         public List<ResStopSale> GetStopSaleTodayByOperator(StopSaleRequest r) => Rows<ResStopSale>(Opt("OperatorId", N(r, "OperatorId")), Dates("RecordDate", DateTime.Today, DateTime.Today));
-        public List<QuotaControlObject> GetTempQuotaList(TempQuotaRequest r) => QuotaReport(D(r, "BeginDate") ?? DateTime.Today, D(r, "EndDate") ?? DateTime.Today, (int)N(r, "OperatorId"), (int)N(r, "HotelId"), 0);
+        /// <summary>The requests for more rooms of the operator's hotel over the quota days asked; only the waiting ones when asked.</summary>
+        public List<TempQuota> GetTempQuotaList(TempQuotaRequest r) => QuotaRequests(r.QuotaDateBegin.Year > 1900 ? r.QuotaDateBegin : DateTime.Today, r.QuotaDateEnd.Year > 1900 ? r.QuotaDateEnd : DateTime.Today, r.OperatorId, r.HotelId).Where(q => !r.OnlyWaiting || !q.Confirmed).ToList();
         public List<string> GetTuiOperators() => Rows<Operator>(Like("Name", "TUI")).Select(o => S(o, "Code")).ToList();
         /// <summary>Stores an imported contract (its rows with it) and answers with its id.</summary>
         public returnMessage ImportContract(Contract newContract) => Put(newContract);
@@ -207,7 +208,7 @@ namespace BelteTix.WebApiClient
             Set(r, "RoomTypeId", roomTypeId);
             return Save(r);
         }
-        public List<PriceList> SearchDynamicPackage(FligtPriceRequest request) => HotelPrices(Copy<SearchHotelsRequest>(request));
+        public List<PriceList> SearchDynamicPackage(FligtPriceRequest request) => HotelPrices(StayRequest(request));
         public Task<List<PriceList>> SearchHotelByObject(SearchHotelsRequest filter) => Run(() => HotelPrices(filter));
         /// <summary>Replaces the contract's packet order list.</summary>
         public returnMessage SetPacketsOrdersForContract(int contractId, List<PacketsOrder> orders)
@@ -245,7 +246,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateHotelRoomType(HotelRoomType roomType) => Put(roomType);
         public returnMessage UpdateHotelSin(Hotel hotel) => Put(hotel);
         /// <summary>Marks stop-sale salable rooms sent to the channel (1) or open for free sale (2).</summary>
-        public void UpdateNucleusSalableRoom(List<int> ids, bool p2, int state) => Edit<StopSaleSalableRoom>(IdIn(ids), r => Set(r, "Status", state));
+        public void UpdateNucleusSalableRoom(List<int> ids, bool p2, int state) => Edit<StopSaleSalableRoom>(IdIn(ids), r => r.NucleusStatus = state);
         public returnMessage UpdateOperator(Operator op) => Put(op);
         public void UpdateOperatorAsync(Operator op, Action<returnMessage> callback) => Async(() => UpdateOperator(op), callback);
         public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
@@ -279,7 +280,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateStopSaleSalableRoom(StopSaleSalableRoom ssr) => Put(ssr);
         /// <summary>Closes the salable rooms of the hotel's operator and rooms from the dates on.</summary>
         public void UpdateStopSaleSalableRoomAfterStop(DateTime begin, DateTime end, int hotelId, int operatorId, List<int> roomTypeIds)
-            => Edit<StopSaleSalableRoom>(Eq("HotelId", hotelId), Opt("OperatorId", operatorId), In("RoomTypeId", roomTypeIds), Dates("SaleDate", begin, end), r => Set(r, "Salable", 0));
+            => Edit<StopSaleSalableRoom>(Eq("HotelId", hotelId), Opt("OperatorId", operatorId), In("RoomTypeId", roomTypeIds), Dates("SoldDate", begin, end), r => r.SalableRoom = 0);
         public List<ContractAnalyseBasePrice> GetContractAnalyseBasePrices(ContractAnalyseDataFilter f) => Rows<ContractRoomPrice>(Opt("ContractId", N(f, "ContractId")), Opt("HotelRoomTypeId", N(f, "RoomTypeId")), Opt("BoardId", N(f, "BoardId"))).Select(p => Copy<ContractAnalyseBasePrice>(p)).ToList();
         /// <summary>The contract's rooms' quotas, sold rooms and reservations for the filter's dates.</summary>
         public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f)
@@ -340,7 +341,7 @@ namespace BelteTix.WebApiClient
             => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("RecordDate", recordBegin, recordEnd), Opt("OperatorId", operatorId)).Select(s => (int)N(s, "OperatorId")).Distinct().ToList();
         /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts.</summary>
         public List<PriceList> SearchHotels(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, double adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int reservationDetailId, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> flags, List<int> packetIds, int contractId2, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27 = false, int p28 = 0, bool p29 = false, bool p30 = false, bool p31 = false, int agencyId = 0, int userId = 0, int p34 = 0, List<int> p35 = null, bool p36 = false, List<int> p37 = null, List<int> p38 = null, bool p39 = false, int p40 = 0, int p41 = 0, string packetCode = null, string spoCode = null, bool p44 = false, int p45 = 0, int p46 = 0, List<int> marketIds = null, int p48 = 0, bool p49 = false, bool p50 = false, bool p51 = false, bool p52 = false, bool p53 = false, object tPanel = null)
-            => StayPrices(hotelId, contractId, roomTypeId, boardId, (int)adult, child, checkIn, checkOut, buySale).Where(p => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", N(p, "ContractId"))) || Any<ContractOperatorList>(Eq("ContractId", N(p, "ContractId")), Eq("OperatorId", operatorId))).ToList();
+            => StayPrices(hotelId, contractId, roomTypeId, boardId, adult, child, checkIn, checkOut, buySale, operatorId);
         public List<HotelPriceLight> SearchHotelsMongo(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, int adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int p13, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> p18, List<int> p19, int p20, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27, int p28, bool p29, bool p30, bool p31, int agencyId, int userId, int p34, List<int> p35, bool p36, List<int> p37, List<int> p38, bool p39, int p40, int p41, string packetCode, string spoCode, bool p44, int p45, int p46, List<int> marketIds, int p48, bool p49)
             => SearchHotels(operatorId, regionId, checkIn, checkOut, hotelId, stars, adult, child, childAges, detail, roomTypeId, buySale, 0, saleDate, contractId, saleCurrencyId, currencyId, p18, p19, p20, saleDate2, p22, boardId, stop, release, quota).Select(p => Copy<HotelPriceLight>(p)).ToList();
     }

@@ -33,6 +33,7 @@ namespace BelteTix.Tests
             BelteTixMain.Splash = new SplashScreenManager(null, typeof(WaitForm1), true, true);
             BelteTixMain.rClient = new RestClient(Path.Combine(Folder, "Store"));
             if (LogIn(AdminCode, AdminPassword) == null) throw new InvalidOperationException("the first-run administrator could not log in");
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
             BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
         }
 

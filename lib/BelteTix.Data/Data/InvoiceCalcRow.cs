@@ -36,7 +36,7 @@ namespace BelteTix.Data
         public int? HotelRoomTypeId { get; set; }
         public string IsCalculateLater { get; set; }
         public bool IsStopSalePeriod { get; set; }
-        public string Message { get; set; }
+        public BelteTix.Framework.returnMessage Message { get; set; }
         public double? NewBuyAmount { get; set; }
         public double? NewSaleAmount { get; set; }
         public bool NotCalculatedDays { get; set; }

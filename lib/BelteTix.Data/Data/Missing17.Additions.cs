@@ -217,6 +217,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public int HotelId { get; set; }
         public string HotelName { get; set; }
+        public int RoomTypeId { get; set; }
         public string RoomTypes { get; set; }
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }

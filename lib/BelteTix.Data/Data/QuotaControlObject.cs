@@ -7,14 +7,14 @@ namespace BelteTix.Data
         public int HotelId { get; set; }
         public DateTime QuotaDate { get; set; }
         public int RoomTypeId { get; set; }
-        public string Blokade { get; set; }
-        public decimal DisplayValue { get; set; }
-        public string FreeSale { get; set; }
-        public bool isStop { get; set; }
-        public string OpenSale { get; set; }
+        public int Blokade { get; set; }
+        public string DisplayValue { get; set; }
+        public int FreeSale { get; set; }
+        public int isStop { get; set; }
+        public int OpenSale { get; set; }
         public int QuotaRoom { get; set; }
-        public string ReSalable { get; set; }
-        public int RoomTypeCode { get; set; }
-        public string SalableRoom { get; set; }
+        public int ReSalable { get; set; }
+        public string RoomTypeCode { get; set; }
+        public int SalableRoom { get; set; }
     }
 }

@@ -13,9 +13,10 @@ namespace BelteTix.Data
         public string RecordUser { get; set; }
         public int ResRoom { get; set; }
         public int RoomTypeId { get; set; }
+        public int RecId { get; set; }
         public int SalableRoom { get; set; }
         public DateTime SoldDate { get; set; }
         public State State { get; set; }
-        public bool StopId { get; set; }
+        public int StopId { get; set; }
     }
 }
