@@ -347,11 +347,12 @@ namespace BelteTix.WebApiClient
             return row;
         }
 
-        /// <summary>The rate of the currency on the day (1 when none is stored).</summary>
+        /// <summary>The selling (else buying) rate of the currency on the day, the latest stored up to it (1 when none is stored).</summary>
         decimal RateOf(int currencyId, DateTime date)
         {
             var rate = GetExchangeRate(date, currencyId);
-            return rate == null || N(rate, "Rate") == 0 ? 1 : N(rate, "Rate");
+            var value = (decimal)(rate?.Selling ?? rate?.Buying ?? 0);
+            return value == 0 ? 1 : value;
         }
 
         // ---- records in general ----

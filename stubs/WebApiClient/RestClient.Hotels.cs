@@ -88,8 +88,12 @@ namespace BelteTix.WebApiClient
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => Copy<ContractRoomInfo>(r)).ToList();
-        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("CurrencyId", N(r, "CurrencyId"))).Select(c => Copy<BuyContractInfo>(c)).ToList();
-        public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r).Where(c => !Any<ContractIntegrationStatu>(Eq("ContractId", IdOf(c)), Eq("Status", 1))).ToList();
+        /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
+        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))
+            .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
+        /// <summary>The request's contracts whose recorded send state is its IntStatus (none recorded when it is empty).</summary>
+        public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r)
+            .Where(c => (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") == (r.IntStatus ?? "")).ToList();
         public Packet GetDayDiscount(int recId) => ById<Packet>(recId);
         public List<CodeDefault> GetDefaultAccTypeTemplates(int roomTypeId) => Rows<CodeDefault>(Eq("Kind", "AccType"), Opt("RoomTypeId", roomTypeId));
         public List<DefaultPeriodTemplate> GetDefaultPeriodTemplates(int seasonId, int kind) => Rows<DefaultPeriodTemplate>(Opt("SeasonId", seasonId));

@@ -11,7 +11,7 @@ namespace BelteTix.WebApiClient
     public partial class RestClient
     {
         /// <summary>The operator's country codes matched to our countries.</summary>
-        public List<CrossCountry> GetCrossCountries(int operatorId) => Rows<CrossCountry>(Eq("OperatorId", operatorId));
+        public List<CrossCountry> GetCrossCountries(int operatorId) => Rows<CrossCountry>(Eq("OperatorRecId", operatorId));
 
         /// <summary>The operator hotel codes whose reservations are not imported: the codes listed
         /// (one a line, or comma-separated) in the operator's "Otel" exclude lists.</summary>

@@ -45,32 +45,48 @@ namespace BelteTix.WebApiClient
         public string GetConnecttionStringFromDb() => "Data Source=" + Db.FilePath;
         public List<CountryGroup> GetCountryGrouplist() => All<CountryGroup>();
         public List<Country> GetCountrylist() => All<Country>();
-        public List<CrossBoard> GetCrossBoardList(int operatorId) => Rows<CrossBoard>(Eq("OperatorId", operatorId));
-        public List<CrossDef> GetCrossDefList(int recId, int operatorId, int oldOperatorId, int crossType) => Rows<CrossDef>(Opt("RecId", recId), Opt("OperatorId", operatorId), Opt("OldOperatorId", oldOperatorId), Opt("CrossType", crossType));
-        public List<CrossFlight> GetCrossFlights(int operatorId) => Rows<CrossFlight>(Eq("OperatorId", operatorId));
-        public List<CrossHotelOperator> GetCrossHotelOperatorList(int operatorId) => Rows<CrossHotelOperator>(Eq("OperatorId", operatorId));
+        public List<CrossBoard> GetCrossBoardList(int operatorId) => Rows<CrossBoard>(Eq("OperatorRecId", operatorId));
+        /// <summary>The operator's cross records (0: every operator's) as one definition, with its hotels of the cross type.</summary>
+        public List<CrossDef> GetCrossDefList(int recId, int operatorId, int oldOperatorId, int crossType) => new List<CrossDef> { CrossDefOf(operatorId, crossType) };
+        CrossDef CrossDefOf(int operatorId, int crossType)
+        {
+            var rooms = Rows<CrossRoomType>(Opt("OperatorRecId", operatorId));
+            foreach (var r in rooms.Where(r => r.HotelRoomType == null))
+                r.HotelRoomType = ById<HotelRoomType>(r.HotelRoomTypeRecId);
+            return new CrossDef
+            {
+                OperatorRecId = operatorId, CrossRoomTypeList = rooms,
+                CrossBoardList = Rows<CrossBoard>(Opt("OperatorRecId", operatorId)), CrossRegionList = Rows<CrossRegion>(Opt("OperatorRecId", operatorId)),
+                CrossHotelOperatorList = Rows<CrossHotelOperator>(Opt("OperatorRecId", operatorId), Eq("CrossType", crossType)),
+                CrossSeasonList = Rows<CrossSeason>(Opt("OperatorId", operatorId)), CrossCurrencyList = Rows<CrossCurrency>(Opt("OperatorId", operatorId)),
+                CrossOperators = Rows<CrossOperator>(Opt("OperatorRecId", operatorId)), CrossTransferTypes = Rows<CrossTransferType>(Opt("OperatorRecId", operatorId)),
+                CrossGuideList = All<CrossGuide>(), CrossTourList = All<CrossTour>(),
+            };
+        }
+        public List<CrossFlight> GetCrossFlights(int operatorId) => Rows<CrossFlight>(Eq("OperatorRecId", operatorId));
+        public List<CrossHotelOperator> GetCrossHotelOperatorList(int operatorId) => Rows<CrossHotelOperator>(Eq("OperatorRecId", operatorId));
         public void GetCrossHotelOperatorListAsync(int operatorId, Action<List<CrossHotelOperator>> callback) => Async(() => GetCrossHotelOperatorList(operatorId), callback);
-        public List<CrossOperator> GetCrossOperators(int operatorId) => Rows<CrossOperator>(Eq("OperatorId", operatorId));
-        public List<CrossRegion> GetCrossRegionList(int operatorId) => Rows<CrossRegion>(Eq("OperatorId", operatorId));
-        public List<CrossRoomType> GetCrossRoomTypeList(int operatorId) => Rows<CrossRoomType>(Eq("OperatorId", operatorId));
+        public List<CrossOperator> GetCrossOperators(int operatorId) => Rows<CrossOperator>(Eq("OperatorRecId", operatorId));
+        public List<CrossRegion> GetCrossRegionList(int operatorId) => Rows<CrossRegion>(Eq("OperatorRecId", operatorId));
+        public List<CrossRoomType> GetCrossRoomTypeList(int operatorId) => Rows<CrossRoomType>(Eq("OperatorRecId", operatorId));
         public void GetCrossRoomTypeListAsync(int operatorId, Action<List<CrossRoomType>> callback) => Async(() => GetCrossRoomTypeList(operatorId), callback);
-        public List<CrossTransferType> GetCrossTransferTypes(int operatorId) => Rows<CrossTransferType>(Eq("OperatorId", operatorId));
+        public List<CrossTransferType> GetCrossTransferTypes(int operatorId) => Rows<CrossTransferType>(Eq("OperatorRecId", operatorId));
         public List<Currency> GetCurrencylist() => All<Currency>();
-        /// <summary>The stored special exchange rates of the filter's currency and dates.</summary>
-        public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", N(f, "CurrencyId")), Dates("RateDate", D(f, "BeginDate"), D(f, "EndDate")));
+        /// <summary>The stored special exchange rates of the filter's currency (0: all) that are valid on its day or later.</summary>
+        public List<SpecialExchangeRate> GetCurrencyRates(CurrencyRateFilter f) => Rows<SpecialExchangeRate>(Opt("CurrencyId", f.CurrencyId), Dates("EndDate", f.CurDate, null));
         public List<DefaultRemark> GetDefaultRemarkList() => All<DefaultRemark>();
         /// <summary>The company's error-mail settings (one record, made on first use).</summary>
         public void GetErrorSettingAsync(Action<ErrorSetting> callback) => Async(One<ErrorSetting>, callback);
         /// <summary>The stored rate of the currency on the day, or the latest before it.</summary>
-        public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("RateDate", null, date)).OrderByDescending(r => D(r, "RateDate")).FirstOrDefault();
-        public List<ExchangeRate> GetExchangeRatebyBank(int bankId, DateTime date) => Rows<ExchangeRate>(Opt("BankId", bankId), Dates("RateDate", date, date));
-        public List<ExchangeRate> GetExchangeRateByDays(int bankId, List<byte> days) => Rows<ExchangeRate>(Opt("BankId", bankId)).Where(r => days == null || days.Count == 0 || days.Contains((byte)((int)(D(r, "RateDate") ?? DateTime.Today).DayOfWeek == 0 ? 7 : (int)(D(r, "RateDate") ?? DateTime.Today).DayOfWeek))).ToList();
+        public ExchangeRate GetExchangeRate(DateTime date, int currencyId) => Rows<ExchangeRate>(Eq("CurrId", currencyId), Dates("ExchangeDate", null, date)).OrderByDescending(r => D(r, "ExchangeDate")).FirstOrDefault();
+        public List<ExchangeRate> GetExchangeRatebyBank(int bankId, DateTime date) => Rows<ExchangeRate>(Opt("BankId", bankId), Dates("ExchangeDate", date, date));
+        public List<ExchangeRate> GetExchangeRateByDays(int bankId, List<byte> days) => Rows<ExchangeRate>(Opt("BankId", bankId)).Where(r => days == null || days.Count == 0 || days.Contains((byte)((int)(D(r, "ExchangeDate") ?? DateTime.Today).DayOfWeek == 0 ? 7 : (int)(D(r, "ExchangeDate") ?? DateTime.Today).DayOfWeek))).ToList();
         /// <summary>The rates of the first day on or before the date that has rates of the bank.</summary>
         public List<ExchangeRate> GetExchangeRateByFirstDay(int bankId, DateTime date)
         {
-            var rates = Rows<ExchangeRate>(Opt("BankId", bankId), Dates("RateDate", null, date));
-            var day = rates.Select(r => D(r, "RateDate")).Max();
-            return rates.Where(r => D(r, "RateDate") == day).ToList();
+            var rates = Rows<ExchangeRate>(Opt("BankId", bankId), Dates("ExchangeDate", null, date));
+            var day = rates.Select(r => D(r, "ExchangeDate")).Max();
+            return rates.Where(r => D(r, "ExchangeDate") == day).ToList();
         }
         public List<ExchangeRate> GetExchangeRatelist() => All<ExchangeRate>();
         public FormGroup GetFormGroupId(int recId) => ById<FormGroup>(recId);
@@ -108,13 +124,13 @@ namespace BelteTix.WebApiClient
         public List<RoomType> GetRoomTypelist() => All<RoomType>();
         public List<RoutePlanning> GetRoutePlanningList() => All<RoutePlanning>();
         public List<Season> GetSeasonlist() => All<Season>();
-        public OperatorServiceAddress GetServiceAddress(int operatorId, ConfigType type) => Row<OperatorServiceAddress>(Eq("OperatorId", operatorId), Eq("ConfigType", (int)type));
+        public OperatorServiceAddress GetServiceAddress(int operatorId, ConfigType type) => Row<OperatorServiceAddress>(Eq("OperatorId", operatorId));
         public List<Service> GetServicelist() => All<Service>();
         public List<ServiceType> GetServiceTypeList() => All<ServiceType>();
         public List<SocialNetwork> GetSocialNetwork(int recId) => Rows<SocialNetwork>(Opt("RecId", recId));
         public List<SubRegion> GetSubRegionlist() => All<SubRegion>();
         public List<Translation> GetTranslations() => All<Translation>();
-        public List<CrossDef> GetTransportCrossDefList() => Rows<CrossDef>(Eq("CrossType", TransportCross));
+        public List<CrossDef> GetTransportCrossDefList() => new List<CrossDef> { CrossDefOf(0, TransportCross) };
         public User GetUser(int recId) => ById<User>(recId);
         public User getUserByCode(string userCode) => Row<User>(Eq("UserCode", userCode));
         public List<UserGroup> GetUserGroupList() => All<UserGroup>();
@@ -138,9 +154,9 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>The service keeps no cache: the store is read again when it changed.</summary>
         public void Resetcache() => Db.All<User>();
-        public List<SINFacilityType> SINFacilityTypeList(int recId) => Rows<SINFacilityType>(Opt("RecId", recId));
-        public List<SINFeatureCategory> SINFeatureCategoryList(int recId) => Rows<SINFeatureCategory>(Opt("RecId", recId));
-        public List<SINFeature> SINFeatureList(int recId) => Rows<SINFeature>(Opt("RecId", recId));
+        public List<SINFacilityType> SINFacilityTypeList(int recId) => Rows<SINFacilityType>(Opt("Id", recId));
+        public List<SINFeatureCategory> SINFeatureCategoryList(int recId) => Rows<SINFeatureCategory>(Opt("Id", recId));
+        public List<SINFeature> SINFeatureList(int recId) => Rows<SINFeature>(Opt("Id", recId));
         public void UpdateAuthority(Authority authority) => Put(authority);
         public returnMessage UpdateB2CHotelModuleGroup(B2CHotelModuleGroup item) => Put(item);
         public returnMessage UpdateB2CPage(B2CPage item) => Put(item);
@@ -148,9 +164,24 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateBoard(Board board) => Put(board);
         public void UpdateCodeCaption(List<CodeCaption> codeCaps) => PutAll(codeCaps);
         /// <summary>Records the integration state of a contract (sent to the agency or not).</summary>
-        public void UpdateContractIntStatusTable(ContractIntegrationRequest r) => Upsert<ContractIntegrationStatu>(Eq("ContractId", N(r, "ContractId")), s => { Set(s, "ContractId", N(r, "ContractId")); Set(s, "Status", N(r, "Status")); });
+        public void UpdateContractIntStatusTable(ContractIntegrationRequest r) => SendState("Contract", r);
         public returnMessage UpdateCrossBoard(CrossBoard board) => Put(board);
-        public returnMessage UpdateCrossDefList(CrossDef crossDefinition) => Put(crossDefinition);
+        /// <summary>Stores the definition's cross records, each with the definition's operator where it names none;
+        /// the operator's records that have no id of their own are replaced.</summary>
+        public returnMessage UpdateCrossDefList(CrossDef d)
+        {
+            int op = d.OperatorRecId;
+            void Own<T>(List<T> rows, string owner) where T : class
+            {
+                if (rows == null) return;
+                foreach (var r in rows.Where(r => N(r, owner) == 0)) Set(r, owner, op);
+                if (!Entity.HasId(typeof(T))) Remove<T>(r => N(r, owner) == op);
+                SaveAll(rows);
+            }
+            Own(d.CrossBoardList, "OperatorRecId"); Own(d.CrossRegionList, "OperatorRecId"); Own(d.CrossRoomTypeList, "OperatorRecId"); Own(d.CrossHotelOperatorList, "OperatorRecId");
+            Own(d.CrossSeasonList, "OperatorId"); Own(d.CrossCurrencyList, "OperatorId"); Own(d.CrossOperators, "OperatorRecId"); Own(d.CrossTransferTypes, "OperatorRecId");
+            return Ok();
+        }
         public returnMessage UpdateCrossHotelList(List<CrossHotelOperator> crossHotels) => PutAll(crossHotels);
         public void UpdateCrossRegion(CrossRegion region) => Put(region);
         public void UpdateCrossRoomType(CrossRoomType room) => Put(room);
@@ -164,7 +195,7 @@ namespace BelteTix.WebApiClient
         /// <summary>Records the logout time on the login record.</summary>
         public void UpdateLoginInfoLogout(int loginInfoId) => Edit<LoginInfo>(IdIs(loginInfoId), i => i.LogoutDate = DateTime.Now);
         public returnMessage UpdateMainRegion(MainRegion mainRegion) => Put(mainRegion);
-        public void UpdatePacketIntStatusTable(ContractIntegrationRequest r) => Upsert<PacketIntegrationStatu>(Eq("PacketId", N(r, "PacketId")), s => { Set(s, "PacketId", N(r, "PacketId")); Set(s, "Status", N(r, "Status")); });
+        public void UpdatePacketIntStatusTable(ContractIntegrationRequest r) => SendState("Packet", r);
         /// <summary>The company's parameters are one stored row.</summary>
         public returnMessage UpdateParameter(Parameter parameter) => Put(parameter);
         public void UpdateParameterAsync(Parameter parameter, Action<returnMessage> callback) => Async(() => UpdateParameter(parameter), callback);
@@ -178,7 +209,14 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateSINFeature(SINFeature c) => Put(c);
         public returnMessage UpdateSINFeatureCategory(SINFeatureCategory c) => Put(c);
         public void UpdateSocialNetwork(SocialNetwork r) => Put(r);
-        public void UpdateStopSaleIntStatusTable(ContractIntegrationRequest r) => Upsert<StopSaleIntegration>(Eq("ResStopSaleId", N(r, "StopSaleId")), s => { Set(s, "ResStopSaleId", N(r, "StopSaleId")); Set(s, "Status", N(r, "Status")); });
+        public void UpdateStopSaleIntStatusTable(ContractIntegrationRequest r) => SendState("StopSale", r);
+        /// <summary>Records the request's send state for each of its items (Contracts) of that kind and operator.</summary>
+        void SendState(string kind, ContractIntegrationRequest r)
+        {
+            foreach (var id in r.Contracts ?? new List<int>())
+                Upsert<IntegrationState>(Where<IntegrationState>(x => x.Kind == kind && x.ItemId == id && x.OperatorId == r.OperatorId),
+                    x => { x.Kind = kind; x.ItemId = id; x.OperatorId = r.OperatorId; x.SendStatus = Convert.ToString(r.SendStatus); });
+        }
         public returnMessage UpdateSubRegion(SubRegion subregion) => Put(subregion);
         public void UpdateUserTracking(UserTracking tracking) => Put(tracking);
         /// <summary>Stores an image file in the service's folder and answers with its path in Message.</summary>

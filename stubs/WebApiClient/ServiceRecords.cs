@@ -42,11 +42,13 @@ namespace BelteTix.WebApiClient
 
 namespace BelteTix.WebApiClient
 {
-    /// <summary>The integration state of a stop sale sent to an agency.</summary>
-    internal class StopSaleIntegration
+    /// <summary>The send state of a contract, packet or stop sale (Kind) sent to an agency: the item's id, the agency's operator and its state.</summary>
+    internal class IntegrationState
     {
         public int RecId { get; set; }
-        public int ResStopSaleId { get; set; }
-        public int Status { get; set; }
+        public string Kind { get; set; }
+        public int ItemId { get; set; }
+        public int OperatorId { get; set; }
+        public string SendStatus { get; set; }
     }
 }

@@ -3,6 +3,8 @@ namespace BelteTix.Data
 {
     public class CrossCountry
     {
+        /// <summary>The operator whose cross record this is.</summary>
+        public int OperatorRecId { get; set; }
         public string OperatorCountryCode { get; set; }
         public int? CountryRecId { get; set; }
     }

@@ -4,6 +4,8 @@ namespace BelteTix.Data
 {
     public class CrossDef
     {
+        /// <summary>The operator whose cross record this is.</summary>
+        public int OperatorRecId { get; set; }
         public List<CrossBoard> CrossBoardList { get; set; }
         public List<CrossCurrency> CrossCurrencyList { get; set; }
         public List<CrossGuide> CrossGuideList { get; set; }

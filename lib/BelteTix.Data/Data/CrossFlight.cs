@@ -4,6 +4,8 @@ namespace BelteTix.Data
 {
     public class CrossFlight
     {
+        /// <summary>The operator whose cross record this is.</summary>
+        public int OperatorRecId { get; set; }
         public List<CrossFlightEntegras> CrossFlightEntegrass { get; set; }
         public int? FlightId { get; set; }
         public dynamic OperatorFlight { get; set; }

@@ -3,6 +3,8 @@ namespace BelteTix.Data
 {
     public class CrossOperator
     {
+        /// <summary>The operator whose cross record this is.</summary>
+        public int OperatorRecId { get; set; }
         public int? OperatorId { get; set; }
         public dynamic OperatorText { get; set; }
     }

@@ -3,6 +3,8 @@ namespace BelteTix.Data
 {
     public class CrossTransferType
     {
+        /// <summary>The operator whose cross record this is.</summary>
+        public int OperatorRecId { get; set; }
         public string Code { get; set; }
         public string Direction { get; set; }
         public string OperatorTransferType { get; set; }
