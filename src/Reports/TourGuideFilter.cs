@@ -296,7 +296,7 @@ namespace BelteTix.Reports
             // ahead of any entry with a positive id.
             ReportInfo oReportNew = new ReportInfo() { deleted = 0, fileName = "Default", hash = "", recId = Convert.ToInt32(0), updateDate = DateTime.Today };
             oReportList.Add(oReportNew);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
 
             CodeCaption cckodCaption = BelteTixMain.codeCaptionList.Where(p => p.TableName == "Tours" && p.CodeName == "Code1").FirstOrDefault();
             CodeCaption cckodCaption1 = BelteTixMain.codeCaptionList.Where(p => p.TableName == "Tours" && p.CodeName == "Code2").FirstOrDefault();
@@ -1090,7 +1090,7 @@ namespace BelteTix.Reports
             oReportList = BelteTixMain.rClient.getReportList(kategori);
             ReportInfo oReportNew = new ReportInfo() { deleted = 0, fileName = "Default", hash = "", recId = Convert.ToInt32(0), updateDate = DateTime.Today };
             oReportList.Add(oReportNew);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             marqueeProgressBarControl1.Visible = false;
         }
 
@@ -1119,7 +1119,7 @@ namespace BelteTix.Reports
                     // the binding from radioGroup1's index. The next line rebinds to that
                     // reassigned list.
                     barButtonItem8.PerformClick();
-                    reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+                    reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
                 }
                 else
                 {
@@ -1132,7 +1132,7 @@ namespace BelteTix.Reports
                     ReportInfo oReportNew = new ReportInfo() { deleted = 0, fileName = "Default", hash = "", recId = Convert.ToInt32(0), updateDate = DateTime.Today };
                     oReportList.Add(oReportNew);
                     barButtonItem8.PerformClick();
-                    reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+                    reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
                 }
             }
             catch (Exception g)

@@ -94,7 +94,7 @@ namespace BelteTix.Reports
             oReportList.Add(nullreport);
             // Deleted entries are hidden, and ordering by recId puts the id 0 "Default" entry
             // first.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             marqueeProgressBarControl1.Visible = false;
         }
         private void _002_TourGnReportFilter_FormClosing(object sender, FormClosingEventArgs e)

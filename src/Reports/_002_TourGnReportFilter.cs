@@ -361,7 +361,7 @@ namespace BelteTix.Reports {
             oReportList.Add(oReport);
             // The binding source holds a lazy query over oReportList, so items added to that list
             // later will also appear when the binding reads it again.
-            reportInfoBindingSource.DataSource = oReportList.Where<ReportInfo>(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where<ReportInfo>(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             reportFileLookUpEdit.EditValue = 0;
             // This overrides whatever value the radio group held before; the saved radio value is
             // not restored in this method.

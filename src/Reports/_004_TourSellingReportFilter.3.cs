@@ -217,7 +217,7 @@ namespace BelteTix.Reports
             oReportList.Add(oReportSize);
 
             // Entries marked deleted are hidden, and the rest are sorted by recId.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
 
             marqueeProgressBarControl1.Visible = false;
         }

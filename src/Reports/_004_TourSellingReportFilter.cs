@@ -234,7 +234,7 @@ namespace BelteTix.Reports
             list.Add(reportInfo1);
             // Only rows with deleted set to 0 are shown, sorted by recId, so "Default" (recId 0)
             // sorts ahead of any server template with a positive recId.
-            this.reportInfoBindingSource.DataSource = (object)this.oReportList.Where<ReportInfo>((Func<ReportInfo, bool>)(cl => cl.deleted.HasValue && cl.deleted.Value == 0)).OrderBy<ReportInfo, int>((Func<ReportInfo, int>)(cl => cl.recId));
+            this.reportInfoBindingSource.DataSource = (object)this.oReportList.Where<ReportInfo>((Func<ReportInfo, bool>)(cl => cl.deleted.HasValue && cl.deleted.Value == 0)).OrderBy<ReportInfo, int>((Func<ReportInfo, int>)(cl => cl.recId)).ToList();
 
             var c1 = BelteTixMain.codeCaptionList.Where(p => p.TableName == "Tours" && p.CodeName == "Code1").FirstOrDefault();
             var c2 = BelteTixMain.codeCaptionList.Where(p => p.TableName == "Tours" && p.CodeName == "Code2").FirstOrDefault();

@@ -308,7 +308,7 @@ namespace BelteTix.Reports
             // Ordering by recId puts the "Default" entry (recId 0) first unless the server returns
             // ids of zero or below; the Where is deferred, so the binding source sees a lazy query
             // over oReportList, not a copy.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             // Selects the "Default" layout by its recId of 0; this relies on the lookup's value
             // member being recId.
             barEditItem1.EditValue = 0;

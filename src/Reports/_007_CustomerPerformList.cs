@@ -295,7 +295,7 @@ namespace BelteTix.Reports
             // Only entries with deleted == 0 are shown, sorted by recId. This is a deferred LINQ
             // query over oReportList, not a copy, so later changes to the list can show up in the
             // lookup.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
 
 
             // Selects the report with value 0. This matches the first built-in layout only if the

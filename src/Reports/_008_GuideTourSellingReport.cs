@@ -280,7 +280,7 @@ namespace BelteTix.Reports
             oTemp.updateDate = DateTime.Today;
             oReportList.Add(oTemp);
             // A null deleted flag counts as not deleted. Entries sorted by recId.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => (cl.deleted == null ? 0 : cl.deleted) == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => (cl.deleted == null ? 0 : cl.deleted) == 0).OrderBy(cl => cl.recId).ToList();
             // Selects the built-in layout first; LoadRegedit below may replace it with the stored
             // choice.
             barEditItem1.EditValue = 0;
@@ -604,7 +604,7 @@ namespace BelteTix.Reports
             oTemp.recId = Convert.ToInt32(0);
             oTemp.updateDate = DateTime.Today;
             oReportList.Add(oTemp);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => (cl.deleted == null ? 0 : cl.deleted) == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => (cl.deleted == null ? 0 : cl.deleted) == 0).OrderBy(cl => cl.recId).ToList();
             marqueeProgressBarControl1.Visible = false;
         }
 

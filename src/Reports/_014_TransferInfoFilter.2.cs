@@ -362,7 +362,7 @@ namespace BelteTix.Reports
             // A "Default" entry with recId 0 is always added and never filtered out as deleted.
             // This gives the lookup a value to fall back to.
             oReportList.Add(oR);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
 
             CreateReportReg();
 

@@ -159,7 +159,7 @@ namespace BelteTix.Reports
             // it exactly once. It sorts before any positive recId.
             oReportList.Add(new BelteTix.Data.ReportInfo { deleted = 0, fileName = "Default", hash = "", recId = Convert.ToInt32(0), updateDate = DateTime.Today });
             // Deleted entries stay in oReportList but are hidden from the picker.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             marqueeProgressBarControl1.Visible = false;
         }
 

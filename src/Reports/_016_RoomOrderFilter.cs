@@ -74,7 +74,7 @@ namespace BelteTix.Reports
             newRepinfo.recId = Convert.ToInt32(0);
             newRepinfo.updateDate = DateTime.Today;
             oReportList.Add(newRepinfo);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             // This is set to 0 before LoadRegedit so that a user with no saved key gets "0"
             // written, which selects the Default entry.
             barEditItem1.EditValue = 0;
@@ -694,7 +694,7 @@ namespace BelteTix.Reports
             newRepinfo.recId = Convert.ToInt32(0);
             newRepinfo.updateDate = DateTime.Today;
             oReportList.Add(newRepinfo);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             marqueeProgressBarControl1.Visible = false;
         }
 

@@ -259,7 +259,7 @@ namespace BelteTix.Reports
             oReportList.Add(pr);
             // Deleted entries are hidden, and sorting by recId puts the recId 0 "Default" entry
             // first.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl=> cl.deleted == 0).OrderBy(i => i.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl=> cl.deleted == 0).OrderBy(i => i.recId).ToList();
             marqueeProgressBarControl1.Visible = false;
         }
 

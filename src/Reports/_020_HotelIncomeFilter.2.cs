@@ -153,7 +153,7 @@ namespace BelteTix.Reports
 
             // Only rows with deleted == 0 are offered, ordered by recId, so the "Default" entry
             // with recId 0 comes first ahead of the saved layouts.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             barEditItem1.EditValue = 0;
             // Every stored setting is keyed by control name plus kategori, so each report category
             // keeps its own layout, language and filter values in the same registry key.
@@ -458,7 +458,7 @@ namespace BelteTix.Reports
             ri.recId = Convert.ToInt32(0);
             ri.updateDate = DateTime.Today;
             oReportList.Add(ri);
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
 
             marqueeProgressBarControl1.Visible = false;
         }

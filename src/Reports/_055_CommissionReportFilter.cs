@@ -223,7 +223,7 @@ namespace BelteTix.Reports
             // Only non-deleted layouts are offered, ordered by recId. The "Default" entry with
             // recId 0 therefore sorts first among non-negative ids, and selecting it means "use
             // the compiled report layout" rather than a file.
-            this.reportInfoBindingSource.DataSource = this.oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            this.reportInfoBindingSource.DataSource = this.oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             // Starts on the Default entry, so the first run and the designer use the built-in
             // layout until a stored one is picked.
             this.barEditItem1.EditValue = 0;
@@ -454,7 +454,7 @@ namespace BelteTix.Reports
             tmpreport.updateDate = DateTime.Today;
             this.oReportList.Add(tmpreport);
 
-            this.reportInfoBindingSource.DataSource = this.oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            this.reportInfoBindingSource.DataSource = this.oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
             this.marqueeProgressBarControl1.Visible = false;
         }
 

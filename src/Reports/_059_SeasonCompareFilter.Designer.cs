@@ -108,11 +108,11 @@ namespace BelteTix.Reports
             this.Load += new System.EventHandler(this._007_CustomerPerformList_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this._002_TourGnReportFilter_KeyDown);
             // the bar: the Excel comparison (enabled once both sides are chosen) and Close
+            this.bar3.BarName = "Tools";
+            this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barManager2.Form = this;
             this.barManager2.Bars.Add(this.bar3);
             this.barManager2.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem5, this.barButtonItem4 });
-            this.bar3.BarName = "Tools";
-            this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
                 new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5),
                 new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4) });

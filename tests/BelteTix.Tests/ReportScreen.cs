@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using DevExpress.XtraReports.UI;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,6 +16,41 @@ namespace BelteTix.Tests
     static class ReportScreen
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>A fresh session as TestSession.Start leaves it, with the program's registry key as
+        /// MainForm_Load creates it (empty: the report filters remember their choices under it).</summary>
+        public static void Start()
+        {
+            TestSession.Start();
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\BelteTix", false);
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix");
+        }
+
+        /// <summary>The report of the preview window the action opened (the window is closed).</summary>
+        public static XtraReport Previewed(Action action)
+        {
+            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
+            action();
+            var preview = System.Windows.Forms.Application.OpenForms.Cast<Form>().Except(before)
+                .LastOrDefault(f => f.GetType().Name == "ReportPreviewForm") ?? throw new InvalidOperationException("no report was shown");
+            var doc = preview.GetType().GetField("doc", Any).GetValue(preview);
+            var report = (XtraReport)doc.GetType().GetField("Report").GetValue(doc);
+            preview.Close();
+            return report;
+        }
+
+        /// <summary>The report's printed lines (its Excel export, row by row, the texts of the filled cells).</summary>
+        public static List<string[]> Lines(XtraReport report)
+        {
+            string file = Path.Combine(TestSession.Folder, Guid.NewGuid().ToString("N") + ".xlsx");
+            report.ExportToXlsx(file);
+            using (var book = new XLWorkbook(file))
+                return book.Worksheet(1).RowsUsed().Select(r => r.CellsUsed().Select(c => c.GetFormattedString()).ToArray()).ToList();
+        }
+
+        /// <summary>The printed line that starts with (or holds as its first cells) the given texts.</summary>
+        public static string[] Line(XtraReport report, params string[] first)
+            => Lines(report).FirstOrDefault(l => l.Take(first.Length).SequenceEqual(first)) ?? throw new InvalidOperationException("no line " + string.Join(" | ", first) + " in\n" + string.Join("\n", Lines(report).Select(l => string.Join(" | ", l))));
 
         public static T Field<T>(object screen, string name)
         {

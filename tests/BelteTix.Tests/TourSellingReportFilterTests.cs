@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>_004_TourSellingReportFilter: the tour sales list (and, as category 40, the quotation
+    /// report) of the tickets sold for the tour dates, opened as MainForm's ribbon items open it.</summary>
+    public class TourSellingReportFilterTests
+    {
+        public TourSellingReportFilterTests() { ReportScreen.Start(); }
+
+        [Fact]
+        public void TheSalesListSumsTheTicketsOfTheTourDates()
+        {
+            var tour = TourData.Tour();
+            var day = DateTime.Today.AddDays(3);
+            var date = TourData.Date(tour, day);
+            TourData.Ticket(date, 3, 1);
+            TourData.Ticket(date, 2);
+            TourData.Ticket(TourData.Date(tour, day.AddDays(10)), 7);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _004_TourSellingReportFilter(), f =>
+            {
+                Assert.Equal("Tur Satış Listesi", f.Text);
+                TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
+                TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
+                TestSession.Find<CheckEdit>(f, "LogocheckEdit1").Checked = true;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+
+            Assert.IsType<_004_TourSellingReport>(report);
+            var lines = ReportScreen.Lines(report);
+            Assert.Contains(lines, l => l.Contains("Tur Satış Raporu"));
+            Assert.Contains(new[] { "Tur Tarihi: " + day.ToShortDateString() + " - " + day.ToShortDateString() }, lines);
+            // summed per tour (not detailed): one row of 5 adults and 1 child, and the totals
+            Assert.Equal(2, lines.Count(l => l.Length > 2 && l[0] == "5" && l[1] == "1"));
+        }
+
+        [Fact]
+        public void TheQuotationReportListsEachTicket()
+        {
+            var tour = TourData.Tour();
+            var day = DateTime.Today.AddDays(3);
+            var date = TourData.Date(tour, day);
+            TourData.Ticket(date, 3, 1);
+            TourData.Ticket(date, 2);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _004_TourSellingReportFilter { kategori = 40 }, f =>
+            {
+                Assert.Equal("Tur Kotasyon Raporu", f.Text);
+                TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
+                TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+
+            Assert.IsType<_040_TourCotasyonReport>(report);
+            Assert.Equal(2, ((System.Collections.IList)report.DataSource).Count);
+            Assert.Contains(ReportScreen.Lines(report), l => l.Length >= 2 && l[0] == "5" && l[1] == "1");
+        }
+    }
+}
