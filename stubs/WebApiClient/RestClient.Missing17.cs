@@ -699,7 +699,7 @@ namespace BelteTix.WebApiClient
             {
                 case "Guide": names = RptGuides(); key = (t, tour) => t.Guide ?? 0; break;
                 case "Team": names = RptGuides(); key = (t, tour) => t.ChiefGuide ?? t.Guide ?? 0; break;
-                case "Seller": names = RptNames<User>(u => u.RecId, u => string.IsNullOrWhiteSpace(u.UserName) ? u.UserCode : u.UserName); key = (t, tour) => t.RecordUser; break;
+                case "Seller": names = RptNames<User>(u => u.RecId, u => string.IsNullOrWhiteSpace(u.UserName) ? u.UserCode : u.UserName); var userIds = All<User>().Where(u => u.UserCode != null).GroupBy(u => u.UserCode).ToDictionary(g => g.Key, g => g.First().RecId); key = (t, tour) => userIds.TryGetValue(t.RecordUser ?? "", out var id) ? id : 0; break;
                 default: names = RptTours(); key = (t, tour) => tour; break;
             }
             return tickets.GroupBy(x => key(x.t, x.tourId)).Select(g =>

@@ -46,7 +46,7 @@ namespace BelteTix.WebApiClient
                 Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
             return Ok();
         }
-        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(Eq("SourceRecId", pRecId).Invoke, t => Set(t, "Cancel", 1));
+        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(r => Eq("SourceId", pRecId)(r) && Eq("SourceOperatorCode", pSourceOperatorCode)(r), t => { t.CancelAdult = t.Adult ?? 0; t.CancelChild = t.Child ?? 0; t.CancelBaby = t.Baby; });
         /// <summary>Marks the tour charge necessary (or not) on the tickets of its tour that do not carry it yet.</summary>
         public returnMessage ChangeChargeNecessary(TourCharge editedTourCharge) => Put(editedTourCharge);
         /// <summary>Copies one tour's hotel pick-up times onto another tour.</summary>
@@ -63,7 +63,7 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => DelWhere<ShopCalcControl>(IdIn(deleteList));
         public returnMessage DeleteShopingCommissions(List<int> deleteList) => DelWhere<ShopCom>(IdIn(deleteList));
-        public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceRecId", pRecId));
+        public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceId", pRecId), Eq("SourceOperatorCode", pSourceOperatorCode));
         /// <summary>ErrorType 2 when shop purchases are entered, 3 when foot traffic is calculated; else removes the shop customers.</summary>
         public returnMessage DeleteTicketShopCustomerAll(List<int> ticketShopIds)
         {

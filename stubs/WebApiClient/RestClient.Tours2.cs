@@ -52,5 +52,10 @@ namespace BelteTix.WebApiClient
     
         /// <summary>Stores a tour's packet row.</summary>
         public returnMessage UpdateTourPacket(TourPacket packet) => Put(packet);
+
+        /// <summary>The contract check in the argument order the spreadsheet imports use (season before the
+        /// dates, the currency last); clashes are found as the contract screens' check finds them.</summary>
+        public returnMessage CheckContractState(int recId, int hotelId, List<int> boards, int buySale, List<int> ops, int seasonId, DateTime beginDate, DateTime endDate, int currencyId)
+            => CheckContractState(recId, hotelId, boards, buySale, ops, beginDate, endDate, seasonId, 0);
     }
 }

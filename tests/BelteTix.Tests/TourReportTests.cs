@@ -32,7 +32,7 @@ namespace BelteTix.Tests
 
             static Ticket Ticket(TourDate date, int no, int guide, int adult, int child, double price, DateTime sold, Action<Ticket> more = null)
             {
-                var t = new Ticket { TourDate = date.RecId, TicketNo = no, Serial = "A", Guide = guide, ChiefGuide = 1, Adult = adult, Child = child, TourPrice = price, SalesDate = sold, RecordUser = BelteTixMain.bizimUser.RecId };
+                var t = new Ticket { TourDate = date.RecId, TicketNo = no, Serial = "A", Guide = guide, ChiefGuide = 1, Adult = adult, Child = child, TourPrice = price, SalesDate = sold, RecordUser = BelteTixMain.bizimUser.UserCode };
                 more?.Invoke(t);
                 t.RecId = BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
                 return t;

@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class ContQuotaOperator : StateObject
     {
-        public int OperatorId { get; set; }
+        public int? OperatorId { get; set; }
         public int QuotaId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }

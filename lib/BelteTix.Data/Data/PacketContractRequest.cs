@@ -12,6 +12,6 @@ namespace BelteTix.Data
         public DateTime EndStayDate { get; set; }
         public int HotelId { get; set; }
         public bool IsIncludeBoard { get; set; }
-        public List<Operator> Operators { get; set; }
+        public List<int> Operators { get; set; }
     }
 }

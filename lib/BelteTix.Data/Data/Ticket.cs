@@ -22,7 +22,7 @@ namespace BelteTix.Data
         public List<CollectPayment> Collects { get; set; }
         public int Currency { get; set; }
         public string Currency1 { get; set; }
-        public int Customers { get; set; }
+        public string Customers { get; set; }
         public int Deleted { get; set; }
         public double Discount { get; set; }
         public double DiscountPlus { get; set; }
@@ -51,7 +51,7 @@ namespace BelteTix.Data
         public int ProductId { get; set; }
         public int RecId { get; set; }
         public DateTime? RecordDate { get; set; }
-        public int RecordUser { get; set; }
+        public string RecordUser { get; set; }
         public string Remark { get; set; }
         public string Remark2 { get; set; }
         public int ReservationId { get; set; }

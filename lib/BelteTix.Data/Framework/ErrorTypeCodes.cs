@@ -62,4 +62,19 @@ namespace BelteTix.Framework
     {
         public const int None = 0;
     }
+
+    public static class ErrorCode
+    {
+        public const int Success = 0, Successfull = 0;
+    }
+
+    public static class er
+    {
+        public const int NoError = 0;
+    }
+
+    public static class eErrorTypes
+    {
+        public const int EV_NO_ERROR = 0;
+    }
 }

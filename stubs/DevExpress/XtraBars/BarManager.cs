@@ -20,12 +20,12 @@ namespace DevExpress.XtraBars
         int initCount;
         Control form;
 
-        public BarManager() { Bars = new Bars(this); Items = new BarManagerItems(this); }
+        public BarManager() { Bars = new Bars(this); Items = new BarManagerItems(this); DockControls = new BarDockControls(this); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
 
         public Bars Bars { get; }
         public BarManagerItems Items { get; }
-        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public BarDockControls DockControls { get; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
         public object Images { get; set; }
@@ -98,6 +98,15 @@ namespace DevExpress.XtraBars
         public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
         public string Name { get; set; }
         public Guid Guid { get; set; }
+    }
+
+    /// <summary>The dock controls of a manager; each added one learns its manager.</summary>
+    public partial class BarDockControls : System.Collections.ObjectModel.Collection<BarDockControl>
+    {
+        readonly BarManager manager;
+        internal BarDockControls(BarManager manager) { this.manager = manager; }
+        public void AddRange(BarDockControl[] controls) { foreach (var c in controls) Add(c); }
+        protected override void InsertItem(int index, BarDockControl control) { control.Manager = manager; base.InsertItem(index, control); }
     }
 
     /// <summary>The items of a manager; each added item learns its manager.</summary>
