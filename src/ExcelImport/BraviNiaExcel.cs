@@ -1012,5 +1012,35 @@ namespace BelteTix.ExcelImport
 
             return dbContract;
         }
+
+        /// <summary>
+        /// This format keeps its promotions (early booking, special offers, kick-backs) on the
+        /// contract sheet, where ImportContract reads them with the contract; it has no separate
+        /// readers for them, as the period-package format has no separate contract reader.
+        /// </summary>
+        protected override ExcelDataObject GetContracts(string path)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override ExcelDataObject ImportKb(string path)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override ExcelDataObject ImportEB(string path)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override ExcelDataObject ImportSpo(string path)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override List<Packet> ToPackets(ExcelDataObject packet)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -82,10 +82,7 @@ namespace BelteTix.ExcelImport
             Application app = null;
             Workbook wb = null;
             
-                // The COM object is created from its class id and cast to the Excel Application
-                // interface.
-                app = (Application) Activator.CreateInstance(
-                    Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                app = new Application();
             
 
             wb = app.Workbooks.Open(path);
@@ -114,8 +111,8 @@ namespace BelteTix.ExcelImport
 
             app.Quit();
 
-            Marshal.ReleaseComObject(wb);
-            Marshal.ReleaseComObject(app);
+            if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
+            if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
 
             GC.Collect();
             GC.WaitForPendingFinalizers();

@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public int AccType { get; set; }
         public int Authority { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<BoardCost> BoardCosts { get; set; }
+        public List<BoardCost> BoardCosts { get; set; } = new List<BoardCost>();
         public string BoardRemark { get; set; }
         public int BuyContractId { get; set; }
         public int? BuySale { get; set; }
@@ -21,15 +21,15 @@ namespace BelteTix.Data
         public List<ContractDocument> ContractDocuments { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractIntegrationStatu> ContractIntegrationStatus { get; set; }
-        public List<ContractMarket> ContractMarkets { get; set; }
+        public List<ContractMarket> ContractMarkets { get; set; } = new List<ContractMarket>();
         public List<ContractMinStay> ContractMinStays { get; set; }
         public List<ContractOperatorDif> ContractOperatorDifs { get; set; }
-        public List<ContractOperatorGroup> ContractOperatorGroups { get; set; }
+        public List<ContractOperatorGroup> ContractOperatorGroups { get; set; } = new List<ContractOperatorGroup>();
         public List<ContractOperatorList> ContractOperatorLists { get; set; }
         public List<ContractOperator> ContractOperators { get; set; }
-        public List<ContractQuota> ContractQuotas { get; set; }
+        public List<ContractQuota> ContractQuotas { get; set; } = new List<ContractQuota>();
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<ContractRelease> ContractReleases { get; set; }
+        public List<ContractRelease> ContractReleases { get; set; } = new List<ContractRelease>();
         public string ContractRemark { get; set; }
         public List<ContractRoomType> ContractRoomTypes { get; set; }
         public int? CurrencyId { get; set; }

@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public int BuySale { get; set; }
         public int CurrencyId { get; set; }
         public int HotelId { get; set; }
-        public List<Operator> Operators { get; set; }
+        public List<int> Operators { get; set; }
         public int PacketType { get; set; }
         public double Percent { get; set; }
         public int RecId { get; set; }
