@@ -19,7 +19,7 @@ namespace BelteTix.Helpers.StopSale
 
             // DateTime(1, 1, 1) is the default value, so it stands for a date that was never
             // entered.
-            if (model.BeginDate == new DateTime(1, 1, 1) || model.EndDate == new DateTime(1, 1, 1))
+            if (model.BeginDate.GetValueOrDefault() == new DateTime(1, 1, 1) || model.EndDate.GetValueOrDefault() == new DateTime(1, 1, 1))
             {
                 ErrorsResult.Errors.Add(new WebMessage() { Description = BelteTixMain.kelimeKontrol("", "Stop Sale Tarihi giriniz") });
             }
