@@ -3,5 +3,9 @@ namespace BelteTix.Data
 {
     public class CommissionTotal
     {
+        public int CommType { get; set; }
+        public string CommTypeStr { get; set; }
+        public string CommCurrency { get; set; }
+        public double CommAmount { get; set; }
     }
 }
