@@ -10,11 +10,11 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
-        public bool AnyInvoiceMatch(int recId) => Any<InvoiceMatch>(Eq("ReservationDetailId", recId));
+        public bool AnyInvoiceMatch(int recId) => Any<InvoiceMatch>(Eq("ResDetailId", recId));
         public returnMessage CancelReservationForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("Status", ResCancelled));
         public returnMessage ChangeTempResStatus(TempReservationRequest req) => SetWhere<TempReservation>(IdIs((long)N(req, "RecId")), ("Status", N(req, "Status")));
-        /// <summary>A warning (ErrorType 1) when payments are recorded for the reservation detail.</summary>
-        public returnMessage CheckPayRecForDetail(int recId) => Any<CollectPayment>(Eq("ReservationDetailId", recId)) ? Fail("Ödeme kaydı var", 1) : Ok();
+        /// <summary>A warning (ErrorType 1) when a payment is recorded on an invoice line (InvoiceCalcControl.CollectPaymentId) of the reservation detail.</summary>
+        public returnMessage CheckPayRecForDetail(int recId) => Any<InvoiceCalcControl>(Eq("ResDetailId", recId), Where<InvoiceCalcControl>(c => c.CollectPaymentId > 0)) ? Fail("Ödeme kaydı var", 1) : Ok();
         /// <summary>Removes temporary reservations that repeat an earlier one's voucher and operator.</summary>
         public returnMessage ClearDublicateTempReservation()
         {
@@ -27,7 +27,7 @@ namespace BelteTix.WebApiClient
             => Any<Reservation>(Eq("OperatorId", operatorId), Eq("Voucher", voucher), Not(IdIs(recId))) || Any<OnlyTransfer>(Eq("OperatorId", operatorId), Eq("Voucher", voucher), Not(IdIs(recId))) ? Fail("Voucher mevcut", 1) : Ok();
         /// <summary>The stored reservations of the operator that the text reservations' vouchers no longer carry.</summary>
         public List<changedText> ControlRenlatorVoucher(int operatorId, int pax, DateTime checkinBegin, DateTime checkinEnd, List<string> vouchers, string rooms, int hotelId, DateTime saleBegin, DateTime saleEnd)
-            => Rows<Reservation>(Eq("OperatorId", operatorId), Dates("CheckinDate", checkinBegin, checkinEnd), Opt("HotelId", hotelId)).Where(r => vouchers == null || !vouchers.Contains(S(r, "Voucher"))).Select(r => Copy<changedText>(r)).ToList();
+            => Rows<Reservation>(Eq("OperatorId", operatorId), Dates("BeginDate", checkinBegin, checkinEnd), Opt("HotelId", hotelId)).Where(r => vouchers == null || !vouchers.Contains(S(r, "Voucher"))).Select(r => Copy<changedText>(r)).ToList();
         /// <summary>The fields of the stored reservation with the voucher that the text changes.</summary>
         public List<changedText> ControlVoucher(ControlVoucherObject cvo)
         {
@@ -36,17 +36,20 @@ namespace BelteTix.WebApiClient
             if (r == null)
                 return changes;
             Action<string, object, object> diff = (field, stored, text) => { if (!Same(stored, text)) changes.Add(new changedText { Voucher = cvo.Voucher, Field = field, OldValue = Convert.ToString(stored), NewValue = Convert.ToString(text) }); };
-            diff("CheckinDate", D(r, "CheckinDate"), cvo.CheckinDate);
-            diff("CheckoutDate", D(r, "CheckOutDate"), cvo.CheckoutDate);
-            diff("Adult", N(r, "Adult"), cvo.Adult);
-            diff("Child", N(r, "Child"), cvo.Child);
+            var details = Rows<ReservationDetail>(Eq("ReservationId", r.RecId));
+            diff("CheckinDate", r.BeginDate, cvo.CheckinDate);
+            diff("CheckoutDate", r.EndDate, cvo.CheckoutDate);
+            diff("Adult", details.Sum(d => d.Adult ?? 0), cvo.Adult);
+            diff("Child", details.Sum(d => d.Child ?? 0), cvo.Child);
             return changes;
         }
         public returnMessage DeleteReservationByDetail(int recId) => Del<ReservationDetail>(recId);
         public AdditionalService GetAddinitionService(string remark) => Row<AdditionalService>(Eq("Remark", remark));
-        public List<TempReservation> GetAllTempJuniper() => Rows<TempReservation>(Eq("Source", "Juniper"));
-        public List<CollectPayment> GetCollectPaymentList(int payRecId, int buySale, string documentNo) => Rows<CollectPayment>(Eq("PayRecId", payRecId));
-        public List<CollectPayment> GetCollectPaymentList(List<int> payRecIds, int processType) => Rows<CollectPayment>(In("PayRecId", payRecIds));
+        public List<TempReservation> GetAllTempJuniper() => Rows<TempReservation>(Eq("TempType", JuniperTemp));
+        /// <summary>A temporary reservation's TempType when it came from the Juniper service.</summary>
+        const int JuniperTemp = 1;
+        public List<CollectPayment> GetCollectPaymentList(int payRecId, int buySale, string documentNo) => Rows<CollectPayment>(Eq("CollectPaymentId", payRecId));
+        public List<CollectPayment> GetCollectPaymentList(List<int> payRecIds, int processType) => Rows<CollectPayment>(In("CollectPaymentId", payRecIds));
         public Customer GetCustomer(int recId) => ById<Customer>(recId);
         /// <summary>The guests of a reservation detail.</summary>
         public List<CustomerInfo> GetCustomerInfoDetail(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => Copy<CustomerInfo>(ById<Customer>((long)N(c, "CustomerId")) ?? (object)c)).ToList();
@@ -56,13 +59,16 @@ namespace BelteTix.WebApiClient
         /// <summary>The price lines of a reservation detail's daily rows.</summary>
         public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId) => (days ?? Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId))).Select(d => Copy<PriceListDetail>(d)).ToList();
         public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
-        /// <summary>The reservation details in house on the request's date (checked in, not yet out).</summary>
-        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r) => Rows<ReservationDetail>(Opt("HotelId", N(r, "HotelId")), Period("CheckinDate", "CheckOutDate", D(r, "Date") ?? DateTime.Today, D(r, "Date") ?? DateTime.Today)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
-        public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ReservationDetailId", reservationDetailId));
+        /// <summary>The reservation details of the request's hotel and operators in house in its days (checked in, not yet out).</summary>
+        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), Period("CheckinDate", "CheckOutDate", Day(r.beginDate) ?? DateTime.Today, Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        static DateTime? Day(DateTime d) => d.Year > 1900 ? d : (DateTime?)null;
+        public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId));
         public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
         public List<InvoiceMatch> GetInvoiceMatchtList(int calcControlId, int onlyTransferId, byte buySale, string invoiceNo, int resDetailId, int tourVehicleId, int vRentId, bool all)
-            => Rows<InvoiceMatch>(Opt("InvoiceCalcControlId", calcControlId), Opt("OnlyTransferId", onlyTransferId), Eq("BuySale", buySale), Like("InvoiceNo", invoiceNo), Opt("ReservationDetailId", resDetailId), Opt("TourVehicleId", tourVehicleId), Opt("VehicleRentControlId", vRentId));
-        public List<InvoiceMatch> GetInvoiceMatchtListAll(List<int> detailIds) => Rows<InvoiceMatch>(In("ReservationDetailId", detailIds));
+            => Rows<InvoiceMatch>(Opt("InvoiceControlId", calcControlId), Opt("OnlyTransferId", onlyTransferId), Eq("BuySale", buySale), Like("InvoiceNo", invoiceNo), Opt("ResDetailId", resDetailId), Opt("TourVehicleId", tourVehicleId), vRentId > 0 ? Where<InvoiceMatch>(m => m.SourceType == VehicleRentSource && m.SourceId == vRentId) : r => true);
+        /// <summary>An invoice match's SourceType when its source (SourceId) is a vehicle rent.</summary>
+        const int VehicleRentSource = 2;
+        public List<InvoiceMatch> GetInvoiceMatchtListAll(List<int> detailIds) => Rows<InvoiceMatch>(In("ResDetailId", detailIds));
         public List<InvoiceMatch> GetInvoiceMatchtListAllOnly(List<int> onlyTransferIds) => Rows<InvoiceMatch>(In("OnlyTransferId", onlyTransferIds));
         /// <summary>The operator's next voucher: its highest numeric voucher plus one.</summary>
         public string getLastVoucher(int operatorId) => (Rows<Reservation>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
@@ -71,7 +77,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The packet payment of an invoice line: its amount times its packet's percent.</summary>
         public double GetPacketByDetailId(InvoiceCalc i) => (double)(N(i, "Amount") * N(ById<Packet>((long)N(i, "PacketId")) ?? new Packet(), "Percent") / 100m);
         public List<ResDailyDetail> GetPriceDaily(int reservationDetailId) => Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId));
-        public PrimeInvoiceContainer GetPrimeInvoice(int reservationDetailId) => Row<PrimeInvoiceContainer>(Eq("ReservationDetailId", reservationDetailId));
+        public PrimeInvoiceContainer GetPrimeInvoice(int reservationDetailId) => Row<PrimeInvoiceContainer>(Eq("ResId", reservationDetailId));
         public ResCrossFormatInfo GetResCrossFormatInfo(int operatorId, string kind) => Row<ResCrossFormatInfo>(Eq("OperatorId", operatorId), Eq("Kind", kind));
         public List<ResCrossMain> GetResCrossList() => All<ResCrossMain>();
         public void GetResCrossListAsync(Action<List<ResCrossMain>> callback) => Async(GetResCrossList, callback);
@@ -80,13 +86,15 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
-        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Dates("CheckinDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(d => Copy<InvoiceCalcRow>(d)).ToList();
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(d => Copy<InvoiceCalcRow>(d)).ToList();
         public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
         public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));
         public ReservationDetail GetReservationDetail(int recId) => ById<ReservationDetail>(recId);
         /// <summary>The reservation details that the request names (reservation, detail, voucher, dates).</summary>
-        public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("ReservationId", N(r, "ReservationId")), Opt("RecId", N(r, "RecId")), Period("CheckinDate", "CheckOutDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelRecID), Opt("RoomTypeId", r.hotelRoomTypeId), Opt("BoardId", r.boardId), DetailOperatorIn(r.operatorIdList),
+            Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
+            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", N(r, "FreeRoomId"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);
@@ -97,21 +105,23 @@ namespace BelteTix.WebApiClient
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
-        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(Opt("HotelId", N(f, "HotelId")), Dates("CheckinDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(d => Copy<RoomOrderReport>(d)).ToList();
-        public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("Source", "Juniper"), In("Voucher", codes));
-        public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Opt("Status", N(r, "Status")), Opt("OperatorId", N(r, "OperatorId")));
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(In("TourId", tourIds));
+        /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
+        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(d => Copy<RoomOrderReport>(d)).ToList();
+        public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
+        public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType));
+        /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
+        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId, bool withCancelled)
-            => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Eq("Status", ResCancelled)))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), vouchers[i])).ToList();
+            => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), vouchers[i])).ToList();
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
         public returnMessage InsertPacgkageReservation(PackageReservationItem reservation) => Put(Copy<Reservation>(reservation));
         /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>
         public List<ReservationDetailInfo> IsChangedReservationPrice(BuyPacketInfo pkt) => GetReservationDetailbyPacket(new List<int> { (int)IdOf(pkt) });
-        public bool IsMatch(int reservationDetailId) => Any<InvoiceMatch>(Eq("ReservationDetailId", reservationDetailId));
+        public bool IsMatch(int reservationDetailId) => Any<InvoiceMatch>(Eq("ResDetailId", reservationDetailId));
         /// <summary>Locks (or unlocks) the invoice controls for the user; ErrorType 1 when another user holds one.</summary>
         public returnMessage LockAndControlInvoice(List<int> ids, bool lockIt, bool control, int kind, string userCode, bool force, bool payment)
         {
@@ -121,15 +131,15 @@ namespace BelteTix.WebApiClient
             Edit<InvoiceCalcControl>(IdIn(ids), c => { Set(c, "Lock", lockIt ? 1 : 0); Set(c, "LockUser", lockIt ? userCode : null); });
             return Ok();
         }
-        public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale) { Edit<InvoiceCalcControl>(In("ReservationDetailId", reservationDetailIds), c => Set(c, "Lock", lockIt ? 1 : 0)); return Ok(); }
-        public returnMessage RemoveHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("HandlingFee", 0));
+        public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale) { Edit<InvoiceCalcControl>(In("ResDetailId", reservationDetailIds), c => c.Lock = lockIt); return Ok(); }
+        public returnMessage RemoveHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("RemoveHandlingFee", true));
         /// <summary>The ages of the reservation detail's child guests.</summary>
         public List<byte?> ReservationChildInfo(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => ById<Customer>((long)N(c, "CustomerId"))).Where(c => c != null && N(c, "Age") < 18 && N(c, "Age") > 0).Select(c => (byte?)N(c, "Age")).ToList();
         public InvoiceCalcRow ReservationPrices(InvoiceCalcRow calc, object priceCalcType, bool p3 = false) => PriceReservation(calc, priceCalcType);
         public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind) => PutAll(payments);
-        public void UpdateExportState(List<int> reservationIds) => Edit<Reservation>(IdIn(reservationIds), r => Set(r, "Exported", 1));
-        /// <summary>Puts the handling fee of the operator on the reservation detail.</summary>
-        public returnMessage UpdateHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("HandlingFee", N(ById<Operator>((long)N(ById<ReservationDetail>(recId) ?? new ReservationDetail(), "OperatorId")) ?? new Operator(), "HandlingFee")));
+        public void UpdateExportState(List<int> reservationDetailIds) => Edit<ReservationDetail>(IdIn(reservationDetailIds), d => d.ExportState = true);
+        /// <summary>Gives the reservation detail its handling fee back.</summary>
+        public returnMessage UpdateHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("RemoveHandlingFee", false));
         public returnMessage UpdateInvoiceMatchtList(List<InvoiceMatch> matches, int kind, DateTime date)
         {
             foreach (var m in matches ?? new List<InvoiceMatch>())
@@ -142,7 +152,7 @@ namespace BelteTix.WebApiClient
         public void UpdateResCrossMainAsync(ResCrossMain record, Action<returnMessage> callback) => Async(() => UpdateResCrossMain(record), callback);
         /// <summary>Sets the hotel confirmation (and the other given states) of a reservation detail.</summary>
         public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, int discountedPrice, string confirmNo, bool p6, string remark, bool p8)
-            => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HotelConfirme", hotelConfirm), ("HotelConfirmeNo", confirmNo ?? ""));
+            => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
         /// <summary>Stores the reservation with its details and guests; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
@@ -151,7 +161,8 @@ namespace BelteTix.WebApiClient
                 return Fail("Bu voucher başka bir rezervasyonda var");
             return Put(r);
         }
-        public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(IdOf(item)), ("SalePrice", N(item, "SalePrice")), ("BuyPrice", N(item, "BuyPrice")));
+        /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
+        public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(item.RecId), ("Amount", item.SaleAmount), ("BuyAmount", item.BuyAmount));
         public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
         public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level) => SetWhere<ReservationDetail>(IdIs((long)N(level, "ReservationDetailId")), ("CatalogId", IdOf(level)));
         /// <summary>Writes the remark on the reservation details (transfer remark when asked).</summary>
@@ -175,21 +186,21 @@ namespace BelteTix.WebApiClient
         public bool IsReservationLock(int reservationDetailId) => S(ById<Reservation>((long)N(ById<ReservationDetail>(reservationDetailId) ?? new ReservationDetail(), "ReservationId")) ?? new Reservation(), "LockUser").Length > 0;
         /// <summary>Gives the reservation's details the operator of their supplier.</summary>
         public returnMessage UpdateReservationOperatorForSupplier(int reservationId) { Edit<ReservationDetail>(Eq("ReservationId", reservationId), d => { if (N(d, "SupplierOperatorId") > 0) Set(d, "OperatorId", N(d, "SupplierOperatorId")); }); return Ok(reservationId); }
-        /// <summary>Sets the detail's prices to the sums of its daily rows.</summary>
+        /// <summary>Sets the detail's buy and sale amounts to the sums of its daily rows of each side (BuySale 0 buy, 1 sale).</summary>
         public returnMessage UpdateReservationPriceByDailyDetail(ReservationDetailInfo d)
         {
             var days = Rows<ResDailyDetail>(Eq("ReservationDetailId", IdOf(d)));
-            return SetWhere<ReservationDetail>(IdIs(IdOf(d)), ("BuyPrice", days.Sum(x => N(x, "BuyPrice"))), ("SalePrice", days.Sum(x => N(x, "SalePrice"))));
+            return SetWhere<ReservationDetail>(IdIs(IdOf(d)), ("BuyAmount", days.Where(x => (x.BuySale ?? 0) == 0).Sum(x => x.Amount ?? 0)), ("Amount", days.Where(x => x.BuySale == 1).Sum(x => x.Amount ?? 0)));
         }
-        public returnMessage UpdateReservationRemark(ReservationNoteInfo note) => SetWhere<Reservation>(IdIs((long)N(note, "ReservationId")), ("Remark", S(note, "Remark")));
+        public returnMessage UpdateReservationRemark(ReservationNoteInfo note) => SetWhere<Reservation>(IdIs(note.RecId), ("Remark", note.ReservationRemark));
         public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, "RoomOrderSend", 1));
-        public returnMessage UpdateReservationStopSale(ReservationStopSaleRequest r) => SetWhere<ReservationDetail>(IdIs((long)N(r, "ReservationDetailId")), ("IsStopSalePeriod", V(r, "IsStopSale")));
+        public returnMessage UpdateReservationStopSale(ReservationStopSaleRequest r) => SetWhere<ReservationDetail>(IdIs(r.RecId), ("IsStopSalePeriod", r.IsStopSale));
         public void UpdateReservationStopSaleAsync(ReservationStopSaleRequest r, Action<returnMessage> callback) => Async(() => UpdateReservationStopSale(r), callback);
-        /// <summary>Sums the reservation's details into the reservation.</summary>
+        /// <summary>Sums the sale amounts of the reservation's details (not cancelled) into its sale price.</summary>
         public returnMessage UpdateReservationSummary(int reservationId)
         {
-            var details = Rows<ReservationDetail>(Eq("ReservationId", reservationId));
-            return SetWhere<Reservation>(IdIs(reservationId), ("BuyPrice", details.Sum(d => N(d, "BuyPrice"))), ("SalePrice", details.Sum(d => N(d, "SalePrice"))));
+            var details = Rows<ReservationDetail>(Eq("ReservationId", reservationId), Not(Eq("Status", ResCancelled)));
+            return SetWhere<Reservation>(IdIs(reservationId), ("SalePrice", details.Sum(d => d.Amount ?? 0)));
         }
         public returnMessage UpdateReservationVisibleState(int reservationId, bool isVisible) => SetWhere<Reservation>(IdIs(reservationId), ("IsVisible", isVisible));
         public returnMessage UpdateResOptionDate(int reservationDetailId) => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OptionDate", null));
@@ -211,7 +222,7 @@ namespace BelteTix.WebApiClient
             {
                 var date = D(d, "CheckinDate") ?? DateTime.Today;
                 var tourDate = GetTourDateQuick((int)N(d, "ProductId"), 0, date);
-                Upsert<Ticket>(Eq("ReservationDetailId", IdOf(d)), t => { Set(t, "ReservationDetailId", IdOf(d)); Set(t, "TourId", N(d, "ProductId")); Set(t, "TourDateId", IdOf(tourDate)); Set(t, "TourDate", date); Set(t, "Adult", N(d, "Adult")); Set(t, "Child", N(d, "Child")); });
+                Upsert<Ticket>(Where<Ticket>(t => t.ReservationId == r.RecId && t.TourId == (d.ProductId ?? 0)), t => { t.ReservationId = r.RecId; t.TourId = d.ProductId ?? 0; t.TourDate = (int)IdOf(tourDate); t.Adult = (int)(d.Adult ?? 0); t.Child = d.Child; });
             }
             return Ok(IdOf(r));
         }
@@ -229,14 +240,24 @@ namespace BelteTix.WebApiClient
         public List<InvoiceIcmal> GetInvoiceIcmal(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd, string status, string operators, string reservations, string p12, string markets, string region, string company, string accOperatorId, int selectedIndex, byte p18, string marketStr, string hotelStr, int operatorId, object p22, DateTime g1, DateTime g2, DateTime d1, DateTime d2, int p27, byte buySale)
             => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<InvoiceIcmal>(d)).ToList();
         public List<CollectPayment> GetPayRecCalcList(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int regionId, int hotelGroupId, int operatorGroupId, int personel, int payRecId, string resNo, int currencyId, short cancel, DateTime invoiceBegin, DateTime invoiceEnd, string invoiceNo, bool packetFilter, DateTime payBegin, DateTime payEnd, string hotelCodeBegin, string hotelCodeEnd, string resStatus, int selectedIndex, DateTime recBegin, DateTime recEnd, byte group, object p26, string payProcess, string p28, string p29, string p30, bool c31, string p32, bool c33, int s34, bool c35, bool c36)
-            => Rows<CollectPayment>(Opt("PayRecId", payRecId), Opt("CurrencyId", currencyId), Dates("PayDate", payBegin, payEnd), Like("InvoiceNo", invoiceNo));
+            => Rows<CollectPayment>(Opt("CollectPaymentId", payRecId), Opt("CurrencyId", currencyId), Dates("DocumentDate", payBegin, payEnd), Like("DocumentNo", invoiceNo));
         public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<ProformaObject>(d)).ToList();
         public List<ProformaReport> GetProformaReport(int reservationId, int buySale, int reservationDetailId, string prStart, string prEnd, string operatorId, string hotelId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, byte rep, List<int> details)
             => Rows<ReservationDetail>(Opt("ReservationId", reservationId), Opt("RecId", reservationDetailId), In("RecId", details), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Select(d => Copy<ProformaReport>(d)).ToList();
         /// <summary>The reservations of the dates, voucher, type and operators.</summary>
         public List<ReservationInfo> GetReservations(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string resType, bool withCancelled, List<int> operatorList, int marketId, bool p12, List<int> quotaType)
-            => Rows<Reservation>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recordBegin, recordEnd), Like("Voucher", voucher), In("OperatorId", operatorList), Opt("MarketId", marketId), withCancelled ? r => true : Not(Eq("Status", ResCancelled))).Select(r => Copy<ReservationInfo>(r)).ToList();
+            => Rows<Reservation>(Dates("BeginDate", checkinBegin, checkinEnd), Dates("EndDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recordBegin, recordEnd), Like("Voucher", voucher), In("OperatorId", operatorList),
+                marketId > 0 ? Where<Reservation>(r => ById<Operator>(r.OperatorId ?? 0)?.MarketId == marketId) : r => true, withCancelled ? r => true : Not(Cancelled)).Select(r => Copy<ReservationInfo>(r)).ToList();
+        /// <summary>A reservation is cancelled when it has details and every one is cancelled.</summary>
+        Cond Cancelled => r => { var ds = Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))); return ds.Count > 0 && ds.All(d => d.Status == ResCancelled); };
+        /// <summary>A reservation detail of one of the operators (its reservation's OperatorId); an empty list asks for all.</summary>
+        Cond DetailOperatorIn(IEnumerable<int> operatorIds)
+        {
+            var ids = operatorIds?.ToList();
+            if (ids == null || ids.Count == 0) return r => true;
+            return r => ids.Contains(ById<Reservation>(((ReservationDetail)r).ReservationId ?? 0)?.OperatorId ?? 0);
+        }
         public List<ReservationInfo> GetReservationsForOutgoing(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string status, bool withCancelled, List<int> operatorIds, int cancelTypeId, bool p12, List<int> filterIds)
             => GetReservations(checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recordBegin, recordEnd, voucher, status, withCancelled, operatorIds, 0, p12, filterIds);
         public List<BelteTix.Samo.Data.SamoInfo> GetSamoReservationsForInfo(DateTime begin, DateTime end, DateTime checkinBegin, DateTime checkinEnd, List<int> hotelIds, byte kind, bool all)
@@ -244,6 +265,6 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
         List<ReservationDetail> DetailRows(int hotelId, int operatorId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, DateTime saleBegin, DateTime saleEnd)
-            => Rows<ReservationDetail>(Opt("HotelId", hotelId), Opt("OperatorId", operatorId), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recBegin, recEnd), Dates("SaleDate", saleBegin, saleEnd));
+            => Rows<ReservationDetail>(Opt("HotelId", hotelId), DetailOperatorIn(operatorId > 0 ? new[] { operatorId } : null), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recBegin, recEnd), Dates("SaleDate", saleBegin, saleEnd));
     }
 }

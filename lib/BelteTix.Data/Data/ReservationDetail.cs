@@ -295,6 +295,9 @@ namespace BelteTix.Data
         private string webHotelRemark_;
         public bool Cancel { get => cancel_; set => Set(ref cancel_, value); }
         public bool Desicions { get => desicions_; set => Set(ref desicions_, value); }
+        public bool ExportState { get; set; }
+        public bool IsStopSalePeriod { get; set; }
+        public bool RemoveHandlingFee { get; set; }
         public ReservationDirection Direction { get => direction_; set => Set(ref direction_, value); }
         public int? InfCompany { get => infCompany_; set => Set(ref infCompany_, value); }
         public ReservationDetailSamo ReservationDetailSamo { get => reservationDetailSamo_; set => Set(ref reservationDetailSamo_, value); }
