@@ -22,7 +22,8 @@ namespace BelteTix
         /// </summary>
         ConnectedUser bizimUser = null;
 
-        String germanyAddress = "net.tcp://203.0.113.10:808/WcfCallBack2/WcfServiceLibrary2.Service1.svc";
+        // The server's address is the RenlatorNetworkAddress setting of the program's configuration.
+        String germanyAddress = System.Configuration.ConfigurationManager.AppSettings["RenlatorNetworkAddress"];
 
         /// <summary>
         /// This runs only when LoginRenlatorNetwork is 1. The login happens on a new thread because
@@ -268,16 +269,17 @@ namespace BelteTix
                 string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
                 byte[] buffer = System.Text.Encoding.ASCII.GetBytes(data);
                 int timeout = 1200;
-                System.Net.NetworkInformation.PingReply reply = pingSender.Send("203.0.113.10", timeout, buffer, options);
+                string host = new Uri(germanyAddress).Host;
+                System.Net.NetworkInformation.PingReply reply = pingSender.Send(host, timeout, buffer, options);
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     return true;
-                reply = pingSender.Send("203.0.113.10", timeout, buffer, options);
+                reply = pingSender.Send(host, timeout, buffer, options);
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     return true;
-                reply = pingSender.Send("203.0.113.10", timeout, buffer, options);
+                reply = pingSender.Send(host, timeout, buffer, options);
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     return true;
-                reply = pingSender.Send("203.0.113.10", timeout, buffer, options);
+                reply = pingSender.Send(host, timeout, buffer, options);
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                     return true;
 
