@@ -105,11 +105,11 @@ namespace BelteTix.WebApiClient
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
-        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(Opt("HotelId", N(f, "HotelId")), Dates("CheckinDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(d => Copy<RoomOrderReport>(d)).ToList();
-        public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("Source", "Juniper"), In("Voucher", codes));
+        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(d => Copy<RoomOrderReport>(d)).ToList();
+        public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(In("TourId", tourIds));
+        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
         /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
         /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
