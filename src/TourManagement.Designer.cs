@@ -13,6 +13,7 @@ using DevExpress.XtraLayout;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using BelteTix.Properties;
 
 namespace BelteTix
 {

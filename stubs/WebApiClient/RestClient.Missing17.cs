@@ -812,12 +812,12 @@ namespace BelteTix.WebApiClient
             var tours = RptTours();
             var regions = RptNames<SubRegion>(r => r.RecId, r => r.Remark ?? r.Code);
             var sold = RptTickets(begin, end, tourId, 0, 0, 0).GroupBy(x => (x.tourId, x.date?.Date)).ToDictionary(g => g.Key, g => g.Sum(x => RptPax(x.t)));
-            return All<TourDateLimit>().Where(l => In(l.TourDate, begin, end) && (tourId <= 0 || l.TourId == tourId))
-                .OrderBy(l => l.TourDate).ThenBy(l => RptName(tours, l.TourId))
+            return All<TourDateLimit>().Where(l => l.TourDate.HasValue && In(l.TourDate.Value, begin, end) && (tourId <= 0 || l.TourId == tourId))
+                .OrderBy(l => l.TourDate).ThenBy(l => RptName(tours, l.TourId ?? 0))
                 .Select(l =>
                 {
-                    int pax = sold.TryGetValue((l.TourId, l.TourDate.Date), out var p) ? p : 0;
-                    return new TourLimitRow { TourName = RptName(tours, l.TourId), TourDate = l.TourDate, SubRegion = RptName(regions, l.SubRegionId), Limit = l.Limit, Sold = pax, Remaining = l.Limit - pax };
+                    int pax = sold.TryGetValue((l.TourId ?? 0, l.TourDate.Value.Date), out var p) ? p : 0;
+                    return new TourLimitRow { TourName = RptName(tours, l.TourId ?? 0), TourDate = l.TourDate.Value, SubRegion = RptName(regions, l.SubRegionId ?? 0), Limit = l.Limit, Sold = pax, Remaining = l.Limit - pax };
                 }).ToList();
         }
 

@@ -235,7 +235,7 @@ namespace BelteTix.WebApiClient
         public void UpdateTourAsync(Tour tour, Action<returnMessage> callback) => Async(() => UpdateTour(tour), callback);
         public returnMessage UpdateTourCharge(TourCharge charge) => Put(charge);
         public void UpdateTourChargeAsync(TourCharge charge, Action<returnMessage> callback) => Async(() => UpdateTourCharge(charge), callback);
-        public returnMessage UpdateTourDateAndLimit(List<TourDate> dates) => PutAll(dates);
+        public returnMessage UpdateTourDateAndLimit(List<TourDate> dates) { var saved = PutAll(dates); AddDayLimits(All<TourDate>().Where(d => dates.Any(n => n.TourId == d.TourId && n.SubRegionId == d.SubRegionId && n.TourDate1 == d.TourDate1))); return saved; }
         public void UpdateTourDateAndLimitAsync(List<TourDate> dates, Action<returnMessage> callback) => Async(() => UpdateTourDateAndLimit(dates), callback);
         public returnMessage UpdateTourDateLimit(TourDateLimit limit) => Put(limit);
         public void UpdateTourDateLimitAsync(TourDateLimit limit, Action<returnMessage> callback) => Async(() => UpdateTourDateLimit(limit), callback);

@@ -57,5 +57,30 @@ namespace BelteTix.WebApiClient
         /// dates, the currency last); clashes are found as the contract screens' check finds them.</summary>
         public returnMessage CheckContractState(int recId, int hotelId, List<int> boards, int buySale, List<int> ops, int seasonId, DateTime beginDate, DateTime endDate, int currencyId)
             => CheckContractState(recId, hotelId, boards, buySale, ops, beginDate, endDate, seasonId, 0);
+
+        /// <summary>Stores one tour date; a new date gets its daily limit row (limit 0). A date whose tickets
+        /// are still on sale is not removed.</summary>
+        public returnMessage UpdateTourDate(TourDate date)
+        {
+            if (date.State == State.Deleted && Any<Ticket>(Eq("TourDate", date.RecId), Eq("Deleted", 0)))
+                return Fail("Bu tarihe ait bilet var");
+            var saved = Put(date);
+            if (IsOk(saved) && date.State != State.Deleted)
+                AddDayLimits(new List<TourDate> { ById<TourDate>(saved.RecId) });
+            return saved;
+        }
+
+        public void UpdateTourDateAsync(TourDate date, Action<returnMessage> callback) => Async(() => UpdateTourDate(date), callback);
+
+        /// <summary>A daily limit row (limit 0) for each tour, sub-region and day that has none yet.</summary>
+        void AddDayLimits(IEnumerable<TourDate> dates)
+        {
+            foreach (var d in dates.Where(d => d != null && d.TourDate1.HasValue))
+                if (!Any<TourDateLimit>(Eq("TourId", d.TourId), Eq("SubRegionId", d.SubRegionId), Dates("TourDate", d.TourDate1, d.TourDate1)))
+                    Put(new TourDateLimit { TourId = d.TourId, SubRegionId = d.SubRegionId, TourDate = d.TourDate1.Value.Date, State = State.Added });
+        }
+
+        /// <summary>Stores the transfer regions' locks of a tour date.</summary>
+        public returnMessage UpdateTourRegionLock(List<TourRegionLock> locks) => PutAll(locks);
     }
 }

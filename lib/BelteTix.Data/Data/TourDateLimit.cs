@@ -8,8 +8,8 @@ namespace BelteTix.Data
         public int Limit2 { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
-        public int SubRegionId { get; set; }
-        public DateTime TourDate { get; set; }
-        public int TourId { get; set; }
+        public int? SubRegionId { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int? TourId { get; set; }
     }
 }
