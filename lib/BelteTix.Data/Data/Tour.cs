@@ -6,6 +6,18 @@ namespace BelteTix.Data
 {
     public class Tour : NotifyingRecord, StateObject
     {
+        public string Code1 { get => code1_; set => Set(ref code1_, value); }
+        public string Code2 { get => code2_; set => Set(ref code2_, value); }
+        public string Code3 { get => code3_; set => Set(ref code3_, value); }
+        public bool UseOffline { get => useOffline_; set => Set(ref useOffline_, value); }
+        public int? CancelLimitTime { get => cancelLimitTime_; set => Set(ref cancelLimitTime_, value); }
+        public byte FreeIntervention { get => freeIntervention_; set => Set(ref freeIntervention_, value); }
+        public bool GuideCanGiveDiscount { get => guideCanGiveDiscount_; set => Set(ref guideCanGiveDiscount_, value); }
+        public bool GuideCanGiveExtraAmount { get => guideCanGiveExtraAmount_; set => Set(ref guideCanGiveExtraAmount_, value); }
+        public double? GuideMaxPosDiscountRate { get => guideMaxPosDiscountRate_; set => Set(ref guideMaxPosDiscountRate_, value); }
+        public bool HashCustomer { get => hashCustomer_; set => Set(ref hashCustomer_, value); }
+        public bool IsSupplierChangeTicket { get => isSupplierChangeTicket_; set => Set(ref isSupplierChangeTicket_, value); }
+        public string TicketText { get => ticketText_; set => Set(ref ticketText_, value); }
         public int Authority { get => authority_; set => Set(ref authority_, value); }
         public int? BabyBegin { get => babyBegin_; set => Set(ref babyBegin_, value); }
         public int? BabyEnd { get => babyEnd_; set => Set(ref babyEnd_, value); }
@@ -70,5 +82,17 @@ namespace BelteTix.Data
         private string ticketRemark_;
         public bool Passive { get; set; }
         public int TourType { get; set; }
+        private bool useOffline_;
+        private string code1_;
+        private string code2_;
+        private string code3_;
+        private int? cancelLimitTime_;
+        private byte freeIntervention_;
+        private bool guideCanGiveDiscount_;
+        private bool guideCanGiveExtraAmount_;
+        private double? guideMaxPosDiscountRate_;
+        private bool hashCustomer_;
+        private bool isSupplierChangeTicket_;
+        private string ticketText_;
     }
 }
