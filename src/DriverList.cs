@@ -4,12 +4,13 @@ using BelteTix.Framework;
 
 namespace BelteTix
 {
-    /// <summary>The drivers (Şoförler) the vehicle jobs name.</summary>
+    /// <summary>The drivers (Şoförler) the vehicle jobs name, with the phone their job messages go to.</summary>
     public class DriverList : CodeListForm<Driver>
     {
         public DriverList() : base("Drivers", "Şoförler", "DriverCode",
             new CodeField("DriverCode", "Kod", true),
-            new CodeField("DriverName", "Adı", true))
+            new CodeField("DriverName", "Adı", true),
+            new CodeField("Phone", "Telefon"))
         {
         }
 

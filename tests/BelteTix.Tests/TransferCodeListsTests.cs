@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Settings;
+using BelteTix.VehicleOperation;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -130,6 +131,25 @@ namespace BelteTix.Tests
                 Assert.Equal(1, charters.gridView1.RowCount);
                 Assert.Equal("XC 900", charters.FocusedRow.FlightCode);
                 Assert.Equal(new[] { "PC 100", "XC 900" }, BelteTixMain.FlightList.Select(f => f.FlightCode).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
+        public void The_rents_are_read_again_after_an_invoice_with_the_focus_kept_on_the_same_rent()
+        {
+            TestSession.Start();
+            var first = new VehicleRentControls { VehicleId = 1, InvoiceNo = "A-1", Amount = 500 };
+            first.RecId = BelteTixMain.rClient.UpdateVehicleRentControl(first).RecId;
+            var second = new VehicleRentControls { VehicleId = 1, InvoiceNo = "A-2", Amount = 700 };
+            second.RecId = BelteTixMain.rClient.UpdateVehicleRentControl(second).RecId;
+            using (var list = new VehicleRentControl())
+            {
+                list.Show();
+                list.gridView1.FocusedRowHandle = 1;
+                second.Amount = 650;
+                BelteTixMain.rClient.UpdateVehicleRentControl(second);
+                list.RefReshSelectedRow();
+                Assert.Equal(("A-2", 650.0), (list.FocusedRow.InvoiceNo, list.FocusedRow.Amount));
             }
         }
     }
