@@ -43,7 +43,6 @@ namespace BelteTix.Tests
         public void A_flight_contract_keeps_its_dates_prices_flight_and_currency()
         {
             TestSession.Start();
-            int authority = TestSession.Grant("FlightContracts");
             var flight = new Flight { FlightCode = "XQ 140" };
             flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
             BelteTixMain.FlightList = new List<Flight> { flight };
@@ -60,7 +59,6 @@ namespace BelteTix.Tests
                     TestSession.Find<CalcEdit>(f, "CapacityEdit").EditValue = 40;
                     TestSession.Find<CalcEdit>(f, "AdultPriceEdit").EditValue = 120.5;
                     TestSession.Find<LookUpEdit>(f, "CurrencyIdEdit").EditValue = 2;
-                    TestSession.Find<LookUpEdit>(f, "AuthorityEdit").EditValue = authority;
                 }));
                 Assert.Empty(shown);
                 var contract = BelteTixMain.rClient.GetFlightContractList().Single();

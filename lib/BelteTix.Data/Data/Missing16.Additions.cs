@@ -17,7 +17,6 @@ namespace BelteTix.Data
     public class FlightContract
     {
         public int RecId { get; set; }
-        public int Authority { get; set; }
         public string ContractCode { get; set; }
         public int FlightId { get; set; }
         public DateTime BeginDate { get; set; }
