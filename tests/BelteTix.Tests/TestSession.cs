@@ -37,7 +37,6 @@ namespace BelteTix.Tests
                 .Where(p => p.CanWrite && p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(List<>)))
                 list.SetValue(null, Activator.CreateInstance(list.PropertyType));
             if (LogIn(AdminCode, AdminPassword) == null) throw new InvalidOperationException("the first-run administrator could not log in");
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
             BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
             // The code captions as a fresh store gives them (another test may have left its own).
             BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
