@@ -1,3 +1,4 @@
+using BelteTix.Properties;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UserDesigner;
 using Renlator.Library.Extensions;

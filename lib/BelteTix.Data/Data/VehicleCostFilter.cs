@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public DateTime EndDate { get; set; }
         public int OperatorId { get; set; }
         public int RegionId { get; set; }
-        public List<Vehicle> Vehicles { get; set; }
+        public List<int> Vehicles { get; set; }
         public int VehicleType { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace BelteTix.Data
 {
     public class VehicleCostReport
     {
+        public string Remark { get; set; }
+        public int? Cost { get; set; }
+        public int? CurrId { get; set; }
     }
 }

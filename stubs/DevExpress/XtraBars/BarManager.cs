@@ -50,6 +50,7 @@ namespace DevExpress.XtraBars
         internal void Realize()
         {
             if (form == null) return;
+            foreach (var dc in DockControls) dc.Manager = dc.Manager ?? this;
             foreach (var bar in Bars) bar.Realize();
             if (form is Form f && !shortcutsHooked)
             {
