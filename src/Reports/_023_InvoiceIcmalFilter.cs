@@ -116,7 +116,7 @@ namespace BelteTix.Reports
 
             reportInfoBindingSource.DataSource = oReportList
                 .Where(cl => cl.deleted == 0)
-                .OrderBy(cl => cl.recId);
+                .OrderBy(cl => cl.recId).ToList();
 
             // Selects the Default entry, so the built-in layout is used until the user picks
             // another one.
@@ -320,7 +320,7 @@ namespace BelteTix.Reports
 
             reportInfoBindingSource.DataSource = oReportList
                 .Where(cl => cl.deleted == 0)
-                .OrderBy(cl => cl.recId);
+                .OrderBy(cl => cl.recId).ToList();
 
             marqueeProgressBarControl1.Visible = false;
         }

@@ -77,14 +77,19 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler SelectedIndexChanged;
 
-        /// <summary>The index of the item whose value is the edit value (-1 for none).</summary>
+        int chosen = -1;
+
+        /// <summary>The index of the item whose value is the edit value (-1 for none); among items of
+        /// the same value (a designer may leave them all null), the one last chosen.</summary>
         public int SelectedIndex
         {
-            get => Properties.Items.GetItemIndexByValue(EditValue);
+            get => chosen >= 0 && chosen < Properties.Items.Count && Equals(Properties.Items[chosen].Value, EditValue) ? chosen : Properties.Items.GetItemIndexByValue(EditValue);
             set
             {
                 if (value < -1 || value >= Properties.Items.Count) return;
+                chosen = value;
                 EditValue = value < 0 ? null : Properties.Items[value].Value;
+                if (SelectedIndex != lastIndex) OnEditValueChanged();
             }
         }
 
@@ -105,7 +110,7 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
-            int index = Properties.Items.GetItemIndexByValue(value);
+            int index = SelectedIndex;
             var buttons = Table.Controls.OfType<RadioButton>().ToList();
             for (int i = 0; i < buttons.Count; i++) buttons[i].Checked = i == index;
         }
