@@ -105,7 +105,18 @@ namespace BelteTix.WebApiClient
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
-        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(d => Copy<RoomOrderReport>(d)).ToList();
+        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(RoomOrderLine).ToList();
+        /// <summary>A stay as a room order line: its id, hotel (and fax), and its reservation's voucher and operator.</summary>
+        RoomOrderReport RoomOrderLine(ReservationDetail d)
+        {
+            var line = Copy<RoomOrderReport>(d);
+            var r = ById<Reservation>(d.ReservationId ?? 0);
+            line.DetailRecId = (int)IdOf(d);
+            line.Voucher = r?.Voucher;
+            line.OperatorName = S(ById<Operator>(r?.OperatorId ?? 0), "OperatorName");
+            line.HotelFax = S(ById<Hotel>(d.HotelId ?? 0), "Fax");
+            return line;
+        }
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
