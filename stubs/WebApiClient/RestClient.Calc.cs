@@ -261,23 +261,22 @@ namespace BelteTix.WebApiClient
 
         // ---- tickets and shops ----
 
-        /// <summary>The tour's price for the ticket: adult, child and infant prices of its tour (and packet) valid on its tour date times its pax.</summary>
+        /// <summary>The tour's price for the ticket: adult, child and baby prices of its tour (Tour) and packet (PacketId, the ticket's tour packet) valid on its tour date times its pax.</summary>
         decimal TicketPrice(Ticket t)
         {
             var (tourId, date, _) = TicketTour(t);
-            var price = Rows<TourPrice>(Eq("TourId", tourId), Opt("TourPacketId", N(t, "TourPacketId")), Active(), Dates("BeginDate", null, date), Dates("EndDate", date, null)).FirstOrDefault();
+            var price = Rows<TourPrice>(Eq("Tour", tourId), Opt("PacketId", t.TourPacketId ?? 0), Active(), Dates("BeginDate", null, date), Dates("EndDate", date, null)).FirstOrDefault();
             if (price == null)
                 return 0;
-            return N(t, "Adult") * N(price, "AdultPrice") + N(t, "Child") * N(price, "ChildPrice") + N(t, "Infant") * N(price, "InfantPrice");
+            return (decimal)((t.Adult ?? 0) * price.AdultPrice + (t.Child ?? 0) * price.ChildPrice + t.Baby * price.BabyPrice);
         }
 
-        /// <summary>The ticket with its extra price: the tour's extra prices valid on its tour date times its pax.</summary>
+        /// <summary>The ticket with its extra price: the extra prices of its tour packet (PacketId) valid on its tour date times its adults.</summary>
         Ticket TicketExtra(Ticket t)
         {
-            var (tourId, date, _) = TicketTour(t);
-            var extra = Rows<TourPriceExtra>(Eq("TourId", tourId), Dates("BeginDate", null, date), Dates("EndDate", date, null))
-                .Sum(e => N(t, "Adult") * N(e, "AdultPrice") + N(t, "Child") * N(e, "ChildPrice"));
-            Set(t, "ExtraPrice", extra);
+            var (_, date, _) = TicketTour(t);
+            var extra = Rows<TourPriceExtra>(Eq("PacketId", t.TourPacketId ?? 0), Dates("BeginDate", null, date), Dates("EndDate", date, null)).Sum(e => (t.Adult ?? 0) * e.AdultPrice);
+            t.ExtraPrice = extra;
             return t;
         }
 
@@ -287,7 +286,7 @@ namespace BelteTix.WebApiClient
             var holds = new List<CanDeletedInfo>();
             foreach (var id in ticketIds)
             {
-                if (Any<TourCalcControl>(Eq("TicketId", id), Eq("Collected", 1)))
+                if (Any<CollectPayment>(Eq("TicketId", id)))
                     holds.Add(Hold(id, "Tahsil edilmiş"));
                 if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => Any<ChargeInvoice>(Eq("TicketChargeId", IdOf(c)))))
                     holds.Add(Hold(id, "Faturalanmış masraf"));

@@ -28,13 +28,13 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>The ticket's shop turnover: the sum of its shop customers' amounts, as text.</summary>
         public string CalcShopSql(int recId) => Rows<TicketShop>(Eq("TicketId", recId)).SelectMany(s => Rows<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)))).Sum(c => N(c, "Amount")).ToString("0.##");
-        /// <summary>Counts each tour vehicle's people from the tickets placed on it.</summary>
+        /// <summary>Counts each tour vehicle's adults, children and babies from the tickets placed on it (TourVehicleTicket.TourVehicle).</summary>
         public returnMessage CalcTourVehiclePeople(List<int> li_Ids)
         {
             foreach (var id in li_Ids ?? new List<int>())
             {
-                var pax = Rows<TourVehicleTicket>(Eq("TourVehicleId", id)).Sum(t => N(t, "Adult") + N(t, "Child"));
-                Change<TourVehicle>(IdIs(id).Invoke, v => Set(v, "Pax", pax));
+                var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", id)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null).ToList();
+                Change<TourVehicle>(IdIs(id).Invoke, v => { v.Adult = tickets.Sum(t => t.Adult ?? 0); v.Child = tickets.Sum(t => t.Child ?? 0); v.Baby = tickets.Sum(t => t.Baby); });
             }
             return Ok();
         }
@@ -46,7 +46,8 @@ namespace BelteTix.WebApiClient
                 Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
             return Ok();
         }
-        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(Eq("SourceRecId", pRecId).Invoke, t => Set(t, "Cancel", 1));
+        /// <summary>Marks deleted the ticket that the web source (its record id and operator code) sent.</summary>
+        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode), t => t.Deleted = 1);
         /// <summary>Marks the tour charge necessary (or not) on the tickets of its tour that do not carry it yet.</summary>
         public returnMessage ChangeChargeNecessary(TourCharge editedTourCharge) => Put(editedTourCharge);
         /// <summary>Copies one tour's hotel pick-up times onto another tour.</summary>
@@ -63,7 +64,7 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => DelWhere<ShopCalcControl>(IdIn(deleteList));
         public returnMessage DeleteShopingCommissions(List<int> deleteList) => DelWhere<ShopCom>(IdIn(deleteList));
-        public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceRecId", pRecId));
+        public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceId", pRecId), Eq("SourceOperatorCode", pSourceOperatorCode));
         /// <summary>ErrorType 2 when shop purchases are entered, 3 when foot traffic is calculated; else removes the shop customers.</summary>
         public returnMessage DeleteTicketShopCustomerAll(List<int> ticketShopIds)
         {
@@ -91,14 +92,16 @@ namespace BelteTix.WebApiClient
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
         public List<GroupCard> GetGroupCardlist() => All<GroupCard>();
         public Guide GetGuide(int recId) => ById<Guide>(recId);
-        public List<GuideHotelInfo> GetGuideHotelInfo(int guideId) => Rows<GuideHotelInfo>(Opt("GuideId", guideId));
+        /// <summary>The guide's hotels (all guides' when 0).</summary>
+        public List<GuideHotelInfo> GetGuideHotelInfo(int guideId) => Rows<Guide>(Opt("RecId", guideId)).SelectMany(g => g.GuideHotelInfoes ?? new List<GuideHotelInfo>()).ToList();
         public List<GuideHotelInfo> GetGuideHotelInfoListByToday(int hotelId) => Rows<GuideHotelInfo>(Eq("HotelId", hotelId), Period("BeginDate", "EndDate", DateTime.Today, DateTime.Today));
         public List<GuideInfo> GetGuideInfo(DateTime begin, DateTime end, int guideId) => Rows<GuideInfo>(Dates("InfoDate", begin, end), Opt("GuideId", guideId));
-        public GuideInfoTime GetGuideInfoTimeById(int recId) => Row<GuideInfoTime>(Eq("GuideInfoId", recId));
+        public GuideInfoTime GetGuideInfoTimeById(int recId) => ById<GuideInfoTime>(recId);
         public List<Guide> GetGuideList() => All<Guide>();
         public List<GuideType> GetGuideTypelist() => All<GuideType>();
         /// <summary>The pick-up times of the tour vehicle's hotels as text in Message.</summary>
-        public returnMessage GetHotelPickUpTimeString(int tourVehicleId) => Ok(tourVehicleId, string.Join(", ", Rows<TourVehicleTicket>(Eq("TourVehicleId", tourVehicleId)).Select(t => S(t, "HotelName") + " " + S(t, "PickUpTime")).Distinct()));
+        public returnMessage GetHotelPickUpTimeString(int tourVehicleId) => Ok(tourVehicleId, string.Join(", ", Rows<TourVehicleTicket>(Eq("TourVehicle", tourVehicleId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null)
+            .Select(t => (ById<Hotel>(t.Hotel ?? 0)?.HotelName ?? "") + " " + t.PickUpTime.ToString("HH:mm")).Distinct()));
         public HotelTime GetHotelTime(int tourId, int hotelId) => Row<HotelTime>(Eq("TourId", tourId), Eq("HotelId", hotelId));
         public List<InfoObject> GetInfoObjectList(DateTime begin, DateTime end, List<int> operators, bool onlyOpen) => Rows<GuideInfo>(Dates("InfoDate", begin, end), In("OperatorId", operators)).Select(g => Copy<InfoObject>(g)).ToList();
         public List<TourDateLimit> GetLimitList(int tourId) => Rows<TourDateLimit>(Eq("TourId", tourId));
@@ -106,12 +109,13 @@ namespace BelteTix.WebApiClient
         public DateTime GetMaxTicketForTCharge(int which, int tourChargeId) => TicketDateEdge(which, Rows<TicketCharge>(Eq("TourChargeId", tourChargeId)).Select(c => N(c, "TicketId")));
         public DateTime GetMaxTicketForTshop(int which, int tourShopId) => TicketDateEdge(which, Rows<TicketShop>(Eq("TourShopId", tourShopId)).Select(c => N(c, "TicketId")));
         public TourDatePacketLimit GetPacketLimit(int recId) => ById<TourDatePacketLimit>(recId);
-        public List<TourDatePacketLimit> GetPacketLimitList(int tourId) => Rows<TourDatePacketLimit>(Eq("TourId", tourId));
+        /// <summary>The packet limits of the tour's packets.</summary>
+        public List<TourDatePacketLimit> GetPacketLimitList(int tourId) => Rows<TourDatePacketLimit>(In("TourPacketId", Rows<TourPacket>(Eq("TourId", tourId)).Select(p => p.RecId)));
         /// <summary>The shop calculations of a ticket customer: before (false) or including (true) the given one.</summary>
         public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => Rows<ShopCalcControl>(Eq("TicketCustomerId", ticketCustomerId)).Where(s => including ? IdOf(s) <= recId : IdOf(s) < recId).ToList();
         public List<ShopCom> GetShopCommissionParameterList() => All<ShopCom>();
         public List<ShopCom> GetShopCommissionSummary(List<int?> shopCalcIds) => Rows<ShopCom>(In("ShopCalcControlId", shopCalcIds));
-        public List<TourShop> GetShopForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourShop>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
+        public List<TourShop> GetShopForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourShop>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null));
         public List<Shop> GetShoplist() => All<Shop>();
         public List<Supplier> GetSupplierlist() => All<Supplier>();
         public void GetSupplierlistAsync(Action<List<Supplier>> callback) => Async(GetSupplierlist, callback);
@@ -131,13 +135,14 @@ namespace BelteTix.WebApiClient
         public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("TicketOwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
         public List<Ticket> GetTicketlist(int tourDateId) => Rows<Ticket>(Eq("TourDateId", tourDateId));
         public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
-            => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), Opt("SubRegionId", subRegionId), Dates("SaleDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Opt("HotelSupplierId", hotelSupplierId));
+            => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId));
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
         public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
         public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("ShopCalcControlId", shopCalcControlId));
         public Tour GetTour(int recId) => ById<Tour>(recId);
         public void GetTourAsync(int recId, Action<Tour> callback) => Async(() => GetTour(recId), callback);
-        public List<TourCalcControl> GetTourCalcControl(int ticketId) => Rows<TourCalcControl>(Eq("TicketId", ticketId));
+        /// <summary>The ticket's collection row (a tour calculation row is its ticket's).</summary>
+        public List<TourCalcControl> GetTourCalcControl(int ticketId) => Rows<Ticket>(IdIs(ticketId)).Select(t => Copy<TourCalcControl>(t)).ToList();
         public TourCharge GetTourCharge(int recId) => ById<TourCharge>(recId);
         public List<TourCharge> GetTourChargelistByProduct(int hotelId, int tourId) => Rows<TourCharge>(Opt("HotelId", hotelId), Opt("TourId", tourId));
         public List<TourCharge> GetTourChargelistByTour(int tourId) => Rows<TourCharge>(Eq("TourId", tourId));
@@ -145,7 +150,9 @@ namespace BelteTix.WebApiClient
         public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourCombine>(In("TourVehicleId", tourVehicleIds));
         public TourDate GetTourDate(int recId) => ById<TourDate>(recId);
         public List<TourDate> GetTourDateForOp(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => ById<TourDate>((long)N(v, "TourDateId"))).Where(d => d != null).ToList();
-        public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("RegionId", regionId), Opt("TourId", tourId), Opt("TourGroupId", tourGroupId));
+        /// <summary>The tour dates of the days, sub-region, main region (of the sub-region) and tour.</summary>
+        public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("TourId", tourId),
+            regionId > 0 ? Where<TourDate>(d => ById<SubRegion>(d.SubRegionId ?? 0)?.MainRegionId == regionId) : r => true);
         public void GetTourDateListForServiceAsync(List<int?> regionIds, List<int?> tourIds, DateTime begin, DateTime end, Action<List<TourDate>> callback) => Async(() => Rows<TourDate>(In("SubRegionId", regionIds), In("TourId", tourIds), Dates("TourDate1", begin, end)), callback);
         public List<TourDate> getTourDateListManegment(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => getTourDateList(begin, end, subRegionId, regionId, tourId, tourGroupId);
         public List<TourRegionLock> GetTourDatelockInfo(int tourDateId, int subRegionId) => Rows<TourRegionLock>(Eq("TourDateId", tourDateId), Opt("SubRegionId", subRegionId));
@@ -183,7 +190,8 @@ namespace BelteTix.WebApiClient
         public List<WebTourDeffination> GetWebTourDeffination(int recId, int type) => Rows<WebTourDeffination>(Opt("RecId", recId), type < 0 ? r => true : Eq("Type", type));
         public List<WebTour> GetWebTourList(int recId) => Rows<WebTour>(Opt("RecId", recId));
         public List<WebTourPhoto> GetWebTourPhoto(int webTourId) => Rows<WebTourPhoto>(Opt("WebTourId", webTourId));
-        public bool IsCollected(int ticketId) => Any<TourCalcControl>(Eq("TicketId", ticketId), Eq("Collected", 1));
+        /// <summary>True when a payment is collected on the ticket.</summary>
+        public bool IsCollected(int ticketId) => Any<CollectPayment>(Eq("TicketId", ticketId));
         /// <summary>True when the ticket number lies in a ticket book (zimmet) of its serial.</summary>
         public bool IsTicketNoInAdd(Ticket ticket) => GetTicketAddEqualTicNo((int)N(ticket, "TicketNo"), S(ticket, "Serial"), D(ticket, "SaleDate") ?? DateTime.Today) != null;
         public bool IsTicketNoRepeated(int ticketNo, string serial, int operatorId, int recId, int guideId) => Any<Ticket>(Eq("TicketNo", ticketNo), Eq("Serial", serial), Not(IdIs(recId)));
@@ -263,7 +271,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateWebTourDeffination(WebTourDeffination d) => Put(d);
         public returnMessage UpdateWebTourPhoto(WebTourPhoto p) => Put(p);
         public void WriteRemark(int ticketId, List<int> remarkIds) => Edit<Ticket>(IdIs(ticketId), t => Set(t, "RemarkIds", string.Join(",", remarkIds ?? new List<int>())));
-        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotals(Rows<Ticket>(Opt("TourId", N(f, "TourId")), Opt("Guide", N(f, "GuideId")), Dates("TourDate", D(f, "BeginDate"), D(f, "EndDate"))));
+        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotals(TicketsFor(f.TourId, f.CommGuideId, f.ChiefGuideId, f.SaleDateBegin, f.SaleDateEnd, f.TourDateBegin, f.TourDateEnd, 0, 0, f.OperatorId));
         public List<CommissionTotal> GetCommTotalForTourCalc(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int fiyatGrubuId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string makbuzNoBegin, string makbuzNoEnd, DateTime makbuzTarihBegin, DateTime makbuzTarihEnd, int accType)
             => CommissionTotals(TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId));
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
@@ -275,7 +283,7 @@ namespace BelteTix.WebApiClient
         public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => N(t, "HotelId")).Select(g => { var p = new GuidePerformHotel(); Set(p, "HotelId", g.Key); Set(p, "Adult", g.Sum(t => N(t, "Adult"))); Set(p, "Child", g.Sum(t => N(t, "Child"))); Set(p, "Amount", g.Sum(t => N(t, "Amount"))); return p; }).ToList();
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
-            => Rows<TourVehicle>(Opt("VehicleId", vehicleId), Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("TourDate", begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();
+            => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();
         public List<TourGuideSell> GetSellingTourReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int currencyId, string country, string city, string region, int tourGroup, int regionGroup, int operatorGroup, int hotelGroup, int cancels, int seller, int chief, object p20)
             => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
         public List<ShopCalcControl> GetShopCalcControlList(int tourId, int shopId, int regionId, DateTime checkinBegin, DateTime checkinEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int tGId, DateTime sellBegin, DateTime sellEnd, int operatorGroup, DateTime p18, DateTime p19, string camp, int tourType, int p22)
@@ -291,21 +299,29 @@ namespace BelteTix.WebApiClient
         public List<TourDateReportGroup> GetTourDateReport2(int tourId, DateTime start, DateTime finish, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20)
             => TourDateRows(tourId, start, finish, subRegionId).Select(d => Copy<TourDateReportGroup>(d)).ToList();
         public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
-            => Rows<TourVehicle>(Opt("TourId", tourId), Dates("TourDate", begin, end), Opt("SubRegionId", subRegionId), Opt("GuideId", guideId), Opt("VehicleId", vehicleId)).Select(v => Copy<ReportExcursionProgram>(v)).ToList();
+            => Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId)).Select(v => Copy<ReportExcursionProgram>(v)).ToList();
         public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
             => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
         public List<MyTour> GetTourTicketList(DateTime saleBegin, DateTime saleEnd, DateTime tourDateBegin, DateTime tourDateEnd, int tourId, int tourGroup, int seller, int chief, string country, string city, string region, int subRegionId, int hotelId, int hotelGroup, int operatorId, int operatorGroup, int currencyId, bool c18, object p19, bool c20, int guideId)
             => TicketsFor(tourId, guideId, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<MyTour>(t)).ToList();
         public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
-            => Rows<TourVehicle>(Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("TourDate", date, date2), Opt("GuideId", guideId)).Select(v => Copy<TourGeneralReport>(v)).ToList();
+            => Rows<TourVehicle>(VehicleOn(tourId, subRegionId, date, date2), Opt("GuideId", guideId)).Select(v => Copy<TourGeneralReport>(v)).ToList();
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => Rows<ShoppingProduct>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd));
         /// <summary>The tickets that the report filters ask for.</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)
-            => Rows<Ticket>(TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SaleDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), Opt("SubRegionId", subRegionId), Opt("HotelId", hotelId), Opt("Operator", operatorId));
+            => Rows<Ticket>(TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SalesDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), TicketInSubRegion(subRegionId), Opt("Hotel", hotelId), Opt("Operator", operatorId));
+        /// <summary>The ticket's tour date is of the sub-region (0 = any).</summary>
+        Cond TicketInSubRegion(int subRegionId) => subRegionId <= 0 ? (Cond)(r => true) : r => TourDateOf(r)?.SubRegionId == subRegionId;
+        /// <summary>The tour vehicle's tour date (TourDateId) is of the tour and sub-region (0 = any) and falls in [begin, end].</summary>
+        Cond VehicleOn(int tourId, int subRegionId, DateTime? begin, DateTime? end)
+        {
+            var on = Dates("TourDate1", begin, end);
+            return r => { var d = ById<TourDate>(((TourVehicle)r).TourDateId ?? 0) ?? new TourDate(); return (tourId <= 0 || d.TourId == tourId) && (subRegionId <= 0 || d.SubRegionId == subRegionId) && on(d); };
+        }
         /// <summary>Commission totals of the tickets per guide: their commission rows summed.</summary>
         List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
-            => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TicketId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();
+            => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TickecId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();
         List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId) => Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId));
     }
 }

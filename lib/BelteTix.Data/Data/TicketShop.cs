@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public int OrderNumber { get; set; }
         public string Remark { get; set; }
         public DateTime ShopDate { get; set; }
-        public bool ShopId { get; set; }
+        public int ShopId { get; set; }
         public DateTime ShopTime { get; set; }
         public int ShopType { get; set; }
         public State State { get; set; }

@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public int? Neccesary { get; set; }
         public bool Passive { get; set; }
         public int RecId { get; set; }
-        public bool ShopId { get; set; }
+        public int ShopId { get; set; }
         public int? ShopType { get; set; }
         public State State { get; set; }
         public int TourId { get; set; }
