@@ -10,11 +10,11 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>Adds up a vehicle job's people from its transfer rows and stores it on the job.</summary>
+        /// <summary>Adds up a vehicle job's adults, children and babies from its transfer rows and stores them on the job.</summary>
         public returnMessage CalcOperation(int tourVehicleId, int type)
         {
-            var pax = Rows<TransferOperation>(Eq("TourVehicleId", tourVehicleId)).Sum(t => N(t, "Adult") + N(t, "Child") + N(t, "Baby"));
-            return SetWhere<TourVehicle>(IdIs(tourVehicleId), ("Pax", pax));
+            var rows = Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId));
+            return SetWhere<TourVehicle>(IdIs(tourVehicleId), ("Adult", rows.Sum(t => t.Adult)), ("Child", rows.Sum(t => t.Child)), ("Baby", rows.Sum(t => t.Baby)));
         }
         public returnMessage CalcTransferVehicleByParam(int tourVehicleId, bool p2, int cType) => CalcOperation(tourVehicleId, cType);
         public InvoiceCalcRow CalculateTransferVehiclePrice(TransferPriceForVehicleRequest request) => TransferVehiclePrice(request);
@@ -22,20 +22,20 @@ namespace BelteTix.WebApiClient
         public List<int> ChangeReservationflight(List<TransferOperationInfo> rows, byte direction, int flightId, DateTime newDate)
         {
             var ids = (rows ?? new List<TransferOperationInfo>()).Select(r => (int)IdOf(r)).ToList();
-            Edit<TransferOperation>(IdIn(ids), t => { Set(t, "FlightDate", newDate); if (flightId > 0) Set(t, "FlightId", flightId); });
+            Edit<TransferInfo>(IdIn(ids), t => { t.FlightDate = newDate; if (flightId > 0) t.FlightId = flightId; });
             return ids;
         }
         public List<int> ChangeOnlyTrflight(List<TransferOperationInfo> rows, byte direction, int flightId, DateTime newDate) => ChangeReservationflight(rows, direction, flightId, newDate);
         /// <summary>True when another flight has the code on overlapping dates.</summary>
         public bool CheckFlight(string flightCode, DateTime beginDate, DateTime endDate, int recId, int roundTrip, int fromId, int toId)
             => Any<Flight>(Not(IdIs(recId)), Eq("FlightCode", flightCode), Active(), Period("BeginDate", "EndDate", beginDate, endDate));
-        /// <summary>AlreadyExists when another price of the same route, vehicle type and dates is stored.</summary>
+        /// <summary>AlreadyExists when another price of the same route (FromId, ToId), side and valid dates is stored.</summary>
         public returnMessage CheckTransferPriceState(TransferPrice oTransfer)
-            => Any<TransferPrice>(Not(IdIs(IdOf(oTransfer))), Eq("FromRegionId", N(oTransfer, "FromRegionId")), Eq("ToRegionId", N(oTransfer, "ToRegionId")), Eq("VehicleTypeId", N(oTransfer, "VehicleTypeId")), Eq("BuySale", N(oTransfer, "BuySale")), Period("BeginDate", "EndDate", D(oTransfer, "BeginDate"), D(oTransfer, "EndDate")))
+            => Any<TransferPrice>(Not(IdIs(IdOf(oTransfer))), Eq("FromId", oTransfer.FromId), Eq("ToId", oTransfer.ToId), Eq("BuySale", oTransfer.BuySale), Period("ValidBegin", "ValidEnd", oTransfer.ValidBegin, oTransfer.ValidEnd))
                 ? Fail("Aynı fiyat mevcut", BelteTix.Framework.ErrorType.AlreadyExists) : Ok();
         /// <summary>"block" when another vehicle job carries the group code on that date.</summary>
         public returnMessage CheckVehicleGroupCode(GroupCodeControlFilter control)
-            => Any<TourVehicle>(Not(IdIs((long)N(control, "RecId"))), Eq("GroupCode", S(control, "GroupCode")), Dates("TourDate", D(control, "TourDate"), D(control, "TourDate"))) ? Msg(0, "block") : Ok();
+            => Any<TourVehicle>(Not(IdIs((long)N(control, "RecId"))), Eq("GroupCode", S(control, "GroupCode")), VehicleOn(0, 0, D(control, "TourDate"), D(control, "TourDate"))) ? Msg(0, "block") : Ok();
         public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<VehicleDeposit>(IdIn(intList));
         public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
@@ -59,17 +59,23 @@ namespace BelteTix.WebApiClient
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer's guests; kType 1 only those who owe.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int onlyTransferId, int kType) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Where(c => kType == 0 || N(c, "Debt") > 0).Select(c => Copy<OTCustomer>(c)).ToList();
-        public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<TransferOperation>(IdIs(transferOperationId)).Select(t => (int)N(t, "OnlyTransferId")).Where(i => i > 0).ToList();
+        public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<TransferInfo>(IdIs(transferOperationId)).Select(t => t.OnlyTansfer ?? 0).Where(i => i > 0).ToList();
         /// <summary>The operator's next transfer voucher: its highest numeric voucher plus one.</summary>
         public string GetOnlyTransferLastVoucher(int operatorId) => (Rows<OnlyTransfer>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
-        public List<OnlyTransferInfo> GetOnlyTransfers(GetOnlyTransfersRequest r) => Rows<OnlyTransfer>(Opt("OperatorId", N(r, "OperatorId")), Like("Voucher", S(r, "Voucher")), Dates("ArrivalDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(t => Copy<OnlyTransferInfo>(t)).ToList();
+        /// <summary>The transfers of the request's operators, voucher and arrival, departure and record days.</summary>
+        public List<OnlyTransferInfo> GetOnlyTransfers(GetOnlyTransfersRequest r) => Rows<OnlyTransfer>(In("OperatorId", r.operatorIdList), r.voucherNo > 0 ? Eq("Voucher", r.voucherNo.ToString()) : x => true,
+            Dates("BeginDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("EndDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(t => Copy<OnlyTransferInfo>(t)).ToList();
         public OnlyTransfer GetOnlyTransferService1(int recId) => ById<OnlyTransfer>(recId);
         /// <summary>The vehicle jobs of the dates (a job id asks for that one); type 0 all, else that service type.</summary>
-        public List<TourVehicle> GetOperationVehicle(int recId, DateTime begin, DateTime end, byte type) => Rows<TourVehicle>(Opt("RecId", recId), Dates("TourDate", begin, end), Opt("ServiceType", type));
-        /// <summary>The people of the vehicle job counted per operator.</summary>
+        public List<TourVehicle> GetOperationVehicle(int recId, DateTime begin, DateTime end, byte type) => Rows<TourVehicle>(Opt("RecId", recId), VehicleOn(0, 0, begin, end), Opt("ServiceType", type));
+        /// <summary>The people of the vehicle job's transfer rows counted per operator (children all counted as paid).</summary>
         public List<OperationOperators> GetOperatorCountsByTVehicle(int tourVehicleId, int tourType)
-            => Rows<TransferOperation>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => N(t, "OperatorId")).Select(g => { var o = new OperationOperators(); Set(o, "OperatorId", g.Key); Set(o, "Pax", g.Sum(t => N(t, "Adult") + N(t, "Child") + N(t, "Baby"))); return o; }).ToList();
-        public List<Flight> GetOperatorFlights(FlightFilter f) => Rows<Flight>(Active(), Period("BeginDate", "EndDate", D(f, "BeginDate"), D(f, "EndDate"))).Where(x => N(f, "OperatorId") == 0 || N(x, "OperatorId") == 0 || N(x, "OperatorId") == N(f, "OperatorId")).ToList();
+            => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId ?? 0).Select(g => new OperationOperators
+            {
+                OperatorCode = ById<Operator>(g.Key)?.Code ?? g.First().OperatorCode, Adult = g.Sum(t => t.Adult), Chd = g.Sum(t => t.Child), PaidChd = g.Sum(t => t.Child), Baby = g.Sum(t => t.Baby),
+            }).ToList();
+        /// <summary>The flights of the filter's type that are not passive.</summary>
+        public List<Flight> GetOperatorFlights(FlightFilter f) => Rows<Flight>(Active(), Eq("FlightType", f.FlightType));
         public OnlyTransfer GetOperatorOnlyTransferByVoucher(string voucher, int operatorId) => Row<OnlyTransfer>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         /// <summary>The cost definitions of the vehicle type and tour valid on the date.</summary>
         public List<TourVehicleCostDef> GetTourVehiclCostDefAuto(TourVehicleAutoCostDefRequest r) => Rows<TourVehicleCostDef>(Opt("TourId", N(r, "TourId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TourDate"), D(r, "TourDate")));
@@ -89,37 +95,45 @@ namespace BelteTix.WebApiClient
             }
             return Ok(tourVehicleId);
         }
-        public List<TourVehicle> GetTourVehicleList(int vehicleId, int tourId, DateTime begin, DateTime end) => Rows<TourVehicle>(Opt("VehicleId", vehicleId), Opt("TourId", tourId), Dates("TourDate", begin, end));
-        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => Rows<TourVehicle>(Opt("SubRegionId", N(r, "SubRegionId")), Opt("RegionId", N(r, "RegionId")), Dates("TourDate", D(r, "BeginDate"), D(r, "EndDate")));
-        public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferOperation>(IdIs(transferOperationId)).SelectMany(t => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", N(t, "ReservationDetailId")))).Select(c => Copy<TransferCustomers>(c)).ToList();
-        public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferOperation>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => GetTransferCustomers((int)IdOf(t), kType)).ToList();
-        public List<TransferOperation> GetTransferOperationById(List<int> tourVehicleIds) => Rows<TransferOperation>(In("TourVehicleId", tourVehicleIds));
-        public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferOperation>(In("Voucher", vouchers));
+        public List<TourVehicle> GetTourVehicleList(int vehicleId, int tourId, DateTime begin, DateTime end) => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, 0, begin, end));
+        /// <summary>The vehicle jobs of the request's tour days and sub-region.</summary>
+        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => Rows<TourVehicle>(VehicleOn(0, r.SubRegion?.RecId ?? 0, Day(r.TourBegin), Day(r.TourEnd)));
+        /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
+        public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
+        public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
+        public List<TransferOperation> GetTransferOperationById(List<int> tourVehicleIds) => Rows<TransferInfo>(In("TourVehicleId", tourVehicleIds)).Select(t => Copy<TransferOperation>(t)).ToList();
+        /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
+        public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
         public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r) => Copy<TransferPriceInfo>(Row<TransferPrice>(Opt("FromRegionId", N(r, "FromRegionId")), Opt("ToRegionId", N(r, "ToRegionId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TransferDate"), D(r, "TransferDate"))) ?? new TransferPrice());
         /// <summary>The transfer rows of the voucher, each as a message carrying its id.</summary>
-        public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferOperation>(Eq("Voucher", voucher)).Select(t => Ok(IdOf(t), voucher)).ToList();
+        public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferInfo>(Where<TransferInfo>(t => Same(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher, voucher))).Select(t => Ok(IdOf(t), voucher)).ToList();
         /// <summary>The transfer day's tour date row (a transfer tour date is one per day); stored on first use.</summary>
         public TourDate GetTransferTourDate(DateTime date) => GetTourDateQuick(0, 0, date);
         public TourVehicle GetTransferVehicle(int recId) => ById<TourVehicle>(recId);
-        public List<TourVehicle> GetTransferVehicleListByIdList(List<int?> transferIds, List<DateTime> dates) => Rows<TransferOperation>(In("RecId", transferIds)).Select(t => ById<TourVehicle>((long)N(t, "TourVehicleId"))).Where(v => v != null).ToList();
+        public List<TourVehicle> GetTransferVehicleListByIdList(List<int?> transferIds, List<DateTime> dates) => Rows<TransferInfo>(In("RecId", transferIds)).Select(t => ById<TourVehicle>(t.TourVehicleId ?? 0)).Where(v => v != null).ToList();
         public List<TransportVehicle> GetTransportOperationList(DateTime begin, DateTime end, bool onlyOpen) => Rows<TransportVehicle>(Dates("TransportDate", begin, end)).Where(v => !onlyOpen || !(V(v, "Sms") is bool b && b)).ToList();
         public TransportVehicle GetTransportVehicle(int recId) => ById<TransportVehicle>(recId);
         public Vehicle GetVehicle(int recId) => ById<Vehicle>(recId);
         public List<VehicleCompany> GetVehicleCompanylist() => All<VehicleCompany>();
-        public List<VehicleCostReport> GetVehicleCostReport(VehicleCostFilter f) => Rows<TourVehicleCost>(Opt("VehicleId", N(f, "VehicleId")), Dates("CostDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(c => Copy<VehicleCostReport>(c)).ToList();
-        public List<TourVehicle> GetVehicleForGuideOperation(GuideOperationFilter f) => Rows<TourVehicle>(Dates("TourDate", D(f, "BeginDate"), D(f, "EndDate")), Opt("GuideId", N(f, "GuideId")));
+        /// <summary>The extra costs of the vehicle jobs of the filter's vehicles (all when none) and tour days.</summary>
+        public List<VehicleCostReport> GetVehicleCostReport(VehicleCostFilter f)
+        {
+            var jobs = Rows<TourVehicle>(In("VehicleId", f.Vehicles), VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate))).Select(v => v.RecId).ToList();
+            return Rows<TourVehicleCost>(In("TourVehicleId", jobs)).Select(c => Copy<VehicleCostReport>(c)).ToList();
+        }
+        public List<TourVehicle> GetVehicleForGuideOperation(GuideOperationFilter f) => Rows<TourVehicle>(VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate)), In("GuideId", f.Guides));
         public List<VehicleKilometer> GetVehicleKilometer(int vehicleId) => Rows<VehicleKilometer>(Eq("VehicleId", vehicleId));
         public List<Vehicle> GetVehiclelist() => All<Vehicle>();
         public List<VehicleType> GetVehicleTypelist() => All<VehicleType>();
         public returnMessage LockOperation(List<int> tourVehicleIds, bool lockIt, bool p3) { Edit<TourVehicle>(IdIn(tourVehicleIds), v => Set(v, "Lock", lockIt ? 1 : 0)); return Ok(); }
         public returnMessage RemoveHandingFeeForTransfer(int recId) => SetWhere<OnlyTransfer>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
-        public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferOperation>(IdIn(recIds), t => Set(t, "IsSend", 1)); return Ok(); }
+        public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
         /// <summary>Moves the chosen guests of a transfer row onto a new transfer row.</summary>
         public returnMessage SeperateLines(int transferId, List<int> customerIds, bool departure, int flightId)
         {
-            var t = ById<TransferOperation>(transferId);
+            var t = ById<TransferInfo>(transferId);
             if (t == null)
                 return Fail("Transfer bulunamadı");
             Entity.SetId(t, 0);
@@ -136,24 +150,25 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateFlight(Flight flight) => Put(flight);
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
-        /// <summary>Stores the flight's times and moves them onto its transfers.</summary>
+        /// <summary>Stores the flight and moves its code onto its transfers.</summary>
         public returnMessage UpdateFlightTime(Flight oFlight)
         {
-            Edit<TransferOperation>(Eq("FlightId", IdOf(oFlight)), t => Set(t, "FlightTime", V(oFlight, "FlightTime")));
+            Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), t => t.FlightCode = oFlight.FlightCode);
             return Put(oFlight);
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
-        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferOperation>(IdIs(recId), t => Set(t, "NoShow", noShow));
+        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
         public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r) => PutAll((V(r, "Customers") as IEnumerable<OnlyTransferCustomer>) ?? new List<OnlyTransferCustomer>());
         public returnMessage UpdateOperationVehicle(TourVehicle tv) => Put(tv);
-        /// <summary>Stores the text flight times and moves them onto the transfers of those flights and dates.</summary>
+        /// <summary>Stores the text flight times and moves each onto the transfer rows of its guest (DetailCustomerId) and flight date.</summary>
         public void UpdateTextFlightTimes(List<TextFlightTime> times)
         {
             PutAll(times ?? new List<TextFlightTime>());
             foreach (var t in times ?? new List<TextFlightTime>())
-                Edit<TransferOperation>(Eq("FlightCode", S(t, "FlightCode")), Dates("FlightDate", D(t, "FlightDate"), D(t, "FlightDate")), o => Set(o, "FlightTime", V(t, "FlightTime")));
+                Edit<TransferInfo>(Where<TransferInfo>(o => (o.CustomerDetail ?? new List<TransferCustomers>()).Any(c => c.CustomerId == t.DetailCustomerId)), Dates("FlightDate", t.FlightDate, t.FlightDate),
+                    o => { DateTime time; if (DateTime.TryParse(t.FlightTime, out time)) o.FlightTime = o.FlightDate.Date + time.TimeOfDay; });
         }
         public returnMessage UpdateTourVehicle(TourVehicle v) => Put(v);
         /// <summary>Stores the vehicle job and puts the other tickets and chosen vehicles' tickets on it.</summary>
@@ -165,14 +180,20 @@ namespace BelteTix.WebApiClient
             PutAll(others ?? new List<TourVehicleTicket>());
             return Ok(IdOf(saved));
         }
-        public returnMessage UpdateTransferInfo(TransferInfo t) => Put(Copy<TransferOperation>(t));
-        public returnMessage UpdateTransferInfoFlightDate(TransferInfo t) => SetWhere<TransferOperation>(IdIs(IdOf(t)), ("FlightDate", D(t, "FlightDate")), ("FlightId", V(t, "FlightId")));
-        public returnMessage UpdateTransferInfoMeetingTime(TransferInfo t) => SetWhere<TransferOperation>(IdIs(IdOf(t)), ("MeetingTime", V(t, "MeetingTime")));
-        /// <summary>Sets the meeting time of the vehicle job's transfers.</summary>
-        public returnMessage UpdateTransferMeetingTime(int tourVehicleId, string time, int changeType) { Edit<TransferOperation>(Eq("TourVehicleId", tourVehicleId), t => Set(t, "MeetingTime", time)); return Ok(tourVehicleId); }
+        public returnMessage UpdateTransferInfo(TransferInfo t) => Put(t);
+        public returnMessage UpdateTransferInfoFlightDate(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("FlightDate", t.FlightDate), ("FlightId", t.FlightId));
+        public returnMessage UpdateTransferInfoMeetingTime(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("MeetingTime", t.MeetingTime));
+        /// <summary>Sets the meeting time (a time of day) of the vehicle job's transfers, on each one's own day.</summary>
+        public returnMessage UpdateTransferMeetingTime(int tourVehicleId, string time, int changeType)
+        {
+            DateTime at;
+            if (DateTime.TryParse(time, out at)) Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = (t.MeetingTime.Year > 1900 ? t.MeetingTime : t.FlightDate).Date + at.TimeOfDay);
+            return Ok(tourVehicleId);
+        }
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
-        public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferOperation>(IdIn(recIds), t => Set(t, "TransferRemark", remark)); return Ok(); }
-        public returnMessage UpdateTransferRemarks(TransferOperationRemarkRequest r) => UpdateTransferRemark(V(r, "RecIds") as List<int>, S(r, "Remark"));
+        public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferInfo>(IdIn(recIds), t => t.TransferRemark = remark); return Ok(); }
+        /// <summary>Writes the request's transfer and vehicle remarks on its transfer rows.</summary>
+        public returnMessage UpdateTransferRemarks(TransferOperationRemarkRequest r) { Edit<TransferInfo>(In("RecId", r.RecIdList), t => { t.TransferRemark = r.TransferRemark ?? r.Remark; t.VehicleRemark = r.VehicleRemark ?? t.VehicleRemark; }); return Ok(); }
         public returnMessage UpdateTransportVehicle(TransportVehicle v) => Put(v);
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);
@@ -186,7 +207,7 @@ namespace BelteTix.WebApiClient
         {
             var saved = Save(vehicle);
             var ids = (list ?? new List<TransferInfo>()).Select(t => (int)IdOf(t)).ToList();
-            Edit<TransferOperation>(IdIn(ids), t => Set(t, "TourVehicleId", IdOf(saved)));
+            Edit<TransferInfo>(IdIn(ids), t => t.TourVehicleId = (int)IdOf(saved));
             return Ok(IdOf(saved));
         }
         /// <summary>Sends an SMS through the gateway the URL names: the message is kept in the gateway's outbox and the answer carries its number ("errno=0&..."), or an error when the number or account is missing.</summary>
@@ -197,15 +218,16 @@ namespace BelteTix.WebApiClient
             return "errno=0&message_id=" + IdOf(Save(new SmsMessage { Phone = phone.Trim(), Text = text, Account = user.Trim(), SentDate = DateTime.Now }));
         }
         public List<OperationControl> GetOperationControl(DateTime begin, DateTime end, int vehicleId, byte serviceType, int supplierId, string code, byte locked, byte invoiced, int guideId, int recId, int workplaceId, int regionId, int trRegionId, List<int> selectedServices)
-            => Rows<TourVehicle>(Dates("TourDate", begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(v => Copy<OperationControl>(v)).ToList();
+            => Rows<TourVehicle>(VehicleOn(0, 0, begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(v => Copy<OperationControl>(v)).ToList();
         public List<TransferInfo> GetTransferBook(DateTime date, DateTime beginTime, DateTime endTime, string subRegionIdsAdd, string subRegionIds, string airport, byte type)
-            => Rows<TransferOperation>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds))).Select(t => Copy<TransferInfo>(t)).ToList();
+            => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds)));
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
-            => Rows<TransferOperation>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
+            => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
         /// <summary>The transfer rows of the dates (and service type, vehicle job, row id where given).</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte serviceType, int tourVehicleId = 0, int p7 = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int subRegionId = 0, int regionId = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int p24 = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
-            => Rows<TransferOperation>(Dates("FlightDate", begin, end), Opt("ServiceType", serviceType), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("RegionId", regionId), In("OperatorId", IdsOf(operators))).Select(t => Copy<TransferInfo>(t)).ToList();
+            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Opt("ServiceType", serviceType), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)));
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
-            => Rows<TransferOperation>(Opt("RecId", recId), Dates("FlightDate", begin, end), Like("Voucher", voucher), Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).Select(t => Copy<TransferOperationDetailObject>(t)).ToList();
+            => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
+                Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).Select(t => Copy<TransferOperationDetailObject>(t)).ToList();
     }
 }
