@@ -17,36 +17,37 @@ namespace BelteTix.WebApiClient
         public returnMessage CheckContractAccType(int buyContractId, int saleContractId) => Ok((long)Rows<Contract>(In("RecId", new[] { buyContractId, saleContractId })).Select(c => N(c, "AccType")).DefaultIfEmpty(0).Max());
         public returnMessage CheckContractMinStay(ContractMinStayControl mintsPrm)
         {
-            var min = Rows<ContractMinStay>(Eq("ContractId", N(mintsPrm, "ContractId")), Period("BeginDate", "EndDate", D(mintsPrm, "CheckinDate"), D(mintsPrm, "CheckinDate"))).Select(m => N(m, "MinStay")).DefaultIfEmpty(0).Max();
-            return N(mintsPrm, "Night") < min ? Fail("Minimum stay " + min, 1) : Ok();
+            var min = Rows<ContractMinStay>(Eq("ContractId", mintsPrm.SaleContractId), Opt("HotelRoomTypeId", mintsPrm.HotelRoomType?.RecId ?? 0), Period("BeginDate", "EndDate", mintsPrm.CheckinDate, mintsPrm.CheckinDate)).Select(m => m.MinStay).DefaultIfEmpty(0).Max();
+            return mintsPrm.Night < min ? Fail("Minimum stay " + min, 1) : Ok();
         }
         /// <summary>ErrorType 3 when another contract of the hotel, side and operators overlaps the dates.</summary>
-        public returnMessage CheckContractState(CheckContractStateRequest crs) => CheckContractState((int)N(crs, "RecId"), (int)N(crs, "HotelId"), null, (int)N(crs, "BuySale"), V(crs, "OperatorIds") as List<int>, D(crs, "BeginDate") ?? DateTime.MinValue, D(crs, "EndDate") ?? DateTime.MinValue, (int)N(crs, "SeasonId"), (int)N(crs, "QuotaType"));
+        public returnMessage CheckContractState(CheckContractStateRequest crs) => CheckContractState(crs.recId, crs.hotelId, null, crs.buysale, crs.operatorList?.Select(o => Convert.ToInt32(o)).ToList(), crs.stayDateBegin, crs.stayDateEnd, crs.seassonId, crs.QuotaType);
         public returnMessage CheckContractState(int recId, int hotelId, List<int> boards, int buySale, List<int> ops, DateTime beginDate, DateTime endDate, int seasonId, int quotaType)
         {
-            var clash = Rows<Contract>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Active(), Period("BeginDate", "EndDate", beginDate, endDate))
+            var clash = Rows<Contract>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate))
                 .Where(c => ops == null || ops.Count == 0 || Rows<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", ops)).Any()).FirstOrDefault();
             return clash == null ? Ok() : Msg(3, "Çakışan kontrat: " + IdOf(clash), IdOf(clash));
         }
         /// <summary>ErrorType 3 when another packet of the hotel and side is equal in kind, operators and dates.</summary>
         public returnMessage CheckPacketState(int recId, int hotelId, int buySale, List<int> ops, FilterDateInfo sale, FilterDateInfo stay, FilterDateInfo checkIn, int packetType, int style, List<int> rooms, FilterDayInfo stayDays, double percent, double amount)
         {
-            var same = Rows<Packet>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Eq("PacketType", packetType), Active(),
+            var same = Rows<Packet>(Not(IdIs(recId)), Eq("HotelId", hotelId), Eq("BuySale", buySale), Eq("PacketType", packetType),
                 Period("SalesDateBegin", "SalesDateEnd", D(sale, "BeginDate"), D(sale, "EndDate")), Period("StayDateBegin", "StayDateEnd", D(stay, "BeginDate"), D(stay, "EndDate")))
-                .Where(p => N(p, "Percent") == (decimal)percent && N(p, "Amount") == (decimal)amount).FirstOrDefault(p => ops == null || ops.Count == 0 || Rows<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", ops)).Any());
+                .Where(p => (p.PacketPercent ?? 0) == percent && (p.Amount ?? 0) == amount).FirstOrDefault(p => ops == null || ops.Count == 0 || Rows<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", ops)).Any());
             return same == null ? Ok() : Msg(3, "Aynı paket mevcut: " + IdOf(same), IdOf(same));
         }
         public List<ContractQuotaControl> CheckResQuota(int contractId, int roomTypeId, DateTime checkIn, DateTime checkOut, int operatorId, int accommodationType) => QuotaControl(contractId, roomTypeId, checkIn, checkOut, operatorId);
         /// <summary>True when reservations in the stop sale's dates have not been sent to the hotel.</summary>
         public bool CheckStopSaleForReservation(CheckStopSaleForReservationRequest request)
             => Any<ReservationDetail>(Eq("HotelId", N(request, "HotelId")), Period("CheckinDate", "CheckOutDate", D(request, "BeginDate"), D(request, "EndDate")), Eq("HotelSend", 0));
-        public List<ResStopSale> CheckStopSalePeriod(CheckStopSaleRequest f) => StopSalesFor((int)N(f, "HotelId"), D(f, "BeginDate"), D(f, "EndDate"), (int)N(f, "OperatorId"), V(f, "Rooms") as List<int>, V(f, "Boards") as List<int>, (int)N(f, "StopType"));
+        public List<ResStopSale> CheckStopSalePeriod(CheckStopSaleRequest f) => (f.Hotels != null && f.Hotels.Count > 0 ? f.Hotels.Select(h => Convert.ToInt32(h)).ToList() : new List<int> { 0 })
+            .SelectMany(h => StopSalesFor(h, f.BeginDate, f.EndDate, f.OperatorId, f.RoomTypes?.Select(r => Convert.ToInt32(r)).ToList(), f.Boards?.Select(b => Convert.ToInt32(b)).ToList(), f.StopType)).ToList();
         /// <summary>How many other stop sales of the hotel clash with the dates, operators, rooms and boards.</summary>
         public int? CheckStopSaleState(int recId, int hotelId, DateTime beginDate, DateTime endDate, List<int> operatorList, List<int> roomKeys, int stopType, List<int> boardList)
-            => StopSalesFor(hotelId, beginDate, endDate, 0, roomKeys, boardList, stopType).Count(s => IdOf(s) != recId && (operatorList == null || operatorList.Count == 0 || Rows<StopSaleOperatorList>(Eq("ResStopSaleId", IdOf(s)), In("OperatorId", operatorList)).Any()));
+            => StopSalesFor(hotelId, beginDate, endDate, 0, roomKeys, boardList, stopType).Count(s => IdOf(s) != recId && (operatorList == null || operatorList.Count == 0 || (s.StopSaleOperatorLists ?? new List<StopSaleOperatorList>()).Any(o => operatorList.Contains(o.OperatorId ?? 0))));
         /// <summary>The packets of the hotel and side that a stay on these dates can use.</summary>
         public List<UsedPacketInfo> CheckUsedPacketList(int hotelId, int operatorId, int roomTypeId, int boardId, DateTime checkIn, DateTime checkOut, DateTime saleDate, int buySale, bool quota, int contractId)
-            => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Active(), Dates("SalesDateBegin", null, saleDate), Dates("SalesDateEnd", saleDate, null), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut)).Select(p => Copy<UsedPacketInfo>(p)).ToList();
+            => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Dates("SalesDateBegin", null, saleDate), Dates("SalesDateEnd", saleDate, null), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut)).Select(p => Copy<UsedPacketInfo>(p)).ToList();
         /// <summary>Stores a copy of the packet as a new packet (its rows copied with it).</summary>
         public returnMessage CopyPacket(Packet destPacket) => Ok(IdOf(Save(AsNew(destPacket))));
         /// <summary>The contract's room prices as hotel price rows.</summary>
@@ -61,15 +62,20 @@ namespace BelteTix.WebApiClient
         public returnMessage DelteContract(int recId) => Any<Packet>(Eq("ContractId", recId)) ? Fail("Kontrata bağlı paketler var") : Del<Contract>(recId);
         public bool ExistsContractPacket(int recId, int buySale) => Any<Packet>(Eq("ContractId", recId));
         public List<Packet> GeContractPacketList(int recId) => Rows<Packet>(Eq("ContractId", recId));
-        public string GerMarketRemark(int contractId) => string.Join(Environment.NewLine, Rows<ContractMarket>(Eq("ContractId", contractId)).Select(m => S(m, "Remark")).Where(s => s.Length > 0));
+        public string GerMarketRemark(int contractId) => string.Join(Environment.NewLine, Rows<ContractMarket>(Eq("ContractId", contractId)).Select(m => (m.Market ?? ById<Market>(m.MarketId ?? 0))?.Remark ?? "").Where(s => s.Length > 0));
         public AccommodationType GetAccommodationType(int recId) => ById<AccommodationType>(recId);
         public AccommodationType GetAccommodationTypeWithSpecialPrice(int recId) => ById<AccommodationType>(recId);
         public List<HotelRoomType> GetAllHotelRoomTypeList() => All<HotelRoomType>();
-        public List<ResStopSale> GetAllStopSaleByOperatorContractService(StopSaleRequest request) => Rows<ResStopSale>(Opt("OperatorId", N(request, "OperatorId")), Opt("HotelId", N(request, "HotelId")), Opt("ContractId", N(request, "ContractId")));
+        /// <summary>The stop sales of the request's operator, hotel, stop (check-in/out) and declare days.</summary>
+        public List<ResStopSale> GetAllStopSaleByOperatorContractService(StopSaleRequest request) => Rows<ResStopSale>(StopOfOperator(request.OperatorId), Opt("HotelId", request.HotelId), Dates("BeginDate", request.CheckinDateBegin, request.CheckinDateEnd),
+            Dates("EndDate", request.CheckOutDateBegin, request.CheckOutDateEnd), Dates("DeclareDate", request.RecordDateBegin, request.RecorDateEnd));
+        /// <summary>The stop sale closes for the operator: its operator list names it or names none (0 = any).</summary>
+        static Cond StopOfOperator(int operatorId) => operatorId <= 0 ? (Cond)(r => true) : r => { var ops = ((ResStopSale)r).StopSaleOperatorLists; return ops == null || ops.Count == 0 || ops.Any(o => o.OperatorId == operatorId); };
+        static List<int> StopOperators(ResStopSale s) => (s.StopSaleOperatorLists ?? new List<StopSaleOperatorList>()).Select(o => o.OperatorId ?? 0).Where(o => o > 0).ToList();
         public List<BoardCost> GetBoardCostList(int contractId) => Rows<BoardCost>(Eq("ContractId", contractId));
-        public Packet GetBoardPacketForContract(int contractId, int boardId) => Row<Packet>(Eq("ContractId", contractId), Opt("BoardId", boardId), Active());
+        public Packet GetBoardPacketForContract(int contractId, int boardId) => Row<Packet>(Eq("ContractId", contractId), Opt("BoardId", boardId));
         public List<int> GetBooardTypeFromContract(int hotelId) => Rows<Contract>(Eq("HotelId", hotelId)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
-        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => Rows<Contract>(Opt("HotelId", N(cRequest, "HotelId")), Opt("SeasonId", N(cRequest, "SeasonId"))).Select(c => Copy<XmlContract>(c)).ToList();
+        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => Rows<Contract>(Opt("SeasonId", cRequest.SeasonId)).Where(c => cRequest.OperatorId <= 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", cRequest.OperatorId))).Select(c => Copy<XmlContract>(c)).ToList();
         public Contract GetContract(int recId) => ById<Contract>(recId);
         public Contract GetContractBySourceId(int sourceId) => Row<Contract>(Eq("SourceId", sourceId));
         public List<ContractCancelOperator> GetContractCancelOperator(int contractId) => Rows<ContractCancelOperator>(Eq("ContractId", contractId));
@@ -100,7 +106,7 @@ namespace BelteTix.WebApiClient
         public Packet GetEbDiscount(int recId) => ById<Packet>(recId);
         public List<Feature> GetFeatureList() => All<Feature>();
         public List<PriceList> GetFlexibleHotelPrice(PriceRequest parameter) => HotelPrices(Copy<SearchHotelsRequest>(parameter));
-        public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(Opt("HotelId", N(r, "HotelId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate"))).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
+        public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(In("ContractId", r.Contracts), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
         public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate")));
         public List<Contract> GetGolfContract(GolfContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "CourseId")), Opt("OperatorId", N(r, "OperatorId")), Eq("IsGolf", 1));
         public List<Packet> GetGolfPackets() => Rows<Packet>(Eq("IsGolf", 1));
@@ -117,7 +123,7 @@ namespace BelteTix.WebApiClient
         public List<HotelCategory> GetHotelCategoryList() => All<HotelCategory>();
         /// <summary>The hotel's contracts of that side (1 sale, 0 buy) as id and remark; only active ones when asked; a market (0 = any).</summary>
         public List<ContractRemarkId> GetHotelContract(int hotelId, int buySale, bool activeOnly, int marketId)
-            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), activeOnly ? Active() : r => true).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
+            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
         public List<Hotel> GetHotellist() => All<Hotel>();
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
@@ -130,15 +136,16 @@ namespace BelteTix.WebApiClient
         public List<HotelRoomType> GetHotelRoomTypes(List<int> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
         public List<HotelRoomType> GetHotelRoomTypesWithoudRoom() => Rows<HotelRoomType>(Eq("HotelId", 0));
         public List<Hotel> GetHotelsWithRoom() => All<Hotel>().Where(h => Any<HotelRoomType>(Eq("HotelId", IdOf(h)))).ToList();
-        public List<ResStopSale> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Eq("Source", "HotelInformation"), Opt("HotelId", N(f, "HotelId")));
+        /// <summary>The stop sales imported from the hotels' sale information (SaleInformationId set).</summary>
+        public List<ResStopSale> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Where<ResStopSale>(s => s.SaleInformationId > 0), Opt("HotelId", f.HotelId ?? 0));
         /// <summary>The kick-back packet of the contract valid for the sale and check-in dates.</summary>
-        public Packet GetKBPacketByContractId(int contractId, DateTime saleDate, DateTime checkinDate) => Row<Packet>(Eq("ContractId", contractId), Eq("PacketType", KickBackPacket), Active(), Period("SalesDateBegin", "SalesDateEnd", saleDate, saleDate), Period("StayDateBegin", "StayDateEnd", checkinDate, checkinDate));
-        /// <summary>The operator's next stop-sale number: its highest stored number plus one.</summary>
-        public string GetLastStopNumberByOperator(int operatorId) => (Rows<ResStopSale>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "StopNumber"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
+        public Packet GetKBPacketByContractId(int contractId, DateTime saleDate, DateTime checkinDate) => Row<Packet>(Eq("ContractId", contractId), Eq("PacketType", KickBackPacket), Period("SalesDateBegin", "SalesDateEnd", saleDate, saleDate), Period("StayDateBegin", "StayDateEnd", checkinDate, checkinDate));
+        /// <summary>The operator's next stop-sale number: the number of its stored stop sales plus one.</summary>
+        public string GetLastStopNumberByOperator(int operatorId) => (Rows<ResStopSale>(Where<ResStopSale>(s => StopOperators(s).Contains(operatorId))).Count + 1).ToString();
         public List<MainClass> GetMainClasses(MainClassFilter f) => Rows<MainClass>(Opt("ClassType", N(f, "ClassType")));
         public List<Packet> GetMainPacketElements(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
         public List<int> GetMainPacketItems(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId)).Select(p => (int)IdOf(p)).ToList();
-        public List<BuyPacketInfo> GetMainPackets(List<int> hotelIds, List<int> operatorIds, int currencyId, int seasonId, int buySale) => Rows<Packet>(Eq("IsMain", 1), In("HotelId", hotelIds), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Eq("BuySale", buySale)).Select(p => Copy<BuyPacketInfo>(p)).ToList();
+        public List<BuyPacketInfo> GetMainPackets(List<int> hotelIds, List<int> operatorIds, int currencyId, int seasonId, int buySale) => Rows<Packet>(Where<Packet>(p => p.IsManinPacket == true), In("HotelId", hotelIds), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Eq("BuySale", buySale)).Select(p => Copy<BuyPacketInfo>(p)).ToList();
         /// <summary>The agency codes of the operators, joined in Message.</summary>
         public returnMessage GetNucleusAgencyCodes() => Ok(0, string.Join(",", All<Operator>().Select(o => S(o, "AgencyCode")).Where(s => s.Length > 0)));
         public Operator GetOperator(int recId) => ById<Operator>(recId);
@@ -157,9 +164,9 @@ namespace BelteTix.WebApiClient
         public Packet GetPacketBySourceId(int sourceId) => Row<Packet>(Eq("SourceId", sourceId));
         public List<PacketsCombination> GetPacketCombinations(int packetId) => Rows<PacketsCombination>(Eq("PacketId", packetId));
         /// <summary>The contract of the hotel, side and season that the packet request names, valid on its date.</summary>
-        public Contract GetPacketContract(PacketContractRequest r) => Row<Contract>(Eq("HotelId", N(r, "HotelId")), Opt("BuySale", N(r, "BuySale")), Opt("SeasonId", N(r, "SeasonId")), Period("BeginDate", "EndDate", D(r, "Date"), D(r, "Date")));
+        public Contract GetPacketContract(PacketContractRequest r) => Row<Contract>(Eq("HotelId", r.HotelId), Opt("CurrencyId", r.CurrencyId), Period("BeginDate", "EndDate", r.BeginStayDate, r.EndStayDate));
         public List<Packet> GetPacketForMainPacket(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
-        public List<int> GetPacketIdListForImportCombination(int packetId) => Rows<PacketsCombination>(Eq("PacketId", packetId)).Select(c => (int)N(c, "CombinePacketId")).ToList();
+        public List<int> GetPacketIdListForImportCombination(int packetId) => (ById<Packet>(packetId)?.PacketsCombinations ?? new List<PacketsCombination>()).Select(c => c.OtherPacketId ?? 0).ToList();
         public List<Combination> GetPacketInfoForPriceList(List<int> packetIds) => Rows<Packet>(IdIn(packetIds)).Select(p => Copy<Combination>(p)).ToList();
         public List<BuyPacketInfo> GetPacketList(PacketRequest r) => Rows<Packet>(Opt("HotelId", N(r, "HotelId")), Opt("ContractId", N(r, "ContractId")), Opt("SeasonId", N(r, "SeasonId"))).Select(p => Copy<BuyPacketInfo>(p)).ToList();
         public List<PacketMarket> GetPacketMarkets(int packetId) => Rows<PacketMarket>(Eq("PacketId", packetId));
@@ -176,12 +183,12 @@ namespace BelteTix.WebApiClient
         public Packet GetSpo(int recId) => ById<Packet>(recId);
         public PacketAccommodationType GetSpoAccommodationType(int recId) => ById<PacketAccommodationType>(recId);
         public ResStopSale GetStopSale(int recId) => ById<ResStopSale>(recId);
-        public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(In("OperatorId", operatorIds), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end)).Select(s => Copy<StopSaleByDate>(s)).ToList();
+        public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(Where<ResStopSale>(s => operatorIds == null || operatorIds.Count == 0 || StopOperators(s).Count == 0 || StopOperators(s).Any(operatorIds.Contains)), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end)).Select(s => Copy<StopSaleByDate>(s)).ToList();
         public ResStopSale GetStopSaleBySourceId(int sourceId) => Row<ResStopSale>(Eq("SourceId", sourceId));
         public List<StopSaleInfo> GetStopSaleListContract(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Select(s => Copy<StopSaleInfo>(s)).ToList();
         public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(s => Copy<StopSaleInfo>(s)).ToList();
-        public List<int> GetStopSaleOperatorByToday(DateTime date) => Rows<ResStopSale>(Dates("RecordDate", date, date)).Select(s => (int)N(s, "OperatorId")).Distinct().ToList();
-        public List<ResStopSale> GetStopSaleTodayByOperator(StopSaleRequest r) => Rows<ResStopSale>(Opt("OperatorId", N(r, "OperatorId")), Dates("RecordDate", DateTime.Today, DateTime.Today));
+        public List<int> GetStopSaleOperatorByToday(DateTime date) => Rows<ResStopSale>(Dates("DeclareDate", date, date)).SelectMany(StopOperators).Distinct().ToList();
+        public List<ResStopSale> GetStopSaleTodayByOperator(StopSaleRequest r) => Rows<ResStopSale>(StopOfOperator(r.OperatorId), Dates("DeclareDate", DateTime.Today, DateTime.Today));
         /// <summary>The requests for more rooms of the operator's hotel over the quota days asked; only the waiting ones when asked.</summary>
         public List<TempQuota> GetTempQuotaList(TempQuotaRequest r) => QuotaRequests(r.QuotaDateBegin.Year > 1900 ? r.QuotaDateBegin : DateTime.Today, r.QuotaDateEnd.Year > 1900 ? r.QuotaDateEnd : DateTime.Today, r.OperatorId, r.HotelId).Where(q => !r.OnlyWaiting || !q.Confirmed).ToList();
         public List<string> GetTuiOperators() => Rows<Operator>(Like("Name", "TUI")).Select(o => S(o, "Code")).ToList();
@@ -200,7 +207,7 @@ namespace BelteTix.WebApiClient
             return Put(order);
         }
         /// <summary>The release days of the contract room for the stay (the largest that applies).</summary>
-        public int ReleaseAny(DateTime checkIn, DateTime checkOut, int roomTypeId, int contractId) => (int)Rows<ContractRelease>(Eq("ContractId", contractId), Period("BeginDate", "EndDate", checkIn, checkOut)).Select(r => N(r, "ReleaseDay")).DefaultIfEmpty(0).Max();
+        public int ReleaseAny(DateTime checkIn, DateTime checkOut, int roomTypeId, int contractId) => (int)Rows<ContractRelease>(Eq("ContractId", contractId), Period("BeginDate", "EndDate", checkIn, checkOut)).Select(r => (int)(r.DayNumber ?? 0)).DefaultIfEmpty(0).Max();
         /// <summary>The hotel's room type of a general room type; a new one is stored when the hotel has none yet.</summary>
         public HotelRoomType ReturnHotelRoomType(int roomTypeId, int hotelId)
         {
@@ -256,21 +263,18 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
         public returnMessage UpdatePacket(Packet packet) => Put(packet);
         public void UpdatePacketAsync(Packet packet, Action<returnMessage> callback) => Async(() => UpdatePacket(packet), callback);
-        /// <summary>Stores the packet's combinations with the other packets.</summary>
+        /// <summary>Replaces the packet's combinations (PacketsCombinations) with the other packets.</summary>
         public returnMessage UpdatePacketCombinationForImport(int packetId, List<int> packetIds)
-        {
-            Remove<PacketsCombination>(r => N(r, "PacketId") == packetId);
-            return PutAll((packetIds ?? new List<int>()).Select(id => { var c = new PacketsCombination(); Set(c, "PacketId", packetId); Set(c, "CombinePacketId", id); return c; }));
-        }
+            => Edit<Packet>(IdIs(packetId), p => p.PacketsCombinations = (packetIds ?? new List<int>()).Select(id => new PacketsCombination { OtherPacketId = id }).ToList()).Count > 0 ? Ok(packetId) : Fail("Paket bulunamadı", 1);
         public void UpdatePacketLogUser(int packetId) => Edit<Packet>(IdIs(packetId), p => { Set(p, "UpdateUser", UserName); Set(p, "UpdateDate", DateTime.Now); });
-        public void UpdatePacketMailStatus(List<int> packetIds) => Edit<Packet>(IdIn(packetIds), p => Set(p, "MailSend", 1));
+        public void UpdatePacketMailStatus(List<int> packetIds) => Edit<Packet>(IdIn(packetIds), p => p.SendSpoMail = true);
         /// <summary>Gives the packet the contract's operators.</summary>
         public returnMessage UpdatePacketOperatorFromContract(int contractId, int packetId)
         {
             Remove<PacketOperatorList>(r => N(r, "PacketId") == packetId);
             return PutAll(Rows<ContractOperatorList>(Eq("ContractId", contractId)).Select(o => { var p = new PacketOperatorList(); Set(p, "PacketId", packetId); Set(p, "OperatorId", N(o, "OperatorId")); return p; }));
         }
-        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIs((long)N(pv, "PacketId")), ("SalesDateEnd", D(pv, "ValidDate")));
+        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIn(pv.PacketIds), ("SalesDateEnd", pv.ValidDate));
         public returnMessage UpdateQuotaBlokade(List<QuotaOpenSaleObject> rows) => PutAll(rows);
         public returnMessage UpdateQuotaOpenSale(List<QuotaOpenSaleObject> rows) => PutAll(rows);
         public returnMessage updateSpoAccommodationType(PacketAccommodationType nw) => Put(nw);
@@ -285,7 +289,29 @@ namespace BelteTix.WebApiClient
         /// <summary>Closes the salable rooms of the hotel's operator and rooms from the dates on.</summary>
         public void UpdateStopSaleSalableRoomAfterStop(DateTime begin, DateTime end, int hotelId, int operatorId, List<int> roomTypeIds)
             => Edit<StopSaleSalableRoom>(Eq("HotelId", hotelId), Opt("OperatorId", operatorId), In("RoomTypeId", roomTypeIds), Dates("SoldDate", begin, end), r => r.SalableRoom = 0);
-        public List<ContractAnalyseBasePrice> GetContractAnalyseBasePrices(ContractAnalyseDataFilter f) => Rows<ContractRoomPrice>(Opt("ContractId", N(f, "ContractId")), Opt("HotelRoomTypeId", N(f, "RoomTypeId")), Opt("BoardId", N(f, "BoardId"))).Select(p => Copy<ContractAnalyseBasePrice>(p)).ToList();
+        /// <summary>The contract's base price rows of the filter's room, pax and days (the buy contract, or the sale one when BuySale is 1): per day the period's base price, the accommodation's multiplier and value, the price stored for them (RP) and the contract's rounding.</summary>
+        public List<ContractAnalyseBasePrice> GetContractAnalyseBasePrices(ContractAnalyseDataFilter f)
+        {
+            var c = ById<Contract>(f.BuySale == 1 ? f.SaleContractId : f.BuyContractId);
+            var rows = new List<ContractAnalyseBasePrice>();
+            if (c == null) return rows;
+            var board = Rows<BoardCost>(Eq("ContractId", c.RecId)).Where(b => f.BoardId <= 0 || b.BoardId == f.BoardId).OrderByDescending(b => b.MainBoard).FirstOrDefault();
+            foreach (var room in Rows<ContractRoomType>(Eq("ContractId", c.RecId), Opt("HotelRoomTypeId", f.RoomTypeId)))
+                foreach (var acc in (room.AccommodationTypes ?? new List<AccommodationType>()).Where(a => (f.Adult <= 0 || a.Adult == f.Adult) && (a.Child ?? 0) == f.Child))
+                    for (var day = f.BeginDate.Date; day <= f.EndDate.Date; day = day.AddDays(1))
+                    {
+                        var d = day;
+                        var period = (room.ContractPeriods ?? new List<ContractPeriod>()).FirstOrDefault(x => In(d, x.BeginDate, x.EndDate));
+                        if (period == null) continue;
+                        var stored = (acc.ContractRoomPrices ?? new List<ContractRoomPrice>()).FirstOrDefault(x => x.ContractPeriodId == period.RecId);
+                        rows.Add(new ContractAnalyseBasePrice
+                        {
+                            Date = d, BasicRoomPrice = period.BasicRoomPrice ?? 0, Multiplier = acc.Multiplier ?? 0, Value = acc.Value, RoomPriceRP = stored?.RoomPrice ?? 0, ValueRP = stored?.Value,
+                            RoundType = c.RoundType, BoardId = board?.BoardId ?? f.BoardId, MainBoard = board?.MainBoard ?? false, CurrencyId = c.CurrencyId ?? 0,
+                        });
+                    }
+            return rows;
+        }
         /// <summary>The contract's rooms' quotas, sold rooms and reservations for the filter's dates.</summary>
         public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f)
         {
@@ -295,10 +321,12 @@ namespace BelteTix.WebApiClient
             return data;
         }
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
-        /// <summary>The contract's room prices for the request's room, board and dates, by date.</summary>
-        public List<ContractRoomPrice> GetContractBasePrices(ContractPriceRequest r) => Rows<ContractRoomPrice>(Opt("ContractId", N(r, "ContractId")), Opt("HotelRoomTypeId", N(r, "RoomTypeId")), Opt("BoardId", N(r, "BoardId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate"))).OrderBy(p => D(p, "BeginDate")).ToList();
+        /// <summary>The contract's stored room prices of the request's room type whose period meets the request's dates, by period start.</summary>
+        public List<ContractRoomPrice> GetContractBasePrices(ContractPriceRequest r) => Rows<ContractRoomType>(Eq("ContractId", r.ContractId), Opt("HotelRoomTypeId", r.HotelRoomTypeId))
+            .SelectMany(room => (room.ContractPeriods ?? new List<ContractPeriod>()).Where(p => Overlaps(p.BeginDate, p.EndDate, Day(r.BeginDate), Day(r.EndDate))).OrderBy(p => p.BeginDate)
+                .SelectMany(p => (room.AccommodationTypes ?? new List<AccommodationType>()).SelectMany(a => a.ContractRoomPrices ?? new List<ContractRoomPrice>()).Where(x => x.ContractPeriodId == p.RecId))).ToList();
         /// <summary>The contract's child age rule (how ages are counted).</summary>
-        public int? GetContractCalcAge(int contractId) { var c = ById<Contract>(contractId); return c == null ? (int?)null : (int)N(c, "CalcAge"); }
+        public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
         public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
             => Rows<Contract>(In("HotelId", hotel), Opt("SeasonId", season), Opt("CurrencyId", currency_id), Eq("BuySale", buysale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", begRecord, finRecord)).Select(c => Copy<SpoExcelObject>(c)).ToList();
@@ -307,13 +335,13 @@ namespace BelteTix.WebApiClient
         public List<ContractExcelRep> GetContractExcelRep(int hotelId, List<int> operatorIds, int buySale) => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Select(c => Copy<ContractExcelRep>(c)).ToList();
         /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
-            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Active()).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
+            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId)).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
         /// <summary>The contracts of the side (1 buy, 0 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
         public List<int> GetContractId(int buy, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
         {
             var cross = ById<CrossHotelOperator>(crossHotelId);
             var hotelId = cross == null ? crossHotelId : (int)N(cross, "HotelId");
-            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buy == 1 ? 0 : 1), Active(), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
+            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buy == 1 ? 0 : 1), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
                 .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
         }
         /// <summary>For each hotel, the contract of the side and operators valid in the dates, as id (RecId) and hotel (Message).</summary>
@@ -321,7 +349,7 @@ namespace BelteTix.WebApiClient
             => Rows<Contract>(In("HotelId", hotelIds), Eq("BuySale", buySale), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Period("BeginDate", "EndDate", beginDate, endDate)).Select(c => Ok(IdOf(c), S(c, "HotelId"))).ToList();
         /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark.</summary>
         public List<ContractRemarkId> GetContractInfo(DateTime beginDate, DateTime endDate, short buySale, int operatorId, int hotelId, DateTime saleDate, byte quotaType)
-            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Active(), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf).Select(c => Copy<ContractRemarkId>(c)).ToList();
+            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
             => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();
         public List<ForeCastInfo> GetForeCasts(DateTime begin, DateTime end, int hotelGroupId, int hotelId, List<int> forms, int subRegionId, int mainRegionId, int seasonId)
@@ -333,16 +361,14 @@ namespace BelteTix.WebApiClient
         {
             var amount = (decimal)localAmount;
             foreach (var p in Rows<Packet>(IdIn(packetIds)))
-                amount -= amount * N(p, "Percent") / 100m;
+                amount -= amount * (decimal)(p.PacketPercent ?? 0) / 100m;
             amount -= amount * discountPercent / 100m;
-            var row = new PriceList();
-            Set(row, "Amount", amount);
-            return row;
+            return new PriceList { Price = (double)amount, TotalPrice = amount };
         }
         public List<SpoExcelObject> GetSpoExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime recBegin, DateTime recEnd, List<int> status, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
             => Rows<Packet>(In("HotelId", hotelIds), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Eq("BuySale", buySale), In("RecId", spoIds), Period("StayDateBegin", "StayDateEnd", beginDate, endDate), Dates("RecordDate", recBegin, recEnd)).Select(p => Copy<SpoExcelObject>(p)).ToList();
         public List<int> GetStopSaleOperators(int hotelId, DateTime recordBegin, DateTime recordEnd, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int operatorId, int marketId, int groupId, int p11, int p12, int p13, DateTime begin, DateTime end)
-            => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("RecordDate", recordBegin, recordEnd), Opt("OperatorId", operatorId)).Select(s => (int)N(s, "OperatorId")).Distinct().ToList();
+            => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("DeclareDate", recordBegin, recordEnd), StopOfOperator(operatorId)).SelectMany(StopOperators).Distinct().ToList();
         /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts.</summary>
         public List<PriceList> SearchHotels(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, double adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int reservationDetailId, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> flags, List<int> packetIds, int contractId2, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27 = false, int p28 = 0, bool p29 = false, bool p30 = false, bool p31 = false, int agencyId = 0, int userId = 0, int p34 = 0, List<int> p35 = null, bool p36 = false, List<int> p37 = null, List<int> p38 = null, bool p39 = false, int p40 = 0, int p41 = 0, string packetCode = null, string spoCode = null, bool p44 = false, int p45 = 0, int p46 = 0, List<int> marketIds = null, int p48 = 0, bool p49 = false, bool p50 = false, bool p51 = false, bool p52 = false, bool p53 = false, object tPanel = null)
             => StayPrices(hotelId, contractId, roomTypeId, boardId, adult, child, checkIn, checkOut, buySale, operatorId);

@@ -3,6 +3,7 @@ namespace BelteTix.Data
 {
     public class ContractOperatorDif : StateObject
     {
+        public int ContractId { get; set; }
         public int? OperatorId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
