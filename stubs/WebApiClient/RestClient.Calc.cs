@@ -24,7 +24,7 @@ namespace BelteTix.WebApiClient
         int CrossRoomTypeToHotelRoomType(int crossRoomTypeId)
         {
             var cross = ById<CrossRoomType>(crossRoomTypeId);
-            return cross == null ? crossRoomTypeId : (int)N(cross, "HotelRoomTypeId");
+            return cross == null ? crossRoomTypeId : cross.HotelRoomTypeRecId;
         }
 
         /// <summary>The contract's accommodation types of the room for the pax (adults and children).</summary>
@@ -288,19 +288,14 @@ namespace BelteTix.WebApiClient
             {
                 if (Any<CollectPayment>(Eq("TicketId", id)))
                     holds.Add(Hold(id, "Tahsil edilmiş"));
-                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => Any<ChargeInvoice>(Eq("TicketChargeId", IdOf(c)))))
+                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => Any<ChargeInvoice>(Where<ChargeInvoice>(i => i.TicketCharge?.RecId == c.RecId))))
                     holds.Add(Hold(id, "Faturalanmış masraf"));
             }
             return holds;
         }
 
-        static CanDeletedInfo Hold(decimal recId, string why)
-        {
-            var h = new CanDeletedInfo();
-            Set(h, "RecId", recId);
-            Set(h, "Description", why);
-            return h;
-        }
+        /// <summary>What holds a record, as the screens list it (TableName).</summary>
+        static CanDeletedInfo Hold(decimal recId, string why) => new CanDeletedInfo { TableName = why };
 
         /// <summary>The first (0) or last (1) tour date among the tickets.</summary>
         DateTime TicketDateEdge(int which, IEnumerable<decimal> ticketIds)
@@ -448,7 +443,7 @@ namespace BelteTix.WebApiClient
         static List<TableInfo> ModelInfo(string tableName)
         {
             var t = typeof(User).Assembly.GetTypes().FirstOrDefault(x => string.Equals(x.Name, tableName, StringComparison.OrdinalIgnoreCase));
-            return t == null ? new List<TableInfo>() : t.GetProperties().Select(p => { var i = new TableInfo(); Set(i, "ColumnName", p.Name); Set(i, "DataType", (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name); return i; }).ToList();
+            return t == null ? new List<TableInfo>() : t.GetProperties().Select(p => { var i = new TableInfo(); Set(i, "FieldName", p.Name); Set(i, "DataType", (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name); return i; }).ToList();
         }
 
         /// <summary>ErrorType 1 when rows of another kind point at the record: a property named after the form's record ("HotelId" for Hotels).</summary>
@@ -470,10 +465,8 @@ namespace BelteTix.WebApiClient
         {
             var folder = Path.Combine(Db.Folder, "images");
             Directory.CreateDirectory(folder);
-            var name = Path.GetFileName(S(ob, "FileName"));
-            if (name.Length == 0)
-                name = Guid.NewGuid().ToString("N") + ".jpg";
-            var data = V(ob, "Data") as byte[] ?? new byte[0];
+            var name = ob.HotelId + "_" + (ob.SizeName ?? "") + "_" + Guid.NewGuid().ToString("N") + ".jpg";
+            var data = ob.Resim ?? new byte[0];
             var path = Path.Combine(folder, name);
             File.WriteAllBytes(path, data);
             return Ok(0, path);

@@ -162,7 +162,7 @@ namespace BelteTix.WebApiClient
         public Packet GetOtherDiscount(int recId) => ById<Packet>(recId);
         public Packet GetPacket(int recId) => ById<Packet>(recId);
         public Packet GetPacketBySourceId(int sourceId) => Row<Packet>(Eq("SourceId", sourceId));
-        public List<PacketsCombination> GetPacketCombinations(int packetId) => Rows<PacketsCombination>(Eq("PacketId", packetId));
+        public List<PacketsCombination> GetPacketCombinations(int packetId) => ById<Packet>(packetId)?.PacketsCombinations ?? new List<PacketsCombination>();
         /// <summary>The contract of the hotel, side and season that the packet request names, valid on its date.</summary>
         public Contract GetPacketContract(PacketContractRequest r) => Row<Contract>(Eq("HotelId", r.HotelId), Opt("CurrencyId", r.CurrencyId), Period("BeginDate", "EndDate", r.BeginStayDate, r.EndStayDate));
         public List<Packet> GetPacketForMainPacket(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));

@@ -18,7 +18,7 @@ namespace BelteTix.WebApiClient
         /// <summary>Removes temporary reservations that repeat an earlier one's voucher and operator.</summary>
         public returnMessage ClearDublicateTempReservation()
         {
-            var repeats = All<TempReservation>().GroupBy(t => S(t, "Voucher") + "|" + N(t, "OperatorId")).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
+            var repeats = All<TempReservation>().GroupBy(t => t.Voucher + "|" + t.Operator).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
             return DelWhere<TempReservation>(r => repeats.Contains(IdOf(r)));
         }
         public returnMessage ClearReservationLockUser() => SetWhere<Reservation>(Eq("LockUser", UserName), ("LockUser", null));

@@ -80,14 +80,15 @@ namespace BelteTix.WebApiClient
         public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => Rows<Ticket>(Eq("Serial", S(oTicket, "Serial")), Eq("TicketNo", N(oTicket, "TicketNo")), Eq("Cancel", 0)).Select(t => S(t, "TicketNo")).ToList();
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
         public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
-        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<ChargeInvoice>(Eq("TicketChargeId", chargeId));
+        /// <summary>The invoices of the ticket charge (an invoice row carries its charge).</summary>
+        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => i.TicketCharge?.RecId == chargeId));
         public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));
         public List<CommFilterPacket> GetCommFilterPacketList() => All<CommFilterPacket>();
         public Commission GetCommission(int recId) => ById<Commission>(recId);
         public List<Commission> GetCommissionlist() => All<Commission>();
         /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
         public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
-        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<ChargeInvoice>(In("TicketChargeId", ticketChargeIds)).Select(i => Hold(N(i, "TicketChargeId"), "Faturalanmış masraf")).ToList();
+        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => ticketChargeIds != null && ticketChargeIds.Contains(i.TicketCharge?.RecId ?? 0))).Select(i => Hold(i.TicketCharge.RecId, "Faturalanmış masraf")).ToList();
         public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => N(c, "Amount") > 0))).Select(s => S(s, "ShopName")).ToList();
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
         public List<GroupCard> GetGroupCardlist() => All<GroupCard>();
@@ -132,7 +133,7 @@ namespace BelteTix.WebApiClient
         public TicketCharge GetTicketChargeByTourChargeId(int tourChargeId) => Row<TicketCharge>(Eq("TourChargeId", tourChargeId));
         public TicketCommission GetTicketCommission(int recId) => ById<TicketCommission>(recId);
         public List<TicketCustomer> GetTicketCustomer(List<int?> ticketIds) => Rows<TicketCustomer>(In("TicketId", ticketIds));
-        public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("TicketOwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
+        public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("OwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
         public List<Ticket> GetTicketlist(int tourDateId) => Rows<Ticket>(Eq("TourDateId", tourDateId));
         public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
             => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId));
@@ -287,7 +288,7 @@ namespace BelteTix.WebApiClient
         public List<TourGuideSell> GetSellingTourReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int currencyId, string country, string city, string region, int tourGroup, int regionGroup, int operatorGroup, int hotelGroup, int cancels, int seller, int chief, object p20)
             => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
         public List<ShopCalcControl> GetShopCalcControlList(int tourId, int shopId, int regionId, DateTime checkinBegin, DateTime checkinEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int tGId, DateTime sellBegin, DateTime sellEnd, int operatorGroup, DateTime p18, DateTime p19, string camp, int tourType, int p22)
-            => Rows<ShopCalcControl>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("GuideId", guideId), Opt("OperatorId", operatorId), Opt("HotelId", hotelId));
+            => Rows<ShopCalcControl>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), Opt("OperatorId", operatorId), hotelId > 0 ? Where<ShopCalcControl>(x => x.Hotel?.RecId == hotelId) : r => true);
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("GuideId", guideId), Opt("OperatorId", operatorId), Opt("HotelId", hotelId));
         public List<StoreShopRep> GetStoreShopRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25)
