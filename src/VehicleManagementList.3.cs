@@ -21,7 +21,7 @@ using BelteTix.WebApiClient;
 using BelteTix.Integrations;
 using Renlator.Library;
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleManagementList : XtraForm
     {

@@ -12,7 +12,7 @@ using BelteTix.Integrations;
 using System.Globalization;
 using System.Linq;
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleManagementList : DevExpress.XtraEditors.XtraForm
     {

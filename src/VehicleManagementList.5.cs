@@ -16,7 +16,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleManagementList : DevExpress.XtraEditors.XtraForm
     {

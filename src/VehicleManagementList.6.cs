@@ -1,4 +1,4 @@
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleManagementList : DevExpress.XtraEditors.XtraForm
     {

@@ -15,7 +15,7 @@ using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleManagementList : DevExpress.XtraEditors.XtraForm
     {

@@ -17,7 +17,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleOperation : DevExpress.XtraEditors.XtraForm
     {

@@ -6,7 +6,7 @@ using BelteTix.Data;
 using BelteTix.WebApiClient;
 using System.Collections.Generic;
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleOperation : DevExpress.XtraEditors.XtraForm
     {

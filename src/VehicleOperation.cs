@@ -18,11 +18,11 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using static BelteTix.VehicleOperation;
+using static BelteTix.VehicleOperation.VehicleOperation;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
 
-namespace BelteTix
+namespace BelteTix.VehicleOperation
 {
     public partial class VehicleOperation : DevExpress.XtraEditors.XtraForm
     {
