@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using BelteTix.Data;
+using BelteTix.Tickets;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,8 +5,8 @@ namespace BelteTix.Data
 {
     public class FlightDay : StateObject
     {
-        public DateTime ArrivalTime { get; set; }
-        public DateTime DepartureTime { get; set; }
+        public DateTime? ArrivalTime { get; set; }
+        public DateTime? DepartureTime { get; set; }
         public List<FlightCapacity> FlightCapacities { get; set; }
         public DateTime? FlightDate { get; set; }
         public int FlightId { get; set; }
