@@ -156,7 +156,7 @@ namespace BelteTix
                     }
                     if ((OpenedForm.GetType() == typeof(TourOperation2)))
                     {
-                        a = ((TourOperation2)Application.OpenForms["TourOperation"]).replaceVehicleControl(oTourVehicle);
+                        a = ((TourOperation2)OpenedForm).replaceVehicleControl(oTourVehicle);
                         
                     }
                     if (a.ErrorType != 0)

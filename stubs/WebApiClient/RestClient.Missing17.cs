@@ -870,7 +870,7 @@ namespace BelteTix.WebApiClient
                     int capacity = vehicle?.Capacity ?? 0;
                     return new VehicleOccupancyRow
                     {
-                        Date = v.BeginDate, Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
+                        Date = v.BeginDate.GetValueOrDefault(), Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
                         Capacity = capacity, Pax = pax, Empty = capacity - pax, Occupancy = RptPercent(pax, capacity),
                     };
                 }).ToList();
@@ -926,7 +926,7 @@ namespace BelteTix.WebApiClient
             return All<TourVehicle>().Where(v => In(v.BeginDate, begin, end))
                 .Select(v => new UetdsControlRow
                 {
-                    TourVehicleId = v.RecId, BeginDate = v.BeginDate, Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
+                    TourVehicleId = v.RecId, BeginDate = v.BeginDate.GetValueOrDefault(), Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
                     Plate = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var y) ? y.Plate : "", Driver = RptName(drivers, v.DriverId), GuideName = RptName(guides, v.GuideId),
                     Pax = (v.Adult ?? 0) + (v.Child ?? 0) + (v.Baby ?? 0), Notified = v.UETDSActive, DontSend = v.UETDSDontSend == true,
                     State = v.UETDSActive ? "Bildirildi" : v.UETDSDontSend == true ? "Gönderilmeyecek" : "Bekliyor",

@@ -7,7 +7,7 @@ namespace BelteTix.Data
     {
         public int? Adult { get => adult_; set => Set(ref adult_, value); }
         public int? Baby { get => baby_; set => Set(ref baby_, value); }
-        public DateTime BeginDate { get => beginDate_; set => Set(ref beginDate_, value); }
+        public DateTime? BeginDate { get => beginDate_; set => Set(ref beginDate_, value); }
         public int BreakPoint { get => breakPoint_; set => Set(ref breakPoint_, value); }
         public int? Child { get => child_; set => Set(ref child_, value); }
         public string Code1 { get => code1_; set => Set(ref code1_, value); }
@@ -25,7 +25,7 @@ namespace BelteTix.Data
         public int? DriverId { get => driverId_; set => Set(ref driverId_, value); }
         public string Drivers { get => drivers_; set => Set(ref drivers_, value); }
         public string DutyCode { get => dutyCode_; set => Set(ref dutyCode_, value); }
-        public DateTime EndDate { get => endDate_; set => Set(ref endDate_, value); }
+        public DateTime? EndDate { get => endDate_; set => Set(ref endDate_, value); }
         public DateTime? EndTime { get => endTime_; set => Set(ref endTime_, value); }
         public string? GroupCode { get => groupCode_; set => Set(ref groupCode_, value); }
         public Guide Guide { get => guide_; set => Set(ref guide_, value); }
@@ -79,7 +79,7 @@ namespace BelteTix.Data
     
         private int? adult_;
         private int? baby_;
-        private DateTime beginDate_;
+        private DateTime? beginDate_;
         private int breakPoint_;
         private int? child_;
         private string code1_;
@@ -97,7 +97,7 @@ namespace BelteTix.Data
         private int? driverId_;
         private string drivers_;
         private string dutyCode_;
-        private DateTime endDate_;
+        private DateTime? endDate_;
         private DateTime? endTime_;
         private string? groupCode_;
         private Guide guide_;

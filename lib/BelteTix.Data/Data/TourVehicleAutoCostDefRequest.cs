@@ -1,10 +1,11 @@
 // BelteTix.Data.TourVehicleAutoCostDefRequest: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class TourVehicleAutoCostDefRequest
     {
-        public TourDate TourDate { get; set; }
-        public int TourId { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int? TourId { get; set; }
         public int VehicleTypeId { get; set; }
     }
 }

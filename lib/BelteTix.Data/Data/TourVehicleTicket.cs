@@ -10,6 +10,6 @@ namespace BelteTix.Data
         public int TicketId { get; set; }
         public int? TourVehicle { get; set; }
         public int Transfer { get; set; }
-        public int TransferId { get; set; }
+        public int? TransferId { get; set; }
     }
 }
