@@ -219,7 +219,7 @@ namespace BelteTix
         }
 
         /// <summary>Whether the user holds the right for this action on records of that authority.</summary>
-        public static bool YetkiKontrol(string formName, int authority, islemTipi islem)
+        public static bool YetkiKontrol(string formName, int? authority, islemTipi islem)
         {
             if (bizimUser == null) return false;
             return bizimUser.UserRights.Any(r => r.AuthorityId == authority && r.ActionId == (int)islem && r.Authorized == 1
@@ -227,7 +227,7 @@ namespace BelteTix
         }
 
         /// <summary>Empty when the user may do this action, else the reason to show.</summary>
-        public static string SecControl(string formName, int authority, islemTipi islem)
+        public static string SecControl(string formName, int? authority, islemTipi islem)
         {
             return YetkiKontrol(formName, authority, islem) ? "" : "Bu işlem için yetkiniz yok";
         }

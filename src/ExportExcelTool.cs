@@ -282,7 +282,7 @@ namespace BelteTix
             return ShownColums;
         }
 
-        public static void SetColums(object Value2, Excel.Range rg, bool Merge, int FontSize,bool Bold,Color Interior,string LocasyonH,string LocasyonV,Color FontColor,int ColumnWidth,bool WrapText)
+        public static void SetColums(object Value2, Excel.Range rg, bool Merge, int FontSize,bool Bold,Color Interior,string LocasyonH,string LocasyonV,Color FontColor,int ColumnWidth,bool WrapText = false)
         {
             // Range texts whose two ends are both zero, or both equal to the date bounds used
             // here, are written as empty cells instead.

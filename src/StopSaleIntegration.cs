@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using BelteTix.Data;
 using BelteTix.Framework;
+using BelteTix.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -130,7 +130,8 @@ namespace BelteTix.WebApiClient
         public List<HotelRoomType> GetHotelRoomTypes(List<int> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
         public List<HotelRoomType> GetHotelRoomTypesWithoudRoom() => Rows<HotelRoomType>(Eq("HotelId", 0));
         public List<Hotel> GetHotelsWithRoom() => All<Hotel>().Where(h => Any<HotelRoomType>(Eq("HotelId", IdOf(h)))).ToList();
-        public List<ResStopSale> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Eq("Source", "HotelInformation"), Opt("HotelId", N(f, "HotelId")));
+        /// <summary>The ids of the hotel-information notices already saved as stop sales (of the filter's hotel).</summary>
+        public List<int> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Opt("HotelId", f.HotelId)).Where(s => s.SaleInformationId > 0).Select(s => (int)s.SaleInformationId).Distinct().ToList();
         /// <summary>The kick-back packet of the contract valid for the sale and check-in dates.</summary>
         public Packet GetKBPacketByContractId(int contractId, DateTime saleDate, DateTime checkinDate) => Row<Packet>(Eq("ContractId", contractId), Eq("PacketType", KickBackPacket), Active(), Period("SalesDateBegin", "SalesDateEnd", saleDate, saleDate), Period("StayDateBegin", "StayDateEnd", checkinDate, checkinDate));
         /// <summary>The operator's next stop-sale number: its highest stored number plus one.</summary>
@@ -171,7 +172,14 @@ namespace BelteTix.WebApiClient
         public List<PacketsOrder> GetPacketsOrdersForContract(int contractId) => Rows<PacketsOrder>(Eq("ContractId", contractId));
         public List<PacketSpoRoomType> GetPacketSpoRoomType(int packetId) => Rows<PacketSpoRoomType>(Eq("PacketId", packetId));
         public List<QuotaControlObject> GetQuotaControlList(DateTime begin, DateTime end, int operatorId, int hotelId, string balloon, string roomType, int roomTypeId) => QuotaReport(begin, end, operatorId, hotelId, roomTypeId);
-        public List<SaleInfo> GetSaleFromHotelInformation(string authorizationToken, InformationFilterForStopSales f) => Rows<ReservationDetail>(Opt("HotelId", N(f, "HotelId")), Dates("CheckinDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(d => Copy<SaleInfo>(d)).ToList();
+        /// <summary>The hotel-information service's stop/free-sale notices (kept in the store as that service's
+        /// stand-in) whose begin and end fall in the filter's ranges, of its hotel and kind when given.</summary>
+        public List<SaleInfo> GetSaleFromHotelInformation(string authorizationToken, InformationFilterForStopSales f)
+        {
+            var infoId = f.HotelId.HasValue ? ById<Hotel>(f.HotelId.Value)?.HotelInformationId : null;
+            return All<SaleInfo>().Where(n => (!f.HotelId.HasValue || n.Hotel?.Id == infoId) && (f.Type == 0 || n.Type == f.Type)
+                && n.BeginDate >= f.FirstBeginDate && n.BeginDate <= f.LastBeginDate && n.EndDate >= f.FirstEndDate && n.EndDate <= f.LastEndDate).ToList();
+        }
         public List<Hotel> GetSinHotelList() => Rows<Hotel>(Eq("SinHotel", 1));
         public Packet GetSpo(int recId) => ById<Packet>(recId);
         public PacketAccommodationType GetSpoAccommodationType(int recId) => ById<PacketAccommodationType>(recId);

@@ -51,6 +51,7 @@ namespace BelteTix.Data
         public List<SINRoomType> SINRoomTypes { get; set; }
         public State State { get; set; }
         public int SubRegionId { get; set; }
+        public int? SubRegionId1 { get; set; }
         public int TransferRegion { get; set; }
         public Region Region2 { get; set; }
         public string Name { get; set; }

@@ -10,5 +10,6 @@ namespace BelteTix.Data
         public string Name { get; set; }
         public int Id { get; set; }
         public int Authority { get; set; }
+        public int MarketInformationId { get; set; }
     }
 }

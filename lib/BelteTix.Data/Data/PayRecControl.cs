@@ -17,12 +17,12 @@ namespace BelteTix.Data
         public double? ExtraLocalAmount { get; set; }
         public double? HandlingAmount { get; set; }
         public int HandlingCurr { get; set; }
-        public decimal? HandlingLocalAmount { get; set; }
+        public double? HandlingLocalAmount { get; set; }
         public double? HotelExtraAmount { get; set; }
         public int HotelExtraCurr { get; set; }
         public double? HotelExtraLocalAmount { get; set; }
         public int? HotelId { get; set; }
-        public decimal? LocalAmount { get; set; }
+        public double? LocalAmount { get; set; }
         public bool Lock { get; set; }
         public double MAmount { get; set; }
         public double MAmountEB { get; set; }

@@ -8,14 +8,14 @@ namespace BelteTix.Data
         public bool Check { get; set; }
         public int Id { get; set; }
         public bool isSuccess { get; set; }
-        public List<RoomType> RoomTypes { get; set; }
+        public List<InformationRoomType> RoomTypes { get; set; }
         public DateTime? BeginDate { get; set; }
         public DateTime CreationDate { get; set; }
         public DateTime? EndDate { get; set; }
         public string ErrorDescription { get; set; }
-        public Hotel Hotel { get; set; }
+        public InformationHotel Hotel { get; set; }
         public bool isError { get; set; }
-        public List<Market> Markets { get; set; }
+        public List<InformationMarket> Markets { get; set; }
         public SaleType Type { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public enum SaleType
     {
-        Free,
-        Stop,
+        Stop = 1,
+        Free = 2,
     }
 }

@@ -23,7 +23,7 @@ namespace BelteTix.Data
         public string RecordSource { get; set; }
         public List<byte> RecordStatus { get; set; }
         public List<int> Regions { get; set; }
-        public string SendStatus { get; set; }
+        public PacketSendStatus SendStatus { get; set; }
         public List<int> SubRegions { get; set; }
     }
 }
