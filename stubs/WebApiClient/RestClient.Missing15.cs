@@ -346,7 +346,7 @@ namespace BelteTix.WebApiClient
                 {
                     ReservationDetailId = d.RecId, Voucher = S(ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation(), "Voucher"), HotelId = d.HotelId ?? 0,
                     CheckinDate = d.CheckinDate, CheckOutDate = d.CheckOutDate, OldBuyAmount = d.BuyAmount ?? 0, OldSaleAmount = d.Amount ?? 0,
-                    NewBuyAmount = buy == null ? d.BuyAmount ?? 0 : (double)N(buy, "Amount"), NewSaleAmount = sale == null ? d.Amount ?? 0 : (double)N(sale, "Amount"),
+                    NewBuyAmount = buy == null ? d.BuyAmount ?? 0 : buy.Price ?? 0, NewSaleAmount = sale == null ? d.Amount ?? 0 : sale.Price ?? 0,
                     Message = buy == null && sale == null ? "Fiyat bulunamadı" : buy == null ? "Alış fiyatı bulunamadı" : sale == null ? "Satış fiyatı bulunamadı" : "",
                 };
                 rows.Add(row);
