@@ -297,7 +297,13 @@ namespace BelteTix.WebApiClient
         public List<MyTour> GetTourTicketList(DateTime saleBegin, DateTime saleEnd, DateTime tourDateBegin, DateTime tourDateEnd, int tourId, int tourGroup, int seller, int chief, string country, string city, string region, int subRegionId, int hotelId, int hotelGroup, int operatorId, int operatorGroup, int currencyId, bool c18, object p19, bool c20, int guideId)
             => TicketsFor(tourId, guideId, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<MyTour>(t)).ToList();
         public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
-            => Rows<TourVehicle>(Opt("TourId", tourId), Opt("SubRegionId", subRegionId), Dates("TourDate", date, date2), Opt("GuideId", guideId)).Select(v => Copy<TourGeneralReport>(v)).ToList();
+            => TourGeneralRows(Rows<TourVehicle>(Opt("GuideId", guideId), Where<TourVehicle>(v => OnTourDate(v, tourId, subRegionId, date, date2))));
+        /// <summary>The vehicle's tour date (its TourDateId) is of the tour and sub-region (0 = any) and falls in the days.</summary>
+        bool OnTourDate(TourVehicle v, int tourId, int subRegionId, DateTime begin, DateTime end)
+        {
+            var td = ById<TourDate>(v.TourDateId ?? 0);
+            return td != null && (tourId <= 0 || N(td, "TourId") == tourId) && (subRegionId <= 0 || N(td, "SubRegionId") == subRegionId) && Dates("TourDate1", begin, end)(td);
+        }
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => Rows<ShoppingProduct>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd));
         /// <summary>The tickets that the report filters ask for.</summary>

@@ -3,5 +3,6 @@ namespace BelteTix.Data
 {
     public class TourCombine
     {
+        public int TourVehicleId { get; set; }
     }
 }

@@ -29,7 +29,7 @@ namespace BelteTix.Data
         public Packet Packet { get; set; }
         public string Packets { get; set; }
         public string Plate { get; set; }
-        public int? RecId { get; set; }
+        public int RecId { get; set; }
         public string RegCode { get; set; }
         public string RegName { get; set; }
         public string Room { get; set; }

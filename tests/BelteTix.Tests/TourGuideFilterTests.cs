@@ -1,0 +1,48 @@
+using System;
+using System.Collections;
+using BelteTix.Data;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>TourGuideFilter: the tour guide list of the tour vehicles of a day, opened as MainForm's
+    /// ribbon item opens it.</summary>
+    public class TourGuideFilterTests
+    {
+        public TourGuideFilterTests() { ReportScreen.Start(); }
+
+        [Fact]
+        public void TheGuideListShowsEachTourVehicleOfTheDay()
+        {
+            var date = TourData.Date(TourData.Tour(), DateTime.Today);
+            var hotel = ReportData.Hotel("Lara Palace");
+            var op = ReportData.Operator("Sun Tours");
+            foreach (var (code, adult) in new[] { ("OP-1", 3), ("OP-2", 5) })
+            {
+                int vehicle = (int)BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = date.RecId, OperationCode = code, Adult = adult, BeginDate = DateTime.Today, EndDate = DateTime.Today }).RecId;
+                var ticket = new Ticket { TourDate = date.RecId, Adult = adult, Hotel = hotel.RecId, Operator = op.RecId, SalesDate = DateTime.Today, State = State.Added };
+                ticket.RecId = (int)BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false).RecId;
+                BelteTixMain.rClient.UpdateTourVehicleTicketList(new System.Collections.Generic.List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = vehicle, TicketId = ticket.RecId } }, null, 0);
+            }
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            var shown = ReportData.Modal(new TourGuideFilter(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "dateDateEdit").DateTime = DateTime.Today;
+                TestSession.Find<DateEdit>(f, "dateDateEdit2").DateTime = DateTime.Today;
+                TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = 0;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+
+            Assert.Empty(shown);
+            Assert.IsType<_001_TourGuideReport1>(report);
+            Assert.Equal(2, ((IList)report.DataSource).Count);
+            var lines = ReportScreen.Lines(report);
+            Assert.Contains(lines, l => l.Length > 0 && l[0] == "OP-1");
+            Assert.Contains(lines, l => l.Length > 0 && l[0] == "OP-2");
+            Assert.Contains(lines, l => l.Length == 3 && l[0] == "8");
+        }
+    }
+}
