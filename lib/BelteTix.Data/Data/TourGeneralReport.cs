@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public string Code2 { get; set; }
         public string Code3 { get; set; }
         public string CustomerAges { get; set; }
-        public int Customers { get; set; }
+        public string Customers { get; set; }
         public string Driver2Code { get; set; }
         public string Driver2Name { get; set; }
         public string? DriverCode { get; set; }
