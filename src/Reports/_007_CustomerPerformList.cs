@@ -177,14 +177,6 @@ namespace BelteTix.Reports
         /// One row of the service-type checklist. Sec holds the tick state, and id keeps the
         /// service RecId. Kod and Ad come from the service's Code and Remark.
         /// </summary>
-        class secim
-        {
-            public bool Sec { get; set; }
-            public int id { get; set; }
-            public string Kod { get; set; }
-            public string Ad { get; set; }
-
-        }
 
         private List<secim> FlightSecimlist = new List<secim>();
 

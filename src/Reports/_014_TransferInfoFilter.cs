@@ -26,44 +26,6 @@ namespace BelteTix.Reports
         public string email = "";
         public string fax = "";
         private List<Guide> hotelSaleGuides = new List<Guide>();
-        /// <summary>
-        /// Per-row arrival or departure data: date, flight, night count, guide and a break flag.
-        /// Because it is a struct held in a List, an element read through the indexer is a copy.
-        /// Changing a field therefore requires writing the whole element back.
-        /// </summary>
-        public struct ArrivalDepartureDetails
-        {
-            public TourGuide hotelSaleGuide;
-            public int nightCount;
-            public Flight flight;
-            public DateTime thisDate;
-            public int RowId;
-            public bool isBreak;
-
-            public ArrivalDepartureDetails(int RowId,DateTime thisDate, Flight flight, int nightCount, TourGuide hotelSaleGuide,bool isBreak)
-            {
-                this.RowId = RowId;
-                this.thisDate = thisDate;
-                this.flight = flight;
-                this.nightCount = nightCount;
-                this.hotelSaleGuide = hotelSaleGuide;
-                this.isBreak = isBreak;
-            }
-
-        }
-        /// <summary>
-        /// Pairs a recipient address with the error text collected for it.
-        /// </summary>
-        public struct MailErrors
-        {
-            public string email;
-            public string error;
-            public MailErrors(string Email,string Error)
-            {
-                email = Email;
-                error = Error;
-            }
-        }
         private List<ArrivalDepartureDetails> ArrivalDepList = new List<ArrivalDepartureDetails>();
         private List<MailErrors> mailErrors = new List<MailErrors>();
         private DevExpress.XtraReports.UserDesigner.XRDesignMdiController mdiController;
@@ -206,22 +168,6 @@ namespace BelteTix.Reports
         }
 
         #region secim
-        /// <summary>
-        /// Pairs a category number with a list of controls. ControlsId is a reference, so copies of
-        /// this struct share one list, and a change made through one copy is seen by all.
-        /// </summary>
-        public struct secim
-        {
-            public int kategori;
-            public List<System.Windows.Forms.Control> ControlsId;
-            public secim(int kategori, List<System.Windows.Forms.Control> ControlsId)
-            {
-                this.kategori = kategori;
-                this.ControlsId = ControlsId;
-            }
-
-        }
-
         List<secim> Secimlist = new List<secim>();
         List<secim> FlightSecimlist = new List<secim>();
 
