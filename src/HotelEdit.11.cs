@@ -175,7 +175,7 @@ namespace BelteTix
             if (operatorlerGr != null)
             {
                 secilenlerGr.AddRange(operatorlerGr);
-                oprlist2 = BelteTixMain.operatorList.Where(x => secilenlerGr.Contains(x.GroupId.GetValueOrDefault())).Select(x => x.RecId).ToList();
+                oprlist2 = BelteTixMain.operatorList.Where(x => secilenlerGr.Contains(x.OperatorGroupId.GetValueOrDefault())).Select(x => x.RecId).ToList();
                 foreach (int item in oprlist2)
                 {
                     if (!oprlist.Any(x => x == item))
@@ -365,7 +365,7 @@ namespace BelteTix
                 {
                     // Without period pricing, a single set of values from column 1 applies to
                     // every period of the room.
-                    var conpricecontractemptyandbasic = contractRooms.FindIndex(x=>x.RecId == room.RecId);
+                    var conpricecontractemptyandbasic = contractRooms.FindIndex(x=>x.ContractRoomTypeId == room.RecId);
                     if (conpricecontractemptyandbasic > -1)
                     {
                         if (contractRooms[conpricecontractemptyandbasic].Percent != 0)
@@ -396,7 +396,7 @@ namespace BelteTix
                     {
                         // say numbers the source periods from 1 in order, so column n applies to
                         // the nth period.
-                        var conprice = contractRooms.FindIndex(x => x.RecId == room.RecId && x.Colindex == say);
+                        var conprice = contractRooms.FindIndex(x => x.ContractRoomTypeId == room.RecId && x.Colindex == say);
 
                         if (conprice > -1)
                         {
@@ -500,7 +500,7 @@ namespace BelteTix
                             int index = room.ContractPeriods.FindIndex(x => x.RecId == rp.ContractPeriodId);
                             if (contractpricecopy.PeriodPrice)
                             {
-                                int conpricecontract = contractRooms.FindIndex(x=>x.RecId == room.RecId && x.Colindex == index+1);
+                                int conpricecontract = contractRooms.FindIndex(x=>x.ContractRoomTypeId == room.RecId && x.Colindex == index+1);
 
                                 if (conpricecontract > -1)
                                 {

@@ -149,7 +149,7 @@ namespace BelteTix
         {
             GridView view = sender as GridView;
             if (view == null) return;
-            GridHitInfo info = view.CalcHitInfo(new Point(e.X, e.Y));
+            GridHitInfo info = view.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
             if ((e.Button & MouseButtons.Right) != 0 && info.InRow)
             {
                 view.FocusedRowHandle = info.RowHandle;
@@ -280,7 +280,7 @@ namespace BelteTix
             bool iptal = false;
             if (otel.ProductDailyPlans.Any())
             {
-                if (MessageBox.Show(BelteTixMain.kelimeKontrol(nameof(HotelEdit), "Daha önceden ürün şablonu girilmiş,yeniden oluşturulsun mu?", false), "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (System.Windows.Forms.MessageBox.Show(BelteTixMain.kelimeKontrol(nameof(HotelEdit), "Daha önceden ürün şablonu girilmiş,yeniden oluşturulsun mu?", false), "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Rows never saved (RecId 0) are dropped outright, while saved ones are only
                     // marked Deleted so a later save can remove them. If the template below is not

@@ -15,17 +15,6 @@ namespace BelteTix
 {
     public partial class HotelEdit : XtraForm
     {
-        /// <summary>
-        /// Mislem holds one of these. Yeni and Duzeltme choose how a row is saved, and Iptal makes
-        /// the save callback remove the row.
-        /// </summary>
-        private enum islemTipi
-        {
-            Iptal,
-            Yeni,
-            Duzeltme
-        }
-
         #region Masraf --> Edit, InitNewTC, Service Get
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class HotelFeature : StateObject
     {
-        public int FeatureId { get; set; }
+        public int? FeatureId { get; set; }
         public int HotelId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }

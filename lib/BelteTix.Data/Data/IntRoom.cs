@@ -6,6 +6,6 @@ namespace BelteTix.Data
         public string Code { get; set; }
         public string Name { get; set; }
         public int RecId { get; set; }
-        public int SdtFam { get; set; }
+        public int? SdtFam { get; set; }
     }
 }

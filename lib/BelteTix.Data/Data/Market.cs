@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class Market
     {
         public string Code { get; set; }
-        public int ParentId { get; set; }
+        public int? ParentId { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
         public string Name { get; set; }

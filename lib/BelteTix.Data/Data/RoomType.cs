@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public string Code { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
-        public int StdFam { get; set; }
+        public int? StdFam { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<AccommodationType> Accomodations { get; set; }
         public bool Check { get; set; }

@@ -16,6 +16,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public string ViewCaption { get; set; } = "";
         public string LevelName { get; internal set; } = "";
+        /// <summary>The rows the view shows (the column views count their data rows).</summary>
+        public virtual int RowCount => 0;
 
         /// <summary>The control that shows this view (set by the designer or by GridControl.MainView).</summary>
         public GridControl GridControl

@@ -345,7 +345,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal int[] GetListIndices() { EnsureRows(); return rows.ToArray(); }
         internal int PendingNewIndex => pendingNewIndex;
 
-        public virtual int RowCount { get { EnsureRows(); return rows.Count; } }
+        public override int RowCount { get { EnsureRows(); return rows.Count; } }
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int rowHandle) => GetDataSourceRowIndex(rowHandle) >= 0;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;

@@ -1,0 +1,32 @@
+// Types of the program's own data model that the hotel, contract, promotion and packet screens
+// (issue 8) use and that no other part declares.
+using System;
+using System.Collections.Generic;
+
+namespace BelteTix.Data
+{
+    /// <summary>The side of a contract the hotel card opens: buy (0) or sale (1); None for a
+    /// transfer product, whose side the card's radio group chooses.</summary>
+    public enum EnumContractType
+    {
+        Alis = 0,
+        Satis = 1,
+        None = 2,
+    }
+
+    /// <summary>The kind of a supplier's price row (the supplier price list's radio group): 0 hotel, 1 tour services.</summary>
+    public enum EnumProductType
+    {
+        Otel = 0,
+        Tur = 1,
+    }
+}
+
+namespace BelteTix.Framework
+{
+    /// <summary>returnMessage.ErrorType codes as the hotel card names them.</summary>
+    public static class MessageType
+    {
+        public const int Succee = 0;
+    }
+}
