@@ -227,9 +227,9 @@ namespace BelteTix
         }
 
         /// <summary>Empty when the user may do this action, else the reason to show.</summary>
-        public static string SecControl(string formName, int authority, islemTipi islem)
+        public static string SecControl(string formName, int? authority, islemTipi islem)
         {
-            return YetkiKontrol(formName, authority, islem) ? "" : "Bu işlem için yetkiniz yok";
+            return YetkiKontrol(formName, authority ?? 0, islem) ? "" : "Bu işlem için yetkiniz yok";
         }
 
         /// <summary>The message for the first empty value of a form's code, name and authority.</summary>

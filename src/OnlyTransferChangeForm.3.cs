@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransferChangeForm : XtraForm
     {

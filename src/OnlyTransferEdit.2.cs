@@ -73,7 +73,7 @@ namespace BelteTix
             }
         }
 
-        public void Show(islemTipi iIslem, int recId, int detailId)
+        public void Show(islemTipi iIslem, int recId = 0, int detailId = 0)
         {
             islem = iIslem;
             FormDetailId = detailId;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors; 
 using DevExpress.XtraEditors.Controls; 
 using DevExpress.Data.Filtering; 
+using BelteTix.Transport.TransportForms;
 using BelteTix.Data; 
 using DevExpress.XtraGrid.Columns; 
 using DevExpress.XtraGrid.Views.Base; 

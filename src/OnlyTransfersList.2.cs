@@ -15,7 +15,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : DevExpress.XtraEditors.XtraForm
     {
@@ -177,8 +177,8 @@ namespace BelteTix
                             // records from that day still match. Check-in and check-out ends are
                             // sent exactly as picked. The 2099-12-31 sentinel is left as it is, so
                             // the "no bound" value keeps its exact form.
-                            if (fCreate.EndDate != new DateTime(2099, 12, 31)) { fCreate.EndDate = new DateTime(fCreate.EndDate.Year, fCreate.EndDate.Month, fCreate.EndDate.Day, 23, 59, 59); }
-                            if (fModified.EndDate != new DateTime(2099, 12, 31)) { fModified.EndDate = new DateTime(fModified.EndDate.Year, fModified.EndDate.Month, fModified.EndDate.Day, 23, 59, 59); }
+                            if (fCreate.EndDate != new DateTime(2099, 12, 31)) { fCreate.EndDate = new DateTime(fCreate.EndDate.Value.Year, fCreate.EndDate.Value.Month, fCreate.EndDate.Value.Day, 23, 59, 59); }
+                            if (fModified.EndDate != new DateTime(2099, 12, 31)) { fModified.EndDate = new DateTime(fModified.EndDate.Value.Year, fModified.EndDate.Value.Month, fModified.EndDate.Value.Day, 23, 59, 59); }
 
                             this.Cursor = Cursors.WaitCursor;
                             if (!BelteTixMain.Splash.IsSplashFormVisible)

@@ -7,7 +7,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : DevExpress.XtraEditors.XtraForm
     {

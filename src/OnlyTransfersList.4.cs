@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BelteTix.Data;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : XtraForm
     {

@@ -7,7 +7,7 @@ using BelteTix.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : DevExpress.XtraEditors.XtraForm
     {

@@ -10,7 +10,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : DevExpress.XtraEditors.XtraForm
     {

@@ -16,7 +16,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using Process = System.Diagnostics.Process;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : XtraForm
     {

@@ -17,7 +17,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class OnlyTransfersList : DevExpress.XtraEditors.XtraForm
     {

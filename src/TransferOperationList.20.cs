@@ -152,7 +152,7 @@ namespace BelteTix
 			// below compare on these values.
 			olist.Where(p => p.FlishtTime == "00:00" || p.FlishtTime==null).ToList().ForEach(c => c.FlishtTime = "");
 
-			olist.Where(p => p.PickUpTime == "00:00" || p.PickUpTime == null).ToList().ForEach(c => c.PickUpTime = "");
+			olist.Where(p => p.PickUpTime?.ToString("HH:mm") == "00:00").ToList().ForEach(c => c.PickUpTime = null);
 
 			olist.Where(p => p.AirPortName == null).ToList().ForEach(c => c.AirPortName = "");
  

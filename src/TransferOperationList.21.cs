@@ -216,8 +216,8 @@ namespace BelteTix
                                     // and 1 child, group "G4", no operation code gives
                                     // "07:15>3>G4".
                                     string str = "";
-                                    if (!string.IsNullOrEmpty(ao.PickUpTime))
-                                        str += ao.PickUpTime + ">";
+                                    if (ao.PickUpTime != null)
+                                        str += ao.PickUpTime.Value.ToString("HH:mm") + ">";
                                     var a = ao1.Sum(p => p.Adult);
                                     var c = ao1.Sum(p => p.Child);
                                     // The summed total only decides whether a count is written.
@@ -337,8 +337,8 @@ namespace BelteTix
                                 {
 
                                     string str = "";
-                                    if (!string.IsNullOrEmpty(ao.PickUpTime))
-                                        str += ao.PickUpTime + ">";
+                                    if (ao.PickUpTime != null)
+                                        str += ao.PickUpTime.Value.ToString("HH:mm") + ">";
                                     var a = ao1.Sum(p => p.Adult);
                                     var c = ao1.Sum(p => p.Child);
                                     var total = (int?)a + (int?)c;

@@ -14,6 +14,7 @@ using BelteTix;
 using BelteTix.Data;
 using System.Threading;
 using Renlator.Library.Extensions;
+using BelteTix.Framework;
 
 namespace BelteTix
 {

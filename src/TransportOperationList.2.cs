@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
 	public partial class TransportOperationList : XtraForm
 	{

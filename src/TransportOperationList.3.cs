@@ -19,7 +19,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Framework;
 
-namespace BelteTix {
+namespace BelteTix.Transport.TransportForms {
     public partial class TransportOperationList : DevExpress.XtraEditors.XtraForm { 
 
         /// <summary>

@@ -1,6 +1,6 @@
 // The designer part of TransportOperationList that the first commit lacks: it creates the controls the other
 // parts declare, joins grids, views, columns, bars and bindings, and wires the handlers they hold.
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     partial class TransportOperationList
     {

@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BelteTix.Data;
 using BelteTix.Framework;
 
-namespace BelteTix
+namespace BelteTix.Transport.TransportForms
 {
     public partial class TransportOperationList : DevExpress.XtraEditors.XtraForm
     {

@@ -9,14 +9,17 @@ namespace Renlator.Library.Extensions
     public static class Extensions
     {
         /// <summary>"3, 5,8" with ',' gives 3, 5, 8; empty parts are skipped.</summary>
-        public static List<int> StringToList(this string text, char separator)
+        public static List<int> StringToList(this string text, char separator = ',') => text.StringToList<int>(separator);
+
+        /// <summary>The separated parts of the text (',' unless given) as values of T; empty parts are skipped.</summary>
+        public static List<T> StringToList<T>(this string text, char separator = ',')
         {
             if (string.IsNullOrWhiteSpace(text))
-                return new List<int>();
+                return new List<T>();
             return text.Split(separator)
                 .Select(part => part.Trim())
                 .Where(part => part.Length > 0)
-                .Select(int.Parse)
+                .Select(part => (T)Convert.ChangeType(part, typeof(T), System.Globalization.CultureInfo.InvariantCulture))
                 .ToList();
         }
 

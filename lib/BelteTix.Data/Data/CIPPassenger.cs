@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class CIPPassenger
     {
         public DateTime DateOfBirth { get; set; }
-        public int Name { get; set; }
+        public string Name { get; set; }
         public string PassengerClass { get; set; }
         public string PassengerType { get; set; }
         public int RecId { get; set; }

@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public string DriverCode { get; set; }
         public int RecId { get; set; }
         public int Authority { get; set; }
+        public string Phone { get; set; }
     }
 }

@@ -10,8 +10,8 @@ namespace BelteTix.Data
         public string lastName { get; set; }
         public List<int> operatorIdList { get; set; }
         public FilterDateInfo record { get; set; }
-        public List<byte> RecordStatus { get; set; }
+        public List<int> RecordStatus { get; set; } = new List<int>();
         public FilterDateInfo update { get; set; }
-        public int voucherNo { get; set; }
+        public string voucherNo { get; set; }
     }
 }

@@ -32,7 +32,7 @@ namespace BelteTix.Data
         public string Phone { get; set; }
         public int PhoneNumber { get; set; }
         public string Seat { get; set; }
-        public int Sira { get; set; }
+        public int? Sira { get; set; }
         public int TcNo { get; set; }
         public string VoucherRemark { get; set; }
     }

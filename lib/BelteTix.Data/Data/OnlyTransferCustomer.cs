@@ -18,7 +18,7 @@ namespace BelteTix.Data
         public int? ArrTransferPrice { get; set; }
         public int? ArrTransferType { get; set; }
         public Customer Customer { get; set; }
-        public int CustomerId { get; set; }
+        public int? CustomerId { get; set; }
         public int Deleted { get; set; }
         public int? DepFreeTransfer { get; set; }
         public int? DepFromFlightId { get; set; }

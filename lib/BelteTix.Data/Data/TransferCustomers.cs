@@ -15,7 +15,7 @@ namespace BelteTix.Data
         public string Code2 { get; set; }
         public string Code3 { get; set; }
         public string Comment { get; set; }
-        public Country Country { get; set; }
+        public int? Country { get; set; }
         public int? CustomerId { get; set; }
         public string DepHotel { get; set; }
         public string ETDSCode { get; set; }
@@ -47,12 +47,12 @@ namespace BelteTix.Data
         public int Seperate { get; set; }
         public int Sira { get; set; }
         public int TcNo { get; set; }
-        public string Terminal { get; set; }
+        public int? Terminal { get; set; }
         public string Titler { get; set; }
         public int TourVehicleId { get; set; }
-        public DateTime TransferDate { get; set; }
+        public DateTime? TransferDate { get; set; }
         public string TransferRemark { get; set; }
-        public int TransferType { get; set; }
+        public string TransferType { get; set; }
         public string TrGuide { get; set; }
         public string TrGuideCode { get; set; }
         public string VehicleRemark { get; set; }

@@ -12,7 +12,7 @@ namespace BelteTix.Data
         public int Baby { get; set; }
         public int Child { get; set; }
         public string Color { get; set; }
-        public double Cost { get; set; }
+        public double? Cost { get; set; }
         public int? CostCurrencyId { get; set; }
         public decimal CostCurrencyName { get; set; }
         public List<TransferCustomers> CustomerDetail { get; set; }
@@ -25,7 +25,7 @@ namespace BelteTix.Data
         public DateTime FlightDate { get; set; }
         public int? FlightId { get; set; }
         public DateTime? FlightTime { get; set; }
-        public string FromAirport { get; set; }
+        public int? FromAirport { get; set; }
         public int FromHotelId { get; set; }
         public int? FromId { get; set; }
         public string GD { get; set; }
@@ -38,10 +38,10 @@ namespace BelteTix.Data
         public DateTime? LandingTime { get; set; }
         public string LineNummer { get; set; }
         public string MeetingPlaceCode { get; set; }
-        public DateTime MeetingTime { get; set; }
-        public int? OnlyTansfer { get; set; }
+        public string MeetingTime { get; set; }
+        public byte? OnlyTansfer { get; set; }
         public string OperationCode { get; set; }
-        public int? OperatorId { get; set; }
+        public int OperatorId { get; set; }
         public string OperatorName { get; set; }
         public DateTime? PickUpTime { get; set; }
         public string Plate { get; set; }
@@ -59,19 +59,19 @@ namespace BelteTix.Data
         public byte SType { get; set; }
         public int? SubRegionId { get; set; }
         public string SubRegionName { get; set; }
-        public string ToAirport { get; set; }
+        public int? ToAirport { get; set; }
         public int? ToId { get; set; }
         public int? TourVehicleId { get; set; }
         /// <summary>ArrTransfer/DepTransfer value of a guest who takes the transfer.</summary>
         public const int Transfer = 1;
         public DateTime? TransferDate { get; set; }
         public string TransferRemark { get; set; }
-        public int? TransferType { get; set; }
+        public byte? TransferType { get; set; }
         public int? VehicleCompanyId { get; set; }
         public string VehicleCompanyName { get; set; }
         public int VehicleId { get; set; }
         public string VehicleRemark { get; set; }
-        public string Irid { get; set; }
+        public int? Irid { get; set; }
         public string MpRemark { get; set; }
         public string AirPortName { get; set; }
         public string FlishtTime { get; set; }
@@ -79,5 +79,10 @@ namespace BelteTix.Data
         public string OperatorCode { get; set; }
         public string Tipi { get; set; }
         public string TrType { get; set; }
+        public DateTime? Tarih { get; set; }
+        public string FromCode { get; set; }
+        public string ToCode { get; set; }
+        public string Privat { get; set; }
+        public string SubRemark { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public bool Deleted { get; set; }
         public string Guide { get; set; }
         public bool Locked { get; set; }
-        public MeetingPlace MeetingPlace { get; set; }
+        public string MeetingPlace { get; set; }
         public string MeetingTime { get; set; }
         public int OperatorId { get; set; }
         public int OrderNo { get; set; }
@@ -28,6 +28,6 @@ namespace BelteTix.Data
         public string UpdateUser { get; set; }
         public int Vehicle2Id { get; set; }
         public int VehicleId { get; set; }
-        public VehicleType VehicleType { get; set; }
+        public int? VehicleType { get; set; }
     }
 }

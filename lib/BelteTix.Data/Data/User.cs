@@ -41,7 +41,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public int UserId { get; set; }
         public string FormName { get; set; }
-        public int Allowed { get; set; }
+        public int? Allowed { get; set; }
     }
 
     /// <summary>Whether a user may see a panel of a screen.</summary>

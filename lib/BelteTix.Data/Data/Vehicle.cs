@@ -6,7 +6,7 @@ namespace BelteTix.Data
     {
         public int Capacity { get => capacity_; set => Set(ref capacity_, value); }
         public string Code { get => code_; set => Set(ref code_, value); }
-        public int Code1 { get => code1_; set => Set(ref code1_, value); }
+        public string Code1 { get => code1_; set => Set(ref code1_, value); }
         public string Plate { get => plate_; set => Set(ref plate_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public State State { get => state_; set => Set(ref state_, value); }
@@ -17,7 +17,7 @@ namespace BelteTix.Data
     
         private int capacity_;
         private string code_;
-        private int code1_;
+        private string code1_;
         private string plate_;
         private int recId_;
         private State state_;
@@ -29,7 +29,7 @@ namespace BelteTix.Data
         public VehicleCompany Model { get => model_; set => Set(ref model_, value); }
         private string mark_;
         private VehicleCompany model_;
-        public int CompanyId { get; set; }
+        public int? CompanyId { get; set; }
         public int? DriverId { get; set; }
         public int? DriverId1 { get; set; }
         public bool UseAtOperation { get; set; }

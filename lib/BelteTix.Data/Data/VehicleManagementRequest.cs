@@ -6,15 +6,15 @@ namespace BelteTix.Data
     public class VehicleManagementRequest
     {
         public int CreateType { get; set; }
-        public List<Guide> Guides { get; set; }
+        public List<int> Guides { get; set; }
         public int paxbegin { get; set; }
         public int paxend { get; set; }
         public List<int> Region { get; set; }
-        public SubRegion SubRegion { get; set; }
+        public List<int> SubRegion { get; set; }
         public DateTime TourBegin { get; set; }
         public DateTime TourEnd { get; set; }
         public int TrfGrupId { get; set; }
-        public List<Vehicle> Vehicles { get; set; }
-        public List<VehicleType> VehicleTypes { get; set; }
+        public List<int> Vehicles { get; set; }
+        public List<int> VehicleTypes { get; set; }
     }
 }

@@ -197,8 +197,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(SortInfo.Cast<GridColumnSortInfo>().Take(SortInfo.GroupCount).Select(s => s.Column).ToList());
         public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(SortInfo.Cast<GridColumnSortInfo>().Skip(SortInfo.GroupCount).Select(s => s.Column).ToList());
 
-        internal void BeginSort() => sortLock++;
-        internal void EndSort() { if (--sortLock == 0) OnSortChanged(); }
+        public void BeginSort() => sortLock++;
+        public void EndSort() { if (--sortLock == 0) OnSortChanged(); }
         internal void OnSortChanged() { if (sortLock == 0 && !IsInitializing) OnDataChanged(false); }
 
         public void ClearSorting() { BeginSort(); try { var g = SortInfo.Cast<GridColumnSortInfo>().Take(SortInfo.GroupCount).ToArray(); SortInfo.ClearAndAddRange(g, g.Length); } finally { EndSort(); } }
