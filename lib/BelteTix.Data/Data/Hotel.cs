@@ -136,6 +136,6 @@ namespace BelteTix.Data
         private string managerrandevu_;
         private string operatorHotelId_;
         private string taxNo_;
-            public int? SubRegionId1 { get; set; }
+        public int? SubRegionId1 { get; set; }
 }
 }
