@@ -697,13 +697,13 @@ namespace BelteTix
             this.gridColumn6.Name = "gridColumn6";
             this.gridView11.Columns.Add(this.gridColumn6);
             this.gridColumn6.Visible = true;
-            this.gridView11.Bands.Add(this.gridBand1);
-            this.gridView11.Bands.Add(this.gridBand2);
-            this.gridView11.Bands.Add(this.gridBand3);
+            this.gridView1.Bands.Add(this.gridBand1);
+            this.gridView1.Bands.Add(this.gridBand2);
+            this.gridView1.Bands.Add(this.gridBand3);
             this.colMinStayDay1.FieldName = "MinStayDay";
             this.colMinStayDay1.Name = "colMinStayDay1";
             this.gridBand3.Columns.Add(this.colMinStayDay1);
-            this.gridView11.Columns.Add(this.colMinStayDay1);
+            this.gridView1.Columns.Add(this.colMinStayDay1);
             this.colMinStayDay1.Visible = true;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit1);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit2);

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BelteTix.Data;
-using Message = BelteTix.Framework.Message;
 
 #endregion
 

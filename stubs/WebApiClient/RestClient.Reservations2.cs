@@ -10,6 +10,8 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
+        public FreeRoomInfo GetFreeRoom(int recId) => ById<FreeRoomInfo>(recId);
+        public returnMessage UpdateFreeRoom(FreeRoomInfo freeRoom) => Put(freeRoom);
         /// <summary>Another company's stop sale sent to this service (the agency integration): stored as a
         /// new stop sale here, its SourceId the sender's id.</summary>
         public NotificationForWeb AddStopSale(ResStopSale stopSale)

@@ -37,7 +37,7 @@ namespace BelteTix.Tests
         }
 
         public static Customer Guest(string first, string last, DateTime? birth = null, int? age = null)
-            => new Customer { FirstName = first, LastName = last, BirthDate = birth, Age = age };
+            => new Customer { FirstName = first, LastName = last, BirthDate = birth, Age = (short?)age };
 
         /// <summary>A reservation of one room with its guests, stored as the reservation card stores it.</summary>
         public static ReservationDetail Reservation(Operator op, Hotel hotel, string voucher, DateTime checkin, int nights, double adult, int child = 0,

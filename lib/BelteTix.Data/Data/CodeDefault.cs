@@ -6,6 +6,8 @@ namespace BelteTix.Data
     {
         public List<DefaultAccTypeDetail> DefaultAccTypeDetails { get; set; } = new List<DefaultAccTypeDetail>();
         public int RecId { get; set; }
+        public string Code { get; set; }
+        public string Remark { get; set; }
         public string Kind { get; set; }
         public int RoomTypeId { get; set; }
     }

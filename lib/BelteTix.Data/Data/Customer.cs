@@ -6,10 +6,10 @@ namespace BelteTix.Data
 {
     public class Customer : StateObject
     {
-        public int? Age { get; set; }
+        public short? Age { get; set; }
         public int? Authority { get; set; }
         public DateTime? BirthDate { get; set; }
-        public int? CalcAge { get; set; }
+        public byte? CalcAge { get; set; }
         public string FirstName { get; set; }
         public int Id { get; set; }
         public string LastName { get; set; }

@@ -11,12 +11,12 @@ namespace BelteTix.Data
         public DateTime CheckOutDateEnd { get; set; }
         public int GroupId { get; set; }
         public int HotelId { get; set; }
-        public List<MainRegion> MainRegions { get; set; }
+        public List<int> MainRegions { get; set; } = new List<int>();
         public int MarketId { get; set; }
         public int OperatorId { get; set; }
         public DateTime RecorDateEnd { get; set; }
         public DateTime RecordDateBegin { get; set; }
-        public List<Region> Regions { get; set; }
-        public List<SubRegion> SubRegions { get; set; }
+        public List<int> Regions { get; set; } = new List<int>();
+        public List<int> SubRegions { get; set; } = new List<int>();
     }
 }

@@ -12,22 +12,22 @@ namespace BelteTix.Data
         public int CurrencyId { get; set; }
         public bool dayBuy { get; set; }
         public bool daySale { get; set; }
-        public string ebBuy { get; set; }
-        public string ebSale { get; set; }
+        public bool ebBuy { get; set; }
+        public bool ebSale { get; set; }
         public DateTime endDate { get; set; }
-        public string exBuy { get; set; }
-        public string exSale { get; set; }
+        public bool exBuy { get; set; }
+        public bool exSale { get; set; }
         public List<int> hotelCOnfirme { get; set; }
         public int hotelGroupId { get; set; }
         public int hotelId { get; set; }
-        public string kbBuy { get; set; }
-        public string kbSale { get; set; }
+        public bool kbBuy { get; set; }
+        public bool kbSale { get; set; }
         public int mainRegionId { get; set; }
         public List<int> operatorConfirme { get; set; }
         public int operatorGrpupId { get; set; }
         public List<int> operators { get; set; }
-        public string otherBuy { get; set; }
-        public string otherSale { get; set; }
+        public bool otherBuy { get; set; }
+        public bool otherSale { get; set; }
         public DateTime saleDateBegin { get; set; }
         public DateTime saleDateEnd { get; set; }
         public DateTime stayDateBegin { get; set; }

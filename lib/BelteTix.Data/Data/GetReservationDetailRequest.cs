@@ -4,8 +4,8 @@ namespace BelteTix.Data
 {
     public class GetReservationDetailRequest
     {
-        public string ActionBuy { get; set; }
-        public string ActionSale { get; set; }
+        public bool ActionBuy { get; set; }
+        public bool ActionSale { get; set; }
         public string balon { get; set; }
         public int boardId { get; set; }
         public int buyComp { get; set; }
@@ -14,8 +14,8 @@ namespace BelteTix.Data
         public int CategoryId { get; set; }
         public FilterDateInfo checkin { get; set; }
         public FilterDateInfo checkOut { get; set; }
-        public string directBuy { get; set; }
-        public string directSale { get; set; }
+        public int directBuy { get; set; }
+        public int directSale { get; set; }
         public int FlightId { get; set; }
         public int FreeRoomBuy { get; set; }
         public int FreeRoomSale { get; set; }
@@ -30,14 +30,14 @@ namespace BelteTix.Data
         public int hotelRoomTypeId { get; set; }
         public string htConfirme { get; set; }
         public FilterDateInfo htConfirmeDate { get; set; }
-        public string IsProductReservation { get; set; }
-        public string IsThereProductExeptDetail { get; set; }
+        public bool IsProductReservation { get; set; }
+        public bool IsThereProductExeptDetail { get; set; }
         public int mainRegionId { get; set; }
         public string opConfirme { get; set; }
         public FilterDateInfo opConfirmeDate { get; set; }
         public int operatorGroupId { get; set; }
         public List<int> operatorIdList { get; set; }
-        public int OrderId { get; set; }
+        public string OrderId { get; set; }
         public string packetStle { get; set; }
         public string packetType { get; set; }
         public int QuotaType { get; set; }
@@ -49,7 +49,7 @@ namespace BelteTix.Data
         public string reservationType { get; set; }
         public int saleComp { get; set; }
         public FilterDateInfo saleDate { get; set; }
-        public decimal specialPrice { get; set; }
+        public bool specialPrice { get; set; }
         public FilterDateInfo stayDateInfo { get; set; }
         public int subRegionGroup { get; set; }
         public int subRegionId { get; set; }

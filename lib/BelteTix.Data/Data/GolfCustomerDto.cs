@@ -4,8 +4,8 @@ namespace BelteTix.Data
 {
     public class GolfCustomerDto : StateObject
     {
-        public DateTime CheckinDate { get; set; }
-        public DateTime CheckOutDate { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
         public Customer Customer { get; set; }
         public int CustomerId { get; set; }
         public int HotelId { get; set; }

@@ -20,6 +20,7 @@ namespace BelteTix.Data
         public string Fax { get; set; }
         public string Fax2 { get; set; }
         public int HotelCategoryId { get; set; }
+        public HotelCategory HotelCategory { get; set; }
         public List<HotelChildAge> HotelChildAges { get; set; }
         public string HotelCode { get; set; }
         public int HotelInformationId { get; set; }

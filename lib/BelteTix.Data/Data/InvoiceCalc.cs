@@ -35,7 +35,7 @@ namespace BelteTix.Data
         public int HotelExtraCurr { get; set; }
         public double HotelExtraLocalAmount { get; set; }
         public int HotelId { get; set; }
-        public int hotelRoomTypeId { get; set; }
+        public int? hotelRoomTypeId { get; set; }
         public int InvCount { get; set; }
         public double InvoiceAmount { get; set; }
         public double InvoiceDiffAmount { get; set; }

@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public bool Control { get; set; }
         public DateTime? ControlDate { get; set; }
         public string ControlUser { get; set; }
-        public double CurrencyAmount { get; set; }
+        public double? CurrencyAmount { get; set; }
         public int? CurrencyId { get; set; }
         public int? DailyPrice { get; set; }
         public int DiscountPercent { get; set; }

@@ -10,13 +10,13 @@ namespace BelteTix.Data
         public int ArrivalTransferCheck { get; set; }
         public double? ArrivalTransferPrice { get; set; }
         public int? BoardId { get; set; }
-        public double BuyAmount { get; set; }
+        public double? BuyAmount { get; set; }
         public DateTime BuyCaclDate { get; set; }
         public string BuyCaclUser { get; set; }
         public int BuyContractChild { get; set; }
         public int BuyContractId { get; set; }
         public int? BuyHotelId { get; set; }
-        public string BuyInvoice { get; set; }
+        public int BuyInvoice { get; set; }
         public bool BuyLock { get; set; }
         public DateTime? BuySaleDate { get; set; }
         public int BuySpecialPrice { get; set; }
@@ -34,7 +34,7 @@ namespace BelteTix.Data
         public int HotelConfirme { get; set; }
         public int? HotelId { get; set; }
         public int? HotelRoomTypeId { get; set; }
-        public string IsCalculateLater { get; set; }
+        public bool IsCalculateLater { get; set; }
         public bool IsStopSalePeriod { get; set; }
         public BelteTix.Framework.returnMessage Message { get; set; }
         public double? NewBuyAmount { get; set; }
@@ -47,14 +47,14 @@ namespace BelteTix.Data
         public int ReservationStatus { get; set; }
         public int ReservationType { get; set; }
         public int? RoomTypeId { get; set; }
-        public double SaleAmount { get; set; }
+        public double? SaleAmount { get; set; }
         public string SaleCaclUser { get; set; }
         public DateTime SaleCalcDate { get; set; }
         public int SaleContractChild { get; set; }
         public int SaleContractId { get; set; }
         public DateTime? SaleDate { get; set; }
         public int? SaleHotelId { get; set; }
-        public string SaleInvoice { get; set; }
+        public int SaleInvoice { get; set; }
         public bool SaleLock { get; set; }
         public int SaleSpecialPrice { get; set; }
         public string UpdateDescription { get; set; }

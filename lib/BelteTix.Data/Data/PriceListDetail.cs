@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class PriceListDetail
     {
         public double? Amount { get; set; }
-        public double AmountOrg { get; set; }
+        public double? AmountOrg { get; set; }
         public decimal BasicPrice { get; set; }
         public int BoardCostId { get; set; }
         public string BuySale { get; set; }

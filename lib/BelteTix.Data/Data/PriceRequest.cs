@@ -15,13 +15,13 @@ namespace BelteTix.Data
         public int EndStayDay { get; set; }
         public bool IncludeDetail { get; set; }
         public bool IncludedInformations { get; set; }
-        public string IsArrivalTransfer { get; set; }
-        public string IsAvailable { get; set; }
-        public string IsDepartureTransfer { get; set; }
+        public bool IsArrivalTransfer { get; set; }
+        public bool IsAvailable { get; set; }
+        public bool IsDepartureTransfer { get; set; }
         public bool IsHotelFuture { get; set; }
-        public string IsQuota { get; set; }
-        public string IsRelase { get; set; }
-        public string IsStopSale { get; set; }
+        public bool IsQuota { get; set; }
+        public bool IsRelase { get; set; }
+        public bool IsStopSale { get; set; }
         public int OperatorId { get; set; }
         public PlaceCategory Place { get; set; }
         public int PlaceId { get; set; }

@@ -24,8 +24,8 @@ namespace BelteTix.Data
         public string GroupCode5 { get; set; }
         public int HotelGroupId { get; set; }
         public List<int> Hotels { get; set; }
-        public string IsGetJustProductCard { get; set; }
-        public List<MainRegion> MainRegions { get; set; }
+        public bool IsGetJustProductCard { get; set; }
+        public List<int> MainRegions { get; set; } = new List<int>();
         public List<byte> OpConfirme { get; set; }
         public List<int> Operators { get; set; }
         public FilterDateInfo OptionDate { get; set; }
@@ -33,14 +33,14 @@ namespace BelteTix.Data
         public byte Pax { get; set; }
         public int PrivatePrice { get; set; }
         public FilterDateInfo RecordDate { get; set; }
-        public List<Region> Regions { get; set; }
+        public List<int> Regions { get; set; } = new List<int>();
         public int ReservationStatus { get; set; }
-        public int ReservationType { get; set; }
+        public List<int> ReservationType { get; set; }
         public int RoomTypeId { get; set; }
         public FilterDateInfo SalesDate { get; set; }
         public string SpoCode { get; set; }
-        public DateTime StayDate { get; set; }
-        public List<SubRegion> SubRegions { get; set; }
+        public FilterDateInfo StayDate { get; set; } = new FilterDateInfo();
+        public List<int> SubRegions { get; set; } = new List<int>();
         public string Voucher { get; set; }
     }
 }

@@ -70,7 +70,7 @@ namespace BelteTix.Data
         public string GroupCode3 { get => groupCode3_; set => Set(ref groupCode3_, value); }
         public string GroupCode4 { get => groupCode4_; set => Set(ref groupCode4_, value); }
         public string GroupCode5 { get => groupCode5_; set => Set(ref groupCode5_, value); }
-        public int Guaranty { get => guaranty_; set => Set(ref guaranty_, value); }
+        public byte? Guaranty { get => guaranty_; set => Set(ref guaranty_, value); }
         public string HboardCode { get => hboardCode_; set => Set(ref hboardCode_, value); }
         public int? HoneyMoon { get => honeyMoon_; set => Set(ref honeyMoon_, value); }
         public Hotel Hotel { get => hotel_; set => Set(ref hotel_, value); }
@@ -216,7 +216,7 @@ namespace BelteTix.Data
         private string groupCode3_;
         private string groupCode4_;
         private string groupCode5_;
-        private int guaranty_;
+        private byte? guaranty_;
         private string hboardCode_;
         private int? honeyMoon_;
         private Hotel hotel_;

@@ -24,7 +24,7 @@ namespace BelteTix.Data
         public int? SrcFlightId { get; set; }
         public int? SrcHotelId { get; set; }
         public int? SrcRegionId { get; set; }
-        public int? SrcTransfer { get; set; }
+        public byte? SrcTransfer { get; set; }
         public DateTime? SrcTransferDate { get; set; }
         public int? SrcTransferType { get; set; }
         public State State { get; set; }
@@ -33,7 +33,7 @@ namespace BelteTix.Data
         public int? TrgFlightId { get; set; }
         public int? TrgHotelId { get; set; }
         public int? TrgRegionId { get; set; }
-        public int? TrgTransfer { get; set; }
+        public byte? TrgTransfer { get; set; }
         public DateTime? TrgTransferDate { get; set; }
         public int? TrgTransferType { get; set; }
         public DateTime ArrivalFlightDate { get; set; }

@@ -9,8 +9,20 @@ namespace BelteTix.Data
         public int? AccommodationType { get; set; }
         public int? Adult { get; set; }
         public double? Amount { get; set; }
+        public double? AccDiscountBuy { get; set; }
+        public double? AccDiscountSale { get; set; }
+        public double? DayBuyAmount { get; set; }
+        public double? DaySaleAmount { get; set; }
+        public double? EbBuyAmount { get; set; }
+        public double? EbSaleAmount { get; set; }
+        public double? ExBuyAmount { get; set; }
+        public double? ExSaleAmount { get; set; }
+        public double? KbBuyAmount { get; set; }
+        public double? KbSaleAmount { get; set; }
+        public double? OpBuyAmount { get; set; }
+        public double? OpSaleAmount { get; set; }
         public int ArrivalId { get; set; }
-        public decimal? ArrivalTransferPrice { get; set; }
+        public double? ArrivalTransferPrice { get; set; }
         public int? Authority { get; set; }
         public int? Baby { get; set; }
         public int? Balloon { get; set; }
@@ -30,7 +42,7 @@ namespace BelteTix.Data
         public DateTime BuyDueDate { get; set; }
         public int BuyHotelExtraCurrency { get; set; }
         public int BuyHotelExtraCurrencyId { get; set; }
-        public decimal? BuyHotelExtraPrice { get; set; }
+        public double? BuyHotelExtraPrice { get; set; }
         public object? BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int BuyInvoiceCurrency { get; set; }
@@ -76,7 +88,7 @@ namespace BelteTix.Data
         public string HotelConfirmed { get; set; }
         public int? HotelId { get; set; }
         public int HotelRoomTypeId { get; set; }
-        public string HtConfirme { get; set; }
+        public byte HtConfirme { get; set; }
         public DateTime HtConfirmeDate { get; set; }
         public int InsuranceId { get; set; }
         public bool IsBuy { get; set; }
@@ -132,7 +144,7 @@ namespace BelteTix.Data
         public DateTime SaleDueDate { get; set; }
         public int SaleHotelExtraCurrency { get; set; }
         public int SaleHotelExtraCurrencyId { get; set; }
-        public decimal? SaleHotelExtraPrice { get; set; }
+        public double? SaleHotelExtraPrice { get; set; }
         public int? SaleInvContractId { get; set; }
         public int SaleInvoiceCurrency { get; set; }
         public double? SaleInvoiceDifference { get; set; }

@@ -3,26 +3,26 @@ namespace BelteTix.Data
 {
     public class ReservationNoteInfo
     {
-        public string BeginIsCombineWithHotelRemark { get; set; }
-        public string BeginIsCombineWithOperatorConfirmeRemark { get; set; }
-        public string BeginIsCombineWithOperatorConfirmeRemark2 { get; set; }
-        public string BeginIsCombineWithOperatorRemark { get; set; }
-        public string BeginIsCombineWithReservationRemark { get; set; }
-        public string BeginIsCombineWithTransferRemark { get; set; }
+        public bool BeginIsCombineWithHotelRemark { get; set; }
+        public bool BeginIsCombineWithOperatorConfirmeRemark { get; set; }
+        public bool BeginIsCombineWithOperatorConfirmeRemark2 { get; set; }
+        public bool BeginIsCombineWithOperatorRemark { get; set; }
+        public bool BeginIsCombineWithReservationRemark { get; set; }
+        public bool BeginIsCombineWithTransferRemark { get; set; }
         public string Code1 { get; set; }
         public string Code2 { get; set; }
         public string Code3 { get; set; }
         public string GroupName { get; set; }
         public string HotelRemark { get; set; }
-        public string IsChangedCode1 { get; set; }
-        public string IsChangedCode2 { get; set; }
-        public string IsChangedCode3 { get; set; }
-        public string IsCombineWithHotelRemark { get; set; }
-        public string IsCombineWithOperatorConfirmeRemark { get; set; }
-        public string IsCombineWithOperatorConfirmeRemark2 { get; set; }
-        public string IsCombineWithOperatorRemark { get; set; }
-        public string IsCombineWithReservationRemark { get; set; }
-        public string IsCombineWithTransferRemark { get; set; }
+        public bool IsChangedCode1 { get; set; }
+        public bool IsChangedCode2 { get; set; }
+        public bool IsChangedCode3 { get; set; }
+        public bool IsCombineWithHotelRemark { get; set; }
+        public bool IsCombineWithOperatorConfirmeRemark { get; set; }
+        public bool IsCombineWithOperatorConfirmeRemark2 { get; set; }
+        public bool IsCombineWithOperatorRemark { get; set; }
+        public bool IsCombineWithReservationRemark { get; set; }
+        public bool IsCombineWithTransferRemark { get; set; }
         public string OperatorConfirmeMessage { get; set; }
         public string OperatorConfirmeMessage2 { get; set; }
         public string OperatorRemark { get; set; }

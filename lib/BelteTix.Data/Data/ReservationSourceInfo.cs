@@ -23,11 +23,11 @@ namespace BelteTix.Data
         public string HotelRemark { get; set; }
         public int HotelRoomTypeId { get; set; }
         public bool IsArrivalTransferChanged { get; set; }
-        public string IsBuyChange { get; set; }
+        public bool IsBuyChange { get; set; }
         public bool IsDepartureTransferChanged { get; set; }
-        public string IsSaleChange { get; set; }
+        public bool IsSaleChange { get; set; }
         public bool IsTransferChanged { get; set; }
-        public string OnlyInvoiceChange { get; set; }
+        public bool OnlyInvoiceChange { get; set; }
         public string PacketCode { get; set; }
         public bool Passive { get; set; }
         public bool PriceCalc { get; set; }

@@ -6,7 +6,7 @@ namespace BelteTix.Data
     public class SearchHotelsRequest
     {
         public List<short> adultAge { get; set; }
-        public string arrTransfer { get; set; }
+        public bool arrTransfer { get; set; }
         public int arrTransferType { get; set; }
         public DateTime beginDate { get; set; }
         public bool boardCost { get; set; }
@@ -22,7 +22,7 @@ namespace BelteTix.Data
         public int contractId2 { get; set; }
         public int countryId { get; set; }
         public bool customerRecord { get; set; }
-        public string depTransfer { get; set; }
+        public bool depTransfer { get; set; }
         public int depTransferType { get; set; }
         public DateTime endDate { get; set; }
         public int fromflightId { get; set; }
@@ -33,23 +33,23 @@ namespace BelteTix.Data
         public List<int> hotelList { get; set; }
         public int hotelRoomTypeId { get; set; }
         public bool includeDetail { get; set; }
-        public string IsAvailable { get; set; }
+        public bool IsAvailable { get; set; }
         public bool IsOutgoingPrice { get; set; }
         public int mainRegionId { get; set; }
         public int operatorId { get; set; }
         public string packetCode { get; set; }
         public int pax { get; set; }
-        public string quota { get; set; }
+        public bool quota { get; set; }
         public int RealPax { get; set; }
         public int regionId { get; set; }
-        public string release { get; set; }
+        public bool release { get; set; }
         public int resDetailId { get; set; }
         public List<int> roomTypes { get; set; }
         public DateTime saleDate { get; set; }
         public string spoCode { get; set; }
         public List<int> star { get; set; }
         public List<int> stdFam { get; set; }
-        public string stopSale { get; set; }
+        public bool stopSale { get; set; }
         public int subRegionId { get; set; }
         public int TargetCurrencyId { get; set; }
         public int toFlightId { get; set; }

@@ -6,6 +6,6 @@ namespace BelteTix.Data
         public string DataType { get; set; }
         public string FieldName { get; set; }
         public string LongName { get; set; }
-        public string MaxLenght { get; set; }
+        public int MaxLenght { get; set; }
     }
 }

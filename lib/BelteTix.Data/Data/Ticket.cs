@@ -48,7 +48,7 @@ namespace BelteTix.Data
         public bool Pending { get; set; }
         public DateTime PickUpTime { get; set; }
         public int PrintNo { get; set; }
-        public int ProductId { get; set; }
+        public int? ProductId { get; set; }
         public int RecId { get; set; }
         public DateTime? RecordDate { get; set; }
         public int RecordUser { get; set; }

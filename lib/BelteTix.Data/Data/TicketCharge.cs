@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public int? Amount { get; set; }
         public int Approval { get; set; }
         public int Baby { get; set; }
-        public int ChargeType { get; set; }
+        public int? ChargeType { get; set; }
         public int Child { get; set; }
         public Currency Currency { get; set; }
         public int? CurrencyId { get; set; }
@@ -20,7 +20,7 @@ namespace BelteTix.Data
         public int? LocalAmount { get; set; }
         public int LocalInvoiceAmount { get; set; }
         public int? Lock { get; set; }
-        public int Necessary { get; set; }
+        public int? Necessary { get; set; }
         public decimal Rate { get; set; }
         public int RecId { get; set; }
         public int? SaveType { get; set; }

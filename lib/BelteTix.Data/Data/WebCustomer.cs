@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class WebCustomer
     {
         public byte? Age { get; set; }
-        public DateTime BirthDate { get; set; }
+        public DateTime? BirthDate { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
         public int RecId { get; set; }
