@@ -14,6 +14,7 @@ namespace BelteTix
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
+    using BelteTix.Properties;
 
     public partial class SpoExcel : DevExpress.XtraEditors.XtraForm
     {

@@ -18,7 +18,7 @@ namespace BelteTix.WebApiClient
         /// <summary>Removes temporary reservations that repeat an earlier one's voucher and operator.</summary>
         public returnMessage ClearDublicateTempReservation()
         {
-            var repeats = All<TempReservation>().GroupBy(t => S(t, "Voucher") + "|" + N(t, "OperatorId")).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
+            var repeats = All<TempReservation>().GroupBy(t => t.Voucher + "|" + t.Operator).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
             return DelWhere<TempReservation>(r => repeats.Contains(IdOf(r)));
         }
         public returnMessage ClearReservationLockUser() => SetWhere<Reservation>(Eq("LockUser", UserName), ("LockUser", null));
@@ -105,13 +105,24 @@ namespace BelteTix.WebApiClient
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
-        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(d => Copy<RoomOrderReport>(d)).ToList();
+        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(RoomOrderLine).ToList();
+        /// <summary>A stay as a room order line: its id, hotel (and fax), and its reservation's voucher and operator.</summary>
+        RoomOrderReport RoomOrderLine(ReservationDetail d)
+        {
+            var line = Copy<RoomOrderReport>(d);
+            var r = ById<Reservation>(d.ReservationId ?? 0);
+            line.DetailRecId = (int)IdOf(d);
+            line.Voucher = r?.Voucher;
+            line.OperatorName = S(ById<Operator>(r?.OperatorId ?? 0), "OperatorName");
+            line.HotelFax = S(ById<Hotel>(d.HotelId ?? 0), "Fax");
+            return line;
+        }
+        /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
-        /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
         /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
+        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
