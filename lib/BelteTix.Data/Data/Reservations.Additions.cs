@@ -52,12 +52,6 @@ namespace BelteTix.Data
 
 namespace BelteTix.Framework
 {
-    /// <summary>returnMessage.ErrorType codes as the free-room list and the spreadsheet importers compare them.</summary>
-    public static class ErrorCode
-    {
-        public const int Success = 0, Successfull = 0;
-    }
-
     /// <summary>returnMessage.ErrorType codes as the stop-sale list compares them.</summary>
     public static class returnErrorType
     {
