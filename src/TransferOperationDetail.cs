@@ -296,7 +296,7 @@ namespace BelteTix
 
             // Distinct non-zero service types on the vehicle. More than one asks the user to
             // confirm, and No aborts with nothing saved.
-            var groups = TransferInfoList1.Where(cl =>cl.ServiceType > 0).Select(cl => new { ServiceType = cl.ServiceType}).GroupBy(cl =>cl.ServiceType).Select(g => new { ServiceType = g.Key.ServiceType });
+            var groups = TransferInfoList1.Where(cl =>cl.ServiceType > 0).Select(cl => new { ServiceType = cl.ServiceType}).GroupBy(cl =>cl).Select(g => new { ServiceType = g.Key.ServiceType });
           if (groups.Count () > 1)
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Transfer Türleri Farklı. Devam Etmek İstiyor Musunuz ?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)

@@ -235,10 +235,10 @@ namespace BelteTix
                 // row checked above, and the cast throws if that cell is null.
                 int ReservationId = (int)gridView3.GetFocusedRowCellValue(colReservationId);
 
-                OnlyTransferEdit f3 = new OnlyTransferEdit();
-                f3.AcanForm = this;
-                f3.MdiParent = this.MdiParent;
-                f3.Show(islemTipi.Duzeltme, ReservationId);
+                OnlyTransferEdit onlyTransferForm = new OnlyTransferEdit();
+                onlyTransferForm.AcanForm = this;
+                onlyTransferForm.MdiParent = this.MdiParent;
+                onlyTransferForm.Show(islemTipi.Duzeltme, ReservationId);
                 return;
             }
             if ((BelteTixMain.bizimUser.UseGroupRight == null ? null : (int?)BelteTixMain.bizimUser.UseGroupRight.GetValueOrDefault()) == 1)

@@ -15,7 +15,6 @@ using DevExpress.XtraLayout.Utils;
 using System.Data.OleDb;
 using BelteTix.Data.Enum;
 using Excel = Microsoft.Office.Interop.Excel;
-using Word = Microsoft.Office.Interop.Word;
 using DevExpress.XtraRichEdit;
 using System.Drawing;
 using HtmlAgilityPack;

@@ -18,7 +18,6 @@ using BelteTix.Data;
 using BelteTix.Framework;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
-using VoucherForm = BelteTix.Transfer.VoucherForm;
 using RestSharp;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics.PerformanceData;

@@ -109,7 +109,8 @@ namespace BelteTix.WebApiClient
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
+        /// <summary>The given vehicle jobs that a transfer row still rides on.</summary>
+        public List<int> GetUsedTourVehicleForTransfer(List<int> tourVehicleIds) => (tourVehicleIds ?? new List<int>()).Where(id => Any<TransferOperation>(Eq("TourVehicleId", id))).Distinct().ToList();
         /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
         /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>

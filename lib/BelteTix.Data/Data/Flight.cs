@@ -65,5 +65,7 @@ namespace BelteTix.Data
         private int insuranceId_;
         private string return_;
         public int? Id { get; set; }
+        public int? DepAirportId { get; set; }
+        public int? ArrAirportId { get; set; }
     }
 }

@@ -3,13 +3,13 @@ namespace BelteTix.Data
 {
     public class TransferIncExpReport
     {
-        public sbyte ArrPax { get; set; }
-        public decimal Cost { get; set; }
+        public int ArrPax { get; set; }
+        public double Cost { get; set; }
         public int DeppPax { get; set; }
-        public sbyte NetAmount { get; set; }
+        public double NetAmount { get; set; }
         public string OperatorCode { get; set; }
         public double Profit { get; set; }
         public int TotPax { get; set; }
-        public string Transfer { get; set; }
+        public double Transfer { get; set; }
     }
 }

@@ -84,5 +84,6 @@ namespace BelteTix.Data
         public string ToCode { get; set; }
         public string Privat { get; set; }
         public string SubRemark { get; set; }
+        public string RegionCode { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public string Color { get; set; }
         public string DutyCode { get; set; }
         public string GroupCode { get; set; }
-        public int GuideId { get; set; }
+        public int? GuideId { get; set; }
         public string OperationCode { get; set; }
         public DateTime? PickUpTime { get; set; }
         public int? RecId { get; set; }
@@ -16,7 +16,7 @@ namespace BelteTix.Data
         public int? SrcNoShow { get; set; }
         public DateTime SrcTransferDate { get; set; }
         public string Titler { get; set; }
-        public int TourGuideId { get; set; }
+        public int? TourGuideId { get; set; }
         public int? TourVehicleId { get; set; }
         public int? TransferArrId { get; set; }
         public string TvRemark { get; set; }

@@ -28,6 +28,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        /// <summary>The view's conditional formatting rules (kept, not painted).</summary>
+        public System.Collections.Generic.List<GridFormatRule> FormatRules { get; } = new System.Collections.Generic.List<GridFormatRule>();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -170,4 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         internal GridViewPaintAppearances(GridViewAppearances source) { Row.Assign(source.Row); FocusedRow.Assign(source.FocusedRow); SelectedRow.Assign(source.SelectedRow); HeaderPanel.Assign(source.HeaderPanel); }
     }
+
+    /// <summary>A conditional formatting rule of a grid view.</summary>
+    public class GridFormatRule { }
 }
