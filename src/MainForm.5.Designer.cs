@@ -1,3 +1,4 @@
+using BelteTix.Properties;
 
 namespace BelteTix
 {

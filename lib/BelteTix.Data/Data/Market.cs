@@ -4,11 +4,12 @@ namespace BelteTix.Data
     public class Market
     {
         public string Code { get; set; }
-        public int ParentId { get; set; }
+        public int? ParentId { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
         public string Name { get; set; }
         public int Id { get; set; }
         public int Authority { get; set; }
+        public int MarketInformationId { get; set; }
     }
 }
