@@ -375,6 +375,10 @@ namespace BelteTix
             this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vehicleBindingSource, "Code1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.modelTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vehicleBindingSource, "Model", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.markTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vehicleBindingSource, "Mark", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Remark";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.vehicleBindingSource, "Authority", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // xtraTabControl1
             this.xtraTabControl1.Name = "xtraTabControl1";
             // xtraTabPage2

@@ -97,8 +97,9 @@ namespace BelteTix.Tests
         public void The_vehicle_list_shows_the_stored_vehicles_deletes_one_and_reads_them_again_for_the_vehicle_card()
         {
             TestSession.Start();
-            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 01" });
-            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 02" });
+            int authority = TestSession.Grant("Vehicles");
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 01", Authority = authority });
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 02", Authority = authority });
             using (var list = new VehicleList())
             {
                 list.Show();

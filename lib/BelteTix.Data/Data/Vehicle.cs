@@ -35,5 +35,6 @@ namespace BelteTix.Data
         public bool UseAtOperation { get; set; }
         public VehicleCompany VehicleCompany { get; set; }
         public int? VehicleType { get; set; }
+        public int? Authority { get; set; }
     }
 }

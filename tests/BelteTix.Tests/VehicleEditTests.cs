@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The vehicle card (VehicleEdit) as the vehicle list opens it: a new vehicle is stored with
+    /// its code, plate, type and authority; a vehicle without a type is refused.</summary>
+    public class VehicleEditTests
+    {
+        static int Setup()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Vehicles");
+            BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI" });
+            BelteTixMain.VehicleTypeList = BelteTixMain.rClient.GetVehicleTypelist();
+            BelteTixMain.codeCaptionList = new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = "Vehicles", CodeName = c, Caption = c, CodeDefaults = new List<object>() }).ToList();
+            return authority;
+        }
+
+        /// <summary>Opens a new vehicle card as VehicleList does, fills it and clicks Kaydet (the card closes
+        /// itself once the service stored the vehicle; a refused card is closed by the user); answers the
+        /// messages it showed.</summary>
+        static List<string> SaveNew(string code, int? vehicleTypeId, int? authority, bool refused = false)
+        {
+            return Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Yeni, 0); }, form =>
+            {
+                Write(TestSession.Find<TextEdit>(form, "CodetextEdit1"), code);
+                Write(TestSession.Find<TextEdit>(form, "plateTextEdit"), "07 ABC 07");
+                Write(TestSession.Find<BaseEdit>(form, "capacitySpinEdit"), 27);
+                Write(TestSession.Find<BaseEdit>(form, "vehicleTypeIdSpinEdit"), vehicleTypeId);
+                Write(TestSession.Find<BaseEdit>(form, "yetkiKoduLookUpEdit"), authority);
+                ReportScreen.Click(form, "barButtonItem1");
+                if (refused) form.Close();
+            });
+        }
+
+        /// <summary>Opens the editor's tab page, sets its value and leaves it, so its binding writes the value.</summary>
+        static void Write(BaseEdit editor, object value)
+        {
+            for (Control c = editor; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            editor.EditValue = value;
+            foreach (Binding binding in editor.DataBindings) binding.WriteValue();
+        }
+
+        [Fact]
+        public void A_new_vehicle_is_stored_with_its_code_plate_capacity_type_and_authority()
+        {
+            int authority = Setup();
+            int typeId = BelteTixMain.VehicleTypeList.Single().RecId;
+            var shown = SaveNew("BUS1", typeId, authority);
+
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+            var stored = BelteTixMain.rClient.GetVehiclelist().Single();
+            Assert.Equal(("BUS1", "07 ABC 07", 27, (int?)typeId, (int?)authority), (stored.Code, stored.Plate, stored.Capacity, stored.VehicleTypeId, stored.Authority));
+        }
+
+        [Fact]
+        public void A_vehicle_without_a_type_or_an_authority_is_not_stored()
+        {
+            int authority = Setup();
+            const string leave = "Değişiklik Yaptınız.Çıkışı Onaylıyor Musunuz?";
+            Assert.Equal(new[] { "Araç Tipi Seçiniz", leave }, SaveNew("BUS2", null, authority, refused: true));
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Yetki Kodu Seçiniz", leave }, SaveNew("BUS2", BelteTixMain.VehicleTypeList.Single().RecId, null, refused: true));
+            Assert.Empty(BelteTixMain.rClient.GetVehiclelist());
+        }
+    }
+}
