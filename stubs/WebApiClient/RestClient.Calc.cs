@@ -153,7 +153,7 @@ namespace BelteTix.WebApiClient
         returnMessage FreeRoomsForReservation(FreeRoomCalculateRequest param)
         {
             int n = 0;
-            foreach (var free in Rows<FreeRoomInfo>(Opt("HotelId", N(param, "HotelId")), Opt("RecId", N(param, "FreeRoomId"))))
+            foreach (var free in Rows<FreeRoomInfo>(Opt("RecId", param.RecId)))
                 n += Edit<ReservationDetail>(Eq("HotelId", N(free, "HotelId")), Period("CheckinDate", "CheckOutDate", D(free, "BeginDate"), D(free, "EndDate")), d => Set(d, "FreeRoomId", IdOf(free))).Count;
             return Ok(0, n.ToString());
         }

@@ -107,7 +107,8 @@ namespace BelteTix.WebApiClient
         public List<Feature> GetFeatureList() => All<Feature>();
         public List<PriceList> GetFlexibleHotelPrice(PriceRequest parameter) => HotelPrices(Copy<SearchHotelsRequest>(parameter));
         public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(In("ContractId", r.Contracts), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
-        public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate")));
+        /// <summary>The free rooms of the hotel whose begin falls in the request's check-in range and end in its check-out range.</summary>
+        public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", r.HotelId), Dates("BeginDate", r.CheckinDateBegin, r.CheckinDateEnd), Dates("EndDate", r.CheckOutDateBegin, r.CheckOutDateEnd));
         public List<Contract> GetGolfContract(GolfContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "CourseId")), Opt("OperatorId", N(r, "OperatorId")), Eq("IsGolf", 1));
         public List<Packet> GetGolfPackets() => Rows<Packet>(Eq("IsGolf", 1));
         public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);

@@ -112,6 +112,7 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get => reservationDetailCustomers_; set => Set(ref reservationDetailCustomers_, value); }
         public int? ReservationId { get => reservationId_; set => Set(ref reservationId_, value); }
+        public int? FreeRoomId { get; set; }
         public string ReservationPackets { get => reservationPackets_; set => Set(ref reservationPackets_, value); }
         public byte? ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
         public decimal? ReservationSummary { get => reservationSummary_; set => Set(ref reservationSummary_, value); }

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.WebApiClient;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The stop-sale list as MainForm opens it: stop sales listed by the hotel picked, and the
+    /// chosen ones sent to the systems of their operators (the partner's service stores them; the list
+    /// marks them sent).</summary>
+    public class ResStopSaleListTests
+    {
+        internal static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        static ResStopSale StopSale(int hotelId, int operatorId, int authority) => new ResStopSale
+        {
+            HotelId = hotelId,
+            Authority = authority,
+            BeginDate = new DateTime(2031, 6, 1),
+            EndDate = new DateTime(2031, 6, 10),
+            DeclareDate = DateTime.Today,
+            StopSaleRooms = new List<StopSaleRoom>(),
+            StopSaleOperators = new List<StopSaleOperator>(),
+            StopSaleMarkets = new List<StopSaleMarket>(),
+            StopSaleOperatorDifs = new List<StopSaleOperatorDif>(),
+            StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = operatorId } },
+            StopSaleOpGroups = new List<StopSaleOpGroup>(),
+            StopSaleBoards = new List<StopSaleBoard>(),
+        };
+
+        static ResStopSaleList Open()
+        {
+            var list = new ResStopSaleList();
+            list.Show();
+            return list;
+        }
+
+        [Fact]
+        public void Stop_sales_are_listed_for_the_hotel_picked()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("StopSale");
+            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" }, new Hotel { RecId = 8, HotelName = "Sea" } };
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 3, authority));
+            BelteTixMain.rClient.UpdateStopSale(StopSale(8, 3, authority));
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 4, authority));
+
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit1").EditValue = 7;
+                TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick();
+
+                var view = Field<GridView>(list, "gridView1");
+                Assert.Equal(2, view.RowCount);
+                Assert.All(Enumerable.Range(0, view.RowCount), i => Assert.Equal(7, ((StopSaleInfo)view.GetRow(i)).HotelId));
+            }
+        }
+
+        [Fact]
+        public void Stop_sales_are_not_listed_when_a_date_range_is_reversed()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("StopSale");
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 3, authority));
+            using (var list = Open())
+            {
+                Field<DateEdit>(list, "BBdateEdit2").EditValue = new DateTime(2031, 6, 10);
+                Field<DateEdit>(list, "BBEdateEdit1").EditValue = new DateTime(2031, 6, 1);
+                var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
+
+                Assert.Equal(new[] { "Bildirim Bitiş Tarihi Giriş başlangıç Tarihinden küçük olamaz." }, shown);
+                Assert.Equal(0, Field<GridView>(list, "gridView1").RowCount);
+            }
+        }
+
+        [Fact]
+        public void A_stop_sale_is_sent_to_the_service_of_its_operators_integration_and_marked_sent()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("StopSale");
+            var partnerFolder = Path.Combine(TestSession.Folder, "Partner");
+            BelteTixMain.IntegrationUsers = new List<IntegrationUser>
+            {
+                new IntegrationUser
+                {
+                    RecId = 1, Name = "TUI",
+                    IntegrationOperatorPermissions = new List<IntegrationOperatorPermission> { new IntegrationOperatorPermission { OperatorId = 3 } },
+                    IntegrationServiceConfigs = new List<IntegrationServiceConfig> { new IntegrationServiceConfig { RecId = 1, Name = "Agency", Address = partnerFolder, Username = TestSession.AdminCode, Password = TestSession.AdminPassword } },
+                },
+            };
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 3, authority));
+
+            using (var list = Open())
+            {
+                TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick();
+                var view = Field<GridView>(list, "gridView1");
+                view.FocusedRowHandle = 0;
+                view.SelectRow(0);
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem13").PerformClick());
+
+                Assert.Empty(shown);
+                var sent = new RestClient(partnerFolder).GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single();
+                Assert.Equal(new DateTime(2031, 6, 10), sent.EndDate);
+                var local = BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single();
+                Assert.Equal(1, local.OnlineStatus);
+                Assert.Equal(local.RecId, sent.SourceId);
+            }
+        }
+
+        [Fact]
+        public void A_stop_sale_of_an_operator_without_an_integration_is_not_sent()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("StopSale");
+            BelteTixMain.IntegrationUsers = new List<IntegrationUser>();
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 3, authority));
+
+            using (var list = Open())
+            {
+                TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick();
+                var view = Field<GridView>(list, "gridView1");
+                view.SelectRow(0);
+                Field<BarButtonItem>(list, "barButtonItem13").PerformClick();
+
+                var errors = Application.OpenForms.OfType<ResCalcErros>().Single();
+                Assert.Contains("operator bağlantı bilgisi bulunamadı!", ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.GridControl>(errors, "gridControl1").DataSource).Cast<ReservationPriceCalcError>().Select(r => r.Description));
+                errors.Close();
+                Assert.Equal(0, BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single().OnlineStatus);
+            }
+        }
+    }
+}
