@@ -305,10 +305,14 @@ namespace BelteTix
             this.simpleButton1.Name = "simpleButton1";
             this.splitContainerControl1.Panel1.Controls.Add(this.radioGroup1);
             this.radioGroup1.Name = "radioGroup1";
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem((byte)0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem((byte)1, "Satış") });
+            this.radioGroup1.EditValue = (byte)1;
             this.splitContainerControl1.Panel1.Controls.Add(this.InHouseControl);
             this.InHouseControl.Name = "InHouseControl";
             this.splitContainerControl1.Panel1.Controls.Add(this.radioGroup2);
             this.radioGroup2.Name = "radioGroup2";
+            this.radioGroup2.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem((byte)0, "Inhouse"), new DevExpress.XtraEditors.Controls.RadioGroupItem((byte)1, "Giriş") });
+            this.radioGroup2.EditValue = (byte)0;
             this.splitContainerControl1.Panel1.Controls.Add(this.labelControl3);
             this.labelControl3.Name = "labelControl3";
             this.splitContainerControl1.Panel1.Controls.Add(this.labelControl2);

@@ -60,7 +60,12 @@ namespace BelteTix.WebApiClient
         public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId) => (days ?? Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId))).Select(d => Copy<PriceListDetail>(d)).ToList();
         public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
         /// <summary>The reservation details of the request's hotel and operators in house in its days (checked in, not yet out).</summary>
-        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), Period("CheckinDate", "CheckOutDate", Day(r.beginDate) ?? DateTime.Today, Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        /// <summary>The stays of the hotel and operators in house in the days asked, or (checkin 1) arriving in them.</summary>
+        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r)
+        {
+            DateTime begin = Day(r.beginDate) ?? DateTime.Today, end = Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today;
+            return Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), r.checkin == 1 ? Dates("CheckinDate", begin, end) : Period("CheckinDate", "CheckOutDate", begin, end)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        }
         static DateTime? Day(DateTime d) => d.Year > 1900 ? d : (DateTime?)null;
         public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId));
         public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
