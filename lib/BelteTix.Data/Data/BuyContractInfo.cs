@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public short? BuySale { get; set; }
         public int ContractDate { get; set; }
         public int ContractDateEnd { get; set; }
-        public string DirectlyHotel { get; set; }
+        public int? DirectlyHotel { get; set; }
         public string GroupRemark { get; set; }
         public int HotelId { get; set; }
         public int IntegrationStatus { get; set; }

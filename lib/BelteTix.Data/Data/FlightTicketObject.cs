@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public FlightDate FlightDate { get; set; }
         public DateTime LandingTime { get; set; }
         public string LastName { get; set; }
-        public string LuggageCap { get; set; }
+        public int? LuggageCap { get; set; }
         public int OperatorId { get; set; }
         public string Route { get; set; }
         public int RowNumber { get; set; }

@@ -7,19 +7,19 @@ namespace BelteTix.Data
         public Company Company { get; set; }
         public int CompanyId { get; set; }
         public int CustomerId { get; set; }
-        public Flight Flight { get; set; }
+        public string Flight { get; set; }
         public FlightDate FlightDate { get; set; }
         public string From { get; set; }
-        public int Guest { get; set; }
+        public string Guest { get; set; }
         public bool hasReturn { get; set; }
         public DateTime LandingTime { get; set; }
-        public string LuggageCapacity { get; set; }
-        public Operator Operator { get; set; }
+        public int LuggageCapacity { get; set; }
+        public string Operator { get; set; }
         public string RFlight { get; set; }
-        public DateTime RFlightDate { get; set; }
+        public FlightDate RFlightDate { get; set; }
         public string RFrom { get; set; }
         public DateTime RLandingTime { get; set; }
-        public string RLuggageCapacity { get; set; }
+        public int RLuggageCapacity { get; set; }
         public int RowNumber { get; set; }
         public DateTime RTakeOffTime { get; set; }
         public string RTo { get; set; }

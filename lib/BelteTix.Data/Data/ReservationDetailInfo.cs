@@ -43,7 +43,7 @@ namespace BelteTix.Data
         public int BuyHotelExtraCurrency { get; set; }
         public int BuyHotelExtraCurrencyId { get; set; }
         public double? BuyHotelExtraPrice { get; set; }
-        public object? BuyHotelId { get; set; }
+        public int? BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int BuyInvoiceCurrency { get; set; }
         public double? BuyInvoiceDifference { get; set; }
@@ -53,7 +53,7 @@ namespace BelteTix.Data
         public string BuyPacketExtraCurrency { get; set; }
         public int BuyPacketExtraCurrencyId { get; set; }
         public decimal BuyPacketExtraPrice { get; set; }
-        public int? BuySaleDate { get; set; }
+        public DateTime? BuySaleDate { get; set; }
         public decimal CatalogAmount { get; set; }
         public DateTime? CheckinDate { get; set; }
         public DateTime? CheckOutDate { get; set; }
