@@ -59,18 +59,18 @@ namespace BelteTix.WebApiClient
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer's guests; kType 1 only those who owe.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int onlyTransferId, int kType) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Where(c => kType == 0 || N(c, "Debt") > 0).Select(c => Copy<OTCustomer>(c)).ToList();
-        public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<TransferInfo>(IdIs(transferOperationId)).Select(t => t.OnlyTansfer ?? 0).Where(i => i > 0).ToList();
+        public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<TransferInfo>(IdIs(transferOperationId)).Select(t => (int)(t.OnlyTansfer ?? 0)).Where(i => i > 0).ToList();
         /// <summary>The operator's next transfer voucher: its highest numeric voucher plus one.</summary>
         public string GetOnlyTransferLastVoucher(int operatorId) => (Rows<OnlyTransfer>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
         /// <summary>The transfers of the request's operators, voucher and arrival, departure and record days.</summary>
-        public List<OnlyTransferInfo> GetOnlyTransfers(GetOnlyTransfersRequest r) => Rows<OnlyTransfer>(In("OperatorId", r.operatorIdList), r.voucherNo > 0 ? Eq("Voucher", r.voucherNo.ToString()) : x => true,
+        public List<OnlyTransferInfo> GetOnlyTransfers(GetOnlyTransfersRequest r) => Rows<OnlyTransfer>(In("OperatorId", r.operatorIdList), !string.IsNullOrEmpty(r.voucherNo) ? Eq("Voucher", r.voucherNo) : x => true,
             Dates("BeginDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("EndDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(t => Copy<OnlyTransferInfo>(t)).ToList();
         public OnlyTransfer GetOnlyTransferService1(int recId) => ById<OnlyTransfer>(recId);
         /// <summary>The vehicle jobs of the dates (a job id asks for that one); type 0 all, else that service type.</summary>
         public List<TourVehicle> GetOperationVehicle(int recId, DateTime begin, DateTime end, byte type) => Rows<TourVehicle>(Opt("RecId", recId), VehicleOn(0, 0, begin, end), Opt("ServiceType", type));
         /// <summary>The people of the vehicle job's transfer rows counted per operator (children all counted as paid).</summary>
         public List<OperationOperators> GetOperatorCountsByTVehicle(int tourVehicleId, int tourType)
-            => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId ?? 0).Select(g => new OperationOperators
+            => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId).Select(g => new OperationOperators
             {
                 OperatorCode = ById<Operator>(g.Key)?.Code ?? g.First().OperatorCode, Adult = g.Sum(t => t.Adult), Chd = g.Sum(t => t.Child), PaidChd = g.Sum(t => t.Child), Baby = g.Sum(t => t.Baby),
             }).ToList();
@@ -97,7 +97,9 @@ namespace BelteTix.WebApiClient
         }
         public List<TourVehicle> GetTourVehicleList(int vehicleId, int tourId, DateTime begin, DateTime end) => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, 0, begin, end));
         /// <summary>The vehicle jobs of the request's tour days and sub-region.</summary>
-        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => Rows<TourVehicle>(VehicleOn(0, r.SubRegion?.RecId ?? 0, Day(r.TourBegin), Day(r.TourEnd)));
+        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => r.SubRegion == null || r.SubRegion.Count == 0
+            ? Rows<TourVehicle>(VehicleOn(0, 0, Day(r.TourBegin), Day(r.TourEnd)))
+            : r.SubRegion.SelectMany(s => Rows<TourVehicle>(VehicleOn(0, s, Day(r.TourBegin), Day(r.TourEnd)))).GroupBy(v => v.RecId).Select(g => g.First()).ToList();
         /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
@@ -187,7 +189,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransferMeetingTime(int tourVehicleId, string time, int changeType)
         {
             DateTime at;
-            if (DateTime.TryParse(time, out at)) Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = (t.MeetingTime.Year > 1900 ? t.MeetingTime : t.FlightDate).Date + at.TimeOfDay);
+            if (DateTime.TryParse(time, out at)) Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = at.ToString("HH:mm"));
             return Ok(tourVehicleId);
         }
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
