@@ -2,6 +2,7 @@
 // and imports, done on the local store.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using BelteTix.Data;
 using BelteTix.Framework;
@@ -10,6 +11,11 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
+        /// <summary>The connection string of the older agency database (a SQL Server) that the product
+        /// import reads: the service answers the "AgencyDatabase" connection string of the configuration
+        /// (the program's BelteTix.exe.config), which points at this machine; empty when it names none.</summary>
+        public string GetConnecttionStringFromDb() => ConfigurationManager.ConnectionStrings["AgencyDatabase"]?.ConnectionString ?? "";
+
         /// <summary>The operator's country codes matched to our countries.</summary>
         public List<CrossCountry> GetCrossCountries(int operatorId) => Rows<CrossCountry>(Eq("OperatorRecId", operatorId));
 

@@ -41,8 +41,6 @@ namespace BelteTix.WebApiClient
         public List<City> GetCityList() => All<City>();
         public List<CodeCaption> GetCodeCaptionlist() => All<CodeCaption>();
         public List<Company> GetCompanylist() => All<Company>();
-        /// <summary>The connection string of the service's store.</summary>
-        public string GetConnecttionStringFromDb() => "Data Source=" + Db.FilePath;
         public List<CountryGroup> GetCountryGrouplist() => All<CountryGroup>();
         public List<Country> GetCountrylist() => All<Country>();
         public List<CrossBoard> GetCrossBoardList(int operatorId) => Rows<CrossBoard>(Eq("OperatorRecId", operatorId));
