@@ -46,8 +46,10 @@ namespace BelteTix.WebApiClient
                 Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
             return Ok();
         }
-        /// <summary>Marks deleted the ticket that the web source (its record id and operator code) sent.</summary>
-        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode), t => t.Deleted = 1);
+        /// <summary>Cancels the ticket that the web source (its record id and operator code) sent, as the
+        /// ticket screen's full cancel does: its whole pax counts as cancelled.</summary>
+        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode),
+            t => { t.CancelAdult = t.Adult ?? 0; t.CancelChild = t.Child ?? 0; t.CancelBaby = t.Baby; });
         /// <summary>Marks the tour charge necessary (or not) on the tickets of its tour that do not carry it yet.</summary>
         public returnMessage ChangeChargeNecessary(TourCharge editedTourCharge) => Put(editedTourCharge);
         /// <summary>Copies one tour's hotel pick-up times onto another tour.</summary>
