@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelteTix.Data;
 using DevExpress.Data.Filtering;
+using BelteTix.Properties;
 
 namespace BelteTix
 {    

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using BelteTix.Properties;
 
 namespace BelteTix {
     public partial class Forecast : DevExpress.XtraEditors.XtraForm {

@@ -16,6 +16,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Framework;
+using BelteTix.Properties;
 
 namespace BelteTix {
     public partial class TourManagement : XtraForm {

@@ -15,7 +15,6 @@ using DevExpress.XtraLayout.Utils;
 using System.Data.OleDb;
 using BelteTix.Data.Enum;
 using Excel = Microsoft.Office.Interop.Excel;
-using Word = Microsoft.Office.Interop.Word;
 using DevExpress.XtraRichEdit;
 using System.Drawing;
 using HtmlAgilityPack;
@@ -216,8 +215,8 @@ namespace BelteTix
                                     // and 1 child, group "G4", no operation code gives
                                     // "07:15>3>G4".
                                     string str = "";
-                                    if (!string.IsNullOrEmpty(ao.PickUpTime))
-                                        str += ao.PickUpTime + ">";
+                                    if (ao.PickUpTime != null)
+                                        str += ao.PickUpTime.Value.ToString("HH:mm") + ">";
                                     var a = ao1.Sum(p => p.Adult);
                                     var c = ao1.Sum(p => p.Child);
                                     // The summed total only decides whether a count is written.
@@ -337,8 +336,8 @@ namespace BelteTix
                                 {
 
                                     string str = "";
-                                    if (!string.IsNullOrEmpty(ao.PickUpTime))
-                                        str += ao.PickUpTime + ">";
+                                    if (ao.PickUpTime != null)
+                                        str += ao.PickUpTime.Value.ToString("HH:mm") + ">";
                                     var a = ao1.Sum(p => p.Adult);
                                     var c = ao1.Sum(p => p.Child);
                                     var total = (int?)a + (int?)c;

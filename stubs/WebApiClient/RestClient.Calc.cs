@@ -24,7 +24,7 @@ namespace BelteTix.WebApiClient
         int CrossRoomTypeToHotelRoomType(int crossRoomTypeId)
         {
             var cross = ById<CrossRoomType>(crossRoomTypeId);
-            return cross == null ? crossRoomTypeId : (int)N(cross, "HotelRoomTypeId");
+            return cross == null ? crossRoomTypeId : cross.HotelRoomTypeRecId;
         }
 
         /// <summary>The contract's accommodation types of the room for the pax (adults and children).</summary>
@@ -153,7 +153,7 @@ namespace BelteTix.WebApiClient
         returnMessage FreeRoomsForReservation(FreeRoomCalculateRequest param)
         {
             int n = 0;
-            foreach (var free in Rows<FreeRoomInfo>(Opt("HotelId", N(param, "HotelId")), Opt("RecId", N(param, "FreeRoomId"))))
+            foreach (var free in Rows<FreeRoomInfo>(Opt("RecId", param.RecId)))
                 n += Edit<ReservationDetail>(Eq("HotelId", N(free, "HotelId")), Period("CheckinDate", "CheckOutDate", D(free, "BeginDate"), D(free, "EndDate")), d => Set(d, "FreeRoomId", IdOf(free))).Count;
             return Ok(0, n.ToString());
         }
@@ -261,23 +261,22 @@ namespace BelteTix.WebApiClient
 
         // ---- tickets and shops ----
 
-        /// <summary>The tour's price for the ticket: adult, child and infant prices of its tour (and packet) valid on its tour date times its pax.</summary>
+        /// <summary>The tour's price for the ticket: adult, child and baby prices of its tour (Tour) and packet (PacketId, the ticket's tour packet) valid on its tour date times its pax.</summary>
         decimal TicketPrice(Ticket t)
         {
             var (tourId, date, _) = TicketTour(t);
-            var price = Rows<TourPrice>(Eq("TourId", tourId), Opt("TourPacketId", N(t, "TourPacketId")), Active(), Dates("BeginDate", null, date), Dates("EndDate", date, null)).FirstOrDefault();
+            var price = Rows<TourPrice>(Eq("Tour", tourId), Opt("PacketId", t.TourPacketId ?? 0), Active(), Dates("BeginDate", null, date), Dates("EndDate", date, null)).FirstOrDefault();
             if (price == null)
                 return 0;
-            return N(t, "Adult") * N(price, "AdultPrice") + N(t, "Child") * N(price, "ChildPrice") + N(t, "Infant") * N(price, "InfantPrice");
+            return (decimal)((t.Adult ?? 0) * price.AdultPrice + (t.Child ?? 0) * price.ChildPrice + t.Baby * price.BabyPrice);
         }
 
-        /// <summary>The ticket with its extra price: the tour's extra prices valid on its tour date times its pax.</summary>
+        /// <summary>The ticket with its extra price: the extra prices of its tour packet (PacketId) valid on its tour date times its adults.</summary>
         Ticket TicketExtra(Ticket t)
         {
-            var (tourId, date, _) = TicketTour(t);
-            var extra = Rows<TourPriceExtra>(Eq("TourId", tourId), Dates("BeginDate", null, date), Dates("EndDate", date, null))
-                .Sum(e => N(t, "Adult") * N(e, "AdultPrice") + N(t, "Child") * N(e, "ChildPrice"));
-            Set(t, "ExtraPrice", extra);
+            var (_, date, _) = TicketTour(t);
+            var extra = Rows<TourPriceExtra>(Eq("PacketId", t.TourPacketId ?? 0), Dates("BeginDate", null, date), Dates("EndDate", date, null)).Sum(e => (t.Adult ?? 0) * e.AdultPrice);
+            t.ExtraPrice = extra;
             return t;
         }
 
@@ -287,21 +286,16 @@ namespace BelteTix.WebApiClient
             var holds = new List<CanDeletedInfo>();
             foreach (var id in ticketIds)
             {
-                if (Any<TourCalcControl>(Eq("TicketId", id), Eq("Collected", 1)))
+                if (Any<CollectPayment>(Eq("TicketId", id)))
                     holds.Add(Hold(id, "Tahsil edilmiş"));
-                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => Any<ChargeInvoice>(Eq("TicketChargeId", IdOf(c)))))
+                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => Any<ChargeInvoice>(Where<ChargeInvoice>(i => i.TicketCharge?.RecId == c.RecId))))
                     holds.Add(Hold(id, "Faturalanmış masraf"));
             }
             return holds;
         }
 
-        static CanDeletedInfo Hold(decimal recId, string why)
-        {
-            var h = new CanDeletedInfo();
-            Set(h, "RecId", recId);
-            Set(h, "Description", why);
-            return h;
-        }
+        /// <summary>What holds a record, as the screens list it (TableName).</summary>
+        static CanDeletedInfo Hold(decimal recId, string why) => new CanDeletedInfo { TableName = why };
 
         /// <summary>The first (0) or last (1) tour date among the tickets.</summary>
         DateTime TicketDateEdge(int which, IEnumerable<decimal> ticketIds)
@@ -449,7 +443,7 @@ namespace BelteTix.WebApiClient
         static List<TableInfo> ModelInfo(string tableName)
         {
             var t = typeof(User).Assembly.GetTypes().FirstOrDefault(x => string.Equals(x.Name, tableName, StringComparison.OrdinalIgnoreCase));
-            return t == null ? new List<TableInfo>() : t.GetProperties().Select(p => { var i = new TableInfo(); Set(i, "ColumnName", p.Name); Set(i, "DataType", (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name); return i; }).ToList();
+            return t == null ? new List<TableInfo>() : t.GetProperties().Select(p => { var i = new TableInfo(); Set(i, "FieldName", p.Name); Set(i, "DataType", (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name); return i; }).ToList();
         }
 
         /// <summary>ErrorType 1 when rows of another kind point at the record: a property named after the form's record ("HotelId" for Hotels).</summary>
@@ -471,10 +465,8 @@ namespace BelteTix.WebApiClient
         {
             var folder = Path.Combine(Db.Folder, "images");
             Directory.CreateDirectory(folder);
-            var name = Path.GetFileName(S(ob, "FileName"));
-            if (name.Length == 0)
-                name = Guid.NewGuid().ToString("N") + ".jpg";
-            var data = V(ob, "Data") as byte[] ?? new byte[0];
+            var name = ob.HotelId + "_" + (ob.SizeName ?? "") + "_" + Guid.NewGuid().ToString("N") + ".jpg";
+            var data = ob.Resim ?? new byte[0];
             var path = Path.Combine(folder, name);
             File.WriteAllBytes(path, data);
             return Ok(0, path);

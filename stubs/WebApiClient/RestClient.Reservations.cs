@@ -18,7 +18,7 @@ namespace BelteTix.WebApiClient
         /// <summary>Removes temporary reservations that repeat an earlier one's voucher and operator.</summary>
         public returnMessage ClearDublicateTempReservation()
         {
-            var repeats = All<TempReservation>().GroupBy(t => S(t, "Voucher") + "|" + N(t, "OperatorId")).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
+            var repeats = All<TempReservation>().GroupBy(t => t.Voucher + "|" + t.Operator).SelectMany(g => g.OrderBy(IdOf).Skip(1)).Select(IdOf).ToList();
             return DelWhere<TempReservation>(r => repeats.Contains(IdOf(r)));
         }
         public returnMessage ClearReservationLockUser() => SetWhere<Reservation>(Eq("LockUser", UserName), ("LockUser", null));
@@ -60,7 +60,12 @@ namespace BelteTix.WebApiClient
         public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId) => (days ?? Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId))).Select(d => Copy<PriceListDetail>(d)).ToList();
         public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
         /// <summary>The reservation details of the request's hotel and operators in house in its days (checked in, not yet out).</summary>
-        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), Period("CheckinDate", "CheckOutDate", Day(r.beginDate) ?? DateTime.Today, Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        /// <summary>The stays of the hotel and operators in house in the days asked, or (checkin 1) arriving in them.</summary>
+        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r)
+        {
+            DateTime begin = Day(r.beginDate) ?? DateTime.Today, end = Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today;
+            return Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), r.checkin == 1 ? Dates("CheckinDate", begin, end) : Period("CheckinDate", "CheckOutDate", begin, end)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        }
         static DateTime? Day(DateTime d) => d.Year > 1900 ? d : (DateTime?)null;
         public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId));
         public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
@@ -105,13 +110,24 @@ namespace BelteTix.WebApiClient
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
-        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(d => Copy<RoomOrderReport>(d)).ToList();
+        public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(RoomOrderLine).ToList();
+        /// <summary>A stay as a room order line: its id, hotel (and fax), and its reservation's voucher and operator.</summary>
+        RoomOrderReport RoomOrderLine(ReservationDetail d)
+        {
+            var line = Copy<RoomOrderReport>(d);
+            var r = ById<Reservation>(d.ReservationId ?? 0);
+            line.DetailRecId = (int)IdOf(d);
+            line.Voucher = r?.Voucher;
+            line.OperatorName = S(ById<Operator>(r?.OperatorId ?? 0), "OperatorName");
+            line.HotelFax = S(ById<Hotel>(d.HotelId ?? 0), "Fax");
+            return line;
+        }
+        /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
-        /// <summary>The room order lines of the filter's reservation (RecId), or of its chosen details.</summary>
-        /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
+        /// <summary>The given vehicle jobs that a transfer row still rides on.</summary>
+        public List<int> GetUsedTourVehicleForTransfer(List<int> tourVehicleIds) => (tourVehicleIds ?? new List<int>()).Where(id => Any<TransferOperation>(Eq("TourVehicleId", id))).Distinct().ToList();
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
