@@ -30,7 +30,7 @@ namespace BelteTix
         }
 
 
-        private void GetRegion(List<Region> r)
+        private void GetRegion(List<BelteTix.Data.Region> r)
         {
             BelteTixMain.regionList = r;
             // flightRegions refers to the same list object as regionList, so the filtering below

@@ -65,5 +65,6 @@ namespace BelteTix.Data
         public string managerrandevu { get; set; }
         public string OperatorHotelId { get; set; }
         public string TaxNo { get; set; }
+        public int? FormGroupId { get; set; }
     }
 }

@@ -62,4 +62,14 @@ namespace BelteTix.Framework
     {
         public const int None = 0;
     }
+
+    public static class eErrorType
+    {
+        public const int NoError = 0;
+    }
+
+    public static class Hata
+    {
+        public const int Basarili = 0;
+    }
 }
