@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
+using BelteTix.Integrations.Services;
 
 namespace BelteTix
 {

@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Dynamic;
 using System.Linq;
 using System.Windows.Forms;
+using BelteTix.Properties;
 
 namespace BelteTix
 {

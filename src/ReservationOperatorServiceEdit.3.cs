@@ -20,6 +20,7 @@ using System.Linq;
 using System.Security.Policy;
 using System.ServiceModel;
 using System.Windows.Forms;
+using BelteTix.Properties;
 
 namespace BelteTix
 {

@@ -177,14 +177,6 @@ namespace BelteTix.Reports
         /// One row of the service-type checklist. Sec holds the tick state, and id keeps the
         /// service RecId. Kod and Ad come from the service's Code and Remark.
         /// </summary>
-        class secim
-        {
-            public bool Sec { get; set; }
-            public int id { get; set; }
-            public string Kod { get; set; }
-            public string Ad { get; set; }
-
-        }
 
         private List<secim> FlightSecimlist = new List<secim>();
 
@@ -295,7 +287,7 @@ namespace BelteTix.Reports
             // Only entries with deleted == 0 are shown, sorted by recId. This is a deferred LINQ
             // query over oReportList, not a copy, so later changes to the list can show up in the
             // lookup.
-            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId);
+            reportInfoBindingSource.DataSource = oReportList.Where(cl => cl.deleted == 0).OrderBy(cl => cl.recId).ToList();
 
 
             // Selects the report with value 0. This matches the first built-in layout only if the

@@ -70,7 +70,7 @@ namespace BelteTix.Data
         public string GroupCode3 { get => groupCode3_; set => Set(ref groupCode3_, value); }
         public string GroupCode4 { get => groupCode4_; set => Set(ref groupCode4_, value); }
         public string GroupCode5 { get => groupCode5_; set => Set(ref groupCode5_, value); }
-        public int Guaranty { get => guaranty_; set => Set(ref guaranty_, value); }
+        public byte? Guaranty { get => guaranty_; set => Set(ref guaranty_, value); }
         public string HboardCode { get => hboardCode_; set => Set(ref hboardCode_, value); }
         public int? HoneyMoon { get => honeyMoon_; set => Set(ref honeyMoon_, value); }
         public Hotel Hotel { get => hotel_; set => Set(ref hotel_, value); }
@@ -112,6 +112,7 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get => reservationDetailCustomers_; set => Set(ref reservationDetailCustomers_, value); }
         public int? ReservationId { get => reservationId_; set => Set(ref reservationId_, value); }
+        public int? FreeRoomId { get; set; }
         public string ReservationPackets { get => reservationPackets_; set => Set(ref reservationPackets_, value); }
         public byte? ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
         public decimal? ReservationSummary { get => reservationSummary_; set => Set(ref reservationSummary_, value); }
@@ -216,7 +217,7 @@ namespace BelteTix.Data
         private string groupCode3_;
         private string groupCode4_;
         private string groupCode5_;
-        private int guaranty_;
+        private byte? guaranty_;
         private string hboardCode_;
         private int? honeyMoon_;
         private Hotel hotel_;
@@ -295,6 +296,9 @@ namespace BelteTix.Data
         private string webHotelRemark_;
         public bool Cancel { get => cancel_; set => Set(ref cancel_, value); }
         public bool Desicions { get => desicions_; set => Set(ref desicions_, value); }
+        public bool ExportState { get; set; }
+        public bool IsStopSalePeriod { get; set; }
+        public bool RemoveHandlingFee { get; set; }
         public ReservationDirection Direction { get => direction_; set => Set(ref direction_, value); }
         public int? InfCompany { get => infCompany_; set => Set(ref infCompany_, value); }
         public ReservationDetailSamo ReservationDetailSamo { get => reservationDetailSamo_; set => Set(ref reservationDetailSamo_, value); }
