@@ -138,5 +138,6 @@ namespace BelteTix.Data
         private string operatorHotelId_;
         private string taxNo_;
         public int? SubRegionId1 { get; set; }
+        public int? FormGroupId { get; set; }
 }
 }

@@ -77,4 +77,14 @@ namespace BelteTix.Framework
     {
         public const int EV_NO_ERROR = 0;
     }
+
+    public static class eErrorType
+    {
+        public const int NoError = 0;
+    }
+
+    public static class Hata
+    {
+        public const int Basarili = 0;
+    }
 }
