@@ -3013,6 +3013,45 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.code3TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.hotelBindingSource)).EndInit();
+            //
+            // the hotel's fields, bound to the card's hotel (hotelBindingSource)
+            //
+            this.textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "HotelCode", true));
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "HotelName", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.code1LookUpEdit.Properties.DisplayMember = this.code2LookUpEdit.Properties.DisplayMember = this.code3LookUpEdit.Properties.DisplayMember = "Remark";
+            this.lookUpEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Region", true));
+            this.lookUpEdit3.Properties.DataSource = this.regionBindingSource;
+            this.lookUpEdit3.Properties.ValueMember = "RecId";
+            this.lookUpEdit3.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Authority", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.lookUpEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "HotelCategoryId", true));
+            this.lookUpEdit1.Properties.DataSource = this.hotelCategoryBindingSource;
+            this.lookUpEdit1.Properties.ValueMember = "RecId";
+            this.lookUpEdit1.Properties.DisplayMember = "Code";
+            this.countrySpinEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "CountryId", true));
+            this.countrySpinEdit.Properties.DataSource = this.countryBindingSource;
+            this.countrySpinEdit.Properties.ValueMember = "RecId";
+            this.countrySpinEdit.Properties.DisplayMember = "Code";
+            this.lookUpEdit7.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Confirme", true));
+            this.lookUpEdit7.Properties.DataSource = this.HotelConfirmeSource;
+            this.lookUpEdit7.Properties.ValueMember = "RecId";
+            this.lookUpEdit7.Properties.DisplayMember = "Remark";
+            this.txtArrivalOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "LineNummer", true));
+            this.txtDepartureOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "ArrivalNummer", true));
+            this.gridControl1.DataSource = this.hotelRoomTypesBindingSource;
             ((System.ComponentModel.ISupportInitialize)(this.regionBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit1)).EndInit();

@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class CodeCaption : StateObject
     {
         public string Caption { get; set; }
-        public System.Collections.ICollection CodeDefaults { get; set; }
+        public System.Collections.ICollection CodeDefaults { get; set; } = new System.Collections.Generic.List<CodeDefault>();
         public string CodeName { get; set; }
         public int Forced { get; set; }
         public State State { get; set; }

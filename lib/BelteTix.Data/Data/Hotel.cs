@@ -74,10 +74,10 @@ namespace BelteTix.Data
         public int? OperatorConfirme { get => operatorConfirme_; set => Set(ref operatorConfirme_, value); }
         public int? TourId { get => tourId_; set => Set(ref tourId_, value); }
 
-        private List<HotelCompany> hotelCompanies_;
-        private List<HotelOperatorService> hotelOperatorServices_;
-        private List<HotelAuthorizedOperatorList> hotelAuthorizedOperatorLists_;
-        private List<HotelFeature> hotelFeatures_;
+        private List<HotelCompany> hotelCompanies_ = new List<HotelCompany>();
+        private List<HotelOperatorService> hotelOperatorServices_ = new List<HotelOperatorService>();
+        private List<HotelAuthorizedOperatorList> hotelAuthorizedOperatorLists_ = new List<HotelAuthorizedOperatorList>();
+        private List<HotelFeature> hotelFeatures_ = new List<HotelFeature>();
         private int? webPublished_;
         private int? operatorConfirme_;
         private int? tourId_;

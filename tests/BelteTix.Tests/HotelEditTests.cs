@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in and saved,
+    /// then opened again, changed and saved; the rules its save checks first.</summary>
+    public class HotelEditTests
+    {
+        static HotelEdit Open(islemTipi action, int recId = 0)
+        {
+            var card = new HotelEdit { ProductType = ProductType.Hotel };
+            card.Show(action, recId);
+            return card;
+        }
+
+        static void Type(HotelEdit card, string code, string name, int? country, int? category, int? region)
+        {
+            Enter(card, "textEdit1", code);
+            Enter(card, "textEdit2", name);
+            Enter(card, "countrySpinEdit", country);
+            Enter(card, "lookUpEdit7", 1);
+            Enter(card, "lookUpEdit1", category);
+            Enter(card, "lookUpEdit3", region);
+        }
+
+        [Fact]
+        public void A_new_hotel_is_saved_and_a_change_to_it_is_stored()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            int authority = TestSession.Grant("Hotels");
+
+            var room = new RoomType { Code = "DBL", Remark = "Double" };
+            room.RecId = BelteTixMain.rClient.UpdateRoomType(room).RecId;
+            BelteTixMain.RoomTypeList = new List<RoomType> { room };
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var rooms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+            rooms.AddNewRow();
+            rooms.SetRowCellValue(rooms.FocusedRowHandle, "RoomTypeId", room.RecId);
+            rooms.UpdateCurrentRow();
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var hotel = BelteTixMain.rClient.GetHotellist().Single();
+            Assert.Equal("DNZ", hotel.HotelCode);
+            Assert.Equal("Deniz Otel", hotel.HotelName);
+            Assert.Equal(codes.country.RecId, hotel.CountryId);
+            Assert.Equal(codes.category.RecId, hotel.HotelCategoryId);
+            Assert.Equal(codes.region.RecId, hotel.TransferRegion);
+            Assert.Equal(authority, hotel.Authority);
+            Assert.Equal((byte)ProductType.Hotel, hotel.IsProduct);
+            var stored = BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId).Single();
+            Assert.Equal(room.RecId, stored.RoomTypeId);
+
+            card = Open(islemTipi.Duzeltme, hotel.RecId);
+            Assert.Equal("Deniz Otel", Field<TextEdit>(card, "textEdit2").EditValue);
+            Enter(card, "textEdit2", "Deniz Otel & Spa");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+            Assert.Equal("Deniz Otel & Spa", BelteTixMain.rClient.GetHotel(hotel.RecId).HotelName);
+        }
+
+        [Fact]
+        public void A_hotel_without_a_country_or_with_a_slash_in_its_code_is_not_saved()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+
+            using (var card = Open(islemTipi.Yeni))
+            {
+                Type(card, "DNZ", "Deniz Otel", null, codes.category.RecId, codes.region.RecId);
+                var shown = Click(card, "barButtonItem1");
+                Assert.Contains("Ülke seçilmemiş", shown);
+
+                Type(card, "DNZ/1", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+                shown = Click(card, "barButtonItem1");
+                Assert.Contains("Kod ya da ad bölümünde geçersiz karakter", shown);
+                Assert.Empty(BelteTixMain.rClient.GetHotellist());
+            }
+        }
+    }
+}
