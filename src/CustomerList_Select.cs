@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,51 +9,51 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace BelteTix
 {
-    /// <summary>Customer choice (Müşteri Seçimi): the stored customers whose first or last name holds the
-    /// typed text; the chosen one (Seç or a double click) goes to the opener's SelectCustomer and the
-    /// dialog closes.</summary>
+    /// <summary>Picks a stored customer for the screen that opened it (AcanForm): the customers whose
+    /// name holds the text searched; a double click or Select hands the focused one to the opener's
+    /// SelectCustomer and closes.</summary>
     public class CustomerList_Select : XtraForm
     {
-        internal readonly TextEdit nameEdit = new TextEdit { Name = "nameEdit", Location = new Point(60, 10), Width = 200 };
-        internal readonly SimpleButton listButton = new SimpleButton { Name = "listButton", Text = "Listele", Location = new Point(270, 9), Width = 80 };
-        internal readonly SimpleButton selectButton = new SimpleButton { Name = "selectButton", Text = "Seç", Location = new Point(360, 9), Width = 80 };
-        internal readonly GridControl gridControl1 = new GridControl { Name = "gridControl1", Location = new Point(10, 42), Size = new Size(560, 320) };
-        internal readonly GridView gridView1 = new GridView();
+        protected internal readonly TextEdit searchTextEdit = new TextEdit { Name = "searchTextEdit", Location = new Point(10, 10), Width = 250 };
+        protected internal readonly SimpleButton searchButton = new SimpleButton { Name = "searchButton", Text = "Ara", Location = new Point(270, 8), Width = 80 };
+        protected internal readonly SimpleButton selectButton = new SimpleButton { Name = "selectButton", Text = "Seç", Location = new Point(360, 8), Width = 80 };
+        protected internal readonly GridControl gridControl1;
+        protected internal readonly GridView gridView1;
 
-        /// <summary>The form that gets the chosen customer through its SelectCustomer(Customer).</summary>
+        /// <summary>The screen the chosen customer goes to (it has a SelectCustomer(Customer) method).</summary>
         public Form AcanForm { get; set; }
 
         public CustomerList_Select()
         {
             Name = "CustomerList_Select";
-            Text = "Müşteri Seçimi";
-            ClientSize = new Size(580, 372);
-            StartPosition = FormStartPosition.CenterParent;
-            gridControl1.MainView = gridView1;
-            gridView1.GridControl = gridControl1;
-            gridView1.OptionsBehavior.Editable = false;
-            Controls.Add(new LabelControl { Text = "Adı", Location = new Point(10, 13) });
-            Controls.AddRange(new Control[] { nameEdit, listButton, selectButton, gridControl1 });
-            listButton.Click += (s, e) => List();
+            Text = "Müşteri Seç";
+            Size = new Size(700, 450);
+            gridControl1 = ScreenParts.Grid("gridControl1", out gridView1, new[] { ("FirstName", "Adı"), ("LastName", "Soyadı"), ("BirthDate", "Doğum Tarihi"), ("PassNo", "Pasaport") });
+            var top = new PanelControl { Dock = DockStyle.Top, Height = 40 };
+            top.Controls.Add(searchTextEdit);
+            top.Controls.Add(searchButton);
+            top.Controls.Add(selectButton);
+            Controls.Add(gridControl1);
+            Controls.Add(top);
+            searchButton.Click += (s, e) => Search();
             selectButton.Click += (s, e) => Choose();
             gridView1.DoubleClick += (s, e) => Choose();
-            Load += (s, e) => this.localize(false, Name);
+            Load += (s, e) => { Search(); this.localize(false, Name); };
         }
 
-        public void List()
+        /// <summary>Lists the customers whose first or last name holds the text.</summary>
+        public void Search()
         {
-            string text = (nameEdit.Text ?? "").Trim();
+            string text = (searchTextEdit.Text ?? "").Trim();
             gridControl1.DataSource = BelteTixMain.rClient.GetCustomerlist()
-                .Where(c => text.Length == 0 || Has(c.FirstName, text) || Has(c.LastName, text) || Has(c.Name, text))
-                .OrderBy(c => c.LastName).ThenBy(c => c.FirstName).ToList();
+                .Where(c => text.Length == 0 || ((c.FirstName ?? "") + " " + (c.LastName ?? "")).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+            gridView1.RefreshData();
         }
 
-        static bool Has(string value, string text) => (value ?? "").IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0;
-
-        void Choose()
+        /// <summary>Hands the focused customer to the opener and closes.</summary>
+        public void Choose()
         {
-            if (!(gridView1.GetFocusedRow() is Customer customer))
-                return;
+            if (!(gridView1.GetFocusedRow() is Customer customer)) return;
             ((dynamic)AcanForm).SelectCustomer(customer);
             DialogResult = DialogResult.OK;
             Close();

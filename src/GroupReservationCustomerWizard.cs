@@ -1,108 +1,81 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using BelteTix.Data;
 using DevExpress.XtraEditors;
 
 namespace BelteTix
 {
-    /// <summary>Group guests (Grup Müşteri Sihirbazı): how many adults, children and infants to add with
-    /// one name, ages, birth date and country, and their transfers: for a reservation the arrival and
-    /// departure flights, dates and transfer types; for a transfer-only booking (IsOnlyTransfer) the
-    /// arrival and departure transfers with their flights, hotels, regions and free flags. Tamam writes
-    /// the editors into Customer and answers OK; the opener adds the guests.</summary>
+    /// <summary>Enters a group of travellers at once: the name, title, age and country every traveller
+    /// takes, how many of them, and whether they take the arrival and departure transfer on which
+    /// dates. OK leaves them in Customer for the opener to add.</summary>
     public class GroupReservationCustomerWizard : XtraForm
     {
-        internal readonly SimpleButton okButton = new SimpleButton { Name = "okButton", Text = "Tamam", Width = 90 };
-        internal readonly SimpleButton cancelButton = new SimpleButton { Name = "cancelButton", Text = "Vazgeç", Width = 90 };
-        internal readonly Dictionary<string, BaseEdit> editors = new Dictionary<string, BaseEdit>();
+        protected internal readonly TextEdit firstNameTextEdit = new TextEdit { Name = "firstNameTextEdit", Width = 200 };
+        protected internal readonly TextEdit lastNameTextEdit = new TextEdit { Name = "lastNameTextEdit", Width = 200 };
+        protected internal readonly ComboBoxEdit titleComboBoxEdit = new ComboBoxEdit { Name = "titleComboBoxEdit", Width = 100 };
+        protected internal readonly SpinEdit paxSpinEdit = new SpinEdit { Name = "paxSpinEdit", Width = 80 };
+        protected internal readonly SpinEdit ageSpinEdit = new SpinEdit { Name = "ageSpinEdit", Width = 80 };
+        protected internal readonly CheckEdit arrivalCheckEdit = new CheckEdit { Name = "arrivalCheckEdit", Text = "Geliş transferi" };
+        protected internal readonly DateEdit arrivalDateEdit = new DateEdit { Name = "arrivalDateEdit", Width = 120 };
+        protected internal readonly CheckEdit departureCheckEdit = new CheckEdit { Name = "departureCheckEdit", Text = "Dönüş transferi" };
+        protected internal readonly DateEdit departureDateEdit = new DateEdit { Name = "departureDateEdit", Width = 120 };
+        protected internal readonly SimpleButton okButton = new SimpleButton { Name = "okButton", Text = "Tamam", Width = 90 };
+        protected internal readonly SimpleButton cancelButton = new SimpleButton { Name = "cancelButton", Text = "Vazgeç", Width = 90, DialogResult = DialogResult.Cancel };
 
+        /// <summary>The opener's defaults in, the entered group out.</summary>
         public GroupReservationCustomer Customer { get; set; } = new GroupReservationCustomer();
-        public bool IsOnlyTransfer { get; set; }
 
         public GroupReservationCustomerWizard()
         {
             Name = "GroupReservationCustomerWizard";
-            Text = "Grup Müşteri Sihirbazı";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            okButton.Click += (s, e) => { Apply(); DialogResult = DialogResult.OK; Close(); };
-            cancelButton.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
-            Load += (s, e) => { Build(); this.localize(false, Name); };
-        }
-
-        (string caption, string field, Func<BaseEdit> editor)[] Fields()
-        {
-            Func<BaseEdit> number = () => new SpinEdit(), text = () => new TextEdit(), date = () => new DateEdit(), check = () => new CheckEdit { Text = "" };
-            Func<BaseEdit> flights = () => Lookup(BelteTixMain.FlightList, "FlightCode"), hotels = () => Lookup(BelteTixMain.hotelList, "HotelName"), regions = () => Lookup(BelteTixMain.regionList, "RegionName");
-            var common = new (string, string, Func<BaseEdit>)[]
+            Text = "Grup Müşteri";
+            Size = new Size(380, 420);
+            titleComboBoxEdit.Properties.Items.AddRange(new object[] { "Mr", "Mrs", "Chd", "Inf" });
+            int y = 10;
+            foreach (var (caption, editor) in new (string, Control)[] { ("Adı", firstNameTextEdit), ("Soyadı", lastNameTextEdit), ("Ünvan", titleComboBoxEdit), ("Kişi", paxSpinEdit), ("Yaş", ageSpinEdit),
+                                                                         ("", arrivalCheckEdit), ("Geliş", arrivalDateEdit), ("", departureCheckEdit), ("Dönüş", departureDateEdit) })
             {
-                ("Yetişkin", "PaxCount", number), ("Çocuk", "ChildCount", number), ("Bebek", "InfCount", number),
-                ("Adı", "Firstname", text), ("Soyadı", "Lastname", text), ("Yaş", "Age", number), ("Çocuk Yaşı", "ChildAge", number),
-                ("Doğum Tarihi", "BirthDate", date), ("Ülke", "CountryId", () => Lookup(BelteTixMain.CountryList, "CountryName")),
-            };
-            var reservation = new (string, string, Func<BaseEdit>)[]
-            {
-                ("Geliş Transferi", "IsArrivalTransfer", check), ("Geliş Uçağı", "ArrivalFlightId", flights), ("Geliş Tarihi", "ArrivalTransferDate", date), ("Geliş Transfer Tipi", "ArrivalTransferType", number),
-                ("Dönüş Transferi", "IsDepartureTransfer", check), ("Dönüş Uçağı", "DepartureFlightId", flights), ("Dönüş Tarihi", "DepartureTransferDate", date), ("Dönüş Transfer Tipi", "DepartureTransferType", number),
-            };
-            var onlyTransfer = new (string, string, Func<BaseEdit>)[]
-            {
-                ("Geliş Transferi", "IsOnlyArrivalTransfer", check), ("Geliş Tarihi", "ArrivalOnlyTransferDate", date), ("Geliş Transfer Tipi", "ArrivalOnlyTransferType", number),
-                ("Geliş Uçağı", "ArrivalOnlyFlightId", flights), ("Geliş Bölgesi", "ArrivalOnlyFromRegionId", regions), ("Varış Oteli", "ArrivalToHotelId", hotels), ("Varış Bölgesi", "ArrivalToRegionId", regions), ("Geliş Ücretsiz", "IsArrivalFree", check),
-                ("Dönüş Transferi", "IsOnlyDepartureTransfer", check), ("Dönüş Tarihi", "DepartureOnlyTransferDate", date), ("Dönüş Transfer Tipi", "DepartureOnlyTransferType", number),
-                ("Kalkış Oteli", "DepartureFromHotelId", hotels), ("Kalkış Bölgesi", "DepartureFromRegionId", regions), ("Dönüş Uçağı", "DepartureToFlightId", flights), ("Dönüş Ücretsiz", "IsDepartureFree", check),
-            };
-            return common.Concat(IsOnlyTransfer ? onlyTransfer : reservation).ToArray();
-        }
-
-        static BaseEdit Lookup(object source, string display)
-        {
-            var lookup = new LookUpEdit();
-            lookup.Properties.DataSource = source;
-            lookup.Properties.ValueMember = "RecId";
-            lookup.Properties.DisplayMember = display;
-            return lookup;
-        }
-
-        void Build()
-        {
-            int y = 12;
-            foreach (var (caption, field, create) in Fields())
-            {
-                var editor = create();
-                editor.Name = field + "Edit";
-                editor.Location = new Point(150, y);
-                editor.Width = 220;
-                editor.EditValue = typeof(GroupReservationCustomer).GetProperty(field).GetValue(Customer, null);
-                Controls.Add(new LabelControl { Text = caption, Location = new Point(12, y + 3) });
+                Controls.Add(new LabelControl { Text = caption, Location = new Point(10, y + 3) });
+                editor.Location = new Point(110, y);
                 Controls.Add(editor);
-                editors[field] = editor;
-                y += 28;
+                y += 30;
             }
-            okButton.Location = new Point(180, y + 8);
-            cancelButton.Location = new Point(280, y + 8);
+            okButton.Location = new Point(110, y + 10);
+            cancelButton.Location = new Point(210, y + 10);
             Controls.Add(okButton);
             Controls.Add(cancelButton);
-            ClientSize = new Size(390, y + 45);
+            okButton.Click += (s, e) => Accept();
+            Load += (s, e) =>
+            {
+                titleComboBoxEdit.EditValue = Customer.Title ?? "Mr";
+                paxSpinEdit.EditValue = Customer.PaxCount > 0 ? Customer.PaxCount : 1;
+                arrivalDateEdit.EditValue = Customer.ArrivalTransferDate;
+                departureDateEdit.EditValue = Customer.DepartureTransferDate;
+                this.localize(false, Name);
+            };
         }
 
-        /// <summary>The editors' values into Customer, each converted to its field's type (empty is
-        /// null, or 0 / false for a field that cannot be null).</summary>
-        void Apply()
+        /// <summary>Takes the entries into Customer; a group needs a name and at least one traveller.</summary>
+        public void Accept()
         {
-            foreach (var pair in editors)
+            int pax = Convert.ToInt32(paxSpinEdit.EditValue ?? 0);
+            if (string.IsNullOrWhiteSpace(firstNameTextEdit.Text) || string.IsNullOrWhiteSpace(lastNameTextEdit.Text) || pax < 1)
             {
-                var property = typeof(GroupReservationCustomer).GetProperty(pair.Key);
-                var target = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                var value = pair.Value.EditValue;
-                bool empty = value == null || value is DBNull || Convert.ToString(value) == "";
-                object converted = empty ? (property.PropertyType.IsValueType && Nullable.GetUnderlyingType(property.PropertyType) == null ? Activator.CreateInstance(target) : null)
-                    : Convert.ChangeType(value, target);
-                property.SetValue(Customer, converted, null);
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Adı, soyadı ve kişi sayısını giriniz"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
+            Customer.Firstname = firstNameTextEdit.Text.Trim();
+            Customer.Lastname = lastNameTextEdit.Text.Trim();
+            Customer.Title = Convert.ToString(titleComboBoxEdit.EditValue);
+            Customer.PaxCount = pax;
+            int age = Convert.ToInt32(ageSpinEdit.EditValue ?? 0);
+            Customer.Age = age > 0 ? (byte?)age : null;
+            Customer.IsArrivalTransfer = arrivalCheckEdit.Checked;
+            Customer.IsDepartureTransfer = departureCheckEdit.Checked;
+            Customer.ArrivalTransferDate = arrivalDateEdit.EditValue as DateTime?;
+            Customer.DepartureTransferDate = departureDateEdit.EditValue as DateTime?;
+            DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }

@@ -4,7 +4,6 @@ namespace BelteTix
 {
     partial class ResSpecialPrice
     {
-        private System.Windows.Forms.BindingSource SalesSource;
 
         private void InitializeComponent()
         {
@@ -91,7 +90,6 @@ namespace BelteTix
             this.SaleDueDate = new DevExpress.XtraEditors.DateEdit();
             this.BuyDueDate = new DevExpress.XtraEditors.DateEdit();
             this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
-            this.SalesSource = new System.Windows.Forms.BindingSource();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView3)).BeginInit();
@@ -136,7 +134,6 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SaleDueDate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BuyDueDate)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.SalesSource)).BeginInit();
             this.SuspendLayout();
             this.gridControl4.MainView = this.gridView3;
             this.colServiceType.FieldName = "ServiceType";
@@ -319,7 +316,6 @@ namespace BelteTix
             this.simpleButton32.Click += new System.EventHandler(this.simpleButton32_Click);
             this.Name = "ResSpecialPrice";
             this.Text = "Special Prices";
-            ((System.ComponentModel.ISupportInitialize)(this.SalesSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BuyDueDate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SaleDueDate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).EndInit();

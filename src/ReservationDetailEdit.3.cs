@@ -29,21 +29,21 @@ namespace BelteTix
         /// typ1  alt tedarikli
         /// typ 2 Sat ilikili
         /// </summary>
-        /// <param name="beginDate"></param>
-        /// <param name="endDate"></param>
-        private void GetContractList(DateTime beginDate, DateTime endDate, int hotelID, DateTime saleDate, byte typ, byte quataType,bool useContractId=false)
+        /// <param name="params1"></param>
+        /// <param name="params2"></param>
+        private void GetContractList(DateTime params1, DateTime params2, int hotelöd, DateTime params3, byte transferType, byte Quata,bool param4=false)
         {
-            // Loads contracts for one side and keeps or resets that side's selection. typ 0 is the
+            // Loads contracts for one side and keeps or resets that side's selection. transferType 0 is the
             // main operator, 1 the buy operator and 2 the sale operator; any other value does
             // nothing. A begin date before 1900, or an end date outside 1900 to 2099, returns
             // early and leaves the earlier lists in the sources.
-            if (beginDate != DateTime.MinValue && endDate != DateTime.MinValue)
+            if (params1 != DateTime.MinValue && params2 != DateTime.MinValue)
             {
-                if (beginDate < new DateTime(1900, 01, 01))
+                if (params1 < new DateTime(1900, 01, 01))
                 {
                     return;
                 }
-                if (endDate < new DateTime(1900, 01, 01) || endDate > new DateTime(2099, 01, 01))
+                if (params2 < new DateTime(1900, 01, 01) || params2 > new DateTime(2099, 01, 01))
                 {
                     return;
 
@@ -55,10 +55,10 @@ namespace BelteTix
                 {
                     buySale = 1;
                 }
-                if (typ == 0)
+                if (transferType == 0)
                 {
                     // OperatorId.Value throws if the reservation has no operator.
-                    KontratAlis = BelteTixMain.rClient.GetContractInfo(beginDate, endDate, buySale, oRes.OperatorId.Value, hotelID, saleDate, quataType);
+                    KontratAlis = BelteTixMain.rClient.GetContractInfo(params1, params2, buySale, oRes.OperatorId.Value, hotelöd, params3, Quata);
                     // Ordering by RecId makes arm[0], the default board taken below, come from the
                     // lowest-numbered contract. The buy and sale lists are not ordered, so their
                     // default is the first row the service returns.
@@ -74,10 +74,10 @@ namespace BelteTix
                         if (!ilkAcilis)
                         {
                             // The selection is kept only if a contract matches its board, hotel
-                            // and quota type. With useContractId it must also be the same
+                            // and quota type. With param4 it must also be the same
                             // contract.
-                            var query = arm.AsQueryable().Where(r => r.BoardId == oReservationDetail.BoardId && r.HotelId==oReservationDetail.HotelId  && r.QuotaType == quataType);
-                            if (useContractId)
+                            var query = arm.AsQueryable().Where(r => r.BoardId == oReservationDetail.BoardId && r.HotelId==oReservationDetail.HotelId  && r.QuotaType == Quata);
+                            if (param4)
                             {
                                 query = query.Where(r => r.RecId == oReservationDetail.ContractId);
                             }
@@ -154,18 +154,18 @@ namespace BelteTix
                     }
 
                 }
-                if (typ == 1)
+                if (transferType == 1)
                 {
                     // If there is no buy operator, the service is asked for operator 0.
-                    OtherContract = BelteTixMain.rClient.GetContractInfo(beginDate, endDate, buySale, oReservationDetail.BuyOperatorId ?? 0, hotelID, saleDate, quataType);
+                    OtherContract = BelteTixMain.rClient.GetContractInfo(params1, params2, buySale, oReservationDetail.BuyOperatorId ?? 0, hotelöd, params3, Quata);
                     var arm = OtherContract.Where(r => r.BuySale == buySale).ToList();
                     BuyBoardSource.DataSource = arm;
                     if (arm.Any())
                     {
                         if (!ilkAcilis)
                         {
-                            var query = arm.AsQueryable().Where(r => r.BoardId == oReservationDetail.BuyBoardId && r.HotelId == oReservationDetail.BuyHotelId && r.QuotaType == quataType);
-                            if (useContractId)
+                            var query = arm.AsQueryable().Where(r => r.BoardId == oReservationDetail.BuyBoardId && r.HotelId == oReservationDetail.BuyHotelId && r.QuotaType == Quata);
+                            if (param4)
                             {
                                 query = query.Where(r => r.RecId == oReservationDetail.BuyInvContractId);
                             }
@@ -222,17 +222,17 @@ namespace BelteTix
                         ReservationBindingSource.EndEdit();
                     }
                 }
-                if (typ == 2)
+                if (transferType == 2)
                 {
-                    OtherContract2 = BelteTixMain.rClient.GetContractInfo(beginDate, endDate, (short)1, oReservationDetail.SaleOperatorId ?? 0, hotelID, saleDate, quataType);
+                    OtherContract2 = BelteTixMain.rClient.GetContractInfo(params1, params2, (short)1, oReservationDetail.SaleOperatorId ?? 0, hotelöd, params3, Quata);
                     var kontrat = OtherContract2.Where(r => r.BuySale == 1).ToList();
                     SaleBoardSource.DataSource = kontrat;
                     if (kontrat.Any())
                     {
                         if (!ilkAcilis)
                         {
-                            var query = kontrat.AsQueryable().Where(r => r.BoardId == oReservationDetail.SaleBoardId && r.HotelId == oReservationDetail.SaleHotelId && r.QuotaType == quataType);
-                            if (useContractId)
+                            var query = kontrat.AsQueryable().Where(r => r.BoardId == oReservationDetail.SaleBoardId && r.HotelId == oReservationDetail.SaleHotelId && r.QuotaType == Quata);
+                            if (param4)
                             {
                                 query = query.Where(r => r.RecId == oReservationDetail.SaleInvContractId);
                             }

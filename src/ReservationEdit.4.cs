@@ -294,7 +294,7 @@ namespace BelteTix
                         // Vehicle locks are gathered only when the parameter is on. They cover
                         // lines below type 3 and both their arrival and departure transfers. A
                         // missing transfer contributes id 0.
-                        if (BelteTixMain.SednaParamater.ReservationLockForVehicle == true)
+                        if (BelteTixMain.RenlatorParamater.ReservationLockForVehicle == true)
                         {
                             foreach (ReservationDetail reservationDetail in oReservation.ReservationDetails.Where(r => r.ReservationType < 3 && r.RecId == oDetail.RecId).ToList())
                             {

@@ -162,8 +162,8 @@ namespace BelteTix
                 // Only the two confirmation end dates are stretched to the end of their day. A
                 // picked day at 00:00 becomes that day at 23:59:59, so confirmations made later
                 // that day still match. The other end dates stay at midnight.
-                opConfirmeDate.EndDate = opConfirmeDate.EndDate.AddHours(23).AddMinutes(59).AddSeconds(59);
-                confirmeDate.EndDate = confirmeDate.EndDate.AddHours(23).AddMinutes(59).AddSeconds(59);
+                opConfirmeDate.EndDate = opConfirmeDate.EndDate?.AddHours(23).AddMinutes(59).AddSeconds(59);
+                confirmeDate.EndDate = confirmeDate.EndDate?.AddHours(23).AddMinutes(59).AddSeconds(59);
 
                 string syt = searchLookUpEdit6.EditValue.ToString();
                 string reservationType = checkedComboBoxEdit1.EditValue.ToString();

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using System.Net.Mail;
 using DevExpress.XtraPivotGrid;
-using GenService = BelteTix.Integrations.ADRES.GenService;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using BelteTix.Samo.Data;

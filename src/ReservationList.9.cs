@@ -237,7 +237,7 @@ namespace BelteTix
                         // A row that already has an OnlyTransferId (> 0) opens in edit mode;
                         // otherwise a new transfer is started.
                         islemTipi islem = CustomerInfoDetail.OnlyTransferId.GetValueOrDefault(0) > 0
-                            ? islemTipi.Duzenle : islemTipi.Yeni;
+                            ? islemTipi.Duzeltme : islemTipi.Yeni;
 
                         oForm.Show(islem, CustomerInfoDetail.OnlyTransferId.GetValueOrDefault(0),
                            CustomerInfoDetail.RecId);

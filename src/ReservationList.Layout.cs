@@ -95,6 +95,9 @@ namespace BelteTix
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn2;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn5;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView bandedGridView1;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colBirthDate2;
+        private System.Windows.Forms.BindingSource ReservationDetail;
+        private System.Windows.Forms.BindingSource ReservationCustomer;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colbndAmount1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colbndBuyAmount;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand1;
@@ -165,7 +168,7 @@ namespace BelteTix
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn31;
         private DevExpress.XtraEditors.SpinEdit ActualspinEdit;
         private DevExpress.XtraEditors.TextEdit AditextEdit1;
-        private DevExpress.XtraEditors.TextEdit BirtDatetextEdit2;
+        private DevExpress.XtraEditors.DateEdit BirtDatetextEdit2;
         private System.Windows.Forms.BindingSource BoardbindingSource;
         private System.Windows.Forms.BindingSource Customer;
         private DevExpress.XtraEditors.SpinEdit DailyspinEdit;
@@ -199,9 +202,9 @@ namespace BelteTix
         private System.Windows.Forms.BindingSource adultTypeBindingSource;
         private System.Windows.Forms.BindingSource authorityBindingSource;
         private System.ComponentModel.BackgroundWorker bgWorker;
-        private DevExpress.XtraEditors.SimpleButton btnContractBuy;
-        private DevExpress.XtraEditors.SimpleButton btnPriceCalcBuy;
-        private DevExpress.XtraEditors.SimpleButton btnProformaBuy;
+        private DevExpress.XtraBars.BarButtonItem btnContractBuy;
+        private DevExpress.XtraBars.BarButtonItem btnPriceCalcBuy;
+        private DevExpress.XtraBars.BarButtonItem btnProformaBuy;
         private DevExpress.XtraEditors.CheckEdit chActionBuy;
         private DevExpress.XtraEditors.CheckEdit chActionSale;
         private DevExpress.XtraEditors.CheckEdit chSpecialPrice;
@@ -454,6 +457,9 @@ namespace BelteTix
             this.bandedGridColumn2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.bandedGridColumn5 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.bandedGridView1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            this.colBirthDate2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.ReservationDetail = new System.Windows.Forms.BindingSource();
+            this.ReservationCustomer = new System.Windows.Forms.BindingSource();
             this.colbndAmount1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colbndBuyAmount = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
@@ -524,7 +530,7 @@ namespace BelteTix
             this.gridColumn31 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ActualspinEdit = new DevExpress.XtraEditors.SpinEdit();
             this.AditextEdit1 = new DevExpress.XtraEditors.TextEdit();
-            this.BirtDatetextEdit2 = new DevExpress.XtraEditors.TextEdit();
+            this.BirtDatetextEdit2 = new DevExpress.XtraEditors.DateEdit();
             this.BoardbindingSource = new System.Windows.Forms.BindingSource();
             this.Customer = new System.Windows.Forms.BindingSource();
             this.DailyspinEdit = new DevExpress.XtraEditors.SpinEdit();
@@ -558,9 +564,9 @@ namespace BelteTix
             this.adultTypeBindingSource = new System.Windows.Forms.BindingSource();
             this.authorityBindingSource = new System.Windows.Forms.BindingSource();
             this.bgWorker = new System.ComponentModel.BackgroundWorker();
-            this.btnContractBuy = new DevExpress.XtraEditors.SimpleButton();
-            this.btnPriceCalcBuy = new DevExpress.XtraEditors.SimpleButton();
-            this.btnProformaBuy = new DevExpress.XtraEditors.SimpleButton();
+            this.btnContractBuy = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPriceCalcBuy = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProformaBuy = new DevExpress.XtraBars.BarButtonItem();
             this.chActionBuy = new DevExpress.XtraEditors.CheckEdit();
             this.chActionSale = new DevExpress.XtraEditors.CheckEdit();
             this.chSpecialPrice = new DevExpress.XtraEditors.CheckEdit();
@@ -911,6 +917,12 @@ namespace BelteTix
             this.gridControl1.MainView = this.gridView1;
             this.gridControl3.MainView = this.gridView3;
             this.gridControl6.MainView = this.bandedGridView1;
+            this.colBirthDate2.FieldName = "BirthDate";
+            this.colBirthDate2.Name = "colBirthDate2";
+            this.bandedGridView1.Columns.Add(this.colBirthDate2);
+            this.colBirthDate2.Visible = true;
+            this.gridControl3.DataSource = this.ReservationDetail;
+            this.gridControl5.DataSource = this.ReservationCustomer;
             this.gridControl5.MainView = this.gridView5;
             this.bandedGridColumn1.Name = "bandedGridColumn1";
             this.gridView4.Columns.Add(this.bandedGridColumn1);
@@ -1167,7 +1179,7 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.DockControls.Add(this.barDockControlTop);
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barButtonItem12, this.barButtonItem14, this.barButtonItem15, this.barButtonItem17, this.barButtonItem18, this.barButtonItem19, this.barButtonItem20, this.barButtonItem21, this.barButtonItem22, this.barButtonItem23, this.barButtonItem24, this.barButtonItem25, this.barButtonItem26, this.barButtonItem27, this.barButtonItem28, this.barButtonItem29, this.barButtonItem31, this.barButtonItem32, this.barButtonItem33, this.barButtonItem34, this.barButtonItem35, this.barButtonItem36, this.barButtonItem37, this.barButtonItem38, this.barButtonItem39, this.barButtonItem40, this.barButtonItem41, this.barButtonItem42, this.barButtonItem43, this.barButtonItem44, this.barButtonItem46, this.barButtonItem47, this.barButtonItem48, this.barButtonItem50, this.barButtonItem51, this.barButtonItem52, this.barButtonItem53, this.barButtonItem54, this.barButtonItem55, this.barButtonItem57, this.barButtonItem58, this.barButtonItem61, this.barButtonItem62, this.barButtonItem63, this.barButtonItem64, this.barButtonItem65, this.barButtonItem66, this.barButtonItem67, this.barButtonItem68, this.barButtonItem69, this.barButtonItem70, this.barButtonItemFlghtTckt, this.barEditItem1, this.barStaticItem1, this.barStaticItem2, this.barSubItem1, this.barSubItem5, this.barSubItem8, this.btnExcelOperasyon, this.btnReservationCalculate });
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barButtonItem12, this.barButtonItem14, this.barButtonItem15, this.barButtonItem17, this.barButtonItem18, this.barButtonItem19, this.barButtonItem20, this.barButtonItem21, this.barButtonItem22, this.barButtonItem23, this.barButtonItem24, this.barButtonItem25, this.barButtonItem26, this.barButtonItem27, this.barButtonItem28, this.barButtonItem29, this.barButtonItem31, this.barButtonItem32, this.barButtonItem33, this.barButtonItem34, this.barButtonItem35, this.barButtonItem36, this.barButtonItem37, this.barButtonItem38, this.barButtonItem39, this.barButtonItem40, this.barButtonItem41, this.barButtonItem42, this.barButtonItem43, this.barButtonItem44, this.barButtonItem46, this.barButtonItem47, this.barButtonItem48, this.barButtonItem50, this.barButtonItem51, this.barButtonItem52, this.barButtonItem53, this.barButtonItem54, this.barButtonItem55, this.barButtonItem57, this.barButtonItem58, this.barButtonItem61, this.barButtonItem62, this.barButtonItem63, this.barButtonItem64, this.barButtonItem65, this.barButtonItem66, this.barButtonItem67, this.barButtonItem68, this.barButtonItem69, this.barButtonItem70, this.barButtonItemFlghtTckt, this.barEditItem1, this.barStaticItem1, this.barStaticItem2, this.barSubItem1, this.barSubItem5, this.barSubItem8, this.btnExcelOperasyon, this.btnReservationCalculate, this.btnContractBuy, this.btnPriceCalcBuy, this.btnProformaBuy });
             this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem11), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem12), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem14), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem15), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem17), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem22), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem23), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem24), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem25), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem26), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem27), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem29), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem31), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem32), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem33), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem34), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem35), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem36), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem37), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem38), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem39), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem40), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem41), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem42), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem43), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem44), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem46), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem47), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem48), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem50), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem51), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem54), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem55), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem57), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem58), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem61), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem62), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem63), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem64), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem65), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem66), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem67), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem68), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem69), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem70), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemFlghtTckt), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem8), new DevExpress.XtraBars.LinkPersistInfo(this.btnExcelOperasyon), new DevExpress.XtraBars.LinkPersistInfo(this.btnReservationCalculate) });
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.barDockControlBottom.Manager = this.barManager1;
@@ -1247,11 +1259,8 @@ namespace BelteTix
             this.TG_Percent_spinEdit.Name = "TG_Percent_spinEdit";
             this.xtraTabPage3.Controls.Add(this.VouchertextEdit1);
             this.VouchertextEdit1.Name = "VouchertextEdit1";
-            this.xtraTabPage3.Controls.Add(this.btnContractBuy);
             this.btnContractBuy.Name = "btnContractBuy";
-            this.xtraTabPage3.Controls.Add(this.btnPriceCalcBuy);
             this.btnPriceCalcBuy.Name = "btnPriceCalcBuy";
-            this.xtraTabPage3.Controls.Add(this.btnProformaBuy);
             this.btnProformaBuy.Name = "btnProformaBuy";
             this.xtraTabPage3.Controls.Add(this.chActionBuy);
             this.chActionBuy.Name = "chActionBuy";

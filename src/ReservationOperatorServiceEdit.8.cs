@@ -13,7 +13,6 @@ using DevExpress.XtraSplashScreen;
 using BelteTix;
 using BelteTix.Data;
 using Renlator.Library;
-using Year = BelteTix.Data.Year;
 
 #endregion
 

@@ -11,6 +11,14 @@ namespace Renlator.Library.Extensions
         /// <summary>"3, 5,8" with ',' gives 3, 5, 8; empty parts are skipped.</summary>
         public static List<int> StringToList(this string text, char separator = ',') => text.StringToList<int>(separator);
 
+        /// <summary>The age in whole years on this day of someone born on birthDate.</summary>
+        public static short AgeCalc(this DateTime onDate, DateTime birthDate)
+        {
+            int age = onDate.Year - birthDate.Year;
+            if (birthDate.Date > onDate.AddYears(-age).Date) age--;
+            return (short)Math.Max(age, 0);
+        }
+
         /// <summary>The separated parts of the text (',' unless given) as values of T; empty parts are skipped.</summary>
         public static List<T> StringToList<T>(this string text, char separator = ',')
         {

@@ -203,7 +203,7 @@ namespace BelteTix.WebApiClient
                             if (period == null)
                                 break;
                             var price = NightPrice(c, period, acc);
-                            detail.Add(new PriceListDetail { Date = n, StayDate = n, StayDay = detail.Count + 1, Type = "A", Amount = price, SalePrice = price, BasicPrice = (decimal)price, ContractId = c.RecId, CurrencyId = c.CurrencyId ?? 0, BuySale = buySale.ToString() });
+                            detail.Add(new PriceListDetail { Date = n, StayDate = n, StayDay = detail.Count + 1, Type = "A", Amount = price, SalePrice = price, BasicPrice = price, ContractId = c.RecId, CurrencyId = c.CurrencyId ?? 0, BuySale = buySale.ToString() });
                         }
                         if (detail.Count < (checkOut.Date - checkIn.Date).Days)
                             continue;

@@ -17,7 +17,7 @@ namespace BelteTix.WebApiClient
         public returnMessage CheckContractAccType(int buyContractId, int saleContractId) => Ok((long)Rows<Contract>(In("RecId", new[] { buyContractId, saleContractId })).Select(c => N(c, "AccType")).DefaultIfEmpty(0).Max());
         public returnMessage CheckContractMinStay(ContractMinStayControl mintsPrm)
         {
-            var min = Rows<ContractMinStay>(Eq("ContractId", mintsPrm.SaleContractId), Opt("HotelRoomTypeId", mintsPrm.HotelRoomType?.RecId ?? 0), Period("BeginDate", "EndDate", mintsPrm.CheckinDate, mintsPrm.CheckinDate)).Select(m => m.MinStay).DefaultIfEmpty(0).Max();
+            var min = Rows<ContractMinStay>(Eq("ContractId", mintsPrm.SaleContractId), Opt("HotelRoomTypeId", mintsPrm.HotelRoomType), Period("BeginDate", "EndDate", mintsPrm.CheckinDate, mintsPrm.CheckinDate)).Select(m => m.MinStay).DefaultIfEmpty(0).Max();
             return mintsPrm.Night < min ? Fail("Minimum stay " + min, 1) : Ok();
         }
         /// <summary>ErrorType 3 when another contract of the hotel, side and operators overlaps the dates.</summary>
@@ -109,7 +109,6 @@ namespace BelteTix.WebApiClient
         public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(In("ContractId", r.Contracts), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
         /// <summary>The free rooms of the hotel whose begin falls in the request's check-in range and end in its check-out range.</summary>
         public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", r.HotelId), Dates("BeginDate", r.CheckinDateBegin, r.CheckinDateEnd), Dates("EndDate", r.CheckOutDateBegin, r.CheckOutDateEnd));
-        public List<Contract> GetGolfContract(GolfContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "CourseId")), Opt("OperatorId", N(r, "OperatorId")), Eq("IsGolf", 1));
         public List<Packet> GetGolfPackets() => Rows<Packet>(Eq("IsGolf", 1));
         public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);
         public List<HotelAuthorizedOperatorList> GetHotelAuthorizedOperators(int hotelId) => Rows<HotelAuthorizedOperatorList>(Eq("HotelId", hotelId));
@@ -330,10 +329,6 @@ namespace BelteTix.WebApiClient
             return data;
         }
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
-        /// <summary>The contract's stored room prices of the request's room type whose period meets the request's dates, by period start.</summary>
-        public List<ContractRoomPrice> GetContractBasePrices(ContractPriceRequest r) => Rows<ContractRoomType>(Eq("ContractId", r.ContractId), Opt("HotelRoomTypeId", r.HotelRoomTypeId))
-            .SelectMany(room => (room.ContractPeriods ?? new List<ContractPeriod>()).Where(p => Overlaps(p.BeginDate, p.EndDate, Day(r.BeginDate), Day(r.EndDate))).OrderBy(p => p.BeginDate)
-                .SelectMany(p => (room.AccommodationTypes ?? new List<AccommodationType>()).SelectMany(a => a.ContractRoomPrices ?? new List<ContractRoomPrice>()).Where(x => x.ContractPeriodId == p.RecId))).ToList();
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();

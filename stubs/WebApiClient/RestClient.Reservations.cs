@@ -44,7 +44,6 @@ namespace BelteTix.WebApiClient
             return changes;
         }
         public returnMessage DeleteReservationByDetail(int recId) => Del<ReservationDetail>(recId);
-        public AdditionalService GetAddinitionService(string remark) => Row<AdditionalService>(Eq("Remark", remark));
         public List<TempReservation> GetAllTempJuniper() => Rows<TempReservation>(Eq("TempType", JuniperTemp));
         /// <summary>A temporary reservation's TempType when it came from the Juniper service.</summary>
         const int JuniperTemp = 1;
@@ -168,8 +167,9 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateResCrossMain(ResCrossMain record) => Put(record);
         public void UpdateResCrossMainAsync(ResCrossMain record, Action<returnMessage> callback) => Async(() => UpdateResCrossMain(record), callback);
         /// <summary>Sets the hotel confirmation (and the other given states) of a reservation detail.</summary>
-        public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, int discountedPrice, string confirmNo, bool p6, string remark, bool p8)
-            => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
+        public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, double discountedPrice, string confirmNo, bool p6, string remark, bool p8)
+            => kind == 2 ? SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OpConfirme", hotelConfirm), ("OpConfirmeDate", DateTime.Now))
+                         : SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
         /// <summary>Stores the reservation with its details and guests; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
@@ -179,7 +179,6 @@ namespace BelteTix.WebApiClient
             return Put(r);
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
-        public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(item.RecId), ("Amount", item.SaleAmount), ("BuyAmount", item.BuyAmount));
         public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
         public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level) => SetWhere<ReservationDetail>(IdIs((long)N(level, "ReservationDetailId")), ("CatalogId", IdOf(level)));
         /// <summary>Writes the remark on the reservation details (transfer remark when asked).</summary>
@@ -244,12 +243,6 @@ namespace BelteTix.WebApiClient
             return Ok(IdOf(r));
         }
         /// <summary>The guests of the reservations in the dates whose name, passport or birth date match.</summary>
-        public List<CustomerInfo> GetDetailCustomer(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string firstName, string lastName, string passNo, DateTime birthDate, string voucher, string remark, string resType, int operatorId, bool all)
-        {
-            var details = Rows<ReservationDetail>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Select(IdOf).ToList();
-            var customerIds = Rows<ReservationDetailCustomer>(r => details.Contains((long)N(r, "ReservationDetailId"))).Select(c => (int)N(c, "CustomerId")).ToList();
-            return Rows<Customer>(IdIn(customerIds), Like("FirstName", firstName), Like("LastName", lastName), Like("PassNo", passNo)).Select(c => Copy<CustomerInfo>(c)).ToList();
-        }
         public List<DetailInvoice> GetDetailInvoiceList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<DetailInvoice>(d)).ToList();
         public List<HotelIncome> GetHotelIncomeList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, string rs, string p31, string marketCode, string hotelCode, string regionCode, object text, object text35, object text36, object text37, object text38, byte buySale, string operatorCode, int selectedIndex)

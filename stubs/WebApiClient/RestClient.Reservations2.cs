@@ -12,6 +12,98 @@ namespace BelteTix.WebApiClient
     {
         public FreeRoomInfo GetFreeRoom(int recId) => ById<FreeRoomInfo>(recId);
         public returnMessage UpdateFreeRoom(FreeRoomInfo freeRoom) => Put(freeRoom);
+
+        /// <summary>The extra services a reservation line carries as JSON text (its AdditionalServiceRemark).</summary>
+        public List<AdditionalService> GetAddinitionService(string remark)
+            => string.IsNullOrWhiteSpace(remark) ? new List<AdditionalService>() : Newtonsoft.Json.JsonConvert.DeserializeObject<List<AdditionalService>>(remark) ?? new List<AdditionalService>();
+
+        /// <summary>Writes the hotel confirmation note on the reservation lines.</summary>
+        public returnMessage UpdateHotelConfirmNote(List<int> detailIds, string note)
+        {
+            Edit<ReservationDetail>(IdIn(detailIds), d => d.HotelRemark = note);
+            return Ok();
+        }
+
+        /// <summary>Partner side of the agency integration: another company confirms (or cancels) the reservation
+        /// line this service sent it (its id is the sender's SourceId): the line takes the operator
+        /// confirmation, the note and the time; a cancellation cancels the line.</summary>
+        public returnMessage ConfirmAgencyReservation(string sourceId, string voucher, int confirmType, string remark, double price, bool cancel)
+        {
+            int.TryParse(sourceId, out int id);
+            var detail = ById<ReservationDetail>(id);
+            if (detail == null)
+                return Fail("Rezervasyon bulunamadı: " + voucher);
+            return cancel
+                ? SetWhere<ReservationDetail>(IdIs(id), ("Status", ResCancelled), ("OpConfirme", confirmType), ("OpConfirmeDate", DateTime.Now), ("OperatorConfirmeMessage", remark))
+                : SetWhere<ReservationDetail>(IdIs(id), ("OpConfirme", confirmType), ("OpConfirmeDate", DateTime.Now), ("OperatorConfirmeMessage", remark));
+        }
+
+        /// <summary>The night prices of the contract's room type over the request's dates: each night the price of
+        /// the period it falls in and the period's accommodation kind (1: the price is for the whole room).</summary>
+        public List<ContractBasePrice> GetContractBasePrices(ContractPriceRequest r)
+        {
+            var periods = Rows<ContractRoomType>(Eq("ContractId", r.ContractId), Opt("HotelRoomTypeId", r.HotelRoomTypeId))
+                .SelectMany(room => room.ContractPeriods ?? new List<ContractPeriod>()).ToList();
+            var nights = new List<ContractBasePrice>();
+            for (var night = r.BeginDate.Date; night < r.EndDate.Date; night = night.AddDays(1))
+            {
+                var period = periods.FirstOrDefault(p => p.BeginDate <= night && p.EndDate >= night);
+                if (period != null)
+                    nights.Add(new ContractBasePrice { PriceDate = night, ContractPrice = period.BasicRoomPrice, AccommodationType = period.AccommodationType });
+            }
+            return nights;
+        }
+
+        /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
+        /// confirmation and kind as the change screen set them on the row) and prices it again from its contracts.</summary>
+        public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
+        {
+            var detail = ById<ReservationDetail>(item.RecId);
+            if (detail == null)
+                return new ReservationChangeResult { Message = Fail("Rezervasyon bulunamadı", 1), RowInfo = item };
+            Edit<ReservationDetail>(IdIs(item.RecId), d =>
+            {
+                if (source.HotelId > 0) d.HotelId = d.BuyHotelId = d.SaleHotelId = source.HotelId;
+                if (source.RoomTypeId > 0) d.RoomTypeId = d.BuyRoomTypeId = d.SaleRoomTypeId = source.RoomTypeId;
+                if (source.BoardId > 0) d.BoardId = d.BuyBoardId = d.SaleBoardId = source.BoardId;
+                if (source.CheckinDate.Year > 1900) d.CheckinDate = d.BuyCheckinDate = d.SaleCheckinDate = source.CheckinDate;
+                if (source.CheckOutDate.Year > 1900) d.CheckOutDate = d.BuyCheckOutDate = d.SaleCheckOutDate = source.CheckOutDate;
+                if (item.BuyContractId > 0) d.BuyInvContractId = item.BuyContractId;
+                if (item.SaleContractId > 0) d.SaleInvContractId = item.SaleContractId;
+                if (item.HotelConfirme > 0) d.HtConfirme = item.HotelConfirme;
+                if (item.ReservationType > 0) d.ReservationType = (byte)item.ReservationType;
+            });
+            var priced = source.PriceCalc || source.IsBuyChange || source.IsSaleChange ? PriceReservation(item, null) : item;
+            if (priced.Message == null) priced.Message = Ok(item.RecId);
+            return new ReservationChangeResult { Message = priced.Message, RowInfo = priced };
+        }
+
+        /// <summary>The golf price of the course for the game type and date: the golf packet of the course on the
+        /// side asked (sale or purchase) whose period holds the day; its price is the agency price.</summary>
+        public GolfContractInfo GetGolfContract(GolfContractRequest r)
+        {
+            int buySale = r.IsSaleContract ? 1 : 0;
+            foreach (var packet in Rows<Packet>(Eq("HotelId", r.CourseId), Eq("BuySale", buySale)))
+            {
+                var period = (packet.GolfPacketPeriods ?? new List<GolfPacketPeriod>())
+                    .FirstOrDefault(p => p.GameTypeId == r.GameTypeId && p.GameDateBegin.Date <= r.GameDate.Date && p.GameDateEnd.Date >= r.GameDate.Date);
+                if (period != null)
+                    return new GolfContractInfo { ContractId = packet.RecId, AgencyPrice = (decimal)period.Price };
+            }
+            return null;
+        }
+
+        /// <summary>The guests of the reservation lines in the dates asked (of the operator and voucher when
+        /// given) whose names and passport numbers hold the texts asked.</summary>
+        public List<CustomerInfo> GetDetailCustomer(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd,
+            string firstName, string lastName, string idNo, DateTime birthDate, string passNo, string passSerialNo, string resType, int operatorId, string voucher)
+        {
+            var reservations = Rows<Reservation>(Opt("OperatorId", operatorId), Like("Voucher", voucher)).Select(IdOf).ToList();
+            var details = Rows<ReservationDetail>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd))
+                .Where(d => reservations.Contains(d.ReservationId ?? 0)).Select(IdOf).ToList();
+            var customerIds = Rows<ReservationDetailCustomer>(r => details.Contains((long)N(r, "ReservationDetailId"))).Select(c => (int)N(c, "CustomerId")).ToList();
+            return Rows<Customer>(IdIn(customerIds), Like("FirstName", firstName), Like("LastName", lastName), Like("PassNo", passNo)).Select(c => Copy<CustomerInfo>(c)).ToList();
+        }
         /// <summary>Another company's stop sale sent to this service (the agency integration): stored as a
         /// new stop sale here, its SourceId the sender's id.</summary>
         public NotificationForWeb AddStopSale(ResStopSale stopSale)

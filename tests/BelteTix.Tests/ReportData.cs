@@ -30,7 +30,7 @@ namespace BelteTix.Tests
         /// <summary>One more stay (detail) of a stored reservation.</summary>
         public static ReservationDetail Stay(ReservationDetail of, Hotel hotel, DateTime checkin, int nights, double adult, Action<ReservationDetail> more = null)
         {
-            var d = new ReservationDetail { ReservationId = of.ReservationId, HotelId = hotel.RecId, CheckinDate = checkin, CheckOutDate = checkin.AddDays(nights), Adult = adult, ReservationStatus = 1 };
+            var d = new ReservationDetail { ReservationId = of.ReservationId, HotelId = hotel.RecId, CheckinDate = checkin, CheckOutDate = checkin.AddDays(nights), Adult = (int)adult, ReservationStatus = 1 };
             more?.Invoke(d);
             d.RecId = BelteTixMain.rClient.UpdateReservationDetail(d).RecId;
             return d;
@@ -48,7 +48,7 @@ namespace BelteTix.Tests
             var d = new ReservationDetail
             {
                 ReservationId = r.RecId, HotelId = hotel.RecId, CheckinDate = checkin, CheckOutDate = checkin.AddDays(nights),
-                Adult = adult, Child = child, Amount = sale, BuyAmount = cost, ReservationStatus = 1, SaleDate = checkin.AddDays(-30),
+                Adult = (int)adult, Child = child, Amount = sale, BuyAmount = cost, ReservationStatus = 1, SaleDate = checkin.AddDays(-30),
             };
             d.ReservationDetailCustomers = guests.Select(g => new ReservationDetailCustomer { Customer = g }).ToList();
             more?.Invoke(d);

@@ -17,7 +17,7 @@ namespace BelteTix.Tests
         static ReservationDetail StoreLine(string voucher, double buy, double sale, int type = 1)
         {
             int resId = BelteTixMain.rClient.UpdateReservation(new Reservation { Voucher = voucher, BeginDate = Day, OperatorId = 1 }).RecId;
-            var line = new ReservationDetail { ReservationId = resId, HotelId = 3, CheckinDate = Day, CheckOutDate = Day.AddDays(7), BuyAmount = buy, Amount = sale, ReservationType = type };
+            var line = new ReservationDetail { ReservationId = resId, HotelId = 3, CheckinDate = Day, CheckOutDate = Day.AddDays(7), BuyAmount = buy, Amount = sale, ReservationType = (byte)type };
             line.RecId = BelteTixMain.rClient.UpdateReservationDetail(line).RecId;
             return line;
         }
@@ -74,7 +74,7 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.Yes, () => screen.cancelItem.PerformClick());
                 Assert.Equal(0, screen.gridView1.RowCount);
             }
-            Assert.Equal((int)ReservationStatus.Sip, BelteTixMain.rClient.GetReservationDetail(ordered.RecId).ReservationType);
+            Assert.Equal((int)ReservationStatus.Sip, (int)BelteTixMain.rClient.GetReservationDetail(ordered.RecId).ReservationType);
             Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(cancelled.RecId).Status);
         }
 

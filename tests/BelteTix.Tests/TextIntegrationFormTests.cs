@@ -26,7 +26,7 @@ namespace BelteTix.Tests
         /// whose tick reads the source, run here at once.</summary>
         static TextIntegrationForm Open(int type, Operator op, string file = "")
         {
-            var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = type, FilePath = file, OperatorRecId = op.RecId, Name = "TEXT" + type }, opr = op };
+            var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = (byte)type, FilePath = file, OperatorRecId = op.RecId, Name = "TEXT" + type }, opr = op };
             Dialogs.Answer(DialogResult.OK, () =>
             {
                 frm.Show();

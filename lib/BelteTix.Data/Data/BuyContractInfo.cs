@@ -5,8 +5,8 @@ namespace BelteTix.Data
     {
         public int BuyContractId { get; set; }
         public short? BuySale { get; set; }
-        public int ContractDate { get; set; }
-        public int ContractDateEnd { get; set; }
+        public System.DateTime? ContractDate { get; set; }
+        public System.DateTime? ContractDateEnd { get; set; }
         public int? DirectlyHotel { get; set; }
         public string GroupRemark { get; set; }
         public int HotelId { get; set; }

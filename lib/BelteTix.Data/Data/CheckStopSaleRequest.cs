@@ -9,10 +9,10 @@ namespace BelteTix.Data
         public DateTime BeginDate { get; set; }
         public List<int> Boards { get; set; }
         public DateTime EndDate { get; set; }
-        public List<Hotel> Hotels { get; set; }
+        public List<int> Hotels { get; set; } = new List<int>();
         public int OperatorId { get; set; }
         public int Pax { get; set; }
-        public List<RoomType> RoomTypes { get; set; }
+        public List<int> RoomTypes { get; set; } = new List<int>();
         public int StopType { get; set; }
     }
 }

@@ -48,7 +48,7 @@ namespace BelteTix.Data
         public List<PacketsOrder> PacketsOrders { get; set; }
         public int PaymentDay { get; set; }
         public int QuotaContractId { get; set; }
-        public int? QuotaType { get; set; }
+        public byte? QuotaType { get; set; }
         public int RecId { get; set; }
         public DateTime RecordDate { get; set; }
         public int RecordSource { get; set; }

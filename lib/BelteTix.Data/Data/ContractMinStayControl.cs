@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class ContractMinStayControl
     {
         public DateTime CheckinDate { get; set; }
-        public HotelRoomType HotelRoomType { get; set; }
+        public int HotelRoomType { get; set; }
         public int Night { get; set; }
         public int SaleContractId { get; set; }
     }

@@ -3,13 +3,13 @@ namespace BelteTix.Data
 {
     public class ContractRoomInfo
     {
-        public int Adult { get; set; }
+        public short Adult { get; set; }
         public int Child { get; set; }
         public string ChildInfo { get; set; }
         public string Code { get; set; }
-        public int? HotelRoomTypeId { get; set; }
+        public int HotelRoomTypeId { get; set; }
         public string RoomRemark { get; set; }
-        public int MaxAdult { get; set; }
+        public short MaxAdult { get; set; }
         public int RoomTypeId { get; set; }
     }
 }

@@ -10,12 +10,12 @@ namespace BelteTix.Data
         public int? Authority { get; set; }
         public DateTime? BirthDate { get; set; }
         public bool BuyLock { get; set; }
-        public string CalcAge { get; set; }
+        public byte? CalcAge { get; set; }
         public string DepartureFlight { get; set; }
         public DateTime? DepartureTransferDate { get; set; }
         public string FirstName { get; set; }
         public int? HotelID { get; set; }
-        public string IsOnlyTransfer { get; set; }
+        public int? IsOnlyTransfer { get; set; }
         public string LastName { get; set; }
         public int PassNo { get; set; }
         public int RecId { get; set; }

@@ -21,7 +21,7 @@ namespace BelteTix.Data
         public byte FlightType { get => flightType_; set => Set(ref flightType_, value); }
         public int? FromId { get => fromId_; set => Set(ref fromId_, value); }
         public int LineInfo { get => lineInfo_; set => Set(ref lineInfo_, value); }
-        public int MeetingPlaceId { get => meetingPlaceId_; set => Set(ref meetingPlaceId_, value); }
+        public int? MeetingPlaceId { get => meetingPlaceId_; set => Set(ref meetingPlaceId_, value); }
         public int Passive { get => passive_; set => Set(ref passive_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public DateTime RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
@@ -48,7 +48,7 @@ namespace BelteTix.Data
         private byte flightType_;
         private int? fromId_;
         private int lineInfo_;
-        private int meetingPlaceId_;
+        private int? meetingPlaceId_;
         private int passive_;
         private int recId_;
         private DateTime recordDate_;

@@ -31,7 +31,7 @@ namespace BelteTix.Data
         public string Phone1 { get => phone1_; set => Set(ref phone1_, value); }
         public string Prefix { get => prefix_; set => Set(ref prefix_, value); }
         public List<ProductDailyPlan> ProductDailyPlans { get => productDailyPlans_; set => Set(ref productDailyPlans_, value); }
-        public int QuotaType { get => quotaType_; set => Set(ref quotaType_, value); }
+        public byte? QuotaType { get => quotaType_; set => Set(ref quotaType_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public DateTime RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
@@ -107,7 +107,7 @@ namespace BelteTix.Data
         private string phone1_;
         private string prefix_;
         private List<ProductDailyPlan> productDailyPlans_;
-        private int quotaType_;
+        private byte? quotaType_;
         private int recId_;
         private DateTime recordDate_;
         private string recordUser_;

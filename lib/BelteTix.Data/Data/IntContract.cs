@@ -15,7 +15,7 @@ namespace BelteTix.Data
         public int MinStayDay { get; set; }
         public int OptionDay { get; set; }
         public int PaymentDay { get; set; }
-        public int? QuotaType { get; set; }
+        public byte? QuotaType { get; set; }
         public int RecId { get; set; }
         public List<IntContractRelease> Releases { get; set; }
         public string Remark { get; set; }

@@ -35,5 +35,8 @@ namespace BelteTix.Data
         public string Description1 { get; set; }
         public string Email { get; set; }
         public string FilePath { get; set; }
+        public bool? ShareReservationDetail { get; set; }
+        public bool? SendConfirmeInformation { get; set; }
+        public bool? SendCancelInformation { get; set; }
     }
 }

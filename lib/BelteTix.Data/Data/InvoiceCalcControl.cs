@@ -23,9 +23,9 @@ namespace BelteTix.Data
         public DateTime? LockDate { get; set; }
         public string LockUser { get; set; }
         public bool? PacketSelected { get; set; }
-        public int? PaymentType { get; set; }
-        public int? PrivatePrice { get; set; }
-        public int? RecId { get; set; }
+        public byte? PaymentType { get; set; }
+        public byte? PrivatePrice { get; set; }
+        public int RecId { get; set; }
         public string Remark { get; set; }
         public int? ResDetailId { get; set; }
         public int? RoundTrip { get; set; }

@@ -88,7 +88,7 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string RenlatorTaskIP { get; set; }
         public string RenlatorTaskUserCode { get; set; }
-        public bool ReservationLockForVehicle { get; set; }
+        public bool? ReservationLockForVehicle { get; set; }
         public int RoundType { get; set; }
         public string S360ApiKey { get; set; }
         public string S360ApiUrl { get; set; }

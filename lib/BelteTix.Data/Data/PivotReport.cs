@@ -1,7 +1,7 @@
 // BelteTix.Data.PivotReport: record of the program's own data model, as the screens and the Web API use it.
 namespace BelteTix.Data
 {
-    public class PivotReport : StateObject
+    public class PivotReport : PivotReportName, StateObject
     {
         public int Category { get; set; }
         public string Code { get; set; }

@@ -15,7 +15,7 @@ namespace BelteTix.Data
         public string ErrorCode { get; set; }
         public int? ExtraPrice { get; set; }
         public int HotelId { get; set; }
-        public int? HotelMarkupPrice { get; set; }
+        public double? HotelMarkupPrice { get; set; }
         public int? HotelRoomTypeId { get; set; }
         public int? OperatorId { get; set; }
         public string PacketRemark { get; set; }

@@ -6,7 +6,7 @@ namespace BelteTix.Data
     {
         public double? Amount { get; set; }
         public double? AmountOrg { get; set; }
-        public decimal BasicPrice { get; set; }
+        public double BasicPrice { get; set; }
         public int BoardCostId { get; set; }
         public string BuySale { get; set; }
         public decimal CalculatedAmount { get; set; }

@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public int? OperatorRecId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
-        public int? Type { get; set; }
+        public byte? Type { get; set; }
         public int? Authority { get; set; }
         public string ForNoComeFlight { get; set; }
         public string ForNoReturnFlight { get; set; }

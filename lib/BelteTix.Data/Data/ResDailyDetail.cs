@@ -7,12 +7,12 @@ namespace BelteTix.Data
     {
         public double? Amount { get; set; }
         public double? BasicRoomPrice { get; set; }
-        public int BoardCostId { get; set; }
+        public int? BoardCostId { get; set; }
         public int? BuyAmount { get; set; }
         public int? BuySale { get; set; }
         public int? ContractId { get; set; }
         public int? CurrencyId { get; set; }
-        public int DayPacketId { get; set; }
+        public int? DayPacketId { get; set; }
         public int? Extra { get; set; }
         public double? LoacalAmount { get; set; }
         public int? PacketId { get; set; }

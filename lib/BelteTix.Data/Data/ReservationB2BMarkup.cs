@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class ReservationB2BMarkup
     {
-        public decimal? Amount { get; set; }
-        public decimal? Percent { get; set; }
+        public double? Amount { get; set; }
+        public double? Percent { get; set; }
     }
 }

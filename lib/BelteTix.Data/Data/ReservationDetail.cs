@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }
         public int AccommodationTypeId { get => accommodationTypeId_; set => Set(ref accommodationTypeId_, value); }
-        public double? Adult { get => adult_; set => Set(ref adult_, value); }
+        public int? Adult { get => adult_; set => Set(ref adult_, value); }
         public double? Amount { get => amount_; set => Set(ref amount_, value); }
         public string ArrivalFlightCode { get => arrivalFlightCode_; set => Set(ref arrivalFlightCode_, value); }
         public int? ArrivalId { get => arrivalId_; set => Set(ref arrivalId_, value); }
@@ -85,7 +85,7 @@ namespace BelteTix.Data
         public int InvoiceSale { get => invoiceSale_; set => Set(ref invoiceSale_, value); }
         public bool? IsProduct { get => isProduct_; set => Set(ref isProduct_, value); }
         public int? MainClassId { get => mainClassId_; set => Set(ref mainClassId_, value); }
-        public int MarkupPrice { get => markupPrice_; set => Set(ref markupPrice_, value); }
+        public double? MarkupPrice { get => markupPrice_; set => Set(ref markupPrice_, value); }
         public int OpConfirme { get => opConfirme_; set => Set(ref opConfirme_, value); }
         public DateTime? OpConfirmeDate { get => opConfirmeDate_; set => Set(ref opConfirmeDate_, value); }
         public string OperatorConfirmeMessage { get => operatorConfirmeMessage_; set => Set(ref operatorConfirmeMessage_, value); }
@@ -98,7 +98,7 @@ namespace BelteTix.Data
         public int PaidChild { get => paidChild_; set => Set(ref paidChild_, value); }
         public int PrintState { get => printState_; set => Set(ref printState_, value); }
         public int? ProductId { get => productId_; set => Set(ref productId_, value); }
-        public int? Quata { get => quata_; set => Set(ref quata_, value); }
+        public byte? Quata { get => quata_; set => Set(ref quata_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public DateTime? RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
         public int? RecordSource { get => recordSource_; set => Set(ref recordSource_, value); }
@@ -113,13 +113,14 @@ namespace BelteTix.Data
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get => reservationDetailCustomers_; set => Set(ref reservationDetailCustomers_, value); }
         public int? ReservationId { get => reservationId_; set => Set(ref reservationId_, value); }
         public int? FreeRoomId { get; set; }
+        public string AdditionalServiceRemark { get; set; }
         public string ReservationPackets { get => reservationPackets_; set => Set(ref reservationPackets_, value); }
         public byte? ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
         public decimal? ReservationSummary { get => reservationSummary_; set => Set(ref reservationSummary_, value); }
-        public int? ReservationType { get => reservationType_; set => Set(ref reservationType_, value); }
+        public byte? ReservationType { get => reservationType_; set => Set(ref reservationType_, value); }
         public int Status { get; set; }
         public bool ResState { get => resState_; set => Set(ref resState_, value); }
-        public int? RoomNumber { get => roomNumber_; set => Set(ref roomNumber_, value); }
+        public short? RoomNumber { get => roomNumber_; set => Set(ref roomNumber_, value); }
         public int? RoomTypeId { get => roomTypeId_; set => Set(ref roomTypeId_, value); }
         public int? SaleAccommodationType { get => saleAccommodationType_; set => Set(ref saleAccommodationType_, value); }
         public bool SaleBabyFree { get => saleBabyFree_; set => Set(ref saleBabyFree_, value); }
@@ -156,7 +157,7 @@ namespace BelteTix.Data
         private int? accommodationType_;
         private int? accommodationType1_;
         private int accommodationTypeId_;
-        private double? adult_;
+        private int? adult_;
         private double? amount_;
         private string arrivalFlightCode_;
         private int? arrivalId_;
@@ -232,7 +233,7 @@ namespace BelteTix.Data
         private int invoiceSale_;
         private bool? isProduct_;
         private int? mainClassId_;
-        private int markupPrice_;
+        private double? markupPrice_;
         private int opConfirme_;
         private DateTime? opConfirmeDate_;
         private string operatorConfirmeMessage_;
@@ -245,7 +246,7 @@ namespace BelteTix.Data
         private int paidChild_;
         private int printState_;
         private int? productId_;
-        private int? quata_;
+        private byte? quata_;
         private int recId_;
         private DateTime? recordDate_;
         private int? recordSource_;
@@ -259,9 +260,9 @@ namespace BelteTix.Data
         private string reservationPackets_;
         private byte? reservationStatus_;
         private decimal? reservationSummary_;
-        private int? reservationType_;
+        private byte? reservationType_;
         private bool resState_;
-        private int? roomNumber_;
+        private short? roomNumber_;
         private int? roomTypeId_;
         private int? saleAccommodationType_;
         private bool saleBabyFree_;

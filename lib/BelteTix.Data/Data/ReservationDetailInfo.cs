@@ -109,7 +109,7 @@ namespace BelteTix.Data
         public int? OperatorId { get; set; }
         public string OperatorRemark { get; set; }
         public DateTime OptionDate { get; set; }
-        public string PrevHtKonfirme { get; set; }
+        public byte PrevHtKonfirme { get; set; }
         public byte PrevOpKonfirme { get; set; }
         public int PriceId { get; set; }
         public string Pricing { get; set; }
@@ -152,7 +152,7 @@ namespace BelteTix.Data
         public int? SaleOperatorId { get; set; }
         public string SalePacketExtraCurrency { get; set; }
         public int SalePacketExtraCurrencyId { get; set; }
-        public decimal? SalePacketExtraPrice { get; set; }
+        public double? SalePacketExtraPrice { get; set; }
         public int? SaleTransferPrice { get; set; }
         public int ServiceType { get; set; }
         public string SourceStringId { get; set; }

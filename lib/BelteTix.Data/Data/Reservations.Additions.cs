@@ -1,6 +1,7 @@
 // Data-model pieces the reservation, stop-sale and search screens use (second round of the
 // reservations area): enums and code classes the screens compare with, and the records of the
 // hotel-information service's stop/free-sale notices.
+using System;
 using System.Collections.Generic;
 
 namespace BelteTix.Data
@@ -24,6 +25,44 @@ namespace BelteTix.Data
         OtelSistemi,
         UseOld,
         Alinmamis,
+    }
+
+    /// <summary>The sale status codes of a reservation line (its ReservationType): a sale, a change
+    /// (matched to an earlier sale) and a cancellation.</summary>
+    public enum Npr1250 : byte
+    {
+        Satis = 1,
+        Eslestirme = 2,
+        Iptal = 3,
+    }
+
+    /// <summary>The service kinds of a reservation line's price rows (InvoiceCalcControl.ServiceType) that the
+    /// special price screen names: 4 is the hotel's extras.</summary>
+    public enum SalesSource
+    {
+        OtelEkstresi = 4,
+    }
+
+    /// <summary>A night of a contract room: its price and the accommodation kind of its period.</summary>
+    public class ContractBasePrice
+    {
+        public DateTime PriceDate { get; set; }
+        public double? ContractPrice { get; set; }
+        public int? AccommodationType { get; set; }
+    }
+
+    /// <summary>The answer of a bulk change of a reservation line: the service's message and the line as priced again.</summary>
+    public class ReservationChangeResult
+    {
+        public BelteTix.Framework.returnMessage Message { get; set; }
+        public InvoiceCalcRow RowInfo { get; set; }
+    }
+
+    /// <summary>The golf price found for a game: the packet (contract) and its agency price.</summary>
+    public class GolfContractInfo
+    {
+        public int? ContractId { get; set; }
+        public decimal AgencyPrice { get; set; }
     }
 
     /// <summary>A hotel as the hotel-information service names it in a notice.</summary>

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class SpecialExchangeRate
     {
-        public string BankBuy { get; set; }
+        public decimal? BankBuy { get; set; }
         public DateTime BeginDate { get; set; }
         public int CurrencyId { get; set; }
         public DateTime EndDate { get; set; }

@@ -6,7 +6,7 @@ namespace BelteTix.Data
         public double Amount { get; set; }
         public decimal DepartureCommisionPrice { get; set; }
         public int DepartureContractId { get; set; }
-        public string DepartureMarkup { get; set; }
+        public double? DepartureMarkup { get; set; }
         public int DepartureSupplierId { get; set; }
         public double Price { get; set; }
     }

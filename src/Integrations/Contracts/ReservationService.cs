@@ -56,6 +56,12 @@ namespace BelteTix.Integrations.Contracts
             return new WebMessage { Description = string.Join(", ", missing), Item = room };
         }
 
+        /// <summary>Shares the stored reservation of the voucher with the operator's system; these providers
+        /// read the operator's bookings and have nothing to send, so only a reservation that is not stored is
+        /// reported (the description says why it was not shared).</summary>
+        public virtual WebMessage ShareReservationDetail(string voucher, int operatorId)
+            => new WebMessage { Description = BelteTixMain.rClient.GetReservationByVoucher(voucher, operatorId) == null ? "Rezervasyon bulunamadı: " + voucher : "" };
+
         public virtual NotificationForWeb SaveReservation(ReservationDto reservation)
         {
             var result = new NotificationForWeb { Errors = new List<WebMessage>(), Descriptions = new List<WebMessage>() };

@@ -1,7 +1,0 @@
-// BelteTix.Data.PCustomer: record of the program's own data model, as the screens and the Web API use it.
-namespace BelteTix.Data
-{
-    public class PCustomer
-    {
-    }
-}
