@@ -5,9 +5,9 @@ using DevExpress.XtraEditors;
 
 namespace BelteTix
 {
-    /// <summary>Enters a group of travellers at once: the name, title, age and country every traveller
-    /// takes, how many of them, and whether they take the arrival and departure transfer on which
-    /// dates. OK leaves them in Customer for the opener to add.</summary>
+    /// <summary>Enters a group of travellers at once: the name, title and age every traveller takes, how
+    /// many adults, children (of which age) and infants, and whether they take the arrival and departure
+    /// transfer on which dates. OK leaves them in Customer for the opener to add.</summary>
     public class GroupReservationCustomerWizard : XtraForm
     {
         protected internal readonly TextEdit firstNameTextEdit = new TextEdit { Name = "firstNameTextEdit", Width = 200 };
@@ -15,6 +15,9 @@ namespace BelteTix
         protected internal readonly ComboBoxEdit titleComboBoxEdit = new ComboBoxEdit { Name = "titleComboBoxEdit", Width = 100 };
         protected internal readonly SpinEdit paxSpinEdit = new SpinEdit { Name = "paxSpinEdit", Width = 80 };
         protected internal readonly SpinEdit ageSpinEdit = new SpinEdit { Name = "ageSpinEdit", Width = 80 };
+        protected internal readonly SpinEdit childSpinEdit = new SpinEdit { Name = "childSpinEdit", Width = 80 };
+        protected internal readonly SpinEdit childAgeSpinEdit = new SpinEdit { Name = "childAgeSpinEdit", Width = 80 };
+        protected internal readonly SpinEdit infantSpinEdit = new SpinEdit { Name = "infantSpinEdit", Width = 80 };
         protected internal readonly CheckEdit arrivalCheckEdit = new CheckEdit { Name = "arrivalCheckEdit", Text = "Geliş transferi" };
         protected internal readonly DateEdit arrivalDateEdit = new DateEdit { Name = "arrivalDateEdit", Width = 120 };
         protected internal readonly CheckEdit departureCheckEdit = new CheckEdit { Name = "departureCheckEdit", Text = "Dönüş transferi" };
@@ -25,14 +28,17 @@ namespace BelteTix
         /// <summary>The opener's defaults in, the entered group out.</summary>
         public GroupReservationCustomer Customer { get; set; } = new GroupReservationCustomer();
 
+        /// <summary>The group books transfers only (no stay): the transfer choices are the only-transfer ones.</summary>
+        public bool IsOnlyTransfer { get; set; }
+
         public GroupReservationCustomerWizard()
         {
             Name = "GroupReservationCustomerWizard";
             Text = "Grup Müşteri";
-            Size = new Size(380, 420);
+            Size = new Size(380, 520);
             titleComboBoxEdit.Properties.Items.AddRange(new object[] { "Mr", "Mrs", "Chd", "Inf" });
             int y = 10;
-            foreach (var (caption, editor) in new (string, Control)[] { ("Adı", firstNameTextEdit), ("Soyadı", lastNameTextEdit), ("Ünvan", titleComboBoxEdit), ("Kişi", paxSpinEdit), ("Yaş", ageSpinEdit),
+            foreach (var (caption, editor) in new (string, Control)[] { ("Adı", firstNameTextEdit), ("Soyadı", lastNameTextEdit), ("Ünvan", titleComboBoxEdit), ("Kişi", paxSpinEdit), ("Yaş", ageSpinEdit), ("Çocuk", childSpinEdit), ("Çocuk yaşı", childAgeSpinEdit), ("Bebek", infantSpinEdit),
                                                                          ("", arrivalCheckEdit), ("Geliş", arrivalDateEdit), ("", departureCheckEdit), ("Dönüş", departureDateEdit) })
             {
                 Controls.Add(new LabelControl { Text = caption, Location = new Point(10, y + 3) });
@@ -49,8 +55,8 @@ namespace BelteTix
             {
                 titleComboBoxEdit.EditValue = Customer.Title ?? "Mr";
                 paxSpinEdit.EditValue = Customer.PaxCount > 0 ? Customer.PaxCount : 1;
-                arrivalDateEdit.EditValue = Customer.ArrivalTransferDate;
-                departureDateEdit.EditValue = Customer.DepartureTransferDate;
+                arrivalDateEdit.EditValue = IsOnlyTransfer ? Customer.ArrivalOnlyTransferDate : Customer.ArrivalTransferDate;
+                departureDateEdit.EditValue = IsOnlyTransfer ? Customer.DepartureOnlyTransferDate : Customer.DepartureTransferDate;
                 this.localize(false, Name);
             };
         }
@@ -70,10 +76,24 @@ namespace BelteTix
             Customer.PaxCount = pax;
             int age = Convert.ToInt32(ageSpinEdit.EditValue ?? 0);
             Customer.Age = age > 0 ? (byte?)age : null;
-            Customer.IsArrivalTransfer = arrivalCheckEdit.Checked;
-            Customer.IsDepartureTransfer = departureCheckEdit.Checked;
-            Customer.ArrivalTransferDate = arrivalDateEdit.EditValue as DateTime?;
-            Customer.DepartureTransferDate = departureDateEdit.EditValue as DateTime?;
+            Customer.ChildCount = Convert.ToInt32(childSpinEdit.EditValue ?? 0);
+            Customer.InfCount = Convert.ToInt32(infantSpinEdit.EditValue ?? 0);
+            int childAge = Convert.ToInt32(childAgeSpinEdit.EditValue ?? 0);
+            Customer.ChildAge = childAge > 0 ? (byte?)childAge : null;
+            if (IsOnlyTransfer)
+            {
+                Customer.IsOnlyArrivalTransfer = arrivalCheckEdit.Checked;
+                Customer.IsOnlyDepartureTransfer = departureCheckEdit.Checked;
+                Customer.ArrivalOnlyTransferDate = arrivalDateEdit.EditValue as DateTime?;
+                Customer.DepartureOnlyTransferDate = departureDateEdit.EditValue as DateTime?;
+            }
+            else
+            {
+                Customer.IsArrivalTransfer = arrivalCheckEdit.Checked;
+                Customer.IsDepartureTransfer = departureCheckEdit.Checked;
+                Customer.ArrivalTransferDate = arrivalDateEdit.EditValue as DateTime?;
+                Customer.DepartureTransferDate = departureDateEdit.EditValue as DateTime?;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }
