@@ -13,7 +13,7 @@ namespace BelteTix.ExcelImport
    /// into ExcelPacketData. Hotels, room or hole types, currencies, boards, seasons, operators and
    /// markets are matched against the lists held on BelteTixMain.
    /// </summary>
-   public  class GolfExcel:ExcelBase
+   public partial class GolfExcel:ExcelBase
     {
         /// <summary>
         /// Reads a sheet made of hotel blocks. Each block starts with a "Hotel (..) Room (..)"
@@ -203,7 +203,7 @@ namespace BelteTix.ExcelImport
                         }
                         // Column 1 holds "begin - end". The first and last pieces of the split on
                         // '-' are parsed as dates, so a single date gives a one-day period.
-                        var satArray = otelSat.ToString().Split("-");
+                        var satArray = otelSat.ToString().Split('-');
                         if (satArray.Length == 0)
                         {
                             i++;

@@ -85,7 +85,7 @@ namespace BelteTix.WebApiClient
             int buySale = r.IsSaleContract ? 1 : 0;
             foreach (var packet in Rows<Packet>(Eq("HotelId", r.CourseId), Eq("BuySale", buySale)))
             {
-                var period = (packet.GolfPacketPeriods ?? new List<GolfPacketPeriod>())
+                var period = Rows<GolfPacketPeriod>(Eq("PacketId", packet.RecId))
                     .FirstOrDefault(p => p.GameTypeId == r.GameTypeId && p.GameDateBegin.Date <= r.GameDate.Date && p.GameDateEnd.Date >= r.GameDate.Date);
                 if (period != null)
                     return new GolfContractInfo { ContractId = packet.RecId, AgencyPrice = (decimal)period.Price };

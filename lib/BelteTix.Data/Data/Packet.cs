@@ -34,6 +34,7 @@ namespace BelteTix.Data
         public int GrossTotal { get => grossTotal_; set => Set(ref grossTotal_, value); }
         public string GroupRemark { get => groupRemark_; set => Set(ref groupRemark_, value); }
         public int? HotelId { get => hotelId_; set => Set(ref hotelId_, value); }
+        public string Code { get; set; }
         public bool? IsApplyForWeb { get => isApplyForWeb_; set => Set(ref isApplyForWeb_, value); }
         public bool? IsManinPacket { get => isManinPacket_; set => Set(ref isManinPacket_, value); }
         public int MainPacketId { get => mainPacketId_; set => Set(ref mainPacketId_, value); }
