@@ -105,7 +105,6 @@ namespace BelteTix.WebApiClient
         public List<DefaultPeriodTemplate> GetDefaultPeriodTemplates(int seasonId, int kind) => Rows<DefaultPeriodTemplate>(Opt("SeasonId", seasonId));
         public Packet GetEbDiscount(int recId) => ById<Packet>(recId);
         public List<Feature> GetFeatureList() => All<Feature>();
-        public List<PriceList> GetFlexibleHotelPrice(PriceRequest parameter) => HotelPrices(Copy<SearchHotelsRequest>(parameter));
         public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(In("ContractId", r.Contracts), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
         /// <summary>The free rooms of the hotel whose begin falls in the request's check-in range and end in its check-out range.</summary>
         public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", r.HotelId), Dates("BeginDate", r.CheckinDateBegin, r.CheckinDateEnd), Dates("EndDate", r.CheckOutDateBegin, r.CheckOutDateEnd));

@@ -17,6 +17,23 @@ namespace BelteTix.WebApiClient
         public List<AdditionalService> GetAddinitionService(string remark)
             => string.IsNullOrWhiteSpace(remark) ? new List<AdditionalService>() : Newtonsoft.Json.JsonConvert.DeserializeObject<List<AdditionalService>>(remark) ?? new List<AdditionalService>();
 
+        /// <summary>The flexible hotel price search: the stays of the hotels of the place asked (a hotel, a region,
+        /// a sub-region as the city, a country; none: every hotel) that begin on each day of the window and last
+        /// each of the stay lengths asked, priced from the contracts of the side for the party.</summary>
+        public List<PriceList> GetFlexibleHotelPrice(PriceRequest r)
+        {
+            Func<Hotel, bool> inPlace = h => r.PlaceId <= 0
+                || (r.Place == PlaceCategory.Hotel && h.RecId == r.PlaceId) || (r.Place == PlaceCategory.Region && h.RegionId == r.PlaceId)
+                || (r.Place == PlaceCategory.City && h.SubRegionId == r.PlaceId) || (r.Place == PlaceCategory.Country && h.CountryId == r.PlaceId);
+            var party = (r.Accommodations ?? new List<AccommodationRequest>()).FirstOrDefault() ?? new AccommodationRequest();
+            var prices = new List<PriceList>();
+            foreach (var hotel in All<Hotel>().Where(inPlace))
+                for (var checkIn = r.BeginDate.Date; checkIn <= r.EndDate.Date; checkIn = checkIn.AddDays(1))
+                    for (int nights = Math.Max(1, r.BeginStayDay); nights <= Math.Max(r.BeginStayDay, r.EndStayDay); nights++)
+                        prices.AddRange(StayPrices(hotel.RecId, 0, 0, 0, party.Adult, party.Child, checkIn, checkIn.AddDays(nights), r.BuySale, r.OperatorId));
+            return prices;
+        }
+
         /// <summary>Writes the hotel confirmation note on the reservation lines.</summary>
         public returnMessage UpdateHotelConfirmNote(List<int> detailIds, string note)
         {

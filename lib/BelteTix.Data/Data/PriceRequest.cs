@@ -5,7 +5,7 @@ namespace BelteTix.Data
 {
     public class PriceRequest
     {
-        public List<AccommodationRequest> Accommodations { get; set; }
+        public List<AccommodationRequest> Accommodations { get; set; } = new List<AccommodationRequest>();
         public int ArrivalTransferType { get; set; }
         public DateTime BeginDate { get; set; }
         public int BeginStayDay { get; set; }
