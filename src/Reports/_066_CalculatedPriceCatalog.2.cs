@@ -9,6 +9,7 @@ using System.Reflection;
 using Excel = Microsoft.Office.Interop.Excel;
 using BelteTix.Data;
 using System.Data;
+using static BelteTix.ExportExcelTool;
 
 namespace BelteTix.Reports
 {

@@ -87,7 +87,14 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic RowHeight
         {
             get => Sheet.Row(Row).Height;
-            set => Edit(() => Sheet.Rows(Row, LastRow).Height = Convert.ToDouble(value));
+            set => Edit(() =>
+            {
+                double height = Convert.ToDouble(value);
+                if (!WholeColumns) { Sheet.Rows(Row, LastRow).Height = height; return; }
+                // every row of the sheet: the sheet's default height and the rows already used
+                Sheet.RowHeight = height;
+                foreach (var row in Sheet.RowsUsed(XLCellsUsedOptions.All)) row.Height = height;
+            });
         }
 
         public dynamic MergeCells

@@ -75,7 +75,7 @@ namespace BelteTix.WebApiClient
         public List<BoardCost> GetBoardCostList(int contractId) => Rows<BoardCost>(Eq("ContractId", contractId));
         public Packet GetBoardPacketForContract(int contractId, int boardId) => Row<Packet>(Eq("ContractId", contractId), Opt("BoardId", boardId));
         public List<int> GetBooardTypeFromContract(int hotelId) => Rows<Contract>(Eq("HotelId", hotelId)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
-        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => Rows<Contract>(Opt("SeasonId", cRequest.SeasonId)).Where(c => cRequest.OperatorId <= 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", cRequest.OperatorId))).Select(c => Copy<XmlContract>(c)).ToList();
+        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => CatalogList(cRequest);
         public Contract GetContract(int recId) => ById<Contract>(recId);
         public Contract GetContractBySourceId(int sourceId) => Row<Contract>(Eq("SourceId", sourceId));
         public List<ContractCancelOperator> GetContractCancelOperator(int contractId) => Rows<ContractCancelOperator>(Eq("ContractId", contractId));
@@ -125,7 +125,8 @@ namespace BelteTix.WebApiClient
         public List<ContractRemarkId> GetHotelContract(int hotelId, int buySale, bool activeOnly, int marketId)
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
-        public List<Hotel> GetHotellist() => All<Hotel>();
+        /// <summary>The hotels, each with its region (Region1) as stored.</summary>
+        public List<Hotel> GetHotellist() { var regions = All<Region>(); return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; return h; }).ToList(); }
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);

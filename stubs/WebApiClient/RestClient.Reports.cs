@@ -58,5 +58,43 @@ namespace BelteTix.WebApiClient
             }
             return rows;
         }
+            /// <summary>The calculated price catalogue of a season: the sale contracts of the season for the
+        /// operator (a contract naming no operators sells to all) in the sub-region (0 = all), each with
+        /// its boards (the main board first), its minimum stays and, for every room, accommodation and
+        /// period, the night's price as the reservations are priced and the period's base room price.</summary>
+        List<XmlContract> CatalogList(CatalogRequest r)
+        {
+            var list = new List<XmlContract>();
+            var contracts = Rows<Contract>(Eq("SeasonId", r.SeasonId), Eq("BuySale", 1))
+                .Where(c => r.OperatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", r.OperatorId)));
+            foreach (var c in contracts)
+            {
+                var hotel = ById<Hotel>(c.HotelId ?? 0);
+                if (hotel == null || (r.SubRegionId > 0 && ById<Region>(hotel.RegionId)?.SubRegionId != r.SubRegionId))
+                    continue;
+                var rooms = Rows<ContractRoomType>(Eq("ContractId", c.RecId));
+                var accommodations = new List<XmlAccommodation>();
+                foreach (var room in rooms)
+                {
+                    var roomName = ById<RoomType>(ById<HotelRoomType>(room.HotelRoomTypeId ?? 0)?.RoomTypeId ?? 0)?.Remark;
+                    foreach (var acc in room.AccommodationTypes ?? new List<AccommodationType>())
+                        foreach (var period in room.ContractPeriods ?? new List<ContractPeriod>())
+                            accommodations.Add(new XmlAccommodation
+                            {
+                                RoomType = roomName, Room = acc.Adult + "AD" + ((acc.Child ?? 0) > 0 ? "+" + acc.Child + "CHD" : ""),
+                                Adult = (int)acc.Adult, Child = acc.Child ?? 0, PeriodBegin = period.BeginDate, PeriodEnd = period.EndDate,
+                                Price = NightPrice(c, period, acc), BasicRoomPrice = period.BasicRoomPrice,
+                            });
+                }
+                list.Add(new XmlContract
+                {
+                    HotelId = hotel.RecId, CurrencyId = c.CurrencyId ?? 0, MinStayDay = c.MinStayDay,
+                    Boards = Rows<BoardCost>(Eq("ContractId", c.RecId)).OrderByDescending(b => b.MainBoard).Select(b => b.BoardId ?? 0).ToList(),
+                    MinStays = Rows<ContractMinStay>(Eq("ContractId", c.RecId)).Select(m => new XmlMinStay { BeginDate = m.BeginDate, Day = m.MinStay }).ToList(),
+                    Accommodations = accommodations.Count == 0 ? null : accommodations,
+                });
+            }
+            return list;
+        }
     }
 }

@@ -15,6 +15,7 @@ namespace BelteTix.Data
         public string RegionName { get; set; }
         public State State { get; set; }
         public int SubRegionId { get; set; }
+        public SubRegion SubRegion { get; set; }
         public int AirPort { get; set; }
         public int? Id { get; set; }
         public string Code { get; set; }

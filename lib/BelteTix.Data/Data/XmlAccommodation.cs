@@ -3,13 +3,13 @@ namespace BelteTix.Data
 {
     public class XmlAccommodation
     {
-        public string PeriodBegin { get; set; }
-        public string PeriodEnd { get; set; }
+        public System.DateTime? PeriodBegin { get; set; }
+        public System.DateTime? PeriodEnd { get; set; }
         public int Child { get; set; }
-        public int Price { get; set; }
-        public RoomType RoomType { get; set; }
+        public double Price { get; set; }
+        public string RoomType { get; set; }
         public int Adult { get; set; }
-        public int BasicRoomPrice { get; set; }
+        public double? BasicRoomPrice { get; set; }
         public string Room { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class XmlContract
     {
         public IEnumerable<XmlAccommodation> Accommodations { get; set; }
-        public List<Board> Boards { get; set; }
+        public List<int> Boards { get; set; }
         public int CurrencyId { get; set; }
         public int HotelId { get; set; }
         public int? MinStayDay { get; set; }

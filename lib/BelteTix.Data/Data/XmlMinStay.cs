@@ -4,6 +4,6 @@ namespace BelteTix.Data
     public class XmlMinStay
     {
         public int Day { get; set; }
-        public string BeginDate { get; set; }
+        public System.DateTime? BeginDate { get; set; }
     }
 }

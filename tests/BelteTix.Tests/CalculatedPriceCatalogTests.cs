@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>_066_CalculatedPriceCatalog: the season's sale prices of an operator, by region and hotel,
+    /// written to Excel (an INDEX sheet and a sheet per main region), opened as MainForm's ribbon item opens it.</summary>
+    public class CalculatedPriceCatalogTests
+    {
+        public CalculatedPriceCatalogTests() { TestSession.Start(); }
+
+        static readonly DateTime May = new DateTime(2025, 5, 1), June = new DateTime(2025, 6, 1);
+
+        /// <summary>A hotel in Antalya (main region) / Kemer (sub-region) with a sale contract of the season
+        /// for the operator: a double room on AI, periods of May (base 100) and June (base 120), for one
+        /// adult (x0.8), two adults (x1) and two adults and a child (x1.5), a minimum stay of 3 nights in May.</summary>
+        static (Season season, Operator op) Catalogue()
+        {
+            var main = new MainRegion { Code = "ANT", Remark = "Antalya" };
+            main.RecId = (int)BelteTixMain.rClient.UpdateMainRegion(main).RecId;
+            var sub = new SubRegion { Code = "KMR", Remark = "Kemer", MainRegionId = main.RecId };
+            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+            var region = new Region { RegionCode = "KMR1", RegionName = "Kemer merkez", MainRegionId = main.RecId, SubRegionId = sub.RecId };
+            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
+            var hotel = ReportData.Hotel("Sunset Beach", region.RecId);
+            var roomType = new RoomType { Code = "DBL", Remark = "Double" };
+            roomType.RecId = (int)BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
+            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = roomType.RecId, Remark = "Double" };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            var board = new Board { Code = "AI", Remark = "All inclusive" };
+            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
+            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
+            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
+            season.RecId = (int)BelteTixMain.rClient.UpdateSeason(season).RecId;
+            var op = ReportData.Operator("Sun Tours");
+
+            var contract = new Contract
+            {
+                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 1, CurrencyId = eur.RecId,
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } },
+                ContractMinStays = new List<ContractMinStay> { new ContractMinStay { BeginDate = May, EndDate = May.AddDays(30), MinStay = 3 } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                {
+                    HotelRoomTypeId = room.RecId,
+                    AccommodationTypes = new List<AccommodationType>
+                    {
+                        new AccommodationType { Adult = 2, Multiplier = 1 },
+                        new AccommodationType { Adult = 1, Multiplier = 0.8 },
+                        new AccommodationType { Adult = 2, Child = 1, Multiplier = 1.5 },
+                    },
+                    ContractPeriods = new List<ContractPeriod>
+                    {
+                        new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
+                        new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
+                    },
+                } },
+            };
+            BelteTixMain.rClient.UpdateContract(contract);
+
+            // the lists MainForm_Load fills
+            BelteTixMain.MainregionList = BelteTixMain.rClient.GetMainRegionlist();
+            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            return (season, op);
+        }
+
+        [Fact]
+        public void TheCatalogueListsEachRoomsPricesByPeriodUnderItsRegionAndHotel()
+        {
+            var (season, op) = Catalogue();
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            var shown = ReportData.Modal(new _066_CalculatedPriceCatalog(), f =>
+            {
+                TestSession.Find<LookUpEdit>(f, "le_Season").EditValue = season.RecId;
+                TestSession.Find<LookUpEdit>(f, "le_operator").EditValue = op.RecId;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+            Assert.Empty(shown);
+
+            var index = book.Worksheet("INDEX");
+            Assert.Equal("Antalya", index.Cell(2, 2).GetString());
+            Assert.Equal("Sunset Beach", index.Cell(5, 2).GetString());
+            Assert.Equal("Kemer", index.Cell(5, 3).GetString());
+            // the hotel's periods with their lowest price (one adult: 0.8 x the base)
+            Assert.Equal(new[] { "01.05.2025", "31.05.2025", "80" }, new[] { index.Cell(5, 4).GetString(), index.Cell(6, 4).GetString(), index.Cell(7, 4).GetString() });
+            Assert.Equal(new[] { "01.06.2025", "30.06.2025", "96" }, new[] { index.Cell(5, 5).GetString(), index.Cell(6, 5).GetString(), index.Cell(7, 5).GetString() });
+
+            var ws = book.Worksheet("Antalya");
+            Assert.Equal("Sunset Beach", ws.Cell(6, 2).GetString());
+            Assert.Equal("Double\nAll inclusive", ws.Cell(9, 2).GetString());
+            Assert.Equal(new[] { "100", "120" }, new[] { ws.Cell(11, 4).GetString(), ws.Cell(11, 5).GetString() });
+            // one row per accommodation: its factor on the base, then its price in each period
+            Assert.Equal(new[] { "1AD", "0.80", "80", "96" }, Enumerable.Range(2, 4).Select(c => ws.Cell(12, c).GetString()));
+            Assert.Equal(new[] { "2AD", "1.00", "100", "120" }, Enumerable.Range(2, 4).Select(c => ws.Cell(13, c).GetString()));
+            Assert.Equal(new[] { "2AD+1CHD", "1.50", "150", "180" }, Enumerable.Range(2, 4).Select(c => ws.Cell(14, c).GetString()));
+            Assert.Equal(new[] { "MINIMUM STAY", "", "3", "" }, Enumerable.Range(2, 4).Select(c => ws.Cell(15, c).GetString()));
+        }
+
+        [Fact]
+        public void TheCatalogueNeedsASeasonAndAnOperatorOrMarketWithContracts()
+        {
+            var (season, op) = Catalogue();
+            var empty = new SubRegion { Code = "BLK", Remark = "Belek" };
+            empty.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(empty).RecId;
+            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+
+            var shown = ReportData.Modal(new _066_CalculatedPriceCatalog(), f =>
+            {
+                ReportScreen.Click(f, "barButtonItem5");
+                TestSession.Find<LookUpEdit>(f, "le_Season").EditValue = season.RecId;
+                ReportScreen.Click(f, "barButtonItem5");
+                TestSession.Find<LookUpEdit>(f, "le_operator").EditValue = op.RecId;
+                // a sub-region with no hotels leaves nothing to show
+                TestSession.Find<LookUpEdit>(f, "sle_SubRegion").EditValue = empty.RecId;
+                ReportScreen.Click(f, "barButtonItem5");
+            });
+
+            Assert.Equal(new[] { "Sezon seçiniz", "Operatör ya da Market seçiniz", "Gösterilecek kayıt bulunamadı" }, shown);
+        }
+    }
+}
