@@ -142,10 +142,10 @@ namespace BelteTix.Reports
 
 
             // Stops when the selected hotel has no HotelInformationId in the cached hotel list.
-            if (!BelteTixMain.hotelList
+            if (!(BelteTixMain.hotelList
                 .Where(p => p.RecId == Convert.ToInt32(HotelSearchLookUpEdit.EditValue))
                 .Select(s => s.HotelInformationId)
-                .FirstOrDefault().HasValue
+                .FirstOrDefault() > 0)
                 )
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, " HotelInformationId yok"));

@@ -132,6 +132,8 @@ namespace BelteTix.WebApiClient
                     current.Extra = Math.Max(current.Extra, day.sold - day.quota);
                 }
             }
+            // and the requests stored for the hotel's days (QuotaControlEdit)
+            list.AddRange(All<TempQuota>().Where(t => !t.Confirmed && t.RecId > 0 && (hotelId <= 0 || t.HotelId == hotelId) && t.BeginDate.Date <= end.Date && t.EndDate.Date >= begin.Date));
             foreach (var q in list)
                 q.Confirmed = confirmed.Any(c => c.HotelId == q.HotelId && (c.RoomTypeId == 0 || c.RoomTypeId == q.RoomTypeId) && c.BeginDate.Date <= q.BeginDate && c.EndDate.Date >= q.EndDate);
             return list;

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
+using BelteTix.Framework;
 
 namespace BelteTix.WebApiClient
 {
@@ -58,7 +59,11 @@ namespace BelteTix.WebApiClient
             }
             return rows;
         }
-            /// <summary>The calculated price catalogue of a season: the sale contracts of the season for the
+            /// <summary>Stores a waiting request for more rooms of a hotel room type over days (QuotaControlEdit).</summary>
+        public returnMessage UpdateTempQuota(TempQuota request)
+            => request.HotelId <= 0 || request.EndDate.Date < request.BeginDate.Date ? Fail("Otel ve tarihleri giriniz") : Put(request);
+
+        /// <summary>The calculated price catalogue of a season: the sale contracts of the season for the
         /// operator (a contract naming no operators sells to all) in the sub-region (0 = all), each with
         /// its boards (the main board first), its minimum stays and, for every room, accommodation and
         /// period, the night's price as the reservations are priced and the period's base room price.</summary>

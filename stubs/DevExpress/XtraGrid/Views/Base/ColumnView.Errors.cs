@@ -36,12 +36,31 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IEnumerable<KeyValuePair<GridColumn, string>> ColumnErrors => columnErrors;
         internal string RowError => rowError;
 
-        /// <summary>The cells of the selected rows (rows are selected whole here).</summary>
-        public GridCell[] GetSelectedCells() =>
+        readonly List<GridCell> selectedCells = new List<GridCell>();
+        bool CellSelect => OptionsSelection.MultiSelect && OptionsSelection is Grid.GridOptionsSelection g && g.MultiSelectMode == Grid.GridMultiSelectMode.CellSelect;
+
+        /// <summary>The selected cells: in the cell selection mode the cells selected one by one, else
+        /// the cells of the selected rows (rows are selected whole).</summary>
+        public GridCell[] GetSelectedCells() => CellSelect ? selectedCells.ToArray() :
             GetSelectedRows().SelectMany(h => GetDisplayColumns().Select(c => new GridCell(h, c))).ToArray();
 
-        public GridCell[] GetSelectedCells(int rowHandle) => IsRowSelected(rowHandle) ? GetDisplayColumns().Select(c => new GridCell(rowHandle, c)).ToArray() : new GridCell[0];
-        public bool IsCellSelected(int rowHandle, GridColumn column) => IsRowSelected(rowHandle) && column != null && column.Visible;
+        public GridCell[] GetSelectedCells(int rowHandle) => CellSelect ? selectedCells.Where(c => c.RowHandle == rowHandle).ToArray()
+            : IsRowSelected(rowHandle) ? GetDisplayColumns().Select(c => new GridCell(rowHandle, c)).ToArray() : new GridCell[0];
+        public bool IsCellSelected(int rowHandle, GridColumn column) => CellSelect ? selectedCells.Any(c => c.RowHandle == rowHandle && c.Column == column)
+            : IsRowSelected(rowHandle) && column != null && column.Visible;
+
+        /// <summary>Selects one cell (the cell selection mode), as a click with Ctrl does.</summary>
+        public void SelectCell(int rowHandle, GridColumn column)
+        {
+            if (!CellSelect || column == null || !IsValidRowHandle(rowHandle) || IsCellSelected(rowHandle, column)) return;
+            selectedCells.Add(new GridCell(rowHandle, column));
+            OnSelectionChanged(rowHandle, true);
+        }
+
+        public void UnselectCell(int rowHandle, GridColumn column)
+        {
+            if (selectedCells.RemoveAll(c => c.RowHandle == rowHandle && c.Column == column) > 0) OnSelectionChanged(rowHandle, false);
+        }
 
         /// <summary>Shows the focused cell's current value again in its open editor.</summary>
         public void RefreshEditor(bool updateEditorValue) { if (updateEditorValue && IsEditing) GridControl?.SetEditingValue(this, GetFocusedRowCellDisplayText(FocusedColumn)); }

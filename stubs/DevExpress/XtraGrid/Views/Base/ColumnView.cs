@@ -387,8 +387,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ClearSelection()
         {
-            if (selectedRows.Count == 0) return;
+            if (selectedRows.Count == 0 && selectedCells.Count == 0) return;
             selectedRows.Clear();
+            selectedCells.Clear();
             OnSelectionChanged(GridControl.InvalidRowHandle, false);
         }
 

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>QuotaControlForm: the chart of rooms sold and quota of a hotel's room types by day for an
+    /// operator, and the actions on the cells chosen in it (a request for more rooms, salable rooms),
+    /// opened as MainForm's ribbon item opens it.</summary>
+    public class QuotaControlFormTests
+    {
+        public QuotaControlFormTests() { TestSession.Start(); }
+
+        static readonly DateTime Day = DateTime.Today.AddDays(10);
+        static string Col(DateTime d) => d.ToString("ddMMyy");
+
+        /// <summary>A hotel (on the hotel network) with a double room, a contract quota of 5 rooms for
+        /// three days and one room booked by the operator for the first two nights.</summary>
+        static (Hotel hotel, HotelRoomType room, Operator op) Quota()
+        {
+            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", HotelInformationId = 5 };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            var type = new RoomType { Code = "DBL", Remark = "Double" };
+            type.RecId = (int)BelteTixMain.rClient.UpdateRoomType(type).RecId;
+            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = type.RecId, Remark = "Double" };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            var contract = new Contract
+            {
+                HotelId = hotel.RecId, BuySale = 0,
+                ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = Day, EndDate = Day.AddDays(2), Quota = 5, ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = room.RecId } } } },
+            };
+            BelteTixMain.rClient.UpdateContract(contract);
+            var op = ReportData.Operator("Sun Tours");
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            ReportData.Reservation(op, hotel, "V1", Day, 2, 2, more: d => d.RoomTypeId = room.RecId);
+            return (hotel, room, op);
+        }
+
+        static QuotaControlForm Open(Hotel hotel, Operator op)
+        {
+            var form = new QuotaControlForm();
+            form.Show();
+            TestSession.Find<DateEdit>(form, "BeginDateEditor").EditValue = Day;
+            TestSession.Find<DateEdit>(form, "EndDateEditor").EditValue = Day.AddDays(2);
+            TestSession.Find<SearchLookUpEdit>(form, "HotelSearchLookUpEdit").EditValue = hotel.RecId;
+            TestSession.Find<SearchLookUpEdit>(form, "OperatorSearchLookUpEdit").EditValue = op.RecId;
+            return form;
+        }
+
+        static DataRow Chart(QuotaControlForm form)
+        {
+            TestSession.Find<SimpleButton>(form, "SearchButton").PerformClick();
+            return ((DataTable)ReportScreen.Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource).Rows.Cast<DataRow>().Single();
+        }
+
+        static void Choose(QuotaControlForm form, params DateTime[] days)
+        {
+            var view = ReportScreen.Field<BandedGridView>(form, "bandedGridView1");
+            view.ClearSelection();
+            foreach (var d in days) view.SelectCell(0, view.Columns[Col(d)]);
+        }
+
+        [Fact]
+        public void TheChartShowsRoomsSoldOverQuotaByDayAndARequestMarksItsDays()
+        {
+            var (hotel, room, op) = Quota();
+            using (var form = Open(hotel, op))
+            {
+                var row = Chart(form);
+                Assert.Equal("DBL", row["RoomTypeCode"]);
+                Assert.Equal(new object[] { "1/5", "1/5", "0/5" }, new object[] { row[Col(Day)], row[Col(Day.AddDays(1))], row[Col(Day.AddDays(2))] });
+
+                // a request for two more rooms on the first two days, through the request dialog
+                Choose(form, Day, Day.AddDays(1));
+                var shown = Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => ReportScreen.Click(form, "barButtonItem3"), d =>
+                {
+                    Assert.Equal(Day, ((QuotaControlEdit)d).BeginDateEditor.EditValue);
+                    Assert.Equal(Day.AddDays(1), ((QuotaControlEdit)d).EndDateEditor.EditValue);
+                    TestSession.Find<SpinEdit>(d, "roomSpinEdit").EditValue = 2m;
+                    TestSession.Find<SimpleButton>(d, "saveButton").PerformClick();
+                });
+                Assert.Empty(shown);
+                var request = BelteTixMain.rClient.GetTempQuotaList(new TempQuotaRequest { HotelId = hotel.RecId, QuotaDateBegin = Day, QuotaDateEnd = Day.AddDays(2), OnlyWaiting = true }).Single();
+                Assert.Equal((room.RecId, Day, Day.AddDays(1), 2), (request.RoomTypeId, request.BeginDate, request.EndDate, request.Extra));
+
+                row = Chart(form);
+                Assert.Equal(new object[] { "1/5/x", "1/5/x", "0/5" }, new object[] { row[Col(Day)], row[Col(Day.AddDays(1))], row[Col(Day.AddDays(2))] });
+                // a second request on those days is refused
+                Choose(form, Day);
+                Assert.Equal(new[] { "Daha önce talep geçilmiş tarihler var" }, Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => ReportScreen.Click(form, "barButtonItem3")));
+            }
+        }
+
+        [Fact]
+        public void SalableRoomsTypedForAChosenDayAreStoredAndMarkTheDay()
+        {
+            var (hotel, room, op) = Quota();
+            using (var form = Open(hotel, op))
+            {
+                Chart(form);
+                Choose(form, Day.AddDays(2));
+                ReportScreen.Click(form, "barButtonItem5");
+                Assert.True(TestSession.Find<DevExpress.XtraEditors.PanelControl>(form, "panelControlSalableRoom").Visible);
+                TestSession.Find<TextEdit>(form, "Txt_SalableRoom").EditValue = 3;
+                TestSession.Find<SimpleButton>(form, "simpleButton4").PerformClick();
+
+                var row = Chart(form);
+                Assert.Equal("0/5/z", row[Col(Day.AddDays(2))]);
+                Assert.Equal("1/5", row[Col(Day)]);
+            }
+        }
+
+        [Fact]
+        public void TheChartNeedsAHotelAndAnOperator()
+        {
+            var (hotel, room, op) = Quota();
+            using (var form = new QuotaControlForm())
+            {
+                form.Show();
+                var search = TestSession.Find<SimpleButton>(form, "SearchButton");
+                var shown = Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => search.PerformClick());
+                TestSession.Find<SearchLookUpEdit>(form, "HotelSearchLookUpEdit").EditValue = hotel.RecId;
+                shown.AddRange(Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => search.PerformClick()));
+                Assert.Equal(new[] { "Otel seçiniz", "Operator seçiniz" }, shown);
+            }
+        }
+    }
+}
