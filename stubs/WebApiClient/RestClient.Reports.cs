@@ -59,7 +59,22 @@ namespace BelteTix.WebApiClient
             }
             return rows;
         }
-            /// <summary>Stores a waiting request for more rooms of a hotel room type over days (QuotaControlEdit).</summary>
+            /// <summary>A stay's invoice summary line on the side (0 buy, 1 sale): its invoice lines (kept in the stay) of that
+        /// side summed by kind (accommodation 1 with its discount 6, transfer 2 with its discount 7, packet 3,
+        /// hotel extra 4 with the invoice difference 5, handling fee 9); a stay with no invoice lines counts
+        /// its own buy or sale amount as accommodation.</summary>
+        InvoiceIcmal IcmalRow(ReservationDetail d, int buySale)
+        {
+            var lines = (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(l => (l.BuySale ?? 0) == buySale).ToList();
+            int? Sum(params int[] kinds) => (int)Math.Round(lines.Where(l => kinds.Contains(l.ServiceType ?? 0)).Sum(l => l.Amount ?? 0), MidpointRounding.AwayFromZero);
+            return new InvoiceIcmal
+            {
+                Konaklama = lines.Count == 0 ? (int)Math.Round((buySale == 0 ? d.BuyAmount : d.Amount) ?? 0, MidpointRounding.AwayFromZero) : Sum(1, 6),
+                Transfer = Sum(2, 7), Paket = Sum(3), OtelExtra = Sum(4, 5), Handling = Sum(9), TourPacket = 0, TourPacketLocal = 0,
+            };
+        }
+
+        /// <summary>Stores a waiting request for more rooms of a hotel room type over days (QuotaControlEdit).</summary>
         public returnMessage UpdateTempQuota(TempQuota request)
             => request.HotelId <= 0 || request.EndDate.Date < request.BeginDate.Date ? Fail("Otel ve tarihleri giriniz") : Put(request);
 

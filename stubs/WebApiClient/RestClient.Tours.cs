@@ -320,9 +320,16 @@ namespace BelteTix.WebApiClient
             var on = Dates("TourDate1", begin, end);
             return r => { var d = ById<TourDate>(((TourVehicle)r).TourDateId ?? 0) ?? new TourDate(); return (tourId <= 0 || d.TourId == tourId) && (subRegionId <= 0 || d.SubRegionId == subRegionId) && on(d); };
         }
-        /// <summary>Commission totals of the tickets per guide: their commission rows summed.</summary>
+        /// <summary>Commission totals of the tickets: their commission rows summed per commission type and
+        /// the ticket's currency (its code).</summary>
         List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
-            => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TickecId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();
+        {
+            var ids = tickets.ToDictionary(t => t.RecId);
+            return All<TicketCommission>().Where(c => ids.ContainsKey(c.TickecId))
+                .GroupBy(c => (type: c.Commission?.CommissionType ?? 0, currency: ids[c.TickecId].Currency))
+                .Select(g => new CommissionTotal { CommType = g.Key.type, CommCurrency = ById<Currency>(g.Key.currency)?.CurencyCode, CommAmount = g.Sum(c => (double)c.Amount) })
+                .OrderBy(c => c.CommCurrency).ThenBy(c => c.CommType).ToList();
+        }
         List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId) => Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId));
     }
 }

@@ -14,19 +14,34 @@ namespace BelteTix.Tests
     {
         public CommissionReportFilterTests() { ReportScreen.Start(); }
 
-        static void Sell(TourDate date, int guide)
+        /// <summary>A ticket sold in the currency with a commission row of the type and amount.</summary>
+        static void Sell(TourDate date, int guide, Currency currency, int commissionType, int amount)
         {
-            var t = new Ticket { TourDate = date.RecId, Adult = 2, Guide = guide, SalesDate = DateTime.Today, State = State.Added };
-            BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false);
+            var t = new Ticket { TourDate = date.RecId, Adult = 2, Guide = guide, Currency = currency.RecId, SalesDate = DateTime.Today, State = State.Added };
+            int id = (int)BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
+            BelteTixMain.rClient.UpdateTicketCommission(new TicketCommission { TickecId = id, Amount = amount, Commission = new Commission { CommissionType = commissionType } });
+        }
+
+        static Currency Currency(string code)
+        {
+            var c = new Currency { CurencyCode = code };
+            c.RecId = (int)BelteTixMain.rClient.UpdateCurrency(c).RecId;
+            return c;
         }
 
         [Fact]
-        public void TheReportListsACommissionRowAGuideWithTheTotalsTable()
+        public void TheReportTotalsTheCommissionRowsByTypeAndCurrencyWithTheTotalsTable()
         {
+            // the commission types MainForm_Load lists
+            BelteTixMain.CommissionTypeList = new System.Collections.Generic.List<CommissionType>
+            {
+                new CommissionType { Id = 0, Remark = "Satan Rehber" }, new CommissionType { Id = 1, Remark = "Şef Rehber" },
+            };
+            var eur = Currency("EUR");
             var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(2));
-            Sell(date, 11);
-            Sell(date, 11);
-            Sell(date, 12);
+            Sell(date, 11, eur, 0, 10);
+            Sell(date, 11, eur, 0, 15);
+            Sell(date, 12, eur, 1, 5);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             var shown = ReportData.Modal(new _055_CommissionReportFilter(), f =>
@@ -34,10 +49,10 @@ namespace BelteTix.Tests
 
             Assert.Empty(shown);
             var rows = ((IList)report.DataSource).Cast<CommissionTotal>().ToList();
-            Assert.Equal(2, rows.Count);
+            Assert.Equal(new[] { ("Satan Rehber", "EUR", 25d), ("Şef Rehber", "EUR", 5d) }, rows.Select(r => (r.CommTypeStr, r.CommCurrency, r.CommAmount)));
             var crossTab = ((_055_CommissionReport)report).xrCrossTab1;
             Assert.IsType<System.Collections.Generic.List<CommissionReportTotalsDto>>(crossTab.DataSource);
-            Assert.Contains(ReportScreen.Lines(report), l => l.Contains("Döviz") && l.Contains("Tutar"));
+            Assert.Equal(new[] { "Satan Rehber", "EUR", "25" }, ReportScreen.Line(report, "Satan Rehber"));
         }
 
         [Fact]

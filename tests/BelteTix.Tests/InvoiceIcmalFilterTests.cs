@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Linq;
+using BelteTix.Data;
 using BelteTix.Reports;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -18,8 +20,10 @@ namespace BelteTix.Tests
             var op = ReportData.Operator("Sun Tours");
             var hotel = ReportData.Hotel("Lara Palace");
             var day = new DateTime(2025, 6, 10);
-            ReportData.Reservation(op, hotel, "V1", day, 7, 2);
-            ReportData.Reservation(op, hotel, "V2", day.AddDays(2), 5, 2);
+            // V1 with its sale invoice lines (accommodation, a transfer and a hotel extra), V2 with none
+            ReportData.Reservation(op, hotel, "V1", day, 7, 2, sale: 700, cost: 500, more: d => d.InvoiceCalcControls = new[] { (1, 700d), (2, 40d), (4, 25d), (1, 480d) }
+                .Select((x, i) => new InvoiceCalcControl { BuySale = i < 3 ? 1 : 0, ServiceType = x.Item1, Amount = x.Item2 }).ToList());
+            ReportData.Reservation(op, hotel, "V2", day.AddDays(2), 5, 2, sale: 450, cost: 300);
             ReportData.Reservation(op, hotel, "V3", day.AddDays(40), 5, 2);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
@@ -34,6 +38,10 @@ namespace BelteTix.Tests
 
             var list = (_023_InvoiceIcmalList)report;
             Assert.Equal(2, ((IList)list.DataSource).Count);
+            // accommodation, packet, hotel extra, handling, transfer, tour packets; the totals under them
+            Assert.Contains(new[] { "700", "0", "25", "0", "40", "0", "0" }, ReportScreen.Lines(report));
+            Assert.Contains(new[] { "450", "0", "0", "0", "0", "0", "0" }, ReportScreen.Lines(report));
+            Assert.Contains(new[] { "1150", "0", "25", "0", "40", "0", "0" }, ReportScreen.Lines(report));
             Assert.Equal("Satış", list.xrLabel2.Text);
             Assert.Contains(ReportScreen.Lines(report), l => l.Length == 1 && l[0] == "Haziran girişleri");
         }
