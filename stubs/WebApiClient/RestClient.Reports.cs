@@ -59,7 +59,22 @@ namespace BelteTix.WebApiClient
             }
             return rows;
         }
-            /// <summary>A stay's invoice summary line on the side (0 buy, 1 sale): its invoice lines (kept in the stay) of that
+            /// <summary>A ticket as the tour sales lists show it: its counts and prices with the names of its tour
+        /// and sub-region (from its tour date), guide, operator and currency, and its commission rows summed.</summary>
+        TourGuideSell SellRow(Ticket t)
+        {
+            var row = Copy<TourGuideSell>(t);
+            var date = TourDateOf(t);
+            row.TourName = ById<Tour>(date?.TourId ?? 0)?.TourName;
+            row.Bolge = ById<SubRegion>(date?.SubRegionId ?? 0)?.Remark;
+            row.GuideName = ById<Guide>(t.Guide ?? 0)?.GuideName;
+            row.OperatorName = ById<Operator>(t.Operator ?? 0)?.OperatorName;
+            row.CurrencyCode = ById<Currency>(t.Currency)?.CurencyCode;
+            row.Komisyon = Rows<TicketCommission>(Eq("TickecId", t.RecId)).Sum(c => (decimal)c.Amount);
+            return row;
+        }
+
+        /// <summary>A stay's invoice summary line on the side (0 buy, 1 sale): its invoice lines (kept in the stay) of that
         /// side summed by kind (accommodation 1 with its discount 6, transfer 2 with its discount 7, packet 3,
         /// hotel extra 4 with the invoice difference 5, handling fee 9); a stay with no invoice lines counts
         /// its own buy or sale amount as accommodation.</summary>

@@ -118,11 +118,14 @@ namespace BelteTix.WebApiClient
         public TransportVehicle GetTransportVehicle(int recId) => ById<TransportVehicle>(recId);
         public Vehicle GetVehicle(int recId) => ById<Vehicle>(recId);
         public List<VehicleCompany> GetVehicleCompanylist() => All<VehicleCompany>();
-        /// <summary>The extra costs of the vehicle jobs of the filter's vehicles (all when none) and tour days.</summary>
+        /// <summary>The extra costs of the vehicle jobs of the filter's vehicles (all when none), vehicle type and
+        /// company (from the vehicle), sub-region (of the tour date; 0 = any) and tour days.</summary>
         public List<VehicleCostReport> GetVehicleCostReport(VehicleCostFilter f)
         {
-            var jobs = Rows<TourVehicle>(In("VehicleId", f.Vehicles), VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate))).Select(v => v.RecId).ToList();
-            return Rows<TourVehicleCost>(In("TourVehicleId", jobs)).Select(c => Copy<VehicleCostReport>(c)).ToList();
+            var vehicles = Rows<Vehicle>(Where<Vehicle>(v => (f.VehicleType <= 0 || v.VehicleTypeId == f.VehicleType) && (f.Company <= 0 || v.CompanyId == f.Company))).Select(v => v.RecId).ToList();
+            var jobs = Rows<TourVehicle>(In("VehicleId", f.Vehicles), Where<TourVehicle>(v => f.VehicleType <= 0 && f.Company <= 0 || vehicles.Contains(v.VehicleId ?? 0)),
+                VehicleOn(0, f.RegionId, Day(f.BeginDate), Day(f.EndDate))).Select(v => v.RecId).ToList();
+            return Rows<TourVehicleCost>(Where<TourVehicleCost>(c => jobs.Contains(c.TourVehicleId))).Select(c => Copy<VehicleCostReport>(c)).ToList();
         }
         public List<TourVehicle> GetVehicleForGuideOperation(GuideOperationFilter f) => Rows<TourVehicle>(VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate)), In("GuideId", f.Guides));
         public List<VehicleKilometer> GetVehicleKilometer(int vehicleId) => Rows<VehicleKilometer>(Eq("VehicleId", vehicleId));

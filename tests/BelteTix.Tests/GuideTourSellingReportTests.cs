@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Linq;
+using BelteTix.Data;
 using BelteTix.Reports;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -34,6 +36,7 @@ namespace BelteTix.Tests
             Assert.Equal(2, ((IList)list.DataSource).Count);
             Assert.Equal(day.ToShortDateString(), list.taribas.Text);
             Assert.Equal(day.ToShortDateString(), list.tarihbit.Text);
+            Assert.Equal(new[] { "Pamukkale", "Pamukkale" }, ((IList)list.DataSource).Cast<TourGuideSell>().Select(r => r.TourName));
             // the total row: 7 adults, 2 children
             Assert.Contains(ReportScreen.Lines(report), l => l.Length >= 2 && l[0] == "7" && l[1] == "2");
         }

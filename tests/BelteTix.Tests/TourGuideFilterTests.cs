@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using BelteTix.Data;
 using BelteTix.Reports;
 using DevExpress.XtraEditors;
@@ -43,6 +44,24 @@ namespace BelteTix.Tests
             Assert.Contains(lines, l => l.Length > 0 && l[0] == "OP-1");
             Assert.Contains(lines, l => l.Length > 0 && l[0] == "OP-2");
             Assert.Contains(lines, l => l.Length == 3 && l[0] == "8");
+        }
+
+        [Fact]
+        public void TheListByCodeShowsTheTourVehiclesTheOpenerChose()
+        {
+            var date = TourData.Date(TourData.Tour(), DateTime.Today);
+            int first = (int)BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = date.RecId, OperationCode = "OP-1" }).RecId;
+            int second = (int)BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = date.RecId, OperationCode = "OP-2" }).RecId;
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new TourGuideFilter { TourVehicleId = first + "," + second }, f =>
+            {
+                TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = 1;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            Assert.IsType<_039_TourGuideReportByCode>(report);
+            Assert.Equal(new[] { first, second }, ((IList)report.DataSource).Cast<TourCombine>().Select(c => c.TourVehicleId));
         }
     }
 }

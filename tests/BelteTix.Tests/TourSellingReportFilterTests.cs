@@ -36,8 +36,9 @@ namespace BelteTix.Tests
             var lines = ReportScreen.Lines(report);
             Assert.Contains(lines, l => l.Contains("Tur Satış Raporu"));
             Assert.Contains(new[] { "Tur Tarihi: " + day.ToShortDateString() + " - " + day.ToShortDateString() }, lines);
-            // summed per tour (not detailed): one row of 5 adults and 1 child, and the totals
-            Assert.Equal(2, lines.Count(l => l.Length > 2 && l[0] == "5" && l[1] == "1"));
+            // summed per tour (not detailed): one row of the tour with 5 adults and 1 child, and the totals
+            Assert.Contains(lines, l => l.Length > 3 && l[0] == "Pamukkale" && l[1] == "5" && l[2] == "1");
+            Assert.Contains(lines, l => l.Length > 2 && l[0] == "5" && l[1] == "1");
         }
 
         [Fact]
