@@ -14,6 +14,8 @@ using System.Xml.Linq;
 
 namespace BelteTix.JuniperWebService
 {
+    // The binding attribute a SOAP proxy class carries: the base class's constructor needs it.
+    [System.Web.Services.WebServiceBinding(Name = "wsBookingsSoap", Namespace = "http://www.juniper.es/webservice/2007/")]
     public class wsBookings : SoapHttpClientProtocol
     {
         static readonly string[] listAttributes = { "Id", "Status", "BookingCode", "BookingDate", "LastModifiedDate", "AgencyRef" };

@@ -123,11 +123,12 @@ namespace BelteTix.WebApiClient
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
         /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
         public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
-        /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
+        /// <summary>The vouchers that a stored reservation has: its id and the voucher (ErrorType 0); a voucher
+        /// with none is left out, as the text integration's callers read any answer as "held".</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId, bool withCancelled)
-            => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), vouchers[i])).ToList();
+            => (vouchers ?? new List<string>()).Select(v => new { v, r = Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled)) }).Where(x => x.r != null).Select(x => Ok(IdOf(x.r), x.v)).ToList();
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
         public returnMessage InsertPacgkageReservation(PackageReservationItem reservation) => Put(Copy<Reservation>(reservation));

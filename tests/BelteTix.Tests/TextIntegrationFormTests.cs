@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -95,5 +97,149 @@ namespace BelteTix.Tests
             using (var again = Open(41, op))
                 Assert.Equal(new[] { "T-2" }, Enumerable.Range(0, Grid(again).RowCount).Select(h => ((TextRezervasyon)Grid(again).GetRow(h)).VoucherNumber));
         }
-    }
+    
+        /// <summary>Our hotel, room and board with the operator's codes for them (SEA, DBL, AI) and
+        /// the operator's own name in its files (SUNNY), as the cross definition screen stores them.</summary>
+        internal class Codes
+        {
+            public Hotel Hotel; public HotelRoomType Room; public Board Board;
+        }
+
+        internal static Codes Crossed(Operator op)
+        {
+            var c = new Codes { Hotel = ReportData.Hotel("Sea Hotel") };
+            c.Room = new HotelRoomType { HotelId = c.Hotel.RecId, Remark = "Double" };
+            c.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(c.Room).RecId;
+            c.Board = new Board { Code = "AI", Remark = "All inclusive" };
+            c.Board.RecId = BelteTixMain.rClient.UpdateBoard(c.Board).RecId;
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.rClient.UpdateCrossDefList(new CrossDef
+            {
+                OperatorRecId = op.RecId,
+                CrossHotelOperatorList = new List<CrossHotelOperator> { new CrossHotelOperator { OperatorHotelCode = "SEA", HotelRecId = c.Hotel.RecId } },
+                CrossRoomTypeList = new List<CrossRoomType> { new CrossRoomType { OperatorRoomCode = "DBL", OperatorGroupId = c.Hotel.RecId, HotelRoomTypeRecId = c.Room.RecId } },
+                CrossBoardList = new List<CrossBoard> { new CrossBoard { OperatorBoardCode = "AI", HotelRecId = c.Hotel.RecId, BoardRecId = c.Board.RecId } },
+                CrossOperators = new List<CrossOperator> { new CrossOperator { OperatorText = "SUNNY", OperatorId = op.RecId } },
+            });
+            return c;
+        }
+
+        static List<TextRezervasyon> Rows(TextIntegrationForm frm)
+            => Enumerable.Range(0, Grid(frm).RowCount).Select(h => (TextRezervasyon)Grid(frm).GetRow(h)).ToList();
+
+        /// <summary>A booking of the supplier service as it keeps it: one line at our hotel's code
+        /// with one room of two adults, a total cost and price.</summary>
+        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK")
+        {
+            Directory.CreateDirectory(folder);
+            var booking = new XElement("Booking",
+                new XAttribute("Id", id), new XAttribute("BookingCode", voucher), new XAttribute("Status", status),
+                new XAttribute("BookingDate", "2025-06-01"), new XAttribute("LastModifiedDate", modified.ToString("yyyy-MM-dd HH:mm:ss")), new XAttribute("AgencyRef", "REF" + id),
+                new XElement("Agent", new XElement("Name", "Agent")),
+                new XElement("Holder", new XElement("NameHolder", "Anna"), new XElement("LastName", "Schmidt"), new XElement("Email", "anna@example.org"),
+                    new XElement("Phone1", "1"), new XElement("Dni", "D1"), new XElement("Country", "DE"), new XElement("City", "Berlin"),
+                    new XElement("Nacionalidad", ""), new XElement("Address", "Street 1")),
+                new XElement("Customer", new XElement("Name", "SUNNY")),
+                new XElement("Lines", new XElement("Line",
+                    new XElement("Paxes",
+                        new XElement("Pax", new XElement("Name", "Anna"), new XElement("LastName", "Schmidt"), new XElement("Age", "35")),
+                        new XElement("Pax", new XElement("Name", "Paul"), new XElement("LastName", "Schmidt"), new XElement("Age", "37"))),
+                    new XElement("roomlist", new XElement("room", new XElement("namehotel", "SEA"), new XElement("boardtype", "AI"), new XElement("typeroomname", "DBL"),
+                        new XElement("paxes",
+                            new XElement("pax", new XElement("name", "Anna"), new XElement("lastname", "Schmidt"), new XElement("typepax", "Adult")),
+                            new XElement("pax", new XElement("name", "Paul"), new XElement("lastname", "Schmidt"), new XElement("typepax", "Adult"))))),
+                    new XElement("Zone", new XElement("country", "TR")),
+                    new XElement("ExternalSupplierConfirmationNumber", "C" + id),
+                    new XElement("CostCurrency", "EUR"), new XElement("SellCurrency", "EUR"),
+                    new XElement("Supplier", new XElement("SupplierName", "Prime Travel Turkey")),
+                    new XElement("CostBaseLine", "700.00"), new XElement("SellingPrice", "900.00"),
+                    new XElement("BeginTravelDate", "2025-07-01"), new XElement("EndTravelDate", "2025-07-08"),
+                    new XElement("Remarks", "sea view"))));
+            booking.Save(Path.Combine(folder, id + ".xml"));
+        }
+
+        /// <summary>As ReservationImportList opens the Juniper record (type 34): with the "Juniper"
+        /// integration configuration of the integration users.</summary>
+        static TextIntegrationForm OpenJuniper(Operator op)
+        {
+            var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = 34, OperatorRecId = op.RecId, Name = "JUNIPER" }, opr = op };
+            frm.JuniperConfig = BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper");
+            Dialogs.Answer(DialogResult.OK, () =>
+            {
+                frm.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+            });
+            return frm;
+        }
+
+        [Fact]
+        public void Juniper_bookings_are_kept_as_pending_records_and_listed_with_our_codes_a_held_voucher_as_a_change()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2));
+            JuniperBooking(folder, 1002, "JV-2", DateTime.Now.AddHours(-1));
+            ReportData.Reservation(op, c.Hotel, "JV-2", new DateTime(2025, 7, 1), 7, 2);
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+
+            using (var frm = OpenJuniper(op))
+            {
+                var rows = Rows(frm);
+                Assert.Equal(new[] { "JV-1", "JV-2" }, rows.Select(r => r.VoucherNumber).OrderBy(v => v));
+                var fresh = rows.Single(r => r.VoucherNumber == "JV-1");
+                Assert.Equal("Yeni", fresh.Turu);
+                Assert.Equal("Değişiklik", rows.Single(r => r.VoucherNumber == "JV-2").Turu);
+                Assert.Equal(op.RecId, fresh.OperatorId);
+                Assert.Equal("", fresh.ErrorMessage);
+                Assert.Equal(2, (int)fresh.Adult);
+                Assert.All(fresh.RezervasyonMusteri, g =>
+                {
+                    Assert.Equal(c.Hotel.RecId, g.CrossHotelId);
+                    Assert.Equal(c.Room.RecId, g.CrossRoomTypeId);
+                    Assert.Equal(c.Board.RecId, g.CrossBoardId);
+                    Assert.Equal(700m, g.BuyAmount);
+                    Assert.Equal(900m, g.SaleAmount);
+                });
+                Assert.Equal(new[] { "Anna", "Paul" }, fresh.RezervasyonMusteri.Select(g => g.FirstName));
+            }
+
+            var pending = BelteTixMain.rClient.GetAllTempJuniper();
+            Assert.Equal(new[] { "1001", "1002" }, pending.Select(t => t.Code2).OrderBy(v => v));
+            Assert.All(pending, t => Assert.Contains("<Booking", t.JData));
+            // The sync start is kept for the next fetch: the time of this one.
+            var sync = DateTime.ParseExact(BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper").Description, "dd.MM.yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(sync > DateTime.Now.AddMinutes(-5));
+        }
+
+        [Fact]
+        public void A_Juniper_booking_changed_again_replaces_its_pending_record_and_a_refused_login_lists_nothing()
+        {
+            var op = Setup();
+            Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2));
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret", Description = DateTime.Now.AddDays(-1).ToString("dd.MM.yyyy HH:mm:ss") });
+            OpenJuniper(op).Dispose();
+
+            // The supplier cancels it: the one pending record of the booking is replaced, waiting again.
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddMinutes(1), "Can");
+            var config = BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper");
+            config.Description = DateTime.Now.AddDays(-1).ToString("dd.MM.yyyy HH:mm:ss");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(config);
+            using (var frm = OpenJuniper(op))
+                Assert.Equal("İptal", Rows(frm).Single().Turu);
+            var pending = BelteTixMain.rClient.GetAllTempJuniper().Single();
+            Assert.Contains("Status=\"Can\"", pending.JData);
+            Assert.Equal(0, pending.Status);
+
+            // On a fresh store, a login the service refuses lists nothing and keeps nothing.
+            op = Setup();
+            Crossed(op);
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "" });
+            using (var frm = OpenJuniper(op))
+                Assert.Equal(0, Grid(frm).RowCount);
+            Assert.Empty(BelteTixMain.rClient.GetAllTempJuniper());
+        }
+}
 }
