@@ -149,13 +149,14 @@ namespace BelteTix.WebApiClient
                 .Where(s => boards == null || boards.Count == 0 || (s.StopSaleBoards ?? new List<StopSaleBoard>()).Select(o => o.BoardId).DefaultIfEmpty(boards[0]).Any(boards.Contains))
                 .ToList();
 
-        /// <summary>Gives the request's free rooms to the reservations of the hotel in their dates: each detail gets the free room it falls in.</summary>
+        /// <summary>Gives the free room (param.RecId) to the reservations of its hotel staying in its dates (not cancelled): each gets it as FreeRoomId.</summary>
         returnMessage FreeRoomsForReservation(FreeRoomCalculateRequest param)
         {
-            int n = 0;
-            foreach (var free in Rows<FreeRoomInfo>(Opt("HotelId", N(param, "HotelId")), Opt("RecId", N(param, "FreeRoomId"))))
-                n += Edit<ReservationDetail>(Eq("HotelId", N(free, "HotelId")), Period("CheckinDate", "CheckOutDate", D(free, "BeginDate"), D(free, "EndDate")), d => Set(d, "FreeRoomId", IdOf(free))).Count;
-            return Ok(0, n.ToString());
+            var free = ById<FreeRoomInfo>(param.RecId);
+            if (free == null)
+                return Fail("Free room bulunamadı", 1);
+            int n = Edit<ReservationDetail>(Eq("HotelId", free.HotelId ?? 0), Period("CheckinDate", "CheckOutDate", free.BeginDate, free.EndDate), Not(Eq("Status", ResCancelled)), d => d.FreeRoomId = free.RecId).Count;
+            return Ok(free.RecId, n.ToString());
         }
 
         // ---- hotel prices ----

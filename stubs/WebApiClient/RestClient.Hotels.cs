@@ -37,9 +37,11 @@ namespace BelteTix.WebApiClient
             return same == null ? Ok() : Msg(3, "Aynı paket mevcut: " + IdOf(same), IdOf(same));
         }
         public List<ContractQuotaControl> CheckResQuota(int contractId, int roomTypeId, DateTime checkIn, DateTime checkOut, int operatorId, int accommodationType) => QuotaControl(contractId, roomTypeId, checkIn, checkOut, operatorId);
-        /// <summary>True when reservations in the stop sale's dates have not been sent to the hotel.</summary>
-        public bool CheckStopSaleForReservation(CheckStopSaleForReservationRequest request)
-            => Any<ReservationDetail>(Eq("HotelId", N(request, "HotelId")), Period("CheckinDate", "CheckOutDate", D(request, "BeginDate"), D(request, "EndDate")), Eq("HotelSend", 0));
+        /// <summary>True when reservations of the stop sale's hotel, operators, rooms and boards in its dates (check-in
+        /// days for a check-in stop, else stay days) have not been sent to the hotel (room order not printed, PrintState 0).</summary>
+        public bool CheckStopSaleForReservation(CheckStopSaleForReservationRequest r)
+            => Any<ReservationDetail>(Eq("HotelId", r.hotelId), r.isCheckin ? Dates("CheckinDate", r.beginDate, r.endDate) : Period("CheckinDate", "CheckOutDate", r.beginDate, r.endDate),
+                Eq("PrintState", 0), Not(Eq("Status", ResCancelled)), DetailOperatorIn(r.operatorList), In("RoomTypeId", r.roomList?.Keys), In("BoardId", r.boardList));
         public List<ResStopSale> CheckStopSalePeriod(CheckStopSaleRequest f) => (f.Hotels != null && f.Hotels.Count > 0 ? f.Hotels.Select(h => Convert.ToInt32(h)).ToList() : new List<int> { 0 })
             .SelectMany(h => StopSalesFor(h, f.BeginDate, f.EndDate, f.OperatorId, f.RoomTypes?.Select(r => Convert.ToInt32(r)).ToList(), f.Boards?.Select(b => Convert.ToInt32(b)).ToList(), f.StopType)).ToList();
         /// <summary>How many other stop sales of the hotel clash with the dates, operators, rooms and boards.</summary>
@@ -51,10 +53,15 @@ namespace BelteTix.WebApiClient
         /// <summary>Stores a copy of the packet as a new packet (its rows copied with it).</summary>
         public returnMessage CopyPacket(Packet destPacket) => Ok(IdOf(Save(AsNew(destPacket))));
         /// <summary>The contract's room prices as hotel price rows.</summary>
-        public List<HotelPriceLight> CreateHotelPrice(int contractId, int hotelId, int p3) => Rows<ContractRoomPrice>(Eq("ContractId", contractId)).Select(p => Copy<HotelPriceLight>(p)).ToList();
+        public List<HotelPriceLight> CreateHotelPrice(int contractId, int hotelId, int p3) => PricesOfContract(contractId).Select(p => Copy<HotelPriceLight>(p)).ToList();
+        /// <summary>The stored room prices of a contract: those of its room types' accommodations.</summary>
+        List<ContractRoomPrice> PricesOfContract(int contractId) => Rows<ContractRoomType>(Opt("ContractId", contractId))
+            .SelectMany(r => r.AccommodationTypes ?? new List<AccommodationType>()).SelectMany(a => a.ContractRoomPrices ?? new List<ContractRoomPrice>()).ToList();
         public returnMessage DeleteAccommodationById(int recId) => Del<AccommodationType>(recId);
         public returnMessage DeleteContractPeriod(int recId) => Del<ContractPeriod>(recId);
-        public returnMessage DeleteDocument(HotelPriceParameter p) => DelWhere<ContractDocument>(Opt("ContractId", N(p, "ContractId")), Opt("HotelId", N(p, "HotelId")));
+        /// <summary>Drops the stored season price document of the contract and hotel: the stand-in keeps
+        /// none (prices are computed from the contracts when asked), so there is nothing to drop.</summary>
+        public returnMessage DeleteDocument(HotelPriceParameter p) => Ok(p?.ContractId ?? 0);
         public void DeleteFreeRoom(int recId) => Del<FreeRoomInfo>(recId);
         public returnMessage DeletePacket(int recId) => Del<Packet>(recId);
         public returnMessage DeletePacketPeriod(int recId) => Del<PacketPeriod>(recId);
@@ -78,7 +85,8 @@ namespace BelteTix.WebApiClient
         public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => Rows<Contract>(Opt("SeasonId", cRequest.SeasonId)).Where(c => cRequest.OperatorId <= 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", cRequest.OperatorId))).Select(c => Copy<XmlContract>(c)).ToList();
         public Contract GetContract(int recId) => ById<Contract>(recId);
         public Contract GetContractBySourceId(int sourceId) => Row<Contract>(Eq("SourceId", sourceId));
-        public List<ContractCancelOperator> GetContractCancelOperator(int contractId) => Rows<ContractCancelOperator>(Eq("ContractId", contractId));
+        /// <summary>The cancellation operators kept in the contract's row.</summary>
+        public List<ContractCancelOperator> GetContractCancelOperator(int contractId) => ById<Contract>(contractId)?.ContractCancelOperators ?? new List<ContractCancelOperator>();
         public List<ContractMarket> GetContractMarketList(int contractId) => Rows<ContractMarket>(Eq("ContractId", contractId));
         public List<ContractMinStay> GetContractMinStays(int contractId) => Rows<ContractMinStay>(Eq("ContractId", contractId));
         public List<ContractMinStay> GetContractMinStaysForReservation(List<int> contractIds) => Rows<ContractMinStay>(In("ContractId", contractIds));
@@ -107,9 +115,27 @@ namespace BelteTix.WebApiClient
         public List<Feature> GetFeatureList() => All<Feature>();
         public List<PriceList> GetFlexibleHotelPrice(PriceRequest parameter) => HotelPrices(Copy<SearchHotelsRequest>(parameter));
         public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(In("ContractId", r.Contracts), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
-        public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", N(r, "HotelId")), Opt("OperatorId", N(r, "OperatorId")), Period("BeginDate", "EndDate", D(r, "BeginDate"), D(r, "EndDate")));
-        public List<Contract> GetGolfContract(GolfContractRequest r) => Rows<Contract>(Opt("HotelId", N(r, "CourseId")), Opt("OperatorId", N(r, "OperatorId")), Eq("IsGolf", 1));
-        public List<Packet> GetGolfPackets() => Rows<Packet>(Eq("IsGolf", 1));
+        /// <summary>The free rooms of the request's hotel and regions (none: all) whose begin falls in its check-in days,
+        /// end in its check-out days and record date in its record days, as the stop sale list filters them.</summary>
+        public List<FreeRoomInfo> GetFreeRooms(FreeRoomRequest r) => Rows<FreeRoomInfo>(Opt("HotelId", r.HotelId), Dates("BeginDate", r.CheckinDateBegin, r.CheckinDateEnd),
+            Dates("EndDate", r.CheckOutDateBegin, r.CheckOutDateEnd), Dates("RecordDate", r.RecordDateBegin, r.RecorDateEnd), HotelInRegions(r.SubRegions, r.Regions, r.MainRegions));
+        /// <summary>The row's hotel (HotelId) lies in one of the sub-regions, regions and main regions asked (an empty list asks for all).</summary>
+        Cond HotelInRegions(List<int> subRegions, List<int> regions, List<int> mainRegions) => r =>
+        {
+            var h = ById<Hotel>((long)N(r, "HotelId"));
+            bool In(List<int> ids, int id) => ids == null || ids.Count == 0 || ids.Contains(id);
+            return In(subRegions, h?.SubRegionId ?? 0) && In(regions, h?.RegionId ?? 0) && In(mainRegions, ById<SubRegion>(h?.SubRegionId ?? 0)?.MainRegionId ?? 0);
+        };
+        /// <summary>The golf course's contract of the side (sale or buy) for the operator that prices the game type
+        /// (a golf room type of the course) on the game day: its id and the day's price.</summary>
+        public GolfContractPrice GetGolfContract(GolfContractRequest r)
+        {
+            var room = Row<HotelRoomType>(Eq("HotelId", r.CourseId), Eq("RoomTypeId", r.GameTypeId));
+            var price = room == null ? null : StayPrices(r.CourseId, 0, room.RecId, 0, 0, 0, r.GameDate, r.GameDate.AddDays(1), r.IsSaleContract ? 1 : 0, r.OperatorId).FirstOrDefault();
+            return price == null ? null : new GolfContractPrice { ContractId = price.Detail[0].ContractId, AgencyPrice = (decimal)price.Price };
+        }
+        /// <summary>The golf packets: the packets that carry golf game periods.</summary>
+        public List<Packet> GetGolfPackets() => All<Packet>().Where(p => p.GolfPacketPeriods != null && p.GolfPacketPeriods.Count > 0).ToList();
         public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);
         public List<HotelAuthorizedOperatorList> GetHotelAuthorizedOperators(int hotelId) => Rows<HotelAuthorizedOperatorList>(Eq("HotelId", hotelId));
         /// <summary>The boards the hotel's contracts of that side price.</summary>
@@ -129,7 +155,13 @@ namespace BelteTix.WebApiClient
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
-        public int GetHotelRoomTypeId(string operatorCode, string hotelCode) => (int)IdOf(Row<HotelRoomType>(Eq("Code", hotelCode)) ?? new HotelRoomType());
+        /// <summary>The hotel's room types (ids) that its contracts for the operator (or naming no operator) price.</summary>
+        public List<int> GetHotelRoomTypeId(string operatorId, string hotelId)
+        {
+            int op = int.TryParse(operatorId, out var o) ? o : 0;
+            return Rows<Contract>(Eq("HotelId", hotelId)).Where(c => op <= 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", op)))
+                .SelectMany(c => Rows<ContractRoomType>(Eq("ContractId", c.RecId))).Select(t => t.HotelRoomTypeId ?? 0).Where(t => t > 0).Distinct().ToList();
+        }
         public List<HotelRoomType> GetHotelRoomTypelist(int hotelId) => Rows<HotelRoomType>(Eq("HotelId", hotelId));
         public List<HotelRoomType> GetHotelRoomTypelistAll(List<int?> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
         public void GetHotelRoomTypelistAsync(int hotelId, Action<List<HotelRoomType>> callback) => Async(() => GetHotelRoomTypelist(hotelId), callback);
@@ -147,8 +179,8 @@ namespace BelteTix.WebApiClient
         public List<Packet> GetMainPacketElements(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
         public List<int> GetMainPacketItems(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId)).Select(p => (int)IdOf(p)).ToList();
         public List<BuyPacketInfo> GetMainPackets(List<int> hotelIds, List<int> operatorIds, int currencyId, int seasonId, int buySale) => Rows<Packet>(Where<Packet>(p => p.IsManinPacket == true), In("HotelId", hotelIds), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Eq("BuySale", buySale)).Select(p => Copy<BuyPacketInfo>(p)).ToList();
-        /// <summary>The agency codes of the operators, joined in Message.</summary>
-        public returnMessage GetNucleusAgencyCodes() => Ok(0, string.Join(",", All<Operator>().Select(o => S(o, "AgencyCode")).Where(s => s.Length > 0)));
+        /// <summary>The operators' codes as the agency codes of the reservation system (Nucleus), joined in Message.</summary>
+        public returnMessage GetNucleusAgencyCodes() => Ok(0, string.Join(",", All<Operator>().Select(o => S(o, "OperatorCode")).Where(s => s.Length > 0)));
         public Operator GetOperator(int recId) => ById<Operator>(recId);
         /// <summary>The room types of the contract (or of the hotel's contracts for the operators) on the date.</summary>
         public List<HotelRoomType> GetOperatorHotelRoomList(List<int> operators, int contractId, DateTime date)
@@ -187,7 +219,9 @@ namespace BelteTix.WebApiClient
             return All<SaleInfo>().Where(n => (!f.HotelId.HasValue || n.Hotel?.Id == infoId) && (f.Type == 0 || n.Type == f.Type)
                 && n.BeginDate >= f.FirstBeginDate && n.BeginDate <= f.LastBeginDate && n.EndDate >= f.FirstEndDate && n.EndDate <= f.LastEndDate).ToList();
         }
-        public List<Hotel> GetSinHotelList() => Rows<Hotel>(Eq("SinHotel", 1));
+        /// <summary>The hotels that carry SIN data (stored through UpdateHotelSin).</summary>
+        public List<Hotel> GetSinHotelList() => All<Hotel>().Where(h => new System.Collections.IList[] { h.SINHotelBillingInformations, h.SINHotelConditions, h.SINHotelDescriptions, h.SINHotelFeatures,
+            h.SINHotelGeneralInformations, h.SINPhotoes, h.SINRoomTypes }.Any(l => l != null && l.Count > 0)).ToList();
         public Packet GetSpo(int recId) => ById<Packet>(recId);
         public PacketAccommodationType GetSpoAccommodationType(int recId) => ById<PacketAccommodationType>(recId);
         public ResStopSale GetStopSale(int recId) => ById<ResStopSale>(recId);
@@ -208,11 +242,12 @@ namespace BelteTix.WebApiClient
         /// <summary>Adds the packet to the hotel's packet order list at its position.</summary>
         public returnMessage PacketOrdersAdd(int hotelId, short buySale, int packetId, int extra, short condition)
         {
-            var order = new PacketsOrder();
-            Set(order, "HotelId", hotelId);
-            Set(order, "PacketId", packetId);
-            Set(order, "OrderNo", Count<PacketsOrder>(Eq("HotelId", hotelId)) + 1);
-            return Put(order);
+            var packet = ById<Packet>(packetId);
+            return Put(new PacketsOrder
+            {
+                HotelId = hotelId, BuySale = buySale, PacketId = packetId, ContractId = packet?.ContractId ?? 0, Extra = extra, Condition = condition,
+                OrderNo = Count<PacketsOrder>(Eq("HotelId", hotelId), Eq("BuySale", buySale)) + 1,
+            });
         }
         /// <summary>The release days of the contract room for the stay (the largest that applies).</summary>
         public int ReleaseAny(DateTime checkIn, DateTime checkOut, int roomTypeId, int contractId) => (int)Rows<ContractRelease>(Eq("ContractId", contractId), Period("BeginDate", "EndDate", checkIn, checkOut)).Select(r => (int)(r.DayNumber ?? 0)).DefaultIfEmpty(0).Max();
@@ -289,7 +324,7 @@ namespace BelteTix.WebApiClient
         public void updateSpoAccommodationTypeListWithReturnAsync(List<PacketAccommodationType> list, Action<List<PacketAccommodationType>> callback) => Async(() => SaveAll(list), callback);
         public void UpdateSpoNumber(int operatorId, string spoTrackingNumber) => Edit<Operator>(IdIs(operatorId), o => Set(o, "SpoTrackingNumber", spoTrackingNumber));
         public returnMessage updateSpoPeriod(PacketPeriod period) => Put(period);
-        public void updateSpoRoomTypeAsync(updateSpoRoomTypeRequest r, Action<List<PacketSpoRoomType>> callback) => Async(() => SaveAll((V(r, "RoomTypes") as IEnumerable<PacketSpoRoomType>) ?? new List<PacketSpoRoomType>()), callback);
+        public void updateSpoRoomTypeAsync(updateSpoRoomTypeRequest r, Action<List<PacketSpoRoomType>> callback) => Async(() => SaveAll(r.oListbool ?? new List<PacketSpoRoomType>()), callback);
         public returnMessage UpdateStopSale(ResStopSale model) => Put(model);
         /// <summary>Stores the stop sale that the reservation request asks for on its hotel, rooms and dates.</summary>
         public returnMessage UpdateStopSaleRoom(ReservationStopSaleRequest r) => Put(Copy<ResStopSale>(r));
@@ -320,12 +355,36 @@ namespace BelteTix.WebApiClient
                     }
             return rows;
         }
-        /// <summary>The contract's rooms' quotas, sold rooms and reservations for the filter's dates.</summary>
+        /// <summary>The analysis of the filter's contract (the buy one unless only sale is asked) and room over its days: per day
+        /// the contract's quota of the room (QuotaList, its free rooms left to the screen) and the rooms sold (SoldList); the
+        /// reservations on the contract checking in (gross: sale amount, net: buy amount); the hotel's stop and free-sale days.</summary>
         public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f)
         {
-            var data = new ContractAnalyseData();
-            Set(data, "ContractQuotas", Rows<ContractQuota>(Opt("ContractId", N(f, "ContractId"))).Select(q => Copy<ContractAnalyseQuota>(q)).ToList());
-            Set(data, "ContractReservations", Rows<ReservationDetail>(Opt("BuyInvContractId", N(f, "ContractId")), Period("CheckinDate", "CheckOutDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(r => Copy<ContractAnalyseReservation>(r)).ToList());
+            var contract = ById<Contract>(f.SelectedBuySale == 1 ? f.SaleContractId : f.BuyContractId);
+            var data = new ContractAnalyseData { Stops = new List<StopSaleByDate>(), FreeStops = new List<StopSaleByDate>() };
+            if (contract == null)
+            {
+                data.ErrorMessage = "Kontrat bulunamadı";
+                data.QuotaList = new List<ContractAnalyseQuota>(); data.SoldList = new List<ContractAnalyseSold>(); data.Reservations = new List<ContractAnalyseReservation>();
+                return data;
+            }
+            var quotas = Rows<ContractQuota>(Eq("ContractId", contract.RecId)).Where(q => QuotaHasRoom(q, f.RoomTypeId)).ToList();
+            var quotaList = new List<ContractAnalyseQuota>();
+            var soldList = new List<ContractAnalyseSold>();
+            for (var day = f.BeginDate.Date; day <= f.EndDate.Date; day = day.AddDays(1))
+            {
+                var d = day;
+                quotaList.Add(new ContractAnalyseQuota { Date = d, QuotaDate = d, QuotaRoom = quotas.Where(q => In(d, q.BeginDate, q.EndDate)).Sum(q => q.Quota ?? 0) });
+                soldList.Add(new ContractAnalyseSold { Date = d, Std = d, StayDate = d, SoldRoom = (int)RoomsSold(contract.HotelId ?? 0, f.RoomTypeId, d, 0) });
+                foreach (var stop in StopSalesFor(contract.HotelId ?? 0, d, d, 0, f.RoomTypeId > 0 ? new List<int> { f.RoomTypeId } : null, null, 0))
+                    data.Stops.Add(new StopSaleByDate { Date = d, BeginDate = stop.BeginDate ?? d, EndDate = stop.EndDate ?? d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+                if (Any<StopSaleSalableRoom>(Eq("HotelId", contract.HotelId ?? 0), Opt("RoomTypeId", f.RoomTypeId), Dates("SoldDate", d, d), Where<StopSaleSalableRoom>(x => x.FreeSale)))
+                    data.FreeStops.Add(new StopSaleByDate { Date = d, BeginDate = d, EndDate = d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+            }
+            data.QuotaList = quotaList;
+            data.SoldList = soldList;
+            data.Reservations = Rows<ReservationDetail>(Eq(contract.BuySale == 1 ? "SaleContractId" : "ContractId", contract.RecId), Opt("RoomTypeId", f.RoomTypeId), Dates("CheckinDate", f.BeginDate, f.EndDate), Not(Eq("Status", ResCancelled)))
+                .Select(r => new ContractAnalyseReservation { CheckIn = r.CheckinDate ?? f.BeginDate, GrossTotal = r.Amount ?? 0, NetTotal = r.BuyAmount ?? 0 }).ToList();
             return data;
         }
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
@@ -360,10 +419,25 @@ namespace BelteTix.WebApiClient
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
             => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();
+        /// <summary>The buy contracts of the hotel (sub and main region; 0 = any; the model keeps no hotel group membership) and season in the dates:
+        /// per contract its accommodations, operators (named and as codes) and quota rooms.</summary>
         public List<ForeCastInfo> GetForeCasts(DateTime begin, DateTime end, int hotelGroupId, int hotelId, List<int> forms, int subRegionId, int mainRegionId, int seasonId)
-            => Rows<ReservationDetail>(Opt("HotelId", hotelId), Period("CheckinDate", "CheckOutDate", begin, end)).GroupBy(d => N(d, "HotelId")).Select(g => { var f = new ForeCastInfo(); Set(f, "HotelId", g.Key); Set(f, "RoomCount", g.Count()); return f; }).ToList();
+            => Rows<Contract>(Opt("HotelId", hotelId), Eq("BuySale", 0), Opt("SeasonId", seasonId), Period("BeginDate", "EndDate", begin, end),
+                    HotelInRegions(subRegionId > 0 ? new List<int> { subRegionId } : null, null, mainRegionId > 0 ? new List<int> { mainRegionId } : null))
+                .Select(c =>
+                {
+                    var ops = Rows<ContractOperatorList>(Eq("ContractId", c.RecId)).Select(o => ById<Operator>(o.OperatorId ?? 0)).Where(o => o != null).ToList();
+                    return new ForeCastInfo
+                    {
+                        RecId = c.RecId, ContractId = c.RecId, HotelID = c.HotelId ?? 0, Contract = c.Remark, BeginDate = c.StayDateBegin ?? begin, EndDate = c.StayDateEnd ?? end,
+                        Accommodations = Rows<ContractRoomType>(Eq("ContractId", c.RecId)).SelectMany(r => (r.AccommodationTypes ?? new List<AccommodationType>())
+                            .Select(a => new ContractRoomInfo { HotelRoomTypeId = r.HotelRoomTypeId, Adult = (int)a.Adult, Child = a.Child ?? 0 })).ToList(),
+                        Operators = ops.Select(o => { o.OperatorId = o.RecId; return o; }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
+                        Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
+                    };
+                }).ToList();
         /// <summary>The contract's season prices for the hotel, as hotel price rows.</summary>
-        public List<HotelPriceLight> GetSeasonPriceOnMongo(HotelPriceParameter p) => Rows<ContractRoomPrice>(Opt("ContractId", p.ContractId)).Select(x => Copy<HotelPriceLight>(x)).ToList();
+        public List<HotelPriceLight> GetSeasonPriceOnMongo(HotelPriceParameter p) => PricesOfContract(p.ContractId).Select(x => Copy<HotelPriceLight>(x)).ToList();
         /// <summary>The special price of a stay: the local amount less the packets' discount percents and the given percent.</summary>
         public PriceList GetSpecialPrice(DateTime checkIn, DateTime checkOut, double localAmount, List<PriceListDetail> detail, List<int> packetIds, List<short> adultAges, List<short> childAges, int discountPercent)
         {

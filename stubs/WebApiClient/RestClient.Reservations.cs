@@ -44,7 +44,12 @@ namespace BelteTix.WebApiClient
             return changes;
         }
         public returnMessage DeleteReservationByDetail(int recId) => Del<ReservationDetail>(recId);
-        public AdditionalService GetAddinitionService(string remark) => Row<AdditionalService>(Eq("Remark", remark));
+        /// <summary>The extra services a detail's additional service remark holds (a JSON list); none when it holds no such list.</summary>
+        public List<AdditionalService> GetAddinitionService(string remark)
+        {
+            try { return Newtonsoft.Json.JsonConvert.DeserializeObject<List<AdditionalService>>(remark ?? "") ?? new List<AdditionalService>(); }
+            catch (Newtonsoft.Json.JsonException) { return new List<AdditionalService>(); }
+        }
         public List<TempReservation> GetAllTempJuniper() => Rows<TempReservation>(Eq("TempType", JuniperTemp));
         /// <summary>A temporary reservation's TempType when it came from the Juniper service.</summary>
         const int JuniperTemp = 1;
@@ -72,8 +77,10 @@ namespace BelteTix.WebApiClient
         public List<InvoiceMatch> GetInvoiceMatchtListAllOnly(List<int> onlyTransferIds) => Rows<InvoiceMatch>(In("OnlyTransferId", onlyTransferIds));
         /// <summary>The operator's next voucher: its highest numeric voucher plus one.</summary>
         public string getLastVoucher(int operatorId) => (Rows<Reservation>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
-        /// <summary>Guests marked lost, by name.</summary>
-        public List<string> GetLostCustomers() => Rows<Customer>(Eq("Lost", 1)).Select(c => (S(c, "FirstName") + " " + S(c, "LastName")).Trim()).ToList();
+        /// <summary>The guests who did not join today's tours: the cancelled ticket customers of tickets on a tour date of today, by name.</summary>
+        public List<string> GetLostCustomers() => Rows<TicketCustomer>(Where<TicketCustomer>(c => c.Cancel != 0))
+            .Where(c => D(TourDateOf(ById<Ticket>(c.Ticket)), "TourDate1")?.Date == DateTime.Today)
+            .Select(c => ById<Customer>(c.Customer ?? 0)).Where(c => c != null).Select(c => (S(c, "FirstName") + " " + S(c, "LastName")).Trim()).ToList();
         /// <summary>The packet payment of an invoice line: its amount times its packet's percent.</summary>
         public double GetPacketByDetailId(InvoiceCalc i) => (double)(N(i, "Amount") * N(ById<Packet>((long)N(i, "PacketId")) ?? new Packet(), "Percent") / 100m);
         public List<ResDailyDetail> GetPriceDaily(int reservationDetailId) => Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId));
@@ -96,7 +103,7 @@ namespace BelteTix.WebApiClient
             Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
             Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
-        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", N(r, "FreeRoomId"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", r.FreeRoomId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);
         public List<ReservationDetailInfo> GetReservationDetailbyPacket(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => N(d, "ReservationDetailId")).Distinct().Select(id => Copy<ReservationDetailInfo>(ById<ReservationDetail>((long)id))).ToList();
         public List<ReservationDetailInfo> GetReservationDetailByResId(int reservationId) => Rows<ReservationDetail>(Eq("ReservationId", reservationId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
@@ -176,7 +183,15 @@ namespace BelteTix.WebApiClient
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
         public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(item.RecId), ("Amount", item.SaleAmount), ("BuyAmount", item.BuyAmount));
         public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
-        public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level) => SetWhere<ReservationDetail>(IdIs((long)N(level, "ReservationDetailId")), ("CatalogId", IdOf(level)));
+        /// <summary>Applies the catalog level to the reservation details it covers: those of its hotel and contract
+        /// (its buy or sale side) and operator checking in in its dates get its id as CatalogId.</summary>
+        public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level)
+        {
+            long contractId = level.ContractId ?? level.RecId;
+            var changed = Edit<ReservationDetail>(Eq("HotelId", level.HotelId), Eq(level.BuySale == 1 ? "SaleContractId" : "ContractId", contractId),
+                Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate) && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)), d => d.CatalogId = level.RecId);
+            return changed.Count == 0 ? Fail("Katalog için rezervasyon bulunamadı", 1) : Ok(level.RecId, changed.Count.ToString());
+        }
         /// <summary>Writes the remark on the reservation details (transfer remark when asked).</summary>
         public returnMessage UpdateReservationDetailRemark(List<int> detailIds, string remark, bool transfer, bool closeAll, string userCode) { Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, transfer ? "TransferRemark" : "Remark", remark)); return Ok(); }
         public returnMessage UpdateReservationForGolf(GolfReservation r) => Put(r);
@@ -205,7 +220,8 @@ namespace BelteTix.WebApiClient
             return SetWhere<ReservationDetail>(IdIs(IdOf(d)), ("BuyAmount", days.Where(x => (x.BuySale ?? 0) == 0).Sum(x => x.Amount ?? 0)), ("Amount", days.Where(x => x.BuySale == 1).Sum(x => x.Amount ?? 0)));
         }
         public returnMessage UpdateReservationRemark(ReservationNoteInfo note) => SetWhere<Reservation>(IdIs(note.RecId), ("Remark", note.ReservationRemark));
-        public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, "RoomOrderSend", 1));
+        /// <summary>Marks the details' room order printed (sent to the hotel).</summary>
+        public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => d.PrintState = 1);
         public returnMessage UpdateReservationStopSale(ReservationStopSaleRequest r) => SetWhere<ReservationDetail>(IdIs(r.RecId), ("IsStopSalePeriod", r.IsStopSale));
         public void UpdateReservationStopSaleAsync(ReservationStopSaleRequest r, Action<returnMessage> callback) => Async(() => UpdateReservationStopSale(r), callback);
         /// <summary>Sums the sale amounts of the reservation's details (not cancelled) into its sale price.</summary>
@@ -214,7 +230,8 @@ namespace BelteTix.WebApiClient
             var details = Rows<ReservationDetail>(Eq("ReservationId", reservationId), Not(Eq("Status", ResCancelled)));
             return SetWhere<Reservation>(IdIs(reservationId), ("SalePrice", details.Sum(d => d.Amount ?? 0)));
         }
-        public returnMessage UpdateReservationVisibleState(int reservationId, bool isVisible) => SetWhere<Reservation>(IdIs(reservationId), ("IsVisible", isVisible));
+        /// <summary>Shows or hides a reservation detail (the list's rows are details).</summary>
+        public returnMessage UpdateReservationVisibleState(int reservationDetailId, bool isVisible) => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("IsVisible", isVisible));
         public returnMessage UpdateResOptionDate(int reservationDetailId) => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OptionDate", null));
         public TempReservation UpdateTempReservation(TempReservation temp) => Save(temp);
         /// <summary>Marks a text file as being processed (true) or done (false); ErrorType 1 when another user processes it.</summary>

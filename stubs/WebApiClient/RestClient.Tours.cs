@@ -218,7 +218,14 @@ namespace BelteTix.WebApiClient
         public void UpdateGroupCardAsync(GroupCard oGroupCard, Action<returnMessage> callback) => Async(() => UpdateGroupCard(oGroupCard), callback);
         public returnMessage UpdateGuideInfo(GuideInfo item) => Put(item);
         public returnMessage UpdateGuideInfoTime(GuideInfoTime gf) => Put(gf);
-        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes) { foreach (var n in notes ?? new List<InfoNoteRequest>()) Edit<GuideInfo>(IdIs((long)N(n, "RecId")), g => Set(g, "Note", V(n, "Note"))); return Ok(); }
+        /// <summary>Writes the note on the guide infos of each request's guide, hotel and arrival (transfer) day; ErrorType 1 when a request meets none.</summary>
+        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes)
+        {
+            foreach (var n in notes ?? new List<InfoNoteRequest>())
+                if (Edit<GuideInfo>(Eq("GuideId", n.GuideId), Eq("HotelId", n.HotelId), Dates("ArrivalDate", n.TransferDate, n.TransferDate), g => g.Note = n.Note).Count == 0)
+                    return Fail("Info kaydı bulunamadı", 1);
+            return Ok();
+        }
         public void UpdateShopCodes(int ticketId, string codeName, string value) => Edit<Ticket>(IdIs(ticketId), t => Set(t, codeName, value));
         public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("ControlStatus", status));
         public returnMessage UpdateShopInShop(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("InShop", status));

@@ -4,6 +4,7 @@ namespace BelteTix.Data
 {
     public class GuideInfo : StateObject
     {
+        public string Note { get; set; }
         public DateTime ArrivalDate { get; set; }
         public int GuideId { get; set; }
         public int HotelId { get; set; }

@@ -6,6 +6,10 @@ namespace BelteTix.Data
 {
     public class ReservationDetail : NotifyingRecord, StateObject, ReservationData
     {
+        public int? FreeRoomId { get; set; }
+        public int? CatalogId { get; set; }
+        public bool? IsVisible { get; set; }
+        public string AdditionalServiceRemark { get; set; }
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }
         public int AccommodationTypeId { get => accommodationTypeId_; set => Set(ref accommodationTypeId_, value); }
