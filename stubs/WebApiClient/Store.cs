@@ -242,7 +242,9 @@ namespace BelteTix.WebApiClient
             lock (gate)
             {
                 Refresh();
+                BeginSave();
                 var saved = SaveOne(row, typeof(T), user);
+                EndSave();
                 Save();
                 return Read<T>(saved);
             }
@@ -253,6 +255,7 @@ namespace BelteTix.WebApiClient
             lock (gate)
             {
                 Refresh();
+                BeginSave();
                 var saved = new List<JObject>();
                 foreach (var row in list ?? Enumerable.Empty<T>())
                 {
@@ -266,6 +269,7 @@ namespace BelteTix.WebApiClient
                     }
                     saved.Add(SaveOne(row, typeof(T), user));
                 }
+                EndSave();
                 Save();
                 return saved.Select(Read<T>).ToList();
             }
@@ -279,7 +283,12 @@ namespace BelteTix.WebApiClient
             long id = Entity.Id(row);
             bool insert = id <= 0 || !table.Any(r => IdOf(r) == id);
             if (id <= 0)
+            {
+                long temp = id;
                 Entity.SetId(row, id = NewId(type));
+                if (temp < 0)
+                    tempIds[(type.Name, temp)] = id;
+            }
             else if (insert)
                 BumpId(type, id);
             JObject stored = insert ? null : (JObject)table.First(r => IdOf(r) == id);
@@ -310,7 +319,55 @@ namespace BelteTix.WebApiClient
                 table.Add(json);
             else
                 stored.Replace(json);
+            touched.Add(json);
             return json;
+        }
+
+        // ---- temporary ids ----
+
+        /// <summary>The new ids given in one save to rows sent with a temporary (negative) id, by type name.</summary>
+        readonly Dictionary<(string, long), long> tempIds = new Dictionary<(string, long), long>();
+        /// <summary>The rows stored in one save.</summary>
+        readonly List<JObject> touched = new List<JObject>();
+
+        void BeginSave()
+        {
+            tempIds.Clear();
+            touched.Clear();
+        }
+
+        /// <summary>A row of the save that points at a sibling sent with a temporary id ("ContractPeriodId" -1 for the
+        /// ContractPeriod sent as -1) now points at the id that sibling was stored with.</summary>
+        void EndSave()
+        {
+            if (tempIds.Count > 0)
+                foreach (var json in touched)
+                    MapTempIds(json);
+            tempIds.Clear();
+            touched.Clear();
+        }
+
+        void MapTempIds(JToken token)
+        {
+            if (token is JArray a)
+            {
+                foreach (var item in a)
+                    MapTempIds(item);
+                return;
+            }
+            if (!(token is JObject o))
+                return;
+            foreach (var p in o.Properties())
+            {
+                if (p.Value is JValue v && v.Type == JTokenType.Integer && p.Name.Length > 2 && p.Name.EndsWith("Id") && !p.Name.Equals("RecId", StringComparison.OrdinalIgnoreCase))
+                {
+                    long old = v.Value<long>(), now;
+                    if (old < 0 && tempIds.TryGetValue((p.Name.Substring(0, p.Name.Length - 2), old), out now))
+                        p.Value = new JValue(now);
+                }
+                else
+                    MapTempIds(p.Value);
+            }
         }
 
         /// <summary>Child rows kept inside their parent's row get ids too; children marked
@@ -337,7 +394,10 @@ namespace BelteTix.WebApiClient
                     }
                     if (Entity.Id(child) <= 0)
                     {
-                        Entity.SetId(child, NewId(child.GetType()));
+                        long temp = Entity.Id(child), id = NewId(child.GetType());
+                        Entity.SetId(child, id);
+                        if (temp < 0)
+                            tempIds[(child.GetType().Name, temp)] = id;
                         Entity.Stamp(child, user, true, null);
                     }
                     AssignChildIds(child, user, seen);
