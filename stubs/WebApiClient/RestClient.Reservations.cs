@@ -172,13 +172,17 @@ namespace BelteTix.WebApiClient
         /// <summary>Sets the hotel confirmation (and the other given states) of a reservation detail.</summary>
         public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, int discountedPrice, string confirmNo, bool p6, string remark, bool p8)
             => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
-        /// <summary>Stores the reservation with its details and guests; ErrorType 3 when another reservation of the operator has the voucher.</summary>
+        /// <summary>Stores the reservation with its details and guests, and the transfer rows of its guests' arrivals and
+        /// departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
             var voucher = S(r, "Voucher");
             if (voucher.Length > 0 && Any<Reservation>(Eq("Voucher", voucher), Eq("OperatorId", N(r, "OperatorId")), Not(IdIs(IdOf(r)))))
                 return Fail("Bu voucher başka bir rezervasyonda var");
-            return Put(r);
+            var saved = Put(r);
+            if (IsOk(saved))
+                ReservationTransfers((int)saved.RecId);
+            return saved;
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
         public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(item.RecId), ("Amount", item.SaleAmount), ("BuyAmount", item.BuyAmount));

@@ -103,7 +103,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
-        public List<TransferOperation> GetTransferOperationById(List<int> tourVehicleIds) => Rows<TransferInfo>(In("TourVehicleId", tourVehicleIds)).Select(t => Copy<TransferOperation>(t)).ToList();
+        /// <summary>The transfer rows of the ids (a reservation guest's TransferArrId / TransferDepId).</summary>
+        public List<TransferOperation> GetTransferOperationById(List<int> transferIds) => Rows<TransferInfo>(IdIn(transferIds)).Select(t => Copy<TransferOperation>(t)).ToList();
         /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
         public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);

@@ -1,0 +1,117 @@
+// Stand-in for the company's Web API service: the work that the reservation save does on the
+// transfers (second round of the Web API and data model agreement).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>A transfer row's TransferType: arrival or departure, with the transfer service (1, 2)
+        /// or only the flight known (3, 4: the guests come without a transfer, no vehicle is given).</summary>
+        const byte ArrivalTransfer = 1, DepartureTransfer = 2, ArrivalNoTransfer = 3, DepartureNoTransfer = 4;
+
+        /// <summary>Keeps the transfer rows of a stored reservation in step with its guests: each detail guest
+        /// with an arrival (SrcTransfer or an arrival flight) or a departure (TrgTransfer or a departure flight)
+        /// is on one transfer row of its detail, direction, flight and day (TransferArrId / TransferDepId);
+        /// a guest who lost it, or whose detail is cancelled, leaves its row, and a row left without guests
+        /// and without a vehicle is removed.</summary>
+        void ReservationTransfers(int reservationId)
+        {
+            var res = ById<Reservation>(reservationId);
+            if (res == null)
+                return;
+            foreach (var d in Rows<ReservationDetail>(Eq("ReservationId", reservationId)))
+            {
+                var guests = Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", d.RecId));
+                bool live = d.Status != ResCancelled;
+                foreach (var dir in new[] { true, false })
+                {
+                    var rows = guests.GroupBy(c => live ? TransferKey(c, d, dir) : null).ToList();
+                    foreach (var g in rows)
+                    {
+                        var key = g.Key;
+                        TransferInfo row = null;
+                        if (key != null)
+                        {
+                            var old = g.Select(c => dir ? c.TransferArrId : c.TransferDepId).FirstOrDefault(id => id > 0);
+                            row = (old > 0 ? ById<TransferInfo>(old.Value) : null) ?? new TransferInfo();
+                            FillTransfer(row, key.Value, res, d, g.ToList());
+                            row = Save(row);
+                        }
+                        foreach (var c in g)
+                        {
+                            var was = dir ? c.TransferArrId : c.TransferDepId;
+                            if (was > 0 && was != row?.RecId)
+                                LeaveTransfer(was.Value, c.CustomerId ?? 0);
+                            Edit<ReservationDetailCustomer>(IdIs(c.RecId), x => { if (dir) x.TransferArrId = row?.RecId; else x.TransferDepId = row?.RecId; });
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>The transfer a guest takes in a direction (true: arrival): its type, flight, day, region and
+        /// service; null when the guest has none.</summary>
+        static (byte type, int flightId, DateTime day, int regionId, int serviceType)? TransferKey(ReservationDetailCustomer c, ReservationDetail d, bool arrival)
+        {
+            bool transfer = (arrival ? c.SrcTransfer : c.TrgTransfer) == 1;
+            int flight = (arrival ? c.SrcFlightId : c.TrgFlightId) ?? 0;
+            if (!transfer && flight <= 0)
+                return null;
+            var day = (arrival ? c.SrcTransferDate ?? d.CheckinDate : c.TrgTransferDate ?? d.CheckOutDate) ?? DateTime.Today;
+            byte type = arrival ? (transfer ? ArrivalTransfer : ArrivalNoTransfer) : (transfer ? DepartureTransfer : DepartureNoTransfer);
+            return (type, flight, day.Date, (arrival ? c.SrcRegionId : c.TrgRegionId) ?? 0, (arrival ? c.SrcTransferType : c.TrgTransferType) ?? 0);
+        }
+
+        /// <summary>Writes the reservation's transfer onto the row: direction and service, flight and day, the hotel
+        /// (to it on arrival, from it on departure) and the region, the operator, the guests and their count.</summary>
+        void FillTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int regionId, int serviceType) key, Reservation res, ReservationDetail d, List<ReservationDetailCustomer> guests)
+        {
+            bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
+            var hotel = ById<Hotel>(d.HotelId ?? 0);
+            var flight = ById<Flight>(key.flightId);
+            row.TransferType = key.type;
+            row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
+            row.FlightCode = flight?.FlightCode;
+            row.FlightDate = key.day;
+            row.TransferDate = key.day;
+            row.ServiceType = key.serviceType > 0 ? key.serviceType : (int?)null;
+            row.HotelId = d.HotelId;
+            row.HotelName = hotel?.HotelName;
+            row.FromHotelId = arrival ? 0 : d.HotelId ?? 0;
+            row.FromId = arrival ? key.regionId : d.HotelId;
+            row.ToId = arrival ? d.HotelId : key.regionId;
+            row.Region = key.regionId > 0 ? key.regionId : (int?)null;
+            row.SubRegionId = hotel?.SubRegionId;
+            row.OperatorId = res.OperatorId ?? 0;
+            row.OperatorCode = ById<Operator>(res.OperatorId ?? 0)?.OperatorCode;
+            row.Adult = guests.Count;
+            row.CustomerDetail = guests.Select(c =>
+            {
+                var cu = ById<Customer>(c.CustomerId ?? 0);
+                return new TransferCustomers
+                {
+                    CustomerId = c.CustomerId, ReservationDetailId = d.RecId, ReservationId = res.RecId, Voucher = res.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName,
+                    Titler = cu?.Titler, Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
+                };
+            }).ToList();
+        }
+
+        /// <summary>The guest leaves the transfer row; a row left without guests and not on a vehicle goes.</summary>
+        void LeaveTransfer(int transferId, int customerId)
+        {
+            var row = ById<TransferInfo>(transferId);
+            if (row == null)
+                return;
+            row.CustomerDetail = (row.CustomerDetail ?? new List<TransferCustomers>()).Where(c => c.CustomerId != customerId).ToList();
+            row.Adult = row.CustomerDetail.Count;
+            if (row.CustomerDetail.Count == 0 && (row.TourVehicleId ?? 0) == 0)
+                Del<TransferInfo>(transferId);
+            else
+                Save(row);
+        }
+    }
+}
