@@ -65,7 +65,12 @@ namespace BelteTix.WebApiClient
         public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId) => (days ?? Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId))).Select(d => Copy<PriceListDetail>(d)).ToList();
         public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
         /// <summary>The reservation details of the request's hotel and operators in house in its days (checked in, not yet out).</summary>
-        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), Period("CheckinDate", "CheckOutDate", Day(r.beginDate) ?? DateTime.Today, Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        /// <summary>The stays of the hotel and operators in house in the days asked, or (checkin 1) arriving in them.</summary>
+        public List<ReservationDetailInfo> GetInHouseList(GetInhouseListRequest r)
+        {
+            DateTime begin = Day(r.beginDate) ?? DateTime.Today, end = Day(r.endDate) ?? Day(r.beginDate) ?? DateTime.Today;
+            return Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), r.checkin == 1 ? Dates("CheckinDate", begin, end) : Period("CheckinDate", "CheckOutDate", begin, end)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        }
         static DateTime? Day(DateTime d) => d.Year > 1900 ? d : (DateTime?)null;
         public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId));
         public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
@@ -128,8 +133,8 @@ namespace BelteTix.WebApiClient
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
-        /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
+        /// <summary>The given vehicle jobs that a transfer row still rides on.</summary>
+        public List<int> GetUsedTourVehicleForTransfer(List<int> tourVehicleIds) => (tourVehicleIds ?? new List<int>()).Where(id => Any<TransferOperation>(Eq("TourVehicleId", id))).Distinct().ToList();
         /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
