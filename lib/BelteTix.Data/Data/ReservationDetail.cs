@@ -6,6 +6,9 @@ namespace BelteTix.Data
 {
     public class ReservationDetail : NotifyingRecord, StateObject, ReservationData
     {
+        public int? CatalogId { get; set; }
+        public bool? IsVisible { get; set; }
+        public string AdditionalServiceRemark { get; set; }
         public int? AccommodationType { get => accommodationType_; set => Set(ref accommodationType_, value); }
         public int? AccommodationType1 { get => accommodationType1_; set => Set(ref accommodationType1_, value); }
         public int AccommodationTypeId { get => accommodationTypeId_; set => Set(ref accommodationTypeId_, value); }
@@ -113,7 +116,6 @@ namespace BelteTix.Data
         public List<ReservationDetailCustomer> ReservationDetailCustomers { get => reservationDetailCustomers_; set => Set(ref reservationDetailCustomers_, value); }
         public int? ReservationId { get => reservationId_; set => Set(ref reservationId_, value); }
         public int? FreeRoomId { get; set; }
-        public string AdditionalServiceRemark { get; set; }
         public string ReservationPackets { get => reservationPackets_; set => Set(ref reservationPackets_, value); }
         public byte? ReservationStatus { get => reservationStatus_; set => Set(ref reservationStatus_, value); }
         public decimal? ReservationSummary { get => reservationSummary_; set => Set(ref reservationSummary_, value); }
