@@ -21,6 +21,7 @@ using System.Linq;
 using System.Net.Mail;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
+using BelteTix.Properties;
 
 namespace BelteTix
 {

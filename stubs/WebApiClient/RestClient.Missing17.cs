@@ -699,7 +699,7 @@ namespace BelteTix.WebApiClient
             {
                 case "Guide": names = RptGuides(); key = (t, tour) => t.Guide ?? 0; break;
                 case "Team": names = RptGuides(); key = (t, tour) => t.ChiefGuide ?? t.Guide ?? 0; break;
-                case "Seller": names = RptNames<User>(u => u.RecId, u => string.IsNullOrWhiteSpace(u.UserName) ? u.UserCode : u.UserName); key = (t, tour) => t.RecordUser; break;
+                case "Seller": names = RptNames<User>(u => u.RecId, u => string.IsNullOrWhiteSpace(u.UserName) ? u.UserCode : u.UserName); var userIds = All<User>().Where(u => u.UserCode != null).GroupBy(u => u.UserCode).ToDictionary(g => g.Key, g => g.First().RecId); key = (t, tour) => userIds.TryGetValue(t.RecordUser ?? "", out var id) ? id : 0; break;
                 default: names = RptTours(); key = (t, tour) => tour; break;
             }
             return tickets.GroupBy(x => key(x.t, x.tourId)).Select(g =>
@@ -812,12 +812,12 @@ namespace BelteTix.WebApiClient
             var tours = RptTours();
             var regions = RptNames<SubRegion>(r => r.RecId, r => r.Remark ?? r.Code);
             var sold = RptTickets(begin, end, tourId, 0, 0, 0).GroupBy(x => (x.tourId, x.date?.Date)).ToDictionary(g => g.Key, g => g.Sum(x => RptPax(x.t)));
-            return All<TourDateLimit>().Where(l => In(l.TourDate, begin, end) && (tourId <= 0 || l.TourId == tourId))
-                .OrderBy(l => l.TourDate).ThenBy(l => RptName(tours, l.TourId))
+            return All<TourDateLimit>().Where(l => l.TourDate.HasValue && In(l.TourDate.Value, begin, end) && (tourId <= 0 || l.TourId == tourId))
+                .OrderBy(l => l.TourDate).ThenBy(l => RptName(tours, l.TourId ?? 0))
                 .Select(l =>
                 {
-                    int pax = sold.TryGetValue((l.TourId, l.TourDate.Date), out var p) ? p : 0;
-                    return new TourLimitRow { TourName = RptName(tours, l.TourId), TourDate = l.TourDate, SubRegion = RptName(regions, l.SubRegionId), Limit = l.Limit, Sold = pax, Remaining = l.Limit - pax };
+                    int pax = sold.TryGetValue((l.TourId ?? 0, l.TourDate.Value.Date), out var p) ? p : 0;
+                    return new TourLimitRow { TourName = RptName(tours, l.TourId ?? 0), TourDate = l.TourDate.Value, SubRegion = RptName(regions, l.SubRegionId ?? 0), Limit = l.Limit, Sold = pax, Remaining = l.Limit - pax };
                 }).ToList();
         }
 
@@ -870,7 +870,7 @@ namespace BelteTix.WebApiClient
                     int capacity = vehicle?.Capacity ?? 0;
                     return new VehicleOccupancyRow
                     {
-                        Date = v.BeginDate, Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
+                        Date = v.BeginDate.GetValueOrDefault(), Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
                         Capacity = capacity, Pax = pax, Empty = capacity - pax, Occupancy = RptPercent(pax, capacity),
                     };
                 }).ToList();
@@ -926,7 +926,7 @@ namespace BelteTix.WebApiClient
             return All<TourVehicle>().Where(v => In(v.BeginDate, begin, end))
                 .Select(v => new UetdsControlRow
                 {
-                    TourVehicleId = v.RecId, BeginDate = v.BeginDate, Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
+                    TourVehicleId = v.RecId, BeginDate = v.BeginDate.GetValueOrDefault(), Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
                     Plate = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var y) ? y.Plate : "", Driver = RptName(drivers, v.DriverId), GuideName = RptName(guides, v.GuideId),
                     Pax = (v.Adult ?? 0) + (v.Child ?? 0) + (v.Baby ?? 0), Notified = v.UETDSActive, DontSend = v.UETDSDontSend == true,
                     State = v.UETDSActive ? "Bildirildi" : v.UETDSDontSend == true ? "Gönderilmeyecek" : "Bekliyor",

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Settings;
+using BelteTix.VehicleOperation;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -42,7 +43,6 @@ namespace BelteTix.Tests
         public void A_flight_contract_keeps_its_dates_prices_flight_and_currency()
         {
             TestSession.Start();
-            int authority = TestSession.Grant("FlightContracts");
             var flight = new Flight { FlightCode = "XQ 140" };
             flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
             BelteTixMain.FlightList = new List<Flight> { flight };
@@ -59,7 +59,6 @@ namespace BelteTix.Tests
                     TestSession.Find<CalcEdit>(f, "CapacityEdit").EditValue = 40;
                     TestSession.Find<CalcEdit>(f, "AdultPriceEdit").EditValue = 120.5;
                     TestSession.Find<LookUpEdit>(f, "CurrencyIdEdit").EditValue = 2;
-                    TestSession.Find<LookUpEdit>(f, "AuthorityEdit").EditValue = authority;
                 }));
                 Assert.Empty(shown);
                 var contract = BelteTixMain.rClient.GetFlightContractList().Single();
@@ -98,8 +97,9 @@ namespace BelteTix.Tests
         public void The_vehicle_list_shows_the_stored_vehicles_deletes_one_and_reads_them_again_for_the_vehicle_card()
         {
             TestSession.Start();
-            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 01" });
-            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 02" });
+            int authority = TestSession.Grant("Vehicles");
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 01", Authority = authority });
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Plate = "07 ABC 02", Authority = authority });
             using (var list = new VehicleList())
             {
                 list.Show();
@@ -130,6 +130,25 @@ namespace BelteTix.Tests
                 Assert.Equal(1, charters.gridView1.RowCount);
                 Assert.Equal("XC 900", charters.FocusedRow.FlightCode);
                 Assert.Equal(new[] { "PC 100", "XC 900" }, BelteTixMain.FlightList.Select(f => f.FlightCode).OrderBy(c => c));
+            }
+        }
+
+        [Fact]
+        public void The_rents_are_read_again_after_an_invoice_with_the_focus_kept_on_the_same_rent()
+        {
+            TestSession.Start();
+            var first = new VehicleRentControls { VehicleId = 1, InvoiceNo = "A-1", Amount = 500 };
+            first.RecId = BelteTixMain.rClient.UpdateVehicleRentControl(first).RecId;
+            var second = new VehicleRentControls { VehicleId = 1, InvoiceNo = "A-2", Amount = 700 };
+            second.RecId = BelteTixMain.rClient.UpdateVehicleRentControl(second).RecId;
+            using (var list = new VehicleRentControl())
+            {
+                list.Show();
+                list.gridView1.FocusedRowHandle = 1;
+                second.Amount = 650;
+                BelteTixMain.rClient.UpdateVehicleRentControl(second);
+                list.RefReshSelectedRow();
+                Assert.Equal(("A-2", 650.0), (list.FocusedRow.InvoiceNo, list.FocusedRow.Amount));
             }
         }
     }

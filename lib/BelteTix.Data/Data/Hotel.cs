@@ -39,6 +39,7 @@ namespace BelteTix.Data
         public Region Region1 { get => region1_; set => Set(ref region1_, value); }
         public int RegionId { get => regionId_; set => Set(ref regionId_, value); }
         public List<SINHotelBillingInformation> SINHotelBillingInformations { get => sINHotelBillingInformations_; set => Set(ref sINHotelBillingInformations_, value); }
+        public HotelCategory HotelCategory { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<SINHotelCondition> SINHotelConditions { get => sINHotelConditions_; set => Set(ref sINHotelConditions_, value); }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
@@ -136,5 +137,6 @@ namespace BelteTix.Data
         private string managerrandevu_;
         private string operatorHotelId_;
         private string taxNo_;
-    }
+        public int? SubRegionId1 { get; set; }
+}
 }
