@@ -597,6 +597,8 @@ namespace BelteTix
             this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "Code2", true));
             this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "Code3", true));
             this.hotelSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "HotelId", true));
+            this.beginDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "BeginDate", true));
+            this.endDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource1, "EndDate", true));
             this.hotelSearchLookUpEdit.Properties.DataSource = this.hotelBindingSource;
             this.hotelSearchLookUpEdit.Properties.ValueMember = "RecId";
             this.hotelSearchLookUpEdit.Properties.DisplayMember = "HotelName";

@@ -136,5 +136,62 @@ namespace BelteTix.Tests
                 Assert.Equal(0, BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single().OnlineStatus);
             }
         }
+
+        /// <summary>Clicks New on the list and fills the edit screen it opens (a dialog) as a user does: the
+        /// hotel, the dates and a board; then saves, confirming.</summary>
+        static List<string> NewStopSale(ResStopSaleList list, int hotelId, DateTime begin, DateTime end, bool chooseBoard)
+        {
+            // the code captions of the stop-sale form, as MainForm_Load makes them for every coded form
+            foreach (var code in new[] { "Code1", "Code2", "Code3" })
+                if (!BelteTixMain.codeCaptionList.Any(c => c.TableName == "StopSale" && c.CodeName == code))
+                    BelteTixMain.codeCaptionList.Add(new CodeCaption { TableName = "StopSale", CodeName = code, Caption = code, CodeDefaults = new List<CodeDefault>() });
+            return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem1").PerformClick(), dialog =>
+            {
+                var edit = (ResStopSaleEdit)dialog;
+                Field<SearchLookUpEdit>(edit, "hotelSearchLookUpEdit").EditValue = hotelId;
+                Field<DateEdit>(edit, "beginDateEdit").EditValue = begin;
+                Field<DateEdit>(edit, "endDateEdit").EditValue = end;
+                if (chooseBoard) Field<List<OperatorView>>(edit, "boardView").First().Check = true;
+                edit.ValidateChildren(ValidationConstraints.None); // the entries reach the record as the user leaves each field
+                Field<BarButtonItem>(edit, "barButtonItem1").PerformClick();
+                if (!edit.IsDisposed) edit.Close();
+            });
+        }
+
+        [Fact]
+        public void A_stop_sale_entered_on_the_edit_screen_is_stored_and_listed()
+        {
+            TestSession.Start();
+            TestSession.Grant("StopSale");
+            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" } };
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
+            using (var list = Open())
+            {
+                var shown = NewStopSale(list, 7, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true);
+
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+                var stored = BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single();
+                Assert.Equal(new DateTime(2031, 6, 1), stored.BeginDate);
+                Assert.Equal(new DateTime(2031, 6, 10), stored.EndDate);
+                Assert.Equal(new[] { 2 }, BelteTixMain.rClient.GetStopSale(stored.RecId).StopSaleBoards.Select(b => b.BoardId).ToArray());
+                Assert.Equal(1, Field<GridView>(list, "gridView1").RowCount);
+            }
+        }
+
+        [Fact]
+        public void A_stop_sale_without_a_board_is_not_saved()
+        {
+            TestSession.Start();
+            TestSession.Grant("StopSale");
+            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" } };
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
+            using (var list = Open())
+            {
+                var shown = NewStopSale(list, 7, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), false);
+
+                Assert.Equal("Pansiyon seçiniz", shown.First()); // then the screen, closed, asks to leave the changes
+                Assert.Empty(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest()));
+            }
+        }
     }
 }
