@@ -59,7 +59,7 @@ namespace BelteTix.Reports
                 // Room type and board captions. FirstOrDefault leaves the cell empty when nothing
                 // is selected.
                 range.Value2 = this.hotel.HotelRoomTypes.Where(this.IsSelectedRoomType).Select(GetRoomTypeName).FirstOrDefault<string>();
-                left.Value2 = this.BelteTixMain.BoardList.Where(this.IsSelectedBoard).Select(GetBoardName).FirstOrDefault<string>();
+                left.Value2 = BelteTixMain.BoardList.Where(this.IsSelectedBoard).Select(GetBoardName).FirstOrDefault<string>();
                 range = worksheet.Cells[num4, 1];
                 left = worksheet.Cells[num4, num2];
                 range2 = worksheet.Range[range, left];
@@ -226,7 +226,7 @@ namespace BelteTix.Reports
                                 }
                                 else
                                 {
-                                    PacketAccAdultPrice packetAccAdultPrice = packet2.PacketAccAdultPrices.Where(this.IsAcceptedAdultPrice).FirstOrDefault<PacketAccAdultPrice>();
+                                    PacketAccAdultPrice packetAccAdultPrice = packet2.PacketAccAdultPrices.Where(this.IsMatchingBuyAdultPrice).FirstOrDefault<PacketAccAdultPrice>();
                                     if (packetAccAdultPrice != null)
                                     {
                                         // An adult price row with Adult 0 is a per-person price,
@@ -260,7 +260,7 @@ namespace BelteTix.Reports
                     range2.Interior.Color = Color.Gainsboro;
                 }
                 // Sale counterpart of the contract net block. It uses the same formula on
-                // ContractSalePrices and the IsAcceptedSaleAdultPrice filter.
+                // ContractSalePrices and the IsMatchingSaleAdultPrice filter.
                 if (this.filters.SelectedBuySale != 0)
                 {
                     num4++;
@@ -341,7 +341,7 @@ namespace BelteTix.Reports
                                 }
                                 else
                                 {
-                                    PacketAccAdultPrice packetAccAdultPrice2 = packet4.PacketAccAdultPrices.Where(this.IsAcceptedSaleAdultPrice).FirstOrDefault<PacketAccAdultPrice>();
+                                    PacketAccAdultPrice packetAccAdultPrice2 = packet4.PacketAccAdultPrices.Where(this.IsMatchingSaleAdultPrice).FirstOrDefault<PacketAccAdultPrice>();
                                     if (packetAccAdultPrice2 != null)
                                     {
                                         if (packetAccAdultPrice2.Adult == 0)
@@ -598,11 +598,11 @@ namespace BelteTix.Reports
                 application.Visible = true;
                 // Releases the references held by this process so that Excel can close later on
                 // its own. The Excel window stays open because it is visible.
-                Marshal.ReleaseComObject(worksheet);
-                Marshal.ReleaseComObject(worksheets);
-                Marshal.ReleaseComObject(workbooks);
-                Marshal.ReleaseComObject(workbook);
-                Marshal.ReleaseComObject(application);
+                if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
+                if (Marshal.IsComObject(worksheets)) Marshal.ReleaseComObject(worksheets);
+                if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+                if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
+                if (Marshal.IsComObject(application)) Marshal.ReleaseComObject(application);
                 worksheet = null;
                 worksheets = null;
                 workbooks = null;
@@ -617,16 +617,16 @@ namespace BelteTix.Reports
                 GC.GetTotalMemory(true);
                 // The wait form is closed on both the normal and the error path, so it never stays
                 // open after the export.
-                if (this.BelteTixMain.Splash.IsSplashFormVisible)
+                if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
-                    this.BelteTixMain.Splash.CloseWaitForm();
+                    BelteTixMain.Splash.CloseWaitForm();
                 }
             }
             catch (Exception ex)
             {
-                if (this.BelteTixMain.Splash.IsSplashFormVisible)
+                if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
-                    this.BelteTixMain.Splash.CloseWaitForm();
+                    BelteTixMain.Splash.CloseWaitForm();
                 }
                 // Any failure, including Excel not being installed, is shown as a message and not
                 // rethrown.

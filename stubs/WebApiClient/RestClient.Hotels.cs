@@ -322,13 +322,7 @@ namespace BelteTix.WebApiClient
             return rows;
         }
         /// <summary>The contract's rooms' quotas, sold rooms and reservations for the filter's dates.</summary>
-        public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f)
-        {
-            var data = new ContractAnalyseData();
-            Set(data, "ContractQuotas", Rows<ContractQuota>(Opt("ContractId", N(f, "ContractId"))).Select(q => Copy<ContractAnalyseQuota>(q)).ToList());
-            Set(data, "ContractReservations", Rows<ReservationDetail>(Opt("BuyInvContractId", N(f, "ContractId")), Period("CheckinDate", "CheckOutDate", D(f, "BeginDate"), D(f, "EndDate"))).Select(r => Copy<ContractAnalyseReservation>(r)).ToList());
-            return data;
-        }
+        public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f) => ContractAnalyse(f);
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
         /// <summary>The contract's stored room prices of the request's room type whose period meets the request's dates, by period start.</summary>
         public List<ContractRoomPrice> GetContractBasePrices(ContractPriceRequest r) => Rows<ContractRoomType>(Eq("ContractId", r.ContractId), Opt("HotelRoomTypeId", r.HotelRoomTypeId))

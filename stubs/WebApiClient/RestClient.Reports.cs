@@ -59,7 +59,24 @@ namespace BelteTix.WebApiClient
             }
             return rows;
         }
-            /// <summary>A ticket as the tour sales lists show it: its counts and prices with the names of its tour
+            /// <summary>The contract analysis of the hotel's room over the filter's days: per day the rooms of the
+        /// contract quotas and the rooms sold, and the days the hotel's stop sales close.</summary>
+        ContractAnalyseData ContractAnalyse(ContractAnalyseDataFilter f)
+        {
+            var days = QuotaDays(f.BeginDate, f.EndDate, 0, f.HotelId, f.RoomTypeId);
+            var rooms = f.RoomTypeId > 0 ? new List<int> { f.RoomTypeId } : null;
+            var stops = StopSalesFor(f.HotelId, f.BeginDate, f.EndDate, 0, rooms, null, 0)
+                .SelectMany(s => Enumerable.Range(0, (f.EndDate.Date - f.BeginDate.Date).Days + 1).Select(n => f.BeginDate.Date.AddDays(n)).Where(d => In(d, s.BeginDate, s.EndDate)))
+                .Distinct().Select(d => new StopSaleByDate { Date = d, HotelId = f.HotelId.ToString(), RoomTypeId = f.RoomTypeId }).ToList();
+            return new ContractAnalyseData
+            {
+                QuotaList = days.GroupBy(x => x.date).Select(g => new ContractAnalyseQuota { Date = g.Key, QuotaDate = g.Key, QuotaRoom = g.Sum(x => x.quota) }).ToList(),
+                SoldList = days.GroupBy(x => x.date).Select(g => new ContractAnalyseSold { Date = g.Key, Std = g.Key, StayDate = g.Key, SoldRoom = g.Sum(x => x.sold) }).ToList(),
+                Stops = stops, FreeStops = new List<StopSaleByDate>(), Reservations = new List<ContractAnalyseReservation>(),
+            };
+        }
+
+        /// <summary>A ticket as the tour sales lists show it: its counts and prices with the names of its tour
         /// and sub-region (from its tour date), guide, operator and currency, and its commission rows summed.</summary>
         TourGuideSell SellRow(Ticket t)
         {

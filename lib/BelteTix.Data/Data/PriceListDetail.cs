@@ -9,7 +9,7 @@ namespace BelteTix.Data
         public decimal BasicPrice { get; set; }
         public int BoardCostId { get; set; }
         public string BuySale { get; set; }
-        public decimal CalculatedAmount { get; set; }
+        public double? CalculatedAmount { get; set; }
         public int ContractId { get; set; }
         public int CurrencyId { get; set; }
         public DateTime Date { get; set; }
