@@ -13,6 +13,7 @@ namespace BelteTix.Data
         public State State { get; set; }
         public string Username { get; set; }
         public string Config { get; set; }
+        public int? ConfigType { get; set; }
         public IntegrationUser IntegrationUser { get; set; }
     }
 }

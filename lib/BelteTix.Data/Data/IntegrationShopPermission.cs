@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class IntegrationShopPermission : StateObject
     {
         public int RecId { get; set; }
-        public int ShopId { get; set; }
+        public int? ShopId { get; set; }
         public State State { get; set; }
         public int UserId { get; set; }
     }

@@ -5,7 +5,7 @@ namespace BelteTix.Data
     {
         public int RecId { get; set; }
         public State State { get; set; }
-        public int TourId { get; set; }
+        public int? TourId { get; set; }
         public int UserId { get; set; }
     }
 }

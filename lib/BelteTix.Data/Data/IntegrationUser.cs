@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public string FileUrl { get => fileUrl_; set => Set(ref fileUrl_, value); }
         public List<IntegrationHotelPermission> IntegrationHotelPermissions { get => integrationHotelPermissions_; set => Set(ref integrationHotelPermissions_, value); }
         public List<IntegrationOperatorPermission> IntegrationOperatorPermissions { get => integrationOperatorPermissions_; set => Set(ref integrationOperatorPermissions_, value); }
-        public IEnumerable<IntegrationServiceConfig> IntegrationServiceConfigs { get => integrationServiceConfigs_; set => Set(ref integrationServiceConfigs_, value); }
+        public List<IntegrationServiceConfig> IntegrationServiceConfigs { get => integrationServiceConfigs_; set => Set(ref integrationServiceConfigs_, value); }
         public List<IntegrationShopPermission> IntegrationShopPermissions { get => integrationShopPermissions_; set => Set(ref integrationShopPermissions_, value); }
         public List<IntegrationTourPermission> IntegrationTourPermissions { get => integrationTourPermissions_; set => Set(ref integrationTourPermissions_, value); }
         public int IntegrationType { get => integrationType_; set => Set(ref integrationType_, value); }
@@ -19,11 +19,11 @@ namespace BelteTix.Data
         public string UniqueId { get => uniqueId_; set => Set(ref uniqueId_, value); }
     
         private string fileUrl_;
-        private List<IntegrationHotelPermission> integrationHotelPermissions_;
-        private List<IntegrationOperatorPermission> integrationOperatorPermissions_;
-        private IEnumerable<IntegrationServiceConfig> integrationServiceConfigs_;
-        private List<IntegrationShopPermission> integrationShopPermissions_;
-        private List<IntegrationTourPermission> integrationTourPermissions_;
+        private List<IntegrationHotelPermission> integrationHotelPermissions_ = new List<IntegrationHotelPermission>();
+        private List<IntegrationOperatorPermission> integrationOperatorPermissions_ = new List<IntegrationOperatorPermission>();
+        private List<IntegrationServiceConfig> integrationServiceConfigs_ = new List<IntegrationServiceConfig>();
+        private List<IntegrationShopPermission> integrationShopPermissions_ = new List<IntegrationShopPermission>();
+        private List<IntegrationTourPermission> integrationTourPermissions_ = new List<IntegrationTourPermission>();
         private int integrationType_;
         private bool isActive_;
         private string name_;

@@ -66,4 +66,17 @@ namespace BelteTix.Data
         public string RemarkType { get; set; }
         public string Remark { get; set; }
     }
+
+    /// <summary>The customer system an integration service config talks to (IntegrationServiceConfig.Config holds its name).</summary>
+    public enum CustomerIntegrationType
+    {
+        Default = 0,
+        Ati = 1,
+        Dilekun = 2,
+        Nebim = 3,
+        Opak2000 = 4,
+        Omsan = 5,
+        LogSoft = 6,
+        SentAzure = 7,
+    }
 }
