@@ -46,8 +46,10 @@ namespace BelteTix.WebApiClient
                 Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
             return Ok();
         }
-        /// <summary>Marks deleted the ticket that the web source (its record id and operator code) sent.</summary>
-        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode), t => t.Deleted = 1);
+        /// <summary>Cancels the ticket that the web source (its record id and operator code) sent, as the
+        /// ticket screen's full cancel does: its whole pax counts as cancelled.</summary>
+        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode),
+            t => { t.CancelAdult = t.Adult ?? 0; t.CancelChild = t.Child ?? 0; t.CancelBaby = t.Baby; });
         /// <summary>Marks the tour charge necessary (or not) on the tickets of its tour that do not carry it yet.</summary>
         public returnMessage ChangeChargeNecessary(TourCharge editedTourCharge) => Put(editedTourCharge);
         /// <summary>Copies one tour's hotel pick-up times onto another tour.</summary>
@@ -217,7 +219,14 @@ namespace BelteTix.WebApiClient
         public void UpdateGroupCardAsync(GroupCard oGroupCard, Action<returnMessage> callback) => Async(() => UpdateGroupCard(oGroupCard), callback);
         public returnMessage UpdateGuideInfo(GuideInfo item) => Put(item);
         public returnMessage UpdateGuideInfoTime(GuideInfoTime gf) => Put(gf);
-        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes) { foreach (var n in notes ?? new List<InfoNoteRequest>()) Edit<GuideInfo>(IdIs((long)N(n, "RecId")), g => Set(g, "Note", V(n, "Note"))); return Ok(); }
+        /// <summary>Writes the note on the guide infos of each request's guide, hotel and arrival (transfer) day; ErrorType 1 when a request meets none.</summary>
+        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes)
+        {
+            foreach (var n in notes ?? new List<InfoNoteRequest>())
+                if (Edit<GuideInfo>(Eq("GuideId", n.GuideId), Eq("HotelId", n.HotelId), Dates("ArrivalDate", n.TransferDate, n.TransferDate), g => g.Note = n.Note).Count == 0)
+                    return Fail("Info kaydı bulunamadı", 1);
+            return Ok();
+        }
         public void UpdateShopCodes(int ticketId, string codeName, string value) => Edit<Ticket>(IdIs(ticketId), t => Set(t, codeName, value));
         public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("ControlStatus", status));
         public returnMessage UpdateShopInShop(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("InShop", status));

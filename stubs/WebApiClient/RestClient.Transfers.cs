@@ -103,7 +103,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
-        public List<TransferOperation> GetTransferOperationById(List<int> tourVehicleIds) => Rows<TransferInfo>(In("TourVehicleId", tourVehicleIds)).Select(t => Copy<TransferOperation>(t)).ToList();
+        /// <summary>The transfer rows of the ids (a reservation guest's TransferArrId / TransferDepId).</summary>
+        public List<TransferOperation> GetTransferOperationById(List<int> transferIds) => Rows<TransferInfo>(IdIn(transferIds)).Select(t => Copy<TransferOperation>(t)).ToList();
         /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
         public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
@@ -188,12 +189,19 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransferInfo(TransferInfo t) => Put(t);
         public returnMessage UpdateTransferInfoFlightDate(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("FlightDate", t.FlightDate), ("FlightId", t.FlightId));
         public returnMessage UpdateTransferInfoMeetingTime(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("MeetingTime", t.MeetingTime));
-        /// <summary>Sets the meeting time (a time of day) of the vehicle job's transfers, on each one's own day.</summary>
+        /// <summary>Sets the meeting time ("HH:mm") of the vehicle job's transfers (changeType 0), or moves it forward (1) or back (2) by the time; answers the new time.</summary>
         public returnMessage UpdateTransferMeetingTime(int tourVehicleId, string time, int changeType)
         {
             DateTime at;
             if (DateTime.TryParse(time, out at)) Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = at.ToString("HH:mm"));
             return Ok(tourVehicleId);
+            string last = time;
+                Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t =>
+                {
+                    DateTime old;
+                    var now = changeType == 0 || !DateTime.TryParse(t.MeetingTime, out old) ? at.TimeOfDay : changeType == 2 ? old.TimeOfDay - at.TimeOfDay : old.TimeOfDay + at.TimeOfDay;
+                    t.MeetingTime = last = DateTime.Today.Add(now).ToString("HH:mm");
+                });
         }
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
         public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferInfo>(IdIn(recIds), t => t.TransferRemark = remark); return Ok(); }

@@ -43,7 +43,7 @@ namespace BelteTix.Data
         public int BuyHotelExtraCurrency { get; set; }
         public int BuyHotelExtraCurrencyId { get; set; }
         public double? BuyHotelExtraPrice { get; set; }
-        public object? BuyHotelId { get; set; }
+        public int? BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int BuyInvoiceCurrency { get; set; }
         public double? BuyInvoiceDifference { get; set; }
@@ -53,7 +53,7 @@ namespace BelteTix.Data
         public string BuyPacketExtraCurrency { get; set; }
         public int BuyPacketExtraCurrencyId { get; set; }
         public decimal BuyPacketExtraPrice { get; set; }
-        public int? BuySaleDate { get; set; }
+        public DateTime? BuySaleDate { get; set; }
         public decimal CatalogAmount { get; set; }
         public DateTime? CheckinDate { get; set; }
         public DateTime? CheckOutDate { get; set; }
@@ -109,7 +109,7 @@ namespace BelteTix.Data
         public int? OperatorId { get; set; }
         public string OperatorRemark { get; set; }
         public DateTime OptionDate { get; set; }
-        public string PrevHtKonfirme { get; set; }
+        public byte PrevHtKonfirme { get; set; }
         public byte PrevOpKonfirme { get; set; }
         public int PriceId { get; set; }
         public string Pricing { get; set; }
@@ -152,7 +152,7 @@ namespace BelteTix.Data
         public int? SaleOperatorId { get; set; }
         public string SalePacketExtraCurrency { get; set; }
         public int SalePacketExtraCurrencyId { get; set; }
-        public decimal? SalePacketExtraPrice { get; set; }
+        public double? SalePacketExtraPrice { get; set; }
         public int? SaleTransferPrice { get; set; }
         public int ServiceType { get; set; }
         public string SourceStringId { get; set; }
