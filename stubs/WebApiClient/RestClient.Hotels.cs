@@ -347,8 +347,38 @@ namespace BelteTix.WebApiClient
                     }
             return rows;
         }
-        /// <summary>The contract's rooms' quotas, sold rooms and reservations for the filter's dates.</summary>
-        public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f) => ContractAnalyse(f);
+        /// <summary>The analysis of the filter's contract (the buy one unless only sale is asked) and room over its days: per day
+        /// the contract's quota of the room (QuotaList, its free rooms left to the screen) and the rooms sold (SoldList); the
+        /// reservations on the contract checking in (gross: sale amount, net: buy amount); the hotel's stop and free-sale days.</summary>
+        public ContractAnalyseData GetContractAnalyseData(ContractAnalyseDataFilter f)
+        {
+            var contract = ById<Contract>(f.SelectedBuySale == 1 ? f.SaleContractId : f.BuyContractId);
+            var data = new ContractAnalyseData { Stops = new List<StopSaleByDate>(), FreeStops = new List<StopSaleByDate>() };
+            if (contract == null)
+            {
+                data.ErrorMessage = "Kontrat bulunamadı";
+                data.QuotaList = new List<ContractAnalyseQuota>(); data.SoldList = new List<ContractAnalyseSold>(); data.Reservations = new List<ContractAnalyseReservation>();
+                return data;
+            }
+            var quotas = Rows<ContractQuota>(Eq("ContractId", contract.RecId)).Where(q => QuotaHasRoom(q, f.RoomTypeId)).ToList();
+            var quotaList = new List<ContractAnalyseQuota>();
+            var soldList = new List<ContractAnalyseSold>();
+            for (var day = f.BeginDate.Date; day <= f.EndDate.Date; day = day.AddDays(1))
+            {
+                var d = day;
+                quotaList.Add(new ContractAnalyseQuota { Date = d, QuotaDate = d, QuotaRoom = quotas.Where(q => In(d, q.BeginDate, q.EndDate)).Sum(q => q.Quota ?? 0) });
+                soldList.Add(new ContractAnalyseSold { Date = d, Std = d, StayDate = d, SoldRoom = (int)RoomsSold(contract.HotelId ?? 0, f.RoomTypeId, d, 0) });
+                foreach (var stop in StopSalesFor(contract.HotelId ?? 0, d, d, 0, f.RoomTypeId > 0 ? new List<int> { f.RoomTypeId } : null, null, 0))
+                    data.Stops.Add(new StopSaleByDate { Date = d, BeginDate = stop.BeginDate ?? d, EndDate = stop.EndDate ?? d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+                if (Any<StopSaleSalableRoom>(Eq("HotelId", contract.HotelId ?? 0), Opt("RoomTypeId", f.RoomTypeId), Dates("SoldDate", d, d), Where<StopSaleSalableRoom>(x => x.FreeSale)))
+                    data.FreeStops.Add(new StopSaleByDate { Date = d, BeginDate = d, EndDate = d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+            }
+            data.QuotaList = quotaList;
+            data.SoldList = soldList;
+            data.Reservations = Rows<ReservationDetail>(Eq(contract.BuySale == 1 ? "SaleContractId" : "ContractId", contract.RecId), Opt("RoomTypeId", f.RoomTypeId), Dates("CheckinDate", f.BeginDate, f.EndDate), Not(Eq("Status", ResCancelled)))
+                .Select(r => new ContractAnalyseReservation { CheckIn = r.CheckinDate ?? f.BeginDate, GrossTotal = r.Amount ?? 0, NetTotal = r.BuyAmount ?? 0 }).ToList();
+            return data;
+        }
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
