@@ -106,7 +106,25 @@ namespace BelteTix.WebApiClient
         public returnMessage GetHotelPickUpTimeString(int tourVehicleId) => Ok(tourVehicleId, string.Join(", ", Rows<TourVehicleTicket>(Eq("TourVehicle", tourVehicleId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null)
             .Select(t => (ById<Hotel>(t.Hotel ?? 0)?.HotelName ?? "") + " " + t.PickUpTime.ToString("HH:mm")).Distinct()));
         public HotelTime GetHotelTime(int tourId, int hotelId) => Row<HotelTime>(Eq("TourId", tourId), Eq("HotelId", hotelId));
-        public List<InfoObject> GetInfoObjectList(DateTime begin, DateTime end, List<int> operators, bool onlyOpen) => Rows<GuideInfo>(Dates("InfoDate", begin, end), In("OperatorId", operators)).Select(g => Copy<InfoObject>(g)).ToList();
+        /// <summary>The hotel arrivals of the dates: the reservation lines checking in then, of the operators (all when none;
+        /// cancelled lines only with all), each with its pax, the guide whose hotels hold the hotel on that day and the stored
+        /// info's date and selected guide.</summary>
+        public List<InfoObject> GetInfoObjectList(DateTime begin, DateTime end, List<int> operators, bool all)
+        {
+            var guides = All<Guide>();
+            var infos = All<GuideInfo>();
+            return Rows<ReservationDetail>(Dates("CheckinDate", begin, end), DetailOperatorIn(operators), all ? (Cond)(r => true) : Not(Eq("Status", ResCancelled))).Select(d =>
+            {
+                var day = (d.CheckinDate ?? begin).Date;
+                var guide = guides.FirstOrDefault(g => (g.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Any(h => h.HotelId == d.HotelId && h.BeginDate.Date <= day && day <= h.EndDate.Date));
+                var info = infos.FirstOrDefault(i => i.HotelId == d.HotelId && i.ArrivalDate.Date == day && i.GuideId == (guide?.RecId ?? 0));
+                return new InfoObject
+                {
+                    HotelId = d.HotelId, GuideId = guide?.RecId ?? 0, SrcTransferDate = day, InfoDate = info?.InfoDate ?? day, SelectedGuide = info?.SelectedGuide,
+                    Adult = d.Adult ?? 0, Child = d.Child ?? 0, Baby = d.Baby ?? 0, Pax = (d.Adult ?? 0) + (d.Child ?? 0) + (d.Baby ?? 0)
+                };
+            }).ToList();
+        }
         public List<TourDateLimit> GetLimitList(int tourId) => Rows<TourDateLimit>(Eq("TourId", tourId));
         /// <summary>The first (0) or last (1) tour date of the tickets that carry the tour charge.</summary>
         public DateTime GetMaxTicketForTCharge(int which, int tourChargeId) => TicketDateEdge(which, Rows<TicketCharge>(Eq("TourChargeId", tourChargeId)).Select(c => N(c, "TicketId")));

@@ -12,7 +12,7 @@ namespace BelteTix.Data
         public int InfoType { get; set; }
         public int Pax { get; set; }
         public int RecId { get; set; }
-        public int SelectedGuide { get; set; }
+        public int? SelectedGuide { get; set; }
         public State State { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public int? HotelId { get; set; }
         public int GuideId { get; set; }
         public DateTime InfoDate { get; set; }
-        public string SelectedGuide { get; set; }
+        public int? SelectedGuide { get; set; }
         public DateTime SrcTransferDate { get; set; }
         public int Adult { get; set; }
         public int Baby { get; set; }

@@ -21,7 +21,7 @@ namespace BelteTix.Samo.Data
         public int Pax { get; set; }
         public int? RecId { get; set; }
         public string Remark { get; set; }
-        public int SelectedGuide { get; set; }
+        public int? SelectedGuide { get; set; }
         public BelteTix.Data.Service Service { get; set; }
         public string SubCompanyName { get; set; }
         public DateTime trgTime { get; set; }
