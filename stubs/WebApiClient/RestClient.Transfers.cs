@@ -66,8 +66,10 @@ namespace BelteTix.WebApiClient
         public List<OnlyTransferInfo> GetOnlyTransfers(GetOnlyTransfersRequest r) => Rows<OnlyTransfer>(In("OperatorId", r.operatorIdList), !string.IsNullOrEmpty(r.voucherNo) ? Eq("Voucher", r.voucherNo) : x => true,
             Dates("BeginDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("EndDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(t => Copy<OnlyTransferInfo>(t)).ToList();
         public OnlyTransfer GetOnlyTransferService1(int recId) => ById<OnlyTransfer>(recId);
-        /// <summary>The vehicle jobs of the dates (a job id asks for that one); type 0 all, else that service type.</summary>
-        public List<TourVehicle> GetOperationVehicle(int recId, DateTime begin, DateTime end, byte type) => Rows<TourVehicle>(Opt("RecId", recId), VehicleOn(0, 0, begin, end), Opt("ServiceType", type));
+        /// <summary>The vehicle jobs of the dates (a job id asks for that one) of the kind the operation screens' type list
+        /// offers: 0 tours (cost type 0), 1 transfers (cost type 1), any other value all.</summary>
+        public List<TourVehicle> GetOperationVehicle(int recId, DateTime begin, DateTime end, byte type) => Rows<TourVehicle>(Opt("RecId", recId), VehicleOn(0, 0, begin, end),
+            Where<TourVehicle>(v => type > 1 || (v.CostType ?? 0) == type));
         /// <summary>The people of the vehicle job's transfer rows counted per operator (children all counted as paid).</summary>
         public List<OperationOperators> GetOperatorCountsByTVehicle(int tourVehicleId, int tourType)
             => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId).Select(g => new OperationOperators
@@ -128,7 +130,12 @@ namespace BelteTix.WebApiClient
                 VehicleOn(0, f.RegionId, Day(f.BeginDate), Day(f.EndDate))).Select(v => v.RecId).ToList();
             return Rows<TourVehicleCost>(Where<TourVehicleCost>(c => jobs.Contains(c.TourVehicleId))).Select(c => Copy<VehicleCostReport>(c)).ToList();
         }
-        public List<TourVehicle> GetVehicleForGuideOperation(GuideOperationFilter f) => Rows<TourVehicle>(VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate)), In("GuideId", f.Guides));
+        /// <summary>The vehicle jobs of the days that a guide of the list leads (as guide or tour guide; all when none), of the
+        /// tours (all when none) and of the kind: 0 tours (cost type 0), 1 transfers (cost type 1), else all.</summary>
+        public List<TourVehicle> GetVehicleForGuideOperation(GuideOperationFilter f) => Rows<TourVehicle>(VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate)),
+            Where<TourVehicle>(v => f.Guides == null || f.Guides.Count == 0 || f.Guides.Contains(v.GuideId ?? 0) || f.Guides.Contains(v.TourGuideId ?? 0)),
+            Where<TourVehicle>(v => f.Tours == null || f.Tours.Count == 0 || f.Tours.Contains((int)(ById<TourDate>(v.TourDateId ?? 0)?.TourId ?? 0))),
+            Where<TourVehicle>(v => f.Type > 1 || (v.CostType ?? 0) == f.Type));
         public List<VehicleKilometer> GetVehicleKilometer(int vehicleId) => Rows<VehicleKilometer>(Eq("VehicleId", vehicleId));
         public List<Vehicle> GetVehiclelist() => All<Vehicle>();
         public List<VehicleType> GetVehicleTypelist() => All<VehicleType>();

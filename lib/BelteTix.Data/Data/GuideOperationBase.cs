@@ -5,11 +5,11 @@ namespace BelteTix.Data
     public class GuideOperationBase
     {
         public int GuideId { get; set; }
-        public DateTime MeetingTime { get; set; }
+        public DateTime? MeetingTime { get; set; }
         public string Route { get; set; }
-        public DateTime TourDate { get; set; }
-        public TourType TourType { get; set; }
+        public DateTime? TourDate { get; set; }
+        public string TourType { get; set; }
         public int TVRecId { get; set; }
-        public int Type { get; set; }
+        public string Type { get; set; }
     }
 }

@@ -7,8 +7,8 @@ namespace BelteTix.Data
     {
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }
-        public List<int> Guides { get; set; }
-        public List<Tour> Tours { get; set; }
+        public List<int> Guides { get; set; } = new List<int>();
+        public List<int> Tours { get; set; } = new List<int>();
         public byte Type { get; set; }
     }
 }

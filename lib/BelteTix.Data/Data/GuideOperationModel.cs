@@ -6,30 +6,30 @@ namespace BelteTix.Data
     {
         public int ColorNumber { get; set; }
         public int GuideId { get; set; }
-        public DateTime RecentMeetingTime { get; set; }
+        public DateTime? RecentMeetingTime { get; set; }
         public string RecentRoute { get; set; }
-        public DateTime RecentTourDate { get; set; }
-        public int RecentTourType { get; set; }
+        public DateTime? RecentTourDate { get; set; }
+        public string RecentTourType { get; set; }
         public int RecentTVRecId { get; set; }
-        public int RecentType { get; set; }
+        public string RecentType { get; set; }
         public int RowId { get; set; }
-        public DateTime Prv1MeetingTime { get; set; }
+        public DateTime? Prv1MeetingTime { get; set; }
         public string Prv1Route { get; set; }
-        public DateTime Prv1TourDate { get; set; }
-        public TourType Prv1TourType { get; set; }
+        public DateTime? Prv1TourDate { get; set; }
+        public string Prv1TourType { get; set; }
         public int Prv1TVRecId { get; set; }
-        public int Prv1Type { get; set; }
-        public DateTime Prv2MeetingTime { get; set; }
+        public string Prv1Type { get; set; }
+        public DateTime? Prv2MeetingTime { get; set; }
         public string Prv2Route { get; set; }
-        public DateTime Prv2TourDate { get; set; }
-        public TourType Prv2TourType { get; set; }
+        public DateTime? Prv2TourDate { get; set; }
+        public string Prv2TourType { get; set; }
         public int Prv2TVRecId { get; set; }
-        public int Prv2Type { get; set; }
-        public DateTime Prv3MeetingTime { get; set; }
+        public string Prv2Type { get; set; }
+        public DateTime? Prv3MeetingTime { get; set; }
         public string Prv3Route { get; set; }
-        public DateTime Prv3TourDate { get; set; }
-        public TourType Prv3TourType { get; set; }
+        public DateTime? Prv3TourDate { get; set; }
+        public string Prv3TourType { get; set; }
         public int Prv3TVRecId { get; set; }
-        public int Prv3Type { get; set; }
+        public string Prv3Type { get; set; }
     }
 }
