@@ -40,10 +40,18 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>The ticket with its extra points: the tour's extra prices for its tour date and pax.</summary>
         public Ticket CalculateTicketExtra(Ticket oTicket) => TicketExtra(oTicket);
+        /// <summary>Cancels the supplier invoices: each is marked deleted and its charge's invoiced amounts follow.</summary>
         public returnMessage CancelInvoiceGroup(List<SupplierInvoice> oinvoicelist)
         {
-            foreach (var inv in oinvoicelist ?? new List<SupplierInvoice>())
-                Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
+            var ids = (oinvoicelist ?? new List<SupplierInvoice>()).Select(i => i.RecId).ToList();
+            foreach (var charge in All<TicketCharge>().Where(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => ids.Contains(i.RecId))).ToList())
+            {
+                charge.SupplierInvoices.Where(i => ids.Contains(i.RecId)).ToList().ForEach(i => i.Deleted = 1);
+                var live = charge.SupplierInvoices.Where(i => i.Deleted == 0).ToList();
+                charge.InvoiceAmount = live.Sum(i => i.Amount ?? 0);
+                charge.LocalInvoiceAmount = live.Sum(i => i.LocalAmount ?? 0);
+                Put(charge);
+            }
             return Ok();
         }
         /// <summary>Cancels the ticket that the web source (its record id and operator code) sent, as the
@@ -82,15 +90,17 @@ namespace BelteTix.WebApiClient
         public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => Rows<Ticket>(Eq("Serial", S(oTicket, "Serial")), Eq("TicketNo", N(oTicket, "TicketNo")), Eq("Cancel", 0)).Select(t => S(t, "TicketNo")).ToList();
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
         public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
-        /// <summary>The invoices of the ticket charge (an invoice row carries its charge).</summary>
-        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => i.TicketCharge?.RecId == chargeId));
+        /// <summary>The supplier account rows of the ticket charge: one per invoice, or one without an invoice.</summary>
+        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<TicketCharge>(IdIs(chargeId)).SelectMany(ChargeRows).ToList();
         public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));
         public List<CommFilterPacket> GetCommFilterPacketList() => All<CommFilterPacket>();
         public Commission GetCommission(int recId) => ById<Commission>(recId);
         public List<Commission> GetCommissionlist() => All<Commission>();
         /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
         public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
-        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => ticketChargeIds != null && ticketChargeIds.Contains(i.TicketCharge?.RecId ?? 0))).Select(i => Hold(i.TicketCharge.RecId, "Faturalanmış masraf")).ToList();
+        /// <summary>The charges of the list that supplier invoices (not deleted) hold.</summary>
+        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<TicketCharge>(IdIn(ticketChargeIds))
+            .Where(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => i.Deleted == 0)).Select(c => Hold(c.RecId, "Faturalanmış masraf")).ToList();
         public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => N(c, "Amount") > 0))).Select(s => S(s, "ShopName")).ToList();
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
         public List<GroupCard> GetGroupCardlist() => All<GroupCard>();
@@ -262,7 +272,14 @@ namespace BelteTix.WebApiClient
             return IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ticket);
         }
         public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
-        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
+        /// <summary>Stores the charge with its supplier invoices (the ticket it carries is its own record and stays as stored).</summary>
+        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName)
+        {
+            var ticket = charge.Ticket;
+            charge.Ticket = null;
+            try { return Put(charge); }
+            finally { charge.Ticket = ticket; }
+        }
         public returnMessage UpdateTicketCommission(TicketCommission c) => Put(c);
         public returnMessage UpdateTicketOwner(TicketOwner owner, string formName) => Put(owner);
         public returnMessage UpdateTicketShopCustomer(TicketShopCustomer c) => Put(c);
@@ -304,7 +321,7 @@ namespace BelteTix.WebApiClient
         public List<CommissionTotal> GetCommTotalForTourCalc(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int fiyatGrubuId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string makbuzNoBegin, string makbuzNoEnd, DateTime makbuzTarihBegin, DateTime makbuzTarihEnd, int accType)
             => CommissionTotals(TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId));
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
-            => Async(() => Rows<ChargeInvoice>(Opt("SupplierId", supplierId), Opt("ServiceId", serviceId), Dates("InvoiceDate", invoiceDate1, invoiceDate2), Dates("TourDate", tourDate1, tourDate2), Like("InvoiceNo", invoiceNo), Opt("TourId", tourId)), callback);
+            => Async(() => FilteredChargeRows(supplierId, serviceId, invoiceDate1, invoiceDate2, serviceDate1, serviceDate2, tourDate1, tourDate2, invoiceNo, tourId, regionId, invoiced, control, aa), callback);
         public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).Select(t => Copy<GuideFlyRep>(t)).ToList();
         public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)

@@ -4,9 +4,11 @@ namespace BelteTix.Data
 {
     public class SupplierInvoice : StateObject
     {
+        public int RecId { get; set; }
+        public int TicketChargeId { get; set; }
         public int Deleted { get; set; }
         public State State { get; set; }
-        public int? Amount { get; set; }
+        public decimal? Amount { get; set; }
         public int? Control { get; set; }
         public DateTime? ControlDate { get; set; }
         public int CurrencyId { get; set; }

@@ -7,7 +7,7 @@ namespace BelteTix.Data
     public class TicketCharge : StateObject
     {
         public int Adult { get; set; }
-        public int? Amount { get; set; }
+        public decimal? Amount { get; set; }
         public int Approval { get; set; }
         public int Baby { get; set; }
         public int? ChargeType { get; set; }
@@ -16,9 +16,9 @@ namespace BelteTix.Data
         public int? CurrencyId { get; set; }
         public int Deleted { get; set; }
         public int GuideId { get; set; }
-        public int? InvoiceAmount { get; set; }
-        public int? LocalAmount { get; set; }
-        public int LocalInvoiceAmount { get; set; }
+        public decimal? InvoiceAmount { get; set; }
+        public decimal? LocalAmount { get; set; }
+        public decimal LocalInvoiceAmount { get; set; }
         public int? Lock { get; set; }
         public int? Necessary { get; set; }
         public decimal Rate { get; set; }
