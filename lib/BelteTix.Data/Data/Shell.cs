@@ -79,4 +79,24 @@ namespace BelteTix.Data
         LogSoft = 6,
         SentAzure = 7,
     }
+
+    /// <summary>WebTourDeffination.Type: what a web tour definition row describes.</summary>
+    public enum WebTourType
+    {
+        Category = 1,
+        SubCategory = 2,
+        Definition = 3,
+        Program = 4,
+        Location = 5,
+        MeetingPoint = 6,
+        ConditionsOfUse = 7,
+        Tab = 8,
+        Notifications = 9,
+    }
+
+    /// <summary>returnMessage.ErrorType codes of the web (B2C) calls.</summary>
+    public static class SednaApiErrorType
+    {
+        public const int NoError = 0;
+    }
 }

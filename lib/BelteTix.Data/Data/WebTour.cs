@@ -4,6 +4,7 @@ namespace BelteTix.Data
     public class WebTour : StateObject
     {
         public int Category { get; set; }
+        public int SubCategory { get; set; }
         public string Code { get; set; }
         public int CurrencyId { get; set; }
         public bool IsActive { get; set; }

@@ -367,7 +367,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public override object GetRow(int rowHandle)
         {
             int i = GetDataSourceRowIndex(rowHandle);
-            return i >= 0 ? list[i] : null;
+            // a plain list may have lost rows the grid has not been told of
+            return i >= 0 && i < list.Count ? list[i] : null;
         }
 
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
@@ -453,7 +454,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list == null) return;
             if (pendingNewIndex >= 0 && !CommitNewRow()) return;
             object item;
-            if (list is IBindingList bl && bl.AllowNew) item = bl.AddNew();
+            if (list is IBindingList bl && bl.AllowNew)
+            {
+                // The list announces the added item before AddNew returns: it is the pending new
+                // row by then, not a regular row that takes the focus.
+                pendingNewIndex = list.Count;
+                item = bl.AddNew();
+            }
             else
             {
                 var t = ListItemType();
