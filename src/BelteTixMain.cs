@@ -113,7 +113,7 @@ namespace BelteTix
         public static List<ServiceType> ServiceType { get; set; } = new List<ServiceType>();
         public static List<Shop> ShopList { get; set; } = new List<Shop>();
         public static List<Shop> ShopListAll { get; set; } = new List<Shop>();
-        public static List<ShopCommissionParameter> ShopCommissionParameterList { get; set; } = new List<ShopCommissionParameter>();
+        public static List<ShopCom> ShopCommissionParameterList { get; set; } = new List<ShopCom>();
         public static List<Bank> BankList { get; set; } = new List<Bank>();
         public static List<Product> ProductList { get; set; } = new List<Product>();
         public static List<Commission> commissionList { get; set; } = new List<Commission>();

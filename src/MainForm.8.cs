@@ -740,7 +740,7 @@ namespace BelteTix
         {
             if (!formAcikmi("OnlyTransfersList"))
             {
-                OnlyTransfersList dgf = new OnlyTransfersList();
+                Transport.TransportForms.OnlyTransfersList dgf = new Transport.TransportForms.OnlyTransfersList();
                 dgf.MdiParent = this;
                 dgf.Show();
             }

@@ -721,7 +721,7 @@ namespace BelteTix
                 ProductionControl();                
                 Task.Factory.StartNew(() =>
                 {
-                    ConnectToRenlatorTask();
+                    ConnectToSednaTask();
                 });
             }
             else

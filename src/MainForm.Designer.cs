@@ -18,7 +18,7 @@ namespace BelteTix
         {
             if (!formAcikmi("GuideManagement"))
             {
-                BelteTix.GuideOperation.GuideManagement frm = new BelteTix.GuideOperation.GuideManagement();
+                BelteTix.GuideManagement frm = new BelteTix.GuideManagement();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -114,7 +114,7 @@ namespace BelteTix
         {
             if (!formAcikmi("ReservationOperatorList"))
             {
-                BelteTix.Settings.ReservationOperatorList frm = new BelteTix.Settings.ReservationOperatorList();
+                BelteTix.ReservationOperatorList frm = new BelteTix.ReservationOperatorList();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -134,7 +134,7 @@ namespace BelteTix
         {
             if (!formAcikmi("ReservationOperatorList"))
             {
-                BelteTix.Settings.ReservationOperatorList frm = new BelteTix.Settings.ReservationOperatorList();
+                BelteTix.ReservationOperatorList frm = new BelteTix.ReservationOperatorList();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -144,7 +144,7 @@ namespace BelteTix
         {
             if (!formAcikmi("SINHotelManagement"))
             {
-                BelteTix.Settings.SINHotelManagement frm = new BelteTix.Settings.SINHotelManagement();
+                BelteTix.SINHotelManagement frm = new BelteTix.SINHotelManagement();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -154,7 +154,7 @@ namespace BelteTix
         {
             if (!formAcikmi("B2CManagement"))
             {
-                BelteTix.Settings.B2CManagement frm = new BelteTix.Settings.B2CManagement();
+                BelteTix.B2CManagement frm = new BelteTix.B2CManagement();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -368,7 +368,7 @@ namespace BelteTix
 
         private void barButtonItem171_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            Transport.TransportForms.TransportCrossDefinition frm = new Transport.TransportForms.TransportCrossDefinition();
+            BelteTix.TransportCrossDefinition frm = new BelteTix.TransportCrossDefinition();
             frm.ShowDialog();
         }
 

@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public double EFectiveBuying { get; set; }
         public double EfectiveSelling { get; set; }
         public DateTime ExchangeDate { get; set; }
-        public double PosCurrency { get; set; }
+        public double? PosCurrency { get; set; }
         public int RecId { get; set; }
         public DateTime RecordDate { get; set; }
         public string RecordUser { get; set; }

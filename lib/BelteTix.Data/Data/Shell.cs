@@ -33,7 +33,6 @@ namespace BelteTix.Data
         public string Code { get; set; }
         public string Name { get; set; }
     }
-    public class ShopCommissionParameter { }
     public class Product
     {
         public int RecId { get; set; }
