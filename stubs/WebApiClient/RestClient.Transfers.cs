@@ -103,7 +103,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
-        public List<TransferOperation> GetTransferOperationById(List<int> tourVehicleIds) => Rows<TransferInfo>(In("TourVehicleId", tourVehicleIds)).Select(t => Copy<TransferOperation>(t)).ToList();
+        /// <summary>The transfer rows of the ids (a reservation guest's TransferArrId / TransferDepId).</summary>
+        public List<TransferOperation> GetTransferOperationById(List<int> transferIds) => Rows<TransferInfo>(IdIn(transferIds)).Select(t => Copy<TransferOperation>(t)).ToList();
         /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
         public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
@@ -118,11 +119,14 @@ namespace BelteTix.WebApiClient
         public TransportVehicle GetTransportVehicle(int recId) => ById<TransportVehicle>(recId);
         public Vehicle GetVehicle(int recId) => ById<Vehicle>(recId);
         public List<VehicleCompany> GetVehicleCompanylist() => All<VehicleCompany>();
-        /// <summary>The extra costs of the vehicle jobs of the filter's vehicles (all when none) and tour days.</summary>
+        /// <summary>The extra costs of the vehicle jobs of the filter's vehicles (all when none), vehicle type and
+        /// company (from the vehicle), sub-region (of the tour date; 0 = any) and tour days.</summary>
         public List<VehicleCostReport> GetVehicleCostReport(VehicleCostFilter f)
         {
-            var jobs = Rows<TourVehicle>(In("VehicleId", f.Vehicles), VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate))).Select(v => v.RecId).ToList();
-            return Rows<TourVehicleCost>(In("TourVehicleId", jobs)).Select(c => Copy<VehicleCostReport>(c)).ToList();
+            var vehicles = Rows<Vehicle>(Where<Vehicle>(v => (f.VehicleType <= 0 || v.VehicleTypeId == f.VehicleType) && (f.Company <= 0 || v.CompanyId == f.Company))).Select(v => v.RecId).ToList();
+            var jobs = Rows<TourVehicle>(In("VehicleId", f.Vehicles), Where<TourVehicle>(v => f.VehicleType <= 0 && f.Company <= 0 || vehicles.Contains(v.VehicleId ?? 0)),
+                VehicleOn(0, f.RegionId, Day(f.BeginDate), Day(f.EndDate))).Select(v => v.RecId).ToList();
+            return Rows<TourVehicleCost>(Where<TourVehicleCost>(c => jobs.Contains(c.TourVehicleId))).Select(c => Copy<VehicleCostReport>(c)).ToList();
         }
         public List<TourVehicle> GetVehicleForGuideOperation(GuideOperationFilter f) => Rows<TourVehicle>(VehicleOn(0, 0, Day(f.BeginDate), Day(f.EndDate)), In("GuideId", f.Guides));
         public List<VehicleKilometer> GetVehicleKilometer(int vehicleId) => Rows<VehicleKilometer>(Eq("VehicleId", vehicleId));

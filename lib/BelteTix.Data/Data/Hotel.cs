@@ -31,7 +31,7 @@ namespace BelteTix.Data
         public string Phone1 { get => phone1_; set => Set(ref phone1_, value); }
         public string Prefix { get => prefix_; set => Set(ref prefix_, value); }
         public List<ProductDailyPlan> ProductDailyPlans { get => productDailyPlans_; set => Set(ref productDailyPlans_, value); }
-        public int QuotaType { get => quotaType_; set => Set(ref quotaType_, value); }
+        public byte? QuotaType { get => quotaType_; set => Set(ref quotaType_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
         public DateTime RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
@@ -75,10 +75,10 @@ namespace BelteTix.Data
         public int? OperatorConfirme { get => operatorConfirme_; set => Set(ref operatorConfirme_, value); }
         public int? TourId { get => tourId_; set => Set(ref tourId_, value); }
 
-        private List<HotelCompany> hotelCompanies_;
-        private List<HotelOperatorService> hotelOperatorServices_;
-        private List<HotelAuthorizedOperatorList> hotelAuthorizedOperatorLists_;
-        private List<HotelFeature> hotelFeatures_;
+        private List<HotelCompany> hotelCompanies_ = new List<HotelCompany>();
+        private List<HotelOperatorService> hotelOperatorServices_ = new List<HotelOperatorService>();
+        private List<HotelAuthorizedOperatorList> hotelAuthorizedOperatorLists_ = new List<HotelAuthorizedOperatorList>();
+        private List<HotelFeature> hotelFeatures_ = new List<HotelFeature>();
         private int? webPublished_;
         private int? operatorConfirme_;
         private int? tourId_;
@@ -107,7 +107,7 @@ namespace BelteTix.Data
         private string phone1_;
         private string prefix_;
         private List<ProductDailyPlan> productDailyPlans_;
-        private int quotaType_;
+        private byte? quotaType_;
         private int recId_;
         private DateTime recordDate_;
         private string recordUser_;
