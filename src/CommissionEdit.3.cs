@@ -36,7 +36,7 @@ namespace BelteTix
             // The cast throws InvalidCastException if the shared list is not a List<Region> at run
             // time. The schema keeps that same list reference, so the picker shows the shared
             // list's contents when it is opened.
-            oSchema.DataList = (List<Region>)BelteTixMain.regionList;
+            oSchema.DataList = (List<BelteTix.Data.Region>)BelteTixMain.regionList;
             oSchema.DisplayMember = "RegionCode";
             oSchema.FieldName = "Region";
             oSchema.FieldType = System.TypeCode.Int32;
@@ -53,7 +53,7 @@ namespace BelteTix
             // This uses the same region list as "Region", but under its own FieldName, so the two
             // Hotels fields are kept apart.
             oSchema = new FilterShema();
-            oSchema.DataList = (List<Region>)BelteTixMain.regionList;
+            oSchema.DataList = (List<BelteTix.Data.Region>)BelteTixMain.regionList;
             oSchema.DisplayMember = "RegionCode";
             oSchema.FieldName = "TransferRegion";
             oSchema.FieldType = System.TypeCode.Int32;

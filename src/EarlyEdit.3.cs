@@ -302,11 +302,11 @@ namespace BelteTix
                         PacketOperatorList oh = oEb.PacketOperatorLists.Where(r => r.OperatorId == id).FirstOrDefault();
                         if (oh == null)
                         {
-                            PacketOperatorList oht1 = new PacketOperatorList();
-                            oht1.OperatorId = id;
-                            oht1.PacketId = oEb.RecId;
-                            oht1.State = State.NewEntry;
-                            oEb.PacketOperatorLists.Add(oht1);
+                            PacketOperatorList oht2 = new PacketOperatorList();
+                            oht2.OperatorId = id;
+                            oht2.PacketId = oEb.RecId;
+                            oht2.State = State.NewEntry;
+                            oEb.PacketOperatorLists.Add(oht2);
                         }
                     }
 
@@ -369,11 +369,11 @@ namespace BelteTix
                     PacketOperatorList oh = oEb.PacketOperatorLists.Where(r => r.OperatorId == opId).FirstOrDefault();
                     if (oh == null)
                     {
-                        PacketOperatorList oht1 = new PacketOperatorList();
-                        oht1.OperatorId = opId;
-                        oht1.PacketId = oEb.RecId;
-                        oht1.State = State.NewEntry;
-                        oEb.PacketOperatorLists.Add(oht1);
+                        PacketOperatorList oht2 = new PacketOperatorList();
+                        oht2.OperatorId = opId;
+                        oht2.PacketId = oEb.RecId;
+                        oht2.State = State.NewEntry;
+                        oEb.PacketOperatorLists.Add(oht2);
                     }
                 }
 
@@ -440,11 +440,11 @@ namespace BelteTix
                         PacketOperatorList oh = oEb.PacketOperatorLists.Where(r => r.OperatorId == id).FirstOrDefault();
                         if (oh == null)
                         {
-                            PacketOperatorList oht1 = new PacketOperatorList();
-                            oht1.OperatorId = id;
-                            oht1.PacketId = oEb.RecId;
-                            oht1.State = State.NewEntry;
-                            oEb.PacketOperatorLists.Add(oht1);
+                            PacketOperatorList oht2 = new PacketOperatorList();
+                            oht2.OperatorId = id;
+                            oht2.PacketId = oEb.RecId;
+                            oht2.State = State.NewEntry;
+                            oEb.PacketOperatorLists.Add(oht2);
                         }
                     }
                 }

@@ -21,7 +21,6 @@ using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
 
-using Message = Renlator.Library.Message;
 
 namespace BelteTix
 {

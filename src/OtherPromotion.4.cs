@@ -179,7 +179,7 @@ namespace BelteTix
                 // same spot.
                 grpHafta.Top = grpGun.Top;
                 grpHafta.Left = grpGun.Left;
-                if (islem != PageOperation.New)
+                if (islem != islemTipi.Yeni)
                 {
                     // Items 0 to 6 are Monday to Sunday. Only a stored 1 checks a day; null or any
                     // other value leaves it unchecked.

@@ -37,7 +37,7 @@ namespace BelteTix
 		public object acanForm;
 
 		/// <summary>
-		/// Compared with islemTipi.guncelle to decide whether the combination list opens after a
+		/// Compared with islemTipi.Duzeltme to decide whether the combination list opens after a
 		/// save.
 		/// </summary>
 		private islemTipi islem;
@@ -832,10 +832,10 @@ namespace BelteTix
 				// the save returned rather than the one it had before saving.
 				this.oOp.RecId = e.RecId;
 				base.Cursor = Cursors.Default;
-				// The combination list opens only when islem is islemTipi.guncelle and oOp.Extra
+				// The combination list opens only when islem is islemTipi.Duzeltme and oOp.Extra
 				// is 0. Every other successful save goes straight to refreshing the opener and
 				// closing.
-				if (this.islem == islemTipi.guncelle && this.oOp.Extra == 0)
+				if (this.islem == islemTipi.Duzeltme && this.oOp.Extra == 0)
 				{
 					PacketCombineList combineForm = new PacketCombineList();
 					List<int> opid = new List<int>();

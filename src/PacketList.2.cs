@@ -81,7 +81,7 @@ namespace BelteTix
                     // The SPO editor gets 0 as its last argument, while the other editors get the
                     // packet's ContractId. HotelId must have a value here, because Value is read
                     // directly.
-                    frm.Show(islemTipi.Düzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
+                    frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
                 }
                 if (oPacket.PacketType == 1)
                 {
@@ -94,7 +94,7 @@ namespace BelteTix
                     frm.PacketBindingStyle = 2;
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Düzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 2)
                 {
@@ -107,7 +107,7 @@ namespace BelteTix
                     frm.PacketBindingStyle = 2;
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Düzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 3)
                 {
@@ -120,7 +120,7 @@ namespace BelteTix
                     frm.PacketBindingStyle = 2;
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Düzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 4)
                 {
@@ -133,7 +133,7 @@ namespace BelteTix
                     frm.PacketBindingStyle = 2;
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Düzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
 
                 }
             }

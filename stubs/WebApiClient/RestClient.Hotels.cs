@@ -250,13 +250,11 @@ namespace BelteTix.WebApiClient
         public returnMessage updateAccommodationType(AccommodationType accType) => Put(accType);
         public void updateAccommodationTypeListWithReturnAsync(List<AccommodationType> accTypes, Action<List<AccommodationType>> callback) => Async(() => SaveAll(accTypes), callback);
         /// <summary>Replaces the packet's combinations.</summary>
+        /// <summary>Replaces the packet's combinations: each row names the packet (OtherPacketId, as the
+        /// callers fill it) and the other packet it combines with (PacketId).</summary>
         public returnMessage UpdateCombineList(List<Combination> combinations, int packetId, int buySale, int hotelId)
-        {
-            Remove<Combination>(r => N(r, "PacketId") == packetId);
-            foreach (var c in combinations ?? new List<Combination>())
-                Set(c, "PacketId", packetId);
-            return PutAll(combinations ?? new List<Combination>());
-        }
+            => Edit<Packet>(IdIs(packetId), p => p.PacketsCombinations = (combinations ?? new List<Combination>())
+                .Select(c => new PacketsCombination { OtherPacketId = c.PacketId == packetId ? c.OtherPacketId : c.PacketId }).ToList()).Count > 0 ? Ok(packetId) : Fail("Paket bulunamadı", 1);
         /// <summary>Stores the contract card (a new RecId when it is 0).</summary>
         public returnMessage UpdateContract(Contract contract) => Put(contract);
         public returnMessage updateContractPeriod(ContractPeriod oPeriod) => Put(oPeriod);

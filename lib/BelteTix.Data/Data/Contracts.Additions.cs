@@ -29,4 +29,10 @@ namespace BelteTix.Framework
     {
         public const int Succee = 0;
     }
+
+    /// <summary>returnMessage.ErrorType codes as the early-booking screen names them.</summary>
+    public static class MessageError
+    {
+        public const int Ok = 0;
+    }
 }

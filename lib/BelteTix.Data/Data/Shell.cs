@@ -6,6 +6,7 @@ namespace BelteTix.Data
     public class SednaParameter
     {
         public string SunWebAgencies { get; set; }
+        public bool? UseDefaultSelectionForWeb { get; set; }
         public string SednaTaskUserCode { get; set; }
         public int AllowedTrackCount { get; set; }
         public string SMSUser { get; set; }
