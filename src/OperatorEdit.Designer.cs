@@ -1103,6 +1103,26 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.codeCaptionBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.operatorBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit1)).EndInit();
+            //
+            // the operator's fields, bound to the card's operator (operatorBindingSource)
+            //
+            this.textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "OperatorCode", true));
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "OperatorName", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.code1LookUpEdit.Properties.DisplayMember = this.code2LookUpEdit.Properties.DisplayMember = this.code3LookUpEdit.Properties.DisplayMember = "Remark";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.operatorBindingSource, "Authority", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.AutoScroll = true;

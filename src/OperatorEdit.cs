@@ -268,7 +268,7 @@ namespace BelteTix
 				BelteTixMain.Splash.CloseWaitForm();
 
 			}
-			if (e.ErrorType != (BelteTix.Framework.HataTuru)ErrorType.None)
+			if (e.ErrorType != BelteTix.Framework.ErrorType.None)
 			{
 				MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, e.Message, false));
 			}
@@ -301,7 +301,7 @@ namespace BelteTix
 					// State is reset whether or not the request succeeded; a logo error is shown
 					// but does not stop the form from closing.
 					oLogo.State = BelteTix.Data.State.None;
-					if (h2.ErrorType != (BelteTix.Framework.HataTuru)ErrorType.None)
+					if (h2.ErrorType != BelteTix.Framework.ErrorType.None)
 					{
 						MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, h2.Message, false));
 					}

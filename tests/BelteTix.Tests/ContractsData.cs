@@ -22,9 +22,9 @@ namespace BelteTix.Tests
                 new ContractRemarkId { RecId = 1, Remark = "Evet" },
                 new ContractRemarkId { RecId = 2, Remark = "hayır" },
             };
-            // The hotels' three free codes, captioned as the code caption screen stores them.
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "Hotels", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            // The hotels' and operators' three free codes, captioned as the code caption screen stores them.
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Hotels", "Operators" }.SelectMany(t => new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = t, CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() })).ToList());
             BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
         }
 

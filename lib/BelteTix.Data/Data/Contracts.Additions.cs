@@ -14,6 +14,13 @@ namespace BelteTix.Data
         None = 2,
     }
 
+    /// <summary>How a promotion screen binds its packet (its PacketBindingStyle): the bulk packet list
+    /// opens them with Genel, the packet list's edit with 2.</summary>
+    public static class PacketType
+    {
+        public const byte Genel = 1;
+    }
+
     /// <summary>The kind of a supplier's price row (the supplier price list's radio group): 0 hotel, 1 tour services.</summary>
     public enum EnumProductType
     {
