@@ -14,6 +14,10 @@ namespace BelteTix.Data
         public double? HotelSale { get; set; }
         public int? HotelSaleCurrencyId { get; set; }
         public int RecId { get; set; }
+        public string Voucher { get; set; }
+        public int? OperatorId { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public DateTime? SaleDate { get; set; }
         public double? TransferBuy { get; set; }
         public int? TransferBuyCurrencyId { get; set; }
