@@ -8,6 +8,13 @@ namespace BelteTix
     {
         private DevExpress.XtraBars.BarManager barManager1;
         private System.Windows.Forms.FlowLayoutPanel filterPanel;
+        private DevExpress.XtraGrid.Columns.GridColumn colResVoucher;
+        private DevExpress.XtraGrid.Columns.GridColumn colResOperatorId;
+        private DevExpress.XtraGrid.Columns.GridColumn colResBeginDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colResEndDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colResSaleDate;
+        private DevExpress.XtraGrid.Columns.GridColumn colResHotelBuy;
+        private DevExpress.XtraGrid.Columns.GridColumn colResHotelSale;
         private DevExpress.XtraBars.Bar bar2;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem3;
@@ -924,6 +931,21 @@ namespace BelteTix
             this.SuspendLayout();
             this.gridControlReservationDetail.MainView = this.gridView4;
             this.gridControl2.MainView = this.gridView2;
+            // the reservations' columns
+            this.colResVoucher = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Voucher", Name = "colResVoucher", Caption = "Voucher", Visible = true };
+            this.gridView2.Columns.Add(this.colResVoucher);
+            this.colResOperatorId = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "OperatorId", Name = "colResOperatorId", Caption = "Operatör", Visible = true };
+            this.gridView2.Columns.Add(this.colResOperatorId);
+            this.colResBeginDate = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "BeginDate", Name = "colResBeginDate", Caption = "Giriş", Visible = true };
+            this.gridView2.Columns.Add(this.colResBeginDate);
+            this.colResEndDate = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "EndDate", Name = "colResEndDate", Caption = "Çıkış", Visible = true };
+            this.gridView2.Columns.Add(this.colResEndDate);
+            this.colResSaleDate = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "SaleDate", Name = "colResSaleDate", Caption = "Satış Tarihi", Visible = true };
+            this.gridView2.Columns.Add(this.colResSaleDate);
+            this.colResHotelBuy = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "HotelBuy", Name = "colResHotelBuy", Caption = "Otel Alış", Visible = true };
+            this.gridView2.Columns.Add(this.colResHotelBuy);
+            this.colResHotelSale = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "HotelSale", Name = "colResHotelSale", Caption = "Otel Satış", Visible = true };
+            this.gridView2.Columns.Add(this.colResHotelSale);
             this.gridControl1.MainView = this.gridView1;
             this.gridControl3.MainView = this.gridView3;
             this.gridControl6.MainView = this.bandedGridView1;
