@@ -70,12 +70,13 @@ namespace DevExpress.XtraBars
         /// <summary>Shows the value: ticks the box, selects the row or item, or writes its text.</summary>
         protected override void ApplyTo(ToolStripItem strip, BarItemLink link)
         {
-            base.ApplyTo(strip, link);
-            strip.Image = null;
-            strip.ToolTipText = Caption;
+            // The caption the base writes into a text box is not a typed value.
             updating = true;
             try
             {
+                base.ApplyTo(strip, link);
+                strip.Image = null;
+                strip.ToolTipText = Caption;
                 if (strip is ToolStripControlHost host && host.Control is CheckBox box && Edit is RepositoryItemCheckEdit check)
                 {
                     box.Text = "";
