@@ -129,7 +129,7 @@ namespace BelteTix.Tests
 
         /// <summary>A booking of the supplier service as it keeps it: one line at our hotel's code
         /// with one room of two adults, a total cost and price.</summary>
-        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK")
+        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK", string begin = "2025-07-01", string end = "2025-07-08")
         {
             Directory.CreateDirectory(folder);
             var booking = new XElement("Booking",
@@ -153,7 +153,7 @@ namespace BelteTix.Tests
                     new XElement("CostCurrency", "EUR"), new XElement("SellCurrency", "EUR"),
                     new XElement("Supplier", new XElement("SupplierName", "Prime Travel Turkey")),
                     new XElement("CostBaseLine", "700.00"), new XElement("SellingPrice", "900.00"),
-                    new XElement("BeginTravelDate", "2025-07-01"), new XElement("EndTravelDate", "2025-07-08"),
+                    new XElement("BeginTravelDate", begin), new XElement("EndTravelDate", end),
                     new XElement("Remarks", "sea view"))));
             booking.Save(Path.Combine(folder, id + ".xml"));
         }
@@ -240,6 +240,76 @@ namespace BelteTix.Tests
             using (var frm = OpenJuniper(op))
                 Assert.Equal(0, Grid(frm).RowCount);
             Assert.Empty(BelteTixMain.rClient.GetAllTempJuniper());
+        }
+
+        /// <summary>A reservation of one room as the reservation card stores it: its guests (Anna and
+        /// Paul Schmidt, 35 and 37) at the reservation and in the room, the room first in its order.</summary>
+        static Reservation Held(Operator op, Codes c, string voucher)
+        {
+            var guests = new[] { ("Anna", 35), ("Paul", 37) }.Select(g =>
+            {
+                var customer = new Customer { FirstName = g.Item1, LastName = "Schmidt", Titler = "Mr", Age = (short)g.Item2, BirthDate = DateTime.Today.AddYears(-g.Item2) };
+                customer.RecId = BelteTixMain.rClient.UpdateCustomer(customer).RecId;
+                return customer;
+            }).ToList();
+            var r = new Reservation
+            {
+                OperatorId = op.RecId, Voucher = voucher,
+                ReservationCustomers = guests.Select(g => new ReservationCustomer { CustomerId = g.RecId, Customer = g }).ToList(),
+                ReservationDetails = new List<ReservationDetail>
+                {
+                    new ReservationDetail
+                    {
+                        HotelId = c.Hotel.RecId, RoomTypeId = c.Room.RecId, BoardId = c.Board.RecId, CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8),
+                        Adult = 2, Child = 0, Baby = 0, RoomNumber = 1, AccommodationType = 2, OrderNumber = 1, ReservationType = 1,
+                        ReservationDetailCustomers = guests.Select(g => new ReservationDetailCustomer { CustomerId = g.RecId, Customer = g }).ToList(),
+                    },
+                },
+            };
+            r.RecId = BelteTixMain.rClient.UpdateReservation(r).RecId;
+            return r;
+        }
+
+        [Fact]
+        public void A_changed_vouchers_rooms_are_matched_to_the_stored_ones_and_the_stored_reservation_takes_the_files_stay()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            var held = Held(op, c, "JV-2");
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1002, "JV-2", DateTime.Now.AddHours(-1), begin: "2025-07-02", end: "2025-07-09");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+
+            using (var frm = OpenJuniper(op))
+            {
+                Assert.Equal("Değişiklik", Rows(frm).Single().Turu);
+                Grid(frm).FocusedRowHandle = 0;
+                int stored = -1, file = -1;
+                Exception failed = null;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem15").PerformClick(), d =>
+                {
+                    try
+                    {
+                        var match = (TextIntegrationMatch)d;
+                        stored = InvoiceIntegrationsTests.Field<GridView>(match, "gridView1").RowCount;
+                        file = InvoiceIntegrationsTests.Field<GridView>(match, "gridView2").RowCount;
+                        // Match all: the stored room is paired with the file's and its guests with theirs.
+                        TestSession.Find<DevExpress.XtraEditors.SimpleButton>(match, "simpleButton1").PerformClick();
+                        InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(match, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception ex) { failed = ex; }
+                    finally { if (d.Visible) d.Close(); }
+                });
+                if (failed != null) throw new Exception(failed.Message, failed);
+                Assert.Equal((1, 1), (stored, file));
+                Assert.Empty(shown);
+                Assert.False(frm.cancel);
+            }
+
+            var room = BelteTixMain.rClient.GetReservationForText(new List<int> { held.RecId }).Single().ReservationDetails.Single();
+            Assert.Equal((new DateTime(2025, 7, 2), new DateTime(2025, 7, 9)), (room.CheckinDate, room.CheckOutDate));
+            Assert.Equal(2, room.ReservationType);
+            Assert.Equal(new[] { "Anna", "Paul" }, room.ReservationDetailCustomers.Select(g => BelteTixMain.rClient.GetReservationCustomerForText(new List<int> { g.CustomerId.Value }).Single().FirstName).OrderBy(n => n));
         }
 }
 }

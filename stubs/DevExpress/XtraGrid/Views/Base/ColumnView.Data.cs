@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetDataSource(object source, string member)
         {
             if (watchedList != null) watchedList.ListChanged -= OnListChanged;
-            if (dataSource is BindingSource oldBs) oldBs.PositionChanged -= OnBindingPositionChanged;
+            if (dataSource is BindingSource oldBs) { oldBs.PositionChanged -= OnBindingPositionChanged; oldBs.ListChanged -= OnMasterListChanged; }
             bool changed = !ReferenceEquals(source, dataSource);
             dataSource = source;
             dataMember = member ?? "";
@@ -44,7 +44,11 @@ namespace DevExpress.XtraGrid.Views.Base
             props = ResolveProperties();
             watchedList = list as IBindingList;
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
-            if (source is BindingSource bs) bs.PositionChanged += OnBindingPositionChanged;
+            if (source is BindingSource bs)
+            {
+                bs.PositionChanged += OnBindingPositionChanged;
+                if (dataMember != "") bs.ListChanged += OnMasterListChanged;
+            }
             pendingNewIndex = -1;
             if (changed) unboundValues.Clear();
             if (Columns.Count == 0 && !IsInitializing && !(GridControl?.IsInitializing ?? false) && AutoPopulateColumns) PopulateColumns();
@@ -60,6 +64,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (source == null) return null;
             if (source is Type) return null;
+            // A member of a binding source's rows (a detail list): the list of its current row.
+            if (source is BindingSource master && member != "")
+            {
+                var current = master.Position >= 0 && master.Position < master.Count ? master[master.Position] : null;
+                var detail = current == null ? null : TypeDescriptor.GetProperties(current)[member]?.GetValue(current);
+                return detail as IList ?? new List<object>();
+            }
             object l;
             try { l = ListBindingHelper.GetList(source, member); } catch { l = source; }
             if (l is IList il) return il;
@@ -89,9 +100,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>The code moved the binding source's current row: the grid focuses that row.</summary>
+        /// <summary>A detail view follows its master's rows: the list of the current one.</summary>
+        void OnMasterListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged) SetDataSource(dataSource, dataMember);
+        }
+
         void OnBindingPositionChanged(object sender, EventArgs e)
         {
             var bs = (BindingSource)sender;
+            if (dataMember != "") { SetDataSource(dataSource, dataMember); return; }
             if (bs.Position < 0 || IsInitializing) return;
             int h = GetRowHandle(bs.Position);
             if (h >= 0 && h != FocusedRowHandle) FocusedRowHandle = h;
