@@ -311,5 +311,71 @@ namespace BelteTix.Tests
             Assert.Equal(2, room.ReservationType);
             Assert.Equal(new[] { "Anna", "Paul" }, room.ReservationDetailCustomers.Select(g => BelteTixMain.rClient.GetReservationCustomerForText(new List<int> { g.CustomerId.Value }).Single().FirstName).OrderBy(n => n));
         }
+
+        /// <summary>An operator reservation as its service gives it: one room at our hotel's code of
+        /// two adults.</summary>
+        static ReservationDto Booked(string voucher, Operator op)
+        {
+            DateTime ci = new DateTime(2025, 7, 1), co = new DateTime(2025, 7, 8);
+            return new ReservationDto
+            {
+                Voucher = voucher,
+                Rooms = new List<ReservationDetailDto>
+                {
+                    new ReservationDetailDto
+                    {
+                        RecId = 1, Voucher = voucher, HotelName = "SEA", RoomName = "DBL", Category = "DBL", Board = "AI", OperatorId = op.RecId, Operator = "SUNNY",
+                        CheckinDate = ci, CheckoutDate = co, CheckIn = ci, CheckOut = co, SaleDate = new DateTime(2025, 6, 1), ReservationType = 1, Adult = 2,
+                        Customers = new List<ReservationCustomerDto>
+                        {
+                            new ReservationCustomerDto { FirstName = "Anna", LastName = "Schmidt", Name = "Anna", SurName = "Schmidt", Title = "Female" },
+                            new ReservationCustomerDto { FirstName = "Paul", LastName = "Schmidt", Name = "Paul", SurName = "Schmidt", Title = "Male" },
+                        },
+                    },
+                },
+            };
+        }
+
+        static void AssertListed(TextIntegrationForm frm, string voucher)
+        {
+            var row = Rows(frm).Single();
+            Assert.Equal(voucher, row.VoucherNumber);
+            Assert.Equal("Yeni", row.Turu);
+            Assert.Equal(2, (int)row.Adult);
+            Assert.Equal(new DateTime(2025, 7, 1), row.CheckInDate);
+            Assert.Equal(new[] { "Anna Schmidt", "Paul Schmidt" }, row.RezervasyonMusteri.Select(g => g.FirstName + " " + g.LastName));
+        }
+
+        [Fact]
+        public void Reservations_an_operator_left_on_the_service_are_listed_and_a_done_one_is_not_read_again()
+        {
+            var op = Setup();
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { TempType = 1, Status = 0, Voucher = "T-10", JData = Newtonsoft.Json.JsonConvert.SerializeObject(Booked("T-10", op)) });
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { TempType = 1, Status = 1, Voucher = "T-11", JData = Newtonsoft.Json.JsonConvert.SerializeObject(Booked("T-11", op)) });
+            using (var frm = Open(13, op))
+                AssertListed(frm, "T-10");
+        }
+
+        [Fact]
+        public void An_Atcore_file_is_listed_and_without_its_file_nothing_is_read()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "atcore.json");
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationDto> { Booked("A-20", op) }));
+            using (var frm = Open(14, op, file))
+                AssertListed(frm, "A-20");
+
+            File.Delete(file);
+            List<string> shown = null;
+            var missing = new TextIntegrationForm { recr = new ResCrossMain { Type = 14, FilePath = file, OperatorRecId = op.RecId, Name = "ATCORE" }, opr = op };
+            shown = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                missing.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(missing, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Contains("Dosya bulunamadı", shown);
+            Assert.Equal(0, Grid(missing).RowCount);
+            missing.Dispose();
+        }
 }
 }
