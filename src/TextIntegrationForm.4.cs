@@ -838,6 +838,7 @@ namespace BelteTix
 
 
                 }
+                sr.Close();
                 // Unlike the other branches, the CSV import counts as done only when at least one
                 // row exists, including rows left from an earlier file.
                 if (olist.Count > 0)

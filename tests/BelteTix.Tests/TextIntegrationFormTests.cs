@@ -377,5 +377,33 @@ namespace BelteTix.Tests
             Assert.Equal(0, Grid(missing).RowCount);
             missing.Dispose();
         }
+
+        [Fact]
+        public void An_SLR_files_guest_rows_are_listed_as_their_room_and_a_wrong_title_stops_the_list()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "slr.json");
+            ReservationImport Guest(string first, string title) => new ReservationImport
+            {
+                VoucherNumber = "S-30", OperatorId = op.RecId, Adi = first, Soyadi = "Schmidt", Unvan = title, Turu = "Yeni", OpOtelKodu = "SEA", OpOdaTipi = "DBL", OpPansiyonTipi = "AI",
+                OdaSayisi = 1, RecId = 7, CheckInDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), SatisTarihi = new DateTime(2025, 6, 1), ErrorMessage = "",
+            };
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { Guest("Anna", "Mrs"), Guest("Paul", "Mr") }));
+            using (var frm = Open(18, op, file))
+                AssertListed(frm, "S-30");
+
+            var wrong = Guest("Tom", "Xx");
+            wrong.ErrorMessage = "Xx Title Hatalı";
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { wrong }));
+            var frm2 = new TextIntegrationForm { recr = new ResCrossMain { Type = 18, FilePath = file, OperatorRecId = op.RecId, Name = "SLR" }, opr = op };
+            var shown = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                frm2.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm2, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { "Hatalı Ünvan:Xx ," }, shown);
+            Assert.Equal(0, Grid(frm2).RowCount);
+            frm2.Dispose();
+        }
 }
 }

@@ -45,8 +45,16 @@ namespace BelteTix.Integrations.Services
                     Board = room.First().OpPansiyonTipi,
                     CheckinDate = room.First().CheckInDate ?? default(System.DateTime),
                     CheckoutDate = room.First().CheckOutDate ?? default(System.DateTime),
+                    // The text integration finds a row's room by these and takes its pax and guests.
+                    CheckIn = room.First().CheckInDate,
+                    CheckOut = room.First().CheckOutDate,
+                    Category = room.First().OpOdaTipi,
+                    RecId = room.First().RecId,
+                    Adult = (short)room.Count(c => c.Unvan != "Chd" && c.Unvan != "Inf"),
+                    Child = (short)room.Count(c => c.Unvan == "Chd"),
+                    Baby = (short)room.Count(c => c.Unvan == "Inf"),
                     OperatorId = room.First().OperatorId,
-                    Customers = room.Select(c => new ReservationCustomerDto { FirstName = c.Adi, LastName = c.Soyadi, Title = c.Unvan }).ToList()
+                    Customers = room.Select(c => new ReservationCustomerDto { FirstName = c.Adi, LastName = c.Soyadi, Title = c.Unvan, Name = c.Adi, SurName = c.Soyadi, Age = (short?)c.Yasi, Birthday = c.BirthDate }).ToList()
                 }).ToList()
             }).ToList();
         }
