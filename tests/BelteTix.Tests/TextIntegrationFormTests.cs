@@ -405,5 +405,23 @@ namespace BelteTix.Tests
             Assert.Equal(0, Grid(frm2).RowCount);
             frm2.Dispose();
         }
+
+        [Fact]
+        public void A_transfer_lists_rows_are_checked_against_the_reservations_and_an_unknown_voucher_is_marked()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "transfers.csv");
+            // date;flight;from;time;to;arrival;direction;hotel code;hotel;region;operator code;operator;voucher;title;surname/name;return;type;;;private
+            File.WriteAllText(file, "2025-07-01;XQ100;FRA;08:30;AYT;12:30;A;SEA;Sea Hotel;Side;SUN;Sunny;X-1;Mrs;SCHMIDT/ANNA;2025-07-08;TRF;;;\n");
+            using (var frm = Open(0, op, file))
+            {
+                var list = InvoiceIntegrationsTests.Field<System.Collections.Generic.List<TrList>>(frm, "olist");
+                Assert.Equal(("X-1", "XQ100", "SCHMIDT", "ANNA"), (list.Single().Voucher, list.Single().Ucus, list.Single().Soyisim, list.Single().isim));
+
+                var shown = Dialogs.Answer(DialogResult.OK, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem8").PerformClick());
+                Assert.Contains("Transferler Kontrol edildi,Excel Dosyasından Statusü 'NO' olan kayıtları Kontrol Ediniz", shown);
+                Assert.Equal(("NO", "Voucher BulunamadıX-1"), (list.Single().Statu, list.Single().error));
+            }
+        }
 }
 }
