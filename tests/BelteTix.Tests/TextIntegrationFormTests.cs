@@ -129,7 +129,7 @@ namespace BelteTix.Tests
 
         /// <summary>A booking of the supplier service as it keeps it: one line at our hotel's code
         /// with one room of two adults, a total cost and price.</summary>
-        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK")
+        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK", string begin = "2025-07-01", string end = "2025-07-08")
         {
             Directory.CreateDirectory(folder);
             var booking = new XElement("Booking",
@@ -153,7 +153,7 @@ namespace BelteTix.Tests
                     new XElement("CostCurrency", "EUR"), new XElement("SellCurrency", "EUR"),
                     new XElement("Supplier", new XElement("SupplierName", "Prime Travel Turkey")),
                     new XElement("CostBaseLine", "700.00"), new XElement("SellingPrice", "900.00"),
-                    new XElement("BeginTravelDate", "2025-07-01"), new XElement("EndTravelDate", "2025-07-08"),
+                    new XElement("BeginTravelDate", begin), new XElement("EndTravelDate", end),
                     new XElement("Remarks", "sea view"))));
             booking.Save(Path.Combine(folder, id + ".xml"));
         }
@@ -240,6 +240,188 @@ namespace BelteTix.Tests
             using (var frm = OpenJuniper(op))
                 Assert.Equal(0, Grid(frm).RowCount);
             Assert.Empty(BelteTixMain.rClient.GetAllTempJuniper());
+        }
+
+        /// <summary>A reservation of one room as the reservation card stores it: its guests (Anna and
+        /// Paul Schmidt, 35 and 37) at the reservation and in the room, the room first in its order.</summary>
+        static Reservation Held(Operator op, Codes c, string voucher)
+        {
+            var guests = new[] { ("Anna", 35), ("Paul", 37) }.Select(g =>
+            {
+                var customer = new Customer { FirstName = g.Item1, LastName = "Schmidt", Titler = "Mr", Age = (short)g.Item2, BirthDate = DateTime.Today.AddYears(-g.Item2) };
+                customer.RecId = BelteTixMain.rClient.UpdateCustomer(customer).RecId;
+                return customer;
+            }).ToList();
+            var r = new Reservation
+            {
+                OperatorId = op.RecId, Voucher = voucher,
+                ReservationCustomers = guests.Select(g => new ReservationCustomer { CustomerId = g.RecId, Customer = g }).ToList(),
+                ReservationDetails = new List<ReservationDetail>
+                {
+                    new ReservationDetail
+                    {
+                        HotelId = c.Hotel.RecId, RoomTypeId = c.Room.RecId, BoardId = c.Board.RecId, CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8),
+                        Adult = 2, Child = 0, Baby = 0, RoomNumber = 1, AccommodationType = 2, OrderNumber = 1, ReservationType = 1,
+                        ReservationDetailCustomers = guests.Select(g => new ReservationDetailCustomer { CustomerId = g.RecId, Customer = g }).ToList(),
+                    },
+                },
+            };
+            r.RecId = BelteTixMain.rClient.UpdateReservation(r).RecId;
+            return r;
+        }
+
+        [Fact]
+        public void A_changed_vouchers_rooms_are_matched_to_the_stored_ones_and_the_stored_reservation_takes_the_files_stay()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            var held = Held(op, c, "JV-2");
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1002, "JV-2", DateTime.Now.AddHours(-1), begin: "2025-07-02", end: "2025-07-09");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+
+            using (var frm = OpenJuniper(op))
+            {
+                Assert.Equal("Değişiklik", Rows(frm).Single().Turu);
+                Grid(frm).FocusedRowHandle = 0;
+                int stored = -1, file = -1;
+                Exception failed = null;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem15").PerformClick(), d =>
+                {
+                    try
+                    {
+                        var match = (TextIntegrationMatch)d;
+                        stored = InvoiceIntegrationsTests.Field<GridView>(match, "gridView1").RowCount;
+                        file = InvoiceIntegrationsTests.Field<GridView>(match, "gridView2").RowCount;
+                        // Match all: the stored room is paired with the file's and its guests with theirs.
+                        TestSession.Find<DevExpress.XtraEditors.SimpleButton>(match, "simpleButton1").PerformClick();
+                        InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(match, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception ex) { failed = ex; }
+                    finally { if (d.Visible) d.Close(); }
+                });
+                if (failed != null) throw new Exception(failed.Message, failed);
+                Assert.Equal((1, 1), (stored, file));
+                Assert.Empty(shown);
+                Assert.False(frm.cancel);
+            }
+
+            var room = BelteTixMain.rClient.GetReservationForText(new List<int> { held.RecId }).Single().ReservationDetails.Single();
+            Assert.Equal((new DateTime(2025, 7, 2), new DateTime(2025, 7, 9)), (room.CheckinDate, room.CheckOutDate));
+            Assert.Equal(2, room.ReservationType);
+            Assert.Equal(new[] { "Anna", "Paul" }, room.ReservationDetailCustomers.Select(g => BelteTixMain.rClient.GetReservationCustomerForText(new List<int> { g.CustomerId.Value }).Single().FirstName).OrderBy(n => n));
+        }
+
+        /// <summary>An operator reservation as its service gives it: one room at our hotel's code of
+        /// two adults.</summary>
+        static ReservationDto Booked(string voucher, Operator op)
+        {
+            DateTime ci = new DateTime(2025, 7, 1), co = new DateTime(2025, 7, 8);
+            return new ReservationDto
+            {
+                Voucher = voucher,
+                Rooms = new List<ReservationDetailDto>
+                {
+                    new ReservationDetailDto
+                    {
+                        RecId = 1, Voucher = voucher, HotelName = "SEA", RoomName = "DBL", Category = "DBL", Board = "AI", OperatorId = op.RecId, Operator = "SUNNY",
+                        CheckinDate = ci, CheckoutDate = co, CheckIn = ci, CheckOut = co, SaleDate = new DateTime(2025, 6, 1), ReservationType = 1, Adult = 2,
+                        Customers = new List<ReservationCustomerDto>
+                        {
+                            new ReservationCustomerDto { FirstName = "Anna", LastName = "Schmidt", Name = "Anna", SurName = "Schmidt", Title = "Female" },
+                            new ReservationCustomerDto { FirstName = "Paul", LastName = "Schmidt", Name = "Paul", SurName = "Schmidt", Title = "Male" },
+                        },
+                    },
+                },
+            };
+        }
+
+        static void AssertListed(TextIntegrationForm frm, string voucher)
+        {
+            var row = Rows(frm).Single();
+            Assert.Equal(voucher, row.VoucherNumber);
+            Assert.Equal("Yeni", row.Turu);
+            Assert.Equal(2, (int)row.Adult);
+            Assert.Equal(new DateTime(2025, 7, 1), row.CheckInDate);
+            Assert.Equal(new[] { "Anna Schmidt", "Paul Schmidt" }, row.RezervasyonMusteri.Select(g => g.FirstName + " " + g.LastName));
+        }
+
+        [Fact]
+        public void Reservations_an_operator_left_on_the_service_are_listed_and_a_done_one_is_not_read_again()
+        {
+            var op = Setup();
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { TempType = 1, Status = 0, Voucher = "T-10", JData = Newtonsoft.Json.JsonConvert.SerializeObject(Booked("T-10", op)) });
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { TempType = 1, Status = 1, Voucher = "T-11", JData = Newtonsoft.Json.JsonConvert.SerializeObject(Booked("T-11", op)) });
+            using (var frm = Open(13, op))
+                AssertListed(frm, "T-10");
+        }
+
+        [Fact]
+        public void An_Atcore_file_is_listed_and_without_its_file_nothing_is_read()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "atcore.json");
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationDto> { Booked("A-20", op) }));
+            using (var frm = Open(14, op, file))
+                AssertListed(frm, "A-20");
+
+            File.Delete(file);
+            List<string> shown = null;
+            var missing = new TextIntegrationForm { recr = new ResCrossMain { Type = 14, FilePath = file, OperatorRecId = op.RecId, Name = "ATCORE" }, opr = op };
+            shown = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                missing.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(missing, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Contains("Dosya bulunamadı", shown);
+            Assert.Equal(0, Grid(missing).RowCount);
+            missing.Dispose();
+        }
+
+        [Fact]
+        public void An_SLR_files_guest_rows_are_listed_as_their_room_and_a_wrong_title_stops_the_list()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "slr.json");
+            ReservationImport Guest(string first, string title) => new ReservationImport
+            {
+                VoucherNumber = "S-30", OperatorId = op.RecId, Adi = first, Soyadi = "Schmidt", Unvan = title, Turu = "Yeni", OpOtelKodu = "SEA", OpOdaTipi = "DBL", OpPansiyonTipi = "AI",
+                OdaSayisi = 1, RecId = 7, CheckInDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), SatisTarihi = new DateTime(2025, 6, 1), ErrorMessage = "",
+            };
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { Guest("Anna", "Mrs"), Guest("Paul", "Mr") }));
+            using (var frm = Open(18, op, file))
+                AssertListed(frm, "S-30");
+
+            var wrong = Guest("Tom", "Xx");
+            wrong.ErrorMessage = "Xx Title Hatalı";
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { wrong }));
+            var frm2 = new TextIntegrationForm { recr = new ResCrossMain { Type = 18, FilePath = file, OperatorRecId = op.RecId, Name = "SLR" }, opr = op };
+            var shown = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                frm2.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm2, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { "Hatalı Ünvan:Xx ," }, shown);
+            Assert.Equal(0, Grid(frm2).RowCount);
+            frm2.Dispose();
+        }
+
+        [Fact]
+        public void A_transfer_lists_rows_are_checked_against_the_reservations_and_an_unknown_voucher_is_marked()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "transfers.csv");
+            // date;flight;from;time;to;arrival;direction;hotel code;hotel;region;operator code;operator;voucher;title;surname/name;return;type;;;private
+            File.WriteAllText(file, "2025-07-01;XQ100;FRA;08:30;AYT;12:30;A;SEA;Sea Hotel;Side;SUN;Sunny;X-1;Mrs;SCHMIDT/ANNA;2025-07-08;TRF;;;\n");
+            using (var frm = Open(0, op, file))
+            {
+                var list = InvoiceIntegrationsTests.Field<System.Collections.Generic.List<TrList>>(frm, "olist");
+                Assert.Equal(("X-1", "XQ100", "SCHMIDT", "ANNA"), (list.Single().Voucher, list.Single().Ucus, list.Single().Soyisim, list.Single().isim));
+
+                var shown = Dialogs.Answer(DialogResult.OK, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem8").PerformClick());
+                Assert.Contains("Transferler Kontrol edildi,Excel Dosyasından Statusü 'NO' olan kayıtları Kontrol Ediniz", shown);
+                Assert.Equal(("NO", "Voucher BulunamadıX-1"), (list.Single().Statu, list.Single().error));
+            }
         }
 }
 }
