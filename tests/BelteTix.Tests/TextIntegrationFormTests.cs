@@ -308,7 +308,7 @@ namespace BelteTix.Tests
 
             var room = BelteTixMain.rClient.GetReservationForText(new List<int> { held.RecId }).Single().ReservationDetails.Single();
             Assert.Equal((new DateTime(2025, 7, 2), new DateTime(2025, 7, 9)), (room.CheckinDate, room.CheckOutDate));
-            Assert.Equal(2, room.ReservationType);
+            Assert.Equal((byte?)2, room.ReservationType);
             Assert.Equal(new[] { "Anna", "Paul" }, room.ReservationDetailCustomers.Select(g => BelteTixMain.rClient.GetReservationCustomerForText(new List<int> { g.CustomerId.Value }).Single().FirstName).OrderBy(n => n));
         }
 
