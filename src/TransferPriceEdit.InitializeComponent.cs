@@ -240,9 +240,9 @@ namespace BelteTix
             this.barButtonItem2.Id = 1;
             this.barButtonItem2.Name = "barButtonItem2";
             this.barManager1.MaxItemId = 2;
-            // gridControl10
-            this.gridControl10.MainView = this.gridView20;
-            this.gridControl10.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView20 });
+            // gridControl10 (markets: its check item asks about the market's operators)
+            this.gridControl10.MainView = this.gridView9;
+            this.gridControl10.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView9 });
             this.gridControl10.Name = "gridControl10";
             // gridControl9
             this.gridControl9.MainView = this.gridView19;
@@ -252,9 +252,9 @@ namespace BelteTix
             this.gridControl17.MainView = this.gridView27;
             this.gridControl17.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView27 });
             this.gridControl17.Name = "gridControl17";
-            // gridControl16
-            this.gridControl16.MainView = this.gridView9;
-            this.gridControl16.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView9 });
+            // gridControl16 (excluded operators: its check item wants the operator's market or group ticked)
+            this.gridControl16.MainView = this.gridView20;
+            this.gridControl16.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView20 });
             this.gridControl16.Name = "gridControl16";
             // gridControl11
             this.gridControl11.MainView = this.gridView21;
@@ -274,7 +274,7 @@ namespace BelteTix
             this.gridControl3.Name = "gridControl3";
             // gridView20
             this.gridView20.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn21, this.gridColumn22, this.gridColumn23, this.gridColumn24, this.gridColumn25 });
-            this.gridView20.GridControl = this.gridControl10;
+            this.gridView20.GridControl = this.gridControl16;
             this.gridView20.Name = "gridView20";
             // gridView19
             this.gridView19.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn20, this.colRecId4, this.colMarketId1, this.colGroupId, this.colCode5 });
@@ -286,7 +286,7 @@ namespace BelteTix
             this.gridView27.Name = "gridView27";
             // gridView9
             this.gridView9.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn44, this.gridColumn46 });
-            this.gridView9.GridControl = this.gridControl16;
+            this.gridView9.GridControl = this.gridControl10;
             this.gridView9.Name = "gridView9";
             // gridView21
             this.gridView21.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn27, this.gridColumn28, this.gridColumn29, this.gridColumn30 });
@@ -482,6 +482,53 @@ namespace BelteTix
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit2);
             this.gridColumn12.ColumnEdit = this.repositoryItemCheckEdit1;
             this.gridControl3.RepositoryItems.Add(this.repositoryItemCheckEdit1);
+            // the price's fields, its pax range prices and the choice grids over their lists
+            this.lookUpEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "FromId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lookUpEdit1.Properties.DataSource = this.ToSource;
+            this.lookUpEdit1.Properties.ValueMember = "RecId";
+            this.lookUpEdit1.Properties.DisplayMember = "RegionName";
+            this.lookUpEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "ToId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dateEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "ValidBegin", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dateEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "ValidEnd", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dateEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "EndDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.radioGroup3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "BuySale", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.radioGroup1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TransferSource, "PriceType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            // the pax range prices are the bound price's details (a chained binding source does not
+            // follow its parent's new data source under Mono, so the details are handed on here)
+            this.TransferSource.DataSourceChanged += (s, e) => this.DetailSource.DataSource = (this.TransferSource.DataSource as BelteTix.Data.TransferPrice)?.TransferPriceDetails;
+            this.gridControl2.DataSource = this.DetailSource;
+            this.gridControl10.DataSource = this.MarketViewSource;
+            this.gridControl9.DataSource = this.operatorViewBindingSource;
+            this.gridControl17.DataSource = this.bindingSource3;
+            this.gridControl16.DataSource = this.haricSource;
+            this.gridControl11.DataSource = this.ContractOperatorSource;
+            this.gridColumn44.FieldName = "Check";
+            this.gridColumn46.FieldName = "Code";
+            this.gridColumn20.FieldName = "Check";
+            this.gridColumn45.FieldName = "Check";
+            this.gridColumn49.FieldName = "Code";
+            this.gridColumn21.FieldName = "Check";
+            this.gridColumn22.FieldName = "RecId";
+            this.gridColumn23.FieldName = "MarketId";
+            this.gridColumn24.FieldName = "GroupId";
+            this.gridColumn25.FieldName = "Code";
+            this.gridColumn27.FieldName = "Code";
+            this.gridColumn28.FieldName = "MarketId";
+            this.gridColumn29.FieldName = "GroupId";
+            this.gridColumn30.FieldName = "Remark";
+            this.gridColumn7.FieldName = "PaxCountBegin";
+            this.gridColumn8.FieldName = "PaxCountEnd";
+            this.gridColumn9.FieldName = "TransferPriceId";
+            this.gridColumn9.Visible = false;
+            this.gridColumn10.FieldName = "Price";
+            this.gridColumn1.FieldName = "RecId";
+            this.gridColumn2.FieldName = "Code";
+            this.gridColumn3.FieldName = "Name";
+            this.gridColumn4.FieldName = "Check";
+            this.gridColumn5.FieldName = "RecId";
+            this.gridColumn6.FieldName = "Code";
+            this.gridColumn11.FieldName = "Name";
+            this.gridColumn12.FieldName = "Check";
             this.lookUpEdit2.Properties.DataSource = this.FromSource;
             this.lookUpEdit2.Properties.ValueMember = "RecId";
             this.lookUpEdit2.Properties.DisplayMember = "RegionName";

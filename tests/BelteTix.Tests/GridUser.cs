@@ -1,0 +1,75 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace BelteTix.Tests
+{
+    /// <summary>Works a grid of a screen as the user does with the mouse.</summary>
+    static class GridUser
+    {
+        /// <summary>Ticks (or clears) a check box cell as a click does: the row is focused, the value posted
+        /// to the row, and the column's check item raises CheckedChanged with an editor holding the new
+        /// state (the screens' handlers read the editor and may take the tick back).</summary>
+        public static void Tick(GridControl grid, int rowHandle, string fieldName, bool value = true)
+        {
+            ShowPage(grid);
+            var view = (ColumnView)grid.MainView;
+            var column = view.Columns.ColumnByFieldName(fieldName);
+            view.FocusedRowHandle = rowHandle;
+            view.FocusedColumn = column;
+            view.SetRowCellValue(rowHandle, column, value);
+            if (column.ColumnEdit is RepositoryItemCheckEdit item)
+            {
+                var editor = new CheckEdit();
+                editor.Properties.Assign(item);
+                editor.Checked = value;
+                editor.CheckedChanged += (s, e) => view.SetRowCellValue(rowHandle, column, editor.Checked);
+                typeof(RepositoryItemCheckEdit).GetMethod("RaiseCheckedChanged", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(item, new object[] { editor });
+            }
+        }
+
+        /// <summary>The row handle of the grid's row whose field holds the value.</summary>
+        public static int Row(GridControl grid, string fieldName, object value)
+        {
+            var view = (ColumnView)grid.MainView;
+            for (int h = 0; h < view.RowCount; h++)
+                if (Equals(view.GetRowCellValue(h, fieldName), value)) return h;
+            throw new System.InvalidOperationException("no row with " + fieldName + " = " + value);
+        }
+
+        /// <summary>Opens the editor's tab page, sets its value and leaves it, so its binding writes the value.</summary>
+        public static void Write(BaseEdit editor, object value)
+        {
+            ShowPage(editor);
+            editor.EditValue = value;
+            foreach (Binding binding in editor.DataBindings) binding.WriteValue();
+        }
+
+        /// <summary>Brings the tab pages that hold the control to the front, as the user does before using it.</summary>
+        public static void ShowPage(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+        }
+    }
+}
+
+namespace BelteTix.Tests
+{
+    /// <summary>The shared progress worker as MainForm_Load leaves it: it reports progress and can be
+    /// cancelled, and its work (the progress dialog in the program) lasts until the screen that started it
+    /// cancels it.</summary>
+    static class ProgressWorker
+    {
+        public static void Start()
+        {
+            var worker = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            worker.DoWork += (s, e) => System.Threading.SpinWait.SpinUntil(() => worker.CancellationPending, 30000);
+            BelteTixMain.progresWorker = worker;
+        }
+    }
+}

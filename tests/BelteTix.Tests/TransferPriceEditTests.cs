@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The transfer price card (TransferPriceEdit) as the transfer price list opens it: a vehicle
+    /// price by pax range from the airport to the ticked regions, for the operators of the ticked market
+    /// but the excluded one, stored with its reverse; a second price of the same route, side and dates is
+    /// refused; a market whose operator is ticked on its own is refused.</summary>
+    public class TransferPriceEditTests
+    {
+        static Region airport, belek, side;
+        static Operator tui, jet, fti;
+
+        static void Setup()
+        {
+            TestSession.Start();
+            ProgressWorker.Start();
+            airport = StoreRegion("AYT", "Havalimanı");
+            belek = StoreRegion("BLK", "Belek");
+            side = StoreRegion("SID", "Side");
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            BelteTixMain.rClient.UpdateMarket(new Market { Code = "EU", Name = "Avrupa" });
+            BelteTixMain.rClient.UpdateMarket(new Market { Code = "RU", Name = "Rusya" });
+            BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
+            int eu = BelteTixMain.MarketList.Single(m => m.Code == "EU").RecId, ru = BelteTixMain.MarketList.Single(m => m.Code == "RU").RecId;
+            tui = StoreOperator("TUI", eu);
+            jet = StoreOperator("JET", eu);
+            fti = StoreOperator("FTI", ru);
+            BelteTixMain.operatorList = new List<Operator> { tui, jet, fti };
+        }
+
+        static Region StoreRegion(string code, string name)
+        {
+            var region = new Region { RegionCode = code, RegionName = name };
+            region.RecId = BelteTixMain.rClient.UpdateRegion(region).RecId;
+            return region;
+        }
+
+        static Operator StoreOperator(string code, int marketId)
+        {
+            var op = new Operator { OperatorCode = code, MarketId = marketId };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+            return op;
+        }
+
+        static T Field<T>(Form card, string name) => ReportScreen.Field<T>(card, name);
+
+        /// <summary>Clicks New on the price list and fills the card that opens as the user does: route,
+        /// dates, the side, the arrival regions, the market (and an excluded operator), vehicle prices by pax
+        /// range, the reverse price; then Kaydet. Answers the messages shown.</summary>
+        static List<string> NewPrice(TransferPriceList list, byte buySale, Region to, string[] arrivals, Action<Form> markets, bool reverse, bool refused = false)
+        {
+            Exception failed = null;
+            var shown = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), card =>
+            {
+              try {
+                GridUser.Write(Field<LookUpEdit>(card, "lookUpEdit2"), airport.RecId);
+                GridUser.Write(Field<LookUpEdit>(card, "lookUpEdit1"), to.RecId);
+                GridUser.Write(Field<DateEdit>(card, "dateEdit3"), new DateTime(2025, 4, 1));
+                GridUser.Write(Field<DateEdit>(card, "dateEdit4"), new DateTime(2025, 10, 31));
+                GridUser.Write(Field<DateEdit>(card, "dateEdit2"), new DateTime(2025, 10, 15));
+                GridUser.Write(Field<RadioGroup>(card, "radioGroup3"), buySale);
+                var regions = Field<GridControl>(card, "gridControl3");
+                Field<RadioGroup>(card, "radioFrom").SelectedIndex = 1;
+                foreach (var code in arrivals)
+                    GridUser.Tick(regions, GridUser.Row(regions, "Code", code), "Check");
+                markets(card);
+                GridUser.Write(Field<RadioGroup>(card, "radioGroup1"), (byte)1);
+                var prices = (GridView)Field<GridControl>(card, "gridControl2").MainView;
+                foreach (var (begin, end, price) in new[] { (1, 3, 35m), (4, 8, 60m) })
+                {
+                    prices.AddNewRow();
+                    prices.SetFocusedRowCellValue("PaxCountBegin", begin);
+                    prices.SetFocusedRowCellValue("PaxCountEnd", end);
+                    prices.SetFocusedRowCellValue("Price", price);
+                    prices.UpdateCurrentRow();
+                }
+                Field<CheckEdit>(card, "checkEdit1").Checked = reverse;
+                ReportScreen.Click(card, "barButtonItem1");
+                if (refused) card.Close();
+              } catch (Exception e) { failed = e; card.Close(); }
+            });
+            if (failed != null) throw new Exception("card failed", failed);
+            return shown;
+        }
+
+        static void TickMarketEuExcludingJet(Form card)
+        {
+            var markets = Field<GridControl>(card, "gridControl10");
+            GridUser.Tick(markets, GridUser.Row(markets, "Code", "EU"), "Check");
+            var excluded = Field<GridControl>(card, "gridControl16");
+            GridUser.Tick(excluded, GridUser.Row(excluded, "Code", "JET"), "Check");
+        }
+
+        [Fact]
+        public void A_vehicle_price_is_stored_with_its_pax_ranges_regions_and_operators_and_its_reverse()
+        {
+            Setup();
+            using (var list = new TransferPriceList())
+            {
+                list.Show();
+                var shown = NewPrice(list, 1, belek, new[] { "BLK", "SID" }, TickMarketEuExcludingJet, reverse: true);
+
+                Assert.Empty(shown);
+                var stored = BelteTixMain.rClient.GetTransferPriceList(1).OrderBy(p => p.RecId).ToList();
+                Assert.Equal(2, stored.Count);
+                var price = BelteTixMain.rClient.GetTransferPrice(stored[0].RecId);
+                Assert.Equal((airport.RecId, belek.RecId, 1, new DateTime(2025, 10, 31, 23, 59, 59)), (price.FromId, price.ToId, price.PriceType, price.ValidEnd.Value));
+                Assert.Equal(new[] { (1, 3, 35m), (4, 8, 60m) }, price.TransferPriceDetails.OrderBy(d => d.PaxCountBegin).Select(d => (d.PaxCountBegin, d.PaxCountEnd, d.Price)));
+                Assert.Equal(("BLK,SID", "EU"), (price.ArrivalRegionRemark, price.MarketRemark));
+                Assert.Equal(new[] { belek.RecId, side.RecId }, price.TransferArrivalRegions.Select(r => r.RegionId).OrderBy(i => i));
+                Assert.Equal(new[] { tui.RecId }, price.TransferPriceOperatorLists.Select(o => o.OperatorId.Value));
+                Assert.Equal(new[] { jet.RecId }, price.TransferPriceOperatorDifs.Select(o => o.OperatorId.Value));
+
+                var back = BelteTixMain.rClient.GetTransferPrice(stored[1].RecId);
+                Assert.Equal((belek.RecId, airport.RecId, price.RecId, "BLK,SID"), (back.FromId, back.ToId, back.CrossTransferPriceID, back.DepartureRegionRemark));
+                Assert.Equal(new[] { belek.RecId, side.RecId }, back.TransferDepartureRegions.Select(r => r.RegionId).OrderBy(i => i));
+                Assert.Equal(2, back.TransferPriceDetails.Count);
+                // The list read the prices again after the save.
+                Assert.Equal(2, ((List<TransferPrice>)list.gridControl1.DataSource).Count);
+            }
+        }
+
+        [Fact]
+        public void A_price_of_a_stored_route_side_and_dates_is_refused_and_a_market_over_a_ticked_operator_is_not_ticked()
+        {
+            Setup();
+            using (var list = new TransferPriceList())
+            {
+                list.Show();
+                NewPrice(list, 0, side, new[] { "SID" }, card => { }, reverse: false);
+                var shown = NewPrice(list, 0, side, new[] { "SID" }, card => { }, reverse: false, refused: true);
+                Assert.Equal("Aynı fiyat mevcut", shown.First());
+                Assert.Single(BelteTixMain.rClient.GetTransferPriceList(0));
+
+                var refused = NewPrice(list, 0, belek, new[] { "BLK" }, card =>
+                {
+                    var operators = Field<GridControl>(card, "gridControl9");
+                    GridUser.Tick(operators, GridUser.Row(operators, "Code", "TUI"), "Check");
+                    var markets = Field<GridControl>(card, "gridControl10");
+                    GridUser.Tick(markets, GridUser.Row(markets, "Code", "EU"), "Check");
+                }, reverse: false);
+                Assert.Equal(new[] { "Market grubuna dahil operator secilmiş" }, refused);
+                var price = BelteTixMain.rClient.GetTransferPriceList(0).Single(p => p.ToId == belek.RecId);
+                Assert.Equal(("TUI", ""), (price.OperatorRemark, price.MarketRemark ?? ""));
+            }
+        }
+    }
+}
