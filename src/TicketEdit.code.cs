@@ -124,7 +124,7 @@ namespace BelteTix
                             return;
                         }
                         else
-                            bandedGridView1.SetColumnError(colTour, "", ErrorType.None);
+                            bandedGridView1.SetColumnError(colTour, "");
                         oTicket.TourDate1 = oTourDate;
                         oTicket.TourDate1.Tour = oTourDate.Tour;
                         oTicket.Free = oTourDate.Tour.Free == null ? (int?)null : (int)oTourDate.Tour.Free;

@@ -7,7 +7,6 @@ namespace BelteTix
     using DevExpress.XtraReports.UI;
     using BelteTix.Data;
     using BelteTix.Samo.Data;
-    using BelteTixMain.Islemler;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -320,7 +320,7 @@ namespace BelteTix
                 if (BelteTixMain.rClient.GetTourDateQuick(num13, num14, dateTime1) == null)
                 {
                   e.ErrorText += "Seçilen Tarihte Tur Yoktur...";
-                  this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText, ErrorType.Critical);
+                  this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText);
                   e.Valid = false;
                   return;
                 }
@@ -328,7 +328,7 @@ namespace BelteTix
               else
               {
                 e.ErrorText += "Seçilen Tarihte Tur Yoktur...\r\n";
-                this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText, ErrorType.Critical);
+                this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText);
                 e.Valid = false;
                 return;
               }

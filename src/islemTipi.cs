@@ -6,6 +6,7 @@ namespace BelteTix
     /// </summary>
     public enum islemTipi
     {
+        Yok = -1,
         Yeni = 0,
         Duzeltme = 1,
         Izleme = 2,

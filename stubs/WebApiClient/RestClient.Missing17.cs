@@ -710,7 +710,7 @@ namespace BelteTix.WebApiClient
                 return new TourStatisticRow
                 {
                     Name = RptName(names, g.Key), Tickets = sold.Count, Adult = sold.Sum(x => x.t.Adult ?? 0), Child = sold.Sum(x => x.t.Child ?? 0), Baby = sold.Sum(x => x.t.Baby),
-                    Pax = pax, CancelledPax = g.Where(x => x.t.Deleted != 0).Sum(x => RptPax(x.t)) + sold.Sum(x => x.t.CancelAdult + x.t.CancelChild + x.t.CancelBaby),
+                    Pax = pax, CancelledPax = g.Where(x => x.t.Deleted != 0).Sum(x => RptPax(x.t)) + sold.Sum(x => (x.t.CancelAdult ?? 0) + (x.t.CancelChild ?? 0) + x.t.CancelBaby),
                     Amount = amount, PerPax = pax == 0 ? 0 : Math.Round(amount / pax, 2), Members = g.Select(x => x.t.Guide ?? 0).Where(i => i > 0).Distinct().Count(),
                 };
             }).OrderByDescending(r => r.Pax).ThenBy(r => r.Name).ToList();

@@ -69,7 +69,7 @@ namespace BelteTix.WebApiClient
             row.Bolge = ById<SubRegion>(date?.SubRegionId ?? 0)?.Remark;
             row.GuideName = ById<Guide>(t.Guide ?? 0)?.GuideName;
             row.OperatorName = ById<Operator>(t.Operator ?? 0)?.OperatorName;
-            row.CurrencyCode = ById<Currency>(t.Currency)?.CurencyCode;
+            row.CurrencyCode = ById<Currency>(t.Currency ?? 0)?.CurencyCode;
             row.Komisyon = Rows<TicketCommission>(Eq("TickecId", t.RecId)).Sum(c => (decimal)c.Amount);
             return row;
         }

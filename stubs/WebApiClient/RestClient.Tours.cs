@@ -126,17 +126,17 @@ namespace BelteTix.WebApiClient
         /// <summary>The supplier's prices of a product type (0 = all).</summary>
         public List<SupplierPrice> GetSupplierPricelistBySupplier(int supplierId, int productType) => Rows<SupplierPrice>(Eq("SupplierId", supplierId), Opt("ProductType", productType));
         public void GetSupplierPricelistBySupplierAsync(int supplierId, int productType, Action<List<SupplierPrice>> callback) => Async(() => GetSupplierPricelistBySupplier(supplierId, productType), callback);
-        public Ticket GetTicket(int recId) => ById<Ticket>(recId);
+        public Ticket GetTicket(int recId) => Joined(ById<Ticket>(recId));
         /// <summary>The ticket book (zimmet) that holds the ticket number and serial on the date.</summary>
         public TicketAdd GetTicketAddEqualTicNo(int ticketNo, string serial, DateTime date) => Rows<TicketAdd>(Eq("Serial", serial)).FirstOrDefault(a => N(a, "TicketNoBegin") <= ticketNo && ticketNo <= N(a, "TicketNoEnd"));
         public int GetTicketAddOperator(int ticketNo) => (int)N(Rows<TicketAdd>().FirstOrDefault(a => N(a, "TicketNoBegin") <= ticketNo && ticketNo <= N(a, "TicketNoEnd")) ?? new TicketAdd(), "OperatorId");
-        public Ticket GetTicketByRecId(int recId) => ById<Ticket>(recId);
-        public List<Ticket> GetTicketByTicketNo(int ticketNo, string serial) => Rows<Ticket>(Eq("TicketNo", ticketNo), Like("Serial", serial));
+        public Ticket GetTicketByRecId(int recId) => Joined(ById<Ticket>(recId));
+        public List<Ticket> GetTicketByTicketNo(int ticketNo, string serial) => Joined(Rows<Ticket>(Eq("TicketNo", ticketNo), Like("Serial", serial)));
         public TicketCharge GetTicketChargeByTourChargeId(int tourChargeId) => Row<TicketCharge>(Eq("TourChargeId", tourChargeId));
         public TicketCommission GetTicketCommission(int recId) => ById<TicketCommission>(recId);
         public List<TicketCustomer> GetTicketCustomer(List<int?> ticketIds) => Rows<TicketCustomer>(In("TicketId", ticketIds));
-        public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("OwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
-        public List<Ticket> GetTicketlist(int tourDateId) => Rows<Ticket>(Eq("TourDateId", tourDateId));
+        public List<TicketInfo> GetTicketInfolist(int ownerId) => ownerId <= 0 ? new List<TicketInfo>() : Joined(Rows<Ticket>(Eq("OwnerId", ownerId))).Select(Info).ToList();
+        public List<Ticket> GetTicketlist(int tourDateId) => Joined(Rows<Ticket>(Eq("TourDateId", tourDateId)));
         public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
             => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId));
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
@@ -152,11 +152,11 @@ namespace BelteTix.WebApiClient
         public void GetTourChargelistByTourAsync(int tourId, Action<List<TourCharge>> callback) => Async(() => GetTourChargelistByTour(tourId), callback);
         /// <summary>The combined list of the chosen tour vehicles: a line for each one stored.</summary>
         public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds ?? new List<int>())).Select(v => new TourCombine { TourVehicleId = v.RecId }).ToList();
-        public TourDate GetTourDate(int recId) => ById<TourDate>(recId);
+        public TourDate GetTourDate(int recId) => Joined(ById<TourDate>(recId));
         public List<TourDate> GetTourDateForOp(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => ById<TourDate>((long)N(v, "TourDateId"))).Where(d => d != null).ToList();
         /// <summary>The tour dates of the days, sub-region, main region (of the sub-region) and tour.</summary>
-        public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("TourId", tourId),
-            regionId > 0 ? Where<TourDate>(d => ById<SubRegion>(d.SubRegionId ?? 0)?.MainRegionId == regionId) : r => true);
+        public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Joined(Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("TourId", tourId),
+            regionId > 0 ? Where<TourDate>(d => ById<SubRegion>(d.SubRegionId ?? 0)?.MainRegionId == regionId) : r => true));
         public void GetTourDateListForServiceAsync(List<int?> regionIds, List<int?> tourIds, DateTime begin, DateTime end, Action<List<TourDate>> callback) => Async(() => Rows<TourDate>(In("SubRegionId", regionIds), In("TourId", tourIds), Dates("TourDate1", begin, end)), callback);
         public List<TourDate> getTourDateListManegment(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => getTourDateList(begin, end, subRegionId, regionId, tourId, tourGroupId);
         public List<TourRegionLock> GetTourDatelockInfo(int tourDateId, int subRegionId) => Rows<TourRegionLock>(Eq("TourDateId", tourDateId), Opt("SubRegionId", subRegionId));
@@ -165,12 +165,12 @@ namespace BelteTix.WebApiClient
         {
             var d = Row<TourDate>(Eq("TourId", tourId), Eq("SubRegionId", subRegionId), Dates("TourDate1", date, date));
             if (d != null)
-                return d;
+                return Joined(d);
             d = new TourDate();
             Set(d, "TourId", tourId);
             Set(d, "SubRegionId", subRegionId);
             Set(d, "TourDate1", date.Date);
-            return Save(d);
+            return Joined(Save(d));
         }
         public List<TourExtra> GetTourExtraList() => All<TourExtra>();
         public List<Tour> GetTourlist() => All<Tour>();
@@ -204,7 +204,7 @@ namespace BelteTix.WebApiClient
         public returnMessage isTourVehiclAdded(List<int> ticketIds) => Any<TourVehicleTicket>(In("TicketId", ticketIds)) ? Fail("Araca eklenmiş bilet var", 1) : Ok();
         public returnMessage IsUsedTourCharge(int tourChargeId) => Any<TicketCharge>(Eq("TourChargeId", tourChargeId)) ? Fail("Masraf kullanılıyor", 1) : Ok();
         public returnMessage isUsing(int supplierId) => Any<SupplierPrice>(Eq("SupplierId", supplierId)) || Any<TourCharge>(Eq("SupplierId", supplierId)) ? Fail("Esnaf kullanılıyor", 1) : Ok();
-        public List<int> isVehicleAddedTicketId(List<int?> ticketIds) => Rows<TourVehicleTicket>(In("TicketId", ticketIds)).Select(t => (int)N(t, "TicketId")).Distinct().ToList();
+        public List<int?> isVehicleAddedTicketId(List<int?> ticketIds) => Rows<TourVehicleTicket>(In("TicketId", ticketIds)).Select(t => (int?)N(t, "TicketId")).Distinct().ToList();
         public returnMessage LockTicketCommList(List<int> ticketCommissionIds) { Edit<TicketCommission>(IdIn(ticketCommissionIds), c => Set(c, "Lock", 1)); return Ok(); }
         /// <summary>Calculates the shop commissions of the shop customers: amount times the tour shop's commission percent.</summary>
         public returnMessage ShopCalculate(List<ShopCustomer> customers, bool save) => ShopCommissions(customers, save);
@@ -241,7 +241,7 @@ namespace BelteTix.WebApiClient
         {
             if (p2)
                 Recalculated(ticket);
-            return IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ticket);
+            return IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ForStore(ticket));
         }
         public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
         public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
@@ -336,7 +336,7 @@ namespace BelteTix.WebApiClient
         {
             var ids = tickets.ToDictionary(t => t.RecId);
             return All<TicketCommission>().Where(c => ids.ContainsKey(c.TickecId))
-                .GroupBy(c => (type: c.Commission?.CommissionType ?? 0, currency: ids[c.TickecId].Currency))
+                .GroupBy(c => (type: c.Commission?.CommissionType ?? 0, currency: ids[c.TickecId].Currency ?? 0))
                 .Select(g => new CommissionTotal { CommType = g.Key.type, CommCurrency = ById<Currency>(g.Key.currency)?.CurencyCode, CommAmount = g.Sum(c => (double)c.Amount) })
                 .OrderBy(c => c.CommCurrency).ThenBy(c => c.CommType).ToList();
         }

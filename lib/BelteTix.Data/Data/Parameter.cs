@@ -27,7 +27,7 @@ namespace BelteTix.Data
         public bool IsTicketOwnerForced { get; set; }
         public string MailAddress { get; set; }
         public int MailSend { get; set; }
-        public int NoAddTicketEntry { get; set; }
+        public byte? NoAddTicketEntry { get; set; }
         public int OperatorFromAdd { get; set; }
         public string Password { get; set; }
         public bool PayRecControlMultiRow { get; set; }

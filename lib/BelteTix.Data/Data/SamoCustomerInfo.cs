@@ -6,6 +6,7 @@ namespace BelteTix.Data
     {
         public DateTime Ndatebeg { get; set; }
         public DateTime Ndateend { get; set; }
-        public string SamoCustomer { get; set; }
+        public BelteTix.Samo.Data.SamoCustomer SamoCustomer { get; set; }
+        public int HotelId { get; set; }
     }
 }

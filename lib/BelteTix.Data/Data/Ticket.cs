@@ -8,9 +8,9 @@ namespace BelteTix.Data
     {
         public int? Adult { get; set; }
         public int Baby { get; set; }
-        public int CancelAdult { get; set; }
+        public int? CancelAdult { get; set; }
         public int CancelBaby { get; set; }
-        public int CancelChild { get; set; }
+        public int? CancelChild { get; set; }
         public int? ChiefGuide { get; set; }
         public int? Child { get; set; }
         public string Code1 { get; set; }
@@ -20,7 +20,7 @@ namespace BelteTix.Data
         public bool CollectControl { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<CollectPayment> Collects { get; set; }
-        public int Currency { get; set; }
+        public int? Currency { get; set; }
         public string Currency1 { get; set; }
         public string Customers { get; set; }
         public int Deleted { get; set; }
@@ -36,8 +36,8 @@ namespace BelteTix.Data
         public int isOffline { get; set; }
         public int isPos { get; set; }
         public int Lock { get; set; }
-        public int? ManuealTicket { get; set; }
-        public int? ManuelPrice { get; set; }
+        public byte? ManuealTicket { get; set; }
+        public byte? ManuelPrice { get; set; }
         public int? MeetingPlaceId { get; set; }
         public double? NetPrice { get; set; }
         public int NoShowType { get; set; }
@@ -57,7 +57,7 @@ namespace BelteTix.Data
         public int ReservationId { get; set; }
         public string Room { get; set; }
         public DateTime SalesDate { get; set; }
-        public int SaleType { get; set; }
+        public byte? SaleType { get; set; }
         public string Serial { get; set; }
         public int ShopControl { get; set; }
         public string Shops { get; set; }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class TicketInfo
     {
-        public string TDLock { get; set; }
+        public short? TDLock { get; set; }
         public int TDSubRegionId { get; set; }
         public DateTime TDTourDate { get; set; }
         public int? TDTourId { get; set; }

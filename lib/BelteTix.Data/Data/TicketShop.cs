@@ -7,13 +7,13 @@ namespace BelteTix.Data
     {
         public int Approval { get; set; }
         public int Deleted { get; set; }
-        public int Neccessary { get; set; }
+        public int? Neccessary { get; set; }
         public int OrderNumber { get; set; }
         public string Remark { get; set; }
-        public DateTime ShopDate { get; set; }
+        public DateTime? ShopDate { get; set; }
         public int ShopId { get; set; }
         public DateTime ShopTime { get; set; }
-        public int ShopType { get; set; }
+        public int? ShopType { get; set; }
         public State State { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Ticket Ticket { get; set; }

@@ -80,7 +80,7 @@ namespace BelteTix.Data
         private int shopNecessary_;
         private int supplierNecessary_;
         private string ticketRemark_;
-        public bool Passive { get; set; }
+        public bool? Passive { get; set; }
         public int TourType { get; set; }
         private bool useOffline_;
         private string code1_;

@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class TourPacket : StateObject
     {
         public Packet Packet { get; set; }
-        public int Passive { get; set; }
+        public int? Passive { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
         public int? SupplierId { get; set; }
