@@ -308,39 +308,79 @@ namespace BelteTix.WebApiClient
             return which == 0 ? dates.Min() : dates.Max();
         }
 
-        /// <summary>Each shop customer's commission: its amount times the tour shop's commission percent, stored (when asked) as shop commission rows.</summary>
+        /// <summary>The shop turnover of the shop customers: per customer (its shop visit, ShopCustomer.RecId) and currency
+        /// the sum of its purchases (its own amount when it lists none); when asked, stored as its shop commission rows
+        /// (replacing those of an earlier calculation). Message: the total.</summary>
         returnMessage ShopCommissions(List<ShopCustomer> customers, bool save)
         {
             decimal total = 0;
             foreach (var c in customers ?? new List<ShopCustomer>())
             {
-                var shop = Row<TourShop>(Eq("ShopId", N(c, "ShopId")), Opt("TourId", N(c, "TourId")));
-                var commission = N(c, "Amount") * (shop == null ? 0 : N(shop, "CommissionPercent")) / 100m;
-                total += commission;
+                var sc = ById<TicketShopCustomer>(c.TicketShopCustomerId);
+                if (sc == null)
+                    return Fail("Mağaza müşterisi bulunamadı: " + c.TicketShopCustomerId, 1);
+                var bought = (sc.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted).Select(p => (currency: p.CurrencyId, amount: p.Amount)).ToList();
+                if (bought.Count == 0 && sc.Amount != 0)
+                    bought.Add((sc.CurrencyId ?? 0, (decimal)sc.Amount));
+                var ticket = TicketOfCustomer(sc.TicketCustomerId);
+                var rows = bought.GroupBy(b => b.currency).Select(g => new ShopCom
+                {
+                    TicketShopCustomerId = sc.RecId, TicketCustomerId = sc.TicketCustomerId, ShopId = c.ShopId, TourId = c.TourId, ShopDate = c.ShopDate, TourGuideId = ticket?.Guide ?? 0,
+                    ChiefGuide = ticket?.ChiefGuide ?? 0, CurrencyId = g.Key, CurencyCode = ById<Currency>(g.Key)?.CurencyCode, Remark = ById<Shop>(c.ShopId)?.ShopName, Amount = (int)g.Sum(b => b.amount),
+                }).ToList();
+                total += rows.Sum(r => r.Amount);
                 if (!save)
                     continue;
-                var row = Copy<ShopCom>(c);
-                Set(row, "Commission", commission);
-                Save(row);
+                Remove<ShopCom>(r => r.TicketShopCustomerId == sc.RecId);
+                SaveAll(rows);
             }
             return Ok(0, total.ToString("0.##"));
         }
 
         // ---- transfers ----
 
-        /// <summary>The transfer price of the route and vehicle type on the date, as an invoice line.</summary>
-        InvoiceCalcRow TransferVehiclePrice(TransferPriceForVehicleRequest r)
+        /// <summary>The transfer prices of a reservation line for the vehicle's direction (TransferType 1 arrival, 2 departure):
+        /// the sale price of its hotel's transfer for the line's guests on the vehicle (req.Customers; all its guests when none),
+        /// from the airport region of their flight, on their transfer day, for the reservation's operator.</summary>
+        InvoiceCalcRow TransferVehiclePrice(TransferPriceForVehicleRequest req)
         {
-            var price = Row<TransferPrice>(Opt("FromRegionId", N(r, "FromRegionId")), Opt("ToRegionId", N(r, "ToRegionId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")),
-                Period("BeginDate", "EndDate", D(r, "TransferDate"), D(r, "TransferDate")));
-            var row = new InvoiceCalcRow();
-            if (price != null)
+            var d = ById<ReservationDetail>(req.ReservationId);
+            var row = new InvoiceCalcRow { RecId = req.ReservationId };
+            if (d == null)
             {
-                Set(row, "BuyPrice", N(price, "Price"));
-                Set(row, "CurrencyId", N(price, "CurrencyId"));
+                row.Message = Fail("Rezervasyon bulunamadı", 1);
+                return row;
             }
+            bool arrival = req.TransferType == 1;
+            var guests = Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", d.RecId)).Where(c => req.Customers == null || req.Customers.Count == 0 || req.Customers.Contains(c.CustomerId ?? 0)).ToList();
+            var first = guests.FirstOrDefault();
+            var day = (arrival ? first?.SrcTransferDate ?? d.CheckinDate : first?.TrgTransferDate ?? d.CheckOutDate) ?? DateTime.Today;
+            int region = (arrival ? first?.SrcRegionId : first?.TrgRegionId) ?? 0;
+            var hotel = ById<Hotel>(d.HotelId ?? 0) ?? new Hotel();
+            int operatorId = ById<Reservation>(d.ReservationId ?? 0)?.OperatorId ?? 0;
+            var price = TransferPrices(1, day, operatorId, guests.Count)
+                .Where(x => arrival ? Reaches(x.price, hotel) && (x.price.FromId == 0 || x.price.FromId == region) : Leaves(x.price, hotel) && (x.price.ToId == 0 || x.price.ToId == region))
+                .Select(x => (double?)x.amount).FirstOrDefault();
+            row.ArrivalTransfer = arrival;
+            row.DepartureTransfer = !arrival;
+            if (arrival) row.ArrivalTransferPrice = price ?? 0; else row.DepartureTransferPrice = price ?? 0;
+            row.Message = Ok(d.RecId);
             return row;
         }
+
+        /// <summary>The transfer prices of the side valid on the day for the operator (its operator list names it or
+        /// names none), each with the amount of its pax range that holds the pax.</summary>
+        IEnumerable<(TransferPrice price, double amount)> TransferPrices(byte buySale, DateTime day, int operatorId, int pax)
+            => Rows<TransferPrice>(Eq("BuySale", buySale)).Where(p => In(day, p.ValidBegin, p.ValidEnd))
+                .Where(p => operatorId <= 0 || p.TransferPriceOperatorLists == null || p.TransferPriceOperatorLists.Count == 0 || p.TransferPriceOperatorLists.Any(o => o.OperatorId == operatorId))
+                .Select(p => (p, tier: (p.TransferPriceDetails ?? new List<TransferPriceDetail>()).FirstOrDefault(t => t.PaxCountBegin <= pax && pax <= t.PaxCountEnd)))
+                .Where(x => x.tier != null).Select(x => (x.p, (double)x.tier.Price));
+
+        /// <summary>The transfer price starts at the hotel: the hotel, its region or sub-region is among its departures.</summary>
+        static bool Leaves(TransferPrice p, Hotel h) =>
+            (p.TransferDepartureHotels ?? new List<TransferDepartureHotel>()).Any(a => a.HotelId == h.RecId)
+            || (p.TransferDepartureRegions ?? new List<TransferDepartureRegion>()).Any(a => a.RegionId == h.RegionId)
+            || (p.TransferDepartureSubRegions ?? new List<TransferDepartureSubRegion>()).Any(a => a.SubRegionId == h.SubRegionId);
 
         /// <summary>The selling (else buying) rate of the currency on the day, the latest stored up to it (1 when none is stored).</summary>
         decimal RateOf(int currencyId, DateTime date)

@@ -73,7 +73,7 @@ namespace BelteTix.WebApiClient
             var customers = Rows<TicketShopCustomer>(In("TicketShopId", ticketShopIds));
             if (customers.Any(c => N(c, "Amount") > 0))
                 return Fail("Mağazaya girilmiş alışverişler", 2);
-            if (Rows<TicketShop>(IdIn(ticketShopIds)).Any(s => N(s, "Calculated") > 0))
+            if (Any<ShopCom>(In("TicketShopCustomerId", customers.Select(c => c.RecId))))
                 return Fail("Ayakbastı hesaplanmış", 3);
             return DelWhere<TicketShopCustomer>(In("TicketShopId", ticketShopIds));
         }
@@ -91,7 +91,8 @@ namespace BelteTix.WebApiClient
         /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
         public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
         public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => ticketChargeIds != null && ticketChargeIds.Contains(i.TicketCharge?.RecId ?? 0))).Select(i => Hold(i.TicketCharge.RecId, "Faturalanmış masraf")).ToList();
-        public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => N(c, "Amount") > 0))).Select(s => S(s, "ShopName")).ToList();
+        /// <summary>The names of the ticket's shop visits that hold purchases (their shop customers' amounts).</summary>
+        public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => c.Amount > 0))).Select(s => ById<Shop>(s.ShopId)?.ShopName ?? "").ToList();
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
         public List<GroupCard> GetGroupCardlist() => All<GroupCard>();
         public Guide GetGuide(int recId) => ById<Guide>(recId);
@@ -116,8 +117,9 @@ namespace BelteTix.WebApiClient
         public List<TourDatePacketLimit> GetPacketLimitList(int tourId) => Rows<TourDatePacketLimit>(In("TourPacketId", Rows<TourPacket>(Eq("TourId", tourId)).Select(p => p.RecId)));
         /// <summary>The shop calculations of a ticket customer: before (false) or including (true) the given one.</summary>
         public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => Rows<ShopCalcControl>(Eq("TicketCustomerId", ticketCustomerId)).Where(s => including ? IdOf(s) <= recId : IdOf(s) < recId).ToList();
-        public List<ShopCom> GetShopCommissionParameterList() => All<ShopCom>();
-        public List<ShopCom> GetShopCommissionSummary(List<int?> shopCalcIds) => Rows<ShopCom>(In("ShopCalcControlId", shopCalcIds));
+        public List<ShopCommissionParameter> GetShopCommissionParameterList() => All<ShopCommissionParameter>();
+        /// <summary>The shop commission rows of the shop customers (TicketShopCustomerId).</summary>
+        public List<ShopCom> GetShopCommissionSummary(List<int?> ticketShopCustomerIds) => Rows<ShopCom>(In("TicketShopCustomerId", ticketShopCustomerIds));
         public List<TourShop> GetShopForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourShop>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null));
         public List<Shop> GetShoplist() => All<Shop>();
         public List<Supplier> GetSupplierlist() => All<Supplier>();
@@ -141,7 +143,8 @@ namespace BelteTix.WebApiClient
             => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId));
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
         public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
-        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("ShopCalcControlId", shopCalcControlId));
+        /// <summary>The shop customer of a ticket customer at a shop visit (a shop calculation row's id is its ticket shop's).</summary>
+        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("TicketShopId", shopCalcControlId));
         public Tour GetTour(int recId) => ById<Tour>(recId);
         public void GetTourAsync(int recId, Action<Tour> callback) => Async(() => GetTour(recId), callback);
         /// <summary>The ticket's collection row (a tour calculation row is its ticket's).</summary>
@@ -204,14 +207,21 @@ namespace BelteTix.WebApiClient
         public returnMessage IsUsedTourCharge(int tourChargeId) => Any<TicketCharge>(Eq("TourChargeId", tourChargeId)) ? Fail("Masraf kullanılıyor", 1) : Ok();
         public returnMessage isUsing(int supplierId) => Any<SupplierPrice>(Eq("SupplierId", supplierId)) || Any<TourCharge>(Eq("SupplierId", supplierId)) ? Fail("Esnaf kullanılıyor", 1) : Ok();
         public List<int> isVehicleAddedTicketId(List<int?> ticketIds) => Rows<TourVehicleTicket>(In("TicketId", ticketIds)).Select(t => (int)N(t, "TicketId")).Distinct().ToList();
-        public returnMessage LockTicketCommList(List<int> ticketCommissionIds) { Edit<TicketCommission>(IdIn(ticketCommissionIds), c => Set(c, "Lock", 1)); return Ok(); }
+        /// <summary>Locks the ticket commissions (kept in their tickets or on their own).</summary>
+        public returnMessage LockTicketCommList(List<int> ticketCommissionIds)
+        {
+            var ids = new HashSet<int>(ticketCommissionIds ?? new List<int>());
+            Edit<Ticket>(Where<Ticket>(t => (t.TicketCommissions ?? new List<TicketCommission>()).Any(c => ids.Contains(c.RecId))), t => t.TicketCommissions.Where(c => ids.Contains(c.RecId)).ToList().ForEach(c => c.Lock = 1));
+            Edit<TicketCommission>(IdIn(ids), c => c.Lock = 1);
+            return Ok();
+        }
         /// <summary>Calculates the shop commissions of the shop customers: amount times the tour shop's commission percent.</summary>
         public returnMessage ShopCalculate(List<ShopCustomer> customers, bool save) => ShopCommissions(customers, save);
         public List<ShopComRep> ShopComExcel(DateTime begin, DateTime end, string tourIds, string shopIds, string typeId) => Rows<ShopCom>(Dates("ShopDate", begin, end), In("TourId", IdsOf(tourIds)), In("ShopId", IdsOf(shopIds))).Select(s => Copy<ShopComRep>(s)).ToList();
         public returnMessage TourDateMultiDelete(List<int> tourDateIds) => Any<Ticket>(In("TourDateId", tourDateIds)) ? Fail("Bilet girilmiş tarihler var") : DelWhere<TourDate>(IdIn(tourDateIds));
         public void TourDateMultiDelete2(List<TourDate> dates) => TourDateMultiDelete((dates ?? new List<TourDate>()).Select(d => (int)IdOf(d)).ToList());
-        /// <summary>Marks the ticket commissions collected (1) or not (0).</summary>
-        public returnMessage UpdateCollectControl(List<int> ticketCommissionIds, int collected) { Edit<TicketCommission>(IdIn(ticketCommissionIds), c => Set(c, "Collected", collected)); return Ok(); }
+        /// <summary>Marks the tickets (the guide commission list's rows) collected (1) or not (0).</summary>
+        public returnMessage UpdateCollectControl(List<int> ticketIds, int collected) { Edit<Ticket>(IdIn(ticketIds), t => t.CollectControl = collected == 1); return Ok(); }
         public returnMessage UpdateCommission(Commission oCommission) => Put(oCommission);
         public void UpdateCommissionAsync(Commission oCommission, Action<returnMessage> callback) => Async(() => UpdateCommission(oCommission), callback);
         public returnMessage UpdateGroupCard(GroupCard oGroupCard) => Put(oGroupCard);
@@ -227,9 +237,10 @@ namespace BelteTix.WebApiClient
             return Ok();
         }
         public void UpdateShopCodes(int ticketId, string codeName, string value) => Edit<Ticket>(IdIs(ticketId), t => Set(t, codeName, value));
-        public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("ControlStatus", status));
+        public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("Control", status));
         public returnMessage UpdateShopInShop(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("InShop", status));
-        public void UpdateShopPax(int ticketShopCustomerId, double pax, string kind) => Edit<TicketShopCustomer>(IdIs(ticketShopCustomerId), c => Set(c, "Shop" + kind, pax));
+        /// <summary>Stores a shop customer's count of one kind (Adult, Teen, Child, Baby: the infants).</summary>
+        public void UpdateShopPax(int ticketShopCustomerId, double pax, string kind) => Edit<TicketShopCustomer>(IdIs(ticketShopCustomerId), c => Set(c, kind == "Baby" ? "ShopInfant" : "Shop" + kind, pax));
         public returnMessage UpdateSupplier(Supplier s) => Put(s);
         public void UpdateSupplierAsync(Supplier s, Action<returnMessage> callback) => Async(() => UpdateSupplier(s), callback);
         public void UpdateSupplierPrice(SupplierPrice p) => Put(p);
@@ -240,7 +251,12 @@ namespace BelteTix.WebApiClient
         {
             if (p2)
                 Recalculated(ticket);
-            return IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0 ? Fail("Bilet numarası kullanılmış") : Put(ticket);
+            if (IsTicketNoRepeated((int)N(ticket, "TicketNo"), S(ticket, "Serial"), 0, (int)IdOf(ticket), 0) && N(ticket, "TicketNo") > 0)
+                return Fail("Bilet numarası kullanılmış");
+            var saved = Put(ticket);
+            if (IsOk(saved))
+                TicketShopCustomers(saved.RecId);
+            return saved;
         }
         public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
         public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
@@ -280,26 +296,57 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateWebTour(WebTour t) => Put(t);
         public returnMessage UpdateWebTourDeffination(WebTourDeffination d) => Put(d);
         public returnMessage UpdateWebTourPhoto(WebTourPhoto p) => Put(p);
-        public void WriteRemark(int ticketId, List<int> remarkIds) => Edit<Ticket>(IdIs(ticketId), t => Set(t, "RemarkIds", string.Join(",", remarkIds ?? new List<int>())));
-        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotals(TicketsFor(f.TourId, f.CommGuideId, f.ChiefGuideId, f.SaleDateBegin, f.SaleDateEnd, f.TourDateBegin, f.TourDateEnd, 0, 0, f.OperatorId));
+        /// <summary>Writes on the tour vehicle the remarks of the tickets on it (of the given tickets only, when any are given).</summary>
+        public void WriteRemark(int tourVehicleId, List<int> ticketIds)
+        {
+            var remarks = Rows<TourVehicleTicket>(Eq("TourVehicle", tourVehicleId)).Where(t => ticketIds == null || ticketIds.Count == 0 || ticketIds.Contains(t.TicketId))
+                .Select(t => ById<Ticket>(t.TicketId)?.Remark).Where(r => !string.IsNullOrWhiteSpace(r)).Select(r => r.Trim()).Distinct();
+            Edit<TourVehicle>(IdIs(tourVehicleId), v => v.Remark = string.Join(", ", remarks));
+        }
+        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotalsByGuide(TicketsFor(f.TourId, f.CommGuideId, f.ChiefGuideId, f.SaleDateBegin, f.SaleDateEnd, f.TourDateBegin, f.TourDateEnd, 0, 0, f.OperatorId));
         public List<CommissionTotal> GetCommTotalForTourCalc(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int fiyatGrubuId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string makbuzNoBegin, string makbuzNoEnd, DateTime makbuzTarihBegin, DateTime makbuzTarihEnd, int accType)
             => CommissionTotals(TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId));
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
             => Async(() => Rows<ChargeInvoice>(Opt("SupplierId", supplierId), Opt("ServiceId", serviceId), Dates("InvoiceDate", invoiceDate1, invoiceDate2), Dates("TourDate", tourDate1, tourDate2), Like("InvoiceNo", invoiceNo), Opt("TourId", tourId)), callback);
         public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).Select(t => Copy<GuideFlyRep>(t)).ToList();
+        /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
+        /// their tour price (SRevenue), and the pax of the reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
         public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
-            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => N(t, "Guide")).Select(g => { var p = new GuidePerform(); Set(p, "GuideId", g.Key); Set(p, "Adult", g.Sum(t => N(t, "Adult"))); Set(p, "Child", g.Sum(t => N(t, "Child"))); Set(p, "Amount", g.Sum(t => N(t, "Amount"))); return p; }).ToList();
+            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Guide ?? 0).Select(g => new GuidePerform
+            {
+                STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
+                ATotal = Rows<GuideHotelInfo>(Eq("GuideId", g.Key)).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciDate1, ciDate2)),
+            }).ToList();
+        /// <summary>A ticket's pax: adults and children.</summary>
+        static double TicketPax(Ticket t) => (t.Adult ?? 0) + (t.Child ?? 0);
+        /// <summary>The pax (adults and children) of the hotel's reservations (not cancelled) checking in in the days.</summary>
+        double ArrivalPax(int hotelId, DateTime begin, DateTime end) => Rows<ReservationDetail>(Eq("HotelId", hotelId), Dates("CheckinDate", begin, end), Not(Eq("Status", ResCancelled))).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0));
+        /// <summary>The hotels' performance: per hotel of the tickets sold the pax sold (STotal) and their tour price (SRevenue), and the pax
+        /// of the hotel's reservations checking in in the check-in days (ATotal).</summary>
         public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
-            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => N(t, "HotelId")).Select(g => { var p = new GuidePerformHotel(); Set(p, "HotelId", g.Key); Set(p, "Adult", g.Sum(t => N(t, "Adult"))); Set(p, "Child", g.Sum(t => N(t, "Child"))); Set(p, "Amount", g.Sum(t => N(t, "Amount"))); return p; }).ToList();
+            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Hotel ?? 0).Select(g => new GuidePerformHotel
+            {
+                STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, ciDate1, ciDate2),
+            }).ToList();
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
             => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();
         public List<TourGuideSell> GetSellingTourReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int currencyId, string country, string city, string region, int tourGroup, int regionGroup, int operatorGroup, int hotelGroup, int cancels, int seller, int chief, object p20)
             => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
+        /// <summary>The shop calculation rows: one per shop visit of a ticket (TicketShop, its id the row's) and customer of the
+        /// ticket, with the customer's shop record; of the tour, shop, shop days, guide, operator and hotel asked (0 = any).</summary>
         public List<ShopCalcControl> GetShopCalcControlList(int tourId, int shopId, int regionId, DateTime checkinBegin, DateTime checkinEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int tGId, DateTime sellBegin, DateTime sellEnd, int operatorGroup, DateTime p18, DateTime p19, string camp, int tourType, int p22)
-            => Rows<ShopCalcControl>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), Opt("OperatorId", operatorId), hotelId > 0 ? Where<ShopCalcControl>(x => x.Hotel?.RecId == hotelId) : r => true);
+            => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd))
+                && (guideId <= 0 || r.TourGuideId == guideId) && (operatorId <= 0 || r.operatorId == operatorId) && (hotelId <= 0 || r.Hotel?.RecId == hotelId)).ToList();
+        /// <summary>The shop commission rows of the tour, shop, shop days and guide asked, of tickets of the operator and hotel asked (0 = any).</summary>
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
-            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("GuideId", guideId), Opt("OperatorId", operatorId), Opt("HotelId", hotelId));
+            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), ShopTicketOf(operatorId, hotelId));
+        /// <summary>The shop row's customer is on a ticket of the operator and hotel (0 = any).</summary>
+        Cond ShopTicketOf(int operatorId, int hotelId) => operatorId <= 0 && hotelId <= 0 ? (Cond)(r => true) : r =>
+        {
+            var t = TicketOfCustomer((int)N(r, "TicketCustomerId"));
+            return t != null && (operatorId <= 0 || t.Operator == operatorId) && (hotelId <= 0 || t.Hotel == hotelId);
+        };
         public List<StoreShopRep> GetStoreShopRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25)
             => Rows<ShopCom>(Opt("TourId", tourId), Opt("HotelId", hotelId), Opt("OperatorId", operaturId), Dates("ShopDate", tourDate1, tourDate2)).Select(s => Copy<StoreShopRep>(s)).ToList();
         public List<TourCalcControl> GetTourCalcControlList(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int priceGroupId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string receiptNoBegin, string receiptNoEnd, DateTime receiptDateBegin, DateTime receiptDateEnd, int accType, string sGroup1, string sGroup2, string sGroup3, string sGroup4, string sGroup5, string sHotelEmail, string txtOption, string invoiced, string slipCode, int details, string envelope, string accStatus, DateTime accDate, string accUser, List<int> collectTicket)
@@ -316,8 +363,14 @@ namespace BelteTix.WebApiClient
             => TicketsFor(tourId, guideId, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<MyTour>(t)).ToList();
         public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
             => TourGeneralRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, date, date2), Opt("GuideId", guideId)));
+        /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked.</summary>
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
-            => Rows<ShoppingProduct>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd));
+            => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)))
+                .SelectMany(r => (ById<TicketShopCustomer>(r.TicketShopCustomerId)?.CustomerShoppings ?? new List<CustomerShopping>()).Select(p => new ShoppingProduct
+                {
+                    ShopId = r.ShopId ?? 0, TourId = r.TdTourId ?? 0, ShopDate = r.ShopDate, ShopName = ById<Shop>(r.ShopId ?? 0)?.ShopName, FirstName = r.FirstName, LastName = r.LastName,
+                    ProductAmount = p.Amount, ChiefGuide = r.ChiefGuide,
+                })).ToList();
         /// <summary>The tickets that the report filters ask for.</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)
             => Rows<Ticket>(TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SalesDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), TicketInSubRegion(subRegionId), Opt("Hotel", hotelId), Opt("Operator", operatorId));
@@ -329,9 +382,14 @@ namespace BelteTix.WebApiClient
             var on = Dates("TourDate1", begin, end);
             return r => { var d = ById<TourDate>(((TourVehicle)r).TourDateId ?? 0) ?? new TourDate(); return (tourId <= 0 || d.TourId == tourId) && (subRegionId <= 0 || d.SubRegionId == subRegionId) && on(d); };
         }
-        /// <summary>Commission totals of the tickets per guide: their commission rows summed.</summary>
-        List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
+        /// <summary>Commission totals of the tickets per guide: their commission rows summed (the commission report's rows).</summary>
+        List<CommissionTotal> CommissionTotalsByGuide(List<Ticket> tickets)
             => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TickecId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();
+        /// <summary>Commission totals of the tickets: their commission rows (kept in the ticket or on their own) summed per commission type and the ticket's currency.</summary>
+        List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
+            => tickets.SelectMany(t => (t.TicketCommissions ?? new List<TicketCommission>()).Concat(Rows<TicketCommission>(Eq("TickecId", t.RecId))).Select(c => (t, c)))
+                .GroupBy(x => (type: ById<Commission>(x.c.Commission?.RecId ?? 0)?.CommissionType ?? x.c.Commission?.CommissionType ?? 0, currency: x.t.Currency))
+                .Select(g => new CommissionTotal { CommType = g.Key.type, CommCurrency = ById<Currency>(g.Key.currency)?.CurencyCode, CommAmount = g.Sum(x => x.c.Amount) }).ToList();
         List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId) => Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId));
     }
 }

@@ -108,7 +108,20 @@ namespace BelteTix.WebApiClient
         /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
         public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
-        public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r) => Copy<TransferPriceInfo>(Row<TransferPrice>(Opt("FromRegionId", N(r, "FromRegionId")), Opt("ToRegionId", N(r, "ToRegionId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TransferDate"), D(r, "TransferDate"))) ?? new TransferPrice());
+        /// <summary>The transfer of the request's route (Departure: from, to, day) for its operator and guests: the buy price
+        /// (Amount) and sale price (Price) of the pax range of the guests, and the sale price (else the buy one) as the
+        /// line's contract; null when neither side has a price.</summary>
+        public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r)
+        {
+            var route = r.Departure ?? new TransferItem();
+            int pax = r.Customers?.Count ?? 0;
+            (TransferPrice price, double amount) Side(byte buySale) => TransferPrices(buySale, route.TransferDate, r.OperatorId, pax).FirstOrDefault(x => x.price.FromId == route.FromId && x.price.ToId == route.ToId);
+            var buy = Side(0);
+            var sale = Side(1);
+            if (buy.price == null && sale.price == null)
+                return null;
+            return new TransferPriceInfo { Amount = buy.amount, Price = sale.amount, DepartureContractId = (sale.price ?? buy.price).RecId };
+        }
         /// <summary>The transfer rows of the voucher, each as a message carrying its id.</summary>
         public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferInfo>(Where<TransferInfo>(t => Same(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher, voucher))).Select(t => Ok(IdOf(t), voucher)).ToList();
         /// <summary>The transfer day's tour date row (a transfer tour date is one per day); stored on first use.</summary>

@@ -113,5 +113,45 @@ namespace BelteTix.WebApiClient
             else
                 Save(row);
         }
+        // ---- shops ----
+
+        /// <summary>Gives each shop visit of the ticket (TicketShop) a shop customer (TicketShopCustomer) for every customer of
+        /// the ticket that has none there yet.</summary>
+        void TicketShopCustomers(int ticketId)
+        {
+            var ticket = ById<Ticket>(ticketId);
+            if (ticket == null)
+                return;
+            foreach (var shop in Rows<TicketShop>(Eq("TicketId", ticketId)))
+                foreach (var c in ticket.TicketCustomers ?? new List<TicketCustomer>())
+                    if (!Any<TicketShopCustomer>(Eq("TicketShopId", shop.RecId), Eq("TicketCustomerId", c.RecId)))
+                        Save(new TicketShopCustomer { TicketShopId = shop.RecId, TicketCustomerId = c.RecId });
+        }
+
+        /// <summary>The ticket that holds the ticket customer.</summary>
+        Ticket TicketOfCustomer(int ticketCustomerId) => All<Ticket>().FirstOrDefault(t => (t.TicketCustomers ?? new List<TicketCustomer>()).Any(c => c.RecId == ticketCustomerId));
+
+        /// <summary>The shop calculation rows: one per shop customer, with its shop visit (the row's id), ticket, tour and customer.</summary>
+        List<ShopCalcControl> ShopCalcRows()
+        {
+            var rows = new List<ShopCalcControl>();
+            foreach (var t in All<Ticket>())
+                foreach (var shop in Rows<TicketShop>(Eq("TicketId", t.RecId)))
+                    foreach (var sc in Rows<TicketShopCustomer>(Eq("TicketShopId", shop.RecId)))
+                    {
+                        var tc = (t.TicketCustomers ?? new List<TicketCustomer>()).FirstOrDefault(c => c.RecId == sc.TicketCustomerId);
+                        var cu = ById<Customer>(tc?.Customer ?? 0);
+                        var date = TourDateOf(t);
+                        rows.Add(new ShopCalcControl
+                        {
+                            RecId = shop.RecId, TicketShopCustomerId = sc.RecId, TicketCustomerId = sc.TicketCustomerId, TicketId = t.RecId, TicketNo = t.TicketNo ?? 0, Serial = t.Serial, Voucher = t.Voucher,
+                            ShopId = shop.ShopId, ShopDate = shop.ShopDate, ShopTime = shop.ShopTime, ShopType = shop.ShopType, TourShopId = shop.TourShopId,
+                            TdTourId = date?.TourId, TourDate1 = date?.TourDate1 ?? DateTime.MinValue, TourGuideId = t.Guide ?? 0, ChiefGuide = t.ChiefGuide ?? 0, operatorId = t.Operator ?? 0, Hotel = ById<Hotel>(t.Hotel ?? 0),
+                            FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler, BirthDate = cu?.BirthDate,
+                            InShop = sc.InShop, Control = sc.Control, Amount = sc.Amount, ShopAdult = sc.ShopAdult, ShopTeen = sc.ShopTeen, ShopChild = sc.ShopChild, ShopInfant = sc.ShopInfant,
+                        });
+                    }
+            return rows;
+        }
     }
 }

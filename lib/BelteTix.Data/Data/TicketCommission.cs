@@ -4,6 +4,8 @@ namespace BelteTix.Data
 {
     public class TicketCommission : StateObject
     {
+        public int RecId { get; set; }
+        public int Lock { get; set; }
         public int Amount { get; set; }
         public Commission Commission { get; set; }
         public Guide Guide { get; set; }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class TransferPriceRequest
     {
-        public List<Customer> Customers { get; set; }
+        public List<WebCustomer> Customers { get; set; }
         public TransferItem Departure { get; set; }
         public int OperatorId { get; set; }
     }
