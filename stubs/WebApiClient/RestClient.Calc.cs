@@ -289,7 +289,7 @@ namespace BelteTix.WebApiClient
             {
                 if (Any<CollectPayment>(Eq("TicketId", id)))
                     holds.Add(Hold(id, "Tahsil edilmiş"));
-                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => Any<ChargeInvoice>(Where<ChargeInvoice>(i => i.TicketCharge?.RecId == c.RecId))))
+                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => c.SupplierInvoices != null && c.SupplierInvoices.Any(i => i.Deleted == 0)))
                     holds.Add(Hold(id, "Faturalanmış masraf"));
             }
             return holds;

@@ -83,14 +83,14 @@ namespace BelteTix.WebApiClient
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
         public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
         /// <summary>The invoices of the ticket charge (an invoice row carries its charge).</summary>
-        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => i.TicketCharge?.RecId == chargeId));
+        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => ChargeInvoices(Rows<TicketCharge>(IdIs(chargeId))).Where(i => i.SupplierInvoice != null).ToList();
         public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));
         public List<CommFilterPacket> GetCommFilterPacketList() => All<CommFilterPacket>();
         public Commission GetCommission(int recId) => ById<Commission>(recId);
         public List<Commission> GetCommissionlist() => All<Commission>();
         /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
         public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
-        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<ChargeInvoice>(Where<ChargeInvoice>(i => ticketChargeIds != null && ticketChargeIds.Contains(i.TicketCharge?.RecId ?? 0))).Select(i => Hold(i.TicketCharge.RecId, "Faturalanmış masraf")).ToList();
+        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<TicketCharge>(IdIn(ticketChargeIds)).Where(c => c.SupplierInvoices != null && c.SupplierInvoices.Count > 0).Select(c => Hold(c.RecId, "Faturalanmış masraf")).ToList();
         /// <summary>The names of the ticket's shop visits that hold purchases (their shop customers' amounts).</summary>
         public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => c.Amount > 0))).Select(s => ById<Shop>(s.ShopId)?.ShopName ?? "").ToList();
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
@@ -107,7 +107,22 @@ namespace BelteTix.WebApiClient
         public returnMessage GetHotelPickUpTimeString(int tourVehicleId) => Ok(tourVehicleId, string.Join(", ", Rows<TourVehicleTicket>(Eq("TourVehicle", tourVehicleId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null)
             .Select(t => (ById<Hotel>(t.Hotel ?? 0)?.HotelName ?? "") + " " + t.PickUpTime.ToString("HH:mm")).Distinct()));
         public HotelTime GetHotelTime(int tourId, int hotelId) => Row<HotelTime>(Eq("TourId", tourId), Eq("HotelId", hotelId));
-        public List<InfoObject> GetInfoObjectList(DateTime begin, DateTime end, List<int> operators, bool onlyOpen) => Rows<GuideInfo>(Dates("InfoDate", begin, end), In("OperatorId", operators)).Select(g => Copy<InfoObject>(g)).ToList();
+        /// <summary>The arrivals to inform: per hotel and arrival day in the dates, the pax of the operators' reservations
+        /// (not cancelled) checking in, with the hotel's guide on that day and the day its info was given (none yet: the
+        /// arrival day); only those not informed yet when asked.</summary>
+        public List<InfoObject> GetInfoObjectList(DateTime begin, DateTime end, List<int> operators, bool onlyOpen)
+        {
+            var guides = All<Guide>();
+            return Rows<ReservationDetail>(Dates("CheckinDate", begin, end), DetailOperatorIn(operators), Not(Eq("Status", ResCancelled)))
+                .GroupBy(d => (hotel: d.HotelId ?? 0, day: d.CheckinDate.Value.Date)).Select(g =>
+                {
+                    var guide = guides.FirstOrDefault(x => (x.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Any(h => h.HotelId == g.Key.hotel && In(g.Key.day, h.BeginDate, h.EndDate)));
+                    var info = Row<GuideInfo>(Eq("HotelId", g.Key.hotel), Eq("GuideId", guide?.RecId ?? 0), Dates("ArrivalDate", g.Key.day, g.Key.day));
+                    int adult = (int)g.Sum(d => d.Adult ?? 0), child = g.Sum(d => d.Child ?? 0), baby = g.Sum(d => d.Baby ?? 0);
+                    return (row: new InfoObject { HotelId = g.Key.hotel, GuideId = guide?.RecId ?? 0, SrcTransferDate = g.Key.day, InfoDate = info?.InfoDate ?? g.Key.day,
+                        SelectedGuide = Convert.ToString(info?.SelectedGuide ?? 0), Adult = adult, Child = child, Baby = baby, Pax = adult + child + baby }, informed: info != null);
+                }).Where(o => !onlyOpen || !o.informed).Select(o => o.row).ToList();
+        }
         public List<TourDateLimit> GetLimitList(int tourId) => Rows<TourDateLimit>(Eq("TourId", tourId));
         /// <summary>The first (0) or last (1) tour date of the tickets that carry the tour charge.</summary>
         public DateTime GetMaxTicketForTCharge(int which, int tourChargeId) => TicketDateEdge(which, Rows<TicketCharge>(Eq("TourChargeId", tourChargeId)).Select(c => N(c, "TicketId")));
@@ -125,8 +140,8 @@ namespace BelteTix.WebApiClient
         public List<Supplier> GetSupplierlist() => All<Supplier>();
         public void GetSupplierlistAsync(Action<List<Supplier>> callback) => Async(GetSupplierlist, callback);
         public SupplierPrice GetSupplierPrice(int recId) => ById<SupplierPrice>(recId);
-        /// <summary>The supplier's prices of a product type (0 = all).</summary>
-        public List<SupplierPrice> GetSupplierPricelistBySupplier(int supplierId, int productType) => Rows<SupplierPrice>(Eq("SupplierId", supplierId), Opt("ProductType", productType));
+        /// <summary>The supplier's prices of a kind (the list's radio group, kept as BuySale: 0 hotel, 1 tour services).</summary>
+        public List<SupplierPrice> GetSupplierPricelistBySupplier(int supplierId, int productType) => Rows<SupplierPrice>(Eq("SupplierId", supplierId), Eq("BuySale", productType));
         public void GetSupplierPricelistBySupplierAsync(int supplierId, int productType, Action<List<SupplierPrice>> callback) => Async(() => GetSupplierPricelistBySupplier(supplierId, productType), callback);
         public Ticket GetTicket(int recId) => ById<Ticket>(recId);
         /// <summary>The ticket book (zimmet) that holds the ticket number and serial on the date.</summary>
@@ -150,7 +165,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The ticket's collection row (a tour calculation row is its ticket's).</summary>
         public List<TourCalcControl> GetTourCalcControl(int ticketId) => Rows<Ticket>(IdIs(ticketId)).Select(t => Copy<TourCalcControl>(t)).ToList();
         public TourCharge GetTourCharge(int recId) => ById<TourCharge>(recId);
-        public List<TourCharge> GetTourChargelistByProduct(int hotelId, int tourId) => Rows<TourCharge>(Opt("HotelId", hotelId), Opt("TourId", tourId));
+        public List<TourCharge> GetTourChargelistByProduct(int productId, int tourId) => Rows<TourCharge>(Opt("ProductId", productId), Opt("TourId", tourId));
         public List<TourCharge> GetTourChargelistByTour(int tourId) => Rows<TourCharge>(Eq("TourId", tourId));
         public void GetTourChargelistByTourAsync(int tourId, Action<List<TourCharge>> callback) => Async(() => GetTourChargelistByTour(tourId), callback);
         public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourCombine>(In("TourVehicleId", tourVehicleIds));
@@ -306,8 +321,21 @@ namespace BelteTix.WebApiClient
         public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotalsByGuide(TicketsFor(f.TourId, f.CommGuideId, f.ChiefGuideId, f.SaleDateBegin, f.SaleDateEnd, f.TourDateBegin, f.TourDateEnd, 0, 0, f.OperatorId));
         public List<CommissionTotal> GetCommTotalForTourCalc(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int fiyatGrubuId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string makbuzNoBegin, string makbuzNoEnd, DateTime makbuzTarihBegin, DateTime makbuzTarihEnd, int accType)
             => CommissionTotals(TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId));
+        /// <summary>The ticket charges of the supplier, service, service days, tour and tour days asked (0 / empty = any) with their
+        /// supplier invoices of the invoice days and number asked: one row per invoice, or one without an invoice when the charge has none.</summary>
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
-            => Async(() => Rows<ChargeInvoice>(Opt("SupplierId", supplierId), Opt("ServiceId", serviceId), Dates("InvoiceDate", invoiceDate1, invoiceDate2), Dates("TourDate", tourDate1, tourDate2), Like("InvoiceNo", invoiceNo), Opt("TourId", tourId)), callback);
+            => Async(() =>
+            {
+                var charges = Rows<TicketCharge>(Opt("SupplierId", supplierId), Opt("ServisId", serviceId), Dates("ServiceDate", serviceDate1, serviceDate2))
+                    .Where(c => { var date = TourDateOf(ById<Ticket>(c.TicketId ?? 0)); return (tourId <= 0 || date?.TourId == tourId) && (Empty(tourDate1) && Empty(tourDate2) || In(date?.TourDate1, Day(tourDate1), Day(tourDate2))); });
+                bool byInvoice = !Empty(invoiceDate1) || !Empty(invoiceDate2) || !string.IsNullOrWhiteSpace(invoiceNo);
+                return ChargeInvoices(charges).Where(i => !byInvoice || i.SupplierInvoice != null && In(i.SupplierInvoice.InvoiceDate, Day(invoiceDate1), Day(invoiceDate2))
+                    && (string.IsNullOrWhiteSpace(invoiceNo) || (i.SupplierInvoice.InvoiceNo ?? "").IndexOf(invoiceNo.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            }, callback);
+        /// <summary>The charges with their supplier invoices: one row per invoice (the first marked IlkSatir), one without an invoice for a charge that has none.</summary>
+        static IEnumerable<ChargeInvoice> ChargeInvoices(IEnumerable<TicketCharge> charges)
+            => charges.SelectMany(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Where(i => i.Deleted == 0).DefaultIfEmpty(null)
+                .Select((inv, n) => new ChargeInvoice { TicketCharge = c, SupplierInvoice = inv, IlkSatir = n == 0 }));
         public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).Select(t => Copy<GuideFlyRep>(t)).ToList();
         /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
@@ -316,7 +344,7 @@ namespace BelteTix.WebApiClient
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Guide ?? 0).Select(g => new GuidePerform
             {
                 STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
-                ATotal = Rows<GuideHotelInfo>(Eq("GuideId", g.Key)).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciDate1, ciDate2)),
+                ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciDate1, ciDate2)),
             }).ToList();
         /// <summary>A ticket's pax: adults and children.</summary>
         static double TicketPax(Ticket t) => (t.Adult ?? 0) + (t.Child ?? 0);

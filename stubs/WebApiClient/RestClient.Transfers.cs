@@ -176,7 +176,23 @@ namespace BelteTix.WebApiClient
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
         public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
-        public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r) => PutAll((V(r, "Customers") as IEnumerable<OnlyTransferCustomer>) ?? new List<OnlyTransferCustomer>());
+        /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
+        /// gives (set, above 0) replaces the guest's; the others stay.</summary>
+        public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r)
+        {
+            int? Pick(int asked, int? kept) => asked > 0 ? asked : kept;
+            DateTime? When(DateTime asked, DateTime? kept) => asked.Year > 1900 ? asked : kept;
+            var changed = Edit<OnlyTransferCustomer>(IdIs(r.RecId), Where<OnlyTransferCustomer>(x => x.OnlyTransferId == r.OnlyTransferId), c =>
+            {
+                c.ArrTransferDate = When(r.ArrDate, c.ArrTransferDate); c.DepTransferDate = When(r.DepDate, c.DepTransferDate);
+                c.ArrFromFlightId = Pick(r.ArrFromFlightId, c.ArrFromFlightId); c.ArrFromHotelId = Pick(r.ArrFromHotelId, c.ArrFromHotelId); c.ArrFromRegionId = Pick(r.ArrFromRegionId, c.ArrFromRegionId);
+                c.ArrToFlightId = Pick(r.ArrToFlightId, c.ArrToFlightId); c.ArrToHotelId = Pick(r.ArrToHotelId, c.ArrToHotelId); c.ArrToRegionId = Pick(r.ArrToRegionId, c.ArrToRegionId);
+                c.DepFromFlightId = Pick(r.DepFromFlightId, c.DepFromFlightId); c.DepFromHotelId = Pick(r.DepFromHotelId, c.DepFromHotelId); c.DepFromRegionId = Pick(r.DepFromRegionId, c.DepFromRegionId);
+                c.DepToFlightId = Pick(r.DepToFlightId, c.DepToFlightId); c.DepToHotelId = Pick(r.DepToHotelId, c.DepToHotelId); c.DepToRegionId = Pick(r.DepToRegionId, c.DepToRegionId);
+                c.ArrTransferType = Pick(r.ArrTrType, c.ArrTransferType); c.DepTransferType = Pick(r.DepTrType, c.DepTransferType);
+            });
+            return changed.Count == 0 ? Fail("Transfer müşterisi bulunamadı", 1) : Ok(r.RecId);
+        }
         public returnMessage UpdateOperationVehicle(TourVehicle tv) => Put(tv);
         /// <summary>Stores the text flight times and moves each onto the transfer rows of its guest (DetailCustomerId) and flight date.</summary>
         public void UpdateTextFlightTimes(List<TextFlightTime> times)
@@ -221,10 +237,17 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);
         public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")));
-        public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows) { foreach (var r in rows ?? new List<VehicleKilometer>()) Set(r, "VehicleId", vehicleId); PutAll(rows ?? new List<VehicleKilometer>()); }
+        /// <summary>Replaces the vehicle's kilometer periods with the rows sent (those marked deleted left out).</summary>
+        public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows)
+        {
+            Remove<VehicleKilometer>(r => r.VehicleId == vehicleId);
+            var kept = (rows ?? new List<VehicleKilometer>()).Where(r => r.State != State.Deleted).ToList();
+            kept.ForEach(r => r.VehicleId = vehicleId);
+            SaveAll(kept);
+        }
         public returnMessage UpdateVehicleManagement(TourVehicle v) => Put(v);
-        /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when another user holds it.</summary>
-        public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", V(v, "Lock")), ("LockUser", UserName));
+        /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
+        public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
         /// <summary>Stores the vehicle job and puts the transfer rows on it.</summary>
         public returnMessage UptateTransferVehicle(TourVehicle vehicle, List<TransferInfo> list)
         {

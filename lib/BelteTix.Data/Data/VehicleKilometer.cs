@@ -4,6 +4,7 @@ namespace BelteTix.Data
 {
     public class VehicleKilometer : StateObject
     {
+        public int VehicleId { get; set; }
         public DateTime DateBegin { get; set; }
         public DateTime DateEnd { get; set; }
         public State State { get; set; }
