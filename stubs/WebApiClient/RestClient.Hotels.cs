@@ -17,7 +17,7 @@ namespace BelteTix.WebApiClient
         public returnMessage CheckContractAccType(int buyContractId, int saleContractId) => Ok((long)Rows<Contract>(In("RecId", new[] { buyContractId, saleContractId })).Select(c => N(c, "AccType")).DefaultIfEmpty(0).Max());
         public returnMessage CheckContractMinStay(ContractMinStayControl mintsPrm)
         {
-            var min = Rows<ContractMinStay>(Eq("ContractId", mintsPrm.SaleContractId), Opt("HotelRoomTypeId", mintsPrm.HotelRoomType?.RecId ?? 0), Period("BeginDate", "EndDate", mintsPrm.CheckinDate, mintsPrm.CheckinDate)).Select(m => m.MinStay).DefaultIfEmpty(0).Max();
+            var min = Rows<ContractMinStay>(Eq("ContractId", mintsPrm.SaleContractId), Opt("HotelRoomTypeId", mintsPrm.HotelRoomType), Period("BeginDate", "EndDate", mintsPrm.CheckinDate, mintsPrm.CheckinDate)).Select(m => m.MinStay).DefaultIfEmpty(0).Max();
             return mintsPrm.Night < min ? Fail("Minimum stay " + min, 1) : Ok();
         }
         /// <summary>ErrorType 3 when another contract of the hotel, side and operators overlaps the dates.</summary>
@@ -82,7 +82,7 @@ namespace BelteTix.WebApiClient
         public List<BoardCost> GetBoardCostList(int contractId) => Rows<BoardCost>(Eq("ContractId", contractId));
         public Packet GetBoardPacketForContract(int contractId, int boardId) => Row<Packet>(Eq("ContractId", contractId), Opt("BoardId", boardId));
         public List<int> GetBooardTypeFromContract(int hotelId) => Rows<Contract>(Eq("HotelId", hotelId)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
-        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => Rows<Contract>(Opt("SeasonId", cRequest.SeasonId)).Where(c => cRequest.OperatorId <= 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", cRequest.OperatorId))).Select(c => Copy<XmlContract>(c)).ToList();
+        public List<XmlContract> GetCatalogList(CatalogRequest cRequest) => CatalogList(cRequest);
         public Contract GetContract(int recId) => ById<Contract>(recId);
         public Contract GetContractBySourceId(int sourceId) => Row<Contract>(Eq("SourceId", sourceId));
         /// <summary>The cancellation operators kept in the contract's row.</summary>
@@ -113,7 +113,6 @@ namespace BelteTix.WebApiClient
         public List<DefaultPeriodTemplate> GetDefaultPeriodTemplates(int seasonId, int kind) => Rows<DefaultPeriodTemplate>(Opt("SeasonId", seasonId));
         public Packet GetEbDiscount(int recId) => ById<Packet>(recId);
         public List<Feature> GetFeatureList() => All<Feature>();
-        public List<PriceList> GetFlexibleHotelPrice(PriceRequest parameter) => HotelPrices(Copy<SearchHotelsRequest>(parameter));
         public List<ForecastReleaseLine> GetForecastRelease(ForecastReleaseRequest r) => Rows<ContractRelease>(In("ContractId", r.Contracts), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Select(x => Copy<ForecastReleaseLine>(x)).ToList();
         /// <summary>The free rooms of the request's hotel and regions (none: all) whose begin falls in its check-in days,
         /// end in its check-out days and record date in its record days, as the stop sale list filters them.</summary>
@@ -126,14 +125,6 @@ namespace BelteTix.WebApiClient
             bool In(List<int> ids, int id) => ids == null || ids.Count == 0 || ids.Contains(id);
             return In(subRegions, h?.SubRegionId ?? 0) && In(regions, h?.RegionId ?? 0) && In(mainRegions, ById<SubRegion>(h?.SubRegionId ?? 0)?.MainRegionId ?? 0);
         };
-        /// <summary>The golf course's contract of the side (sale or buy) for the operator that prices the game type
-        /// (a golf room type of the course) on the game day: its id and the day's price.</summary>
-        public GolfContractPrice GetGolfContract(GolfContractRequest r)
-        {
-            var room = Row<HotelRoomType>(Eq("HotelId", r.CourseId), Eq("RoomTypeId", r.GameTypeId));
-            var price = room == null ? null : StayPrices(r.CourseId, 0, room.RecId, 0, 0, 0, r.GameDate, r.GameDate.AddDays(1), r.IsSaleContract ? 1 : 0, r.OperatorId).FirstOrDefault();
-            return price == null ? null : new GolfContractPrice { ContractId = price.Detail[0].ContractId, AgencyPrice = (decimal)price.Price };
-        }
         /// <summary>The golf packets: the packets that carry golf game periods.</summary>
         public List<Packet> GetGolfPackets() => All<Packet>().Where(p => p.GolfPacketPeriods != null && p.GolfPacketPeriods.Count > 0).ToList();
         public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);
@@ -151,7 +142,8 @@ namespace BelteTix.WebApiClient
         public List<ContractRemarkId> GetHotelContract(int hotelId, int buySale, bool activeOnly, int marketId)
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
-        public List<Hotel> GetHotellist() => All<Hotel>();
+        /// <summary>The hotels, each with its region (Region1) as stored.</summary>
+        public List<Hotel> GetHotellist() { var regions = All<Region>(); return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; return h; }).ToList(); }
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
@@ -388,10 +380,6 @@ namespace BelteTix.WebApiClient
             return data;
         }
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
-        /// <summary>The contract's stored room prices of the request's room type whose period meets the request's dates, by period start.</summary>
-        public List<ContractRoomPrice> GetContractBasePrices(ContractPriceRequest r) => Rows<ContractRoomType>(Eq("ContractId", r.ContractId), Opt("HotelRoomTypeId", r.HotelRoomTypeId))
-            .SelectMany(room => (room.ContractPeriods ?? new List<ContractPeriod>()).Where(p => Overlaps(p.BeginDate, p.EndDate, Day(r.BeginDate), Day(r.EndDate))).OrderBy(p => p.BeginDate)
-                .SelectMany(p => (room.AccommodationTypes ?? new List<AccommodationType>()).SelectMany(a => a.ContractRoomPrices ?? new List<ContractRoomPrice>()).Where(x => x.ContractPeriodId == p.RecId))).ToList();
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
@@ -431,7 +419,7 @@ namespace BelteTix.WebApiClient
                     {
                         RecId = c.RecId, ContractId = c.RecId, HotelID = c.HotelId ?? 0, Contract = c.Remark, BeginDate = c.StayDateBegin ?? begin, EndDate = c.StayDateEnd ?? end,
                         Accommodations = Rows<ContractRoomType>(Eq("ContractId", c.RecId)).SelectMany(r => (r.AccommodationTypes ?? new List<AccommodationType>())
-                            .Select(a => new ContractRoomInfo { HotelRoomTypeId = r.HotelRoomTypeId, Adult = (int)a.Adult, Child = a.Child ?? 0 })).ToList(),
+                            .Select(a => new ContractRoomInfo { HotelRoomTypeId = r.HotelRoomTypeId ?? 0, Adult = (short)a.Adult, Child = a.Child ?? 0 })).ToList(),
                         Operators = ops.Select(o => { o.OperatorId = o.RecId; return o; }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
                         Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
                     };

@@ -44,12 +44,6 @@ namespace BelteTix.WebApiClient
             return changes;
         }
         public returnMessage DeleteReservationByDetail(int recId) => Del<ReservationDetail>(recId);
-        /// <summary>The extra services a detail's additional service remark holds (a JSON list); none when it holds no such list.</summary>
-        public List<AdditionalService> GetAddinitionService(string remark)
-        {
-            try { return Newtonsoft.Json.JsonConvert.DeserializeObject<List<AdditionalService>>(remark ?? "") ?? new List<AdditionalService>(); }
-            catch (Newtonsoft.Json.JsonException) { return new List<AdditionalService>(); }
-        }
         public List<TempReservation> GetAllTempJuniper() => Rows<TempReservation>(Eq("TempType", JuniperTemp));
         /// <summary>A temporary reservation's TempType when it came from the Juniper service.</summary>
         const int JuniperTemp = 1;
@@ -135,11 +129,12 @@ namespace BelteTix.WebApiClient
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
         /// <summary>The given vehicle jobs that a transfer row still rides on.</summary>
         public List<int> GetUsedTourVehicleForTransfer(List<int> tourVehicleIds) => (tourVehicleIds ?? new List<int>()).Where(id => Any<TransferOperation>(Eq("TourVehicleId", id))).Distinct().ToList();
-        /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
+        /// <summary>The vouchers that a stored reservation has: its id and the voucher (ErrorType 0); a voucher
+        /// with none is left out, as the text integration's callers read any answer as "held".</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId, bool withCancelled)
-            => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), vouchers[i])).ToList();
+            => (vouchers ?? new List<string>()).Select(v => new { v, r = Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled)) }).Where(x => x.r != null).Select(x => Ok(IdOf(x.r), x.v)).ToList();
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
         public returnMessage InsertPacgkageReservation(PackageReservationItem reservation) => Put(Copy<Reservation>(reservation));
@@ -175,8 +170,9 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateResCrossMain(ResCrossMain record) => Put(record);
         public void UpdateResCrossMainAsync(ResCrossMain record, Action<returnMessage> callback) => Async(() => UpdateResCrossMain(record), callback);
         /// <summary>Sets the hotel confirmation (and the other given states) of a reservation detail.</summary>
-        public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, int discountedPrice, string confirmNo, bool p6, string remark, bool p8)
-            => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
+        public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, double discountedPrice, string confirmNo, bool p6, string remark, bool p8)
+            => kind == 2 ? SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OpConfirme", hotelConfirm), ("OpConfirmeDate", DateTime.Now))
+                         : SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
         /// <summary>Stores the reservation with its details and guests, and the transfer rows of its guests' arrivals and
         /// departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
@@ -190,7 +186,6 @@ namespace BelteTix.WebApiClient
             return saved;
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
-        public returnMessage UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source) => SetWhere<ReservationDetail>(IdIs(item.RecId), ("Amount", item.SaleAmount), ("BuyAmount", item.BuyAmount));
         public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
         /// <summary>Applies the catalog level to the reservation details it covers: those of its hotel and contract
         /// (its buy or sale side) and operator checking in in its dates get its id as CatalogId.</summary>
@@ -265,18 +260,12 @@ namespace BelteTix.WebApiClient
             return Ok(IdOf(r));
         }
         /// <summary>The guests of the reservations in the dates whose name, passport or birth date match.</summary>
-        public List<CustomerInfo> GetDetailCustomer(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string firstName, string lastName, string passNo, DateTime birthDate, string voucher, string remark, string resType, int operatorId, bool all)
-        {
-            var details = Rows<ReservationDetail>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Select(IdOf).ToList();
-            var customerIds = Rows<ReservationDetailCustomer>(r => details.Contains((long)N(r, "ReservationDetailId"))).Select(c => (int)N(c, "CustomerId")).ToList();
-            return Rows<Customer>(IdIn(customerIds), Like("FirstName", firstName), Like("LastName", lastName), Like("PassNo", passNo)).Select(c => Copy<CustomerInfo>(c)).ToList();
-        }
         public List<DetailInvoice> GetDetailInvoiceList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<DetailInvoice>(d)).ToList();
         public List<HotelIncome> GetHotelIncomeList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, string rs, string p31, string marketCode, string hotelCode, string regionCode, object text, object text35, object text36, object text37, object text38, byte buySale, string operatorCode, int selectedIndex)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<HotelIncome>(d)).ToList();
         public List<InvoiceIcmal> GetInvoiceIcmal(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd, string status, string operators, string reservations, string p12, string markets, string region, string company, string accOperatorId, int selectedIndex, byte p18, string marketStr, string hotelStr, int operatorId, object p22, DateTime g1, DateTime g2, DateTime d1, DateTime d2, int p27, byte buySale)
-            => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<InvoiceIcmal>(d)).ToList();
+            => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => IcmalRow(d, selectedIndex)).ToList();
         public List<CollectPayment> GetPayRecCalcList(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int regionId, int hotelGroupId, int operatorGroupId, int personel, int payRecId, string resNo, int currencyId, short cancel, DateTime invoiceBegin, DateTime invoiceEnd, string invoiceNo, bool packetFilter, DateTime payBegin, DateTime payEnd, string hotelCodeBegin, string hotelCodeEnd, string resStatus, int selectedIndex, DateTime recBegin, DateTime recEnd, byte group, object p26, string payProcess, string p28, string p29, string p30, bool c31, string p32, bool c33, int s34, bool c35, bool c36)
             => Rows<CollectPayment>(Opt("CollectPaymentId", payRecId), Opt("CurrencyId", currencyId), Dates("DocumentDate", payBegin, payEnd), Like("DocumentNo", invoiceNo));
         public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
