@@ -71,7 +71,7 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteTicketShopCustomerAll(List<int> ticketShopIds)
         {
             var customers = Rows<TicketShopCustomer>(In("TicketShopId", ticketShopIds));
-            if (customers.Any(c => N(c, "Amount") > 0))
+            if (customers.Any(c => c.Amount > 0 || (c.CustomerShoppings ?? new List<CustomerShopping>()).Any(p => p.State != State.Deleted)))
                 return Fail("Mağazaya girilmiş alışverişler", 2);
             if (Any<ShopCom>(In("TicketShopCustomerId", customers.Select(c => c.RecId))))
                 return Fail("Ayakbastı hesaplanmış", 3);

@@ -140,7 +140,7 @@ namespace BelteTix.WebApiClient
                     foreach (var sc in Rows<TicketShopCustomer>(Eq("TicketShopId", shop.RecId)))
                     {
                         var tc = (t.TicketCustomers ?? new List<TicketCustomer>()).FirstOrDefault(c => c.RecId == sc.TicketCustomerId);
-                        var cu = ById<Customer>(tc?.Customer ?? 0);
+                        var cu = tc?.Customer1 ?? ById<Customer>(tc?.Customer ?? 0);
                         var date = TourDateOf(t);
                         rows.Add(new ShopCalcControl
                         {
