@@ -40,8 +40,12 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
-        /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate.</summary>
-        public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "RecId"))).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), D(row, "TourDate") ?? DateTime.Today));
+        /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
+        public double GetExtraCostLocal(OperationControl row)
+        {
+            var day = ById<TourDate>(ById<TourVehicle>(row.RecId)?.TourDateId ?? 0)?.TourDate1 ?? DateTime.Today;
+            return (double)Rows<TourVehicleCost>(Eq("TourVehicleId", row.RecId)).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), day));
+        }
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
         public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
@@ -149,19 +153,21 @@ namespace BelteTix.WebApiClient
         public returnMessage RemoveHandingFeeForTransfer(int recId) => SetWhere<OnlyTransfer>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
         public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
-        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row.</summary>
+        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row (without a vehicle, on the flight given).</summary>
         public returnMessage SeperateLines(int transferId, List<int> customerIds, bool departure, int flightId)
         {
             var t = ById<TransferInfo>(transferId);
             if (t == null)
                 return Fail("Transfer bulunamadı");
+            var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.CustomerId ?? 0)).ToList();
+            t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
+            Save(t);
             Entity.SetId(t, 0);
-            Set(t, "TourVehicleId", null);
+            t.TourVehicleId = null;
             if (flightId > 0)
-                Set(t, "FlightId", flightId);
-            var copy = Save(t);
-            Edit<TransferCustomers>(In("CustomerId", customerIds), c => Set(c, "TransferOperationId", IdOf(copy)));
-            return Ok(IdOf(copy));
+                t.FlightId = flightId;
+            t.CustomerDetail = moved;
+            return Ok(IdOf(Save(t)));
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
