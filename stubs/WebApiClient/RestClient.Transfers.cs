@@ -40,8 +40,12 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
-        /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate.</summary>
-        public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "RecId"))).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), D(row, "TourDate") ?? DateTime.Today));
+        /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
+        public double GetExtraCostLocal(OperationControl row)
+        {
+            var day = ById<TourDate>(ById<TourVehicle>(row.RecId)?.TourDateId ?? 0)?.TourDate1 ?? DateTime.Today;
+            return (double)Rows<TourVehicleCost>(Eq("TourVehicleId", row.RecId)).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), day));
+        }
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
         public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
@@ -110,7 +114,20 @@ namespace BelteTix.WebApiClient
         /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
         public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
-        public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r) => Copy<TransferPriceInfo>(Row<TransferPrice>(Opt("FromRegionId", N(r, "FromRegionId")), Opt("ToRegionId", N(r, "ToRegionId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TransferDate"), D(r, "TransferDate"))) ?? new TransferPrice());
+        /// <summary>The transfer of the request's route (Departure: from, to, day) for its operator and guests: the buy price
+        /// (Amount) and sale price (Price) of the pax range of the guests, and the sale price (else the buy one) as the
+        /// line's contract; null when neither side has a price.</summary>
+        public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r)
+        {
+            var route = r.Departure ?? new TransferItem();
+            int pax = r.Customers?.Count ?? 0;
+            (TransferPrice price, double amount) Side(byte buySale) => TransferPrices(buySale, route.TransferDate, r.OperatorId, pax).FirstOrDefault(x => x.price.FromId == route.FromId && x.price.ToId == route.ToId);
+            var buy = Side(0);
+            var sale = Side(1);
+            if (buy.price == null && sale.price == null)
+                return null;
+            return new TransferPriceInfo { Amount = buy.amount, Price = sale.amount, DepartureContractId = (sale.price ?? buy.price).RecId };
+        }
         /// <summary>The transfer rows of the voucher, each as a message carrying its id.</summary>
         public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferInfo>(Where<TransferInfo>(t => Same(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher, voucher))).Select(t => Ok(IdOf(t), voucher)).ToList();
         /// <summary>The transfer day's tour date row (a transfer tour date is one per day); stored on first use.</summary>
@@ -143,19 +160,21 @@ namespace BelteTix.WebApiClient
         public returnMessage RemoveHandingFeeForTransfer(int recId) => SetWhere<OnlyTransfer>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
         public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
-        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row.</summary>
+        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row (without a vehicle, on the flight given).</summary>
         public returnMessage SeperateLines(int transferId, List<int> customerIds, bool departure, int flightId)
         {
             var t = ById<TransferInfo>(transferId);
             if (t == null)
                 return Fail("Transfer bulunamadı");
+            var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.CustomerId ?? 0)).ToList();
+            t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
+            Save(t);
             Entity.SetId(t, 0);
-            Set(t, "TourVehicleId", null);
+            t.TourVehicleId = null;
             if (flightId > 0)
-                Set(t, "FlightId", flightId);
-            var copy = Save(t);
-            Edit<TransferCustomers>(In("CustomerId", customerIds), c => Set(c, "TransferOperationId", IdOf(copy)));
-            return Ok(IdOf(copy));
+                t.FlightId = flightId;
+            t.CustomerDetail = moved;
+            return Ok(IdOf(Save(t)));
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
@@ -173,7 +192,23 @@ namespace BelteTix.WebApiClient
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
         public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
-        public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r) => PutAll((V(r, "Customers") as IEnumerable<OnlyTransferCustomer>) ?? new List<OnlyTransferCustomer>());
+        /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
+        /// gives (set, above 0) replaces the guest's; the others stay.</summary>
+        public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r)
+        {
+            int? Pick(int asked, int? kept) => asked > 0 ? asked : kept;
+            DateTime? When(DateTime asked, DateTime? kept) => asked.Year > 1900 ? asked : kept;
+            var changed = Edit<OnlyTransferCustomer>(IdIs(r.RecId), Where<OnlyTransferCustomer>(x => x.OnlyTransferId == r.OnlyTransferId), c =>
+            {
+                c.ArrTransferDate = When(r.ArrDate, c.ArrTransferDate); c.DepTransferDate = When(r.DepDate, c.DepTransferDate);
+                c.ArrFromFlightId = Pick(r.ArrFromFlightId, c.ArrFromFlightId); c.ArrFromHotelId = Pick(r.ArrFromHotelId, c.ArrFromHotelId); c.ArrFromRegionId = Pick(r.ArrFromRegionId, c.ArrFromRegionId);
+                c.ArrToFlightId = Pick(r.ArrToFlightId, c.ArrToFlightId); c.ArrToHotelId = Pick(r.ArrToHotelId, c.ArrToHotelId); c.ArrToRegionId = Pick(r.ArrToRegionId, c.ArrToRegionId);
+                c.DepFromFlightId = Pick(r.DepFromFlightId, c.DepFromFlightId); c.DepFromHotelId = Pick(r.DepFromHotelId, c.DepFromHotelId); c.DepFromRegionId = Pick(r.DepFromRegionId, c.DepFromRegionId);
+                c.DepToFlightId = Pick(r.DepToFlightId, c.DepToFlightId); c.DepToHotelId = Pick(r.DepToHotelId, c.DepToHotelId); c.DepToRegionId = Pick(r.DepToRegionId, c.DepToRegionId);
+                c.ArrTransferType = Pick(r.ArrTrType, c.ArrTransferType); c.DepTransferType = Pick(r.DepTrType, c.DepTransferType);
+            });
+            return changed.Count == 0 ? Fail("Transfer müşterisi bulunamadı", 1) : Ok(r.RecId);
+        }
         public returnMessage UpdateOperationVehicle(TourVehicle tv) => Put(tv);
         /// <summary>Stores the text flight times and moves each onto the transfer rows of its guest (DetailCustomerId) and flight date.</summary>
         public void UpdateTextFlightTimes(List<TextFlightTime> times)
@@ -218,10 +253,17 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);
         public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")));
-        public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows) { foreach (var r in rows ?? new List<VehicleKilometer>()) Set(r, "VehicleId", vehicleId); PutAll(rows ?? new List<VehicleKilometer>()); }
+        /// <summary>Replaces the vehicle's kilometer periods with the rows sent (those marked deleted left out).</summary>
+        public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows)
+        {
+            Remove<VehicleKilometer>(r => r.VehicleId == vehicleId);
+            var kept = (rows ?? new List<VehicleKilometer>()).Where(r => r.State != State.Deleted).ToList();
+            kept.ForEach(r => r.VehicleId = vehicleId);
+            SaveAll(kept);
+        }
         public returnMessage UpdateVehicleManagement(TourVehicle v) => Put(v);
-        /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when another user holds it.</summary>
-        public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", V(v, "Lock")), ("LockUser", UserName));
+        /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
+        public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
         /// <summary>Stores the vehicle job and puts the transfer rows on it.</summary>
         public returnMessage UptateTransferVehicle(TourVehicle vehicle, List<TransferInfo> list)
         {
