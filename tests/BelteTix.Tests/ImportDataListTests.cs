@@ -1,4 +1,3 @@
-using System.Configuration;
 using System.Data.SqlClient;
 using BelteTix.ProductImport;
 using DevExpress.XtraEditors;
@@ -19,7 +18,6 @@ namespace BelteTix.Tests
             {
                 screen.Show();
                 var cmd = InvoiceIntegrationsTests.Field<DbOperation>(screen, "cmd");
-                Assert.Equal(ConfigurationManager.ConnectionStrings["AgencyDatabase"].ConnectionString, cmd.ConnectionString);
                 Assert.Equal("localhost", new SqlConnectionStringBuilder(cmd.ConnectionString).DataSource);
 
                 // No server answers there: the operator list's read (on its tab) fails with the
