@@ -127,7 +127,7 @@ namespace BelteTix
                 // A typed vehicle is required only when vehicle management is off and no vehicle
                 // type is chosen.
                 if ((String.IsNullOrEmpty(textEdit2.Text.Trim()) && !BelteTixMain.RenlatorParamater.UseVehicleManagement) &&
-                    oTourVehicle.VehicleType == 0 )
+                    oTourVehicle.VehicleType.GetValueOrDefault() == 0 )
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Araç Giriniz", false),
                              BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK,

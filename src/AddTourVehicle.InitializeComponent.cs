@@ -358,6 +358,25 @@ namespace BelteTix
             this.repositoryItemLookUpEdit2.DataSource = this.tourVehicleCostDefBindingSource;
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
             this.repositoryItemLookUpEdit2.DisplayMember = "Remark";
+            // the vehicle job's fields on its editors; the cost grid over its costs
+            foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
+                (this.searchLookUpEdit3, this.vehicleBindingSource, "RecId", "Plate"), (this.searchLookUpEdit2, this.driverBindingSource, "RecId", "DriverName"),
+                (this.searchLookUpEdit4, this.meetingPlaceBindingSource, "RecId", "Remark"), (this.searchLookUpEdit5, this.routePlanningBindingSource, "RecId", "Code"),
+                (this.lookUpEdit7, this.guideBindingSource, "RecId", "GuideName"), (this.lookUpEdit5, this.tourVehicleTypeBindingSource, "Id", "Remark") })
+            {
+                edit.Properties.DataSource = source;
+                edit.Properties.ValueMember = value;
+                edit.Properties.DisplayMember = display;
+            }
+            this.searchLookUpEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "VehicleId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.searchLookUpEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "DriverId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.searchLookUpEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "MeetingPlaceId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.searchLookUpEdit5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "RouteId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lookUpEdit7.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "GuideId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lookUpEdit5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "TourType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dateEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "MeetingTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "OperationCode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtTabela.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "TabelaNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.lookUpEdit10.Properties.DataSource = this.vehicleTypeBindingSource;
             this.lookUpEdit10.Properties.ValueMember = "RecId";
             this.lookUpEdit10.Properties.DisplayMember = "VehicleCode";

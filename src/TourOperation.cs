@@ -118,22 +118,17 @@ namespace BelteTix
             RefreshDates();
         }
 
+        /// <summary>Opens the vehicle card (AddTourVehicle) for a new vehicle of the focused date, with the
+        /// selected tickets to put on it and the typed vehicle code; the card asks this screen about a
+        /// vehicle of the same code (replaceVehicleControl), saves the vehicle and calls BulusmaGuncelle.</summary>
         void AddVehicle()
         {
             var date = FocusedDate;
             if (date == null || !Allowed(islemTipi.Yeni)) return;
-            if (vehicleCodeEdit.Text.Trim().Length == 0)
-            {
-                Tell("Araç Giriniz");
-                return;
-            }
-            var vehicle = new TourVehicle { TourDateId = date.RecId, Vehicles = vehicleCodeEdit.Text.Trim(), MeetingTime = date.TourDate1, OperationDate = date.TourDate1, ServiceTypeId = 2, State = State.New, TourVehicleTickets = new List<TourVehicleTicket>(), TourVehicleCosts = new List<TourVehicleCost>() };
-            if (replaceVehicleControl(vehicle).ErrorType != 0
-                && XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Aynı Kodda Araç Var, Devam Etmek İstiyor Musunuz? ", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
-                return;
-            var answer = BelteTixMain.rClient.UpdateTourVehicle(vehicle);
-            if (answer.ErrorType != 0) Tell(answer.Message);
-            BulusmaGuncelle(answer.RecId, islemTipi.Yeni, new List<TicketShop>(), new List<TicketCharge>(), new List<TourVehicleTicket>());
+            var tickets = ticketView.GetSelectedRows().Select(h => ticketView.GetRow(h)).OfType<Ticket>().ToList();
+            string code = vehicleCodeEdit.Text.Trim();
+            using (var card = new AddTourVehicle { OpenedForm = this, Odate = date, fromDate = date.TourDate1, EklenecekBiletler = tickets, Arac = code.Length > 0 ? new List<string> { code } : null })
+                card.Show(0, islemTipi.Yeni, null);
         }
 
         void DeleteVehicle()

@@ -136,7 +136,8 @@ namespace BelteTix.WebApiClient
         public TicketCommission GetTicketCommission(int recId) => ById<TicketCommission>(recId);
         public List<TicketCustomer> GetTicketCustomer(List<int?> ticketIds) => Rows<TicketCustomer>(In("TicketId", ticketIds));
         public List<TicketInfo> GetTicketInfolist(int ownerId) => Rows<Ticket>(Eq("OwnerId", ownerId)).Select(t => Copy<TicketInfo>(t)).ToList();
-        public List<Ticket> GetTicketlist(int tourDateId) => Rows<Ticket>(Eq("TourDateId", tourDateId));
+        /// <summary>The tickets of the tour date, each with its tour date (TourDate1) as the service reads them.</summary>
+        public List<Ticket> GetTicketlist(int tourDateId) { var date = ById<TourDate>(tourDateId); return Rows<Ticket>(Eq("TourDateId", tourDateId)).Select(t => { t.TourDate1 = date; return t; }).ToList(); }
         public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
             => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId));
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);

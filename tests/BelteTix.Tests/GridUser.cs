@@ -73,3 +73,30 @@ namespace BelteTix.Tests
         }
     }
 }
+
+namespace BelteTix.Tests
+{
+    /// <summary>Fills in a card of one kind that an action opens (for Dialogs.Answer): other dialogs are
+    /// left alone; a failure while filling closes the card and is thrown again once the action is over.</summary>
+    sealed class Card<T> where T : Form
+    {
+        readonly System.Action<T> fill;
+        System.Exception failed;
+
+        public Card(System.Action<T> fill) { this.fill = fill; }
+
+        public void Fill(Form form)
+        {
+            if (!(form is T card)) return;
+            try { fill(card); }
+            catch (System.Exception e) { failed = e; card.Close(); }
+        }
+
+        public System.Collections.Generic.List<string> Answer(DialogResult answer, System.Action action)
+        {
+            var shown = Dialogs.Answer(answer, action, Fill);
+            if (failed != null) throw new System.InvalidOperationException("filling the " + typeof(T).Name + " failed", failed);
+            return shown;
+        }
+    }
+}

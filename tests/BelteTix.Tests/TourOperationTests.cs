@@ -40,10 +40,9 @@ namespace BelteTix.Tests
                 screen.listItem.PerformClick();
                 Assert.Equal(2, screen.ticketView.RowCount);
 
-                screen.vehicleCodeEdit.Text = "07 ABC 01";
-                screen.newVehicleItem.PerformClick();
-                var asked = Dialogs.Answer(DialogResult.No, () => screen.newVehicleItem.PerformClick());
-                Assert.Single(asked);
+                // A vehicle of the date (the vehicle card that Araç Ekle opens: AddTourVehicleTests).
+                BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = date.RecId, Vehicles = "07 ABC 01", MeetingTime = Day });
+                screen.listItem.PerformClick();
                 var vehicle = BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single();
 
                 screen.ticketView.SelectRow(0);

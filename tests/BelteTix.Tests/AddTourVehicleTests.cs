@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>Adding a vehicle to a tour date (AddTourVehicle) as the tour operation screen opens it:
+    /// the selected tickets go on the new vehicle with its plate, driver, route and meeting place and a
+    /// vehicle type fitting their people; a vehicle without a route, or without a vehicle type or code, is
+    /// refused.</summary>
+    public class AddTourVehicleTests
+    {
+        static readonly DateTime Day = new DateTime(2025, 7, 10);
+        static TourDate date;
+        static Vehicle bus;
+        static Driver driver;
+        static MeetingPlace place;
+        static RoutePlanning route;
+
+        static void Setup(int typeMax)
+        {
+            TestSession.Start();
+            TestSession.Grant("TourOperation");
+            // The operation types as MainForm_Load lists them.
+            BelteTixMain.TourVehicleTypeList = new[] { "Gidiş Toplama Aracı", "Gidiş Tur Aracı", "Dönüş Dağıtım Aracı", "Dönüş Tur Aracı", "Diğer" }
+                .Select((remark, i) => new TourVehicleType { Id = i + 1, Remark = remark }).ToList();
+            BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI", MinCapacity = 1, MaxCapacity = typeMax, UseAtOperation = true });
+            BelteTixMain.VehicleTypeList = BelteTixMain.rClient.GetVehicleTypelist();
+            driver = Store(new Driver { DriverName = "Ali Veli" }, d => BelteTixMain.rClient.UpdateDriver(d), (d, id) => d.RecId = id);
+            BelteTixMain.DriverList = new List<Driver> { driver };
+            bus = Store(new Vehicle { Plate = "07 ABC 07", Capacity = 27, DriverId = driver.RecId }, v => BelteTixMain.rClient.UpdateVehicle(v), (v, id) => v.RecId = id);
+            BelteTixMain.VehicleList = new List<Vehicle> { bus };
+            place = Store(new MeetingPlace { Remark = "Otel önü" }, m => BelteTixMain.rClient.UpdateMeetingPlace(m), (m, id) => m.RecId = id);
+            BelteTixMain.MeetingPlaceList = new List<MeetingPlace> { place };
+            route = Store(new RoutePlanning { Code = "ANT-PAM", Distance = 240 }, r => BelteTixMain.rClient.UpdateRoutePlanning(r), (r, id) => r.RecId = id);
+            BelteTixMain.RoutePlanningList = new List<RoutePlanning> { route };
+            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale" };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            BelteTixMain.tourList = new List<Tour> { tour };
+            date = Missing15Seed.Row(new TourDate { TourId = tour.RecId, TourDate1 = Day });
+            BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 2, Child = 1 }, false, false, false, false, false);
+            BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 3, Child = 0 }, false, false, false, false, false);
+        }
+
+        static T Store<T>(T row, Func<T, BelteTix.Framework.returnMessage> put, Action<T, int> setId)
+        {
+            setId(row, put(row).RecId);
+            return row;
+        }
+
+        /// <summary>Lists the day on the tour operation screen, selects its tickets and clicks Araç Ekle; the
+        /// card that opens is filled (route only when given) and saved. Answers the messages shown with the answer.</summary>
+        static List<string> AddVehicle(TourOperation screen, bool withRoute, DialogResult answer)
+        {
+            screen.beginDateEdit.DateTime = Day;
+            screen.endDateEdit.DateTime = Day;
+            screen.listItem.PerformClick();
+            screen.ticketView.SelectRow(0);
+            screen.ticketView.SelectRow(1);
+            return new Card<AddTourVehicle>(card =>
+            {
+                var field = (Func<string, BaseEdit>)(name => ReportScreen.Field<BaseEdit>(card, name));
+                GridUser.Write(field("searchLookUpEdit3"), bus.RecId);
+                GridUser.Write(field("searchLookUpEdit2"), driver.RecId);
+                GridUser.Write(field("searchLookUpEdit4"), place.RecId);
+                if (withRoute) GridUser.Write(field("searchLookUpEdit5"), route.RecId);
+                GridUser.Write(field("dateEdit1"), Day.AddHours(8));
+                ReportScreen.Click(card, "barButtonItem1");
+                if (card.Visible) card.Close();
+            }).Answer(answer, () => screen.newVehicleItem.PerformClick());
+        }
+
+        [Fact]
+        public void The_selected_tickets_go_on_the_new_vehicle_with_its_plate_driver_route_and_a_type_for_their_people()
+        {
+            Setup(typeMax: 20);
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                var shown = AddVehicle(screen, withRoute: true, DialogResult.Yes);
+
+                Assert.Equal(new[] { "Kaydı onaylıyormusunuz?" }, shown);
+                var vehicle = BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single();
+                Assert.Equal((bus.RecId, driver.RecId, route.RecId, place.RecId, "MIDI", 240.0), (vehicle.VehicleId, vehicle.DriverId, vehicle.RouteId, vehicle.MeetingPlaceId, vehicle.OperationCode, vehicle.Distance));
+                Assert.Equal((5, 1, 2, 6), (vehicle.Adult, vehicle.Child, vehicle.TourType, vehicle.TaskType));
+                // The screen read its vehicles again and focused the new one.
+                Assert.Equal(vehicle.RecId, ((TourVehicle)screen.vehicleView.GetFocusedRow()).RecId);
+            }
+        }
+
+        [Fact]
+        public void A_vehicle_without_a_route_or_without_a_type_or_code_is_not_stored()
+        {
+            Setup(typeMax: 4);
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                Assert.Equal(new[] { "Güzergah seçiniz!" }, AddVehicle(screen, withRoute: false, DialogResult.OK));
+                // No vehicle type fits six people and no vehicle code is typed.
+                Assert.Equal(new[] { "Kaydı onaylıyormusunuz?", "Araç Giriniz" }, AddVehicle(screen, withRoute: true, DialogResult.Yes));
+                Assert.Empty(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId));
+            }
+        }
+    }
+}
