@@ -42,8 +42,8 @@ namespace BelteTix.Tests
             tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
             BelteTixMain.tourList = new List<Tour> { tour };
             date = Missing15Seed.Row(new TourDate { TourId = tour.RecId, TourDate1 = Day });
-            BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 2, Child = 1 }, false, false, false, false, false);
-            BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 3, Child = 0 }, false, false, false, false, false);
+            BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 2, Child = 1, CancelAdult = 0, CancelChild = 0 }, false, false, false, false, false);
+            BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 3, Child = 0, CancelAdult = 0, CancelChild = 0 }, false, false, false, false, false);
         }
 
         static T Store<T>(T row, Func<T, BelteTix.Framework.returnMessage> put, Action<T, int> setId)
