@@ -31,7 +31,7 @@ namespace BelteTix.VehicleOperation
             {
 
 
-                OpenFileDialog openFileDialog1 = new OpenFileDialog();
+                System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
                 string filter = "Excel Dosyasi(*.xls)|*.xls|2007 ve ustu (*.xlsx)|*.xlsx|Other (*.xlsm)|*.xlsm";
                 openFileDialog1.Filter = filter;
                 openFileDialog1.Title = "Excel Dosyası Seç";
