@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class Combination : StateObject
     {
-        public int BuySale { get; set; }
+        public int? BuySale { get; set; }
         public int ContactId { get; set; }
         public int HotelId { get; set; }
         public int OtherPacketId { get; set; }

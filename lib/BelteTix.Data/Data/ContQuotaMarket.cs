@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class ContQuotaMarket : StateObject
     {
-        public int MarketId { get; set; }
+        public int? MarketId { get; set; }
         public int QuotaId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }

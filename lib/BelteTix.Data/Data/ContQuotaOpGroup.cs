@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class ContQuotaOpGroup : StateObject
     {
-        public int OperatorGroupId { get; set; }
+        public int? OperatorGroupId { get; set; }
         public int QuotaId { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }

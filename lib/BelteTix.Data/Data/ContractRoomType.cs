@@ -7,7 +7,7 @@ namespace BelteTix.Data
     {
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<AccommodationType> AccommodationTypes { get; set; }
-        public int BuySale { get; set; }
+        public int? BuySale { get; set; }
         public int ContractId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractPeriod> ContractPeriods { get; set; }
