@@ -17,6 +17,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix");
+            BelteTixMain.oProgress = new ProgessDialog();
             BelteTixMain.Confirmation = new List<ContractRemarkId>
             {
                 new ContractRemarkId { RecId = 1, Remark = "Evet" },

@@ -169,6 +169,14 @@ namespace DevExpress.XtraGrid
         public override bool Focused => base.Focused || display.Focused || display.ContainsFocus;
         public bool IsFocused => Focused;
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); display.Focus(); }
+
+        /// <summary>The suite binds its rows when the control is created: rows added to the bound list
+        /// before the window first shows are there.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            (mainView as ColumnView)?.OnDataChanged(false);
+        }
     }
 
     /// <summary>The record navigator a grid can show under its rows (not shown here).</summary>
