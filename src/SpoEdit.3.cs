@@ -160,7 +160,7 @@ namespace BelteTix
             }
             oView.BestFitColumns();
 
-            oView.CustomDrawCell += new RowCellCustomDrawEventHandler(oView_CustomDrawCell);
+            oView.CustomDrawCell += new RowCellCustomDrawEventHandler(oView_CustomDrawCell2);
             oView.CustomUnboundColumnData += new CustomColumnDataEventHandler(oView_CustomUnboundColumnData);
             oView.DoubleClick += new EventHandler(oView_DoubleClick);
             oView.CellValueChanged += new CellValueChangedEventHandler(oView_CellValueChanged);
@@ -434,7 +434,7 @@ namespace BelteTix
             {
                 // Errors while building the view are shown to the user and not rethrown, so the
                 // row simply opens without the new view.
-                MessageBox.Show(hata.Message);
+                System.Windows.Forms.MessageBox.Show(hata.Message);
             }
         }
 

@@ -513,7 +513,7 @@ namespace BelteTix
 
         private void simpleButton6_Click(object sender, EventArgs e)
         {
-            ((gridView14.ActiveEditor as PopupContainerEdit).ClosePopup());
+            (gridView14.ActiveEditor as PopupContainerEdit).ClosePopup();
         }
 
         private void gridView9_MouseDown(object sender, MouseEventArgs e)

@@ -6,7 +6,7 @@ namespace BelteTix.Data
         public string Caption { get; set; }
         public System.Collections.Generic.List<CodeDefault> CodeDefaults { get; set; } = new System.Collections.Generic.List<CodeDefault>();
         public string CodeName { get; set; }
-        public int Forced { get; set; }
+        public int? Forced { get; set; }
         public State State { get; set; }
         public string TableName { get; set; }
         public int RecId { get; set; }

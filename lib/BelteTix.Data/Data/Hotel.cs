@@ -74,6 +74,7 @@ namespace BelteTix.Data
         public int? WebPublished { get => webPublished_; set => Set(ref webPublished_, value); }
         public int? OperatorConfirme { get => operatorConfirme_; set => Set(ref operatorConfirme_, value); }
         public int? TourId { get => tourId_; set => Set(ref tourId_, value); }
+        public string WebAddr { get => webAddr_; set => Set(ref webAddr_, value); }
 
         private List<HotelCompany> hotelCompanies_ = new List<HotelCompany>();
         private List<HotelOperatorService> hotelOperatorServices_ = new List<HotelOperatorService>();
@@ -82,6 +83,7 @@ namespace BelteTix.Data
         private int? webPublished_;
         private int? operatorConfirme_;
         private int? tourId_;
+        private string webAddr_;
         private int arrRouteId_;
         private int authority_;
         private string code_;

@@ -33,6 +33,10 @@ namespace BelteTix.Data
         public string WebIntegrationAddress { get => webIntegrationAddress_; set => Set(ref webIntegrationAddress_, value); }
         public int? WebIntegrationUser { get => webIntegrationUser_; set => Set(ref webIntegrationUser_, value); }
     
+        public bool? SendSpoMail { get => sendSpoMail_; set => Set(ref sendSpoMail_, value); }
+        public string SpoTrackingNumber { get => spoTrackingNumber_; set => Set(ref spoTrackingNumber_, value); }
+        private bool? sendSpoMail_;
+        private string spoTrackingNumber_;
         private string address1_;
         private string address2_;
         private int? arrivalFlight_;

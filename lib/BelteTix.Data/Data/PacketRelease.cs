@@ -6,9 +6,9 @@ namespace BelteTix.Data
 {
     public class PacketRelease : StateObject
     {
-        public DateTime BeginDate { get; set; }
+        public DateTime? BeginDate { get; set; }
         public int DayNumber { get; set; }
-        public DateTime EndDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public int PacketId { get; set; }
         public List<PacketReleaseRoom> PacketReleaseRooms { get; set; }
         public int RecId { get; set; }

@@ -31,7 +31,7 @@ namespace BelteTix.Data
         public int? RoundType { get; set; }
         public DateTime SalesDateBegin { get; set; }
         public DateTime SalesDateEnd { get; set; }
-        public int StayType { get; set; }
+        public string StayType { get; set; }
         public int? StdFam { get; set; }
         public DateTime UpdateDate { get; set; }
         public double? Value { get; set; }
