@@ -5,8 +5,6 @@ namespace BelteTix.Data
 {
     public class Operator : NotifyingRecord, StateObject
     {
-        public string SpoTrackingNumber { get; set; }
-        public bool SendSpoMail { get; set; }
         public bool? SendStopSaleMail { get; set; }
         public string Address1 { get => address1_; set => Set(ref address1_, value); }
         public string Address2 { get => address2_; set => Set(ref address2_, value); }
@@ -35,6 +33,10 @@ namespace BelteTix.Data
         public string WebIntegrationAddress { get => webIntegrationAddress_; set => Set(ref webIntegrationAddress_, value); }
         public int? WebIntegrationUser { get => webIntegrationUser_; set => Set(ref webIntegrationUser_, value); }
     
+        public bool? SendSpoMail { get => sendSpoMail_; set => Set(ref sendSpoMail_, value); }
+        public string SpoTrackingNumber { get => spoTrackingNumber_; set => Set(ref spoTrackingNumber_, value); }
+        private bool? sendSpoMail_;
+        private string spoTrackingNumber_;
         private string address1_;
         private string address2_;
         private int? arrivalFlight_;
