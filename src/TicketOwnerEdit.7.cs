@@ -167,7 +167,7 @@ namespace BelteTix
                 lnPrice = Convert.ToDecimal(oTicket.TourPrice);
                 // A ticket with ManuelPrice set keeps its own TourPrice; otherwise the price comes
                 // from the server, which needs the tour of the tour date.
-                if (oTicket.ManuelPrice == 0)
+                if (oTicket.ManuelPrice.GetValueOrDefault() == 0)
                 {
                     if (oTicket.TourDate1.Tour == null)
                     {

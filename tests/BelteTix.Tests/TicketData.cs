@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+
+namespace BelteTix.Tests
+{
+    /// <summary>What the ticket screens sell on, stored through the Web API client as the code list and tour screens
+    /// leave it, with BelteTixMain's lists loaded as MainForm_Load loads them: a sub-region with a region and a hotel in
+    /// it, a guide, an operator, a currency, a tour priced 50/25 per adult/child and its date, the Tickets code captions.</summary>
+    class TicketData
+    {
+        public Tour Tour;
+        public TourDate Date;
+        public SubRegion SubRegion;
+        public Hotel Hotel;
+        public Guide Guide;
+        public Operator Operator;
+        public Currency Currency;
+
+        public static DateTime Day => DateTime.Today.AddDays(5);
+
+        public static TicketData Seed()
+        {
+            var d = new TicketData();
+            var rc = BelteTixMain.rClient;
+            d.Currency = Missing15Seed.Row(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            d.SubRegion = Missing15Seed.Row(new SubRegion { Code = "SID", Remark = "Side" });
+            var region = Missing15Seed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
+            d.Hotel = new Hotel { HotelCode = "SUN", HotelName = "Sunrise", Region = region.RecId, State = State.Added };
+            d.Hotel.RecId = (int)rc.UpdateHotel(d.Hotel).RecId;
+            d.Guide = new Guide { GuideCode = "G1", GuideName = "Ayşe Rehber" };
+            d.Guide.RecId = (int)rc.UpdateGuide(d.Guide).RecId;
+            d.Operator = new Operator { OperatorCode = "TUI", OperatorName = "Tui", State = State.Added };
+            d.Operator.RecId = (int)rc.UpdateOperator(d.Operator).RecId;
+            d.Tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = d.Currency.RecId, State = State.Added };
+            d.Tour.RecId = (int)rc.UpdateTour(d.Tour).RecId;
+            rc.UpdateTourPrice(new TourPrice { Tour = d.Tour.RecId, AdultPrice = 50, ChildPrice = 25, BeginDate = DateTime.Today.AddYears(-1), EndDate = DateTime.Today.AddYears(1), Currency = d.Currency.RecId, State = State.Added });
+            rc.UpdateTourDateAndLimit(new List<TourDate> { new TourDate { TourId = d.Tour.RecId, TourDate1 = Day, SubRegionId = d.SubRegion.RecId, Capacity = 40, State = State.Added } });
+            d.Date = rc.getTourDateList(Day, Day, 0, 0, d.Tour.RecId, 0).Single();
+            rc.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }.Select(c => new CodeCaption { TableName = "Tickets", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+
+            BelteTixMain.codeCaptionList = rc.GetCodeCaptionlist();
+            BelteTixMain.tourList = rc.GetTourlist();
+            BelteTixMain.SubregionList = new List<SubRegion> { d.SubRegion };
+            BelteTixMain.regionList = new List<Region> { region };
+            BelteTixMain.hotelList = new List<Hotel> { rc.GetHotel(d.Hotel.RecId) };
+            BelteTixMain.guideList = rc.GetGuideList();
+            BelteTixMain.operatorList = new List<Operator> { d.Operator };
+            BelteTixMain.currencyList = new List<Currency> { d.Currency };
+            return d;
+        }
+
+        /// <summary>A ticket sold on the date, stored as the ticket list saves one.</summary>
+        public Ticket Ticket(int adult, int ticketNo, int? ownerId = null)
+        {
+            var t = new Ticket
+            {
+                TourDate = Date.RecId, Adult = adult, Child = 0, Hotel = Hotel.RecId, Guide = Guide.RecId, Operator = Operator.RecId, Currency = Currency.RecId,
+                TicketNo = ticketNo, Serial = "A", SalesDate = DateTime.Today, TourPrice = 50 * adult, NetPrice = 50 * adult, CancelAdult = 0, CancelChild = 0, OwnerId = ownerId,
+                TicketCustomers = new List<TicketCustomer>(), TicketCharges = new List<TicketCharge>(), TicketShops = new List<TicketShop>(), TicketCommissions = new List<TicketCommission>(),
+                State = State.Added,
+            };
+            t.RecId = (int)BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
+            return BelteTixMain.rClient.GetTicket(t.RecId);
+        }
+    }
+}

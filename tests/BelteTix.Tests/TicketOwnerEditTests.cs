@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>TicketOwnerEdit, the quick ticket entry: the tickets written in one go under one owner (an entry of
+    /// the TicketOwnerList), each ticket line picking its tour, sub-region and day, with the customers written in.</summary>
+    public class TicketOwnerEditTests
+    {
+        static T Field<T>(object form, string name) => (T)typeof(TicketOwnerEdit).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+
+        static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+        }
+
+        /// <summary>Opens an owner's entry as MainForm.OpenTicketForm does (0: a new entry).</summary>
+        static TicketOwnerEdit Open(int ownerId, islemTipi islem)
+        {
+            TestSession.Grant("TicketOwners");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            var f = new TicketOwnerEdit { Tag = ownerId.ToString() };
+            f.Text += "-" + ownerId;
+            f.Show(islem, ownerId, 0, 0);
+            return f;
+        }
+
+        static void Set(BandedGridView view, TicketOwnerEdit f, string column, object value) =>
+            view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, column), value);
+
+        [Fact]
+        public void A_ticket_written_on_a_new_entry_is_stored_under_the_entry_with_its_customers()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            using (var f = Open(0, islemTipi.Yeni))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                TestSession.Find<TextEdit>(f, "textEdit2").EditValue = "Otel masası";
+                view.AddNewRow();
+                Set(view, f, "colTour", data.Tour.RecId);
+                Set(view, f, "colSubRegion", data.SubRegion.RecId);
+                Set(view, f, "colTourDate", TicketData.Day);
+                Set(view, f, "colHotel", data.Hotel.RecId);
+                Set(view, f, "colGuide", data.Guide.RecId);
+                Set(view, f, "colOperator", data.Operator.RecId);
+                Set(view, f, "colCurrency", data.Currency.RecId);
+                Set(view, f, "colTicketNo", 101);
+                Set(view, f, "colAdult1", 2);
+                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+                Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colCustomers"), dialog =>
+                {
+                    var customers = (SelectCustomerList)dialog;
+                    customers.AddCustomer();
+                    customers.gridView1.SetFocusedRowCellValue("Customer1.FirstName", "Ali");
+                    customers.gridView1.SetFocusedRowCellValue("Customer1.LastName", "Veli");
+                    customers.Choose();
+                });
+
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
+
+                var owner = BelteTixMain.rClient.GetTicketOwnerlist().Single();
+                Assert.Equal("Otel masası", owner.Remark);
+                var stored = BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Single().ticket;
+                Assert.Equal(data.Date.RecId, stored.TourDate);
+                Assert.Equal(2, stored.Adult);
+                Assert.Equal(100, stored.TourPrice);
+                Assert.Equal(100, stored.NetPrice);
+                Assert.Equal("Veli", stored.TicketCustomers.Single().Customer1.LastName);
+                Assert.Equal(stored.RecId, ((TicketInfo)view.GetRow(0)).ticket.RecId);
+            }
+        }
+
+        [Fact]
+        public void An_entry_opens_on_its_tickets_with_their_totals_and_a_ticket_is_cancelled_from_it()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
+            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            data.Ticket(2, 201, owner.RecId);
+            var second = data.Ticket(3, 202, owner.RecId);
+            using (var f = Open(owner.RecId, islemTipi.Duzeltme))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal("Lobi", TestSession.Find<TextEdit>(f, "textEdit2").EditValue);
+                Assert.Contains("Yet:5", Field<DevExpress.XtraBars.BarStaticItem>(f, "barStaticItem1").Caption);
+                Assert.Contains("250", Field<DevExpress.XtraBars.BarStaticItem>(f, "barStaticItem1").Caption);
+
+                view.FocusedRowHandle = Enumerable.Range(0, 2).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == second.RecId);
+                Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
+                Pump(() => view.RowCount == 1);
+
+                Assert.Equal(1, view.RowCount);
+                Assert.Null(BelteTixMain.rClient.GetTicket(second.RecId));
+                Assert.Single(BelteTixMain.rClient.GetTicketInfolist(owner.RecId));
+            }
+        }
+
+        [Fact]
+        public void A_ticket_line_is_refused_without_a_hotel_and_a_collected_ticket_is_not_cancelled()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
+            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            var collected = data.Ticket(2, 301, owner.RecId);
+            Missing15Seed.Row(new CollectPayment { TicketId = collected.RecId });
+            using (var f = Open(owner.RecId, islemTipi.Duzeltme))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.FocusedRowHandle = 0;
+                var refused = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
+                Assert.Contains(refused, m => m.Contains("Tahsilat"));
+                Assert.NotNull(BelteTixMain.rClient.GetTicket(collected.RecId));
+
+                view.AddNewRow();
+                Set(view, f, "colTour", data.Tour.RecId);
+                Set(view, f, "colSubRegion", data.SubRegion.RecId);
+                Set(view, f, "colTourDate", TicketData.Day);
+                Set(view, f, "colGuide", data.Guide.RecId);
+                Set(view, f, "colOperator", data.Operator.RecId);
+                Set(view, f, "colCurrency", data.Currency.RecId);
+                Set(view, f, "colTicketNo", 302);
+                Set(view, f, "colAdult1", 1);
+                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+                var messages = Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0);
+                Assert.Contains(messages, m => m.Contains("Hotel Seçiniz"));
+                Assert.Single(BelteTixMain.rClient.GetTicketInfolist(owner.RecId));
+            }
+        }
+    }
+}
