@@ -6,6 +6,7 @@ namespace BelteTix.Data
     public class SednaParameter
     {
         public string SunWebAgencies { get; set; }
+        public bool? UseDefaultSelectionForWeb { get; set; }
         public string SednaTaskUserCode { get; set; }
         public int AllowedTrackCount { get; set; }
         public string SMSUser { get; set; }
@@ -33,7 +34,6 @@ namespace BelteTix.Data
         public string Code { get; set; }
         public string Name { get; set; }
     }
-    public class ShopCommissionParameter { }
     public class Product
     {
         public int RecId { get; set; }
@@ -78,5 +78,25 @@ namespace BelteTix.Data
         Omsan = 5,
         LogSoft = 6,
         SentAzure = 7,
+    }
+
+    /// <summary>WebTourDeffination.Type: what a web tour definition row describes.</summary>
+    public enum WebTourType
+    {
+        Category = 1,
+        SubCategory = 2,
+        Definition = 3,
+        Program = 4,
+        Location = 5,
+        MeetingPoint = 6,
+        ConditionsOfUse = 7,
+        Tab = 8,
+        Notifications = 9,
+    }
+
+    /// <summary>returnMessage.ErrorType codes of the web (B2C) calls.</summary>
+    public static class SednaApiErrorType
+    {
+        public const int NoError = 0;
     }
 }
