@@ -1,0 +1,155 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>TicketList, the tour tickets: the tour dates of the chosen days with each date's tickets, sold on the
+    /// ticket grid's new row, changed in place and saved when the row is left, cancelled, with their customers.</summary>
+    public class TicketListTests
+    {
+        static T Field<T>(object form, string name) => (T)typeof(TicketList).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+
+        static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+        }
+
+        /// <summary>Opens the list as MainForm's ribbon item does and lists the tour dates of the seeded day.</summary>
+        static TicketList Open()
+        {
+            TestSession.Grant("Tickets");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            var f = new TicketList();
+            f.Show();
+            TestSession.Find<DateEdit>(f, "beginDateEdit").DateTime = TicketData.Day;
+            TestSession.Find<DateEdit>(f, "endDateEdit").DateTime = TicketData.Day;
+            TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+            return f;
+        }
+
+        static void Set(BandedGridView view, TicketList f, string column, object value) =>
+            view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, column), value);
+
+        [Fact]
+        public void The_chosen_days_tour_dates_are_listed_with_the_focused_dates_tickets()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            data.Ticket(2, 11);
+            data.Ticket(1, 12);
+            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = data.Tour.RecId, TourDate1 = TicketData.Day.AddDays(7), SubRegionId = data.SubRegion.RecId, State = State.Added } });
+            using (var f = Open())
+            {
+                var dates = Field<BandedGridView>(f, "bandedGridView2");
+                var tickets = Field<BandedGridView>(f, "bandedGridView1");
+                Assert.Equal(1, dates.RowCount);
+                Assert.Equal(data.Date.RecId, ((TourDate)dates.GetRow(0)).RecId);
+                Assert.Equal(2, tickets.RowCount);
+                Assert.Equal(new[] { 11, 12 }, Enumerable.Range(0, 2).Select(h => ((Ticket)tickets.GetRow(h)).TicketNo.Value).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void A_ticket_sold_on_the_new_row_is_priced_and_stored_with_its_customers()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            data.Ticket(1, 21);
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.FocusedRowHandle = GridControl.NewItemRowHandle;
+                view.AddNewRow();
+                Set(view, f, "colHotel", data.Hotel.RecId);
+                Set(view, f, "colGuide", data.Guide.RecId);
+                Set(view, f, "colOperator", data.Operator.RecId);
+                Set(view, f, "colTicketNo", 22);
+                Set(view, f, "colAdult1", 2);
+                var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
+                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+                Pump(() => sold.TourPrice > 0);
+                Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colCustomers"), dialog =>
+                {
+                    var customers = (SelectCustomerList)dialog;
+                    customers.AddCustomer();
+                    customers.gridView1.SetFocusedRowCellValue("Customer1.FirstName", "Ali");
+                    customers.gridView1.SetFocusedRowCellValue("Customer1.LastName", "Veli");
+                    customers.Choose();
+                });
+
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
+
+                var stored = BelteTixMain.rClient.GetTicketlist(data.Date.RecId).Single(t => t.TicketNo == 22);
+                Assert.Equal(2, stored.Adult);
+                Assert.Equal(100, stored.TourPrice);
+                Assert.Equal(100, stored.NetPrice);
+                Assert.Equal(data.Tour.Currency, stored.Currency);
+                Assert.Equal("Veli", stored.TicketCustomers.Single().Customer1.LastName);
+                Assert.Equal(2, view.RowCount);
+            }
+        }
+
+        [Fact]
+        public void A_changed_ticket_is_saved_on_leaving_its_row_and_a_ticket_is_cancelled()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var changed = data.Ticket(2, 31);
+            var cancelled = data.Ticket(1, 32);
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                int Handle(Ticket t) => Enumerable.Range(0, view.RowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
+                view.FocusedRowHandle = Handle(changed);
+                Set(view, f, "colAdult1", 3);
+                var asked = Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = Handle(cancelled));
+                Assert.Single(asked);
+                Assert.Equal(3, BelteTixMain.rClient.GetTicket(changed.RecId).Adult);
+                Assert.Equal(150, BelteTixMain.rClient.GetTicket(changed.RecId).TourPrice);
+
+                Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
+                Assert.Null(BelteTixMain.rClient.GetTicket(cancelled.RecId));
+                Assert.Equal(1, view.RowCount);
+            }
+        }
+
+        [Fact]
+        public void A_locked_ticket_is_not_cancelled_and_a_ticket_without_a_hotel_is_not_sold()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var locked = data.Ticket(2, 41);
+            locked.Lock = 1;
+            locked.State = State.Modified;
+            BelteTixMain.rClient.UpdateTicket(locked, false, false, false, false, false);
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.FocusedRowHandle = 0;
+                var refused = Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
+                Assert.Contains(refused, m => m.Contains("Kilitli"));
+                Assert.NotNull(BelteTixMain.rClient.GetTicket(locked.RecId));
+
+                view.FocusedRowHandle = GridControl.NewItemRowHandle;
+                view.AddNewRow();
+                Set(view, f, "colGuide", data.Guide.RecId);
+                Set(view, f, "colOperator", data.Operator.RecId);
+                Set(view, f, "colAdult1", 1);
+                var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
+                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+                Pump(() => sold.TourPrice > 0);
+                var messages = Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0);
+                Assert.Contains(messages, m => m.Contains("Hotel Seçiniz"));
+                Assert.Single(BelteTixMain.rClient.GetTicketlist(data.Date.RecId));
+            }
+        }
+    }
+}
