@@ -138,5 +138,46 @@ namespace BelteTix.Tests
                 Assert.Single(BelteTixMain.rClient.GetTicketInfolist(owner.RecId));
             }
         }
+        [Fact]
+        public void An_optional_charge_of_the_tour_is_chosen_for_a_new_ticket_and_stored_with_it()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var supplier = new Supplier { SuplierCode = "BUS", Title1 = "Otobüs", State = State.Added };
+            supplier.RecId = (int)BelteTixMain.rClient.UpdateSupplier(supplier).RecId;
+            BelteTixMain.supplierList = BelteTixMain.rClient.GetSupplierlist();
+            BelteTixMain.rClient.UpdateTourCharge(new TourCharge { TourId = data.Tour.RecId, ChargeType = 1, Necessary = 0, SupplierId = supplier.RecId, BeginDate = DateTime.Today.AddYears(-1), EndDate = DateTime.Today.AddYears(1), State = State.Added });
+            using (var f = Open(0, islemTipi.Yeni))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.AddNewRow();
+                Set(view, f, "colTour", data.Tour.RecId);
+                Set(view, f, "colSubRegion", data.SubRegion.RecId);
+                Set(view, f, "colTourDate", TicketData.Day);
+                Set(view, f, "colHotel", data.Hotel.RecId);
+                Set(view, f, "colGuide", data.Guide.RecId);
+                Set(view, f, "colOperator", data.Operator.RecId);
+                Set(view, f, "colCurrency", data.Currency.RecId);
+                Set(view, f, "colTicketNo", 401);
+                Set(view, f, "colAdult1", 1);
+                var offered = 0;
+                Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colSuppliers"), dialog =>
+                {
+                    var charges = (SelectCharge)dialog;
+                    offered = charges.gridView1.RowCount;
+                    charges.gridView1.SetRowCellValue(0, "Selected", true);
+                    charges.Choose();
+                });
+                Assert.Equal(1, offered);
+                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
+
+                var owner = BelteTixMain.rClient.GetTicketOwnerlist().Single();
+                var charge = BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Single().ticket.TicketCharges.Single();
+                Assert.Equal(supplier.RecId, charge.SupplierId);
+                Assert.Equal(1, charge.Approval);
+            }
+        }
     }
 }
