@@ -151,5 +151,30 @@ namespace BelteTix.Tests
                 Assert.Single(BelteTixMain.rClient.GetTicketlist(data.Date.RecId));
             }
         }
+        [Fact]
+        public void A_ticket_is_moved_to_another_day_of_its_tour_and_repriced()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var moved = data.Ticket(2, 51);
+            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = data.Tour.RecId, TourDate1 = TicketData.Day.AddDays(1), SubRegionId = data.SubRegion.RecId, State = State.Added } });
+            var next = BelteTixMain.rClient.getTourDateList(TicketData.Day.AddDays(1), TicketData.Day.AddDays(1), 0, 0, data.Tour.RecId, 0).Single();
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton5").PerformClick(), dialog =>
+                {
+                    var change = (ChangeTicketTourDate)dialog;
+                    change.tourDateEdit.DateTime = TicketData.Day.AddDays(1);
+                    change.Choose();
+                });
+
+                var stored = BelteTixMain.rClient.GetTicket(moved.RecId);
+                Assert.Equal(next.RecId, stored.TourDate);
+                Assert.Equal(100, stored.TourPrice);
+                Assert.Equal(0, view.RowCount);
+            }
+        }
     }
 }
