@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using BelteTix.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -26,7 +28,7 @@ namespace BelteTix.Tests
         /// whose tick reads the source, run here at once.</summary>
         static TextIntegrationForm Open(int type, Operator op, string file = "")
         {
-            var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = type, FilePath = file, OperatorRecId = op.RecId, Name = "TEXT" + type }, opr = op };
+            var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = (byte)type, FilePath = file, OperatorRecId = op.RecId, Name = "TEXT" + type }, opr = op };
             Dialogs.Answer(DialogResult.OK, () =>
             {
                 frm.Show();
@@ -95,5 +97,331 @@ namespace BelteTix.Tests
             using (var again = Open(41, op))
                 Assert.Equal(new[] { "T-2" }, Enumerable.Range(0, Grid(again).RowCount).Select(h => ((TextRezervasyon)Grid(again).GetRow(h)).VoucherNumber));
         }
-    }
+    
+        /// <summary>Our hotel, room and board with the operator's codes for them (SEA, DBL, AI) and
+        /// the operator's own name in its files (SUNNY), as the cross definition screen stores them.</summary>
+        internal class Codes
+        {
+            public Hotel Hotel; public HotelRoomType Room; public Board Board;
+        }
+
+        internal static Codes Crossed(Operator op)
+        {
+            var c = new Codes { Hotel = ReportData.Hotel("Sea Hotel") };
+            c.Room = new HotelRoomType { HotelId = c.Hotel.RecId, Remark = "Double" };
+            c.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(c.Room).RecId;
+            c.Board = new Board { Code = "AI", Remark = "All inclusive" };
+            c.Board.RecId = BelteTixMain.rClient.UpdateBoard(c.Board).RecId;
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.rClient.UpdateCrossDefList(new CrossDef
+            {
+                OperatorRecId = op.RecId,
+                CrossHotelOperatorList = new List<CrossHotelOperator> { new CrossHotelOperator { OperatorHotelCode = "SEA", HotelRecId = c.Hotel.RecId } },
+                CrossRoomTypeList = new List<CrossRoomType> { new CrossRoomType { OperatorRoomCode = "DBL", OperatorGroupId = c.Hotel.RecId, HotelRoomTypeRecId = c.Room.RecId } },
+                CrossBoardList = new List<CrossBoard> { new CrossBoard { OperatorBoardCode = "AI", HotelRecId = c.Hotel.RecId, BoardRecId = c.Board.RecId } },
+                CrossOperators = new List<CrossOperator> { new CrossOperator { OperatorText = "SUNNY", OperatorId = op.RecId } },
+            });
+            return c;
+        }
+
+        static List<TextRezervasyon> Rows(TextIntegrationForm frm)
+            => Enumerable.Range(0, Grid(frm).RowCount).Select(h => (TextRezervasyon)Grid(frm).GetRow(h)).ToList();
+
+        /// <summary>A booking of the supplier service as it keeps it: one line at our hotel's code
+        /// with one room of two adults, a total cost and price.</summary>
+        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK", string begin = "2025-07-01", string end = "2025-07-08")
+        {
+            Directory.CreateDirectory(folder);
+            var booking = new XElement("Booking",
+                new XAttribute("Id", id), new XAttribute("BookingCode", voucher), new XAttribute("Status", status),
+                new XAttribute("BookingDate", "2025-06-01"), new XAttribute("LastModifiedDate", modified.ToString("yyyy-MM-dd HH:mm:ss")), new XAttribute("AgencyRef", "REF" + id),
+                new XElement("Agent", new XElement("Name", "Agent")),
+                new XElement("Holder", new XElement("NameHolder", "Anna"), new XElement("LastName", "Schmidt"), new XElement("Email", "anna@example.org"),
+                    new XElement("Phone1", "1"), new XElement("Dni", "D1"), new XElement("Country", "DE"), new XElement("City", "Berlin"),
+                    new XElement("Nacionalidad", ""), new XElement("Address", "Street 1")),
+                new XElement("Customer", new XElement("Name", "SUNNY")),
+                new XElement("Lines", new XElement("Line",
+                    new XElement("Paxes",
+                        new XElement("Pax", new XElement("Name", "Anna"), new XElement("LastName", "Schmidt"), new XElement("Age", "35")),
+                        new XElement("Pax", new XElement("Name", "Paul"), new XElement("LastName", "Schmidt"), new XElement("Age", "37"))),
+                    new XElement("roomlist", new XElement("room", new XElement("namehotel", "SEA"), new XElement("boardtype", "AI"), new XElement("typeroomname", "DBL"),
+                        new XElement("paxes",
+                            new XElement("pax", new XElement("name", "Anna"), new XElement("lastname", "Schmidt"), new XElement("typepax", "Adult")),
+                            new XElement("pax", new XElement("name", "Paul"), new XElement("lastname", "Schmidt"), new XElement("typepax", "Adult"))))),
+                    new XElement("Zone", new XElement("country", "TR")),
+                    new XElement("ExternalSupplierConfirmationNumber", "C" + id),
+                    new XElement("CostCurrency", "EUR"), new XElement("SellCurrency", "EUR"),
+                    new XElement("Supplier", new XElement("SupplierName", "Prime Travel Turkey")),
+                    new XElement("CostBaseLine", "700.00"), new XElement("SellingPrice", "900.00"),
+                    new XElement("BeginTravelDate", begin), new XElement("EndTravelDate", end),
+                    new XElement("Remarks", "sea view"))));
+            booking.Save(Path.Combine(folder, id + ".xml"));
+        }
+
+        /// <summary>As ReservationImportList opens the Juniper record (type 34): with the "Juniper"
+        /// integration configuration of the integration users.</summary>
+        static TextIntegrationForm OpenJuniper(Operator op)
+        {
+            var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = 34, OperatorRecId = op.RecId, Name = "JUNIPER" }, opr = op };
+            frm.JuniperConfig = BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper");
+            Dialogs.Answer(DialogResult.OK, () =>
+            {
+                frm.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+            });
+            return frm;
+        }
+
+        [Fact]
+        public void Juniper_bookings_are_kept_as_pending_records_and_listed_with_our_codes_a_held_voucher_as_a_change()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2));
+            JuniperBooking(folder, 1002, "JV-2", DateTime.Now.AddHours(-1));
+            ReportData.Reservation(op, c.Hotel, "JV-2", new DateTime(2025, 7, 1), 7, 2);
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+
+            using (var frm = OpenJuniper(op))
+            {
+                var rows = Rows(frm);
+                Assert.Equal(new[] { "JV-1", "JV-2" }, rows.Select(r => r.VoucherNumber).OrderBy(v => v));
+                var fresh = rows.Single(r => r.VoucherNumber == "JV-1");
+                Assert.Equal("Yeni", fresh.Turu);
+                Assert.Equal("Değişiklik", rows.Single(r => r.VoucherNumber == "JV-2").Turu);
+                Assert.Equal(op.RecId, fresh.OperatorId);
+                Assert.Equal("", fresh.ErrorMessage);
+                Assert.Equal(2, (int)fresh.Adult);
+                Assert.All(fresh.RezervasyonMusteri, g =>
+                {
+                    Assert.Equal(c.Hotel.RecId, g.CrossHotelId);
+                    Assert.Equal(c.Room.RecId, g.CrossRoomTypeId);
+                    Assert.Equal(c.Board.RecId, g.CrossBoardId);
+                    Assert.Equal(700m, g.BuyAmount);
+                    Assert.Equal(900m, g.SaleAmount);
+                });
+                Assert.Equal(new[] { "Anna", "Paul" }, fresh.RezervasyonMusteri.Select(g => g.FirstName));
+            }
+
+            var pending = BelteTixMain.rClient.GetAllTempJuniper();
+            Assert.Equal(new[] { "1001", "1002" }, pending.Select(t => t.Code2).OrderBy(v => v));
+            Assert.All(pending, t => Assert.Contains("<Booking", t.JData));
+            // The sync start is kept for the next fetch: the time of this one.
+            var sync = DateTime.ParseExact(BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper").Description, "dd.MM.yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(sync > DateTime.Now.AddMinutes(-5));
+        }
+
+        [Fact]
+        public void A_Juniper_booking_changed_again_replaces_its_pending_record_and_a_refused_login_lists_nothing()
+        {
+            var op = Setup();
+            Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2));
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret", Description = DateTime.Now.AddDays(-1).ToString("dd.MM.yyyy HH:mm:ss") });
+            OpenJuniper(op).Dispose();
+
+            // The supplier cancels it: the one pending record of the booking is replaced, waiting again.
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddMinutes(1), "Can");
+            var config = BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper");
+            config.Description = DateTime.Now.AddDays(-1).ToString("dd.MM.yyyy HH:mm:ss");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(config);
+            using (var frm = OpenJuniper(op))
+                Assert.Equal("İptal", Rows(frm).Single().Turu);
+            var pending = BelteTixMain.rClient.GetAllTempJuniper().Single();
+            Assert.Contains("Status=\"Can\"", pending.JData);
+            Assert.Equal(0, pending.Status);
+
+            // On a fresh store, a login the service refuses lists nothing and keeps nothing.
+            op = Setup();
+            Crossed(op);
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "" });
+            using (var frm = OpenJuniper(op))
+                Assert.Equal(0, Grid(frm).RowCount);
+            Assert.Empty(BelteTixMain.rClient.GetAllTempJuniper());
+        }
+
+        /// <summary>A reservation of one room as the reservation card stores it: its guests (Anna and
+        /// Paul Schmidt, 35 and 37) at the reservation and in the room, the room first in its order.</summary>
+        static Reservation Held(Operator op, Codes c, string voucher)
+        {
+            var guests = new[] { ("Anna", 35), ("Paul", 37) }.Select(g =>
+            {
+                var customer = new Customer { FirstName = g.Item1, LastName = "Schmidt", Titler = "Mr", Age = (short)g.Item2, BirthDate = DateTime.Today.AddYears(-g.Item2) };
+                customer.RecId = BelteTixMain.rClient.UpdateCustomer(customer).RecId;
+                return customer;
+            }).ToList();
+            var r = new Reservation
+            {
+                OperatorId = op.RecId, Voucher = voucher,
+                ReservationCustomers = guests.Select(g => new ReservationCustomer { CustomerId = g.RecId, Customer = g }).ToList(),
+                ReservationDetails = new List<ReservationDetail>
+                {
+                    new ReservationDetail
+                    {
+                        HotelId = c.Hotel.RecId, RoomTypeId = c.Room.RecId, BoardId = c.Board.RecId, CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8),
+                        Adult = 2, Child = 0, Baby = 0, RoomNumber = 1, AccommodationType = 2, OrderNumber = 1, ReservationType = 1,
+                        ReservationDetailCustomers = guests.Select(g => new ReservationDetailCustomer { CustomerId = g.RecId, Customer = g }).ToList(),
+                    },
+                },
+            };
+            r.RecId = BelteTixMain.rClient.UpdateReservation(r).RecId;
+            return r;
+        }
+
+        [Fact]
+        public void A_changed_vouchers_rooms_are_matched_to_the_stored_ones_and_the_stored_reservation_takes_the_files_stay()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            var held = Held(op, c, "JV-2");
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1002, "JV-2", DateTime.Now.AddHours(-1), begin: "2025-07-02", end: "2025-07-09");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+
+            using (var frm = OpenJuniper(op))
+            {
+                Assert.Equal("Değişiklik", Rows(frm).Single().Turu);
+                Grid(frm).FocusedRowHandle = 0;
+                int stored = -1, file = -1;
+                Exception failed = null;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem15").PerformClick(), d =>
+                {
+                    try
+                    {
+                        var match = (TextIntegrationMatch)d;
+                        stored = InvoiceIntegrationsTests.Field<GridView>(match, "gridView1").RowCount;
+                        file = InvoiceIntegrationsTests.Field<GridView>(match, "gridView2").RowCount;
+                        // Match all: the stored room is paired with the file's and its guests with theirs.
+                        TestSession.Find<DevExpress.XtraEditors.SimpleButton>(match, "simpleButton1").PerformClick();
+                        InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(match, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception ex) { failed = ex; }
+                    finally { if (d.Visible) d.Close(); }
+                });
+                if (failed != null) throw new Exception(failed.Message, failed);
+                Assert.Equal((1, 1), (stored, file));
+                Assert.Empty(shown);
+                Assert.False(frm.cancel);
+            }
+
+            var room = BelteTixMain.rClient.GetReservationForText(new List<int> { held.RecId }).Single().ReservationDetails.Single();
+            Assert.Equal((new DateTime(2025, 7, 2), new DateTime(2025, 7, 9)), (room.CheckinDate, room.CheckOutDate));
+            Assert.Equal((byte?)2, room.ReservationType);
+            Assert.Equal(new[] { "Anna", "Paul" }, room.ReservationDetailCustomers.Select(g => BelteTixMain.rClient.GetReservationCustomerForText(new List<int> { g.CustomerId.Value }).Single().FirstName).OrderBy(n => n));
+        }
+
+        /// <summary>An operator reservation as its service gives it: one room at our hotel's code of
+        /// two adults.</summary>
+        static ReservationDto Booked(string voucher, Operator op)
+        {
+            DateTime ci = new DateTime(2025, 7, 1), co = new DateTime(2025, 7, 8);
+            return new ReservationDto
+            {
+                Voucher = voucher,
+                Rooms = new List<ReservationDetailDto>
+                {
+                    new ReservationDetailDto
+                    {
+                        RecId = 1, Voucher = voucher, HotelName = "SEA", RoomName = "DBL", Category = "DBL", Board = "AI", OperatorId = op.RecId, Operator = "SUNNY",
+                        CheckinDate = ci, CheckoutDate = co, CheckIn = ci, CheckOut = co, SaleDate = new DateTime(2025, 6, 1), ReservationType = 1, Adult = 2,
+                        Customers = new List<ReservationCustomerDto>
+                        {
+                            new ReservationCustomerDto { FirstName = "Anna", LastName = "Schmidt", Name = "Anna", SurName = "Schmidt", Title = "Female" },
+                            new ReservationCustomerDto { FirstName = "Paul", LastName = "Schmidt", Name = "Paul", SurName = "Schmidt", Title = "Male" },
+                        },
+                    },
+                },
+            };
+        }
+
+        static void AssertListed(TextIntegrationForm frm, string voucher)
+        {
+            var row = Rows(frm).Single();
+            Assert.Equal(voucher, row.VoucherNumber);
+            Assert.Equal("Yeni", row.Turu);
+            Assert.Equal(2, (int)row.Adult);
+            Assert.Equal(new DateTime(2025, 7, 1), row.CheckInDate);
+            Assert.Equal(new[] { "Anna Schmidt", "Paul Schmidt" }, row.RezervasyonMusteri.Select(g => g.FirstName + " " + g.LastName));
+        }
+
+        [Fact]
+        public void Reservations_an_operator_left_on_the_service_are_listed_and_a_done_one_is_not_read_again()
+        {
+            var op = Setup();
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { TempType = 1, Status = 0, Voucher = "T-10", JData = Newtonsoft.Json.JsonConvert.SerializeObject(Booked("T-10", op)) });
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { TempType = 1, Status = 1, Voucher = "T-11", JData = Newtonsoft.Json.JsonConvert.SerializeObject(Booked("T-11", op)) });
+            using (var frm = Open(13, op))
+                AssertListed(frm, "T-10");
+        }
+
+        [Fact]
+        public void An_Atcore_file_is_listed_and_without_its_file_nothing_is_read()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "atcore.json");
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationDto> { Booked("A-20", op) }));
+            using (var frm = Open(14, op, file))
+                AssertListed(frm, "A-20");
+
+            File.Delete(file);
+            List<string> shown = null;
+            var missing = new TextIntegrationForm { recr = new ResCrossMain { Type = 14, FilePath = file, OperatorRecId = op.RecId, Name = "ATCORE" }, opr = op };
+            shown = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                missing.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(missing, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Contains("Dosya bulunamadı", shown);
+            Assert.Equal(0, Grid(missing).RowCount);
+            missing.Dispose();
+        }
+
+        [Fact]
+        public void An_SLR_files_guest_rows_are_listed_as_their_room_and_a_wrong_title_stops_the_list()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "slr.json");
+            ReservationImport Guest(string first, string title) => new ReservationImport
+            {
+                VoucherNumber = "S-30", OperatorId = op.RecId, Adi = first, Soyadi = "Schmidt", Unvan = title, Turu = "Yeni", OpOtelKodu = "SEA", OpOdaTipi = "DBL", OpPansiyonTipi = "AI",
+                OdaSayisi = 1, RecId = 7, CheckInDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), SatisTarihi = new DateTime(2025, 6, 1), ErrorMessage = "",
+            };
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { Guest("Anna", "Mrs"), Guest("Paul", "Mr") }));
+            using (var frm = Open(18, op, file))
+                AssertListed(frm, "S-30");
+
+            var wrong = Guest("Tom", "Xx");
+            wrong.ErrorMessage = "Xx Title Hatalı";
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { wrong }));
+            var frm2 = new TextIntegrationForm { recr = new ResCrossMain { Type = 18, FilePath = file, OperatorRecId = op.RecId, Name = "SLR" }, opr = op };
+            var shown = Dialogs.Answer(DialogResult.OK, () =>
+            {
+                frm2.Show();
+                typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm2, new object[] { null, EventArgs.Empty });
+            });
+            Assert.Equal(new[] { "Hatalı Ünvan:Xx ," }, shown);
+            Assert.Equal(0, Grid(frm2).RowCount);
+            frm2.Dispose();
+        }
+
+        [Fact]
+        public void A_transfer_lists_rows_are_checked_against_the_reservations_and_an_unknown_voucher_is_marked()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "transfers.csv");
+            // date;flight;from;time;to;arrival;direction;hotel code;hotel;region;operator code;operator;voucher;title;surname/name;return;type;;;private
+            File.WriteAllText(file, "2025-07-01;XQ100;FRA;08:30;AYT;12:30;A;SEA;Sea Hotel;Side;SUN;Sunny;X-1;Mrs;SCHMIDT/ANNA;2025-07-08;TRF;;;\n");
+            using (var frm = Open(0, op, file))
+            {
+                var list = InvoiceIntegrationsTests.Field<System.Collections.Generic.List<TrList>>(frm, "olist");
+                Assert.Equal(("X-1", "XQ100", "SCHMIDT", "ANNA"), (list.Single().Voucher, list.Single().Ucus, list.Single().Soyisim, list.Single().isim));
+
+                var shown = Dialogs.Answer(DialogResult.OK, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem8").PerformClick());
+                Assert.Contains("Transferler Kontrol edildi,Excel Dosyasından Statusü 'NO' olan kayıtları Kontrol Ediniz", shown);
+                Assert.Equal(("NO", "Voucher BulunamadıX-1"), (list.Single().Statu, list.Single().error));
+            }
+        }
+}
 }

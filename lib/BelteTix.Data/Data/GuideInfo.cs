@@ -4,6 +4,7 @@ namespace BelteTix.Data
 {
     public class GuideInfo : StateObject
     {
+        public string Note { get; set; }
         public DateTime ArrivalDate { get; set; }
         public int GuideId { get; set; }
         public int HotelId { get; set; }
@@ -11,7 +12,7 @@ namespace BelteTix.Data
         public int InfoType { get; set; }
         public int Pax { get; set; }
         public int RecId { get; set; }
-        public int SelectedGuide { get; set; }
+        public int? SelectedGuide { get; set; }
         public State State { get; set; }
     }
 }

@@ -6,10 +6,10 @@ namespace BelteTix.Data
     {
         public double? Amount { get; set; }
         public double? AmountOrg { get; set; }
-        public decimal BasicPrice { get; set; }
+        public double BasicPrice { get; set; }
         public int BoardCostId { get; set; }
         public string BuySale { get; set; }
-        public decimal CalculatedAmount { get; set; }
+        public double? CalculatedAmount { get; set; }
         public int ContractId { get; set; }
         public int CurrencyId { get; set; }
         public DateTime Date { get; set; }
