@@ -161,7 +161,7 @@ namespace BelteTix
                     SpoEdit frm = new SpoEdit();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopya, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
+                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
                 }
                 if (oPacket.PacketType == 1)
                 {
@@ -173,7 +173,7 @@ namespace BelteTix
                     EarlyEdit frm = new EarlyEdit();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopya, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 2)
                 {
@@ -185,7 +185,7 @@ namespace BelteTix
                     KıckBackEdit frm = new KıckBackEdit();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopya, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 3)
                 {
@@ -197,7 +197,7 @@ namespace BelteTix
                     DayPromotion frm = new DayPromotion();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopya, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 4)
                 {
@@ -209,7 +209,7 @@ namespace BelteTix
                     OtherPromotion frm = new OtherPromotion();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopya, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
             }
         }

@@ -193,7 +193,9 @@ namespace BelteTix.WebApiClient
         public List<Packet> GetPacketForMainPacket(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
         public List<int> GetPacketIdListForImportCombination(int packetId) => (ById<Packet>(packetId)?.PacketsCombinations ?? new List<PacketsCombination>()).Select(c => c.OtherPacketId ?? 0).ToList();
         public List<Combination> GetPacketInfoForPriceList(List<int> packetIds) => Rows<Packet>(IdIn(packetIds)).Select(p => Copy<Combination>(p)).ToList();
-        public List<BuyPacketInfo> GetPacketList(PacketRequest r) => Rows<Packet>(Opt("HotelId", N(r, "HotelId")), Opt("ContractId", N(r, "ContractId")), Opt("SeasonId", N(r, "SeasonId"))).Select(p => Copy<BuyPacketInfo>(p)).ToList();
+        /// <summary>The packets of the request's hotel, contract and season (0: any), only active ones when asked, of its operators when it names any.</summary>
+        public List<BuyPacketInfo> GetPacketList(PacketRequest r) => Rows<Packet>(Opt("HotelId", N(r, "HotelId")), Opt("ContractId", N(r, "ContractId")), Opt("SeasonId", N(r, "SeasonId")), r.IsActive ? Active() : x => true)
+            .Where(p => r.Operators == null || r.Operators.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", r.Operators))).Select(p => Copy<BuyPacketInfo>(p)).ToList();
         public List<PacketMarket> GetPacketMarkets(int packetId) => Rows<PacketMarket>(Eq("PacketId", packetId));
         public List<PackettOperatorDif> GetPacketOperatorDif(int packetId) => Rows<PackettOperatorDif>(Eq("PacketId", packetId));
         public List<PacketOperatorGroup> GetPacketOperatorGroups(int packetId) => Rows<PacketOperatorGroup>(Eq("PacketId", packetId));
@@ -307,7 +309,7 @@ namespace BelteTix.WebApiClient
             Remove<PacketOperatorList>(r => N(r, "PacketId") == packetId);
             return PutAll(Rows<ContractOperatorList>(Eq("ContractId", contractId)).Select(o => { var p = new PacketOperatorList(); Set(p, "PacketId", packetId); Set(p, "OperatorId", N(o, "OperatorId")); return p; }));
         }
-        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIn(pv.PacketIds), ("SalesDateEnd", pv.ValidDate));
+        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIn(pv.PacketIds), (pv.isBeginDate ? "SalesDateBegin" : "SalesDateEnd", pv.ValidDate));
         public returnMessage UpdateQuotaBlokade(List<QuotaOpenSaleObject> rows) => PutAll(rows);
         public returnMessage UpdateQuotaOpenSale(List<QuotaOpenSaleObject> rows) => PutAll(rows);
         public returnMessage updateSpoAccommodationType(PacketAccommodationType nw) => Put(nw);

@@ -6,7 +6,7 @@ namespace BelteTix.Data
     {
         public int? Authority { get; set; }
         public int BuyPacktetId { get; set; }
-        public int? BuySale { get; set; }
+        public short? BuySale { get; set; }
         public int ContractId { get; set; }
         public string GroupRemark { get; set; }
         public int? HotelId { get; set; }

@@ -1,4 +1,5 @@
 // BelteTix.Data.ExcelDTO: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class ExcelDTO
@@ -6,10 +7,10 @@ namespace BelteTix.Data
         public string CheckinBegin { get; set; }
         public string CheckinEnd { get; set; }
         public string Name { get; set; }
-        public int Ratio { get; set; }
-        public string SalesBegin { get; set; }
-        public string SalesEnd { get; set; }
-        public string StayBegin { get; set; }
-        public string StayEnd { get; set; }
+        public string Ratio { get; set; }
+        public DateTime SalesBegin { get; set; }
+        public DateTime SalesEnd { get; set; }
+        public DateTime StayBegin { get; set; }
+        public DateTime StayEnd { get; set; }
     }
 }

@@ -7,6 +7,8 @@ namespace BelteTix.Data
     /// <summary>A mail text kept for reuse: its code, name, subject and body.</summary>
     public class EmailTemplate
     {
+        public string Header { get; set; }
+        public string CCEmail { get; set; }
         public int RecId { get; set; }
         public string Code { get; set; }
         public string Name { get; set; }

@@ -5,7 +5,7 @@ namespace BelteTix.Data
 {
     public class PacketValidDateObject
     {
-        public DateTime isBeginDate { get; set; }
+        public bool isBeginDate { get; set; }
         public List<int> PacketIds { get; set; }
         public string UpdateUser { get; set; }
         public DateTime ValidDate { get; set; }

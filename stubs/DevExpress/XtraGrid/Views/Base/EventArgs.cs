@@ -111,7 +111,7 @@ namespace DevExpress.XtraGrid.Views.Base
             : base(graphics, bounds, appearance) { RowHandle = rowHandle; Column = column; CellValue = cellValue; DisplayText = displayText; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
+        public object CellValue { get; set; }
         public string DisplayText { get; set; }
     }
 
