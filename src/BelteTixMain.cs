@@ -218,11 +218,12 @@ namespace BelteTix
             return bizimUser.UserRights.Where(cl => cl.Authority1 != null && cl.Authority1.FormName == formName && cl.ActionId == 0).Select(cl => cl.Authority1).ToList();
         }
 
-        /// <summary>Whether the user holds the right for this action on records of that authority.</summary>
+        /// <summary>Whether the user holds the right for this action on records of that authority; -1 (no record
+        /// yet, as a screen's New asks) on records of any authority of the form.</summary>
         public static bool YetkiKontrol(string formName, int? authority, islemTipi islem)
         {
             if (bizimUser == null) return false;
-            return bizimUser.UserRights.Any(r => r.AuthorityId == authority && r.ActionId == (int)islem && r.Authorized == 1
+            return bizimUser.UserRights.Any(r => (authority == -1 || r.AuthorityId == authority) && r.ActionId == (int)islem && r.Authorized == 1
                 && (r.Authority1 == null || string.IsNullOrEmpty(formName) || r.Authority1.FormName == formName));
         }
 

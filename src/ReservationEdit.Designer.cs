@@ -909,7 +909,10 @@ namespace BelteTix
             this.textEdit18.Name = "textEdit18";
             this.groupControl5.Controls.Add(this.textEdit17);
             this.textEdit17.Name = "textEdit17";
-            this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "VoucherNo", true));
+            this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Voucher", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BeginDate", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "EndDate", true));
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Authority", true));
             this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code2", true));
             this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code3", true));
             this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code2", true));

@@ -8,6 +8,9 @@ namespace BelteTix
     {
         private DevExpress.XtraBars.BarManager barManager1;
         private System.Windows.Forms.FlowLayoutPanel filterPanel;
+        private DevExpress.XtraGrid.Columns.GridColumn colLineCode1;
+        private DevExpress.XtraGrid.Columns.GridColumn colLineCode2;
+        private DevExpress.XtraGrid.Columns.GridColumn colLineCode3;
         private DevExpress.XtraGrid.Columns.GridColumn colResVoucher;
         private DevExpress.XtraGrid.Columns.GridColumn colResOperatorId;
         private DevExpress.XtraGrid.Columns.GridColumn colResBeginDate;
@@ -930,6 +933,13 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.updateend)).BeginInit();
             this.SuspendLayout();
             this.gridControlReservationDetail.MainView = this.gridView4;
+            // the lines' codes, captioned from the code captions of the reservations
+            this.colLineCode1 = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Code1", Name = "colLineCode1", Visible = true };
+            this.gridView4.Columns.Add(this.colLineCode1);
+            this.colLineCode2 = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Code2", Name = "colLineCode2", Visible = true };
+            this.gridView4.Columns.Add(this.colLineCode2);
+            this.colLineCode3 = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Code3", Name = "colLineCode3", Visible = true };
+            this.gridView4.Columns.Add(this.colLineCode3);
             this.gridControl2.MainView = this.gridView2;
             // the reservations' columns
             this.colResVoucher = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Voucher", Name = "colResVoucher", Caption = "Voucher", Visible = true };

@@ -888,7 +888,10 @@ namespace BelteTix
             this.labelControl6.Name = "labelControl6";
             this.groupControl6.Controls.Add(this.labelControl5);
             this.labelControl5.Name = "labelControl5";
-            this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "VoucherNo", true));
+            this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Voucher", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BeginDate", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "EndDate", true));
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Authority", true));
             this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code2", true));
             this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code3", true));
             this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code2", true));
