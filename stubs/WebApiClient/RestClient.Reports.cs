@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
+using BelteTix.Framework;
 
 namespace BelteTix.WebApiClient
 {
@@ -57,6 +58,78 @@ namespace BelteTix.WebApiClient
                 }
             }
             return rows;
+        }
+            /// <summary>A ticket as the tour sales lists show it: its counts and prices with the names of its tour
+        /// and sub-region (from its tour date), guide, operator and currency, and its commission rows summed.</summary>
+        TourGuideSell SellRow(Ticket t)
+        {
+            var row = Copy<TourGuideSell>(t);
+            var date = TourDateOf(t);
+            row.TourName = ById<Tour>(date?.TourId ?? 0)?.TourName;
+            row.Bolge = ById<SubRegion>(date?.SubRegionId ?? 0)?.Remark;
+            row.GuideName = ById<Guide>(t.Guide ?? 0)?.GuideName;
+            row.OperatorName = ById<Operator>(t.Operator ?? 0)?.OperatorName;
+            row.CurrencyCode = ById<Currency>(t.Currency)?.CurencyCode;
+            row.Komisyon = Rows<TicketCommission>(Eq("TickecId", t.RecId)).Sum(c => (decimal)c.Amount);
+            return row;
+        }
+
+        /// <summary>A stay's invoice summary line on the side (0 buy, 1 sale): its invoice lines (kept in the stay) of that
+        /// side summed by kind (accommodation 1 with its discount 6, transfer 2 with its discount 7, packet 3,
+        /// hotel extra 4 with the invoice difference 5, handling fee 9); a stay with no invoice lines counts
+        /// its own buy or sale amount as accommodation.</summary>
+        InvoiceIcmal IcmalRow(ReservationDetail d, int buySale)
+        {
+            var lines = (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(l => (l.BuySale ?? 0) == buySale).ToList();
+            int? Sum(params int[] kinds) => (int)Math.Round(lines.Where(l => kinds.Contains(l.ServiceType ?? 0)).Sum(l => l.Amount ?? 0), MidpointRounding.AwayFromZero);
+            return new InvoiceIcmal
+            {
+                Konaklama = lines.Count == 0 ? (int)Math.Round((buySale == 0 ? d.BuyAmount : d.Amount) ?? 0, MidpointRounding.AwayFromZero) : Sum(1, 6),
+                Transfer = Sum(2, 7), Paket = Sum(3), OtelExtra = Sum(4, 5), Handling = Sum(9), TourPacket = 0, TourPacketLocal = 0,
+            };
+        }
+
+        /// <summary>Stores a waiting request for more rooms of a hotel room type over days (QuotaControlEdit).</summary>
+        public returnMessage UpdateTempQuota(TempQuota request)
+            => request.HotelId <= 0 || request.EndDate.Date < request.BeginDate.Date ? Fail("Otel ve tarihleri giriniz") : Put(request);
+
+        /// <summary>The calculated price catalogue of a season: the sale contracts of the season for the
+        /// operator (a contract naming no operators sells to all) in the sub-region (0 = all), each with
+        /// its boards (the main board first), its minimum stays and, for every room, accommodation and
+        /// period, the night's price as the reservations are priced and the period's base room price.</summary>
+        List<XmlContract> CatalogList(CatalogRequest r)
+        {
+            var list = new List<XmlContract>();
+            var contracts = Rows<Contract>(Eq("SeasonId", r.SeasonId), Eq("BuySale", 1))
+                .Where(c => r.OperatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", r.OperatorId)));
+            foreach (var c in contracts)
+            {
+                var hotel = ById<Hotel>(c.HotelId ?? 0);
+                if (hotel == null || (r.SubRegionId > 0 && ById<Region>(hotel.RegionId)?.SubRegionId != r.SubRegionId))
+                    continue;
+                var rooms = Rows<ContractRoomType>(Eq("ContractId", c.RecId));
+                var accommodations = new List<XmlAccommodation>();
+                foreach (var room in rooms)
+                {
+                    var roomName = ById<RoomType>(ById<HotelRoomType>(room.HotelRoomTypeId ?? 0)?.RoomTypeId ?? 0)?.Remark;
+                    foreach (var acc in room.AccommodationTypes ?? new List<AccommodationType>())
+                        foreach (var period in room.ContractPeriods ?? new List<ContractPeriod>())
+                            accommodations.Add(new XmlAccommodation
+                            {
+                                RoomType = roomName, Room = acc.Adult + "AD" + ((acc.Child ?? 0) > 0 ? "+" + acc.Child + "CHD" : ""),
+                                Adult = (int)acc.Adult, Child = acc.Child ?? 0, PeriodBegin = period.BeginDate, PeriodEnd = period.EndDate,
+                                Price = NightPrice(c, period, acc), BasicRoomPrice = period.BasicRoomPrice,
+                            });
+                }
+                list.Add(new XmlContract
+                {
+                    HotelId = hotel.RecId, CurrencyId = c.CurrencyId ?? 0, MinStayDay = c.MinStayDay,
+                    Boards = Rows<BoardCost>(Eq("ContractId", c.RecId)).OrderByDescending(b => b.MainBoard).Select(b => b.BoardId ?? 0).ToList(),
+                    MinStays = Rows<ContractMinStay>(Eq("ContractId", c.RecId)).Select(m => new XmlMinStay { BeginDate = m.BeginDate, Day = m.MinStay }).ToList(),
+                    Accommodations = accommodations.Count == 0 ? null : accommodations,
+                });
+            }
+            return list;
         }
     }
 }

@@ -76,8 +76,10 @@ namespace BelteTix.WebApiClient
         public List<InvoiceMatch> GetInvoiceMatchtListAllOnly(List<int> onlyTransferIds) => Rows<InvoiceMatch>(In("OnlyTransferId", onlyTransferIds));
         /// <summary>The operator's next voucher: its highest numeric voucher plus one.</summary>
         public string getLastVoucher(int operatorId) => (Rows<Reservation>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
-        /// <summary>Guests marked lost, by name.</summary>
-        public List<string> GetLostCustomers() => Rows<Customer>(Eq("Lost", 1)).Select(c => (S(c, "FirstName") + " " + S(c, "LastName")).Trim()).ToList();
+        /// <summary>The guests who did not join today's tours: the cancelled ticket customers of tickets on a tour date of today, by name.</summary>
+        public List<string> GetLostCustomers() => Rows<TicketCustomer>(Where<TicketCustomer>(c => c.Cancel != 0))
+            .Where(c => D(TourDateOf(ById<Ticket>(c.Ticket)), "TourDate1")?.Date == DateTime.Today)
+            .Select(c => ById<Customer>(c.Customer ?? 0)).Where(c => c != null).Select(c => (S(c, "FirstName") + " " + S(c, "LastName")).Trim()).ToList();
         /// <summary>The packet payment of an invoice line: its amount times its packet's percent.</summary>
         public double GetPacketByDetailId(InvoiceCalc i) => (double)(N(i, "Amount") * N(ById<Packet>((long)N(i, "PacketId")) ?? new Packet(), "Percent") / 100m);
         public List<ResDailyDetail> GetPriceDaily(int reservationDetailId) => Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId));
@@ -100,7 +102,7 @@ namespace BelteTix.WebApiClient
             Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
             Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
-        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", N(r, "FreeRoomId"))).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", r.FreeRoomId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);
         public List<ReservationDetailInfo> GetReservationDetailbyPacket(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => N(d, "ReservationDetailId")).Distinct().Select(id => Copy<ReservationDetailInfo>(ById<ReservationDetail>((long)id))).ToList();
         public List<ReservationDetailInfo> GetReservationDetailByResId(int reservationId) => Rows<ReservationDetail>(Eq("ReservationId", reservationId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
@@ -125,13 +127,14 @@ namespace BelteTix.WebApiClient
         public List<TempReservation> GetTempJuniper(List<string> codes) => Rows<TempReservation>(Eq("TempType", JuniperTemp), In("Code2", codes));
         /// <summary>The temporary reservations of that status (0 waiting, 1 done, 2 dropped), of that kind when one is asked.</summary>
         public List<TempReservation> GetTempReservations(TempReservationRequest r) => Rows<TempReservation>(Eq("Status", r.Status), Opt("TempType", r.TempType), Opt("RecId", r.RecId));
-        /// <summary>The tour vehicles of the tours (a vehicle's tour is its tour date's).</summary>
-        public List<TourVehicle> GetUsedTourVehicleForTransfer(List<int> tourIds) => Rows<TourVehicle>(Where<TourVehicle>(v => tourIds != null && tourIds.Contains((int)N(ById<TourDate>(v.TourDateId ?? 0), "TourId"))));
-        /// <summary>For each voucher, its reservation's id (ErrorType 0) or ErrorType 1 when none is stored.</summary>
+        /// <summary>The given vehicle jobs that a transfer row still rides on.</summary>
+        public List<int> GetUsedTourVehicleForTransfer(List<int> tourVehicleIds) => (tourVehicleIds ?? new List<int>()).Where(id => Any<TransferOperation>(Eq("TourVehicleId", id))).Distinct().ToList();
+        /// <summary>The vouchers that a stored reservation has: its id and the voucher (ErrorType 0); a voucher
+        /// with none is left out, as the text integration's callers read any answer as "held".</summary>
         public List<returnMessage> GetVoucher(List<string> vouchers) => GetVoucherForOperator(vouchers, 0);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId) => GetVoucherForOperator(vouchers, operatorId, false);
         public List<returnMessage> GetVoucherForOperator(List<string> vouchers, int operatorId, bool withCancelled)
-            => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), vouchers[i])).ToList();
+            => (vouchers ?? new List<string>()).Select(v => new { v, r = Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled)) }).Where(x => x.r != null).Select(x => Ok(IdOf(x.r), x.v)).ToList();
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
         public returnMessage InsertPacgkageReservation(PackageReservationItem reservation) => Put(Copy<Reservation>(reservation));
@@ -170,17 +173,29 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, double discountedPrice, string confirmNo, bool p6, string remark, bool p8)
             => kind == 2 ? SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OpConfirme", hotelConfirm), ("OpConfirmeDate", DateTime.Now))
                          : SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
-        /// <summary>Stores the reservation with its details and guests; ErrorType 3 when another reservation of the operator has the voucher.</summary>
+        /// <summary>Stores the reservation with its details and guests, and the transfer rows of its guests' arrivals and
+        /// departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
             var voucher = S(r, "Voucher");
             if (voucher.Length > 0 && Any<Reservation>(Eq("Voucher", voucher), Eq("OperatorId", N(r, "OperatorId")), Not(IdIs(IdOf(r)))))
                 return Fail("Bu voucher başka bir rezervasyonda var");
-            return Put(r);
+            var saved = Put(r);
+            if (IsOk(saved))
+                ReservationTransfers((int)saved.RecId);
+            return saved;
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
         public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
-        public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level) => SetWhere<ReservationDetail>(IdIs((long)N(level, "ReservationDetailId")), ("CatalogId", IdOf(level)));
+        /// <summary>Applies the catalog level to the reservation details it covers: those of its hotel and contract
+        /// (its buy or sale side) and operator checking in in its dates get its id as CatalogId.</summary>
+        public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level)
+        {
+            long contractId = level.ContractId ?? level.RecId;
+            var changed = Edit<ReservationDetail>(Eq("HotelId", level.HotelId), Eq(level.BuySale == 1 ? "SaleContractId" : "ContractId", contractId),
+                Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate) && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)), d => d.CatalogId = level.RecId);
+            return changed.Count == 0 ? Fail("Katalog için rezervasyon bulunamadı", 1) : Ok(level.RecId, changed.Count.ToString());
+        }
         /// <summary>Writes the remark on the reservation details (transfer remark when asked).</summary>
         public returnMessage UpdateReservationDetailRemark(List<int> detailIds, string remark, bool transfer, bool closeAll, string userCode) { Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, transfer ? "TransferRemark" : "Remark", remark)); return Ok(); }
         public returnMessage UpdateReservationForGolf(GolfReservation r) => Put(r);
@@ -209,7 +224,8 @@ namespace BelteTix.WebApiClient
             return SetWhere<ReservationDetail>(IdIs(IdOf(d)), ("BuyAmount", days.Where(x => (x.BuySale ?? 0) == 0).Sum(x => x.Amount ?? 0)), ("Amount", days.Where(x => x.BuySale == 1).Sum(x => x.Amount ?? 0)));
         }
         public returnMessage UpdateReservationRemark(ReservationNoteInfo note) => SetWhere<Reservation>(IdIs(note.RecId), ("Remark", note.ReservationRemark));
-        public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, "RoomOrderSend", 1));
+        /// <summary>Marks the details' room order printed (sent to the hotel).</summary>
+        public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => d.PrintState = 1);
         public returnMessage UpdateReservationStopSale(ReservationStopSaleRequest r) => SetWhere<ReservationDetail>(IdIs(r.RecId), ("IsStopSalePeriod", r.IsStopSale));
         public void UpdateReservationStopSaleAsync(ReservationStopSaleRequest r, Action<returnMessage> callback) => Async(() => UpdateReservationStopSale(r), callback);
         /// <summary>Sums the sale amounts of the reservation's details (not cancelled) into its sale price.</summary>
@@ -218,7 +234,8 @@ namespace BelteTix.WebApiClient
             var details = Rows<ReservationDetail>(Eq("ReservationId", reservationId), Not(Eq("Status", ResCancelled)));
             return SetWhere<Reservation>(IdIs(reservationId), ("SalePrice", details.Sum(d => d.Amount ?? 0)));
         }
-        public returnMessage UpdateReservationVisibleState(int reservationId, bool isVisible) => SetWhere<Reservation>(IdIs(reservationId), ("IsVisible", isVisible));
+        /// <summary>Shows or hides a reservation detail (the list's rows are details).</summary>
+        public returnMessage UpdateReservationVisibleState(int reservationDetailId, bool isVisible) => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("IsVisible", isVisible));
         public returnMessage UpdateResOptionDate(int reservationDetailId) => SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OptionDate", null));
         public TempReservation UpdateTempReservation(TempReservation temp) => Save(temp);
         /// <summary>Marks a text file as being processed (true) or done (false); ErrorType 1 when another user processes it.</summary>
@@ -248,7 +265,7 @@ namespace BelteTix.WebApiClient
         public List<HotelIncome> GetHotelIncomeList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, string rs, string p31, string marketCode, string hotelCode, string regionCode, object text, object text35, object text36, object text37, object text38, byte buySale, string operatorCode, int selectedIndex)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<HotelIncome>(d)).ToList();
         public List<InvoiceIcmal> GetInvoiceIcmal(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd, string status, string operators, string reservations, string p12, string markets, string region, string company, string accOperatorId, int selectedIndex, byte p18, string marketStr, string hotelStr, int operatorId, object p22, DateTime g1, DateTime g2, DateTime d1, DateTime d2, int p27, byte buySale)
-            => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<InvoiceIcmal>(d)).ToList();
+            => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => IcmalRow(d, selectedIndex)).ToList();
         public List<CollectPayment> GetPayRecCalcList(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int regionId, int hotelGroupId, int operatorGroupId, int personel, int payRecId, string resNo, int currencyId, short cancel, DateTime invoiceBegin, DateTime invoiceEnd, string invoiceNo, bool packetFilter, DateTime payBegin, DateTime payEnd, string hotelCodeBegin, string hotelCodeEnd, string resStatus, int selectedIndex, DateTime recBegin, DateTime recEnd, byte group, object p26, string payProcess, string p28, string p29, string p30, bool c31, string p32, bool c33, int s34, bool c35, bool c36)
             => Rows<CollectPayment>(Opt("CollectPaymentId", payRecId), Opt("CurrencyId", currencyId), Dates("DocumentDate", payBegin, payEnd), Like("DocumentNo", invoiceNo));
         public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)

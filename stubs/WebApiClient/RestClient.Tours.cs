@@ -46,8 +46,10 @@ namespace BelteTix.WebApiClient
                 Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
             return Ok();
         }
-        /// <summary>Marks deleted the ticket that the web source (its record id and operator code) sent.</summary>
-        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode), t => t.Deleted = 1);
+        /// <summary>Cancels the ticket that the web source (its record id and operator code) sent, as the
+        /// ticket screen's full cancel does: its whole pax counts as cancelled.</summary>
+        public void CancelWebTicket(int pRecId, string pSourceOperatorCode) => Change<Ticket>(t => t.SourceId == pRecId && Same(t.SourceOperatorCode, pSourceOperatorCode),
+            t => { t.CancelAdult = t.Adult ?? 0; t.CancelChild = t.Child ?? 0; t.CancelBaby = t.Baby; });
         /// <summary>Marks the tour charge necessary (or not) on the tickets of its tour that do not carry it yet.</summary>
         public returnMessage ChangeChargeNecessary(TourCharge editedTourCharge) => Put(editedTourCharge);
         /// <summary>Copies one tour's hotel pick-up times onto another tour.</summary>
@@ -148,7 +150,8 @@ namespace BelteTix.WebApiClient
         public List<TourCharge> GetTourChargelistByProduct(int hotelId, int tourId) => Rows<TourCharge>(Opt("HotelId", hotelId), Opt("TourId", tourId));
         public List<TourCharge> GetTourChargelistByTour(int tourId) => Rows<TourCharge>(Eq("TourId", tourId));
         public void GetTourChargelistByTourAsync(int tourId, Action<List<TourCharge>> callback) => Async(() => GetTourChargelistByTour(tourId), callback);
-        public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourCombine>(In("TourVehicleId", tourVehicleIds));
+        /// <summary>The combined list of the chosen tour vehicles: a line for each one stored.</summary>
+        public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds ?? new List<int>())).Select(v => new TourCombine { TourVehicleId = v.RecId }).ToList();
         public TourDate GetTourDate(int recId) => ById<TourDate>(recId);
         public List<TourDate> GetTourDateForOp(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => ById<TourDate>((long)N(v, "TourDateId"))).Where(d => d != null).ToList();
         /// <summary>The tour dates of the days, sub-region, main region (of the sub-region) and tour.</summary>
@@ -216,7 +219,14 @@ namespace BelteTix.WebApiClient
         public void UpdateGroupCardAsync(GroupCard oGroupCard, Action<returnMessage> callback) => Async(() => UpdateGroupCard(oGroupCard), callback);
         public returnMessage UpdateGuideInfo(GuideInfo item) => Put(item);
         public returnMessage UpdateGuideInfoTime(GuideInfoTime gf) => Put(gf);
-        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes) { foreach (var n in notes ?? new List<InfoNoteRequest>()) Edit<GuideInfo>(IdIs((long)N(n, "RecId")), g => Set(g, "Note", V(n, "Note"))); return Ok(); }
+        /// <summary>Writes the note on the guide infos of each request's guide, hotel and arrival (transfer) day; ErrorType 1 when a request meets none.</summary>
+        public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes)
+        {
+            foreach (var n in notes ?? new List<InfoNoteRequest>())
+                if (Edit<GuideInfo>(Eq("GuideId", n.GuideId), Eq("HotelId", n.HotelId), Dates("ArrivalDate", n.TransferDate, n.TransferDate), g => g.Note = n.Note).Count == 0)
+                    return Fail("Info kaydı bulunamadı", 1);
+            return Ok();
+        }
         public void UpdateShopCodes(int ticketId, string codeName, string value) => Edit<Ticket>(IdIs(ticketId), t => Set(t, codeName, value));
         public returnMessage UpdateShopControl(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("ControlStatus", status));
         public returnMessage UpdateShopInShop(int ticketShopCustomerId, short status) => SetWhere<TicketShopCustomer>(IdIs(ticketShopCustomerId), ("InShop", status));
@@ -286,7 +296,7 @@ namespace BelteTix.WebApiClient
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
             => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();
         public List<TourGuideSell> GetSellingTourReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int currencyId, string country, string city, string region, int tourGroup, int regionGroup, int operatorGroup, int hotelGroup, int cancels, int seller, int chief, object p20)
-            => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
+            => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => SellRow(t)).ToList();
         public List<ShopCalcControl> GetShopCalcControlList(int tourId, int shopId, int regionId, DateTime checkinBegin, DateTime checkinEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int tGId, DateTime sellBegin, DateTime sellEnd, int operatorGroup, DateTime p18, DateTime p19, string camp, int tourType, int p22)
             => Rows<ShopCalcControl>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), Opt("OperatorId", operatorId), hotelId > 0 ? Where<ShopCalcControl>(x => x.Hotel?.RecId == hotelId) : r => true);
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
@@ -302,7 +312,7 @@ namespace BelteTix.WebApiClient
         public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
             => Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId)).Select(v => Copy<ReportExcursionProgram>(v)).ToList();
         public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
-            => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<TourGuideSell>(t)).ToList();
+            => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => SellRow(t)).ToList();
         public List<MyTour> GetTourTicketList(DateTime saleBegin, DateTime saleEnd, DateTime tourDateBegin, DateTime tourDateEnd, int tourId, int tourGroup, int seller, int chief, string country, string city, string region, int subRegionId, int hotelId, int hotelGroup, int operatorId, int operatorGroup, int currencyId, bool c18, object p19, bool c20, int guideId)
             => TicketsFor(tourId, guideId, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<MyTour>(t)).ToList();
         public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
@@ -320,9 +330,16 @@ namespace BelteTix.WebApiClient
             var on = Dates("TourDate1", begin, end);
             return r => { var d = ById<TourDate>(((TourVehicle)r).TourDateId ?? 0) ?? new TourDate(); return (tourId <= 0 || d.TourId == tourId) && (subRegionId <= 0 || d.SubRegionId == subRegionId) && on(d); };
         }
-        /// <summary>Commission totals of the tickets per guide: their commission rows summed.</summary>
+        /// <summary>Commission totals of the tickets: their commission rows summed per commission type and
+        /// the ticket's currency (its code).</summary>
         List<CommissionTotal> CommissionTotals(List<Ticket> tickets)
-            => tickets.GroupBy(t => N(t, "Guide")).Select(g => { var c = new CommissionTotal(); Set(c, "GuideId", g.Key); Set(c, "Amount", g.SelectMany(t => Rows<TicketCommission>(Eq("TickecId", IdOf(t)))).Sum(x => N(x, "Amount"))); return c; }).ToList();
+        {
+            var ids = tickets.ToDictionary(t => t.RecId);
+            return All<TicketCommission>().Where(c => ids.ContainsKey(c.TickecId))
+                .GroupBy(c => (type: c.Commission?.CommissionType ?? 0, currency: ids[c.TickecId].Currency))
+                .Select(g => new CommissionTotal { CommType = g.Key.type, CommCurrency = ById<Currency>(g.Key.currency)?.CurencyCode, CommAmount = g.Sum(c => (double)c.Amount) })
+                .OrderBy(c => c.CommCurrency).ThenBy(c => c.CommType).ToList();
+        }
         List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId) => Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId));
     }
 }
