@@ -1,0 +1,115 @@
+// Waits for the reservation screens to enter the build (they use FlightEdit, OnlyTransferEdit and
+// Reports/_018_ProformaFilter, still left out): then this file moves to tests/BelteTix.Tests/. It passed in a
+// scratch build that had placeholder versions of those three screens.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The reservation list as MainForm opens it: reservations listed by their dates and
+    /// operator; the refused filters.</summary>
+    public class ReservationListTests
+    {
+        static ReservationList Open()
+        {
+            var list = new ReservationList();
+            list.Show();
+            return list;
+        }
+
+        static List<ReservationInfo> Listed(ReservationList list)
+        {
+            var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
+            Assert.Empty(shown);
+            return ((IEnumerable<ReservationInfo>)Field<BindingSource>(list, "ReservationbindingSource").DataSource).ToList();
+        }
+
+        /// <summary>The code captions of a coded form, as MainForm_Load makes them for every coded form.</summary>
+        internal static void CodeCaptions(string form)
+        {
+            foreach (var code in new[] { "Code1", "Code2", "Code3" })
+                if (!BelteTixMain.codeCaptionList.Any(c => c.TableName == form && c.CodeName == code))
+                    BelteTixMain.codeCaptionList.Add(new CodeCaption { TableName = form, CodeName = code, Caption = code, CodeDefaults = new List<CodeDefault>() });
+        }
+
+        /// <summary>A reservation of one room as the reservation card stores it: its stay dates on the
+        /// reservation and on its line.</summary>
+        internal static ReservationDetail Reserve(Operator op, Hotel hotel, string voucher, DateTime checkin, int nights, int adult = 2)
+        {
+            var line = ReportData.Reservation(op, hotel, voucher, checkin, nights, adult);
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.BeginDate = checkin;
+            reservation.EndDate = checkin.AddDays(nights);
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            return line;
+        }
+
+        [Fact]
+        public void Reservations_are_listed_by_check_in_dates_and_operator()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var fti = ReportData.Operator("FTI");
+            Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            Reserve(fti, hotel, "V2", new DateTime(2031, 6, 6), 7);
+            Reserve(tui, hotel, "V3", new DateTime(2031, 8, 1), 7);
+            using (var list = Open())
+            {
+                Field<DateEdit>(list, "dtVoucherChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                Field<DateEdit>(list, "dtVoucherChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                Assert.Equal(new[] { "V1", "V2" }, Listed(list).Select(r => r.Voucher).OrderBy(v => v).ToArray());
+
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Assert.Equal(new[] { "V1" }, Listed(list).Select(r => r.Voucher).ToArray());
+            }
+        }
+
+        [Fact]
+        public void The_listed_reservations_are_exported_to_an_excel_file()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            var started = DateTime.Now.AddSeconds(-1);
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                // No program opens .xlsx here: the export says so and the file stays.
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem46").PerformClick());
+            }
+            var written = new DirectoryInfo(Path.GetTempPath()).GetFiles("*.xlsx")
+                .Where(f => f.Name.Length == 19 && f.LastWriteTime >= started).OrderByDescending(f => f.LastWriteTime).First();
+            using (var book = new ClosedXML.Excel.XLWorkbook(written.FullName))
+                Assert.Contains("V1", book.Worksheets.First().CellsUsed().Select(c => c.GetString()));
+        }
+
+        [Fact]
+        public void A_list_without_dates_operator_or_voucher_or_with_check_in_dates_reversed_is_refused()
+        {
+            TestSession.Start();
+            using (var list = Open())
+            {
+                var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
+                Assert.Equal(new[] { "Tarih alanları yada operator,voucher alanlarından biri girilmelidir" }, shown);
+
+                Field<DateEdit>(list, "dtVoucherChckinBgn").EditValue = new DateTime(2031, 6, 30);
+                Field<DateEdit>(list, "dtVoucherChckinEnd").EditValue = new DateTime(2031, 6, 1);
+                shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
+                Assert.Equal(new[] { "Giriş Bitiş Tarihi Giriş başlangıç Tarihinden küçük olamaz." }, shown);
+            }
+        }
+    }
+}
