@@ -193,5 +193,23 @@ namespace BelteTix.Tests
                 Assert.Empty(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest()));
             }
         }
+
+        [Fact]
+        public void Saving_a_stop_sale_over_the_dates_of_reservations_not_yet_sent_says_so()
+        {
+            TestSession.Start();
+            TestSession.Grant("StopSale");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var op = ReportData.Operator("TUI");
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
+            ReportData.Reservation(op, hotel, "V1", new DateTime(2031, 6, 5), 3, 2, more: d => d.BoardId = 2);
+            using (var list = Open())
+            {
+                var shown = NewStopSale(list, hotel.RecId, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true);
+
+                Assert.Contains(shown, m => m.Contains("Tarihler arasında  gönderilmeyen  rezervasyonlar var"));
+                Assert.Single(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = hotel.RecId }));
+            }
+        }
     }
 }
