@@ -483,7 +483,7 @@ namespace BelteTix
                         }
                         else
                         {
-                            ((PayRecControlList)Application.OpenForms["PayRecControlList"]).RefReshSelectedRow();
+                            ((PayRecControlList)System.Windows.Forms.Application.OpenForms["PayRecControlList"]).RefReshSelectedRow();
 
                             if (BelteTixMain.Splash.IsSplashFormVisible)
                             {

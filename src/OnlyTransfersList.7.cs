@@ -117,8 +117,8 @@ namespace BelteTix.Transport.TransportForms
 
             foreach (InvoiceCalcControl item in oInvoice)
             {
-                // RecId is nullable, so an item with no RecId matches the first existing line that
-                // also has none, instead of being added as new.
+                // An item not yet stored (RecId 0) matches the first existing line that is not
+                // stored either, instead of being added as new.
                 int inv_index = oTransfer.InvoiceCalcControls.FindIndex(r => r.RecId == item.RecId);
                 if (inv_index > -1)
                 {
@@ -127,7 +127,7 @@ namespace BelteTix.Transport.TransportForms
                     oTransfer.InvoiceCalcControls[inv_index].CurrencyId = item.CurrencyId ?? 0;
                     // Only lines already stored (RecId above 0) are marked Modified or Deleted. A
                     // line is deleted when the incoming item has RoundTrip 4 and no PrivatePrice.
-                    if ((oTransfer.InvoiceCalcControls[inv_index].RecId ?? 0) > 0)
+                    if (oTransfer.InvoiceCalcControls[inv_index].RecId > 0)
                     {
                         oTransfer.InvoiceCalcControls[inv_index].State = BelteTix.Data.State.Modified;
                         if ((item.RoundTrip ?? 0) == 4 && (item.PrivatePrice ?? 0) == 0)
@@ -143,7 +143,7 @@ namespace BelteTix.Transport.TransportForms
                 {
                     if ((item.PrivatePrice ?? 0) == 1)
                     {
-                        if ((item.RecId ?? 0) <= 0)
+                        if (item.RecId <= 0)
                         {
                             item.State = BelteTix.Data.State.Added;
                         }
