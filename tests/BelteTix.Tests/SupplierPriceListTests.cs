@@ -39,7 +39,8 @@ namespace BelteTix.Tests
                 var card = OpenedCard();
                 Fill(card, "ATL", "Atlas Turizm", authority);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(card, "saveButton").PerformClick()));
-                var stored = BelteTixMain.rClient.GetSupplierlist().Single();
+                // A second client on the same service URL (another user's program) reads what the screen saved.
+                var stored = new BelteTix.WebApiClient.RestClient(BelteTixMain.rClient.ServiceUrl).GetSupplierlist().Single();
                 Assert.Equal("Atlas Turizm", stored.Title1);
                 Assert.Equal(authority, stored.Authority);
                 Assert.Contains(BelteTixMain.supplierList, s => s.SuplierCode == "ATL");
