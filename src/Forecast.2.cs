@@ -114,7 +114,7 @@ namespace BelteTix
                 // hotelList, and its region, subregion and main region in their lists, or a
                 // NullReferenceException follows.
                 Hotel htl = BelteTixMain.hotelList.FirstOrDefault(cl => cl.RecId == simdikiHotelId);
-                Region rgn = BelteTixMain.regionList.FirstOrDefault(r => r.RecId == htl.Region);
+                BelteTix.Data.Region rgn = BelteTixMain.regionList.FirstOrDefault(r => r.RecId == htl.Region);
                 SubRegion sbrgn = BelteTixMain.SubregionList.FirstOrDefault(r => r.RecId == rgn.SubRegionId);
                 MainRegion mainRgn = BelteTixMain.MainregionList.FirstOrDefault(r => r.RecId == rgn.MainRegionId);
                 // A change of hotel or contract closes the previous group. The htl, rgn, sbrgn and

@@ -369,9 +369,9 @@ namespace BelteTix.WebApiClient
                 quotaList.Add(new ContractAnalyseQuota { Date = d, QuotaDate = d, QuotaRoom = quotas.Where(q => In(d, q.BeginDate, q.EndDate)).Sum(q => q.Quota ?? 0) });
                 soldList.Add(new ContractAnalyseSold { Date = d, Std = d, StayDate = d, SoldRoom = (int)RoomsSold(contract.HotelId ?? 0, f.RoomTypeId, d, 0) });
                 foreach (var stop in StopSalesFor(contract.HotelId ?? 0, d, d, 0, f.RoomTypeId > 0 ? new List<int> { f.RoomTypeId } : null, null, 0))
-                    data.Stops.Add(new StopSaleByDate { Date = d, BeginDate = stop.BeginDate ?? d, EndDate = stop.EndDate ?? d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+                    data.Stops.Add(new StopSaleByDate { Date = d, BeginDate = stop.BeginDate ?? d, EndDate = stop.EndDate ?? d, HotelId = contract.HotelId, RoomTypeId = f.RoomTypeId });
                 if (Any<StopSaleSalableRoom>(Eq("HotelId", contract.HotelId ?? 0), Opt("RoomTypeId", f.RoomTypeId), Dates("SoldDate", d, d), Where<StopSaleSalableRoom>(x => x.FreeSale)))
-                    data.FreeStops.Add(new StopSaleByDate { Date = d, BeginDate = d, EndDate = d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+                    data.FreeStops.Add(new StopSaleByDate { Date = d, BeginDate = d, EndDate = d, HotelId = contract.HotelId, RoomTypeId = f.RoomTypeId });
             }
             data.QuotaList = quotaList;
             data.SoldList = soldList;
@@ -419,8 +419,8 @@ namespace BelteTix.WebApiClient
                     {
                         RecId = c.RecId, ContractId = c.RecId, HotelID = c.HotelId ?? 0, Contract = c.Remark, BeginDate = c.StayDateBegin ?? begin, EndDate = c.StayDateEnd ?? end,
                         Accommodations = Rows<ContractRoomType>(Eq("ContractId", c.RecId)).SelectMany(r => (r.AccommodationTypes ?? new List<AccommodationType>())
-                            .Select(a => new ContractRoomInfo { HotelRoomTypeId = r.HotelRoomTypeId ?? 0, Adult = (short)a.Adult, Child = a.Child ?? 0 })).ToList(),
-                        Operators = ops.Select(o => { o.OperatorId = o.RecId; return o; }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
+                            .Select(a => new ForeCastRoom { HotelRoomTypeId = r.HotelRoomTypeId, Adult = (byte)a.Adult })).ToList(),
+                        Operators = ops.Select(o => new ForeCastOperator { OperatorId = o.RecId }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
                         Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
                     };
                 }).ToList();

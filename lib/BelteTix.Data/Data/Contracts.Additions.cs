@@ -21,6 +21,19 @@ namespace BelteTix.Data
         public const byte Genel = 1;
     }
 
+    /// <summary>A room and pax (adults) a forecast line's quota covers.</summary>
+    public class ForeCastRoom
+    {
+        public byte? Adult { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+    }
+
+    /// <summary>An operator a forecast line's quota is for.</summary>
+    public class ForeCastOperator
+    {
+        public int? OperatorId { get; set; }
+    }
+
     /// <summary>The kind of a supplier's price row (the supplier price list's radio group): 0 hotel, 1 tour services.</summary>
     public enum EnumProductType
     {

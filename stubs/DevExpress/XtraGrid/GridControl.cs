@@ -89,9 +89,12 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0 && --initCount == 0) { BindMainView(); OnViewLayoutChanged(mainView); } }
-        public bool IsInitializing => initCount > 0;
-        public void BeginUpdate() => initCount++;
-        public void EndUpdate() => EndInit();
+        /// <summary>Only BeginInit initializes: a grid locked by BeginUpdate binds its data source (and
+        /// creates its columns) at once, as the suite does; it only repaints at EndUpdate.</summary>
+        public bool IsInitializing => initCount - updateCount > 0;
+        int updateCount;
+        public void BeginUpdate() { initCount++; updateCount++; }
+        public void EndUpdate() { if (updateCount > 0) updateCount--; EndInit(); }
         public void ForceInitialize() { if (initCount == 0) OnViewLayoutChanged(mainView); }
 
         /// <summary>Re-reads the data source (after the code changed the list it gave).</summary>
