@@ -21,6 +21,26 @@ namespace BelteTix.Data
         public const byte Genel = 1;
     }
 
+    /// <summary>Whether a region is an airport (Region.AirPort).</summary>
+    public enum AirPortType
+    {
+        No = 0,
+        Yes = 1,
+    }
+
+    /// <summary>The kind of main classes the package price screen asks for (other services, as the package search asks with 3).</summary>
+    public enum MainClassType
+    {
+        OtherService = 3,
+    }
+
+    /// <summary>A main class row's level (MainClass.ClassType): a main group or a sub group, as the class lists keep them.</summary>
+    public enum SubClassType
+    {
+        MainClassGrup = 0,
+        SubMainClassGrup = 1,
+    }
+
     /// <summary>A room and pax (adults) a forecast line's quota covers.</summary>
     public class ForeCastRoom
     {

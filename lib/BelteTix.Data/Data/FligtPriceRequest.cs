@@ -7,7 +7,7 @@ namespace BelteTix.Data
     {
         public int Adult { get; set; }
         public int ArrivalId { get; set; }
-        public string ArrivalPlace { get; set; }
+        public PlaceCategory ArrivalPlace { get; set; }
         public int ArrivalServiceTypeID { get; set; }
         public int BaseCurrencyId { get; set; }
         public DateTime BeginDate { get; set; }
@@ -16,12 +16,12 @@ namespace BelteTix.Data
         public int Child { get; set; }
         public List<int> Childs { get; set; }
         public int DepartureId { get; set; }
-        public string DeparturePlace { get; set; }
+        public PlaceCategory DeparturePlace { get; set; }
         public int DepartureTransferTypeId { get; set; }
         public DateTime EndDate { get; set; }
         public int FlightId { get; set; }
         public int HotelId { get; set; }
-        public string IncludedInformations { get; set; }
+        public bool IncludedInformations { get; set; }
         public bool IsArrivalTransfer { get; set; }
         public bool IsDepartureTransfer { get; set; }
         public int MainClassId { get; set; }

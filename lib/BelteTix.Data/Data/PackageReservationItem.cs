@@ -13,6 +13,6 @@ namespace BelteTix.Data
         public DateTime EndDate { get; set; }
         public int OperatorId { get; set; }
         public decimal Price { get; set; }
-        public List<Service> Services { get; set; }
+        public Dictionary<string, object> Services { get; set; } = new Dictionary<string, object>();
     }
 }

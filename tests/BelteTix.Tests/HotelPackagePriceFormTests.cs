@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The hotel package prices (HotelPackagePriceForm) as the main window opens it: a search
+    /// lists the hotel's priced rooms for the stay; a search without an operator is refused.</summary>
+    public class HotelPackagePriceFormTests
+    {
+        /// <summary>A hotel with a buy contract whose double room costs 100 a night in June, and an operator.</summary>
+        static (Hotel hotel, Operator op) StorePricedHotel()
+        {
+            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui" };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+            BelteTixMain.operatorList = new List<Operator> { op };
+            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            BelteTixMain.hotelList = new List<Hotel> { hotel };
+            var contract = new Contract { HotelId = hotel.RecId, BuySale = 0, StayDateBegin = new DateTime(2025, 6, 1), StayDateEnd = new DateTime(2025, 6, 30), State = State.Added };
+            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
+            var room = new ContractRoomType
+            {
+                ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 11, State = State.Added,
+                AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1, State = State.Added } },
+                ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100, State = State.Added } },
+            };
+            List<ContractRoomType> saved = null;
+            BelteTixMain.rClient.updateContractRoomTypeAsync(new List<ContractRoomType> { room }, r => saved = r);
+            Assert.True(Pump(() => saved != null));
+            return (hotel, op);
+        }
+
+        static List<string> Search(HotelPackagePriceForm form, int? operatorId, int hotelId)
+        {
+            Field<SearchLookUpEdit>(form, "operatorSearchLookUpEdit").EditValue = operatorId;
+            Field<DateEdit>(form, "saleDateEdit").EditValue = new DateTime(2025, 3, 1);
+            Field<DateEdit>(form, "beginDateDateEdit").EditValue = new DateTime(2025, 6, 10);
+            Field<DateEdit>(form, "endDateDateEdit").EditValue = new DateTime(2025, 6, 13);
+            Field<CalcEdit>(form, "paxCalcEdit").EditValue = 2;
+            Field<SearchLookUpEdit>(form, "hotelSearchLookUpEdit").EditValue = hotelId;
+            // the hotel's room types load while the wait form shows
+            Assert.True(Pump(() => !BelteTixMain.Splash.IsSplashFormVisible));
+            return Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(form, "simpleButton1").PerformClick());
+        }
+
+        [Fact]
+        public void A_search_lists_the_hotels_priced_rooms_for_the_stay()
+        {
+            ContractsData.Start();
+            var (hotel, op) = StorePricedHotel();
+            using (var form = new HotelPackagePriceForm())
+            {
+                form.Show();
+                Search(form, op.RecId, hotel.RecId);
+                var rows = (IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource;
+                var row = Assert.Single(rows);
+                Assert.Equal(hotel.RecId, row.HotelId);
+            }
+        }
+
+        [Fact]
+        public void A_search_without_an_operator_is_refused()
+        {
+            ContractsData.Start();
+            var (hotel, _) = StorePricedHotel();
+            using (var form = new HotelPackagePriceForm())
+            {
+                form.Show();
+                var shown = Search(form, null, hotel.RecId);
+                Assert.Contains("Operator Giriniz...", shown);
+                Assert.Empty((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
+            }
+        }
+    }
+}
