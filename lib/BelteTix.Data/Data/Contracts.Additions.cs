@@ -21,6 +21,39 @@ namespace BelteTix.Data
         public const byte Genel = 1;
     }
 
+    /// <summary>Whether a region is an airport (Region.AirPort).</summary>
+    public enum AirPortType
+    {
+        No = 0,
+        Yes = 1,
+    }
+
+    /// <summary>The kind of main classes the package price screen asks for (other services, as the package search asks with 3).</summary>
+    public enum MainClassType
+    {
+        OtherService = 3,
+    }
+
+    /// <summary>A main class row's level (MainClass.ClassType): a main group or a sub group, as the class lists keep them.</summary>
+    public enum SubClassType
+    {
+        MainClassGrup = 0,
+        SubMainClassGrup = 1,
+    }
+
+    /// <summary>A room and pax (adults) a forecast line's quota covers.</summary>
+    public class ForeCastRoom
+    {
+        public byte? Adult { get; set; }
+        public int? HotelRoomTypeId { get; set; }
+    }
+
+    /// <summary>An operator a forecast line's quota is for.</summary>
+    public class ForeCastOperator
+    {
+        public int? OperatorId { get; set; }
+    }
+
     /// <summary>The kind of a supplier's price row (the supplier price list's radio group): 0 hotel, 1 tour services.</summary>
     public enum EnumProductType
     {
