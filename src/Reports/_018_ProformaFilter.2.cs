@@ -203,10 +203,7 @@ namespace BelteTix.Reports
                                 // the packet name.
                                 if (!Convert.ToString(checkedComboBoxEdit1.EditValue).Trim().Contains("11"))
                                 {
-                                    // There is no separator between "1st Payment" and the packet
-                                    // name, unlike the second-payment label, so the texts run
-                                    // together.
-                                    odeme.Type = "1st Payment" + detayitem.PacketName;
+                                    odeme.Type = "1st Payment" + "|" + detayitem.PacketName;
                                 }
                                 else
                                 {
@@ -222,9 +219,8 @@ namespace BelteTix.Reports
                                 // deposit. For example, 1000 minus 300 gives 700, so the two rows
                                 // always add back up to the group total.
                                 odeme.Amount = Convert.ToDouble((item.Amount) - curamount);
-                                // The balance currency comes from the first detail line, not from
-                                // the current group.
-                                odeme.Currency = oRez.ProformaDetailList[0].CurencyCode;
+                                // The balance is in the currency of its group, as the deposit is.
+                                odeme.Currency = item.CurencyCode;
                                 DateTime duedate;
                                 // PaymentDay 0 or 2 counts the due date from check-in. Any other
                                 // value counts it from check-out. OptionDay days are added, and

@@ -77,10 +77,10 @@ namespace BelteTix.Reports
 
             // Only rows whose deleted flag is 0 are offered; ordering by recId puts the appended
             // "Default" row first unless the server returns ids of 0 or below.
-            this.reportInfoBindingSource.DataSource = from cl in oReportList
+            this.reportInfoBindingSource.DataSource = (from cl in oReportList
                                                       where (Int32?)cl.deleted == 0
                                                       orderby cl.recId
-                                                      select cl;
+                                                      select cl).ToList();
 
             // Each setting lives under HKCU\Software\BelteTix with the category number as suffix,
             // so purchase (18) and sales (22) keep separate choices. A missing value is written

@@ -131,5 +131,78 @@ namespace BelteTix.WebApiClient
             }
             return list;
         }
+
+        /// <summary>The hotel proformas of the stays (reservation details) that the filter names: the
+        /// reservation, one stay, the chosen stays, the hotel and operator, check-in and check-out days
+        /// and a range of proforma numbers (the stay's number); each stay's proforma on the side (0 buy,
+        /// 1 sale). The room and board shown are the stay's own, or those of the buy (rep 1) or sale
+        /// (rep 2) side.</summary>
+        List<ProformaReport> ProformaRows(int reservationId, int buySale, int reservationDetailId, string prStart, string prEnd, string operatorId, string hotelId,
+            DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, byte rep, List<int> details)
+        {
+            long.TryParse((prStart ?? "").Trim(), out var first);
+            long.TryParse((prEnd ?? "").Trim(), out var last);
+            int.TryParse((operatorId ?? "").Trim(), out var op);
+            var stays = Rows<ReservationDetail>(Opt("ReservationId", reservationId), Opt("RecId", reservationDetailId), In("RecId", details), Opt("HotelId", hotelId),
+                DetailOperatorIn(op > 0 ? new[] { op } : null), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd),
+                Where<ReservationDetail>(d => (first <= 0 || d.RecId >= first) && (last <= 0 || d.RecId <= last)));
+            var rooms = RptRoomTypes();
+            var boards = RptBoards();
+            var customers = All<Customer>().GroupBy(c => c.RecId).ToDictionary(g => g.Key, g => g.First());
+            return stays.Select(d => Proforma(d, buySale, rep, rooms, boards, customers)).ToList();
+        }
+
+        static readonly (int Kind, string Name)[] ProformaKinds = { (1, "Konaklama"), (2, "Transfer"), (3, "Extra"), (4, "Otel Extra"), (5, "Otel Extra"), (6, "Konaklama İndirimi"), (7, "Transfer İndirimi"), (9, "Handling Fee") };
+
+        /// <summary>A stay's proforma on the side: its hotel, operator, room, board, guests and dates; a line
+        /// for each of its invoice lines of the side (a stay without any has one accommodation line of its
+        /// own buy or sale amount), the accommodation line carrying the terms of the packet its days were
+        /// priced with (type, name, pay date and percent); the sums of each currency by kind (as the invoice
+        /// summary counts them) with the currency's total but its handling fee (which the sale proforma adds
+        /// on), the totals of each currency and their local (TL) value at the check-in day's rate; the payment days of the side's contract; the operator's logo.</summary>
+        ProformaReport Proforma(ReservationDetail d, int buySale, byte rep, Dictionary<int, string> rooms, Dictionary<int, string> boards, Dictionary<int, Customer> customers)
+        {
+            var res = ById<Reservation>(d.ReservationId ?? 0);
+            var contract = ById<Contract>((buySale == 0 ? d.ContractId : d.SaleContractId) ?? 0);
+            int sideCurrency = buySale == 0 ? d.BuyCurrencyId : d.SaleCurrencyId;
+            if (sideCurrency <= 0) sideCurrency = contract?.CurrencyId ?? 0;
+            var day = d.CheckinDate ?? DateTime.Today;
+            var packet = (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(x => (x.BuySale ?? 0) == buySale && (x.PacketId ?? 0) > 0)
+                .Select(x => ById<Packet>(x.PacketId.Value)).FirstOrDefault(x => x != null);
+            var invoice = (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(l => (l.BuySale ?? 0) == buySale).ToList();
+            var lines = invoice.Select(l => (Kind: l.ServiceType ?? 1, Amount: l.Amount ?? 0, CurrencyId: (l.CurrencyId ?? 0) > 0 ? l.CurrencyId.Value : sideCurrency, Remark: l.Remark, Type: l.SrvTypeId)).ToList();
+            if (lines.Count == 0)
+                lines.Add((1, (buySale == 0 ? d.BuyAmount : d.Amount) ?? 0, sideCurrency, null, 0));
+            string Code(int currencyId) => ById<Currency>(currencyId)?.CurencyCode?.Trim() ?? "";
+            var detailList = lines.Select(l => new ProformaDetail
+            {
+                RecId = d.RecId, CurencyCode = Code(l.CurrencyId), Total = l.Amount, Remark = l.Remark ?? d.Remark,
+                ServiceTypeCode = ById<ServiceType>(l.Type)?.Code ?? ProformaKinds.FirstOrDefault(k => k.Kind == l.Kind).Name ?? "",
+                PacketType = l.Kind == 1 ? packet?.PacketType ?? 0 : 0, PacketName = l.Kind == 1 ? packet?.PacketName : null,
+                PayDate = l.Kind == 1 ? packet?.PayDate : null, PayPercent = l.Kind == 1 ? packet?.PayPercent : null,
+            }).ToList();
+            var totals = new List<ProformaTotals>();
+            foreach (var g in lines.GroupBy(l => Code(l.CurrencyId)))
+            {
+                double Sum(params int[] kinds) => g.Where(l => kinds.Contains(l.Kind)).Sum(l => l.Amount);
+                var t = new ProformaTotals { CurencyCode = g.Key, Konaklama = Sum(1), Transfer = Sum(2), Extra = Sum(3), HotelExtra = Sum(4, 5), AccDiscount = Sum(6), TrfDiscount = Sum(7), Handing = Sum(9) };
+                Set(t, g.Key, g.Where(l => l.Kind != 9).Sum(l => l.Amount));
+                totals.Add(t);
+            }
+            var detTotals = lines.Where(l => Code(l.CurrencyId) != "TL").GroupBy(l => Code(l.CurrencyId)).Select(g => new ProformaDetailTotals { Currency = g.Key, Amount = g.Sum(l => l.Amount) }).ToList();
+            detTotals.Add(new ProformaDetailTotals { Currency = "TL", Amount = lines.Sum(l => Code(l.CurrencyId) == "TL" ? l.Amount : l.Amount * (double)RateOf(l.CurrencyId, day)) });
+            int? room = rep == 1 ? d.BuyRoomTypeId : rep == 2 ? d.SaleRoomTypeId : null;
+            int? board = rep == 1 ? d.BuyBoardId : rep == 2 ? d.SaleBoardId : null;
+            var guests = (d.ReservationDetailCustomers ?? new List<ReservationDetailCustomer>())
+                .Select(c => c.Customer ?? (customers.TryGetValue(c.CustomerId ?? 0, out var x) ? x : null)).Where(c => c != null).Select(RptPerson);
+            return new ProformaReport
+            {
+                RecId = d.RecId, Voucher = res?.Voucher, HotelName = ById<Hotel>(d.HotelId ?? 0)?.HotelName, OperatorName = ById<Operator>(res?.OperatorId ?? 0)?.OperatorName,
+                RoomType = RptName(rooms, room ?? d.RoomTypeId), Board = RptName(boards, board ?? d.BoardId), Adult = d.Adult ?? 0, Child = d.Child ?? 0,
+                Guests = string.Join(", ", guests), CheckinDate = d.CheckinDate, CheckoutDate = d.CheckOutDate,
+                PaymentDay = contract?.PaymentDay ?? 0, OptionDay = contract?.OptionDay ?? 0, OperatorLogo = GetOperatorLogo(res?.OperatorId ?? 0),
+                ProformaDetailList = detailList, ProformaTotal = totals, ProformaDetTotals = detTotals,
+            };
+        }
     }
 }

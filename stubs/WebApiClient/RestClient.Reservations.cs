@@ -66,7 +66,9 @@ namespace BelteTix.WebApiClient
             return Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), r.checkin == 1 ? Dates("CheckinDate", begin, end) : Period("CheckinDate", "CheckOutDate", begin, end)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         }
         static DateTime? Day(DateTime d) => d.Year > 1900 ? d : (DateTime?)null;
-        public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId) => Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId));
+        /// <summary>The invoice lines of a stay: those kept in the stay (as the reservation screens save them) and those stored on their own.</summary>
+        public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId)
+            => (ById<ReservationDetail>(reservationDetailId)?.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Concat(Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId))).ToList();
         public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
         public List<InvoiceMatch> GetInvoiceMatchtList(int calcControlId, int onlyTransferId, byte buySale, string invoiceNo, int resDetailId, int tourVehicleId, int vRentId, bool all)
             => Rows<InvoiceMatch>(Opt("InvoiceControlId", calcControlId), Opt("OnlyTransferId", onlyTransferId), Eq("BuySale", buySale), Like("InvoiceNo", invoiceNo), Opt("ResDetailId", resDetailId), Opt("TourVehicleId", tourVehicleId), vRentId > 0 ? Where<InvoiceMatch>(m => m.SourceType == VehicleRentSource && m.SourceId == vRentId) : r => true);
@@ -271,7 +273,7 @@ namespace BelteTix.WebApiClient
         public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<ProformaObject>(d)).ToList();
         public List<ProformaReport> GetProformaReport(int reservationId, int buySale, int reservationDetailId, string prStart, string prEnd, string operatorId, string hotelId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, byte rep, List<int> details)
-            => Rows<ReservationDetail>(Opt("ReservationId", reservationId), Opt("RecId", reservationDetailId), In("RecId", details), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Select(d => Copy<ProformaReport>(d)).ToList();
+            => ProformaRows(reservationId, buySale, reservationDetailId, prStart, prEnd, operatorId, hotelId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, rep, details);
         /// <summary>The reservations of the dates, voucher, type and operators.</summary>
         public List<ReservationInfo> GetReservations(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string resType, bool withCancelled, List<int> operatorList, int marketId, bool p12, List<int> quotaType)
             => Rows<Reservation>(Dates("BeginDate", checkinBegin, checkinEnd), Dates("EndDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recordBegin, recordEnd), Like("Voucher", voucher), In("OperatorId", operatorList),

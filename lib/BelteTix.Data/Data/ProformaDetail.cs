@@ -12,6 +12,6 @@ namespace BelteTix.Data
         public string PacketName { get; set; }
         public DateTime? PayDate { get; set; }
         public double? PayPercent { get; set; }
-        public decimal Total { get; set; }
+        public double? Total { get; set; }
     }
 }

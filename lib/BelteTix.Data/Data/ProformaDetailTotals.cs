@@ -4,5 +4,6 @@ namespace BelteTix.Data
     public class ProformaDetailTotals
     {
         public string Currency { get; set; }
+        public double? Amount { get; set; }
     }
 }

@@ -8,8 +8,14 @@ namespace BelteTix.Data
         public DateTime? CheckinDate { get; set; }
         public DateTime? CheckoutDate { get; set; }
         public string HotelName { get; set; }
+        public string OperatorName { get; set; }
+        public string RoomType { get; set; }
+        public string Board { get; set; }
+        public int Adult { get; set; }
+        public int Child { get; set; }
+        public string Guests { get; set; }
         public OperatorLogo OperatorLogo { get; set; }
-        public bool OptionDay { get; set; }
+        public int OptionDay { get; set; }
         public int PaymentDay { get; set; }
         public List<ProformaDetail> ProformaDetailList { get; set; }
         public List<ProformaDetailTotals> ProformaDetTotals { get; set; }

@@ -4,16 +4,16 @@ namespace BelteTix.Data
     public class ProformaTotals
     {
         public string CurencyCode { get; set; }
-        public int AccDiscount { get; set; }
-        public int EUR { get; set; }
-        public int Extra { get; set; }
-        public int GBP { get; set; }
-        public int Handing { get; set; }
-        public int HotelExtra { get; set; }
-        public int Konaklama { get; set; }
-        public int TL { get; set; }
-        public int Transfer { get; set; }
-        public int TrfDiscount { get; set; }
-        public int USD { get; set; }
+        public double? AccDiscount { get; set; }
+        public double? EUR { get; set; }
+        public double? Extra { get; set; }
+        public double? GBP { get; set; }
+        public double? Handing { get; set; }
+        public double? HotelExtra { get; set; }
+        public double? Konaklama { get; set; }
+        public double? TL { get; set; }
+        public double? Transfer { get; set; }
+        public double? TrfDiscount { get; set; }
+        public double? USD { get; set; }
     }
 }
