@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -102,6 +103,46 @@ namespace BelteTix.Reports
             band.Controls.Add(label);
             Bands.Add(band);
             return band;
+        }
+
+        /// <summary>A list of each row's own rows (its member) printed under the row: the captions, then a
+        /// row of cells for each. Answers the band.</summary>
+        protected DetailReportBand Lines(string member, int level, params (string Field, string Caption, string Format)[] columns)
+        {
+            var band = new DetailReportBand { Name = "Detail" + member, DataMember = member, Level = level };
+            var head = Table(member + "Captions");
+            var lines = Table(member + "Cells");
+            head.Font = new Font("Tahoma", 8f, FontStyle.Bold);
+            foreach (var c in columns)
+            {
+                head.Rows[0].Cells.Add(new XRTableCell { Name = "caption" + c.Field, Text = c.Caption });
+                var cell = new XRTableCell { Name = member + c.Field };
+                cell.DataBindings.Add("Text", null, c.Field, c.Format == null ? "" : "{0:" + c.Format + "}");
+                lines.Rows[0].Cells.Add(cell);
+            }
+            foreach (var t in new[] { head, lines })
+                t.SizeF = new SizeF(Width, 20f);
+            lines.Borders = BorderSide.None;
+            var detail = new DetailBand { Name = member + "Detail", HeightF = 20f };
+            detail.Controls.Add(lines);
+            var header = new ReportHeaderBand { Name = member + "Header", HeightF = 20f };
+            header.Controls.Add(head);
+            band.Bands.AddRange(new Band[] { detail, header });
+            Bands.Add(band);
+            return band;
+        }
+
+        /// <summary>The caption cell of a column (or of a column of a list under the rows).</summary>
+        protected XRTableCell Caption(string field) => All(this).OfType<XRTableCell>().First(c => c.Name == "caption" + field);
+
+        /// <summary>The control and every control and band within it.</summary>
+        protected static IEnumerable<XRControl> All(XRControl control)
+        {
+            yield return control;
+            var inner = control is XtraReportBase owner ? owner.Bands.Cast<XRControl>() : control.Controls.Cast<XRControl>();
+            foreach (var c in inner.ToList())
+                foreach (var x in All(c))
+                    yield return x;
         }
 
         void ShowLogo()

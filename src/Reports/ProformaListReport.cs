@@ -75,32 +75,6 @@ namespace BelteTix.Reports
             RemarkLabel.Visible = shown.Contains("4");
         }
 
-        /// <summary>A list of each stay's rows (its member) printed under the stay: captions, then a row of cells each.</summary>
-        DetailReportBand Lines(string member, int level, params (string Field, string Caption, string Format)[] columns)
-        {
-            var band = new DetailReportBand { Name = "Detail" + member, DataMember = member, Level = level };
-            XRTable captions = new XRTable { Name = member + "Captions", Font = new Font("Tahoma", 8f, FontStyle.Bold), Borders = BorderSide.Bottom, SizeF = new SizeF(650f, 20f) };
-            XRTable cells = new XRTable { Name = member + "Cells", Font = new Font("Tahoma", 8f), SizeF = new SizeF(650f, 20f) };
-            var captionRow = new XRTableRow();
-            var cellRow = new XRTableRow();
-            foreach (var c in columns)
-            {
-                captionRow.Cells.Add(new XRTableCell { Text = c.Caption });
-                var cell = new XRTableCell { Name = member + c.Field };
-                cell.DataBindings.Add("Text", null, c.Field, c.Format == null ? "" : "{0:" + c.Format + "}");
-                cellRow.Cells.Add(cell);
-            }
-            captions.Rows.Add(captionRow);
-            cells.Rows.Add(cellRow);
-            var detail = new DetailBand { Name = member + "Detail", HeightF = 20f };
-            detail.Controls.Add(cells);
-            var head = new ReportHeaderBand { Name = member + "Header", HeightF = 20f };
-            head.Controls.Add(captions);
-            band.Bands.AddRange(new Band[] { detail, head });
-            Bands.Add(band);
-            return band;
-        }
-
         /// <summary>The side the proforma is of ("Alış", "Satış"), shown in the title.</summary>
         public string Tipi
         {
