@@ -21,5 +21,12 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public State State { get; set; }
         public int Type { get; set; }
+        public string Name { get; set; }
+        public int PlaceId { get; set; }
+        public int PlaceCategoryId { get; set; }
+        public System.DateTime? Checkin { get; set; }
+        public System.DateTime? Checkout { get; set; }
+        public int RotationNumber { get; set; }
+        public int ParentId { get; set; }
     }
 }

@@ -17,7 +17,13 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public State State { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<B2CModuleGroupHotel> B2CModuleGroupHotel { get; set; }
+        public List<B2CModuleGroupHotel> B2CModuleGroupHotel { get; set; } = new List<B2CModuleGroupHotel>();
         public int PlaceCategoryId { get; set; }
+        public string Name { get; set; }
+        public int PlaceId { get; set; }
+        public System.DateTime? Checkin { get; set; }
+        public System.DateTime? Checkout { get; set; }
+        public int RotationNumber { get; set; }
+        public string PhotoPath { get; set; }
     }
 }

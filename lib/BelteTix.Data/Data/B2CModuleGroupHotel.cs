@@ -7,5 +7,6 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public B2CHotelModuleGroupItem B2CHotelModuleGroupItem { get; set; }
         public int B2CHotelModuleGroupItemd { get; set; }
+        public int HotelId { get; set; }
     }
 }

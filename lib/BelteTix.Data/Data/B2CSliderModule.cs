@@ -5,5 +5,10 @@ namespace BelteTix.Data
     {
         public State State { get; set; }
         public int RecId { get; set; }
+        public string Name { get; set; }
+        public string PhotoPath { get; set; }
+        public string ExternalUrl { get; set; }
+        public string Language { get; set; }
+        public int RotationNumber { get; set; }
     }
 }
