@@ -20,7 +20,7 @@ namespace BelteTix
             InitializeComponent();
             // The table lookup offers only these coded forms. schemaLookUpEdit_EditValueChanged
             // applies the same set for the "Bilet" schema.
-            kodluFormlarBindingSource.DataSource = BelteTixMain.kodluFormList.Where(p => p.FormAdi == "Tickets" || p.FormAdi == "Hotels" || p.FormAdi == "Operators" || p.FormAdi == "Guides" || p.FormAdi == "Tours" || p.FormAdi == "SubRegions");
+            kodluFormlarBindingSource.DataSource = BelteTixMain.kodluFormList.Where(p => p.FormAdi == "Tickets" || p.FormAdi == "Hotels" || p.FormAdi == "Operators" || p.FormAdi == "Guides" || p.FormAdi == "Tours" || p.FormAdi == "SubRegions").ToList();
             operationTypeBindingSource.DataSource = BelteTixMain.operationList;
             schemaLookUpEdit.Properties.DataSource = BelteTixMain.SchemaList;
         }
@@ -1325,7 +1325,7 @@ namespace BelteTix
         {
             if (Convert.ToString(schemaLookUpEdit.EditValue).Trim() == "Bilet")
             {
-                kodluFormlarBindingSource.DataSource = BelteTixMain.kodluFormList.Where(p => p.FormAdi == "Tickets" || p.FormAdi == "Hotels" || p.FormAdi == "Operators" || p.FormAdi == "Guides" || p.FormAdi == "Tours" || p.FormAdi == "SubRegions");
+                kodluFormlarBindingSource.DataSource = BelteTixMain.kodluFormList.Where(p => p.FormAdi == "Tickets" || p.FormAdi == "Hotels" || p.FormAdi == "Operators" || p.FormAdi == "Guides" || p.FormAdi == "Tours" || p.FormAdi == "SubRegions").ToList();
             }
         }
     }

@@ -482,11 +482,16 @@ namespace BelteTix.WebApiClient
 
         static List<int> IdsOf(string commaList) => (commaList ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(s => { int i; return int.TryParse(s.Trim(), out i) ? i : 0; }).Where(i => i > 0).ToList();
 
-        /// <summary>The stored properties of a data model type, by its name.</summary>
+        /// <summary>The stored fields (plain values, not related records) of a table: the data model type of
+        /// its name or of its name's singular ("Hotels" is the table of Hotel), each with the table's name.</summary>
         static List<TableInfo> ModelInfo(string tableName)
         {
-            var t = typeof(User).Assembly.GetTypes().FirstOrDefault(x => string.Equals(x.Name, tableName, StringComparison.OrdinalIgnoreCase));
-            return t == null ? new List<TableInfo>() : t.GetProperties().Select(p => { var i = new TableInfo(); Set(i, "FieldName", p.Name); Set(i, "DataType", (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType).Name); return i; }).ToList();
+            var names = new[] { tableName, tableName?.TrimEnd('s'), tableName != null && tableName.EndsWith("ies") ? tableName.Substring(0, tableName.Length - 3) + "y" : null };
+            var t = names.Where(n => !string.IsNullOrEmpty(n)).Select(n => typeof(User).Assembly.GetTypes().FirstOrDefault(x => x.IsClass && string.Equals(x.Name, n, StringComparison.OrdinalIgnoreCase))).FirstOrDefault(x => x != null);
+            if (t == null) return new List<TableInfo>();
+            return t.GetProperties().Select(p => new { p, type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType })
+                .Where(x => x.type.IsPrimitive || x.type == typeof(string) || x.type == typeof(decimal) || x.type == typeof(DateTime))
+                .Select(x => new TableInfo { TableName = tableName, FieldName = x.p.Name, LongName = x.p.Name, DataType = x.type.Name }).ToList();
         }
 
         /// <summary>ErrorType 1 when rows of another kind point at the record: a property named after the form's record ("HotelId" for Hotels).</summary>

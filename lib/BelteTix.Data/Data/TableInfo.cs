@@ -7,5 +7,6 @@ namespace BelteTix.Data
         public string FieldName { get; set; }
         public string LongName { get; set; }
         public int MaxLenght { get; set; }
+        public string TableName { get; set; }
     }
 }

@@ -81,9 +81,12 @@ namespace DevExpress.Utils
     public partial class SerializableAppearanceObject : AppearanceObject { }
 
     /// <summary>A list of images shown by bars, buttons and grids.</summary>
-    public partial class ImageCollection : Component
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
+        /// <summary>The designer's batch of settings: nothing waits for its end.</summary>
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
