@@ -447,7 +447,7 @@ namespace BelteTix.ExcelImport
                     // changes.
                     object fSatNext = excelBase.Data[i, 1];
 
-                    var arr = fSatNext.ToString().Split(')');
+                    var arr = fSatNext.ToString().Split(')').Where(x => !string.IsNullOrEmpty(x)).ToArray();
                     if (arr.Length != 0)
                     {
                         if (arr.Length == 2)

@@ -6,6 +6,6 @@ namespace BelteTix.Data
     {
         public byte Adult { get; set; }
         public byte Child { get; set; }
-        public List<FilterChildAgeInfo> ChildInfo { get; set; }
+        public List<FilterChildAgeInfo> ChildInfo { get; set; } = new List<FilterChildAgeInfo>();
     }
 }
