@@ -1029,6 +1029,16 @@ namespace BelteTix
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            // the jobs' grid shows the list the search fills, several jobs chosen at once; the balance and total
+            // columns are computed from the amounts (Load gives their expressions)
+            this.gridControl1212.DataSource = this.operationBindingSource;
+            this.bandedGridView1.OptionsSelection.MultiSelect = true;
+            this.bandedGridColumn1.FieldName = "LocalBalance";
+            this.bandedGridColumn1.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            this.bandedGridColumn2.FieldName = "Balance";
+            this.bandedGridColumn2.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+            this.bandedGridColumn4.FieldName = "Total";
+            this.bandedGridColumn4.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             this.Load += new System.EventHandler(this.OperationControlEdit_Load);
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
             this.bandedGridView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.bandedGridView1_MouseDown);

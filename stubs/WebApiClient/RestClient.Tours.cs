@@ -174,7 +174,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The combined list of the chosen tour vehicles: a line for each one stored.</summary>
         public List<TourCombine> GetTourCombineList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds ?? new List<int>())).Select(v => new TourCombine { TourVehicleId = v.RecId }).ToList();
         public TourDate GetTourDate(int recId) => Joined(ById<TourDate>(recId));
-        public List<TourDate> GetTourDateForOp(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => ById<TourDate>((long)N(v, "TourDateId"))).Where(d => d != null).ToList();
+        /// <summary>The tour dates of the ids (the operation screens send their vehicle jobs' TourDateIds), with their tours.</summary>
+        public List<TourDate> GetTourDateForOp(List<int> tourDateIds) => Rows<TourDate>(IdIn(tourDateIds)).Select(Joined).ToList();
         /// <summary>The tour dates of the days, sub-region, main region (of the sub-region) and tour.</summary>
         public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Joined(Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("TourId", tourId),
             regionId > 0 ? Where<TourDate>(d => ById<SubRegion>(d.SubRegionId ?? 0)?.MainRegionId == regionId) : r => true));

@@ -36,7 +36,8 @@ namespace BelteTix.WebApiClient
         /// <summary>"block" when another vehicle job carries the group code on that date.</summary>
         public returnMessage CheckVehicleGroupCode(GroupCodeControlFilter control)
             => Any<TourVehicle>(Not(IdIs((long)N(control, "RecId"))), Eq("GroupCode", S(control, "GroupCode")), VehicleOn(0, 0, D(control, "TourDate"), D(control, "TourDate"))) ? Msg(0, "block") : Ok();
-        public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<VehicleDeposit>(IdIn(intList));
+        /// <summary>Removes the fuel invoices (invoice matches of type 5) of the vehicle jobs.</summary>
+        public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<InvoiceMatch>(In("TourVehicleId", intList), Eq("Type", FuelInvoiceType));
         public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
@@ -85,7 +86,8 @@ namespace BelteTix.WebApiClient
         public OnlyTransfer GetOperatorOnlyTransferByVoucher(string voucher, int operatorId) => Row<OnlyTransfer>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         /// <summary>The cost definitions of the vehicle type and tour valid on the date.</summary>
         public List<TourVehicleCostDef> GetTourVehiclCostDefAuto(TourVehicleAutoCostDefRequest r) => Rows<TourVehicleCostDef>(Opt("TourId", N(r, "TourId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TourDate"), D(r, "TourDate")));
-        public TourVehicle GetTourVehicle(int recId) => ById<TourVehicle>(recId);
+        /// <summary>The vehicle job with its tour date (as the vehicle management card reads it).</summary>
+        public TourVehicle GetTourVehicle(int recId) { var v = ById<TourVehicle>(recId); if (v != null && v.TourDate == null) v.TourDate = Joined(ById<TourDate>(v.TourDateId ?? 0)); return v; }
         public List<TourVehicleCostDef> GetTourVehicleCostDeflist() => All<TourVehicleCostDef>();
         public List<TourVehicleCost> GetTourVehicleExtraCost(int tourVehicleId) => Rows<TourVehicleCost>(Eq("TourVehicleId", tourVehicleId));
         /// <summary>Stores a tour vehicle's extra costs: rows marked deleted are removed, the others are
@@ -231,19 +233,20 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransferInfo(TransferInfo t) => Put(t);
         public returnMessage UpdateTransferInfoFlightDate(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("FlightDate", t.FlightDate), ("FlightId", t.FlightId));
         public returnMessage UpdateTransferInfoMeetingTime(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("MeetingTime", t.MeetingTime));
-        /// <summary>Sets the meeting time ("HH:mm") of the vehicle job's transfers (changeType 0), or moves it forward (1) or back (2) by the time; answers the new time.</summary>
+        /// <summary>Sets the vehicle job's meeting time to the time ("HH:mm", changeType 0), or moves it forward (1) or back (2)
+        /// by that time; its transfers take the new time; answers the new time ("HH:mm") as the message.</summary>
         public returnMessage UpdateTransferMeetingTime(int tourVehicleId, string time, int changeType)
         {
+            var vehicle = ById<TourVehicle>(tourVehicleId);
             DateTime at;
-            if (DateTime.TryParse(time, out at)) Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = at.ToString("HH:mm"));
-            return Ok(tourVehicleId);
-            string last = time;
-                Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t =>
-                {
-                    DateTime old;
-                    var now = changeType == 0 || !DateTime.TryParse(t.MeetingTime, out old) ? at.TimeOfDay : changeType == 2 ? old.TimeOfDay - at.TimeOfDay : old.TimeOfDay + at.TimeOfDay;
-                    t.MeetingTime = last = DateTime.Today.Add(now).ToString("HH:mm");
-                });
+            if (vehicle == null) return Fail("Araç kaydı bulunamadı", 1);
+            if (!DateTime.TryParse(time, out at)) return Fail("Saat geçersiz: " + time);
+            if (changeType != 0 && vehicle.MeetingTime == null) return Fail("Aracın buluşma saati yok");
+            var now = changeType == 0 ? (vehicle.MeetingTime ?? vehicle.OperationDate ?? vehicle.BeginDate ?? DateTime.Today).Date + at.TimeOfDay
+                : changeType == 2 ? vehicle.MeetingTime.Value - at.TimeOfDay : vehicle.MeetingTime.Value + at.TimeOfDay;
+            SetWhere<TourVehicle>(IdIs(tourVehicleId), ("MeetingTime", (DateTime?)now));
+            Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = now.ToString("HH:mm"));
+            return Ok(tourVehicleId, now.ToString("HH:mm"));
         }
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
         public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferInfo>(IdIn(recIds), t => t.TransferRemark = remark); return Ok(); }
@@ -280,7 +283,7 @@ namespace BelteTix.WebApiClient
             return "errno=0&message_id=" + IdOf(Save(new SmsMessage { Phone = phone.Trim(), Text = text, Account = user.Trim(), SentDate = DateTime.Now }));
         }
         public List<OperationControl> GetOperationControl(DateTime begin, DateTime end, int vehicleId, byte serviceType, int supplierId, string code, byte locked, byte invoiced, int guideId, int recId, int workplaceId, int regionId, int trRegionId, List<int> selectedServices)
-            => Rows<TourVehicle>(VehicleOn(0, 0, begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(v => Copy<OperationControl>(v)).ToList();
+            => Rows<TourVehicle>(VehicleOn(0, 0, begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(OperationRow).ToList();
         public List<TransferInfo> GetTransferBook(DateTime date, DateTime beginTime, DateTime endTime, string subRegionIdsAdd, string subRegionIds, string airport, byte type)
             => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds)));
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)

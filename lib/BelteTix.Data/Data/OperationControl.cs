@@ -1,4 +1,5 @@
 // BelteTix.Data.OperationControl: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class OperationControl
@@ -17,5 +18,12 @@ namespace BelteTix.Data
         public bool TvLock { get; set; }
         public double TvRate { get; set; }
         public int InvoiceAmount { get; set; }
+        public int? RouteId { get; set; }
+        public double InvoiceReturnAmount { get; set; }
+        public double InvoiceLocalAmount { get; set; }
+        public double InvoiceLocalReturnAmount { get; set; }
+        public string FuelInvoiceNo { get; set; }
+        public DateTime? FuelInvoiceDate { get; set; }
+        public double? FuelInvoiceAmount { get; set; }
     }
 }
