@@ -378,7 +378,7 @@ namespace BelteTix.Transport.TransportForms
             this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2 });
             this.gridControl2.Name = "gridControl2";
             // gridView1
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.colRecId, this.colDriverId, this.colMeetingTime, this.colMeetingPlace, this.colGuide, this.colRemark, this.colRouteId, this.colDeleted });
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.colRecId, this.colTransportDate, this.colOrderNo, this.colMeetingTime, this.colOperatorId, this.colVehicleId, this.colVehicleType, this.colSourceVehicleType, this.colVehicle2Id, this.colVehicle3Id, this.colVehicle4Id, this.colDriverId, this.colMeetingPlace, this.colGuide, this.colRouteId, this.colTransferType, this.colDeclaretionType, this.colAdult, this.colChild, this.colBaby, this.colRemark, this.colLocked, this.colSms, this.colDeleted, this.colRecordDate, this.colRecordUser, this.colUpdateDate, this.colUpdateUser });
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             // repositoryItemSearchLookUpEdit2View
@@ -413,8 +413,7 @@ namespace BelteTix.Transport.TransportForms
             this.repositoryItemSearchLookUpEdit1View.Name = "repositoryItemSearchLookUpEdit1View";
             this.repositoryItemSearchLookUpEdit1.PopupView = this.repositoryItemSearchLookUpEdit1View;
             // repositoryItemSearchLookUpEdit3View
-            this.repositoryItemSearchLookUpEdit3View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colTransportDate, this.colVehicleId, this.colVehicleType, this.colSourceVehicleType, this.colTransferType, this.colDeclaretionType, this.colOrderNo, this.colLocked, this.colAdult, this.colChild, this.colBaby, this.colVehicle2Id, this.colVehicle3Id, this.colVehicle4Id, this.colRecordDate, this.colRecordUser, this.colUpdateDate, this.colUpdateUser });
-            this.repositoryItemSearchLookUpEdit3View.Name = "repositoryItemSearchLookUpEdit3View";
+                        this.repositoryItemSearchLookUpEdit3View.Name = "repositoryItemSearchLookUpEdit3View";
             this.repositoryItemSearchLookUpEdit3.PopupView = this.repositoryItemSearchLookUpEdit3View;
             // repositoryItemSearchLookUpEdit10View
             this.repositoryItemSearchLookUpEdit10View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode3, this.colPlate1, this.colModel });
@@ -445,7 +444,7 @@ namespace BelteTix.Transport.TransportForms
             this.repositoryItemSearchLookUpEdit16View.Name = "repositoryItemSearchLookUpEdit16View";
             this.repositoryItemSearchLookUpEdit16.PopupView = this.repositoryItemSearchLookUpEdit16View;
             // repositoryItemSearchLookUpEdit17View
-            this.repositoryItemSearchLookUpEdit17View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode8, this.colPlate4, this.colModel3, this.colSms, this.colOperatorId });
+            this.repositoryItemSearchLookUpEdit17View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode8, this.colPlate4, this.colModel3 });
             this.repositoryItemSearchLookUpEdit17View.Name = "repositoryItemSearchLookUpEdit17View";
             this.repositoryItemSearchLookUpEdit17.PopupView = this.repositoryItemSearchLookUpEdit17View;
             // repositoryItemSearchLookUpEdit18View
@@ -803,7 +802,6 @@ namespace BelteTix.Transport.TransportForms
             this.colRemark2.ColumnEdit = this.repositoryItemSearchLookUpEdit8;
             this.colRemark3.ColumnEdit = this.repositoryItemSearchLookUpEdit9;
             this.colRemark4.ColumnEdit = this.repositoryItemSearchLookUpEdit1;
-            this.colUpdateUser.ColumnEdit = this.repositoryItemDateEdit6;
             this.colModel.ColumnEdit = this.repositoryItemSearchLookUpEdit11;
             this.colDriverName1.ColumnEdit = this.repositoryItemSearchLookUpEdit12;
             this.colRemark5.ColumnEdit = this.repositoryItemLookUpEdit30;
@@ -812,7 +810,6 @@ namespace BelteTix.Transport.TransportForms
             this.colModel1.ColumnEdit = this.repositoryItemSearchLookUpEdit16;
             this.colModel2.ColumnEdit = this.repositoryItemSearchLookUpEdit17;
             this.colModel3.ColumnEdit = this.repositoryItemTimeEdit1;
-            this.colOperatorId.ColumnEdit = this.repositoryItemSearchLookUpEdit18;
             this.colOperatorName.ColumnEdit = this.repositoryItemTimeEdit2;
             this.barEditItem1.Edit = this.repositoryItemLookUpEdit34;
             this.barManager1.RepositoryItems.Add(this.repositoryItemLookUpEdit34);
@@ -941,6 +938,9 @@ namespace BelteTix.Transport.TransportForms
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            // the transport company's jobs: the list the search reads, several chosen at once
+            this.gridControl1.DataSource = this.TransportVehiclebindingSource;
+            this.gridView1.OptionsSelection.MultiSelect = true;
             this.gridView1.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gridView1_ShowingEditor);
             this.DeleteBtn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteBtn_ItemClick);
             this.UndoDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UndoDelete_ItemClick);

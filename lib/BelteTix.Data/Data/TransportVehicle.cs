@@ -8,6 +8,7 @@ namespace BelteTix.Data
         public int Baby { get; set; }
         public int Child { get; set; }
         public string DeclaretionType { get; set; }
+        public int? DriverId { get; set; }
         public bool Deleted { get; set; }
         public string Guide { get; set; }
         public bool Locked { get; set; }
