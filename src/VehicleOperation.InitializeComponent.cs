@@ -274,11 +274,11 @@ namespace BelteTix.VehicleOperation
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1, this.gridView5, this.gridView4, this.gridView3, this.gridView6, this.gridView7 });
             this.gridControl1.Name = "gridControl1";
             // gridView2
-            this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn18, this.colVehicleTypeId1, this.colVehicleTypeId2 });
+            this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId1, this.colCode, this.colPlate, this.colMark, this.colModel, this.colVehicleTypeId, this.colCompanyId, this.colDriverId1, this.colDriver2Id1, this.colCapacity, this.colNotes, this.gridColumn2, this.gridColumn19, this.gridColumn18, this.colVehicleTypeId1, this.colVehicleTypeId2 });
             this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Name = "gridView2";
             // gridView1
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId, this.colVehicleId, this.colDriverId, this.colGuideId, this.colMeetingPlaceId, this.colMeetingTime, this.colRemark, this.colVehicleType, this.colAdult, this.colChild, this.colBaby, this.colDriver2Id, this.colTourGuideId, this.colOperationCode, this.colRecordDate, this.colRecordUser, this.colUpdateDate, this.colUpdateUser, this.colGroupCode, this.colRouteId, this.colDutyCode, this.colCode1, this.colCode2, this.colCode3, this.colBeginDate, this.colEndDate, this.colRecId1, this.colPlate, this.colMark, this.colModel, this.colVehicleTypeId, this.colCompanyId, this.colDriverId1, this.colCapacity, this.colNotes, this.colCode11, this.colCode21, this.colCode31, this.colDriver2Id1, this.colCode, this.gridColumn1, this.colTourDate, this.gridColumn2, this.colCostType, this.gridColumn3 });
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId, this.colVehicleId, this.colDriverId, this.colGuideId, this.colMeetingPlaceId, this.colMeetingTime, this.colRemark, this.colVehicleType, this.colAdult, this.colChild, this.colBaby, this.colDriver2Id, this.colTourGuideId, this.colOperationCode, this.colRecordDate, this.colRecordUser, this.colUpdateDate, this.colUpdateUser, this.colGroupCode, this.colRouteId, this.colDutyCode, this.colCode1, this.colCode2, this.colCode3, this.colBeginDate, this.colEndDate, this.colCode11, this.colCode21, this.colCode31, this.gridColumn1, this.colTourDate, this.colCostType, this.gridColumn3 });
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             // searchLookUpEdit5View
@@ -306,7 +306,7 @@ namespace BelteTix.VehicleOperation
             this.gridView7.GridControl = this.gridControl1;
             this.gridView7.Name = "gridView7";
             // searchLookUpEdit1View
-            this.searchLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colGuideCode, this.colGuideName, this.gridColumn19 });
+            this.searchLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colGuideCode, this.colGuideName });
             this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
             this.searchLookUpEdit1.Properties.PopupView = this.searchLookUpEdit1View;
             this.colRecId.Caption = "RecId";
@@ -640,11 +640,11 @@ namespace BelteTix.VehicleOperation
             this.colRouteId.ColumnEdit = this.repositoryItemLookUpEdit2;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit2);
             this.colVehicleTypeId.ColumnEdit = this.repositoryItemLookUpEdit3;
-            this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit3);
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit3);
             this.colCompanyId.ColumnEdit = this.repositoryItemLookUpEdit4;
-            this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit4);
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit4);
             this.colDriverId1.ColumnEdit = this.repositoryItemLookUpEdit5;
-            this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit5);
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit5);
             this.colVehicleTypeId1.ColumnEdit = this.repositoryItemLookUpEdit6;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit6);
             this.colVehicleTypeId2.ColumnEdit = this.repositoryItemLookUpEdit7;
@@ -907,6 +907,26 @@ namespace BelteTix.VehicleOperation
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            // the jobs' grid over the search's list (several dragged at once) and the vehicles' grid over the
+            // vehicles, with their computed columns: a job has a vehicle; a vehicle's jobs, load and seats
+            // left; its type's least and most seats
+            this.gridControl1.DataSource = this.tourVehicleBindingSource;
+            this.gridControl2.DataSource = this.vehicleBindingSource;
+            this.gridView1.OptionsSelection.MultiSelect = true;
+            this.gridColumn1.FieldName = "HasVehicle";
+            this.gridColumn1.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.gridColumn2.FieldName = "Jobs";
+            this.gridColumn2.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+            this.gridColumn19.FieldName = "Load";
+            this.gridColumn19.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+            this.gridColumn18.FieldName = "SeatsLeft";
+            this.gridColumn18.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
+            this.repositoryItemLookUpEdit6.DataSource = this.vehicleTypeBindingSource;
+            this.repositoryItemLookUpEdit6.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit6.DisplayMember = "MinCapacity";
+            this.repositoryItemLookUpEdit7.DataSource = this.vehicleTypeBindingSource;
+            this.repositoryItemLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit7.DisplayMember = "MaxCapacity";
             this.Load += new System.EventHandler(this.VehicleOperation_Load);
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
             this.gridView1.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView1_CustomUnboundColumnData);
