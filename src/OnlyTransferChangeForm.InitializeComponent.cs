@@ -627,8 +627,8 @@ namespace BelteTix.Transport.TransportForms
             this.barButtonItem64.Name = "barButtonItem64";
             this.barManager1.MaxItemId = 81;
             // gridControlArrFrom
-            this.gridControlArrFrom.MainView = this.gridView10;
-            this.gridControlArrFrom.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView10, this.gridViewArrFrom });
+            this.gridControlArrFrom.MainView = this.gridViewArrFrom;
+            this.gridControlArrFrom.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewArrFrom });
             this.gridControlArrFrom.Name = "gridControlArrFrom";
             // gridControlDepTo
             this.gridControlDepTo.MainView = this.gridViewDepTo;
@@ -660,11 +660,10 @@ namespace BelteTix.Transport.TransportForms
             this.gridControlUpdateArrFrom.Name = "gridControlUpdateArrFrom";
             // gridControl1
             this.gridControl1.MainView = this.gridView1;
-            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1, this.gridView3, this.gridView2, this.gridView5, this.gridView4, this.gridView7, this.gridView6 });
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
             this.gridControl1.Name = "gridControl1";
             // gridView10
             this.gridView10.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn8, this.gridColumn9 });
-            this.gridView10.GridControl = this.gridControlArrFrom;
             this.gridView10.Name = "gridView10";
             // gridViewArrFrom
             this.gridViewArrFrom.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCodex3, this.colNamex, this.colFromIdx2, this.colToIdx2, this.colRegionx3 });
@@ -699,32 +698,26 @@ namespace BelteTix.Transport.TransportForms
             this.gridViewUpdateArrFrom.GridControl = this.gridControlUpdateArrFrom;
             this.gridViewUpdateArrFrom.Name = "gridViewUpdateArrFrom";
             // gridView1
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId, this.colVoucher, this.colOperatorName, this.colTitler, this.colFirstName, this.colLastName, this.colBirthDate, this.colAge, this.colArrTransfer, this.colArrFreeTransfer, this.colArrTransferDate, this.colArrServiceType, this.colArrFrom, this.colArrTo, this.colDepTransfer, this.colDepFreeTransfer, this.colDepTransferDate, this.colDepServiceType, this.colDepFrom, this.colDepTo, this.colRemark, this.colArrRemark, this.colDepRemark });
+            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId, this.colVoucher, this.colOperatorName, this.colTitler, this.colFirstName, this.colLastName, this.colBirthDate, this.colAge, this.colArrTransfer, this.colArrFreeTransfer, this.colArrTransferDate, this.colArrServiceType, this.colArrFrom, this.colArrTo, this.colDepTransfer, this.colDepFreeTransfer, this.colDepTransferDate, this.colDepServiceType, this.colDepFrom, this.colDepTo, this.colRemark, this.colArrRemark, this.colDepRemark, this.colArrVehicle, this.colDepVehicle, this.colErrorRemark, this.colOnlyTransferId });
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             // gridView3
             this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode1, this.colRemark2 });
-            this.gridView3.GridControl = this.gridControl1;
             this.gridView3.Name = "gridView3";
             // gridView2
-            this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode, this.colRemark1, this.colArrVehicle, this.colDepVehicle, this.colErrorRemark, this.colOnlyTransferId });
-            this.gridView2.GridControl = this.gridControl1;
+            this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode, this.colRemark1 });
             this.gridView2.Name = "gridView2";
             // gridView5
             this.gridView5.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn40, this.gridColumn41 });
-            this.gridView5.GridControl = this.gridControl1;
             this.gridView5.Name = "gridView5";
             // gridView4
             this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn38, this.gridColumn39 });
-            this.gridView4.GridControl = this.gridControl1;
             this.gridView4.Name = "gridView4";
             // gridView7
             this.gridView7.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn44, this.gridColumn45 });
-            this.gridView7.GridControl = this.gridControl1;
             this.gridView7.Name = "gridView7";
             // gridView6
             this.gridView6.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn42, this.gridColumn43 });
-            this.gridView6.GridControl = this.gridControl1;
             this.gridView6.Name = "gridView6";
             this.gridColumn8.Caption = "gridColumn8";
             this.gridColumn8.Name = "gridColumn8";
@@ -1636,6 +1629,118 @@ namespace BelteTix.Transport.TransportForms
             this.simpleButtonUpdate.Click += new System.EventHandler(this.simpleButtonUpdate_Click);
             this.barButtonItem64.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem64_ItemClick);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnlyTransferChangeForm_FormClosing);
+            // the customers' grid over the search's list; each point picker drops down its grid of flights, hotels or
+            // regions (the "from" pickers over ArrivalInfoBindingSource, the "to" pickers over DepartureInfoBindingSource)
+            // with the kinds on its radio group; the lookups list operators, service types and extras
+            this.gridControl1.DataSource = this.customersbindingSource;
+            this.gridView1.OptionsSelection.MultiSelect = true;
+            this.colArrVehicle.ColumnEdit = this.repositoryItemCheckEdit3;
+            this.popupContainerEditArrFrom.Properties.PopupControl = this.popupContainerControlArrFrom;
+            this.gridControlArrFrom.DataSource = this.ArrivalInfoBindingSource;
+            this.radioGroupArrFrom.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditArrTo.Properties.PopupControl = this.popupContainerControlArrTo;
+            this.gridControlArrTo.DataSource = this.DepartureInfoBindingSource;
+            this.radioGroupArrTo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditDepFrom.Properties.PopupControl = this.popupContainerControlDepFrom;
+            this.gridControlDepFrom.DataSource = this.ArrivalInfoBindingSource;
+            this.radioGroupDepFrom.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditDepTo.Properties.PopupControl = this.popupContainerControlDepTo;
+            this.gridControlDepTo.DataSource = this.DepartureInfoBindingSource;
+            this.radioGroupDepTo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditUpdateArrFrom.Properties.PopupControl = this.popupContainerControlUpdateArrFrom;
+            this.gridControlUpdateArrFrom.DataSource = this.ArrivalInfoBindingSource;
+            this.radioGroupUpdateArrFrom.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditUpdateArrTo.Properties.PopupControl = this.popupContainerControlUpdateArrTo;
+            this.gridControlUpdateArrTo.DataSource = this.DepartureInfoBindingSource;
+            this.radioGroupUpdateArrTo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditUpdateDepFrom.Properties.PopupControl = this.popupContainerControlUpdateDepFrom;
+            this.gridControlUpdateDepFrom.DataSource = this.ArrivalInfoBindingSource;
+            this.radioGroupUpdateDepFrom.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.popupContainerEditUpdateDepTo.Properties.PopupControl = this.popupContainerControlUpdateDepTo;
+            this.gridControlUpdateDepTo.DataSource = this.DepartureInfoBindingSource;
+            this.radioGroupUpdateDepTo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçuş"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
+            this.colCodex3.FieldName = "Code";
+            this.colNamex.FieldName = "Name";
+            this.colFromIdx2.FieldName = "FromId";
+            this.colToIdx2.FieldName = "ToId";
+            this.colRegionx3.FieldName = "Region";
+            this.gridColumn1.FieldName = "Code";
+            this.gridColumn2.FieldName = "Name";
+            this.gridColumn3.FieldName = "FromId";
+            this.gridColumn4.FieldName = "ToId";
+            this.gridColumn5.FieldName = "Region";
+            this.gridColumn6.FieldName = "Code";
+            this.gridColumn7.FieldName = "Name";
+            this.gridColumn10.FieldName = "FromId";
+            this.gridColumn11.FieldName = "ToId";
+            this.gridColumn12.FieldName = "Region";
+            this.gridColumn13.FieldName = "Code";
+            this.gridColumn14.FieldName = "Name";
+            this.gridColumn15.FieldName = "FromId";
+            this.gridColumn16.FieldName = "ToId";
+            this.gridColumn17.FieldName = "Region";
+            this.gridColumn18.FieldName = "Code";
+            this.gridColumn19.FieldName = "Name";
+            this.gridColumn20.FieldName = "FromId";
+            this.gridColumn21.FieldName = "ToId";
+            this.gridColumn22.FieldName = "Region";
+            this.gridColumn23.FieldName = "Code";
+            this.gridColumn24.FieldName = "Name";
+            this.gridColumn25.FieldName = "FromId";
+            this.gridColumn26.FieldName = "ToId";
+            this.gridColumn27.FieldName = "Region";
+            this.gridColumn28.FieldName = "Code";
+            this.gridColumn29.FieldName = "Name";
+            this.gridColumn30.FieldName = "FromId";
+            this.gridColumn31.FieldName = "ToId";
+            this.gridColumn32.FieldName = "Region";
+            this.gridColumn33.FieldName = "Code";
+            this.gridColumn34.FieldName = "Name";
+            this.gridColumn35.FieldName = "FromId";
+            this.gridColumn36.FieldName = "ToId";
+            this.gridColumn37.FieldName = "Region";
+            this.searchLookUpEditOperator.Properties.DataSource = this.operatorBindingSource;
+            this.searchLookUpEditOperator.Properties.ValueMember = "RecId";
+            this.searchLookUpEditOperator.Properties.DisplayMember = "Code";
+            this.searchLookUpEditOperator.Properties.PopupView = this.gridView10;
+            this.gridColumn8.FieldName = "Code";
+            this.gridColumn9.FieldName = "OperatorName";
+            this.searchLookUpEditArrServiceType.Properties.DataSource = this.serviceTypeBindingSource;
+            this.searchLookUpEditArrServiceType.Properties.ValueMember = "RecId";
+            this.searchLookUpEditArrServiceType.Properties.DisplayMember = "Code";
+            this.searchLookUpEditArrServiceType.Properties.PopupView = this.gridView2;
+            this.colCode.FieldName = "Code";
+            this.colRemark1.FieldName = "Remark";
+            this.searchLookUpEditDepServiceType.Properties.DataSource = this.serviceTypeBindingSource;
+            this.searchLookUpEditDepServiceType.Properties.ValueMember = "RecId";
+            this.searchLookUpEditDepServiceType.Properties.DisplayMember = "Code";
+            this.searchLookUpEditDepServiceType.Properties.PopupView = this.gridView3;
+            this.colCode1.FieldName = "Code";
+            this.colRemark2.FieldName = "Remark";
+            this.searchLookUpEditUpdateFromTrType.Properties.DataSource = this.serviceTypeBindingSource;
+            this.searchLookUpEditUpdateFromTrType.Properties.ValueMember = "RecId";
+            this.searchLookUpEditUpdateFromTrType.Properties.DisplayMember = "Code";
+            this.searchLookUpEditUpdateFromTrType.Properties.PopupView = this.gridView4;
+            this.gridColumn38.FieldName = "Code";
+            this.gridColumn39.FieldName = "Remark";
+            this.searchLookUpEditUpdateToTrType.Properties.DataSource = this.serviceTypeBindingSource;
+            this.searchLookUpEditUpdateToTrType.Properties.ValueMember = "RecId";
+            this.searchLookUpEditUpdateToTrType.Properties.DisplayMember = "Code";
+            this.searchLookUpEditUpdateToTrType.Properties.PopupView = this.gridView5;
+            this.gridColumn40.FieldName = "Code";
+            this.gridColumn41.FieldName = "Remark";
+            this.searchLookUpEditArrExtra.Properties.DataSource = this.extraBindingSource;
+            this.searchLookUpEditArrExtra.Properties.ValueMember = "RecId";
+            this.searchLookUpEditArrExtra.Properties.DisplayMember = "Code";
+            this.searchLookUpEditArrExtra.Properties.PopupView = this.gridView6;
+            this.gridColumn42.FieldName = "Code";
+            this.gridColumn43.FieldName = "Remark";
+            this.searchLookUpEditDepExtra.Properties.DataSource = this.extraBindingSource;
+            this.searchLookUpEditDepExtra.Properties.ValueMember = "RecId";
+            this.searchLookUpEditDepExtra.Properties.DisplayMember = "Code";
+            this.searchLookUpEditDepExtra.Properties.PopupView = this.gridView7;
+            this.gridColumn44.FieldName = "Code";
+            this.gridColumn45.FieldName = "Remark";
             this.Shown += new System.EventHandler(this.OnlyTransferChangeForm_Shown);
             this.Load += new System.EventHandler(this.OnlyTransferChangeForm_Load);
             this.BtnArrFrom.Click += new System.EventHandler(this.BtnArrFrom_Click);

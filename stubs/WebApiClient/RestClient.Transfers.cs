@@ -60,7 +60,6 @@ namespace BelteTix.WebApiClient
         public string GetLastColor() => All<TourVehicle>().Where(v => S(v, "Color").Length > 0).OrderBy(IdOf).Select(v => S(v, "Color")).LastOrDefault() ?? "";
         public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c => Copy<CustomerInfo>(c)).ToList();
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
-        public List<OnlyTransferChangeCustomer> GetOnlyTransferChangeList(OnlyTransferChangeRequest r) => Rows<OnlyTransferCustomer>(Opt("OnlyTransferId", N(r, "OnlyTransferId"))).Select(c => Copy<OnlyTransferChangeCustomer>(c)).ToList();
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer's guests; kType 1 only those who owe.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int onlyTransferId, int kType) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Where(c => kType == 0 || N(c, "Debt") > 0).Select(c => Copy<OTCustomer>(c)).ToList();
@@ -195,7 +194,7 @@ namespace BelteTix.WebApiClient
         public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
         /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
-        /// gives (set, above 0) replaces the guest's; the others stay.</summary>
+        /// gives (set, above 0) replaces the guest's; the others stay. The transfer is locked when the request asks.</summary>
         public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r)
         {
             int? Pick(int asked, int? kept) => asked > 0 ? asked : kept;
@@ -209,6 +208,7 @@ namespace BelteTix.WebApiClient
                 c.DepToFlightId = Pick(r.DepToFlightId, c.DepToFlightId); c.DepToHotelId = Pick(r.DepToHotelId, c.DepToHotelId); c.DepToRegionId = Pick(r.DepToRegionId, c.DepToRegionId);
                 c.ArrTransferType = Pick(r.ArrTrType, c.ArrTransferType); c.DepTransferType = Pick(r.DepTrType, c.DepTransferType);
             });
+            if (changed.Count > 0 && r.Lock) SetWhere<OnlyTransfer>(IdIs(r.OnlyTransferId), ("Lock", true));
             return changed.Count == 0 ? Fail("Transfer müşterisi bulunamadı", 1) : Ok(r.RecId);
         }
         public returnMessage UpdateOperationVehicle(TourVehicle tv) => Put(tv);

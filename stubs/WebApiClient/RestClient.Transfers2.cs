@@ -1,5 +1,7 @@
 // Stand-in for the company's Web API service (BelteTix.WebApiClient.RestClient): the transfer and
 // vehicle screens' rows as the service builds them from the stored vehicle jobs and invoices.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
 
@@ -22,6 +24,28 @@ namespace BelteTix.WebApiClient
             row.FuelInvoiceDate = fuel?.InvoiceDate;
             row.FuelInvoiceAmount = fuel?.CurrAmount;
             return row;
+        }
+
+        /// <summary>The transfer-only guests the change screen's filter finds: the transfer's operator and vouchers
+        /// (one a line), the guest's first and last name, arrival and departure days (a day of 1900 is not set) and
+        /// transfer types; ArrVehicle/DepVehicle is 1 where the guest's arrival/departure operation is on a vehicle job.</summary>
+        public List<OnlyTransferChangeCustomer> GetOnlyTransferChangeList(OnlyTransferChangeRequest r)
+        {
+            var vouchers = (r.Voucher ?? "").Split(new[] { '\r', '\n', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).Where(v => v.Length > 0).ToList();
+            bool Named(string name, string part) => string.IsNullOrWhiteSpace(part) || (name ?? "").IndexOf(part.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
+            bool On(DateTime? day, DateTime begin, DateTime end) => (begin.Year <= 1900 || day >= begin.Date) && (end.Year <= 1900 || day < end.Date.AddDays(1));
+            int OnVehicle(int? operationId) => (ById<TransferInfo>(operationId ?? 0)?.TourVehicleId ?? 0) > 0 ? 1 : 0;
+            return All<OnlyTransferCustomer>().Where(c => c.Deleted == 0)
+                .Select(c => (guest: c, transfer: ById<OnlyTransfer>(c.OnlyTransferId), customer: c.Customer ?? ById<Customer>(c.CustomerId ?? 0)))
+                .Where(x => x.transfer != null && x.transfer.Deleted == 0
+                    && (r.OperatorId <= 0 || x.transfer.OperatorId == r.OperatorId)
+                    && (vouchers.Count == 0 || vouchers.Contains((x.transfer.Voucher ?? "").Trim()))
+                    && Named(x.customer?.FirstName, r.FirstName) && Named(x.customer?.LastName, r.LastName)
+                    && On(x.guest.ArrTransferDate, r.ArrivalBegin, r.ArrivalEnd) && On(x.guest.DepTransferDate, r.DepartureBegin, r.DepartureEnd)
+                    && (r.ArrServiceTypeId <= 0 || x.guest.ArrTransferType == r.ArrServiceTypeId)
+                    && (r.DepServiceTypeId <= 0 || x.guest.DepTransferType == r.DepServiceTypeId))
+                .Select(x => new OnlyTransferChangeCustomer { RecId = x.guest.RecId, OnlyTransferId = x.guest.OnlyTransferId, ArrVehicle = OnVehicle(x.guest.ArrOperationId), DepVehicle = OnVehicle(x.guest.DepOperationId) })
+                .ToList();
         }
     }
 }
