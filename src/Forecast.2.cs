@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using Region = BelteTix.Data.Region;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;

@@ -5,16 +5,16 @@ namespace BelteTix.Data
 {
     public class ForeCastInfo
     {
-        public List<ContractRoomInfo> Accommodations { get; set; }
+        public List<ForeCastAccommodation> Accommodations { get; set; }
         public DateTime BeginDate { get; set; }
         public string Contract { get; set; }
         public int ContractId { get; set; }
         public DateTime EndDate { get; set; }
-        public string Guaranty { get; set; }
+        public int? Guaranty { get; set; }
         public int HotelID { get; set; }
         public string Operator { get; set; }
         public List<Operator> Operators { get; set; }
-        public int Quota { get; set; }
+        public int? Quota { get; set; }
         public List<int> QuotaContracts { get; set; }
         public int RecId { get; set; }
         public string? RoomDescription { get; set; }

@@ -5,11 +5,12 @@ namespace BelteTix.Data
     public class ForeCastObject
     {
         public int AccommodationType { get; set; }
-        public string BuyHotelId { get; set; }
+        public int? BuyHotelId { get; set; }
         public int? BuyInvContractId { get; set; }
         public int? BuyInvContractId2 { get; set; }
         public DateTime DefaultDate { get; set; }
         public int OperatorId { get; set; }
+        public short? RoomNumber { get; set; }
         public int RoomTypeId { get; set; }
         public DateTime SaleDate { get; set; }
     }

@@ -4,14 +4,16 @@ namespace BelteTix.Data
 {
     public class StopSaleByDate
     {
-        public int Accommodation { get; set; }
+        public int? Accommodation { get; set; }
         public string AccommodationRemark { get; set; }
         public DateTime BeginDate { get; set; }
         public DateTime Date { get; set; }
         public DateTime EndDate { get; set; }
-        public string HotelId { get; set; }
+        public int? HotelId { get; set; }
         public int OperatorId { get; set; }
         public int RoomTypeId { get; set; }
         public int StopType { get; set; }
+        public short? RoomNumber { get; set; }
+        public DateTime? SaveDate { get; set; }
     }
 }
