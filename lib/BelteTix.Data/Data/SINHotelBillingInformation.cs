@@ -5,5 +5,10 @@ namespace BelteTix.Data
     {
         public int Id { get; set; }
         public State State { get; set; }
+        public int? Authority { get; set; }
+        public int HotelId { get; set; }
+        public string TaxNumber { get; set; }
+        public string TaxOffice { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid
         object dataSource;
         string dataMember = "";
         BaseView mainView;
-        int initCount;
+        int initCount, updateCount;
         readonly GridDisplay display;
         readonly Label footer;
 
@@ -90,9 +90,11 @@ namespace DevExpress.XtraGrid
         public void BeginInit() => initCount++;
         public void EndInit() { if (initCount > 0 && --initCount == 0) { BindMainView(); OnViewLayoutChanged(mainView); } }
         public bool IsInitializing => initCount > 0;
-        public void BeginUpdate() => initCount++;
-        public void EndUpdate() => EndInit();
-        public void ForceInitialize() { if (initCount == 0) OnViewLayoutChanged(mainView); }
+        /// <summary>Holds off repainting (the data source and the columns still follow each change).</summary>
+        public void BeginUpdate() => updateCount++;
+        public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) OnViewLayoutChanged(mainView); }
+        bool Locked => initCount > 0 || updateCount > 0;
+        public void ForceInitialize() { if (!Locked) OnViewLayoutChanged(mainView); }
 
         /// <summary>Re-reads the data source (after the code changed the list it gave).</summary>
         public void RefreshDataSource()
@@ -104,14 +106,14 @@ namespace DevExpress.XtraGrid
 
         internal void OnViewLayoutChanged(BaseView view)
         {
-            if (view != mainView || initCount > 0 || !(view is ColumnView v) || v.IsInitializing) return;
+            if (view != mainView || Locked || !(view is ColumnView v) || v.IsInitializing) return;
             display.Rebuild(v);
             UpdateFooter(v);
         }
 
         internal void InvalidateDisplay(BaseView view)
         {
-            if (view != mainView || initCount > 0) return;
+            if (view != mainView || Locked) return;
             display.Invalidate();
             if (view is ColumnView v) UpdateFooter(v);
         }
@@ -124,9 +126,9 @@ namespace DevExpress.XtraGrid
             footer.Text = string.Join("    ", sums.Select(s => (s.OwnerColumn != null ? s.OwnerColumn.GetCaption() + ": " : "") + s.GetDisplayText(s.SummaryValue, false)));
         }
 
-        internal void OnViewFocusChanged(ColumnView view) { if (view == mainView && initCount == 0) display.SyncCurrentCell(view); }
-        internal void OnViewErrorsChanged(ColumnView view) { if (view == mainView && initCount == 0) display.ShowErrors(view); }
-        internal void OnViewSelectionChanged(ColumnView view) { if (view == mainView && initCount == 0) display.SyncSelection(view); }
+        internal void OnViewFocusChanged(ColumnView view) { if (view == mainView && !Locked) display.SyncCurrentCell(view); }
+        internal void OnViewErrorsChanged(ColumnView view) { if (view == mainView && !Locked) display.ShowErrors(view); }
+        internal void OnViewSelectionChanged(ColumnView view) { if (view == mainView && !Locked) display.SyncSelection(view); }
         internal void SetRowError(ColumnView view, int rowHandle, string text) { if (view == mainView) display.SetRowError(view, rowHandle, text); }
         internal void ScrollTo(ColumnView view, int rowHandle) { if (view == mainView) display.ScrollTo(view, rowHandle); }
         internal void BestFit(ColumnView view, GridColumn column) { if (view == mainView) display.BestFit(view, column); }
