@@ -31,7 +31,7 @@ namespace BelteTix.Import
                 frm.acanForm = this;
                 // Unlike the other packet types, this passes 0 instead of ContractId. HotelId must
                 // have a value here, or .Value throws.
-                frm.Show(islemTipi.Acilis, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
+                frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
             }
 
             if (oPacket.PacketType == 1)//Pasifik Early Booking
@@ -46,7 +46,7 @@ namespace BelteTix.Import
                 frm.PacketBindingStyle = PacketBindingStyle.xCommandPattern;
                 frm.ActivePackets = true;
                 frm.acanForm = this;
-                frm.Show(islemTipi.Acilis, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
+                frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
             }
 
             if (oPacket.PacketType == 2)//Pasifik KickBack
@@ -61,7 +61,7 @@ namespace BelteTix.Import
                 frm.PacketBindingStyle = PacketBindingStyle.xCommandPattern;
                 frm.ActivePackets = true;
                 frm.acanForm = this;
-                frm.Show(islemTipi.Acilis, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
+                frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
             }
             if (oPacket.PacketType == 3)//Pasifik Day Promotion
             {
@@ -75,7 +75,7 @@ namespace BelteTix.Import
                 frm.PacketBindingStyle = PacketBindingStyle.xCommandPattern;
                 frm.ActivePackets = true;
                 frm.acanForm = this;
-                frm.Show(islemTipi.Acilis, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
+                frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
             }
             if (oPacket.PacketType == 4)//Pasifik Other Promotion
             {
@@ -89,7 +89,7 @@ namespace BelteTix.Import
                 frm.PacketBindingStyle = PacketBindingStyle.xCommandPattern;
                 frm.ActivePackets = true;
                 frm.acanForm = this;
-                frm.Show(islemTipi.Acilis, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
+                frm.Show(islemTipi.Duzeltme, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId.GetValueOrDefault());
             }
 
         }

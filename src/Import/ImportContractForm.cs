@@ -267,31 +267,31 @@ namespace BelteTix.Import
             // The binding sources are created inside InitializeComponent, so the shared lookup
             // lists can only be attached after it returns.
             InitializeComponent();
-            bs_Board.DataSource = BelteTixMain.BelteTixMain.BoardList;
-            bs_Currency.DataSource = BelteTixMain.BelteTixMain.currencyList;
-            bs_Hotel.DataSource = BelteTixMain.BelteTixMain.hotelList;
-            bs_Season.DataSource = BelteTixMain.BelteTixMain.SeasonList;
-            SubregionSource.DataSource = BelteTixMain.BelteTixMain.SubregionList;
+            bs_Board.DataSource = BelteTixMain.BoardList;
+            bs_Currency.DataSource = BelteTixMain.currencyList;
+            bs_Hotel.DataSource = BelteTixMain.hotelList;
+            bs_Season.DataSource = BelteTixMain.SeasonList;
+            SubregionSource.DataSource = BelteTixMain.SubregionList;
         }
 
         private void ImportContractForm_Load(object sender, EventArgs e)
         {
             FormExtensions.localize(this, false, Name);
-            BelteTixMain.BelteTixMain.loadGrid(Name, gc_SourceContract);
+            BelteTixMain.loadGrid(Name, gc_SourceContract);
             // Without any user that has a "Renlator" config, login stays disabled and the source id
             // lists are never loaded.
-            if (!BelteTixMain.BelteTixMain.IntegrationUsers.Any(p => p.IntegrationServiceConfigs.Any(x => x.Name == "Renlator")))
+            if (!BelteTixMain.IntegrationUsers.Any(p => p.IntegrationServiceConfigs.Any(x => x.Name == "Renlator")))
             {
-                XtraMessageBox.Show(BelteTixMain.BelteTixMain.kelimeKontrol(Name, "Entegrasyon tanımları eksik", false));
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Entegrasyon tanımları eksik", false));
                 sb_Login.Enabled = false;
             }
             else
             {
                 // Only users with a "Renlator" config are offered. The same filter as the check
                 // above keeps the list and the guard consistent.
-                bs_IntegrationUser.DataSource = BelteTixMain.BelteTixMain.IntegrationUsers.Where(p => p.IntegrationServiceConfigs.Any(x => x.Name == "Renlator")).ToList();
-                sourceIds = BelteTixMain.BelteTixMain.rClient.GetContractSourceIds();
-                packetSourceIds = BelteTixMain.BelteTixMain.rClient.GetPacketSourceIds();
+                bs_IntegrationUser.DataSource = BelteTixMain.IntegrationUsers.Where(p => p.IntegrationServiceConfigs.Any(x => x.Name == "Renlator")).ToList();
+                sourceIds = BelteTixMain.rClient.GetContractSourceIds();
+                packetSourceIds = BelteTixMain.rClient.GetPacketSourceIds();
             }
         }
 
@@ -315,7 +315,7 @@ namespace BelteTix.Import
         {
             // Saves the layout of the same grid that loadGrid restored on load, under the same
             // form name.
-            BelteTixMain.BelteTixMain.saveGrid(Name, gc_SourceContract);
+            BelteTixMain.saveGrid(Name, gc_SourceContract);
         }
 
         private void gcv_HotelMatch_KeyDown(object sender, KeyEventArgs e)

@@ -107,7 +107,7 @@ namespace BelteTix.WebApiClient
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
         /// <summary>The request's contracts whose recorded send state is its IntStatus (none recorded when it is empty).</summary>
         public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r)
-            .Where(c => (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") == (r.IntStatus ?? "")).ToList();
+            .Where(c => (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") == (r.IntStatus == null || r.IntStatus == PacketSendStatus.All ? (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") : r.IntStatus.ToString())).ToList();
         public Packet GetDayDiscount(int recId) => ById<Packet>(recId);
         public List<CodeDefault> GetDefaultAccTypeTemplates(int roomTypeId) => Rows<CodeDefault>(Eq("Kind", "AccType"), Opt("RoomTypeId", roomTypeId));
         public List<DefaultPeriodTemplate> GetDefaultPeriodTemplates(int seasonId, int kind) => Rows<DefaultPeriodTemplate>(Opt("SeasonId", seasonId));

@@ -6,6 +6,6 @@ namespace BelteTix.Data
     {
         public List<int> Contracts { get; set; }
         public int OperatorId { get; set; }
-        public string SendStatus { get; set; }
+        public PacketSendStatus SendStatus { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace BelteTix.Data
         public int BuyContractIdForSaleContract { get; set; }
         public int BuySale { get; set; }
         public int HotelId { get; set; }
-        public string IntStatus { get; set; }
+        public PacketSendStatus? IntStatus { get; set; }
         public bool IsActive { get; set; }
         public bool IsShowOnline { get; set; }
         public List<int> OperatorList { get; set; }

@@ -21,6 +21,38 @@ namespace BelteTix.Data
         public const byte Genel = 1;
     }
 
+    /// <summary>What a definition match (DefinitionMatch.MatchType) maps between two companies' data:
+    /// a hotel, a (hotel) room type, a board, a currency or a season. The contract import names each
+    /// in several ways; every name is one of these five codes.</summary>
+    public static class MatchType
+    {
+        public const int Hotel = 1, Otel = 1, htl = 1, Tesis = 1;
+        public const int Room = 2, RoomType = 2, HotelRoom = 2, HotelRoomType = 2, OdaTipi = 2, Rooms = 2, hrt = 2;
+        public const int Board = 3, Pansiyon = 3, brd = 3;
+        public const int Currency = 4, Doviz = 4, cur = 4;
+        public const int Season = 5, Sezon = 5, Sea = 5, SeasonId = 5;
+    }
+
+    /// <summary>The side of a contract as the contract import names it.</summary>
+    public enum Buysale
+    {
+        Alis = 0,
+        Satis = 1,
+    }
+
+    /// <summary>The side of a contract as the contract import's request names it.</summary>
+    public enum ContractProperty
+    {
+        Buy = 0,
+        Sale = 1,
+    }
+
+    /// <summary>How a promotion screen binds its packet, as the contract import opens them.</summary>
+    public static class PacketBindingStyle
+    {
+        public const byte xCommandPattern = 3;
+    }
+
     /// <summary>Whether a region is an airport (Region.AirPort).</summary>
     public enum AirPortType
     {

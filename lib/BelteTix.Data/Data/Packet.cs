@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public int? BoardId { get => boardId_; set => Set(ref boardId_, value); }
         public int BoardSelect { get => boardSelect_; set => Set(ref boardSelect_, value); }
         public int? BuyPacktetId { get => buyPacktetId_; set => Set(ref buyPacktetId_, value); }
-        public int? BuySale { get => buySale_; set => Set(ref buySale_, value); }
+        public short? BuySale { get => buySale_; set => Set(ref buySale_, value); }
         public int CalcStyle { get => calcStyle_; set => Set(ref calcStyle_, value); }
         public int? CalcType { get => calcType_; set => Set(ref calcType_, value); }
         public DateTime? CheckinDateBegin { get => checkinDateBegin_; set => Set(ref checkinDateBegin_, value); }
@@ -141,7 +141,7 @@ namespace BelteTix.Data
         private int? boardId_;
         private int boardSelect_;
         private int? buyPacktetId_;
-        private int? buySale_;
+        private short? buySale_;
         private int calcStyle_;
         private int? calcType_;
         private DateTime? checkinDateBegin_;

@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public int ContractId { get; set; }
         public int CurrencyId { get; set; }
         public int HotelId { get; set; }
-        public string IntStatus { get; set; }
+        public PacketSendStatus? IntStatus { get; set; }
         public bool IsActive { get; set; }
         public List<int> Operators { get; set; }
         public int SeasonId { get; set; }

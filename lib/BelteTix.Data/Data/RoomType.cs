@@ -15,5 +15,6 @@ namespace BelteTix.Data
         public int Id { get; set; }
         public int Name { get; set; }
         public int Authority { get; set; }
+        public bool Passive { get; set; }
     }
 }

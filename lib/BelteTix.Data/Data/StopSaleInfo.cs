@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public int? Authority { get; set; }
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }
-        public int GroupRemark { get; set; }
+        public string GroupRemark { get; set; }
         public int? HotelId { get; set; }
         public int IntegrationStatus { get; set; }
         public int IsFreeSale { get; set; }
