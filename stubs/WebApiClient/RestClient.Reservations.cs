@@ -112,7 +112,7 @@ namespace BelteTix.WebApiClient
         public List<ReservationDetailCustomer> GetReservationDetailCustomers(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId));
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
-        public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
+        public Reservation GetReservationService1(int recId) => WithInvoiceLines(ById<Reservation>(recId));
         public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(RoomOrderLine).ToList();
         /// <summary>A stay as a room order line: its id, hotel (and fax), and its reservation's voucher and operator.</summary>
         RoomOrderReport RoomOrderLine(ReservationDetail d)

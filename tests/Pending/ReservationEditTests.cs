@@ -1,6 +1,6 @@
-// Waits for the reservation screens to enter the build (they use FlightEdit, OnlyTransferEdit and
-// Reports/_018_ProformaFilter, still left out): then this file moves to tests/BelteTix.Tests/. It passed in a
-// scratch build that had placeholder versions of those three screens.
+// Waits for the reservation screens to enter the build: the reservation list opens OnlyTransferEdit, which
+// names OnlyTransfersList, whose code names MainForm and CrossDefination (both still left out); then this file
+// moves to tests/BelteTix.Tests/. It passes in a scratch build that has placeholder MainForm and CrossDefination.
 using System;
 using System.Collections.Generic;
 using System.Linq;

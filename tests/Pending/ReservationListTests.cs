@@ -1,6 +1,6 @@
-// Waits for the reservation screens to enter the build (they use FlightEdit, OnlyTransferEdit and
-// Reports/_018_ProformaFilter, still left out): then this file moves to tests/BelteTix.Tests/. It passed in a
-// scratch build that had placeholder versions of those three screens.
+// Waits for the reservation screens to enter the build: the reservation list opens OnlyTransferEdit, which
+// names OnlyTransfersList, whose code names MainForm and CrossDefination (both still left out); then this file
+// moves to tests/BelteTix.Tests/. It passes in a scratch build that has placeholder MainForm and CrossDefination.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,6 +94,44 @@ namespace BelteTix.Tests
                 .Where(f => f.Name.Length == 19 && f.LastWriteTime >= started).OrderByDescending(f => f.LastWriteTime).First();
             using (var book = new ClosedXML.Excel.XLWorkbook(written.FullName))
                 Assert.Contains("V1", book.Worksheets.First().CellsUsed().Select(c => c.GetString()));
+        }
+
+        [Fact]
+        public void A_reservation_opened_from_the_list_is_held_for_its_user_until_its_card_closes()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var line = Reserve(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7);
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            string Holder() => BelteTixMain.rClient.GetReservationService1(reservation.RecId).LockUser ?? "";
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                Field<GridView>(list, "gridView2").FocusedRowHandle = 0;
+
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<ReservationEdit>().Single();
+                Assert.Equal("V1", card.VoucherNo);
+                Assert.Equal(TestSession.AdminCode, Holder());
+
+                // another user is told who works on it, and no second card opens
+                var admin = BelteTixMain.bizimUser;
+                BelteTixMain.bizimUser = new User { RecId = admin.RecId + 1, UserCode = "ayse", UserRights = admin.UserRights, UserGroup1 = admin.UserGroup1 };
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem3").PerformClick());
+                BelteTixMain.bizimUser = admin;
+                Assert.Equal(new[] { TestSession.AdminCode + " kullanıcısı bu rezervasyonda çalışıyor!" }, shown);
+                Assert.Single(Application.OpenForms.OfType<ReservationEdit>());
+
+                // closing the card releases it
+                card.Close();
+                Assert.Equal("", Holder());
+            }
         }
 
         [Fact]
