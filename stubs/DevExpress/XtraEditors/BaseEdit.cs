@@ -62,12 +62,17 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>An empty edit value is written to a nullable or reference-typed property as null
-        /// (Mono's binding would try DBNull, which such a property does not take).</summary>
+        /// (Mono's binding would try DBNull, which such a property does not take), and a number to a
+        /// nullable number property of another type as that type (Mono's binding can't convert to a
+        /// nullable type: a spin editor's decimal to an int? property).</summary>
         static void ParseEmptyForNullable(object sender, ConvertEventArgs e)
         {
             var t = e.DesiredType;
             if (e.Value is DBNull && t != null && t != typeof(object) && !t.IsAssignableFrom(typeof(DBNull))
                 && (!t.IsValueType || Nullable.GetUnderlyingType(t) != null)) e.Value = null;
+            var u = t == null ? null : Nullable.GetUnderlyingType(t);
+            if (u != null && (u.IsPrimitive || u == typeof(decimal)) && e.Value is IConvertible && !(e.Value is string) && !u.IsInstanceOfType(e.Value))
+                e.Value = Convert.ChangeType(e.Value, u, CultureInfo.CurrentCulture);
         }
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
