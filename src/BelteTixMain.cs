@@ -113,7 +113,7 @@ namespace BelteTix
         public static List<ServiceType> ServiceType { get; set; } = new List<ServiceType>();
         public static List<Shop> ShopList { get; set; } = new List<Shop>();
         public static List<Shop> ShopListAll { get; set; } = new List<Shop>();
-        public static List<ShopCommissionParameter> ShopCommissionParameterList { get; set; } = new List<ShopCommissionParameter>();
+        public static List<ShopCom> ShopCommissionParameterList { get; set; } = new List<ShopCom>();
         public static List<Bank> BankList { get; set; } = new List<Bank>();
         public static List<Product> ProductList { get; set; } = new List<Product>();
         public static List<Commission> commissionList { get; set; } = new List<Commission>();
@@ -218,11 +218,12 @@ namespace BelteTix
             return bizimUser.UserRights.Where(cl => cl.Authority1 != null && cl.Authority1.FormName == formName && cl.ActionId == 0).Select(cl => cl.Authority1).ToList();
         }
 
-        /// <summary>Whether the user holds the right for this action on records of that authority.</summary>
+        /// <summary>Whether the user holds the right for this action on records of that authority; -1 (no record
+        /// yet, as a screen's New asks) on records of any authority of the form.</summary>
         public static bool YetkiKontrol(string formName, int? authority, islemTipi islem)
         {
             if (bizimUser == null) return false;
-            return bizimUser.UserRights.Any(r => r.AuthorityId == authority && r.ActionId == (int)islem && r.Authorized == 1
+            return bizimUser.UserRights.Any(r => (authority == -1 || r.AuthorityId == authority) && r.ActionId == (int)islem && r.Authorized == 1
                 && (r.Authority1 == null || string.IsNullOrEmpty(formName) || r.Authority1.FormName == formName));
         }
 

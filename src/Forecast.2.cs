@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using Region = BelteTix.Data.Region;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -114,7 +115,7 @@ namespace BelteTix
                 // hotelList, and its region, subregion and main region in their lists, or a
                 // NullReferenceException follows.
                 Hotel htl = BelteTixMain.hotelList.FirstOrDefault(cl => cl.RecId == simdikiHotelId);
-                Region rgn = BelteTixMain.regionList.FirstOrDefault(r => r.RecId == htl.Region);
+                BelteTix.Data.Region rgn = BelteTixMain.regionList.FirstOrDefault(r => r.RecId == htl.Region);
                 SubRegion sbrgn = BelteTixMain.SubregionList.FirstOrDefault(r => r.RecId == rgn.SubRegionId);
                 MainRegion mainRgn = BelteTixMain.MainregionList.FirstOrDefault(r => r.RecId == rgn.MainRegionId);
                 // A change of hotel or contract closes the previous group. The htl, rgn, sbrgn and

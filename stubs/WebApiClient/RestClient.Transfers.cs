@@ -36,12 +36,17 @@ namespace BelteTix.WebApiClient
         /// <summary>"block" when another vehicle job carries the group code on that date.</summary>
         public returnMessage CheckVehicleGroupCode(GroupCodeControlFilter control)
             => Any<TourVehicle>(Not(IdIs((long)N(control, "RecId"))), Eq("GroupCode", S(control, "GroupCode")), VehicleOn(0, 0, D(control, "TourDate"), D(control, "TourDate"))) ? Msg(0, "block") : Ok();
-        public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<VehicleDeposit>(IdIn(intList));
+        /// <summary>Removes the fuel invoices (invoice matches of type 5) of the vehicle jobs.</summary>
+        public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<InvoiceMatch>(In("TourVehicleId", intList), Eq("Type", FuelInvoiceType));
         public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
-        /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate.</summary>
-        public double GetExtraCostLocal(OperationControl row) => (double)Rows<TourVehicleCost>(Eq("TourVehicleId", N(row, "RecId"))).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), D(row, "TourDate") ?? DateTime.Today));
+        /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
+        public double GetExtraCostLocal(OperationControl row)
+        {
+            var day = ById<TourDate>(ById<TourVehicle>(row.RecId)?.TourDateId ?? 0)?.TourDate1 ?? DateTime.Today;
+            return (double)Rows<TourVehicleCost>(Eq("TourVehicleId", row.RecId)).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), day));
+        }
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
         public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
@@ -55,7 +60,6 @@ namespace BelteTix.WebApiClient
         public string GetLastColor() => All<TourVehicle>().Where(v => S(v, "Color").Length > 0).OrderBy(IdOf).Select(v => S(v, "Color")).LastOrDefault() ?? "";
         public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c => Copy<CustomerInfo>(c)).ToList();
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
-        public List<OnlyTransferChangeCustomer> GetOnlyTransferChangeList(OnlyTransferChangeRequest r) => Rows<OnlyTransferCustomer>(Opt("OnlyTransferId", N(r, "OnlyTransferId"))).Select(c => Copy<OnlyTransferChangeCustomer>(c)).ToList();
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer's guests; kType 1 only those who owe.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int onlyTransferId, int kType) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Where(c => kType == 0 || N(c, "Debt") > 0).Select(c => Copy<OTCustomer>(c)).ToList();
@@ -81,7 +85,8 @@ namespace BelteTix.WebApiClient
         public OnlyTransfer GetOperatorOnlyTransferByVoucher(string voucher, int operatorId) => Row<OnlyTransfer>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         /// <summary>The cost definitions of the vehicle type and tour valid on the date.</summary>
         public List<TourVehicleCostDef> GetTourVehiclCostDefAuto(TourVehicleAutoCostDefRequest r) => Rows<TourVehicleCostDef>(Opt("TourId", N(r, "TourId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TourDate"), D(r, "TourDate")));
-        public TourVehicle GetTourVehicle(int recId) => ById<TourVehicle>(recId);
+        /// <summary>The vehicle job with its tour date (as the vehicle management card reads it).</summary>
+        public TourVehicle GetTourVehicle(int recId) { var v = ById<TourVehicle>(recId); if (v != null && v.TourDate == null) v.TourDate = Joined(ById<TourDate>(v.TourDateId ?? 0)); return v; }
         public List<TourVehicleCostDef> GetTourVehicleCostDeflist() => All<TourVehicleCostDef>();
         public List<TourVehicleCost> GetTourVehicleExtraCost(int tourVehicleId) => Rows<TourVehicleCost>(Eq("TourVehicleId", tourVehicleId));
         /// <summary>Stores a tour vehicle's extra costs: rows marked deleted are removed, the others are
@@ -110,7 +115,20 @@ namespace BelteTix.WebApiClient
         /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
         public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
-        public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r) => Copy<TransferPriceInfo>(Row<TransferPrice>(Opt("FromRegionId", N(r, "FromRegionId")), Opt("ToRegionId", N(r, "ToRegionId")), Opt("VehicleTypeId", N(r, "VehicleTypeId")), Period("BeginDate", "EndDate", D(r, "TransferDate"), D(r, "TransferDate"))) ?? new TransferPrice());
+        /// <summary>The transfer of the request's route (Departure: from, to, day) for its operator and guests: the buy price
+        /// (Amount) and sale price (Price) of the pax range of the guests, and the sale price (else the buy one) as the
+        /// line's contract; null when neither side has a price.</summary>
+        public TransferPriceInfo GetTransferPriceForWeb(TransferPriceRequest r)
+        {
+            var route = r.Departure ?? new TransferItem();
+            int pax = r.Customers?.Count ?? 0;
+            (TransferPrice price, double amount) Side(byte buySale) => TransferPrices(buySale, route.TransferDate, r.OperatorId, pax).FirstOrDefault(x => x.price.FromId == route.FromId && x.price.ToId == route.ToId);
+            var buy = Side(0);
+            var sale = Side(1);
+            if (buy.price == null && sale.price == null)
+                return null;
+            return new TransferPriceInfo { Amount = buy.amount, Price = sale.amount, DepartureContractId = (sale.price ?? buy.price).RecId };
+        }
         /// <summary>The transfer rows of the voucher, each as a message carrying its id.</summary>
         public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferInfo>(Where<TransferInfo>(t => Same(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher, voucher))).Select(t => Ok(IdOf(t), voucher)).ToList();
         /// <summary>The transfer day's tour date row (a transfer tour date is one per day); stored on first use.</summary>
@@ -143,19 +161,21 @@ namespace BelteTix.WebApiClient
         public returnMessage RemoveHandingFeeForTransfer(int recId) => SetWhere<OnlyTransfer>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
         public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
-        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row.</summary>
+        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row (without a vehicle, on the flight given).</summary>
         public returnMessage SeperateLines(int transferId, List<int> customerIds, bool departure, int flightId)
         {
             var t = ById<TransferInfo>(transferId);
             if (t == null)
                 return Fail("Transfer bulunamadı");
+            var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.CustomerId ?? 0)).ToList();
+            t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
+            Save(t);
             Entity.SetId(t, 0);
-            Set(t, "TourVehicleId", null);
+            t.TourVehicleId = null;
             if (flightId > 0)
-                Set(t, "FlightId", flightId);
-            var copy = Save(t);
-            Edit<TransferCustomers>(In("CustomerId", customerIds), c => Set(c, "TransferOperationId", IdOf(copy)));
-            return Ok(IdOf(copy));
+                t.FlightId = flightId;
+            t.CustomerDetail = moved;
+            return Ok(IdOf(Save(t)));
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
@@ -173,7 +193,24 @@ namespace BelteTix.WebApiClient
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
         public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
-        public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r) => PutAll((V(r, "Customers") as IEnumerable<OnlyTransferCustomer>) ?? new List<OnlyTransferCustomer>());
+        /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
+        /// gives (set, above 0) replaces the guest's; the others stay. The transfer is locked when the request asks.</summary>
+        public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r)
+        {
+            int? Pick(int asked, int? kept) => asked > 0 ? asked : kept;
+            DateTime? When(DateTime asked, DateTime? kept) => asked.Year > 1900 ? asked : kept;
+            var changed = Edit<OnlyTransferCustomer>(IdIs(r.RecId), Where<OnlyTransferCustomer>(x => x.OnlyTransferId == r.OnlyTransferId), c =>
+            {
+                c.ArrTransferDate = When(r.ArrDate, c.ArrTransferDate); c.DepTransferDate = When(r.DepDate, c.DepTransferDate);
+                c.ArrFromFlightId = Pick(r.ArrFromFlightId, c.ArrFromFlightId); c.ArrFromHotelId = Pick(r.ArrFromHotelId, c.ArrFromHotelId); c.ArrFromRegionId = Pick(r.ArrFromRegionId, c.ArrFromRegionId);
+                c.ArrToFlightId = Pick(r.ArrToFlightId, c.ArrToFlightId); c.ArrToHotelId = Pick(r.ArrToHotelId, c.ArrToHotelId); c.ArrToRegionId = Pick(r.ArrToRegionId, c.ArrToRegionId);
+                c.DepFromFlightId = Pick(r.DepFromFlightId, c.DepFromFlightId); c.DepFromHotelId = Pick(r.DepFromHotelId, c.DepFromHotelId); c.DepFromRegionId = Pick(r.DepFromRegionId, c.DepFromRegionId);
+                c.DepToFlightId = Pick(r.DepToFlightId, c.DepToFlightId); c.DepToHotelId = Pick(r.DepToHotelId, c.DepToHotelId); c.DepToRegionId = Pick(r.DepToRegionId, c.DepToRegionId);
+                c.ArrTransferType = Pick(r.ArrTrType, c.ArrTransferType); c.DepTransferType = Pick(r.DepTrType, c.DepTransferType);
+            });
+            if (changed.Count > 0 && r.Lock) SetWhere<OnlyTransfer>(IdIs(r.OnlyTransferId), ("Lock", true));
+            return changed.Count == 0 ? Fail("Transfer müşterisi bulunamadı", 1) : Ok(r.RecId);
+        }
         public returnMessage UpdateOperationVehicle(TourVehicle tv) => Put(tv);
         /// <summary>Stores the text flight times and moves each onto the transfer rows of its guest (DetailCustomerId) and flight date.</summary>
         public void UpdateTextFlightTimes(List<TextFlightTime> times)
@@ -196,19 +233,20 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransferInfo(TransferInfo t) => Put(t);
         public returnMessage UpdateTransferInfoFlightDate(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("FlightDate", t.FlightDate), ("FlightId", t.FlightId));
         public returnMessage UpdateTransferInfoMeetingTime(TransferInfo t) => SetWhere<TransferInfo>(IdIs(IdOf(t)), ("MeetingTime", t.MeetingTime));
-        /// <summary>Sets the meeting time ("HH:mm") of the vehicle job's transfers (changeType 0), or moves it forward (1) or back (2) by the time; answers the new time.</summary>
+        /// <summary>Sets the vehicle job's meeting time to the time ("HH:mm", changeType 0), or moves it forward (1) or back (2)
+        /// by that time; its transfers take the new time; answers the new time ("HH:mm") as the message.</summary>
         public returnMessage UpdateTransferMeetingTime(int tourVehicleId, string time, int changeType)
         {
+            var vehicle = ById<TourVehicle>(tourVehicleId);
             DateTime at;
-            if (DateTime.TryParse(time, out at)) Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = at.ToString("HH:mm"));
-            return Ok(tourVehicleId);
-            string last = time;
-                Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t =>
-                {
-                    DateTime old;
-                    var now = changeType == 0 || !DateTime.TryParse(t.MeetingTime, out old) ? at.TimeOfDay : changeType == 2 ? old.TimeOfDay - at.TimeOfDay : old.TimeOfDay + at.TimeOfDay;
-                    t.MeetingTime = last = DateTime.Today.Add(now).ToString("HH:mm");
-                });
+            if (vehicle == null) return Fail("Araç kaydı bulunamadı", 1);
+            if (!DateTime.TryParse(time, out at)) return Fail("Saat geçersiz: " + time);
+            if (changeType != 0 && vehicle.MeetingTime == null) return Fail("Aracın buluşma saati yok");
+            var now = changeType == 0 ? (vehicle.MeetingTime ?? vehicle.OperationDate ?? vehicle.BeginDate ?? DateTime.Today).Date + at.TimeOfDay
+                : changeType == 2 ? vehicle.MeetingTime.Value - at.TimeOfDay : vehicle.MeetingTime.Value + at.TimeOfDay;
+            SetWhere<TourVehicle>(IdIs(tourVehicleId), ("MeetingTime", (DateTime?)now));
+            Edit<TransferInfo>(Eq("TourVehicleId", tourVehicleId), t => t.MeetingTime = now.ToString("HH:mm"));
+            return Ok(tourVehicleId, now.ToString("HH:mm"));
         }
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
         public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferInfo>(IdIn(recIds), t => t.TransferRemark = remark); return Ok(); }
@@ -218,10 +256,17 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);
         public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")));
-        public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows) { foreach (var r in rows ?? new List<VehicleKilometer>()) Set(r, "VehicleId", vehicleId); PutAll(rows ?? new List<VehicleKilometer>()); }
+        /// <summary>Replaces the vehicle's kilometer periods with the rows sent (those marked deleted left out).</summary>
+        public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows)
+        {
+            Remove<VehicleKilometer>(r => r.VehicleId == vehicleId);
+            var kept = (rows ?? new List<VehicleKilometer>()).Where(r => r.State != State.Deleted).ToList();
+            kept.ForEach(r => r.VehicleId = vehicleId);
+            SaveAll(kept);
+        }
         public returnMessage UpdateVehicleManagement(TourVehicle v) => Put(v);
-        /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when another user holds it.</summary>
-        public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", V(v, "Lock")), ("LockUser", UserName));
+        /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
+        public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
         /// <summary>Stores the vehicle job and puts the transfer rows on it.</summary>
         public returnMessage UptateTransferVehicle(TourVehicle vehicle, List<TransferInfo> list)
         {
@@ -238,7 +283,7 @@ namespace BelteTix.WebApiClient
             return "errno=0&message_id=" + IdOf(Save(new SmsMessage { Phone = phone.Trim(), Text = text, Account = user.Trim(), SentDate = DateTime.Now }));
         }
         public List<OperationControl> GetOperationControl(DateTime begin, DateTime end, int vehicleId, byte serviceType, int supplierId, string code, byte locked, byte invoiced, int guideId, int recId, int workplaceId, int regionId, int trRegionId, List<int> selectedServices)
-            => Rows<TourVehicle>(VehicleOn(0, 0, begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(v => Copy<OperationControl>(v)).ToList();
+            => Rows<TourVehicle>(VehicleOn(0, 0, begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(OperationRow).ToList();
         public List<TransferInfo> GetTransferBook(DateTime date, DateTime beginTime, DateTime endTime, string subRegionIdsAdd, string subRegionIds, string airport, byte type)
             => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds)));
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
