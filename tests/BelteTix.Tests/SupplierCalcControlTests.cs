@@ -50,13 +50,21 @@ namespace BelteTix.Tests
 
         static BandedGridView View(Form f) => (BandedGridView)TestSession.Find<GridControl>(f, "gridControl99299").MainView;
 
-        /// <summary>Clicks Listele and waits for the service's answer.</summary>
+        /// <summary>Clicks Listele and waits for the service's answer, which comes back on the window's message loop
+        /// (the program's click runs under the loop's synchronization context).</summary>
         static void List(Form f, Supplier supplier)
         {
-            TestSession.Find<SearchLookUpEdit>(f, "esnafLookUpEdit").EditValue = supplier?.RecId;
-            TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
-            var grid = TestSession.Find<GridControl>(f, "gridControl99299");
-            Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return grid.DataSource is List<ChargeInvoice>; }, 10000));
+            var testContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                var grid = TestSession.Find<GridControl>(f, "gridControl99299");
+                var before = grid.DataSource;
+                TestSession.Find<SearchLookUpEdit>(f, "esnafLookUpEdit").EditValue = supplier?.RecId;
+                TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+                Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return grid.DataSource is List<ChargeInvoice> && grid.DataSource != before; }, 10000));
+            }
+            finally { SynchronizationContext.SetSynchronizationContext(testContext); }
         }
 
         static void Run(Form f, string handler, object e) => typeof(SupplierCalcControl).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new[] { f, e });
