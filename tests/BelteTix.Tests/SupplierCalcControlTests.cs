@@ -32,6 +32,19 @@ namespace BelteTix.Tests
             return c;
         }
 
+        /// <summary>A charge of the supplier carrying one supplier invoice for its whole amount.</summary>
+        static TicketCharge Invoiced(Ticket ticket, Supplier supplier, decimal amount, string invoiceNo, int locked = 0)
+        {
+            var c = Charge(ticket, supplier, amount);
+            c.SupplierInvoices = new List<SupplierInvoice> { new SupplierInvoice { InvoiceNo = invoiceNo, InvoiceDate = DateTime.Today, Amount = amount, LocalAmount = amount, CurrencyId = 1, State = State.Added } };
+            c.InvoiceAmount = amount;
+            c.LocalInvoiceAmount = amount;
+            c.Lock = locked;
+            c.State = State.Modified;
+            BelteTixMain.rClient.UpdateTicketCharge(c, "test");
+            return c;
+        }
+
         /// <summary>The code captions MainForm_Load makes for the supplier account control (Code1 to Code6).</summary>
         static void Captions()
         {
@@ -178,6 +191,64 @@ namespace BelteTix.Tests
                 Assert.Empty(BelteTixMain.rClient.GetChargeInvoice(open.RecId));
                 Assert.Equal(1, view.RowCount);
             }
+        }
+
+        [Fact]
+        public void The_invoices_of_chosen_charges_get_a_new_number_and_date_but_a_locked_charges_does_not()
+        {
+            TestSession.Start();
+            var balloon = Supplier("BAL");
+            var a = Invoiced(Ticket(2), balloon, 100, "A-1");
+            var b = Invoiced(Ticket(3), balloon, 60, "A-2");
+            var locked = Invoiced(Ticket(1), balloon, 40, "A-3", locked: 1);
+
+            using (var f = Open())
+            {
+                List(f, balloon);
+                var view = View(f);
+                view.SelectAll();
+                Run(f, "bandedGridView1_SelectionChanged", null);
+                Run(f, "barButtonItem20_ItemClick", null);
+                using (var change = OpenDialog<SupplierInvoiceChange>("SupplierInvoiceChange"))
+                {
+                    change.invoiceNoTextEdit.EditValue = "B-9";
+                    change.invoiceDateEdit.EditValue = DateTime.Today.AddDays(-3);
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => change.saveButton.PerformClick()));
+                }
+                var shown = Enumerable.Range(0, view.RowCount).Select(h => (ChargeInvoice)view.GetRow(h)).ToDictionary(r => r.TicketCharge.RecId, r => r.SupplierInvoice.InvoiceNo);
+                Assert.Equal("B-9", shown[a.RecId]);
+                Assert.Equal("A-3", shown[locked.RecId]);
+            }
+            var stored = BelteTixMain.rClient.GetChargeInvoice(b.RecId).Single().SupplierInvoice;
+            Assert.Equal("B-9", stored.InvoiceNo);
+            Assert.Equal(DateTime.Today.AddDays(-3), stored.InvoiceDate);
+            Assert.Equal("A-3", BelteTixMain.rClient.GetChargeInvoice(locked.RecId).Single().SupplierInvoice.InvoiceNo);
+        }
+
+        [Fact]
+        public void A_cancelled_invoice_leaves_its_charge_open_again()
+        {
+            TestSession.Start();
+            var balloon = Supplier("BAL");
+            var a = Invoiced(Ticket(2), balloon, 100, "A-1");
+            var b = Invoiced(Ticket(3), balloon, 60, "A-2");
+
+            using (var f = Open())
+            {
+                List(f, balloon);
+                var view = View(f);
+                view.ClearSelection();
+                view.SelectRow(Enumerable.Range(0, view.RowCount).First(h => ((ChargeInvoice)view.GetRow(h)).TicketCharge.RecId == a.RecId));
+                Run(f, "bandedGridView1_SelectionChanged", null);
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Run(f, "barButtonItem12_ItemClick", null));
+                Assert.Equal(new[] { "Fatura İptalini Onaylıyor Musunuz?" }, shown);
+                var row = Enumerable.Range(0, view.RowCount).Select(h => (ChargeInvoice)view.GetRow(h)).Single(r => r.TicketCharge.RecId == a.RecId);
+                Assert.Null(row.SupplierInvoice);
+            }
+            var open = BelteTixMain.rClient.GetChargeInvoice(a.RecId).Single();
+            Assert.Null(open.SupplierInvoice);
+            Assert.Equal(0m, open.TicketCharge.InvoiceAmount);
+            Assert.Equal("A-2", BelteTixMain.rClient.GetChargeInvoice(b.RecId).Single().SupplierInvoice.InvoiceNo);
         }
     }
 }
