@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.Office.Interop.Excel;
 using System.Linq;
-using BelteTix.Data.Contract;
 using BelteTix.Framework;
 using BelteTix.Data;
 using System.Xml;

@@ -6,6 +6,8 @@ namespace BelteTix.Data
     public class Operator : NotifyingRecord, StateObject
     {
         public bool? SendStopSaleMail { get; set; }
+        public bool? SendSpoMail { get; set; }
+        public string SpoTrackingNumber { get; set; }
         public string Address1 { get => address1_; set => Set(ref address1_, value); }
         public string Address2 { get => address2_; set => Set(ref address2_, value); }
         public int? ArrivalFlight { get => arrivalFlight_; set => Set(ref arrivalFlight_, value); }
