@@ -91,7 +91,7 @@ namespace BelteTix
         }
 
          private void SetColums(string Value2,Excel.Range rg,bool Merge,int FontSize,bool Bold,System.Drawing.Color Interior,
-                                string LocasyonH,string LocasyonV,Color FontColor,int ColumnWidth)
+                                string LocasyonH,string LocasyonV,Color FontColor,float ColumnWidth)
         {
             // A date range with a placeholder start or end, or a zero range, is written as an
             // empty cell instead of the raw text.

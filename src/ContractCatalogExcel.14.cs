@@ -80,6 +80,7 @@ namespace BelteTix
         {
             public string BoardName { get; set; }
             public string OtelName { get; set; }
+            public string HotelName { get; set; }
         }
         private class Periods
         {

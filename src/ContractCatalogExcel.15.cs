@@ -12,6 +12,8 @@ namespace BelteTix
 {    
     public partial class ContractCatalogExcel: DevExpress.XtraEditors.XtraForm
     {
+        private List<ContractExcelRep> dtContractExcelRep = new List<ContractExcelRep>();
+
         /// <summary>
         /// Rewrites AcType codes in dtContractExcelRep in place into the labels written to the
         /// spreadsheet. The order of the steps matters: prefix rewrites run first, then exact

@@ -6,6 +6,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using Microsoft.Office;
 using System.Runtime.InteropServices;
+using static BelteTix.ContractEdit;
 
 namespace BelteTix
 {

@@ -208,7 +208,7 @@ namespace BelteTix
                     HotelId = otel.RecId;
                     var HotelCategory = BelteTixMain.HotelCategoryList.Where(p => p.RecId == otel.HotelCategoryId).FirstOrDefault();
                     var bolge = BelteTixMain.regionList.Where(p => p.RecId == otel.Region).FirstOrDefault();
-                    var bolge2 = BelteTixMain.SubregionList.Where(p => p.RecId == otel.Subregion).FirstOrDefault();
+                    var bolge2 = BelteTixMain.SubregionList.Where(p => p.RecId == otel.SubRegionId).FirstOrDefault();
                     string mark = first.MarketRemark == null ? "" : first.MarketRemark;
                     string rem = first.Remark == null ? "" : first.Remark;
                     string web = otel.WebAddr == null ? "" : otel.WebAddr;

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using Region = BelteTix.Data.Region;
 
 namespace BelteTix
 {
@@ -233,7 +234,7 @@ namespace BelteTix
                     if (varmi != null)
                     {
                         if (varmi.CurrencyId.HasValue)
-                            currencyCode = BelteTixMain.currencyList.FirstOrDefault(p => p.RecId == varmi.CurrencyId.ToString()).CurencyCode;
+                            currencyCode = BelteTixMain.currencyList.FirstOrDefault(p => p.RecId == varmi.CurrencyId).CurencyCode;
                         range = Wsheet.get_Range("C2", "C2");
                         SetColums(currencyCode, range, false, 10, true, Color.White, "L", "C", Color.Black, 10);
                     }

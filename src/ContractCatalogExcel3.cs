@@ -589,11 +589,11 @@ namespace BelteTix
                         sheet.Delete();
                 }
 
-                // swa is started outside this method. Here it is stopped and reset, and the
+                // ov is started when the export begins. Here it is stopped and reset, and the
                 // elapsed time is shown.
-                swa.Stop();
-                label1.Text = swa.Elapsed.ToString();
-                swa.Reset();
+                ov.Stop();
+                label1.Text = ov.Elapsed.ToString();
+                ov.Reset();
 
             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "İşlem Tamamlandı Excel Açılacak", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Information);
 

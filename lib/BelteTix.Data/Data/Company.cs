@@ -4,6 +4,7 @@ namespace BelteTix.Data
     public class Company
     {
         public string Title2 { get; set; }
+        public string CompanyTitle { get; set; }
         public string CompanyCode { get; set; }
         public string Name { get; set; }
         public int RecId { get; set; }

@@ -24,7 +24,7 @@ namespace BelteTix.Data
         public string HCategory { get; set; }
         public string HotelName { get; set; }
         public string Konsept { get; set; }
-        public int KonTip { get; set; }
+        public string KonTip { get; set; }
         public int? MinStayDay { get; set; }
         public string ParaBirimi { get; set; }
         public string Period { get; set; }
@@ -35,9 +35,9 @@ namespace BelteTix.Data
         public string Release { get; set; }
         public DateTime ReleaseDate { get; set; }
         public string Remark { get; set; }
-        public int RoomTypeId { get; set; }
+        public int? RoomTypeId { get; set; }
         public int StayType { get; set; }
-        public string StdFam { get; set; }
+        public int? StdFam { get; set; }
         public string UpCode { get; set; }
         public string UpCodpnew { get; set; }
         public int Sira { get; set; }

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class ContractRepCatalog
     {
-        public int ActionType { get; set; }
+        public string ActionType { get; set; }
         public decimal Amount { get; set; }
         public DateTime BeginDate { get; set; }
         public double CPercent { get; set; }

@@ -24,7 +24,7 @@ namespace BelteTix.Data
         public int Quota { get; set; }
         public int RecId { get; set; }
         public DateTime RecordDate { get; set; }
-        public string Release { get; set; }
+        public int? Release { get; set; }
         public string Remark { get; set; }
         public double? RoomPriceRP { get; set; }
         public string RoomType { get; set; }
