@@ -308,6 +308,8 @@ namespace BelteTix
             this.barButtonItem4.Caption = "barButtonItem4";
             this.barButtonItem4.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4 });
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Satış") });
+            this.radioGroup1.SelectedIndex = 0;
             this.radioGroup1.Location = new System.Drawing.Point(8, 40);
             this.radioGroup1.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.radioGroup1);
@@ -371,6 +373,7 @@ namespace BelteTix
             this.labelControl2.Location = new System.Drawing.Point(8, 152);
             this.labelControl2.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.labelControl2);
+            this.comboBoxEdit1.Properties.Items.AddRange(new object[] { "Katalog 1", "Katalog 2", "Katalog 3", "Katalog 4", "Katalog 5", "Samo", "Rus", "Format 7", "Format 8", "Format 9" });
             this.comboBoxEdit1.Location = new System.Drawing.Point(176, 152);
             this.comboBoxEdit1.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.comboBoxEdit1);
@@ -386,6 +389,7 @@ namespace BelteTix
             this.HotellookUpEdit1.Location = new System.Drawing.Point(8, 180);
             this.HotellookUpEdit1.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.HotellookUpEdit1);
+            this.checkedComboBoxEdit1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] { new DevExpress.XtraEditors.Controls.CheckedListBoxItem(0, "Fiyat"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(1, "Seçenek 1"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(2, "Açıklama"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(3, "Kod1"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(4, "Kod2"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(5, "Kod3") });
             this.checkedComboBoxEdit1.Location = new System.Drawing.Point(176, 180);
             this.checkedComboBoxEdit1.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.checkedComboBoxEdit1);

@@ -385,9 +385,6 @@ namespace BelteTix.WebApiClient
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
         public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
             => Rows<Contract>(In("HotelId", hotel), Opt("SeasonId", season), Opt("CurrencyId", currency_id), Eq("BuySale", buysale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", begRecord, finRecord)).Select(c => Copy<SpoExcelObject>(c)).ToList();
-        public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)
-            => Rows<Packet>(Eq("HotelId", hotelId), Opt("SeasonId", seasonId), Eq("BuySale", buySale), Period("SalesDateBegin", "SalesDateEnd", date, date)).Select(p => Copy<ContractRepAction>(p)).ToList();
-        public List<ContractExcelRep> GetContractExcelRep(int hotelId, List<int> operatorIds, int buySale) => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Select(c => Copy<ContractExcelRep>(c)).ToList();
         /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId)).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
@@ -399,9 +396,6 @@ namespace BelteTix.WebApiClient
             return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buy == 1 ? 0 : 1), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
                 .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
         }
-        /// <summary>For each hotel, the contract of the side and operators valid in the dates, as id (RecId) and hotel (Message).</summary>
-        public List<returnMessage> GetContractIdByHotel(List<int> hotelIds, List<int> operatorIds, int buySale, DateTime beginDate, DateTime endDate, int seasonId, int currencyId, int taxCompany)
-            => Rows<Contract>(In("HotelId", hotelIds), Eq("BuySale", buySale), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Period("BeginDate", "EndDate", beginDate, endDate)).Select(c => Ok(IdOf(c), S(c, "HotelId"))).ToList();
         /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark.</summary>
         public List<ContractRemarkId> GetContractInfo(DateTime beginDate, DateTime endDate, short buySale, int operatorId, int hotelId, DateTime saleDate, byte quotaType)
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf).Select(c => Copy<ContractRemarkId>(c)).ToList();

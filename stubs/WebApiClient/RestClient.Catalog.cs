@@ -1,0 +1,97 @@
+// Stand-in for the company's Web API service: the contract catalogue (the contracts chosen for the
+// catalogue, their price lines by room, board, period and pax, and the hotels' promotions), done on
+// the local store.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Framework;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>The contracts of the side for the hotels, season, currency and operators (a contract
+        /// naming no operator is for all) whose stay dates meet the dates; taxCompany 0 keeps the
+        /// unpublished, 1 the published, any other all. Each as its id (RecId) and its hotel (ErrorType,
+        /// and as text in Message).</summary>
+        public List<returnMessage> GetContractIdByHotel(List<int> hotelIds, List<int> operatorIds, int buySale, DateTime beginDate, DateTime endDate, int seasonId, int currencyId, int taxCompany)
+            => Rows<Contract>(In("HotelId", hotelIds), Eq("BuySale", buySale), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Period("BeginDate", "EndDate", beginDate, endDate))
+                .Where(c => taxCompany != 0 && taxCompany != 1 || c.IsApplyForWeb == (taxCompany == 1))
+                .Where(c => operatorIds == null || operatorIds.Count == 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", operatorIds)))
+                .OrderBy(c => c.HotelId).ThenBy(c => c.RecId)
+                .Select(c => Msg(c.HotelId ?? 0, S(c, "HotelId"), c.RecId)).ToList();
+
+        /// <summary>The catalogue lines of a contract: one per room type, accommodation and price period,
+        /// with the hotel's names, the contract's main board and currency, the accommodation's night
+        /// price (BasicRoomPrice) and the period's base, double room price (Price).</summary>
+        public List<ContractExcelRep> GetContractExcelRep(int contractId, List<int> operatorIds, int format)
+        {
+            var c = ById<Contract>(contractId);
+            if (c == null)
+                return new List<ContractExcelRep>();
+            var hotel = ById<Hotel>(c.HotelId ?? 0);
+            var board = Rows<BoardCost>(Eq("ContractId", c.RecId)).OrderByDescending(b => b.MainBoard).Select(b => ById<Board>(b.BoardId ?? 0)).FirstOrDefault(b => b != null);
+            var category = ById<HotelCategory>(hotel?.HotelCategoryId ?? 0);
+            var region = ById<Region>(hotel?.RegionId ?? 0);
+            var currency = ById<Currency>(c.CurrencyId ?? 0);
+            var lines = new List<ContractExcelRep>();
+            foreach (var room in Rows<ContractRoomType>(Eq("ContractId", c.RecId)).OrderBy(r => r.RecId))
+            {
+                var hotelRoom = ById<HotelRoomType>(room.HotelRoomTypeId ?? 0);
+                var roomType = ById<RoomType>(hotelRoom?.RoomTypeId ?? 0);
+                var accommodations = (room.AccommodationTypes ?? new List<AccommodationType>()).OrderBy(a => a.Child ?? 0).ThenBy(a => a.Adult).ToList();
+                foreach (var acc in accommodations)
+                    foreach (var period in (room.ContractPeriods ?? new List<ContractPeriod>()).OrderBy(p => p.BeginDate))
+                        lines.Add(new ContractExcelRep
+                        {
+                            RecId = c.RecId, Sira = accommodations.IndexOf(acc), AccType = c.AccType, MinStayDay = c.MinStayDay,
+                            HotelName = hotel?.HotelName, HCategory = category?.Code, RegionName = region?.RegionName,
+                            CurencyCode = currency?.CurencyCode, ParaBirimi = currency?.CurencyCode,
+                            BoardId = board?.RecId ?? 0, BoardCode = board?.Code, BoardName = board?.Remark ?? board?.Code,
+                            RoomTypeId = room.HotelRoomTypeId, Code = roomType?.Code, Remark = hotelRoom?.Remark ?? roomType?.Remark,
+                            ContractRemark2 = c.ContractRemark, ContractDate = c.ContractDate ?? DateTime.MinValue, ContractDateEnd = c.ContractDateEnd ?? DateTime.MinValue,
+                            AcType = AccommodationLabel(acc), KonTip = "Konaklama",
+                            BeginDate = period.BeginDate ?? DateTime.MinValue, EndDate = period.EndDate ?? DateTime.MinValue,
+                            Period = Day(period.BeginDate) + "-" + Day(period.EndDate),
+                            BasicRoomPrice = (decimal)NightPrice(c, period, acc), Price = (decimal)(period.BasicRoomPrice ?? 0),
+                        });
+            }
+            return lines;
+        }
+
+        /// <summary>The hotel's promotions of the side and season on sale on the date (for the operators
+        /// asked, a packet naming none being for all), each with its kind as the catalogue names it.</summary>
+        public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)
+            => Rows<Packet>(Eq("HotelId", hotelId), Opt("SeasonId", seasonId), Eq("BuySale", buySale), Period("SalesDateBegin", "SalesDateEnd", date, date))
+                .Where(p => operatorIds == null || operatorIds.Count == 0 || (p.PacketOperatorLists ?? new List<PacketOperatorList>()).Count == 0 || p.PacketOperatorLists.Any(o => operatorIds.Contains((int)N(o, "OperatorId"))))
+                .Select(p =>
+                {
+                    var action = Copy<ContractRepAction>(p);
+                    action.PacketId = p.RecId;
+                    action.ActionType = PacketKinds.TryGetValue(p.PacketType ?? -1, out var kind) ? kind : "";
+                    action.PacketRemark = p.Remark;
+                    action.HotelName = ById<Hotel>(hotelId)?.HotelName;
+                    return action;
+                }).ToList();
+
+        /// <summary>The packet kinds (PacketType as the packet list opens them: special offer, early booking,
+        /// kick back, day promotion, other) as the catalogue writes them.</summary>
+        static readonly Dictionary<int, string> PacketKinds = new Dictionary<int, string>
+        {
+            { 0, "NORMAL ACTION" }, { 1, "EARLY BOOKING" }, { 2, "KICK BACK" }, { 3, "DAY PROMOTION" }, { 4, "OTHER" },
+        };
+
+        /// <summary>An accommodation as the catalogue labels it: SNG, DBL, TRP, QDLP or nADL for the adults,
+        /// "+n" for the children.</summary>
+        static string AccommodationLabel(AccommodationType a)
+        {
+            var adults = (int)a.Adult;
+            var label = adults == 1 ? "SNG" : adults == 2 ? "DBL" : adults == 3 ? "TRP" : adults == 4 ? "QDLP" : adults + "ADL";
+            return (a.Child ?? 0) > 0 ? label + "+" + a.Child : label;
+        }
+
+        static string Day(DateTime? d) => d?.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture) ?? "";
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>ContractCatalogExcel: the contract catalogue of a season (the buy contracts' hotels,
+    /// rooms, boards, prices by period and pax, and the hotels' promotions) written to Excel, opened
+    /// as MainForm's ribbon item opens it (modal).</summary>
+    public class ContractCatalogExcelTests
+    {
+        public ContractCatalogExcelTests() { ReportScreen.Start(); }
+
+        static readonly DateTime May = new DateTime(2025, 5, 1), June = new DateTime(2025, 6, 1);
+
+        /// <summary>A five-star hotel in Kemer with a USD buy contract of the season: a double room on AI, periods of
+        /// May (base 100) and June (base 120), for one adult (x0.8), two adults (x1) and two adults and a
+        /// child (x1.5); and an early-booking promotion of the hotel on sale today.</summary>
+        static Season Catalogue()
+        {
+            var main = new MainRegion { Code = "ANT", Remark = "Antalya" };
+            main.RecId = (int)BelteTixMain.rClient.UpdateMainRegion(main).RecId;
+            var sub = new SubRegion { Code = "KMR", Remark = "Kemer", MainRegionId = main.RecId };
+            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+            var region = new Region { RegionCode = "KMR1", RegionName = "Kemer merkez", MainRegionId = main.RecId, SubRegionId = sub.RecId };
+            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
+            var category = new HotelCategory { Code = "5*", Remark = "Beş yıldız" };
+            category.RecId = (int)BelteTixMain.rClient.UpdateHotelCategory(category).RecId;
+            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", RegionId = region.RecId, HotelCategoryId = category.RecId };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            var roomType = new RoomType { Code = "DBL", Remark = "Double" };
+            roomType.RecId = (int)BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
+            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = roomType.RecId, Remark = "Double" };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            var board = new Board { Code = "AI", Remark = "All inclusive" };
+            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
+            var usd = new Currency { CurencyCode = "USD", CurrencyName = "Dolar" };
+            usd.RecId = (int)BelteTixMain.rClient.UpdateCurrency(usd).RecId;
+            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
+            season.RecId = (int)BelteTixMain.rClient.UpdateSeason(season).RecId;
+
+            BelteTixMain.rClient.UpdateContract(new Contract
+            {
+                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 0, CurrencyId = usd.RecId,
+                StayDateBegin = May, StayDateEnd = June.AddDays(29),
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                {
+                    HotelRoomTypeId = room.RecId,
+                    AccommodationTypes = new List<AccommodationType>
+                    {
+                        new AccommodationType { Adult = 2, Multiplier = 1 },
+                        new AccommodationType { Adult = 1, Multiplier = 0.8 },
+                        new AccommodationType { Adult = 2, Child = 1, Multiplier = 1.5 },
+                    },
+                    ContractPeriods = new List<ContractPeriod>
+                    {
+                        new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
+                        new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
+                    },
+                } },
+            });
+            BelteTixMain.rClient.UpdatePacket(new Packet
+            {
+                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 0, PacketType = 1, Remark = "10% until 31 March",
+                SalesDateBegin = DateTime.Today.AddDays(-10), SalesDateEnd = DateTime.Today.AddDays(10),
+            });
+
+            // the lists MainForm_Load fills
+            BelteTixMain.MainregionList = BelteTixMain.rClient.GetMainRegionlist();
+            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.HotelCategoryList = new List<HotelCategory> { category };
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            BelteTixMain.companyList = new List<Company> { new Company { CompanyTitle = "Belte Travel" } };
+            return season;
+        }
+
+        [Fact]
+        public void TheCatalogueWritesEachHotelsPricesByPeriodAndPaxWithItsPromotionsAndAnIndex()
+        {
+            var season = Catalogue();
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            Assert.Equal(new[] { "İşlem Tamamlandı Excel Açılacak" }, shown);
+
+            var ws = book.Worksheet("SUN");
+            Assert.Equal("Sunset Beach", ws.Cell(1, 2).GetString());
+            Assert.Equal(new[] { "Kemer", "5*", "USD", "All inclusive" }, new[] { ws.Cell(3, 2).GetString(), ws.Cell(4, 2).GetString(), ws.Cell(5, 2).GetString(), ws.Cell(3, 5).GetString() });
+            // a column per period (its first and last day), the room type, then the double's base
+            // price and a row per accommodation with its price in each period
+            Assert.Equal(new[] { May.ToShortDateString(), June.ToShortDateString() }, new[] { ws.Cell(8, 2).GetString(), ws.Cell(8, 3).GetString() });
+            Assert.Equal(new[] { May.AddDays(30).ToShortDateString(), June.AddDays(29).ToShortDateString() }, new[] { ws.Cell(9, 2).GetString(), ws.Cell(9, 3).GetString() });
+            Assert.Equal("Double", ws.Cell(12, 2).GetString());
+            Assert.Equal(new[] { "DBL/PP", "100", "120" }, Enumerable.Range(1, 3).Select(c => ws.Cell(13, c).GetString()));
+            Assert.Equal(new[] { "SNG", "80", "96" }, Enumerable.Range(1, 3).Select(c => ws.Cell(14, c).GetString()));
+            Assert.Equal(new[] { "DBL", "100", "120" }, Enumerable.Range(1, 3).Select(c => ws.Cell(15, c).GetString()));
+            Assert.Equal(new[] { "DBL+1", "150", "180" }, Enumerable.Range(1, 3).Select(c => ws.Cell(16, c).GetString()));
+            // the hotel's promotions under its prices
+            Assert.Equal(new[] { "EARLY BOOKING", "10% until 31 March" }, new[] { ws.Cell(21, 1).GetString(), ws.Cell(21, 2).GetString() });
+
+            // an index of all hotels and one per sub-region, each hotel linked to its sheet
+            foreach (var index in new[] { book.Worksheet("INDEX"), book.Worksheet("Kemer") })
+            {
+                Assert.Equal(new[] { "Sunset Beach", "5*", "Kemer merkez" }, Enumerable.Range(1, 3).Select(c => index.Cell(3, c).GetString()));
+                Assert.Equal("SUN!A1", index.Cell(3, 1).GetHyperlink().InternalAddress);
+            }
+            Assert.Equal("Belte Travel", book.Worksheet("INDEX").Cell(1, 1).GetString());
+        }
+
+        [Fact]
+        public void WithoutASeasonNothingIsExported()
+        {
+            Catalogue();
+
+            var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                ReportScreen.Click(f, "barButtonItem3");
+            });
+
+            Assert.Equal(new[] { "Lütfen Sezon Seçiniz" }, shown);
+        }
+    }
+}
