@@ -334,9 +334,9 @@ namespace BelteTix
 
                 // Each COM reference is released here so Excel does not keep references open while
                 // later tables are written.
-                Marshal.ReleaseComObject(chartRange1);
-                Marshal.ReleaseComObject(chartRange2);
-                Marshal.ReleaseComObject(ch);
+                if (Marshal.IsComObject(chartRange1)) Marshal.ReleaseComObject(chartRange1);
+                if (Marshal.IsComObject(chartRange2)) Marshal.ReleaseComObject(chartRange2);
+                if (Marshal.IsComObject(ch)) Marshal.ReleaseComObject(ch);
 
                 numArray = null;
                 ch = null;
@@ -362,13 +362,13 @@ namespace BelteTix
 
             // Releasing every COM reference and then forcing a collection lets the Excel process
             // close once the user closes the workbook.
-            Marshal.ReleaseComObject(excelWorksheet);
-            Marshal.ReleaseComObject(sheets);
-            Marshal.ReleaseComObject(workbooks);
-            Marshal.ReleaseComObject(excelWorkbook);
-            Marshal.ReleaseComObject(excelApp);
-            Marshal.ReleaseComObject(r1);
-            Marshal.ReleaseComObject(r2);
+            if (Marshal.IsComObject(excelWorksheet)) Marshal.ReleaseComObject(excelWorksheet);
+            if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);
+            if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+            if (Marshal.IsComObject(excelWorkbook)) Marshal.ReleaseComObject(excelWorkbook);
+            if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
+            if (Marshal.IsComObject(r1)) Marshal.ReleaseComObject(r1);
+            if (Marshal.IsComObject(r2)) Marshal.ReleaseComObject(r2);
 
             r1 = null;
             r2 = null;

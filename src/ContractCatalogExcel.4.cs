@@ -193,7 +193,7 @@ namespace BelteTix
             }
             // Only the Borders object created here is released. The caller keeps ownership of
             // oRange and must release it.
-            Marshal.ReleaseComObject(border);
+            if (Marshal.IsComObject(border)) Marshal.ReleaseComObject(border);
             border = null;
         }
     }

@@ -423,9 +423,9 @@ namespace BelteTix
 
                     // Each Range is a COM object. Releasing it here keeps one reference per block
                     // from holding Excel open after the export.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(aA1);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(bA2);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(aA1)) System.Runtime.InteropServices.Marshal.ReleaseComObject(aA1);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(bA2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(bA2);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(r)) System.Runtime.InteropServices.Marshal.ReleaseComObject(r);
 
                     arr = null;
                     r = null;
@@ -608,15 +608,15 @@ namespace BelteTix
             // Releases the COM references in child-to-parent order and then forces a collection,
             // so the Excel process is not kept alive by this form. Excel stays open because it was
             // made visible.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(worksheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(exSheets);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(exSheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(exSheets);
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(exWorkBooks);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(exWorkBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(exWorkBooks);
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(exBook);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(exBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(exBook);
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(exApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(exApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(exApp);
 
             worksheet = null;
             exSheets = null;

@@ -61,6 +61,45 @@ namespace BelteTix.WebApiClient
             return lines;
         }
 
+        /// <summary>The price lines of the contracts of the side for the hotels, season, currency and
+        /// operators whose stay dates meet the dates (record dates in [begRecord, finRecord]): one per
+        /// contract, room type, accommodation and period, with the period's base, the accommodation's
+        /// factor and addition, and the contract's rounding.</summary>
+        public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
+        {
+            var lines = new List<SpoExcelObject>();
+            var contracts = Rows<Contract>(In("HotelId", hotel), Opt("SeasonId", season), Opt("CurrencyId", currency_id), Eq("BuySale", buysale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", begRecord, finRecord))
+                .Where(c => op_list == null || op_list.Count == 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", op_list)));
+            foreach (var c in contracts)
+            {
+                var h = ById<Hotel>(c.HotelId ?? 0);
+                var board = Rows<BoardCost>(Eq("ContractId", c.RecId)).OrderByDescending(b => b.MainBoard).Select(b => ById<Board>(b.BoardId ?? 0)).FirstOrDefault(b => b != null);
+                foreach (var room in Rows<ContractRoomType>(Eq("ContractId", c.RecId)).OrderBy(r => r.RecId))
+                {
+                    var hotelRoom = ById<HotelRoomType>(room.HotelRoomTypeId ?? 0);
+                    foreach (var period in (room.ContractPeriods ?? new List<ContractPeriod>()).OrderBy(p => p.BeginDate))
+                        foreach (var acc in room.AccommodationTypes ?? new List<AccommodationType>())
+                        {
+                            var line = new SpoExcelObject
+                            {
+                                RecId = c.RecId, HotelId = c.HotelId ?? 0, HotelName = h?.HotelName, HotelCode = h?.HotelCode, CurrencyId = c.CurrencyId,
+                                RoomType = hotelRoom?.Remark, Board = board?.Code, BoardRemark = board?.Remark, Remark = c.Remark, MarketRemark = c.MarketRemark, RoundType = c.RoundType,
+                                PeriodId = period.RecId, BeginDate = period.BeginDate ?? DateTime.MinValue, EndDate = period.EndDate ?? DateTime.MinValue, BasicRoomPrice = period.BasicRoomPrice,
+                                AccId = acc.RecId, Adult = (int)acc.Adult, Child = acc.Child ?? 0, Multiplier = acc.Multiplier, Value = acc.Value,
+                                RecordDate = c.RecordDate, UpdateDate = c.UpdateDate,
+                            };
+                            for (var i = 1; i <= 6; i++)
+                            {
+                                Set(line, $"Child{i}Begin", Convert.ToByte(V(acc, $"Child{i}Begin") ?? 0));
+                                Set(line, $"Child{i}End", Convert.ToByte(V(acc, $"Child{i}End") ?? 0));
+                            }
+                            lines.Add(line);
+                        }
+                }
+            }
+            return lines;
+        }
+
         /// <summary>The hotel's promotions of the side and season on sale on the date (for the operators
         /// asked, a packet naming none being for all), each with its kind as the catalogue names it.</summary>
         public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)

@@ -383,8 +383,6 @@ namespace BelteTix.WebApiClient
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
-        public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
-            => Rows<Contract>(In("HotelId", hotel), Opt("SeasonId", season), Opt("CurrencyId", currency_id), Eq("BuySale", buysale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", begRecord, finRecord)).Select(c => Copy<SpoExcelObject>(c)).ToList();
         /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId)).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();

@@ -8,8 +8,9 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>ContractCatalogExcel: the contract catalogue of a season (the buy contracts' hotels,
-    /// rooms, boards, prices by period and pax, and the hotels' promotions) written to Excel, opened
-    /// as MainForm's ribbon item opens it (modal).</summary>
+    /// rooms, boards, prices by period and pax, and the hotels' promotions) written to Excel, in the
+    /// catalogue layout and in the room price list layout (ContractCatalogExcel3's Format9), opened as
+    /// MainForm's ribbon item opens it (modal).</summary>
     public class ContractCatalogExcelTests
     {
         public ContractCatalogExcelTests() { ReportScreen.Start(); }
@@ -54,7 +55,7 @@ namespace BelteTix.Tests
                     {
                         new AccommodationType { Adult = 2, Multiplier = 1 },
                         new AccommodationType { Adult = 1, Multiplier = 0.8 },
-                        new AccommodationType { Adult = 2, Child = 1, Multiplier = 1.5 },
+                        new AccommodationType { Adult = 2, Child = 1, Child1Begin = 2, Child1End = 12, Multiplier = 1.5 },
                     },
                     ContractPeriods = new List<ContractPeriod>
                     {
@@ -79,6 +80,7 @@ namespace BelteTix.Tests
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
             BelteTixMain.companyList = new List<Company> { new Company { CompanyTitle = "Belte Travel" } };
+            BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL"), new AdultType(3, "TRP"), new AdultType(4, "QDLP") };
             return season;
         }
 
@@ -118,6 +120,31 @@ namespace BelteTix.Tests
                 Assert.Equal("SUN!A1", index.Cell(3, 1).GetHyperlink().InternalAddress);
             }
             Assert.Equal("Belte Travel", book.Worksheet("INDEX").Cell(1, 1).GetString());
+        }
+
+        [Fact]
+        public void TheRoomPriceListWritesEachRoomsPeriodsWithAColumnPerAccommodation()
+        {
+            var season = Catalogue();
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 9;
+                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            Assert.Equal(new[] { "İşlem Tamamlandı Excel Açılacak" }, shown);
+
+            // per hotel a sheet: the room and board, then a row per period with a column per accommodation
+            var ws = book.Worksheet("SUN");
+            Assert.Equal(new[] { "Sunset Beach", "Double", "AI" }, Enumerable.Range(1, 3).Select(c => ws.Cell(1, c).GetString()));
+            Assert.Equal(new[] { "FROM", "TILL", "DBL", "SNG", "DBL+1CHD(2-12)" }, Enumerable.Range(1, 5).Select(c => ws.Cell(3, c).GetString()));
+            Assert.Equal(new[] { May.ToShortDateString(), May.AddDays(30).ToShortDateString(), "100", "80", "150" }, Enumerable.Range(1, 5).Select(c => ws.Cell(4, c).GetString()));
+            Assert.Equal(new[] { June.ToShortDateString(), June.AddDays(29).ToShortDateString(), "120", "96", "180" }, Enumerable.Range(1, 5).Select(c => ws.Cell(5, c).GetString()));
+            // and an index of the hotels by sub-region
+            var index = book.Worksheet("Index");
+            Assert.Equal(new[] { "Kemer", "5*", "Sunset Beach" }, new[] { index.Cell(5, 2).GetString(), index.Cell(7, 2).GetString(), index.Cell(7, 4).GetString() });
         }
 
         [Fact]

@@ -10,6 +10,18 @@ namespace BelteTix.Data
         public DateTime BeginDate { get; set; }
         public string Board { get; set; }
         public int? Child { get; set; }
+        public byte? Child1Begin { get; set; }
+        public byte? Child1End { get; set; }
+        public byte? Child2Begin { get; set; }
+        public byte? Child2End { get; set; }
+        public byte? Child3Begin { get; set; }
+        public byte? Child3End { get; set; }
+        public byte? Child4Begin { get; set; }
+        public byte? Child4End { get; set; }
+        public byte? Child5Begin { get; set; }
+        public byte? Child5End { get; set; }
+        public byte? Child6Begin { get; set; }
+        public byte? Child6End { get; set; }
         public string Code1 { get; set; }
         public string Code2 { get; set; }
         public string Code3 { get; set; }
