@@ -17,6 +17,7 @@ using System.Linq;
 using System.Net.WebSockets;
 using System.Runtime.Remoting.Contexts;
 using System.Windows.Forms;
+using BelteTix.Integrations;
 using BelteTix.Integrations.Services;
 namespace BelteTix
 {
