@@ -12,6 +12,8 @@ using System.IO;
 using System.Linq;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
+using Renlator.WebApiClient;
+using BelteTix.Data.Enum;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using Renlator.Library;
@@ -27,7 +29,10 @@ namespace BelteTix
         #region SizingSetings
         private Size previousClientSize;
         private bool resizeWasProcessed = false;
+        private System.Windows.Forms.Panel panel3 = new System.Windows.Forms.Panel();
+        private int getPrevSize() => previousClientSize.Width;
         #endregion
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
         public Extent extend;
         #region Varibles
         public AgencyApi api { get; set; }
@@ -146,7 +151,7 @@ namespace BelteTix
                     colRoomTypeId.Visible = true;
                     colMarketId.Visible = true;
                     colOperatorGroupId.Visible = true;
-                    colOperatorId.Visible = true;
+                    colReservation2.Visible = true;
                     bndTotalPax.Visible = true;
                     colCheckinDate.VisibleIndex = 5;
                     colCheckOutDate.VisibleIndex = 6;
@@ -188,7 +193,7 @@ namespace BelteTix
             }
             MethodsStatic method = new MethodsStatic();
             int matchingday = method.DayCont(selected.BeginDate, selected.EndDate);
-            ContractCatalogRequest ContractCall = contractCatalogRequestBindingSource.List[0] as ContractCatalogRequest;
+            ContractCatalogRequest ContractCall = CatalogRequestSource.List[0] as ContractCatalogRequest;
             int day = method.DayCont(ContractCall.BeginDate, ContractCall.EndDate);
             // When the requested period is not longer than the row's own period, the matching rows
             // are only removed. Nothing is recalculated for them.
@@ -207,7 +212,7 @@ namespace BelteTix
                 Detail.CheckinDate = ContractCall.BeginDate;
                 Detail.CheckOutDate = ContractCall.EndDate;
                 Detail.BoardId = selected.BoardId;
-                Detail.RoomCode = selected.RoomNumber;
+                Detail.RoomCode = selected.RoomNumber.ToString();
                 Detail.RecordUser = AppData.AuthUser.UserName;
                 BindingList<ReservationDetailInfo> reservationDetails = new BindingList<ReservationDetailInfo>();
                 reservationDetails.ThreadSafeAdd(Detail);
@@ -245,12 +250,12 @@ namespace BelteTix
                         // Insert below then puts the new row at position 0.
                         contractCatalogResponseBindingSource.Remove(contractCatalogResponseBindingSource.List[0]);
                         ContractCatalogResponse catalogResponse = new ContractCatalogResponse();
-                        catalogResponse.HotelId = Detail.HotelId;
+                        catalogResponse.HotelId = Detail.HotelId.GetValueOrDefault();
                         catalogResponse.Ctype = Detail.BoardPrice;
                         catalogResponse.CurrencyId = Detail.Currency.RecId;
                         catalogResponse.RecordSource = (byte)RecordSource.FRKLC;
                         catalogResponse.RoomNumber = Detail.RoomNumber;
-                        catalogResponse.GroupRemark = Detail.OperatorGroup.Remark;
+                        catalogResponse.GroupRemark = Detail.OperatorGroup;
                         catalogResponse.MarketRemark = Detail.Market.Name;
                         catalogResponse.VatType = (int)Detail.VatRate;
                         // A missing check-in date becomes 2000-01-01. Begin and end both take the
@@ -271,7 +276,7 @@ namespace BelteTix
                         // instance.
                         if (Detail.IsBuy)
                         {
-                            catalogResponse.Amount = totalbuy = Math.Round(Detail.BuyAmount, 2);
+                            catalogResponse.Amount = totalbuy = Math.Round((decimal)Detail.BuyAmount.GetValueOrDefault(), 2);
                             Insert(catalogResponse);
                         }
 
@@ -323,7 +328,7 @@ namespace BelteTix
         void Refresher()
         {
             BindingList<ContractCatalogResponse> contractList = new BindingList<ContractCatalogResponse>();
-            ContractCatalogRequest ContractCall = contractCatalogRequestBindingSource.List[0] as ContractCatalogRequest;
+            ContractCatalogRequest ContractCall = CatalogRequestSource.List[0] as ContractCatalogRequest;
             // Nothing is fetched when the HotelGroup setting is on and neither a hotel group nor a
             // hotel is chosen.
             if (OtelGrplookUpEdit1.EditValue == null && searchLookUpEdit1.EditValue == null && BelteTix.Properties.Settings.Default.HotelGroup) return;
@@ -345,13 +350,13 @@ namespace BelteTix
             switch (radioGroup1.SelectedIndex)
             {
                 case 0:
-                    ContractCall.IsUsed = false;
+                    ContractCall.IsUsed = 0;
                     break;
                 case 1:
-                    ContractCall.IsUsed = true;
+                    ContractCall.IsUsed = 1;
                     break;
                 case 2:
-                    ContractCall.IsUsed = null;
+                    ContractCall.IsUsed = 2;
                     break;
             }
 
@@ -451,7 +456,7 @@ namespace BelteTix
                     reservationDetail.BuyContractCurrency = response.ContractCurrency;
                     reservationDetail.BuyHotelExtraCurrencyId = response.BuyHotelExtraCurrencyID;
                     reservationDetail.BuyHotelExtraCurrency = response.BuyHotelExtraCurrency;
-                    reservationDetail.BuyHotelExtraPrice = response.BuyHotelExtraPrice;
+                    reservationDetail.BuyHotelExtraPrice = (double)response.BuyHotelExtraPrice;
                     reservationDetail.BuyPacketExtraCurrencyId = response.BuyPacketExtraCurrencyID;
                     reservationDetail.BuyPacketExtraCurrency = response.BuyPacketExtraCurrency;
                     reservationDetail.BuyPacketExtraPrice = response.BuyPacketExtraPrice;
@@ -495,7 +500,7 @@ namespace BelteTix
                     reservationDetail.SaleDueDate = this.SalePaymentDueDate(reservationDetail);
                     // The buy amount without transfer and extras is computed here. For example,
                     // buy 1000, transfer 50, hotel extra 30 and packet extra 20 give 900.
-                    reservationDetail.BuyKbPrice = response.BuyAmount - (response.ArrivalTransferPrice + response.BuyHotelExtraPrice + response.BuyPacketExtraPrice);
+                    reservationDetail.BuyKbPrice = (decimal)response.BuyAmount - (response.ArrivalTransferPrice + response.BuyHotelExtraPrice + response.BuyPacketExtraPrice);
                     reservationDetail.CatalogAmount = response.CatalogPayment;
                     reservationDetail.CollectAmount = response.CollectAmount;
                     reservationDetail.Breakdown = response.BreakdownCatalog;
@@ -513,27 +518,27 @@ namespace BelteTix
                             Detail.ExVatBuyAmount = insErt(((LastOrder.AppliedBuyRoomPricePerDay * reservationDetail.RealEuroRate) + (LastOrder.AppliedBuyBoardPricePerDay * reservationDetail.RealEuroRate)));
                             // Transfer and extras are split per person. A total pax of zero makes
                             // these divisions throw.
-                            Detail.ExVatBuyArrivalTransferPrice = insErt((Detail.ArrivalTransferPrice / totalPax));
-                            Detail.ExVatBuyHotelExtraPrice = insErt((Detail.BuyHotelExtraPrice / totalPax));
+                            Detail.ExVatBuyArrivalTransferPrice = insErt(((decimal)Detail.ArrivalTransferPrice.GetValueOrDefault() / totalPax));
+                            Detail.ExVatBuyHotelExtraPrice = insErt(((decimal)Detail.BuyHotelExtraPrice.GetValueOrDefault() / totalPax));
                             Detail.ExVatBuyPacketExtraPrice = insErt((Detail.BuyPacketExtraPrice / totalPax));
                         }
                         reservationDetail.ExVatBuyAmount = insErt(((LastOrder.AppliedBuyRoomPricePerDay * reservationDetail.RealEuroRate) + (LastOrder.AppliedBuyBoardPricePerDay * reservationDetail.RealEuroRate)));
-                        reservationDetail.ExVatBuyArrivalTransferPrice = insErt((reservationDetail.ArrivalTransferPrice / totalPax));
-                        reservationDetail.ExVatBuyHotelExtraPrice = insErt((reservationDetail.BuyHotelExtraPrice / totalPax));
+                        reservationDetail.ExVatBuyArrivalTransferPrice = insErt(((decimal)reservationDetail.ArrivalTransferPrice.GetValueOrDefault() / totalPax));
+                        reservationDetail.ExVatBuyHotelExtraPrice = insErt(((decimal)reservationDetail.BuyHotelExtraPrice.GetValueOrDefault() / totalPax));
                         reservationDetail.ExVatBuyPacketExtraPrice = insErt((reservationDetail.BuyPacketExtraPrice / totalPax));
                     }
                     if (reservationDetail.IsSale) {
                         foreach (ReservationDetailInfo Detail in reservationDetail.Breakdown)
                         {
                             Detail.ExVatSaleAmount = insErt(((LastOrder.AppliedSaleRoomPricePerDay * reservationDetail.RealEuroRate) + (LastOrder.AppliedSaleBoardPricePerDay * reservationDetail.RealEuroRate)));
-                            Detail.ExVatSaleArrivalTransferPrice = insErt((Detail.ArrivalTransferPrice / totalPax));
-                            Detail.ExVatSaleHotelExtraPrice = insErt((Detail.SaleHotelExtraPrice / totalPax));
-                            Detail.ExVatSalePacketExtraPrice = insErt((Detail.SalePacketExtraPrice / totalPax));
+                            Detail.ExVatSaleArrivalTransferPrice = insErt(((decimal)Detail.ArrivalTransferPrice.GetValueOrDefault() / totalPax));
+                            Detail.ExVatSaleHotelExtraPrice = insErt(((decimal)Detail.SaleHotelExtraPrice.GetValueOrDefault() / totalPax));
+                            Detail.ExVatSalePacketExtraPrice = insErt(((decimal)Detail.SalePacketExtraPrice.GetValueOrDefault() / totalPax));
                         }
                         reservationDetail.ExVatSaleAmount = insErt(((LastOrder.AppliedSaleRoomPricePerDay * reservationDetail.RealEuroRate) + (LastOrder.AppliedSaleBoardPricePerDay * reservationDetail.RealEuroRate)));
-                        reservationDetail.ExVatSaleArrivalTransferPrice = insErt((reservationDetail.ArrivalTransferPrice / totalPax));
-                        reservationDetail.ExVatSaleHotelExtraPrice = insErt((reservationDetail.SaleHotelExtraPrice / totalPax));
-                        reservationDetail.ExVatSalePacketExtraPrice = insErt((reservationDetail.SalePacketExtraPrice / totalPax));
+                        reservationDetail.ExVatSaleArrivalTransferPrice = insErt(((decimal)reservationDetail.ArrivalTransferPrice.GetValueOrDefault() / totalPax));
+                        reservationDetail.ExVatSaleHotelExtraPrice = insErt(((decimal)reservationDetail.SaleHotelExtraPrice.GetValueOrDefault() / totalPax));
+                        reservationDetail.ExVatSalePacketExtraPrice = insErt(((decimal)reservationDetail.SalePacketExtraPrice.GetValueOrDefault() / totalPax));
                     }
                 }
                 catch (DetailException detailException)
@@ -589,10 +594,10 @@ namespace BelteTix
                     // Reservation amount and discount are summed over every row.
                     if (contract.IsUsed == 0)
                     totalSaleAmount += contract.BuySale == (Int32)BuySale.Satış ? contract.Amount : 0;
-                    totalReservationAmount += contract.ReservationAmount;
+                    totalReservationAmount += contract.ReservationAmount.GetValueOrDefault();
                     totalAccommodationDiscount += contract.AccommodationDiscount;
                     if (contract.IsUsed == 0)
-                    totalcatalogamount += contract.BuySale == (Int32)BuySale.Satış ? contract.CatalogAmount : 0;
+                    totalcatalogamount += contract.BuySale == (Int32)BuySale.Satış ? contract.CatalogAmount.GetValueOrDefault() : 0;
                     if (contract.IsUsed == 0)
                     totalcompelled += contract.BuySale == (Int32)BuySale.Satış ? contract.CollectAmount : 0;
                     rowCountz++;
@@ -1074,9 +1079,7 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel1)).BeginInit();
             this.splitContainerControl1.Panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel2)).BeginInit();
             this.splitContainerControl1.Panel2.SuspendLayout();
             this.splitContainerControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit11.Properties)).BeginInit();
@@ -3794,10 +3797,8 @@ namespace BelteTix
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ContractCatalogList_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel1)).EndInit();
             this.splitContainerControl1.Panel1.ResumeLayout(false);
             this.splitContainerControl1.Panel1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel2)).EndInit();
             this.splitContainerControl1.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);

@@ -11,7 +11,7 @@ namespace BelteTix.Data
         public int HotelGroupId { get; set; }
         public int HotelId { get; set; }
         public bool IsReservationPrice { get; set; }
-        public bool? IsUsed { get; set; }
+        public byte IsUsed { get; set; }
         public int MainRegionId { get; set; }
         public int MarketId { get; set; }
         public int OperatorGroupId { get; set; }

@@ -44,6 +44,7 @@ namespace BelteTix.Data
         public decimal? ReservationAmount { get; set; }
         public int Reward { get; set; }
         public short RoomNumber { get; set; }
+        public int? SeasonId { get; set; }
         public int VatType { get; set; }
     }
 }

@@ -7,6 +7,6 @@ namespace BelteTix.Data
         public Currency Currency { get; set; }
         public int CurrencyID { get; set; }
         public bool IsSale { get; set; }
-        public int Rate { get; set; }
+        public decimal Rate { get; set; }
     }
 }

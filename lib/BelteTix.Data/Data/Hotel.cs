@@ -40,6 +40,7 @@ namespace BelteTix.Data
         public int RegionId { get => regionId_; set => Set(ref regionId_, value); }
         public List<SINHotelBillingInformation> SINHotelBillingInformations { get => sINHotelBillingInformations_; set => Set(ref sINHotelBillingInformations_, value); }
         public HotelCategory HotelCategory { get; set; }
+        public int HotelTypeId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<SINHotelCondition> SINHotelConditions { get => sINHotelConditions_; set => Set(ref sINHotelConditions_, value); }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]

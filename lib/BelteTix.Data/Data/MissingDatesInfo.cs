@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class MissingDatesInfo
     {
-        public Hotel Hotel { get; set; }
+        public Hotel Hotel { get; set; } = new Hotel();
         public DateTime MissingDate { get; set; }
     }
 }

@@ -31,7 +31,7 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetailInfo> Breakdown { get; set; }
         public double? BuyAmount { get; set; }
-        public string BuyArrivalTransferCurrency { get; set; }
+        public Currency BuyArrivalTransferCurrency { get; set; }
         public int BuyArrivalTransferCurrencyId { get; set; }
         public decimal BuyArrivalTransferPrice { get; set; }
         public DateTime BuyCalcDate { get; set; }
@@ -112,7 +112,7 @@ namespace BelteTix.Data
         public byte PrevHtKonfirme { get; set; }
         public byte PrevOpKonfirme { get; set; }
         public int PriceId { get; set; }
-        public string Pricing { get; set; }
+        public decimal Pricing { get; set; }
         public int PrintState { get; set; }
         public int ProductId { get; set; }
         public decimal RealEuroRate { get; set; }
@@ -132,7 +132,7 @@ namespace BelteTix.Data
         public decimal RoomPrice { get; set; }
         public int? RoomTypeId { get; set; }
         public decimal SaleAmount { get; set; }
-        public string SaleArrivalTransferCurrency { get; set; }
+        public Currency SaleArrivalTransferCurrency { get; set; }
         public int SaleArrivalTransferCurrencyId { get; set; }
         public decimal SaleArrivalTransferPrice { get; set; }
         public string SaleCaclUser { get; set; }

@@ -6,7 +6,7 @@ namespace BelteTix.Data
     public class ReservationRequest
     {
         public System.Array ChildAgesDef { get; set; }
-        public List<Foreign> Foreign { get; set; }
+        public List<Foreign> Foreign { get; set; } = new List<Foreign>();
         public bool IsSale { get; set; }
         public ReservationDetailInfo ReservationDetailInfo { get; set; }
         public List<ReservationRoomPriceInfo> ReservationRoomPriceInfoSale { get; set; }

@@ -4,10 +4,10 @@ namespace BelteTix.Data
 {
     public class ReservationResponse
     {
-        public string ArrivalTransferCurrency { get; set; }
+        public Currency ArrivalTransferCurrency { get; set; }
         public decimal ArrivalTransferPrice { get; set; }
         public int Authority { get; set; }
-        public decimal BoardPrice { get; set; }
+        public int BoardPrice { get; set; }
         public List<ReservationDetailInfo> BreakdownCatalog { get; set; }
         public double BuyAmount { get; set; }
         public int BuyHotelExtraCurrency { get; set; }
@@ -16,7 +16,7 @@ namespace BelteTix.Data
         public string BuyPacketExtraCurrency { get; set; }
         public int BuyPacketExtraCurrencyID { get; set; }
         public decimal BuyPacketExtraPrice { get; set; }
-        public string CatalogPayment { get; set; }
+        public decimal CatalogPayment { get; set; }
         public decimal CollectAmount { get; set; }
         public int ContractCurrency { get; set; }
         public int ContractCurrencyID { get; set; }
@@ -33,16 +33,16 @@ namespace BelteTix.Data
         public bool IsSale { get; set; }
         public string OpConfirmed { get; set; }
         public int PriceId { get; set; }
-        public int RealEuroRate { get; set; }
+        public decimal RealEuroRate { get; set; }
         public string RemarkItems { get; set; }
         public decimal RoomPrice { get; set; }
         public decimal SaleAmount { get; set; }
         public int SaleHotelExtraCurrency { get; set; }
         public int SaleHotelExtraCurrencyID { get; set; }
-        public decimal SaleHotelExtraPrice { get; set; }
+        public double SaleHotelExtraPrice { get; set; }
         public string SalePacketExtraCurrency { get; set; }
         public int SalePacketExtraCurrencyID { get; set; }
-        public decimal SalePacketExtraPrice { get; set; }
+        public double SalePacketExtraPrice { get; set; }
         public int VatRate { get; set; }
     }
 }

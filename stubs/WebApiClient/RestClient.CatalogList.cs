@@ -1,0 +1,12 @@
+// Stand-in for the Web API's catalogue-row calls that the contract catalogue list needs.
+using System.Collections.Generic;
+using BelteTix.Data;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>Stores the catalogue rows (a new RecId for each new row) and returns them as stored.</summary>
+        public List<ContractCatalogResponse> UpdateContractCatalogResponses(List<ContractCatalogResponse> rows) => SaveAll(rows);
+    }
+}
