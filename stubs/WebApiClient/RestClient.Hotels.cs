@@ -382,7 +382,10 @@ namespace BelteTix.WebApiClient
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
-        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
+        /// <summary>The catalogue rows of the hotel's and season's contracts (0: all), each naming its contract; BuySale is the
+        /// list's choice: 0 buy, 1 sale, 2 both.</summary>
+        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true))
+            .Select(c => { var row = Copy<ContractCatalogResponse>(c); row.ContractId = c.RecId; return row; }).ToList();
         public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
             => Rows<Contract>(In("HotelId", hotel), Opt("SeasonId", season), Opt("CurrencyId", currency_id), Eq("BuySale", buysale), Period("BeginDate", "EndDate", beginDate, endDate), Dates("RecordDate", begRecord, finRecord)).Select(c => Copy<SpoExcelObject>(c)).ToList();
         public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The contract catalogue list (ContractCatalogList), opened as MainForm's "Katkı Payları" item opens it:
+    /// the catalogue of the chosen hotel listed, its contributions exported to a spreadsheet, a catalogue level applied
+    /// to the reservations it covers.</summary>
+    public class ContractCatalogListTests
+    {
+        static (Hotel hotel, Contract contract) Store()
+        {
+            ContractsData.Start();
+            var hotels = new[] { "DNZ", "GNS" }.Select(c => new Hotel { HotelCode = c, HotelName = c }).ToList();
+            hotels.ForEach(h => h.RecId = BelteTixMain.rClient.UpdateHotel(h).RecId);
+            BelteTixMain.hotelList = hotels;
+            var contracts = hotels.Select(h => new Contract { HotelId = h.RecId, BuySale = 0, Remark = "Katalog " + h.HotelCode, OperatorRemark = "Tui" }).ToList();
+            contracts.ForEach(c => c.RecId = BelteTixMain.rClient.UpdateContract(c).RecId);
+            return (hotels[0], contracts[0]);
+        }
+
+        static void WithScreen(Action<ContractCatalogList> work)
+        {
+            using (var screen = new ContractCatalogList())
+            {
+                screen.Show();
+                work(screen);
+                screen.Close();
+            }
+        }
+
+        static void List(ContractCatalogList screen, int hotelId)
+        {
+            Field<SearchLookUpEdit>(screen, "searchLookUpEdit1").EditValue = hotelId;
+            Field<SimpleButton>(screen, "simpleButton1").PerformClick();
+        }
+
+        [Fact]
+        public void The_chosen_hotels_catalogue_is_listed_and_exported()
+        {
+            var (hotel, contract) = Store();
+            WithScreen(screen =>
+            {
+                List(screen, hotel.RecId);
+                var view = Field<GridView>(screen, "gridView1");
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal(hotel.RecId, ((ContractCatalogResponse)view.GetRow(0)).HotelId);
+                Assert.Equal(hotel.RecId, screen.request.HotelId);
+
+                var before = Directory.GetFiles(Path.GetTempPath(), "*.xls").ToList();
+                Click(screen, "barButtonItem1", DialogResult.OK);
+                Assert.Single(Directory.GetFiles(Path.GetTempPath(), "*.xls").Except(before));
+            });
+        }
+
+        [Fact]
+        public void A_catalogue_level_that_covers_no_reservation_is_not_marked_used()
+        {
+            var (hotel, contract) = Store();
+            WithScreen(screen =>
+            {
+                List(screen, hotel.RecId);
+                var view = Field<GridView>(screen, "gridView1");
+                view.FocusedRowHandle = 0;
+                var shown = Click(screen, "barButtonItem3", DialogResult.OK);
+                Assert.Contains("Katalog için rezervasyon bulunamadı", shown);
+                Assert.Equal(0, ((ContractCatalogResponse)view.GetRow(0)).IsUsed);
+            });
+        }
+    }
+}
