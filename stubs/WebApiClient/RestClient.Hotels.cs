@@ -382,7 +382,10 @@ namespace BelteTix.WebApiClient
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
-        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), Opt("BuySale", N(r, "BuySale"))).Select(c => Copy<ContractCatalogResponse>(c)).ToList();
+        /// <summary>The catalogue rows of the hotel's and season's contracts (0: all), each naming its contract; BuySale is the
+        /// list's choice: 0 buy, 1 sale, 2 both.</summary>
+        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true))
+            .Select(c => { var row = Copy<ContractCatalogResponse>(c); row.ContractId = c.RecId; return row; }).ToList();
         /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId)).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
