@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.Parameters;
+using Parameter = DevExpress.XtraReports.Parameters.Parameter;
 using DevExpress.XtraReports.UI;
 using BelteTix.WebApiClient;
 using BelteTix.Data;

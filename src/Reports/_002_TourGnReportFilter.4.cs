@@ -6,6 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.Parameters;
+using Parameter = DevExpress.XtraReports.Parameters.Parameter;
 using BelteTix.Data;
 
 namespace BelteTix.Reports

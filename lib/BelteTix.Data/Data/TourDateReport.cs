@@ -3,11 +3,11 @@ namespace BelteTix.Data
 {
     public class TourDateReport
     {
-        public string beb { get; set; }
-        public string coc { get; set; }
+        public int beb { get; set; }
+        public int coc { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
-        public string yet { get; set; }
+        public int yet { get; set; }
         public int TAdult { get; set; }
         public int TBaby { get; set; }
         public int TChild { get; set; }
