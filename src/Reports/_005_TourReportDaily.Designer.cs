@@ -107,8 +107,8 @@ namespace BelteTix.Reports
 
         private void simpleButton7_Click_1(object sender, EventArgs e)
         {
-            formGroupBindingSource2.DataSource = BelteTixMain.rClient.GetFormGroupList("Rehber");
-            if (formGroupBindingSource2.Count > 0)
+            formGroupBindingSource6.DataSource = BelteTixMain.rClient.GetFormGroupList("Rehber");
+            if (formGroupBindingSource6.Count > 0)
             {
                 guideLookUpEdit.EditValue = null;
                 RehberGruplookUpEdit1.Visible = true;
