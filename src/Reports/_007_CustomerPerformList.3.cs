@@ -436,7 +436,7 @@ public partial class _007_CustomerPerformList : DevExpress.XtraEditors.XtraForm
     private void simpleButton6_Click(object sender, EventArgs e)
     {
 
-        groupcontrol(formGroupBindingSource3, "Otel", HotelGrouplookUpEdit1, OtelsearchLookUpEdit1);
+        groupcontrol(formGroupBindingSource4, "Otel", HotelGrouplookUpEdit1, OtelsearchLookUpEdit1);
     }
 
     private void HotelGrouplookUpEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)

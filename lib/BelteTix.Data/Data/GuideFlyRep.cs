@@ -3,10 +3,11 @@ namespace BelteTix.Data
 {
     public class GuideFlyRep
     {
-        public decimal ATotal { get; set; }
+        public double? ATotal { get; set; }
         public int CYPPax { get; set; }
         public int ISRPax { get; set; }
         public int ISTPax { get; set; }
-        public decimal TotalPax { get; set; }
+        public double? TotalPax { get; set; }
+        public string GuideName { get; set; }
     }
 }

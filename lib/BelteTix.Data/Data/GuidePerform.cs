@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public double? GTotal { get; set; }
         public int SRevenue { get; set; }
         public double? STotal { get; set; }
+        public string GuideName { get; set; }
     }
 }

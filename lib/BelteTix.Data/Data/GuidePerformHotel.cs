@@ -8,5 +8,6 @@ namespace BelteTix.Data
         public decimal? GTotal { get; set; }
         public int SRevenue { get; set; }
         public decimal? STotal { get; set; }
+        public string HotelName { get; set; }
     }
 }

@@ -4,14 +4,14 @@ namespace BelteTix.Data
     public class StoreShopRep
     {
         public int Adult { get; set; }
-        public decimal ATotal { get; set; }
+        public double? ATotal { get; set; }
         public int Jind { get; set; }
         public int JOtels { get; set; }
         public int LGroup { get; set; }
         public int Lind { get; set; }
         public int LOtels { get; set; }
         public int Revenue { get; set; }
-        public decimal STotal { get; set; }
+        public double? STotal { get; set; }
         public int TGroup { get; set; }
         public int Tind { get; set; }
     }
