@@ -20,5 +20,9 @@ namespace BelteTix.Data
         public int? StayDay { get; set; }
         public string Tip { get; set; }
         public string Voucher { get; set; }
+        public int? Adult { get; set; }
+        public int? Child { get; set; }
+        public int? Baby { get; set; }
+        public string RoomTypeName => RoomType?.ToString();
     }
 }
