@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public string Color { get; set; }
         public double? Cost { get; set; }
         public int? CostCurrencyId { get; set; }
-        public decimal CostCurrencyName { get; set; }
+        public string CostCurrencyName { get; set; }
         public List<TransferCustomers> CustomerDetail { get; set; }
         public int? DeppTransfer { get; set; }
         public string? DeppTransferCurr { get; set; }
