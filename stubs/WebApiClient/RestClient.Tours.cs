@@ -348,7 +348,7 @@ namespace BelteTix.WebApiClient
         public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Guide ?? 0).Select(g => new GuidePerform
             {
-                STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
+                GuideName = ById<Guide>(g.Key)?.GuideName, STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
                 ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciDate1, ciDate2)),
             }).ToList();
         /// <summary>A ticket's pax: adults and children.</summary>
@@ -360,7 +360,7 @@ namespace BelteTix.WebApiClient
         public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Hotel ?? 0).Select(g => new GuidePerformHotel
             {
-                STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, ciDate1, ciDate2),
+                HotelName = ById<Hotel>(g.Key)?.HotelName, STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, ciDate1, ciDate2),
             }).ToList();
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
             => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();

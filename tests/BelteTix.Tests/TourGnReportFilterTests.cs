@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Linq;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>_002_TourGnReportFilter: the general tour report of the tour dates of a period, plain or grouped,
+    /// opened as MainForm's ribbon item opens it.</summary>
+    public class TourGnReportFilterTests
+    {
+        public TourGnReportFilterTests() { ReportScreen.Start(); }
+
+        [Fact]
+        public void TheGeneralReportListsTheTourDatesOfThePeriod()
+        {
+            var tour = TourData.Tour();
+            var day = DateTime.Today.AddDays(2);
+            var date = TourData.Date(tour, day);
+            TourData.Ticket(date, 3, 1);
+            TourData.Date(tour, day.AddDays(10));
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _002_TourGnReportFilter(), f =>
+            {
+                Assert.Equal("Genel Tur Raporu", f.Text);
+                TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
+                TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            Assert.IsType<_002_TourGeneralReport>(report);
+            Assert.Equal(new[] { date.RecId }, ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().Select(r => r.RecId));
+        }
+
+        [Fact]
+        public void TheGroupedReportListsTheTourDatesOfThePeriod()
+        {
+            var tour = TourData.Tour();
+            var day = DateTime.Today.AddDays(2);
+            TourData.Date(tour, day);
+            TourData.Date(tour, day.AddDays(10));
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _002_TourGnReportFilter(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
+                TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
+                TestSession.Find<CheckEdit>(f, "checkEdit1").Checked = true;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            Assert.IsType<_002_TourGeneralReport3>(report);
+            Assert.Contains(ReportScreen.Lines(report), l => l.Length > 0 && l[0] == day.ToString("dd.MM.yyyy"));
+            Assert.Single((IList)report.DataSource);
+        }
+    }
+}
