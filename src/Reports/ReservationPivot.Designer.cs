@@ -708,6 +708,10 @@ namespace BelteTix.Reports
             // the layout's code and remark, asked when a new layout is saved
             this.popupControlContainer1.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.labelControl3, this.codeTextEdit, this.labelControl4, this.remarkTextEdit, this.simpleButton3, this.simpleButton2 });
             this.popupControlContainer1.Visible = false;
+            this.popupControlContainer1.Location = new System.Drawing.Point(160, 40);
+            this.popupControlContainer1.Size = new System.Drawing.Size(300, 160);
+            this.Controls.Add(this.popupControlContainer1);
+            this.popupControlContainer1.BringToFront();
             this.label1.Text = "Dizayn";
             this.labelControl3.Text = "Kod";
             this.labelControl4.Text = "Açıklama";

@@ -45,7 +45,20 @@ namespace DevExpress.XtraPivotGrid
             Size = new Size(400, 200);
         }
 
-        public object DataSource { get => dataSource; set { dataSource = value; RefreshData(); } }
+        /// <summary>The rows; a bound list (a BindingSource) is totalled again when its rows change.</summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (dataSource is System.ComponentModel.IBindingList old) old.ListChanged -= SourceListChanged;
+                dataSource = value;
+                if (dataSource is System.ComponentModel.IBindingList list) list.ListChanged += SourceListChanged;
+                RefreshData();
+            }
+        }
+
+        void SourceListChanged(object sender, System.ComponentModel.ListChangedEventArgs e) => RefreshData();
         public string DataMember { get => dataMember; set { dataMember = value ?? ""; RefreshData(); } }
         public PivotGridFieldCollection Fields { get; }
         public PivotGridGroupCollection Groups { get; } = new PivotGridGroupCollection();

@@ -1,0 +1,51 @@
+using System;
+using System.Collections;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>_020_HotelIncomeFilter: the hotel arrivals list of the stays checking in in the days, opened as
+    /// MainForm's ribbon item opens it (the reservations' code captions as the code-list screen leaves them).</summary>
+    public class HotelIncomeFilterTests
+    {
+        public HotelIncomeFilterTests()
+        {
+            ReportScreen.Start();
+            foreach (var code in new[] { "Code1", "Code2", "Code3" })
+                BelteTixMain.codeCaptionList.Add(new CodeCaption { TableName = "Reservations", CodeName = code, Caption = code, CodeDefaults = new System.Collections.Generic.List<CodeDefault>() });
+        }
+
+        [Fact]
+        public void TheArrivalsListShowsTheStaysCheckingInByHotelWithTheChosenColumns()
+        {
+            var op = ReportData.Operator("Sun Tours");
+            var lara = ReportData.Hotel("Lara Palace");
+            var day = DateTime.Today.AddDays(4);
+            ReportData.Reservation(op, lara, "V-100", day, 7, 2, 1);
+            ReportData.Reservation(op, ReportData.Hotel("Kemer Beach"), "V-200", day.AddDays(3), 7, 2);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _020_HotelIncomeFilter(), f =>
+            {
+                Assert.Equal("Otel Giriş Listesi", f.Text);
+                TestSession.Find<DateEdit>(f, "ciBegdateEdit1").DateTime = day;
+                TestSession.Find<DateEdit>(f, "ciEnddateEdit2").DateTime = day;
+                TestSession.Find<DateEdit>(f, "RecBegdate").EditValue = null;
+                TestSession.Find<DateEdit>(f, "RecEndDate").EditValue = null;
+                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit3").EditValue = "0, 1, 2";
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            var list = Assert.IsType<_020_HotelIncomeList>(report);
+            var stay = Assert.Single(((IList)report.DataSource).Cast<HotelIncome>());
+            Assert.Equal(("Lara Palace", "Sun Tours", "V-100"), (stay.HotelName, stay.OperatorName, stay.Voucher));
+            // the columns not chosen are blanked: nights (4) and on
+            Assert.Equal("Voucher", list.xrTable1.Rows[0].Cells[1].Text);
+            Assert.Equal("", list.xrTable1.Rows[0].Cells[3].Text);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Reports;
+using ClosedXML.Excel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPivotGrid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>ReservationPivot: the transfers of the days in a pivot (by day and hotel, head counts summed) and its
+    /// saved layouts, opened as MainForm's ribbon item opens it.</summary>
+    public class ReservationPivotTests
+    {
+        public ReservationPivotTests() { ReportScreen.Start(); ProgressWorker.Start(); }
+
+        [Fact]
+        public void ThePivotSumsTheArrivalsOfTheDaysByHotel()
+        {
+            var lara = ReportData.Hotel("Lara Palace");
+            var day = DateTime.Today.AddDays(2);
+            foreach (var (adult, child, on) in new[] { (2, 1, day), (3, 0, day), (5, 0, day.AddDays(4)) })
+                BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, ServiceType = 5, Adult = adult, Child = child });
+
+            ReportData.Modal(new ReservationPivot(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "dtTransferBegin").DateTime = day;
+                TestSession.Find<DateEdit>(f, "dtTransferEnd").DateTime = day;
+                TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+
+                Assert.Equal(2, f.TransferInfoList.Count);
+                var pivot = TestSession.Find<PivotGridControl>(f, "pivotGridControl1");
+                var stream = new MemoryStream();
+                pivot.ExportToXlsx(stream);
+                stream.Position = 0;
+                using (var book = new XLWorkbook(stream))
+                {
+                    var lines = book.Worksheet(1).RowsUsed().Select(r => r.CellsUsed().Select(c => c.GetFormattedString()).ToArray()).ToList();
+                    Assert.Contains(lines, l => l.Contains("Lara Palace") && l.Contains("5") && l.Contains("1"));
+                }
+            });
+        }
+
+        [Fact]
+        public void ANewLayoutIsSavedUnderItsCodeForThePivot()
+        {
+            var shown = ReportData.Modal(new ReservationPivot(), f =>
+            {
+                ReportScreen.Click(f, "barButtonItem13");
+                TestSession.Find<TextEdit>(f, "codeTextEdit").Text = "GUNLUK";
+                TestSession.Find<TextEdit>(f, "remarkTextEdit").Text = "Günlük transferler";
+                TestSession.Find<SimpleButton>(f, "simpleButton3").PerformClick();
+            }, System.Windows.Forms.DialogResult.Yes);
+
+            var saved = Assert.Single(BelteTixMain.rClient.GetPivotReportList().Where(p => p.Category == 33));
+            Assert.Equal(("GUNLUK", "Günlük transferler"), (saved.Code, saved.Remark));
+            Assert.Contains("TransferDate", saved.XmlData);
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections;
+using System.Linq;
+using BelteTix.Data;
+using BelteTix.Reports;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>_005_TourReportDaily: the daily tour program (the tour operations of the days) and its excursion
+    /// program, opened as MainForm's ribbon item opens it.</summary>
+    public class TourReportDailyTests
+    {
+        public TourReportDailyTests() { ReportScreen.Start(); }
+
+        static TourVehicle Operation(TourDate date, string code, int adult)
+        {
+            var v = new TourVehicle { TourDateId = date.RecId, OperationCode = code, OperationDate = date.TourDate1, Adult = adult, State = State.Added };
+            v.RecId = (int)BelteTixMain.rClient.UpdateOperationVehicle(v).RecId;
+            return v;
+        }
+
+        [Fact]
+        public void TheDailyProgramListsTheOperationsOfTheDays()
+        {
+            var tour = TourData.Tour();
+            var day = DateTime.Today.AddDays(1);
+            Operation(TourData.Date(tour, day), "OP-1", 12);
+            Operation(TourData.Date(tour, day.AddDays(5)), "OP-2", 7);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _005_TourReportDaily(), f =>
+            {
+                Assert.Equal("Günlük Tur Programı", f.Text);
+                TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = day;
+                TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = day;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem8"));
+            });
+
+            Assert.IsType<_005_TourReportDailyReport>(report);
+            var row = Assert.Single(((IList)report.DataSource).Cast<ReportDailyTour>());
+            Assert.Equal("OP-1", row.OperationCode);
+            Assert.Contains(ReportScreen.Lines(report), l => l.Contains("OP-1") && l.Contains("12"));
+        }
+
+        [Fact]
+        public void TheExcursionProgramNumbersTheOperationsOfTheDays()
+        {
+            var tour = TourData.Tour();
+            var day = DateTime.Today.AddDays(1);
+            var date = TourData.Date(tour, day);
+            Operation(date, "OP-1", 12);
+            Operation(date, "OP-2", 5);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _005_TourReportDaily(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = day;
+                TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = day;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            Assert.IsType<_009_TourExcursionProgramExcel>(report);
+            var rows = ((IList)report.DataSource).Cast<ReportExcursionProgram>().ToList();
+            Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.SIRA));
+            Assert.Equal(new[] { "OP-1", "OP-2" }, rows.Select(r => r.OperationCode).OrderBy(c => c));
+        }
+    }
+}
