@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>MainForm, the main window: its ribbon as its designer makes it, every ribbon item opening its
+    /// screen once, the interface language, logout and exit. The start itself (MainForm_Load, Login, the
+    /// licence gate of MainForm_Shown) runs in its own process in StartTests; here the window opens behind
+    /// it, with BelteTixMain set up as the start leaves it.</summary>
+    public class MainFormTests
+    {
+        /// <summary>The items the walk leaves to their own tests or that leave the program: exit, logout, the
+        /// three languages; and the remote support item, which opens a web page in the browser.</summary>
+        static readonly string[] NotWalked = { "iExit", "barButtonItem114", "trkBarButtonItem", "engBarButtonItem", "rusBarButtonItem", "barButtonItem207" };
+
+        /// <summary>The main window behind the start: the session as MainForm_Load and Login leave it
+        /// (TestSession), then the window shown without running its start (Load) and licence gate (Shown) again.</summary>
+        static MainForm Open()
+        {
+            TestSession.Start();
+            // The connection the start read from Settings.xml (the main window's status bar names it).
+            var settings = new System.Data.DataTable("tblSettings");
+            foreach (var column in new[] { "Remark", "Protokol", "ServiceUrl", "WindowsPassword", "WindowsUser", "Database" })
+                settings.Columns.Add(column, typeof(string));
+            settings.Rows.Add("BelteTix", "Http", Path.Combine(TestSession.Folder, "Store"), "", "", "");
+            BelteTixMain.tblSetings = settings;
+            BelteTixMain.settingId = 0;
+            var main = new MainForm();
+            Detach(main, "Load", "MainForm_Load");
+            Detach(main, "Shown", "MainForm_Shown");
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        static void Detach(Form form, string evt, string handler) =>
+            typeof(Form).GetEvent(evt).RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), form, handler));
+
+        static RibbonControl Ribbon(MainForm main) => TestSession.Find<RibbonControl>(main, "ribbonControl");
+
+        static BarItem Item(MainForm main, string name) => Ribbon(main).Items.Single(i => i.Name == name);
+
+        /// <summary>Every entry of the menu that shows the ribbon, submenus included.</summary>
+        static IEnumerable<ToolStripItem> Entries(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem drop)
+                    foreach (var inner in Entries(drop.DropDownItems))
+                        yield return inner;
+            }
+        }
+
+        static bool HasHandler(BarItem item) =>
+            typeof(BarItem).GetField("ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item) != null;
+
+        /// <summary>Closes the screens a click opened, answering No to what they ask on closing.</summary>
+        static void CloseAll(MainForm main)
+        {
+            foreach (var child in main.MdiChildren)
+                Dialogs.Answer(DialogResult.No, () => { child.Close(); child.Dispose(); });
+        }
+
+        [Fact]
+        public void The_ribbon_shows_every_page_and_every_item_its_designer_makes()
+        {
+            var main = Open();
+            try
+            {
+                var ribbon = Ribbon(main);
+                var pages = ribbon.MenuStrip.Items.OfType<ToolStripMenuItem>().ToList();
+                Assert.True(ribbon.Pages.Count > 10);
+                foreach (RibbonPage page in ribbon.Pages)
+                {
+                    var view = Assert.Single(pages, p => p.Text == page.Text && p.Name == page.Name);
+                    Assert.Equal(page.Visible, view.Available);
+                    var shown = Entries(view.DropDownItems).Select(e => e.Tag).OfType<BarItemLink>().Select(l => l.Item).ToList();
+                    foreach (var group in page.Groups.Cast<RibbonPageGroup>().Where(g => g.Visible))
+                        foreach (var link in group.ItemLinks.Cast<BarItemLink>().Where(l => l.Item != null))
+                            Assert.Contains(link.Item, shown);
+                }
+                // Every item the designer links into a shown page, the application menu, the page header or the
+                // status bar (submenus included) has its entry.
+                var linked = new List<BarItem>();
+                void Collect(IEnumerable<BarItemLink> links)
+                {
+                    foreach (var link in links.Where(l => l.Item != null && l.Visible))
+                    {
+                        linked.Add(link.Item);
+                        if (link.Item is BarSubItem sub) Collect(sub.ItemLinks.Cast<BarItemLink>());
+                    }
+                }
+                foreach (RibbonPage page in ribbon.Pages.Cast<RibbonPage>().Where(p => p.Visible))
+                    foreach (RibbonPageGroup group in page.Groups.Cast<RibbonPageGroup>().Where(g => g.Visible))
+                        Collect(group.ItemLinks.Cast<BarItemLink>());
+                Collect(((ApplicationMenu)ribbon.ApplicationButtonDropDownControl).ItemLinks.Cast<BarItemLink>());
+                Collect(ribbon.PageHeaderItemLinks.Cast<BarItemLink>());
+                Collect(ribbon.StatusBar.ItemLinks.Cast<BarItemLink>());
+                var entries = Entries(ribbon.MenuStrip.Items).Concat(Entries(ribbon.StatusBar.StatusStrip.Items))
+                    .Select(e => e.Tag).OfType<BarItemLink>().Select(l => l.Item).ToList();
+                Assert.True(linked.Distinct().Count() > 250, linked.Distinct().Count() + " items linked");
+                Assert.Empty(linked.Where(i => i.Visibility != BarItemVisibility.Never && !entries.Contains(i)).Select(i => i.Name).Distinct());
+            }
+            finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
+        }
+
+        [Fact]
+        public void Every_ribbon_item_opens_its_screen_and_a_second_click_finds_the_open_one()
+        {
+            var main = Open();
+            var faults = new List<string>();
+            int opened = 0, dialogs = 0;
+            try
+            {
+                foreach (var item in Ribbon(main).Items.Where(HasHandler).Where(i => !NotWalked.Contains(i.Name)).ToList())
+                {
+                    var before = main.MdiChildren.ToList();
+                    var modal = new List<string>();
+                    try
+                    {
+                        Dialogs.Answer(DialogResult.No, item.PerformClick, d => { modal.Add(d.Name); d.Close(); });
+                        var added = main.MdiChildren.Except(before).ToList();
+                        if (added.Count > 1)
+                            faults.Add(item.Name + ": opened " + added.Count + " screens");
+                        else if (added.Count == 1)
+                        {
+                            opened++;
+                            Dialogs.Answer(DialogResult.No, item.PerformClick, d => d.Close());
+                            var again = main.MdiChildren.Except(before).ToList();
+                            if (again.Count != 1)
+                                faults.Add(item.Name + ": the second click opened " + added[0].Name + " again");
+                            else if (main.ActiveMdiChild != added[0])
+                                faults.Add(item.Name + ": the second click did not bring " + added[0].Name + " to the front");
+                        }
+                        dialogs += modal.Count;
+                    }
+                    catch (Exception e)
+                    {
+                        faults.Add(item.Name + " (" + item.Caption + "): " + e.GetType().Name + ": " + e.Message);
+                    }
+                    finally { CloseAll(main); }
+                }
+            }
+            finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+            Assert.True(opened > 150, opened + " screens opened");
+            Assert.True(dialogs > 50, dialogs + " dialogs opened");
+        }
+
+        [Fact]
+        public void The_language_items_recaption_the_window_through_its_translations()
+        {
+            var main = Open();
+            try
+            {
+                var ribbon = Ribbon(main);
+                var page = ribbon.Pages.Cast<RibbonPage>().First(p => p.Text == "Ayarlar");
+                BelteTixMain.rClient.UpdateTranslation(new Translation { FormName = main.Name, Text = "Ayarlar", LanguageCode = "Eng", Translated = "Settings" });
+                BelteTixMain.rClient.UpdateTranslation(new Translation { FormName = main.Name, Text = "Ayarlar", LanguageCode = "Rus", Translated = "Настройки" });
+                BelteTixMain.Translations = BelteTixMain.rClient.GetTranslations();
+
+                Item(main, "engBarButtonItem").PerformClick();
+                Assert.Equal("Eng", BelteTixMain.language);
+                Assert.Equal("Settings", page.Text);
+                Item(main, "rusBarButtonItem").PerformClick();
+                Assert.Equal("Настройки", page.Text);
+                Item(main, "trkBarButtonItem").PerformClick();
+                Assert.Equal("Ayarlar", page.Text);
+            }
+            finally
+            {
+                BelteTixMain.language = "Tur";
+                Dialogs.Answer(DialogResult.Yes, main.Close);
+            }
+        }
+
+        [Fact]
+        public void Logout_asks_for_a_login_again_and_exit_asks_before_the_window_closes()
+        {
+            var main = Open();
+            var first = BelteTixMain.loginInfoId;
+            var screen = new RegionList { MdiParent = main };
+            screen.Show();
+
+            // Logout closes the screens and shows the login dialog; the administrator logs in again.
+            var card = new Card<Login>(login =>
+            {
+                TestSession.Find<DevExpress.XtraEditors.TextEdit>(login, "userCodeTextEdit").Text = TestSession.AdminCode;
+                TestSession.Find<DevExpress.XtraEditors.TextEdit>(login, "passwordTextEdit").Text = TestSession.AdminPassword;
+                TestSession.Find<DevExpress.XtraEditors.SimpleButton>(login, "okButton").PerformClick();
+            });
+            var shown = card.Answer(DialogResult.OK, Item(main, "barButtonItem114").PerformClick);
+            Assert.Empty(shown);
+            Assert.True(screen.IsDisposed);
+            Assert.Equal(TestSession.AdminCode, BelteTixMain.bizimUser.UserCode);
+            Assert.NotEqual(first, BelteTixMain.loginInfoId);
+
+            // Exit asks first: No keeps the window, Yes closes it and logs the session out.
+            Assert.Single(Dialogs.Answer(DialogResult.No, Item(main, "iExit").PerformClick));
+            Assert.False(main.IsDisposed);
+            Assert.Single(Dialogs.Answer(DialogResult.Yes, Item(main, "iExit").PerformClick));
+            Assert.True(main.IsDisposed);
+            var session = BelteTixMain.rClient.GetLoginInfoList(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1)).Single(i => i.RecId == BelteTixMain.loginInfoId);
+            Assert.NotNull(session.LogoutDate);
+        }
+
+        [Fact]
+        public void A_logout_whose_login_is_cancelled_closes_the_window()
+        {
+            var main = Open();
+            var card = new Card<Login>(login => TestSession.Find<DevExpress.XtraEditors.SimpleButton>(login, "cancelButton").PerformClick());
+            card.Answer(DialogResult.OK, Item(main, "barButtonItem114").PerformClick);
+            Assert.Null(BelteTixMain.bizimUser);
+            Assert.True(main.IsDisposed);
+        }
+    }
+}
