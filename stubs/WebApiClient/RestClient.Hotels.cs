@@ -107,7 +107,7 @@ namespace BelteTix.WebApiClient
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
         /// <summary>The request's contracts whose recorded send state is its IntStatus (none recorded when it is empty).</summary>
         public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r)
-            .Where(c => (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") == (r.IntStatus ?? "")).ToList();
+            .Where(c => (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") == (r.IntStatus == null || r.IntStatus == PacketSendStatus.All ? (Rows<IntegrationState>(Eq("Kind", "Contract"), Eq("ItemId", c.RecId)).LastOrDefault()?.SendStatus ?? "") : r.IntStatus.ToString())).ToList();
         public Packet GetDayDiscount(int recId) => ById<Packet>(recId);
         public List<CodeDefault> GetDefaultAccTypeTemplates(int roomTypeId) => Rows<CodeDefault>(Eq("Kind", "AccType"), Opt("RoomTypeId", roomTypeId));
         public List<DefaultPeriodTemplate> GetDefaultPeriodTemplates(int seasonId, int kind) => Rows<DefaultPeriodTemplate>(Opt("SeasonId", seasonId));
@@ -193,7 +193,9 @@ namespace BelteTix.WebApiClient
         public List<Packet> GetPacketForMainPacket(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
         public List<int> GetPacketIdListForImportCombination(int packetId) => (ById<Packet>(packetId)?.PacketsCombinations ?? new List<PacketsCombination>()).Select(c => c.OtherPacketId ?? 0).ToList();
         public List<Combination> GetPacketInfoForPriceList(List<int> packetIds) => Rows<Packet>(IdIn(packetIds)).Select(p => Copy<Combination>(p)).ToList();
-        public List<BuyPacketInfo> GetPacketList(PacketRequest r) => Rows<Packet>(Opt("HotelId", N(r, "HotelId")), Opt("ContractId", N(r, "ContractId")), Opt("SeasonId", N(r, "SeasonId"))).Select(p => Copy<BuyPacketInfo>(p)).ToList();
+        /// <summary>The packets of the request's hotel, contract and season (0: any), only active ones when asked, of its operators when it names any.</summary>
+        public List<BuyPacketInfo> GetPacketList(PacketRequest r) => Rows<Packet>(Opt("HotelId", N(r, "HotelId")), Opt("ContractId", N(r, "ContractId")), Opt("SeasonId", N(r, "SeasonId")), r.IsActive ? Active() : x => true)
+            .Where(p => r.Operators == null || r.Operators.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", r.Operators))).Select(p => Copy<BuyPacketInfo>(p)).ToList();
         public List<PacketMarket> GetPacketMarkets(int packetId) => Rows<PacketMarket>(Eq("PacketId", packetId));
         public List<PackettOperatorDif> GetPacketOperatorDif(int packetId) => Rows<PackettOperatorDif>(Eq("PacketId", packetId));
         public List<PacketOperatorGroup> GetPacketOperatorGroups(int packetId) => Rows<PacketOperatorGroup>(Eq("PacketId", packetId));
@@ -307,7 +309,7 @@ namespace BelteTix.WebApiClient
             Remove<PacketOperatorList>(r => N(r, "PacketId") == packetId);
             return PutAll(Rows<ContractOperatorList>(Eq("ContractId", contractId)).Select(o => { var p = new PacketOperatorList(); Set(p, "PacketId", packetId); Set(p, "OperatorId", N(o, "OperatorId")); return p; }));
         }
-        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIn(pv.PacketIds), ("SalesDateEnd", pv.ValidDate));
+        public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIn(pv.PacketIds), (pv.isBeginDate ? "SalesDateBegin" : "SalesDateEnd", pv.ValidDate));
         public returnMessage UpdateQuotaBlokade(List<QuotaOpenSaleObject> rows) => PutAll(rows);
         public returnMessage UpdateQuotaOpenSale(List<QuotaOpenSaleObject> rows) => PutAll(rows);
         public returnMessage updateSpoAccommodationType(PacketAccommodationType nw) => Put(nw);
@@ -367,9 +369,9 @@ namespace BelteTix.WebApiClient
                 quotaList.Add(new ContractAnalyseQuota { Date = d, QuotaDate = d, QuotaRoom = quotas.Where(q => In(d, q.BeginDate, q.EndDate)).Sum(q => q.Quota ?? 0) });
                 soldList.Add(new ContractAnalyseSold { Date = d, Std = d, StayDate = d, SoldRoom = (int)RoomsSold(contract.HotelId ?? 0, f.RoomTypeId, d, 0) });
                 foreach (var stop in StopSalesFor(contract.HotelId ?? 0, d, d, 0, f.RoomTypeId > 0 ? new List<int> { f.RoomTypeId } : null, null, 0))
-                    data.Stops.Add(new StopSaleByDate { Date = d, BeginDate = stop.BeginDate ?? d, EndDate = stop.EndDate ?? d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+                    data.Stops.Add(new StopSaleByDate { Date = d, BeginDate = stop.BeginDate ?? d, EndDate = stop.EndDate ?? d, HotelId = contract.HotelId, RoomTypeId = f.RoomTypeId });
                 if (Any<StopSaleSalableRoom>(Eq("HotelId", contract.HotelId ?? 0), Opt("RoomTypeId", f.RoomTypeId), Dates("SoldDate", d, d), Where<StopSaleSalableRoom>(x => x.FreeSale)))
-                    data.FreeStops.Add(new StopSaleByDate { Date = d, BeginDate = d, EndDate = d, HotelId = Convert.ToString(contract.HotelId), RoomTypeId = f.RoomTypeId });
+                    data.FreeStops.Add(new StopSaleByDate { Date = d, BeginDate = d, EndDate = d, HotelId = contract.HotelId, RoomTypeId = f.RoomTypeId });
             }
             data.QuotaList = quotaList;
             data.SoldList = soldList;
@@ -417,8 +419,8 @@ namespace BelteTix.WebApiClient
                     {
                         RecId = c.RecId, ContractId = c.RecId, HotelID = c.HotelId ?? 0, Contract = c.Remark, BeginDate = c.StayDateBegin ?? begin, EndDate = c.StayDateEnd ?? end,
                         Accommodations = Rows<ContractRoomType>(Eq("ContractId", c.RecId)).SelectMany(r => (r.AccommodationTypes ?? new List<AccommodationType>())
-                            .Select(a => new ContractRoomInfo { HotelRoomTypeId = r.HotelRoomTypeId ?? 0, Adult = (short)a.Adult, Child = a.Child ?? 0 })).ToList(),
-                        Operators = ops.Select(o => { o.OperatorId = o.RecId; return o; }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
+                            .Select(a => new ForeCastRoom { HotelRoomTypeId = r.HotelRoomTypeId, Adult = (byte)a.Adult })).ToList(),
+                        Operators = ops.Select(o => new ForeCastOperator { OperatorId = o.RecId }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
                         Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
                     };
                 }).ToList();
