@@ -261,6 +261,11 @@ namespace BelteTix
             this.labelControl54 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl53 = new DevExpress.XtraEditors.LabelControl();
             this.checkedComboBoxEdit8 = new DevExpress.XtraEditors.CheckedComboBoxEdit();
+            // the quota kinds of a line (0 on request, 1 allotment, 2 guarantee), all asked at first, as on the reservation list
+            this.checkedComboBoxEdit8.Properties.Items.Add(0, "On Request", System.Windows.Forms.CheckState.Checked, true);
+            this.checkedComboBoxEdit8.Properties.Items.Add(1, "Kontenjan", System.Windows.Forms.CheckState.Checked, true);
+            this.checkedComboBoxEdit8.Properties.Items.Add(2, "Garanti", System.Windows.Forms.CheckState.Checked, true);
+            this.checkedComboBoxEdit8.EditValue = "0,1,2";
             this.hotelBuyComp = new System.Windows.Forms.BindingSource();
             this.hotelCompSale = new System.Windows.Forms.BindingSource();
             this.ResStSource = new System.Windows.Forms.BindingSource();

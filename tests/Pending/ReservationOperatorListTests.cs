@@ -1,0 +1,70 @@
+// Waits for the reservation screens to enter the build with MainForm (see ReservationListTests.cs).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The operator reservations as MainForm opens them: a reservation created on the list's
+    /// card, then listed by its operator; the refused saves.</summary>
+    public class ReservationOperatorListTests
+    {
+        static ReservationOperatorList Open()
+        {
+            var list = new ReservationOperatorList();
+            list.Show();
+            return list;
+        }
+
+        static ReservationOperatorEdit OpenNew(ReservationOperatorList list)
+        {
+            Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
+            return Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+        }
+
+        static List<string> Save(ReservationOperatorEdit card, Operator op, string voucher, DateTime begin, DateTime end)
+        {
+            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
+            ReservationEditTests.Enter(card, "txtVoucher", voucher);
+            ReservationEditTests.Enter(card, "dtStyBeg", begin);
+            ReservationEditTests.Enter(card, "dtStyEnd", end);
+            return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+        }
+
+        static List<ReservationInfo> Listed(ReservationOperatorList list)
+        {
+            var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
+            Assert.Empty(shown);
+            return ((IEnumerable<ReservationInfo>)Field<BindingSource>(list, "ReservationbindingSource").DataSource).ToList();
+        }
+
+        [Fact]
+        public void A_reservation_created_on_the_card_is_listed_by_its_operator()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var fti = ReportData.Operator("FTI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                Save(card, tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Assert.True(card.IsDisposed);
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId);
+                Assert.Equal(new DateTime(2031, 7, 1), stored.BeginDate);
+
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Assert.Equal(new[] { "OP1" }, Listed(list).Select(r => r.Voucher).ToArray());
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = fti.RecId;
+                Assert.Empty(Listed(list));
+            }
+        }
+    }
+}
