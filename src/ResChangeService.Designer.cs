@@ -763,10 +763,13 @@ namespace BelteTix
             this.labelControl22.Name = "labelControl22";
             this.grpFiltre.Controls.Add(this.checkedComboBoxEdit3);
             this.checkedComboBoxEdit3.Name = "checkedComboBoxEdit3";
+            // the hotel and operator confirmation filters: none checked asks for every confirmation
+            this.checkedComboBoxEdit3.EditValue = "";
             this.grpFiltre.Controls.Add(this.labelControl23);
             this.labelControl23.Name = "labelControl23";
             this.grpFiltre.Controls.Add(this.checkedComboBoxEdit1);
             this.checkedComboBoxEdit1.Name = "checkedComboBoxEdit1";
+            this.checkedComboBoxEdit1.EditValue = "";
             this.grpFiltre.Controls.Add(this.labelControl24);
             this.labelControl24.Name = "labelControl24";
             this.grpFiltre.Controls.Add(this.dateEdit12);
@@ -881,10 +884,20 @@ namespace BelteTix
             this.labelControl44.Name = "labelControl44";
             this.groupControl2.Controls.Add(this.lookUpEdit2);
             this.lookUpEdit2.Name = "lookUpEdit2";
+            // the new status of the found reservations (ResStSource, ids 1-5); 0, none chosen, leaves each its own
+            this.lookUpEdit2.Properties.DataSource = this.ResStSource;
+            this.lookUpEdit2.Properties.DisplayMember = "Remark";
+            this.lookUpEdit2.Properties.ValueMember = "RecId";
+            this.lookUpEdit2.EditValue = 0;
             this.groupControl2.Controls.Add(this.labelControl45);
             this.labelControl45.Name = "labelControl45";
             this.groupControl2.Controls.Add(this.lookUpEdit18);
             this.lookUpEdit18.Name = "lookUpEdit18";
+            // the status filter on the same list; 0 (its delete button sets it back) asks for every status
+            this.lookUpEdit18.Properties.DataSource = this.ResStSource;
+            this.lookUpEdit18.Properties.DisplayMember = "Remark";
+            this.lookUpEdit18.Properties.ValueMember = "RecId";
+            this.lookUpEdit18.EditValue = 0;
             this.groupControl2.Controls.Add(this.labelControl50);
             this.labelControl50.Name = "labelControl50";
             this.groupControl2.Controls.Add(this.labelControl46);
@@ -928,6 +941,8 @@ namespace BelteTix
             this.labelControl52.Name = "labelControl52";
             this.panelControl2.Controls.Add(this.comboBoxEdit3);
             this.comboBoxEdit3.Name = "comboBoxEdit3";
+            // the new kind of the found lines by its index: 0 keeps each its own, then the kinds 1-4 (new, change, cancel, passive)
+            this.comboBoxEdit3.Properties.Items.AddRange(new object[] { "-", "Yeni", "Değişiklik", "iptal", "Pasif" });
             this.panelControl2.Controls.Add(this.simpleButton44);
             this.simpleButton44.Name = "simpleButton44";
             this.panelControl2.Controls.Add(this.simpleButton88);
@@ -965,6 +980,7 @@ namespace BelteTix
             this.Name = "ResChangeService";
             this.Text = "Reservation Change";
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit3)).EndInit();
+            this.comboBoxEdit3.SelectedIndex = 0;
             ((System.ComponentModel.ISupportInitialize)(this.ce_Passive)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView6)).EndInit();

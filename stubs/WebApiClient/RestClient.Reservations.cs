@@ -94,7 +94,15 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
-        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(d => Copy<InvoiceCalcRow>(d)).ToList();
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(ChangeRow).ToList();
+        /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it.</summary>
+        InvoiceCalcRow ChangeRow(ReservationDetail d)
+        {
+            var row = Copy<InvoiceCalcRow>(d);
+            var res = ById<Reservation>(d.ReservationId ?? 0);
+            if (res != null) { row.Voucher = res.Voucher; row.OperatorId = res.OperatorId; }
+            return row;
+        }
         public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
         public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));

@@ -1,0 +1,82 @@
+// Waits for the reservation screens to enter the build with MainForm (see ReservationListTests.cs).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The bulk change of reservations as MainForm opens it: the reservations a filter finds
+    /// changed in one action; the refused and the failed changes.</summary>
+    public class ResChangeServiceTests
+    {
+        static ResChangeService Open()
+        {
+            var screen = new ResChangeService();
+            screen.Show();
+            return screen;
+        }
+
+        static List<InvoiceCalcRow> Find(ResChangeService screen, DateTime begin, DateTime end)
+        {
+            Field<DateEdit>(screen, "dtHotelChckinBgn").EditValue = begin;
+            Field<DateEdit>(screen, "dtHotelChckinEnd").EditValue = end;
+            var shown = Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick());
+            Assert.Empty(shown);
+            return Field<List<InvoiceCalcRow>>(screen, "oReservations");
+        }
+
+        /// <summary>Runs the change, answering its question with Yes; returns the messages after the question.</summary>
+        static List<string> Apply(ResChangeService screen, Action<Form> onDialog = null)
+        {
+            var shown = Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton2").PerformClick(), onDialog);
+            Assert.StartsWith("Filtrelenen rezervasyonlar", shown.First());
+            return shown.Skip(1).ToList();
+        }
+
+        [Fact]
+        public void The_found_reservations_get_the_new_kind_in_one_action_and_their_locks_are_released()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var june1 = ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            var june2 = ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7);
+            var august = ReservationListTests.Reserve(tui, hotel, "V3", new DateTime(2031, 8, 1), 7);
+            using (var screen = Open())
+            {
+                var found = Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30));
+                Assert.Equal(new[] { "V1", "V2" }, found.Select(r => r.Voucher).OrderBy(v => v).ToArray());
+                Assert.Equal(TestSession.AdminCode, BelteTixMain.rClient.GetReservationService1(june1.ReservationId.Value).LockUser);
+
+                Field<ComboBoxEdit>(screen, "comboBoxEdit3").SelectedIndex = 2;
+                Assert.Empty(Apply(screen));
+            }
+            Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetailByResId(june1.ReservationId.Value).Single().ReservationType);
+            Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetailByResId(june2.ReservationId.Value).Single().ReservationType);
+            Assert.NotEqual((byte?)2, BelteTixMain.rClient.GetReservationDetailByResId(august.ReservationId.Value).Single().ReservationType);
+            Assert.True(string.IsNullOrEmpty(BelteTixMain.rClient.GetReservationService1(june1.ReservationId.Value).LockUser));
+        }
+
+        [Fact]
+        public void A_change_without_new_values_is_refused_and_a_new_hotel_needs_its_room_and_board()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var other = ReportData.Hotel("Blue Bay");
+            ReservationListTests.Reserve(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 7);
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Assert.Equal(new[] { "Güncelleme bilgisi seçmediniz" }, Apply(screen));
+
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = other.RecId;
+                Assert.Equal(new[] { "oda seçmediniz", "pansiyon seçmediniz" }, Apply(screen));
+            }
+        }
+    }
+}
