@@ -958,7 +958,15 @@ namespace BelteTix
             this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Code3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.operatorSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Operator", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.operatorSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "OperatorId", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            // the voucher, stay dates and authority of the booking, as on its reservation twin (ReservationOperatorEdit)
+            this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Voucher", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BeginDate", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "EndDate", true));
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Authority", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
             // groupControl1
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Text = "groupControl1";

@@ -536,14 +536,18 @@ namespace BelteTix.Transport.TransportForms
             this.barButtonItem60.Name = "barButtonItem60";
             this.barManager1.MaxItemId = 75;
             // gridControl4
+            // the bookings (ReserDetailbindingSource) on gridView4, as the list's code reads them from gridControl4
+            this.gridControl4.DataSource = this.ReserDetailbindingSource;
+            this.gridControl4.MainView = this.gridView4;
+            this.gridControl4.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView4 });
             this.gridControl4.Name = "gridControl4";
-            // gridControl6
-            this.gridControl6.MainView = this.gridView4;
-            this.gridControl6.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView4, this.gridView10, this.bandedGridView1 });
+            // gridControl6: the focused booking's passengers
+            this.gridControl6.MainView = this.bandedGridView1;
+            this.gridControl6.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.bandedGridView1, this.gridView10 });
             this.gridControl6.Name = "gridControl6";
             // gridView4
             this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colReservation, this.colCheckinDate, this.colCheckOutDate, this.colAuthority2, this.colCode12, this.colCode22, this.colCode32, this.colReservation1, this.colRecordUser1, this.colUpdateUser1, this.colUpdateDate1, this.colReservation2 });
-            this.gridView4.GridControl = this.gridControl6;
+            this.gridView4.GridControl = this.gridControl4;
             this.gridView4.Name = "gridView4";
             // repositoryItemSearchLookUpEdit1View
             this.repositoryItemSearchLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colOperatorCode1, this.colOperatorName1 });
@@ -640,18 +644,18 @@ namespace BelteTix.Transport.TransportForms
             this.colAuthority2.Name = "colAuthority2";
             this.colAuthority2.Visible = true;
             this.colAuthority2.VisibleIndex = 12;
-            this.colCode12.Caption = "Code";
-            this.colCode12.FieldName = "Code";
+            this.colCode12.Caption = "Code1";
+            this.colCode12.FieldName = "Code1";
             this.colCode12.Name = "colCode12";
             this.colCode12.Visible = true;
             this.colCode12.VisibleIndex = 13;
-            this.colCode22.Caption = "Code";
-            this.colCode22.FieldName = "Code";
+            this.colCode22.Caption = "Code2";
+            this.colCode22.FieldName = "Code2";
             this.colCode22.Name = "colCode22";
             this.colCode22.Visible = true;
             this.colCode22.VisibleIndex = 14;
-            this.colCode32.Caption = "Code";
-            this.colCode32.FieldName = "Code";
+            this.colCode32.Caption = "Code3";
+            this.colCode32.FieldName = "Code3";
             this.colCode32.Name = "colCode32";
             this.colCode32.Visible = true;
             this.colCode32.VisibleIndex = 15;
@@ -990,6 +994,8 @@ namespace BelteTix.Transport.TransportForms
             this.labelControl10.Text = "labelControl10";
             // checkedComboBoxEdit2
             this.checkedComboBoxEdit2.Name = "checkedComboBoxEdit2";
+            // the record status filter: none checked asks for every status
+            this.checkedComboBoxEdit2.EditValue = "";
             // VouchertextEdit1
             this.VouchertextEdit1.Name = "VouchertextEdit1";
             // labelControl7
@@ -1109,7 +1115,6 @@ namespace BelteTix.Transport.TransportForms
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UserList_KeyDown);
             this.Load += new System.EventHandler(this.UserList_Load);
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
             this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
             this.barButtonItem50.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem50_ItemClick);
@@ -1120,8 +1125,8 @@ namespace BelteTix.Transport.TransportForms
             this.barButtonItem60.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem60_ItemClick);
             this.gridView4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView4_KeyDown);
             this.Shown += new System.EventHandler(this.OnlyTransfersList_Shown);
+            // each button on its latest handler (the _1 ones): 1 lists, 2 closes the CSV panel, 3 clears the filters
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click_1);
-            this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
             this.gridView4.DoubleClick += new System.EventHandler(this.gridView4_DoubleClick);
             this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
             this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);

@@ -1,0 +1,88 @@
+// Waits for the transfer screens to enter the build with MainForm: OnlyTransfersList's code names MainForm
+// and CrossDefination (see ReservationListTests.cs).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.Transport.TransportForms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The transfer-only bookings as MainForm opens them: a booking created on the list's card
+    /// and listed by its operator; the refused ones.</summary>
+    public class OnlyTransfersListTests
+    {
+        static OnlyTransfersList Open()
+        {
+            TestSession.Grant("OnlyTransferList");
+            ReservationListTests.CodeCaptions("OnlyTransferList");
+            var list = new OnlyTransfersList();
+            list.Show();
+            return list;
+        }
+
+        static OnlyTransferEdit OpenNew(OnlyTransfersList list)
+        {
+            Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
+            return Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+        }
+
+        static List<string> Save(OnlyTransferEdit card, Operator op, string voucher, DateTime begin, DateTime end)
+        {
+            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
+            ReservationEditTests.Enter(card, "txtVoucher", voucher);
+            ReservationEditTests.Enter(card, "dtStyBeg", begin);
+            ReservationEditTests.Enter(card, "dtStyEnd", end);
+            return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+        }
+
+        static List<OnlyTransferInfo> Listed(OnlyTransfersList list)
+        {
+            var shown = Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "simpleButton1").PerformClick());
+            Assert.Empty(shown);
+            return Field<List<OnlyTransferInfo>>(list, "OnlyTransfers");
+        }
+
+        [Fact]
+        public void A_booking_created_on_the_card_is_listed_by_its_operator()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var fti = ReportData.Operator("FTI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
+                Assert.True(card.IsDisposed);
+
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                var listed = Listed(list);
+                Assert.Equal(new[] { "TR1" }, listed.Select(r => r.Voucher).ToArray());
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = fti.RecId;
+                Assert.Empty(Listed(list));
+            }
+        }
+
+        [Fact]
+        public void A_booking_without_a_voucher_or_with_its_dates_reversed_and_a_list_without_any_filter_are_refused()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                Assert.Contains("Voucher Yazınız", Save(card, tui, "", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
+                Assert.Contains("Konaklama bitiş tarihi başlangıç tarihinden büyük olamaz...", Save(card, tui, "TR1", new DateTime(2031, 7, 8), new DateTime(2031, 7, 1)));
+                card.Dispose();
+
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "simpleButton1").PerformClick());
+                Assert.Equal(new[] { "Tarih alanları yada operator,voucher alanlarından biri girilmelidir" }, shown);
+            }
+        }
+    }
+}
