@@ -552,6 +552,7 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCalcEdit7)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bandedGridView3)).BeginInit();
             this.SuspendLayout();
+            this.gridControl5.DataSource = this.tourBindingSource;
             this.gridControl5.MainView = this.gridView5;
             this.colTourCode.FieldName = "TourCode";
             this.colTourCode.Name = "colTourCode";
@@ -613,6 +614,7 @@ namespace BelteTix
             this.colUpdateUser.Name = "colUpdateUser";
             this.gridView5.Columns.Add(this.colUpdateUser);
             this.colUpdateUser.Visible = true;
+            this.gridControlPrice.DataSource = this.tourPriceBindingSource;
             this.gridControlPrice.MainView = this.bandedGridView1;
             this.colBeginDate1.FieldName = "BeginDate";
             this.colBeginDate1.Name = "colBeginDate1";
@@ -795,6 +797,7 @@ namespace BelteTix
             this.colSalesDateEnd.Name = "colSalesDateEnd";
             this.gridView1.Columns.Add(this.colSalesDateEnd);
             this.colSalesDateEnd.Visible = true;
+            this.tourChargeGridControl.DataSource = this.tourChargeBindingSource;
             this.tourChargeGridControl.MainView = this.gridView2;
             this.colNecessary.FieldName = "Necessary";
             this.colNecessary.Name = "colNecessary";
@@ -844,6 +847,7 @@ namespace BelteTix
             this.colSubRegionId.Name = "colSubRegionId";
             this.gridView2.Columns.Add(this.colSubRegionId);
             this.colSubRegionId.Visible = true;
+            this.gridControl2.DataSource = this.tourShopBindingSource;
             this.gridControl2.MainView = this.gridView3;
             this.colNeccesary.FieldName = "Neccesary";
             this.colNeccesary.Name = "colNeccesary";
@@ -878,6 +882,7 @@ namespace BelteTix
             this.colCode.Name = "colCode";
             this.repositoryItemGridLookUpEdit1View.Columns.Add(this.colCode);
             this.colCode.Visible = true;
+            this.gridControl4.DataSource = this.tourPacketBindingSource;
             this.gridControl4.MainView = this.gridView4;
             this.bandedGridColumn5.Name = "bandedGridColumn5";
             this.gridView4.Columns.Add(this.bandedGridColumn5);
@@ -933,6 +938,7 @@ namespace BelteTix
             this.colEndDate3.Name = "colEndDate3";
             this.gridView4.Columns.Add(this.colEndDate3);
             this.colEndDate3.Visible = true;
+            this.gridControl3.DataSource = this.tourQuotationBindingSource;
             this.gridControl3.MainView = this.gridView6;
             this.colAdult.FieldName = "Adult";
             this.colAdult.Name = "colAdult";
@@ -1178,6 +1184,7 @@ namespace BelteTix
             this.colPassive7.Name = "colPassive7";
             this.repositoryItemSearchLookUpEdit11View.Columns.Add(this.colPassive7);
             this.colPassive7.Visible = true;
+            this.gc_Extra.DataSource = this.bs_ExtraPrice;
             this.gc_Extra.MainView = this.gv_Extra;
             this.colTourExtraId.FieldName = "TourExtraId";
             this.colTourExtraId.Name = "colTourExtraId";
@@ -1395,7 +1402,11 @@ namespace BelteTix
             this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem10_ItemClick);
             this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem11_ItemClick);
             this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick_1);
-            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick_1);
+            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.duzbarButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.izbarButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick_1);
+            this.silbarButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.logbarButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick);
             this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick_1);
             this.barButtonItem6.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem6_ItemClick_1);
             this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);

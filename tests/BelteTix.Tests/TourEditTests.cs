@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>TourEdit, the tour card TourPriceList opens (new, edit, view): a tour's code, name,
+    /// authority, currency and age limits, saved through the service; its date wizard.</summary>
+    public class TourEditTests
+    {
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
+            Application.DoEvents();
+        }
+
+        static Currency Euro()
+        {
+            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
+            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            return eur;
+        }
+
+        /// <summary>The tour card's Code1-3 captions, as the code caption screen stores them.</summary>
+        static void Captions(int forced = 0)
+        {
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }.Select(c => new CodeCaption { TableName = "Tours", CodeName = c, Caption = c, Forced = (byte)(c == "Code1" ? forced : 0), CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+        }
+
+        static void Fill(Form d, string code, string name, int? authority, int? currency, int babyEnd)
+        {
+            ContractsData.Enter(d, "textEdit1", code);
+            ContractsData.Enter(d, "textEdit2", name);
+            ContractsData.Enter(d, "yetkiKoduLookUpEdit", authority);
+            ContractsData.Enter(d, "CurrencylookUpEdit", currency);
+            ContractsData.Enter(d, "babyBeginSpinEdit", 0);
+            ContractsData.Enter(d, "babyEndSpinEdit", babyEnd);
+            ContractsData.Enter(d, "childBeginSpinEdit", babyEnd + 1);
+            ContractsData.Enter(d, "childEndSpinEdit", 12);
+        }
+
+        static void Save(Form d) => Field<DevExpress.XtraBars.BarButtonItem>(d, "barButtonItem1").PerformClick();
+
+        [Fact]
+        public void A_new_tour_is_saved_from_the_price_lists_new_item_and_read_back_from_the_store()
+        {
+            TestSession.Start();
+            var authority = TestSession.Grant("Tours");
+            var eur = Euro();
+            Captions();
+            using (var list = new TourPriceList())
+            {
+                list.Show();
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem1").PerformClick(), d =>
+                {
+                    Fill(d, "PAM", "Pamukkale", authority, eur.RecId, 2);
+                    Save(d);
+                    Pump(() => !d.Visible);
+                });
+                Assert.Equal(new[] { "Kaydı Onaylıyormusunuz?" }, shown);
+                var tour = Assert.Single(BelteTixMain.rClient.GetTourlist());
+                Assert.Equal("PAM", tour.TourCode);
+                Assert.Equal("Pamukkale", tour.TourName);
+                Assert.Equal(eur.RecId, tour.Currency);
+                Assert.Equal(2, (int)tour.BabyEnd);
+                Assert.Equal(12, (int)tour.ChildEnd);
+            }
+        }
+
+        static void Handler(Form f, string name) => f.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+
+        /// <summary>A tour stored as the card leaves it, with its authority and currency.</summary>
+        static Tour StoredTour(int authority, Currency currency, string code = "PAM", string name = "Pamukkale")
+        {
+            var tour = new Tour { TourCode = code, TourName = name, Authority = authority, Currency = currency.RecId, BabyBegin = 0, BabyEnd = 2, ChildBegin = 3, ChildEnd = 12, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            return tour;
+        }
+
+        /// <summary>Opens the price list as MainForm does and waits for its tour list.</summary>
+        static TourPriceList OpenList()
+        {
+            var list = new TourPriceList();
+            list.Show();
+            Pump(() => Field<GridView>(list, "gridView5").RowCount > 0);
+            return list;
+        }
+
+        [Fact]
+        public void A_tour_double_clicked_in_the_price_list_is_edited_and_the_list_shows_the_change()
+        {
+            TestSession.Start();
+            var authority = TestSession.Grant("Tours");
+            var eur = Euro();
+            Captions();
+            var tour = StoredTour(authority, eur);
+            using (var list = OpenList())
+            {
+                var tours = Field<GridView>(list, "gridView5");
+                tours.FocusedRowHandle = 0;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Handler(list, "gridView5_DoubleClick_1"), d =>
+                {
+                    Assert.Equal("Pamukkale", TestSession.Find<TextEdit>(d, "textEdit2").EditValue);
+                    ContractsData.Enter(d, "textEdit2", "Pamukkale Hierapolis");
+                    Save(d);
+                    Pump(() => !d.Visible);
+                });
+                Assert.Equal(new[] { "Kaydı Onaylıyormusunuz?" }, shown);
+                Assert.Equal("Pamukkale Hierapolis", BelteTixMain.rClient.GetTour(tour.RecId).TourName);
+                Pump(() => ((Tour)tours.GetRow(0)).TourName == "Pamukkale Hierapolis");
+                Assert.Equal("Pamukkale Hierapolis", ((Tour)tours.GetRow(0)).TourName);
+            }
+        }
+    }
+}
