@@ -94,7 +94,7 @@ namespace BelteTix.Tests
         {
             var list = new TourPriceList();
             list.Show();
-            Pump(() => Field<GridView>(list, "gridView5").RowCount > 0);
+            Pump(() => Field<BindingSource>(list, "tourBindingSource").DataSource is List<Tour> && !BelteTixMain.Splash.IsSplashFormVisible);
             return list;
         }
 
@@ -121,6 +121,62 @@ namespace BelteTix.Tests
                 Assert.Equal("Pamukkale Hierapolis", BelteTixMain.rClient.GetTour(tour.RecId).TourName);
                 Pump(() => ((Tour)tours.GetRow(0)).TourName == "Pamukkale Hierapolis");
                 Assert.Equal("Pamukkale Hierapolis", ((Tour)tours.GetRow(0)).TourName);
+            }
+        }
+
+        /// <summary>Opens a new tour card from the list, fills it and saves it, which the card refuses; then closes it.</summary>
+        static List<string> NewCard(TourPriceList list, Action<Form> fill)
+            => Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraBars.BarItem>(list, "barButtonItem1").PerformClick(), d =>
+            {
+                fill(d);
+                Save(d);
+                d.Close();
+            });
+
+        [Fact]
+        public void A_tour_without_a_code_a_currency_a_forced_code_or_child_ages_is_not_saved()
+        {
+            TestSession.Start();
+            var authority = TestSession.Grant("Tours");
+            var eur = Euro();
+            Captions(forced: 1);
+            using (var list = OpenList())
+            {
+                Assert.Contains("Kod Giriniz", NewCard(list, d => Fill(d, "", "Pamukkale", authority, eur.RecId, 2)));
+                Assert.Contains("Döviz Cinsi Seçiniz", NewCard(list, d => Fill(d, "PAM", "Pamukkale", authority, null, 2)));
+                Assert.Contains("Lütfen Code1 Seçiniz...", NewCard(list, d => Fill(d, "PAM", "Pamukkale", authority, eur.RecId, 2)));
+                var ages = NewCard(list, d =>
+                {
+                    Fill(d, "PAM", "Pamukkale", authority, eur.RecId, 2);
+                    ContractsData.Enter(d, "code1LookUpEdit", "A");
+                    ContractsData.Enter(d, "childEndSpinEdit", 0);
+                    ContractsData.Enter(d, "textEdit3", "");
+                });
+                Assert.Contains(ages, m => m.Contains("Çocuk Bitiş Giriniz"));
+                Assert.Empty(BelteTixMain.rClient.GetTourlist());
+            }
+        }
+
+        [Fact]
+        public void The_code_of_a_tour_that_has_dates_is_not_changed()
+        {
+            TestSession.Start();
+            var authority = TestSession.Grant("Tours");
+            var eur = Euro();
+            Captions();
+            var tour = StoredTour(authority, eur);
+            TourData.Date(tour, new DateTime(2031, 6, 2));
+            using (var list = OpenList())
+            {
+                Field<GridView>(list, "gridView5").FocusedRowHandle = 0;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Handler(list, "gridView5_DoubleClick_1"), d =>
+                {
+                    ContractsData.Enter(d, "textEdit1", "PMK");
+                    Save(d);
+                    d.Close();
+                });
+                Assert.Contains(shown, m => m.Contains("kullanılıyor"));
+                Assert.Equal("PAM", BelteTixMain.rClient.GetTour(tour.RecId).TourCode);
             }
         }
     }
