@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>TourPriceList, the tours and their prices MainForm opens: a price typed into the focused
+    /// tour's price grid is stored when the row is left; the rules of a price row.</summary>
+    public class TourPriceListTests
+    {
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
+            Application.DoEvents();
+        }
+
+        static readonly DateTime June = new DateTime(2031, 6, 1);
+
+        /// <summary>The company's working period (the parameter screen's), a tour and its currency.</summary>
+        static Tour StoredTour()
+        {
+            var parameter = BelteTixMain.RenlatorParamater;
+            parameter.WorkingPeriodBegin = new DateTime(2031, 1, 1);
+            parameter.WorkingPeriodEnd = new DateTime(2031, 12, 31);
+            BelteTixMain.rClient.UpdateParameter(parameter);
+            BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
+            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
+            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = eur.RecId, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            return tour;
+        }
+
+        static List<TourPrice> Prices(Form f) => Field<List<TourPrice>>(f, "tourPricelist");
+
+        /// <summary>Opens the list as MainForm does, with the tour focused and its prices loaded.</summary>
+        static TourPriceList Open()
+        {
+            var f = new TourPriceList();
+            f.Show();
+            Pump(() => Field<GridView>(f, "gridView5").RowCount > 0 && !BelteTixMain.Splash.IsSplashFormVisible);
+            var tours = Field<GridView>(f, "gridView5");
+            tours.FocusedRowHandle = -1;
+            tours.FocusedRowHandle = 0;
+            Pump(() => Prices(f) != null && !BelteTixMain.Splash.IsSplashFormVisible);
+            return f;
+        }
+
+        /// <summary>Types a price row into the new item row and leaves it, as a user does; returns the messages shown.</summary>
+        static List<string> TypePrice(Form f, double adult, DateTime begin, DateTime end)
+        {
+            var view = Field<BandedGridView>(f, "bandedGridView1");
+            return Dialogs.Answer(DialogResult.OK, () =>
+            {
+                view.FocusedRowHandle = GridControl.NewItemRowHandle;
+                view.AddNewRow();
+                view.SetRowCellValue(view.FocusedRowHandle, "AdultPrice", adult);
+                view.SetRowCellValue(view.FocusedRowHandle, "BeginDate", begin);
+                view.SetRowCellValue(view.FocusedRowHandle, "EndDate", end);
+                view.UpdateCurrentRow();
+                view.FocusedRowHandle = 0;
+                Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+            });
+        }
+
+        [Fact]
+        public void A_price_typed_for_the_focused_tour_is_stored_when_the_row_is_left()
+        {
+            TestSession.Start();
+            var tour = StoredTour();
+            using (var f = Open())
+            {
+                Assert.Empty(TypePrice(f, 45, June, June.AddDays(29)));
+                var stored = Assert.Single(BelteTixMain.rClient.GetTourPricelistByTour(tour.RecId));
+                Assert.Equal(45d, stored.AdultPrice);
+                Assert.Equal(tour.Currency, stored.Currency);
+                Assert.Equal(June.AddDays(29), stored.EndDate);
+                Assert.Equal(stored.RecId, Prices(f).Single().RecId);
+            }
+        }
+
+        [Fact]
+        public void A_price_without_an_amount_with_reversed_dates_or_over_a_stored_range_is_refused()
+        {
+            TestSession.Start();
+            var tour = StoredTour();
+            BelteTixMain.rClient.UpdateTourPrice(new TourPrice { Tour = tour.RecId, Currency = tour.Currency, AdultPrice = 40, BeginDate = June, EndDate = June.AddDays(29),
+                SalesDateBegin = new DateTime(2031, 1, 1), SalesDateEnd = new DateTime(2031, 12, 31), State = State.Added });
+            List<string> Typed(double adult, DateTime begin, DateTime end) { using (var f = Open()) return TypePrice(f, adult, begin, end); }
+            var noAmount = Typed(0, June.AddMonths(2), June.AddMonths(3));
+            var reversed = Typed(45, June.AddMonths(3), June.AddMonths(2));
+            var overlap = Typed(45, June.AddDays(20), June.AddDays(40));
+            {
+                Assert.Contains(noAmount, m => m.StartsWith("Fiyat giriniz..."));
+                Assert.Contains(reversed, m => m.Contains("Bitiş Tarihi Başlangıç Tarihinden Küçük Olamaz..."));
+                Assert.Contains(overlap, m => m.Contains("Girilen Tarih Aralığında Tur Kaydı Mevcuttur..."));
+                Assert.Equal(40d, Assert.Single(BelteTixMain.rClient.GetTourPricelistByTour(tour.RecId)).AdultPrice);
+            }
+        }
+    }
+}
