@@ -16,7 +16,7 @@ namespace BelteTix
         {
 
             // Both branches keep the shop-customer filter on colTicketShopCustomerId; only the
-            // amount filter on ColAmount depends on the check box.
+            // amount filter on colAmount depends on the check box.
             if (checkEdit1.Checked)
             {
                 ColumnFilterInfo column1 = new ColumnFilterInfo(ColumnFilterType.Value, $"TicketShopCustomerId <> 0");
@@ -24,7 +24,7 @@ namespace BelteTix
                 // The amount condition mixes "and" with "or", so a row passes with any
                 // ProductAmount above zero even when Amount is zero or null.
                 ColumnFilterInfo column2 = new ColumnFilterInfo(ColumnFilterType.Value, $"  Amount <> 0 and Amount is not null or ProductAmount >0");
-                bandedGridView1.ActiveFilter.Add(bandedGridView1.Columns["ColAmount"], column2);
+                bandedGridView1.ActiveFilter.Add(bandedGridView1.Columns["colAmount"], column2);
             }
             else
             { 

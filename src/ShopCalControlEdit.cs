@@ -33,7 +33,7 @@ namespace BelteTix
                 ColumnFilterInfo @Price = new ColumnFilterInfo(ColumnFilterType.AutoFilter, "  Amount <> 0 and Amount is not null or ProductAmount >0");
 
 
-                bandedGridView1.ActiveFilter.Add(bandedGridView1.Columns["ColAmount"], Price);
+                bandedGridView1.ActiveFilter.Add(bandedGridView1.Columns["colAmount"], Price);
             }
             else
             {

@@ -47,6 +47,8 @@ namespace BelteTix
             string serial = Convert.ToString(serialTextEdit.EditValue).Trim();
             if (AcanForm is SupplierCalcControl supplierControl)
                 supplierControl.FindTicket(findType, text, serial);
+            else if (AcanForm is ShopCalControlEdit shopControl)
+                shopControl.FindTicket(findType, text, serial);
             Close();
         }
     }

@@ -321,7 +321,7 @@ namespace BelteTix.WebApiClient
                 var sc = ById<TicketShopCustomer>(c.TicketShopCustomerId);
                 if (sc == null)
                     return Fail("Mağaza müşterisi bulunamadı: " + c.TicketShopCustomerId, 1);
-                var bought = (sc.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted).Select(p => (currency: p.CurrencyId, amount: p.Amount)).ToList();
+                var bought = (sc.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted).Select(p => (currency: p.CurrencyId, amount: (decimal)p.Amount)).ToList();
                 if (bought.Count == 0 && sc.Amount != 0)
                     bought.Add((sc.CurrencyId ?? 0, (decimal)sc.Amount));
                 var ticket = TicketOfCustomer(sc.TicketCustomerId);

@@ -72,8 +72,10 @@ namespace BelteTix.WebApiClient
             }
             return Ok();
         }
-        public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => DelWhere<ShopCalcControl>(IdIn(deleteList));
-        public returnMessage DeleteShopingCommissions(List<int> deleteList) => DelWhere<ShopCom>(IdIn(deleteList));
+        /// <summary>Before shop customers (TicketShopCustomer ids) are cancelled: ErrorType 1 when their shop commissions are calculated.</summary>
+        public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => Any<ShopCom>(In("TicketShopCustomerId", deleteList)) ? Fail("Komisyon hesaplanmış", 1) : Ok();
+        /// <summary>Removes the shop commissions of the shop customers (TicketShopCustomer ids).</summary>
+        public returnMessage DeleteShopingCommissions(List<int> deleteList) { Remove<ShopCom>(c => (deleteList ?? new List<int>()).Contains(c.TicketShopCustomerId)); return Ok(); }
         public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceId", pRecId), Eq("SourceOperatorCode", pSourceOperatorCode));
         /// <summary>ErrorType 2 when shop purchases are entered, 3 when foot traffic is calculated; else removes the shop customers.</summary>
         public returnMessage DeleteTicketShopCustomerAll(List<int> ticketShopIds)
@@ -143,8 +145,8 @@ namespace BelteTix.WebApiClient
         public TourDatePacketLimit GetPacketLimit(int recId) => ById<TourDatePacketLimit>(recId);
         /// <summary>The packet limits of the tour's packets.</summary>
         public List<TourDatePacketLimit> GetPacketLimitList(int tourId) => Rows<TourDatePacketLimit>(In("TourPacketId", Rows<TourPacket>(Eq("TourId", tourId)).Select(p => p.RecId)));
-        /// <summary>The shop calculations of a ticket customer: before (false) or including (true) the given one.</summary>
-        public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => Rows<ShopCalcControl>(Eq("TicketCustomerId", ticketCustomerId)).Where(s => including ? IdOf(s) <= recId : IdOf(s) < recId).ToList();
+        /// <summary>The shop calculation rows of a ticket customer at a shop visit (the rows' RecId), as the list gives them.</summary>
+        public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => ShopCalcRows().Where(r => r.TicketCustomerId == ticketCustomerId && r.RecId == recId).ToList();
         public List<ShopCom> GetShopCommissionParameterList() => All<ShopCom>();
         /// <summary>The shop commission rows of the shop customers (TicketShopCustomerId).</summary>
         public List<ShopCom> GetShopCommissionSummary(List<int?> ticketShopCustomerIds) => Rows<ShopCom>(In("TicketShopCustomerId", ticketShopCustomerIds));
@@ -172,7 +174,13 @@ namespace BelteTix.WebApiClient
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
         public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
         /// <summary>The shop customer of a ticket customer at a shop visit (a shop calculation row's id is its ticket shop's).</summary>
-        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("TicketShopId", shopCalcControlId));
+        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId)
+        {
+            var c = Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("TicketShopId", shopCalcControlId));
+            if (c != null)
+                c.CustomerShoppings = c.CustomerShoppings ?? new List<CustomerShopping>();
+            return c;
+        }
         public Tour GetTour(int recId) => ById<Tour>(recId);
         public void GetTourAsync(int recId, Action<Tour> callback) => Async(() => GetTour(recId), callback);
         /// <summary>The ticket's collection row (a tour calculation row is its ticket's).</summary>
@@ -405,10 +413,11 @@ namespace BelteTix.WebApiClient
         /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked.</summary>
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)))
+                .GroupBy(r => r.TicketShopCustomerId).Select(g => g.First())
                 .SelectMany(r => (ById<TicketShopCustomer>(r.TicketShopCustomerId)?.CustomerShoppings ?? new List<CustomerShopping>()).Select(p => new ShoppingProduct
                 {
                     ShopId = r.ShopId ?? 0, TourId = r.TdTourId ?? 0, ShopDate = r.ShopDate, ShopName = ById<Shop>(r.ShopId ?? 0)?.ShopName, FirstName = r.FirstName, LastName = r.LastName,
-                    ProductAmount = p.Amount, ChiefGuide = r.ChiefGuide,
+                    ProductAmount = (decimal)p.Amount, ChiefGuide = r.ChiefGuide,
                 })).ToList();
         /// <summary>The tickets that the report filters ask for.</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)

@@ -142,14 +142,23 @@ namespace BelteTix.WebApiClient
                         var tc = (t.TicketCustomers ?? new List<TicketCustomer>()).FirstOrDefault(c => c.RecId == sc.TicketCustomerId);
                         var cu = tc?.Customer1 ?? ById<Customer>(tc?.Customer ?? 0);
                         var date = TourDateOf(t);
-                        rows.Add(new ShopCalcControl
+                        var row = new ShopCalcControl
                         {
                             RecId = shop.RecId, TicketShopCustomerId = sc.RecId, TicketCustomerId = sc.TicketCustomerId, TicketId = t.RecId, TicketNo = t.TicketNo ?? 0, Serial = t.Serial, Voucher = t.Voucher,
                             ShopId = shop.ShopId, ShopDate = shop.ShopDate.GetValueOrDefault(), ShopTime = shop.ShopTime, ShopType = shop.ShopType ?? 0, TourShopId = shop.TourShopId,
                             TdTourId = date?.TourId, TourDate1 = date?.TourDate1 ?? DateTime.MinValue, TourGuideId = t.Guide ?? 0, ChiefGuide = t.ChiefGuide ?? 0, operatorId = t.Operator ?? 0, Hotel = ById<Hotel>(t.Hotel ?? 0),
                             FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler, BirthDate = cu?.BirthDate,
                             InShop = sc.InShop, Control = sc.Control, Amount = sc.Amount, ShopAdult = sc.ShopAdult, ShopTeen = sc.ShopTeen, ShopChild = sc.ShopChild, ShopInfant = sc.ShopInfant,
-                        });
+                            TscCurrencyId = sc.CurrencyId, TCurrency = t.Currency ?? 0, Code1 = t.Code1, Code2 = t.Code2, Code3 = t.Code3,
+                        };
+                        // one row per purchase of the customer (the first purchase on the customer's row)
+                        var bought = (sc.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted).ToList();
+                        for (int i = 0; i < Math.Max(1, bought.Count); i++)
+                        {
+                            var r = i == 0 ? row : Copy<ShopCalcControl>(row);
+                            if (i < bought.Count) { r.ProductId = bought[i].ProductId; r.ProductAmount = bought[i].Amount; r.CsCurrencyId = bought[i].CurrencyId; r.SellType = 0; }
+                            rows.Add(r);
+                        }
                     }
             return rows;
         }

@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class CustomerShopping : StateObject
     {
-        public decimal Amount { get; set; }
+        public double Amount { get; set; }
         public int CurrencyId { get; set; }
         public int ProductId { get; set; }
         public State State { get; set; }

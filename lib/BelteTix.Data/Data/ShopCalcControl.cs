@@ -7,7 +7,7 @@ namespace BelteTix.Data
     {
         public int? Adult { get; set; }
         public string Age { get; set; }
-        public double Amount { get; set; }
+        public double? Amount { get; set; }
         public string Approval { get; set; }
         public int? Baby { get; set; }
         public DateTime? BirthDate { get; set; }
@@ -47,11 +47,12 @@ namespace BelteTix.Data
         public string Neccessary { get; set; }
         public decimal? NetPrice { get; set; }
         public int operatorId { get; set; }
+        public string OperatorGroup { get; set; }
         public int OwnerId { get; set; }
         public int PassNo { get; set; }
         public int PassSerialNo { get; set; }
         public DateTime PickUpTime { get; set; }
-        public decimal ProductAmount { get; set; }
+        public double? ProductAmount { get; set; }
         public int ProductId { get; set; }
         public int? RecId { get; set; }
         public string Remark { get; set; }
@@ -60,7 +61,7 @@ namespace BelteTix.Data
         public int? SellAdult { get; set; }
         public int? SellBaby { get; set; }
         public int? SellChild { get; set; }
-        public int SellType { get; set; }
+        public int? SellType { get; set; }
         public string Serial { get; set; }
         public double ShopAdult { get; set; }
         public int ShopChild { get; set; }
@@ -80,7 +81,7 @@ namespace BelteTix.Data
         public string TDGuideName { get; set; }
         public string TdSubregion { get; set; }
         public int? TdTourId { get; set; }
-        public string Teen { get; set; }
+        public int? Teen { get; set; }
         public int TicketCustomerId { get; set; }
         public int? TicketId { get; set; }
         public int TicketNo { get; set; }
@@ -98,8 +99,8 @@ namespace BelteTix.Data
         public int TourVehicleId { get; set; }
         public int TransferRegionId { get; set; }
         public DateTime TransferTime { get; set; }
-        public int TscAmount { get; set; }
-        public int TscCurrencyId { get; set; }
+        public int? TscAmount { get; set; }
+        public int? TscCurrencyId { get; set; }
         public int TsSubRegion { get; set; }
         public int TsTourId { get; set; }
         public string Voucher { get; set; }

@@ -1,0 +1,230 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPivotGrid;
+using Xunit;
+
+namespace BelteTix.Tests
+{
+    /// <summary>ShopCalControlEdit, the shop account control (MainForm's item): it lists the customers of the tickets'
+    /// shop visits of a shop and tour days, marks who entered the shop, saves the visit's foot-traffic amount and the
+    /// customers' purchases, and calculates the shop commissions, which its commission totals show.</summary>
+    public class ShopCalControlEditTests
+    {
+        static readonly DateTime Day = DateTime.Today.AddDays(4);
+
+        class Seeded
+        {
+            public Shop Shop;
+            public Currency Eur;
+            public Product Jacket;
+        }
+
+        /// <summary>A shop, a currency, a product, a tour on Day and a ticket of two guests (Jane and John) visiting the
+        /// shop that day, with BelteTixMain's lists loaded as MainForm_Load loads them.</summary>
+        static Seeded Seed()
+        {
+            var d = new Seeded();
+            d.Shop = new Shop { ShopCode = "LTH", ShopName = "Leather Center" };
+            d.Shop.RecId = BelteTixMain.rClient.UpdateShop(d.Shop).RecId;
+            d.Eur = new Currency { Code = "EUR", CurencyCode = "EUR" };
+            d.Eur.RecId = BelteTixMain.rClient.UpdateCurrency(d.Eur).RecId;
+            d.Jacket = new Product { Code = "JCK", Remark = "Jacket" };
+            d.Jacket.RecId = BelteTixMain.rClient.UpdateProduct(d.Jacket).RecId;
+            var date = TourData.Date(TourData.Tour(), Day);
+            var ticket = new Ticket
+            {
+                TourDate = date.RecId, Adult = 2, TicketNo = 101, Serial = "A", SalesDate = Day.AddDays(-1), Currency = d.Eur.RecId, State = State.Added,
+                TicketCustomers = new List<TicketCustomer> { new TicketCustomer { Customer1 = ReportData.Guest("JANE", "DOE") }, new TicketCustomer { Customer1 = ReportData.Guest("JOHN", "DOE") } },
+                TicketShops = new List<TicketShop> { new TicketShop { ShopId = d.Shop.RecId, ShopDate = Day, ShopTime = Day.AddHours(15) } },
+            };
+            BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
+            BelteTixMain.ShopList = BelteTixMain.rClient.GetShoplist();
+            BelteTixMain.ProductList = BelteTixMain.rClient.GetProductlist();
+            BelteTixMain.currencyList = new List<Currency> { d.Eur };
+            return d;
+        }
+
+        /// <summary>The screen as MainForm's item opens it, for a user with the shop entry right.</summary>
+        static ShopCalControlEdit Open()
+        {
+            TestSession.Grant("TourShopCustomers");
+            var f = new ShopCalControlEdit();
+            f.Show();
+            Assert.False(f.IsDisposed);
+            return f;
+        }
+
+        static T Field<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+
+        /// <summary>Fills the shop and the tour days and clicks List; the message boxes it shows.</summary>
+        static List<string> List(ShopCalControlEdit f, int? shopId, DateTime? day)
+        {
+            Field<SearchLookUpEdit>(f, "ShoplookUpEdit3").EditValue = shopId;
+            Field<DateEdit>(f, "dateEdit3").EditValue = day;
+            Field<DateEdit>(f, "TourEnddateEdit4").EditValue = day;
+            return Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick());
+        }
+
+        /// <summary>Focuses and selects the guest's (first) row, as a click on it does.</summary>
+        static int Pick(BandedGridView view, string firstName)
+        {
+            int h = Enumerable.Range(0, view.RowCount).First(i => ((ShopCalcControl)view.GetRow(i)).FirstName == firstName);
+            view.ClearSelection();
+            view.FocusedRowHandle = h;
+            view.SelectRow(h);
+            return h;
+        }
+
+        static TicketShopCustomer Stored(ShopCalcControl row) => BelteTixMain.rClient.GetTicketShopCustomer(row.TicketCustomerId, row.RecId.Value);
+
+        static void Click(ShopCalControlEdit f, string item) => Field<BarButtonItem>(f, item).PerformClick();
+
+        static void WaitForSave()
+        {
+            for (var until = DateTime.Now.AddSeconds(10); BelteTixMain.Splash.IsSplashFormVisible && DateTime.Now < until;) Application.DoEvents();
+        }
+
+        /// <summary>The rows the pivot totals (its data source's rows), as field name → value.</summary>
+        static List<Dictionary<string, object>> Totals(PivotGridControl pivot)
+            => ((IEnumerable)pivot.DataSource).Cast<object>().Select(r => r.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(r))).ToList();
+
+        [Fact]
+        public void A_guest_entering_the_shop_is_marked_and_the_visits_amount_saved()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                Assert.Empty(List(f, d.Shop.RecId, Day));
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                Assert.Equal(new[] { "JANE", "JOHN" }, Enumerable.Range(0, view.RowCount).Select(i => ((ShopCalcControl)view.GetRow(i)).FirstName).OrderBy(n => n));
+
+                // The ticket search focuses the ticket's first row.
+                Pick(view, "JOHN");
+                Dialogs.Answer(DialogResult.OK, () => Click(f, "barButtonItem13"), dialog =>
+                {
+                    TestSession.Find<TextEdit>(dialog, "searchTextEdit").Text = "101";
+                    TestSession.Find<TextEdit>(dialog, "serialTextEdit").Text = "A";
+                    TestSession.Find<SimpleButton>(dialog, "findButton").PerformClick();
+                });
+                Assert.Equal("JANE", ((ShopCalcControl)view.GetFocusedRow()).FirstName);
+
+                int h = Pick(view, "JANE");
+                Click(f, "barButtonItem17");
+                var jane = (ShopCalcControl)view.GetRow(h);
+                Assert.Equal(1, Stored(jane).InShop);
+                Assert.Equal(1, Stored(jane).ShopAdult);
+                Assert.Equal(0, Stored((ShopCalcControl)view.GetRow(Pick(view, "JOHN"))).InShop);
+
+                var asked = Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
+                WaitForSave();
+                Assert.Single(asked);
+                Assert.Equal(40, Stored(jane).Amount);
+                Assert.Equal(d.Eur.RecId, Stored(jane).CurrencyId);
+            }
+        }
+
+        [Fact]
+        public void A_checked_guests_purchases_are_entered_and_their_commission_calculated()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                List(f, d.Shop.RecId, Day);
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                int h = Pick(view, "JANE");
+                Click(f, "barButtonItem17");
+                Click(f, "barButtonItem10");
+                var jane = (ShopCalcControl)view.GetRow(h);
+                Assert.Equal(1, Stored(jane).Control);
+
+                // The guest's purchases, entered in the add-product window the row's menu opens.
+                Click(f, "barButtonItem1");
+                var add = Application.OpenForms.OfType<AddProduct>().Single();
+                var lines = Field<GridView>(add, "gridView1");
+                TestSession.Find<SimpleButton>(add, "addButton").PerformClick();
+                lines.SetRowCellValue(0, lines.Columns["ProductId"], d.Jacket.RecId);
+                lines.SetRowCellValue(0, lines.Columns["Amount"], 300d);
+                TestSession.Find<SimpleButton>(add, "saveButton").PerformClick();
+                Assert.True(add.IsDisposed);
+                Assert.Equal(300, Stored(jane).CustomerShoppings.Single().Amount);
+                Assert.Contains(Enumerable.Range(0, view.RowCount).Select(i => (ShopCalcControl)view.GetRow(i)), r => r.FirstName == "JANE" && r.ProductId == d.Jacket.RecId && r.ProductAmount == 300);
+
+                // The checked guests in the shop are calculated: their commission row is the purchases' turnover.
+                Field<CheckEdit>(f, "ControlcheckEdit2").Checked = true;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick()));
+                var commission = BelteTixMain.rClient.GetShopCommissionSummary(new List<int?> { jane.TicketShopCustomerId }).Single();
+                Assert.Equal(300, commission.Amount);
+                Assert.Equal("EUR", commission.CurencyCode);
+
+                List(f, d.Shop.RecId, Day);
+                var total = Totals(Field<PivotGridControl>(f, "pivotGridControl1")).Single();
+                Assert.Equal("Leather Center", total["Komisyon"]);
+                Assert.Equal("EUR", total["Doviz"]);
+                Assert.Equal(300, Convert.ToInt32(total["Tutar"]));
+                var sold = Totals(Field<PivotGridControl>(f, "pivotGridControl2")).Single(r => (string)r["Urun"] == "Jacket");
+                Assert.Equal(300, Convert.ToInt32(sold["Tutar"]));
+            }
+        }
+
+        [Fact]
+        public void A_list_needs_a_shop_and_the_tour_days()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                Assert.Equal(new[] { "Mağaza ya da Mağaza Grubu seçiniz!" }, List(f, null, Day));
+                Assert.Equal(new[] { "Tur Tarihi Giriniz" }, List(f, d.Shop.RecId, null));
+                Assert.Equal(0, view.RowCount);
+                Assert.Empty(List(f, d.Shop.RecId, Day.AddDays(1)));
+                Assert.Equal(0, view.RowCount);
+            }
+        }
+
+        [Fact]
+        public void Cancelling_a_calculated_visit_asks_again_and_removes_its_commission()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                List(f, d.Shop.RecId, Day);
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                int h = Pick(view, "JANE");
+                Click(f, "barButtonItem17");
+                Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
+                WaitForSave();
+                var jane = (ShopCalcControl)view.GetRow(h);
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick());
+                Assert.Single(BelteTixMain.rClient.GetShopCommissionSummary(new List<int?> { jane.TicketShopCustomerId }));
+
+                // Declining the cancel keeps the visit.
+                Pick(view, "JANE");
+                var asked = Dialogs.Answer(DialogResult.No, () => Click(f, "barButtonItem7"));
+                Assert.Single(asked);
+                Assert.NotNull(Stored(jane));
+
+                Pick(view, "JANE");
+                asked = Dialogs.Answer(DialogResult.Yes, () => Click(f, "barButtonItem7"));
+                Assert.Equal(2, asked.Count);
+                Assert.Contains("Komisyon", asked[1]);
+                Assert.Empty(BelteTixMain.rClient.GetShopCommissionSummary(new List<int?> { jane.TicketShopCustomerId }));
+                Assert.Null(Stored(jane));
+                Assert.DoesNotContain(Enumerable.Range(0, view.RowCount).Select(i => (ShopCalcControl)view.GetRow(i)), r => r.FirstName == "JANE");
+            }
+        }
+    }
+}
