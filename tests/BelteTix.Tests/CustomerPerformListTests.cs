@@ -46,5 +46,19 @@ namespace BelteTix.Tests
             Assert.Equal(6, row.STotal);
             Assert.Equal(DateTime.Today.ToShortDateString() + "-" + DateTime.Today.ToShortDateString(), perf.TourxrTableCell46.Text);
         }
+
+        [Fact]
+        public void TheFlightPerformanceWithNoTicketsSoldSaysSoAndShowsNoReport()
+        {
+            var before = System.Windows.Forms.Application.OpenForms.Count;
+            var shown = ReportData.Modal(new _007_CustomerPerformList(), f =>
+            {
+                ReportScreen.Field<DevExpress.XtraBars.BarEditItem>(f, "barEditItem1").EditValue = 2;
+                ReportScreen.Click(f, "barButtonItem5");
+                Assert.DoesNotContain(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>(), w => w.GetType().Name == "ReportPreviewForm");
+            });
+
+            Assert.Equal(new[] { "Kriterlere Uygun Kayıt Bulunamadı" }, shown);
+        }
     }
 }
