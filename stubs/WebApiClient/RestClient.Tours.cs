@@ -40,10 +40,18 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>The ticket with its extra points: the tour's extra prices for its tour date and pax.</summary>
         public Ticket CalculateTicketExtra(Ticket oTicket) => TicketExtra(oTicket);
+        /// <summary>Cancels the supplier invoices: each is marked deleted and its charge's invoiced amounts follow.</summary>
         public returnMessage CancelInvoiceGroup(List<SupplierInvoice> oinvoicelist)
         {
-            foreach (var inv in oinvoicelist ?? new List<SupplierInvoice>())
-                Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
+            var ids = (oinvoicelist ?? new List<SupplierInvoice>()).Select(i => i.RecId).ToList();
+            foreach (var charge in All<TicketCharge>().Where(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => ids.Contains(i.RecId))).ToList())
+            {
+                charge.SupplierInvoices.Where(i => ids.Contains(i.RecId)).ToList().ForEach(i => i.Deleted = 1);
+                var live = charge.SupplierInvoices.Where(i => i.Deleted == 0).ToList();
+                charge.InvoiceAmount = live.Sum(i => i.Amount ?? 0);
+                charge.LocalInvoiceAmount = live.Sum(i => i.LocalAmount ?? 0);
+                Put(charge);
+            }
             return Ok();
         }
         /// <summary>Cancels the ticket that the web source (its record id and operator code) sent, as the
@@ -82,15 +90,17 @@ namespace BelteTix.WebApiClient
         public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => Rows<Ticket>(Eq("Serial", S(oTicket, "Serial")), Eq("TicketNo", N(oTicket, "TicketNo")), Eq("Cancel", 0)).Select(t => S(t, "TicketNo")).ToList();
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
         public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
-        /// <summary>The invoices of the ticket charge (an invoice row carries its charge).</summary>
-        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => ChargeInvoices(Rows<TicketCharge>(IdIs(chargeId))).Where(i => i.SupplierInvoice != null).ToList();
+        /// <summary>The supplier account rows of the ticket charge: one per invoice, or one without an invoice.</summary>
+        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<TicketCharge>(IdIs(chargeId)).SelectMany(ChargeRows).ToList();
         public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));
         public List<CommFilterPacket> GetCommFilterPacketList() => All<CommFilterPacket>();
         public Commission GetCommission(int recId) => ById<Commission>(recId);
         public List<Commission> GetCommissionlist() => All<Commission>();
         /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
         public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
-        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<TicketCharge>(IdIn(ticketChargeIds)).Where(c => c.SupplierInvoices != null && c.SupplierInvoices.Count > 0).Select(c => Hold(c.RecId, "Faturalanmış masraf")).ToList();
+        /// <summary>The charges of the list that supplier invoices (not deleted) hold.</summary>
+        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<TicketCharge>(IdIn(ticketChargeIds))
+            .Where(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => i.Deleted == 0)).Select(c => Hold(c.RecId, "Faturalanmış masraf")).ToList();
         /// <summary>The names of the ticket's shop visits that hold purchases (their shop customers' amounts).</summary>
         public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => c.Amount > 0))).Select(s => ById<Shop>(s.ShopId)?.ShopName ?? "").ToList();
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
@@ -279,7 +289,14 @@ namespace BelteTix.WebApiClient
             return saved;
         }
         public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
-        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
+        /// <summary>Stores the charge with its supplier invoices (the ticket it carries is its own record and stays as stored).</summary>
+        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName)
+        {
+            var ticket = charge.Ticket;
+            charge.Ticket = null;
+            try { return Put(charge); }
+            finally { charge.Ticket = ticket; }
+        }
         public returnMessage UpdateTicketCommission(TicketCommission c) => Put(c);
         public returnMessage UpdateTicketOwner(TicketOwner owner, string formName) => Put(owner);
         public returnMessage UpdateTicketShopCustomer(TicketShopCustomer c) => Put(c);
@@ -329,18 +346,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The ticket charges of the supplier, service, service days, tour and tour days asked (0 / empty = any) with their
         /// supplier invoices of the invoice days and number asked: one row per invoice, or one without an invoice when the charge has none.</summary>
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
-            => Async(() =>
-            {
-                var charges = Rows<TicketCharge>(Opt("SupplierId", supplierId), Opt("ServisId", serviceId), Dates("ServiceDate", serviceDate1, serviceDate2))
-                    .Where(c => { var date = TourDateOf(ById<Ticket>(c.TicketId ?? 0)); return (tourId <= 0 || date?.TourId == tourId) && (Empty(tourDate1) && Empty(tourDate2) || In(date?.TourDate1, Day(tourDate1), Day(tourDate2))); });
-                bool byInvoice = !Empty(invoiceDate1) || !Empty(invoiceDate2) || !string.IsNullOrWhiteSpace(invoiceNo);
-                return ChargeInvoices(charges).Where(i => !byInvoice || i.SupplierInvoice != null && In(i.SupplierInvoice.InvoiceDate, Day(invoiceDate1), Day(invoiceDate2))
-                    && (string.IsNullOrWhiteSpace(invoiceNo) || (i.SupplierInvoice.InvoiceNo ?? "").IndexOf(invoiceNo.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
-            }, callback);
-        /// <summary>The charges with their supplier invoices: one row per invoice (the first marked IlkSatir), one without an invoice for a charge that has none.</summary>
-        static IEnumerable<ChargeInvoice> ChargeInvoices(IEnumerable<TicketCharge> charges)
-            => charges.SelectMany(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Where(i => i.Deleted == 0).DefaultIfEmpty(null)
-                .Select((inv, n) => new ChargeInvoice { TicketCharge = c, SupplierInvoice = inv, IlkSatir = n == 0 }));
+            => Async(() => FilteredChargeRows(supplierId, serviceId, invoiceDate1, invoiceDate2, serviceDate1, serviceDate2, tourDate1, tourDate2, invoiceNo, tourId, regionId, invoiced, control, aa), callback);
         public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).Select(t => Copy<GuideFlyRep>(t)).ToList();
         /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
