@@ -372,7 +372,9 @@ namespace BelteTix
             this.colRemark.Name = "colRemark";
             this.gridView2.Columns.Add(this.colRemark);
             this.colRemark.Visible = true;
+            this.gridControl1.DataSource = this.shoppingProductBindingSource;
             this.gridControl1.MainView = this.gridView6;
+            this.gridControl2.DataSource = this.shopComBindingSource;
             this.gridControl2.MainView = this.gridView7;
             this.colAmount.FieldName = "Amount";
             this.colAmount.Name = "colAmount";
@@ -822,6 +824,7 @@ namespace BelteTix
             this.SefsearchLookUpEdit2.Name = "SefsearchLookUpEdit2";
             this.Controls.Add(this.groupControl12);
             this.groupControl12.Controls.Add(this.TipilookUpEdit1);
+            this.TipilookUpEdit1.EditValue = "";
             this.TipilookUpEdit1.Name = "TipilookUpEdit1";
             this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
             this.gridView6.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView6_CustomUnboundColumnData);
