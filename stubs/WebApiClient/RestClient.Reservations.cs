@@ -94,7 +94,15 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
-        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(d => Copy<InvoiceCalcRow>(d)).ToList();
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(ChangeRow).ToList();
+        /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it.</summary>
+        InvoiceCalcRow ChangeRow(ReservationDetail d)
+        {
+            var row = Copy<InvoiceCalcRow>(d);
+            var res = ById<Reservation>(d.ReservationId ?? 0);
+            if (res != null) { row.Voucher = res.Voucher; row.OperatorId = res.OperatorId; }
+            return row;
+        }
         public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
         public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));
@@ -265,13 +273,13 @@ namespace BelteTix.WebApiClient
         public List<DetailInvoice> GetDetailInvoiceList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
             => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<DetailInvoice>(d)).ToList();
         public List<HotelIncome> GetHotelIncomeList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, string rs, string p31, string marketCode, string hotelCode, string regionCode, object text, object text35, object text36, object text37, object text38, byte buySale, string operatorCode, int selectedIndex)
-            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<HotelIncome>(d)).ToList();
+            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Named(Copy<HotelIncome>(d), d)).ToList();
         public List<InvoiceIcmal> GetInvoiceIcmal(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd, string status, string operators, string reservations, string p12, string markets, string region, string company, string accOperatorId, int selectedIndex, byte p18, string marketStr, string hotelStr, int operatorId, object p22, DateTime g1, DateTime g2, DateTime d1, DateTime d2, int p27, byte buySale)
             => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => IcmalRow(d, selectedIndex)).ToList();
         public List<CollectPayment> GetPayRecCalcList(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int regionId, int hotelGroupId, int operatorGroupId, int personel, int payRecId, string resNo, int currencyId, short cancel, DateTime invoiceBegin, DateTime invoiceEnd, string invoiceNo, bool packetFilter, DateTime payBegin, DateTime payEnd, string hotelCodeBegin, string hotelCodeEnd, string resStatus, int selectedIndex, DateTime recBegin, DateTime recEnd, byte group, object p26, string payProcess, string p28, string p29, string p30, bool c31, string p32, bool c33, int s34, bool c35, bool c36)
             => Rows<CollectPayment>(Opt("CollectPaymentId", payRecId), Opt("CurrencyId", currencyId), Dates("DocumentDate", payBegin, payEnd), Like("DocumentNo", invoiceNo));
         public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
-            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => Copy<ProformaObject>(d)).ToList();
+            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => { var p = Copy<ProformaObject>(d); p.HotelName = ById<Hotel>(d.HotelId ?? 0)?.HotelName; return p; }).ToList();
         public List<ProformaReport> GetProformaReport(int reservationId, int buySale, int reservationDetailId, string prStart, string prEnd, string operatorId, string hotelId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, byte rep, List<int> details)
             => ProformaRows(reservationId, buySale, reservationDetailId, prStart, prEnd, operatorId, hotelId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, rep, details);
         /// <summary>The reservations of the dates, voucher, type and operators.</summary>
@@ -293,6 +301,15 @@ namespace BelteTix.WebApiClient
             => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", checkinBegin, checkinEnd)).Select(d => Copy<BelteTix.Samo.Data.SamoInfo>(d)).ToList();
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
+        /// <summary>The stay row with its hotel's name and its reservation's operator name and voucher.</summary>
+        HotelIncome Named(HotelIncome row, ReservationDetail d)
+        {
+            row.HotelName = ById<Hotel>(d.HotelId ?? 0)?.HotelName;
+            var reservation = ById<Reservation>(d.ReservationId ?? 0);
+            row.OperatorName = ById<Operator>(reservation?.OperatorId ?? 0)?.OperatorName;
+            row.Voucher = row.Voucher ?? reservation?.Voucher;
+            return row;
+        }
         List<ReservationDetail> DetailRows(int hotelId, int operatorId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, DateTime saleBegin, DateTime saleEnd)
             => Rows<ReservationDetail>(Opt("HotelId", hotelId), DetailOperatorIn(operatorId > 0 ? new[] { operatorId } : null), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recBegin, recEnd), Dates("SaleDate", saleBegin, saleEnd));
     }
