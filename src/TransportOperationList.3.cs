@@ -14,6 +14,7 @@ using DevExpress.XtraBars;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Microsoft.Win32;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using System.Runtime.InteropServices;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
