@@ -250,5 +250,39 @@ namespace BelteTix.Tests
             Assert.Equal(0m, open.TicketCharge.InvoiceAmount);
             Assert.Equal("A-2", BelteTixMain.rClient.GetChargeInvoice(b.RecId).Single().SupplierInvoice.InvoiceNo);
         }
+
+        [Fact]
+        public void A_new_charge_on_the_focused_tickets_is_stored_and_listed_last_and_one_without_an_amount_is_refused()
+        {
+            TestSession.Start();
+            var balloon = Supplier("BAL");
+            var ticket = Ticket(2);
+            var first = Charge(ticket, balloon, 100);
+
+            using (var f = Open())
+            {
+                List(f, balloon);
+                var view = View(f);
+                view.FocusedRowHandle = 0;
+                Run(f, "barButtonItem5_ItemClick", null);
+                using (var add = OpenDialog<AddTicketCharge>("AddTicketCharge"))
+                {
+                    Assert.Equal(balloon.RecId, Convert.ToInt32(add.supplierLookUpEdit.EditValue));
+                    var refused = Dialogs.Answer(DialogResult.OK, () => add.saveButton.PerformClick());
+                    Assert.Equal(new[] { "Esnaf, döviz ve tutar giriniz" }, refused);
+                    Assert.Equal(1, view.RowCount);
+
+                    add.amountCalcEdit.EditValue = 35m;
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => add.saveButton.PerformClick()));
+                }
+                Assert.Equal(2, view.RowCount);
+                Assert.Equal(1, view.FocusedRowHandle);
+                var added = ((ChargeInvoice)view.GetRow(1)).TicketCharge;
+                Assert.NotEqual(first.RecId, added.RecId);
+                Assert.Equal(ticket.RecId, added.TicketId);
+                Assert.Equal(35m, added.Amount);
+                Assert.Equal(135m, Convert.ToDecimal(TestSession.Find<SpinEdit>(f, "spinEdit10").EditValue));
+            }
+        }
     }
 }
