@@ -1061,6 +1061,38 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.boardCostSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
+            // The packet's fields, bound to boardCostSource (Show puts the packet there): name,
+            // authority, board, sales/check-in/stay/save dates, remark, codes; the hotel's room types.
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "PacketName", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Authority", true));
+            this.searchLookUpEdit2.Properties.DataSource = this.BoardbindingSource;
+            this.searchLookUpEdit2.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit2.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "BoardId", true));
+            this.dtSaleBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "SalesDateBegin", true));
+            this.dtSaleEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "SalesDateEnd", true));
+            this.dtCheckBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "CheckinDateBegin", true));
+            this.dtCheckEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "CheckinDateEnd", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "StayDateBegin", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "StayDateEnd", true));
+            this.dtSave.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "SaveDate", true));
+            this.memoEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Remark", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.boardCostSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.gridControl1.DataSource = this.roomViewBS;
+            this.gridColumn1.FieldName = "Check";
+            this.gridColumn5.FieldName = "Code";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "BoardCostEdit";

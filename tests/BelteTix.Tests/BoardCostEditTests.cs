@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The board cost packet (BoardCostEdit) as the contract list's "Pansiyon Farkı" item opens
+    /// it for the focused contract: a packet typed in is stored with its board and room type and shown
+    /// under the contract; a packet without a board, or with its sales dates reversed, is refused.</summary>
+    public class BoardCostEditTests
+    {
+        class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
+
+        static Setup Store()
+        {
+            ContractsData.Start();
+            TestSession.Grant("BoardCost");
+            // The code captions of the board cost packets, as the code caption screen stores them.
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = "BoardCost", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            var s = new Setup();
+            s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
+            BelteTixMain.hotelList = new List<Hotel> { s.Hotel };
+            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Standart" };
+            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
+            s.Board = new Board { Code = "AI", Remark = "Her şey dahil" };
+            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
+            BelteTixMain.BoardList = new List<Board> { s.Board };
+            s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
+            s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
+            return s;
+        }
+
+        /// <summary>Opens the contract list, clicks its "Pansiyon Farkı" item for the focused contract,
+        /// fills the packet screen and saves it (the combination list it opens then is closed); the
+        /// message boxes shown, and the packets the list then shows.</summary>
+        static List<string> NewPacket(Action<BoardCostEdit> fill, out List<BuyPacketInfo> shown)
+        {
+            var texts = new List<string>();
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Pansiyon Farkı");
+                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
+                {
+                    if (!(form is BoardCostEdit edit)) { form.Close(); return; }
+                    fill(edit);
+                    texts.AddRange(Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close()));
+                    if (!edit.IsDisposed) edit.Close();
+                }));
+                shown = ((IList)list.packetGrid.DataSource).Cast<BuyPacketInfo>().ToList();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void A_board_cost_packet_typed_in_is_stored_and_shown_under_its_contract()
+        {
+            var s = Store();
+
+            NewPacket(edit =>
+            {
+                Enter(edit, "textEdit2", "AI farkı");
+                Enter(edit, "searchLookUpEdit2", s.Board.RecId);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+                Field<List<OperatorView>>(edit, "roomView").Single().Check = true;
+            }, out var shown);
+
+            var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single();
+            Assert.Equal("AI farkı", packet.PacketName);
+            Assert.Equal(6, packet.PacketType);
+            Assert.Equal("AI farkı", shown.Single().PacketName);
+            var stored = BelteTixMain.rClient.GetPacket(packet.RecId);
+            Assert.Equal(s.Board.RecId, stored.BoardId);
+            Assert.Equal(new DateTime(2025, 1, 1), stored.SalesDateBegin);
+            Assert.Equal(new DateTime(2099, 12, 31), stored.StayDateEnd);
+            Assert.Equal(s.Room.RecId, stored.PacketRoomTypes.Single().HotelRoomTypeId);
+        }
+
+        [Fact]
+        public void A_packet_without_a_board_or_with_its_sales_dates_reversed_is_refused()
+        {
+            var s = Store();
+
+            var shown = NewPacket(edit =>
+            {
+                Enter(edit, "textEdit2", "AI farkı");
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+            }, out _);
+            Assert.Contains("Pansiyon Seçiniz", shown);
+
+            shown = NewPacket(edit =>
+            {
+                Enter(edit, "textEdit2", "AI farkı");
+                Enter(edit, "searchLookUpEdit2", s.Board.RecId);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 4, 30));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 1, 1));
+            }, out _);
+            Assert.Contains("Satış bitiş tarihi başlangıç tarihinden büyük olamaz...", shown);
+            Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
+        }
+    }
+}
