@@ -967,6 +967,33 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.code3TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            // The kick back's fields, bound to kbBindingSource (Show puts the packet there): name,
+            // authority, percentage, amount, sales/check-in/stay/save dates, remark and codes.
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "PacketName", true));
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Authority", true));
+            this.spinEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "PacketPercent", true));
+            this.clEbAmount.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Amount", true));
+            this.dtSaleBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "SalesDateBegin", true));
+            this.dtSaleEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "SalesDateEnd", true));
+            this.dtCheckBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "CheckinDateBegin", true));
+            this.dtCheckEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "CheckinDateEnd", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "StayDateBegin", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "StayDateEnd", true));
+            this.dateEdit8.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "SaveDate", true));
+            this.memoEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Remark", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.kbBindingSource, "Code3", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "KıckBackEdit";

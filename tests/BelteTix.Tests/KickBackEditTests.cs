@@ -1,0 +1,97 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The kick back packet (KıckBackEdit) as the contract list's "Kick Back" item opens it for
+    /// the focused contract: a kick back typed in is stored with the contract's board and shown under
+    /// the contract; one with neither a percentage nor an amount, or without a name, is refused.</summary>
+    public class KickBackEditTests
+    {
+        static Contract Store()
+        {
+            ContractsData.Start();
+            TestSession.Grant("KB");
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = "KB", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            BelteTixMain.hotelList = new List<Hotel> { hotel };
+            var board = new Board { Code = "AI", Remark = "Her şey dahil" };
+            board.RecId = BelteTixMain.rClient.UpdateBoard(board).RecId;
+            BelteTixMain.BoardList = new List<Board> { board };
+            var contract = new Contract { HotelId = hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } } };
+            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
+            return contract;
+        }
+
+        /// <summary>Clicks the contract list's "Kick Back" item, fills the screen and saves it (any list
+        /// it opens then is closed); the message boxes shown, and the packets the list then shows.</summary>
+        static List<string> NewKickBack(Action<Form> fill, out List<BuyPacketInfo> shown)
+        {
+            var texts = new List<string>();
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Kick Back");
+                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
+                {
+                    if (form.GetType().Name != "KıckBackEdit") { form.Close(); return; }
+                    fill(form);
+                    texts.AddRange(Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close()));
+                    if (!form.IsDisposed) form.Close();
+                }));
+                shown = ((IList)list.packetGrid.DataSource).Cast<BuyPacketInfo>().ToList();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void A_kick_back_typed_in_is_stored_with_the_contracts_board_and_shown_under_it()
+        {
+            var contract = Store();
+
+            NewKickBack(edit =>
+            {
+                Enter(edit, "textEdit2", "Katalog KB");
+                Enter(edit, "spinEdit1", 5m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+            }, out var shown);
+
+            var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = contract.RecId }).Single();
+            Assert.Equal("Katalog KB", packet.PacketName);
+            Assert.Equal(2, packet.PacketType);
+            Assert.Equal("Katalog KB", shown.Single().PacketName);
+            var stored = BelteTixMain.rClient.GetPacket(packet.RecId);
+            Assert.Equal(5, stored.PacketPercent);
+            Assert.Equal(new DateTime(2025, 1, 1), stored.SalesDateBegin);
+            Assert.Equal(BelteTixMain.BoardList.Single().RecId, stored.PacketBoardCosts.Single().BoardCostId);
+        }
+
+        [Fact]
+        public void A_kick_back_without_a_percentage_or_an_amount_or_without_a_name_is_refused()
+        {
+            var contract = Store();
+
+            var texts = NewKickBack(edit =>
+            {
+                Enter(edit, "textEdit2", "Katalog KB");
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+            }, out _);
+            Assert.Contains("Kick Back yüzdesi yada tutarından en az biri girilmelidir...", texts);
+
+            texts = NewKickBack(edit => Enter(edit, "spinEdit1", 5m), out _);
+            Assert.Contains("Kick Back Adı Yazınız", texts);
+            Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = contract.RecId }));
+        }
+    }
+}
