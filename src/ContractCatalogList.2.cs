@@ -149,7 +149,7 @@ namespace BelteTix
                 dialog.CurrencyId = level2.CurrencyId.Value;
                 dialog.ColPay = (byte)level2.BuySale.Value;
                 dialog.Lock = false;
-                dialog.DvzRate = level2.CatalogAmount.GetValueOrDefault();
+                dialog.DvzRate = (double)level2.CatalogAmount.GetValueOrDefault();
                 dialog.Catalog = true;
                 dialog.ShowDialog();
             }

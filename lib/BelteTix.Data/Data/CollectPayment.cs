@@ -14,7 +14,7 @@ namespace BelteTix.Data
         public DateTime DocumentDate { get; set; }
         public string DocumentNo { get; set; }
         public string ErrorMessage { get; set; }
-        public double LocalAmount { get; set; }
+        public double? LocalAmount { get; set; }
         public int PayType { get; set; }
         public int ProcessType { get; set; }
         public double? Rate { get; set; }

@@ -34,6 +34,6 @@ namespace BelteTix.Data
         public int SrvTypeId { get; set; }
         public State State { get; set; }
         public int CollectPaymentId { get; set; }
-        public decimal SrvRate { get; set; }
+        public double? SrvRate { get; set; }
     }
 }

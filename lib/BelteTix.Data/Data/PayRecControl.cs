@@ -5,7 +5,7 @@ namespace BelteTix.Data
     public class PayRecControl
     {
         public double? Amount { get; set; }
-        public int? BuySale { get; set; }
+        public byte? BuySale { get; set; }
         public DateTime CheckinDate { get; set; }
         public DateTime CheckOutDate { get; set; }
         public double CurrencyAmount { get; set; }
@@ -26,7 +26,7 @@ namespace BelteTix.Data
         public bool Lock { get; set; }
         public double MAmount { get; set; }
         public double MAmountEB { get; set; }
-        public int OnlyTransferId { get; set; }
+        public int? OnlyTransferId { get; set; }
         public int? OperatorId { get; set; }
         public bool? PaymentLock { get; set; }
         public int RecId { get; set; }
@@ -36,5 +36,15 @@ namespace BelteTix.Data
         public int TransferCurr { get; set; }
         public double? TransferLocalAmount { get; set; }
         public string Voucher { get; set; }
+        public int? Adult { get; set; }
+        public int? Child { get; set; }
+        public int? Baby { get; set; }
+        public double? KbAmount { get; set; }
+        public double? KbLocalAmount { get; set; }
+        public double? OriginalAmount { get; set; }
+        public double? InvoiceDiffAmount { get; set; }
+        public int InvoiceDiffCurr { get; set; }
+        public double PayRecTotal { get; set; }
+        public double? ServisTotal { get; set; }
     }
 }

@@ -1,0 +1,69 @@
+// Stand-in for the company's Web API service: the open invoice lines of the payments and collections
+// screen (PayRecControlList), done on the local store.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>The invoice lines (InvoiceCalcControl) of one side (cancel: 0 payments = buy side,
+        /// 1 collections = sale side) with what is paid on each (its CollectPayments). Filters applied:
+        /// the line id, check-in and check-out dates, hotel, operator, currency, the vouchers (comma
+        /// list), the record dates and a document number that a payment of the line carries.</summary>
+        public List<PayRecControl> GetPayRecCalcList(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int regionId, int hotelGroupId, int operatorGroupId, int personel, int payRecId, string resNo, int currencyId, short cancel, DateTime invoiceBegin, DateTime invoiceEnd, string invoiceNo, bool packetFilter, DateTime payBegin, DateTime payEnd, string hotelCodeBegin, string hotelCodeEnd, string resStatus, int selectedIndex, DateTime recBegin, DateTime recEnd, byte group, object p26, string payProcess, string p28, string p29, string p30, bool c31, string p32, bool c33, int s34, bool c35, bool c36)
+        {
+            var vouchers = (resNo ?? "").Split(',').Select(v => v.Trim()).Where(v => v != "").ToList();
+            var rows = new List<PayRecControl>();
+            foreach (var c in Rows<InvoiceCalcControl>(Opt("RecId", payRecId), Eq("BuySale", (int)cancel), Opt("CurrencyId", currencyId)))
+            {
+                var d = ById<ReservationDetail>(c.ResDetailId ?? 0);
+                if (d == null) continue;
+                var r = ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation();
+                int operatorId = r.OperatorId ?? 0;
+                if (!Within(d.CheckinDate, checkinBegin, checkinEnd) || !Within(d.CheckOutDate, checkoutBegin, checkoutEnd)) continue;
+                if (recBegin.Year > 1 && !Within(d.RecordDate ?? r.RecordDate, recBegin, recEnd)) continue;
+                if (regionId > 0 && (d.HotelId ?? 0) != regionId) continue;
+                if (personel > 0 && operatorId != personel) continue;
+                if (vouchers.Count > 0 && !vouchers.Contains(r.Voucher ?? "")) continue;
+                var payments = Rows<CollectPayment>(Eq("CollectPaymentId", c.RecId), Eq("Deleted", 0));
+                if (!string.IsNullOrWhiteSpace(invoiceNo) && !payments.Any(p => p.DocumentNo == invoiceNo.Trim())) continue;
+                rows.Add(PayRecRow(c, d, r, payments, invoiceNo));
+            }
+            return rows;
+        }
+
+        /// <summary>One invoice line as the screen shows it (null when the line or its reservation
+        /// detail is gone): what the payment dialogs check an amount against.</summary>
+        public PayRecControl GetPayRecControl(int recId)
+        {
+            var c = ById<InvoiceCalcControl>(recId);
+            var d = c == null ? null : ById<ReservationDetail>(c.ResDetailId ?? 0);
+            if (d == null) return null;
+            return PayRecRow(c, d, ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation(), Rows<CollectPayment>(Eq("CollectPaymentId", c.RecId), Eq("Deleted", 0)), null);
+        }
+
+        static bool Within(DateTime? date, DateTime begin, DateTime end) => date == null || (date.Value.Date >= begin.Date && date.Value.Date <= end.Date);
+
+        /// <summary>One screen line: the invoice amounts, the reservation it belongs to and the sums of
+        /// its payments (EB payments, ProcessType 1, apart).</summary>
+        PayRecControl PayRecRow(InvoiceCalcControl c, ReservationDetail d, Reservation r, List<CollectPayment> payments, string invoiceNo)
+        {
+            var last = payments.Where(p => string.IsNullOrWhiteSpace(invoiceNo) || p.DocumentNo == invoiceNo.Trim()).OrderBy(p => p.DocumentDate).LastOrDefault();
+            return new PayRecControl
+            {
+                RecId = c.RecId, BuySale = (byte?)c.BuySale, CurrencyId = c.CurrencyId ?? 0, CurrencyAmount = c.CurrencyAmount ?? 0,
+                Amount = c.Amount, LocalAmount = c.LocalAmount, OriginalAmount = c.Amount, TotAmount = (decimal)(c.Amount ?? 0),
+                Lock = c.Lock, PaymentLock = c.Lock,
+                ResId = r.RecId, Voucher = r.Voucher, OperatorId = r.OperatorId, HotelId = d.HotelId,
+                CheckinDate = d.CheckinDate ?? DateTime.MinValue, CheckOutDate = d.CheckOutDate ?? DateTime.MinValue,
+                Adult = d.Adult, Child = d.Child, Baby = d.Baby,
+                MAmount = payments.Where(p => p.ProcessType != 1).Sum(p => p.Amount),
+                MAmountEB = payments.Where(p => p.ProcessType == 1).Sum(p => p.Amount),
+                DocumentNo = last?.DocumentNo,
+            };
+        }
+    }
+}
