@@ -142,11 +142,14 @@ namespace BelteTix.WebApiClient
                         var tc = (t.TicketCustomers ?? new List<TicketCustomer>()).FirstOrDefault(c => c.RecId == sc.TicketCustomerId);
                         var cu = tc?.Customer1 ?? ById<Customer>(tc?.Customer ?? 0);
                         var date = TourDateOf(t);
+                        var hotel = ById<Hotel>(t.Hotel ?? 0);
                         var row = new ShopCalcControl
                         {
                             RecId = shop.RecId, TicketShopCustomerId = sc.RecId, TicketCustomerId = sc.TicketCustomerId, TicketId = t.RecId, TicketNo = t.TicketNo ?? 0, Serial = t.Serial, Voucher = t.Voucher,
                             ShopId = shop.ShopId, ShopDate = shop.ShopDate.GetValueOrDefault(), ShopTime = shop.ShopTime, ShopType = shop.ShopType ?? 0, TourShopId = shop.TourShopId,
-                            TdTourId = date?.TourId, TourDate1 = date?.TourDate1 ?? DateTime.MinValue, TourGuideId = t.Guide ?? 0, ChiefGuide = t.ChiefGuide ?? 0, operatorId = t.Operator ?? 0, Hotel = ById<Hotel>(t.Hotel ?? 0),
+                            TdTourId = date?.TourId, TourDate1 = date?.TourDate1 ?? DateTime.MinValue, TourGuideId = t.Guide ?? 0, ChiefGuide = t.ChiefGuide ?? 0, operatorId = t.Operator ?? 0, Hotel = t.Hotel,
+                            HotelCode = hotel?.HotelCode, HotelName = hotel?.HotelName, SalesDate = t.SalesDate, Adult = t.Adult, Child = t.Child, Baby = t.Baby, CancelAdult = t.CancelAdult, CancelChild = t.CancelChild, CancelBaby = t.CancelBaby,
+                            TourPrice = (decimal?)t.TourPrice, NetPrice = (decimal?)t.NetPrice,
                             FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler, BirthDate = cu?.BirthDate,
                             InShop = sc.InShop, Control = sc.Control, Amount = sc.Amount, ShopAdult = sc.ShopAdult, ShopTeen = sc.ShopTeen, ShopChild = sc.ShopChild, ShopInfant = sc.ShopInfant,
                             TscCurrencyId = sc.CurrencyId, TCurrency = t.Currency ?? 0, Code1 = t.Code1, Code2 = t.Code2, Code3 = t.Code3,

@@ -179,6 +179,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_summary_shows_a_ticket_once_per_visit_with_its_pax()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                Field<CheckEdit>(f, "checkEdit3").Checked = true;
+                Assert.Empty(List(f, d.Shop.RecId, Day));
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                var row = (ShopCalcControl)view.GetRow(0);
+                Assert.Equal(1, view.RowCount);
+                Assert.Equal(2, row.Adult);
+                var pax = Totals(Field<PivotGridControl>(f, "pivotGridControl3")).Single();
+                Assert.Equal("Leather Center", pax["Magaza"]);
+                Assert.Equal(2, Convert.ToInt32(pax["Yet"]));
+            }
+        }
+
+        [Fact]
         public void A_list_needs_a_shop_and_the_tour_days()
         {
             TestSession.Start();

@@ -36,7 +36,7 @@ namespace BelteTix.Data
         public string Free { get; set; }
         public string GroupCode { get; set; }
         public Guide Guide { get; set; }
-        public Hotel Hotel { get; set; }
+        public int? Hotel { get; set; }
         public string HotelCode { get; set; }
         public string HotelGuideCode { get; set; }
         public string HotelGuideName { get; set; }
@@ -94,7 +94,7 @@ namespace BelteTix.Data
         public string TourGuideName { get; set; }
         public int TourPacketId { get; set; }
         public string TourPacketName { get; set; }
-        public TourPrice TourPrice { get; set; }
+        public decimal? TourPrice { get; set; }
         public int TourShopId { get; set; }
         public int TourVehicleId { get; set; }
         public int TransferRegionId { get; set; }
