@@ -198,6 +198,40 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_lists_layout_is_saved_under_a_name_and_offered_again()
+        {
+            TestSession.Start();
+            var d = Seed();
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = TestSession.Folder;
+            try
+            {
+                using (var f = Open())
+                {
+                    List(f, d.Shop.RecId, Day);
+                    Field<GridColumn>(f, "colCode1").Visible = false;
+                    var asked = Dialogs.Answer(DialogResult.Yes, () => Click(f, "barButtonItem21"), dialog =>
+                    {
+                        TestSession.Find<TextEdit>(dialog, "codeTextEdit").Text = "KISA";
+                        TestSession.Find<TextEdit>(dialog, "remarkTextEdit").Text = "Kodsuz liste";
+                        TestSession.Find<SimpleButton>(dialog, "okButton").PerformClick();
+                    });
+                    Assert.Single(asked);
+                    var saved = BelteTixMain.rClient.GetPivotReportList().Single();
+                    Assert.Equal("KISA", saved.Code);
+                    Assert.Equal(TestSession.AdminCode, saved.UserCode);
+                    Assert.Contains("colCode1", saved.XmlData);
+                    Assert.Contains(saved.RecId, ((IEnumerable<PivotReport>)Field<BindingSource>(f, "pivotReportBindingSource").DataSource).Select(r => r.RecId));
+
+                    Field<GridColumn>(f, "colCode1").Visible = true;
+                    Field<BarEditItem>(f, "barEditItem2").EditValue = saved.RecId;
+                    Assert.False(Field<GridColumn>(f, "colCode1").Visible);
+                }
+            }
+            finally { Environment.CurrentDirectory = folder; }
+        }
+
+        [Fact]
         public void A_list_needs_a_shop_and_the_tour_days()
         {
             TestSession.Start();

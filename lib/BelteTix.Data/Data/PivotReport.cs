@@ -4,6 +4,7 @@ namespace BelteTix.Data
     public class PivotReport : PivotReportName, StateObject
     {
         public int Category { get; set; }
+        public int RecId { get; set; }
         public string Code { get; set; }
         public string Remark { get; set; }
         public State State { get; set; }
