@@ -17,10 +17,8 @@ namespace BelteTix.WebApiClient
         {
             var vouchers = (resNo ?? "").Split(',').Select(v => v.Trim()).Where(v => v != "").ToList();
             var rows = new List<PayRecControl>();
-            foreach (var c in Rows<InvoiceCalcControl>(Opt("RecId", payRecId), Eq("BuySale", (int)cancel), Opt("CurrencyId", currencyId)))
+            foreach (var (c, d) in PayRecLines().Where(x => (payRecId <= 0 || x.c.RecId == payRecId) && (x.c.BuySale ?? 0) == cancel && (currencyId <= 0 || x.c.CurrencyId == currencyId)))
             {
-                var d = ById<ReservationDetail>(c.ResDetailId ?? 0);
-                if (d == null) continue;
                 var r = ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation();
                 int operatorId = r.OperatorId ?? 0;
                 if (!Within(d.CheckinDate, checkinBegin, checkinEnd) || !Within(d.CheckOutDate, checkoutBegin, checkoutEnd)) continue;
@@ -39,10 +37,24 @@ namespace BelteTix.WebApiClient
         /// detail is gone): what the payment dialogs check an amount against.</summary>
         public PayRecControl GetPayRecControl(int recId)
         {
-            var c = ById<InvoiceCalcControl>(recId);
-            var d = c == null ? null : ById<ReservationDetail>(c.ResDetailId ?? 0);
-            if (d == null) return null;
+            var (c, d) = PayRecLines().FirstOrDefault(x => x.c.RecId == recId);
+            if (c == null) return null;
             return PayRecRow(c, d, ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation(), Rows<CollectPayment>(Eq("CollectPaymentId", c.RecId), Eq("Deleted", 0)), null);
+        }
+
+        /// <summary>Every invoice line with its reservation detail: the lines the reservation card keeps
+        /// inside the detail and the lines stored on their own (ResDetailId).</summary>
+        IEnumerable<(InvoiceCalcControl c, ReservationDetail d)> PayRecLines()
+        {
+            var details = Rows<ReservationDetail>();
+            foreach (var d in details)
+                foreach (var c in d.InvoiceCalcControls ?? new List<InvoiceCalcControl>())
+                    yield return (c, d);
+            foreach (var c in Rows<InvoiceCalcControl>())
+            {
+                var d = details.FirstOrDefault(x => x.RecId == (c.ResDetailId ?? 0));
+                if (d != null) yield return (c, d);
+            }
         }
 
         static bool Within(DateTime? date, DateTime begin, DateTime end) => date == null || (date.Value.Date >= begin.Date && date.Value.Date <= end.Date);
@@ -57,6 +69,8 @@ namespace BelteTix.WebApiClient
                 RecId = c.RecId, BuySale = (byte?)c.BuySale, CurrencyId = c.CurrencyId ?? 0, CurrencyAmount = c.CurrencyAmount ?? 0,
                 Amount = c.Amount, LocalAmount = c.LocalAmount, OriginalAmount = c.Amount, TotAmount = (decimal)(c.Amount ?? 0),
                 Lock = c.Lock, PaymentLock = c.Lock,
+                // The services a line does not carry are 0 (the screen subtracts and adds them).
+                TransferAmount = 0, TransferLocalAmount = 0, ExtraAmount = 0, ExtraLocalAmount = 0, HotelExtraAmount = 0, HotelExtraLocalAmount = 0, HandlingAmount = 0, HandlingLocalAmount = 0, InvoiceDiffAmount = 0,
                 ResId = r.RecId, Voucher = r.Voucher, OperatorId = r.OperatorId, HotelId = d.HotelId,
                 CheckinDate = d.CheckinDate ?? DateTime.MinValue, CheckOutDate = d.CheckOutDate ?? DateTime.MinValue,
                 Adult = d.Adult, Child = d.Child, Baby = d.Baby,
