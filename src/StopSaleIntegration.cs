@@ -140,6 +140,7 @@ namespace BelteTix
                 newItem.State = BelteTix.Data.State.New;
                 newItem.StopSaleMarkets = new List<StopSaleMarket>();
                 newItem.StopSaleRooms = new List<StopSaleRoom>();
+                newItem.StopSaleOperatorLists = new List<StopSaleOperatorList>();
                 item.ErrorDescription = string.Empty;
 
                 newItem.OperatorRemark = string.Empty;
