@@ -1421,6 +1421,43 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.code3TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            // The offer's fields, bound to spoBindingSource (Show puts the packet there): name,
+            // authority, hotel, sales and stay dates, rounding, quota type, remark, codes; its room
+            // types in the room grid.
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "PacketName", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Authority", true));
+            this.hotelSearchLookUpEdit.Properties.DataSource = this.hotelBindingSource;
+            this.hotelSearchLookUpEdit.Properties.DisplayMember = "HotelName";
+            this.hotelSearchLookUpEdit.Properties.ValueMember = "RecId";
+            this.hotelSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "HotelId", true));
+            this.dateEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "SalesDateBegin", true));
+            this.dateEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "SalesDateEnd", true));
+            this.dateEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "StayDateBegin", true));
+            this.dateEdit5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "StayDateEnd", true));
+            this.lookRoundType.Properties.DataSource = this.RoundSource;
+            this.lookRoundType.Properties.DisplayMember = "Remark";
+            this.lookRoundType.Properties.ValueMember = "RecId";
+            this.lookRoundType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "RoundType", true));
+            this.lookUpEdit6.Properties.DataSource = this.KontenjanSource;
+            this.lookUpEdit6.Properties.DisplayMember = "Remark";
+            this.lookUpEdit6.Properties.ValueMember = "RecId";
+            this.lookUpEdit6.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "QuotaType", true));
+            this.memoEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Remark", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoBindingSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.gridControl1.DataSource = this.spoBindingSource;
+            this.gridControl1.DataMember = "PacketSpoRoomTypes";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "SpoEdit";

@@ -316,7 +316,7 @@ namespace BelteTix.WebApiClient
         public void updateSpoAccommodationTypeListWithReturnAsync(List<PacketAccommodationType> list, Action<List<PacketAccommodationType>> callback) => Async(() => SaveAll(list), callback);
         public void UpdateSpoNumber(int operatorId, string spoTrackingNumber) => Edit<Operator>(IdIs(operatorId), o => Set(o, "SpoTrackingNumber", spoTrackingNumber));
         public returnMessage updateSpoPeriod(PacketPeriod period) => Put(period);
-        public void updateSpoRoomTypeAsync(updateSpoRoomTypeRequest r, Action<List<PacketSpoRoomType>> callback) => Async(() => SaveAll(r.oListbool ?? new List<PacketSpoRoomType>()), callback);
+        public void updateSpoRoomTypeAsync(updateSpoRoomTypeRequest r, Action<List<PacketSpoRoomType>> callback) => Async(() => SaveSpoRoomTypes(r), callback);
         public returnMessage UpdateStopSale(ResStopSale model) => Put(model);
         /// <summary>Stores the stop sale that the reservation request asks for on its hotel, rooms and dates.</summary>
         public returnMessage UpdateStopSaleRoom(ReservationStopSaleRequest r) => Put(Copy<ResStopSale>(r));

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Data;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The special offer (SpoEdit) as the contract list's "Aksiyon (SPO)" item opens it for the
+    /// focused contract: an offer typed in, with a room type added through its room dialog, is stored
+    /// with the room and the contract's periods of that room; an offer without a name or with its
+    /// sales dates reversed is refused.</summary>
+    public class SpoEditTests
+    {
+        internal class Setup { public Hotel Hotel; public Contract Contract; public HotelRoomType Room; }
+
+        internal static Setup Store()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Spoes");
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = "Spoes", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            var s = new Setup();
+            s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
+            BelteTixMain.hotelList = new List<Hotel> { s.Hotel };
+            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Standart", MaxAdult = 2, MaxGuest = 3 };
+            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
+            s.Contract = new Contract
+            {
+                HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0,
+                ContractRoomTypes = new List<ContractRoomType>
+                {
+                    new ContractRoomType
+                    {
+                        HotelRoomTypeId = s.Room.RecId, MaxAdult = 2,
+                        ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
+                        AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 2 } },
+                    },
+                },
+            };
+            s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
+            return s;
+        }
+
+        /// <summary>Opens the contract list, clicks its "Aksiyon (SPO)" item for the focused contract,
+        /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, saves
+        /// it (the combination list it opens then is closed) and hands the open screen to then; the
+        /// message boxes shown.</summary>
+        internal static List<string> NewSpo(Action<SpoEdit> fill, bool addRoom, Action<SpoEdit> then = null)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var texts = new List<string>();
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Aksiyon (SPO)");
+                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
+                {
+                    if (form is SpoCreateRoom rooms)
+                    {
+                        rooms.Rows.ForEach(r => r.Check = true);
+                        Field<DevExpress.XtraEditors.SimpleButton>(rooms, "saveButton").PerformClick();
+                        return;
+                    }
+                    if (!(form is SpoEdit edit)) { form.Close(); return; }
+                    fill(edit);
+                    if (addRoom)
+                    {
+                        Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1").PerformClick();
+                        Pump(() => Field<Packet>(edit, "oSpo").PacketSpoRoomTypes.Count > 0);
+                    }
+                    then?.Invoke(edit);
+                    if (edit.IsDisposed) return;
+                    texts.AddRange(Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close()));
+                    if (!edit.IsDisposed) edit.Close();
+                }));
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void An_offer_typed_in_is_stored_with_its_room_type_and_the_contracts_periods_of_that_room()
+        {
+            var s = Store();
+
+            NewSpo(edit =>
+            {
+                Enter(edit, "textEdit2", "Erken yaz");
+                Enter(edit, "dateEdit1", new DateTime(2025, 1, 1));
+                Enter(edit, "dateEdit2", new DateTime(2025, 3, 31));
+                Enter(edit, "dateEdit4", new DateTime(2025, 5, 1));
+                Enter(edit, "dateEdit5", new DateTime(2025, 6, 30));
+            }, addRoom: true);
+
+            var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single();
+            Assert.Equal("Erken yaz", packet.PacketName);
+            Assert.Equal(0, packet.PacketType);
+            var stored = BelteTixMain.rClient.GetSpo(packet.RecId);
+            Assert.Equal(s.Hotel.RecId, stored.HotelId);
+            Assert.Equal(new DateTime(2025, 1, 1), stored.SalesDateBegin);
+            Assert.Equal(new DateTime(2025, 5, 1), stored.StayDateBegin);
+            var room = BelteTixMain.rClient.GetPacketSpoRoomType(packet.RecId).Single();
+            Assert.Equal(s.Room.RecId, room.HotelRoomTypeId);
+            var period = room.PacketPeriods.Single();
+            Assert.Equal(new DateTime(2025, 5, 1), period.BeginDate);
+            Assert.Equal(100, period.BasicRoomPrice);
+            Assert.Equal(2, room.PacketAccommodationTypes.Single().Adult);
+        }
+
+        [Fact]
+        public void An_offer_without_a_name_or_with_its_sales_dates_reversed_is_refused()
+        {
+            var s = Store();
+
+            var shown = NewSpo(edit =>
+            {
+                Enter(edit, "dateEdit1", new DateTime(2025, 1, 1));
+                Enter(edit, "dateEdit2", new DateTime(2025, 3, 31));
+            }, addRoom: false);
+            Assert.Contains("Akisyon Açıklaması Yazınız", shown);
+
+            shown = NewSpo(edit =>
+            {
+                Enter(edit, "textEdit2", "Erken yaz");
+                Enter(edit, "dateEdit1", new DateTime(2025, 3, 31));
+                Enter(edit, "dateEdit2", new DateTime(2025, 1, 1));
+            }, addRoom: false);
+            Assert.Contains("Satış Bitiş Tarihi Başlangıç Tarihiinden küçük olamaz", shown);
+            Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
+        }
+    }
+}
