@@ -300,6 +300,13 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.roomTypeSearchLookUpEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupContainerEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupContainerEdit1)).EndInit();
+            // The room type's fields, bound to spoRoomTypesBindingSource (Load puts the room type
+            // there): its hotel room and its largest adult, child and pax counts.
+            this.spoRoomTypesBindingSource.DataSource = typeof(BelteTix.Data.PacketSpoRoomType);
+            this.roomTypeSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoRoomTypesBindingSource, "HotelRoomTypeId", true));
+            this.maxYetSpinEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoRoomTypesBindingSource, "MaxAdult", true));
+            this.maxCocSpinEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoRoomTypesBindingSource, "MaxChildren", true));
+            this.maxPaxSpinEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.spoRoomTypesBindingSource, "MaxGuest", true));
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "SpoPrices";

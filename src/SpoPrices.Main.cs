@@ -86,7 +86,6 @@ namespace BelteTix
         public SpoPrices()
         {
             InitializeComponent();
-            Load += SpoPrices_Load;
         }
 
         /// <summary>Binds the room type's accommodation types and periods and lists the offer's other

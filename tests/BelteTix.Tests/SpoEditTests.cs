@@ -51,7 +51,7 @@ namespace BelteTix.Tests
         /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, saves
         /// it (the combination list it opens then is closed) and hands the open screen to then; the
         /// message boxes shown.</summary>
-        internal static List<string> NewSpo(Action<SpoEdit> fill, bool addRoom, Action<SpoEdit> then = null)
+        internal static List<string> NewSpo(Action<SpoEdit> fill, bool addRoom, Action<SpoEdit> then = null, Func<Form, bool> onOther = null)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var texts = new List<string>();
@@ -67,6 +67,7 @@ namespace BelteTix.Tests
                         Field<DevExpress.XtraEditors.SimpleButton>(rooms, "saveButton").PerformClick();
                         return;
                     }
+                    if (onOther != null && onOther(form)) return;
                     if (!(form is SpoEdit edit)) { form.Close(); return; }
                     fill(edit);
                     if (addRoom)
