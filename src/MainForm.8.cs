@@ -182,11 +182,12 @@ namespace BelteTix
 
         private void barButtonItem36_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // This handler has no formAcikmi check, so every click creates and shows another
-            // TourAnnouncementList child window next to any already open.
-            TourAnnouncementList dgf = new TourAnnouncementList();
-            dgf.MdiParent = this;
-            dgf.Show();
+            if (!formAcikmi("TourAnnouncementList"))
+            {
+                TourAnnouncementList dgf = new TourAnnouncementList();
+                dgf.MdiParent = this;
+                dgf.Show();
+            }
         }
 
         /// <summary>

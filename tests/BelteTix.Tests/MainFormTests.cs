@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraBars;
@@ -22,7 +23,8 @@ namespace BelteTix.Tests
         static readonly string[] NotWalked = { "iExit", "barButtonItem114", "trkBarButtonItem", "engBarButtonItem", "rusBarButtonItem", "barButtonItem207" };
 
         /// <summary>The main window behind the start: the session as MainForm_Load and Login leave it
-        /// (TestSession), then the window shown without running its start (Load) and licence gate (Shown) again.</summary>
+        /// (TestSession), then the window shown without running its start (Load) again, and of Shown only
+        /// the steps before its licence gate.</summary>
         static MainForm Open()
         {
             TestSession.Start();
@@ -37,6 +39,10 @@ namespace BelteTix.Tests
             Detach(main, "Load", "MainForm_Load");
             Detach(main, "Shown", "MainForm_Shown");
             main.Show();
+            // What MainForm_Shown does before its licence gate: the code lists loaded, the coded forms
+            // listed with their default authorities and code captions.
+            typeof(MainForm).GetMethod("refreshDefaults", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { true });
+            main.CreateKodluFormList();
             Application.DoEvents();
             return main;
         }
@@ -69,6 +75,11 @@ namespace BelteTix.Tests
             foreach (var child in main.MdiChildren)
                 Dialogs.Answer(DialogResult.No, () => { child.Close(); child.Dispose(); });
         }
+
+        /// <summary>An exception with the place in the program's own code where it arose.</summary>
+        static string Describe(Exception e) =>
+            e.GetType().Name + ": " + e.Message.Replace(Environment.NewLine, " ") + " " +
+            (e.StackTrace ?? "").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.StartsWith("at BelteTix.") && !l.StartsWith("at BelteTix.Tests."));
 
         [Fact]
         public void The_ribbon_shows_every_page_and_every_item_its_designer_makes()
@@ -119,10 +130,16 @@ namespace BelteTix.Tests
             var main = Open();
             var faults = new List<string>();
             int opened = 0, dialogs = 0;
+            string current = null;
+            // An exception a screen's own handler (its Load or Shown) leaves to the message loop is a fault of
+            // the item that opened it (without a handler Mono's loop ends the program on it).
+            ThreadExceptionEventHandler loopFault = (s, e) => faults.Add(current + ": " + Describe(e.Exception));
+            Application.ThreadException += loopFault;
             try
             {
                 foreach (var item in Ribbon(main).Items.Where(HasHandler).Where(i => !NotWalked.Contains(i.Name)).ToList())
                 {
+                    current = item.Name + " (" + item.Caption + ")";
                     var before = main.MdiChildren.ToList();
                     var modal = new List<string>();
                     try
@@ -145,12 +162,16 @@ namespace BelteTix.Tests
                     }
                     catch (Exception e)
                     {
-                        faults.Add(item.Name + " (" + item.Caption + "): " + e.GetType().Name + ": " + e.Message);
+                        faults.Add(current + ": " + Describe(e));
                     }
                     finally { CloseAll(main); }
                 }
             }
-            finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
+            finally
+            {
+                Application.ThreadException -= loopFault;
+                Dialogs.Answer(DialogResult.Yes, main.Close);
+            }
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
             Assert.True(opened > 150, opened + " screens opened");
             Assert.True(dialogs > 50, dialogs + " dialogs opened");
