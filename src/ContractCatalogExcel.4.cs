@@ -6,6 +6,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using Microsoft.Office;
 using System.Runtime.InteropServices;
+using static BelteTix.ContractEdit;
 
 namespace BelteTix
 {
@@ -192,7 +193,7 @@ namespace BelteTix
             }
             // Only the Borders object created here is released. The caller keeps ownership of
             // oRange and must release it.
-            Marshal.ReleaseComObject(border);
+            if (Marshal.IsComObject(border)) Marshal.ReleaseComObject(border);
             border = null;
         }
     }

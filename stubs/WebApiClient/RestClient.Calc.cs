@@ -291,7 +291,7 @@ namespace BelteTix.WebApiClient
             {
                 if (Any<CollectPayment>(Eq("TicketId", id)))
                     holds.Add(Hold(id, "Tahsil edilmiş"));
-                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => c.SupplierInvoices != null && c.SupplierInvoices.Any(i => i.Deleted == 0)))
+                if (Rows<TicketCharge>(Eq("TicketId", id)).Any(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => i.Deleted == 0)))
                     holds.Add(Hold(id, "Faturalanmış masraf"));
             }
             return holds;
@@ -321,7 +321,7 @@ namespace BelteTix.WebApiClient
                 var sc = ById<TicketShopCustomer>(c.TicketShopCustomerId);
                 if (sc == null)
                     return Fail("Mağaza müşterisi bulunamadı: " + c.TicketShopCustomerId, 1);
-                var bought = (sc.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted).Select(p => (currency: p.CurrencyId, amount: p.Amount)).ToList();
+                var bought = (sc.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted).Select(p => (currency: p.CurrencyId, amount: (decimal)p.Amount)).ToList();
                 if (bought.Count == 0 && sc.Amount != 0)
                     bought.Add((sc.CurrencyId ?? 0, (decimal)sc.Amount));
                 var ticket = TicketOfCustomer(sc.TicketCustomerId);

@@ -40,10 +40,18 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>The ticket with its extra points: the tour's extra prices for its tour date and pax.</summary>
         public Ticket CalculateTicketExtra(Ticket oTicket) => TicketExtra(oTicket);
+        /// <summary>Cancels the supplier invoices: each is marked deleted and its charge's invoiced amounts follow.</summary>
         public returnMessage CancelInvoiceGroup(List<SupplierInvoice> oinvoicelist)
         {
-            foreach (var inv in oinvoicelist ?? new List<SupplierInvoice>())
-                Change<SupplierInvoice>(IdIs(IdOf(inv)).Invoke, r => Set(r, "Cancel", 1));
+            var ids = (oinvoicelist ?? new List<SupplierInvoice>()).Select(i => i.RecId).ToList();
+            foreach (var charge in All<TicketCharge>().Where(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => ids.Contains(i.RecId))).ToList())
+            {
+                charge.SupplierInvoices.Where(i => ids.Contains(i.RecId)).ToList().ForEach(i => i.Deleted = 1);
+                var live = charge.SupplierInvoices.Where(i => i.Deleted == 0).ToList();
+                charge.InvoiceAmount = live.Sum(i => i.Amount ?? 0);
+                charge.LocalInvoiceAmount = live.Sum(i => i.LocalAmount ?? 0);
+                Put(charge);
+            }
             return Ok();
         }
         /// <summary>Cancels the ticket that the web source (its record id and operator code) sent, as the
@@ -64,8 +72,10 @@ namespace BelteTix.WebApiClient
             }
             return Ok();
         }
-        public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => DelWhere<ShopCalcControl>(IdIn(deleteList));
-        public returnMessage DeleteShopingCommissions(List<int> deleteList) => DelWhere<ShopCom>(IdIn(deleteList));
+        /// <summary>Before shop customers (TicketShopCustomer ids) are cancelled: ErrorType 1 when their shop commissions are calculated.</summary>
+        public returnMessage deleteProductControl(List<int> deleteList, List<int> endValue) => Any<ShopCom>(In("TicketShopCustomerId", deleteList)) ? Fail("Komisyon hesaplanmış", 1) : Ok();
+        /// <summary>Removes the shop commissions of the shop customers (TicketShopCustomer ids).</summary>
+        public returnMessage DeleteShopingCommissions(List<int> deleteList) { Remove<ShopCom>(c => (deleteList ?? new List<int>()).Contains(c.TicketShopCustomerId)); return Ok(); }
         public returnMessage DeleteTicket(int pRecId, string pSourceOperatorCode) => DelWhere<Ticket>(Eq("SourceId", pRecId), Eq("SourceOperatorCode", pSourceOperatorCode));
         /// <summary>ErrorType 2 when shop purchases are entered, 3 when foot traffic is calculated; else removes the shop customers.</summary>
         public returnMessage DeleteTicketShopCustomerAll(List<int> ticketShopIds)
@@ -82,15 +92,17 @@ namespace BelteTix.WebApiClient
         public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => Rows<Ticket>(Eq("Serial", S(oTicket, "Serial")), Eq("TicketNo", N(oTicket, "TicketNo")), Eq("Cancel", 0)).Select(t => S(t, "TicketNo")).ToList();
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
         public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
-        /// <summary>The invoices of the ticket charge (an invoice row carries its charge).</summary>
-        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => ChargeInvoices(Rows<TicketCharge>(IdIs(chargeId))).Where(i => i.SupplierInvoice != null).ToList();
+        /// <summary>The supplier account rows of the ticket charge: one per invoice, or one without an invoice.</summary>
+        public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<TicketCharge>(IdIs(chargeId)).SelectMany(ChargeRows).ToList();
         public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));
         public List<CommFilterPacket> GetCommFilterPacketList() => All<CommFilterPacket>();
         public Commission GetCommission(int recId) => ById<Commission>(recId);
         public List<Commission> GetCommissionlist() => All<Commission>();
         /// <summary>Whether the ticket may be deleted: its charges, shops and commissions that already carry invoices or payments hold it.</summary>
         public List<CanDeletedInfo> GetDeletableTicket(int ticketId, bool p2) => TicketHolds(new List<int> { ticketId });
-        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<TicketCharge>(IdIn(ticketChargeIds)).Where(c => c.SupplierInvoices != null && c.SupplierInvoices.Count > 0).Select(c => Hold(c.RecId, "Faturalanmış masraf")).ToList();
+        /// <summary>The charges of the list that supplier invoices (not deleted) hold.</summary>
+        public List<CanDeletedInfo> GetDeletableTicketCharge(List<int> ticketChargeIds, bool p2) => Rows<TicketCharge>(IdIn(ticketChargeIds))
+            .Where(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Any(i => i.Deleted == 0)).Select(c => Hold(c.RecId, "Faturalanmış masraf")).ToList();
         /// <summary>The names of the ticket's shop visits that hold purchases (their shop customers' amounts).</summary>
         public List<string> GetDeletableTicketShop(List<TicketShop> ticketShops, bool p2) => (ticketShops ?? new List<TicketShop>()).Where(s => Any<TicketShopCustomer>(Eq("TicketShopId", IdOf(s)), Where<TicketShopCustomer>(c => c.Amount > 0))).Select(s => ById<Shop>(s.ShopId)?.ShopName ?? "").ToList();
         public GroupCard GetGroupCard(int recId) => ById<GroupCard>(recId);
@@ -133,8 +145,8 @@ namespace BelteTix.WebApiClient
         public TourDatePacketLimit GetPacketLimit(int recId) => ById<TourDatePacketLimit>(recId);
         /// <summary>The packet limits of the tour's packets.</summary>
         public List<TourDatePacketLimit> GetPacketLimitList(int tourId) => Rows<TourDatePacketLimit>(In("TourPacketId", Rows<TourPacket>(Eq("TourId", tourId)).Select(p => p.RecId)));
-        /// <summary>The shop calculations of a ticket customer: before (false) or including (true) the given one.</summary>
-        public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => Rows<ShopCalcControl>(Eq("TicketCustomerId", ticketCustomerId)).Where(s => including ? IdOf(s) <= recId : IdOf(s) < recId).ToList();
+        /// <summary>The shop calculation rows of a ticket customer at a shop visit (the rows' RecId), as the list gives them.</summary>
+        public List<ShopCalcControl> GetShopCalcControl(int ticketCustomerId, int recId, bool including) => ShopCalcRows().Where(r => r.TicketCustomerId == ticketCustomerId && r.RecId == recId).ToList();
         public List<ShopCom> GetShopCommissionParameterList() => All<ShopCom>();
         /// <summary>The shop commission rows of the shop customers (TicketShopCustomerId).</summary>
         public List<ShopCom> GetShopCommissionSummary(List<int?> ticketShopCustomerIds) => Rows<ShopCom>(In("TicketShopCustomerId", ticketShopCustomerIds));
@@ -162,7 +174,13 @@ namespace BelteTix.WebApiClient
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
         public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
         /// <summary>The shop customer of a ticket customer at a shop visit (a shop calculation row's id is its ticket shop's).</summary>
-        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId) => Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("TicketShopId", shopCalcControlId));
+        public TicketShopCustomer GetTicketShopCustomer(int ticketCustomerId, int shopCalcControlId)
+        {
+            var c = Row<TicketShopCustomer>(Eq("TicketCustomerId", ticketCustomerId), Opt("TicketShopId", shopCalcControlId));
+            if (c != null)
+                c.CustomerShoppings = c.CustomerShoppings ?? new List<CustomerShopping>();
+            return c;
+        }
         public Tour GetTour(int recId) => ById<Tour>(recId);
         public void GetTourAsync(int recId, Action<Tour> callback) => Async(() => GetTour(recId), callback);
         /// <summary>The ticket's collection row (a tour calculation row is its ticket's).</summary>
@@ -279,7 +297,14 @@ namespace BelteTix.WebApiClient
             return saved;
         }
         public void UpdateTicketAsync(Ticket ticket, bool p2, bool p3, bool p4, bool p5, bool p6, int p7, bool p8, bool p9, string formName, bool p11, bool p12, int p13, Action<returnMessage> callback) => Async(() => UpdateTicket(ticket, p2, p3, p4, p5, p6, p7, p8, p9, formName, p11, p12, p13), callback);
-        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName) => Put(charge);
+        /// <summary>Stores the charge with its supplier invoices (the ticket it carries is its own record and stays as stored).</summary>
+        public returnMessage UpdateTicketCharge(TicketCharge charge, string formName)
+        {
+            var ticket = charge.Ticket;
+            charge.Ticket = null;
+            try { return Put(charge); }
+            finally { charge.Ticket = ticket; }
+        }
         public returnMessage UpdateTicketCommission(TicketCommission c) => Put(c);
         public returnMessage UpdateTicketOwner(TicketOwner owner, string formName) => Put(owner);
         public returnMessage UpdateTicketShopCustomer(TicketShopCustomer c) => Put(c);
@@ -329,18 +354,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The ticket charges of the supplier, service, service days, tour and tour days asked (0 / empty = any) with their
         /// supplier invoices of the invoice days and number asked: one row per invoice, or one without an invoice when the charge has none.</summary>
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
-            => Async(() =>
-            {
-                var charges = Rows<TicketCharge>(Opt("SupplierId", supplierId), Opt("ServisId", serviceId), Dates("ServiceDate", serviceDate1, serviceDate2))
-                    .Where(c => { var date = TourDateOf(ById<Ticket>(c.TicketId ?? 0)); return (tourId <= 0 || date?.TourId == tourId) && (Empty(tourDate1) && Empty(tourDate2) || In(date?.TourDate1, Day(tourDate1), Day(tourDate2))); });
-                bool byInvoice = !Empty(invoiceDate1) || !Empty(invoiceDate2) || !string.IsNullOrWhiteSpace(invoiceNo);
-                return ChargeInvoices(charges).Where(i => !byInvoice || i.SupplierInvoice != null && In(i.SupplierInvoice.InvoiceDate, Day(invoiceDate1), Day(invoiceDate2))
-                    && (string.IsNullOrWhiteSpace(invoiceNo) || (i.SupplierInvoice.InvoiceNo ?? "").IndexOf(invoiceNo.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
-            }, callback);
-        /// <summary>The charges with their supplier invoices: one row per invoice (the first marked IlkSatir), one without an invoice for a charge that has none.</summary>
-        static IEnumerable<ChargeInvoice> ChargeInvoices(IEnumerable<TicketCharge> charges)
-            => charges.SelectMany(c => (c.SupplierInvoices ?? new List<SupplierInvoice>()).Where(i => i.Deleted == 0).DefaultIfEmpty(null)
-                .Select((inv, n) => new ChargeInvoice { TicketCharge = c, SupplierInvoice = inv, IlkSatir = n == 0 }));
+            => Async(() => FilteredChargeRows(supplierId, serviceId, invoiceDate1, invoiceDate2, serviceDate1, serviceDate2, tourDate1, tourDate2, invoiceNo, tourId, regionId, invoiced, control, aa), callback);
         public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).Select(t => Copy<GuideFlyRep>(t)).ToList();
         /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
@@ -348,7 +362,7 @@ namespace BelteTix.WebApiClient
         public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Guide ?? 0).Select(g => new GuidePerform
             {
-                STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
+                GuideName = ById<Guide>(g.Key)?.GuideName, STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
                 ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciDate1, ciDate2)),
             }).ToList();
         /// <summary>A ticket's pax: adults and children.</summary>
@@ -360,7 +374,7 @@ namespace BelteTix.WebApiClient
         public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
             => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Hotel ?? 0).Select(g => new GuidePerformHotel
             {
-                STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, ciDate1, ciDate2),
+                HotelName = ById<Hotel>(g.Key)?.HotelName, STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, ciDate1, ciDate2),
             }).ToList();
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
             => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId)).Select(v => Copy<ReportDailyTour>(v)).ToList();
@@ -399,10 +413,11 @@ namespace BelteTix.WebApiClient
         /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked.</summary>
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)))
+                .GroupBy(r => r.TicketShopCustomerId).Select(g => g.First())
                 .SelectMany(r => (ById<TicketShopCustomer>(r.TicketShopCustomerId)?.CustomerShoppings ?? new List<CustomerShopping>()).Select(p => new ShoppingProduct
                 {
                     ShopId = r.ShopId ?? 0, TourId = r.TdTourId ?? 0, ShopDate = r.ShopDate, ShopName = ById<Shop>(r.ShopId ?? 0)?.ShopName, FirstName = r.FirstName, LastName = r.LastName,
-                    ProductAmount = p.Amount, ChiefGuide = r.ChiefGuide,
+                    ProductAmount = (decimal)p.Amount, ChiefGuide = r.ChiefGuide,
                 })).ToList();
         /// <summary>The tickets that the report filters ask for.</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)
