@@ -1502,6 +1502,7 @@ namespace BelteTix
             this.searchLookUpEdit5.Name = "searchLookUpEdit5";
             this.popupControlContainer3.Controls.Add(this.searchLookUpEdit6);
             this.searchLookUpEdit6.Name = "searchLookUpEdit6";
+            this.searchLookUpEdit6.EditValue = "";
             this.popupControlContainer3.Controls.Add(this.searchLookUpEdit7);
             this.searchLookUpEdit7.Name = "searchLookUpEdit7";
             this.popupControlContainer3.Controls.Add(this.searchLookUpEdit9);

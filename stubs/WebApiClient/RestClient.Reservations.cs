@@ -55,8 +55,11 @@ namespace BelteTix.WebApiClient
         public List<Customer> GetCustomerListForShop(List<int> customerIds) => Rows<Customer>(IdIn(customerIds));
         /// <summary>The special-offer packets that the daily price rows of the packets used.</summary>
         public List<int> GetDailyDetailSpoes(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => (int)N(d, "PacketId")).Distinct().ToList();
-        /// <summary>The price lines of a reservation detail's daily rows.</summary>
-        public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId) => (days ?? Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId))).Select(d => Copy<PriceListDetail>(d)).ToList();
+        /// <summary>The price lines of the daily rows given or, when none are given, of the detail's stored
+        /// daily rows (ResDetailId); BuySale reads "Alış" (0) or "Satış" (1) as the daily price list checks it.</summary>
+        public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId)
+            => (days != null && days.Any() ? days : Rows<ResDailyDetail>(Eq("ResDetailId", reservationDetailId)))
+                .Select(d => { var p = Copy<PriceListDetail>(d); p.BuySale = (d.BuySale ?? 0) == 0 ? "Alış" : "Satış"; p.LocalAmount = d.LoacalAmount; return p; }).ToList();
         public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
         /// <summary>The reservation details of the request's hotel and operators in house in its days (checked in, not yet out).</summary>
         /// <summary>The stays of the hotel and operators in house in the days asked, or (checkin 1) arriving in them.</summary>
@@ -110,7 +113,15 @@ namespace BelteTix.WebApiClient
         /// <summary>The reservation details that the request names (reservation, detail, voucher, dates).</summary>
         public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelRecID), Opt("RoomTypeId", r.hotelRoomTypeId), Opt("BoardId", r.boardId), DetailOperatorIn(r.operatorIdList),
             Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
-            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(ListedDetail).ToList();
+        /// <summary>A stay as the reservation list shows it: with its reservation's voucher and (where the stay has none) operator.</summary>
+        ReservationDetailInfo ListedDetail(ReservationDetail d)
+        {
+            var row = Copy<ReservationDetailInfo>(d);
+            var res = ById<Reservation>(d.ReservationId ?? 0);
+            if (res != null) { row.Voucher = res.Voucher; row.OperatorId = row.OperatorId ?? res.OperatorId; }
+            return row;
+        }
         public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", r.FreeRoomId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>A stay's daily price lines as the reservation list's "daily details" opens them.</summary>
+    public class ResDailyDetailListTests
+    {
+        /// <summary>Gives the stored stay its daily rows (buy and sale per night), as the stay card stores them.</summary>
+        static void Days(ReservationDetail line, double buy, double sale)
+        {
+            var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+            stay.ResDailyDetails = new List<ResDailyDetail>();
+            for (int night = 0; night < 2; night++)
+                foreach (var side in new[] { 0, 1 })
+                    stay.ResDailyDetails.Add(new ResDailyDetail { ResDetailId = line.RecId, BuySale = side, StayDate = line.CheckinDate.Value.AddDays(night), StayDay = night + 1, ContractId = 1, PacketId = 0, CurrencyId = 1, Amount = side == 0 ? buy : sale, State = State.New });
+            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 1, Amount = 2 * sale } };
+            stay.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservationDetail(stay);
+        }
+
+        [Fact]
+        public void The_daily_prices_of_a_listed_stay_show_with_their_side_and_the_margin()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var line = ReservationListTests.Reserve(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 2);
+            Days(line, 80, 100);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var tabs = Field<XtraTabControl>(list, "xtraTabControl1");
+                tabs.SelectedTabPageIndex = 1;
+                Field<DateEdit>(list, "dtHotelChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                Field<DateEdit>(list, "dtHotelChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+                Field<GridView>(list, "gridView4").FocusedRowHandle = 0;
+                tabs.SelectedTabPageIndex = 0;
+
+                List<PriceListDetail> shown = null;
+                string margin = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem29").PerformClick(), form =>
+                {
+                    shown = ((IEnumerable<PriceListDetail>)Field<BindingSource>(form, "bindingSource1").DataSource).ToList();
+                    margin = Field<BarStaticItem>(form, "barStaticItem1").Caption;
+                    form.Close();
+                });
+
+                Assert.Equal(4, shown.Count);
+                Assert.Equal(160, shown.Where(p => p.BuySale.StartsWith("Alış")).Sum(p => p.Amount));
+                Assert.Equal(200, shown.Where(p => p.BuySale.StartsWith("Satış")).Sum(p => p.Amount));
+                Assert.Equal("Satış - Alış :40", margin);
+            }
+        }
+    }
+}
