@@ -970,10 +970,13 @@ namespace BelteTix
             this.barButtonItem76.Name = "barButtonItem76";
             this.barManager1.MaxItemId = 100;
             // gridControlVoucher1
+            this.gridControlVoucher1.DataSource = this.TransferInforBinding;
+            this.gridControlVoucher1.MainView = this.gridView2;
+            this.gridControlVoucher1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2 });
             this.gridControlVoucher1.Name = "gridControlVoucher1";
             // gridControlMusteri9
             this.gridControlMusteri9.MainView = this.gridView3;
-            this.gridControlMusteri9.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView3, this.gridView2, this.gridView4, this.searchLookUpEdit3View, this.gridView5, this.gridView6 });
+            this.gridControlMusteri9.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView3, this.gridView4, this.searchLookUpEdit3View, this.gridView5, this.gridView6 });
             this.gridControlMusteri9.Name = "gridControlMusteri9";
             // gridControl1
             this.gridControl1.MainView = this.gridView7;
@@ -993,7 +996,7 @@ namespace BelteTix
             this.gridView3.Name = "gridView3";
             // gridView2
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colHotelId, this.colRecId, this.colTransferDate, this.colPickUpTime, this.colFlightTime, this.colAdult, this.colBaby, this.colChild, this.colFlightCode, this.gridColumn3, this.colRegion, this.colSubRegionId, this.colFromId, this.colToId, this.colAirPortName, this.colTourVehicleId, this.colY, this.colHotelId2, this.colMpRemark, this.colMeetingTime1, this.colMeetingPlaceCode, this.colGroupCode1, this.colDriverCode, this.colVehicleRemark, this.colGuideName, this.colGuideCode, this.colVAdult, this.colVChild, this.colVBaby, this.colUpdateUser1, this.colDriverName2, this.colUpdateDate1, this.colDriverName, this.colDriverCode2, this.colTrGuideName, this.colTrGuideCode, this.colRouteRemark, this.colRouteCode, this.colRecordUser1, this.colRecordDate1, this.colMark, this.colModel, this.colOperationCode1, this.colPlate, this.colOperatorId, this.colCapacity, this.colColor1, this.colServiceType, this.colLineNummer, this.colArrivalNummer, this.colDutyCode, this.colRoundType, this.colRemark1, this.colTransferRemark, this.colTransferType, this.colFromHotelId, this.colOnlyTansfer, this.colHotelId1, this.bandedGridColumn1, this.bandedGridColumn2, this.colOnlyGelis, this.colOnlyVaris, this.colArrTransfer, this.colArrTransferCurr, this.colDeppTransfer, this.colDeppTransferCurr, this.colTransfer, this.colTransferCurr, this.colRoutePlaningId, this.colVehicleCompanyId, this.colInfoGuideId1, this.colInfoGuideId, this.bandedGridColumn3, this.colDutyCodeRow, this.bandedGridColumn4, this.colFromName, this.colToName, this.colTourVehicleLock, this.colHasRemark, this.colFromAirport, this.colToAirport, this.colFlightDate, this.colExtraService, this.colLandingTime, this.colPickUpTime1, this.colSecondVehicleId, this.bandedGridColumn5, this.bandedGridColumn6, this.colVehicleType });
-            this.gridView2.GridControl = this.gridControlMusteri9;
+            this.gridView2.GridControl = this.gridControlVoucher1;
             this.gridView2.Name = "gridView2";
             // gridView4
             this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colOperatorCode, this.colOperatorName });

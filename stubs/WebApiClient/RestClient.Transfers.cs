@@ -288,9 +288,27 @@ namespace BelteTix.WebApiClient
             => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds)));
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
             => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
-        /// <summary>The transfer rows of the dates (and service type, vehicle job, row id where given).</summary>
-        public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte serviceType, int tourVehicleId = 0, int p7 = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int subRegionId = 0, int regionId = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int p24 = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
-            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Opt("ServiceType", serviceType), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)));
+        /// <summary>The transfer rows of the dates (and transfer type, vehicle job, row id where given). The
+        /// transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
+        /// 3, 4 without it, 5, 6 both; 0 asks for all.</summary>
+        public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int tourVehicleId = 0, int p7 = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int subRegionId = 0, int regionId = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int p24 = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
+            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)));
+
+        /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
+        /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when
+        /// its TransferType is 3 or 4.</summary>
+        static bool OfTransferType(TransferInfo t, byte code)
+        {
+            if (code == 0)
+                return true;
+            bool? arrival = t.TransferType == ArrivalTransfer || t.TransferType == ArrivalNoTransfer ? true
+                : t.TransferType == DepartureTransfer || t.TransferType == DepartureNoTransfer ? false
+                : t.GD == "G" ? true : t.GD == "D" ? (bool?)false : null;
+            if (arrival != (code % 2 == 1))
+                return false;
+            bool service = t.TransferType != ArrivalNoTransfer && t.TransferType != DepartureNoTransfer;
+            return code >= 5 || service == (code <= 2);
+        }
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
             => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
                 Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).Select(t => Copy<TransferOperationDetailObject>(t)).ToList();

@@ -22,7 +22,7 @@ namespace BelteTix.Tests
             var lara = ReportData.Hotel("Lara Palace");
             var day = DateTime.Today.AddDays(2);
             foreach (var (adult, child, on) in new[] { (2, 1, day), (3, 0, day), (5, 0, day.AddDays(4)) })
-                BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, ServiceType = 5, Adult = adult, Child = child });
+                BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, TransferType = 1, Adult = adult, Child = child });
 
             ReportData.Modal(new ReservationPivot(), f =>
             {
