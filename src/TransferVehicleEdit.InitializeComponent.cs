@@ -682,6 +682,20 @@ namespace BelteTix
             // labelControl2
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Text = "labelControl2";
+            // the vehicle job's fields on its editors, as the save reads them
+            foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
+                (this.searchLookUpEdit3, this.vehicleBindingSource, "RecId", "Plate"), (this.searchLookUpEdit2, this.driverBindingSource, "RecId", "DriverName"),
+                (this.searchLookUpEdit4, this.meetingPlaceBindingSource, "RecId", "Remark"), (this.searchLookUpEdit5, this.routePlanningBindingSource, "RecId", "Code"),
+                (this.lookUpEdit7, this.guideBindingSource, "RecId", "GuideName") })
+            {
+                edit.Properties.DataSource = source;
+                edit.Properties.ValueMember = value;
+                edit.Properties.DisplayMember = display;
+            }
+            foreach (var (edit, field) in new (DevExpress.XtraEditors.BaseEdit, string)[] {
+                (this.searchLookUpEdit3, "VehicleId"), (this.searchLookUpEdit2, "DriverId"), (this.searchLookUpEdit4, "MeetingPlaceId"), (this.searchLookUpEdit5, "RouteId"),
+                (this.lookUpEdit7, "GuideId"), (this.dateEdit1, "MeetingTime"), (this.textEdit2, "OperationCode") })
+                edit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, field, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // labelControl1
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "labelControl1";
@@ -743,7 +757,7 @@ namespace BelteTix
             this.simpleButton1.Text = "simpleButton1";
             this.xtraTabControl1.Location = new System.Drawing.Point(8, 42);
             this.xtraTabControl1.Size = new System.Drawing.Size(1160, 560);
-            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage2, this.xtraTabPage1, this.xtraTabPage3 });
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2, this.xtraTabPage3 });
             this.labelControl16.Location = new System.Drawing.Point(8, 8);
             this.labelControl16.Size = new System.Drawing.Size(110, 20);
             this.textEdit5.Location = new System.Drawing.Point(126, 8);
@@ -834,7 +848,8 @@ namespace BelteTix
             this.labelControl18.Size = new System.Drawing.Size(110, 20);
             this.gridControl3.Location = new System.Drawing.Point(8, 164);
             this.gridControl3.Size = new System.Drawing.Size(700, 260);
-            this.xtraTabPage1.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl16, this.textEdit5, this.TopspinEdit1, this.labelControl15, this.kapSprin, this.bebspinEdit2, this.cocspinEdit1, this.yetpinEdit, this.labelControl36, this.labelControl37, this.labelControl38, this.labelControl14, this.labelControl13, this.textEdit4, this.labelControl5, this.searchLookUpEdit5, this.labelControl8, this.textEdit3, this.searchLookUpEdit4, this.searchLookUpEdit3, this.searchLookUpEdit2, this.searchLookUpEdit1, this.lookUpEdit2, this.lookUpEdit7, this.labelControl12, this.gridLookUpEdit1, this.labelControl11, this.textEdit2, this.labelControl10, this.labelControl9, this.dateEdit1, this.timeEdit3, this.labelControl7, this.labelControl6, this.textEdit1, this.labelControl4, this.labelControl3, this.labelControl2, this.labelControl1, this.spinEdit1, this.labelControl17, this.CodegridLookUpEdit2, this.searchLookUpEdit6, this.labelControl18, this.gridControl3 });
+            this.xtraTabPage1.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl16, this.textEdit5, this.TopspinEdit1, this.labelControl15, this.kapSprin, this.bebspinEdit2, this.cocspinEdit1, this.yetpinEdit, this.labelControl36, this.labelControl37, this.labelControl38, this.labelControl14, this.labelControl13, this.textEdit4, this.labelControl5, this.searchLookUpEdit5, this.labelControl8, this.textEdit3, this.searchLookUpEdit4, this.searchLookUpEdit3, this.searchLookUpEdit2, this.searchLookUpEdit1, this.lookUpEdit2, this.lookUpEdit7, this.labelControl12, this.gridLookUpEdit1, this.labelControl11, this.textEdit2, this.labelControl10, this.labelControl9, this.dateEdit1, this.timeEdit3, this.labelControl7, this.labelControl6, this.textEdit1, this.labelControl4, this.labelControl3, this.labelControl2, this.labelControl1, this.spinEdit1, this.labelControl17, this.CodegridLookUpEdit2, this.searchLookUpEdit6, this.labelControl18 });
+            this.xtraTabPage2.Controls.Add(this.gridControl3);
             this.simpleButton3.Location = new System.Drawing.Point(8, 8);
             this.simpleButton3.Size = new System.Drawing.Size(100, 24);
             this.simpleButton2.Location = new System.Drawing.Point(116, 8);

@@ -57,5 +57,54 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Lara" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).HotelName).ToArray());
             }
         }
+        [Fact]
+        public void The_selected_arrivals_are_put_on_a_vehicle_with_its_driver()
+        {
+            TestSession.Start();
+            var vehicle = new Vehicle { Code = "V1", Plate = "07 AB 123" };
+            vehicle.RecId = BelteTixMain.rClient.UpdateVehicle(vehicle).RecId;
+            var driver = new Driver { DriverCode = "D1", DriverName = "Ali Veli" };
+            driver.RecId = BelteTixMain.rClient.UpdateDriver(driver).RecId;
+            var place = new MeetingPlace { MeetingPlaceCode = "M1", Remark = "Lobby" };
+            place.RecId = BelteTixMain.rClient.UpdateMeetingPlace(place).RecId;
+            var route = new RoutePlanning { Code = "AYT-LARA", Distance = 20 };
+            route.RecId = BelteTixMain.rClient.UpdateRoutePlanning(route).RecId;
+            BelteTixMain.VehicleList = new List<Vehicle> { vehicle };
+            BelteTixMain.DriverList = new List<Driver> { driver };
+            BelteTixMain.MeetingPlaceList = new List<MeetingPlace> { place };
+            BelteTixMain.RoutePlanningList = new List<RoutePlanning> { route };
+            var lara = Transfer(1, Day, "Lara", 2);
+            var side = Transfer(1, Day, "Side", 3);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
+                {
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = route.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = place.RecId;
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(9);
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver.RecId;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                });
+
+                var stored = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1);
+                var jobs = stored.Select(t => t.TourVehicleId.GetValueOrDefault()).Distinct().ToList();
+                var job = BelteTixMain.rClient.GetTransferVehicle(Assert.Single(jobs));
+                Assert.Equal((vehicle.RecId, driver.RecId, place.RecId, route.RecId), (job.VehicleId, job.DriverId.GetValueOrDefault(), job.MeetingPlaceId.GetValueOrDefault(), job.RouteId.GetValueOrDefault()));
+            }
+        }
+
+        [Fact]
+        public void A_reversed_date_range_is_refused()
+        {
+            TestSession.Start();
+            using (var screen = Open())
+                Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden küçük olamaz" }, List(screen, Day, Day.AddDays(-1)));
+        }
     }
 }
