@@ -995,6 +995,37 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.code3TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            // The early booking's fields, bound to ebBindingSource (Show puts the packet there): name,
+            // authority, percentage, amount, sales/check-in/stay/save dates, remark and codes; the
+            // hotel's room types.
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "PacketName", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Authority", true));
+            this.spinEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "PacketPercent", true));
+            this.clEbAmount.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Amount", true));
+            this.dtSaleBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "SalesDateBegin", true));
+            this.dtSaleEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "SalesDateEnd", true));
+            this.dtCheckBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "CheckinDateBegin", true));
+            this.dtCheckEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "CheckinDateEnd", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "StayDateBegin", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "StayDateEnd", true));
+            this.dtSave.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "SaveDate", true));
+            this.memoEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Remark", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ebBindingSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.gridControl1.DataSource = this.roomViewBS;
+            this.gridColumn1.FieldName = "Check";
+            this.gridColumn5.FieldName = "Code";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "EarlyEdit";

@@ -1,0 +1,122 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The early booking packet (EarlyEdit) as the contract list's "Early Booking" item opens it
+    /// for the focused contract: an early booking typed in is stored with the contract's board and room
+    /// and shown under the contract; one with neither a percentage nor an amount, without a name, or
+    /// with its sales dates reversed is refused.</summary>
+    public class EarlyEditTests
+    {
+        internal class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
+
+        /// <summary>A hotel with a room type and a contract with its main board, stored; the packet
+        /// screen's rights and code captions granted.</summary>
+        internal static Setup Store(string formName)
+        {
+            ContractsData.Start();
+            TestSession.Grant(formName);
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = formName, CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            var s = new Setup();
+            s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
+            BelteTixMain.hotelList = new List<Hotel> { s.Hotel };
+            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Standart" };
+            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
+            s.Board = new Board { Code = "AI", Remark = "Her şey dahil" };
+            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
+            BelteTixMain.BoardList = new List<Board> { s.Board };
+            s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
+            s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
+            return s;
+        }
+
+        /// <summary>Clicks the contract list's packet item with this caption, fills the screen of
+        /// this name and saves it (any list it opens then is closed); the message boxes shown, and
+        /// the packets the list then shows.</summary>
+        internal static List<string> NewPacket(string caption, string screen, Action<Form> fill, out List<BuyPacketInfo> shown)
+        {
+            var texts = new List<string>();
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == caption);
+                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
+                {
+                    if (form.GetType().Name != screen) { form.Close(); return; }
+                    fill(form);
+                    texts.AddRange(Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close()));
+                    if (!form.IsDisposed) form.Close();
+                }));
+                shown = ((IList)list.packetGrid.DataSource).Cast<BuyPacketInfo>().ToList();
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void An_early_booking_typed_in_is_stored_with_the_contracts_board_and_room_and_shown_under_it()
+        {
+            var s = Store("EB");
+
+            NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken %10");
+                Enter(edit, "spinEdit1", 10m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
+                Enter(edit, "dtStyBeg", new DateTime(2025, 5, 1));
+                Enter(edit, "dtStyEnd", new DateTime(2025, 10, 31));
+                Field<List<OperatorView>>(edit, "roomView").Single().Check = true;
+            }, out var shown);
+
+            var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single();
+            Assert.Equal("Erken %10", packet.PacketName);
+            Assert.Equal(1, packet.PacketType);
+            Assert.Equal("Erken %10", shown.Single().PacketName);
+            var stored = BelteTixMain.rClient.GetPacket(packet.RecId);
+            Assert.Equal(10, stored.PacketPercent);
+            Assert.Equal(new DateTime(2025, 3, 31, 23, 59, 59), stored.SalesDateEnd);
+            Assert.Equal(new DateTime(2025, 5, 1), stored.StayDateBegin);
+            Assert.Equal(new DateTime(2025, 10, 31), stored.StayDateEnd);
+            Assert.Equal(new DateTime(2099, 12, 31), stored.CheckinDateEnd);
+            Assert.Equal(s.Board.RecId, stored.PacketBoardCosts.Single().BoardCostId);
+            Assert.Equal(s.Room.RecId, stored.PacketRoomTypes.Single().HotelRoomTypeId);
+        }
+
+        [Fact]
+        public void An_early_booking_without_a_percentage_or_amount_or_name_or_with_reversed_sales_dates_is_refused()
+        {
+            var s = Store("EB");
+
+            var texts = NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken");
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
+            }, out _);
+            Assert.Contains("Early booking yüzdesi yada tutarından en az biri girilmelidir...", texts);
+
+            texts = NewPacket("Early Booking", "EarlyEdit", edit => Enter(edit, "spinEdit1", 10m), out _);
+            Assert.Contains("Early Booking Adı Yazınız", texts);
+
+            texts = NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken");
+                Enter(edit, "spinEdit1", 10m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 3, 31));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 1, 1));
+            }, out _);
+            Assert.Contains("Satış Bitiş Tarihi başlangıç tarihinden kücük olamaz", texts);
+            Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
+        }
+    }
+}
