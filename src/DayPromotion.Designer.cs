@@ -998,6 +998,39 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.code2TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.code3TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
+            // The day promotion's fields, bound to doBindingSource (Show puts the packet there): name,
+            // authority, sales/check-in/stay/save dates, remark and codes; the free days grid
+            // (Show puts its table there) and the hotel's room types.
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "PacketName", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Authority", true));
+            this.dtSaleBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "SalesDateBegin", true));
+            this.dtSaleEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "SalesDateEnd", true));
+            this.dtCheckBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "CheckinDateBegin", true));
+            this.dtCheckEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "CheckinDateEnd", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "StayDateBegin", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "StayDateEnd", true));
+            this.dateEdit8.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "SaveDate", true));
+            this.memoEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Remark", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.doBindingSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.gridColumn5.FieldName = "RecId";
+            this.gridColumn3.FieldName = "BeginDay";
+            this.gridColumn4.FieldName = "EndDay";
+            this.gridColumn6.FieldName = "FreeDay";
+            this.gridControl2.DataSource = this.roomViewBS;
+            this.gridColumn7.FieldName = "Check";
+            this.gridColumn9.FieldName = "Code";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "DayPromotion";
