@@ -524,6 +524,9 @@ namespace BelteTix
             this.checkEdit1.Name = "checkEdit1";
             this.grpHafta.Name = "grpHafta";
             this.chkWeek.Name = "chkWeek";
+            // The weekdays, Monday to Sunday, in the order the packet's day fields are read from it.
+            foreach (var day in new[] { "Pazartesi", "Salı", "Çarşamba", "Perşembe", "Cuma", "Cumartesi", "Pazar" })
+                this.chkWeek.Items.Add(this.chkWeek.Items.Count, day, System.Windows.Forms.CheckState.Unchecked, true);
             this.groupControl1.Name = "groupControl1";
             this.radioGroup2.Name = "radioGroup2";
             this.grpGun.Name = "grpGun";
@@ -1586,6 +1589,32 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.code2TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.code3TextEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2)).EndInit();
+            // The promotion's fields, bound to OpBindingSource (Show puts the packet there): name,
+            // authority, amount, sales/check-in/stay/save dates, remark and codes.
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "PacketName", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Authority", true));
+            this.clEbAmount.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Amount", true));
+            this.dtSaleBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "SalesDateBegin", true));
+            this.dtSaleEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "SalesDateEnd", true));
+            this.dtCheckBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "CheckinDateBegin", true));
+            this.dtCheckEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "CheckinDateEnd", true));
+            this.dtStyBeg.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "StayDateBegin", true));
+            this.dtStyEnd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "StayDateEnd", true));
+            this.dateEdit8.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "SaveDate", true));
+            this.memoEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Remark", true));
+            this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Code1", true));
+            this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Code2", true));
+            this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Code3", true));
+            this.code1LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Code1", true));
+            this.code2LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Code2", true));
+            this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.OpBindingSource, "Code3", true));
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code1LookUpEdit.Properties.ValueMember = this.code2LookUpEdit.Properties.ValueMember = this.code3LookUpEdit.Properties.ValueMember = "Code";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "OtherPromotion";
