@@ -1994,6 +1994,12 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.chActivePacket)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.OtelGrplookUpEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
+            // The list shows the packets the search put in buyPacketInfoBindingSource; the hotel
+            // filter chooses from the hotels (hotelBindingSource) by their RecId.
+            this.gridControl1.DataSource = this.buyPacketInfoBindingSource;
+            this.searchLookUpEdit3.Properties.DataSource = this.hotelBindingSource;
+            this.searchLookUpEdit3.Properties.DisplayMember = "HotelName";
+            this.searchLookUpEdit3.Properties.ValueMember = "RecId";
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "PacketList";

@@ -22,10 +22,7 @@ namespace BelteTix.Tests
         internal static Setup Store(string formName)
         {
             ContractsData.Start();
-            TestSession.Grant(formName);
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = formName, CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            Grant(formName);
             var s = new Setup();
             s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
             s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
@@ -38,6 +35,15 @@ namespace BelteTix.Tests
             s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
             s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
             return s;
+        }
+
+        /// <summary>The packet screen's rights and its three code captions, as the code caption screen stores them.</summary>
+        internal static void Grant(string formName)
+        {
+            TestSession.Grant(formName);
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = formName, CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
         }
 
         /// <summary>Clicks the contract list's packet item with this caption, fills the screen of
