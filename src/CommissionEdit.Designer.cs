@@ -475,6 +475,25 @@ namespace BelteTix
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            // The record's editors, bound to the commission; the lookups on the lists the constructor gives them.
+            this.textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "Code", true));
+            this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "Name", true));
+            this.dateEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "TicketBeginDate", true));
+            this.dateEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "TicketEndDate", true));
+            this.spinEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "AdultRate", true));
+            this.radioGroup5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "NetGross", true));
+            this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "Authority", true));
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Remark";
+            this.filterTypeLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "FilterType", true));
+            this.filterTypeLookUpEdit.Properties.DataSource = this.commissionTypeBindingSource;
+            this.filterTypeLookUpEdit.Properties.ValueMember = "Id";
+            this.filterTypeLookUpEdit.Properties.DisplayMember = "Remark";
+            this.lookUpEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "CommissionType", true));
+            this.lookUpEdit1.Properties.DataSource = this.commTypeBindingSource;
+            this.lookUpEdit1.Properties.ValueMember = "Value";
+            this.lookUpEdit1.Properties.DisplayMember = "Name";
             this.barManager1.Form = this;
             this.akilliDateEdit.Spin += this.akilliDateEdit_Spin;
             this.barButtonItem1.ItemClick += this.barButtonItem1_ItemClick;

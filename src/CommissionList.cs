@@ -21,6 +21,9 @@ namespace BelteTix
         {
         }
 
+        protected override void Edit(Commission row, islemTipi action) =>
+            RecordEditors.Open(this, "CommissionEdit", null, action, row.RecId);
+
         /// <summary>Reads the cards again; the commission editor calls it after a save.</summary>
         public void datayenile() => RefreshRows();
 

@@ -19,6 +19,8 @@ namespace BelteTix.Data
         public DateTime TicketBeginDate { get => ticketBeginDate_; set => Set(ref ticketBeginDate_, value); }
         public DateTime TicketEndDate { get => ticketEndDate_; set => Set(ref ticketEndDate_, value); }
         public int Authority { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
     
         private int adultPrice_;
         private int adultRate_;

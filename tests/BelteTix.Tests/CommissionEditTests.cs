@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The commission card (CommissionEdit) as the commission list's New opens it: a commission typed
+    /// in is stored and the list shows it after the save; one without a code or name, or with its ticket
+    /// dates reversed, is refused.</summary>
+    public class CommissionEditTests
+    {
+        static int Start()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Commissions");
+            // The commission kinds and types as MainForm's start fills them.
+            BelteTixMain.CommTypeList = new List<CommType> { new CommType { Name = "Normal", Value = 0 }, new CommType { Name = "Bonus", Value = 1 }, new CommType { Name = "Paket", Value = 2 } };
+            BelteTixMain.CommissionTypeList = new List<CommissionType> { new CommissionType { Id = 0, Remark = "Satan Rehber" }, new CommissionType { Id = 1, Remark = "Şef Rehber" } };
+            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
+                .Select(c => new CodeCaption { TableName = "Commissions", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            return authority;
+        }
+
+        /// <summary>Clicks the list's New, fills the card and clicks its save (Yes to the confirmation);
+        /// the message boxes shown.</summary>
+        static List<string> New(CommissionList list, Action<CommissionEdit> fill)
+        {
+            var texts = new List<string>();
+            texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), form =>
+            {
+                var card = (CommissionEdit)form;
+                fill(card);
+                Field<DevExpress.XtraEditors.BaseEdit>(card, "textEdit1").Focus();
+                texts.AddRange(Click(card, "barButtonItem1"));
+                Pump(() => card.IsDisposed || !card.Visible);
+                if (!card.IsDisposed && card.Visible) Dialogs.Answer(DialogResult.Yes, () => card.Close());
+            }));
+            return texts;
+        }
+
+        [Fact]
+        public void A_commission_typed_in_is_stored_and_the_list_shows_it()
+        {
+            int authority = Start();
+            using (var list = new CommissionList())
+            {
+                list.Show();
+                New(list, card =>
+                {
+                    Enter(card, "textEdit1", "K10");
+                    Enter(card, "textEdit2", "Satış komisyonu");
+                    Enter(card, "spinEdit1", 10);
+                    Enter(card, "lookUpEdit1", 1);
+                    Enter(card, "dateEdit1", new DateTime(2025, 4, 1));
+                    Enter(card, "dateEdit2", new DateTime(2025, 10, 31));
+                    Enter(card, "yetkiKoduLookUpEdit", authority);
+                });
+
+                var stored = Assert.Single(BelteTixMain.rClient.GetCommissionlist());
+                Assert.Equal("K10", stored.Code);
+                Assert.Equal("Satış komisyonu", stored.Name);
+                Assert.Equal(10, stored.AdultRate);
+                Assert.Equal(1, stored.CommissionType);
+                Assert.Equal(new DateTime(2025, 10, 31), stored.TicketEndDate);
+                Assert.Equal(authority, stored.Authority);
+                Assert.Equal(stored.RecId, Assert.Single((IEnumerable<Commission>)list.gridControl1.DataSource).RecId);
+            }
+        }
+
+        [Fact]
+        public void A_commission_without_code_or_name_or_with_its_ticket_dates_reversed_is_refused()
+        {
+            Start();
+            using (var list = new CommissionList())
+            {
+                list.Show();
+                Assert.Contains("Komisyon Kodu Giriniz", New(list, card => Enter(card, "textEdit2", "Satış komisyonu")));
+                Assert.Contains("Komisyon Adı Giriniz", New(list, card => Enter(card, "textEdit1", "K10")));
+                Assert.Contains("Bitiş Tarihi Başlangıç Tarihinden Küçük Olamaz!", New(list, card =>
+                {
+                    Enter(card, "textEdit1", "K10");
+                    Enter(card, "textEdit2", "Satış komisyonu");
+                    Enter(card, "dateEdit1", new DateTime(2025, 10, 31));
+                    Enter(card, "dateEdit2", new DateTime(2025, 4, 1));
+                }));
+                Assert.Empty(BelteTixMain.rClient.GetCommissionlist());
+            }
+        }
+    }
+}
