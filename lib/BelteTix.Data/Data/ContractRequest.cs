@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public PacketSendStatus? IntStatus { get; set; }
         public bool IsActive { get; set; }
         public bool IsShowOnline { get; set; }
-        public List<int> OperatorList { get; set; }
+        public List<int> OperatorList { get; set; } = new List<int>();
         public bool SourceIdExists { get; set; }
         public int SubRegionId { get; set; }
     }
