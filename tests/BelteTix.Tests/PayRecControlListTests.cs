@@ -25,7 +25,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Two stays of one operator, each with a sale (collection) line in EUR at rate 30.</summary>
-        static Operator Store()
+        static Operator Store(byte side = 1)
         {
             TestSession.Start();
             eur = Money("EUR");
@@ -39,17 +39,17 @@ namespace BelteTix.Tests
             foreach (var (voucher, amount) in new[] { ("V100", 700d), ("V200", 500d) })
                 ReportData.Reservation(op, hotel, voucher, new DateTime(2025, 7, 1), 7, 2, more: d => d.InvoiceCalcControls = new List<InvoiceCalcControl>
                 {
-                    new InvoiceCalcControl { BuySale = 1, ServiceType = 1, Amount = amount, CurrencyId = eur.RecId, CurrencyAmount = 30, LocalAmount = amount * 30 },
+                    new InvoiceCalcControl { BuySale = side, ServiceType = 1, Amount = amount, CurrencyId = eur.RecId, CurrencyAmount = 30, LocalAmount = amount * 30 },
                 });
             return op;
         }
 
-        static void WithScreen(Operator op, Action<PayRecControlList, BandedGridView> work)
+        static void WithScreen(Operator op, Action<PayRecControlList, BandedGridView> work, int side = 1)
         {
             using (var screen = new PayRecControlList())
             {
                 screen.Show();
-                Field<RadioGroup>(screen, "radioGroup1").EditValue = 1;
+                Field<RadioGroup>(screen, "radioGroup1").EditValue = side;
                 Field<SearchLookUpEdit>(screen, "OperatorsearchLookUpEdit2").EditValue = op.RecId;
                 Field<SimpleButton>(screen, "simpleButton3").PerformClick();
                 work(screen, Field<BandedGridView>(screen, "gridView4"));
@@ -123,6 +123,123 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Döviz Cinsi Fatura Dövizinden Farklı Olamaz", "Tutar Açık Bakiyeden Büyük Olamaz" }, shown);
                 Assert.Empty(Paid(line.RecId));
             });
+        }
+    
+        /// <summary>An editor or bar item of the group dialog, also when the dialog is a distribution (its subclass).</summary>
+        static T Part<T>(Form dialog, string name) => (T)typeof(CollectPaymentEditGroup).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(dialog);
+
+        /// <summary>Clicks the screen's item and hands the group dialog it opens to <paramref name="work"/>;
+        /// the dialog is closed even when the work fails, whose failure then fails the test.</summary>
+        static List<string> ClickGroup(PayRecControlList screen, string item, DialogResult answer, Action<Form> work)
+        {
+            Exception failed = null;
+            var shown = Click(screen, item, answer, d =>
+            {
+                try { work(d); }
+                catch (Exception e) { failed = e; }
+                finally { if (!d.IsDisposed) d.Close(); }
+            });
+            if (failed != null) throw new Exception("on the group dialog", failed);
+            return shown;
+        }
+
+        /// <summary>The group dialog (or a distribution, which is one) filled with a document number and,
+        /// when given, one total spread over its lines; saved.</summary>
+        static void SaveGroup(Form d, string documentNo, double? total)
+        {
+            Assert.IsAssignableFrom<CollectPaymentEditGroup>(d);
+            Part<TextEdit>(d, "FatNotextEdit1").Text = documentNo;
+            if (total != null)
+            {
+                Part<CheckEdit>(d, "splitTotalCheck").Checked = true;
+                Part<SpinEdit>(d, "DovizspinEdit1").EditValue = total.Value;
+            }
+            Part<BarItem>(d, "KaydetButtonItem1").PerformClick();
+        }
+
+        [Fact]
+        public void A_group_collection_records_one_document_on_every_selected_line_or_splits_a_total_over_them()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                Select(view, "V100", "V200");
+                var shown = ClickGroup(screen, "barButtonItem21", DialogResult.Yes, d => SaveGroup(d, "TK-1", null));
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+                var v100 = Assert.Single(Paid(Row(view, "V100").RecId));
+                var v200 = Assert.Single(Paid(Row(view, "V200").RecId));
+                Assert.Equal((700d, 500d), (v100.Amount, v200.Amount));
+                Assert.All(new[] { v100, v200 }, p => { Assert.Equal("TK-1", p.DocumentNo); Assert.Equal(1, p.CollPayType); });
+            });
+            op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                Select(view, "V100", "V200");
+                ClickGroup(screen, "barButtonItem21", DialogResult.Yes, d => SaveGroup(d, "TK-2", 900));
+                Assert.Equal(700, Assert.Single(Paid(Row(view, "V100").RecId)).Amount);
+                var v200 = Assert.Single(Paid(Row(view, "V200").RecId));
+                Assert.Equal(200, v200.Amount);
+                Assert.Equal(6000, v200.LocalAmount);
+                Assert.Equal(200, Row(view, "V200").MAmount);
+            });
+        }
+
+        [Fact]
+        public void A_split_total_above_the_open_balance_or_without_a_document_number_is_refused()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                Select(view, "V100", "V200");
+                var shown = ClickGroup(screen, "barButtonItem21", DialogResult.OK, d =>
+                {
+                    Part<CheckEdit>(d, "splitTotalCheck").Checked = true;
+                    Part<SpinEdit>(d, "DovizspinEdit1").EditValue = 900;
+                    Part<BarItem>(d, "KaydetButtonItem1").PerformClick();
+                    SaveGroup(d, "TK-3", 1201);
+                });
+                Assert.Equal(new[] { "Fatura Numarası Giriniz", "Tutar Açık Bakiyeden Büyük Olamaz" }, shown);
+                Assert.Empty(Paid(Row(view, "V100").RecId));
+                Assert.Empty(Paid(Row(view, "V200").RecId));
+            });
+        }
+
+        [Fact]
+        public void An_operator_collection_is_distributed_over_the_open_lines_in_order()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                Select(view, "V100", "V200");
+                var shown = ClickGroup(screen, "barButtonItem26", DialogResult.Yes, d =>
+                {
+                    Assert.IsType<OperatorPaymentDistiribute>(d);
+                    SaveGroup(d, "OD-1", 1000);
+                });
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+                Assert.Equal(700, Assert.Single(Paid(Row(view, "V100").RecId)).Amount);
+                Assert.Equal(300, Assert.Single(Paid(Row(view, "V200").RecId)).Amount);
+            });
+        }
+
+        [Fact]
+        public void A_hotel_payment_is_distributed_over_the_open_buy_lines_in_order()
+        {
+            var op = Store(side: 0);
+            WithScreen(op, (screen, view) =>
+            {
+                Select(view, "V100", "V200");
+                var shown = ClickGroup(screen, "barButtonItem28", DialogResult.Yes, d =>
+                {
+                    Assert.IsType<HotelPaymentDistiribute>(d);
+                    SaveGroup(d, "HD-1", 600);
+                });
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+                var v100 = Assert.Single(BelteTixMain.rClient.GetCollectPaymentList(Row(view, "V100").RecId, 0, ""));
+                Assert.Equal((600d, 0), (v100.Amount, (int)v100.CollPayType));
+                Assert.Equal(18000, v100.LocalAmount);
+                Assert.Empty(BelteTixMain.rClient.GetCollectPaymentList(Row(view, "V200").RecId, 0, ""));
+            }, side: 0);
         }
     }
 }
