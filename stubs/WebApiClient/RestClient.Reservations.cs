@@ -151,13 +151,20 @@ namespace BelteTix.WebApiClient
         /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>
         public List<ReservationDetailInfo> IsChangedReservationPrice(BuyPacketInfo pkt) => GetReservationDetailbyPacket(new List<int> { (int)IdOf(pkt) });
         public bool IsMatch(int reservationDetailId) => Any<InvoiceMatch>(Eq("ResDetailId", reservationDetailId));
-        /// <summary>Locks (or unlocks) the invoice controls for the user; ErrorType 1 when another user holds one.</summary>
+        /// <summary>Locks (kind 1) or unlocks (kind 0) the invoice controls for the user, those stored on their own
+        /// and those a reservation detail holds; ErrorType 1 when another user holds one that is to be locked.</summary>
         public returnMessage LockAndControlInvoice(List<int> ids, bool lockIt, bool control, int kind, string userCode, bool force, bool payment)
         {
-            var held = Rows<InvoiceCalcControl>(IdIn(ids)).FirstOrDefault(c => S(c, "LockUser").Length > 0 && S(c, "LockUser") != userCode);
-            if (held != null && lockIt && !force)
+            bool locking = lockIt && kind == 1;
+            bool Listed(InvoiceCalcControl c) => ids.Contains(c.RecId);
+            var inDetails = Rows<ReservationDetail>(r => (((ReservationDetail)r).InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Any(Listed));
+            var held = Rows<InvoiceCalcControl>(IdIn(ids)).Concat(inDetails.SelectMany(d => d.InvoiceCalcControls.Where(Listed)))
+                .FirstOrDefault(c => S(c, "LockUser").Length > 0 && S(c, "LockUser") != userCode);
+            if (held != null && locking && !force)
                 return Fail(S(held, "LockUser") + " kilitlemiş", 1);
-            Edit<InvoiceCalcControl>(IdIn(ids), c => { Set(c, "Lock", lockIt ? 1 : 0); Set(c, "LockUser", lockIt ? userCode : null); });
+            void Change(InvoiceCalcControl c) { c.Lock = locking; c.LockUser = locking ? userCode : null; }
+            Edit<InvoiceCalcControl>(IdIn(ids), Change);
+            Edit<ReservationDetail>(IdIn(inDetails.Select(d => d.RecId)), d => d.InvoiceCalcControls.Where(Listed).ToList().ForEach(Change));
             return Ok();
         }
         public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale) { Edit<InvoiceCalcControl>(In("ResDetailId", reservationDetailIds), c => c.Lock = lockIt); return Ok(); }

@@ -128,9 +128,9 @@ namespace BelteTix.Tests
         /// <summary>An editor or bar item of the group dialog, also when the dialog is a distribution (its subclass).</summary>
         static T Part<T>(Form dialog, string name) => (T)typeof(CollectPaymentEditGroup).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(dialog);
 
-        /// <summary>Clicks the screen's item and hands the group dialog it opens to <paramref name="work"/>;
+        /// <summary>Clicks the screen's item and hands the dialog it opens to <paramref name="work"/>;
         /// the dialog is closed even when the work fails, whose failure then fails the test.</summary>
-        static List<string> ClickGroup(PayRecControlList screen, string item, DialogResult answer, Action<Form> work)
+        static List<string> ClickDialog(PayRecControlList screen, string item, DialogResult answer, Action<Form> work)
         {
             Exception failed = null;
             var shown = Click(screen, item, answer, d =>
@@ -139,7 +139,7 @@ namespace BelteTix.Tests
                 catch (Exception e) { failed = e; }
                 finally { if (!d.IsDisposed) d.Close(); }
             });
-            if (failed != null) throw new Exception("on the group dialog", failed);
+            if (failed != null) throw new Exception("on the dialog", failed);
             return shown;
         }
 
@@ -164,7 +164,7 @@ namespace BelteTix.Tests
             WithScreen(op, (screen, view) =>
             {
                 Select(view, "V100", "V200");
-                var shown = ClickGroup(screen, "barButtonItem21", DialogResult.Yes, d => SaveGroup(d, "TK-1", null));
+                var shown = ClickDialog(screen, "barButtonItem21", DialogResult.Yes, d => SaveGroup(d, "TK-1", null));
                 Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
                 var v100 = Assert.Single(Paid(Row(view, "V100").RecId));
                 var v200 = Assert.Single(Paid(Row(view, "V200").RecId));
@@ -175,7 +175,7 @@ namespace BelteTix.Tests
             WithScreen(op, (screen, view) =>
             {
                 Select(view, "V100", "V200");
-                ClickGroup(screen, "barButtonItem21", DialogResult.Yes, d => SaveGroup(d, "TK-2", 900));
+                ClickDialog(screen, "barButtonItem21", DialogResult.Yes, d => SaveGroup(d, "TK-2", 900));
                 Assert.Equal(700, Assert.Single(Paid(Row(view, "V100").RecId)).Amount);
                 var v200 = Assert.Single(Paid(Row(view, "V200").RecId));
                 Assert.Equal(200, v200.Amount);
@@ -191,7 +191,7 @@ namespace BelteTix.Tests
             WithScreen(op, (screen, view) =>
             {
                 Select(view, "V100", "V200");
-                var shown = ClickGroup(screen, "barButtonItem21", DialogResult.OK, d =>
+                var shown = ClickDialog(screen, "barButtonItem21", DialogResult.OK, d =>
                 {
                     Part<CheckEdit>(d, "splitTotalCheck").Checked = true;
                     Part<SpinEdit>(d, "DovizspinEdit1").EditValue = 900;
@@ -211,7 +211,7 @@ namespace BelteTix.Tests
             WithScreen(op, (screen, view) =>
             {
                 Select(view, "V100", "V200");
-                var shown = ClickGroup(screen, "barButtonItem26", DialogResult.Yes, d =>
+                var shown = ClickDialog(screen, "barButtonItem26", DialogResult.Yes, d =>
                 {
                     Assert.IsType<OperatorPaymentDistiribute>(d);
                     SaveGroup(d, "OD-1", 1000);
@@ -229,7 +229,7 @@ namespace BelteTix.Tests
             WithScreen(op, (screen, view) =>
             {
                 Select(view, "V100", "V200");
-                var shown = ClickGroup(screen, "barButtonItem28", DialogResult.Yes, d =>
+                var shown = ClickDialog(screen, "barButtonItem28", DialogResult.Yes, d =>
                 {
                     Assert.IsType<HotelPaymentDistiribute>(d);
                     SaveGroup(d, "HD-1", 600);
@@ -240,6 +240,35 @@ namespace BelteTix.Tests
                 Assert.Equal(18000, v100.LocalAmount);
                 Assert.Empty(BelteTixMain.rClient.GetCollectPaymentList(Row(view, "V200").RecId, 0, ""));
             }, side: 0);
+        }
+    
+        [Fact]
+        public void Locking_an_invoice_line_is_stored_keeps_collections_off_it_and_a_second_click_unlocks_it()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                Select(view, "V100");
+                Click(screen, "barButtonItem17");
+                Field<SimpleButton>(screen, "simpleButton3").PerformClick();
+                Assert.True(Row(view, "V100").Lock);
+                Assert.False(Row(view, "V200").Lock);
+
+                Select(view, "V100");
+                var shown = ClickDialog(screen, "barButtonItem10", DialogResult.OK, d =>
+                {
+                    Fill(d, "MK-3", 100);
+                    Assert.False(Field<BarItem>(d, "KaydetButtonItem1").Enabled);
+                    Field<BarItem>(d, "KaydetButtonItem1").PerformClick();
+                });
+                Assert.Empty(shown);
+                Assert.Empty(Paid(Row(view, "V100").RecId));
+
+                Select(view, "V100");
+                Click(screen, "barButtonItem17");
+                Field<SimpleButton>(screen, "simpleButton3").PerformClick();
+                Assert.False(Row(view, "V100").Lock);
+            });
         }
     }
 }
