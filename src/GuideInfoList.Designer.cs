@@ -778,7 +778,7 @@ namespace BelteTix
             this.repositoryItemSearchLookUpEdit1.DisplayMember = "HotelName";
             this.InfoGridControl.DataSource = this.samoInfoBindingSource;
             this.OperatorsearchLookUpEdit1.Properties.ValueMember = "RecId";
-            this.OperatorsearchLookUpEdit1.Properties.DisplayMember = "Name";
+            this.OperatorsearchLookUpEdit1.Properties.DisplayMember = "OperatorName";
             this.OperatorGroupsearchLookUpEdit2.Properties.ValueMember = "RecId";
             this.OperatorGroupsearchLookUpEdit2.Properties.DisplayMember = "GroupName";
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
