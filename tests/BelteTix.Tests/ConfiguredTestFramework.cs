@@ -1,21 +1,21 @@
-using System.Configuration;
+using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 using Xunit.Abstractions;
-using Xunit.Sdk;
 
-[assembly: TestFramework("BelteTix.Tests.ConfiguredTestFramework", "BelteTix.Tests")]
+[assembly: TestCollectionOrderer("BelteTix.Tests.ConfigurationFirstOrderer", "BelteTix.Tests")]
 
 namespace BelteTix.Tests
 {
-    /// <summary>xunit's own framework, reading the test domain's configuration (App.config: the network
-    /// address, the agency database) before any test runs: under Mono the first read decides which file
-    /// the configuration comes from, and a read first made from another assembly's code found none.</summary>
-    public class ConfiguredTestFramework : XunitTestFramework
+    /// <summary>Runs the tests that read the test domain's configuration (App.config: the network address,
+    /// the agency database) before the others, then the rest in xunit's order: under Mono, once the SOAP
+    /// proxy of the text integration tests has run in the test domain, the domain's configuration reads
+    /// as empty.</summary>
+    public class ConfigurationFirstOrderer : ITestCollectionOrderer
     {
-        public ConfiguredTestFramework(IMessageSink messageSink) : base(messageSink)
-        {
-            ConfigurationManager.GetSection("appSettings");
-            ConfigurationManager.GetSection("connectionStrings");
-        }
+        static readonly string[] first = { "GermanyToolsTests", "ImportDataListTests" };
+
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+            => testCollections.OrderBy(c => first.Any(c.DisplayName.Contains) ? 0 : 1);
     }
 }
