@@ -20,14 +20,15 @@ namespace BelteTix.Tests
     {
         /// <summary>The items the walk leaves to their own tests or that leave the program: exit, logout, the
         /// three languages; and the remote support item, which opens a web page in the browser.</summary>
-        static readonly string[] NotWalked = { "iExit", "barButtonItem114", "trkBarButtonItem", "engBarButtonItem", "rusBarButtonItem", "barButtonItem207" };
+        internal static readonly string[] NotWalked = { "iExit", "barButtonItem114", "trkBarButtonItem", "engBarButtonItem", "rusBarButtonItem", "barButtonItem207" };
 
         /// <summary>The main window behind the start: the session as MainForm_Load and Login leave it
         /// (TestSession), then the window shown without running its start (Load) again, and of Shown only
         /// the steps before its licence gate.</summary>
-        static MainForm Open()
+        internal static MainForm Open(Action seed = null)
         {
             TestSession.Start();
+            seed?.Invoke();
             // The connection the start read from Settings.xml (the main window's status bar names it).
             var settings = new System.Data.DataTable("tblSettings");
             foreach (var column in new[] { "Remark", "Protokol", "ServiceUrl", "WindowsPassword", "WindowsUser", "Database" })
@@ -50,7 +51,7 @@ namespace BelteTix.Tests
         static void Detach(Form form, string evt, string handler) =>
             typeof(Form).GetEvent(evt).RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), form, handler));
 
-        static RibbonControl Ribbon(MainForm main) => TestSession.Find<RibbonControl>(main, "ribbonControl");
+        internal static RibbonControl Ribbon(MainForm main) => TestSession.Find<RibbonControl>(main, "ribbonControl");
 
         static BarItem Item(MainForm main, string name) => Ribbon(main).Items.Single(i => i.Name == name);
 
@@ -66,18 +67,18 @@ namespace BelteTix.Tests
             }
         }
 
-        static bool HasHandler(BarItem item) =>
+        internal static bool HasHandler(BarItem item) =>
             typeof(BarItem).GetField("ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item) != null;
 
         /// <summary>Closes the screens a click opened, answering No to what they ask on closing.</summary>
-        static void CloseAll(MainForm main)
+        internal static void CloseAll(MainForm main)
         {
             foreach (var child in main.MdiChildren)
                 Dialogs.Answer(DialogResult.No, () => { child.Close(); child.Dispose(); });
         }
 
         /// <summary>An exception with the place in the program's own code where it arose.</summary>
-        static string Describe(Exception e) =>
+        internal static string Describe(Exception e) =>
             e.GetType().Name + ": " + e.Message.Replace(Environment.NewLine, " ") + " " +
             (e.StackTrace ?? "").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.StartsWith("at BelteTix.") && !l.StartsWith("at BelteTix.Tests."));
 
@@ -122,59 +123,6 @@ namespace BelteTix.Tests
                 Assert.Empty(linked.Where(i => i.Visibility != BarItemVisibility.Never && !entries.Contains(i)).Select(i => i.Name).Distinct());
             }
             finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
-        }
-
-        [Fact]
-        public void Every_ribbon_item_opens_its_screen_and_a_second_click_finds_the_open_one()
-        {
-            var main = Open();
-            var faults = new List<string>();
-            int opened = 0, dialogs = 0;
-            string current = null;
-            // An exception a screen's own handler (its Load or Shown) leaves to the message loop is a fault of
-            // the item that opened it (without a handler Mono's loop ends the program on it).
-            ThreadExceptionEventHandler loopFault = (s, e) => faults.Add(current + ": " + Describe(e.Exception));
-            Application.ThreadException += loopFault;
-            try
-            {
-                foreach (var item in Ribbon(main).Items.Where(HasHandler).Where(i => !NotWalked.Contains(i.Name)).ToList())
-                {
-                    current = item.Name + " (" + item.Caption + ")";
-                    var before = main.MdiChildren.ToList();
-                    var modal = new List<string>();
-                    try
-                    {
-                        Dialogs.Answer(DialogResult.No, item.PerformClick, d => { modal.Add(d.Name); d.Close(); });
-                        var added = main.MdiChildren.Except(before).ToList();
-                        if (added.Count > 1)
-                            faults.Add(item.Name + ": opened " + added.Count + " screens");
-                        else if (added.Count == 1)
-                        {
-                            opened++;
-                            Dialogs.Answer(DialogResult.No, item.PerformClick, d => d.Close());
-                            var again = main.MdiChildren.Except(before).ToList();
-                            if (again.Count != 1)
-                                faults.Add(item.Name + ": the second click opened " + added[0].Name + " again");
-                            else if (main.ActiveMdiChild != added[0])
-                                faults.Add(item.Name + ": the second click did not bring " + added[0].Name + " to the front");
-                        }
-                        dialogs += modal.Count;
-                    }
-                    catch (Exception e)
-                    {
-                        faults.Add(current + ": " + Describe(e));
-                    }
-                    finally { CloseAll(main); }
-                }
-            }
-            finally
-            {
-                Application.ThreadException -= loopFault;
-                Dialogs.Answer(DialogResult.Yes, main.Close);
-            }
-            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
-            Assert.True(opened > 150, opened + " screens opened");
-            Assert.True(dialogs > 50, dialogs + " dialogs opened");
         }
 
         [Fact]
