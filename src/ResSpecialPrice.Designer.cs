@@ -201,14 +201,14 @@ namespace BelteTix
             this.gridColumn3.Visible = true;
             this.colCurrencyAmount.FieldName = "CurrencyAmount";
             this.colCurrencyAmount.Name = "colCurrencyAmount";
-            this.gridView1.Columns.Add(this.colCurrencyAmount);
+            this.gridView3.Columns.Add(this.colCurrencyAmount);
             this.colCurrencyAmount.Visible = true;
             this.gridColumn4.Name = "gridColumn4";
             this.gridView1.Columns.Add(this.gridColumn4);
             this.gridColumn4.Visible = true;
             this.colDiscountPercent.FieldName = "DiscountPercent";
             this.colDiscountPercent.Name = "colDiscountPercent";
-            this.gridView1.Columns.Add(this.colDiscountPercent);
+            this.gridView3.Columns.Add(this.colDiscountPercent);
             this.colDiscountPercent.Visible = true;
             this.gridControl4.RepositoryItems.Add(this.repositoryItemLookUpEdit5);
             this.gridControl4.RepositoryItems.Add(this.repositoryItemCheckEdit1);

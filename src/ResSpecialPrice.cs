@@ -318,8 +318,8 @@ namespace BelteTix
             //Yeni olan işlemlerde burdan oInvoice doldurulacak.
             if (islem == islemTipi.Yeni)
             {
-                var manuelInvoice = oDetail.Where(r => r.IsSystem ?? false == false).ToList();
-               var autoInvoice = oDetail.Where(r => r.IsSystem ?? false == true).ToList();
+                var manuelInvoice = oDetail.Where(r => (r.IsSystem ?? false) == false).ToList();
+               var autoInvoice = oDetail.Where(r => (r.IsSystem ?? false) == true).ToList();
                 // Visits every RoundTrip value (0, 1, 2) for both buy (0) and sale (1), six pairs
                 // in all. Each pair gets one PaymentType 2 (total) row: the first matching input
                 // row if there is one, otherwise a generated row.

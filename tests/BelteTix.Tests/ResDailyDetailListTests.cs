@@ -28,6 +28,22 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateReservationDetail(stay);
         }
 
+        /// <summary>The reservation list with the stays checking in between the dates listed on its stays tab,
+        /// the first one focused, and its first tab shown again (where the stay's menu items are).</summary>
+        internal static ReservationList ListStays(DateTime begin, DateTime end)
+        {
+            var list = new ReservationList();
+            list.Show();
+            var tabs = Field<XtraTabControl>(list, "xtraTabControl1");
+            tabs.SelectedTabPageIndex = 1;
+            Field<DateEdit>(list, "dtHotelChckinBgn").EditValue = begin;
+            Field<DateEdit>(list, "dtHotelChckinEnd").EditValue = end;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+            Field<GridView>(list, "gridView4").FocusedRowHandle = 0;
+            tabs.SelectedTabPageIndex = 0;
+            return list;
+        }
+
         [Fact]
         public void The_daily_prices_of_a_listed_stay_show_with_their_side_and_the_margin()
         {
@@ -36,16 +52,8 @@ namespace BelteTix.Tests
             var tui = ReportData.Operator("TUI");
             var line = ReservationListTests.Reserve(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 2);
             Days(line, 80, 100);
-            using (var list = new ReservationList())
+            using (var list = ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
-                list.Show();
-                var tabs = Field<XtraTabControl>(list, "xtraTabControl1");
-                tabs.SelectedTabPageIndex = 1;
-                Field<DateEdit>(list, "dtHotelChckinBgn").EditValue = new DateTime(2031, 6, 1);
-                Field<DateEdit>(list, "dtHotelChckinEnd").EditValue = new DateTime(2031, 6, 30);
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
-                Field<GridView>(list, "gridView4").FocusedRowHandle = 0;
-                tabs.SelectedTabPageIndex = 0;
 
                 List<PriceListDetail> shown = null;
                 string margin = null;

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>A stay's special price as the reservation list's "special price" opens it: a buy price set by
+    /// hand, spread over the nights; refused without its right.</summary>
+    public class ResSpecialPriceTests
+    {
+        /// <summary>A stored stay of four nights with its contract, buy and sale dates and its buy
+        /// accommodation price line of 400, which the system made.</summary>
+        static ReservationDetail Stay()
+        {
+            var checkin = new DateTime(2031, 6, 5);
+            return ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
+        }
+
+        static void Price(ReservationDetail line)
+        {
+            var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+            stay.ContractId = 7;
+            stay.BuyCheckinDate = stay.SaleCheckinDate = stay.CheckinDate;
+            stay.BuyCheckOutDate = stay.SaleCheckOutDate = stay.CheckOutDate;
+            stay.BuySaleDate = stay.SaleDate;
+            stay.BuyAmount = 400;
+            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = 0, IsSystem = true, CurrencyId = 1, Amount = 400 } };
+            stay.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservationDetail(stay);
+        }
+
+        /// <summary>Opens the special price from the list's focused stay and works on it; a failure in the
+        /// work is thrown here, after the dialog closed.</summary>
+        static List<string> Open(ReservationList list, Action<Form> onDialog)
+        {
+            Exception failed = null;
+            var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem37").PerformClick(), form =>
+            {
+                try { onDialog(form); }
+                catch (Exception e) { failed = e; if (!form.IsDisposed) form.Close(); }
+            });
+            if (failed != null)
+                throw new Exception("in the special price", failed);
+            return shown;
+        }
+
+        static List<InvoiceCalcControl> Lines(Form form) => (List<InvoiceCalcControl>)Field<BindingSource>(form, "InvoiceSource").DataSource;
+
+        static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+
+        static void Allow() => BelteTixMain.bizimUser.UserFormRights.Add(new UserFormRight { UserId = BelteTixMain.bizimUser.RecId, FormName = "ResSpecialPrice", Allowed = 1 });
+
+        [Fact]
+        public void A_buy_price_set_by_hand_is_stored_and_spread_evenly_over_the_nights()
+        {
+            TestSession.Start();
+            Allow();
+            var line = Stay();
+            Price(line);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var shown = Open(list, form =>
+                {
+                    var buy = Lines(form).Single(l => l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
+                    Assert.Equal(400, buy.Amount);
+                    buy.PrivatePrice = 1;
+                    buy.Amount = 600;
+                    Save(form);
+                });
+                Assert.Empty(shown);
+            }
+            var stored = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+            Assert.Equal(600, stored.BuyAmount);
+            Assert.Equal((byte?)1, stored.InvoiceCalcControls.Single(l => l.ServiceType == 1 && l.BuySale == 0).PrivatePrice);
+            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
+            Assert.Equal(new double?[] { 150, 150, 150, 150 }, nights.Select(d => d.Amount).ToArray());
+            Assert.Equal(new DateTime(2031, 6, 5), nights.First().StayDate);
+        }
+
+        [Fact]
+        public void Without_the_right_to_special_prices_the_screen_does_not_open_and_the_price_stays()
+        {
+            TestSession.Start();
+            var line = Stay();
+            Price(line);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+                Assert.Equal(new[] { "Bu ekran için yetkiniz yok" }, Open(list, form => Assert.True(false, "opened without the right")));
+            Assert.Equal(400, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
+        }
+    }
+}
