@@ -237,33 +237,35 @@ namespace BelteTix
             this.barButtonItem6.Name = "barButtonItem6";
             this.barManager1.MaxItemId = 6;
             // gridControl2
-            this.gridControl2.MainView = this.gridView2;
-            this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2, this.gridLookUpEdit1View, this.gridView3, this.gridView4, this.bandedGridView1 });
+            this.gridControl2.DataSource = this.FlightDetailSource;
+            this.gridControl2.MainView = this.bandedGridView1;
+            this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.bandedGridView1 });
             this.gridControl2.Name = "gridControl2";
             // gridControl1
-            this.gridControl1.MainView = this.gridView1;
-            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1, this.gridView5 });
+            this.gridControl1.DataSource = this.bindingSource1;
+            this.gridControl1.MainView = this.gridView5;
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView5 });
             this.gridControl1.Name = "gridControl1";
             // gridView2
-            this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Name = "gridView2";
+            this.searchLookUpEdit3.Properties.PopupView = this.gridView2;
             // gridView1
-            this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
+            this.searchLookUpEdit2.Properties.PopupView = this.gridView1;
             // searchLookUpEdit1View
             this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
             this.searchLookUpEdit1.Properties.PopupView = this.searchLookUpEdit1View;
             // gridLookUpEdit1View
             this.gridLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark, this.colCode });
-            this.gridLookUpEdit1View.GridControl = this.gridControl2;
+            this.code1LookUpEdit.Properties.PopupView = this.gridLookUpEdit1View;
             this.gridLookUpEdit1View.Name = "gridLookUpEdit1View";
             // gridView3
             this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark1, this.colCode1 });
-            this.gridView3.GridControl = this.gridControl2;
+            this.code2LookUpEdit.Properties.PopupView = this.gridView3;
             this.gridView3.Name = "gridView3";
             // gridView4
             this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark2, this.colCode2, this.colCode4, this.colRemark4, this.colCode3, this.colRemark3, this.colCode6, this.colRemark6 });
-            this.gridView4.GridControl = this.gridControl2;
+            this.code3LookUpEdit.Properties.PopupView = this.gridView4;
             this.gridView4.Name = "gridView4";
             // bandedGridView1
             this.bandedGridView1.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colBeginDate, this.colEndDate, this.colFlightDay, this.colArrTime, this.colDepTime });
@@ -418,6 +420,24 @@ namespace BelteTix
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit10);
             this.colSubClassId1.ColumnEdit = this.repositoryItemLookUpEdit11;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit11);
+            // the flight's fields on its editors and the lookups' sources, as the save reads them
+            this.FlightDetailSource.DataMember = "FlightDetails";
+            this.FlightDetailSource.DataSource = this.FlightSource;
+            foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
+                (this.searchLookUpEdit1, this.companySource, "RecId", "Name"), (this.searchLookUpEdit2, this.SubRegionSource, "RecId", "RegionName"),
+                (this.searchLookUpEdit3, this.SubRegionSource, "RecId", "RegionName"), (this.yetkiKoduLookUpEdit, this.authorityBindingSource, "RecId", "Remark"),
+                (this.code1LookUpEdit, this.codeDefaultsBindingSource, "Code", "Remark"), (this.code2LookUpEdit, this.codeDefaultsBindingSource1, "Code", "Remark"),
+                (this.code3LookUpEdit, this.codeDefaultsBindingSource2, "Code", "Remark") })
+            {
+                edit.Properties.DataSource = source;
+                edit.Properties.ValueMember = value;
+                edit.Properties.DisplayMember = display;
+            }
+            foreach (var (edit, field) in new (DevExpress.XtraEditors.BaseEdit, string)[] {
+                (this.textEdit1, "FlightCode"), (this.dateEdit1, "BeginDate"), (this.dateEdit2, "EndDate"), (this.searchLookUpEdit1, "FlightCompanyId"),
+                (this.searchLookUpEdit2, "FromId"), (this.searchLookUpEdit3, "ToId"), (this.yetkiKoduLookUpEdit, "Authority"), (this.memoEdit1, "Remark"),
+                (this.lookUpEdit1, "MeetingPlaceId") })
+                edit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, field, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.code1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.code2TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.code3TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
@@ -429,7 +449,11 @@ namespace BelteTix
             this.labelControl6.Text = "labelControl6";
             // radioGroup2
             this.radioGroup2.Name = "radioGroup2";
-            // radioGroup1
+            // radioGroup1: the flight's direction (RoundTrip 0 outbound, 1 return; Load names 0 "Geliş" where the program is not the outgoing one)
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+                new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Gidiş"),
+                new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Dönüş") });
+            this.radioGroup1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "RoundTrip", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.radioGroup1.Name = "radioGroup1";
             // searchLookUpEdit3
             this.searchLookUpEdit3.Name = "searchLookUpEdit3";
@@ -694,7 +718,9 @@ namespace BelteTix
             this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
             this.labelControl19.Location = new System.Drawing.Point(294, 94);
             this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.AllcheckEdit8, this.labelControl14, this.labelControl13, this.BitdateEdit2, this.BasdateEdit1, this.chSunday, this.chSaturday, this.chFriday, this.chThursday, this.chWednesday, this.chTuesday, this.chMonday, this.labelControl15, this.labelControl16, this.FdateEdit1, this.FdateEdit2, this.simpleButton2, this.dateEdit2, this.dateEdit1, this.labelControl18, this.labelControl17, this.lookUpEdit1, this.labelControl19 });
+            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.AllcheckEdit8, this.labelControl14, this.labelControl13, this.BitdateEdit2, this.BasdateEdit1, this.chSunday, this.chSaturday, this.chFriday, this.chThursday, this.chWednesday, this.chTuesday, this.chMonday, this.labelControl15, this.labelControl16, this.FdateEdit1, this.FdateEdit2, this.simpleButton2 });
+            // the flight's validity dates and meeting place on the form's own panel
+            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.dateEdit2, this.dateEdit1, this.labelControl18, this.labelControl17, this.lookUpEdit1, this.labelControl19 });
             this.gridControl1.Location = new System.Drawing.Point(8, 8);
             this.gridControl1.Size = new System.Drawing.Size(700, 260);
             this.labelControl20.Location = new System.Drawing.Point(716, 8);
