@@ -106,5 +106,40 @@ namespace BelteTix.Tests
             using (var screen = Open())
                 Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden küçük olamaz" }, List(screen, Day, Day.AddDays(-1)));
         }
+        static int Job(string plate)
+        {
+            var day = BelteTixMain.rClient.GetTransferTourDate(Day);
+            return BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = day.RecId, OperationCode = plate }).RecId;
+        }
+
+        [Fact]
+        public void A_second_vehicle_is_put_on_the_selected_transfers_and_rows_without_a_vehicle_are_refused()
+        {
+            TestSession.Start();
+            int first = Job("FIRST"), second = Job("SECOND");
+            var lara = Transfer(1, Day, "Lara", 2);
+            lara.TourVehicleId = first;
+            BelteTixMain.rClient.UpdateTransferInfo(lara);
+            Transfer(1, Day, "Side", 3);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                Assert.Equal(new[] { "Araç ataması yapılmamış kayıtlar var" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem73").PerformClick()));
+
+                view.ClearSelection();
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem73").PerformClick(), dialog =>
+                {
+                    var choice = (TransferAddSecondVehicle)dialog;
+                    Assert.Equal(new[] { second }, ((List<TourVehicle>)choice.gridControl1.DataSource).Select(v => v.RecId).ToArray());
+                    choice.addButton.PerformClick();
+                });
+                Assert.Equal(second, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single(t => t.HotelName == "Lara").SecondVehicleId);
+            }
+        }
     }
 }
