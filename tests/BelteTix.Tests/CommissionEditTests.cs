@@ -16,6 +16,8 @@ namespace BelteTix.Tests
         static int Start()
         {
             ContractsData.Start();
+            // The program opens one commission list at a time (MainForm's formAcikmi); one another test left open goes.
+            foreach (var open in Application.OpenForms.OfType<CommissionList>().ToList()) { open.Close(); open.Dispose(); }
             int authority = TestSession.Grant("Commissions");
             // The commission kinds and types as MainForm's start fills them.
             BelteTixMain.CommTypeList = new List<CommType> { new CommType { Name = "Normal", Value = 0 }, new CommType { Name = "Bonus", Value = 1 }, new CommType { Name = "Paket", Value = 2 } };
@@ -36,8 +38,15 @@ namespace BelteTix.Tests
                 var card = (CommissionEdit)form;
                 fill(card);
                 Field<DevExpress.XtraEditors.BaseEdit>(card, "textEdit1").Focus();
-                texts.AddRange(Click(card, "barButtonItem1"));
-                Pump(() => card.IsDisposed || !card.Visible);
+                // The save's answer comes back on the window's message loop (the click runs under its context).
+                var testContext = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try
+                {
+                    texts.AddRange(Click(card, "barButtonItem1"));
+                    Pump(() => card.IsDisposed || !card.Visible);
+                }
+                finally { System.Threading.SynchronizationContext.SetSynchronizationContext(testContext); }
                 if (!card.IsDisposed && card.Visible) Dialogs.Answer(DialogResult.Yes, () => card.Close());
             }));
             return texts;
@@ -50,7 +59,7 @@ namespace BelteTix.Tests
             using (var list = new CommissionList())
             {
                 list.Show();
-                New(list, card =>
+                var shown = New(list, card =>
                 {
                     Enter(card, "textEdit1", "K10");
                     Enter(card, "textEdit2", "Satış komisyonu");
@@ -61,7 +70,8 @@ namespace BelteTix.Tests
                     Enter(card, "yetkiKoduLookUpEdit", authority);
                 });
 
-                var stored = Assert.Single(BelteTixMain.rClient.GetCommissionlist());
+                Assert.True(BelteTixMain.rClient.GetCommissionlist().Count == 1, string.Join(" | ", shown));
+                var stored = BelteTixMain.rClient.GetCommissionlist().Single();
                 Assert.Equal("K10", stored.Code);
                 Assert.Equal("Satış komisyonu", stored.Name);
                 Assert.Equal(10, stored.AdultRate);
