@@ -50,7 +50,7 @@ namespace BelteTix.Tests
             {
                 screen.Show();
                 Field<RadioGroup>(screen, "radioGroup1").EditValue = side;
-                Field<SearchLookUpEdit>(screen, "OperatorsearchLookUpEdit2").EditValue = op.RecId;
+                Field<SearchLookUpEdit>(screen, "OperatorsearchLookUpEdit2").EditValue = op?.RecId;
                 Field<SimpleButton>(screen, "simpleButton3").PerformClick();
                 work(screen, Field<BandedGridView>(screen, "gridView4"));
                 screen.Close();
@@ -219,6 +219,30 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
                 Assert.Equal(700, Assert.Single(Paid(Row(view, "V100").RecId)).Amount);
                 Assert.Equal(300, Assert.Single(Paid(Row(view, "V200").RecId)).Amount);
+            });
+        }
+
+        static void Line(Operator op, Hotel hotel, string voucher, double amount, double rate)
+            => ReportData.Reservation(op, hotel, voucher, new DateTime(2025, 7, 2), 7, 2, more: d => d.InvoiceCalcControls = new List<InvoiceCalcControl>
+            {
+                new InvoiceCalcControl { BuySale = 1, ServiceType = 1, Amount = amount, CurrencyId = eur.RecId, CurrencyAmount = rate, LocalAmount = amount * rate },
+            });
+
+        [Fact]
+        public void A_distribution_over_two_operators_or_over_an_uncalculated_line_is_refused()
+        {
+            var op = Store();
+            var hotel = ReportData.Hotel("Side Star");
+            Line(ReportData.Operator("Moon Travel"), hotel, "V300", 400, 30);
+            Line(op, hotel, "V400", 300, 0);
+            WithScreen(null, (screen, view) =>
+            {
+                Select(view, "V100", "V300");
+                var shown = Click(screen, "barButtonItem26", DialogResult.OK);
+                Select(view, "V100", "V400");
+                shown.AddRange(Click(screen, "barButtonItem26", DialogResult.OK));
+                Assert.Equal(new[] { "Farklı Operatörler Seçtiniz", "Hesaplatılmamış Fatutalar Var" }, shown);
+                Assert.All(new[] { "V100", "V300", "V400" }, v => Assert.Empty(Paid(Row(view, v).RecId)));
             });
         }
 
