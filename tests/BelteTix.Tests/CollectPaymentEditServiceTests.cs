@@ -1,5 +1,3 @@
-// Waits for CollectPaymentEditService to enter the build with PayRecControlList (its opener, which its
-// save refreshes); then this file moves to tests/BelteTix.Tests/.
 using System;
 using System.Collections.Generic;
 using System.Linq;
