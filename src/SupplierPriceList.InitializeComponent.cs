@@ -294,15 +294,15 @@ namespace BelteTix
             this.colHotelName.Name = "colHotelName";
             this.gridView5.Columns.Add(this.colHotelName);
             this.colHotelName.Visible = true;
-            this.colCode1.FieldName = "Code";
+            this.colCode1.FieldName = "Code1";
             this.colCode1.Name = "colCode1";
             this.gridView5.Columns.Add(this.colCode1);
             this.colCode1.Visible = true;
-            this.colCode2.FieldName = "Code";
+            this.colCode2.FieldName = "Code2";
             this.colCode2.Name = "colCode2";
             this.gridView5.Columns.Add(this.colCode2);
             this.colCode2.Visible = true;
-            this.colCode3.FieldName = "Code";
+            this.colCode3.FieldName = "Code3";
             this.colCode3.Name = "colCode3";
             this.gridView5.Columns.Add(this.colCode3);
             this.colCode3.Visible = true;
