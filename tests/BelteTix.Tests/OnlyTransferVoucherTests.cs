@@ -1,0 +1,57 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.Reports;
+using BelteTix.Transport.TransportForms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>_041_OnlyTransferVoucher: the voucher of a transfer-only booking, printed from OnlyTransfersList
+    /// through _041_OnlyTransferVoucherFilter.</summary>
+    public class OnlyTransferVoucherTests
+    {
+        [Fact]
+        public void The_voucher_of_the_focused_booking_prints_its_voucher_and_dates()
+        {
+            ReportScreen.Start();
+            var tui = ReportData.Operator("TUI");
+            TestSession.Grant("OnlyTransferList");
+            ReservationListTests.CodeCaptions("OnlyTransferList");
+            using (var list = new OnlyTransfersList())
+            {
+                list.Show();
+                Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
+                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "TR1");
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "simpleButton1").PerformClick());
+                Field<GridView>(list, "gridView4").FocusedRowHandle = 0;
+
+                DevExpress.XtraReports.UI.XtraReport report = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem44").PerformClick(), d =>
+                {
+                    try { report = ReportScreen.Previewed(() => ReportScreen.Field<SimpleButton>(d, "previewButton").PerformClick()); }
+                    finally { d.Close(); }
+                });
+
+                Assert.IsType<_041_OnlyTransferVoucher>(report);
+                var booking = Assert.Single(((IList)report.DataSource).Cast<OnlyTransfer>());
+                Assert.Equal("TR1", booking.Voucher);
+                Assert.Equal(new[] { "Voucher :", "TR1" }, ReportScreen.Line(report, "Voucher :"));
+                Assert.Equal(new[] { "Tarih :", "01.07.2031", "08.07.2031" }, ReportScreen.Line(report, "Tarih :"));
+                Assert.Equal(new[] { "Operatör :", "TUI" }, ReportScreen.Line(report, "Operatör :"));
+            }
+        }
+    }
+}
