@@ -39,10 +39,13 @@ namespace BelteTix.Tests
             });
 
             Assert.IsType<_038_DetailInvoiceList>(report);
-            Assert.Single(((IList)report.DataSource).Cast<DetailInvoice>());
+            var row = Assert.Single(((IList)report.DataSource).Cast<DetailInvoice>());
+            Assert.Equal("Lara Palace", row.HotelName);
             // the pivot prints the rows the report was given, not its empty design-time source
             var pivot = ReportScreen.Field<DevExpress.XtraReports.UI.XRPivotGrid>(report, "xrPivotGrid1");
             Assert.Same(report.DataSource, pivot.DataSource);
+            Assert.Equal("Lara Palace", ReportScreen.Lines(report).Single(l => l.Contains("Lara Palace"))[0]);
+            Assert.DoesNotContain(ReportScreen.Lines(report), l => l.Contains("Kemer Beach"));
         }
     }
 }
