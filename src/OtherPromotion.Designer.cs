@@ -674,6 +674,10 @@ namespace BelteTix
             this.panelControl5.Name = "panelControl5";
             this.simpleButton4.Name = "simpleButton4";
             this.radioGroup4.Name = "radioGroup4";
+            // What a main packet's hotel choice lists, in LoadHotels' order: regions, hotels, hotel groups.
+            this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Bölge"));
+            this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"));
+            this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Otel Grubu"));
             this.popupContainerEdit1.Name = "popupContainerEdit1";
             this.labelControl21.Name = "labelControl21";
             this.groupControl2.Name = "groupControl2";

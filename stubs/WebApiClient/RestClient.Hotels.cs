@@ -129,8 +129,8 @@ namespace BelteTix.WebApiClient
         public List<Packet> GetGolfPackets() => All<Packet>().Where(p => p.GolfPacketPeriods != null && p.GolfPacketPeriods.Count > 0).ToList();
         public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);
         public List<HotelAuthorizedOperatorList> GetHotelAuthorizedOperators(int hotelId) => Rows<HotelAuthorizedOperatorList>(Eq("HotelId", hotelId));
-        /// <summary>The boards the hotel's contracts of that side price.</summary>
-        public List<int> GetHotelBoardCostList(int hotelId, byte buySale) => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
+        /// <summary>The boards the hotel's (0: every hotel's) contracts of that side price.</summary>
+        public List<int> GetHotelBoardCostList(int hotelId, byte buySale) => Rows<Contract>(Opt("HotelId", hotelId), Eq("BuySale", buySale)).SelectMany(c => Rows<BoardCost>(Eq("ContractId", IdOf(c)))).Select(b => (int)N(b, "BoardId")).Distinct().ToList();
         /// <summary>The boards of the hotel's contracts valid on the date.</summary>
         public List<Board> GetHotelBoardList(int hotelId, DateTime date)
         {

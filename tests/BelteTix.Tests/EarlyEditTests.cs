@@ -17,9 +17,9 @@ namespace BelteTix.Tests
     {
         internal class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
 
-        /// <summary>A hotel with a room type and a contract with its main board, stored; the packet
-        /// screen's rights and code captions granted.</summary>
-        internal static Setup Store(string formName)
+        /// <summary>A hotel with a room type and a contract of the side (0 buy, 1 sale) with its main
+        /// board, stored; the packet screen's rights and code captions granted.</summary>
+        internal static Setup Store(string formName, short buySale = 0)
         {
             ContractsData.Start();
             Grant(formName);
@@ -32,7 +32,7 @@ namespace BelteTix.Tests
             s.Board = new Board { Code = "AI", Remark = "Her şey dahil" };
             s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
             BelteTixMain.BoardList = new List<Board> { s.Board };
-            s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
+            s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = buySale, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
             s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
             return s;
         }

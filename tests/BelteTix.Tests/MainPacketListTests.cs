@@ -1,0 +1,85 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using Xunit;
+using static BelteTix.Tests.ContractsData;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The bulk packages (MainPacketList) as MainForm's item opens it: a main packet typed in
+    /// through its New item (the other promotion screen in main packet mode) for a hotel is stored,
+    /// gets a sub-packet on that hotel's sale contract and is listed; one without a board is refused.</summary>
+    public class MainPacketListTests
+    {
+        /// <summary>A hotel's sale contract: the main packets of the list's default side, sale, take
+        /// the sale contracts.</summary>
+        static EarlyEditTests.Setup Store() => EarlyEditTests.Store("OP", 1);
+
+        /// <summary>Clicks the list's New item, fills the main packet screen and saves it; the
+        /// message boxes shown, and the packets the list then shows.</summary>
+        static List<string> NewMainPacket(Action<Form> fill, out List<BuyPacketInfo> shown)
+        {
+            var texts = new List<string>();
+            using (var list = new MainPacketList())
+            {
+                list.Show();
+                texts.AddRange(Click(list, "barButtonItem1", DialogResult.Yes, form =>
+                {
+                    if (!(form is OtherPromotion)) { form.Close(); return; }
+                    fill(form);
+                    texts.AddRange(Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close()));
+                    if (!form.IsDisposed) form.Close();
+                }));
+                shown = (Field<BindingSource>(list, "PacketBindingSource").DataSource as IList ?? new List<BuyPacketInfo>()).Cast<BuyPacketInfo>().ToList();
+            }
+            return texts;
+        }
+
+        /// <summary>Name and sales dates typed in, the hotel chosen among the hotels.</summary>
+        static void Fill(Form edit, int hotelId)
+        {
+            Enter(edit, "textEdit2", "Toplu Erken");
+            Enter(edit, "clEbAmount", 20d);
+            Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+            Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+            Field<DevExpress.XtraEditors.RadioGroup>(edit, "radioGroup4").SelectedIndex = 1;
+            Field<List<TransferRegionInfo>>(edit, "hotelInfo").Single(h => h.RecId == hotelId).Check = true;
+        }
+
+        [Fact]
+        public void A_main_packet_for_a_hotel_is_stored_with_a_sub_packet_on_its_contract_and_listed()
+        {
+            var s = Store();
+
+            NewMainPacket(edit =>
+            {
+                Fill(edit, s.Hotel.RecId);
+                Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").CheckAll();
+            }, out var shown);
+
+            var main = BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1).Single();
+            Assert.Equal("Toplu Erken", main.PacketName);
+            Assert.Equal("Toplu Erken", shown.Single().PacketName);
+            var sub = BelteTixMain.rClient.GetPacketForMainPacket(main.RecId).Single();
+            Assert.Equal(s.Contract.RecId, sub.ContractId);
+            Assert.Equal(s.Hotel.RecId, sub.HotelId);
+            Assert.Equal(20, sub.Amount);
+            Assert.Equal(s.Board.RecId, sub.PacketBoardCosts.Single().BoardCostId);
+            Assert.Equal(s.Hotel.RecId, BelteTixMain.rClient.GetPacket(main.RecId).PacketHotelLists.Single().HotelId);
+        }
+
+        [Fact]
+        public void A_main_packet_without_a_board_is_refused()
+        {
+            var s = Store();
+
+            var texts = NewMainPacket(edit => Fill(edit, s.Hotel.RecId), out var shown);
+
+            Assert.Contains("Pansiyon Seçimi yapılmadı", texts);
+            Assert.Empty(BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1));
+        }
+    }
+}
