@@ -11,7 +11,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The early booking packet (EarlyEdit) as the contract list's "Early Booking" item opens it
     /// for the focused contract: an early booking typed in is stored with the contract's board and room
-    /// and shown under the contract; one with neither a percentage nor an amount, without a name, or
+    /// and shown under the contract, and changed through the list's edit item; one with neither a percentage nor an amount, without a name, or
     /// with its sales dates reversed is refused.</summary>
     public class EarlyEditTests
     {
@@ -123,6 +123,40 @@ namespace BelteTix.Tests
             }, out _);
             Assert.Contains("Satış Bitiş Tarihi başlangıç tarihinden kücük olamaz", texts);
             Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
+        }
+    
+        [Fact]
+        public void An_early_booking_changed_through_the_contract_lists_edit_item_is_stored_and_shown_changed()
+        {
+            var s = Store("EB");
+            NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken");
+                Enter(edit, "spinEdit1", 10m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
+            }, out _);
+
+            List<BuyPacketInfo> shown;
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                list.packetView.FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.Yes, () => list.editPacketItem.PerformClick(), form =>
+                {
+                    Assert.Equal("Erken", Control<DevExpress.XtraEditors.TextEdit>(form, "textEdit2").Text);
+                    Enter(form, "textEdit2", "Erken %15");
+                    Enter(form, "spinEdit1", 15m);
+                    Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close());
+                    if (!form.IsDisposed) form.Close();
+                });
+                shown = ((IList)list.packetGrid.DataSource).Cast<BuyPacketInfo>().ToList();
+            }
+
+            var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single();
+            Assert.Equal("Erken %15", packet.PacketName);
+            Assert.Equal("Erken %15", shown.Single().PacketName);
+            Assert.Equal(15, BelteTixMain.rClient.GetPacket(packet.RecId).PacketPercent);
         }
     }
 }
