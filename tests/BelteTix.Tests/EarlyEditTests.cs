@@ -11,8 +11,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The early booking packet (EarlyEdit) as the contract list's "Early Booking" item opens it
     /// for the focused contract: an early booking typed in is stored with the contract's board and room
-    /// and shown under the contract, and changed through the list's edit item; one with neither a percentage nor an amount, without a name, or
-    /// with its sales dates reversed is refused.</summary>
+    /// and shown under the contract, and changed through the list's edit item; one with neither a
+    /// percentage nor an amount, without a name, or with its sales dates reversed is refused.</summary>
     public class EarlyEditTests
     {
         internal class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
