@@ -29,11 +29,14 @@ namespace BelteTix.Tests
             server.UserConnected += u => joined.Set();
             server.UserDisconnected += u => left.Set();
             var host = RenlatorNetwork.NetworkHost.Open(server, ConfigurationManager.AppSettings["RenlatorNetworkAddress"]);
+            var network = new GermanyTools();
             try
             {
-                var network = new GermanyTools();
                 network.almanyayaLogin();
                 Assert.True(joined.Wait(TimeSpan.FromSeconds(20)), "the user did not join");
+                // The server's answer to the login waits for its callback, which the proxy hands to this
+                // thread's window messages (as on the program's UI thread): let them run.
+                for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(20); }
                 var user = Assert.Single(server.ConnectedUsers);
                 Assert.Equal(TestSession.AdminCode, user.Code);
                 Assert.Equal("BelteTix", user.DatabaseName);
