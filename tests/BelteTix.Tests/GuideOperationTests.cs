@@ -6,6 +6,7 @@ using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -13,8 +14,6 @@ namespace BelteTix.Tests
     /// each guide's job count, a guide's own jobs, and which jobs may be deleted.</summary>
     public class GuideOperationTests
     {
-        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
         static readonly DateTime Day = new DateTime(2031, 6, 2);
 
         static Guide Guide(string code)

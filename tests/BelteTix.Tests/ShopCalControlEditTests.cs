@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -63,8 +64,6 @@ namespace BelteTix.Tests
             Assert.False(f.IsDisposed);
             return f;
         }
-
-        static T Field<T>(object f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
 
         /// <summary>Fills the shop and the tour days and clicks List; the message boxes it shows.</summary>
         static List<string> List(ShopCalControlEdit f, int? shopId, DateTime? day)

@@ -7,14 +7,13 @@ using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
     /// <summary>ShopService, the shop services MainForm opens: the shop commissions of a shopping period, by tour.</summary>
     public class ShopServiceTests
     {
-        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
         static readonly DateTime Day = new DateTime(2031, 6, 2);
 
         /// <summary>A customer's shopping in a shop on a tour, with its commission calculated as the shop account screen does.</summary>

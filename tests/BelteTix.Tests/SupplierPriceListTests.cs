@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
     /// <summary>SupplierPriceList, the suppliers and their prices, with the supplier card (SupplierEdit) it opens.</summary>
     public class SupplierPriceListTests
     {
-        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-
         static SupplierEdit OpenedCard() => Application.OpenForms.OfType<SupplierEdit>().Last();
 
         static void Fill(SupplierEdit card, string code, string title, int? authority = null)
@@ -18,12 +17,6 @@ namespace BelteTix.Tests
             TestSession.Find<TextEdit>(card, "codeTextEdit").EditValue = code;
             TestSession.Find<TextEdit>(card, "titleTextEdit").EditValue = title;
             if (authority != null) TestSession.Find<LookUpEdit>(card, "authorityLookUpEdit").EditValue = authority;
-        }
-
-        static void Pump(System.Func<bool> done)
-        {
-            var until = System.DateTime.Now.AddSeconds(10);
-            while (!done() && System.DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
         }
 
         [Fact]

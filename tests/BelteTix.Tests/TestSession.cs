@@ -22,6 +22,25 @@ namespace BelteTix.Tests
         /// <summary>The folder of this session: paths and the store live under it.</summary>
         public static string Folder { get; private set; }
 
+        /// <summary>A field of a screen (its controls and state), declared on its class or a base class.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>Runs the window messages (an async Web API answer comes back on them) until done, at most 20 s.</summary>
+        public static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
+            Application.DoEvents();
+        }
+
         public static void Start()
         {
             Folder = Path.Combine(Path.GetTempPath(), "BelteTix.Tests", Guid.NewGuid().ToString("N"));

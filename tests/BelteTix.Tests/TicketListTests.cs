@@ -7,6 +7,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -14,14 +15,6 @@ namespace BelteTix.Tests
     /// ticket grid's new row, changed in place and saved when the row is left, cancelled, with their customers.</summary>
     public class TicketListTests
     {
-        static T Field<T>(object form, string name) => (T)typeof(TicketList).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
-        }
-
         /// <summary>Opens the list as MainForm's ribbon item does and lists the tour dates of the seeded day.</summary>
         static TicketList Open()
         {

@@ -7,6 +7,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -14,14 +15,6 @@ namespace BelteTix.Tests
     /// the TicketOwnerList), each ticket line picking its tour, sub-region and day, with the customers written in.</summary>
     public class TicketOwnerEditTests
     {
-        static T Field<T>(object form, string name) => (T)typeof(TicketOwnerEdit).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(5); }
-        }
-
         /// <summary>Opens an owner's entry as MainForm.OpenTicketForm does (0: a new entry).</summary>
         static TicketOwnerEdit Open(int ownerId, islemTipi islem)
         {

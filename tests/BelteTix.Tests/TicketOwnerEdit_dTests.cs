@@ -5,6 +5,7 @@ using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -12,8 +13,6 @@ namespace BelteTix.Tests
     /// tour date is not cancelled from the entry.</summary>
     public class TicketOwnerEdit_dTests
     {
-        static T Field<T>(object form, string name) => (T)typeof(TicketOwnerEdit).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-
         [Fact]
         public void A_locked_ticket_or_a_ticket_on_a_locked_tour_date_is_not_cancelled()
         {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -16,12 +17,6 @@ namespace BelteTix.Tests
         /// returns the texts of the message boxes it showed.</summary>
         static System.Collections.Generic.List<string> Run(Action<TicketService> drive)
             => Dialogs.Answer(DialogResult.OK, () => new TicketService().ShowDialog(), d => { drive((TicketService)d); d.Close(); });
-
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
-        }
 
         static void List(TicketService f, DateTime from, DateTime to, string check)
         {

@@ -8,6 +8,7 @@ using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -15,15 +16,6 @@ namespace BelteTix.Tests
     /// authority, currency and age limits, saved through the service; its date wizard.</summary>
     public class TourEditTests
     {
-        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
-            Application.DoEvents();
-        }
-
         static Currency Euro()
         {
             var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };

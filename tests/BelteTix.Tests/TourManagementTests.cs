@@ -8,6 +8,7 @@ using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -15,15 +16,7 @@ namespace BelteTix.Tests
     /// date wizard or one by one), their daily limits and the region locks of a date.</summary>
     public class TourManagementTests
     {
-        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
         /// <summary>Lets the service's answers (posted to this thread) arrive.</summary>
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
-            Application.DoEvents();
-        }
 
         static SubRegion Region(string code)
         {

@@ -9,6 +9,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -16,15 +17,6 @@ namespace BelteTix.Tests
     /// tour's price grid is stored when the row is left; the rules of a price row.</summary>
     public class TourPriceListTests
     {
-        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
-            Application.DoEvents();
-        }
-
         static readonly DateTime June = new DateTime(2031, 6, 1);
 
         /// <summary>The company's working period (the parameter screen's), a tour and its currency.</summary>
