@@ -260,6 +260,8 @@ namespace BelteTix
             this.barButtonItem1.Caption = "barButtonItem1";
             this.barButtonItem1.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4, this.barButtonItem1 });
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Satış") });
+            this.radioGroup1.SelectedIndex = 0;
             this.radioGroup1.Location = new System.Drawing.Point(8, 40);
             this.radioGroup1.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.radioGroup1);
