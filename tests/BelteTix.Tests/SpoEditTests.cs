@@ -134,5 +134,51 @@ namespace BelteTix.Tests
             Assert.Contains("Satış Bitiş Tarihi Başlangıç Tarihiinden küçük olamaz", shown);
             Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
         }
+
+        [Fact]
+        public void The_markets_operators_and_groups_ticked_on_an_offer_are_stored_and_ticked_again_when_it_is_opened()
+        {
+            var s = Store();
+            var europe = new Market { Code = "EU" };
+            europe.RecId = (int)BelteTixMain.rClient.UpdateMarket(europe).RecId;
+            var germany = new Market { Code = "DE", ParentId = europe.RecId };
+            germany.RecId = (int)BelteTixMain.rClient.UpdateMarket(germany).RecId;
+            var group = new OperatorPriceGroup { Code = "G1" };
+            group.RecId = (int)BelteTixMain.rClient.UpdateOperatorPriceGroup(group).RecId;
+            foreach (var op in new[] { new Operator { OperatorCode = "TUI", MarketId = germany.RecId }, new Operator { OperatorCode = "ODE" }, new Operator { OperatorCode = "GRP", OperatorGroupId = group.RecId } })
+                BelteTixMain.rClient.UpdateOperator(op);
+            BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
+            BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
+            BelteTixMain.OperatorPriceGroupList = BelteTixMain.rClient.GetOperatorPriceGroupList();
+            var ticks = new[] { ("gridControl16", "DE"), ("gridControl9", "ODE"), ("gridControl17", "G1") };
+
+            NewSpo(edit =>
+            {
+                Enter(edit, "textEdit2", "Erken yaz");
+                foreach (var (grid, code) in ticks)
+                    GridUser.Tick(Field<DevExpress.XtraGrid.GridControl>(edit, grid), GridUser.Row(Field<DevExpress.XtraGrid.GridControl>(edit, grid), "Code", code), "Check");
+            }, addRoom: false);
+
+            var stored = BelteTixMain.rClient.GetSpo(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single().RecId);
+            Assert.Equal(germany.RecId, stored.PacketMarkets.Single().MarketId);
+            Assert.Equal("ODE", BelteTixMain.operatorList.Single(o => o.RecId == stored.PacketOperators.Single().OperatorId).OperatorCode);
+            Assert.Equal(group.RecId, stored.PacketOperatorGroups.Single().OperatorGroupId);
+            Assert.Equal(new[] { "GRP", "ODE", "TUI" }, stored.PacketOperatorLists.Select(l => BelteTixMain.operatorList.Single(o => o.RecId == l.OperatorId).OperatorCode).OrderBy(c => c));
+
+            // opened again from the packet list, the same rows are ticked
+            var shown = new List<string>();
+            Dialogs.Answer(DialogResult.OK, () => new SpoEdit().Show(islemTipi.Duzeltme, stored.RecId, s.Hotel.RecId, 0, 0), form =>
+            {
+                foreach (var (grid, code) in ticks)
+                {
+                    var control = Field<DevExpress.XtraGrid.GridControl>(form, grid);
+                    for (var h = 0; h < control.MainView.RowCount; h++)
+                        if (Equals(((DevExpress.XtraGrid.Views.Base.ColumnView)control.MainView).GetRowCellValue(h, "Check"), true))
+                            shown.Add((string)((DevExpress.XtraGrid.Views.Base.ColumnView)control.MainView).GetRowCellValue(h, "Code"));
+                }
+                form.Close();
+            });
+            Assert.Equal(new[] { "DE", "ODE", "G1" }, shown);
+        }
     }
 }
