@@ -64,7 +64,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The price lines of the contracts of the side for the hotels, season, currency and
         /// operators whose stay dates meet the dates (record dates in [begRecord, finRecord]): one per
         /// contract, room type, accommodation and period, with the period's base, the accommodation's
-        /// factor and addition, and the contract's rounding.</summary>
+        /// factor and addition, the contract's rounding, the room type's standard or family kind (StdFam)
+        /// and the main board by its name (the screens find the board in their list by it).</summary>
         public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
         {
             var lines = new List<SpoExcelObject>();
@@ -83,7 +84,7 @@ namespace BelteTix.WebApiClient
                             var line = new SpoExcelObject
                             {
                                 RecId = c.RecId, HotelId = c.HotelId ?? 0, HotelName = h?.HotelName, HotelCode = h?.HotelCode, CurrencyId = c.CurrencyId,
-                                RoomType = hotelRoom?.Remark, Board = board?.Code, BoardRemark = board?.Remark, Remark = c.Remark, MarketRemark = c.MarketRemark, RoundType = c.RoundType,
+                                RoomType = hotelRoom?.Remark, StdFam = ById<RoomType>(hotelRoom?.RoomTypeId ?? 0)?.StdFam ?? 0, Board = board?.Remark, BoardRemark = board?.Remark, Remark = c.Remark, MarketRemark = c.MarketRemark, RoundType = c.RoundType,
                                 PeriodId = period.RecId, BeginDate = period.BeginDate ?? DateTime.MinValue, EndDate = period.EndDate ?? DateTime.MinValue, BasicRoomPrice = period.BasicRoomPrice,
                                 AccId = acc.RecId, Adult = (int)acc.Adult, Child = acc.Child ?? 0, Multiplier = acc.Multiplier, Value = acc.Value,
                                 RecordDate = c.RecordDate, UpdateDate = c.UpdateDate,

@@ -143,7 +143,8 @@ namespace BelteTix.WebApiClient
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
         /// <summary>The hotels, each with its region (Region1) as stored.</summary>
-        public List<Hotel> GetHotellist() { var regions = All<Region>(); return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; return h; }).ToList(); }
+        /// <summary>The hotels with their region and the agency they are contracted through (the company, whose local currency the parameters hold).</summary>
+        public List<Hotel> GetHotellist() { var regions = All<Region>(); var local = One<Parameter>()?.LocalCurrId ?? 0; return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; h.Agency = new Agency { LocalCurrency = local }; return h; }).ToList(); }
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);

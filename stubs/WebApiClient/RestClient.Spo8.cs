@@ -14,8 +14,8 @@ namespace BelteTix.WebApiClient
         /// and operators (an offer naming none is for all) whose stay dates meet the dates, recorded and
         /// updated in the dates asked (ids: only those offers): per offer, room type, period and pax mix a row
         /// with the period's base, the pax mix's factor and addition, the period's own price for the pax mix
-        /// (RoomPriceRP, ValueRP), the room type's standard or family kind (StdFam), the offer's rounding and sales dates, and its board (the offer's first, else
-        /// the contract's main board).</summary>
+        /// (RoomPriceRP, ValueRP), the room type's standard or family kind (StdFam), the offer's rounding and sales dates, and its board by name (the offer's first,
+        /// else the contract's main board).</summary>
         List<SpoExcelObject> SpoExcelRows(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale,
             DateTime recBegin, DateTime recEnd, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
         {
@@ -47,7 +47,7 @@ namespace BelteTix.WebApiClient
                             var line = new SpoExcelObject
                             {
                                 RecId = p.RecId, HotelId = p.HotelId ?? 0, HotelName = h?.HotelName, HotelCode = h?.HotelCode, CurrencyId = currency,
-                                RoomType = hotelRoom?.Remark, StdFam = stdFam, Board = board?.Code, BoardRemark = board?.Remark, Remark = p.Remark, MarketRemark = p.MarketRemark,
+                                RoomType = hotelRoom?.Remark, StdFam = stdFam, Board = board?.Remark, BoardRemark = board?.Remark, Remark = p.Remark, MarketRemark = p.MarketRemark,
                                 Code1 = p.Code1, Code2 = p.Code2, Code3 = p.Code3, RoundType = p.RoundType,
                                 SalesDateBegin = p.SalesDateBegin ?? DateTime.MinValue, SalesDateEnd = p.SalesDateEnd ?? DateTime.MinValue,
                                 PeriodId = period.RecId, BeginDate = period.BeginDate ?? DateTime.MinValue, EndDate = period.EndDate ?? DateTime.MinValue, BasicRoomPrice = period.BasicRoomPrice,

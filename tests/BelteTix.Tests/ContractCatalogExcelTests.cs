@@ -30,7 +30,7 @@ namespace BelteTix.Tests
             region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
             var category = new HotelCategory { Code = "5*", Remark = "Beş yıldız" };
             category.RecId = (int)BelteTixMain.rClient.UpdateHotelCategory(category).RecId;
-            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", RegionId = region.RecId, HotelCategoryId = category.RecId };
+            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", RegionId = region.RecId, SubRegionId = sub.RecId, HotelCategoryId = category.RecId };
             hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
             var roomType = new RoomType { Code = "DBL", Remark = "Double" };
             roomType.RecId = (int)BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
@@ -138,7 +138,7 @@ namespace BelteTix.Tests
 
             // per hotel a sheet: the room and board, then a row per period with a column per accommodation
             var ws = book.Worksheet("SUN");
-            Assert.Equal(new[] { "Sunset Beach", "Double", "AI" }, Enumerable.Range(1, 3).Select(c => ws.Cell(1, c).GetString()));
+            Assert.Equal(new[] { "Sunset Beach", "Double", "All inclusive" }, Enumerable.Range(1, 3).Select(c => ws.Cell(1, c).GetString()));
             Assert.Equal(new[] { "FROM", "TILL", "DBL", "SNG", "DBL+1CHD(2-12)" }, Enumerable.Range(1, 5).Select(c => ws.Cell(3, c).GetString()));
             Assert.Equal(new[] { May.ToShortDateString(), May.AddDays(30).ToShortDateString(), "100", "80", "150" }, Enumerable.Range(1, 5).Select(c => ws.Cell(4, c).GetString()));
             Assert.Equal(new[] { June.ToShortDateString(), June.AddDays(29).ToShortDateString(), "120", "96", "180" }, Enumerable.Range(1, 5).Select(c => ws.Cell(5, c).GetString()));
@@ -159,6 +159,31 @@ namespace BelteTix.Tests
             });
 
             Assert.Equal(new[] { "Lütfen Sezon Seçiniz" }, shown);
+        }
+
+        [Fact]
+        public void TheCatalogueInACurrencyHeadsEachHotelWithTheAgencysLocalCurrency()
+        {
+            var season = Catalogue();
+            var usd = BelteTixMain.currencyList.Single();
+            var parameter = BelteTixMain.rClient.getParameter();
+            parameter.LocalCurrId = usd.RecId;
+            BelteTixMain.rClient.UpdateParameter(parameter);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 8;
+                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                TestSession.Find<LookUpEdit>(f, "CurrlookUpEdit1").EditValue = usd.RecId;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            var ws = book.Worksheet("SUN");
+            // the currency heading the hotel and its board codes is the agency's, then a row per pax with its prices
+            Assert.Equal(new[] { "USD", "USD/AI" }, new[] { ws.Cell("D4").GetString(), ws.Cell("A8").GetString() });
+            Assert.Equal(new[] { "2ADL", "100", "120", "1ADL", "80", "96" }, new[] { "A10", "B10", "C10", "A11", "B11", "C11" }.Select(a => ws.Cell(a).GetString()));
         }
     }
 }

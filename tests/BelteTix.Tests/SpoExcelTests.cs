@@ -90,7 +90,7 @@ namespace BelteTix.Tests
             // the hotel's head (currency, category, sub-region, board), the room with its period and the
             // offer's sales start, a row per pax mix with its price, and the offer's remark
             var ws = book.Worksheet("SUN");
-            Assert.Equal(new[] { "Sunset Beach", "USD", "5*", "Kemer", "AI" }, new[] { ws.Cell("A1"), ws.Cell("A2"), ws.Cell("B2"), ws.Cell("C2"), ws.Cell("D2") }.Select(c => c.GetString()));
+            Assert.Equal(new[] { "Sunset Beach", "USD", "5*", "Kemer", "All inclusive" }, new[] { ws.Cell("A1"), ws.Cell("A2"), ws.Cell("B2"), ws.Cell("C2"), ws.Cell("D2") }.Select(c => c.GetString()));
             Assert.Equal(new[] { "Double", new DateTime(2025, 5, 1).ToShortDateString(), new DateTime(2025, 5, 31).ToShortDateString(), new DateTime(2025, 1, 1).ToShortDateString() },
                 new[] { ws.Cell("A4"), ws.Cell("B4"), ws.Cell("B5"), ws.Cell("B7") }.Select(c => c.GetString()));
             Assert.Equal(new[] { "DBL", "100", "SNG", "75" }, new[] { ws.Cell("A8"), ws.Cell("B8"), ws.Cell("A9"), ws.Cell("B9") }.Select(c => c.GetString()));
