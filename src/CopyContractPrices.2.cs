@@ -95,9 +95,9 @@ namespace BelteTix
                     isUserSelectOperator = true;
             }
 
-            // Setting DialogResult on the active form closes the modal dialog. The caller then
-            // reads the values stored above.
-            Form.ActiveForm.DialogResult = DialogResult.OK;
+            // Setting DialogResult on the dialog closes it. The caller then reads the values
+            // stored above.
+            this.DialogResult = DialogResult.OK;
         }
 
         private void CopyContractPrices_Load(object sender, EventArgs e)

@@ -590,6 +590,7 @@ namespace BelteTix
             this.gridControl16.Location = new System.Drawing.Point(8, 1632);
             this.gridControl16.Size = new System.Drawing.Size(860, 220);
             this.Controls.Add(this.gridControl16);
+            this.radioGroup2.EditValue = (byte)0;
             this.radioGroup2.Location = new System.Drawing.Point(8, 1860);
             this.radioGroup2.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.radioGroup2);
@@ -653,6 +654,9 @@ namespace BelteTix
             this.labelControl38.Location = new System.Drawing.Point(344, 2200);
             this.labelControl38.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.labelControl38);
+            this.lkpQuotaType.Properties.DataSource = this.KontenjanSource;
+            this.lkpQuotaType.Properties.DisplayMember = "Remark";
+            this.lkpQuotaType.Properties.ValueMember = "RecId";
             this.lkpQuotaType.Location = new System.Drawing.Point(512, 2200);
             this.lkpQuotaType.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.lkpQuotaType);

@@ -1343,8 +1343,11 @@ namespace BelteTix
             this.gridView11.GridControl = this.gridControl5;
             this.gridControl6.MainView = this.gridView12;
             this.gridView12.GridControl = this.gridControl6;
-            this.grdContract.MainView = this.gridView13;
+            this.grdContract.MainView = this.gridView14;
+            this.gridView14.GridControl = this.grdContract;
             this.gridView13.GridControl = this.grdContract;
+            this.grdContract.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView14, this.gridView13 });
+            this.grdContract.DataSource = this.BuyContractBindingSource;
             this.tourChargeGridControl.MainView = this.gridView16;
             this.gridView16.GridControl = this.tourChargeGridControl;
             this.gridControlPrice.MainView = this.bandedGridView1;
@@ -2592,6 +2595,8 @@ namespace BelteTix
             this.lblCategory.Location = new System.Drawing.Point(512, 3932);
             this.lblCategory.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.lblCategory);
+            this.rdContract.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Satış") });
+            this.rdContract.SelectedIndex = 0;
             this.rdContract.Location = new System.Drawing.Point(680, 3932);
             this.rdContract.Size = new System.Drawing.Size(160, 24);
             this.Controls.Add(this.rdContract);

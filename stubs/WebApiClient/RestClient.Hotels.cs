@@ -100,7 +100,8 @@ namespace BelteTix.WebApiClient
         public List<ContractRoomType> GetContractRoomType(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public ContractRoomType GetContractRoomTypeById(int recId) => ById<ContractRoomType>(recId);
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
-        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
+        /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
+        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => { r.HotelRoomType = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0) ?? r.HotelRoomType; return r; }).ToList();
         public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => Copy<ContractRoomInfo>(r)).ToList();
         /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
         public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))

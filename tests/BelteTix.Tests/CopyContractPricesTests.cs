@@ -104,5 +104,47 @@ namespace BelteTix.Tests
                 Assert.Equal(80d, (double)rows[0]["ColPeriodAdult1"]);
             }
         }
+
+        [Fact]
+        public void The_hotel_cards_copy_stores_a_new_contract_with_its_prices_raised_by_the_percent_typed()
+        {
+            ContractsData.Start();
+            ContractsData.StoreCodes();
+            TestSession.Grant("Hotels");
+            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var dbl = new RoomType { Code = "DBL", Remark = "Double" };
+            dbl.RecId = BelteTixMain.rClient.UpdateRoomType(dbl).RecId;
+            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = dbl.RecId, Remark = "Standart", MaxAdult = 2 };
+            room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            var may = new DateTime(2025, 5, 1);
+            BelteTixMain.rClient.UpdateContract(new Contract
+            {
+                HotelId = hotel.RecId, BuySale = 0, Remark = "Yaz", StayDateBegin = may, StayDateEnd = may.AddDays(30), ContractDate = new DateTime(2025, 1, 1), ContractDateEnd = may.AddDays(30),
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId, MaxAdult = 2,
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = may, EndDate = may.AddDays(30), BasicRoomPrice = 100 } },
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } } } },
+            });
+
+            // the card's contract tab, the copy item on its contract, 10 percent and a quota kind typed into the dialog
+            var card = new HotelEdit { ProductType = ProductType.Hotel };
+            card.Show(islemTipi.Duzeltme, hotel.RecId);
+            ContractsData.Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = ContractsData.Field<DevExpress.XtraTab.XtraTabPage>(card, "tabContract");
+            var shown = ContractsData.Click(card, "btnCopy", DialogResult.Yes, form =>
+            {
+                if (!(form is CopyContractPrices copy)) { form.Close(); return; }
+                Editor<SpinEdit>(copy, "spinEdit1").EditValue = 10m;
+                Editor<LookUpEdit>(copy, "lkpQuotaType").EditValue = 1;
+                ContractsData.Field<DevExpress.XtraBars.BarItem>(copy, "barButtonItem1").PerformClick();
+            });
+            card.Close();
+
+            Assert.Empty(shown);
+            var contracts = BelteTixMain.rClient.GetContractlist(new ContractRequest { HotelId = hotel.RecId, BuySale = 0 }).OrderBy(c => c.RecId).ToList();
+            Assert.Equal(2, contracts.Count);
+            var period = BelteTixMain.rClient.GetContractRoomType(contracts[1].RecId).Single().ContractPeriods.Single();
+            Assert.Equal(110d, period.BasicRoomPrice);
+        }
     }
 }
