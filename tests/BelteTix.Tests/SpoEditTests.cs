@@ -136,7 +136,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_markets_operators_and_groups_ticked_on_an_offer_are_stored_and_ticked_again_when_it_is_opened()
+        public void The_markets_operators_and_groups_ticked_on_an_offer_are_stored_ticked_again_when_it_is_opened_and_kept_by_a_change()
         {
             var s = Store();
             var europe = new Market { Code = "EU" };
@@ -165,20 +165,26 @@ namespace BelteTix.Tests
             Assert.Equal(group.RecId, stored.PacketOperatorGroups.Single().OperatorGroupId);
             Assert.Equal(new[] { "GRP", "ODE", "TUI" }, stored.PacketOperatorLists.Select(l => BelteTixMain.operatorList.Single(o => o.RecId == l.OperatorId).OperatorCode).OrderBy(c => c));
 
-            // opened again from the packet list, the same rows are ticked
+            // opened again from the packet list, the same rows are ticked; a new name saved there is stored
             var shown = new List<string>();
-            Dialogs.Answer(DialogResult.OK, () => new SpoEdit().Show(islemTipi.Duzeltme, stored.RecId, s.Hotel.RecId, 0, 0), form =>
+            Dialogs.Answer(DialogResult.Yes, () => new SpoEdit().Show(islemTipi.Duzeltme, stored.RecId, s.Hotel.RecId, 0, 0), form =>
             {
+                if (!(form is SpoEdit edit)) { form.Close(); return; }
                 foreach (var (grid, code) in ticks)
                 {
-                    var control = Field<DevExpress.XtraGrid.GridControl>(form, grid);
+                    var control = Field<DevExpress.XtraGrid.GridControl>(edit, grid);
                     for (var h = 0; h < control.MainView.RowCount; h++)
                         if (Equals(((DevExpress.XtraGrid.Views.Base.ColumnView)control.MainView).GetRowCellValue(h, "Check"), true))
                             shown.Add((string)((DevExpress.XtraGrid.Views.Base.ColumnView)control.MainView).GetRowCellValue(h, "Code"));
                 }
-                form.Close();
+                Enter(edit, "textEdit2", "Geç yaz");
+                Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close());
+                if (!edit.IsDisposed) edit.Close();
             });
             Assert.Equal(new[] { "DE", "ODE", "G1" }, shown);
+            stored = BelteTixMain.rClient.GetSpo(stored.RecId);
+            Assert.Equal("Geç yaz", stored.PacketName);
+            Assert.Equal(germany.RecId, stored.PacketMarkets.Single().MarketId);
         }
     }
 }
