@@ -1565,7 +1565,6 @@ namespace BelteTix
             this.hotelSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "HotelId", true));
             this.mRoom.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "AccommodationType", true));
             this.lkpRoom.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "RoomTypeId", true));
-            this.searchLookUpEdit6.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "InsuranceId", true));
             this.searchLookUpEdit5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "DepartureId", true));
             this.dateEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "CheckOutDate", true));
             this.dateEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "CheckinDate", true));
