@@ -22,7 +22,7 @@ namespace BelteTix.Tests
             var day = new DateTime(2025, 6, 10);
             // V1 with its sale invoice lines (accommodation, a transfer and a hotel extra), V2 with none
             ReportData.Reservation(op, hotel, "V1", day, 7, 2, sale: 700, cost: 500, more: d => d.InvoiceCalcControls = new[] { (1, 700d), (2, 40d), (4, 25d), (1, 480d) }
-                .Select((x, i) => new InvoiceCalcControl { BuySale = i < 3 ? 1 : 0, ServiceType = x.Item1, Amount = x.Item2 }).ToList());
+                .Select((x, i) => new InvoiceCalcControl { BuySale = i < 3 ? 1 : 0, ServiceType = (byte)x.Item1, Amount = x.Item2 }).ToList());
             ReportData.Reservation(op, hotel, "V2", day.AddDays(2), 5, 2, sale: 450, cost: 300);
             ReportData.Reservation(op, hotel, "V3", day.AddDays(40), 5, 2);
 

@@ -24,7 +24,7 @@ namespace BelteTix.Tests
         }
 
         static InvoiceCalcControl Line(int side, int kind, double amount, Currency currency)
-            => new InvoiceCalcControl { BuySale = side, ServiceType = kind, Amount = amount, CurrencyId = currency.RecId };
+            => new InvoiceCalcControl { BuySale = side, ServiceType = (byte)kind, Amount = amount, CurrencyId = currency.RecId };
 
         /// <summary>The stay's proforma as the reservation list opens it (its stay, hotel and reservation).</summary>
         static _018_ProformaFilter FromList(ReservationDetail stay, int side) => new _018_ProformaFilter

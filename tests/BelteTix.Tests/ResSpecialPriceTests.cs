@@ -84,6 +84,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_price_lines_paint_their_service_type_by_name()
+        {
+            TestSession.Start();
+            Allow();
+            var line = Stay();
+            Price(line);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var painted = new List<string>();
+                Open(list, form =>
+                {
+                    var view = Field<GridView>(form, "gridView3");
+                    // after the screen's own handler: the text it gives the service type cell
+                    view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType") painted.Add(e.DisplayText); };
+                    var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
+                    using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
+                        grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                    form.Close();
+                });
+                Assert.Contains("Konaklama", painted);
+            }
+        }
+
+        [Fact]
         public void Without_the_right_to_special_prices_the_screen_does_not_open_and_the_price_stays()
         {
             TestSession.Start();

@@ -29,7 +29,7 @@ namespace BelteTix.Data
         public string Remark { get; set; }
         public int? ResDetailId { get; set; }
         public int? RoundTrip { get; set; }
-        public int? ServiceType { get; set; }
+        public byte? ServiceType { get; set; }
         public int SrvRoundTrip { get; set; }
         public int SrvTypeId { get; set; }
         public State State { get; set; }
