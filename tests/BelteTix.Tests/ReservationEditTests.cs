@@ -1,6 +1,3 @@
-// Waits for the reservation screens to enter the build: the reservation list opens OnlyTransferEdit, which
-// names OnlyTransfersList, whose code names MainForm and CrossDefination (both still left out); then this file
-// moves to tests/BelteTix.Tests/. It passes in a scratch build that has placeholder MainForm and CrossDefination.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +5,7 @@ using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BelteTix.Tests.ResStopSaleListTests;
 
@@ -57,6 +55,52 @@ namespace BelteTix.Tests
                 Assert.NotNull(stored);
                 Assert.Equal(new DateTime(2031, 6, 8), stored.EndDate);
                 if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        /// <summary>A stored reservation of the operator (with the authority given and the line's stay) opened on its card from the list.</summary>
+        internal static ReservationEdit OpenStored(ReservationList list, Operator op, ReservationDetail line, int authority)
+        {
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.BeginDate = line.CheckinDate;
+            reservation.EndDate = line.CheckOutDate;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = op.RecId;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+            Field<GridView>(list, "gridView2").FocusedRowHandle = 0;
+            Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+            return Application.OpenForms.OfType<ReservationEdit>().Last();
+        }
+
+        [Fact]
+        public void A_stored_line_double_clicked_on_the_card_opens_on_its_line_card()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            // two new (type 1) lines with their buy and sale stays, as the line card stores them
+            void AsCard(ReservationDetail d) { d.ReservationType = 1; d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate; d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate; }
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: AsCard);
+            var second = ReportData.Stay(line, hotel, new DateTime(2031, 6, 5), 7, 2, d => { AsCard(d); d.OrderNumber = 2; });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenStored(list, tui, line, authority);
+                var lines = Field<GridView>(card, "gridView6");
+                Assert.Equal(2, lines.RowCount);
+                lines.FocusedRowHandle = Enumerable.Range(0, lines.RowCount).Single(i => ((ReservationDetail)lines.GetRow(i)).RecId == second.RecId);
+
+                string title = null;
+                // the user double-clicks the focused line in the grid as it is shown
+                var shownGrid = lines.GridControl.Controls.OfType<DataGridView>().Single();
+                Dialogs.Answer(DialogResult.OK, () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shownGrid, new object[] { EventArgs.Empty }),
+                    form => { title = form.Text; form.Close(); });
+                Assert.Equal("Voucher No: V1 , Operator: TUI ,Oda No:2", title);
+                card.Close();
             }
         }
 
