@@ -6,6 +6,7 @@ using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using ClosedXML.Excel;
 using Xunit;
 using static BelteTix.Tests.ResStopSaleListTests;
 
@@ -17,9 +18,10 @@ namespace BelteTix.Tests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 3);
 
-        static TransferInfo Transfer(byte type, DateTime day, string hotel, int adult)
+        static TransferInfo Transfer(byte type, DateTime day, string hotel, int adult, Action<TransferInfo> more = null)
         {
             var row = new TransferInfo { TransferType = type, FlightDate = day, TransferDate = day, HotelName = hotel, Adult = adult, FlightCode = "XQ" + type };
+            more?.Invoke(row);
             row.RecId = BelteTixMain.rClient.UpdateTransferInfo(row).RecId;
             return row;
         }
@@ -139,6 +141,46 @@ namespace BelteTix.Tests
                     choice.addButton.PerformClick();
                 });
                 Assert.Equal(second, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single(t => t.HotelName == "Lara").SecondVehicleId);
+            }
+        }
+
+        [Fact]
+        public void The_follow_form_prints_the_days_arrivals_and_departures_of_the_chosen_transfer_region()
+        {
+            TestSession.Start();
+            Hotel lara = ReportData.Hotel("Lara Palace"), side = ReportData.Hotel("Side Star"), kemer = ReportData.Hotel("Kemer Bay");
+            Transfer(1, Day, lara.HotelName, 2, t => { t.HotelId = lara.RecId; t.Region = 7; });
+            Transfer(2, Day, side.HotelName, 3, t => { t.HotelId = side.RecId; t.Region = 7; });
+            Transfer(1, Day, kemer.HotelName, 4, t => { t.HotelId = kemer.RecId; t.Region = 8; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<SearchLookUpEdit>(screen, "TrBolgelookUpEdit1").EditValue = 7;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem19").PerformClick()).Worksheet(1);
+                string[] Column(string letter) => sheet.Column(letter).CellsUsed().Select(c => c.GetString()).ToArray();
+                Assert.Equal(("Lara Palace", "Side Star"), (Column("E")[1], Column("N")[1]));
+                Assert.DoesNotContain(sheet.CellsUsed(), c => c.GetString() == "Kemer Bay");
+            }
+        }
+
+        [Fact]
+        public void The_selected_transfers_are_sent_to_the_transport_company_one_line_per_voucher()
+        {
+            TestSession.Start();
+            TransferCustomers Guest(string voucher, string name) => new TransferCustomers { Voucher = voucher, FirstName = name, LastName = "Test" };
+            Transfer(1, Day, "Lara", 3, t => t.CustomerDetail = new List<TransferCustomers> { Guest("V-1", "Ada"), Guest("V-1", "Eda"), Guest("V-2", "Can") });
+            Transfer(1, Day, "Side", 1, t => t.CustomerDetail = new List<TransferCustomers> { Guest("V-3", "Nur") });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem71").PerformClick()).Worksheet(1);
+                var lines = sheet.RowsUsed().Skip(1).Select(r => (r.Cell(12).GetString(), r.Cell(8).GetString(), r.Cell(9).GetString())).ToArray();
+                Assert.Equal(new[] { ("V-1", "Ada Test,Eda Test", "2"), ("V-2", "Can Test", "1") }, lines);
             }
         }
     }
