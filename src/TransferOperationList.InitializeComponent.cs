@@ -2775,7 +2775,6 @@ namespace BelteTix
             this.barButtonItem70.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem70_ItemClick);
             this.barButtonItem20.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem20_ItemClick);
             this.simpleButton10.Click += new System.EventHandler(this.simpleButton10_Click);
-            this.simpleButton21.Click += new System.EventHandler(this.simpleButton21_Click);
             this.simpleButton21.Click += new System.EventHandler(this.simpleButton21_Click_1);
             this.simpleButton22.Click += new System.EventHandler(this.simpleButton22_Click);
             this.simpleButton23.Click += new System.EventHandler(this.simpleButton23_Click);
@@ -2798,10 +2797,8 @@ namespace BelteTix
             this.barButtonItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem19_ItemClick);
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
-            this.simpleButton5.Click += new System.EventHandler(this.simpleButton5_Click);
             this.simpleButton5.Click += new System.EventHandler(this.simpleButton5_Click_1);
             this.simpleButton6.Click += new System.EventHandler(this.simpleButton6_Click);
-            this.simpleButton7.Click += new System.EventHandler(this.simpleButton7_Click_1);
             this.simpleButton7.Click += new System.EventHandler(this.simpleButton7_Click_2);
             this.simpleButton8.Click += new System.EventHandler(this.simpleButton8_Click);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TransferOperationList_FormClosing);

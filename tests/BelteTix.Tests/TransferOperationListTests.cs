@@ -183,5 +183,22 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { ("V-1", "Ada Test,Eda Test", "2"), ("V-2", "Can Test", "1") }, lines);
             }
         }
+
+        [Fact]
+        public void The_listed_vehicle_jobs_are_recalculated_from_their_transfers()
+        {
+            TestSession.Start();
+            int job = Job("FIRST");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Assert.Equal(new[] { "İşlem Tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton7").PerformClick()));
+                Assert.Equal(5, BelteTixMain.rClient.GetTourVehicle(job).Adult);
+            }
+        }
     }
 }
