@@ -200,5 +200,52 @@ namespace BelteTix.Tests
                 Assert.Equal(5, BelteTixMain.rClient.GetTourVehicle(job).Adult);
             }
         }
+
+        [Fact]
+        public void The_income_report_sums_each_operator_groups_passengers_and_transfer_income()
+        {
+            TestSession.Start();
+            BelteTixMain.rClient.UpdateBank(new Bank { Code = "B1" });
+            BelteTixMain.BankList = BelteTixMain.rClient.GetBanklist();
+            Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
+            BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör Operasyon ", GroupName = "TUI GRUP", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = tui.RecId } } });
+            int job = Job("FIRST");
+            Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = job; t.OperatorId = tui.RecId; t.ArrTransfer = 100; t.ArrTransferCurr = "EUR"; });
+            Transfer(2, Day, "Lara", 2, t => { t.TourVehicleId = job; t.OperatorId = tui.RecId; t.DeppTransfer = 60; t.DeppTransferCurr = "EUR"; });
+            Transfer(1, Day, "Side", 5, t => { t.OperatorId = jet.RecId; t.ArrTransfer = 500; t.ArrTransferCurr = "EUR"; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem42").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["ARR_PAX"], l["DEP_PAX"], l["INCOME"], l["DOVIZ"])).ToArray();
+                Assert.Equal(new[] { ("TUI GRUP", "2", "2", "160", "EUR"), ("GENEL TOPLAM", "2", "2", "160", "") }, lines);
+            }
+        }
+
+        [Fact]
+        public void The_listed_transfers_are_exported_to_a_workbook()
+        {
+            TestSession.Start();
+            Transfer(1, Day, "Lara", 2);
+            Transfer(1, Day, "Side", 3);
+            Transfer(1, Day.AddDays(1), "Belek", 1);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem32").PerformClick());
+                var file = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("*.xlsx").Where(f => f.Name.Length == 19 && f.LastWriteTime >= started).OrderBy(f => f.LastWriteTime).Last();
+                using (var book = new XLWorkbook(file.FullName))
+                {
+                    var sheet = book.Worksheet(1);
+                    int adult = sheet.Row(1).CellsUsed().First(c => c.GetString() == "Adult").Address.ColumnNumber;
+                    Assert.Equal(new[] { "2", "3" }, sheet.RowsUsed().Skip(1).Select(r => r.Cell(adult).GetString()).OrderBy(a => a));
+                }
+            }
+        }
     }
 }
