@@ -188,8 +188,8 @@ namespace BelteTix.WebApiClient
         public Packet GetPacket(int recId) => ById<Packet>(recId);
         public Packet GetPacketBySourceId(int sourceId) => Row<Packet>(Eq("SourceId", sourceId));
         public List<PacketsCombination> GetPacketCombinations(int packetId) => ById<Packet>(packetId)?.PacketsCombinations ?? new List<PacketsCombination>();
-        /// <summary>The contract of the hotel, side and season that the packet request names, valid on its date.</summary>
-        public Contract GetPacketContract(PacketContractRequest r) => Row<Contract>(Eq("HotelId", r.HotelId), Opt("CurrencyId", r.CurrencyId), Period("BeginDate", "EndDate", r.BeginStayDate, r.EndStayDate));
+        /// <summary>The contract of the request's hotel and currency whose stay period overlaps the request's stay.</summary>
+        public Contract GetPacketContract(PacketContractRequest r) => Row<Contract>(Eq("HotelId", r.HotelId), Opt("CurrencyId", r.CurrencyId), Period("StayDateBegin", "StayDateEnd", r.BeginStayDate, r.EndStayDate));
         public List<Packet> GetPacketForMainPacket(int mainPacketId) => Rows<Packet>(Eq("MainPacketId", mainPacketId));
         public List<int> GetPacketIdListForImportCombination(int packetId) => (ById<Packet>(packetId)?.PacketsCombinations ?? new List<PacketsCombination>()).Select(c => c.OtherPacketId ?? 0).ToList();
         public List<Combination> GetPacketInfoForPriceList(List<int> packetIds) => Rows<Packet>(IdIn(packetIds)).Select(p => Copy<Combination>(p)).ToList();

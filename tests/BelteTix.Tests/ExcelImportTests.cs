@@ -99,6 +99,44 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_period_package_sheet_gives_a_packet_on_the_stored_contract_of_its_stay()
+        {
+            var room = BelteTixMain.rClient.ReturnHotelRoomType(dbl.RecId, hotel.RecId);
+            Contract Stored(int year)
+            {
+                var c = new Contract { HotelId = hotel.RecId, CurrencyId = eur.RecId, StayDateBegin = new DateTime(year, 5, 1), StayDateEnd = new DateTime(year, 10, 31),
+                    BoardCosts = new List<BoardCost> { new BoardCost { BoardId = ai.RecId } } };
+                c.RecId = BelteTixMain.rClient.UpdateContract(c).RecId;
+                return c;
+            }
+            Stored(2024);
+            var contract = Stored(2025);
+            var path = Path.Combine(TestSession.Folder, "kb.xlsx");
+            using (var wb = new XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Kb");
+                for (int c = 1; c <= 15; c++) ws.Cell(1, c).Value = "C" + c;
+                var row = new object[] { 1, 900, hotel.RecId, new DateTime(2025, 1, 1), new DateTime(2025, 3, 31), new DateTime(2025, 6, 1), new DateTime(2025, 6, 30), "", eur.RecId, 10, "Double", dbl.RecId, "", "", tui.RecId.ToString() };
+                for (int c = 0; c < row.Length; c++) ws.Cell(2, c + 1).Value = XLCellValue.FromObject(row[c]);
+                wb.SaveAs(path);
+            }
+
+            var importer = ExcelProvider.Create(ExcelProvider.ExcelCustomerFormat.PridavoTour);
+            var data = importer.ImportKb(path);
+
+            var read = Assert.Single(data.Packets);
+            Assert.Empty(read.ErrorMessages);
+            Assert.Equal(contract.RecId, read.ContractId);
+            Assert.Single(data.PacketChecks);
+            var packet = Assert.Single(importer.ToPackets(data));
+            Assert.Equal(new DateTime(2025, 6, 1), packet.StayDateBegin);
+            Assert.Equal(10, read.Discount);
+            Assert.Equal(new int?[] { room.RecId }, packet.PacketRoomTypes.Select(r => r.HotelRoomTypeId));
+            Assert.Equal(new int?[] { tui.RecId }, packet.PacketOperatorLists.Select(o => o.OperatorId));
+            Assert.Single(packet.PacketBoardCosts);
+        }
+
+        [Fact]
         public void An_unknown_hotel_or_room_type_stops_the_import_with_its_message_and_an_unknown_format_is_refused()
         {
             var path = Sheet((new DateTime(2025, 5, 1), new DateTime(2025, 5, 31), 2, 50, 100));

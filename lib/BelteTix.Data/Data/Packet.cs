@@ -171,7 +171,7 @@ namespace BelteTix.Data
         private string operatorRemark_;
         private int optionDay_;
         private List<PacketAccAdultPrice> packetAccAdultPrices_;
-        private List<PacketBoardCost> packetBoardCosts_;
+        private List<PacketBoardCost> packetBoardCosts_ = new List<PacketBoardCost>();
         private List<PacketCancelOperator> packetCancelOperators_;
         private List<PacketChild> packetChilds_;
         private List<PacketsCombination> packetCombinations_;
