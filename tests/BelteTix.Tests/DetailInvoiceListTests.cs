@@ -24,7 +24,18 @@ namespace BelteTix.Tests
         {
             var op = ReportData.Operator("Sun Tours");
             var day = DateTime.Today.AddDays(4);
-            ReportData.Reservation(op, ReportData.Hotel("Lara Palace"), "V-100", day, 7, 2, 1);
+            var eb = new Packet { PacketType = 1, PacketName = "EB 10" };
+            eb.RecId = BelteTixMain.rClient.UpdatePacket(eb).RecId;
+            var eur = new Currency { CurencyCode = "EUR" };
+            eur.RecId = BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            // two nights priced by the contract, one by the early booking, on the sale side; one on the buy side
+            ReportData.Reservation(op, ReportData.Hotel("Lara Palace"), "V-100", day, 3, 2, 1, more: d =>
+            {
+                d.SaleCurrencyId = eur.RecId;
+                d.ResDailyDetails = new[] { (0, 100.0, 5), (0, 100.0, 5), (eb.RecId, 80.0, 0) }
+                    .Select(x => new ResDailyDetail { BuySale = 1, PacketId = x.Item1, Amount = x.Item2, Extra = x.Item3 })
+                    .Append(new ResDailyDetail { BuySale = 0, Amount = 70 }).ToList();
+            });
             ReportData.Reservation(op, ReportData.Hotel("Kemer Beach"), "V-200", day.AddDays(3), 7, 2);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
@@ -35,16 +46,17 @@ namespace BelteTix.Tests
                 TestSession.Find<DateEdit>(f, "ciEnddateEdit2").DateTime = day;
                 TestSession.Find<DateEdit>(f, "RecBegdate").EditValue = null;
                 TestSession.Find<DateEdit>(f, "RecEndDate").EditValue = null;
+                TestSession.Find<DevExpress.XtraEditors.RadioGroup>(f, "radioGroup1").SelectedIndex = 1;
                 report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
             });
 
             Assert.IsType<_038_DetailInvoiceList>(report);
             var row = Assert.Single(((IList)report.DataSource).Cast<DetailInvoice>());
-            Assert.Equal("Lara Palace", row.HotelName);
+            Assert.Equal(("Lara Palace", "EUR", 200.0, 80.0, 10.0), (row.HotelName, row.CurencyCode, row.Accommodation, row.EarlyBooking, row.Extra));
             // the pivot prints the rows the report was given, not its empty design-time source
             var pivot = ReportScreen.Field<DevExpress.XtraReports.UI.XRPivotGrid>(report, "xrPivotGrid1");
             Assert.Same(report.DataSource, pivot.DataSource);
-            Assert.Equal("Lara Palace", ReportScreen.Lines(report).Single(l => l.Contains("Lara Palace"))[0]);
+            Assert.Contains("200.00", ReportScreen.Lines(report).Single(l => l.Contains("Lara Palace")));
             Assert.DoesNotContain(ReportScreen.Lines(report), l => l.Contains("Kemer Beach"));
         }
     }

@@ -3,36 +3,36 @@ namespace BelteTix.Data
 {
     public class DetailInvoice
     {
-        public string Accommodation { get; set; }
-        public string AgeOffer { get; set; }
-        public string Bonus { get; set; }
+        public double Accommodation { get; set; }
+        public double AgeOffer { get; set; }
+        public double Bonus { get; set; }
         public int ChildAction { get; set; }
         public string CurencyCode { get; set; }
         public int DayPromotion { get; set; }
-        public string EarlyBooking { get; set; }
-        public string Extra { get; set; }
-        public ExtraPrice ExtraPrice { get; set; }
-        public string HoneyMoon { get; set; }
+        public double EarlyBooking { get; set; }
+        public double Extra { get; set; }
+        public double ExtraPrice { get; set; }
+        public double HoneyMoon { get; set; }
         public string HotelCode { get; set; }
         public string HotelName { get; set; }
-        public string KatalogKatkiPayi { get; set; }
-        public string KickBack { get; set; }
-        public string LongStay { get; set; }
+        public double KatalogKatkiPayi { get; set; }
+        public double KickBack { get; set; }
+        public double LongStay { get; set; }
         public string MainCode { get; set; }
         public string MainRemark { get; set; }
-        public string MarketingKatkiPayi { get; set; }
-        public string NormalAction { get; set; }
-        public string OperasyonKatkiPayi { get; set; }
+        public double MarketingKatkiPayi { get; set; }
+        public double NormalAction { get; set; }
+        public double OperasyonKatkiPayi { get; set; }
         public int OtherDayPromotion { get; set; }
-        public string OtherPromotion { get; set; }
+        public double OtherPromotion { get; set; }
         public string RegionCode { get; set; }
         public string RegionName { get; set; }
-        public string RehberlikKatkiPayi { get; set; }
-        public string ReklamKatkiPayi { get; set; }
-        public string SpecialRoomComission { get; set; }
-        public string Spo { get; set; }
+        public double RehberlikKatkiPayi { get; set; }
+        public double ReklamKatkiPayi { get; set; }
+        public double SpecialRoomComission { get; set; }
+        public double Spo { get; set; }
         public string SubCode { get; set; }
         public string SubRemark { get; set; }
-        public string TurboEb { get; set; }
+        public double TurboEb { get; set; }
     }
 }
