@@ -36,5 +36,29 @@ namespace BelteTix.WebApiClient
                 ExtraPrice = (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(l => (l.BuySale ?? 0) == buySale && (l.ExtraPriceId ?? 0) > 0).Sum(l => l.Amount ?? 0),
             };
         }
+
+        /// <summary>The general tour report's rows of a tour date (RecId): one per ticket of the guide and on a tour vehicle of the
+        /// vehicle asked (0 = any), with its pax (adults, children, babies; the cancelled ones when only cancels are listed) both
+        /// as the ticket's (T*) and as its part of the tour date's (yet, coc, beb, which the screen sums per tour date), and the
+        /// tour, day, sub-region (Remark) and guide; a tour date with no ticket (when neither guide, vehicle nor cancels are asked) gives one row of no pax.</summary>
+        IEnumerable<TourDateReport> TourDateReportRows(TourDate d, int guideId, int vehicleId, bool cancelOnly)
+        {
+            var tour = ById<Tour>(d.TourId ?? 0);
+            var region = ById<SubRegion>(d.SubRegionId ?? 0);
+            var onVehicle = vehicleId <= 0 ? null : Rows<TourVehicle>(Eq("TourDateId", d.RecId), Eq("VehicleId", vehicleId))
+                .SelectMany(v => Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId))).Select(t => t.TicketId).ToList();
+            var tickets = Rows<Ticket>(Eq("TourDate", d.RecId), Opt("Guide", guideId)).Where(t => onVehicle == null || onVehicle.Contains(t.RecId))
+                .Where(t => !cancelOnly || (t.CancelAdult ?? 0) + (t.CancelChild ?? 0) + t.CancelBaby > 0).ToList();
+            TourDateReport Row(Ticket t) => new TourDateReport
+            {
+                RecId = d.RecId, TourId = d.TourId ?? 0, TourDate = d.TourDate1, SubRegionId = d.SubRegionId, Remark = region?.Remark,
+                TourCode = tour?.TourCode, TourName = tour?.TourName, GuideName = ById<Guide>(t?.Guide ?? 0)?.GuideName,
+                TAdult = t == null ? 0 : cancelOnly ? t.CancelAdult ?? 0 : t.Adult ?? 0, TChild = t == null ? 0 : cancelOnly ? t.CancelChild ?? 0 : t.Child ?? 0,
+                TBaby = t == null ? 0 : cancelOnly ? t.CancelBaby : t.Baby,
+            };
+            var rows = tickets.Count == 0 && guideId <= 0 && vehicleId <= 0 && !cancelOnly ? new List<TourDateReport> { Row(null) } : tickets.Select(Row).ToList();
+            rows.ForEach(r => { r.yet = r.TAdult; r.coc = r.TChild; r.beb = r.TBaby; });
+            return rows;
+        }
     }
 }

@@ -18,8 +18,11 @@ namespace BelteTix.Tests
         {
             var tour = TourData.Tour();
             var day = DateTime.Today.AddDays(2);
-            var date = TourData.Date(tour, day);
+            var kemer = new BelteTix.Data.SubRegion { Code = "KMR", Remark = "KEMER" };
+            kemer.RecId = BelteTixMain.rClient.UpdateSubRegion(kemer).RecId;
+            var date = TourData.Date(tour, day, kemer.RecId);
             TourData.Ticket(date, 3, 1);
+            TourData.Ticket(date, 2);
             TourData.Date(tour, day.AddDays(10));
 
             DevExpress.XtraReports.UI.XtraReport report = null;
@@ -31,8 +34,12 @@ namespace BelteTix.Tests
                 report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
             });
 
-            Assert.IsType<_002_TourGeneralReport>(report);
-            Assert.Equal(new[] { date.RecId }, ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().Select(r => r.RecId));
+            var general = Assert.IsType<_002_TourGeneralReport>(report);
+            var rows = ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().ToList();
+            Assert.Equal(new[] { date.RecId, date.RecId }, rows.Select(r => r.RecId));
+            // each ticket's row carries the tour date's total; the region's cells its tickets' pax
+            Assert.All(rows, r => Assert.Equal((5, 1), (r.yet, r.coc)));
+            Assert.Equal(("5", "1", "6"), (general.KemA.Text, general.KemC.Text, general.KEMTT.Text));
         }
 
         [Fact]

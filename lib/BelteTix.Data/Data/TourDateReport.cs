@@ -11,5 +11,11 @@ namespace BelteTix.Data
         public int TAdult { get; set; }
         public int TBaby { get; set; }
         public int TChild { get; set; }
+        public int TourId { get; set; }
+        public System.DateTime? TourDate { get; set; }
+        public int? SubRegionId { get; set; }
+        public string TourCode { get; set; }
+        public string TourName { get; set; }
+        public string GuideName { get; set; }
     }
 }
