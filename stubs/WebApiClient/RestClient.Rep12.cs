@@ -60,5 +60,32 @@ namespace BelteTix.WebApiClient
             rows.ForEach(r => { r.yet = r.TAdult; r.coc = r.TChild; r.beb = r.TBaby; });
             return rows;
         }
+
+        /// <summary>The daily tour program: a row per tour operation (of tickets of the operator asked, 0 = any), with its day
+        /// (the tour date's when it has none), meeting place, sign, guide and vehicle (their names when it names none) and the
+        /// pax of the tickets placed on it (its own counts when it has none); in the order of the start time (option 0) or of
+        /// the tour (1) within each day.</summary>
+        List<ReportDailyTour> DailyTourRows(IEnumerable<TourVehicle> operations, int operatorId, int option)
+        {
+            var rows = new List<(string tour, ReportDailyTour row)>();
+            foreach (var v in operations)
+            {
+                var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null).ToList();
+                if (operatorId > 0 && !tickets.Any(t => t.Operator == operatorId))
+                    continue;
+                var date = ById<TourDate>(v.TourDateId ?? 0);
+                var vehicle = ById<Vehicle>(v.VehicleId ?? 0);
+                rows.Add((ById<Tour>(date?.TourId ?? 0)?.TourCode ?? "", new ReportDailyTour
+                {
+                    OperationDate = (v.OperationDate ?? date?.TourDate1)?.Date, OperationCode = v.OperationCode, StartTime = v.StartTime ?? v.MeetingTime,
+                    StartPlace = string.IsNullOrEmpty(v.StartPlace) ? ById<MeetingPlace>(v.MeetingPlaceId ?? 0)?.Remark : v.StartPlace,
+                    TabelaNo = string.IsNullOrEmpty(v.TabelaNo) ? vehicle?.TabelaNo : v.TabelaNo,
+                    Guides = string.IsNullOrEmpty(v.Guides) ? ById<Guide>(v.GuideId ?? 0)?.GuideName : v.Guides, Vehicles = vehicle?.Plate,
+                    Adult = tickets.Count == 0 ? v.Adult ?? 0 : tickets.Sum(t => t.Adult ?? 0), Child = tickets.Count == 0 ? v.Child ?? 0 : tickets.Sum(t => t.Child ?? 0),
+                    Baby = tickets.Count == 0 ? v.Baby ?? 0 : tickets.Sum(t => t.Baby), Remark = v.Remark,
+                }));
+            }
+            return rows.OrderBy(r => r.row.OperationDate).ThenBy(r => option == 1 ? r.tour : "").ThenBy(r => r.row.StartTime?.TimeOfDay).Select(r => r.row).ToList();
+        }
     }
 }

@@ -26,8 +26,16 @@ namespace BelteTix.Tests
         {
             var tour = TourData.Tour();
             var day = DateTime.Today.AddDays(1);
-            Operation(TourData.Date(tour, day), "OP-1", 12);
+            var date = TourData.Date(tour, day);
+            var op1 = Operation(date, "OP-1", 12);
             Operation(TourData.Date(tour, day.AddDays(5)), "OP-2", 7);
+            var guide = new Guide { GuideCode = "AY", GuideName = "Ayse" };
+            guide.RecId = BelteTixMain.rClient.UpdateGuide(guide).RecId;
+            op1.GuideId = guide.RecId;
+            BelteTixMain.rClient.UpdateOperationVehicle(op1);
+            // the tickets placed on the operation count, not its own figure
+            BelteTixMain.rClient.UpdateTourVehicleTicketList(new[] { TourData.Ticket(date, 3, 1), TourData.Ticket(date, 2) }
+                .Select(t => new TourVehicleTicket { TourVehicle = op1.RecId, TicketId = t.RecId }).ToList(), null, 0);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _005_TourReportDaily(), f =>
@@ -40,8 +48,8 @@ namespace BelteTix.Tests
 
             Assert.IsType<_005_TourReportDailyReport>(report);
             var row = Assert.Single(((IList)report.DataSource).Cast<ReportDailyTour>());
-            Assert.Equal("OP-1", row.OperationCode);
-            Assert.Contains(ReportScreen.Lines(report), l => l.Contains("OP-1") && l.Contains("12"));
+            Assert.Equal(("OP-1", "Ayse", 5, 1), (row.OperationCode, row.Guides, row.Adult, row.Child));
+            Assert.Contains(ReportScreen.Lines(report), l => l.Contains("OP-1") && l.Contains("Ayse") && l.Contains("5"));
         }
 
         [Fact]
