@@ -61,17 +61,19 @@ namespace BelteTix.WebApiClient
             return rows;
         }
 
-        /// <summary>The daily tour program: a row per tour operation (of tickets of the operator asked, 0 = any), with its day
+        /// <summary>The daily tour program: a row per tour operation (of tickets of the operators asked, none = any), with its day
         /// (the tour date's when it has none), meeting place, sign, guide and vehicle (their names when it names none) and the
-        /// pax of the tickets placed on it (its own counts when it has none); in the order of the start time (option 0) or of
-        /// the tour (1) within each day.</summary>
-        List<ReportDailyTour> DailyTourRows(IEnumerable<TourVehicle> operations, int operatorId, int option)
+        /// pax of the tickets placed on it (its own counts when it has none; when only cancels are listed, the cancelled pax of
+        /// its tickets, an operation with none left out); in the order of the start time (option 0) or of the tour (1) within each day.</summary>
+        List<ReportDailyTour> DailyTourRows(IEnumerable<TourVehicle> operations, ICollection<int> operators, int option, bool cancelOnly = false)
         {
             var rows = new List<(string tour, ReportDailyTour row)>();
             foreach (var v in operations)
             {
                 var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null).ToList();
-                if (operatorId > 0 && !tickets.Any(t => t.Operator == operatorId))
+                if (operators.Count > 0 && !tickets.Any(t => operators.Contains(t.Operator ?? 0)))
+                    continue;
+                if (cancelOnly && (tickets = tickets.Where(t => (t.CancelAdult ?? 0) + (t.CancelChild ?? 0) + t.CancelBaby > 0).ToList()).Count == 0)
                     continue;
                 var date = ById<TourDate>(v.TourDateId ?? 0);
                 var vehicle = ById<Vehicle>(v.VehicleId ?? 0);
@@ -81,8 +83,9 @@ namespace BelteTix.WebApiClient
                     StartPlace = string.IsNullOrEmpty(v.StartPlace) ? ById<MeetingPlace>(v.MeetingPlaceId ?? 0)?.Remark : v.StartPlace,
                     TabelaNo = string.IsNullOrEmpty(v.TabelaNo) ? vehicle?.TabelaNo : v.TabelaNo,
                     Guides = string.IsNullOrEmpty(v.Guides) ? ById<Guide>(v.GuideId ?? 0)?.GuideName : v.Guides, Vehicles = vehicle?.Plate,
-                    Adult = tickets.Count == 0 ? v.Adult ?? 0 : tickets.Sum(t => t.Adult ?? 0), Child = tickets.Count == 0 ? v.Child ?? 0 : tickets.Sum(t => t.Child ?? 0),
-                    Baby = tickets.Count == 0 ? v.Baby ?? 0 : tickets.Sum(t => t.Baby), Remark = v.Remark,
+                    Adult = tickets.Count == 0 ? v.Adult ?? 0 : tickets.Sum(t => cancelOnly ? t.CancelAdult ?? 0 : t.Adult ?? 0),
+                    Child = tickets.Count == 0 ? v.Child ?? 0 : tickets.Sum(t => cancelOnly ? t.CancelChild ?? 0 : t.Child ?? 0),
+                    Baby = tickets.Count == 0 ? v.Baby ?? 0 : tickets.Sum(t => cancelOnly ? t.CancelBaby : t.Baby), Remark = v.Remark,
                 }));
             }
             return rows.OrderBy(r => r.row.OperationDate).ThenBy(r => option == 1 ? r.tour : "").ThenBy(r => r.row.StartTime?.TimeOfDay).Select(r => r.row).ToList();

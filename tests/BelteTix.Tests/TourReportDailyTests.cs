@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
 using BelteTix.Reports;
@@ -59,7 +60,12 @@ namespace BelteTix.Tests
             var day = DateTime.Today.AddDays(1);
             var date = TourData.Date(tour, day);
             Operation(date, "OP-1", 12);
-            Operation(date, "OP-2", 5);
+            var op2 = Operation(date, "OP-2", 5);
+            var sun = ReportData.Operator("Sun Tours");
+            var ticket = TourData.Ticket(date, 4, 2);
+            ticket.Operator = sun.RecId;
+            BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
+            BelteTixMain.rClient.UpdateTourVehicleTicketList(new List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = op2.RecId, TicketId = ticket.RecId } }, null, 0);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _005_TourReportDaily(), f =>
@@ -67,12 +73,15 @@ namespace BelteTix.Tests
                 TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = day;
                 TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = day;
                 report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+                Assert.Equal(new[] { 1, 2 }, ((IList)report.DataSource).Cast<ReportExcursionProgram>().Select(r => r.SIRA));
+                // of the operator's tickets: only the operation carrying one, with their pax
+                TestSession.Find<GridLookUpEdit>(f, "OperatorgridLookUpEdit1").EditValue = sun.RecId;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
             });
 
             Assert.IsType<_009_TourExcursionProgramExcel>(report);
-            var rows = ((IList)report.DataSource).Cast<ReportExcursionProgram>().ToList();
-            Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.SIRA));
-            Assert.Equal(new[] { "OP-1", "OP-2" }, rows.Select(r => r.OperationCode).OrderBy(c => c));
+            var row = Assert.Single(((IList)report.DataSource).Cast<ReportExcursionProgram>());
+            Assert.Equal(("OP-2", 1, 4, 2), (row.OperationCode, row.SIRA, row.Adult, row.Child));
         }
     }
 }
