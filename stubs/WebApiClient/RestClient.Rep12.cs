@@ -90,5 +90,33 @@ namespace BelteTix.WebApiClient
             }
             return rows.OrderBy(r => r.row.OperationDate).ThenBy(r => option == 1 ? r.tour : "").ThenBy(r => r.row.StartTime?.TimeOfDay).Select(r => r.row).ToList();
         }
+
+        /// <summary>The flight excursions performance: per guide of the tickets sold (seller = the ticket's guide) the pax
+        /// (adults and children) sold of the flight excursions, each known by its tour code (ISR Israel, IST Istanbul,
+        /// CYP Cyprus), their total, and the pax of the reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
+        List<GuideFlyRep> GuideFlyRows(List<Ticket> tickets, DateTime ciBegin, DateTime ciEnd)
+            => tickets.GroupBy(t => t.Guide ?? 0).Select(g =>
+            {
+                int Pax(string code) => (int)g.Where(t => (ById<Tour>(TourDateOf(t)?.TourId ?? t.TourId)?.TourCode ?? "").Trim().StartsWith(code, StringComparison.OrdinalIgnoreCase)).Sum(TicketPax);
+                var row = new GuideFlyRep { GuideName = ById<Guide>(g.Key)?.GuideName, ISRPax = Pax("ISR"), ISTPax = Pax("IST"), CYPPax = Pax("CYP") };
+                row.TotalPax = row.ISRPax + row.ISTPax + row.CYPPax;
+                row.ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciBegin, ciEnd));
+                return row;
+            }).ToList();
+
+        /// <summary>The store and shop performance of the period, one row (none when no ticket was sold and nobody shopped):
+        /// the pax of the reservations (of the hotel asked, 0 = any) checking in in the check-in days (ATotal), the guests who
+        /// shopped (STotal) and their shop turnover (Revenue), and the adults of the tickets sold (Adult). The guests by kind
+        /// (group, individual, hotel) of each shop type are not kept in the store and stay 0.</summary>
+        List<StoreShopRep> StoreShopRows(List<ShopCom> shopping, List<Ticket> tickets, int hotelId, DateTime ciBegin, DateTime ciEnd)
+        {
+            if (shopping.Count == 0 && tickets.Count == 0)
+                return new List<StoreShopRep>();
+            var arrivals = Rows<ReservationDetail>(Opt("HotelId", hotelId), Dates("CheckinDate", ciBegin, ciEnd), Not(Eq("Status", ResCancelled))).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0));
+            return new List<StoreShopRep> { new StoreShopRep
+            {
+                ATotal = arrivals, STotal = shopping.Select(c => c.TicketCustomerId).Distinct().Count(), Revenue = shopping.Sum(c => c.Amount), Adult = tickets.Sum(t => t.Adult ?? 0),
+            } };
+        }
     }
 }

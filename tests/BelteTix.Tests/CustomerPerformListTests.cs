@@ -60,5 +60,71 @@ namespace BelteTix.Tests
 
             Assert.Equal(new[] { "Kriterlere Uygun Kayıt Bulunamadı" }, shown);
         }
+
+        /// <summary>A hotel in a region, as the hotel card requires.</summary>
+        static Hotel Hotel()
+        {
+            var region = new Region { RegionCode = "LAR", RegionName = "Lara" };
+            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
+            return ReportData.Hotel("Lara Palace", region.RecId);
+        }
+
+        static void Sold(Tour tour, Guide guide, int adult, int child)
+            => BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = TourData.Date(tour, DateTime.Today.AddDays(3)).RecId, Adult = adult, Child = child,
+                Guide = guide.RecId, SalesDate = DateTime.Today, State = State.Added }, false, false, false, false, false);
+
+        [Fact]
+        public void TheFlightPerformanceCountsEachGuidesFlightExcursionPaxAgainstTheArrivalsAtItsHotels()
+        {
+            var hotel = Hotel();
+            var guide = Guide("AYS", "Ayşe");
+            guide.GuideHotelInfoes = new System.Collections.Generic.List<GuideHotelInfo> { new GuideHotelInfo { HotelId = hotel.RecId } };
+            BelteTixMain.rClient.UpdateGuide(guide);
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), hotel, "V-1", DateTime.Today, 7, 2, 1);
+            Sold(TourData.Tour("ISR", "Israel"), guide, 3, 0);
+            Sold(TourData.Tour("CYP", "Cyprus"), guide, 2, 1);
+            Sold(TourData.Tour("PAM", "Pamukkale"), guide, 4, 0);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _007_CustomerPerformList(), f =>
+            {
+                ReportScreen.Field<DevExpress.XtraBars.BarEditItem>(f, "barEditItem1").EditValue = 2;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+
+            var fly = Assert.IsType<_007_GuideFlyPerReport>(report);
+            var row = Assert.Single(((System.Collections.IList)report.DataSource).Cast<GuideFlyRep>());
+            Assert.Equal(("Ayşe", 3.0, 3, 0, 3, 6.0), (row.GuideName, row.ATotal, row.ISRPax, row.ISTPax, row.CYPPax, row.TotalPax));
+            Assert.Equal(("100", "200"), (fly.ISRxrTableCell36.Text, fly.AvxrTableCell36.Text));
+        }
+
+        [Fact]
+        public void TheStorePerformanceSumsTheShoppersAndTheirTurnoverAgainstTheArrivals()
+        {
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), Hotel(), "V-1", DateTime.Today, 7, 2);
+            var tour = TourData.Tour();
+            Sold(tour, Guide("AYS", "Ayşe"), 3, 1);
+            var shop = new Shop { ShopCode = "LTR", ShopName = "Leather" };
+            shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
+            foreach (var (guest, amount) in new[] { (1, 200), (2, 100) })
+            {
+                var customer = new TicketShopCustomer { TicketCustomerId = guest, Amount = amount, State = State.Added };
+                customer.RecId = (int)BelteTixMain.rClient.UpdateTicketShopCustomer(customer).RecId;
+                BelteTixMain.rClient.ShopCalculate(new System.Collections.Generic.List<ShopCustomer> { new ShopCustomer { TicketShopCustomerId = customer.RecId, ShopId = shop.RecId, TourId = tour.RecId, ShopDate = DateTime.Today } }, true);
+            }
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(new _007_CustomerPerformList(), f =>
+            {
+                ReportScreen.Field<DevExpress.XtraBars.BarEditItem>(f, "barEditItem1").EditValue = 3;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+
+            var store = Assert.IsType<_007_StoreShopRep>(report);
+            var row = Assert.Single(((System.Collections.IList)report.DataSource).Cast<StoreShopRep>());
+            Assert.Equal((2.0, 2.0, 300, 3), (row.ATotal, row.STotal, row.Revenue, row.Adult));
+            // shoppers per arrival, turnover per arrival
+            Assert.Equal(("100", "150"), (store.ort1xrTableCell67.Text, store.PPxrTableCell67.Text));
+        }
     }
 }
