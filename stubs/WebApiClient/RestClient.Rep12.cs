@@ -45,10 +45,7 @@ namespace BelteTix.WebApiClient
         {
             var tour = ById<Tour>(d.TourId ?? 0);
             var region = ById<SubRegion>(d.SubRegionId ?? 0);
-            var onVehicle = vehicleId <= 0 ? null : Rows<TourVehicle>(Eq("TourDateId", d.RecId), Eq("VehicleId", vehicleId))
-                .SelectMany(v => Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId))).Select(t => t.TicketId).ToList();
-            var tickets = Rows<Ticket>(Eq("TourDate", d.RecId), Opt("Guide", guideId)).Where(t => onVehicle == null || onVehicle.Contains(t.RecId))
-                .Where(t => !cancelOnly || (t.CancelAdult ?? 0) + (t.CancelChild ?? 0) + t.CancelBaby > 0).ToList();
+            var tickets = DateTickets(d, guideId, vehicleId).Where(t => !cancelOnly || (t.CancelAdult ?? 0) + (t.CancelChild ?? 0) + t.CancelBaby > 0).ToList();
             TourDateReport Row(Ticket t) => new TourDateReport
             {
                 RecId = d.RecId, TourId = d.TourId ?? 0, TourDate = d.TourDate1, SubRegionId = d.SubRegionId, Remark = region?.Remark,
@@ -117,6 +114,28 @@ namespace BelteTix.WebApiClient
             {
                 ATotal = arrivals, STotal = shopping.Select(c => c.TicketCustomerId).Distinct().Count(), Revenue = shopping.Sum(c => c.Amount), Adult = tickets.Sum(t => t.Adult ?? 0),
             } };
+        }
+
+        /// <summary>The tickets of the tour date, of the guide and on a tour vehicle of the vehicle asked (0 = any).</summary>
+        List<Ticket> DateTickets(TourDate d, int guideId, int vehicleId)
+        {
+            var onVehicle = vehicleId <= 0 ? null : Rows<TourVehicle>(Eq("TourDateId", d.RecId), Eq("VehicleId", vehicleId))
+                .SelectMany(v => Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId))).Select(t => t.TicketId).ToList();
+            return Rows<Ticket>(Eq("TourDate", d.RecId), Opt("Guide", guideId)).Where(t => onVehicle == null || onVehicle.Contains(t.RecId)).ToList();
+        }
+
+        /// <summary>The grouped general tour report's line of a tour date: its tour, day and capacity with the pax, the
+        /// cancelled pax and the net price of its tickets (of the guide and vehicle asked, 0 = any).</summary>
+        TourDateReportGroup TourDateGroupRow(TourDate d, int guideId, int vehicleId)
+        {
+            var tickets = DateTickets(d, guideId, vehicleId);
+            return new TourDateReportGroup
+            {
+                TourId = d.TourId, TourDate1 = d.TourDate1, Capacity = d.Capacity,
+                Adult = tickets.Sum(t => t.Adult ?? 0), Child = tickets.Sum(t => t.Child ?? 0), Baby = tickets.Sum(t => t.Baby),
+                CancelAdult = tickets.Sum(t => t.CancelAdult ?? 0), CancelChild = tickets.Sum(t => t.CancelChild ?? 0), CancelBaby = tickets.Sum(t => t.CancelBaby),
+                TotalNetPrice = (int)Math.Round(tickets.Sum(t => t.NetPrice ?? 0), MidpointRounding.AwayFromZero),
+            };
         }
     }
 }

@@ -402,7 +402,7 @@ namespace BelteTix.WebApiClient
         public List<TourDateReport> GetTourDateReport(int tourId, DateTime date1, DateTime date2, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20, bool p21, int salesRegion, int trfRegion)
             => TourDateRows(tourId, date1, date2, subRegionId).SelectMany(d => TourDateReportRows(d, guideId, vehicleId, listCancelOnly)).ToList();
         public List<TourDateReportGroup> GetTourDateReport2(int tourId, DateTime start, DateTime finish, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20)
-            => TourDateRows(tourId, start, finish, subRegionId).Select(d => Copy<TourDateReportGroup>(d)).ToList();
+            => TourDateRows(tourId, start, finish, subRegionId).Select(d => TourDateGroupRow(d, guideId, vehicleId)).ToList();
         public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
             => DailyTourRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId)),
                 (operatorIds ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList(), order, listCancelOnly).Select(r => Copy<ReportExcursionProgram>(r)).ToList();

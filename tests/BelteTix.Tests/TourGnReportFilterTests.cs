@@ -47,7 +47,9 @@ namespace BelteTix.Tests
         {
             var tour = TourData.Tour();
             var day = DateTime.Today.AddDays(2);
-            TourData.Date(tour, day);
+            var date = TourData.Date(tour, day);
+            TourData.Ticket(date, 3, 1);
+            TourData.Ticket(date, 2);
             TourData.Date(tour, day.AddDays(10));
 
             DevExpress.XtraReports.UI.XtraReport report = null;
@@ -61,7 +63,8 @@ namespace BelteTix.Tests
 
             Assert.IsType<_002_TourGeneralReport3>(report);
             Assert.Contains(ReportScreen.Lines(report), l => l.Length > 0 && l[0] == day.ToString("dd.MM.yyyy"));
-            Assert.Single((IList)report.DataSource);
+            var row = Assert.Single(((IList)report.DataSource).Cast<BelteTix.Data.TourDateReportGroup>());
+            Assert.Equal((5, 1, 40), (row.Adult, row.Child, row.Capacity));
         }
     }
 }
