@@ -295,7 +295,7 @@ namespace BelteTix.WebApiClient
         public List<InvoiceIcmal> GetInvoiceIcmal(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime saleBegin, DateTime saleEnd, DateTime recBegin, DateTime recEnd, string status, string operators, string reservations, string p12, string markets, string region, string company, string accOperatorId, int selectedIndex, byte p18, string marketStr, string hotelStr, int operatorId, object p22, DateTime g1, DateTime g2, DateTime d1, DateTime d2, int p27, byte buySale)
             => DetailRows(0, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => IcmalRow(d, selectedIndex)).ToList();
         public List<ProformaObject> GetProformaList(string akstext, string aksend, int hotelId, int marketId, int operatorId, string sub, string market, string format, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, string hotelAksConfirm, string comboboxtext, string hotelConfirm, string confirmText, string regionConfirm, bool all, string p21, string p22, DateTime saleBegin, DateTime saleEnd, string operatorConfirm, int regionId, int subRegion, DateTime stayBegin, DateTime stayEnd, byte buySale)
-            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => { var p = Copy<ProformaObject>(d); p.HotelName = ById<Hotel>(d.HotelId ?? 0)?.HotelName; return p; }).ToList();
+            => DetailRows(hotelId, operatorId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recBegin, recEnd, saleBegin, saleEnd).Select(d => { var p = Copy<ProformaObject>(d); p.HotelName = ById<Hotel>(d.HotelId ?? 0)?.HotelName; p.Voucher = ById<Reservation>(d.ReservationId ?? 0)?.Voucher; return p; }).ToList();
         public List<ProformaReport> GetProformaReport(int reservationId, int buySale, int reservationDetailId, string prStart, string prEnd, string operatorId, string hotelId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, byte rep, List<int> details)
             => ProformaRows(reservationId, buySale, reservationDetailId, prStart, prEnd, operatorId, hotelId, checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, rep, details);
         /// <summary>The reservations of the dates, voucher, type and operators.</summary>
@@ -317,10 +317,16 @@ namespace BelteTix.WebApiClient
             => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", checkinBegin, checkinEnd)).Select(d => Copy<BelteTix.Samo.Data.SamoInfo>(d)).ToList();
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
-        /// <summary>The stay row with its hotel's name and its reservation's operator name and voucher.</summary>
+        /// <summary>The stay row with its hotel's name and category (Star), its reservation's operator name and voucher,
+        /// its nights, room type and board.</summary>
         HotelIncome Named(HotelIncome row, ReservationDetail d)
         {
-            row.HotelName = ById<Hotel>(d.HotelId ?? 0)?.HotelName;
+            var hotel = ById<Hotel>(d.HotelId ?? 0);
+            row.HotelName = hotel?.HotelName;
+            row.Star = ById<HotelCategory>(hotel?.HotelCategoryId ?? 0)?.Code;
+            row.StayDay = RptNights(d);
+            row.RoomType = ById<RoomType>(ById<HotelRoomType>(d.RoomTypeId ?? 0)?.RoomTypeId ?? 0);
+            row.BoardCode = ById<Board>(d.BoardId ?? 0)?.Code;
             var reservation = ById<Reservation>(d.ReservationId ?? 0);
             row.OperatorName = ById<Operator>(reservation?.OperatorId ?? 0)?.OperatorName;
             row.Voucher = row.Voucher ?? reservation?.Voucher;

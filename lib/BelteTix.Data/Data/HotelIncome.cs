@@ -23,6 +23,6 @@ namespace BelteTix.Data
         public int? Adult { get; set; }
         public int? Child { get; set; }
         public int? Baby { get; set; }
-        public string RoomTypeName => RoomType?.ToString();
+        public string RoomTypeName => RoomType?.Code;
     }
 }
