@@ -59,5 +59,24 @@ namespace BelteTix.Tests
             Assert.Contains("200.00", ReportScreen.Lines(report).Single(l => l.Contains("Lara Palace")));
             Assert.DoesNotContain(ReportScreen.Lines(report), l => l.Contains("Kemer Beach"));
         }
+
+        [Fact]
+        public void MailingTheListWarnsOfAHotelWithoutAnAddressAndSendsNothingToIt()
+        {
+            var day = DateTime.Today.AddDays(4);
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), ReportData.Hotel("Lara Palace"), "V-100", day, 7, 2);
+
+            // the hotels are not shown before sending (No)
+            var shown = ReportData.Modal(new _020_HotelIncomeFilter { kategori = 38 }, f =>
+            {
+                TestSession.Find<DateEdit>(f, "ciBegdateEdit1").DateTime = day;
+                TestSession.Find<DateEdit>(f, "ciEnddateEdit2").DateTime = day;
+                TestSession.Find<DateEdit>(f, "RecBegdate").EditValue = null;
+                TestSession.Find<DateEdit>(f, "RecEndDate").EditValue = null;
+                ReportScreen.Click(f, "barButtonItem6");
+            }, System.Windows.Forms.DialogResult.No);
+
+            Assert.Equal(new[] { "Göndermeden Önce Otelleri Göster", "Email Adresi Bulunamadı\r\nLara Palace", "İşlem Tamamlandı" }, shown);
+        }
     }
 }
