@@ -83,5 +83,29 @@ namespace BelteTix.Tests
             var row = Assert.Single(((IList)report.DataSource).Cast<ReportExcursionProgram>());
             Assert.Equal(("OP-2", 1, 4, 2), (row.OperationCode, row.SIRA, row.Adult, row.Child));
         }
+
+        [Fact]
+        public void TheDailyProgramIsExportedToExcelWithThePaxOfItsOperations()
+        {
+            var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(1));
+            var op = Operation(date, "OP-1", 12);
+            BelteTixMain.rClient.UpdateTourVehicleTicketList(new List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = op.RecId, TicketId = TourData.Ticket(date, 3, 1).RecId } }, null, 0);
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            ReportData.Modal(new _005_TourReportDaily(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = date.TourDate1.Value;
+                TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = date.TourDate1.Value;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem12"));
+            });
+
+            using (book)
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Equal(2, sheet.RowsUsed().Count());
+                string Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetFormattedString();
+                Assert.Equal(("OP-1", "3", "1"), (Cell("OperationCode"), Cell("Adult"), Cell("Child")));
+            }
+        }
     }
 }
