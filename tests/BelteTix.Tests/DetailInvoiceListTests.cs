@@ -78,5 +78,32 @@ namespace BelteTix.Tests
 
             Assert.Equal(new[] { "Göndermeden Önce Otelleri Göster", "Email Adresi Bulunamadı\r\nLara Palace", "İşlem Tamamlandı" }, shown);
         }
+
+        [Fact]
+        public void TheListExportedToExcelHoldsEachStaysFigures()
+        {
+            var day = DateTime.Today.AddDays(4);
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), ReportData.Hotel("Lara Palace"), "V-100", day, 7, 2, cost: 640);
+
+            var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+            ReportData.Modal(new _020_HotelIncomeFilter { kategori = 38 }, f =>
+            {
+                TestSession.Find<DateEdit>(f, "ciBegdateEdit1").DateTime = day;
+                TestSession.Find<DateEdit>(f, "ciEnddateEdit2").DateTime = day;
+                TestSession.Find<DateEdit>(f, "RecBegdate").EditValue = null;
+                TestSession.Find<DateEdit>(f, "RecEndDate").EditValue = null;
+                ReportScreen.Click(f, "barButtonItem8");
+            });
+
+            // the buy side's accommodation: the stay's own buy amount, as it has no day prices
+            var file = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
+            using (var stream = System.IO.File.OpenRead(file))
+            using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+            {
+                var sheet = book.Worksheet(1);
+                string Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetString();
+                Assert.Equal(("Lara Palace", "640"), (Cell("Hotel Name"), Cell("Accommodation")));
+            }
+        }
     }
 }
