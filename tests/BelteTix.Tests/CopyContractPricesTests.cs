@@ -134,9 +134,13 @@ namespace BelteTix.Tests
             var shown = ContractsData.Click(card, "btnCopy", DialogResult.Yes, form =>
             {
                 if (!(form is CopyContractPrices copy)) { form.Close(); return; }
-                Editor<SpinEdit>(copy, "spinEdit1").EditValue = 10m;
-                Editor<LookUpEdit>(copy, "lkpQuotaType").EditValue = 1;
-                ContractsData.Field<DevExpress.XtraBars.BarItem>(copy, "barButtonItem1").PerformClick();
+                try
+                {
+                    Editor<SpinEdit>(copy, "spinEdit1").EditValue = 10m;
+                    Editor<LookUpEdit>(copy, "lkpQuotaType").EditValue = 1;
+                    ContractsData.Field<DevExpress.XtraBars.BarItem>(copy, "barButtonItem1").PerformClick();
+                }
+                finally { if (copy.DialogResult != DialogResult.OK) copy.Close(); }
             });
             card.Close();
 

@@ -165,22 +165,32 @@ namespace BelteTix.Tests
             Assert.Equal(group.RecId, stored.PacketOperatorGroups.Single().OperatorGroupId);
             Assert.Equal(new[] { "GRP", "ODE", "TUI" }, stored.PacketOperatorLists.Select(l => BelteTixMain.operatorList.Single(o => o.RecId == l.OperatorId).OperatorCode).OrderBy(c => c));
 
-            // opened again from the packet list, the same rows are ticked; a new name saved there is stored
+            // opened again from the contract list's packet edit item, the same rows are ticked; a new name saved there is stored
             var shown = new List<string>();
-            Dialogs.Answer(DialogResult.Yes, () => new SpoEdit().Show(islemTipi.Duzeltme, stored.RecId, s.Hotel.RecId, 0, 0), form =>
+            Exception failed = null;
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
             {
-                if (!(form is SpoEdit edit)) { form.Close(); return; }
-                foreach (var (grid, code) in ticks)
+                list.Show();
+                list.packetView.FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.Yes, () => list.editPacketItem.PerformClick(), form =>
                 {
-                    var control = Field<DevExpress.XtraGrid.GridControl>(edit, grid);
-                    for (var h = 0; h < control.MainView.RowCount; h++)
-                        if (Equals(((DevExpress.XtraGrid.Views.Base.ColumnView)control.MainView).GetRowCellValue(h, "Check"), true))
-                            shown.Add((string)((DevExpress.XtraGrid.Views.Base.ColumnView)control.MainView).GetRowCellValue(h, "Code"));
-                }
-                Enter(edit, "textEdit2", "Geç yaz");
-                Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close());
-                if (!edit.IsDisposed) edit.Close();
-            });
+                    if (!(form is SpoEdit edit)) { form.Close(); return; }
+                    try
+                    {
+                        foreach (var (grid, code) in ticks)
+                        {
+                            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)Field<DevExpress.XtraGrid.GridControl>(edit, grid).MainView;
+                            for (var h = 0; h < view.RowCount; h++)
+                                if (Equals(view.GetRowCellValue(h, "Check"), true)) shown.Add((string)view.GetRowCellValue(h, "Code"));
+                        }
+                        Enter(edit, "textEdit2", "Geç yaz");
+                        Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close());
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!edit.IsDisposed) edit.Close(); }
+                });
+            }
+            Assert.Null(failed);
             Assert.Equal(new[] { "DE", "ODE", "G1" }, shown);
             stored = BelteTixMain.rClient.GetSpo(stored.RecId);
             Assert.Equal("Geç yaz", stored.PacketName);
