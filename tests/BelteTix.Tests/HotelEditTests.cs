@@ -87,5 +87,38 @@ namespace BelteTix.Tests
                 Assert.Empty(BelteTixMain.rClient.GetHotellist());
             }
         }
+
+        [Fact]
+        public void A_feature_ticked_on_the_card_is_stored_and_ticked_again_when_the_card_is_opened()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            foreach (var code in new[] { "POOL", "SPA" })
+                BelteTixMain.rClient.UpdateFeature(new Feature { Code = code, Remark = code });
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var features = FeatureTab(card);
+            GridUser.Tick(features, GridUser.Row(features, "Code", "SPA"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var hotel = BelteTixMain.rClient.GetHotel(BelteTixMain.rClient.GetHotellist().Single().RecId);
+            Assert.Equal("SPA", BelteTixMain.rClient.GetFeatureList().Single(f => f.RecId == hotel.HotelFeatures.Single().FeatureId).Code);
+            using (card = Open(islemTipi.Duzeltme, hotel.RecId))
+            {
+                features = FeatureTab(card);
+                Assert.Equal(true, ((DevExpress.XtraGrid.Views.Base.ColumnView)features.MainView).GetRowCellValue(GridUser.Row(features, "Code", "SPA"), "Check"));
+                Assert.Equal(false, ((DevExpress.XtraGrid.Views.Base.ColumnView)features.MainView).GetRowCellValue(GridUser.Row(features, "Code", "POOL"), "Check"));
+            }
+        }
+
+        /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
+        static DevExpress.XtraGrid.GridControl FeatureTab(HotelEdit card)
+        {
+            Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabHotelFeature");
+            return Field<DevExpress.XtraGrid.GridControl>(card, "gridControl9");
+        }
     }
 }
