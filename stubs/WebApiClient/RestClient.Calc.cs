@@ -181,7 +181,8 @@ namespace BelteTix.WebApiClient
         /// nights, for the operator when the contract names operators: one row per contract room and
         /// accommodation of the pax (0 adults: any) that has a period for every night. A night costs the
         /// stored price of its period and accommodation (RoomPrice + Value) when there is one, else the
-        /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.</summary>
+        /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.
+        /// An adults-only stay also gives each adult's share.</summary>
         List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0)
         {
             var result = new List<PriceList>();
@@ -215,6 +216,8 @@ namespace BelteTix.WebApiClient
                         {
                             HotelId = c.HotelId ?? 0, HotelRoomTypeId = room.HotelRoomTypeId, BoardId = board?.BoardId ?? boardId, AccommodationTypeId = acc.RecId, AccommodationType = acc,
                             CurrencyId = c.CurrencyId ?? 0, ContractPrice = total, Price = total, TotalPrice = (decimal)total, Detail = detail,
+                            // each adult's share (type 1) of an adults-only stay
+                            PriceCustomer = acc.Adult > 0 && (acc.Child ?? 0) == 0 ? new List<CustomerPriceDetail> { new CustomerPriceDetail { Type = 1, Price = total / acc.Adult } } : new List<CustomerPriceDetail>(),
                         });
                     }
             }

@@ -101,7 +101,14 @@ namespace BelteTix.WebApiClient
         public ContractRoomType GetContractRoomTypeById(int recId) => ById<ContractRoomType>(recId);
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
-        public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => Copy<ContractRoomInfo>(r)).ToList();
+        /// <summary>The contract's rooms, one row per accommodation of each (its adults and children; ChildInfo "" when
+        /// adults only), a room without accommodations as one row.</summary>
+        public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).SelectMany(r =>
+        {
+            var stays = Rows<AccommodationType>(Eq("ContractRoomTypeId", IdOf(r)));
+            if (stays.Count == 0) return new List<ContractRoomInfo> { Copy<ContractRoomInfo>(r) };
+            return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
+        }).ToList();
         /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
         public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();

@@ -11,22 +11,22 @@ namespace BelteTix.Tests
     /// <summary>A hotel's buy contract stored through the contract screens' own Web API calls: the card
     /// (UpdateContract, with its board), its room type (updateContractRoomTypeAsync), the room's periods
     /// (updateContractPeriod) and an accommodation with a stored price for the second period
-    /// (updateAccommodationType), as ContractPrices saves them.</summary>
+    /// (updateAccommodationType), as ContractPrices saves them; for the stays of 2025 or the year given.</summary>
     static class WebApiFixContract
     {
         public const int Room = 11, OtherRoom = 12, Board = 2;
 
-        public static (Contract contract, Hotel hotel) Store(int quota = 0)
+        public static (Contract contract, Hotel hotel) Store(int quota = 0, int year = 2025)
         {
             var hotel = new Hotel { HotelName = "Deniz Otel" };
             hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
             var contract = new Contract
             {
-                HotelId = hotel.RecId, BuySale = 0, CurrencyId = 1, StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31),
+                HotelId = hotel.RecId, BuySale = 0, CurrencyId = 1, StayDateBegin = new DateTime(year, 5, 1), StayDateEnd = new DateTime(year, 10, 31),
                 BoardCosts = new List<BoardCost> { new BoardCost { BoardId = Board, MainBoard = true, State = State.Added } },
                 ContractQuotas = quota == 0 ? new List<ContractQuota>() : new List<ContractQuota>
                 {
-                    new ContractQuota { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), Quota = quota, State = State.Added,
+                    new ContractQuota { BeginDate = new DateTime(year, 6, 1), EndDate = new DateTime(year, 6, 30), Quota = quota, State = State.Added,
                         ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = Room, State = State.Added } } },
                 },
                 State = State.Added,
@@ -43,8 +43,8 @@ namespace BelteTix.Tests
             }
             Assert.True(saved);
             int roomId = BelteTixMain.rClient.GetContractRoomType(contract.RecId).Single().RecId;
-            var first = new ContractPeriod { ContractRoomTypeId = roomId, BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 15), BasicRoomPrice = 100, State = State.Added };
-            var second = new ContractPeriod { ContractRoomTypeId = roomId, BeginDate = new DateTime(2025, 6, 16), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 120, State = State.Added };
+            var first = new ContractPeriod { ContractRoomTypeId = roomId, BeginDate = new DateTime(year, 6, 1), EndDate = new DateTime(year, 6, 15), BasicRoomPrice = 100, State = State.Added };
+            var second = new ContractPeriod { ContractRoomTypeId = roomId, BeginDate = new DateTime(year, 6, 16), EndDate = new DateTime(year, 6, 30), BasicRoomPrice = 120, State = State.Added };
             first.RecId = BelteTixMain.rClient.updateContractPeriod(first).RecId;
             second.RecId = BelteTixMain.rClient.updateContractPeriod(second).RecId;
             var acc = new AccommodationType

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+
+namespace BelteTix.Tests
+{
+    /// <summary>An operator reservation's hotel service as the operator card's "new service" opens it:
+    /// priced from the hotel's stored contract and saved on the reservation.</summary>
+    public class ReservationOperatorServiceEditTests
+    {
+        [Fact]
+        public void A_hotel_service_is_priced_from_the_contract_and_saved_on_the_reservation()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var tui = ReportData.Operator("TUI");
+            // a stored operator reservation with its guest, who arrives at and leaves from the hotel
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs";
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var reservation = new Reservation
+            {
+                OperatorId = tui.RecId, Voucher = "OP1", BeginDate = new DateTime(2031, 6, 14), EndDate = new DateTime(2031, 6, 17), Authority = authority, State = State.Added,
+                ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, SrcHotelId = hotel.RecId, TrgHotelId = hotel.RecId,
+                    SrcTransferDate = new DateTime(2031, 6, 14), TrgTransferDate = new DateTime(2031, 6, 17), State = State.Added } },
+            };
+            reservation.RecId = BelteTixMain.rClient.UpdateReservation(reservation).RecId;
+            using (var list = new ReservationOperatorList())
+            {
+                list.Show();
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+                Exception failed = null;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    try
+                    {
+                        ReservationEditTests.Enter(form, "dtBuySaleDate", DateTime.Today);
+                        ReservationEditTests.Enter(form, "hotelSearchLookUpEdit", hotel.RecId);
+                        ReservationEditTests.Enter(form, "lookUpEdit9", contract.RecId);
+                        ReservationEditTests.Enter(form, "srcBoard", WebApiFixContract.Board);
+                        ReservationEditTests.Enter(form, "lkpRoom", WebApiFixContract.Room);
+                        ReservationEditTests.Enter(form, "mRoom", 2);
+                        ReservationEditTests.Enter(form, "spAdult", 2);
+                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
+                        Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(form, "barButtonItem1").PerformClick()));
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+                Assert.Empty(shown);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+
+                // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
+                var line = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails);
+                Assert.Equal(675, line.BuyAmount);
+                Assert.Equal(new int?[] { hotel.RecId, WebApiFixContract.Room, WebApiFixContract.Board, 2 }, new[] { line.HotelId, line.RoomTypeId, line.BoardId, line.Adult });
+                Assert.Equal(guest.RecId, Assert.Single(line.ReservationDetailCustomers).CustomerId);
+                card.Dispose();
+            }
+        }
+    }
+}
