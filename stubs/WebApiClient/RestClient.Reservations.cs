@@ -178,7 +178,13 @@ namespace BelteTix.WebApiClient
             Edit<ReservationDetail>(IdIn(inDetails.Select(d => d.RecId)), d => d.InvoiceCalcControls.Where(Listed).ToList().ForEach(Change));
             return Ok();
         }
-        public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale) { Edit<InvoiceCalcControl>(In("ResDetailId", reservationDetailIds), c => c.Lock = lockIt); return Ok(); }
+        /// <summary>Locks (or unlocks) the invoice lines of the side (0 buy, 1 sale) of the stays: those stored on their own and those kept in the stay.</summary>
+        public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale)
+        {
+            Edit<InvoiceCalcControl>(In("ResDetailId", reservationDetailIds), Eq("BuySale", buySale), c => c.Lock = lockIt);
+            Edit<ReservationDetail>(IdIn(reservationDetailIds), d => (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(c => c.BuySale == buySale).ToList().ForEach(c => c.Lock = lockIt));
+            return Ok();
+        }
         public returnMessage RemoveHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("RemoveHandlingFee", true));
         /// <summary>The ages of the reservation detail's child guests.</summary>
         public List<byte?> ReservationChildInfo(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => ById<Customer>((long)N(c, "CustomerId"))).Where(c => c != null && N(c, "Age") < 18 && N(c, "Age") > 0).Select(c => (byte?)N(c, "Age")).ToList();

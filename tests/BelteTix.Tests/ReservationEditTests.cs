@@ -105,6 +105,54 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_line_locked_for_buy_invoicing_on_the_list_opens_its_card_locked()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.Authority = authority;
+                d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
+                d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
+            });
+            // its buy price line
+            var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, Amount = 700 } };
+            stay.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservationDetail(stay);
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.BeginDate = line.CheckinDate;
+            reservation.EndDate = line.CheckOutDate;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem47").PerformClick()));
+                Assert.True(Assert.Single(BelteTixMain.rClient.GetReservationDetail(line.RecId).InvoiceCalcControls).Lock);
+
+                // opened from the lines tab, the card opens the line on its line card, its buy price locked
+                bool? buyLocked = null, saleLocked = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem3").PerformClick(), form =>
+                {
+                    buyLocked = ((ReservationDetailEdit)form).BuyLock;
+                    saleLocked = ((ReservationDetailEdit)form).SaleLock;
+                    form.Close();
+                });
+                Assert.Equal((true, false), (buyLocked, saleLocked));
+                var card = Application.OpenForms.OfType<ReservationEdit>().Single();
+                Assert.True(card.ReservationLock);
+                Assert.True(card.BuyLock);
+                card.Close();
+            }
+        }
+
+        [Fact]
         public void A_reservation_without_a_voucher_or_with_its_stay_dates_reversed_is_refused()
         {
             TestSession.Start();
