@@ -1,5 +1,3 @@
-// Waits for ReservationImportList to enter the build with MainForm (it is opened from MainForm and its
-// pieces name screens that wait for it); then this file moves to tests/BelteTix.Tests/.
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -47,6 +45,23 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "TUI Xml" }, Listed(view));
                 Assert.Equal(new[] { "TUI Xml" }, BelteTixMain.rClient.GetResCrossList().Select(d => d.Name).ToArray());
             }
+        }
+
+        [Fact]
+        public void Imported_reservations_repeated_by_voucher_and_operator_are_cleared_down_to_one()
+        {
+            TestSession.Start();
+            TestSession.Grant("ResCrossMain");
+            foreach (var (voucher, op) in new[] { ("V1", "TUI"), ("V1", "TUI"), ("V1", "FTI"), ("V2", "TUI") })
+                BelteTixMain.rClient.UpdateTempReservation(new TempReservation { Voucher = voucher, Operator = op, State = State.New });
+            using (var list = new ReservationImportList())
+            {
+                list.Show();
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem2").PerformClick());
+                Assert.Equal("İşlem Tamamlandı", shown.Last());
+            }
+            var kept = BelteTixMain.rClient.GetTempReservations(new TempReservationRequest()).Select(t => t.Voucher + "/" + t.Operator).OrderBy(t => t);
+            Assert.Equal(new[] { "V1/FTI", "V1/TUI", "V2/TUI" }, kept);
         }
     }
 }
