@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
 using BelteTix.Reports;
@@ -26,8 +27,16 @@ namespace BelteTix.Tests
         {
             var tour = TourData.Tour();
             var day = DateTime.Today.AddDays(1);
-            Operation(TourData.Date(tour, day), "OP-1", 12);
+            var date = TourData.Date(tour, day);
+            var op1 = Operation(date, "OP-1", 12);
             Operation(TourData.Date(tour, day.AddDays(5)), "OP-2", 7);
+            var guide = new Guide { GuideCode = "AY", GuideName = "Ayse" };
+            guide.RecId = BelteTixMain.rClient.UpdateGuide(guide).RecId;
+            op1.GuideId = guide.RecId;
+            BelteTixMain.rClient.UpdateOperationVehicle(op1);
+            // the tickets placed on the operation count, not its own figure
+            BelteTixMain.rClient.UpdateTourVehicleTicketList(new[] { TourData.Ticket(date, 3, 1), TourData.Ticket(date, 2) }
+                .Select(t => new TourVehicleTicket { TourVehicle = op1.RecId, TicketId = t.RecId }).ToList(), null, 0);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _005_TourReportDaily(), f =>
@@ -40,8 +49,8 @@ namespace BelteTix.Tests
 
             Assert.IsType<_005_TourReportDailyReport>(report);
             var row = Assert.Single(((IList)report.DataSource).Cast<ReportDailyTour>());
-            Assert.Equal("OP-1", row.OperationCode);
-            Assert.Contains(ReportScreen.Lines(report), l => l.Contains("OP-1") && l.Contains("12"));
+            Assert.Equal(("OP-1", "Ayse", 5, 1), (row.OperationCode, row.Guides, row.Adult, row.Child));
+            Assert.Contains(ReportScreen.Lines(report), l => l.Contains("OP-1") && l.Contains("Ayse") && l.Contains("5"));
         }
 
         [Fact]
@@ -51,7 +60,12 @@ namespace BelteTix.Tests
             var day = DateTime.Today.AddDays(1);
             var date = TourData.Date(tour, day);
             Operation(date, "OP-1", 12);
-            Operation(date, "OP-2", 5);
+            var op2 = Operation(date, "OP-2", 5);
+            var sun = ReportData.Operator("Sun Tours");
+            var ticket = TourData.Ticket(date, 4, 2);
+            ticket.Operator = sun.RecId;
+            BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
+            BelteTixMain.rClient.UpdateTourVehicleTicketList(new List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = op2.RecId, TicketId = ticket.RecId } }, null, 0);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _005_TourReportDaily(), f =>
@@ -59,12 +73,39 @@ namespace BelteTix.Tests
                 TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = day;
                 TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = day;
                 report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+                Assert.Equal(new[] { 1, 2 }, ((IList)report.DataSource).Cast<ReportExcursionProgram>().Select(r => r.SIRA));
+                // of the operator's tickets: only the operation carrying one, with their pax
+                TestSession.Find<GridLookUpEdit>(f, "OperatorgridLookUpEdit1").EditValue = sun.RecId;
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
             });
 
             Assert.IsType<_009_TourExcursionProgramExcel>(report);
-            var rows = ((IList)report.DataSource).Cast<ReportExcursionProgram>().ToList();
-            Assert.Equal(new[] { 1, 2 }, rows.Select(r => r.SIRA));
-            Assert.Equal(new[] { "OP-1", "OP-2" }, rows.Select(r => r.OperationCode).OrderBy(c => c));
+            var row = Assert.Single(((IList)report.DataSource).Cast<ReportExcursionProgram>());
+            Assert.Equal(("OP-2", 1, 4, 2), (row.OperationCode, row.SIRA, row.Adult, row.Child));
+        }
+
+        [Fact]
+        public void TheDailyProgramIsExportedToExcelWithThePaxOfItsOperations()
+        {
+            var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(1));
+            var op = Operation(date, "OP-1", 12);
+            BelteTixMain.rClient.UpdateTourVehicleTicketList(new List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = op.RecId, TicketId = TourData.Ticket(date, 3, 1).RecId } }, null, 0);
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            ReportData.Modal(new _005_TourReportDaily(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = date.TourDate1.Value;
+                TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = date.TourDate1.Value;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem12"));
+            });
+
+            using (book)
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Equal(2, sheet.RowsUsed().Count());
+                string Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetFormattedString();
+                Assert.Equal(("OP-1", "3", "1"), (Cell("OperationCode"), Cell("Adult"), Cell("Child")));
+            }
         }
     }
 }
