@@ -1,6 +1,3 @@
-// Waits for the reservation screens to enter the build: the reservation list opens OnlyTransferEdit, which
-// names OnlyTransfersList, whose code names MainForm and CrossDefination (both still left out); then this file
-// moves to tests/BelteTix.Tests/. It passes in a scratch build that has placeholder MainForm and CrossDefination.
 using System;
 using System.Collections.Generic;
 using System.IO;

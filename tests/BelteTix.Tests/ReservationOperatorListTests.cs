@@ -1,4 +1,3 @@
-// Waits for the reservation screens to enter the build with MainForm (see ReservationListTests.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
