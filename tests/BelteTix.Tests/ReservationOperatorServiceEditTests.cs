@@ -11,11 +11,14 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>An operator reservation's hotel service as the operator card's "new service" opens it:
-    /// priced from the hotel's stored contract and saved on the reservation.</summary>
+    /// priced from the hotel's stored contract and saved on the reservation; the refused ones.</summary>
     public class ReservationOperatorServiceEditTests
     {
-        [Fact]
-        public void A_hotel_service_is_priced_from_the_contract_and_saved_on_the_reservation()
+        /// <summary>A stored operator reservation (14-17 June 2031) with its guest, who arrives at and leaves
+        /// from the hotel of the stored contract, opened on its card from the operator list; the service
+        /// dialog its "new service" opens is handed to <paramref name="work"/>. Returns the texts of the
+        /// message boxes shown meanwhile (the dialog's own among them).</summary>
+        static List<string> NewService(Action<Form, Contract, Hotel> work, Action<Reservation, Customer, Hotel, ReservationOperatorEdit> after = null)
         {
             TestSession.Start();
             int authority = TestSession.Grant("Reservations");
@@ -23,7 +26,6 @@ namespace BelteTix.Tests
             var (contract, hotel) = WebApiFixContract.Store(year: 2031);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             var tui = ReportData.Operator("TUI");
-            // a stored operator reservation with its guest, who arrives at and leaves from the hotel
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
             guest.Titler = "Mrs";
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
@@ -45,32 +47,65 @@ namespace BelteTix.Tests
                 Exception failed = null;
                 var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
                 {
-                    try
-                    {
-                        ReservationEditTests.Enter(form, "dtBuySaleDate", DateTime.Today);
-                        ReservationEditTests.Enter(form, "hotelSearchLookUpEdit", hotel.RecId);
-                        ReservationEditTests.Enter(form, "lookUpEdit9", contract.RecId);
-                        ReservationEditTests.Enter(form, "srcBoard", WebApiFixContract.Board);
-                        ReservationEditTests.Enter(form, "lkpRoom", WebApiFixContract.Room);
-                        ReservationEditTests.Enter(form, "mRoom", 2);
-                        ReservationEditTests.Enter(form, "spAdult", 2);
-                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
-                        Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(form, "barButtonItem1").PerformClick()));
-                    }
+                    try { work(form, contract, hotel); }
                     catch (Exception e) { failed = e; }
                     finally { if (!form.IsDisposed) form.Close(); }
                 });
-                Assert.Null(failed);
-                Assert.Empty(shown);
-                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                if (failed != null)
+                    throw new Exception("in the service dialog", failed);
+                after?.Invoke(reservation, guest, hotel, card);
+                card.Dispose();
+                return shown;
+            }
+        }
 
+        /// <summary>The hotel, its contract, board, room and two adults entered; the guest ticked when asked.</summary>
+        static void Fill(Form form, Contract contract, Hotel hotel, bool guest = true)
+        {
+            ReservationEditTests.Enter(form, "dtBuySaleDate", DateTime.Today);
+            ReservationEditTests.Enter(form, "hotelSearchLookUpEdit", hotel.RecId);
+            ReservationEditTests.Enter(form, "lookUpEdit9", contract.RecId);
+            ReservationEditTests.Enter(form, "srcBoard", WebApiFixContract.Board);
+            ReservationEditTests.Enter(form, "lkpRoom", WebApiFixContract.Room);
+            ReservationEditTests.Enter(form, "mRoom", 2);
+            ReservationEditTests.Enter(form, "spAdult", 2);
+            if (guest)
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
+        }
+
+        static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+
+        [Fact]
+        public void A_hotel_service_is_priced_from_the_contract_and_saved_on_the_reservation()
+        {
+            var shown = NewService((form, contract, hotel) =>
+            {
+                Fill(form, contract, hotel);
+                Save(form);
+            },
+            (reservation, guest, hotel, card) =>
+            {
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
                 // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
                 var line = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails);
                 Assert.Equal(675, line.BuyAmount);
                 Assert.Equal(new int?[] { hotel.RecId, WebApiFixContract.Room, WebApiFixContract.Board, 2 }, new[] { line.HotelId, line.RoomTypeId, line.BoardId, line.Adult });
                 Assert.Equal(guest.RecId, Assert.Single(line.ReservationDetailCustomers).CustomerId);
-                card.Dispose();
-            }
+            });
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void A_service_without_a_hotel_or_a_ticked_guest_is_refused()
+        {
+            var shown = NewService((form, contract, hotel) =>
+            {
+                Save(form);
+                Fill(form, contract, hotel, guest: false);
+                Save(form);
+            },
+            (reservation, guest, hotel, card) => Assert.Empty(Field<Reservation>(card, "oReservation").ReservationDetails));
+            Assert.Equal(new[] { "Otel Seçiniz", "Konaklayacak kişiler seçilmedi" }, shown.Take(2));
         }
     }
 }
