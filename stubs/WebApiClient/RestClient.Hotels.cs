@@ -109,6 +109,7 @@ namespace BelteTix.WebApiClient
             if (stays.Count == 0) return new List<ContractRoomInfo> { Copy<ContractRoomInfo>(r) };
             return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
         }).ToList();
+        /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
         /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
         public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
