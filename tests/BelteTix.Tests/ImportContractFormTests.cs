@@ -35,11 +35,31 @@ namespace BelteTix.Tests
             hotel.RecId = client.UpdateHotel(hotel).RecId;
             var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
             currency.RecId = client.UpdateCurrency(currency).RecId;
-            p.Contract = new Contract { HotelId = hotel.RecId, CurrencyId = currency.RecId, Remark = "Yaz 2025", BuySale = (short)ContractProperty.Sale,
-                BoardCosts = new List<BoardCost>(), ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = p.Agency.RecId } } };
+            var (season, board, room) = WriteCodes(client, hotel.RecId);
+            // One room with one price period and a double room's price in it.
+            var prices = new ContractRoomType { HotelRoomTypeId = room.RecId, MaxAdult = 2,
+                ContractPeriods = new List<ContractPeriod> { new ContractPeriod { RecId = -1, BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 80 } },
+                AccommodationTypes = new List<AccommodationType> { new AccommodationType { RecId = -1, Adult = 2, Multiplier = 2,
+                    ContractRoomPrices = new List<ContractRoomPrice> { new ContractRoomPrice { ContractPeriodId = -1, RoomPrice = 75 } } } } };
+            p.Contract = new Contract { HotelId = hotel.RecId, CurrencyId = currency.RecId, SeasonId = season.RecId, Remark = "Yaz 2025", BuySale = (short)ContractProperty.Sale,
+                StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31),
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } }, ContractRoomTypes = new List<ContractRoomType> { prices },
+                ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = p.Agency.RecId } } };
             p.Contract.RecId = client.UpdateContract(p.Contract).RecId;
             client.UpdateContractIntStatusTable(new ContractIntegrationRequest { Contracts = new List<int> { p.Contract.RecId }, SendStatus = PacketSendStatus.ReserveError, OperatorId = p.Agency.RecId });
             return p;
+        }
+
+        /// <summary>A season, a board and a room of the hotel, stored alike in the partner's store and ours.</summary>
+        static (Season, Board, HotelRoomType) WriteCodes(RestClient client, int hotelId)
+        {
+            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
+            season.RecId = client.UpdateSeason(season).RecId;
+            var board = new Board { Code = "AI", Remark = "Her Şey Dahil" };
+            board.RecId = client.UpdateBoard(board).RecId;
+            var room = new HotelRoomType { HotelId = hotelId, Remark = "Deniz Manzaralı", MaxAdult = 2 };
+            room.RecId = client.UpdateHotelRoomType(room).RecId;
+            return (season, board, room);
         }
 
         /// <summary>Our integration user whose "Renlator" service is the partner's store.</summary>
@@ -74,6 +94,44 @@ namespace BelteTix.Tests
                 var shown = ((IEnumerable)Field<BindingSource>(form, "bs_SourceContract").DataSource).Cast<BuyContractInfo>().ToList();
                 Assert.Equal(partner.Contract.RecId, Assert.Single(shown).RecId);
             }
+        }
+
+        [Fact]
+        public void A_fetched_contract_matched_to_our_hotel_rooms_and_boards_is_saved_with_its_prices()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreIntegrationUser(partner, "gizli");
+            // Our hotel with the same name, room, board, season and currency, as the main window's lists hold them.
+            var hotel = new Hotel { HotelCode = "DNZ1", HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            var (season, board, room) = WriteCodes(BelteTixMain.rClient, hotel.RecId);
+            var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
+            currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            TestSession.Grant("Contracts");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            using (var form = new ImportContractForm())
+            {
+                form.Show();
+                Enter(form, "sle_IntegrationUser", user.RecId);
+                Press(form, "sb_Login");
+                Press(form, "sb_GetContract");
+                Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, Click(form, "barButtonItem1"));
+            }
+
+            var stored = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal((hotel.RecId, season.RecId, currency.RecId, "AI"), (stored.HotelId.Value, stored.SeasonId.Value, stored.CurrencyId.Value, stored.BoardRemark));
+            Assert.Equal(board.RecId, Assert.Single(stored.BoardCosts).BoardId);
+            var rooms = Assert.Single(BelteTixMain.rClient.GetContractRoomType(stored.RecId));
+            Assert.Equal(room.RecId, rooms.HotelRoomTypeId);
+            var period = Assert.Single(rooms.ContractPeriods);
+            Assert.Equal((new DateTime(2025, 6, 30), 80d), (period.EndDate.Value, period.BasicRoomPrice.Value));
+            var price = Assert.Single(Assert.Single(rooms.AccommodationTypes).ContractRoomPrices);
+            Assert.Equal((period.RecId, 75d), (price.ContractPeriodId.Value, price.RoomPrice.Value));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace BelteTix.Data
         public decimal Child6Percent { get; set; }
         public string ChildInfo { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<ContractRoomPrice> ContractRoomPrices { get; set; }
+        public List<ContractRoomPrice> ContractRoomPrices { get; set; } = new List<ContractRoomPrice>();
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public ContractRoomType ContractRoomType { get; set; }
         public int ContractRoomTypeId { get; set; }

@@ -22,16 +22,16 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractIntegrationStatu> ContractIntegrationStatus { get; set; }
         public List<ContractMarket> ContractMarkets { get; set; } = new List<ContractMarket>();
-        public List<ContractMinStay> ContractMinStays { get; set; }
+        public List<ContractMinStay> ContractMinStays { get; set; } = new List<ContractMinStay>();
         public List<ContractOperatorDif> ContractOperatorDifs { get; set; }
         public List<ContractOperatorGroup> ContractOperatorGroups { get; set; } = new List<ContractOperatorGroup>();
-        public List<ContractOperatorList> ContractOperatorLists { get; set; }
-        public List<ContractOperator> ContractOperators { get; set; }
+        public List<ContractOperatorList> ContractOperatorLists { get; set; } = new List<ContractOperatorList>();
+        public List<ContractOperator> ContractOperators { get; set; } = new List<ContractOperator>();
         public List<ContractQuota> ContractQuotas { get; set; } = new List<ContractQuota>();
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ContractRelease> ContractReleases { get; set; } = new List<ContractRelease>();
         public string ContractRemark { get; set; }
-        public List<ContractRoomType> ContractRoomTypes { get; set; }
+        public List<ContractRoomType> ContractRoomTypes { get; set; } = new List<ContractRoomType>();
         public int? CurrencyId { get; set; }
         public int CurrencyRateType { get; set; }
         public int ExchangeRateType { get; set; }

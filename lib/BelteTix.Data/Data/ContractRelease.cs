@@ -8,7 +8,7 @@ namespace BelteTix.Data
     {
         public DateTime? BeginDate { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<ConReleaseRoom> ConReleaseRooms { get; set; }
+        public List<ConReleaseRoom> ConReleaseRooms { get; set; } = new List<ConReleaseRoom>();
         public int ContractId { get; set; }
         public byte? DayNumber { get; set; }
         public DateTime? EndDate { get; set; }

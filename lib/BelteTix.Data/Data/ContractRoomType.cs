@@ -6,11 +6,11 @@ namespace BelteTix.Data
     public class ContractRoomType : StateObject
     {
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<AccommodationType> AccommodationTypes { get; set; }
+        public List<AccommodationType> AccommodationTypes { get; set; } = new List<AccommodationType>();
         public int? BuySale { get; set; }
         public int ContractId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<ContractPeriod> ContractPeriods { get; set; }
+        public List<ContractPeriod> ContractPeriods { get; set; } = new List<ContractPeriod>();
         public int? HotelId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public HotelRoomType HotelRoomType { get; set; }
