@@ -386,9 +386,11 @@ namespace BelteTix.WebApiClient
         /// list's choice: 0 buy, 1 sale, 2 both.</summary>
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true))
             .Select(c => { var row = Copy<ContractCatalogResponse>(c); row.ContractId = c.RecId; return row; }).ToList();
-        /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
+        /// <summary>The contracts of the side, hotels, currency and season with one of the boards (none: any) whose sale dates
+        /// (ContractDate to ContractDateEnd) meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
-            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId)).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
+            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Period("ContractDate", "ContractDateEnd", saleBegin, saleEnd))
+                .Where(c => owcs == null || owcs.Count == 0 || Any<BoardCost>(Eq("ContractId", IdOf(c)), In("BoardId", owcs))).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
         /// <summary>The contracts of the side (1 buy, 0 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
         public List<int> GetContractId(int buy, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
         {

@@ -11,7 +11,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The bulk packages (MainPacketList) as MainForm's item opens it: a main packet typed in
     /// through its New item (the other promotion screen in main packet mode) for a hotel is stored,
-    /// gets a sub-packet on that hotel's sale contract and is listed; one without a board is refused.</summary>
+    /// gets a sub-packet on that hotel's sale contract of its boards and sales dates and is listed; one without a board
+    /// is refused; deleting a main packet deletes its sub-packets too.</summary>
     public class MainPacketListTests
     {
         /// <summary>A hotel's sale contract: the main packets of the list's default side, sale, take
@@ -53,11 +54,18 @@ namespace BelteTix.Tests
         public void A_main_packet_for_a_hotel_is_stored_with_a_sub_packet_on_its_contract_and_listed()
         {
             var s = Store();
+            // Two sale contracts of the hotel the packet does not take: another board, and sales closed before the packet's.
+            var half = new Board { Code = "HB", Remark = "Yarım pansiyon" };
+            half.RecId = BelteTixMain.rClient.UpdateBoard(half).RecId;
+            BelteTixMain.rClient.UpdateContract(new Contract { HotelId = s.Hotel.RecId, BuySale = 1, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = half.RecId } } });
+            BelteTixMain.rClient.UpdateContract(new Contract { HotelId = s.Hotel.RecId, BuySale = 1, ContractDate = new DateTime(2024, 1, 1), ContractDateEnd = new DateTime(2024, 12, 31),
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId } } });
 
             NewMainPacket(edit =>
             {
                 Fill(edit, s.Hotel.RecId);
-                Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").CheckAll();
+                foreach (var board in Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").Items)
+                    board.CheckState = (int)board.Value == s.Board.RecId ? CheckState.Checked : CheckState.Unchecked;
             }, out var shown);
 
             var main = BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1).Single();
@@ -69,6 +77,29 @@ namespace BelteTix.Tests
             Assert.Equal(20, sub.Amount);
             Assert.Equal(s.Board.RecId, sub.PacketBoardCosts.Single().BoardCostId);
             Assert.Equal(s.Hotel.RecId, BelteTixMain.rClient.GetPacket(main.RecId).PacketHotelLists.Single().HotelId);
+        }
+
+        [Fact]
+        public void Deleting_a_main_packet_deletes_it_and_its_sub_packets()
+        {
+            var s = Store();
+            NewMainPacket(edit =>
+            {
+                Fill(edit, s.Hotel.RecId);
+                Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").CheckAll();
+            }, out _);
+            var main = BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1).Single();
+
+            using (var list = new MainPacketList())
+            {
+                list.Show();
+                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton1").PerformClick();
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Click(list, "barButtonItem2"));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                Assert.Empty((IList)Field<BindingSource>(list, "PacketBindingSource").DataSource);
+            }
+            Assert.Empty(BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1));
+            Assert.Empty(BelteTixMain.rClient.GetPacketForMainPacket(main.RecId));
         }
 
         [Fact]
