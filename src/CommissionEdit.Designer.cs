@@ -482,6 +482,14 @@ namespace BelteTix
             this.dateEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "TicketEndDate", true));
             this.spinEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "AdultRate", true));
             this.radioGroup5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "NetGross", true));
+            this.calcEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "AdultPrice", true));
+            this.calcEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "ChildPrice", true));
+            this.calcEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "BabyPrice", true));
+            this.calcEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "FixedPrice", true));
+            this.guideLookUpEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "GuideId", true));
+            this.guideLookUpEdit1.Properties.DataSource = this.guideBindingSource;
+            this.guideLookUpEdit1.Properties.ValueMember = "RecId";
+            this.guideLookUpEdit1.Properties.DisplayMember = "GuideName";
             this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.commissionBindingSource, "Authority", true));
             this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
             this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";

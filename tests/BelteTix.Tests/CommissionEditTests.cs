@@ -9,7 +9,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The commission card (CommissionEdit) as the commission list's New opens it: a commission typed
-    /// in is stored and the list shows it after the save; one without a code or name, or with its ticket
+    /// in (rate, prices, the guide of an "other" commission) is stored and the list shows it after the save; one without a code or name, or with its ticket
     /// dates reversed, is refused.</summary>
     public class CommissionEditTests
     {
@@ -21,7 +21,7 @@ namespace BelteTix.Tests
             int authority = TestSession.Grant("Commissions");
             // The commission kinds and types as MainForm's start fills them.
             BelteTixMain.CommTypeList = new List<CommType> { new CommType { Name = "Normal", Value = 0 }, new CommType { Name = "Bonus", Value = 1 }, new CommType { Name = "Paket", Value = 2 } };
-            BelteTixMain.CommissionTypeList = new List<CommissionType> { new CommissionType { Id = 0, Remark = "Satan Rehber" }, new CommissionType { Id = 1, Remark = "Şef Rehber" } };
+            BelteTixMain.CommissionTypeList = new List<CommissionType> { new CommissionType { Id = 0, Remark = "Satan Rehber" }, new CommissionType { Id = 1, Remark = "Şef Rehber" }, new CommissionType { Id = 2, Remark = "Diğer" } };
             BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
                 .Select(c => new CodeCaption { TableName = "Commissions", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
             BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
@@ -44,7 +44,8 @@ namespace BelteTix.Tests
                 try
                 {
                     texts.AddRange(Click(card, "barButtonItem1"));
-                    Pump(() => card.IsDisposed || !card.Visible);
+                    // A save started shows the wait form until its answer closes it and the card.
+                    Pump(() => card.IsDisposed || !card.Visible || !BelteTixMain.Splash.IsSplashFormVisible);
                 }
                 finally { System.Threading.SynchronizationContext.SetSynchronizationContext(testContext); }
                 if (!card.IsDisposed && card.Visible) Dialogs.Answer(DialogResult.Yes, () => card.Close());
@@ -56,6 +57,9 @@ namespace BelteTix.Tests
         public void A_commission_typed_in_is_stored_and_the_list_shows_it()
         {
             int authority = Start();
+            var guide = new Guide { GuideCode = "RH1", GuideName = "Ali Rehber" };
+            guide.RecId = BelteTixMain.rClient.UpdateGuide(guide).RecId;
+            BelteTixMain.guideList = new List<Guide> { guide };
             using (var list = new CommissionList())
             {
                 list.Show();
@@ -64,6 +68,11 @@ namespace BelteTix.Tests
                     Enter(card, "textEdit1", "K10");
                     Enter(card, "textEdit2", "Satış komisyonu");
                     Enter(card, "spinEdit1", 10);
+                    Enter(card, "calcEdit1", 15m);
+                    Enter(card, "calcEdit2", 8m);
+                    Enter(card, "calcEdit4", 5m);
+                    Enter(card, "filterTypeLookUpEdit", 2);
+                    Enter(card, "guideLookUpEdit1", guide.RecId);
                     Enter(card, "lookUpEdit1", 1);
                     Enter(card, "dateEdit1", new DateTime(2025, 4, 1));
                     Enter(card, "dateEdit2", new DateTime(2025, 10, 31));
@@ -74,7 +83,8 @@ namespace BelteTix.Tests
                 var stored = BelteTixMain.rClient.GetCommissionlist().Single();
                 Assert.Equal("K10", stored.Code);
                 Assert.Equal("Satış komisyonu", stored.Name);
-                Assert.Equal(10, stored.AdultRate);
+                Assert.Equal((10, 15, 8, 5), (stored.AdultRate, stored.AdultPrice, stored.ChildPrice, stored.FixedPrice));
+                Assert.Equal(guide.RecId, stored.GuideId);
                 Assert.Equal(1, stored.CommissionType);
                 Assert.Equal(new DateTime(2025, 10, 31), stored.TicketEndDate);
                 Assert.Equal(authority, stored.Authority);

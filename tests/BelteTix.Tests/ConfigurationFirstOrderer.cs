@@ -10,11 +10,10 @@ namespace BelteTix.Tests
     /// <summary>Runs the tests that read the test domain's configuration (App.config: the network address,
     /// the agency database) before the others, then the rest in xunit's order: under Mono, once the SOAP
     /// proxy of the text integration tests has run in the test domain, the domain's configuration reads
-    /// as empty. The commission card's save test also runs early: after a code-list screen's new-record
-    /// dialog has run in the domain, its save is not completed (cause not found yet; it passes alone).</summary>
+    /// as empty.</summary>
     public class ConfigurationFirstOrderer : ITestCollectionOrderer
     {
-        static readonly string[] first = { "GermanyToolsTests", "ImportDataListTests", "CommissionEditTests" };
+        static readonly string[] first = { "GermanyToolsTests", "ImportDataListTests" };
 
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
             => testCollections.OrderBy(c => first.Any(c.DisplayName.Contains) ? 0 : 1);

@@ -48,14 +48,15 @@ namespace BelteTix.Tests
         {
             ContractsData.Start();
             int authority = TestSession.Grant("Operators");
-            var shown = WithCard(islemTipi.Yeni, 0, card =>
+            var shown = new System.Collections.Generic.List<string>();
+            WithCard(islemTipi.Yeni, 0, card =>
             {
                 Enter(card, "textEdit1", "TUI");
                 Enter(card, "yetkiKoduLookUpEdit", authority);
-                Click(card, "barButtonItem1", DialogResult.Yes);
+                shown = Click(card, "barButtonItem1", DialogResult.Yes);
             });
 
-            Assert.Equal(2, shown.Count);
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Adı Giriniz" }, shown);
             Assert.Empty(BelteTixMain.rClient.GetOperatorlist());
         }
     }

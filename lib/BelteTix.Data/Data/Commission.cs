@@ -21,6 +21,7 @@ namespace BelteTix.Data
         public int Authority { get; set; }
         public string Code { get; set; }
         public string Name { get; set; }
+        public int? GuideId { get; set; }
     
         private int adultPrice_;
         private int adultRate_;
