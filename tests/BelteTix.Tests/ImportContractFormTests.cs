@@ -16,7 +16,9 @@ namespace BelteTix.Tests
     /// <summary>The contract import (ImportContractForm) as the main window's item opens it: the partner's
     /// system is a store file the test writes (through a client on its own folder); the integration user's
     /// "Renlator" service points at it. Logging in and fetching lists the partner's sale contracts waiting
-    /// for import; without a "Renlator" service, or with a wrong password, nothing is fetched.</summary>
+    /// for import; a fetched contract whose hotel, rooms, boards, season and currency match ours by name is
+    /// saved as our contract with its prices; without a "Renlator" service, or with a wrong password, nothing
+    /// is fetched.</summary>
     public class ImportContractFormTests
     {
         class Partner { public string Folder; public User Agency; public Contract Contract; }

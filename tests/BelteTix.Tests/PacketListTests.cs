@@ -10,7 +10,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The packet list (PacketList) as MainForm's item opens it: a hotel chosen lists that
-    /// hotel's packets only; Edit on a listed packet opens the editor of its type with that packet.</summary>
+    /// hotel's packets only; Edit on a listed packet opens the editor of its type with that packet; Cancel
+    /// deletes the packet and drops its row.</summary>
     public class PacketListTests
     {
         [Fact]
@@ -68,6 +69,25 @@ namespace BelteTix.Tests
             }
         }
     
+        [Fact]
+        public void Cancelling_a_listed_packet_deletes_it_and_drops_its_row()
+        {
+            var s = EarlyEditTests.Store("EB");
+            ProgressWorker.Start();
+            var authority = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == "EB");
+            int recId = BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = s.Hotel.RecId, ContractId = s.Contract.RecId, PacketName = "Erken", PacketType = 1, BuySale = 0, Authority = authority.RecId, State = State.NewEntry }).RecId;
+
+            using (var list = new PacketList())
+            {
+                list.Show();
+                Enter(list, "searchLookUpEdit3", s.Hotel.RecId);
+                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Click(list, "barButtonItem2"));
+                Assert.Equal(0, Field<BandedGridView>(list, "bandedGridView1").RowCount);
+            }
+            Assert.Null(BelteTixMain.rClient.GetPacket(recId));
+        }
+
         [Fact]
         public void A_packet_of_an_authority_the_user_has_no_rights_on_is_not_opened()
         {
