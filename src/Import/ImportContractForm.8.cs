@@ -33,7 +33,9 @@ namespace BelteTix.Import
             }
 
             string mesaj = "";
-            List<DefinitionMatch> roomMatches = definitionMatches.Where(p => p.MatchType == MatchType.RoomType && p.MatchingParentId == bc.HotelId).ToList();
+            // Room matches carry our hotel as their parent: the hotel the contract's hotel is matched to.
+            int matchedHotelId = definitionMatches.Where(p => p.MatchType == MatchType.Hotel && p.SourceId == bc.HotelId).Select(s => s.MatchingId).FirstOrDefault();
+            List<DefinitionMatch> roomMatches = definitionMatches.Where(p => p.MatchType == MatchType.RoomType && p.MatchingParentId == matchedHotelId).ToList();
             List<int> roomIds = roomMatches.GroupBy(p => p.MatchingId).Select(s => s.Key).ToList();
 
             // Rejects a hotel where two source room types are matched to the same target room

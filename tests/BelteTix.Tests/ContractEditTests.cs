@@ -59,11 +59,12 @@ namespace BelteTix.Tests
             ContractsData.Start();
             var hotel = StoreHotel();
 
-            var shown = WithCard(null, hotel, card =>
+            var shown = new List<string>();
+            WithCard(null, hotel, card =>
             {
                 Field<DateEdit>(card, "stayBeginDateEdit").EditValue = new DateTime(2025, 10, 31);
                 Field<DateEdit>(card, "stayEndDateEdit").EditValue = new DateTime(2025, 5, 1);
-                Click(card, "barButtonItem1", DialogResult.OK);
+                shown = Click(card, "barButtonItem1", DialogResult.OK);
             });
 
             Assert.Contains("Bitiş tarihi başlangıç tarihinden önce olamaz", shown);

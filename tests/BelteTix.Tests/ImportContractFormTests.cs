@@ -17,8 +17,8 @@ namespace BelteTix.Tests
     /// system is a store file the test writes (through a client on its own folder); the integration user's
     /// "Renlator" service points at it. Logging in and fetching lists the partner's sale contracts waiting
     /// for import; a fetched contract whose hotel, rooms, boards, season and currency match ours by name is
-    /// saved as our contract with its prices; without a "Renlator" service, or with a wrong password, nothing
-    /// is fetched.</summary>
+    /// saved as our contract with its prices, one missing a match or matching two of its rooms to one of ours
+    /// is not; without a "Renlator" service, or with a wrong password, nothing is fetched.</summary>
     public class ImportContractFormTests
     {
         class Partner { public string Folder; public User Agency; public Contract Contract; }
@@ -64,6 +64,23 @@ namespace BelteTix.Tests
             return (season, board, room);
         }
 
+        /// <summary>Our hotel (not our first one, so its id is not the partner's) with the same name, room, board,
+        /// season and currency, put into the main window's lists.</summary>
+        static (Hotel, Season, Board, HotelRoomType, Currency) StoreOurs()
+        {
+            BelteTixMain.rClient.UpdateHotel(new Hotel { HotelCode = "BSK", HotelName = "Başka Otel" });
+            var hotel = new Hotel { HotelCode = "DNZ1", HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            var (season, board, room) = WriteCodes(BelteTixMain.rClient, hotel.RecId);
+            var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
+            currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            return (hotel, season, board, room, currency);
+        }
+
         /// <summary>Our integration user whose "Renlator" service is the partner's store.</summary>
         static IntegrationUser StoreIntegrationUser(Partner p, string password, string serviceName = "Renlator")
         {
@@ -104,26 +121,10 @@ namespace BelteTix.Tests
             ContractsData.Start();
             var partner = WritePartner();
             var user = StoreIntegrationUser(partner, "gizli");
-            // Our hotel with the same name, room, board, season and currency, as the main window's lists hold them.
-            var hotel = new Hotel { HotelCode = "DNZ1", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            var (season, board, room) = WriteCodes(BelteTixMain.rClient, hotel.RecId);
-            var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
-            currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
-            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            var (hotel, season, board, room, currency) = StoreOurs();
             TestSession.Grant("Contracts");
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
-            using (var form = new ImportContractForm())
-            {
-                form.Show();
-                Enter(form, "sle_IntegrationUser", user.RecId);
-                Press(form, "sb_Login");
-                Press(form, "sb_GetContract");
-                Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, Click(form, "barButtonItem1"));
-            }
+            Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, FetchAndSave(user));
 
             var stored = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
             Assert.Equal((hotel.RecId, season.RecId, currency.RecId, "AI"), (stored.HotelId.Value, stored.SeasonId.Value, stored.CurrencyId.Value, stored.BoardRemark));
@@ -134,6 +135,41 @@ namespace BelteTix.Tests
             Assert.Equal((new DateTime(2025, 6, 30), 80d), (period.EndDate.Value, period.BasicRoomPrice.Value));
             var price = Assert.Single(Assert.Single(rooms.AccommodationTypes).ContractRoomPrices);
             Assert.Equal((period.RecId, 75d), (price.ContractPeriodId.Value, price.RoomPrice.Value));
+        }
+
+        /// <summary>Logs in, fetches and clicks the save on the fetched contract; the messages the save shows.</summary>
+        static List<string> FetchAndSave(IntegrationUser user)
+        {
+            using (var form = new ImportContractForm())
+            {
+                form.Show();
+                Enter(form, "sle_IntegrationUser", user.RecId);
+                Press(form, "sb_Login");
+                Press(form, "sb_GetContract");
+                return Click(form, "barButtonItem1");
+            }
+        }
+
+        [Fact]
+        public void A_contract_missing_a_match_or_matching_two_rooms_to_one_is_not_saved()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreIntegrationUser(partner, "gizli");
+            Assert.Equal(new[] { "Çaprazlaması eksik" }, FetchAndSave(user));
+
+            // A second room of the partner's contract, of the same name as the first; then our codes.
+            var client = new RestClient(partner.Folder);
+            client.changeDb("BelteTixEntities");
+            var twin = new HotelRoomType { HotelId = partner.Contract.HotelId, Remark = "Deniz Manzaralı" };
+            twin.RecId = client.UpdateHotelRoomType(twin).RecId;
+            var contract = client.GetContract(partner.Contract.RecId);
+            contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { ContractId = contract.RecId, HotelRoomTypeId = twin.RecId } };
+            client.UpdateContract(contract);
+            StoreOurs();
+
+            Assert.Contains("mükerrer oda tipi", Assert.Single(FetchAndSave(user)));
+            Assert.Null(BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId));
         }
 
         [Fact]

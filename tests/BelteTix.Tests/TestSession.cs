@@ -102,30 +102,28 @@ namespace BelteTix.Tests
     /// <summary>Answers the message boxes a screen shows while an action runs (as a user clicking
     /// the given button) and returns their texts; any other dialog the action opens is handed once to
     /// <paramref name="onDialog"/>, which fills it in and closes it as a user would. Called again inside
-    /// onDialog, only the inner call answers until it returns, it leaves the dialogs already open (the one
-    /// being filled in) alone, and the texts it answers are the outer call's too.</summary>
+    /// onDialog, only the inner call answers (and returns the texts) until it returns, and it leaves the
+    /// dialogs already open (the one being filled in) alone.</summary>
     static class Dialogs
     {
         static bool IsMessageBox(Form f) => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm";
-        static readonly List<List<string>> answering = new List<List<string>>();
+        static int depth;
 
         public static List<string> Answer(DialogResult answer, Action action, Action<Form> onDialog = null)
         {
             var texts = new List<string>();
             var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            answering.Add(texts);
-            int level = answering.Count;
+            int level = ++depth;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                if (level != answering.Count) return;
+                if (level != depth) return;
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => (f.Modal || IsMessageBox(f)) && !handled.Contains(f)).ToList())
                 {
                     handled.Add(form);
                     if (IsMessageBox(form))
                     {
-                        var text = (string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-                        answering.ForEach(t => t.Add(text));
+                        texts.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form));
                         form.DialogResult = answer;
                         form.Close();
                     }
@@ -136,7 +134,7 @@ namespace BelteTix.Tests
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); answering.Remove(texts); }
+            finally { timer.Stop(); timer.Dispose(); depth--; }
             return texts;
         }
     }
