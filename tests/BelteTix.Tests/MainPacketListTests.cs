@@ -12,7 +12,8 @@ namespace BelteTix.Tests
     /// <summary>The bulk packages (MainPacketList) as MainForm's item opens it: a main packet typed in
     /// through its New item (the other promotion screen in main packet mode) for a hotel is stored,
     /// gets a sub-packet on that hotel's sale contract of its boards and sales dates and is listed; one without a board
-    /// is refused; deleting a main packet deletes its sub-packets too.</summary>
+    /// is refused; changed from the list it keeps one sub-packet per contract; deleting a main packet deletes
+    /// its sub-packets too.</summary>
     public class MainPacketListTests
     {
         /// <summary>A hotel's sale contract: the main packets of the list's default side, sale, take
@@ -77,6 +78,35 @@ namespace BelteTix.Tests
             Assert.Equal(20, sub.Amount);
             Assert.Equal(s.Board.RecId, sub.PacketBoardCosts.Single().BoardCostId);
             Assert.Equal(s.Hotel.RecId, BelteTixMain.rClient.GetPacket(main.RecId).PacketHotelLists.Single().HotelId);
+        }
+
+        [Fact]
+        public void A_main_packet_changed_from_the_list_keeps_one_sub_packet_per_contract()
+        {
+            var s = Store();
+            NewMainPacket(edit =>
+            {
+                Fill(edit, s.Hotel.RecId);
+                Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").CheckAll();
+            }, out _);
+            var main = BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1).Single();
+
+            using (var list = new MainPacketList())
+            {
+                list.Show();
+                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton1").PerformClick();
+                // the user double-clicks the packet in the grid as it is shown
+                var shownGrid = Field<DevExpress.XtraGrid.GridControl>(list, "grdEb0").Controls.OfType<DataGridView>().Single();
+                Dialogs.Answer(DialogResult.Yes, () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shownGrid, new object[] { EventArgs.Empty }), form =>
+                {
+                    Enter(form, "textEdit2", "Toplu Erken 2");
+                    Enter(form, "clEbAmount", 30d);
+                    Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close());
+                    if (!form.IsDisposed) form.Close();
+                });
+            }
+            Assert.Equal(("Toplu Erken 2", 30), (BelteTixMain.rClient.GetPacket(main.RecId).PacketName, BelteTixMain.rClient.GetPacket(main.RecId).Amount));
+            Assert.Equal(s.Contract.RecId, BelteTixMain.rClient.GetPacketForMainPacket(main.RecId).Single().ContractId);
         }
 
         [Fact]
