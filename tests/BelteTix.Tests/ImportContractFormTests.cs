@@ -151,6 +151,43 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_hotel_matched_by_hand_on_the_definitions_page_is_kept_and_the_contract_saved_under_it()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreIntegrationUser(partner, "gizli");
+            var (hotel, season, board, room, currency) = StoreOurs();
+            // Our hotel goes by another name: the import cannot match it by itself.
+            hotel.HotelName = "Deniz Hotel";
+            BelteTixMain.rClient.UpdateHotel(hotel);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            TestSession.Grant("Contracts");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            using (var form = new ImportContractForm())
+            {
+                form.Show();
+                Enter(form, "sle_IntegrationUser", user.RecId);
+                Press(form, "sb_Login");
+                Press(form, "sb_GetContract");
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Definition");
+                var hotels = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_HotelMatch");
+                hotels.FocusedRowHandle = 0;
+                hotels.SetRowCellValue(0, "MatchingId", hotel.RecId);
+                Press(form, "sb_RoomMatch");
+                Press(form, "sb_CrossSave");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Contract");
+                Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, Click(form, "barButtonItem1"));
+            }
+
+            var stored = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal(hotel.RecId, stored.HotelId);
+            Assert.Equal(room.RecId, Assert.Single(BelteTixMain.rClient.GetContractRoomType(stored.RecId)).HotelRoomTypeId);
+            var kept = BelteTixMain.rClient.GetCrossDefList(0, BelteTixMain.operatorList.Single().RecId, 0, 0).Single().CrossHotelOperatorList;
+            Assert.Equal(("Deniz Otel", hotel.RecId), (Assert.Single(kept).OperatorHotelCode, kept.Single().HotelRecId));
+        }
+
+        [Fact]
         public void A_contract_missing_a_match_or_matching_two_rooms_to_one_is_not_saved()
         {
             ContractsData.Start();
