@@ -16,7 +16,9 @@ namespace BelteTix.Tests
     /// <summary>The contract import (ImportContractForm) as the main window's item opens it: the partner's
     /// system is a store file the test writes (through a client on its own folder); the integration user's
     /// "Renlator" service points at it. Logging in and fetching lists the partner's sale contracts waiting
-    /// for import; without a "Renlator" service, or with a wrong password, nothing is fetched.</summary>
+    /// for import; a fetched contract whose hotel, rooms, boards, season and currency match ours by name is
+    /// saved as our contract with its prices, one missing a match or matching two of its rooms to one of ours
+    /// is not; without a "Renlator" service, or with a wrong password, nothing is fetched.</summary>
     public class ImportContractFormTests
     {
         class Partner { public string Folder; public User Agency; public Contract Contract; }
@@ -35,11 +37,48 @@ namespace BelteTix.Tests
             hotel.RecId = client.UpdateHotel(hotel).RecId;
             var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
             currency.RecId = client.UpdateCurrency(currency).RecId;
-            p.Contract = new Contract { HotelId = hotel.RecId, CurrencyId = currency.RecId, Remark = "Yaz 2025", BuySale = (short)ContractProperty.Sale,
-                BoardCosts = new List<BoardCost>(), ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = p.Agency.RecId } } };
+            var (season, board, room) = WriteCodes(client, hotel.RecId);
+            // One room with one price period and a double room's price in it.
+            var prices = new ContractRoomType { HotelRoomTypeId = room.RecId, MaxAdult = 2,
+                ContractPeriods = new List<ContractPeriod> { new ContractPeriod { RecId = -1, BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 80 } },
+                AccommodationTypes = new List<AccommodationType> { new AccommodationType { RecId = -1, Adult = 2, Multiplier = 2,
+                    ContractRoomPrices = new List<ContractRoomPrice> { new ContractRoomPrice { ContractPeriodId = -1, RoomPrice = 75 } } } } };
+            p.Contract = new Contract { HotelId = hotel.RecId, CurrencyId = currency.RecId, SeasonId = season.RecId, Remark = "Yaz 2025", BuySale = (short)ContractProperty.Sale,
+                StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31),
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } }, ContractRoomTypes = new List<ContractRoomType> { prices },
+                ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = p.Agency.RecId } } };
             p.Contract.RecId = client.UpdateContract(p.Contract).RecId;
             client.UpdateContractIntStatusTable(new ContractIntegrationRequest { Contracts = new List<int> { p.Contract.RecId }, SendStatus = PacketSendStatus.ReserveError, OperatorId = p.Agency.RecId });
             return p;
+        }
+
+        /// <summary>A season, a board and a room of the hotel, stored alike in the partner's store and ours.</summary>
+        static (Season, Board, HotelRoomType) WriteCodes(RestClient client, int hotelId)
+        {
+            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
+            season.RecId = client.UpdateSeason(season).RecId;
+            var board = new Board { Code = "AI", Remark = "Her Şey Dahil" };
+            board.RecId = client.UpdateBoard(board).RecId;
+            var room = new HotelRoomType { HotelId = hotelId, Remark = "Deniz Manzaralı", MaxAdult = 2 };
+            room.RecId = client.UpdateHotelRoomType(room).RecId;
+            return (season, board, room);
+        }
+
+        /// <summary>Our hotel (not our first one, so its id is not the partner's) with the same name, room, board,
+        /// season and currency, put into the main window's lists.</summary>
+        static (Hotel, Season, Board, HotelRoomType, Currency) StoreOurs()
+        {
+            BelteTixMain.rClient.UpdateHotel(new Hotel { HotelCode = "BSK", HotelName = "Başka Otel" });
+            var hotel = new Hotel { HotelCode = "DNZ1", HotelName = "Deniz Otel" };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            var (season, board, room) = WriteCodes(BelteTixMain.rClient, hotel.RecId);
+            var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
+            currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            return (hotel, season, board, room, currency);
         }
 
         /// <summary>Our integration user whose "Renlator" service is the partner's store.</summary>
@@ -74,6 +113,100 @@ namespace BelteTix.Tests
                 var shown = ((IEnumerable)Field<BindingSource>(form, "bs_SourceContract").DataSource).Cast<BuyContractInfo>().ToList();
                 Assert.Equal(partner.Contract.RecId, Assert.Single(shown).RecId);
             }
+        }
+
+        [Fact]
+        public void A_fetched_contract_matched_to_our_hotel_rooms_and_boards_is_saved_with_its_prices()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreIntegrationUser(partner, "gizli");
+            var (hotel, season, board, room, currency) = StoreOurs();
+            TestSession.Grant("Contracts");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, FetchAndSave(user));
+
+            var stored = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal((hotel.RecId, season.RecId, currency.RecId, "AI"), (stored.HotelId.Value, stored.SeasonId.Value, stored.CurrencyId.Value, stored.BoardRemark));
+            Assert.Equal(board.RecId, Assert.Single(stored.BoardCosts).BoardId);
+            var rooms = Assert.Single(BelteTixMain.rClient.GetContractRoomType(stored.RecId));
+            Assert.Equal(room.RecId, rooms.HotelRoomTypeId);
+            var period = Assert.Single(rooms.ContractPeriods);
+            Assert.Equal((new DateTime(2025, 6, 30), 80d), (period.EndDate.Value, period.BasicRoomPrice.Value));
+            var price = Assert.Single(Assert.Single(rooms.AccommodationTypes).ContractRoomPrices);
+            Assert.Equal((period.RecId, 75d), (price.ContractPeriodId.Value, price.RoomPrice.Value));
+        }
+
+        /// <summary>Logs in, fetches and clicks the save on the fetched contract; the messages the save shows.</summary>
+        static List<string> FetchAndSave(IntegrationUser user)
+        {
+            using (var form = new ImportContractForm())
+            {
+                form.Show();
+                Enter(form, "sle_IntegrationUser", user.RecId);
+                Press(form, "sb_Login");
+                Press(form, "sb_GetContract");
+                return Click(form, "barButtonItem1");
+            }
+        }
+
+        [Fact]
+        public void A_hotel_matched_by_hand_on_the_definitions_page_is_kept_and_the_contract_saved_under_it()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreIntegrationUser(partner, "gizli");
+            var (hotel, season, board, room, currency) = StoreOurs();
+            // Our hotel goes by another name: the import cannot match it by itself.
+            hotel.HotelName = "Deniz Hotel";
+            BelteTixMain.rClient.UpdateHotel(hotel);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            TestSession.Grant("Contracts");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            using (var form = new ImportContractForm())
+            {
+                form.Show();
+                Enter(form, "sle_IntegrationUser", user.RecId);
+                Press(form, "sb_Login");
+                Press(form, "sb_GetContract");
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Definition");
+                var hotels = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_HotelMatch");
+                hotels.FocusedRowHandle = 0;
+                hotels.SetRowCellValue(0, "MatchingId", hotel.RecId);
+                Press(form, "sb_RoomMatch");
+                Press(form, "sb_CrossSave");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Contract");
+                Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, Click(form, "barButtonItem1"));
+            }
+
+            var stored = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal(hotel.RecId, stored.HotelId);
+            Assert.Equal(room.RecId, Assert.Single(BelteTixMain.rClient.GetContractRoomType(stored.RecId)).HotelRoomTypeId);
+            var kept = BelteTixMain.rClient.GetCrossDefList(0, BelteTixMain.operatorList.Single().RecId, 0, 0).Single().CrossHotelOperatorList;
+            Assert.Equal(("Deniz Otel", hotel.RecId), (Assert.Single(kept).OperatorHotelCode, kept.Single().HotelRecId));
+        }
+
+        [Fact]
+        public void A_contract_missing_a_match_or_matching_two_rooms_to_one_is_not_saved()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreIntegrationUser(partner, "gizli");
+            Assert.Equal(new[] { "Çaprazlaması eksik" }, FetchAndSave(user));
+
+            // A second room of the partner's contract, of the same name as the first; then our codes.
+            var client = new RestClient(partner.Folder);
+            client.changeDb("BelteTixEntities");
+            var twin = new HotelRoomType { HotelId = partner.Contract.HotelId, Remark = "Deniz Manzaralı" };
+            twin.RecId = client.UpdateHotelRoomType(twin).RecId;
+            var contract = client.GetContract(partner.Contract.RecId);
+            contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { ContractId = contract.RecId, HotelRoomTypeId = twin.RecId } };
+            client.UpdateContract(contract);
+            StoreOurs();
+
+            Assert.Contains("mükerrer oda tipi", Assert.Single(FetchAndSave(user)));
+            Assert.Null(BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId));
         }
 
         [Fact]
