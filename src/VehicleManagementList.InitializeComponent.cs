@@ -321,6 +321,7 @@ namespace BelteTix.VehicleOperation
             this.barButtonItem7.Name = "barButtonItem7";
             this.barManager1.MaxItemId = 20;
             // gridControl1
+            this.gridControl1.DataSource = this.tourVehicleBindingSource;
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
             this.gridControl1.Name = "gridControl1";
@@ -332,6 +333,7 @@ namespace BelteTix.VehicleOperation
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId, this.colVehicleId, this.colDriverId, this.colGuideId, this.colMeetingPlaceId, this.colMeetingTime, this.colRemark, this.colVehicleType, this.colAdult, this.colChild, this.colBaby, this.colDriver2Id, this.colTransferVehicle, this.colTourGuideId, this.colOperationCode, this.colColor, this.colTourDateId, this.colRouteId, this.colDutyCode, this.colCost, this.colCostType, this.colCostCurrencyId, this.colInfoGuideId, this.colCode1, this.colCode2, this.colCode3, this.colLocalAmount, this.colLock, this.colRate, this.colBeginDate, this.colEndDate, this.colSpecialPrice, this.colServiceTypeId, this.colStartPlace, this.colReturnPlace, this.colDistance, this.colCreateType, this.colRouteId1, this.colSms, this.gridColumn1, this.colMeetingTime1, this.colRouteId2, this.colStartTime, this.colEndTime, this.colTransferTypeId, this.colRecId1, this.colTaskType, this.colGroupCode });
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
+            this.gridView1.OptionsSelection.MultiSelect = true;
             // gridView2
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colBreakPoint, this.colGuideId1, this.colGuideId2, this.colOperationDate, this.colDriverCode, this.colGuideCode, this.colTourName, this.colDriver2Code, this.colTransportCompany });
             this.gridView2.GridControl = this.gridControl2;

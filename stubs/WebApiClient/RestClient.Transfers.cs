@@ -103,10 +103,11 @@ namespace BelteTix.WebApiClient
             return Ok(tourVehicleId);
         }
         public List<TourVehicle> GetTourVehicleList(int vehicleId, int tourId, DateTime begin, DateTime end) => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, 0, begin, end));
-        /// <summary>The vehicle jobs of the request's tour days and sub-region.</summary>
-        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => r.SubRegion == null || r.SubRegion.Count == 0
+        /// <summary>The vehicle jobs of the request's tour days and sub-region, each with its tour day.</summary>
+        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => (r.SubRegion == null || r.SubRegion.Count == 0
             ? Rows<TourVehicle>(VehicleOn(0, 0, Day(r.TourBegin), Day(r.TourEnd)))
-            : r.SubRegion.SelectMany(s => Rows<TourVehicle>(VehicleOn(0, s, Day(r.TourBegin), Day(r.TourEnd)))).GroupBy(v => v.RecId).Select(g => g.First()).ToList();
+            : r.SubRegion.SelectMany(s => Rows<TourVehicle>(VehicleOn(0, s, Day(r.TourBegin), Day(r.TourEnd)))).GroupBy(v => v.RecId).Select(g => g.First()).ToList())
+            .Select(v => { v.TourDate = v.TourDate ?? Joined(ById<TourDate>(v.TourDateId ?? 0)); return v; }).ToList();
         /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();

@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using BelteTix.VehicleOperation;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The vehicle management list as the main window's ribbon item opens it: the jobs of the
+    /// days listed, the chosen jobs locked and unlocked, and given another driver.</summary>
+    public class VehicleManagementListTests
+    {
+        static readonly DateTime Day = new DateTime(2025, 7, 7);
+
+        static Driver Driver(string code)
+        {
+            BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = code, DriverName = code });
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            return BelteTixMain.DriverList.Single(d => d.DriverCode == code);
+        }
+
+        static TourVehicle Job(DateTime day, string code, int? vehicleId, Driver driver, bool locked = false)
+        {
+            var job = new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicleId, DriverId = driver.RecId, Lock = locked, MeetingTime = day.AddHours(9) };
+            job.RecId = BelteTixMain.rClient.UpdateTourVehicle(job).RecId;
+            return job;
+        }
+
+        static (VehicleManagementList screen, GridView view) Open(DateTime? begin = null)
+        {
+            Grant("VehicleManagementList");
+            var screen = new VehicleManagementList();
+            screen.Show();
+            Field<DateEdit>(screen, "BeginDateEditor").EditValue = begin;
+            Field<DateEdit>(screen, "EndDateEditor").EditValue = begin;
+            return (screen, Field<GridView>(screen, "gridView1"));
+        }
+
+        static List<string> Search(VehicleManagementList screen) => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "SearchButton").PerformClick());
+
+        static string[] Codes(GridView view) => Enumerable.Range(0, view.RowCount).Select(i => ((TourVehicle)view.GetRow(i)).OperationCode).OrderBy(c => c).ToArray();
+
+        static void Choose(GridView view, params string[] codes)
+        {
+            view.ClearSelection();
+            foreach (var i in Enumerable.Range(0, view.RowCount).Where(i => codes.Contains(((TourVehicle)view.GetRow(i)).OperationCode)))
+                view.SelectRow(i);
+        }
+
+        [Fact]
+        public void The_days_jobs_are_listed_and_a_begin_date_is_required()
+        {
+            Start();
+            var ali = Driver("ALI");
+            Job(Day, "A-1", null, ali);
+            Job(Day, "A-2", null, ali);
+            Job(Day.AddDays(1), "B-1", null, ali);
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Assert.Empty(Search(screen));
+                Assert.Equal(new[] { "A-1", "A-2" }, Codes(view));
+                Field<DateEdit>(screen, "BeginDateEditor").EditValue = null;
+                Assert.Equal(new[] { "Başlangıç tarihi seçiniz" }, Search(screen));
+            }
+        }
+
+        [Fact]
+        public void The_chosen_jobs_are_locked_and_unlocked_and_a_job_without_a_vehicle_is_named()
+        {
+            Start();
+            var ali = Driver("ALI");
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = "BUS1", Plate = "07 AB 1" });
+            int bus = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
+            TourVehicle first = Job(Day, "A-1", bus, ali), second = Job(Day, "A-2", bus, ali), bare = Job(Day, "A-3", null, ali);
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                Choose(view, "A-1", "A-3");
+                Assert.Equal(new[] { bare.RecId + " .Araç ataması yapılmamış" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "Lockbutton").PerformClick()));
+                bool Locked(TourVehicle job) => BelteTixMain.rClient.GetTourVehicle(job.RecId).Lock == true;
+                Assert.Equal((true, false, false), (Locked(first), Locked(second), Locked(bare)));
+
+                Search(screen);
+                Choose(view, "A-1", "A-2");
+                Field<BarButtonItem>(screen, "Unlockbutton").PerformClick();
+                Assert.Equal((false, false), (Locked(first), Locked(second)));
+            }
+        }
+
+        [Fact]
+        public void The_chosen_jobs_get_the_new_driver_but_a_locked_job_keeps_its_own()
+        {
+            Start();
+            Driver ali = Driver("ALI"), veli = Driver("VELI");
+            TourVehicle free = Job(Day, "A-1", null, ali), locked = Job(Day, "A-2", null, ali, locked: true), other = Job(Day, "A-3", null, ali);
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                Choose(view, "A-1", "A-2");
+                Field<BarButtonItem>(screen, "ChangeDriver").PerformClick();
+                Field<LookUpEdit>(screen, "DriverSelect").EditValue = veli.RecId;
+                Assert.Equal(new[] { "Seçili kayıtlarda şöför değiştirilsin mi?", locked.RecId + "--Araç kilitli" },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "ChangeDriverBtn").PerformClick()));
+                int? DriverOf(TourVehicle job) => BelteTixMain.rClient.GetTourVehicle(job.RecId).DriverId;
+                Assert.Equal((veli.RecId, ali.RecId, ali.RecId), (DriverOf(free), DriverOf(locked), DriverOf(other)));
+            }
+        }
+    }
+}
