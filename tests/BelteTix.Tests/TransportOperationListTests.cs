@@ -161,7 +161,7 @@ namespace BelteTix.Tests
 
         /// <summary>The messages the SMS gateway the screen names (its stand-in keeps them in the store of
         /// the gateway's URL on this machine) took from the account: (phone, text).</summary>
-        static List<(string, string)> Outbox(string account)
+        internal static List<(string, string)> Outbox(string account)
         {
             string store = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "BelteTix", "WebApiStore", "www.postaguvercini.com", "store.json");
             var rows = (Newtonsoft.Json.Linq.JArray)Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(store))["Rows"]["BelteTix.WebApiClient.SmsMessage"];

@@ -18,16 +18,16 @@ namespace BelteTix.Tests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
 
-        static Driver Driver(string code)
+        static Driver Driver(string code, string phone = null)
         {
-            BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = code, DriverName = code });
+            BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = code, DriverName = code, Phone = phone });
             BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
             return BelteTixMain.DriverList.Single(d => d.DriverCode == code);
         }
 
-        static TourVehicle Job(DateTime day, string code, int? vehicleId, Driver driver, bool locked = false)
+        static TourVehicle Job(DateTime day, string code, int? vehicleId, Driver driver, bool locked = false, int hour = 9)
         {
-            var job = new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicleId, DriverId = driver.RecId, Lock = locked, MeetingTime = day.AddHours(9) };
+            var job = new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicleId, DriverId = driver.RecId, Lock = locked, MeetingTime = day.AddHours(hour) };
             job.RecId = BelteTixMain.rClient.UpdateTourVehicle(job).RecId;
             return job;
         }
@@ -113,6 +113,51 @@ namespace BelteTix.Tests
                 int? DriverOf(TourVehicle job) => BelteTixMain.rClient.GetTourVehicle(job.RecId).DriverId;
                 Assert.Equal((veli.RecId, ali.RecId, ali.RecId), (DriverOf(free), DriverOf(locked), DriverOf(other)));
             }
+        }
+
+        [Fact]
+        public void A_new_job_entered_on_its_card_is_stored_on_its_day_and_a_card_without_a_date_is_refused()
+        {
+            Start();
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "NewButton").PerformClick(), card =>
+                {
+                    Field<BarButtonItem>(card, "SaveButton").PerformClick();
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day;
+                    Field<DateEdit>(card, "MeetingDate").EditValue = Day;
+                    Field<TimeEdit>(card, "MeetingTime").EditValue = Day.AddHours(10).AddMinutes(30);
+                    Field<TextEdit>(card, "RemarkEdit").Text = "Yeni iş";
+                    Field<TextEdit>(card, "CostAmount").Text = "300";
+                    Field<TextEdit>(card, "LocalAmount").Text = "0";
+                    Field<BarButtonItem>(card, "SaveButton").PerformClick();
+                });
+                Assert.Equal(new[] { "Lütfen tarih giriniz." }, shown);
+                Search(screen);
+                var job = (TourVehicle)view.GetRow(0);
+                Assert.Equal((1, "Yeni iş", 300.0, Day.AddHours(10).AddMinutes(30), Day), (view.RowCount, job.Remark, job.Cost, job.MeetingTime.GetValueOrDefault(), job.TourDate.TourDate1.GetValueOrDefault()));
+            }
+        }
+
+        [Fact]
+        public void The_drivers_of_the_chosen_jobs_are_sent_their_jobs_by_SMS_and_a_driver_without_a_mobile_number_is_not()
+        {
+            Start();
+            Driver ali = Driver("ALI", "+90 (532) 111 22 33"), veli = Driver("VELI", "0242 111 22 33");
+            TourVehicle late = Job(Day, "A-1", null, ali, hour: 14), early = Job(Day, "A-2", null, ali, hour: 8), other = Job(Day, "A-3", null, veli);
+            string account = "firma" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            BelteTixMain.RenlatorParamater.SMSUser = account;
+            BelteTixMain.RenlatorParamater.SMSPassword = "gizli";
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                view.SelectAll();
+                Assert.Equal(new[] { "İşlem tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "AllSMS").PerformClick()));
+            }
+            Assert.Equal(new[] { ("5321112233", " 1.is 07.07.2025 08:00,,,,, 2.is 07.07.2025 14:00,,,,,") }, TransportOperationListTests.Outbox(account));
+            Assert.Equal((1, 1, 0), (BelteTixMain.rClient.GetTourVehicle(early.RecId).Sms, BelteTixMain.rClient.GetTourVehicle(late.RecId).Sms, BelteTixMain.rClient.GetTourVehicle(other.RecId).Sms));
         }
     }
 }
