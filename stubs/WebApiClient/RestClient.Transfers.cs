@@ -170,12 +170,14 @@ namespace BelteTix.WebApiClient
                 return Fail("Transfer bulunamadı");
             var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.CustomerId ?? 0)).ToList();
             t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
+            t.Adult = t.CustomerDetail.Count;
             Save(t);
             Entity.SetId(t, 0);
             t.TourVehicleId = null;
             if (flightId > 0)
                 t.FlightId = flightId;
             t.CustomerDetail = moved;
+            t.Adult = moved.Count;
             return Ok(IdOf(Save(t)));
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
@@ -192,7 +194,8 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
-        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
+        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferInfo>(Where<TransferInfo>(t => t.CustomerDetail != null && t.CustomerDetail.Any(c => c.CustomerId == recId)),
+            t => t.CustomerDetail.Where(c => c.CustomerId == recId).ToList().ForEach(c => c.NoShow = noShow.ToString()));
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
         /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
         /// gives (set, above 0) replaces the guest's; the others stay. The transfer is locked when the request asks.</summary>
@@ -310,8 +313,15 @@ namespace BelteTix.WebApiClient
             bool service = t.TransferType != ArrivalNoTransfer && t.TransferType != DepartureNoTransfer;
             return code >= 5 || service == (code <= 2);
         }
+        /// <summary>One line per guest of the transfer rows: the row's vehicle job and codes, the guest (RecId: its
+        /// CustomerId), its transfer row (TransferArrId), stay, voucher, title and no-show mark.</summary>
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
             => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
-                Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).Select(t => Copy<TransferOperationDetailObject>(t)).ToList();
+                Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c =>
+                {
+                    var line = Copy<TransferOperationDetailObject>(t);
+                    (line.RecId, line.TransferArrId, line.ReservationDetailId, line.Voucher, line.Titler, line.SrcNoShow) = (c.CustomerId, t.RecId, c.ReservationDetailId ?? 0, c.Voucher, c.Titler, c.NoShow == "1" ? 1 : 0);
+                    return line;
+                })).ToList();
     }
 }

@@ -1,6 +1,5 @@
-// Waits for TransferOperationDetail to enter the build with MainForm (MainForm opens it and its code
-// opens TransferVehicleEdit, which waits too); then this file moves to tests/BelteTix.Tests/.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -15,8 +14,9 @@ namespace BelteTix.Tests
     /// operator picked are listed; a search without any date pair is refused.</summary>
     public class TransferOperationDetailTests
     {
-        static void Transfer(Operator op, DateTime day, string duty)
-            => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { OperatorId = op.RecId, FlightDate = day, DutyCode = duty, GD = "G" });
+        static int Transfer(Operator op, DateTime day, string duty, int? job = null, params string[] guests)
+            => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { OperatorId = op.RecId, FlightDate = day, DutyCode = duty, GD = "G", TourVehicleId = job, Adult = Math.Max(1, guests.Length),
+                CustomerDetail = (guests.Length == 0 ? new[] { duty } : guests).Select((g, i) => new TransferCustomers { CustomerId = 100 + i, FirstName = g, Titler = "Mr", ReservationDetailId = 7 }).ToList() }).RecId;
 
         static TransferOperationDetail Open()
         {
@@ -46,6 +46,31 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(screen, "bandedGridView1");
                 Assert.Equal(new[] { "D1" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferOperationDetailObject)view.GetRow(i)).DutyCode).ToArray());
             }
+        }
+
+        [Fact]
+        public void A_guest_marked_no_show_leaves_the_vehicle_on_a_transfer_of_its_own()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var day = new DateTime(2031, 7, 1);
+            int job = BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, Adult = 2 }).RecId;
+            int transfer = Transfer(tui, day, "D1", job, "Ada", "Eda");
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dateEdit1").EditValue = day;
+                Field<DateEdit>(screen, "dateEdit2").EditValue = day;
+                Field<LookUpEdit>(screen, "lookUpEdit1").EditValue = tui.RecId;
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick());
+                var view = Field<BandedGridView>(screen, "bandedGridView1");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferOperationDetailObject)view.GetRow(i)).RecId == 101));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraBars.BarButtonItem>(screen, "barButtonItem4").PerformClick()));
+            }
+            var rows = BelteTixMain.rClient.GetTransferInfoList(day, day, 0, "", 0);
+            var left = rows.Single(t => t.RecId != transfer);
+            var kept = rows.Single(t => t.RecId == transfer);
+            Assert.Equal(("Ada", job, "Eda", (int?)null, "1", 1), (string.Join(",", kept.CustomerDetail.Select(c => c.FirstName)), kept.TourVehicleId.GetValueOrDefault(),
+                string.Join(",", left.CustomerDetail.Select(c => c.FirstName)), left.TourVehicleId, left.CustomerDetail.Single().NoShow, BelteTixMain.rClient.GetTourVehicle(job).Adult.GetValueOrDefault()));
         }
 
         [Fact]
