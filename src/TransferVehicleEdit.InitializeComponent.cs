@@ -243,7 +243,8 @@ namespace BelteTix
             this.barButtonItem1.Name = "barButtonItem1";
             this.barManager1.MaxItemId = 3;
             // gridControl3
-            this.gridControl3.MainView = this.gridView5;
+            this.gridControl3.DataSource = this.tourVehicleBindingSource;
+            this.gridControl3.MainView = this.gridView1;
             this.gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView5, this.gridView4, this.gridView3, this.gridView6, this.gridView7, this.gridView1 });
             this.gridControl3.Name = "gridControl3";
             // gridControl2

@@ -102,6 +102,42 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_selected_arrivals_are_put_on_a_vehicle_already_on_the_list()
+        {
+            TestSession.Start();
+            var vehicle = new Vehicle { Code = "V1", Plate = "07 AB 123" };
+            vehicle.RecId = BelteTixMain.rClient.UpdateVehicle(vehicle).RecId;
+            var driver = new Driver { DriverCode = "D1", DriverName = "Ali Veli" };
+            driver.RecId = BelteTixMain.rClient.UpdateDriver(driver).RecId;
+            var place = new MeetingPlace { MeetingPlaceCode = "M1", Remark = "Lobby" };
+            place.RecId = BelteTixMain.rClient.UpdateMeetingPlace(place).RecId;
+            var route = new RoutePlanning { Code = "AYT-LARA", Distance = 20 };
+            route.RecId = BelteTixMain.rClient.UpdateRoutePlanning(route).RecId;
+            (BelteTixMain.VehicleList, BelteTixMain.DriverList) = (new List<Vehicle> { vehicle }, new List<Driver> { driver });
+            (BelteTixMain.MeetingPlaceList, BelteTixMain.RoutePlanningList) = (new List<MeetingPlace> { place }, new List<RoutePlanning> { route });
+            int job = BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(Day).RecId, OperationCode = "V1", VehicleId = vehicle.RecId,
+                DriverId = driver.RecId, MeetingPlaceId = place.RecId, RouteId = route.RecId, MeetingTime = Day.AddHours(9) }).RecId;
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = job);
+            Transfer(1, Day, "Lara", 2);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
+                {
+                    var vehicles = Field<GridView>(card, "gridView1");
+                    Assert.Equal(new[] { job }, Enumerable.Range(0, vehicles.RowCount).Select(i => ((TourVehicle)vehicles.GetRow(i)).RecId).ToArray());
+                    vehicles.FocusedRowHandle = 0;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                });
+            }
+            Assert.Equal(new[] { ("Lara", job), ("Side", job) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
+        [Fact]
         public void A_reversed_date_range_is_refused()
         {
             TestSession.Start();
