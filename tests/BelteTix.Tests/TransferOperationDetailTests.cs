@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BelteTix.Tests.ResStopSaleListTests;
 
@@ -71,6 +72,37 @@ namespace BelteTix.Tests
             var kept = rows.Single(t => t.RecId == transfer);
             Assert.Equal(("Ada", job, "Eda", (int?)null, "1", 1), (string.Join(",", kept.CustomerDetail.Select(c => c.FirstName)), kept.TourVehicleId.GetValueOrDefault(),
                 string.Join(",", left.CustomerDetail.Select(c => c.FirstName)), left.TourVehicleId, left.CustomerDetail.Single().NoShow, BelteTixMain.rClient.GetTourVehicle(job).Adult.GetValueOrDefault()));
+        }
+
+        [Fact]
+        public void The_chosen_guests_move_onto_another_vehicle_of_the_day()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var day = new DateTime(2031, 7, 1);
+            int first = TransferOperationListTests.ReadyJob(day, "V1"), second = TransferOperationListTests.ReadyJob(day, "V2");
+            Transfer(tui, day, "D1", first, "Ada", "Eda");
+            Transfer(tui, day, "D2", second, "Can");
+            TestSession.Grant("TransferOperation");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            ProgressWorker.Start();
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dateEdit1").EditValue = day;
+                Field<DateEdit>(screen, "dateEdit2").EditValue = day;
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick());
+                var view = Field<BandedGridView>(screen, "bandedGridView1");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferOperationDetailObject)view.GetRow(i)).RecId == 101 && ((TransferOperationDetailObject)view.GetRow(i)).DutyCode == "D1"));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraBars.BarButtonItem>(screen, "barButtonItem5").PerformClick(), card =>
+                {
+                    var vehicles = Field<GridView>(card, "gridView1");
+                    vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((TourVehicle)vehicles.GetRow(i)).RecId == second);
+                    Field<DevExpress.XtraBars.BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            var onVehicles = BelteTixMain.rClient.GetTransferInfoList(day, day, 0, "", 0).SelectMany(t => t.CustomerDetail.Select(c => (c.FirstName, t.TourVehicleId.GetValueOrDefault()))).OrderBy(c => c);
+            Assert.Equal(new[] { ("Ada", first), ("Can", second), ("Eda", second) }, onVehicles);
+            Assert.Equal((1, 2), (BelteTixMain.rClient.GetTourVehicle(first).Adult.GetValueOrDefault(), BelteTixMain.rClient.GetTourVehicle(second).Adult.GetValueOrDefault()));
         }
 
         [Fact]

@@ -101,22 +101,26 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>A vehicle job of the day with its own vehicle, driver, meeting place and route, stored and in the shared lists.</summary>
+        internal static int ReadyJob(DateTime day, string code)
+        {
+            int vehicle = BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = code, Plate = "07 " + code }).RecId;
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = code, DriverName = code }).RecId;
+            int place = BelteTixMain.rClient.UpdateMeetingPlace(new MeetingPlace { MeetingPlaceCode = code, Remark = "Lobby" }).RecId;
+            int route = BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = code, Distance = 20 }).RecId;
+            int type = BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI" + code, MinCapacity = 1, MaxCapacity = 20 }).RecId;
+            BelteTixMain.VehicleTypeList = BelteTixMain.rClient.GetVehicleTypelist();
+            (BelteTixMain.VehicleList, BelteTixMain.DriverList) = (BelteTixMain.rClient.GetVehiclelist(), BelteTixMain.rClient.GetDriverlist());
+            (BelteTixMain.MeetingPlaceList, BelteTixMain.RoutePlanningList) = (BelteTixMain.rClient.GetMeetingPlacelist(), BelteTixMain.rClient.GetRoutePlanningList());
+            return BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicle,
+                DriverId = driver, MeetingPlaceId = place, RouteId = route, VehicleType = type, MeetingTime = day.AddHours(9) }).RecId;
+        }
+
         [Fact]
         public void The_selected_arrivals_are_put_on_a_vehicle_already_on_the_list()
         {
             TestSession.Start();
-            var vehicle = new Vehicle { Code = "V1", Plate = "07 AB 123" };
-            vehicle.RecId = BelteTixMain.rClient.UpdateVehicle(vehicle).RecId;
-            var driver = new Driver { DriverCode = "D1", DriverName = "Ali Veli" };
-            driver.RecId = BelteTixMain.rClient.UpdateDriver(driver).RecId;
-            var place = new MeetingPlace { MeetingPlaceCode = "M1", Remark = "Lobby" };
-            place.RecId = BelteTixMain.rClient.UpdateMeetingPlace(place).RecId;
-            var route = new RoutePlanning { Code = "AYT-LARA", Distance = 20 };
-            route.RecId = BelteTixMain.rClient.UpdateRoutePlanning(route).RecId;
-            (BelteTixMain.VehicleList, BelteTixMain.DriverList) = (new List<Vehicle> { vehicle }, new List<Driver> { driver });
-            (BelteTixMain.MeetingPlaceList, BelteTixMain.RoutePlanningList) = (new List<MeetingPlace> { place }, new List<RoutePlanning> { route });
-            int job = BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(Day).RecId, OperationCode = "V1", VehicleId = vehicle.RecId,
-                DriverId = driver.RecId, MeetingPlaceId = place.RecId, RouteId = route.RecId, MeetingTime = Day.AddHours(9) }).RecId;
+            int job = ReadyJob(Day, "V1");
             Transfer(1, Day, "Side", 3, t => t.TourVehicleId = job);
             Transfer(1, Day, "Lara", 2);
             using (var screen = Open())
@@ -126,13 +130,13 @@ namespace BelteTix.Tests
                 Assert.Empty(List(screen, Day, Day));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
-                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
                 {
                     var vehicles = Field<GridView>(card, "gridView1");
                     Assert.Equal(new[] { job }, Enumerable.Range(0, vehicles.RowCount).Select(i => ((TourVehicle)vehicles.GetRow(i)).RecId).ToArray());
                     vehicles.FocusedRowHandle = 0;
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
-                });
+                }));
             }
             Assert.Equal(new[] { ("Lara", job), ("Side", job) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
         }
