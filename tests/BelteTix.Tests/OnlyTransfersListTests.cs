@@ -84,5 +84,31 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Tarih alanları yada operator,voucher alanlarından biri girilmelidir" }, shown);
             }
         }
+
+        [Fact]
+        public void The_focused_booking_is_cancelled_but_a_locked_one_is_not()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Save(OpenNew(list), tui, "TR2", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4");
+                List<string> Cancel(string voucher)
+                {
+                    var listed = Listed(list);
+                    view.FocusedRowHandle = listed.FindIndex(r => r.Voucher == voucher);
+                    return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick());
+                }
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Cancel("TR1"));
+                var tr2 = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR2");
+                tr2.Lock = true;
+                BelteTixMain.rClient.UpdateOnlyTransfer(tr2);
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?", "Rezervasyon kitli" }, Cancel("TR2"));
+                Assert.Equal(new[] { "TR2" }, Listed(list).Select(r => r.Voucher).ToArray());
+            }
+        }
     }
 }
