@@ -110,5 +110,24 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "TR2" }, Listed(list).Select(r => r.Voucher).ToArray());
             }
         }
+
+        [Fact]
+        public void The_focused_booking_opens_on_its_card_and_its_change_is_stored()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                Listed(list);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+                Assert.Equal("TR1", Field<TextEdit>(card, "txtVoucher").Text);
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 10)));
+                Assert.Equal((new DateTime(2031, 7, 10), 1), (BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR1").EndDate.GetValueOrDefault(), Listed(list).Count));
+            }
+        }
     }
 }
