@@ -287,5 +287,23 @@ namespace BelteTix.Tests
                 }
             }
         }
+
+        [Fact]
+        public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
+            Transfer(1, Day, "Lara", 2, t => { t.GD = "G"; t.OperatorId = tui.RecId; t.ArrTransfer = 100; t.ArrTransferCurr = "EUR"; });
+            Transfer(2, Day, "Lara", 2, t => { t.GD = "D"; t.OperatorId = tui.RecId; t.DeppTransfer = 60; t.DeppTransferCurr = "EUR"; });
+            Transfer(1, Day, "Side", 3, t => { t.GD = "G"; t.OperatorId = jet.RecId; t.ArrTransfer = 90; t.ArrTransferCurr = "USD"; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
+                var lines = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { "Jet|90|USD|0|USD|3|0|90", "Tui|100|EUR|60|EUR|2|2|160" }, lines);
+            }
+        }
     }
 }
