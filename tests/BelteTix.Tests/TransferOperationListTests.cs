@@ -305,5 +305,36 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Jet|90|USD|0|USD|3|0|90", "Tui|100|EUR|60|EUR|2|2|160" }, lines);
             }
         }
+
+        [Fact]
+        public void The_vehicles_of_the_selected_transfers_get_the_driver_and_remark_of_the_bulk_change()
+        {
+            TestSession.Start();
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            var vehicle = BelteTixMain.VehicleList.First();
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = second);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                {
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<TextEdit>(card, "textEdit5").EditValue = "Kapıda bekle";
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            Assert.Equal(new[] { driver, driver }, new[] { first, second }.Select(j => BelteTixMain.rClient.GetTourVehicle(j).DriverId.GetValueOrDefault()));
+            Assert.Equal(new[] { "Kapıda bekle", "Kapıda bekle" }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => t.TransferRemark));
+        }
     }
 }
