@@ -983,6 +983,7 @@ namespace BelteTix
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView7, this.gridView8, this.gridView9 });
             this.gridControl1.Name = "gridControl1";
             // gridControl2
+            this.gridControl2.DataSource = this.bindingSourceFenriro;
             this.gridControl2.MainView = this.gridView10;
             this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView10, this.gridView1 });
             this.gridControl2.Name = "gridControl2";

@@ -336,5 +336,28 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { driver, driver }, new[] { first, second }.Select(j => BelteTixMain.rClient.GetTourVehicle(j).DriverId.GetValueOrDefault()));
             Assert.Equal(new[] { "Kapıda bekle", "Kapıda bekle" }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => t.TransferRemark));
         }
+
+        [Fact]
+        public void The_vehicles_of_the_listed_transfers_are_shown_and_a_list_without_vehicles_is_refused()
+        {
+            TestSession.Start();
+            int first = ReadyJob(Day, "V1");
+            ReadyJob(Day, "V2");
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                var vehicles = Field<BarButtonItem>(screen, "barButtonItem11");
+                Transfer(1, Day, "Belek", 1);
+                Assert.Empty(List(screen, Day, Day));
+                Assert.Equal(new[] { "Listede araç yok" }, Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
+
+                Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
+                var view = Field<GridView>(screen, "gridView10");
+                Assert.Equal(new[] { "07 V1" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).ToArray());
+            }
+        }
     }
 }
