@@ -169,5 +169,29 @@ namespace BelteTix.Tests
                 Assert.Equal(0, view.RowCount);
             }
         }
+
+        [Fact]
+        public void A_ticket_is_refunded_whole_and_the_refund_is_undone()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var refunded = data.Ticket(2, 61);
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.FocusedRowHandle = 0;
+                var refund = TestSession.Find<SimpleButton>(f, "simpleButton2");
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => refund.PerformClick()));
+                var stored = BelteTixMain.rClient.GetTicket(refunded.RecId);
+                Assert.Equal(2, stored.CancelAdult);
+                Assert.Equal(3, stored.NoShowType);
+
+                view.FocusedRowHandle = 0;
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => refund.PerformClick()));
+                stored = BelteTixMain.rClient.GetTicket(refunded.RecId);
+                Assert.Equal(0, stored.CancelAdult);
+                Assert.Equal(0, stored.NoShowType);
+            }
+        }
     }
 }
