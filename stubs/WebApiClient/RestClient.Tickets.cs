@@ -22,6 +22,7 @@ namespace BelteTix.WebApiClient
                 return null;
             if (t.TourDate > 0)
                 t.TourDate1 = Joined(ById<TourDate>(t.TourDate)) ?? t.TourDate1;
+            t.TicketCommissions = t.TicketCommissions ?? new List<TicketCommission>();   // a ticket saved without its commissions has none
             foreach (var c in t.TicketCustomers ?? new List<TicketCustomer>())
                 if (c.Customer1 == null && (c.Customer ?? 0) > 0)
                     c.Customer1 = ById<Customer>(c.Customer.Value);

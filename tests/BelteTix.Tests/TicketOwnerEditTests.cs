@@ -131,6 +131,7 @@ namespace BelteTix.Tests
                 Assert.Single(BelteTixMain.rClient.GetTicketInfolist(owner.RecId));
             }
         }
+
         [Fact]
         public void An_optional_charge_of_the_tour_is_chosen_for_a_new_ticket_and_stored_with_it()
         {
@@ -170,6 +171,34 @@ namespace BelteTix.Tests
                 var charge = BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Single().ticket.TicketCharges.Single();
                 Assert.Equal(supplier.RecId, charge.SupplierId);
                 Assert.Equal(1, charge.Approval);
+            }
+        }
+        [Fact]
+        public void A_changed_ticket_line_is_saved_on_leaving_it_and_a_ticket_is_copied_as_a_manual_ticket()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
+            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            var changed = data.Ticket(2, 601, owner.RecId);
+            data.Ticket(1, 602, owner.RecId);
+            using (var f = Open(owner.RecId, islemTipi.Duzeltme))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                int Handle(int recId) => Enumerable.Range(0, view.RowCount).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == recId);
+                view.FocusedRowHandle = Handle(changed.RecId);
+                Set(view, f, "colAdult1", 3);
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = 1 - Handle(changed.RecId)));
+                Assert.Equal(3, BelteTixMain.rClient.GetTicket(changed.RecId).Adult);
+                Assert.Equal(150, BelteTixMain.rClient.GetTicket(changed.RecId).TourPrice);
+
+                view.FocusedRowHandle = Handle(changed.RecId);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "ButtonCopy").PerformClick()));
+                var copy = BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Select(i => i.ticket).Single(t => t.RecId != changed.RecId && t.TicketNo != 602);
+                Assert.Equal((byte?)1, copy.ManuealTicket);
+                Assert.Equal(3, copy.Adult);
+                Assert.Equal(data.Date.RecId, copy.TourDate);
+                Assert.Equal(3, view.RowCount);
             }
         }
     }
