@@ -143,7 +143,8 @@ namespace BelteTix.WebApiClient
             => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale)).Where(c => marketId <= 0 || Any<ContractMarket>(Eq("ContractId", IdOf(c)), Eq("MarketId", marketId))).Select(c => Copy<ContractRemarkId>(c)).ToList();
         public List<HotelGroup> GetHotelGrouplist() => All<HotelGroup>();
         /// <summary>The hotels, each with its region (Region1) as stored.</summary>
-        public List<Hotel> GetHotellist() { var regions = All<Region>(); return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; return h; }).ToList(); }
+        /// <summary>The hotels with their region and the agency they are contracted through (the company, whose local currency the parameters hold).</summary>
+        public List<Hotel> GetHotellist() { var regions = All<Region>(); var local = One<Parameter>()?.LocalCurrId ?? 0; return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; h.Agency = new Agency { LocalCurrency = local }; return h; }).ToList(); }
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
@@ -431,7 +432,7 @@ namespace BelteTix.WebApiClient
             return new PriceList { Price = (double)amount, TotalPrice = amount };
         }
         public List<SpoExcelObject> GetSpoExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime recBegin, DateTime recEnd, List<int> status, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
-            => Rows<Packet>(In("HotelId", hotelIds), Opt("SeasonId", seasonId), Opt("CurrencyId", currencyId), Eq("BuySale", buySale), In("RecId", spoIds), Period("StayDateBegin", "StayDateEnd", beginDate, endDate), Dates("RecordDate", recBegin, recEnd)).Select(p => Copy<SpoExcelObject>(p)).ToList();
+            => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds);
         public List<int> GetStopSaleOperators(int hotelId, DateTime recordBegin, DateTime recordEnd, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int operatorId, int marketId, int groupId, int p11, int p12, int p13, DateTime begin, DateTime end)
             => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("DeclareDate", recordBegin, recordEnd), StopOfOperator(operatorId)).SelectMany(StopOperators).Distinct().ToList();
         /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts.</summary>
