@@ -1,7 +1,13 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using Xunit;
 using static BelteTix.Tests.TestSession;
 
@@ -58,6 +64,53 @@ namespace BelteTix.Tests
             Assert.Equal(2, refused.Count);
             Assert.Single(BelteTixMain.rClient.GetSupplierlist());
             card.Close();
+        }
+        [Fact]
+        public void A_price_entered_for_the_focused_supplier_is_stored_on_leaving_its_row_and_one_over_a_stored_range_or_without_an_amount_is_not()
+        {
+            TestSession.Start();
+            TestSession.Grant("Suppliers");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            var rc = BelteTixMain.rClient;
+            var supplier = new Supplier { SuplierCode = "BUS", Title1 = "Otobüs", State = State.Added };
+            supplier.RecId = (int)rc.UpdateSupplier(supplier).RecId;
+            BelteTixMain.supplierList = rc.GetSupplierlist();
+            var service = Missing15Seed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
+            BelteTixMain.ServiceList = new List<Service> { service };
+            var eur = Missing15Seed.Row(new Currency { CurencyCode = "EUR" });
+            BelteTixMain.currencyList = new List<Currency> { eur };
+            DateTime Day(int month, int day) => new DateTime(2031, month, day);
+            rc.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, CurrencyType = eur.RecId, AdultPrice = 20,
+                ValidDateBegin = Day(1, 1), ValidDateEnd = Day(3, 31), SaleDateBegin = Day(1, 1), SaleDateEnd = Day(12, 31), State = State.Added });
+            var testContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                using (var list = new SupplierPriceList())
+                {
+                    list.Show();
+                    Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 1);
+                    var view = Field<BandedGridView>(list, "bandedGridView1");
+                    List<string> Enter(DateTime from, DateTime to, int adult)
+                    {
+                        view.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        view.AddNewRow();
+                        foreach (var (column, value) in new (string, object)[] { ("colServiceId", service.RecId), ("colCurrencyType", eur.RecId), ("colAdultPrice1", adult),
+                            ("colValidDateBegin", from), ("colValidDateEnd", to), ("colSaleDateBegin", Day(1, 1)), ("colSaleDateEnd", Day(12, 31)) })
+                            view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(list, column), value);
+                        return Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0);
+                    }
+
+                    Assert.Empty(Enter(Day(4, 1), Day(6, 30), 30));
+                    Pump(() => rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Count == 2);
+                    Assert.Equal(new[] { 20, 30 }, rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Select(p => p.AdultPrice).OrderBy(a => a));
+
+                    Enter(Day(2, 1), Day(5, 31), 40);
+                    Assert.Contains(Enter(Day(7, 1), Day(9, 30), 0), m => m.Contains("Fiyat Giriniz"));
+                    Assert.Equal(2, rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Count);
+                }
+            }
+            finally { SynchronizationContext.SetSynchronizationContext(testContext); }
         }
     }
 }
