@@ -23,9 +23,12 @@ namespace BelteTix.Tests
             var day = DateTime.Today.AddDays(2);
             foreach (var (adult, child, on) in new[] { (2, 1, day), (3, 0, day), (5, 0, day.AddDays(4)) })
                 BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, TransferType = 1, Adult = adult, Child = child });
+            BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ 100", RoundTrip = 0 });
 
             ReportData.Modal(new ReservationPivot(), f =>
             {
+                // the arrival flights offered to choose from
+                Assert.Equal(new[] { "XQ 100" }, ReportScreen.Field<System.Windows.Forms.BindingSource>(f, "FlightArrSource").Cast<FlightInfo>().Select(x => x.FlightCode));
                 TestSession.Find<DateEdit>(f, "dtTransferBegin").DateTime = day;
                 TestSession.Find<DateEdit>(f, "dtTransferEnd").DateTime = day;
                 TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();

@@ -5,5 +5,7 @@ namespace BelteTix.Data
     {
         public int? RoundTrip { get; set; }
         public int Passive { get; set; }
+        public int RecId { get; set; }
+        public string FlightCode { get; set; }
     }
 }
