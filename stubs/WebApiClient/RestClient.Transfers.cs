@@ -292,7 +292,7 @@ namespace BelteTix.WebApiClient
         /// transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
         /// 3, 4 without it, 5, 6 both; 0 asks for all.</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int tourVehicleId = 0, int p7 = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int subRegionId = 0, int regionId = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int p24 = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
-            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)));
+            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)));
 
         /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
         /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when

@@ -21,9 +21,9 @@ namespace BelteTix.Tests
         {
             var lara = ReportData.Hotel("Lara Palace");
             var day = DateTime.Today.AddDays(2);
-            foreach (var (adult, child, on) in new[] { (2, 1, day), (3, 0, day), (5, 0, day.AddDays(4)) })
-                BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, TransferType = 1, Adult = adult, Child = child });
-            BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ 100", RoundTrip = 0 });
+            var flight = (int)BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ 100", RoundTrip = 0 }).RecId;
+            foreach (var (adult, child, on, by) in new[] { (2, 1, day, flight), (3, 0, day, 0), (5, 0, day.AddDays(4), 0) })
+                BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, TransferType = 1, Adult = adult, Child = child, FlightId = by });
 
             ReportData.Modal(new ReservationPivot(), f =>
             {
@@ -43,6 +43,11 @@ namespace BelteTix.Tests
                     var lines = book.Worksheet(1).RowsUsed().Select(r => r.CellsUsed().Select(c => c.GetFormattedString()).ToArray()).ToList();
                     Assert.Contains(lines, l => l.Contains("Lara Palace") && l.Contains("5") && l.Contains("1"));
                 }
+                // of the chosen flight only (once the first listing's progress is over)
+                TestSession.Pump(() => !BelteTixMain.progresWorker.IsBusy);
+                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = flight.ToString();
+                TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+                Assert.Equal(2, Assert.Single(f.TransferInfoList).Adult);
             });
         }
 
