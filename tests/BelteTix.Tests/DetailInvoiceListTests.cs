@@ -104,6 +104,8 @@ namespace BelteTix.Tests
                 string Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetString();
                 Assert.Equal(("Lara Palace", "640"), (Cell("Hotel Name"), Cell("Accommodation")));
             }
+            // the export is named by the second: another export of this second must find it new
+            System.IO.File.Delete(file);
         }
     }
 }
