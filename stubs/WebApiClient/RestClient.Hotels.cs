@@ -100,7 +100,7 @@ namespace BelteTix.WebApiClient
         public List<ContractRoomType> GetContractRoomType(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public ContractRoomType GetContractRoomTypeById(int recId) => ById<ContractRoomType>(recId);
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
-        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
+        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => { r.HotelRoomType = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0) ?? r.HotelRoomType; return r; }).ToList();
         /// <summary>The contract's rooms, one row per accommodation of each (its adults and children; ChildInfo "" when
         /// adults only), a room without accommodations as one row.</summary>
         public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).SelectMany(r =>
