@@ -103,10 +103,11 @@ namespace BelteTix.WebApiClient
             return Ok(tourVehicleId);
         }
         public List<TourVehicle> GetTourVehicleList(int vehicleId, int tourId, DateTime begin, DateTime end) => Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, 0, begin, end));
-        /// <summary>The vehicle jobs of the request's tour days and sub-region.</summary>
-        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => r.SubRegion == null || r.SubRegion.Count == 0
+        /// <summary>The vehicle jobs of the request's tour days and sub-region, each with its tour day.</summary>
+        public List<TourVehicle> GetTourVehicleListByRegion(VehicleManagementRequest r) => (r.SubRegion == null || r.SubRegion.Count == 0
             ? Rows<TourVehicle>(VehicleOn(0, 0, Day(r.TourBegin), Day(r.TourEnd)))
-            : r.SubRegion.SelectMany(s => Rows<TourVehicle>(VehicleOn(0, s, Day(r.TourBegin), Day(r.TourEnd)))).GroupBy(v => v.RecId).Select(g => g.First()).ToList();
+            : r.SubRegion.SelectMany(s => Rows<TourVehicle>(VehicleOn(0, s, Day(r.TourBegin), Day(r.TourEnd)))).GroupBy(v => v.RecId).Select(g => g.First()).ToList())
+            .Select(v => { v.TourDate = v.TourDate ?? Joined(ById<TourDate>(v.TourDateId ?? 0)); return v; }).ToList();
         /// <summary>The guests of the transfer row (its CustomerDetail).</summary>
         public List<TransferCustomers> GetTransferCustomers(int transferOperationId, int kType) => Rows<TransferInfo>(IdIs(transferOperationId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
@@ -169,12 +170,14 @@ namespace BelteTix.WebApiClient
                 return Fail("Transfer bulunamadı");
             var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.CustomerId ?? 0)).ToList();
             t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
+            t.Adult = t.CustomerDetail.Count;
             Save(t);
             Entity.SetId(t, 0);
             t.TourVehicleId = null;
             if (flightId > 0)
                 t.FlightId = flightId;
             t.CustomerDetail = moved;
+            t.Adult = moved.Count;
             return Ok(IdOf(Save(t)));
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
@@ -191,7 +194,8 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
-        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferCustomers>(Eq("CustomerId", recId), c => c.NoShow = noShow.ToString());
+        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferInfo>(Where<TransferInfo>(t => t.CustomerDetail != null && t.CustomerDetail.Any(c => c.CustomerId == recId)),
+            t => t.CustomerDetail.Where(c => c.CustomerId == recId).ToList().ForEach(c => c.NoShow = noShow.ToString()));
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
         /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
         /// gives (set, above 0) replaces the guest's; the others stay. The transfer is locked when the request asks.</summary>
@@ -288,11 +292,11 @@ namespace BelteTix.WebApiClient
             => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds)));
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
             => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
-        /// <summary>The transfer rows of the dates (and transfer type, transfer region, hotel region, vehicle job, row id where given). The
+        /// <summary>The transfer rows of the dates (and transfer type, transfer region, hotel region, vehicle job, row id, flights where given). The
         /// transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
         /// 3, 4 without it, 5, 6 both; 0 asks for all.</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int regionId = 0, int subRegionId = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int p15 = 0, int p16 = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int tourVehicleId = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
-            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)));
+            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)));
 
         /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
         /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when
@@ -309,8 +313,15 @@ namespace BelteTix.WebApiClient
             bool service = t.TransferType != ArrivalNoTransfer && t.TransferType != DepartureNoTransfer;
             return code >= 5 || service == (code <= 2);
         }
+        /// <summary>One line per guest of the transfer rows: the row's vehicle job and codes, the guest (RecId: its
+        /// CustomerId), its transfer row (TransferArrId), stay, voucher, title and no-show mark.</summary>
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
             => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
-                Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).Select(t => Copy<TransferOperationDetailObject>(t)).ToList();
+                Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c =>
+                {
+                    var line = Copy<TransferOperationDetailObject>(t);
+                    (line.RecId, line.TransferArrId, line.ReservationDetailId, line.Voucher, line.Titler, line.SrcNoShow) = (c.CustomerId, t.RecId, c.ReservationDetailId ?? 0, c.Voucher, c.Titler, c.NoShow == "1" ? 1 : 0);
+                    return line;
+                })).ToList();
     }
 }

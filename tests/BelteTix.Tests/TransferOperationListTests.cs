@@ -101,6 +101,46 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>A vehicle job of the day with its own vehicle, driver, meeting place and route, stored and in the shared lists.</summary>
+        internal static int ReadyJob(DateTime day, string code)
+        {
+            int vehicle = BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = code, Plate = "07 " + code }).RecId;
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = code, DriverName = code }).RecId;
+            int place = BelteTixMain.rClient.UpdateMeetingPlace(new MeetingPlace { MeetingPlaceCode = code, Remark = "Lobby" }).RecId;
+            int route = BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = code, Distance = 20 }).RecId;
+            int type = BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI" + code, MinCapacity = 1, MaxCapacity = 20 }).RecId;
+            BelteTixMain.VehicleTypeList = BelteTixMain.rClient.GetVehicleTypelist();
+            (BelteTixMain.VehicleList, BelteTixMain.DriverList) = (BelteTixMain.rClient.GetVehiclelist(), BelteTixMain.rClient.GetDriverlist());
+            (BelteTixMain.MeetingPlaceList, BelteTixMain.RoutePlanningList) = (BelteTixMain.rClient.GetMeetingPlacelist(), BelteTixMain.rClient.GetRoutePlanningList());
+            return BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicle,
+                DriverId = driver, MeetingPlaceId = place, RouteId = route, VehicleType = type, MeetingTime = day.AddHours(9) }).RecId;
+        }
+
+        [Fact]
+        public void The_selected_arrivals_are_put_on_a_vehicle_already_on_the_list()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "V1");
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = job);
+            Transfer(1, Day, "Lara", 2);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
+                {
+                    var vehicles = Field<GridView>(card, "gridView1");
+                    Assert.Equal(new[] { job }, Enumerable.Range(0, vehicles.RowCount).Select(i => ((TourVehicle)vehicles.GetRow(i)).RecId).ToArray());
+                    vehicles.FocusedRowHandle = 0;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            Assert.Equal(new[] { ("Lara", job), ("Side", job) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
         [Fact]
         public void A_reversed_date_range_is_refused()
         {
@@ -245,6 +285,78 @@ namespace BelteTix.Tests
                     int adult = sheet.Row(1).CellsUsed().First(c => c.GetString() == "Adult").Address.ColumnNumber;
                     Assert.Equal(new[] { "2", "3" }, sheet.RowsUsed().Skip(1).Select(r => r.Cell(adult).GetString()).OrderBy(a => a));
                 }
+            }
+        }
+
+        [Fact]
+        public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
+            Transfer(1, Day, "Lara", 2, t => { t.GD = "G"; t.OperatorId = tui.RecId; t.ArrTransfer = 100; t.ArrTransferCurr = "EUR"; });
+            Transfer(2, Day, "Lara", 2, t => { t.GD = "D"; t.OperatorId = tui.RecId; t.DeppTransfer = 60; t.DeppTransferCurr = "EUR"; });
+            Transfer(1, Day, "Side", 3, t => { t.GD = "G"; t.OperatorId = jet.RecId; t.ArrTransfer = 90; t.ArrTransferCurr = "USD"; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
+                var lines = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { "Jet|90|USD|0|USD|3|0|90", "Tui|100|EUR|60|EUR|2|2|160" }, lines);
+            }
+        }
+
+        [Fact]
+        public void The_vehicles_of_the_selected_transfers_get_the_driver_and_remark_of_the_bulk_change()
+        {
+            TestSession.Start();
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            var vehicle = BelteTixMain.VehicleList.First();
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = second);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                {
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<TextEdit>(card, "textEdit5").EditValue = "Kapıda bekle";
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            Assert.Equal(new[] { driver, driver }, new[] { first, second }.Select(j => BelteTixMain.rClient.GetTourVehicle(j).DriverId.GetValueOrDefault()));
+            Assert.Equal(new[] { "Kapıda bekle", "Kapıda bekle" }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => t.TransferRemark));
+        }
+
+        [Fact]
+        public void The_vehicles_of_the_listed_transfers_are_shown_and_a_list_without_vehicles_is_refused()
+        {
+            TestSession.Start();
+            int first = ReadyJob(Day, "V1");
+            ReadyJob(Day, "V2");
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                var vehicles = Field<BarButtonItem>(screen, "barButtonItem11");
+                Transfer(1, Day, "Belek", 1);
+                Assert.Empty(List(screen, Day, Day));
+                Assert.Equal(new[] { "Listede araç yok" }, Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
+
+                Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
+                var view = Field<GridView>(screen, "gridView10");
+                Assert.Equal(new[] { "07 V1" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).ToArray());
             }
         }
     }
