@@ -139,8 +139,9 @@ namespace BelteTix
             }
         }
         /// <summary>
-        /// Copy command. It opens the same editors in Kopya mode, and the permission check still
-        /// uses Duzeltme, the same right as editing.
+        /// Copy command. It opens the same editors as new with the packet's id (the editors copy the
+        /// packet they are opened with as new), and the permission check still uses Duzeltme, the
+        /// same right as editing.
         /// </summary>
         private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -161,7 +162,7 @@ namespace BelteTix
                     SpoEdit frm = new SpoEdit();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
+                    frm.Show(islemTipi.Yeni, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), 0);
                 }
                 if (oPacket.PacketType == 1)
                 {
@@ -173,7 +174,7 @@ namespace BelteTix
                     EarlyEdit frm = new EarlyEdit();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Yeni, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 2)
                 {
@@ -185,7 +186,7 @@ namespace BelteTix
                     KıckBackEdit frm = new KıckBackEdit();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Yeni, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 3)
                 {
@@ -197,7 +198,7 @@ namespace BelteTix
                     DayPromotion frm = new DayPromotion();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Yeni, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
                 if (oPacket.PacketType == 4)
                 {
@@ -209,7 +210,7 @@ namespace BelteTix
                     OtherPromotion frm = new OtherPromotion();
                     frm.ActivePackets = chActivePacket.Checked;
                     frm.acanForm = this;
-                    frm.Show(islemTipi.Kopyala, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
+                    frm.Show(islemTipi.Yeni, oPacket.RecId, oPacket.HotelId.Value, oPacket.BuySale.GetValueOrDefault(), oPacket.ContractId);
                 }
             }
         }

@@ -10,8 +10,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The packet list (PacketList) as MainForm's item opens it: a hotel chosen lists that
-    /// hotel's packets only; Edit on a listed packet opens the editor of its type with that packet; Cancel
-    /// deletes the packet and drops its row.</summary>
+    /// hotel's packets only; Edit on a listed packet opens the editor of its type with that packet; Copy stores
+    /// a new packet from it; Cancel deletes the packet and drops its row.</summary>
     public class PacketListTests
     {
         [Fact]
@@ -69,6 +69,36 @@ namespace BelteTix.Tests
             }
         }
     
+        [Fact]
+        public void Copying_a_listed_packet_stores_a_new_one_from_it()
+        {
+            var s = EarlyEditTests.Store("EB");
+            EarlyEditTests.NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken");
+                Enter(edit, "spinEdit1", 10m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
+            }, out _);
+
+            using (var list = new PacketList())
+            {
+                list.Show();
+                Enter(list, "searchLookUpEdit3", s.Hotel.RecId);
+                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
+                Click(list, "barButtonItem3", DialogResult.Yes, form =>
+                {
+                    Enter(form, "textEdit2", "Erken Kopya");
+                    Enter(form, "spinEdit1", 15m);
+                    Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close());
+                    if (!form.IsDisposed) form.Close();
+                });
+            }
+            var stored = BelteTixMain.rClient.GetPacketList(new PacketRequest { HotelId = s.Hotel.RecId, Operators = new List<int>() });
+            Assert.Equal(new[] { "Erken", "Erken Kopya" }, stored.Select(p => p.PacketName).ToArray());
+            Assert.Equal(new[] { s.Contract.RecId, s.Contract.RecId }, stored.Select(p => p.ContractId).ToArray());
+        }
+
         [Fact]
         public void Cancelling_a_listed_packet_deletes_it_and_drops_its_row()
         {

@@ -14,12 +14,12 @@ namespace BelteTix.Data
         public int PacketType { get; set; }
         public int RecId { get; set; }
         public int? SourceId { get; set; }
-        public string PacketStyle { get; set; }
-        public string CheckinDateBegin { get; set; }
-        public string CheckinDateEnd { get; set; }
+        public int? PacketStyle { get; set; }
+        public DateTime? CheckinDateBegin { get; set; }
+        public DateTime? CheckinDateEnd { get; set; }
         public bool MailSend { get; set; }
         public string PacketName { get; set; }
-        public decimal? PacketPercent { get; set; }
+        public double? PacketPercent { get; set; }
         public DateTime? SalesDateBegin { get; set; }
         public DateTime? SalesDateEnd { get; set; }
         public DateTime? StayDateBegin { get; set; }

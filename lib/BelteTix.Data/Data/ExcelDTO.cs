@@ -4,8 +4,8 @@ namespace BelteTix.Data
 {
     public class ExcelDTO
     {
-        public string CheckinBegin { get; set; }
-        public string CheckinEnd { get; set; }
+        public DateTime? CheckinBegin { get; set; }
+        public DateTime? CheckinEnd { get; set; }
         public string Name { get; set; }
         public string Ratio { get; set; }
         public DateTime SalesBegin { get; set; }
