@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+
+namespace BelteTix.Tests
+{
+    /// <summary>An operator reservation's hotel service as the operator card's "new service" opens it:
+    /// priced from the hotel's stored contract and saved on the reservation; the refused ones.</summary>
+    public class ReservationOperatorServiceEditTests
+    {
+        /// <summary>A stored operator reservation (14-17 June 2031) with its guest, who arrives at and leaves
+        /// from the hotel of the stored contract, opened on its card from the operator list; the service
+        /// dialog its "new service" opens is handed to <paramref name="work"/>. Returns the texts of the
+        /// message boxes shown meanwhile (the dialog's own among them).</summary>
+        static List<string> NewService(Action<Form, Contract, Hotel> work, Action<Reservation, Customer, Hotel, ReservationOperatorEdit> after = null)
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs";
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var reservation = new Reservation
+            {
+                OperatorId = tui.RecId, Voucher = "OP1", BeginDate = new DateTime(2031, 6, 14), EndDate = new DateTime(2031, 6, 17), Authority = authority, State = State.Added,
+                ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, SrcHotelId = hotel.RecId, TrgHotelId = hotel.RecId,
+                    SrcTransferDate = new DateTime(2031, 6, 14), TrgTransferDate = new DateTime(2031, 6, 17), State = State.Added } },
+            };
+            reservation.RecId = BelteTixMain.rClient.UpdateReservation(reservation).RecId;
+            using (var list = new ReservationOperatorList())
+            {
+                list.Show();
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+                Exception failed = null;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    try { work(form, contract, hotel); }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                if (failed != null)
+                    throw new Exception("in the service dialog", failed);
+                after?.Invoke(reservation, guest, hotel, card);
+                card.Dispose();
+                return shown;
+            }
+        }
+
+        /// <summary>The hotel, its contract, board, room and two adults entered; the guest ticked when asked.</summary>
+        static void Fill(Form form, Contract contract, Hotel hotel, bool guest = true)
+        {
+            ReservationEditTests.Enter(form, "dtBuySaleDate", DateTime.Today);
+            ReservationEditTests.Enter(form, "hotelSearchLookUpEdit", hotel.RecId);
+            ReservationEditTests.Enter(form, "lookUpEdit9", contract.RecId);
+            ReservationEditTests.Enter(form, "srcBoard", WebApiFixContract.Board);
+            ReservationEditTests.Enter(form, "lkpRoom", WebApiFixContract.Room);
+            ReservationEditTests.Enter(form, "mRoom", 2);
+            ReservationEditTests.Enter(form, "spAdult", 2);
+            if (guest)
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
+        }
+
+        static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+
+        [Fact]
+        public void A_hotel_service_is_priced_from_the_contract_and_saved_on_the_reservation()
+        {
+            var shown = NewService((form, contract, hotel) =>
+            {
+                Fill(form, contract, hotel);
+                Save(form);
+            },
+            (reservation, guest, hotel, card) =>
+            {
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
+                var line = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails);
+                Assert.Equal(675, line.BuyAmount);
+                Assert.Equal(new int?[] { hotel.RecId, WebApiFixContract.Room, WebApiFixContract.Board, 2 }, new[] { line.HotelId, line.RoomTypeId, line.BoardId, line.Adult });
+                Assert.Equal(guest.RecId, Assert.Single(line.ReservationDetailCustomers).CustomerId);
+            });
+            Assert.Empty(shown);
+        }
+
+        [Fact]
+        public void A_service_without_a_hotel_or_a_ticked_guest_is_refused()
+        {
+            var shown = NewService((form, contract, hotel) =>
+            {
+                Save(form);
+                Fill(form, contract, hotel, guest: false);
+                Save(form);
+            },
+            (reservation, guest, hotel, card) => Assert.Empty(Field<Reservation>(card, "oReservation").ReservationDetails));
+            Assert.Equal(new[] { "Otel Seçiniz", "Konaklayacak kişiler seçilmedi" }, shown.Take(2));
+        }
+    }
+}
