@@ -127,8 +127,13 @@ namespace BelteTix.Tests
                         form.DialogResult = answer;
                         form.Close();
                     }
-                    // Posted, so that a message box the dialog shows in turn is answered by a later tick.
-                    else if (onDialog != null) form.BeginInvoke(new Action(() => onDialog(form)));
+                    // Posted, so that a message box the dialog shows in turn is answered by a later tick; a
+                    // dialog whose filling fails is closed, so that the action goes on.
+                    else if (onDialog != null) form.BeginInvoke(new Action(() =>
+                    {
+                        try { onDialog(form); }
+                        catch { if (!form.IsDisposed) form.Close(); throw; }
+                    }));
                     else form.Close();
                 }
             };
