@@ -341,8 +341,7 @@ namespace BelteTix.Tests
         public void The_vehicles_of_the_listed_transfers_are_shown_and_a_list_without_vehicles_is_refused()
         {
             TestSession.Start();
-            int first = ReadyJob(Day, "V1");
-            ReadyJob(Day, "V2");
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
             using (var screen = Open())
             {
                 Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
@@ -353,10 +352,11 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Listede araç yok" }, Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
 
                 Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+                Transfer(1, Day, "Side", 2, t => t.TourVehicleId = second);
                 Assert.Empty(List(screen, Day, Day));
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
                 var view = Field<GridView>(screen, "gridView10");
-                Assert.Equal(new[] { "07 V1" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).ToArray());
+                Assert.Equal(new[] { "07 V1", "07 V2" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).OrderBy(p => p).ToArray());
             }
         }
     }
