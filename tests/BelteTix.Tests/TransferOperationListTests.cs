@@ -359,5 +359,37 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "07 V1", "07 V2" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).OrderBy(p => p).ToArray());
             }
         }
+
+        [Fact]
+        public void A_transfer_without_the_service_or_on_a_locked_vehicle_is_not_put_on_another_vehicle()
+        {
+            TestSession.Start();
+            int open = ReadyJob(Day, "V1"), locked = ReadyJob(Day, "V2");
+            BelteTixMain.rClient.LockOperation(new List<int> { locked }, true, false);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = open);
+            Transfer(3, Day, "Kemer", 1);
+            Transfer(1, Day, "Belek", 2, t => t.TourVehicleId = locked);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 0;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                List<string> PutOnOpenVehicle(string hotel)
+                {
+                    view.ClearSelection();
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                    return Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
+                    {
+                        var vehicles = Field<GridView>(card, "gridView1");
+                        vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((TourVehicle)vehicles.GetRow(i)).RecId == open);
+                        Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                    });
+                }
+                Assert.Equal(new[] { "Transfersizlere Araç Ataması Yapılamaz" }, PutOnOpenVehicle("Kemer"));
+                Assert.Equal(new[] { "Kilitli Araçlar var. İşlem yapamassınız" }, PutOnOpenVehicle("Belek"));
+            }
+            Assert.Equal(new[] { ("Belek", locked), ("Kemer", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 0).Where(t => t.HotelName != "Side").Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
     }
 }
