@@ -391,5 +391,29 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { ("Belek", locked), ("Kemer", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 0).Where(t => t.HotelName != "Side").Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
         }
+
+        [Fact]
+        public void A_listed_vehicle_changed_on_its_card_keeps_its_transfers_and_gets_the_new_driver()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "V1");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
+                Field<GridView>(screen, "gridView10").FocusedRowHandle = 0;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                {
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            Assert.Equal((driver, job), (BelteTixMain.rClient.GetTourVehicle(job).DriverId.GetValueOrDefault(), BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single().TourVehicleId.GetValueOrDefault()));
+        }
     }
 }
