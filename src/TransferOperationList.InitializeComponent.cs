@@ -2716,19 +2716,21 @@ namespace BelteTix
             this.trremark2textEdit.Size = new System.Drawing.Size(160, 20);
             this.ExtracheckEdit.Location = new System.Drawing.Point(698, 38);
             this.ExtracheckEdit.Size = new System.Drawing.Size(140, 20);
-            this.popupControlContainer4.Location = new System.Drawing.Point(846, 38);
-            this.popupControlContainer4.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton26.Location = new System.Drawing.Point(8, 64);
+            this.popupControlContainer4.Location = new System.Drawing.Point(400, 200);
+            this.popupControlContainer4.Size = new System.Drawing.Size(400, 40);
+            this.popupControlContainer4.Visible = false;
+            this.popupControlContainer4.Controls.AddRange(new System.Windows.Forms.Control[] { this.searchLookUpEdit7, this.simpleButton27, this.simpleButton26 });
+            this.simpleButton26.Location = new System.Drawing.Point(292, 8);
             this.simpleButton26.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton27.Location = new System.Drawing.Point(116, 64);
+            this.simpleButton27.Location = new System.Drawing.Point(176, 8);
             this.simpleButton27.Size = new System.Drawing.Size(100, 24);
-            this.searchLookUpEdit7.Location = new System.Drawing.Point(224, 64);
+            this.searchLookUpEdit7.Location = new System.Drawing.Point(8, 8);
             this.searchLookUpEdit7.Size = new System.Drawing.Size(160, 20);
             this.textEdit3.Location = new System.Drawing.Point(392, 64);
             this.textEdit3.Size = new System.Drawing.Size(160, 20);
             this.simpleButton28.Location = new System.Drawing.Point(560, 64);
             this.simpleButton28.Size = new System.Drawing.Size(100, 24);
-            this.panelControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.lookUpEdit3, this.labelControl18, this.simpleButton22, this.simpleButton23, this.popupControlContainer3, this.remark1textEdit, this.simpleButton24, this.simpleButton25, this.labelControl21, this.labelControl20, this.labelControl19, this.tvremark3textEdit, this.trremark2textEdit, this.ExtracheckEdit, this.popupControlContainer4, this.simpleButton26, this.simpleButton27, this.searchLookUpEdit7, this.textEdit3, this.simpleButton28 });
+            this.panelControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.lookUpEdit3, this.labelControl18, this.simpleButton22, this.simpleButton23, this.popupControlContainer3, this.remark1textEdit, this.simpleButton24, this.simpleButton25, this.labelControl21, this.labelControl20, this.labelControl19, this.tvremark3textEdit, this.trremark2textEdit, this.ExtracheckEdit, this.textEdit3, this.simpleButton28 });
             // TransferOperationList
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -2760,6 +2762,7 @@ namespace BelteTix
             this.Controls.Add(this.panelControlFenriro);
             this.Controls.Add(this.panelControl5);
             this.Controls.Add(this.panelControl4);
+            this.Controls.Add(this.popupControlContainer4);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

@@ -259,7 +259,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransportVehicle(TransportVehicle v) => Put(v);
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);
-        public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")));
+        public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")), ("BreakPoint", pg.BreakPoint));
         /// <summary>Replaces the vehicle's kilometer periods with the rows sent (those marked deleted left out).</summary>
         public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows)
         {

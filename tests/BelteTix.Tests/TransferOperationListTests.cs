@@ -338,7 +338,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_vehicles_of_the_listed_transfers_are_shown_and_a_list_without_vehicles_is_refused()
+        public void The_vehicles_of_the_listed_transfers_are_shown_a_break_point_is_set_on_one_and_a_list_without_vehicles_is_refused()
         {
             TestSession.Start();
             int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
@@ -357,7 +357,12 @@ namespace BelteTix.Tests
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
                 var view = Field<GridView>(screen, "gridView10");
                 Assert.Equal(new[] { "07 V1", "07 V2" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).OrderBy(p => p).ToArray());
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((FenriroTourVehicle)view.GetRow(i)).RecId == second);
+                Field<BarButtonItem>(screen, "barButtonItem72").PerformClick();
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
+                Field<SimpleButton>(screen, "simpleButton27").PerformClick();
             }
+            Assert.Equal((0, BelteTixMain.RoutePlanningList.First().RecId), (BelteTixMain.rClient.GetTourVehicle(first).BreakPoint, BelteTixMain.rClient.GetTourVehicle(second).BreakPoint));
         }
 
         [Fact]
