@@ -268,7 +268,8 @@ namespace BelteTix.WebApiClient
             kept.ForEach(r => r.VehicleId = vehicleId);
             SaveAll(kept);
         }
-        public returnMessage UpdateVehicleManagement(TourVehicle v) => Put(v);
+        /// <summary>Stores the vehicle job; one marked added (a new job, or a copy of a listed one) is stored as a new job.</summary>
+        public returnMessage UpdateVehicleManagement(TourVehicle v) { if (v.State == State.Added) Entity.SetId(v, 0); return Put(v); }
         /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
         public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
         /// <summary>Stores the vehicle job and puts the transfer rows on it.</summary>

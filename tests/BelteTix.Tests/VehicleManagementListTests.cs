@@ -27,7 +27,7 @@ namespace BelteTix.Tests
 
         static TourVehicle Job(DateTime day, string code, int? vehicleId, Driver driver, bool locked = false, int hour = 9)
         {
-            var job = new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicleId, DriverId = driver.RecId, Lock = locked, MeetingTime = day.AddHours(hour) };
+            var job = new TourVehicle { TourDateId = BelteTixMain.rClient.GetTransferTourDate(day).RecId, OperationCode = code, VehicleId = vehicleId, DriverId = driver.RecId, Lock = locked, MeetingTime = day.AddHours(hour), Adult = 0, Child = 0, Baby = 0 };
             job.RecId = BelteTixMain.rClient.UpdateTourVehicle(job).RecId;
             return job;
         }
@@ -158,6 +158,26 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { ("5321112233", " 1.is 07.07.2025 08:00,,,,, 2.is 07.07.2025 14:00,,,,,") }, TransportOperationListTests.Outbox(account));
             Assert.Equal((1, 1, 0), (BelteTixMain.rClient.GetTourVehicle(early.RecId).Sms, BelteTixMain.rClient.GetTourVehicle(late.RecId).Sms, BelteTixMain.rClient.GetTourVehicle(other.RecId).Sms));
+        }
+
+        [Fact]
+        public void The_chosen_jobs_are_copied_and_deleted_but_a_transfer_job_without_people_is_kept()
+        {
+            Start();
+            var ali = Driver("ALI");
+            Job(Day, "A-1", null, ali);
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                Choose(view, "A-1");
+                Assert.Equal(new[] { "Seçili kayıtlar kopyalansın mı?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem2").PerformClick()));
+                Assert.Equal(new[] { (0, "A-1"), (1, "A-1") }, Enumerable.Range(0, view.RowCount).Select(i => ((TourVehicle)view.GetRow(i))).Select(j => (j.CreateType, j.OperationCode)).OrderBy(j => j));
+
+                view.SelectAll();
+                Assert.Equal(new[] { "Seçili kayıtlar silinsin mi?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick()));
+                Assert.Equal(new[] { 0 }, Enumerable.Range(0, view.RowCount).Select(i => ((TourVehicle)view.GetRow(i)).CreateType));
+            }
         }
     }
 }
