@@ -259,7 +259,7 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransportVehicle(TransportVehicle v) => Put(v);
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);
-        public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")));
+        public returnMessage UpdateVehicleDutyCode(FenriroTourVehicle pg) => SetWhere<TourVehicle>(IdIs(IdOf(pg)), ("DutyCode", V(pg, "DutyCode")), ("BreakPoint", pg.BreakPoint));
         /// <summary>Replaces the vehicle's kilometer periods with the rows sent (those marked deleted left out).</summary>
         public void UpdateVehicleKilometer(int vehicleId, List<VehicleKilometer> rows)
         {
@@ -268,7 +268,8 @@ namespace BelteTix.WebApiClient
             kept.ForEach(r => r.VehicleId = vehicleId);
             SaveAll(kept);
         }
-        public returnMessage UpdateVehicleManagement(TourVehicle v) => Put(v);
+        /// <summary>Stores the vehicle job; one marked added (a new job, or a copy of a listed one) is stored as a new job.</summary>
+        public returnMessage UpdateVehicleManagement(TourVehicle v) { if (v.State == State.Added) Entity.SetId(v, 0); return Put(v); }
         /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
         public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
         /// <summary>Stores the vehicle job and puts the transfer rows on it.</summary>

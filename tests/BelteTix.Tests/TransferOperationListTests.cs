@@ -338,11 +338,10 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_vehicles_of_the_listed_transfers_are_shown_and_a_list_without_vehicles_is_refused()
+        public void The_vehicles_of_the_listed_transfers_are_shown_a_break_point_is_set_on_one_and_a_list_without_vehicles_is_refused()
         {
             TestSession.Start();
-            int first = ReadyJob(Day, "V1");
-            ReadyJob(Day, "V2");
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
             using (var screen = Open())
             {
                 Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
@@ -353,11 +352,73 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Listede araç yok" }, Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
 
                 Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+                Transfer(1, Day, "Side", 2, t => t.TourVehicleId = second);
                 Assert.Empty(List(screen, Day, Day));
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
                 var view = Field<GridView>(screen, "gridView10");
-                Assert.Equal(new[] { "07 V1" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).ToArray());
+                Assert.Equal(new[] { "07 V1", "07 V2" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).OrderBy(p => p).ToArray());
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((FenriroTourVehicle)view.GetRow(i)).RecId == second);
+                Field<BarButtonItem>(screen, "barButtonItem72").PerformClick();
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
+                Field<SimpleButton>(screen, "simpleButton27").PerformClick();
             }
+            Assert.Equal((0, BelteTixMain.RoutePlanningList.First().RecId), (BelteTixMain.rClient.GetTourVehicle(first).BreakPoint, BelteTixMain.rClient.GetTourVehicle(second).BreakPoint));
+        }
+
+        [Fact]
+        public void A_transfer_without_the_service_or_on_a_locked_vehicle_is_not_put_on_another_vehicle()
+        {
+            TestSession.Start();
+            int open = ReadyJob(Day, "V1"), locked = ReadyJob(Day, "V2");
+            BelteTixMain.rClient.LockOperation(new List<int> { locked }, true, false);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = open);
+            Transfer(3, Day, "Kemer", 1);
+            Transfer(1, Day, "Belek", 2, t => t.TourVehicleId = locked);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 0;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                List<string> PutOnOpenVehicle(string hotel)
+                {
+                    view.ClearSelection();
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                    return Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
+                    {
+                        var vehicles = Field<GridView>(card, "gridView1");
+                        vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((TourVehicle)vehicles.GetRow(i)).RecId == open);
+                        Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                    });
+                }
+                Assert.Equal(new[] { "Transfersizlere Araç Ataması Yapılamaz" }, PutOnOpenVehicle("Kemer"));
+                Assert.Equal(new[] { "Kilitli Araçlar var. İşlem yapamassınız" }, PutOnOpenVehicle("Belek"));
+            }
+            Assert.Equal(new[] { ("Belek", locked), ("Kemer", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 0).Where(t => t.HotelName != "Side").Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void A_listed_vehicle_changed_on_its_card_keeps_its_transfers_and_gets_the_new_driver()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "V1");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
+                Field<GridView>(screen, "gridView10").FocusedRowHandle = 0;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                {
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            Assert.Equal((driver, job), (BelteTixMain.rClient.GetTourVehicle(job).DriverId.GetValueOrDefault(), BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single().TourVehicleId.GetValueOrDefault()));
         }
     }
 }
