@@ -16,7 +16,7 @@ namespace BelteTix.Tests
         /// <summary>Opens the screen as MainForm's item does (a dialog), lets <paramref name="drive"/> work it and closes it;
         /// returns the texts of the message boxes it showed.</summary>
         static System.Collections.Generic.List<string> Run(Action<TicketService> drive)
-            => Dialogs.Answer(DialogResult.OK, () => new TicketService().ShowDialog(), d => { drive((TicketService)d); d.Close(); });
+            => Dialogs.Answer(DialogResult.OK, () => new TicketService().ShowDialog(), d => { try { drive((TicketService)d); } finally { d.Close(); } });
 
         static void List(TicketService f, DateTime from, DateTime to, string check)
         {
@@ -61,6 +61,42 @@ namespace BelteTix.Tests
 
             var empty = Run(f => List(f, new DateTime(2025, 8, 1), new DateTime(2025, 8, 2), "TourPricecheckEdit"));
             Assert.Empty(empty);
+        }
+        [Fact]
+        public void The_chosen_tours_dates_of_the_days_are_listed_and_their_sold_pax_counted_into_them()
+        {
+            TestSession.Start();
+            var tour = TourData.Tour();
+            var day = new DateTime(2025, 7, 10);
+            var date = TourData.Date(tour, day);
+            TourData.Ticket(date, 2, 1);
+            TourData.Ticket(date, 3);
+            var later = TourData.Date(tour, day.AddDays(5));
+            TourData.Ticket(later, 1);
+
+            var listed = 0;
+            Run(f =>
+            {
+                var testContext = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try
+                {
+                    Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "xtraTabPage2");
+                    Field<CheckedComboBoxEdit>(f, "TurlarcheckedComboBoxEdit").EditValue = tour.RecId.ToString();
+                    Field<CheckedComboBoxEdit>(f, "bolgelercheckedComboBoxEdit").EditValue = "";
+                    Field<DateEdit>(f, "TurTarBas").DateTime = day;
+                    Field<DateEdit>(f, "TurTarBit").DateTime = day;
+                    TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick();
+                    Pump(() => BelteTixMain.rClient.GetTourDate(date.RecId).Adult == 5);
+                    listed = ((System.Collections.IList)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl2").DataSource).Count;
+                }
+                finally { SynchronizationContext.SetSynchronizationContext(testContext); }
+            });
+
+            Assert.Equal(1, listed);
+            var counted = BelteTixMain.rClient.GetTourDate(date.RecId);
+            Assert.Equal((5, 1), (counted.Adult, counted.Child));
+            Assert.Equal(0, BelteTixMain.rClient.GetTourDate(later.RecId).Adult);
         }
     }
 }
