@@ -90,7 +90,7 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteTourCharge(TourCharge otourCharge) => Any<TicketCharge>(Eq("TourChargeId", IdOf(otourCharge))) ? Fail("Masraf biletlerde kullanılıyor") : Del<TourCharge>(IdOf(otourCharge));
         /// <summary>The ticket numbers of the ticket's book that may still be cancelled (not used on another ticket).</summary>
         /// <summary>The ticket's passengers already on the tour (recorded in one of its shops), by name; a refund is refused while any is.</summary>
-        public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => (ById<Ticket>(oTicket.RecId)?.TicketCustomers ?? new List<TicketCustomer>())
+        public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => (Joined(ById<Ticket>(oTicket.RecId))?.TicketCustomers ?? new List<TicketCustomer>())
             .Where(c => Any<TicketShopCustomer>(Eq("TicketCustomerId", c.RecId), Eq("InShop", 1))).Select(c => (c.Customer1?.FirstName + " " + c.Customer1?.LastName).Trim()).ToList();
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
         public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();

@@ -171,22 +171,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_ticket_is_refunded_whole_and_the_refund_is_undone()
+        public void A_ticket_is_refunded_whole_and_the_refund_is_undone_but_not_once_a_passenger_was_in_a_shop()
         {
             TestSession.Start();
             var data = TicketData.Seed();
             var refunded = data.Ticket(2, 61);
+            var used = data.Ticket(1, 62);
+            used.TicketCustomers.Add(new TicketCustomer { Customer1 = new Customer { FirstName = "Ali", LastName = "Veli", State = State.Added }, State = State.Added });
+            used.State = State.Modified;
+            BelteTixMain.rClient.UpdateTicket(used, false, false, false, false, false);
+            Missing15Seed.Row(new TicketShopCustomer { TicketCustomerId = BelteTixMain.rClient.GetTicket(used.RecId).TicketCustomers.Single().RecId, InShop = 1 });
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                view.FocusedRowHandle = 0;
                 var refund = TestSession.Find<SimpleButton>(f, "simpleButton2");
+                int Handle(Ticket t) => Enumerable.Range(0, view.RowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
+                view.FocusedRowHandle = Handle(used);
+                Assert.Contains("Ali Veli", Dialogs.Answer(DialogResult.Yes, () => refund.PerformClick()).Single());
+                Assert.Equal(0, BelteTixMain.rClient.GetTicket(used.RecId).CancelAdult);
+
+                view.FocusedRowHandle = Handle(refunded);
                 Assert.Single(Dialogs.Answer(DialogResult.Yes, () => refund.PerformClick()));
                 var stored = BelteTixMain.rClient.GetTicket(refunded.RecId);
                 Assert.Equal(2, stored.CancelAdult);
                 Assert.Equal(3, stored.NoShowType);
 
-                view.FocusedRowHandle = 0;
+                view.FocusedRowHandle = Handle(refunded);
                 Assert.Single(Dialogs.Answer(DialogResult.Yes, () => refund.PerformClick()));
                 stored = BelteTixMain.rClient.GetTicket(refunded.RecId);
                 Assert.Equal(0, stored.CancelAdult);
