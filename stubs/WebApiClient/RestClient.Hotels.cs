@@ -100,8 +100,16 @@ namespace BelteTix.WebApiClient
         public List<ContractRoomType> GetContractRoomType(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public ContractRoomType GetContractRoomTypeById(int recId) => ById<ContractRoomType>(recId);
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
-        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
-        public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => Copy<ContractRoomInfo>(r)).ToList();
+        public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => { r.HotelRoomType = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0) ?? r.HotelRoomType; return r; }).ToList();
+        /// <summary>The contract's rooms, one row per accommodation of each (its adults and children; ChildInfo "" when
+        /// adults only), a room without accommodations as one row.</summary>
+        public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).SelectMany(r =>
+        {
+            var stays = Rows<AccommodationType>(Eq("ContractRoomTypeId", IdOf(r)));
+            if (stays.Count == 0) return new List<ContractRoomInfo> { Copy<ContractRoomInfo>(r) };
+            return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
+        }).ToList();
+        /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
         /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
         public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
@@ -387,9 +395,11 @@ namespace BelteTix.WebApiClient
         /// list's choice: 0 buy, 1 sale, 2 both.</summary>
         public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true))
             .Select(c => { var row = Copy<ContractCatalogResponse>(c); row.ContractId = c.RecId; return row; }).ToList();
-        /// <summary>The contracts of the side, hotels and season whose sale dates meet the packet's.</summary>
+        /// <summary>The contracts of the side, hotels, currency and season with one of the boards (none: any) whose sale dates
+        /// (ContractDate to ContractDateEnd) meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
-            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId)).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
+            => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Period("ContractDate", "ContractDateEnd", saleBegin, saleEnd))
+                .Where(c => owcs == null || owcs.Count == 0 || Any<BoardCost>(Eq("ContractId", IdOf(c)), In("BoardId", owcs))).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
         /// <summary>The contracts of the side (1 buy, 0 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
         public List<int> GetContractId(int buy, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
         {

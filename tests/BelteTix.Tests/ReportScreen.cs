@@ -22,7 +22,10 @@ namespace BelteTix.Tests
         public static void Start()
         {
             TestSession.Start();
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\BelteTix", false);
+            // the user's registry folder is shared with other runs of the program: a key they write meanwhile fails the delete once
+            for (int i = 0; ; i++)
+                try { Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\BelteTix", false); break; }
+                catch (IOException) when (i < 3) { }
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix");
         }
 
