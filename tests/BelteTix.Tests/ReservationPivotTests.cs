@@ -24,6 +24,7 @@ namespace BelteTix.Tests
             var flight = (int)BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ 100", RoundTrip = 0 }).RecId;
             foreach (var (adult, child, on, by) in new[] { (2, 1, day, flight), (3, 0, day, 0), (5, 0, day.AddDays(4), 0) })
                 BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = lara.RecId, FlightDate = on, TransferDate = on, TransferType = 1, Adult = adult, Child = child, FlightId = by });
+            BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { HotelId = ReportData.Hotel("Kemer Beach").RecId, FlightDate = day, TransferDate = day, TransferType = 1, Adult = 9 });
 
             ReportData.Modal(new ReservationPivot(), f =>
             {
@@ -31,6 +32,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "XQ 100" }, ReportScreen.Field<System.Windows.Forms.BindingSource>(f, "FlightArrSource").Cast<FlightInfo>().Select(x => x.FlightCode));
                 TestSession.Find<DateEdit>(f, "dtTransferBegin").DateTime = day;
                 TestSession.Find<DateEdit>(f, "dtTransferEnd").DateTime = day;
+                TestSession.Find<SearchLookUpEdit>(f, "OtelsearchLookUpEdit1").EditValue = lara.RecId;
                 TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
 
                 Assert.Equal(2, f.TransferInfoList.Count);
