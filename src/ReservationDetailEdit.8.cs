@@ -88,13 +88,13 @@ namespace BelteTix
                 var OInv = OtherContract.Where(r => r.RecId == oReservationDetail.BuyInvContractId).FirstOrDefault();
                 var OInv2 = OtherContract2.Where(r => r.RecId == oReservationDetail.SaleInvContractId).FirstOrDefault();
 
-                // New lines are priced live from the buy contract. In every other mode the stored
-                // buy amount is used as is, or 0 when it is null.
-                if (oReservationDetail.BuyInvContractId.HasValue && islem == islemTipi.Yeni)
+                // New lines are priced live from the buy contract when it is one of the loaded buy
+                // contracts. Otherwise (no contract, 0, or one not loaded), and in every other mode,
+                // the stored buy amount is used as is, or 0 when it is null.
+                if (OInv != null && islem == islemTipi.Yeni)
                 {                    
-                    // This assumes OtherContract holds the buy invoice contract; if no row
-                    // matches, OInv is null and this throws. ChildCalc 1 sorts by age ascending, 2
-                    // descending, and any other value keeps the ascending order built above.
+                    // ChildCalc 1 sorts by age ascending, 2 descending, and any other value keeps
+                    // the ascending order built above.
                     if (OInv.ChildCalc ==1)
                     {
                         clist = Custom.Where(r => r.check == true).OrderBy(r => r.Yas).ToList();
@@ -192,11 +192,10 @@ namespace BelteTix
                 // dt is reassigned here so the sale search sees only packets with BuySale 1. It
                 // must stay after the buy search, which needs the BuySale 0 set.
                 dt = PacketUsed.Where(r => r.BuySale == 1).Select(r => r.RecId).ToList();
-                if (oReservationDetail.SaleInvContractId.HasValue && islem == islemTipi.Yeni)
+                // Same rule as the buy side: priced live only from a loaded sale contract.
+                if (OInv2 != null && islem == islemTipi.Yeni)
                 {
 
-                    // Same precondition as the buy side: OtherContract2 must contain the sale
-                    // invoice contract.
                     if (OInv2.ChildCalc == 1)
                     {
                         clist = Custom.Where(r => r.check == true).OrderBy(r => r.Yas).ToList();

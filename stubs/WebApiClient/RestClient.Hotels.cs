@@ -408,9 +408,17 @@ namespace BelteTix.WebApiClient
             return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buy == 1 ? 0 : 1), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
                 .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
         }
-        /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark.</summary>
+        /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark: one row per board
+        /// of the contract (its board cost), or one row without a board for a contract that has none.</summary>
         public List<ContractRemarkId> GetContractInfo(DateTime beginDate, DateTime endDate, short buySale, int operatorId, int hotelId, DateTime saleDate, byte quotaType)
-            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf).Select(c => Copy<ContractRemarkId>(c)).ToList();
+            => Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", beginDate, endDate)).Where(c => operatorId <= 0 || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c))) || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId))).OrderBy(IdOf)
+                .SelectMany(c =>
+                {
+                    var boards = Rows<BoardCost>(Eq("ContractId", IdOf(c))).Where(b => (b.BoardId ?? 0) > 0).ToList();
+                    if (boards.Count == 0)
+                        return new List<ContractRemarkId> { Copy<ContractRemarkId>(c) };
+                    return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; return row; }).ToList();
+                }).ToList();
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
             => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();
         /// <summary>The buy contracts of the hotel (sub and main region; 0 = any; the model keeps no hotel group membership) and season in the dates:
