@@ -80,8 +80,8 @@ namespace BelteTix.Tests
             Assert.Equal(s.Hotel.RecId, BelteTixMain.rClient.GetPacket(main.RecId).PacketHotelLists.Single().HotelId);
         }
 
-        [Fact]
-        public void A_main_packet_changed_from_the_list_keeps_one_sub_packet_per_contract()
+        /// <summary>A main packet stored through its editor on all of the stored hotel's contracts.</summary>
+        static (EarlyEditTests.Setup, BuyPacketInfo) StoredMainPacket()
         {
             var s = Store();
             NewMainPacket(edit =>
@@ -90,6 +90,13 @@ namespace BelteTix.Tests
                 Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").CheckAll();
             }, out _);
             var main = BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1).Single();
+            return (s, main);
+        }
+
+        [Fact]
+        public void A_main_packet_changed_from_the_list_keeps_one_sub_packet_per_contract()
+        {
+            var (s, main) = StoredMainPacket();
 
             using (var list = new MainPacketList())
             {
@@ -112,13 +119,7 @@ namespace BelteTix.Tests
         [Fact]
         public void Deleting_a_main_packet_deletes_it_and_its_sub_packets()
         {
-            var s = Store();
-            NewMainPacket(edit =>
-            {
-                Fill(edit, s.Hotel.RecId);
-                Field<DevExpress.XtraEditors.CheckedListBoxControl>(edit, "checkedListBoxControl1").CheckAll();
-            }, out _);
-            var main = BelteTixMain.rClient.GetMainPackets(new List<int>(), new List<int>(), 0, 0, 1).Single();
+            var (s, main) = StoredMainPacket();
 
             using (var list = new MainPacketList())
             {
