@@ -43,23 +43,7 @@ namespace BelteTix.Tests
         /// fills the packet screen and saves it (the combination list it opens then is closed); the
         /// message boxes shown, and the packets the list then shows.</summary>
         static List<string> NewPacket(Action<BoardCostEdit> fill, out List<BuyPacketInfo> shown)
-        {
-            var texts = new List<string>();
-            using (var list = new ContractList { ProductType = ProductType.Hotel })
-            {
-                list.Show();
-                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Pansiyon Farkı");
-                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
-                {
-                    if (!(form is BoardCostEdit edit)) { form.Close(); return; }
-                    fill(edit);
-                    texts.AddRange(Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close()));
-                    if (!edit.IsDisposed) edit.Close();
-                }));
-                shown = ((IList)list.packetGrid.DataSource).Cast<BuyPacketInfo>().ToList();
-            }
-            return texts;
-        }
+            => EarlyEditTests.NewPacket("Pansiyon Farkı", nameof(BoardCostEdit), form => fill((BoardCostEdit)form), out shown);
 
         [Fact]
         public void A_board_cost_packet_typed_in_is_stored_and_shown_under_its_contract()

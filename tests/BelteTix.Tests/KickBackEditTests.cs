@@ -35,23 +35,7 @@ namespace BelteTix.Tests
         /// <summary>Clicks the contract list's "Kick Back" item, fills the screen and saves it (any list
         /// it opens then is closed); the message boxes shown, and the packets the list then shows.</summary>
         static List<string> NewKickBack(Action<Form> fill, out List<BuyPacketInfo> shown)
-        {
-            var texts = new List<string>();
-            using (var list = new ContractList { ProductType = ProductType.Hotel })
-            {
-                list.Show();
-                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Kick Back");
-                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
-                {
-                    if (form.GetType().Name != "KıckBackEdit") { form.Close(); return; }
-                    fill(form);
-                    texts.AddRange(Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close()));
-                    if (!form.IsDisposed) form.Close();
-                }));
-                shown = ((IList)list.packetGrid.DataSource).Cast<BuyPacketInfo>().ToList();
-            }
-            return texts;
-        }
+            => EarlyEditTests.NewPacket("Kick Back", "KıckBackEdit", fill, out shown);
 
         [Fact]
         public void A_kick_back_typed_in_is_stored_with_the_contracts_board_and_shown_under_it()
