@@ -15,8 +15,7 @@ namespace BelteTix.Tests
         public HotelIncomeFilterTests()
         {
             ReportScreen.Start();
-            foreach (var code in new[] { "Code1", "Code2", "Code3" })
-                BelteTixMain.codeCaptionList.Add(new CodeCaption { TableName = "Reservations", CodeName = code, Caption = code, CodeDefaults = new System.Collections.Generic.List<CodeDefault>() });
+            ReservationListTests.CodeCaptions("Reservations");
         }
 
         [Fact]
