@@ -35,6 +35,14 @@ namespace BelteTix.Tests
             return screen;
         }
 
+        /// <summary>The day's arrivals with the transfer service, listed.</summary>
+        static List<string> ListArrivals(TransferOperationList screen)
+        {
+            Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+            Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+            return List(screen, Day, Day);
+        }
+
         static List<string> List(TransferOperationList screen, DateTime begin, DateTime end)
         {
             Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
@@ -52,9 +60,7 @@ namespace BelteTix.Tests
             Transfer(1, Day.AddDays(1), "Belek", 1);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 Assert.Equal(new[] { "Lara" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).HotelName).ToArray());
             }
@@ -79,9 +85,7 @@ namespace BelteTix.Tests
             var side = Transfer(1, Day, "Side", 3);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectAll();
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
@@ -125,9 +129,7 @@ namespace BelteTix.Tests
             Transfer(1, Day, "Lara", 2);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
@@ -165,9 +167,7 @@ namespace BelteTix.Tests
             Transfer(1, Day, "Side", 3);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectAll();
                 Assert.Equal(new[] { "Araç ataması yapılmamış kayıtlar var" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem73").PerformClick()));
@@ -213,9 +213,7 @@ namespace BelteTix.Tests
             Transfer(1, Day, "Side", 1, t => t.CustomerDetail = new List<TransferCustomers> { Guest("V-3", "Nur") });
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
                 var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem71").PerformClick()).Worksheet(1);
@@ -233,9 +231,7 @@ namespace BelteTix.Tests
             Transfer(1, Day, "Side", 3, t => t.TourVehicleId = job);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 Assert.Equal(new[] { "İşlem Tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton7").PerformClick()));
                 Assert.Equal(5, BelteTixMain.rClient.GetTourVehicle(job).Adult);
             }
@@ -273,9 +269,7 @@ namespace BelteTix.Tests
             Transfer(1, Day.AddDays(1), "Belek", 1);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 var started = DateTime.Now.AddSeconds(-1);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem32").PerformClick());
                 var file = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("*.xlsx").Where(f => f.Name.Length == 19 && f.LastWriteTime >= started).OrderBy(f => f.LastWriteTime).Last();
@@ -318,9 +312,7 @@ namespace BelteTix.Tests
             Transfer(1, Day, "Side", 3, t => t.TourVehicleId = second);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 Field<GridView>(screen, "gridView2").SelectAll();
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
                 {
@@ -407,9 +399,7 @@ namespace BelteTix.Tests
             Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
             using (var screen = Open())
             {
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Assert.Empty(List(screen, Day, Day));
+                Assert.Empty(ListArrivals(screen));
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
                 Field<GridView>(screen, "gridView10").FocusedRowHandle = 0;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
