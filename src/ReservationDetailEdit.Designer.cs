@@ -1665,6 +1665,7 @@ namespace BelteTix
             this.codeDefaultsBindingSource2.DataSource = this.codeCaptionBindingSource2;
             this.codeDefaultsBindingSource1.DataSource = this.codeCaptionBindingSource1;
             this.ArrFlightlookUpEdit1.EditValueChanged += new System.EventHandler(this.ArrFlightlookUpEdit1_EditValueChanged);
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
             this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
             this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
             this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);

@@ -51,52 +51,103 @@ namespace BelteTix.Tests
             foreach (Binding binding in edit.DataBindings) binding.WriteValue();
         }
 
-        [Fact]
-        public void A_new_line_typed_in_on_the_card_is_priced_from_the_hotels_stored_contract()
+        /// <summary>A new reservation card (TUI, 14-17 June 2031) whose new line is typed in on its line card:
+        /// the stored contract's hotel, board, room, accommodation and two adults, each reaching the line as its
+        /// field is left; then the work given is done on the open line card, which is closed afterwards.</summary>
+        static ReservationEdit TypeNewLine(ReservationList list, Hotel hotel, Action<Form> onLine)
+        {
+            Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
+            var card = Application.OpenForms.OfType<ReservationEdit>().Last();
+            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
+            ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 14));
+            ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 17));
+            Exception failed = null;
+            Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+            {
+                try
+                {
+                    Type(form, "hotelSearchLookUpEdit", hotel.RecId);
+                    Type(form, "srcBuyBoard", WebApiFixContract.Board);
+                    Type(form, "lkpRoom", WebApiFixContract.Room);
+                    Type(form, "mRoom", 2);
+                    Type(form, "lookUpEdit15", 2);
+                    Type(form, "spAdult", 2);
+                    onLine(form);
+                }
+                catch (Exception e) { failed = e; }
+                finally { if (!form.IsDisposed) form.Close(); }
+            });
+            Assert.Null(failed);
+            return card;
+        }
+
+        /// <summary>Opens the line's prices and works on their rows (the buy accommodation row given), then
+        /// takes them with the dialog's OK.</summary>
+        static void Prices(Form line, Action<InvoiceCalcControl> onBuyRow) =>
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(line, "barButtonItem4").PerformClick(), prices =>
+            {
+                var rows = (List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource;
+                onBuyRow(rows.Single(r => r.ServiceType == 1 && r.BuySale == 0 && r.RoundTrip == 0));
+                Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
+            }));
+
+        static (Contract, Hotel) Contract()
         {
             TestSession.Start();
             TestSession.Grant("Reservations");
             ReservationListTests.CodeCaptions("Reservations");
-            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
+            var stored = WebApiFixContract.Store(year: 2031);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            return stored;
+        }
+
+        [Fact]
+        public void A_new_line_typed_in_on_the_card_is_priced_from_the_hotels_stored_contract()
+        {
+            var (contract, hotel) = Contract();
             using (var list = new ReservationList())
             {
                 list.Show();
-                Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
-                var card = Application.OpenForms.OfType<ReservationEdit>().Last();
-                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 14));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 17));
                 ReservationDetail line = null;
                 double? priced = null;
-                Exception failed = null;
-                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                var card = TypeNewLine(list, hotel, form =>
                 {
-                    try
-                    {
-                        line = Field<ReservationDetail>(form, "oReservationDetail");
-                        // the hotel brings its contract; board, room, accommodation and pax typed in, each reaching the line as its field is left
-                        Type(form, "hotelSearchLookUpEdit", hotel.RecId);
-                        Type(form, "srcBuyBoard", WebApiFixContract.Board);
-                        Type(form, "lkpRoom", WebApiFixContract.Room);
-                        Type(form, "mRoom", 2);
-                        Type(form, "lookUpEdit15", 2);
-                        Type(form, "spAdult", 2);
-                        Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(form, "barButtonItem4").PerformClick(), prices =>
-                        {
-                            var rows = (List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource;
-                            priced = rows.Single(r => r.ServiceType == 1 && r.BuySale == 0 && r.RoundTrip == 0).Amount;
-                            Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
-                        }));
-                    }
-                    catch (Exception e) { failed = e; }
-                    finally { if (!form.IsDisposed) form.Close(); }
+                    line = Field<ReservationDetail>(form, "oReservationDetail");
+                    Prices(form, buy => priced = buy.Amount);
                 });
-                Assert.Null(failed);
                 // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
                 Assert.Equal(675, priced);
                 Assert.Equal(new int?[] { hotel.RecId, contract.RecId, WebApiFixContract.Board, WebApiFixContract.Room, 2 }, new[] { line.BuyHotelId, line.BuyInvContractId, line.BuyBoardId, line.BuyRoomTypeId, (int?)line.BuyAccommodationType });
                 card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_new_line_saved_on_its_card_with_its_contract_price_is_stored_with_the_reservation()
+        {
+            var (_, hotel) = Contract();
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = TypeNewLine(list, hotel, form =>
+                {
+                    // the contract's price taken as the line's buy price, then the line saved
+                    Prices(form, buy => buy.PrivatePrice = 1);
+                    Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                });
+                var reservation = Field<Reservation>(card, "oReservation");
+                var taken = Assert.Single(reservation.ReservationDetails);
+                Assert.Equal((hotel.RecId, 675.0), (taken.BuyHotelId.Value, taken.BuyAmount.Value));
+                Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").RowCount);
+
+                ReservationEditTests.Enter(card, "txtVoucher", "V200");
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, shown);
+                var stored = BelteTixMain.rClient.GetReservationService1(reservation.RecId);
+                Assert.Equal("V200", stored.Voucher);
+                var storedLine = Assert.Single(stored.ReservationDetails);
+                Assert.Equal((hotel.RecId, 675.0), (storedLine.BuyHotelId.Value, storedLine.BuyAmount.Value));
+                if (!card.IsDisposed) card.Dispose();
             }
         }
     }
