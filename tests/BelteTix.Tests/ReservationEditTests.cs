@@ -153,6 +153,46 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_line_cancelled_on_the_card_with_its_guest_is_gone_from_the_stored_reservation()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs";
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            // a stored line with its guest, who is the reservation's guest
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
+                d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
+                d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = guest.RecId } };
+            });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenStored(list, tui, line, authority);
+                Assert.Equal(1, Field<GridView>(card, "gridView4").RowCount);
+
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem8").PerformClick());
+                Assert.Equal(new[] { "Seçili Detay Silinecektir Onaylıyor Musunuz?", "Oda daki müşterilerde silinsin mi?" }, shown);
+                Assert.Equal((0, 0), (Field<GridView>(card, "gridView6").RowCount, Field<GridView>(card, "gridView4").RowCount));
+
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationService1(reservation.RecId);
+                Assert.Empty(stored.ReservationDetails);
+                Assert.Empty(stored.ReservationCustomers);
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
         public void A_reservation_without_a_voucher_or_with_its_stay_dates_reversed_is_refused()
         {
             TestSession.Start();

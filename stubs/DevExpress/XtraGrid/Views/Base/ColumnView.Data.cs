@@ -20,6 +20,10 @@ namespace DevExpress.XtraGrid.Views.Base
         string dataMember = "";
         IList list;
         IBindingList watchedList;
+        /// <summary>The DataMember of a binding source chained to another (its DataSource that BindingSource):
+        /// the view lists that property of the other's current row, as WinForms binds it. Mono's BindingSource
+        /// drops such a DataMember while the other has no data yet, so the view keeps it.</summary>
+        string chainedMember;
         PropertyDescriptorCollection props = PropertyDescriptorCollection.Empty;
         readonly List<int> rows = new List<int>();
         readonly Dictionary<int, int> handleOfIndex = new Dictionary<int, int>();
@@ -40,14 +44,17 @@ namespace DevExpress.XtraGrid.Views.Base
             bool changed = !ReferenceEquals(source, dataSource);
             dataSource = source;
             dataMember = member ?? "";
-            list = ResolveList(source, dataMember);
+            if (changed) chainedMember = null;
+            if (source is BindingSource chained && chained.DataSource is BindingSource && chained.DataMember != "") chainedMember = chained.DataMember;
+            var master = dataMember == "" && chainedMember != null && source is BindingSource c ? c.DataSource as BindingSource : null;
+            list = master != null ? ResolveList(master, chainedMember) : ResolveList(source, dataMember);
             props = ResolveProperties();
             watchedList = list as IBindingList;
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
             if (source is BindingSource bs)
             {
                 bs.PositionChanged += OnBindingPositionChanged;
-                if (dataMember != "") bs.ListChanged += OnMasterListChanged;
+                if (dataMember != "" || chainedMember != null) bs.ListChanged += OnMasterListChanged;
             }
             pendingNewIndex = -1;
             if (changed) unboundValues.Clear();
