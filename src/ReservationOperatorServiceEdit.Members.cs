@@ -83,11 +83,10 @@ namespace BelteTix
             dtStyEnd.DateTime = dtStyBeg.DateTime.Date.AddDays(Convert.ToInt32(spDay.EditValue ?? 0));
         }
 
-        /// <summary>The room count changed: the line takes it.</summary>
+        /// <summary>The accommodation type (adults a room takes) changed: its binding carries it to the
+        /// line's AccommodationType; the room count is spRoom's.</summary>
         private void lookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            if (oReservationDetail != null && mRoom.EditValue != null)
-                oReservationDetail.RoomNumber = Convert.ToInt16(mRoom.EditValue);
         }
 
         /// <summary>Guests without a stored birth date show no date.</summary>

@@ -193,6 +193,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stay_of_more_nights_moves_the_end_date_shown_and_saved()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                Assert.Equal(7.0, Convert.ToDouble(Field<BaseEdit>(card, "spDay").EditValue));
+                // ten nights typed in: the reservation's end date follows, and its editor shows it
+                Enter(card, "spDay", 10);
+                Assert.Equal(new DateTime(2031, 6, 11), Field<DateEdit>(card, "dtStyEnd").EditValue);
+                // the end date is not typed again: the stored one is what the editor shows
+                Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                Enter(card, "txtVoucher", "V300");
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                Assert.Equal(new DateTime(2031, 6, 11), BelteTixMain.rClient.GetReservationByVoucher("V300", tui.RecId).EndDate);
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
         public void A_reservation_without_a_voucher_or_with_its_stay_dates_reversed_is_refused()
         {
             TestSession.Start();

@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(Inner);
             ForwardEvents(Inner);
             Size = new Size(100, 20);
-            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ParseEmptyForNullable; };
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) { b.Parse += ParseEmptyForNullable; FollowBinding(b); } };
         }
 
         /// <summary>An empty edit value is written to a nullable or reference-typed property as null
