@@ -1427,7 +1427,7 @@ namespace BelteTix
             this.colMinAge.Caption = "MinAge";
             this.colMinAge.Visible = true;
             this.colMinAge.VisibleIndex = 1;
-            this.colRecId1.FieldName = "RecId1";
+            this.colRecId1.FieldName = "RecId";
             this.colRecId1.Caption = "RecId1";
             this.colRecId1.Visible = true;
             this.colRecId1.VisibleIndex = 2;
@@ -1460,12 +1460,16 @@ namespace BelteTix
             this.colRemark5.Visible = true;
             this.colRemark5.VisibleIndex = 1;
             this.gridView6.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3 });
+            this.gridColumn1.FieldName = "Check";
+            this.gridColumn1.ColumnEdit = this.repositoryItemCheckEdit1;
             this.gridColumn1.Caption = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
+            this.gridColumn2.FieldName = "Code";
             this.gridColumn2.Caption = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
+            this.gridColumn3.FieldName = "Remark";
             this.gridColumn3.Caption = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
@@ -1503,6 +1507,8 @@ namespace BelteTix
             this.colMinChild.Visible = true;
             this.colMinChild.VisibleIndex = 2;
             this.gridView10.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn11, this.colOperatorId, this.colName1 });
+            this.gridColumn11.FieldName = "Check";
+            this.gridColumn11.ColumnEdit = this.repositoryItemCheckEdit2;
             this.gridColumn11.Caption = "gridColumn11";
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 0;
@@ -1510,7 +1516,7 @@ namespace BelteTix
             this.colOperatorId.Caption = "OperatorId";
             this.colOperatorId.Visible = true;
             this.colOperatorId.VisibleIndex = 1;
-            this.colName1.FieldName = "Name1";
+            this.colName1.FieldName = "Name";
             this.colName1.Caption = "Name1";
             this.colName1.Visible = true;
             this.colName1.VisibleIndex = 2;
@@ -3061,6 +3067,9 @@ namespace BelteTix
             this.txtArrivalOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "LineNummer", true));
             this.txtDepartureOrderNo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "ArrivalNummer", true));
             this.gridControl1.DataSource = this.hotelRoomTypesBindingSource;
+            this.gridControl2.DataSource = this.hotelChildAgesBindingSource;
+            this.gridControl3.DataSource = this.CompanySource;
+            this.gridControl4.DataSource = this.operatorServiceSource;
             ((System.ComponentModel.ISupportInitialize)(this.regionBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit1)).EndInit();

@@ -296,7 +296,14 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateContract(Contract contract) => Put(contract);
         public returnMessage updateContractPeriod(ContractPeriod oPeriod) => Put(oPeriod);
         public void updateContractRoomTypeAsync(List<ContractRoomType> roomTypes, Action<List<ContractRoomType>> callback) => Async(() => SaveAll(roomTypes), callback);
-        public returnMessage UpdateHotel(Hotel hotel) => Put(hotel);
+        /// <summary>Stores the hotel; its region ids (RegionId, SubRegionId), which the hotel lists are read by, come from
+        /// the region the card sets (Region).</summary>
+        public returnMessage UpdateHotel(Hotel hotel)
+        {
+            var region = hotel == null ? null : ById<Region>(hotel.Region);
+            if (region != null) { hotel = Copy<Hotel>(hotel); hotel.RegionId = region.RecId; hotel.SubRegionId = region.SubRegionId; }
+            return Put(hotel);
+        }
         public void UpdateHotelAsync(Hotel hotel, Action<returnMessage> callback) => Async(() => UpdateHotel(hotel), callback);
         public returnMessage UpdateHotelRoomType(HotelRoomType roomType) => Put(roomType);
         public returnMessage UpdateHotelSin(Hotel hotel) => Put(hotel);

@@ -114,6 +114,53 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void A_hotels_child_ages_companies_and_region_are_stored_and_changed()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            var sub = new SubRegion { Code = "ALN", Remark = "Alanya" };
+            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+            codes.region.SubRegionId = sub.RecId;
+            BelteTixMain.rClient.UpdateRegion(codes.region);
+            BelteTixMain.companyList = new[] { "BLT", "ANT" }.Select(c => new Company { CompanyCode = c, Name = c }).ToList();
+            BelteTixMain.companyList.ForEach(c => c.RecId = (int)BelteTixMain.rClient.UpdateCompany(c).RecId);
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var ages = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView5");
+            ages.AddNewRow();
+            ages.SetRowCellValue(ages.FocusedRowHandle, "MinAge", 2);
+            ages.SetRowCellValue(ages.FocusedRowHandle, "MaxAge", 12);
+            ages.UpdateCurrentRow();
+            var companies = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl3");
+            GridUser.Tick(companies, GridUser.Row(companies, "Code", "ANT"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var hotel = BelteTixMain.rClient.GetHotellist().Single();
+            Assert.Equal((codes.region.RecId, sub.RecId), (hotel.RegionId, hotel.SubRegionId));
+            Assert.Equal(sub.RecId, hotel.Region1.SubRegionId);
+            hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
+            Assert.Equal((2, 12), (hotel.HotelChildAges.Single().MinAge, hotel.HotelChildAges.Single().MaxAge));
+            Assert.Equal(BelteTixMain.companyList.Select(c => (int?)c.RecId).OrderBy(i => i), hotel.HotelCompanies.Select(c => c.CompanyId).OrderBy(i => i));
+
+            card = Open(islemTipi.Duzeltme, hotel.RecId);
+            ages = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView5");
+            ages.FocusedRowHandle = 0;
+            ages.SetRowCellValue(0, "MaxAge", 11);
+            ages.UpdateCurrentRow();
+            companies = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl3");
+            GridUser.Tick(companies, GridUser.Row(companies, "Code", "BLT"), "Check", false);
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
+            Assert.Equal(11, hotel.HotelChildAges.Single().MaxAge);
+            Assert.Equal(BelteTixMain.companyList[1].RecId, hotel.HotelCompanies.Single().CompanyId);
+        }
+
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
         static DevExpress.XtraGrid.GridControl FeatureTab(HotelEdit card)
         {
