@@ -311,7 +311,9 @@ namespace BelteTix.WebApiClient
         public void UpdateNucleusSalableRoom(List<int> ids, bool p2, int state) => Edit<StopSaleSalableRoom>(IdIn(ids), r => r.NucleusStatus = state);
         public returnMessage UpdateOperator(Operator op) => Put(op);
         public void UpdateOperatorAsync(Operator op, Action<returnMessage> callback) => Async(() => UpdateOperator(op), callback);
-        public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
+        /// <summary>Stores the operator's logo; a logo sent as deleted is removed.</summary>
+        public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Entity.IsDeleted(logo) ? DelWhere<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")))
+            : Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
         public returnMessage UpdatePacket(Packet packet) => Put(packet);
         public void UpdatePacketAsync(Packet packet, Action<returnMessage> callback) => Async(() => UpdatePacket(packet), callback);
         /// <summary>Replaces the packet's combinations (PacketsCombinations) with the other packets.</summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -8,7 +10,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
-    /// saved and an operator without a name is refused.</summary>
+    /// saved, changed with its airports when opened again, given a logo that is stored and cleared again;
+    /// an operator without a name is refused.</summary>
     public class OperatorEditTests
     {
         /// <summary>Opens the card (modal, as the list opens it) and lets the test fill it; returns the messages shown.</summary>
@@ -41,6 +44,71 @@ namespace BelteTix.Tests
             Assert.Equal("TUI", stored.OperatorCode);
             Assert.Equal("Tui Deutschland", stored.OperatorName);
             Assert.Equal(authority, stored.Authority);
+        }
+
+        [Fact]
+        public void An_operator_opened_again_is_changed_and_saved_with_the_airports_ticked()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            BelteTixMain.regionList = new[] { "AYT", "GZP" }.Select(c => new Region { Code = c, RegionCode = c, RegionName = c, AirPort = 1 }).ToList();
+            BelteTixMain.regionList.ForEach(r => r.RecId = BelteTixMain.rClient.UpdateRegion(r).RecId);
+            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", Authority = authority, OperatorServiceAddresses = new List<OperatorServiceAddress>(),
+                OperatorAirPorts = new List<OperatorAirPort> { new OperatorAirPort { AirPortId = BelteTixMain.regionList[0].RecId, State = State.Added } } };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+
+            string shownAirports = null;
+            WithCard(islemTipi.Duzeltme, op.RecId, card =>
+            {
+                shownAirports = Field<PopupContainerEdit>(card, "popupContainerEdit1").Text;
+                var airports = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl3");
+                GridUser.Tick(airports, GridUser.Row(airports, "Code", "AYT"), "Check", false);
+                GridUser.Tick(airports, GridUser.Row(airports, "Code", "GZP"), "Check");
+                Enter(card, "textEdit2", "Tui Deutschland");
+                Click(card, "barButtonItem1");
+                Pump(() => !card.Visible);
+            });
+
+            Assert.Equal("AYT", shownAirports);
+            var stored = BelteTixMain.rClient.GetOperator(op.RecId);
+            Assert.Equal("Tui Deutschland", stored.OperatorName);
+            Assert.Equal(BelteTixMain.regionList[1].RecId, stored.OperatorAirPorts.Single().AirPortId);
+        }
+
+        [Fact]
+        public void A_logo_chosen_on_the_card_is_stored_and_a_cleared_logo_is_removed()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            var file = Path.Combine(TestSession.Folder, "logo.png");
+            using (var image = new System.Drawing.Bitmap(4, 4)) image.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+
+            WithCard(islemTipi.Yeni, 0, card =>
+            {
+                Enter(card, "textEdit1", "TUI");
+                Enter(card, "textEdit2", "Tui Deutschland");
+                Enter(card, "yetkiKoduLookUpEdit", authority);
+                // the user picks the file in the open dialog: its name typed in, Open clicked
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(card, "simpleButton1").PerformClick(), dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                });
+                Click(card, "barButtonItem1");
+                Pump(() => !card.Visible);
+            });
+            var op = BelteTixMain.rClient.GetOperatorlist().Single();
+            Assert.Equal(File.ReadAllBytes(file), BelteTixMain.rClient.GetOperatorLogo(op.RecId).Logo);
+
+            var shown = new List<string>();
+            WithCard(islemTipi.Duzeltme, op.RecId, card =>
+            {
+                shown = Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(card, "simpleButton2").PerformClick());
+                Click(card, "barButtonItem1");
+                Pump(() => !card.Visible);
+            });
+            Assert.Equal(new[] { "Resim silinecektir?" }, shown);
+            Assert.Null(BelteTixMain.rClient.GetOperatorLogo(op.RecId));
         }
 
         [Fact]
