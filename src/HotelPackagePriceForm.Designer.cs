@@ -620,6 +620,7 @@ namespace BelteTix
             this.searchLookUpEdit7.Properties.View = this.searchLookUpEdit7View;
             this.gridControl1.MainView = this.bandedGridView1;
             this.bandedGridView1.GridControl = this.gridControl1;
+            this.gridControl1.DataSource = this.hotelPriceItemBindingSource;
             this.searchLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRegionCode, this.colRegionName, this.colHotelCode, this.colHotelName });
             this.colRegionCode.FieldName = "RegionCode";
             this.colRegionCode.Caption = "RegionCode";

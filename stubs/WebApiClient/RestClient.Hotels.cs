@@ -153,7 +153,14 @@ namespace BelteTix.WebApiClient
         /// <summary>The hotels, each with its region (Region1) as stored.</summary>
         /// <summary>The hotels with their region and the agency they are contracted through (the company, whose local currency the parameters hold).</summary>
         public List<Hotel> GetHotellist() { var regions = All<Region>(); var local = One<Parameter>()?.LocalCurrId ?? 0; return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; h.Agency = new Agency { LocalCurrency = local }; return h; }).ToList(); }
-        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
+        /// <summary>The package prices of the stay, each with its flights: the code of the flight from the request's departure to
+        /// its arrival airport in force on the begin date and of the one back on the end date (none when no such flight is stored).</summary>
+        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r)
+        {
+            string FlightOn(int from, int to, DateTime day) => from > 0 && to > 0 ? Rows<Flight>(Eq("FromId", from), Eq("ToId", to), Period("BeginDate", "EndDate", day, day)).Select(f => f.FlightCode).FirstOrDefault() : null;
+            var flight = new Flight { Departure = FlightOn(r.DepartureId, r.ArrivalId, r.BeginDate), Return = FlightOn(r.ArrivalId, r.DepartureId, r.EndDate) };
+            return HotelPrices(StayRequest(r)).Select(p => { var item = Copy<HotelPriceItem>(p); item.Flight = flight; return item; }).ToList();
+        }
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
         /// <summary>The hotel's room types (ids) that its contracts for the operator (or naming no operator) price.</summary>

@@ -158,7 +158,21 @@ namespace BelteTix.WebApiClient
             => (vouchers ?? new List<string>()).Select(v => new { v, r = Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId), withCancelled ? r => true : Not(Cancelled)) }).Where(x => x.r != null).Select(x => Ok(IdOf(x.r), x.v)).ToList();
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
-        public returnMessage InsertPacgkageReservation(PackageReservationItem reservation) => Put(Copy<Reservation>(reservation));
+        /// <summary>Books a package: the reservation (operator, stay) with its hotel service as its detail (hotel, room, board,
+        /// contract, stay, guests counted, price in its currency) and its guests.</summary>
+        public returnMessage InsertPacgkageReservation(PackageReservationItem reservation)
+        {
+            var r = Copy<Reservation>(reservation);
+            if (reservation.Services.TryGetValue("Hotel", out var service) && service is HotelObject h)
+            {
+                r.HotelId = h.HotelId;
+                r.ReservationDetails = new List<ReservationDetail> { new ReservationDetail { HotelId = h.HotelId, RoomTypeId = h.HotelRoomTypeId, BoardId = h.BoardId, ContractId = h.ContractId,
+                    CheckinDate = h.CheckinDate, CheckOutDate = h.CheckOutDate, Adult = reservation.Adult, Child = reservation.Child, Amount = (double)reservation.Price, SaleCurrencyId = reservation.CurrencyId, State = State.Added } };
+            }
+            r.ReservationCustomers = (reservation.Customers ?? new List<WebCustomer>()).Select(c => new ReservationCustomer
+                { Customer = new Customer { Title = c.Title, FirstName = c.FirstName, LastName = c.LastName, BirthDate = c.BirthDate }, State = State.Added }).ToList();
+            return Put(r);
+        }
         /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>
         public List<ReservationDetailInfo> IsChangedReservationPrice(BuyPacketInfo pkt) => GetReservationDetailbyPacket(new List<int> { (int)IdOf(pkt) });
         public bool IsMatch(int reservationDetailId) => Any<InvoiceMatch>(Eq("ResDetailId", reservationDetailId));

@@ -10,7 +10,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel package prices (HotelPackagePriceForm) as the main window opens it: a search
-    /// lists the hotel's priced rooms for the stay; a search without an operator is refused.</summary>
+    /// lists the hotel's priced rooms for the stay; a priced room is booked with its guests; a search without an
+    /// operator is refused.</summary>
     public class HotelPackagePriceFormTests
     {
         /// <summary>A hotel with a buy contract whose double room costs 100 a night in June, and an operator.</summary>
@@ -61,6 +62,37 @@ namespace BelteTix.Tests
                 var rows = (IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource;
                 var row = Assert.Single(rows);
                 Assert.Equal(hotel.RecId, row.HotelId);
+            }
+        }
+
+        [Fact]
+        public void A_priced_room_is_booked_with_the_guests_typed_in()
+        {
+            ContractsData.Start();
+            var (hotel, op) = StorePricedHotel();
+            using (var form = new HotelPackagePriceForm())
+            {
+                form.Show();
+                Search(form, op.RecId, hotel.RecId);
+                var price = Assert.Single((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
+                Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "bandedGridView1").FocusedRowHandle = 0;
+                Click(form, "barButtonItem2", DialogResult.OK, dialog =>
+                {
+                    var guests = TestSession.Find<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)guests.MainView;
+                    foreach (var (row, first, last) in new[] { (0, "Ayşe", "Yılmaz"), (1, "Can", "Yılmaz") })
+                    {
+                        view.SetRowCellValue(row, "FirstName", first);
+                        view.SetRowCellValue(row, "LastName", last);
+                    }
+                    TestSession.Find<SimpleButton>(dialog, "saveButton").PerformClick();
+                });
+
+                var booked = BelteTixMain.rClient.GetReservationService1(1); // the store's first reservation
+                Assert.Equal((op.RecId, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13)), (booked.OperatorId.Value, booked.BeginDate.Value, booked.EndDate.Value));
+                var stay = Assert.Single(booked.ReservationDetails);
+                Assert.Equal((hotel.RecId, price.HotelRoomTypeId, price.ContractId, 2), (stay.HotelId.Value, stay.RoomTypeId.Value, stay.ContractId.Value, stay.Adult.Value));
+                Assert.Equal(new[] { "Ayşe Yılmaz", "Can Yılmaz" }, booked.ReservationCustomers.Select(c => c.Customer.FirstName + " " + c.Customer.LastName));
             }
         }
 
