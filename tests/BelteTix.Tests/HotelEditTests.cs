@@ -9,7 +9,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in and saved,
-    /// then opened again, changed and saved; the rules its save checks first.</summary>
+    /// then opened again, changed and saved, with its child ages, companies and region; the rules its save and
+    /// its room grid check.</summary>
     public class HotelEditTests
     {
         static HotelEdit Open(islemTipi action, int recId = 0)
@@ -85,6 +86,33 @@ namespace BelteTix.Tests
                 shown = Click(card, "barButtonItem1");
                 Assert.Contains("Kod ya da ad bölümünde geçersiz karakter", shown);
                 Assert.Empty(BelteTixMain.rClient.GetHotellist());
+            }
+        }
+
+        [Fact]
+        public void A_room_type_entered_twice_on_the_card_is_taken_back()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Hotels");
+            var room = new RoomType { Code = "DBL", Remark = "Double" };
+            room.RecId = BelteTixMain.rClient.UpdateRoomType(room).RecId;
+            BelteTixMain.RoomTypeList = new List<RoomType> { room };
+
+            using (var card = Open(islemTipi.Yeni))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabRoom");
+                var rooms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                var shown = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    foreach (var _ in new[] { 1, 2 })
+                    {
+                        rooms.AddNewRow();
+                        rooms.SetRowCellValue(rooms.FocusedRowHandle, "RoomTypeId", room.RecId);
+                        rooms.UpdateCurrentRow();
+                    }
+                });
+                Assert.Equal(new[] { "Aynı Oda Tipi Mevcut...\r\n" }, shown);
+                Assert.Single(Field<Hotel>(card, "otel").HotelRoomTypes);
             }
         }
 

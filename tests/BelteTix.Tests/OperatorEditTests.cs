@@ -11,7 +11,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
     /// saved, changed with its airports when opened again, given a logo that is stored and cleared again;
-    /// an operator without a name is refused.</summary>
+    /// an operator without a name and a logo over 500 KB are refused.</summary>
     public class OperatorEditTests
     {
         /// <summary>Opens the card (modal, as the list opens it) and lets the test fill it; returns the messages shown.</summary>
@@ -88,12 +88,7 @@ namespace BelteTix.Tests
                 Enter(card, "textEdit1", "TUI");
                 Enter(card, "textEdit2", "Tui Deutschland");
                 Enter(card, "yetkiKoduLookUpEdit", authority);
-                // the user picks the file in the open dialog: its name typed in, Open clicked
-                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(card, "simpleButton1").PerformClick(), dialog =>
-                {
-                    dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                });
+                ChooseLogo(card, file);
                 Click(card, "barButtonItem1");
                 Pump(() => !card.Visible);
             });
@@ -110,6 +105,37 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Resim silinecektir?" }, shown);
             Assert.Null(BelteTixMain.rClient.GetOperatorLogo(op.RecId));
         }
+
+        [Fact]
+        public void A_logo_over_500_KB_is_refused()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            var file = Path.Combine(TestSession.Folder, "big.png");
+            File.WriteAllBytes(file, new byte[500 * 1024 + 1]);
+            var shown = new List<string>();
+            WithCard(islemTipi.Yeni, 0, card =>
+            {
+                Enter(card, "textEdit1", "TUI");
+                Enter(card, "textEdit2", "Tui Deutschland");
+                Enter(card, "yetkiKoduLookUpEdit", authority);
+                shown = ChooseLogo(card, file);
+                Click(card, "barButtonItem1");
+                Pump(() => !card.Visible);
+            });
+
+            Assert.Equal(new[] { "Resim boyutu 500 Kb dan fazla olamaz" }, shown);
+            Assert.Null(BelteTixMain.rClient.GetOperatorLogo(BelteTixMain.rClient.GetOperatorlist().Single().RecId));
+        }
+
+        /// <summary>Clicks the card's logo button and picks the file in the open dialog as the user does (its name
+        /// typed in, Open clicked); returns the messages shown.</summary>
+        static List<string> ChooseLogo(OperatorEdit card, string file)
+            => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(card, "simpleButton1").PerformClick(), dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            });
 
         [Fact]
         public void An_operator_without_a_name_is_refused()
