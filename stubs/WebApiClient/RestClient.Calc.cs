@@ -427,27 +427,6 @@ namespace BelteTix.WebApiClient
             return target;
         }
 
-        /// <summary>A copy of the row to be stored as a new row: its id (and its children's) cleared.</summary>
-        static T AsNew<T>(T row) where T : class
-        {
-            var copy = Newtonsoft.Json.Linq.JObject.FromObject(row, Newtonsoft.Json.JsonSerializer.Create(Store.Settings)).ToObject<T>(Newtonsoft.Json.JsonSerializer.Create(Store.Settings));
-            ClearIds(copy, new HashSet<object>(Store.ReferenceComparer.Instance));
-            return copy;
-        }
-
-        static void ClearIds(object row, HashSet<object> seen)
-        {
-            if (row == null || !seen.Add(row))
-                return;
-            if (Entity.HasId(row.GetType()))
-                Entity.SetId(row, 0);
-            foreach (var p in Entity.ListProperties(row.GetType()))
-                if (p.GetValue(row) is System.Collections.IList list)
-                    foreach (var c in list)
-                        if (c != null && !(c is string) && !c.GetType().IsValueType)
-                            ClearIds(c, seen);
-        }
-
         /// <summary>Changes the stored rows that match and saves them; returns them.</summary>
         List<T> Edit<T>(Cond match, Action<T> change) => Db.Change<T>(r => match(r), change);
 

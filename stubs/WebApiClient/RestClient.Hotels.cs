@@ -50,8 +50,9 @@ namespace BelteTix.WebApiClient
         /// <summary>The packets of the hotel and side that a stay on these dates can use.</summary>
         public List<UsedPacketInfo> CheckUsedPacketList(int hotelId, int operatorId, int roomTypeId, int boardId, DateTime checkIn, DateTime checkOut, DateTime saleDate, int buySale, bool quota, int contractId)
             => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Dates("SalesDateBegin", null, saleDate), Dates("SalesDateEnd", saleDate, null), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut)).Select(p => Copy<UsedPacketInfo>(p)).ToList();
-        /// <summary>Stores a copy of the packet as a new packet (its rows copied with it).</summary>
-        public returnMessage CopyPacket(Packet destPacket) => Ok(IdOf(Save(AsNew(destPacket))));
+        /// <summary>Stores the packet the contract import built from a partner's packet: a new one (temporary id) or
+        /// the one imported before, with its rows as sent (added, updated or deleted).</summary>
+        public returnMessage CopyPacket(Packet destPacket) => Put(destPacket);
         /// <summary>The contract's room prices as hotel price rows.</summary>
         public List<HotelPriceLight> CreateHotelPrice(int contractId, int hotelId, int p3) => PricesOfContract(contractId).Select(p => Copy<HotelPriceLight>(p)).ToList();
         /// <summary>The stored room prices of a contract: those of its room types' accommodations.</summary>

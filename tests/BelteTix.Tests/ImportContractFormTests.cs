@@ -28,9 +28,7 @@ namespace BelteTix.Tests
         static Partner WritePartner()
         {
             var p = new Partner { Folder = Path.Combine(TestSession.Folder, "Partner") };
-            var client = new RestClient(p.Folder);
-            // The database the import's connection check names.
-            client.changeDb("BelteTixEntities");
+            var client = PartnerClient(p);
             client.UpdateUser(new User { UserCode = "acente", Password = "gizli", UserName = "Acente" });
             p.Agency = client.getUserByCode("acente");
             var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
@@ -140,14 +138,127 @@ namespace BelteTix.Tests
         /// <summary>Logs in, fetches and clicks the save on the fetched contract; the messages the save shows.</summary>
         static List<string> FetchAndSave(IntegrationUser user)
         {
+            using (var form = Fetched(user))
+                return Click(form, "barButtonItem1");
+        }
+
+        /// <summary>The import screen, logged in to the partner with the user and its contracts fetched.</summary>
+        static ImportContractForm Fetched(IntegrationUser user)
+        {
+            var form = new ImportContractForm();
+            form.Show();
+            Enter(form, "sle_IntegrationUser", user.RecId);
+            Press(form, "sb_Login");
+            Press(form, "sb_GetContract");
+            return form;
+        }
+
+        /// <summary>A client on the partner's store, on the database the import's connection check names.</summary>
+        static RestClient PartnerClient(Partner p)
+        {
+            var client = new RestClient(p.Folder);
+            client.changeDb("BelteTixEntities");
+            return client;
+        }
+
+        /// <summary>The partner's early booking on its contract, for the agency.</summary>
+        static Packet WritePacket(Partner p)
+        {
+            var packet = new Packet { HotelId = p.Contract.HotelId, ContractId = p.Contract.RecId, PacketName = "Erken", PacketType = 1, BuySale = 1, PacketPercent = 10, State = State.NewEntry,
+                SalesDateBegin = new DateTime(2025, 1, 1), SalesDateEnd = new DateTime(2025, 3, 31),
+                PacketOperatorLists = new List<PacketOperatorList> { new PacketOperatorList { OperatorId = p.Agency.RecId } } };
+            packet.RecId = PartnerClient(p).UpdatePacket(packet).RecId;
+            return packet;
+        }
+
+        /// <summary>Our side as the import needs it: the codes, the integration user and the rights on contracts and early bookings.</summary>
+        static IntegrationUser StoreOursWithRights(Partner partner)
+        {
+            var user = StoreIntegrationUser(partner, "gizli");
+            StoreOurs();
+            TestSession.Grant("Contracts");
+            EarlyEditTests.Grant("EB");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            return user;
+        }
+
+        [Fact]
+        public void A_packet_of_an_imported_contract_is_imported_again_onto_our_contract()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var packet = WritePacket(partner);
+            var user = StoreOursWithRights(partner);
+            var opened = new List<string>();
+            using (var form = Fetched(user))
+            {
+                // Saving the contract brings its packets with it; the partner then renames the packet.
+                Click(form, "barButtonItem1");
+                packet.PacketName = "Erken Yeni";
+                packet.State = State.Modified;
+                PartnerClient(partner).UpdatePacket(packet);
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Packets");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourcePacket").FocusedRowHandle = 0;
+                Assert.Contains("Seçilen paket aktarılacak.Devam edilsin mi?", Click(form, "bbi_SavePacket", DialogResult.Yes, f => { opened.Add(f.GetType().Name); f.Close(); }));
+            }
+
+            var ours = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            var stored = BelteTixMain.rClient.GetPacketBySourceId(packet.RecId);
+            Assert.Equal(("Erken Yeni", ours.RecId, ours.HotelId, (short?)0), (stored.PacketName, stored.ContractId.Value, stored.HotelId, stored.BuySale));
+            Assert.Equal(new[] { "EarlyEdit" }, opened);
+        }
+
+        [Fact]
+        public void Import_all_saves_the_contract_and_its_packets()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var packet = WritePacket(partner);
+            var user = StoreOursWithRights(partner);
+            using (var form = Fetched(user))
+            {
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourceContract").FocusedRowHandle = 0;
+                Assert.Contains("Aktarım tamamlandı", Click(form, "bbi_ImportAll"));
+            }
+
+            var ours = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal(0, (int)ours.BuySale);
+            Assert.Equal(ours.RecId, BelteTixMain.rClient.GetPacketBySourceId(packet.RecId).ContractId);
+        }
+
+        [Fact]
+        public void A_partners_stop_sale_is_imported_onto_our_hotel_and_room()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var client = PartnerClient(partner);
+            var room = client.GetHotelRoomTypelist(partner.Contract.HotelId.Value).Single();
+            var board = client.GetBoardlist().Single();
+            var stop = new ResStopSale { HotelId = partner.Contract.HotelId, BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 10), DeclareDate = DateTime.Today, Remark = "Dolu", Active = 1,
+                StopSaleRooms = new List<StopSaleRoom> { new StopSaleRoom { RoomTypeId = room.RecId, StopSaleRoomAccAccomodations = new List<StopSaleRoomAccAccomodation>() } },
+                StopSaleBoards = new List<StopSaleBoard> { new StopSaleBoard { BoardId = board.RecId } },
+                StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = partner.Agency.RecId } } };
+            stop.RecId = client.UpdateStopSale(stop).RecId;
+            var user = StoreIntegrationUser(partner, "gizli");
+            var (hotel, season, ourBoard, ourRoom, currency) = StoreOurs();
+            TestSession.Grant("StopSale");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
             using (var form = new ImportContractForm())
             {
                 form.Show();
                 Enter(form, "sle_IntegrationUser", user.RecId);
                 Press(form, "sb_Login");
-                Press(form, "sb_GetContract");
-                return Click(form, "barButtonItem1");
+                Press(form, "sb_GetStops");
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_StopSale");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gv_StopSale").FocusedRowHandle = 0;
+                Assert.Contains("Seçilen stop aktarılacak.Devam edilsin mi?", Click(form, "barButtonItem2"));
             }
+
+            var stored = BelteTixMain.rClient.GetStopSaleBySourceId(stop.RecId);
+            Assert.Equal((hotel.RecId, "AI", "Dolu"), (stored.HotelId.Value, stored.BoardRemark, stored.Remark));
+            Assert.Equal(ourRoom.RecId, Assert.Single(stored.StopSaleRooms).RoomTypeId);
         }
 
         [Fact]
@@ -196,8 +307,7 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Çaprazlaması eksik" }, FetchAndSave(user));
 
             // A second room of the partner's contract, of the same name as the first; then our codes.
-            var client = new RestClient(partner.Folder);
-            client.changeDb("BelteTixEntities");
+            var client = PartnerClient(partner);
             var twin = new HotelRoomType { HotelId = partner.Contract.HotelId, Remark = "Deniz Manzaralı" };
             twin.RecId = client.UpdateHotelRoomType(twin).RecId;
             var contract = client.GetContract(partner.Contract.RecId);

@@ -20,10 +20,10 @@ namespace BelteTix.Data
         public DateTime? ContractDateEnd { get; set; }
         public List<ContractDocument> ContractDocuments { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<ContractIntegrationStatu> ContractIntegrationStatus { get; set; }
+        public List<ContractIntegrationStatu> ContractIntegrationStatus { get; set; } = new List<ContractIntegrationStatu>();
         public List<ContractMarket> ContractMarkets { get; set; } = new List<ContractMarket>();
         public List<ContractMinStay> ContractMinStays { get; set; } = new List<ContractMinStay>();
-        public List<ContractOperatorDif> ContractOperatorDifs { get; set; }
+        public List<ContractOperatorDif> ContractOperatorDifs { get; set; } = new List<ContractOperatorDif>();
         public List<ContractOperatorGroup> ContractOperatorGroups { get; set; } = new List<ContractOperatorGroup>();
         public List<ContractOperatorList> ContractOperatorLists { get; set; } = new List<ContractOperatorList>();
         public List<ContractOperator> ContractOperators { get; set; } = new List<ContractOperator>();

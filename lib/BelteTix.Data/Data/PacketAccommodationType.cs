@@ -22,7 +22,7 @@ namespace BelteTix.Data
         public string ChildInfo { get; set; }
         public double? Multiplier { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<PacketRoomPrice> PacketRoomPrices { get; set; }
+        public List<PacketRoomPrice> PacketRoomPrices { get; set; } = new List<PacketRoomPrice>();
         public int? PacketRoomTypeId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public PacketSpoRoomType PacketSpoRoomType { get; set; }

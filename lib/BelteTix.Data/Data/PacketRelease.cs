@@ -10,7 +10,7 @@ namespace BelteTix.Data
         public int DayNumber { get; set; }
         public DateTime? EndDate { get; set; }
         public int PacketId { get; set; }
-        public List<PacketReleaseRoom> PacketReleaseRooms { get; set; }
+        public List<PacketReleaseRoom> PacketReleaseRooms { get; set; } = new List<PacketReleaseRoom>();
         public int RecId { get; set; }
         public string RoomRemark { get; set; }
         public State State { get; set; }

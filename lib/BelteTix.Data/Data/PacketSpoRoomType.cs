@@ -14,10 +14,10 @@ namespace BelteTix.Data
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Packet Packet { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<PacketAccommodationType> PacketAccommodationTypes { get; set; }
+        public List<PacketAccommodationType> PacketAccommodationTypes { get; set; } = new List<PacketAccommodationType>();
         public int PacketId { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
-        public List<PacketPeriod> PacketPeriods { get; set; }
+        public List<PacketPeriod> PacketPeriods { get; set; } = new List<PacketPeriod>();
         public int RecId { get; set; }
         public State State { get; set; }
     }

@@ -72,7 +72,7 @@ namespace BelteTix.Data
         private DateTime? saveDate_;
         private int sourceId_;
         private State state_;
-        private List<StopSaleBoard> stopSaleBoards_;
+        private List<StopSaleBoard> stopSaleBoards_ = new List<StopSaleBoard>();
         private List<StopSaleMarket> stopSaleMarkets_;
         private List<StopSaleOperatorDif> stopSaleOperatorDifs_;
         private List<StopSaleOperatorList> stopSaleOperatorLists_;

@@ -11,6 +11,6 @@ namespace BelteTix.Data
         public int? RoomTypeId { get; set; }
         public State State { get; set; }
         public int StopSaleId { get; set; }
-        public List<StopSaleRoomAccAccomodation> StopSaleRoomAccAccomodations { get; set; }
+        public List<StopSaleRoomAccAccomodation> StopSaleRoomAccAccomodations { get; set; } = new List<StopSaleRoomAccAccomodation>();
     }
 }
