@@ -1535,10 +1535,10 @@ namespace BelteTix
             this.barButtonItem18.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barSubItem1, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barEditItem1, this.barButtonItem12, this.barButtonItem13, this.barButtonItem14, this.barButtonItem15, this.barButtonItem16, this.barButtonItem17, this.barButtonItem18 });
             this.popupMenu1.Manager = this.barManager1;
-            this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
-            this.xtraTabPage2.Text = "xtraTabPage2";
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
             this.xtraTabPage1.Text = "xtraTabPage1";
+            this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
+            this.xtraTabPage2.Text = "xtraTabPage2";
             this.splitContainerControl1.Location = new System.Drawing.Point(8, 40);
             this.splitContainerControl1.Size = new System.Drawing.Size(860, 220);
             this.Controls.Add(this.splitContainerControl1);

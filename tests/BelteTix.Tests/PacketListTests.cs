@@ -14,6 +14,26 @@ namespace BelteTix.Tests
     /// a new packet from it; Cancel deletes the packet and drops its row.</summary>
     public class PacketListTests
     {
+        /// <summary>The packet list with the hotel's packets listed.</summary>
+        static PacketList Listed(Hotel hotel)
+        {
+            var list = new PacketList();
+            list.Show();
+            Enter(list, "searchLookUpEdit3", hotel.RecId);
+            Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
+            return list;
+        }
+
+        /// <summary>An early booking of the hotel's contract, stored under the screen's authority.</summary>
+        static Packet StorePacket(EarlyEditTests.Setup s, string name)
+        {
+            var authority = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == "EB");
+            var packet = new Packet { HotelId = s.Hotel.RecId, ContractId = s.Contract.RecId, PacketName = name, PacketType = 1, BuySale = 0, PacketPercent = 10, Authority = authority.RecId, State = State.NewEntry,
+                SalesDateBegin = new DateTime(2025, 1, 1), SalesDateEnd = new DateTime(2025, 3, 31) };
+            packet.RecId = BelteTixMain.rClient.UpdatePacket(packet).RecId;
+            return packet;
+        }
+
         [Fact]
         public void A_hotels_packets_are_listed_and_each_opens_in_the_editor_of_its_type()
         {
@@ -45,11 +65,8 @@ namespace BelteTix.Tests
             BelteTixMain.hotelList = new List<Hotel> { s.Hotel, other };
             BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = other.RecId, PacketName = "Başka", PacketType = 1, BuySale = 0, State = State.NewEntry });
 
-            using (var list = new PacketList())
+            using (var list = Listed(s.Hotel))
             {
-                list.Show();
-                Enter(list, "searchLookUpEdit3", s.Hotel.RecId);
-                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
 
                 Assert.Equal(new[] { "Erken", "7=6", "Balayı" }, list.Packets.Select(p => p.PacketName).ToArray());
                 var view = Field<BandedGridView>(list, "bandedGridView1");
@@ -81,11 +98,8 @@ namespace BelteTix.Tests
                 Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
             }, out _);
 
-            using (var list = new PacketList())
+            using (var list = Listed(s.Hotel))
             {
-                list.Show();
-                Enter(list, "searchLookUpEdit3", s.Hotel.RecId);
-                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
                 Click(list, "barButtonItem3", DialogResult.Yes, form =>
                 {
                     Enter(form, "textEdit2", "Erken Kopya");
@@ -104,14 +118,10 @@ namespace BelteTix.Tests
         {
             var s = EarlyEditTests.Store("EB");
             ProgressWorker.Start();
-            var authority = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == "EB");
-            int recId = BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = s.Hotel.RecId, ContractId = s.Contract.RecId, PacketName = "Erken", PacketType = 1, BuySale = 0, Authority = authority.RecId, State = State.NewEntry }).RecId;
+            int recId = StorePacket(s, "Erken").RecId;
 
-            using (var list = new PacketList())
+            using (var list = Listed(s.Hotel))
             {
-                list.Show();
-                Enter(list, "searchLookUpEdit3", s.Hotel.RecId);
-                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
                 Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Click(list, "barButtonItem2"));
                 Assert.Equal(0, Field<BandedGridView>(list, "bandedGridView1").RowCount);
             }
@@ -128,11 +138,8 @@ namespace BelteTix.Tests
             closed = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == "EB");
             BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = s.Hotel.RecId, ContractId = s.Contract.RecId, PacketName = "Gizli", PacketType = 1, BuySale = 0, Authority = closed.RecId, State = State.NewEntry });
 
-            using (var list = new PacketList())
+            using (var list = Listed(s.Hotel))
             {
-                list.Show();
-                Enter(list, "searchLookUpEdit3", s.Hotel.RecId);
-                Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton5").PerformClick();
                 Assert.Equal("Gizli", list.Packets.Single().PacketName);
 
                 var opened = new List<string>();
@@ -140,6 +147,87 @@ namespace BelteTix.Tests
                 Assert.Contains("Bu işlem için yetkiniz yok", texts);
                 Assert.Empty(opened);
             }
+        }
+
+        [Fact]
+        public void The_log_of_a_listed_packet_shows_its_changes()
+        {
+            var s = EarlyEditTests.Store("EB");
+            var packet = StorePacket(s, "Erken");
+            packet.PacketName = "Erken %10";
+            packet.State = State.Modified;
+            BelteTixMain.rClient.UpdatePacket(packet);
+
+            var logged = new List<AgencyLog>();
+            using (var list = Listed(s.Hotel))
+                Click(list, "barButtonItem4", DialogResult.OK, form =>
+                {
+                    logged.AddRange((List<AgencyLog>)Control<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource);
+                    form.Close();
+                });
+            var change = logged.Single(l => l.FieldName == "PacketName");
+            Assert.Equal(("Erken", "Erken %10"), (change.OldValue, change.NewValue));
+        }
+
+        [Fact]
+        public void Export_writes_the_listed_packets_to_a_workbook()
+        {
+            var s = EarlyEditTests.Store("EB");
+            StorePacket(s, "Erken");
+            StorePacket(s, "Erken 2");
+            var since = DateTime.Now.AddSeconds(-1);
+            using (var list = Listed(s.Hotel))
+                Click(list, "barButtonItem9", DialogResult.OK);
+            var rows = OperationControlEditTests.LastExport("xls", since);
+            Assert.Equal(new[] { "Erken", "Erken 2" }, rows.Select(r => r["PacketName"]).ToArray());
+        }
+
+        [Fact]
+        public void The_reservations_a_listed_packet_priced_are_shown_as_affected()
+        {
+            var s = EarlyEditTests.Store("EB");
+            var packet = StorePacket(s, "Erken");
+            var op = ReportData.Operator("Sun Tours");
+            var priced = ReportData.Reservation(op, s.Hotel, "V-100", new DateTime(2025, 7, 1), 2, 2, more: d =>
+                d.ResDailyDetails = new List<ResDailyDetail> { new ResDailyDetail { BuySale = 0, PacketId = packet.RecId, StayDate = new DateTime(2025, 7, 1), Amount = 90 } });
+            ReportData.Reservation(op, s.Hotel, "V-200", new DateTime(2025, 7, 1), 2, 2);
+
+            using (var list = Listed(s.Hotel))
+            {
+                Click(list, "barButtonItem10");
+                var affected = Application.OpenForms.OfType<ReservationAffected>().Single();
+                var lines = (List<ReservationDetailInfo>)Control<DevExpress.XtraGrid.GridControl>(affected, "gridControl1").DataSource;
+                Assert.Equal(priced.RecId, Assert.Single(lines).RecId);
+                affected.Close();
+            }
+        }
+
+        [Fact]
+        public void The_selected_buy_packets_are_mailed_to_their_hotel_with_the_template()
+        {
+            var s = EarlyEditTests.Store("EB");
+            s.Hotel.Email2 = "sales@hotel.test";
+            BelteTixMain.rClient.UpdateHotel(s.Hotel);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var packet = StorePacket(s, "Erken");
+            BelteTixMain.rClient.UpdateEmailTemplate(new EmailTemplate { Header = "Yeni indirimler", Body = "Ekteki paketler" });
+            int port = SharedHelpersTests.FreePort();
+            var p = BelteTixMain.RenlatorParamater;
+            (p.SmtpAdress, p.PortNo, p.SslUse, p.MailAddress, p.Password) = ("127.0.0.1", port, 0, "office@agency.test", "secret");
+
+            string mail = null;
+            var server = SharedHelpersTests.SmtpServer(port, m => mail = m);
+            using (var list = Listed(s.Hotel))
+            {
+                Enter(list, "templateSelect", BelteTixMain.rClient.GetEmailTemplateList().Single().RecId);
+                Assert.Equal(new[] { "İşlem tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraEditors.SimpleButton>(list, "CsvSelectDate").PerformClick()));
+                Assert.True(list.Packets.Single().MailSend);
+            }
+            server.Join();
+            Assert.Contains("sales@hotel.test", mail);
+            Assert.Contains("Yeni indirimler", mail);
+            Assert.Contains("Deniz Otel_" + DateTime.Now.ToString("dd_MM_yyyy") + ".xlsx", mail);
+            Assert.True(BelteTixMain.rClient.GetPacket(packet.RecId).SendSpoMail);
         }
     }
 }

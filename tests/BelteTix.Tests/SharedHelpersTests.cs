@@ -16,7 +16,7 @@ namespace BelteTix.Tests
     /// with the service), ExportExcelTool (grid export of a list), Fax (InterFax) and MAPI (mail).</summary>
     public class SharedHelpersTests
     {
-        static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -120,7 +120,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A one-mail SMTP server on this machine; returns what the client sent after DATA.</summary>
-        static Thread SmtpServer(int port, Action<string> received)
+        internal static Thread SmtpServer(int port, Action<string> received)
         {
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
