@@ -451,7 +451,7 @@ namespace BelteTix.WebApiClient
             return new PriceList { Price = (double)amount, TotalPrice = amount };
         }
         public List<SpoExcelObject> GetSpoExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime recBegin, DateTime recEnd, List<int> status, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
-            => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds);
+            => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds, status);
         public List<int> GetStopSaleOperators(int hotelId, DateTime recordBegin, DateTime recordEnd, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int operatorId, int marketId, int groupId, int p11, int p12, int p13, DateTime begin, DateTime end)
             => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("DeclareDate", recordBegin, recordEnd), StopOfOperator(operatorId)).SelectMany(StopOperators).Distinct().ToList();
         /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts.</summary>

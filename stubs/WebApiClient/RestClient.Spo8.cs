@@ -1,6 +1,6 @@
 // Stand-in for the company's Web API service: the special offers' export rows (one per offer, room
-// type, price period and pax mix, from the stored offer, its contract and its prices), done on the
-// local store.
+// type, price period and pax mix, from the stored offer, its contract and its prices; one remark row
+// per offer without prices when the export asks for those), done on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,10 +15,14 @@ namespace BelteTix.WebApiClient
         /// updated in the dates asked (ids: only those offers): per offer, room type, period and pax mix a row
         /// with the period's base, the pax mix's factor and addition, the period's own price for the pax mix
         /// (RoomPriceRP, ValueRP), the room type's standard or family kind (StdFam), the offer's rounding and sales dates, and its board by name (the offer's first,
-        /// else the contract's main board).</summary>
+        /// else the contract's main board). The export's controls (status) choose the offers with prices (none chosen, 0 or 99) and
+        /// those without (2 or 99, the "Fiyatsız" choice): an offer without prices is one row dated 1999-01-01, the date the export
+        /// reads as a remark without prices.</summary>
         List<SpoExcelObject> SpoExcelRows(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale,
-            DateTime recBegin, DateTime recEnd, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
+            DateTime recBegin, DateTime recEnd, DateTime updateBegin, DateTime updateEnd, List<int> spoIds, List<int> status)
         {
+            status = status ?? new List<int>();
+            bool priced = status.Count == 0 || status.Contains(0) || status.Contains(99), unpriced = status.Contains(2) || status.Contains(99);
             var lines = new List<SpoExcelObject>();
             var packets = Rows<Packet>(In("HotelId", hotelIds), Opt("SeasonId", seasonId), Eq("BuySale", buySale), In("RecId", spoIds),
                     Period("StayDateBegin", "StayDateEnd", beginDate, endDate), Dates("RecordDate", recBegin, recEnd), Dates("UpdateDate", updateBegin, updateEnd))
@@ -34,6 +38,7 @@ namespace BelteTix.WebApiClient
                 var board = (p.PacketBoardCosts ?? new List<PacketBoardCost>()).Select(b => ById<Board>(b.BoardCostId ?? 0))
                     .Concat(Rows<BoardCost>(Eq("ContractId", contract?.RecId ?? -1)).OrderByDescending(b => b.MainBoard).Select(b => ById<Board>(b.BoardId ?? 0)))
                     .FirstOrDefault(b => b != null);
+                int before = lines.Count;
                 foreach (var room in Rows<PacketSpoRoomType>(Eq("PacketId", p.RecId)).OrderBy(r => r.RecId))
                 {
                     var hotelRoom = ById<HotelRoomType>(room.HotelRoomTypeId ?? 0);
@@ -63,6 +68,14 @@ namespace BelteTix.WebApiClient
                         }
                     }
                 }
+                bool hasPrices = lines.Count > before;
+                if (hasPrices && !priced)
+                    lines.RemoveRange(before, lines.Count - before);
+                if (!hasPrices && unpriced)
+                    lines.Add(new SpoExcelObject { RecId = p.RecId, HotelId = p.HotelId ?? 0, HotelName = h?.HotelName, HotelCode = h?.HotelCode, CurrencyId = currency,
+                        Board = board?.Remark, BoardRemark = board?.Remark, Remark = p.Remark, MarketRemark = p.MarketRemark, Code1 = p.Code1, Code2 = p.Code2, Code3 = p.Code3,
+                        SalesDateBegin = p.SalesDateBegin ?? DateTime.MinValue, SalesDateEnd = p.SalesDateEnd ?? DateTime.MinValue,
+                        BeginDate = new DateTime(1999, 1, 1), EndDate = new DateTime(1999, 1, 1), RecordDate = p.RecordDate, UpdateDate = p.UpdateDate ?? DateTime.MinValue });
             }
             return lines;
         }

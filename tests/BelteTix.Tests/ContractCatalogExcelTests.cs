@@ -22,35 +22,13 @@ namespace BelteTix.Tests
         /// child (x1.5); and an early-booking promotion of the hotel on sale today.</summary>
         static Season Catalogue()
         {
-            var main = new MainRegion { Code = "ANT", Remark = "Antalya" };
-            main.RecId = (int)BelteTixMain.rClient.UpdateMainRegion(main).RecId;
-            var sub = new SubRegion { Code = "KMR", Remark = "Kemer", MainRegionId = main.RecId };
-            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
-            var region = new Region { RegionCode = "KMR1", RegionName = "Kemer merkez", MainRegionId = main.RecId, SubRegionId = sub.RecId };
-            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
-            var category = new HotelCategory { Code = "5*", Remark = "Beş yıldız" };
-            category.RecId = (int)BelteTixMain.rClient.UpdateHotelCategory(category).RecId;
-            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", RegionId = region.RecId, SubRegionId = sub.RecId, HotelCategoryId = category.RecId };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            var roomType = new RoomType { Code = "DBL", Remark = "Double" };
-            roomType.RecId = (int)BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
-            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = roomType.RecId, Remark = "Double" };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var board = new Board { Code = "AI", Remark = "All inclusive" };
-            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
-            var usd = new Currency { CurencyCode = "USD", CurrencyName = "Dolar" };
-            usd.RecId = (int)BelteTixMain.rClient.UpdateCurrency(usd).RecId;
-            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
-            season.RecId = (int)BelteTixMain.rClient.UpdateSeason(season).RecId;
-
-            BelteTixMain.rClient.UpdateContract(new Contract
+            var s = ContractsData.StoreSunset();
+            ContractsData.StoreContract(s, c =>
             {
-                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 0, CurrencyId = usd.RecId,
-                StayDateBegin = May, StayDateEnd = June.AddDays(29),
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                (c.StayDateBegin, c.StayDateEnd) = (May, June.AddDays(29));
+                c.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
                 {
-                    HotelRoomTypeId = room.RecId,
+                    HotelRoomTypeId = s.Room.RecId,
                     AccommodationTypes = new List<AccommodationType>
                     {
                         new AccommodationType { Adult = 2, Multiplier = 1 },
@@ -62,26 +40,18 @@ namespace BelteTix.Tests
                         new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
                         new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
                     },
-                } },
+                } };
             });
             BelteTixMain.rClient.UpdatePacket(new Packet
             {
-                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 0, PacketType = 1, Remark = "10% until 31 March",
+                HotelId = s.Hotel.RecId, SeasonId = s.Season.RecId, BuySale = 0, PacketType = 1, Remark = "10% until 31 March",
                 SalesDateBegin = DateTime.Today.AddDays(-10), SalesDateEnd = DateTime.Today.AddDays(10),
             });
 
-            // the lists MainForm_Load fills
-            BelteTixMain.MainregionList = BelteTixMain.rClient.GetMainRegionlist();
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            BelteTixMain.HotelCategoryList = new List<HotelCategory> { category };
-            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
-            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            // the other lists MainForm_Load fills
             BelteTixMain.companyList = new List<Company> { new Company { CompanyTitle = "Belte Travel" } };
             BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL"), new AdultType(3, "TRP"), new AdultType(4, "QDLP") };
-            return season;
+            return s.Season;
         }
 
         [Fact]

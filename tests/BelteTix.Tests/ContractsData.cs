@@ -44,6 +44,54 @@ namespace BelteTix.Tests
             return (country, region, category);
         }
 
+        /// <summary>The stored codes of the exports' hotel (StoreSunset).</summary>
+        public class Sunset { public Hotel Hotel; public HotelCategory Category; public HotelRoomType Room; public Board Board; public Currency Usd; public Season Season; }
+
+        /// <summary>A five-star hotel, Sunset Beach (SUN), in Kemer (a sub-region of Antalya) with a double room, the
+        /// AI board, the USD currency and the season S25, stored and put into the lists MainForm_Load fills.</summary>
+        public static Sunset StoreSunset()
+        {
+            var main = new MainRegion { Code = "ANT", Remark = "Antalya" };
+            main.RecId = BelteTixMain.rClient.UpdateMainRegion(main).RecId;
+            var sub = new SubRegion { Code = "KMR", Remark = "Kemer", MainRegionId = main.RecId };
+            sub.RecId = BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+            var region = new Region { RegionCode = "KMR1", RegionName = "Kemer merkez", MainRegionId = main.RecId, SubRegionId = sub.RecId };
+            region.RecId = BelteTixMain.rClient.UpdateRegion(region).RecId;
+            var s = new Sunset { Category = new HotelCategory { Code = "5*", Remark = "Beş yıldız" } };
+            s.Category.RecId = BelteTixMain.rClient.UpdateHotelCategory(s.Category).RecId;
+            s.Hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", RegionId = region.RecId, SubRegionId = sub.RecId, HotelCategoryId = s.Category.RecId };
+            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
+            var roomType = new RoomType { Code = "DBL", Remark = "Double" };
+            roomType.RecId = BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
+            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, RoomTypeId = roomType.RecId, Remark = "Double" };
+            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
+            s.Board = new Board { Code = "AI", Remark = "All inclusive" };
+            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
+            s.Usd = new Currency { CurencyCode = "USD", CurrencyName = "Dolar" };
+            s.Usd.RecId = BelteTixMain.rClient.UpdateCurrency(s.Usd).RecId;
+            s.Season = new Season { Code = "S25", Remark = "Yaz 2025" };
+            s.Season.RecId = BelteTixMain.rClient.UpdateSeason(s.Season).RecId;
+            BelteTixMain.MainregionList = BelteTixMain.rClient.GetMainRegionlist();
+            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.HotelCategoryList = new List<HotelCategory> { s.Category };
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            return s;
+        }
+
+        /// <summary>The hotel's USD buy contract of the season on AI (its main board), with what <paramref name="more"/> adds, stored.</summary>
+        public static Contract StoreContract(Sunset s, Action<Contract> more = null)
+        {
+            var contract = new Contract { HotelId = s.Hotel.RecId, SeasonId = s.Season.RecId, BuySale = 0, CurrencyId = s.Usd.RecId,
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
+            more?.Invoke(contract);
+            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
+            return contract;
+        }
+
         /// <summary>Runs the window's message loop until the condition holds (the Web API client calls
         /// back on it), for at most ten seconds.</summary>
         public static bool Pump(Func<bool> done)

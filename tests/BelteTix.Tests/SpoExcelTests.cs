@@ -37,64 +37,78 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Otel Kodu Ve Bölge Kodu Aynı Olamaz KMR\r\n," }, Export("0", season.RecId));
         }
 
-        [Fact]
-        public void The_export_writes_a_sheet_per_hotel_with_the_offers_prices_by_period_and_pax()
+        /// <summary>The hotel's offer on sale from 1 January with the contract: its room's May period (base 100) for two
+        /// adults (x1) and one adult (x0.8), and the one adult's own price in May as the offer's price dialog stores it (70 + 5).</summary>
+        static (ContractsData.Sunset, Packet) StoreOffer()
         {
-            var sub = new SubRegion { Code = "KMR", Remark = "Kemer" };
-            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
-            var category = new HotelCategory { Code = "5*", Remark = "Beş yıldız" };
-            category.RecId = (int)BelteTixMain.rClient.UpdateHotelCategory(category).RecId;
-            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", SubRegionId = sub.RecId, HotelCategoryId = category.RecId };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            var room = new HotelRoomType { HotelId = hotel.RecId, Remark = "Double" };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var board = new Board { Code = "AI", Remark = "All inclusive" };
-            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
-            var usd = new Currency { CurencyCode = "USD", CurrencyName = "Dolar" };
-            usd.RecId = (int)BelteTixMain.rClient.UpdateCurrency(usd).RecId;
-            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
-            season.RecId = (int)BelteTixMain.rClient.UpdateSeason(season).RecId;
-            var contract = new Contract { HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 0, CurrencyId = usd.RecId,
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } } };
-            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
-            // the offer on sale from 1 January: its room's May period (base 100) for two adults (x1) and one adult (x0.8)
-            var offer = new Packet { HotelId = hotel.RecId, ContractId = contract.RecId, SeasonId = season.RecId, BuySale = 0, PacketType = 0, PacketName = "Erken yaz",
+            var s = ContractsData.StoreSunset();
+            var contract = ContractsData.StoreContract(s);
+            var offer = new Packet { HotelId = s.Hotel.RecId, ContractId = contract.RecId, SeasonId = s.Season.RecId, BuySale = 0, PacketType = 0, PacketName = "Erken yaz",
                 Remark = "Erken rezervasyon", SalesDateBegin = new DateTime(2025, 1, 1), SalesDateEnd = new DateTime(2025, 3, 31) };
-            offer.RecId = (int)BelteTixMain.rClient.UpdatePacket(offer).RecId;
+            offer.RecId = BelteTixMain.rClient.UpdatePacket(offer).RecId;
             var saved = new List<PacketSpoRoomType>();
-            BelteTixMain.rClient.updateSpoRoomTypeAsync(new updateSpoRoomTypeRequest { oListbool = new List<PacketSpoRoomType> { new PacketSpoRoomType { PacketId = offer.RecId, HotelRoomTypeId = room.RecId,
+            BelteTixMain.rClient.updateSpoRoomTypeAsync(new updateSpoRoomTypeRequest { oListbool = new List<PacketSpoRoomType> { new PacketSpoRoomType { PacketId = offer.RecId, HotelRoomTypeId = s.Room.RecId,
                 PacketPeriods = new List<PacketPeriod> { new PacketPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 5, 31), BasicRoomPrice = 100 } },
                 PacketAccommodationTypes = new List<PacketAccommodationType> { new PacketAccommodationType { Adult = 2, Multiplier = 1 }, new PacketAccommodationType { Adult = 1, Multiplier = 0.8 } } } } },
                 r => saved.AddRange(r));
             TestSession.Pump(() => saved.Count > 0);
-            // the one adult's own price in May, as the offer's price dialog stores it: 70 + 5
             var period = saved[0].PacketPeriods.Single();
             period.PacketRoomPrices = new List<PacketRoomPrice> { new PacketRoomPrice { PacketPeriodId = period.RecId, RoomPrice = 70, Value = 5,
                 PacketAccommodationTypeId = saved[0].PacketAccommodationTypes.Single(a => a.Adult == 1).RecId } };
             BelteTixMain.rClient.updateSpoPeriod(period);
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
-            BelteTixMain.HotelCategoryList = new List<HotelCategory> { category };
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
-            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
             BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL") };
+            return (s, offer);
+        }
 
+        /// <summary>Exports the season's offers with the control chosen (the combo's entry and the ticked values); the workbook.</summary>
+        static ClosedXML.Excel.XLWorkbook ExportBook(Season season, int control = -1, string ticked = "")
+        {
             ClosedXML.Excel.XLWorkbook book = null;
             ReportData.Modal(new SpoExcel(), f =>
             {
                 TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = "0";
                 TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                // No file of the program gives the control combo its entries: the test gives it nine.
+                var combo = TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1");
+                combo.Properties.Items.AddRange(Enumerable.Range(0, 9).Select(i => (object)i.ToString()).ToArray());
+                combo.SelectedIndex = control;
+                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = ticked;
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
             });
+            return book;
+        }
+
+        [Fact]
+        public void The_export_writes_a_sheet_per_hotel_with_the_offers_prices_by_period_and_pax()
+        {
+            var (s, _) = StoreOffer();
 
             // the hotel's head (currency, category, sub-region, board), the room with its period and the
             // offer's sales start, a row per pax mix with its price, and the offer's remark
-            var ws = book.Worksheet("SUN");
+            var ws = ExportBook(s.Season).Worksheet("SUN");
             Assert.Equal(new[] { "Sunset Beach", "USD", "5*", "Kemer", "All inclusive" }, new[] { ws.Cell("A1"), ws.Cell("A2"), ws.Cell("B2"), ws.Cell("C2"), ws.Cell("D2") }.Select(c => c.GetString()));
             Assert.Equal(new[] { "Double", new DateTime(2025, 5, 1).ToShortDateString(), new DateTime(2025, 5, 31).ToShortDateString(), new DateTime(2025, 1, 1).ToShortDateString() },
                 new[] { ws.Cell("A4"), ws.Cell("B4"), ws.Cell("B5"), ws.Cell("B7") }.Select(c => c.GetString()));
             Assert.Equal(new[] { "DBL", "100", "SNG", "75" }, new[] { ws.Cell("A8"), ws.Cell("B8"), ws.Cell("A9"), ws.Cell("B9") }.Select(c => c.GetString()));
             Assert.Equal(new[] { "EXPLANATIONS :", "Erken rezervasyon" }, new[] { ws.Cell("A10"), ws.Cell("B10") }.Select(c => c.GetString()));
+        }
+
+        /// <summary>The export's controls: none chosen gives the offers with prices; the second entry with "2" ticked
+        /// (KontrolId 2) the offers without prices, as remarks; the ninth entry (KontrolId 99) both.</summary>
+        [Theory]
+        [InlineData(-1, "", "Erken rezervasyon")]
+        [InlineData(1, "2", "Fiyat otelden")]
+        [InlineData(8, "", "Erken rezervasyon Fiyat otelden")]
+        public void The_without_price_controls_choose_the_offers_without_prices(int control, string ticked, string remarks)
+        {
+            var (s, offer) = StoreOffer();
+            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = s.Hotel.RecId, ContractId = offer.ContractId, SeasonId = s.Season.RecId, BuySale = 0, PacketType = 0,
+                PacketName = "Fiyatsız", Remark = "Fiyat otelden", SalesDateBegin = new DateTime(2025, 1, 1), SalesDateEnd = new DateTime(2025, 3, 31) });
+
+            // the hotel's announcements: the remarks of the offers exported
+            var ws = ExportBook(s.Season, control, ticked).Worksheet("SUN");
+            var announced = ws.Column(1).CellsUsed().SkipWhile(c => c.GetString() != "Announcement").Select(c => c.GetString()).Where(t => t != "Announcement").Distinct();
+            Assert.Equal(remarks, string.Join(" ", announced));
         }
     }
 }
