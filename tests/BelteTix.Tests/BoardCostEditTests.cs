@@ -15,29 +15,8 @@ namespace BelteTix.Tests
     /// under the contract; a packet without a board, or with its sales dates reversed, is refused.</summary>
     public class BoardCostEditTests
     {
-        class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
-
-        static Setup Store()
-        {
-            ContractsData.Start();
-            TestSession.Grant("BoardCost");
-            // The code captions of the board cost packets, as the code caption screen stores them.
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "BoardCost", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
-            var s = new Setup();
-            s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { s.Hotel };
-            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Standart" };
-            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
-            s.Board = new Board { Code = "AI", Remark = "Her şey dahil" };
-            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
-            BelteTixMain.BoardList = new List<Board> { s.Board };
-            s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
-            s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
-            return s;
-        }
+        /// <summary>A hotel with a room, a buy contract on its main board, the board cost packets' rights and code captions.</summary>
+        static EarlyEditTests.Setup Store() => EarlyEditTests.Store("BoardCost");
 
         /// <summary>Opens the contract list, clicks its "Pansiyon Farkı" item for the focused contract,
         /// fills the packet screen and saves it (the combination list it opens then is closed); the

@@ -14,23 +14,8 @@ namespace BelteTix.Tests
     /// the contract; one with neither a percentage nor an amount, or without a name, is refused.</summary>
     public class KickBackEditTests
     {
-        static Contract Store()
-        {
-            ContractsData.Start();
-            TestSession.Grant("KB");
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "KB", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
-            var board = new Board { Code = "AI", Remark = "Her şey dahil" };
-            board.RecId = BelteTixMain.rClient.UpdateBoard(board).RecId;
-            BelteTixMain.BoardList = new List<Board> { board };
-            var contract = new Contract { HotelId = hotel.RecId, Remark = "Yaz", BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } } };
-            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
-            return contract;
-        }
+        /// <summary>A hotel's buy contract on its main board, the kick back packets' rights and code captions.</summary>
+        static Contract Store() => EarlyEditTests.Store("KB").Contract;
 
         /// <summary>Clicks the contract list's "Kick Back" item, fills the screen and saves it (any list
         /// it opens then is closed); the message boxes shown, and the packets the list then shows.</summary>
