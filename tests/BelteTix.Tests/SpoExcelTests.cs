@@ -110,5 +110,36 @@ namespace BelteTix.Tests
             var announced = ws.Column(1).CellsUsed().SkipWhile(c => c.GetString() != "Announcement").Select(c => c.GetString()).Where(t => t != "Announcement").Distinct();
             Assert.Equal(remarks, string.Join(" ", announced));
         }
+
+        [Fact]
+        public void Todays_offers_are_mailed_to_each_operator_that_takes_them_with_its_next_list_number()
+        {
+            var (s, offer) = StoreOffer();
+            var op = ReportData.Operator("Sun Tours");
+            (op.SendSpoMail, op.Email, op.SpoTrackingNumber) = (true, "spo@suntours.test", "7");
+            BelteTixMain.rClient.UpdateOperator(op);
+            offer.PacketOperatorLists = new List<PacketOperatorList> { new PacketOperatorList { OperatorId = op.RecId } };
+            offer.State = State.Modified;
+            BelteTixMain.rClient.UpdatePacket(offer);
+            BelteTixMain.companyList = new List<Company> { new Company { Title2 = "Belte" } };
+            int port = SharedHelpersTests.FreePort();
+            var p = BelteTixMain.RenlatorParamater;
+            (p.SmtpAdress, p.PortNo, p.SslUse, p.MailAddress, p.Password) = ("127.0.0.1", port, 0, "office@agency.test", "secret");
+
+            string mail = null;
+            var server = SharedHelpersTests.SmtpServer(port, m => mail = m);
+            var shown = ReportData.Modal(new SpoExcel(), f =>
+            {
+                TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = "0";
+                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = s.Season.RecId;
+                ReportScreen.Click(f, "barButtonItem1");
+            }, System.Windows.Forms.DialogResult.Yes);
+            server.Join();
+
+            Assert.Equal(new[] { "Mail Gönderilecek Onaylıyor Musunuz?" }, shown);
+            Assert.Contains("spo@suntours.test", mail);
+            Assert.Contains("Belte Special offer list 8", mail);
+            Assert.Equal("8", BelteTixMain.rClient.GetOperatorlist().Single().SpoTrackingNumber);
+        }
     }
 }
