@@ -93,6 +93,8 @@ namespace BelteTix.Tests
             return BelteTixMain.IntegrationUsers.Single();
         }
 
+        static void Page(Form form, string page) => Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, page);
+
         static List<string> Press(Form form, string button) => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(form, button).PerformClick());
 
         [Fact]
@@ -197,8 +199,7 @@ namespace BelteTix.Tests
                 packet.PacketName = "Erken Yeni";
                 packet.State = State.Modified;
                 PartnerClient(partner).UpdatePacket(packet);
-                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
-                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Packets");
+                Page(form, "xtb_Packets");
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourcePacket").FocusedRowHandle = 0;
                 Assert.Contains("Seçilen paket aktarılacak.Devam edilsin mi?", Click(form, "bbi_SavePacket", DialogResult.Yes, f => { opened.Add(f.GetType().Name); f.Close(); }));
             }
@@ -227,34 +228,45 @@ namespace BelteTix.Tests
             Assert.Equal(ours.RecId, BelteTixMain.rClient.GetPacketBySourceId(packet.RecId).ContractId);
         }
 
-        [Fact]
-        public void A_partners_stop_sale_is_imported_onto_our_hotel_and_room()
+        /// <summary>The partner's stop sale of its hotel's room and board for the agency, in July.</summary>
+        static ResStopSale WriteStop(Partner partner)
         {
-            ContractsData.Start();
-            var partner = WritePartner();
             var client = PartnerClient(partner);
             var room = client.GetHotelRoomTypelist(partner.Contract.HotelId.Value).Single();
-            var board = client.GetBoardlist().Single();
             var stop = new ResStopSale { HotelId = partner.Contract.HotelId, BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 10), DeclareDate = DateTime.Today, Remark = "Dolu", Active = 1,
-                StopSaleRooms = new List<StopSaleRoom> { new StopSaleRoom { RoomTypeId = room.RecId, StopSaleRoomAccAccomodations = new List<StopSaleRoomAccAccomodation>() } },
-                StopSaleBoards = new List<StopSaleBoard> { new StopSaleBoard { BoardId = board.RecId } },
+                StopSaleRooms = new List<StopSaleRoom> { new StopSaleRoom { RoomTypeId = room.RecId } },
+                StopSaleBoards = new List<StopSaleBoard> { new StopSaleBoard { BoardId = client.GetBoardlist().Single().RecId } },
                 StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = partner.Agency.RecId } } };
             stop.RecId = client.UpdateStopSale(stop).RecId;
-            var user = StoreIntegrationUser(partner, "gizli");
-            var (hotel, season, ourBoard, ourRoom, currency) = StoreOurs();
-            TestSession.Grant("StopSale");
-            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            return stop;
+        }
+
+        /// <summary>Logs in, fetches the stop sales and clicks the save on the first; the messages shown.</summary>
+        static List<string> SaveStop(IntegrationUser user)
+        {
             using (var form = new ImportContractForm())
             {
                 form.Show();
                 Enter(form, "sle_IntegrationUser", user.RecId);
                 Press(form, "sb_Login");
                 Press(form, "sb_GetStops");
-                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
-                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_StopSale");
+                Page(form, "xtb_StopSale");
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gv_StopSale").FocusedRowHandle = 0;
-                Assert.Contains("Seçilen stop aktarılacak.Devam edilsin mi?", Click(form, "barButtonItem2"));
+                return Click(form, "barButtonItem2");
             }
+        }
+
+        [Fact]
+        public void A_partners_stop_sale_is_imported_onto_our_hotel_and_room()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var stop = WriteStop(partner);
+            var user = StoreIntegrationUser(partner, "gizli");
+            var (hotel, season, ourBoard, ourRoom, currency) = StoreOurs();
+            TestSession.Grant("StopSale");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            Assert.Contains("Seçilen stop aktarılacak.Devam edilsin mi?", SaveStop(user));
 
             var stored = BelteTixMain.rClient.GetStopSaleBySourceId(stop.RecId);
             Assert.Equal((hotel.RecId, "AI", "Dolu"), (stored.HotelId.Value, stored.BoardRemark, stored.Remark));
@@ -280,14 +292,13 @@ namespace BelteTix.Tests
                 Enter(form, "sle_IntegrationUser", user.RecId);
                 Press(form, "sb_Login");
                 Press(form, "sb_GetContract");
-                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
-                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Definition");
+                Page(form, "xtb_Definition");
                 var hotels = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_HotelMatch");
                 hotels.FocusedRowHandle = 0;
                 hotels.SetRowCellValue(0, "MatchingId", hotel.RecId);
                 Press(form, "sb_RoomMatch");
                 Press(form, "sb_CrossSave");
-                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Contract");
+                Page(form, "xtb_Contract");
                 Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, Click(form, "barButtonItem1"));
             }
 
@@ -343,6 +354,28 @@ namespace BelteTix.Tests
                 Assert.Contains(Press(form, "sb_Login"), t => t.StartsWith("Entegratör Apisine giriş yapılamadı.Hata:"));
                 Assert.False(Field<SimpleButton>(form, "sb_GetContract").Enabled);
             }
+        }
+
+        [Fact]
+        public void A_stop_sale_of_an_unmatched_hotel_or_a_packet_of_a_contract_not_imported_yet_is_not_imported()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var stop = WriteStop(partner);
+            var packet = WritePacket(partner);
+            var user = StoreIntegrationUser(partner, "gizli");
+            Assert.Equal(new[] { "Çaprazlaması eksik" }, SaveStop(user));
+            Assert.Null(BelteTixMain.rClient.GetStopSaleBySourceId(stop.RecId));
+
+            // Our codes now match, but the contract is not saved before its packet.
+            StoreOurs();
+            using (var form = Fetched(user))
+            {
+                Page(form, "xtb_Packets");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourcePacket").FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Kontrat aktarımı yapılmamış" }, Click(form, "bbi_SavePacket"));
+            }
+            Assert.Null(BelteTixMain.rClient.GetPacketBySourceId(packet.RecId));
         }
     }
 }
