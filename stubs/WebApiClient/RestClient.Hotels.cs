@@ -111,8 +111,10 @@ namespace BelteTix.WebApiClient
             return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
         }).ToList();
         /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
-        /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
-        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))
+        /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any; only the
+        /// sale contracts made from the buy contract it names, only those imported (with a source id) when it asks.</summary>
+        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale), Opt("BuyContractId", r.BuyContractIdForSaleContract))
+            .Where(c => !r.SourceIdExists || c.SourceId > 0)
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
         /// <summary>The request's contracts whose recorded send state is its IntStatus (none recorded when it is empty).</summary>
         public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r)

@@ -257,6 +257,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_imported_contract_is_listed_on_its_page_and_a_sale_contract_made_from_it_with_the_hotels_markup()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreOursWithRights(partner);
+            var hotel = BelteTixMain.hotelList.Single(h => h.HotelCode == "DNZ1");
+            hotel.IntegrationMarkUp = 10;
+            BelteTixMain.rClient.UpdateHotel(hotel);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            using (var form = Fetched(user))
+            {
+                Click(form, "barButtonItem1");
+                Page(form, "xtb_ImportedContracts");
+                var listed = ((IEnumerable)Field<BindingSource>(form, "bs_ImportedContracts").DataSource).Cast<BuyContractInfo>().ToList();
+                Assert.Equal(partner.Contract.RecId, Assert.Single(listed).SourceId);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_ImportedContracts").FocusedRowHandle = 0;
+                Click(form, "bbi_CreateSaleContract");
+            }
+
+            var buy = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            var sale = BelteTixMain.rClient.GetContractlist(new ContractRequest { BuySale = (short)ContractProperty.Sale, BuyContractIdForSaleContract = buy.RecId });
+            var period = Assert.Single(Assert.Single(BelteTixMain.rClient.GetContractRoomType(Assert.Single(sale).RecId)).ContractPeriods);
+            Assert.Equal(88d, period.BasicRoomPrice);
+        }
+
+        [Fact]
         public void A_partners_stop_sale_is_imported_onto_our_hotel_and_room()
         {
             ContractsData.Start();
