@@ -229,5 +229,22 @@ namespace BelteTix.Tests
             Assert.Contains("Deniz Otel_" + DateTime.Now.ToString("dd_MM_yyyy") + ".xlsx", mail);
             Assert.True(BelteTixMain.rClient.GetPacket(packet.RecId).SendSpoMail);
         }
+
+        [Fact]
+        public void A_new_sales_end_set_on_the_selected_packets_is_stored_to_the_end_of_that_day_and_wants_a_date()
+        {
+            var s = EarlyEditTests.Store("EB");
+            var packet = StorePacket(s, "Erken");
+            using (var list = Listed(s.Hotel))
+            {
+                Click(list, "barButtonItem17");
+                var set = Field<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton11");
+                Enter(list, "dateEdit1", null);
+                Assert.Equal(new[] { "Tarih giriniz" }, Dialogs.Answer(DialogResult.OK, set.PerformClick));
+                Enter(list, "dateEdit1", new DateTime(2025, 2, 15));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, set.PerformClick));
+            }
+            Assert.Equal(new DateTime(2025, 2, 15, 23, 59, 59), BelteTixMain.rClient.GetPacket(packet.RecId).SalesDateEnd);
+        }
     }
 }
