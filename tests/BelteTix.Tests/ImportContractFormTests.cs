@@ -403,5 +403,31 @@ namespace BelteTix.Tests
             }
             Assert.Null(BelteTixMain.rClient.GetPacketBySourceId(packet.RecId));
         }
+
+        [Fact]
+        public void The_fetched_contracts_not_matched_and_then_the_selected_ones_are_taken_off_the_list()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            // A second contract waiting for import, of a hotel we do not have.
+            var client = PartnerClient(partner);
+            var other = new Hotel { HotelCode = "YOK", HotelName = "Bilinmeyen Otel" };
+            other.RecId = client.UpdateHotel(other).RecId;
+            var second = new Contract { HotelId = other.RecId, CurrencyId = partner.Contract.CurrencyId, SeasonId = partner.Contract.SeasonId, BuySale = (short)ContractProperty.Sale,
+                ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = partner.Agency.RecId } } };
+            second.RecId = client.UpdateContract(second).RecId;
+            client.UpdateContractIntStatusTable(new ContractIntegrationRequest { Contracts = new List<int> { second.RecId }, SendStatus = PacketSendStatus.ReserveError, OperatorId = partner.Agency.RecId });
+            var user = StoreOursWithRights(partner);
+            using (var form = Fetched(user))
+            {
+                List<int> Shown() => ((IEnumerable)Field<BindingSource>(form, "bs_SourceContract").DataSource).Cast<BuyContractInfo>().Select(c => c.RecId).ToList();
+                Assert.Equal(new[] { partner.Contract.RecId, second.RecId }, Shown());
+                Click(form, "bbi_RemoveNotMapped");
+                Assert.Equal(new[] { partner.Contract.RecId }, Shown());
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourceContract").FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Yeni kontrat bulunamadı" }, Click(form, "bbi_DeleteSelected"));
+                Assert.Empty(Shown());
+            }
+        }
     }
 }
