@@ -1994,9 +1994,11 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.chActivePacket)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.OtelGrplookUpEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
-            // The list shows the packets the search put in buyPacketInfoBindingSource; the hotel
-            // filter chooses from the hotels (hotelBindingSource) by their RecId.
+            // The list shows the packets the search put in buyPacketInfoBindingSource, the
+            // reservations page the reservations of the selected packets (ReserDetailbindingSource);
+            // the hotel filter chooses from the hotels (hotelBindingSource) by their RecId.
             this.gridControl1.DataSource = this.buyPacketInfoBindingSource;
+            this.gridControl4.DataSource = this.ReserDetailbindingSource;
             this.searchLookUpEdit3.Properties.DataSource = this.hotelBindingSource;
             this.searchLookUpEdit3.Properties.DisplayMember = "HotelName";
             this.searchLookUpEdit3.Properties.ValueMember = "RecId";

@@ -183,7 +183,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_reservations_a_listed_packet_priced_are_shown_as_affected()
+        public void The_reservations_a_listed_packet_priced_are_shown_as_affected_and_on_the_reservations_page()
         {
             var s = EarlyEditTests.Store("EB");
             var packet = StorePacket(s, "Erken");
@@ -199,6 +199,12 @@ namespace BelteTix.Tests
                 var lines = (List<ReservationDetailInfo>)Control<DevExpress.XtraGrid.GridControl>(affected, "gridControl1").DataSource;
                 Assert.Equal(priced.RecId, Assert.Single(lines).RecId);
                 affected.Close();
+
+                // The reservations page lists the reservations of the packets selected.
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage2");
+                var reservations = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4");
+                Assert.Equal(priced.RecId, ((ReservationDetailInfo)reservations.GetRow(Assert.Single(Enumerable.Range(0, reservations.RowCount)))).RecId);
             }
         }
 
