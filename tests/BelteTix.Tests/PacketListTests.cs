@@ -252,5 +252,24 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new DateTime(2025, 2, 15, 23, 59, 59), BelteTixMain.rClient.GetPacket(packet.RecId).SalesDateEnd);
         }
+
+        [Fact]
+        public void The_selected_offers_are_exported_through_the_offer_export_given_their_ids()
+        {
+            ContractsData.Start();
+            var (s, offer) = SpoExcelTests.StoreOffer();
+            string ids = null;
+            ClosedXML.Excel.XLWorkbook book = null;
+            using (var list = Listed(s.Hotel))
+                Click(list, "barButtonItem16", DialogResult.OK, f =>
+                {
+                    ids = Control<DevExpress.XtraEditors.MemoEdit>(f, "SpoIdtxt").Text;
+                    Enter(f, "SeasonlookUpEdit1", s.Season.RecId);
+                    book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+                    f.Close();
+                });
+            Assert.Equal(offer.RecId.ToString(), ids);
+            Assert.Equal("Erken rezervasyon", book.Worksheet("SUN").Cell("B10").GetString());
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace BelteTix.Tests
 
         /// <summary>The hotel's offer on sale from 1 January with the contract: its room's May period (base 100) for two
         /// adults (x1) and one adult (x0.8), and the one adult's own price in May as the offer's price dialog stores it (70 + 5).</summary>
-        static (ContractsData.Sunset, Packet) StoreOffer()
+        internal static (ContractsData.Sunset, Packet) StoreOffer()
         {
             var s = ContractsData.StoreSunset();
             var contract = ContractsData.StoreContract(s);
