@@ -429,5 +429,28 @@ namespace BelteTix.Tests
                 Assert.Empty(Shown());
             }
         }
+
+        [Fact]
+        public void The_edit_items_open_our_contract_of_a_fetched_row_and_an_imported_ones_buy_and_sale_contracts()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreOursWithRights(partner);
+            var opened = new List<(int, int)>();
+            void Note(Form f) { var c = ((ContractEdit)f).Contract; opened.Add((c.BuySale ?? 0, c.BuyContractId)); f.Close(); }
+            using (var form = Fetched(user))
+            {
+                Click(form, "barButtonItem1");
+                Click(form, "bbi_EditContract", DialogResult.OK, Note);
+                Page(form, "xtb_ImportedContracts");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_ImportedContracts").FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Bağlı bir kontrat bulunamadı" }, Click(form, "bbi_EditSaleContract", DialogResult.OK, Note));
+                Click(form, "bbi_CreateSaleContract");
+                Click(form, "bbi_EditSaleContract", DialogResult.OK, Note);
+                Click(form, "bbi_EditImportedContract", DialogResult.OK, Note);
+            }
+            int buy = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId).RecId;
+            Assert.Equal(new[] { (0, 0), (1, buy), (0, 0) }, opened);
+        }
     }
 }
