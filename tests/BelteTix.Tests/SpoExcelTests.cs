@@ -13,16 +13,17 @@ namespace BelteTix.Tests
     {
         public SpoExcelTests() { ReportScreen.Start(); }
 
-        static List<string> Export(string spoIds, int seasonId)
+        static List<string> Export(string spoIds, int seasonId, string ticked = "", System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.OK)
             => ReportData.Modal(new SpoExcel(), f =>
             {
                 TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = spoIds;
                 if (seasonId > 0) TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = seasonId;
+                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = ticked;
                 ReportScreen.Click(f, "barButtonItem3");
-            });
+            }, answer);
 
         [Fact]
-        public void The_export_wants_a_season_and_well_formed_offer_ids_and_no_hotel_code_that_is_a_region_code()
+        public void The_export_wants_a_season_well_formed_offer_ids_a_confirmed_without_price_choice_and_no_hotel_code_that_is_a_region_code()
         {
             var season = new Season { Code = "S25", Remark = "Yaz 2025" };
             season.RecId = BelteTixMain.rClient.UpdateSeason(season).RecId;
@@ -32,6 +33,9 @@ namespace BelteTix.Tests
 
             Assert.Equal(new[] { "Lütfen Sezon Seçiniz" }, Export("0", 0));
             Assert.Equal(new[] { "Spo Id hatalı" }, Export("12,x", season.RecId));
+
+            // the without-price choice ("4" ticked) is asked about first; No stops the export
+            Assert.Equal(new[] { "Fiyatsız seçimi yapıldı.Devam edilsin mi?" }, Export("0", 0, "4", System.Windows.Forms.DialogResult.No));
 
             BelteTixMain.hotelList.Add(new Hotel { RecId = 2, HotelCode = "KMR", HotelName = "Kemer Otel" });
             Assert.Equal(new[] { "Otel Kodu Ve Bölge Kodu Aynı Olamaz KMR\r\n," }, Export("0", season.RecId));
