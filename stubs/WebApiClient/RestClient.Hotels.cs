@@ -50,8 +50,9 @@ namespace BelteTix.WebApiClient
         /// <summary>The packets of the hotel and side that a stay on these dates can use.</summary>
         public List<UsedPacketInfo> CheckUsedPacketList(int hotelId, int operatorId, int roomTypeId, int boardId, DateTime checkIn, DateTime checkOut, DateTime saleDate, int buySale, bool quota, int contractId)
             => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Dates("SalesDateBegin", null, saleDate), Dates("SalesDateEnd", saleDate, null), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut)).Select(p => Copy<UsedPacketInfo>(p)).ToList();
-        /// <summary>Stores a copy of the packet as a new packet (its rows copied with it).</summary>
-        public returnMessage CopyPacket(Packet destPacket) => Ok(IdOf(Save(AsNew(destPacket))));
+        /// <summary>Stores the packet the contract import built from a partner's packet: a new one (temporary id) or
+        /// the one imported before, with its rows as sent (added, updated or deleted).</summary>
+        public returnMessage CopyPacket(Packet destPacket) => Put(destPacket);
         /// <summary>The contract's room prices as hotel price rows.</summary>
         public List<HotelPriceLight> CreateHotelPrice(int contractId, int hotelId, int p3) => PricesOfContract(contractId).Select(p => Copy<HotelPriceLight>(p)).ToList();
         /// <summary>The stored room prices of a contract: those of its room types' accommodations.</summary>
@@ -110,8 +111,10 @@ namespace BelteTix.WebApiClient
             return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
         }).ToList();
         /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
-        /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any.</summary>
-        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale))
+        /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any; only the
+        /// sale contracts made from the buy contract it names, only those imported (with a source id) when it asks.</summary>
+        public List<BuyContractInfo> GetContractlist(ContractRequest r) => Rows<Contract>(Opt("HotelId", r.HotelId), Eq("BuySale", r.BuySale), Opt("BuyContractId", r.BuyContractIdForSaleContract))
+            .Where(c => !r.SourceIdExists || c.SourceId > 0)
             .Where(c => r.OperatorList == null || r.OperatorList.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", c.RecId), In("OperatorId", r.OperatorList))).Select(c => Copy<BuyContractInfo>(c)).ToList();
         /// <summary>The request's contracts whose recorded send state is its IntStatus (none recorded when it is empty).</summary>
         public List<BuyContractInfo> GetContractlistByIntegrationStatus(ContractRequest r) => GetContractlist(r)
@@ -466,7 +469,7 @@ namespace BelteTix.WebApiClient
             return new PriceList { Price = (double)amount, TotalPrice = amount };
         }
         public List<SpoExcelObject> GetSpoExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime recBegin, DateTime recEnd, List<int> status, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
-            => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds);
+            => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds, status);
         public List<int> GetStopSaleOperators(int hotelId, DateTime recordBegin, DateTime recordEnd, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int operatorId, int marketId, int groupId, int p11, int p12, int p13, DateTime begin, DateTime end)
             => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("DeclareDate", recordBegin, recordEnd), StopOfOperator(operatorId)).SelectMany(StopOperators).Distinct().ToList();
         /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts.</summary>
