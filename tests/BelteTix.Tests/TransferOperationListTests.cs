@@ -283,6 +283,28 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_days_arrivals_are_written_to_the_arrival_departure_workbook_with_their_operator_hotel_and_regions()
+        {
+            TestSession.Start();
+            Region Place(string code) => new Region { RegionCode = code, RecId = (int)BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code }).RecId };
+            Region airport = Place("AYT"), lara = Place("KUN");
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace", lara.RecId);
+            Transfer(1, Day, hotel.HotelName, 2, t => { t.OperatorId = tui.RecId; t.HotelId = hotel.RecId; t.FlightId = airport.RecId; t.Irid = lara.RecId; });
+            Transfer(1, Day.AddDays(1), "Side", 3, t => t.OperatorId = tui.RecId);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem20").PerformClick()).Worksheet(1);
+                var rows = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", new[] { 1, 4, 5, 7, 9, 10 }.Select(c => r.Cell(c).GetString()))).ToArray();
+                Assert.Equal(new[] { "TUI|LAR|KUN|AYT|Lara Palace|2" }, rows);
+            }
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();

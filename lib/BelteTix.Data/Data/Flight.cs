@@ -64,7 +64,8 @@ namespace BelteTix.Data
         private string departure_;
         private int insuranceId_;
         private string return_;
-        public int? Id { get; set; }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int? Id => RecId;
         public int? DepAirportId { get; set; }
         public int? ArrAirportId { get; set; }
     }

@@ -8,7 +8,8 @@ namespace BelteTix.Data
         public List<GuideHotelInfo> GuideHotelInfoes { get; set; }
         public string GuideName { get; set; }
         public int RecId { get; set; }
-        public int? Id { get; set; }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int? Id => RecId;
         public int Authority { get; set; }
         public int Passive { get; set; }
         public int ChiefGuide { get; set; }

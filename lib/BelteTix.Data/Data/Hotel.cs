@@ -25,7 +25,8 @@ namespace BelteTix.Data
         public int HotelInformationId { get => hotelInformationId_; set => Set(ref hotelInformationId_, value); }
         public string HotelName { get => hotelName_; set => Set(ref hotelName_, value); }
         public List<HotelRoomType> HotelRoomTypes { get => hotelRoomTypes_; set => Set(ref hotelRoomTypes_, value); }
-        public int Id { get => id_; set => Set(ref id_, value); }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int Id => RecId;
         public double? IntegrationMarkUp { get => integrationMarkUp_; set => Set(ref integrationMarkUp_, value); }
         public byte? IsProduct { get => isProduct_; set => Set(ref isProduct_, value); }
         public string Phone1 { get => phone1_; set => Set(ref phone1_, value); }
@@ -105,7 +106,6 @@ namespace BelteTix.Data
         private int hotelInformationId_;
         private string hotelName_;
         private List<HotelRoomType> hotelRoomTypes_;
-        private int id_;
         private double? integrationMarkUp_;
         private byte? isProduct_;
         private string phone1_;

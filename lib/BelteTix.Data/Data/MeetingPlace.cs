@@ -5,7 +5,8 @@ namespace BelteTix.Data
     {
         public string MeetingPlaceCode { get; set; }
         public string Remark { get; set; }
-        public int? Id { get; set; }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int? Id => RecId;
         public bool Passive { get; set; }
         public int RecId { get; set; }
         public int Authority { get; set; }

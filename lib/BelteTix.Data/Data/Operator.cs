@@ -64,12 +64,12 @@ namespace BelteTix.Data
         public int Country { get => country_; set => Set(ref country_, value); }
         public string CurCode { get => curCode_; set => Set(ref curCode_, value); }
         public bool Deleted { get => deleted_; set => Set(ref deleted_, value); }
-        public int Id { get => id_; set => Set(ref id_, value); }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int Id => RecId;
         public int OperatorId { get => operatorId_; set => Set(ref operatorId_, value); }
         private int country_;
         private string curCode_;
         private bool deleted_;
-        private int id_;
         private int operatorId_;
         public string Code1 { get; set; }
         public int? FormGroupId { get; set; }

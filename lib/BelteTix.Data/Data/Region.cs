@@ -17,7 +17,8 @@ namespace BelteTix.Data
         public int SubRegionId { get; set; }
         public SubRegion SubRegion { get; set; }
         public int AirPort { get; set; }
-        public int? Id { get; set; }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int? Id => RecId;
         public string Code { get; set; }
     }
 }

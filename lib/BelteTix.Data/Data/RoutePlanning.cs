@@ -9,7 +9,8 @@ namespace BelteTix.Data
         public List<RouteDetail> RouteDetails { get; set; }
         public string Code { get; set; }
         public int? EndRegion { get; set; }
-        public int? Id { get; set; }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int? Id => RecId;
         public string Remark { get; set; }
         public int RouteType { get; set; }
         public int? StartRegion { get; set; }

@@ -6,7 +6,8 @@ namespace BelteTix.Data
         /// <summary>Service type code of a hotel reservation in invoice control rows.</summary>
         public const byte Rezervasyon = 1;
         public string Code { get; set; }
-        public int Id { get; set; }
+        /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
+        public int Id => RecId;
         public string Name { get; set; }
         public int RecId { get; set; }
         public string Remark { get; set; }
