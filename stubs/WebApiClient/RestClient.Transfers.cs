@@ -38,7 +38,14 @@ namespace BelteTix.WebApiClient
             => Any<TourVehicle>(Not(IdIs((long)N(control, "RecId"))), Eq("GroupCode", S(control, "GroupCode")), VehicleOn(0, 0, D(control, "TourDate"), D(control, "TourDate"))) ? Msg(0, "block") : Ok();
         /// <summary>Removes the fuel invoices (invoice matches of type 5) of the vehicle jobs.</summary>
         public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<InvoiceMatch>(In("TourVehicleId", intList), Eq("Type", FuelInvoiceType));
-        public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
+        /// <summary>Removes the transfer-only booking; its guests leave their transfer rows.</summary>
+        public returnMessage DeleteOnlyTransfer(int recId)
+        {
+            var removed = Del<OnlyTransfer>(recId);
+            if (IsOk(removed))
+                OnlyTransferTransfers(recId);
+            return removed;
+        }
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
         public List<Driver> GetDriverlist() => All<Driver>();
         /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
@@ -63,7 +70,8 @@ namespace BelteTix.WebApiClient
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer's guests; kType 1 only those who owe.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int onlyTransferId, int kType) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Where(c => kType == 0 || N(c, "Debt") > 0).Select(c => Copy<OTCustomer>(c)).ToList();
-        public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<TransferInfo>(IdIs(transferOperationId)).Select(t => (int)(t.OnlyTansfer ?? 0)).Where(i => i > 0).ToList();
+        /// <summary>The transfer-only bookings whose guests are on the transfer row.</summary>
+        public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => c.ArrOperationId == transferOperationId || c.DepOperationId == transferOperationId)).Select(c => c.OnlyTransferId).Distinct().ToList();
         /// <summary>The operator's next transfer voucher: its highest numeric voucher plus one.</summary>
         public string GetOnlyTransferLastVoucher(int operatorId) => (Rows<OnlyTransfer>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
         /// <summary>The transfers of the request's operators, voucher and arrival, departure and record days.</summary>
@@ -113,8 +121,8 @@ namespace BelteTix.WebApiClient
         public List<TransferCustomers> GetTransferCustomersForVehicle(int tourVehicleId, int kType) => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).SelectMany(t => t.CustomerDetail ?? new List<TransferCustomers>()).ToList();
         /// <summary>The transfer rows of the ids (a reservation guest's TransferArrId / TransferDepId).</summary>
         public List<TransferOperation> GetTransferOperationById(List<int> transferIds) => Rows<TransferInfo>(IdIn(transferIds)).Select(t => Copy<TransferOperation>(t)).ToList();
-        /// <summary>The transfer rows of the transfers (OnlyTansfer) with those vouchers.</summary>
-        public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
+        /// <summary>The transfer rows of the transfer-only bookings (BookingOf) with those vouchers.</summary>
+        public List<TransferOperation> GetTransferOperationForOnlyTransfer(List<string> vouchers) => Rows<TransferInfo>(Where<TransferInfo>(t => vouchers != null && vouchers.Contains(BookingOf(t)?.Voucher))).Select(t => Copy<TransferOperation>(t)).ToList();
         public TransferPrice GetTransferPrice(int recId) => ById<TransferPrice>(recId);
         /// <summary>The transfer of the request's route (Departure: from, to, day) for its operator and guests: the buy price
         /// (Amount) and sale price (Price) of the pax range of the guests, and the sale price (else the buy one) as the
@@ -131,7 +139,7 @@ namespace BelteTix.WebApiClient
             return new TransferPriceInfo { Amount = buy.amount, Price = sale.amount, DepartureContractId = (sale.price ?? buy.price).RecId };
         }
         /// <summary>The transfer rows of the voucher, each as a message carrying its id.</summary>
-        public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferInfo>(Where<TransferInfo>(t => Same(ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher, voucher))).Select(t => Ok(IdOf(t), voucher)).ToList();
+        public List<returnMessage> GetTransferRecId(string voucher) => Rows<TransferInfo>(Where<TransferInfo>(t => Same(BookingOf(t)?.Voucher, voucher))).Select(t => Ok(IdOf(t), voucher)).ToList();
         /// <summary>The transfer day's tour date row (a transfer tour date is one per day); stored on first use.</summary>
         public TourDate GetTransferTourDate(DateTime date) => GetTourDateQuick(0, 0, date);
         public TourVehicle GetTransferVehicle(int recId) => ById<TourVehicle>(recId);
@@ -196,7 +204,14 @@ namespace BelteTix.WebApiClient
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
         public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferInfo>(Where<TransferInfo>(t => t.CustomerDetail != null && t.CustomerDetail.Any(c => c.CustomerId == recId)),
             t => t.CustomerDetail.Where(c => c.CustomerId == recId).ToList().ForEach(c => c.NoShow = noShow.ToString()));
-        public returnMessage UpdateOnlyTransfer(OnlyTransfer o) => Put(o);
+        /// <summary>Stores the transfer-only booking with its guests, and the transfer rows of their arrivals and departures.</summary>
+        public returnMessage UpdateOnlyTransfer(OnlyTransfer o)
+        {
+            var saved = Put(o);
+            if (IsOk(saved))
+                OnlyTransferTransfers((int)saved.RecId);
+            return saved;
+        }
         /// <summary>Changes the only-transfer guest (r.RecId of r.OnlyTransferId): each date, point and transfer type the request
         /// gives (set, above 0) replaces the guest's; the others stay. The transfer is locked when the request asks.</summary>
         public returnMessage UpdateOnlyTransferCustomer(OnlyTransferUpdateRequest r)
@@ -289,15 +304,17 @@ namespace BelteTix.WebApiClient
         }
         public List<OperationControl> GetOperationControl(DateTime begin, DateTime end, int vehicleId, byte serviceType, int supplierId, string code, byte locked, byte invoiced, int guideId, int recId, int workplaceId, int regionId, int trRegionId, List<int> selectedServices)
             => Rows<TourVehicle>(VehicleOn(0, 0, begin, end), Opt("VehicleId", vehicleId), Opt("ServiceType", serviceType), Opt("GuideId", guideId), Opt("RecId", recId), In("ServiceType", selectedServices)).Select(OperationRow).ToList();
+        /// <summary>The day's transfer rows (of the sub-regions where given) as the cover sheets read them (BookRow).</summary>
         public List<TransferInfo> GetTransferBook(DateTime date, DateTime beginTime, DateTime endTime, string subRegionIdsAdd, string subRegionIds, string airport, byte type)
-            => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds)));
+            => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds))).Select(BookRow).ToList();
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
             => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
         /// <summary>The transfer rows of the dates (and hotel, transfer type, transfer region, hotel region, vehicle job, row id, flights where given). The
         /// transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
-        /// 3, 4 without it, 5, 6 both; 0 asks for all.</summary>
+        /// 3, 4 without it, 5, 6 both; 0 asks for all. p19 1 keeps only the transfer-only bookings' rows (OnlyTansfer 1), 2 only the others.</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int regionId = 0, int subRegionId = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int p15 = 0, int p16 = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int tourVehicleId = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
-            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("HotelId", p3), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)));
+            => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("HotelId", p3), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)),
+                Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1)));
 
         /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
         /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when
@@ -306,10 +323,7 @@ namespace BelteTix.WebApiClient
         {
             if (code == 0)
                 return true;
-            bool? arrival = t.TransferType == ArrivalTransfer || t.TransferType == ArrivalNoTransfer ? true
-                : t.TransferType == DepartureTransfer || t.TransferType == DepartureNoTransfer ? false
-                : t.GD == "G" ? true : t.GD == "D" ? (bool?)false : null;
-            if (arrival != (code % 2 == 1))
+            if (IsArrival(t) != (code % 2 == 1))
                 return false;
             bool service = t.TransferType != ArrivalNoTransfer && t.TransferType != DepartureNoTransfer;
             return code >= 5 || service == (code <= 2);
@@ -317,7 +331,7 @@ namespace BelteTix.WebApiClient
         /// <summary>One line per guest of the transfer rows: the row's vehicle job and codes, the guest (RecId: its
         /// CustomerId), its transfer row (TransferArrId), stay, voucher, title and no-show mark.</summary>
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
-            => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (ById<OnlyTransfer>(t.OnlyTansfer ?? 0)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
+            => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (BookingOf(t)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
                 Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c =>
                 {
                     var line = Copy<TransferOperationDetailObject>(t);

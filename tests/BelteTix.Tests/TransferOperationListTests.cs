@@ -282,11 +282,32 @@ namespace BelteTix.Tests
             }
         }
 
+        static Region Place(string code) => new Region { RegionCode = code, RecId = (int)BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code }).RecId };
+
+        [Fact]
+        public void The_cover_sheet_counts_the_days_arrivals_of_each_hotel_under_their_flight_and_sub_region()
+        {
+            TestSession.Start();
+            BelteTixMain.companyList = new List<Company> { new Company { Name = "Belte Travel" } };
+            int sub = (int)BelteTixMain.rClient.UpdateSubRegion(new SubRegion { Code = "LRA", Remark = "Lara" }).RecId;
+            Region from = Place("DUS"), to = Place("KUN");
+            foreach (var (hotel, adult) in new[] { ("Lara Palace", 2), ("Side Star", 3) })
+                Transfer(1, Day, hotel, adult, t => { t.FlightTime = Day.AddHours(10.5); t.FromId = from.RecId; t.Region = to.RecId; t.SubRegionId = sub; });
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem31").PerformClick()).Worksheet(1);
+                string[] Column(int column, int rows) => Enumerable.Range(2, rows).Select(r => sheet.Cell(r, column).GetString()).ToArray();
+                Assert.Equal(Day, sheet.Cell(1, 1).GetDateTime());
+                Assert.Equal(new[] { "Belte Travel", "ARRIVAL", "", "Lara", "Lara Palace/KUN", "Side Star/KUN", "Toplam Pax:5" }, Column(1, 7));
+                Assert.Equal(new[] { "XQ1", "DUS", "10:30", "", "2", "3" }, new[] { sheet.Cell(1, 2).GetString() }.Concat(Column(2, 5)));
+            }
+        }
+
         [Fact]
         public void The_days_arrivals_are_written_to_the_arrival_departure_workbook_with_their_operator_hotel_and_regions()
         {
             TestSession.Start();
-            Region Place(string code) => new Region { RegionCode = code, RecId = (int)BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code }).RecId };
             Region airport = Place("AYT"), lara = Place("KUN");
             BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
             Operator tui = ReportData.Operator("Tui");
@@ -302,6 +323,48 @@ namespace BelteTix.Tests
                 var rows = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", new[] { 1, 4, 5, 7, 9, 10 }.Select(c => r.Cell(c).GetString()))).ToArray();
                 Assert.Equal(new[] { "TUI|LAR|KUN|AYT|Lara Palace|2" }, rows);
             }
+        }
+
+        [Fact]
+        public void A_transfer_only_bookings_arrival_is_listed_with_its_guests_and_alone_under_the_only_transfer_filter()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace");
+            Transfer(1, Day, "Side", 3);
+            OnlyTransferCustomer Guest(string name) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test" }, ArrTransfer = 1, ArrTransferDate = Day, ArrToHotelId = hotel.RecId };
+            BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer { Voucher = "OT1", OperatorId = tui.RecId, BeginDate = Day, EndDate = Day.AddDays(7),
+                OnlyTransferCustomers = new List<OnlyTransferCustomer> { Guest("Ada"), Guest("Eda") } });
+            using (var screen = Open())
+            {
+                Field<ComboBoxEdit>(screen, "OnlyTrcomboBoxEdit2").SelectedIndex = 0;
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                var row = (TransferInfo)view.GetRow(Assert.Single(Enumerable.Range(0, view.RowCount)));
+                Assert.Equal(("Lara Palace", 2, tui.RecId), (row.HotelName, row.Adult, row.OperatorId));
+                Assert.Equal(new[] { "Ada", "Eda" }, row.CustomerDetail.Select(c => c.FirstName));
+            }
+        }
+
+        [Fact]
+        public void The_selected_transfers_of_the_sunweb_agencies_are_sent_and_the_others_are_not()
+        {
+            TestSession.Start();
+            Operator sun = ReportData.Operator("Sunweb"), jet = ReportData.Operator("Jet");
+            Transfer(1, Day, "Lara", 2, t => t.OperatorId = sun.RecId);
+            Transfer(1, Day, "Side", 3, t => t.OperatorId = jet.RecId);
+            BelteTixMain.SednaParamater.SunWebAgencies = sun.RecId.ToString();
+            try
+            {
+                using (var screen = Open())
+                {
+                    Assert.Empty(ListArrivals(screen));
+                    Field<GridView>(screen, "gridView2").SelectAll();
+                    Assert.Single(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem74").PerformClick()));
+                }
+            }
+            finally { BelteTixMain.SednaParamater.SunWebAgencies = null; }
+            Assert.Equal(new[] { ("Lara", 1), ("Side", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.ServiceStatu)).OrderBy(t => t));
         }
 
         [Fact]

@@ -1,0 +1,143 @@
+// Stand-in for the company's Web API service (BelteTix.WebApiClient.RestClient): the transfer rows
+// as the transfer operation's cover sheets read them, and the transfer rows of transfer-only bookings.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelteTix.Data;
+
+namespace BelteTix.WebApiClient
+{
+    public partial class RestClient
+    {
+        /// <summary>The row's direction: true arrival (TransferType 1, 3, else GD "G"), false departure
+        /// (TransferType 2, 4, else GD "D"), null when neither says.</summary>
+        static bool? IsArrival(TransferInfo t)
+            => t.TransferType == ArrivalTransfer || t.TransferType == ArrivalNoTransfer ? true
+                : t.TransferType == DepartureTransfer || t.TransferType == DepartureNoTransfer ? false
+                : t.GD == "G" ? true : t.GD == "D" ? (bool?)false : null;
+
+        /// <summary>A transfer row of the cover sheets: Tipi "Arrival" or "Departure" by its direction, Tarih its
+        /// flight day, FromCode and ToCode the codes of its from and to regions, RegionCode its region's code,
+        /// SubRemark its sub-region's remark and FlishtTime its flight time (HH:mm).</summary>
+        TransferInfo BookRow(TransferInfo t)
+        {
+            bool? arrival = IsArrival(t);
+            t.Tipi = arrival == true ? "Arrival" : arrival == false ? "Departure" : null;
+            t.Tarih = t.FlightDate.Date;
+            t.FromCode = ById<Region>(t.FromId ?? 0)?.RegionCode;
+            t.ToCode = ById<Region>(t.ToId ?? 0)?.RegionCode;
+            t.RegionCode = ById<Region>(t.Region ?? 0)?.RegionCode;
+            t.SubRemark = ById<SubRegion>(t.SubRegionId ?? 0)?.Remark;
+            t.FlishtTime = t.FlightTime?.ToString("HH:mm");
+            return t;
+        }
+
+        /// <summary>The transfer-only booking whose guest is on the transfer row (ArrOperationId / DepOperationId).</summary>
+        OnlyTransfer BookingOf(TransferInfo t)
+        {
+            var guest = Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => c.ArrOperationId == t.RecId || c.DepOperationId == t.RecId)).FirstOrDefault();
+            return guest == null ? null : ById<OnlyTransfer>(guest.OnlyTransferId);
+        }
+
+        /// <summary>Keeps the transfer rows of a stored transfer-only booking in step with its guests, as
+        /// ReservationTransfers does for a reservation: each guest with an arrival (ArrTransfer 1 or an arrival
+        /// flight) or a departure (DepTransfer 1 or a departure flight) is on one transfer row (OnlyTansfer 1) of
+        /// its direction, flight, day, hotel, region and service (ArrOperationId / DepOperationId); a guest who
+        /// lost it or was deleted, or whose booking is cancelled, leaves its row. A guest whose row is on a
+        /// vehicle job keeps it.</summary>
+        void OnlyTransferTransfers(int onlyTransferId)
+        {
+            var booking = ById<OnlyTransfer>(onlyTransferId);
+            var guests = Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId));
+            foreach (var dir in new[] { true, false })
+            {
+                int? RowOf(OnlyTransferCustomer c) => dir ? c.ArrOperationId : c.DepOperationId;
+                var used = new HashSet<int>();
+                var free = guests.Where(c => (ById<TransferInfo>(RowOf(c) ?? 0)?.TourVehicleId ?? 0) == 0);
+                foreach (var g in free.GroupBy(c => booking != null && booking.Deleted == 0 && c.Deleted == 0 ? OnlyTransferKey(c, booking, dir) : null).ToList())
+                {
+                    TransferInfo row = null;
+                    if (g.Key != null)
+                    {
+                        var old = g.Select(RowOf).FirstOrDefault(id => id > 0 && !used.Contains(id.Value));
+                        row = (old > 0 ? ById<TransferInfo>(old.Value) : null) ?? new TransferInfo();
+                        FillOnlyTransfer(row, g.Key.Value, booking, g.ToList());
+                        row = Save(row);
+                        used.Add(row.RecId);
+                    }
+                    foreach (var c in g)
+                    {
+                        var was = RowOf(c);
+                        if (was > 0 && was != row?.RecId)
+                            LeaveOnlyTransfer(was.Value, c.RecId);
+                        Edit<OnlyTransferCustomer>(IdIs(c.RecId), x => { if (dir) x.ArrOperationId = row?.RecId; else x.DepOperationId = row?.RecId; });
+                    }
+                }
+            }
+        }
+
+        /// <summary>The transfer a guest takes in a direction (true: arrival): its type, flight, day (else the
+        /// booking's first or last day), hotel, region and service; null when the guest has none.</summary>
+        static (byte type, int flightId, DateTime day, int hotelId, int regionId, int serviceType)? OnlyTransferKey(OnlyTransferCustomer c, OnlyTransfer booking, bool arrival)
+        {
+            bool transfer = (arrival ? c.ArrTransfer : c.DepTransfer) == 1;
+            int flight = (arrival ? c.ArrFromFlightId : c.DepToFlightId) ?? 0;
+            if (!transfer && flight <= 0)
+                return null;
+            var day = (arrival ? c.ArrTransferDate ?? booking.BeginDate : c.DepTransferDate ?? booking.EndDate) ?? DateTime.Today;
+            byte type = arrival ? (transfer ? ArrivalTransfer : ArrivalNoTransfer) : (transfer ? DepartureTransfer : DepartureNoTransfer);
+            return (type, flight, day.Date, (arrival ? c.ArrToHotelId : c.DepFromHotelId) ?? 0, (arrival ? c.ArrFromRegionId : c.DepToRegionId) ?? 0,
+                (arrival ? c.ArrTransferType : c.DepTransferType) ?? 0);
+        }
+
+        /// <summary>Writes the booking's transfer onto the row as FillTransfer does for a reservation, marked a
+        /// transfer-only row; each guest line carries the guest's id (Sira), the booking's id (ReservationId, where the
+        /// screen reads the booking's log) and voucher.</summary>
+        void FillOnlyTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int hotelId, int regionId, int serviceType) key, OnlyTransfer booking, List<OnlyTransferCustomer> guests)
+        {
+            bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
+            var hotel = ById<Hotel>(key.hotelId);
+            var flight = ById<Flight>(key.flightId);
+            row.OnlyTansfer = 1;
+            row.TransferType = key.type;
+            row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
+            row.FlightCode = flight?.FlightCode;
+            row.FlightDate = key.day;
+            row.TransferDate = key.day;
+            row.ServiceType = key.serviceType > 0 ? key.serviceType : (int?)null;
+            row.HotelId = key.hotelId > 0 ? key.hotelId : (int?)null;
+            row.HotelName = hotel?.HotelName;
+            row.FromHotelId = arrival ? 0 : key.hotelId;
+            row.FromId = arrival ? key.regionId : key.hotelId;
+            row.ToId = arrival ? key.hotelId : key.regionId;
+            row.Region = key.regionId > 0 ? key.regionId : (int?)null;
+            row.SubRegionId = hotel?.SubRegionId;
+            row.OperatorId = booking.OperatorId ?? 0;
+            row.OperatorCode = ById<Operator>(booking.OperatorId ?? 0)?.OperatorCode;
+            row.Adult = guests.Count;
+            row.CustomerDetail = guests.Select(c =>
+            {
+                var cu = c.Customer ?? ById<Customer>(c.CustomerId ?? 0);
+                return new TransferCustomers
+                {
+                    Sira = c.RecId, OnlyTransfer = true, CustomerId = c.CustomerId, ReservationId = booking.RecId, Voucher = booking.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler,
+                    Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
+                };
+            }).ToList();
+        }
+
+        /// <summary>The booking's guest (its id) leaves the transfer row; a row left without guests and not on a vehicle goes.</summary>
+        void LeaveOnlyTransfer(int transferId, int guestId)
+        {
+            var row = ById<TransferInfo>(transferId);
+            if (row == null)
+                return;
+            row.CustomerDetail = (row.CustomerDetail ?? new List<TransferCustomers>()).Where(c => c.Sira != guestId).ToList();
+            row.Adult = row.CustomerDetail.Count;
+            if (row.CustomerDetail.Count == 0 && (row.TourVehicleId ?? 0) == 0)
+                Del<TransferInfo>(transferId);
+            else
+                Save(row);
+        }
+    }
+}
