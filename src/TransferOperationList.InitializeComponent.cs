@@ -2696,8 +2696,6 @@ namespace BelteTix
             this.simpleButton22.Size = new System.Drawing.Size(100, 24);
             this.simpleButton23.Location = new System.Drawing.Point(402, 8);
             this.simpleButton23.Size = new System.Drawing.Size(100, 24);
-            this.popupControlContainer3.Location = new System.Drawing.Point(510, 8);
-            this.popupControlContainer3.Size = new System.Drawing.Size(160, 20);
             this.remark1textEdit.Location = new System.Drawing.Point(678, 8);
             this.remark1textEdit.Size = new System.Drawing.Size(160, 20);
             this.simpleButton24.Location = new System.Drawing.Point(846, 8);
@@ -2730,7 +2728,11 @@ namespace BelteTix
             this.textEdit3.Size = new System.Drawing.Size(160, 20);
             this.simpleButton28.Location = new System.Drawing.Point(560, 64);
             this.simpleButton28.Size = new System.Drawing.Size(100, 24);
-            this.panelControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.lookUpEdit3, this.labelControl18, this.simpleButton22, this.simpleButton23, this.popupControlContainer3, this.remark1textEdit, this.simpleButton24, this.simpleButton25, this.labelControl21, this.labelControl20, this.labelControl19, this.tvremark3textEdit, this.trremark2textEdit, this.ExtracheckEdit, this.textEdit3, this.simpleButton28 });
+            this.panelControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.lookUpEdit3, this.labelControl18, this.simpleButton22, this.simpleButton23, this.ExtracheckEdit, this.textEdit3, this.simpleButton28 });
+            this.popupControlContainer3.Location = new System.Drawing.Point(400, 200);
+            this.popupControlContainer3.Size = new System.Drawing.Size(1060, 70);
+            this.popupControlContainer3.Visible = false;
+            this.popupControlContainer3.Controls.AddRange(new System.Windows.Forms.Control[] { this.remark1textEdit, this.simpleButton24, this.simpleButton25, this.labelControl21, this.labelControl20, this.labelControl19, this.tvremark3textEdit, this.trremark2textEdit });
             // TransferOperationList
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -2763,6 +2765,7 @@ namespace BelteTix
             this.Controls.Add(this.panelControl5);
             this.Controls.Add(this.panelControl4);
             this.Controls.Add(this.popupControlContainer4);
+            this.Controls.Add(this.popupControlContainer3);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

@@ -269,8 +269,16 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
         public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferInfo>(IdIn(recIds), t => t.TransferRemark = remark); return Ok(); }
-        /// <summary>Writes the request's transfer and vehicle remarks on its transfer rows.</summary>
-        public returnMessage UpdateTransferRemarks(TransferOperationRemarkRequest r) { Edit<TransferInfo>(In("RecId", r.RecIdList), t => { t.TransferRemark = r.TransferRemark ?? r.Remark; t.VehicleRemark = r.VehicleRemark ?? t.VehicleRemark; }); return Ok(); }
+        /// <summary>Writes the request's transfer remark and remark (those given) on its transfer rows, and its vehicle
+        /// remark on every transfer row of their vehicle jobs.</summary>
+        public returnMessage UpdateTransferRemarks(TransferOperationRemarkRequest r)
+        {
+            var jobs = Rows<TransferInfo>(In("RecId", r.RecIdList)).Select(t => t.TourVehicleId ?? 0).Where(j => j > 0).ToList();
+            Edit<TransferInfo>(In("RecId", r.RecIdList), t => { t.TransferRemark = r.TransferRemark ?? t.TransferRemark; t.Remark = r.Remark ?? t.Remark; });
+            if (r.VehicleRemark != null)
+                Edit<TransferInfo>(Where<TransferInfo>(t => jobs.Contains(t.TourVehicleId ?? 0)), t => t.VehicleRemark = r.VehicleRemark);
+            return Ok();
+        }
         public returnMessage UpdateTransportVehicle(TransportVehicle v) => Put(v);
         public returnMessage UpdateVehicle(Vehicle v) => Put(v);
         public void UpdateVehicleAsync(Vehicle v, Action<returnMessage> callback) => Async(() => UpdateVehicle(v), callback);

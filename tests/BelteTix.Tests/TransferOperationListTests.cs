@@ -368,6 +368,48 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_vehicles_of_the_selected_transfers_are_locked_and_unlocked_but_a_job_without_a_vehicle_is_refused()
+        {
+            TestSession.Start();
+            int ready = ReadyJob(Day, "V1"), empty = Job("EMPTY");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = ready);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = empty);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                var refused = new[] { "Araç ataması yapılmamış " + empty };
+                Assert.Equal(refused, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem52").PerformClick()));
+                Assert.True(BelteTixMain.rClient.GetTourVehicle(ready).Lock);
+                Assert.Equal(refused, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem53").PerformClick()));
+                Assert.False(BelteTixMain.rClient.GetTourVehicle(ready).Lock);
+            }
+        }
+
+        [Fact]
+        public void The_remarks_of_the_bulk_remark_go_on_the_selected_transfers_and_the_vehicle_remark_on_all_of_their_vehicles_transfers()
+        {
+            TestSession.Start();
+            int job = Job("FIRST");
+            Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = job; t.Remark = "Eski"; });
+            Transfer(1, Day, "Side", 3);
+            Transfer(1, Day, "Belek", 1, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                foreach (var hotel in new[] { "Lara", "Side" })
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                Field<BarButtonItem>(screen, "barButtonItem62").PerformClick();
+                Field<TextEdit>(screen, "trremark2textEdit").Text = "Geç uçuş";
+                Field<TextEdit>(screen, "tvremark3textEdit").Text = "Klima";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton25").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Belek", null, "Klima", null), ("Lara", "Geç uçuş", "Klima", "Eski"), ("Side", "Geç uçuş", null, null) },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TransferRemark, t.VehicleRemark, t.Remark)).OrderBy(t => t.HotelName));
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();

@@ -4,7 +4,7 @@ namespace BelteTix.Data
 {
     public class TransferOperationRemarkRequest
     {
-        public List<int> RecIdList { get; set; }
+        public List<int> RecIdList { get; set; } = new List<int>();
         public string Remark { get; set; }
         public string TransferRemark { get; set; }
         public string VehicleRemark { get; set; }
