@@ -410,6 +410,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_departures_of_a_vehicle_meet_half_an_hour_before_their_earliest_pick_up_but_a_vehicle_reported_to_uetds_keeps_its_time()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "V1"), reported = ReadyJob(Day, "V2");
+            var uetds = BelteTixMain.rClient.GetTourVehicle(reported);
+            uetds.UETDSActive = true;
+            BelteTixMain.rClient.UpdateTourVehicle(uetds);
+            Transfer(2, Day, "Lara", 2, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; t.PickUpTime = Day.AddHours(10); });
+            Transfer(2, Day, "Side", 3, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; t.PickUpTime = Day.AddHours(9.5); });
+            Transfer(2, Day, "Kemer", 1, t => { t.TourVehicleId = reported; t.MeetingTime = "00:00"; t.PickUpTime = Day.AddHours(8); });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 1;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                Assert.Equal(new[] { "Araç UETDS sistemine bildirildi." }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem63").PerformClick()));
+                Assert.Equal(new[] { ("Kemer", "00:00"), ("Lara", "09:00"), ("Side", "09:00") },
+                    Enumerable.Range(0, view.RowCount).Select(i => (TransferInfo)view.GetRow(i)).Select(t => (t.HotelName, t.MeetingTime)).OrderBy(t => t));
+            }
+            Assert.Contains(BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 2), t => t.TourVehicleId == job && t.MeetingTime == "09:00");
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
