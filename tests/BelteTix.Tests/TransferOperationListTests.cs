@@ -435,6 +435,26 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_vehicles_of_the_selected_transfers_get_group_codes_counting_up_from_the_typed_code()
+        {
+            TestSession.Start();
+            int first = Job("FIRST"), second = Job("SECOND");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Belek", 1, t => t.TourVehicleId = second);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Field<BarButtonItem>(screen, "barButtonItem54").PerformClick();
+                Field<TextEdit>(screen, "textEdit2").Text = "A100";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton14").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Belek", "A105"), ("Lara", "A100"), ("Side", "A100") },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.GroupCode)).OrderBy(t => t));
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
