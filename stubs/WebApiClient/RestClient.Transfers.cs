@@ -68,8 +68,15 @@ namespace BelteTix.WebApiClient
         public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c => Copy<CustomerInfo>(c)).ToList();
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
-        /// <summary>The transfer's guests; kType 1 only those who owe.</summary>
-        public List<OTCustomer> GetOnlyTransferCustomers(int onlyTransferId, int kType) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Where(c => kType == 0 || N(c, "Debt") > 0).Select(c => Copy<OTCustomer>(c)).ToList();
+        /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
+        /// its names and title and its booking's voucher.</summary>
+        public List<OTCustomer> GetOnlyTransferCustomers(int transferOperationId, int direction)
+            => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (direction == 0 ? c.ArrOperationId : c.DepOperationId) == transferOperationId)).Select(c =>
+            {
+                var guest = Copy<OTCustomer>(c);
+                (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher);
+                return guest;
+            }).ToList();
         /// <summary>The transfer-only bookings whose guests are on the transfer row.</summary>
         public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => c.ArrOperationId == transferOperationId || c.DepOperationId == transferOperationId)).Select(c => c.OnlyTransferId).Distinct().ToList();
         /// <summary>The operator's next transfer voucher: its highest numeric voucher plus one.</summary>

@@ -455,6 +455,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_selected_transfer_only_arrival_is_written_for_the_transfer_company_one_line_per_voucher()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            OnlyTransferCustomer Guest(string name, string title) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test", Titler = title }, ArrTransfer = 1, ArrTransferDate = Day };
+            foreach (var (voucher, guests) in new[] { ("OT1", new[] { Guest("Ada", "Mrs"), Guest("Can", "Chd") }), ("OT2", new[] { Guest("Nur", "Mr") }) })
+                BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer { Voucher = voucher, OperatorId = tui.RecId, BeginDate = Day, EndDate = Day.AddDays(7), OnlyTransferCustomers = guests.ToList() });
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem75").PerformClick()).Worksheet(1);
+                var lines = sheet.RowsUsed().Skip(1).Select(r => (r.Cell(12).GetString(), r.Cell(8).GetString(), r.Cell(9).GetString(), r.Cell(10).GetString())).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { ("OT1", "Ada Test", "1", "1"), ("OT2", "Nur Test", "1", "0") }, lines);
+            }
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
