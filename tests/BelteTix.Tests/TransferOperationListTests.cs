@@ -474,6 +474,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_pick_up_times_of_a_departure_vehicle_are_worked_back_from_its_flight_stop_by_stop_and_only_departures_are_timed()
+        {
+            TestSession.Start();
+            (BelteTixMain.RenlatorParamater.ReachAirportDuration, BelteTixMain.RenlatorParamater.TrRegionHotelsDuration) = (120, 10);
+            Region airport = Place("AYT"), lara = Place("LAR"), kundu = Place("KUN");
+            BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = airport.RecId, ToRegion = lara.RecId, Duration = 30 });
+            BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = kundu.RecId, ToRegion = lara.RecId, Duration = 15 });
+            int job = Job("FIRST");
+            foreach (var (hotel, stop, region) in new[] { ("Lara Palace", "3", lara), ("Lara Star", "2", lara), ("Kundu Bay", "1", kundu) })
+                Transfer(2, Day, hotel, 2, t => { t.TourVehicleId = job; t.LineNummer = stop; t.Region = region.RecId; t.HotelId = int.Parse(stop);
+                    t.FromAirport = airport.RecId; t.FlightTime = Day.AddHours(14); t.PickUpTime = Day; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Assert.Equal(new[] { "Sadece dönüş operasyonunda kullanılabilir!" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem70").PerformClick()));
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 1;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem70").PerformClick());
+            }
+            Assert.Equal(new[] { ("Kundu Bay", "11:05"), ("Lara Palace", "11:30"), ("Lara Star", "11:20") },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 2).Select(t => (t.HotelName, t.PickUpTime.Value.ToString("HH:mm"))).OrderBy(t => t));
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
