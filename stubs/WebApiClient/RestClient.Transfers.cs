@@ -302,13 +302,20 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateVehicleManagement(TourVehicle v) { if (v.State == State.Added) Entity.SetId(v, 0); return Put(v); }
         /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
         public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
-        /// <summary>Stores the vehicle job and puts the transfer rows on it.</summary>
+        /// <summary>Stores the vehicle job and puts the transfer rows on it; rows marked deleted come off the job (as first
+        /// or second vehicle), and a job marked deleted that keeps none of the rows sent is removed.</summary>
         public returnMessage UptateTransferVehicle(TourVehicle vehicle, List<TransferInfo> list)
         {
-            var saved = Save(vehicle);
-            var ids = (list ?? new List<TransferInfo>()).Select(t => (int)IdOf(t)).ToList();
-            Edit<TransferInfo>(IdIn(ids), t => t.TourVehicleId = (int)IdOf(saved));
-            return Ok(IdOf(saved));
+            var off = (list ?? new List<TransferInfo>()).Where(Entity.IsDeleted).Select(t => (int)IdOf(t)).ToList();
+            var ids = (list ?? new List<TransferInfo>()).Select(t => (int)IdOf(t)).Except(off).ToList();
+            bool removed = Entity.IsDeleted(vehicle) && ids.Count == 0;
+            var saved = removed ? vehicle : Save(vehicle);
+            int job = (int)IdOf(saved);
+            if (removed)
+                Del<TourVehicle>(job);
+            Edit<TransferInfo>(IdIn(ids), t => t.TourVehicleId = job);
+            Edit<TransferInfo>(IdIn(off), t => { if (t.TourVehicleId == job) t.TourVehicleId = null; if (t.SecondVehicleId == job) t.SecondVehicleId = null; });
+            return Ok(job);
         }
         /// <summary>Sends an SMS through the gateway the URL names: the message is kept in the gateway's outbox and the answer carries its number ("errno=0&..."), or an error when the number or account is missing.</summary>
         public string SendSms(string phone, string text, string user, string password)

@@ -500,6 +500,48 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_selected_transfers_come_off_their_vehicle_but_one_on_a_locked_vehicle_stays()
+        {
+            TestSession.Start();
+            int open = ReadyJob(Day, "V1"), locked = ReadyJob(Day, "V2");
+            BelteTixMain.rClient.LockOperation(new List<int> { locked }, true, false);
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = open);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = open);
+            Transfer(1, Day, "Belek", 1, t => t.TourVehicleId = locked);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                foreach (var hotel in new[] { "Lara", "Belek" })
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                Assert.Equal(new[] { "Araçtan Çıkarılacak Onaylıyor Musunuz?", "Araç kilitli işlem yapamassınız " + locked },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem7").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Belek", locked), ("Lara", 0), ("Side", open) },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void A_listed_vehicle_is_cancelled_and_its_transfers_come_off_it()
+        {
+            TestSession.Start();
+            int cancelled = ReadyJob(Day, "V1"), kept = ReadyJob(Day, "V2");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = cancelled);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = kept);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
+                var vehicles = Field<GridView>(screen, "gridView10");
+                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == cancelled);
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem5").PerformClick()));
+            }
+            Assert.Null(BelteTixMain.rClient.GetTourVehicle(cancelled));
+            Assert.Equal(new[] { ("Lara", 0), ("Side", kept) },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
