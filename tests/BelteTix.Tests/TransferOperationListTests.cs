@@ -542,6 +542,26 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_arrival_group_list_sums_the_passengers_of_each_group_code()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            Transfer(1, Day, "Lara", 2, t => { t.OperatorId = tui.RecId; t.GroupCode = "G1"; });
+            Transfer(1, Day, "Side", 3, t => { t.OperatorId = tui.RecId; t.GroupCode = "G1"; });
+            Transfer(1, Day, "Belek", 1, t => { t.OperatorId = tui.RecId; t.GroupCode = "G2"; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem35").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["GrupNo"], l["Ksayisi"], l["Operator"])).ToArray();
+                Assert.Equal(new[] { ("G1", "5", "TUI"), ("G2", "1", "TUI") }, lines);
+            }
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
