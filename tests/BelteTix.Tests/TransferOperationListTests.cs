@@ -562,6 +562,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_cost_report_lists_each_vehicles_arrival_and_departure_passengers_with_its_cost()
+        {
+            TestSession.Start();
+            BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 1, CurencyCode = "EUR" } };
+            int arrival = Job("FIRST"), departure = Job("SECOND");
+            foreach (var (type, hotel, adult, job, cost) in new[] { (1, "Lara", 2, arrival, 100), (1, "Side", 3, arrival, 100), (2, "Belek", 1, departure, 40) })
+                Transfer((byte)type, Day, hotel, adult, t => { t.TourVehicleId = job; t.GroupCode = "G" + job; t.Cost = cost; t.CostCurrencyId = 1; });
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem37").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["Tipi"], l["GrupNo"], l["AdultChild"], l["Cost"], l["Currency"])).ToArray();
+                Assert.Equal(new[] { ("Dönüş", "G" + departure, "1", "40", "EUR"), ("Gelis", "G" + arrival, "5", "100", "EUR") }, lines);
+            }
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
