@@ -581,6 +581,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_selected_transfers_get_the_typed_duty_code()
+        {
+            TestSession.Start();
+            Transfer(1, Day, "Lara", 2);
+            Transfer(1, Day, "Side", 3);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                Field<BarButtonItem>(screen, "barButtonItem49").PerformClick();
+                Field<TextEdit>(screen, "textEdit1").Text = "D-7";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton11").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Lara", "D-7"), ("Side", null) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.DutyCodeRow)).OrderBy(t => t));
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
