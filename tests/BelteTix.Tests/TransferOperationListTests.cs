@@ -599,6 +599,28 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_transfer_price_check_of_the_selected_vehicles_lists_a_missing_price_and_a_locked_vehicle()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace");
+            var stay = ReportData.Reservation(tui, hotel, "V1", Day, 7, 1, guests: ReportData.Guest("Ada", "Test"));
+            int open = Job("OPEN"), locked = Job("LOCKED");
+            BelteTixMain.rClient.LockOperation(new List<int> { locked }, true, false);
+            Transfer(1, Day, hotel.HotelName, 1, t => { t.TourVehicleId = open; t.CustomerDetail = new List<TransferCustomers> { new TransferCustomers { ReservationDetailId = stay.RecId, FirstName = "Ada" } }; });
+            Transfer(1, Day, "Side", 1, t => t.TourVehicleId = locked);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem50").PerformClick()));
+                using (var errors = Application.OpenForms.OfType<ResCalcErros>().Last())
+                    Assert.Equal(new[] { "Araç kilitli durumda,hesaplama yapılmadı", "Geliş Transfer Fiyatı bulunamadı." },
+                        ((System.Collections.IList)errors.Data).Cast<object>().Select(o => (string)o.GetType().GetProperty("Message").GetValue(o)).OrderBy(m => m));
+            }
+        }
+
+        [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
