@@ -131,6 +131,33 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stored_price_opened_to_change_keeps_its_new_end_date_and_pax_range_price()
+        {
+            Setup();
+            using (var list = new TransferPriceList())
+            {
+                list.Show();
+                NewPrice(list, 1, side, new[] { "SID" }, card => { }, reverse: false);
+                int recId = BelteTixMain.rClient.GetTransferPriceList(1).Single().RecId;
+                ((GridView)list.gridControl1.MainView).FocusedRowHandle = 0;
+
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), card =>
+                {
+                    GridUser.Write(Field<DateEdit>(card, "dateEdit4"), new DateTime(2025, 9, 30));
+                    var prices = (GridView)Field<GridControl>(card, "gridControl2").MainView;
+                    prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => ((TransferPriceDetail)prices.GetRow(i)).PaxCountBegin == 4);
+                    prices.SetFocusedRowCellValue("Price", 65m);
+                    prices.UpdateCurrentRow();
+                    ReportScreen.Click(card, "barButtonItem1");
+                }));
+
+                var price = BelteTixMain.rClient.GetTransferPrice(Assert.Single(BelteTixMain.rClient.GetTransferPriceList(1)).RecId);
+                Assert.Equal((recId, new DateTime(2025, 9, 30, 23, 59, 59)), (price.RecId, price.ValidEnd.Value));
+                Assert.Equal(new[] { (1, 3, 35m), (4, 8, 65m) }, price.TransferPriceDetails.OrderBy(d => d.PaxCountBegin).Select(d => (d.PaxCountBegin, d.PaxCountEnd, d.Price)));
+            }
+        }
+
+        [Fact]
         public void A_price_of_a_stored_route_side_and_dates_is_refused_and_a_market_over_a_ticked_operator_is_not_ticked()
         {
             Setup();
