@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
+    /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
+    /// vehicle's new driver and meeting time.</summary>
+    public class TransferVehicleEditTests
+    {
+        static readonly DateTime Day = new DateTime(2031, 8, 5);
+
+        [Fact]
+        public void A_listed_vehicle_changed_on_its_card_keeps_its_new_driver_and_meeting_time_but_not_without_a_route()
+        {
+            TestSession.Start();
+            int job = TransferOperationListTests.ReadyJob(Day, "V7");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "D2", DriverName = "Veli" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = "Lara", Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
+            Grant("TransferOperation");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            using (var screen = new TransferOperationList())
+            {
+                screen.Show();
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
+                var vehicles = Field<GridView>(screen, "gridView10");
+                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
+
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                {
+                    var route = Field<SearchLookUpEdit>(card, "searchLookUpEdit5");
+                    object stored = route.EditValue;
+                    route.EditValue = null;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                    route.EditValue = stored;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(11);
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                });
+
+                Assert.Equal(new[] { "Güzergah seçiniz!" }, shown);
+                var saved = BelteTixMain.rClient.GetTransferVehicle(job);
+                Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
+            }
+        }
+    }
+}
