@@ -52,7 +52,7 @@ namespace BelteTix.Import
 
         public void Read(string path)
         {
-            rows = new ZenbeTorArrivalExcel().GetTransfers(path);
+            rows = new ZenbeTorArrivalExcel().GetDepartureTransfer(path);
             gridControl1.DataSource = rows;
         }
 
@@ -63,13 +63,13 @@ namespace BelteTix.Import
             foreach (var group in rows.Where(r => string.IsNullOrEmpty(r.error)).GroupBy(r => r.Voucher))
             {
                 var first = group.First();
-                var op = BelteTixMain.operatorList.FirstOrDefault(o => string.Equals(o.OperatorCode?.Trim(), first.OpretatorKodu?.Trim(), StringComparison.OrdinalIgnoreCase));
+                var op = BelteTixMain.operatorList.FirstOrDefault(o => string.Equals(o.OperatorName?.Trim(), first.OpretatorAdi?.Trim(), StringComparison.OrdinalIgnoreCase));
                 if (op == null)
                 {
                     group.ToList().ForEach(r => r.error = "Operatör bulunamadı");
                     continue;
                 }
-                var hotel = BelteTixMain.hotelList.FirstOrDefault(h => string.Equals(h.HotelCode?.Trim(), first.OtelKodu?.Trim(), StringComparison.OrdinalIgnoreCase));
+                var hotel = BelteTixMain.hotelList.FirstOrDefault(h => string.Equals(h.HotelName?.Trim(), first.OtelAdi?.Trim(), StringComparison.OrdinalIgnoreCase));
                 var flight = BelteTixMain.FlightList.FirstOrDefault(f => string.Equals(f.FlightCode?.Trim(), first.Ucus?.Trim(), StringComparison.OrdinalIgnoreCase));
                 var transfer = new OnlyTransfer
                 {

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using BelteTix.Data;
 using BelteTix.ExcelImport.Transfer;
 using ClosedXML.Excel;
 using Xunit;
@@ -7,7 +9,8 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The operator's transfer list import, called as the text integration screen calls it
-    /// (type 16: the flat departure table, type 17: the arrival list grouped by flight).</summary>
+    /// (type 16: the flat departure table, type 17: the arrival list grouped by flight), and the arrival list
+    /// stored as transfer-only bookings by the transfer-only import that the transfer-only list opens.</summary>
     public class ZenbeTorArrivalExcelTests
     {
         public ZenbeTorArrivalExcelTests() { TestSession.Start(); }
@@ -93,6 +96,40 @@ namespace BelteTix.Tests
             Assert.Equal("EVA", rows[2].isim);
             Assert.Equal("GREEN", rows[2].Soyisim);
             Assert.Equal("MOON HOTEL", rows[1].OtelAdi);
+        }
+
+        [Fact]
+        public void The_transfer_only_import_stores_a_booking_a_voucher_with_its_guests_hotel_and_flight_and_names_an_unknown_operator()
+        {
+            Operator zenbe = ReportData.Operator("ZENBE");
+            Hotel sun = ReportData.Hotel("SUN HOTEL");
+            int flight = BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ555" }).RecId;
+            BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0);
+            var path = Workbook(ws =>
+            {
+                ws.Cell(2, 1).Value = "ARR;2024-07-06;XQ 555";
+                ws.Cell(5, 1).Value = "1"; ws.Cell(5, 2).Value = "A-1"; ws.Cell(5, 3).Value = "SMITH ANNA"; ws.Cell(5, 6).Value = "ZENBE"; ws.Cell(5, 11).Value = "SUN HOTEL";
+                ws.Cell(6, 1).Value = "2"; ws.Cell(6, 2).Value = "A-1"; ws.Cell(6, 3).Value = "SMITH JOHN"; ws.Cell(6, 6).Value = "ZENBE"; ws.Cell(6, 11).Value = "SUN HOTEL";
+                ws.Cell(7, 1).Value = "3"; ws.Cell(7, 2).Value = "A-2"; ws.Cell(7, 3).Value = "BROWN TOM"; ws.Cell(7, 6).Value = "OTHER"; ws.Cell(7, 11).Value = "SUN HOTEL";
+            });
+            TestSession.Grant("OnlyTransferList");
+            using (var list = new BelteTix.Transport.TransportForms.OnlyTransfersList())
+            {
+                list.Show();
+                TestSession.Field<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem52").PerformClick();
+                using (var import = System.Windows.Forms.Application.OpenForms.OfType<BelteTix.Import.OnlyTransferTempForm>().Single())
+                {
+                    import.Read(path);
+                    import.saveItem.PerformClick();
+                    Assert.Equal(new[] { "Kaydedildi", "Kaydedildi", "" }, import.rows.ConvertAll(r => r.Statu));
+                    Assert.Equal("Operatör bulunamadı", import.rows[2].error);
+                }
+            }
+            var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("A-1");
+            Assert.Equal((zenbe.RecId, new DateTime(2024, 7, 6)), (stored.OperatorId.GetValueOrDefault(), stored.BeginDate.GetValueOrDefault()));
+            Assert.Equal(new[] { ("ANNA", sun.RecId, flight), ("JOHN", sun.RecId, flight) },
+                stored.OnlyTransferCustomers.Select(c => (c.Customer.FirstName, c.ArrToHotelId.GetValueOrDefault(), c.ArrFromFlightId.GetValueOrDefault())).OrderBy(c => c));
+            Assert.Null(BelteTixMain.rClient.GetOnlyTransferByVoucherService1("A-2"));
         }
 
         [Fact]
