@@ -813,7 +813,24 @@ namespace BelteTix.VehicleOperation
             this.simpleButton3.Size = new System.Drawing.Size(100, 24);
             this.dateEdit4.Location = new System.Drawing.Point(452, 130);
             this.dateEdit4.Size = new System.Drawing.Size(160, 20);
-            this.groupControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.labelControl3, this.labelControl1, this.comboBoxEdit1, this.dateEdit2, this.dateEdit1, this.simpleButton2, this.searchLookUpEdit5, this.memoEdit1, this.textEdit3, this.searchLookUpEdit4, this.searchLookUpEdit3, this.searchLookUpEdit2, this.searchLookUpEdit1, this.lookUpEdit2, this.lookUpEdit7, this.textEdit2, this.lookUpEdit5, this.dateEdit3, this.timeEdit3, this.simpleButton3, this.dateEdit4 });
+            this.groupControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.labelControl3, this.labelControl1, this.comboBoxEdit1, this.dateEdit2, this.dateEdit1 });
+            // the job card's editors (the edit item disables all but the vehicle and the buttons for a tour job)
+            this.layoutControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.searchLookUpEdit5, this.memoEdit1, this.textEdit3, this.searchLookUpEdit4, this.searchLookUpEdit3, this.searchLookUpEdit2, this.searchLookUpEdit1, this.lookUpEdit2, this.lookUpEdit7, this.textEdit2, this.lookUpEdit5, this.dateEdit3, this.timeEdit3, this.simpleButton3, this.dateEdit4 });
+            // the job's fields on its editors, as the save reads them
+            this.TvbbindingSource.DataSource = typeof(BelteTix.Data.TourVehicle);
+            foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
+                (this.searchLookUpEdit3, this.vehicleBindingSource, "RecId", "Plate"), (this.searchLookUpEdit2, this.driverBindingSource, "RecId", "DriverName"),
+                (this.searchLookUpEdit4, this.meetingPlaceBindingSource, "RecId", "Remark"), (this.searchLookUpEdit5, this.routePlanningBindingSource, "RecId", "Code"),
+                (this.lookUpEdit7, this.guideBindingSource, "RecId", "GuideName") })
+            {
+                edit.Properties.DataSource = source;
+                edit.Properties.ValueMember = value;
+                edit.Properties.DisplayMember = display;
+            }
+            foreach (var (edit, field) in new (DevExpress.XtraEditors.BaseEdit, string)[] {
+                (this.searchLookUpEdit3, "VehicleId"), (this.searchLookUpEdit2, "DriverId"), (this.searchLookUpEdit4, "MeetingPlaceId"), (this.searchLookUpEdit5, "RouteId"),
+                (this.lookUpEdit7, "GuideId"), (this.textEdit2, "OperationCode") })
+                edit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.TvbbindingSource, field, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.spinEdit3.Location = new System.Drawing.Point(8, 8);
             this.spinEdit3.Size = new System.Drawing.Size(160, 20);
             this.spinEdit1.Location = new System.Drawing.Point(176, 8);

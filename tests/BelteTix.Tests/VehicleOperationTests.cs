@@ -15,7 +15,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The vehicle operation (VehicleOperation) as the main window opens it: the days' vehicle jobs
     /// beside the vehicles with their jobs, load and seats left; jobs dragged onto a vehicle, a vehicle's
-    /// jobs shown, a transfer job added and deleted.</summary>
+    /// jobs shown, a transfer job added, changed and deleted, a tour job given another vehicle.</summary>
     public class VehicleOperationTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -147,6 +147,33 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Bu kaydı Silemessiniz" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItem3")));
             }
             Assert.NotNull(BelteTixMain.rClient.GetTourVehicle(d.Tour.RecId));
+        }
+
+        [Fact]
+        public void A_job_changed_on_its_card_keeps_its_new_driver_and_day_and_a_tour_job_only_its_vehicle()
+        {
+            var d = Setup();
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "D1", DriverName = "Ali" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            using (var screen = Open())
+            {
+                var jobs = Jobs(screen);
+                jobs.FocusedRowHandle = GridUser.Row(jobs.GridControl, "RecId", d.Transfer.RecId);
+                ReportScreen.Click(screen, "barButtonItem2");
+                ReportScreen.Field<SearchLookUpEdit>(screen, "searchLookUpEdit2").EditValue = driver;
+                ReportScreen.Field<DateEdit>(screen, "dateEdit4").DateTime = Day.AddDays(1);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Field<SimpleButton>(screen, "simpleButton2").PerformClick()));
+
+                jobs.FocusedRowHandle = GridUser.Row(jobs.GridControl, "RecId", d.Tour.RecId);
+                ReportScreen.Click(screen, "barButtonItem2");
+                Assert.False(ReportScreen.Field<SearchLookUpEdit>(screen, "searchLookUpEdit2").Enabled);
+                ReportScreen.Field<SearchLookUpEdit>(screen, "searchLookUpEdit3").EditValue = d.Bus.RecId;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Field<SimpleButton>(screen, "simpleButton2").PerformClick()));
+            }
+            var transfer = BelteTixMain.rClient.GetTourVehicle(d.Transfer.RecId);
+            Assert.Equal((driver, Day.AddDays(1)), (transfer.DriverId.GetValueOrDefault(), transfer.TourDate.TourDate1.GetValueOrDefault()));
+            var tour = BelteTixMain.rClient.GetTourVehicle(d.Tour.RecId);
+            Assert.Equal((d.Bus.RecId, Day), (tour.VehicleId.GetValueOrDefault(), tour.TourDate.TourDate1.GetValueOrDefault()));
         }
     }
 }
