@@ -10,7 +10,7 @@ namespace BelteTix.Tests
 {
     /// <summary>Adding a vehicle to a tour date (AddTourVehicle) as the tour operation screen opens it:
     /// the selected tickets go on the new vehicle with its plate, driver, route and meeting place and a
-    /// vehicle type fitting their people; a vehicle without a route, or without a vehicle type or code, is
+    /// vehicle type fitting their people and the cost lines defined for its type, tour and day; a vehicle without a route, or without a vehicle type or code, is
     /// refused.</summary>
     public class AddTourVehicleTests
     {
@@ -104,6 +104,23 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Kaydı onaylıyormusunuz?", "Araç Giriniz" }, AddVehicle(screen, withRoute: true, DialogResult.Yes));
                 Assert.Empty(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId));
             }
+        }
+
+        [Fact]
+        public void A_new_vehicle_gets_the_cost_lines_defined_for_its_type_tour_and_day()
+        {
+            Setup(typeMax: 20);
+            int tour = BelteTixMain.tourList.Single().RecId, midi = BelteTixMain.VehicleTypeList.Single().RecId;
+            int other = BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "BUS", MinCapacity = 21, MaxCapacity = 50 }).RecId;
+            foreach (var (type, begin, amount) in new[] { (midi, Day.AddDays(-5), 120), (other, Day.AddDays(-5), 300), (midi, Day.AddDays(1), 90) })
+                BelteTixMain.rClient.UpdateTourVehicleCostDef(new TourVehicleCostDef { TourId = tour, VehicleTypeId = type, BeginDate = begin, EndDate = Day.AddDays(5), Amount = amount, CurrId = 1, Remark = "Yakıt" });
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                Assert.Equal(new[] { "Kaydı onaylıyormusunuz?" }, AddVehicle(screen, withRoute: true, DialogResult.Yes));
+            }
+            var vehicle = BelteTixMain.rClient.GetTourVehicle(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().RecId);
+            Assert.Equal(new[] { (120.0, 1, "Yakıt") }, vehicle.TourVehicleCosts.Select(c => ((double)c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.Remark)));
         }
     }
 }
