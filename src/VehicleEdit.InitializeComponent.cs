@@ -355,7 +355,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit2.DataSource = this.bindingSource2;
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
             this.repositoryItemLookUpEdit2.DisplayMember = "Description";
-            this.repositoryItemLookUpEdit4.DataSource = this.bindingVehicleKilometer;
+            this.gridControl1.DataSource = this.bindingVehicleKilometer;
             this.vehicleTypeIdSpinEdit.Properties.DataSource = this.vehicleTypeBindingSource;
             this.vehicleTypeIdSpinEdit.Properties.ValueMember = "RecId";
             this.vehicleTypeIdSpinEdit.Properties.DisplayMember = "VehicleCode";

@@ -1,15 +1,19 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace BelteTix.Tests
 {
     /// <summary>The vehicle card (VehicleEdit) as the vehicle list opens it: a new vehicle is stored with
-    /// its code, plate, type and authority; a vehicle without a type is refused.</summary>
+    /// its code, plate, type and authority, and changed with its kilometer rows; a vehicle without a type and a
+    /// kilometer row over two months are refused.</summary>
     public class VehicleEditTests
     {
         static int Setup()
@@ -69,6 +73,39 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Araç Tipi Seçiniz", leave }, SaveNew("BUS2", null, authority, refused: true));
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Yetki Kodu Seçiniz", leave }, SaveNew("BUS2", BelteTixMain.VehicleTypeList.Single().RecId, null, refused: true));
             Assert.Empty(BelteTixMain.rClient.GetVehiclelist());
+        }
+
+        /// <summary>Opens the stored vehicle's card to change it, as VehicleList does, gives it the plate and
+        /// one kilometer row and clicks Kaydet; answers the messages it showed.</summary>
+        static List<string> SaveChanged(int recId, string plate, DateTime begin, DateTime end, bool refused = false)
+        {
+            return Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Duzeltme, recId); }, form =>
+            {
+                Write(TestSession.Find<TextEdit>(form, "plateTextEdit"), plate);
+                var rows = (GridView)TestSession.Field<GridControl>(form, "gridControl1").MainView;
+                rows.AddNewRow();
+                rows.SetFocusedRowCellValue("DateBegin", begin);
+                rows.SetFocusedRowCellValue("DateEnd", end);
+                rows.UpdateCurrentRow();
+                ReportScreen.Click(form, "barButtonItem1");
+                if (refused) form.Close();
+            });
+        }
+
+        [Fact]
+        public void A_stored_vehicle_changed_on_its_card_keeps_its_plate_and_a_kilometer_row_within_one_month()
+        {
+            int authority = Setup();
+            SaveNew("BUS3", BelteTixMain.VehicleTypeList.Single().RecId, authority);
+            int recId = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
+
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Kilometre Takip satırlarını kontrol ediniz", "Değişiklik Yaptınız.Çıkışı Onaylıyor Musunuz?" },
+                SaveChanged(recId, "07 XYZ 07", new DateTime(2025, 3, 28), new DateTime(2025, 4, 3), refused: true));
+            Assert.Empty(BelteTixMain.rClient.GetVehicleKilometer(recId));
+
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, SaveChanged(recId, "07 XYZ 08", new DateTime(2025, 3, 1), new DateTime(2025, 3, 31)));
+            Assert.Equal("07 XYZ 08", BelteTixMain.rClient.GetVehicle(recId).Plate);
+            Assert.Equal(new[] { (new DateTime(2025, 3, 1), new DateTime(2025, 3, 31)) }, BelteTixMain.rClient.GetVehicleKilometer(recId).Select(k => (k.DateBegin, k.DateEnd)));
         }
     }
 }
