@@ -12,7 +12,7 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The operation invoice control (OperationControlEdit) as the main window opens it: a day's
-    /// vehicle jobs listed with their cost totals per currency, a fuel invoice shared out over the chosen
+    /// vehicle jobs listed with their cost totals per currency, the chosen jobs' costs closed against their invoice, a fuel invoice shared out over the chosen
     /// jobs by their route distance, the jobs' amounts exported per operator, locks, and the vehicle
     /// management card it opens for a job.</summary>
     public class OperationControlEditTests
@@ -135,6 +135,28 @@ namespace BelteTix.Tests
                 ReportScreen.Field<SimpleButton>(screen, "simpleButton1").PerformClick();
                 Assert.Equal(new[] { "Yakıt faturası önceden girilmiş kayıtlar var!" }, EnterFuelInvoice(screen, Day, "Y-78", 100, d.First));
             }
+        }
+
+        [Fact]
+        public void The_chosen_jobs_costs_are_closed_against_their_invoice_on_the_invoice_match()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateCompany(new Company { Name = "BelteTix Travel" });
+            BelteTixMain.companyList = BelteTixMain.rClient.GetCompanylist();
+            using (var screen = Open())
+            {
+                Choose(screen, d.First, d.Second);
+                ReportScreen.Click(screen, "barButtonItem1");
+                ReportScreen.Field<DateEdit>(screen, "dateEdit3").DateTime = Day;
+                ReportScreen.Field<TextEdit>(screen, "textEdit2").Text = "F-1";
+                ReportScreen.Field<CheckEdit>(screen, "checkEditVehicle").Checked = true;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Field<SimpleButton>(screen, "simpleButton2").PerformClick(),
+                    match => ReportScreen.Click(match, "KaydetButtonItem1"));
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+            }
+            var stored = BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 1, "F-1", 0, 0, 0, true).OrderBy(m => m.CurrAmount).ToList();
+            Assert.Equal(new[] { (d.Second.RecId, 120.0), (d.First.RecId, 300.0) }, stored.Select(m => (m.TourVehicleId.GetValueOrDefault(), m.CurrAmount.GetValueOrDefault())));
+            Assert.All(stored, m => Assert.Equal((d.Eur.RecId, Day), (m.CurrencyId.GetValueOrDefault(), m.InvoiceDate.GetValueOrDefault())));
         }
 
         [Fact]
