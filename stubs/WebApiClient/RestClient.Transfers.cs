@@ -39,7 +39,8 @@ namespace BelteTix.WebApiClient
         /// <summary>Removes the fuel invoices (invoice matches of type 5) of the vehicle jobs.</summary>
         public returnMessage DeleteFuelInvoice(List<int> intList) => DelWhere<InvoiceMatch>(In("TourVehicleId", intList), Eq("Type", FuelInvoiceType));
         public returnMessage DeleteOnlyTransfer(int recId) => Del<OnlyTransfer>(recId);
-        public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
+        /// <summary>Deletes every invoice of the vehicle jobs with the number.</summary>
+        public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<InvoiceMatch>(Eq("InvoiceNo", invoiceNo), Where<InvoiceMatch>(m => (m.TourVehicleId ?? 0) > 0));
         public List<Driver> GetDriverlist() => All<Driver>();
         /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
         public double GetExtraCostLocal(OperationControl row)

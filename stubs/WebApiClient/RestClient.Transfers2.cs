@@ -12,8 +12,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The invoice match kind of a fuel invoice (as the operation control writes it).</summary>
         const int FuelInvoiceType = 5;
 
-        /// <summary>A vehicle job as the operation control lists it: its lock, its tour and its fuel invoice
-        /// (number "" when it has none).</summary>
+        /// <summary>A vehicle job as the operation control lists it: its lock, its tour, its invoice and its fuel
+        /// invoice (numbers "" when it has none).</summary>
         OperationControl OperationRow(TourVehicle v)
         {
             var row = Copy<OperationControl>(v);
@@ -23,6 +23,7 @@ namespace BelteTix.WebApiClient
             row.FuelInvoiceNo = fuel?.InvoiceNo ?? "";
             row.FuelInvoiceDate = fuel?.InvoiceDate;
             row.FuelInvoiceAmount = fuel?.CurrAmount;
+            row.InvoiceNo = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Not(Eq("Type", FuelInvoiceType))).Select(m => m.InvoiceNo).FirstOrDefault() ?? "";
             return row;
         }
 

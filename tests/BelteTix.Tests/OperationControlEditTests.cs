@@ -12,7 +12,7 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The operation invoice control (OperationControlEdit) as the main window opens it: a day's
-    /// vehicle jobs listed with their cost totals per currency, the chosen jobs' costs closed against their invoice, a fuel invoice shared out over the chosen
+    /// vehicle jobs listed with their cost totals per currency, the chosen jobs' costs closed against their invoice and an invoice deleted by its number, a fuel invoice shared out over the chosen
     /// jobs by their route distance, the jobs' amounts exported per operator, locks, and the vehicle
     /// management card it opens for a job.</summary>
     public class OperationControlEditTests
@@ -157,6 +157,29 @@ namespace BelteTix.Tests
             var stored = BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 1, "F-1", 0, 0, 0, true).OrderBy(m => m.CurrAmount).ToList();
             Assert.Equal(new[] { (d.Second.RecId, 120.0), (d.First.RecId, 300.0) }, stored.Select(m => (m.TourVehicleId.GetValueOrDefault(), m.CurrAmount.GetValueOrDefault())));
             Assert.All(stored, m => Assert.Equal((d.Eur.RecId, Day), (m.CurrencyId.GetValueOrDefault(), m.InvoiceDate.GetValueOrDefault())));
+        }
+
+        [Fact]
+        public void The_focused_jobs_invoice_is_deleted_by_its_number_and_the_chosen_jobs_fuel_invoices_but_a_choice_without_one_is_named()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateInvoiceMatchtList(new[] { d.First, d.Second }.Select(j => new InvoiceMatch { TourVehicleId = j.RecId, InvoiceNo = "F-1", BuySale = 1, Type = 2, CurrAmount = j.Cost }).ToList(), 0, Day);
+            using (var screen = Open())
+            {
+                Assert.Empty(EnterFuelInvoice(screen, Day, "Y-1", 300, d.First));
+                ReportScreen.Field<SimpleButton>(screen, "simpleButton1").PerformClick();
+                Choose(screen, d.First);
+                ReportScreen.Click(screen, "barButtonDeleteInvoice");
+                Assert.Equal("F-1", ReportScreen.Field<TextEdit>(screen, "textEdit6").Text);
+                Assert.Equal(new[] { "F-1 nolu faturalar silindi!" }, Dialogs.Answer(DialogResult.OK, () => ReportScreen.Field<SimpleButton>(screen, "simpleButton5").PerformClick()));
+                Assert.Empty(BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 1, "F-1", 0, 0, 0, true));
+
+                Choose(screen, d.Second);
+                Assert.Equal(new[] { "Seçili yakıt faturaları silinsin mi?", "Silinecek yakıt faturası bulunamadı!" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItemDeleteFuel")));
+                Choose(screen, d.First, d.Second);
+                Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItemDeleteFuel"));
+            }
+            Assert.Empty(BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 0, "Y-1", 0, 0, 0, true));
         }
 
         [Fact]

@@ -23,6 +23,7 @@ namespace BelteTix.Data
         public double InvoiceLocalAmount { get; set; }
         public double InvoiceLocalReturnAmount { get; set; }
         public string FuelInvoiceNo { get; set; }
+        public string InvoiceNo { get; set; }
         public DateTime? FuelInvoiceDate { get; set; }
         public double? FuelInvoiceAmount { get; set; }
     }
