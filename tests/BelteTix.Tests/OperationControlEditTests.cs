@@ -12,7 +12,7 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The operation invoice control (OperationControlEdit) as the main window opens it: a day's
-    /// vehicle jobs listed with their cost totals per currency, the chosen jobs' costs closed against their invoice and an invoice deleted by its number, a fuel invoice shared out over the chosen
+    /// vehicle jobs listed with their cost totals per currency, the chosen jobs' costs closed against their invoice and an invoice deleted by its number, extra costs, a fuel invoice shared out over the chosen
     /// jobs by their route distance, the jobs' amounts exported per operator, locks, and the vehicle
     /// management card it opens for a job.</summary>
     public class OperationControlEditTests
@@ -180,6 +180,35 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItemDeleteFuel"));
             }
             Assert.Empty(BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 0, "Y-1", 0, 0, 0, true));
+        }
+
+        [Fact]
+        public void An_extra_cost_goes_on_the_chosen_jobs_and_is_changed_on_the_focused_jobs_card_but_not_without_an_amount()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateTourVehicleCostDef(new TourVehicleCostDef { Amount = 40, CurrId = d.Eur.RecId, Remark = "Otopark" });
+            using (var screen = Open())
+            {
+                Choose(screen, d.First, d.Second);
+                var shown = Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem7"), dialog =>
+                {
+                    ReportScreen.Click(dialog, "KaydetbarButtonItem");
+                    ReportScreen.Field<LookUpEdit>(dialog, "costDefLookUpEdit").EditValue = BelteTixMain.rClient.GetTourVehicleCostDeflist().Single().RecId;
+                    ReportScreen.Click(dialog, "KaydetbarButtonItem");
+                });
+                Assert.Equal(new[] { "Tutar ve döviz giriniz!" }, shown);
+
+                Choose(screen, d.First);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem8"), card =>
+                {
+                    var costs = ReportScreen.Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView1");
+                    costs.FocusedRowHandle = 0;
+                    costs.SetFocusedRowCellValue("Cost", 60);
+                    ReportScreen.Click(card, "KaydetbarButtonItem");
+                }));
+                Assert.Equal(60.0, ((OperationControl)Jobs(screen).GetFocusedRow()).ExtraCost);
+            }
+            Assert.Equal(new[] { (60, "Otopark"), (40, "Otopark") }, new[] { d.First, d.Second }.Select(j => BelteTixMain.rClient.GetTourVehicleExtraCost(j.RecId).Single()).Select(c => (c.Cost.GetValueOrDefault(), c.Remark)));
         }
 
         [Fact]
