@@ -12,10 +12,28 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
     /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
-    /// vehicle's new driver and meeting time.</summary>
+    /// vehicle's new driver and meeting time; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
     public class TransferVehicleEditTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 5);
+
+        static void Arrival(string hotel, int job)
+            => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = hotel, Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
+
+        /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
+        static TransferOperationList ListArrivals()
+        {
+            Grant("TransferOperation");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            var screen = new TransferOperationList();
+            screen.Show();
+            Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+            Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+            Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+            Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
+            return screen;
+        }
 
         [Fact]
         public void A_listed_vehicle_changed_on_its_card_keeps_its_new_driver_and_meeting_time_but_not_without_a_route()
@@ -24,17 +42,9 @@ namespace BelteTix.Tests
             int job = TransferOperationListTests.ReadyJob(Day, "V7");
             int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "D2", DriverName = "Veli" }).RecId;
             BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
-            BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = "Lara", Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
-            Grant("TransferOperation");
-            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
-            using (var screen = new TransferOperationList())
+            Arrival("Lara", job);
+            using (var screen = ListArrivals())
             {
-                screen.Show();
-                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
-                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
                 var vehicles = Field<GridView>(screen, "gridView10");
                 vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
@@ -55,6 +65,31 @@ namespace BelteTix.Tests
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job);
                 Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
             }
+        }
+
+        [Fact]
+        public void The_bulk_change_gives_the_vehicles_of_the_selected_arrivals_the_new_driver_and_keeps_their_other_fields()
+        {
+            TestSession.Start();
+            int first = TransferOperationListTests.ReadyJob(Day, "V8"), second = TransferOperationListTests.ReadyJob(Day, "V9");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "D3", DriverName = "Can" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            Arrival("Lara", first);
+            Arrival("Side", second);
+            var before = BelteTixMain.rClient.GetTransferVehicle(second);
+            using (var screen = ListArrivals())
+            {
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                {
+                    Field<CheckEdit>(card, "checkEdit2").Checked = true;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            Assert.All(new[] { first, second }, job => Assert.Equal(driver, BelteTixMain.rClient.GetTransferVehicle(job).DriverId.GetValueOrDefault()));
+            var after = BelteTixMain.rClient.GetTransferVehicle(second);
+            Assert.Equal((before.VehicleId, before.RouteId, before.MeetingPlaceId), (after.VehicleId, after.RouteId, after.MeetingPlaceId));
         }
     }
 }
