@@ -762,8 +762,11 @@ namespace BelteTix.VehicleOperation
             this.lookUpEditTrfGrup.Name = "lookUpEditTrfGrup";
             // panelControl2
             this.panelControl2.Name = "panelControl2";
-            // lookUpEdit1
+            // lookUpEdit1: the vehicle the chosen jobs are given (its code becomes their operation code)
             this.lookUpEdit1.Name = "lookUpEdit1";
+            this.lookUpEdit1.Properties.DataSource = this.vehicleBindingSource;
+            this.lookUpEdit1.Properties.ValueMember = "RecId";
+            this.lookUpEdit1.Properties.DisplayMember = "Code";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
             this.labelControl14.Text = "labelControl14";

@@ -13,7 +13,7 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>The vehicle management list as the main window's ribbon item opens it: the jobs of the
-    /// days listed, the chosen jobs locked and unlocked, and given another driver.</summary>
+    /// days listed, the chosen jobs locked and unlocked, and given another driver or vehicle.</summary>
     public class VehicleManagementListTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -93,6 +93,31 @@ namespace BelteTix.Tests
                 Field<BarButtonItem>(screen, "Unlockbutton").PerformClick();
                 Assert.Equal((false, false), (Locked(first), Locked(second)));
             }
+        }
+
+        [Fact]
+        public void The_chosen_jobs_get_the_new_vehicle_and_its_code_but_a_locked_job_or_one_reported_to_UETDS_keeps_its_own()
+        {
+            Start();
+            Driver ali = Driver("ALI");
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = "BUS7", Plate = "07 B 07" });
+            BelteTixMain.VehicleList = BelteTixMain.rClient.GetVehiclelist();
+            int bus = BelteTixMain.VehicleList.Single().RecId;
+            TourVehicle free = Job(Day, "A-1", null, ali), locked = Job(Day, "A-2", null, ali, locked: true), reported = Job(Day, "A-3", null, ali);
+            reported.UETDSActive = true;
+            BelteTixMain.rClient.UpdateTourVehicle(reported);
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                Choose(view, "A-1", "A-2", "A-3");
+                Field<BarButtonItem>(screen, "barButtonItem4").PerformClick();
+                Field<LookUpEdit>(screen, "lookUpEdit1").EditValue = bus;
+                Assert.Equal(new[] { "Seçili kayıtlarda araç değiştirilsin mi?", locked.RecId + "--Araç kilitli", reported.RecId + "--Kimlik bildirim yapılmış" },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton4").PerformClick()));
+            }
+            var jobs = new[] { free, locked, reported }.Select(j => BelteTixMain.rClient.GetTourVehicle(j.RecId)).Select(j => (j.VehicleId, j.OperationCode));
+            Assert.Equal(new[] { ((int?)bus, "BUS7"), (null, "A-2"), (null, "A-3") }, jobs);
         }
 
         [Fact]
