@@ -13,7 +13,7 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>The vehicle management list as the main window's ribbon item opens it: the jobs of the
-    /// days listed, the chosen jobs locked and unlocked, and given another driver or vehicle.</summary>
+    /// days listed, the chosen jobs locked and unlocked, and given another driver or vehicle, exported to Excel.</summary>
     public class VehicleManagementListTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -118,6 +118,29 @@ namespace BelteTix.Tests
             }
             var jobs = new[] { free, locked, reported }.Select(j => BelteTixMain.rClient.GetTourVehicle(j.RecId)).Select(j => (j.VehicleId, j.OperationCode));
             Assert.Equal(new[] { ((int?)bus, "BUS7"), (null, "A-2"), (null, "A-3") }, jobs);
+        }
+
+        [Fact]
+        public void The_chosen_jobs_are_exported_to_Excel_a_row_each_with_their_pax_and_a_pick_up_row_under_it()
+        {
+            Start();
+            Driver ali = Driver("ALI");
+            var first = Job(Day, "A-1", null, ali);
+            first.Adult = 3; first.Child = 1; first.Baby = 1;
+            BelteTixMain.rClient.UpdateTourVehicle(first);
+            Job(Day, "A-2", null, ali);
+            Job(Day, "A-3", null, ali);
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                Choose(view, "A-1", "A-3");
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem5").PerformClick()).Worksheet(1);
+                Assert.Equal(("Buluşma Tarihi", "Toplam Pax", "Açıklama"), (sheet.Cell(1, 1).GetString(), sheet.Cell(1, 8).GetString(), sheet.Cell(1, 15).GetString()));
+                Assert.Equal(new[] { "5", "3", "", "0" }, new[] { sheet.Cell(2, 8), sheet.Cell(2, 9), sheet.Cell(3, 8), sheet.Cell(4, 8) }.Select(c => c.GetString()));
+                Assert.True(sheet.Cell(3, 1).IsMerged());
+                Assert.Equal("", sheet.Cell(6, 8).GetString());
+            }
         }
 
         [Fact]
