@@ -13,7 +13,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transport company's view of the operation (TransportOperationList) as the main window
     /// opens it: its jobs of the days listed, a job typed in on the grid's new row, the jobs numbered by
-    /// meeting time, deleted and locked, and their drivers sent their jobs by SMS.</summary>
+    /// meeting time, deleted and locked, exported, and their drivers sent their jobs by SMS.</summary>
     public class TransportOperationListTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -95,6 +95,20 @@ namespace BelteTix.Tests
                 Assert.Empty(Search(screen, Day, Day.AddDays(1)));
                 Assert.Equal(4, Rows(screen).Count);
                 Assert.Equal(new[] { "Başlangıç tarihi seçiniz" }, Search(screen, null, Day));
+            }
+        }
+
+        [Fact]
+        public void The_listed_jobs_are_exported_to_an_Excel_file_a_line_each()
+        {
+            Setup();
+            using (var screen = Open())
+            {
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "exportexcelbtn"));
+                var lines = OperationControlEditTests.LastExport("xls", started);
+                Assert.Equal(new[] { "08:15", "10:00", "14:30" }, lines.Select(l => l["MeetingTime"]).OrderBy(t => t));
+                Assert.All(lines, l => Assert.Equal("LOBI", l["MeetingPlace"]));
             }
         }
 
