@@ -153,7 +153,14 @@ namespace BelteTix.WebApiClient
         /// <summary>The hotels, each with its region (Region1) as stored.</summary>
         /// <summary>The hotels with their region and the agency they are contracted through (the company, whose local currency the parameters hold).</summary>
         public List<Hotel> GetHotellist() { var regions = All<Region>(); var local = One<Parameter>()?.LocalCurrId ?? 0; return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; h.Agency = new Agency { LocalCurrency = local }; return h; }).ToList(); }
-        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r) => HotelPrices(StayRequest(r)).Select(p => Copy<HotelPriceItem>(p)).ToList();
+        /// <summary>The package prices of the stay, each with its flights: the code of the flight from the request's departure to
+        /// its arrival airport in force on the begin date and of the one back on the end date (none when no such flight is stored).</summary>
+        public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r)
+        {
+            string FlightOn(int from, int to, DateTime day) => from > 0 && to > 0 ? Rows<Flight>(Eq("FromId", from), Eq("ToId", to), Period("BeginDate", "EndDate", day, day)).Select(f => f.FlightCode).FirstOrDefault() : null;
+            var flight = new Flight { Departure = FlightOn(r.DepartureId, r.ArrivalId, r.BeginDate), Return = FlightOn(r.ArrivalId, r.DepartureId, r.EndDate) };
+            return HotelPrices(StayRequest(r)).Select(p => { var item = Copy<HotelPriceItem>(p); item.Flight = flight; return item; }).ToList();
+        }
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);
         /// <summary>The hotel's room types (ids) that its contracts for the operator (or naming no operator) price.</summary>
@@ -296,7 +303,14 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateContract(Contract contract) => Put(contract);
         public returnMessage updateContractPeriod(ContractPeriod oPeriod) => Put(oPeriod);
         public void updateContractRoomTypeAsync(List<ContractRoomType> roomTypes, Action<List<ContractRoomType>> callback) => Async(() => SaveAll(roomTypes), callback);
-        public returnMessage UpdateHotel(Hotel hotel) => Put(hotel);
+        /// <summary>Stores the hotel; its region ids (RegionId, SubRegionId), which the hotel lists are read by, come from
+        /// the region the card sets (Region).</summary>
+        public returnMessage UpdateHotel(Hotel hotel)
+        {
+            var region = hotel == null ? null : ById<Region>(hotel.Region);
+            if (region != null) { hotel = Copy<Hotel>(hotel); hotel.RegionId = region.RecId; hotel.SubRegionId = region.SubRegionId; }
+            return Put(hotel);
+        }
         public void UpdateHotelAsync(Hotel hotel, Action<returnMessage> callback) => Async(() => UpdateHotel(hotel), callback);
         public returnMessage UpdateHotelRoomType(HotelRoomType roomType) => Put(roomType);
         public returnMessage UpdateHotelSin(Hotel hotel) => Put(hotel);
@@ -304,7 +318,9 @@ namespace BelteTix.WebApiClient
         public void UpdateNucleusSalableRoom(List<int> ids, bool p2, int state) => Edit<StopSaleSalableRoom>(IdIn(ids), r => r.NucleusStatus = state);
         public returnMessage UpdateOperator(Operator op) => Put(op);
         public void UpdateOperatorAsync(Operator op, Action<returnMessage> callback) => Async(() => UpdateOperator(op), callback);
-        public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
+        /// <summary>Stores the operator's logo; a logo sent as deleted is removed.</summary>
+        public returnMessage UpdateOperatorLogo(OperatorLogo logo) => Entity.IsDeleted(logo) ? DelWhere<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")))
+            : Upsert<OperatorLogo>(Eq("OperatorId", N(logo, "OperatorId")), l => Set(l, "Logo", V(logo, "Logo")), logo);
         public returnMessage UpdatePacket(Packet packet) => Put(packet);
         public void UpdatePacketAsync(Packet packet, Action<returnMessage> callback) => Async(() => UpdatePacket(packet), callback);
         /// <summary>Replaces the packet's combinations (PacketsCombinations) with the other packets.</summary>
