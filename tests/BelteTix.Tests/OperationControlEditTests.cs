@@ -190,8 +190,11 @@ namespace BelteTix.Tests
             using (var screen = Open())
             {
                 Choose(screen, d.First, d.Second);
+                // the screen leaves its closed dialogs to the collector; the test disposes them while the display is there
+                var dialogs = new List<Form>();
                 var shown = Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem7"), dialog =>
                 {
+                    dialogs.Add(dialog);
                     ReportScreen.Click(dialog, "KaydetbarButtonItem");
                     ReportScreen.Field<LookUpEdit>(dialog, "costDefLookUpEdit").EditValue = BelteTixMain.rClient.GetTourVehicleCostDeflist().Single().RecId;
                     ReportScreen.Click(dialog, "KaydetbarButtonItem");
@@ -201,12 +204,14 @@ namespace BelteTix.Tests
                 Choose(screen, d.First);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem8"), card =>
                 {
+                    dialogs.Add(card);
                     var costs = ReportScreen.Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView1");
                     costs.FocusedRowHandle = 0;
                     costs.SetFocusedRowCellValue("Cost", 60);
                     ReportScreen.Click(card, "KaydetbarButtonItem");
                 }));
                 Assert.Equal(60.0, ((OperationControl)Jobs(screen).GetFocusedRow()).ExtraCost);
+                dialogs.ForEach(f => f.Dispose());
             }
             Assert.Equal(new[] { (60, "Otopark"), (40, "Otopark") }, new[] { d.First, d.Second }.Select(j => BelteTixMain.rClient.GetTourVehicleExtraCost(j.RecId).Single()).Select(c => (c.Cost.GetValueOrDefault(), c.Remark)));
         }

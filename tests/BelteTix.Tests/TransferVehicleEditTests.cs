@@ -49,8 +49,10 @@ namespace BelteTix.Tests
                 var vehicles = Field<GridView>(screen, "gridView10");
                 vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
 
+                Form shownCard = null;
                 var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
                 {
+                    shownCard = card;
                     var route = Field<SearchLookUpEdit>(card, "searchLookUpEdit5");
                     object stored = route.EditValue;
                     route.EditValue = null;
@@ -61,6 +63,8 @@ namespace BelteTix.Tests
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 });
 
+                // the screen leaves the closed card to the collector; the test disposes it while the display is there
+                shownCard.Dispose();
                 Assert.Equal(new[] { "Güzergah seçiniz!" }, shown);
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job);
                 Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
@@ -80,12 +84,15 @@ namespace BelteTix.Tests
             using (var screen = ListArrivals())
             {
                 Field<GridView>(screen, "gridView2").SelectAll();
+                Form shownCard = null;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
                 {
+                    shownCard = card;
                     Field<CheckEdit>(card, "checkEdit2").Checked = true;
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 }));
+                shownCard.Dispose();
             }
             Assert.All(new[] { first, second }, job => Assert.Equal(driver, BelteTixMain.rClient.GetTransferVehicle(job).DriverId.GetValueOrDefault()));
             var after = BelteTixMain.rClient.GetTransferVehicle(second);
