@@ -47,6 +47,7 @@ namespace BelteTix.WebApiClient
             return removed;
         }
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<VehicleRentControls>(Eq("InvoiceNo", invoiceNo));
+        /// <summary>Deletes every invoice of the vehicle jobs with the number.</summary>
         public List<Driver> GetDriverlist() => All<Driver>();
         /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
         public double GetExtraCostLocal(OperationControl row)
