@@ -110,10 +110,11 @@ namespace BelteTix.WebApiClient
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
         public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));
         public ReservationDetail GetReservationDetail(int recId) => ById<ReservationDetail>(recId);
-        /// <summary>The reservation details that the request names (reservation, detail, voucher, dates).</summary>
+        /// <summary>The reservation details that the request names (hotel, room, board, operators, dates, vouchers, types).</summary>
         public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelRecID), Opt("RoomTypeId", r.hotelRoomTypeId), Opt("BoardId", r.boardId), DetailOperatorIn(r.operatorIdList),
             Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
-            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(ListedDetail).ToList();
+            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate),
+            StayVoucherIn(r.VoucherList), StayTypeIn(r.reservationType)).Select(ListedDetail).ToList();
         /// <summary>A stay as the reservation list shows it: with its reservation's voucher and (where the stay has none) operator.</summary>
         ReservationDetailInfo ListedDetail(ReservationDetail d)
         {

@@ -132,6 +132,52 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Stays_are_listed_by_hotel_vouchers_and_reservation_type_and_a_voucher_not_found_is_named()
+        {
+            TestSession.Start();
+            var sun = ReportData.Hotel("Sun Beach");
+            var blue = ReportData.Hotel("Blue Bay");
+            var tui = ReportData.Operator("TUI");
+            var june5 = new DateTime(2031, 6, 5);
+            ReportData.Reservation(tui, sun, "V1", june5, 7, 2, more: d => d.ReservationType = 1);
+            ReportData.Reservation(tui, blue, "V2", june5, 7, 2, more: d => d.ReservationType = 2);
+            ReportData.Reservation(tui, sun, "V3", june5, 7, 2, more: d => d.ReservationType = 3);
+            using (var list = Open())
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
+                Field<DateEdit>(list, "dtHotelChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                Field<DateEdit>(list, "dtHotelChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                string[] Stays(string answerShown = null)
+                {
+                    var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
+                    Assert.Equal(answerShown == null ? new string[0] : new[] { answerShown }, shown);
+                    return Field<List<ReservationDetailInfo>>(list, "oReservationDetailList").Select(d => d.Voucher).OrderBy(v => v).ToArray();
+                }
+                var hotel = Field<SearchLookUpEdit>(list, "searchLookUpEdit1");
+                var types = Field<CheckedComboBoxEdit>(list, "checkedComboBoxEdit1");
+                var vouchers = Field<TextEdit>(list, "VouchertextEdit1");
+                try
+                {
+                    Assert.Equal(new[] { "V1", "V2" }, Stays()); // new and changed, as the list starts
+                    hotel.EditValue = sun.RecId;
+                    Assert.Equal(new[] { "V1" }, Stays());
+                    types.EditValue = "1,2,3";
+                    Assert.Equal(new[] { "V1", "V3" }, Stays());
+                    vouchers.Text = "V3, V9\t,";
+                    Assert.Equal(new[] { "V3" }, Stays("V9"));
+                    Assert.Equal("V3,V9", vouchers.Text);
+                }
+                finally
+                {
+                    // the list keeps its filters for the next opening: leave them as it starts
+                    hotel.EditValue = 0;
+                    types.EditValue = "1,2";
+                    vouchers.Text = "";
+                }
+            }
+        }
+
+        [Fact]
         public void A_list_without_dates_operator_or_voucher_or_with_check_in_dates_reversed_is_refused()
         {
             TestSession.Start();
