@@ -65,5 +65,30 @@ namespace BelteTix.Tests
                 Assert.Empty(Listed(list));
             }
         }
+        [Fact]
+        public void A_listed_reservation_opened_from_the_list_is_changed_and_saved()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Assert.Single(Listed(list));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
+                Assert.Equal("OP1", Field<TextEdit>(card, "txtVoucher").Text);
+                Save(card, tui, "OP1-B", new DateTime(2031, 7, 2), new DateTime(2031, 7, 10));
+                Assert.True(card.IsDisposed);
+            }
+            Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId));
+            var stored = BelteTixMain.rClient.GetReservationByVoucher("OP1-B", tui.RecId);
+            Assert.Equal(new DateTime(2031, 7, 2), stored.BeginDate);
+            Assert.Equal(new DateTime(2031, 7, 10), stored.EndDate);
+        }
     }
 }
