@@ -211,5 +211,37 @@ namespace BelteTix.Tests
                 Assert.Single(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = hotel.RecId }));
             }
         }
+        [Fact]
+        public void A_listed_stop_sale_opened_for_change_is_saved_with_its_new_dates()
+        {
+            TestSession.Start();
+            TestSession.Grant("StopSale");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var board = new Board { Code = "AI" };
+            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
+            BelteTixMain.BoardList = new List<Board> { board };
+            // a stored stop sale offers the boards of its hotel's contracts
+            BelteTixMain.rClient.UpdateContract(new Contract { HotelId = hotel.RecId, BuySale = 0, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } } });
+            using (var list = Open())
+            {
+                NewStopSale(list, hotel.RecId, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true);
+                Field<GridView>(list, "gridView1").FocusedRowHandle = 0;
+
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem2").PerformClick(), dialog =>
+                {
+                    var edit = (ResStopSaleEdit)dialog;
+                    Assert.Equal(new DateTime(2031, 6, 10), Field<DateEdit>(edit, "endDateEdit").EditValue);
+                    Field<DateEdit>(edit, "endDateEdit").EditValue = new DateTime(2031, 6, 20);
+                    edit.ValidateChildren(ValidationConstraints.None);
+                    Field<BarButtonItem>(edit, "barButtonItem1").PerformClick();
+                    if (!edit.IsDisposed) edit.Close();
+                });
+
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+                var stored = BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = hotel.RecId }).Single();
+                Assert.Equal(new DateTime(2031, 6, 20), stored.EndDate);
+                Assert.Equal(new[] { board.RecId }, BelteTixMain.rClient.GetStopSale(stored.RecId).StopSaleBoards.Select(b => b.BoardId).ToArray());
+            }
+        }
     }
 }
