@@ -70,5 +70,38 @@ namespace BelteTix.Tests
                 Assert.Equal("Satış - Alış :40", margin);
             }
         }
+        [Fact]
+        public void A_buy_price_changed_from_the_daily_prices_is_stored_and_its_nights_recalculated()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            var line = ResSpecialPriceTests.Stay();
+            ResSpecialPriceTests.Price(line);
+            using (var list = ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Exception failed = null;
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem29").PerformClick(), form =>
+                {
+                    try
+                    {
+                        if (form is ResDailyDetailList)
+                        {
+                            Field<BarButtonItem>(form, "barButtonItem4").PerformClick(); // the daily window closes, the special price opens
+                            return;
+                        }
+                        var buy = ResSpecialPriceTests.Lines(form).Single(l => l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
+                        buy.PrivatePrice = 1;
+                        buy.Amount = 800;
+                        ResSpecialPriceTests.Save(form);
+                    }
+                    catch (Exception e) { failed = e; if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+                Assert.Empty(shown);
+            }
+            Assert.Equal(800, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
+            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).ToList();
+            Assert.Equal(new double?[] { 200, 200, 200, 200 }, nights.Select(d => d.Amount).ToArray());
+        }
     }
 }

@@ -16,13 +16,13 @@ namespace BelteTix.Tests
     {
         /// <summary>A stored stay of four nights with its contract, buy and sale dates and its buy
         /// accommodation price line of 400, which the system made.</summary>
-        static ReservationDetail Stay()
+        internal static ReservationDetail Stay()
         {
             var checkin = new DateTime(2031, 6, 5);
             return ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
         }
 
-        static void Price(ReservationDetail line)
+        internal static void Price(ReservationDetail line)
         {
             var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
             stay.ContractId = 7;
@@ -50,9 +50,9 @@ namespace BelteTix.Tests
             return shown;
         }
 
-        static List<InvoiceCalcControl> Lines(Form form) => (List<InvoiceCalcControl>)Field<BindingSource>(form, "InvoiceSource").DataSource;
+        internal static List<InvoiceCalcControl> Lines(Form form) => (List<InvoiceCalcControl>)Field<BindingSource>(form, "InvoiceSource").DataSource;
 
-        static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+        internal static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
 
         static void Allow() => BelteTixMain.bizimUser.UserFormRights.Add(new UserFormRight { UserId = BelteTixMain.bizimUser.RecId, FormName = "ResSpecialPrice", Allowed = 1 });
 
