@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -62,6 +63,52 @@ namespace BelteTix.Tests
             }
             var kept = BelteTixMain.rClient.GetTempReservations(new TempReservationRequest()).Select(t => t.Voucher + "/" + t.Operator).OrderBy(t => t);
             Assert.Equal(new[] { "V1/FTI", "V1/TUI", "V2/TUI" }, kept);
+        }
+        /// <summary>The user double-clicks the focused definition in the grid as it is shown.</summary>
+        static List<string> DoubleClick(GridView view) => Dialogs.Answer(DialogResult.OK, () =>
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(view.GridControl.Controls.OfType<DataGridView>().Single(), new object[] { System.EventArgs.Empty }));
+
+        [Fact]
+        public void A_definition_opened_gives_its_import_screen_its_operator_and_the_sale_date_of_its_file_and_Juniper_needs_its_users()
+        {
+            TestSession.Start();
+            TestSession.Grant("ResCrossMain");
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "TRF", SType = 1 }); // the import screen's transfer kind
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            var tui = ReportData.Operator("TUI");
+            var web = Definition("TUI Web", tui);
+            web.Type = 12;
+            web.FilePath = @"C:\imp\Res_20240315_A.txt";
+            web.State = State.Modified;
+            BelteTixMain.rClient.UpdateResCrossMain(web);
+            var juniper = Definition("Juniper", tui);
+            juniper.Type = 34;
+            juniper.State = State.Modified;
+            BelteTixMain.rClient.UpdateResCrossMain(juniper);
+            using (var list = new ReservationImportList())
+            {
+                list.Show();
+                var view = Field<GridView>(list, "gridViewResImport");
+                view.FocusedRowHandle = 0;
+                Assert.Empty(DoubleClick(view));
+                var screen = Application.OpenForms.OfType<TextIntegrationForm>().Single();
+                try
+                {
+                    Assert.Equal(web.RecId, screen.recr.RecId);
+                    Assert.Equal(tui.RecId, screen.opr.RecId);
+                    Assert.Equal(new System.DateTime(2024, 3, 15), screen.SatisTarih);
+                }
+                finally
+                {
+                    Field<Timer>(screen, "timer1").Stop(); // its reading of the source is the import screen's own job
+                    screen.Close();
+                }
+
+                view.FocusedRowHandle = 1;
+                Assert.Equal(new[] { "Entegrasyon Kullanıcılarında Juniper Konfigurasyonu Eksik" }, DoubleClick(view));
+                Assert.Empty(Application.OpenForms.OfType<TextIntegrationForm>());
+            }
         }
     }
 }
