@@ -93,8 +93,9 @@ namespace BelteTix.WebApiClient
                 if (source.HotelId > 0) d.HotelId = d.BuyHotelId = d.SaleHotelId = source.HotelId;
                 if (source.RoomTypeId > 0) d.RoomTypeId = d.BuyRoomTypeId = d.SaleRoomTypeId = source.RoomTypeId;
                 if (source.BoardId > 0) d.BoardId = d.BuyBoardId = d.SaleBoardId = source.BoardId;
-                if (source.CheckinDate.Year > 1900) d.CheckinDate = d.BuyCheckinDate = d.SaleCheckinDate = source.CheckinDate;
-                if (source.CheckOutDate.Year > 1900) d.CheckOutDate = d.BuyCheckOutDate = d.SaleCheckOutDate = source.CheckOutDate;
+                // the row carries the stay's final dates: the new ones, shifted when asked, or its own
+                if (item.CheckinDate != null && item.CheckinDate != d.CheckinDate) d.CheckinDate = d.BuyCheckinDate = d.SaleCheckinDate = item.CheckinDate;
+                if (item.CheckOutDate != null && item.CheckOutDate != d.CheckOutDate) d.CheckOutDate = d.BuyCheckOutDate = d.SaleCheckOutDate = item.CheckOutDate;
                 if (item.BuyContractId > 0) d.BuyInvContractId = item.BuyContractId;
                 if (item.SaleContractId > 0) d.SaleInvContractId = item.SaleContractId;
                 if (item.HotelConfirme > 0) d.HtConfirme = item.HotelConfirme;

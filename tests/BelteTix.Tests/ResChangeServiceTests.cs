@@ -78,5 +78,28 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "oda seçmediniz", "pansiyon seçmediniz" }, Apply(screen));
             }
         }
+        [Fact]
+        public void Dates_shifted_forward_move_the_found_stays_on_the_contract_of_their_hotel()
+        {
+            TestSession.Start();
+            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
+            BelteTixMain.RenlatorParamater.AllowSaleContract = true; // the company's parameter: priced from the sale contract alone
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = WebApiFixContract.Room; d.BoardId = WebApiFixContract.Board; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
+                Field<SpinEdit>(screen, "spinEdit1").EditValue = 3;
+                Field<CheckEdit>(screen, "checkEdit1").Checked = true; // check-in
+                Field<CheckEdit>(screen, "checkEdit2").Checked = true; // check-out
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal(new DateTime(2031, 6, 8), moved.CheckinDate);
+            Assert.Equal(new DateTime(2031, 6, 11), moved.CheckOutDate);
+            Assert.Equal(contract.RecId, moved.SaleInvContractId);
+        }
     }
 }
