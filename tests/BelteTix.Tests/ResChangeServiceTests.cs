@@ -101,5 +101,38 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2031, 6, 11), moved.CheckOutDate);
             Assert.Equal(contract.RecId, moved.SaleInvContractId);
         }
+        [Fact]
+        public void A_new_hotel_with_its_room_and_board_moves_the_found_stays_to_that_hotels_contract()
+        {
+            TestSession.Start();
+            BelteTixMain.RenlatorParamater.AllowSaleContract = true;
+            var sun = ReportData.Hotel("Sun Beach");
+            var blue = ReportData.Hotel("Blue Bay");
+            var room = new HotelRoomType { HotelId = blue.RecId, RoomTypeId = 5 };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            var contract = new Contract
+            {
+                HotelId = blue.RecId, BuySale = 0,
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = 2, MainBoard = true } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId,
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } } } },
+            };
+            contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), sun, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = blue.RecId;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit5").EditValue = 5;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit6").EditValue = 2;
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal(blue.RecId, moved.HotelId);
+            Assert.Equal(contract.RecId, moved.SaleInvContractId);
+            Assert.Equal(new DateTime(2031, 6, 5), moved.CheckinDate);
+        }
     }
 }
