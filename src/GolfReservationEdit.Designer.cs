@@ -516,6 +516,7 @@ namespace BelteTix
             this.simpleButton1.Name = "simpleButton1";
             this.Controls.Add(this.layoutControl1);
             this.operatorSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.golfReservationBindingSource, "OperatorId", true));
+            this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.golfReservationBindingSource, "Voucher", true));
             this.operatorSearchLookUpEdit.Properties.DataSource = this.operatorBindingSource;
             this.operatorSearchLookUpEdit.Properties.ValueMember = "RecId";
             this.operatorSearchLookUpEdit.Properties.DisplayMember = "OperatorCode";

@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The golf reservation card as a golf reservation list opens it (nothing in the program opens
+    /// it): the guests of the hotel reservation of the voucher, a game for one of them priced from the
+    /// course's golf packets, saved.</summary>
+    public class GolfReservationEditTests
+    {
+        /// <summary>The course's golf packet of the side (0 purchase, 1 sale) with one game period in June.</summary>
+        static void GolfPacket(Hotel course, short side, double price)
+        {
+            var packet = new Packet { HotelId = course.RecId, BuySale = side, Remark = "Golf" };
+            packet.RecId = (int)BelteTixMain.rClient.UpdatePacket(packet).RecId;
+            BelteTixMain.rClient.UpdateGolfPacketPeriod(new GolfPacketPeriod { PacketId = packet.RecId, GameTypeId = 1, GameDateBegin = new DateTime(2031, 6, 1), GameDateEnd = new DateTime(2031, 6, 30), Price = price });
+        }
+
+        [Fact]
+        public void A_game_of_a_hotel_guest_is_saved_with_its_prices_from_the_courses_golf_packets()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var course = ReportData.Hotel("Golf Club");
+            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, guests: new Customer { FirstName = "Anna", LastName = "Schmidt" });
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            GolfPacket(course, 0, 60);
+            GolfPacket(course, 1, 80);
+            using (var list = new GolfReservationList())
+            using (var card = new GolfReservationEdit { AcanForm = list })
+            {
+                card.Show(islemTipi.Yeni, 0, 0);
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "G1");
+                Field<SimpleButton>(card, "simpleButton1").PerformClick(); // the guests of the hotel reservation
+
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    var wizard = (GolfReservationWizard)form;
+                    Field<LookUpEdit>(wizard, "courseLookUpEdit").EditValue = course.RecId;
+                    Field<SpinEdit>(wizard, "gameTypeSpinEdit").EditValue = 1;
+                    Field<DateEdit>(wizard, "gameDateEdit").EditValue = new DateTime(2031, 6, 6);
+                    wizard.Players.Single().Check = true;
+                    wizard.Add();
+                });
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, shown);
+                Assert.True(card.IsDisposed);
+            }
+            var stored = BelteTixMain.rClient.GetReservationForGolf(BelteTixMain.rClient.GetGolfReservationlist().Single().RecId);
+            Assert.Equal("G1", stored.Voucher);
+            var game = stored.GolfReservationDetails.Single();
+            Assert.Equal(new DateTime(2031, 6, 6), game.GameDate);
+            Assert.Equal(60, game.Price);
+            Assert.Equal(80, game.SalePrice);
+            Assert.Equal(game.CustomerId, stored.GolfReservationCustomers.Single().CustomerId);
+        }
+    }
+}
