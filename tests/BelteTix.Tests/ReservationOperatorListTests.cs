@@ -90,5 +90,36 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2031, 7, 2), stored.BeginDate);
             Assert.Equal(new DateTime(2031, 7, 10), stored.EndDate);
         }
+        [Fact]
+        public void A_reservation_without_an_operator_or_a_voucher_with_a_voucher_taken_or_with_its_stay_dates_reversed_is_not_saved()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP0", new DateTime(2031, 6, 5), 7, 2);
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                try
+                {
+                    List<string> Saved() => Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick()).Skip(1).ToList();
+                    ReservationEditTests.Enter(card, "txtVoucher", "OP0");
+                    ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 8));
+                    ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 1));
+                    Assert.Empty(Saved()); // without an operator the voucher check stops the save unsaid
+                    ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                    Assert.Equal(new[] { "Voucher mevcut" }, Saved());
+                    ReservationEditTests.Enter(card, "txtVoucher", "OP1");
+                    Assert.Equal(new[] { "Konaklama bitiş tarihi başlangıç tarihinden büyük olamaz..." }, Saved());
+                    ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 15));
+                    ReservationEditTests.Enter(card, "txtVoucher", "");
+                    Assert.Equal(new[] { "Voucher Yazınız" }, Saved());
+                    Assert.False(card.IsDisposed);
+                }
+                finally { Dialogs.Answer(DialogResult.No, () => card.Close()); } // closing asks to save: no
+            }
+            Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId));
+        }
     }
 }
