@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -60,6 +61,38 @@ namespace BelteTix.Tests
             Assert.Equal(60, game.Price);
             Assert.Equal(80, game.SalePrice);
             Assert.Equal(game.CustomerId, stored.GolfReservationCustomers.Single().CustomerId);
+        }
+        [Fact]
+        public void A_booking_without_an_operator_or_a_voucher_is_refused_and_a_game_without_golf_packets_is_saved_unpriced_with_a_warning()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var course = ReportData.Hotel("Golf Club");
+            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, guests: new Customer { FirstName = "Anna", LastName = "Schmidt" });
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            using (var list = new GolfReservationList())
+            using (var card = new GolfReservationEdit { AcanForm = list })
+            {
+                card.Show(islemTipi.Yeni, 0, 0);
+                List<string> Save() => Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
+                Assert.Equal(new[] { "Operatör Seçiniz" }, Save());
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                Assert.Equal(new[] { "Voucher Yazınız" }, Save());
+                ReservationEditTests.Enter(card, "txtVoucher", "G1");
+                Field<SimpleButton>(card, "simpleButton1").PerformClick();
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    var wizard = (GolfReservationWizard)form;
+                    Field<LookUpEdit>(wizard, "courseLookUpEdit").EditValue = course.RecId;
+                    Field<DateEdit>(wizard, "gameDateEdit").EditValue = new DateTime(2031, 6, 6);
+                    wizard.Players.Single().Check = true;
+                    wizard.Add();
+                });
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?", "Alış kontratı bulunamadı", "Satış kontratı bulunamadı" }, Save());
+            }
+            var game = BelteTixMain.rClient.GetReservationForGolf(BelteTixMain.rClient.GetGolfReservationlist().Single().RecId).GolfReservationDetails.Single();
+            Assert.Null(game.ContractId);
+            Assert.Null(game.SaleContractId);
         }
     }
 }
