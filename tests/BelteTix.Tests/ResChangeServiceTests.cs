@@ -134,5 +134,30 @@ namespace BelteTix.Tests
             Assert.Equal(contract.RecId, moved.SaleInvContractId);
             Assert.Equal(new DateTime(2031, 6, 5), moved.CheckinDate);
         }
+        [Fact]
+        public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
+        {
+            TestSession.Start();
+            var sun = ReportData.Hotel("Sun Beach");
+            var blue = ReportData.Hotel("Blue Bay");
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), sun, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = blue.RecId;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit5").EditValue = 5;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit6").EditValue = 2;
+                Assert.Empty(Apply(screen));
+                var errors = Application.OpenForms.OfType<ResCalcErros>().Single();
+                try
+                {
+                    var error = (ReservationPriceCalcError)Field<DevExpress.XtraGrid.Views.Grid.GridView>(errors, "gridView1").GetRow(0);
+                    Assert.Equal(("V1", "Oda bulunamadı"), (error.VoucherNo, error.Description));
+                }
+                finally { errors.Close(); }
+            }
+            Assert.Equal(sun.RecId, BelteTixMain.rClient.GetReservationDetail(stay.RecId).HotelId);
+        }
     }
 }
