@@ -9,7 +9,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in and saved,
-    /// then opened again, changed and saved; the rules its save checks first.</summary>
+    /// then opened again, changed and saved, with its child ages, companies and region; the rules its save and
+    /// its room grid check.</summary>
     public class HotelEditTests
     {
         static HotelEdit Open(islemTipi action, int recId = 0)
@@ -89,6 +90,33 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_room_type_entered_twice_on_the_card_is_taken_back()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Hotels");
+            var room = new RoomType { Code = "DBL", Remark = "Double" };
+            room.RecId = BelteTixMain.rClient.UpdateRoomType(room).RecId;
+            BelteTixMain.RoomTypeList = new List<RoomType> { room };
+
+            using (var card = Open(islemTipi.Yeni))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabRoom");
+                var rooms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                var shown = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    foreach (var _ in new[] { 1, 2 })
+                    {
+                        rooms.AddNewRow();
+                        rooms.SetRowCellValue(rooms.FocusedRowHandle, "RoomTypeId", room.RecId);
+                        rooms.UpdateCurrentRow();
+                    }
+                });
+                Assert.Equal(new[] { "Aynı Oda Tipi Mevcut...\r\n" }, shown);
+                Assert.Single(Field<Hotel>(card, "otel").HotelRoomTypes);
+            }
+        }
+
+        [Fact]
         public void A_feature_ticked_on_the_card_is_stored_and_ticked_again_when_the_card_is_opened()
         {
             ContractsData.Start();
@@ -112,6 +140,53 @@ namespace BelteTix.Tests
                 Assert.Equal(true, ((DevExpress.XtraGrid.Views.Base.ColumnView)features.MainView).GetRowCellValue(GridUser.Row(features, "Code", "SPA"), "Check"));
                 Assert.Equal(false, ((DevExpress.XtraGrid.Views.Base.ColumnView)features.MainView).GetRowCellValue(GridUser.Row(features, "Code", "POOL"), "Check"));
             }
+        }
+
+        [Fact]
+        public void A_hotels_child_ages_companies_and_region_are_stored_and_changed()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            var sub = new SubRegion { Code = "ALN", Remark = "Alanya" };
+            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+            codes.region.SubRegionId = sub.RecId;
+            BelteTixMain.rClient.UpdateRegion(codes.region);
+            BelteTixMain.companyList = new[] { "BLT", "ANT" }.Select(c => new Company { CompanyCode = c, Name = c }).ToList();
+            BelteTixMain.companyList.ForEach(c => c.RecId = (int)BelteTixMain.rClient.UpdateCompany(c).RecId);
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var ages = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView5");
+            ages.AddNewRow();
+            ages.SetRowCellValue(ages.FocusedRowHandle, "MinAge", 2);
+            ages.SetRowCellValue(ages.FocusedRowHandle, "MaxAge", 12);
+            ages.UpdateCurrentRow();
+            var companies = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl3");
+            GridUser.Tick(companies, GridUser.Row(companies, "Code", "ANT"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var hotel = BelteTixMain.rClient.GetHotellist().Single();
+            Assert.Equal((codes.region.RecId, sub.RecId), (hotel.RegionId, hotel.SubRegionId));
+            Assert.Equal(sub.RecId, hotel.Region1.SubRegionId);
+            hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
+            Assert.Equal((2, 12), (hotel.HotelChildAges.Single().MinAge, hotel.HotelChildAges.Single().MaxAge));
+            Assert.Equal(BelteTixMain.companyList.Select(c => (int?)c.RecId).OrderBy(i => i), hotel.HotelCompanies.Select(c => c.CompanyId).OrderBy(i => i));
+
+            card = Open(islemTipi.Duzeltme, hotel.RecId);
+            ages = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView5");
+            ages.FocusedRowHandle = 0;
+            ages.SetRowCellValue(0, "MaxAge", 11);
+            ages.UpdateCurrentRow();
+            companies = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl3");
+            GridUser.Tick(companies, GridUser.Row(companies, "Code", "BLT"), "Check", false);
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
+            Assert.Equal(11, hotel.HotelChildAges.Single().MaxAge);
+            Assert.Equal(BelteTixMain.companyList[1].RecId, hotel.HotelCompanies.Single().CompanyId);
         }
 
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
