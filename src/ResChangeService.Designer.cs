@@ -885,6 +885,21 @@ namespace BelteTix
             this.groupControl2.Controls.Add(this.lookUpEdit2);
             this.lookUpEdit2.Name = "lookUpEdit2";
             // the new status of the found reservations (ResStSource, ids 1-5); 0, none chosen, leaves each its own
+            this.searchLookUpEdit7.Properties.DataSource = this.hotelBindingSource;
+            this.searchLookUpEdit7.Properties.DisplayMember = "HotelName";
+            this.searchLookUpEdit7.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit5.Properties.DataSource = this.BuyRoomTypeSource;
+            this.searchLookUpEdit5.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit5.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit6.Properties.DataSource = this.BuyBoardSource;
+            this.searchLookUpEdit6.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit6.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit9.Properties.DataSource = this.FlightArrSource;
+            this.searchLookUpEdit9.Properties.DisplayMember = "FlightCode";
+            this.searchLookUpEdit9.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit10.Properties.DataSource = this.FlightDepSource;
+            this.searchLookUpEdit10.Properties.DisplayMember = "FlightCode";
+            this.searchLookUpEdit10.Properties.ValueMember = "RecId";
             this.lookUpEdit2.Properties.DataSource = this.ResStSource;
             this.lookUpEdit2.Properties.DisplayMember = "Remark";
             this.lookUpEdit2.Properties.ValueMember = "RecId";

@@ -1,4 +1,4 @@
-// Stand-in for the company's Web API service: the reservation list's stay filters (vouchers, reservation types), done on the local store.
+// Stand-in for the company's Web API service: the stay filters of the reservation list (vouchers, reservation types) and of the bulk change (flights), done on the local store.
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
@@ -21,6 +21,18 @@ namespace BelteTix.WebApiClient
             var list = (types ?? "").Split(',').Select(t => t.Trim()).Where(t => t.Length > 0).ToList();
             if (list.Count == 0) return r => true;
             return r => ((ReservationDetail)r).ReservationType == null || list.Contains(((ReservationDetail)r).ReservationType.ToString());
+        }
+
+        /// <summary>A stay with a guest arriving on the arrival flight and one leaving on the departure flight (0 asks for any).</summary>
+        Cond StayFlights(int arrivalFlightId, int departureFlightId)
+        {
+            if (arrivalFlightId <= 0 && departureFlightId <= 0) return r => true;
+            return r =>
+            {
+                var guests = Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", IdOf(r)));
+                return (arrivalFlightId <= 0 || guests.Any(g => g.SrcFlightId == arrivalFlightId))
+                    && (departureFlightId <= 0 || guests.Any(g => g.TrgFlightId == departureFlightId));
+            };
         }
     }
 }

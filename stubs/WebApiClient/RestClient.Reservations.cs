@@ -97,7 +97,8 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
-        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(ChangeRow).ToList();
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate),
+            StayFlights(r.ArrivalFlightId, r.DepartureFlightId)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {

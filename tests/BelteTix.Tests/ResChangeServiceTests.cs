@@ -159,5 +159,27 @@ namespace BelteTix.Tests
             }
             Assert.Equal(sun.RecId, BelteTixMain.rClient.GetReservationDetail(stay.RecId).HotelId);
         }
+        [Fact]
+        public void The_stays_of_an_arrival_flight_are_found_and_changed_in_one_action()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var flight = new Flight { FlightCode = "XQ123", RoundTrip = 0 };
+            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            BelteTixMain.FlightList.Add(flight);
+            var onFlight = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2,
+                more: d => d.ReservationDetailCustomers.Single().SrcFlightId = flight.RecId, guests: new Customer { FirstName = "Anna", LastName = "Schmidt" });
+            var other = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2, guests: new Customer { FirstName = "Jan", LastName = "Bauer" });
+            using (var screen = Open())
+            {
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit9").EditValue = flight.RecId;
+                Assert.Equal(new[] { "V1" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).ToArray());
+                Field<ComboBoxEdit>(screen, "comboBoxEdit3").SelectedIndex = 2;
+                Assert.Empty(Apply(screen));
+            }
+            Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetail(onFlight.RecId).ReservationType);
+            Assert.Null(BelteTixMain.rClient.GetReservationDetail(other.RecId).ReservationType);
+        }
     }
 }
