@@ -23,7 +23,7 @@ namespace BelteTix
         protected internal readonly SimpleButton saveButton = new SimpleButton { Name = "saveButton", Text = "Kaydet", Width = 90 };
         protected internal readonly SimpleButton cancelButton = new SimpleButton { Name = "cancelButton", Text = "Vazgeç", Width = 90 };
 
-        private const string formName = "FreeRoom";
+        private const string formName = "FreeRooms";
         private islemTipi islem;
         private FreeRoomInfo freeRoom;
         private FreeRoomList owner;

@@ -35,7 +35,7 @@ namespace BelteTix.Tests
         public void A_free_room_entered_is_stored_and_listed_by_the_dates_asked()
         {
             TestSession.Start();
-            int authority = TestSession.Grant("FreeRoom");
+            int authority = TestSession.Grant("FreeRooms");
             var hotel = ReportData.Hotel("Sun Beach");
             using (var list = new FreeRoomList())
             {
@@ -62,7 +62,7 @@ namespace BelteTix.Tests
         public void A_free_room_without_a_hotel_or_with_its_dates_reversed_is_refused()
         {
             TestSession.Start();
-            int authority = TestSession.Grant("FreeRoom");
+            int authority = TestSession.Grant("FreeRooms");
             var hotel = ReportData.Hotel("Sun Beach");
             using (var list = new FreeRoomList())
             {
@@ -77,7 +77,7 @@ namespace BelteTix.Tests
         public void Calculating_a_free_room_gives_it_to_the_hotels_reservations_in_its_dates()
         {
             TestSession.Start();
-            int authority = TestSession.Grant("FreeRoom");
+            int authority = TestSession.Grant("FreeRooms");
             var hotel = ReportData.Hotel("Sun Beach");
             var op = ReportData.Operator("TUI");
             var inside = ReportData.Reservation(op, hotel, "V1", new DateTime(2031, 6, 5), 7, 2);
@@ -96,6 +96,34 @@ namespace BelteTix.Tests
                 var given = BelteTixMain.rClient.GetReservationDetailbyFreeRoom(new FreeRoomReservationRequest { FreeRoomId = freeRoom.RecId });
                 Assert.Equal(new[] { inside.RecId }, given.Select(d => d.RecId).ToArray());
             }
+        }
+        [Fact]
+        public void A_listed_free_room_is_changed_on_its_edit_screen_and_another_cancelled()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("FreeRooms");
+            var hotel = ReportData.Hotel("Sun Beach");
+            using (var list = new FreeRoomList())
+            {
+                list.Show();
+                NewFreeRoom(list, hotel.RecId, authority, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30));
+                NewFreeRoom(list, hotel.RecId, authority, new DateTime(2031, 8, 1), new DateTime(2031, 8, 31));
+                var view = Field<GridView>(list, "gridView1");
+                int june = Enumerable.Range(0, view.RowCount).Single(i => ((FreeRoomInfo)view.GetRow(i)).BeginDate.Value.Month == 6);
+
+                view.FocusedRowHandle = june;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem2").PerformClick()));
+                var edit = Application.OpenForms.OfType<FreeRoomEdit>().Single();
+                Assert.Equal(new DateTime(2031, 6, 30), edit.endDateEdit.EditValue);
+                edit.endDateEdit.EditValue = new DateTime(2031, 6, 20);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => edit.saveButton.PerformClick()));
+                if (!edit.IsDisposed) edit.Close();
+
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((FreeRoomInfo)view.GetRow(i)).BeginDate.Value.Month == 8);
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem3").PerformClick()));
+            }
+            var stored = BelteTixMain.rClient.GetFreeRooms(new FreeRoomRequest()).Single();
+            Assert.Equal(new DateTime(2031, 6, 20), stored.EndDate);
         }
     }
 }
