@@ -78,5 +78,108 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "oda seçmediniz", "pansiyon seçmediniz" }, Apply(screen));
             }
         }
+        [Fact]
+        public void Dates_shifted_forward_move_the_found_stays_on_the_contract_of_their_hotel()
+        {
+            TestSession.Start();
+            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
+            BelteTixMain.RenlatorParamater.AllowSaleContract = true; // the company's parameter: priced from the sale contract alone
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = WebApiFixContract.Room; d.BoardId = WebApiFixContract.Board; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
+                Field<SpinEdit>(screen, "spinEdit1").EditValue = 3;
+                Field<CheckEdit>(screen, "checkEdit1").Checked = true; // check-in
+                Field<CheckEdit>(screen, "checkEdit2").Checked = true; // check-out
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal(new DateTime(2031, 6, 8), moved.CheckinDate);
+            Assert.Equal(new DateTime(2031, 6, 11), moved.CheckOutDate);
+            Assert.Equal(contract.RecId, moved.SaleInvContractId);
+        }
+        [Fact]
+        public void A_new_hotel_with_its_room_and_board_moves_the_found_stays_to_that_hotels_contract()
+        {
+            TestSession.Start();
+            BelteTixMain.RenlatorParamater.AllowSaleContract = true;
+            var sun = ReportData.Hotel("Sun Beach");
+            var blue = ReportData.Hotel("Blue Bay");
+            var room = new HotelRoomType { HotelId = blue.RecId, RoomTypeId = 5 };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            var contract = new Contract
+            {
+                HotelId = blue.RecId, BuySale = 0,
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = 2, MainBoard = true } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId,
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } } } },
+            };
+            contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), sun, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = blue.RecId;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit5").EditValue = 5;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit6").EditValue = 2;
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal(blue.RecId, moved.HotelId);
+            Assert.Equal(contract.RecId, moved.SaleInvContractId);
+            Assert.Equal(new DateTime(2031, 6, 5), moved.CheckinDate);
+        }
+        [Fact]
+        public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
+        {
+            TestSession.Start();
+            var sun = ReportData.Hotel("Sun Beach");
+            var blue = ReportData.Hotel("Blue Bay");
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), sun, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = blue.RecId;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit5").EditValue = 5;
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit6").EditValue = 2;
+                Assert.Empty(Apply(screen));
+                var errors = Application.OpenForms.OfType<ResCalcErros>().Single();
+                try
+                {
+                    var error = (ReservationPriceCalcError)Field<DevExpress.XtraGrid.Views.Grid.GridView>(errors, "gridView1").GetRow(0);
+                    Assert.Equal(("V1", "Oda bulunamadı"), (error.VoucherNo, error.Description));
+                }
+                finally { errors.Close(); }
+            }
+            Assert.Equal(sun.RecId, BelteTixMain.rClient.GetReservationDetail(stay.RecId).HotelId);
+        }
+        [Fact]
+        public void The_stays_of_an_arrival_flight_are_found_and_changed_in_one_action()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var flight = new Flight { FlightCode = "XQ123", RoundTrip = 0 };
+            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            BelteTixMain.FlightList.Add(flight);
+            var onFlight = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2,
+                more: d => d.ReservationDetailCustomers.Single().SrcFlightId = flight.RecId, guests: new Customer { FirstName = "Anna", LastName = "Schmidt" });
+            var other = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2, guests: new Customer { FirstName = "Jan", LastName = "Bauer" });
+            using (var screen = Open())
+            {
+                Field<SearchLookUpEdit>(screen, "searchLookUpEdit9").EditValue = flight.RecId;
+                Assert.Equal(new[] { "V1" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).ToArray());
+                Field<ComboBoxEdit>(screen, "comboBoxEdit3").SelectedIndex = 2;
+                Assert.Empty(Apply(screen));
+            }
+            Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetail(onFlight.RecId).ReservationType);
+            Assert.Null(BelteTixMain.rClient.GetReservationDetail(other.RecId).ReservationType);
+        }
     }
 }
