@@ -334,7 +334,7 @@ namespace BelteTix.WebApiClient
         public List<ReservationInfo> GetReservationsForOutgoing(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string status, bool withCancelled, List<int> operatorIds, int cancelTypeId, bool p12, List<int> filterIds)
             => GetReservations(checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recordBegin, recordEnd, voucher, status, withCancelled, operatorIds, 0, p12, filterIds);
         public List<BelteTix.Samo.Data.SamoInfo> GetSamoReservationsForInfo(DateTime begin, DateTime end, DateTime checkinBegin, DateTime checkinEnd, List<int> hotelIds, byte kind, bool all)
-            => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", checkinBegin, checkinEnd)).Select(d => Copy<BelteTix.Samo.Data.SamoInfo>(d)).ToList();
+            => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", begin, end), Dates("CheckinDate", checkinBegin, checkinEnd), all ? (Cond)(r => true) : Not(Eq("Status", ResCancelled))).Select(InfoRow).ToList();
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
         /// <summary>The stay row with its hotel's name and category (Star), its reservation's operator name and voucher,

@@ -114,7 +114,8 @@ namespace BelteTix.WebApiClient
         public List<GuideHotelInfo> GetGuideHotelInfo(int guideId) => Rows<Guide>(Opt("RecId", guideId)).SelectMany(g => g.GuideHotelInfoes ?? new List<GuideHotelInfo>()).ToList();
         public List<GuideHotelInfo> GetGuideHotelInfoListByToday(int hotelId) => Rows<GuideHotelInfo>(Eq("HotelId", hotelId), Period("BeginDate", "EndDate", DateTime.Today, DateTime.Today));
         public List<GuideInfo> GetGuideInfo(DateTime begin, DateTime end, int guideId) => Rows<GuideInfo>(Dates("InfoDate", begin, end), Opt("GuideId", guideId));
-        public GuideInfoTime GetGuideInfoTimeById(int recId) => ById<GuideInfoTime>(recId);
+        /// <summary>The info time of the guide info of that id (stored, or the guide info's own date).</summary>
+        public GuideInfoTime GetGuideInfoTimeById(int recId) => ById<GuideInfoTime>(recId) ?? (ById<GuideInfo>(recId) is GuideInfo i ? new GuideInfoTime { RecId = i.RecId, InfoDate = i.InfoDate } : null);
         public List<Guide> GetGuideList() => All<Guide>();
         public List<GuideType> GetGuideTypelist() => All<GuideType>();
         /// <summary>The pick-up times of the tour vehicle's hotels as text in Message.</summary>
@@ -267,7 +268,8 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateGroupCard(GroupCard oGroupCard) => Put(oGroupCard);
         public void UpdateGroupCardAsync(GroupCard oGroupCard, Action<returnMessage> callback) => Async(() => UpdateGroupCard(oGroupCard), callback);
         public returnMessage UpdateGuideInfo(GuideInfo item) => Put(item);
-        public returnMessage UpdateGuideInfoTime(GuideInfoTime gf) => Put(gf);
+        /// <summary>Stores the info time; deleted, it takes the guide info of its id with it.</summary>
+        public returnMessage UpdateGuideInfoTime(GuideInfoTime gf) => gf?.State == State.Deleted ? DeleteInfoTime(gf.RecId) : Put(gf);
         /// <summary>Writes the note on the guide infos of each request's guide, hotel and arrival (transfer) day; ErrorType 1 when a request meets none.</summary>
         public returnMessage UpdateInfoNote(List<InfoNoteRequest> notes)
         {

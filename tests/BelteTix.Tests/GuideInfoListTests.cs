@@ -57,5 +57,81 @@ namespace BelteTix.Tests
                 f.Close();
             }
         }
+
+        /// <summary>The info list in transfer in-house mode, as MainForm's item opens it, listed for the hotel's arrivals of the day.</summary>
+        static GuideInfoList InHouse(Hotel hotel)
+        {
+            BelteTixMain.RenlatorParamater.UseOnlyTransferInhouse = true;
+            var f = new GuideInfoList();
+            f.Show();
+            Field<DateEdit>(f, "dDatebegin").DateTime = Day;
+            Field<DateEdit>(f, "DdateEnd").DateTime = Day;
+            Field<SearchLookUpEdit>(f, "otelsearchLookUpEdit1").EditValue = hotel.RecId;
+            Field<SimpleButton>(f, "simpleButton1").PerformClick();
+            return f;
+        }
+
+        static List<BelteTix.Samo.Data.SamoInfo> InHouseRows(GuideInfoList f) => (List<BelteTix.Samo.Data.SamoInfo>)Field<BindingSource>(f, "samoInfoBindingSource").DataSource;
+
+        static GuideInfo StoredInfo(Guide guide, Hotel hotel)
+        {
+            var info = new GuideInfo { State = State.Added, GuideId = guide.RecId, HotelId = hotel.RecId, ArrivalDate = Day, InfoDate = Day.AddDays(1).AddHours(10), Pax = 2 };
+            info.RecId = (int)BelteTixMain.rClient.UpdateGuideInfo(info).RecId;
+            return info;
+        }
+
+        [Fact]
+        public void In_house_arrivals_of_a_hotel_are_listed_and_a_note_on_the_selected_rows_shows_on_the_next_list()
+        {
+            TestSession.Start();
+            var lara = ReportData.Hotel("Lara Palace");
+            var side = ReportData.Hotel("Side Star");
+            var ayse = Guide("AY", lara);
+            var flight = new Flight { FlightCode = "XQ140", State = State.Added };
+            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            var op = ReportData.Operator("Sun Tours");
+            ReportData.Reservation(op, lara, "V1", Day, 7, 2, child: 1, more: d => { d.FlightId = flight.RecId; d.Baby = 1; });
+            ReportData.Reservation(op, lara, "V2", Day, 5, 3, more: d => d.FlightId = flight.RecId);
+            ReportData.Reservation(op, side, "V3", Day, 5, 4);
+            var info = StoredInfo(ayse, lara);
+
+            using (var f = InHouse(lara))
+            {
+                var rows = InHouseRows(f);
+                Assert.Equal(new[] { (Day, "XQ140", lara.RecId, "Lara Palace", ayse.RecId, info.RecId, info.InfoDate, 2, 1, "1"), (Day, "XQ140", lara.RecId, "Lara Palace", ayse.RecId, info.RecId, info.InfoDate, 3, 0, "0") },
+                    rows.Select(r => (r.DDate, r.DFlight, r.HotelId.Value, r.SubCompanyName, r.GuideId.Value, r.RecId.Value, r.InfoDate.Value, r.A, r.C, r.B)).OrderBy(r => r.Item8));
+
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").SelectAll();
+                Click(f, "barButtonItem9");
+                Field<TextBox>(f, "textBox1").Text = "Lobide 10:00";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(f, "simpleButton2").PerformClick()));
+
+                Assert.Equal(new[] { "Lobide 10:00", "Lobide 10:00" }, InHouseRows(f).Select(r => r.Remark));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_stored_in_house_info_record_is_deleted_from_the_list()
+        {
+            TestSession.Start();
+            TestSession.Grant("TourSaleInfo");
+            var lara = ReportData.Hotel("Lara Palace");
+            var ayse = Guide("AY", lara);
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), lara, "V1", Day, 7, 2);
+            StoredInfo(ayse, lara);
+
+            using (var f = InHouse(lara))
+            {
+                Assert.Equal(new[] { "Silinecek Onaylıyor Musunuz?", "Kayıt Silindi" }, Click(f, "barButtonItem2", DialogResult.Yes));
+
+                var row = Assert.Single(InHouseRows(f));
+                Assert.Equal((0, (DateTime?)null), (row.RecId.Value, row.InfoDate));
+                Assert.Empty(BelteTixMain.rClient.GetGuideInfo(Day, Day.AddDays(2), 0));
+                Field<SimpleButton>(f, "simpleButton1").PerformClick();
+                Assert.Null(Assert.Single(InHouseRows(f)).RecId);
+                f.Close();
+            }
+        }
     }
 }
