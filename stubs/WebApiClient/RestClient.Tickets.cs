@@ -15,7 +15,7 @@ namespace BelteTix.WebApiClient
         public List<SamoCustomerInfo> GetSamoCustomerList(int crossHotel, DateTime date)
             => Rows<SamoCustomerInfo>(Eq("HotelId", crossHotel)).Where(c => c.Ndatebeg.Date <= date.Date && date.Date <= c.Ndateend.Date).ToList();
 
-        /// <summary>The ticket with its tour date (and tour) and its customer lines' customers.</summary>
+        /// <summary>The ticket with its tour date (and tour) and its customer lines (keyed to the ticket) with their customers.</summary>
         Ticket Joined(Ticket t)
         {
             if (t == null)
@@ -24,8 +24,11 @@ namespace BelteTix.WebApiClient
                 t.TourDate1 = Joined(ById<TourDate>(t.TourDate)) ?? t.TourDate1;
             t.TicketCommissions = t.TicketCommissions ?? new List<TicketCommission>();   // a ticket saved without its commissions has none
             foreach (var c in t.TicketCustomers ?? new List<TicketCustomer>())
+            {
+                c.Ticket = t.RecId;
                 if (c.Customer1 == null && (c.Customer ?? 0) > 0)
                     c.Customer1 = ById<Customer>(c.Customer.Value);
+            }
             return t;
         }
 

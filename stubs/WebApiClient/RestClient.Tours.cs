@@ -198,8 +198,9 @@ namespace BelteTix.WebApiClient
         /// <summary>The tour dates of the ids (the operation screens send their vehicle jobs' TourDateIds), with their tours.</summary>
         public List<TourDate> GetTourDateForOp(List<int> tourDateIds) => Rows<TourDate>(IdIn(tourDateIds)).Select(Joined).ToList();
         /// <summary>The tour dates of the days, sub-region, main region (of the sub-region) and tour.</summary>
+        /// <summary>The tour dates of the days, sub-region and tour; a region group (its sub-regions) and a tour group (its tours) narrow them.</summary>
         public List<TourDate> getTourDateList(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => Joined(Rows<TourDate>(Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId), Opt("TourId", tourId),
-            regionId > 0 ? Where<TourDate>(d => ById<SubRegion>(d.SubRegionId ?? 0)?.MainRegionId == regionId) : r => true));
+            GroupMember("SubRegionId", regionId), GroupMember("TourId", tourGroupId)));
         public void GetTourDateListForServiceAsync(List<int?> regionIds, List<int?> tourIds, DateTime begin, DateTime end, Action<List<TourDate>> callback) => Async(() => Rows<TourDate>(In("SubRegionId", regionIds), In("TourId", tourIds), Dates("TourDate1", begin, end)), callback);
         public List<TourDate> getTourDateListManegment(DateTime begin, DateTime end, int subRegionId, int regionId, int tourId, int tourGroupId) => getTourDateList(begin, end, subRegionId, regionId, tourId, tourGroupId);
         public List<TourRegionLock> GetTourDatelockInfo(int tourDateId, int subRegionId) => Rows<TourRegionLock>(Eq("TourDateId", tourDateId), Opt("SubRegionId", subRegionId));

@@ -28,5 +28,13 @@ namespace BelteTix.WebApiClient
         /// <summary>Removes the info time and the guide info of the id; fails when neither is stored.</summary>
         returnMessage DeleteInfoTime(int recId)
             => Remove<GuideInfoTime>(r => IdOf(r) == recId) + Remove<GuideInfo>(r => IdOf(r) == recId) == 0 ? Fail("Kayıt bulunamadı", 1) : Ok(recId);
+
+        /// <summary>The row's id property is one of the form group's members (any row when no group is given).</summary>
+        Cond GroupMember(string name, int groupId)
+        {
+            if (groupId <= 0) return r => true;
+            var ids = (ById<FormGroup>(groupId)?.FormGroupDetails ?? new List<FormGroupDetail>()).Select(d => d.FormId ?? 0).ToList();
+            return r => ids.Contains((int)N(r, name));
+        }
     }
 }

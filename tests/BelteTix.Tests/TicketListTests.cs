@@ -203,5 +203,59 @@ namespace BelteTix.Tests
                 Assert.Equal(0, stored.NoShowType);
             }
         }
+
+        [Fact]
+        public void A_tickets_customers_who_did_not_join_are_split_off_on_its_separation_screen()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var ticket = data.Ticket(2, 71);
+            foreach (var name in new[] { "Ali", "Ayşe" })
+                ticket.TicketCustomers.Add(new TicketCustomer { Customer1 = new Customer { FirstName = name, LastName = "Veli", State = State.Added }, State = State.Added });
+            ticket.State = State.Modified;
+            BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
+            using (var f = Open())
+            {
+                Field<BandedGridView>(f, "bandedGridView1").FocusedRowHandle = 0;
+                TestSession.Find<SimpleButton>(f, "simpleButton8").PerformClick();
+                using (var split = Application.OpenForms.OfType<TicketNoShowForm>().Single())
+                {
+                    var row = Enumerable.Range(0, split.gridView1.RowCount).Single(h => ((TicketNoShowForm.CustomerRow)split.gridView1.GetRow(h)).Name == "Ali Veli");
+                    split.gridView1.SetRowCellValue(row, "NoShow", true);
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => split.saveButton.PerformClick()));
+                    Assert.True(split.IsDisposed);
+                }
+                Assert.Equal(new[] { ("Ali", 1), ("Ayşe", 0) }, BelteTixMain.rClient.GetTicket(ticket.RecId).TicketCustomers.Select(c => (c.Customer1.FirstName, c.Cancel)).OrderBy(c => c.FirstName));
+            }
+        }
+
+        [Fact]
+        public void A_region_group_and_a_tour_group_narrow_the_listed_tour_dates()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var belek = Missing15Seed.Row(new SubRegion { Code = "BEL", Remark = "Belek" });
+            var boat = new Tour { TourCode = "BOT", TourName = "Tekne", Currency = data.Currency.RecId, State = State.Added };
+            boat.RecId = (int)BelteTixMain.rClient.UpdateTour(boat).RecId;
+            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = boat.RecId, TourDate1 = TicketData.Day, SubRegionId = belek.RecId, State = State.Added } });
+            int Group(string form, int member)
+                => (int)BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = form, GroupCode = form, Remark = form, State = State.Added, FormGroupDetails = new System.Collections.Generic.List<FormGroupDetail> { new FormGroupDetail { FormId = member, State = State.Added } } }).RecId;
+            int side = Group("Bölge", data.SubRegion.RecId), boats = Group("Tur", boat.RecId);
+            using (var f = Open())
+            {
+                var dates = Field<BandedGridView>(f, "bandedGridView2");
+                int[] Listed() { TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick(); return Enumerable.Range(0, dates.RowCount).Select(h => ((TourDate)dates.GetRow(h)).TourId.Value).ToArray(); }
+                Assert.Equal(2, dates.RowCount);
+
+                TestSession.Find<SimpleButton>(f, "simpleButton6").PerformClick();
+                Field<SearchLookUpEdit>(f, "searchLookUpEdit4").EditValue = side;
+                Assert.Equal(new[] { data.Tour.RecId }, Listed());
+
+                Field<SearchLookUpEdit>(f, "searchLookUpEdit4").EditValue = null;
+                TestSession.Find<SimpleButton>(f, "simpleButton7").PerformClick();
+                Field<SearchLookUpEdit>(f, "TourGroupsearchLookUpEdit").EditValue = boats;
+                Assert.Equal(new[] { boat.RecId }, Listed());
+            }
+        }
     }
 }
