@@ -133,5 +133,70 @@ namespace BelteTix.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void The_in_house_arrivals_are_exported_with_their_hotel_guide_and_note()
+        {
+            TestSession.Start();
+            var lara = ReportData.Hotel("Lara Palace");
+            var ayse = Guide("AY", lara);
+            var flight = new Flight { FlightCode = "XQ140", State = State.Added, FlightDetails = new List<FlightDetail> { new FlightDetail { BeginDate = Day.AddDays(-7), EndDate = Day.AddDays(7), ArrTime = Day.AddHours(14.5) } } };
+            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), lara, "V1", Day, 7, 2, child: 1, more: d => { d.FlightId = flight.RecId; d.Code1 = "BR"; });
+            var info = StoredInfo(ayse, lara);
+            info.Note = "Lobide";
+            info.State = State.Modified;
+            BelteTixMain.rClient.UpdateGuideInfo(info);
+
+            var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+            using (var f = InHouse(lara))
+            {
+                Click(f, "barButtonItem5", DialogResult.OK);
+                f.Close();
+            }
+            var file = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
+            using (var stream = System.IO.File.OpenRead(file))
+            using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+            {
+                var sheet = book.Worksheet(1);
+                var header = sheet.Row(1).CellsUsed().Select(c => c.GetString()).ToList();
+                string Cell(string column) => sheet.Cell(2, header.IndexOf(column) + 1).GetString();
+                Assert.Equal(("BR", "XQ140", "14:30", "Lara Palace", "2", "1", "3"), (Cell("Brand"), Cell("Uçuş"), Cell("Saat"), Cell("Otel"), Cell("A"), Cell("C"), Cell("TP")));
+                Assert.Equal(("10:00", "AY Rehber", "Lobide"), (Cell("Info Saati"), Cell("Guide Name"), Cell("Remark")));
+            }
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void The_selected_hotel_rows_get_a_new_info_day_and_guide_at_once_and_are_saved_so()
+        {
+            TestSession.Start();
+            var op = ReportData.Operator("Sun Tours");
+            var lara = ReportData.Hotel("Lara Palace");
+            Guide("AY", lara);
+            var mehmet = Guide("MT", ReportData.Hotel("Side Star"));
+            ReportData.Reservation(op, lara, "V1", Day, 7, 2);
+
+            using (var f = new GuideInfoList())
+            {
+                f.Show();
+                Field<DateEdit>(f, "dDatebegin").DateTime = Day;
+                Field<DateEdit>(f, "DdateEnd").DateTime = Day;
+                Field<SearchLookUpEdit>(f, "OperatorsearchLookUpEdit1").EditValue = op.RecId;
+                Field<SimpleButton>(f, "simpleButton1").PerformClick();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView4").SelectAll();
+                Click(f, "barButtonItem7");
+                Field<DateEdit>(f, "paneldateEdit").DateTime = Day.AddDays(4);
+                Field<LookUpEdit>(f, "panelGuideEdit").EditValue = mehmet.RecId;
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(f, "panelokBtn").PerformClick()));
+
+                var row = Assert.Single((IEnumerable<GuideInfoList.MyInfo>)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource);
+                Assert.Equal("MT3", row.KisaKod);
+                Click(f, "barButtonItem4", DialogResult.Yes);
+                var info = Assert.Single(BelteTixMain.rClient.GetGuideInfo(Day, Day.AddDays(10), 0));
+                Assert.Equal((Day.AddDays(4), mehmet.RecId), (info.InfoDate, info.SelectedGuide.Value));
+                f.Close();
+            }
+        }
     }
 }
