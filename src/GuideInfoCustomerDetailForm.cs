@@ -14,7 +14,7 @@ namespace BelteTix
         {
             operatorEdit.Properties.DataSource = BelteTixMain.operatorList;
             operatorEdit.Properties.ValueMember = "RecId";
-            operatorEdit.Properties.DisplayMember = "Name";
+            operatorEdit.Properties.DisplayMember = "OperatorName";
             AddFilter("Operatör", operatorEdit);
         }
 

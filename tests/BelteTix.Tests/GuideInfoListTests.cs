@@ -198,5 +198,62 @@ namespace BelteTix.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void The_info_customer_detail_lists_the_guests_of_the_chosen_operator_checking_in()
+        {
+            TestSession.Start();
+            var op = ReportData.Operator("Sun Tours");
+            var lara = ReportData.Hotel("Lara Palace");
+            void Stay(Operator of, string voucher, string last)
+            {
+                var guest = ReportData.Guest("Ali", last);
+                guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+                ReportData.Reservation(of, lara, voucher, Day, 7, 1, more: d => d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = guest.RecId } });
+            }
+            Stay(op, "V1", "Veli");
+            Stay(ReportData.Operator("Moon Travel"), "V2", "Ak");
+
+            using (var f = new GuideInfoList())
+            {
+                f.Show();
+                Click(f, "barButtonItem6");
+                using (var detail = Application.OpenForms.OfType<GuideInfoCustomerDetailForm>().Single())
+                {
+                    detail.beginDateEdit.DateTime = Day;
+                    detail.endDateEdit.DateTime = Day;
+                    detail.operatorEdit.EditValue = op.RecId;
+                    Assert.Equal("Sun Tours", detail.operatorEdit.Text);
+                    detail.listItem.PerformClick();
+                    Assert.Equal("Veli", Assert.Single((IEnumerable<CustomerInfo>)detail.gridControl1.DataSource).LastName);
+                }
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void A_list_without_operator_hotel_or_region_and_a_note_without_text_or_info_record_are_refused()
+        {
+            TestSession.Start();
+            var lara = ReportData.Hotel("Lara Palace");
+            Guide("AY", lara);
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), lara, "V1", Day, 7, 2);
+
+            using (var f = InHouse(lara))
+            {
+                Field<SearchLookUpEdit>(f, "otelsearchLookUpEdit1").EditValue = null;
+                Assert.Equal(new[] { "Operatör,Operatör Grubu,Otel ya da Bölde seçiniz!" }, Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(f, "simpleButton1").PerformClick()));
+                Assert.Single(InHouseRows(f));
+
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").SelectAll();
+                Click(f, "barButtonItem9");
+                var note = Field<SimpleButton>(f, "simpleButton2");
+                Assert.Equal(new[] { "Not giriniz" }, Dialogs.Answer(DialogResult.OK, () => note.PerformClick()));
+                Field<TextBox>(f, "textBox1").Text = "Lobide";
+                Assert.Equal(new[] { "Info kaydı bulunamadı" }, Dialogs.Answer(DialogResult.OK, () => note.PerformClick()));
+                Assert.Null(InHouseRows(f).Single().Remark);
+                f.Close();
+            }
+        }
     }
 }
