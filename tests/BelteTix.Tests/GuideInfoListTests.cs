@@ -232,7 +232,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_list_without_operator_hotel_or_region_and_a_note_without_text_or_info_record_are_refused()
+        public void Without_the_delete_right_no_delete_and_a_list_without_operator_hotel_or_region_or_a_note_without_text_or_info_record_is_refused()
         {
             TestSession.Start();
             var lara = ReportData.Hotel("Lara Palace");
@@ -241,6 +241,7 @@ namespace BelteTix.Tests
 
             using (var f = InHouse(lara))
             {
+                Assert.False(Field<DevExpress.XtraBars.BarItem>(f, "barButtonItem2").Enabled);
                 Field<SearchLookUpEdit>(f, "otelsearchLookUpEdit1").EditValue = null;
                 Assert.Equal(new[] { "Operatör,Operatör Grubu,Otel ya da Bölde seçiniz!" }, Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(f, "simpleButton1").PerformClick()));
                 Assert.Single(InHouseRows(f));
