@@ -35,8 +35,14 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
 
-        /// <summary>A string format laid out as these options say.</summary>
-        public StringFormat GetStringFormat()
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<(HorzAlignment, VertAlignment, WordWrap), StringFormat> formats =
+            new System.Collections.Concurrent.ConcurrentDictionary<(HorzAlignment, VertAlignment, WordWrap), StringFormat>();
+
+        /// <summary>A string format laid out as these options say; one shared instance per layout (its callers measure
+        /// labels and never dispose it), so no format is left to the finalizer, which frees it off the UI thread.</summary>
+        public StringFormat GetStringFormat() => formats.GetOrAdd((HAlignment, VAlignment, WordWrap), k => NewStringFormat());
+
+        StringFormat NewStringFormat()
         {
             var f = new StringFormat();
             f.Alignment = HAlignment == HorzAlignment.Center ? StringAlignment.Center : HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
