@@ -1043,6 +1043,17 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.textEdit7)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit2)).EndInit();
+            //
+            // the operator's e-mails (its OperatorEmails), each row with a delete button
+            //
+            this.operatorEmailsBindingSource.DataSource = this.operatorBindingSource;
+            this.operatorEmailsBindingSource.DataMember = "OperatorEmails";
+            this.gridControl1.DataSource = this.operatorEmailsBindingSource;
+            this.gridControl1.RepositoryItems.Add(this.repositoryItemButtonEdit1);
+            this.repositoryItemButtonEdit1.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete));
+            this.repositoryItemButtonEdit1.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.repositoryItemButtonEdit1.Click += this.repositoryItemButtonEdit1_Click;
+            this.gridColumn7.ColumnEdit = this.repositoryItemButtonEdit1;
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.operatorEmailsBindingSource)).EndInit();

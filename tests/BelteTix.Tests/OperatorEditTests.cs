@@ -10,7 +10,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
-    /// saved, changed with its airports when opened again, given a logo that is stored and cleared again;
+    /// saved, changed with its airports when opened again, its e-mails added and deleted, given a logo that is stored and cleared again;
     /// an operator without a name and a logo over 500 KB are refused.</summary>
     public class OperatorEditTests
     {
@@ -73,6 +73,37 @@ namespace BelteTix.Tests
             var stored = BelteTixMain.rClient.GetOperator(op.RecId);
             Assert.Equal("Tui Deutschland", stored.OperatorName);
             Assert.Equal(BelteTixMain.regionList[1].RecId, stored.OperatorAirPorts.Single().AirPortId);
+        }
+
+        [Fact]
+        public void An_e_mail_added_on_the_card_and_one_deleted_are_stored()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", Authority = authority, OperatorAirPorts = new List<OperatorAirPort>(),
+                OperatorServiceAddresses = new List<OperatorServiceAddress>(), OperatorEmails = new List<OperatorEmail> { new OperatorEmail { Email = "old@tui.de", State = State.Added } } };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+
+            var shown = new List<string>();
+            WithCard(islemTipi.Duzeltme, op.RecId, card =>
+            {
+                var mails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView9");
+                mails.AddNewRow();
+                mails.SetRowCellValue(mails.FocusedRowHandle, "Email", "new@tui.de");
+                mails.UpdateCurrentRow();
+                mails.FocusedRowHandle = GridUser.Row(mails.GridControl, "Email", "old@tui.de");
+                mails.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(card, "gridColumn7");
+                mails.ShowEditor();
+                var delete = (ButtonEdit)mails.ActiveEditor;
+                shown = Dialogs.Answer(DialogResult.Yes, () => delete.PerformClick(delete.Properties.Buttons[0]));
+                Click(card, "barButtonItem1");
+                Pump(() => !card.Visible);
+            });
+
+            Assert.Equal(new[] { "Email Silinecek Onaylıyor Musunuz?" }, shown);
+            var stored = BelteTixMain.rClient.GetOperator(op.RecId);
+            Assert.Equal("new@tui.de", stored.OperatorEmails.Single().Email);
+            Assert.Equal("new@tui.de", stored.Email);
         }
 
         [Fact]

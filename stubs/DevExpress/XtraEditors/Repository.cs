@@ -94,6 +94,9 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonPressed;
         protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
         protected internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) => ButtonPressed?.Invoke(sender, e);
+        /// <summary>A click on an editor of this item (its text or one of its buttons).</summary>
+        public event EventHandler Click;
+        protected internal void RaiseClick(object sender, EventArgs e) => Click?.Invoke(sender, e);
 
         public override void Assign(RepositoryItem item)
         {

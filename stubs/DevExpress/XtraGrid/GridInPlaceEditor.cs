@@ -76,6 +76,9 @@ namespace DevExpress.XtraGrid
                 EditorButton Own(ButtonPressedEventArgs e) => e.Button != null && e.Button.Index >= 0 && e.Button.Index < b.Buttons.Count ? b.Buttons[e.Button.Index] : e.Button;
                 pb.ButtonClick += (s, e) => b.RaiseButtonClick(s, new ButtonPressedEventArgs(Own(e)));
                 pb.ButtonPressed += (s, e) => b.RaiseButtonPressed(s, new ButtonPressedEventArgs(Own(e)));
+                // a click on the editor, its buttons included, is the item's Click
+                editor.Click += (s, e) => b.RaiseClick(s, e);
+                pb.ButtonClick += (s, e) => b.RaiseClick(s, EventArgs.Empty);
             }
             if (item is RepositoryItemPopupBase pi && p is RepositoryItemPopupBase ppi)
             {
