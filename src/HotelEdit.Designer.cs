@@ -2128,17 +2128,19 @@ namespace BelteTix
             this.gridColumn139.Visible = true;
             this.gridColumn139.VisibleIndex = 2;
             this.gridView25.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn28, this.colRecId4, this.colMarketId1, this.gridColumn31, this.gridColumn141 });
+            this.gridColumn28.FieldName = "Check";
             this.gridColumn28.Caption = "gridColumn28";
             this.gridColumn28.Visible = true;
             this.gridColumn28.VisibleIndex = 0;
-            this.colRecId4.FieldName = "RecId4";
+            this.colRecId4.FieldName = "RecId";
             this.colRecId4.Caption = "RecId4";
             this.colRecId4.Visible = true;
             this.colRecId4.VisibleIndex = 1;
-            this.colMarketId1.FieldName = "MarketId1";
+            this.colMarketId1.FieldName = "MarketId";
             this.colMarketId1.Caption = "MarketId1";
             this.colMarketId1.Visible = true;
             this.colMarketId1.VisibleIndex = 2;
+            this.gridColumn31.FieldName = "Code";
             this.gridColumn31.Caption = "gridColumn31";
             this.gridColumn31.Visible = true;
             this.gridColumn31.VisibleIndex = 3;
@@ -2146,6 +2148,7 @@ namespace BelteTix
             this.gridColumn141.Visible = true;
             this.gridColumn141.VisibleIndex = 4;
             this.gridView26.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn34, this.gridColumn35, this.gridColumn37, this.gridColumn38 });
+            this.gridColumn34.FieldName = "Code";
             this.gridColumn34.Caption = "gridColumn34";
             this.gridColumn34.Visible = true;
             this.gridColumn34.VisibleIndex = 0;
@@ -3070,6 +3073,8 @@ namespace BelteTix
             this.gridControl2.DataSource = this.hotelChildAgesBindingSource;
             this.gridControl3.DataSource = this.CompanySource;
             this.gridControl4.DataSource = this.operatorServiceSource;
+            this.gridControl8.DataSource = this.operatorViewBindingSource;
+            this.gridControl10.DataSource = this.usedOperatorBindingSource;
             ((System.ComponentModel.ISupportInitialize)(this.regionBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit1)).EndInit();

@@ -9,7 +9,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in and saved,
-    /// then opened again, changed and saved, with its child ages, companies and region; the rules its save and
+    /// then opened again, changed and saved, with its child ages, companies, region and authorised operators; the rules its save and
     /// its room grid check.</summary>
     public class HotelEditTests
     {
@@ -187,6 +187,34 @@ namespace BelteTix.Tests
             hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
             Assert.Equal(11, hotel.HotelChildAges.Single().MaxAge);
             Assert.Equal(BelteTixMain.companyList[1].RecId, hotel.HotelCompanies.Single().CompanyId);
+        }
+
+        [Fact]
+        public void The_operators_ticked_on_the_card_are_stored_as_the_hotels_authorised_operators()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            BelteTixMain.operatorList = new[] { "TUI", "ITS" }.Select(c => new Operator { OperatorCode = c, OperatorName = c }).ToList();
+            BelteTixMain.operatorList.ForEach(o => o.RecId = BelteTixMain.rClient.UpdateOperator(o).RecId);
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var operators = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl8");
+            GridUser.Tick(operators, GridUser.Row(operators, "Code", "ITS"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+            var hotel = BelteTixMain.rClient.GetHotel(BelteTixMain.rClient.GetHotellist().Single().RecId);
+            Assert.Equal(BelteTixMain.operatorList[1].RecId, hotel.HotelAuthorizedOperatorLists.Single().OperatorId);
+
+            card = Open(islemTipi.Duzeltme, hotel.RecId);
+            operators = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl8");
+            GridUser.Tick(operators, GridUser.Row(operators, "Code", "ITS"), "Check", false);
+            GridUser.Tick(operators, GridUser.Row(operators, "Code", "TUI"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+            hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
+            Assert.Equal(BelteTixMain.operatorList[0].RecId, hotel.HotelAuthorizedOperatorLists.Single().OperatorId);
         }
 
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>

@@ -5,6 +5,7 @@ namespace BelteTix.Data
     {
         public int HotelId { get; set; }
         public int OperatorId { get; set; }
+        public int RecId { get; set; }
         public State State { get; set; }
     }
 }
