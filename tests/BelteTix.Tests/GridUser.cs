@@ -11,9 +11,10 @@ namespace BelteTix.Tests
     /// <summary>Works a grid of a screen as the user does with the mouse.</summary>
     static class GridUser
     {
-        /// <summary>Ticks (or clears) a check box cell as a click does: the row is focused, the value posted
-        /// to the row, and the column's check item raises CheckedChanged with an editor holding the new
-        /// state (the screens' handlers read the editor and may take the tick back).</summary>
+        /// <summary>Ticks (or clears) a check box cell as a click does: the row is focused, the column's check
+        /// item raises CheckedChanged with an editor holding the new state while the row still holds the old
+        /// one (the screens' handlers read the editor and may take the tick back), then the editor's state
+        /// is posted to the row.</summary>
         public static void Tick(GridControl grid, int rowHandle, string fieldName, bool value = true)
         {
             ShowPage(grid);
@@ -21,15 +22,15 @@ namespace BelteTix.Tests
             var column = view.Columns.ColumnByFieldName(fieldName);
             view.FocusedRowHandle = rowHandle;
             view.FocusedColumn = column;
-            view.SetRowCellValue(rowHandle, column, value);
             if (column.ColumnEdit is RepositoryItemCheckEdit item)
             {
                 var editor = new CheckEdit();
                 editor.Properties.Assign(item);
                 editor.Checked = value;
-                editor.CheckedChanged += (s, e) => view.SetRowCellValue(rowHandle, column, editor.Checked);
                 typeof(RepositoryItemCheckEdit).GetMethod("RaiseCheckedChanged", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(item, new object[] { editor });
+                value = editor.Checked;
             }
+            view.SetRowCellValue(rowHandle, column, value);
         }
 
         /// <summary>The row handle of the grid's row whose field holds the value.</summary>

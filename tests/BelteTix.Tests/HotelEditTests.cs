@@ -217,6 +217,32 @@ namespace BelteTix.Tests
             Assert.Equal(BelteTixMain.operatorList[0].RecId, hotel.HotelAuthorizedOperatorLists.Single().OperatorId);
         }
 
+        [Fact]
+        public void A_connection_ticked_on_the_card_is_stored_and_a_second_one_of_its_operator_is_refused()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            var user = new IntegrationUser { Name = "TUI", IntegrationServiceConfigs = new[] { "Live", "Test" }
+                .Select(d => new IntegrationServiceConfig { OperatorId = 7, Description = d, Name = d, State = State.Added }).ToList() };
+            user.RecId = (int)BelteTixMain.rClient.UpdateIntegrationUser(user).RecId;
+            BelteTixMain.IntegrationUsers = BelteTixMain.rClient.GetIntegrationUsers();
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var connections = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl4");
+            GridUser.Tick(connections, GridUser.Row(connections, "Name", "Live"), "Check");
+            var shown = Dialogs.Answer(DialogResult.OK, () => GridUser.Tick(connections, GridUser.Row(connections, "Name", "Test"), "Check"));
+            Assert.Equal(new[] { "Bu operator için bağlantı bilgisi secilmiş" }, shown);
+            Assert.Equal(false, ((DevExpress.XtraGrid.Views.Base.ColumnView)connections.MainView).GetRowCellValue(GridUser.Row(connections, "Name", "Test"), "Check"));
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var hotel = BelteTixMain.rClient.GetHotel(BelteTixMain.rClient.GetHotellist().Single().RecId);
+            var live = BelteTixMain.IntegrationUsers.Single().IntegrationServiceConfigs.Single(c => c.Name == "Live");
+            Assert.Equal(live.RecId, hotel.HotelOperatorServices.Single().ServiceId);
+        }
+
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
         static DevExpress.XtraGrid.GridControl FeatureTab(HotelEdit card)
         {
