@@ -2921,6 +2921,10 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPopupContainerEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit8)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView11)).EndInit();
+            // the product's daily plan (its ProductDailyPlans)
+            this.DailyPlanSource.DataSource = this.hotelBindingSource;
+            this.DailyPlanSource.DataMember = "ProductDailyPlans";
+            this.gridControl5.DataSource = this.DailyPlanSource;
             ((System.ComponentModel.ISupportInitialize)(this.DailyPlanSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit5)).EndInit();

@@ -516,6 +516,10 @@ namespace BelteTix.WebApiClient
             }
         }
 
+        /// <summary>Lists whose rows name their parent otherwise than "(parent type)Id": a product's
+        /// daily plan rows name the product (ProductId); their HotelId is the hotel the plan stays at.</summary>
+        static readonly Dictionary<string, string> ForeignKeyNames = new Dictionary<string, string> { ["Hotel.ProductDailyPlans"] = "ProductId" };
+
         static IEnumerable<Link> Find(Type t)
         {
             foreach (var p in Entity.ListProperties(t))
@@ -525,7 +529,9 @@ namespace BelteTix.WebApiClient
                 var e = p.PropertyType.GetGenericArguments()[0];
                 if (!e.IsClass || e == typeof(string) || !Entity.HasId(e))
                     continue;
-                var fk = e.GetProperty(t.Name + "Id", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                string fkName;
+                if (!ForeignKeyNames.TryGetValue(t.Name + "." + p.Name, out fkName)) fkName = t.Name + "Id";
+                var fk = e.GetProperty(fkName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 var ft = fk == null ? null : Nullable.GetUnderlyingType(fk.PropertyType) ?? fk.PropertyType;
                 if (fk == null || !fk.CanWrite || !(ft == typeof(int) || ft == typeof(long) || ft == typeof(short)))
                     continue;

@@ -243,6 +243,36 @@ namespace BelteTix.Tests
             Assert.Equal(live.RecId, hotel.HotelOperatorServices.Single().ServiceId);
         }
 
+        [Fact]
+        public void A_products_daily_plan_entered_on_the_card_is_stored_and_shown_when_it_is_opened_again()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            var stay = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            stay.RecId = BelteTixMain.rClient.UpdateHotel(stay).RecId;
+
+            var card = new HotelEdit { ProductType = ProductType.Product };
+            card.Show(islemTipi.Yeni, 0);
+            Type(card, "PKT", "Paket", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var plan = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11");
+            plan.AddNewRow();
+            plan.SetRowCellValue(plan.FocusedRowHandle, "OperationType", 1);
+            plan.SetRowCellValue(plan.FocusedRowHandle, "HotelId", stay.RecId);
+            plan.SetRowCellValue(plan.FocusedRowHandle, "StayDay", 2);
+            plan.UpdateCurrentRow();
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var product = BelteTixMain.rClient.GetHotellist().Single(h => h.HotelCode == "PKT");
+            var stored = Assert.Single(BelteTixMain.rClient.GetHotel(product.RecId).ProductDailyPlans);
+            Assert.Equal((product.RecId, stay.RecId, 2, 1), (stored.ProductId, stored.HotelId.Value, stored.StayDay.Value, stored.OperationType.Value));
+            card = new HotelEdit { ProductType = ProductType.Product };
+            card.Show(islemTipi.Duzeltme, product.RecId);
+            using (card)
+                Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11").GetRowCellValue(0, "StayDay"));
+        }
+
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
         static DevExpress.XtraGrid.GridControl FeatureTab(HotelEdit card)
         {
