@@ -222,7 +222,7 @@ namespace BelteTix.WebApiClient
         public List<TourPacket> getTourPacketListAll() => All<TourPacket>();
         public TourPrice GetTourPrice(int recId) => ById<TourPrice>(recId);
         public List<TourPriceExtra> GetTourPriceExtraList() => All<TourPriceExtra>();
-        public List<TourPrice> GetTourPricelistByProduct(int hotelId, int tourId) => Rows<TourPrice>(Opt("HotelId", hotelId), Opt("TourId", tourId));
+        public List<TourPrice> GetTourPricelistByProduct(int hotelId, int tourId) => Rows<TourPrice>(Opt("ProductId", hotelId), Opt("Tour", tourId));
         public List<TourPrice> GetTourPricelistByTour(int tourId) => Rows<TourPrice>(Eq("TourId", tourId));
         public void GetTourPricelistByTourAsync(int tourId, Action<List<TourPrice>> callback) => Async(() => GetTourPricelistByTour(tourId), callback);
         public TourQuotation GetTourQuotation(int recId) => ById<TourQuotation>(recId);

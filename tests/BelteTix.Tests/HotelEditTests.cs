@@ -273,6 +273,40 @@ namespace BelteTix.Tests
                 Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11").GetRowCellValue(0, "StayDay"));
         }
 
+        [Fact]
+        public void A_tour_price_typed_on_a_products_card_is_stored_for_the_product_and_its_tour()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Hotels");
+            var parameter = BelteTixMain.RenlatorParamater;
+            (parameter.WorkingPeriodBegin, parameter.WorkingPeriodEnd) = (new System.DateTime(2031, 1, 1), new System.DateTime(2031, 12, 31));
+            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = 2, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            BelteTixMain.tourList = new List<Tour> { tour };
+            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", TourId = tour.RecId, IsProduct = (byte)ProductType.Product };
+            product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
+
+            using (var card = new HotelEdit { ProductType = ProductType.Product })
+            {
+                card.Show(islemTipi.Duzeltme, product.RecId);
+                Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabTourPrice");
+                var prices = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "bandedGridView1");
+                var shown = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    prices.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    prices.AddNewRow();
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "AdultPrice", 45d);
+                    prices.UpdateCurrentRow();
+                    prices.FocusedRowHandle = 0;
+                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                });
+                Assert.Empty(shown);
+            }
+
+            var stored = Assert.Single(BelteTixMain.rClient.GetTourPricelistByProduct(product.RecId, tour.RecId));
+            Assert.Equal((45d, 2, new System.DateTime(2031, 12, 31)), (stored.AdultPrice, stored.Currency, stored.EndDate));
+        }
+
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
         static DevExpress.XtraGrid.GridControl FeatureTab(HotelEdit card)
         {
