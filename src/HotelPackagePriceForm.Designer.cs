@@ -616,6 +616,10 @@ namespace BelteTix
             this.searchLookUpEdit2.Properties.View = this.searchLookUpEdit2View;
             this.searchLookUpEdit1.Properties.View = this.searchLookUpEdit1View;
             this.searchLookUpEdit4.Properties.View = this.searchLookUpEdit4View;
+            // the transfer types of the arrival (4) and departure (5) legs
+            this.searchLookUpEdit4.Properties.DataSource = this.searchLookUpEdit5.Properties.DataSource = this.TransferTypeSource;
+            this.searchLookUpEdit4.Properties.ValueMember = this.searchLookUpEdit5.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit4.Properties.DisplayMember = this.searchLookUpEdit5.Properties.DisplayMember = "Remark";
             this.searchLookUpEdit6.Properties.View = this.searchLookUpEdit6View;
             this.searchLookUpEdit7.Properties.View = this.searchLookUpEdit7View;
             this.gridControl1.MainView = this.bandedGridView1;

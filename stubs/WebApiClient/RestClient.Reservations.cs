@@ -159,7 +159,8 @@ namespace BelteTix.WebApiClient
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
         /// <summary>Books a package: the reservation (operator, stay) with its hotel service as its detail (hotel, room, board,
-        /// contract, stay, guests counted, price in its currency) and its guests.</summary>
+        /// contract, stay, guests counted, price in its currency) and its guests, who take its transfer legs (the arrival leg
+        /// as their arrival transfer, the return leg as their departure one: its type and date).</summary>
         public returnMessage InsertPacgkageReservation(PackageReservationItem reservation)
         {
             var r = Copy<Reservation>(reservation);
@@ -169,8 +170,14 @@ namespace BelteTix.WebApiClient
                 r.ReservationDetails = new List<ReservationDetail> { new ReservationDetail { HotelId = h.HotelId, RoomTypeId = h.HotelRoomTypeId, BoardId = h.BoardId, ContractId = h.ContractId,
                     CheckinDate = h.CheckinDate, CheckOutDate = h.CheckOutDate, Adult = reservation.Adult, Child = reservation.Child, Amount = (double)reservation.Price, SaleCurrencyId = reservation.CurrencyId, State = State.Added } };
             }
+            var legs = reservation.Services.TryGetValue("Transfer", out var transfer) ? transfer as TransferObject : null;
+            TransferItem arrival = legs?.Departure, departure = legs?.Return;
             r.ReservationCustomers = (reservation.Customers ?? new List<WebCustomer>()).Select(c => new ReservationCustomer
-                { Customer = new Customer { Title = c.Title, FirstName = c.FirstName, LastName = c.LastName, BirthDate = c.BirthDate }, State = State.Added }).ToList();
+            {
+                Customer = new Customer { Title = c.Title, FirstName = c.FirstName, LastName = c.LastName, BirthDate = c.BirthDate }, State = State.Added,
+                SrcTransfer = arrival != null ? (byte?)1 : null, SrcTransferType = arrival?.TransferTypeId, SrcTransferDate = arrival?.TransferDate,
+                TrgTransfer = departure != null ? (byte?)1 : null, TrgTransferType = departure?.TransferTypeId, TrgTransferDate = departure?.TransferDate,
+            }).ToList();
             return Put(r);
         }
         /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>

@@ -10,7 +10,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel package prices (HotelPackagePriceForm) as the main window opens it: a search
-    /// lists the hotel's priced rooms for the stay; a priced room is booked with its guests; a search without an
+    /// lists the hotel's priced rooms for the stay; a priced room is booked with its guests, and with its transfer legs when they are ticked; a search without an
     /// operator is refused.</summary>
     public class HotelPackagePriceFormTests
     {
@@ -94,6 +94,31 @@ namespace BelteTix.Tests
                 Assert.Equal((hotel.RecId, price.HotelRoomTypeId, price.ContractId, 2), (stay.HotelId.Value, stay.RoomTypeId.Value, stay.ContractId.Value, stay.Adult.Value));
                 Assert.Equal(new[] { "Ayşe Yılmaz", "Can Yılmaz" }, booked.ReservationCustomers.Select(c => c.Customer.FirstName + " " + c.Customer.LastName));
             }
+        }
+
+        [Fact]
+        public void A_room_booked_with_its_transfers_ticked_gives_the_guests_their_transfer_legs()
+        {
+            ContractsData.Start();
+            var (hotel, op) = StorePricedHotel();
+            var types = new[] { "VIP", "SHR" }.Select(c => new ServiceType { Code = c, Remark = c }).ToList();
+            types.ForEach(t => t.RecId = (int)BelteTixMain.rClient.UpdateServiceType(t).RecId);
+            using (var form = new HotelPackagePriceForm())
+            {
+                form.Show();
+                Search(form, op.RecId, hotel.RecId);
+                Field<CheckEdit>(form, "chArrTransfer").Checked = true;
+                Field<SearchLookUpEdit>(form, "searchLookUpEdit4").EditValue = types[0].RecId;
+                Field<CheckEdit>(form, "chDepTransfer").Checked = true;
+                Field<SearchLookUpEdit>(form, "searchLookUpEdit5").EditValue = types[1].RecId;
+                Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "bandedGridView1").FocusedRowHandle = 0;
+                Click(form, "barButtonItem2", DialogResult.OK, dialog => TestSession.Find<SimpleButton>(dialog, "saveButton").PerformClick());
+            }
+
+            var guests = BelteTixMain.rClient.GetReservationService1(1).ReservationCustomers;
+            Assert.Equal(2, guests.Count);
+            Assert.All(guests, g => Assert.Equal(((byte?)1, types[0].RecId, new DateTime(2025, 6, 10), (byte?)1, types[1].RecId, new DateTime(2025, 6, 13)),
+                (g.SrcTransfer, g.SrcTransferType.Value, g.SrcTransferDate.Value, g.TrgTransfer, g.TrgTransferType.Value, g.TrgTransferDate.Value)));
         }
 
         [Fact]
