@@ -1535,10 +1535,10 @@ namespace BelteTix
             this.barButtonItem18.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barSubItem1, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barEditItem1, this.barButtonItem12, this.barButtonItem13, this.barButtonItem14, this.barButtonItem15, this.barButtonItem16, this.barButtonItem17, this.barButtonItem18 });
             this.popupMenu1.Manager = this.barManager1;
-            this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
-            this.xtraTabPage2.Text = "xtraTabPage2";
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
             this.xtraTabPage1.Text = "xtraTabPage1";
+            this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
+            this.xtraTabPage2.Text = "xtraTabPage2";
             this.splitContainerControl1.Location = new System.Drawing.Point(8, 40);
             this.splitContainerControl1.Size = new System.Drawing.Size(860, 220);
             this.Controls.Add(this.splitContainerControl1);
@@ -1994,9 +1994,11 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.chActivePacket)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.OtelGrplookUpEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
-            // The list shows the packets the search put in buyPacketInfoBindingSource; the hotel
-            // filter chooses from the hotels (hotelBindingSource) by their RecId.
+            // The list shows the packets the search put in buyPacketInfoBindingSource, the
+            // reservations page the reservations of the selected packets (ReserDetailbindingSource);
+            // the hotel filter chooses from the hotels (hotelBindingSource) by their RecId.
             this.gridControl1.DataSource = this.buyPacketInfoBindingSource;
+            this.gridControl4.DataSource = this.ReserDetailbindingSource;
             this.searchLookUpEdit3.Properties.DataSource = this.hotelBindingSource;
             this.searchLookUpEdit3.Properties.DisplayMember = "HotelName";
             this.searchLookUpEdit3.Properties.ValueMember = "RecId";

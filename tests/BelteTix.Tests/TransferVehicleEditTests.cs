@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
+    /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
+    /// vehicle's new driver and meeting time; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
+    public class TransferVehicleEditTests
+    {
+        static readonly DateTime Day = new DateTime(2031, 8, 5);
+
+        static void Arrival(string hotel, int job)
+            => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = hotel, Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
+
+        /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
+        static TransferOperationList ListArrivals()
+        {
+            Grant("TransferOperation");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            var screen = new TransferOperationList();
+            screen.Show();
+            Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+            Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+            Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+            Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
+            return screen;
+        }
+
+        [Fact]
+        public void A_listed_vehicle_changed_on_its_card_keeps_its_new_driver_and_meeting_time_but_not_without_a_route()
+        {
+            TestSession.Start();
+            int job = TransferOperationListTests.ReadyJob(Day, "V7");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "D2", DriverName = "Veli" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            Arrival("Lara", job);
+            using (var screen = ListArrivals())
+            {
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
+                var vehicles = Field<GridView>(screen, "gridView10");
+                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
+
+                Form shownCard = null;
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                {
+                    shownCard = card;
+                    var route = Field<SearchLookUpEdit>(card, "searchLookUpEdit5");
+                    object stored = route.EditValue;
+                    route.EditValue = null;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                    route.EditValue = stored;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(11);
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                });
+
+                // the screen leaves the closed card to the collector; the test disposes it while the display is there
+                shownCard.Dispose();
+                Assert.Equal(new[] { "Güzergah seçiniz!" }, shown);
+                var saved = BelteTixMain.rClient.GetTransferVehicle(job);
+                Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
+            }
+        }
+
+        [Fact]
+        public void The_bulk_change_gives_the_vehicles_of_the_selected_arrivals_the_new_driver_and_keeps_their_other_fields()
+        {
+            TestSession.Start();
+            int first = TransferOperationListTests.ReadyJob(Day, "V8"), second = TransferOperationListTests.ReadyJob(Day, "V9");
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "D3", DriverName = "Can" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            Arrival("Lara", first);
+            Arrival("Side", second);
+            var before = BelteTixMain.rClient.GetTransferVehicle(second);
+            using (var screen = ListArrivals())
+            {
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Form shownCard = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                {
+                    shownCard = card;
+                    Field<CheckEdit>(card, "checkEdit2").Checked = true;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+                shownCard.Dispose();
+            }
+            Assert.All(new[] { first, second }, job => Assert.Equal(driver, BelteTixMain.rClient.GetTransferVehicle(job).DriverId.GetValueOrDefault()));
+            var after = BelteTixMain.rClient.GetTransferVehicle(second);
+            Assert.Equal((before.VehicleId, before.RouteId, before.MeetingPlaceId), (after.VehicleId, after.RouteId, after.MeetingPlaceId));
+        }
+    }
+}
