@@ -9,7 +9,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in and saved,
-    /// then opened again, changed and saved, with its child ages, companies and region; the rules its save and
+    /// then opened again, changed and saved, with its child ages, companies, region and authorised operators; the rules its save and
     /// its room grid check.</summary>
     public class HotelEditTests
     {
@@ -187,6 +187,124 @@ namespace BelteTix.Tests
             hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
             Assert.Equal(11, hotel.HotelChildAges.Single().MaxAge);
             Assert.Equal(BelteTixMain.companyList[1].RecId, hotel.HotelCompanies.Single().CompanyId);
+        }
+
+        [Fact]
+        public void The_operators_ticked_on_the_card_are_stored_as_the_hotels_authorised_operators()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            BelteTixMain.operatorList = new[] { "TUI", "ITS" }.Select(c => new Operator { OperatorCode = c, OperatorName = c }).ToList();
+            BelteTixMain.operatorList.ForEach(o => o.RecId = BelteTixMain.rClient.UpdateOperator(o).RecId);
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var operators = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl8");
+            GridUser.Tick(operators, GridUser.Row(operators, "Code", "ITS"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+            var hotel = BelteTixMain.rClient.GetHotel(BelteTixMain.rClient.GetHotellist().Single().RecId);
+            Assert.Equal(BelteTixMain.operatorList[1].RecId, hotel.HotelAuthorizedOperatorLists.Single().OperatorId);
+
+            card = Open(islemTipi.Duzeltme, hotel.RecId);
+            operators = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl8");
+            GridUser.Tick(operators, GridUser.Row(operators, "Code", "ITS"), "Check", false);
+            GridUser.Tick(operators, GridUser.Row(operators, "Code", "TUI"), "Check");
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+            hotel = BelteTixMain.rClient.GetHotel(hotel.RecId);
+            Assert.Equal(BelteTixMain.operatorList[0].RecId, hotel.HotelAuthorizedOperatorLists.Single().OperatorId);
+        }
+
+        [Fact]
+        public void A_connection_ticked_on_the_card_is_stored_and_a_second_one_of_its_operator_is_refused()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            var user = new IntegrationUser { Name = "TUI", IntegrationServiceConfigs = new[] { "Live", "Test" }
+                .Select(d => new IntegrationServiceConfig { OperatorId = 7, Description = d, Name = d, State = State.Added }).ToList() };
+            user.RecId = (int)BelteTixMain.rClient.UpdateIntegrationUser(user).RecId;
+            BelteTixMain.IntegrationUsers = BelteTixMain.rClient.GetIntegrationUsers();
+
+            var card = Open(islemTipi.Yeni);
+            Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var connections = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl4");
+            GridUser.Tick(connections, GridUser.Row(connections, "Name", "Live"), "Check");
+            var shown = Dialogs.Answer(DialogResult.OK, () => GridUser.Tick(connections, GridUser.Row(connections, "Name", "Test"), "Check"));
+            Assert.Equal(new[] { "Bu operator için bağlantı bilgisi secilmiş" }, shown);
+            Assert.Equal(false, ((DevExpress.XtraGrid.Views.Base.ColumnView)connections.MainView).GetRowCellValue(GridUser.Row(connections, "Name", "Test"), "Check"));
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var hotel = BelteTixMain.rClient.GetHotel(BelteTixMain.rClient.GetHotellist().Single().RecId);
+            var live = BelteTixMain.IntegrationUsers.Single().IntegrationServiceConfigs.Single(c => c.Name == "Live");
+            Assert.Equal(live.RecId, hotel.HotelOperatorServices.Single().ServiceId);
+        }
+
+        [Fact]
+        public void A_products_daily_plan_entered_on_the_card_is_stored_and_shown_when_it_is_opened_again()
+        {
+            ContractsData.Start();
+            var codes = StoreCodes();
+            TestSession.Grant("Hotels");
+            var stay = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
+            stay.RecId = BelteTixMain.rClient.UpdateHotel(stay).RecId;
+
+            var card = new HotelEdit { ProductType = ProductType.Product };
+            card.Show(islemTipi.Yeni, 0);
+            Type(card, "PKT", "Paket", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            var plan = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11");
+            plan.AddNewRow();
+            plan.SetRowCellValue(plan.FocusedRowHandle, "OperationType", 1);
+            plan.SetRowCellValue(plan.FocusedRowHandle, "HotelId", stay.RecId);
+            plan.SetRowCellValue(plan.FocusedRowHandle, "StayDay", 2);
+            plan.UpdateCurrentRow();
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+
+            var product = BelteTixMain.rClient.GetHotellist().Single(h => h.HotelCode == "PKT");
+            var stored = Assert.Single(BelteTixMain.rClient.GetHotel(product.RecId).ProductDailyPlans);
+            Assert.Equal((product.RecId, stay.RecId, 2, 1), (stored.ProductId, stored.HotelId.Value, stored.StayDay.Value, stored.OperationType.Value));
+            card = new HotelEdit { ProductType = ProductType.Product };
+            card.Show(islemTipi.Duzeltme, product.RecId);
+            using (card)
+                Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11").GetRowCellValue(0, "StayDay"));
+        }
+
+        [Fact]
+        public void A_tour_price_typed_on_a_products_card_is_stored_for_the_product_and_its_tour()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Hotels");
+            var parameter = BelteTixMain.RenlatorParamater;
+            (parameter.WorkingPeriodBegin, parameter.WorkingPeriodEnd) = (new System.DateTime(2031, 1, 1), new System.DateTime(2031, 12, 31));
+            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = 2, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            BelteTixMain.tourList = new List<Tour> { tour };
+            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", TourId = tour.RecId, IsProduct = (byte)ProductType.Product };
+            product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
+
+            using (var card = new HotelEdit { ProductType = ProductType.Product })
+            {
+                card.Show(islemTipi.Duzeltme, product.RecId);
+                Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabTourPrice");
+                var prices = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "bandedGridView1");
+                var shown = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    prices.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    prices.AddNewRow();
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "AdultPrice", 45d);
+                    prices.UpdateCurrentRow();
+                    prices.FocusedRowHandle = 0;
+                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                });
+                Assert.Empty(shown);
+            }
+
+            var stored = Assert.Single(BelteTixMain.rClient.GetTourPricelistByProduct(product.RecId, tour.RecId));
+            Assert.Equal((45d, 2, new System.DateTime(2031, 12, 31)), (stored.AdultPrice, stored.Currency, stored.EndDate));
         }
 
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
