@@ -219,6 +219,40 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stored_customer_chosen_on_the_card_is_listed_among_its_guests_and_saved_with_it()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs";
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick(), choose =>
+                {
+                    var customers = Field<GridView>(choose, "gridView1");
+                    customers.FocusedRowHandle = 0;
+                    Field<SimpleButton>(choose, "selectButton").PerformClick();
+                });
+                var guests = Field<GridView>(card, "gridView4");
+                Assert.Equal(1, guests.RowCount);
+                Assert.Equal(guest.RecId, ((ReservationCustomer)guests.GetRow(0)).CustomerId);
+
+                Save(card, tui, "V400", new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V400", tui.RecId);
+                var storedGuest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
+                Assert.Equal((guest.RecId, new DateTime(2031, 6, 1)), (storedGuest.CustomerId.Value, storedGuest.SrcTransferDate.Value));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
         public void A_reservation_without_a_voucher_or_with_its_stay_dates_reversed_is_refused()
         {
             TestSession.Start();
