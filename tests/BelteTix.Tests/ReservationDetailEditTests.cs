@@ -150,5 +150,47 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_guest_ticked_on_a_new_line_is_stored_as_the_lines_guest()
+        {
+            var (_, hotel) = Contract();
+            int authority = TestSession.Grant("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs";
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            // a stored reservation whose guest arrives at and leaves from the hotel
+            var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2);
+            var reservation = BelteTixMain.rClient.GetReservationService1(first.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, SrcHotelId = hotel.RecId, TrgHotelId = hotel.RecId,
+                SrcTransferDate = new DateTime(2031, 6, 14), TrgTransferDate = new DateTime(2031, 6, 17), State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, first, authority);
+                Exception failed = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    try
+                    {
+                        Type(form, "hotelSearchLookUpEdit", hotel.RecId);
+                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
+                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var lines = BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails;
+                Assert.Equal(2, lines.Count);
+                var added = lines.Single(l => l.RecId != first.RecId);
+                Assert.Equal((guest.RecId, hotel.RecId), (Assert.Single(added.ReservationDetailCustomers).CustomerId.Value, added.HotelId.Value));
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
     }
 }
