@@ -85,6 +85,8 @@ namespace BelteTix.Tests
             },
             (reservation, guest, hotel, card) =>
             {
+                // the card lists the reservation's guest in its guest grid
+                Assert.Equal(guest.RecId, ((ReservationCustomer)Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4").GetRow(0)).CustomerId);
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
                 // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
                 var line = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails);
