@@ -148,6 +148,9 @@ namespace BelteTix.Tests
                 var card = Application.OpenForms.OfType<ReservationEdit>().Single();
                 Assert.True(card.ReservationLock);
                 Assert.True(card.BuyLock);
+                // its locked line is not cancelled: no question is asked and the line stays
+                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem8").PerformClick()));
+                Assert.Equal(1, Field<GridView>(card, "gridView6").RowCount);
                 card.Close();
             }
         }
@@ -249,6 +252,37 @@ namespace BelteTix.Tests
                 var storedGuest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
                 Assert.Equal((guest.RecId, new DateTime(2031, 6, 1)), (storedGuest.CustomerId.Value, storedGuest.SrcTransferDate.Value));
                 if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
+        public void A_new_line_for_a_guest_without_transfers_or_a_stay_moved_off_its_lines_is_refused()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            // its guest has no arrival or departure yet
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenStored(list, tui, line, authority);
+                Assert.Equal(new[] { "Seçilen müşterilerin transfer bilgileri eksik girilmiş" },
+                    Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form => form.Close()));
+
+                // the stay moved after its only line: the save is refused and the stored dates stay
+                Enter(card, "dtStyEnd", new DateTime(2031, 6, 30));
+                Enter(card, "dtStyBeg", new DateTime(2031, 6, 20));
+                Assert.Contains("Konaklama tarihleri rezervasyon tarihleri arasında olmalı", Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick()));
+                Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationService1(reservation.RecId).BeginDate);
+                card.Dispose();
             }
         }
 
