@@ -192,5 +192,41 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_line_copied_on_the_card_is_saved_as_another_room_of_the_reservation()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
+                d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
+            });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                string title = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem10").PerformClick(), form =>
+                {
+                    title = form.Text;
+                    Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                });
+                Assert.Equal("Voucher No: V1 , Operator: TUI ,Oda No:2", title);
+                Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").RowCount);
+
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var rooms = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value).ReservationDetails;
+                Assert.Equal(2, rooms.Count);
+                Assert.Equal((short?)2, rooms.Single(r => r.RecId != line.RecId).OrderNumber);
+                Assert.All(rooms, r => Assert.Equal((hotel.RecId, 2), (r.HotelId.Value, r.Adult.Value)));
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
     }
 }
