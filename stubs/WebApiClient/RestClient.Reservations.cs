@@ -97,7 +97,8 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
-        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate)).Select(ChangeRow).ToList();
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate),
+            StayFlights(r.ArrivalFlightId, r.DepartureFlightId)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
@@ -110,10 +111,11 @@ namespace BelteTix.WebApiClient
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
         public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));
         public ReservationDetail GetReservationDetail(int recId) => ById<ReservationDetail>(recId);
-        /// <summary>The reservation details that the request names (reservation, detail, voucher, dates).</summary>
+        /// <summary>The reservation details that the request names (hotel, room, board, operators, dates, vouchers, types).</summary>
         public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelRecID), Opt("RoomTypeId", r.hotelRoomTypeId), Opt("BoardId", r.boardId), DetailOperatorIn(r.operatorIdList),
             Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
-            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(ListedDetail).ToList();
+            Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate),
+            StayVoucherIn(r.VoucherList), StayTypeIn(r.reservationType)).Select(ListedDetail).ToList();
         /// <summary>A stay as the reservation list shows it: with its reservation's voucher and (where the stay has none) operator.</summary>
         ReservationDetailInfo ListedDetail(ReservationDetail d)
         {
@@ -334,7 +336,7 @@ namespace BelteTix.WebApiClient
         public List<ReservationInfo> GetReservationsForOutgoing(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string status, bool withCancelled, List<int> operatorIds, int cancelTypeId, bool p12, List<int> filterIds)
             => GetReservations(checkinBegin, checkinEnd, checkoutBegin, checkoutEnd, recordBegin, recordEnd, voucher, status, withCancelled, operatorIds, 0, p12, filterIds);
         public List<BelteTix.Samo.Data.SamoInfo> GetSamoReservationsForInfo(DateTime begin, DateTime end, DateTime checkinBegin, DateTime checkinEnd, List<int> hotelIds, byte kind, bool all)
-            => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", checkinBegin, checkinEnd)).Select(d => Copy<BelteTix.Samo.Data.SamoInfo>(d)).ToList();
+            => Rows<ReservationDetail>(In("HotelId", hotelIds), Dates("CheckinDate", begin, end), Dates("CheckinDate", checkinBegin, checkinEnd), all ? (Cond)(r => true) : Not(Eq("Status", ResCancelled))).Select(InfoRow).ToList();
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
         /// <summary>The stay row with its hotel's name and category (Star), its reservation's operator name and voucher,

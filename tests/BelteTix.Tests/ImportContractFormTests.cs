@@ -28,9 +28,7 @@ namespace BelteTix.Tests
         static Partner WritePartner()
         {
             var p = new Partner { Folder = Path.Combine(TestSession.Folder, "Partner") };
-            var client = new RestClient(p.Folder);
-            // The database the import's connection check names.
-            client.changeDb("BelteTixEntities");
+            var client = PartnerClient(p);
             client.UpdateUser(new User { UserCode = "acente", Password = "gizli", UserName = "Acente" });
             p.Agency = client.getUserByCode("acente");
             var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
@@ -95,6 +93,8 @@ namespace BelteTix.Tests
             return BelteTixMain.IntegrationUsers.Single();
         }
 
+        static void Page(Form form, string page) => Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, page);
+
         static List<string> Press(Form form, string button) => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(form, button).PerformClick());
 
         [Fact]
@@ -140,14 +140,163 @@ namespace BelteTix.Tests
         /// <summary>Logs in, fetches and clicks the save on the fetched contract; the messages the save shows.</summary>
         static List<string> FetchAndSave(IntegrationUser user)
         {
+            using (var form = Fetched(user))
+                return Click(form, "barButtonItem1");
+        }
+
+        /// <summary>The import screen, logged in to the partner with the user and its contracts fetched.</summary>
+        static ImportContractForm Fetched(IntegrationUser user)
+        {
+            var form = new ImportContractForm();
+            form.Show();
+            Enter(form, "sle_IntegrationUser", user.RecId);
+            Press(form, "sb_Login");
+            Press(form, "sb_GetContract");
+            return form;
+        }
+
+        /// <summary>A client on the partner's store, on the database the import's connection check names.</summary>
+        static RestClient PartnerClient(Partner p)
+        {
+            var client = new RestClient(p.Folder);
+            client.changeDb("BelteTixEntities");
+            return client;
+        }
+
+        /// <summary>The partner's early booking on its contract, for the agency.</summary>
+        static Packet WritePacket(Partner p)
+        {
+            var packet = new Packet { HotelId = p.Contract.HotelId, ContractId = p.Contract.RecId, PacketName = "Erken", PacketType = 1, BuySale = 1, PacketPercent = 10, State = State.NewEntry,
+                SalesDateBegin = new DateTime(2025, 1, 1), SalesDateEnd = new DateTime(2025, 3, 31),
+                PacketOperatorLists = new List<PacketOperatorList> { new PacketOperatorList { OperatorId = p.Agency.RecId } } };
+            packet.RecId = PartnerClient(p).UpdatePacket(packet).RecId;
+            return packet;
+        }
+
+        /// <summary>Our side as the import needs it: the codes, the integration user and the rights on contracts and early bookings.</summary>
+        static IntegrationUser StoreOursWithRights(Partner partner)
+        {
+            var user = StoreIntegrationUser(partner, "gizli");
+            StoreOurs();
+            TestSession.Grant("Contracts");
+            EarlyEditTests.Grant("EB");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            return user;
+        }
+
+        [Fact]
+        public void A_packet_of_an_imported_contract_is_imported_again_onto_our_contract()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var packet = WritePacket(partner);
+            var user = StoreOursWithRights(partner);
+            var opened = new List<string>();
+            using (var form = Fetched(user))
+            {
+                // Saving the contract brings its packets with it; the partner then renames the packet.
+                Click(form, "barButtonItem1");
+                packet.PacketName = "Erken Yeni";
+                packet.State = State.Modified;
+                PartnerClient(partner).UpdatePacket(packet);
+                Page(form, "xtb_Packets");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourcePacket").FocusedRowHandle = 0;
+                Assert.Contains("Seçilen paket aktarılacak.Devam edilsin mi?", Click(form, "bbi_SavePacket", DialogResult.Yes, f => { opened.Add(f.GetType().Name); f.Close(); }));
+            }
+
+            var ours = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            var stored = BelteTixMain.rClient.GetPacketBySourceId(packet.RecId);
+            Assert.Equal(("Erken Yeni", ours.RecId, ours.HotelId, (short?)0), (stored.PacketName, stored.ContractId.Value, stored.HotelId, stored.BuySale));
+            Assert.Equal(new[] { "EarlyEdit" }, opened);
+        }
+
+        [Fact]
+        public void Import_all_saves_the_contract_and_its_packets()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var packet = WritePacket(partner);
+            var user = StoreOursWithRights(partner);
+            using (var form = Fetched(user))
+            {
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourceContract").FocusedRowHandle = 0;
+                Assert.Contains("Aktarım tamamlandı", Click(form, "bbi_ImportAll"));
+            }
+
+            var ours = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal(0, (int)ours.BuySale);
+            Assert.Equal(ours.RecId, BelteTixMain.rClient.GetPacketBySourceId(packet.RecId).ContractId);
+        }
+
+        /// <summary>The partner's stop sale of its hotel's room and board for the agency, in July.</summary>
+        static ResStopSale WriteStop(Partner partner)
+        {
+            var client = PartnerClient(partner);
+            var room = client.GetHotelRoomTypelist(partner.Contract.HotelId.Value).Single();
+            var stop = new ResStopSale { HotelId = partner.Contract.HotelId, BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 10), DeclareDate = DateTime.Today, Remark = "Dolu", Active = 1,
+                StopSaleRooms = new List<StopSaleRoom> { new StopSaleRoom { RoomTypeId = room.RecId } },
+                StopSaleBoards = new List<StopSaleBoard> { new StopSaleBoard { BoardId = client.GetBoardlist().Single().RecId } },
+                StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = partner.Agency.RecId } } };
+            stop.RecId = client.UpdateStopSale(stop).RecId;
+            return stop;
+        }
+
+        /// <summary>Logs in, fetches the stop sales and clicks the save on the first; the messages shown.</summary>
+        static List<string> SaveStop(IntegrationUser user)
+        {
             using (var form = new ImportContractForm())
             {
                 form.Show();
                 Enter(form, "sle_IntegrationUser", user.RecId);
                 Press(form, "sb_Login");
-                Press(form, "sb_GetContract");
-                return Click(form, "barButtonItem1");
+                Press(form, "sb_GetStops");
+                Page(form, "xtb_StopSale");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gv_StopSale").FocusedRowHandle = 0;
+                return Click(form, "barButtonItem2");
             }
+        }
+
+        [Fact]
+        public void An_imported_contract_is_listed_on_its_page_and_a_sale_contract_made_from_it_with_the_hotels_markup()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreOursWithRights(partner);
+            var hotel = BelteTixMain.hotelList.Single(h => h.HotelCode == "DNZ1");
+            hotel.IntegrationMarkUp = 10;
+            BelteTixMain.rClient.UpdateHotel(hotel);
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            using (var form = Fetched(user))
+            {
+                Click(form, "barButtonItem1");
+                Page(form, "xtb_ImportedContracts");
+                var listed = ((IEnumerable)Field<BindingSource>(form, "bs_ImportedContracts").DataSource).Cast<BuyContractInfo>().ToList();
+                Assert.Equal(partner.Contract.RecId, Assert.Single(listed).SourceId);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_ImportedContracts").FocusedRowHandle = 0;
+                Click(form, "bbi_CreateSaleContract");
+            }
+
+            var buy = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            var sale = BelteTixMain.rClient.GetContractlist(new ContractRequest { BuySale = (short)ContractProperty.Sale, BuyContractIdForSaleContract = buy.RecId });
+            var period = Assert.Single(Assert.Single(BelteTixMain.rClient.GetContractRoomType(Assert.Single(sale).RecId)).ContractPeriods);
+            Assert.Equal(88d, period.BasicRoomPrice);
+        }
+
+        [Fact]
+        public void A_partners_stop_sale_is_imported_onto_our_hotel_and_room()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var stop = WriteStop(partner);
+            var user = StoreIntegrationUser(partner, "gizli");
+            var (hotel, season, ourBoard, ourRoom, currency) = StoreOurs();
+            TestSession.Grant("StopSale");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            Assert.Contains("Seçilen stop aktarılacak.Devam edilsin mi?", SaveStop(user));
+
+            var stored = BelteTixMain.rClient.GetStopSaleBySourceId(stop.RecId);
+            Assert.Equal((hotel.RecId, "AI", "Dolu"), (stored.HotelId.Value, stored.BoardRemark, stored.Remark));
+            Assert.Equal(ourRoom.RecId, Assert.Single(stored.StopSaleRooms).RoomTypeId);
         }
 
         [Fact]
@@ -169,14 +318,13 @@ namespace BelteTix.Tests
                 Enter(form, "sle_IntegrationUser", user.RecId);
                 Press(form, "sb_Login");
                 Press(form, "sb_GetContract");
-                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
-                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Definition");
+                Page(form, "xtb_Definition");
                 var hotels = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_HotelMatch");
                 hotels.FocusedRowHandle = 0;
                 hotels.SetRowCellValue(0, "MatchingId", hotel.RecId);
                 Press(form, "sb_RoomMatch");
                 Press(form, "sb_CrossSave");
-                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "xtb_Contract");
+                Page(form, "xtb_Contract");
                 Assert.Equal(new[] { "Seçilen kontrat aktarılacak.Devam edilsin mi?" }, Click(form, "barButtonItem1"));
             }
 
@@ -196,8 +344,7 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Çaprazlaması eksik" }, FetchAndSave(user));
 
             // A second room of the partner's contract, of the same name as the first; then our codes.
-            var client = new RestClient(partner.Folder);
-            client.changeDb("BelteTixEntities");
+            var client = PartnerClient(partner);
             var twin = new HotelRoomType { HotelId = partner.Contract.HotelId, Remark = "Deniz Manzaralı" };
             twin.RecId = client.UpdateHotelRoomType(twin).RecId;
             var contract = client.GetContract(partner.Contract.RecId);
@@ -233,6 +380,77 @@ namespace BelteTix.Tests
                 Assert.Contains(Press(form, "sb_Login"), t => t.StartsWith("Entegratör Apisine giriş yapılamadı.Hata:"));
                 Assert.False(Field<SimpleButton>(form, "sb_GetContract").Enabled);
             }
+        }
+
+        [Fact]
+        public void A_stop_sale_of_an_unmatched_hotel_or_a_packet_of_a_contract_not_imported_yet_is_not_imported()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var stop = WriteStop(partner);
+            var packet = WritePacket(partner);
+            var user = StoreIntegrationUser(partner, "gizli");
+            Assert.Equal(new[] { "Çaprazlaması eksik" }, SaveStop(user));
+            Assert.Null(BelteTixMain.rClient.GetStopSaleBySourceId(stop.RecId));
+
+            // Our codes now match, but the contract is not saved before its packet.
+            StoreOurs();
+            using (var form = Fetched(user))
+            {
+                Page(form, "xtb_Packets");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourcePacket").FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Kontrat aktarımı yapılmamış" }, Click(form, "bbi_SavePacket"));
+            }
+            Assert.Null(BelteTixMain.rClient.GetPacketBySourceId(packet.RecId));
+        }
+
+        [Fact]
+        public void The_fetched_contracts_not_matched_and_then_the_selected_ones_are_taken_off_the_list()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            // A second contract waiting for import, of a hotel we do not have.
+            var client = PartnerClient(partner);
+            var other = new Hotel { HotelCode = "YOK", HotelName = "Bilinmeyen Otel" };
+            other.RecId = client.UpdateHotel(other).RecId;
+            var second = new Contract { HotelId = other.RecId, CurrencyId = partner.Contract.CurrencyId, SeasonId = partner.Contract.SeasonId, BuySale = (short)ContractProperty.Sale,
+                ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = partner.Agency.RecId } } };
+            second.RecId = client.UpdateContract(second).RecId;
+            client.UpdateContractIntStatusTable(new ContractIntegrationRequest { Contracts = new List<int> { second.RecId }, SendStatus = PacketSendStatus.ReserveError, OperatorId = partner.Agency.RecId });
+            var user = StoreOursWithRights(partner);
+            using (var form = Fetched(user))
+            {
+                List<int> Shown() => ((IEnumerable)Field<BindingSource>(form, "bs_SourceContract").DataSource).Cast<BuyContractInfo>().Select(c => c.RecId).ToList();
+                Assert.Equal(new[] { partner.Contract.RecId, second.RecId }, Shown());
+                Click(form, "bbi_RemoveNotMapped");
+                Assert.Equal(new[] { partner.Contract.RecId }, Shown());
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourceContract").FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Yeni kontrat bulunamadı" }, Click(form, "bbi_DeleteSelected"));
+                Assert.Empty(Shown());
+            }
+        }
+
+        [Fact]
+        public void The_edit_items_open_our_contract_of_a_fetched_row_and_an_imported_ones_buy_and_sale_contracts()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            var user = StoreOursWithRights(partner);
+            var opened = new List<(int, int)>();
+            void Note(Form f) { var c = ((ContractEdit)f).Contract; opened.Add((c.BuySale ?? 0, c.BuyContractId)); f.Close(); }
+            using (var form = Fetched(user))
+            {
+                Click(form, "barButtonItem1");
+                Click(form, "bbi_EditContract", DialogResult.OK, Note);
+                Page(form, "xtb_ImportedContracts");
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_ImportedContracts").FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Bağlı bir kontrat bulunamadı" }, Click(form, "bbi_EditSaleContract", DialogResult.OK, Note));
+                Click(form, "bbi_CreateSaleContract");
+                Click(form, "bbi_EditSaleContract", DialogResult.OK, Note);
+                Click(form, "bbi_EditImportedContract", DialogResult.OK, Note);
+            }
+            int buy = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId).RecId;
+            Assert.Equal(new[] { (0, 0), (1, buy), (0, 0) }, opened);
         }
     }
 }

@@ -12,7 +12,7 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The operation invoice control (OperationControlEdit) as the main window opens it: a day's
-    /// vehicle jobs listed with their cost totals per currency, a fuel invoice shared out over the chosen
+    /// vehicle jobs listed with their cost totals per currency, the chosen jobs' costs closed against their invoice and an invoice deleted by its number, extra costs, a fuel invoice shared out over the chosen
     /// jobs by their route distance, the jobs' amounts exported per operator, locks, and the vehicle
     /// management card it opens for a job.</summary>
     public class OperationControlEditTests
@@ -135,6 +135,85 @@ namespace BelteTix.Tests
                 ReportScreen.Field<SimpleButton>(screen, "simpleButton1").PerformClick();
                 Assert.Equal(new[] { "Yakıt faturası önceden girilmiş kayıtlar var!" }, EnterFuelInvoice(screen, Day, "Y-78", 100, d.First));
             }
+        }
+
+        [Fact]
+        public void The_chosen_jobs_costs_are_closed_against_their_invoice_on_the_invoice_match()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateCompany(new Company { Name = "BelteTix Travel" });
+            BelteTixMain.companyList = BelteTixMain.rClient.GetCompanylist();
+            using (var screen = Open())
+            {
+                Choose(screen, d.First, d.Second);
+                ReportScreen.Click(screen, "barButtonItem1");
+                ReportScreen.Field<DateEdit>(screen, "dateEdit3").DateTime = Day;
+                ReportScreen.Field<TextEdit>(screen, "textEdit2").Text = "F-1";
+                ReportScreen.Field<CheckEdit>(screen, "checkEditVehicle").Checked = true;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Field<SimpleButton>(screen, "simpleButton2").PerformClick(),
+                    match => ReportScreen.Click(match, "KaydetButtonItem1"));
+                Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
+            }
+            var stored = BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 1, "F-1", 0, 0, 0, true).OrderBy(m => m.CurrAmount).ToList();
+            Assert.Equal(new[] { (d.Second.RecId, 120.0), (d.First.RecId, 300.0) }, stored.Select(m => (m.TourVehicleId.GetValueOrDefault(), m.CurrAmount.GetValueOrDefault())));
+            Assert.All(stored, m => Assert.Equal((d.Eur.RecId, Day), (m.CurrencyId.GetValueOrDefault(), m.InvoiceDate.GetValueOrDefault())));
+        }
+
+        [Fact]
+        public void The_focused_jobs_invoice_is_deleted_by_its_number_and_the_chosen_jobs_fuel_invoices_but_a_choice_without_one_is_named()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateInvoiceMatchtList(new[] { d.First, d.Second }.Select(j => new InvoiceMatch { TourVehicleId = j.RecId, InvoiceNo = "F-1", BuySale = 1, Type = 2, CurrAmount = j.Cost }).ToList(), 0, Day);
+            using (var screen = Open())
+            {
+                Assert.Empty(EnterFuelInvoice(screen, Day, "Y-1", 300, d.First));
+                ReportScreen.Field<SimpleButton>(screen, "simpleButton1").PerformClick();
+                Choose(screen, d.First);
+                ReportScreen.Click(screen, "barButtonDeleteInvoice");
+                Assert.Equal("F-1", ReportScreen.Field<TextEdit>(screen, "textEdit6").Text);
+                Assert.Equal(new[] { "F-1 nolu faturalar silindi!" }, Dialogs.Answer(DialogResult.OK, () => ReportScreen.Field<SimpleButton>(screen, "simpleButton5").PerformClick()));
+                Assert.Empty(BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 1, "F-1", 0, 0, 0, true));
+
+                Choose(screen, d.Second);
+                Assert.Equal(new[] { "Seçili yakıt faturaları silinsin mi?", "Silinecek yakıt faturası bulunamadı!" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItemDeleteFuel")));
+                Choose(screen, d.First, d.Second);
+                Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItemDeleteFuel"));
+            }
+            Assert.Empty(BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 0, "Y-1", 0, 0, 0, true));
+        }
+
+        [Fact]
+        public void An_extra_cost_goes_on_the_chosen_jobs_and_is_changed_on_the_focused_jobs_card_but_not_without_an_amount()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateTourVehicleCostDef(new TourVehicleCostDef { Amount = 40, CurrId = d.Eur.RecId, Remark = "Otopark" });
+            using (var screen = Open())
+            {
+                Choose(screen, d.First, d.Second);
+                // the screen leaves its closed dialogs to the collector; the test disposes them while the display is there
+                var dialogs = new List<Form>();
+                var shown = Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem7"), dialog =>
+                {
+                    dialogs.Add(dialog);
+                    ReportScreen.Click(dialog, "KaydetbarButtonItem");
+                    ReportScreen.Field<LookUpEdit>(dialog, "costDefLookUpEdit").EditValue = BelteTixMain.rClient.GetTourVehicleCostDeflist().Single().RecId;
+                    ReportScreen.Click(dialog, "KaydetbarButtonItem");
+                });
+                Assert.Equal(new[] { "Tutar ve döviz giriniz!" }, shown);
+
+                Choose(screen, d.First);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem8"), card =>
+                {
+                    dialogs.Add(card);
+                    var costs = ReportScreen.Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView1");
+                    costs.FocusedRowHandle = 0;
+                    costs.SetFocusedRowCellValue("Cost", 60);
+                    ReportScreen.Click(card, "KaydetbarButtonItem");
+                }));
+                Assert.Equal(60.0, ((OperationControl)Jobs(screen).GetFocusedRow()).ExtraCost);
+                dialogs.ForEach(f => f.Dispose());
+            }
+            Assert.Equal(new[] { (60, "Otopark"), (40, "Otopark") }, new[] { d.First, d.Second }.Select(j => BelteTixMain.rClient.GetTourVehicleExtraCost(j.RecId).Single()).Select(c => (c.Cost.GetValueOrDefault(), c.Remark)));
         }
 
         [Fact]

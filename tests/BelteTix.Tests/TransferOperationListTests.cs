@@ -282,6 +282,344 @@ namespace BelteTix.Tests
             }
         }
 
+        static Region Place(string code) => new Region { RegionCode = code, RecId = (int)BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code }).RecId };
+
+        [Fact]
+        public void The_cover_sheet_counts_the_days_arrivals_of_each_hotel_under_their_flight_and_sub_region()
+        {
+            TestSession.Start();
+            BelteTixMain.companyList = new List<Company> { new Company { Name = "Belte Travel" } };
+            int sub = (int)BelteTixMain.rClient.UpdateSubRegion(new SubRegion { Code = "LRA", Remark = "Lara" }).RecId;
+            Region from = Place("DUS"), to = Place("KUN");
+            foreach (var (hotel, adult) in new[] { ("Lara Palace", 2), ("Side Star", 3) })
+                Transfer(1, Day, hotel, adult, t => { t.FlightTime = Day.AddHours(10.5); t.FromId = from.RecId; t.Region = to.RecId; t.SubRegionId = sub; });
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem31").PerformClick()).Worksheet(1);
+                string[] Column(int column, int rows) => Enumerable.Range(2, rows).Select(r => sheet.Cell(r, column).GetString()).ToArray();
+                Assert.Equal(Day, sheet.Cell(1, 1).GetDateTime());
+                Assert.Equal(new[] { "Belte Travel", "ARRIVAL", "", "Lara", "Lara Palace/KUN", "Side Star/KUN", "Toplam Pax:5" }, Column(1, 7));
+                Assert.Equal(new[] { "XQ1", "DUS", "10:30", "", "2", "3" }, new[] { sheet.Cell(1, 2).GetString() }.Concat(Column(2, 5)));
+            }
+        }
+
+        [Fact]
+        public void The_days_arrivals_are_written_to_the_arrival_departure_workbook_with_their_operator_hotel_and_regions()
+        {
+            TestSession.Start();
+            Region airport = Place("AYT"), lara = Place("KUN");
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace", lara.RecId);
+            Transfer(1, Day, hotel.HotelName, 2, t => { t.OperatorId = tui.RecId; t.HotelId = hotel.RecId; t.FlightId = airport.RecId; t.Irid = lara.RecId; });
+            Transfer(1, Day.AddDays(1), "Side", 3, t => t.OperatorId = tui.RecId);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem20").PerformClick()).Worksheet(1);
+                var rows = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", new[] { 1, 4, 5, 7, 9, 10 }.Select(c => r.Cell(c).GetString()))).ToArray();
+                Assert.Equal(new[] { "TUI|LAR|KUN|AYT|Lara Palace|2" }, rows);
+            }
+        }
+
+        [Fact]
+        public void A_transfer_only_bookings_arrival_is_listed_with_its_guests_and_alone_under_the_only_transfer_filter()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace");
+            Transfer(1, Day, "Side", 3);
+            OnlyTransferCustomer Guest(string name) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test" }, ArrTransfer = 1, ArrTransferDate = Day, ArrToHotelId = hotel.RecId };
+            BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer { Voucher = "OT1", OperatorId = tui.RecId, BeginDate = Day, EndDate = Day.AddDays(7),
+                OnlyTransferCustomers = new List<OnlyTransferCustomer> { Guest("Ada"), Guest("Eda") } });
+            using (var screen = Open())
+            {
+                Field<ComboBoxEdit>(screen, "OnlyTrcomboBoxEdit2").SelectedIndex = 0;
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                var row = (TransferInfo)view.GetRow(Assert.Single(Enumerable.Range(0, view.RowCount)));
+                Assert.Equal(("Lara Palace", 2, tui.RecId), (row.HotelName, row.Adult, row.OperatorId));
+                Assert.Equal(new[] { "Ada", "Eda" }, row.CustomerDetail.Select(c => c.FirstName));
+            }
+        }
+
+        [Fact]
+        public void The_selected_transfers_of_the_sunweb_agencies_are_sent_and_the_others_are_not()
+        {
+            TestSession.Start();
+            Operator sun = ReportData.Operator("Sunweb"), jet = ReportData.Operator("Jet");
+            Transfer(1, Day, "Lara", 2, t => t.OperatorId = sun.RecId);
+            Transfer(1, Day, "Side", 3, t => t.OperatorId = jet.RecId);
+            BelteTixMain.SednaParamater.SunWebAgencies = sun.RecId.ToString();
+            try
+            {
+                using (var screen = Open())
+                {
+                    Assert.Empty(ListArrivals(screen));
+                    Field<GridView>(screen, "gridView2").SelectAll();
+                    Assert.Single(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem74").PerformClick()));
+                }
+            }
+            finally { BelteTixMain.SednaParamater.SunWebAgencies = null; }
+            Assert.Equal(new[] { ("Lara", 1), ("Side", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.ServiceStatu)).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void The_vehicles_of_the_selected_transfers_are_locked_and_unlocked_but_a_job_without_a_vehicle_is_refused()
+        {
+            TestSession.Start();
+            int ready = ReadyJob(Day, "V1"), empty = Job("EMPTY");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = ready);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = empty);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                var refused = new[] { "Araç ataması yapılmamış " + empty };
+                Assert.Equal(refused, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem52").PerformClick()));
+                Assert.True(BelteTixMain.rClient.GetTourVehicle(ready).Lock);
+                Assert.Equal(refused, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem53").PerformClick()));
+                Assert.False(BelteTixMain.rClient.GetTourVehicle(ready).Lock);
+            }
+        }
+
+        [Fact]
+        public void The_remarks_of_the_bulk_remark_go_on_the_selected_transfers_and_the_vehicle_remark_on_all_of_their_vehicles_transfers()
+        {
+            TestSession.Start();
+            int job = Job("FIRST");
+            Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = job; t.Remark = "Eski"; });
+            Transfer(1, Day, "Side", 3);
+            Transfer(1, Day, "Belek", 1, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                foreach (var hotel in new[] { "Lara", "Side" })
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                Field<BarButtonItem>(screen, "barButtonItem62").PerformClick();
+                Field<TextEdit>(screen, "trremark2textEdit").Text = "Geç uçuş";
+                Field<TextEdit>(screen, "tvremark3textEdit").Text = "Klima";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton25").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Belek", null, "Klima", null), ("Lara", "Geç uçuş", "Klima", "Eski"), ("Side", "Geç uçuş", null, null) },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TransferRemark, t.VehicleRemark, t.Remark)).OrderBy(t => t.HotelName));
+        }
+
+        [Fact]
+        public void The_departures_of_a_vehicle_meet_half_an_hour_before_their_earliest_pick_up_but_a_vehicle_reported_to_uetds_keeps_its_time()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "V1"), reported = ReadyJob(Day, "V2");
+            var uetds = BelteTixMain.rClient.GetTourVehicle(reported);
+            uetds.UETDSActive = true;
+            BelteTixMain.rClient.UpdateTourVehicle(uetds);
+            Transfer(2, Day, "Lara", 2, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; t.PickUpTime = Day.AddHours(10); });
+            Transfer(2, Day, "Side", 3, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; t.PickUpTime = Day.AddHours(9.5); });
+            Transfer(2, Day, "Kemer", 1, t => { t.TourVehicleId = reported; t.MeetingTime = "00:00"; t.PickUpTime = Day.AddHours(8); });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 1;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                Assert.Equal(new[] { "Araç UETDS sistemine bildirildi." }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem63").PerformClick()));
+                Assert.Equal(new[] { ("Kemer", "00:00"), ("Lara", "09:00"), ("Side", "09:00") },
+                    Enumerable.Range(0, view.RowCount).Select(i => (TransferInfo)view.GetRow(i)).Select(t => (t.HotelName, t.MeetingTime)).OrderBy(t => t));
+            }
+            Assert.Contains(BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 2), t => t.TourVehicleId == job && t.MeetingTime == "09:00");
+        }
+
+        [Fact]
+        public void The_vehicles_of_the_selected_transfers_get_group_codes_counting_up_from_the_typed_code()
+        {
+            TestSession.Start();
+            int first = Job("FIRST"), second = Job("SECOND");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Belek", 1, t => t.TourVehicleId = second);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Field<BarButtonItem>(screen, "barButtonItem54").PerformClick();
+                Field<TextEdit>(screen, "textEdit2").Text = "A100";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton14").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Belek", "A105"), ("Lara", "A100"), ("Side", "A100") },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.GroupCode)).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void A_selected_transfer_only_arrival_is_written_for_the_transfer_company_one_line_per_voucher()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            OnlyTransferCustomer Guest(string name, string title) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test", Titler = title }, ArrTransfer = 1, ArrTransferDate = Day };
+            foreach (var (voucher, guests) in new[] { ("OT1", new[] { Guest("Ada", "Mrs"), Guest("Can", "Chd") }), ("OT2", new[] { Guest("Nur", "Mr") }) })
+                BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer { Voucher = voucher, OperatorId = tui.RecId, BeginDate = Day, EndDate = Day.AddDays(7), OnlyTransferCustomers = guests.ToList() });
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem75").PerformClick()).Worksheet(1);
+                var lines = sheet.RowsUsed().Skip(1).Select(r => (r.Cell(12).GetString(), r.Cell(8).GetString(), r.Cell(9).GetString(), r.Cell(10).GetString())).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { ("OT1", "Ada Test", "1", "1"), ("OT2", "Nur Test", "1", "0") }, lines);
+            }
+        }
+
+        [Fact]
+        public void The_pick_up_times_of_a_departure_vehicle_are_worked_back_from_its_flight_stop_by_stop_and_only_departures_are_timed()
+        {
+            TestSession.Start();
+            (BelteTixMain.RenlatorParamater.ReachAirportDuration, BelteTixMain.RenlatorParamater.TrRegionHotelsDuration) = (120, 10);
+            Region airport = Place("AYT"), lara = Place("LAR"), kundu = Place("KUN");
+            BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = airport.RecId, ToRegion = lara.RecId, Duration = 30 });
+            BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = kundu.RecId, ToRegion = lara.RecId, Duration = 15 });
+            int job = Job("FIRST");
+            foreach (var (hotel, stop, region) in new[] { ("Lara Palace", "3", lara), ("Lara Star", "2", lara), ("Kundu Bay", "1", kundu) })
+                Transfer(2, Day, hotel, 2, t => { t.TourVehicleId = job; t.LineNummer = stop; t.Region = region.RecId; t.HotelId = int.Parse(stop);
+                    t.FromAirport = airport.RecId; t.FlightTime = Day.AddHours(14); t.PickUpTime = Day; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                Assert.Equal(new[] { "Sadece dönüş operasyonunda kullanılabilir!" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem70").PerformClick()));
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 1;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem70").PerformClick());
+            }
+            Assert.Equal(new[] { ("Kundu Bay", "11:05"), ("Lara Palace", "11:30"), ("Lara Star", "11:20") },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 2).Select(t => (t.HotelName, t.PickUpTime.Value.ToString("HH:mm"))).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void The_selected_transfers_come_off_their_vehicle_but_one_on_a_locked_vehicle_stays()
+        {
+            TestSession.Start();
+            int open = ReadyJob(Day, "V1"), locked = ReadyJob(Day, "V2");
+            BelteTixMain.rClient.LockOperation(new List<int> { locked }, true, false);
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = open);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = open);
+            Transfer(1, Day, "Belek", 1, t => t.TourVehicleId = locked);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                foreach (var hotel in new[] { "Lara", "Belek" })
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                Assert.Equal(new[] { "Araçtan Çıkarılacak Onaylıyor Musunuz?", "Araç kilitli işlem yapamassınız " + locked },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem7").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Belek", locked), ("Lara", 0), ("Side", open) },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void A_listed_vehicle_is_cancelled_and_its_transfers_come_off_it()
+        {
+            TestSession.Start();
+            int cancelled = ReadyJob(Day, "V1"), kept = ReadyJob(Day, "V2");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = cancelled);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = kept);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
+                var vehicles = Field<GridView>(screen, "gridView10");
+                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == cancelled);
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem5").PerformClick()));
+            }
+            Assert.Null(BelteTixMain.rClient.GetTourVehicle(cancelled));
+            Assert.Equal(new[] { ("Lara", 0), ("Side", kept) },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void The_arrival_group_list_sums_the_passengers_of_each_group_code()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            Transfer(1, Day, "Lara", 2, t => { t.OperatorId = tui.RecId; t.GroupCode = "G1"; });
+            Transfer(1, Day, "Side", 3, t => { t.OperatorId = tui.RecId; t.GroupCode = "G1"; });
+            Transfer(1, Day, "Belek", 1, t => { t.OperatorId = tui.RecId; t.GroupCode = "G2"; });
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem35").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["GrupNo"], l["Ksayisi"], l["Operator"])).ToArray();
+                Assert.Equal(new[] { ("G1", "5", "TUI"), ("G2", "1", "TUI") }, lines);
+            }
+        }
+
+        [Fact]
+        public void The_cost_report_lists_each_vehicles_arrival_and_departure_passengers_with_its_cost()
+        {
+            TestSession.Start();
+            BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 1, CurencyCode = "EUR" } };
+            int arrival = Job("FIRST"), departure = Job("SECOND");
+            foreach (var (type, hotel, adult, job, cost) in new[] { (1, "Lara", 2, arrival, 100), (1, "Side", 3, arrival, 100), (2, "Belek", 1, departure, 40) })
+                Transfer((byte)type, Day, hotel, adult, t => { t.TourVehicleId = job; t.GroupCode = "G" + job; t.Cost = cost; t.CostCurrencyId = 1; });
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem37").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["Tipi"], l["GrupNo"], l["AdultChild"], l["Cost"], l["Currency"])).ToArray();
+                Assert.Equal(new[] { ("Dönüş", "G" + departure, "1", "40", "EUR"), ("Gelis", "G" + arrival, "5", "100", "EUR") }, lines);
+            }
+        }
+
+        [Fact]
+        public void The_selected_transfers_get_the_typed_duty_code()
+        {
+            TestSession.Start();
+            Transfer(1, Day, "Lara", 2);
+            Transfer(1, Day, "Side", 3);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                Field<BarButtonItem>(screen, "barButtonItem49").PerformClick();
+                Field<TextEdit>(screen, "textEdit1").Text = "D-7";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton11").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Lara", "D-7"), ("Side", null) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.DutyCodeRow)).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void The_transfer_price_check_of_the_selected_vehicles_lists_a_missing_price_and_a_locked_vehicle()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace");
+            var stay = ReportData.Reservation(tui, hotel, "V1", Day, 7, 1, guests: ReportData.Guest("Ada", "Test"));
+            int open = Job("OPEN"), locked = Job("LOCKED");
+            BelteTixMain.rClient.LockOperation(new List<int> { locked }, true, false);
+            Transfer(1, Day, hotel.HotelName, 1, t => { t.TourVehicleId = open; t.CustomerDetail = new List<TransferCustomers> { new TransferCustomers { ReservationDetailId = stay.RecId, FirstName = "Ada" } }; });
+            Transfer(1, Day, "Side", 1, t => t.TourVehicleId = locked);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem50").PerformClick()));
+                using (var errors = Application.OpenForms.OfType<ResCalcErros>().Last())
+                    Assert.Equal(new[] { "Araç kilitli durumda,hesaplama yapılmadı", "Geliş Transfer Fiyatı bulunamadı." },
+                        ((System.Collections.IList)errors.Data).Cast<object>().Select(o => (string)o.GetType().GetProperty("Message").GetValue(o)).OrderBy(m => m));
+            }
+        }
+
         [Fact]
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
