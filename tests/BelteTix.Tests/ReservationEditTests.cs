@@ -148,6 +148,9 @@ namespace BelteTix.Tests
                 var card = Application.OpenForms.OfType<ReservationEdit>().Single();
                 Assert.True(card.ReservationLock);
                 Assert.True(card.BuyLock);
+                // its locked line is not cancelled: no question is asked and the line stays
+                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem8").PerformClick()));
+                Assert.Equal(1, Field<GridView>(card, "gridView6").RowCount);
                 card.Close();
             }
         }
@@ -215,6 +218,71 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
                 Assert.Equal(new DateTime(2031, 6, 11), BelteTixMain.rClient.GetReservationByVoucher("V300", tui.RecId).EndDate);
                 if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
+        public void A_stored_customer_chosen_on_the_card_is_listed_among_its_guests_and_saved_with_it()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs";
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick(), choose =>
+                {
+                    var customers = Field<GridView>(choose, "gridView1");
+                    customers.FocusedRowHandle = 0;
+                    Field<SimpleButton>(choose, "selectButton").PerformClick();
+                });
+                var guests = Field<GridView>(card, "gridView4");
+                Assert.Equal(1, guests.RowCount);
+                Assert.Equal(guest.RecId, ((ReservationCustomer)guests.GetRow(0)).CustomerId);
+
+                Save(card, tui, "V400", new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V400", tui.RecId);
+                var storedGuest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
+                Assert.Equal((guest.RecId, new DateTime(2031, 6, 1)), (storedGuest.CustomerId.Value, storedGuest.SrcTransferDate.Value));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
+        public void A_new_line_for_a_guest_without_transfers_or_a_stay_moved_off_its_lines_is_refused()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            // its guest has no arrival or departure yet
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenStored(list, tui, line, authority);
+                Assert.Equal(new[] { "Seçilen müşterilerin transfer bilgileri eksik girilmiş" },
+                    Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form => form.Close()));
+
+                // the stay moved after its only line: the save is refused and the stored dates stay
+                Enter(card, "dtStyEnd", new DateTime(2031, 6, 30));
+                Enter(card, "dtStyBeg", new DateTime(2031, 6, 20));
+                Assert.Contains("Konaklama tarihleri rezervasyon tarihleri arasında olmalı", Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick()));
+                Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationService1(reservation.RecId).BeginDate);
+                card.Dispose();
             }
         }
 
