@@ -15,6 +15,9 @@ namespace BelteTix
         {
         }
 
+        /// <summary>Opens the golf reservation card on the row (a new one for a new row); its save refreshes this list.</summary>
+        protected override void Edit(GolfReservation row, islemTipi action) => new GolfReservationEdit { AcanForm = this }.Show(action, row.RecId, 0);
+
         /// <summary>Reads the reservations again after the golf reservation editor saved one.</summary>
         public void RefreshList(GolfReservation saved) => RefreshRows();
 

@@ -34,9 +34,10 @@ namespace BelteTix.Tests
             GolfPacket(course, 0, 60);
             GolfPacket(course, 1, 80);
             using (var list = new GolfReservationList())
-            using (var card = new GolfReservationEdit { AcanForm = list })
             {
-                card.Show(islemTipi.Yeni, 0, 0);
+                list.Show();
+                list.newItem.PerformClick(); // as the list's new item opens the card
+                var card = Application.OpenForms.OfType<GolfReservationEdit>().Single();
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
                 ReservationEditTests.Enter(card, "txtVoucher", "G1");
                 Field<SimpleButton>(card, "simpleButton1").PerformClick(); // the guests of the hotel reservation
@@ -53,6 +54,7 @@ namespace BelteTix.Tests
                 var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
                 Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, shown);
                 Assert.True(card.IsDisposed);
+                Assert.Equal("G1", ((GolfReservation)list.gridView1.GetRow(0)).Voucher); // the list refreshed by the card's save
             }
             var stored = BelteTixMain.rClient.GetReservationForGolf(BelteTixMain.rClient.GetGolfReservationlist().Single().RecId);
             Assert.Equal("G1", stored.Voucher);
