@@ -113,6 +113,7 @@ namespace BelteTix.Tests
         {
             var texts = new List<string>();
             var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var shown = new List<Form>();
             int level = ++depth;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -121,6 +122,7 @@ namespace BelteTix.Tests
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => (f.Modal || IsMessageBox(f)) && !handled.Contains(f)).ToList())
                 {
                     handled.Add(form);
+                    shown.Add(form);
                     if (IsMessageBox(form))
                     {
                         texts.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form));
@@ -139,7 +141,13 @@ namespace BelteTix.Tests
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); depth--; }
+            finally
+            {
+                timer.Stop(); timer.Dispose(); depth--;
+                // The screens do not dispose the dialogs they show; disposed here, on the UI thread, none is left to
+                // the finalizer, which would lay it out off that thread (libgdiplus is not safe for that under Mono).
+                foreach (var form in shown.Where(f => !f.IsDisposed && !f.Visible)) form.Dispose();
+            }
             return texts;
         }
     }
