@@ -48,7 +48,6 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>Deletes every invoice of the vehicle jobs with the number.</summary>
         public returnMessage DeleteVehicleInvoice(string invoiceNo) => DelWhere<InvoiceMatch>(Eq("InvoiceNo", invoiceNo), Where<InvoiceMatch>(m => (m.TourVehicleId ?? 0) > 0));
-        /// <summary>Deletes every invoice of the vehicle jobs with the number.</summary>
         public List<Driver> GetDriverlist() => All<Driver>();
         /// <summary>The job's extra costs in local money: its stored extra costs times their currency's rate on the job's tour day.</summary>
         public double GetExtraCostLocal(OperationControl row)
