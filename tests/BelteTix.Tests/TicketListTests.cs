@@ -257,5 +257,27 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { boat.RecId }, Listed());
             }
         }
+
+        [Fact]
+        public void A_ticket_marked_no_show_on_the_ticket_operation_keeps_the_manual_amount_typed()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var ticket = data.Ticket(2, 81);
+            using (var f = Open())
+            {
+                Field<BandedGridView>(f, "bandedGridView1").FocusedRowHandle = 0;
+                TestSession.Find<SimpleButton>(f, "simpleButton11").PerformClick();
+                Assert.False(Field<GridControl>(f, "gridControl3").Enabled);
+                Field<RadioGroup>(f, "radioGroup1").SelectedIndex = 1;
+                Field<CheckEdit>(f, "manuel").Checked = true;
+                Field<CalcEdit>(f, "calcEdit8").EditValue = 30.0;
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton10").PerformClick()));
+
+                var stored = BelteTixMain.rClient.GetTicket(ticket.RecId);
+                Assert.Equal((1, 30.0, (byte?)1, 0), (stored.NoShowType, stored.NetPrice.Value, stored.ManuelPrice, stored.CancelAdult.Value));
+                Assert.True(Field<GridControl>(f, "gridControl3").Enabled);
+            }
+        }
     }
 }
