@@ -69,7 +69,7 @@ namespace BelteTix.WebApiClient
                     {
                         var was = RowOf(c);
                         if (was > 0 && was != row?.RecId)
-                            LeaveOnlyTransfer(was.Value, c.RecId);
+                            LeaveTransfer(was.Value, t => t.Sira == c.RecId);
                         Edit<OnlyTransferCustomer>(IdIs(c.RecId), x => { if (dir) x.ArrOperationId = row?.RecId; else x.DepOperationId = row?.RecId; });
                     }
                 }
@@ -124,20 +124,6 @@ namespace BelteTix.WebApiClient
                     Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
                 };
             }).ToList();
-        }
-
-        /// <summary>The booking's guest (its id) leaves the transfer row; a row left without guests and not on a vehicle goes.</summary>
-        void LeaveOnlyTransfer(int transferId, int guestId)
-        {
-            var row = ById<TransferInfo>(transferId);
-            if (row == null)
-                return;
-            row.CustomerDetail = (row.CustomerDetail ?? new List<TransferCustomers>()).Where(c => c.Sira != guestId).ToList();
-            row.Adult = row.CustomerDetail.Count;
-            if (row.CustomerDetail.Count == 0 && (row.TourVehicleId ?? 0) == 0)
-                Del<TransferInfo>(transferId);
-            else
-                Save(row);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace BelteTix.WebApiClient
                         {
                             var was = dir ? c.TransferArrId : c.TransferDepId;
                             if (was > 0 && was != row?.RecId)
-                                LeaveTransfer(was.Value, c.CustomerId ?? 0);
+                                LeaveTransfer(was.Value, t => t.CustomerId == (c.CustomerId ?? 0));
                             Edit<ReservationDetailCustomer>(IdIs(c.RecId), x => { if (dir) x.TransferArrId = row?.RecId; else x.TransferDepId = row?.RecId; });
                         }
                     }
@@ -100,13 +100,13 @@ namespace BelteTix.WebApiClient
             }).ToList();
         }
 
-        /// <summary>The guest leaves the transfer row; a row left without guests and not on a vehicle goes.</summary>
-        void LeaveTransfer(int transferId, int customerId)
+        /// <summary>The guests leaving leave the transfer row; a row left without guests and not on a vehicle goes.</summary>
+        void LeaveTransfer(int transferId, Func<TransferCustomers, bool> leaving)
         {
             var row = ById<TransferInfo>(transferId);
             if (row == null)
                 return;
-            row.CustomerDetail = (row.CustomerDetail ?? new List<TransferCustomers>()).Where(c => c.CustomerId != customerId).ToList();
+            row.CustomerDetail = (row.CustomerDetail ?? new List<TransferCustomers>()).Where(c => !leaving(c)).ToList();
             row.Adult = row.CustomerDetail.Count;
             if (row.CustomerDetail.Count == 0 && (row.TourVehicleId ?? 0) == 0)
                 Del<TransferInfo>(transferId);
