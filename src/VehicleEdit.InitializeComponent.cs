@@ -356,6 +356,9 @@ namespace BelteTix
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
             this.repositoryItemLookUpEdit2.DisplayMember = "Description";
             this.gridControl1.DataSource = this.bindingVehicleKilometer;
+            this.gridControl5.DataSource = this.vehicleBindingSource;
+            this.gridControl5.DataMember = "VehiclePeriods";
+            this.gridControl2.DataSource = this.depositBindingSource;
             this.vehicleTypeIdSpinEdit.Properties.DataSource = this.vehicleTypeBindingSource;
             this.vehicleTypeIdSpinEdit.Properties.ValueMember = "RecId";
             this.vehicleTypeIdSpinEdit.Properties.DisplayMember = "VehicleCode";

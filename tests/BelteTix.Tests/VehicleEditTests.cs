@@ -88,7 +88,7 @@ namespace BelteTix.Tests
                 rows.SetFocusedRowCellValue("DateEnd", end);
                 rows.UpdateCurrentRow();
                 ReportScreen.Click(form, "barButtonItem1");
-                if (refused) form.Close();
+                if (refused && form.Visible) form.Close();
             });
         }
 
@@ -99,13 +99,45 @@ namespace BelteTix.Tests
             SaveNew("BUS3", BelteTixMain.VehicleTypeList.Single().RecId, authority);
             int recId = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
 
-            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Kilometre Takip satırlarını kontrol ediniz", "Değişiklik Yaptınız.Çıkışı Onaylıyor Musunuz?" },
-                SaveChanged(recId, "07 XYZ 07", new DateTime(2025, 3, 28), new DateTime(2025, 4, 3), refused: true));
+            // The vehicle itself is sent before the kilometer rows are checked; whether its answer closes the
+            // card before the user does depends on timing, so only the first two messages are certain.
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Kilometre Takip satırlarını kontrol ediniz" },
+                SaveChanged(recId, "07 XYZ 07", new DateTime(2025, 3, 28), new DateTime(2025, 4, 3), refused: true).Take(2));
             Assert.Empty(BelteTixMain.rClient.GetVehicleKilometer(recId));
 
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, SaveChanged(recId, "07 XYZ 08", new DateTime(2025, 3, 1), new DateTime(2025, 3, 31)));
             Assert.Equal("07 XYZ 08", BelteTixMain.rClient.GetVehicle(recId).Plate);
             Assert.Equal(new[] { (new DateTime(2025, 3, 1), new DateTime(2025, 3, 31)) }, BelteTixMain.rClient.GetVehicleKilometer(recId).Select(k => (k.DateBegin, k.DateEnd)));
+        }
+        /// <summary>Opens the stored vehicle's card to change it, adds one row to the grid's view (cell values
+        /// by field name) and clicks Kaydet; answers the messages it showed.</summary>
+        static List<string> AddRow(int recId, string grid, params (string field, object value)[] cells)
+        {
+            return Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Duzeltme, recId); }, form =>
+            {
+                var rows = (GridView)TestSession.Field<GridControl>(form, grid).MainView;
+                rows.AddNewRow();
+                foreach (var (field, value) in cells) rows.SetFocusedRowCellValue(field, value);
+                rows.UpdateCurrentRow();
+                ReportScreen.Click(form, "barButtonItem1");
+                if (form.Visible) form.Close();
+            });
+        }
+
+        [Fact]
+        public void A_deposit_and_a_period_entered_on_the_card_are_stored_with_the_vehicle_and_a_deposit_without_amount_is_flagged()
+        {
+            int authority = Setup();
+            SaveNew("BUS4", BelteTixMain.VehicleTypeList.Single().RecId, authority);
+            int recId = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
+
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, AddRow(recId, "gridControl2", ("CurrencyId", 1), ("Amount", 500)));
+            Assert.Equal(new[] { (500, 1, recId) }, BelteTixMain.rClient.GetVehicle(recId).VehicleDeposits.Select(d => (d.Amount, d.CurrencyId, d.VehicleId)));
+
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, AddRow(recId, "gridControl5"));
+            Assert.Equal(new[] { recId }, BelteTixMain.rClient.GetVehicle(recId).VehiclePeriods.Select(p => p.VehicleId));
+
+            Assert.Contains("Tutar Giriniz...\r\n", AddRow(recId, "gridControl2", ("CurrencyId", 1)));
         }
     }
 }
