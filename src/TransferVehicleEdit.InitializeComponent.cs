@@ -248,7 +248,10 @@ namespace BelteTix
             this.gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView5, this.gridView4, this.gridView3, this.gridView6, this.gridView7, this.gridView1 });
             this.gridControl3.Name = "gridControl3";
             // gridControl2
-            this.gridControl2.MainView = this.gridView2;
+            this.tourVehicleCostsBindingSource.DataSource = this.tourVehicleBindingSource;
+            this.tourVehicleCostsBindingSource.DataMember = "TourVehicleCosts";
+            this.gridControl2.DataSource = this.tourVehicleCostsBindingSource;
+            this.gridControl2.MainView = this.gridView9;
             this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2, this.gridView9, this.gridView8 });
             this.gridControl2.Name = "gridControl2";
             // searchLookUpEdit5View
@@ -513,10 +516,12 @@ namespace BelteTix
             this.colTourDate.Visible = true;
             this.colTourDate.VisibleIndex = 22;
             this.gridColumn18.Caption = "gridColumn18";
+            this.gridColumn18.FieldName = "Cost";
             this.gridColumn18.Name = "gridColumn18";
             this.gridColumn18.Visible = true;
             this.gridColumn18.VisibleIndex = 0;
             this.gridColumn19.Caption = "gridColumn19";
+            this.gridColumn19.FieldName = "CurrId";
             this.gridColumn19.Name = "gridColumn19";
             this.gridColumn19.Visible = true;
             this.gridColumn19.VisibleIndex = 1;
@@ -903,8 +908,8 @@ namespace BelteTix
             this.timeEdit3.Leave += new System.EventHandler(this.timeEdit3_Leave);
             this.Shown += new System.EventHandler(this.TransferVehicleEdit_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TransferVehicleEdit_KeyDown);
-            this.gridView8.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView8_CellValueChanged);
-            this.gridView8.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView8_InitNewRow);
+            this.gridView9.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView8_CellValueChanged);
+            this.gridView9.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView8_InitNewRow);
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);

@@ -98,5 +98,38 @@ namespace BelteTix.Tests
             var after = BelteTixMain.rClient.GetTransferVehicle(second);
             Assert.Equal((before.VehicleId, before.RouteId, before.MeetingPlaceId), (after.VehicleId, after.RouteId, after.MeetingPlaceId));
         }
+        [Fact]
+        public void A_cost_entered_on_the_cards_cost_tab_is_stored_with_the_vehicle_and_one_without_a_currency_is_refused()
+        {
+            TestSession.Start();
+            int job = TransferOperationListTests.ReadyJob(Day, "V6");
+            Arrival("Lara", job);
+            using (var screen = ListArrivals())
+            {
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
+                var vehicles = Field<GridView>(screen, "gridView10");
+                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
+
+                Form shownCard = null;
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                {
+                    shownCard = card;
+                    Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
+                    var costs = Field<GridView>(card, "gridView9");
+                    costs.AddNewRow();
+                    costs.SetFocusedRowCellValue("Cost", 150);
+                    costs.UpdateCurrentRow();
+                    costs.SetFocusedRowCellValue("CurrId", 1);
+                    costs.SetFocusedRowCellValue("TourVehicleCostDefId", 4);
+                    costs.UpdateCurrentRow();
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                });
+
+                shownCard.Dispose();
+                Assert.Equal(new[] { "Döviz Seçiniz...\r\n" }, shown);
+                var saved = BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts;
+                Assert.Equal(new[] { (150, 1, 4, job, 1) }, saved.Select(c => (c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.TourVehicleCostDefId.GetValueOrDefault(), c.TourVehicleId, c.TourType)));
+            }
+        }
     }
 }
