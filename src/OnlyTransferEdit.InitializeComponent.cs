@@ -416,7 +416,10 @@ namespace BelteTix
             this.barButtonItem20.Name = "barButtonItem20";
             this.barManager1.MaxItemId = 21;
             // gridControl2
-            this.gridControl2.MainView = this.gridView2;
+            this.CustomerBindingSource.DataSource = this.ReservationBindingSource;
+            this.CustomerBindingSource.DataMember = "OnlyTransferCustomers";
+            this.gridControl2.DataSource = this.CustomerBindingSource;
+            this.gridControl2.MainView = this.gridView4;
             this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2, this.searchLookUpEdit1View, this.gridView5, this.gridView4, this.gridView7 });
             this.gridControl2.Name = "gridControl2";
             // gridControl1
@@ -576,22 +579,22 @@ namespace BelteTix
             this.colRemark5.Visible = true;
             this.colRemark5.VisibleIndex = 3;
             this.colCustomer.Caption = "Customer";
-            this.colCustomer.FieldName = "Customer";
+            this.colCustomer.FieldName = "Customer.Titler";
             this.colCustomer.Name = "colCustomer";
             this.colCustomer.Visible = true;
             this.colCustomer.VisibleIndex = 0;
             this.colCustomer1.Caption = "Customer1";
-            this.colCustomer1.FieldName = "Customer1";
+            this.colCustomer1.FieldName = "Customer.FirstName";
             this.colCustomer1.Name = "colCustomer1";
             this.colCustomer1.Visible = true;
             this.colCustomer1.VisibleIndex = 1;
             this.colCustomer2.Caption = "Customer";
-            this.colCustomer2.FieldName = "Customer";
+            this.colCustomer2.FieldName = "Customer.LastName";
             this.colCustomer2.Name = "colCustomer2";
             this.colCustomer2.Visible = true;
             this.colCustomer2.VisibleIndex = 2;
             this.colCustomer3.Caption = "Customer";
-            this.colCustomer3.FieldName = "Customer";
+            this.colCustomer3.FieldName = "Customer.BirthDate";
             this.colCustomer3.Name = "colCustomer3";
             this.colCustomer3.Visible = true;
             this.colCustomer3.VisibleIndex = 3;
@@ -656,6 +659,7 @@ namespace BelteTix
             this.colTrgTransferType.Visible = true;
             this.colTrgTransferType.VisibleIndex = 15;
             this.bandedGridColumn1.Caption = "bandedGridColumn1";
+            this.bandedGridColumn1.FieldName = "Customer.Age";
             this.bandedGridColumn1.Name = "bandedGridColumn1";
             this.bandedGridColumn1.Visible = true;
             this.bandedGridColumn1.VisibleIndex = 16;

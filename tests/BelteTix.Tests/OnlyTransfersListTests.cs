@@ -129,5 +129,34 @@ namespace BelteTix.Tests
                 Assert.Equal((new DateTime(2031, 7, 10), 1), (BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR1").EndDate.GetValueOrDefault(), Listed(list).Count));
             }
         }
+        [Fact]
+        public void Guests_typed_into_the_cards_grid_are_stored_with_the_booking_and_one_without_a_title_is_refused()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                var refused = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    guests.AddNewRow();
+                    guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+                    guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                    guests.SetFocusedRowCellValue("ArrTransfer", 0);
+                    guests.SetFocusedRowCellValue("DepTransfer", 0);
+                    guests.UpdateCurrentRow();
+                    guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                    guests.UpdateCurrentRow();
+                });
+                Assert.Equal(new[] { " Mr/s Seçmediniz " }, refused);
+
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR3", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR3").OnlyTransferCustomers;
+                Assert.Equal(new[] { ("Mrs", "Ayse", "Kaya") }, stored.Select(g => (g.Customer.Titler, g.Customer.FirstName, g.Customer.LastName)));
+            }
+        }
     }
 }
