@@ -131,5 +131,36 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { (150, 1, 4, job, 1) }, saved.Select(c => (c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.TourVehicleCostDefId.GetValueOrDefault(), c.TourVehicleId, c.TourType)));
             }
         }
+        [Fact]
+        public void A_stored_cost_removed_on_the_cards_cost_tab_is_gone_after_the_save()
+        {
+            TestSession.Start();
+            int job = TransferOperationListTests.ReadyJob(Day, "V5");
+            var vehicle = BelteTixMain.rClient.GetTransferVehicle(job);
+            vehicle.TourVehicleCosts = new System.Collections.Generic.List<TourVehicleCost> { new TourVehicleCost { TourVehicleId = job, Cost = 80, CurrId = 1, TourVehicleCostDefId = 4, TourType = 1 } };
+            BelteTixMain.rClient.UpdateTourVehicle(vehicle);
+            Arrival("Lara", job);
+            using (var screen = ListArrivals())
+            {
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
+                var vehicles = Field<GridView>(screen, "gridView10");
+                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
+
+                Form shownCard = null;
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                {
+                    shownCard = card;
+                    Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
+                    Assert.Equal(1, Field<GridView>(card, "gridView9").RowCount);
+                    Field<SimpleButton>(card, "simpleButton3").PerformClick();
+                    Assert.Equal(0, Field<GridView>(card, "gridView9").RowCount);
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                });
+
+                shownCard.Dispose();
+                Assert.Equal(new[] { "Silinecek Onaylıyor Musunuz?" }, shown);
+                Assert.Empty(BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts ?? new System.Collections.Generic.List<TourVehicleCost>());
+            }
+        }
     }
 }
