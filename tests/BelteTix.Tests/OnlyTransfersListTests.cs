@@ -158,5 +158,29 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { ("Mrs", "Ayse", "Kaya") }, stored.Select(g => (g.Customer.Titler, g.Customer.FirstName, g.Customer.LastName)));
             }
         }
+        [Fact]
+        public void A_stored_guest_removed_on_the_card_is_gone_after_the_save()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR4", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4");
+                booking.OnlyTransferCustomers = new List<OnlyTransferCustomer> { new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" } } };
+                BelteTixMain.rClient.UpdateOnlyTransfer(booking);
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                Listed(list);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                Assert.Equal("Ali", guests.GetRowCellValue(0, "Customer.FirstName"));
+                guests.FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Seçili Kişi Silinecektir Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem6").PerformClick()));
+                Save(card, tui, "TR4", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Assert.Empty(BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4").OnlyTransferCustomers);
+            }
+        }
     }
 }
