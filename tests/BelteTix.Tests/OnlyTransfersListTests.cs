@@ -129,5 +129,58 @@ namespace BelteTix.Tests
                 Assert.Equal((new DateTime(2031, 7, 10), 1), (BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR1").EndDate.GetValueOrDefault(), Listed(list).Count));
             }
         }
+        [Fact]
+        public void Guests_typed_into_the_cards_grid_are_stored_with_the_booking_and_one_without_a_title_is_refused()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                var refused = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    guests.AddNewRow();
+                    guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+                    guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                    guests.SetFocusedRowCellValue("ArrTransfer", 0);
+                    guests.SetFocusedRowCellValue("DepTransfer", 0);
+                    guests.UpdateCurrentRow();
+                    guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                    guests.UpdateCurrentRow();
+                });
+                Assert.Equal(new[] { " Mr/s Seçmediniz " }, refused);
+
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR3", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR3").OnlyTransferCustomers;
+                Assert.Equal(new[] { ("Mrs", "Ayse", "Kaya") }, stored.Select(g => (g.Customer.Titler, g.Customer.FirstName, g.Customer.LastName)));
+            }
+        }
+        [Fact]
+        public void A_stored_guest_removed_on_the_card_is_gone_after_the_save()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR4", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4");
+                booking.OnlyTransferCustomers = new List<OnlyTransferCustomer> { new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" } } };
+                BelteTixMain.rClient.UpdateOnlyTransfer(booking);
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                Listed(list);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                Assert.Equal("Ali", guests.GetRowCellValue(0, "Customer.FirstName"));
+                guests.FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Seçili Kişi Silinecektir Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem6").PerformClick()));
+                Save(card, tui, "TR4", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Assert.Empty(BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4").OnlyTransferCustomers);
+            }
+        }
     }
 }
