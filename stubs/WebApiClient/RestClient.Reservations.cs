@@ -230,13 +230,21 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateResDetail(int reservationDetailId, int hotelConfirm, int kind, double discountedPrice, string confirmNo, bool p6, string remark, bool p8)
             => kind == 2 ? SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OpConfirme", hotelConfirm), ("OpConfirmeDate", DateTime.Now))
                          : SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
-        /// <summary>Stores the reservation with its details and guests, and the transfer rows of its guests' arrivals and
-        /// departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
+        /// <summary>Stores the reservation with its details and guests (a new guest, sent with a temporary negative
+        /// customer id, stored as a customer and its guest and room rows pointed at it), and the transfer rows of its
+        /// guests' arrivals and departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
             var voucher = S(r, "Voucher");
             if (voucher.Length > 0 && Any<Reservation>(Eq("Voucher", voucher), Eq("OperatorId", N(r, "OperatorId")), Not(IdIs(IdOf(r)))))
                 return Fail("Bu voucher başka bir rezervasyonda var");
+            foreach (var guest in (r.ReservationCustomers ?? new List<ReservationCustomer>()).Where(c => c.CustomerId < 0 && c.Customer != null))
+            {
+                int temp = guest.CustomerId.Value;
+                guest.CustomerId = guest.Customer.RecId = Save(guest.Customer).RecId;
+                foreach (var room in (r.ReservationDetails ?? new List<ReservationDetail>()).SelectMany(d => d.ReservationDetailCustomers ?? new List<ReservationDetailCustomer>()).Where(c => c.CustomerId == temp))
+                    room.CustomerId = guest.CustomerId;
+            }
             var saved = Put(r);
             if (IsOk(saved))
                 ReservationTransfers((int)saved.RecId);

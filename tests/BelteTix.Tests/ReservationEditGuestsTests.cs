@@ -58,5 +58,41 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Close();
             }
         }
+
+        [Fact]
+        public void A_group_entered_in_the_group_guest_wizard_adds_one_guest_per_pax_saved_with_the_reservation()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
+                {
+                    var wizard = (GroupReservationCustomerWizard)form;
+                    wizard.firstNameTextEdit.EditValue = "Grup";
+                    wizard.lastNameTextEdit.EditValue = "Schmidt";
+                    wizard.paxSpinEdit.EditValue = 3;
+                    wizard.arrivalCheckEdit.Checked = true;
+                    wizard.okButton.PerformClick();
+                });
+                Assert.Equal(3, Field<GridView>(card, "gridView4").RowCount);
+
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V600");
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V600", tui.RecId);
+                var guests = BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers;
+                Assert.Equal(3, guests.Count);
+                Assert.All(guests, g => Assert.Equal(("Schmidt", (byte?)1, (byte?)0, new DateTime(2031, 6, 8)),
+                    (BelteTixMain.rClient.GetCustomer(g.CustomerId.Value).LastName, g.SrcTransfer, g.TrgTransfer, g.TrgTransferDate.Value)));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
     }
 }
