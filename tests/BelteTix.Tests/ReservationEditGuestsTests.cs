@@ -94,5 +94,38 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Close();
             }
         }
+
+        [Fact]
+        public void The_line_status_filters_show_only_the_lines_of_their_types()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            // a sale line, a matched line, a cancelled line and a type 4 line of one reservation
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            foreach (byte type in new byte[] { 2, 3, 4 })
+                ReportData.Stay(line, hotel, new DateTime(2031, 6, 5), 7, 2, d => { d.ReservationType = type; d.OrderNumber = type; });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                var lines = Field<GridView>(card, "gridView6");
+                byte[] Shown() => Enumerable.Range(0, lines.RowCount).Select(i => ((ReservationDetail)lines.GetRow(i)).ReservationType.Value).OrderBy(t => t).ToArray();
+                Assert.Equal(new byte[] { 1, 2 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem14").PerformClick();
+                Assert.Equal(new byte[] { 3 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem15").PerformClick();
+                Assert.Equal(new byte[] { 1 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem16").PerformClick();
+                Assert.Equal(new byte[] { 2 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem23").PerformClick();
+                Assert.Equal(new byte[] { 4 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem17").PerformClick();
+                Assert.Equal(new byte[] { 1, 2 }, Shown());
+                card.Dispose();
+            }
+        }
     }
 }
