@@ -392,8 +392,8 @@ namespace BelteTix
                 {
                     object selectRowOrderNumber = row.OrderNumber;
                     object changeRowOrderNumber = previousRow.OrderNumber;
-                    row.OrderNumber = (short?)changeRowOrderNumber;
-                    previousRow.OrderNumber = (short?)selectRowOrderNumber;
+                    row.OrderNumber = (int?)changeRowOrderNumber;
+                    previousRow.OrderNumber = (int?)selectRowOrderNumber;
                     // Only unchanged rows become Modified, so New or Deleted states are not
                     // overwritten.
                     if (row.State == State.None)
@@ -428,8 +428,8 @@ namespace BelteTix
                         ReservationDetail nextRow = (ReservationDetail)view.GetRow(selectedRow + 1);
                         object selectRowOrderNumber = row.OrderNumber;
                         object changeRowOrderNumber = nextRow.OrderNumber;
-                        row.OrderNumber = (short?)changeRowOrderNumber;
-                        nextRow.OrderNumber = (short?)selectRowOrderNumber;
+                        row.OrderNumber = (int?)changeRowOrderNumber;
+                        nextRow.OrderNumber = (int?)selectRowOrderNumber;
                         if (row.State == State.None)
                         {
                             row.State = State.Modified;

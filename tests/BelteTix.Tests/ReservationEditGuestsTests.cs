@@ -127,5 +127,35 @@ namespace BelteTix.Tests
                 card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_line_moved_up_and_down_on_the_card_swaps_its_order_with_its_neighbour_and_is_saved_so()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { d.ReservationType = 1; d.OrderNumber = 1; });
+            var second = ReportData.Stay(first, hotel, new DateTime(2031, 6, 5), 7, 2, d => { d.ReservationType = 1; d.OrderNumber = 2; });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, first, authority);
+                var lines = Field<GridView>(card, "gridView6");
+                int At(int row) => ((ReservationDetail)lines.GetRow(row)).RecId;
+                lines.FocusedRowHandle = 1;
+                Field<BarButtonItem>(card, "barButtonItem18").PerformClick();
+                Assert.Equal((second.RecId, first.RecId, 0), (At(0), At(1), lines.FocusedRowHandle));
+                Field<BarButtonItem>(card, "barButtonItem19").PerformClick();
+                Assert.Equal((first.RecId, second.RecId, 1), (At(0), At(1), lines.FocusedRowHandle));
+                lines.FocusedRowHandle = 1;
+                Field<BarButtonItem>(card, "barButtonItem18").PerformClick();
+
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                Assert.Equal(((short?)2, (short?)1), (BelteTixMain.rClient.GetReservationDetail(first.RecId).OrderNumber, BelteTixMain.rClient.GetReservationDetail(second.RecId).OrderNumber));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
     }
 }
