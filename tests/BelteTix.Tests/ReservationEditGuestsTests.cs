@@ -157,5 +157,43 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Close();
             }
         }
+
+        [Fact]
+        public void A_package_lines_daily_plan_created_from_the_card_sells_each_guest_a_ticket_for_its_tour_day()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            var seed = TicketData.Seed();
+            ReservationListTests.CodeCaptions("Reservations");
+            var stay = ReportData.Hotel("Deniz", BelteTixMain.regionList.Single().RecId);
+            // the package: its first day a night at the hotel and the tour
+            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", ProductDailyPlans = new List<ProductDailyPlan>
+            {
+                new ProductDailyPlan { StayDay = 1, OperationType = 1, HotelId = stay.RecId },
+                new ProductDailyPlan { StayDay = 1, OperationType = 2, TourId = seed.Tour.RecId },
+            } };
+            product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var line = ReportData.Reservation(seed.Operator, stay, "V700", TicketData.Day, 3, 1, more: d => { d.ReservationType = 1; d.ProductId = product.RecId; });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, seed.Operator, line, authority);
+                Field<GridView>(card, "gridView6").FocusedRowHandle = 0;
+                Field<BarButtonItem>(card, "barButtonItem21").PerformClick();
+                var plan = Application.OpenForms.OfType<CreateProductDailyPlanForm>().Last();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => plan.createButton.PerformClick()));
+
+                var ticket = Assert.Single(BelteTixMain.rClient.GetTicketlistBetweenDate(TicketData.Day, TicketData.Day, seed.Tour.RecId, 0, DateTime.MinValue, DateTime.MaxValue, 0, 0, 0));
+                Assert.Equal(("V700", seed.Date.RecId, stay.RecId, 50.0), (ticket.Voucher, ticket.TourDate, ticket.Hotel, ticket.TourPrice));
+                card.Dispose();
+            }
+        }
     }
 }
