@@ -6,6 +6,7 @@ using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using BelteTix.Reports;
 using Xunit;
 using static BelteTix.Tests.ResStopSaleListTests;
 
@@ -192,6 +193,39 @@ namespace BelteTix.Tests
 
                 var ticket = Assert.Single(BelteTixMain.rClient.GetTicketlistBetweenDate(TicketData.Day, TicketData.Day, seed.Tour.RecId, 0, DateTime.MinValue, DateTime.MaxValue, 0, 0, 0));
                 Assert.Equal(("V700", seed.Date.RecId, stay.RecId, 50.0), (ticket.Voucher, ticket.TourDate, ticket.Hotel, ticket.TourPrice));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void The_room_order_and_the_voucher_opened_from_the_card_show_its_focused_line()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var line = ReportData.Reservation(tui, hotel, "V800", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                Field<GridView>(card, "gridView6").FocusedRowHandle = 0;
+                DevExpress.XtraReports.UI.XtraReport slip = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem4").PerformClick(), f =>
+                {
+                    slip = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+                    f.Close();
+                }));
+                Assert.Contains(ReportScreen.Lines(slip), l => l.Length > 0 && l[0] == "V800");
+
+                HotelVoucherRow voucher = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem13").PerformClick(), f =>
+                {
+                    voucher = ((_017_HotelVoucherFilter)f).Rows.Cast<HotelVoucherRow>().Single();
+                    f.Close();
+                });
+                Assert.Equal(("V800", "Sun Beach"), (voucher.Voucher, voucher.HotelName));
                 card.Dispose();
             }
         }
