@@ -229,5 +229,47 @@ namespace BelteTix.Tests
                 card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var guests = Field<GridView>(card, "gridView4");
+                guests.AddNewRow();
+                void Type(string column, object value) => guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), value);
+                Type("colTitle", "Mr");
+                var refused = Assert.Single(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+                foreach (var rule in new[] { "isim girmediniz", "Soyad girmediniz", "Ülke seçmediniz", "Otel,Uçak,Bölge den Birini Seçmelisiniz", "Geliş Transfer Tipini Giriniz" })
+                    Assert.Contains(rule, refused);
+
+                Type("colFirstname", "Hans");
+                Type("colLastname", "Müller");
+                Type("colCustomer5", 49);
+                Type("colSrc2ID", hotel.RecId);
+                Type("colTrg2ID", hotel.RecId);
+                Type("colSrcTransferType", 1);
+                Type("colTrgTransferType", 1);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V900");
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V900", tui.RecId);
+                var guest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
+                var customer = BelteTixMain.rClient.GetCustomer(guest.CustomerId.Value);
+                Assert.Equal(("Hans", "Müller", "Mr", hotel.RecId), (customer.FirstName, customer.LastName, customer.Titler, guest.SrcHotelId.Value));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
     }
 }
