@@ -271,5 +271,38 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Close();
             }
         }
+
+        [Fact]
+        public void A_group_without_a_name_or_a_child_guest_without_an_age_is_refused()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var hotel = ReportData.Hotel("Sun Beach");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var guests = Field<GridView>(card, "gridView4");
+                List<string> shown = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
+                {
+                    shown = Dialogs.Answer(DialogResult.OK, () => ((GroupReservationCustomerWizard)form).okButton.PerformClick());
+                    form.Close();
+                });
+                Assert.Equal(new[] { "Adı, soyadı ve kişi sayısını giriniz" }, shown);
+                Assert.Equal(0, guests.RowCount);
+
+                guests.AddNewRow();
+                void Type(string column, object value) => guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), value);
+                foreach (var (column, value) in new (string, object)[] { ("colTitle", "Chd"), ("colFirstname", "Emma"), ("colLastname", "Müller"), ("colCustomer5", 49),
+                    ("colSrc2ID", hotel.RecId), ("colTrg2ID", hotel.RecId), ("colSrcTransferType", 1), ("colTrgTransferType", 1) })
+                    Type(column, value);
+                Assert.Equal("Çocuk Yaşını Giriniz...", Assert.Single(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow())).Trim());
+                card.Dispose();
+            }
+        }
     }
 }
