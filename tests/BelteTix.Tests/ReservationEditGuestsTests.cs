@@ -159,20 +159,18 @@ namespace BelteTix.Tests
             }
         }
 
-        [Fact]
-        public void A_package_lines_daily_plan_created_from_the_card_sells_each_guest_a_ticket_for_its_tour_day()
+        /// <summary>A stored reservation of one guest whose line sells a package: its first day a night at a hotel
+        /// (and the seeded tour when asked); its line's card opened from the list and the line's daily plan opened.</summary>
+        static (TicketData seed, Hotel stay, ReservationList list, ReservationEdit card, CreateProductDailyPlanForm plan) OpenPackagePlan(bool withTour)
         {
             TestSession.Start();
             int authority = TestSession.Grant("Reservations");
             var seed = TicketData.Seed();
             ReservationListTests.CodeCaptions("Reservations");
             var stay = ReportData.Hotel("Deniz", BelteTixMain.regionList.Single().RecId);
-            // the package: its first day a night at the hotel and the tour
-            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", ProductDailyPlans = new List<ProductDailyPlan>
-            {
-                new ProductDailyPlan { StayDay = 1, OperationType = 1, HotelId = stay.RecId },
-                new ProductDailyPlan { StayDay = 1, OperationType = 2, TourId = seed.Tour.RecId },
-            } };
+            var days = new List<ProductDailyPlan> { new ProductDailyPlan { StayDay = 1, OperationType = 1, HotelId = stay.RecId } };
+            if (withTour) days.Add(new ProductDailyPlan { StayDay = 1, OperationType = 2, TourId = seed.Tour.RecId });
+            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", ProductDailyPlans = days };
             product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
@@ -182,17 +180,40 @@ namespace BelteTix.Tests
             reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, State = State.Added } };
             reservation.State = State.Modified;
             BelteTixMain.rClient.UpdateReservation(reservation);
-            using (var list = new ReservationList())
+            var list = new ReservationList();
+            list.Show();
+            var card = ReservationEditTests.OpenStored(list, seed.Operator, line, authority);
+            Field<GridView>(card, "gridView6").FocusedRowHandle = 0;
+            Field<BarButtonItem>(card, "barButtonItem21").PerformClick();
+            return (seed, stay, list, card, Application.OpenForms.OfType<CreateProductDailyPlanForm>().Last());
+        }
+
+        static List<Ticket> TicketsOfDay(TicketData seed) => BelteTixMain.rClient.GetTicketlistBetweenDate(TicketData.Day, TicketData.Day, seed.Tour.RecId, 0, DateTime.MinValue, DateTime.MaxValue, 0, 0, 0);
+
+        [Fact]
+        public void A_package_lines_daily_plan_created_from_the_card_sells_each_guest_a_ticket_for_its_tour_day()
+        {
+            var (seed, stay, list, card, plan) = OpenPackagePlan(withTour: true);
+            using (list)
             {
-                list.Show();
-                var card = ReservationEditTests.OpenStored(list, seed.Operator, line, authority);
-                Field<GridView>(card, "gridView6").FocusedRowHandle = 0;
-                Field<BarButtonItem>(card, "barButtonItem21").PerformClick();
-                var plan = Application.OpenForms.OfType<CreateProductDailyPlanForm>().Last();
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => plan.createButton.PerformClick()));
 
-                var ticket = Assert.Single(BelteTixMain.rClient.GetTicketlistBetweenDate(TicketData.Day, TicketData.Day, seed.Tour.RecId, 0, DateTime.MinValue, DateTime.MaxValue, 0, 0, 0));
+                var ticket = Assert.Single(TicketsOfDay(seed));
                 Assert.Equal(("V700", seed.Date.RecId, stay.RecId, 50.0), (ticket.Voucher, ticket.TourDate, ticket.Hotel, ticket.TourPrice));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_daily_plan_without_a_tour_day_is_refused_and_sells_no_ticket()
+        {
+            var (seed, _, list, card, plan) = OpenPackagePlan(withTour: false);
+            using (list)
+            {
+                Assert.Equal(new[] { "Planda tur yok" }, Dialogs.Answer(DialogResult.OK, () => plan.createButton.PerformClick()));
+                Assert.False(plan.IsDisposed);
+                Assert.Empty(TicketsOfDay(seed));
+                plan.Dispose();
                 card.Dispose();
             }
         }
