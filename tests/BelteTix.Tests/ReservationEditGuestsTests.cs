@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using BelteTix.Reports;
+using Xunit;
+using static BelteTix.Tests.ResStopSaleListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The reservation card's guest grid and line tools, the card opened as the reservation list's New opens it.</summary>
+    public class ReservationEditGuestsTests
+    {
+        static ReservationEdit OpenNew(ReservationList list)
+        {
+            Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
+            return Application.OpenForms.OfType<ReservationEdit>().Last();
+        }
+
+        [Fact]
+        public void A_guests_arrival_flight_and_departure_hotel_typed_into_the_guest_grid_are_saved_with_the_reservation()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var flight = new Flight { FlightCode = "XQ 140", BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 12, 31) };
+            flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            BelteTixMain.FlightList = new List<Flight> { flight };
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick(), choose =>
+                {
+                    Field<GridView>(choose, "gridView1").FocusedRowHandle = 0;
+                    Field<SimpleButton>(choose, "selectButton").PerformClick();
+                });
+                var guests = Field<GridView>(card, "gridView4");
+                guests.FocusedRowHandle = 0;
+                guests.SetRowCellValue(0, guests.Columns.ColumnByName("colSrc1ID"), flight.RecId);
+                guests.SetRowCellValue(0, guests.Columns.ColumnByName("colTrg2ID"), hotel.RecId);
+
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V500");
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V500", tui.RecId);
+                var storedGuest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
+                Assert.Equal((flight.RecId, hotel.RecId), (storedGuest.SrcFlightId.Value, storedGuest.TrgHotelId.Value));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
+        public void A_group_entered_in_the_group_guest_wizard_adds_one_guest_per_pax_saved_with_the_reservation()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
+                {
+                    var wizard = (GroupReservationCustomerWizard)form;
+                    wizard.firstNameTextEdit.EditValue = "Grup";
+                    wizard.lastNameTextEdit.EditValue = "Schmidt";
+                    wizard.paxSpinEdit.EditValue = 3;
+                    wizard.arrivalCheckEdit.Checked = true;
+                    wizard.okButton.PerformClick();
+                });
+                Assert.Equal(3, Field<GridView>(card, "gridView4").RowCount);
+
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V600");
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V600", tui.RecId);
+                var guests = BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers;
+                Assert.Equal(3, guests.Count);
+                Assert.All(guests, g => Assert.Equal(("Schmidt", (byte?)1, (byte?)0, new DateTime(2031, 6, 8)),
+                    (BelteTixMain.rClient.GetCustomer(g.CustomerId.Value).LastName, g.SrcTransfer, g.TrgTransfer, g.TrgTransferDate.Value)));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
+        public void The_line_status_filters_show_only_the_lines_of_their_types()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            // a sale line, a matched line, a cancelled line and a type 4 line of one reservation
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            foreach (byte type in new byte[] { 2, 3, 4 })
+                ReportData.Stay(line, hotel, new DateTime(2031, 6, 5), 7, 2, d => { d.ReservationType = type; d.OrderNumber = type; });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                var lines = Field<GridView>(card, "gridView6");
+                byte[] Shown() => Enumerable.Range(0, lines.RowCount).Select(i => ((ReservationDetail)lines.GetRow(i)).ReservationType.Value).OrderBy(t => t).ToArray();
+                Assert.Equal(new byte[] { 1, 2 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem14").PerformClick();
+                Assert.Equal(new byte[] { 3 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem15").PerformClick();
+                Assert.Equal(new byte[] { 1 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem16").PerformClick();
+                Assert.Equal(new byte[] { 2 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem23").PerformClick();
+                Assert.Equal(new byte[] { 4 }, Shown());
+                Field<BarButtonItem>(card, "barButtonItem17").PerformClick();
+                Assert.Equal(new byte[] { 1, 2 }, Shown());
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_line_moved_up_and_down_on_the_card_swaps_its_order_with_its_neighbour_and_is_saved_so()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { d.ReservationType = 1; d.OrderNumber = 1; });
+            var second = ReportData.Stay(first, hotel, new DateTime(2031, 6, 5), 7, 2, d => { d.ReservationType = 1; d.OrderNumber = 2; });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, first, authority);
+                var lines = Field<GridView>(card, "gridView6");
+                int At(int row) => ((ReservationDetail)lines.GetRow(row)).RecId;
+                lines.FocusedRowHandle = 1;
+                Field<BarButtonItem>(card, "barButtonItem18").PerformClick();
+                Assert.Equal((second.RecId, first.RecId, 0), (At(0), At(1), lines.FocusedRowHandle));
+                Field<BarButtonItem>(card, "barButtonItem19").PerformClick();
+                Assert.Equal((first.RecId, second.RecId, 1), (At(0), At(1), lines.FocusedRowHandle));
+                lines.FocusedRowHandle = 1;
+                Field<BarButtonItem>(card, "barButtonItem18").PerformClick();
+
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                Assert.Equal(((short?)2, (short?)1), (BelteTixMain.rClient.GetReservationDetail(first.RecId).OrderNumber, BelteTixMain.rClient.GetReservationDetail(second.RecId).OrderNumber));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        /// <summary>A stored reservation of one guest whose line sells a package: its first day a night at a hotel
+        /// (and the seeded tour when asked); its line's card opened from the list and the line's daily plan opened.</summary>
+        static (TicketData seed, Hotel stay, ReservationList list, ReservationEdit card, CreateProductDailyPlanForm plan) OpenPackagePlan(bool withTour)
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            var seed = TicketData.Seed();
+            ReservationListTests.CodeCaptions("Reservations");
+            var stay = ReportData.Hotel("Deniz", BelteTixMain.regionList.Single().RecId);
+            var days = new List<ProductDailyPlan> { new ProductDailyPlan { StayDay = 1, OperationType = 1, HotelId = stay.RecId } };
+            if (withTour) days.Add(new ProductDailyPlan { StayDay = 1, OperationType = 2, TourId = seed.Tour.RecId });
+            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", ProductDailyPlans = days };
+            product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var line = ReportData.Reservation(seed.Operator, stay, "V700", TicketData.Day, 3, 1, more: d => { d.ReservationType = 1; d.ProductId = product.RecId; });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            var list = new ReservationList();
+            list.Show();
+            var card = ReservationEditTests.OpenStored(list, seed.Operator, line, authority);
+            Field<GridView>(card, "gridView6").FocusedRowHandle = 0;
+            Field<BarButtonItem>(card, "barButtonItem21").PerformClick();
+            return (seed, stay, list, card, Application.OpenForms.OfType<CreateProductDailyPlanForm>().Last());
+        }
+
+        static List<Ticket> TicketsOfDay(TicketData seed) => BelteTixMain.rClient.GetTicketlistBetweenDate(TicketData.Day, TicketData.Day, seed.Tour.RecId, 0, DateTime.MinValue, DateTime.MaxValue, 0, 0, 0);
+
+        [Fact]
+        public void A_package_lines_daily_plan_created_from_the_card_sells_each_guest_a_ticket_for_its_tour_day()
+        {
+            var (seed, stay, list, card, plan) = OpenPackagePlan(withTour: true);
+            using (list)
+            {
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => plan.createButton.PerformClick()));
+
+                var ticket = Assert.Single(TicketsOfDay(seed));
+                Assert.Equal(("V700", seed.Date.RecId, stay.RecId, 50.0), (ticket.Voucher, ticket.TourDate, ticket.Hotel, ticket.TourPrice));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_daily_plan_without_a_tour_day_is_refused_and_sells_no_ticket()
+        {
+            var (seed, _, list, card, plan) = OpenPackagePlan(withTour: false);
+            using (list)
+            {
+                Assert.Equal(new[] { "Planda tur yok" }, Dialogs.Answer(DialogResult.OK, () => plan.createButton.PerformClick()));
+                Assert.False(plan.IsDisposed);
+                Assert.Empty(TicketsOfDay(seed));
+                plan.Dispose();
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void The_room_order_and_the_voucher_opened_from_the_card_show_its_focused_line()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var line = ReportData.Reservation(tui, hotel, "V800", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                Field<GridView>(card, "gridView6").FocusedRowHandle = 0;
+                DevExpress.XtraReports.UI.XtraReport slip = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem4").PerformClick(), f =>
+                {
+                    slip = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+                    f.Close();
+                }));
+                Assert.Contains(ReportScreen.Lines(slip), l => l.Length > 0 && l[0] == "V800");
+
+                HotelVoucherRow voucher = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem13").PerformClick(), f =>
+                {
+                    voucher = ((_017_HotelVoucherFilter)f).Rows.Cast<HotelVoucherRow>().Single();
+                    f.Close();
+                });
+                Assert.Equal(("V800", "Sun Beach"), (voucher.Voucher, voucher.HotelName));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var guests = Field<GridView>(card, "gridView4");
+                guests.AddNewRow();
+                void Type(string column, object value) => guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), value);
+                Type("colTitle", "Mr");
+                var refused = Assert.Single(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+                foreach (var rule in new[] { "isim girmediniz", "Soyad girmediniz", "Ülke seçmediniz", "Otel,Uçak,Bölge den Birini Seçmelisiniz", "Geliş Transfer Tipini Giriniz" })
+                    Assert.Contains(rule, refused);
+
+                Type("colFirstname", "Hans");
+                Type("colLastname", "Müller");
+                Type("colCustomer5", 49);
+                Type("colSrc2ID", hotel.RecId);
+                Type("colTrg2ID", hotel.RecId);
+                Type("colSrcTransferType", 1);
+                Type("colTrgTransferType", 1);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V900");
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationByVoucher("V900", tui.RecId);
+                var guest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
+                var customer = BelteTixMain.rClient.GetCustomer(guest.CustomerId.Value);
+                Assert.Equal(("Hans", "Müller", "Mr", hotel.RecId), (customer.FirstName, customer.LastName, customer.Titler, guest.SrcHotelId.Value));
+                if (!card.IsDisposed) card.Close();
+            }
+        }
+
+        [Fact]
+        public void A_group_without_a_name_or_a_child_guest_without_an_age_is_refused()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+            var hotel = ReportData.Hotel("Sun Beach");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var guests = Field<GridView>(card, "gridView4");
+                List<string> shown = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
+                {
+                    shown = Dialogs.Answer(DialogResult.OK, () => ((GroupReservationCustomerWizard)form).okButton.PerformClick());
+                    form.Close();
+                });
+                Assert.Equal(new[] { "Adı, soyadı ve kişi sayısını giriniz" }, shown);
+                Assert.Equal(0, guests.RowCount);
+
+                guests.AddNewRow();
+                void Type(string column, object value) => guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), value);
+                foreach (var (column, value) in new (string, object)[] { ("colTitle", "Chd"), ("colFirstname", "Emma"), ("colLastname", "Müller"), ("colCustomer5", 49),
+                    ("colSrc2ID", hotel.RecId), ("colTrg2ID", hotel.RecId), ("colSrcTransferType", 1), ("colTrgTransferType", 1) })
+                    Type(column, value);
+                Assert.Equal("Çocuk Yaşını Giriniz...", Assert.Single(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow())).Trim());
+                card.Dispose();
+            }
+        }
+    }
+}
