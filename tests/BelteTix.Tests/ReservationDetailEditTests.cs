@@ -16,9 +16,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_new_line_opens_for_the_cards_voucher_and_operator_only_once_the_card_has_its_operator_and_stay()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             ReportData.Hotel("Sun Beach");
             using (var list = new ReservationList())
@@ -93,9 +91,7 @@ namespace BelteTix.Tests
 
         static (Contract, Hotel) Contract()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var stored = WebApiFixContract.Store(year: 2031);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             return stored;

@@ -15,18 +15,10 @@ namespace BelteTix.Tests
     /// <summary>The reservation card's guest grid and line tools, the card opened as the reservation list's New opens it.</summary>
     public class ReservationEditGuestsTests
     {
-        static ReservationEdit OpenNew(ReservationList list)
-        {
-            Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
-            return Application.OpenForms.OfType<ReservationEdit>().Last();
-        }
-
         [Fact]
         public void A_guests_arrival_flight_and_departure_hotel_typed_into_the_guest_grid_are_saved_with_the_reservation()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             var flight = new Flight { FlightCode = "XQ 140", BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 12, 31) };
@@ -37,7 +29,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = OpenNew(list);
+                var card = ReservationEditTests.OpenNew(list);
                 ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
                 ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick(), choose =>
@@ -63,14 +55,12 @@ namespace BelteTix.Tests
         [Fact]
         public void A_group_entered_in_the_group_guest_wizard_adds_one_guest_per_pax_saved_with_the_reservation()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = OpenNew(list);
+                var card = ReservationEditTests.OpenNew(list);
                 ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
                 ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
@@ -254,15 +244,13 @@ namespace BelteTix.Tests
         [Fact]
         public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = OpenNew(list);
+                var card = ReservationEditTests.OpenNew(list);
                 ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
                 ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
                 var guests = Field<GridView>(card, "gridView4");
@@ -296,14 +284,12 @@ namespace BelteTix.Tests
         [Fact]
         public void A_group_without_a_name_or_a_child_guest_without_an_age_is_refused()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var hotel = ReportData.Hotel("Sun Beach");
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = OpenNew(list);
+                var card = ReservationEditTests.OpenNew(list);
                 ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
                 ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
                 var guests = Field<GridView>(card, "gridView4");

@@ -15,7 +15,15 @@ namespace BelteTix.Tests
     /// operator, voucher and stay dates saved; the refused ones.</summary>
     public class ReservationEditTests
     {
-        static ReservationEdit OpenNew(ReservationList list)
+        /// <summary>Behind the licence check, with the reservation screens' rights and code captions.</summary>
+        internal static void Start()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            ReservationListTests.CodeCaptions("Reservations");
+        }
+
+        internal static ReservationEdit OpenNew(ReservationList list)
         {
             Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
             return Application.OpenForms.OfType<ReservationEdit>().Last();
@@ -40,9 +48,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_new_reservation_is_saved_with_its_operator_voucher_and_stay_dates()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            Start();
             var tui = ReportData.Operator("TUI");
             using (var list = new ReservationList())
             {
@@ -198,9 +204,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_stay_of_more_nights_moves_the_end_date_shown_and_saved()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            Start();
             var tui = ReportData.Operator("TUI");
             using (var list = new ReservationList())
             {
@@ -224,9 +228,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_stored_customer_chosen_on_the_card_is_listed_among_its_guests_and_saved_with_it()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            Start();
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
             guest.Titler = "Mrs";
@@ -289,9 +291,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_reservation_without_a_voucher_or_with_its_stay_dates_reversed_is_refused()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            Start();
             var tui = ReportData.Operator("TUI");
             using (var list = new ReservationList())
             {

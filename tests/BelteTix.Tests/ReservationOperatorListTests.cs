@@ -46,9 +46,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_reservation_created_on_the_card_is_listed_by_its_operator()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var fti = ReportData.Operator("FTI");
             using (var list = Open())
@@ -68,9 +66,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_listed_reservation_opened_from_the_list_is_changed_and_saved()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             using (var list = Open())
             {
@@ -93,9 +89,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_reservation_without_an_operator_or_a_voucher_with_a_voucher_taken_or_with_its_stay_dates_reversed_is_not_saved()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP0", new DateTime(2031, 6, 5), 7, 2);
             using (var list = Open())
