@@ -192,9 +192,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_line_copied_on_the_card_is_saved_as_another_room_of_the_reservation()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>

@@ -29,9 +29,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = ReservationEditTests.OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick(), choose =>
                 {
                     Field<GridView>(choose, "gridView1").FocusedRowHandle = 0;
@@ -60,9 +58,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = ReservationEditTests.OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
                 {
                     var wizard = (GroupReservationCustomerWizard)form;
@@ -89,9 +85,7 @@ namespace BelteTix.Tests
         [Fact]
         public void The_line_status_filters_show_only_the_lines_of_their_types()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             // a sale line, a matched line, a cancelled line and a type 4 line of one reservation
@@ -122,9 +116,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_line_moved_up_and_down_on_the_card_swaps_its_order_with_its_neighbour_and_is_saved_so()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { d.ReservationType = 1; d.OrderNumber = 1; });
@@ -211,9 +203,7 @@ namespace BelteTix.Tests
         [Fact]
         public void The_room_order_and_the_voucher_opened_from_the_card_show_its_focused_line()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             var line = ReportData.Reservation(tui, hotel, "V800", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
@@ -250,9 +240,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = ReservationEditTests.OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
                 var guests = Field<GridView>(card, "gridView4");
                 guests.AddNewRow();
                 void Type(string column, object value) => guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), value);
@@ -289,9 +277,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = ReservationEditTests.OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
                 var guests = Field<GridView>(card, "gridView4");
                 List<string> shown = null;
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>

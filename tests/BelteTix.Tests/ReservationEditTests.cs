@@ -15,18 +15,23 @@ namespace BelteTix.Tests
     /// operator, voucher and stay dates saved; the refused ones.</summary>
     public class ReservationEditTests
     {
-        /// <summary>Behind the licence check, with the reservation screens' rights and code captions.</summary>
-        internal static void Start()
+        /// <summary>Behind the licence check, with the reservation screens' rights (their authority returned) and code captions.</summary>
+        internal static int Start()
         {
             TestSession.Start();
-            TestSession.Grant("Reservations");
+            int authority = TestSession.Grant("Reservations");
             ReservationListTests.CodeCaptions("Reservations");
+            return authority;
         }
 
-        internal static ReservationEdit OpenNew(ReservationList list)
+        /// <summary>The card the list's New opens, with the stay dates typed in when given.</summary>
+        internal static ReservationEdit OpenNew(ReservationList list, DateTime? begin = null, DateTime? end = null)
         {
             Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
-            return Application.OpenForms.OfType<ReservationEdit>().Last();
+            var card = Application.OpenForms.OfType<ReservationEdit>().Last();
+            if (begin.HasValue) Enter(card, "dtStyBeg", begin.Value);
+            if (end.HasValue) Enter(card, "dtStyEnd", end.Value);
+            return card;
         }
 
         internal static void Enter(Form form, string editor, object value)
@@ -83,9 +88,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_stored_line_double_clicked_on_the_card_opens_on_its_line_card()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             // two new (type 1) lines with their buy and sale stays, as the line card stores them
@@ -113,9 +116,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_line_locked_for_buy_invoicing_on_the_list_opens_its_card_locked()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = Start();
             var tui = ReportData.Operator("TUI");
             var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
             {
@@ -164,9 +165,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_line_cancelled_on_the_card_with_its_guest_is_gone_from_the_stored_reservation()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = Start();
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
             guest.Titler = "Mrs";
@@ -209,9 +208,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = OpenNew(list);
-                Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
-                Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var card = OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
                 Assert.Equal(7.0, Convert.ToDouble(Field<BaseEdit>(card, "spDay").EditValue));
                 // ten nights typed in: the reservation's end date follows, and its editor shows it
                 Enter(card, "spDay", 10);
@@ -236,9 +233,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                var card = OpenNew(list);
-                Enter(card, "dtStyBeg", new DateTime(2031, 6, 1));
-                Enter(card, "dtStyEnd", new DateTime(2031, 6, 8));
+                var card = OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick(), choose =>
                 {
                     var customers = Field<GridView>(choose, "gridView1");
@@ -260,9 +255,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_new_line_for_a_guest_without_transfers_or_a_stay_moved_off_its_lines_is_refused()
         {
-            TestSession.Start();
-            int authority = TestSession.Grant("Reservations");
-            ReservationListTests.CodeCaptions("Reservations");
+            int authority = Start();
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -21,6 +22,15 @@ namespace BelteTix.Tests
             => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = hotel, Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
 
         /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
+        /// <summary>The job's vehicle card opened from the listed vehicles as the screen's change item opens it, filled by onCard.</summary>
+        static List<string> OnCard(TransferOperationList screen, int job, DialogResult answer, Action<Form> onCard)
+        {
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
+            var vehicles = Field<GridView>(screen, "gridView10");
+            vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
+            return Dialogs.Answer(answer, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), onCard);
+        }
+
         static TransferOperationList ListArrivals()
         {
             Grant("TransferOperation");
@@ -45,14 +55,8 @@ namespace BelteTix.Tests
             Arrival("Lara", job);
             using (var screen = ListArrivals())
             {
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
-                var vehicles = Field<GridView>(screen, "gridView10");
-                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
-
-                Form shownCard = null;
-                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                var shown = OnCard(screen, job, DialogResult.OK, card =>
                 {
-                    shownCard = card;
                     var route = Field<SearchLookUpEdit>(card, "searchLookUpEdit5");
                     object stored = route.EditValue;
                     route.EditValue = null;
@@ -63,8 +67,6 @@ namespace BelteTix.Tests
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 });
 
-                // the screen leaves the closed card to the collector; the test disposes it while the display is there
-                shownCard.Dispose();
                 Assert.Equal(new[] { "Güzergah seçiniz!" }, shown);
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job);
                 Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
@@ -84,15 +86,12 @@ namespace BelteTix.Tests
             using (var screen = ListArrivals())
             {
                 Field<GridView>(screen, "gridView2").SelectAll();
-                Form shownCard = null;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
                 {
-                    shownCard = card;
                     Field<CheckEdit>(card, "checkEdit2").Checked = true;
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 }));
-                shownCard.Dispose();
             }
             Assert.All(new[] { first, second }, job => Assert.Equal(driver, BelteTixMain.rClient.GetTransferVehicle(job).DriverId.GetValueOrDefault()));
             var after = BelteTixMain.rClient.GetTransferVehicle(second);
@@ -106,14 +105,8 @@ namespace BelteTix.Tests
             Arrival("Lara", job);
             using (var screen = ListArrivals())
             {
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
-                var vehicles = Field<GridView>(screen, "gridView10");
-                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
-
-                Form shownCard = null;
-                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                var shown = OnCard(screen, job, DialogResult.OK, card =>
                 {
-                    shownCard = card;
                     Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
                     var costs = Field<GridView>(card, "gridView9");
                     costs.AddNewRow();
@@ -125,7 +118,6 @@ namespace BelteTix.Tests
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 });
 
-                shownCard.Dispose();
                 Assert.Equal(new[] { "Döviz Seçiniz...\r\n" }, shown);
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts;
                 Assert.Equal(new[] { (150, 1, 4, job, 1) }, saved.Select(c => (c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.TourVehicleCostDefId.GetValueOrDefault(), c.TourVehicleId, c.TourType)));
@@ -137,19 +129,13 @@ namespace BelteTix.Tests
             TestSession.Start();
             int job = TransferOperationListTests.ReadyJob(Day, "V5");
             var vehicle = BelteTixMain.rClient.GetTransferVehicle(job);
-            vehicle.TourVehicleCosts = new System.Collections.Generic.List<TourVehicleCost> { new TourVehicleCost { TourVehicleId = job, Cost = 80, CurrId = 1, TourVehicleCostDefId = 4, TourType = 1 } };
+            vehicle.TourVehicleCosts = new List<TourVehicleCost> { new TourVehicleCost { TourVehicleId = job, Cost = 80, CurrId = 1, TourVehicleCostDefId = 4, TourType = 1 } };
             BelteTixMain.rClient.UpdateTourVehicle(vehicle);
             Arrival("Lara", job);
             using (var screen = ListArrivals())
             {
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick()));
-                var vehicles = Field<GridView>(screen, "gridView10");
-                vehicles.FocusedRowHandle = Enumerable.Range(0, vehicles.RowCount).Single(i => ((FenriroTourVehicle)vehicles.GetRow(i)).RecId == job);
-
-                Form shownCard = null;
-                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
+                var shown = OnCard(screen, job, DialogResult.Yes, card =>
                 {
-                    shownCard = card;
                     Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
                     Assert.Equal(1, Field<GridView>(card, "gridView9").RowCount);
                     Field<SimpleButton>(card, "simpleButton3").PerformClick();
@@ -157,9 +143,8 @@ namespace BelteTix.Tests
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 });
 
-                shownCard.Dispose();
                 Assert.Equal(new[] { "Silinecek Onaylıyor Musunuz?" }, shown);
-                Assert.Empty(BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts ?? new System.Collections.Generic.List<TourVehicleCost>());
+                Assert.Empty(BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts ?? new List<TourVehicleCost>());
             }
         }
     }
