@@ -2157,6 +2157,9 @@ namespace BelteTix
             this.barEditItem1.Edit = this.repositoryItemPopupContainerEdit1;
             this.barManager1.RepositoryItems.Add(this.repositoryItemPopupContainerEdit1);
             this.colHotelId2.ColumnEdit = this.repositoryItemLookUpEdit5;
+            this.repositoryItemLookUpEdit5.DataSource = this.hotelBindingSource;
+            this.repositoryItemLookUpEdit5.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit5.DisplayMember = "HotelName";
             this.gridControlMusteri9.RepositoryItems.Add(this.repositoryItemLookUpEdit5);
             this.colUpdateDate1.ColumnEdit = this.repositoryItemDateEdit4;
             this.gridControlMusteri9.RepositoryItems.Add(this.repositoryItemDateEdit4);

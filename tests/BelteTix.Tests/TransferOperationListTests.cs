@@ -16,9 +16,9 @@ namespace BelteTix.Tests
     /// transfer type, the selected ones put on a vehicle with its driver; a reversed date range refused.</summary>
     public class TransferOperationListTests
     {
-        static readonly DateTime Day = new DateTime(2031, 8, 3);
+        internal static readonly DateTime Day = new DateTime(2031, 8, 3);
 
-        static TransferInfo Transfer(byte type, DateTime day, string hotel, int adult, Action<TransferInfo> more = null)
+        internal static TransferInfo Transfer(byte type, DateTime day, string hotel, int adult, Action<TransferInfo> more = null)
         {
             var row = new TransferInfo { TransferType = type, FlightDate = day, TransferDate = day, HotelName = hotel, Adult = adult, FlightCode = "XQ" + type };
             more?.Invoke(row);
@@ -26,7 +26,7 @@ namespace BelteTix.Tests
             return row;
         }
 
-        static TransferOperationList Open()
+        internal static TransferOperationList Open()
         {
             TestSession.Grant("TransferOperation");
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
@@ -36,7 +36,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>The day's arrivals with the transfer service, listed.</summary>
-        static List<string> ListArrivals(TransferOperationList screen)
+        internal static List<string> ListArrivals(TransferOperationList screen)
         {
             Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
             Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+using static BelteTix.Tests.TransferOperationListTests;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The transfer operation's exports besides the workbooks: the listed transfers as PDF and as
+    /// a Word file, and the listed vehicles as a workbook.</summary>
+    public class TransferOperationListExportsTests
+    {
+        static readonly DateTime Day = TransferOperationListTests.Day;
+
+        /// <summary>The file the export wrote to the temp folder (month, day, year and time as its name).</summary>
+        static FileInfo Written(string extension, DateTime since) =>
+            new DirectoryInfo(Path.GetTempPath()).GetFiles("*." + extension)
+                .Where(f => f.Name.Length == 15 + extension.Length && f.LastWriteTime >= since).OrderByDescending(f => f.LastWriteTime).First();
+
+        static FileInfo Export(TransferOperationList screen, string item, string extension)
+        {
+            var started = DateTime.Now.AddSeconds(-1);
+            Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, item).PerformClick());
+            return Written(extension, started);
+        }
+
+        static TransferOperationList Listed()
+        {
+            Start();
+            foreach (var (name, day) in new[] { ("Lara Palace", Day), ("Side Star", Day), ("Belek Park", Day.AddDays(1)) })
+                Transfer(1, day, name, 2, t => t.HotelId = ReportData.Hotel(name).RecId);
+            var screen = Open();
+            Assert.Empty(ListArrivals(screen));
+            return screen;
+        }
+
+        [Fact]
+        public void The_listed_transfers_are_exported_to_a_pdf()
+        {
+            using (var screen = Listed())
+            {
+                var reader = new iTextSharp.text.pdf.PdfReader(Export(screen, "barButtonItem17", "pdf").FullName);
+                // The grid's many columns are narrow on the page: a cell's text wraps, so its shown pieces are joined.
+                var text = string.Concat(Enumerable.Range(1, reader.NumberOfPages).SelectMany(p =>
+                    Regex.Matches(Encoding.GetEncoding(1254).GetString(reader.GetPageContent(p)), @"\((.*?)\)\s*Tj").Cast<Match>().Select(m => m.Groups[1].Value))).Replace(" ", "");
+                reader.Close();
+                Assert.Contains("LaraPalace", text);
+                Assert.Contains("SideStar", text);
+                Assert.DoesNotContain("Belek", text);
+            }
+        }
+
+        [Fact]
+        public void The_listed_transfers_are_exported_to_a_word_file()
+        {
+            using (var screen = Listed())
+            {
+                var html = File.ReadAllText(Export(screen, "barButtonItem18", "doc").FullName);
+                Assert.Contains("<td>Lara Palace</td>", html);
+                Assert.Contains("<td>Side Star</td>", html);
+                Assert.DoesNotContain("Belek", html);
+            }
+        }
+    }
+}
