@@ -55,7 +55,15 @@ namespace BelteTix.WebApiClient
             var day = ById<TourDate>(ById<TourVehicle>(row.RecId)?.TourDateId ?? 0)?.TourDate1 ?? DateTime.Today;
             return (double)Rows<TourVehicleCost>(Eq("TourVehicleId", row.RecId)).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), day));
         }
-        public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
+        /// <summary>The vehicle jobs, each with the passengers of the transfers on it (as first or second vehicle) and its tour day.</summary>
+        public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v =>
+        {
+            var row = Copy<FenriroTourVehicle>(v);
+            var on = All<TransferInfo>().Where(t => t.TourVehicleId == v.RecId || t.SecondVehicleId == v.RecId).ToList();
+            (row.Adult, row.Child) = (on.Sum(t => t.Adult), on.Sum(t => t.Child));
+            row.TransferDate = ById<TourDate>(v.TourDateId ?? 0)?.TourDate1 ?? row.TransferDate;
+            return row;
+        }).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
         public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
         public List<FlightDay> GetFlightDays(int flightId) => Rows<FlightDay>(Eq("FlightId", flightId));

@@ -67,5 +67,22 @@ namespace BelteTix.Tests
                 Assert.DoesNotContain("Belek", html);
             }
         }
+        [Fact]
+        public void The_listed_vehicles_are_exported_to_a_workbook()
+        {
+            Start();
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = second);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem59").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["OperationCode"], l["Adult"], DateTime.Parse(l["TransferDate"]))).OrderBy(l => l);
+                Assert.Equal(new[] { ("V1", "2", Day), ("V2", "3", Day) }, lines);
+            }
+        }
     }
 }
