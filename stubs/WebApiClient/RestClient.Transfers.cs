@@ -65,7 +65,8 @@ namespace BelteTix.WebApiClient
             return row;
         }).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
-        public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
+        /// <summary>The flight's dates in the period, of the asked cabin classes (none asked: all).</summary>
+        public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")), In("CabinClassId", r.cabinIds));
         public List<FlightDay> GetFlightDays(int flightId) => Rows<FlightDay>(Eq("FlightId", flightId));
         public List<FlightInfo> GetFlightInfo(string code) => Rows<Flight>(Like("FlightCode", code)).Select(f => Copy<FlightInfo>(f)).ToList();
         public List<FlightInsurance> GetFlightInsurances() => All<FlightInsurance>();

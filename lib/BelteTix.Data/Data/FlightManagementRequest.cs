@@ -6,7 +6,7 @@ namespace BelteTix.Data
     public class FlightManagementRequest
     {
         public DateTime BeginDate { get; set; }
-        public List<int> cabinIds { get; set; }
+        public List<int> cabinIds { get; set; } = new List<int>();
         public DateTime EndDate { get; set; }
         public int FlightId { get; set; }
     }

@@ -303,15 +303,30 @@ namespace DevExpress.XtraEditors.Repository
         object dataSource;
         string displayMember = "", valueMember = "";
         bool syncing;
+        IBindingList watchedList;
 
         public RepositoryItemCheckedComboBoxEdit() { Items.CollectionChanged += (s, e) => { if (!syncing) OnPropertiesChanged(); }; }
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public string SelectAllItemCaption { get; set; } = "(Select All)";
         public bool AllowMultiSelect { get; set; }
-        public object DataSource { get => dataSource; set { dataSource = value; OnPropertiesChanged(); } }
+        /// <summary>The rows to check from; a binding list's later changes (a binding source given its rows) rebuild Items.</summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (watchedList != null) watchedList.ListChanged -= OnListChanged;
+                dataSource = value;
+                watchedList = ListBindingHelper.GetList(value) as IBindingList;
+                if (watchedList != null) watchedList.ListChanged += OnListChanged;
+                OnPropertiesChanged();
+            }
+        }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
+
+        void OnListChanged(object sender, ListChangedEventArgs e) => OnPropertiesChanged();
 
         /// <summary>Rebuilds Items from the data source (keeping check marks of values still present).</summary>
         internal void SyncItemsFromDataSource()
