@@ -421,8 +421,7 @@ namespace BelteTix
             this.colSubClassId1.ColumnEdit = this.repositoryItemLookUpEdit11;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit11);
             // the flight's fields on its editors and the lookups' sources, as the save reads them
-            this.FlightDetailSource.DataMember = "FlightDetails";
-            this.FlightDetailSource.DataSource = this.FlightSource;
+            this.FlightSource.DataSourceChanged += (s, e) => this.FlightDetailSource.DataSource = (this.FlightSource.DataSource as BelteTix.Data.Flight)?.FlightDetails;
             foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
                 (this.searchLookUpEdit1, this.companySource, "RecId", "Name"), (this.searchLookUpEdit2, this.SubRegionSource, "RecId", "RegionName"),
                 (this.searchLookUpEdit3, this.SubRegionSource, "RecId", "RegionName"), (this.yetkiKoduLookUpEdit, this.authorityBindingSource, "RecId", "Remark"),
@@ -533,25 +532,25 @@ namespace BelteTix
             this.BasdateEdit1.Name = "BasdateEdit1";
             // chSunday
             this.chSunday.Name = "chSunday";
-            this.chSunday.Text = "chSunday";
+            this.chSunday.Text = "7";
             // chSaturday
             this.chSaturday.Name = "chSaturday";
-            this.chSaturday.Text = "chSaturday";
+            this.chSaturday.Text = "6";
             // chFriday
             this.chFriday.Name = "chFriday";
-            this.chFriday.Text = "chFriday";
+            this.chFriday.Text = "5";
             // chThursday
             this.chThursday.Name = "chThursday";
-            this.chThursday.Text = "chThursday";
+            this.chThursday.Text = "4";
             // chWednesday
             this.chWednesday.Name = "chWednesday";
-            this.chWednesday.Text = "chWednesday";
+            this.chWednesday.Text = "3";
             // chTuesday
             this.chTuesday.Name = "chTuesday";
-            this.chTuesday.Text = "chTuesday";
+            this.chTuesday.Text = "2";
             // chMonday
             this.chMonday.Name = "chMonday";
-            this.chMonday.Text = "chMonday";
+            this.chMonday.Text = "1";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
             this.labelControl15.Text = "labelControl15";

@@ -208,14 +208,19 @@ namespace BelteTix.WebApiClient
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
         public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, object phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", Convert.ToString(phoneNumber)));
-        public returnMessage UpdateFlight(Flight flight) => Put(flight);
+        /// <summary>Stores the flight; its schedule rows marked deleted are dropped (they are kept inside the flight).</summary>
+        public returnMessage UpdateFlight(Flight flight)
+        {
+            flight.FlightDetails?.RemoveAll(d => Entity.IsDeleted(d));
+            return Put(flight);
+        }
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
         /// <summary>Stores the flight and moves its code onto its transfers.</summary>
         public returnMessage UpdateFlightTime(Flight oFlight)
         {
             Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), t => t.FlightCode = oFlight.FlightCode);
-            return Put(oFlight);
+            return UpdateFlight(oFlight);
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));
         /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>

@@ -30,7 +30,7 @@ namespace BelteTix.Tests
             return (company, from, to);
         }
 
-        static List<string> SaveNew(string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to)
+        static List<string> SaveNew(string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to, Action<Form> schedule = null)
         {
             using (var list = new FlightList())
             {
@@ -44,6 +44,7 @@ namespace BelteTix.Tests
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = from.RecId;
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = to.RecId;
                     Field<MemoEdit>(card, "memoEdit1").EditValue = "Morning rotation";
+                    schedule?.Invoke(card);
                     Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
                     if (!card.IsDisposed)
                         card.Close();
@@ -69,6 +70,54 @@ namespace BelteTix.Tests
             var (company, from, to) = Setup();
             Assert.Contains("Bitiş Tarihi başlangıç tarihinden kücük olamaz", SaveNew("XQ 961", new DateTime(2031, 10, 31), new DateTime(2031, 5, 1), company, from, to));
             Assert.DoesNotContain(BelteTixMain.rClient.GetFlightList("", 0), f => f.FlightCode == "XQ 961");
+        }
+
+        static readonly DateTime Begin = new DateTime(2031, 5, 1), End = new DateTime(2031, 10, 31);
+
+        /// <summary>The schedule wizard of the card: the period, the arrival and departure times and only the
+        /// weekdays named ticked, added as schedule rows.</summary>
+        static void Schedule(Form card, params string[] days)
+        {
+            Field<BarButtonItem>(card, "barButtonItem3").PerformClick();
+            Field<DateEdit>(card, "BasdateEdit1").EditValue = Begin;
+            Field<DateEdit>(card, "BitdateEdit2").EditValue = End;
+            Field<DateEdit>(card, "FdateEdit2").EditValue = Begin.AddHours(10.5);
+            Field<DateEdit>(card, "FdateEdit1").EditValue = Begin.AddHours(8);
+            foreach (var day in new[] { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" })
+                Field<CheckEdit>(card, "ch" + day).Checked = days.Contains(day);
+            Field<SimpleButton>(card, "simpleButton1").PerformClick();
+        }
+
+        static Flight Stored(string code) => BelteTixMain.rClient.GetFlight(BelteTixMain.rClient.GetFlightList("", 0).Single(f => f.FlightCode == code).RecId);
+
+        [Fact]
+        public void The_weekdays_ticked_in_the_schedule_wizard_are_stored_as_the_flights_schedule_rows()
+        {
+            var (company, from, to) = Setup();
+            SaveNew("XQ 962", Begin, End, company, from, to, card => Schedule(card, "Monday", "Friday"));
+            Assert.Equal(new[] { (1, Begin, End, 10, 30), (5, Begin, End, 10, 30) },
+                Stored("XQ 962").FlightDetails.Select(d => ((int)d.FlightDay, d.BeginDate, d.EndDate, d.ArrTime.Hour, d.ArrTime.Minute)).OrderBy(d => d));
+        }
+
+        [Fact]
+        public void A_schedule_row_deleted_on_the_card_is_gone_after_the_save_and_a_wizard_without_a_weekday_adds_none()
+        {
+            var (company, from, to) = Setup();
+            SaveNew("XQ 963", Begin, End, company, from, to, card => Schedule(card, "Monday", "Friday"));
+            using (var list = new FlightList())
+            {
+                list.Show();
+                list.gridView1.FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Lütfen Gün Seçiniz", "Kaydı Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => list.editItem.PerformClick(), card =>
+                {
+                    Schedule(card);
+                    var rows = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "bandedGridView1");
+                    rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => ((FlightDetail)rows.GetRow(i)).FlightDay == 1);
+                    Field<BarButtonItem>(card, "barButtonItem4").PerformClick();
+                    Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
+                }));
+            }
+            Assert.Equal(new byte[] { 5 }, Stored("XQ 963").FlightDetails.Select(d => d.FlightDay));
         }
     }
 }
