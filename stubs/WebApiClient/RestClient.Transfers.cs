@@ -216,10 +216,21 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
-        /// <summary>Stores the flight and moves its code onto its transfers.</summary>
+        /// <summary>Stores the flight and moves its code onto its transfers, and the time of its schedule row of a transfer's
+        /// flight date (in the row's period, on its weekday, 1 Monday) onto the transfer: an arrival's the arrival time, a
+        /// departure's the departure time.</summary>
         public returnMessage UpdateFlightTime(Flight oFlight)
         {
-            Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), t => t.FlightCode = oFlight.FlightCode);
+            Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), (TransferInfo t) =>
+            {
+                t.FlightCode = oFlight.FlightCode;
+                var day = t.FlightDate.Date;
+                var row = (oFlight.FlightDetails ?? new List<FlightDetail>()).FirstOrDefault(d => !Entity.IsDeleted(d)
+                    && d.BeginDate.Date <= day && day <= d.EndDate.Date && d.FlightDay == ((int)day.DayOfWeek + 6) % 7 + 1);
+                var arrival = IsArrival(t);
+                if (row != null && arrival.HasValue)
+                    t.FlightTime = day + (arrival.Value ? row.ArrTime : row.DepTime).TimeOfDay;
+            });
             return UpdateFlight(oFlight);
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));

@@ -119,5 +119,25 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new byte[] { 5 }, Stored("XQ 963").FlightDetails.Select(d => d.FlightDay));
         }
+
+        [Fact]
+        public void The_schedule_times_go_onto_the_flights_transfers_of_their_weekday()
+        {
+            var (company, from, to) = Setup();
+            SaveNew("XQ 964", Begin, End, company, from, to, card => Schedule(card, "Monday"));
+            int flight = Stored("XQ 964").RecId;
+            DateTime monday = new DateTime(2031, 6, 2), tuesday = monday.AddDays(1);
+            foreach (var (type, day) in new[] { (1, monday), (2, monday), (1, tuesday) })
+                BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = (byte)type, FlightId = flight, FlightDate = day, TransferDate = day, FlightTime = day.AddHours(1) });
+            using (var list = new FlightList())
+            {
+                list.Show();
+                list.gridView1.FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Transfer Operasyondaki Uçuş saatleri güncellenecektir \n Kaydı Onaylıyor Musunuz?", "Uçuk Saatleri güncellendi" },
+                    Dialogs.Answer(DialogResult.Yes, () => list.editItem.PerformClick(), card => { Field<BarButtonItem>(card, "barButtonItem5").PerformClick(); card.Close(); }));
+            }
+            Assert.Equal(new[] { (1, monday.AddHours(10.5)), (1, tuesday.AddHours(1)), (2, monday.AddHours(8)) },
+                BelteTixMain.rClient.GetTransferInfoList(monday, tuesday, 0, "", 0).Select(t => ((int)t.TransferType, t.FlightTime.Value)).OrderBy(t => t));
+        }
     }
 }
