@@ -30,9 +30,9 @@ namespace BelteTix.Tests
             return (company, from, to);
         }
 
-        static List<string> SaveNew(string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to, Action<Form> schedule = null)
+        static List<string> SaveNew(string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to, Action<Form> schedule = null, bool charter = false)
         {
-            using (var list = new FlightList())
+            using (var list = charter ? (CodeListForm<Flight>)new FlightManagementList() : new FlightList())
             {
                 list.Show();
                 return Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), card =>
@@ -78,6 +78,13 @@ namespace BelteTix.Tests
         /// weekdays named ticked, added as schedule rows.</summary>
         static void Schedule(Form card, params string[] days)
         {
+            Week(card, days);
+            Field<SimpleButton>(card, "simpleButton1").PerformClick();
+        }
+
+        /// <summary>The card's wizard popup opened with the period, the times and the weekdays named ticked.</summary>
+        static void Week(Form card, params string[] days)
+        {
             Field<BarButtonItem>(card, "barButtonItem3").PerformClick();
             Field<DateEdit>(card, "BasdateEdit1").EditValue = Begin;
             Field<DateEdit>(card, "BitdateEdit2").EditValue = End;
@@ -85,7 +92,6 @@ namespace BelteTix.Tests
             Field<DateEdit>(card, "FdateEdit1").EditValue = Begin.AddHours(8);
             foreach (var day in new[] { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" })
                 Field<CheckEdit>(card, "ch" + day).Checked = days.Contains(day);
-            Field<SimpleButton>(card, "simpleButton1").PerformClick();
         }
 
         static Flight Stored(string code) => BelteTixMain.rClient.GetFlight(BelteTixMain.rClient.GetFlightList("", 0).Single(f => f.FlightCode == code).RecId);
@@ -138,6 +144,23 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { (1, monday.AddHours(10.5)), (1, tuesday.AddHours(1)), (2, monday.AddHours(8)) },
                 BelteTixMain.rClient.GetTransferInfoList(monday, tuesday, 0, "", 0).Select(t => ((int)t.TransferType, t.FlightTime.Value)).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void A_new_charter_flight_gets_a_day_with_its_seats_and_times_on_each_ticked_weekday_of_the_period()
+        {
+            var (company, from, to) = Setup();
+            DateTime monday = new DateTime(2031, 6, 2);
+            SaveNew("XC 965", Begin, End, company, from, to, card =>
+            {
+                Week(card, "Monday", "Wednesday");
+                Field<DateEdit>(card, "BasdateEdit1").EditValue = monday;
+                Field<DateEdit>(card, "BitdateEdit2").EditValue = monday.AddDays(2);
+                Field<CalcEdit>(card, "calcSeatnumber").EditValue = 150;
+            }, charter: true);
+            var flight = BelteTixMain.rClient.GetFlightList("", 0).Single(f => f.FlightCode == "XC 965");
+            Assert.Equal(new[] { (monday, 150, monday.AddHours(10.5)), (monday.AddDays(2), 150, monday.AddDays(2).AddHours(10.5)) },
+                BelteTixMain.rClient.GetFlightDays(flight.RecId).Select(d => (d.FlightDate.Value, d.SeatNumber, d.ArrivalTime.Value)).OrderBy(d => d));
         }
     }
 }
