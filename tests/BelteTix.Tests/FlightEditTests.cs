@@ -30,7 +30,7 @@ namespace BelteTix.Tests
             return (company, from, to);
         }
 
-        static List<string> SaveNew(string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to, Action<Form> schedule = null, bool charter = false)
+        static List<string> SaveNew(string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to, Action<Form> schedule = null, bool charter = false, string saveItem = "barButtonItem1")
         {
             using (var list = charter ? (CodeListForm<Flight>)new FlightManagementList() : new FlightList())
             {
@@ -45,7 +45,7 @@ namespace BelteTix.Tests
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = to.RecId;
                     Field<MemoEdit>(card, "memoEdit1").EditValue = "Morning rotation";
                     schedule?.Invoke(card);
-                    Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
+                    Field<BarButtonItem>(card, saveItem).PerformClick();
                     if (!card.IsDisposed)
                         card.Close();
                 });
@@ -161,6 +161,20 @@ namespace BelteTix.Tests
             var flight = BelteTixMain.rClient.GetFlightList("", 0).Single(f => f.FlightCode == "XC 965");
             Assert.Equal(new[] { (monday, 150, monday.AddHours(10.5)), (monday.AddDays(2), 150, monday.AddDays(2).AddHours(10.5)) },
                 BelteTixMain.rClient.GetFlightDays(flight.RecId).Select(d => (d.FlightDate.Value, d.SeatNumber, d.ArrivalTime.Value)).OrderBy(d => d));
+        }
+
+        [Fact]
+        public void Save_and_new_stores_the_flight_and_a_second_flight_but_not_the_same_code_on_the_same_dates()
+        {
+            var (company, from, to) = Setup();
+            var shown = SaveNew("XQ 966", Begin, End, company, from, to, card =>
+            {
+                Field<BarButtonItem>(card, "barButtonItem6").PerformClick();
+                Field<BarButtonItem>(card, "barButtonItem6").PerformClick();
+                Field<TextEdit>(card, "textEdit1").EditValue = "XQ 967";
+            }, saveItem: "barButtonItem6");
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Kaydedildi", "Kaydı Onaylıyor Musunuz?", "Aynı Uçak kodu aynı tarihlerde tanımlanmış", "Kaydı Onaylıyor Musunuz?", "Kaydedildi" }, shown);
+            Assert.Equal(new[] { "XQ 966", "XQ 967" }, BelteTixMain.rClient.GetFlightList("", 0).Select(f => f.FlightCode).OrderBy(c => c));
         }
     }
 }
