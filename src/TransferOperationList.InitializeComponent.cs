@@ -2466,6 +2466,9 @@ namespace BelteTix
             this.panelControl4.Name = "panelControl4";
             // lookUpEdit3
             this.lookUpEdit3.Name = "lookUpEdit3";
+            this.lookUpEdit3.Properties.DataSource = this.FlightArrSource;
+            this.lookUpEdit3.Properties.ValueMember = "RecId";
+            this.lookUpEdit3.Properties.DisplayMember = "FlightCode";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
             this.labelControl18.Text = "labelControl18";

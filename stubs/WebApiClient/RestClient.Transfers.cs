@@ -18,14 +18,32 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage CalcTransferVehicleByParam(int tourVehicleId, bool p2, int cType) => CalcOperation(tourVehicleId, cType);
         public InvoiceCalcRow CalculateTransferVehiclePrice(TransferPriceForVehicleRequest request) => TransferVehiclePrice(request);
-        /// <summary>Moves the transfers of the given rows to the new flight date; answers the moved rows' ids.</summary>
+        /// <summary>Moves the reservation guests of the rows (RecId: the guest's Sira, its reservation guest row) in the
+        /// direction (1 arrival, 2 departure) onto the flight (when above 0) and the day (when after 1900): stored as the
+        /// guest's flight and transfer day, and on its transfer rows (MoveTransfers); answers those rows' ids.</summary>
         public List<int> ChangeReservationflight(List<TransferOperationInfo> rows, byte direction, int flightId, DateTime newDate)
         {
-            var ids = (rows ?? new List<TransferOperationInfo>()).Select(r => (int)IdOf(r)).ToList();
-            Edit<TransferInfo>(IdIn(ids), t => { t.FlightDate = newDate; if (flightId > 0) t.FlightId = flightId; });
-            return ids;
+            var guests = (rows ?? new List<TransferOperationInfo>()).Select(r => r.RecId).ToList();
+            bool arrival = direction != 2;
+            Edit<ReservationDetailCustomer>(IdIn(guests), c =>
+            {
+                if (flightId > 0) { if (arrival) c.SrcFlightId = flightId; else c.TrgFlightId = flightId; }
+                if (newDate.Year > 1900) { if (arrival) c.SrcTransferDate = newDate; else c.TrgTransferDate = newDate; }
+            });
+            return MoveTransfers(guests, false, arrival, flightId, newDate);
         }
-        public List<int> ChangeOnlyTrflight(List<TransferOperationInfo> rows, byte direction, int flightId, DateTime newDate) => ChangeReservationflight(rows, direction, flightId, newDate);
+        /// <summary>As ChangeReservationflight for the transfer-only guests (Sira: the booking's guest row).</summary>
+        public List<int> ChangeOnlyTrflight(List<TransferOperationInfo> rows, byte direction, int flightId, DateTime newDate)
+        {
+            var guests = (rows ?? new List<TransferOperationInfo>()).Select(r => r.RecId).ToList();
+            bool arrival = direction != 2;
+            Edit<OnlyTransferCustomer>(IdIn(guests), c =>
+            {
+                if (flightId > 0) { if (arrival) c.ArrFromFlightId = flightId; else c.DepToFlightId = flightId; }
+                if (newDate.Year > 1900) { if (arrival) c.ArrTransferDate = newDate; else c.DepTransferDate = newDate; }
+            });
+            return MoveTransfers(guests, true, arrival, flightId, newDate);
+        }
         /// <summary>True when another flight has the code on overlapping dates.</summary>
         public bool CheckFlight(string flightCode, DateTime beginDate, DateTime endDate, int recId, int roundTrip, int fromId, int toId)
             => Any<Flight>(Not(IdIs(recId)), Eq("FlightCode", flightCode), Active(), Period("BeginDate", "EndDate", beginDate, endDate));
@@ -178,20 +196,20 @@ namespace BelteTix.WebApiClient
         public returnMessage RemoveHandingFeeForTransfer(int recId) => SetWhere<OnlyTransfer>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
         public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
-        /// <summary>Moves the chosen guests of a transfer row onto a new transfer row (without a vehicle, on the flight given).</summary>
+        /// <summary>Moves the chosen guests (by their Sira numbers) of a transfer row onto a new transfer row (without a vehicle, on the flight given).</summary>
         public returnMessage SeperateLines(int transferId, List<int> customerIds, bool departure, int flightId)
         {
             var t = ById<TransferInfo>(transferId);
             if (t == null)
                 return Fail("Transfer bulunamadı");
-            var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.CustomerId ?? 0)).ToList();
+            var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.Sira)).ToList();
             t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
             t.Adult = t.CustomerDetail.Count;
             Save(t);
             Entity.SetId(t, 0);
             t.TourVehicleId = null;
             if (flightId > 0)
-                t.FlightId = flightId;
+                (t.FlightId, t.FlightCode) = (flightId, ById<Flight>(flightId)?.FlightCode);
             t.CustomerDetail = moved;
             t.Adult = moved.Count;
             return Ok(IdOf(Save(t)));
@@ -209,9 +227,9 @@ namespace BelteTix.WebApiClient
             return Put(oFlight);
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));
-        /// <summary>Marks a transfer guest row no-show (1) or shown (0).</summary>
-        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferInfo>(Where<TransferInfo>(t => t.CustomerDetail != null && t.CustomerDetail.Any(c => c.CustomerId == recId)),
-            t => t.CustomerDetail.Where(c => c.CustomerId == recId).ToList().ForEach(c => c.NoShow = noShow.ToString()));
+        /// <summary>Marks a transfer guest row (by its Sira number) no-show (1) or shown (0).</summary>
+        public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferInfo>(Where<TransferInfo>(t => t.CustomerDetail != null && t.CustomerDetail.Any(c => c.Sira == recId)),
+            t => t.CustomerDetail.Where(c => c.Sira == recId).ToList().ForEach(c => c.NoShow = noShow.ToString()));
         /// <summary>Stores the transfer-only booking with its guests, and the transfer rows of their arrivals and departures.</summary>
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o)
         {
@@ -352,13 +370,13 @@ namespace BelteTix.WebApiClient
             return code >= 5 || service == (code <= 2);
         }
         /// <summary>One line per guest of the transfer rows: the row's vehicle job and codes, the guest (RecId: its
-        /// CustomerId), its transfer row (TransferArrId), stay, voucher, title and no-show mark.</summary>
+        /// Sira number), its transfer row (TransferArrId), stay, voucher, title and no-show mark.</summary>
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
             => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (BookingOf(t)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
                 Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c =>
                 {
                     var line = Copy<TransferOperationDetailObject>(t);
-                    (line.RecId, line.TransferArrId, line.ReservationDetailId, line.Voucher, line.Titler, line.SrcNoShow) = (c.CustomerId, t.RecId, c.ReservationDetailId ?? 0, c.Voucher, c.Titler, c.NoShow == "1" ? 1 : 0);
+                    (line.RecId, line.TransferArrId, line.ReservationDetailId, line.Voucher, line.Titler, line.SrcNoShow) = (c.Sira, t.RecId, c.ReservationDetailId ?? 0, c.Voucher, c.Titler, c.NoShow == "1" ? 1 : 0);
                     return line;
                 })).ToList();
     }

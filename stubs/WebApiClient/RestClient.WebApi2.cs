@@ -66,13 +66,15 @@ namespace BelteTix.WebApiClient
             return (type, flight, day.Date, (arrival ? c.SrcRegionId : c.TrgRegionId) ?? 0, (arrival ? c.SrcTransferType : c.TrgTransferType) ?? 0);
         }
 
-        /// <summary>Writes the reservation's transfer onto the row: direction and service, flight and day, the hotel
-        /// (to it on arrival, from it on departure) and the region, the operator, the guests and their count.</summary>
+        /// <summary>Writes the reservation's transfer onto the row (not a transfer-only row, OnlyTansfer 0): direction and service, flight and day, the hotel
+        /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
+        /// Sira: its reservation guest row) and their count.</summary>
         void FillTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int regionId, int serviceType) key, Reservation res, ReservationDetail d, List<ReservationDetailCustomer> guests)
         {
             bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
             var hotel = ById<Hotel>(d.HotelId ?? 0);
             var flight = ById<Flight>(key.flightId);
+            row.OnlyTansfer = 0;
             row.TransferType = key.type;
             row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
             row.FlightCode = flight?.FlightCode;
@@ -94,7 +96,7 @@ namespace BelteTix.WebApiClient
                 var cu = ById<Customer>(c.CustomerId ?? 0);
                 return new TransferCustomers
                 {
-                    CustomerId = c.CustomerId, ReservationDetailId = d.RecId, ReservationId = res.RecId, Voucher = res.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName,
+                    Sira = c.RecId, CustomerId = c.CustomerId, ReservationDetailId = d.RecId, ReservationId = res.RecId, Voucher = res.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName,
                     Titler = cu?.Titler, Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
                 };
             }).ToList();

@@ -17,7 +17,7 @@ namespace BelteTix.Tests
     {
         static int Transfer(Operator op, DateTime day, string duty, int? job = null, params string[] guests)
             => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { OperatorId = op.RecId, FlightDate = day, DutyCode = duty, GD = "G", TourVehicleId = job, Adult = Math.Max(1, guests.Length),
-                CustomerDetail = (guests.Length == 0 ? new[] { duty } : guests).Select((g, i) => new TransferCustomers { CustomerId = 100 + i, FirstName = g, Titler = "Mr", ReservationDetailId = 7 }).ToList() }).RecId;
+                CustomerDetail = (guests.Length == 0 ? new[] { duty } : guests).Select((g, i) => new TransferCustomers { CustomerId = 100 + i, Sira = 100 + i, FirstName = g, Titler = "Mr", ReservationDetailId = 7 }).ToList() }).RecId;
 
         static TransferOperationDetail Open()
         {

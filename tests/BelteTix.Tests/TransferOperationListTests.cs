@@ -150,6 +150,69 @@ namespace BelteTix.Tests
             using (var screen = Open())
                 Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden küçük olamaz" }, List(screen, Day, Day.AddDays(-1)));
         }
+        static Flight Flight(string code)
+        {
+            var flight = new Flight { FlightCode = code, RoundTrip = 0 };
+            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            return flight;
+        }
+
+        /// <summary>A reservation whose guests arrive on the day on the flight with the transfer service; answers
+        /// the transfer row the reservation save gives them.</summary>
+        static TransferInfo Arriving(Flight flight, params string[] names)
+        {
+            var guests = names.Select(n => new ReservationDetailCustomer { CustomerId = BelteTixMain.rClient.UpdateCustomer(new Customer { FirstName = n, LastName = "Test", Titler = "Mr" }).RecId,
+                SrcTransfer = 1, SrcFlightId = flight.RecId, SrcTransferDate = Day }).ToList();
+            var stay = new ReservationDetail { HotelId = ReportData.Hotel("Lara").RecId, CheckinDate = Day, CheckOutDate = Day.AddDays(7), ReservationDetailCustomers = guests };
+            BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = ReportData.Operator("Tui").RecId, Voucher = "V1", ReservationDetails = new List<ReservationDetail> { stay } });
+            return BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single();
+        }
+
+        /// <summary>The listed transfer chosen and its guests shown in the guest panel.</summary>
+        static GridView Guests(TransferOperationList screen)
+        {
+            Assert.Empty(ListArrivals(screen));
+            var view = Field<GridView>(screen, "gridView2");
+            view.FocusedRowHandle = 0;
+            view.SelectRow(0);
+            Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
+            return Field<GridView>(screen, "gridView3");
+        }
+
+        [Fact]
+        public void The_chosen_guests_of_a_transfer_are_separated_onto_a_line_of_their_own()
+        {
+            TestSession.Start();
+            var row = Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
+            using (var screen = Open())
+            {
+                var guests = Guests(screen);
+                guests.SelectRow(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == "Eda"));
+                Assert.Equal(new[] { "Seçilen Müşteriler Ayrılacak Onaylıyor Musunuz?", "Müşteriler Ayrıldı Araç Atamak İstermisiniz?" },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem29").PerformClick()));
+            }
+            var lines = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.RecId == row.RecId, string.Join(",", t.CustomerDetail.Select(c => c.FirstName))));
+            Assert.Equal(new[] { (false, "Eda"), (true, "Ada,Can") }, lines.OrderBy(l => l));
+        }
+
+        [Fact]
+        public void A_guests_flight_changed_on_the_flight_panel_is_stored_on_the_guest_and_its_transfer()
+        {
+            TestSession.Start();
+            var flight = Flight("XQ200");
+            var row = Arriving(Flight("XQ100"), "Ada");
+            using (var screen = Open())
+            {
+                Guests(screen).SelectRow(0);
+                Field<BarButtonItem>(screen, "barButtonItem9").PerformClick();
+                Field<LookUpEdit>(screen, "lookUpEdit3").EditValue = flight.RecId;
+                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton23").PerformClick()));
+            }
+            var stored = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single();
+            var guest = BelteTixMain.rClient.GetReservationDetailCustomers(stored.CustomerDetail.Single().ReservationDetailId.Value).Single();
+            Assert.Equal((row.RecId, "XQ200", flight.RecId), (stored.RecId, stored.FlightCode, guest.SrcFlightId.GetValueOrDefault()));
+        }
+
         static int Job(string plate)
         {
             var day = BelteTixMain.rClient.GetTransferTourDate(Day);
