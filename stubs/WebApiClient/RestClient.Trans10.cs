@@ -90,7 +90,7 @@ namespace BelteTix.WebApiClient
                 (arrival ? c.ArrTransferType : c.DepTransferType) ?? 0);
         }
 
-        /// <summary>Writes the booking's transfer onto the row as FillTransfer does for a reservation, marked a
+        /// <summary>Writes the booking's transfer onto the row as FillTransfer does for a reservation (GD "G" or "D"), marked a
         /// transfer-only row; each guest line carries the guest's id (Sira), the booking's id (ReservationId, where the
         /// screen reads the booking's log) and voucher.</summary>
         void FillOnlyTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int hotelId, int regionId, int serviceType) key, OnlyTransfer booking, List<OnlyTransferCustomer> guests)
@@ -100,6 +100,7 @@ namespace BelteTix.WebApiClient
             var flight = ById<Flight>(key.flightId);
             row.OnlyTansfer = 1;
             row.TransferType = key.type;
+            row.GD = arrival ? "G" : "D";
             row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
             row.FlightCode = flight?.FlightCode;
             row.FlightDate = key.day;

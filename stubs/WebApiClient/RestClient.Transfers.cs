@@ -196,23 +196,32 @@ namespace BelteTix.WebApiClient
         public returnMessage RemoveHandingFeeForTransfer(int recId) => SetWhere<OnlyTransfer>(IdIs(recId), ("HandlingFee", 0));
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
         public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
-        /// <summary>Moves the chosen guests (by their Sira numbers) of a transfer row onto a new transfer row (without a vehicle, on the flight given).</summary>
-        public returnMessage SeperateLines(int transferId, List<int> customerIds, bool departure, int flightId)
+        /// <summary>Moves the chosen guests (by their Sira numbers) of a transfer row (of a transfer-only booking when
+        /// onlyTransfer) onto a new transfer row without a vehicle; a flight given becomes their flight (as
+        /// ChangeReservationflight or ChangeOnlyTrflight stores it). Refused when none of the guests is on the row.</summary>
+        public returnMessage SeperateLines(int transferId, List<int> customerIds, bool onlyTransfer, int flightId)
         {
             var t = ById<TransferInfo>(transferId);
             if (t == null)
                 return Fail("Transfer bulunamadı");
             var moved = (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => customerIds != null && customerIds.Contains(c.Sira)).ToList();
+            if (moved.Count == 0)
+                return Fail("Ayrılacak müşteri bulunamadı");
             t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
             t.Adult = t.CustomerDetail.Count;
             Save(t);
             Entity.SetId(t, 0);
             t.TourVehicleId = null;
-            if (flightId > 0)
-                (t.FlightId, t.FlightCode) = (flightId, ById<Flight>(flightId)?.FlightCode);
             t.CustomerDetail = moved;
             t.Adult = moved.Count;
-            return Ok(IdOf(Save(t)));
+            var line = IdOf(Save(t));
+            var guests = moved.Select(c => new TransferOperationInfo { RecId = c.Sira }).ToList();
+            byte direction = (byte)(IsArrival(t) == false ? 2 : 1);
+            if (flightId > 0 && onlyTransfer)
+                ChangeOnlyTrflight(guests, direction, flightId, new DateTime(1900, 1, 1));
+            else if (flightId > 0)
+                ChangeReservationflight(guests, direction, flightId, new DateTime(1900, 1, 1));
+            return Ok(line);
         }
         public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>

@@ -66,7 +66,7 @@ namespace BelteTix.WebApiClient
             return (type, flight, day.Date, (arrival ? c.SrcRegionId : c.TrgRegionId) ?? 0, (arrival ? c.SrcTransferType : c.TrgTransferType) ?? 0);
         }
 
-        /// <summary>Writes the reservation's transfer onto the row (not a transfer-only row, OnlyTansfer 0): direction and service, flight and day, the hotel
+        /// <summary>Writes the reservation's transfer onto the row (not a transfer-only row, OnlyTansfer 0; GD "G" or "D"): direction and service, flight and day, the hotel
         /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
         /// Sira: its reservation guest row) and their count.</summary>
         void FillTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int regionId, int serviceType) key, Reservation res, ReservationDetail d, List<ReservationDetailCustomer> guests)
@@ -76,6 +76,7 @@ namespace BelteTix.WebApiClient
             var flight = ById<Flight>(key.flightId);
             row.OnlyTansfer = 0;
             row.TransferType = key.type;
+            row.GD = arrival ? "G" : "D";
             row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
             row.FlightCode = flight?.FlightCode;
             row.FlightDate = key.day;

@@ -164,53 +164,91 @@ namespace BelteTix.Tests
             var guests = names.Select(n => new ReservationDetailCustomer { CustomerId = BelteTixMain.rClient.UpdateCustomer(new Customer { FirstName = n, LastName = "Test", Titler = "Mr" }).RecId,
                 SrcTransfer = 1, SrcFlightId = flight.RecId, SrcTransferDate = Day }).ToList();
             var stay = new ReservationDetail { HotelId = ReportData.Hotel("Lara").RecId, CheckinDate = Day, CheckOutDate = Day.AddDays(7), ReservationDetailCustomers = guests };
-            BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = ReportData.Operator("Tui").RecId, Voucher = "V1", ReservationDetails = new List<ReservationDetail> { stay } });
-            return BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single();
+            BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = ReportData.Operator("Tui").RecId, Voucher = "V" + names[0], ReservationDetails = new List<ReservationDetail> { stay } });
+            return Stored().Single(t => t.CustomerDetail.Any(c => c.FirstName == names[0]));
         }
 
-        /// <summary>The listed transfer chosen and its guests shown in the guest panel.</summary>
-        static GridView Guests(TransferOperationList screen)
+        static List<TransferInfo> Stored() => BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1);
+
+        /// <summary>Each stored arrival as its guests' names and flight code, in order.</summary>
+        static (string, string)[] Lines() => Stored().Select(t => (string.Join(",", t.CustomerDetail.Select(c => c.FirstName)), t.FlightCode)).OrderBy(l => l).ToArray();
+
+        /// <summary>The arrival flight stored on the reservation guest of the transfer line's guest.</summary>
+        static int FlightOf(string guest)
+        {
+            var line = Stored().SelectMany(t => t.CustomerDetail).Single(c => c.FirstName == guest);
+            return BelteTixMain.rClient.GetReservationDetailCustomers(line.ReservationDetailId.Value).Single(c => c.RecId == line.Sira).SrcFlightId.GetValueOrDefault();
+        }
+
+        /// <summary>The day's arrivals listed, the transfer of the first guest named focused (and all selected when
+        /// asked), their guests shown in the guest panel and those named chosen there.</summary>
+        static GridView Guests(TransferOperationList screen, bool all, params string[] chosen)
         {
             Assert.Empty(ListArrivals(screen));
             var view = Field<GridView>(screen, "gridView2");
-            view.FocusedRowHandle = 0;
-            view.SelectRow(0);
+            int row = Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).CustomerDetail.Any(c => c.FirstName == chosen[0]));
+            view.ClearSelection();
+            if (all) view.SelectAll(); else view.SelectRow(row);
+            view.FocusedRowHandle = row;
             Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
-            return Field<GridView>(screen, "gridView3");
+            var guests = Field<GridView>(screen, "gridView3");
+            foreach (var name in chosen)
+                guests.SelectRow(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == name));
+            return guests;
         }
+
+        const string Separate = "Seçilen Müşteriler Ayrılacak Onaylıyor Musunuz?", AddVehicle = "Müşteriler Ayrıldı Araç Atamak İstermisiniz?";
 
         [Fact]
         public void The_chosen_guests_of_a_transfer_are_separated_onto_a_line_of_their_own()
         {
             TestSession.Start();
-            var row = Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
+            Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
             using (var screen = Open())
             {
-                var guests = Guests(screen);
-                guests.SelectRow(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == "Eda"));
-                Assert.Equal(new[] { "Seçilen Müşteriler Ayrılacak Onaylıyor Musunuz?", "Müşteriler Ayrıldı Araç Atamak İstermisiniz?" },
-                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem29").PerformClick()));
+                Guests(screen, false, "Eda", "Can");
+                Assert.Equal(new[] { Separate, AddVehicle }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem29").PerformClick()));
             }
-            var lines = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.RecId == row.RecId, string.Join(",", t.CustomerDetail.Select(c => c.FirstName))));
-            Assert.Equal(new[] { (false, "Eda"), (true, "Ada,Can") }, lines.OrderBy(l => l));
+            Assert.Equal(new[] { ("Ada", "XQ100"), ("Eda,Can", "XQ100") }, Lines());
         }
 
         [Fact]
-        public void A_guests_flight_changed_on_the_flight_panel_is_stored_on_the_guest_and_its_transfer()
+        public void A_guest_given_another_flight_on_the_flight_panel_goes_onto_a_line_of_its_own_on_that_flight()
         {
             TestSession.Start();
             var flight = Flight("XQ200");
-            var row = Arriving(Flight("XQ100"), "Ada");
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            Arriving(Flight("XQ101"), "Can");
             using (var screen = Open())
             {
-                Guests(screen).SelectRow(0);
-                Field<BarButtonItem>(screen, "barButtonItem9").PerformClick();
+                Guests(screen, true, "Eda");
+                var panel = Field<BarButtonItem>(screen, "barButtonItem9");
+                Assert.Equal(BarItemVisibility.Always, panel.Visibility);
+                panel.PerformClick();
                 Field<LookUpEdit>(screen, "lookUpEdit3").EditValue = flight.RecId;
-                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton23").PerformClick()));
+                Assert.Equal(Separate, Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton23").PerformClick()).First());
             }
-            var stored = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single();
-            var guest = BelteTixMain.rClient.GetReservationDetailCustomers(stored.CustomerDetail.Single().ReservationDetailId.Value).Single();
-            Assert.Equal((row.RecId, "XQ200", flight.RecId), (stored.RecId, stored.FlightCode, guest.SrcFlightId.GetValueOrDefault()));
+            Assert.Equal(new[] { ("Ada", "XQ100"), ("Can", "XQ101"), ("Eda", "XQ200") }, Lines());
+            Assert.Equal(flight.RecId, FlightOf("Eda"));
+        }
+
+        [Fact]
+        public void The_transfer_change_puts_the_guests_of_the_selected_transfers_on_the_chosen_flight()
+        {
+            TestSession.Start();
+            var flight = Flight("XQ200");
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Field<BarButtonItem>(screen, "barButtonItem61").PerformClick();
+                var change = (TransferChangeEdit)Application.OpenForms["TransferChangeEdit"];
+                change.flightEdit.EditValue = flight.RecId;
+                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => change.applyButton.PerformClick()));
+            }
+            Assert.Equal(new[] { ("Ada,Eda", "XQ200") }, Lines());
+            Assert.Equal((flight.RecId, flight.RecId), (FlightOf("Ada"), FlightOf("Eda")));
         }
 
         static int Job(string plate)
