@@ -419,12 +419,12 @@ namespace BelteTix.WebApiClient
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Period("ContractDate", "ContractDateEnd", saleBegin, saleEnd))
                 .Where(c => owcs == null || owcs.Count == 0 || Any<BoardCost>(Eq("ContractId", IdOf(c)), In("BoardId", owcs))).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
-        /// <summary>The contracts of the side (1 buy, 0 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
-        public List<int> GetContractId(int buy, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
+        /// <summary>The contracts of the side (BuySale: 0 buy, 1 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
+        public List<int> GetContractId(int buySale, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
         {
             var cross = ById<CrossHotelOperator>(crossHotelId);
             var hotelId = cross == null ? crossHotelId : (int)N(cross, "HotelId");
-            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buy == 1 ? 0 : 1), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
+            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
                 .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
         }
         /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark: one row per board

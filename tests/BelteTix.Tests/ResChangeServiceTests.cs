@@ -78,14 +78,36 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "oda seçmediniz", "pansiyon seçmediniz" }, Apply(screen));
             }
         }
+        /// <summary>The hotel's room of room type 5 with a buy contract (BuySale 0) and a sale contract (BuySale 1)
+        /// on board 2 for two adults, each with one room price a night over June 2031.</summary>
+        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double buyPrice, double salePrice)
+        {
+            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = 5 };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            Contract Store(short buySale, double price)
+            {
+                var contract = new Contract
+                {
+                    HotelId = hotel.RecId, BuySale = buySale,
+                    BoardCosts = new List<BoardCost> { new BoardCost { BoardId = 2, MainBoard = true } },
+                    ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId,
+                        AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } },
+                        ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = price } } } },
+                };
+                contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+                return contract;
+            }
+            return (room.RecId, Store(0, buyPrice), Store(1, salePrice));
+        }
+
         [Fact]
-        public void Dates_shifted_forward_move_the_found_stays_on_the_contract_of_their_hotel()
+        public void Dates_shifted_forward_move_the_found_stays_and_price_them_from_their_hotels_buy_and_sale_contracts()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
-            BelteTixMain.RenlatorParamater.AllowSaleContract = true; // the company's parameter: priced from the sale contract alone
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, buy, sale) = Contracts(hotel, 80, 100);
             var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
-                more: d => { d.RoomTypeId = WebApiFixContract.Room; d.BoardId = WebApiFixContract.Board; d.BuySaleDate = d.SaleDate; });
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
             using (var screen = Open())
             {
                 Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
@@ -97,27 +119,17 @@ namespace BelteTix.Tests
                 Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
             }
             var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
-            Assert.Equal(new DateTime(2031, 6, 8), moved.CheckinDate);
-            Assert.Equal(new DateTime(2031, 6, 11), moved.CheckOutDate);
-            Assert.Equal(contract.RecId, moved.SaleInvContractId);
+            Assert.Equal((new DateTime(2031, 6, 8), new DateTime(2031, 6, 11)), (moved.CheckinDate.Value, moved.CheckOutDate.Value));
+            Assert.Equal((buy.RecId, sale.RecId), (moved.BuyInvContractId.Value, moved.SaleInvContractId.Value));
+            Assert.Equal((240.0, 300.0), (moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
-        public void A_new_hotel_with_its_room_and_board_moves_the_found_stays_to_that_hotels_contract()
+        public void A_new_hotel_room_board_and_dates_move_the_found_stays_and_price_them_from_that_hotels_contracts()
         {
             TestSession.Start();
-            BelteTixMain.RenlatorParamater.AllowSaleContract = true;
             var sun = ReportData.Hotel("Sun Beach");
             var blue = ReportData.Hotel("Blue Bay");
-            var room = new HotelRoomType { HotelId = blue.RecId, RoomTypeId = 5 };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var contract = new Contract
-            {
-                HotelId = blue.RecId, BuySale = 0,
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = 2, MainBoard = true } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId,
-                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } } } },
-            };
-            contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+            var (_, buy, sale) = Contracts(blue, 70, 90);
             var stay = ReportData.Reservation(ReportData.Operator("TUI"), sun, "V1", new DateTime(2031, 6, 5), 3, 2,
                 more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
             using (var screen = Open())
@@ -126,13 +138,15 @@ namespace BelteTix.Tests
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = blue.RecId;
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit5").EditValue = 5;
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit6").EditValue = 2;
+                Field<DateEdit>(screen, "dateEdit9").EditValue = new DateTime(2031, 6, 20);
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 24);
                 Assert.Empty(Apply(screen));
                 Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
             }
             var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
-            Assert.Equal(blue.RecId, moved.HotelId);
-            Assert.Equal(contract.RecId, moved.SaleInvContractId);
-            Assert.Equal(new DateTime(2031, 6, 5), moved.CheckinDate);
+            Assert.Equal((blue.RecId, new DateTime(2031, 6, 20), new DateTime(2031, 6, 24)), (moved.HotelId.Value, moved.CheckinDate.Value, moved.CheckOutDate.Value));
+            Assert.Equal((buy.RecId, sale.RecId), (moved.BuyInvContractId.Value, moved.SaleInvContractId.Value));
+            Assert.Equal((280.0, 360.0), (moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
