@@ -79,13 +79,15 @@ namespace BelteTix.Tests
             }
         }
         /// <summary>The hotel's room of room type 5 with a buy contract (BuySale 0) and a sale contract (BuySale 1)
-        /// on board 2 for two adults, each with one room price a night over June 2031.</summary>
-        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double buyPrice, double salePrice)
+        /// on board 2 for two adults, each with one room price a night over June 2031 (a side without a price: no contract).</summary>
+        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double? buyPrice, double? salePrice)
         {
             var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = 5 };
             room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            Contract Store(short buySale, double price)
+            Contract Store(short buySale, double? price)
             {
+                if (price == null)
+                    return null;
                 var contract = new Contract
                 {
                     HotelId = hotel.RecId, BuySale = buySale,
@@ -147,6 +149,34 @@ namespace BelteTix.Tests
             Assert.Equal((blue.RecId, new DateTime(2031, 6, 20), new DateTime(2031, 6, 24)), (moved.HotelId.Value, moved.CheckinDate.Value, moved.CheckOutDate.Value));
             Assert.Equal((buy.RecId, sale.RecId), (moved.BuyInvContractId.Value, moved.SaleInvContractId.Value));
             Assert.Equal((280.0, 360.0), (moved.BuyAmount.Value, moved.Amount.Value));
+        }
+        [Fact]
+        public void A_stay_without_its_buy_or_sale_contract_or_sold_after_its_new_check_in_is_kept_and_listed()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var onlySale = ReportData.Hotel("Sun Beach");
+            var onlyBuy = ReportData.Hotel("Blue Bay");
+            var both = ReportData.Hotel("Sea Star");
+            // sold: the sale day in days from the check-in (5 June, shifted to 6 June)
+            var stays = new[] { (hotel: onlySale, voucher: "V1", sold: -30), (hotel: onlyBuy, voucher: "V2", sold: -30), (hotel: both, voucher: "V3", sold: 10) }.Select(s =>
+            {
+                var room = Contracts(s.hotel, s.hotel == onlySale ? (double?)null : 80, s.hotel == onlyBuy ? (double?)null : 100).room;
+                return ReportData.Reservation(tui, s.hotel, s.voucher, new DateTime(2031, 6, 5), 3, 2,
+                    more: d => { d.RoomTypeId = room; d.BoardId = 2; d.SaleDate = d.BuySaleDate = d.CheckinDate.Value.AddDays(s.sold); });
+            }).ToList();
+            using (var screen = Open())
+            {
+                Assert.Equal(3, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
+                Field<SpinEdit>(screen, "spinEdit1").EditValue = 1;
+                Field<CheckEdit>(screen, "checkEdit1").Checked = true;
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz") },
+                    Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
+            }
+            Assert.All(stays, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
