@@ -151,32 +151,38 @@ namespace BelteTix.Tests
             Assert.Equal((280.0, 360.0), (moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
-        public void A_stay_without_its_buy_or_sale_contract_or_sold_after_its_new_check_in_is_kept_and_listed()
+        public void A_stay_the_change_cannot_price_is_kept_and_listed_with_its_reason_and_a_product_stay_needs_no_sale_contract()
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
             var onlySale = ReportData.Hotel("Sun Beach");
             var onlyBuy = ReportData.Hotel("Blue Bay");
             var both = ReportData.Hotel("Sea Star");
-            // sold: the sale day in days from the check-in (5 June, shifted to 6 June)
-            var stays = new[] { (hotel: onlySale, voucher: "V1", sold: -30), (hotel: onlyBuy, voucher: "V2", sold: -30), (hotel: both, voucher: "V3", sold: 10) }.Select(s =>
+            var rooms = new[] { onlySale, onlyBuy, both }.ToDictionary(h => h, h => Contracts(h, h == onlySale ? (double?)null : 80, h == onlyBuy ? (double?)null : 100).room);
+            ReservationDetail Stay(Hotel hotel, string voucher, Action<ReservationDetail> more = null) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = rooms[hotel]; d.BoardId = 2; d.SaleDate = d.BuySaleDate = new DateTime(2031, 5, 1); more?.Invoke(d); });
+            var kept = new[]
             {
-                var room = Contracts(s.hotel, s.hotel == onlySale ? (double?)null : 80, s.hotel == onlyBuy ? (double?)null : 100).room;
-                return ReportData.Reservation(tui, s.hotel, s.voucher, new DateTime(2031, 6, 5), 3, 2,
-                    more: d => { d.RoomTypeId = room; d.BoardId = 2; d.SaleDate = d.BuySaleDate = d.CheckinDate.Value.AddDays(s.sold); });
-            }).ToList();
+                Stay(onlySale, "V1"), Stay(onlyBuy, "V2"),
+                Stay(both, "V3", d => d.SaleDate = new DateTime(2031, 6, 10)), // sold after the new check-in (6 June)
+                Stay(both, "V4", d => d.BuyHotelId = onlyBuy.RecId), // its buy invoice goes to another hotel
+                Stay(both, "V5", d => d.Adult = 3), // the contracts take two adults
+            };
+            var product = Stay(onlyBuy, "V6", d => d.ProductId = 7);
             using (var screen = Open())
             {
-                Assert.Equal(3, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Assert.Equal(6, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
                 Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
                 Field<SpinEdit>(screen, "spinEdit1").EditValue = 1;
                 Field<CheckEdit>(screen, "checkEdit1").Checked = true;
                 Assert.Empty(Apply(screen));
                 Application.OpenForms.OfType<ResCalcErros>().Single().Close();
-                Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz") },
+                Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz"),
+                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", "") },
                     Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
             }
-            Assert.All(stays, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
+            Assert.All(kept, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
+            Assert.Equal(new DateTime(2031, 6, 6), BelteTixMain.rClient.GetReservationDetail(product.RecId).CheckinDate);
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
