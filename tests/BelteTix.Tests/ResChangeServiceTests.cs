@@ -151,6 +151,26 @@ namespace BelteTix.Tests
             Assert.Equal((280.0, 360.0), (moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
+        public void With_the_sale_contract_parameter_a_stay_is_moved_on_its_hotels_sale_contract_alone()
+        {
+            TestSession.Start();
+            BelteTixMain.RenlatorParamater.AllowSaleContract = true; // the company's parameter: the buy contract is not looked up
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, sale) = Contracts(hotel, null, 100);
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal((new DateTime(2031, 6, 9), sale.RecId, 400.0), (moved.CheckOutDate.Value, moved.SaleInvContractId.Value, moved.Amount.Value));
+            Assert.Null(moved.BuyInvContractId);
+        }
+        [Fact]
         public void A_stay_the_change_cannot_price_is_kept_and_listed_with_its_reason_and_a_product_stay_needs_no_sale_contract()
         {
             TestSession.Start();
