@@ -99,10 +99,12 @@ namespace BelteTix.WebApiClient
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate),
             StayFlights(r.ArrivalFlightId, r.DepartureFlightId)).Select(ChangeRow).ToList();
-        /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it.</summary>
+        /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
+        /// and its hotel confirmation (HtConfirme).</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
             var row = Copy<InvoiceCalcRow>(d);
+            row.HotelConfirme = d.HtConfirme ?? 0;
             var res = ById<Reservation>(d.ReservationId ?? 0);
             if (res != null) { row.Voucher = res.Voucher; row.OperatorId = res.OperatorId; }
             return row;
