@@ -171,18 +171,19 @@ namespace BelteTix.Tests
             Assert.Null(moved.BuyInvContractId);
         }
         [Fact]
-        public void A_changed_stay_the_hotel_had_confirmed_waits_for_its_confirmation_again()
+        public void A_changed_stay_the_hotel_had_confirmed_waits_for_its_confirmation_again_unless_the_confirmation_is_kept()
         {
             TestSession.Start();
             var hotel = ReportData.Hotel("Sun Beach");
             var (room, _, _) = Contracts(hotel, 80, 100);
-            ReservationDetail Stay(string voucher, int confirmed) => ReportData.Reservation(ReportData.Operator("TUI"), hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
+            ReservationDetail Stay(string voucher, int confirmed, int day = 5) => ReportData.Reservation(ReportData.Operator("TUI"), hotel, voucher, new DateTime(2031, 6, day), 3, 2,
                 more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.HtConfirme = confirmed; });
             var confirmed = Stay("V1", 1);
             var other = Stay("V2", 5);
+            var keep = Stay("V3", 2, day: 20);
             using (var screen = Open())
             {
-                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 14)).Count);
                 Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
                 Assert.Empty(Apply(screen));
             }
@@ -190,6 +191,15 @@ namespace BelteTix.Tests
             Assert.Equal((3, (byte?)2), (changed.HtConfirme.Value, changed.ReservationType));
             var kept = BelteTixMain.rClient.GetReservationDetail(other.RecId);
             Assert.Equal((5, (byte?)null), (kept.HtConfirme.Value, kept.ReservationType));
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 15), new DateTime(2031, 6, 30)));
+                Assert.Equal(new[] { "Konfirme Durumu Değişmeyecek.Onaylıyor musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<CheckEdit>(screen, "checkEdit5").Checked = true));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 24);
+                Assert.Empty(Apply(screen));
+            }
+            changed = BelteTixMain.rClient.GetReservationDetail(keep.RecId);
+            Assert.Equal((2, (byte?)2), (changed.HtConfirme.Value, changed.ReservationType));
         }
         [Fact]
         public void A_stay_the_change_cannot_price_is_kept_and_listed_with_its_reason_and_a_product_stay_needs_no_sale_contract()
