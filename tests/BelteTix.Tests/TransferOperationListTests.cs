@@ -232,6 +232,22 @@ namespace BelteTix.Tests
             Assert.Equal(flight.RecId, FlightOf("Eda"));
         }
 
+        /// <summary>The day's arrivals listed, the transfers of the guests named selected and the transfer change opened
+        /// on them; the change filled in and applied, its message boxes answered.</summary>
+        static List<string> Change(TransferOperationList screen, DialogResult answer, Action<TransferChangeEdit> fill, params string[] guests)
+        {
+            Assert.Empty(ListArrivals(screen));
+            var view = Field<GridView>(screen, "gridView2");
+            view.ClearSelection();
+            foreach (var i in Enumerable.Range(0, view.RowCount).Where(i => ((TransferInfo)view.GetRow(i)).CustomerDetail.Any(c => guests.Contains(c.FirstName))))
+                view.SelectRow(i);
+            view.FocusedRowHandle = view.GetSelectedRows().First();
+            Field<BarButtonItem>(screen, "barButtonItem61").PerformClick();
+            var change = (TransferChangeEdit)Application.OpenForms["TransferChangeEdit"];
+            fill(change);
+            return Dialogs.Answer(answer, () => change.applyButton.PerformClick());
+        }
+
         [Fact]
         public void The_transfer_change_puts_the_guests_of_the_selected_transfers_on_the_chosen_flight()
         {
@@ -239,16 +255,88 @@ namespace BelteTix.Tests
             var flight = Flight("XQ200");
             Arriving(Flight("XQ100"), "Ada", "Eda");
             using (var screen = Open())
-            {
-                Assert.Empty(ListArrivals(screen));
-                Field<GridView>(screen, "gridView2").SelectAll();
-                Field<BarButtonItem>(screen, "barButtonItem61").PerformClick();
-                var change = (TransferChangeEdit)Application.OpenForms["TransferChangeEdit"];
-                change.flightEdit.EditValue = flight.RecId;
-                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => change.applyButton.PerformClick()));
-            }
+                Assert.Empty(Change(screen, DialogResult.Yes, c => c.flightEdit.EditValue = flight.RecId, "Ada"));
             Assert.Equal(new[] { ("Ada,Eda", "XQ200") }, Lines());
             Assert.Equal((flight.RecId, flight.RecId), (FlightOf("Ada"), FlightOf("Eda")));
+        }
+
+        [Fact]
+        public void The_transfer_change_moves_the_selected_transfers_and_their_guests_to_the_new_transfer_day()
+        {
+            TestSession.Start();
+            var day = Day.AddDays(2);
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            Arriving(Flight("XQ101"), "Can");
+            using (var screen = Open())
+                Assert.Empty(Change(screen, DialogResult.Yes, c => { c.dateCheck.Checked = true; c.dateTypeGroup.EditValue = "Transfer"; c.dateEdit.DateTime = day; }, "Ada"));
+            var moved = BelteTixMain.rClient.GetTransferInfoList(day, day, 0, "", 1).Single();
+            var guests = BelteTixMain.rClient.GetReservationDetailCustomers(moved.CustomerDetail.First().ReservationDetailId.Value);
+            Assert.Equal(("Ada,Eda", day, day, day), (string.Join(",", moved.CustomerDetail.Select(c => c.FirstName)), moved.TransferDate.Value, guests[0].SrcTransferDate.Value, guests[1].SrcTransferDate.Value));
+            Assert.Equal(new[] { ("Can", "XQ101") }, Lines());
+        }
+
+        [Fact]
+        public void The_transfer_change_keeps_a_transfer_on_a_vehicle_on_its_flight_and_moves_nothing_when_a_change_across_flights_is_declined()
+        {
+            TestSession.Start();
+            Flight arrival = Flight("XQ100"), other = Flight("XQ101"), flight = Flight("XQ200");
+            var onVehicle = Arriving(arrival, "Ada");
+            onVehicle.TourVehicleId = ReadyJob(Day, "V1");
+            BelteTixMain.rClient.UpdateTransferInfo(onVehicle);
+            Arriving(arrival, "Eda");
+            Arriving(other, "Can");
+            using (var screen = Open())
+            {
+                Action<TransferChangeEdit> toFlight = c => c.flightEdit.EditValue = flight.RecId;
+                Assert.Equal(new[] { "Farklı uçaklar var. Devam Etmek İstiyor Musunuz ?" }, Change(screen, DialogResult.No, toFlight, "Ada", "Eda", "Can"));
+                Assert.Equal(new[] { ("Ada", "XQ100"), ("Can", "XQ101"), ("Eda", "XQ100") }, Lines());
+                Assert.Empty(Change(screen, DialogResult.Yes, toFlight, "Ada", "Eda"));
+            }
+            Assert.Equal(new[] { ("Ada", "XQ100"), ("Can", "XQ101"), ("Eda", "XQ200") }, Lines());
+            Assert.Equal((arrival.RecId, flight.RecId), (FlightOf("Ada"), FlightOf("Eda")));
+        }
+
+        [Fact]
+        public void Guests_are_not_separated_when_the_user_declines_when_none_is_chosen_or_from_a_transfer_of_one_guest()
+        {
+            TestSession.Start();
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            Arriving(Flight("XQ101"), "Can");
+            using (var screen = Open())
+            {
+                var separate = Field<BarButtonItem>(screen, "barButtonItem29");
+                Guests(screen, false, "Eda");
+                Assert.Equal(new[] { Separate }, Dialogs.Answer(DialogResult.No, () => separate.PerformClick()));
+                Field<GridView>(screen, "gridView3").ClearSelection();
+                Assert.Equal(new[] { Separate, "Ayrılacak müşteri bulunamadı" }, Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick()));
+                Guests(screen, false, "Can");
+                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick()));
+            }
+            Assert.Equal(new[] { ("Ada,Eda", "XQ100"), ("Can", "XQ101") }, Lines());
+        }
+
+        [Fact]
+        public void Guests_on_a_locked_vehicle_are_not_separated_and_those_separated_from_a_vehicle_leave_it_and_free_their_seats()
+        {
+            TestSession.Start();
+            var row = Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
+            int job = ReadyJob(Day, "V1");
+            row.TourVehicleId = job;
+            BelteTixMain.rClient.UpdateTransferInfo(row);
+            BelteTixMain.rClient.CalcOperation(job, 0);
+            BelteTixMain.rClient.LockOperation(new List<int> { job }, true, false);
+            using (var screen = Open())
+            {
+                var separate = Field<BarButtonItem>(screen, "barButtonItem29");
+                Guests(screen, false, "Eda", "Can");
+                Assert.Equal(new[] { Separate, "Araç Ataması Yapılmış,Devam Edilsin mi?", "Araç kilitli işlem yapamassınız " + job },
+                    Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick()));
+                BelteTixMain.rClient.LockOperation(new List<int> { job }, false, false);
+                Guests(screen, false, "Eda", "Can");
+                Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick());
+            }
+            Assert.Equal(1, BelteTixMain.rClient.GetTourVehicle(job).Adult.GetValueOrDefault());
+            Assert.Equal(new[] { ("Ada", job), ("Eda,Can", 0) }, Stored().Select(t => (string.Join(",", t.CustomerDetail.Select(c => c.FirstName)), t.TourVehicleId.GetValueOrDefault())).OrderBy(l => l));
         }
 
         static int Job(string plate)
