@@ -219,12 +219,16 @@ namespace BelteTix.Tests
             var flight = Flight("XQ200");
             Arriving(Flight("XQ100"), "Ada", "Eda");
             Arriving(Flight("XQ101"), "Can");
+            BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ900", RoundTrip = 1 });
+            BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ901", RoundTrip = 0, Passive = 1 });
             using (var screen = Open())
             {
                 Guests(screen, true, "Eda");
                 var panel = Field<BarButtonItem>(screen, "barButtonItem9");
                 Assert.Equal(BarItemVisibility.Always, panel.Visibility);
                 panel.PerformClick();
+                var offered = (BindingSource)Field<LookUpEdit>(screen, "lookUpEdit3").Properties.DataSource;
+                Assert.Equal(new[] { "XQ100", "XQ101", "XQ200" }, offered.Cast<FlightInfo>().Select(f => f.FlightCode).OrderBy(c => c));
                 Field<LookUpEdit>(screen, "lookUpEdit3").EditValue = flight.RecId;
                 Assert.Equal(Separate, Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton23").PerformClick()).First());
             }
