@@ -197,8 +197,9 @@ namespace BelteTix.WebApiClient
         /// <summary>Sends the transfer rows to the tour operator's web service: each is marked sent.</summary>
         public returnMessage SendTransferInfoSunweb(List<int> recIds) { Edit<TransferInfo>(IdIn(recIds), t => t.ServiceStatu = 1); return Ok(); }
         /// <summary>Moves the chosen guests (by their Sira numbers) of a transfer row (of a transfer-only booking when
-        /// onlyTransfer) onto a new transfer row without a vehicle; a flight given becomes their flight (as
-        /// ChangeReservationflight or ChangeOnlyTrflight stores it). Refused when none of the guests is on the row.</summary>
+        /// onlyTransfer) onto a new transfer row without a vehicle, which their guest rows then name as their transfer; a
+        /// flight given becomes their flight (as ChangeReservationflight or ChangeOnlyTrflight stores it). Refused when none
+        /// of the guests is on the row.</summary>
         public returnMessage SeperateLines(int transferId, List<int> customerIds, bool onlyTransfer, int flightId)
         {
             var t = ById<TransferInfo>(transferId);
@@ -214,9 +215,14 @@ namespace BelteTix.WebApiClient
             t.TourVehicleId = null;
             t.CustomerDetail = moved;
             t.Adult = moved.Count;
-            var line = IdOf(Save(t));
+            int line = (int)IdOf(Save(t));
             var guests = moved.Select(c => new TransferOperationInfo { RecId = c.Sira }).ToList();
-            byte direction = (byte)(IsArrival(t) == false ? 2 : 1);
+            bool arrival = IsArrival(t) != false;
+            byte direction = (byte)(arrival ? 1 : 2);
+            if (onlyTransfer)
+                Edit<OnlyTransferCustomer>(IdIn(moved.Select(c => c.Sira)), c => { if (arrival) c.ArrOperationId = line; else c.DepOperationId = line; });
+            else
+                Edit<ReservationDetailCustomer>(IdIn(moved.Select(c => c.Sira)), c => { if (arrival) c.TransferArrId = line; else c.TransferDepId = line; });
             if (flightId > 0 && onlyTransfer)
                 ChangeOnlyTrflight(guests, direction, flightId, new DateTime(1900, 1, 1));
             else if (flightId > 0)

@@ -203,13 +203,15 @@ namespace BelteTix.Tests
         public void The_chosen_guests_of_a_transfer_are_separated_onto_a_line_of_their_own()
         {
             TestSession.Start();
-            Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
+            var row = Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
             using (var screen = Open())
             {
                 Guests(screen, false, "Eda", "Can");
                 Assert.Equal(new[] { Separate, AddVehicle }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem29").PerformClick()));
             }
             Assert.Equal(new[] { ("Ada", "XQ100"), ("Eda,Can", "XQ100") }, Lines());
+            var line = Stored().Single(t => t.RecId != row.RecId);
+            Assert.Equal(new[] { row.RecId, line.RecId, line.RecId }, BelteTixMain.rClient.GetReservationDetailCustomers(line.CustomerDetail[0].ReservationDetailId.Value).Select(c => c.TransferArrId.GetValueOrDefault()));
         }
 
         [Fact]
