@@ -994,6 +994,7 @@ namespace BelteTix
             // gridView3
             this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colReservationDetailId, this.colReservationId });
             this.gridView3.GridControl = this.gridControlMusteri9;
+            this.gridView3.OptionsSelection.MultiSelect = true;
             this.gridView3.Name = "gridView3";
             // gridView2
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colHotelId, this.colRecId, this.colTransferDate, this.colPickUpTime, this.colFlightTime, this.colAdult, this.colBaby, this.colChild, this.colFlightCode, this.gridColumn3, this.colRegion, this.colSubRegionId, this.colFromId, this.colToId, this.colAirPortName, this.colTourVehicleId, this.colY, this.colHotelId2, this.colMpRemark, this.colMeetingTime1, this.colMeetingPlaceCode, this.colGroupCode1, this.colDriverCode, this.colVehicleRemark, this.colGuideName, this.colGuideCode, this.colVAdult, this.colVChild, this.colVBaby, this.colUpdateUser1, this.colDriverName2, this.colUpdateDate1, this.colDriverName, this.colDriverCode2, this.colTrGuideName, this.colTrGuideCode, this.colRouteRemark, this.colRouteCode, this.colRecordUser1, this.colRecordDate1, this.colMark, this.colModel, this.colOperationCode1, this.colPlate, this.colOperatorId, this.colCapacity, this.colColor1, this.colServiceType, this.colLineNummer, this.colArrivalNummer, this.colDutyCode, this.colRoundType, this.colRemark1, this.colTransferRemark, this.colTransferType, this.colFromHotelId, this.colOnlyTansfer, this.colHotelId1, this.bandedGridColumn1, this.bandedGridColumn2, this.colOnlyGelis, this.colOnlyVaris, this.colArrTransfer, this.colArrTransferCurr, this.colDeppTransfer, this.colDeppTransferCurr, this.colTransfer, this.colTransferCurr, this.colRoutePlaningId, this.colVehicleCompanyId, this.colInfoGuideId1, this.colInfoGuideId, this.bandedGridColumn3, this.colDutyCodeRow, this.bandedGridColumn4, this.colFromName, this.colToName, this.colTourVehicleLock, this.colHasRemark, this.colFromAirport, this.colToAirport, this.colFlightDate, this.colExtraService, this.colLandingTime, this.colPickUpTime1, this.colSecondVehicleId, this.bandedGridColumn5, this.bandedGridColumn6, this.colVehicleType });
@@ -2572,7 +2573,7 @@ namespace BelteTix
             this.labelControl10.Size = new System.Drawing.Size(110, 20);
             this.checkedComboBoxEdit1.Location = new System.Drawing.Point(412, 8);
             this.checkedComboBoxEdit1.Size = new System.Drawing.Size(160, 20);
-            this.MusteripopupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.OperatorsearchLookUpEdit2, this.labelControl9, this.labelControl10, this.checkedComboBoxEdit1 });
+            this.MusteripopupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.OperatorsearchLookUpEdit2, this.labelControl9, this.labelControl10, this.checkedComboBoxEdit1, this.simpleButton10 });
             this.simpleButton2.Location = new System.Drawing.Point(8, 8);
             this.simpleButton2.Size = new System.Drawing.Size(100, 24);
             this.simpleButton3.Location = new System.Drawing.Point(116, 8);
@@ -2677,7 +2678,7 @@ namespace BelteTix
             this.simpleButton18.Size = new System.Drawing.Size(100, 24);
             this.labelControl17.Location = new System.Drawing.Point(452, 98);
             this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl15, this.VouchertextEdit1, this.simpleButton9, this.lookUpEdit1, this.simpleButton10, this.popupControlContainer1, this.simpleButton12, this.simpleButton11, this.textEdit1, this.ServicelookUpEdit1, this.popupControlContainer2, this.textEdit2, this.simpleButton13, this.simpleButton14, this.simpleButton15, this.labelControl16, this.DutyEnd, this.DutyBegin, this.simpleButton16, this.FlightsText, this.FlightsSearchLookUp, this.simpleButton17, this.searchLookUpEdit1, this.lookUpEdit2, this.simpleButton18, this.labelControl17 });
+            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl15, this.VouchertextEdit1, this.simpleButton9, this.lookUpEdit1, this.popupControlContainer1, this.simpleButton12, this.simpleButton11, this.textEdit1, this.ServicelookUpEdit1, this.popupControlContainer2, this.textEdit2, this.simpleButton13, this.simpleButton14, this.simpleButton15, this.labelControl16, this.DutyEnd, this.DutyBegin, this.simpleButton16, this.FlightsText, this.FlightsSearchLookUp, this.simpleButton17, this.searchLookUpEdit1, this.lookUpEdit2, this.simpleButton18, this.labelControl17 });
             this.gridControl2.Location = new System.Drawing.Point(8, 8);
             this.gridControl2.Size = new System.Drawing.Size(700, 260);
             this.panelControlFenriro.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2 });

@@ -196,7 +196,10 @@ namespace BelteTix.WebApiClient
             t.Adult = moved.Count;
             return Ok(IdOf(Save(t)));
         }
-        public void UpdateCIPSend(CIPSendDto cs) => Put(cs);
+        /// <summary>Marks the guest line (its Sira) sent to the CIP service (Send) on the transfer rows of the side (Departure) and kind
+        /// (Reservation: a reservation's rows, else the transfer-only bookings'), so that the guest list shows it sent.</summary>
+        public void UpdateCIPSend(CIPSendDto cs) => Edit<TransferInfo>(Where<TransferInfo>(t => IsArrival(t) == !cs.Departure && (t.OnlyTansfer == 1) != cs.Reservation && (t.CustomerDetail ?? new List<TransferCustomers>()).Any(c => c.Sira == cs.RecId)),
+            t => t.CustomerDetail.Where(c => c.Sira == cs.RecId).ToList().ForEach(c => c.CIPSend = cs.Send));
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
         public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, object phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", Convert.ToString(phoneNumber)));
         public returnMessage UpdateFlight(Flight flight) => Put(flight);

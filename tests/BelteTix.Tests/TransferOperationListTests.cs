@@ -14,7 +14,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer operation as MainForm's ribbon item opens it: a day's arrivals listed by their
     /// transfer type, the selected ones put on a vehicle with its driver; a reversed date range refused.</summary>
-    public class TransferOperationListTests
+    public partial class TransferOperationListTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 3);
 

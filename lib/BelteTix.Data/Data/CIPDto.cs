@@ -12,7 +12,7 @@ namespace BelteTix.Data
         public bool Lounge { get; set; }
         public string Notes { get; set; }
         public string PassengerArrivalTime { get; set; }
-        public List<CIPPassenger> Passengers { get; set; }
+        public List<CIPPassenger> Passengers { get; set; } = new List<CIPPassenger>();
         public string ReferenceNo { get; set; }
         public string Routing { get; set; }
         public DateTime ScheduledTime { get; set; }

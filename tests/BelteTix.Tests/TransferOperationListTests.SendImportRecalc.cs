@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Newtonsoft.Json.Linq;
+using Xunit;
+using static BelteTix.Tests.TestSession;
+
+namespace BelteTix.Tests
+{
+    /// <summary>The transfer operation's guest panel sending the guests' CIP services to the CIP service (its address and
+    /// user from the "CIPAPI" integration user), the vehicle import from a workbook, and the recalculation of the
+    /// vehicles of a bulk change.</summary>
+    public partial class TransferOperationListTests
+    {
+        /// <summary>The CIP service: a local HTTP server taking reservations (POST .../reservation) and answering each with
+        /// the given success and message.</summary>
+        sealed class CipService : IDisposable
+        {
+            readonly HttpListener listener = new HttpListener();
+            public readonly List<(string path, string auth, JObject body)> Posted = new List<(string, string, JObject)>();
+            public string Url { get; }
+
+            public CipService(bool success, string message = "")
+            {
+                Url = "http://127.0.0.1:" + (20000 + new Random().Next(20000)) + "/cip/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                new Thread(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext c;
+                        try { c = listener.GetContext(); } catch { return; }
+                        var body = JObject.Parse(new StreamReader(c.Request.InputStream).ReadToEnd());
+                        lock (Posted) Posted.Add((c.Request.Url.AbsolutePath, c.Request.Headers["Authorization"], body));
+                        byte[] answer = Encoding.UTF8.GetBytes(new JObject { ["success"] = success, ["message"] = message }.ToString());
+                        c.Response.ContentType = "application/json";
+                        c.Response.OutputStream.Write(answer, 0, answer.Length);
+                        c.Response.Close();
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose() => listener.Close();
+        }
+
+        static TransferCustomers CipGuest(int sira, string name, string service)
+            => new TransferCustomers { Sira = sira, Voucher = "V-1", FirstName = name, LastName = "Test", Titler = "Mr", ExtraService = service, Flight = "XQ1", FlightDate = Day, FlightTime = "14:30" };
+
+        /// <summary>Lists the day's arrivals, opens the guest panel of the single row and sends all its guests,
+        /// answering the question with Yes; the texts of the message boxes, and the rows of the result list in results.</summary>
+        static List<string> SendCip(TransferOperationList screen, List<CIPResultDto> results = null)
+        {
+            Assert.Empty(ListArrivals(screen));
+            Field<GridView>(screen, "gridView2").FocusedRowHandle = 0;
+            Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
+            Field<GridView>(screen, "gridView3").SelectAll();
+            return Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton10").PerformClick(), dialog =>
+            {
+                if (Field<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource is List<CIPResultDto> rows)
+                    results?.AddRange(rows);
+                dialog.Close();
+            });
+        }
+
+        static void CipUser(string url)
+        {
+            BelteTixMain.rClient.UpdateIntegrationUser(new IntegrationUser { Code = "CIPAPI", FileUrl = url, Name = "cip", Password = "secret" });
+            BelteTixMain.IntegrationUsers = BelteTixMain.rClient.GetIntegrationUsers();
+        }
+
+        [Fact]
+        public void The_guests_cip_terminal_service_is_booked_at_the_cip_service_and_the_guests_are_stored_as_sent()
+        {
+            Start();
+            var row = Transfer(1, Day, "Lara", 3, t => t.CustomerDetail = new List<TransferCustomers>
+                { CipGuest(1, "Ada", "C.I.P. TERM ARR"), CipGuest(2, "Eda", "C.I.P. TERM ARR"), CipGuest(3, "Can", null) });
+            var results = new List<CIPResultDto>();
+            using (var cip = new CipService(true))
+            {
+                CipUser(cip.Url);
+                using (var screen = Open())
+                    Assert.Equal(new[] { "Devam edilsin mi?" }, SendCip(screen, results));
+                var (path, auth, body) = Assert.Single(cip.Posted);
+                Assert.Equal(("/cip/reservation", "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("cip:secret"))), (path, auth));
+                Assert.Equal(("Arrival", "XQ1", "CIPTerminal", "V-1", "14:30"), ((string)body["Direction"], (string)body["FlightNumber"], (string)body["ServiceType"], (string)body["ReferenceNo"], (string)body["PassengerArrivalTime"]));
+                Assert.Equal(new[] { "Ada Test", "Eda Test" }, body["Passengers"].Select(p => (string)p["Name"]));
+            }
+            Assert.Equal(new[] { ("Ada Test", "OK"), ("Eda Test", "OK") }, results.Select(r => (r.Name, r.StatusMessage)));
+            Assert.Equal(new[] { true, true, false }, BelteTixMain.rClient.GetTransferCustomers(row.RecId, 0).OrderBy(c => c.Sira).Select(c => c.CIPSend));
+        }
+    }
+}
