@@ -635,8 +635,8 @@ namespace BelteTix
             workbook.Close(false, null, null);
             application.Application.Quit();
             application.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(application)) System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
             // The COM release runs first, and then a full collection plus pending finalizers, so
             // the Excel runtime-callable wrappers are freed and the Excel process can exit. Moving
             // these calls before ReleaseComObject would leave the references alive.

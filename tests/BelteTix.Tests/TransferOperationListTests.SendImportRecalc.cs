@@ -98,5 +98,47 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { ("Ada Test", "OK"), ("Eda Test", "OK") }, results.Select(r => (r.Name, r.StatusMessage)));
             Assert.Equal(new[] { true, true, false }, BelteTixMain.rClient.GetTransferCustomers(row.RecId, 0).OrderBy(c => c.Sira).Select(c => c.CIPSend));
         }
+
+        /// <summary>A workbook of the vehicle import in the session's folder: the header row, then the rows.</summary>
+        static string VehicleBook(string[] header, params object[][] rows)
+        {
+            string file = Path.Combine(Folder, "vehicles" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sheet1");
+                for (int c = 0; c < header.Length; c++)
+                    sheet.Cell(1, c + 1).Value = header[c];
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Cell(r + 2, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                book.SaveAs(file);
+            }
+            return file;
+        }
+
+        /// <summary>Clicks the vehicle import and picks the file in its file dialog; the texts of the message boxes.</summary>
+        static List<string> ImportVehicles(TransferOperationList screen, string file)
+            => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem51").PerformClick(), dialog =>
+            {
+                var chooser = Field<FileDialog>(dialog, "owner");
+                Field<ComboBox>(chooser, "fileNameComboBox").Text = file;
+                Field<Button>(chooser, "openSaveButton").PerformClick();
+            });
+
+        static readonly string[] VehicleColumns = { "No", "Araç Kayıt No", "Plaka No" };
+
+        [Fact]
+        public void The_workbooks_vehicle_and_plate_are_stored_on_its_vehicle_job()
+        {
+            Start();
+            int job = ReadyJob(Day, "V1");
+            int vehicle = BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = "V2", Plate = "07 OLD 1" }).RecId;
+            BelteTixMain.VehicleList = BelteTixMain.rClient.GetVehiclelist();
+            string file = VehicleBook(VehicleColumns, new object[] { "V2", job, "07 NEW 99" });
+            using (var screen = Open())
+                Assert.Equal(new[] { "Araç güncellemesi tamamlandı" }, ImportVehicles(screen, file));
+            var stored = BelteTixMain.rClient.GetTourVehicle(job);
+            Assert.Equal(("V2", vehicle, "07 NEW 99"), (stored.OperationCode, stored.VehicleId, BelteTixMain.rClient.GetVehicle(vehicle).Plate));
+        }
     }
 }
