@@ -140,5 +140,32 @@ namespace BelteTix.Tests
             var stored = BelteTixMain.rClient.GetTourVehicle(job);
             Assert.Equal(("V2", vehicle, "07 NEW 99"), (stored.OperationCode, stored.VehicleId, BelteTixMain.rClient.GetVehicle(vehicle).Plate));
         }
+
+        [Fact]
+        public void A_bulk_change_recalculates_the_passengers_of_the_selected_transfers_vehicle()
+        {
+            Start();
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = first; t.Child = 1; });
+            Transfer(1, Day, "Side", 3, t => t.TourVehicleId = first);
+            Transfer(1, Day, "Kemer", 4, t => t.TourVehicleId = second);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                {
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
+                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.First().RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = BelteTixMain.DriverList.First().RecId;
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            }
+            var (recalculated, other) = (BelteTixMain.rClient.GetTourVehicle(first), BelteTixMain.rClient.GetTourVehicle(second));
+            Assert.Equal((5, 1, 0), (recalculated.Adult.GetValueOrDefault(), recalculated.Child.GetValueOrDefault(), other.Adult.GetValueOrDefault()));
+        }
     }
 }
