@@ -57,14 +57,14 @@ namespace BelteTix.Tests
             => new TransferCustomers { Sira = sira, Voucher = "V-1", FirstName = name, LastName = "Test", Titler = "Mr", ExtraService = service, Flight = "XQ1", FlightDate = Day, FlightTime = "14:30" };
 
         /// <summary>Lists the day's arrivals, opens the guest panel of the single row and sends all its guests,
-        /// answering the question with Yes; the texts of the message boxes, and the rows of the result list in results.</summary>
-        static List<string> SendCip(TransferOperationList screen, List<CIPResultDto> results = null)
+        /// answering the question (Yes unless given); the texts of the message boxes, and the rows of the result list in results.</summary>
+        static List<string> SendCip(TransferOperationList screen, List<CIPResultDto> results = null, DialogResult answer = DialogResult.Yes)
         {
             Assert.Empty(ListArrivals(screen));
             Field<GridView>(screen, "gridView2").FocusedRowHandle = 0;
             Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
             Field<GridView>(screen, "gridView3").SelectAll();
-            return Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton10").PerformClick(), dialog =>
+            return Dialogs.Answer(answer, () => Field<SimpleButton>(screen, "simpleButton10").PerformClick(), dialog =>
             {
                 if (Field<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").DataSource is List<CIPResultDto> rows)
                     results?.AddRange(rows);
@@ -97,6 +97,43 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { ("Ada Test", "OK"), ("Eda Test", "OK") }, results.Select(r => (r.Name, r.StatusMessage)));
             Assert.Equal(new[] { true, true, false }, BelteTixMain.rClient.GetTransferCustomers(row.RecId, 0).OrderBy(c => c.Sira).Select(c => c.CIPSend));
+        }
+
+        [Fact]
+        public void Guests_already_sent_or_with_an_unclear_service_are_not_sent_and_a_refused_booking_leaves_its_guest_unsent()
+        {
+            Start();
+            var sent = CipGuest(1, "Ada", "C.I.P. TERM ARR");
+            sent.CIPSend = true;
+            var row = Transfer(1, Day, "Lara", 3, t => t.CustomerDetail = new List<TransferCustomers>
+                { sent, CipGuest(2, "Eda", "C.I.P. TERM ARR, LOUNGE USE DEPARTURE"), CipGuest(3, "Can", "FASTD+LOUNGE") });
+            var results = new List<CIPResultDto>();
+            using (var cip = new CipService(false, "Uçuş bulunamadı"))
+            {
+                CipUser(cip.Url);
+                using (var screen = Open())
+                    SendCip(screen, results);
+                var body = Assert.Single(cip.Posted).body;
+                Assert.Equal(("MeetAndAssist", true, "Can Test"), ((string)body["ServiceType"], (bool)body["Lounge"], (string)Assert.Single(body["Passengers"])["Name"]));
+            }
+            Assert.Equal(new[] { ("Can Test", "Uçuş bulunamadı") }, results.Select(r => (r.Name, r.StatusMessage)));
+            Assert.Equal(new[] { true, false, false }, BelteTixMain.rClient.GetTransferCustomers(row.RecId, 0).OrderBy(c => c.Sira).Select(c => c.CIPSend));
+        }
+
+        [Fact]
+        public void Nothing_is_sent_without_the_cip_integration_user_or_when_the_check_is_answered_no()
+        {
+            Start();
+            Transfer(1, Day, "Lara", 1, t => t.CustomerDetail = new List<TransferCustomers> { CipGuest(1, "Ada", "C.I.P. TERM ARR") });
+            using (var cip = new CipService(true))
+            {
+                using (var screen = Open())
+                    Assert.Equal(new[] { "Entegrayon Kullanıcılarında Api tanımı bulunamadı" }, SendCip(screen));
+                CipUser(cip.Url);
+                using (var screen = Open())
+                    Assert.Equal(new[] { "Devam edilsin mi?" }, SendCip(screen, answer: DialogResult.No));
+                Assert.Empty(cip.Posted);
+            }
         }
 
         /// <summary>A workbook of the vehicle import in the session's folder: the header row, then the rows.</summary>
@@ -142,6 +179,34 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_workbook_without_the_record_number_column_is_refused_and_a_row_of_an_unknown_vehicle_is_skipped()
+        {
+            Start();
+            int job = ReadyJob(Day, "V1");
+            string noNumbers = VehicleBook(new[] { "No", "Plaka No" }, new object[] { "V1", "07 NEW 99" });
+            string unknown = VehicleBook(VehicleColumns, new object[] { "V9", job, "07 NEW 99" });
+            using (var screen = Open())
+            {
+                Assert.Equal(new[] { "Araç güncellemesi tamamlanamadı Plaka No yada Araç Kayıt No yada No alanları excelde bulunamadı." }, ImportVehicles(screen, noNumbers));
+                Assert.Equal(new[] { "Araç güncellemesi tamamlandı" }, ImportVehicles(screen, unknown));
+            }
+            var stored = BelteTixMain.rClient.GetTourVehicle(job);
+            Assert.Equal(("V1", "07 V1"), (stored.OperationCode, BelteTixMain.rClient.GetVehicle(stored.VehicleId.GetValueOrDefault()).Plate));
+        }
+
+        /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver.</summary>
+        static List<string> BulkChange(TransferOperationList screen)
+            => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+            {
+                Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
+                Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
+                Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
+                Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.First().RecId;
+                Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = BelteTixMain.DriverList.First().RecId;
+                Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+            });
+
+        [Fact]
         public void A_bulk_change_recalculates_the_passengers_of_the_selected_transfers_vehicle()
         {
             Start();
@@ -154,18 +219,36 @@ namespace BelteTix.Tests
                 Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
-                {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
-                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.First().RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = BelteTixMain.DriverList.First().RecId;
-                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
-                }));
+                Assert.Empty(BulkChange(screen));
             }
             var (recalculated, other) = (BelteTixMain.rClient.GetTourVehicle(first), BelteTixMain.rClient.GetTourVehicle(second));
             Assert.Equal((5, 1, 0), (recalculated.Adult.GetValueOrDefault(), recalculated.Child.GetValueOrDefault(), other.Adult.GetValueOrDefault()));
+        }
+
+        [Fact]
+        public void Without_the_calculation_right_a_bulk_change_leaves_the_vehicles_passengers()
+        {
+            Start();
+            int job = ReadyJob(Day, "V1");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
+            Grant("TransferOperation");
+            BelteTixMain.bizimUser.UserRights.RemoveAll(r => r.ActionId == (int)islemTipi.HesaplamaServisi);
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            bool rightsChecked = BelteTixMain.SednaParamater.TransferOperationAutorized;
+            BelteTixMain.SednaParamater.TransferOperationAutorized = true;
+            try
+            {
+                using (var screen = new TransferOperationList())
+                {
+                    screen.Show();
+                    Assert.Empty(ListArrivals(screen));
+                    Field<GridView>(screen, "gridView2").SelectAll();
+                    Assert.Empty(BulkChange(screen));
+                }
+            }
+            finally { BelteTixMain.SednaParamater.TransferOperationAutorized = rightsChecked; }
+            var stored = BelteTixMain.rClient.GetTourVehicle(job);
+            Assert.Equal((0, Day.AddHours(8)), (stored.Adult.GetValueOrDefault(), stored.MeetingTime.GetValueOrDefault()));
         }
     }
 }
