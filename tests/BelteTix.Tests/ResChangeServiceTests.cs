@@ -78,14 +78,38 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "oda seçmediniz", "pansiyon seçmediniz" }, Apply(screen));
             }
         }
+        /// <summary>The hotel's room of room type 5 with a buy contract (BuySale 0) and a sale contract (BuySale 1)
+        /// on board 2 for two adults, each with one room price a night over June 2031 (a side without a price: no contract).</summary>
+        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double? buyPrice, double? salePrice)
+        {
+            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = 5 };
+            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
+            Contract Store(short buySale, double? price)
+            {
+                if (price == null)
+                    return null;
+                var contract = new Contract
+                {
+                    HotelId = hotel.RecId, BuySale = buySale,
+                    BoardCosts = new List<BoardCost> { new BoardCost { BoardId = 2, MainBoard = true } },
+                    ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId,
+                        AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } },
+                        ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = price } } } },
+                };
+                contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+                return contract;
+            }
+            return (room.RecId, Store(0, buyPrice), Store(1, salePrice));
+        }
+
         [Fact]
-        public void Dates_shifted_forward_move_the_found_stays_on_the_contract_of_their_hotel()
+        public void Dates_shifted_forward_move_the_found_stays_and_price_them_from_their_hotels_buy_and_sale_contracts()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
-            BelteTixMain.RenlatorParamater.AllowSaleContract = true; // the company's parameter: priced from the sale contract alone
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, buy, sale) = Contracts(hotel, 80, 100);
             var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
-                more: d => { d.RoomTypeId = WebApiFixContract.Room; d.BoardId = WebApiFixContract.Board; d.BuySaleDate = d.SaleDate; });
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
             using (var screen = Open())
             {
                 Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
@@ -97,27 +121,17 @@ namespace BelteTix.Tests
                 Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
             }
             var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
-            Assert.Equal(new DateTime(2031, 6, 8), moved.CheckinDate);
-            Assert.Equal(new DateTime(2031, 6, 11), moved.CheckOutDate);
-            Assert.Equal(contract.RecId, moved.SaleInvContractId);
+            Assert.Equal((new DateTime(2031, 6, 8), new DateTime(2031, 6, 11)), (moved.CheckinDate.Value, moved.CheckOutDate.Value));
+            Assert.Equal((buy.RecId, sale.RecId), (moved.BuyInvContractId.Value, moved.SaleInvContractId.Value));
+            Assert.Equal((240.0, 300.0), (moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
-        public void A_new_hotel_with_its_room_and_board_moves_the_found_stays_to_that_hotels_contract()
+        public void A_new_hotel_room_board_and_dates_move_the_found_stays_and_price_them_from_that_hotels_contracts()
         {
             TestSession.Start();
-            BelteTixMain.RenlatorParamater.AllowSaleContract = true;
             var sun = ReportData.Hotel("Sun Beach");
             var blue = ReportData.Hotel("Blue Bay");
-            var room = new HotelRoomType { HotelId = blue.RecId, RoomTypeId = 5 };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var contract = new Contract
-            {
-                HotelId = blue.RecId, BuySale = 0,
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = 2, MainBoard = true } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId,
-                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } } } },
-            };
-            contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+            var (_, buy, sale) = Contracts(blue, 70, 90);
             var stay = ReportData.Reservation(ReportData.Operator("TUI"), sun, "V1", new DateTime(2031, 6, 5), 3, 2,
                 more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
             using (var screen = Open())
@@ -126,13 +140,100 @@ namespace BelteTix.Tests
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = blue.RecId;
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit5").EditValue = 5;
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit6").EditValue = 2;
+                Field<DateEdit>(screen, "dateEdit9").EditValue = new DateTime(2031, 6, 20);
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 24);
                 Assert.Empty(Apply(screen));
                 Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
             }
             var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
-            Assert.Equal(blue.RecId, moved.HotelId);
-            Assert.Equal(contract.RecId, moved.SaleInvContractId);
-            Assert.Equal(new DateTime(2031, 6, 5), moved.CheckinDate);
+            Assert.Equal((blue.RecId, new DateTime(2031, 6, 20), new DateTime(2031, 6, 24)), (moved.HotelId.Value, moved.CheckinDate.Value, moved.CheckOutDate.Value));
+            Assert.Equal((buy.RecId, sale.RecId), (moved.BuyInvContractId.Value, moved.SaleInvContractId.Value));
+            Assert.Equal((280.0, 360.0), (moved.BuyAmount.Value, moved.Amount.Value));
+        }
+        [Fact]
+        public void With_the_sale_contract_parameter_a_stay_is_moved_on_its_hotels_sale_contract_alone()
+        {
+            TestSession.Start();
+            BelteTixMain.RenlatorParamater.AllowSaleContract = true; // the company's parameter: the buy contract is not looked up
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, sale) = Contracts(hotel, null, 100);
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal((new DateTime(2031, 6, 9), sale.RecId, 400.0), (moved.CheckOutDate.Value, moved.SaleInvContractId.Value, moved.Amount.Value));
+            Assert.Null(moved.BuyInvContractId);
+        }
+        [Fact]
+        public void A_changed_stay_the_hotel_had_confirmed_waits_for_its_confirmation_again_unless_the_confirmation_is_kept()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, _) = Contracts(hotel, 80, 100);
+            ReservationDetail Stay(string voucher, int confirmed, int day = 5) => ReportData.Reservation(ReportData.Operator("TUI"), hotel, voucher, new DateTime(2031, 6, day), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.HtConfirme = confirmed; });
+            var confirmed = Stay("V1", 1);
+            var other = Stay("V2", 5);
+            var keep = Stay("V3", 2, day: 20);
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 14)).Count);
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+            }
+            var changed = BelteTixMain.rClient.GetReservationDetail(confirmed.RecId);
+            Assert.Equal((3, (byte?)2), (changed.HtConfirme.Value, changed.ReservationType));
+            var kept = BelteTixMain.rClient.GetReservationDetail(other.RecId);
+            Assert.Equal((5, (byte?)null), (kept.HtConfirme.Value, kept.ReservationType));
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 15), new DateTime(2031, 6, 30)));
+                Assert.Equal(new[] { "Konfirme Durumu Değişmeyecek.Onaylıyor musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<CheckEdit>(screen, "checkEdit5").Checked = true));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 24);
+                Assert.Empty(Apply(screen));
+            }
+            changed = BelteTixMain.rClient.GetReservationDetail(keep.RecId);
+            Assert.Equal((2, (byte?)2), (changed.HtConfirme.Value, changed.ReservationType));
+        }
+        [Fact]
+        public void A_stay_the_change_cannot_price_is_kept_and_listed_with_its_reason_and_a_product_stay_needs_no_sale_contract()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var onlySale = ReportData.Hotel("Sun Beach");
+            var onlyBuy = ReportData.Hotel("Blue Bay");
+            var both = ReportData.Hotel("Sea Star");
+            var rooms = new[] { onlySale, onlyBuy, both }.ToDictionary(h => h, h => Contracts(h, h == onlySale ? (double?)null : 80, h == onlyBuy ? (double?)null : 100).room);
+            ReservationDetail Stay(Hotel hotel, string voucher, Action<ReservationDetail> more = null) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = rooms[hotel]; d.BoardId = 2; d.SaleDate = d.BuySaleDate = new DateTime(2031, 5, 1); more?.Invoke(d); });
+            var kept = new[]
+            {
+                Stay(onlySale, "V1"), Stay(onlyBuy, "V2"),
+                Stay(both, "V3", d => d.SaleDate = new DateTime(2031, 6, 10)), // sold after the new check-in (6 June)
+                Stay(both, "V4", d => d.BuyHotelId = onlyBuy.RecId), // its buy invoice goes to another hotel
+                Stay(both, "V5", d => d.Adult = 3), // the contracts take two adults
+            };
+            var product = Stay(onlyBuy, "V6", d => d.ProductId = 7);
+            using (var screen = Open())
+            {
+                Assert.Equal(6, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
+                Field<SpinEdit>(screen, "spinEdit1").EditValue = 1;
+                Field<CheckEdit>(screen, "checkEdit1").Checked = true;
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz"),
+                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", "") },
+                    Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
+            }
+            Assert.All(kept, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
+            Assert.Equal(new DateTime(2031, 6, 6), BelteTixMain.rClient.GetReservationDetail(product.RecId).CheckinDate);
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
