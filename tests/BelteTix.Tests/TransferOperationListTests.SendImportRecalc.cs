@@ -56,11 +56,13 @@ namespace BelteTix.Tests
         static TransferCustomers CipGuest(int sira, string name, string service)
             => new TransferCustomers { Sira = sira, Voucher = "V-1", FirstName = name, LastName = "Test", Titler = "Mr", ExtraService = service, Flight = "XQ1", FlightDate = Day, FlightTime = "14:30" };
 
-        /// <summary>Lists the day's arrivals, opens the guest panel of the single row and sends all its guests,
+        /// <summary>Lists the day's arrivals (or departures), opens the guest panel of the single row and sends all its guests,
         /// answering the question (Yes unless given); the texts of the message boxes, and the rows of the result list in results.</summary>
-        static List<string> SendCip(TransferOperationList screen, List<CIPResultDto> results = null, DialogResult answer = DialogResult.Yes)
+        static List<string> SendCip(TransferOperationList screen, List<CIPResultDto> results = null, DialogResult answer = DialogResult.Yes, bool departures = false)
         {
-            Assert.Empty(ListArrivals(screen));
+            Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = departures ? 1 : 0;
+            Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+            Assert.Empty(List(screen, Day, Day));
             Field<GridView>(screen, "gridView2").FocusedRowHandle = 0;
             Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
             Field<GridView>(screen, "gridView3").SelectAll();
@@ -97,6 +99,28 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { ("Ada Test", "OK"), ("Eda Test", "OK") }, results.Select(r => (r.Name, r.StatusMessage)));
             Assert.Equal(new[] { true, true, false }, BelteTixMain.rClient.GetTransferCustomers(row.RecId, 0).OrderBy(c => c.Sira).Select(c => c.CIPSend));
+        }
+
+        [Fact]
+        public void A_departing_guest_is_expected_two_and_a_half_hours_before_the_flight_at_the_terminal_of_the_flights_route()
+        {
+            Start();
+            int Region(string code) => BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code, RegionName = code }).RecId;
+            int ayt = Region("AYT"), ist = Region("IST"), terminal = Region("AYT-1");
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            BelteTixMain.FlightList = new List<Flight> { new Flight { FlightCode = "XQ1", FromId = ayt, ToId = ist } };
+            var guest = CipGuest(1, "Ada", "C.I.P. TERM DEPAR");
+            guest.Terminal = terminal;
+            var row = Transfer(2, Day, "Lara", 1, t => t.CustomerDetail = new List<TransferCustomers> { guest });
+            using (var cip = new CipService(true))
+            {
+                CipUser(cip.Url);
+                using (var screen = Open())
+                    SendCip(screen, departures: true);
+                var body = Assert.Single(cip.Posted).body;
+                Assert.Equal(("Departure", "12:00", "Terminal1", "AYT-IST"), ((string)body["Direction"], (string)body["PassengerArrivalTime"], (string)body["Terminal"], (string)body["Destination"]));
+            }
+            Assert.True(BelteTixMain.rClient.GetTransferCustomers(row.RecId, 1).Single().CIPSend);
         }
 
         [Fact]
