@@ -173,5 +173,38 @@ namespace BelteTix.Tests
             var refused = OperationControlEditTests.LastExport("xls", started).Single();
             Assert.Equal((mehmet.RecId.ToString(), "Araç Ataması yapılmış"), (refused["RecId"], refused["ErrorRemark"]));
         }
+
+        [Fact]
+        public void Guests_taken_off_the_found_list_keep_their_transfer_while_the_others_are_changed()
+        {
+            var d = Setup();
+            var ayse = Guests(d.First).Single(g => g.Customer.FirstName == "Ayşe");
+            using (var screen = Open())
+            {
+                Search(screen, d.Opa, Day, Day);
+                var view = ReportScreen.Field<GridView>(screen, "gridView1");
+                view.ClearSelection();
+                view.SelectRow(GridUser.Row(view.GridControl, "RecId", ayse.RecId));
+                Assert.Equal(new[] { "Seçili satırlar silinsin mi?" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Click(screen, "barButtonItem64")));
+                Assert.Equal(Guests(d.First).Where(g => g.RecId != ayse.RecId).Select(g => g.RecId), Listed(screen));
+                PickArrivalHotel(screen, d.Sun);
+                Update(screen);
+            }
+            Assert.Equal(new[] { ("Ayşe", d.Sea.RecId), ("Mehmet", d.Sun.RecId) }, Guests(d.First).Select(g => (g.Customer.FirstName, g.ArrToHotelId.GetValueOrDefault())).OrderBy(g => g.Item1));
+        }
+
+        [Fact]
+        public void The_found_guests_are_exported_to_a_workbook_a_line_each()
+        {
+            var d = Setup();
+            using (var screen = Open())
+            {
+                Search(screen, d.Opa, Day, Day);
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem63"));
+                var lines = OperationControlEditTests.LastExport("xls", started);
+                Assert.Equal(Guests(d.First).Select(g => g.RecId.ToString()), lines.Select(l => l["RecId"]));
+            }
+        }
     }
 }
