@@ -444,10 +444,10 @@ namespace BelteTix.Transport.TransportForms
 		{
 			if (gridView1.GetFocusedRow() != null)
 			{
-				var dbItem = (TourVehicle)gridView1.GetFocusedRow();
+				var dbItem = (TransportVehicle)gridView1.GetFocusedRow();
 				if (dbItem == null) return;
 				LogList fG = new LogList();
-				fG.TableName = "TourVehicle";
+				fG.TableName = "TransportVehicle";
 				fG.RecId = dbItem.RecId;
 				fG.ShowDialog();
 			}

@@ -202,5 +202,46 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { (d.Early.RecId, true), (d.Other.RecId, false), (d.Late.RecId, true) },
                 BelteTixMain.rClient.GetTransportOperationList(Day, Day, false).OrderBy(r => r.MeetingTime).Select(r => (r.RecId, r.Sms)));
         }
+
+        [Fact]
+        public void The_focused_jobs_change_log_lists_its_changed_meeting_place()
+        {
+            var d = Setup();
+            d.Early.MeetingPlace = "KAPI";
+            BelteTixMain.rClient.UpdateTransportVehicle(d.Early);
+            using (var screen = Open())
+            {
+                Choose(screen, d.Early);
+                List<(string, string, string)> lines = null;
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem4"), log =>
+                {
+                    var view = ReportScreen.Field<GridView>(log, "gridView1");
+                    lines = Enumerable.Range(0, view.RowCount).Select(h => (AgencyLog)view.GetRow(h)).Select(l => (l.FieldName, l.OldValue, l.NewValue)).ToList();
+                    log.Close();
+                });
+                Assert.Contains(("MeetingPlace", "LOBI", "KAPI"), lines);
+            }
+        }
+
+        [Fact]
+        public void The_focused_jobs_driver_is_sent_its_job_by_SMS_and_the_job_is_marked_notified()
+        {
+            var d = Setup();
+            string account = "firma" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            (BelteTixMain.RenlatorParamater.SMSUser, BelteTixMain.RenlatorParamater.SMSPassword) = (account, "gizli");
+            using (var screen = Open())
+            {
+                Choose(screen, d.Early);
+                string phone = null, text = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "SMSSend"), sms =>
+                {
+                    (phone, text) = (((SMSForm)sms).textEdit1.Text, ((SMSForm)sms).textBox1.Text);
+                    ((SMSForm)sms).sendButton.PerformClick();
+                }));
+                Assert.Equal((d.Ali.Phone, DateTime.Today.ToString("dd.MM.yyyy") + " 08:15,,Rehber,,,"), (phone, text));
+            }
+            Assert.Equal(new[] { (d.Ali.Phone, DateTime.Today.ToString("dd.MM.yyyy") + " 08:15,,Rehber,,,") }, Outbox(account));
+            Assert.True(BelteTixMain.rClient.GetTransportVehicle(d.Early.RecId).Sms);
+        }
     }
 }
