@@ -243,5 +243,16 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { (d.Ali.Phone, DateTime.Today.ToString("dd.MM.yyyy") + " 08:15,,Rehber,,,") }, Outbox(account));
             Assert.True(BelteTixMain.rClient.GetTransportVehicle(d.Early.RecId).Sms);
         }
+
+        [Fact]
+        public void The_cleared_filter_asks_for_a_begin_date_again()
+        {
+            Setup();
+            using (var screen = Open())
+            {
+                ReportScreen.Field<SimpleButton>(screen, "filtretemizle").PerformClick();
+                Assert.Equal(new[] { "Başlangıç tarihi seçiniz" }, Dialogs.Answer(DialogResult.OK, () => ReportScreen.Field<SimpleButton>(screen, "SearchButton").PerformClick()));
+            }
+        }
     }
 }
