@@ -181,5 +181,25 @@ namespace BelteTix.Tests
                 Assert.Equal(("TUI", ""), (price.OperatorRemark, price.MarketRemark ?? ""));
             }
         }
+
+        [Fact]
+        public void A_price_stores_the_departure_regions_ticked_on_its_departure_side()
+        {
+            Setup();
+            using (var list = new TransferPriceList())
+            {
+                list.Show();
+                Assert.Empty(NewPrice(list, 1, belek, new string[0], card =>
+                {
+                    Field<RadioGroup>(card, "radioGroup2").SelectedIndex = 1;
+                    var regions = Field<GridControl>(card, "gridControl1");
+                    GridUser.Tick(regions, GridUser.Row(regions, "Code", "SID"), "Check");
+                }, reverse: false));
+                var price = BelteTixMain.rClient.GetTransferPrice(BelteTixMain.rClient.GetTransferPriceList(1).Single().RecId);
+                Assert.Equal("SID", price.DepartureRegionRemark);
+                Assert.Equal(new[] { side.RecId }, price.TransferDepartureRegions.Select(r => r.RegionId));
+                Assert.Empty(price.TransferArrivalRegions ?? new List<TransferArrivalRegion>());
+            }
+        }
     }
 }
