@@ -201,5 +201,28 @@ namespace BelteTix.Tests
                 Assert.Empty(price.TransferArrivalRegions ?? new List<TransferArrivalRegion>());
             }
         }
+
+        [Fact]
+        public void A_pax_range_deleted_on_a_stored_price_is_gone_after_the_save()
+        {
+            Setup();
+            using (var list = new TransferPriceList())
+            {
+                list.Show();
+                NewPrice(list, 1, side, new[] { "SID" }, card => { }, reverse: false);
+                ((GridView)list.gridControl1.MainView).FocusedRowHandle = 0;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), card =>
+                {
+                    Field<DevExpress.XtraTab.XtraTabControl>(card, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "xtraTabPage2");
+                    Field<DevExpress.XtraTab.XtraTabControl>(card, "xtraTabControl3").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "xtraTabPage10");
+                    var prices = (GridView)Field<GridControl>(card, "gridControl2").MainView;
+                    prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => ((TransferPriceDetail)prices.GetRow(i)).PaxCountBegin == 4);
+                    Field<SimpleButton>(card, "simpleButton1").PerformClick();
+                    ReportScreen.Click(card, "barButtonItem1");
+                }));
+                var price = BelteTixMain.rClient.GetTransferPrice(BelteTixMain.rClient.GetTransferPriceList(1).Single().RecId);
+                Assert.Equal(new[] { (1, 3, 35m) }, price.TransferPriceDetails.Select(d => (d.PaxCountBegin, d.PaxCountEnd, d.Price)));
+            }
+        }
     }
 }
