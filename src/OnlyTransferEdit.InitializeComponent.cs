@@ -423,18 +423,22 @@ namespace BelteTix
             this.gridControl2.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView2, this.searchLookUpEdit1View, this.gridView5, this.gridView4, this.gridView7 });
             this.gridControl2.Name = "gridControl2";
             // gridControl1
-            this.gridControl1.MainView = this.gridView1;
-            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1, this.gridView6 });
+            this.gridControl1.DataSource = this.ArrivalInfoBindingSource;
+            this.gridControl1.MainView = this.gridView6;
+            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView6 });
             this.gridControl1.Name = "gridControl1";
             // gridControl3
-            this.gridControl3.MainView = this.gridView3;
-            this.gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView3, this.gridView8 });
+            this.gridControl3.DataSource = this.DepartureInfoBindingSource;
+            this.gridControl3.MainView = this.gridView8;
+            this.gridControl3.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView8 });
             this.gridControl3.Name = "gridControl3";
             // gridControl4
+            this.gridControl4.DataSource = this.ArrivalToSource;
             this.gridControl4.MainView = this.gridView9;
             this.gridControl4.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView9 });
             this.gridControl4.Name = "gridControl4";
             // gridControl5
+            this.gridControl5.DataSource = this.DepToSource;
             this.gridControl5.MainView = this.gridView10;
             this.gridControl5.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView10 });
             this.gridControl5.Name = "gridControl5";
@@ -444,7 +448,6 @@ namespace BelteTix
             this.gridControl6.Name = "gridControl6";
             // gridView1
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark, this.colCode });
-            this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             // gridView2
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark1, this.gridColumn1 });
@@ -452,7 +455,6 @@ namespace BelteTix
             this.gridView2.Name = "gridView2";
             // gridView3
             this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRemark2, this.gridColumn2 });
-            this.gridView3.GridControl = this.gridControl3;
             this.gridView3.Name = "gridView3";
             // searchLookUpEdit1View
             this.searchLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colOperatorCode, this.colOperatorName });
@@ -619,12 +621,12 @@ namespace BelteTix
             this.colCustomer5.Visible = true;
             this.colCustomer5.VisibleIndex = 7;
             this.colSrc1ID.Caption = "Src1ID";
-            this.colSrc1ID.FieldName = "Src1ID";
+            this.colSrc1ID.FieldName = "ArrFromFlightId";
             this.colSrc1ID.Name = "colSrc1ID";
             this.colSrc1ID.Visible = true;
             this.colSrc1ID.VisibleIndex = 8;
             this.colTrg1ID.Caption = "Trg1ID";
-            this.colTrg1ID.FieldName = "Trg1ID";
+            this.colTrg1ID.FieldName = "DepFromFlightId";
             this.colTrg1ID.Name = "colTrg1ID";
             this.colTrg1ID.Visible = true;
             this.colTrg1ID.VisibleIndex = 9;
@@ -639,22 +641,22 @@ namespace BelteTix
             this.colDepTransfer.Visible = true;
             this.colDepTransfer.VisibleIndex = 11;
             this.colSrc4ID.Caption = "Src4ID";
-            this.colSrc4ID.FieldName = "Src4ID";
+            this.colSrc4ID.FieldName = "ArrTransferDate";
             this.colSrc4ID.Name = "colSrc4ID";
             this.colSrc4ID.Visible = true;
             this.colSrc4ID.VisibleIndex = 12;
             this.colTrg4ID.Caption = "Trg4ID";
-            this.colTrg4ID.FieldName = "Trg4ID";
+            this.colTrg4ID.FieldName = "DepTransferDate";
             this.colTrg4ID.Name = "colTrg4ID";
             this.colTrg4ID.Visible = true;
             this.colTrg4ID.VisibleIndex = 13;
             this.colSrcTransferType.Caption = "SrcTransferType";
-            this.colSrcTransferType.FieldName = "SrcTransferType";
+            this.colSrcTransferType.FieldName = "ArrTransferType";
             this.colSrcTransferType.Name = "colSrcTransferType";
             this.colSrcTransferType.Visible = true;
             this.colSrcTransferType.VisibleIndex = 14;
             this.colTrgTransferType.Caption = "TrgTransferType";
-            this.colTrgTransferType.FieldName = "TrgTransferType";
+            this.colTrgTransferType.FieldName = "DepTransferType";
             this.colTrgTransferType.Name = "colTrgTransferType";
             this.colTrgTransferType.Visible = true;
             this.colTrgTransferType.VisibleIndex = 15;
@@ -809,7 +811,7 @@ namespace BelteTix
             this.colMarketId.Visible = true;
             this.colMarketId.VisibleIndex = 2;
             this.colCode3.Caption = "Code3";
-            this.colCode3.FieldName = "Code3";
+            this.colCode3.FieldName = "Code";
             this.colCode3.Name = "colCode3";
             this.colCode3.Visible = true;
             this.colCode3.VisibleIndex = 0;
@@ -834,39 +836,47 @@ namespace BelteTix
             this.colRegion3.Visible = true;
             this.colRegion3.VisibleIndex = 4;
             this.gridColumn3.Caption = "gridColumn3";
+            this.gridColumn3.FieldName = "Code";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 0;
             this.gridColumn4.Caption = "gridColumn4";
+            this.gridColumn4.FieldName = "Name";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
             this.gridColumn4.VisibleIndex = 1;
             this.gridColumn5.Caption = "gridColumn5";
+            this.gridColumn5.FieldName = "FromId";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 2;
             this.gridColumn6.Caption = "gridColumn6";
+            this.gridColumn6.FieldName = "ToId";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Visible = true;
             this.gridColumn6.VisibleIndex = 3;
             this.colRegion2.Caption = "Region2";
-            this.colRegion2.FieldName = "Region2";
+            this.colRegion2.FieldName = "Region";
             this.colRegion2.Name = "colRegion2";
             this.colRegion2.Visible = true;
             this.colRegion2.VisibleIndex = 4;
             this.gridColumn7.Caption = "gridColumn7";
+            this.gridColumn7.FieldName = "Code";
             this.gridColumn7.Name = "gridColumn7";
             this.gridColumn7.Visible = true;
             this.gridColumn7.VisibleIndex = 0;
             this.gridColumn8.Caption = "gridColumn8";
+            this.gridColumn8.FieldName = "Name";
             this.gridColumn8.Name = "gridColumn8";
             this.gridColumn8.Visible = true;
             this.gridColumn8.VisibleIndex = 1;
             this.gridColumn9.Caption = "gridColumn9";
+            this.gridColumn9.FieldName = "FromId";
             this.gridColumn9.Name = "gridColumn9";
             this.gridColumn9.Visible = true;
             this.gridColumn9.VisibleIndex = 2;
             this.gridColumn10.Caption = "gridColumn10";
+            this.gridColumn10.FieldName = "ToId";
             this.gridColumn10.Name = "gridColumn10";
             this.gridColumn10.Visible = true;
             this.gridColumn10.VisibleIndex = 3;
@@ -876,23 +886,27 @@ namespace BelteTix
             this.colRegion.Visible = true;
             this.colRegion.VisibleIndex = 4;
             this.gridColumn11.Caption = "gridColumn11";
+            this.gridColumn11.FieldName = "Code";
             this.gridColumn11.Name = "gridColumn11";
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 0;
             this.gridColumn12.Caption = "gridColumn12";
+            this.gridColumn12.FieldName = "Name";
             this.gridColumn12.Name = "gridColumn12";
             this.gridColumn12.Visible = true;
             this.gridColumn12.VisibleIndex = 1;
             this.gridColumn13.Caption = "gridColumn13";
+            this.gridColumn13.FieldName = "FromId";
             this.gridColumn13.Name = "gridColumn13";
             this.gridColumn13.Visible = true;
             this.gridColumn13.VisibleIndex = 2;
             this.gridColumn14.Caption = "gridColumn14";
+            this.gridColumn14.FieldName = "ToId";
             this.gridColumn14.Name = "gridColumn14";
             this.gridColumn14.Visible = true;
             this.gridColumn14.VisibleIndex = 3;
             this.colRegion1.Caption = "Region1";
-            this.colRegion1.FieldName = "Region1";
+            this.colRegion1.FieldName = "Region";
             this.colRegion1.Name = "colRegion1";
             this.colRegion1.Visible = true;
             this.colRegion1.VisibleIndex = 4;
@@ -929,8 +943,14 @@ namespace BelteTix
             this.colRemark6.ColumnEdit = this.repositoryItemGridLookUpEdit2;
             this.bandedGridColumn1.ColumnEdit = this.repositoryItemCalcEdit1;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemCalcEdit1);
-            this.colToId2.ColumnEdit = this.repositoryItemPopupContainerEdit2;
-            this.gridControl1.RepositoryItems.Add(this.repositoryItemPopupContainerEdit2);
+            this.colSrc1ID.ColumnEdit = this.repositoryItemPopupContainerEdit2;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemPopupContainerEdit2);
+            this.colTrg1ID.ColumnEdit = this.repositoryItemPopupContainerEdit3;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemPopupContainerEdit3);
+            this.repositoryItemPopupContainerEdit2.PopupControl = this.popupContainerControl1;
+            this.repositoryItemPopupContainerEdit3.PopupControl = this.popupContainerControl2;
+            this.repositoryItemPopupContainerEdit4.PopupControl = this.popupContainerControl3;
+            this.repositoryItemPopupContainerEdit5.PopupControl = this.popupContainerControl4;
             this.colArrToFlightId.ColumnEdit = this.repositoryItemPopupContainerEdit4;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemPopupContainerEdit4);
             this.colDepToFlightId.ColumnEdit = this.repositoryItemPopupContainerEdit5;
@@ -1050,6 +1070,7 @@ namespace BelteTix
             this.popupContainerControl1.Name = "popupContainerControl1";
             // radioGroup2
             this.radioGroup2.Name = "radioGroup2";
+            this.radioGroup2.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
             // panelControl2
             this.panelControl2.Name = "panelControl2";
             // simpleButton2
@@ -1068,6 +1089,7 @@ namespace BelteTix
             this.simpleButton3.Text = "simpleButton3";
             // radioGroup1
             this.radioGroup1.Name = "radioGroup1";
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
             // popupContainerControl3
             this.popupContainerControl3.Name = "popupContainerControl3";
             // gridControl4
@@ -1079,6 +1101,7 @@ namespace BelteTix
             this.simpleButton4.Text = "simpleButton4";
             // radioGroup3
             this.radioGroup3.Name = "radioGroup3";
+            this.radioGroup3.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
             // popupContainerControl4
             this.popupContainerControl4.Name = "popupContainerControl4";
             // gridControl5
@@ -1090,6 +1113,7 @@ namespace BelteTix
             this.simpleButton5.Text = "simpleButton5";
             // radioGroup4
             this.radioGroup4.Name = "radioGroup4";
+            this.radioGroup4.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
             // popupExtraService
             this.popupExtraService.Name = "popupExtraService";
             // gridControl6
@@ -1195,17 +1219,17 @@ namespace BelteTix
             this.simpleButton1.Location = new System.Drawing.Point(484, 274);
             this.simpleButton1.Size = new System.Drawing.Size(100, 24);
             this.grpKod.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2, this.operatorSearchLookUpEdit, this.txtVoucherNot, this.spDay, this.simpleButton1 });
-            this.radioGroup2.Location = new System.Drawing.Point(8, 8);
+            this.radioGroup2.Location = new System.Drawing.Point(116, 8);
             this.radioGroup2.Size = new System.Drawing.Size(240, 30);
-            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.radioGroup2 });
+            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1, this.panelControl2 });
             this.simpleButton2.Location = new System.Drawing.Point(8, 8);
             this.simpleButton2.Size = new System.Drawing.Size(100, 24);
             this.gridControl1.Location = new System.Drawing.Point(116, 8);
             this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.gridControl1 });
+            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.radioGroup2 });
             this.gridControl3.Location = new System.Drawing.Point(8, 8);
             this.gridControl3.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl3 });
+            this.popupContainerControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl3, this.panelControl1 });
             this.simpleButton3.Location = new System.Drawing.Point(8, 8);
             this.simpleButton3.Size = new System.Drawing.Size(100, 24);
             this.radioGroup1.Location = new System.Drawing.Point(116, 8);
@@ -1213,7 +1237,7 @@ namespace BelteTix
             this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton3, this.radioGroup1 });
             this.gridControl4.Location = new System.Drawing.Point(8, 8);
             this.gridControl4.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl4 });
+            this.popupContainerControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl4, this.panelControl3 });
             this.simpleButton4.Location = new System.Drawing.Point(8, 8);
             this.simpleButton4.Size = new System.Drawing.Size(100, 24);
             this.radioGroup3.Location = new System.Drawing.Point(116, 8);
@@ -1221,7 +1245,7 @@ namespace BelteTix
             this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton4, this.radioGroup3 });
             this.gridControl5.Location = new System.Drawing.Point(8, 8);
             this.gridControl5.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl5 });
+            this.popupContainerControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl5, this.panelControl4 });
             this.simpleButton5.Location = new System.Drawing.Point(8, 8);
             this.simpleButton5.Size = new System.Drawing.Size(100, 24);
             this.radioGroup4.Location = new System.Drawing.Point(116, 8);
@@ -1239,6 +1263,8 @@ namespace BelteTix
             this.labelControl9.Size = new System.Drawing.Size(110, 20);
             this.trGroupLookUp.Location = new System.Drawing.Point(126, 8);
             this.trGroupLookUp.Size = new System.Drawing.Size(160, 20);
+            foreach (var panel in new[] { this.panelControl1, this.panelControl2, this.panelControl3, this.panelControl4 }) { panel.Dock = System.Windows.Forms.DockStyle.Top; panel.Height = 40; }
+            foreach (var grid in new[] { this.gridControl1, this.gridControl3, this.gridControl4, this.gridControl5 }) grid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupControl5.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl9, this.trGroupLookUp });
             // OnlyTransferEdit
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1254,13 +1280,9 @@ namespace BelteTix
             this.Controls.Add(this.grpKod);
             this.Controls.Add(this.splitContainerControl1);
             this.Controls.Add(this.popupContainerControl1);
-            this.Controls.Add(this.panelControl2);
             this.Controls.Add(this.popupContainerControl2);
-            this.Controls.Add(this.panelControl1);
             this.Controls.Add(this.popupContainerControl3);
-            this.Controls.Add(this.panelControl3);
             this.Controls.Add(this.popupContainerControl4);
-            this.Controls.Add(this.panelControl4);
             this.Controls.Add(this.popupExtraService);
             this.Controls.Add(this.panelControl5);
             this.Controls.Add(this.groupControl5);

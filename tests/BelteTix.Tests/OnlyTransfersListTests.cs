@@ -182,5 +182,56 @@ namespace BelteTix.Tests
                 Assert.Empty(BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4").OnlyTransferCustomers);
             }
         }
+
+        /// <summary>Opens the guest cell's drop-down, picks the kind (0 flight, 1 hotel, 2 region) and the
+        /// point's row in its grid, and closes it as the user does.</summary>
+        static void Pick(OnlyTransferEdit card, string column, string kinds, string points, int kind, int recId)
+        {
+            var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+            guests.FocusedColumn = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn>(card, column);
+            guests.ShowEditor();
+            var popup = (PopupContainerEdit)guests.ActiveEditor;
+            popup.ShowPopup();
+            Field<RadioGroup>(card, kinds).SelectedIndex = kind;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, points);
+            view.FocusedRowHandle = GridUser.Row(view.GridControl, "RecId", recId);
+            popup.ClosePopup();
+            guests.CloseEditor();
+        }
+
+        [Fact]
+        public void Transfer_points_picked_in_the_guest_grids_drop_downs_are_stored_with_the_guest()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateHotel(new Hotel { HotelCode = "SEA", HotelName = "Sea Hotel" });
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = "AYT", RegionName = "Antalya" });
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            int hotel = BelteTixMain.hotelList.Single().RecId, region = BelteTixMain.regionList.Single().RecId;
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                guests.AddNewRow();
+                guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+                guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                guests.SetFocusedRowCellValue("ArrTransferType", 1);
+                guests.SetFocusedRowCellValue("DepTransferType", 1);
+                Pick(card, "colSrc1ID", "radioGroup2", "gridView6", 2, region);
+                Pick(card, "colArrToFlightId", "radioGroup3", "gridView9", 1, hotel);
+                Pick(card, "colTrg1ID", "radioGroup1", "gridView8", 1, hotel);
+                Pick(card, "colDepToFlightId", "radioGroup4", "gridView10", 2, region);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR5", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR5").OnlyTransferCustomers.Single();
+                Assert.Equal((region, hotel, hotel, region), (stored.ArrFromRegionId.GetValueOrDefault(), stored.ArrToHotelId.GetValueOrDefault(), stored.DepFromHotelId.GetValueOrDefault(), stored.DepToRegionId.GetValueOrDefault()));
+                Assert.Equal((0, 0), (stored.ArrFromFlightId.GetValueOrDefault(), stored.DepToFlightId.GetValueOrDefault()));
+            }
+        }
     }
 }
