@@ -125,7 +125,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_deposit_and_a_period_entered_on_the_card_are_stored_with_the_vehicle_and_a_deposit_without_amount_is_flagged()
+        public void A_deposit_and_a_period_entered_on_the_card_are_stored_with_the_vehicle_and_a_deposit_without_amount_is_flagged_but_still_sent()
         {
             int authority = Setup();
             SaveNew("BUS4", BelteTixMain.VehicleTypeList.Single().RecId, authority);
@@ -137,7 +137,10 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, AddRow(recId, "gridControl5"));
             Assert.Equal(new[] { recId }, BelteTixMain.rClient.GetVehicle(recId).VehiclePeriods.Select(p => p.VehicleId));
 
-            Assert.Contains("Tutar Giriniz...\r\n", AddRow(recId, "gridControl2", ("CurrencyId", 1)));
+            // the save reads no row check of the deposit grid: the flagged row goes out with the vehicle
+            Assert.Equal(new[] { "Tutar Giriniz...\r\n", "Kaydı Onaylıyor Musunuz?" }, AddRow(recId, "gridControl2", ("CurrencyId", 1)).Take(2));
+            TestSession.Pump(() => BelteTixMain.rClient.GetVehicle(recId).VehicleDeposits.Count == 2);
+            Assert.Equal(new[] { 500, 0 }, BelteTixMain.rClient.GetVehicle(recId).VehicleDeposits.Select(d => d.Amount));
         }
     }
 }
