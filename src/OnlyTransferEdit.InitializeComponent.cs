@@ -443,6 +443,7 @@ namespace BelteTix
             this.gridControl5.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView10 });
             this.gridControl5.Name = "gridControl5";
             // gridControl6
+            this.gridControl6.DataSource = this.bindingSourceExtraService;
             this.gridControl6.MainView = this.gridView11;
             this.gridControl6.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView11 });
             this.gridControl6.Name = "gridControl6";

@@ -233,5 +233,56 @@ namespace BelteTix.Tests
                 Assert.Equal((0, 0), (stored.ArrFromFlightId.GetValueOrDefault(), stored.DepToFlightId.GetValueOrDefault()));
             }
         }
+
+        [Fact]
+        public void The_cards_voucher_button_gives_the_operators_next_voucher_number()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "100", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                Field<SimpleButton>(card, "simpleButton1").PerformClick();
+                Assert.Equal(("101", "Voucher No :101"), (Field<TextEdit>(card, "txtVoucher").Text, card.Text));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void An_extra_service_given_to_a_guest_on_the_card_is_stored_with_the_guest()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "BEBE", Remark = "Bebek koltuğu", SType = 4 });
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            int seat = BelteTixMain.ServiceType.Single().RecId;
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                guests.AddNewRow();
+                guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+                guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                guests.SetFocusedRowCellValue("ArrTransfer", 0);
+                guests.SetFocusedRowCellValue("DepTransfer", 0);
+                guests.UpdateCurrentRow();
+
+                Field<BarButtonItem>(card, "barButtonItem20").PerformClick();
+                var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11");
+                services.AddNewRow();
+                services.SetFocusedRowCellValue("ServiceTypeId", seat);
+                services.UpdateCurrentRow();
+                Field<SimpleButton>(card, "simpleButton6").PerformClick();
+
+                Save(card, tui, "TR6", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR6").OnlyTransferCustomers.Single().OnlyTransferExtraServices;
+                Assert.Equal(new[] { (seat, 0, false) }, stored.Select(x => (x.ServiceTypeId, x.ArrDep, x.Deleted)));
+            }
+        }
     }
 }
