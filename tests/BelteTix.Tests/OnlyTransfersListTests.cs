@@ -284,5 +284,35 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { (seat, 0, false) }, stored.Select(x => (x.ServiceTypeId, x.ArrDep, x.Deleted)));
             }
         }
+
+        [Fact]
+        public void A_group_entered_in_the_cards_wizard_is_stored_as_one_guest_per_head()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem18").PerformClick(), form =>
+                {
+                    var wizard = (GroupReservationCustomerWizard)form;
+                    wizard.firstNameTextEdit.EditValue = "Grup";
+                    wizard.lastNameTextEdit.EditValue = "Schmidt";
+                    wizard.paxSpinEdit.EditValue = 2;
+                    wizard.childSpinEdit.EditValue = 1;
+                    wizard.childAgeSpinEdit.EditValue = 7;
+                    wizard.arrivalCheckEdit.Checked = true;
+                    wizard.okButton.PerformClick();
+                });
+                Assert.Equal(3, Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4").RowCount);
+
+                Save(card, tui, "TR7", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR7").OnlyTransferCustomers;
+                Assert.Equal(new[] { ("Mr", (short?)null), ("Mr", null), ("Chd", (short?)7) }, stored.Select(g => (g.Customer.Titler, g.Customer.Age)));
+                Assert.All(stored, g => Assert.Equal(("Schmidt", 1, 0, new DateTime(2031, 7, 1)), (g.Customer.LastName, g.ArrTransfer.GetValueOrDefault(), g.DepTransfer.GetValueOrDefault(), g.ArrTransferDate.GetValueOrDefault())));
+            }
+        }
     }
 }
