@@ -142,5 +142,26 @@ namespace BelteTix.Tests
             TestSession.Pump(() => BelteTixMain.rClient.GetVehicle(recId).VehicleDeposits.Count == 2);
             Assert.Equal(new[] { 500, 0 }, BelteTixMain.rClient.GetVehicle(recId).VehicleDeposits.Select(d => d.Amount));
         }
+
+        [Fact]
+        public void A_stored_period_cancelled_on_the_card_is_gone_after_the_save()
+        {
+            int authority = Setup();
+            SaveNew("BUS5", BelteTixMain.VehicleTypeList.Single().RecId, authority);
+            int recId = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
+            AddRow(recId, "gridControl5");
+
+            var shown = Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Duzeltme, recId); }, form =>
+            {
+                var periods = (GridView)TestSession.Field<GridControl>(form, "gridControl5").MainView;
+                periods.FocusedRowHandle = 0;
+                TestSession.Field<SimpleButton>(form, "simpleButton12").PerformClick();
+                ReportScreen.Click(form, "barButtonItem1");
+                if (form.Visible) form.Close();
+            });
+            Assert.Equal(new[] { "İptali Onaylıyormusunuz?", "Kaydı Onaylıyor Musunuz?" }, shown.Take(2));
+            TestSession.Pump(() => BelteTixMain.rClient.GetVehicle(recId).VehiclePeriods.Count == 0);
+            Assert.Empty(BelteTixMain.rClient.GetVehicle(recId).VehiclePeriods);
+        }
     }
 }
