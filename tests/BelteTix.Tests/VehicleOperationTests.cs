@@ -175,5 +175,25 @@ namespace BelteTix.Tests
             var tour = BelteTixMain.rClient.GetTourVehicle(d.Tour.RecId);
             Assert.Equal((d.Bus.RecId, Day), (tour.VehicleId.GetValueOrDefault(), tour.TourDate.TourDate1.GetValueOrDefault()));
         }
+
+        [Fact]
+        public void The_listed_jobs_are_exported_to_a_spreadsheet()
+        {
+            var d = Setup();
+            var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+            using (var screen = Open())
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem7"));
+            var file = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
+            using (var stream = System.IO.File.OpenRead(file))
+            using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+            {
+                var sheet = book.Worksheet(1);
+                var header = sheet.Row(1).CellsUsed().Select(c => c.GetString()).ToList();
+                string Cell(int row, string column) => sheet.Cell(row, header.IndexOf(column) + 1).GetString();
+                Assert.Equal(new[] { (d.Tour.RecId.ToString(), "6"), (d.Transfer.RecId.ToString(), "5"), (d.Other.RecId.ToString(), "9") },
+                    Enumerable.Range(2, 3).Select(r => (Cell(r, "RecId"), Cell(r, "Adult"))));
+            }
+            System.IO.File.Delete(file);
+        }
     }
 }
