@@ -14,7 +14,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer operation as MainForm's ribbon item opens it: a day's arrivals listed by their
     /// transfer type, the selected ones put on a vehicle with its driver; a reversed date range refused.</summary>
-    public class TransferOperationListTests
+    public partial class TransferOperationListTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 3);
 
@@ -150,6 +150,201 @@ namespace BelteTix.Tests
             using (var screen = Open())
                 Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden küçük olamaz" }, List(screen, Day, Day.AddDays(-1)));
         }
+        static Flight Flight(string code)
+        {
+            var flight = new Flight { FlightCode = code, RoundTrip = 0 };
+            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            return flight;
+        }
+
+        /// <summary>A reservation whose guests arrive on the day on the flight with the transfer service; answers
+        /// the transfer row the reservation save gives them.</summary>
+        static TransferInfo Arriving(Flight flight, params string[] names)
+        {
+            var guests = names.Select(n => new ReservationDetailCustomer { CustomerId = BelteTixMain.rClient.UpdateCustomer(new Customer { FirstName = n, LastName = "Test", Titler = "Mr" }).RecId,
+                SrcTransfer = 1, SrcFlightId = flight.RecId, SrcTransferDate = Day }).ToList();
+            var stay = new ReservationDetail { HotelId = ReportData.Hotel("Lara").RecId, CheckinDate = Day, CheckOutDate = Day.AddDays(7), ReservationDetailCustomers = guests };
+            BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = ReportData.Operator("Tui").RecId, Voucher = "V" + names[0], ReservationDetails = new List<ReservationDetail> { stay } });
+            return Stored().Single(t => t.CustomerDetail.Any(c => c.FirstName == names[0]));
+        }
+
+        static List<TransferInfo> Stored() => BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1);
+
+        /// <summary>Each stored arrival as its guests' names and flight code, in order.</summary>
+        static (string, string)[] Lines() => Stored().Select(t => (string.Join(",", t.CustomerDetail.Select(c => c.FirstName)), t.FlightCode)).OrderBy(l => l).ToArray();
+
+        /// <summary>The arrival flight stored on the reservation guest of the transfer line's guest.</summary>
+        static int FlightOf(string guest)
+        {
+            var line = Stored().SelectMany(t => t.CustomerDetail).Single(c => c.FirstName == guest);
+            return BelteTixMain.rClient.GetReservationDetailCustomers(line.ReservationDetailId.Value).Single(c => c.RecId == line.Sira).SrcFlightId.GetValueOrDefault();
+        }
+
+        /// <summary>The day's arrivals listed, the transfer of the first guest named focused (and all selected when
+        /// asked), their guests shown in the guest panel and those named chosen there.</summary>
+        static GridView Guests(TransferOperationList screen, bool all, params string[] chosen)
+        {
+            Assert.Empty(ListArrivals(screen));
+            var view = Field<GridView>(screen, "gridView2");
+            int row = Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).CustomerDetail.Any(c => c.FirstName == chosen[0]));
+            view.ClearSelection();
+            if (all) view.SelectAll(); else view.SelectRow(row);
+            view.FocusedRowHandle = row;
+            Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
+            var guests = Field<GridView>(screen, "gridView3");
+            foreach (var name in chosen)
+                guests.SelectRow(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == name));
+            return guests;
+        }
+
+        const string Separate = "Seçilen Müşteriler Ayrılacak Onaylıyor Musunuz?", AddVehicle = "Müşteriler Ayrıldı Araç Atamak İstermisiniz?";
+
+        [Fact]
+        public void The_chosen_guests_of_a_transfer_are_separated_onto_a_line_of_their_own()
+        {
+            TestSession.Start();
+            var row = Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
+            using (var screen = Open())
+            {
+                Guests(screen, false, "Eda", "Can");
+                Assert.Equal(new[] { Separate, AddVehicle }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem29").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Ada", "XQ100"), ("Eda,Can", "XQ100") }, Lines());
+            var line = Stored().Single(t => t.RecId != row.RecId);
+            Assert.Equal(new[] { row.RecId, line.RecId, line.RecId }, BelteTixMain.rClient.GetReservationDetailCustomers(line.CustomerDetail[0].ReservationDetailId.Value).Select(c => c.TransferArrId.GetValueOrDefault()));
+        }
+
+        [Fact]
+        public void A_guest_given_another_flight_on_the_flight_panel_goes_onto_a_line_of_its_own_on_that_flight()
+        {
+            TestSession.Start();
+            var flight = Flight("XQ200");
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            Arriving(Flight("XQ101"), "Can");
+            BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ900", RoundTrip = 1 });
+            BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ901", RoundTrip = 0, Passive = 1 });
+            using (var screen = Open())
+            {
+                Guests(screen, true, "Eda");
+                var panel = Field<BarButtonItem>(screen, "barButtonItem9");
+                Assert.Equal(BarItemVisibility.Always, panel.Visibility);
+                panel.PerformClick();
+                var offered = (BindingSource)Field<LookUpEdit>(screen, "lookUpEdit3").Properties.DataSource;
+                Assert.Equal(new[] { "XQ100", "XQ101", "XQ200" }, offered.Cast<FlightInfo>().Select(f => f.FlightCode).OrderBy(c => c));
+                Field<LookUpEdit>(screen, "lookUpEdit3").EditValue = flight.RecId;
+                Assert.Equal(Separate, Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "simpleButton23").PerformClick()).First());
+            }
+            Assert.Equal(new[] { ("Ada", "XQ100"), ("Can", "XQ101"), ("Eda", "XQ200") }, Lines());
+            Assert.Equal(flight.RecId, FlightOf("Eda"));
+        }
+
+        /// <summary>The day's arrivals listed, the transfers of the guests named selected and the transfer change opened
+        /// on them; the change filled in and applied, its message boxes answered.</summary>
+        static List<string> Change(TransferOperationList screen, DialogResult answer, Action<TransferChangeEdit> fill, params string[] guests)
+        {
+            Assert.Empty(ListArrivals(screen));
+            var view = Field<GridView>(screen, "gridView2");
+            view.ClearSelection();
+            foreach (var i in Enumerable.Range(0, view.RowCount).Where(i => ((TransferInfo)view.GetRow(i)).CustomerDetail.Any(c => guests.Contains(c.FirstName))))
+                view.SelectRow(i);
+            view.FocusedRowHandle = view.GetSelectedRows().First();
+            Field<BarButtonItem>(screen, "barButtonItem61").PerformClick();
+            var change = (TransferChangeEdit)Application.OpenForms["TransferChangeEdit"];
+            fill(change);
+            return Dialogs.Answer(answer, () => change.applyButton.PerformClick());
+        }
+
+        [Fact]
+        public void The_transfer_change_puts_the_guests_of_the_selected_transfers_on_the_chosen_flight()
+        {
+            TestSession.Start();
+            var flight = Flight("XQ200");
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            using (var screen = Open())
+                Assert.Empty(Change(screen, DialogResult.Yes, c => c.flightEdit.EditValue = flight.RecId, "Ada"));
+            Assert.Equal(new[] { ("Ada,Eda", "XQ200") }, Lines());
+            Assert.Equal((flight.RecId, flight.RecId), (FlightOf("Ada"), FlightOf("Eda")));
+        }
+
+        [Fact]
+        public void The_transfer_change_moves_the_selected_transfers_and_their_guests_to_the_new_transfer_day()
+        {
+            TestSession.Start();
+            var day = Day.AddDays(2);
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            Arriving(Flight("XQ101"), "Can");
+            using (var screen = Open())
+                Assert.Empty(Change(screen, DialogResult.Yes, c => { c.dateCheck.Checked = true; c.dateTypeGroup.EditValue = "Transfer"; c.dateEdit.DateTime = day; }, "Ada"));
+            var moved = BelteTixMain.rClient.GetTransferInfoList(day, day, 0, "", 1).Single();
+            var guests = BelteTixMain.rClient.GetReservationDetailCustomers(moved.CustomerDetail.First().ReservationDetailId.Value);
+            Assert.Equal(("Ada,Eda", day, day, day), (string.Join(",", moved.CustomerDetail.Select(c => c.FirstName)), moved.TransferDate.Value, guests[0].SrcTransferDate.Value, guests[1].SrcTransferDate.Value));
+            Assert.Equal(new[] { ("Can", "XQ101") }, Lines());
+        }
+
+        [Fact]
+        public void The_transfer_change_keeps_a_transfer_on_a_vehicle_on_its_flight_and_moves_nothing_when_a_change_across_flights_is_declined()
+        {
+            TestSession.Start();
+            Flight arrival = Flight("XQ100"), other = Flight("XQ101"), flight = Flight("XQ200");
+            var onVehicle = Arriving(arrival, "Ada");
+            onVehicle.TourVehicleId = ReadyJob(Day, "V1");
+            BelteTixMain.rClient.UpdateTransferInfo(onVehicle);
+            Arriving(arrival, "Eda");
+            Arriving(other, "Can");
+            using (var screen = Open())
+            {
+                Action<TransferChangeEdit> toFlight = c => c.flightEdit.EditValue = flight.RecId;
+                Assert.Equal(new[] { "Farklı uçaklar var. Devam Etmek İstiyor Musunuz ?" }, Change(screen, DialogResult.No, toFlight, "Ada", "Eda", "Can"));
+                Assert.Equal(new[] { ("Ada", "XQ100"), ("Can", "XQ101"), ("Eda", "XQ100") }, Lines());
+                Assert.Empty(Change(screen, DialogResult.Yes, toFlight, "Ada", "Eda"));
+            }
+            Assert.Equal(new[] { ("Ada", "XQ100"), ("Can", "XQ101"), ("Eda", "XQ200") }, Lines());
+            Assert.Equal((arrival.RecId, flight.RecId), (FlightOf("Ada"), FlightOf("Eda")));
+        }
+
+        [Fact]
+        public void Guests_are_not_separated_when_the_user_declines_when_none_is_chosen_or_from_a_transfer_of_one_guest()
+        {
+            TestSession.Start();
+            Arriving(Flight("XQ100"), "Ada", "Eda");
+            Arriving(Flight("XQ101"), "Can");
+            using (var screen = Open())
+            {
+                var separate = Field<BarButtonItem>(screen, "barButtonItem29");
+                Guests(screen, false, "Eda");
+                Assert.Equal(new[] { Separate }, Dialogs.Answer(DialogResult.No, () => separate.PerformClick()));
+                Field<GridView>(screen, "gridView3").ClearSelection();
+                Assert.Equal(new[] { Separate, "Ayrılacak müşteri bulunamadı" }, Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick()));
+                Guests(screen, false, "Can");
+                Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick()));
+            }
+            Assert.Equal(new[] { ("Ada,Eda", "XQ100"), ("Can", "XQ101") }, Lines());
+        }
+
+        [Fact]
+        public void Guests_on_a_locked_vehicle_are_not_separated_and_those_separated_from_a_vehicle_leave_it_and_free_their_seats()
+        {
+            TestSession.Start();
+            var row = Arriving(Flight("XQ100"), "Ada", "Eda", "Can");
+            int job = ReadyJob(Day, "V1");
+            row.TourVehicleId = job;
+            BelteTixMain.rClient.UpdateTransferInfo(row);
+            BelteTixMain.rClient.CalcOperation(job, 0);
+            BelteTixMain.rClient.LockOperation(new List<int> { job }, true, false);
+            using (var screen = Open())
+            {
+                var separate = Field<BarButtonItem>(screen, "barButtonItem29");
+                Guests(screen, false, "Eda", "Can");
+                Assert.Equal(new[] { Separate, "Araç Ataması Yapılmış,Devam Edilsin mi?", "Araç kilitli işlem yapamassınız " + job },
+                    Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick()));
+                BelteTixMain.rClient.LockOperation(new List<int> { job }, false, false);
+                Guests(screen, false, "Eda", "Can");
+                Dialogs.Answer(DialogResult.Yes, () => separate.PerformClick());
+            }
+            Assert.Equal(1, BelteTixMain.rClient.GetTourVehicle(job).Adult.GetValueOrDefault());
+            Assert.Equal(new[] { ("Ada", job), ("Eda,Can", 0) }, Stored().Select(t => (string.Join(",", t.CustomerDetail.Select(c => c.FirstName)), t.TourVehicleId.GetValueOrDefault())).OrderBy(l => l));
+        }
+
         static int Job(string plate)
         {
             var day = BelteTixMain.rClient.GetTransferTourDate(Day);
