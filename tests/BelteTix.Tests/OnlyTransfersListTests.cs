@@ -200,7 +200,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Transfer_points_picked_in_the_guest_grids_drop_downs_are_stored_with_the_guest()
+        public void Transfer_points_picked_in_the_guest_grids_drop_downs_are_stored_with_the_guest_who_is_refused_without_them()
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
@@ -221,6 +221,8 @@ namespace BelteTix.Tests
                 guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
                 guests.SetFocusedRowCellValue("ArrTransferType", 1);
                 guests.SetFocusedRowCellValue("DepTransferType", 1);
+                // arrival and departure, each without its from and to points
+                Assert.Equal(new[] { string.Concat(Enumerable.Repeat("Otel,Uçak,Bölge den Birini Seçmelisiniz...\r\n", 4)) }, Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
                 Pick(card, "colSrc1ID", "radioGroup2", "gridView6", 2, region);
                 Pick(card, "colArrToFlightId", "radioGroup3", "gridView9", 1, hotel);
                 Pick(card, "colTrg1ID", "radioGroup1", "gridView8", 1, hotel);
