@@ -236,6 +236,30 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2031, 6, 6), BelteTixMain.rClient.GetReservationDetail(product.RecId).CheckinDate);
         }
         [Fact]
+        public void A_stay_whose_hotel_invoices_are_locked_on_both_sides_is_kept_and_listed_as_locked_and_one_locked_side_does_not_stop_it()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var (room, _, _) = Contracts(hotel, 80, 100);
+            ReservationDetail Stay(string voucher, params int[] lockedSides) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate;
+                    d.InvoiceCalcControls = lockedSides.Select(s => new InvoiceCalcControl { ServiceType = 1, BuySale = s, Lock = true }).ToList(); });
+            var locked = Stay("V1", 0, 1);
+            var buyLocked = Stay("V2", 0);
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal(new[] { ("V1", "Rezervasyon kitlenmiş"), ("V2", "") },
+                    Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
+            }
+            Assert.Equal(new DateTime(2031, 6, 8), BelteTixMain.rClient.GetReservationDetail(locked.RecId).CheckOutDate);
+            Assert.Equal(new DateTime(2031, 6, 9), BelteTixMain.rClient.GetReservationDetail(buyLocked.RecId).CheckOutDate);
+        }
+        [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
         {
             TestSession.Start();
