@@ -100,7 +100,8 @@ namespace BelteTix.WebApiClient
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate),
             StayFlights(r.ArrivalFlightId, r.DepartureFlightId)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
-        /// its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale).</summary>
+        /// its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
+        /// and the child rule (ChildCalc) of its buy and sale contracts.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
             var row = Copy<InvoiceCalcRow>(d);
@@ -108,6 +109,8 @@ namespace BelteTix.WebApiClient
             var lines = GetInvoiceCalcControl(d.RecId);
             row.BuyLock = lines.Any(c => c.ServiceType == 1 && c.BuySale == 0 && c.Lock);
             row.SaleLock = lines.Any(c => c.ServiceType == 1 && c.BuySale == 1 && c.Lock);
+            row.BuyContractChild = ById<Contract>(d.BuyInvContractId ?? 0)?.ChildCalc ?? 0;
+            row.SaleContractChild = ById<Contract>(d.SaleInvContractId ?? 0)?.ChildCalc ?? 0;
             var res = ById<Reservation>(d.ReservationId ?? 0);
             if (res != null) { row.Voucher = res.Voucher; row.OperatorId = res.OperatorId; }
             return row;

@@ -79,8 +79,9 @@ namespace BelteTix.Tests
             }
         }
         /// <summary>The hotel's room of room type 5 with a buy contract (BuySale 0) and a sale contract (BuySale 1)
-        /// on board 2 for two adults, each with one room price a night over June 2031 (a side without a price: no contract).</summary>
-        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double? buyPrice, double? salePrice)
+        /// on board 2 for two adults, each with one room price a night over June 2031 (a side without a price: no contract),
+        /// changed by more before it is stored.</summary>
+        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double? buyPrice, double? salePrice, Action<Contract> more = null)
         {
             var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = 5 };
             room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
@@ -96,6 +97,7 @@ namespace BelteTix.Tests
                         AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } },
                         ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = price } } } },
                 };
+                more?.Invoke(contract);
                 contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
                 return contract;
             }
@@ -258,6 +260,34 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new DateTime(2031, 6, 8), BelteTixMain.rClient.GetReservationDetail(locked.RecId).CheckOutDate);
             Assert.Equal(new DateTime(2031, 6, 9), BelteTixMain.rClient.GetReservationDetail(buyLocked.RecId).CheckOutDate);
+        }
+        [Fact]
+        public void A_stay_with_children_is_repriced_when_their_ages_fill_each_contracts_age_slots_in_the_order_of_its_child_rule()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            // buy: youngest first (ChildCalc 1), the first child slot ages 0-6, the second 7-12; sale: oldest first (ChildCalc 2), 7-12 then 0-6
+            var (room, buy, sale) = Contracts(hotel, 80, 100, c =>
+            {
+                c.ChildCalc = c.BuySale == 0 ? 1 : 2;
+                var acc = c.ContractRoomTypes[0].AccommodationTypes[0];
+                (acc.Child, acc.Child1Begin, acc.Child1End, acc.Child2Begin, acc.Child2End) = c.BuySale == 0 ? (2, (byte)0, (byte)6, (byte)7, (byte)12) : (2, (byte)7, (byte)12, (byte)0, (byte)6);
+            });
+            var children = new[] { new Customer { FirstName = "Leo", Age = 9 }, new Customer { FirstName = "Mia", Age = 4 } };
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2, child: 2, more: d =>
+            {
+                d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.BuyInvContractId = buy.RecId; d.SaleInvContractId = sale.RecId;
+                d.ReservationDetailCustomers = children.Select(c => new ReservationDetailCustomer { CustomerId = (int)BelteTixMain.rClient.UpdateCustomer(c).RecId }).ToList();
+            });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal((new DateTime(2031, 6, 9), 320.0, 400.0), (moved.CheckOutDate.Value, moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
