@@ -211,7 +211,9 @@ namespace BelteTix.Tests
             var onlySale = ReportData.Hotel("Sun Beach");
             var onlyBuy = ReportData.Hotel("Blue Bay");
             var both = ReportData.Hotel("Sea Star");
-            var rooms = new[] { onlySale, onlyBuy, both }.ToDictionary(h => h, h => Contracts(h, h == onlySale ? (double?)null : 80, h == onlyBuy ? (double?)null : 100).room);
+            var saleForThree = ReportData.Hotel("Palm Bay"); // its sale contract takes three adults
+            var rooms = new[] { onlySale, onlyBuy, both, saleForThree }.ToDictionary(h => h, h => Contracts(h, h == onlySale ? (double?)null : 80, h == onlyBuy ? (double?)null : 100,
+                c => c.ContractRoomTypes[0].AccommodationTypes[0].Adult = h == saleForThree && c.BuySale == 1 ? 3 : 2).room);
             ReservationDetail Stay(Hotel hotel, string voucher, Action<ReservationDetail> more = null) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
                 more: d => { d.RoomTypeId = rooms[hotel]; d.BoardId = 2; d.SaleDate = d.BuySaleDate = new DateTime(2031, 5, 1); more?.Invoke(d); });
             var kept = new[]
@@ -220,18 +222,19 @@ namespace BelteTix.Tests
                 Stay(both, "V3", d => d.SaleDate = new DateTime(2031, 6, 10)), // sold after the new check-in (6 June)
                 Stay(both, "V4", d => d.BuyHotelId = onlyBuy.RecId), // its buy invoice goes to another hotel
                 Stay(both, "V5", d => d.Adult = 3), // the contracts take two adults
+                Stay(saleForThree, "V7"),
             };
             var product = Stay(onlyBuy, "V6", d => d.ProductId = 7);
             using (var screen = Open())
             {
-                Assert.Equal(6, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Assert.Equal(7, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
                 Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
                 Field<SpinEdit>(screen, "spinEdit1").EditValue = 1;
                 Field<CheckEdit>(screen, "checkEdit1").Checked = true;
                 Assert.Empty(Apply(screen));
                 Application.OpenForms.OfType<ResCalcErros>().Single().Close();
                 Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz"),
-                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", "") },
+                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", ""), ("V7", "Satış Kontratı Konaklama bulunamadı") },
                     Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
             }
             Assert.All(kept, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
