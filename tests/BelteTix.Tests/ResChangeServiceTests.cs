@@ -221,20 +221,22 @@ namespace BelteTix.Tests
                 Stay(onlySale, "V1"), Stay(onlyBuy, "V2"),
                 Stay(both, "V3", d => d.SaleDate = new DateTime(2031, 6, 10)), // sold after the new check-in (6 June)
                 Stay(both, "V4", d => d.BuyHotelId = onlyBuy.RecId), // its buy invoice goes to another hotel
+                Stay(both, "V8", d => d.SaleHotelId = onlyBuy.RecId), // its sale invoice goes to another hotel
                 Stay(both, "V5", d => d.Adult = 3), // the contracts take two adults
                 Stay(saleForThree, "V7"),
             };
             var product = Stay(onlyBuy, "V6", d => d.ProductId = 7);
             using (var screen = Open())
             {
-                Assert.Equal(7, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Assert.Equal(8, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
                 Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
                 Field<SpinEdit>(screen, "spinEdit1").EditValue = 1;
                 Field<CheckEdit>(screen, "checkEdit1").Checked = true;
                 Assert.Empty(Apply(screen));
                 Application.OpenForms.OfType<ResCalcErros>().Single().Close();
                 Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz"),
-                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", ""), ("V7", "Satış Kontratı Konaklama bulunamadı") },
+                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", ""), ("V7", "Satış Kontratı Konaklama bulunamadı"),
+                        ("V8", "Satış Fatura Yönlendirme yapılmış") },
                     Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
             }
             Assert.All(kept, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
@@ -291,6 +293,23 @@ namespace BelteTix.Tests
             }
             var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
             Assert.Equal((new DateTime(2031, 6, 9), 320.0, 400.0), (moved.CheckOutDate.Value, moved.BuyAmount.Value, moved.Amount.Value));
+        }
+        [Fact]
+        public void A_reservation_another_user_holds_is_left_out_of_the_change_and_named_in_the_message_panel()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var held = ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7);
+            BelteTixMain.rClient.UpdateReservationLockUser(held.ReservationId.Value, 0, "ayse", "V1", true); // open on another user's screen
+            using (var screen = Open())
+            {
+                Assert.Equal(new[] { "V2" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).ToArray());
+                Assert.True(Field<PanelControl>(screen, "panelControlMessage").Visible);
+                Assert.Equal("V1", Field<MemoEdit>(screen, "memoEdit1").Text);
+            }
+            Assert.Equal("ayse", BelteTixMain.rClient.GetReservationService1(held.ReservationId.Value).LockUser);
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
