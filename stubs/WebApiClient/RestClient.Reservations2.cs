@@ -82,7 +82,8 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
-        /// confirmation and kind as the change screen set them on the row) and prices it again from its contracts.</summary>
+        /// confirmation and kind as the change screen set them on the row; the hotel and transfer remarks and codes typed,
+        /// and the reservation's remark) and prices it again from its contracts.</summary>
         public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
         {
             var detail = ById<ReservationDetail>(item.RecId);
@@ -100,7 +101,10 @@ namespace BelteTix.WebApiClient
                 if (item.SaleContractId > 0) d.SaleInvContractId = item.SaleContractId;
                 if (item.HotelConfirme > 0) d.HtConfirme = item.HotelConfirme;
                 if (item.ReservationType > 0) d.ReservationType = (byte)item.ReservationType;
+                foreach (var (field, text) in new[] { ("HotelRemark", source.HotelRemark), ("TransferRemark", source.TransferRemark), ("Code1", source.Code1), ("Code2", source.Code2), ("Code3", source.Code3) })
+                    if (!string.IsNullOrEmpty(text)) Set(d, field, text);
             });
+            if (!string.IsNullOrEmpty(source.ReservationRemark)) SetWhere<Reservation>(IdIs(detail.ReservationId ?? 0), ("Remark", source.ReservationRemark));
             var priced = source.PriceCalc || source.IsBuyChange || source.IsSaleChange ? PriceReservation(item, null) : item;
             if (priced.Message == null) priced.Message = Ok(item.RecId);
             return new ReservationChangeResult { Message = priced.Message, RowInfo = priced };

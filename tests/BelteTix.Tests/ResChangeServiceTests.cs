@@ -63,6 +63,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_remarks_and_codes_typed_are_written_on_every_found_stay_and_its_reservation()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var stays = new[] { ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7), ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7) };
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<TextEdit>(screen, "textEdit5").Text = "Sea view";      // hotel remark
+                Field<TextEdit>(screen, "textEdit7").Text = "Honeymoon";     // reservation remark
+                Field<TextEdit>(screen, "textEdit6").Text = "Late arrival";  // transfer remark
+                Field<TextEdit>(screen, "textEdit10").Text = "K1";
+                Assert.Empty(Apply(screen));
+            }
+            foreach (var stay in stays)
+            {
+                var d = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+                Assert.Equal(("Sea view", "Late arrival", "K1"), (d.HotelRemark, d.TransferRemark, d.Code1));
+                Assert.Equal("Honeymoon", BelteTixMain.rClient.GetReservationService1(stay.ReservationId.Value).Remark);
+            }
+        }
+        [Fact]
         public void A_change_without_new_values_is_refused_and_a_new_hotel_needs_its_room_and_board()
         {
             TestSession.Start();
