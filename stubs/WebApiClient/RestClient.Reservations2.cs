@@ -82,7 +82,8 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
-        /// confirmation and kind as the change screen set them on the row; the hotel and transfer remarks and codes typed,
+        /// confirmation, kind and status as the change screen set them on the row; the invoice choices (-1: kept), the hotel and
+        /// transfer remarks and codes typed,
         /// and the reservation's remark) and prices it again from its contracts.</summary>
         public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
         {
@@ -101,6 +102,9 @@ namespace BelteTix.WebApiClient
                 if (item.SaleContractId > 0) d.SaleInvContractId = item.SaleContractId;
                 if (item.HotelConfirme > 0) d.HtConfirme = item.HotelConfirme;
                 if (item.ReservationType > 0) d.ReservationType = (byte)item.ReservationType;
+                if (item.ReservationStatus > 0) d.ReservationStatus = (byte)item.ReservationStatus;
+                if (source.BuyInvoice >= 0) d.BuyInvoice = source.BuyInvoice;
+                if (source.SaleInvoice >= 0) d.SaleInvoice = source.SaleInvoice;
                 foreach (var (field, text) in new[] { ("HotelRemark", source.HotelRemark), ("TransferRemark", source.TransferRemark), ("Code1", source.Code1), ("Code2", source.Code2), ("Code3", source.Code3) })
                     if (!string.IsNullOrEmpty(text)) Set(d, field, text);
             });

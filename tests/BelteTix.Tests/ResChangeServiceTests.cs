@@ -63,7 +63,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_remarks_and_codes_typed_are_written_on_every_found_stay_and_its_reservation()
+        public void The_remarks_codes_status_and_invoice_choice_set_are_written_on_every_found_stay_and_its_reservation()
         {
             TestSession.Start();
             var hotel = ReportData.Hotel("Sun Beach");
@@ -76,12 +76,14 @@ namespace BelteTix.Tests
                 Field<TextEdit>(screen, "textEdit7").Text = "Honeymoon";     // reservation remark
                 Field<TextEdit>(screen, "textEdit6").Text = "Late arrival";  // transfer remark
                 Field<TextEdit>(screen, "textEdit10").Text = "K1";
+                Field<LookUpEdit>(screen, "lookUpEdit2").EditValue = 2;      // No Show
+                Field<LookUpEdit>(screen, "lkpBuyInvoice").EditValue = 0;    // Faturalama
                 Assert.Empty(Apply(screen));
             }
             foreach (var stay in stays)
             {
                 var d = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
-                Assert.Equal(("Sea view", "Late arrival", "K1"), (d.HotelRemark, d.TransferRemark, d.Code1));
+                Assert.Equal(("Sea view", "Late arrival", "K1", (byte?)2, (int?)0), (d.HotelRemark, d.TransferRemark, d.Code1, d.ReservationStatus, d.BuyInvoice));
                 Assert.Equal("Honeymoon", BelteTixMain.rClient.GetReservationService1(stay.ReservationId.Value).Remark);
             }
         }
