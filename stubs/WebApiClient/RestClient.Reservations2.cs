@@ -83,7 +83,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
         /// confirmation, kind and status as the change screen set them on the row; the invoice choices (-1: kept), the hotel and
-        /// transfer remarks and codes typed,
+        /// transfer remarks, codes, SPO and packet codes typed,
         /// and the reservation's remark) and prices it again from its contracts.</summary>
         public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
         {
@@ -105,7 +105,7 @@ namespace BelteTix.WebApiClient
                 if (item.ReservationStatus > 0) d.ReservationStatus = (byte)item.ReservationStatus;
                 if (source.BuyInvoice >= 0) d.BuyInvoice = source.BuyInvoice;
                 if (source.SaleInvoice >= 0) d.SaleInvoice = source.SaleInvoice;
-                foreach (var (field, text) in new[] { ("HotelRemark", source.HotelRemark), ("TransferRemark", source.TransferRemark), ("Code1", source.Code1), ("Code2", source.Code2), ("Code3", source.Code3) })
+                foreach (var (field, text) in new[] { ("HotelRemark", source.HotelRemark), ("TransferRemark", source.TransferRemark), ("Code1", source.Code1), ("Code2", source.Code2), ("Code3", source.Code3), ("SpoCode", source.SpoCode), ("PacketCode", source.PacketCode) })
                     if (!string.IsNullOrEmpty(text)) Set(d, field, text);
             });
             if (!string.IsNullOrEmpty(source.ReservationRemark)) SetWhere<Reservation>(IdIs(detail.ReservationId ?? 0), ("Remark", source.ReservationRemark));

@@ -76,6 +76,7 @@ namespace BelteTix.Tests
                 Field<TextEdit>(screen, "textEdit7").Text = "Honeymoon";     // reservation remark
                 Field<TextEdit>(screen, "textEdit6").Text = "Late arrival";  // transfer remark
                 Field<TextEdit>(screen, "textEdit10").Text = "K1";
+                Field<TextEdit>(screen, "spoText").Text = "EB10";
                 Field<LookUpEdit>(screen, "lookUpEdit2").EditValue = 2;      // No Show
                 Field<LookUpEdit>(screen, "lkpBuyInvoice").EditValue = 0;    // Faturalama
                 Assert.Empty(Apply(screen));
@@ -83,7 +84,7 @@ namespace BelteTix.Tests
             foreach (var stay in stays)
             {
                 var d = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
-                Assert.Equal(("Sea view", "Late arrival", "K1", (byte?)2, (int?)0), (d.HotelRemark, d.TransferRemark, d.Code1, d.ReservationStatus, d.BuyInvoice));
+                Assert.Equal(("Sea view", "Late arrival", "K1", "EB10", (byte?)2, (int?)0), (d.HotelRemark, d.TransferRemark, d.Code1, d.SpoCode, d.ReservationStatus, d.BuyInvoice));
                 Assert.Equal("Honeymoon", BelteTixMain.rClient.GetReservationService1(stay.ReservationId.Value).Remark);
             }
         }
