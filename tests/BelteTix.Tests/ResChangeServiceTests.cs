@@ -338,6 +338,26 @@ namespace BelteTix.Tests
             Assert.Equal("ayse", BelteTixMain.rClient.GetReservationService1(held.ReservationId.Value).LockUser);
         }
         [Fact]
+        public void A_stay_deleted_after_the_search_is_listed_with_the_services_answer_and_the_others_are_changed()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var deleted = ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            var other = ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7);
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                BelteTixMain.rClient.DeleteReservationByDetail(deleted.RecId); // on another user's screen
+                Field<ComboBoxEdit>(screen, "comboBoxEdit3").SelectedIndex = 2;
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal(new[] { ("V1", "Rezervasyon bulunamadı"), ("V2", "") },
+                    Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription ?? "")).OrderBy(r => r.Voucher).ToArray());
+            }
+            Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetail(other.RecId).ReservationType);
+        }
+        [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
         {
             TestSession.Start();
