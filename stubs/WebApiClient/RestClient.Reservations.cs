@@ -97,8 +97,9 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
+        /// <summary>The stays the bulk change's filter finds: of its hotels, operators, check-in and check-out dates, flights and vouchers (comma-separated).</summary>
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate),
-            StayFlights(r.ArrivalFlightId, r.DepartureFlightId)).Select(ChangeRow).ToList();
+            StayFlights(r.ArrivalFlightId, r.DepartureFlightId), d => string.IsNullOrEmpty(r.Voucher) || r.Voucher.Split(',').Contains(S(ById<Reservation>((long)N(d, "ReservationId")) ?? new Reservation(), "Voucher"))).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
         /// its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
         /// and the child rule (ChildCalc) of its buy and sale contracts.</summary>

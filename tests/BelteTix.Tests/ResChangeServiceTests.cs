@@ -89,6 +89,21 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
+        public void Only_the_stays_of_the_pasted_vouchers_are_found_and_the_list_is_written_back_clean()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            foreach (var voucher in new[] { "V1", "V2", "V3" })
+                ReservationListTests.Reserve(tui, hotel, voucher, new DateTime(2031, 6, 5), 7);
+            using (var screen = Open())
+            {
+                Field<MemoEdit>(screen, "VouchertextEdit1").Text = "V1,\tV3\r\n,";
+                Assert.Equal(new[] { "V1", "V3" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).OrderBy(v => v).ToArray());
+                Assert.Equal("V1,V3", Field<MemoEdit>(screen, "VouchertextEdit1").Text);
+            }
+        }
+        [Fact]
         public void A_change_without_new_values_is_refused_and_a_new_hotel_needs_its_room_and_board()
         {
             TestSession.Start();
