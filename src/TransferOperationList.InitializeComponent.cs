@@ -2579,7 +2579,7 @@ namespace BelteTix
             this.labelControl10.Size = new System.Drawing.Size(110, 20);
             this.checkedComboBoxEdit1.Location = new System.Drawing.Point(412, 8);
             this.checkedComboBoxEdit1.Size = new System.Drawing.Size(160, 20);
-            this.MusteripopupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.OperatorsearchLookUpEdit2, this.labelControl9, this.labelControl10, this.checkedComboBoxEdit1, this.simpleButton10 });
+            this.MusteripopupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.OperatorsearchLookUpEdit2, this.labelControl9, this.labelControl10, this.checkedComboBoxEdit1, this.simpleButton10, this.simpleButton15 });
             this.simpleButton2.Location = new System.Drawing.Point(8, 8);
             this.simpleButton2.Size = new System.Drawing.Size(100, 24);
             this.simpleButton3.Location = new System.Drawing.Point(116, 8);
@@ -2684,7 +2684,7 @@ namespace BelteTix
             this.simpleButton18.Size = new System.Drawing.Size(100, 24);
             this.labelControl17.Location = new System.Drawing.Point(452, 98);
             this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl15, this.VouchertextEdit1, this.simpleButton9, this.lookUpEdit1, this.popupControlContainer1, this.simpleButton12, this.simpleButton11, this.textEdit1, this.ServicelookUpEdit1, this.popupControlContainer2, this.textEdit2, this.simpleButton13, this.simpleButton14, this.simpleButton15, this.labelControl16, this.DutyEnd, this.DutyBegin, this.simpleButton16, this.FlightsText, this.FlightsSearchLookUp, this.simpleButton17, this.searchLookUpEdit1, this.lookUpEdit2, this.simpleButton18, this.labelControl17 });
+            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl15, this.VouchertextEdit1, this.simpleButton9, this.lookUpEdit1, this.popupControlContainer1, this.simpleButton12, this.simpleButton11, this.textEdit1, this.ServicelookUpEdit1, this.popupControlContainer2, this.textEdit2, this.simpleButton13, this.simpleButton14, this.labelControl16, this.DutyEnd, this.DutyBegin, this.simpleButton16, this.FlightsText, this.FlightsSearchLookUp, this.simpleButton17, this.searchLookUpEdit1, this.lookUpEdit2, this.simpleButton18, this.labelControl17 });
             this.gridControl2.Location = new System.Drawing.Point(8, 8);
             this.gridControl2.Size = new System.Drawing.Size(700, 260);
             this.panelControlFenriro.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2 });

@@ -97,12 +97,12 @@ namespace BelteTix.WebApiClient
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
-        /// its names and title and its booking's voucher.</summary>
+        /// its names and title, its booking's voucher and its Sira (the booking's guest row).</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int transferOperationId, int direction)
             => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (direction == 0 ? c.ArrOperationId : c.DepOperationId) == transferOperationId)).Select(c =>
             {
                 var guest = Copy<OTCustomer>(c);
-                (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher);
+                (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher, guest.Sira) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher, c.RecId);
                 return guest;
             }).ToList();
         /// <summary>The transfer-only bookings whose guests are on the transfer row.</summary>

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using Xunit;
 using static BelteTix.Tests.TestSession;
 using static BelteTix.Tests.TransferOperationListTests;
@@ -82,6 +83,28 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem59").PerformClick());
                 var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["OperationCode"], l["Adult"], DateTime.Parse(l["TransferDate"]))).OrderBy(l => l);
                 Assert.Equal(new[] { ("V1", "2", Day), ("V2", "3", Day) }, lines);
+            }
+        }
+
+        [Fact]
+        public void The_guests_of_the_focused_transfer_are_exported_to_a_workbook()
+        {
+            Start();
+            Operator tui = ReportData.Operator("Tui");
+            Hotel hotel = ReportData.Hotel("Lara Palace");
+            OnlyTransferCustomer Guest(string name) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test" }, ArrTransfer = 1, ArrTransferDate = Day, ArrToHotelId = hotel.RecId };
+            int booking = BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer { Voucher = "OT1", OperatorId = tui.RecId, BeginDate = Day, EndDate = Day.AddDays(7),
+                OnlyTransferCustomers = new System.Collections.Generic.List<OnlyTransferCustomer> { Guest("Ada"), Guest("Eda") } }).RecId;
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(screen, "gridView2").FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem12").PerformClick());
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton15").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started);
+                // the guest grid's columns are the guests' booking (the names sit on another view of its designer)
+                Assert.Equal(new[] { booking.ToString(), booking.ToString() }, lines.Select(l => l["ReservationDetailId"]));
             }
         }
     }
