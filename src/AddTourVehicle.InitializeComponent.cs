@@ -188,7 +188,8 @@ namespace BelteTix
             this.barButtonItem3.Name = "barButtonItem3";
             this.barManager1.MaxItemId = 3;
             // gridControl1
-            this.gridControl1.MainView = this.gridView1;
+            this.gridControl1.MainView = this.gridView6;
+            this.gridControl1.DataSource = this.tourVehicleCostsBindingSource;
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1, this.gridView2, this.gridView3, this.gridView4, this.gridView5, this.gridView6 });
             this.gridControl1.Name = "gridControl1";
             // gridLookUpEdit1View
@@ -701,6 +702,7 @@ namespace BelteTix
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AddTourVehicle_FormClosing);
             this.Load += new System.EventHandler(this.AddTourVehicle_Load);
+            this.Load += (s, e) => this.tourVehicleCostsBindingSource.DataSource = this.oTourVehicle.TourVehicleCosts;
             this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.AddTourVehicle_KeyDown);
             this.gridLookUpEdit1View.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridLookUpEdit1View_CustomDrawCell);

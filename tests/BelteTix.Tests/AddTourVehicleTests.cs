@@ -54,7 +54,7 @@ namespace BelteTix.Tests
 
         /// <summary>Lists the day on the tour operation screen, selects its tickets and clicks Araç Ekle; the
         /// card that opens is filled (route only when given) and saved. Answers the messages shown with the answer.</summary>
-        static List<string> AddVehicle(TourOperation screen, bool withRoute, DialogResult answer)
+        static List<string> AddVehicle(TourOperation screen, bool withRoute, DialogResult answer, Action<Form> more = null)
         {
             screen.beginDateEdit.DateTime = Day;
             screen.endDateEdit.DateTime = Day;
@@ -69,6 +69,7 @@ namespace BelteTix.Tests
                 GridUser.Write(field("searchLookUpEdit4"), place.RecId);
                 if (withRoute) GridUser.Write(field("searchLookUpEdit5"), route.RecId);
                 GridUser.Write(field("dateEdit1"), Day.AddHours(8));
+                more?.Invoke(card);
                 ReportScreen.Click(card, "barButtonItem1");
                 if (card.Visible) card.Close();
             }).Answer(answer, () => screen.newVehicleItem.PerformClick());
@@ -121,6 +122,32 @@ namespace BelteTix.Tests
             }
             var vehicle = BelteTixMain.rClient.GetTourVehicle(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().RecId);
             Assert.Equal(new[] { (120.0, 1, "Yakıt") }, vehicle.TourVehicleCosts.Select(c => ((double)c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.Remark)));
+        }
+
+        [Fact]
+        public void A_cost_line_typed_on_the_card_is_stored_with_the_vehicle_once_it_has_its_currency()
+        {
+            Setup(typeMax: 20);
+            var def = new TourVehicleCostDef { TourId = 0, VehicleTypeId = 0, BeginDate = Day.AddDays(-30), EndDate = Day.AddDays(-20), Amount = 1, CurrId = 1, Remark = "Otopark" };
+            def.RecId = BelteTixMain.rClient.UpdateTourVehicleCostDef(def).RecId;
+            List<string> refused = null;
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                AddVehicle(screen, withRoute: true, DialogResult.Yes, card =>
+                {
+                    var costs = (DevExpress.XtraGrid.Views.Grid.GridView)ReportScreen.Field<DevExpress.XtraGrid.GridControl>(card, "gridControl1").MainView;
+                    costs.AddNewRow();
+                    costs.SetFocusedRowCellValue("TourVehicleCostDefId", def.RecId);
+                    costs.SetFocusedRowCellValue("Cost", 45);
+                    refused = Dialogs.Answer(DialogResult.OK, () => costs.UpdateCurrentRow());
+                    costs.SetFocusedRowCellValue("CurrId", 1);
+                    costs.UpdateCurrentRow();
+                });
+            }
+            Assert.Equal(new[] { "Döviz Seçiniz...\r\n" }, refused);
+            var vehicle = BelteTixMain.rClient.GetTourVehicle(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().RecId);
+            Assert.Equal(new[] { (45, 1, def.RecId) }, vehicle.TourVehicleCosts.Select(c => (c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.TourVehicleCostDefId.GetValueOrDefault())));
         }
     }
 }
