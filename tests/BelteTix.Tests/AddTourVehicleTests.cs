@@ -149,5 +149,34 @@ namespace BelteTix.Tests
             var vehicle = BelteTixMain.rClient.GetTourVehicle(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().RecId);
             Assert.Equal(new[] { (45, 1, def.RecId) }, vehicle.TourVehicleCosts.Select(c => (c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.TourVehicleCostDefId.GetValueOrDefault())));
         }
+
+        [Fact]
+        public void A_cost_line_deleted_on_the_card_is_not_stored()
+        {
+            Setup(typeMax: 20);
+            var def = new TourVehicleCostDef { BeginDate = Day.AddDays(-30), EndDate = Day.AddDays(-20), Amount = 1, CurrId = 1, Remark = "Otopark" };
+            def.RecId = BelteTixMain.rClient.UpdateTourVehicleCostDef(def).RecId;
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                var shown = AddVehicle(screen, withRoute: true, DialogResult.Yes, card =>
+                {
+                    var costs = (DevExpress.XtraGrid.Views.Grid.GridView)ReportScreen.Field<DevExpress.XtraGrid.GridControl>(card, "gridControl1").MainView;
+                    foreach (var amount in new[] { 45, 60 })
+                    {
+                        costs.AddNewRow();
+                        costs.SetFocusedRowCellValue("TourVehicleCostDefId", def.RecId);
+                        costs.SetFocusedRowCellValue("CurrId", 1);
+                        costs.SetFocusedRowCellValue("Cost", amount);
+                        costs.UpdateCurrentRow();
+                    }
+                    costs.FocusedRowHandle = Enumerable.Range(0, costs.RowCount).Single(i => ((TourVehicleCost)costs.GetRow(i)).Cost == 45);
+                    ReportScreen.Field<SimpleButton>(card, "simpleButton1").PerformClick();
+                });
+                Assert.Equal(new[] { "Silinecek Onaylıyor Musunuz?", "Kaydı onaylıyormusunuz?" }, shown);
+            }
+            var vehicle = BelteTixMain.rClient.GetTourVehicle(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().RecId);
+            Assert.Equal(new[] { 60 }, vehicle.TourVehicleCosts.Select(c => c.Cost.GetValueOrDefault()));
+        }
     }
 }
