@@ -176,5 +176,20 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Kaydedildi", "Kaydı Onaylıyor Musunuz?", "Aynı Uçak kodu aynı tarihlerde tanımlanmış", "Kaydı Onaylıyor Musunuz?", "Kaydedildi" }, shown);
             Assert.Equal(new[] { "XQ 966", "XQ 967" }, BelteTixMain.rClient.GetFlightList("", 0).Select(f => f.FlightCode).OrderBy(c => c));
         }
+
+        [Fact]
+        public void A_flight_without_its_code_company_or_airports_is_refused()
+        {
+            var (company, from, to) = Setup();
+            List<string> Without(string editor) => SaveNew("XQ 968", Begin, End, company, from, to, card =>
+            {
+                Field<BaseEdit>(card, editor).EditValue = null;
+            });
+            Assert.Contains("Uçuş Kodu Yazınız", Without("textEdit1"));
+            Assert.Contains("Uçuş Firması Seçiniz", Without("searchLookUpEdit1"));
+            Assert.Contains("Geliş yönunu Seçiniz", Without("searchLookUpEdit2"));
+            Assert.Contains("Gidiş Yönunu Seçiniz", Without("searchLookUpEdit3"));
+            Assert.Empty(BelteTixMain.rClient.GetFlightList("", 0));
+        }
     }
 }
