@@ -178,5 +178,24 @@ namespace BelteTix.Tests
             var vehicle = BelteTixMain.rClient.GetTourVehicle(BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().RecId);
             Assert.Equal(new[] { 60 }, vehicle.TourVehicleCosts.Select(c => c.Cost.GetValueOrDefault()));
         }
+
+        [Fact]
+        public void The_sign_number_button_puts_the_vehicles_sign_number_over_a_typed_one()
+        {
+            Setup(typeMax: 20);
+            bus.TabelaNo = "T-77";
+            BelteTixMain.rClient.UpdateVehicle(bus);
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                AddVehicle(screen, withRoute: true, DialogResult.Yes, card =>
+                {
+                    ReportScreen.Click(card, "barButtonItem3");
+                    ReportScreen.Field<TextEdit>(card, "txtTabela").Text = "X-1";
+                    ReportScreen.Field<SimpleButton>(card, "simpleButton4").PerformClick();
+                });
+            }
+            Assert.Equal("T-77", BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().TabelaNo);
+        }
     }
 }
