@@ -18,8 +18,9 @@ namespace BelteTix.Tests
         internal class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
 
         /// <summary>A hotel with a room type and a contract of the side (0 buy, 1 sale) with its main
-        /// board, stored; the packet screen's rights and code captions granted.</summary>
-        internal static Setup Store(string formName, short buySale = 0)
+        /// board, with what <paramref name="more"/> adds before the contract is stored, stored; the packet
+        /// screen's rights and code captions granted.</summary>
+        internal static Setup Store(string formName, short buySale = 0, Action<Setup> more = null)
         {
             ContractsData.Start();
             Grant(formName);
@@ -33,6 +34,7 @@ namespace BelteTix.Tests
             s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
             BelteTixMain.BoardList = new List<Board> { s.Board };
             s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = buySale, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
+            more?.Invoke(s);
             s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
             return s;
         }

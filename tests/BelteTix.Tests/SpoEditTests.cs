@@ -15,37 +15,22 @@ namespace BelteTix.Tests
     /// sales dates reversed is refused.</summary>
     public class SpoEditTests
     {
-        internal class Setup { public Hotel Hotel; public Contract Contract; public HotelRoomType Room; }
-
-        internal static Setup Store()
+        /// <summary>The hotel and contract of EarlyEditTests.Store, its room taking two adults and three
+        /// guests, and the contract pricing that room from May to June (base 100, two adults x2).</summary>
+        internal static EarlyEditTests.Setup Store() => EarlyEditTests.Store("Spoes", more: s =>
         {
-            ContractsData.Start();
-            TestSession.Grant("Spoes");
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "Spoes", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
-            var s = new Setup();
-            s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { s.Hotel };
-            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Standart", MaxAdult = 2, MaxGuest = 3 };
-            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
-            s.Contract = new Contract
+            (s.Room.MaxAdult, s.Room.MaxGuest) = (2, 3);
+            BelteTixMain.rClient.UpdateHotelRoomType(s.Room);
+            s.Contract.ContractRoomTypes = new List<ContractRoomType>
             {
-                HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0,
-                ContractRoomTypes = new List<ContractRoomType>
+                new ContractRoomType
                 {
-                    new ContractRoomType
-                    {
-                        HotelRoomTypeId = s.Room.RecId, MaxAdult = 2,
-                        ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
-                        AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 2 } },
-                    },
+                    HotelRoomTypeId = s.Room.RecId, MaxAdult = 2,
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 2 } },
                 },
             };
-            s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
-            return s;
-        }
+        });
 
         /// <summary>Opens the contract list, clicks its "Aksiyon (SPO)" item for the focused contract,
         /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, saves
