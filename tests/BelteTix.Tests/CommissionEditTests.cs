@@ -18,14 +18,10 @@ namespace BelteTix.Tests
             ContractsData.Start();
             // The program opens one commission list at a time (MainForm's formAcikmi); one another test left open goes.
             foreach (var open in Application.OpenForms.OfType<CommissionList>().ToList()) { open.Close(); open.Dispose(); }
-            int authority = TestSession.Grant("Commissions");
             // The commission kinds and types as MainForm's start fills them.
             BelteTixMain.CommTypeList = new List<CommType> { new CommType { Name = "Normal", Value = 0 }, new CommType { Name = "Bonus", Value = 1 }, new CommType { Name = "Paket", Value = 2 } };
             BelteTixMain.CommissionTypeList = new List<CommissionType> { new CommissionType { Id = 0, Remark = "Satan Rehber" }, new CommissionType { Id = 1, Remark = "Şef Rehber" }, new CommissionType { Id = 2, Remark = "Diğer" } };
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "Commissions", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
-            return authority;
+            return EarlyEditTests.Grant("Commissions");
         }
 
         /// <summary>Clicks the list's New, fills the card and clicks its save (Yes to the confirmation);

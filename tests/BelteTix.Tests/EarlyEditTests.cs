@@ -39,13 +39,15 @@ namespace BelteTix.Tests
             return s;
         }
 
-        /// <summary>The packet screen's rights and its three code captions, as the code caption screen stores them.</summary>
-        internal static void Grant(string formName)
+        /// <summary>The packet screen's rights and its three code captions, as the code caption screen stores them;
+        /// the rights' authority.</summary>
+        internal static int Grant(string formName)
         {
-            TestSession.Grant(formName);
+            int authority = TestSession.Grant(formName);
             BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
                 .Select(c => new CodeCaption { TableName = formName, CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
             BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            return authority;
         }
 
         /// <summary>Clicks the contract list's packet item with this caption, fills the screen of
