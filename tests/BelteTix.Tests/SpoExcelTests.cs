@@ -25,11 +25,7 @@ namespace BelteTix.Tests
         [Fact]
         public void The_export_wants_a_season_well_formed_offer_ids_a_confirmed_without_price_choice_and_no_hotel_code_that_is_a_region_code()
         {
-            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
-            season.RecId = BelteTixMain.rClient.UpdateSeason(season).RecId;
-            BelteTixMain.SeasonList = new List<Season> { season };
-            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 1, HotelCode = "SUN", HotelName = "Sunset" } };
-            BelteTixMain.SubregionList = new List<SubRegion> { new SubRegion { RecId = 1, Code = "KMR", Remark = "Kemer" } };
+            var season = ContractsData.StoreSunset().Season;
 
             Assert.Equal(new[] { "Lütfen Sezon Seçiniz" }, Export("0", 0));
             Assert.Equal(new[] { "Spo Id hatalı" }, Export("12,x", season.RecId));
