@@ -14,20 +14,16 @@ namespace BelteTix.Tests
     /// the contract's stay dates is refused.</summary>
     public class ContractPricesTests
     {
-        /// <summary>A hotel's buy contract (May to October) with one room type, stored through the Web API client.</summary>
+        /// <summary>The hotel and buy contract of EarlyEditTests.Store (the hotel card's rights, opener of the
+        /// contract card), the contract from May to October with the hotel's room type, stored through the Web API client.</summary>
         internal static (Contract contract, ContractRoomType room) StoreContract()
         {
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
-            var contract = new Contract { HotelId = hotel.RecId, BuySale = 0, StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31), State = State.Added };
-            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
-            var room = new ContractRoomType { ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 11, State = State.Added };
-            List<ContractRoomType> saved = null;
-            BelteTixMain.rClient.updateContractRoomTypeAsync(new List<ContractRoomType> { room }, r => saved = r);
-            Assert.True(Pump(() => saved != null));
-            room = saved.Single();
-            return (BelteTixMain.rClient.GetContract(contract.RecId), room);
+            var s = EarlyEditTests.Store("Hotels", more: c =>
+            {
+                (c.Contract.StayDateBegin, c.Contract.StayDateEnd) = (new DateTime(2025, 5, 1), new DateTime(2025, 10, 31));
+                c.Contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelId = c.Hotel.RecId, HotelRoomTypeId = c.Room.RecId } };
+            });
+            return (BelteTixMain.rClient.GetContract(s.Contract.RecId), BelteTixMain.rClient.GetContractRoomType(s.Contract.RecId).Single());
         }
 
         /// <summary>Opens the prices as the contract card does and lets the test work on them before they close.</summary>
@@ -46,7 +42,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_period_typed_in_is_stored_with_its_price_when_the_row_is_left()
         {
-            ContractsData.Start();
             var (contract, room) = StoreContract();
 
             WithPrices(contract, room.RecId, prices =>
@@ -68,7 +63,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_period_outside_the_contract_dates_is_refused()
         {
-            ContractsData.Start();
             var (contract, room) = StoreContract();
 
             var shown = WithPrices(contract, room.RecId, prices =>
