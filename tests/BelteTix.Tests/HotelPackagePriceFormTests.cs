@@ -14,27 +14,24 @@ namespace BelteTix.Tests
     /// operator is refused.</summary>
     public class HotelPackagePriceFormTests
     {
-        /// <summary>A hotel with a buy contract whose double room costs 100 a night in June, and an operator.</summary>
+        /// <summary>The hotel and buy contract of EarlyEditTests.Store (the screen's rights) whose room costs 100 a night
+        /// for two adults in June, and an operator.</summary>
         static (Hotel hotel, Operator op) StorePricedHotel()
         {
+            var s = EarlyEditTests.Store(nameof(HotelPackagePriceForm), more: c =>
+            {
+                (c.Contract.StayDateBegin, c.Contract.StayDateEnd) = (new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
+                c.Contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                {
+                    HotelId = c.Hotel.RecId, HotelRoomTypeId = c.Room.RecId,
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } },
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
+                } };
+            });
             var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui" };
             op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
             BelteTixMain.operatorList = new List<Operator> { op };
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
-            var contract = new Contract { HotelId = hotel.RecId, BuySale = 0, StayDateBegin = new DateTime(2025, 6, 1), StayDateEnd = new DateTime(2025, 6, 30), State = State.Added };
-            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
-            var room = new ContractRoomType
-            {
-                ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 11, State = State.Added,
-                AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1, State = State.Added } },
-                ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100, State = State.Added } },
-            };
-            List<ContractRoomType> saved = null;
-            BelteTixMain.rClient.updateContractRoomTypeAsync(new List<ContractRoomType> { room }, r => saved = r);
-            Assert.True(Pump(() => saved != null));
-            return (hotel, op);
+            return (s.Hotel, op);
         }
 
         static List<string> Search(HotelPackagePriceForm form, int? operatorId, int hotelId)
@@ -53,7 +50,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_search_lists_the_hotels_priced_rooms_for_the_stay()
         {
-            ContractsData.Start();
             var (hotel, op) = StorePricedHotel();
             using (var form = new HotelPackagePriceForm())
             {
@@ -68,7 +64,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_priced_room_is_booked_with_the_guests_typed_in()
         {
-            ContractsData.Start();
             var (hotel, op) = StorePricedHotel();
             using (var form = new HotelPackagePriceForm())
             {
@@ -99,7 +94,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_room_booked_with_its_transfers_ticked_gives_the_guests_their_transfer_legs()
         {
-            ContractsData.Start();
             var (hotel, op) = StorePricedHotel();
             var types = new[] { "VIP", "SHR" }.Select(c => new ServiceType { Code = c, Remark = c }).ToList();
             types.ForEach(t => t.RecId = (int)BelteTixMain.rClient.UpdateServiceType(t).RecId);
@@ -124,7 +118,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_search_without_an_operator_is_refused()
         {
-            ContractsData.Start();
             var (hotel, _) = StorePricedHotel();
             using (var form = new HotelPackagePriceForm())
             {
