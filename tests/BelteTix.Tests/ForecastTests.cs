@@ -13,9 +13,9 @@ namespace BelteTix.Tests
     /// contract gives its quota rows by day for the dates asked; dates without a contract give none.</summary>
     public class ForecastTests
     {
-        /// <summary>A hotel in a region (with its sub and main region) and its buy contract for June with a
-        /// double room and a quota of 10 rooms, stored through the Web API client.</summary>
-        static Hotel StoreHotelWithQuota()
+        /// <summary>The hotel and buy contract of EarlyEditTests.Store (the screen's rights), the hotel in a region
+        /// (with its sub and main region), the contract for June with the hotel's room and a quota of 10 rooms.</summary>
+        static Hotel StoreHotelWithQuota() => EarlyEditTests.Store(nameof(Forecast), more: s =>
         {
             var main = new MainRegion { Code = "AKD" };
             main.RecId = BelteTixMain.rClient.UpdateMainRegion(main).RecId;
@@ -26,20 +26,14 @@ namespace BelteTix.Tests
             BelteTixMain.MainregionList = new List<MainRegion> { main };
             BelteTixMain.SubregionList = new List<SubRegion> { sub };
             BelteTixMain.regionList = new List<Region> { region };
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel", Region = region.RecId };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
+            s.Hotel.Region = region.RecId;
+            BelteTixMain.rClient.UpdateHotel(s.Hotel);
 
-            var contract = new Contract { HotelId = hotel.RecId, BuySale = 0, Remark = "Yaz", StayDateBegin = new DateTime(2025, 6, 1), StayDateEnd = new DateTime(2025, 6, 30), State = State.Added,
-                ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), Quota = 10, State = State.Added } } };
-            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
-            var room = new ContractRoomType { ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 11, State = State.Added,
-                AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, State = State.Added } } };
-            List<ContractRoomType> saved = null;
-            BelteTixMain.rClient.updateContractRoomTypeAsync(new List<ContractRoomType> { room }, r => saved = r);
-            Assert.True(Pump(() => saved != null));
-            return hotel;
-        }
+            (s.Contract.StayDateBegin, s.Contract.StayDateEnd) = (new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
+            s.Contract.ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), Quota = 10 } };
+            s.Contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelId = s.Hotel.RecId, HotelRoomTypeId = s.Room.RecId,
+                AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2 } } } };
+        }).Hotel;
 
         static DataTable Run(Hotel hotel, DateTime begin, DateTime end)
         {
@@ -57,7 +51,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_contract_quota_is_shown_on_every_day_of_its_stay()
         {
-            ContractsData.Start();
             var hotel = StoreHotelWithQuota();
 
             var table = Run(hotel, new DateTime(2025, 6, 29), new DateTime(2025, 7, 2));
@@ -73,7 +66,6 @@ namespace BelteTix.Tests
         [Fact]
         public void Dates_without_a_contract_give_no_rows()
         {
-            ContractsData.Start();
             var hotel = StoreHotelWithQuota();
 
             var table = Run(hotel, new DateTime(2025, 8, 1), new DateTime(2025, 8, 5));
