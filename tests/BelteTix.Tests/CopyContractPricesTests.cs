@@ -16,39 +16,18 @@ namespace BelteTix.Tests
     /// </summary>
     public class CopyContractPricesTests
     {
-        /// <summary>A hotel and a buy contract with two room types, stored through the Web API client.</summary>
-        static Contract StoreContract()
+        /// <summary>The hotel and buy contract of EarlyEditTests.Store (the hotel card's rights), the contract from May
+        /// to October signed for 2025, with two room types, stored through the Web API client.</summary>
+        static Contract StoreContract() => EarlyEditTests.Store("Hotels", more: s =>
         {
-            var hotel = new Hotel { HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
-            var contract = new Contract
+            (s.Contract.StayDateBegin, s.Contract.StayDateEnd) = (new DateTime(2025, 5, 1), new DateTime(2025, 10, 31));
+            (s.Contract.ContractDate, s.Contract.ContractDateEnd) = (new DateTime(2025, 1, 1), new DateTime(2025, 10, 31));
+            s.Contract.ContractRoomTypes = new List<ContractRoomType>
             {
-                HotelId = hotel.RecId,
-                BuySale = 0,
-                StayDateBegin = new DateTime(2025, 5, 1),
-                StayDateEnd = new DateTime(2025, 10, 31),
-                ContractDate = new DateTime(2025, 1, 1),
-                ContractDateEnd = new DateTime(2025, 10, 31),
-                State = State.Added,
+                new ContractRoomType { HotelId = s.Hotel.RecId, HotelRoomTypeId = 11, HotelRoomType = new HotelRoomType { RoomTypeId = 1 } },
+                new ContractRoomType { HotelId = s.Hotel.RecId, HotelRoomTypeId = 12, HotelRoomType = new HotelRoomType { RoomTypeId = 2 } },
             };
-            contract.RecId = BelteTixMain.rClient.UpdateContract(contract).RecId;
-            var rooms = new List<ContractRoomType>
-            {
-                new ContractRoomType { ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 11, HotelRoomType = new HotelRoomType { RoomTypeId = 1 }, State = State.Added },
-                new ContractRoomType { ContractId = contract.RecId, HotelId = hotel.RecId, HotelRoomTypeId = 12, HotelRoomType = new HotelRoomType { RoomTypeId = 2 }, State = State.Added },
-            };
-            bool saved = false;
-            using (var pump = new Form())
-            {
-                var handle = pump.Handle; // a window, so the client calls back on this thread's message loop
-                BelteTixMain.rClient.updateContractRoomTypeAsync(rooms, r => saved = true);
-                var until = DateTime.Now.AddSeconds(10);
-                while (!saved && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
-            }
-            Assert.True(saved);
-            return contract;
-        }
+        }).Contract;
 
         /// <summary>Opens the dialog as HotelEdit's copy item does (the contract and its room types loaded from the store).</summary>
         static CopyContractPrices Open(int contractId)
@@ -69,7 +48,6 @@ namespace BelteTix.Tests
         [Fact]
         public void The_percent_and_amounts_typed_go_into_every_room_row_of_the_copy()
         {
-            TestSession.Start();
             Contract contract = StoreContract();
             using (var dialog = Open(contract.RecId))
             {
@@ -89,7 +67,6 @@ namespace BelteTix.Tests
         [Fact]
         public void A_room_unticked_in_the_grid_is_left_out_and_an_emptied_amount_changes_nothing()
         {
-            TestSession.Start();
             Contract contract = StoreContract();
             using (var dialog = Open(contract.RecId))
             {
@@ -108,24 +85,19 @@ namespace BelteTix.Tests
         [Fact]
         public void The_hotel_cards_copy_stores_a_new_contract_with_its_prices_raised_by_the_percent_typed()
         {
-            ContractsData.Start();
-            ContractsData.StoreCodes();
-            TestSession.Grant("Hotels");
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            var dbl = new RoomType { Code = "DBL", Remark = "Double" };
-            dbl.RecId = BelteTixMain.rClient.UpdateRoomType(dbl).RecId;
-            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = dbl.RecId, Remark = "Standart", MaxAdult = 2 };
-            room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
             var may = new DateTime(2025, 5, 1);
-            BelteTixMain.rClient.UpdateContract(new Contract
+            var hotel = EarlyEditTests.Store("Hotels", more: s =>
             {
-                HotelId = hotel.RecId, BuySale = 0, Remark = "Yaz", StayDateBegin = may, StayDateEnd = may.AddDays(30), ContractDate = new DateTime(2025, 1, 1), ContractDateEnd = may.AddDays(30),
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = room.RecId, MaxAdult = 2,
+                var dbl = new RoomType { Code = "DBL", Remark = "Double" };
+                dbl.RecId = BelteTixMain.rClient.UpdateRoomType(dbl).RecId;
+                (s.Room.RoomTypeId, s.Room.MaxAdult) = (dbl.RecId, 2);
+                BelteTixMain.rClient.UpdateHotelRoomType(s.Room);
+                (s.Contract.StayDateBegin, s.Contract.StayDateEnd, s.Contract.ContractDate, s.Contract.ContractDateEnd) = (may, may.AddDays(30), new DateTime(2025, 1, 1), may.AddDays(30));
+                s.Contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = s.Room.RecId, MaxAdult = 2,
                     ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = may, EndDate = may.AddDays(30), BasicRoomPrice = 100 } },
-                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } } } },
-            });
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } } } };
+            }).Hotel;
+            ContractsData.StoreCodes();
 
             // the card's contract tab, the copy item on its contract, 10 percent and a quota kind typed into the dialog
             var card = new HotelEdit { ProductType = ProductType.Hotel };
