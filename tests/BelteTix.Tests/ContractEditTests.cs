@@ -24,19 +24,11 @@ namespace BelteTix.Tests
                 });
         }
 
-        static Hotel StoreHotel()
-        {
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
-            return hotel;
-        }
-
         [Fact]
         public void A_contract_typed_in_is_stored()
         {
             ContractsData.Start();
-            var hotel = StoreHotel();
+            var hotel = StoreSunset().Hotel;
 
             WithCard(null, hotel, card =>
             {
@@ -57,7 +49,7 @@ namespace BelteTix.Tests
         public void A_stay_end_before_its_beginning_is_refused()
         {
             ContractsData.Start();
-            var hotel = StoreHotel();
+            var hotel = StoreSunset().Hotel;
 
             var shown = new List<string>();
             WithCard(null, hotel, card =>
