@@ -22,10 +22,7 @@ namespace BelteTix.Tests
         static Hotel StoreHotel()
         {
             ContractsData.Start();
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { hotel };
-            return hotel;
+            return ContractsData.StoreSunset().Hotel;
         }
 
         /// <summary>The main window behind the start (as MainFormTests opens it); its SIN item clicked.</summary>
