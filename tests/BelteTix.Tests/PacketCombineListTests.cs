@@ -25,8 +25,7 @@ namespace BelteTix.Tests
         public void The_ticked_packets_of_the_hotel_are_stored_as_the_packets_combinations()
         {
             ContractsData.Start();
-            var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            var hotel = ContractsData.StoreSunset().Hotel;
             var early = StorePacket(hotel.RecId, 0, "Erken Rezervasyon");
             var kick = StorePacket(hotel.RecId, 0, "Kick-back");
             var day = StorePacket(hotel.RecId, 0, "7=6");
