@@ -28,9 +28,7 @@ namespace BelteTix.Tests
                     ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
                 } };
             });
-            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui" };
-            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
-            BelteTixMain.operatorList = new List<Operator> { op };
+            var op = ReportData.Operator("Tui");
             return (s.Hotel, op);
         }
 
