@@ -40,9 +40,7 @@ namespace BelteTix.Tests
         public void A_code_typed_for_a_hotel_is_stored_and_clearing_it_removes_the_mapping()
         {
             ContractsData.Start();
-            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui" };
-            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
-            BelteTixMain.operatorList = new List<Operator> { op };
+            var op = ReportData.Operator("Tui");
             var hotels = new[] { "DNZ", "GNS" }.Select(c => new Hotel { HotelCode = c, HotelName = c }).ToList();
             hotels.ForEach(h => h.RecId = BelteTixMain.rClient.UpdateHotel(h).RecId);
             BelteTixMain.hotelList = hotels;
