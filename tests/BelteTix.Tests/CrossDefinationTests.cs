@@ -28,9 +28,7 @@ namespace BelteTix.Tests
         static Codes Store()
         {
             ContractsData.Start();
-            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui" };
-            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
-            BelteTixMain.operatorList = new List<Operator> { op };
+            var op = ReportData.Operator("Tui");
             var mains = new[] { "ANT", "MUG" }.Select(c => new MainRegion { Code = c, Remark = c }).ToList();
             mains.ForEach(m => m.RecId = BelteTixMain.rClient.UpdateMainRegion(m).RecId);
             var regions = mains.Select(m => new Region { Code = m.Code + "1", RegionName = m.Code, MainRegionId = m.RecId }).ToList();
