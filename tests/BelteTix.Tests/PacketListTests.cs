@@ -60,9 +60,7 @@ namespace BelteTix.Tests
                 Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
             }, out _);
             // A packet of another hotel, which the list of the first must not show.
-            var other = new Hotel { HotelCode = "GNS", HotelName = "Güneş Otel" };
-            other.RecId = BelteTixMain.rClient.UpdateHotel(other).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { s.Hotel, other };
+            var other = ReportData.Hotel("Güneş Otel");
             BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = other.RecId, PacketName = "Başka", PacketType = 1, BuySale = 0, State = State.NewEntry });
 
             using (var list = Listed(s.Hotel))
