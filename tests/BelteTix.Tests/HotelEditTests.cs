@@ -249,8 +249,7 @@ namespace BelteTix.Tests
             ContractsData.Start();
             var codes = StoreCodes();
             TestSession.Grant("Hotels");
-            var stay = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            stay.RecId = BelteTixMain.rClient.UpdateHotel(stay).RecId;
+            var stay = ReportData.Hotel("Deniz Otel");
 
             var card = new HotelEdit { ProductType = ProductType.Product };
             card.Show(islemTipi.Yeni, 0);
