@@ -16,38 +16,20 @@ namespace BelteTix.Tests
 
         static readonly DateTime May = new DateTime(2025, 5, 1), June = new DateTime(2025, 6, 1);
 
-        /// <summary>A hotel in Antalya (main region) / Kemer (sub-region) with a sale contract of the season
-        /// for the operator: a double room on AI, periods of May (base 100) and June (base 120), for one
+        /// <summary>The hotel of ContractsData.StoreSunset, in Antalya (main region) / Kemer (sub-region), with a sale
+        /// contract of the season for the operator: a double room on AI, periods of May (base 100) and June (base 120), for one
         /// adult (x0.8), two adults (x1) and two adults and a child (x1.5), a minimum stay of 3 nights in May.</summary>
         static (Season season, Operator op) Catalogue()
         {
-            var main = new MainRegion { Code = "ANT", Remark = "Antalya" };
-            main.RecId = (int)BelteTixMain.rClient.UpdateMainRegion(main).RecId;
-            var sub = new SubRegion { Code = "KMR", Remark = "Kemer", MainRegionId = main.RecId };
-            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
-            var region = new Region { RegionCode = "KMR1", RegionName = "Kemer merkez", MainRegionId = main.RecId, SubRegionId = sub.RecId };
-            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
-            var hotel = ReportData.Hotel("Sunset Beach", region.RecId);
-            var roomType = new RoomType { Code = "DBL", Remark = "Double" };
-            roomType.RecId = (int)BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
-            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = roomType.RecId, Remark = "Double" };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var board = new Board { Code = "AI", Remark = "All inclusive" };
-            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
-            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
-            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
-            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
-            season.RecId = (int)BelteTixMain.rClient.UpdateSeason(season).RecId;
+            var s = ContractsData.StoreSunset();
             var op = ReportData.Operator("Sun Tours");
-
-            var contract = new Contract
+            ContractsData.StoreContract(s, contract =>
             {
-                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 1, CurrencyId = eur.RecId,
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } },
-                ContractMinStays = new List<ContractMinStay> { new ContractMinStay { BeginDate = May, EndDate = May.AddDays(30), MinStay = 3 } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                contract.BuySale = 1;
+                contract.ContractMinStays = new List<ContractMinStay> { new ContractMinStay { BeginDate = May, EndDate = May.AddDays(30), MinStay = 3 } };
+                contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
                 {
-                    HotelRoomTypeId = room.RecId,
+                    HotelRoomTypeId = s.Room.RecId,
                     AccommodationTypes = new List<AccommodationType>
                     {
                         new AccommodationType { Adult = 2, Multiplier = 1 },
@@ -59,19 +41,9 @@ namespace BelteTix.Tests
                         new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
                         new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
                     },
-                } },
-            };
-            BelteTixMain.rClient.UpdateContract(contract);
-
-            // the lists MainForm_Load fills
-            BelteTixMain.MainregionList = BelteTixMain.rClient.GetMainRegionlist();
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
-            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
-            return (season, op);
+                } };
+            });
+            return (s.Season, op);
         }
 
         [Fact]
