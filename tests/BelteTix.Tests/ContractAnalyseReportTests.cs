@@ -18,44 +18,34 @@ namespace BelteTix.Tests
 
         class Setup { public Hotel Hotel; public Season Season; public Market Market; public Board Board; public HotelRoomType Room; public int Contract; }
 
-        /// <summary>A hotel (prices in EUR) with a buying contract of the season for the market: a double
-        /// room on AI at 100 a night for two adults (x1), a quota of 5 rooms over three days; one room
-        /// booked for the first two nights.</summary>
+        /// <summary>The hotel of ContractsData.StoreSunset (prices in its currency, USD) with a buying contract of the
+        /// season for the market: a double room on AI at 100 a night for two adults (x1), a quota of 5 rooms over
+        /// three days; one room booked for the first two nights.</summary>
         static Setup Store()
         {
-            var s = new Setup();
-            var eur = new Currency { CurrencyId = 1, CurencyCode = "EUR" };
-            BelteTixMain.rClient.UpdateCurrency(eur);
+            var sun = ContractsData.StoreSunset();
+            var s = new Setup { Hotel = sun.Hotel, Season = sun.Season, Board = sun.Board, Room = sun.Room };
+            (sun.Usd.CurrencyId, sun.Hotel.CurrencyId) = (1, 1);
+            BelteTixMain.rClient.UpdateCurrency(sun.Usd);
+            BelteTixMain.rClient.UpdateHotel(sun.Hotel);
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             s.Market = new Market { Code = "DE", Remark = "Almanya" };
             s.Market.RecId = (int)BelteTixMain.rClient.UpdateMarket(s.Market).RecId;
             BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
             var op = ReportData.Operator("Sun Tours", s.Market.RecId);
-            s.Hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", CurrencyId = 1 };
-            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Double" };
-            s.Room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
-            s.Board = new Board { Code = "AI", Remark = "All inclusive" };
-            s.Board.RecId = (int)BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
-            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
-            s.Season = new Season { Code = "S25", Remark = "Yaz 2025" };
-            s.Season.RecId = (int)BelteTixMain.rClient.UpdateSeason(s.Season).RecId;
-            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
-            var contract = new Contract
+            s.Contract = ContractsData.StoreContract(sun, contract =>
             {
-                HotelId = s.Hotel.RecId, SeasonId = s.Season.RecId, BuySale = 0, CurrencyId = 1, Remark = "S25 alış",
-                ContractMarkets = new List<ContractMarket> { new ContractMarket { MarketId = s.Market.RecId } },
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } },
-                ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = Day, EndDate = Day.AddDays(2), Quota = 5, ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = s.Room.RecId } } } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                contract.Remark = "S25 alış";
+                contract.ContractMarkets = new List<ContractMarket> { new ContractMarket { MarketId = s.Market.RecId } };
+                contract.ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = Day, EndDate = Day.AddDays(2), Quota = 5, ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = s.Room.RecId } } } };
+                contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
                 {
                     HotelRoomTypeId = s.Room.RecId,
                     AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } },
                     ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = Day.AddDays(-10), EndDate = Day.AddDays(20), BasicRoomPrice = 100 } },
-                } },
-            };
-            s.Contract = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
+                } };
+            }).RecId;
             ReportData.Reservation(op, s.Hotel, "V1", Day, 2, 2, more: d => d.RoomTypeId = s.Room.RecId);
             return s;
         }
