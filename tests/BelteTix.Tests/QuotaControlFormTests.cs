@@ -20,26 +20,19 @@ namespace BelteTix.Tests
         static readonly DateTime Day = DateTime.Today.AddDays(10);
         static string Col(DateTime d) => d.ToString("ddMMyy");
 
-        /// <summary>A hotel (on the hotel network) with a double room, a contract quota of 5 rooms for
+        /// <summary>The hotel of ContractsData.StoreSunset (on the hotel network) with its double room, a contract quota of 5 rooms for
         /// three days and one room booked by the operator for the first two nights.</summary>
         static (Hotel hotel, HotelRoomType room, Operator op) Quota()
         {
-            var hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", HotelInformationId = 5 };
-            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
-            var type = new RoomType { Code = "DBL", Remark = "Double" };
-            type.RecId = (int)BelteTixMain.rClient.UpdateRoomType(type).RecId;
-            var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = type.RecId, Remark = "Double" };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var contract = new Contract
-            {
-                HotelId = hotel.RecId, BuySale = 0,
-                ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = Day, EndDate = Day.AddDays(2), Quota = 5, ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = room.RecId } } } },
-            };
-            BelteTixMain.rClient.UpdateContract(contract);
+            var s = ContractsData.StoreSunset();
+            s.Hotel.HotelInformationId = 5;
+            BelteTixMain.rClient.UpdateHotel(s.Hotel);
+            ContractsData.StoreContract(s, contract => contract.ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = Day, EndDate = Day.AddDays(2), Quota = 5,
+                ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = s.Room.RecId } } } });
             var op = ReportData.Operator("Sun Tours");
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            ReportData.Reservation(op, hotel, "V1", Day, 2, 2, more: d => d.RoomTypeId = room.RecId);
-            return (hotel, room, op);
+            ReportData.Reservation(op, s.Hotel, "V1", Day, 2, 2, more: d => d.RoomTypeId = s.Room.RecId);
+            return (s.Hotel, s.Room, op);
         }
 
         static QuotaControlForm Open(Hotel hotel, Operator op)
