@@ -22,20 +22,19 @@ namespace BelteTix.Tests
             return s;
         }
 
-        /// <summary>A buying contract of the season with one room priced by period and one early-booking packet.</summary>
-        static Contract Contract(Hotel hotel, Season season, HotelRoomType room, Board board, params (DateTime begin, DateTime end, double price)[] periods)
+        /// <summary>A buying contract of the season for the hotel of ContractsData.StoreSunset (ContractsData.StoreContract)
+        /// with its room priced by period, and one early-booking packet.</summary>
+        static Contract Contract(ContractsData.Sunset s, Season season, params (DateTime begin, DateTime end, double price)[] periods)
         {
-            var c = new Contract
+            var c = ContractsData.StoreContract(s, contract =>
             {
-                HotelId = hotel.RecId, SeasonId = season.RecId, BuySale = 0, Remark = season.Code + " alış",
-                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = board.RecId, MainBoard = true } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
+                (contract.SeasonId, contract.Remark) = (season.RecId, season.Code + " alış");
+                contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
                 {
-                    HotelRoomTypeId = room.RecId,
+                    HotelRoomTypeId = s.Room.RecId,
                     ContractPeriods = periods.Select(p => new ContractPeriod { BeginDate = p.begin, EndDate = p.end, BasicRoomPrice = p.price, AccommodationType = 0 }).ToList(),
-                } },
-            };
-            c.RecId = (int)BelteTixMain.rClient.UpdateContract(c).RecId;
+                } };
+            });
             BelteTixMain.rClient.UpdatePacket(new Packet { ContractId = c.RecId, PacketType = 1, PacketPercent = 10, SalesDateEnd = periods[0].begin.AddMonths(-2), PayDate = periods[0].begin.AddMonths(-1), PayPercent = 30 });
             return c;
         }
@@ -43,16 +42,12 @@ namespace BelteTix.Tests
         [Fact]
         public void TheExcelSheetComparesTheAverageRoomPriceOfTwoSeasons()
         {
-            var hotel = ReportData.Hotel("Sunset Beach");
-            var room = new HotelRoomType { HotelId = hotel.RecId, Remark = "Double" };
-            room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
-            var board = new Board { Code = "AI", Remark = "All inclusive" };
-            board.RecId = (int)BelteTixMain.rClient.UpdateBoard(board).RecId;
-            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            var sun = ContractsData.StoreSunset();
+            var (hotel, room) = (sun.Hotel, sun.Room);
             var s1 = Season("S24");
-            var s2 = Season("S25");
-            var c1 = Contract(hotel, s1, room, board, (new DateTime(2024, 5, 1), new DateTime(2024, 5, 11), 100), (new DateTime(2024, 5, 11), new DateTime(2024, 5, 31), 130));
-            var c2 = Contract(hotel, s2, room, board, (new DateTime(2025, 5, 1), new DateTime(2025, 5, 31), 132));
+            var s2 = sun.Season;
+            var c1 = Contract(sun, s1, (new DateTime(2024, 5, 1), new DateTime(2024, 5, 11), 100), (new DateTime(2024, 5, 11), new DateTime(2024, 5, 31), 130));
+            var c2 = Contract(sun, s2, (new DateTime(2025, 5, 1), new DateTime(2025, 5, 31), 132));
 
             ClosedXML.Excel.XLWorkbook book = null;
             ReportData.Modal(new _059_SeasonCompareFilter(), f =>
