@@ -51,9 +51,9 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Clicks the contract list's packet item with this caption, fills the screen of
-        /// this name and saves it (any list it opens then is closed); the message boxes shown, and
-        /// the packets the list then shows.</summary>
-        internal static List<string> NewPacket(string caption, string screen, Action<Form> fill, out List<BuyPacketInfo> shown)
+        /// this name and saves it (any other dialog it opens then is closed, unless <paramref name="onOther"/>
+        /// takes it); the message boxes shown, and the packets the list then shows.</summary>
+        internal static List<string> NewPacket(string caption, string screen, Action<Form> fill, out List<BuyPacketInfo> shown, Func<Form, bool> onOther = null)
         {
             var texts = new List<string>();
             using (var list = new ContractList { ProductType = ProductType.Hotel })
@@ -62,6 +62,7 @@ namespace BelteTix.Tests
                 var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == caption);
                 texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
                 {
+                    if (onOther != null && onOther(form)) return;
                     if (form.GetType().Name != screen) { form.Close(); return; }
                     fill(form);
                     texts.AddRange(Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close()));

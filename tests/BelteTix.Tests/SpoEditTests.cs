@@ -32,41 +32,29 @@ namespace BelteTix.Tests
             };
         });
 
-        /// <summary>Opens the contract list, clicks its "Aksiyon (SPO)" item for the focused contract,
-        /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, saves
-        /// it (the combination list it opens then is closed) and hands the open screen to then; the
-        /// message boxes shown.</summary>
+        /// <summary>Clicks the contract list's "Aksiyon (SPO)" item for the focused contract (EarlyEditTests.NewPacket),
+        /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, hands the open
+        /// screen to then and saves it (the combination list it opens then is closed); the message boxes shown.</summary>
         internal static List<string> NewSpo(Action<SpoEdit> fill, bool addRoom, Action<SpoEdit> then = null, Func<Form, bool> onOther = null)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var texts = new List<string>();
-            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            return EarlyEditTests.NewPacket("Aksiyon (SPO)", nameof(SpoEdit), form =>
             {
-                list.Show();
-                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Aksiyon (SPO)");
-                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
+                var edit = (SpoEdit)form;
+                fill(edit);
+                if (addRoom)
                 {
-                    if (form is SpoCreateRoom rooms)
-                    {
-                        rooms.Rows.ForEach(r => r.Check = true);
-                        Field<DevExpress.XtraEditors.SimpleButton>(rooms, "saveButton").PerformClick();
-                        return;
-                    }
-                    if (onOther != null && onOther(form)) return;
-                    if (!(form is SpoEdit edit)) { form.Close(); return; }
-                    fill(edit);
-                    if (addRoom)
-                    {
-                        Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1").PerformClick();
-                        Pump(() => Field<Packet>(edit, "oSpo").PacketSpoRoomTypes.Count > 0);
-                    }
-                    then?.Invoke(edit);
-                    if (edit.IsDisposed) return;
-                    texts.AddRange(Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close()));
-                    if (!edit.IsDisposed) edit.Close();
-                }));
-            }
-            return texts;
+                    Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1").PerformClick();
+                    Pump(() => Field<Packet>(edit, "oSpo").PacketSpoRoomTypes.Count > 0);
+                }
+                then?.Invoke(edit);
+            }, out _, form =>
+            {
+                if (!(form is SpoCreateRoom rooms)) return onOther != null && onOther(form);
+                rooms.Rows.ForEach(r => r.Check = true);
+                Field<DevExpress.XtraEditors.SimpleButton>(rooms, "saveButton").PerformClick();
+                return true;
+            });
         }
 
         [Fact]
