@@ -105,9 +105,8 @@ namespace BelteTix.Tests
             return done();
         }
 
-        /// <summary>A field of the screen (its controls, bar items and state), by name.</summary>
-        public static T Field<T>(object owner, string name)
-            => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
+        /// <summary>A field of the screen (its controls, bar items and state), by name (TestSession.Field).</summary>
+        public static T Field<T>(object owner, string name) => TestSession.Field<T>(owner, name);
 
         /// <summary>Clicks the screen's bar item, answering its message boxes; returns their texts.</summary>
         public static List<string> Click(object screen, string item, DialogResult answer = DialogResult.Yes, Action<Form> onDialog = null)
