@@ -26,21 +26,7 @@ namespace BelteTix.Tests
             ContractsData.StoreContract(s, c =>
             {
                 (c.StayDateBegin, c.StayDateEnd) = (May, June.AddDays(29));
-                c.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
-                {
-                    HotelRoomTypeId = s.Room.RecId,
-                    AccommodationTypes = new List<AccommodationType>
-                    {
-                        new AccommodationType { Adult = 2, Multiplier = 1 },
-                        new AccommodationType { Adult = 1, Multiplier = 0.8 },
-                        new AccommodationType { Adult = 2, Child = 1, Child1Begin = 2, Child1End = 12, Multiplier = 1.5 },
-                    },
-                    ContractPeriods = new List<ContractPeriod>
-                    {
-                        new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
-                        new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
-                    },
-                } };
+                c.ContractRoomTypes = new List<ContractRoomType> { PricedRoom(s) };
             });
             BelteTixMain.rClient.UpdatePacket(new Packet
             {
@@ -53,6 +39,24 @@ namespace BelteTix.Tests
             BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL"), new AdultType(3, "TRP"), new AdultType(4, "QDLP") };
             return s.Season;
         }
+
+        /// <summary>The hotel's double room priced in May (base 100) and June (base 120) for two adults (x1), one
+        /// adult (x0.8) and two adults and a child of 2 to 12 (x1.5).</summary>
+        internal static ContractRoomType PricedRoom(ContractsData.Sunset s) => new ContractRoomType
+        {
+            HotelRoomTypeId = s.Room.RecId,
+            AccommodationTypes = new List<AccommodationType>
+            {
+                new AccommodationType { Adult = 2, Multiplier = 1 },
+                new AccommodationType { Adult = 1, Multiplier = 0.8 },
+                new AccommodationType { Adult = 2, Child = 1, Child1Begin = 2, Child1End = 12, Multiplier = 1.5 },
+            },
+            ContractPeriods = new List<ContractPeriod>
+            {
+                new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
+                new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
+            },
+        };
 
         [Fact]
         public void TheCatalogueWritesEachHotelsPricesByPeriodAndPaxWithItsPromotionsAndAnIndex()
