@@ -17,8 +17,9 @@ namespace BelteTix.Tests
         static readonly DateTime May = new DateTime(2025, 5, 1), June = new DateTime(2025, 6, 1);
 
         /// <summary>The hotel of ContractsData.StoreSunset, in Antalya (main region) / Kemer (sub-region), with a sale
-        /// contract of the season for the operator: a double room on AI, periods of May (base 100) and June (base 120), for one
-        /// adult (x0.8), two adults (x1) and two adults and a child (x1.5), a minimum stay of 3 nights in May.</summary>
+        /// contract of the season for the operator: the double room on AI of ContractCatalogExcelTests.PricedRoom (periods
+        /// of May, base 100, and June, base 120, for one adult x0.8, two adults x1 and two adults and a child x1.5), a
+        /// minimum stay of 3 nights in May.</summary>
         static (Season season, Operator op) Catalogue()
         {
             var s = ContractsData.StoreSunset();
@@ -27,21 +28,7 @@ namespace BelteTix.Tests
             {
                 contract.BuySale = 1;
                 contract.ContractMinStays = new List<ContractMinStay> { new ContractMinStay { BeginDate = May, EndDate = May.AddDays(30), MinStay = 3 } };
-                contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType
-                {
-                    HotelRoomTypeId = s.Room.RecId,
-                    AccommodationTypes = new List<AccommodationType>
-                    {
-                        new AccommodationType { Adult = 2, Multiplier = 1 },
-                        new AccommodationType { Adult = 1, Multiplier = 0.8 },
-                        new AccommodationType { Adult = 2, Child = 1, Multiplier = 1.5 },
-                    },
-                    ContractPeriods = new List<ContractPeriod>
-                    {
-                        new ContractPeriod { BeginDate = May, EndDate = May.AddDays(30), BasicRoomPrice = 100 },
-                        new ContractPeriod { BeginDate = June, EndDate = June.AddDays(29), BasicRoomPrice = 120 },
-                    },
-                } };
+                contract.ContractRoomTypes = new List<ContractRoomType> { ContractCatalogExcelTests.PricedRoom(s) };
             });
             return (s.Season, op);
         }
