@@ -19,9 +19,7 @@ namespace BelteTix.Tests
         static (Hotel hotel, Contract contract) Store()
         {
             ContractsData.Start();
-            var hotels = new[] { "DNZ", "GNS" }.Select(c => new Hotel { HotelCode = c, HotelName = c }).ToList();
-            hotels.ForEach(h => h.RecId = BelteTixMain.rClient.UpdateHotel(h).RecId);
-            BelteTixMain.hotelList = hotels;
+            var hotels = new[] { "DNZ", "GNS" }.Select(c => ReportData.Hotel(c)).ToList();
             var contracts = hotels.Select(h => new Contract { HotelId = h.RecId, BuySale = 0, Remark = "Katalog " + h.HotelCode, OperatorRemark = "Tui" }).ToList();
             contracts.ForEach(c => c.RecId = BelteTixMain.rClient.UpdateContract(c).RecId);
             return (hotels[0], contracts[0]);
