@@ -41,9 +41,7 @@ namespace BelteTix.Tests
         {
             ContractsData.Start();
             var op = ReportData.Operator("Tui");
-            var hotels = new[] { "DNZ", "GNS" }.Select(c => new Hotel { HotelCode = c, HotelName = c }).ToList();
-            hotels.ForEach(h => h.RecId = BelteTixMain.rClient.UpdateHotel(h).RecId);
-            BelteTixMain.hotelList = hotels;
+            var hotels = new[] { "DNZ", "GNS" }.Select(c => ReportData.Hotel(c)).ToList();
 
             WithCrossRecords(op.RecId, screen =>
             {
