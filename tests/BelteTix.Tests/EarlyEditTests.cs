@@ -18,8 +18,9 @@ namespace BelteTix.Tests
         internal class Setup { public Hotel Hotel; public Contract Contract; public Board Board; public HotelRoomType Room; }
 
         /// <summary>A hotel with a room type and a contract of the side (0 buy, 1 sale) with its main
-        /// board, stored; the packet screen's rights and code captions granted.</summary>
-        internal static Setup Store(string formName, short buySale = 0)
+        /// board, with what <paramref name="more"/> adds before the contract is stored, stored; the packet
+        /// screen's rights and code captions granted.</summary>
+        internal static Setup Store(string formName, short buySale = 0, Action<Setup> more = null)
         {
             ContractsData.Start();
             Grant(formName);
@@ -33,23 +34,26 @@ namespace BelteTix.Tests
             s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
             BelteTixMain.BoardList = new List<Board> { s.Board };
             s.Contract = new Contract { HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = buySale, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } } };
+            more?.Invoke(s);
             s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
             return s;
         }
 
-        /// <summary>The packet screen's rights and its three code captions, as the code caption screen stores them.</summary>
-        internal static void Grant(string formName)
+        /// <summary>The packet screen's rights and its three code captions, as the code caption screen stores them;
+        /// the rights' authority.</summary>
+        internal static int Grant(string formName)
         {
-            TestSession.Grant(formName);
+            int authority = TestSession.Grant(formName);
             BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
                 .Select(c => new CodeCaption { TableName = formName, CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
             BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            return authority;
         }
 
         /// <summary>Clicks the contract list's packet item with this caption, fills the screen of
-        /// this name and saves it (any list it opens then is closed); the message boxes shown, and
-        /// the packets the list then shows.</summary>
-        internal static List<string> NewPacket(string caption, string screen, Action<Form> fill, out List<BuyPacketInfo> shown)
+        /// this name and saves it (any other dialog it opens then is closed, unless <paramref name="onOther"/>
+        /// takes it); the message boxes shown, and the packets the list then shows.</summary>
+        internal static List<string> NewPacket(string caption, string screen, Action<Form> fill, out List<BuyPacketInfo> shown, Func<Form, bool> onOther = null)
         {
             var texts = new List<string>();
             using (var list = new ContractList { ProductType = ProductType.Hotel })
@@ -58,6 +62,7 @@ namespace BelteTix.Tests
                 var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == caption);
                 texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
                 {
+                    if (onOther != null && onOther(form)) return;
                     if (form.GetType().Name != screen) { form.Close(); return; }
                     fill(form);
                     texts.AddRange(Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close()));
