@@ -476,6 +476,12 @@ namespace BelteTix
             this.colOperatorName.Visible = true;
             this.repositoryItemSearchLookUpEdit1.View = this.repositoryItemSearchLookUpEdit1View;
             this.repositoryItemSearchLookUpEdit2.View = this.gridView5;
+            this.repositoryItemSearchLookUpEdit1.DataSource = this.FlightDepSource;
+            this.repositoryItemSearchLookUpEdit1.DisplayMember = "FlightCode";
+            this.repositoryItemSearchLookUpEdit1.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit2.DataSource = this.FlightArrSource;
+            this.repositoryItemSearchLookUpEdit2.DisplayMember = "FlightCode";
+            this.repositoryItemSearchLookUpEdit2.ValueMember = "RecId";
             this.colFlightCode.FieldName = "FlightCode";
             this.colFlightCode.Name = "colFlightCode";
             this.gridView5.Columns.Add(this.colFlightCode);
@@ -609,10 +615,12 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colCustomer5);
             this.colCustomer5.Visible = true;
             this.colSrc1ID.FieldName = "SrcFlightId";
+            this.colSrc1ID.ColumnEdit = this.repositoryItemSearchLookUpEdit2;
             this.colSrc1ID.Name = "colSrc1ID";
             this.gridView4.Columns.Add(this.colSrc1ID);
             this.colSrc1ID.Visible = true;
             this.colTrg1ID.FieldName = "TrgFlightId";
+            this.colTrg1ID.ColumnEdit = this.repositoryItemSearchLookUpEdit1;
             this.colTrg1ID.Name = "colTrg1ID";
             this.gridView4.Columns.Add(this.colTrg1ID);
             this.colTrg1ID.Visible = true;
@@ -760,7 +768,7 @@ namespace BelteTix
             this.colRemark7.Visible = true;
             this.bandedGridColumn1.FieldName = "Customer.Age";
             this.bandedGridColumn1.Name = "bandedGridColumn1";
-            this.repositoryItemGridLookUpEdit2View.Columns.Add(this.bandedGridColumn1);
+            this.gridView4.Columns.Add(this.bandedGridColumn1);
             this.bandedGridColumn1.Visible = true;
             this.bandedGridColumn2.Name = "bandedGridColumn2";
             this.repositoryItemGridLookUpEdit2View.Columns.Add(this.bandedGridColumn2);

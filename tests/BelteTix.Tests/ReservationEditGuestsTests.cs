@@ -297,5 +297,110 @@ namespace BelteTix.Tests
                 card.Dispose();
             }
         }
+
+        /// <summary>A stored reservation of complete guests (stored customers arriving on 5 June at the hotel or by the
+        /// given flight, leaving on the given day), its line holding the first guest (its sale invoicing locked when
+        /// asked), opened on its card from the list (after ReservationEditTests.Start).</summary>
+        static (ReservationList list, ReservationEdit card) OpenWithGuests(int authority, bool saleLocked, params (string first, DateTime leaves, int? arrivalFlight)[] guests)
+        {
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var stored = guests.Select(g =>
+            {
+                var c = ReportData.Guest(g.first, "Yılmaz");
+                c.Titler = "Mr";
+                c.Country = 49;
+                c.RecId = BelteTixMain.rClient.UpdateCustomer(c).RecId;
+                return new ReservationCustomer { CustomerId = c.RecId, SrcTransferDate = new DateTime(2031, 6, 5), TrgTransferDate = g.leaves, SrcFlightId = g.arrivalFlight, SrcHotelId = hotel.RecId, TrgHotelId = hotel.RecId, State = State.Added };
+            }).ToList();
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = stored[0].CustomerId } };
+                if (saleLocked) d.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 1, Amount = 700, Lock = true } };
+            });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.ReservationCustomers = stored;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            var list = new ReservationList();
+            list.Show();
+            return (list, ReservationEditTests.OpenStored(list, tui, line, authority));
+        }
+
+        [Fact]
+        public void A_guest_of_a_line_locked_for_invoicing_keeps_its_birth_date_and_age_while_another_guests_open_for_editing()
+        {
+            var (list, card) = OpenWithGuests(ReservationEditTests.Start(), true, ("Ayşe", new DateTime(2031, 6, 12), null), ("Ali", new DateTime(2031, 6, 12), null));
+            using (list)
+            {
+                Assert.True(card.SaleLock);
+                var guests = Field<GridView>(card, "gridView4");
+                bool Opens(string firstName, string column)
+                {
+                    guests.FocusedRowHandle = Enumerable.Range(0, guests.RowCount).Single(i => ((ReservationCustomer)guests.GetRow(i)).Customer.FirstName == firstName);
+                    guests.FocusedColumn = guests.Columns.ColumnByName(column);
+                    guests.ShowEditor();
+                    bool editing = guests.IsEditing;
+                    guests.HideEditor();
+                    return editing;
+                }
+                Assert.Equal((false, false, true), (Opens("Ayşe", "colBirthDate"), Opens("Ayşe", "bandedGridColumn1"), Opens("Ayşe", "colFirstname")));
+                Assert.Equal((true, true), (Opens("Ali", "colBirthDate"), Opens("Ali", "bandedGridColumn1")));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void The_guest_grids_flight_lists_offer_the_stored_flights_of_the_focused_guests_arrival_and_departure_days()
+        {
+            Flight Fly(string code, int roundTrip, int month)
+            {
+                var f = new Flight { FlightCode = code, RoundTrip = roundTrip, BeginDate = new DateTime(2031, month, 1), EndDate = new DateTime(2031, month, 28) };
+                f.RecId = BelteTixMain.rClient.UpdateFlight(f).RecId;
+                return f;
+            }
+            int authority = ReservationEditTests.Start();
+            var juneIn = Fly("XQ 140", 0, 6);
+            Fly("XQ 150", 0, 7);
+            Fly("XQ 141", 1, 6);
+            Fly("XQ 151", 1, 7);
+            BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0).Where(s => s.Passive == 0).ToList();
+            // the first guest leaves with the stay, the second stays on into July
+            var (list, card) = OpenWithGuests(authority, false, ("Ayşe", new DateTime(2031, 6, 12), juneIn.RecId), ("Ali", new DateTime(2031, 7, 3), null));
+            using (list)
+            {
+                var guests = Field<GridView>(card, "gridView4");
+                string Offered(string column) => string.Join(",", ((BindingSource)((DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit)guests.Columns.ColumnByName(column).ColumnEdit).DataSource)
+                    .List.Cast<Flight>().Select(f => f.FlightCode));
+                int Row(string firstName) => Enumerable.Range(0, guests.RowCount).Single(i => ((ReservationCustomer)guests.GetRow(i)).Customer.FirstName == firstName);
+
+                guests.FocusedRowHandle = Row("Ali");
+                Assert.Equal(("XQ 140", "XQ 151"), (Offered("colSrc1ID"), Offered("colTrg1ID")));
+                guests.FocusedRowHandle = Row("Ayşe");
+                Assert.Equal(("XQ 140", "XQ 141"), (Offered("colSrc1ID"), Offered("colTrg1ID")));
+                // the guest's stored arrival flight shows by its code
+                Assert.Equal("XQ 140", guests.GetRowCellDisplayText(Row("Ayşe"), guests.Columns.ColumnByName("colSrc1ID")));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_package_tour_day_priced_0_stops_the_daily_plan_with_its_message_and_sells_no_ticket()
+        {
+            var (seed, _, list, card, plan) = OpenPackagePlan(withTour: true);
+            using (list)
+            {
+                // the tour's only price is put out of use
+                var price = BelteTixMain.rClient.GetTourPricelistByProduct(0, seed.Tour.RecId).Single();
+                price.Passive = true;
+                price.State = State.Modified;
+                BelteTixMain.rClient.UpdateTourPrice(price);
+
+                Assert.Equal(new[] { "RecId:0/Bilet tutarı 0" }, Dialogs.Answer(DialogResult.OK, () => plan.createButton.PerformClick()));
+                Assert.Empty(TicketsOfDay(seed));
+                card.Dispose();
+            }
+        }
     }
 }
