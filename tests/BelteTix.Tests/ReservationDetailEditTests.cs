@@ -222,5 +222,43 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_stored_line_changed_on_its_line_card_is_saved_with_the_reservation()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
+                d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
+            });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").FocusedRowHandle = 0;
+                // the user double-clicks the line: its card opens, three adults are typed in and the line saved
+                var shownGrid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").GridControl.Controls.OfType<DataGridView>().Single();
+                Exception failed = null;
+                Dialogs.Answer(DialogResult.OK, () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shownGrid, new object[] { EventArgs.Empty }), form =>
+                {
+                    try
+                    {
+                        Type(form, "spAdult", 3);
+                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = Assert.Single(BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value).ReservationDetails);
+                Assert.Equal((line.RecId, 3), (stored.RecId, stored.Adult.Value));
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
     }
 }
