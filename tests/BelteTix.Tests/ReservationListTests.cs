@@ -192,5 +192,62 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Giriş Bitiş Tarihi Giriş başlangıç Tarihinden küçük olamaz." }, shown);
             }
         }
+
+        [Fact]
+        public void A_reservation_cancelled_on_the_list_leaves_the_store_and_the_list_and_one_outside_the_users_authority_is_refused()
+        {
+            int authority = ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var mine = Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            var reservation = BelteTixMain.rClient.GetReservationService1(mine.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            var other = Reserve(tui, hotel, "V2", new DateTime(2031, 6, 6), 7);
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                var rows = Field<GridView>(list, "gridView2");
+                List<string> Cancel(string voucher)
+                {
+                    rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => ((ReservationInfo)rows.GetRow(i)).Voucher == voucher);
+                    return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick());
+                }
+
+                Assert.Equal(new[] { "Bu işlem için yetkiniz yok" }, Cancel("V2"));
+                Assert.NotNull(BelteTixMain.rClient.GetReservationService1(other.ReservationId.Value));
+
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Cancel("V1"));
+                Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("V1", tui.RecId));
+                Assert.Equal(new[] { "V2" }, Enumerable.Range(0, rows.RowCount).Select(i => ((ReservationInfo)rows.GetRow(i)).Voucher).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_stay_selected_on_the_stays_tab_and_cancelled_leaves_the_store_and_the_list()
+        {
+            int authority = ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var cancelled = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.Authority = authority);
+            var kept = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2, more: d => d.Authority = authority);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
+                var stays = Field<GridView>(list, "gridView4");
+                int Row(int recId) => Enumerable.Range(0, stays.RowCount).Single(i => ((ReservationDetailInfo)stays.GetRow(i)).RecId == recId);
+                stays.FocusedRowHandle = Row(cancelled.RecId);
+                stays.SelectRow(Row(cancelled.RecId));
+
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick()));
+                // the cancel runs in the list's background worker, which lists the stays again when done
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy && stays.RowCount == 1);
+                Assert.Null(BelteTixMain.rClient.GetReservationDetail(cancelled.RecId));
+                Assert.NotNull(BelteTixMain.rClient.GetReservationDetail(kept.RecId));
+                Assert.Equal(kept.RecId, ((ReservationDetailInfo)stays.GetRow(0)).RecId);
+            }
+        }
     }
 }
