@@ -240,7 +240,8 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Prices a reservation line (calc.RecId) from its stored buy and sale contracts: the new buy and
-        /// sale amounts, stored on the line; a side with no price for every night comes back 0.</summary>
+        /// sale amounts, stored on the line; a side with no price for every night comes back 0. A buy-only type
+        /// (Buy, BuyPrice) leaves the sale side as it is, a sale-only type (Sale, SalePrice) the buy side.</summary>
         InvoiceCalcRow PriceReservation(InvoiceCalcRow calc, object type)
         {
             var d = ById<ReservationDetail>(calc.RecId);
@@ -256,8 +257,10 @@ namespace BelteTix.WebApiClient
                     cin, checkOut ?? d.CheckOutDate ?? cin.AddDays(1), buySale, calc.OperatorId ?? 0).FirstOrDefault();
                 return price?.Price ?? 0;
             }
-            calc.NewBuyAmount = Side(0, d.BuyHotelId, d.BuyInvContractId, d.BuyRoomTypeId, d.BuyBoardId, d.BuyChild, d.BuyCheckinDate, d.BuyCheckOutDate);
-            calc.NewSaleAmount = Side(1, d.SaleHotelId, d.SaleInvContractId, d.SaleRoomTypeId, d.SaleBoardId, d.SaleChild, d.SaleCheckinDate, d.SaleCheckOutDate);
+            var t = type as PriceCalculationType?;
+            bool buy = t != PriceCalculationType.Sale && t != PriceCalculationType.SalePrice, sale = t != PriceCalculationType.Buy && t != PriceCalculationType.BuyPrice;
+            calc.NewBuyAmount = buy ? Side(0, d.BuyHotelId, d.BuyInvContractId, d.BuyRoomTypeId, d.BuyBoardId, d.BuyChild, d.BuyCheckinDate, d.BuyCheckOutDate) : d.BuyAmount;
+            calc.NewSaleAmount = sale ? Side(1, d.SaleHotelId, d.SaleInvContractId, d.SaleRoomTypeId, d.SaleBoardId, d.SaleChild, d.SaleCheckinDate, d.SaleCheckOutDate) : d.Amount;
             calc.BuyCaclDate = calc.SaleCalcDate = DateTime.Now;
             calc.BuyCaclUser = calc.SaleCaclUser = UserName;
             Edit<ReservationDetail>(IdIs(calc.RecId), x => { x.BuyAmount = calc.NewBuyAmount; x.Amount = calc.NewSaleAmount; });

@@ -249,5 +249,32 @@ namespace BelteTix.Tests
                 Assert.Equal(kept.RecId, ((ReservationDetailInfo)stays.GetRow(0)).RecId);
             }
         }
+
+        [Fact]
+        public void The_stays_selected_get_their_buy_price_again_from_their_hotels_contract_and_keep_their_sale_price()
+        {
+            int authority = ReservationEditTests.Start();
+            var (_, hotel) = WebApiFixContract.Store(year: 2031);
+            var tui = ReportData.Operator("TUI");
+            // 2 adults, 14-17 June in the contract's room and board, stored at old prices
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
+            {
+                d.Authority = authority;
+                d.RoomTypeId = WebApiFixContract.Room;
+                d.BoardId = WebApiFixContract.Board;
+            });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
+                Field<GridView>(list, "gridView4").SelectRow(0);
+
+                Assert.Equal(new[] { "Seçili Rezervasyonların Fiyatı hesaplanacaktır devam edilsin mi?" },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem39").PerformClick()));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                // the contract's buy price: 210 + 210 + 255
+                var stored = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+                Assert.Equal((675.0, 900.0), (stored.BuyAmount.Value, stored.Amount.Value));
+            }
+        }
     }
 }
