@@ -276,5 +276,30 @@ namespace BelteTix.Tests
                 Assert.Equal((675.0, 900.0), (stored.BuyAmount.Value, stored.Amount.Value));
             }
         }
+
+        [Fact]
+        public void A_stay_confirmed_by_the_hotel_on_the_list_is_stored_so_unless_another_user_holds_it()
+        {
+            ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.AccommodationType = 2);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var worker = Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker");
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                // held by another user on its card, the stay is not confirmed
+                BelteTixMain.rClient.UpdateReservationLockUser(line.ReservationId.Value, 0, "ayse", "", true);
+                Assert.Equal(new[] { "ayse kullanıcısı bu rezervasyonda çalışıyor!" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick()));
+                Assert.False(worker.IsBusy);
+                Assert.Null(BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
+
+                // released, it is confirmed through the hotel's "confirmed" item
+                BelteTixMain.rClient.UpdateReservationLockUser(line.ReservationId.Value, 0, "ayse", "", false);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick()));
+                TestSession.Pump(() => !worker.IsBusy);
+                Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
+            }
+        }
     }
 }

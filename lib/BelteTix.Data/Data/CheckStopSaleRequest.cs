@@ -7,7 +7,7 @@ namespace BelteTix.Data
     {
         public int Active { get; set; }
         public DateTime BeginDate { get; set; }
-        public List<int> Boards { get; set; }
+        public List<int> Boards { get; set; } = new List<int>();
         public DateTime EndDate { get; set; }
         public List<int> Hotels { get; set; } = new List<int>();
         public int OperatorId { get; set; }
