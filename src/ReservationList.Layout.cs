@@ -933,6 +933,7 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.updateend)).BeginInit();
             this.SuspendLayout();
             this.gridControlReservationDetail.MainView = this.gridView4;
+            this.gridView4.OptionsSelection.MultiSelect = true;
             // the lines' codes, captioned from the code captions of the reservations
             this.colLineCode1 = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Code1", Name = "colLineCode1", Visible = true };
             this.gridView4.Columns.Add(this.colLineCode1);

@@ -301,5 +301,36 @@ namespace BelteTix.Tests
                 Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
             }
         }
+
+        [Fact]
+        public void A_stay_in_a_stop_sale_is_named_before_the_hotel_confirmation_and_left_unconfirmed_when_the_user_skips_it()
+        {
+            int authority = ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateStopSale(new ResStopSale
+            {
+                HotelId = hotel.RecId, Authority = authority, BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 10), DeclareDate = DateTime.Today, StopType = 0,
+                StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = tui.RecId } },
+            });
+            var stopped = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.AccommodationType = 2);
+            var free = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 20), 7, 2, more: d => d.AccommodationType = 2);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var stays = Field<GridView>(list, "gridView4");
+                stays.SelectRow(0);
+                stays.SelectRow(1);
+                string[] named = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick(), window =>
+                {
+                    var rows = Field<GridView>(window, "gridView1");
+                    named = Enumerable.Range(0, rows.RowCount).Select(i => ((ReservationDetailInfo)rows.GetRow(i)).Voucher).ToArray();
+                    Field<SimpleButton>(window, "btnSkipStopSale").PerformClick();
+                }));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                Assert.Equal(new[] { "V1" }, named);
+                Assert.Equal(((int?)null, (int?)2), (BelteTixMain.rClient.GetReservationDetail(stopped.RecId).HtConfirme, BelteTixMain.rClient.GetReservationDetail(free.RecId).HtConfirme));
+            }
+        }
     }
 }
