@@ -332,5 +332,26 @@ namespace BelteTix.Tests
                 Assert.Equal(((int?)null, (int?)2), (BelteTixMain.rClient.GetReservationDetail(stopped.RecId).HtConfirme, BelteTixMain.rClient.GetReservationDetail(free.RecId).HtConfirme));
             }
         }
+
+        [Fact]
+        public void A_stay_confirmed_by_the_operator_on_the_list_is_stored_so_and_an_operator_the_hotel_does_not_authorise_is_named()
+        {
+            ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var fti = ReportData.Operator("FTI");
+            var hotel = new Hotel { HotelName = "Sun Beach", HotelCode = "SUN", HotelAuthorizedOperatorLists = new List<HotelAuthorizedOperatorList> { new HotelAuthorizedOperatorList { OperatorId = fti.RecId, State = State.Added } } };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            // a stay with its room, board and pax, as the line card stores it
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { d.AccommodationType = 2; d.RoomTypeId = 1; d.BoardId = 1; });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                // the operator's second confirmation state
+                Assert.Equal(new[] { "Yetkisiz Operatörler\r\nSun Beach:\r\nTUI\r\n" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem25").PerformClick()));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).OpConfirme);
+            }
+        }
     }
 }
