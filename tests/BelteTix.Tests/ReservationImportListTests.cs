@@ -110,5 +110,54 @@ namespace BelteTix.Tests
                 Assert.Empty(Application.OpenForms.OfType<TextIntegrationForm>());
             }
         }
+
+        [Fact]
+        public void A_definition_entered_on_its_card_is_stored_and_listed_and_one_without_a_name_is_refused()
+        {
+            TestSession.Start();
+            TestSession.Grant("ResCrossMain");
+            var tui = ReportData.Operator("TUI");
+            using (var list = new ReservationImportList())
+            {
+                list.Show();
+                var view = Field<GridView>(list, "gridViewResImport");
+                List<string> refused = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "bbiNewRecord").PerformClick(), card =>
+                {
+                    var edit = (ReservationImportEdit)card;
+                    edit.operatorLookUpEdit.EditValue = tui.RecId;
+                    refused = Dialogs.Answer(DialogResult.OK, () => edit.saveButton.PerformClick());
+                    edit.nameTextEdit.Text = "TUI Excel";
+                    edit.saveButton.PerformClick();
+                });
+                Assert.Equal(new[] { "Adı ve operatörü giriniz" }, refused);
+                Assert.True(ContractsData.Pump(() => view.RowCount == 1));
+                Assert.Equal(new[] { "TUI Excel" }, Listed(view));
+                Assert.Equal(tui.RecId, BelteTixMain.rClient.GetResCrossList().Single().OperatorRecId);
+            }
+        }
+
+        [Fact]
+        public void A_listed_definition_changed_on_its_card_is_stored_and_listed_with_its_new_name()
+        {
+            TestSession.Start();
+            TestSession.Grant("ResCrossMain");
+            var stored = Definition("TUI Excel", ReportData.Operator("TUI"));
+            using (var list = new ReservationImportList())
+            {
+                list.Show();
+                var view = Field<GridView>(list, "gridViewResImport");
+                view.FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "bbiUpdate").PerformClick(), card =>
+                {
+                    var edit = (ReservationImportEdit)card;
+                    Assert.Equal("TUI Excel", edit.nameTextEdit.Text);
+                    edit.nameTextEdit.Text = "TUI Xml";
+                    edit.saveButton.PerformClick();
+                });
+                Assert.True(ContractsData.Pump(() => Listed(view).SequenceEqual(new[] { "TUI Xml" })));
+                Assert.Equal((stored.RecId, "TUI Xml"), (BelteTixMain.rClient.GetResCrossList().Single().RecId, BelteTixMain.rClient.GetResCrossList().Single().Name));
+            }
+        }
     }
 }
