@@ -115,5 +115,26 @@ namespace BelteTix.Tests
             }
             Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId));
         }
+
+        [Fact]
+        public void A_listed_reservation_cancelled_on_the_list_leaves_the_store_and_the_list()
+        {
+            ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                Save(OpenNew(list), tui, "OP2", new DateTime(2031, 7, 2), new DateTime(2031, 7, 9));
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2");
+                rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => ((ReservationInfo)rows.GetRow(i)).Voucher == "OP1");
+
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick()));
+                Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId));
+                Assert.True(ContractsData.Pump(() => rows.RowCount == 1));
+                Assert.Equal("OP2", ((ReservationInfo)rows.GetRow(0)).Voucher);
+            }
+        }
     }
 }
