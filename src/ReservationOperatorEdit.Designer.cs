@@ -413,7 +413,6 @@ namespace BelteTix
             this.SuspendLayout();
             this.gridControl1.MainView = this.gridView6;
             this.gridControl2.MainView = this.gridView4;
-            this.gridControl1.MainView = this.layoutView1;
             this.code1LookUpEdit.Properties.View = this.gridView1;
             this.colRemark.FieldName = "Remark";
             this.colRemark.Name = "colRemark";
@@ -951,9 +950,9 @@ namespace BelteTix
             this.gridView6.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView6_CustomDrawCell);
             this.gridView6.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView6_CustomUnboundColumnData);
             this.layoutView1.CustomDrawCardCaption += new DevExpress.XtraGrid.Views.Layout.Events.LayoutViewCustomDrawCardCaptionEventHandler(this.layoutView1_CustomDrawCardCaption);
-            this.layoutView1.DoubleClick += new System.EventHandler(this.layoutView1_DoubleClick);
-            this.layoutView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.layoutView1_FocusedRowChanged);
-            this.layoutView1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.layoutView1_MouseDown);
+            this.gridView6.DoubleClick += new System.EventHandler(this.layoutView1_DoubleClick);
+            this.gridView6.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.layoutView1_FocusedRowChanged);
+            this.gridView6.MouseDown += new System.Windows.Forms.MouseEventHandler(this.layoutView1_MouseDown);
             this.operatorSearchLookUpEdit.EditValueChanged += new System.EventHandler(this.operatorSearchLookUpEdit_EditValueChanged);
             this.operatorSearchLookUpEdit.Leave += new System.EventHandler(this.operatorSearchLookUpEdit_Leave);
             this.repositoryItemButtonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemButtonEdit1_ButtonClick);

@@ -136,5 +136,44 @@ namespace BelteTix.Tests
                 Assert.Equal("OP2", ((ReservationInfo)rows.GetRow(0)).Voucher);
             }
         }
+
+        [Fact]
+        public void A_service_removed_on_the_operator_card_with_its_guest_is_gone_from_the_stored_reservation()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            // a stored service with its guest, who is the reservation's guest
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = guest.RecId } };
+            });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.BeginDate = line.CheckinDate;
+            reservation.EndDate = line.CheckOutDate;
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
+                Assert.Equal((1, 1), (Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").RowCount, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4").RowCount));
+
+                Assert.Equal(new[] { "Seçili Detay Silinecektir Onaylıyor Musunuz?", "Oda daki müşterilerde silinsin mi?" },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem8").PerformClick()));
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationService1(reservation.RecId);
+                Assert.Empty(stored.ReservationDetails);
+                Assert.Empty(stored.ReservationCustomers);
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
     }
 }
