@@ -107,5 +107,46 @@ namespace BelteTix.Tests
             (reservation, guest, hotel, card) => Assert.Empty(Field<Reservation>(card, "oReservation").ReservationDetails));
             Assert.Equal(new[] { "Otel Seçiniz", "Konaklayacak kişiler seçilmedi" }, shown.Take(2));
         }
+
+        [Fact]
+        public void A_stored_service_opened_from_the_operator_card_is_changed_and_saved_and_more_adults_than_its_room_takes_are_refused()
+        {
+            List<string> refused = null;
+            int adults = 0;
+            NewService((form, contract, hotel) =>
+            {
+                Fill(form, contract, hotel);
+                Save(form);
+            },
+            (reservation, guest, hotel, card) =>
+            {
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                // the reservation opened again from the list and its service double-clicked
+                var list = Application.OpenForms.OfType<ReservationOperatorList>().Single();
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var again = Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+                var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(again, "gridView6");
+                services.FocusedRowHandle = 0;
+                var shownGrid = services.GridControl.Controls.OfType<DataGridView>().Single();
+                Exception failed = null;
+                Dialogs.Answer(DialogResult.Yes, () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(shownGrid, new object[] { EventArgs.Empty }), form =>
+                {
+                    try
+                    {
+                        refused = Dialogs.Answer(DialogResult.OK, () => ReservationEditTests.Enter(form, "spAdult", 3));
+                        ReservationEditTests.Enter(form, "spAdult", 1);
+                        Save(form);
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(again, "barButtonItem1").PerformClick());
+                adults = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails).Adult.Value;
+                if (!again.IsDisposed) again.Dispose();
+            });
+            Assert.Equal(new[] { "Oda da kalabilecek kişi sayısını aştınız" }, refused);
+            Assert.Equal(1, adults);
+        }
     }
 }
