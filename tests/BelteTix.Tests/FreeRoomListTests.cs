@@ -89,12 +89,14 @@ namespace BelteTix.Tests
                 var view = Field<GridView>(list, "gridView1");
                 view.SelectRow(0);
 
-                var result = list.CalculateFreeRoom(true);
-
-                Assert.Empty(result.Errors);
                 var freeRoom = (FreeRoomInfo)view.GetRow(0);
-                var given = BelteTixMain.rClient.GetReservationDetailbyFreeRoom(new FreeRoomReservationRequest { FreeRoomId = freeRoom.RecId });
-                Assert.Equal(new[] { inside.RecId }, given.Select(d => d.RecId).ToArray());
+                System.Collections.Generic.List<ReservationDetailInfo> Given() => BelteTixMain.rClient.GetReservationDetailbyFreeRoom(new FreeRoomReservationRequest { FreeRoomId = freeRoom.RecId });
+                // the sale calculation item; it calculates in the background
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick()));
+                TestSession.Pump(() => Given().Any() && list.Cursor == Cursors.Default);
+
+                Assert.Equal(new[] { inside.RecId }, Given().Select(d => d.RecId).ToArray());
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ResCalcErros);
             }
         }
         [Fact]
