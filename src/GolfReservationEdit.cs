@@ -289,6 +289,7 @@ namespace BelteTix
             // Hooked only after loading, so filling the object does not mark it Modified.
             oReservation.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(oReservation_PropertyChanged);
             golfReservationBindingSource.DataSource = oReservation;
+            DetailRefresh();
             // The guest grid edits GolfCustomerDto rows, not the entity list, and Save copies them
             // back.
             golfReservationCustomersBindingSource.DataSource = ReservationCustomers;

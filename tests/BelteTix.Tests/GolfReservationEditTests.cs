@@ -96,5 +96,41 @@ namespace BelteTix.Tests
             Assert.Null(game.ContractId);
             Assert.Null(game.SaleContractId);
         }
+
+        [Fact]
+        public void A_game_removed_from_a_stored_golf_booking_opened_from_the_list_is_gone_once_saved()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            var course = ReportData.Hotel("Golf Club");
+            var guest = ReportData.Guest("Anna", "Schmidt");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            // a stored booking of two games of its guest
+            GolfReservationDetail Game(int day) => new GolfReservationDetail { CustomerId = guest.RecId, CourseId = course.RecId, GameTypeId = 1, GameDate = new DateTime(2031, 6, day), State = State.Added };
+            var booking = new GolfReservation
+            {
+                OperatorId = tui.RecId, Voucher = "G1", State = State.Added,
+                GolfReservationCustomers = new List<GolfReservationCustomer> { new GolfReservationCustomer { CustomerId = guest.RecId, State = State.Added } },
+                GolfReservationDetails = new List<GolfReservationDetail> { Game(6), Game(8) },
+            };
+            booking.RecId = (int)BelteTixMain.rClient.UpdateReservationForGolf(booking).RecId;
+            using (var list = new GolfReservationList())
+            {
+                list.Show();
+                list.gridView1.FocusedRowHandle = 0;
+                list.editItem.PerformClick();
+                var card = Application.OpenForms.OfType<GolfReservationEdit>().Single();
+                var games = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "bandedGridView1");
+                Assert.Equal(2, games.RowCount);
+                games.FocusedRowHandle = Enumerable.Range(0, 2).Single(i => ((GolfReservationDetail)games.GetRow(i)).GameDate == new DateTime(2031, 6, 8));
+
+                Assert.Equal(new[] { "Seçili Detay Silinecektir Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem3").PerformClick()));
+                Assert.Equal(1, games.RowCount);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
+            }
+            var kept = Assert.Single(BelteTixMain.rClient.GetReservationForGolf(booking.RecId).GolfReservationDetails);
+            Assert.Equal(new DateTime(2031, 6, 6), kept.GameDate);
+        }
     }
 }
