@@ -168,5 +168,36 @@ namespace BelteTix.Tests
                 Assert.Empty(BelteTixMain.rClient.GetGroupCardlist());
             }
         }
+
+        [Fact]
+        public void A_condition_row_changed_on_the_card_is_stored_with_its_new_operator_and_value()
+        {
+            MainLists();
+            using (var list = OpenList())
+            {
+                OnCard(list, list.newItem, card =>
+                {
+                    Enter(card, "textEdit1", "SUN");
+                    Enter(card, "textEdit2", "Sun hotels");
+                    AddRow(card, "Hotels", "HotelName", "Like", "And", "akilliTextEdit", "Sun");
+                    Save(card);
+                });
+
+                list.gridView1.FocusedRowHandle = 0;
+                OnCard(list, list.editItem, card =>
+                {
+                    // the row opened with Değiştir, its operator and value changed, then Onayla
+                    Field<GridView>(card, "gridView1").FocusedRowHandle = 0;
+                    Click(card, "btnEdit");
+                    Enter(card, "operatorLookUpEdit", "Like%");
+                    Enter(card, "akilliTextEdit", "Sea");
+                    Click(card, "btnAccept");
+                    Save(card);
+                });
+
+                var row = Assert.Single(Stored("SUN").GroupRows);
+                Assert.Equal(("HotelName", "Like%", "Sea"), (row.FieldName, row.Operation, row.StringValue));
+            }
+        }
     }
 }
