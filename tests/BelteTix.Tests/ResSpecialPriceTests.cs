@@ -117,5 +117,33 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Bu ekran için yetkiniz yok" }, Open(list, form => Assert.True(false, "opened without the right")));
             Assert.Equal(400, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
         }
+
+        [Fact]
+        public void A_buy_price_entered_night_by_night_is_stored_with_each_nights_amount_and_their_average_on_the_line()
+        {
+            TestSession.Start();
+            Allow();
+            var line = Stay();
+            Price(line);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Open(list, form =>
+                {
+                    var prices = Field<GridView>(form, "gridView3");
+                    prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => prices.GetRow(i) is InvoiceCalcControl l && l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
+                    ((InvoiceCalcControl)prices.GetFocusedRow()).PrivatePrice = 1;
+                    // the nights' prices: one row a night, typed in and taken
+                    Field<BarButtonItem>(form, "barButtonItem3").PerformClick();
+                    var nights = (List<ResDailyDetail>)Field<BindingSource>(form, "resDailyDetailBindingSource").DataSource;
+                    Assert.Equal(4, nights.Count);
+                    for (int i = 0; i < 4; i++) nights[i].Amount = 100 + 20 * i;
+                    Field<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton32").PerformClick();
+                    Assert.Equal(130, ((InvoiceCalcControl)prices.GetFocusedRow()).Amount);
+                    Save(form);
+                });
+            }
+            var stored = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
+            Assert.Equal(new double?[] { 100, 120, 140, 160 }, stored.Select(d => d.Amount).ToArray());
+        }
     }
 }
