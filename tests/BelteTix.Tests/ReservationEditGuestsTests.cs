@@ -329,7 +329,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_guest_of_a_line_locked_for_invoicing_keeps_its_birth_date_and_age_while_another_guests_open_for_editing()
+        public void A_guest_of_a_line_locked_for_invoicing_is_painted_as_the_lines_guest_and_keeps_its_birth_date_and_age_while_another_guests_open()
         {
             var (list, card) = OpenWithGuests(ReservationEditTests.Start(), true, ("Ayşe", new DateTime(2031, 6, 12), null), ("Ali", new DateTime(2031, 6, 12), null));
             using (list)
@@ -347,6 +347,17 @@ namespace BelteTix.Tests
                 }
                 Assert.Equal((false, false, true), (Opens("Ayşe", "colBirthDate"), Opens("Ayşe", "bandedGridColumn1"), Opens("Ayşe", "colFirstname")));
                 Assert.Equal((true, true), (Opens("Ali", "colBirthDate"), Opens("Ali", "bandedGridColumn1")));
+
+                // the guests of the focused line (the only line) are painted orange
+                var painted = new Dictionary<string, System.Drawing.Color>();
+                guests.FocusedRowHandle = 0;
+                guests.FocusedColumn = guests.Columns.ColumnByName("colTitle");
+                guests.CustomDrawCell += (o, e) => { if (e.Column.Name == "colTitle") painted[((ReservationCustomer)guests.GetRow(e.RowHandle)).Customer.FirstName] = e.Appearance.BackColor; };
+                var grid = guests.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
+                using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
+                    grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                Assert.Equal(System.Drawing.Color.Orange, painted["Ayşe"]);
+                Assert.NotEqual(System.Drawing.Color.Orange, painted["Ali"]);
                 card.Dispose();
             }
         }
