@@ -413,5 +413,25 @@ namespace BelteTix.Tests
                 card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_guest_removed_from_the_card_is_gone_from_the_stored_reservation()
+        {
+            var (list, card) = OpenWithGuests(ReservationEditTests.Start(), false, ("Ayşe", new DateTime(2031, 6, 12), null), ("Ali", new DateTime(2031, 6, 12), null));
+            using (list)
+            {
+                var guests = Field<GridView>(card, "gridView4");
+                guests.FocusedRowHandle = Enumerable.Range(0, guests.RowCount).Single(i => ((ReservationCustomer)guests.GetRow(i)).Customer.FirstName == "Ali");
+                guests.SelectRow(guests.FocusedRowHandle);
+                Assert.Equal(new[] { "Seçili Kişiler Silinecektir Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem6").PerformClick()));
+                Assert.Equal(1, guests.RowCount);
+
+                int reservationId = Field<Reservation>(card, "oReservation").RecId;
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var kept = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservationId).ReservationCustomers);
+                Assert.Equal("Ayşe", BelteTixMain.rClient.GetCustomer(kept.CustomerId.Value).FirstName);
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
     }
 }
