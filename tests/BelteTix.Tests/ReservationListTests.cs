@@ -192,5 +192,166 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Giriş Bitiş Tarihi Giriş başlangıç Tarihinden küçük olamaz." }, shown);
             }
         }
+
+        [Fact]
+        public void A_reservation_cancelled_on_the_list_leaves_the_store_and_the_list_and_one_outside_the_users_authority_is_refused()
+        {
+            int authority = ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var mine = Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            var reservation = BelteTixMain.rClient.GetReservationService1(mine.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            var other = Reserve(tui, hotel, "V2", new DateTime(2031, 6, 6), 7);
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                var rows = Field<GridView>(list, "gridView2");
+                List<string> Cancel(string voucher)
+                {
+                    rows.FocusedRowHandle = Enumerable.Range(0, rows.RowCount).Single(i => ((ReservationInfo)rows.GetRow(i)).Voucher == voucher);
+                    return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick());
+                }
+
+                Assert.Equal(new[] { "Bu işlem için yetkiniz yok" }, Cancel("V2"));
+                Assert.NotNull(BelteTixMain.rClient.GetReservationService1(other.ReservationId.Value));
+
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Cancel("V1"));
+                Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("V1", tui.RecId));
+                Assert.Equal(new[] { "V2" }, Enumerable.Range(0, rows.RowCount).Select(i => ((ReservationInfo)rows.GetRow(i)).Voucher).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_stay_selected_on_the_stays_tab_and_cancelled_leaves_the_store_and_the_list()
+        {
+            int authority = ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var cancelled = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.Authority = authority);
+            var kept = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2, more: d => d.Authority = authority);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
+                var stays = Field<GridView>(list, "gridView4");
+                int Row(int recId) => Enumerable.Range(0, stays.RowCount).Single(i => ((ReservationDetailInfo)stays.GetRow(i)).RecId == recId);
+                stays.FocusedRowHandle = Row(cancelled.RecId);
+                stays.SelectRow(Row(cancelled.RecId));
+
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick()));
+                // the cancel runs in the list's background worker, which lists the stays again when done
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy && stays.RowCount == 1);
+                Assert.Null(BelteTixMain.rClient.GetReservationDetail(cancelled.RecId));
+                Assert.NotNull(BelteTixMain.rClient.GetReservationDetail(kept.RecId));
+                Assert.Equal(kept.RecId, ((ReservationDetailInfo)stays.GetRow(0)).RecId);
+            }
+        }
+
+        [Fact]
+        public void The_stays_selected_get_their_buy_price_again_from_their_hotels_contract_and_keep_their_sale_price()
+        {
+            int authority = ReservationEditTests.Start();
+            var (_, hotel) = WebApiFixContract.Store(year: 2031);
+            var tui = ReportData.Operator("TUI");
+            // 2 adults, 14-17 June in the contract's room and board, stored at old prices
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
+            {
+                d.Authority = authority;
+                d.RoomTypeId = WebApiFixContract.Room;
+                d.BoardId = WebApiFixContract.Board;
+            });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
+                Field<GridView>(list, "gridView4").SelectRow(0);
+
+                Assert.Equal(new[] { "Seçili Rezervasyonların Fiyatı hesaplanacaktır devam edilsin mi?" },
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem39").PerformClick()));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                // the contract's buy price: 210 + 210 + 255
+                var stored = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+                Assert.Equal((675.0, 900.0), (stored.BuyAmount.Value, stored.Amount.Value));
+            }
+        }
+
+        [Fact]
+        public void A_stay_confirmed_by_the_hotel_on_the_list_is_stored_so_unless_another_user_holds_it()
+        {
+            ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.AccommodationType = 2);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var worker = Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker");
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                // held by another user on its card, the stay is not confirmed
+                BelteTixMain.rClient.UpdateReservationLockUser(line.ReservationId.Value, 0, "ayse", "", true);
+                Assert.Equal(new[] { "ayse kullanıcısı bu rezervasyonda çalışıyor!" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick()));
+                Assert.False(worker.IsBusy);
+                Assert.Null(BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
+
+                // released, it is confirmed through the hotel's "confirmed" item
+                BelteTixMain.rClient.UpdateReservationLockUser(line.ReservationId.Value, 0, "ayse", "", false);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick()));
+                TestSession.Pump(() => !worker.IsBusy);
+                Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
+            }
+        }
+
+        [Fact]
+        public void A_stay_in_a_stop_sale_is_named_before_the_hotel_confirmation_and_left_unconfirmed_when_the_user_skips_it()
+        {
+            int authority = ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateStopSale(new ResStopSale
+            {
+                HotelId = hotel.RecId, Authority = authority, BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 10), DeclareDate = DateTime.Today, StopType = 0,
+                StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = tui.RecId } },
+            });
+            var stopped = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.AccommodationType = 2);
+            var free = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 20), 7, 2, more: d => d.AccommodationType = 2);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var stays = Field<GridView>(list, "gridView4");
+                stays.SelectRow(0);
+                stays.SelectRow(1);
+                string[] named = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick(), window =>
+                {
+                    var rows = Field<GridView>(window, "gridView1");
+                    named = Enumerable.Range(0, rows.RowCount).Select(i => ((ReservationDetailInfo)rows.GetRow(i)).Voucher).ToArray();
+                    Field<SimpleButton>(window, "btnSkipStopSale").PerformClick();
+                }));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                Assert.Equal(new[] { "V1" }, named);
+                Assert.Equal(((int?)null, (int?)2), (BelteTixMain.rClient.GetReservationDetail(stopped.RecId).HtConfirme, BelteTixMain.rClient.GetReservationDetail(free.RecId).HtConfirme));
+            }
+        }
+
+        [Fact]
+        public void A_stay_confirmed_by_the_operator_on_the_list_is_stored_so_and_an_operator_the_hotel_does_not_authorise_is_named()
+        {
+            ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var fti = ReportData.Operator("FTI");
+            var hotel = new Hotel { HotelName = "Sun Beach", HotelCode = "SUN", HotelAuthorizedOperatorLists = new List<HotelAuthorizedOperatorList> { new HotelAuthorizedOperatorList { OperatorId = fti.RecId, State = State.Added } } };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            // a stay with its room, board and pax, as the line card stores it
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { d.AccommodationType = 2; d.RoomTypeId = 1; d.BoardId = 1; });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                // the operator's second confirmation state
+                Assert.Equal(new[] { "Yetkisiz Operatörler\r\nSun Beach:\r\nTUI\r\n" }, Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem25").PerformClick()));
+                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).OpConfirme);
+            }
+        }
     }
 }
