@@ -992,7 +992,7 @@ namespace BelteTix
             this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
             this.searchLookUpEdit1.Properties.PopupView = this.searchLookUpEdit1View;
             // gridView3
-            this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colReservationDetailId, this.colReservationId });
+            this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colReservationDetailId, this.colReservationId, this.colPhoneNumber });
             this.gridView3.GridControl = this.gridControlMusteri9;
             this.gridView3.OptionsSelection.MultiSelect = true;
             this.gridView3.Name = "gridView3";
@@ -1056,7 +1056,7 @@ namespace BelteTix
             this.repositoryItemSearchLookUpEdit7View.Name = "repositoryItemSearchLookUpEdit7View";
             this.repositoryItemSearchLookUpEdit7.PopupView = this.repositoryItemSearchLookUpEdit7View;
             // repositoryItemSearchLookUpEdit8View
-            this.repositoryItemSearchLookUpEdit8View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colTrGuideCode1, this.colOutOfCapacity, this.colIsCame, this.colComment, this.gridColumn4, this.colMainRegion, this.colRegion1, this.colDirection, this.colIsCameDate, this.colPhoneNumber, this.colMainRecId, this.gridColumn5, this.colCost, this.colCostCurrencyId, this.colDutyCode1 });
+            this.repositoryItemSearchLookUpEdit8View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colTrGuideCode1, this.colOutOfCapacity, this.colIsCame, this.colComment, this.gridColumn4, this.colMainRegion, this.colRegion1, this.colDirection, this.colIsCameDate, this.colMainRecId, this.gridColumn5, this.colCost, this.colCostCurrencyId, this.colDutyCode1 });
             this.repositoryItemSearchLookUpEdit8View.Name = "repositoryItemSearchLookUpEdit8View";
             this.repositoryItemSearchLookUpEdit8.PopupView = this.repositoryItemSearchLookUpEdit8View;
             // gridView1

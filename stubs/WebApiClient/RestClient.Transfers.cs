@@ -88,14 +88,20 @@ namespace BelteTix.WebApiClient
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
-        /// its names and title and its booking's voucher.</summary>
+        /// its names and title, its booking's voucher, its own number (Sira: its guest row), its extra services of the
+        /// direction (OnlyTransferServices), and the CIP sent mark and phone number of its line on the row.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int transferOperationId, int direction)
-            => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (direction == 0 ? c.ArrOperationId : c.DepOperationId) == transferOperationId)).Select(c =>
+        {
+            var lines = ById<TransferInfo>(transferOperationId)?.CustomerDetail ?? new List<TransferCustomers>();
+            return Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (direction == 0 ? c.ArrOperationId : c.DepOperationId) == transferOperationId)).Select(c =>
             {
                 var guest = Copy<OTCustomer>(c);
+                var line = lines.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
                 (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher);
+                (guest.Sira, guest.ExtraService, guest.CIPSend, guest.PhoneNumber) = (c.RecId, OnlyTransferServices(c, direction == 0 ? 0 : 1), line.CIPSend, line.PhoneNumber);
                 return guest;
             }).ToList();
+        }
         /// <summary>The transfer-only bookings whose guests are on the transfer row.</summary>
         public List<int> GetOnlyTransferId(int transferOperationId, int direction) => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => c.ArrOperationId == transferOperationId || c.DepOperationId == transferOperationId)).Select(c => c.OnlyTransferId).Distinct().ToList();
         /// <summary>The operator's next transfer voucher: its highest numeric voucher plus one.</summary>
@@ -233,8 +239,24 @@ namespace BelteTix.WebApiClient
         /// (Reservation: a reservation's rows, else the transfer-only bookings'), so that the guest list shows it sent.</summary>
         public void UpdateCIPSend(CIPSendDto cs) => Edit<TransferInfo>(Where<TransferInfo>(t => IsArrival(t) == !cs.Departure && (t.OnlyTansfer == 1) != cs.Reservation && (t.CustomerDetail ?? new List<TransferCustomers>()).Any(c => c.Sira == cs.RecId)),
             t => t.CustomerDetail.Where(c => c.Sira == cs.RecId).ToList().ForEach(c => c.CIPSend = cs.Send));
-        /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
-        public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, object phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", Convert.ToString(phoneNumber)));
+        /// <summary>Stores the phone number of the guest of the Sira number (a transfer-only booking's guest row when onlyTransfer,
+        /// else a reservation guest row) on its customer and on its lines of the transfer rows of that kind; refused when no such
+        /// guest is stored.</summary>
+        public returnMessage UpdateCustomerPhoneNumber(int sira, bool onlyTransfer, object phoneNumber)
+        {
+            var guest = onlyTransfer ? (object)ById<OnlyTransferCustomer>(sira) : ById<ReservationDetailCustomer>(sira);
+            if (guest == null)
+                return Fail("Müşteri bulunamadı", 1);
+            string phone = Convert.ToString(phoneNumber);
+            if (onlyTransfer)
+                Edit<OnlyTransferCustomer>(IdIs(sira), c => { if (c.Customer != null) c.Customer.Phone = phone; });
+            SetWhere<Customer>(IdIs((long)N(guest, "CustomerId")), ("Phone", phone));
+            int number;
+            int.TryParse(phone, out number);
+            Edit<TransferInfo>(Where<TransferInfo>(t => (t.OnlyTansfer == 1) == onlyTransfer && (t.CustomerDetail ?? new List<TransferCustomers>()).Any(c => c.Sira == sira)),
+                t => t.CustomerDetail.Where(c => c.Sira == sira).ToList().ForEach(c => c.PhoneNumber = number));
+            return Ok(sira);
+        }
         public returnMessage UpdateFlight(Flight flight) => Put(flight);
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
