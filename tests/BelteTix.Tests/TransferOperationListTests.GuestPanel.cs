@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BelteTix.Tests.TestSession;
@@ -10,7 +12,7 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>The transfer operation's guest panel: a guest's phone number changed there and stored on the guest (of a
-    /// reservation or of a transfer-only booking, as its transfer row says), and a transfer-only guest's CIP service sent.</summary>
+    /// reservation or of a transfer-only booking, as its transfer row says), a transfer-only guest's CIP service sent and its booking opened.</summary>
     public partial class TransferOperationListTests
     {
         static int Service(string code) => (int)BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = code, SType = 4 }).RecId;
@@ -93,6 +95,26 @@ namespace BelteTix.Tests
                 using (var screen = Open())
                     Assert.Empty(SendCip(screen));
                 Assert.Equal("CIPTerminal", (string)Assert.Single(cip.Posted).body["ServiceType"]);
+            }
+        }
+
+        [Fact]
+        public void A_transfer_only_guests_booking_opens_on_its_card_from_the_guest_panel_but_not_without_the_right_to_see_transfer_only_bookings()
+        {
+            Start();
+            OnlyArriving("OT1", "Nur");
+            using (var screen = Open())
+            {
+                Guests(screen, false, "Nur");
+                var open = Field<BarButtonItem>(screen, "barButtonItem28");
+                var right = BelteTixMain.bizimUser.UserFormRights.Single(r => r.FormName == "OnlyTransferList");
+                right.Allowed = 0;
+                Assert.Equal(new[] { "Only Transfer Görüntüleme Yetkiniz Yoktur" }, Dialogs.Answer(DialogResult.OK, () => open.PerformClick()));
+                right.Allowed = 1;
+                ReservationListTests.CodeCaptions("OnlyTransferList");
+                open.PerformClick();
+                using (var card = Application.OpenForms.OfType<OnlyTransferEdit>().Single())
+                    Assert.Equal("OT1", Field<TextEdit>(card, "txtVoucher").Text);
             }
         }
     }
