@@ -117,5 +117,25 @@ namespace BelteTix.Tests
                     Assert.Equal("OT1", Field<TextEdit>(card, "txtVoucher").Text);
             }
         }
+        [Fact]
+        public void A_transfer_only_guests_log_shows_the_changes_of_its_booking()
+        {
+            Start();
+            int booking = OnlyArriving("OT1", "Nur");
+            var stored = BelteTixMain.rClient.GetOnlyTransferService1(booking);
+            stored.EndDate = Day.AddDays(9);
+            BelteTixMain.rClient.UpdateOnlyTransfer(stored);
+            var changes = new List<AgencyLog>();
+            using (var screen = Open())
+            {
+                Guests(screen, false, "Nur");
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton8").PerformClick(), log =>
+                {
+                    changes.AddRange((List<AgencyLog>)Field<DevExpress.XtraGrid.GridControl>(log, "gridControl1").DataSource);
+                    log.Close();
+                });
+            }
+            Assert.Contains(changes, c => c.FieldName == "EndDate" && c.MasterId == booking);
+        }
     }
 }
