@@ -182,5 +182,139 @@ namespace BelteTix.Tests
                 Assert.Empty(BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4").OnlyTransferCustomers);
             }
         }
+
+        /// <summary>Opens the guest cell's drop-down, picks the kind (0 flight, 1 hotel, 2 region) and the
+        /// point's row in its grid, and closes it as the user does.</summary>
+        static void Pick(OnlyTransferEdit card, string column, string kinds, string points, int kind, int recId)
+        {
+            var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+            guests.FocusedColumn = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn>(card, column);
+            guests.ShowEditor();
+            var popup = (PopupContainerEdit)guests.ActiveEditor;
+            popup.ShowPopup();
+            Field<RadioGroup>(card, kinds).SelectedIndex = kind;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, points);
+            view.FocusedRowHandle = GridUser.Row(view.GridControl, "RecId", recId);
+            popup.ClosePopup();
+            guests.CloseEditor();
+        }
+
+        [Fact]
+        public void Transfer_points_picked_in_the_guest_grids_drop_downs_are_stored_with_the_guest_who_is_refused_without_them()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateHotel(new Hotel { HotelCode = "SEA", HotelName = "Sea Hotel" });
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = "AYT", RegionName = "Antalya" });
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            int hotel = BelteTixMain.hotelList.Single().RecId, region = BelteTixMain.regionList.Single().RecId;
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                guests.AddNewRow();
+                guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+                guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                guests.SetFocusedRowCellValue("ArrTransferType", 1);
+                guests.SetFocusedRowCellValue("DepTransferType", 1);
+                // arrival and departure, each without its from and to points
+                Assert.Equal(new[] { string.Concat(Enumerable.Repeat("Otel,Uçak,Bölge den Birini Seçmelisiniz...\r\n", 4)) }, Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+                Pick(card, "colSrc1ID", "radioGroup2", "gridView6", 2, region);
+                Pick(card, "colArrToFlightId", "radioGroup3", "gridView9", 1, hotel);
+                Pick(card, "colTrg1ID", "radioGroup1", "gridView8", 1, hotel);
+                Pick(card, "colDepToFlightId", "radioGroup4", "gridView10", 2, region);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+
+                Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR5", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR5").OnlyTransferCustomers.Single();
+                Assert.Equal((region, hotel, hotel, region), (stored.ArrFromRegionId.GetValueOrDefault(), stored.ArrToHotelId.GetValueOrDefault(), stored.DepFromHotelId.GetValueOrDefault(), stored.DepToRegionId.GetValueOrDefault()));
+                Assert.Equal((0, 0), (stored.ArrFromFlightId.GetValueOrDefault(), stored.DepToFlightId.GetValueOrDefault()));
+            }
+        }
+
+        [Fact]
+        public void The_cards_voucher_button_gives_the_operators_next_voucher_number()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "100", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                Field<SimpleButton>(card, "simpleButton1").PerformClick();
+                Assert.Equal(("101", "Voucher No :101"), (Field<TextEdit>(card, "txtVoucher").Text, card.Text));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void An_extra_service_given_to_a_guest_on_the_card_is_stored_with_the_guest()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "BEBE", Remark = "Bebek koltuğu", SType = 4 });
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            int seat = BelteTixMain.ServiceType.Single().RecId;
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                guests.AddNewRow();
+                guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+                guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                guests.SetFocusedRowCellValue("ArrTransfer", 0);
+                guests.SetFocusedRowCellValue("DepTransfer", 0);
+                guests.UpdateCurrentRow();
+
+                Field<BarButtonItem>(card, "barButtonItem20").PerformClick();
+                var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11");
+                services.AddNewRow();
+                services.SetFocusedRowCellValue("ServiceTypeId", seat);
+                services.UpdateCurrentRow();
+                Field<SimpleButton>(card, "simpleButton6").PerformClick();
+
+                Save(card, tui, "TR6", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR6").OnlyTransferCustomers.Single().OnlyTransferExtraServices;
+                Assert.Equal(new[] { (seat, 0, false) }, stored.Select(x => (x.ServiceTypeId, x.ArrDep, x.Deleted)));
+            }
+        }
+
+        [Fact]
+        public void A_group_entered_in_the_cards_wizard_is_stored_as_one_guest_per_head()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem18").PerformClick(), form =>
+                {
+                    var wizard = (GroupReservationCustomerWizard)form;
+                    wizard.firstNameTextEdit.EditValue = "Grup";
+                    wizard.lastNameTextEdit.EditValue = "Schmidt";
+                    wizard.paxSpinEdit.EditValue = 2;
+                    wizard.childSpinEdit.EditValue = 1;
+                    wizard.childAgeSpinEdit.EditValue = 7;
+                    wizard.arrivalCheckEdit.Checked = true;
+                    wizard.okButton.PerformClick();
+                });
+                Assert.Equal(3, Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4").RowCount);
+
+                Save(card, tui, "TR7", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR7").OnlyTransferCustomers;
+                Assert.Equal(new[] { ("Mr", (short?)null), ("Mr", null), ("Chd", (short?)7) }, stored.Select(g => (g.Customer.Titler, g.Customer.Age)));
+                Assert.All(stored, g => Assert.Equal(("Schmidt", 1, 0, new DateTime(2031, 7, 1)), (g.Customer.LastName, g.ArrTransfer.GetValueOrDefault(), g.DepTransfer.GetValueOrDefault(), g.ArrTransferDate.GetValueOrDefault())));
+            }
+        }
     }
 }

@@ -15,73 +15,46 @@ namespace BelteTix.Tests
     /// sales dates reversed is refused.</summary>
     public class SpoEditTests
     {
-        internal class Setup { public Hotel Hotel; public Contract Contract; public HotelRoomType Room; }
-
-        internal static Setup Store()
+        /// <summary>The hotel and contract of EarlyEditTests.Store, its room taking two adults and three
+        /// guests, and the contract pricing that room from May to June (base 100, two adults x2).</summary>
+        internal static EarlyEditTests.Setup Store() => EarlyEditTests.Store("Spoes", more: s =>
         {
-            ContractsData.Start();
-            TestSession.Grant("Spoes");
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "Spoes", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
-            var s = new Setup();
-            s.Hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
-            s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
-            BelteTixMain.hotelList = new List<Hotel> { s.Hotel };
-            s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, Remark = "Standart", MaxAdult = 2, MaxGuest = 3 };
-            s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
-            s.Contract = new Contract
+            (s.Room.MaxAdult, s.Room.MaxGuest) = (2, 3);
+            BelteTixMain.rClient.UpdateHotelRoomType(s.Room);
+            s.Contract.ContractRoomTypes = new List<ContractRoomType>
             {
-                HotelId = s.Hotel.RecId, Remark = "Yaz", BuySale = 0,
-                ContractRoomTypes = new List<ContractRoomType>
+                new ContractRoomType
                 {
-                    new ContractRoomType
-                    {
-                        HotelRoomTypeId = s.Room.RecId, MaxAdult = 2,
-                        ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
-                        AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 2 } },
-                    },
+                    HotelRoomTypeId = s.Room.RecId, MaxAdult = 2,
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), BasicRoomPrice = 100 } },
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 2 } },
                 },
             };
-            s.Contract.RecId = BelteTixMain.rClient.UpdateContract(s.Contract).RecId;
-            return s;
-        }
+        });
 
-        /// <summary>Opens the contract list, clicks its "Aksiyon (SPO)" item for the focused contract,
-        /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, saves
-        /// it (the combination list it opens then is closed) and hands the open screen to then; the
-        /// message boxes shown.</summary>
+        /// <summary>Clicks the contract list's "Aksiyon (SPO)" item for the focused contract (EarlyEditTests.NewPacket),
+        /// fills the offer (fill), adds the hotel's room types through the room dialog when asked, hands the open
+        /// screen to then and saves it (the combination list it opens then is closed); the message boxes shown.</summary>
         internal static List<string> NewSpo(Action<SpoEdit> fill, bool addRoom, Action<SpoEdit> then = null, Func<Form, bool> onOther = null)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var texts = new List<string>();
-            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            return EarlyEditTests.NewPacket("Aksiyon (SPO)", nameof(SpoEdit), form =>
             {
-                list.Show();
-                var item = Field<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Aksiyon (SPO)");
-                texts.AddRange(Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
+                var edit = (SpoEdit)form;
+                fill(edit);
+                if (addRoom)
                 {
-                    if (form is SpoCreateRoom rooms)
-                    {
-                        rooms.Rows.ForEach(r => r.Check = true);
-                        Field<DevExpress.XtraEditors.SimpleButton>(rooms, "saveButton").PerformClick();
-                        return;
-                    }
-                    if (onOther != null && onOther(form)) return;
-                    if (!(form is SpoEdit edit)) { form.Close(); return; }
-                    fill(edit);
-                    if (addRoom)
-                    {
-                        Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1").PerformClick();
-                        Pump(() => Field<Packet>(edit, "oSpo").PacketSpoRoomTypes.Count > 0);
-                    }
-                    then?.Invoke(edit);
-                    if (edit.IsDisposed) return;
-                    texts.AddRange(Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close()));
-                    if (!edit.IsDisposed) edit.Close();
-                }));
-            }
-            return texts;
+                    Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1").PerformClick();
+                    Pump(() => Field<Packet>(edit, "oSpo").PacketSpoRoomTypes.Count > 0);
+                }
+                then?.Invoke(edit);
+            }, out _, form =>
+            {
+                if (!(form is SpoCreateRoom rooms)) return onOther != null && onOther(form);
+                rooms.Rows.ForEach(r => r.Check = true);
+                Field<DevExpress.XtraEditors.SimpleButton>(rooms, "saveButton").PerformClick();
+                return true;
+            });
         }
 
         [Fact]
