@@ -92,7 +92,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Writes the booking's transfer onto the row as FillTransfer does for a reservation (GD "G" or "D"), marked a
         /// transfer-only row; each guest line carries the guest's id (Sira), the booking's id (ReservationId, where the
-        /// screen reads the booking's log) and voucher.</summary>
+        /// screen reads the booking's log) and voucher, and keeps the CIP sent mark and phone number its line had.</summary>
         void FillOnlyTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int hotelId, int regionId, int serviceType) key, OnlyTransfer booking, List<OnlyTransferCustomer> guests)
         {
             bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
@@ -116,12 +116,14 @@ namespace BelteTix.WebApiClient
             row.OperatorId = booking.OperatorId ?? 0;
             row.OperatorCode = ById<Operator>(booking.OperatorId ?? 0)?.OperatorCode;
             row.Adult = guests.Count;
+            var before = row.CustomerDetail ?? new List<TransferCustomers>();
             row.CustomerDetail = guests.Select(c =>
             {
                 var cu = c.Customer ?? ById<Customer>(c.CustomerId ?? 0);
+                var was = before.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
                 return new TransferCustomers
                 {
-                    Sira = c.RecId, OnlyTransfer = true, CustomerId = c.CustomerId, ReservationId = booking.RecId, Voucher = booking.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler,
+                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, Sira = c.RecId, OnlyTransfer = true, CustomerId = c.CustomerId, ReservationId = booking.RecId, Voucher = booking.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler,
                     Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
                 };
             }).ToList();

@@ -83,15 +83,16 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_transfer_only_guests_arrival_takes_only_its_arrival_services_and_a_guest_once_sent_is_not_sent_again()
+        public void A_transfer_only_guests_arrival_takes_only_its_arrival_services_and_a_guest_once_sent_is_not_sent_again_after_its_booking_is_saved()
         {
             Start();
-            OnlyArriving("OT1", "Nur", (0, Service("C.I.P. TERM ARR")), (1, Service("LOUNGE USE DEPARTURE")));
+            int booking = OnlyArriving("OT1", "Nur", (0, Service("C.I.P. TERM ARR")), (1, Service("LOUNGE USE DEPARTURE")));
             using (var cip = new CipService(true))
             {
                 CipUser(cip.Url);
                 using (var screen = Open())
                     Assert.Equal(new[] { "Devam edilsin mi?" }, SendCip(screen));
+                BelteTixMain.rClient.UpdateOnlyTransfer(BelteTixMain.rClient.GetOnlyTransferService1(booking));
                 using (var screen = Open())
                     Assert.Empty(SendCip(screen));
                 Assert.Equal("CIPTerminal", (string)Assert.Single(cip.Posted).body["ServiceType"]);
