@@ -46,7 +46,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_phone_number_goes_to_the_guest_of_the_rows_kind_and_a_guest_no_longer_stored_is_refused()
+        public void A_phone_number_goes_to_the_guest_of_the_rows_kind_and_stays_when_its_booking_is_saved_and_a_guest_no_longer_stored_is_refused()
         {
             Start();
             Arriving(Flight("XQ100"), "Ada");
@@ -56,6 +56,7 @@ namespace BelteTix.Tests
             using (var screen = Open())
                 Assert.Empty(Phone(Guests(screen, false, "Ada"), "Ada", 5550001));
             Assert.Equal(("5550001", null), (BelteTixMain.rClient.GetCustomer(ada.CustomerId.Value).Phone, OnlyGuest(booking).Customer.Phone));
+            BelteTixMain.rClient.UpdateReservation(BelteTixMain.rClient.GetReservationService1(ada.ReservationId));
             Assert.Equal(new[] { ("Ada", 5550001), ("Nur", 0) }, Stored().SelectMany(t => t.CustomerDetail).Select(c => (c.FirstName, c.PhoneNumber)).OrderBy(c => c));
             using (var screen = Open())
             {
