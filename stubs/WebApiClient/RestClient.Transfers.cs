@@ -97,7 +97,6 @@ namespace BelteTix.WebApiClient
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
-        /// its names and title, its booking's voucher and its Sira (the booking's guest row).</summary>
         /// its names and title, its booking's voucher, its own number (Sira: its guest row), its extra services of the
         /// direction (OnlyTransferServices), and the CIP sent mark and phone number of its line on the row.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int transferOperationId, int direction)
@@ -106,7 +105,6 @@ namespace BelteTix.WebApiClient
             return Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (direction == 0 ? c.ArrOperationId : c.DepOperationId) == transferOperationId)).Select(c =>
             {
                 var guest = Copy<OTCustomer>(c);
-                (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher, guest.Sira) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher, c.RecId);
                 var line = lines.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
                 (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher);
                 (guest.Sira, guest.ExtraService, guest.CIPSend, guest.PhoneNumber) = (c.RecId, OnlyTransferServices(c, direction == 0 ? 0 : 1), line.CIPSend, line.PhoneNumber);
@@ -250,8 +248,6 @@ namespace BelteTix.WebApiClient
         /// (Reservation: a reservation's rows, else the transfer-only bookings'), so that the guest list shows it sent.</summary>
         public void UpdateCIPSend(CIPSendDto cs) => Edit<TransferInfo>(Where<TransferInfo>(t => IsArrival(t) == !cs.Departure && (t.OnlyTansfer == 1) != cs.Reservation && (t.CustomerDetail ?? new List<TransferCustomers>()).Any(c => c.Sira == cs.RecId)),
             t => t.CustomerDetail.Where(c => c.Sira == cs.RecId).ToList().ForEach(c => c.CIPSend = cs.Send));
-        /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
-        public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, object phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", Convert.ToString(phoneNumber)));
         /// <summary>Stores the flight; its schedule rows marked deleted are dropped (they are kept inside the flight).</summary>
         public returnMessage UpdateFlight(Flight flight)
         {
@@ -261,6 +257,7 @@ namespace BelteTix.WebApiClient
         /// <summary>Stores the phone number of the guest of the Sira number (a transfer-only booking's guest row when onlyTransfer,
         /// else a reservation guest row) on its customer and on its lines of the transfer rows of that kind; refused when no such
         /// guest is stored.</summary>
+        public returnMessage UpdateCustomerPhoneNumber(int sira, bool onlyTransfer, object phoneNumber)
         {
             var guest = onlyTransfer ? (object)ById<OnlyTransferCustomer>(sira) : ById<ReservationDetailCustomer>(sira);
             if (guest == null)
