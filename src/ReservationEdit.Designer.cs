@@ -482,6 +482,8 @@ namespace BelteTix
             this.repositoryItemSearchLookUpEdit2.DataSource = this.FlightArrSource;
             this.repositoryItemSearchLookUpEdit2.DisplayMember = "FlightCode";
             this.repositoryItemSearchLookUpEdit2.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit1.ShowAddNewButton = true;
+            this.repositoryItemSearchLookUpEdit2.ShowAddNewButton = true;
             this.colFlightCode.FieldName = "FlightCode";
             this.colFlightCode.Name = "colFlightCode";
             this.gridView5.Columns.Add(this.colFlightCode);
@@ -987,6 +989,8 @@ namespace BelteTix
             this.repositoryItemCheckEdit1.CheckStateChanged += new System.EventHandler(this.repositoryItemCheckEdit1_CheckStateChanged);
             this.repositoryItemLookUpEdit8.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemLookUpEdit8_ButtonClick);
             this.repositoryItemLookUpEdit8.EditValueChanged += new System.EventHandler(this.repositoryItemLookUpEdit8_EditValueChanged);
+            this.repositoryItemSearchLookUpEdit1.AddNewValue += new DevExpress.XtraEditors.Controls.AddNewValueEventHandler(this.repositoryItemSearchLookUpEdit1_AddNewValue);
+            this.repositoryItemSearchLookUpEdit2.AddNewValue += new DevExpress.XtraEditors.Controls.AddNewValueEventHandler(this.repositoryItemSearchLookUpEdit2_AddNewValue);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ReservationEdit_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReservationEdit_KeyDown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ReservationEdit_KeyPress);

@@ -433,5 +433,47 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_flight_added_from_the_guest_grids_arrival_flight_list_is_stored_and_put_on_the_focused_guest()
+        {
+            var (list, card) = OpenWithGuests(ReservationEditTests.Start(), false, ("Ayşe", new DateTime(2031, 6, 12), null));
+            TestSession.Grant("Flights");
+            ReservationListTests.CodeCaptions("Flights");
+            BelteTixMain.oProgress = new ProgessDialog();
+            var company = new FlightCompany { Code = "XQ", Name = "SunExpress" };
+            company.RecId = BelteTixMain.rClient.UpdateFlightCompany(company).RecId;
+            var from = new Region { RegionCode = "FRA", RegionName = "Frankfurt", AirPort = 1 };
+            from.RecId = BelteTixMain.rClient.UpdateRegion(from).RecId;
+            var to = new Region { RegionCode = "AYT", RegionName = "Antalya", AirPort = 1 };
+            to.RecId = BelteTixMain.rClient.UpdateRegion(to).RecId;
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            using (list)
+            {
+                var guests = Field<GridView>(card, "gridView4");
+                guests.FocusedRowHandle = 0;
+                // the guest arrives at the hotel; ticking the arrival transfer opens the arrival flight cell
+                guests.SetRowCellValue(0, guests.Columns.ColumnByName("colArrTransfer"), 1);
+                guests.FocusedColumn = guests.Columns.ColumnByName("colSrc1ID");
+                guests.ShowEditor();
+                var flights = ((SearchLookUpEdit)guests.ActiveEditor).Controls.OfType<ComboBox>().Single();
+                Assert.Equal("Add New", flights.Items[flights.Items.Count - 1].ToString());
+                Dialogs.Answer(DialogResult.Yes, () => flights.SelectedIndex = flights.Items.Count - 1, flightCard =>
+                {
+                    Field<TextEdit>(flightCard, "textEdit1").EditValue = "XQ 970";
+                    Field<DateEdit>(flightCard, "dateEdit1").EditValue = new DateTime(2031, 5, 1);
+                    Field<DateEdit>(flightCard, "dateEdit2").EditValue = new DateTime(2031, 10, 31);
+                    Field<SearchLookUpEdit>(flightCard, "searchLookUpEdit1").EditValue = company.RecId;
+                    Field<SearchLookUpEdit>(flightCard, "searchLookUpEdit2").EditValue = from.RecId;
+                    Field<SearchLookUpEdit>(flightCard, "searchLookUpEdit3").EditValue = to.RecId;
+                    Field<BarButtonItem>(flightCard, "barButtonItem1").PerformClick();
+                    if (!flightCard.IsDisposed) flightCard.Close();
+                });
+                var flight = Assert.Single(BelteTixMain.rClient.GetFlightList("", 0), f => f.FlightCode == "XQ 970");
+                var guest = (ReservationCustomer)guests.GetRow(0);
+                Assert.Equal((flight.RecId, from.RecId), (guest.SrcFlightId.Value, guest.SrcRegionId.Value));
+                card.Dispose();
+            }
+        }
     }
 }

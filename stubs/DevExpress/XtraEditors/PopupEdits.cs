@@ -299,6 +299,8 @@ namespace DevExpress.XtraEditors
     sealed class ListEntry
     {
         public ListEntry(object row, object value, string text) { Row = row; Value = value; Text = text; }
+        /// <summary>The row of a lookup's "Add New" entry.</summary>
+        public static readonly object AddNew = new object();
         public object Row { get; }
         public object Value { get; }
         public string Text { get; }
@@ -409,6 +411,7 @@ namespace DevExpress.XtraEditors
             c.SelectedIndexChanged += (s, e) =>
             {
                 if (UpdatingInner) return;
+                if (c.SelectedItem is ListEntry add && add.Row == ListEntry.AddNew) { RefreshInner(); OnAddNewValue(); return; }
                 InnerChanged(c.SelectedItem is ListEntry le ? le.Value : null);
             };
         }
@@ -416,6 +419,10 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, IntegralHeight = false };
         protected ComboBox Combo => (ComboBox)Inner;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
+
+        /// <summary>Whether the list ends in an "Add New" entry; picking it keeps the value and calls OnAddNewValue.</summary>
+        protected virtual bool OffersAddNew => false;
+        protected virtual void OnAddNewValue() { }
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
 
         /// <summary>A field of the data source row of the edit value.</summary>
@@ -451,6 +458,7 @@ namespace DevExpress.XtraEditors
             c.Items.Clear();
             foreach (var row in Properties.GetRows())
                 c.Items.Add(new ListEntry(row, Properties.GetKeyValue(row), Properties.GetRowDisplayText(row)));
+            if (OffersAddNew) c.Items.Add(new ListEntry(ListEntry.AddNew, null, "Add New"));
             c.EndUpdate();
         }
 

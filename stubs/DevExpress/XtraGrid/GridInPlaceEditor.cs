@@ -54,6 +54,11 @@ namespace DevExpress.XtraGrid
                 pl.ValueMember = l.ValueMember;
                 pl.DisplayMember = l.DisplayMember;
             }
+            if (item is RepositoryItemSearchLookUpEdit sl && p is RepositoryItemSearchLookUpEdit psl)
+            {
+                psl.ShowAddNewButton = sl.ShowAddNewButton;
+                psl.AddNewValue += (s, e) => sl.RaiseAddNewValue(s, e);
+            }
             if (item is RepositoryItemComboBox c && p is RepositoryItemComboBox pc)
             {
                 pc.Items.Clear();
