@@ -449,6 +449,14 @@ namespace BelteTix
             this.colOperatorName.Visible = true;
             this.repositoryItemSearchLookUpEdit1.View = this.repositoryItemSearchLookUpEdit1View;
             this.repositoryItemSearchLookUpEdit2.View = this.gridView5;
+            this.repositoryItemSearchLookUpEdit1.DataSource = this.FlightDepSource;
+            this.repositoryItemSearchLookUpEdit1.DisplayMember = "FlightCode";
+            this.repositoryItemSearchLookUpEdit1.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit2.DataSource = this.FlightArrSource;
+            this.repositoryItemSearchLookUpEdit2.DisplayMember = "FlightCode";
+            this.repositoryItemSearchLookUpEdit2.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit1.ShowAddNewButton = true;
+            this.repositoryItemSearchLookUpEdit2.ShowAddNewButton = true;
             this.colFlightCode.FieldName = "FlightCode";
             this.colFlightCode.Name = "colFlightCode";
             this.gridView5.Columns.Add(this.colFlightCode);
@@ -582,10 +590,12 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colCustomer5);
             this.colCustomer5.Visible = true;
             this.colSrc1ID.FieldName = "SrcFlightId";
+            this.colSrc1ID.ColumnEdit = this.repositoryItemSearchLookUpEdit2;
             this.colSrc1ID.Name = "colSrc1ID";
             this.gridView4.Columns.Add(this.colSrc1ID);
             this.colSrc1ID.Visible = true;
             this.colTrg1ID.FieldName = "TrgFlightId";
+            this.colTrg1ID.ColumnEdit = this.repositoryItemSearchLookUpEdit1;
             this.colTrg1ID.Name = "colTrg1ID";
             this.gridView4.Columns.Add(this.colTrg1ID);
             this.colTrg1ID.Visible = true;
@@ -959,6 +969,8 @@ namespace BelteTix
             this.repositoryItemCheckEdit1.CheckStateChanged += new System.EventHandler(this.repositoryItemCheckEdit1_CheckStateChanged);
             this.repositoryItemLookUpEdit8.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemLookUpEdit8_ButtonClick);
             this.repositoryItemLookUpEdit8.EditValueChanged += new System.EventHandler(this.repositoryItemLookUpEdit8_EditValueChanged);
+            this.repositoryItemSearchLookUpEdit1.AddNewValue += new DevExpress.XtraEditors.Controls.AddNewValueEventHandler(this.repositoryItemSearchLookUpEdit1_AddNewValue);
+            this.repositoryItemSearchLookUpEdit2.AddNewValue += new DevExpress.XtraEditors.Controls.AddNewValueEventHandler(this.repositoryItemSearchLookUpEdit2_AddNewValue);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ReservationEdit_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReservationEdit_KeyDown);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ReservationEdit_KeyPress);
