@@ -464,6 +464,8 @@ namespace BelteTix
             // repositoryItemSearchLookUpEdit1View
             this.repositoryItemSearchLookUpEdit1View.Name = "repositoryItemSearchLookUpEdit1View";
             this.repositoryItemSearchLookUpEdit1.PopupView = this.repositoryItemSearchLookUpEdit1View;
+            this.repositoryItemSearchLookUpEdit1.ShowAddNewButton = true;
+            this.repositoryItemSearchLookUpEdit2.ShowAddNewButton = true;
             // gridView5
             this.gridView5.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colFlightCode, this.colRemark4, this.colFlightCode1, this.colRemark5 });
             this.gridView5.GridControl = this.gridControl2;
@@ -1311,6 +1313,8 @@ namespace BelteTix
             this.gridView4.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridView4_CustomDrawCell);
             this.repositoryItemLookUpEdit8.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemLookUpEdit8_ButtonClick);
             this.repositoryItemLookUpEdit8.EditValueChanged += new System.EventHandler(this.repositoryItemLookUpEdit8_EditValueChanged);
+            this.repositoryItemSearchLookUpEdit1.AddNewValue += new DevExpress.XtraEditors.Controls.AddNewValueEventHandler(this.repositoryItemSearchLookUpEdit1_AddNewValue);
+            this.repositoryItemSearchLookUpEdit2.AddNewValue += new DevExpress.XtraEditors.Controls.AddNewValueEventHandler(this.repositoryItemSearchLookUpEdit2_AddNewValue);
             this.gridView4.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView4_FocusedRowChanged_1);
             this.repositoryItemCheckEdit1.CheckStateChanged += new System.EventHandler(this.repositoryItemCheckEdit1_CheckStateChanged);
             this.gridView4.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView4_CustomUnboundColumnData);
