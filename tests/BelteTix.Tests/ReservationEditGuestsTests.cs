@@ -435,7 +435,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_flight_added_from_the_guest_grids_arrival_flight_list_is_stored_and_put_on_the_focused_guest()
+        public void A_flight_added_from_the_guest_grids_arrival_flight_list_is_stored_and_put_on_the_focused_guest_and_one_left_unsaved_changes_nothing()
         {
             var (list, card) = OpenWithGuests(ReservationEditTests.Start(), false, ("Ayşe", new DateTime(2031, 6, 12), null));
             TestSession.Grant("Flights");
@@ -458,6 +458,9 @@ namespace BelteTix.Tests
                 guests.ShowEditor();
                 var flights = ((SearchLookUpEdit)guests.ActiveEditor).Controls.OfType<ComboBox>().Single();
                 Assert.Equal("Add New", flights.Items[flights.Items.Count - 1].ToString());
+                // the flight card closed unsaved changes nothing
+                Dialogs.Answer(DialogResult.Yes, () => flights.SelectedIndex = flights.Items.Count - 1, flightCard => flightCard.Close());
+                Assert.Null(((ReservationCustomer)guests.GetRow(0)).SrcFlightId);
                 Dialogs.Answer(DialogResult.Yes, () => flights.SelectedIndex = flights.Items.Count - 1, flightCard =>
                 {
                     Field<TextEdit>(flightCard, "textEdit1").EditValue = "XQ 970";
@@ -472,6 +475,7 @@ namespace BelteTix.Tests
                 var flight = Assert.Single(BelteTixMain.rClient.GetFlightList("", 0), f => f.FlightCode == "XQ 970");
                 var guest = (ReservationCustomer)guests.GetRow(0);
                 Assert.Equal((flight.RecId, from.RecId), (guest.SrcFlightId.Value, guest.SrcRegionId.Value));
+                Assert.Equal("XQ 970", guests.GetRowCellDisplayText(0, guests.Columns.ColumnByName("colSrc1ID")));
                 card.Dispose();
             }
         }
