@@ -872,6 +872,7 @@ namespace BelteTix
             this.gridView23.Columns.Add(this.colNote);
             this.colNote.Visible = true;
             this.gridControlExt.MainView = this.gridViewExt;
+            this.gridControlExt.DataSource = this.bindingSourceExtraService;
             this.gridColumn27.Name = "gridColumn27";
             this.gridViewExt.Columns.Add(this.gridColumn27);
             this.gridColumn27.Visible = true;

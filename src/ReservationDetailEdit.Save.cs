@@ -22,8 +22,8 @@ namespace BelteTix
             Close();
         }
 
-        /// <summary>A ticked guest is on the line with the transfers the grid gives it; an unticked one leaves
-        /// it (a stored link is marked deleted).</summary>
+        /// <summary>A ticked guest is on the line with the transfers and extra services the grid gives it; an
+        /// unticked one leaves it (a stored link is marked deleted).</summary>
         void TakeGuests()
         {
             foreach (PCustomer guest in Custom)
@@ -52,6 +52,7 @@ namespace BelteTix
                 link.TrgTransfer = guest.TrgTransfer;
                 link.TrgTransferDate = guest.TrgTransferDate;
                 link.TrgTransferType = guest.TrgTransferType;
+                link.ReservationExtraServices = guest.ExtraServices;
             }
         }
     }

@@ -260,5 +260,58 @@ namespace BelteTix.Tests
                 if (!card.IsDisposed) card.Dispose();
             }
         }
+
+        [Fact]
+        public void A_guests_extra_service_chosen_on_a_new_line_is_stored_with_the_lines_guest()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            var vip = new ServiceType { Code = "VIP", Remark = "Vip", SType = 4 };
+            vip.RecId = (int)BelteTixMain.rClient.UpdateServiceType(vip).RecId;
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2);
+            var reservation = BelteTixMain.rClient.GetReservationService1(first.ReservationId.Value);
+            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, SrcHotelId = hotel.RecId, TrgHotelId = hotel.RecId,
+                SrcTransferDate = new DateTime(2031, 6, 14), TrgTransferDate = new DateTime(2031, 6, 17), State = State.Added } };
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, first, authority);
+                Exception failed = null;
+                string shown = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    try
+                    {
+                        Type(form, "hotelSearchLookUpEdit", hotel.RecId);
+                        var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17");
+                        guests.SetRowCellValue(0, "check", true);
+                        // the guest's extra services: a VIP service added on arrival, then the popup closed
+                        Field<BarButtonItem>(form, "barButtonItem9").PerformClick();
+                        var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExt");
+                        services.AddNewRow();
+                        services.SetRowCellValue(services.FocusedRowHandle, services.Columns.ColumnByName("colServiceTypeId"), vip.RecId);
+                        services.UpdateCurrentRow();
+                        Field<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton6").PerformClick();
+                        shown = ((ReservationDetailEdit.PCustomer)guests.GetRow(0)).ArrServices;
+                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+                Assert.Equal("VIP", shown);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var added = BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails.Single(l => l.RecId != first.RecId);
+                var service = Assert.Single(Assert.Single(added.ReservationDetailCustomers).ReservationExtraServices);
+                Assert.Equal((vip.RecId, 0), (service.ServiceTypeId, service.ArrDep));
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
     }
 }
