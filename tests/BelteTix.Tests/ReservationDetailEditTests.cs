@@ -262,7 +262,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_guests_extra_service_chosen_on_a_new_line_is_stored_with_the_lines_guest()
+        public void A_guests_arrival_transfer_and_extra_service_chosen_on_a_new_line_are_stored_with_the_lines_guest()
         {
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
@@ -291,6 +291,7 @@ namespace BelteTix.Tests
                         Type(form, "hotelSearchLookUpEdit", hotel.RecId);
                         var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17");
                         guests.SetRowCellValue(0, "check", true);
+                        Field<DevExpress.XtraEditors.CheckEdit>(form, "checkEdit6").Checked = true; // the ticked guests' arrival transfer
                         // the guest's extra services: a VIP service added on arrival, then the popup closed
                         Field<BarButtonItem>(form, "barButtonItem9").PerformClick();
                         var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExt");
@@ -308,7 +309,9 @@ namespace BelteTix.Tests
                 Assert.Equal("VIP", shown);
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
                 var added = BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails.Single(l => l.RecId != first.RecId);
-                var service = Assert.Single(Assert.Single(added.ReservationDetailCustomers).ReservationExtraServices);
+                var onLine = Assert.Single(added.ReservationDetailCustomers);
+                Assert.Equal((byte?)1, onLine.SrcTransfer);
+                var service = Assert.Single(onLine.ReservationExtraServices);
                 Assert.Equal((vip.RecId, 0), (service.ServiceTypeId, service.ArrDep));
                 if (!card.IsDisposed) card.Dispose();
             }
