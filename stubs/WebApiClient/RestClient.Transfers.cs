@@ -73,9 +73,18 @@ namespace BelteTix.WebApiClient
             var day = ById<TourDate>(ById<TourVehicle>(row.RecId)?.TourDateId ?? 0)?.TourDate1 ?? DateTime.Today;
             return (double)Rows<TourVehicleCost>(Eq("TourVehicleId", row.RecId)).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), day));
         }
-        public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v => Copy<FenriroTourVehicle>(v)).ToList();
+        /// <summary>The vehicle jobs, each with the passengers of the transfers on it (as first or second vehicle) and its tour day.</summary>
+        public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v =>
+        {
+            var row = Copy<FenriroTourVehicle>(v);
+            var on = All<TransferInfo>().Where(t => t.TourVehicleId == v.RecId || t.SecondVehicleId == v.RecId).ToList();
+            (row.Adult, row.Child) = (on.Sum(t => t.Adult), on.Sum(t => t.Child));
+            row.TransferDate = ById<TourDate>(v.TourDateId ?? 0)?.TourDate1 ?? row.TransferDate;
+            return row;
+        }).ToList();
         public Flight GetFlight(int recId) => ById<Flight>(recId);
-        public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")));
+        /// <summary>The flight's dates in the period, of the asked cabin classes (none asked: all).</summary>
+        public List<FlightDate> GetFlightDateList(FlightManagementRequest r) => Rows<FlightDate>(Opt("FlightId", N(r, "FlightId")), Dates("FlightDate1", D(r, "BeginDate"), D(r, "EndDate")), In("CabinClassId", r.cabinIds));
         public List<FlightDay> GetFlightDays(int flightId) => Rows<FlightDay>(Eq("FlightId", flightId));
         public List<FlightInfo> GetFlightInfo(string code) => Rows<Flight>(Like("FlightCode", code)).Select(f => Copy<FlightInfo>(f)).ToList();
         public List<FlightInsurance> GetFlightInsurances() => All<FlightInsurance>();
@@ -88,12 +97,12 @@ namespace BelteTix.WebApiClient
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
-        /// its names and title and its booking's voucher.</summary>
+        /// its names and title, its booking's voucher and its Sira (the booking's guest row).</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int transferOperationId, int direction)
             => Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (direction == 0 ? c.ArrOperationId : c.DepOperationId) == transferOperationId)).Select(c =>
             {
                 var guest = Copy<OTCustomer>(c);
-                (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher);
+                (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher, guest.Sira) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher, c.RecId);
                 return guest;
             }).ToList();
         /// <summary>The transfer-only bookings whose guests are on the transfer row.</summary>
@@ -235,14 +244,30 @@ namespace BelteTix.WebApiClient
             t => t.CustomerDetail.Where(c => c.Sira == cs.RecId).ToList().ForEach(c => c.CIPSend = cs.Send));
         /// <summary>Stores a guest's phone number on the transfer (arrival or departure) guest row.</summary>
         public returnMessage UpdateCustomerPhoneNumber(int customerId, bool departure, object phoneNumber) => SetWhere<Customer>(IdIs(customerId), ("Phone", Convert.ToString(phoneNumber)));
-        public returnMessage UpdateFlight(Flight flight) => Put(flight);
+        /// <summary>Stores the flight; its schedule rows marked deleted are dropped (they are kept inside the flight).</summary>
+        public returnMessage UpdateFlight(Flight flight)
+        {
+            flight.FlightDetails?.RemoveAll(d => Entity.IsDeleted(d));
+            return Put(flight);
+        }
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
-        /// <summary>Stores the flight and moves its code onto its transfers.</summary>
+        /// <summary>Stores the flight and moves its code onto its transfers, and the time of its schedule row of a transfer's
+        /// flight date (in the row's period, on its weekday, 1 Monday) onto the transfer: an arrival's the arrival time, a
+        /// departure's the departure time.</summary>
         public returnMessage UpdateFlightTime(Flight oFlight)
         {
-            Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), t => t.FlightCode = oFlight.FlightCode);
-            return Put(oFlight);
+            Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), (TransferInfo t) =>
+            {
+                t.FlightCode = oFlight.FlightCode;
+                var day = t.FlightDate.Date;
+                var row = (oFlight.FlightDetails ?? new List<FlightDetail>()).FirstOrDefault(d => !Entity.IsDeleted(d)
+                    && d.BeginDate.Date <= day && day <= d.EndDate.Date && d.FlightDay == ((int)day.DayOfWeek + 6) % 7 + 1);
+                var arrival = IsArrival(t);
+                if (row != null && arrival.HasValue)
+                    t.FlightTime = day + (arrival.Value ? row.ArrTime : row.DepTime).TimeOfDay;
+            });
+            return UpdateFlight(oFlight);
         }
         public returnMessage UpdateInvoiceForOnly(int onlyTransferId) => SetWhere<OnlyTransfer>(IdIs(onlyTransferId), ("Invoiced", 1));
         /// <summary>Marks a transfer guest row (by its Sira number) no-show (1) or shown (0).</summary>

@@ -63,6 +63,47 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_remarks_codes_status_and_invoice_choice_set_are_written_on_every_found_stay_and_its_reservation()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var stays = new[] { ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7), ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7) };
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<TextEdit>(screen, "textEdit5").Text = "Sea view";      // hotel remark
+                Field<TextEdit>(screen, "textEdit7").Text = "Honeymoon";     // reservation remark
+                Field<TextEdit>(screen, "textEdit6").Text = "Late arrival";  // transfer remark
+                Field<TextEdit>(screen, "textEdit10").Text = "K1";
+                Field<TextEdit>(screen, "spoText").Text = "EB10";
+                Field<LookUpEdit>(screen, "lookUpEdit2").EditValue = 2;      // No Show
+                Field<LookUpEdit>(screen, "lkpBuyInvoice").EditValue = 0;    // Faturalama
+                Assert.Empty(Apply(screen));
+            }
+            foreach (var stay in stays)
+            {
+                var d = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+                Assert.Equal(("Sea view", "Late arrival", "K1", "EB10", (byte?)2, (int?)0), (d.HotelRemark, d.TransferRemark, d.Code1, d.SpoCode, d.ReservationStatus, d.BuyInvoice));
+                Assert.Equal("Honeymoon", BelteTixMain.rClient.GetReservationService1(stay.ReservationId.Value).Remark);
+            }
+        }
+        [Fact]
+        public void Only_the_stays_of_the_pasted_vouchers_are_found_and_the_list_is_written_back_clean()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            foreach (var voucher in new[] { "V1", "V2", "V3" })
+                ReservationListTests.Reserve(tui, hotel, voucher, new DateTime(2031, 6, 5), 7);
+            using (var screen = Open())
+            {
+                Field<MemoEdit>(screen, "VouchertextEdit1").Text = "V1,\tV3\r\n,";
+                Assert.Equal(new[] { "V1", "V3" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).OrderBy(v => v).ToArray());
+                Assert.Equal("V1,V3", Field<MemoEdit>(screen, "VouchertextEdit1").Text);
+            }
+        }
+        [Fact]
         public void A_change_without_new_values_is_refused_and_a_new_hotel_needs_its_room_and_board()
         {
             TestSession.Start();
@@ -79,8 +120,9 @@ namespace BelteTix.Tests
             }
         }
         /// <summary>The hotel's room of room type 5 with a buy contract (BuySale 0) and a sale contract (BuySale 1)
-        /// on board 2 for two adults, each with one room price a night over June 2031 (a side without a price: no contract).</summary>
-        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double? buyPrice, double? salePrice)
+        /// on board 2 for two adults, each with one room price a night over June 2031 (a side without a price: no contract),
+        /// changed by more before it is stored.</summary>
+        static (int room, Contract buy, Contract sale) Contracts(Hotel hotel, double? buyPrice, double? salePrice, Action<Contract> more = null)
         {
             var room = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = 5 };
             room.RecId = (int)BelteTixMain.rClient.UpdateHotelRoomType(room).RecId;
@@ -96,6 +138,7 @@ namespace BelteTix.Tests
                         AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Child = 0, Multiplier = 1 } },
                         ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = price } } } },
                 };
+                more?.Invoke(contract);
                 contract.RecId = (int)BelteTixMain.rClient.UpdateContract(contract).RecId;
                 return contract;
             }
@@ -209,7 +252,9 @@ namespace BelteTix.Tests
             var onlySale = ReportData.Hotel("Sun Beach");
             var onlyBuy = ReportData.Hotel("Blue Bay");
             var both = ReportData.Hotel("Sea Star");
-            var rooms = new[] { onlySale, onlyBuy, both }.ToDictionary(h => h, h => Contracts(h, h == onlySale ? (double?)null : 80, h == onlyBuy ? (double?)null : 100).room);
+            var saleForThree = ReportData.Hotel("Palm Bay"); // its sale contract takes three adults
+            var rooms = new[] { onlySale, onlyBuy, both, saleForThree }.ToDictionary(h => h, h => Contracts(h, h == onlySale ? (double?)null : 80, h == onlyBuy ? (double?)null : 100,
+                c => c.ContractRoomTypes[0].AccommodationTypes[0].Adult = h == saleForThree && c.BuySale == 1 ? 3 : 2).room);
             ReservationDetail Stay(Hotel hotel, string voucher, Action<ReservationDetail> more = null) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
                 more: d => { d.RoomTypeId = rooms[hotel]; d.BoardId = 2; d.SaleDate = d.BuySaleDate = new DateTime(2031, 5, 1); more?.Invoke(d); });
             var kept = new[]
@@ -217,23 +262,115 @@ namespace BelteTix.Tests
                 Stay(onlySale, "V1"), Stay(onlyBuy, "V2"),
                 Stay(both, "V3", d => d.SaleDate = new DateTime(2031, 6, 10)), // sold after the new check-in (6 June)
                 Stay(both, "V4", d => d.BuyHotelId = onlyBuy.RecId), // its buy invoice goes to another hotel
+                Stay(both, "V8", d => d.SaleHotelId = onlyBuy.RecId), // its sale invoice goes to another hotel
                 Stay(both, "V5", d => d.Adult = 3), // the contracts take two adults
+                Stay(saleForThree, "V7"),
             };
             var product = Stay(onlyBuy, "V6", d => d.ProductId = 7);
             using (var screen = Open())
             {
-                Assert.Equal(6, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Assert.Equal(8, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
                 Field<ComboBoxEdit>(screen, "comboBoxEdit2").Text = "ileriye al";
                 Field<SpinEdit>(screen, "spinEdit1").EditValue = 1;
                 Field<CheckEdit>(screen, "checkEdit1").Checked = true;
                 Assert.Empty(Apply(screen));
                 Application.OpenForms.OfType<ResCalcErros>().Single().Close();
                 Assert.Equal(new[] { ("V1", "Alış Kontratı Bulunamadı"), ("V2", "Satış Kontratı Bulunamadı"), ("V3", "Satış tarihi konaklama tarihlerinden sonra olamaz"),
-                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", "") },
+                        ("V4", "Alış Fatura Yönlendirme yapılmış"), ("V5", "Alış Kontratı Konaklama bulunamadı"), ("V6", ""), ("V7", "Satış Kontratı Konaklama bulunamadı"),
+                        ("V8", "Satış Fatura Yönlendirme yapılmış") },
                     Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
             }
             Assert.All(kept, s => Assert.Equal(new DateTime(2031, 6, 5), BelteTixMain.rClient.GetReservationDetail(s.RecId).CheckinDate));
             Assert.Equal(new DateTime(2031, 6, 6), BelteTixMain.rClient.GetReservationDetail(product.RecId).CheckinDate);
+        }
+        [Fact]
+        public void A_stay_whose_hotel_invoices_are_locked_on_both_sides_is_kept_and_listed_as_locked_and_one_locked_side_does_not_stop_it()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var (room, _, _) = Contracts(hotel, 80, 100);
+            ReservationDetail Stay(string voucher, params int[] lockedSides) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate;
+                    d.InvoiceCalcControls = lockedSides.Select(s => new InvoiceCalcControl { ServiceType = 1, BuySale = s, Lock = true }).ToList(); });
+            var locked = Stay("V1", 0, 1);
+            var buyLocked = Stay("V2", 0);
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal(new[] { ("V1", "Rezervasyon kitlenmiş"), ("V2", "") },
+                    Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription)).OrderBy(r => r.Voucher).ToArray());
+            }
+            Assert.Equal(new DateTime(2031, 6, 8), BelteTixMain.rClient.GetReservationDetail(locked.RecId).CheckOutDate);
+            Assert.Equal(new DateTime(2031, 6, 9), BelteTixMain.rClient.GetReservationDetail(buyLocked.RecId).CheckOutDate);
+        }
+        [Fact]
+        public void A_stay_with_children_is_repriced_when_their_ages_fill_each_contracts_age_slots_in_the_order_of_its_child_rule()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            // buy: youngest first (ChildCalc 1), the first child slot ages 0-6, the second 7-12; sale: oldest first (ChildCalc 2), 7-12 then 0-6
+            var (room, buy, sale) = Contracts(hotel, 80, 100, c =>
+            {
+                c.ChildCalc = c.BuySale == 0 ? 1 : 2;
+                var acc = c.ContractRoomTypes[0].AccommodationTypes[0];
+                (acc.Child, acc.Child1Begin, acc.Child1End, acc.Child2Begin, acc.Child2End) = c.BuySale == 0 ? (2, (byte)0, (byte)6, (byte)7, (byte)12) : (2, (byte)7, (byte)12, (byte)0, (byte)6);
+            });
+            var children = new[] { new Customer { FirstName = "Leo", Age = 9 }, new Customer { FirstName = "Mia", Age = 4 } };
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2, child: 2, more: d =>
+            {
+                d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.BuyInvContractId = buy.RecId; d.SaleInvContractId = sale.RecId;
+                d.ReservationDetailCustomers = children.Select(c => new ReservationDetailCustomer { CustomerId = (int)BelteTixMain.rClient.UpdateCustomer(c).RecId }).ToList();
+            });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            var moved = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal((new DateTime(2031, 6, 9), 320.0, 400.0), (moved.CheckOutDate.Value, moved.BuyAmount.Value, moved.Amount.Value));
+        }
+        [Fact]
+        public void A_reservation_another_user_holds_is_left_out_of_the_change_and_named_in_the_message_panel()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var held = ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7);
+            BelteTixMain.rClient.UpdateReservationLockUser(held.ReservationId.Value, 0, "ayse", "V1", true); // open on another user's screen
+            using (var screen = Open())
+            {
+                Assert.Equal(new[] { "V2" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).ToArray());
+                Assert.True(Field<PanelControl>(screen, "panelControlMessage").Visible);
+                Assert.Equal("V1", Field<MemoEdit>(screen, "memoEdit1").Text);
+            }
+            Assert.Equal("ayse", BelteTixMain.rClient.GetReservationService1(held.ReservationId.Value).LockUser);
+        }
+        [Fact]
+        public void A_stay_deleted_after_the_search_is_listed_with_the_services_answer_and_the_others_are_changed()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var deleted = ReservationListTests.Reserve(tui, hotel, "V1", new DateTime(2031, 6, 5), 7);
+            var other = ReservationListTests.Reserve(tui, hotel, "V2", new DateTime(2031, 6, 9), 7);
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                BelteTixMain.rClient.DeleteReservationByDetail(deleted.RecId); // on another user's screen
+                Field<ComboBoxEdit>(screen, "comboBoxEdit3").SelectedIndex = 2;
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal(new[] { ("V1", "Rezervasyon bulunamadı"), ("V2", "") },
+                    Field<List<InvoiceCalcRow>>(screen, "oReservations").Select(r => (r.Voucher, r.UpdateDescription ?? "")).OrderBy(r => r.Voucher).ToArray());
+            }
+            Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetail(other.RecId).ReservationType);
         }
         [Fact]
         public void A_stay_whose_room_the_new_hotel_lacks_is_kept_and_listed_in_the_errors_window()
