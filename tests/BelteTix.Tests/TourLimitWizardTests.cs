@@ -23,7 +23,7 @@ namespace BelteTix.Tests
                 TestSession.Find<TextEdit>(d, "lmt1").Text = limit1;
                 TestSession.Find<TextEdit>(d, "lmt2").Text = limit2;
                 TestSession.Find<SimpleButton>(d, "simpleButton1").PerformClick();
-                TourScreen.Pump(() => !d.Visible || !BelteTixMain.Splash.IsSplashFormVisible);
+                TestSession.Pump(() => !d.Visible || !BelteTixMain.Splash.IsSplashFormVisible);
                 if (d.Visible) d.Close();
             });
 

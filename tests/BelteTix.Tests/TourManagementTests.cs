@@ -16,44 +16,19 @@ namespace BelteTix.Tests
     /// date wizard or one by one), their daily limits and the region locks of a date.</summary>
     public class TourManagementTests
     {
-        /// <summary>Lets the service's answers (posted to this thread) arrive.</summary>
-
-        static SubRegion Region(string code)
-        {
-            var sub = new SubRegion { Code = code, Remark = code };
-            sub.RecId = BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
-            return sub;
-        }
-
-        /// <summary>Opens the screen as MainForm's item does and focuses the tour in its tour list.</summary>
-        static TourManagement Open(Tour tour)
-        {
-            var f = new TourManagement();
-            f.Show();
-            var tours = Field<GridView>(f, "gridView5");
-            tours.FocusedRowHandle = -1;
-            tours.FocusedRowHandle = Enumerable.Range(0, tours.RowCount).First(i => ((Tour)tours.GetRow(i)).RecId == tour.RecId);
-            return f;
-        }
-
         static readonly DateTime Monday = new DateTime(2031, 6, 2);
 
         [Fact]
         public void The_date_wizard_adds_the_tours_dates_on_the_chosen_weekdays_each_with_a_daily_limit()
         {
             TestSession.Start();
-            var sub = Region("ALY");
+            var sub = TourScreen.Region("ALY");
             var tour = TourData.Tour();
-            using (var f = Open(tour))
+            using (var f = TourScreen.Open(tour))
             {
                 Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick(), d =>
                 {
-                    TestSession.Find<CheckedComboBoxEdit>(d, "BolgelercheckedComboBoxEdit").EditValue = sub.RecId.ToString();
-                    TestSession.Find<DateEdit>(d, "basTarDateEdit").DateTime = Monday;
-                    TestSession.Find<DateEdit>(d, "bitTarDateEdit").DateTime = Monday.AddDays(6);
-                    foreach (var day in new[] { "pazartesiCheckEdit", "saliCheckEdit", "carsambaCheckEdit", "persembeCheckEdit", "cumaCheckEdit", "cumartesiCheckEdit", "pazarCheckEdit" })
-                        TestSession.Find<CheckEdit>(d, day).Checked = day == "pazartesiCheckEdit" || day == "carsambaCheckEdit" || day == "cumaCheckEdit";
+                    TourScreen.Choose(d, sub.RecId.ToString(), Monday, Monday.AddDays(6), DayOfWeek.Monday, DayOfWeek.Wednesday, DayOfWeek.Friday);
                     TestSession.Find<SimpleButton>(d, "simpleButton1").PerformClick();
                 });
 
@@ -77,7 +52,7 @@ namespace BelteTix.Tests
             TourData.Ticket(sold, 10);
             var empty = TourData.Date(tour, Monday.AddDays(1));
 
-            using (var f = Open(tour))
+            using (var f = TourScreen.Open(tour))
             {
                 var dates = Field<GridView>(f, "gridView3");
                 int Row(TourDate d) => Enumerable.Range(0, dates.RowCount).First(i => ((TourDate)dates.GetRow(i)).RecId == d.RecId);
@@ -130,7 +105,7 @@ namespace BelteTix.Tests
             var tour = TourData.Tour();
             var date = TourData.Date(tour, Monday);
 
-            using (var f = Open(tour))
+            using (var f = TourScreen.Open(tour))
             {
                 Field<GridView>(f, "gridView3").FocusedRowHandle = 0;
                 TestSession.Find<SimpleButton>(f, "simpleButton8").PerformClick();

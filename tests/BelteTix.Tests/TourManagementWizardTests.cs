@@ -13,15 +13,6 @@ namespace BelteTix.Tests
     /// <summary>TourManagement with a tour focused, as MainForm opens it, for the wizards it opens.</summary>
     static class TourScreen
     {
-        public static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
-        public static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(5); }
-            Application.DoEvents();
-        }
-
         public static SubRegion Region(string code)
         {
             var sub = new SubRegion { Code = code, Remark = code };
@@ -34,7 +25,7 @@ namespace BelteTix.Tests
         {
             var f = new TourManagement();
             f.Show();
-            var tours = Field<GridView>(f, "gridView5");
+            var tours = TestSession.Field<GridView>(f, "gridView5");
             tours.FocusedRowHandle = -1;
             tours.FocusedRowHandle = Enumerable.Range(0, tours.RowCount).First(i => ((Tour)tours.GetRow(i)).RecId == tour.RecId);
             return f;
@@ -79,7 +70,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Kayıtlar Silinecek Onaylıyormusunuz?" }, shown);
                 var left = BelteTixMain.rClient.getTourDateList(Monday, Monday.AddDays(6), 0, 0, tour.RecId, 0).Select(d => d.TourDate1.Value.DayOfWeek).OrderBy(d => d).ToArray();
                 Assert.Equal(new[] { DayOfWeek.Sunday, DayOfWeek.Monday, DayOfWeek.Wednesday, DayOfWeek.Friday, DayOfWeek.Saturday }, left);
-                Assert.Equal(5, TourScreen.Field<GridView>(f, "gridView3").RowCount);
+                Assert.Equal(5, TestSession.Field<GridView>(f, "gridView3").RowCount);
             }
         }
 
