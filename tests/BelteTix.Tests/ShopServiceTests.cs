@@ -29,8 +29,7 @@ namespace BelteTix.Tests
         public void The_shop_commissions_of_the_period_are_listed_and_narrowed_to_a_tour()
         {
             TestSession.Start();
-            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
-            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            var eur = TourData.Euro();
             var shop = new Shop { ShopCode = "LTR", ShopName = "Leather" };
             shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
             var pamukkale = TourData.Tour("PAM", "Pamukkale");

@@ -24,7 +24,7 @@ namespace BelteTix.Tests
         {
             var d = new TicketData();
             var rc = BelteTixMain.rClient;
-            d.Currency = Missing15Seed.Row(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            d.Currency = TourData.Euro();
             d.SubRegion = Missing15Seed.Row(new SubRegion { Code = "SID", Remark = "Side" });
             var region = Missing15Seed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
             d.Hotel = new Hotel { HotelCode = "SUN", HotelName = "Sunrise", Region = region.RecId, State = State.Added };
@@ -47,7 +47,6 @@ namespace BelteTix.Tests
             BelteTixMain.hotelList = new List<Hotel> { rc.GetHotel(d.Hotel.RecId) };
             BelteTixMain.guideList = rc.GetGuideList();
             BelteTixMain.operatorList = new List<Operator> { d.Operator };
-            BelteTixMain.currencyList = new List<Currency> { d.Currency };
             return d;
         }
 

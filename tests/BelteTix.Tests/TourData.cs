@@ -7,6 +7,15 @@ namespace BelteTix.Tests
     /// <summary>Tours, tour dates and tickets stored through the Web API client, as the tour screens leave them.</summary>
     static class TourData
     {
+        /// <summary>The euro, stored and put into BelteTixMain's currency list.</summary>
+        public static Currency Euro()
+        {
+            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
+            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            return eur;
+        }
+
         public static Tour Tour(string code = "PAM", string name = "Pamukkale")
         {
             var tour = new Tour { TourCode = code, TourName = name, State = State.Added };

@@ -16,19 +16,11 @@ namespace BelteTix.Tests
     /// authority, currency and age limits, saved through the service; its date wizard.</summary>
     public class TourEditTests
     {
-        static Currency Euro()
+        /// <summary>The tour card's rights with its Code1-3 captions and the euro; the rights' authority.</summary>
+        static (int authority, Currency eur) Setup()
         {
-            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
-            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
-            return eur;
-        }
-
-        /// <summary>The tour card's Code1-3 captions, as the code caption screen stores them.</summary>
-        static void Captions(int forced = 0)
-        {
-            BelteTixMain.rClient.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }.Select(c => new CodeCaption { TableName = "Tours", CodeName = c, Caption = c, Forced = (byte)(c == "Code1" ? forced : 0), CodeDefaults = new List<CodeDefault>() }).ToList());
-            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            TestSession.Start();
+            return (EarlyEditTests.Grant("Tours"), TourData.Euro());
         }
 
         static void Fill(Form d, string code, string name, int? authority, int? currency, int babyEnd)
@@ -48,10 +40,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_new_tour_is_saved_from_the_price_lists_new_item_and_read_back_from_the_store()
         {
-            TestSession.Start();
-            var authority = TestSession.Grant("Tours");
-            var eur = Euro();
-            Captions();
+            var (authority, eur) = Setup();
             using (var list = new TourPriceList())
             {
                 list.Show();
@@ -93,10 +82,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_tour_double_clicked_in_the_price_list_is_edited_and_the_list_shows_the_change()
         {
-            TestSession.Start();
-            var authority = TestSession.Grant("Tours");
-            var eur = Euro();
-            Captions();
+            var (authority, eur) = Setup();
             var tour = StoredTour(authority, eur);
             using (var list = OpenList())
             {
@@ -128,10 +114,11 @@ namespace BelteTix.Tests
         [Fact]
         public void A_tour_without_a_code_a_currency_a_forced_code_or_child_ages_is_not_saved()
         {
-            TestSession.Start();
-            var authority = TestSession.Grant("Tours");
-            var eur = Euro();
-            Captions(forced: 1);
+            var (authority, eur) = Setup();
+            var code1 = BelteTixMain.codeCaptionList.Single(c => c.TableName == "Tours" && c.CodeName == "Code1");
+            code1.Forced = 1;
+            BelteTixMain.rClient.UpdateCodeCaption(new List<CodeCaption> { code1 });
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
             using (var list = OpenList())
             {
                 Assert.Contains("Kod Giriniz", NewCard(list, d => Fill(d, "", "Pamukkale", authority, eur.RecId, 2)));
@@ -152,10 +139,7 @@ namespace BelteTix.Tests
         [Fact]
         public void The_code_of_a_tour_that_has_dates_is_not_changed()
         {
-            TestSession.Start();
-            var authority = TestSession.Grant("Tours");
-            var eur = Euro();
-            Captions();
+            var (authority, eur) = Setup();
             var tour = StoredTour(authority, eur);
             TourData.Date(tour, new DateTime(2031, 6, 2));
             using (var list = OpenList())

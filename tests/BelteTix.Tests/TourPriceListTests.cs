@@ -27,9 +27,7 @@ namespace BelteTix.Tests
             parameter.WorkingPeriodEnd = new DateTime(2031, 12, 31);
             BelteTixMain.rClient.UpdateParameter(parameter);
             BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
-            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
-            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            var eur = TourData.Euro();
             var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = eur.RecId, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
             tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
             return tour;
