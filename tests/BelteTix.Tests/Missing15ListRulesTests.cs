@@ -49,8 +49,8 @@ namespace BelteTix.Tests
         public void A_quick_ticket_entry_is_deleted_by_a_mark_and_only_when_none_of_its_tickets_is_live()
         {
             TestSession.Start();
-            int held = BelteTixMain.rClient.UpdateTicketOwner(new TicketOwner { Remark = "Sabah" }, "TicketOwners").RecId;
-            int empty = BelteTixMain.rClient.UpdateTicketOwner(new TicketOwner { Remark = "Akşam" }, "TicketOwners").RecId;
+            int held = TicketData.Owner("Sabah").RecId;
+            int empty = TicketData.Owner("Akşam").RecId;
             BelteTixMain.rClient.UpdateTicket(new Ticket { OwnerId = held, Adult = 2 }, false, false, false, false, false);
             using (var list = new TicketOwnerList())
             {

@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace BelteTix.Tests
 {
     /// <summary>What the ticket screens sell on, stored through the Web API client as the code list and tour screens
     /// leave it, with BelteTixMain's lists loaded as MainForm_Load loads them: a sub-region with a region and a hotel in
-    /// it, a guide, an operator, a currency, a tour priced 50/25 per adult/child and its date, the Tickets code captions.</summary>
+    /// it, a guide, an operator, a currency, a tour priced 50/25 per adult/child and its date, the Tickets rights and code captions.</summary>
     class TicketData
     {
         public Tour Tour;
@@ -38,9 +40,8 @@ namespace BelteTix.Tests
             rc.UpdateTourPrice(new TourPrice { Tour = d.Tour.RecId, AdultPrice = 50, ChildPrice = 25, BeginDate = DateTime.Today.AddYears(-1), EndDate = DateTime.Today.AddYears(1), Currency = d.Currency.RecId, State = State.Added });
             rc.UpdateTourDateAndLimit(new List<TourDate> { new TourDate { TourId = d.Tour.RecId, TourDate1 = Day, SubRegionId = d.SubRegion.RecId, Capacity = 40, State = State.Added } });
             d.Date = rc.getTourDateList(Day, Day, 0, 0, d.Tour.RecId, 0).Single();
-            rc.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }.Select(c => new CodeCaption { TableName = "Tickets", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            EarlyEditTests.Grant("Tickets");
 
-            BelteTixMain.codeCaptionList = rc.GetCodeCaptionlist();
             BelteTixMain.tourList = rc.GetTourlist();
             BelteTixMain.SubregionList = new List<SubRegion> { d.SubRegion };
             BelteTixMain.regionList = new List<Region> { region };
@@ -49,6 +50,18 @@ namespace BelteTix.Tests
             BelteTixMain.operatorList = new List<Operator> { d.Operator };
             return d;
         }
+
+        /// <summary>A quick ticket entry (TicketOwner), stored as TicketOwnerEdit saves one.</summary>
+        public static TicketOwner Owner(string remark = "Lobi")
+        {
+            var owner = new TicketOwner { Remark = remark, State = State.Added };
+            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            return owner;
+        }
+
+        /// <summary>Types a value into a column of a ticket grid's focused row.</summary>
+        public static void Set(BandedGridView view, object form, string column, object value) =>
+            view.SetRowCellValue(view.FocusedRowHandle, TestSession.Field<GridColumn>(form, column), value);
 
         /// <summary>A ticket sold on the date, stored as the ticket list saves one.</summary>
         public Ticket Ticket(int adult, int ticketNo, int? ownerId = null)

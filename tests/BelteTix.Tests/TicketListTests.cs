@@ -18,7 +18,6 @@ namespace BelteTix.Tests
         /// <summary>Opens the list as MainForm's ribbon item does and lists the tour dates of the seeded day.</summary>
         static TicketList Open()
         {
-            TestSession.Grant("Tickets");
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
             var f = new TicketList();
             f.Show();
@@ -27,9 +26,6 @@ namespace BelteTix.Tests
             TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
             return f;
         }
-
-        static void Set(BandedGridView view, TicketList f, string column, object value) =>
-            view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, column), value);
 
         [Fact]
         public void The_chosen_days_tour_dates_are_listed_with_the_focused_dates_tickets()
@@ -61,11 +57,11 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 view.FocusedRowHandle = GridControl.NewItemRowHandle;
                 view.AddNewRow();
-                Set(view, f, "colHotel", data.Hotel.RecId);
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colTicketNo", 22);
-                Set(view, f, "colAdult1", 2);
+                TicketData.Set(view, f, "colHotel", data.Hotel.RecId);
+                TicketData.Set(view, f, "colGuide", data.Guide.RecId);
+                TicketData.Set(view, f, "colOperator", data.Operator.RecId);
+                TicketData.Set(view, f, "colTicketNo", 22);
+                TicketData.Set(view, f, "colAdult1", 2);
                 var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
                 view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
                 Pump(() => sold.TourPrice > 0);
@@ -102,7 +98,7 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 int Handle(Ticket t) => Enumerable.Range(0, view.RowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
                 view.FocusedRowHandle = Handle(changed);
-                Set(view, f, "colAdult1", 3);
+                TicketData.Set(view, f, "colAdult1", 3);
                 var asked = Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = Handle(cancelled));
                 Assert.Single(asked);
                 Assert.Equal(3, BelteTixMain.rClient.GetTicket(changed.RecId).Adult);
@@ -133,9 +129,9 @@ namespace BelteTix.Tests
 
                 view.FocusedRowHandle = GridControl.NewItemRowHandle;
                 view.AddNewRow();
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colAdult1", 1);
+                TicketData.Set(view, f, "colGuide", data.Guide.RecId);
+                TicketData.Set(view, f, "colOperator", data.Operator.RecId);
+                TicketData.Set(view, f, "colAdult1", 1);
                 var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
                 view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
                 Pump(() => sold.TourPrice > 0);

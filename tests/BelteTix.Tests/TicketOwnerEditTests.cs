@@ -16,7 +16,7 @@ namespace BelteTix.Tests
     public class TicketOwnerEditTests
     {
         /// <summary>Opens an owner's entry as MainForm.OpenTicketForm does (0: a new entry).</summary>
-        static TicketOwnerEdit Open(int ownerId, islemTipi islem)
+        internal static TicketOwnerEdit Open(int ownerId, islemTipi islem)
         {
             TestSession.Grant("TicketOwners");
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
@@ -26,8 +26,21 @@ namespace BelteTix.Tests
             return f;
         }
 
-        static void Set(BandedGridView view, TicketOwnerEdit f, string column, object value) =>
-            view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, column), value);
+        /// <summary>A new ticket line on the seeded tour, region and day, sold through the seeded guide and operator
+        /// (at the seeded hotel unless <paramref name="hotel"/> is false).</summary>
+        static void NewLine(BandedGridView view, TicketOwnerEdit f, TicketData data, int ticketNo, int adult, bool hotel = true)
+        {
+            view.AddNewRow();
+            TicketData.Set(view, f, "colTour", data.Tour.RecId);
+            TicketData.Set(view, f, "colSubRegion", data.SubRegion.RecId);
+            TicketData.Set(view, f, "colTourDate", TicketData.Day);
+            if (hotel) TicketData.Set(view, f, "colHotel", data.Hotel.RecId);
+            TicketData.Set(view, f, "colGuide", data.Guide.RecId);
+            TicketData.Set(view, f, "colOperator", data.Operator.RecId);
+            TicketData.Set(view, f, "colCurrency", data.Currency.RecId);
+            TicketData.Set(view, f, "colTicketNo", ticketNo);
+            TicketData.Set(view, f, "colAdult1", adult);
+        }
 
         [Fact]
         public void A_ticket_written_on_a_new_entry_is_stored_under_the_entry_with_its_customers()
@@ -38,16 +51,7 @@ namespace BelteTix.Tests
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 TestSession.Find<TextEdit>(f, "textEdit2").EditValue = "Otel masası";
-                view.AddNewRow();
-                Set(view, f, "colTour", data.Tour.RecId);
-                Set(view, f, "colSubRegion", data.SubRegion.RecId);
-                Set(view, f, "colTourDate", TicketData.Day);
-                Set(view, f, "colHotel", data.Hotel.RecId);
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colCurrency", data.Currency.RecId);
-                Set(view, f, "colTicketNo", 101);
-                Set(view, f, "colAdult1", 2);
+                NewLine(view, f, data, 101, 2);
                 view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
                 Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colCustomers"), dialog =>
                 {
@@ -77,8 +81,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
-            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            var owner = TicketData.Owner();
             data.Ticket(2, 201, owner.RecId);
             var second = data.Ticket(3, 202, owner.RecId);
             using (var f = Open(owner.RecId, islemTipi.Duzeltme))
@@ -104,8 +107,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
-            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            var owner = TicketData.Owner();
             var collected = data.Ticket(2, 301, owner.RecId);
             Missing15Seed.Row(new CollectPayment { TicketId = collected.RecId });
             using (var f = Open(owner.RecId, islemTipi.Duzeltme))
@@ -116,15 +118,7 @@ namespace BelteTix.Tests
                 Assert.Contains(refused, m => m.Contains("Tahsilat"));
                 Assert.NotNull(BelteTixMain.rClient.GetTicket(collected.RecId));
 
-                view.AddNewRow();
-                Set(view, f, "colTour", data.Tour.RecId);
-                Set(view, f, "colSubRegion", data.SubRegion.RecId);
-                Set(view, f, "colTourDate", TicketData.Day);
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colCurrency", data.Currency.RecId);
-                Set(view, f, "colTicketNo", 302);
-                Set(view, f, "colAdult1", 1);
+                NewLine(view, f, data, 302, 1, hotel: false);
                 view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
                 var messages = Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0);
                 Assert.Contains(messages, m => m.Contains("Hotel Seçiniz"));
@@ -144,16 +138,7 @@ namespace BelteTix.Tests
             using (var f = Open(0, islemTipi.Yeni))
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                view.AddNewRow();
-                Set(view, f, "colTour", data.Tour.RecId);
-                Set(view, f, "colSubRegion", data.SubRegion.RecId);
-                Set(view, f, "colTourDate", TicketData.Day);
-                Set(view, f, "colHotel", data.Hotel.RecId);
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colCurrency", data.Currency.RecId);
-                Set(view, f, "colTicketNo", 401);
-                Set(view, f, "colAdult1", 1);
+                NewLine(view, f, data, 401, 1);
                 var offered = 0;
                 Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colSuppliers"), dialog =>
                 {
@@ -178,8 +163,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
-            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            var owner = TicketData.Owner();
             var changed = data.Ticket(2, 601, owner.RecId);
             data.Ticket(1, 602, owner.RecId);
             using (var f = Open(owner.RecId, islemTipi.Duzeltme))
@@ -187,7 +171,7 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 int Handle(int recId) => Enumerable.Range(0, view.RowCount).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == recId);
                 view.FocusedRowHandle = Handle(changed.RecId);
-                Set(view, f, "colAdult1", 3);
+                TicketData.Set(view, f, "colAdult1", 3);
                 Assert.Single(Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = 1 - Handle(changed.RecId)));
                 Assert.Equal(3, BelteTixMain.rClient.GetTicket(changed.RecId).Adult);
                 Assert.Equal(150, BelteTixMain.rClient.GetTicket(changed.RecId).TourPrice);

@@ -18,8 +18,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var owner = new TicketOwner { Remark = "Lobi", State = State.Added };
-            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            var owner = TicketData.Owner();
             var locked = data.Ticket(2, 501, owner.RecId);
             locked.Lock = 1;
             locked.State = State.Modified;
@@ -29,11 +28,8 @@ namespace BelteTix.Tests
             data.Date.State = State.Modified;
             BelteTixMain.rClient.UpdateTourDate(data.Date);
 
-            TestSession.Grant("TicketOwners");
-            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
-            using (var f = new TicketOwnerEdit { Tag = owner.RecId.ToString() })
+            using (var f = TicketOwnerEditTests.Open(owner.RecId, islemTipi.Duzeltme))
             {
-                f.Show(islemTipi.Duzeltme, owner.RecId, 0, 0);
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 System.Collections.Generic.List<string> Cancel(Ticket t)
                 {
