@@ -125,9 +125,6 @@ namespace BelteTix.Tests
             });
         }
     
-        /// <summary>An editor or bar item of the group dialog, also when the dialog is a distribution (its subclass).</summary>
-        static T Part<T>(Form dialog, string name) => (T)typeof(CollectPaymentEditGroup).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(dialog);
-
         /// <summary>Clicks the screen's item and hands the dialog it opens to <paramref name="work"/>;
         /// the dialog is closed even when the work fails, whose failure then fails the test.</summary>
         static List<string> ClickDialog(PayRecControlList screen, string item, DialogResult answer, Action<Form> work)
@@ -148,13 +145,13 @@ namespace BelteTix.Tests
         static void SaveGroup(Form d, string documentNo, double? total)
         {
             Assert.IsAssignableFrom<CollectPaymentEditGroup>(d);
-            Part<TextEdit>(d, "FatNotextEdit1").Text = documentNo;
+            Field<TextEdit>(d, "FatNotextEdit1").Text = documentNo;
             if (total != null)
             {
-                Part<CheckEdit>(d, "splitTotalCheck").Checked = true;
-                Part<SpinEdit>(d, "DovizspinEdit1").EditValue = total.Value;
+                Field<CheckEdit>(d, "splitTotalCheck").Checked = true;
+                Field<SpinEdit>(d, "DovizspinEdit1").EditValue = total.Value;
             }
-            Part<BarItem>(d, "KaydetButtonItem1").PerformClick();
+            Field<BarItem>(d, "KaydetButtonItem1").PerformClick();
         }
 
         [Fact]
@@ -193,9 +190,9 @@ namespace BelteTix.Tests
                 Select(view, "V100", "V200");
                 var shown = ClickDialog(screen, "barButtonItem21", DialogResult.OK, d =>
                 {
-                    Part<CheckEdit>(d, "splitTotalCheck").Checked = true;
-                    Part<SpinEdit>(d, "DovizspinEdit1").EditValue = 900;
-                    Part<BarItem>(d, "KaydetButtonItem1").PerformClick();
+                    Field<CheckEdit>(d, "splitTotalCheck").Checked = true;
+                    Field<SpinEdit>(d, "DovizspinEdit1").EditValue = 900;
+                    Field<BarItem>(d, "KaydetButtonItem1").PerformClick();
                     SaveGroup(d, "TK-3", 1201);
                 });
                 Assert.Equal(new[] { "Fatura Numarası Giriniz", "Tutar Açık Bakiyeden Büyük Olamaz" }, shown);
