@@ -88,11 +88,6 @@ namespace BelteTix.Tests
 
         static void Click(ShopCalControlEdit f, string item) => Field<BarButtonItem>(f, item).PerformClick();
 
-        static void WaitForSave()
-        {
-            for (var until = DateTime.Now.AddSeconds(10); BelteTixMain.Splash.IsSplashFormVisible && DateTime.Now < until;) Application.DoEvents();
-        }
-
         /// <summary>The rows the pivot totals (its data source's rows), as field name → value.</summary>
         static List<Dictionary<string, object>> Totals(PivotGridControl pivot)
             => ((IEnumerable)pivot.DataSource).Cast<object>().Select(r => r.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(r))).ToList();
@@ -126,7 +121,7 @@ namespace BelteTix.Tests
                 Assert.Equal(0, Stored((ShopCalcControl)view.GetRow(Pick(view, "JOHN"))).InShop);
 
                 var asked = Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
-                WaitForSave();
+                Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
                 Assert.Single(asked);
                 Assert.Equal(40, Stored(jane).Amount);
                 Assert.Equal(d.Eur.RecId, Stored(jane).CurrencyId);
@@ -258,7 +253,7 @@ namespace BelteTix.Tests
                 int h = Pick(view, "JANE");
                 Click(f, "barButtonItem17");
                 Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
-                WaitForSave();
+                Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
                 var jane = (ShopCalcControl)view.GetRow(h);
                 Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick());
                 Assert.Single(BelteTixMain.rClient.GetShopCommissionSummary(new List<int?> { jane.TicketShopCustomerId }));
