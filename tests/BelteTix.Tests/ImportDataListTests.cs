@@ -17,17 +17,17 @@ namespace BelteTix.Tests
             using (var screen = new ImportDataList())
             {
                 screen.Show();
-                var cmd = InvoiceIntegrationsTests.Field<DbOperation>(screen, "cmd");
+                var cmd = TestSession.Field<DbOperation>(screen, "cmd");
                 Assert.Equal("localhost", new SqlConnectionStringBuilder(cmd.ConnectionString).DataSource);
 
                 // No server answers there: the operator list's read (on its tab) fails with the
                 // connection error, which leaves the screen as it is (the program's exception dialog
                 // shows its text).
-                var tabs = InvoiceIntegrationsTests.Field<DevExpress.XtraTab.XtraTabControl>(screen, "xtraTabControl1");
-                tabs.SelectedTabPage = InvoiceIntegrationsTests.Field<DevExpress.XtraTab.XtraTabPage>(screen, "xtraTabPage2");
+                var tabs = TestSession.Field<DevExpress.XtraTab.XtraTabControl>(screen, "xtraTabControl1");
+                tabs.SelectedTabPage = TestSession.Field<DevExpress.XtraTab.XtraTabPage>(screen, "xtraTabPage2");
                 var e = Assert.Throws<SqlException>(() => TestSession.Find<SimpleButton>(screen, "simpleButton1").PerformClick());
                 Assert.False(string.IsNullOrEmpty(e.Message));
-                Assert.Equal(0, InvoiceIntegrationsTests.Field<GridView>(screen, "gridView1").RowCount);
+                Assert.Equal(0, TestSession.Field<GridView>(screen, "gridView1").RowCount);
             }
         }
     }

@@ -36,7 +36,7 @@ namespace BelteTix.Tests
                 try
                 {
                     fill(card);
-                    InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(card, "barButtonItem1").PerformClick();
+                    TestSession.Field<DevExpress.XtraBars.BarButtonItem>(card, "barButtonItem1").PerformClick();
                 }
                 catch (Exception e) { failed = e; }
                 if (!card.IsDisposed) card.Close();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BelteTix.Data;
 using BelteTix.Import;
@@ -17,9 +16,6 @@ namespace BelteTix.Tests
     /// (an invoice closed against the stay it is for).</summary>
     public class InvoiceIntegrationsTests
     {
-        internal static T Field<T>(object owner, string name)
-            => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
         static string InvoiceFile(string voucher, string taxNo, string amount)
         {
             var path = Path.Combine(TestSession.Folder, "invoices.xml");
@@ -59,7 +55,7 @@ namespace BelteTix.Tests
             using (var screen = Open(file))
             {
                 TestSession.Find<SimpleButton>(screen, "sb_Start").PerformClick();
-                var rows = (List<ImportInvoiceDto>)Field<GridView>(screen, "gv_Imports").DataSource;
+                var rows = (List<ImportInvoiceDto>)TestSession.Field<GridView>(screen, "gv_Imports").DataSource;
                 var invoice = rows.Single();
                 Assert.Equal("INV2025000017", invoice.InvoiceNo);
                 Assert.Equal("1234567890", invoice.TaxNo);
@@ -67,8 +63,8 @@ namespace BelteTix.Tests
                 Assert.Equal("V-1001", Convert.ToString((object)invoice.Voucher));
                 Assert.True(File.Exists(file.Replace(".xml", ".json")));
 
-                Field<GridView>(screen, "gv_Imports").FocusedRowHandle = 0;
-                Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraBars.BarButtonItem>(screen, "bbi_CloseInvoice").PerformClick(),
+                TestSession.Field<GridView>(screen, "gv_Imports").FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(screen, "bbi_CloseInvoice").PerformClick(),
                     d => TestSession.Find<SimpleButton>(d, "sb_Match").PerformClick());
 
                 var match = BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 0, "INV2025000017", stay.RecId, 0, 0, true).Single();
@@ -91,12 +87,12 @@ namespace BelteTix.Tests
 
                 TestSession.Find<ButtonEdit>(screen, "sb_FilePath").EditValue = InvoiceFile("V-404", "999", "80");
                 TestSession.Find<SimpleButton>(screen, "sb_Start").PerformClick();
-                Field<GridView>(screen, "gv_Imports").FocusedRowHandle = 0;
-                var refused = Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraBars.BarButtonItem>(screen, "bbi_CloseInvoice").PerformClick(),
+                TestSession.Field<GridView>(screen, "gv_Imports").FocusedRowHandle = 0;
+                var refused = Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(screen, "bbi_CloseInvoice").PerformClick(),
                     d => { TestSession.Find<SimpleButton>(d, "sb_Match").PerformClick(); d.Close(); });
                 Assert.Equal(new[] { "Faturanın eşleşeceği konaklamayı seçiniz" }, refused);
                 Assert.Empty(BelteTixMain.rClient.GetInvoiceMatchtList(0, 0, 0, "INV2025000017", 0, 0, 0, true));
-                Assert.False(((List<ImportInvoiceDto>)Field<GridView>(screen, "gv_Imports").DataSource).Single().Imported);
+                Assert.False(((List<ImportInvoiceDto>)TestSession.Field<GridView>(screen, "gv_Imports").DataSource).Single().Imported);
             }
         }
     }

@@ -49,11 +49,11 @@ namespace BelteTix.Tests
 
         static List<InvoiceMatch> Lines(InvoiceMatchEdit match)
         {
-            var grid = InvoiceIntegrationsTests.Field<GridView>(match, "gridView1");
+            var grid = TestSession.Field<GridView>(match, "gridView1");
             return Enumerable.Range(0, grid.RowCount).Select(h => (InvoiceMatch)grid.GetRow(h)).ToList();
         }
 
-        static void Save(InvoiceMatchEdit match) => InvoiceIntegrationsTests.Field<BarButtonItem>(match, "KaydetButtonItem1").PerformClick();
+        static void Save(InvoiceMatchEdit match) => TestSession.Field<BarButtonItem>(match, "KaydetButtonItem1").PerformClick();
 
         [Fact]
         public void The_chosen_rents_are_closed_against_their_invoice_one_line_each_and_the_rent_list_is_read_again()

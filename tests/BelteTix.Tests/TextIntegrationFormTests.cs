@@ -50,12 +50,12 @@ namespace BelteTix.Tests
             using (var tursab = Open(40, op, file))
             {
                 foreach (var v in vouchers) tursab.riList.Add(Row(op, v));
-                var shown = Dialogs.Answer(DialogResult.OK, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(tursab, "barButtonItem18").PerformClick());
+                var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(tursab, "barButtonItem18").PerformClick());
                 Assert.Equal(new[] { "İşlem tamamlandı!" }, shown);
             }
         }
 
-        static GridView Grid(TextIntegrationForm frm) => InvoiceIntegrationsTests.Field<GridView>(frm, "gridView1");
+        static GridView Grid(TextIntegrationForm frm) => TestSession.Field<GridView>(frm, "gridView1");
 
         [Fact]
         public void Tursab_rows_are_kept_as_pending_records_and_the_Overseas_list_reads_them_back()
@@ -89,7 +89,7 @@ namespace BelteTix.Tests
                 Assert.Equal(2, Grid(overseas).RowCount);
                 Grid(overseas).FocusedRowHandle = Enumerable.Range(0, 2).Single(h => ((TextRezervasyon)Grid(overseas).GetRow(h)).VoucherNumber == "T-1");
                 Grid(overseas).SelectRow(Grid(overseas).FocusedRowHandle);
-                Dialogs.Answer(DialogResult.Yes, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(overseas, "barButtonItem17").PerformClick());
+                Dialogs.Answer(DialogResult.Yes, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(overseas, "barButtonItem17").PerformClick());
                 Assert.Equal("T-2", ((TextRezervasyon)Grid(overseas).GetRow(0)).VoucherNumber);
                 Assert.Equal(1, Grid(overseas).RowCount);
             }
@@ -286,16 +286,16 @@ namespace BelteTix.Tests
                 Grid(frm).FocusedRowHandle = 0;
                 int stored = -1, file = -1;
                 Exception failed = null;
-                var shown = Dialogs.Answer(DialogResult.Yes, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem15").PerformClick(), d =>
+                var shown = Dialogs.Answer(DialogResult.Yes, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem15").PerformClick(), d =>
                 {
                     try
                     {
                         var match = (TextIntegrationMatch)d;
-                        stored = InvoiceIntegrationsTests.Field<GridView>(match, "gridView1").RowCount;
-                        file = InvoiceIntegrationsTests.Field<GridView>(match, "gridView2").RowCount;
+                        stored = TestSession.Field<GridView>(match, "gridView1").RowCount;
+                        file = TestSession.Field<GridView>(match, "gridView2").RowCount;
                         // Match all: the stored room is paired with the file's and its guests with theirs.
                         TestSession.Find<DevExpress.XtraEditors.SimpleButton>(match, "simpleButton1").PerformClick();
-                        InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(match, "barButtonItem1").PerformClick();
+                        TestSession.Field<DevExpress.XtraBars.BarButtonItem>(match, "barButtonItem1").PerformClick();
                     }
                     catch (Exception ex) { failed = ex; }
                     finally { if (d.Visible) d.Close(); }
@@ -415,10 +415,10 @@ namespace BelteTix.Tests
             File.WriteAllText(file, "2025-07-01;XQ100;FRA;08:30;AYT;12:30;A;SEA;Sea Hotel;Side;SUN;Sunny;X-1;Mrs;SCHMIDT/ANNA;2025-07-08;TRF;;;\n");
             using (var frm = Open(0, op, file))
             {
-                var list = InvoiceIntegrationsTests.Field<System.Collections.Generic.List<TrList>>(frm, "olist");
+                var list = TestSession.Field<System.Collections.Generic.List<TrList>>(frm, "olist");
                 Assert.Equal(("X-1", "XQ100", "SCHMIDT", "ANNA"), (list.Single().Voucher, list.Single().Ucus, list.Single().Soyisim, list.Single().isim));
 
-                var shown = Dialogs.Answer(DialogResult.OK, () => InvoiceIntegrationsTests.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem8").PerformClick());
+                var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem8").PerformClick());
                 Assert.Contains("Transferler Kontrol edildi,Excel Dosyasından Statusü 'NO' olan kayıtları Kontrol Ediniz", shown);
                 Assert.Equal(("NO", "Voucher BulunamadıX-1"), (list.Single().Statu, list.Single().error));
             }
