@@ -55,15 +55,7 @@ namespace BelteTix.Tests
         public static string[] Line(XtraReport report, params string[] first)
             => Lines(report).FirstOrDefault(l => l.Take(first.Length).SequenceEqual(first)) ?? throw new InvalidOperationException("no line " + string.Join(" | ", first) + " in\n" + string.Join("\n", Lines(report).Select(l => string.Join(" | ", l))));
 
-        public static T Field<T>(object screen, string name)
-        {
-            for (var t = screen.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, Any);
-                if (f != null) return (T)f.GetValue(screen);
-            }
-            throw new MissingFieldException(screen.GetType().Name, name);
-        }
+        public static T Field<T>(object screen, string name) => TestSession.Field<T>(screen, name);
 
         public static void Set(object screen, string name, object value)
         {
