@@ -11,7 +11,7 @@ namespace BelteTix.Tests
     /// over a period set in one go.</summary>
     public class TourLimitWizardTests
     {
-        static readonly DateTime Monday = new DateTime(2031, 6, 2);
+        static readonly DateTime Monday = TourScreen.Monday;
 
         /// <summary>What TourManagement's limit button does (the designer keeps that button hidden).</summary>
         static void OpenWizard(Form f) => f.GetType().GetMethod("simpleButton2_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });

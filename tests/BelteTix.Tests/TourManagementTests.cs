@@ -16,7 +16,7 @@ namespace BelteTix.Tests
     /// date wizard or one by one), their daily limits and the region locks of a date.</summary>
     public class TourManagementTests
     {
-        static readonly DateTime Monday = new DateTime(2031, 6, 2);
+        static readonly DateTime Monday = TourScreen.Monday;
 
         [Fact]
         public void The_date_wizard_adds_the_tours_dates_on_the_chosen_weekdays_each_with_a_daily_limit()
@@ -26,11 +26,7 @@ namespace BelteTix.Tests
             var tour = TourData.Tour();
             using (var f = TourScreen.Open(tour))
             {
-                Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick(), d =>
-                {
-                    TourScreen.Choose(d, sub.RecId.ToString(), Monday, Monday.AddDays(6), DayOfWeek.Monday, DayOfWeek.Wednesday, DayOfWeek.Friday);
-                    TestSession.Find<SimpleButton>(d, "simpleButton1").PerformClick();
-                });
+                TourScreen.Wizard(f, DialogResult.OK, "simpleButton1", sub.RecId.ToString(), Monday, Monday.AddDays(6), DayOfWeek.Monday, DayOfWeek.Wednesday, DayOfWeek.Friday);
 
                 var stored = BelteTixMain.rClient.getTourDateList(Monday, Monday.AddDays(6), 0, 0, tour.RecId, 0);
                 Assert.Equal(new[] { Monday, Monday.AddDays(2), Monday.AddDays(4) }, stored.Select(d => d.TourDate1.Value).OrderBy(d => d));

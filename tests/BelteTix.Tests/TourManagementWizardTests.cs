@@ -13,6 +13,8 @@ namespace BelteTix.Tests
     /// <summary>TourManagement with a tour focused, as MainForm opens it, for the wizards it opens.</summary>
     static class TourScreen
     {
+        public static readonly DateTime Monday = new DateTime(2031, 6, 2);
+
         public static SubRegion Region(string code)
         {
             var sub = new SubRegion { Code = code, Remark = code };
@@ -42,13 +44,25 @@ namespace BelteTix.Tests
             foreach (var (box, day) in boxes)
                 if (wizard.Controls.Find(box, true).Length == 1) TestSession.Find<CheckEdit>(wizard, box).Checked = days.Contains(day);
         }
+
+        /// <summary>Opens the date wizard from the screen, ticks it (<see cref="Choose"/>) and clicks its button
+        /// (simpleButton1 makes the dates, simpleButton3 deletes them), lets the service answer and closes the wizard if it
+        /// stays open; the message boxes shown, answered with <paramref name="answer"/>.</summary>
+        public static System.Collections.Generic.List<string> Wizard(Form f, DialogResult answer, string button, string regions, DateTime begin, DateTime end, params DayOfWeek[] days)
+            => Dialogs.Answer(answer, () => TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick(), d =>
+            {
+                Choose(d, regions, begin, end, days);
+                TestSession.Find<SimpleButton>(d, button).PerformClick();
+                TestSession.Pump(() => !d.Visible || !BelteTixMain.Splash.IsSplashFormVisible);
+                if (d.Visible) d.Close();
+            });
     }
 
     /// <summary>TourManagementWizard, the tour date wizard TourManagement opens: the dates it deletes over a
     /// period, and what it refuses or leaves alone.</summary>
     public class TourManagementWizardTests
     {
-        static readonly DateTime Monday = new DateTime(2031, 6, 2);
+        static readonly DateTime Monday = TourScreen.Monday;
 
         [Fact]
         public void The_wizard_deletes_the_stored_dates_of_the_ticked_weekdays_in_the_period()
@@ -60,12 +74,7 @@ namespace BelteTix.Tests
 
             using (var f = TourScreen.Open(tour))
             {
-                var shown = Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick(), d =>
-                {
-                    TourScreen.Choose(d, sub.RecId.ToString(), Monday, Monday.AddDays(6), DayOfWeek.Tuesday, DayOfWeek.Thursday);
-                    TestSession.Find<SimpleButton>(d, "simpleButton3").PerformClick();
-                    if (d.Visible) d.Close();
-                });
+                var shown = TourScreen.Wizard(f, DialogResult.Yes, "simpleButton3", sub.RecId.ToString(), Monday, Monday.AddDays(6), DayOfWeek.Tuesday, DayOfWeek.Thursday);
 
                 Assert.Equal(new[] { "Kayıtlar Silinecek Onaylıyormusunuz?" }, shown);
                 var left = BelteTixMain.rClient.getTourDateList(Monday, Monday.AddDays(6), 0, 0, tour.RecId, 0).Select(d => d.TourDate1.Value.DayOfWeek).OrderBy(d => d).ToArray();
@@ -86,12 +95,7 @@ namespace BelteTix.Tests
             using (var f = TourScreen.Open(tour))
             {
                 void Run(string regions, DateTime begin, DateTime end, System.Collections.Generic.List<string> shown)
-                    => shown.AddRange(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick(), d =>
-                    {
-                        TourScreen.Choose(d, regions, begin, end, all);
-                        TestSession.Find<SimpleButton>(d, "simpleButton1").PerformClick();
-                        if (d.Visible) d.Close();
-                    }));
+                    => shown.AddRange(TourScreen.Wizard(f, DialogResult.OK, "simpleButton1", regions, begin, end, all));
 
                 var noRegion = new System.Collections.Generic.List<string>();
                 Run("", Monday, Monday.AddDays(6), noRegion);
