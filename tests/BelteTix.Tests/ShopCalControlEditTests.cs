@@ -37,8 +37,7 @@ namespace BelteTix.Tests
             var d = new Seeded();
             d.Shop = new Shop { ShopCode = "LTH", ShopName = "Leather Center" };
             d.Shop.RecId = BelteTixMain.rClient.UpdateShop(d.Shop).RecId;
-            d.Eur = new Currency { Code = "EUR", CurencyCode = "EUR" };
-            d.Eur.RecId = BelteTixMain.rClient.UpdateCurrency(d.Eur).RecId;
+            d.Eur = TourData.Euro();
             d.Jacket = new Product { Code = "JCK", Remark = "Jacket" };
             d.Jacket.RecId = BelteTixMain.rClient.UpdateProduct(d.Jacket).RecId;
             var date = TourData.Date(TourData.Tour(), Day);
@@ -51,7 +50,6 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
             BelteTixMain.ShopList = BelteTixMain.rClient.GetShoplist();
             BelteTixMain.ProductList = BelteTixMain.rClient.GetProductlist();
-            BelteTixMain.currencyList = new List<Currency> { d.Eur };
             return d;
         }
 
@@ -81,6 +79,15 @@ namespace BelteTix.Tests
             view.ClearSelection();
             view.FocusedRowHandle = h;
             view.SelectRow(h);
+            return h;
+        }
+
+        /// <summary>Lists the seeded shop's day and marks Jane as in the shop (barButtonItem17); her row's handle.</summary>
+        static int JaneInShop(ShopCalControlEdit f, Seeded d)
+        {
+            List(f, d.Shop.RecId, Day);
+            int h = Pick(Field<BandedGridView>(f, "bandedGridView1"), "JANE");
+            Click(f, "barButtonItem17");
             return h;
         }
 
@@ -135,10 +142,8 @@ namespace BelteTix.Tests
             var d = Seed();
             using (var f = Open())
             {
-                List(f, d.Shop.RecId, Day);
+                int h = JaneInShop(f, d);
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                int h = Pick(view, "JANE");
-                Click(f, "barButtonItem17");
                 Click(f, "barButtonItem10");
                 var jane = (ShopCalcControl)view.GetRow(h);
                 Assert.Equal(1, Stored(jane).Control);
@@ -248,10 +253,8 @@ namespace BelteTix.Tests
             var d = Seed();
             using (var f = Open())
             {
-                List(f, d.Shop.RecId, Day);
+                int h = JaneInShop(f, d);
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                int h = Pick(view, "JANE");
-                Click(f, "barButtonItem17");
                 Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
                 Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
                 var jane = (ShopCalcControl)view.GetRow(h);
