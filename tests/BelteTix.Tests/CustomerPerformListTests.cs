@@ -13,18 +13,10 @@ namespace BelteTix.Tests
     {
         public CustomerPerformListTests() { ReportScreen.Start(); }
 
-        static Guide Guide(string code, string name)
-        {
-            var g = new Guide { GuideCode = code, GuideName = name };
-            g.RecId = (int)BelteTixMain.rClient.UpdateGuide(g).RecId;
-            BelteTixMain.guideList = BelteTixMain.rClient.GetGuideList();
-            return g;
-        }
-
         [Fact]
         public void TheGuidePerformanceSumsThePaxEachGuideSold()
         {
-            var guide = Guide("AYS", "Ayşe");
+            var guide = TourData.Guide("AYS", "Ayşe");
             var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(3));
             var today = DateTime.Today;
             foreach (var (adult, child, sold) in new[] { (2, 1, today), (3, 0, today), (4, 0, today.AddDays(-5)) })
@@ -77,7 +69,7 @@ namespace BelteTix.Tests
         public void TheFlightPerformanceCountsEachGuidesFlightExcursionPaxAgainstTheArrivalsAtItsHotels()
         {
             var hotel = Hotel();
-            var guide = Guide("AYS", "Ayşe");
+            var guide = TourData.Guide("AYS", "Ayşe");
             guide.GuideHotelInfoes = new System.Collections.Generic.List<GuideHotelInfo> { new GuideHotelInfo { HotelId = hotel.RecId } };
             BelteTixMain.rClient.UpdateGuide(guide);
             ReportData.Reservation(ReportData.Operator("Sun Tours"), hotel, "V-1", DateTime.Today, 7, 2, 1);
@@ -103,7 +95,7 @@ namespace BelteTix.Tests
         {
             ReportData.Reservation(ReportData.Operator("Sun Tours"), Hotel(), "V-1", DateTime.Today, 7, 2);
             var tour = TourData.Tour();
-            Sold(tour, Guide("AYS", "Ayşe"), 3, 1);
+            Sold(tour, TourData.Guide("AYS", "Ayşe"), 3, 1);
             var shop = new Shop { ShopCode = "LTR", ShopName = "Leather" };
             shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
             foreach (var (guest, amount) in new[] { (1, 200), (2, 100) })

@@ -18,11 +18,11 @@ namespace BelteTix.Tests
 
         static Guide Guide(string code, Hotel hotel)
         {
-            var g = new Guide { GuideCode = code, GuideName = code + " Rehber", Code3 = code + "3",
-                GuideHotelInfoes = new List<GuideHotelInfo> { new GuideHotelInfo { HotelId = hotel.RecId, BeginDate = Day.AddDays(-10), EndDate = Day.AddDays(10) } } };
-            g.RecId = (int)BelteTixMain.rClient.UpdateGuide(g).RecId;
-            BelteTixMain.guideList = BelteTixMain.rClient.GetGuideList();
-            return g;
+            return TourData.Guide(code, code + " Rehber", g =>
+            {
+                g.Code3 = code + "3";
+                g.GuideHotelInfoes = new List<GuideHotelInfo> { new GuideHotelInfo { HotelId = hotel.RecId, BeginDate = Day.AddDays(-10), EndDate = Day.AddDays(10) } };
+            });
         }
 
         [Fact]

@@ -16,13 +16,7 @@ namespace BelteTix.Tests
     /// GuideManagementEdit.</summary>
     public class GuideManagementTests
     {
-        static Guide Guide(string code, string name)
-        {
-            var g = new Guide { GuideCode = code, GuideName = name, Code3 = code };
-            g.RecId = (int)BelteTixMain.rClient.UpdateGuide(g).RecId;
-            BelteTixMain.guideList = BelteTixMain.rClient.GetGuideList();
-            return g;
-        }
+        static Guide Guide(string code, string name) => TourData.Guide(code, name, g => g.Code3 = code);
 
         static TourVehicle Job(TourDate date, int? guideId, int? tourGuideId, int costType, int hour)
         {

@@ -16,14 +16,6 @@ namespace BelteTix.Tests
     {
         static readonly DateTime Day = new DateTime(2031, 6, 2);
 
-        static Guide Guide(string code)
-        {
-            var g = new Guide { GuideCode = code, GuideName = code };
-            g.RecId = (int)BelteTixMain.rClient.UpdateGuide(g).RecId;
-            BelteTixMain.guideList = BelteTixMain.rClient.GetGuideList();
-            return g;
-        }
-
         static TourVehicle Job(TourDate date, int? guideId, int costType)
         {
             var v = new TourVehicle { TourDateId = date.RecId, GuideId = guideId, CostType = costType, MeetingTime = date.TourDate1.Value.AddHours(9), State = State.Added };
@@ -47,8 +39,8 @@ namespace BelteTix.Tests
         public void The_periods_jobs_are_listed_with_their_guides_and_each_guides_job_count()
         {
             TestSession.Start();
-            var ayse = Guide("AY");
-            var mehmet = Guide("MH");
+            var ayse = TourData.Guide("AY");
+            var mehmet = TourData.Guide("MH");
             var tour = TourData.Tour();
             var date = TourData.Date(tour, Day);
             var later = TourData.Date(tour, Day.AddDays(5));

@@ -31,8 +31,7 @@ namespace BelteTix.Tests
             var region = Missing15Seed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
             d.Hotel = new Hotel { HotelCode = "SUN", HotelName = "Sunrise", Region = region.RecId, State = State.Added };
             d.Hotel.RecId = (int)rc.UpdateHotel(d.Hotel).RecId;
-            d.Guide = new Guide { GuideCode = "G1", GuideName = "Ayşe Rehber" };
-            d.Guide.RecId = (int)rc.UpdateGuide(d.Guide).RecId;
+            d.Guide = TourData.Guide("G1", "Ayşe Rehber");
             d.Operator = new Operator { OperatorCode = "TUI", OperatorName = "Tui", State = State.Added };
             d.Operator.RecId = (int)rc.UpdateOperator(d.Operator).RecId;
             d.Tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = d.Currency.RecId, State = State.Added };
@@ -46,7 +45,6 @@ namespace BelteTix.Tests
             BelteTixMain.SubregionList = new List<SubRegion> { d.SubRegion };
             BelteTixMain.regionList = new List<Region> { region };
             BelteTixMain.hotelList = new List<Hotel> { rc.GetHotel(d.Hotel.RecId) };
-            BelteTixMain.guideList = rc.GetGuideList();
             BelteTixMain.operatorList = new List<Operator> { d.Operator };
             return d;
         }

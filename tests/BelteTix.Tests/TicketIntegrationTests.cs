@@ -96,9 +96,7 @@ namespace BelteTix.Tests
             BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
             s.Tour = TourData.Tour();
             BelteTixMain.rClient.UpdateTourPrice(new TourPrice { Tour = s.Tour.RecId, BeginDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), AdultPrice = 40, ChildPrice = 20 });
-            var guide = new Guide { GuideName = "Ali", GuideCode = "G1", Code = "G1" };
-            guide.RecId = BelteTixMain.rClient.UpdateGuide(guide).RecId;
-            BelteTixMain.guideList = new List<Guide> { guide };
+            var guide = TourData.Guide("G1", "Ali", g => g.Code = "G1");
             var eur = new Currency { AmountPara = true };
             eur.RecId = BelteTixMain.rClient.UpdateCurrency(eur).RecId;
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();

@@ -24,6 +24,17 @@ namespace BelteTix.Tests
             return tour;
         }
 
+        /// <summary>A guide stored as the guide card stores it (<paramref name="more"/> fills in what else a test needs),
+        /// with BelteTixMain's guide list reloaded.</summary>
+        public static Guide Guide(string code, string name = null, Action<Guide> more = null)
+        {
+            var g = new Guide { GuideCode = code, GuideName = name ?? code };
+            more?.Invoke(g);
+            g.RecId = (int)BelteTixMain.rClient.UpdateGuide(g).RecId;
+            BelteTixMain.guideList = BelteTixMain.rClient.GetGuideList();
+            return g;
+        }
+
         public static TourDate Date(Tour tour, DateTime day, int? subRegionId = null)
         {
             var date = new TourDate { TourId = tour.RecId, TourDate1 = day, SubRegionId = subRegionId, Capacity = 40, State = State.Added };

@@ -30,8 +30,7 @@ namespace BelteTix.Tests
             var date = TourData.Date(tour, day);
             var op1 = Operation(date, "OP-1", 12);
             Operation(TourData.Date(tour, day.AddDays(5)), "OP-2", 7);
-            var guide = new Guide { GuideCode = "AY", GuideName = "Ayse" };
-            guide.RecId = BelteTixMain.rClient.UpdateGuide(guide).RecId;
+            var guide = TourData.Guide("AY", "Ayse");
             op1.GuideId = guide.RecId;
             BelteTixMain.rClient.UpdateOperationVehicle(op1);
             // the tickets placed on the operation count, not its own figure
