@@ -80,7 +80,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var day = new DateTime(2025, 7, 10);
-            int tourId = BelteTixMain.rClient.UpdateTour(new Tour { TourCode = "EFS", TourName = "Efes" }).RecId;
+            int tourId = TourData.Tour("EFS", "Efes").RecId;
             Missing15Seed.Row(new TourDate { TourId = tourId, TourDate1 = day, Adult = 10, Child = 2 });
             BelteTixMain.rClient.UpdateTourCharge(new TourCharge { TourId = tourId, ServisId = 4, SupplierId = 6, BeginDate = day.AddDays(-30), EndDate = day.AddDays(30) });
             using (var screen = new TourServiceFollowEdit())

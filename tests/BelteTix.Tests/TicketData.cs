@@ -34,14 +34,11 @@ namespace BelteTix.Tests
             d.Guide = TourData.Guide("G1", "Ayşe Rehber");
             d.Operator = new Operator { OperatorCode = "TUI", OperatorName = "Tui", State = State.Added };
             d.Operator.RecId = (int)rc.UpdateOperator(d.Operator).RecId;
-            d.Tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = d.Currency.RecId, State = State.Added };
-            d.Tour.RecId = (int)rc.UpdateTour(d.Tour).RecId;
+            d.Tour = TourData.Tour("PAM", "Pamukkale", d.Currency.RecId);
             rc.UpdateTourPrice(new TourPrice { Tour = d.Tour.RecId, AdultPrice = 50, ChildPrice = 25, BeginDate = DateTime.Today.AddYears(-1), EndDate = DateTime.Today.AddYears(1), Currency = d.Currency.RecId, State = State.Added });
-            rc.UpdateTourDateAndLimit(new List<TourDate> { new TourDate { TourId = d.Tour.RecId, TourDate1 = Day, SubRegionId = d.SubRegion.RecId, Capacity = 40, State = State.Added } });
-            d.Date = rc.getTourDateList(Day, Day, 0, 0, d.Tour.RecId, 0).Single();
+            d.Date = TourData.Date(d.Tour, Day, d.SubRegion.RecId);
             EarlyEditTests.Grant("Tickets");
 
-            BelteTixMain.tourList = rc.GetTourlist();
             BelteTixMain.SubregionList = new List<SubRegion> { d.SubRegion };
             BelteTixMain.regionList = new List<Region> { region };
             BelteTixMain.hotelList = new List<Hotel> { rc.GetHotel(d.Hotel.RecId) };

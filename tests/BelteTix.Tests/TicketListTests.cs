@@ -34,7 +34,7 @@ namespace BelteTix.Tests
             var data = TicketData.Seed();
             data.Ticket(2, 11);
             data.Ticket(1, 12);
-            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = data.Tour.RecId, TourDate1 = TicketData.Day.AddDays(7), SubRegionId = data.SubRegion.RecId, State = State.Added } });
+            TourData.Date(data.Tour, TicketData.Day.AddDays(7), data.SubRegion.RecId);
             using (var f = Open())
             {
                 var dates = Field<BandedGridView>(f, "bandedGridView2");
@@ -146,8 +146,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             var data = TicketData.Seed();
             var moved = data.Ticket(2, 51);
-            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = data.Tour.RecId, TourDate1 = TicketData.Day.AddDays(1), SubRegionId = data.SubRegion.RecId, State = State.Added } });
-            var next = BelteTixMain.rClient.getTourDateList(TicketData.Day.AddDays(1), TicketData.Day.AddDays(1), 0, 0, data.Tour.RecId, 0).Single();
+            var next = TourData.Date(data.Tour, TicketData.Day.AddDays(1), data.SubRegion.RecId);
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
@@ -231,9 +230,8 @@ namespace BelteTix.Tests
             TestSession.Start();
             var data = TicketData.Seed();
             var belek = Missing15Seed.Row(new SubRegion { Code = "BEL", Remark = "Belek" });
-            var boat = new Tour { TourCode = "BOT", TourName = "Tekne", Currency = data.Currency.RecId, State = State.Added };
-            boat.RecId = (int)BelteTixMain.rClient.UpdateTour(boat).RecId;
-            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = boat.RecId, TourDate1 = TicketData.Day, SubRegionId = belek.RecId, State = State.Added } });
+            var boat = TourData.Tour("BOT", "Tekne", data.Currency.RecId);
+            TourData.Date(boat, TicketData.Day, belek.RecId);
             int Group(string form, int member)
                 => (int)BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = form, GroupCode = form, Remark = form, State = State.Added, FormGroupDetails = new System.Collections.Generic.List<FormGroupDetail> { new FormGroupDetail { FormId = member, State = State.Added } } }).RecId;
             int side = Group("Bölge", data.SubRegion.RecId), boats = Group("Tur", boat.RecId);

@@ -16,9 +16,9 @@ namespace BelteTix.Tests
             return eur;
         }
 
-        public static Tour Tour(string code = "PAM", string name = "Pamukkale")
+        public static Tour Tour(string code = "PAM", string name = "Pamukkale", int currency = 0)
         {
-            var tour = new Tour { TourCode = code, TourName = name, State = State.Added };
+            var tour = new Tour { TourCode = code, TourName = name, Currency = currency, State = State.Added };
             tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
             BelteTixMain.tourList = BelteTixMain.rClient.GetTourlist();
             return tour;

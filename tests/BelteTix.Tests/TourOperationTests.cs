@@ -13,14 +13,6 @@ namespace BelteTix.Tests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 10);
 
-        static Tour StoreTour()
-        {
-            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale" };
-            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
-            BelteTixMain.tourList = new List<Tour> { tour };
-            return tour;
-        }
-
         static int StoreTicket(int tourDateId, int adult, int productId = 0) =>
             BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = tourDateId, Adult = adult, ProductId = productId }, false, false, false, false, false).RecId;
 
@@ -29,8 +21,8 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             TestSession.Grant("TourOperation");
-            var tour = StoreTour();
-            var date = Missing15Seed.Row(new TourDate { TourId = tour.RecId, TourDate1 = Day });
+            var tour = TourData.Tour();
+            var date = TourData.Date(tour, Day);
             int first = StoreTicket(date.RecId, 2), second = StoreTicket(date.RecId, 3, productId: 9);
             using (var screen = new TourOperation())
             {
@@ -71,8 +63,8 @@ namespace BelteTix.Tests
         public void Without_the_right_no_vehicle_is_added()
         {
             TestSession.Start();
-            var tour = StoreTour();
-            var date = Missing15Seed.Row(new TourDate { TourId = tour.RecId, TourDate1 = Day });
+            var tour = TourData.Tour();
+            var date = TourData.Date(tour, Day);
             using (var screen = new TourOperation())
             {
                 screen.Show();
@@ -90,7 +82,7 @@ namespace BelteTix.Tests
         public void A_packet_ticket_takes_the_tours_price_of_the_day_and_a_closed_date_takes_none()
         {
             TestSession.Start();
-            var tour = StoreTour();
+            var tour = TourData.Tour();
             BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 1, CurencyCode = "EUR" } };
             BelteTixMain.rClient.UpdateTourPrice(new TourPrice { Tour = tour.RecId, BeginDate = Day.AddDays(-5), EndDate = Day.AddDays(5), AdultPrice = 40, ChildPrice = 20, Currency = 1 });
             using (var check = new SaleSearch())

@@ -28,9 +28,7 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateParameter(parameter);
             BelteTixMain.RenlatorParamater = BelteTixMain.rClient.getParameter();
             var eur = TourData.Euro();
-            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = eur.RecId, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
-            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
-            return tour;
+            return TourData.Tour("PAM", "Pamukkale", eur.RecId);
         }
 
         static List<TourPrice> Prices(Form f) => Field<List<TourPrice>>(f, "tourPricelist");
