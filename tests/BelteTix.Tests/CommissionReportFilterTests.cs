@@ -17,8 +17,7 @@ namespace BelteTix.Tests
         /// <summary>A ticket sold in the currency with a commission row of the type and amount.</summary>
         static void Sell(TourDate date, int guide, Currency currency, int commissionType, int amount)
         {
-            var t = new Ticket { TourDate = date.RecId, Adult = 2, Guide = guide, Currency = currency.RecId, SalesDate = DateTime.Today, State = State.Added };
-            int id = (int)BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
+            int id = TourData.Ticket(date, 2, 0, DateTime.Today, t => { t.Guide = guide; t.Currency = currency.RecId; }).RecId;
             BelteTixMain.rClient.UpdateTicketCommission(new TicketCommission { TickecId = id, Amount = amount, Commission = new Commission { CommissionType = commissionType } });
         }
 

@@ -20,10 +20,7 @@ namespace BelteTix.Tests
             var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(3));
             var today = DateTime.Today;
             foreach (var (adult, child, sold) in new[] { (2, 1, today), (3, 0, today), (4, 0, today.AddDays(-5)) })
-            {
-                var t = new Ticket { TourDate = date.RecId, Adult = adult, Child = child, Guide = guide.RecId, SalesDate = sold, State = State.Added };
-                BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false);
-            }
+                TourData.Ticket(date, adult, child, sold, t => t.Guide = guide.RecId);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _007_CustomerPerformList(), f =>
@@ -62,8 +59,7 @@ namespace BelteTix.Tests
         }
 
         static void Sold(Tour tour, Guide guide, int adult, int child)
-            => BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = TourData.Date(tour, DateTime.Today.AddDays(3)).RecId, Adult = adult, Child = child,
-                Guide = guide.RecId, SalesDate = DateTime.Today, State = State.Added }, false, false, false, false, false);
+            => TourData.Ticket(TourData.Date(tour, DateTime.Today.AddDays(3)), adult, child, DateTime.Today, t => t.Guide = guide.RecId);
 
         [Fact]
         public void TheFlightPerformanceCountsEachGuidesFlightExcursionPaxAgainstTheArrivalsAtItsHotels()

@@ -42,9 +42,12 @@ namespace BelteTix.Tests
             return BelteTixMain.rClient.getTourDateList(day, day, 0, 0, tour.RecId, 0).Last();
         }
 
-        public static Ticket Ticket(TourDate date, int adult, int child = 0, DateTime? sold = null)
+        /// <summary>A ticket sold on the date (the day before it unless <paramref name="sold"/> says), <paramref name="more"/>
+        /// filling in what else a test needs, stored as the ticket screens store one.</summary>
+        public static Ticket Ticket(TourDate date, int adult, int child = 0, DateTime? sold = null, Action<Ticket> more = null)
         {
             var ticket = new Ticket { TourDate = date.RecId, Adult = adult, Child = child, SalesDate = sold ?? date.TourDate1.Value.AddDays(-1), State = State.Added };
+            more?.Invoke(ticket);
             ticket.RecId = BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false).RecId;
             return ticket;
         }

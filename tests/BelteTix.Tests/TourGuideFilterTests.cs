@@ -23,8 +23,7 @@ namespace BelteTix.Tests
             foreach (var (code, adult) in new[] { ("OP-1", 3), ("OP-2", 5) })
             {
                 int vehicle = (int)BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = date.RecId, OperationCode = code, Adult = adult, BeginDate = DateTime.Today, EndDate = DateTime.Today }).RecId;
-                var ticket = new Ticket { TourDate = date.RecId, Adult = adult, Hotel = hotel.RecId, Operator = op.RecId, SalesDate = DateTime.Today, State = State.Added };
-                ticket.RecId = (int)BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false).RecId;
+                var ticket = TourData.Ticket(date, adult, 0, DateTime.Today, t => { t.Hotel = hotel.RecId; t.Operator = op.RecId; });
                 BelteTixMain.rClient.UpdateTourVehicleTicketList(new System.Collections.Generic.List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = vehicle, TicketId = ticket.RecId } }, null, 0);
             }
 

@@ -31,12 +31,11 @@ namespace BelteTix.Tests
             }
 
             static Ticket Ticket(TourDate date, int no, int guide, int adult, int child, double price, DateTime sold, Action<Ticket> more = null)
-            {
-                var t = new Ticket { TourDate = date.RecId, TicketNo = no, Serial = "A", Guide = guide, ChiefGuide = 1, Adult = adult, Child = child, TourPrice = price, SalesDate = sold, RecordUser = BelteTixMain.bizimUser.UserCode };
-                more?.Invoke(t);
-                t.RecId = BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
-                return t;
-            }
+                => TourData.Ticket(date, adult, child, sold, t =>
+                {
+                    t.TicketNo = no; t.Serial = "A"; t.Guide = guide; t.ChiefGuide = 1; t.TourPrice = price; t.RecordUser = BelteTixMain.bizimUser.UserCode;
+                    more?.Invoke(t);
+                });
 
             public Tours()
             {
