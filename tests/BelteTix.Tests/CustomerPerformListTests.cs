@@ -92,8 +92,7 @@ namespace BelteTix.Tests
             ReportData.Reservation(ReportData.Operator("Sun Tours"), Hotel(), "V-1", DateTime.Today, 7, 2);
             var tour = TourData.Tour();
             Sold(tour, TourData.Guide("AYS", "Ayşe"), 3, 1);
-            var shop = new Shop { ShopCode = "LTR", ShopName = "Leather" };
-            shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
+            var shop = TourData.Shop("LTR", "Leather");
             foreach (var (guest, amount) in new[] { (1, 200), (2, 100) })
             {
                 var customer = new TicketShopCustomer { TicketCustomerId = guest, Amount = amount, State = State.Added };

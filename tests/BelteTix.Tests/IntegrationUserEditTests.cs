@@ -20,9 +20,9 @@ namespace BelteTix.Tests
             TestSession.Start();
             foreach (var code in new[] { "OP1", "OP2" })
                 BelteTixMain.rClient.UpdateOperator(new Operator { OperatorCode = code, Code = code, Name = code, State = State.New });
-            BelteTixMain.rClient.UpdateShop(new Shop { ShopCode = "SH1", ShopName = "Deri Dünyası" });
+            TourData.Shop("SH1", "Deri Dünyası");
             BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
-            return (BelteTixMain.operatorList, BelteTixMain.rClient.GetShoplist());
+            return (BelteTixMain.operatorList, BelteTixMain.ShopList);
         }
 
         /// <summary>Opens the card as the list's New/Edit does, lets <paramref name="fill"/> work it and clicks

@@ -35,8 +35,7 @@ namespace BelteTix.Tests
         static Seeded Seed()
         {
             var d = new Seeded();
-            d.Shop = new Shop { ShopCode = "LTH", ShopName = "Leather Center" };
-            d.Shop.RecId = BelteTixMain.rClient.UpdateShop(d.Shop).RecId;
+            d.Shop = TourData.Shop("LTH", "Leather Center");
             d.Eur = TourData.Euro();
             d.Jacket = new Product { Code = "JCK", Remark = "Jacket" };
             d.Jacket.RecId = BelteTixMain.rClient.UpdateProduct(d.Jacket).RecId;
@@ -48,7 +47,6 @@ namespace BelteTix.Tests
                 TicketShops = new List<TicketShop> { new TicketShop { ShopId = d.Shop.RecId, ShopDate = Day, ShopTime = Day.AddHours(15) } },
             };
             BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
-            BelteTixMain.ShopList = BelteTixMain.rClient.GetShoplist();
             BelteTixMain.ProductList = BelteTixMain.rClient.GetProductlist();
             return d;
         }

@@ -30,8 +30,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var eur = TourData.Euro();
-            var shop = new Shop { ShopCode = "LTR", ShopName = "Leather" };
-            shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
+            var shop = TourData.Shop("LTR", "Leather");
             var pamukkale = TourData.Tour("PAM", "Pamukkale");
             var myra = TourData.Tour("MYR", "Myra");
             Shopping(shop, pamukkale, Day, 200, eur.RecId);

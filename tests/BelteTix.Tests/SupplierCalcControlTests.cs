@@ -17,13 +17,7 @@ namespace BelteTix.Tests
     /// charge deleted unless invoiced.</summary>
     public class SupplierCalcControlTests
     {
-        static Supplier Supplier(string code)
-        {
-            var s = new Supplier { SuplierCode = code, Title1 = code + " Ltd" };
-            s.RecId = (int)BelteTixMain.rClient.UpdateSupplier(s).RecId;
-            BelteTixMain.supplierList = BelteTixMain.rClient.GetSupplierlist();
-            return s;
-        }
+        static Supplier Supplier(string code) => TourData.Supplier(code, code + " Ltd");
 
         static TicketCharge Charge(Ticket ticket, Supplier supplier, decimal amount)
         {

@@ -56,7 +56,7 @@ namespace BelteTix.Tests
         public void A_supplier_card_refuses_an_empty_title_and_a_code_used_twice()
         {
             TestSession.Start();
-            BelteTixMain.rClient.UpdateSupplier(new Supplier { SuplierCode = "ATL", Title1 = "Atlas", State = State.Added });
+            TourData.Supplier("ATL", "Atlas");
             var card = new SupplierEdit();
             card.Show(islemTipi.Yeni, 0);
             var refused = Dialogs.Answer(DialogResult.OK, () => { Fill(card, "ATL", "Other"); TestSession.Find<SimpleButton>(card, "saveButton").PerformClick(); });
@@ -72,13 +72,10 @@ namespace BelteTix.Tests
             TestSession.Grant("Suppliers");
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
             var rc = BelteTixMain.rClient;
-            var supplier = new Supplier { SuplierCode = "BUS", Title1 = "Otobüs", State = State.Added };
-            supplier.RecId = (int)rc.UpdateSupplier(supplier).RecId;
-            BelteTixMain.supplierList = rc.GetSupplierlist();
+            var supplier = TourData.Supplier("BUS", "Otobüs");
             var service = Missing15Seed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
             BelteTixMain.ServiceList = new List<Service> { service };
-            var eur = Missing15Seed.Row(new Currency { CurencyCode = "EUR" });
-            BelteTixMain.currencyList = new List<Currency> { eur };
+            var eur = TourData.Euro();
             DateTime Day(int month, int day) => new DateTime(2031, month, day);
             rc.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, CurrencyType = eur.RecId, AdultPrice = 20,
                 ValidDateBegin = Day(1, 1), ValidDateEnd = Day(3, 31), SaleDateBegin = Day(1, 1), SaleDateEnd = Day(12, 31), State = State.Added });

@@ -131,9 +131,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var supplier = new Supplier { SuplierCode = "BUS", Title1 = "Otobüs", State = State.Added };
-            supplier.RecId = (int)BelteTixMain.rClient.UpdateSupplier(supplier).RecId;
-            BelteTixMain.supplierList = BelteTixMain.rClient.GetSupplierlist();
+            var supplier = TourData.Supplier("BUS", "Otobüs");
             BelteTixMain.rClient.UpdateTourCharge(new TourCharge { TourId = data.Tour.RecId, ChargeType = 1, Necessary = 0, SupplierId = supplier.RecId, BeginDate = DateTime.Today.AddYears(-1), EndDate = DateTime.Today.AddYears(1), State = State.Added });
             using (var f = Open(0, islemTipi.Yeni))
             {

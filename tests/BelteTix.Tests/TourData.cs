@@ -35,6 +35,24 @@ namespace BelteTix.Tests
             return g;
         }
 
+        /// <summary>A shop stored as the shop card stores it, with BelteTixMain's shop list reloaded.</summary>
+        public static Shop Shop(string code, string name)
+        {
+            var shop = new Shop { ShopCode = code, ShopName = name };
+            shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
+            BelteTixMain.ShopList = BelteTixMain.rClient.GetShoplist();
+            return shop;
+        }
+
+        /// <summary>A supplier stored as the supplier card stores it, with BelteTixMain's supplier list reloaded.</summary>
+        public static Supplier Supplier(string code, string title)
+        {
+            var supplier = new Supplier { SuplierCode = code, Title1 = title, State = State.Added };
+            supplier.RecId = (int)BelteTixMain.rClient.UpdateSupplier(supplier).RecId;
+            BelteTixMain.supplierList = BelteTixMain.rClient.GetSupplierlist();
+            return supplier;
+        }
+
         public static TourDate Date(Tour tour, DateTime day, int? subRegionId = null)
         {
             var date = new TourDate { TourId = tour.RecId, TourDate1 = day, SubRegionId = subRegionId, Capacity = 40, State = State.Added };

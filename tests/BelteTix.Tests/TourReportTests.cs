@@ -41,8 +41,7 @@ namespace BelteTix.Tests
             {
                 var sun = ReportData.Hotel("Sun Hotel");
                 var tui = ReportData.Operator("Tui");
-                Cafe = new Supplier { Title1 = "Kafe", SuplierCode = "KF" };
-                Cafe.RecId = BelteTixMain.rClient.UpdateSupplier(Cafe).RecId;
+                Cafe = TourData.Supplier("KF", "Kafe");
                 Pamukkale = Tour("Pamukkale", June.AddDays(1), June.AddDays(19));
                 Tekne = Tour("Tekne", June.AddDays(2));
                 var (p2, p20, t3) = (Pamukkale.TourDates.Single(d => d.TourDate1 == June.AddDays(1)), Pamukkale.TourDates.Single(d => d.TourDate1 == June.AddDays(19)), Tekne.TourDates.Single());
