@@ -70,9 +70,7 @@ namespace BelteTix.Tests
         public void TheCatalogueNeedsASeasonAndAnOperatorOrMarketWithContracts()
         {
             var (season, op) = Catalogue();
-            var empty = new SubRegion { Code = "BLK", Remark = "Belek" };
-            empty.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(empty).RecId;
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            var empty = TourData.SubRegion("BLK", "Belek");
 
             var shown = ReportData.Modal(new _066_CalculatedPriceCatalog(), f =>
             {

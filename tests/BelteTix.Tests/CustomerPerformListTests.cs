@@ -53,9 +53,7 @@ namespace BelteTix.Tests
         /// <summary>A hotel in a region, as the hotel card requires.</summary>
         static Hotel Hotel()
         {
-            var region = new Region { RegionCode = "LAR", RegionName = "Lara" };
-            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
-            return ReportData.Hotel("Lara Palace", region.RecId);
+            return ReportData.Hotel("Lara Palace", ReportData.Region("LAR", "Lara").RecId);
         }
 
         static void Sold(Tour tour, Guide guide, int adult, int child)

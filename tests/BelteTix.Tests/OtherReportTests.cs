@@ -48,10 +48,8 @@ namespace BelteTix.Tests
         public void Transfer_prices_valid_on_the_day_are_listed_per_pax_range()
         {
             TestSession.Start();
-            var airport = new Region { RegionCode = "AYT", RegionName = "Havalimanı" };
-            airport.RecId = BelteTixMain.rClient.UpdateRegion(airport).RecId;
-            var side = new Region { RegionCode = "SDE", RegionName = "Side" };
-            side.RecId = BelteTixMain.rClient.UpdateRegion(side).RecId;
+            var airport = ReportData.Region("AYT", "Havalimanı");
+            var side = ReportData.Region("SDE", "Side");
             BelteTixMain.rClient.UpdateTransferPrice(new TransferPrice
             {
                 FromId = airport.RecId, ToId = side.RecId, BuySale = 1, ValidBegin = new DateTime(2025, 4, 1), ValidEnd = new DateTime(2025, 10, 31),

@@ -11,6 +11,15 @@ namespace BelteTix.Tests
     /// screens store it, and the way MainForm opens a report screen.</summary>
     static class ReportData
     {
+        /// <summary>A region stored as the region list stores it, with BelteTixMain's region list reloaded.</summary>
+        public static Region Region(string code, string name)
+        {
+            var region = new Region { RegionCode = code, RegionName = name };
+            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            return region;
+        }
+
         public static Hotel Hotel(string name, int regionId = 0)
         {
             var h = new Hotel { HotelName = name, HotelCode = name.Substring(0, 3).ToUpperInvariant(), RegionId = regionId };

@@ -27,10 +27,8 @@ namespace BelteTix.Tests
 
             public Season()
             {
-                var antalya = new Region { RegionCode = "AYT", RegionName = "Antalya" };
-                antalya.RecId = BelteTixMain.rClient.UpdateRegion(antalya).RecId;
-                var side = new Region { RegionCode = "SDE", RegionName = "Side" };
-                side.RecId = BelteTixMain.rClient.UpdateRegion(side).RecId;
+                var antalya = ReportData.Region("AYT", "Antalya");
+                var side = ReportData.Region("SDE", "Side");
                 Sun = ReportData.Hotel("Sun Hotel", antalya.RecId);
                 Sea = ReportData.Hotel("Sea Hotel", side.RecId);
                 Tui = ReportData.Operator("Tui", 1);

@@ -27,7 +27,7 @@ namespace BelteTix.Tests
             var d = new TicketData();
             var rc = BelteTixMain.rClient;
             d.Currency = TourData.Euro();
-            d.SubRegion = Missing15Seed.Row(new SubRegion { Code = "SID", Remark = "Side" });
+            d.SubRegion = TourData.SubRegion("SID", "Side");
             var region = Missing15Seed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
             d.Hotel = new Hotel { HotelCode = "SUN", HotelName = "Sunrise", Region = region.RecId, State = State.Added };
             d.Hotel.RecId = (int)rc.UpdateHotel(d.Hotel).RecId;
@@ -39,7 +39,6 @@ namespace BelteTix.Tests
             d.Date = TourData.Date(d.Tour, Day, d.SubRegion.RecId);
             EarlyEditTests.Grant("Tickets");
 
-            BelteTixMain.SubregionList = new List<SubRegion> { d.SubRegion };
             BelteTixMain.regionList = new List<Region> { region };
             BelteTixMain.hotelList = new List<Hotel> { rc.GetHotel(d.Hotel.RecId) };
             BelteTixMain.operatorList = new List<Operator> { d.Operator };

@@ -88,12 +88,8 @@ namespace BelteTix.Tests
             var admin = BelteTixMain.bizimUser;
             s.Sun = ReportData.Hotel("Sun Hotel");
             s.Sea = ReportData.Hotel("Sea Hotel");
-            s.Region = new Region { RegionCode = "ALY", RegionName = "Alanya" };
-            s.Region.RecId = BelteTixMain.rClient.UpdateRegion(s.Region).RecId;
-            var sub = new SubRegion { Code = "ALY", Remark = "Alanya" };
-            sub.RecId = BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            s.Region = ReportData.Region("ALY", "Alanya");
+            var sub = TourData.SubRegion("ALY", "Alanya");
             s.Tour = TourData.Tour();
             BelteTixMain.rClient.UpdateTourPrice(new TourPrice { Tour = s.Tour.RecId, BeginDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), AdultPrice = 40, ChildPrice = 20 });
             var guide = TourData.Guide("G1", "Ali", g => g.Code = "G1");

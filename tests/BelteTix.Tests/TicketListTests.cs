@@ -229,7 +229,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var belek = Missing15Seed.Row(new SubRegion { Code = "BEL", Remark = "Belek" });
+            var belek = TourData.SubRegion("BEL", "Belek");
             var boat = TourData.Tour("BOT", "Tekne", data.Currency.RecId);
             TourData.Date(boat, TicketData.Day, belek.RecId);
             int Group(string form, int member)

@@ -53,6 +53,15 @@ namespace BelteTix.Tests
             return supplier;
         }
 
+        /// <summary>A sub-region stored as its code list stores it, with BelteTixMain's sub-region list reloaded.</summary>
+        public static SubRegion SubRegion(string code, string name = null)
+        {
+            var sub = new SubRegion { Code = code, Remark = name ?? code };
+            sub.RecId = (int)BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            return sub;
+        }
+
         public static TourDate Date(Tour tour, DateTime day, int? subRegionId = null)
         {
             var date = new TourDate { TourId = tour.RecId, TourDate1 = day, SubRegionId = subRegionId, Capacity = 40, State = State.Added };

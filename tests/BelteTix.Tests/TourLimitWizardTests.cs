@@ -31,8 +31,8 @@ namespace BelteTix.Tests
         public void The_limits_of_the_regions_dates_in_the_period_are_set()
         {
             TestSession.Start();
-            var alanya = TourScreen.Region("ALY");
-            var side = TourScreen.Region("SID");
+            var alanya = TourData.SubRegion("ALY");
+            var side = TourData.SubRegion("SID");
             var tour = TourData.Tour();
             foreach (var day in Enumerable.Range(0, 3)) { TourData.Date(tour, Monday.AddDays(day), alanya.RecId); TourData.Date(tour, Monday.AddDays(day), side.RecId); }
 
@@ -52,7 +52,7 @@ namespace BelteTix.Tests
         public void Without_a_region_no_limit_is_changed()
         {
             TestSession.Start();
-            var alanya = TourScreen.Region("ALY");
+            var alanya = TourData.SubRegion("ALY");
             var tour = TourData.Tour();
             TourData.Date(tour, Monday, alanya.RecId);
 

@@ -22,7 +22,7 @@ namespace BelteTix.Tests
         public void The_date_wizard_adds_the_tours_dates_on_the_chosen_weekdays_each_with_a_daily_limit()
         {
             TestSession.Start();
-            var sub = TourScreen.Region("ALY");
+            var sub = TourData.SubRegion("ALY");
             var tour = TourData.Tour();
             using (var f = TourScreen.Open(tour))
             {
@@ -93,11 +93,8 @@ namespace BelteTix.Tests
         public void A_region_locked_on_a_date_is_stored_and_shown_in_the_dates_lock_list()
         {
             TestSession.Start();
-            var alanya = new Region { RegionCode = "ALY", RegionName = "Alanya" };
-            alanya.RecId = BelteTixMain.rClient.UpdateRegion(alanya).RecId;
-            var side = new Region { RegionCode = "SID", RegionName = "Side" };
-            side.RecId = BelteTixMain.rClient.UpdateRegion(side).RecId;
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            var alanya = ReportData.Region("ALY", "Alanya");
+            var side = ReportData.Region("SID", "Side");
             var tour = TourData.Tour();
             var date = TourData.Date(tour, Monday);
 

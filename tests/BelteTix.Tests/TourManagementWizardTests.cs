@@ -15,14 +15,6 @@ namespace BelteTix.Tests
     {
         public static readonly DateTime Monday = new DateTime(2031, 6, 2);
 
-        public static SubRegion Region(string code)
-        {
-            var sub = new SubRegion { Code = code, Remark = code };
-            sub.RecId = BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
-            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
-            return sub;
-        }
-
         public static TourManagement Open(Tour tour)
         {
             var f = new TourManagement();
@@ -68,7 +60,7 @@ namespace BelteTix.Tests
         public void The_wizard_deletes_the_stored_dates_of_the_ticked_weekdays_in_the_period()
         {
             TestSession.Start();
-            var sub = TourScreen.Region("ALY");
+            var sub = TourData.SubRegion("ALY");
             var tour = TourData.Tour();
             foreach (var day in Enumerable.Range(0, 7)) TourData.Date(tour, Monday.AddDays(day), sub.RecId);
 
@@ -87,7 +79,7 @@ namespace BelteTix.Tests
         public void Without_a_region_nothing_is_made_and_a_reversed_period_or_a_second_run_adds_no_date()
         {
             TestSession.Start();
-            var sub = TourScreen.Region("ALY");
+            var sub = TourData.SubRegion("ALY");
             var tour = TourData.Tour();
             TourData.Date(tour, Monday, sub.RecId);
             var all = Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().ToArray();
