@@ -60,14 +60,12 @@ namespace BelteTix.Tests
         /// <summary>A ticket sold on the date, stored as the ticket list saves one.</summary>
         public Ticket Ticket(int adult, int ticketNo, int? ownerId = null)
         {
-            var t = new Ticket
+            var t = TourData.Ticket(Date, adult, 0, DateTime.Today, s =>
             {
-                TourDate = Date.RecId, Adult = adult, Child = 0, Hotel = Hotel.RecId, Guide = Guide.RecId, Operator = Operator.RecId, Currency = Currency.RecId,
-                TicketNo = ticketNo, Serial = "A", SalesDate = DateTime.Today, TourPrice = 50 * adult, NetPrice = 50 * adult, CancelAdult = 0, CancelChild = 0, OwnerId = ownerId,
-                TicketCustomers = new List<TicketCustomer>(), TicketCharges = new List<TicketCharge>(), TicketShops = new List<TicketShop>(), TicketCommissions = new List<TicketCommission>(),
-                State = State.Added,
-            };
-            t.RecId = (int)BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
+                s.Hotel = Hotel.RecId; s.Guide = Guide.RecId; s.Operator = Operator.RecId; s.Currency = Currency.RecId;
+                s.TicketNo = ticketNo; s.Serial = "A"; s.TourPrice = 50 * adult; s.NetPrice = 50 * adult; s.CancelAdult = 0; s.CancelChild = 0; s.OwnerId = ownerId;
+                s.TicketCustomers = new List<TicketCustomer>(); s.TicketCharges = new List<TicketCharge>(); s.TicketShops = new List<TicketShop>(); s.TicketCommissions = new List<TicketCommission>();
+            });
             return BelteTixMain.rClient.GetTicket(t.RecId);
         }
     }
