@@ -13,25 +13,14 @@ namespace BelteTix.Tests
     {
         public CustomerPerformListTests() { ReportScreen.Start(); }
 
-        static Guide Guide(string code, string name)
-        {
-            var g = new Guide { GuideCode = code, GuideName = name };
-            g.RecId = (int)BelteTixMain.rClient.UpdateGuide(g).RecId;
-            BelteTixMain.guideList = BelteTixMain.rClient.GetGuideList();
-            return g;
-        }
-
         [Fact]
         public void TheGuidePerformanceSumsThePaxEachGuideSold()
         {
-            var guide = Guide("AYS", "Ayşe");
+            var guide = TourData.Guide("AYS", "Ayşe");
             var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(3));
             var today = DateTime.Today;
             foreach (var (adult, child, sold) in new[] { (2, 1, today), (3, 0, today), (4, 0, today.AddDays(-5)) })
-            {
-                var t = new Ticket { TourDate = date.RecId, Adult = adult, Child = child, Guide = guide.RecId, SalesDate = sold, State = State.Added };
-                BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false);
-            }
+                TourData.Ticket(date, adult, child, sold, t => t.Guide = guide.RecId);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _007_CustomerPerformList(), f =>
@@ -64,20 +53,17 @@ namespace BelteTix.Tests
         /// <summary>A hotel in a region, as the hotel card requires.</summary>
         static Hotel Hotel()
         {
-            var region = new Region { RegionCode = "LAR", RegionName = "Lara" };
-            region.RecId = (int)BelteTixMain.rClient.UpdateRegion(region).RecId;
-            return ReportData.Hotel("Lara Palace", region.RecId);
+            return ReportData.Hotel("Lara Palace", ReportData.Region("LAR", "Lara").RecId);
         }
 
         static void Sold(Tour tour, Guide guide, int adult, int child)
-            => BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = TourData.Date(tour, DateTime.Today.AddDays(3)).RecId, Adult = adult, Child = child,
-                Guide = guide.RecId, SalesDate = DateTime.Today, State = State.Added }, false, false, false, false, false);
+            => TourData.Ticket(TourData.Date(tour, DateTime.Today.AddDays(3)), adult, child, DateTime.Today, t => t.Guide = guide.RecId);
 
         [Fact]
         public void TheFlightPerformanceCountsEachGuidesFlightExcursionPaxAgainstTheArrivalsAtItsHotels()
         {
             var hotel = Hotel();
-            var guide = Guide("AYS", "Ayşe");
+            var guide = TourData.Guide("AYS", "Ayşe");
             guide.GuideHotelInfoes = new System.Collections.Generic.List<GuideHotelInfo> { new GuideHotelInfo { HotelId = hotel.RecId } };
             BelteTixMain.rClient.UpdateGuide(guide);
             ReportData.Reservation(ReportData.Operator("Sun Tours"), hotel, "V-1", DateTime.Today, 7, 2, 1);
@@ -103,9 +89,8 @@ namespace BelteTix.Tests
         {
             ReportData.Reservation(ReportData.Operator("Sun Tours"), Hotel(), "V-1", DateTime.Today, 7, 2);
             var tour = TourData.Tour();
-            Sold(tour, Guide("AYS", "Ayşe"), 3, 1);
-            var shop = new Shop { ShopCode = "LTR", ShopName = "Leather" };
-            shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
+            Sold(tour, TourData.Guide("AYS", "Ayşe"), 3, 1);
+            var shop = TourData.Shop("LTR", "Leather");
             foreach (var (guest, amount) in new[] { (1, 200), (2, 100) })
             {
                 var customer = new TicketShopCustomer { TicketCustomerId = guest, Amount = amount, State = State.Added };

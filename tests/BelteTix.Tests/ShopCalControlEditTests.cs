@@ -35,10 +35,8 @@ namespace BelteTix.Tests
         static Seeded Seed()
         {
             var d = new Seeded();
-            d.Shop = new Shop { ShopCode = "LTH", ShopName = "Leather Center" };
-            d.Shop.RecId = BelteTixMain.rClient.UpdateShop(d.Shop).RecId;
-            d.Eur = new Currency { Code = "EUR", CurencyCode = "EUR" };
-            d.Eur.RecId = BelteTixMain.rClient.UpdateCurrency(d.Eur).RecId;
+            d.Shop = TourData.Shop("LTH", "Leather Center");
+            d.Eur = TourData.Euro();
             d.Jacket = new Product { Code = "JCK", Remark = "Jacket" };
             d.Jacket.RecId = BelteTixMain.rClient.UpdateProduct(d.Jacket).RecId;
             var date = TourData.Date(TourData.Tour(), Day);
@@ -49,9 +47,7 @@ namespace BelteTix.Tests
                 TicketShops = new List<TicketShop> { new TicketShop { ShopId = d.Shop.RecId, ShopDate = Day, ShopTime = Day.AddHours(15) } },
             };
             BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
-            BelteTixMain.ShopList = BelteTixMain.rClient.GetShoplist();
             BelteTixMain.ProductList = BelteTixMain.rClient.GetProductlist();
-            BelteTixMain.currencyList = new List<Currency> { d.Eur };
             return d;
         }
 
@@ -84,14 +80,18 @@ namespace BelteTix.Tests
             return h;
         }
 
+        /// <summary>Lists the seeded shop's day and marks Jane as in the shop (barButtonItem17); her row's handle.</summary>
+        static int JaneInShop(ShopCalControlEdit f, Seeded d)
+        {
+            List(f, d.Shop.RecId, Day);
+            int h = Pick(Field<BandedGridView>(f, "bandedGridView1"), "JANE");
+            Click(f, "barButtonItem17");
+            return h;
+        }
+
         static TicketShopCustomer Stored(ShopCalcControl row) => BelteTixMain.rClient.GetTicketShopCustomer(row.TicketCustomerId, row.RecId.Value);
 
         static void Click(ShopCalControlEdit f, string item) => Field<BarButtonItem>(f, item).PerformClick();
-
-        static void WaitForSave()
-        {
-            for (var until = DateTime.Now.AddSeconds(10); BelteTixMain.Splash.IsSplashFormVisible && DateTime.Now < until;) Application.DoEvents();
-        }
 
         /// <summary>The rows the pivot totals (its data source's rows), as field name → value.</summary>
         static List<Dictionary<string, object>> Totals(PivotGridControl pivot)
@@ -126,7 +126,7 @@ namespace BelteTix.Tests
                 Assert.Equal(0, Stored((ShopCalcControl)view.GetRow(Pick(view, "JOHN"))).InShop);
 
                 var asked = Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
-                WaitForSave();
+                Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
                 Assert.Single(asked);
                 Assert.Equal(40, Stored(jane).Amount);
                 Assert.Equal(d.Eur.RecId, Stored(jane).CurrencyId);
@@ -140,10 +140,8 @@ namespace BelteTix.Tests
             var d = Seed();
             using (var f = Open())
             {
-                List(f, d.Shop.RecId, Day);
+                int h = JaneInShop(f, d);
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                int h = Pick(view, "JANE");
-                Click(f, "barButtonItem17");
                 Click(f, "barButtonItem10");
                 var jane = (ShopCalcControl)view.GetRow(h);
                 Assert.Equal(1, Stored(jane).Control);
@@ -253,12 +251,10 @@ namespace BelteTix.Tests
             var d = Seed();
             using (var f = Open())
             {
-                List(f, d.Shop.RecId, Day);
+                int h = JaneInShop(f, d);
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                int h = Pick(view, "JANE");
-                Click(f, "barButtonItem17");
                 Dialogs.Answer(DialogResult.Yes, () => view.SetRowCellValue(h, Field<GridColumn>(f, "colAmount"), 40d));
-                WaitForSave();
+                Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
                 var jane = (ShopCalcControl)view.GetRow(h);
                 Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick());
                 Assert.Single(BelteTixMain.rClient.GetShopCommissionSummary(new List<int?> { jane.TicketShopCustomerId }));

@@ -18,7 +18,6 @@ namespace BelteTix.Tests
         /// <summary>Opens the list as MainForm's ribbon item does and lists the tour dates of the seeded day.</summary>
         static TicketList Open()
         {
-            TestSession.Grant("Tickets");
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
             var f = new TicketList();
             f.Show();
@@ -28,9 +27,6 @@ namespace BelteTix.Tests
             return f;
         }
 
-        static void Set(BandedGridView view, TicketList f, string column, object value) =>
-            view.SetRowCellValue(view.FocusedRowHandle, Field<GridColumn>(f, column), value);
-
         [Fact]
         public void The_chosen_days_tour_dates_are_listed_with_the_focused_dates_tickets()
         {
@@ -38,7 +34,7 @@ namespace BelteTix.Tests
             var data = TicketData.Seed();
             data.Ticket(2, 11);
             data.Ticket(1, 12);
-            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = data.Tour.RecId, TourDate1 = TicketData.Day.AddDays(7), SubRegionId = data.SubRegion.RecId, State = State.Added } });
+            TourData.Date(data.Tour, TicketData.Day.AddDays(7), data.SubRegion.RecId);
             using (var f = Open())
             {
                 var dates = Field<BandedGridView>(f, "bandedGridView2");
@@ -61,11 +57,11 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 view.FocusedRowHandle = GridControl.NewItemRowHandle;
                 view.AddNewRow();
-                Set(view, f, "colHotel", data.Hotel.RecId);
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colTicketNo", 22);
-                Set(view, f, "colAdult1", 2);
+                TicketData.Set(view, f, "colHotel", data.Hotel.RecId);
+                TicketData.Set(view, f, "colGuide", data.Guide.RecId);
+                TicketData.Set(view, f, "colOperator", data.Operator.RecId);
+                TicketData.Set(view, f, "colTicketNo", 22);
+                TicketData.Set(view, f, "colAdult1", 2);
                 var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
                 view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
                 Pump(() => sold.TourPrice > 0);
@@ -102,7 +98,7 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 int Handle(Ticket t) => Enumerable.Range(0, view.RowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
                 view.FocusedRowHandle = Handle(changed);
-                Set(view, f, "colAdult1", 3);
+                TicketData.Set(view, f, "colAdult1", 3);
                 var asked = Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = Handle(cancelled));
                 Assert.Single(asked);
                 Assert.Equal(3, BelteTixMain.rClient.GetTicket(changed.RecId).Adult);
@@ -133,9 +129,9 @@ namespace BelteTix.Tests
 
                 view.FocusedRowHandle = GridControl.NewItemRowHandle;
                 view.AddNewRow();
-                Set(view, f, "colGuide", data.Guide.RecId);
-                Set(view, f, "colOperator", data.Operator.RecId);
-                Set(view, f, "colAdult1", 1);
+                TicketData.Set(view, f, "colGuide", data.Guide.RecId);
+                TicketData.Set(view, f, "colOperator", data.Operator.RecId);
+                TicketData.Set(view, f, "colAdult1", 1);
                 var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
                 view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
                 Pump(() => sold.TourPrice > 0);
@@ -150,8 +146,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             var data = TicketData.Seed();
             var moved = data.Ticket(2, 51);
-            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = data.Tour.RecId, TourDate1 = TicketData.Day.AddDays(1), SubRegionId = data.SubRegion.RecId, State = State.Added } });
-            var next = BelteTixMain.rClient.getTourDateList(TicketData.Day.AddDays(1), TicketData.Day.AddDays(1), 0, 0, data.Tour.RecId, 0).Single();
+            var next = TourData.Date(data.Tour, TicketData.Day.AddDays(1), data.SubRegion.RecId);
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
@@ -234,10 +229,9 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var data = TicketData.Seed();
-            var belek = Missing15Seed.Row(new SubRegion { Code = "BEL", Remark = "Belek" });
-            var boat = new Tour { TourCode = "BOT", TourName = "Tekne", Currency = data.Currency.RecId, State = State.Added };
-            boat.RecId = (int)BelteTixMain.rClient.UpdateTour(boat).RecId;
-            BelteTixMain.rClient.UpdateTourDateAndLimit(new System.Collections.Generic.List<TourDate> { new TourDate { TourId = boat.RecId, TourDate1 = TicketData.Day, SubRegionId = belek.RecId, State = State.Added } });
+            var belek = TourData.SubRegion("BEL", "Belek");
+            var boat = TourData.Tour("BOT", "Tekne", data.Currency.RecId);
+            TourData.Date(boat, TicketData.Day, belek.RecId);
             int Group(string form, int member)
                 => (int)BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = form, GroupCode = form, Remark = form, State = State.Added, FormGroupDetails = new System.Collections.Generic.List<FormGroupDetail> { new FormGroupDetail { FormId = member, State = State.Added } } }).RecId;
             int side = Group("Bölge", data.SubRegion.RecId), boats = Group("Tur", boat.RecId);

@@ -31,19 +31,17 @@ namespace BelteTix.Tests
             }
 
             static Ticket Ticket(TourDate date, int no, int guide, int adult, int child, double price, DateTime sold, Action<Ticket> more = null)
-            {
-                var t = new Ticket { TourDate = date.RecId, TicketNo = no, Serial = "A", Guide = guide, ChiefGuide = 1, Adult = adult, Child = child, TourPrice = price, SalesDate = sold, RecordUser = BelteTixMain.bizimUser.UserCode };
-                more?.Invoke(t);
-                t.RecId = BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
-                return t;
-            }
+                => TourData.Ticket(date, adult, child, sold, t =>
+                {
+                    t.TicketNo = no; t.Serial = "A"; t.Guide = guide; t.ChiefGuide = 1; t.TourPrice = price; t.RecordUser = BelteTixMain.bizimUser.UserCode;
+                    more?.Invoke(t);
+                });
 
             public Tours()
             {
                 var sun = ReportData.Hotel("Sun Hotel");
                 var tui = ReportData.Operator("Tui");
-                Cafe = new Supplier { Title1 = "Kafe", SuplierCode = "KF" };
-                Cafe.RecId = BelteTixMain.rClient.UpdateSupplier(Cafe).RecId;
+                Cafe = TourData.Supplier("KF", "Kafe");
                 Pamukkale = Tour("Pamukkale", June.AddDays(1), June.AddDays(19));
                 Tekne = Tour("Tekne", June.AddDays(2));
                 var (p2, p20, t3) = (Pamukkale.TourDates.Single(d => d.TourDate1 == June.AddDays(1)), Pamukkale.TourDates.Single(d => d.TourDate1 == June.AddDays(19)), Tekne.TourDates.Single());
