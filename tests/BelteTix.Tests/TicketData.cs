@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelteTix.Data;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace BelteTix.Tests
 {
     /// <summary>What the ticket screens sell on, stored through the Web API client as the code list and tour screens
     /// leave it, with BelteTixMain's lists loaded as MainForm_Load loads them: a sub-region with a region and a hotel in
-    /// it, a guide, an operator, a currency, a tour priced 50/25 per adult/child and its date, the Tickets code captions.</summary>
+    /// it, a guide, an operator, a currency, a tour priced 50/25 per adult/child and its date, the Tickets rights and code captions.</summary>
     class TicketData
     {
         public Tour Tour;
@@ -24,44 +26,46 @@ namespace BelteTix.Tests
         {
             var d = new TicketData();
             var rc = BelteTixMain.rClient;
-            d.Currency = Missing15Seed.Row(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
-            d.SubRegion = Missing15Seed.Row(new SubRegion { Code = "SID", Remark = "Side" });
+            d.Currency = TourData.Euro();
+            d.SubRegion = TourData.SubRegion("SID", "Side");
             var region = Missing15Seed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
             d.Hotel = new Hotel { HotelCode = "SUN", HotelName = "Sunrise", Region = region.RecId, State = State.Added };
             d.Hotel.RecId = (int)rc.UpdateHotel(d.Hotel).RecId;
-            d.Guide = new Guide { GuideCode = "G1", GuideName = "Ayşe Rehber" };
-            d.Guide.RecId = (int)rc.UpdateGuide(d.Guide).RecId;
+            d.Guide = TourData.Guide("G1", "Ayşe Rehber");
             d.Operator = new Operator { OperatorCode = "TUI", OperatorName = "Tui", State = State.Added };
             d.Operator.RecId = (int)rc.UpdateOperator(d.Operator).RecId;
-            d.Tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = d.Currency.RecId, State = State.Added };
-            d.Tour.RecId = (int)rc.UpdateTour(d.Tour).RecId;
+            d.Tour = TourData.Tour("PAM", "Pamukkale", d.Currency.RecId);
             rc.UpdateTourPrice(new TourPrice { Tour = d.Tour.RecId, AdultPrice = 50, ChildPrice = 25, BeginDate = DateTime.Today.AddYears(-1), EndDate = DateTime.Today.AddYears(1), Currency = d.Currency.RecId, State = State.Added });
-            rc.UpdateTourDateAndLimit(new List<TourDate> { new TourDate { TourId = d.Tour.RecId, TourDate1 = Day, SubRegionId = d.SubRegion.RecId, Capacity = 40, State = State.Added } });
-            d.Date = rc.getTourDateList(Day, Day, 0, 0, d.Tour.RecId, 0).Single();
-            rc.UpdateCodeCaption(new[] { "Code1", "Code2", "Code3" }.Select(c => new CodeCaption { TableName = "Tickets", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList());
+            d.Date = TourData.Date(d.Tour, Day, d.SubRegion.RecId);
+            EarlyEditTests.Grant("Tickets");
 
-            BelteTixMain.codeCaptionList = rc.GetCodeCaptionlist();
-            BelteTixMain.tourList = rc.GetTourlist();
-            BelteTixMain.SubregionList = new List<SubRegion> { d.SubRegion };
             BelteTixMain.regionList = new List<Region> { region };
             BelteTixMain.hotelList = new List<Hotel> { rc.GetHotel(d.Hotel.RecId) };
-            BelteTixMain.guideList = rc.GetGuideList();
             BelteTixMain.operatorList = new List<Operator> { d.Operator };
-            BelteTixMain.currencyList = new List<Currency> { d.Currency };
             return d;
         }
+
+        /// <summary>A quick ticket entry (TicketOwner), stored as TicketOwnerEdit saves one.</summary>
+        public static TicketOwner Owner(string remark = "Lobi")
+        {
+            var owner = new TicketOwner { Remark = remark, State = State.Added };
+            owner.RecId = (int)BelteTixMain.rClient.UpdateTicketOwner(owner, "TicketOwnerEdit").RecId;
+            return owner;
+        }
+
+        /// <summary>Types a value into a column of a ticket grid's focused row.</summary>
+        public static void Set(BandedGridView view, object form, string column, object value) =>
+            view.SetRowCellValue(view.FocusedRowHandle, TestSession.Field<GridColumn>(form, column), value);
 
         /// <summary>A ticket sold on the date, stored as the ticket list saves one.</summary>
         public Ticket Ticket(int adult, int ticketNo, int? ownerId = null)
         {
-            var t = new Ticket
+            var t = TourData.Ticket(Date, adult, 0, DateTime.Today, s =>
             {
-                TourDate = Date.RecId, Adult = adult, Child = 0, Hotel = Hotel.RecId, Guide = Guide.RecId, Operator = Operator.RecId, Currency = Currency.RecId,
-                TicketNo = ticketNo, Serial = "A", SalesDate = DateTime.Today, TourPrice = 50 * adult, NetPrice = 50 * adult, CancelAdult = 0, CancelChild = 0, OwnerId = ownerId,
-                TicketCustomers = new List<TicketCustomer>(), TicketCharges = new List<TicketCharge>(), TicketShops = new List<TicketShop>(), TicketCommissions = new List<TicketCommission>(),
-                State = State.Added,
-            };
-            t.RecId = (int)BelteTixMain.rClient.UpdateTicket(t, false, false, false, false, false).RecId;
+                s.Hotel = Hotel.RecId; s.Guide = Guide.RecId; s.Operator = Operator.RecId; s.Currency = Currency.RecId;
+                s.TicketNo = ticketNo; s.Serial = "A"; s.TourPrice = 50 * adult; s.NetPrice = 50 * adult; s.CancelAdult = 0; s.CancelChild = 0; s.OwnerId = ownerId;
+                s.TicketCustomers = new List<TicketCustomer>(); s.TicketCharges = new List<TicketCharge>(); s.TicketShops = new List<TicketShop>(); s.TicketCommissions = new List<TicketCommission>();
+            });
             return BelteTixMain.rClient.GetTicket(t.RecId);
         }
     }

@@ -11,7 +11,7 @@ namespace BelteTix.Tests
     /// over a period set in one go.</summary>
     public class TourLimitWizardTests
     {
-        static readonly DateTime Monday = new DateTime(2031, 6, 2);
+        static readonly DateTime Monday = TourScreen.Monday;
 
         /// <summary>What TourManagement's limit button does (the designer keeps that button hidden).</summary>
         static void OpenWizard(Form f) => f.GetType().GetMethod("simpleButton2_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
@@ -23,7 +23,7 @@ namespace BelteTix.Tests
                 TestSession.Find<TextEdit>(d, "lmt1").Text = limit1;
                 TestSession.Find<TextEdit>(d, "lmt2").Text = limit2;
                 TestSession.Find<SimpleButton>(d, "simpleButton1").PerformClick();
-                TourScreen.Pump(() => !d.Visible || !BelteTixMain.Splash.IsSplashFormVisible);
+                TestSession.Pump(() => !d.Visible || !BelteTixMain.Splash.IsSplashFormVisible);
                 if (d.Visible) d.Close();
             });
 
@@ -31,8 +31,8 @@ namespace BelteTix.Tests
         public void The_limits_of_the_regions_dates_in_the_period_are_set()
         {
             TestSession.Start();
-            var alanya = TourScreen.Region("ALY");
-            var side = TourScreen.Region("SID");
+            var alanya = TourData.SubRegion("ALY");
+            var side = TourData.SubRegion("SID");
             var tour = TourData.Tour();
             foreach (var day in Enumerable.Range(0, 3)) { TourData.Date(tour, Monday.AddDays(day), alanya.RecId); TourData.Date(tour, Monday.AddDays(day), side.RecId); }
 
@@ -52,7 +52,7 @@ namespace BelteTix.Tests
         public void Without_a_region_no_limit_is_changed()
         {
             TestSession.Start();
-            var alanya = TourScreen.Region("ALY");
+            var alanya = TourData.SubRegion("ALY");
             var tour = TourData.Tour();
             TourData.Date(tour, Monday, alanya.RecId);
 
