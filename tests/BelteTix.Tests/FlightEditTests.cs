@@ -17,6 +17,12 @@ namespace BelteTix.Tests
         static (FlightCompany company, Region from, Region to) Setup()
         {
             TestSession.Start();
+            return Airports();
+        }
+
+        /// <summary>The flight screens' rights and code captions, a flight company and two airports stored.</summary>
+        internal static (FlightCompany company, Region from, Region to) Airports()
+        {
             BelteTixMain.oProgress = new ProgessDialog();
             TestSession.Grant("Flights");
             ReservationListTests.CodeCaptions("Flights");
@@ -37,12 +43,7 @@ namespace BelteTix.Tests
                 list.Show();
                 return Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), card =>
                 {
-                    Field<TextEdit>(card, "textEdit1").EditValue = code;
-                    Field<DateEdit>(card, "dateEdit1").EditValue = begin;
-                    Field<DateEdit>(card, "dateEdit2").EditValue = end;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit1").EditValue = company.RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = from.RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = to.RecId;
+                    Fill(card, code, begin, end, company, from, to);
                     Field<MemoEdit>(card, "memoEdit1").EditValue = "Morning rotation";
                     schedule?.Invoke(card);
                     Field<BarButtonItem>(card, saveItem).PerformClick();
@@ -50,6 +51,17 @@ namespace BelteTix.Tests
                         card.Close();
                 });
             }
+        }
+
+        /// <summary>A flight card's code, dates, company and airports typed in.</summary>
+        internal static void Fill(Form card, string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to)
+        {
+            Field<TextEdit>(card, "textEdit1").EditValue = code;
+            Field<DateEdit>(card, "dateEdit1").EditValue = begin;
+            Field<DateEdit>(card, "dateEdit2").EditValue = end;
+            Field<SearchLookUpEdit>(card, "searchLookUpEdit1").EditValue = company.RecId;
+            Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = from.RecId;
+            Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = to.RecId;
         }
 
         [Fact]

@@ -438,16 +438,7 @@ namespace BelteTix.Tests
         public void A_flight_added_from_the_guest_grids_arrival_flight_list_is_stored_and_put_on_the_focused_guest_and_one_left_unsaved_changes_nothing()
         {
             var (list, card) = OpenWithGuests(ReservationEditTests.Start(), false, ("Ayşe", new DateTime(2031, 6, 12), null));
-            TestSession.Grant("Flights");
-            ReservationListTests.CodeCaptions("Flights");
-            BelteTixMain.oProgress = new ProgessDialog();
-            var company = new FlightCompany { Code = "XQ", Name = "SunExpress" };
-            company.RecId = BelteTixMain.rClient.UpdateFlightCompany(company).RecId;
-            var from = new Region { RegionCode = "FRA", RegionName = "Frankfurt", AirPort = 1 };
-            from.RecId = BelteTixMain.rClient.UpdateRegion(from).RecId;
-            var to = new Region { RegionCode = "AYT", RegionName = "Antalya", AirPort = 1 };
-            to.RecId = BelteTixMain.rClient.UpdateRegion(to).RecId;
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            var (company, from, to) = FlightEditTests.Airports();
             using (list)
             {
                 var guests = Field<GridView>(card, "gridView4");
@@ -463,12 +454,7 @@ namespace BelteTix.Tests
                 Assert.Null(((ReservationCustomer)guests.GetRow(0)).SrcFlightId);
                 Dialogs.Answer(DialogResult.Yes, () => flights.SelectedIndex = flights.Items.Count - 1, flightCard =>
                 {
-                    Field<TextEdit>(flightCard, "textEdit1").EditValue = "XQ 970";
-                    Field<DateEdit>(flightCard, "dateEdit1").EditValue = new DateTime(2031, 5, 1);
-                    Field<DateEdit>(flightCard, "dateEdit2").EditValue = new DateTime(2031, 10, 31);
-                    Field<SearchLookUpEdit>(flightCard, "searchLookUpEdit1").EditValue = company.RecId;
-                    Field<SearchLookUpEdit>(flightCard, "searchLookUpEdit2").EditValue = from.RecId;
-                    Field<SearchLookUpEdit>(flightCard, "searchLookUpEdit3").EditValue = to.RecId;
+                    FlightEditTests.Fill(flightCard, "XQ 970", new DateTime(2031, 5, 1), new DateTime(2031, 10, 31), company, from, to);
                     Field<BarButtonItem>(flightCard, "barButtonItem1").PerformClick();
                     if (!flightCard.IsDisposed) flightCard.Close();
                 });
