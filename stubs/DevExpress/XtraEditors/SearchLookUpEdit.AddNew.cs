@@ -1,6 +1,6 @@
 // Stand-in for the "Add New" button of DevExpress.XtraEditors.SearchLookUpEdit's drop-down (DevExpress
 // WinForms suite): with ShowAddNewButton set, the drop-down list ends in an "Add New" entry; picking it
-// keeps the edit value and raises AddNewValue on the editor and its repository item.
+// keeps the edit value and raises its repository item's AddNewValue.
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Controls
@@ -23,14 +23,8 @@ namespace DevExpress.XtraEditors
 {
     public partial class SearchLookUpEdit
     {
-        public event AddNewValueEventHandler AddNewValue;
         protected override bool OffersAddNew => Properties.ShowAddNewButton;
 
-        protected override void OnAddNewValue()
-        {
-            var e = new AddNewValueEventArgs();
-            AddNewValue?.Invoke(this, e);
-            Properties.RaiseAddNewValue(this, e);
-        }
+        protected override void OnAddNewValue() => Properties.RaiseAddNewValue(this, new AddNewValueEventArgs());
     }
 }
