@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.ReservationEditTests;
 
 namespace BelteTix.Tests
 {
@@ -24,12 +25,6 @@ namespace BelteTix.Tests
             BelteTixMain.kodluFormList.Add(new kodluFormlar("Tours", "Tur", new[] { islemTipi.Yeni }, true));
             foreach (var op in new[] { ("Eşittir", "="), ("Büyük Eşittir", ">="), ("Küçük Eşittir", "<="), ("Farklıdır", "<>"), ("İçeren", "Like"), ("Başlayan", "Like%") })
                 BelteTixMain.operationList.Add(new OperationType(op.Item1, op.Item2));
-        }
-
-        static void Enter(Form form, string editor, object value)
-        {
-            Field<BaseEdit>(form, editor).EditValue = value;
-            form.ValidateChildren(ValidationConstraints.None);
         }
 
         static void Click(Form form, string button) => Field<SimpleButton>(form, button).PerformClick();
