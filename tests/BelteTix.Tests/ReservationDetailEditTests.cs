@@ -89,18 +89,20 @@ namespace BelteTix.Tests
                 Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
             }));
 
-        static (Contract, Hotel) Contract()
+        /// <summary>Behind the licence check with the reservation screens' rights (their authority returned), the
+        /// stored contract of 2031 and its hotel, the hotel in BelteTixMain's list.</summary>
+        internal static (int authority, Contract contract, Hotel hotel) Contract()
         {
-            ReservationEditTests.Start();
-            var stored = WebApiFixContract.Store(year: 2031);
+            int authority = ReservationEditTests.Start();
+            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            return stored;
+            return (authority, contract, hotel);
         }
 
         [Fact]
         public void A_new_line_typed_in_on_the_card_is_priced_from_the_hotels_stored_contract()
         {
-            var (contract, hotel) = Contract();
+            var (_, contract, hotel) = Contract();
             using (var list = new ReservationList())
             {
                 list.Show();
@@ -121,7 +123,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_new_line_saved_on_its_card_with_its_contract_price_is_stored_with_the_reservation()
         {
-            var (_, hotel) = Contract();
+            var (_, _, hotel) = Contract();
             using (var list = new ReservationList())
             {
                 list.Show();

@@ -253,8 +253,7 @@ namespace BelteTix.Tests
         [Fact]
         public void The_stays_selected_get_their_buy_price_again_from_their_hotels_contract_and_keep_their_sale_price()
         {
-            int authority = ReservationEditTests.Start();
-            var (_, hotel) = WebApiFixContract.Store(year: 2031);
+            var (authority, _, hotel) = ReservationDetailEditTests.Contract();
             var tui = ReportData.Operator("TUI");
             // 2 adults, 14-17 June in the contract's room and board, stored at old prices
             var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>

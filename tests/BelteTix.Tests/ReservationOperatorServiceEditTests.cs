@@ -20,9 +20,7 @@ namespace BelteTix.Tests
         /// message boxes shown meanwhile (the dialog's own among them).</summary>
         static List<string> NewService(Action<Form, Contract, Hotel> work, Action<Reservation, Customer, Hotel, ReservationOperatorEdit> after = null)
         {
-            int authority = ReservationEditTests.Start();
-            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var (authority, contract, hotel) = ReservationDetailEditTests.Contract();
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
             guest.Titler = "Mrs";
