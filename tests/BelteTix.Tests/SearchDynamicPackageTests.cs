@@ -16,10 +16,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_package_is_priced_with_its_hotel_stay_from_the_contract()
         {
-            TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store();
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            var op = ReportData.Operator("TUI");
+            var (hotel, op) = SearchTests.Stored();
             using (var search = new SearchDynamicPackage())
             {
                 search.Show();

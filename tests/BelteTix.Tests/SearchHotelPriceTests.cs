@@ -16,10 +16,7 @@ namespace BelteTix.Tests
         [Fact]
         public void Stays_of_each_check_in_day_and_length_are_priced_from_the_contract()
         {
-            TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store();
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            var op = ReportData.Operator("TUI");
+            var (hotel, op) = SearchTests.Stored();
             using (var search = new SearchHotelPrice())
             {
                 search.Show();

@@ -13,6 +13,15 @@ namespace BelteTix.Tests
     /// contract for the pax asked, and the search refused without an operator.</summary>
     public class SearchTests
     {
+        /// <summary>Behind the licence check with the hotel of the stored contract (in BelteTixMain's list) and the operator TUI.</summary>
+        internal static (Hotel hotel, Operator op) Stored()
+        {
+            TestSession.Start();
+            var (_, hotel) = WebApiFixContract.Store();
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            return (hotel, ReportData.Operator("TUI"));
+        }
+
         static Search Open()
         {
             var search = new Search();
@@ -23,10 +32,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_hotel_stay_is_found_with_its_price_from_the_contract()
         {
-            TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store();
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            var op = ReportData.Operator("TUI");
+            var (hotel, op) = Stored();
             using (var search = Open())
             {
                 Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
