@@ -76,7 +76,6 @@ namespace BelteTix.Tests
             TestSession.Start();
             TestSession.Grant("Reservations");
             var line = ResSpecialPriceTests.Stay();
-            ResSpecialPriceTests.Price(line);
             using (var list = ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 Exception failed = null;

@@ -19,11 +19,7 @@ namespace BelteTix.Tests
         internal static ReservationDetail Stay()
         {
             var checkin = new DateTime(2031, 6, 5);
-            return ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
-        }
-
-        internal static void Price(ReservationDetail line)
-        {
+            var line = ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
             var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
             stay.ContractId = 7;
             stay.BuyCheckinDate = stay.SaleCheckinDate = stay.CheckinDate;
@@ -33,6 +29,7 @@ namespace BelteTix.Tests
             stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = 0, IsSystem = true, CurrencyId = 1, Amount = 400 } };
             stay.State = State.Modified;
             BelteTixMain.rClient.UpdateReservationDetail(stay);
+            return line;
         }
 
         /// <summary>Opens the special price from the list's focused stay and works on it; a failure in the
@@ -62,7 +59,6 @@ namespace BelteTix.Tests
             TestSession.Start();
             Allow();
             var line = Stay();
-            Price(line);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 var shown = Open(list, form =>
@@ -89,7 +85,6 @@ namespace BelteTix.Tests
             TestSession.Start();
             Allow();
             var line = Stay();
-            Price(line);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 var painted = new List<string>();
@@ -112,7 +107,6 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var line = Stay();
-            Price(line);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
                 Assert.Equal(new[] { "Bu ekran için yetkiniz yok" }, Open(list, form => Assert.True(false, "opened without the right")));
             Assert.Equal(400, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
@@ -124,7 +118,6 @@ namespace BelteTix.Tests
             TestSession.Start();
             Allow();
             var line = Stay();
-            Price(line);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 Open(list, form =>
