@@ -13,9 +13,11 @@ namespace BelteTix.Tests
     /// one cancelled (after the question, answered yes) and the list reloaded without it.</summary>
     public class ReservationImportListTests
     {
-        static ResCrossMain Definition(string name, Operator op)
+        /// <summary>A definition of the operator (an Excel one unless <paramref name="more"/> changes it) stored.</summary>
+        static ResCrossMain Definition(string name, Operator op, System.Action<ResCrossMain> more = null)
         {
             var d = new ResCrossMain { Name = name, OperatorRecId = op.RecId, Type = 0, State = State.New };
+            more?.Invoke(d);
             d.RecId = (int)BelteTixMain.rClient.UpdateResCrossMain(d).RecId;
             return d;
         }
@@ -77,15 +79,8 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "TRF", SType = 1 }); // the import screen's transfer kind
             BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
             var tui = ReportData.Operator("TUI");
-            var web = Definition("TUI Web", tui);
-            web.Type = 12;
-            web.FilePath = @"C:\imp\Res_20240315_A.txt";
-            web.State = State.Modified;
-            BelteTixMain.rClient.UpdateResCrossMain(web);
-            var juniper = Definition("Juniper", tui);
-            juniper.Type = 34;
-            juniper.State = State.Modified;
-            BelteTixMain.rClient.UpdateResCrossMain(juniper);
+            var web = Definition("TUI Web", tui, d => { d.Type = 12; d.FilePath = @"C:\imp\Res_20240315_A.txt"; });
+            Definition("Juniper", tui, d => d.Type = 34);
             using (var list = new ReservationImportList())
             {
                 list.Show();
