@@ -40,9 +40,10 @@ namespace BelteTix.Tests
 
         /// <summary>A reservation of one room as the reservation card stores it: its stay dates on the
         /// reservation and on its line.</summary>
-        internal static ReservationDetail Reserve(Operator op, Hotel hotel, string voucher, DateTime checkin, int nights, int adult = 2)
+        internal static ReservationDetail Reserve(Operator op, Hotel hotel, string voucher, DateTime checkin, int nights, int adult = 2,
+            double sale = 0, double cost = 0, Action<ReservationDetail> more = null)
         {
-            var line = ReportData.Reservation(op, hotel, voucher, checkin, nights, adult);
+            var line = ReportData.Reservation(op, hotel, voucher, checkin, nights, adult, sale: sale, cost: cost, more: more);
             var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
             reservation.BeginDate = checkin;
             reservation.EndDate = checkin.AddDays(nights);

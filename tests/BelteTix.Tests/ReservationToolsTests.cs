@@ -13,13 +13,12 @@ namespace BelteTix.Tests
     {
         static readonly DateTime Day = new DateTime(2025, 8, 1);
 
-        /// <summary>A reservation with one line checking in on Day, stored through the Web API client.</summary>
+        /// <summary>A reservation of TUI at Sun Beach with one line checking in on Day for a week, stored through the Web API client.</summary>
         static ReservationDetail StoreLine(string voucher, double buy, double sale, int type = 1)
         {
-            int resId = BelteTixMain.rClient.UpdateReservation(new Reservation { Voucher = voucher, BeginDate = Day, OperatorId = 1 }).RecId;
-            var line = new ReservationDetail { ReservationId = resId, HotelId = 3, CheckinDate = Day, CheckOutDate = Day.AddDays(7), BuyAmount = buy, Amount = sale, ReservationType = (byte)type };
-            line.RecId = BelteTixMain.rClient.UpdateReservationDetail(line).RecId;
-            return line;
+            var op = BelteTixMain.operatorList.FirstOrDefault(o => o.OperatorName == "TUI") ?? ReportData.Operator("TUI");
+            var hotel = BelteTixMain.hotelList.FirstOrDefault(h => h.HotelName == "Sun Beach") ?? ReportData.Hotel("Sun Beach");
+            return ReservationListTests.Reserve(op, hotel, voucher, Day, 7, 0, sale: sale, cost: buy, more: d => d.ReservationType = (byte)type);
         }
 
         static void List(FilterGridForm screen)
