@@ -89,6 +89,14 @@ namespace BelteTix.Tests
                 Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
             }));
 
+        /// <summary>A new (type 1) line with its buy and sale stays, as the line card stores it.</summary>
+        internal static void AsCard(ReservationDetail d)
+        {
+            d.ReservationType = 1;
+            d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
+            d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
+        }
+
         /// <summary>Behind the licence check with the reservation screens' rights (their authority returned), the
         /// stored contract of 2031 and its hotel, the hotel in BelteTixMain's list.</summary>
         internal static (int authority, Contract contract, Hotel hotel) Contract()
@@ -197,12 +205,7 @@ namespace BelteTix.Tests
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
-            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
-            {
-                d.ReservationType = 1;
-                d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
-                d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
-            });
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: AsCard);
             using (var list = new ReservationList())
             {
                 list.Show();
@@ -230,12 +233,7 @@ namespace BelteTix.Tests
         {
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
-            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
-            {
-                d.ReservationType = 1;
-                d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate;
-                d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate;
-            });
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: AsCard);
             using (var list = new ReservationList())
             {
                 list.Show();
