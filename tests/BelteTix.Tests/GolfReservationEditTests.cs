@@ -23,14 +23,22 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateGolfPacketPeriod(new GolfPacketPeriod { PacketId = packet.RecId, GameTypeId = 1, GameDateBegin = new DateTime(2031, 6, 1), GameDateEnd = new DateTime(2031, 6, 30), Price = price });
         }
 
-        [Fact]
-        public void A_game_of_a_hotel_guest_is_saved_with_its_prices_from_the_courses_golf_packets()
+        /// <summary>Behind the licence check: TUI's hotel reservation G1 at Sun Beach (5-12 June 2031) of its guest
+        /// Anna Schmidt, and the golf course, in BelteTixMain's hotel list.</summary>
+        static (Operator tui, Hotel course) HotelGuest()
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
             var course = ReportData.Hotel("Golf Club");
-            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, guests: new Customer { FirstName = "Anna", LastName = "Schmidt" });
+            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, guests: ReportData.Guest("Anna", "Schmidt"));
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            return (tui, course);
+        }
+
+        [Fact]
+        public void A_game_of_a_hotel_guest_is_saved_with_its_prices_from_the_courses_golf_packets()
+        {
+            var (tui, course) = HotelGuest();
             GolfPacket(course, 0, 60);
             GolfPacket(course, 1, 80);
             using (var list = new GolfReservationList())
@@ -67,11 +75,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_booking_without_an_operator_or_a_voucher_is_refused_and_a_game_without_golf_packets_is_saved_unpriced_with_a_warning()
         {
-            TestSession.Start();
-            var tui = ReportData.Operator("TUI");
-            var course = ReportData.Hotel("Golf Club");
-            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, guests: new Customer { FirstName = "Anna", LastName = "Schmidt" });
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            var (tui, course) = HotelGuest();
             using (var list = new GolfReservationList())
             using (var card = new GolfReservationEdit { AcanForm = list })
             {
