@@ -22,8 +22,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
-                var card = Application.OpenForms.OfType<ReservationEdit>().Last();
+                var card = ReservationEditTests.OpenNew(list);
                 List<string> NewLine(Action<Form> onDialog = null) => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), onDialog);
 
                 Assert.Equal(new[] { "Operatör Seçiniz" }, NewLine());
@@ -54,11 +53,8 @@ namespace BelteTix.Tests
         /// field is left; then the work given is done on the open line card, which is closed afterwards.</summary>
         static ReservationEdit TypeNewLine(ReservationList list, Hotel hotel, Action<Form> onLine)
         {
-            Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
-            var card = Application.OpenForms.OfType<ReservationEdit>().Last();
+            var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 14), new DateTime(2031, 6, 17));
             ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
-            ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 6, 14));
-            ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 6, 17));
             Exception failed = null;
             Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
             {
@@ -153,48 +149,6 @@ namespace BelteTix.Tests
                 Assert.Equal("V200", stored.Voucher);
                 var storedLine = Assert.Single(stored.ReservationDetails);
                 Assert.Equal((hotel.RecId, 675.0), (storedLine.BuyHotelId.Value, storedLine.BuyAmount.Value));
-                if (!card.IsDisposed) card.Dispose();
-            }
-        }
-
-        [Fact]
-        public void A_guest_ticked_on_a_new_line_is_stored_as_the_lines_guest()
-        {
-            var (_, hotel) = Contract();
-            int authority = TestSession.Grant("Reservations");
-            var tui = ReportData.Operator("TUI");
-            var guest = ReportData.Guest("Ayşe", "Yılmaz");
-            guest.Titler = "Mrs";
-            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
-            // a stored reservation whose guest arrives at and leaves from the hotel
-            var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2);
-            var reservation = BelteTixMain.rClient.GetReservationService1(first.ReservationId.Value);
-            reservation.ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = guest.RecId, SrcHotelId = hotel.RecId, TrgHotelId = hotel.RecId,
-                SrcTransferDate = new DateTime(2031, 6, 14), TrgTransferDate = new DateTime(2031, 6, 17), State = State.Added } };
-            reservation.State = State.Modified;
-            BelteTixMain.rClient.UpdateReservation(reservation);
-            using (var list = new ReservationList())
-            {
-                list.Show();
-                var card = ReservationEditTests.OpenStored(list, tui, first, authority);
-                Exception failed = null;
-                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
-                {
-                    try
-                    {
-                        Type(form, "hotelSearchLookUpEdit", hotel.RecId);
-                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
-                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
-                    }
-                    catch (Exception e) { failed = e; }
-                    finally { if (!form.IsDisposed) form.Close(); }
-                });
-                Assert.Null(failed);
-                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
-                var lines = BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails;
-                Assert.Equal(2, lines.Count);
-                var added = lines.Single(l => l.RecId != first.RecId);
-                Assert.Equal((guest.RecId, hotel.RecId), (Assert.Single(added.ReservationDetailCustomers).CustomerId.Value, added.HotelId.Value));
                 if (!card.IsDisposed) card.Dispose();
             }
         }
@@ -308,8 +262,11 @@ namespace BelteTix.Tests
                 Assert.Null(failed);
                 Assert.Equal("VIP", shown);
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
-                var added = BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails.Single(l => l.RecId != first.RecId);
+                var lines = BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails;
+                Assert.Equal(2, lines.Count);
+                var added = lines.Single(l => l.RecId != first.RecId);
                 var onLine = Assert.Single(added.ReservationDetailCustomers);
+                Assert.Equal((guest.RecId, hotel.RecId), (onLine.CustomerId.Value, added.HotelId.Value));
                 Assert.Equal((byte?)1, onLine.SrcTransfer);
                 var service = Assert.Single(onLine.ReservationExtraServices);
                 Assert.Equal((vip.RecId, 0), (service.ServiceTypeId, service.ArrDep));
