@@ -32,6 +32,36 @@ namespace BelteTix.Tests
             return Application.OpenForms.OfType<OnlyTransferEdit>().Last();
         }
 
+        /// <summary>A new booking's card with its stay dates entered.</summary>
+        static OnlyTransferEdit NewCard(OnlyTransfersList list)
+        {
+            var card = OpenNew(list);
+            ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+            ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+            return card;
+        }
+
+        /// <summary>A new guest row, Mrs Ayse Kaya, begun in the card's guest grid (not yet ended).</summary>
+        static DevExpress.XtraGrid.Views.BandedGrid.BandedGridView NewGuest(OnlyTransferEdit card)
+        {
+            var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+            guests.AddNewRow();
+            guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+            guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
+            guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+            return guests;
+        }
+
+        /// <summary>The operator's bookings listed and the first one opened on its card by the list's change item.</summary>
+        static OnlyTransferEdit OpenFirst(OnlyTransfersList list, Operator op)
+        {
+            Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = op.RecId;
+            Listed(list);
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
+            Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+            return Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+        }
+
         static List<string> Save(OnlyTransferEdit card, Operator op, string voucher, DateTime begin, DateTime end)
         {
             ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
@@ -119,11 +149,7 @@ namespace BelteTix.Tests
             using (var list = Open())
             {
                 Save(OpenNew(list), tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
-                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
-                Listed(list);
-                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
-                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
-                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+                var card = OpenFirst(list, tui);
                 Assert.Equal("TR1", Field<TextEdit>(card, "txtVoucher").Text);
                 Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 10)));
                 Assert.Equal((new DateTime(2031, 7, 10), 1), (BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR1").EndDate.GetValueOrDefault(), Listed(list).Count));
@@ -136,9 +162,7 @@ namespace BelteTix.Tests
             var tui = ReportData.Operator("TUI");
             using (var list = Open())
             {
-                var card = OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var card = NewCard(list);
                 var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
                 var refused = Dialogs.Answer(DialogResult.OK, () =>
                 {
@@ -169,11 +193,7 @@ namespace BelteTix.Tests
                 var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR4");
                 booking.OnlyTransferCustomers = new List<OnlyTransferCustomer> { new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" } } };
                 BelteTixMain.rClient.UpdateOnlyTransfer(booking);
-                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
-                Listed(list);
-                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
-                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
-                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
+                var card = OpenFirst(list, tui);
                 var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
                 Assert.Equal("Ali", guests.GetRowCellValue(0, "Customer.FirstName"));
                 guests.FocusedRowHandle = 0;
@@ -204,21 +224,11 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
-            BelteTixMain.rClient.UpdateHotel(new Hotel { HotelCode = "SEA", HotelName = "Sea Hotel" });
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = "AYT", RegionName = "Antalya" });
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
-            int hotel = BelteTixMain.hotelList.Single().RecId, region = BelteTixMain.regionList.Single().RecId;
+            int hotel = ReportData.Hotel("Sea Hotel").RecId, region = ReportData.Region("AYT", "Antalya").RecId;
             using (var list = Open())
             {
-                var card = OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
-                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
-                guests.AddNewRow();
-                guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
-                guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
-                guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                var card = NewCard(list);
+                var guests = NewGuest(card);
                 guests.SetFocusedRowCellValue("ArrTransferType", 1);
                 guests.SetFocusedRowCellValue("DepTransferType", 1);
                 // arrival and departure, each without its from and to points
@@ -262,14 +272,8 @@ namespace BelteTix.Tests
             int seat = BelteTixMain.ServiceType.Single().RecId;
             using (var list = Open())
             {
-                var card = OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
-                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
-                guests.AddNewRow();
-                guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
-                guests.SetFocusedRowCellValue("Customer.FirstName", "Ayse");
-                guests.SetFocusedRowCellValue("Customer.LastName", "Kaya");
+                var card = NewCard(list);
+                var guests = NewGuest(card);
                 guests.SetFocusedRowCellValue("ArrTransfer", 0);
                 guests.SetFocusedRowCellValue("DepTransfer", 0);
                 guests.UpdateCurrentRow();
@@ -294,9 +298,7 @@ namespace BelteTix.Tests
             var tui = ReportData.Operator("TUI");
             using (var list = Open())
             {
-                var card = OpenNew(list);
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                var card = NewCard(list);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem18").PerformClick(), form =>
                 {
                     var wizard = (GroupReservationCustomerWizard)form;
