@@ -35,12 +35,12 @@ namespace BelteTix.Tests
             return screen;
         }
 
-        /// <summary>The day's arrivals with the transfer service, listed.</summary>
-        internal static List<string> ListArrivals(TransferOperationList screen)
+        /// <summary>The day's arrivals with the transfer service (on <see cref="Day"/> unless another day is given), listed.</summary>
+        internal static List<string> ListArrivals(TransferOperationList screen, DateTime? day = null)
         {
             Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
             Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-            return List(screen, Day, Day);
+            return List(screen, day ?? Day, day ?? Day);
         }
 
         static List<string> List(TransferOperationList screen, DateTime begin, DateTime end)
