@@ -21,7 +21,6 @@ namespace BelteTix.Tests
         static void Arrival(string hotel, int job)
             => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = hotel, Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
 
-        /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
         /// <summary>The job's vehicle card opened from the listed vehicles as the screen's change item opens it, filled by onCard.</summary>
         static List<string> OnCard(TransferOperationList screen, int job, DialogResult answer, Action<Form> onCard)
         {
@@ -31,17 +30,11 @@ namespace BelteTix.Tests
             return Dialogs.Answer(answer, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), onCard);
         }
 
+        /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
         static TransferOperationList ListArrivals()
         {
-            Grant("TransferOperation");
-            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
-            var screen = new TransferOperationList();
-            screen.Show();
-            Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-            Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-            Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
-            Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
-            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
+            var screen = TransferOperationListTests.Open();
+            Assert.Empty(TransferOperationListTests.ListArrivals(screen, Day));
             return screen;
         }
 
