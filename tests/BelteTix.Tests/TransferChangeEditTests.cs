@@ -40,22 +40,13 @@ namespace BelteTix.Tests
             return change;
         }
 
-        static TransferOperationList Screen()
-        {
-            TestSession.Grant("TransferOperation");
-            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
-            var screen = new TransferOperationList();
-            screen.Show();
-            return screen;
-        }
-
         [Fact]
         public void A_new_pick_up_time_is_set_on_the_selected_arrivals()
         {
             TestSession.Start();
             var lara = Arrival("Lara");
             var side = Arrival("Side");
-            using (var screen = Screen())
+            using (var screen = TransferOperationListTests.Open())
             {
                 var change = Open(screen);
                 change.timeCheck.Checked = true;
@@ -78,7 +69,7 @@ namespace BelteTix.Tests
             var meeting = Day.AddHours(9);
             var job = BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { TourDateId = day.RecId, OperationCode = "UETDS", MeetingTime = meeting, UETDSActive = true }).RecId;
             Arrival("Lara", job);
-            using (var screen = Screen())
+            using (var screen = TransferOperationListTests.Open())
             {
                 var change = Open(screen);
                 change.timeCheck.Checked = true;
