@@ -13,7 +13,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
     /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
-    /// vehicle's new driver and meeting time; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
+    /// vehicle's new driver and meeting time, its transfers kept on it; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
     public class TransferVehicleEditTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 5);
@@ -63,6 +63,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Güzergah seçiniz!" }, shown);
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job);
                 Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
+                Assert.Equal(job, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single().TourVehicleId.GetValueOrDefault());
             }
         }
 
