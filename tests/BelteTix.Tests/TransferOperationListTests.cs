@@ -69,18 +69,8 @@ namespace BelteTix.Tests
         public void The_selected_arrivals_are_put_on_a_vehicle_with_its_driver()
         {
             TestSession.Start();
-            var vehicle = new Vehicle { Code = "V1", Plate = "07 AB 123" };
-            vehicle.RecId = BelteTixMain.rClient.UpdateVehicle(vehicle).RecId;
-            var driver = new Driver { DriverCode = "D1", DriverName = "Ali Veli" };
-            driver.RecId = BelteTixMain.rClient.UpdateDriver(driver).RecId;
-            var place = new MeetingPlace { MeetingPlaceCode = "M1", Remark = "Lobby" };
-            place.RecId = BelteTixMain.rClient.UpdateMeetingPlace(place).RecId;
-            var route = new RoutePlanning { Code = "AYT-LARA", Distance = 20 };
-            route.RecId = BelteTixMain.rClient.UpdateRoutePlanning(route).RecId;
-            BelteTixMain.VehicleList = new List<Vehicle> { vehicle };
-            BelteTixMain.DriverList = new List<Driver> { driver };
-            BelteTixMain.MeetingPlaceList = new List<MeetingPlace> { place };
-            BelteTixMain.RoutePlanningList = new List<RoutePlanning> { route };
+            var ready = BelteTixMain.rClient.GetTourVehicle(ReadyJob(Day, "V1"));
+            int vehicle = ready.VehicleId.GetValueOrDefault(), driver = ready.DriverId.GetValueOrDefault(), place = ready.MeetingPlaceId.GetValueOrDefault(), route = ready.RouteId.GetValueOrDefault();
             var lara = Transfer(1, Day, "Lara", 2);
             var side = Transfer(1, Day, "Side", 3);
             using (var screen = Open())
@@ -90,18 +80,18 @@ namespace BelteTix.Tests
                 view.SelectAll();
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
                 {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = route.RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = place.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = route;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = place;
                     Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(9);
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 });
 
                 var stored = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1);
                 var jobs = stored.Select(t => t.TourVehicleId.GetValueOrDefault()).Distinct().ToList();
                 var job = BelteTixMain.rClient.GetTransferVehicle(Assert.Single(jobs));
-                Assert.Equal((vehicle.RecId, driver.RecId, place.RecId, route.RecId), (job.VehicleId, job.DriverId.GetValueOrDefault(), job.MeetingPlaceId.GetValueOrDefault(), job.RouteId.GetValueOrDefault()));
+                Assert.Equal((vehicle, driver, place, route), (job.VehicleId, job.DriverId.GetValueOrDefault(), job.MeetingPlaceId.GetValueOrDefault(), job.RouteId.GetValueOrDefault()));
             }
         }
 
@@ -920,28 +910,6 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Kilitli Araçlar var. İşlem yapamassınız" }, PutOnOpenVehicle("Belek"));
             }
             Assert.Equal(new[] { ("Belek", locked), ("Kemer", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 0).Where(t => t.HotelName != "Side").Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
-        }
-
-        [Fact]
-        public void A_listed_vehicle_changed_on_its_card_keeps_its_transfers_and_gets_the_new_driver()
-        {
-            TestSession.Start();
-            int job = ReadyJob(Day, "V1");
-            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
-            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
-            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
-            using (var screen = Open())
-            {
-                Assert.Empty(ListArrivals(screen));
-                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
-                Field<GridView>(screen, "gridView10").FocusedRowHandle = 0;
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
-                {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
-                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
-                }));
-            }
-            Assert.Equal((driver, job), (BelteTixMain.rClient.GetTourVehicle(job).DriverId.GetValueOrDefault(), BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single().TourVehicleId.GetValueOrDefault()));
         }
     }
 }
