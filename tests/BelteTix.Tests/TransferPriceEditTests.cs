@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -24,35 +25,18 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             ProgressWorker.Start();
-            airport = StoreRegion("AYT", "Havalimanı");
-            belek = StoreRegion("BLK", "Belek");
-            side = StoreRegion("SID", "Side");
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            airport = ReportData.Region("AYT", "Havalimanı");
+            belek = ReportData.Region("BLK", "Belek");
+            side = ReportData.Region("SID", "Side");
             BelteTixMain.rClient.UpdateMarket(new Market { Code = "EU", Name = "Avrupa" });
             BelteTixMain.rClient.UpdateMarket(new Market { Code = "RU", Name = "Rusya" });
             BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
             int eu = BelteTixMain.MarketList.Single(m => m.Code == "EU").RecId, ru = BelteTixMain.MarketList.Single(m => m.Code == "RU").RecId;
-            tui = StoreOperator("TUI", eu);
-            jet = StoreOperator("JET", eu);
-            fti = StoreOperator("FTI", ru);
+            tui = ReportData.Operator("TUI", eu);
+            jet = ReportData.Operator("JET", eu);
+            fti = ReportData.Operator("FTI", ru);
             BelteTixMain.operatorList = new List<Operator> { tui, jet, fti };
         }
-
-        static Region StoreRegion(string code, string name)
-        {
-            var region = new Region { RegionCode = code, RegionName = name };
-            region.RecId = BelteTixMain.rClient.UpdateRegion(region).RecId;
-            return region;
-        }
-
-        static Operator StoreOperator(string code, int marketId)
-        {
-            var op = new Operator { OperatorCode = code, MarketId = marketId };
-            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
-            return op;
-        }
-
-        static T Field<T>(Form card, string name) => ReportScreen.Field<T>(card, name);
 
         /// <summary>Clicks New on the price list and fills the card that opens as the user does: route,
         /// dates, the side, the arrival regions, the market (and an excluded operator), vehicle prices by pax
