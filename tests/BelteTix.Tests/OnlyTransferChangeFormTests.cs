@@ -33,10 +33,7 @@ namespace BelteTix.Tests
             BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
             d.Opa = BelteTixMain.operatorList.Single(o => o.Code == "OPA");
             d.Opb = BelteTixMain.operatorList.Single(o => o.Code == "OPB");
-            foreach (var name in new[] { "Sea", "Sun" }) BelteTixMain.rClient.UpdateHotel(new Hotel { HotelCode = name.ToUpper(), HotelName = name + " Hotel" });
-            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            d.Sea = BelteTixMain.hotelList.Single(h => h.HotelCode == "SEA");
-            d.Sun = BelteTixMain.hotelList.Single(h => h.HotelCode == "SUN");
+            (d.Sea, d.Sun) = (ReportData.Hotel("Sea Hotel"), ReportData.Hotel("Sun Hotel"));
             BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "SHT", Remark = "Shuttle", SType = 1 });
             BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", Remark = "Vip", SType = 1 });
             BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "BEBE", Remark = "Bebek koltuğu", SType = 4 });
