@@ -105,9 +105,7 @@ namespace BelteTix.Tests
         public void A_departing_guest_is_expected_two_and_a_half_hours_before_the_flight_at_the_terminal_of_the_flights_route()
         {
             Start();
-            int Region(string code) => BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code, RegionName = code }).RecId;
-            int ayt = Region("AYT"), ist = Region("IST"), terminal = Region("AYT-1");
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            int ayt = ReportData.Region("AYT", "AYT").RecId, ist = ReportData.Region("IST", "IST").RecId, terminal = ReportData.Region("AYT-1", "AYT-1").RecId;
             BelteTixMain.FlightList = new List<Flight> { new Flight { FlightCode = "XQ1", FromId = ayt, ToId = ist } };
             var guest = CipGuest(1, "Ada", "C.I.P. TERM DEPAR");
             guest.Terminal = terminal;
