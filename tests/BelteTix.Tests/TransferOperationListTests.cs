@@ -467,15 +467,13 @@ namespace BelteTix.Tests
             }
         }
 
-        static Region Place(string code) => new Region { RegionCode = code, RecId = (int)BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code }).RecId };
-
         [Fact]
         public void The_cover_sheet_counts_the_days_arrivals_of_each_hotel_under_their_flight_and_sub_region()
         {
             TestSession.Start();
             BelteTixMain.companyList = new List<Company> { new Company { Name = "Belte Travel" } };
             int sub = (int)BelteTixMain.rClient.UpdateSubRegion(new SubRegion { Code = "LRA", Remark = "Lara" }).RecId;
-            Region from = Place("DUS"), to = Place("KUN");
+            Region from = ReportData.Region("DUS", null), to = ReportData.Region("KUN", null);
             foreach (var (hotel, adult) in new[] { ("Lara Palace", 2), ("Side Star", 3) })
                 Transfer(1, Day, hotel, adult, t => { t.FlightTime = Day.AddHours(10.5); t.FromId = from.RecId; t.Region = to.RecId; t.SubRegionId = sub; });
             using (var screen = Open())
@@ -493,7 +491,7 @@ namespace BelteTix.Tests
         public void The_days_arrivals_are_written_to_the_arrival_departure_workbook_with_their_operator_hotel_and_regions()
         {
             TestSession.Start();
-            Region airport = Place("AYT"), lara = Place("KUN");
+            Region airport = ReportData.Region("AYT", null), lara = ReportData.Region("KUN", null);
             BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
             Operator tui = ReportData.Operator("Tui");
             Hotel hotel = ReportData.Hotel("Lara Palace", lara.RecId);
@@ -663,7 +661,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             (BelteTixMain.RenlatorParamater.ReachAirportDuration, BelteTixMain.RenlatorParamater.TrRegionHotelsDuration) = (120, 10);
-            Region airport = Place("AYT"), lara = Place("LAR"), kundu = Place("KUN");
+            Region airport = ReportData.Region("AYT", null), lara = ReportData.Region("LAR", null), kundu = ReportData.Region("KUN", null);
             BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = airport.RecId, ToRegion = lara.RecId, Duration = 30 });
             BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = kundu.RecId, ToRegion = lara.RecId, Duration = 15 });
             int job = Job("FIRST");
