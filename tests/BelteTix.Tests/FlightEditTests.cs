@@ -6,7 +6,7 @@ using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
-using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
