@@ -9,7 +9,7 @@ using BelteTix.Transport.TransportForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
-using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
