@@ -6,7 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
-using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
