@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
-using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
