@@ -17,16 +17,15 @@ namespace BelteTix.Tests
     /// and listed by its operator; the refused ones.</summary>
     public class OnlyTransfersListTests
     {
-        static OnlyTransfersList Open()
+        internal static OnlyTransfersList Open()
         {
-            TestSession.Grant("OnlyTransferList");
-            ReservationListTests.CodeCaptions("OnlyTransferList");
+            EarlyEditTests.Grant("OnlyTransferList");
             var list = new OnlyTransfersList();
             list.Show();
             return list;
         }
 
-        static OnlyTransferEdit OpenNew(OnlyTransfersList list)
+        internal static OnlyTransferEdit OpenNew(OnlyTransfersList list)
         {
             Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
             return Application.OpenForms.OfType<OnlyTransferEdit>().Last();
@@ -52,17 +51,23 @@ namespace BelteTix.Tests
             return guests;
         }
 
-        /// <summary>The operator's bookings listed and the first one opened on its card by the list's change item.</summary>
-        static OnlyTransferEdit OpenFirst(OnlyTransfersList list, Operator op)
+        /// <summary>The operator's bookings listed and the first one focused.</summary>
+        internal static void ListFirst(OnlyTransfersList list, Operator op)
         {
             Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = op.RecId;
             Listed(list);
             Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4").FocusedRowHandle = 0;
+        }
+
+        /// <summary>The operator's bookings listed and the first one opened on its card by the list's change item.</summary>
+        static OnlyTransferEdit OpenFirst(OnlyTransfersList list, Operator op)
+        {
+            ListFirst(list, op);
             Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
             return Application.OpenForms.OfType<OnlyTransferEdit>().Last();
         }
 
-        static List<string> Save(OnlyTransferEdit card, Operator op, string voucher, DateTime begin, DateTime end)
+        internal static List<string> Save(OnlyTransferEdit card, Operator op, string voucher, DateTime begin, DateTime end)
         {
             ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
             ReservationEditTests.Enter(card, "txtVoucher", voucher);
