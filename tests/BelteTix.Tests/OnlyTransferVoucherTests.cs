@@ -7,7 +7,6 @@ using BelteTix.Reports;
 using BelteTix.Transport.TransportForms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BelteTix.Tests.TestSession;
 
@@ -22,21 +21,10 @@ namespace BelteTix.Tests
         {
             ReportScreen.Start();
             var tui = ReportData.Operator("TUI");
-            TestSession.Grant("OnlyTransferList");
-            ReservationListTests.CodeCaptions("OnlyTransferList");
-            using (var list = new OnlyTransfersList())
+            using (var list = OnlyTransfersListTests.Open())
             {
-                list.Show();
-                Field<BarButtonItem>(list, "barButtonItem1").PerformClick();
-                var card = Application.OpenForms.OfType<OnlyTransferEdit>().Last();
-                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
-                ReservationEditTests.Enter(card, "txtVoucher", "TR1");
-                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
-                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
-                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
-                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
-                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "simpleButton1").PerformClick());
-                Field<GridView>(list, "gridView4").FocusedRowHandle = 0;
+                OnlyTransfersListTests.Save(OnlyTransfersListTests.OpenNew(list), tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                OnlyTransfersListTests.ListFirst(list, tui);
 
                 DevExpress.XtraReports.UI.XtraReport report = null;
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem44").PerformClick(), d =>
