@@ -19,11 +19,9 @@ namespace BelteTix.Tests
         static int Setup()
         {
             TestSession.Start();
-            int authority = TestSession.Grant("Vehicles");
+            int authority = EarlyEditTests.Grant("Vehicles");
             BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI" });
             BelteTixMain.VehicleTypeList = BelteTixMain.rClient.GetVehicleTypelist();
-            BelteTixMain.codeCaptionList = new[] { "Code1", "Code2", "Code3" }
-                .Select(c => new CodeCaption { TableName = "Vehicles", CodeName = c, Caption = c, CodeDefaults = new List<CodeDefault>() }).ToList();
             return authority;
         }
 
