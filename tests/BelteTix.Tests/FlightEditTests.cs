@@ -18,8 +18,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             BelteTixMain.oProgress = new ProgessDialog();
-            TestSession.Grant("Flights");
-            ReservationListTests.CodeCaptions("Flights");
+            EarlyEditTests.Grant("Flights");
             var company = new FlightCompany { Code = "XQ", Name = "SunExpress" };
             company.RecId = BelteTixMain.rClient.UpdateFlightCompany(company).RecId;
             var from = new Region { RegionCode = "FRA", RegionName = "Frankfurt", AirPort = 1 };
