@@ -216,8 +216,9 @@ namespace BelteTix.Tests
             Assert.Equal(("V1", "07 V1"), (stored.OperationCode, BelteTixMain.rClient.GetVehicle(stored.VehicleId.GetValueOrDefault()).Plate));
         }
 
-        /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver.</summary>
-        static List<string> BulkChange(TransferOperationList screen)
+        /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver
+        /// (what <paramref name="more"/> then changes on the card).</summary>
+        static List<string> BulkChange(TransferOperationList screen, Action<Form> more = null)
             => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
             {
                 Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
@@ -225,6 +226,7 @@ namespace BelteTix.Tests
                 Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
                 Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.First().RecId;
                 Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = BelteTixMain.DriverList.First().RecId;
+                more?.Invoke(card);
                 Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
             });
 
