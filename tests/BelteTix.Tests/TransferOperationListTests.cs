@@ -828,22 +828,16 @@ namespace BelteTix.Tests
             int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
             int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
             BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
-            var vehicle = BelteTixMain.VehicleList.First();
             Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
             Transfer(1, Day, "Side", 3, t => t.TourVehicleId = second);
             using (var screen = Open())
             {
                 Assert.Empty(ListArrivals(screen));
                 Field<GridView>(screen, "gridView2").SelectAll();
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                Assert.Empty(BulkChange(screen, card =>
                 {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
-                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
                     Field<TextEdit>(card, "textEdit5").EditValue = "Kapıda bekle";
-                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 }));
             }
             Assert.Equal(new[] { driver, driver }, new[] { first, second }.Select(j => BelteTixMain.rClient.GetTourVehicle(j).DriverId.GetValueOrDefault()));
