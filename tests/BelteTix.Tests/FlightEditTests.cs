@@ -6,7 +6,7 @@ using BelteTix.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
-using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -24,8 +24,7 @@ namespace BelteTix.Tests
         internal static (FlightCompany company, Region from, Region to) Airports()
         {
             BelteTixMain.oProgress = new ProgessDialog();
-            TestSession.Grant("Flights");
-            ReservationListTests.CodeCaptions("Flights");
+            EarlyEditTests.Grant("Flights");
             var company = new FlightCompany { Code = "XQ", Name = "SunExpress" };
             company.RecId = BelteTixMain.rClient.UpdateFlightCompany(company).RecId;
             var from = new Region { RegionCode = "FRA", RegionName = "Frankfurt", AirPort = 1 };

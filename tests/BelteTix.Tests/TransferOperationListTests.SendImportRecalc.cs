@@ -105,9 +105,7 @@ namespace BelteTix.Tests
         public void A_departing_guest_is_expected_two_and_a_half_hours_before_the_flight_at_the_terminal_of_the_flights_route()
         {
             Start();
-            int Region(string code) => BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code, RegionName = code }).RecId;
-            int ayt = Region("AYT"), ist = Region("IST"), terminal = Region("AYT-1");
-            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            int ayt = ReportData.Region("AYT", "AYT").RecId, ist = ReportData.Region("IST", "IST").RecId, terminal = ReportData.Region("AYT-1", "AYT-1").RecId;
             BelteTixMain.FlightList = new List<Flight> { new Flight { FlightCode = "XQ1", FromId = ayt, ToId = ist } };
             var guest = CipGuest(1, "Ada", "C.I.P. TERM DEPAR");
             guest.Terminal = terminal;
@@ -218,8 +216,9 @@ namespace BelteTix.Tests
             Assert.Equal(("V1", "07 V1"), (stored.OperationCode, BelteTixMain.rClient.GetVehicle(stored.VehicleId.GetValueOrDefault()).Plate));
         }
 
-        /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver.</summary>
-        static List<string> BulkChange(TransferOperationList screen)
+        /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver
+        /// (what <paramref name="more"/> then changes on the card).</summary>
+        static List<string> BulkChange(TransferOperationList screen, Action<Form> more = null)
             => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
             {
                 Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
@@ -227,6 +226,7 @@ namespace BelteTix.Tests
                 Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
                 Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.First().RecId;
                 Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = BelteTixMain.DriverList.First().RecId;
+                more?.Invoke(card);
                 Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
             });
 

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using ClosedXML.Excel;
 using Xunit;
-using static BelteTix.Tests.ResStopSaleListTests;
+using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
@@ -35,12 +35,12 @@ namespace BelteTix.Tests
             return screen;
         }
 
-        /// <summary>The day's arrivals with the transfer service, listed.</summary>
-        internal static List<string> ListArrivals(TransferOperationList screen)
+        /// <summary>The day's arrivals with the transfer service (on <see cref="Day"/> unless another day is given), listed.</summary>
+        internal static List<string> ListArrivals(TransferOperationList screen, DateTime? day = null)
         {
             Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
             Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-            return List(screen, Day, Day);
+            return List(screen, day ?? Day, day ?? Day);
         }
 
         static List<string> List(TransferOperationList screen, DateTime begin, DateTime end)
@@ -69,18 +69,8 @@ namespace BelteTix.Tests
         public void The_selected_arrivals_are_put_on_a_vehicle_with_its_driver()
         {
             TestSession.Start();
-            var vehicle = new Vehicle { Code = "V1", Plate = "07 AB 123" };
-            vehicle.RecId = BelteTixMain.rClient.UpdateVehicle(vehicle).RecId;
-            var driver = new Driver { DriverCode = "D1", DriverName = "Ali Veli" };
-            driver.RecId = BelteTixMain.rClient.UpdateDriver(driver).RecId;
-            var place = new MeetingPlace { MeetingPlaceCode = "M1", Remark = "Lobby" };
-            place.RecId = BelteTixMain.rClient.UpdateMeetingPlace(place).RecId;
-            var route = new RoutePlanning { Code = "AYT-LARA", Distance = 20 };
-            route.RecId = BelteTixMain.rClient.UpdateRoutePlanning(route).RecId;
-            BelteTixMain.VehicleList = new List<Vehicle> { vehicle };
-            BelteTixMain.DriverList = new List<Driver> { driver };
-            BelteTixMain.MeetingPlaceList = new List<MeetingPlace> { place };
-            BelteTixMain.RoutePlanningList = new List<RoutePlanning> { route };
+            var ready = BelteTixMain.rClient.GetTourVehicle(ReadyJob(Day, "V1"));
+            int vehicle = ready.VehicleId.GetValueOrDefault(), driver = ready.DriverId.GetValueOrDefault(), place = ready.MeetingPlaceId.GetValueOrDefault(), route = ready.RouteId.GetValueOrDefault();
             var lara = Transfer(1, Day, "Lara", 2);
             var side = Transfer(1, Day, "Side", 3);
             using (var screen = Open())
@@ -90,18 +80,18 @@ namespace BelteTix.Tests
                 view.SelectAll();
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
                 {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = route.RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = place.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = route;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = place;
                     Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(9);
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver.RecId;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle;
+                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 });
 
                 var stored = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1);
                 var jobs = stored.Select(t => t.TourVehicleId.GetValueOrDefault()).Distinct().ToList();
                 var job = BelteTixMain.rClient.GetTransferVehicle(Assert.Single(jobs));
-                Assert.Equal((vehicle.RecId, driver.RecId, place.RecId, route.RecId), (job.VehicleId, job.DriverId.GetValueOrDefault(), job.MeetingPlaceId.GetValueOrDefault(), job.RouteId.GetValueOrDefault()));
+                Assert.Equal((vehicle, driver, place, route), (job.VehicleId, job.DriverId.GetValueOrDefault(), job.MeetingPlaceId.GetValueOrDefault(), job.RouteId.GetValueOrDefault()));
             }
         }
 
@@ -477,15 +467,13 @@ namespace BelteTix.Tests
             }
         }
 
-        static Region Place(string code) => new Region { RegionCode = code, RecId = (int)BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code }).RecId };
-
         [Fact]
         public void The_cover_sheet_counts_the_days_arrivals_of_each_hotel_under_their_flight_and_sub_region()
         {
             TestSession.Start();
             BelteTixMain.companyList = new List<Company> { new Company { Name = "Belte Travel" } };
             int sub = (int)BelteTixMain.rClient.UpdateSubRegion(new SubRegion { Code = "LRA", Remark = "Lara" }).RecId;
-            Region from = Place("DUS"), to = Place("KUN");
+            Region from = ReportData.Region("DUS", null), to = ReportData.Region("KUN", null);
             foreach (var (hotel, adult) in new[] { ("Lara Palace", 2), ("Side Star", 3) })
                 Transfer(1, Day, hotel, adult, t => { t.FlightTime = Day.AddHours(10.5); t.FromId = from.RecId; t.Region = to.RecId; t.SubRegionId = sub; });
             using (var screen = Open())
@@ -503,7 +491,7 @@ namespace BelteTix.Tests
         public void The_days_arrivals_are_written_to_the_arrival_departure_workbook_with_their_operator_hotel_and_regions()
         {
             TestSession.Start();
-            Region airport = Place("AYT"), lara = Place("KUN");
+            Region airport = ReportData.Region("AYT", null), lara = ReportData.Region("KUN", null);
             BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
             Operator tui = ReportData.Operator("Tui");
             Hotel hotel = ReportData.Hotel("Lara Palace", lara.RecId);
@@ -673,7 +661,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             (BelteTixMain.RenlatorParamater.ReachAirportDuration, BelteTixMain.RenlatorParamater.TrRegionHotelsDuration) = (120, 10);
-            Region airport = Place("AYT"), lara = Place("LAR"), kundu = Place("KUN");
+            Region airport = ReportData.Region("AYT", null), lara = ReportData.Region("LAR", null), kundu = ReportData.Region("KUN", null);
             BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = airport.RecId, ToRegion = lara.RecId, Duration = 30 });
             BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = kundu.RecId, ToRegion = lara.RecId, Duration = 15 });
             int job = Job("FIRST");
@@ -840,22 +828,16 @@ namespace BelteTix.Tests
             int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
             int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
             BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
-            var vehicle = BelteTixMain.VehicleList.First();
             Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
             Transfer(1, Day, "Side", 3, t => t.TourVehicleId = second);
             using (var screen = Open())
             {
                 Assert.Empty(ListArrivals(screen));
                 Field<GridView>(screen, "gridView2").SelectAll();
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem27").PerformClick(), card =>
+                Assert.Empty(BulkChange(screen, card =>
                 {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit5").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit4").EditValue = BelteTixMain.MeetingPlaceList.First().RecId;
-                    Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(8);
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle.RecId;
                     Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
                     Field<TextEdit>(card, "textEdit5").EditValue = "Kapıda bekle";
-                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 }));
             }
             Assert.Equal(new[] { driver, driver }, new[] { first, second }.Select(j => BelteTixMain.rClient.GetTourVehicle(j).DriverId.GetValueOrDefault()));
@@ -920,28 +902,6 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Kilitli Araçlar var. İşlem yapamassınız" }, PutOnOpenVehicle("Belek"));
             }
             Assert.Equal(new[] { ("Belek", locked), ("Kemer", 0) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 0).Where(t => t.HotelName != "Side").Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
-        }
-
-        [Fact]
-        public void A_listed_vehicle_changed_on_its_card_keeps_its_transfers_and_gets_the_new_driver()
-        {
-            TestSession.Start();
-            int job = ReadyJob(Day, "V1");
-            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
-            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
-            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
-            using (var screen = Open())
-            {
-                Assert.Empty(ListArrivals(screen));
-                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem11").PerformClick());
-                Field<GridView>(screen, "gridView10").FocusedRowHandle = 0;
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), card =>
-                {
-                    Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver;
-                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
-                }));
-            }
-            Assert.Equal((driver, job), (BelteTixMain.rClient.GetTourVehicle(job).DriverId.GetValueOrDefault(), BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single().TourVehicleId.GetValueOrDefault()));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
     /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
-    /// vehicle's new driver and meeting time; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
+    /// vehicle's new driver and meeting time, its transfers kept on it; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
     public class TransferVehicleEditTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 5);
@@ -21,7 +21,6 @@ namespace BelteTix.Tests
         static void Arrival(string hotel, int job)
             => BelteTixMain.rClient.UpdateTransferInfo(new TransferInfo { TransferType = 1, FlightDate = Day, TransferDate = Day, HotelName = hotel, Adult = 2, FlightCode = "XQ1", TourVehicleId = job });
 
-        /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
         /// <summary>The job's vehicle card opened from the listed vehicles as the screen's change item opens it, filled by onCard.</summary>
         static List<string> OnCard(TransferOperationList screen, int job, DialogResult answer, Action<Form> onCard)
         {
@@ -31,17 +30,11 @@ namespace BelteTix.Tests
             return Dialogs.Answer(answer, () => Field<BarButtonItem>(screen, "barButtonItem4").PerformClick(), onCard);
         }
 
+        /// <summary>Opens the transfer operation as MainForm does and lists the day's arrivals with the transfer service.</summary>
         static TransferOperationList ListArrivals()
         {
-            Grant("TransferOperation");
-            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
-            var screen = new TransferOperationList();
-            screen.Show();
-            Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
-            Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-            Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
-            Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
-            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
+            var screen = TransferOperationListTests.Open();
+            Assert.Empty(TransferOperationListTests.ListArrivals(screen, Day));
             return screen;
         }
 
@@ -70,6 +63,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Güzergah seçiniz!" }, shown);
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job);
                 Assert.Equal((driver, Day.AddHours(11)), (saved.DriverId.GetValueOrDefault(), saved.MeetingTime.GetValueOrDefault()));
+                Assert.Equal(job, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single().TourVehicleId.GetValueOrDefault());
             }
         }
 
