@@ -57,6 +57,15 @@ namespace BelteTix.Tests
 
         static void Save(GroupCardEdit card) => Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
 
+        /// <summary>Stores the group SUN (hotels named like "Sun") through the list's new card.</summary>
+        static void NewSun(GroupCardList list) => OnCard(list, list.newItem, card =>
+        {
+            Enter(card, "textEdit1", "SUN");
+            Enter(card, "textEdit2", "Sun hotels");
+            AddRow(card, "Hotels", "HotelName", "Like", "And", "akilliTextEdit", "Sun");
+            Save(card);
+        });
+
         static GroupCardList OpenList()
         {
             var list = new GroupCardList();
@@ -99,13 +108,7 @@ namespace BelteTix.Tests
             MainLists();
             using (var list = OpenList())
             {
-                OnCard(list, list.newItem, card =>
-                {
-                    Enter(card, "textEdit1", "SUN");
-                    Enter(card, "textEdit2", "Sun hotels");
-                    AddRow(card, "Hotels", "HotelName", "Like", "And", "akilliTextEdit", "Sun");
-                    Save(card);
-                });
+                NewSun(list);
 
                 list.gridView1.FocusedRowHandle = 0;
                 OnCard(list, list.editItem, card =>
@@ -170,13 +173,7 @@ namespace BelteTix.Tests
             MainLists();
             using (var list = OpenList())
             {
-                OnCard(list, list.newItem, card =>
-                {
-                    Enter(card, "textEdit1", "SUN");
-                    Enter(card, "textEdit2", "Sun hotels");
-                    AddRow(card, "Hotels", "HotelName", "Like", "And", "akilliTextEdit", "Sun");
-                    Save(card);
-                });
+                NewSun(list);
 
                 list.gridView1.FocusedRowHandle = 0;
                 OnCard(list, list.editItem, card =>
