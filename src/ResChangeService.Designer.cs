@@ -838,6 +838,19 @@ namespace BelteTix
             this.lookUpEdit14.Name = "lookUpEdit14";
             this.groupControl2.Controls.Add(this.lookUpEdit13);
             this.lookUpEdit13.Name = "lookUpEdit13";
+            // the new arrival (13) and departure (14) service type and transfer choices; none chosen (-1) keeps each stay's own
+            this.lookUpEdit13.Properties.DataSource = this.ServiceSource;
+            this.lookUpEdit13.Properties.DisplayMember = "Code";
+            this.lookUpEdit13.Properties.ValueMember = "RecId";
+            this.lookUpEdit14.Properties.DataSource = this.ServiceSource;
+            this.lookUpEdit14.Properties.DisplayMember = "Code";
+            this.lookUpEdit14.Properties.ValueMember = "RecId";
+            this.lkpArrivalTransfer.Properties.DataSource = this.ArrTransferSource;
+            this.lkpArrivalTransfer.Properties.DisplayMember = "Remark";
+            this.lkpArrivalTransfer.Properties.ValueMember = "RecId";
+            this.lkpDepartureTransfer.Properties.DataSource = this.DepTransferSource;
+            this.lkpDepartureTransfer.Properties.DisplayMember = "Remark";
+            this.lkpDepartureTransfer.Properties.ValueMember = "RecId";
             this.groupControl2.Controls.Add(this.labelControl39);
             this.labelControl39.Name = "labelControl39";
             this.groupControl2.Controls.Add(this.dateEdit13);

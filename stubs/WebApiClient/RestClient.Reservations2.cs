@@ -83,8 +83,9 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
         /// confirmation, kind and status as the change screen set them on the row; the invoice choices (-1: kept), the hotel and
-        /// transfer remarks, codes, SPO and packet codes typed,
-        /// and the reservation's remark) and prices it again from its contracts.</summary>
+        /// transfer remarks, codes, SPO and packet codes typed, the balloon mark when ticked,
+        /// and the reservation's remark; on a stay whose sale side is open its guests' arrival and departure transfer
+        /// (-1: kept) and the service type of the guests with that transfer) and prices it again from its contracts.</summary>
         public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
         {
             var detail = ById<ReservationDetail>(item.RecId);
@@ -105,9 +106,18 @@ namespace BelteTix.WebApiClient
                 if (item.ReservationStatus > 0) d.ReservationStatus = (byte)item.ReservationStatus;
                 if (source.BuyInvoice >= 0) d.BuyInvoice = source.BuyInvoice;
                 if (source.SaleInvoice >= 0) d.SaleInvoice = source.SaleInvoice;
+                if (source.Ballon == 1) d.Balloon = 1;
                 foreach (var (field, text) in new[] { ("HotelRemark", source.HotelRemark), ("TransferRemark", source.TransferRemark), ("Code1", source.Code1), ("Code2", source.Code2), ("Code3", source.Code3), ("SpoCode", source.SpoCode), ("PacketCode", source.PacketCode) })
                     if (!string.IsNullOrEmpty(text)) Set(d, field, text);
             });
+            if (!item.SaleLock)
+                Edit<ReservationDetailCustomer>(Eq("ReservationDetailId", item.RecId), c =>
+                {
+                    if (item.ArrivalTransferCheck >= 0) c.SrcTransfer = (byte)item.ArrivalTransferCheck;
+                    if (item.DepartureTransferCheck >= 0) c.TrgTransfer = (byte)item.DepartureTransferCheck;
+                    if (item.ArrivalServiceType > 0 && c.SrcTransfer == 1) c.SrcTransferType = item.ArrivalServiceType;
+                    if (item.DepartureServiceType > 0 && c.TrgTransfer == 1) c.TrgTransferType = item.DepartureServiceType;
+                });
             if (!string.IsNullOrEmpty(source.ReservationRemark)) SetWhere<Reservation>(IdIs(detail.ReservationId ?? 0), ("Remark", source.ReservationRemark));
             var priced = source.PriceCalc || source.IsBuyChange || source.IsSaleChange ? PriceReservation(item, null) : item;
             if (priced.Message == null) priced.Message = Ok(item.RecId);

@@ -89,6 +89,35 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
+        public void The_transfer_and_service_type_choices_go_to_the_guests_of_the_stays_whose_sale_side_is_open_and_the_balloon_mark_to_the_stays()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, _) = Contracts(hotel, 80, 100); // a new transfer reprices the stay
+            var vip = new ServiceType { Code = "VIP", Remark = "Vip", SType = 1 };
+            vip.RecId = (int)BelteTixMain.rClient.UpdateServiceType(vip).RecId;
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            ReservationDetail Stay(string voucher, bool saleLocked) => ReportData.Reservation(ReportData.Operator("TUI"), hotel, voucher, new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.ReservationDetailCustomers[1].SrcTransfer = d.ReservationDetailCustomers[1].TrgTransfer = 1;
+                    d.InvoiceCalcControls = saleLocked ? new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 1, Lock = true } } : null; },
+                guests: new[] { new Customer { FirstName = "Anna" }, new Customer { FirstName = "Jan" } });
+            var open = Stay("V1", false);
+            var locked = Stay("V2", true);
+            using (var screen = Open())
+            {
+                Assert.Equal(2, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Count);
+                Field<LookUpEdit>(screen, "lkpArrivalTransfer").EditValue = 1;   // Transferli
+                Field<LookUpEdit>(screen, "lkpDepartureTransfer").EditValue = 0; // Transfersiz
+                Field<LookUpEdit>(screen, "lookUpEdit13").EditValue = vip.RecId;
+                Field<CheckEdit>(screen, "chBallon").Checked = true;
+                Assert.Empty(Apply(screen));
+            }
+            (byte?, byte?, int?)[] Guests(ReservationDetail d) => BelteTixMain.rClient.GetReservationDetailCustomers(d.RecId).OrderBy(c => c.RecId).Select(c => (c.SrcTransfer, c.TrgTransfer, c.SrcTransferType)).ToArray();
+            Assert.Equal(new (byte?, byte?, int?)[] { (1, 0, vip.RecId), (1, 0, vip.RecId) }, Guests(open));
+            Assert.Equal(new (byte?, byte?, int?)[] { (null, null, null), (1, 1, null) }, Guests(locked));
+            Assert.All(new[] { open, locked }, d => Assert.Equal(1, BelteTixMain.rClient.GetReservationDetail(d.RecId).Balloon));
+        }
+        [Fact]
         public void Only_the_stays_of_the_pasted_vouchers_are_found_and_the_list_is_written_back_clean()
         {
             TestSession.Start();
