@@ -83,7 +83,8 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
         /// confirmation, kind and status as the change screen set them on the row; the invoice choices (-1: kept), the hotel and
-        /// transfer remarks, codes, SPO and packet codes typed, the balloon mark when ticked,
+        /// transfer remarks, codes, SPO and packet codes typed, the balloon mark when ticked, the private price of its
+        /// hotel buy or sale lines (ServiceType 1, BuySale 0 buy, 1 sale; kept in the stay or on their own) cancelled when asked,
         /// and the reservation's remark; on a stay whose sale side is open its guests' arrival and departure transfer
         /// (-1: kept) and the service type of the guests with that transfer) and prices it again from its contracts.</summary>
         public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
@@ -91,8 +92,14 @@ namespace BelteTix.WebApiClient
             var detail = ById<ReservationDetail>(item.RecId);
             if (detail == null)
                 return new ReservationChangeResult { Message = Fail("Rezervasyon bulunamadı", 1), RowInfo = item };
+            void Cancel(InvoiceCalcControl line)
+            {
+                if (line.ServiceType == 1 && (line.BuySale == 0 ? source.CancelPrivatePriceForBuy : line.BuySale == 1 && source.CancelPrivatePriceForSale)) line.PrivatePrice = 0;
+            }
+            Edit<InvoiceCalcControl>(Eq("ResDetailId", item.RecId), Cancel);
             Edit<ReservationDetail>(IdIs(item.RecId), d =>
             {
+                d.InvoiceCalcControls?.ForEach(Cancel);
                 if (source.HotelId > 0) d.HotelId = d.BuyHotelId = d.SaleHotelId = source.HotelId;
                 if (source.RoomTypeId > 0) d.RoomTypeId = d.BuyRoomTypeId = d.SaleRoomTypeId = source.RoomTypeId;
                 if (source.BoardId > 0) d.BoardId = d.BuyBoardId = d.SaleBoardId = source.BoardId;

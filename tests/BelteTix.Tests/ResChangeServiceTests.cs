@@ -118,6 +118,26 @@ namespace BelteTix.Tests
             Assert.All(new[] { open, locked }, d => Assert.Equal(1, BelteTixMain.rClient.GetReservationDetail(d.RecId).Balloon));
         }
         [Fact]
+        public void A_cancelled_buy_private_price_is_taken_off_the_stays_buy_hotel_line_and_its_sale_line_keeps_its_own()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, _) = Contracts(hotel, 80, 100);
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate;
+                    d.InvoiceCalcControls = new[] { 0, 1 }.Select(side => new InvoiceCalcControl { ServiceType = 1, BuySale = side, PrivatePrice = 1 }).ToList(); });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<CheckEdit>(screen, "chkSpecialPriceBuy1").Checked = true;
+                Assert.Empty(Apply(screen));
+            }
+            var lines = BelteTixMain.rClient.GetInvoiceCalcControl(stay.RecId);
+            Assert.Equal(((byte?)0, (byte?)1), (lines.Single(l => l.BuySale == 0).PrivatePrice, lines.Single(l => l.BuySale == 1).PrivatePrice));
+            var repriced = BelteTixMain.rClient.GetReservationDetail(stay.RecId); // the cancel reprices the stay from its contracts
+            Assert.Equal((240.0, 300.0), (repriced.BuyAmount.Value, repriced.Amount.Value));
+        }
+        [Fact]
         public void Only_the_stays_of_the_pasted_vouchers_are_found_and_the_list_is_written_back_clean()
         {
             TestSession.Start();
