@@ -86,7 +86,8 @@ namespace BelteTix.WebApiClient
         /// transfer remarks, codes, SPO and packet codes typed, the balloon mark when ticked, the private price of its
         /// hotel buy or sale lines (ServiceType 1, BuySale 0 buy, 1 sale; kept in the stay or on their own) cancelled when asked,
         /// and the reservation's remark; on a stay whose sale side is open its guests' arrival and departure transfer
-        /// (-1: kept) and the service type of the guests with that transfer) and prices it again from its contracts.</summary>
+        /// (-1: kept), the service type of the guests with that transfer and, when the screen marks the stay's arrival or departure
+        /// transfer changed (new hotel or dates), their transfer day on its new check-in or check-out) and prices it again from its contracts.</summary>
         public ReservationChangeResult UpdateReservationChangedService(InvoiceCalcRow item, ReservationSourceInfo source)
         {
             var detail = ById<ReservationDetail>(item.RecId);
@@ -124,6 +125,8 @@ namespace BelteTix.WebApiClient
                     if (item.DepartureTransferCheck >= 0) c.TrgTransfer = (byte)item.DepartureTransferCheck;
                     if (item.ArrivalServiceType > 0 && c.SrcTransfer == 1) c.SrcTransferType = item.ArrivalServiceType;
                     if (item.DepartureServiceType > 0 && c.TrgTransfer == 1) c.TrgTransferType = item.DepartureServiceType;
+                    if (source.IsTransferChanged && source.IsArrivalTransferChanged && c.SrcTransfer == 1) c.SrcTransferDate = item.CheckinDate;
+                    if (source.IsTransferChanged && source.IsDepartureTransferChanged && c.TrgTransfer == 1) c.TrgTransferDate = item.CheckOutDate;
                 });
             if (!string.IsNullOrEmpty(source.ReservationRemark)) SetWhere<Reservation>(IdIs(detail.ReservationId ?? 0), ("Remark", source.ReservationRemark));
             var priced = source.PriceCalc || source.IsBuyChange || source.IsSaleChange ? PriceReservation(item, null) : item;

@@ -195,13 +195,13 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Dates_shifted_forward_move_the_found_stays_and_price_them_from_their_hotels_buy_and_sale_contracts()
+        public void Dates_shifted_forward_move_the_found_stays_and_their_guests_transfers_and_price_them_from_their_hotels_buy_and_sale_contracts()
         {
             TestSession.Start();
             var hotel = ReportData.Hotel("Sun Beach");
             var (room, buy, sale) = Contracts(hotel, 80, 100);
-            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
-                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; });
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2, guests: new Customer { FirstName = "Anna" },
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.ReservationDetailCustomers[0].SrcTransfer = d.ReservationDetailCustomers[0].TrgTransfer = 1; });
             using (var screen = Open())
             {
                 Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
@@ -216,6 +216,8 @@ namespace BelteTix.Tests
             Assert.Equal((new DateTime(2031, 6, 8), new DateTime(2031, 6, 11)), (moved.CheckinDate.Value, moved.CheckOutDate.Value));
             Assert.Equal((buy.RecId, sale.RecId), (moved.BuyInvContractId.Value, moved.SaleInvContractId.Value));
             Assert.Equal((240.0, 300.0), (moved.BuyAmount.Value, moved.Amount.Value));
+            var guest = BelteTixMain.rClient.GetReservationDetailCustomers(stay.RecId).Single();
+            Assert.Equal((new DateTime(2031, 6, 8), new DateTime(2031, 6, 11)), (guest.SrcTransferDate.Value, guest.TrgTransferDate.Value));
         }
         [Fact]
         public void A_new_hotel_room_board_and_dates_move_the_found_stays_and_price_them_from_that_hotels_contracts()
