@@ -278,6 +278,52 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_reservations_tabs_price_item_prices_again_the_stays_of_the_lists_last_background_job_not_the_reservation_selected()
+        {
+            var (authority, _, hotel) = ReservationDetailEditTests.Contract();
+            var tui = ReportData.Operator("TUI");
+            var line = Reserve(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
+            {
+                d.Authority = authority;
+                d.RoomTypeId = WebApiFixContract.Room;
+                d.BoardId = WebApiFixContract.Board;
+            });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var worker = Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker");
+                void PriceItem()
+                {
+                    Assert.Equal(new[] { "Seçili Rezervasyonların Fiyatı hesaplanacaktır devam edilsin mi?" },
+                        Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem34").PerformClick()));
+                    TestSession.Pump(() => !worker.IsBusy);
+                }
+                (double, double) Stored() { var d = BelteTixMain.rClient.GetReservationDetail(line.RecId); return (d.BuyAmount.Value, d.Amount.Value); }
+
+                // the reservation listed and selected on the reservations tab: no job has run yet, nothing is priced
+                Field<DateEdit>(list, "dtVoucherChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                Field<DateEdit>(list, "dtVoucherChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                Assert.Equal(new[] { "V1" }, Listed(list).Select(r => r.Voucher).ToArray());
+                Field<GridView>(list, "gridView2").SelectRow(0);
+                PriceItem();
+                Assert.Equal((500.0, 900.0), Stored());
+
+                // after the buy price item on the stays tab (675 from the contract), the stay stored at 500 again
+                // gets the buy price again through the reservations tab's item, its sale price kept
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1");
+                tabs.SelectedTabPageIndex = 1;
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem39").PerformClick());
+                TestSession.Pump(() => !worker.IsBusy);
+                var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+                stay.BuyAmount = 500;
+                BelteTixMain.rClient.UpdateReservationDetail(stay);
+                tabs.SelectedTabPageIndex = 0;
+                PriceItem();
+                Assert.Equal((675.0, 900.0), Stored());
+            }
+        }
+
+        [Fact]
         public void A_stay_confirmed_by_the_hotel_on_the_list_is_stored_so_unless_another_user_holds_it()
         {
             ReservationEditTests.Start();
