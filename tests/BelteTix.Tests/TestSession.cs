@@ -43,6 +43,10 @@ namespace BelteTix.Tests
 
         public static void Start()
         {
+            // libgdiplus frees fonts from the finalizer thread unguarded while another thread builds forms (a native
+            // double free in GdipDeleteFont): the earlier tests' forms and fonts are finalized here, while none is built.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Folder = Path.Combine(Path.GetTempPath(), "BelteTix.Tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             BelteTixMain.xmlPath = Folder + Path.DirectorySeparatorChar;
