@@ -992,7 +992,7 @@ namespace BelteTix
             this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
             this.searchLookUpEdit1.Properties.PopupView = this.searchLookUpEdit1View;
             // gridView3
-            this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colReservationDetailId, this.colReservationId, this.colPhoneNumber });
+            this.gridView3.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colReservationDetailId, this.colReservationId, this.colPhoneNumber, this.colTransferRemark1 });
             this.gridView3.GridControl = this.gridControlMusteri9;
             this.gridView3.OptionsSelection.MultiSelect = true;
             this.gridView3.Name = "gridView3";
@@ -1006,7 +1006,7 @@ namespace BelteTix
             this.gridView4.GridControl = this.gridControlMusteri9;
             this.gridView4.Name = "gridView4";
             // searchLookUpEdit3View
-            this.searchLookUpEdit3View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode, this.colRemark2, this.colTitler, this.colFirstName, this.colLastName, this.colVoucher, this.colTransferRemark1, this.colSira, this.colSeperate, this.colTcNo, this.colPhone, this.colPassSerialNo, this.colPassNo, this.colMobilPhone, this.colFax, this.colCustomerId, this.colCode3, this.colCode2, this.colCode1, this.colBirthDate, this.colAge, this.colAddress2, this.colAddress1 });
+            this.searchLookUpEdit3View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCode, this.colRemark2, this.colTitler, this.colFirstName, this.colLastName, this.colVoucher, this.colSira, this.colSeperate, this.colTcNo, this.colPhone, this.colPassSerialNo, this.colPassNo, this.colMobilPhone, this.colFax, this.colCustomerId, this.colCode3, this.colCode2, this.colCode1, this.colBirthDate, this.colAge, this.colAddress2, this.colAddress1 });
             this.searchLookUpEdit3View.GridControl = this.gridControlMusteri9;
             this.searchLookUpEdit3View.Name = "searchLookUpEdit3View";
             // gridView5

@@ -270,8 +270,17 @@ namespace BelteTix.WebApiClient
                 Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate) && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)), d => d.CatalogId = level.RecId);
             return changed.Count == 0 ? Fail("Katalog için rezervasyon bulunamadı", 1) : Ok(level.RecId, changed.Count.ToString());
         }
-        /// <summary>Writes the remark on the reservation details (transfer remark when asked).</summary>
-        public returnMessage UpdateReservationDetailRemark(List<int> detailIds, string remark, bool transfer, bool closeAll, string userCode) { Edit<ReservationDetail>(IdIn(detailIds), d => Set(d, transfer ? "TransferRemark" : "Remark", remark)); return Ok(); }
+        /// <summary>Stores a transfer remark of the guest panel. transfer false: the ids are reservation details; the remark goes on
+        /// them and on their guests' lines of the reservation transfer rows. transfer true: the ids are transfer-only bookings; the
+        /// remark goes on their guests' lines of the transfer-only rows of one direction (closeAll true arrival, false departure).</summary>
+        public returnMessage UpdateReservationDetailRemark(List<int> ids, string remark, bool transfer, bool closeAll, string userCode)
+        {
+            if (!transfer)
+                Edit<ReservationDetail>(IdIn(ids), d => d.TransferRemark = remark);
+            Edit<TransferInfo>(Where<TransferInfo>(t => (t.OnlyTansfer == 1) == transfer && (!transfer || IsArrival(t) == closeAll)),
+                t => (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => ids.Contains(transfer ? c.ReservationId : c.ReservationDetailId ?? 0)).ToList().ForEach(c => c.TransferRemark = remark));
+            return Ok();
+        }
         public returnMessage UpdateReservationForGolf(GolfReservation r) => Put(r);
         /// <summary>Claims (lock) or releases a reservation for the user. ErrorType 1 with the holder's code when another user holds it; a reservation may be named by voucher when its id is 0.</summary>
         public returnMessage UpdateReservationLockUser(int reservationId, int detailId, string userCode, string voucher, bool lockIt, bool checkOnly = false)

@@ -98,7 +98,7 @@ namespace BelteTix.WebApiClient
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
         /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
         /// its names and title, its booking's voucher, its own number (Sira: its guest row), its extra services of the
-        /// direction (OnlyTransferServices), and the CIP sent mark and phone number of its line on the row.</summary>
+        /// direction (OnlyTransferServices), and the CIP sent mark, phone number and transfer remark of its line on the row.</summary>
         public List<OTCustomer> GetOnlyTransferCustomers(int transferOperationId, int direction)
         {
             var lines = ById<TransferInfo>(transferOperationId)?.CustomerDetail ?? new List<TransferCustomers>();
@@ -107,7 +107,7 @@ namespace BelteTix.WebApiClient
                 var guest = Copy<OTCustomer>(c);
                 var line = lines.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
                 (guest.FirstName, guest.LastName, guest.Titler, guest.Voucher) = (c.Customer?.FirstName, c.Customer?.LastName, c.Customer?.Titler, ById<OnlyTransfer>(c.OnlyTransferId)?.Voucher);
-                (guest.Sira, guest.ExtraService, guest.CIPSend, guest.PhoneNumber) = (c.RecId, OnlyTransferServices(c, direction == 0 ? 0 : 1), line.CIPSend, line.PhoneNumber);
+                (guest.Sira, guest.ExtraService, guest.CIPSend, guest.PhoneNumber, guest.TransferRemark) = (c.RecId, OnlyTransferServices(c, direction == 0 ? 0 : 1), line.CIPSend, line.PhoneNumber, line.TransferRemark);
                 return guest;
             }).ToList();
         }

@@ -11,7 +11,7 @@ using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The transfer operation's guest panel: a guest's phone number changed there and stored on the guest (of a
+    /// <summary>The transfer operation's guest panel: a guest's phone number and transfer remark changed there and stored on the guest (of a
     /// reservation or of a transfer-only booking, as its transfer row says), a transfer-only guest's CIP service sent and its booking opened.</summary>
     public partial class TransferOperationListTests
     {
@@ -27,9 +27,11 @@ namespace BelteTix.Tests
                 OnlyTransferCustomers = new List<OnlyTransferCustomer> { guest } }).RecId;
         }
 
-        /// <summary>Types the phone number into the named guest's cell of the guest panel; the texts of the message boxes.</summary>
-        static List<string> Phone(GridView guests, string name, int number)
-            => Dialogs.Answer(DialogResult.OK, () => guests.SetRowCellValue(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == name), "PhoneNumber", number));
+        /// <summary>Types the value into the named guest's cell of the field on the guest panel; the texts of the message boxes.</summary>
+        static List<string> Type(GridView guests, string name, string field, object value)
+            => Dialogs.Answer(DialogResult.OK, () => guests.SetRowCellValue(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == name), field, value));
+
+        static List<string> Phone(GridView guests, string name, int number) => Type(guests, name, "PhoneNumber", number);
 
         static OnlyTransferCustomer OnlyGuest(int booking) => BelteTixMain.rClient.GetOnlyTransferService1(booking).OnlyTransferCustomers.Single();
 
@@ -63,6 +65,21 @@ namespace BelteTix.Tests
                 var guests = Guests(screen, false, "Nur");
                 BelteTixMain.rClient.DeleteOnlyTransfer(booking);
                 Assert.Equal(new[] { "Müşteri bulunamadı" }, Phone(guests, "Nur", 5550002));
+            }
+        }
+
+        [Fact]
+        public void A_transfer_remark_typed_on_the_guest_panel_is_stored_on_the_guests_line_of_a_reservation_or_transfer_only_row_and_shown_again()
+        {
+            Start();
+            Arriving(Flight("XQ100"), "Ada");
+            OnlyArriving("OT1", "Nur");
+            foreach (var (name, remark) in new[] { ("Ada", "Wheelchair"), ("Nur", "Late flight") })
+            {
+                using (var screen = Open())
+                    Assert.Empty(Type(Guests(screen, false, name), name, "TransferRemark", remark));
+                using (var screen = Open())
+                    Assert.Equal(remark, ((TransferCustomers)Guests(screen, false, name).GetRow(0)).TransferRemark);
             }
         }
 
