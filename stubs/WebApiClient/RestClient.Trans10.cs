@@ -92,7 +92,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Writes the booking's transfer onto the row as FillTransfer does for a reservation (GD "G" or "D"), marked a
         /// transfer-only row; each guest line carries the guest's id (Sira), the booking's id (ReservationId, where the
-        /// screen reads the booking's log) and voucher, and keeps the CIP sent mark and phone number its line had.</summary>
+        /// screen reads the booking's log) and voucher, and keeps the CIP sent mark, phone number and transfer remark its line had.</summary>
         void FillOnlyTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int hotelId, int regionId, int serviceType) key, OnlyTransfer booking, List<OnlyTransferCustomer> guests)
         {
             bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
@@ -123,7 +123,7 @@ namespace BelteTix.WebApiClient
                 var was = before.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
                 return new TransferCustomers
                 {
-                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, Sira = c.RecId, OnlyTransfer = true, CustomerId = c.CustomerId, ReservationId = booking.RecId, Voucher = booking.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler,
+                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, TransferRemark = was.TransferRemark, Sira = c.RecId, OnlyTransfer = true, CustomerId = c.CustomerId, ReservationId = booking.RecId, Voucher = booking.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler,
                     Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
                 };
             }).ToList();

@@ -68,7 +68,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Writes the reservation's transfer onto the row (not a transfer-only row, OnlyTansfer 0; GD "G" or "D"): direction and service, flight and day, the hotel
         /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
-        /// Sira: its reservation guest row, keeping the CIP sent mark and phone number its line had) and their count.</summary>
+        /// Sira: its reservation guest row, keeping the CIP sent mark, phone number and transfer remark its line had) and their count.</summary>
         void FillTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int regionId, int serviceType) key, Reservation res, ReservationDetail d, List<ReservationDetailCustomer> guests)
         {
             bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
@@ -99,7 +99,7 @@ namespace BelteTix.WebApiClient
                 var was = before.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
                 return new TransferCustomers
                 {
-                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, Sira = c.RecId, CustomerId = c.CustomerId, ReservationDetailId = d.RecId, ReservationId = res.RecId, Voucher = res.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName,
+                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, TransferRemark = was.TransferRemark, Sira = c.RecId, CustomerId = c.CustomerId, ReservationDetailId = d.RecId, ReservationId = res.RecId, Voucher = res.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName,
                     Titler = cu?.Titler, Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
                 };
             }).ToList();

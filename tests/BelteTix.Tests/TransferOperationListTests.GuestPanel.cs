@@ -69,15 +69,17 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_transfer_remark_typed_on_the_guest_panel_is_stored_on_the_guests_line_of_a_reservation_or_transfer_only_row_and_shown_again()
+        public void A_transfer_remark_typed_on_the_guest_panel_is_stored_on_the_guests_line_of_a_reservation_or_transfer_only_row_and_shown_again_after_its_booking_is_saved()
         {
             Start();
-            Arriving(Flight("XQ100"), "Ada");
-            OnlyArriving("OT1", "Nur");
+            int reservation = Arriving(Flight("XQ100"), "Ada").CustomerDetail.Single().ReservationId;
+            int booking = OnlyArriving("OT1", "Nur");
             foreach (var (name, remark) in new[] { ("Ada", "Wheelchair"), ("Nur", "Late flight") })
             {
                 using (var screen = Open())
                     Assert.Empty(Type(Guests(screen, false, name), name, "TransferRemark", remark));
+                BelteTixMain.rClient.UpdateReservation(BelteTixMain.rClient.GetReservationService1(reservation));
+                BelteTixMain.rClient.UpdateOnlyTransfer(BelteTixMain.rClient.GetOnlyTransferService1(booking));
                 using (var screen = Open())
                     Assert.Equal(remark, ((TransferCustomers)Guests(screen, false, name).GetRow(0)).TransferRemark);
             }
