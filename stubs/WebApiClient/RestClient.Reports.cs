@@ -1,5 +1,5 @@
-// Stand-in for the company's Web API service: the rows of the report screens of the area "reports"
-// (issue 12), computed from the stored tour dates, tour vehicles and their tickets on the local store.
+// Stand-in for the company's Web API service: the rows of the report screens of the tours area,
+// computed from the stored tour dates, tour vehicles and their tickets on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -41,7 +41,7 @@ namespace BelteTix.Tests
             var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale" };
             tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
             BelteTixMain.tourList = new List<Tour> { tour };
-            date = Missing15Seed.Row(new TourDate { TourId = tour.RecId, TourDate1 = Day });
+            date = StoreSeed.Row(new TourDate { TourId = tour.RecId, TourDate1 = Day });
             BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 2, Child = 1, CancelAdult = 0, CancelChild = 0 }, false, false, false, false, false);
             BelteTixMain.rClient.UpdateTicket(new Ticket { TourDate = date.RecId, Adult = 3, Child = 0, CancelAdult = 0, CancelChild = 0 }, false, false, false, false, false);
         }

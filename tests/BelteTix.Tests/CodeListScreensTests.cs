@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The code lists of issue 14 that add a rule of their own to CodeListForm.</summary>
+    /// <summary>The code lists that add a rule of their own to CodeListForm.</summary>
     public class CodeListScreensTests : System.IDisposable
     {
         /// <summary>The shared lists these tests fill are emptied again for the tests that follow.</summary>

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>Customer merging, the SMS window, the product plan and the tour service follow-up of issue 15.</summary>
+    /// <summary>Customer merging, the SMS window, the product plan and the tour service follow-up.</summary>
     public class CustomerAndProductToolsTests
     {
         [Fact]
@@ -15,7 +15,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             int keep = BelteTixMain.rClient.UpdateCustomer(new Customer { Name = "Ayşe", Surname = "Yılmaz" }).RecId;
             int drop = BelteTixMain.rClient.UpdateCustomer(new Customer { Name = "Ayse", Surname = "Yilmaz" }).RecId;
-            var ticketCustomer = Missing15Seed.Row(new TicketCustomer { Customer = drop, Ticket = 1 });
+            var ticketCustomer = StoreSeed.Row(new TicketCustomer { Customer = drop, Ticket = 1 });
             using (var form = new Settings.MergeCustomersForm())
             {
                 form.Show();
@@ -81,7 +81,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             var day = new DateTime(2025, 7, 10);
             int tourId = TourData.Tour("EFS", "Efes").RecId;
-            Missing15Seed.Row(new TourDate { TourId = tourId, TourDate1 = day, Adult = 10, Child = 2 });
+            StoreSeed.Row(new TourDate { TourId = tourId, TourDate1 = day, Adult = 10, Child = 2 });
             BelteTixMain.rClient.UpdateTourCharge(new TourCharge { TourId = tourId, ServisId = 4, SupplierId = 6, BeginDate = day.AddDays(-30), EndDate = day.AddDays(30) });
             using (var screen = new TourServiceFollowEdit())
             {

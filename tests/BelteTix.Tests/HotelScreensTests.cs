@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The hotel and contract screens of issue 14.</summary>
+    /// <summary>The hotel and contract screens that the main window opens.</summary>
     public class HotelScreensTests
     {
         static IList Shown(Control grid) => (IList)((DevExpress.XtraGrid.GridControl)grid).DataSource;

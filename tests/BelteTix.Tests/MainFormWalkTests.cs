@@ -1,8 +1,3 @@
-// Waits for two screens the walk opens to have their Load run on a fresh company: the supplier list
-// (SupplierPriceList, tours: its designer part gives colCode1..3 the field name "Code", so CodeCaptioner
-// finds no "Code1" column for the Suppliers code captions) and the transfer operation list
-// (TransferOperationList, transfers: its designer part leaves gridControlVoucher1 without a view, which
-// localize and saveGrid read); then this file moves to tests/BelteTix.Tests/. Every other item passes.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The reservation tools of issue 15: invoice control, waiting lines, collections, price
+    /// <summary>The reservation tools: invoice control, waiting lines, collections, price
     /// calculation, and the detail window other screens show rows in.</summary>
     public class ReservationToolsTests
     {
@@ -34,8 +34,8 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var line = StoreLine("V1", 700, 900);
-            Missing15Seed.Row(new InvoiceMatch { ResDetailId = line.RecId, BuySale = 0, CurrAmount = 650, InvoiceNo = "F-1" });
-            Missing15Seed.Row(new InvoiceMatch { ResDetailId = line.RecId, BuySale = 1, CurrAmount = 900, InvoiceNo = "S-1" });
+            StoreSeed.Row(new InvoiceMatch { ResDetailId = line.RecId, BuySale = 0, CurrAmount = 650, InvoiceNo = "F-1" });
+            StoreSeed.Row(new InvoiceMatch { ResDetailId = line.RecId, BuySale = 1, CurrAmount = 900, InvoiceNo = "S-1" });
             using (var screen = new ResInvoiceControl())
             {
                 List(screen);

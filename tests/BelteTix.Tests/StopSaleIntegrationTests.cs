@@ -38,7 +38,7 @@ namespace BelteTix.Tests
             ReportData.Operator("TUI", market.RecId);
         }
 
-        static SaleInfo Notice(int id, int hotelInformationId, string hotelName, DateTime begin) => Missing15Seed.Row(new SaleInfo
+        static SaleInfo Notice(int id, int hotelInformationId, string hotelName, DateTime begin) => StoreSeed.Row(new SaleInfo
         {
             Id = id, Type = SaleType.Stop, BeginDate = begin, EndDate = begin.AddDays(9), CreationDate = new DateTime(2031, 5, 20),
             Hotel = new InformationHotel { Id = hotelInformationId, Name = hotelName },

@@ -73,7 +73,7 @@ namespace BelteTix.Tests
             BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
             var rc = BelteTixMain.rClient;
             var supplier = TourData.Supplier("BUS", "Otobüs");
-            var service = Missing15Seed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
+            var service = StoreSeed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
             BelteTixMain.ServiceList = new List<Service> { service };
             var eur = TourData.Euro();
             DateTime Day(int month, int day) => new DateTime(2031, month, day);

@@ -28,7 +28,7 @@ namespace BelteTix.Tests
             var rc = BelteTixMain.rClient;
             d.Currency = TourData.Euro();
             d.SubRegion = TourData.SubRegion("SID", "Side");
-            var region = Missing15Seed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
+            var region = StoreSeed.Row(new Region { RegionCode = "KUM", RegionName = "Kumköy", SubRegionId = d.SubRegion.RecId });
             d.Hotel = new Hotel { HotelCode = "SUN", HotelName = "Sunrise", Region = region.RecId, State = State.Added };
             d.Hotel.RecId = (int)rc.UpdateHotel(d.Hotel).RecId;
             d.Guide = TourData.Guide("G1", "Ayşe Rehber");

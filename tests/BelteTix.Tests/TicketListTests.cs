@@ -175,7 +175,7 @@ namespace BelteTix.Tests
             used.TicketCustomers.Add(new TicketCustomer { Customer1 = new Customer { FirstName = "Ali", LastName = "Veli", State = State.Added }, State = State.Added });
             used.State = State.Modified;
             BelteTixMain.rClient.UpdateTicket(used, false, false, false, false, false);
-            Missing15Seed.Row(new TicketShopCustomer { TicketCustomerId = BelteTixMain.rClient.GetTicket(used.RecId).TicketCustomers.Single().RecId, InShop = 1 });
+            StoreSeed.Row(new TicketShopCustomer { TicketCustomerId = BelteTixMain.rClient.GetTicket(used.RecId).TicketCustomers.Single().RecId, InShop = 1 });
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");

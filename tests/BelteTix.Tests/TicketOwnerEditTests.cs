@@ -109,7 +109,7 @@ namespace BelteTix.Tests
             var data = TicketData.Seed();
             var owner = TicketData.Owner();
             var collected = data.Ticket(2, 301, owner.RecId);
-            Missing15Seed.Row(new CollectPayment { TicketId = collected.RecId });
+            StoreSeed.Row(new CollectPayment { TicketId = collected.RecId });
             using (var f = Open(owner.RecId, islemTipi.Duzeltme))
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The tour operation screens (TourOperation, TourOperation2) and the ticket screens of
-    /// issue 15 that write tickets (PacketTicketEdit, SaleSearch, TicketTempForm).</summary>
+    /// <summary>The tour operation screens (TourOperation, TourOperation2) and the ticket screens
+    /// that write tickets (PacketTicketEdit, SaleSearch, TicketTempForm).</summary>
     public class TourOperationTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 10);

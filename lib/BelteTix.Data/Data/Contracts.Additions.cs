@@ -1,5 +1,5 @@
 // Types of the program's own data model that the hotel, contract, promotion and packet screens
-// (issue 8) use and that no other part declares.
+// use and that no other part declares.
 using System;
 using System.Collections.Generic;
 

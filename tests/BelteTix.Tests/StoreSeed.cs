@@ -3,10 +3,10 @@ using BelteTix.WebApiClient;
 
 namespace BelteTix.Tests
 {
-    /// <summary>Puts rows the screens of issue 15 read (tour dates, invoice matches, ticket customers...)
+    /// <summary>Puts rows the tour, ticket and reservation-tool screens read (tour dates, invoice matches, ticket customers...)
     /// into the session's store as the company's service would have them, where the Web API has no
     /// call that stores that kind by itself.</summary>
-    static class Missing15Seed
+    static class StoreSeed
     {
         public static T Row<T>(T row) where T : class
         {

@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service: the calls of the tour, ticket, customer, product and
-// reservation-tool screens that the main window opens (issue 15), done on the local store.
+// reservation-tool screens that the main window opens, done on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;

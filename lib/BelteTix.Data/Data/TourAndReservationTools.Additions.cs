@@ -1,5 +1,5 @@
 // Records of the program's own data model that the tour, ticket, customer, product and
-// reservation-tool screens of the main window (issue 15) keep or show through the Web API.
+// reservation-tool screens of the main window keep or show through the Web API.
 using System;
 
 namespace BelteTix.Data

@@ -7,8 +7,8 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The code lists of issue 15 that add a rule of their own to the shared list screen.</summary>
-    public class Missing15ListRulesTests
+    /// <summary>The code lists that add a rule of their own to the shared list screen.</summary>
+    public class ListRuleScreensTests
     {
         static void Set(Form dialog, string field, object value) => TestSession.Find<BaseEdit>(dialog, field + "Edit").EditValue = value;
 

@@ -1,5 +1,5 @@
-// Stand-in for the company's Web API service: the figures of the report screens of the area "reports"
-// (issue 12) that RestClient.Reports.cs and the list calls do not compute, from the stored rows.
+// Stand-in for the company's Web API service: the figures of the tour report screens
+// that RestClient.Reports.cs and the list calls do not compute, from the stored rows.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Types of the program's own data model that the report screens (issue 17) read from the Web API:
+// Types of the program's own data model that the report screens read from the Web API:
 // the rows each report computes from the stored data.
 using System;
 

@@ -1,4 +1,4 @@
-// Stand-in for the company's Web API service: the report calls of the report screens (issue 17),
+// Stand-in for the company's Web API service: the report calls of the report screens,
 // each computing its rows from the stored reservations, tickets, transfers, invoices... on the local store.
 using System;
 using System.Collections.Generic;

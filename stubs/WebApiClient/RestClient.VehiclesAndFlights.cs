@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service: the calls of the transfer, vehicle and flight screens
-// of the main window (issue 16), done on the local store.
+// of the main window, done on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;

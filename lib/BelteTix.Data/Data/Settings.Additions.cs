@@ -1,5 +1,5 @@
 // Records of the program's own data model that the settings, users and code-list screens keep
-// (issue 14) and that no other part declares.
+// and that no other part declares.
 using System;
 
 namespace BelteTix.Data

@@ -1,5 +1,5 @@
 // Records of the program's own data model that the transfer, vehicle and flight screens of the main
-// window keep (issue 16) and that the data model did not declare; members as those screens use them.
+// window keep and that the data model did not declare; members as those screens use them.
 using System;
 
 namespace BelteTix.Data

@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service: the calls of the settings, users and code-list
-// screens (issue 14), on the local store.
+// screens, on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;
