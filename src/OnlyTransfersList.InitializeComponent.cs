@@ -624,8 +624,8 @@ namespace BelteTix.Transport.TransportForms
             this.colRecId1.Name = "colRecId1";
             this.colRecId1.Visible = true;
             this.colRecId1.VisibleIndex = 8;
-            this.colReservation.Caption = "Reservation";
-            this.colReservation.FieldName = "Reservation";
+            this.colReservation.Caption = "Voucher";
+            this.colReservation.FieldName = "Voucher";
             this.colReservation.Name = "colReservation";
             this.colReservation.Visible = true;
             this.colReservation.VisibleIndex = 9;
@@ -659,8 +659,8 @@ namespace BelteTix.Transport.TransportForms
             this.colCode32.Name = "colCode32";
             this.colCode32.Visible = true;
             this.colCode32.VisibleIndex = 15;
-            this.colReservation1.Caption = "Reservation";
-            this.colReservation1.FieldName = "Reservation";
+            this.colReservation1.Caption = "Kayıt Tarihi";
+            this.colReservation1.FieldName = "RecordDate";
             this.colReservation1.Name = "colReservation1";
             this.colReservation1.Visible = true;
             this.colReservation1.VisibleIndex = 16;
@@ -679,8 +679,8 @@ namespace BelteTix.Transport.TransportForms
             this.colUpdateDate1.Name = "colUpdateDate1";
             this.colUpdateDate1.Visible = true;
             this.colUpdateDate1.VisibleIndex = 19;
-            this.colReservation2.Caption = "Reservation";
-            this.colReservation2.FieldName = "Reservation";
+            this.colReservation2.Caption = "Operatör";
+            this.colReservation2.FieldName = "OperatorId";
             this.colReservation2.Name = "colReservation2";
             this.colReservation2.Visible = true;
             this.colReservation2.VisibleIndex = 20;
@@ -878,7 +878,10 @@ namespace BelteTix.Transport.TransportForms
             this.colRecId1.ColumnEdit = this.repositoryItemLookUpEdit31;
             this.gridControl6.RepositoryItems.Add(this.repositoryItemLookUpEdit31);
             this.colReservation2.ColumnEdit = this.repositoryItemSearchLookUpEdit1;
-            this.gridControl6.RepositoryItems.Add(this.repositoryItemSearchLookUpEdit1);
+            this.gridControl4.RepositoryItems.Add(this.repositoryItemSearchLookUpEdit1);
+            this.repositoryItemSearchLookUpEdit1.DataSource = this.operatorBindingSource;
+            this.repositoryItemSearchLookUpEdit1.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit1.DisplayMember = "OperatorCode";
             this.bandedGridColumn4.ColumnEdit = this.repositoryItemLookUpEdit37;
             this.gridControl6.RepositoryItems.Add(this.repositoryItemLookUpEdit37);
             this.colAge.ColumnEdit = this.repositoryItemPictureEdit1;

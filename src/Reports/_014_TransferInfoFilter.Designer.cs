@@ -298,6 +298,7 @@ namespace BelteTix.Reports
             this.barButtonItem3.Id = 0;
             this.barButtonItem3.ImageOptions.Image = global::BelteTix.Properties.Resources.accept;
             this.barButtonItem3.Name = "barButtonItem3";
+            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
             // 
             // barButtonItem2
             // 

@@ -234,7 +234,7 @@ namespace BelteTix.WebApiClient
                 void Add(string direction, DateTime? date) => rows.Add(new TransferWithoutPriceRow
                 {
                     Voucher = x.r?.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)), HotelName = RptName(hotels, x.d.HotelId),
-                    Guest = RptPerson(c.Customer), Direction = direction, TransferDate = date, CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate,
+                    Guest = RptPerson(ById<Customer>(c.CustomerId ?? 0) ?? c.Customer), Direction = direction, TransferDate = date, CheckinDate = x.d.CheckinDate, CheckOutDate = x.d.CheckOutDate,
                 });
                 if ((c.SrcTransfer ?? 0) > 0 && c.ArrTransferPrice == 0)
                     Add("Geliş", RptDay(c.SrcTransferDate) ?? x.d.CheckinDate);
@@ -855,13 +855,13 @@ namespace BelteTix.WebApiClient
 
         // ---- vehicles and transfers (_043, _051, _058, UETDSControlList) ----
 
-        /// <summary>The people on each vehicle job starting in the period against the vehicle's seats.</summary>
+        /// <summary>The people on each vehicle job of a day in the period (JobDay) against the vehicle's seats.</summary>
         public List<VehicleOccupancyRow> GetVehicleOccupancy(DateTime begin, DateTime end, int vehicleId)
         {
             var vehicles = All<Vehicle>().ToDictionary(v => v.RecId);
             var tickets = All<Ticket>().ToDictionary(t => t.RecId);
-            return All<TourVehicle>().Where(v => In(v.BeginDate, begin, end) && (vehicleId <= 0 || v.VehicleId == vehicleId))
-                .OrderBy(v => v.BeginDate)
+            return All<TourVehicle>().Where(v => In(JobDay(v), begin, end) && (vehicleId <= 0 || v.VehicleId == vehicleId))
+                .OrderBy(JobDay)
                 .Select(v =>
                 {
                     var vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x : null;
@@ -870,7 +870,7 @@ namespace BelteTix.WebApiClient
                     int capacity = vehicle?.Capacity ?? 0;
                     return new VehicleOccupancyRow
                     {
-                        Date = v.BeginDate.GetValueOrDefault(), Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
+                        Date = JobDay(v).GetValueOrDefault(), Vehicle = vehicle?.Code, Plate = vehicle?.Plate, Job = string.IsNullOrWhiteSpace(v.OperationCode) ? v.Remark : v.OperationCode,
                         Capacity = capacity, Pax = pax, Empty = capacity - pax, Occupancy = RptPercent(pax, capacity),
                     };
                 }).ToList();
@@ -890,7 +890,7 @@ namespace BelteTix.WebApiClient
                 var x = details[c.ReservationDetailId.Value];
                 void Add(string direction, DateTime? date, int? flight) => rows.Add(new FlightCustomerRow
                 {
-                    Direction = direction, Date = date, FlightCode = RptName(flights, flight), Guest = RptPerson(c.Customer), HotelName = RptName(hotels, x.d.HotelId),
+                    Direction = direction, Date = date, FlightCode = RptName(flights, flight), Guest = RptPerson(ById<Customer>(c.CustomerId ?? 0) ?? c.Customer), HotelName = RptName(hotels, x.d.HotelId),
                     Voucher = x.r?.Voucher, OperatorName = RptName(operators, RptOperatorOf(x.d, x.r)),
                 });
                 DateTime? arrival = RptDay(c.SrcTransferDate) ?? x.d.CheckinDate, departure = c.TrgTransferDate ?? x.d.CheckOutDate;
@@ -916,17 +916,17 @@ namespace BelteTix.WebApiClient
                 .OrderBy(r => r.From).ThenBy(r => r.To).ThenBy(r => r.ValidBegin).ThenBy(r => r.PaxBegin).ToList();
         }
 
-        /// <summary>The vehicle jobs starting in the period with their passenger notification state:
+        /// <summary>The vehicle jobs of a day in the period (JobDay) with their passenger notification state:
         /// notified, not to be sent, or waiting (only the waiting ones when asked).</summary>
         public List<UetdsControlRow> GetUetdsControlList(DateTime begin, DateTime end, bool onlyWaiting)
         {
             var vehicles = All<Vehicle>().ToDictionary(v => v.RecId);
             var drivers = RptNames<Driver>(d => d.RecId, d => d.DriverName);
             var guides = RptGuides();
-            return All<TourVehicle>().Where(v => In(v.BeginDate, begin, end))
+            return All<TourVehicle>().Where(v => In(JobDay(v), begin, end))
                 .Select(v => new UetdsControlRow
                 {
-                    TourVehicleId = v.RecId, BeginDate = v.BeginDate.GetValueOrDefault(), Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
+                    TourVehicleId = v.RecId, BeginDate = JobDay(v).GetValueOrDefault(), Vehicle = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var x) ? x.Code : "",
                     Plate = v.VehicleId.HasValue && vehicles.TryGetValue(v.VehicleId.Value, out var y) ? y.Plate : "", Driver = RptName(drivers, v.DriverId), GuideName = RptName(guides, v.GuideId),
                     Pax = (v.Adult ?? 0) + (v.Child ?? 0) + (v.Baby ?? 0), Notified = v.UETDSActive, DontSend = v.UETDSDontSend == true,
                     State = v.UETDSActive ? "Bildirildi" : v.UETDSDontSend == true ? "Gönderilmeyecek" : "Bekliyor",

@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service (BelteTix.WebApiClient.RestClient): the transfer rows
-// as the transfer operation's cover sheets read them, and the transfer rows of transfer-only bookings.
+// as the transfer operation's cover sheets and lists read them, and the transfer rows of transfer-only bookings.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,6 +29,25 @@ namespace BelteTix.WebApiClient
             t.RegionCode = ById<Region>(t.Region ?? 0)?.RegionCode;
             t.SubRemark = ById<SubRegion>(t.SubRegionId ?? 0)?.Remark;
             t.FlishtTime = t.FlightTime?.ToString("HH:mm");
+            return t;
+        }
+
+        /// <summary>A transfer row as the transfer lists read it: its operator's and region's names, its service's code (TrType),
+        /// its flight time (HH:mm) and airport (the region its flight comes from on arrival, goes to on departure), and what the
+        /// vehicle job it is on says: its vehicle's plate, its driver's and guide's names and codes, its meeting place's code and
+        /// its meeting time (HH:mm) where the row holds no time of its own.</summary>
+        TransferInfo ListRow(TransferInfo t)
+        {
+            var flight = ById<Flight>(t.FlightId ?? 0);
+            (t.OperatorName, t.RegionName, t.TrType, t.FlishtTime) = (ById<Operator>(t.OperatorId)?.OperatorName, ById<Region>(t.Region ?? 0)?.RegionName, ById<ServiceType>(t.ServiceType ?? 0)?.Code, t.FlightTime?.ToString("HH:mm"));
+            t.AirPortName = ById<Region>((IsArrival(t) == false ? flight?.ToId : flight?.FromId) ?? 0)?.RegionName;
+            var job = ById<TourVehicle>(t.TourVehicleId ?? 0);
+            if (job == null)
+                return t;
+            var (driver, guide) = (ById<Driver>(job.DriverId ?? 0), ById<Guide>(job.GuideId ?? 0));
+            (t.Plate, t.DriverName, t.DriverCode, t.GuideName, t.GuideCode) = (ById<Vehicle>(job.VehicleId ?? 0)?.Plate, driver?.DriverName, driver?.DriverCode, guide?.GuideName, guide?.GuideCode);
+            t.MeetingPlaceCode = ById<MeetingPlace>(job.MeetingPlaceId ?? 0)?.MeetingPlaceCode;
+            t.MeetingTime = string.IsNullOrEmpty(t.MeetingTime) ? job.MeetingTime?.ToString("HH:mm") : t.MeetingTime;
             return t;
         }
 

@@ -95,7 +95,15 @@ namespace BelteTix.WebApiClient
         public string GetLastColor() => All<TourVehicle>().Where(v => S(v, "Color").Length > 0).OrderBy(IdOf).Select(v => S(v, "Color")).LastOrDefault() ?? "";
         public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c => Copy<CustomerInfo>(c)).ToList();
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
-        public OnlyTransferInfo GetOnlyTransferContractService(int recId) => Copy<OnlyTransferInfo>(ById<OnlyTransfer>(recId));
+        public OnlyTransferInfo GetOnlyTransferContractService(int recId) => OnlyTransferRow(ById<OnlyTransfer>(recId));
+        /// <summary>A transfer-only booking as its list shows it: its voucher, operator, codes, record and update stamps and
+        /// locks, its first and last day as check-in and check-out.</summary>
+        OnlyTransferInfo OnlyTransferRow(OnlyTransfer t)
+        {
+            var row = Copy<OnlyTransferInfo>(t);
+            (row.CheckinDate, row.CheckOutDate) = (t?.BeginDate, t?.EndDate);
+            return row;
+        }
         /// <summary>The transfer-only guests on the transfer row in the direction (0 arrival, else departure), each with
         /// its names and title, its booking's voucher, its own number (Sira: its guest row), its extra services of the
         /// direction (OnlyTransferServices), and the CIP sent mark, phone number and transfer remark of its line on the row.</summary>
@@ -117,7 +125,7 @@ namespace BelteTix.WebApiClient
         public string GetOnlyTransferLastVoucher(int operatorId) => (Rows<OnlyTransfer>(Eq("OperatorId", operatorId)).Select(s => { long n; return long.TryParse(S(s, "Voucher"), out n) ? n : 0; }).DefaultIfEmpty(0).Max() + 1).ToString();
         /// <summary>The transfers of the request's operators, voucher and arrival, departure and record days.</summary>
         public List<OnlyTransferInfo> GetOnlyTransfers(GetOnlyTransfersRequest r) => Rows<OnlyTransfer>(In("OperatorId", r.operatorIdList), !string.IsNullOrEmpty(r.voucherNo) ? Eq("Voucher", r.voucherNo) : x => true,
-            Dates("BeginDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("EndDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(t => Copy<OnlyTransferInfo>(t)).ToList();
+            Dates("BeginDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("EndDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate)).Select(OnlyTransferRow).ToList();
         public OnlyTransfer GetOnlyTransferService1(int recId) => ById<OnlyTransfer>(recId);
         /// <summary>The vehicle jobs of the dates (a job id asks for that one) of the kind the operation screens' type list
         /// offers: 0 tours (cost type 0), 1 transfers (cost type 1), any other value all.</summary>
@@ -416,11 +424,11 @@ namespace BelteTix.WebApiClient
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
             => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
         /// <summary>The transfer rows of the dates (and hotel, transfer type, transfer region, hotel region, vehicle job, row id, flights where given). The
-        /// transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
+        /// rows carry their names and vehicle job (ListRow). The transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
         /// 3, 4 without it, 5, 6 both; 0 asks for all. p19 1 keeps only the transfer-only bookings' rows (OnlyTansfer 1), 2 only the others.</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int regionId = 0, int subRegionId = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int p15 = 0, int p16 = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int tourVehicleId = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
             => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("HotelId", p3), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)),
-                Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1)));
+                Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1))).Select(ListRow).ToList();
 
         /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
         /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when
@@ -434,15 +442,60 @@ namespace BelteTix.WebApiClient
             bool service = t.TransferType != ArrivalNoTransfer && t.TransferType != DepartureNoTransfer;
             return code >= 5 || service == (code <= 2);
         }
-        /// <summary>One line per guest of the transfer rows: the row's vehicle job and codes, the guest (RecId: its
-        /// Sira number), its transfer row (TransferArrId), stay, voucher, title and no-show mark.</summary>
+        /// <summary>One line per guest of the arrival rows of the arrival days (without those days, of the departure rows of
+        /// the departure days p11-p12), of the row id, voucher, operator and hotel where given; see DetailLine.</summary>
         public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
-            => Rows<TransferInfo>(Opt("RecId", recId), Dates("FlightDate", begin, end), string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (BookingOf(t)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
+        {
+            bool arrival = !Empty(begin) || Empty(p11);
+            var others = Rows<TransferInfo>(Where<TransferInfo>(t => IsArrival(t) == !arrival)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c => (t, c)))
+                .GroupBy(x => (x.c.Sira, x.c.OnlyTransfer)).ToDictionary(g => g.Key, g => g.First());
+            return Rows<TransferInfo>(Opt("RecId", recId), arrival ? Dates("FlightDate", begin, end) : Dates("FlightDate", p11, p12), Where<TransferInfo>(t => IsArrival(t) == arrival),
+                string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (BookingOf(t)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
                 Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c =>
                 {
-                    var line = Copy<TransferOperationDetailObject>(t);
-                    (line.RecId, line.TransferArrId, line.ReservationDetailId, line.Voucher, line.Titler, line.SrcNoShow) = (c.Sira, t.RecId, c.ReservationDetailId ?? 0, c.Voucher, c.Titler, c.NoShow == "1" ? 1 : 0);
-                    return line;
+                    others.TryGetValue((c.Sira, c.OnlyTransfer), out var o);
+                    return arrival ? DetailLine(t, c, o.t, o.c) : DetailLine(o.t, o.c, t, c);
                 })).ToList();
+        }
+
+        /// <summary>A guest's line of the transfer operation detail: the guest (RecId: its Sira number) with its names, title,
+        /// booking, stay and voucher, its hotel, the hotel's sub-region code (TransferRegion) and main region code, and its
+        /// arrival (Src..., TransferArrId) and departure (Trg.../Dep..., TransferDepId) transfer rows with the guest's no-show
+        /// mark and transfer remark on each, their day, flight (its from and to airports), service, times and remark, and the
+        /// codes, guide and vehicle type of the vehicle job each is on (where the job names none, the row's own).</summary>
+        TransferOperationDetailObject DetailLine(TransferInfo arr, TransferCustomers arrGuest, TransferInfo dep, TransferCustomers depGuest)
+        {
+            var guest = arrGuest ?? depGuest;
+            var stay = arr ?? dep;
+            var sub = ById<SubRegion>(stay.SubRegionId ?? 0);
+            int? NoShow(TransferCustomers c) => c == null ? (int?)null : int.TryParse(c.NoShow, out var n) ? n : 0;
+            var line = new TransferOperationDetailObject
+            {
+                RecId = guest.Sira, ReservationDetailId = guest.ReservationDetailId ?? 0, ReservationId = guest.ReservationId, Voucher = guest.Voucher, Titler = guest.Titler,
+                FirstName = guest.FirstName, LastName = guest.LastName, OperatorId = stay.OperatorId, HotelId = stay.HotelId, TransferRegion = sub?.Code,
+                MainRegion = ById<MainRegion>(sub?.MainRegionId ?? 0)?.Code, SrcNoShow = NoShow(arrGuest), TrgNoShow = NoShow(depGuest),
+            };
+            if (arr != null)
+            {
+                var job = ById<TourVehicle>(arr.TourVehicleId ?? 0) ?? new TourVehicle();
+                var flight = ById<Flight>(arr.FlightId ?? 0);
+                (line.TransferArrId, line.TourVehicleId, line.SrcTransferDate, line.SrcFlightDate, line.SrcTransferType, line.SrcFlightId, line.SrcHotelId, line.SrcRegionId) =
+                    (arr.RecId, arr.TourVehicleId, arr.TransferDate ?? arr.FlightDate, arr.FlightDate, arr.ServiceType, arr.FlightId, arr.HotelId, arr.Region);
+                (line.ArrAirFromId, line.ArrAirToId, line.FlightTime, line.PickUpTime, line.TpRemark, line.TransferRemark) = (flight?.FromId, flight?.ToId, arr.FlightTime, arr.PickUpTime, arr.Remark, arrGuest.TransferRemark);
+                (line.DutyCode, line.GroupCode, line.OperationCode, line.Color, line.GuideId, line.TourGuideId, line.TvRemark, line.VehicleType) =
+                    (job.DutyCode ?? arr.DutyCode, job.GroupCode ?? arr.GroupCode, job.OperationCode ?? arr.OperationCode, job.Color ?? arr.Color, job.GuideId, job.TourGuideId, job.Remark, job.VehicleType ?? 0);
+            }
+            if (dep != null)
+            {
+                var job = ById<TourVehicle>(dep.TourVehicleId ?? 0) ?? new TourVehicle();
+                var flight = ById<Flight>(dep.FlightId ?? 0);
+                (line.TransferDepId, line.DepTourVehicleId, line.DepOperatorId, line.TrgTransferDate, line.TrgFlightDate, line.TrgTransferType, line.TrgFlightId, line.TrgHotelId) =
+                    (dep.RecId, dep.TourVehicleId, dep.OperatorId, dep.TransferDate ?? dep.FlightDate, dep.FlightDate, dep.ServiceType, dep.FlightId, dep.HotelId);
+                (line.DepAirFromId, line.DepAirToId, line.DepFlightTime, line.DepPickUpTime, line.DepTpRemark, line.DepTransferRemark) = (flight?.FromId, flight?.ToId, dep.FlightTime, dep.PickUpTime, dep.Remark, depGuest.TransferRemark);
+                (line.DepDutyCode, line.DepGroupCode, line.DepOperationCode, line.DepGuideId, line.DepTourGuideId, line.DepTvRemark, line.DepVehicleType) =
+                    (job.DutyCode ?? dep.DutyCode, job.GroupCode ?? dep.GroupCode, job.OperationCode ?? dep.OperationCode, job.GuideId, job.TourGuideId, job.Remark, job.VehicleType);
+            }
+            return line;
+        }
     }
 }

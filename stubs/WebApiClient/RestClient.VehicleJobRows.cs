@@ -12,18 +12,26 @@ namespace BelteTix.WebApiClient
         /// <summary>The invoice match kind of a fuel invoice (as the operation control writes it).</summary>
         const int FuelInvoiceType = 5;
 
-        /// <summary>A vehicle job as the operation control lists it: its lock, its tour, its invoice and its fuel
-        /// invoice (numbers "" when it has none).</summary>
+        /// <summary>The vehicle job's day: its tour date's, else (a job without a tour date) its meeting time's.</summary>
+        DateTime? JobDay(TourVehicle v) => ById<TourDate>(v.TourDateId ?? 0)?.TourDate1?.Date ?? v.MeetingTime?.Date;
+
+        /// <summary>A vehicle job as the operation control lists it: its vehicle, driver, guide, meeting, codes and costs; its
+        /// day (JobDay), its tour and sub-region (its tour date's), remark, task and lock; its vehicle's plate, mark, capacity, type and owner; its
+        /// invoice (number, date, rate and remark) and its fuel invoice (numbers "" when it has none).</summary>
         OperationControl OperationRow(TourVehicle v)
         {
             var row = Copy<OperationControl>(v);
+            var date = ById<TourDate>(v.TourDateId ?? 0);
+            var vehicle = ById<Vehicle>(v.VehicleId ?? 0) ?? new Vehicle();
             row.TvLock = v.Lock == true;
-            row.TourId = ById<TourDate>(v.TourDateId ?? 0)?.TourId;
+            (row.TourId, row.TourDate, row.SubRegionId, row.TvRemark, row.TvTaskType) = (date?.TourId, JobDay(v), date?.SubRegionId, v.Remark, v.TaskType);
+            (row.Plate, row.Mark, row.Capacity, row.VehicleTypeId, row.CompanyId) = (vehicle.Plate, vehicle.Mark, vehicle.Capacity, vehicle.VehicleTypeId, vehicle.CompanyId);
             var fuel = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Eq("Type", FuelInvoiceType)).FirstOrDefault();
             row.FuelInvoiceNo = fuel?.InvoiceNo ?? "";
             row.FuelInvoiceDate = fuel?.InvoiceDate;
             row.FuelInvoiceAmount = fuel?.CurrAmount;
-            row.InvoiceNo = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Not(Eq("Type", FuelInvoiceType))).Select(m => m.InvoiceNo).FirstOrDefault() ?? "";
+            var invoice = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Not(Eq("Type", FuelInvoiceType))).FirstOrDefault();
+            (row.InvoiceNo, row.InvoiceDate, row.InvoiceRate, row.InvoiceRemark) = (invoice?.InvoiceNo ?? "", invoice?.InvoiceDate, invoice?.Rate, invoice?.Remark);
             return row;
         }
 

@@ -104,6 +104,21 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_listed_booking_shows_its_voucher_operator_days_and_record_user()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                ListFirst(list, tui);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4");
+                Assert.Equal(("TR1", "TUI", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8), TestSession.AdminCode),
+                    (view.GetRowCellDisplayText(0, "Voucher"), view.GetRowCellDisplayText(0, "OperatorId"), view.GetRowCellValue(0, "CheckinDate"), view.GetRowCellValue(0, "CheckOutDate"), view.GetRowCellValue(0, "RecordUser")));
+            }
+        }
+
+        [Fact]
         public void A_booking_without_a_voucher_or_with_its_dates_reversed_and_a_list_without_any_filter_are_refused()
         {
             TestSession.Start();

@@ -271,6 +271,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_listed_job_shows_its_vehicle_driver_meeting_time_and_day_and_the_operator_export_its_plate()
+        {
+            TestSession.Start();
+            var job = BelteTixMain.rClient.GetTourVehicle(TransferOperationListTests.ReadyJob(Day, "VAN1"));
+            Guests(job);
+            var started = DateTime.Now.AddSeconds(-1);
+            using (var screen = Open())
+            {
+                var row = (OperationControl)Jobs(screen).GetRow(0);
+                Assert.Equal((job.VehicleId, "07 VAN1", job.VehicleType, job.DriverId, Day.AddHours(9), Day), (row.VehicleId, row.Plate, row.VehicleType, row.DriverId, row.MeetingTime.GetValueOrDefault(), row.TourDate.GetValueOrDefault()));
+                Choose(screen, job);
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonOperatorExcel"));
+            }
+            Assert.All(LastExport("xls", started), l => Assert.Equal("07 VAN1", l["Plaka"]));
+        }
+
+        [Fact]
         public void The_fuel_export_shares_the_chosen_jobs_fuel_invoice_out_over_its_operators()
         {
             var d = Setup();

@@ -45,6 +45,39 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Transfer_lists_name_the_guests_kept_by_their_id_and_vehicle_lists_take_each_job_on_its_day()
+        {
+            TestSession.Start();
+            var (day, leave) = (new DateTime(2026, 12, 27), new DateTime(2027, 1, 3));
+            TransferData.Travelling(ReportData.Operator("Tui"), ReportData.Hotel("Sun Hotel"), "V1", day, TransferData.Flight("XQ100"), leave, TransferData.Flight("XQ101"), "Anna Berg");
+            TransferOperationListTests.ReadyJob(day, "VAN1");
+            TransferOperationListTests.ReadyJob(day.AddDays(1), "VAN2");
+            // a tour job: the vehicle job card keeps no tour date for it, only its meeting time
+            BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { ServiceTypeId = 2, OperationCode = "TUR", MeetingTime = day.AddDays(2).AddHours(8) });
+            ReportData.Modal(new _034_TransferWithoutPrice(), f =>
+            {
+                (f.checkinBegin.EditValue, f.checkinEnd.EditValue) = (day, day);
+                Assert.Equal(new[] { ("Mr Anna Berg", "Geliş"), ("Mr Anna Berg", "Dönüş") }, ReportData.Listed<TransferWithoutPriceRow>(f).Select(r => (r.Guest, r.Direction)));
+            });
+            ReportData.Modal(new _051_FlightCustomerReportFilter(), f =>
+            {
+                (f.dateBegin.EditValue, f.dateEnd.EditValue) = (day, leave);
+                Assert.Equal(new[] { ("Mr Anna Berg", "XQ100"), ("Mr Anna Berg", "XQ101") }, ReportData.Listed<FlightCustomerRow>(f).Select(r => (r.Guest, r.FlightCode)));
+            });
+            var jobs = new[] { ("VAN1", day), ("VAN2", day.AddDays(1)), ("TUR", day.AddDays(2)) };
+            ReportData.Modal(new _043_VehicleForecastReportFilter(), f =>
+            {
+                (f.dateBegin.EditValue, f.dateEnd.EditValue) = (day, day.AddDays(2));
+                Assert.Equal(jobs, ReportData.Listed<VehicleOccupancyRow>(f).Select(r => (r.Job, r.Date)));
+            });
+            ReportData.Modal(new UETDSControlList(), f =>
+            {
+                (f.dateBegin.EditValue, f.dateEnd.EditValue) = (day, day.AddDays(2));
+                Assert.Equal(jobs.Select(j => j.Item2), ReportData.Listed<UetdsControlRow>(f).Select(r => r.BeginDate).OrderBy(d => d));
+            });
+        }
+
+        [Fact]
         public void Transfer_prices_valid_on_the_day_are_listed_per_pax_range()
         {
             TestSession.Start();

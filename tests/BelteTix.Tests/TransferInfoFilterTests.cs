@@ -51,6 +51,59 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheTransferListShowsTheDaysArrivalsWithTheirVehicleAndTheNote()
+        {
+            var day = new DateTime(2026, 12, 27);
+            var (arrival, departure) = (TransferData.Flight("XQ100"), TransferData.Flight("XQ101"));
+            TransferData.Travelling(ReportData.Operator("TUI"), ReportData.Hotel("Lara Palace"), "V1", day, arrival, day.AddDays(7), departure, "Ada Kaya", "Eda Kaya");
+            TransferData.Travelling(ReportData.Operator("FTI"), ReportData.Hotel("Kemer Beach"), "V2", day, arrival, day.AddDays(7), departure, "Can Demir");
+            TransferData.OnVehicle(TransferOperationListTests.ReadyJob(day, "VAN1"), day, 1);
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(Open(14), f =>
+            {
+                (f.dateEdit1.EditValue, f.dateEdit2.EditValue) = (day, day);
+                TestSession.Find<MemoEdit>(f, "NotesmemoEdit1").Text = "Havalimanı çıkışı";
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            Assert.IsType<_014_TransferListreport>(report);
+            Assert.Equal(new[] { ("Kemer Beach", "FTI", 1, "07 VAN1"), ("Lara Palace", "TUI", 2, "07 VAN1") },
+                ((IEnumerable)report.DataSource).Cast<TransferInfo>().Select(t => (t.HotelName, t.OperatorName.ToUpperInvariant(), t.Adult, t.Plate)).OrderBy(t => t));
+            Assert.Equal("Havalimanı çıkışı", report.Parameters["Remark"].Value);
+        }
+
+        [Fact]
+        public void ThePickUpLetterInEnglishListsTheChosenGuidesTransfersWithTheirGuests()
+        {
+            var day = new DateTime(2026, 12, 27);
+            var (arrival, departure) = (TransferData.Flight("XQ100"), TransferData.Flight("XQ101"));
+            var (lara, kemer) = (ReportData.Hotel("Lara Palace"), ReportData.Hotel("Kemer Beach"));
+            TransferData.Travelling(ReportData.Operator("TUI"), lara, "V1", day, arrival, day.AddDays(7), departure, "Ada Kaya");
+            TransferData.Travelling(ReportData.Operator("FTI"), kemer, "V2", day, arrival, day.AddDays(7), departure, "Can Demir");
+            var ali = TourData.Guide("ALI");
+            foreach (var (code, hotel, guide) in new[] { ("VAN1", lara, ali), ("VAN2", kemer, TourData.Guide("VELI")) })
+            {
+                var job = BelteTixMain.rClient.GetTourVehicle(TransferOperationListTests.ReadyJob(day, code));
+                job.GuideId = guide.RecId;
+                BelteTixMain.rClient.UpdateTourVehicle(job);
+                TransferData.OnVehicle(job.RecId, day, 1, hotel.RecId);
+            }
+
+            DevExpress.XtraReports.UI.XtraReport report = null;
+            ReportData.Modal(Open(10), f =>
+            {
+                (f.dateEdit1.EditValue, f.dateEdit2.EditValue, f.searchLookUpEdit7.EditValue) = (day, day, ali.RecId);
+                TestSession.Find<RadioGroup>(f, "rdFormatSelection").SelectedIndex = 1;
+                ReportScreen.Field<DevExpress.XtraBars.BarEditItem>(f, "LangbarEditItem1").EditValue = "Eng";
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            var letter = Assert.IsType<_010_TransfeInfoReportListFormat2>(report);
+            Assert.Equal(("ARRIVAL FLIGHT INFORMATION", "FLIGHT NUMBER"), (letter.TuruxrLabel2.Text, letter.UcusxrTableCell34.Text));
+            var row = Assert.Single(((IEnumerable)report.DataSource).Cast<TransferInfo>());
+            Assert.Equal(("Lara Palace", "XQ100", "Ada"), (row.HotelName, row.FlightCode, row.CustomerDetail.Single().FirstName));
+        }
+
+        [Fact]
         public void TheInfoListChoosesFlightsWithTheirRouteAndKeepsItsCopyAddress()
         {
             var ayt = new Region { RegionCode = "AYT", RegionName = "Antalya" };

@@ -50,6 +50,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Each_guest_is_listed_with_its_names_stay_and_its_arrival_and_departure_transfers_and_vehicles()
+        {
+            TestSession.Start();
+            var (day, leave) = (new DateTime(2026, 12, 27), new DateTime(2027, 1, 3));
+            var (arrival, departure) = (TransferData.Flight("XQ100"), TransferData.Flight("XQ101"));
+            var lara = ReportData.Hotel("Lara");
+            TransferData.Travelling(ReportData.Operator("TUI"), lara, "V1", day, arrival, leave, departure, "Ada Kaya", "Eda Kaya");
+            int job = TransferOperationListTests.ReadyJob(day, "VAN1");
+            TransferData.OnVehicle(job, day, 1);
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dateEdit1").EditValue = day;
+                Field<DateEdit>(screen, "dateEdit2").EditValue = day;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick()));
+                var view = Field<BandedGridView>(screen, "bandedGridView1");
+                var lines = Enumerable.Range(0, view.RowCount).Select(i => (TransferOperationDetailObject)view.GetRow(i)).ToList();
+                Assert.Equal(new[] { ("Ada", "Kaya", "V1", lara.RecId), ("Eda", "Kaya", "V1", lara.RecId) }, lines.Select(l => (l.FirstName, l.LastName, l.Voucher, l.HotelId.GetValueOrDefault())).OrderBy(l => l));
+                Assert.All(lines, l => Assert.Equal((day, arrival.RecId, lara.RecId, job, "VAN1", leave, departure.RecId, lara.RecId, (int?)null),
+                    (l.SrcTransferDate, l.SrcFlightId.GetValueOrDefault(), l.SrcHotelId.GetValueOrDefault(), l.TourVehicleId.GetValueOrDefault(), l.OperationCode, l.TrgTransferDate.GetValueOrDefault(), l.TrgFlightId.GetValueOrDefault(), l.TrgHotelId.GetValueOrDefault(), l.DepTourVehicleId)));
+                Assert.Equal("XQ100", view.GetRowCellDisplayText(0, "SrcFlightId"));
+            }
+        }
+
+        [Fact]
         public void A_guest_marked_no_show_leaves_the_vehicle_on_a_transfer_of_its_own()
         {
             TestSession.Start();

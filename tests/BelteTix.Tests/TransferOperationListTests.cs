@@ -134,6 +134,20 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_transfer_on_a_vehicle_is_listed_with_the_jobs_driver_and_meeting_time_and_place()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "VAN1");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                Assert.Equal(new[] { "VAN1", "VAN1", "09:00", "VAN1" }, new[] { "DriverName", "DriverCode", "MeetingTime", "MeetingPlaceCode" }.Select(f => view.GetRowCellDisplayText(0, f)));
+            }
+        }
+
+        [Fact]
         public void A_reversed_date_range_is_refused()
         {
             TestSession.Start();

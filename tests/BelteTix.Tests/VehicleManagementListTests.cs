@@ -189,6 +189,27 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_tour_job_changed_on_its_card_is_stored_without_tickets()
+        {
+            Start();
+            // as the tour operation stores a tour's vehicle job: of department 2, with no tickets given
+            int job = BelteTixMain.rClient.UpdateTourVehicle(new TourVehicle { ServiceTypeId = 2, TourDateId = BelteTixMain.rClient.GetTransferTourDate(Day).RecId, OperationCode = "TUR", MeetingTime = Day.AddHours(8) }).RecId;
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                view.FocusedRowHandle = 0;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "EditButton").PerformClick(), card =>
+                {
+                    Field<TextEdit>(card, "RemarkEdit").Text = "Pamukkale";
+                    Field<BarButtonItem>(card, "SaveButton").PerformClick();
+                }));
+            }
+            var stored = BelteTixMain.rClient.GetTourVehicle(job);
+            Assert.Equal(("Pamukkale", 0), (stored.Remark, stored.TourVehicleTickets.Count));
+        }
+
+        [Fact]
         public void The_drivers_of_the_chosen_jobs_are_sent_their_jobs_by_SMS_and_a_driver_without_a_mobile_number_is_not()
         {
             Start();

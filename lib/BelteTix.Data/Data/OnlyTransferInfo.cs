@@ -1,4 +1,5 @@
 // BelteTix.Data.OnlyTransferInfo: record of the program's own data model, as the screens and the Web API use it.
+using System;
 namespace BelteTix.Data
 {
     public class OnlyTransferInfo
@@ -11,5 +12,15 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public bool ResLock { get; set; }
         public string Voucher { get; set; }
+        public int? OperatorId { get; set; }
+        public DateTime? CheckinDate { get; set; }
+        public DateTime? CheckOutDate { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
+        public DateTime RecordDate { get; set; }
+        public string RecordUser { get; set; }
+        public string UpdateUser { get; set; }
+        public DateTime UpdateDate { get; set; }
     }
 }

@@ -26,5 +26,40 @@ namespace BelteTix.Data
         public string InvoiceNo { get; set; }
         public DateTime? FuelInvoiceDate { get; set; }
         public double? FuelInvoiceAmount { get; set; }
+        public int? CostType { get; set; }
+        public int Driver2Id { get; set; }
+        public int? DriverId { get; set; }
+        public string DutyCode { get; set; }
+        public string GroupCode { get; set; }
+        public int? GuideId { get; set; }
+        public int? MeetingPlaceId { get; set; }
+        public DateTime? MeetingTime { get; set; }
+        public string OperationCode { get; set; }
+        public int? TourGuideId { get; set; }
+        public int? VehicleId { get; set; }
+        public int? VehicleType { get; set; }
+        public DateTime? TourDate { get; set; }
+        public int? SubRegionId { get; set; }
+        public int Capacity { get; set; }
+        public int? CompanyId { get; set; }
+        public string Mark { get; set; }
+        public string Model { get; set; }
+        public string Plate { get; set; }
+        public int? VehicleTypeId { get; set; }
+        public string TvRemark { get; set; }
+        public int TvTaskType { get; set; }
+        public int TransferType { get; set; }
+        public int PayChild { get; set; }
+        public string Code1 { get; set; }
+        public string Code2 { get; set; }
+        public string Code3 { get; set; }
+        public DateTime? InvoiceDate { get; set; }
+        public double? InvoiceRate { get; set; }
+        public string InvoiceRemark { get; set; }
+        public int InvoiceReturnCurr { get; set; }
+        public string InvoiceReturnNo { get; set; }
+        public double? InvoiceReturnRate { get; set; }
+        public string InvoiceReturnRemark { get; set; }
+        public DateTime? InvoiceReturnDate { get; set; }
     }
 }

@@ -135,7 +135,7 @@ namespace BelteTix.Data
         private int? tourGuideId_;
         private int? tourType_;
         private List<TourVehicleCost> tourVehicleCosts_;
-        private List<TourVehicleTicket> tourVehicleTickets_;
+        private List<TourVehicleTicket> tourVehicleTickets_ = new List<TourVehicleTicket>();
         private int transferType_;
         private int? transferTypeId_;
         private string transferVehicle_;

@@ -85,5 +85,7 @@ namespace BelteTix.Data
         public string Privat { get; set; }
         public string SubRemark { get; set; }
         public string RegionCode { get; set; }
+        public string DriverName { get; set; }
+        public string DriverCode { get; set; }
     }
 }
