@@ -443,15 +443,17 @@ namespace BelteTix.WebApiClient
             return code >= 5 || service == (code <= 2);
         }
         /// <summary>One line per guest of the arrival rows of the arrival days (without those days, of the departure rows of
-        /// the departure days p11-p12), of the row id, voucher, operator and hotel where given; see DetailLine.</summary>
-        public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string voucher, string name, int operatorId, byte type, string flight, int hotelId, DateTime p11, DateTime p12)
+        /// the departure days), of the row id, operator and flight where given, whose names and voucher hold the parts given,
+        /// marked no-show (0) or checked in (1) on that row, or either (2); see DetailLine.</summary>
+        public List<TransferOperationDetailObject> GetTransferOperationDetailObject(int recId, bool all, DateTime begin, DateTime end, string firstName, string lastName, int operatorId, byte noShow, string voucher, int flightId, DateTime depBegin, DateTime depEnd)
         {
-            bool arrival = !Empty(begin) || Empty(p11);
+            bool arrival = !Empty(begin) || Empty(depBegin);
+            bool Holds(string value, string part) => string.IsNullOrWhiteSpace(part) || (value ?? "").IndexOf(part.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
             var others = Rows<TransferInfo>(Where<TransferInfo>(t => IsArrival(t) == !arrival)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c => (t, c)))
                 .GroupBy(x => (x.c.Sira, x.c.OnlyTransfer)).ToDictionary(g => g.Key, g => g.First());
-            return Rows<TransferInfo>(Opt("RecId", recId), arrival ? Dates("FlightDate", begin, end) : Dates("FlightDate", p11, p12), Where<TransferInfo>(t => IsArrival(t) == arrival),
-                string.IsNullOrWhiteSpace(voucher) ? x => true : Where<TransferInfo>(t => (BookingOf(t)?.Voucher ?? "").IndexOf(voucher.Trim(), StringComparison.OrdinalIgnoreCase) >= 0),
-                Opt("OperatorId", operatorId), Opt("HotelId", hotelId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>()).Select(c =>
+            return Rows<TransferInfo>(Opt("RecId", recId), arrival ? Dates("FlightDate", begin, end) : Dates("FlightDate", depBegin, depEnd), Where<TransferInfo>(t => IsArrival(t) == arrival),
+                Opt("OperatorId", operatorId), Opt("FlightId", flightId)).SelectMany(t => (t.CustomerDetail ?? new List<TransferCustomers>())
+                .Where(c => Holds(c.FirstName, firstName) && Holds(c.LastName, lastName) && Holds(c.Voucher, voucher) && (noShow > 1 || c.NoShow == (noShow + 1).ToString())).Select(c =>
                 {
                     others.TryGetValue((c.Sira, c.OnlyTransfer), out var o);
                     return arrival ? DetailLine(t, c, o.t, o.c) : DetailLine(o.t, o.c, t, c);

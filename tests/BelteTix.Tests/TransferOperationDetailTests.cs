@@ -74,6 +74,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_search_keeps_the_guests_of_the_name_and_the_no_show_mark_asked()
+        {
+            TestSession.Start();
+            var day = new DateTime(2031, 7, 1);
+            Transfer(ReportData.Operator("TUI"), day, "D1", null, "Ada", "Eda");
+            BelteTixMain.rClient.UpdateNoShow(100, 1, false);
+            using (var screen = Open())
+            {
+                Field<DateEdit>(screen, "dateEdit1").EditValue = day;
+                Field<DateEdit>(screen, "dateEdit2").EditValue = day;
+                var view = Field<BandedGridView>(screen, "bandedGridView1");
+                string[] Listed()
+                {
+                    Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "simpleButton1").PerformClick());
+                    return Enumerable.Range(0, view.RowCount).Select(i => ((TransferOperationDetailObject)view.GetRow(i)).FirstName).ToArray();
+                }
+                Field<TextEdit>(screen, "textEdit2").Text = "ed";
+                Assert.Equal(new[] { "Eda" }, Listed());
+                Field<TextEdit>(screen, "textEdit2").Text = "";
+                Field<ComboBoxEdit>(screen, "comboBoxEdit1").SelectedIndex = 0;
+                Assert.Equal(new[] { "Ada" }, Listed());
+            }
+        }
+
+        [Fact]
         public void A_guest_marked_no_show_leaves_the_vehicle_on_a_transfer_of_its_own()
         {
             TestSession.Start();

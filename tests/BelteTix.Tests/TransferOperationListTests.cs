@@ -154,12 +154,7 @@ namespace BelteTix.Tests
             using (var screen = Open())
                 Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden küçük olamaz" }, List(screen, Day, Day.AddDays(-1)));
         }
-        static Flight Flight(string code)
-        {
-            var flight = new Flight { FlightCode = code, RoundTrip = 0 };
-            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
-            return flight;
-        }
+        static Flight Flight(string code) => TransferData.Flight(code);
 
         /// <summary>A reservation whose guests arrive on the day on the flight with the transfer service; answers
         /// the transfer row the reservation save gives them.</summary>
