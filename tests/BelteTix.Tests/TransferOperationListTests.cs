@@ -134,18 +134,27 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_transfer_on_a_vehicle_is_listed_with_the_jobs_driver_and_meeting_time_and_place()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "VAN1");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = job);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                Assert.Equal(new[] { "VAN1", "VAN1", "09:00", "VAN1" }, new[] { "DriverName", "DriverCode", "MeetingTime", "MeetingPlaceCode" }.Select(f => view.GetRowCellDisplayText(0, f)));
+            }
+        }
+
+        [Fact]
         public void A_reversed_date_range_is_refused()
         {
             TestSession.Start();
             using (var screen = Open())
                 Assert.Equal(new[] { "Bitiş tarihi başlangıç tarihinden küçük olamaz" }, List(screen, Day, Day.AddDays(-1)));
         }
-        static Flight Flight(string code)
-        {
-            var flight = new Flight { FlightCode = code, RoundTrip = 0 };
-            flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
-            return flight;
-        }
+        static Flight Flight(string code) => TransferData.Flight(code);
 
         /// <summary>A reservation whose guests arrive on the day on the flight with the transfer service; answers
         /// the transfer row the reservation save gives them.</summary>
