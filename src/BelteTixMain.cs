@@ -31,7 +31,8 @@ namespace BelteTix
         public static RestClient rClient { get; set; }
         public static User bizimUser { get; set; }
         public static Parameter RenlatorParamater { get; set; }
-        public static SednaParameter SednaParamater { get; set; } = new SednaParameter();
+        /// <summary>The loaded company parameters under the name the screens also read them by.</summary>
+        public static Parameter SednaParamater => RenlatorParamater;
         public static UserTracking CurrentTracking { get; set; } = new UserTracking();
         public static ErrorSetting AgencyErrorSettings { get; set; }
         public static Company thisCompany { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -60,6 +61,22 @@ namespace BelteTix.Tests
             // A second save changes the same record.
             EditAndSave(DialogResult.Yes, form => Type(form, "smtptextEdit4", "mail.example.test"));
             Assert.Equal("mail.example.test", BelteTixMain.rClient.getParameter().SmtpAdress);
+        }
+
+        [Fact]
+        public void The_SMS_user_saved_here_lets_the_carriers_SMS_item_open_its_window()
+        {
+            var main = MainFormTests.Open();
+            try
+            {
+                var sms = MainFormTests.Ribbon(main).Items.Single(i => i.Name == "barButtonItem170");
+                Assert.Equal(new[] { "Parametrelerde SMS kullanıcı ve şifreleri tanımlayınız" }, Dialogs.Answer(DialogResult.OK, sms.PerformClick));
+                EditAndSave(DialogResult.Yes, form => Type(form, "SMSUser", "belte"));
+                Form opened = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, sms.PerformClick, d => { opened = d; d.Close(); }));
+                Assert.IsType<SMSForm>(opened);
+            }
+            finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
         }
 
         [Fact]

@@ -88,6 +88,8 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string RenlatorTaskIP { get; set; }
         public string RenlatorTaskUserCode { get; set; }
+        /// <summary>The task user code under the name the licence check reads it by: the same as RenlatorTaskUserCode.</summary>
+        public string SednaTaskUserCode => RenlatorTaskUserCode;
         public bool? ReservationLockForVehicle { get; set; }
         public int RoundType { get; set; }
         public string S360ApiKey { get; set; }

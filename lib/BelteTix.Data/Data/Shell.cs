@@ -3,25 +3,6 @@
 // refreshDefaults loads.
 namespace BelteTix.Data
 {
-    public class SednaParameter
-    {
-        public string SunWebAgencies { get; set; }
-        public bool? UseDefaultSelectionForWeb { get; set; }
-        public string SednaTaskUserCode { get; set; }
-        public int AllowedTrackCount { get; set; }
-        public string SMSUser { get; set; }
-        public bool TransferOperationAutorized { get; set; }
-        public bool? AllowSaleContract { get; set; }
-        public bool TransferOperationIsBold { get; set; }
-        public bool UpdateVehicleType { get; set; }
-        public bool UseVehicleManagement { get; set; }
-        public int CustomerEntryType { get; set; }
-        public int? DefaultOperator { get; set; }
-        public bool IsTicketOwnerForced { get; set; }
-        public int OperatorFromAdd { get; set; }
-        public System.DateTime? WorkingPeriodBegin { get; set; }
-        public System.DateTime? WorkingPeriodEnd { get; set; }
-    }
     public class TourExtra
     {
         public int RecId { get; set; }
