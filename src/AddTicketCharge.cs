@@ -30,7 +30,7 @@ namespace BelteTix
             Add("Hizmet", serviceLookUpEdit, 44, BelteTixMain.ServiceList, "ServiceName");
             Add("Hizmet Tarihi", serviceDateEdit, 76, null, null);
             Add("Tutar", amountCalcEdit, 108, null, null);
-            Add("Döviz", currencyLookUpEdit, 140, BelteTixMain.currencyList, "Code");
+            Add("Döviz", currencyLookUpEdit, 140, BelteTixMain.currencyList, "CurencyCode");
             saveButton.SetBounds(255, 170, 85, 26);
             Controls.Add(saveButton);
             saveButton.Click += saveButton_Click;

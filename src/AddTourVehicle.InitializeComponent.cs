@@ -355,7 +355,7 @@ namespace BelteTix
             this.lookUpEdit4.Properties.DisplayMember = "Remark";
             this.repositoryItemLookUpEdit1.DataSource = this.currencyBindingSource;
             this.repositoryItemLookUpEdit1.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit1.DisplayMember = "Code";
+            this.repositoryItemLookUpEdit1.DisplayMember = "CurencyCode";
             this.repositoryItemLookUpEdit2.DataSource = this.tourVehicleCostDefBindingSource;
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
             this.repositoryItemLookUpEdit2.DisplayMember = "Remark";

@@ -73,7 +73,7 @@ namespace BelteTix
             seasonLookUpEdit.Properties.DisplayMember = "Code";
             currencyLookUpEdit.Properties.DataSource = BelteTixMain.currencyList;
             currencyLookUpEdit.Properties.ValueMember = "RecId";
-            currencyLookUpEdit.Properties.DisplayMember = "Code";
+            currencyLookUpEdit.Properties.DisplayMember = "CurencyCode";
             barButtonItem1.Caption = BelteTixMain.kelimeKontrol(this.Name, "Kaydet");
             barButtonItem2.Caption = BelteTixMain.kelimeKontrol(this.Name, "Fiyatlar");
         }

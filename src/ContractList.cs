@@ -57,7 +57,7 @@ namespace BelteTix
             new CodeField("RecId", "No"),
             new CodeField("HotelId", "Otel") { LookupSource = () => BelteTixMain.hotelList, DisplayMember = "HotelName" },
             new CodeField("SeasonId", "Sezon") { LookupSource = () => BelteTixMain.SeasonList, DisplayMember = "Code" },
-            new CodeField("CurrencyId", "Döviz") { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" },
+            new CodeField("CurrencyId", "Döviz") { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" },
             new CodeField("StayDateBegin", "Başlangıç"),
             new CodeField("StayDateEnd", "Bitiş"),
             new CodeField("Remark", "Açıklama"))

@@ -40,7 +40,7 @@ namespace BelteTix
                 RecId = c.RecId,
                 Hotel = hotels.FirstOrDefault(h => h.RecId == c.HotelId)?.HotelName,
                 Season = seasons.FirstOrDefault(s => s.RecId == c.SeasonId)?.Code,
-                Currency = currencies.FirstOrDefault(x => x.RecId == c.CurrencyId)?.Code,
+                Currency = currencies.FirstOrDefault(x => x.RecId == c.CurrencyId)?.CurencyCode,
                 StayDateBegin = c.StayDateBegin, StayDateEnd = c.StayDateEnd, Remark = c.Remark, RecordUser = c.RecordUser
             }).OrderBy(r => r.Hotel).ThenBy(r => r.StayDateBegin).ToList();
         }

@@ -7,8 +7,8 @@ namespace BelteTix
     /// <summary>The currencies (Döviz Cinsi); one of them is the base currency.</summary>
     public class CurrencyList : CodeListForm<Currency>
     {
-        public CurrencyList() : base("Currencies", "Döviz Cinsi", "Code",
-            new CodeField("Code", "Kod", true),
+        public CurrencyList() : base("Currencies", "Döviz Cinsi", "CurencyCode",
+            new CodeField("CurencyCode", "Kod", true),
             new CodeField("CurrencyName", "Adı", true),
             new CodeField("Code3", "Kod 3"),
             new CodeField("IsBase", "Ana Döviz"),

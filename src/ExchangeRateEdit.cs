@@ -31,7 +31,7 @@ namespace BelteTix
                 "Buying", "Selling", "EFectiveBuying", "EfectiveSelling");
             gridView1.CustomColumnDisplayText += (s, e) =>
             {
-                if (e.Column.FieldName == "CurrId") e.DisplayText = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == Convert.ToInt32(e.Value ?? 0))?.Code ?? "";
+                if (e.Column.FieldName == "CurrId") e.DisplayText = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == Convert.ToInt32(e.Value ?? 0))?.CurencyCode ?? "";
             };
             var top = new PanelControl { Dock = DockStyle.Top, Height = 40 };
             top.Controls.Add(new LabelControl { Text = "Banka", Location = new Point(10, 13) });

@@ -15,7 +15,7 @@ namespace BelteTix
             new CodeField("Capacity", "Koltuk", true),
             new CodeField("AdultPrice", "Yetişkin Fiyatı", true),
             new CodeField("ChildPrice", "Çocuk Fiyatı"),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

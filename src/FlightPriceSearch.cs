@@ -103,7 +103,7 @@ namespace BelteTix
                 return new PriceRow
                 {
                     ContractCode = c.ContractCode, FlightCode = BelteTixMain.FlightList.FirstOrDefault(f => f.RecId == c.FlightId)?.FlightCode,
-                    BeginDate = c.BeginDate, EndDate = c.EndDate, Capacity = c.Capacity, Currency = BelteTixMain.currencyList.FirstOrDefault(x => x.RecId == c.CurrencyId)?.Code,
+                    BeginDate = c.BeginDate, EndDate = c.EndDate, Capacity = c.Capacity, Currency = BelteTixMain.currencyList.FirstOrDefault(x => x.RecId == c.CurrencyId)?.CurencyCode,
                     Price = p.ArrivalPrice, Markup = p.FlightMarkupPrice, SalePrice = p.ArrivalPrice + p.FlightMarkupPrice, Commission = p.CommisionPrice,
                 };
             }).ToList();

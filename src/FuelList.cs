@@ -11,7 +11,7 @@ namespace BelteTix
             new CodeField("FuelDate", "Tarih", true),
             new CodeField("FuelType", "Yakıt Tipi", true) { LookupSource = () => FuelTypes, DisplayMember = "Remark" },
             new CodeField("Price", "Fiyat", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

@@ -13,7 +13,7 @@ namespace BelteTix
             new CodeField("BeginDate", "Başlangıç", true),
             new CodeField("EndDate", "Bitiş", true),
             new CodeField("Price", "Fiyat", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

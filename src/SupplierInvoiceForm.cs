@@ -34,7 +34,7 @@ namespace BelteTix
             Add("Döviz", currencyLookUpEdit, 108);
             currencyLookUpEdit.Properties.DataSource = BelteTixMain.currencyList;
             currencyLookUpEdit.Properties.ValueMember = "RecId";
-            currencyLookUpEdit.Properties.DisplayMember = "Code";
+            currencyLookUpEdit.Properties.DisplayMember = "CurencyCode";
             saveButton.SetBounds(255, 138, 85, 26);
             Controls.Add(saveButton);
             saveButton.Click += saveButton_Click;

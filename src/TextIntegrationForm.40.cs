@@ -1174,7 +1174,7 @@ namespace BelteTix
                                     }
                                     else
                                     {
-                                        buyCurrencyId = BelteTixMain.currencyList.Where(x => x.Code == item.RezervasyonMusteri[0].SaleCurrencyId).FirstOrDefault().RecId;
+                                        buyCurrencyId = BelteTixMain.currencyList.Where(x => x.CurencyCode == item.RezervasyonMusteri[0].SaleCurrencyId).FirstOrDefault().RecId;
                                     }
                                     Detay.SaleCurrencyId = buyCurrencyId;
                                     #region veresiye invoice
@@ -1224,7 +1224,7 @@ namespace BelteTix
                                         }
                                         else
                                         {
-                                            buyCurrencyId = BelteTixMain.currencyList.Where(x => x.Code == item.RezervasyonMusteri[0].BuyCurrencyId).FirstOrDefault().RecId;
+                                            buyCurrencyId = BelteTixMain.currencyList.Where(x => x.CurencyCode == item.RezervasyonMusteri[0].BuyCurrencyId).FirstOrDefault().RecId;
                                         }
                                         Detay.BuyCurrencyId = buyCurrencyId;
 

@@ -14,7 +14,7 @@ namespace BelteTix
             new CodeField("BeginDate", "Başlangıç", true),
             new CodeField("EndDate", "Bitiş", true),
             new CodeField("Amount", "Tutar", true),
-            new CodeField("CurrId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

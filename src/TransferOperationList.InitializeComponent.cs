@@ -2257,7 +2257,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit19.DisplayMember = "FirmaCode";
             this.repositoryItemLookUpEdit16.DataSource = this.currencyBindingSource;
             this.repositoryItemLookUpEdit16.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit16.DisplayMember = "Code";
+            this.repositoryItemLookUpEdit16.DisplayMember = "CurencyCode";
             this.repositoryItemLookUpEdit24.DataSource = this.countryBindingSource;
             this.repositoryItemLookUpEdit24.ValueMember = "RecId";
             this.repositoryItemLookUpEdit24.DisplayMember = "ETDSCode";

@@ -10,7 +10,7 @@ namespace BelteTix.AirlinesOperation
         public FlightInsuranceList() : base("FlightInsuranceList", "Sigorta", "Name",
             new CodeField("Name", "Adı", true),
             new CodeField("InsurancePrice", "Fiyat", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

@@ -73,7 +73,7 @@ namespace BelteTix.Import
             if (hotel == null) return "Otel bulunamadı: " + sent.Hotel?.Code;
             var season = BelteTixMain.rClient.GetSeasonlist().FirstOrDefault(s => Same(s.Code, sent.Season?.Code));
             if (season == null) return "Sezon bulunamadı: " + sent.Season?.Code;
-            var currency = BelteTixMain.rClient.GetCurrencylist().FirstOrDefault(c => Same(c.Code, sent.Currency?.Code));
+            var currency = BelteTixMain.rClient.GetCurrencylist().FirstOrDefault(c => Same(c.CurencyCode, sent.Currency?.Code));
             if (currency == null) return "Döviz bulunamadı: " + sent.Currency?.Code;
             contract = new Contract
             {

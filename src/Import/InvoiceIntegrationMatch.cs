@@ -44,7 +44,7 @@ namespace BelteTix.Import
                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Faturanın eşleşeceği konaklamayı seçiniz", false));
                 return;
             }
-            var currency = BelteTixMain.currencyList.FirstOrDefault(c => c.Code == importDto.CurrencyCode || c.Code3 == importDto.CurrencyCode || c.CurencyCode == importDto.CurrencyCode);
+            var currency = BelteTixMain.currencyList.FirstOrDefault(c => c.Code3 == importDto.CurrencyCode || c.CurencyCode == importDto.CurrencyCode);
             var match = new InvoiceMatch
             {
                 State = State.New,

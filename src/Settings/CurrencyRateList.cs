@@ -10,7 +10,7 @@ namespace BelteTix.Settings
     public class CurrencyRateList : CodeListForm<SpecialExchangeRate>
     {
         public CurrencyRateList() : base("CurrencyRateList", "Özel Döviz Kurları", null,
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" },
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" },
             new CodeField("BeginDate", "Başlangıç", true),
             new CodeField("EndDate", "Bitiş", true),
             new CodeField("Rate", "Kur", true),

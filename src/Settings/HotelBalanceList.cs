@@ -12,7 +12,7 @@ namespace BelteTix.Settings
             new CodeField("HotelId", "Otel", true) { LookupSource = () => BelteTixMain.hotelList, DisplayMember = "HotelName" },
             new CodeField("BalanceDate", "Tarih", true),
             new CodeField("Amount", "Tutar", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" },
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" },
             new CodeField("Remark", "Açıklama"))
         {
         }

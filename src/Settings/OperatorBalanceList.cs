@@ -12,7 +12,7 @@ namespace BelteTix.Settings
             new CodeField("OperatorId", "Operatör", true) { LookupSource = () => BelteTixMain.operatorList, DisplayMember = "OperatorName" },
             new CodeField("BalanceDate", "Tarih", true),
             new CodeField("Amount", "Tutar", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" },
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" },
             new CodeField("Remark", "Açıklama"))
         {
         }

@@ -50,7 +50,7 @@ namespace BelteTix.Tickets
                 ("CabinClassId", "Kabin"), ("AdultPrice", "Yetişkin"), ("ChildPrice", "Çocuk"), ("BabyPrice", "Bebek"), ("CurrencyId", "Döviz"), ("FlightCost", "Maliyet") })
                 gridView1.Columns.AddVisible(field, caption);
             gridView1.Columns["CabinClassId"].ColumnEdit = Lookup(BelteTixMain.rClient.GetCabinClassList(), "ClassCode");
-            gridView1.Columns["CurrencyId"].ColumnEdit = Lookup(BelteTixMain.currencyList, "Code");
+            gridView1.Columns["CurrencyId"].ColumnEdit = Lookup(BelteTixMain.currencyList, "CurencyCode");
 
             barManager1.Form = this;
             barManager1.Bars.Add(bar1);

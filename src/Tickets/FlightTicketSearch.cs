@@ -91,7 +91,7 @@ namespace BelteTix.Tickets
                     rows.Add(new Row
                     {
                         FlightCode = flight.FlightCode, FlightDate = date.FlightDate1, TakeOffTime = date.TakeOffTime, LandingTime = date.LandingTime, FreeSeats = free,
-                        Currency = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == date.CurrencyId)?.Code, Price = adult * date.AdultPrice + child * date.ChildPrice,
+                        Currency = BelteTixMain.currencyList.FirstOrDefault(c => c.RecId == date.CurrencyId)?.CurencyCode, Price = adult * date.AdultPrice + child * date.ChildPrice,
                     });
                 }
             rows = rows.OrderBy(r => r.FlightDate).ThenBy(r => r.TakeOffTime).ToList();

@@ -12,7 +12,7 @@ namespace BelteTix.VehicleOperation
             new CodeField("CostDate", "Tarih", true),
             new CodeField("Remark", "Açıklama", true),
             new CodeField("Amount", "Tutar", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

@@ -13,7 +13,7 @@ namespace BelteTix.VehicleOperation
             new CodeField("FicheDate", "Tarih", true),
             new CodeField("Liter", "Litre", true),
             new CodeField("Amount", "Tutar", true),
-            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "Code" })
+            new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })
         {
         }
 

@@ -106,8 +106,8 @@ namespace Renlator.WebApiClient
                 ContractCurrencyID = (buy ?? sale).CurrencyId, ContractCurrency = (buy ?? sale).CurrencyId, ArrivalTransferCurrency = currency,
                 BuyHotelExtraCurrencyID = (buy ?? sale).CurrencyId, BuyHotelExtraCurrency = (buy ?? sale).CurrencyId,
                 SaleHotelExtraCurrencyID = (buy ?? sale).CurrencyId, SaleHotelExtraCurrency = (buy ?? sale).CurrencyId,
-                BuyPacketExtraCurrencyID = (buy ?? sale).CurrencyId, BuyPacketExtraCurrency = currency?.Code,
-                SalePacketExtraCurrencyID = (buy ?? sale).CurrencyId, SalePacketExtraCurrency = currency?.Code,
+                BuyPacketExtraCurrencyID = (buy ?? sale).CurrencyId, BuyPacketExtraCurrency = currency?.CurencyCode,
+                SalePacketExtraCurrencyID = (buy ?? sale).CurrencyId, SalePacketExtraCurrency = currency?.CurencyCode,
                 PriceId = (buy ?? sale).RecId, RealEuroRate = d.RealEuroRate,
                 BreakdownCatalog = new List<ReservationDetailInfo>(),
             };

@@ -105,7 +105,7 @@ namespace BelteTix.WebApiClient
         }
         // ---- money ----
 
-        Dictionary<int, string> RptCurrencies() => RptNames<Currency>(c => c.RecId, c => c.Code);
+        Dictionary<int, string> RptCurrencies() => RptNames<Currency>(c => c.RecId, c => c.CurencyCode);
 
         /// <summary>The amount in the local currency: times the currency's selling rate of the day (the
         /// latest stored up to it); a base currency, no currency or no stored rate leaves it as it is.</summary>

@@ -113,7 +113,7 @@ namespace BelteTix.WebApiClient
                     TicketId = t.RecId, FlightDate = date, FlightCode = flight?.FlightCode, CompanyId = flight?.FlightCompanyId ?? 0,
                     Route = flight == null ? "" : RegionCode(flight.FromId) + "-" + RegionCode(flight.ToId),
                     TakeOffTime = date.TakeOffTime, LandingTime = date.LandingTime, LuggageCap = date.LuggageCap,
-                    CurencyCode = currency?.Code, CustomerId = t.CustomerId, FirstName = t.FirstName, LastName = t.LastName,
+                    CurencyCode = currency?.CurencyCode, CustomerId = t.CustomerId, FirstName = t.FirstName, LastName = t.LastName,
                     Direction = t.Direction, RowNumber = t.RowNumber, SaleDate = t.SaleDate, OperatorId = t.OperatorId,
                     TicketPrice = t.TicketPrice, TicketCost = t.TicketCost
                 });

@@ -103,10 +103,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_currency_entered_on_its_screen_gives_the_program_its_code()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("Currencies");
+            using (var list = new CurrencyList())
+            {
+                list.Show();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("CurencyCode", "GBP"), ("CurrencyName", "Sterlin"), ("Authority", authority))));
+            }
+            Assert.Equal("GBP", BelteTixMain.currencyList.Single().CurencyCode);
+            Assert.Equal("GBP", BelteTixMain.rClient.GetCurrencylist().Single().CurencyCode);
+        }
+
+        [Fact]
         public void A_special_rate_ending_before_it_begins_is_refused()
         {
             TestSession.Start();
-            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "EUR" });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             int eur = BelteTixMain.currencyList.Single().RecId;
             using (var list = new CurrencyRateList())

@@ -120,8 +120,8 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             BelteTixMain.rClient.UpdateBank(new Bank { Code = "TCMB", Name = "Merkez" });
-            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "TL", IsBase = true });
-            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "EUR" });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "TL", IsBase = true });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             using (var form = new ExchangeRateEdit())
             {

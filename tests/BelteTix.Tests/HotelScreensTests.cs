@@ -172,7 +172,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             int hotel = Hotel("H1");
             int season = BelteTixMain.rClient.UpdateSeason(new Season { Code = "S30", Remark = "2030" }).RecId;
-            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "EUR" });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
             BelteTixMain.rClient.AddContract(new IntContract { Hotel = new IntHotel { Code = "H1" }, Season = new IntSeason { Code = "S30" }, Currency = new IntCurrency { Code = "EUR" }, StayDateBegin = new DateTime(2030, 5, 1), StayDateEnd = new DateTime(2030, 10, 31), MinStayDay = 3 });
             BelteTixMain.rClient.AddContract(new IntContract { Hotel = new IntHotel { Code = "XX" }, Season = new IntSeason { Code = "S30" }, Currency = new IntCurrency { Code = "EUR" } });
             using (var form = new ImportFormcs())

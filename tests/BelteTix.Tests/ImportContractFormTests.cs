@@ -33,7 +33,7 @@ namespace BelteTix.Tests
             p.Agency = client.getUserByCode("acente");
             var hotel = new Hotel { HotelCode = "DNZ", HotelName = "Deniz Otel" };
             hotel.RecId = client.UpdateHotel(hotel).RecId;
-            var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
+            var currency = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
             currency.RecId = client.UpdateCurrency(currency).RecId;
             var (season, board, room) = WriteCodes(client, hotel.RecId);
             // One room with one price period and a double room's price in it.
@@ -70,7 +70,7 @@ namespace BelteTix.Tests
             var hotel = new Hotel { HotelCode = "DNZ1", HotelName = "Deniz Otel" };
             hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
             var (season, board, room) = WriteCodes(BelteTixMain.rClient, hotel.RecId);
-            var currency = new Currency { Code = "EUR", CurencyCode = "EUR", CurrencyName = "Euro" };
+            var currency = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
             currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();

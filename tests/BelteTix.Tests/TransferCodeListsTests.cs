@@ -46,7 +46,7 @@ namespace BelteTix.Tests
             var flight = new Flight { FlightCode = "XQ 140" };
             flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
             BelteTixMain.FlightList = new List<Flight> { flight };
-            BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 2, Code = "EUR" } };
+            BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 2, CurencyCode = "EUR" } };
             using (var list = new FlightContractList())
             {
                 list.Show();
@@ -72,7 +72,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             int authority = TestSession.Grant("Fuels");
-            BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 1, Code = "TL" } };
+            BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 1, CurencyCode = "TL" } };
             using (var list = new FuelList())
             {
                 list.Show();

@@ -20,7 +20,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             var shop = new Shop { ShopCode = "LTH", ShopName = "Leather Center" };
             shop.RecId = BelteTixMain.rClient.UpdateShop(shop).RecId;
-            var eur = new Currency { Code = "EUR", CurencyCode = "EUR" };
+            var eur = new Currency { CurencyCode = "EUR" };
             eur.RecId = BelteTixMain.rClient.UpdateCurrency(eur).RecId;
             var tour = TourData.Tour();
             var day = new DateTime(2031, 7, 10);

@@ -191,8 +191,8 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             BelteTixMain.rClient.UpdateBank(new Bank { Code = "TCMB", Name = "Merkez" });
-            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "TL", IsBase = true });
-            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "EUR" });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "TL", IsBase = true });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             int bank = BelteTixMain.rClient.GetBanklist().Single().RecId;
             using (var form = new ExchangeRateEdit())
@@ -207,7 +207,7 @@ namespace BelteTix.Tests
                     form.saveButton.PerformClick();
                 }
             }
-            int eur = BelteTixMain.currencyList.Single(c => c.Code == "EUR").RecId;
+            int eur = BelteTixMain.currencyList.Single(c => c.CurencyCode == "EUR").RecId;
 
             Assert.Equal(35.4, BelteTixMain.rClient.GetExchangeRate(DateTime.Today.AddDays(-1), eur).Selling);
             Assert.Equal(34.9, BelteTixMain.rClient.GetExchangeRate(DateTime.Today.AddDays(-3), eur).Selling);
