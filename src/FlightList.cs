@@ -42,6 +42,9 @@ namespace BelteTix
         public void Yenile() => RefreshRows();
 
         /// <summary>Hands the active flights to BelteTixMain.FlightList, as the main window loads them.</summary>
-        public void FlightRefresh() => BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0).Where(s => s.Passive == 0).ToList();
+        public void FlightRefresh() => PublishActive();
+
+        /// <summary>The active flights handed to BelteTixMain.FlightList (the flight lists do it after a change).</summary>
+        internal static void PublishActive() => BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0).Where(s => s.Passive == 0).ToList();
     }
 }

@@ -15,6 +15,7 @@ namespace BelteTix
         protected override List<Flight> LoadRows() => FlightList.Flights(1);
         protected override returnMessage SaveRow(Flight row) => BelteTixMain.rClient.UpdateFlight(row);
         protected override returnMessage DeleteRow(Flight row) => BelteTixMain.rClient.DeleteFlight(row.RecId);
+        protected override void Publish(List<Flight> fresh) => FlightList.PublishActive();
         protected override void Edit(Flight row, islemTipi action) => OpenFlightEdit(action, row.RecId);
 
         /// <summary>Opens the flight card (FlightManagementList.Edit.cs, which enters the build with FlightEdit).</summary>

@@ -175,6 +175,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_charter_flight_saved_on_its_list_is_offered_to_a_new_flight_contract()
+        {
+            var (company, from, to) = Setup();
+            SaveNew("XC 967", Begin, End, company, from, to, charter: true);
+            System.Collections.IEnumerable offered = null;
+            using (var contracts = new FlightContractList())
+            {
+                contracts.Show();
+                Dialogs.Answer(DialogResult.OK, () => contracts.newItem.PerformClick(), editor =>
+                {
+                    offered = (System.Collections.IEnumerable)Find<LookUpEdit>(editor, "FlightIdEdit").Properties.DataSource;
+                    editor.Close();
+                });
+            }
+            Assert.Contains(offered.Cast<Flight>(), f => f.FlightCode == "XC 967");
+        }
+
+        [Fact]
         public void Save_and_new_stores_the_flight_and_a_second_flight_but_not_the_same_code_on_the_same_dates()
         {
             var (company, from, to) = Setup();
