@@ -11,8 +11,8 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace BelteTix
 {
     /// <summary>The flight price search (Uçak Fiyat Arama): the flight contracts that cover a flight's
-    /// dates, each with its price for the people asked, the operator's markup and commission and the
-    /// sale price, cheapest first.</summary>
+    /// dates, each with its price for the people asked, the operator's markup and commission, the
+    /// sale price and the insurance offered with it, cheapest first.</summary>
     public class FlightPriceSearch : XtraForm
     {
         /// <summary>One price found: the contract and what its seats cost and sell for.</summary>
@@ -28,6 +28,8 @@ namespace BelteTix
             public double Markup { get; set; }
             public double SalePrice { get; set; }
             public decimal Commission { get; set; }
+            public string Insurance { get; set; }
+            public double InsurancePrice { get; set; }
         }
 
         internal readonly LookUpEdit flightLookUpEdit = new LookUpEdit { Name = "flightLookUpEdit", Location = new Point(80, 10), Width = 150 };
@@ -60,7 +62,7 @@ namespace BelteTix
             gridView1.GridControl = gridControl1;
             gridView1.OptionsBehavior.Editable = false;
             foreach (var (field, caption) in new[] { ("ContractCode", "Kontrat"), ("FlightCode", "Uçuş"), ("BeginDate", "Başlangıç"), ("EndDate", "Bitiş"), ("Capacity", "Koltuk"),
-                ("Currency", "Döviz"), ("Price", "Fiyat"), ("Markup", "Markup"), ("SalePrice", "Satış Fiyatı"), ("Commission", "Komisyon") })
+                ("Currency", "Döviz"), ("Price", "Fiyat"), ("Markup", "Markup"), ("SalePrice", "Satış Fiyatı"), ("Commission", "Komisyon"), ("Insurance", "Sigorta"), ("InsurancePrice", "Sigorta Fiyatı") })
                 gridView1.Columns.AddVisible(field, caption);
             Controls.Add(gridControl1);
             Controls.Add(panel);
@@ -97,6 +99,7 @@ namespace BelteTix
                 Child = (int)childSpinEdit.Value,
             };
             var contracts = BelteTixMain.rClient.GetFlightContractList();
+            var insurances = BelteTixMain.rClient.GetFlightInsurances();
             var rows = BelteTixMain.rClient.GetFlightPrices(request).Select(p =>
             {
                 var c = contracts.FirstOrDefault(x => x.RecId == p.ArrivalContractId) ?? new FlightContract();
@@ -105,6 +108,7 @@ namespace BelteTix
                     ContractCode = c.ContractCode, FlightCode = BelteTixMain.FlightList.FirstOrDefault(f => f.RecId == c.FlightId)?.FlightCode,
                     BeginDate = c.BeginDate, EndDate = c.EndDate, Capacity = c.Capacity, Currency = BelteTixMain.currencyList.FirstOrDefault(x => x.RecId == c.CurrencyId)?.CurencyCode,
                     Price = p.ArrivalPrice, Markup = p.FlightMarkupPrice, SalePrice = p.ArrivalPrice + p.FlightMarkupPrice, Commission = p.CommisionPrice,
+                    Insurance = insurances.FirstOrDefault(i => i.RecId == p.InsuranceId)?.Name, InsurancePrice = p.InsurancePrice + p.InsuranceMarkupPrice,
                 };
             }).ToList();
             gridControl1.DataSource = rows;

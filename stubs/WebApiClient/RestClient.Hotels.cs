@@ -162,13 +162,39 @@ namespace BelteTix.WebApiClient
         /// <summary>The hotels, each with its region (Region1) as stored.</summary>
         /// <summary>The hotels with their region and the agency they are contracted through (the company, whose local currency the parameters hold).</summary>
         public List<Hotel> GetHotellist() { var regions = All<Region>(); var local = One<Parameter>()?.LocalCurrId ?? 0; return All<Hotel>().Select(h => { h.Region1 = regions.FirstOrDefault(r => r.RecId == h.RegionId) ?? h.Region1; h.Agency = new Agency { LocalCurrency = local }; return h; }).ToList(); }
-        /// <summary>The package prices of the stay, each with its flights: the code of the flight from the request's departure to
-        /// its arrival airport in force on the begin date and of the one back on the end date (none when no such flight is stored).</summary>
+        /// <summary>The package prices of the stay: each priced room of the stay search (its contract, in its currency) with
+        /// the flights from the departure to the arrival airport on the begin date and back on the end date whose
+        /// contracts have seats for the party, priced as GetFlightPrices prices them (seats, markup and the insurance they
+        /// offer). The cheapest pair of flights makes the package price (CurrencyPrice); each other pair is an alternative
+        /// flight with its own package price. A stay with no such flight is offered without one.</summary>
         public List<HotelPriceItem> GetHotelPackagePrices(FligtPriceRequest r)
         {
-            string FlightOn(int from, int to, DateTime day) => from > 0 && to > 0 ? Rows<Flight>(Eq("FromId", from), Eq("ToId", to), Period("BeginDate", "EndDate", day, day)).Select(f => f.FlightCode).FirstOrDefault() : null;
-            var flight = new Flight { Departure = FlightOn(r.DepartureId, r.ArrivalId, r.BeginDate), Return = FlightOn(r.ArrivalId, r.DepartureId, r.EndDate) };
-            return HotelPrices(StayRequest(r)).Select(p => { var item = Copy<HotelPriceItem>(p); item.Flight = flight; return item; }).ToList();
+            double Sale(FlightPriceList p) => p == null ? 0 : p.ArrivalPrice + p.FlightMarkupPrice;
+            // a pair's flight and insurance price; the insurance is the one its flight prices offer
+            double Flights((FlightLeg there, FlightLeg back) x) => Sale(x.there.Price) + Sale(x.back.Price) + ((x.there.Price ?? x.back.Price) is FlightPriceList i ? i.InsurancePrice + i.InsuranceMarkupPrice : 0);
+            var pairs = PackageLegs(r, r.DepartureId, r.ArrivalId, r.BeginDate).DefaultIfEmpty(new FlightLeg())
+                .SelectMany(there => PackageLegs(r, r.ArrivalId, r.DepartureId, r.EndDate).DefaultIfEmpty(new FlightLeg()).Select(back => (there, back))).OrderBy(Flights).ToList();
+            return HotelPrices(StayRequest(r)).Select(p =>
+            {
+                var hotel = ById<Hotel>(p.HotelId);
+                var board = ById<Board>(p.BoardId);
+                var (there, back) = pairs[0];
+                var insurance = there.Price ?? back.Price;
+                double stay = p.Price ?? 0;
+                return new HotelPriceItem
+                {
+                    HotelId = p.HotelId, HotelRoomTypeId = p.HotelRoomTypeId ?? 0, BoardId = p.BoardId, ContractId = p.Detail?.FirstOrDefault()?.ContractId ?? 0, CurrencyId = p.CurrencyId,
+                    HotelName = hotel?.HotelName, RegionName = ById<Region>(hotel?.RegionId ?? 0)?.RegionName, BoardName = board?.Remark ?? board?.Code,
+                    RoomTypeName = ById<HotelRoomType>(p.HotelRoomTypeId ?? 0)?.Remark ?? ById<RoomType>(ById<HotelRoomType>(p.HotelRoomTypeId ?? 0)?.RoomTypeId ?? 0)?.Remark,
+                    HotelPrice = stay,
+                    DepartureFlightNumber = there.Flight?.FlightCode, FlightDeparturePrice = there.Price?.ArrivalPrice ?? 0, FlightDepartureMarkup = there.Price?.FlightMarkupPrice ?? 0,
+                    ReturnFlightNumber = back.Flight?.FlightCode, FlightReturnPrice = back.Price?.ArrivalPrice ?? 0, FlightReturnMarkup = back.Price?.FlightMarkupPrice ?? 0,
+                    FlightInsurancePrice = insurance?.InsurancePrice ?? 0, FlightInMarkupPrice = insurance?.InsuranceMarkupPrice ?? 0,
+                    CurrencyPrice = (decimal)(stay + Flights(pairs[0])),
+                    Flight = new Flight { Departure = there.Flight?.FlightCode, Return = back.Flight?.FlightCode, InsuranceId = insurance?.InsuranceId ?? 0 },
+                    AlternativeFlights = pairs.Skip(1).Select(x => new AlternativeFlight { Departure = x.there.Flight?.FlightCode, Return = x.back.Flight?.FlightCode, PackagePrice = (decimal)(stay + Flights(x)) }).ToList(),
+                };
+            }).ToList();
         }
         public List<Packet> GetHotelPackets(int hotelId, List<int> operatorIds, List<int> packetIds, int buySale) => Rows<Packet>(Eq("HotelId", hotelId), Eq("BuySale", buySale), In("RecId", packetIds)).Where(p => operatorIds == null || operatorIds.Count == 0 || Any<PacketOperatorList>(Eq("PacketId", IdOf(p)), In("OperatorId", operatorIds))).ToList();
         public List<PriceList> GetHotelPrices(SearchHotelsRequest srch) => HotelPrices(srch);

@@ -170,26 +170,47 @@ namespace BelteTix.WebApiClient
         public bool GetVoucherIsLockOrMatch(string voucher) => Rows<Reservation>(Eq("Voucher", voucher)).Any(r => S(r, "LockUser").Length > 0 || Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))).Any(d => IsMatch((int)IdOf(d))));
         public List<returnMessage> GetVoucherRemarkForOperator(List<string> vouchers, int operatorId) => (vouchers ?? new List<string>()).Select(v => Row<Reservation>(Eq("Voucher", v), Opt("OperatorId", operatorId))).Select((r, i) => r == null ? Msg(1, vouchers[i]) : Ok(IdOf(r), S(r, "Remark"))).ToList();
         /// <summary>Books a package: the reservation (operator, stay) with its hotel service as its detail (hotel, room, board,
-        /// contract, stay, guests counted, price in its currency) and its guests, who take its transfer legs (the arrival leg
-        /// as their arrival transfer, the return leg as their departure one: its type and date).</summary>
+        /// contract, stay, guests counted, price in its currency, insurance) and its guests, who take its flights (the flight
+        /// there on the begin date as their arrival flight, the one back on the end date as their departure flight) and its
+        /// transfer legs (the arrival leg as their arrival transfer, the return leg as their departure one: its type and date).
+        /// Each flight's seats for the party are taken from its cheapest contract that has them; without one the booking is
+        /// refused (ErrorType 3). Answers the reservation's id with "Kaydedildi".</summary>
         public returnMessage InsertPacgkageReservation(PackageReservationItem reservation)
         {
             var r = Copy<Reservation>(reservation);
+            var flights = reservation.Services.TryGetValue("Flight", out var sent) ? sent as FlightObject : null;
+            int party = reservation.Adult + reservation.Child;
+            var seats = new List<(Flight flight, FlightPriceList price)>();
+            foreach (var (code, day) in new[] { (flights?.Departure, reservation.BeginDate), (flights?.Return, reservation.EndDate) })
+            {
+                var flight = string.IsNullOrEmpty(code) ? null : Rows<Flight>(Eq("FlightCode", code), Period("BeginDate", "EndDate", day, day)).FirstOrDefault();
+                var price = flight == null ? null : GetFlightPrices(new FligtPriceRequest { FlightId = flight.RecId, BeginDate = day, EndDate = day, Adult = reservation.Adult, Child = reservation.Child, OperatorId = reservation.OperatorId }).FirstOrDefault();
+                if (!string.IsNullOrEmpty(code) && price == null)
+                    return Fail(code + " uçuşunda yeterli koltuk yok");
+                seats.Add((flight, price));
+            }
             if (reservation.Services.TryGetValue("Hotel", out var service) && service is HotelObject h)
             {
                 r.HotelId = h.HotelId;
                 r.ReservationDetails = new List<ReservationDetail> { new ReservationDetail { HotelId = h.HotelId, RoomTypeId = h.HotelRoomTypeId, BoardId = h.BoardId, ContractId = h.ContractId,
-                    CheckinDate = h.CheckinDate, CheckOutDate = h.CheckOutDate, Adult = reservation.Adult, Child = reservation.Child, Amount = (double)reservation.Price, SaleCurrencyId = reservation.CurrencyId, State = State.Added } };
+                    CheckinDate = h.CheckinDate, CheckOutDate = h.CheckOutDate, Adult = reservation.Adult, Child = reservation.Child, Amount = (double)reservation.Price, SaleCurrencyId = reservation.CurrencyId,
+                    InsuranceId = flights?.InsuranceId ?? 0, State = State.Added } };
             }
             var legs = reservation.Services.TryGetValue("Transfer", out var transfer) ? transfer as TransferObject : null;
             TransferItem arrival = legs?.Departure, departure = legs?.Return;
             r.ReservationCustomers = (reservation.Customers ?? new List<WebCustomer>()).Select(c => new ReservationCustomer
             {
                 Customer = new Customer { Title = c.Title, FirstName = c.FirstName, LastName = c.LastName, BirthDate = c.BirthDate }, State = State.Added,
+                SrcFlightId = seats[0].flight?.RecId, TrgFlightId = seats[1].flight?.RecId,
                 SrcTransfer = arrival != null ? (byte?)1 : null, SrcTransferType = arrival?.TransferTypeId, SrcTransferDate = arrival?.TransferDate,
                 TrgTransfer = departure != null ? (byte?)1 : null, TrgTransferType = departure?.TransferTypeId, TrgTransferDate = departure?.TransferDate,
             }).ToList();
-            return Put(r);
+            var saved = Put(r);
+            if (!IsOk(saved))
+                return saved;
+            foreach (var (_, price) in seats.Where(x => x.price != null))
+                Edit<FlightContract>(IdIs(price.ArrivalContractId), c => c.Capacity -= party);
+            return Ok(saved.RecId, "Kaydedildi");
         }
         /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>
         public List<ReservationDetailInfo> IsChangedReservationPrice(BuyPacketInfo pkt) => GetReservationDetailbyPacket(new List<int> { (int)IdOf(pkt) });

@@ -90,7 +90,14 @@ namespace BelteTix.WebApiClient
         public List<FlightInsurance> GetFlightInsurances() => All<FlightInsurance>();
         /// <summary>Flights whose code holds the text ("??" and "" ask for all); passive ones only when asked (1).</summary>
         public List<Flight> GetFlightList(string code, int passive) => Rows<Flight>(Like("FlightCode", code == "??" ? "" : code), Eq("Passive", passive));
-        public FlightPriceList GetInsurancePrices(FligtPriceRequest r) => Copy<FlightPriceList>(Row<FlightInsurance>(Opt("RecId", N(r, "InsuranceId"))) ?? new FlightInsurance());
+        /// <summary>The stored insurance (the first one) as a price: its id and price.</summary>
+        public FlightPriceList GetInsurancePrices(FligtPriceRequest r)
+        {
+            var insurance = Row<FlightInsurance>(Opt("RecId", N(r, "InsuranceId"))) ?? new FlightInsurance();
+            var price = Copy<FlightPriceList>(insurance);
+            price.InsuranceId = insurance.RecId;
+            return price;
+        }
         /// <summary>The colour of the last vehicle job that has one.</summary>
         public string GetLastColor() => All<TourVehicle>().Where(v => S(v, "Color").Length > 0).OrderBy(IdOf).Select(v => S(v, "Color")).LastOrDefault() ?? "";
         public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c => Copy<CustomerInfo>(c)).ToList();

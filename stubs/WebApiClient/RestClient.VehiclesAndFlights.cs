@@ -72,21 +72,40 @@ namespace BelteTix.WebApiClient
         public List<TransferPrice> GetTransferPriceList(byte buySale) => Rows<TransferPrice>(Eq("BuySale", buySale));
         public returnMessage DeleteTransferPrice(int recId) => Del<TransferPrice>(recId);
 
-        /// <summary>The prices of the flight's contracts that cover the flight dates: the contract's
-        /// adult and child prices for the people asked, the markup of the operator (else of every
-        /// operator) on the flight date, and the commission on that sale price.</summary>
+        /// <summary>The prices of the flight's contracts that cover the flight dates and still have seats for the people
+        /// asked: the contract's adult and child prices for them, the markup of the operator (else of every operator) on
+        /// the flight date, the commission on that sale price, and the stored insurance (GetInsurancePrices) for them with
+        /// the same markup.</summary>
         public List<FlightPriceList> GetFlightPrices(FligtPriceRequest r)
         {
             var result = new List<FlightPriceList>();
-            foreach (var c in Rows<FlightContract>(Opt("FlightId", r.FlightId), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).OrderBy(c => c.AdultPrice))
+            var insurance = GetInsurancePrices(r);
+            foreach (var c in Rows<FlightContract>(Opt("FlightId", r.FlightId), Period("BeginDate", "EndDate", r.BeginDate, r.EndDate)).Where(c => c.Capacity >= r.Adult + r.Child).OrderBy(c => c.AdultPrice))
             {
                 double price = r.Adult * c.AdultPrice + r.Child * c.ChildPrice;
-                double markup = price * PercentOn(All<FlightMarkup>().Select(m => (m.OperatorId, m.BeginDate, m.EndDate, m.Percent)), r.OperatorId, r.BeginDate) / 100;
+                double percent = PercentOn(All<FlightMarkup>().Select(m => (m.OperatorId, m.BeginDate, m.EndDate, m.Percent)), r.OperatorId, r.BeginDate);
+                double markup = price * percent / 100;
                 double commission = (price + markup) * PercentOn(All<FlightCommission>().Select(m => (m.OperatorId, m.BeginDate, m.EndDate, m.Percent)), r.OperatorId, r.BeginDate) / 100;
-                result.Add(new FlightPriceList { ArrivalContractId = c.RecId, ArrivalPrice = price, FlightMarkupPrice = markup, CommisionPrice = (decimal)commission, InsuranceId = 0 });
+                double insurancePrice = (r.Adult + r.Child) * insurance.InsurancePrice;
+                result.Add(new FlightPriceList { ArrivalContractId = c.RecId, ArrivalPrice = price, FlightMarkupPrice = markup, CommisionPrice = (decimal)commission,
+                    InsuranceId = insurance.InsuranceId, InsurancePrice = insurancePrice, InsuranceMarkupPrice = insurancePrice * percent / 100 });
             }
             return result;
         }
+
+        /// <summary>A flight of a package with the price of its cheapest contract that has seats for the party.</summary>
+        class FlightLeg
+        {
+            public Flight Flight;
+            public FlightPriceList Price;
+        }
+
+        /// <summary>The flights from one airport to the other in force on the day that a contract has seats on for the
+        /// request's party, each with that contract's price (GetFlightPrices).</summary>
+        List<FlightLeg> PackageLegs(FligtPriceRequest r, int fromId, int toId, DateTime day)
+            => (fromId > 0 && toId > 0 ? Rows<Flight>(Eq("FromId", fromId), Eq("ToId", toId), Period("BeginDate", "EndDate", day, day)) : new List<Flight>())
+                .Select(f => new FlightLeg { Flight = f, Price = GetFlightPrices(new FligtPriceRequest { FlightId = f.RecId, BeginDate = day, EndDate = day, Adult = r.Adult, Child = r.Child, OperatorId = r.OperatorId }).FirstOrDefault() })
+                .Where(l => l.Price != null).ToList();
 
         /// <summary>The percent of the operator's own row valid on the date, else of the rows for every operator (0).</summary>
         static double PercentOn(IEnumerable<(int operatorId, DateTime begin, DateTime end, double percent)> rows, int operatorId, DateTime date)

@@ -30,7 +30,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_price_search_prices_the_flights_contracts_with_the_operators_markup_and_the_general_commission()
+        public void The_price_search_prices_the_flights_contracts_with_seats_with_the_operators_markup_the_general_commission_and_the_insurance()
         {
             TestSession.Start();
             var flight = StoreFlight("XQ 140");
@@ -38,6 +38,8 @@ namespace BelteTix.Tests
             BelteTixMain.operatorList = new List<Operator> { new Operator { RecId = 7, OperatorName = "Tui" } };
             BelteTixMain.rClient.UpdateFlightContract(new FlightContract { ContractCode = "K-1", FlightId = flight.RecId, BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 10, 31), Capacity = 40, AdultPrice = 100, ChildPrice = 50 });
             BelteTixMain.rClient.UpdateFlightContract(new FlightContract { ContractCode = "K-2", FlightId = flight.RecId, BeginDate = new DateTime(2025, 11, 1), EndDate = new DateTime(2025, 12, 31), Capacity = 40, AdultPrice = 80 });
+            BelteTixMain.rClient.UpdateFlightContract(new FlightContract { ContractCode = "K-3", FlightId = flight.RecId, BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), Capacity = 2, AdultPrice = 60 });
+            BelteTixMain.rClient.UpdateFlightInsurance(new FlightInsurance { Name = "Seyahat", InsurancePrice = 10 });
             BelteTixMain.rClient.UpdateFlightMarkup(new FlightMarkup { OperatorId = 0, BeginDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), Percent = 5 });
             BelteTixMain.rClient.UpdateFlightMarkup(new FlightMarkup { OperatorId = 7, BeginDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), Percent = 10 });
             BelteTixMain.rClient.UpdateFlightCommission(new FlightCommission { OperatorId = 0, BeginDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), Percent = 2 });
@@ -54,6 +56,7 @@ namespace BelteTix.Tests
                 var row = Assert.Single((List<FlightPriceSearch.PriceRow>)search.gridControl1.DataSource);
                 Assert.Equal(("K-1", 250.0, 25.0, 275.0), (row.ContractCode, row.Price, row.Markup, row.SalePrice));
                 Assert.Equal(5.5m, row.Commission);
+                Assert.Equal(("Seyahat", 33.0), (row.Insurance, row.InsurancePrice)); // 3 people, with the operator's markup
 
                 search.flightLookUpEdit.EditValue = null;
                 var refused = Dialogs.Answer(DialogResult.OK, () => search.searchButton.PerformClick());

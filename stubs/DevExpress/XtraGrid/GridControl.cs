@@ -63,7 +63,9 @@ namespace DevExpress.XtraGrid
         }
 
         public BaseView DefaultView => MainView;
-        public BaseView FocusedView { get => MainView; set { } }
+        BaseView focusedView;
+        /// <summary>The view the user works in: the main view, or the detail view set here (as a click into it does).</summary>
+        public BaseView FocusedView { get => focusedView ?? MainView; set => focusedView = value; }
         public ViewRepositoryCollection ViewCollection { get; }
         public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelTree LevelTree { get; }
