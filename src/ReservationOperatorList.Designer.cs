@@ -612,6 +612,11 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.colReservationDetail7);
             this.colReservationDetail7.Visible = true;
             this.operatorSearchLookUpEdit.Properties.View = this.gridView6;
+            // the operators; none chosen (0) at first, as the clear button sets it
+            this.operatorSearchLookUpEdit.Properties.DataSource = this.operatorBindingSource;
+            this.operatorSearchLookUpEdit.Properties.ValueMember = "RecId";
+            this.operatorSearchLookUpEdit.Properties.DisplayMember = "OperatorName";
+            this.operatorSearchLookUpEdit.EditValue = 0;
             this.colOperatorCode.FieldName = "OperatorCode";
             this.colOperatorCode.Name = "colOperatorCode";
             this.gridView6.Columns.Add(this.colOperatorCode);
@@ -1005,6 +1010,11 @@ namespace BelteTix
             this.labelControl23.Name = "labelControl23";
             this.groupControl1.Controls.Add(this.checkedComboBoxEdit2);
             this.checkedComboBoxEdit2.Name = "checkedComboBoxEdit2";
+            // the reservation types (1 new, 2 changed, 3 cancelled), new and changed asked at first as the clear button sets them, as on the reservation list
+            this.checkedComboBoxEdit2.Properties.Items.Add(1, "Yeni", System.Windows.Forms.CheckState.Checked, true);
+            this.checkedComboBoxEdit2.Properties.Items.Add(2, "Değişiklik", System.Windows.Forms.CheckState.Checked, true);
+            this.checkedComboBoxEdit2.Properties.Items.Add(3, "iptal");
+            this.checkedComboBoxEdit2.EditValue = "1,2";
             this.groupControl1.Controls.Add(this.labelControl28);
             this.labelControl28.Name = "labelControl28";
             this.groupControl1.Controls.Add(this.labelControl31);

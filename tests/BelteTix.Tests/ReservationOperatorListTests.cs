@@ -64,6 +64,33 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
+        public void A_package_booked_in_the_period_is_listed_on_a_fresh_screen_and_after_clearing_the_filters()
+        {
+            ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            BelteTixMain.rClient.InsertPacgkageReservation(new PackageReservationItem
+            {
+                OperatorId = tui.RecId, Adult = 2, BeginDate = new DateTime(2031, 6, 10), EndDate = new DateTime(2031, 6, 13),
+                Customers = new List<WebCustomer> { new WebCustomer { FirstName = "Ayşe", LastName = "Yılmaz" } },
+                Services = { ["Hotel"] = new HotelObject { HotelId = hotel.RecId, CheckinDate = new DateTime(2031, 6, 10), CheckOutDate = new DateTime(2031, 6, 13) } },
+            });
+            using (var list = Open())
+            {
+                void June()
+                {
+                    Field<DateEdit>(list, "dtVoucherChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                    Field<DateEdit>(list, "dtVoucherChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                }
+                June();
+                Assert.Single(Listed(list));
+                TestSession.Find<SimpleButton>(list, "simpleButton6").PerformClick(); // temizle
+                June();
+                Assert.Equal(tui.RecId, Assert.Single(Listed(list)).OperatorId);
+            }
+        }
+
+        [Fact]
         public void A_listed_reservation_opened_from_the_list_is_changed_and_saved()
         {
             ReservationEditTests.Start();
