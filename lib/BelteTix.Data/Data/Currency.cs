@@ -3,6 +3,7 @@ namespace BelteTix.Data
 {
     public class Currency
     {
+        public string Code { get; set; }
         public string Code3 { get; set; }
         public string CurencyCode { get; set; }
         /// <summary>The euro currency record; the program sets it once the currency list is loaded.</summary>
