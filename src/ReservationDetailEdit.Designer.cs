@@ -1549,6 +1549,7 @@ namespace BelteTix
             this.lkpBuyRoom.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuyRoomTypeId", true));
             this.lkpSaleRoom.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "SaleRoomTypeId", true));
             this.lookUpEdit15.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuyAccommodationType", true));
+            this.lookUpEdit17.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "SaleAccommodationType", true));
             this.gridLookUpEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuyInvContractId", true));
             this.gridLookUpEdit5.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuyInvContractId2", true));
             this.gridLookUpEdit7.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "SaleInvContractId", true));
@@ -1578,6 +1579,9 @@ namespace BelteTix
             this.lookUpEdit15.Properties.DataSource = this.BuyAdoultSource;
             this.lookUpEdit15.Properties.DisplayMember = "Remark";
             this.lookUpEdit15.Properties.ValueMember = "Adults";
+            this.lookUpEdit17.Properties.DataSource = this.SaleAdoultSource;
+            this.lookUpEdit17.Properties.DisplayMember = "Remark";
+            this.lookUpEdit17.Properties.ValueMember = "Adults";
             this.gridLookUpEdit4.Properties.DataSource = this.BuyContractSource;
             this.gridLookUpEdit4.Properties.DisplayMember = "Remark";
             this.gridLookUpEdit4.Properties.ValueMember = "RecId";

@@ -51,10 +51,10 @@ namespace BelteTix.Tests
         /// <summary>A new reservation card (TUI, 14-17 June 2031) whose new line is typed in on its line card:
         /// the stored contract's hotel, board, room, accommodation and two adults, each reaching the line as its
         /// field is left; then the work given is done on the open line card, which is closed afterwards.</summary>
-        static ReservationEdit TypeNewLine(ReservationList list, Hotel hotel, Action<Form> onLine)
+        static ReservationEdit TypeNewLine(ReservationList list, Hotel hotel, Action<Form> onLine, Operator op = null)
         {
             var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 14), new DateTime(2031, 6, 17));
-            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
+            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", (op ?? ReportData.Operator("TUI")).RecId);
             Exception failed = null;
             Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
             {
@@ -75,13 +75,13 @@ namespace BelteTix.Tests
             return card;
         }
 
-        /// <summary>Opens the line's prices and works on their rows (the buy accommodation row given), then
-        /// takes them with the dialog's OK.</summary>
-        static void Prices(Form line, Action<InvoiceCalcControl> onBuyRow) =>
+        /// <summary>Opens the line's prices and works on their rows (the accommodation row of the side given: 0 buy, 1 sale),
+        /// then takes them with the dialog's OK.</summary>
+        static void Prices(Form line, Action<InvoiceCalcControl> onRow, int side = 0) =>
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(line, "barButtonItem4").PerformClick(), prices =>
             {
                 var rows = (List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource;
-                onBuyRow(rows.Single(r => r.ServiceType == 1 && r.BuySale == 0 && r.RoundTrip == 0));
+                onRow(rows.Single(r => r.ServiceType == 1 && r.BuySale == side && r.RoundTrip == 0));
                 Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
             }));
 
@@ -95,10 +95,10 @@ namespace BelteTix.Tests
 
         /// <summary>Behind the licence check with the reservation screens' rights (their authority returned), the
         /// stored contract of 2031 and its hotel, the hotel in BelteTixMain's list.</summary>
-        internal static (int authority, Contract contract, Hotel hotel) Contract()
+        internal static (int authority, Contract contract, Hotel hotel) Contract(int quota = 0)
         {
             int authority = ReservationEditTests.Start();
-            var (contract, hotel) = WebApiFixContract.Store(year: 2031);
+            var (contract, hotel) = WebApiFixContract.Store(quota, year: 2031);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             return (authority, contract, hotel);
         }
@@ -120,6 +120,64 @@ namespace BelteTix.Tests
                 // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
                 Assert.Equal(675, priced);
                 Assert.Equal(new int?[] { hotel.RecId, contract.RecId, WebApiFixContract.Board, WebApiFixContract.Room, 2 }, new[] { line.BuyHotelId, line.BuyInvContractId, line.BuyBoardId, line.BuyRoomTypeId, (int?)line.BuyAccommodationType });
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_new_lines_sale_side_is_priced_for_the_sale_accommodation_chosen_on_its_card()
+        {
+            var (_, _, hotel) = Contract();
+            // the hotel's sale contract for the same room and board: a night 60 for one adult, 150 for two
+            BelteTixMain.rClient.UpdateContract(new Contract
+            {
+                HotelId = hotel.RecId, BuySale = 1, CurrencyId = 1, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = WebApiFixContract.Board, MainBoard = true } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = WebApiFixContract.Room,
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 1, Child = 0, Value = 60 }, new AccommodationType { Adult = 2, Child = 0, Value = 150 } },
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = 0 } } } },
+            });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                ReservationDetail line = null;
+                double? priced = null;
+                var card = TypeNewLine(list, hotel, form =>
+                {
+                    Type(form, "srcSaleBoard", WebApiFixContract.Board);
+                    Type(form, "lkpSaleRoom", WebApiFixContract.Room);
+                    Type(form, "lookUpEdit17", 2);
+                    line = Field<ReservationDetail>(form, "oReservationDetail");
+                    Prices(form, sale => priced = sale.Amount, side: 1);
+                });
+                // two adults, 14-17 June: 3 nights at 150, not the one- and two-adult prices together
+                Assert.Equal(2, line.SaleAccommodationType);
+                Assert.Equal(450, priced);
+                card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_new_line_over_its_rooms_quota_or_in_a_stop_sale_is_taken_only_when_the_user_goes_on()
+        {
+            var (authority, contract, hotel) = Contract(quota: 1);
+            var tui = ReportData.Operator("TUI");
+            WebApiFixContract.Reserve(hotel, tui.RecId, contract.RecId, (WebApiFixContract.Room, new DateTime(2031, 6, 14), new DateTime(2031, 6, 17), false)); // the quota's one room
+            BelteTixMain.rClient.UpdateStopSale(new ResStopSale { HotelId = hotel.RecId, Authority = authority, BeginDate = new DateTime(2031, 6, 16), EndDate = new DateTime(2031, 6, 20), DeclareDate = DateTime.Today, StopType = 0 });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var steps = new List<(string shown, bool open)>();
+                var card = TypeNewLine(list, hotel, form =>
+                {
+                    void Save(DialogResult answer, string quotaButton) => steps.Add((Dialogs.Answer(answer, () => Field<BarButtonItem>(form, "barButtonItem1").PerformClick(),
+                        quota => Field<DevExpress.XtraEditors.SimpleButton>(quota, quotaButton).PerformClick()).SingleOrDefault(), !form.IsDisposed && form.Visible));
+                    Save(DialogResult.Yes, "cancelButton");
+                    Save(DialogResult.No, "okButton");
+                    Save(DialogResult.Yes, "okButton");
+                }, tui);
+                const string stop = "Checkin tarihlerinde stop sale var devam edilsin mi?";
+                Assert.Equal(new[] { ((string)null, true), (stop, true), (stop, false) }, steps);
+                Assert.Single(Field<Reservation>(card, "oReservation").ReservationDetails);
                 card.Dispose();
             }
         }
