@@ -44,10 +44,11 @@ namespace BelteTix.WebApiClient
         }
         public List<ContractQuotaControl> CheckResQuota(int contractId, int roomTypeId, DateTime checkIn, DateTime checkOut, int operatorId, int accommodationType) => QuotaControl(contractId, roomTypeId, checkIn, checkOut, operatorId);
         /// <summary>True when reservations of the stop sale's hotel, operators, rooms and boards in its dates (check-in
-        /// days for a check-in stop, else stay days) have not been sent to the hotel (room order not printed, PrintState 0).</summary>
+        /// days for a check-in stop, else stay days) have not been sent to the hotel (room order not printed: PrintState other than 1,
+        /// as the reservation list shows it; the line card stores new lines with 2).</summary>
         public bool CheckStopSaleForReservation(CheckStopSaleForReservationRequest r)
             => Any<ReservationDetail>(Eq("HotelId", r.hotelId), r.isCheckin ? Dates("CheckinDate", r.beginDate, r.endDate) : Period("CheckinDate", "CheckOutDate", r.beginDate, r.endDate),
-                Eq("PrintState", 0), Not(Eq("Status", ResCancelled)), DetailOperatorIn(r.operatorList), In("RoomTypeId", r.roomList?.Keys), In("BoardId", r.boardList));
+                Not(Eq("PrintState", 1)), Not(Eq("Status", ResCancelled)), DetailOperatorIn(r.operatorList), In("RoomTypeId", r.roomList?.Keys), In("BoardId", r.boardList));
         public List<ResStopSale> CheckStopSalePeriod(CheckStopSaleRequest f) => (f.Hotels != null && f.Hotels.Count > 0 ? f.Hotels.Select(h => Convert.ToInt32(h)).ToList() : new List<int> { 0 })
             .SelectMany(h => StopSalesFor(h, f.BeginDate, f.EndDate, f.OperatorId, f.RoomTypes?.Select(r => Convert.ToInt32(r)).ToList(), f.Boards?.Select(b => Convert.ToInt32(b)).ToList(), f.StopType)).ToList();
         /// <summary>How many other stop sales of the hotel clash with the dates, operators, rooms and boards.</summary>
@@ -142,8 +143,8 @@ namespace BelteTix.WebApiClient
             bool In(List<int> ids, int id) => ids == null || ids.Count == 0 || ids.Contains(id);
             return In(subRegions, h?.SubRegionId ?? 0) && In(regions, h?.RegionId ?? 0) && In(mainRegions, ById<SubRegion>(h?.SubRegionId ?? 0)?.MainRegionId ?? 0);
         };
-        /// <summary>The golf packets: the packets that carry golf game periods.</summary>
-        public List<Packet> GetGolfPackets() => All<Packet>().Where(p => p.GolfPacketPeriods != null && p.GolfPacketPeriods.Count > 0).ToList();
+        /// <summary>The golf packets as stored, those without periods yet included (the period list gives them their first).</summary>
+        public List<Packet> GetGolfPackets() => All<Packet>();
         public Hotel GetHotel(int hotelId) => ById<Hotel>(hotelId);
         public List<HotelAuthorizedOperatorList> GetHotelAuthorizedOperators(int hotelId) => Rows<HotelAuthorizedOperatorList>(Eq("HotelId", hotelId));
         /// <summary>The boards the hotel's (0: every hotel's) contracts of that side price.</summary>

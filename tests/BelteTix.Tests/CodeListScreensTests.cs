@@ -103,6 +103,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_new_golf_packet_is_offered_for_its_first_period()
+        {
+            TestSession.Start();
+            var packet = new Packet { Code = "G1", PacketName = "Golf week" };
+            packet.RecId = (int)BelteTixMain.rClient.UpdatePacket(packet).RecId;
+            using (var list = new GolfPacketDefinationList())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d =>
+                {
+                    TestSession.Find<LookUpEdit>(d, "PacketIdEdit").Text = "Golf week"; // picked from the packet list
+                    Fill(d, ("GameTypeId", 1), ("GameDateBegin", new DateTime(2031, 6, 1)), ("GameDateEnd", new DateTime(2031, 6, 30)), ("Price", 450.0));
+                });
+            }
+            Assert.Equal(packet.RecId, BelteTixMain.rClient.GetGolfPacketPeriods().Single().PacketId);
+        }
+
+        [Fact]
         public void A_special_rate_ending_before_it_begins_is_refused()
         {
             TestSession.Start();

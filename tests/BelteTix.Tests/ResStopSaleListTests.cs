@@ -202,7 +202,8 @@ namespace BelteTix.Tests
             var hotel = ReportData.Hotel("Sun Beach");
             var op = ReportData.Operator("TUI");
             BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
-            ReportData.Reservation(op, hotel, "V1", new DateTime(2031, 6, 5), 3, 2, more: d => d.BoardId = 2);
+            // stored as the line card stores a new line: its room order not printed (PrintState 2)
+            ReportData.Reservation(op, hotel, "V1", new DateTime(2031, 6, 5), 3, 2, more: d => { d.BoardId = 2; d.PrintState = 2; });
             using (var list = Open())
             {
                 var shown = NewStopSale(list, hotel.RecId, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true);
