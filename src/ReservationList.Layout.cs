@@ -1251,10 +1251,11 @@ namespace BelteTix
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage3);
             this.xtraTabPage3.Name = "xtraTabPage3";
             this.xtraTabPage3.Text = "xtraTabPage3";
-            this.filterPanel.Controls.Add(this.gridControl1);
-            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.gridControl1.Height = 150;
+            // the guests tab: the guests the guest filter finds (ResCustomer)
+            this.xtraTabPage3.Controls.Add(this.gridControl1);
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.Name = "gridControl1";
+            this.gridControl1.DataSource = this.ResCustomer;
             this.xtraTabPage1.Controls.Add(this.gridControl2);
             this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl2.Name = "gridControl2";

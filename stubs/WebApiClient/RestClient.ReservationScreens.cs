@@ -82,7 +82,7 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Applies a bulk change to a reservation line (hotel, room, board, stay dates, contracts,
-        /// confirmation, kind and status as the change screen set them on the row; the invoice choices (-1: kept), the hotel and
+        /// confirmation, kind and status as the change screen set them on the row, the kind "Pasif" (4) when the passive box is ticked; the invoice choices (-1: kept), the hotel and
         /// transfer remarks, codes, SPO and packet codes typed, the balloon mark when ticked, the private price of its
         /// hotel buy or sale lines (ServiceType 1, BuySale 0 buy, 1 sale; kept in the stay or on their own) cancelled when asked,
         /// and the reservation's remark; on a stay whose sale side is open its guests' arrival and departure transfer
@@ -111,6 +111,7 @@ namespace BelteTix.WebApiClient
                 if (item.SaleContractId > 0) d.SaleInvContractId = item.SaleContractId;
                 if (item.HotelConfirme > 0) d.HtConfirme = item.HotelConfirme;
                 if (item.ReservationType > 0) d.ReservationType = (byte)item.ReservationType;
+                if (source.Passive) d.ReservationType = 4;
                 if (item.ReservationStatus > 0) d.ReservationStatus = (byte)item.ReservationStatus;
                 if (source.BuyInvoice >= 0) d.BuyInvoice = source.BuyInvoice;
                 if (source.SaleInvoice >= 0) d.SaleInvoice = source.SaleInvoice;
@@ -150,15 +151,25 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The guests of the reservation lines in the dates asked (of the operator and voucher when
-        /// given) whose names and passport numbers hold the texts asked.</summary>
+        /// given) whose names and passport numbers hold the texts asked: a row for each guest on a line, with its
+        /// reservation (id, voucher, authority, by which the list opens it), its line, hotel and kind and the line's invoice locks.</summary>
         public List<CustomerInfo> GetDetailCustomer(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd,
             string firstName, string lastName, string idNo, DateTime birthDate, string passNo, string passSerialNo, string resType, int operatorId, string voucher)
         {
-            var reservations = Rows<Reservation>(Opt("OperatorId", operatorId), Like("Voucher", voucher)).Select(IdOf).ToList();
-            var details = Rows<ReservationDetail>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd))
-                .Where(d => reservations.Contains(d.ReservationId ?? 0)).Select(IdOf).ToList();
-            var customerIds = Rows<ReservationDetailCustomer>(r => details.Contains((long)N(r, "ReservationDetailId"))).Select(c => (int)N(c, "CustomerId")).ToList();
-            return Rows<Customer>(IdIn(customerIds), Like("FirstName", firstName), Like("LastName", lastName), Like("PassNo", passNo)).Select(c => Copy<CustomerInfo>(c)).ToList();
+            var reservations = Rows<Reservation>(Opt("OperatorId", operatorId), Like("Voucher", voucher)).ToDictionary(r => (int)IdOf(r));
+            var named = new[] { Like("FirstName", firstName), Like("LastName", lastName), Like("PassNo", passNo) };
+            CustomerInfo Row(ReservationDetail d, Customer c)
+            {
+                var row = Copy<CustomerInfo>(c);
+                var reservation = reservations[d.ReservationId ?? 0];
+                (row.ReservationId, row.Voucher, row.Authority) = (reservation.RecId, reservation.Voucher, reservation.Authority);
+                (row.ReservationDetailId, row.HotelID, row.ReservationType) = (d.RecId, d.HotelId, d.ReservationType ?? 0);
+                (row.BuyLock, row.SaleLock) = HotelLineLocks(d.RecId);
+                return row;
+            }
+            return Rows<ReservationDetail>(Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd)).Where(d => reservations.ContainsKey(d.ReservationId ?? 0))
+                .SelectMany(d => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", d.RecId)).Select(g => g.Customer ?? ById<Customer>(g.CustomerId ?? 0))
+                    .Where(c => c != null && named.All(n => n(c))).Select(c => Row(d, c))).ToList();
         }
         /// <summary>Another company's stop sale sent to this service (the agency integration): stored as a
         /// new stop sale here, its SourceId the sender's id.</summary>

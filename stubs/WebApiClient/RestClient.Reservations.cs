@@ -97,24 +97,28 @@ namespace BelteTix.WebApiClient
         public Reservation GetReservationByVoucher(string voucher, int operatorId) => Row<Reservation>(Eq("Voucher", voucher), Opt("OperatorId", operatorId));
         public ReservationChangedDetail GetReservationChangeDetail(string sourceId) => Row<ReservationChangedDetail>(Eq("SourceId", sourceId));
         public ReservationChangedDetail GetReservationChangeDetailVoucher(string voucher) => Row<ReservationChangedDetail>(Eq("Voucher", voucher));
-        /// <summary>The stays the bulk change's filter finds: of its hotels, operators, check-in and check-out dates, flights and vouchers (comma-separated).</summary>
-        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(In("HotelId", r.Hotels), DetailOperatorIn(r.Operators), Dates("CheckinDate", r.CheckinDate?.BeginDate, r.CheckinDate?.EndDate), Dates("CheckOutDate", r.CheckOutDate?.BeginDate, r.CheckOutDate?.EndDate),
-            StayFlights(r.ArrivalFlightId, r.DepartureFlightId), d => string.IsNullOrEmpty(r.Voucher) || r.Voucher.Split(',').Contains(S(ById<Reservation>((long)N(d, "ReservationId")) ?? new Reservation(), "Voucher"))).Select(ChangeRow).ToList();
+        /// <summary>The stays the bulk change's filter finds (ChangeFilters).</summary>
+        public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(ChangeFilters(r)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
-        /// its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
+        /// its sale amount (as the reservation list's price rows carry it), its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
         /// and the child rule (ChildCalc) of its buy and sale contracts.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
             var row = Copy<InvoiceCalcRow>(d);
-            row.HotelConfirme = d.HtConfirme ?? 0;
-            var lines = GetInvoiceCalcControl(d.RecId);
-            row.BuyLock = lines.Any(c => c.ServiceType == 1 && c.BuySale == 0 && c.Lock);
-            row.SaleLock = lines.Any(c => c.ServiceType == 1 && c.BuySale == 1 && c.Lock);
+            row.SaleAmount = d.Amount;
+            row.HotelConfirme = (byte)(d.HtConfirme ?? 0);
+            (row.BuyLock, row.SaleLock) = HotelLineLocks(d.RecId);
             row.BuyContractChild = ById<Contract>(d.BuyInvContractId ?? 0)?.ChildCalc ?? 0;
             row.SaleContractChild = ById<Contract>(d.SaleInvContractId ?? 0)?.ChildCalc ?? 0;
             var res = ById<Reservation>(d.ReservationId ?? 0);
             if (res != null) { row.Voucher = res.Voucher; row.OperatorId = res.OperatorId; }
             return row;
+        }
+        /// <summary>Whether the reservation line's hotel buy and sale invoice lines (ServiceType 1, BuySale 0 buy, 1 sale) are locked.</summary>
+        (bool buy, bool sale) HotelLineLocks(int reservationDetailId)
+        {
+            var lines = GetInvoiceCalcControl(reservationDetailId);
+            return (lines.Any(c => c.ServiceType == 1 && c.BuySale == 0 && c.Lock), lines.Any(c => c.ServiceType == 1 && c.BuySale == 1 && c.Lock));
         }
         public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));

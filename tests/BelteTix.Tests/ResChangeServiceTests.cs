@@ -153,6 +153,64 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
+        public void Each_filter_of_the_search_leaves_out_the_stays_it_does_not_name_and_the_passive_box_makes_the_found_stays_passive()
+        {
+            TestSession.Start();
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" }, new Board { RecId = 3, Code = "HB" } };
+            BelteTixMain.RoomTypeList = new List<RoomType> { new RoomType { RecId = 5, Code = "DBL" }, new RoomType { RecId = 6, Code = "FAM" } };
+            var (sun, blue) = (ReportData.Hotel("Sun Beach"), ReportData.Hotel("Blue Bay"));
+            int Room(Hotel hotel, int roomType) => (int)BelteTixMain.rClient.UpdateHotelRoomType(new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = roomType }).RecId;
+            var seaside = new FormGroup { FormName = "Otel", GroupName = "Sahil", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = sun.RecId } } };
+            seaside.RecId = (int)BelteTixMain.rClient.UpdateFormGroup(seaside).RecId;
+            var tui = ReportData.Operator("TUI");
+            var plain = ReportData.Reservation(tui, blue, "V1", new DateTime(2031, 6, 5), 3, 2, more: d => { d.RoomTypeId = Room(blue, 5); d.BoardId = 2; });
+            var marked = ReportData.Reservation(tui, sun, "V2", new DateTime(2031, 6, 5), 7, 3, more: d =>
+            {
+                (d.RoomTypeId, d.BoardId, d.Code1, d.SpoCode, d.PacketCode, d.GroupCode1) = (Room(sun, 6), 3, "K2", "EB10", "P1", "G1");
+                (d.HtConfirme, d.Balloon, d.ReservationStatus, d.ReservationType, d.ProductId) = (2, 1, 2, 2, 7);
+                (d.OptionDate, d.SaleDate) = (new DateTime(2031, 5, 20), new DateTime(2031, 5, 25));
+                d.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 0, PrivatePrice = 1 } };
+            });
+            using (var screen = Open())
+            {
+                Assert.Equal(new[] { "V1", "V2" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).OrderBy(v => v).ToArray());
+                // each filter set alone, then left empty again
+                string Found<T>(string editor, object value, object empty) where T : BaseEdit
+                {
+                    var edit = Field<T>(screen, editor);
+                    edit.EditValue = value;
+                    try { return string.Join(",", Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).OrderBy(v => v)); }
+                    finally { edit.EditValue = empty; }
+                }
+                var asked = new (string found, string editor)[]
+                {
+                    (Found<SearchLookUpEdit>("searchLookUpEdit2", 3, null), "board"), (Found<SearchLookUpEdit>("searchLookUpEdit3", 6, null), "room type"),
+                    (Found<LookUpEdit>("OtelGrplookUpEdit1", seaside.RecId, 0), "hotel group"), (Found<TextEdit>("textEdit2", "K2", ""), "code 1"),
+                    (Found<TextEdit>("textEdit12", "EB10", ""), "SPO code"), (Found<TextEdit>("textEdit11", "P1", ""), "packet code"), (Found<TextEdit>("textEdit15", "G1", ""), "group code 1"),
+                    (Found<CheckedComboBoxEdit>("checkedComboBoxEdit3", "2", ""), "hotel confirmation"), (Found<CheckedComboBoxEdit>("checkedComboBoxEdit2", "2", ""), "kind"),
+                    (Found<LookUpEdit>("lookUpEdit18", 2, 0), "status"), (Found<LookUpEdit>("lookUpEdit1", 1, 0), "buy private price"), (Found<SpinEdit>("PaxSpinEdit", 3, 0), "adults"),
+                    (Found<SpinEdit>("spinEdit2", 7, 0), "nights"), (Found<CheckEdit>("checkEdit3", true, false), "product cards"), (Found<ComboBoxEdit>("comboBoxEdit1", "Balon olanlar", "Hepsi"), "balloon"),
+                    (Found<DateEdit>("dateEdit4", new DateTime(2031, 5, 15), null), "option from"), (Found<DateEdit>("dateEdit2", new DateTime(2031, 5, 20), null), "sold from"),
+                };
+                Assert.All(asked, a => Assert.Equal(("V2", a.editor), a));
+                Assert.Equal(new[] { "V1" }, Found<ComboBoxEdit>("comboBoxEdit1", "Balon olmayanlar", "Hepsi").Split(','));
+
+                // the found stay shown with its codes, each column naming a field of the rows; the passive box applied to it
+                Field<TextEdit>(screen, "textEdit2").Text = "K2";
+                Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30));
+                var shown = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(screen, "bandedGridView1");
+                Assert.All(shown.Columns.Where(c => c.FieldName != ""), c => Assert.NotNull(typeof(InvoiceCalcRow).GetProperty(c.FieldName)));
+                Assert.Equal(("V2", "K2", "EB10"), (shown.GetRowCellValue(0, "Voucher"), shown.GetRowCellValue(0, "Code1"), shown.GetRowCellValue(0, "SpoCode")));
+                var invoice = Field<LookUpEdit>(screen, "lkpBuyInvoice");
+                invoice.EditValue = 0;
+                Assert.Equal("Faturalama", invoice.Text);
+                invoice.EditValue = -1;
+                Field<CheckEdit>(screen, "ce_Passive").Checked = true;
+                Assert.Empty(Apply(screen));
+            }
+            Assert.Equal(((byte?)4, (byte?)null), (BelteTixMain.rClient.GetReservationDetail(marked.RecId).ReservationType, BelteTixMain.rClient.GetReservationDetail(plain.RecId).ReservationType));
+        }
+        [Fact]
         public void A_change_without_new_values_is_refused_and_a_new_hotel_needs_its_room_and_board()
         {
             TestSession.Start();

@@ -133,6 +133,42 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_guests_tab_lists_the_guests_its_filter_finds_and_a_guest_row_opens_the_guests_reservation()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            ReservationDetail Guest(string voucher, string firstName, string lastName) => Reserve(tui, hotel, voucher, new DateTime(2031, 7, 5), 7,
+                more: d => { ReservationDetailEditTests.AsCard(d); d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { Customer = new Customer { FirstName = firstName, LastName = lastName } } }; });
+            var line = Guest("V1", "Anna", "Huber");
+            Guest("V2", "Jan", "Bauer");
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            reservation.Authority = authority;
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = Open())
+            {
+                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage3");
+                Field<DateEdit>(list, "dtCstChckinBgn").EditValue = new DateTime(2031, 7, 1);
+                Field<DateEdit>(list, "dtCstChckinEnd").EditValue = new DateTime(2031, 7, 31);
+                Field<TextEdit>(list, "SoyaditextEdit1").Text = "Huber";
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+                var guests = Field<GridView>(list, "gridView1");
+                Assert.Same(Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage3"), guests.GridControl.Parent);
+                Assert.Equal(1, guests.RowCount);
+                Assert.Equal(("Huber", "V1"), (((CustomerInfo)guests.GetRow(0)).LastName, ((CustomerInfo)guests.GetRow(0)).Voucher));
+
+                // the reservation opens on the guest's line: its card shows the line's card
+                guests.FocusedRowHandle = 0;
+                string lineCard = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem3").PerformClick(), d => { lineCard = d.Text; d.Close(); });
+                var card = Application.OpenForms.OfType<ReservationEdit>().Single();
+                Assert.Equal(("V1", "Voucher No: V1 , Operator: TUI ,Oda No:"), (card.VoucherNo, lineCard));
+                card.Close();
+            }
+        }
+
+        [Fact]
         public void Stays_are_listed_by_hotel_vouchers_and_reservation_type_and_a_voucher_not_found_is_named()
         {
             TestSession.Start();

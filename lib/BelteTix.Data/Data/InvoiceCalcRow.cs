@@ -9,6 +9,8 @@ namespace BelteTix.Data
         public bool ArrivalTransfer { get; set; }
         public int ArrivalTransferCheck { get; set; }
         public double? ArrivalTransferPrice { get; set; }
+        public int? Authority { get; set; }
+        public int? Baby { get; set; }
         public int? BoardId { get; set; }
         public double? BuyAmount { get; set; }
         public DateTime BuyCaclDate { get; set; }
@@ -31,7 +33,7 @@ namespace BelteTix.Data
         public bool DepartureTransfer { get; set; }
         public int DepartureTransferCheck { get; set; }
         public double? DepartureTransferPrice { get; set; }
-        public int HotelConfirme { get; set; }
+        public byte HotelConfirme { get; set; }
         public int? HotelId { get; set; }
         public int? HotelRoomTypeId { get; set; }
         public bool IsCalculateLater { get; set; }
@@ -41,11 +43,14 @@ namespace BelteTix.Data
         public double? NewSaleAmount { get; set; }
         public bool NotCalculatedDays { get; set; }
         public int? OperatorId { get; set; }
+        public int? OrderNumber { get; set; }
+        public string PacketCode { get; set; }
         public int? ProductId { get; set; }
         public int RecId { get; set; }
         public DateTime RecordDate { get; set; }
         public int ReservationStatus { get; set; }
         public int ReservationType { get; set; }
+        public short? RoomNumber { get; set; }
         public int? RoomTypeId { get; set; }
         public double? SaleAmount { get; set; }
         public string SaleCaclUser { get; set; }
@@ -56,6 +61,7 @@ namespace BelteTix.Data
         public int? SaleHotelId { get; set; }
         public int SaleInvoice { get; set; }
         public bool SaleLock { get; set; }
+        public string SpoCode { get; set; }
         public int SaleSpecialPrice { get; set; }
         public string UpdateDescription { get; set; }
         public string Voucher { get; set; }
