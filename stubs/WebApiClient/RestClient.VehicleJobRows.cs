@@ -29,7 +29,9 @@ namespace BelteTix.WebApiClient
 
         /// <summary>The transfer-only guests the change screen's filter finds: the transfer's operator and vouchers
         /// (one a line), the guest's first and last name, arrival and departure days (a day of 1900 is not set) and
-        /// transfer types; ArrVehicle/DepVehicle is 1 where the guest's arrival/departure operation is on a vehicle job.</summary>
+        /// transfer types; ArrVehicle/DepVehicle is 1 where the guest's arrival/departure operation is on a vehicle job. Each row
+        /// carries the booking's voucher, operator and remark, the guest's title, names, birth date and age and, for each leg, its
+        /// transfer and free transfer marks, day, transfer type (code), points (a flight's code, a hotel's or region's name) and remark.</summary>
         public List<OnlyTransferChangeCustomer> GetOnlyTransferChangeList(OnlyTransferChangeRequest r)
         {
             var vouchers = (r.Voucher ?? "").Split(new[] { '\r', '\n', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).Where(v => v.Length > 0).ToList();
@@ -45,8 +47,27 @@ namespace BelteTix.WebApiClient
                     && On(x.guest.ArrTransferDate, r.ArrivalBegin, r.ArrivalEnd) && On(x.guest.DepTransferDate, r.DepartureBegin, r.DepartureEnd)
                     && (r.ArrServiceTypeId <= 0 || x.guest.ArrTransferType == r.ArrServiceTypeId)
                     && (r.DepServiceTypeId <= 0 || x.guest.DepTransferType == r.DepServiceTypeId))
-                .Select(x => new OnlyTransferChangeCustomer { RecId = x.guest.RecId, OnlyTransferId = x.guest.OnlyTransferId, ArrVehicle = OnVehicle(x.guest.ArrOperationId), DepVehicle = OnVehicle(x.guest.DepOperationId) })
+                .Select(x => new OnlyTransferChangeCustomer
+                {
+                    RecId = x.guest.RecId, OnlyTransferId = x.guest.OnlyTransferId, ArrVehicle = OnVehicle(x.guest.ArrOperationId), DepVehicle = OnVehicle(x.guest.DepOperationId),
+                    Voucher = x.transfer.Voucher, OperatorName = ById<Operator>(x.transfer.OperatorId ?? 0)?.OperatorName, Remark = x.transfer.Remark,
+                    Titler = x.customer?.Titler, FirstName = x.customer?.FirstName, LastName = x.customer?.LastName, BirthDate = x.customer?.BirthDate, Age = x.customer?.Age,
+                    ArrTransfer = x.guest.ArrTransfer, ArrFreeTransfer = x.guest.ArrFreeTransfer, ArrTransferDate = x.guest.ArrTransferDate, ArrServiceType = TransferTypeCode(x.guest.ArrTransferType),
+                    ArrFrom = PointName(x.guest.ArrFromFlightId, x.guest.ArrFromHotelId, x.guest.ArrFromRegionId), ArrTo = PointName(x.guest.ArrToFlightId, x.guest.ArrToHotelId, x.guest.ArrToRegionId), ArrRemark = x.guest.ArrRemark,
+                    DepTransfer = x.guest.DepTransfer, DepFreeTransfer = x.guest.DepFreeTransfer, DepTransferDate = x.guest.DepTransferDate, DepServiceType = TransferTypeCode(x.guest.DepTransferType),
+                    DepFrom = PointName(x.guest.DepFromFlightId, x.guest.DepFromHotelId, x.guest.DepFromRegionId), DepTo = PointName(x.guest.DepToFlightId, x.guest.DepToHotelId, x.guest.DepToRegionId), DepRemark = x.guest.DepRemark,
+                })
                 .ToList();
+        }
+
+        string TransferTypeCode(int? serviceTypeId) => ById<ServiceType>(serviceTypeId ?? 0)?.Code;
+
+        /// <summary>A transfer point as the transfer-only screens name it: the flight's code, else the hotel's or the region's name.</summary>
+        string PointName(int? flightId, int? hotelId, int? regionId)
+        {
+            if (flightId > 0) return ById<Flight>(flightId.Value)?.FlightCode;
+            if (hotelId > 0) return ById<Hotel>(hotelId.Value)?.HotelName;
+            return regionId > 0 ? ById<Region>(regionId.Value)?.RegionName : null;
         }
     }
 }

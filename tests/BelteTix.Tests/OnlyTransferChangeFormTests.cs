@@ -123,6 +123,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_found_guests_are_listed_in_the_window_with_their_names_voucher_transfer_types_and_points()
+        {
+            var d = Setup();
+            using (var screen = Open())
+            {
+                Search(screen, d.Opa, Day, Day);
+                var view = ReportScreen.Field<GridView>(screen, "gridView1");
+                var grid = view.GridControl;
+                Assert.True(grid.Visible && screen.ClientRectangle.Contains(screen.RectangleToClient(grid.RectangleToScreen(grid.ClientRectangle))));
+                Assert.All(view.Columns, c => Assert.NotNull(typeof(OnlyTransferChangeCustomer).GetProperty(c.FieldName)));
+                string Cells(string field) => string.Join(",", Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, field)));
+                Assert.Equal(("Ayşe,Mehmet", "Yılmaz,Kaya", "V100,V100"), (Cells("FirstName"), Cells("LastName"), Cells("Voucher")));
+                Assert.Equal(("SHT,SHT", "Sea Hotel,Sea Hotel", "Sea Hotel,Sea Hotel"), (Cells("ArrServiceType"), Cells("ArrTo"), Cells("DepFrom")));
+            }
+        }
+
+        [Fact]
         public void Guests_are_found_by_voucher_and_name_and_a_search_needs_a_day_a_voucher_or_a_name()
         {
             var d = Setup();
@@ -200,7 +217,7 @@ namespace BelteTix.Tests
                 var started = DateTime.Now.AddSeconds(-1);
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem63"));
                 var lines = OperationControlEditTests.LastExport("xls", started);
-                Assert.Equal(Guests(d.First).Select(g => g.RecId.ToString()), lines.Select(l => l["RecId"]));
+                Assert.Equal(Guests(d.First).Select(g => g.RecId.ToString()), lines.Select(l => l["No"]));
             }
         }
     }
