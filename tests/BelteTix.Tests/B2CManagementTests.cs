@@ -153,5 +153,21 @@ namespace BelteTix.Tests
             }
             finally { form.Close(); }
         }
+
+        [Fact]
+        public void The_tab_control_takes_a_share_of_the_height_the_layout_has_to_spare()
+        {
+            TestSession.Start();
+            var form = Open();
+            try
+            {
+                var layout = TestSession.Find<DevExpress.XtraLayout.LayoutControl>(form, "layoutControl1x9xxx2");
+                var tabs = TestSession.Find<XtraTabControl>(form, "xtraTabControl1");
+                Assert.InRange(tabs.Bottom, layout.ClientSize.Height - 8, layout.ClientSize.Height);
+                Assert.True(tabs.Height > 300, tabs.Height + " px");
+                Assert.Equal(new SimpleButton().Height, TestSession.Find<SimpleButton>(form, "simpleButton2").Height);
+            }
+            finally { form.Close(); }
+        }
     }
 }

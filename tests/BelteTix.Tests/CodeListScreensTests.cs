@@ -120,5 +120,18 @@ namespace BelteTix.Tests
             }
             Assert.Equal(30, BelteTixMain.rClient.GetCurrencyRates(new CurrencyRateFilter()).Single().Rate);
         }
+
+        [Fact]
+        public void The_toolbar_lies_above_the_list_which_fills_the_rest_of_the_screen()
+        {
+            TestSession.Start();
+            using (var list = new BankList())
+            {
+                list.Show();
+                var toolbar = list.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Single(d => d.Visible);
+                Assert.Equal((DockStyle.Top, 0), (toolbar.Dock, toolbar.Top));
+                Assert.Equal(new System.Drawing.Rectangle(0, toolbar.Bottom, list.ClientSize.Width, list.ClientSize.Height - toolbar.Bottom), list.gridControl1.Bounds);
+            }
+        }
     }
 }

@@ -123,5 +123,17 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Otel seçiniz", "Operator seçiniz" }, shown);
             }
         }
+
+        [Fact]
+        public void TheChartShowsTheRoomTypeAndADayColumnForEachDayUnderTheirBands()
+        {
+            var (hotel, room, op) = Quota();
+            using (var form = Open(hotel, op))
+            {
+                Chart(form);
+                Assert.Equal(new[] { "RoomTypeCode", Col(Day), Col(Day.AddDays(1)), Col(Day.AddDays(2)) },
+                    ReportScreen.Field<BandedGridView>(form, "bandedGridView1").VisibleColumns.Select(c => c.FieldName));
+            }
+        }
     }
 }

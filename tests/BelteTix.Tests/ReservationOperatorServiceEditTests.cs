@@ -146,5 +146,21 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Oda da kalabilecek kişi sayısını aştınız" }, refused);
             Assert.Equal(1, adults);
         }
+
+        [Fact]
+        public void The_service_card_keeps_its_parts_where_its_layout_places_them()
+        {
+            TestSession.Start();
+            using (var card = new ReservationOperatorServiceEdit())
+            {
+                card.Show();
+                var layout = Find<DevExpress.XtraLayout.LayoutControl>(card, "layoutControl1");
+                var saleDate = Find<DateEdit>(card, "dtBuySaleDate");
+                var guests = Find<DevExpress.XtraGrid.GridControl>(card, "grdCustomer");
+                // the service group stands right of the tabs, above the guest group, which fills the rest
+                Assert.True(saleDate.Left > layout.Width / 2 && saleDate.Bottom < guests.Top, saleDate.Bounds + " " + guests.Bounds);
+                Assert.InRange(guests.Bottom, layout.ClientSize.Height - 8, layout.ClientSize.Height);
+            }
+        }
     }
 }

@@ -109,5 +109,21 @@ namespace BelteTix.Tests
             }
             finally { SynchronizationContext.SetSynchronizationContext(testContext); }
         }
+
+        [Fact]
+        public void The_bar_docks_without_a_bar_take_no_room_from_the_list()
+        {
+            TestSession.Start();
+            using (var list = new SupplierPriceList())
+            {
+                list.Show();
+                // its left, right and bottom docks hold no bar: hidden, the list reaches the screen's edges
+                var empty = list.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Where(d => d.Dock != DockStyle.Top).ToList();
+                Assert.Equal(3, empty.Count);
+                Assert.All(empty, d => Assert.False(d.Visible));
+                var grid = Field<GridControl>(list, "gridControl1");
+                Assert.Equal((0, list.ClientSize.Width, list.ClientSize.Height), (grid.Left, grid.Width, grid.Bottom));
+            }
+        }
     }
 }

@@ -37,8 +37,14 @@ namespace BelteTix.Tests
             {
                 Assert.Equal("Transfer Listesi", f.Text);
                 Assert.Equal(DateTime.Today, f.dateEdit1.DateTime);
+                // the hotel list lies hidden on the form until the hotel editor drops it down, and its OK button closes it
+                var hotels = ReportScreen.Field<PopupContainerControl>(f, "popupContainerControl1");
+                Assert.False(hotels.Visible);
+                TestSession.Find<PopupContainerEdit>(f, "popupContainerEdit1").ShowPopup();
+                Assert.True(hotels.Visible);
                 Tick(f, "gridView6", "LAR", "SID");
-                TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick();
+                ReportScreen.Field<SimpleButton>(f, "simpleButton2").PerformClick();
+                Assert.False(hotels.Visible);
                 Assert.Equal("LAR,SID,", TestSession.Find<PopupContainerEdit>(f, "popupContainerEdit1").Text);
                 var chosen = ReportScreen.Field<System.Collections.Generic.List<int>>(f, "selectedHotels");
                 Assert.Equal(BelteTixMain.hotelList.Where(h => h.HotelCode != "KEM").Select(h => h.RecId).OrderBy(i => i), chosen.OrderBy(i => i));
@@ -69,8 +75,9 @@ namespace BelteTix.Tests
                 var flights = ((IEnumerable)ReportScreen.Field<GridView>(f, "gridView9").DataSource).Cast<object>().ToList();
                 Assert.Equal(new[] { "PC200 AYT>IST İç Hat Geliş", "XQ100 IST>AYT Dış Hat Dönüş" },
                     flights.Select(x => string.Format("{0} {1}>{2} {3} {4}", V(x, "Kod"), V(x, "From"), V(x, "To"), V(x, "Hat"), V(x, "GelisDonus"))));
+                TestSession.Find<PopupContainerEdit>(f, "popupContainerEdit2").ShowPopup();
                 Tick(f, "gridView9", "XQ100");
-                TestSession.Find<SimpleButton>(f, "simpleButton5").PerformClick();
+                ReportScreen.Field<SimpleButton>(f, "simpleButton5").PerformClick();
                 Assert.Equal("XQ100,", TestSession.Find<PopupContainerEdit>(f, "popupContainerEdit2").Text);
 
                 TestSession.Find<CheckEdit>(f, "ce_CC").Checked = true;

@@ -208,17 +208,62 @@ namespace DevExpress.XtraBars
         void Fill() => BarStrips.Fill(strip.Items, ItemLinks, false);
     }
 
-    /// <summary>The strip of the form's edge that holds the bars docked there.</summary>
+    /// <summary>The strip of the form's edge that holds the bars docked there: as thick as its bars (an
+    /// empty one has no size), and docked before the form's other controls, whatever order they are
+    /// added in, so that those fill what the bars leave.</summary>
     public partial class BarDockControl : Panel
     {
+        Control host;
+
+        /// <summary>Hidden until it shows a bar.</summary>
+        public BarDockControl() { Visible = this is StandaloneBarDockControl; }
+
         public BarManager Manager { get; set; }
 
-        /// <summary>Fits the dock control to the strips it holds.</summary>
+        /// <summary>Fits the dock control to the strips it holds; a dock without a shown bar is hidden
+        /// (a window keeps at least one pixel under X11), but for a standalone one.</summary>
         internal void Arrange()
         {
-            var strips = Controls.OfType<ToolStrip>().Where(s => s.Visible || !IsHandleCreated).ToList();
-            if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = strips.Sum(s => s.PreferredSize.Width);
-            else if (Dock != DockStyle.Fill) Height = strips.Sum(s => s.PreferredSize.Height);
+            if (this is StandaloneBarDockControl) { Height = Strips().Sum(s => s.PreferredSize.Height); return; }
+            Visible = Manager != null && Manager.Bars.Any(b => b.Visible && b.ToolStrip?.Parent == this);
+            SetBoundsCore(Left, Top, Width, Height, BoundsSpecified.Size);
+        }
+
+        /// <summary>Whatever size it is given, a dock on an edge is as thick as its shown strips.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Dock == DockStyle.Left || Dock == DockStyle.Right) width = Strips().Sum(s => s.PreferredSize.Width);
+            else if (Dock == DockStyle.Top || Dock == DockStyle.Bottom) height = Strips().Sum(s => s.PreferredSize.Height);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        IEnumerable<ToolStrip> Strips() => Controls.OfType<ToolStrip>().Where(s => s.Visible || !IsHandleCreated);
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (host != null) host.ControlAdded -= DockFirst;
+            host = this is StandaloneBarDockControl ? null : Parent;
+            if (host == null) return;
+            host.ControlAdded += DockFirst;
+            DockFirst(host, null);
+        }
+
+        protected override void OnDockChanged(EventArgs e)
+        {
+            base.OnDockChanged(e);
+            Arrange();
+            if (host != null) DockFirst(host, null);
+        }
+
+        /// <summary>Puts the edge docks last among the form's controls (WinForms docks from the last one
+        /// back): the top dock first, then bottom, right and left.</summary>
+        static void DockFirst(object sender, ControlEventArgs e)
+        {
+            var parent = (Control)sender;
+            var order = new[] { DockStyle.Left, DockStyle.Right, DockStyle.Bottom, DockStyle.Top };
+            var docks = parent.Controls.OfType<BarDockControl>().Where(d => !(d is StandaloneBarDockControl) && order.Contains(d.Dock)).OrderBy(d => Array.IndexOf(order, d.Dock)).ToList();
+            foreach (var d in docks) parent.Controls.SetChildIndex(d, parent.Controls.Count - 1);
         }
     }
 

@@ -122,8 +122,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>The panel a PopupContainerEdit drops down.</summary>
-    public partial class PopupContainerControl : PanelControl { }
+    /// <summary>The panel a PopupContainerEdit drops down: hidden where it is placed on the form, it is
+    /// shown inside its editor's drop-down (or where the code shows it).</summary>
+    public partial class PopupContainerControl : PanelControl
+    {
+        public PopupContainerControl() { Visible = false; }
+    }
 
     /// <summary>Two panels with a splitter; Horizontal (the default) puts them side by side.</summary>
     public partial class SplitContainerControl : SplitContainer, ISupportInitialize

@@ -1,8 +1,9 @@
 // Stand-in for DevExpress.XtraLayout (DevExpress WinForms suite): the layout control and its items.
-// The control places its items' controls one under another, each after its caption (the item's
-// Text, when TextVisible), stretched to the control's width; groups with borders show their
-// caption, a tabbed group shows a button per page and the selected page's items; items whose
-// Visibility is Never, and hidden items, are not shown.
+// The control places its items' controls where the items' Location and Size say (one under another
+// when they have none), each after its caption (the item's Text, when TextVisible); the room the
+// control has beyond that goes to the items that can grow; groups with borders show their caption, a
+// tabbed group shows a button per page and the selected page's items; items whose Visibility is
+// Never, and hidden items, are not shown.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -108,41 +109,140 @@ namespace DevExpress.XtraLayout
         void Arrange()
         {
             var shown = new HashSet<Control>();
-            int y = 4 + AutoScrollPosition.Y;
-            ArrangeGroup(root, 4 + AutoScrollPosition.X, ref y, Math.Max(40, ClientSize.Width - 8), shown, true);
+            var area = new Rectangle(4 + AutoScrollPosition.X, 4 + AutoScrollPosition.Y, Math.Max(40, ClientSize.Width - 8), Math.Max(40, ClientSize.Height - 8));
+            ArrangeGroup(root, area, shown, true);
             foreach (var item in Items.OfType<LayoutControlItem>())
                 if (item.Control != null && !shown.Contains(item.Control)) item.Control.Visible = false;
             foreach (var pair in chrome) if (!shown.Contains(pair.Value)) pair.Value.Visible = false;
         }
 
         int captionWidth;
+        readonly Dictionary<Control, int> naturalHeights = new Dictionary<Control, int>();
 
-        void ArrangeGroup(LayoutControlGroup group, int x, ref int y, int width, HashSet<Control> shown, bool isRoot)
+        /// <summary>Lays a group's items out in its area. Items that all have a size keep their places
+        /// (Location and Size, relative to the group); otherwise they stand one under another, each as
+        /// tall as its size or its content. Spare room goes to the items that can grow (grids, memos,
+        /// tab controls, empty space...), in proportion to their size; single-line editors, buttons,
+        /// labels and items with a custom maximum size keep theirs.</summary>
+        void ArrangeGroup(LayoutControlGroup group, Rectangle area, HashSet<Control> shown, bool isRoot)
         {
-            if (!isRoot && group.GroupBordersVisible && group.TextVisible && !string.IsNullOrEmpty(group.Text))
-            {
-                var caption = Chrome<Label>(group);
-                caption.Text = group.Text;
-                caption.Font = new Font(Font, FontStyle.Bold);
-                caption.SetBounds(x, y, width, caption.PreferredHeight);
-                shown.Add(caption); caption.Visible = true;
-                y += caption.Height + 2;
-            }
-            int indent = !isRoot && group.GroupBordersVisible ? 8 : 0;
+            area = GroupContent(group, area, shown, isRoot);
             int outerCaptionWidth = captionWidth;
             captionWidth = group.Items.OfType<LayoutControlItem>().Where(i => i.IsShown && i.TextVisible && i.TextLocation != Locations.Top && !string.IsNullOrEmpty(i.Text))
                 .Select(i => i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text, Font).Width + 6).DefaultIfEmpty(0).Max();
-            foreach (var item in group.Items.OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X).ToList())
+            var items = ItemBounds(group, area.Width);
+            var xs = Share(items.Select(p => (p.Value.Left, p.Value.Right, CanGrow(p.Key, false))), area.Width);
+            var ys = Share(items.Select(p => (p.Value.Top, p.Value.Bottom, CanGrow(p.Key, true))), area.Height);
+            foreach (var pair in items)
             {
-                if (!item.IsShown) continue;
-                if (item is TabbedControlGroup tabs) ArrangeTabs(tabs, x + indent, ref y, width - indent, shown);
-                else if (item is LayoutControlGroup sub) ArrangeGroup(sub, x + indent, ref y, width - indent, shown, false);
-                else if (item is LayoutControlItem lci) ArrangeItem(lci, x + indent, ref y, width - indent, shown);
+                var r = pair.Value;
+                var bounds = Rectangle.FromLTRB(area.X + xs[r.Left], area.Y + ys[r.Top], area.X + xs[r.Right], area.Y + ys[r.Bottom]);
+                if (pair.Key is TabbedControlGroup tabs) ArrangeTabs(tabs, bounds, shown);
+                else if (pair.Key is LayoutControlGroup sub) ArrangeGroup(sub, bounds, shown, false);
+                else if (pair.Key is LayoutControlItem lci) ArrangeItem(lci, bounds, shown);
             }
             captionWidth = outerCaptionWidth;
         }
 
-        void ArrangeTabs(TabbedControlGroup tabs, int x, ref int y, int width, HashSet<Control> shown)
+        /// <summary>Shows a bordered group's caption (when given a place) and returns the area of its items.</summary>
+        Rectangle GroupContent(LayoutControlGroup group, Rectangle area, HashSet<Control> shown, bool isRoot)
+        {
+            if (isRoot || !group.GroupBordersVisible) return area;
+            if (group.TextVisible && !string.IsNullOrEmpty(group.Text))
+            {
+                var caption = Chrome<Label>(group);
+                caption.Text = group.Text;
+                caption.Font = new Font(Font, FontStyle.Bold);
+                int h = caption.PreferredHeight + 2;
+                if (shown != null) { caption.SetBounds(area.X, area.Y, area.Width, h - 2); shown.Add(caption); caption.Visible = true; }
+                area = Rectangle.FromLTRB(area.Left, area.Top + h, area.Right, Math.Max(area.Top + h, area.Bottom));
+            }
+            return Rectangle.FromLTRB(area.Left + 8, area.Top, Math.Max(area.Left + 8, area.Right), area.Bottom);
+        }
+
+        /// <summary>The shown items of a group with their places before spare room is shared out.</summary>
+        List<KeyValuePair<BaseLayoutItem, Rectangle>> ItemBounds(LayoutControlGroup group, int width)
+        {
+            var items = group.Items.Where(i => i.IsShown).OrderBy(i => i.Location.Y).ThenBy(i => i.Location.X).ToList();
+            if (items.Count > 0 && items.All(i => !i.Size.IsEmpty))
+                return items.Select(i => new KeyValuePair<BaseLayoutItem, Rectangle>(i, new Rectangle(i.Location, i.Size))).ToList();
+            var result = new List<KeyValuePair<BaseLayoutItem, Rectangle>>();
+            int y = 0;
+            foreach (var item in items.Where(i => i is LayoutControlGroup || i is TabbedControlGroup || i is LayoutControlItem))
+            {
+                int h = item.Height > 0 ? item.Height : NaturalHeight(item, width);
+                result.Add(new KeyValuePair<BaseLayoutItem, Rectangle>(item, new Rectangle(0, y, width, h)));
+                y += h;
+            }
+            return result;
+        }
+
+        /// <summary>The height an item needs for its caption and content.</summary>
+        int NaturalHeight(BaseLayoutItem item, int width)
+        {
+            if (item is TabbedControlGroup tabs)
+                return Chrome<ToolStrip>(tabs).PreferredSize.Height + 2 + (tabs.SelectedTabPage == null ? 0 : ContentHeight(tabs.SelectedTabPage, width));
+            if (item is LayoutControlGroup group)
+            {
+                var content = GroupContent(group, new Rectangle(0, 0, width, 0), null, false);
+                return content.Top + ContentHeight(group, content.Width);
+            }
+            if (!(item is LayoutControlItem lci)) return 0;
+            int caption = lci.TextVisible && !string.IsNullOrEmpty(lci.Text) ? Chrome<Label>(lci).PreferredHeight : 0;
+            if (lci.Control == null) return caption + 4;
+            return (lci.TextLocation == Locations.Top ? caption + 2 : 0) + NaturalHeight(lci.Control) + 4;
+        }
+
+        int ContentHeight(LayoutControlGroup group, int width) => ItemBounds(group, width).Select(p => p.Value.Bottom).DefaultIfEmpty(0).Max();
+
+        int NaturalHeight(Control control)
+        {
+            if (!naturalHeights.TryGetValue(control, out var h)) naturalHeights[control] = h = control.Height > 0 ? control.Height : 20;
+            return h;
+        }
+
+        /// <summary>Whether an item takes a share of spare height (vertical) or width.</summary>
+        static bool CanGrow(BaseLayoutItem item, bool vertical)
+        {
+            int max = vertical ? item.MaxSize.Height : item.MaxSize.Width;
+            if (item.SizeConstraintsType == SizeConstraintsType.Custom && max > 0) return false;
+            switch (item)
+            {
+                case TabbedControlGroup tabs: return tabs.TabPages.Any(p => p.IsShown && p.Items.Any(i => i.IsShown && CanGrow(i, vertical)));
+                case LayoutControlGroup group: return group.Items.Any(i => i.IsShown && CanGrow(i, vertical));
+                case SplitterItem _: return vertical ? item.Height > item.Width : item.Width > item.Height;
+                case EmptySpaceItem _: return true;
+                case LayoutControlItem lci: return !vertical || lci.Control != null && !KeepsHeight(lci.Control);
+                default: return !vertical;
+            }
+        }
+
+        /// <summary>Controls as tall as their text: single-line editors, check boxes, buttons and labels.</summary>
+        static bool KeepsHeight(Control c) => c is DevExpress.XtraEditors.TextEdit && !(c is DevExpress.XtraEditors.MemoEdit)
+            || c is DevExpress.XtraEditors.CheckEdit || c is ButtonBase || c is Label || c is DevExpress.XtraEditors.BaseProgressBarControl;
+
+        /// <summary>Where each edge of the spans lands when the room they take becomes <paramref name="length"/>:
+        /// the stretches between edges that no fixed span covers share the spare room in proportion to
+        /// their length, or give up the missing room down to 20 px each (the layout scrolls beyond).</summary>
+        static Dictionary<int, int> Share(IEnumerable<(int from, int to, bool grows)> spans, int length)
+        {
+            var list = spans.ToList();
+            var edges = list.SelectMany(s => new[] { s.from, s.to }).Distinct().OrderBy(e => e).ToList();
+            var result = new Dictionary<int, int>();
+            if (edges.Count == 0) return result;
+            int spare = length - (edges.Last() - edges[0]);
+            var weights = edges.Skip(1).Select((e, i) => list.Any(s => !s.grows && s.from <= edges[i] && s.to >= e) ? 0 : spare >= 0 ? e - edges[i] : Math.Max(0, e - edges[i] - 20)).ToList();
+            double sum = weights.Sum(), give = spare >= 0 ? spare : Math.Max(spare, -sum), at = 0;
+            result[edges[0]] = 0;
+            for (int i = 1; i < edges.Count; i++)
+            {
+                at += edges[i] - edges[i - 1] + (sum > 0 ? give * weights[i - 1] / sum : 0);
+                result[edges[i]] = (int)Math.Round(at);
+            }
+            return result;
+        }
+
+        void ArrangeTabs(TabbedControlGroup tabs, Rectangle area, HashSet<Control> shown)
         {
             var strip = Chrome<ToolStrip>(tabs);
             strip.Dock = DockStyle.None;
@@ -160,15 +260,17 @@ namespace DevExpress.XtraLayout
                 }
             }
             foreach (ToolStripButton b in strip.Items) b.Checked = b.Tag == tabs.SelectedTabPage;
-            strip.SetBounds(x, y, width, strip.PreferredSize.Height);
+            strip.SetBounds(area.X, area.Y, area.Width, strip.PreferredSize.Height);
             shown.Add(strip); strip.Visible = true;
-            y += strip.Height + 2;
-            if (tabs.SelectedTabPage != null && tabs.SelectedTabPage.IsShown) ArrangeGroup(tabs.SelectedTabPage, x, ref y, width, shown, true);
+            int top = area.Y + strip.Height + 2;
+            if (tabs.SelectedTabPage != null && tabs.SelectedTabPage.IsShown)
+                ArrangeGroup(tabs.SelectedTabPage, Rectangle.FromLTRB(area.Left, top, area.Right, Math.Max(top, area.Bottom)), shown, true);
         }
 
-        void ArrangeItem(LayoutControlItem item, int x, ref int y, int width, HashSet<Control> shown)
+        void ArrangeItem(LayoutControlItem item, Rectangle area, HashSet<Control> shown)
         {
             var control = item.Control;
+            int x = area.X + 2, y = area.Y + 2, width = area.Width - 4;
             int textWidth = 0;
             bool textOnTop = item.TextLocation == Locations.Top;
             if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
@@ -192,10 +294,9 @@ namespace DevExpress.XtraLayout
             if (control == null) return;
             if (control.Parent != this) Controls.Add(control);
             control.Dock = DockStyle.None;
-            int height = control.Height > 0 ? control.Height : 20;
+            int height = CanGrow(item, true) ? Math.Max(20, area.Bottom - 2 - y) : NaturalHeight(control);
             control.SetBounds(x + textWidth, y, Math.Max(20, width - textWidth), height);
             shown.Add(control); control.Visible = true;
-            y += height + 4;
         }
 
         T Chrome<T>(BaseLayoutItem item) where T : Control, new()

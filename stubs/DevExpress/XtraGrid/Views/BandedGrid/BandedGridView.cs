@@ -70,15 +70,19 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         internal bool bandVisible;
         GridBand ownerBand;
 
-        /// <summary>The band the column sits under; setting it moves the column into that band.</summary>
+        /// <summary>The band the column sits under; setting it moves the column into that band, where
+        /// a column already shown stays shown.</summary>
         public GridBand OwnerBand
         {
             get => ownerBand;
             set
             {
                 if (ownerBand == value) return;
+                bool initialized = View != null && !View.IsInitializing;
+                bool shown = ownerBand != null ? bandVisible : Visible;
                 ownerBand?.Columns.RemoveCore(this);
                 ownerBand = value;
+                if (initialized && value != null) bandVisible = shown;
                 value?.Columns.AddCore(this);
             }
         }
