@@ -43,6 +43,8 @@ namespace BelteTix.Tests
                 var listed = Field<List<ContractDTO>>(screen, "contracts");
                 Assert.Single(listed, c => !c.IsImportError);
                 listed.ForEach(c => c.IsCheck = true);
+                // the toolbar's "Tamam" shows the defaults panel, where the season is chosen and the import confirmed
+                Field<DevExpress.XtraBars.BarButtonItem>(screen, "barButtonItem1").PerformClick();
                 Field<DevExpress.XtraEditors.SearchLookUpEdit>(screen, "searchLookUpEdit3").EditValue = season.RecId;
                 var shown = Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(screen, "simpleButton32").PerformClick());
                 Assert.Equal(new[] { "Seçili Kontratların aktarımı yapılsın mı?", "Aktarım tamamlandı" }, shown);
