@@ -110,7 +110,7 @@ namespace BelteTix.Tests
             {
                 Choose(f, "Operatör");
                 Focus(f, "G1");
-                Assert.Equal(ops.Select(o => o.RecId), Enumerable.Range(0, Members(f).RowCount).Select(h => ((FormGroupEdit.tanimlar)Members(f).GetRow(h)).FormId).Distinct().OrderBy(i => i));
+                Assert.Equal(ops.Select(o => o.RecId), Enumerable.Range(0, Members(f).RowCount).Select(h => ((FormGroupEdit.tanimlar)Members(f).GetRow(h)).FormId).OrderBy(i => i));
                 Tick(f, ops[0], 1);
                 Tick(f, ops[2], 1);
                 Click(f, "simpleButton1");

@@ -46,6 +46,40 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>Types a ticket of the seeded hotel, guide and operator into the ticket grid's new row and waits for its price.</summary>
+        static void Sell(BandedGridView view, TicketList f, TicketData data, int ticketNo, int adult)
+        {
+            view.FocusedRowHandle = GridControl.NewItemRowHandle;
+            view.AddNewRow();
+            TicketData.Set(view, f, "colHotel", data.Hotel.RecId);
+            TicketData.Set(view, f, "colGuide", data.Guide.RecId);
+            TicketData.Set(view, f, "colOperator", data.Operator.RecId);
+            TicketData.Set(view, f, "colTicketNo", ticketNo);
+            view.FocusedColumn = Field<GridColumn>(f, "colAdult1");
+            TicketData.Set(view, f, "colAdult1", adult);
+            var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
+            view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+            Pump(() => sold.TourPrice > 0);
+        }
+
+        [Fact]
+        public void The_first_ticket_of_an_empty_tour_date_is_sold_and_then_the_next_one()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            using (var f = Open())
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                Assert.Equal(0, view.RowCount);
+                Sell(view, f, data, 61, 1);
+                view.FocusedRowHandle = 0;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Sell(view, f, data, 62, 2)));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
+                Assert.Equal(new[] { 61, 62 }, BelteTixMain.rClient.GetTicketlist(data.Date.RecId).Select(t => t.TicketNo.Value).OrderBy(n => n));
+                Assert.Equal(2, view.RowCount);
+            }
+        }
+
         [Fact]
         public void A_ticket_sold_on_the_new_row_is_priced_and_stored_with_its_customers()
         {
@@ -55,16 +89,7 @@ namespace BelteTix.Tests
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                view.FocusedRowHandle = GridControl.NewItemRowHandle;
-                view.AddNewRow();
-                TicketData.Set(view, f, "colHotel", data.Hotel.RecId);
-                TicketData.Set(view, f, "colGuide", data.Guide.RecId);
-                TicketData.Set(view, f, "colOperator", data.Operator.RecId);
-                TicketData.Set(view, f, "colTicketNo", 22);
-                TicketData.Set(view, f, "colAdult1", 2);
-                var sold = (Ticket)view.GetRow(view.FocusedRowHandle);
-                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
-                Pump(() => sold.TourPrice > 0);
+                Sell(view, f, data, 22, 2);
                 Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colCustomers"), dialog =>
                 {
                     var customers = (SelectCustomerList)dialog;

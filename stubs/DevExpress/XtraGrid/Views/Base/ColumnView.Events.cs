@@ -24,6 +24,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public abstract partial class ColumnView
     {
         public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
@@ -41,6 +42,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
 
         internal void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e) => FocusedRowChanged?.Invoke(this, e);
+        internal void RaiseFocusedRowObjectChanged(FocusedRowObjectChangedEventArgs e) => FocusedRowObjectChanged?.Invoke(this, e);
         internal void RaiseFocusedColumnChanged(FocusedColumnChangedEventArgs e) => FocusedColumnChanged?.Invoke(this, e);
         internal void RaiseCellValueChanged(CellValueChangedEventArgs e) => CellValueChanged?.Invoke(this, e);
         internal void RaiseCellValueChanging(CellValueChangedEventArgs e) => CellValueChanging?.Invoke(this, e);

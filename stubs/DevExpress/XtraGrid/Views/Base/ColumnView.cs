@@ -272,16 +272,26 @@ namespace DevExpress.XtraGrid.Views.Base
                 else if (value >= n) value = n - 1;
             }
             if (value == focusedRowHandle && prev == focusedRowHandle) return;
+            var prevObj = focusedRowObject;
             focusedRowHandle = value;
             rowModified = false;
             if (HasColumnErrors) ClearColumnErrors();
             focusedRowObject = GetRow(value);
             GridControl?.OnViewFocusChanged(this);
             SyncBindingPosition();
-            if (raise && prev != value) RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(prev, value));
+            if (raise) RaiseFocusEvents(prev, prevObj);
         }
 
         object focusedRowObject;
+
+        /// <summary>FocusedRowChanged when the focused handle changed, FocusedRowObjectChanged when the
+        /// focused row object did (a re-sorted row keeps its object, fresh rows under the same handle
+        /// keep the handle).</summary>
+        void RaiseFocusEvents(int prev, object prevObj)
+        {
+            if (prev != focusedRowHandle) RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(prev, focusedRowHandle));
+            if (!ReferenceEquals(prevObj, focusedRowObject)) RaiseFocusedRowObjectChanged(new FocusedRowObjectChangedEventArgs(focusedRowHandle, focusedRowObject));
+        }
 
         /// <summary>After the rows were rebuilt: keeps the focus on the same row where it still shows,
         /// focuses the first row of fresh data, and keeps the focus within the rows.</summary>
@@ -299,13 +309,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (sourceChanged || target == GridControl.InvalidRowHandle || target == GridControl.NewItemRowHandle) target = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
             else if (target >= RowCount) target = RowCount - 1 >= 0 ? RowCount - 1 : GridControl.InvalidRowHandle;
             var newObj = GetRow(target);
-            bool changed = target != prev || !ReferenceEquals(newObj, focusedRowObject);
+            var prevObj = focusedRowObject;
             focusedRowHandle = target;
             focusedRowObject = newObj;
-            if (changed)
+            if (target != prev || !ReferenceEquals(newObj, prevObj))
             {
                 GridControl?.OnViewFocusChanged(this);
-                RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(prev, target));
+                RaiseFocusEvents(prev, prevObj);
             }
         }
 

@@ -20,6 +20,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; }
     }
 
+    public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
+    public partial class FocusedRowObjectChangedEventArgs : EventArgs
+    {
+        public FocusedRowObjectChangedEventArgs(int focusedRowHandle, object row) { FocusedRowHandle = focusedRowHandle; Row = row; }
+        public int FocusedRowHandle { get; }
+        public object Row { get; }
+    }
+
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
     public partial class FocusedColumnChangedEventArgs : EventArgs
     {
