@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BelteTix.Framework;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -51,6 +52,8 @@ namespace BelteTix
         protected readonly string codeField;
         protected readonly List<CodeField> fields;
         protected List<T> rows = new List<T>();
+        /// <summary>The lookup fields' column editors, which show the looked-up row's display member.</summary>
+        readonly List<(CodeField field, RepositoryItemLookUpEdit item)> lookups = new List<(CodeField, RepositoryItemLookUpEdit)>();
 
         protected CodeListForm(string formName, string caption, string codeField, params CodeField[] fields)
         {
@@ -67,7 +70,17 @@ namespace BelteTix
             gridView1.OptionsBehavior.Editable = false;
             int index = 0;
             foreach (var f in this.fields)
-                gridView1.Columns.Add(new GridColumn { FieldName = f.DisplayMember == null ? f.Name : f.Name, Caption = f.Caption, Visible = true, VisibleIndex = index++ });
+            {
+                var column = new GridColumn { FieldName = f.Name, Caption = f.Caption, Visible = true, VisibleIndex = index++ };
+                if (f.LookupSource != null)
+                {
+                    var lookup = new RepositoryItemLookUpEdit { ValueMember = f.ValueMember, DisplayMember = f.DisplayMember };
+                    gridControl1.RepositoryItems.Add(lookup);
+                    column.ColumnEdit = lookup;
+                    lookups.Add((f, lookup));
+                }
+                gridView1.Columns.Add(column);
+            }
             gridView1.DoubleClick += (s, e) => Open(islemTipi.Duzeltme);
 
             barManager1.Form = this;
@@ -104,6 +117,8 @@ namespace BelteTix
         public void RefreshRows()
         {
             rows = LoadRows() ?? new List<T>();
+            foreach (var (field, item) in lookups)
+                item.DataSource = field.LookupSource();
             gridControl1.DataSource = rows;
             gridView1.RefreshData();
             Publish(rows);
@@ -143,14 +158,14 @@ namespace BelteTix
         /// <summary>Reads the rows again (the name the program's editors call on their list after a save).</summary>
         public void datayenile() => RefreshRows();
 
-        /// <summary>The message that stops a save, or empty: a required field left empty, or a code
-        /// that another row already has.</summary>
+        /// <summary>The message that stops a save, or empty: a required field left empty (blank, or a
+        /// number, date or lookup at its type's empty value), or a code that another row already has.</summary>
         internal string Validate(T row)
         {
             foreach (var f in fields.Where(f => f.Required))
             {
                 var value = Get(row, f.Name);
-                if (value == null || Convert.ToString(value).Trim() == "" || (value is int i && i == 0 && f.LookupSource != null))
+                if (value == null || Convert.ToString(value).Trim() == "" || value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType())))
                     return f.Caption + " " + BelteTixMain.kelimeKontrol(Name, "Giriniz");
             }
             if (codeField != null)

@@ -44,6 +44,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_follow_up_without_its_date_is_refused_and_its_customer_is_listed_by_name()
+        {
+            TestSession.Start();
+            int customer = BelteTixMain.rClient.UpdateCustomer(new Customer { Name = "Ayşe Yılmaz" }).RecId;
+            using (var list = new CustomerTrackingList())
+            {
+                list.Show();
+                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("CustomerId", customer), ("Subject", "Teklif")));
+                Assert.Equal(new[] { "Tarih Giriniz" }, refused);
+                Assert.Empty(BelteTixMain.rClient.GetCustomerTrackings());
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("CustomerId", customer), ("TrackDate", new DateTime(2024, 5, 1)), ("Subject", "Teklif")));
+                Assert.Equal("Ayşe Yılmaz", list.gridView1.GetRowCellDisplayText(0, "CustomerId"));
+            }
+        }
+
+        [Fact]
         public void Game_types_are_kept_apart_from_room_types()
         {
             TestSession.Start();
