@@ -63,14 +63,21 @@ namespace BelteTix
 
         public static SplashScreenManager Splash { get; set; }
         public static BackgroundWorker progresWorker { get; set; } = new BackgroundWorker();
-        public static ProgessDialog oProgress { get; set; }
-        static ProgessDialog progressBar;
+        static ProgessDialog progress, progressBar;
+        /// <summary>The progress dialog of saves and service calls (the screens close it and put a new one
+        /// in its place); one is there from the first use, and a closed one is replaced by a new one.</summary>
+        public static ProgessDialog oProgress
+        {
+            get { return Open(ref progress); }
+            set { progress = value; }
+        }
         /// <summary>The progress dialog of long imports; a closed one is replaced by a new one.</summary>
         public static ProgessDialog oProgressBar
         {
-            get { return progressBar == null || progressBar.IsDisposed ? (progressBar = new ProgessDialog()) : progressBar; }
+            get { return Open(ref progressBar); }
             set { progressBar = value; }
         }
+        static ProgessDialog Open(ref ProgessDialog dialog) => dialog == null || dialog.IsDisposed ? (dialog = new ProgessDialog()) : dialog;
         #endregion
 
         #region code lists

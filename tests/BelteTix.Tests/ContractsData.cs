@@ -17,7 +17,6 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix");
-            BelteTixMain.oProgress = new ProgessDialog();
             BelteTixMain.Confirmation = new List<ContractRemarkId>
             {
                 new ContractRemarkId { RecId = 1, Remark = "Evet" },

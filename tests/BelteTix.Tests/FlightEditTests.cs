@@ -23,7 +23,6 @@ namespace BelteTix.Tests
         /// <summary>The flight screens' rights and code captions, a flight company and two airports stored.</summary>
         internal static (FlightCompany company, Region from, Region to) Airports()
         {
-            BelteTixMain.oProgress = new ProgessDialog();
             EarlyEditTests.Grant("Flights");
             var company = new FlightCompany { Code = "XQ", Name = "SunExpress" };
             company.RecId = BelteTixMain.rClient.UpdateFlightCompany(company).RecId;
