@@ -95,6 +95,21 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_empty_tab_is_exported_to_a_pdf_of_its_column_headers()
+        {
+            TestSession.Start();
+            var started = DateTime.Now.AddSeconds(-1);
+            string caption;
+            using (var list = Open())
+            {
+                caption = ((GridView)Field<DevExpress.XtraGrid.GridControl>(list, "gridControl2").MainView).VisibleColumns[0].GetCaption();
+                // No program opens .pdf here: the export says so and the file stays.
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem32").PerformClick());
+            }
+            Assert.Contains(caption.Replace(" ", ""), TransferOperationListExportsTests.PdfText(TransferOperationListExportsTests.Written("pdf", started)));
+        }
+
+        [Fact]
         public void A_reservation_opened_from_the_list_is_held_for_its_user_until_its_card_closes()
         {
             TestSession.Start();

@@ -20,9 +20,20 @@ namespace BelteTix.Tests
         static readonly DateTime Day = TransferOperationListTests.Day;
 
         /// <summary>The file the export wrote to the temp folder (month, day, year and time as its name).</summary>
-        static FileInfo Written(string extension, DateTime since) =>
+        internal static FileInfo Written(string extension, DateTime since) =>
             new DirectoryInfo(Path.GetTempPath()).GetFiles("*." + extension)
                 .Where(f => f.Name.Length == 15 + extension.Length && f.LastWriteTime >= since).OrderByDescending(f => f.LastWriteTime).First();
+
+        /// <summary>The text shown on a PDF's pages, without spaces: a grid's many columns are narrow on the page
+        /// and a cell's text wraps, so its shown pieces are joined.</summary>
+        internal static string PdfText(FileInfo pdf)
+        {
+            var reader = new iTextSharp.text.pdf.PdfReader(pdf.FullName);
+            var text = string.Concat(Enumerable.Range(1, reader.NumberOfPages).SelectMany(p =>
+                Regex.Matches(Encoding.GetEncoding(1254).GetString(reader.GetPageContent(p)), @"\((.*?)\)\s*Tj").Cast<Match>().Select(m => m.Groups[1].Value))).Replace(" ", "");
+            reader.Close();
+            return text;
+        }
 
         static FileInfo Export(TransferOperationList screen, string item, string extension)
         {
@@ -46,11 +57,7 @@ namespace BelteTix.Tests
         {
             using (var screen = Listed())
             {
-                var reader = new iTextSharp.text.pdf.PdfReader(Export(screen, "barButtonItem17", "pdf").FullName);
-                // The grid's many columns are narrow on the page: a cell's text wraps, so its shown pieces are joined.
-                var text = string.Concat(Enumerable.Range(1, reader.NumberOfPages).SelectMany(p =>
-                    Regex.Matches(Encoding.GetEncoding(1254).GetString(reader.GetPageContent(p)), @"\((.*?)\)\s*Tj").Cast<Match>().Select(m => m.Groups[1].Value))).Replace(" ", "");
-                reader.Close();
+                var text = PdfText(Export(screen, "barButtonItem17", "pdf"));
                 Assert.Contains("LaraPalace", text);
                 Assert.Contains("SideStar", text);
                 Assert.DoesNotContain("Belek", text);

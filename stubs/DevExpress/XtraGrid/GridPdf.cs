@@ -11,7 +11,8 @@ namespace DevExpress.XtraGrid
 {
     internal static class GridPdf
     {
-        /// <summary>Writes a title, a header row, the text rows and a footer row as a table of PDF pages.</summary>
+        /// <summary>Writes a title, a header row, the text rows and a footer row as a table of PDF pages (the
+        /// header alone when there are no rows).</summary>
         public static void Write(Stream stream, string title, IList<string> captions, IList<string[]> rows, IList<string> footer)
         {
             int n = Math.Max(1, captions.Count);
@@ -23,7 +24,9 @@ namespace DevExpress.XtraGrid
             var bold = new Font(BaseFont.CreateFont(BaseFont.HELVETICA_BOLD, "Cp1254", false), 7f);
             doc.Open();
             if (!string.IsNullOrEmpty(title)) doc.Add(new Paragraph(title, bold));
-            var table = new PdfPTable(n) { WidthPercentage = 100, HeaderRows = 1 };
+            // A header with no rows under it is written as an ordinary row: iTextSharp leaves a table of
+            // header rows alone off the page.
+            var table = new PdfPTable(n) { WidthPercentage = 100, HeaderRows = rows.Count > 0 ? 1 : 0 };
             var widths = Enumerable.Range(0, n).Select(i => (float)Math.Max(3, Math.Min(40, Math.Max(i < captions.Count ? captions[i].Length : 0,
                 rows.Count == 0 ? 0 : rows.Max(r => i < r.Length ? r[i].Length : 0))))).ToArray();
             table.SetWidths(widths);
