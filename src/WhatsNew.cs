@@ -35,6 +35,8 @@ namespace BelteTix
         private void WhatsNew_Load(object sender, EventArgs e)
         {
             this.localize(false, Name);
+            // localize fixes each label's size to its caption, and this one has none yet: it grows to the version.
+            versionLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
             versionLabel.Text = BelteTixMain.kelimeKontrol(Name, "Versiyon", false) + " " + Application.ProductVersion;
             openButton.Enabled = File.Exists(NotesFile);
             // Seen: the main window shows it again only for a later version.

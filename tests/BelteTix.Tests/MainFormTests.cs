@@ -126,6 +126,20 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_release_notes_item_names_the_version_in_full()
+        {
+            var main = Open();
+            try
+            {
+                Item(main, "barButtonItem159").PerformClick();
+                var label = TestSession.Find<DevExpress.XtraEditors.LabelControl>(main.MdiChildren.Single(f => f is WhatsNew), "versionLabel");
+                Assert.Matches(@"^Versiyon \d+\.\d+", label.Text);
+                Assert.True(label.Width >= TextRenderer.MeasureText(label.Text, label.Font).Width, label.Width + " px");
+            }
+            finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
+        }
+
+        [Fact]
         public void The_language_items_recaption_the_window_through_its_translations()
         {
             var main = Open();
