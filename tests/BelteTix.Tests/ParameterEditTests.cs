@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -67,7 +70,30 @@ namespace BelteTix.Tests
         {
             Start();
             EditAndSave(DialogResult.No, form => Type(form, "smtptextEdit4", "smtp.example.test"));
-            Assert.Null(BelteTixMain.rClient.getParameter().SmtpAdress);
+            Assert.Equal("127.0.0.1", BelteTixMain.rClient.getParameter().SmtpAdress);
+        }
+
+        [Fact]
+        public void The_test_mail_goes_to_the_mail_server_a_new_company_names()
+        {
+            Start();
+            string folder = Path.Combine(TestSession.Folder, "Mail");
+            var said = new List<string>();
+            // The stand-in listens here on a free port; a new company names its address and default port.
+            using (var server = new MailServer.SmtpServer(0, folder))
+                Dialogs.Answer(DialogResult.OK, () => new ParameterEdit().ShowDialog(), form =>
+                {
+                    Assert.Equal("127.0.0.1", TestSession.Find<TextEdit>(form, "smtptextEdit4").Text);
+                    Assert.Equal(MailServer.SmtpServer.DefaultPort.ToString(), TestSession.Find<TextEdit>(form, "porttextEdit3").Text);
+                    Type(form, "porttextEdit3", server.Port.ToString());
+                    Type(form, "mailtextEdit1", "office@agency.test");
+                    said.AddRange(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(form, "simpleButton1").PerformClick()));
+                    Click(form, "Vazgeç");
+                });
+            Assert.Equal(new[] { "Mail Gönderme Başarılı" }, said);
+            string mail = File.ReadAllText(Directory.GetFiles(folder, "*.eml").Single());
+            Assert.Contains("X-Receiver: office@agency.test", mail);
+            Assert.Contains("Subject: TEST MAIL", mail);
         }
     }
 }

@@ -188,6 +188,7 @@ namespace BelteTix.Tests
         public void MAPI_tells_the_error_when_no_SMTP_server_is_set()
         {
             TestSession.Start();
+            BelteTixMain.RenlatorParamater.SmtpAdress = null;
             var mapi = new MAPI();
             mapi.AddRecipientTo("sales@operator.test");
             Assert.NotEqual(0, mapi.SendMailDirect("STOP SALE LIST", ""));
