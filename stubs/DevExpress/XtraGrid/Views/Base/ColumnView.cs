@@ -310,6 +310,9 @@ namespace DevExpress.XtraGrid.Views.Base
             else if (target >= RowCount) target = RowCount - 1 >= 0 ? RowCount - 1 : GridControl.InvalidRowHandle;
             var newObj = GetRow(target);
             var prevObj = focusedRowObject;
+            // A row of another type under the focus: the view was given other data (a binding source
+            // pointed at other rows), and the focus starts again from no row, as on first binding.
+            if (prevObj != null && newObj != null && prevObj.GetType() != newObj.GetType()) prev = GridControl.InvalidRowHandle;
             focusedRowHandle = target;
             focusedRowObject = newObj;
             if (target != prev || !ReferenceEquals(newObj, prevObj))
