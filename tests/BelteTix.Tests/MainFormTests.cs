@@ -53,7 +53,7 @@ namespace BelteTix.Tests
 
         internal static RibbonControl Ribbon(MainForm main) => TestSession.Find<RibbonControl>(main, "ribbonControl");
 
-        static BarItem Item(MainForm main, string name) => Ribbon(main).Items.Single(i => i.Name == name);
+        internal static BarItem Item(MainForm main, string name) => Ribbon(main).Items.Single(i => i.Name == name);
 
         /// <summary>Every entry of the menu that shows the ribbon, submenus included.</summary>
         static IEnumerable<ToolStripItem> Entries(ToolStripItemCollection items)

@@ -43,6 +43,36 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_entry_list_opens_the_quick_ticket_entry_of_a_new_and_of_the_focused_entry()
+        {
+            TicketOwner owner = null;
+            var main = MainFormTests.Open(() =>
+            {
+                var data = TicketData.Seed();
+                owner = TicketData.Owner();
+                data.Ticket(2, 201, owner.RecId);
+                TestSession.Grant("TicketOwners");
+            });
+            try
+            {
+                MainFormTests.Item(main, "barButtonItem7").PerformClick();
+                var list = main.MdiChildren.OfType<TicketOwnerList>().Single();
+                list.newItem.PerformClick();
+                var fresh = main.MdiChildren.OfType<TicketOwnerEdit>().Single();
+                Assert.Equal(0, Field<BandedGridView>(fresh, "bandedGridView1").RowCount);
+
+                list.gridView1.FocusedRowHandle = 0;
+                list.editItem.PerformClick();
+                var entry = main.MdiChildren.OfType<TicketOwnerEdit>().Single(f => f != fresh);
+                Assert.EndsWith("-" + owner.RecId, entry.Text);
+                var view = Field<BandedGridView>(entry, "bandedGridView1");
+                Pump(() => view.RowCount == 1);
+                Assert.Equal(201, ((TicketInfo)view.GetRow(0)).ticket.TicketNo);
+            }
+            finally { MainFormTests.CloseAll(main); Dialogs.Answer(DialogResult.Yes, main.Close); }
+        }
+
+        [Fact]
         public void A_ticket_written_on_a_new_entry_is_stored_under_the_entry_with_its_customers()
         {
             TestSession.Start();
