@@ -255,19 +255,20 @@ namespace BelteTix.WebApiClient
         public returnMessage AcceptPendingTicket(int recId) => Any<Ticket>(IdIs(recId), Eq("Pending", true)) ? SetWhere<Ticket>(IdIs(recId), ("Pending", false)) : Fail("Bilet bekleyen biletlerde yok");
         public returnMessage RejectPendingTicket(int recId) => Any<Ticket>(IdIs(recId), Eq("Pending", true)) ? SetWhere<Ticket>(IdIs(recId), ("Deleted", 1)) : Fail("Bilet bekleyen biletlerde yok");
 
-        /// <summary>The customers of the tickets whose tour date lies in the dates.</summary>
+        /// <summary>The customers of the tickets whose tour date lies in the dates: the customer lines the ticket
+        /// save keeps in the ticket, each with its customer record.</summary>
         public List<TourCustomerRow> GetTourCustomerDetails(DateTime begin, DateTime end, int tourId)
         {
             var rows = new List<TourCustomerRow>();
             foreach (var date in Rows<TourDate>(Dates("TourDate1", begin, end), Opt("TourId", tourId)))
                 foreach (var ticket in Rows<Ticket>(Eq("TourDate", date.RecId), Eq("Deleted", 0)))
-                    foreach (var tc in Rows<TicketCustomer>(Eq("Ticket", ticket.RecId), Eq("Deleted", 0)))
+                    foreach (var tc in (ticket.TicketCustomers ?? new List<TicketCustomer>()).Where(tc => tc.Deleted == 0))
                     {
-                        var c = ById<Customer>(tc.Customer ?? 0) ?? new Customer();
+                        var c = ById<Customer>(tc.Customer ?? 0) ?? tc.Customer1 ?? new Customer();
                         rows.Add(new TourCustomerRow
                         {
                             TicketId = ticket.RecId, Serial = ticket.Serial, TicketNo = ticket.TicketNo, TourId = date.TourId ?? 0, TourDate = date.TourDate1,
-                            HotelId = ticket.Hotel ?? 0, Room = ticket.Room, Voucher = tc.Voucher, CustomerName = (c.Name + " " + c.Surname).Trim(),
+                            HotelId = ticket.Hotel ?? 0, Room = ticket.Room, Voucher = tc.Voucher, CustomerName = (c.FirstName + " " + c.LastName).Trim(),
                             BirthDate = c.BirthDate, Cancelled = tc.Cancel != 0,
                         });
                     }

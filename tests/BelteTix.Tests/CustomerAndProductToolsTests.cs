@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BelteTix.Tests
 {
-    /// <summary>Customer merging, the SMS window, the product plan and the tour service follow-up.</summary>
+    /// <summary>Customer merging, the SMS window, the product plan, the customer ticket list and the tour service follow-up.</summary>
     public class CustomerAndProductToolsTests
     {
         [Fact]
@@ -28,6 +28,26 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { keep }, BelteTixMain.rClient.GetCustomerlist().Select(c => c.RecId));
             Assert.Equal(keep, BelteTixMain.rClient.GetTicketCustomer(new System.Collections.Generic.List<int?> { 1 }).Single(c => c.RecId == ticketCustomer.RecId).Customer);
+        }
+
+        [Fact]
+        public void The_customer_ticket_list_shows_the_guests_of_the_days_tickets_as_the_ticket_save_keeps_them()
+        {
+            TestSession.Start();
+            var day = DateTime.Today.AddDays(3);
+            var date = TourData.Date(TourData.Tour(), day);
+            foreach (var pair in new[] { ("Ali", "Ayşe"), ("Jane", "John") })
+                TourData.Ticket(date, 2, more: t => t.TicketCustomers = new System.Collections.Generic.List<TicketCustomer>
+                    { new TicketCustomer { Customer1 = ReportData.Guest(pair.Item1, "Veli") }, new TicketCustomer { Customer1 = ReportData.Guest(pair.Item2, "Veli") } });
+            using (var screen = new TourCustomerDetail())
+            {
+                screen.Show();
+                screen.beginDateEdit.DateTime = day;
+                screen.endDateEdit.DateTime = day;
+                screen.listItem.PerformClick();
+                var names = Enumerable.Range(0, screen.gridView1.RowCount).Select(h => ((TourCustomerRow)screen.gridView1.GetRow(h)).CustomerName);
+                Assert.Equal(new[] { "Ali Veli", "Ayşe Veli", "Jane Veli", "John Veli" }, names.OrderBy(n => n, StringComparer.Ordinal));
+            }
         }
 
         [Fact]
