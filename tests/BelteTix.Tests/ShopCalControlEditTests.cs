@@ -21,9 +21,9 @@ namespace BelteTix.Tests
     /// customers' purchases, and calculates the shop commissions, which its commission totals show.</summary>
     public class ShopCalControlEditTests
     {
-        static readonly DateTime Day = DateTime.Today.AddDays(4);
+        internal static readonly DateTime Day = DateTime.Today.AddDays(4);
 
-        class Seeded
+        internal class Seeded
         {
             public Shop Shop;
             public Currency Eur;
@@ -32,7 +32,7 @@ namespace BelteTix.Tests
 
         /// <summary>A shop, a currency, a product, a tour on Day and a ticket of two guests (Jane and John) visiting the
         /// shop that day, with BelteTixMain's lists loaded as MainForm_Load loads them.</summary>
-        static Seeded Seed()
+        internal static Seeded Seed()
         {
             var d = new Seeded();
             d.Shop = TourData.Shop("LTH", "Leather Center");
