@@ -38,14 +38,16 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The general tour report's rows of a tour date (RecId): one per ticket of the guide and on a tour vehicle of the
-        /// vehicle asked (0 = any), with its pax (adults, children, babies; the cancelled ones when only cancels are listed) both
-        /// as the ticket's (T*) and as its part of the tour date's (yet, coc, beb, which the screen sums per tour date), and the
-        /// tour, day, sub-region (Remark) and guide; a tour date with no ticket (when neither guide, vehicle nor cancels are asked) gives one row of no pax.</summary>
-        IEnumerable<TourDateReport> TourDateReportRows(TourDate d, int guideId, int vehicleId, bool cancelOnly)
+        /// vehicle asked (0 = any) that passes the filter and the cancel choice (CancelChoice), with its pax (adults, children,
+        /// babies; the cancelled ones when only cancels are listed) both as the ticket's (T*) and as its part of the tour date's
+        /// (yet, coc, beb, which the screen sums per tour date), and the tour, day, sub-region (Remark) and guide; a tour date with
+        /// no ticket (when neither guide, vehicle nor only cancels are asked) gives one row of no pax.</summary>
+        IEnumerable<TourDateReport> TourDateReportRows(TourDate d, int guideId, int vehicleId, int cancels, Cond filter)
         {
             var tour = ById<Tour>(d.TourId ?? 0);
             var region = ById<SubRegion>(d.SubRegionId ?? 0);
-            var tickets = DateTickets(d, guideId, vehicleId).Where(t => !cancelOnly || (t.CancelAdult ?? 0) + (t.CancelChild ?? 0) + t.CancelBaby > 0).ToList();
+            bool cancelOnly = cancels == 2;
+            var tickets = DateTickets(d, guideId, vehicleId).Where(t => CancelChoice(t, cancels) && filter(t)).ToList();
             TourDateReport Row(Ticket t) => new TourDateReport
             {
                 RecId = d.RecId, TourId = d.TourId ?? 0, TourDate = d.TourDate1, SubRegionId = d.SubRegionId, Remark = region?.Remark,
@@ -60,17 +62,19 @@ namespace BelteTix.WebApiClient
 
         /// <summary>The daily tour program: a row per tour operation (of tickets of the operators asked, none = any), with its day
         /// (the tour date's when it has none), meeting place, sign, guide and vehicle (their names when it names none) and the
-        /// pax of the tickets placed on it (its own counts when it has none; when only cancels are listed, the cancelled pax of
-        /// its tickets, an operation with none left out); in the order of the start time (option 0) or of the tour (1) within each day.</summary>
-        List<ReportDailyTour> DailyTourRows(IEnumerable<TourVehicle> operations, ICollection<int> operators, int option, bool cancelOnly = false)
+        /// pax of the tickets (not deleted) placed on it that pass the cancel choice (CancelChoice; its own counts when it has
+        /// none; when only cancels are listed, the cancelled pax of its tickets; an operation whose tickets the choice drops all
+        /// of is left out); in the order of the start time (option 0) or of the tour (1) within each day.</summary>
+        List<ReportDailyTour> DailyTourRows(IEnumerable<TourVehicle> operations, ICollection<int> operators, int option, int cancels = 0)
         {
+            bool cancelOnly = cancels == 2;
             var rows = new List<(string tour, ReportDailyTour row)>();
             foreach (var v in operations)
             {
-                var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null).ToList();
+                var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null && t.Deleted == 0).ToList();
                 if (operators.Count > 0 && !tickets.Any(t => operators.Contains(t.Operator ?? 0)))
                     continue;
-                if (cancelOnly && (tickets = tickets.Where(t => (t.CancelAdult ?? 0) + (t.CancelChild ?? 0) + t.CancelBaby > 0).ToList()).Count == 0)
+                if (cancels != 0 && (tickets.Count > 0 || cancelOnly) && (tickets = tickets.Where(t => CancelChoice(t, cancels)).ToList()).Count == 0)
                     continue;
                 var date = ById<TourDate>(v.TourDateId ?? 0);
                 var vehicle = ById<Vehicle>(v.VehicleId ?? 0);
@@ -90,45 +94,44 @@ namespace BelteTix.WebApiClient
 
         /// <summary>The flight excursions performance: per guide of the tickets sold (seller = the ticket's guide) the pax
         /// (adults and children) sold of the flight excursions, each known by its tour code (ISR Israel, IST Istanbul,
-        /// CYP Cyprus), their total, and the pax of the reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
-        List<GuideFlyRep> GuideFlyRows(List<Ticket> tickets, DateTime ciBegin, DateTime ciEnd)
+        /// CYP Cyprus), their total, and the pax of the reservations of the arrivals asked (Arrivals) at the guide's hotels (ATotal).</summary>
+        List<GuideFlyRep> GuideFlyRows(List<Ticket> tickets, Cond arrivals)
             => tickets.GroupBy(t => t.Guide ?? 0).Select(g =>
             {
                 int Pax(string code) => (int)g.Where(t => (ById<Tour>(TourDateOf(t)?.TourId ?? t.TourId)?.TourCode ?? "").Trim().StartsWith(code, StringComparison.OrdinalIgnoreCase)).Sum(TicketPax);
                 var row = new GuideFlyRep { GuideName = ById<Guide>(g.Key)?.GuideName, ISRPax = Pax("ISR"), ISTPax = Pax("IST"), CYPPax = Pax("CYP") };
                 row.TotalPax = row.ISRPax + row.ISTPax + row.CYPPax;
-                row.ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciBegin, ciEnd));
+                row.ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, arrivals));
                 return row;
             }).ToList();
 
         /// <summary>The store and shop performance of the period, one row (none when no ticket was sold and nobody shopped):
-        /// the pax of the reservations (of the hotel asked, 0 = any) checking in in the check-in days (ATotal), the guests who
+        /// the pax of the reservations (of the hotel asked, 0 = any) of the arrivals asked (Arrivals; ATotal), the guests who
         /// shopped (STotal) and their shop turnover (Revenue), and the adults of the tickets sold (Adult). The guests by kind
         /// (group, individual, hotel) of each shop type are not kept in the store and stay 0.</summary>
-        List<StoreShopRep> StoreShopRows(List<ShopCom> shopping, List<Ticket> tickets, int hotelId, DateTime ciBegin, DateTime ciEnd)
+        List<StoreShopRep> StoreShopRows(List<ShopCom> shopping, List<Ticket> tickets, int hotelId, Cond arrivals)
         {
             if (shopping.Count == 0 && tickets.Count == 0)
                 return new List<StoreShopRep>();
-            var arrivals = Rows<ReservationDetail>(Opt("HotelId", hotelId), Dates("CheckinDate", ciBegin, ciEnd), Not(Eq("Status", ResCancelled))).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0));
             return new List<StoreShopRep> { new StoreShopRep
             {
-                ATotal = arrivals, STotal = shopping.Select(c => c.TicketCustomerId).Distinct().Count(), Revenue = shopping.Sum(c => c.Amount), Adult = tickets.Sum(t => t.Adult ?? 0),
+                ATotal = Rows<ReservationDetail>(Opt("HotelId", hotelId), arrivals).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0)), STotal = shopping.Select(c => c.TicketCustomerId).Distinct().Count(), Revenue = shopping.Sum(c => c.Amount), Adult = tickets.Sum(t => t.Adult ?? 0),
             } };
         }
 
-        /// <summary>The tickets of the tour date, of the guide and on a tour vehicle of the vehicle asked (0 = any).</summary>
+        /// <summary>The tickets (not deleted) of the tour date, of the guide and on a tour vehicle of the vehicle asked (0 = any).</summary>
         List<Ticket> DateTickets(TourDate d, int guideId, int vehicleId)
         {
             var onVehicle = vehicleId <= 0 ? null : Rows<TourVehicle>(Eq("TourDateId", d.RecId), Eq("VehicleId", vehicleId))
                 .SelectMany(v => Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId))).Select(t => t.TicketId).ToList();
-            return Rows<Ticket>(Eq("TourDate", d.RecId), Opt("Guide", guideId)).Where(t => onVehicle == null || onVehicle.Contains(t.RecId)).ToList();
+            return Rows<Ticket>(Eq("TourDate", d.RecId), Eq("Deleted", 0), Opt("Guide", guideId)).Where(t => onVehicle == null || onVehicle.Contains(t.RecId)).ToList();
         }
 
         /// <summary>The grouped general tour report's line of a tour date: its tour, day and capacity with the pax, the
-        /// cancelled pax and the net price of its tickets (of the guide and vehicle asked, 0 = any).</summary>
-        TourDateReportGroup TourDateGroupRow(TourDate d, int guideId, int vehicleId)
+        /// cancelled pax and the net price of its tickets (of the guide and vehicle asked, 0 = any, that pass the filter and the cancel choice).</summary>
+        TourDateReportGroup TourDateGroupRow(TourDate d, int guideId, int vehicleId, int cancels, Cond filter)
         {
-            var tickets = DateTickets(d, guideId, vehicleId);
+            var tickets = DateTickets(d, guideId, vehicleId).Where(t => CancelChoice(t, cancels) && filter(t)).ToList();
             return new TourDateReportGroup
             {
                 TourId = d.TourId, TourDate1 = d.TourDate1, Capacity = d.Capacity,

@@ -686,11 +686,12 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The tickets of the tour days in the period (or sold in it, by sale date) totalled by
-        /// "Tour", "Guide", "Seller" (the user who recorded them) or "Team" (the chief guide).</summary>
+        /// "Tour", "Guide", "Seller" (the user who recorded them) or "Team" (the chief guide): a ticket's travelling
+        /// people count as pax (and by age), its cancelled people as cancelled pax only.</summary>
         public List<TourStatisticRow> GetTourStatistics(string groupBy, DateTime begin, DateTime end, bool bySaleDate, int tourId, int hotelId, int operatorId)
         {
-            var tickets = bySaleDate ? RptTickets(null, null, tourId, 0, hotelId, operatorId, true).Where(x => In(x.t.SalesDate, begin, end)).ToList()
-                : RptTickets(begin, end, tourId, 0, hotelId, operatorId, true);
+            var tickets = bySaleDate ? RptTickets(null, null, tourId, 0, hotelId, operatorId).Where(x => In(x.t.SalesDate, begin, end)).ToList()
+                : RptTickets(begin, end, tourId, 0, hotelId, operatorId);
             var currencies = All<Currency>();
             var rates = All<ExchangeRate>();
             Dictionary<int, string> names;
@@ -704,13 +705,14 @@ namespace BelteTix.WebApiClient
             }
             return tickets.GroupBy(x => key(x.t, x.tourId)).Select(g =>
             {
-                var sold = g.Where(x => x.t.Deleted == 0).ToList();
+                var sold = g.ToList();
                 var amount = sold.Sum(x => RptLocal(RptTicketAmount(x.t), x.t.Currency, x.date, currencies, rates));
-                int pax = sold.Sum(x => RptPax(x.t));
+                int adult = sold.Sum(x => (x.t.Adult ?? 0) - (x.t.CancelAdult ?? 0)), child = sold.Sum(x => (x.t.Child ?? 0) - (x.t.CancelChild ?? 0)), baby = sold.Sum(x => x.t.Baby - x.t.CancelBaby);
+                int pax = adult + child + baby;
                 return new TourStatisticRow
                 {
-                    Name = RptName(names, g.Key), Tickets = sold.Count, Adult = sold.Sum(x => x.t.Adult ?? 0), Child = sold.Sum(x => x.t.Child ?? 0), Baby = sold.Sum(x => x.t.Baby),
-                    Pax = pax, CancelledPax = g.Where(x => x.t.Deleted != 0).Sum(x => RptPax(x.t)) + sold.Sum(x => (x.t.CancelAdult ?? 0) + (x.t.CancelChild ?? 0) + x.t.CancelBaby),
+                    Name = RptName(names, g.Key), Tickets = sold.Count, Adult = adult, Child = child, Baby = baby,
+                    Pax = pax, CancelledPax = sold.Sum(x => (x.t.CancelAdult ?? 0) + (x.t.CancelChild ?? 0) + x.t.CancelBaby),
                     Amount = amount, PerPax = pax == 0 ? 0 : Math.Round(amount / pax, 2), Members = g.Select(x => x.t.Guide ?? 0).Where(i => i > 0).Distinct().Count(),
                 };
             }).OrderByDescending(r => r.Pax).ThenBy(r => r.Name).ToList();

@@ -10,10 +10,10 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>The tour guide list's rows: a row for each ticket placed on each tour vehicle of the
+        /// <summary>The tour guide list's rows: a row for each ticket (not deleted, of the filter) placed on each tour vehicle of the
         /// tour dates, with the vehicle's tour, date, sub-region, guide and head counts and the ticket's
         /// hotel, operator and head counts.</summary>
-        List<TourGeneralReport> TourGeneralRows(IEnumerable<TourVehicle> vehicles)
+        List<TourGeneralReport> TourGeneralRows(IEnumerable<TourVehicle> vehicles, Cond tickets)
         {
             var rows = new List<TourGeneralReport>();
             foreach (var v in vehicles)
@@ -22,8 +22,7 @@ namespace BelteTix.WebApiClient
                 var tour = ById<Tour>(td?.TourId ?? 0);
                 var region = ById<SubRegion>(td?.SubRegionId ?? 0);
                 var guide = ById<Guide>(v.GuideId ?? 0);
-                var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null).ToList();
-                foreach (var ticket in tickets)
+                foreach (var ticket in Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null && t.Deleted == 0 && tickets(t)))
                 {
                     var row = Copy<TourGeneralReport>(v);
                     row.RecId = v.RecId;

@@ -353,43 +353,84 @@ namespace BelteTix.WebApiClient
                 .Select(t => ById<Ticket>(t.TicketId)?.Remark).Where(r => !string.IsNullOrWhiteSpace(r)).Select(r => r.Trim()).Distinct();
             Edit<TourVehicle>(IdIs(tourVehicleId), v => v.Remark = string.Join(", ", remarks));
         }
-        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotals(TicketsFor(f.TourId, f.CommGuideId, f.ChiefGuideId, f.SaleDateBegin, f.SaleDateEnd, f.TourDateBegin, f.TourDateEnd, 0, 0, f.OperatorId));
+        /// <summary>The commission totals of the tickets of the filter: tour, sub-region and sale region, commission (the ticket's) and
+        /// chief guide, operator, dates, and the groups of each (the hotel guide is not a ticket's and is not applied).</summary>
+        public List<CommissionTotal> GetCommissionReport(CommissionReportFilter f) => CommissionTotals(TicketsFor(f.TourId, f.CommGuideId, f.ChiefGuideId, f.SaleDateBegin, f.SaleDateEnd, f.TourDateBegin, f.TourDateEnd, f.RegionId, 0, f.OperatorId,
+            ReportTicket(0, null, f.TourGrpId, f.RegionGrpId, f.OperatorGrpId, 0, 0), SaleRegion(f.SaleRegionId, f.SaleRegionGrpId), GroupMember("Guide", f.CommGuideGrpId), GroupMember("ChiefGuide", f.ChiefGuideGrpId)));
         public List<CommissionTotal> GetCommTotalForTourCalc(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int fiyatGrubuId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string makbuzNoBegin, string makbuzNoEnd, DateTime makbuzTarihBegin, DateTime makbuzTarihEnd, int accType)
             => CommissionTotals(TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId));
         /// <summary>The ticket charges of the supplier, service, service days, tour and tour days asked (0 / empty = any) with their
         /// supplier invoices of the invoice days and number asked: one row per invoice, or one without an invoice when the charge has none.</summary>
         public void GetFilteredChargeInvoiceAsync(int supplierId, int serviceId, DateTime invoiceDate1, DateTime invoiceDate2, DateTime serviceDate1, DateTime serviceDate2, DateTime tourDate1, DateTime tourDate2, string invoiceNo, int tourId, int regionId, int invoiced, int control, int p14, object p15, object p16, int aa, int userId, int formGroup1, int formGroup2, int hotelId, int hotelGroupId, int operatorId, int operatorGroupId, string group1, string group2, string group3, string group4, string group5, Action<List<ChargeInvoice>> callback)
             => Async(() => FilteredChargeRows(supplierId, serviceId, invoiceDate1, invoiceDate2, serviceDate1, serviceDate2, tourDate1, tourDate2, invoiceNo, tourId, regionId, invoiced, control, aa), callback);
+        /// <summary>The flight excursions of the guides with arrivals in the check-in days (a guide without is left out).</summary>
         public List<GuideFlyRep> GetGuideFlyRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
-            => GuideFlyRows(TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId), ciDate1, ciDate2);
+            => GuideFlyRows(PerformTickets(sellUserID, tourId, tourGroupId, packetTourId, bolgeId, hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, tourDate1, tourDate2, sellDate1, sellDate2),
+                Arrivals(ciDate1, ciDate2, coDate1, coDate2, service)).Where(r => r.ATotal > 0).ToList();
+        /// <summary>The tickets of the performance reports' filter: the seller (the ticket's guide), tour, tour type (bolgeId, the screen's tour
+        /// type lookup), packet, hotel, operator, sub-region (tourandtravelId) and sale region (tourandtravelSell), the groups of each, tour
+        /// and sale days. The screens' last four texts are a database address and login, not filters.</summary>
+        List<Ticket> PerformTickets(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2)
+            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, tourandtravelId, hotelId, operaturId, PerformTicket(tourGroupId, packetTourId, bolgeId, hotelGroupId, operaturGroupId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId));
+        /// <summary>The performance reports' filters on a ticket beyond TicketsFor's.</summary>
+        Cond PerformTicket(int tourGroupId, int packetTourId, int tourType, int hotelGroupId, int operaturGroupId, int regionGroupId, int saleRegionId, int saleRegionGroupId)
+        {
+            var (group, sale) = (ReportTicket(0, null, tourGroupId, regionGroupId, operaturGroupId, hotelGroupId, 0), SaleRegion(saleRegionId, saleRegionGroupId));
+            return r => group(r) && sale(r) && (packetTourId <= 0 || ((Ticket)r).TourPacketId == packetTourId) && (tourType <= 0 || ById<Tour>(TourDateOf(r)?.TourId ?? 0)?.TourType == tourType);
+        }
+        /// <summary>The reservations (not cancelled) checking in and out in the days asked, of the service types asked (ids, comma separated; none = any).</summary>
+        Cond Arrivals(DateTime ciBegin, DateTime ciEnd, DateTime coBegin, DateTime coEnd, string services)
+        {
+            var types = (services ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList();
+            var (checkin, checkout) = (Dates("CheckinDate", ciBegin, ciEnd), Dates("CheckOutDate", coBegin, coEnd));
+            return r => checkin(r) && checkout(r) && !Same(V(r, "Status"), ResCancelled) && (types.Count == 0 || types.Contains((int)N(r, "ServiceType")));
+        }
         /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
         /// their tour price (SRevenue), and the pax of the reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
         public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
-            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Guide ?? 0).Select(g => new GuidePerform
-            {
-                GuideName = ById<Guide>(g.Key)?.GuideName, STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
-                ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, ciDate1, ciDate2)),
-            }).ToList();
+        {
+            var arrivals = Arrivals(ciDate1, ciDate2, coDate1, coDate2, service);
+            return PerformTickets(sellUserID, tourId, tourGroupId, packetTourId, bolgeId, hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, tourDate1, tourDate2, sellDate1, sellDate2)
+                .GroupBy(t => t.Guide ?? 0).Select(g => new GuidePerform
+                {
+                    GuideName = ById<Guide>(g.Key)?.GuideName, STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
+                    ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, arrivals)),
+                }).ToList();
+        }
         /// <summary>A ticket's pax: adults and children.</summary>
         static double TicketPax(Ticket t) => (t.Adult ?? 0) + (t.Child ?? 0);
-        /// <summary>The pax (adults and children) of the hotel's reservations (not cancelled) checking in in the days.</summary>
-        double ArrivalPax(int hotelId, DateTime begin, DateTime end) => Rows<ReservationDetail>(Eq("HotelId", hotelId), Dates("CheckinDate", begin, end), Not(Eq("Status", ResCancelled))).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0));
+        /// <summary>The pax (adults and children) of the hotel's reservations of the arrivals asked (Arrivals).</summary>
+        double ArrivalPax(int hotelId, Cond arrivals) => Rows<ReservationDetail>(Eq("HotelId", hotelId), arrivals).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0));
         /// <summary>The hotels' performance: per hotel of the tickets sold the pax sold (STotal) and their tour price (SRevenue), and the pax
         /// of the hotel's reservations checking in in the check-in days (ATotal).</summary>
         public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
-            => TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId).GroupBy(t => t.Hotel ?? 0).Select(g => new GuidePerformHotel
-            {
-                HotelName = ById<Hotel>(g.Key)?.HotelName, STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, ciDate1, ciDate2),
-            }).ToList();
+        {
+            var arrivals = Arrivals(ciDate1, ciDate2, coDate1, coDate2, service);
+            return PerformTickets(sellUserID, tourId, tourGroupId, packetTourId, bolgeId, hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, tourDate1, tourDate2, sellDate1, sellDate2)
+                .GroupBy(t => t.Hotel ?? 0).Select(g => new GuidePerformHotel
+                {
+                    HotelName = ById<Hotel>(g.Key)?.HotelName, STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, arrivals),
+                }).ToList();
+        }
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
-            => DailyTourRows(Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId)), operatorId > 0 ? new[] { operatorId } : new int[0], option);
+            => DailyTourRows(Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), ReportOperation(new[] { code1, code2, code3 }, tourGroupId, regionGroupId, 0, vehicleGroupId)),
+                (operatorId > 0 ? new[] { operatorId } : new int[0]).Concat(Members(operatorGroupId) ?? Enumerable.Empty<int>()).ToList(), option);
+        /// <summary>The tour sales: the tickets of the filter, the screen's country, city and region being the tour's codes 1-3
+        /// (the no-show types, whose use no caller shows, are not applied).</summary>
         public List<TourGuideSell> GetSellingTourReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int currencyId, string country, string city, string region, int tourGroup, int regionGroup, int operatorGroup, int hotelGroup, int cancels, int seller, int chief, object p20)
-            => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => SellRow(t)).ToList();
+            => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId,
+                ReportTicket(currencyId, new[] { country, city, region }, tourGroup, regionGroup, operatorGroup, hotelGroup, cancels)).Select(t => SellRow(t)).ToList();
         /// <summary>The shop calculation rows: one per shop visit of a ticket (TicketShop, its id the row's) and customer of the
         /// ticket, with the customer's shop record; of the tour, shop, shop days, guide, operator and hotel asked (0 = any).</summary>
         public List<ShopCalcControl> GetShopCalcControlList(int tourId, int shopId, int regionId, DateTime checkinBegin, DateTime checkinEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int tGId, DateTime sellBegin, DateTime sellEnd, int operatorGroup, DateTime p18, DateTime p19, string camp, int tourType, int p22)
-            => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd))
-                && (guideId <= 0 || r.TourGuideId == guideId) && (operatorId <= 0 || r.operatorId == operatorId) && (hotelId <= 0 || r.Hotel == hotelId)).ToList();
+        {
+            var (tours, shops, regions, guides, operators) = (Members(tourGroupId), Members(shopGroupId), Members(regionGroupId), Members(tGId), Members(operatorGroup));
+            var inRegion = TicketInSubRegion(regionId);
+            return ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd))
+                && (guideId <= 0 || r.TourGuideId == guideId) && (operatorId <= 0 || r.operatorId == operatorId) && (hotelId <= 0 || r.Hotel == hotelId) && In(r.SalesDate, Day(sellBegin), Day(sellEnd))
+                && Member(tours, r.TdTourId) && Member(shops, r.ShopId) && Member(guides, r.TourGuideId) && Member(operators, r.operatorId) && (tourType <= 0 || ById<Tour>(r.TdTourId ?? 0)?.TourType == tourType)
+                && (regionId <= 0 && regions == null || inRegion(ById<Ticket>(r.TicketId ?? 0)) && Member(regions, TourDateOf(ById<Ticket>(r.TicketId ?? 0))?.SubRegionId))).ToList();
+        }
         /// <summary>The shop commission rows of the tour, shop, shop days and guide asked, of tickets of the operator and hotel asked (0 = any).</summary>
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), ShopTicketOf(operatorId, hotelId));
@@ -400,23 +441,51 @@ namespace BelteTix.WebApiClient
             return t != null && (operatorId <= 0 || t.Operator == operatorId) && (hotelId <= 0 || t.Hotel == hotelId);
         };
         public List<StoreShopRep> GetStoreShopRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25)
-            => StoreShopRows(Rows<ShopCom>(Opt("TourId", tourId), ShopTicketOf(operaturId, hotelId), Dates("ShopDate", tourDate1, tourDate2)),
-                TicketsFor(tourId, sellUserID, 0, sellDate1, sellDate2, tourDate1, tourDate2, bolgeId, hotelId, operaturId), hotelId, ciDate1, ciDate2);
+        {
+            var (perform, inRegion) = (PerformTicket(tourGroupId, packetTourId, bolgeId, hotelGroupId, operaturGroupId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId), TicketInSubRegion(tourandtravelId));
+            return StoreShopRows(Rows<ShopCom>(Opt("TourId", tourId), ShopTicketOf(operaturId, hotelId), Dates("ShopDate", tourDate1, tourDate2),
+                    r => TicketOfCustomer((int)N(r, "TicketCustomerId")) is Ticket t && t.Deleted == 0 && perform(t) && inRegion(t)),
+                PerformTickets(sellUserID, tourId, tourGroupId, packetTourId, bolgeId, hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, tourDate1, tourDate2, sellDate1, sellDate2),
+                hotelId, Arrivals(ciDate1, ciDate2, coDate1, coDate2, ""));
+        }
         public List<TourCalcControl> GetTourCalcControlList(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int priceGroupId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string receiptNoBegin, string receiptNoEnd, DateTime receiptDateBegin, DateTime receiptDateEnd, int accType, string sGroup1, string sGroup2, string sGroup3, string sGroup4, string sGroup5, string sHotelEmail, string txtOption, string invoiced, string slipCode, int details, string envelope, string accStatus, DateTime accDate, string accUser, List<int> collectTicket)
             => TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId).Select(t => Copy<TourCalcControl>(t)).ToList();
         public List<TourDateReport> GetTourDateReport(int tourId, DateTime date1, DateTime date2, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20, bool p21, int salesRegion, int trfRegion)
-            => TourDateRows(tourId, date1, date2, subRegionId).SelectMany(d => TourDateReportRows(d, guideId, vehicleId, listCancelOnly)).ToList();
+            => TourDateRows(tourId, date1, date2, subRegionId, new[] { code1, code2, code3 }, p12, p13).SelectMany(d => TourDateReportRows(d, guideId, vehicleId, CancelChoice(listCancel, listCancelOnly), DateTicket(p14, p15, p16, p17, p18, p19))).ToList();
         public List<TourDateReportGroup> GetTourDateReport2(int tourId, DateTime start, DateTime finish, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20)
-            => TourDateRows(tourId, start, finish, subRegionId).Select(d => TourDateGroupRow(d, guideId, vehicleId)).ToList();
+            => TourDateRows(tourId, start, finish, subRegionId, new[] { code1, code2, code3 }, p12, p13).Select(d => TourDateGroupRow(d, guideId, vehicleId, CancelChoice(listCancel, listCancelOnly), DateTicket(p14, p15, p16, p17, p18, p19))).ToList();
+        /// <summary>The general tour list's cancel choice ("Hepsi" listCancel, "İptaller Hariç" not, "Sadece İptaller" listCancelOnly) as CancelChoice reads it.</summary>
+        static int CancelChoice(bool listCancel, bool listCancelOnly) => listCancelOnly ? 2 : listCancel ? 0 : 1;
+        /// <summary>The general tour list's filters on a tour date's tickets: the groups of the guide and of the vehicles it is on, the
+        /// operator and hotel groups (the screen's OpGrplookUpEdit1 lists operator groups, lookUpEdit1 hotel groups), the hotel and the operator.</summary>
+        Cond DateTicket(int guideGroup, int vehicleGroup, int operatorGroup, int hotelGroup, int hotelId, int operatorId)
+        {
+            var (group, guides, vehicles) = (ReportTicket(0, null, 0, 0, operatorGroup, hotelGroup, 0), Members(guideGroup), Members(vehicleGroup));
+            return r => group(r) && Member(guides, ((Ticket)r).Guide) && (hotelId <= 0 || ((Ticket)r).Hotel == hotelId) && (operatorId <= 0 || ((Ticket)r).Operator == operatorId)
+                && (vehicles == null || Rows<TourVehicleTicket>(Eq("TicketId", IdOf(r))).Any(v => Member(vehicles, ById<TourVehicle>(v.TourVehicle ?? 0)?.VehicleId)));
+        }
         public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
-            => DailyTourRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId)),
-                (operatorIds ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList(), order, listCancelOnly).Select(r => Copy<ReportExcursionProgram>(r)).ToList();
+            => DailyTourRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId), ReportOperation(new[] { code1, code2, code3 }, tourGroupId, p13, p14, p15)),
+                (operatorIds ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList(), order, CancelChoice(listCancel, listCancelOnly)).Select(r => Copy<ReportExcursionProgram>(r)).ToList();
         public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
-            => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => SellRow(t)).ToList();
+            => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId, ReportTicket(currencyId, reportCodes, p15, p16, p17, p18, cancels),
+                SaleRegion(salesRegionId, p19), Opt("TourPacketId", packetId), Opt("TicketNo", no), r => string.IsNullOrWhiteSpace(serial) || string.Equals(((Ticket)r).Serial?.Trim(), serial.Trim(), StringComparison.OrdinalIgnoreCase))
+                .Select(t => SellRow(t)).ToList();
+        /// <summary>The tickets of the tour quotation: the seller is the ticket's guide, the guide asked (guideId) the guide of a tour
+        /// operation the ticket is on; the country, city and region are the tour's codes 1-3.</summary>
         public List<MyTour> GetTourTicketList(DateTime saleBegin, DateTime saleEnd, DateTime tourDateBegin, DateTime tourDateEnd, int tourId, int tourGroup, int seller, int chief, string country, string city, string region, int subRegionId, int hotelId, int hotelGroup, int operatorId, int operatorGroup, int currencyId, bool c18, object p19, bool c20, int guideId)
-            => TicketsFor(tourId, guideId, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId).Select(t => Copy<MyTour>(t)).ToList();
+            => TicketsFor(tourId, seller, chief, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId, ReportTicket(currencyId, new[] { country, city, region }, tourGroup, 0, operatorGroup, hotelGroup, 0),
+                r => guideId <= 0 || Rows<TourVehicleTicket>(Eq("TicketId", IdOf(r))).Any(v => ById<TourVehicle>(v.TourVehicle ?? 0)?.GuideId == guideId)).Select(t => Copy<MyTour>(t)).ToList();
+        /// <summary>The tour guide list: the tour operations of the filter (tour, sub-region, days, guide, the tour's codes, tour and
+        /// sub-region groups, meeting place, group code, the operations chosen) with their tickets of the operators chosen and of the sale region.</summary>
         public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
-            => TourGeneralRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, date, date2), Opt("GuideId", guideId)));
+        {
+            var chosen = (tourVehicleId ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList();
+            var operators = (opGroupCode ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList();
+            return TourGeneralRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, date, date2), Opt("GuideId", guideId), ReportOperation(new[] { code1, code2, code3 }, p11, p12, 0, 0), Opt("MeetingPlaceId", meetingPlace),
+                r => string.IsNullOrWhiteSpace(remark) || string.Equals(((TourVehicle)r).GroupCode?.Trim(), remark.Trim(), StringComparison.OrdinalIgnoreCase), r => chosen.Count == 0 || chosen.Contains((int)IdOf(r))),
+                r => (operators.Count == 0 || operators.Contains(((Ticket)r).Operator ?? 0)) && SaleRegion(salesRegion, 0)(r));
+        }
         /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked.</summary>
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)))
@@ -426,9 +495,9 @@ namespace BelteTix.WebApiClient
                     ShopId = r.ShopId ?? 0, TourId = r.TdTourId ?? 0, ShopDate = r.ShopDate, ShopName = ById<Shop>(r.ShopId ?? 0)?.ShopName, FirstName = r.FirstName, LastName = r.LastName,
                     ProductAmount = (decimal)p.Amount, ChiefGuide = r.ChiefGuide,
                 })).ToList();
-        /// <summary>The tickets that the report filters ask for.</summary>
-        List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId)
-            => Rows<Ticket>(TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SalesDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), TicketInSubRegion(subRegionId), Opt("Hotel", hotelId), Opt("Operator", operatorId));
+        /// <summary>The tickets that the report filters ask for, and the further conditions given (a deleted ticket is not a sale and is left out).</summary>
+        List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId, params Cond[] more)
+            => Rows<Ticket>(new[] { Eq("Deleted", 0), TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SalesDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), TicketInSubRegion(subRegionId), Opt("Hotel", hotelId), Opt("Operator", operatorId) }.Concat(more).ToArray());
         /// <summary>The ticket's tour date is of the sub-region (0 = any).</summary>
         Cond TicketInSubRegion(int subRegionId) => subRegionId <= 0 ? (Cond)(r => true) : r => TourDateOf(r)?.SubRegionId == subRegionId;
         /// <summary>The tour vehicle's tour date (TourDateId) is of the tour and sub-region (0 = any) and falls in [begin, end].</summary>
@@ -447,6 +516,12 @@ namespace BelteTix.WebApiClient
                 .Select(g => new CommissionTotal { CommType = g.Key.type, CommCurrency = ById<Currency>(g.Key.currency)?.CurencyCode, CommAmount = g.Sum(c => (double)c.Amount) })
                 .OrderBy(c => c.CommCurrency).ThenBy(c => c.CommType).ToList();
         }
-        List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId) => Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId));
+        /// <summary>The tour dates of the tour, days and sub-region asked, of tours with the codes and in the tour and sub-region groups asked.</summary>
+        List<TourDate> TourDateRows(int tourId, DateTime begin, DateTime end, int subRegionId, IList<string> codes, int tourGroup, int regionGroup)
+        {
+            var (tours, regions) = (Members(tourGroup), Members(regionGroup));
+            return Rows<TourDate>(Opt("TourId", tourId), Dates("TourDate1", begin, end), Opt("SubRegionId", subRegionId))
+                .Where(d => TourCodes(ById<Tour>(d.TourId ?? 0), codes) && Member(tours, d.TourId) && Member(regions, d.SubRegionId)).ToList();
+        }
     }
 }

@@ -136,11 +136,11 @@ namespace BelteTix.WebApiClient
         /// <summary>The ticket that holds the ticket customer.</summary>
         Ticket TicketOfCustomer(int ticketCustomerId) => All<Ticket>().FirstOrDefault(t => (t.TicketCustomers ?? new List<TicketCustomer>()).Any(c => c.RecId == ticketCustomerId));
 
-        /// <summary>The shop calculation rows: one per shop customer, with its shop visit (the row's id), ticket, tour and customer.</summary>
+        /// <summary>The shop calculation rows: one per shop customer of a ticket (not deleted), with its shop visit (the row's id), ticket, tour and customer.</summary>
         List<ShopCalcControl> ShopCalcRows()
         {
             var rows = new List<ShopCalcControl>();
-            foreach (var t in All<Ticket>())
+            foreach (var t in Rows<Ticket>(Eq("Deleted", 0)))
                 foreach (var shop in Rows<TicketShop>(Eq("TicketId", t.RecId)))
                     foreach (var sc in Rows<TicketShopCustomer>(Eq("TicketShopId", shop.RecId)))
                     {

@@ -70,6 +70,8 @@ namespace BelteTix.Tests
             Sold(TourData.Tour("ISR", "Israel"), guide, 3, 0);
             Sold(TourData.Tour("CYP", "Cyprus"), guide, 2, 1);
             Sold(TourData.Tour("PAM", "Pamukkale"), guide, 4, 0);
+            // a guide with no arrivals at hotels of his is no row of the report
+            Sold(TourData.Tour("IST", "Istanbul"), TourData.Guide("MHM", "Mehmet"), 2, 0);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
             ReportData.Modal(new _007_CustomerPerformList(), f =>
@@ -89,9 +91,15 @@ namespace BelteTix.Tests
         {
             ReportData.Reservation(ReportData.Operator("Sun Tours"), Hotel(), "V-1", DateTime.Today, 7, 2);
             var tour = TourData.Tour();
-            Sold(tour, TourData.Guide("AYS", "Ayşe"), 3, 1);
+            var guide = TourData.Guide("AYS", "Ayşe");
+            var sold = TourData.Ticket(TourData.Date(tour, DateTime.Today.AddDays(3)), 3, 1, DateTime.Today, t =>
+            {
+                t.Guide = guide.RecId;
+                t.TicketCustomers = new System.Collections.Generic.List<TicketCustomer> { new TicketCustomer { Customer1 = ReportData.Guest("Ali", "Kaya") }, new TicketCustomer { Customer1 = ReportData.Guest("Can", "Kaya") } };
+            });
+            var guests = BelteTixMain.rClient.GetTicket(sold.RecId).TicketCustomers.Select(c => c.RecId).ToList();
             var shop = TourData.Shop("LTR", "Leather");
-            foreach (var (guest, amount) in new[] { (1, 200), (2, 100) })
+            foreach (var (guest, amount) in new[] { (guests[0], 200), (guests[1], 100) })
             {
                 var customer = new TicketShopCustomer { TicketCustomerId = guest, Amount = amount, State = State.Added };
                 customer.RecId = (int)BelteTixMain.rClient.UpdateTicketShopCustomer(customer).RecId;

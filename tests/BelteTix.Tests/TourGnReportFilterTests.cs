@@ -43,6 +43,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void WithoutCancelsTheCancelledTicketIsLeftOutAndADeletedTicketIsNeverCounted()
+        {
+            var day = DateTime.Today.AddDays(2);
+            var date = TourData.Date(TourData.Tour(), day);
+            TourData.Ticket(date, 2);
+            TourData.Ticket(date, 3);
+            TourData.Ticket(date, 4, more: t => t.Deleted = 1);
+            TourData.Ticket(date, 5, more: t => t.CancelAdult = 5);
+
+            foreach (var (choice, adults) in new[] { (0, new[] { 2, 3, 5 }), (1, new[] { 2, 3 }) })
+            {
+                DevExpress.XtraReports.UI.XtraReport report = null;
+                ReportData.Modal(new _002_TourGnReportFilter(), f =>
+                {
+                    TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
+                    TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
+                    TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = choice;
+                    report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+                });
+                Assert.Equal(adults, ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().Select(r => r.TAdult).OrderBy(a => a));
+            }
+        }
+
+        [Fact]
         public void TheGroupedReportListsTheTourDatesOfThePeriod()
         {
             var tour = TourData.Tour();

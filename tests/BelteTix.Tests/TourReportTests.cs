@@ -101,7 +101,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             new Tours();
             var byTour = Listed<_019_statisticsReportsFilter, TourStatisticRow>(new _019_statisticsReportsFilter(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd));
-            Assert.Equal(new[] { ("Pamukkale", 2, 4, 4, 100m), ("Tekne", 1, 3, 0, 150m) }, byTour.Select(r => (r.Name, r.Tickets, r.Pax, r.CancelledPax, r.Amount)));
+            Assert.Equal(new[] { ("Pamukkale", 2, 4, 0, 100m), ("Tekne", 1, 3, 0, 150m) }, byTour.Select(r => (r.Name, r.Tickets, r.Pax, r.CancelledPax, r.Amount)));
             var byGuide = Listed<_057_TurStaticsReportsFilter2, TourStatisticRow>(new _057_TurStaticsReportsFilter2(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd));
             Assert.Equal(new[] { 4, 3 }, byGuide.Select(r => r.Pax));
             var team = Assert.Single(Listed<_048_GuideTeamPerformanceFilter, TourStatisticRow>(new _048_GuideTeamPerformanceFilter(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd)));
@@ -111,6 +111,17 @@ namespace BelteTix.Tests
             var info = Listed<_054_InfoPerformanceReportFilter, TourStatisticRow>(new _054_InfoPerformanceReportFilter(), f => JuneFirstTen(f.dateBegin, f.dateEnd));
             Assert.Equal(new[] { (6, 8, 133.33m), (10, 4, 40m) }, info.Select(r => (r.InfoPax, r.Pax, r.Conversion)));
             Assert.Equal(2, Listed<_047_InfoGuideReportFilter, GuideInfoRow>(new _047_InfoGuideReportFilter(), f => JuneFirstTen(f.infoBegin, f.infoEnd)).Count);
+        }
+
+        [Fact]
+        public void A_tickets_cancelled_people_count_once_as_cancelled_and_not_as_pax()
+        {
+            TestSession.Start();
+            var date = TourData.Date(TourData.Tour("TKN", "Tekne"), June.AddDays(2));
+            TourData.Ticket(date, 1, 0, June);
+            TourData.Ticket(date, 2, 0, June, t => t.CancelAdult = 2);
+            var row = Assert.Single(Listed<_019_statisticsReportsFilter, TourStatisticRow>(new _019_statisticsReportsFilter(), f => JuneFirstTen(f.tourDateBegin, f.tourDateEnd)));
+            Assert.Equal(("Tekne", 1, 1, 2), (row.Name, row.Adult, row.Pax, row.CancelledPax));
         }
 
         [Fact]

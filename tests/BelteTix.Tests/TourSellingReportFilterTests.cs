@@ -42,6 +42,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheCancelChoiceListsAllTheUncancelledOrOnlyTheCancelledTicketsAndNeverADeletedOne()
+        {
+            var day = DateTime.Today.AddDays(3);
+            var date = TourData.Date(TourData.Tour(), day);
+            TourData.Ticket(date, 2);
+            TourData.Ticket(date, 3);
+            TourData.Ticket(date, 4, more: t => t.Deleted = 1);
+            TourData.Ticket(date, 5, more: t => t.CancelAdult = 5);
+
+            foreach (var (choice, adults) in new[] { (0, new[] { 2, 3, 5 }), (1, new[] { 2, 3 }), (2, new[] { 5 }) })
+            {
+                DevExpress.XtraReports.UI.XtraReport report = null;
+                ReportData.Modal(new _004_TourSellingReportFilter(), f =>
+                {
+                    TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
+                    TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
+                    TestSession.Find<CheckEdit>(f, "checkEdit1").Checked = true;
+                    TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = choice;
+                    report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+                });
+                Assert.Equal(adults, ((System.Collections.IList)report.DataSource).Cast<BelteTix.Data.TourGuideSell>().Select(r => r.Adult).OrderBy(a => a));
+            }
+        }
+
+        [Fact]
         public void TheQuotationReportListsEachTicket()
         {
             var tour = TourData.Tour();
