@@ -186,8 +186,8 @@ namespace BelteTix.WebApiClient
         }
         public Tour GetTour(int recId) => ById<Tour>(recId);
         public void GetTourAsync(int recId, Action<Tour> callback) => Async(() => GetTour(recId), callback);
-        /// <summary>The ticket's collection row (a tour calculation row is its ticket's).</summary>
-        public List<TourCalcControl> GetTourCalcControl(int ticketId) => Rows<Ticket>(IdIs(ticketId)).Select(t => Copy<TourCalcControl>(t)).ToList();
+        /// <summary>The ticket's tour account rows, one per collection (CollectRows).</summary>
+        public List<TourCalcControl> GetTourCalcControl(int ticketId) => Rows<Ticket>(IdIs(ticketId)).SelectMany(CollectRows).ToList();
         public TourCharge GetTourCharge(int recId) => ById<TourCharge>(recId);
         public List<TourCharge> GetTourChargelistByProduct(int productId, int tourId) => Rows<TourCharge>(Opt("ProductId", productId), Opt("TourId", tourId));
         public List<TourCharge> GetTourChargelistByTour(int tourId) => Rows<TourCharge>(Eq("TourId", tourId));
@@ -449,7 +449,20 @@ namespace BelteTix.WebApiClient
                 hotelId, Arrivals(ciDate1, ciDate2, coDate1, coDate2, ""));
         }
         public List<TourCalcControl> GetTourCalcControlList(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int priceGroupId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string receiptNoBegin, string receiptNoEnd, DateTime receiptDateBegin, DateTime receiptDateEnd, int accType, string sGroup1, string sGroup2, string sGroup3, string sGroup4, string sGroup5, string sHotelEmail, string txtOption, string invoiced, string slipCode, int details, string envelope, string accStatus, DateTime accDate, string accUser, List<int> collectTicket)
-            => TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId).Select(t => Copy<TourCalcControl>(t)).ToList();
+            => TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId).SelectMany(CollectRows).ToList();
+        /// <summary>The tour account rows of a ticket: one per collection kept in the ticket (not deleted) with its amount, currency,
+        /// rate and receipt number (DocumentNo), or one without a collection.</summary>
+        List<TourCalcControl> CollectRows(Ticket t)
+        {
+            var collects = (t.Collects ?? new List<CollectPayment>()).Where(c => c.Deleted == 0).ToList();
+            return (collects.Count == 0 ? new List<CollectPayment> { null } : collects).Select(c =>
+            {
+                var row = Copy<TourCalcControl>(t);
+                if (c != null)
+                    (row.ColAmount, row.ColCurrencyId, row.ColRate, row.ColVoucherNo) = ((decimal)c.Amount, c.CurrencyId, (decimal?)c.Rate, c.DocumentNo);
+                return row;
+            }).ToList();
+        }
         public List<TourDateReport> GetTourDateReport(int tourId, DateTime date1, DateTime date2, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20, bool p21, int salesRegion, int trfRegion)
             => TourDateRows(tourId, date1, date2, subRegionId, new[] { code1, code2, code3 }, p12, p13).SelectMany(d => TourDateReportRows(d, guideId, vehicleId, CancelChoice(listCancel, listCancelOnly), DateTicket(p14, p15, p16, p17, p18, p19))).ToList();
         public List<TourDateReportGroup> GetTourDateReport2(int tourId, DateTime start, DateTime finish, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int p12, int p13, int p14, int p15, int p16, int p17, int p18, int p19, object p20)

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using Xunit;
 
 namespace BelteTix.Tests
@@ -44,6 +46,34 @@ namespace BelteTix.Tests
                 Assert.Equal(4, Convert.ToInt32(TestSession.Find<SpinEdit>(f, "topYetSpinEdit").EditValue));
                 var totals = (DataTable)TestSession.Find<GridControl>(f, "gridControl1").DataSource;
                 Assert.Equal("1", totals.Rows[0]["Çoc"]);
+            }
+        }
+
+        [Fact]
+        public void Each_collection_is_a_row_with_its_difference_and_the_receipt_filter_keeps_the_rows_with_or_without_one()
+        {
+            TestSession.Start();
+            var eur = TourData.Euro();
+            var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(3));
+            foreach (var (net, collected, receipt) in new[] { (150, 100, "M-1"), (120, 120, null), (80, 0, null) })
+                TourData.Ticket(date, 2, 0, DateTime.Today, t =>
+                {
+                    t.NetPrice = net; t.Currency = eur.RecId;
+                    if (collected > 0) t.Collects = new List<CollectPayment> { new CollectPayment { Amount = collected, CurrencyId = eur.RecId, Rate = 1, DocumentNo = receipt } };
+                });
+
+            using (var f = Open())
+            {
+                var view = (BandedGridView)TestSession.Find<GridControl>(f, "gridControl99299").MainView;
+                string[] Listed(string receipts)
+                {
+                    TestSession.Field<ComboBoxEdit>(f, "checkedComboBoxEdit1").Text = receipts;
+                    TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+                    return Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, "NetPrice") + ":" + view.GetRowCellValue(h, "ColAmount") + ":" + view.GetRowCellValue(h, "PaymentDiff")).OrderBy(r => r).ToArray();
+                }
+                Assert.Equal(new[] { "120:120:0", "150:100:50", "80::80" }, Listed("Tümü"));
+                Assert.Equal(new[] { "150:100:50" }, Listed("Olan"));
+                Assert.Equal(new[] { "120:120:0", "80::80" }, Listed("Olmayan"));
             }
         }
 
