@@ -340,11 +340,12 @@ namespace BelteTix
             return onDate.Date.AddYears(-(int)Math.Floor(age));
         }
 
-        /// <summary>A deep copy made through the data contract serializer.</summary>
+        /// <summary>A deep copy made through the data contract serializer; objects the graph reaches
+        /// twice (a row linked back to its parent) are copied once and stay shared in the copy.</summary>
         public static T DataContractSerialization<T>(T obj)
         {
             if (obj == null) return default(T);
-            var serializer = new DataContractSerializer(typeof(T));
+            var serializer = new DataContractSerializer(typeof(T), new DataContractSerializerSettings { PreserveObjectReferences = true });
             using (var ms = new MemoryStream())
             {
                 serializer.WriteObject(ms, obj);

@@ -10,8 +10,8 @@ using DevExpress.XtraEditors;
 namespace BelteTix
 {
     /// <summary>
-    /// The contract card: a contract's hotel, season, currency, dates and remark, its room types and
-    /// its packets. Opened modally through Show by the hotel card, the lists and the import screens;
+    /// The contract card: a contract's hotel, season, currency, dates and remark, its room types (added
+    /// from the hotel's room types, saved with the contract) and its packets. Opened modally through Show by the hotel card, the lists and the import screens;
     /// the price, promotion and packet screens it opens call back into it to refresh what they changed.
     /// </summary>
     public partial class ContractEdit : XtraForm
@@ -27,6 +27,11 @@ namespace BelteTix
         private islemTipi islem;
         private Contract oContract;
         private List<ContractRoomType> oRoomTypes = new List<ContractRoomType>();
+        /// <summary>Stored rooms removed on the card, sent as deleted with the next save.</summary>
+        private List<ContractRoomType> deletedRooms = new List<ContractRoomType>();
+        /// <summary>The contract hotel's room types, and each as a row of the room choice (its room type's name).</summary>
+        private List<HotelRoomType> hotelRooms = new List<HotelRoomType>();
+        private List<MarketSelection> roomChoices = new List<MarketSelection>();
         private List<Packet> oPackets = new List<Packet>();
 
         /// <summary>The form that opened the card; told of the saved contract.</summary>
@@ -40,6 +45,8 @@ namespace BelteTix
         private Bar bar3;
         private BarButtonItem barButtonItem1;
         private BarButtonItem barButtonItem2;
+        private BarButtonItem barButtonItem3;
+        private BarButtonItem barButtonItem4;
         private BarDockControl barDockControlTop;
         private BarDockControl barDockControlBottom;
         private BarDockControl barDockControlLeft;
@@ -50,12 +57,17 @@ namespace BelteTix
         private DateEdit stayBeginDateEdit;
         private DateEdit stayEndDateEdit;
         private MemoEdit remarkMemoEdit;
+        private LookUpEdit roomLookUpEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.Columns.GridColumn colRecId;
         private DevExpress.XtraGrid.Columns.GridColumn colHotelRoomTypeId;
         private DevExpress.XtraGrid.Columns.GridColumn colMaxAdult;
         private DevExpress.XtraGrid.Columns.GridColumn colMaxChildren;
+        private DevExpress.XtraGrid.Columns.GridColumn colMaxGuest;
+        private DevExpress.XtraGrid.Columns.GridColumn colMinPaidAdult;
+        private DevExpress.XtraGrid.Columns.GridColumn colStayDay;
         private DevExpress.XtraGrid.GridControl gridControl2;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DevExpress.XtraGrid.Columns.GridColumn colPacketName;
@@ -74,8 +86,13 @@ namespace BelteTix
             currencyLookUpEdit.Properties.DataSource = BelteTixMain.currencyList;
             currencyLookUpEdit.Properties.ValueMember = "RecId";
             currencyLookUpEdit.Properties.DisplayMember = "Code";
+            roomLookUpEdit.Properties.ValueMember = repositoryItemLookUpEdit1.ValueMember = "RecId";
+            roomLookUpEdit.Properties.DisplayMember = repositoryItemLookUpEdit1.DisplayMember = "Remark";
+            hotelLookUpEdit.EditValueChanged += (s, e) => LoadHotelRooms();
             barButtonItem1.Caption = BelteTixMain.kelimeKontrol(this.Name, "Kaydet");
             barButtonItem2.Caption = BelteTixMain.kelimeKontrol(this.Name, "Fiyatlar");
+            barButtonItem3.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Ekle");
+            barButtonItem4.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Sil");
         }
 
         /// <summary>The contract on the card (a new one until it is saved).</summary>
@@ -90,7 +107,9 @@ namespace BelteTix
             islem = iIslem;
             if (islem == islemTipi.Yeni)
             {
-                oContract = new Contract { BuySale = buySale, HotelId = ProductId, State = State.Added };
+                // The first of the user's authorities for the contracts is the default, as the hotel card sets its own.
+                var yetki = BelteTixMain.yetki("Contracts");
+                oContract = new Contract { BuySale = buySale, HotelId = ProductId, State = State.Added, Authority = yetki.Count > 0 ? yetki[0].RecId : 0 };
             }
             else
             {
@@ -117,14 +136,59 @@ namespace BelteTix
             remarkMemoEdit.EditValue = oContract.Remark;
         }
 
-        /// <summary>Reloads the contract's room types and packets from the store.</summary>
+        /// <summary>Reloads the contract's room types and packets from the store (a new contract shows the rooms added so far).</summary>
         public void refreshContract()
         {
-            if (oContract == null || oContract.RecId == 0) return;
-            oRoomTypes = BelteTixMain.rClient.GetContractRoomType(oContract.RecId);
-            oPackets = BelteTixMain.rClient.GeContractPacketList(oContract.RecId);
+            if (oContract == null) return;
+            if (oContract.RecId > 0)
+            {
+                oRoomTypes = BelteTixMain.rClient.GetContractRoomType(oContract.RecId);
+                oPackets = BelteTixMain.rClient.GeContractPacketList(oContract.RecId);
+            }
             gridControl1.DataSource = oRoomTypes;
             gridControl2.DataSource = oPackets;
+        }
+
+        /// <summary>Lists the chosen hotel's room types for the room choice and the room grid.</summary>
+        void LoadHotelRooms()
+        {
+            int hotelId = Convert.ToInt32(hotelLookUpEdit.EditValue ?? 0);
+            hotelRooms = hotelId == 0 ? new List<HotelRoomType>() : BelteTixMain.rClient.GetHotelRoomTypelist(hotelId);
+            roomChoices = hotelRooms.Select(r => new MarketSelection { RecId = r.RecId, Remark = BelteTixMain.RoomTypeList.FirstOrDefault(t => t.RecId == r.RoomTypeId)?.Remark ?? r.Remark }).ToList();
+            roomLookUpEdit.Properties.DataSource = roomChoices;
+            repositoryItemLookUpEdit1.DataSource = roomChoices;
+            gridControl1.RefreshDataSource();
+        }
+
+        /// <summary>Adds the chosen room type of the hotel to the contract's rooms, with its capacities.</summary>
+        private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var hotelRoom = hotelRooms.FirstOrDefault(r => r.RecId == Convert.ToInt32(roomLookUpEdit.EditValue ?? 0));
+            if (hotelRoom == null)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Oda tipi seçiniz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            oRoomTypes.Add(new ContractRoomType
+            {
+                ContractId = oContract.RecId, HotelId = hotelRoom.HotelId, HotelRoomTypeId = hotelRoom.RecId, BuySale = oContract.BuySale, State = State.Added,
+                MaxAdult = hotelRoom.MaxAdult, MaxChildren = hotelRoom.MaxChildren, MaxGuest = hotelRoom.MaxGuest, MinPaidAdult = hotelRoom.MinPaidAdult,
+            });
+            gridControl1.RefreshDataSource();
+        }
+
+        /// <summary>Removes the focused room from the contract; a stored one is deleted with the next save.</summary>
+        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(gridView1.GetFocusedRow() is ContractRoomType room)) return;
+            if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt silinsin mi?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            oRoomTypes.Remove(room);
+            if (room.RecId > 0)
+            {
+                room.State = State.Deleted;
+                deletedRooms.Add(room);
+            }
+            gridControl1.RefreshDataSource();
         }
 
         /// <summary>Puts the changed room type in place of the one shown (or adds it).</summary>
@@ -194,6 +258,7 @@ namespace BelteTix
             }
             oContract.UpdateDate = DateTime.Now;
             oContract.UpdateUser = BelteTixMain.bizimUser?.UserCode;
+            oContract.ContractRoomTypes = oRoomTypes.Concat(deletedRooms).ToList();
             returnMessage rM = BelteTixMain.rClient.UpdateContract(oContract);
             if (rM.ErrorType != 0)
             {
@@ -202,6 +267,7 @@ namespace BelteTix
             }
             oContract.RecId = rM.RecId;
             oContract.State = State.Unchanged;
+            deletedRooms.Clear();
             islem = islemTipi.Duzeltme;
             if (CallerForm is HotelEdit hotelEdit) hotelEdit.ContractLoad(oContract);
             refreshContract();
