@@ -10,7 +10,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>A contract room type's prices (ContractPrices) as the contract card's price item opens
-    /// them: a price period typed into the period grid is stored when the row is left; a period outside
+    /// them: a price period typed into the period grid is stored when the row is left; an accommodation
+    /// with a child is stored beside the adults' one and the search finds its price; a period outside
     /// the contract's stay dates is refused.</summary>
     public class ContractPricesTests
     {
@@ -58,6 +59,48 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2025, 5, 1), stored.BeginDate);
             Assert.Equal(new DateTime(2025, 6, 30), stored.EndDate);
             Assert.Equal(120d, Convert.ToDouble(stored.BasicRoomPrice));
+        }
+
+        /// <summary>Types an accommodation into the accommodation grid (a child's ages in its first band) and leaves its row.</summary>
+        static void Accommodation(GridView accommodations, int adults, int children = 0, byte childFrom = 0, byte childTo = 0)
+        {
+            accommodations.AddNewRow();
+            int row = accommodations.FocusedRowHandle;
+            accommodations.SetRowCellValue(row, "Adult", (double)adults);
+            accommodations.SetRowCellValue(row, "Child", children);
+            if (children > 0)
+            {
+                accommodations.SetRowCellValue(row, "Child1Begin", childFrom);
+                accommodations.SetRowCellValue(row, "Child1End", childTo);
+            }
+            accommodations.UpdateCurrentRow();
+            accommodations.FocusedRowHandle = 0;
+        }
+
+        [Fact]
+        public void An_accommodation_with_a_child_is_stored_beside_the_adults_one_and_the_search_finds_its_price()
+        {
+            var (contract, room) = StoreContract();
+            var op = ReportData.Operator("TUI");
+
+            var shown = WithPrices(contract, room.RecId, prices =>
+            {
+                var accommodations = Field<GridView>(prices, "gridView1");
+                Accommodation(accommodations, 2);
+                Accommodation(accommodations, 2, 1, 0, 6);
+                var periods = Field<GridView>(prices, "gridView2");
+                periods.AddNewRow();
+                periods.SetRowCellValue(periods.FocusedRowHandle, "BasicRoomPrice", 100d);
+                periods.UpdateCurrentRow();
+                periods.FocusedRowHandle = 0;
+            });
+
+            Assert.Empty(shown);
+            var stored = BelteTixMain.rClient.GetContractRoomTypeById(room.RecId).AccommodationTypes;
+            Assert.Equal(new[] { "2+0 -", "2+1 0-6" }, stored.Select(a => a.Adult + "+" + a.Child + " " + a.Child1Begin + "-" + a.Child1End).OrderBy(a => a));
+            var found = Assert.Single(SearchTests.Find(BelteTixMain.hotelList.Single(), op, new DateTime(2025, 1, 10), new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 2, 5));
+            Assert.Equal(1, found.AccommodationType.Child);
+            Assert.Equal(3 * 100 * 1.5, found.Price);
         }
 
         [Fact]

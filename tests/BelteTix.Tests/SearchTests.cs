@@ -29,28 +29,37 @@ namespace BelteTix.Tests
             return search;
         }
 
-        [Fact]
-        public void A_hotel_stay_is_found_with_its_price_from_the_contract()
+        /// <summary>Searches the buy prices of the hotel's stay for the operator as a user does (adults, and a child
+        /// of each age given) and asserts that no message was shown; the rows found.</summary>
+        internal static List<PriceList> Find(Hotel hotel, Operator op, DateTime saleDate, DateTime checkIn, DateTime checkOut, int adults, params int[] childAges)
         {
-            var (hotel, op) = Stored();
             using (var search = Open())
             {
                 Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
-                Field<DateEdit>(search, "saleDateEdit").EditValue = new DateTime(2025, 1, 10);
-                Field<DateEdit>(search, "beginDateDateEdit").EditValue = new DateTime(2025, 6, 14);
-                Field<DateEdit>(search, "endDateDateEdit").EditValue = new DateTime(2025, 6, 17);
-                Field<CalcEdit>(search, "paxCalcEdit").EditValue = 2;
+                Field<DateEdit>(search, "saleDateEdit").EditValue = saleDate;
+                Field<DateEdit>(search, "beginDateDateEdit").EditValue = checkIn;
+                Field<DateEdit>(search, "endDateDateEdit").EditValue = checkOut;
+                Field<CalcEdit>(search, "paxCalcEdit").EditValue = adults;
+                Field<CalcEdit>(search, "childsCalcEdit").EditValue = childAges.Length;
+                for (int i = 0; i < childAges.Length; i++)
+                    Field<CalcEdit>(search, "childAge" + (i + 1) + "CalcEdit").EditValue = childAges[i];
                 Field<RadioGroup>(search, "radioGroup1").EditValue = 0;
                 Field<List<ContractEdit.MarketSelection>>(search, "HotelView").Single(h => h.RecId == hotel.RecId).Check = true;
 
                 var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(search, "simpleButton1").PerformClick());
 
                 Assert.Empty(shown);
-                var found = ((IEnumerable<PriceList>)Field<BindingSource>(search, "priceListBindingSource").DataSource).ToList();
-                var price = Assert.Single(found);
-                Assert.Equal(hotel.RecId, price.HotelId);
-                Assert.Equal(210 + 210 + 255, price.Price);
+                return ((IEnumerable<PriceList>)Field<BindingSource>(search, "priceListBindingSource").DataSource).ToList();
             }
+        }
+
+        [Fact]
+        public void A_hotel_stay_is_found_with_its_price_from_the_contract()
+        {
+            var (hotel, op) = Stored();
+            var price = Assert.Single(Find(hotel, op, new DateTime(2025, 1, 10), new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 2));
+            Assert.Equal(hotel.RecId, price.HotelId);
+            Assert.Equal(210 + 210 + 255, price.Price);
         }
 
         [Fact]
