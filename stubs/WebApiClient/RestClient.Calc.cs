@@ -13,8 +13,9 @@ namespace BelteTix.WebApiClient
     {
         /// <summary>A reservation detail's Status when it is cancelled.</summary>
         const int ResCancelled = 2;
-        /// <summary>A packet's PacketType for kick-back packets.</summary>
-        const int KickBackPacket = 3;
+        /// <summary>A packet's PacketType, as the contract list's packet screens store it: special offer (SPO), early
+        /// booking, kick back, day promotion, other promotion.</summary>
+        const int SpoPacket = 0, EarlyBookingPacket = 1, KickBackPacket = 2, DayPromotionPacket = 3, OtherPacket = 4;
         /// <summary>A cross definition's CrossType for transport companies.</summary>
         const int TransportCross = 2;
 
@@ -168,7 +169,7 @@ namespace BelteTix.WebApiClient
         List<PriceList> HotelPrices(SearchHotelsRequest r)
         {
             var hotels = r.hotelList != null && r.hotelList.Count > 0 ? r.hotelList : new List<int> { r.hotelId };
-            return hotels.SelectMany(h => StayPrices(h, r.contractId, r.hotelRoomTypeId, r.boardId, r.pax, r.childs, r.beginDate, r.endDate, r.buySale, r.operatorId)).ToList();
+            return hotels.SelectMany(h => StayPrices(h, r.contractId, r.hotelRoomTypeId, r.boardId, r.pax, r.childs, r.beginDate, r.endDate, r.buySale, r.operatorId, r.saleDate)).ToList();
         }
 
         /// <summary>The hotel stay of a flight package request as a search request.</summary>
@@ -182,8 +183,10 @@ namespace BelteTix.WebApiClient
         /// accommodation of the pax (0 adults: any) that has a period for every night. A night costs the
         /// stored price of its period and accommodation (RoomPrice + Value) when there is one, else the
         /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.
+        /// With a sale date the packets the stay can use on that day are taken in (StayPackets, ApplyPackets):
+        /// ContractPrice is then the contract's price and Price the price with them.
         /// An adults-only stay also gives each adult's share.</summary>
-        List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0)
+        List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0, DateTime? saleDate = null)
         {
             var result = new List<PriceList>();
             if (checkOut.Date <= checkIn.Date)
@@ -196,6 +199,8 @@ namespace BelteTix.WebApiClient
                 var board = boards.Where(b => boardId <= 0 || b.BoardId == boardId).OrderByDescending(b => b.MainBoard).FirstOrDefault();
                 if (boardId > 0 && board == null && boards.Count > 0)
                     continue;
+                int nights = (checkOut.Date - checkIn.Date).Days;
+                var packets = saleDate > DateTime.MinValue ? StayPackets(c, buySale, saleDate.Value, checkIn, nights, operatorId, board?.BoardId ?? boardId) : new List<Packet>();
                 foreach (var room in Rows<ContractRoomType>(Eq("ContractId", c.RecId), Opt("HotelRoomTypeId", roomTypeId)))
                     foreach (var acc in (room.AccommodationTypes ?? new List<AccommodationType>()).Where(a => (adult <= 0 || a.Adult == adult) && (a.Child ?? 0) == child))
                     {
@@ -209,13 +214,17 @@ namespace BelteTix.WebApiClient
                             var price = NightPrice(c, period, acc);
                             detail.Add(new PriceListDetail { Date = n, StayDate = n, StayDay = detail.Count + 1, Type = "A", Amount = price, SalePrice = price, BasicPrice = price, ContractId = c.RecId, CurrencyId = c.CurrencyId ?? 0, BuySale = buySale.ToString() });
                         }
-                        if (detail.Count < (checkOut.Date - checkIn.Date).Days)
+                        if (detail.Count < nights)
                             continue;
+                        var contractTotal = detail.Sum(d => d.SalePrice);
+                        var applied = ApplyPackets(packets, c, room, acc, detail);
                         var total = detail.Sum(d => d.SalePrice);
+                        var spo = applied.FirstOrDefault(p => p.PacketType == SpoPacket);
                         result.Add(new PriceList
                         {
                             HotelId = c.HotelId ?? 0, HotelRoomTypeId = room.HotelRoomTypeId, BoardId = board?.BoardId ?? boardId, AccommodationTypeId = acc.RecId, AccommodationType = acc,
-                            CurrencyId = c.CurrencyId ?? 0, ContractPrice = total, Price = total, TotalPrice = (decimal)total, Detail = detail,
+                            CurrencyId = c.CurrencyId ?? 0, ContractPrice = contractTotal, Price = total, TotalPrice = (decimal)total, Detail = detail,
+                            PacketRemark = string.Join(", ", applied.Select(p => p.PacketName)), SpoId = spo?.RecId ?? 0, SpoRemark = spo?.PacketName,
                             // each adult's share (type 1) of an adults-only stay
                             PriceCustomer = acc.Adult > 0 && (acc.Child ?? 0) == 0 ? new List<CustomerPriceDetail> { new CustomerPriceDetail { Type = 1, Price = total / acc.Adult } } : new List<CustomerPriceDetail>(),
                         });
@@ -224,19 +233,101 @@ namespace BelteTix.WebApiClient
             return result;
         }
 
-        /// <summary>A night's price in the period for the accommodation, rounded by the contract (1 up, 2 down, 3 to the nearest).</summary>
+        /// <summary>A night's price in the period for the accommodation, rounded by the contract.</summary>
         static double NightPrice(Contract c, ContractPeriod period, AccommodationType acc)
         {
             var stored = (acc.ContractRoomPrices ?? new List<ContractRoomPrice>()).FirstOrDefault(p => p.ContractPeriodId == period.RecId);
             double price = stored != null && stored.RoomPrice > 0 ? stored.RoomPrice.Value + (stored.Value ?? 0)
                 : (period.BasicRoomPrice ?? 0) * (acc.Multiplier ?? 0) + acc.Value;
-            switch (c.RoundType)
+            return Rounded(c.RoundType, price);
+        }
+
+        /// <summary>A price rounded as a contract or packet's RoundType says: 1 up, 2 down, 3 to the nearest, else as it is.</summary>
+        static double Rounded(int roundType, double price)
+        {
+            switch (roundType)
             {
                 case 1: return Math.Ceiling(price);
                 case 2: return Math.Floor(price);
                 case 3: return Math.Round(price, MidpointRounding.AwayFromZero);
                 default: return price;
             }
+        }
+
+        /// <summary>The packets of the contract (or of its hotel and side that name no contract) that a stay can use: special
+        /// offers, early bookings, day and other promotions on sale on the sale day, whose check-in days hold the check-in and
+        /// stay days the nights, naming the operator and board priced (or none); special offers first, then day promotions.
+        /// Kick backs are left to the reservation list, which takes one off a buy price when asked; board differences price
+        /// other boards, which the stay's nights do not.</summary>
+        List<Packet> StayPackets(Contract c, int buySale, DateTime saleDate, DateTime checkIn, int nights, int operatorId, int boardId)
+            => Rows<Packet>(Where<Packet>(p => (p.ContractId ?? 0) == c.RecId || ((p.ContractId ?? 0) == 0 && p.HotelId == c.HotelId && (p.BuySale ?? 0) == buySale)),
+                    In("PacketType", new[] { SpoPacket, EarlyBookingPacket, DayPromotionPacket, OtherPacket }))
+                .Where(p => In(saleDate, p.SalesDateBegin, p.SalesDateEnd) && In(checkIn, p.CheckinDateBegin, p.CheckinDateEnd)
+                    && ((p.StayDaysBegin ?? 0) <= 0 || nights >= p.StayDaysBegin) && ((p.StayDaysEnd ?? 0) <= 0 || nights <= p.StayDaysEnd)
+                    && (operatorId <= 0 || (p.PacketOperatorLists ?? new List<PacketOperatorList>()).Count == 0 || p.PacketOperatorLists.Any(o => o.OperatorId == operatorId))
+                    && (boardId <= 0 || (p.PacketBoardCosts ?? new List<PacketBoardCost>()).Count == 0 || p.PacketBoardCosts.Any(b => b.BoardCostId == boardId)))
+                .OrderBy(p => p.PacketType == SpoPacket ? 0 : p.PacketType == DayPromotionPacket ? 1 : 2).ThenBy(p => p.RecId).ToList();
+
+        /// <summary>Takes the packets that name the room (or none) into the stay's nights (detail: the contract's price of each
+        /// night), each as rows of its own (its PacketId, PacketType and name, the change in Amount and SalePrice) on the nights
+        /// its stay dates cover: a special offer's own price for the room and pax where its periods have one; a day promotion's
+        /// free nights (its free-day row for the stay's length: the first (CalcType 1), last (2) or cheapest (4) of them, else
+        /// their average price (3)); else the packet's percentage off those nights, or its amount off the stay (added for an
+        /// other promotion whose AddDiscount is 1, "İlave"). Each works on the price the packets before it left. The packets
+        /// taken in.</summary>
+        List<Packet> ApplyPackets(List<Packet> packets, Contract c, ContractRoomType room, AccommodationType acc, List<PriceListDetail> detail)
+        {
+            var applied = new List<Packet>();
+            var nights = detail.ToList();
+            foreach (var p in packets.Where(x => (x.PacketRoomTypes ?? new List<PacketRoomType>()).Count == 0 || x.PacketRoomTypes.Any(r => r.HotelRoomTypeId == room.HotelRoomTypeId)))
+            {
+                double Night(PriceListDetail n) => detail.Where(d => d.StayDay == n.StayDay).Sum(d => d.SalePrice);
+                var covered = nights.Where(n => In(n.Date, p.StayDateBegin, p.StayDateEnd)).ToList();
+                var changes = new List<(PriceListDetail night, double amount)>();
+                if (p.PacketType == SpoPacket)
+                    foreach (var n in covered)
+                    {
+                        var price = SpoNightPrice(p, room.HotelRoomTypeId ?? 0, acc, n.Date);
+                        if (price.HasValue) changes.Add((n, price.Value - Night(n)));
+                    }
+                var free = p.PacketType == DayPromotionPacket ? (p.PacketFreeDays ?? new List<PacketFreeDay>()).FirstOrDefault(f => f.FreeDay > 0 && f.BeginDay <= nights.Count && (f.EndDay <= 0 || nights.Count <= f.EndDay)) : null;
+                if (free != null && covered.Count > 0)
+                {
+                    int count = Math.Min(free.FreeDay, covered.Count);
+                    if (p.CalcType == 3 || p.CalcType == null)
+                        changes.Add((covered[0], -covered.Average(Night) * count));
+                    else
+                        changes.AddRange((p.CalcType == 2 ? Enumerable.Reverse(covered) : p.CalcType == 4 ? covered.OrderBy(Night) : (IEnumerable<PriceListDetail>)covered).Take(count).Select(n => (n, -Night(n))));
+                }
+                if (changes.Count == 0 && (p.PacketPercent ?? 0) > 0)
+                    changes.AddRange(covered.Select(n => (n, -Night(n) * p.PacketPercent.Value / 100)));
+                else if (changes.Count == 0 && (p.Amount ?? 0) > 0 && covered.Count > 0)
+                    changes.Add((covered[0], p.PacketType == OtherPacket && p.AddDiscount == 1 ? p.Amount.Value : -p.Amount.Value));
+                if (changes.Count == 0)
+                    continue;
+                foreach (var (n, amount) in changes)
+                    detail.Add(new PriceListDetail { Date = n.Date, StayDate = n.StayDate, StayDay = n.StayDay, Type = "P", Amount = amount, SalePrice = amount, ContractId = c.RecId, CurrencyId = n.CurrencyId,
+                        BuySale = n.BuySale, PacketId = p.RecId, PacketType = p.PacketType ?? 0, PacketRemark = p.PacketName });
+                applied.Add(p);
+            }
+            return applied;
+        }
+
+        /// <summary>A special offer's price of the night in the room for the accommodation's pax (its adults and children):
+        /// the price its period covering the night keeps for that pax (RoomPrice + Value), else the period's base times the
+        /// pax's factor plus its addition, rounded by the offer; null when no period and pax of the offer's room hold it.</summary>
+        double? SpoNightPrice(Packet p, int hotelRoomTypeId, AccommodationType acc, DateTime night)
+        {
+            foreach (var room in Rows<PacketSpoRoomType>(Eq("PacketId", p.RecId), Eq("HotelRoomTypeId", hotelRoomTypeId)))
+            {
+                var pax = (room.PacketAccommodationTypes ?? new List<PacketAccommodationType>()).FirstOrDefault(a => a.Adult == acc.Adult && a.Child == (acc.Child ?? 0));
+                var period = (room.PacketPeriods ?? new List<PacketPeriod>()).FirstOrDefault(x => In(night, x.BeginDate, x.EndDate));
+                if (pax == null || period == null)
+                    continue;
+                var own = (ById<PacketPeriod>(period.RecId)?.PacketRoomPrices ?? period.PacketRoomPrices ?? new List<PacketRoomPrice>()).FirstOrDefault(x => x.PacketAccommodationTypeId == pax.RecId);
+                return Rounded(p.RoundType, own != null && own.RoomPrice > 0 ? own.RoomPrice.Value + (own.Value ?? 0) : (period.BasicRoomPrice ?? 0) * (pax.Multiplier ?? 0) + (pax.Value ?? 0));
+            }
+            return null;
         }
 
         /// <summary>Prices a reservation line (calc.RecId) from its stored buy and sale contracts: the new buy and
