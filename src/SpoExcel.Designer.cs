@@ -372,6 +372,10 @@ namespace BelteTix
             this.Controls.Add(this.lookUpEdit1);
             this.comboBoxEdit1.Location = new System.Drawing.Point(344, 464);
             this.comboBoxEdit1.Size = new System.Drawing.Size(160, 24);
+            // The export and the mail read the entry by its index: 1 adds the offers without prices when "2" is
+            // ticked, 8 asks for the offers with and without prices; the others give the offers with prices.
+            this.comboBoxEdit1.Properties.Items.AddRange(new object[] { "Fiyatlı Spolar", "Fiyatsız Spolar", "Fiyatlı Spolar", "Fiyatlı Spolar", "Fiyatlı Spolar",
+                "Fiyatlı Spolar", "Fiyatlı Spolar", "Fiyatlı Spolar", "Fiyatlı ve Fiyatsız Spolar" });
             this.Controls.Add(this.comboBoxEdit1);
             this.checkEdit1.Location = new System.Drawing.Point(512, 464);
             this.checkEdit1.Size = new System.Drawing.Size(160, 24);

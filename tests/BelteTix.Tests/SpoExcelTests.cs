@@ -68,10 +68,7 @@ namespace BelteTix.Tests
             {
                 TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = "0";
                 TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
-                // No file of the program gives the control combo its entries: the test gives it nine.
-                var combo = TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1");
-                combo.Properties.Items.AddRange(Enumerable.Range(0, 9).Select(i => (object)i.ToString()).ToArray());
-                combo.SelectedIndex = control;
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = control;
                 TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = ticked;
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
             });
@@ -93,8 +90,9 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "EXPLANATIONS :", "Erken rezervasyon" }, new[] { ws.Cell("A10"), ws.Cell("B10") }.Select(c => c.GetString()));
         }
 
-        /// <summary>The export's controls: none chosen gives the offers with prices; the second entry with "2" ticked
-        /// (KontrolId 2) the offers without prices, as remarks; the ninth entry (KontrolId 99) both.</summary>
+        /// <summary>The export's controls, chosen among the control combo's entries: none chosen gives the offers with
+        /// prices; the second entry ("Fiyatsız Spolar") with "2" ticked (KontrolId 2) the offers without prices, as
+        /// remarks; the ninth entry ("Fiyatlı ve Fiyatsız Spolar", KontrolId 99) both.</summary>
         [Theory]
         [InlineData(-1, "", "Erken rezervasyon")]
         [InlineData(1, "2", "Fiyat otelden")]
