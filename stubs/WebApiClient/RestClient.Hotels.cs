@@ -185,9 +185,10 @@ namespace BelteTix.WebApiClient
         public List<HotelRoomType> GetHotelRoomTypes(List<int> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
         public List<HotelRoomType> GetHotelRoomTypesWithoudRoom() => Rows<HotelRoomType>(Eq("HotelId", 0));
         public List<Hotel> GetHotelsWithRoom() => All<Hotel>().Where(h => Any<HotelRoomType>(Eq("HotelId", IdOf(h)))).ToList();
-        /// <summary>The stop sales imported from the hotels' sale information (SaleInformationId set).</summary>
-        public List<int> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Opt("HotelId", f.HotelId ?? 0)).Where(s => s.SaleInformationId > 0).Select(s => (int)s.SaleInformationId).Distinct().ToList();
-        /// <summary>The ids of the hotel-information notices already saved as stop sales (of the filter's hotel).</summary>
+        /// <summary>The ids of the hotel-information notices already saved as stop sales (SaleInformationId set), of
+        /// the hotels that the filter's hotel-information id names when it names one.</summary>
+        public List<int> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Where<ResStopSale>(s => f.HotelId == null || All<Hotel>().Any(h => h.HotelInformationId == f.HotelId && IdOf(h) == s.HotelId)))
+            .Where(s => s.SaleInformationId > 0).Select(s => (int)s.SaleInformationId).Distinct().ToList();
         /// <summary>The kick-back packet of the contract valid for the sale and check-in dates.</summary>
         public Packet GetKBPacketByContractId(int contractId, DateTime saleDate, DateTime checkinDate) => Row<Packet>(Eq("ContractId", contractId), Eq("PacketType", KickBackPacket), Period("SalesDateBegin", "SalesDateEnd", saleDate, saleDate), Period("StayDateBegin", "StayDateEnd", checkinDate, checkinDate));
         /// <summary>The operator's next stop-sale number: the number of its stored stop sales plus one.</summary>
@@ -231,11 +232,11 @@ namespace BelteTix.WebApiClient
         public List<PacketSpoRoomType> GetPacketSpoRoomType(int packetId) => Rows<PacketSpoRoomType>(Eq("PacketId", packetId));
         public List<QuotaControlObject> GetQuotaControlList(DateTime begin, DateTime end, int operatorId, int hotelId, string balloon, string roomType, int roomTypeId) => QuotaReport(begin, end, operatorId, hotelId, roomTypeId);
         /// <summary>The hotel-information service's stop/free-sale notices (kept in the store as that service's
-        /// stand-in) whose begin and end fall in the filter's ranges, of its hotel and kind when given.</summary>
+        /// stand-in) whose begin and end fall in the filter's ranges, of its hotel (the service's own hotel id, as
+        /// the screen's hotel lookup gives it) and kind when given.</summary>
         public List<SaleInfo> GetSaleFromHotelInformation(string authorizationToken, InformationFilterForStopSales f)
         {
-            var infoId = f.HotelId.HasValue ? ById<Hotel>(f.HotelId.Value)?.HotelInformationId : null;
-            return All<SaleInfo>().Where(n => (!f.HotelId.HasValue || n.Hotel?.Id == infoId) && (f.Type == 0 || n.Type == f.Type)
+            return All<SaleInfo>().Where(n => (!f.HotelId.HasValue || n.Hotel?.Id == f.HotelId) && (f.Type == 0 || n.Type == f.Type)
                 && n.BeginDate >= f.FirstBeginDate && n.BeginDate <= f.LastBeginDate && n.EndDate >= f.FirstEndDate && n.EndDate <= f.LastEndDate).ToList();
         }
         /// <summary>The hotels that carry SIN data (stored through UpdateHotelSin).</summary>

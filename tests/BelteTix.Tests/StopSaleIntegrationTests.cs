@@ -112,6 +112,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_hotel_filter_lists_the_notices_of_the_chosen_hotel_and_its_stored_one_as_imported()
+        {
+            Setup();
+            Notice(1, 501, "Sunset Beach", new DateTime(2031, 6, 1));
+            Notice(2, 501, "Sunset Beach", new DateTime(2031, 8, 1));
+            Notice(3, 999, "Unknown Palace", new DateTime(2031, 6, 1));
+            BelteTixMain.rClient.UpdateStopSale(new ResStopSale { HotelId = hotel.RecId, SaleInformationId = 2, BeginDate = new DateTime(2031, 8, 1), EndDate = new DateTime(2031, 8, 10) });
+            Import(form =>
+            {
+                Field<SearchLookUpEdit>(form, "searchLookUpEdit1").EditValue = 501;
+                Assert.Equal(new[] { 1 }, Fetch(form).Select(s => s.Id).ToArray());
+                Assert.Equal(new[] { 2 }, ((List<SaleInfo>)Field<BindingSource>(form, "ImportedSalesSource").DataSource).Select(s => s.Id).ToArray());
+            });
+        }
+
+        [Fact]
         public void A_notice_of_an_unknown_hotel_is_not_stored()
         {
             Setup();
