@@ -177,6 +177,26 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Its_items_buttons_labels_and_job_card_show_captions_not_their_names()
+        {
+            Setup();
+            using (var screen = Open())
+            {
+                ReportScreen.Click(screen, "barButtonItem1");
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+                var named = ReportScreen.Field<DevExpress.XtraBars.BarManager>(screen, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>()
+                    .Where(i => i.Caption == i.Name).Select(i => i.Name)
+                    .Concat(All(screen).Where(c => c.Visible && (c is Label || c is ButtonBase || c is GroupBox) && c.Text == c.Name).Select(c => c.Name)).ToList();
+                Assert.Empty(named);
+                var card = ReportScreen.Field<DevExpress.XtraLayout.LayoutControl>(screen, "layoutControl2");
+                Assert.True(card.Visible);
+                Assert.Equal(new[] { "Tarih", "Araç", "Şoför", "Rehber", "Buluşma Yeri", "Rota", "Operasyon Kodu" },
+                    card.Items.OfType<DevExpress.XtraLayout.LayoutControlItem>().Where(i => i.Visible && i.TextVisible).Select(i => i.Text));
+                Assert.Equal(("Kaydet", "Vazgeç"), (ReportScreen.Field<SimpleButton>(screen, "simpleButton2").Text, ReportScreen.Field<SimpleButton>(screen, "simpleButton3").Text));
+            }
+        }
+
+        [Fact]
         public void The_listed_jobs_are_exported_to_a_spreadsheet()
         {
             var d = Setup();
