@@ -324,12 +324,14 @@ namespace BelteTix
                                         // a share of it.
                                         tMusteri.SaleAmount = (decimal)salePrice;
                                         tMusteri.SaleRemark = sellCurr;
+                                        tMusteri.SaleCurrencyId = sellCurr;
                                         // PrivatePrice is always true here, so the buy side is
                                         // always filled.
                                         if (oRez.PrivatePrice)
                                         {
                                             tMusteri.BuyAmount = (decimal)buyPrice;
                                             tMusteri.BuyRemark = costCurr;
+                                            tMusteri.BuyCurrencyId = costCurr;
                                         }
                                         // Cancelled bookings are imported with zero amounts, after
                                         // the prices have been assigned.
@@ -528,10 +530,12 @@ namespace BelteTix
                                             rorder++;
                                             tMusteri.SaleAmount = (decimal)salePrice;
                                             tMusteri.SaleRemark = sellCurr;
+                                            tMusteri.SaleCurrencyId = sellCurr;
                                             if (oRez.PrivatePrice)
                                             {
                                                 tMusteri.BuyAmount = (decimal)buyPrice;
                                                 tMusteri.BuyRemark = costCurr;
+                                                tMusteri.BuyCurrencyId = costCurr;
                                             }
                                             if (oRez.Turu == "İptal")
                                             {

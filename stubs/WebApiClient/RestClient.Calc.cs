@@ -20,18 +20,11 @@ namespace BelteTix.WebApiClient
 
         // ---- contracts and accommodation ----
 
-        /// <summary>The hotel room type that an operator's cross room type maps to (its own id when unmapped).</summary>
-        int CrossRoomTypeToHotelRoomType(int crossRoomTypeId)
-        {
-            var cross = ById<CrossRoomType>(crossRoomTypeId);
-            return cross == null ? crossRoomTypeId : cross.HotelRoomTypeRecId;
-        }
-
-        /// <summary>The contract's accommodation types of the room for the pax (adults and children).</summary>
+        /// <summary>The contract's accommodation types of the room for the pax (adults and children; no child count is none).</summary>
         List<AccommodationType> ContractAccommodations(int contractId, int hotelRoomTypeId, int adult, int child)
         {
             var rooms = Rows<ContractRoomType>(Eq("ContractId", contractId), Opt("HotelRoomTypeId", hotelRoomTypeId)).Select(IdOf).ToList();
-            return Rows<AccommodationType>(r => rooms.Contains((long)N(r, "ContractRoomTypeId")), Eq("Adult", adult), Eq("Child", child));
+            return Rows<AccommodationType>(r => rooms.Contains((long)N(r, "ContractRoomTypeId")), Eq("Adult", adult), Where<AccommodationType>(a => (a.Child ?? 0) == child));
         }
 
         /// <summary>Per day of the stay that the contract's quotas of the room cover: the quota ("Kontenjan") and the rooms the stored reservations take of it.</summary>

@@ -11,12 +11,13 @@ namespace BelteTix.WebApiClient
     public partial class RestClient
     {
         public returnMessage CalculateFreeRoomForReservation(FreeRoomCalculateRequest param) => FreeRoomsForReservation(param);
-        /// <summary>True when the contract has an accommodation of the room for the pax whose age bands hold the children's
+        /// <summary>True when the contract has an accommodation of the room (the caller's cross room is our hotel room type's
+        /// id) for the pax whose age bands hold the children's
         /// ages in the slots given (age1 in Child1Begin..Child1End, ...; -1 none); a band without an end age takes any age.</summary>
         public bool CheckContractAccState(DateTime checkIn, DateTime checkOut, DateTime saleDate, int crossHotelId, int crossRoomTypeId, int contractId, int adult, int child, int age1, int age2, int age3, int age4, int age5, int age6)
         {
             var ages = new[] { age1, age2, age3, age4, age5, age6 };
-            return ContractAccommodations(contractId, CrossRoomTypeToHotelRoomType(crossRoomTypeId), adult, child).Any(a => ages.Select((age, i) => i >= child || age < 0
+            return ContractAccommodations(contractId, crossRoomTypeId, adult, child).Any(a => ages.Select((age, i) => i >= child || age < 0
                 || N(a, $"Child{i + 1}End") == 0 || (age >= N(a, $"Child{i + 1}Begin") && age <= N(a, $"Child{i + 1}End"))).All(fits => fits));
         }
         /// <summary>The contracts' accommodation rule: RecId 1 when its rooms ask for a lady guest, 2 when no children are taken.</summary>
@@ -426,12 +427,11 @@ namespace BelteTix.WebApiClient
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Period("ContractDate", "ContractDateEnd", saleBegin, saleEnd))
                 .Where(c => owcs == null || owcs.Count == 0 || Any<BoardCost>(Eq("ContractId", IdOf(c)), In("BoardId", owcs))).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
-        /// <summary>The contracts of the side (BuySale: 0 buy, 1 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
+        /// <summary>The contracts of the side (BuySale: 0 buy, 1 sale) of the hotel that the operator's codes map to (the
+        /// caller's cross hotel is our hotel's id) whose stay period meets the stay, of the operator or naming none.</summary>
         public List<int> GetContractId(int buySale, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
         {
-            var cross = ById<CrossHotelOperator>(crossHotelId);
-            var hotelId = cross == null ? crossHotelId : (int)N(cross, "HotelId");
-            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
+            return Rows<Contract>(Eq("HotelId", crossHotelId), Eq("BuySale", buySale), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut.AddDays(-1)))
                 .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
         }
         /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark: one row per board

@@ -129,7 +129,7 @@ namespace BelteTix.Tests
 
         /// <summary>A booking of the supplier service as it keeps it: one line at our hotel's code
         /// with one room of two adults, a total cost and price.</summary>
-        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK", string begin = "2025-07-01", string end = "2025-07-08")
+        static void JuniperBooking(string folder, int id, string voucher, DateTime modified, string status = "OK", string begin = "2025-07-01", string end = "2025-07-08", string nationality = "")
         {
             Directory.CreateDirectory(folder);
             var booking = new XElement("Booking",
@@ -138,7 +138,7 @@ namespace BelteTix.Tests
                 new XElement("Agent", new XElement("Name", "Agent")),
                 new XElement("Holder", new XElement("NameHolder", "Anna"), new XElement("LastName", "Schmidt"), new XElement("Email", "anna@example.org"),
                     new XElement("Phone1", "1"), new XElement("Dni", "D1"), new XElement("Country", "DE"), new XElement("City", "Berlin"),
-                    new XElement("Nacionalidad", ""), new XElement("Address", "Street 1")),
+                    new XElement("Nacionalidad", nationality), new XElement("Address", "Street 1")),
                 new XElement("Customer", new XElement("Name", "SUNNY")),
                 new XElement("Lines", new XElement("Line",
                     new XElement("Paxes",
@@ -210,6 +210,70 @@ namespace BelteTix.Tests
             // The sync start is kept for the next fetch: the time of this one.
             var sync = DateTime.ParseExact(BelteTixMain.rClient.GetIntegrationServiceConfig("Juniper").Description, "dd.MM.yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             Assert.True(sync > DateTime.Now.AddMinutes(-5));
+        }
+
+        /// <summary>The hotel's buy and sale contracts for the summer, each with our room for two adults.</summary>
+        static void Contracts(Codes c)
+        {
+            var eur = new Currency { CurencyCode = "EUR", Code = "EUR" };
+            eur.RecId = BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            foreach (var side in new[] { 0, 1 })
+                BelteTixMain.rClient.UpdateContract(new Contract
+                {
+                    HotelId = c.Hotel.RecId, BuySale = side, CurrencyId = eur.RecId, StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31),
+                    ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = c.Room.RecId, AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2 } } } },
+                });
+        }
+
+        /// <summary>Our codes and the operator's, the guests' nationality (the holder's) mapped to the country the import
+        /// counts as adult, a booking of the supplier service listed on the screen and its accept item clicked: the
+        /// messages shown.</summary>
+        static List<string> Accept(Operator op)
+        {
+            StoreSeed.Row(new Country { RecId = 14, CountryCode = "DE", CountryName = "Almanya" });
+            StoreSeed.Row(new CrossCountry { OperatorRecId = op.RecId, OperatorCountryCode = "DE", CountryRecId = 14 });
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2), nationality: "DE");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+            using (var frm = OpenJuniper(op))
+                return Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick());
+        }
+
+        [Fact]
+        public void A_Juniper_booking_with_mapped_codes_is_accepted_and_listed_with_its_guests_and_line()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            Contracts(c);
+            Assert.Contains("İşlem Tamamlandı", Accept(op));
+
+            Assert.Equal(1, BelteTixMain.rClient.GetAllTempJuniper().Single().Status);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                TestSession.Field<DevExpress.XtraEditors.SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = op.RecId;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton1").PerformClick()));
+                var reservations = TestSession.Field<GridView>(list, "gridView2");
+                Assert.Equal("JV-1", ((ReservationInfo)reservations.GetRow(0)).Voucher);
+                reservations.FocusedRowHandle = 0;
+                var guests = (IEnumerable<ReservationCustomer>)TestSession.Field<BindingSource>(list, "ReservationCustomer").DataSource;
+                Assert.Equal(new[] { "Anna", "Paul" }, guests.Select(g => BelteTixMain.rClient.GetCustomer(g.CustomerId.Value).FirstName).OrderBy(n => n));
+                var line = ((IEnumerable<ReservationDetailInfo>)TestSession.Field<BindingSource>(list, "ReservationDetail").DataSource).Single();
+                Assert.Equal((c.Hotel.RecId, 2), (line.HotelId.Value, line.Adult.Value));
+                var stored = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+                Assert.Equal((c.Room.RecId, c.Board.RecId, 700d, 900d), (stored.RoomTypeId.Value, stored.BoardId.Value, Math.Round(stored.BuyAmount.Value, 2), Math.Round(stored.Amount.Value, 2)));
+            }
+        }
+
+        [Fact]
+        public void A_Juniper_booking_whose_hotel_has_no_contracts_is_refused_and_stays_pending()
+        {
+            var op = Setup();
+            Crossed(op);
+            Assert.Equal(new[] { "Alış Kontratı Bulunamadı,Satış Kontratı Bulunamadı," }, Accept(op));
+            Assert.Equal(0, BelteTixMain.rClient.GetAllTempJuniper().Single().Status);
+            Assert.Empty(BelteTixMain.rClient.GetVoucherForOperator(new List<string> { "JV-1" }, op.RecId));
         }
 
         [Fact]

@@ -108,6 +108,7 @@ namespace BelteTix.Data
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
+        /// <summary>The line's daily prices; a new line starts with none (the imports add to it or run through it unpriced).</summary>
         public List<ResDailyDetail> ResDailyDetails { get => resDailyDetails_; set => Set(ref resDailyDetails_, value); }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Reservation Reservation { get => reservation_; set => Set(ref reservation_, value); }
@@ -254,7 +255,7 @@ namespace BelteTix.Data
         private int? recordSource_;
         private string recordUser_;
         private string remark_;
-        private List<ResDailyDetail> resDailyDetails_;
+        private List<ResDailyDetail> resDailyDetails_ = new List<ResDailyDetail>();
         private Reservation reservation_;
         private List<ReservationB2BMarkup> reservationB2BMarkup_;
         private List<ReservationDetailCustomer> reservationDetailCustomers_;

@@ -213,6 +213,9 @@ namespace DevExpress.XtraBars
     {
         public BarManager Manager { get; set; }
 
+        /// <summary>An edge with no bar docked takes no room (its size is set by the bars it holds).</summary>
+        protected override System.Drawing.Size DefaultSize => System.Drawing.Size.Empty;
+
         /// <summary>Fits the dock control to the strips it holds.</summary>
         internal void Arrange()
         {
