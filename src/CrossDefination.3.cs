@@ -73,6 +73,28 @@ namespace BelteTix
                 row.State = State.Dirty;
         }
 
+        /// <summary>
+        /// Stores the listed definition with the rows marked new or changed, as the contract import
+        /// stores its maps, then lists the operator's codes again so new rows get their ids.
+        /// </summary>
+        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (CrossDeffList.Count == 0)
+                return;
+            foreach (var view in new[] { gridView1, gridView2, gridView3, gridView4 })
+            {
+                view.CloseEditor();
+                view.UpdateCurrentRow();
+            }
+            returnMessage result = BelteTixMain.rClient.UpdateCrossDefList(CrossDeffList[0]);
+            if (result.ErrorType != 0)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, result.Message));
+                return;
+            }
+            simpleButton1.PerformClick();
+        }
+
         private void gridView4_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
         {
             CrossRegion row = (CrossRegion)gridView4.GetRow(e.RowHandle);

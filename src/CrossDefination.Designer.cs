@@ -1293,7 +1293,6 @@ namespace BelteTix
             this.barButtonItem7.Caption = "barButtonItem7";
             this.barButtonItem7.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem1);
-            this.barButtonItem1.Caption = "barButtonItem1";
             this.barButtonItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem2);
             this.barButtonItem2.Caption = "barButtonItem2";
@@ -1314,57 +1313,44 @@ namespace BelteTix
             this.barButton_Log.Caption = "barButton_Log";
             this.barButton_Log.Hint = "";
             this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem7, this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButton_Log });
-            this.SeasonlookUpEdit1.Location = new System.Drawing.Point(8, 40);
-            this.SeasonlookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.SeasonlookUpEdit1);
-            this.simpleButton1.Location = new System.Drawing.Point(176, 40);
-            this.simpleButton1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton1);
-            this.OperatorlookUpEdit2.Location = new System.Drawing.Point(344, 40);
-            this.OperatorlookUpEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.OperatorlookUpEdit2);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(512, 40);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.searchLookUpEdit1);
-            this.layoutControl1.Location = new System.Drawing.Point(8, 68);
-            this.layoutControl1.Size = new System.Drawing.Size(860, 220);
+            // the save of the listed codes; the items no code gives a job stay hidden
+            this.barButtonItem1.Caption = "Kaydet";
+            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            foreach (var item in new DevExpress.XtraBars.BarItem[] { this.barButtonItem7, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButton_Log })
+                item.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            // the filters above the operator's codes, one tab a kind of code (the load hides the hotel kinds for tickets
+            // and the tour and guide tabs otherwise)
+            this.simpleButton1.Text = "Listele";
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.layoutControl1);
-            this.gridControl6.Location = new System.Drawing.Point(8, 296);
-            this.gridControl6.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl6);
-            this.gridControl5.Location = new System.Drawing.Point(8, 524);
-            this.gridControl5.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl5);
-            this.gridControl7.Location = new System.Drawing.Point(8, 752);
-            this.gridControl7.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl7);
-            this.gridControl8.Location = new System.Drawing.Point(8, 980);
-            this.gridControl8.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl8);
-            this.gridControl1.Location = new System.Drawing.Point(8, 1208);
-            this.gridControl1.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl1);
-            this.gridControl2.Location = new System.Drawing.Point(8, 1436);
-            this.gridControl2.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl2);
-            this.gridControl3.Location = new System.Drawing.Point(8, 1664);
-            this.gridControl3.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl3);
-            this.gridControl4.Location = new System.Drawing.Point(8, 1892);
-            this.gridControl4.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl4);
-            this.gridControl9.Location = new System.Drawing.Point(8, 2120);
-            this.gridControl9.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl9);
-            this.gridControl11.Location = new System.Drawing.Point(8, 2348);
-            this.gridControl11.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl11);
-            this.gridControl10.Location = new System.Drawing.Point(8, 2576);
-            this.gridControl10.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl10);
-            this.gridControl12.Location = new System.Drawing.Point(8, 2804);
-            this.gridControl12.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl12);
+            this.layoutControl1.Root = this.layoutControlGroup3;
+            this.layoutControlGroup3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup1, this.tabbedControlGroup1 });
+            this.layoutControlGroup1.Text = "Filtre";
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem1, this.layoutControlItem2, this.layoutControlItem3, this.layoutControlItem8 });
+            foreach (var (item, control, text) in new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                (this.layoutControlItem1, this.OperatorlookUpEdit2, "Operatör"), (this.layoutControlItem2, this.SeasonlookUpEdit1, "Sezon"), (this.layoutControlItem3, this.searchLookUpEdit1, "Bölge"),
+                (this.layoutControlItem8, this.simpleButton1, "") })
+            {
+                control.Height = 24;
+                item.Control = control;
+                item.Text = text;
+                item.TextVisible = text.Length > 0;
+            }
+            foreach (var (page, item, grid, text) in new (DevExpress.XtraLayout.LayoutControlGroup, DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                (this.layoutControlGroup2, this.layoutControlItem4, this.gridControl1, "Otel"), (this.layoutControlGroup4, this.layoutControlItem5, this.gridControl2, "Pansiyon"),
+                (this.layoutControlGroup5, this.layoutControlItem6, this.gridControl3, "Oda Tipi"), (this.layoutControlGroup6, this.layoutControlItem7, this.gridControl4, "Bölge"),
+                (this.layoutControlGroup7, this.layoutControlItem9, this.gridControl6, "Uçuş"), (this.layoutControlGroup8, this.layoutControlItem10, this.gridControl5, "Transfer Tipi"),
+                (this.layoutControlGroup9, this.layoutControlItem11, this.gridControl7, "Operatör"), (this.layoutControlGroup10, this.layoutControlItem12, this.gridControl8, "Sezon"),
+                (this.layoutControlGroup11, this.layoutControlItem13, this.gridControl11, "Döviz"), (this.layoutControlGroup12, this.layoutControlItem14, this.gridControl9, "Tur"),
+                (this.layoutControlGroup13, this.layoutControlItem15, this.gridControl10, "Rehber"), (this.layoutControlGroup14, this.layoutControlItem16, this.gridControl12, "Ülke") })
+            {
+                grid.Height = 420;
+                item.Control = grid;
+                item.TextVisible = false;
+                page.Text = text;
+                page.Items.Add(item);
+                this.tabbedControlGroup1.TabPages.Add(page);
+            }
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

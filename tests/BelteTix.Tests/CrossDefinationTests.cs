@@ -104,6 +104,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Kaydet_stores_the_changed_and_new_codes_and_lists_them_again()
+        {
+            var codes = Store();
+            WithScreen(screen =>
+            {
+                List(screen, codes.Operator.RecId);
+                var hotels = Field<GridView>(screen, "gridView1");
+                int first = Enumerable.Range(0, hotels.RowCount).Single(i => ((CrossHotelOperator)hotels.GetRow(i)).HotelRecId == codes.Hotels[0].RecId);
+                hotels.SetRowCellValue(first, "OperatorHotelCode", "SUN-1");
+                var boards = Field<GridView>(screen, "gridView2");
+                boards.AddNewRow();
+                boards.SetRowCellValue(boards.FocusedRowHandle, "HotelRecId", codes.Hotels[1].RecId);
+                boards.SetRowCellValue(boards.FocusedRowHandle, "OperatorBoardCode", "HB");
+                boards.UpdateCurrentRow();
+
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraBars.BarButtonItem>(screen, "barButtonItem1").PerformClick()));
+                Assert.Contains("SUN-1", Rows<CrossHotelOperator>(hotels).Select(c => c.OperatorHotelCode));
+                Assert.Equal(new[] { "AI", "HB" }, Rows<CrossBoard>(boards).Select(b => b.OperatorBoardCode).OrderBy(c => c));
+            });
+            var stored = BelteTixMain.rClient.GetCrossDefList(0, codes.Operator.RecId, 0, 0).Single();
+            Assert.Equal(new[] { "SUN-1", "X-HMUG1" }, stored.CrossHotelOperatorList.Select(c => c.OperatorHotelCode).OrderBy(c => c));
+            Assert.Equal(codes.Hotels[1].RecId, stored.CrossBoardList.Single(b => b.OperatorBoardCode == "HB").HotelRecId);
+            Assert.Equal(2, stored.CrossRoomTypeList.Count);
+        }
+
+        [Fact]
         public void A_main_region_keeps_the_codes_of_its_hotels_only()
         {
             var codes = Store();
