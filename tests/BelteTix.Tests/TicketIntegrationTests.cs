@@ -81,8 +81,8 @@ namespace BelteTix.Tests
 
         /// <summary>The codes the imports resolve: hotels, a region with its sub-region, a tour with its price,
         /// a guide, the local currency, a flight, a transfer service, and the operator whose web user and address
-        /// lead to the service.</summary>
-        static Setup Codes(Service service, string suppliers)
+        /// lead to the service at the url (the only-transfer service also answers the operator's code lists).</summary>
+        static Setup Codes(string url, string suppliers, Service service = null)
         {
             var s = new Setup();
             var admin = BelteTixMain.bizimUser;
@@ -100,9 +100,10 @@ namespace BelteTix.Tests
             flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
             BelteTixMain.FlightList = new List<Flight> { flight };
             BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "PRV", Remark = "Private" });
-            s.Op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", WebIntegrationUser = admin.RecId, WebIntegrationAddress = service.Url + (suppliers == null ? "" : "*" + suppliers) };
+            s.Op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", WebIntegrationUser = admin.RecId, WebIntegrationAddress = url + (suppliers == null ? "" : "*" + suppliers) };
             s.Op.RecId = BelteTixMain.rClient.UpdateOperator(s.Op).RecId;
             BelteTixMain.operatorList = new List<Operator> { s.Op };
+            if (service == null) return s;
             service.Answers["GetHotelList"] = Table("HotelCode,HotelName", new object[] { "SUN", "Sun Hotel" });
             service.Answers["GetRegionList"] = Table("RegionCode,RegionName", new object[] { "ALY", "Alanya" });
             service.Answers["GetTourList"] = Table("TourCode,TourName", new object[] { "PAM", "Pamukkale" });
@@ -121,6 +122,8 @@ namespace BelteTix.Tests
             {
                 form.Show();
                 TestSession.Find<LookUpEdit>(form, "lookUpEdit1").EditValue = op.RecId;
+                // the tickets' tour day
+                TestSession.Find<DateEdit>(form, "dateEdit1").DateTime = TestSession.Find<DateEdit>(form, "dateEdit2").DateTime = new DateTime(2025, 7, 10);
                 shown.AddRange(Dialogs.Answer(DialogResult.Yes, () =>
                 {
                     TestSession.Find<SimpleButton>(form, "simpleButton1").PerformClick();
@@ -133,28 +136,46 @@ namespace BelteTix.Tests
 
         const string TicketColumns = "RecId,Cancel,SourceOperatorCode,TicketNo,Serial,HotelCode,TourCode,RegionCode,TourDate,OtelTime,PickupTime,Adult,Child,Baby,Customers,Remark,SalesDate,GuideCode,Price";
 
+        /// <summary>The operators' ticket service (its stand-in) on a free local port, answering from a folder of the session.</summary>
+        static OperatorTicketService.TicketService TicketService() =>
+            new OperatorTicketService.TicketService("http://127.0.0.1:" + (20000 + new Random().Next(20000)) + "/tickets/", Path.Combine(TestSession.Folder, "Tickets"));
+
+        /// <summary>The tickets the service keeps from now on: a file of its folder each, with the ticket's columns.</summary>
+        static void Tickets(OperatorTicketService.TicketService service, params object[][] rows)
+        {
+            if (Directory.Exists(service.Folder)) Directory.Delete(service.Folder, true);
+            Directory.CreateDirectory(service.Folder);
+            int n = 0;
+            foreach (var row in rows)
+                new System.Xml.Linq.XElement("Ticket", TicketColumns.Split(',').Select((c, i) => new System.Xml.Linq.XElement(c, Convert.ToString(row[i], System.Globalization.CultureInfo.InvariantCulture))))
+                    .Save(Path.Combine(service.Folder, ++n + ".xml"));
+        }
+
         [Fact]
         public void Online_tickets_are_saved_priced_from_the_tour_and_a_cancelled_source_row_cancels_its_ticket()
         {
             TestSession.Start();
-            using (var service = new Service())
+            using (var service = TicketService())
             {
-                var s = Codes(service, "TUI");
-                service.Answers["GetTicketList"] = Table(TicketColumns,
-                    new object[] { 0, 0, "TUI", 5001, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 2, 1, 0, "MRS JANE DOE,MR  JOHN DOE", "web", "2025-07-01", "G1", 100 });
+                var s = Codes(service.Address, "TUI");
+                // the service lists the operator's tickets of the day asked: not another operator's or another day's
+                Tickets(service,
+                    new object[] { 0, 0, "TUI", 5001, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 2, 1, 0, "MRS JANE DOE,MR  JOHN DOE", "web", "2025-07-01", "G1", 100 },
+                    new object[] { 0, 0, "FTI", 5008, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 1, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 40 },
+                    new object[] { 0, 0, "TUI", 5009, "A", "SUN", "PAM", "ALY", "2025-07-11", "08:30:00", "08:00:00", 1, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 40 });
 
                 Import(0, s.Op, f => Click(f, "barButtonItem1"));
+                Assert.Empty(BelteTixMain.rClient.GetTicketByTicketNo(5008, "A").Concat(BelteTixMain.rClient.GetTicketByTicketNo(5009, "A")));
 
                 var ticket = BelteTixMain.rClient.GetTicketByTicketNo(5001, "A").Single();
                 Assert.Equal(s.Sun.RecId, ticket.Hotel);
                 Assert.Equal(100, ticket.TourPrice);   // 2 adults x 40 + 1 child x 20
                 Assert.Equal(new DateTime(1900, 1, 1, 8, 30, 0), ticket.TransferTime);
                 Assert.Equal(new[] { "JANE", "JOHN" }, ticket.TicketCustomers.Select(c => c.Customer1.FirstName).OrderBy(n => n));
-                Assert.Contains("GetTicketList", service.Calls);
 
                 // The service lists the booking again, now as cancelled at the source (its RecId given, Cancel 0).
                 BelteTixMain.rClient.UpdateTicket(Set(ticket, t => t.SourceId = 77), false, false, false, false, false);
-                service.Answers["GetTicketList"] = Table(TicketColumns,
+                Tickets(service,
                     new object[] { 77, 0, "TUI", 5002, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 2, 1, 0, "MRS JANE DOE", "web", "2025-07-01", "G1", 100 });
                 Import(0, s.Op, f => Click(f, "barButtonItem1"));
 
@@ -171,10 +192,10 @@ namespace BelteTix.Tests
         public void Ticket_import_stops_before_saving_when_a_code_is_unknown_and_lists_a_repeated_ticket_without_saving_it()
         {
             TestSession.Start();
-            using (var service = new Service())
+            using (var service = TicketService())
             {
-                var s = Codes(service, "TUI");
-                service.Answers["GetTicketList"] = Table(TicketColumns,
+                var s = Codes(service.Address, "TUI");
+                Tickets(service,
                     new object[] { 0, 0, "TUI", 6001, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 1, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 40 },
                     new object[] { 0, 0, "TUI", 6002, "A", "XXX", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 1, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 40 });
 
@@ -182,7 +203,7 @@ namespace BelteTix.Tests
                 Assert.Contains(shown, m => m.StartsWith("Otel Tanımı Bulunamadı") && m.EndsWith("XXX"));
                 Assert.Empty(BelteTixMain.rClient.GetTicketByTicketNo(6001, "A"));
 
-                service.Answers["GetTicketList"].Rows.RemoveAt(1);
+                Tickets(service, new object[] { 0, 0, "TUI", 6001, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 1, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 40 });
                 Import(0, s.Op, f => Click(f, "barButtonItem1"));
                 Import(0, s.Op, f => Click(f, "barButtonItem1"));
                 Assert.Single(BelteTixMain.rClient.GetTicketByTicketNo(6001, "A"));
@@ -193,14 +214,14 @@ namespace BelteTix.Tests
         public void Take_back_deletes_the_tickets_the_listed_source_rows_brought_in()
         {
             TestSession.Start();
-            using (var service = new Service())
+            using (var service = TicketService())
             {
-                var s = Codes(service, "TUI");
+                var s = Codes(service.Address, "TUI");
                 var date = TourData.Date(s.Tour, new DateTime(2025, 7, 10));
                 var imported = TourData.Ticket(date, 2);
                 BelteTixMain.rClient.UpdateTicket(Set(BelteTixMain.rClient.GetTicket(imported.RecId), t => { t.SourceId = 90; t.SourceOperatorCode = "TUI"; }), false, false, false, false, false);
                 var own = TourData.Ticket(date, 1);
-                service.Answers["GetTicketList"] = Table(TicketColumns,
+                Tickets(service,
                     new object[] { 90, 1, "TUI", 0, "", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 2, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 80 });
 
                 Import(0, s.Op, f => Click(f, "barButtonItem4"));
@@ -218,7 +239,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             using (var service = new Service())
             {
-                var s = Codes(service, null);
+                var s = Codes(service.Url, null, service);
                 service.Answers["GetOnlyTransferList"] = Table(TransferColumns,
                     new object[] { "V-1", "TUI", "2025-07-10", "2025-07-17", "XQ100", "SUN", "SUN", "XQ100", "ALY", "PRV", "PRV", "AYT-SUN", "SUN-AYT", "MR JOHN DOE,MRS JANE DOE", "2025-06-01" });
 
@@ -246,7 +267,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             using (var service = new Service())
             {
-                var s = Codes(service, null);
+                var s = Codes(service.Url, null, service);
                 service.Answers["GetOnlyTransferList"] = Table(TransferColumns,
                     new object[] { "V-2", "TUI", "2025-07-10", "2025-07-17", "XQ100", "NOPE", "SUN", "XQ100", "ALY", "PRV", "PRV", "", "", "MR JOHN DOE", "2025-06-01" });
 
