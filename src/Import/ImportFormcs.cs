@@ -65,7 +65,9 @@ namespace BelteTix.Import
 
         static bool Same(string a, string b) => string.Equals((a ?? "").Trim(), (b ?? "").Trim(), StringComparison.CurrentCultureIgnoreCase);
 
-        /// <summary>The contract made of the sent one, or the reason it cannot be made.</summary>
+        /// <summary>The contract made of the sent one, or the reason it cannot be made. It is a buy contract (the
+        /// sender sells its contract to this company) holding what the sender sends: its boards, its rooms (the hotel's
+        /// rooms of the same room code) with their periods, accommodations and prices, and its releases.</summary>
         static string MakeContract(IntContract sent, out Contract contract)
         {
             contract = null;
@@ -75,14 +77,67 @@ namespace BelteTix.Import
             if (season == null) return "Sezon bulunamadı: " + sent.Season?.Code;
             var currency = BelteTixMain.rClient.GetCurrencylist().FirstOrDefault(c => Same(c.Code, sent.Currency?.Code));
             if (currency == null) return "Döviz bulunamadı: " + sent.Currency?.Code;
-            contract = new Contract
+            var made = new Contract
             {
-                HotelId = hotel.RecId, SeasonId = season.RecId, CurrencyId = currency.RecId, Authority = hotel.Authority,
-                StayDateBegin = sent.StayDateBegin, StayDateEnd = sent.StayDateEnd, Remark = sent.Remark,
+                HotelId = hotel.RecId, SeasonId = season.RecId, CurrencyId = currency.RecId, Authority = hotel.Authority, BuySale = (int)ContractProperty.Buy,
+                ContractDate = sent.ValidDateBegin, ContractDateEnd = sent.ValidDateEnd, StayDateBegin = sent.StayDateBegin, StayDateEnd = sent.StayDateEnd, Remark = sent.Remark,
                 AccType = sent.AccType, ChildCalc = sent.ChildCalc, MinStayDay = sent.MinStayDay, OptionDay = sent.OptionDay,
                 PaymentDay = sent.PaymentDay, QuotaType = sent.QuotaType, RoundType = sent.RoundType, SourceId = sent.RecId,
                 State = State.Added, RecordDate = DateTime.Now, RecordUser = BelteTixMain.bizimUser?.UserCode
             };
+            var boards = BelteTixMain.rClient.GetBoardlist();
+            foreach (var sentBoard in sent.Boards ?? new List<IntBoard>())
+            {
+                var board = boards.FirstOrDefault(b => Same(b.Code, sentBoard.Code));
+                if (board == null) return "Pansiyon bulunamadı: " + sentBoard.Code;
+                made.BoardCosts.Add(new BoardCost { BoardId = board.RecId, MainBoard = sentBoard.IsMainBoard, State = State.Added });
+            }
+            var roomTypes = BelteTixMain.rClient.GetRoomTypelist();
+            var hotelRooms = BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId);
+            // The sender's rooms by their own id, as its releases name them.
+            var roomOf = new Dictionary<int, int>();
+            int temp = 0;
+            foreach (var sentRoom in sent.Rooms ?? new List<IntContractRoom>())
+            {
+                string code = sentRoom.HotelRoom?.Room?.Code;
+                var hotelRoom = hotelRooms.FirstOrDefault(h => Same(roomTypes.FirstOrDefault(t => t.RecId == h.RoomTypeId)?.Code, code));
+                if (hotelRoom == null) return "Oda tipi bulunamadı: " + code;
+                roomOf[sentRoom.HotelRoom.SourceId] = hotelRoom.RecId;
+                var room = new ContractRoomType
+                {
+                    HotelId = hotel.RecId, HotelRoomTypeId = hotelRoom.RecId, BuySale = made.BuySale, MaxAdult = sentRoom.HotelRoom.MaxAdult,
+                    MaxChildren = sentRoom.HotelRoom.MaxChildren, MaxGuest = sentRoom.HotelRoom.MaxGuest, MinPaidAdult = sentRoom.HotelRoom.MinPaidAdult, State = State.Added
+                };
+                // The sent periods take temporary ids that the prices name, until the service stores them.
+                var periodOf = new Dictionary<int, int>();
+                foreach (var sentPeriod in sentRoom.Periods ?? new List<IntRoomPeriod>())
+                {
+                    periodOf[sentPeriod.RecId] = --temp;
+                    room.ContractPeriods.Add(new ContractPeriod
+                    {
+                        RecId = temp, BeginDate = sentPeriod.BeginDate, EndDate = sentPeriod.EndDate, BasicRoomPrice = sentPeriod.Price,
+                        AccommodationType = sentPeriod.IsAccommodation, State = State.Added
+                    });
+                }
+                foreach (var sentAccommodation in sentRoom.Accommodations ?? new List<IntAccommodation>())
+                    room.AccommodationTypes.Add(new AccommodationType
+                    {
+                        Adult = sentAccommodation.Adult, Child = sentAccommodation.Child, Multiplier = sentAccommodation.Multiple, Value = sentAccommodation.Value.GetValueOrDefault(), State = State.Added,
+                        ContractRoomPrices = (sentAccommodation.SpecialPrices ?? new List<IntContractRoomPrice>()).Where(p => periodOf.ContainsKey(p.PeriodId)).Select(p => new ContractRoomPrice
+                        {
+                            ContractPeriodId = periodOf[p.PeriodId], RoomPrice = p.Price, Multiplier = p.Multiple, Value = (int)p.Value, State = State.Added
+                        }).ToList()
+                    });
+                made.ContractRoomTypes.Add(room);
+            }
+            foreach (var sentRelease in sent.Releases ?? new List<IntContractRelease>())
+                made.ContractReleases.Add(new ContractRelease
+                {
+                    BeginDate = sentRelease.BeginDate, EndDate = sentRelease.EndDate, DayNumber = sentRelease.DayNumber, RoomRemark = sentRelease.RoomRemark, State = State.Added,
+                    ConReleaseRooms = (sentRelease.Rooms ?? new List<IntReleaseRoom>()).Where(r => roomOf.ContainsKey(r.RoomId))
+                        .Select(r => new ConReleaseRoom { RoomTypeId = roomOf[r.RoomId], State = State.Added }).ToList()
+                });
+            contract = made;
             return "";
         }
 

@@ -193,5 +193,55 @@ namespace BelteTix.Tests
             Assert.Equal(3, contract.MinStayDay);
             Assert.Equal(new DateTime(2030, 5, 1), contract.StayDateBegin);
         }
+
+        [Fact]
+        public void A_sent_contract_is_imported_with_its_board_rooms_prices_and_releases_and_found_by_the_search_at_its_price()
+        {
+            TestSession.Start();
+            int hotel = Hotel("H1");
+            int std = BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = "STD", Remark = "Standart" }).RecId;
+            int room = BelteTixMain.rClient.UpdateHotelRoomType(new HotelRoomType { HotelId = hotel, RoomTypeId = std, Remark = "Standart" }).RecId;
+            int hb = BelteTixMain.rClient.UpdateBoard(new Board { Code = "HB", Remark = "Yarım pansiyon" }).RecId;
+            BelteTixMain.rClient.UpdateSeason(new Season { Code = "S30", Remark = "2030" });
+            BelteTixMain.rClient.UpdateCurrency(new Currency { Code = "EUR", CurencyCode = "EUR" });
+            BelteTixMain.rClient.AddContract(new IntContract
+            {
+                RecId = 41, Hotel = new IntHotel { Code = "H1" }, Season = new IntSeason { Code = "S30" }, Currency = new IntCurrency { Code = "EUR" },
+                StayDateBegin = new DateTime(2030, 5, 1), StayDateEnd = new DateTime(2030, 10, 31),
+                Boards = new List<IntBoard> { new IntBoard { Code = "HB", IsMainBoard = true } },
+                Rooms = new List<IntContractRoom> { new IntContractRoom
+                {
+                    HotelRoom = new IntHotelRoom { SourceId = 5, Room = new IntRoom { Code = "STD" } },
+                    Periods = new List<IntRoomPeriod> { new IntRoomPeriod { RecId = 7, BeginDate = new DateTime(2030, 6, 1), EndDate = new DateTime(2030, 6, 30), Price = 72.5 } },
+                    Accommodations = new List<IntAccommodation> { new IntAccommodation { Adult = 2, Multiple = 1 } },
+                } },
+                Releases = new List<IntContractRelease> { new IntContractRelease { BeginDate = new DateTime(2030, 6, 1), EndDate = new DateTime(2030, 6, 30), DayNumber = 7, Rooms = new List<IntReleaseRoom> { new IntReleaseRoom { RoomId = 5 } } } },
+            });
+            using (var form = new ImportFormcs())
+            {
+                form.Show();
+                form.gridView1.FocusedRowHandle = 0;
+                Assert.Equal("Kontrat aktarıldı", Dialogs.Answer(DialogResult.OK, () => form.importButton.PerformClick()).Single());
+            }
+            var release = BelteTixMain.rClient.GetContractReleaseList(BelteTixMain.rClient.GetContractBySourceId(41).RecId).Single();
+            Assert.Equal(((byte?)7, room), (release.DayNumber, release.ConReleaseRooms.Single().RoomTypeId));
+
+            var op = ReportData.Operator("TUI");
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            using (var search = new Search())
+            {
+                search.Show();
+                TestSession.Field<DevExpress.XtraEditors.SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
+                TestSession.Field<DevExpress.XtraEditors.DateEdit>(search, "saleDateEdit").EditValue = new DateTime(2030, 1, 10);
+                TestSession.Field<DevExpress.XtraEditors.DateEdit>(search, "beginDateDateEdit").EditValue = new DateTime(2030, 6, 10);
+                TestSession.Field<DevExpress.XtraEditors.DateEdit>(search, "endDateDateEdit").EditValue = new DateTime(2030, 6, 11);
+                TestSession.Field<DevExpress.XtraEditors.CalcEdit>(search, "paxCalcEdit").EditValue = 2;
+                TestSession.Field<DevExpress.XtraEditors.RadioGroup>(search, "radioGroup1").EditValue = 0;
+                TestSession.Field<List<ContractEdit.MarketSelection>>(search, "HotelView").Single(h => h.RecId == hotel).Check = true;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<DevExpress.XtraEditors.SimpleButton>(search, "simpleButton1").PerformClick()));
+                var price = ((IEnumerable<PriceList>)TestSession.Field<BindingSource>(search, "priceListBindingSource").DataSource).Single();
+                Assert.Equal((hb, room, 72.5), (price.BoardId, price.HotelRoomTypeId, price.Price));
+            }
+        }
     }
 }
