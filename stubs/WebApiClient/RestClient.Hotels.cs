@@ -418,10 +418,32 @@ namespace BelteTix.WebApiClient
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
-        /// <summary>The catalogue rows of the hotel's and season's contracts (0: all), each naming its contract; BuySale is the
-        /// list's choice: 0 buy, 1 sale, 2 both.</summary>
-        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true))
-            .Select(c => { var row = Copy<ContractCatalogResponse>(c); row.ContractId = c.RecId; return row; }).ToList();
+        /// <summary>The catalogue entries (ContractCatalog) of the hotel's and season's contracts (0: all) of the side asked
+        /// (0 buy, 1 sale, 2 both), of the operator, market and operator group asked (an entry naming none takes any), unused
+        /// (IsUsed 0), used (1) or all (2); each with its contract, the names of its codes and the amount of the contract's
+        /// stays checking in in its period (their buy amounts on a buy contract, sale amounts on a sale one).</summary>
+        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r)
+        {
+            bool Fits(int asked, int given) => asked <= 0 || given <= 0 || asked == given;
+            var contracts = Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true));
+            return contracts.SelectMany(c => Rows<ContractCatalog>(Eq("ContractId", c.RecId)).Where(e => Fits(r.OperatorId, e.OperatorId) && Fits(r.MarketId, e.MarketId)
+                && Fits(r.OperatorGroupId, e.GroupId) && (r.IsUsed >= 2 || e.IsUsed == r.IsUsed)).Select(e =>
+            {
+                var row = Copy<ContractCatalogResponse>(e);
+                row.ContractId = c.RecId; row.HotelId = c.HotelId ?? 0; row.BuySale = c.BuySale; row.SeasonId = e.SeasonId ?? c.SeasonId; row.CurrencyId = e.CurrencyId ?? c.CurrencyId;
+                row.OperatorRemark = e.OperatorId > 0 ? ById<Operator>(e.OperatorId)?.OperatorName : null;
+                row.MarketRemark = e.MarketId > 0 ? ById<Market>(e.MarketId)?.Name : null;
+                row.GroupRemark = e.GroupId > 0 ? ById<OperatorPriceGroup>(e.GroupId)?.Remark : null;
+                row.ReservationAmount = (decimal)CatalogStays(c.RecId, c.BuySale == 1, e).Sum(d => (c.BuySale == 1 ? d.Amount : d.BuyAmount) ?? 0);
+                return row;
+            })).ToList();
+        }
+
+        /// <summary>The stays of the contract (its buy or sale side) checking in in the catalogue entry's period, of its operator when it names one.</summary>
+        List<ReservationDetail> CatalogStays(long contractId, bool sale, ContractCatalogResponse level)
+            => Rows<ReservationDetail>(Eq(sale ? "SaleContractId" : "ContractId", contractId), Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate)
+                && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)));
+        List<ReservationDetail> CatalogStays(long contractId, bool sale, ContractCatalog entry) => CatalogStays(contractId, sale, Copy<ContractCatalogResponse>(entry));
         /// <summary>The contracts of the side, hotels, currency and season with one of the boards (none: any) whose sale dates
         /// (ContractDate to ContractDateEnd) meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)

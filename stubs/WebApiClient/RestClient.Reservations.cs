@@ -261,14 +261,16 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
         public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
-        /// <summary>Applies the catalog level to the reservation details it covers: those of its hotel and contract
-        /// (its buy or sale side) and operator checking in in its dates get its id as CatalogId.</summary>
+        /// <summary>Applies the catalogue entry to the reservation details it covers: those of its hotel and contract
+        /// (its buy or sale side) and operator checking in in its dates get its id as CatalogId, and the entry is used.</summary>
         public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level)
         {
-            long contractId = level.ContractId ?? level.RecId;
-            var changed = Edit<ReservationDetail>(Eq("HotelId", level.HotelId), Eq(level.BuySale == 1 ? "SaleContractId" : "ContractId", contractId),
-                Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate) && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)), d => d.CatalogId = level.RecId);
-            return changed.Count == 0 ? Fail("Katalog için rezervasyon bulunamadı", 1) : Ok(level.RecId, changed.Count.ToString());
+            var ids = CatalogStays(level.ContractId ?? 0, level.BuySale == 1, level).Where(d => d.HotelId == level.HotelId).Select(d => (int)IdOf(d)).ToList();
+            if (ids.Count == 0)
+                return Fail("Katalog için rezervasyon bulunamadı", 1);
+            Edit<ReservationDetail>(IdIn(ids), d => d.CatalogId = level.RecId);
+            Edit<ContractCatalog>(IdIs(level.RecId), e => e.IsUsed = 1);
+            return Ok(level.RecId, ids.Count.ToString());
         }
         /// <summary>Stores a transfer remark of the guest panel. transfer false: the ids are reservation details; the remark goes on
         /// them and on their guests' lines of the reservation transfer rows. transfer true: the ids are transfer-only bookings; the

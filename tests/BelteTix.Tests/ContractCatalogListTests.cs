@@ -20,7 +20,9 @@ namespace BelteTix.Tests
         {
             ContractsData.Start();
             var hotels = new[] { "DNZ", "GNS" }.Select(c => ReportData.Hotel(c)).ToList();
-            var contracts = hotels.Select(h => new Contract { HotelId = h.RecId, BuySale = 0, Remark = "Katalog " + h.HotelCode, OperatorRemark = "Tui" }).ToList();
+            // each hotel's buy contract with its June catalogue entry of 5 percent
+            var contracts = hotels.Select(h => new Contract { HotelId = h.RecId, BuySale = 0, Remark = "Katalog " + h.HotelCode, OperatorRemark = "Tui",
+                ContractCatalogs = new List<ContractCatalog> { new ContractCatalog { BeginDate = new DateTime(2030, 6, 1), EndDate = new DateTime(2030, 6, 30), CPercent = 5 } } }).ToList();
             contracts.ForEach(c => c.RecId = BelteTixMain.rClient.UpdateContract(c).RecId);
             return (hotels[0], contracts[0]);
         }
@@ -56,6 +58,32 @@ namespace BelteTix.Tests
                 var before = Directory.GetFiles(Path.GetTempPath(), "*.xls").ToList();
                 Click(screen, "barButtonItem1", DialogResult.OK);
                 Assert.Single(Directory.GetFiles(Path.GetTempPath(), "*.xls").Except(before));
+            });
+        }
+
+        [Fact]
+        public void A_catalogue_entry_lists_with_its_period_and_share_and_applied_marks_the_stays_of_its_period()
+        {
+            var (hotel, contract) = Store();
+            var tui = ReportData.Operator("TUI");
+            var june = new[] { 5, 20 }.Select(day => ReportData.Reservation(tui, hotel, "J" + day, new DateTime(2030, 6, day), 3, 2, cost: 1000, more: d => d.ContractId = contract.RecId)).ToList();
+            var july = ReportData.Reservation(tui, hotel, "J31", new DateTime(2030, 7, 1), 3, 2, cost: 1000, more: d => d.ContractId = contract.RecId);
+            WithScreen(screen =>
+            {
+                List(screen, hotel.RecId);
+                var view = Field<GridView>(screen, "gridView1");
+                var entry = (ContractCatalogResponse)view.GetRow(0);
+                Assert.Equal((new DateTime(2030, 6, 1), new DateTime(2030, 6, 30), (int?)5), (entry.BeginDate, entry.EndDate, entry.CPercent));
+                Assert.Equal(100m, entry.CatalogAmount);   // 5 percent of the two June stays' 2000
+
+                view.FocusedRowHandle = 0;
+                Assert.Contains("İşlem tamamlandı", Click(screen, "barButtonItem3", DialogResult.OK));
+                Assert.Equal(new int?[] { entry.RecId, entry.RecId, null }, june.Concat(new[] { july }).Select(d => BelteTixMain.rClient.GetReservationDetail(d.RecId).CatalogId));
+
+                // the used entry is no longer among the unused ones
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
+                List(screen, hotel.RecId);
+                Assert.Equal(0, view.RowCount);
             });
         }
 
