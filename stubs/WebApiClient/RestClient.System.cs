@@ -88,8 +88,8 @@ namespace BelteTix.WebApiClient
         }
         public List<ExchangeRate> GetExchangeRatelist() => All<ExchangeRate>();
         public FormGroup GetFormGroupId(int recId) => ById<FormGroup>(recId);
-        /// <summary>The form groups of a screen kind that the client's user may see.</summary>
-        public List<FormGroup> GetFormGroupList(string formName) => Rows<FormGroup>(Eq("FormName", formName));
+        /// <summary>The form groups of a screen kind that the client's user may see, each with its members (none: an empty list).</summary>
+        public List<FormGroup> GetFormGroupList(string formName) => Rows<FormGroup>(Eq("FormName", formName)).Select(g => { g.FormGroupDetails = g.FormGroupDetails ?? new List<FormGroupDetail>(); return g; }).ToList();
         public GridSetting getGridSetting(string userCode, string formName, string gridName) => Row<GridSetting>(Eq("UserCode", userCode), Eq("FormName", formName), Eq("GridName", gridName));
         public void GetGridSettingAsync(string userCode, string formName, string gridName, Action<GridSetting> callback) => Async(() => getGridSetting(userCode, formName, gridName), callback);
         public List<GridSetting> getGridSettingList(string userCode) => Rows<GridSetting>(Eq("UserCode", userCode));

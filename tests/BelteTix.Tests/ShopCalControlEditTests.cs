@@ -176,6 +176,19 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_first_list_shows_the_guests_with_an_operator_shop_group_that_has_no_members_yet()
+        {
+            TestSession.Start();
+            var d = Seed();
+            BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör Mağaza", GroupName = "Yeni grup" });
+            using (var f = Open())
+            {
+                Assert.Empty(List(f, d.Shop.RecId, Day));
+                Assert.Equal(2, Field<BandedGridView>(f, "bandedGridView1").RowCount);
+            }
+        }
+
+        [Fact]
         public void The_summary_shows_a_ticket_once_per_visit_with_its_pax()
         {
             TestSession.Start();
