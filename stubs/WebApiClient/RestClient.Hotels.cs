@@ -11,12 +11,13 @@ namespace BelteTix.WebApiClient
     public partial class RestClient
     {
         public returnMessage CalculateFreeRoomForReservation(FreeRoomCalculateRequest param) => FreeRoomsForReservation(param);
-        /// <summary>True when the contract has an accommodation of the room for the pax whose age bands hold the children's
+        /// <summary>True when the contract has an accommodation of the room (the caller's cross room is our hotel room type's
+        /// id) for the pax whose age bands hold the children's
         /// ages in the slots given (age1 in Child1Begin..Child1End, ...; -1 none); a band without an end age takes any age.</summary>
         public bool CheckContractAccState(DateTime checkIn, DateTime checkOut, DateTime saleDate, int crossHotelId, int crossRoomTypeId, int contractId, int adult, int child, int age1, int age2, int age3, int age4, int age5, int age6)
         {
             var ages = new[] { age1, age2, age3, age4, age5, age6 };
-            return ContractAccommodations(contractId, CrossRoomTypeToHotelRoomType(crossRoomTypeId), adult, child).Any(a => ages.Select((age, i) => i >= child || age < 0
+            return ContractAccommodations(contractId, crossRoomTypeId, adult, child).Any(a => ages.Select((age, i) => i >= child || age < 0
                 || N(a, $"Child{i + 1}End") == 0 || (age >= N(a, $"Child{i + 1}Begin") && age <= N(a, $"Child{i + 1}End"))).All(fits => fits));
         }
         /// <summary>The contracts' accommodation rule: RecId 1 when its rooms ask for a lady guest, 2 when no children are taken.</summary>
@@ -212,9 +213,10 @@ namespace BelteTix.WebApiClient
         public List<HotelRoomType> GetHotelRoomTypes(List<int> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
         public List<HotelRoomType> GetHotelRoomTypesWithoudRoom() => Rows<HotelRoomType>(Eq("HotelId", 0));
         public List<Hotel> GetHotelsWithRoom() => All<Hotel>().Where(h => Any<HotelRoomType>(Eq("HotelId", IdOf(h)))).ToList();
-        /// <summary>The stop sales imported from the hotels' sale information (SaleInformationId set).</summary>
-        public List<int> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Opt("HotelId", f.HotelId ?? 0)).Where(s => s.SaleInformationId > 0).Select(s => (int)s.SaleInformationId).Distinct().ToList();
-        /// <summary>The ids of the hotel-information notices already saved as stop sales (of the filter's hotel).</summary>
+        /// <summary>The ids of the hotel-information notices already saved as stop sales (SaleInformationId set), of
+        /// the hotels that the filter's hotel-information id names when it names one.</summary>
+        public List<int> GetImportesStopSaleFromHotelInformation(InformationFilterForStopSales f) => Rows<ResStopSale>(Where<ResStopSale>(s => f.HotelId == null || All<Hotel>().Any(h => h.HotelInformationId == f.HotelId && IdOf(h) == s.HotelId)))
+            .Where(s => s.SaleInformationId > 0).Select(s => (int)s.SaleInformationId).Distinct().ToList();
         /// <summary>The kick-back packet of the contract valid for the sale and check-in dates.</summary>
         public Packet GetKBPacketByContractId(int contractId, DateTime saleDate, DateTime checkinDate) => Row<Packet>(Eq("ContractId", contractId), Eq("PacketType", KickBackPacket), Period("SalesDateBegin", "SalesDateEnd", saleDate, saleDate), Period("StayDateBegin", "StayDateEnd", checkinDate, checkinDate));
         /// <summary>The operator's next stop-sale number: the number of its stored stop sales plus one.</summary>
@@ -258,11 +260,11 @@ namespace BelteTix.WebApiClient
         public List<PacketSpoRoomType> GetPacketSpoRoomType(int packetId) => Rows<PacketSpoRoomType>(Eq("PacketId", packetId));
         public List<QuotaControlObject> GetQuotaControlList(DateTime begin, DateTime end, int operatorId, int hotelId, string balloon, string roomType, int roomTypeId) => QuotaReport(begin, end, operatorId, hotelId, roomTypeId);
         /// <summary>The hotel-information service's stop/free-sale notices (kept in the store as that service's
-        /// stand-in) whose begin and end fall in the filter's ranges, of its hotel and kind when given.</summary>
+        /// stand-in) whose begin and end fall in the filter's ranges, of its hotel (the service's own hotel id, as
+        /// the screen's hotel lookup gives it) and kind when given.</summary>
         public List<SaleInfo> GetSaleFromHotelInformation(string authorizationToken, InformationFilterForStopSales f)
         {
-            var infoId = f.HotelId.HasValue ? ById<Hotel>(f.HotelId.Value)?.HotelInformationId : null;
-            return All<SaleInfo>().Where(n => (!f.HotelId.HasValue || n.Hotel?.Id == infoId) && (f.Type == 0 || n.Type == f.Type)
+            return All<SaleInfo>().Where(n => (!f.HotelId.HasValue || n.Hotel?.Id == f.HotelId) && (f.Type == 0 || n.Type == f.Type)
                 && n.BeginDate >= f.FirstBeginDate && n.BeginDate <= f.LastBeginDate && n.EndDate >= f.FirstEndDate && n.EndDate <= f.LastEndDate).ToList();
         }
         /// <summary>The hotels that carry SIN data (stored through UpdateHotelSin).</summary>
@@ -443,21 +445,42 @@ namespace BelteTix.WebApiClient
         public List<PriceList> GetContractAnalyseDiscountedPrices(SearchHotelsRequest request) => HotelPrices(request);
         /// <summary>The contract's child age rule (how ages are counted).</summary>
         public int? GetContractCalcAge(int contractId) => ById<Contract>(contractId)?.ChildCalc;
-        /// <summary>The catalogue rows of the hotel's and season's contracts (0: all), each naming its contract; BuySale is the
-        /// list's choice: 0 buy, 1 sale, 2 both.</summary>
-        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r) => Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true))
-            .Select(c => { var row = Copy<ContractCatalogResponse>(c); row.ContractId = c.RecId; return row; }).ToList();
+        /// <summary>The catalogue entries (ContractCatalog) of the hotel's and season's contracts (0: all) of the side asked
+        /// (0 buy, 1 sale, 2 both), of the operator, market and operator group asked (an entry naming none takes any), unused
+        /// (IsUsed 0), used (1) or all (2); each with its contract, the names of its codes and the amount of the contract's
+        /// stays checking in in its period (their buy amounts on a buy contract, sale amounts on a sale one).</summary>
+        public List<ContractCatalogResponse> GetContractCatalogInfo(ContractCatalogRequest r)
+        {
+            bool Fits(int asked, int given) => asked <= 0 || given <= 0 || asked == given;
+            var contracts = Rows<Contract>(Opt("HotelId", N(r, "HotelId")), Opt("SeasonId", N(r, "SeasonId")), r.BuySale < 2 ? Eq("BuySale", (int)r.BuySale) : (Cond)(c => true));
+            return contracts.SelectMany(c => Rows<ContractCatalog>(Eq("ContractId", c.RecId)).Where(e => Fits(r.OperatorId, e.OperatorId) && Fits(r.MarketId, e.MarketId)
+                && Fits(r.OperatorGroupId, e.GroupId) && (r.IsUsed >= 2 || e.IsUsed == r.IsUsed)).Select(e =>
+            {
+                var row = Copy<ContractCatalogResponse>(e);
+                row.ContractId = c.RecId; row.HotelId = c.HotelId ?? 0; row.BuySale = c.BuySale; row.SeasonId = e.SeasonId ?? c.SeasonId; row.CurrencyId = e.CurrencyId ?? c.CurrencyId;
+                row.OperatorRemark = e.OperatorId > 0 ? ById<Operator>(e.OperatorId)?.OperatorName : null;
+                row.MarketRemark = e.MarketId > 0 ? ById<Market>(e.MarketId)?.Name : null;
+                row.GroupRemark = e.GroupId > 0 ? ById<OperatorPriceGroup>(e.GroupId)?.Remark : null;
+                row.ReservationAmount = (decimal)CatalogStays(c.RecId, c.BuySale == 1, e).Sum(d => (c.BuySale == 1 ? d.Amount : d.BuyAmount) ?? 0);
+                return row;
+            })).ToList();
+        }
+
+        /// <summary>The stays of the contract (its buy or sale side) checking in in the catalogue entry's period, of its operator when it names one.</summary>
+        List<ReservationDetail> CatalogStays(long contractId, bool sale, ContractCatalogResponse level)
+            => Rows<ReservationDetail>(Eq(sale ? "SaleContractId" : "ContractId", contractId), Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate)
+                && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)));
+        List<ReservationDetail> CatalogStays(long contractId, bool sale, ContractCatalog entry) => CatalogStays(contractId, sale, Copy<ContractCatalogResponse>(entry));
         /// <summary>The contracts of the side, hotels, currency and season with one of the boards (none: any) whose sale dates
         /// (ContractDate to ContractDateEnd) meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Contract>(Eq("BuySale", buySale), In("HotelId", hotels), Opt("CurrencyId", currencyId), Opt("SeasonId", seasonId), Period("ContractDate", "ContractDateEnd", saleBegin, saleEnd))
                 .Where(c => owcs == null || owcs.Count == 0 || Any<BoardCost>(Eq("ContractId", IdOf(c)), In("BoardId", owcs))).Where(c => operatorIds == null || operatorIds.Count == 0 || Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), In("OperatorId", operatorIds))).ToList();
-        /// <summary>The contracts of the side (BuySale: 0 buy, 1 sale) for the operator's cross hotel, room and board valid for the stay and sale date.</summary>
+        /// <summary>The contracts of the side (BuySale: 0 buy, 1 sale) of the hotel that the operator's codes map to (the
+        /// caller's cross hotel is our hotel's id) whose stay period meets the stay, of the operator or naming none.</summary>
         public List<int> GetContractId(int buySale, int operatorId, int crossBoardId, int crossHotelId, int crossRoomTypeId, DateTime checkIn, DateTime checkOut, DateTime saleDate)
         {
-            var cross = ById<CrossHotelOperator>(crossHotelId);
-            var hotelId = cross == null ? crossHotelId : (int)N(cross, "HotelId");
-            return Rows<Contract>(Eq("HotelId", hotelId), Eq("BuySale", buySale), Period("BeginDate", "EndDate", checkIn, checkOut.AddDays(-1)))
+            return Rows<Contract>(Eq("HotelId", crossHotelId), Eq("BuySale", buySale), Period("StayDateBegin", "StayDateEnd", checkIn, checkOut.AddDays(-1)))
                 .Where(c => Any<ContractOperatorList>(Eq("ContractId", IdOf(c)), Eq("OperatorId", operatorId)) || !Any<ContractOperatorList>(Eq("ContractId", IdOf(c)))).Select(c => (int)IdOf(c)).ToList();
         }
         /// <summary>The hotel's contracts of the side valid for the stay and sale date, as id and remark: one row per board
