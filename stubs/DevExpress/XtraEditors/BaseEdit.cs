@@ -282,10 +282,14 @@ namespace DevExpress.XtraEditors
         {
             var t = TextBox;
             t.Multiline = true;
+            // Mono's docked layout keeps a text box made multiline after it was docked one line high: the box is
+            // fitted to the editor by hand instead.
+            t.Dock = DockStyle.None;
             t.AcceptsReturn = true;
             t.ScrollBars = ScrollBars.Vertical;
             Size = new Size(100, 96);
         }
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); TextBox.Bounds = ClientRectangle; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
     }
