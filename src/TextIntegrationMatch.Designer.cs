@@ -453,6 +453,31 @@ namespace BelteTix
             this.simpleButton5.Name = "simpleButton5";
             this.panelControl1.Controls.Add(this.simpleButton9);
             this.simpleButton9.Name = "simpleButton9";
+            // placing: the buttons in a row on the bottom panel (the order number buttons show the line a guest
+            // was matched on; no code of the form uses simpleButton4 and simpleButton5), each side's rooms over
+            // its guests, the system side beside the file side
+            foreach (var (button, x, width) in new[] { (this.simpleButton1, 8, 110), (this.simpleButton3, 124, 110), (this.simpleButton2, 240, 110), (this.simpleButton7, 356, 70),
+                (this.simpleButton8, 432, 70), (this.simpleButton9, 508, 80), (this.simpleButton6, 594, 100) })
+            {
+                button.Location = new System.Drawing.Point(x, 9);
+                button.Size = new System.Drawing.Size(width, 22);
+            }
+            this.simpleButton7.Text = this.simpleButton8.Text = "Sıra No";
+            this.simpleButton9.Text = "Küçült";
+            this.simpleButton4.Visible = this.simpleButton5.Visible = false;
+            this.progressBarControl1.Location = new System.Drawing.Point(704, 10);
+            this.progressBarControl1.Size = new System.Drawing.Size(180, 20);
+            this.progressBarControl2.Location = new System.Drawing.Point(892, 10);
+            this.progressBarControl2.Size = new System.Drawing.Size(180, 20);
+            this.splitContainerControl1.SplitterPosition = 540;
+            this.splitContainerControl2.SplitterPosition = 280;
+            this.splitContainerControl3.SplitterPosition = 280;
+            this.barDockControlTop.Size = new System.Drawing.Size(1084, 0);
+            this.barDockControlBottom.Size = new System.Drawing.Size(1084, 0);
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 620);
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 620);
+            this.ClientSize = new System.Drawing.Size(1084, 620);
+            this.Text = "Rezervasyon Eşleştirme";
             this.Controls.Add(this.splitContainerControl1);
             this.Controls.Add(this.panelControl1);
             this.Controls.Add(this.barDockControlTop);
