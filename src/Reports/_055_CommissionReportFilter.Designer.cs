@@ -288,6 +288,15 @@ namespace BelteTix.Reports
             this.simpleButton8.Click += new System.EventHandler(this.simpleButton8_Click);
             this.TurGrouplookUpEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.TurGrouplookUpEdit1_ButtonClick);
             this.OperatorGrplookUpEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.OperatorGrplookUpEdit1_ButtonClick);
+            // the bars' dock controls
+            this.barDockControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControl2.Size = new System.Drawing.Size(580, 0);
+            this.barDockControl3.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControl3.Size = new System.Drawing.Size(0, 320);
+            this.barDockControl4.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControl4.Size = new System.Drawing.Size(0, 320);
+            this.barManager2.DockControls.AddRange(new DevExpress.XtraBars.BarDockControl[] { this.barDockControl1, this.barDockControl2, this.barDockControl3, this.barDockControl4 });
             // the bar: Listele, Tasarım, Yenile, Rapor, Dil
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
@@ -386,77 +395,95 @@ namespace BelteTix.Reports
             this.labelControl7.Text = "Şef Rehber";
             this.marqueeProgressBarControl1.Visible = false;
             this.Text = "Komisyon Raporu";
-            // placing: the filter editors one under another, grids and other large controls under them
-            this.marqueeProgressBarControl1.Location = new System.Drawing.Point(160, 40);
-            this.marqueeProgressBarControl1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.marqueeProgressBarControl1);
-            this.SellDate2dateEdit5.Location = new System.Drawing.Point(160, 68);
-            this.SellDate2dateEdit5.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.SellDate2dateEdit5);
-            this.SelDate1dateEdit6.Location = new System.Drawing.Point(160, 96);
-            this.SelDate1dateEdit6.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.SelDate1dateEdit6);
-            this.labelControl2.Location = new System.Drawing.Point(12, 127);
-            this.Controls.Add(this.labelControl2);
-            this.labelControl3.Location = new System.Drawing.Point(12, 295);
-            this.Controls.Add(this.labelControl3);
-            this.simpleButton7.Location = new System.Drawing.Point(160, 292);
-            this.simpleButton7.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton7);
-            this.simpleButton5.Location = new System.Drawing.Point(160, 320);
-            this.simpleButton5.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton5);
-            this.labelControl9.Location = new System.Drawing.Point(12, 351);
-            this.Controls.Add(this.labelControl9);
-            this.OperatorlookUpEdit2.Location = new System.Drawing.Point(160, 348);
-            this.OperatorlookUpEdit2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.OperatorlookUpEdit2);
-            this.labelControl4.Location = new System.Drawing.Point(12, 379);
-            this.Controls.Add(this.labelControl4);
-            this.TourLookupEdit.Location = new System.Drawing.Point(160, 376);
+            // placing: the filters one under another beside their labels; a group lookup on the spot of the editor
+            // it stands for (its button shows it there, its clear button hides it again), the group buttons beside
+            // them; each guide's group beside the guide. The tour codes, the guide group buttons and labelControl3,
+            // which no code of the report reads, are hidden.
+            this.labelControl2.Location = new System.Drawing.Point(12, 43);
+            this.SelDate1dateEdit6.Location = new System.Drawing.Point(120, 40);
+            this.SelDate1dateEdit6.Size = new System.Drawing.Size(107, 20);
+            this.SellDate2dateEdit5.Location = new System.Drawing.Point(233, 40);
+            this.SellDate2dateEdit5.Size = new System.Drawing.Size(107, 20);
+            this.labelControl13.Location = new System.Drawing.Point(12, 69);
+            this.tddateEdit1.Location = new System.Drawing.Point(120, 66);
+            this.tddateEdit1.Size = new System.Drawing.Size(107, 20);
+            this.tddateEdit2.Location = new System.Drawing.Point(233, 66);
+            this.tddateEdit2.Size = new System.Drawing.Size(107, 20);
+            this.labelControl4.Location = new System.Drawing.Point(12, 95);
+            this.TourLookupEdit.Location = new System.Drawing.Point(120, 92);
             this.TourLookupEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.TourLookupEdit);
-            this.simpleButton8.Location = new System.Drawing.Point(160, 460);
-            this.simpleButton8.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton8);
-            this.labelControl11.Location = new System.Drawing.Point(12, 491);
-            this.Controls.Add(this.labelControl11);
-            this.SellRegionlookUpEdit2.Location = new System.Drawing.Point(160, 488);
-            this.SellRegionlookUpEdit2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.SellRegionlookUpEdit2);
-            this.simpleButton10.Location = new System.Drawing.Point(160, 516);
-            this.simpleButton10.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton10);
-            this.labelControl5.Location = new System.Drawing.Point(12, 547);
-            this.Controls.Add(this.labelControl5);
-            this.subRegionLookUpEdit.Location = new System.Drawing.Point(160, 544);
+            this.TurGrouplookUpEdit1.Location = new System.Drawing.Point(120, 92);
+            this.TurGrouplookUpEdit1.Size = new System.Drawing.Size(220, 20);
+            this.TurGrouplookUpEdit1.Visible = false;
+            this.simpleButton5.Location = new System.Drawing.Point(346, 91);
+            this.simpleButton5.Size = new System.Drawing.Size(140, 22);
+            this.labelControl9.Location = new System.Drawing.Point(12, 121);
+            this.OperatorlookUpEdit2.Location = new System.Drawing.Point(120, 118);
+            this.OperatorlookUpEdit2.Size = new System.Drawing.Size(220, 20);
+            this.OperatorGrplookUpEdit1.Location = new System.Drawing.Point(120, 118);
+            this.OperatorGrplookUpEdit1.Size = new System.Drawing.Size(220, 20);
+            this.OperatorGrplookUpEdit1.Visible = false;
+            this.simpleButton7.Location = new System.Drawing.Point(346, 117);
+            this.simpleButton7.Size = new System.Drawing.Size(140, 22);
+            this.labelControl5.Location = new System.Drawing.Point(12, 147);
+            this.subRegionLookUpEdit.Location = new System.Drawing.Point(120, 144);
             this.subRegionLookUpEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.subRegionLookUpEdit);
-            this.tddateEdit2.Location = new System.Drawing.Point(160, 628);
-            this.tddateEdit2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.tddateEdit2);
-            this.tddateEdit1.Location = new System.Drawing.Point(160, 656);
-            this.tddateEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.tddateEdit1);
-            this.labelControl13.Location = new System.Drawing.Point(12, 687);
-            this.Controls.Add(this.labelControl13);
-            this.labelControl1.Location = new System.Drawing.Point(12, 855);
-            this.Controls.Add(this.labelControl1);
-            this.labelControl6.Location = new System.Drawing.Point(12, 855);
-            this.Controls.Add(this.labelControl6);
-            this.labelControl7.Location = new System.Drawing.Point(12, 855);
-            this.Controls.Add(this.labelControl7);
-            this.CommGuidelookUpEdit.Location = new System.Drawing.Point(160, 852);
+            this.BolgeGrplookUpEdit1.Location = new System.Drawing.Point(120, 144);
+            this.BolgeGrplookUpEdit1.Size = new System.Drawing.Size(220, 20);
+            this.BolgeGrplookUpEdit1.Visible = false;
+            this.simpleButton10.Location = new System.Drawing.Point(346, 143);
+            this.simpleButton10.Size = new System.Drawing.Size(140, 22);
+            this.labelControl11.Location = new System.Drawing.Point(12, 173);
+            this.SellRegionlookUpEdit2.Location = new System.Drawing.Point(120, 170);
+            this.SellRegionlookUpEdit2.Size = new System.Drawing.Size(220, 20);
+            this.SellRegionGrouplookUpEdit3.Location = new System.Drawing.Point(120, 170);
+            this.SellRegionGrouplookUpEdit3.Size = new System.Drawing.Size(220, 20);
+            this.SellRegionGrouplookUpEdit3.Visible = false;
+            this.simpleButton8.Location = new System.Drawing.Point(346, 169);
+            this.simpleButton8.Size = new System.Drawing.Size(140, 22);
+            this.labelControl3.Text = "Rehber Grubu";
+            this.labelControl3.Location = new System.Drawing.Point(346, 199);
+            this.labelControl1.Location = new System.Drawing.Point(12, 219);
+            this.CommGuidelookUpEdit.Location = new System.Drawing.Point(120, 216);
             this.CommGuidelookUpEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.CommGuidelookUpEdit);
-            this.guideLookUpEdit.Location = new System.Drawing.Point(160, 880);
+            this.searchLookUpEdit2.Location = new System.Drawing.Point(346, 216);
+            this.searchLookUpEdit2.Size = new System.Drawing.Size(220, 20);
+            this.labelControl6.Location = new System.Drawing.Point(12, 245);
+            this.guideLookUpEdit.Location = new System.Drawing.Point(120, 242);
             this.guideLookUpEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.guideLookUpEdit);
-            this.chiefGuideLookUpEdit.Location = new System.Drawing.Point(160, 908);
+            this.searchLookUpEdit3.Location = new System.Drawing.Point(346, 242);
+            this.searchLookUpEdit3.Size = new System.Drawing.Size(220, 20);
+            this.labelControl7.Location = new System.Drawing.Point(12, 271);
+            this.chiefGuideLookUpEdit.Location = new System.Drawing.Point(120, 268);
             this.chiefGuideLookUpEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.chiefGuideLookUpEdit);
+            this.searchLookUpEdit4.Location = new System.Drawing.Point(346, 268);
+            this.searchLookUpEdit4.Size = new System.Drawing.Size(220, 20);
+            foreach (var unused in new System.Windows.Forms.Control[] { this.code1LookUpEdit, this.code1TextEdit, this.code2LookUpEdit, this.code2TextEdit, this.code3LookUpEdit, this.code3TextEdit, this.Code1labelControl7, this.Code2labelControl8, this.Code3labelControl6, this.simpleButton1, this.simpleButton3, this.simpleButton4 })
+                unused.Visible = false;
+            this.marqueeProgressBarControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.marqueeProgressBarControl1.Size = new System.Drawing.Size(580, 19);
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Size = new System.Drawing.Size(580, 0);
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Size = new System.Drawing.Size(580, 0);
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 320);
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 320);
+            this.barManager1.DockControls.AddRange(new DevExpress.XtraBars.BarDockControl[] { this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.labelControl2, this.SelDate1dateEdit6, this.SellDate2dateEdit5, this.labelControl13, this.tddateEdit1, this.tddateEdit2,
+                this.labelControl4, this.TourLookupEdit, this.TurGrouplookUpEdit1, this.simpleButton5, this.labelControl9, this.OperatorlookUpEdit2,
+                this.OperatorGrplookUpEdit1, this.simpleButton7, this.labelControl5, this.subRegionLookUpEdit, this.BolgeGrplookUpEdit1,
+                this.simpleButton10, this.labelControl11, this.SellRegionlookUpEdit2, this.SellRegionGrouplookUpEdit3, this.simpleButton8,
+                this.labelControl3, this.labelControl1, this.CommGuidelookUpEdit, this.searchLookUpEdit2, this.labelControl6, this.guideLookUpEdit,
+                this.searchLookUpEdit3, this.labelControl7, this.chiefGuideLookUpEdit, this.searchLookUpEdit4, this.code1LookUpEdit,
+                this.code1TextEdit, this.code2LookUpEdit, this.code2TextEdit, this.code3LookUpEdit, this.code3TextEdit, this.Code1labelControl7,
+                this.Code2labelControl8, this.Code3labelControl6, this.simpleButton1, this.simpleButton3, this.simpleButton4,
+                this.marqueeProgressBarControl1, this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop,
+                this.barDockControl3, this.barDockControl4, this.barDockControl2, this.barDockControl1 });
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(800, 700);
+            this.ClientSize = new System.Drawing.Size(580, 320);
             this.KeyPreview = true;
             this.Name = "_055_CommissionReportFilter";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
