@@ -126,13 +126,40 @@ namespace BelteTix.Tests
             ("SearchHotelPrice", () => new SearchHotelPrice()),
             ("PacketList", () => new PacketList()));
 
+        /// <summary>The dialogs (the operator card as its list's New opens it, the reservation match, the commission
+        /// filter) are looked at while they are shown; the hotel card is opened from its list's Change on a stored hotel.</summary>
         [Fact]
-        public void Hotel_and_operator_cards_and_report_filters_are_laid_out_for_a_user() => AllLaidOut(
-            ("_004_TourSellingReportFilter", () => new Reports._004_TourSellingReportFilter()),
-            ("_020_HotelIncomeFilter", () => new Reports._020_HotelIncomeFilter()),
-            ("_002_TourGnReportFilter", () => new Reports._002_TourGnReportFilter()),
-            ("_005_TourReportDaily", () => new Reports._005_TourReportDaily()),
-            ("_007_CustomerPerformList", () => new Reports._007_CustomerPerformList()));
+        public void Hotel_and_operator_cards_and_report_filters_are_laid_out_for_a_user()
+        {
+            var main = MainFormTests.Open(() => TestSession.Grant("Operators"));
+            var faults = new List<string>();
+            Dialogs.Answer(DialogResult.OK, () =>
+            {
+                var list = new OperatorList { MdiParent = main };
+                list.Show();
+                list.newItem.PerformClick();
+                list.Close();
+            }, d => { faults.AddRange(Faults(d).Select(f => "OperatorEdit: " + f)); d.Close(); });
+            ReportData.Modal(new TextIntegrationMatch { ORez = new List<Data.Reservation>(), TextOrez = new List<TextRezervasyon>() },
+                d => faults.AddRange(Faults(d).Select(f => "TextIntegrationMatch: " + f)));
+            ReportData.Modal(new Reports._055_CommissionReportFilter(), d => faults.AddRange(Faults(d).Select(f => "_055_CommissionReportFilter: " + f)));
+            faults.AddRange(Walk(main,
+                ("_004_TourSellingReportFilter", () => new Reports._004_TourSellingReportFilter()),
+                ("_020_HotelIncomeFilter", () => new Reports._020_HotelIncomeFilter()),
+                ("_002_TourGnReportFilter", () => new Reports._002_TourGnReportFilter()),
+                ("_005_TourReportDaily", () => new Reports._005_TourReportDaily()),
+                ("_007_CustomerPerformList", () => new Reports._007_CustomerPerformList()),
+                ("ImportDataList", () => new ProductImport.ImportDataList()),
+                ("HotelEdit", () =>
+                {
+                    BelteTixMain.rClient.UpdateHotel(new Data.Hotel { HotelCode = "SEA", HotelName = "Sea", Authority = TestSession.Grant("Hotels") });
+                    var list = new HotelList { MdiParent = main };
+                    list.Show();
+                    list.editItem.PerformClick();
+                    return Application.OpenForms.OfType<HotelEdit>().Last();
+                })));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
 
         [Fact]
         public void Ticket_tour_and_guide_screens_are_laid_out_for_a_user() => AllLaidOut(
