@@ -11,6 +11,7 @@ namespace BelteTix.Data
         public string Code { get => code_; set => Set(ref code_, value); }
         public string Code1 { get => code1_; set => Set(ref code1_, value); }
         public string Code2 { get => code2_; set => Set(ref code2_, value); }
+        public string Code3 { get; set; }
         public int? Confirme { get => confirme_; set => Set(ref confirme_, value); }
         public int? CrossHotel { get => crossHotel_; set => Set(ref crossHotel_, value); }
         public int CurrencyId { get => currencyId_; set => Set(ref currencyId_, value); }

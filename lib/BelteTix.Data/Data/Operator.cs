@@ -72,6 +72,7 @@ namespace BelteTix.Data
         private bool deleted_;
         private int operatorId_;
         public string Code1 { get; set; }
+        public string Code2 { get; set; }
         public int? FormGroupId { get; set; }
         public string Code3 { get; set; }
         public string InitiateCode { get; set; }
