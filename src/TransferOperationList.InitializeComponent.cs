@@ -644,14 +644,21 @@ namespace BelteTix
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barEditItem1, this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barButtonItem12, this.barButtonItem13, this.barButtonItem14, this.barButtonItem15, this.barSubItem1, this.barButtonItem16, this.barButtonItem17, this.barButtonItem18, this.barButtonItem19, this.barButtonItem20, this.barButtonItem21, this.barButtonItem22, this.barButtonItem23, this.barSubItem2, this.barButtonItem24, this.barButtonItem25, this.barButtonItem26, this.barEditItem2, this.barEditItem3, this.barEditItem4, this.YetbarButtonItem27, this.CocbarButtonItem28, this.BebbarButtonItem29, this.barButtonItem27, this.TotalbarButtonItem28, this.barButtonItem28, this.barButtonItem29, this.barSubItem3, this.barButtonItem30, this.barButtonItem31, this.barEditItem6, this.barEditItem5, this.barButtonItem32, this.barButtonItem33, this.barButtonItem34, this.barButtonItem35, this.barButtonItem36, this.barButtonItem37, this.barButtonItem38, this.barButtonItem39, this.CostbarEditItem7, this.CostCurbarEditItem8, this.barButtonItem40, this.barButtonItem41, this.barEditItem7, this.barButtonItem42, this.barButtonItem43, this.barButtonItem44, this.barButtonItem45, this.barStaticItem1, this.barButtonItem46, this.barStaticItem2, this.barButtonItem47, this.TrfbarStaticItem3, this.barButtonItem48, this.barButtonItem49, this.barButtonItem50, this.barButtonItem51, this.barSubItem4, this.barButtonItem52, this.barButtonItem53, this.barButtonItem54, this.barButtonItem55, this.barButtonItem57, this.barButtonItem58, this.barButtonItem59, this.barButtonItem60, this.barButtonItem61, this.StrbarButtonItem62, this.barButtonItem62, this.barSubItem5, this.barButtonItem63, this.barButtonItem64, this.barButtonItem65, this.barButtonItem56, this.bebbarButtonItem66, this.barButtonItem66, this.barButtonItem67, this.barButtonItem68, this.barButtonItem69, this.barButtonItem70, this.barButtonItem71, this.barButtonItem72, this.barButtonItem73, this.barEditItem8, this.barButtonItem74, this.barButtonItem75, this.barButtonItem76 });
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem11), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem12), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem13), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem14), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem15), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem16), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem17), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem22), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem23), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem24), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem25), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem26), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem4), new DevExpress.XtraBars.LinkPersistInfo(this.YetbarButtonItem27), new DevExpress.XtraBars.LinkPersistInfo(this.CocbarButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.BebbarButtonItem29), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem27), new DevExpress.XtraBars.LinkPersistInfo(this.TotalbarButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem29), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem30), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem31), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem32), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem33), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem34), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem35), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem36), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem37), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem38), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem39), new DevExpress.XtraBars.LinkPersistInfo(this.CostbarEditItem7), new DevExpress.XtraBars.LinkPersistInfo(this.CostCurbarEditItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem40), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem41), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem42), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem43), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem44), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem45), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem46), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem47), new DevExpress.XtraBars.LinkPersistInfo(this.TrfbarStaticItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem48), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem49), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem50), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem51), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem54), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem55), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem57), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem58), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem59), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem60), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem61), new DevExpress.XtraBars.LinkPersistInfo(this.StrbarButtonItem62), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem62), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem63), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem64), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem65), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem56), new DevExpress.XtraBars.LinkPersistInfo(this.bebbarButtonItem66), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem66), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem67), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem68), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem69), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem70), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem71), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem72), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem73), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem74), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem75), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem76) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem12, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem11), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2, true), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem8, true), new DevExpress.XtraBars.LinkPersistInfo(this.StrbarButtonItem62, true), new DevExpress.XtraBars.LinkPersistInfo(this.YetbarButtonItem27), new DevExpress.XtraBars.LinkPersistInfo(this.CocbarButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.bebbarButtonItem66), new DevExpress.XtraBars.LinkPersistInfo(this.TotalbarButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1, true), new DevExpress.XtraBars.LinkPersistInfo(this.CostbarEditItem7), new DevExpress.XtraBars.LinkPersistInfo(this.CostCurbarEditItem8) });
             this.bar3.Text = "Tools";
-            this.REZpopupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2) });
+            this.REZpopupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem14, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem13), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem60), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem61), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem69, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem73), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem74) });
             this.REZpopupMenu1.Manager = this.barManager1;
             this.REZpopupMenu1.Name = "REZpopupMenu1";
+            this.ARACpopupMenu2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem72), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem59) });
+            this.DetaypopupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem29) });
+            this.barSubItem2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem27), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem15), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem61), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem29), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem48), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem49, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem54), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem62), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem69, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem73), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem70), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem50, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem51), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem28) });
+            this.barSubItem5.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem56), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem63), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem64), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem65), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem66), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem67), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem68) });
+            this.barSubItem4.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53) });
+            this.barSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem16), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem32), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem17), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem75, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem71), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem74) });
+            this.barSubItem3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem31), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem35), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem36), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem34, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem37), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem42), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem45), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem38, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem39) });
             this.ARACpopupMenu2.Manager = this.barManager1;
             this.ARACpopupMenu2.Name = "ARACpopupMenu2";
-            this.ARDETpopupMenu3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            this.ARDETpopupMenu3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
             this.ARDETpopupMenu3.Manager = this.barManager1;
             this.ARDETpopupMenu3.Name = "ARDETpopupMenu3";
             this.DetaypopupMenu1.Manager = this.barManager1;
@@ -671,70 +678,70 @@ namespace BelteTix
             this.barEditItem1.Caption = "barEditItem1";
             this.barEditItem1.Id = 0;
             this.barEditItem1.Name = "barEditItem1";
-            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Caption = "Araca Aktar";
             this.barButtonItem1.Id = 1;
             this.barButtonItem1.Name = "barButtonItem1";
             this.barButtonItem2.Caption = "barButtonItem2";
             this.barButtonItem2.Id = 2;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Caption = "Yeni Araç";
             this.barButtonItem3.Id = 3;
             this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Caption = "Aracı Düzelt";
             this.barButtonItem4.Id = 4;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Caption = "Aracı Sil";
             this.barButtonItem5.Id = 5;
             this.barButtonItem5.Name = "barButtonItem5";
             this.barButtonItem6.Caption = "barButtonItem6";
             this.barButtonItem6.Id = 6;
             this.barButtonItem6.Name = "barButtonItem6";
-            this.barButtonItem7.Caption = "barButtonItem7";
+            this.barButtonItem7.Caption = "Araçtan Çıkart";
             this.barButtonItem7.Id = 7;
             this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem8.Caption = "barButtonItem8";
+            this.barButtonItem8.Caption = "Mevcut Araca Ekle";
             this.barButtonItem8.Id = 8;
             this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonItem9.Caption = "barButtonItem9";
+            this.barButtonItem9.Caption = "Uçuş Değiştir";
             this.barButtonItem9.Id = 9;
             this.barButtonItem9.Name = "barButtonItem9";
-            this.barButtonItem10.Caption = "barButtonItem10";
+            this.barButtonItem10.Caption = "Araçtan Çıkart";
             this.barButtonItem10.Id = 10;
             this.barButtonItem10.Name = "barButtonItem10";
-            this.barButtonItem11.Caption = "barButtonItem11";
+            this.barButtonItem11.Caption = "Araç Listesi";
             this.barButtonItem11.Id = 11;
             this.barButtonItem11.Name = "barButtonItem11";
-            this.barButtonItem12.Caption = "barButtonItem12";
+            this.barButtonItem12.Caption = "Müşteriler";
             this.barButtonItem12.Id = 12;
             this.barButtonItem12.Name = "barButtonItem12";
-            this.barButtonItem13.Caption = "barButtonItem13";
+            this.barButtonItem13.Caption = "Transferin Aracı";
             this.barButtonItem13.Id = 13;
             this.barButtonItem13.Name = "barButtonItem13";
-            this.barButtonItem14.Caption = "barButtonItem14";
+            this.barButtonItem14.Caption = "Müşteriler";
             this.barButtonItem14.Id = 14;
             this.barButtonItem14.Name = "barButtonItem14";
-            this.barButtonItem15.Caption = "barButtonItem15";
+            this.barButtonItem15.Caption = "Yeniden Hesapla";
             this.barButtonItem15.Id = 15;
             this.barButtonItem15.Name = "barButtonItem15";
-            this.barSubItem1.Caption = "barSubItem1";
+            this.barSubItem1.Caption = "Dışa Aktar";
             this.barSubItem1.Id = 16;
             this.barSubItem1.Name = "barSubItem1";
-            this.barButtonItem16.Caption = "barButtonItem16";
+            this.barButtonItem16.Caption = "Excel'e Aktar";
             this.barButtonItem16.Id = 17;
             this.barButtonItem16.Name = "barButtonItem16";
-            this.barButtonItem17.Caption = "barButtonItem17";
+            this.barButtonItem17.Caption = "PDF'e Aktar";
             this.barButtonItem17.Id = 18;
             this.barButtonItem17.Name = "barButtonItem17";
-            this.barButtonItem18.Caption = "barButtonItem18";
+            this.barButtonItem18.Caption = "Word'e Aktar";
             this.barButtonItem18.Id = 19;
             this.barButtonItem18.Name = "barButtonItem18";
-            this.barButtonItem19.Caption = "barButtonItem19";
+            this.barButtonItem19.Caption = "Transfer Listesi (Excel)";
             this.barButtonItem19.Id = 20;
             this.barButtonItem19.Name = "barButtonItem19";
-            this.barButtonItem20.Caption = "barButtonItem20";
+            this.barButtonItem20.Caption = "Geliş Dönüş Listesi (Excel)";
             this.barButtonItem20.Id = 21;
             this.barButtonItem20.Name = "barButtonItem20";
-            this.barButtonItem21.Caption = "barButtonItem21";
+            this.barButtonItem21.Caption = "Aracı Düzelt";
             this.barButtonItem21.Id = 22;
             this.barButtonItem21.Name = "barButtonItem21";
             this.barButtonItem22.Caption = "barButtonItem22";
@@ -743,7 +750,7 @@ namespace BelteTix
             this.barButtonItem23.Caption = "barButtonItem23";
             this.barButtonItem23.Id = 24;
             this.barButtonItem23.Name = "barButtonItem23";
-            this.barSubItem2.Caption = "barSubItem2";
+            this.barSubItem2.Caption = "Değişiklikler";
             this.barSubItem2.Id = 25;
             this.barSubItem2.Name = "barSubItem2";
             this.barButtonItem24.Caption = "barButtonItem24";
@@ -767,67 +774,69 @@ namespace BelteTix
             this.YetbarButtonItem27.Caption = "Yet";
             this.YetbarButtonItem27.Id = 32;
             this.YetbarButtonItem27.Name = "YetbarButtonItem27";
-            this.CocbarButtonItem28.Caption = "Coc";
+            this.CocbarButtonItem28.Caption = "Çoc";
             this.CocbarButtonItem28.Id = 33;
             this.CocbarButtonItem28.Name = "CocbarButtonItem28";
             this.BebbarButtonItem29.Caption = "Beb";
             this.BebbarButtonItem29.Id = 34;
             this.BebbarButtonItem29.Name = "BebbarButtonItem29";
-            this.barButtonItem27.Caption = "barButtonItem27";
+            this.barButtonItem27.Caption = "Toplu Değişiklik";
             this.barButtonItem27.Id = 35;
             this.barButtonItem27.Name = "barButtonItem27";
-            this.TotalbarButtonItem28.Caption = "Total";
+            this.TotalbarButtonItem28.Caption = "Toplam";
             this.TotalbarButtonItem28.Id = 36;
             this.TotalbarButtonItem28.Name = "TotalbarButtonItem28";
-            this.barButtonItem28.Caption = "barButtonItem28";
+            this.barButtonItem28.Caption = "Rezervasyonu Aç";
             this.barButtonItem28.Id = 37;
             this.barButtonItem28.Name = "barButtonItem28";
-            this.barButtonItem29.Caption = "barButtonItem29";
+            this.barButtonItem29.Caption = "Seçilen Müşterileri Ayır";
             this.barButtonItem29.Id = 38;
             this.barButtonItem29.Name = "barButtonItem29";
-            this.barSubItem3.Caption = "barSubItem3";
+            this.barSubItem3.Caption = "Raporlar";
             this.barSubItem3.Id = 39;
             this.barSubItem3.Name = "barSubItem3";
             this.barButtonItem30.Caption = "barButtonItem30";
             this.barButtonItem30.Id = 40;
             this.barButtonItem30.Name = "barButtonItem30";
-            this.barButtonItem31.Caption = "barButtonItem31";
+            this.barButtonItem31.Caption = "Geliş ve Dönüş (Excel)";
             this.barButtonItem31.Id = 41;
             this.barButtonItem31.Name = "barButtonItem31";
-            this.barEditItem6.Caption = "barEditItem6";
+            this.barEditItem6.Caption = "Havalimanı";
             this.barEditItem6.Id = 42;
             this.barEditItem6.Name = "barEditItem6";
             this.barEditItem5.Caption = "barEditItem5";
             this.barEditItem5.Id = 43;
             this.barEditItem5.Name = "barEditItem5";
-            this.barButtonItem32.Caption = "barButtonItem32";
+            this.barButtonItem32.Caption = "Excel'e Aktar (xlsx)";
             this.barButtonItem32.Id = 44;
             this.barButtonItem32.Name = "barButtonItem32";
             this.barButtonItem33.Caption = "barButtonItem33";
             this.barButtonItem33.Id = 45;
             this.barButtonItem33.Name = "barButtonItem33";
-            this.barButtonItem34.Caption = "barButtonItem34";
+            this.barButtonItem34.Caption = "Operatör Döviz Özeti";
             this.barButtonItem34.Id = 46;
             this.barButtonItem34.Name = "barButtonItem34";
-            this.barButtonItem35.Caption = "barButtonItem35";
+            this.barButtonItem35.Caption = "Geliş Listesi (Excel)";
             this.barButtonItem35.Id = 47;
             this.barButtonItem35.Name = "barButtonItem35";
-            this.barButtonItem36.Caption = "barButtonItem36";
+            this.barButtonItem36.Caption = "Dönüş Listesi (Excel)";
             this.barButtonItem36.Id = 48;
             this.barButtonItem36.Name = "barButtonItem36";
-            this.barButtonItem37.Caption = "barButtonItem37";
+            this.barButtonItem37.Caption = "Maliyet Raporu";
             this.barButtonItem37.Id = 49;
             this.barButtonItem37.Name = "barButtonItem37";
-            this.barButtonItem38.Caption = "barButtonItem38";
+            this.barButtonItem38.Caption = "Araç Logu";
             this.barButtonItem38.Id = 50;
             this.barButtonItem38.Name = "barButtonItem38";
-            this.barButtonItem39.Caption = "barButtonItem39";
+            this.barButtonItem39.Caption = "Transfer Logu";
             this.barButtonItem39.Id = 51;
             this.barButtonItem39.Name = "barButtonItem39";
-            this.CostbarEditItem7.Caption = "CostbarEditItem7";
+            this.CostbarEditItem7.Caption = "Maliyet";
+            this.CostbarEditItem7.EditWidth = 60;
             this.CostbarEditItem7.Id = 52;
             this.CostbarEditItem7.Name = "CostbarEditItem7";
-            this.CostCurbarEditItem8.Caption = "CostCurbarEditItem8";
+            this.CostCurbarEditItem8.Caption = "Döviz";
+            this.CostCurbarEditItem8.EditWidth = 50;
             this.CostCurbarEditItem8.Id = 53;
             this.CostCurbarEditItem8.Name = "CostCurbarEditItem8";
             this.barButtonItem40.Caption = "barButtonItem40";
@@ -839,7 +848,7 @@ namespace BelteTix
             this.barEditItem7.Caption = "barEditItem7";
             this.barEditItem7.Id = 56;
             this.barEditItem7.Name = "barEditItem7";
-            this.barButtonItem42.Caption = "barButtonItem42";
+            this.barButtonItem42.Caption = "Maliyet Gelir Raporu";
             this.barButtonItem42.Id = 57;
             this.barButtonItem42.Name = "barButtonItem42";
             this.barButtonItem43.Caption = "barButtonItem43";
@@ -848,10 +857,10 @@ namespace BelteTix
             this.barButtonItem44.Caption = "barButtonItem44";
             this.barButtonItem44.Id = 59;
             this.barButtonItem44.Name = "barButtonItem44";
-            this.barButtonItem45.Caption = "barButtonItem45";
+            this.barButtonItem45.Caption = "Maliyet Gelir Raporu";
             this.barButtonItem45.Id = 60;
             this.barButtonItem45.Name = "barButtonItem45";
-            this.barStaticItem1.Caption = "barStaticItem1";
+            this.barStaticItem1.Caption = "0,0000";
             this.barStaticItem1.Id = 61;
             this.barStaticItem1.Name = "barStaticItem1";
             this.barButtonItem46.Caption = "barButtonItem46";
@@ -866,28 +875,28 @@ namespace BelteTix
             this.TrfbarStaticItem3.Caption = "Trf";
             this.TrfbarStaticItem3.Id = 65;
             this.TrfbarStaticItem3.Name = "TrfbarStaticItem3";
-            this.barButtonItem48.Caption = "barButtonItem48";
+            this.barButtonItem48.Caption = "Servisten Çıkar";
             this.barButtonItem48.Id = 66;
             this.barButtonItem48.Name = "barButtonItem48";
-            this.barButtonItem49.Caption = "barButtonItem49";
+            this.barButtonItem49.Caption = "Görev Kodu";
             this.barButtonItem49.Id = 67;
             this.barButtonItem49.Name = "barButtonItem49";
-            this.barButtonItem50.Caption = "barButtonItem50";
+            this.barButtonItem50.Caption = "Transfer Fiyatı Hesapla";
             this.barButtonItem50.Id = 68;
             this.barButtonItem50.Name = "barButtonItem50";
-            this.barButtonItem51.Caption = "barButtonItem51";
+            this.barButtonItem51.Caption = "Excel'den Araç Aktar";
             this.barButtonItem51.Id = 69;
             this.barButtonItem51.Name = "barButtonItem51";
-            this.barSubItem4.Caption = "barSubItem4";
+            this.barSubItem4.Caption = "Kilit";
             this.barSubItem4.Id = 70;
             this.barSubItem4.Name = "barSubItem4";
-            this.barButtonItem52.Caption = "barButtonItem52";
+            this.barButtonItem52.Caption = "Aracı Kilitle";
             this.barButtonItem52.Id = 71;
             this.barButtonItem52.Name = "barButtonItem52";
-            this.barButtonItem53.Caption = "barButtonItem53";
+            this.barButtonItem53.Caption = "Araç Kilidini Aç";
             this.barButtonItem53.Id = 72;
             this.barButtonItem53.Name = "barButtonItem53";
-            this.barButtonItem54.Caption = "barButtonItem54";
+            this.barButtonItem54.Caption = "Grup Kodu";
             this.barButtonItem54.Id = 73;
             this.barButtonItem54.Name = "barButtonItem54";
             this.barButtonItem55.Caption = "barButtonItem55";
@@ -899,70 +908,70 @@ namespace BelteTix
             this.barButtonItem58.Caption = "barButtonItem58";
             this.barButtonItem58.Id = 76;
             this.barButtonItem58.Name = "barButtonItem58";
-            this.barButtonItem59.Caption = "barButtonItem59";
+            this.barButtonItem59.Caption = "Araç Listesini Excel'e Aktar";
             this.barButtonItem59.Id = 77;
             this.barButtonItem59.Name = "barButtonItem59";
-            this.barButtonItem60.Caption = "barButtonItem60";
+            this.barButtonItem60.Caption = "Araç Listesi (Özetsiz)";
             this.barButtonItem60.Id = 78;
             this.barButtonItem60.Name = "barButtonItem60";
-            this.barButtonItem61.Caption = "barButtonItem61";
+            this.barButtonItem61.Caption = "Transfer Değişikliği";
             this.barButtonItem61.Id = 79;
             this.barButtonItem61.Name = "barButtonItem61";
-            this.StrbarButtonItem62.Caption = "Str";
+            this.StrbarButtonItem62.Caption = "Satır";
             this.StrbarButtonItem62.Id = 80;
             this.StrbarButtonItem62.Name = "StrbarButtonItem62";
-            this.barButtonItem62.Caption = "barButtonItem62";
+            this.barButtonItem62.Caption = "Notlar";
             this.barButtonItem62.Id = 81;
             this.barButtonItem62.Name = "barButtonItem62";
-            this.barSubItem5.Caption = "barSubItem5";
+            this.barSubItem5.Caption = "Buluşma Saati";
             this.barSubItem5.Id = 82;
             this.barSubItem5.Name = "barSubItem5";
-            this.barButtonItem63.Caption = "barButtonItem63";
+            this.barButtonItem63.Caption = "-30 dk";
             this.barButtonItem63.Id = 83;
             this.barButtonItem63.Name = "barButtonItem63";
-            this.barButtonItem64.Caption = "barButtonItem64";
+            this.barButtonItem64.Caption = "-45 dk";
             this.barButtonItem64.Id = 84;
             this.barButtonItem64.Name = "barButtonItem64";
-            this.barButtonItem65.Caption = "barButtonItem65";
+            this.barButtonItem65.Caption = "-60 dk";
             this.barButtonItem65.Id = 85;
             this.barButtonItem65.Name = "barButtonItem65";
-            this.barButtonItem56.Caption = "barButtonItem56";
+            this.barButtonItem56.Caption = "-15 dk";
             this.barButtonItem56.Id = 86;
             this.barButtonItem56.Name = "barButtonItem56";
-            this.bebbarButtonItem66.Caption = "beb";
+            this.bebbarButtonItem66.Caption = "Beb";
             this.bebbarButtonItem66.Id = 87;
             this.bebbarButtonItem66.Name = "bebbarButtonItem66";
-            this.barButtonItem66.Caption = "barButtonItem66";
+            this.barButtonItem66.Caption = "-80 dk";
             this.barButtonItem66.Id = 88;
             this.barButtonItem66.Name = "barButtonItem66";
-            this.barButtonItem67.Caption = "barButtonItem67";
+            this.barButtonItem67.Caption = "-120 dk";
             this.barButtonItem67.Id = 89;
             this.barButtonItem67.Name = "barButtonItem67";
-            this.barButtonItem68.Caption = "barButtonItem68";
+            this.barButtonItem68.Caption = "-180 dk";
             this.barButtonItem68.Id = 90;
             this.barButtonItem68.Name = "barButtonItem68";
-            this.barButtonItem69.Caption = "barButtonItem69";
+            this.barButtonItem69.Caption = "İkinci Alış Aracı Ekle";
             this.barButtonItem69.Id = 91;
             this.barButtonItem69.Name = "barButtonItem69";
-            this.barButtonItem70.Caption = "barButtonItem70";
+            this.barButtonItem70.Caption = "Depar Saatlerini Hesapla";
             this.barButtonItem70.Id = 92;
             this.barButtonItem70.Name = "barButtonItem70";
-            this.barButtonItem71.Caption = "barButtonItem71";
+            this.barButtonItem71.Caption = "Fenriro Excel";
             this.barButtonItem71.Id = 93;
             this.barButtonItem71.Name = "barButtonItem71";
-            this.barButtonItem72.Caption = "barButtonItem72";
+            this.barButtonItem72.Caption = "Mola Yeri";
             this.barButtonItem72.Id = 94;
             this.barButtonItem72.Name = "barButtonItem72";
-            this.barButtonItem73.Caption = "barButtonItem73";
+            this.barButtonItem73.Caption = "İkinci Araç";
             this.barButtonItem73.Id = 95;
             this.barButtonItem73.Name = "barButtonItem73";
-            this.barEditItem8.Caption = "barEditItem8";
+            this.barEditItem8.Caption = "Uçuş Saati Kilitli";
             this.barEditItem8.Id = 96;
             this.barEditItem8.Name = "barEditItem8";
-            this.barButtonItem74.Caption = "barButtonItem74";
+            this.barButtonItem74.Caption = "SunWeb'e Gönder";
             this.barButtonItem74.Id = 97;
             this.barButtonItem74.Name = "barButtonItem74";
-            this.barButtonItem75.Caption = "barButtonItem75";
+            this.barButtonItem75.Caption = "Voucher Listesi (Excel)";
             this.barButtonItem75.Id = 98;
             this.barButtonItem75.Name = "barButtonItem75";
             this.barButtonItem76.Caption = "barButtonItem76";
@@ -2267,23 +2276,23 @@ namespace BelteTix
             this.dtTransferBegin.Name = "dtTransferBegin";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
+            this.labelControl2.Text = "Saat";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
+            this.labelControl1.Text = "Tarih";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
+            this.labelControl5.Text = "Operatör / Grup";
             // OtelsearchLookUpEdit1
             this.OtelsearchLookUpEdit1.Name = "OtelsearchLookUpEdit1";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
+            this.simpleButton1.Text = "Listele";
             // gridControlVoucher1
             this.gridControlVoucher1.Name = "gridControlVoucher1";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
+            this.labelControl8.Text = "Araç Tipi / Grup";
             // ServisradioGroup2
             this.ServisradioGroup2.Name = "ServisradioGroup2";
             // radioGroup1
@@ -2292,34 +2301,34 @@ namespace BelteTix
             this.gridControlMusteri9.Name = "gridControlMusteri9";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
+            this.labelControl7.Text = "Tr. Bölge / Grup";
             // BeginTime
             this.BeginTime.Name = "BeginTime";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
+            this.labelControl6.Text = "Bölge / Grup";
             // IsyerilookUpEdit3
             this.IsyerilookUpEdit3.Name = "IsyerilookUpEdit3";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
+            this.labelControl3.Text = "Otel / Grup";
             // MusteripopupContainerControl1
             this.MusteripopupContainerControl1.Name = "MusteripopupContainerControl1";
             // OperatorsearchLookUpEdit2
             this.OperatorsearchLookUpEdit2.Name = "OperatorsearchLookUpEdit2";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
+            this.labelControl9.Text = "Market";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
+            this.labelControl10.Text = "İşyeri";
             // checkedComboBoxEdit1
             this.checkedComboBoxEdit1.Name = "checkedComboBoxEdit1";
             // panelControl1
             this.panelControl1.Name = "panelControl1";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
+            this.simpleButton2.Text = "Kapat";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Text = "simpleButton3";
@@ -2329,23 +2338,23 @@ namespace BelteTix
             this.MarketsearchLookUpEdit3.Name = "MarketsearchLookUpEdit3";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
+            this.labelControl11.Text = "Servis Tipi";
             // EndTime
             this.EndTime.Name = "EndTime";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
+            this.labelControl12.Text = "Only Transfer";
             // comboBoxEdit1
             this.comboBoxEdit1.Name = "comboBoxEdit1";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
+            this.labelControl4.Text = "Sıralama";
             // simpleButton4
             this.simpleButton4.Name = "simpleButton4";
-            this.simpleButton4.Text = "simpleButton4";
+            this.simpleButton4.Text = "Görünümü Kaydet";
             // simpleButton5
             this.simpleButton5.Name = "simpleButton5";
-            this.simpleButton5.Text = "simpleButton5";
+            this.simpleButton5.Text = "Sıralamayı Kaldır";
             // BolgeGrouplookUpEdit
             this.BolgeGrouplookUpEdit.Name = "BolgeGrouplookUpEdit";
             // trGroupBolgeLookUpEdit1
@@ -2356,39 +2365,39 @@ namespace BelteTix
             this.TrBolgelookUpEdit1.Name = "TrBolgelookUpEdit1";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
+            this.labelControl13.Text = "Voucher";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
+            this.labelControl14.Text = "Görev Kodu";
             // OnlyTrcomboBoxEdit2
             this.OnlyTrcomboBoxEdit2.Name = "OnlyTrcomboBoxEdit2";
             // PricecheckEdit1
             this.PricecheckEdit1.Name = "PricecheckEdit1";
-            this.PricecheckEdit1.Text = "Price";
+            this.PricecheckEdit1.Properties.Caption = "Fiyat";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
+            this.checkEdit1.Properties.Caption = "Fiyatı Olanlar";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // checkEdit2
             this.checkEdit2.Name = "checkEdit2";
-            this.checkEdit2.Text = "checkEdit2";
+            this.checkEdit2.Properties.Caption = "Renksiz";
             // panelControl2
             this.panelControl2.Name = "panelControl2";
             // simpleButton6
             this.simpleButton6.Name = "simpleButton6";
-            this.simpleButton6.Text = "simpleButton6";
+            this.simpleButton6.Text = "Listeye Dön";
             // simpleButton8
             this.simpleButton8.Name = "simpleButton8";
-            this.simpleButton8.Text = "simpleButton8";
+            this.simpleButton8.Text = "Rezervasyon Logu";
             // simpleButton7
             this.simpleButton7.Name = "simpleButton7";
-            this.simpleButton7.Text = "simpleButton7";
+            this.simpleButton7.Text = "Tüm Araçları Hesapla";
             // panelControl3
             this.panelControl3.Name = "panelControl3";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
+            this.labelControl15.Text = "Uçuş";
             // VouchertextEdit1
             this.VouchertextEdit1.Name = "VouchertextEdit1";
             // simpleButton9
@@ -2398,15 +2407,15 @@ namespace BelteTix
             this.lookUpEdit1.Name = "lookUpEdit1";
             // simpleButton10
             this.simpleButton10.Name = "simpleButton10";
-            this.simpleButton10.Text = "simpleButton10";
+            this.simpleButton10.Text = "CIP Gönder";
             // popupControlContainer1
             this.popupControlContainer1.Name = "popupControlContainer1";
             // simpleButton12
             this.simpleButton12.Name = "simpleButton12";
-            this.simpleButton12.Text = "simpleButton12";
+            this.simpleButton12.Text = "Vazgeç";
             // simpleButton11
             this.simpleButton11.Name = "simpleButton11";
-            this.simpleButton11.Text = "simpleButton11";
+            this.simpleButton11.Text = "Görev Kodunu Yaz";
             // textEdit1
             this.textEdit1.Name = "textEdit1";
             // ServicelookUpEdit1
@@ -2417,30 +2426,30 @@ namespace BelteTix
             this.textEdit2.Name = "textEdit2";
             // simpleButton13
             this.simpleButton13.Name = "simpleButton13";
-            this.simpleButton13.Text = "simpleButton13";
+            this.simpleButton13.Text = "Vazgeç";
             // simpleButton14
             this.simpleButton14.Name = "simpleButton14";
-            this.simpleButton14.Text = "simpleButton14";
+            this.simpleButton14.Text = "Grup Kodu Ver";
             // simpleButton15
             this.simpleButton15.Name = "simpleButton15";
-            this.simpleButton15.Text = "simpleButton15";
+            this.simpleButton15.Text = "Excel'e Aktar";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
+            this.labelControl16.Text = "Seçili Uçuşlar";
             // DutyEnd
             this.DutyEnd.Name = "DutyEnd";
             // DutyBegin
             this.DutyBegin.Name = "DutyBegin";
             // simpleButton16
             this.simpleButton16.Name = "simpleButton16";
-            this.simpleButton16.Text = "simpleButton16";
+            this.simpleButton16.Text = "Ekle";
             // FlightsText
             this.FlightsText.Name = "FlightsText";
             // FlightsSearchLookUp
             this.FlightsSearchLookUp.Name = "FlightsSearchLookUp";
             // simpleButton17
             this.simpleButton17.Name = "simpleButton17";
-            this.simpleButton17.Text = "simpleButton17";
+            this.simpleButton17.Text = "Temizle";
             // searchLookUpEdit1
             this.searchLookUpEdit1.Name = "searchLookUpEdit1";
             // lookUpEdit2
@@ -2450,7 +2459,7 @@ namespace BelteTix
             this.simpleButton18.Text = "simpleButton18";
             // labelControl17
             this.labelControl17.Name = "labelControl17";
-            this.labelControl17.Text = "labelControl17";
+            this.labelControl17.Text = "Uçuşlar";
             // panelControlFenriro
             this.panelControlFenriro.Name = "panelControlFenriro";
             // gridControl2
@@ -2459,13 +2468,13 @@ namespace BelteTix
             this.panelControl5.Name = "panelControl5";
             // simpleButton20
             this.simpleButton20.Name = "simpleButton20";
-            this.simpleButton20.Text = "simpleButton20";
+            this.simpleButton20.Text = "Kapat";
             // simpleButton19
             this.simpleButton19.Name = "simpleButton19";
-            this.simpleButton19.Text = "simpleButton19";
+            this.simpleButton19.Text = "Excel'e Aktar";
             // simpleButton21
             this.simpleButton21.Name = "simpleButton21";
-            this.simpleButton21.Text = "simpleButton21";
+            this.simpleButton21.Text = "Müşteri Logu";
             // panelControl4
             this.panelControl4.Name = "panelControl4";
             // lookUpEdit3
@@ -2475,47 +2484,47 @@ namespace BelteTix
             this.lookUpEdit3.Properties.DisplayMember = "FlightCode";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Text = "labelControl18";
+            this.labelControl18.Text = "Yeni Uçuş";
             // simpleButton22
             this.simpleButton22.Name = "simpleButton22";
-            this.simpleButton22.Text = "simpleButton22";
+            this.simpleButton22.Text = "Vazgeç";
             // simpleButton23
             this.simpleButton23.Name = "simpleButton23";
-            this.simpleButton23.Text = "simpleButton23";
+            this.simpleButton23.Text = "Uçuşu Değiştir";
             // popupControlContainer3
             this.popupControlContainer3.Name = "popupControlContainer3";
             // remark1textEdit
             this.remark1textEdit.Name = "remark1textEdit";
             // simpleButton24
             this.simpleButton24.Name = "simpleButton24";
-            this.simpleButton24.Text = "simpleButton24";
+            this.simpleButton24.Text = "Vazgeç";
             // simpleButton25
             this.simpleButton25.Name = "simpleButton25";
-            this.simpleButton25.Text = "simpleButton25";
+            this.simpleButton25.Text = "Notları Yaz";
             // labelControl21
             this.labelControl21.Name = "labelControl21";
-            this.labelControl21.Text = "labelControl21";
+            this.labelControl21.Text = "Not";
             // labelControl20
             this.labelControl20.Name = "labelControl20";
-            this.labelControl20.Text = "labelControl20";
+            this.labelControl20.Text = "Transfer Notu";
             // labelControl19
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Text = "labelControl19";
+            this.labelControl19.Text = "Araç Notu";
             // tvremark3textEdit
             this.tvremark3textEdit.Name = "tvremark3textEdit";
             // trremark2textEdit
             this.trremark2textEdit.Name = "trremark2textEdit";
             // ExtracheckEdit
             this.ExtracheckEdit.Name = "ExtracheckEdit";
-            this.ExtracheckEdit.Text = "Extra";
+            this.ExtracheckEdit.Properties.Caption = "Ekstra";
             // popupControlContainer4
             this.popupControlContainer4.Name = "popupControlContainer4";
             // simpleButton26
             this.simpleButton26.Name = "simpleButton26";
-            this.simpleButton26.Text = "simpleButton26";
+            this.simpleButton26.Text = "Vazgeç";
             // simpleButton27
             this.simpleButton27.Name = "simpleButton27";
-            this.simpleButton27.Text = "simpleButton27";
+            this.simpleButton27.Text = "Mola Yeri Ata";
             // searchLookUpEdit7
             this.searchLookUpEdit7.Name = "searchLookUpEdit7";
             // textEdit3
@@ -2523,260 +2532,454 @@ namespace BelteTix
             // simpleButton28
             this.simpleButton28.Name = "simpleButton28";
             this.simpleButton28.Text = "simpleButton28";
-            this.dtTransferEnd.Location = new System.Drawing.Point(8, 42);
-            this.dtTransferEnd.Size = new System.Drawing.Size(160, 20);
-            this.dtTransferBegin.Location = new System.Drawing.Point(176, 42);
-            this.dtTransferBegin.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(344, 42);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.labelControl1.Location = new System.Drawing.Point(462, 42);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.labelControl5.Location = new System.Drawing.Point(580, 42);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.OtelsearchLookUpEdit1.Location = new System.Drawing.Point(698, 42);
-            this.OtelsearchLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton1.Location = new System.Drawing.Point(866, 42);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.gridControlVoucher1.Location = new System.Drawing.Point(8, 72);
-            this.gridControlVoucher1.Size = new System.Drawing.Size(700, 260);
-            this.labelControl8.Location = new System.Drawing.Point(716, 72);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.ServisradioGroup2.Location = new System.Drawing.Point(834, 72);
-            this.ServisradioGroup2.Size = new System.Drawing.Size(240, 30);
-            this.radioGroup1.Location = new System.Drawing.Point(8, 338);
-            this.radioGroup1.Size = new System.Drawing.Size(240, 30);
-            this.gridControlMusteri9.Location = new System.Drawing.Point(256, 338);
-            this.gridControlMusteri9.Size = new System.Drawing.Size(700, 260);
-            this.labelControl7.Location = new System.Drawing.Point(964, 338);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.BeginTime.Location = new System.Drawing.Point(8, 604);
-            this.BeginTime.Size = new System.Drawing.Size(160, 20);
-            this.labelControl6.Location = new System.Drawing.Point(176, 604);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.IsyerilookUpEdit3.Location = new System.Drawing.Point(294, 604);
-            this.IsyerilookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl3.Location = new System.Drawing.Point(462, 604);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.MusteripopupContainerControl1.Size = new System.Drawing.Size(500, 300);
-            this.MusteripopupContainerControl1.Visible = false;
-            this.panelControl1.Location = new System.Drawing.Point(580, 604);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.panelControl2.Location = new System.Drawing.Point(8, 850);
-            this.panelControl2.Size = new System.Drawing.Size(560, 240);
-            this.panelControl3.Location = new System.Drawing.Point(576, 850);
-            this.panelControl3.Size = new System.Drawing.Size(560, 240);
-            this.panelControlFenriro.Location = new System.Drawing.Point(8, 1096);
-            this.panelControlFenriro.Size = new System.Drawing.Size(560, 240);
-            this.panelControl5.Location = new System.Drawing.Point(576, 1096);
-            this.panelControl5.Size = new System.Drawing.Size(560, 240);
-            this.panelControl4.Location = new System.Drawing.Point(8, 1342);
-            this.panelControl4.Size = new System.Drawing.Size(560, 240);
-            this.OperatorsearchLookUpEdit2.Location = new System.Drawing.Point(8, 8);
-            this.OperatorsearchLookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl9.Location = new System.Drawing.Point(176, 8);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.labelControl10.Location = new System.Drawing.Point(294, 8);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.checkedComboBoxEdit1.Location = new System.Drawing.Point(412, 8);
-            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(160, 20);
-            this.MusteripopupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.OperatorsearchLookUpEdit2, this.labelControl9, this.labelControl10, this.checkedComboBoxEdit1, this.simpleButton10, this.simpleButton15 });
-            this.simpleButton2.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton3.Location = new System.Drawing.Point(116, 8);
-            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.OperatorLookup.Location = new System.Drawing.Point(224, 8);
-            this.OperatorLookup.Size = new System.Drawing.Size(160, 20);
-            this.MarketsearchLookUpEdit3.Location = new System.Drawing.Point(392, 8);
-            this.MarketsearchLookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl11.Location = new System.Drawing.Point(560, 8);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.EndTime.Location = new System.Drawing.Point(678, 8);
-            this.EndTime.Size = new System.Drawing.Size(160, 20);
-            this.labelControl12.Location = new System.Drawing.Point(846, 8);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.comboBoxEdit1.Location = new System.Drawing.Point(8, 38);
+            // panelControl3
+            this.panelControl3.Controls.Add(this.labelControl1);
+            this.panelControl3.Controls.Add(this.dtTransferBegin);
+            this.panelControl3.Controls.Add(this.dtTransferEnd);
+            this.panelControl3.Controls.Add(this.labelControl2);
+            this.panelControl3.Controls.Add(this.BeginTime);
+            this.panelControl3.Controls.Add(this.EndTime);
+            this.panelControl3.Controls.Add(this.radioGroup1);
+            this.panelControl3.Controls.Add(this.labelControl3);
+            this.panelControl3.Controls.Add(this.OtelsearchLookUpEdit1);
+            this.panelControl3.Controls.Add(this.lookUpEdit1);
+            this.panelControl3.Controls.Add(this.labelControl5);
+            this.panelControl3.Controls.Add(this.OperatorsearchLookUpEdit2);
+            this.panelControl3.Controls.Add(this.OperatorLookup);
+            this.panelControl3.Controls.Add(this.ServisradioGroup2);
+            this.panelControl3.Controls.Add(this.labelControl6);
+            this.panelControl3.Controls.Add(this.BolgelookUpEdit1);
+            this.panelControl3.Controls.Add(this.BolgeGrouplookUpEdit);
+            this.panelControl3.Controls.Add(this.labelControl7);
+            this.panelControl3.Controls.Add(this.TrBolgelookUpEdit1);
+            this.panelControl3.Controls.Add(this.trGroupBolgeLookUpEdit1);
+            this.panelControl3.Controls.Add(this.labelControl8);
+            this.panelControl3.Controls.Add(this.searchLookUpEdit1);
+            this.panelControl3.Controls.Add(this.lookUpEdit2);
+            this.panelControl3.Controls.Add(this.labelControl9);
+            this.panelControl3.Controls.Add(this.MarketsearchLookUpEdit3);
+            this.panelControl3.Controls.Add(this.labelControl10);
+            this.panelControl3.Controls.Add(this.IsyerilookUpEdit3);
+            this.panelControl3.Controls.Add(this.labelControl11);
+            this.panelControl3.Controls.Add(this.ServicelookUpEdit1);
+            this.panelControl3.Controls.Add(this.labelControl12);
+            this.panelControl3.Controls.Add(this.OnlyTrcomboBoxEdit2);
+            this.panelControl3.Controls.Add(this.labelControl13);
+            this.panelControl3.Controls.Add(this.VouchertextEdit1);
+            this.panelControl3.Controls.Add(this.labelControl14);
+            this.panelControl3.Controls.Add(this.DutyBegin);
+            this.panelControl3.Controls.Add(this.DutyEnd);
+            this.panelControl3.Controls.Add(this.labelControl15);
+            this.panelControl3.Controls.Add(this.FlightsSearchLookUp);
+            this.panelControl3.Controls.Add(this.simpleButton16);
+            this.panelControl3.Controls.Add(this.simpleButton17);
+            this.panelControl3.Controls.Add(this.labelControl16);
+            this.panelControl3.Controls.Add(this.FlightsText);
+            this.panelControl3.Controls.Add(this.labelControl17);
+            this.panelControl3.Controls.Add(this.checkedComboBoxEdit1);
+            this.panelControl3.Controls.Add(this.simpleButton1);
+            this.panelControl3.Controls.Add(this.PricecheckEdit1);
+            this.panelControl3.Controls.Add(this.ExtracheckEdit);
+            this.panelControl3.Controls.Add(this.checkEdit1);
+            this.panelControl3.Controls.Add(this.checkEdit2);
+            this.panelControl3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl3.Location = new System.Drawing.Point(0, 25);
+            this.panelControl3.Size = new System.Drawing.Size(1400, 166);
+            this.panelControl3.TabIndex = 1;
+            // labelControl1
+            this.labelControl1.Location = new System.Drawing.Point(8, 11);
+            this.labelControl1.Size = new System.Drawing.Size(118, 14);
+            // dtTransferBegin
+            this.dtTransferBegin.Location = new System.Drawing.Point(130, 8);
+            this.dtTransferBegin.Size = new System.Drawing.Size(145, 20);
+            // dtTransferEnd
+            this.dtTransferEnd.Location = new System.Drawing.Point(279, 8);
+            this.dtTransferEnd.Size = new System.Drawing.Size(145, 20);
+            // labelControl2
+            this.labelControl2.Location = new System.Drawing.Point(433, 11);
+            this.labelControl2.Size = new System.Drawing.Size(118, 14);
+            // BeginTime
+            this.BeginTime.Location = new System.Drawing.Point(555, 8);
+            this.BeginTime.Size = new System.Drawing.Size(145, 20);
+            // EndTime
+            this.EndTime.Location = new System.Drawing.Point(704, 8);
+            this.EndTime.Size = new System.Drawing.Size(145, 20);
+            // radioGroup1
+            this.radioGroup1.Location = new System.Drawing.Point(858, 6);
+            this.radioGroup1.Size = new System.Drawing.Size(416, 24);
+            // labelControl3
+            this.labelControl3.Location = new System.Drawing.Point(8, 37);
+            this.labelControl3.Size = new System.Drawing.Size(118, 14);
+            // OtelsearchLookUpEdit1
+            this.OtelsearchLookUpEdit1.Location = new System.Drawing.Point(130, 34);
+            this.OtelsearchLookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            // lookUpEdit1
+            this.lookUpEdit1.Location = new System.Drawing.Point(279, 34);
+            this.lookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            // labelControl5
+            this.labelControl5.Location = new System.Drawing.Point(433, 37);
+            this.labelControl5.Size = new System.Drawing.Size(118, 14);
+            // OperatorsearchLookUpEdit2
+            this.OperatorsearchLookUpEdit2.Location = new System.Drawing.Point(555, 34);
+            this.OperatorsearchLookUpEdit2.Size = new System.Drawing.Size(145, 20);
+            // OperatorLookup
+            this.OperatorLookup.Location = new System.Drawing.Point(704, 34);
+            this.OperatorLookup.Size = new System.Drawing.Size(145, 20);
+            // ServisradioGroup2
+            this.ServisradioGroup2.Location = new System.Drawing.Point(858, 32);
+            this.ServisradioGroup2.Size = new System.Drawing.Size(416, 24);
+            // labelControl6
+            this.labelControl6.Location = new System.Drawing.Point(8, 63);
+            this.labelControl6.Size = new System.Drawing.Size(118, 14);
+            // BolgelookUpEdit1
+            this.BolgelookUpEdit1.Location = new System.Drawing.Point(130, 60);
+            this.BolgelookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            // BolgeGrouplookUpEdit
+            this.BolgeGrouplookUpEdit.Location = new System.Drawing.Point(279, 60);
+            this.BolgeGrouplookUpEdit.Size = new System.Drawing.Size(145, 20);
+            // labelControl7
+            this.labelControl7.Location = new System.Drawing.Point(433, 63);
+            this.labelControl7.Size = new System.Drawing.Size(118, 14);
+            // TrBolgelookUpEdit1
+            this.TrBolgelookUpEdit1.Location = new System.Drawing.Point(555, 60);
+            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            // trGroupBolgeLookUpEdit1
+            this.trGroupBolgeLookUpEdit1.Location = new System.Drawing.Point(704, 60);
+            this.trGroupBolgeLookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            // labelControl8
+            this.labelControl8.Location = new System.Drawing.Point(858, 63);
+            this.labelControl8.Size = new System.Drawing.Size(118, 14);
+            // searchLookUpEdit1
+            this.searchLookUpEdit1.Location = new System.Drawing.Point(980, 60);
+            this.searchLookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            // lookUpEdit2
+            this.lookUpEdit2.Location = new System.Drawing.Point(1129, 60);
+            this.lookUpEdit2.Size = new System.Drawing.Size(145, 20);
+            // labelControl9
+            this.labelControl9.Location = new System.Drawing.Point(8, 89);
+            this.labelControl9.Size = new System.Drawing.Size(118, 14);
+            // MarketsearchLookUpEdit3
+            this.MarketsearchLookUpEdit3.Location = new System.Drawing.Point(130, 86);
+            this.MarketsearchLookUpEdit3.Size = new System.Drawing.Size(294, 20);
+            // labelControl10
+            this.labelControl10.Location = new System.Drawing.Point(433, 89);
+            this.labelControl10.Size = new System.Drawing.Size(118, 14);
+            // IsyerilookUpEdit3
+            this.IsyerilookUpEdit3.Location = new System.Drawing.Point(555, 86);
+            this.IsyerilookUpEdit3.Size = new System.Drawing.Size(294, 20);
+            // labelControl11
+            this.labelControl11.Location = new System.Drawing.Point(858, 89);
+            this.labelControl11.Size = new System.Drawing.Size(118, 14);
+            // ServicelookUpEdit1
+            this.ServicelookUpEdit1.Location = new System.Drawing.Point(980, 86);
+            this.ServicelookUpEdit1.Size = new System.Drawing.Size(294, 20);
+            // labelControl12
+            this.labelControl12.Location = new System.Drawing.Point(8, 115);
+            this.labelControl12.Size = new System.Drawing.Size(118, 14);
+            // OnlyTrcomboBoxEdit2
+            this.OnlyTrcomboBoxEdit2.Location = new System.Drawing.Point(130, 112);
+            this.OnlyTrcomboBoxEdit2.Size = new System.Drawing.Size(294, 20);
+            // labelControl13
+            this.labelControl13.Location = new System.Drawing.Point(433, 115);
+            this.labelControl13.Size = new System.Drawing.Size(118, 14);
+            // VouchertextEdit1
+            this.VouchertextEdit1.Location = new System.Drawing.Point(555, 112);
+            this.VouchertextEdit1.Size = new System.Drawing.Size(294, 20);
+            // labelControl14
+            this.labelControl14.Location = new System.Drawing.Point(858, 115);
+            this.labelControl14.Size = new System.Drawing.Size(118, 14);
+            // DutyBegin
+            this.DutyBegin.Location = new System.Drawing.Point(980, 112);
+            this.DutyBegin.Size = new System.Drawing.Size(145, 20);
+            // DutyEnd
+            this.DutyEnd.Location = new System.Drawing.Point(1129, 112);
+            this.DutyEnd.Size = new System.Drawing.Size(145, 20);
+            // labelControl15
+            this.labelControl15.Location = new System.Drawing.Point(8, 141);
+            this.labelControl15.Size = new System.Drawing.Size(118, 14);
+            // FlightsSearchLookUp
+            this.FlightsSearchLookUp.Location = new System.Drawing.Point(130, 138);
+            this.FlightsSearchLookUp.Size = new System.Drawing.Size(145, 20);
+            // simpleButton16
+            this.simpleButton16.Location = new System.Drawing.Point(279, 137);
+            this.simpleButton16.Size = new System.Drawing.Size(70, 22);
+            // simpleButton17
+            this.simpleButton17.Location = new System.Drawing.Point(353, 137);
+            this.simpleButton17.Size = new System.Drawing.Size(70, 22);
+            // labelControl16
+            this.labelControl16.Location = new System.Drawing.Point(433, 141);
+            this.labelControl16.Size = new System.Drawing.Size(118, 14);
+            // FlightsText
+            this.FlightsText.Location = new System.Drawing.Point(555, 138);
+            this.FlightsText.Size = new System.Drawing.Size(294, 20);
+            // labelControl17
+            this.labelControl17.Location = new System.Drawing.Point(858, 141);
+            this.labelControl17.Size = new System.Drawing.Size(118, 14);
+            // checkedComboBoxEdit1
+            this.checkedComboBoxEdit1.Location = new System.Drawing.Point(980, 138);
+            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(294, 20);
+            // simpleButton1
+            this.simpleButton1.Location = new System.Drawing.Point(1284, 8);
+            this.simpleButton1.Size = new System.Drawing.Size(108, 48);
+            this.simpleButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // PricecheckEdit1
+            this.PricecheckEdit1.Location = new System.Drawing.Point(1284, 60);
+            this.PricecheckEdit1.Size = new System.Drawing.Size(108, 20);
+            this.PricecheckEdit1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // ExtracheckEdit
+            this.ExtracheckEdit.Location = new System.Drawing.Point(1284, 86);
+            this.ExtracheckEdit.Size = new System.Drawing.Size(108, 20);
+            this.ExtracheckEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // checkEdit1
+            this.checkEdit1.Location = new System.Drawing.Point(1284, 112);
+            this.checkEdit1.Size = new System.Drawing.Size(108, 20);
+            this.checkEdit1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // checkEdit2
+            this.checkEdit2.Location = new System.Drawing.Point(1284, 138);
+            this.checkEdit2.Size = new System.Drawing.Size(108, 20);
+            this.checkEdit2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // panelControl1
+            this.panelControl1.Controls.Add(this.labelControl4);
+            this.panelControl1.Controls.Add(this.comboBoxEdit1);
+            this.panelControl1.Controls.Add(this.simpleButton4);
+            this.panelControl1.Controls.Add(this.simpleButton5);
+            this.panelControl1.Controls.Add(this.simpleButton7);
+            this.panelControl1.Controls.Add(this.gridControl1);
+            this.panelControl1.Controls.Add(this.simpleButton3);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl1.Location = new System.Drawing.Point(0, 724);
+            this.panelControl1.Size = new System.Drawing.Size(1400, 36);
+            this.panelControl1.TabIndex = 3;
+            // labelControl4
+            this.labelControl4.Location = new System.Drawing.Point(8, 11);
+            this.labelControl4.Size = new System.Drawing.Size(95, 14);
+            // comboBoxEdit1
+            this.comboBoxEdit1.Location = new System.Drawing.Point(105, 8);
             this.comboBoxEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(176, 38);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.simpleButton4.Location = new System.Drawing.Point(294, 38);
-            this.simpleButton4.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton5.Location = new System.Drawing.Point(402, 38);
-            this.simpleButton5.Size = new System.Drawing.Size(100, 24);
-            this.BolgeGrouplookUpEdit.Location = new System.Drawing.Point(510, 38);
-            this.BolgeGrouplookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.trGroupBolgeLookUpEdit1.Location = new System.Drawing.Point(678, 38);
-            this.trGroupBolgeLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.BolgelookUpEdit1.Location = new System.Drawing.Point(846, 38);
-            this.BolgelookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.TrBolgelookUpEdit1.Location = new System.Drawing.Point(8, 68);
-            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl13.Location = new System.Drawing.Point(176, 68);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.labelControl14.Location = new System.Drawing.Point(294, 68);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.OnlyTrcomboBoxEdit2.Location = new System.Drawing.Point(412, 68);
-            this.OnlyTrcomboBoxEdit2.Size = new System.Drawing.Size(160, 20);
-            this.PricecheckEdit1.Location = new System.Drawing.Point(580, 68);
-            this.PricecheckEdit1.Size = new System.Drawing.Size(140, 20);
-            this.checkEdit1.Location = new System.Drawing.Point(728, 68);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.gridControl1.Location = new System.Drawing.Point(8, 94);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.checkEdit2.Location = new System.Drawing.Point(716, 94);
-            this.checkEdit2.Size = new System.Drawing.Size(140, 20);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.simpleButton3, this.OperatorLookup, this.MarketsearchLookUpEdit3, this.labelControl11, this.EndTime, this.labelControl12, this.comboBoxEdit1, this.labelControl4, this.simpleButton4, this.simpleButton5, this.BolgeGrouplookUpEdit, this.trGroupBolgeLookUpEdit1, this.BolgelookUpEdit1, this.TrBolgelookUpEdit1, this.labelControl13, this.labelControl14, this.OnlyTrcomboBoxEdit2, this.PricecheckEdit1, this.checkEdit1, this.gridControl1, this.checkEdit2 });
-            this.simpleButton6.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton6.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton8.Location = new System.Drawing.Point(116, 8);
-            this.simpleButton8.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton7.Location = new System.Drawing.Point(224, 8);
-            this.simpleButton7.Size = new System.Drawing.Size(100, 24);
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton6, this.simpleButton8, this.simpleButton7 });
-            this.labelControl15.Location = new System.Drawing.Point(8, 8);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.VouchertextEdit1.Location = new System.Drawing.Point(126, 8);
-            this.VouchertextEdit1.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton9.Location = new System.Drawing.Point(294, 8);
-            this.simpleButton9.Size = new System.Drawing.Size(100, 24);
-            this.lookUpEdit1.Location = new System.Drawing.Point(402, 8);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton10.Location = new System.Drawing.Point(570, 8);
+            // simpleButton4
+            this.simpleButton4.Location = new System.Drawing.Point(275, 6);
+            this.simpleButton4.Size = new System.Drawing.Size(130, 24);
+            // simpleButton5
+            this.simpleButton5.Location = new System.Drawing.Point(411, 6);
+            this.simpleButton5.Size = new System.Drawing.Size(130, 24);
+            // simpleButton7
+            this.simpleButton7.Location = new System.Drawing.Point(547, 6);
+            this.simpleButton7.Size = new System.Drawing.Size(150, 24);
+            // gridControl1
+            this.gridControl1.Location = new System.Drawing.Point(705, 4);
+            this.gridControl1.Size = new System.Drawing.Size(100, 26);
+            this.gridControl1.Visible = false;
+            // simpleButton3
+            this.simpleButton3.Location = new System.Drawing.Point(811, 6);
+            this.simpleButton3.Size = new System.Drawing.Size(60, 24);
+            this.simpleButton3.Visible = false;
+            // gridControlVoucher1
+            this.gridControlVoucher1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlVoucher1.Location = new System.Drawing.Point(0, 191);
+            this.gridControlVoucher1.Size = new System.Drawing.Size(1400, 533);
+            this.gridControlVoucher1.TabIndex = 2;
+            // MusteripopupContainerControl1
+            this.MusteripopupContainerControl1.Controls.Add(this.gridControlMusteri9);
+            this.MusteripopupContainerControl1.Controls.Add(this.panelControl4);
+            this.MusteripopupContainerControl1.Controls.Add(this.panelControl2);
+            this.MusteripopupContainerControl1.Location = new System.Drawing.Point(0, 191);
+            this.MusteripopupContainerControl1.Size = new System.Drawing.Size(1400, 533);
+            // gridControlMusteri9
+            this.gridControlMusteri9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControlMusteri9.Location = new System.Drawing.Point(0, 36);
+            this.gridControlMusteri9.Size = new System.Drawing.Size(1400, 461);
+            // panelControl2
+            this.panelControl2.Controls.Add(this.simpleButton2);
+            this.panelControl2.Controls.Add(this.simpleButton10);
+            this.panelControl2.Controls.Add(this.simpleButton15);
+            this.panelControl2.Controls.Add(this.simpleButton8);
+            this.panelControl2.Controls.Add(this.simpleButton21);
+            this.panelControl2.Controls.Add(this.simpleButton6);
+            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl2.Location = new System.Drawing.Point(0, 0);
+            this.panelControl2.Size = new System.Drawing.Size(1400, 36);
+            // simpleButton2
+            this.simpleButton2.Location = new System.Drawing.Point(8, 6);
+            this.simpleButton2.Size = new System.Drawing.Size(90, 24);
+            // simpleButton10
+            this.simpleButton10.Location = new System.Drawing.Point(104, 6);
             this.simpleButton10.Size = new System.Drawing.Size(100, 24);
-            this.popupControlContainer1.Location = new System.Drawing.Point(678, 8);
-            this.popupControlContainer1.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton12.Location = new System.Drawing.Point(846, 8);
-            this.simpleButton12.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton11.Location = new System.Drawing.Point(954, 8);
-            this.simpleButton11.Size = new System.Drawing.Size(100, 24);
-            this.textEdit1.Location = new System.Drawing.Point(8, 38);
-            this.textEdit1.Size = new System.Drawing.Size(160, 20);
-            this.ServicelookUpEdit1.Location = new System.Drawing.Point(176, 38);
-            this.ServicelookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.popupControlContainer2.Location = new System.Drawing.Point(344, 38);
-            this.popupControlContainer2.Size = new System.Drawing.Size(160, 20);
-            this.textEdit2.Location = new System.Drawing.Point(512, 38);
-            this.textEdit2.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton13.Location = new System.Drawing.Point(680, 38);
-            this.simpleButton13.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton14.Location = new System.Drawing.Point(788, 38);
-            this.simpleButton14.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton15.Location = new System.Drawing.Point(896, 38);
+            // simpleButton15
+            this.simpleButton15.Location = new System.Drawing.Point(210, 6);
             this.simpleButton15.Size = new System.Drawing.Size(100, 24);
-            this.labelControl16.Location = new System.Drawing.Point(8, 68);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.DutyEnd.Location = new System.Drawing.Point(126, 68);
-            this.DutyEnd.Size = new System.Drawing.Size(160, 20);
-            this.DutyBegin.Location = new System.Drawing.Point(294, 68);
-            this.DutyBegin.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton16.Location = new System.Drawing.Point(462, 68);
-            this.simpleButton16.Size = new System.Drawing.Size(100, 24);
-            this.FlightsText.Location = new System.Drawing.Point(570, 68);
-            this.FlightsText.Size = new System.Drawing.Size(160, 20);
-            this.FlightsSearchLookUp.Location = new System.Drawing.Point(738, 68);
-            this.FlightsSearchLookUp.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton17.Location = new System.Drawing.Point(906, 68);
-            this.simpleButton17.Size = new System.Drawing.Size(100, 24);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(8, 98);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit2.Location = new System.Drawing.Point(176, 98);
-            this.lookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton18.Location = new System.Drawing.Point(344, 98);
-            this.simpleButton18.Size = new System.Drawing.Size(100, 24);
-            this.labelControl17.Location = new System.Drawing.Point(452, 98);
-            this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl15, this.VouchertextEdit1, this.simpleButton9, this.lookUpEdit1, this.popupControlContainer1, this.simpleButton12, this.simpleButton11, this.textEdit1, this.ServicelookUpEdit1, this.popupControlContainer2, this.textEdit2, this.simpleButton13, this.simpleButton14, this.labelControl16, this.DutyEnd, this.DutyBegin, this.simpleButton16, this.FlightsText, this.FlightsSearchLookUp, this.simpleButton17, this.searchLookUpEdit1, this.lookUpEdit2, this.simpleButton18, this.labelControl17 });
-            this.gridControl2.Location = new System.Drawing.Point(8, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.panelControlFenriro.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2 });
-            this.simpleButton20.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton20.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton19.Location = new System.Drawing.Point(116, 8);
-            this.simpleButton19.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton21.Location = new System.Drawing.Point(224, 8);
-            this.simpleButton21.Size = new System.Drawing.Size(100, 24);
-            this.panelControl5.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton20, this.simpleButton19, this.simpleButton21 });
-            this.lookUpEdit3.Location = new System.Drawing.Point(8, 8);
+            // simpleButton8
+            this.simpleButton8.Location = new System.Drawing.Point(316, 6);
+            this.simpleButton8.Size = new System.Drawing.Size(120, 24);
+            // simpleButton21
+            this.simpleButton21.Location = new System.Drawing.Point(442, 6);
+            this.simpleButton21.Size = new System.Drawing.Size(110, 24);
+            // simpleButton6
+            this.simpleButton6.Location = new System.Drawing.Point(558, 6);
+            this.simpleButton6.Size = new System.Drawing.Size(100, 24);
+            // panelControl4
+            this.panelControl4.Controls.Add(this.labelControl18);
+            this.panelControl4.Controls.Add(this.lookUpEdit3);
+            this.panelControl4.Controls.Add(this.simpleButton23);
+            this.panelControl4.Controls.Add(this.simpleButton22);
+            this.panelControl4.Controls.Add(this.simpleButton28);
+            this.panelControl4.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl4.Location = new System.Drawing.Point(0, 497);
+            this.panelControl4.Size = new System.Drawing.Size(1400, 36);
+            // labelControl18
+            this.labelControl18.Location = new System.Drawing.Point(8, 11);
+            this.labelControl18.Size = new System.Drawing.Size(70, 14);
+            // lookUpEdit3
+            this.lookUpEdit3.Location = new System.Drawing.Point(80, 8);
             this.lookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl18.Location = new System.Drawing.Point(176, 8);
-            this.labelControl18.Size = new System.Drawing.Size(110, 20);
-            this.simpleButton22.Location = new System.Drawing.Point(294, 8);
-            this.simpleButton22.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton23.Location = new System.Drawing.Point(402, 8);
-            this.simpleButton23.Size = new System.Drawing.Size(100, 24);
-            this.remark1textEdit.Location = new System.Drawing.Point(678, 8);
-            this.remark1textEdit.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton24.Location = new System.Drawing.Point(846, 8);
-            this.simpleButton24.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton25.Location = new System.Drawing.Point(954, 8);
-            this.simpleButton25.Size = new System.Drawing.Size(100, 24);
-            this.labelControl21.Location = new System.Drawing.Point(8, 38);
-            this.labelControl21.Size = new System.Drawing.Size(110, 20);
-            this.labelControl20.Location = new System.Drawing.Point(126, 38);
-            this.labelControl20.Size = new System.Drawing.Size(110, 20);
-            this.labelControl19.Location = new System.Drawing.Point(244, 38);
-            this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.tvremark3textEdit.Location = new System.Drawing.Point(362, 38);
-            this.tvremark3textEdit.Size = new System.Drawing.Size(160, 20);
-            this.trremark2textEdit.Location = new System.Drawing.Point(530, 38);
-            this.trremark2textEdit.Size = new System.Drawing.Size(160, 20);
-            this.ExtracheckEdit.Location = new System.Drawing.Point(698, 38);
-            this.ExtracheckEdit.Size = new System.Drawing.Size(140, 20);
-            this.popupControlContainer4.Location = new System.Drawing.Point(400, 200);
-            this.popupControlContainer4.Size = new System.Drawing.Size(400, 40);
+            // simpleButton23
+            this.simpleButton23.Location = new System.Drawing.Point(246, 6);
+            this.simpleButton23.Size = new System.Drawing.Size(120, 24);
+            // simpleButton22
+            this.simpleButton22.Location = new System.Drawing.Point(372, 6);
+            this.simpleButton22.Size = new System.Drawing.Size(90, 24);
+            // simpleButton28
+            this.simpleButton28.Location = new System.Drawing.Point(468, 6);
+            this.simpleButton28.Size = new System.Drawing.Size(60, 24);
+            this.simpleButton28.Visible = false;
+            // panelControlFenriro
+            this.panelControlFenriro.Controls.Add(this.popupControlContainer4);
+            this.panelControlFenriro.Controls.Add(this.gridControl2);
+            this.panelControlFenriro.Controls.Add(this.panelControl5);
+            this.panelControlFenriro.Location = new System.Drawing.Point(0, 191);
+            this.panelControlFenriro.Size = new System.Drawing.Size(1400, 533);
+            // gridControl2
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl2.Location = new System.Drawing.Point(0, 36);
+            this.gridControl2.Size = new System.Drawing.Size(1400, 497);
+            // panelControl5
+            this.panelControl5.Controls.Add(this.simpleButton20);
+            this.panelControl5.Controls.Add(this.simpleButton19);
+            this.panelControl5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl5.Location = new System.Drawing.Point(0, 0);
+            this.panelControl5.Size = new System.Drawing.Size(1400, 36);
+            // simpleButton20
+            this.simpleButton20.Location = new System.Drawing.Point(8, 6);
+            this.simpleButton20.Size = new System.Drawing.Size(90, 24);
+            // simpleButton19
+            this.simpleButton19.Location = new System.Drawing.Point(104, 6);
+            this.simpleButton19.Size = new System.Drawing.Size(100, 24);
+            // popupControlContainer4
+            this.popupControlContainer4.Controls.Add(this.searchLookUpEdit7);
+            this.popupControlContainer4.Controls.Add(this.simpleButton27);
+            this.popupControlContainer4.Controls.Add(this.simpleButton26);
+            this.popupControlContainer4.Location = new System.Drawing.Point(300, 40);
+            this.popupControlContainer4.Size = new System.Drawing.Size(392, 42);
             this.popupControlContainer4.Visible = false;
-            this.popupControlContainer4.Controls.AddRange(new System.Windows.Forms.Control[] { this.searchLookUpEdit7, this.simpleButton27, this.simpleButton26 });
-            this.simpleButton26.Location = new System.Drawing.Point(292, 8);
-            this.simpleButton26.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton27.Location = new System.Drawing.Point(176, 8);
-            this.simpleButton27.Size = new System.Drawing.Size(100, 24);
-            this.searchLookUpEdit7.Location = new System.Drawing.Point(8, 8);
+            // searchLookUpEdit7
+            this.searchLookUpEdit7.Location = new System.Drawing.Point(8, 10);
             this.searchLookUpEdit7.Size = new System.Drawing.Size(160, 20);
-            this.textEdit3.Location = new System.Drawing.Point(392, 64);
-            this.textEdit3.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton28.Location = new System.Drawing.Point(560, 64);
-            this.simpleButton28.Size = new System.Drawing.Size(100, 24);
-            this.panelControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.lookUpEdit3, this.labelControl18, this.simpleButton22, this.simpleButton23, this.ExtracheckEdit, this.textEdit3, this.simpleButton28 });
-            this.popupControlContainer3.Location = new System.Drawing.Point(400, 200);
-            this.popupControlContainer3.Size = new System.Drawing.Size(1060, 70);
+            // simpleButton27
+            this.simpleButton27.Location = new System.Drawing.Point(176, 8);
+            this.simpleButton27.Size = new System.Drawing.Size(110, 24);
+            // simpleButton26
+            this.simpleButton26.Location = new System.Drawing.Point(292, 8);
+            this.simpleButton26.Size = new System.Drawing.Size(90, 24);
+            // popupControlContainer1
+            this.popupControlContainer1.Controls.Add(this.textEdit1);
+            this.popupControlContainer1.Controls.Add(this.simpleButton11);
+            this.popupControlContainer1.Controls.Add(this.simpleButton12);
+            this.popupControlContainer1.Controls.Add(this.simpleButton9);
+            this.popupControlContainer1.Location = new System.Drawing.Point(300, 230);
+            this.popupControlContainer1.Size = new System.Drawing.Size(402, 42);
+            this.popupControlContainer1.Visible = false;
+            // textEdit1
+            this.textEdit1.Location = new System.Drawing.Point(8, 10);
+            this.textEdit1.Size = new System.Drawing.Size(160, 20);
+            // simpleButton11
+            this.simpleButton11.Location = new System.Drawing.Point(176, 8);
+            this.simpleButton11.Size = new System.Drawing.Size(120, 24);
+            // simpleButton12
+            this.simpleButton12.Location = new System.Drawing.Point(302, 8);
+            this.simpleButton12.Size = new System.Drawing.Size(90, 24);
+            // simpleButton9
+            this.simpleButton9.Location = new System.Drawing.Point(398, 8);
+            this.simpleButton9.Size = new System.Drawing.Size(20, 24);
+            this.simpleButton9.Visible = false;
+            // popupControlContainer2
+            this.popupControlContainer2.Controls.Add(this.textEdit2);
+            this.popupControlContainer2.Controls.Add(this.textEdit3);
+            this.popupControlContainer2.Controls.Add(this.simpleButton14);
+            this.popupControlContainer2.Controls.Add(this.simpleButton13);
+            this.popupControlContainer2.Controls.Add(this.simpleButton18);
+            this.popupControlContainer2.Location = new System.Drawing.Point(300, 230);
+            this.popupControlContainer2.Size = new System.Drawing.Size(416, 42);
+            this.popupControlContainer2.Visible = false;
+            // textEdit2
+            this.textEdit2.Location = new System.Drawing.Point(8, 10);
+            this.textEdit2.Size = new System.Drawing.Size(120, 20);
+            // textEdit3
+            this.textEdit3.Location = new System.Drawing.Point(134, 10);
+            this.textEdit3.Size = new System.Drawing.Size(60, 20);
+            // simpleButton14
+            this.simpleButton14.Location = new System.Drawing.Point(200, 8);
+            this.simpleButton14.Size = new System.Drawing.Size(110, 24);
+            // simpleButton13
+            this.simpleButton13.Location = new System.Drawing.Point(316, 8);
+            this.simpleButton13.Size = new System.Drawing.Size(90, 24);
+            // simpleButton18
+            this.simpleButton18.Location = new System.Drawing.Point(412, 8);
+            this.simpleButton18.Size = new System.Drawing.Size(20, 24);
+            this.simpleButton18.Visible = false;
+            // popupControlContainer3
+            this.popupControlContainer3.Controls.Add(this.labelControl21);
+            this.popupControlContainer3.Controls.Add(this.remark1textEdit);
+            this.popupControlContainer3.Controls.Add(this.labelControl20);
+            this.popupControlContainer3.Controls.Add(this.trremark2textEdit);
+            this.popupControlContainer3.Controls.Add(this.labelControl19);
+            this.popupControlContainer3.Controls.Add(this.tvremark3textEdit);
+            this.popupControlContainer3.Controls.Add(this.simpleButton25);
+            this.popupControlContainer3.Controls.Add(this.simpleButton24);
+            this.popupControlContainer3.Location = new System.Drawing.Point(300, 230);
+            this.popupControlContainer3.Size = new System.Drawing.Size(592, 66);
             this.popupControlContainer3.Visible = false;
-            this.popupControlContainer3.Controls.AddRange(new System.Windows.Forms.Control[] { this.remark1textEdit, this.simpleButton24, this.simpleButton25, this.labelControl21, this.labelControl20, this.labelControl19, this.tvremark3textEdit, this.trremark2textEdit });
+            // labelControl21
+            this.labelControl21.Location = new System.Drawing.Point(8, 11);
+            this.labelControl21.Size = new System.Drawing.Size(80, 14);
+            // remark1textEdit
+            this.remark1textEdit.Location = new System.Drawing.Point(90, 8);
+            this.remark1textEdit.Size = new System.Drawing.Size(200, 20);
+            // labelControl20
+            this.labelControl20.Location = new System.Drawing.Point(300, 11);
+            this.labelControl20.Size = new System.Drawing.Size(80, 14);
+            // trremark2textEdit
+            this.trremark2textEdit.Location = new System.Drawing.Point(382, 8);
+            this.trremark2textEdit.Size = new System.Drawing.Size(200, 20);
+            // labelControl19
+            this.labelControl19.Location = new System.Drawing.Point(8, 39);
+            this.labelControl19.Size = new System.Drawing.Size(80, 14);
+            // tvremark3textEdit
+            this.tvremark3textEdit.Location = new System.Drawing.Point(90, 36);
+            this.tvremark3textEdit.Size = new System.Drawing.Size(200, 20);
+            // simpleButton25
+            this.simpleButton25.Location = new System.Drawing.Point(382, 34);
+            this.simpleButton25.Size = new System.Drawing.Size(110, 24);
+            // simpleButton24
+            this.simpleButton24.Location = new System.Drawing.Point(498, 34);
+            this.simpleButton24.Size = new System.Drawing.Size(84, 24);
             // TransferOperationList
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(1400, 760);
             this.KeyPreview = true;
             this.Name = "TransferOperationList";
-            this.Text = "TransferOperationList";
-            this.Controls.Add(this.dtTransferEnd);
-            this.Controls.Add(this.dtTransferBegin);
-            this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.labelControl1);
-            this.Controls.Add(this.labelControl5);
-            this.Controls.Add(this.OtelsearchLookUpEdit1);
-            this.Controls.Add(this.simpleButton1);
-            this.Controls.Add(this.gridControlVoucher1);
-            this.Controls.Add(this.labelControl8);
-            this.Controls.Add(this.ServisradioGroup2);
-            this.Controls.Add(this.radioGroup1);
-            this.Controls.Add(this.gridControlMusteri9);
-            this.Controls.Add(this.labelControl7);
-            this.Controls.Add(this.BeginTime);
-            this.Controls.Add(this.labelControl6);
-            this.Controls.Add(this.IsyerilookUpEdit3);
-            this.Controls.Add(this.labelControl3);
-            this.Controls.Add(this.MusteripopupContainerControl1);
-            this.Controls.Add(this.panelControl1);
-            this.Controls.Add(this.panelControl2);
-            this.Controls.Add(this.panelControl3);
-            this.Controls.Add(this.panelControlFenriro);
-            this.Controls.Add(this.panelControl5);
-            this.Controls.Add(this.panelControl4);
-            this.Controls.Add(this.popupControlContainer4);
+            this.Text = "Transfer Operasyon";
+            this.Controls.Add(this.popupControlContainer1);
+            this.Controls.Add(this.popupControlContainer2);
             this.Controls.Add(this.popupControlContainer3);
-            this.Controls.Add(this.barDockControlTop);
-            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.MusteripopupContainerControl1);
+            this.Controls.Add(this.panelControlFenriro);
+            this.Controls.Add(this.gridControlVoucher1);
+            this.Controls.Add(this.panelControl1);
+            this.Controls.Add(this.panelControl3);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
             this.barButtonItem71.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem71_ItemClick);
             this.gridView10.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.gridView10_FocusedColumnChanged);
             this.gridView10.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView10_CellValueChanged);

@@ -92,7 +92,7 @@ namespace BelteTix.Tests
             Start();
             Operator tui = ReportData.Operator("Tui");
             Hotel hotel = ReportData.Hotel("Lara Palace");
-            OnlyTransferCustomer Guest(string name) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test" }, ArrTransfer = 1, ArrTransferDate = Day, ArrToHotelId = hotel.RecId };
+            OnlyTransferCustomer Guest(string name) => new OnlyTransferCustomer { Customer = new Customer { FirstName = name, LastName = "Test", Titler = "Mr" }, ArrTransfer = 1, ArrTransferDate = Day, ArrToHotelId = hotel.RecId };
             int booking = BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer { Voucher = "OT1", OperatorId = tui.RecId, BeginDate = Day, EndDate = Day.AddDays(7),
                 OnlyTransferCustomers = new System.Collections.Generic.List<OnlyTransferCustomer> { Guest("Ada"), Guest("Eda") } }).RecId;
             using (var screen = Open())

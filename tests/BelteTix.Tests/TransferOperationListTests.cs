@@ -191,6 +191,8 @@ namespace BelteTix.Tests
             view.FocusedRowHandle = row;
             Field<BarButtonItem>(screen, "barButtonItem12").PerformClick();
             var guests = Field<GridView>(screen, "gridView3");
+            // the panel opens with its first guest selected, as a grid does once it shows its rows
+            guests.ClearSelection();
             foreach (var name in chosen)
                 guests.SelectRow(Enumerable.Range(0, guests.RowCount).Single(i => ((TransferCustomers)guests.GetRow(i)).FirstName == name));
             return guests;
