@@ -242,9 +242,11 @@ namespace BelteTix.VehicleOperation
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.NewButton, this.EditButton, this.Lockbutton, this.Unlockbutton, this.SMSSend, this.AllSMS, this.exportexcelbtn, this.ChangeDriver, this.barSubItem1, this.barButtonExcelImport, this.barButtonItem1, this.barButtonItem2, this.TransferListReport, this.barButtonItem3, this.barButtonItem4, this.barSubItem2, this.barButtonItem5, this.barEditItem1, this.barButtonItem6, this.barButtonItem7 });
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.NewButton), new DevExpress.XtraBars.LinkPersistInfo(this.EditButton), new DevExpress.XtraBars.LinkPersistInfo(this.Lockbutton), new DevExpress.XtraBars.LinkPersistInfo(this.Unlockbutton), new DevExpress.XtraBars.LinkPersistInfo(this.SMSSend), new DevExpress.XtraBars.LinkPersistInfo(this.AllSMS), new DevExpress.XtraBars.LinkPersistInfo(this.exportexcelbtn), new DevExpress.XtraBars.LinkPersistInfo(this.ChangeDriver), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonExcelImport), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.TransferListReport), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.NewButton), new DevExpress.XtraBars.LinkPersistInfo(this.EditButton), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.Lockbutton, true), new DevExpress.XtraBars.LinkPersistInfo(this.Unlockbutton), new DevExpress.XtraBars.LinkPersistInfo(this.ChangeDriver, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.SMSSend, true), new DevExpress.XtraBars.LinkPersistInfo(this.AllSMS), new DevExpress.XtraBars.LinkPersistInfo(this.TransferListReport, true), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2, true), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1) });
+            this.barSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.exportexcelbtn), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonExcelImport, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3) });
+            this.barSubItem2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7) });
             this.bar3.Text = "Tools";
-            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.Unlockbutton) });
+            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.Lockbutton), new DevExpress.XtraBars.LinkPersistInfo(this.Unlockbutton) });
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu1.Name = "popupMenu1";
             this.barDockControlTop.CausesValidation = false;
@@ -259,64 +261,64 @@ namespace BelteTix.VehicleOperation
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.NewButton.Caption = "NewButton";
+            this.NewButton.Caption = "Yeni";
             this.NewButton.Id = 0;
             this.NewButton.Name = "NewButton";
-            this.EditButton.Caption = "EditButton";
+            this.EditButton.Caption = "Düzelt";
             this.EditButton.Id = 1;
             this.EditButton.Name = "EditButton";
-            this.Lockbutton.Caption = "Lockbutton";
+            this.Lockbutton.Caption = "Kilitle";
             this.Lockbutton.Id = 2;
             this.Lockbutton.Name = "Lockbutton";
-            this.Unlockbutton.Caption = "Unlockbutton";
+            this.Unlockbutton.Caption = "Kilidi Aç";
             this.Unlockbutton.Id = 3;
             this.Unlockbutton.Name = "Unlockbutton";
-            this.SMSSend.Caption = "SMSSend";
+            this.SMSSend.Caption = "SMS Gönder";
             this.SMSSend.Id = 4;
             this.SMSSend.Name = "SMSSend";
-            this.AllSMS.Caption = "AllSMS";
+            this.AllSMS.Caption = "Seçilenlere SMS";
             this.AllSMS.Id = 5;
             this.AllSMS.Name = "AllSMS";
-            this.exportexcelbtn.Caption = "exportexcelbtn";
+            this.exportexcelbtn.Caption = "Excel'e Aktar";
             this.exportexcelbtn.Id = 6;
             this.exportexcelbtn.Name = "exportexcelbtn";
-            this.ChangeDriver.Caption = "ChangeDriver";
+            this.ChangeDriver.Caption = "Şoför Değiştir";
             this.ChangeDriver.Id = 7;
             this.ChangeDriver.Name = "ChangeDriver";
-            this.barSubItem1.Caption = "barSubItem1";
+            this.barSubItem1.Caption = "Excel";
             this.barSubItem1.Id = 8;
             this.barSubItem1.Name = "barSubItem1";
-            this.barButtonExcelImport.Caption = "barButtonExcelImport";
+            this.barButtonExcelImport.Caption = "Excel'den Aktar";
             this.barButtonExcelImport.Id = 9;
             this.barButtonExcelImport.Name = "barButtonExcelImport";
-            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Caption = "Seçilenleri Sil";
             this.barButtonItem1.Id = 10;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Caption = "Seçilenleri Kopyala";
             this.barButtonItem2.Id = 11;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.TransferListReport.Caption = "TransferListReport";
+            this.TransferListReport.Caption = "Transfer Listesi";
             this.TransferListReport.Id = 12;
             this.TransferListReport.Name = "TransferListReport";
-            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Caption = "Excel'den Güncelle";
             this.barButtonItem3.Id = 13;
             this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Caption = "Araç Değiştir";
             this.barButtonItem4.Id = 14;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barSubItem2.Caption = "barSubItem2";
+            this.barSubItem2.Caption = "Görünüm";
             this.barSubItem2.Id = 15;
             this.barSubItem2.Name = "barSubItem2";
-            this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Caption = "İş Listesi (Excel)";
             this.barButtonItem5.Id = 16;
             this.barButtonItem5.Name = "barButtonItem5";
-            this.barEditItem1.Caption = "barEditItem1";
+            this.barEditItem1.Caption = "Kayıtlı Görünüm";
             this.barEditItem1.Id = 17;
             this.barEditItem1.Name = "barEditItem1";
-            this.barButtonItem6.Caption = "barButtonItem6";
+            this.barButtonItem6.Caption = "Yeni Görünüm";
             this.barButtonItem6.Id = 18;
             this.barButtonItem6.Name = "barButtonItem6";
-            this.barButtonItem7.Caption = "barButtonItem7";
+            this.barButtonItem7.Caption = "Görünümü Kaydet";
             this.barButtonItem7.Id = 19;
             this.barButtonItem7.Name = "barButtonItem7";
             this.barManager1.MaxItemId = 20;
@@ -667,56 +669,56 @@ namespace BelteTix.VehicleOperation
             this.BeginDateEditor.Name = "BeginDateEditor";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
+            this.labelControl1.Text = "Tarih";
             // EndDateEditor
             this.EndDateEditor.Name = "EndDateEditor";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
+            this.labelControl2.Text = "Araç Firması";
             // SearchButton
             this.SearchButton.Name = "SearchButton";
-            this.SearchButton.Text = "SearchButton";
+            this.SearchButton.Text = "Listele";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
+            this.labelControl3.Text = "Kayıt Tipi";
             // VehicleCompanyCBox
             this.VehicleCompanyCBox.Name = "VehicleCompanyCBox";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
+            this.labelControl4.Text = "Pax (en az)";
             // RecordTypeCBox
             this.RecordTypeCBox.Name = "RecordTypeCBox";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
+            this.labelControl5.Text = "Pax (en çok)";
             // PaxSpinEdit2
             this.PaxSpinEdit2.Name = "PaxSpinEdit2";
             // PaxSpinEdit
             this.PaxSpinEdit.Name = "PaxSpinEdit";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
+            this.labelControl7.Text = "Transfer Bölge";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
+            this.labelControl6.Text = "İşyeri";
             // mainregionlookup
             this.mainregionlookup.Name = "mainregionlookup";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
+            this.labelControl8.Text = "Bölge";
             // vehicletypelookup
             this.vehicletypelookup.Name = "vehicletypelookup";
             // filtretemizle
             this.filtretemizle.Name = "filtretemizle";
-            this.filtretemizle.Text = "filtretemizle";
+            this.filtretemizle.Text = "Filtreyi Temizle";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
+            this.labelControl9.Text = "Araç Tipi";
             // VehicleComboBoxEdit
             this.VehicleComboBoxEdit.Name = "VehicleComboBoxEdit";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
+            this.labelControl10.Text = "Araç";
             // regionlookup
             this.regionlookup.Name = "regionlookup";
             // bolgelookup
@@ -727,37 +729,37 @@ namespace BelteTix.VehicleOperation
             this.DriverSelect.Name = "DriverSelect";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
+            this.labelControl11.Text = "Şoför";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
+            this.simpleButton2.Text = "Vazgeç";
             // ChangeDriverBtn
             this.ChangeDriverBtn.Name = "ChangeDriverBtn";
-            this.ChangeDriverBtn.Text = "ChangeDriverBtn";
+            this.ChangeDriverBtn.Text = "Şoförü Değiştir";
             // panelControlhatalar
             this.panelControlhatalar.Name = "panelControlhatalar";
             // controlexcelbtn
             this.controlexcelbtn.Name = "controlexcelbtn";
-            this.controlexcelbtn.Text = "controlexcelbtn";
+            this.controlexcelbtn.Text = "Excel'e Aktar";
             // deleterowbtn
             this.deleterowbtn.Name = "deleterowbtn";
-            this.deleterowbtn.Text = "deleterowbtn";
+            this.deleterowbtn.Text = "Satırları Sil";
             // aktarbtn
             this.aktarbtn.Name = "aktarbtn";
-            this.aktarbtn.Text = "aktarbtn";
+            this.aktarbtn.Text = "Aktar";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
+            this.simpleButton1.Text = "Kapat";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
+            this.labelControl12.Text = "Rehber";
             // checkedComboBoxEdit1
             this.checkedComboBoxEdit1.Name = "checkedComboBoxEdit1";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
+            this.labelControl13.Text = "Transfer Grubu";
             // lookUpEditTrfGrup
             this.lookUpEditTrfGrup.Name = "lookUpEditTrfGrup";
             // panelControl2
@@ -769,156 +771,257 @@ namespace BelteTix.VehicleOperation
             this.lookUpEdit1.Properties.DisplayMember = "Code";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
+            this.labelControl14.Text = "Araç";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Text = "simpleButton3";
+            this.simpleButton3.Text = "Vazgeç";
             // simpleButton4
             this.simpleButton4.Name = "simpleButton4";
-            this.simpleButton4.Text = "simpleButton4";
+            this.simpleButton4.Text = "Aracı Değiştir";
             // popupControlContainer3
             this.popupControlContainer3.Name = "popupControlContainer3";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
+            this.labelControl15.Text = "Kod";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
+            this.labelControl16.Text = "Açıklama";
             // remarkTextEdit
             this.remarkTextEdit.Name = "remarkTextEdit";
             // codeTextEdit
             this.codeTextEdit.Name = "codeTextEdit";
             // simpleButton5
             this.simpleButton5.Name = "simpleButton5";
-            this.simpleButton5.Text = "simpleButton5";
+            this.simpleButton5.Text = "Vazgeç";
             // simpleButton6
             this.simpleButton6.Name = "simpleButton6";
-            this.simpleButton6.Text = "simpleButton6";
-            this.gridControl1.Location = new System.Drawing.Point(8, 42);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.panelControl1.Location = new System.Drawing.Point(8, 308);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.panelControlDriver.Location = new System.Drawing.Point(576, 308);
-            this.panelControlDriver.Size = new System.Drawing.Size(560, 240);
-            this.panelControlhatalar.Location = new System.Drawing.Point(8, 554);
-            this.panelControlhatalar.Size = new System.Drawing.Size(560, 240);
-            this.panelControl2.Location = new System.Drawing.Point(576, 554);
-            this.panelControl2.Size = new System.Drawing.Size(560, 240);
-            this.popupControlContainer3.Size = new System.Drawing.Size(500, 300);
+            this.simpleButton6.Text = "Kaydet";
+            // panelControl1
+            this.panelControl1.Controls.Add(this.labelControl1);
+            this.panelControl1.Controls.Add(this.BeginDateEditor);
+            this.panelControl1.Controls.Add(this.EndDateEditor);
+            this.panelControl1.Controls.Add(this.labelControl2);
+            this.panelControl1.Controls.Add(this.VehicleCompanyCBox);
+            this.panelControl1.Controls.Add(this.labelControl3);
+            this.panelControl1.Controls.Add(this.RecordTypeCBox);
+            this.panelControl1.Controls.Add(this.labelControl4);
+            this.panelControl1.Controls.Add(this.PaxSpinEdit);
+            this.panelControl1.Controls.Add(this.labelControl5);
+            this.panelControl1.Controls.Add(this.PaxSpinEdit2);
+            this.panelControl1.Controls.Add(this.labelControl6);
+            this.panelControl1.Controls.Add(this.mainregionlookup);
+            this.panelControl1.Controls.Add(this.labelControl7);
+            this.panelControl1.Controls.Add(this.regionlookup);
+            this.panelControl1.Controls.Add(this.labelControl8);
+            this.panelControl1.Controls.Add(this.bolgelookup);
+            this.panelControl1.Controls.Add(this.labelControl9);
+            this.panelControl1.Controls.Add(this.vehicletypelookup);
+            this.panelControl1.Controls.Add(this.labelControl10);
+            this.panelControl1.Controls.Add(this.VehicleComboBoxEdit);
+            this.panelControl1.Controls.Add(this.labelControl12);
+            this.panelControl1.Controls.Add(this.checkedComboBoxEdit1);
+            this.panelControl1.Controls.Add(this.labelControl13);
+            this.panelControl1.Controls.Add(this.lookUpEditTrfGrup);
+            this.panelControl1.Controls.Add(this.SearchButton);
+            this.panelControl1.Controls.Add(this.filtretemizle);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Location = new System.Drawing.Point(0, 25);
+            this.panelControl1.Size = new System.Drawing.Size(1340, 112);
+            this.panelControl1.TabIndex = 1;
+            // labelControl1
+            this.labelControl1.Location = new System.Drawing.Point(8, 11);
+            this.labelControl1.Size = new System.Drawing.Size(95, 14);
+            // BeginDateEditor
+            this.BeginDateEditor.Location = new System.Drawing.Point(108, 8);
+            this.BeginDateEditor.Size = new System.Drawing.Size(143, 20);
+            // EndDateEditor
+            this.EndDateEditor.Location = new System.Drawing.Point(255, 8);
+            this.EndDateEditor.Size = new System.Drawing.Size(143, 20);
+            // labelControl2
+            this.labelControl2.Location = new System.Drawing.Point(408, 11);
+            this.labelControl2.Size = new System.Drawing.Size(95, 14);
+            // VehicleCompanyCBox
+            this.VehicleCompanyCBox.Location = new System.Drawing.Point(508, 8);
+            this.VehicleCompanyCBox.Size = new System.Drawing.Size(290, 20);
+            // labelControl3
+            this.labelControl3.Location = new System.Drawing.Point(808, 11);
+            this.labelControl3.Size = new System.Drawing.Size(95, 14);
+            // RecordTypeCBox
+            this.RecordTypeCBox.Location = new System.Drawing.Point(908, 8);
+            this.RecordTypeCBox.Size = new System.Drawing.Size(290, 20);
+            // labelControl4
+            this.labelControl4.Location = new System.Drawing.Point(8, 37);
+            this.labelControl4.Size = new System.Drawing.Size(95, 14);
+            // PaxSpinEdit
+            this.PaxSpinEdit.Location = new System.Drawing.Point(108, 34);
+            this.PaxSpinEdit.Size = new System.Drawing.Size(80, 20);
+            // labelControl5
+            this.labelControl5.Location = new System.Drawing.Point(198, 37);
+            this.labelControl5.Size = new System.Drawing.Size(95, 14);
+            // PaxSpinEdit2
+            this.PaxSpinEdit2.Location = new System.Drawing.Point(298, 34);
+            this.PaxSpinEdit2.Size = new System.Drawing.Size(100, 20);
+            // labelControl6
+            this.labelControl6.Location = new System.Drawing.Point(408, 37);
+            this.labelControl6.Size = new System.Drawing.Size(95, 14);
+            // mainregionlookup
+            this.mainregionlookup.Location = new System.Drawing.Point(508, 34);
+            this.mainregionlookup.Size = new System.Drawing.Size(290, 20);
+            // labelControl7
+            this.labelControl7.Location = new System.Drawing.Point(808, 37);
+            this.labelControl7.Size = new System.Drawing.Size(95, 14);
+            // regionlookup
+            this.regionlookup.Location = new System.Drawing.Point(908, 34);
+            this.regionlookup.Size = new System.Drawing.Size(290, 20);
+            // labelControl8
+            this.labelControl8.Location = new System.Drawing.Point(8, 63);
+            this.labelControl8.Size = new System.Drawing.Size(95, 14);
+            // bolgelookup
+            this.bolgelookup.Location = new System.Drawing.Point(108, 60);
+            this.bolgelookup.Size = new System.Drawing.Size(290, 20);
+            // labelControl9
+            this.labelControl9.Location = new System.Drawing.Point(408, 63);
+            this.labelControl9.Size = new System.Drawing.Size(95, 14);
+            // vehicletypelookup
+            this.vehicletypelookup.Location = new System.Drawing.Point(508, 60);
+            this.vehicletypelookup.Size = new System.Drawing.Size(290, 20);
+            // labelControl10
+            this.labelControl10.Location = new System.Drawing.Point(808, 63);
+            this.labelControl10.Size = new System.Drawing.Size(95, 14);
+            // VehicleComboBoxEdit
+            this.VehicleComboBoxEdit.Location = new System.Drawing.Point(908, 60);
+            this.VehicleComboBoxEdit.Size = new System.Drawing.Size(290, 20);
+            // labelControl12
+            this.labelControl12.Location = new System.Drawing.Point(8, 89);
+            this.labelControl12.Size = new System.Drawing.Size(95, 14);
+            // checkedComboBoxEdit1
+            this.checkedComboBoxEdit1.Location = new System.Drawing.Point(108, 86);
+            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(290, 20);
+            // labelControl13
+            this.labelControl13.Location = new System.Drawing.Point(408, 89);
+            this.labelControl13.Size = new System.Drawing.Size(95, 14);
+            // lookUpEditTrfGrup
+            this.lookUpEditTrfGrup.Location = new System.Drawing.Point(508, 86);
+            this.lookUpEditTrfGrup.Size = new System.Drawing.Size(290, 20);
+            // SearchButton
+            this.SearchButton.Location = new System.Drawing.Point(1208, 8);
+            this.SearchButton.Size = new System.Drawing.Size(120, 48);
+            this.SearchButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // filtretemizle
+            this.filtretemizle.Location = new System.Drawing.Point(1208, 60);
+            this.filtretemizle.Size = new System.Drawing.Size(120, 24);
+            this.filtretemizle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // gridControl1
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.Location = new System.Drawing.Point(0, 137);
+            this.gridControl1.Size = new System.Drawing.Size(1340, 583);
+            this.gridControl1.TabIndex = 2;
+            // panelControlDriver
+            this.panelControlDriver.Controls.Add(this.labelControl11);
+            this.panelControlDriver.Controls.Add(this.DriverSelect);
+            this.panelControlDriver.Controls.Add(this.ChangeDriverBtn);
+            this.panelControlDriver.Controls.Add(this.simpleButton2);
+            this.panelControlDriver.Location = new System.Drawing.Point(8, 165);
+            this.panelControlDriver.Size = new System.Drawing.Size(490, 36);
+            // labelControl11
+            this.labelControl11.Location = new System.Drawing.Point(8, 11);
+            this.labelControl11.Size = new System.Drawing.Size(60, 14);
+            // DriverSelect
+            this.DriverSelect.Location = new System.Drawing.Point(70, 8);
+            this.DriverSelect.Size = new System.Drawing.Size(200, 20);
+            // ChangeDriverBtn
+            this.ChangeDriverBtn.Location = new System.Drawing.Point(276, 6);
+            this.ChangeDriverBtn.Size = new System.Drawing.Size(120, 24);
+            // simpleButton2
+            this.simpleButton2.Location = new System.Drawing.Point(402, 6);
+            this.simpleButton2.Size = new System.Drawing.Size(80, 24);
+            // panelControl2
+            this.panelControl2.Controls.Add(this.labelControl14);
+            this.panelControl2.Controls.Add(this.lookUpEdit1);
+            this.panelControl2.Controls.Add(this.simpleButton4);
+            this.panelControl2.Controls.Add(this.simpleButton3);
+            this.panelControl2.Location = new System.Drawing.Point(8, 165);
+            this.panelControl2.Size = new System.Drawing.Size(490, 36);
+            // labelControl14
+            this.labelControl14.Location = new System.Drawing.Point(8, 11);
+            this.labelControl14.Size = new System.Drawing.Size(60, 14);
+            // lookUpEdit1
+            this.lookUpEdit1.Location = new System.Drawing.Point(70, 8);
+            this.lookUpEdit1.Size = new System.Drawing.Size(200, 20);
+            // simpleButton4
+            this.simpleButton4.Location = new System.Drawing.Point(276, 6);
+            this.simpleButton4.Size = new System.Drawing.Size(120, 24);
+            // simpleButton3
+            this.simpleButton3.Location = new System.Drawing.Point(402, 6);
+            this.simpleButton3.Size = new System.Drawing.Size(80, 24);
+            // panelControlhatalar
+            this.panelControlhatalar.Controls.Add(this.gridControl2);
+            this.panelControlhatalar.Controls.Add(this.controlexcelbtn);
+            this.panelControlhatalar.Controls.Add(this.deleterowbtn);
+            this.panelControlhatalar.Controls.Add(this.aktarbtn);
+            this.panelControlhatalar.Controls.Add(this.simpleButton1);
+            this.panelControlhatalar.Location = new System.Drawing.Point(270, 180);
+            this.panelControlhatalar.Size = new System.Drawing.Size(800, 400);
+            // gridControl2
+            this.gridControl2.Location = new System.Drawing.Point(2, 36);
+            this.gridControl2.Size = new System.Drawing.Size(796, 362);
+            this.gridControl2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            // controlexcelbtn
+            this.controlexcelbtn.Location = new System.Drawing.Point(8, 6);
+            this.controlexcelbtn.Size = new System.Drawing.Size(110, 24);
+            // deleterowbtn
+            this.deleterowbtn.Location = new System.Drawing.Point(124, 6);
+            this.deleterowbtn.Size = new System.Drawing.Size(110, 24);
+            // aktarbtn
+            this.aktarbtn.Location = new System.Drawing.Point(240, 6);
+            this.aktarbtn.Size = new System.Drawing.Size(110, 24);
+            // simpleButton1
+            this.simpleButton1.Location = new System.Drawing.Point(356, 6);
+            this.simpleButton1.Size = new System.Drawing.Size(90, 24);
+            // popupControlContainer3
+            this.popupControlContainer3.Controls.Add(this.labelControl15);
+            this.popupControlContainer3.Controls.Add(this.codeTextEdit);
+            this.popupControlContainer3.Controls.Add(this.labelControl16);
+            this.popupControlContainer3.Controls.Add(this.remarkTextEdit);
+            this.popupControlContainer3.Controls.Add(this.simpleButton6);
+            this.popupControlContainer3.Controls.Add(this.simpleButton5);
+            this.popupControlContainer3.Location = new System.Drawing.Point(420, 165);
+            this.popupControlContainer3.Size = new System.Drawing.Size(470, 64);
             this.popupControlContainer3.Visible = false;
-            this.BeginDateEditor.Location = new System.Drawing.Point(8, 8);
-            this.BeginDateEditor.Size = new System.Drawing.Size(160, 20);
-            this.labelControl1.Location = new System.Drawing.Point(176, 8);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.EndDateEditor.Location = new System.Drawing.Point(294, 8);
-            this.EndDateEditor.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(462, 8);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.SearchButton.Location = new System.Drawing.Point(580, 8);
-            this.SearchButton.Size = new System.Drawing.Size(100, 24);
-            this.labelControl3.Location = new System.Drawing.Point(688, 8);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.VehicleCompanyCBox.Location = new System.Drawing.Point(806, 8);
-            this.VehicleCompanyCBox.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(974, 8);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.RecordTypeCBox.Location = new System.Drawing.Point(8, 38);
-            this.RecordTypeCBox.Size = new System.Drawing.Size(160, 20);
-            this.labelControl5.Location = new System.Drawing.Point(176, 38);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.PaxSpinEdit2.Location = new System.Drawing.Point(294, 38);
-            this.PaxSpinEdit2.Size = new System.Drawing.Size(160, 20);
-            this.PaxSpinEdit.Location = new System.Drawing.Point(462, 38);
-            this.PaxSpinEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(630, 38);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.labelControl6.Location = new System.Drawing.Point(748, 38);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.mainregionlookup.Location = new System.Drawing.Point(866, 38);
-            this.mainregionlookup.Size = new System.Drawing.Size(160, 20);
-            this.labelControl8.Location = new System.Drawing.Point(8, 64);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.vehicletypelookup.Location = new System.Drawing.Point(126, 64);
-            this.vehicletypelookup.Size = new System.Drawing.Size(160, 20);
-            this.filtretemizle.Location = new System.Drawing.Point(294, 64);
-            this.filtretemizle.Size = new System.Drawing.Size(100, 24);
-            this.labelControl9.Location = new System.Drawing.Point(402, 64);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.VehicleComboBoxEdit.Location = new System.Drawing.Point(520, 64);
-            this.VehicleComboBoxEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl10.Location = new System.Drawing.Point(688, 64);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.regionlookup.Location = new System.Drawing.Point(806, 64);
-            this.regionlookup.Size = new System.Drawing.Size(160, 20);
-            this.bolgelookup.Location = new System.Drawing.Point(8, 94);
-            this.bolgelookup.Size = new System.Drawing.Size(160, 20);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.BeginDateEditor, this.labelControl1, this.EndDateEditor, this.labelControl2, this.SearchButton, this.labelControl3, this.VehicleCompanyCBox, this.labelControl4, this.RecordTypeCBox, this.labelControl5, this.PaxSpinEdit2, this.PaxSpinEdit, this.labelControl7, this.labelControl6, this.mainregionlookup, this.labelControl8, this.vehicletypelookup, this.filtretemizle, this.labelControl9, this.VehicleComboBoxEdit, this.labelControl10, this.regionlookup, this.bolgelookup });
-            this.DriverSelect.Location = new System.Drawing.Point(8, 8);
-            this.DriverSelect.Size = new System.Drawing.Size(160, 20);
-            this.labelControl11.Location = new System.Drawing.Point(176, 8);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.simpleButton2.Location = new System.Drawing.Point(294, 8);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.ChangeDriverBtn.Location = new System.Drawing.Point(402, 8);
-            this.ChangeDriverBtn.Size = new System.Drawing.Size(100, 24);
-            this.panelControlDriver.Controls.AddRange(new System.Windows.Forms.Control[] { this.DriverSelect, this.labelControl11, this.simpleButton2, this.ChangeDriverBtn });
-            this.controlexcelbtn.Location = new System.Drawing.Point(8, 8);
-            this.controlexcelbtn.Size = new System.Drawing.Size(100, 24);
-            this.deleterowbtn.Location = new System.Drawing.Point(116, 8);
-            this.deleterowbtn.Size = new System.Drawing.Size(100, 24);
-            this.aktarbtn.Location = new System.Drawing.Point(224, 8);
-            this.aktarbtn.Size = new System.Drawing.Size(100, 24);
-            this.gridControl2.Location = new System.Drawing.Point(332, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.simpleButton1.Location = new System.Drawing.Point(8, 274);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.labelControl12.Location = new System.Drawing.Point(116, 274);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.checkedComboBoxEdit1.Location = new System.Drawing.Point(234, 274);
-            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl13.Location = new System.Drawing.Point(402, 274);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEditTrfGrup.Location = new System.Drawing.Point(520, 274);
-            this.lookUpEditTrfGrup.Size = new System.Drawing.Size(160, 20);
-            this.panelControlhatalar.Controls.AddRange(new System.Windows.Forms.Control[] { this.controlexcelbtn, this.deleterowbtn, this.aktarbtn, this.gridControl2, this.simpleButton1, this.labelControl12, this.checkedComboBoxEdit1, this.labelControl13, this.lookUpEditTrfGrup });
-            this.lookUpEdit1.Location = new System.Drawing.Point(8, 8);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl14.Location = new System.Drawing.Point(176, 8);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.simpleButton3.Location = new System.Drawing.Point(294, 8);
-            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton4.Location = new System.Drawing.Point(402, 8);
-            this.simpleButton4.Size = new System.Drawing.Size(100, 24);
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.lookUpEdit1, this.labelControl14, this.simpleButton3, this.simpleButton4 });
-            this.labelControl15.Location = new System.Drawing.Point(8, 8);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.labelControl16.Location = new System.Drawing.Point(126, 8);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.remarkTextEdit.Location = new System.Drawing.Point(244, 8);
-            this.remarkTextEdit.Size = new System.Drawing.Size(160, 20);
-            this.codeTextEdit.Location = new System.Drawing.Point(412, 8);
-            this.codeTextEdit.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton5.Location = new System.Drawing.Point(580, 8);
-            this.simpleButton5.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton6.Location = new System.Drawing.Point(688, 8);
-            this.simpleButton6.Size = new System.Drawing.Size(100, 24);
-            this.popupControlContainer3.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl15, this.labelControl16, this.remarkTextEdit, this.codeTextEdit, this.simpleButton5, this.simpleButton6 });
+            // labelControl15
+            this.labelControl15.Location = new System.Drawing.Point(8, 11);
+            this.labelControl15.Size = new System.Drawing.Size(60, 14);
+            // codeTextEdit
+            this.codeTextEdit.Location = new System.Drawing.Point(70, 8);
+            this.codeTextEdit.Size = new System.Drawing.Size(120, 20);
+            // labelControl16
+            this.labelControl16.Location = new System.Drawing.Point(200, 11);
+            this.labelControl16.Size = new System.Drawing.Size(60, 14);
+            // remarkTextEdit
+            this.remarkTextEdit.Location = new System.Drawing.Point(262, 8);
+            this.remarkTextEdit.Size = new System.Drawing.Size(200, 20);
+            // simpleButton6
+            this.simpleButton6.Location = new System.Drawing.Point(262, 34);
+            this.simpleButton6.Size = new System.Drawing.Size(96, 24);
+            // simpleButton5
+            this.simpleButton5.Location = new System.Drawing.Point(366, 34);
+            this.simpleButton5.Size = new System.Drawing.Size(96, 24);
             // VehicleManagementList
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(1340, 720);
             this.Name = "VehicleManagementList";
-            this.Text = "VehicleManagementList";
-            this.Controls.Add(this.gridControl1);
-            this.Controls.Add(this.panelControl1);
-            this.Controls.Add(this.panelControlDriver);
+            this.Text = "Araç Operasyon";
+            this.Controls.Add(this.popupControlContainer3);
             this.Controls.Add(this.panelControlhatalar);
             this.Controls.Add(this.panelControl2);
-            this.Controls.Add(this.popupControlContainer3);
-            this.Controls.Add(this.barDockControlTop);
-            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.panelControlDriver);
+            this.Controls.Add(this.gridControl1);
+            this.Controls.Add(this.panelControl1);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
             this.gridView1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.gridView1_MouseUp);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VehicleManagementList_FormClosing);
             this.SMSSend.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SMSSend_ItemClick);

@@ -151,7 +151,8 @@ namespace BelteTix.Tests
             ("PivodGridReportShop", () => new PivodGridReportShop()),
             ("PayRecControlList", () => new PayRecControlList()),
             ("OperationControlEdit", () => new OperationControlEdit()),
-            ("TransferOperationList", () => new TransferOperationList()));
+            ("TransferOperationList", () => new TransferOperationList()),
+            ("VehicleManagementList", () => new VehicleOperation.VehicleManagementList()));
 
         /// <summary>Opens each screen in the main window as the program does (a card from its list where the program
         /// opens it so), looks at it at its own size and closes it, then the main window; the faults of all.</summary>
