@@ -252,7 +252,8 @@ namespace BelteTix
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barSubItem1, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonOperatorExcel, this.barButtonFuelInv, this.barButtonItemFuel, this.barCheckItem1, this.barButtonItemDeleteFuel, this.barButtonDeleteInvoice });
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonOperatorExcel), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonFuelInv), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemFuel), new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemDeleteFuel), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDeleteInvoice) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDeleteInvoice), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonFuelInv, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemDeleteFuel), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonOperatorExcel, true), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemFuel), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1, true) });
+            this.barSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5) });
             this.bar3.Text = "Tools";
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu1.Name = "popupMenu1";
@@ -268,49 +269,49 @@ namespace BelteTix
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Caption = "Fatura Eşleştir";
             this.barButtonItem1.Id = 0;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Caption = "Kilitle / Kilidi Aç";
             this.barButtonItem2.Id = 1;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.barSubItem1.Caption = "barSubItem1";
+            this.barSubItem1.Caption = "Dışa Aktar";
             this.barSubItem1.Id = 2;
             this.barSubItem1.Name = "barSubItem1";
-            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Caption = "Excel'e Aktar";
             this.barButtonItem3.Id = 3;
             this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Caption = "Word'e Aktar";
             this.barButtonItem4.Id = 4;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Caption = "PDF'e Aktar";
             this.barButtonItem5.Id = 5;
             this.barButtonItem5.Name = "barButtonItem5";
-            this.barButtonItem6.Caption = "barButtonItem6";
+            this.barButtonItem6.Caption = "İşi Düzelt";
             this.barButtonItem6.Id = 6;
             this.barButtonItem6.Name = "barButtonItem6";
-            this.barButtonItem7.Caption = "barButtonItem7";
+            this.barButtonItem7.Caption = "Toplu Ekstra Maliyet";
             this.barButtonItem7.Id = 7;
             this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem8.Caption = "barButtonItem8";
+            this.barButtonItem8.Caption = "Ekstra Maliyet";
             this.barButtonItem8.Id = 8;
             this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonOperatorExcel.Caption = "barButtonOperatorExcel";
+            this.barButtonOperatorExcel.Caption = "Operatör Excel";
             this.barButtonOperatorExcel.Id = 9;
             this.barButtonOperatorExcel.Name = "barButtonOperatorExcel";
-            this.barButtonFuelInv.Caption = "barButtonFuelInv";
+            this.barButtonFuelInv.Caption = "Yakıt Faturası Gir";
             this.barButtonFuelInv.Id = 10;
             this.barButtonFuelInv.Name = "barButtonFuelInv";
-            this.barButtonItemFuel.Caption = "barButtonItemFuel";
+            this.barButtonItemFuel.Caption = "Yakıt Faturası Excel";
             this.barButtonItemFuel.Id = 11;
             this.barButtonItemFuel.Name = "barButtonItemFuel";
             this.barCheckItem1.Caption = "barCheckItem1";
             this.barCheckItem1.Id = 12;
             this.barCheckItem1.Name = "barCheckItem1";
-            this.barButtonItemDeleteFuel.Caption = "barButtonItemDeleteFuel";
+            this.barButtonItemDeleteFuel.Caption = "Yakıt Faturalarını Sil";
             this.barButtonItemDeleteFuel.Id = 13;
             this.barButtonItemDeleteFuel.Name = "barButtonItemDeleteFuel";
-            this.barButtonDeleteInvoice.Caption = "barButtonDeleteInvoice";
+            this.barButtonDeleteInvoice.Caption = "Fatura Sil";
             this.barButtonDeleteInvoice.Id = 14;
             this.barButtonDeleteInvoice.Name = "barButtonDeleteInvoice";
             this.barManager1.MaxItemId = 15;
@@ -744,43 +745,43 @@ namespace BelteTix
             this.panelControl1.Name = "panelControl1";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
+            this.simpleButton1.Text = "Listele";
             // lookUpEdit1
             this.lookUpEdit1.Name = "lookUpEdit1";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
+            this.labelControl8.Text = "Rehber";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
+            this.labelControl1.Text = "Tarih";
             // comboBoxEdit2
             this.comboBoxEdit2.Name = "comboBoxEdit2";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
+            this.labelControl7.Text = "Fatura";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
+            this.labelControl2.Text = "Araç";
             // comboBoxEdit1
             this.comboBoxEdit1.Name = "comboBoxEdit1";
             // gridLookUpEdit1
             this.gridLookUpEdit1.Name = "gridLookUpEdit1";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
+            this.labelControl6.Text = "Muhasebe";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
+            this.labelControl3.Text = "İş Tipi";
             // textEdit1
             this.textEdit1.Name = "textEdit1";
             // dateEdit1
             this.dateEdit1.Name = "dateEdit1";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
+            this.labelControl5.Text = "Kod";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
+            this.labelControl4.Text = "Araç Firması";
             // gridLookUpEdit2
             this.gridLookUpEdit2.Name = "gridLookUpEdit2";
             // dateEdit2
@@ -789,17 +790,17 @@ namespace BelteTix
             this.pivotGridControl1.Name = "pivotGridControl1";
             // groupControl1
             this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Text = "groupControl1";
+            this.groupControl1.Text = "Ekstra Maliyet";
             // pivotGridControl2
             this.pivotGridControl2.Name = "pivotGridControl2";
             // groupControl4
             this.groupControl4.Name = "groupControl4";
-            this.groupControl4.Text = "groupControl4";
+            this.groupControl4.Text = "Maliyet";
             // comboBoxEdit3
             this.comboBoxEdit3.Name = "comboBoxEdit3";
             // groupControl2
             this.groupControl2.Name = "groupControl2";
-            this.groupControl2.Text = "groupControl2";
+            this.groupControl2.Text = "Fatura";
             // pivotGridControl3
             this.pivotGridControl3.Name = "pivotGridControl3";
             // tableLayoutPanel1
@@ -808,69 +809,71 @@ namespace BelteTix
             this.popupControlContainer1.Name = "popupControlContainer1";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
+            this.labelControl10.Text = "Fatura Tarihi";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
+            this.labelControl9.Text = "Fatura No";
             // dateEdit3
             this.dateEdit3.Name = "dateEdit3";
             // textEdit2
             this.textEdit2.Name = "textEdit2";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Text = "simpleButton3";
+            this.simpleButton3.Text = "Vazgeç";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
+            this.simpleButton2.Text = "Kaydet";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
+            this.labelControl11.Text = "Açıklama:";
             // textEdit3
             this.textEdit3.Name = "textEdit3";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
+            this.checkEdit1.Properties.Caption = "Paxsızları Gizle";
             // textEdit4
             this.textEdit4.Name = "textEdit4";
+            this.textEdit4.EditValue = "Paxsız iş var";
+            this.textEdit4.Visible = false;
             // checkEditExtra
             this.checkEditExtra.Name = "checkEditExtra";
-            this.checkEditExtra.Text = "checkEditExtra";
+            this.checkEditExtra.Properties.Caption = "Ekstra Tutar";
             // checkEditVehicle
             this.checkEditVehicle.Name = "checkEditVehicle";
-            this.checkEditVehicle.Text = "checkEditVehicle";
+            this.checkEditVehicle.Properties.Caption = "Araç Tutarı";
             // TrBolgelookUpEdit1
             this.TrBolgelookUpEdit1.Name = "TrBolgelookUpEdit1";
             // BolgelookUpEdit1
             this.BolgelookUpEdit1.Name = "BolgelookUpEdit1";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
+            this.labelControl13.Text = "Bölge";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
+            this.labelControl12.Text = "İşyeri";
             // IsyerilookUpEdit3
             this.IsyerilookUpEdit3.Name = "IsyerilookUpEdit3";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
+            this.labelControl14.Text = "Transfer Bölge";
             // calcAmount
             this.calcAmount.Name = "calcAmount";
             // popupControlContainer2
             this.popupControlContainer2.Name = "popupControlContainer2";
             // simpleButton4
             this.simpleButton4.Name = "simpleButton4";
-            this.simpleButton4.Text = "simpleButton4";
+            this.simpleButton4.Text = "Vazgeç";
             // simpleButton5
             this.simpleButton5.Name = "simpleButton5";
-            this.simpleButton5.Text = "simpleButton5";
+            this.simpleButton5.Text = "Faturayı Sil";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
+            this.labelControl16.Text = "Fatura No";
             // textEdit6
             this.textEdit6.Name = "textEdit6";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
+            this.labelControl15.Text = "Servis Tipi";
             // popupContainerEdit2
             this.popupContainerEdit2.Name = "popupContainerEdit2";
             // popupContainerControl2
@@ -883,152 +886,276 @@ namespace BelteTix
             this.panelControl3.Name = "panelControl3";
             // simpleButton6
             this.simpleButton6.Name = "simpleButton6";
-            this.simpleButton6.Text = "simpleButton6";
-            this.panelControl2.Location = new System.Drawing.Point(8, 42);
-            this.panelControl2.Size = new System.Drawing.Size(560, 240);
-            this.panelControl1.Location = new System.Drawing.Point(576, 42);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.groupControl1.Location = new System.Drawing.Point(8, 288);
-            this.groupControl1.Size = new System.Drawing.Size(560, 240);
-            this.groupControl4.Location = new System.Drawing.Point(576, 288);
-            this.groupControl4.Size = new System.Drawing.Size(560, 240);
-            this.groupControl2.Location = new System.Drawing.Point(8, 534);
-            this.groupControl2.Size = new System.Drawing.Size(560, 240);
-            this.popupContainerControl2.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl2.Visible = false;
-            this.panelControl3.Location = new System.Drawing.Point(576, 534);
-            this.panelControl3.Size = new System.Drawing.Size(560, 240);
-            this.gridControl1212.Location = new System.Drawing.Point(8, 8);
-            this.gridControl1212.Size = new System.Drawing.Size(700, 260);
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1212 });
-            this.simpleButton1.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.lookUpEdit1.Location = new System.Drawing.Point(116, 8);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl8.Location = new System.Drawing.Point(284, 8);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.labelControl1.Location = new System.Drawing.Point(402, 8);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.comboBoxEdit2.Location = new System.Drawing.Point(520, 8);
-            this.comboBoxEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(688, 8);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.labelControl2.Location = new System.Drawing.Point(806, 8);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.comboBoxEdit1.Location = new System.Drawing.Point(924, 8);
-            this.comboBoxEdit1.Size = new System.Drawing.Size(160, 20);
-            this.gridLookUpEdit1.Location = new System.Drawing.Point(8, 38);
-            this.gridLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl6.Location = new System.Drawing.Point(176, 38);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.labelControl3.Location = new System.Drawing.Point(294, 38);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.textEdit1.Location = new System.Drawing.Point(412, 38);
-            this.textEdit1.Size = new System.Drawing.Size(160, 20);
-            this.dateEdit1.Location = new System.Drawing.Point(580, 38);
-            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl5.Location = new System.Drawing.Point(748, 38);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.labelControl4.Location = new System.Drawing.Point(866, 38);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.gridLookUpEdit2.Location = new System.Drawing.Point(8, 64);
-            this.gridLookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.dateEdit2.Location = new System.Drawing.Point(176, 64);
-            this.dateEdit2.Size = new System.Drawing.Size(160, 20);
-            this.pivotGridControl1.Location = new System.Drawing.Point(344, 64);
-            this.pivotGridControl1.Size = new System.Drawing.Size(700, 260);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.lookUpEdit1, this.labelControl8, this.labelControl1, this.comboBoxEdit2, this.labelControl7, this.labelControl2, this.comboBoxEdit1, this.gridLookUpEdit1, this.labelControl6, this.labelControl3, this.textEdit1, this.dateEdit1, this.labelControl5, this.labelControl4, this.gridLookUpEdit2, this.dateEdit2, this.pivotGridControl1 });
-            this.pivotGridControl2.Location = new System.Drawing.Point(8, 8);
-            this.pivotGridControl2.Size = new System.Drawing.Size(700, 260);
-            this.groupControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.pivotGridControl2 });
-            this.comboBoxEdit3.Location = new System.Drawing.Point(8, 8);
-            this.comboBoxEdit3.Size = new System.Drawing.Size(160, 20);
-            this.groupControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.comboBoxEdit3 });
-            this.pivotGridControl3.Location = new System.Drawing.Point(8, 8);
-            this.pivotGridControl3.Size = new System.Drawing.Size(700, 260);
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(716, 8);
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(160, 20);
-            this.popupControlContainer1.Location = new System.Drawing.Point(884, 8);
-            this.popupControlContainer1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl10.Location = new System.Drawing.Point(8, 274);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.labelControl9.Location = new System.Drawing.Point(126, 274);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.dateEdit3.Location = new System.Drawing.Point(244, 274);
-            this.dateEdit3.Size = new System.Drawing.Size(160, 20);
-            this.textEdit2.Location = new System.Drawing.Point(412, 274);
-            this.textEdit2.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton3.Location = new System.Drawing.Point(580, 274);
-            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton2.Location = new System.Drawing.Point(688, 274);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.labelControl11.Location = new System.Drawing.Point(796, 274);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.textEdit3.Location = new System.Drawing.Point(914, 274);
-            this.textEdit3.Size = new System.Drawing.Size(160, 20);
-            this.checkEdit1.Location = new System.Drawing.Point(8, 304);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.textEdit4.Location = new System.Drawing.Point(156, 304);
-            this.textEdit4.Size = new System.Drawing.Size(160, 20);
-            this.checkEditExtra.Location = new System.Drawing.Point(324, 304);
-            this.checkEditExtra.Size = new System.Drawing.Size(140, 20);
-            this.checkEditVehicle.Location = new System.Drawing.Point(472, 304);
-            this.checkEditVehicle.Size = new System.Drawing.Size(140, 20);
-            this.TrBolgelookUpEdit1.Location = new System.Drawing.Point(620, 304);
-            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.BolgelookUpEdit1.Location = new System.Drawing.Point(788, 304);
-            this.BolgelookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl13.Location = new System.Drawing.Point(956, 304);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.labelControl12.Location = new System.Drawing.Point(8, 330);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.IsyerilookUpEdit3.Location = new System.Drawing.Point(126, 330);
-            this.IsyerilookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl14.Location = new System.Drawing.Point(294, 330);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.calcAmount.Location = new System.Drawing.Point(412, 330);
-            this.calcAmount.Size = new System.Drawing.Size(160, 20);
-            this.popupControlContainer2.Location = new System.Drawing.Point(580, 330);
-            this.popupControlContainer2.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton4.Location = new System.Drawing.Point(748, 330);
-            this.simpleButton4.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton5.Location = new System.Drawing.Point(856, 330);
+            this.simpleButton6.Text = "Tamam";
+            // panelControl1
+            this.panelControl1.Controls.Add(this.labelControl1);
+            this.panelControl1.Controls.Add(this.dateEdit1);
+            this.panelControl1.Controls.Add(this.dateEdit2);
+            this.panelControl1.Controls.Add(this.labelControl2);
+            this.panelControl1.Controls.Add(this.gridLookUpEdit1);
+            this.panelControl1.Controls.Add(this.labelControl3);
+            this.panelControl1.Controls.Add(this.comboBoxEdit3);
+            this.panelControl1.Controls.Add(this.labelControl4);
+            this.panelControl1.Controls.Add(this.lookUpEdit1);
+            this.panelControl1.Controls.Add(this.labelControl5);
+            this.panelControl1.Controls.Add(this.textEdit1);
+            this.panelControl1.Controls.Add(this.labelControl8);
+            this.panelControl1.Controls.Add(this.gridLookUpEdit2);
+            this.panelControl1.Controls.Add(this.labelControl6);
+            this.panelControl1.Controls.Add(this.comboBoxEdit2);
+            this.panelControl1.Controls.Add(this.labelControl7);
+            this.panelControl1.Controls.Add(this.comboBoxEdit1);
+            this.panelControl1.Controls.Add(this.labelControl15);
+            this.panelControl1.Controls.Add(this.popupContainerEdit2);
+            this.panelControl1.Controls.Add(this.labelControl12);
+            this.panelControl1.Controls.Add(this.IsyerilookUpEdit3);
+            this.panelControl1.Controls.Add(this.labelControl13);
+            this.panelControl1.Controls.Add(this.BolgelookUpEdit1);
+            this.panelControl1.Controls.Add(this.labelControl14);
+            this.panelControl1.Controls.Add(this.TrBolgelookUpEdit1);
+            this.panelControl1.Controls.Add(this.simpleButton1);
+            this.panelControl1.Controls.Add(this.checkEdit1);
+            this.panelControl1.Controls.Add(this.textEdit4);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Location = new System.Drawing.Point(0, 25);
+            this.panelControl1.Size = new System.Drawing.Size(1340, 114);
+            this.panelControl1.TabIndex = 1;
+            // labelControl1
+            this.labelControl1.Location = new System.Drawing.Point(8, 11);
+            this.labelControl1.Size = new System.Drawing.Size(95, 14);
+            // dateEdit1
+            this.dateEdit1.Location = new System.Drawing.Point(108, 8);
+            this.dateEdit1.Size = new System.Drawing.Size(143, 20);
+            // dateEdit2
+            this.dateEdit2.Location = new System.Drawing.Point(255, 8);
+            this.dateEdit2.Size = new System.Drawing.Size(143, 20);
+            // labelControl2
+            this.labelControl2.Location = new System.Drawing.Point(408, 11);
+            this.labelControl2.Size = new System.Drawing.Size(95, 14);
+            // gridLookUpEdit1
+            this.gridLookUpEdit1.Location = new System.Drawing.Point(508, 8);
+            this.gridLookUpEdit1.Size = new System.Drawing.Size(290, 20);
+            // labelControl3
+            this.labelControl3.Location = new System.Drawing.Point(808, 11);
+            this.labelControl3.Size = new System.Drawing.Size(95, 14);
+            // comboBoxEdit3
+            this.comboBoxEdit3.Location = new System.Drawing.Point(908, 8);
+            this.comboBoxEdit3.Size = new System.Drawing.Size(290, 20);
+            // labelControl4
+            this.labelControl4.Location = new System.Drawing.Point(8, 37);
+            this.labelControl4.Size = new System.Drawing.Size(95, 14);
+            // lookUpEdit1
+            this.lookUpEdit1.Location = new System.Drawing.Point(108, 34);
+            this.lookUpEdit1.Size = new System.Drawing.Size(290, 20);
+            // labelControl5
+            this.labelControl5.Location = new System.Drawing.Point(408, 37);
+            this.labelControl5.Size = new System.Drawing.Size(95, 14);
+            // textEdit1
+            this.textEdit1.Location = new System.Drawing.Point(508, 34);
+            this.textEdit1.Size = new System.Drawing.Size(290, 20);
+            // labelControl8
+            this.labelControl8.Location = new System.Drawing.Point(808, 37);
+            this.labelControl8.Size = new System.Drawing.Size(95, 14);
+            // gridLookUpEdit2
+            this.gridLookUpEdit2.Location = new System.Drawing.Point(908, 34);
+            this.gridLookUpEdit2.Size = new System.Drawing.Size(290, 20);
+            // labelControl6
+            this.labelControl6.Location = new System.Drawing.Point(8, 63);
+            this.labelControl6.Size = new System.Drawing.Size(95, 14);
+            // comboBoxEdit2
+            this.comboBoxEdit2.Location = new System.Drawing.Point(108, 60);
+            this.comboBoxEdit2.Size = new System.Drawing.Size(290, 20);
+            // labelControl7
+            this.labelControl7.Location = new System.Drawing.Point(408, 63);
+            this.labelControl7.Size = new System.Drawing.Size(95, 14);
+            // comboBoxEdit1
+            this.comboBoxEdit1.Location = new System.Drawing.Point(508, 60);
+            this.comboBoxEdit1.Size = new System.Drawing.Size(290, 20);
+            // labelControl15
+            this.labelControl15.Location = new System.Drawing.Point(808, 63);
+            this.labelControl15.Size = new System.Drawing.Size(95, 14);
+            // popupContainerEdit2
+            this.popupContainerEdit2.Location = new System.Drawing.Point(908, 60);
+            this.popupContainerEdit2.Size = new System.Drawing.Size(290, 20);
+            // labelControl12
+            this.labelControl12.Location = new System.Drawing.Point(8, 89);
+            this.labelControl12.Size = new System.Drawing.Size(95, 14);
+            // IsyerilookUpEdit3
+            this.IsyerilookUpEdit3.Location = new System.Drawing.Point(108, 86);
+            this.IsyerilookUpEdit3.Size = new System.Drawing.Size(290, 20);
+            // labelControl13
+            this.labelControl13.Location = new System.Drawing.Point(408, 89);
+            this.labelControl13.Size = new System.Drawing.Size(95, 14);
+            // BolgelookUpEdit1
+            this.BolgelookUpEdit1.Location = new System.Drawing.Point(508, 86);
+            this.BolgelookUpEdit1.Size = new System.Drawing.Size(290, 20);
+            // labelControl14
+            this.labelControl14.Location = new System.Drawing.Point(808, 89);
+            this.labelControl14.Size = new System.Drawing.Size(95, 14);
+            // TrBolgelookUpEdit1
+            this.TrBolgelookUpEdit1.Location = new System.Drawing.Point(908, 86);
+            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(290, 20);
+            // simpleButton1
+            this.simpleButton1.Location = new System.Drawing.Point(1208, 8);
+            this.simpleButton1.Size = new System.Drawing.Size(124, 46);
+            this.simpleButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // checkEdit1
+            this.checkEdit1.Location = new System.Drawing.Point(1208, 60);
+            this.checkEdit1.Size = new System.Drawing.Size(124, 20);
+            this.checkEdit1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // textEdit4
+            this.textEdit4.Location = new System.Drawing.Point(1208, 86);
+            this.textEdit4.Size = new System.Drawing.Size(124, 20);
+            this.textEdit4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            // panelControl2
+            this.panelControl2.Controls.Add(this.gridControl1212);
+            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelControl2.Location = new System.Drawing.Point(0, 139);
+            this.panelControl2.Size = new System.Drawing.Size(1340, 451);
+            this.panelControl2.TabIndex = 2;
+            // gridControl1212
+            this.gridControl1212.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1212.Location = new System.Drawing.Point(2, 2);
+            this.gridControl1212.Size = new System.Drawing.Size(1336, 447);
+            // panelControl3
+            this.panelControl3.Controls.Add(this.groupControl2);
+            this.panelControl3.Controls.Add(this.groupControl1);
+            this.panelControl3.Controls.Add(this.groupControl4);
+            this.panelControl3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl3.Location = new System.Drawing.Point(0, 590);
+            this.panelControl3.Size = new System.Drawing.Size(1340, 130);
+            this.panelControl3.TabIndex = 3;
+            // groupControl4
+            this.groupControl4.Controls.Add(this.pivotGridControl1);
+            this.groupControl4.Dock = System.Windows.Forms.DockStyle.Left;
+            this.groupControl4.Location = new System.Drawing.Point(2, 2);
+            this.groupControl4.Size = new System.Drawing.Size(440, 126);
+            // groupControl1
+            this.groupControl1.Controls.Add(this.pivotGridControl2);
+            this.groupControl1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.groupControl1.Location = new System.Drawing.Point(442, 2);
+            this.groupControl1.Size = new System.Drawing.Size(440, 126);
+            // groupControl2
+            this.groupControl2.Controls.Add(this.pivotGridControl3);
+            this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl2.Location = new System.Drawing.Point(882, 2);
+            this.groupControl2.Size = new System.Drawing.Size(456, 126);
+            // pivotGridControl1
+            this.pivotGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // pivotGridControl2
+            this.pivotGridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            // pivotGridControl3
+            this.pivotGridControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            // popupControlContainer1
+            this.popupControlContainer1.Controls.Add(this.labelControl10);
+            this.popupControlContainer1.Controls.Add(this.dateEdit3);
+            this.popupControlContainer1.Controls.Add(this.labelControl9);
+            this.popupControlContainer1.Controls.Add(this.textEdit2);
+            this.popupControlContainer1.Controls.Add(this.labelControl11);
+            this.popupControlContainer1.Controls.Add(this.textEdit3);
+            this.popupControlContainer1.Controls.Add(this.calcAmount);
+            this.popupControlContainer1.Controls.Add(this.checkEditVehicle);
+            this.popupControlContainer1.Controls.Add(this.checkEditExtra);
+            this.popupControlContainer1.Controls.Add(this.simpleButton2);
+            this.popupControlContainer1.Controls.Add(this.simpleButton3);
+            this.popupControlContainer1.Controls.Add(this.tableLayoutPanel1);
+            this.popupControlContainer1.Location = new System.Drawing.Point(400, 160);
+            this.popupControlContainer1.Size = new System.Drawing.Size(492, 92);
+            this.popupControlContainer1.Visible = false;
+            // labelControl10
+            this.labelControl10.Location = new System.Drawing.Point(8, 11);
+            this.labelControl10.Size = new System.Drawing.Size(90, 14);
+            // dateEdit3
+            this.dateEdit3.Location = new System.Drawing.Point(100, 8);
+            this.dateEdit3.Size = new System.Drawing.Size(150, 20);
+            // labelControl9
+            this.labelControl9.Location = new System.Drawing.Point(260, 11);
+            this.labelControl9.Size = new System.Drawing.Size(70, 14);
+            // textEdit2
+            this.textEdit2.Location = new System.Drawing.Point(332, 8);
+            this.textEdit2.Size = new System.Drawing.Size(150, 20);
+            // labelControl11
+            this.labelControl11.Location = new System.Drawing.Point(8, 37);
+            this.labelControl11.Size = new System.Drawing.Size(90, 14);
+            // textEdit3
+            this.textEdit3.Location = new System.Drawing.Point(100, 34);
+            this.textEdit3.Size = new System.Drawing.Size(382, 20);
+            // calcAmount
+            this.calcAmount.Location = new System.Drawing.Point(100, 34);
+            this.calcAmount.Size = new System.Drawing.Size(150, 20);
+            // checkEditVehicle
+            this.checkEditVehicle.Location = new System.Drawing.Point(8, 60);
+            this.checkEditVehicle.Size = new System.Drawing.Size(120, 20);
+            // checkEditExtra
+            this.checkEditExtra.Location = new System.Drawing.Point(134, 60);
+            this.checkEditExtra.Size = new System.Drawing.Size(120, 20);
+            // simpleButton2
+            this.simpleButton2.Location = new System.Drawing.Point(300, 60);
+            this.simpleButton2.Size = new System.Drawing.Size(88, 24);
+            // simpleButton3
+            this.simpleButton3.Location = new System.Drawing.Point(394, 60);
+            this.simpleButton3.Size = new System.Drawing.Size(88, 24);
+            // tableLayoutPanel1
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(260, 60);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(30, 20);
+            this.tableLayoutPanel1.Visible = false;
+            // popupControlContainer2
+            this.popupControlContainer2.Controls.Add(this.labelControl16);
+            this.popupControlContainer2.Controls.Add(this.textEdit6);
+            this.popupControlContainer2.Controls.Add(this.simpleButton5);
+            this.popupControlContainer2.Controls.Add(this.simpleButton4);
+            this.popupControlContainer2.Location = new System.Drawing.Point(400, 160);
+            this.popupControlContainer2.Size = new System.Drawing.Size(438, 36);
+            this.popupControlContainer2.Visible = false;
+            // labelControl16
+            this.labelControl16.Location = new System.Drawing.Point(8, 11);
+            this.labelControl16.Size = new System.Drawing.Size(70, 14);
+            // textEdit6
+            this.textEdit6.Location = new System.Drawing.Point(80, 8);
+            this.textEdit6.Size = new System.Drawing.Size(150, 20);
+            // simpleButton5
+            this.simpleButton5.Location = new System.Drawing.Point(236, 6);
             this.simpleButton5.Size = new System.Drawing.Size(100, 24);
-            this.labelControl16.Location = new System.Drawing.Point(964, 330);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.textEdit6.Location = new System.Drawing.Point(8, 360);
-            this.textEdit6.Size = new System.Drawing.Size(160, 20);
-            this.labelControl15.Location = new System.Drawing.Point(176, 360);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.popupContainerEdit2.Location = new System.Drawing.Point(294, 360);
-            this.popupContainerEdit2.Size = new System.Drawing.Size(160, 20);
-            this.groupControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.pivotGridControl3, this.tableLayoutPanel1, this.popupControlContainer1, this.labelControl10, this.labelControl9, this.dateEdit3, this.textEdit2, this.simpleButton3, this.simpleButton2, this.labelControl11, this.textEdit3, this.checkEdit1, this.textEdit4, this.checkEditExtra, this.checkEditVehicle, this.TrBolgelookUpEdit1, this.BolgelookUpEdit1, this.labelControl13, this.labelControl12, this.IsyerilookUpEdit3, this.labelControl14, this.calcAmount, this.popupControlContainer2, this.simpleButton4, this.simpleButton5, this.labelControl16, this.textEdit6, this.labelControl15, this.popupContainerEdit2 });
-            this.gridControl3.Location = new System.Drawing.Point(8, 8);
-            this.gridControl3.Size = new System.Drawing.Size(700, 260);
-            this.searchControl2.Location = new System.Drawing.Point(716, 8);
-            this.searchControl2.Size = new System.Drawing.Size(160, 20);
-            this.popupContainerControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl3, this.searchControl2 });
-            this.simpleButton6.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton6.Size = new System.Drawing.Size(100, 24);
-            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton6 });
+            // simpleButton4
+            this.simpleButton4.Location = new System.Drawing.Point(342, 6);
+            this.simpleButton4.Size = new System.Drawing.Size(88, 24);
+            // popupContainerControl2
+            this.popupContainerControl2.Controls.Add(this.gridControl3);
+            this.popupContainerControl2.Controls.Add(this.searchControl2);
+            this.popupContainerControl2.Controls.Add(this.simpleButton6);
+            this.popupContainerControl2.Size = new System.Drawing.Size(400, 300);
+            this.popupContainerControl2.Visible = false;
+            // searchControl2
+            this.searchControl2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.searchControl2.Location = new System.Drawing.Point(0, 0);
+            this.searchControl2.Size = new System.Drawing.Size(400, 20);
+            // gridControl3
+            this.gridControl3.Location = new System.Drawing.Point(0, 22);
+            this.gridControl3.Size = new System.Drawing.Size(400, 246);
+            this.gridControl3.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            // simpleButton6
+            this.simpleButton6.Location = new System.Drawing.Point(306, 272);
+            this.simpleButton6.Size = new System.Drawing.Size(88, 24);
+            this.simpleButton6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            // popupContainerEdit2
+            this.popupContainerEdit2.Properties.PopupControl = this.popupContainerControl2;
             // OperationControlEdit
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(1340, 720);
             this.KeyPreview = true;
             this.Name = "OperationControlEdit";
-            this.Text = "OperationControlEdit";
-            this.Controls.Add(this.panelControl2);
-            this.Controls.Add(this.panelControl1);
-            this.Controls.Add(this.groupControl1);
-            this.Controls.Add(this.groupControl4);
-            this.Controls.Add(this.groupControl2);
+            this.Text = "Operasyon Fatura Kontrol";
+            this.Controls.Add(this.popupControlContainer1);
+            this.Controls.Add(this.popupControlContainer2);
             this.Controls.Add(this.popupContainerControl2);
+            this.Controls.Add(this.panelControl2);
             this.Controls.Add(this.panelControl3);
-            this.Controls.Add(this.barDockControlTop);
-            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.panelControl1);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
             // the jobs' grid shows the list the search fills, several jobs chosen at once; the balance and total
             // columns are computed from the amounts (Load gives their expressions)
             this.gridControl1212.DataSource = this.operationBindingSource;
