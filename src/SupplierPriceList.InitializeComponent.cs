@@ -310,7 +310,8 @@ namespace BelteTix
             this.colAuthority.Name = "colAuthority";
             this.gridView5.Columns.Add(this.colAuthority);
             this.colAuthority.Visible = true;
-            this.colTitle1.FieldName = "Title";
+            this.colTitle1.FieldName = "Title1";
+            this.colTitle1.VisibleIndex = 1;
             this.colTitle1.Name = "colTitle1";
             this.gridView5.Columns.Add(this.colTitle1);
             this.colTitle1.Visible = true;
@@ -321,6 +322,7 @@ namespace BelteTix
             this.colSuplierCode.FieldName = "SuplierCode";
             this.colSuplierCode.Name = "colSuplierCode";
             this.gridView5.Columns.Add(this.colSuplierCode);
+            this.colSuplierCode.VisibleIndex = 0;
             this.colSuplierCode.Visible = true;
             this.gridControl1.MainView = this.bandedGridView1;
             this.colRemark1.FieldName = "Remark";
@@ -657,7 +659,17 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.PassivebarEditItem1, this.barButtonItem9, this.barEditItem1 });
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.PassivebarEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6, true), new DevExpress.XtraBars.LinkPersistInfo(this.PassivebarEditItem1, true), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8, true) });
+            this.barButtonItem1.Caption = "Yeni";
+            this.barButtonItem3.Caption = "Düzelt";
+            this.barButtonItem4.Caption = "İzle";
+            this.barButtonItem5.Caption = "İptal";
+            this.barButtonItem6.Caption = "Log";
+            this.barButtonItem8.Caption = "Varsayılan Görünüm";
+            this.PassivebarEditItem1.Caption = "Pasif Esnaflar";
+            this.barEditItem1.Caption = "Pasif Filtresini Uygula";
+            this.PassivebarEditItem1.Edit = this.repositoryItemCheckEdit1;
+            this.barManager1.RepositoryItems.Add(this.repositoryItemCheckEdit1);
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -667,34 +679,107 @@ namespace BelteTix
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
             this.bar3.BarName = "Tools";
+            this.barManager1.Form = this;
+            // dockPanel2
+            this.dockPanel2.Controls.Add(this.gridControl5);
+            this.dockPanel2.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
+            this.dockPanel2.Manager = this.dockManager1;
+            this.dockPanel2.Text = "Esnaflar";
+            this.dockPanel2.Location = new System.Drawing.Point(0, 25);
+            this.dockPanel2.Size = new System.Drawing.Size(380, 675);
+            this.dockPanel2.Name = "dockPanel2";
+            // gridControl5
+            this.gridControl5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl5.Name = "gridControl5";
+            // dockManager1
+            this.dockManager1.Form = this;
+            // layoutControl1
+            this.layoutControl1.Controls.Add(this.panelControl1);
+            this.layoutControl1.Controls.Add(this.panelControl2);
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Location = new System.Drawing.Point(380, 25);
+            this.layoutControl1.Size = new System.Drawing.Size(820, 675);
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControl1.Name = "layoutControl1";
+            // layoutControlGroup1
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem1, this.splitterItem1, this.layoutControlItem3 });
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            // layoutControlItem1
+            this.layoutControlItem1.Control = this.panelControl1;
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.Size = new System.Drawing.Size(812, 44);
+            this.layoutControlItem1.MaxSize = new System.Drawing.Size(0, 44);
+            this.layoutControlItem1.MinSize = new System.Drawing.Size(100, 44);
+            this.layoutControlItem1.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            // splitterItem1
+            this.splitterItem1.Location = new System.Drawing.Point(0, 44);
+            this.splitterItem1.Size = new System.Drawing.Size(812, 6);
+            this.splitterItem1.Name = "splitterItem1";
+            // layoutControlItem3
+            this.layoutControlItem3.Control = this.panelControl2;
+            this.layoutControlItem3.Location = new System.Drawing.Point(0, 50);
+            this.layoutControlItem3.Size = new System.Drawing.Size(812, 617);
+            this.layoutControlItem3.TextVisible = false;
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            // panelControl1
+            this.panelControl1.Controls.Add(this.radioGroup1);
+            this.panelControl1.Controls.Add(this.panelControl3);
+            this.panelControl1.Size = new System.Drawing.Size(808, 40);
+            this.panelControl1.Name = "panelControl1";
+            // radioGroup1
+            this.radioGroup1.Location = new System.Drawing.Point(4, 6);
+            this.radioGroup1.Size = new System.Drawing.Size(140, 26);
+            this.radioGroup1.Name = "radioGroup1";
+            // panelControl3
+            this.panelControl3.Controls.Add(this.simpleButton1);
+            this.panelControl3.Controls.Add(this.simpleButton2);
+            this.panelControl3.Controls.Add(this.simpleButton3);
+            this.panelControl3.Controls.Add(this.PassivecheckEdit1);
+            this.panelControl3.Controls.Add(this.checkEdit1);
+            this.panelControl3.Location = new System.Drawing.Point(150, 2);
+            this.panelControl3.Size = new System.Drawing.Size(652, 36);
+            this.panelControl3.Name = "panelControl3";
+            // simpleButton1
+            this.simpleButton1.Location = new System.Drawing.Point(4, 6);
+            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Text = "Fiyat İptal";
+            // simpleButton2
+            this.simpleButton2.Location = new System.Drawing.Point(110, 6);
+            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Text = "Pasife Al";
+            // simpleButton3
+            this.simpleButton3.Location = new System.Drawing.Point(216, 6);
+            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
+            this.simpleButton3.Name = "simpleButton3";
+            this.simpleButton3.Text = "Aktife Al";
+            // PassivecheckEdit1
+            this.PassivecheckEdit1.Location = new System.Drawing.Point(326, 8);
+            this.PassivecheckEdit1.Size = new System.Drawing.Size(130, 20);
+            this.PassivecheckEdit1.Name = "PassivecheckEdit1";
+            this.PassivecheckEdit1.Properties.Caption = "Pasif Fiyatlar";
+            // checkEdit1
+            this.checkEdit1.Location = new System.Drawing.Point(462, 8);
+            this.checkEdit1.Size = new System.Drawing.Size(190, 20);
+            this.checkEdit1.Name = "checkEdit1";
+            this.checkEdit1.Properties.Caption = "Pasif Filtresini Uygula";
+            // panelControl2
+            this.panelControl2.Controls.Add(this.gridControl1);
+            this.panelControl2.Name = "panelControl2";
+            // gridControl1
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl1.Name = "gridControl1";
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Satış") });
+            this.Controls.Add(this.layoutControl1);
+            this.Controls.Add(this.dockPanel2);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
-            this.barManager1.Form = this;
-            this.Controls.Add(this.gridControl5);
-            this.gridControl5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl5.Name = "gridControl5";
-            this.Controls.Add(this.gridControl1);
-            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl1.Name = "gridControl1";
-            this.Controls.Add(this.radioGroup1);
-            this.radioGroup1.Name = "radioGroup1";
-            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Satış") });
-            this.Controls.Add(this.layoutControl1);
-            this.Controls.Add(this.panelControl1);
-            this.Controls.Add(this.panelControl2);
-            this.Controls.Add(this.panelControl3);
-            this.panelControl3.Controls.Add(this.simpleButton1);
-            this.simpleButton1.Name = "simpleButton1";
-            this.panelControl3.Controls.Add(this.simpleButton3);
-            this.simpleButton3.Name = "simpleButton3";
-            this.panelControl3.Controls.Add(this.simpleButton2);
-            this.simpleButton2.Name = "simpleButton2";
-            this.panelControl3.Controls.Add(this.PassivecheckEdit1);
-            this.PassivecheckEdit1.Name = "PassivecheckEdit1";
-            this.panelControl3.Controls.Add(this.checkEdit1);
-            this.checkEdit1.Name = "checkEdit1";
             this.gridControl5.DataSource = this.supplierBindingSource;
             this.gridControl1.DataSource = this.supplierPriceBindingSource;
             this.bandedGridView1.BeforeLeaveRow += new DevExpress.XtraGrid.Views.Base.RowAllowEventHandler(this.bandedGridView1_BeforeLeaveRow);
@@ -736,7 +821,7 @@ namespace BelteTix
             this.Load += new System.EventHandler(this.UserList_Load);
             this.Name = "SupplierPriceList";
             this.Text = "Tedarikçiler";
-            this.ClientSize = new System.Drawing.Size(1100, 650);
+            this.ClientSize = new System.Drawing.Size(1200, 700);
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bandedGridView2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
