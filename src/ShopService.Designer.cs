@@ -721,7 +721,8 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barSubItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8 });
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            this.barButtonItem8.Caption = "Komisyon Excel";
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -737,95 +738,253 @@ namespace BelteTix
             this.Controls.Add(this.barDockControlRight);
             this.barManager1.Form = this;
             this.popupMenu1.Manager = this.barManager1;
-            this.Controls.Add(this.panelControl1);
-            this.panelControl1.Controls.Add(this.OperatorsearchLookUpEdit3);
-            this.OperatorsearchLookUpEdit3.Name = "OperatorsearchLookUpEdit3";
-            this.panelControl1.Controls.Add(this.HotelsearchLookUpEdit2);
-            this.HotelsearchLookUpEdit2.Name = "HotelsearchLookUpEdit2";
-            this.panelControl1.Controls.Add(this.GuidesearchLookUpEdit1);
-            this.GuidesearchLookUpEdit1.Name = "GuidesearchLookUpEdit1";
-            this.Controls.Add(this.groupControl8);
-            this.Controls.Add(this.groupControl7);
-            this.Controls.Add(this.groupControl6);
-            this.groupControl6.Controls.Add(this.simpleButton4);
-            this.simpleButton4.Name = "simpleButton4";
-            this.groupControl6.Controls.Add(this.simpleButton3);
-            this.simpleButton3.Name = "simpleButton3";
-            this.Controls.Add(this.groupControl4);
-            this.groupControl4.Controls.Add(this.simpleButton5);
-            this.simpleButton5.Name = "simpleButton5";
-            this.groupControl4.Controls.Add(this.simpleButton2);
-            this.simpleButton2.Name = "simpleButton2";
-            this.Controls.Add(this.groupControl5);
-            this.groupControl5.Controls.Add(this.dateEdit3);
-            this.dateEdit3.Name = "dateEdit3";
-            this.groupControl5.Controls.Add(this.dateEdit4);
-            this.dateEdit4.Name = "dateEdit4";
-            this.Controls.Add(this.groupControl3);
-            this.Controls.Add(this.groupControl1);
-            this.Controls.Add(this.groupControl2);
-            this.groupControl2.Controls.Add(this.dateEdit2);
-            this.dateEdit2.Name = "dateEdit2";
+            // panelControl1
+            this.panelControl1.Controls.Add(this.groupControl2);
+            this.panelControl1.Controls.Add(this.groupControl5);
+            this.panelControl1.Controls.Add(this.groupControl1);
+            this.panelControl1.Controls.Add(this.groupControl3);
+            this.panelControl1.Controls.Add(this.groupControl4);
+            this.panelControl1.Controls.Add(this.groupControl11);
+            this.panelControl1.Controls.Add(this.groupControl6);
+            this.panelControl1.Controls.Add(this.groupControl7);
+            this.panelControl1.Controls.Add(this.groupControl8);
+            this.panelControl1.Controls.Add(this.groupControl10);
+            this.panelControl1.Controls.Add(this.groupControl12);
+            this.panelControl1.Controls.Add(this.simpleButton1);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Location = new System.Drawing.Point(0, 25);
+            this.panelControl1.Size = new System.Drawing.Size(1280, 112);
+            this.panelControl1.TabIndex = 1;
+            this.panelControl1.Name = "panelControl1";
+            // groupControl2
             this.groupControl2.Controls.Add(this.dateEdit1);
+            this.groupControl2.Controls.Add(this.dateEdit2);
+            this.groupControl2.Location = new System.Drawing.Point(4, 4);
+            this.groupControl2.Size = new System.Drawing.Size(208, 50);
+            this.groupControl2.Text = "Tur Tarihi";
+            this.groupControl2.Name = "groupControl2";
+            // dateEdit1
+            this.dateEdit1.Location = new System.Drawing.Point(6, 22);
+            this.dateEdit1.Size = new System.Drawing.Size(96, 20);
             this.dateEdit1.Name = "dateEdit1";
-            this.groupControl2.Controls.Add(this.ShoplookUpEdit3);
-            this.ShoplookUpEdit3.Name = "ShoplookUpEdit3";
-            this.groupControl2.Controls.Add(this.tourlookUpEdit1);
+            // dateEdit2
+            this.dateEdit2.Location = new System.Drawing.Point(106, 22);
+            this.dateEdit2.Size = new System.Drawing.Size(96, 20);
+            this.dateEdit2.Name = "dateEdit2";
+            // groupControl5
+            this.groupControl5.Controls.Add(this.dateEdit3);
+            this.groupControl5.Controls.Add(this.dateEdit4);
+            this.groupControl5.Location = new System.Drawing.Point(216, 4);
+            this.groupControl5.Size = new System.Drawing.Size(208, 50);
+            this.groupControl5.Text = "Mağaza Tarihi";
+            this.groupControl5.Name = "groupControl5";
+            // dateEdit3
+            this.dateEdit3.Location = new System.Drawing.Point(6, 22);
+            this.dateEdit3.Size = new System.Drawing.Size(96, 20);
+            this.dateEdit3.Name = "dateEdit3";
+            // dateEdit4
+            this.dateEdit4.Location = new System.Drawing.Point(106, 22);
+            this.dateEdit4.Size = new System.Drawing.Size(96, 20);
+            this.dateEdit4.Name = "dateEdit4";
+            // groupControl1
+            this.groupControl1.Controls.Add(this.tourlookUpEdit1);
+            this.groupControl1.Controls.Add(this.TurGrouplookUpEdit1);
+            this.groupControl1.Location = new System.Drawing.Point(428, 4);
+            this.groupControl1.Size = new System.Drawing.Size(208, 50);
+            this.groupControl1.Text = "Tur";
+            this.groupControl1.Name = "groupControl1";
+            // tourlookUpEdit1
+            this.tourlookUpEdit1.Location = new System.Drawing.Point(6, 22);
+            this.tourlookUpEdit1.Size = new System.Drawing.Size(96, 20);
             this.tourlookUpEdit1.Name = "tourlookUpEdit1";
-            this.groupControl2.Controls.Add(this.RegionlookUpEdit2);
-            this.RegionlookUpEdit2.Name = "RegionlookUpEdit2";
-            this.groupControl2.Controls.Add(this.TurGrouplookUpEdit1);
+            // TurGrouplookUpEdit1
+            this.TurGrouplookUpEdit1.Location = new System.Drawing.Point(106, 22);
+            this.TurGrouplookUpEdit1.Size = new System.Drawing.Size(96, 20);
             this.TurGrouplookUpEdit1.Name = "TurGrouplookUpEdit1";
-            this.groupControl2.Controls.Add(this.ShopGrouplookUpEdit4);
+            // groupControl3
+            this.groupControl3.Controls.Add(this.ShoplookUpEdit3);
+            this.groupControl3.Controls.Add(this.ShopGrouplookUpEdit4);
+            this.groupControl3.Location = new System.Drawing.Point(640, 4);
+            this.groupControl3.Size = new System.Drawing.Size(208, 50);
+            this.groupControl3.Text = "Mağaza";
+            this.groupControl3.Name = "groupControl3";
+            // ShoplookUpEdit3
+            this.ShoplookUpEdit3.Location = new System.Drawing.Point(6, 22);
+            this.ShoplookUpEdit3.Size = new System.Drawing.Size(96, 20);
+            this.ShoplookUpEdit3.Name = "ShoplookUpEdit3";
+            // ShopGrouplookUpEdit4
+            this.ShopGrouplookUpEdit4.Location = new System.Drawing.Point(106, 22);
+            this.ShopGrouplookUpEdit4.Size = new System.Drawing.Size(96, 20);
             this.ShopGrouplookUpEdit4.Name = "ShopGrouplookUpEdit4";
-            this.groupControl2.Controls.Add(this.RegionGrouplookUpEdit4);
+            // groupControl4
+            this.groupControl4.Controls.Add(this.RegionlookUpEdit2);
+            this.groupControl4.Controls.Add(this.RegionGrouplookUpEdit4);
+            this.groupControl4.Controls.Add(this.simpleButton5);
+            this.groupControl4.Controls.Add(this.simpleButton2);
+            this.groupControl4.Location = new System.Drawing.Point(852, 4);
+            this.groupControl4.Size = new System.Drawing.Size(208, 50);
+            this.groupControl4.Text = "Bölge";
+            this.groupControl4.Name = "groupControl4";
+            // RegionlookUpEdit2
+            this.RegionlookUpEdit2.Location = new System.Drawing.Point(6, 22);
+            this.RegionlookUpEdit2.Size = new System.Drawing.Size(96, 20);
+            this.RegionlookUpEdit2.Name = "RegionlookUpEdit2";
+            // RegionGrouplookUpEdit4
+            this.RegionGrouplookUpEdit4.Location = new System.Drawing.Point(106, 22);
+            this.RegionGrouplookUpEdit4.Size = new System.Drawing.Size(96, 20);
             this.RegionGrouplookUpEdit4.Name = "RegionGrouplookUpEdit4";
-            this.groupControl2.Controls.Add(this.simpleButton1);
+            // simpleButton5
+            this.simpleButton5.Visible = false;
+            this.simpleButton5.Name = "simpleButton5";
+            // simpleButton2
+            this.simpleButton2.Visible = false;
+            this.simpleButton2.Name = "simpleButton2";
+            // groupControl11
+            this.groupControl11.Controls.Add(this.searchLookUpEdit1);
+            this.groupControl11.Controls.Add(this.gridControl3);
+            this.groupControl11.Location = new System.Drawing.Point(1064, 4);
+            this.groupControl11.Size = new System.Drawing.Size(208, 50);
+            this.groupControl11.Text = "Alt Bölge";
+            this.groupControl11.Name = "groupControl11";
+            // searchLookUpEdit1
+            this.searchLookUpEdit1.Location = new System.Drawing.Point(6, 22);
+            this.searchLookUpEdit1.Size = new System.Drawing.Size(196, 20);
+            this.searchLookUpEdit1.Name = "searchLookUpEdit1";
+            // gridControl3
+            this.gridControl3.Visible = false;
+            this.gridControl3.Name = "gridControl3";
+            // groupControl6
+            this.groupControl6.Controls.Add(this.OperatorsearchLookUpEdit3);
+            this.groupControl6.Controls.Add(this.OperatorGrouplookUpEdit1);
+            this.groupControl6.Controls.Add(this.simpleButton4);
+            this.groupControl6.Controls.Add(this.simpleButton3);
+            this.groupControl6.Location = new System.Drawing.Point(4, 56);
+            this.groupControl6.Size = new System.Drawing.Size(208, 50);
+            this.groupControl6.Text = "Operatör";
+            this.groupControl6.Name = "groupControl6";
+            // OperatorsearchLookUpEdit3
+            this.OperatorsearchLookUpEdit3.Location = new System.Drawing.Point(6, 22);
+            this.OperatorsearchLookUpEdit3.Size = new System.Drawing.Size(96, 20);
+            this.OperatorsearchLookUpEdit3.Name = "OperatorsearchLookUpEdit3";
+            // OperatorGrouplookUpEdit1
+            this.OperatorGrouplookUpEdit1.Location = new System.Drawing.Point(106, 22);
+            this.OperatorGrouplookUpEdit1.Size = new System.Drawing.Size(96, 20);
+            this.OperatorGrouplookUpEdit1.Name = "OperatorGrouplookUpEdit1";
+            // simpleButton4
+            this.simpleButton4.Visible = false;
+            this.simpleButton4.Name = "simpleButton4";
+            // simpleButton3
+            this.simpleButton3.Visible = false;
+            this.simpleButton3.Name = "simpleButton3";
+            // groupControl7
+            this.groupControl7.Controls.Add(this.HotelsearchLookUpEdit2);
+            this.groupControl7.Controls.Add(this.OtelGrouplookUpEdit1);
+            this.groupControl7.Location = new System.Drawing.Point(216, 56);
+            this.groupControl7.Size = new System.Drawing.Size(208, 50);
+            this.groupControl7.Text = "Otel";
+            this.groupControl7.Name = "groupControl7";
+            // HotelsearchLookUpEdit2
+            this.HotelsearchLookUpEdit2.Location = new System.Drawing.Point(6, 22);
+            this.HotelsearchLookUpEdit2.Size = new System.Drawing.Size(96, 20);
+            this.HotelsearchLookUpEdit2.Name = "HotelsearchLookUpEdit2";
+            // OtelGrouplookUpEdit1
+            this.OtelGrouplookUpEdit1.Location = new System.Drawing.Point(106, 22);
+            this.OtelGrouplookUpEdit1.Size = new System.Drawing.Size(96, 20);
+            this.OtelGrouplookUpEdit1.Name = "OtelGrouplookUpEdit1";
+            // groupControl8
+            this.groupControl8.Controls.Add(this.GuidesearchLookUpEdit1);
+            this.groupControl8.Controls.Add(this.RehberGrouplookUpEdit1);
+            this.groupControl8.Location = new System.Drawing.Point(428, 56);
+            this.groupControl8.Size = new System.Drawing.Size(208, 50);
+            this.groupControl8.Text = "Rehber";
+            this.groupControl8.Name = "groupControl8";
+            // GuidesearchLookUpEdit1
+            this.GuidesearchLookUpEdit1.Location = new System.Drawing.Point(6, 22);
+            this.GuidesearchLookUpEdit1.Size = new System.Drawing.Size(96, 20);
+            this.GuidesearchLookUpEdit1.Name = "GuidesearchLookUpEdit1";
+            // RehberGrouplookUpEdit1
+            this.RehberGrouplookUpEdit1.Location = new System.Drawing.Point(106, 22);
+            this.RehberGrouplookUpEdit1.Size = new System.Drawing.Size(96, 20);
+            this.RehberGrouplookUpEdit1.Name = "RehberGrouplookUpEdit1";
+            // groupControl10
+            this.groupControl10.Controls.Add(this.SefsearchLookUpEdit2);
+            this.groupControl10.Location = new System.Drawing.Point(640, 56);
+            this.groupControl10.Size = new System.Drawing.Size(208, 50);
+            this.groupControl10.Text = "Şef Rehber";
+            this.groupControl10.Name = "groupControl10";
+            // SefsearchLookUpEdit2
+            this.SefsearchLookUpEdit2.Location = new System.Drawing.Point(6, 22);
+            this.SefsearchLookUpEdit2.Size = new System.Drawing.Size(196, 20);
+            this.SefsearchLookUpEdit2.Name = "SefsearchLookUpEdit2";
+            // groupControl12
+            this.groupControl12.Controls.Add(this.TipilookUpEdit1);
+            this.groupControl12.Location = new System.Drawing.Point(852, 56);
+            this.groupControl12.Size = new System.Drawing.Size(208, 50);
+            this.groupControl12.Text = "Durum";
+            this.groupControl12.Name = "groupControl12";
+            // TipilookUpEdit1
+            this.TipilookUpEdit1.Location = new System.Drawing.Point(6, 22);
+            this.TipilookUpEdit1.Size = new System.Drawing.Size(196, 20);
+            this.TipilookUpEdit1.Name = "TipilookUpEdit1";
+            // simpleButton1
+            this.simpleButton1.Location = new System.Drawing.Point(1064, 60);
+            this.simpleButton1.Size = new System.Drawing.Size(120, 44);
+            this.simpleButton1.Text = "Listele";
             this.simpleButton1.Name = "simpleButton1";
+            // xtraTabControl1
             this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Controls.Add(this.xtraTabControl1);
-            this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
-            this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Text = "xtraTabPage1";
+            this.xtraTabControl1.Location = new System.Drawing.Point(0, 137);
+            this.xtraTabControl1.Size = new System.Drawing.Size(1280, 583);
+            this.xtraTabControl1.TabIndex = 2;
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            // xtraTabPage1
             this.xtraTabPage1.Controls.Add(this.gridControl1);
+            this.xtraTabPage1.Text = "Ürünler";
+            this.xtraTabPage1.Name = "xtraTabPage1";
+            // gridControl1
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.Name = "gridControl1";
-            this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
-            this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Text = "xtraTabPage2";
+            // xtraTabPage2
             this.xtraTabPage2.Controls.Add(this.gridControl2);
+            this.xtraTabPage2.Controls.Add(this.groupControl9);
+            this.xtraTabPage2.Controls.Add(this.progressBarControl1);
+            this.xtraTabPage2.Text = "Komisyon";
+            this.xtraTabPage2.Name = "xtraTabPage2";
+            // gridControl2
             this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl2.Name = "gridControl2";
-            this.xtraTabPage2.Controls.Add(this.progressBarControl1);
-            this.progressBarControl1.Name = "progressBarControl1";
-            this.xtraTabPage2.Controls.Add(this.groupControl9);
+            // groupControl9
             this.groupControl9.Controls.Add(this.typelookUpEdit1);
-            this.typelookUpEdit1.Name = "typelookUpEdit1";
             this.groupControl9.Controls.Add(this.simpleButton6);
-            this.simpleButton6.Name = "simpleButton6";
             this.groupControl9.Controls.Add(this.simpleButton7);
-            this.simpleButton7.Name = "simpleButton7";
             this.groupControl9.Controls.Add(this.simpleButton8);
+            this.groupControl9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupControl9.Size = new System.Drawing.Size(1276, 50);
+            this.groupControl9.Text = "Komisyon Tipi";
+            this.groupControl9.Name = "groupControl9";
+            // typelookUpEdit1
+            this.typelookUpEdit1.Location = new System.Drawing.Point(6, 22);
+            this.typelookUpEdit1.Size = new System.Drawing.Size(196, 20);
+            this.typelookUpEdit1.Name = "typelookUpEdit1";
+            // simpleButton6
+            this.simpleButton6.Visible = false;
+            this.simpleButton6.Name = "simpleButton6";
+            // simpleButton7
+            this.simpleButton7.Visible = false;
+            this.simpleButton7.Name = "simpleButton7";
+            // simpleButton8
+            this.simpleButton8.Visible = false;
             this.simpleButton8.Name = "simpleButton8";
-            this.groupControl9.Controls.Add(this.RehberGrouplookUpEdit1);
-            this.RehberGrouplookUpEdit1.Name = "RehberGrouplookUpEdit1";
-            this.groupControl9.Controls.Add(this.OtelGrouplookUpEdit1);
-            this.OtelGrouplookUpEdit1.Name = "OtelGrouplookUpEdit1";
-            this.groupControl9.Controls.Add(this.OperatorGrouplookUpEdit1);
-            this.OperatorGrouplookUpEdit1.Name = "OperatorGrouplookUpEdit1";
-            this.Controls.Add(this.groupControl11);
-            this.groupControl11.Controls.Add(this.gridControl3);
-            this.gridControl3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl3.Name = "gridControl3";
-            this.groupControl11.Controls.Add(this.searchLookUpEdit1);
-            this.searchLookUpEdit1.Name = "searchLookUpEdit1";
-            this.Controls.Add(this.groupControl10);
-            this.groupControl10.Controls.Add(this.SefsearchLookUpEdit2);
-            this.SefsearchLookUpEdit2.Name = "SefsearchLookUpEdit2";
-            this.Controls.Add(this.groupControl12);
-            this.groupControl12.Controls.Add(this.TipilookUpEdit1);
+            // progressBarControl1
+            this.progressBarControl1.Visible = false;
+            this.progressBarControl1.Name = "progressBarControl1";
             this.TipilookUpEdit1.EditValue = "";
-            this.TipilookUpEdit1.Name = "TipilookUpEdit1";
+            this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
+            this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
+            this.Controls.Add(this.xtraTabControl1);
+            this.Controls.Add(this.panelControl1);
+            this.ClientSize = new System.Drawing.Size(1280, 720);
+            this.Text = "Mağaza Komisyon";
             this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
             this.gridView6.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView6_CustomUnboundColumnData);
             this.gridView7.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView7_CustomUnboundColumnData);
