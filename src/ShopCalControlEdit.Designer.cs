@@ -549,9 +549,11 @@ namespace BelteTix
         void Place(string caption, int row, int column, Control first, Control second)
         {
             int left = 8 + column * 350, top = 8 + row * 34;
-            filterPanel.Controls.Add(new LabelControl { Text = caption, Left = left, Top = top + 3, Width = 110 });
-            first.SetBounds(left + 115, top, 110, 22);
-            second.SetBounds(left + 230, top, 110, 22);
+            // a pair without a caption (the check boxes) takes the caption's room
+            if (caption.Length > 0) filterPanel.Controls.Add(new LabelControl { Text = caption, Left = left, Top = top + 3, Width = 140 });
+            int width = caption.Length > 0 ? 97 : 168, x = caption.Length > 0 ? left + 145 : left;
+            first.SetBounds(x, top, width, 22);
+            second.SetBounds(x + width + 4, top, width, 22);
             filterPanel.Controls.Add(first);
             filterPanel.Controls.Add(second);
         }
