@@ -235,10 +235,10 @@ namespace BelteTix
             this.KaydetbarButtonItem1.Caption = "Kaydet";
             this.KaydetbarButtonItem1.Id = 0;
             this.KaydetbarButtonItem1.Name = "KaydetbarButtonItem1";
-            this.IptalbarButtonItem2.Caption = "Iptal";
+            this.IptalbarButtonItem2.Caption = "İptal";
             this.IptalbarButtonItem2.Id = 1;
             this.IptalbarButtonItem2.Name = "IptalbarButtonItem2";
-            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Caption = "Masraflar";
             this.barButtonItem1.Id = 2;
             this.barButtonItem1.Name = "barButtonItem1";
             this.barManager1.MaxItemId = 3;
@@ -590,10 +590,10 @@ namespace BelteTix
             this.xtraTabControl1.Name = "xtraTabControl1";
             // xtraTabPage2
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Text = "xtraTabPage2";
+            this.xtraTabPage2.Text = "Araçlar";
             // xtraTabPage1
             this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Text = "xtraTabPage1";
+            this.xtraTabPage1.Text = "Araç";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
             this.labelControl16.Text = "labelControl16";
@@ -603,7 +603,7 @@ namespace BelteTix
             this.TopspinEdit1.Name = "TopspinEdit1";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
+            this.labelControl15.Text = "Kapasite";
             // kapSprin
             this.kapSprin.Name = "kapSprin";
             // bebspinEdit2
@@ -614,16 +614,16 @@ namespace BelteTix
             this.yetpinEdit.Name = "yetpinEdit";
             // labelControl36
             this.labelControl36.Name = "labelControl36";
-            this.labelControl36.Text = "labelControl36";
+            this.labelControl36.Text = "Yetişkin";
             // labelControl37
             this.labelControl37.Name = "labelControl37";
-            this.labelControl37.Text = "labelControl37";
+            this.labelControl37.Text = "Çocuk";
             // labelControl38
             this.labelControl38.Name = "labelControl38";
-            this.labelControl38.Text = "labelControl38";
+            this.labelControl38.Text = "Bebek";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
+            this.labelControl14.Text = "Toplam";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
             this.labelControl13.Text = "labelControl13";
@@ -653,41 +653,41 @@ namespace BelteTix
             this.lookUpEdit7.Name = "lookUpEdit7";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
+            this.labelControl12.Text = "Renk";
             // gridLookUpEdit1
             this.gridLookUpEdit1.Name = "gridLookUpEdit1";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
+            this.labelControl11.Text = "Tabela No";
             // textEdit2
             this.textEdit2.Name = "textEdit2";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
+            this.labelControl10.Text = "Araç Tipi";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
+            this.labelControl9.Text = "Görev Kodu";
             // dateEdit1
             this.dateEdit1.Name = "dateEdit1";
             // timeEdit3
             this.timeEdit3.Name = "timeEdit3";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
+            this.labelControl7.Text = "Rehber";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
+            this.labelControl6.Text = "Şoför";
             // textEdit1
             this.textEdit1.Name = "textEdit1";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
+            this.labelControl4.Text = "Plaka";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
+            this.labelControl3.Text = "Buluşma Zamanı";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
+            this.labelControl2.Text = "Buluşma Yeri";
             // the vehicle job's fields on its editors, as the save reads them
             foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
                 (this.searchLookUpEdit3, this.vehicleBindingSource, "RecId", "Plate"), (this.searchLookUpEdit2, this.driverBindingSource, "RecId", "DriverName"),
@@ -704,35 +704,35 @@ namespace BelteTix
                 edit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, field, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
+            this.labelControl1.Text = "Güzergah";
             // spinEdit1
             this.spinEdit1.Name = "spinEdit1";
             // labelControl17
             this.labelControl17.Name = "labelControl17";
-            this.labelControl17.Text = "labelControl17";
+            this.labelControl17.Text = "Fiyat";
             // CodegridLookUpEdit2
             this.CodegridLookUpEdit2.Name = "CodegridLookUpEdit2";
             // searchLookUpEdit6
             this.searchLookUpEdit6.Name = "searchLookUpEdit6";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Text = "labelControl18";
+            this.labelControl18.Text = "Araç Kodu";
             // gridControl3
             this.gridControl3.Name = "gridControl3";
             // xtraTabPage3
             this.xtraTabPage3.Name = "xtraTabPage3";
-            this.xtraTabPage3.Text = "xtraTabPage3";
+            this.xtraTabPage3.Text = "Masraflar";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Text = "simpleButton3";
+            this.simpleButton3.Text = "Masraf Sil";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
+            this.simpleButton2.Text = "Geri";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
+            this.checkEdit1.Properties.Caption = "Elle Fiyat";
             // txtspinEdit2
             this.txtspinEdit2.Name = "txtspinEdit2";
             // aractipilookup
@@ -742,15 +742,15 @@ namespace BelteTix
             this.labelControl19.Text = "labelControl19";
             // labelControl20
             this.labelControl20.Name = "labelControl20";
-            this.labelControl20.Text = "labelControl20";
+            this.labelControl20.Text = "Transfer Notu";
             // searchLookUpEdit7
             this.searchLookUpEdit7.Name = "searchLookUpEdit7";
             // btnaraclookupgetir
             this.btnaraclookupgetir.Name = "btnaraclookupgetir";
-            this.btnaraclookupgetir.Text = "btnaraclookupgetir";
+            this.btnaraclookupgetir.Text = "Araç Listesi";
             // checkEdit2
             this.checkEdit2.Name = "checkEdit2";
-            this.checkEdit2.Text = "checkEdit2";
+            this.checkEdit2.Properties.Caption = "Kontrolsüz Kaydet";
             // spinEdit2
             this.spinEdit2.Name = "spinEdit2";
             // labelControl21
@@ -760,140 +760,271 @@ namespace BelteTix
             this.txtTabela.Name = "txtTabela";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
-            this.xtraTabControl1.Location = new System.Drawing.Point(8, 42);
-            this.xtraTabControl1.Size = new System.Drawing.Size(1160, 560);
+            this.simpleButton1.Text = "Araçtan Al";
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2, this.xtraTabPage3 });
-            this.labelControl16.Location = new System.Drawing.Point(8, 8);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.textEdit5.Location = new System.Drawing.Point(126, 8);
-            this.textEdit5.Size = new System.Drawing.Size(160, 20);
-            this.TopspinEdit1.Location = new System.Drawing.Point(294, 8);
-            this.TopspinEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl15.Location = new System.Drawing.Point(462, 8);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.kapSprin.Location = new System.Drawing.Point(580, 8);
-            this.kapSprin.Size = new System.Drawing.Size(160, 20);
-            this.bebspinEdit2.Location = new System.Drawing.Point(748, 8);
-            this.bebspinEdit2.Size = new System.Drawing.Size(160, 20);
-            this.cocspinEdit1.Location = new System.Drawing.Point(916, 8);
-            this.cocspinEdit1.Size = new System.Drawing.Size(160, 20);
-            this.yetpinEdit.Location = new System.Drawing.Point(8, 34);
-            this.yetpinEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl36.Location = new System.Drawing.Point(176, 34);
-            this.labelControl36.Size = new System.Drawing.Size(110, 20);
-            this.labelControl37.Location = new System.Drawing.Point(294, 34);
-            this.labelControl37.Size = new System.Drawing.Size(110, 20);
-            this.labelControl38.Location = new System.Drawing.Point(412, 34);
-            this.labelControl38.Size = new System.Drawing.Size(110, 20);
-            this.labelControl14.Location = new System.Drawing.Point(530, 34);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.labelControl13.Location = new System.Drawing.Point(648, 34);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.textEdit4.Location = new System.Drawing.Point(766, 34);
-            this.textEdit4.Size = new System.Drawing.Size(160, 20);
-            this.labelControl5.Location = new System.Drawing.Point(934, 34);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit5.Location = new System.Drawing.Point(8, 60);
-            this.searchLookUpEdit5.Size = new System.Drawing.Size(160, 20);
-            this.labelControl8.Location = new System.Drawing.Point(176, 60);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.textEdit3.Location = new System.Drawing.Point(294, 60);
-            this.textEdit3.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit4.Location = new System.Drawing.Point(462, 60);
-            this.searchLookUpEdit4.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit3.Location = new System.Drawing.Point(630, 60);
-            this.searchLookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit2.Location = new System.Drawing.Point(798, 60);
-            this.searchLookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(8, 86);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit2.Location = new System.Drawing.Point(176, 86);
-            this.lookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit7.Location = new System.Drawing.Point(344, 86);
-            this.lookUpEdit7.Size = new System.Drawing.Size(160, 20);
-            this.labelControl12.Location = new System.Drawing.Point(512, 86);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.gridLookUpEdit1.Location = new System.Drawing.Point(630, 86);
-            this.gridLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl11.Location = new System.Drawing.Point(798, 86);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.textEdit2.Location = new System.Drawing.Point(916, 86);
-            this.textEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl10.Location = new System.Drawing.Point(8, 112);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.labelControl9.Location = new System.Drawing.Point(126, 112);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.dateEdit1.Location = new System.Drawing.Point(244, 112);
-            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.timeEdit3.Location = new System.Drawing.Point(412, 112);
-            this.timeEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(580, 112);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.labelControl6.Location = new System.Drawing.Point(698, 112);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.textEdit1.Location = new System.Drawing.Point(816, 112);
-            this.textEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(984, 112);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.labelControl3.Location = new System.Drawing.Point(8, 138);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.labelControl2.Location = new System.Drawing.Point(126, 138);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.labelControl1.Location = new System.Drawing.Point(244, 138);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.spinEdit1.Location = new System.Drawing.Point(362, 138);
-            this.spinEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl17.Location = new System.Drawing.Point(530, 138);
-            this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.CodegridLookUpEdit2.Location = new System.Drawing.Point(648, 138);
-            this.CodegridLookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit6.Location = new System.Drawing.Point(816, 138);
-            this.searchLookUpEdit6.Size = new System.Drawing.Size(160, 20);
-            this.labelControl18.Location = new System.Drawing.Point(984, 138);
-            this.labelControl18.Size = new System.Drawing.Size(110, 20);
-            this.gridControl3.Location = new System.Drawing.Point(8, 164);
-            this.gridControl3.Size = new System.Drawing.Size(700, 260);
-            this.xtraTabPage1.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl16, this.textEdit5, this.TopspinEdit1, this.labelControl15, this.kapSprin, this.bebspinEdit2, this.cocspinEdit1, this.yetpinEdit, this.labelControl36, this.labelControl37, this.labelControl38, this.labelControl14, this.labelControl13, this.textEdit4, this.labelControl5, this.searchLookUpEdit5, this.labelControl8, this.textEdit3, this.searchLookUpEdit4, this.searchLookUpEdit3, this.searchLookUpEdit2, this.searchLookUpEdit1, this.lookUpEdit2, this.lookUpEdit7, this.labelControl12, this.gridLookUpEdit1, this.labelControl11, this.textEdit2, this.labelControl10, this.labelControl9, this.dateEdit1, this.timeEdit3, this.labelControl7, this.labelControl6, this.textEdit1, this.labelControl4, this.labelControl3, this.labelControl2, this.labelControl1, this.spinEdit1, this.labelControl17, this.CodegridLookUpEdit2, this.searchLookUpEdit6, this.labelControl18 });
+            // xtraTabControl1
+            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl1.Location = new System.Drawing.Point(0, 25);
+            this.xtraTabControl1.Size = new System.Drawing.Size(740, 360);
+            // xtraTabPage1
+            this.xtraTabPage1.Controls.Add(this.labelControl18);
+            this.xtraTabPage1.Controls.Add(this.CodegridLookUpEdit2);
+            this.xtraTabPage1.Controls.Add(this.labelControl1);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit5);
+            this.xtraTabPage1.Controls.Add(this.labelControl2);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit4);
+            this.xtraTabPage1.Controls.Add(this.labelControl3);
+            this.xtraTabPage1.Controls.Add(this.dateEdit1);
+            this.xtraTabPage1.Controls.Add(this.timeEdit3);
+            this.xtraTabPage1.Controls.Add(this.labelControl4);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit3);
+            this.xtraTabPage1.Controls.Add(this.labelControl6);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit2);
+            this.xtraTabPage1.Controls.Add(this.labelControl7);
+            this.xtraTabPage1.Controls.Add(this.lookUpEdit7);
+            this.xtraTabPage1.Controls.Add(this.labelControl9);
+            this.xtraTabPage1.Controls.Add(this.textEdit2);
+            this.xtraTabPage1.Controls.Add(this.labelControl10);
+            this.xtraTabPage1.Controls.Add(this.aractipilookup);
+            this.xtraTabPage1.Controls.Add(this.labelControl11);
+            this.xtraTabPage1.Controls.Add(this.txtTabela);
+            this.xtraTabPage1.Controls.Add(this.btnaraclookupgetir);
+            this.xtraTabPage1.Controls.Add(this.simpleButton1);
+            this.xtraTabPage1.Controls.Add(this.labelControl36);
+            this.xtraTabPage1.Controls.Add(this.yetpinEdit);
+            this.xtraTabPage1.Controls.Add(this.labelControl37);
+            this.xtraTabPage1.Controls.Add(this.cocspinEdit1);
+            this.xtraTabPage1.Controls.Add(this.labelControl38);
+            this.xtraTabPage1.Controls.Add(this.bebspinEdit2);
+            this.xtraTabPage1.Controls.Add(this.labelControl14);
+            this.xtraTabPage1.Controls.Add(this.TopspinEdit1);
+            this.xtraTabPage1.Controls.Add(this.labelControl15);
+            this.xtraTabPage1.Controls.Add(this.kapSprin);
+            this.xtraTabPage1.Controls.Add(this.spinEdit2);
+            this.xtraTabPage1.Controls.Add(this.labelControl12);
+            this.xtraTabPage1.Controls.Add(this.gridLookUpEdit1);
+            this.xtraTabPage1.Controls.Add(this.labelControl17);
+            this.xtraTabPage1.Controls.Add(this.spinEdit1);
+            this.xtraTabPage1.Controls.Add(this.txtspinEdit2);
+            this.xtraTabPage1.Controls.Add(this.checkEdit1);
+            this.xtraTabPage1.Controls.Add(this.checkEdit2);
+            this.xtraTabPage1.Controls.Add(this.labelControl20);
+            this.xtraTabPage1.Controls.Add(this.textEdit5);
+            this.xtraTabPage1.Controls.Add(this.labelControl5);
+            this.xtraTabPage1.Controls.Add(this.labelControl8);
+            this.xtraTabPage1.Controls.Add(this.labelControl13);
+            this.xtraTabPage1.Controls.Add(this.labelControl16);
+            this.xtraTabPage1.Controls.Add(this.labelControl19);
+            this.xtraTabPage1.Controls.Add(this.labelControl21);
+            this.xtraTabPage1.Controls.Add(this.textEdit1);
+            this.xtraTabPage1.Controls.Add(this.textEdit3);
+            this.xtraTabPage1.Controls.Add(this.textEdit4);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit1);
+            this.xtraTabPage1.Controls.Add(this.lookUpEdit2);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit6);
+            this.xtraTabPage1.Controls.Add(this.searchLookUpEdit7);
+            // labelControl18
+            this.labelControl18.Location = new System.Drawing.Point(8, 11);
+            this.labelControl18.Size = new System.Drawing.Size(100, 14);
+            // CodegridLookUpEdit2
+            this.CodegridLookUpEdit2.Location = new System.Drawing.Point(112, 8);
+            this.CodegridLookUpEdit2.Size = new System.Drawing.Size(150, 20);
+            // labelControl1
+            this.labelControl1.Location = new System.Drawing.Point(8, 39);
+            this.labelControl1.Size = new System.Drawing.Size(100, 14);
+            // searchLookUpEdit5
+            this.searchLookUpEdit5.Location = new System.Drawing.Point(112, 36);
+            this.searchLookUpEdit5.Size = new System.Drawing.Size(240, 20);
+            // labelControl2
+            this.labelControl2.Location = new System.Drawing.Point(8, 67);
+            this.labelControl2.Size = new System.Drawing.Size(100, 14);
+            // searchLookUpEdit4
+            this.searchLookUpEdit4.Location = new System.Drawing.Point(112, 64);
+            this.searchLookUpEdit4.Size = new System.Drawing.Size(240, 20);
+            // labelControl3
+            this.labelControl3.Location = new System.Drawing.Point(8, 95);
+            this.labelControl3.Size = new System.Drawing.Size(100, 14);
+            // dateEdit1
+            this.dateEdit1.Location = new System.Drawing.Point(112, 92);
+            this.dateEdit1.Size = new System.Drawing.Size(150, 20);
+            // timeEdit3
+            this.timeEdit3.Location = new System.Drawing.Point(266, 92);
+            this.timeEdit3.Size = new System.Drawing.Size(86, 20);
+            // labelControl4
+            this.labelControl4.Location = new System.Drawing.Point(8, 123);
+            this.labelControl4.Size = new System.Drawing.Size(100, 14);
+            // searchLookUpEdit3
+            this.searchLookUpEdit3.Location = new System.Drawing.Point(112, 120);
+            this.searchLookUpEdit3.Size = new System.Drawing.Size(240, 20);
+            // labelControl6
+            this.labelControl6.Location = new System.Drawing.Point(8, 151);
+            this.labelControl6.Size = new System.Drawing.Size(100, 14);
+            // searchLookUpEdit2
+            this.searchLookUpEdit2.Location = new System.Drawing.Point(112, 148);
+            this.searchLookUpEdit2.Size = new System.Drawing.Size(240, 20);
+            // labelControl7
+            this.labelControl7.Location = new System.Drawing.Point(8, 179);
+            this.labelControl7.Size = new System.Drawing.Size(100, 14);
+            // lookUpEdit7
+            this.lookUpEdit7.Location = new System.Drawing.Point(112, 176);
+            this.lookUpEdit7.Size = new System.Drawing.Size(240, 20);
+            // labelControl9
+            this.labelControl9.Location = new System.Drawing.Point(8, 207);
+            this.labelControl9.Size = new System.Drawing.Size(100, 14);
+            // textEdit2
+            this.textEdit2.Location = new System.Drawing.Point(112, 204);
+            this.textEdit2.Size = new System.Drawing.Size(240, 20);
+            // labelControl10
+            this.labelControl10.Location = new System.Drawing.Point(8, 235);
+            this.labelControl10.Size = new System.Drawing.Size(100, 14);
+            // aractipilookup
+            this.aractipilookup.Location = new System.Drawing.Point(112, 232);
+            this.aractipilookup.Size = new System.Drawing.Size(240, 20);
+            // labelControl11
+            this.labelControl11.Location = new System.Drawing.Point(8, 263);
+            this.labelControl11.Size = new System.Drawing.Size(100, 14);
+            // txtTabela
+            this.txtTabela.Location = new System.Drawing.Point(112, 260);
+            this.txtTabela.Size = new System.Drawing.Size(150, 20);
+            // btnaraclookupgetir
+            this.btnaraclookupgetir.Location = new System.Drawing.Point(266, 7);
+            this.btnaraclookupgetir.Size = new System.Drawing.Size(86, 22);
+            // simpleButton1
+            this.simpleButton1.Location = new System.Drawing.Point(266, 259);
+            this.simpleButton1.Size = new System.Drawing.Size(86, 22);
+            // labelControl36
+            this.labelControl36.Location = new System.Drawing.Point(380, 11);
+            this.labelControl36.Size = new System.Drawing.Size(100, 14);
+            // yetpinEdit
+            this.yetpinEdit.Location = new System.Drawing.Point(484, 8);
+            this.yetpinEdit.Size = new System.Drawing.Size(90, 20);
+            // labelControl37
+            this.labelControl37.Location = new System.Drawing.Point(380, 39);
+            this.labelControl37.Size = new System.Drawing.Size(100, 14);
+            // cocspinEdit1
+            this.cocspinEdit1.Location = new System.Drawing.Point(484, 36);
+            this.cocspinEdit1.Size = new System.Drawing.Size(90, 20);
+            // labelControl38
+            this.labelControl38.Location = new System.Drawing.Point(380, 67);
+            this.labelControl38.Size = new System.Drawing.Size(100, 14);
+            // bebspinEdit2
+            this.bebspinEdit2.Location = new System.Drawing.Point(484, 64);
+            this.bebspinEdit2.Size = new System.Drawing.Size(90, 20);
+            // labelControl14
+            this.labelControl14.Location = new System.Drawing.Point(380, 95);
+            this.labelControl14.Size = new System.Drawing.Size(100, 14);
+            // TopspinEdit1
+            this.TopspinEdit1.Location = new System.Drawing.Point(484, 92);
+            this.TopspinEdit1.Size = new System.Drawing.Size(90, 20);
+            // labelControl15
+            this.labelControl15.Location = new System.Drawing.Point(380, 123);
+            this.labelControl15.Size = new System.Drawing.Size(100, 14);
+            // kapSprin
+            this.kapSprin.Location = new System.Drawing.Point(484, 120);
+            this.kapSprin.Size = new System.Drawing.Size(90, 20);
+            // spinEdit2
+            this.spinEdit2.Location = new System.Drawing.Point(578, 120);
+            this.spinEdit2.Size = new System.Drawing.Size(90, 20);
+            // labelControl12
+            this.labelControl12.Location = new System.Drawing.Point(380, 151);
+            this.labelControl12.Size = new System.Drawing.Size(100, 14);
+            // gridLookUpEdit1
+            this.gridLookUpEdit1.Location = new System.Drawing.Point(484, 148);
+            this.gridLookUpEdit1.Size = new System.Drawing.Size(184, 20);
+            // labelControl17
+            this.labelControl17.Location = new System.Drawing.Point(380, 179);
+            this.labelControl17.Size = new System.Drawing.Size(100, 14);
+            // spinEdit1
+            this.spinEdit1.Location = new System.Drawing.Point(484, 176);
+            this.spinEdit1.Size = new System.Drawing.Size(90, 20);
+            // txtspinEdit2
+            this.txtspinEdit2.Location = new System.Drawing.Point(578, 176);
+            this.txtspinEdit2.Size = new System.Drawing.Size(90, 20);
+            // checkEdit1
+            this.checkEdit1.Location = new System.Drawing.Point(484, 204);
+            this.checkEdit1.Size = new System.Drawing.Size(120, 20);
+            // checkEdit2
+            this.checkEdit2.Location = new System.Drawing.Point(484, 232);
+            this.checkEdit2.Size = new System.Drawing.Size(160, 20);
+            // labelControl20
+            this.labelControl20.Location = new System.Drawing.Point(8, 291);
+            this.labelControl20.Size = new System.Drawing.Size(100, 14);
+            // textEdit5
+            this.textEdit5.Location = new System.Drawing.Point(112, 288);
+            this.textEdit5.Size = new System.Drawing.Size(610, 20);
+            // labelControl5
+            this.labelControl5.Location = new System.Drawing.Point(8, 320);
+            this.labelControl5.Size = new System.Drawing.Size(24, 20);
+            this.labelControl5.Visible = false;
+            // labelControl8
+            this.labelControl8.Location = new System.Drawing.Point(38, 320);
+            this.labelControl8.Size = new System.Drawing.Size(24, 20);
+            this.labelControl8.Visible = false;
+            // labelControl13
+            this.labelControl13.Location = new System.Drawing.Point(68, 320);
+            this.labelControl13.Size = new System.Drawing.Size(24, 20);
+            this.labelControl13.Visible = false;
+            // labelControl16
+            this.labelControl16.Location = new System.Drawing.Point(98, 320);
+            this.labelControl16.Size = new System.Drawing.Size(24, 20);
+            this.labelControl16.Visible = false;
+            // labelControl19
+            this.labelControl19.Location = new System.Drawing.Point(128, 320);
+            this.labelControl19.Size = new System.Drawing.Size(24, 20);
+            this.labelControl19.Visible = false;
+            // labelControl21
+            this.labelControl21.Location = new System.Drawing.Point(158, 320);
+            this.labelControl21.Size = new System.Drawing.Size(24, 20);
+            this.labelControl21.Visible = false;
+            // textEdit1
+            this.textEdit1.Location = new System.Drawing.Point(188, 320);
+            this.textEdit1.Size = new System.Drawing.Size(24, 20);
+            this.textEdit1.Visible = false;
+            // textEdit3
+            this.textEdit3.Location = new System.Drawing.Point(218, 320);
+            this.textEdit3.Size = new System.Drawing.Size(24, 20);
+            this.textEdit3.Visible = false;
+            // textEdit4
+            this.textEdit4.Location = new System.Drawing.Point(248, 320);
+            this.textEdit4.Size = new System.Drawing.Size(24, 20);
+            this.textEdit4.Visible = false;
+            // searchLookUpEdit1
+            this.searchLookUpEdit1.Location = new System.Drawing.Point(278, 320);
+            this.searchLookUpEdit1.Size = new System.Drawing.Size(24, 20);
+            this.searchLookUpEdit1.Visible = false;
+            // lookUpEdit2
+            this.lookUpEdit2.Location = new System.Drawing.Point(308, 320);
+            this.lookUpEdit2.Size = new System.Drawing.Size(24, 20);
+            this.lookUpEdit2.Visible = false;
+            // searchLookUpEdit6
+            this.searchLookUpEdit6.Location = new System.Drawing.Point(338, 320);
+            this.searchLookUpEdit6.Size = new System.Drawing.Size(24, 20);
+            this.searchLookUpEdit6.Visible = false;
+            // searchLookUpEdit7
+            this.searchLookUpEdit7.Location = new System.Drawing.Point(368, 320);
+            this.searchLookUpEdit7.Size = new System.Drawing.Size(24, 20);
+            this.searchLookUpEdit7.Visible = false;
+            // xtraTabPage2
             this.xtraTabPage2.Controls.Add(this.gridControl3);
-            this.simpleButton3.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton2.Location = new System.Drawing.Point(116, 8);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.gridControl2.Location = new System.Drawing.Point(224, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.checkEdit1.Location = new System.Drawing.Point(932, 8);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.txtspinEdit2.Location = new System.Drawing.Point(8, 274);
-            this.txtspinEdit2.Size = new System.Drawing.Size(160, 20);
-            this.aractipilookup.Location = new System.Drawing.Point(176, 274);
-            this.aractipilookup.Size = new System.Drawing.Size(160, 20);
-            this.labelControl19.Location = new System.Drawing.Point(344, 274);
-            this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.labelControl20.Location = new System.Drawing.Point(462, 274);
-            this.labelControl20.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit7.Location = new System.Drawing.Point(580, 274);
-            this.searchLookUpEdit7.Size = new System.Drawing.Size(160, 20);
-            this.btnaraclookupgetir.Location = new System.Drawing.Point(748, 274);
-            this.btnaraclookupgetir.Size = new System.Drawing.Size(100, 24);
-            this.checkEdit2.Location = new System.Drawing.Point(856, 274);
-            this.checkEdit2.Size = new System.Drawing.Size(140, 20);
-            this.spinEdit2.Location = new System.Drawing.Point(8, 304);
-            this.spinEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl21.Location = new System.Drawing.Point(176, 304);
-            this.labelControl21.Size = new System.Drawing.Size(110, 20);
-            this.txtTabela.Location = new System.Drawing.Point(294, 304);
-            this.txtTabela.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton1.Location = new System.Drawing.Point(462, 304);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.xtraTabPage3.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton3, this.simpleButton2, this.gridControl2, this.checkEdit1, this.txtspinEdit2, this.aractipilookup, this.labelControl19, this.labelControl20, this.searchLookUpEdit7, this.btnaraclookupgetir, this.checkEdit2, this.spinEdit2, this.labelControl21, this.txtTabela, this.simpleButton1 });
+            // gridControl3
+            this.gridControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            // xtraTabPage3
+            this.xtraTabPage3.Controls.Add(this.gridControl2);
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabPage3.Controls.Add(this.simpleButton3);
+            this.xtraTabPage3.Controls.Add(this.simpleButton2);
+            this.simpleButton3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.simpleButton2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.simpleButton3.Size = new System.Drawing.Size(736, 26);
+            this.simpleButton2.Size = new System.Drawing.Size(736, 26);
+            this.checkEdit1.BringToFront();
             // TransferVehicleEdit
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(740, 385);
             this.KeyPreview = true;
             this.Name = "TransferVehicleEdit";
-            this.Text = "TransferVehicleEdit";
+            this.Text = "Araç";
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
