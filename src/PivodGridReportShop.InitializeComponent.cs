@@ -415,7 +415,8 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barSubItem1, this.barButtonItem1, this.barButtonItem2, this.barEditItem3, this.barEditItem2, this.barEditItem1, this.barButtonItem3, this.barButtonItem5, this.barButtonItem4, this.barButtonItem7, this.barButtonItem6, this.barButtonItem8 });
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            // its items have no handler in the first commit: the bar is not shown
+            this.bar3.Visible = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -543,6 +544,43 @@ namespace BelteTix
             this.Controls.Add(this.groupControl11);
             this.groupControl11.Controls.Add(this.TipilookUpEdit1);
             this.TipilookUpEdit1.Name = "TipilookUpEdit1";
+            // ---- layout: the filters that the list reads in the top panel, the pivot on the first tab; the group
+            // lookups, the other date pairs and the layout popup are read by no code and stay hidden ----
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Height = 110;
+            Lookup(this.tourlookUpEdit1, this.tourBindingSource, "TourName");
+            Lookup(this.RegionlookUpEdit2, this.subRegionBindingSource, "Remark");
+            Lookup(this.searchLookUpEdit1, this.shopBindingSource, "ShopName", this.gridColumn1, "ShopCode", this.gridColumn2);
+            Lookup(this.otelsearchLookUpEdit2, this.OtelbindingSource1, "HotelName", this.gridColumn3, "HotelCode", this.gridColumn4);
+            Lookup(this.SatanRehbersearchLookUpEdit4, this.RehberbindingSource1, "GuideName", this.gridColumn7, "GuideCode", this.gridColumn8);
+            Lookup(this.SefRehbersearchLookUpEdit3, this.RehberbindingSource1, "GuideName", this.gridColumn5, "GuideCode", this.gridColumn6);
+            Place("Tur Tarihi", 0, 0, this.dateEdit1, this.dateEdit2);
+            Place("Tur / Bölge", 1, 0, this.tourlookUpEdit1, this.RegionlookUpEdit2);
+            Place("Mağaza / Otel", 2, 0, this.searchLookUpEdit1, this.otelsearchLookUpEdit2);
+            Place("Satan / Şef Rehber", 0, 1, this.SatanRehbersearchLookUpEdit4, this.SefRehbersearchLookUpEdit3);
+            Place("Tipi", 1, 1, this.TipilookUpEdit1, null);
+            Place("", 2, 1, this.checkEdit1, this.checkEdit2);
+            this.checkEdit1.Properties.Caption = "Mağazaya Girenler";
+            this.checkEdit2.Properties.Caption = "Kontrol Edilenler";
+            this.simpleButton1.Text = "Listele";
+            this.simpleButton1.SetBounds(720, 8, 110, 40);
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.dateEdit3, this.dateEdit4, this.groupControl1, this.groupControl3, this.groupControl4, this.groupControl5, this.groupControl7, this.groupControl8, this.groupControl9, this.groupControl10, this.groupControl11, this.TurGrouplookUpEdit1, this.RegionGrouplookUpEdit4 })
+                unread.Visible = false;
+            this.xtraTabPage1.Text = "Pivot";
+            // no code fills the grids of the other tabs: they are not shown
+            this.xtraTabPage2.PageVisible = false;
+            this.xtraTabPage3.PageVisible = false;
+            this.xtraTabPage4.PageVisible = false;
+            this.xtraTabPage1.Controls.Add(this.groupControl2);
+            this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl2.Text = "Mağaza Pivot";
+            this.magazapivot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.magazapivot.DataSource = this.shopReportBindingSource;
+            this.xtraTabControl1.BringToFront();
+            // The bar docks outermost (docked first); the side and bottom dock controls hold no bar.
+            this.barDockControlTop.SendToBack();
+            this.barDockControlLeft.Width = this.barDockControlRight.Width = this.barDockControlBottom.Height = 0;
             this.magazapivot.Fields.AddRange(new DevExpress.XtraPivotGrid.PivotGridField[] { this.magaza,this.magazabolge,this.urun,this.fieldulke,this.fieldTitler1,this.fieldCG,this.fieldrehber,this.opr,this.satbol,this.tdoviz,this.ayakdoviz,this.turrehber,this.toprehber,this.urundoviz,this.tdsub,this.tdtur,this.musadi,this.pivotGridField1,this.fieldShopAdult1,this.fieldShopChild1,this.fieldShopInfant1,this.fieldTourVehicleId1,this.fieldGroupCode1,this.sattip,this.fieldCustomerRemark1,this.fieldInShop1,this.fieldRecId1,this.fieldApproval1,this.fieldNeccessary1,this.fieldShopTime1,this.fieldCancelDate1,this.fieldShopType1,this.fieldTicketId1,this.fieldAmount1,this.fieldTsTur,this.fieldTourDate11,this.fieldFirstName1,this.fieldLastName1,this.fieldTcNo1,this.fieldPassNo1,this.fieldPassSerialNo1,this.fieldBirthDate1,this.fieldProductAmount1,this.fieldAge1,this.fieldAdult1,this.fieldChild1,this.fieldBaby1,this.fieldCancelAdult1,this.fieldCancelChild1,this.fieldCancelBaby1,this.fieldSellAdult1,this.fieldSellChild1,this.fieldSellBaby1,this.fieldCode11,this.fieldCode21,this.fieldCode31,this.fieldCollectAmount1,this.fieldDiscount1,this.fieldBonusAmount1,this.fieldDiscountPlus1,this.fieldFree1,this.fieldLock1,this.fieldNetPrice1,this.fieldPickUpTime1,this.fieldTourPrice1,this.fieldTransferTime1,this.fieldVoucher1,this.fieldRoom1,this.fieldRemark1,this.fieldSalesDate1,this.fieldSerial1,this.fieldShops1,this.fieldSuppliers1,this.fieldTicketNo1,this.fieldShopControl1,this.fieldControl1,this.fieldTscAmount1,this.fieldShopDate1,this.fieldDeliveryDate1,this.fieldCollectDate1,this.fieldTourPacketName1,this.fieldTourGuideName1,this.fieldTourGuideCode1,this.fieldTDGuideName1,this.fieldTDGuideCode1,this.fieldHotelGuideName1,this.fieldHotelGuideCode1,this.fieldCGuideName1,this.fieldTdTourId,this.fieldHotelCode1,this.fieldHotelName1,this.fieldShopSaleType,this.TourType,this.fieldShopTeen,this.fieldTeen });
             this.InitializeComponentPart3();
             this.magazapivot.CustomUnboundFieldData += new DevExpress.XtraPivotGrid.CustomFieldDataEventHandler(this.magazapivot_CustomUnboundFieldData);
@@ -645,6 +683,32 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        /// <summary>A search lookup over a code list: its source, the id as value, the name shown, and its view's code
+        /// and name columns when it has them.</summary>
+        static void Lookup(DevExpress.XtraEditors.SearchLookUpEdit edit, System.Windows.Forms.BindingSource source, string displayMember,
+            DevExpress.XtraGrid.Columns.GridColumn codeColumn = null, string codeMember = null, DevExpress.XtraGrid.Columns.GridColumn nameColumn = null)
+        {
+            edit.Properties.DataSource = source;
+            edit.Properties.ValueMember = "RecId";
+            edit.Properties.DisplayMember = displayMember;
+            edit.Properties.NullText = "";
+            if (codeColumn != null) { codeColumn.FieldName = codeMember; nameColumn.FieldName = displayMember; }
+        }
+
+        /// <summary>A labelled pair of filter editors in the top panel's grid of cells (row, column).</summary>
+        void Place(string caption, int row, int column, System.Windows.Forms.Control first, System.Windows.Forms.Control second)
+        {
+            int left = 8 + column * 355, top = 8 + row * 32;
+            this.panelControl1.Controls.Add(new DevExpress.XtraEditors.LabelControl { Text = caption, Left = left, Top = top + 3, Width = 110 });
+            foreach (var edit in new[] { first, second })
+            {
+                if (edit == null) continue;
+                edit.SetBounds(left + 115, top, 110, 22);
+                this.panelControl1.Controls.Add(edit);
+                left += 115;
+            }
         }
     }
 }

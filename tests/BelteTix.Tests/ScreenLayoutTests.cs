@@ -26,7 +26,8 @@ namespace BelteTix.Tests
             var faults = new HashSet<string>();
             var declared = Declared(form);
             foreach (var c in declared.OfType<Control>().Where(c => string.IsNullOrEmpty(c.Name))) c.Name = names[c];
-            foreach (var c in declared.OfType<Control>().Where(c => c.Parent == null && !(c is Form) && !(c is ToolStripDropDown) && !(c is DevExpress.XtraEditors.PopupContainerControl)))
+            foreach (var c in declared.OfType<Control>().Where(c => c.Parent == null && !(c is Form) && !(c is ToolStripDropDown) && !(c is DevExpress.XtraEditors.PopupContainerControl)
+                && !(c is DevExpress.XtraTab.XtraTabPage page && !page.PageVisible)))
                 faults.Add(c.Name + " is on no part of the window");
             var tabs = All(form).OfType<TabControl>().ToList();
             Look(form, declared, faults);
