@@ -2784,6 +2784,7 @@ namespace BelteTix
             this.MusteripopupContainerControl1.Controls.Add(this.panelControl2);
             this.MusteripopupContainerControl1.Location = new System.Drawing.Point(0, 191);
             this.MusteripopupContainerControl1.Size = new System.Drawing.Size(1400, 533);
+            this.MusteripopupContainerControl1.Visible = false;
             // gridControlMusteri9
             this.gridControlMusteri9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControlMusteri9.Location = new System.Drawing.Point(0, 36);
