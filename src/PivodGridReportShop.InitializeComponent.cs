@@ -415,7 +415,8 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barSubItem1, this.barButtonItem1, this.barButtonItem2, this.barEditItem3, this.barEditItem2, this.barEditItem1, this.barButtonItem3, this.barButtonItem5, this.barButtonItem4, this.barButtonItem7, this.barButtonItem6, this.barButtonItem8 });
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            // its items have no handler in the first commit: the bar is not shown
+            this.bar3.Visible = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -567,6 +568,10 @@ namespace BelteTix
             foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.dateEdit3, this.dateEdit4, this.groupControl1, this.groupControl3, this.groupControl4, this.groupControl5, this.groupControl7, this.groupControl8, this.groupControl9, this.groupControl10, this.groupControl11, this.TurGrouplookUpEdit1, this.RegionGrouplookUpEdit4 })
                 unread.Visible = false;
             this.xtraTabPage1.Text = "Pivot";
+            // no code fills the grids of the other tabs: they are not shown
+            this.xtraTabPage2.PageVisible = false;
+            this.xtraTabPage3.PageVisible = false;
+            this.xtraTabPage4.PageVisible = false;
             this.xtraTabPage1.Controls.Add(this.groupControl2);
             this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupControl2.Text = "Mağaza Pivot";

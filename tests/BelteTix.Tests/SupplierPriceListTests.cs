@@ -121,8 +121,9 @@ namespace BelteTix.Tests
                 var empty = list.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Where(d => d.Dock != DockStyle.Top).ToList();
                 Assert.Equal(3, empty.Count);
                 Assert.All(empty, d => Assert.False(d.Visible));
-                var grid = Field<GridControl>(list, "gridControl1");
-                Assert.Equal((0, list.ClientSize.Width, list.ClientSize.Height), (grid.Left, grid.Width, grid.Bottom));
+                var suppliers = Field<Control>(list, "dockPanel2");
+                var prices = Field<Control>(list, "layoutControl1");
+                Assert.Equal((0, list.ClientSize.Width, list.ClientSize.Height), (suppliers.Left, prices.Right, prices.Bottom));
             }
         }
     }
