@@ -51,6 +51,7 @@ namespace BelteTix
         private BarDockControl barDockControlBottom;
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
+        private LabelControl hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl;
         private LookUpEdit hotelLookUpEdit;
         private LookUpEdit seasonLookUpEdit;
         private LookUpEdit currencyLookUpEdit;
@@ -93,6 +94,8 @@ namespace BelteTix
             barButtonItem2.Caption = BelteTixMain.kelimeKontrol(this.Name, "Fiyatlar");
             barButtonItem3.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Ekle");
             barButtonItem4.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Sil");
+            foreach (var label in new[] { hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl })
+                label.Text = BelteTixMain.kelimeKontrol(this.Name, label.Text);
         }
 
         /// <summary>The contract on the card (a new one until it is saved).</summary>

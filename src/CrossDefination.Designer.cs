@@ -1345,6 +1345,7 @@ namespace BelteTix
                 (this.layoutControlGroup13, this.layoutControlItem15, this.gridControl10, "Rehber"), (this.layoutControlGroup14, this.layoutControlItem16, this.gridControl12, "Ülke") })
             {
                 grid.Height = 420;
+                this.layoutControl1.Controls.Add(grid);
                 item.Control = grid;
                 item.TextVisible = false;
                 page.Text = text;
@@ -1518,7 +1519,7 @@ namespace BelteTix
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(900, 700);
             this.Name = "CrossDefination";
-            this.Text = "CrossDefination";
+            this.Text = "Karşılıklar";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -4,6 +4,8 @@ namespace BelteTix.VehicleOperation
 {
     partial class VehicleOperation
     {
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -26,6 +28,7 @@ namespace BelteTix.VehicleOperation
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.comboBoxEdit1 = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
             this.dateEdit2 = new DevExpress.XtraEditors.DateEdit();
             this.dateEdit1 = new DevExpress.XtraEditors.DateEdit();
             this.tourVehicleBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -777,8 +780,11 @@ namespace BelteTix.VehicleOperation
             this.labelControl1.Size = new System.Drawing.Size(50, 20);
             this.dateEdit2.Location = new System.Drawing.Point(372, 28);
             this.dateEdit2.Size = new System.Drawing.Size(120, 20);
-            this.comboBoxEdit1.Location = new System.Drawing.Point(500, 28);
-            this.comboBoxEdit1.Size = new System.Drawing.Size(50, 20);
+            this.labelControl6.Location = new System.Drawing.Point(8, 92);
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Text = "Tip";
+            this.comboBoxEdit1.Location = new System.Drawing.Point(100, 88);
+            this.comboBoxEdit1.Size = new System.Drawing.Size(120, 20);
             this.simpleButton2.Location = new System.Drawing.Point(856, 8);
             this.simpleButton2.Size = new System.Drawing.Size(100, 24);
             this.searchLookUpEdit5.Location = new System.Drawing.Point(8, 38);
@@ -811,7 +817,7 @@ namespace BelteTix.VehicleOperation
             this.simpleButton3.Size = new System.Drawing.Size(100, 24);
             this.dateEdit4.Location = new System.Drawing.Point(452, 130);
             this.dateEdit4.Size = new System.Drawing.Size(160, 20);
-            this.groupControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.labelControl3, this.labelControl1, this.comboBoxEdit1, this.dateEdit2, this.dateEdit1 });
+            this.groupControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.labelControl3, this.labelControl1, this.labelControl6, this.comboBoxEdit1, this.dateEdit2, this.dateEdit1 });
             // the job card's editors (the edit item disables all but the vehicle and the buttons for a tour job)
             this.layoutControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.searchLookUpEdit5, this.memoEdit1, this.textEdit3, this.searchLookUpEdit4, this.searchLookUpEdit3, this.searchLookUpEdit2, this.searchLookUpEdit1, this.lookUpEdit2, this.lookUpEdit7, this.textEdit2, this.lookUpEdit5, this.dateEdit3, this.timeEdit3, this.simpleButton3, this.dateEdit4 });
             // the job's fields on its editors, as the save reads them

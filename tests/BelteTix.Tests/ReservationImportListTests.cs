@@ -67,7 +67,7 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "V1/FTI", "V1/TUI", "V2/TUI" }, kept);
         }
         /// <summary>The user double-clicks the focused definition in the grid as it is shown.</summary>
-        static List<string> DoubleClick(GridView view) => Dialogs.Answer(DialogResult.OK, () =>
+        internal static List<string> DoubleClick(GridView view) => Dialogs.Answer(DialogResult.OK, () =>
             typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(view.GridControl.Controls.OfType<DataGridView>().Single(), new object[] { System.EventArgs.Empty }));
 

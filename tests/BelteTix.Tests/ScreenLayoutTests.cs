@@ -153,8 +153,55 @@ namespace BelteTix.Tests
             ("OperationControlEdit", () => new OperationControlEdit()),
             ("TransferOperationList", () => new TransferOperationList()));
 
+        [Fact]
+        public void Contract_package_integration_and_vehicle_screens_are_laid_out_for_a_user()
+        {
+            var main = MainFormTests.Open(() =>
+            {
+                TestSession.Grant("Contracts");
+                TestSession.Grant("ResCrossMain");
+                BelteTixMain.bizimUser.UserFormRights.Add(new Data.UserFormRight { UserId = BelteTixMain.bizimUser.RecId, FormName = "CrossDefination", Allowed = 1 });
+                BelteTixMain.rClient.UpdateServiceType(new Data.ServiceType { Code = "TRF", SType = 1 });
+                var file = System.IO.Path.Combine(TestSession.Folder, "tursab.txt");
+                System.IO.File.WriteAllText(file, "");
+                BelteTixMain.rClient.UpdateResCrossMain(new Data.ResCrossMain { Name = "Tursab", OperatorRecId = ReportData.Operator("TUI").RecId, Type = 40, FilePath = file, State = Data.State.New });
+            });
+            var faults = Walk(main,
+                ("ContractEdit", () => FromList(new ContractList { ProductType = Data.ProductType.Hotel, MdiParent = main }, list => list.newItem.PerformClick())),
+                ("HotelPackagePriceForm", () => FromRibbon(main, "barButtonItem138")),
+                ("TextIntegrationForm", () => FromList(new ReservationImportList { MdiParent = main }, list =>
+                {
+                    ReservationImportListTests.DoubleClick(TestSession.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridViewResImport"));
+                    var timer = TestSession.Field<Timer>(Application.OpenForms.OfType<TextIntegrationForm>().Single(), "timer1");
+                    TestSession.Pump(() => !timer.Enabled);
+                })),
+                ("CrossDefination", () => FromList(new ReservationImportList { MdiParent = main }, list => TestSession.Field<BarItem>(list, "bbiKarsiliklar").PerformClick())),
+                ("VehicleOperation", () => FromRibbon(main, "barButtonItem139")),
+                ("SpoExcel", () => FromRibbon(main, "barButtonItem73")));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
+        /// <summary>The screen the main window's ribbon item opens (null when it shows it modally).</summary>
+        static Form FromRibbon(MainForm main, string item)
+        {
+            var before = main.MdiChildren.ToList();
+            MainFormTests.Item(main, item).PerformClick();
+            return main.MdiChildren.Except(before).SingleOrDefault();
+        }
+
+        /// <summary>The screen a list opens (null when it shows it modally); the list is closed.</summary>
+        static Form FromList<T>(T list, Action<T> open) where T : Form
+        {
+            list.Show();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            open(list);
+            list.Close();
+            return Application.OpenForms.Cast<Form>().Except(before).SingleOrDefault();
+        }
+
         /// <summary>Opens each screen in the main window as the program does (a card from its list where the program
-        /// opens it so), looks at it at its own size and closes it, then the main window; the faults of all.</summary>
+        /// opens it so), looks at it at its own size and closes it, then the main window; the faults of all. A card
+        /// the program shows modally is looked at while it is open (its opening then returns no screen).</summary>
         internal static List<string> Walk(MainForm main, params (string name, Func<Form> open)[] screens)
         {
             var faults = new List<string>();
@@ -171,10 +218,10 @@ namespace BelteTix.Tests
                     Dialogs.Answer(DialogResult.OK, () =>
                     {
                         form = open();
-                        if (!form.Visible) { if (!form.Modal && form.MdiParent == null && form.Owner == null) form.MdiParent = main; form.Show(); }
+                        if (form != null && !form.Visible) { if (!form.Modal && form.MdiParent == null && form.Owner == null) form.MdiParent = main; form.Show(); }
                         Application.DoEvents();
-                    }, d => d.Close());
-                    faults.AddRange(Faults(form).Select(f => name + ": " + f));
+                    }, d => { faults.AddRange(Faults(d).Select(f => name + ": " + f)); d.Close(); });
+                    if (form != null) faults.AddRange(Faults(form).Select(f => name + ": " + f));
                 }
                 catch (Exception e) { faults.Add(name + ": " + e.GetType().Name + " " + e.Message); }
                 finally { if (form != null) Dialogs.Answer(DialogResult.Yes, form.Close, d => d.Close()); }
