@@ -171,6 +171,7 @@ namespace BelteTix.Reports
             this.gridControl3 = new DevExpress.XtraGrid.GridControl();
             this.simpleButton5 = new DevExpress.XtraEditors.SimpleButton();
             this.gridView9 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             this.SuspendLayout();
             // 
             // reportInfoBindingSource
@@ -1863,6 +1864,7 @@ namespace BelteTix.Reports
             this.Text = "Transfer Listesi";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this._014_TransferInfoFilter_FormClosing);
             this.Load += new System.EventHandler(this._014_TransferInfoFilter_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -70,6 +70,7 @@ namespace BelteTix.Reports
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             this.SuspendLayout();
             // 
             // reportInfoBindingSource
@@ -293,7 +294,7 @@ namespace BelteTix.Reports
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("11", "Ekstra ve Transfer Ayrı Ödensin")});
             this.checkedComboBoxEdit1.Location = new System.Drawing.Point(80, 12);
             this.checkedComboBoxEdit1.Name = "checkedComboBoxEdit1";
-            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(410, 20);
+            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(350, 20);
             this.checkedComboBoxEdit1.TabIndex = 0;
             // 
             // ParamradioGroup1
@@ -306,7 +307,7 @@ namespace BelteTix.Reports
             new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Otele Ait Satırları Listele")});
             this.ParamradioGroup1.Location = new System.Drawing.Point(12, 40);
             this.ParamradioGroup1.Name = "ParamradioGroup1";
-            this.ParamradioGroup1.Size = new System.Drawing.Size(478, 72);
+            this.ParamradioGroup1.Size = new System.Drawing.Size(418, 72);
             this.ParamradioGroup1.TabIndex = 1;
             // 
             // checkEdit1
@@ -316,16 +317,16 @@ namespace BelteTix.Reports
             this.checkEdit1.Properties.Caption = "Toplamlar Sayfa Altında Çıksın";
             this.checkEdit1.Location = new System.Drawing.Point(12, 120);
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Size = new System.Drawing.Size(220, 20);
+            this.checkEdit1.Size = new System.Drawing.Size(200, 20);
             this.checkEdit1.TabIndex = 2;
             // 
             // OpLogocheckEdit2
             // 
             this.OpLogocheckEdit2.MenuManager = this.barManager1;
             this.OpLogocheckEdit2.Properties.Caption = "Operatör Logosu Çıksın";
-            this.OpLogocheckEdit2.Location = new System.Drawing.Point(260, 120);
+            this.OpLogocheckEdit2.Location = new System.Drawing.Point(230, 120);
             this.OpLogocheckEdit2.Name = "OpLogocheckEdit2";
-            this.OpLogocheckEdit2.Size = new System.Drawing.Size(220, 20);
+            this.OpLogocheckEdit2.Size = new System.Drawing.Size(200, 20);
             this.OpLogocheckEdit2.TabIndex = 3;
             // 
             // labelControl4
@@ -345,7 +346,7 @@ namespace BelteTix.Reports
             new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Satış")});
             this.radioGroup1.Location = new System.Drawing.Point(80, 146);
             this.radioGroup1.Name = "radioGroup1";
-            this.radioGroup1.Size = new System.Drawing.Size(410, 24);
+            this.radioGroup1.Size = new System.Drawing.Size(350, 24);
             this.radioGroup1.TabIndex = 4;
             // 
             // labelControl7
@@ -360,7 +361,7 @@ namespace BelteTix.Reports
             this.te_Remark.MenuManager = this.barManager1;
             this.te_Remark.Location = new System.Drawing.Point(80, 180);
             this.te_Remark.Name = "te_Remark";
-            this.te_Remark.Size = new System.Drawing.Size(410, 20);
+            this.te_Remark.Size = new System.Drawing.Size(350, 20);
             this.te_Remark.TabIndex = 5;
             // 
             // panelControl1
@@ -387,7 +388,7 @@ namespace BelteTix.Reports
             this.panelControl1.Controls.Add(this.CurrsearchLookUpEdit2);
             this.panelControl1.Location = new System.Drawing.Point(0, 210);
             this.panelControl1.Name = "panelControl1";
-            this.panelControl1.Size = new System.Drawing.Size(505, 200);
+            this.panelControl1.Size = new System.Drawing.Size(440, 200);
             this.panelControl1.TabIndex = 6;
             // 
             // radioGroup2
@@ -640,12 +641,12 @@ namespace BelteTix.Reports
             this.textEdit1.MenuManager = this.barManager1;
             this.textEdit1.Location = new System.Drawing.Point(80, 140);
             this.textEdit1.Name = "textEdit1";
-            this.textEdit1.Size = new System.Drawing.Size(125, 20);
+            this.textEdit1.Size = new System.Drawing.Size(120, 20);
             this.textEdit1.TabIndex = 11;
             // 
             // labelControl11
             // 
-            this.labelControl11.Location = new System.Drawing.Point(208, 143);
+            this.labelControl11.Location = new System.Drawing.Point(204, 143);
             this.labelControl11.Name = "labelControl11";
             this.labelControl11.Size = new System.Drawing.Size(4, 13);
             this.labelControl11.Text = "-";
@@ -671,9 +672,9 @@ namespace BelteTix.Reports
             this.CurrsearchLookUpEdit2.Properties.ValueMember = "RecId";
             this.CurrsearchLookUpEdit2.Properties.View = this.gridView3;
             this.CurrsearchLookUpEdit2.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonClick);
-            this.CurrsearchLookUpEdit2.Location = new System.Drawing.Point(360, 140);
+            this.CurrsearchLookUpEdit2.Location = new System.Drawing.Point(345, 140);
             this.CurrsearchLookUpEdit2.Name = "CurrsearchLookUpEdit2";
-            this.CurrsearchLookUpEdit2.Size = new System.Drawing.Size(130, 20);
+            this.CurrsearchLookUpEdit2.Size = new System.Drawing.Size(85, 20);
             this.CurrsearchLookUpEdit2.TabIndex = 13;
             // 
             // gridView3
@@ -734,6 +735,7 @@ namespace BelteTix.Reports
             this.Load += new System.EventHandler(this.Yukle);
             this.Shown += new System.EventHandler(this._018_ProformaFilter_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this._018_ProformaFilter_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

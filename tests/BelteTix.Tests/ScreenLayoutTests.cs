@@ -25,8 +25,10 @@ namespace BelteTix.Tests
         {
             var faults = new HashSet<string>();
             var declared = Declared(form);
+            // a control no designer names and nothing places is one the screen's code makes for its own use
+            var own = declared.OfType<Control>().Where(c => string.IsNullOrEmpty(c.Name) && c.Parent == null).ToList();
             foreach (var c in declared.OfType<Control>().Where(c => string.IsNullOrEmpty(c.Name))) c.Name = names[c];
-            foreach (var c in declared.OfType<Control>().Where(c => c.Parent == null && !(c is Form) && !(c is ToolStripDropDown) && !(c is DevExpress.XtraEditors.PopupContainerControl)))
+            foreach (var c in declared.OfType<Control>().Where(c => c.Parent == null && !own.Contains(c) && !(c is Form) && !(c is ToolStripDropDown) && !(c is DevExpress.XtraEditors.PopupContainerControl)))
                 faults.Add(c.Name + " is on no part of the window");
             var tabs = All(form).OfType<TabControl>().ToList();
             Look(form, declared, faults);
@@ -72,18 +74,24 @@ namespace BelteTix.Tests
                         faults.Add(c.Name + " shows no caption");
                 }
             }
-            foreach (var group in shown.GroupBy(c => c.Parent))
+            // the docks the stand-in adds for bars take room from the controls beside them too
+            var docks = All(form).OfType<BarDockControl>().Where(d => d.Visible && !shown.Contains(d));
+            foreach (var group in shown.Concat(docks).GroupBy(c => c.Parent))
             {
                 var siblings = group.Where(c => c.Width >= 4 && c.Height >= 4).ToList();
                 for (int i = 0; i < siblings.Count; i++)
                     for (int j = i + 1; j < siblings.Count; j++)
                     {
                         var overlap = Rectangle.Intersect(siblings[i].Bounds, siblings[j].Bounds);
-                        if (overlap.Width > 2 && overlap.Height > 2)
-                            faults.Add(siblings[i].Name + " and " + siblings[j].Name + " lie on each other");
+                        if (overlap.Width > 2 && overlap.Height > 2 && !Stacked.Contains(form.GetType().Name + ": " + siblings[i].Name + " " + siblings[j].Name)
+                            && !Stacked.Contains(form.GetType().Name + ": " + siblings[j].Name + " " + siblings[i].Name))
+                            faults.Add(Describe(siblings[i]) + " and " + Describe(siblings[j]) + " lie on each other");
                     }
             }
         }
+
+        /// <summary>Editors a screen's code keeps on one spot, bringing the one in use to the front.</summary>
+        static readonly string[] Stacked = { "_014_TransferInfoFilter: searchLookUpEdit1 popupContainerEdit1" };
 
         static readonly Dictionary<object, string> names = new Dictionary<object, string>();
 
@@ -124,7 +132,18 @@ namespace BelteTix.Tests
             ("FreeRoomList", () => new FreeRoomList()),
             ("Search", () => new Search()),
             ("SearchHotelPrice", () => new SearchHotelPrice()),
-            ("PacketList", () => new PacketList()));
+            ("SearchDynamicPackage", () => new SearchDynamicPackage()),
+            ("PacketList", () => new PacketList()),
+            ("OnlyTransfersList", () => new Transport.TransportForms.OnlyTransfersList()),
+            ("OnlyTransferChangeForm", () => new Transport.TransportForms.OnlyTransferChangeForm()),
+            ("_014_TransferInfoFilter 14", () => new Reports._014_TransferInfoFilter { kategori = 14 }),
+            ("_014_TransferInfoFilter 10", () => new Reports._014_TransferInfoFilter { kategori = 10 }),
+            ("_014_TransferInfoFilter 24", () => new Reports._014_TransferInfoFilter { kategori = 24 }),
+            ("_014_TransferInfoFilter 25", () => new Reports._014_TransferInfoFilter { kategori = 25 }),
+            ("_014_TransferInfoFilter 28", () => new Reports._014_TransferInfoFilter { kategori = 28 }),
+            ("_014_TransferInfoFilter 29", () => new Reports._014_TransferInfoFilter { kategori = 29 }),
+            ("_018_ProformaFilter", () => new Reports._018_ProformaFilter()),
+            ("B2CManagement", () => new B2CManagement()));
 
         [Fact]
         public void Hotel_and_operator_cards_and_report_filters_are_laid_out_for_a_user() => AllLaidOut(
