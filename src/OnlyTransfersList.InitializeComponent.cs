@@ -293,7 +293,13 @@ namespace BelteTix.Transport.TransportForms
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barButtonItem12, this.barButtonItem13, this.barButtonItem14, this.barButtonItem15, this.barButtonItem16, this.barButtonItem17, this.barButtonItem18, this.barSubItem1, this.barSubItem2, this.barButtonItem19, this.barButtonItem20, this.barButtonItem21, this.barButtonItem22, this.barButtonItem23, this.barSubItem3, this.barButtonItem24, this.barButtonItem25, this.barButtonItem26, this.barButtonItem27, this.barButtonItem28, this.barButtonItem29, this.barButtonItem30, this.barSubItem4, this.barButtonItem31, this.barButtonItem32, this.barButtonItem33, this.barStaticItem1, this.barStaticItem2, this.barButtonItem34, this.barSubItem5, this.barButtonItem35, this.barButtonItem36, this.barButtonItem37, this.barSubItem6, this.barButtonItem38, this.barButtonItem39, this.barButtonItem40, this.barSubItem7, this.barButtonItem41, this.barButtonItem42, this.barButtonItem43, this.barButtonItem44, this.barSubItem8, this.barButtonItem45, this.barButtonItem46, this.barButtonItem47, this.barSubItem9, this.barButtonItem48, this.barButtonItem49, this.barSubItem10, this.barButtonItem50, this.barButtonItem51, this.barSubItem11, this.barButtonItem52, this.barSubItem12, this.barButtonItem54, this.barButtonItem53, this.barButtonItem55, this.barButtonItem56, this.barButtonItem57, this.barSubItem13, this.barButtonItem58, this.barButtonItem59, this.barButtonItem60 });
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem11), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem12), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem13), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem14), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem15), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem16), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem17), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem22), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem23), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem24), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem25), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem26), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem27), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem28), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem29), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem30), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem31), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem32), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem33), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem34), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem35), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem36), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem37), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem38), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem39), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem40), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem41), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem42), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem43), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem44), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem45), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem46), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem47), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem48), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem49), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem50), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem51), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem11), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem12), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem54), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem55), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem56), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem57), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem13), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem58), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem59), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem60) });
+            // the list's items on its toolbar; the right-click menu's repeats of them (8-12) and the items no handler serves are on no bar
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem51), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem48), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem60), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem57), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem56), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem11) });
+            this.barSubItem7.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem43), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem45), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem46), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem47), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem44) });
+            this.barSubItem8.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem54), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem53) });
+            this.barSubItem9.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem58), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem59) });
+            this.barSubItem10.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem50), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem55), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem52) });
+            this.barSubItem11.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem31), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem32) });
             this.bar3.Text = "Tools";
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu1.Name = "popupMenu1";
@@ -309,22 +315,22 @@ namespace BelteTix.Transport.TransportForms
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Caption = "Yeni";
             this.barButtonItem1.Id = 0;
             this.barButtonItem1.Name = "barButtonItem1";
             this.barButtonItem2.Caption = "barButtonItem2";
             this.barButtonItem2.Id = 1;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Caption = "Düzelt";
             this.barButtonItem3.Id = 2;
             this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Caption = "İzle";
             this.barButtonItem4.Id = 3;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Caption = "İptal";
             this.barButtonItem5.Id = 4;
             this.barButtonItem5.Name = "barButtonItem5";
-            this.barButtonItem6.Caption = "barButtonItem6";
+            this.barButtonItem6.Caption = "Log";
             this.barButtonItem6.Id = 5;
             this.barButtonItem6.Name = "barButtonItem6";
             this.barButtonItem7.Caption = "barButtonItem7";
@@ -411,10 +417,10 @@ namespace BelteTix.Transport.TransportForms
             this.barSubItem4.Caption = "barSubItem4";
             this.barSubItem4.Id = 33;
             this.barSubItem4.Name = "barSubItem4";
-            this.barButtonItem31.Caption = "barButtonItem31";
+            this.barButtonItem31.Caption = "Excel";
             this.barButtonItem31.Id = 34;
             this.barButtonItem31.Name = "barButtonItem31";
-            this.barButtonItem32.Caption = "barButtonItem32";
+            this.barButtonItem32.Caption = "PDF";
             this.barButtonItem32.Id = 35;
             this.barButtonItem32.Name = "barButtonItem32";
             this.barButtonItem33.Caption = "barButtonItem33";
@@ -453,7 +459,7 @@ namespace BelteTix.Transport.TransportForms
             this.barButtonItem40.Caption = "barButtonItem40";
             this.barButtonItem40.Id = 47;
             this.barButtonItem40.Name = "barButtonItem40";
-            this.barSubItem7.Caption = "barSubItem7";
+            this.barSubItem7.Caption = "Yazdır";
             this.barSubItem7.Id = 48;
             this.barSubItem7.Name = "barSubItem7";
             this.barButtonItem41.Caption = "barButtonItem41";
@@ -462,76 +468,76 @@ namespace BelteTix.Transport.TransportForms
             this.barButtonItem42.Caption = "barButtonItem42";
             this.barButtonItem42.Id = 50;
             this.barButtonItem42.Name = "barButtonItem42";
-            this.barButtonItem43.Caption = "barButtonItem43";
+            this.barButtonItem43.Caption = "Proforma";
             this.barButtonItem43.Id = 51;
             this.barButtonItem43.Name = "barButtonItem43";
-            this.barButtonItem44.Caption = "barButtonItem44";
+            this.barButtonItem44.Caption = "Voucher";
             this.barButtonItem44.Id = 52;
             this.barButtonItem44.Name = "barButtonItem44";
-            this.barSubItem8.Caption = "barSubItem8";
+            this.barSubItem8.Caption = "Kilit";
             this.barSubItem8.Id = 53;
             this.barSubItem8.Name = "barSubItem8";
-            this.barButtonItem45.Caption = "barButtonItem45";
+            this.barButtonItem45.Caption = "Proforma Türkçe";
             this.barButtonItem45.Id = 54;
             this.barButtonItem45.Name = "barButtonItem45";
-            this.barButtonItem46.Caption = "barButtonItem46";
+            this.barButtonItem46.Caption = "Proforma İngilizce";
             this.barButtonItem46.Id = 55;
             this.barButtonItem46.Name = "barButtonItem46";
-            this.barButtonItem47.Caption = "barButtonItem47";
+            this.barButtonItem47.Caption = "Proforma Rusça";
             this.barButtonItem47.Id = 56;
             this.barButtonItem47.Name = "barButtonItem47";
-            this.barSubItem9.Caption = "barSubItem9";
+            this.barSubItem9.Caption = "Rehber";
             this.barSubItem9.Id = 57;
             this.barSubItem9.Name = "barSubItem9";
-            this.barButtonItem48.Caption = "barButtonItem48";
+            this.barButtonItem48.Caption = "Fiyat Hesapla";
             this.barButtonItem48.Id = 58;
             this.barButtonItem48.Name = "barButtonItem48";
             this.barButtonItem49.Caption = "barButtonItem49";
             this.barButtonItem49.Id = 59;
             this.barButtonItem49.Name = "barButtonItem49";
-            this.barSubItem10.Caption = "barSubItem10";
+            this.barSubItem10.Caption = "Aktarım";
             this.barSubItem10.Id = 60;
             this.barSubItem10.Name = "barSubItem10";
-            this.barButtonItem50.Caption = "barButtonItem50";
+            this.barButtonItem50.Caption = "CSV Aktar";
             this.barButtonItem50.Id = 61;
             this.barButtonItem50.Name = "barButtonItem50";
-            this.barButtonItem51.Caption = "barButtonItem51";
+            this.barButtonItem51.Caption = "Geri Al";
             this.barButtonItem51.Id = 62;
             this.barButtonItem51.Name = "barButtonItem51";
-            this.barSubItem11.Caption = "barSubItem11";
+            this.barSubItem11.Caption = "Dışa Aktar";
             this.barSubItem11.Id = 63;
             this.barSubItem11.Name = "barSubItem11";
-            this.barButtonItem52.Caption = "barButtonItem52";
+            this.barButtonItem52.Caption = "Transfer Aktarım";
             this.barButtonItem52.Id = 64;
             this.barButtonItem52.Name = "barButtonItem52";
             this.barSubItem12.Caption = "barSubItem12";
             this.barSubItem12.Id = 65;
             this.barSubItem12.Name = "barSubItem12";
-            this.barButtonItem54.Caption = "barButtonItem54";
+            this.barButtonItem54.Caption = "Kilitle";
             this.barButtonItem54.Id = 66;
             this.barButtonItem54.Name = "barButtonItem54";
-            this.barButtonItem53.Caption = "barButtonItem53";
+            this.barButtonItem53.Caption = "Kilidi Aç";
             this.barButtonItem53.Id = 67;
             this.barButtonItem53.Name = "barButtonItem53";
-            this.barButtonItem55.Caption = "barButtonItem55";
+            this.barButtonItem55.Caption = "Fenriro Excel Aktar";
             this.barButtonItem55.Id = 68;
             this.barButtonItem55.Name = "barButtonItem55";
-            this.barButtonItem56.Caption = "barButtonItem56";
+            this.barButtonItem56.Caption = "Karşılıklar";
             this.barButtonItem56.Id = 69;
             this.barButtonItem56.Name = "barButtonItem56";
-            this.barButtonItem57.Caption = "barButtonItem57";
+            this.barButtonItem57.Caption = "Handling Fee Kaldır";
             this.barButtonItem57.Id = 70;
             this.barButtonItem57.Name = "barButtonItem57";
             this.barSubItem13.Caption = "barSubItem13";
             this.barSubItem13.Id = 71;
             this.barSubItem13.Name = "barSubItem13";
-            this.barButtonItem58.Caption = "barButtonItem58";
+            this.barButtonItem58.Caption = "Rehber Transfer (Hepsi)";
             this.barButtonItem58.Id = 72;
             this.barButtonItem58.Name = "barButtonItem58";
-            this.barButtonItem59.Caption = "barButtonItem59";
+            this.barButtonItem59.Caption = "Rehber Transfer (Ayrı Rehber)";
             this.barButtonItem59.Id = 73;
             this.barButtonItem59.Name = "barButtonItem59";
-            this.barButtonItem60.Caption = "barButtonItem60";
+            this.barButtonItem60.Caption = "Özel Fiyat";
             this.barButtonItem60.Id = 74;
             this.barButtonItem60.Name = "barButtonItem60";
             this.barManager1.MaxItemId = 75;
@@ -909,7 +915,7 @@ namespace BelteTix.Transport.TransportForms
             this.xtraTabControl1.Name = "xtraTabControl1";
             // xtraTabPage2
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Text = "xtraTabPage2";
+            this.xtraTabPage2.Text = "Transferler";
             // splitContainerControl4
             this.splitContainerControl4.Name = "splitContainerControl4";
             // dtHotelChckinEnd
@@ -918,28 +924,27 @@ namespace BelteTix.Transport.TransportForms
             this.dtHotelChckinBgn.Name = "dtHotelChckinBgn";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
+            this.labelControl3.Text = "Giriş Tarihi";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
+            this.simpleButton1.Text = "Listele";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
+            this.labelControl4.Text = "Voucher";
             // gridControl4
             this.gridControl4.Name = "gridControl4";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
+            this.labelControl15.Text = "Çıkış Tarihi";
             // dtHotelChckOutEnd
             this.dtHotelChckOutEnd.Name = "dtHotelChckOutEnd";
             // dtHotelChckOutBgn
             this.dtHotelChckOutBgn.Name = "dtHotelChckOutBgn";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
+            this.labelControl14.Text = "Kayıt Tarihi";
             // labelControl19
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Text = "labelControl19";
             // dtHotelRcrdEnd
             this.dtHotelRcrdEnd.Name = "dtHotelRcrdEnd";
             // dtHotelRcrBegin
@@ -950,51 +955,50 @@ namespace BelteTix.Transport.TransportForms
             this.gridControl6.Name = "gridControl6";
             // labelControl29
             this.labelControl29.Name = "labelControl29";
-            this.labelControl29.Text = "labelControl29";
+            this.labelControl29.Text = "Operatör";
             // searchLookUpEdit4
             this.searchLookUpEdit4.Name = "searchLookUpEdit4";
             // labelControl30
             this.labelControl30.Name = "labelControl30";
-            this.labelControl30.Text = "labelControl30";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Text = "simpleButton3";
+            this.simpleButton3.Text = "Temizle";
             // simpleButton8
             this.simpleButton8.Name = "simpleButton8";
-            this.simpleButton8.Text = "simpleButton8";
+            this.simpleButton8.Text = "Grup";
             // lookUpEdit1
             this.lookUpEdit1.Name = "lookUpEdit1";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
+            this.labelControl2.Text = "Soyadı";
             // txtLastname
             this.txtLastname.Name = "txtLastname";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
+            this.labelControl1.Text = "Adı";
             // txtFirstname
             this.txtFirstname.Name = "txtFirstname";
             // panelControlCsv
             this.panelControlCsv.Name = "panelControlCsv";
             // CsvSelectDate
             this.CsvSelectDate.Name = "CsvSelectDate";
-            this.CsvSelectDate.Text = "CsvSelectDate";
+            this.CsvSelectDate.Text = "Dosya Seç";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
+            this.labelControl5.Text = "Tarih";
             // CsvTheDate
             this.CsvTheDate.Name = "CsvTheDate";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
+            this.simpleButton2.Text = "Kapat";
             // CsvOpId
             this.CsvOpId.Name = "CsvOpId";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
+            this.labelControl6.Text = "Operatör";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
+            this.labelControl10.Text = "Durum";
             // checkedComboBoxEdit2
             this.checkedComboBoxEdit2.Name = "checkedComboBoxEdit2";
             // the record status filter: none checked asks for every status
@@ -1003,104 +1007,130 @@ namespace BelteTix.Transport.TransportForms
             this.VouchertextEdit1.Name = "VouchertextEdit1";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
+            this.labelControl7.Text = "Güncelleme Tarihi";
             // dateEditUpdateEnd
             this.dateEditUpdateEnd.Name = "dateEditUpdateEnd";
             // dateEditUpdateBegin
             this.dateEditUpdateBegin.Name = "dateEditUpdateBegin";
-            this.xtraTabControl1.Location = new System.Drawing.Point(8, 42);
-            this.xtraTabControl1.Size = new System.Drawing.Size(1160, 560);
+            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage2 });
-            this.splitContainerControl4.Location = new System.Drawing.Point(8, 8);
-            this.splitContainerControl4.Size = new System.Drawing.Size(1160, 520);
-            this.splitContainerControl6.Location = new System.Drawing.Point(8, 534);
-            this.splitContainerControl6.Size = new System.Drawing.Size(1160, 520);
-            this.panelControlCsv.Location = new System.Drawing.Point(8, 1060);
-            this.panelControlCsv.Size = new System.Drawing.Size(560, 240);
-            this.xtraTabPage2.Controls.AddRange(new System.Windows.Forms.Control[] { this.splitContainerControl4, this.splitContainerControl6, this.panelControlCsv });
-            this.dtHotelChckinEnd.Location = new System.Drawing.Point(8, 8);
-            this.dtHotelChckinEnd.Size = new System.Drawing.Size(160, 20);
-            this.splitContainerControl4.Panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.dtHotelChckinEnd });
-            this.dtHotelChckinBgn.Location = new System.Drawing.Point(8, 8);
-            this.dtHotelChckinBgn.Size = new System.Drawing.Size(160, 20);
-            this.labelControl3.Location = new System.Drawing.Point(176, 8);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.simpleButton1.Location = new System.Drawing.Point(294, 8);
+            // the filters over the bookings, the bookings over the focused booking's passengers; the import panel shown over the filters
+            this.splitContainerControl4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl4.Horizontal = false;
+            this.splitContainerControl4.Size = new System.Drawing.Size(1194, 650);
+            this.splitContainerControl4.SplitterPosition = 120;
+            this.splitContainerControl6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl6.Horizontal = false;
+            this.splitContainerControl6.Size = new System.Drawing.Size(1194, 526);
+            this.splitContainerControl6.SplitterPosition = 300;
+            this.panelControlCsv.Location = new System.Drawing.Point(360, 8);
+            this.panelControlCsv.Size = new System.Drawing.Size(470, 70);
+            this.xtraTabPage2.Controls.AddRange(new System.Windows.Forms.Control[] { this.panelControlCsv, this.splitContainerControl4 });
+            this.labelControl3.Location = new System.Drawing.Point(8, 13);
+            this.labelControl3.Size = new System.Drawing.Size(110, 14);
+            this.dtHotelChckinBgn.Location = new System.Drawing.Point(122, 10);
+            this.dtHotelChckinBgn.Size = new System.Drawing.Size(110, 20);
+            this.dtHotelChckinBgn.TabIndex = 0;
+            this.dtHotelChckinEnd.Location = new System.Drawing.Point(236, 10);
+            this.dtHotelChckinEnd.Size = new System.Drawing.Size(110, 20);
+            this.dtHotelChckinEnd.TabIndex = 1;
+            this.labelControl15.Location = new System.Drawing.Point(8, 39);
+            this.labelControl15.Size = new System.Drawing.Size(110, 14);
+            this.dtHotelChckOutBgn.Location = new System.Drawing.Point(122, 36);
+            this.dtHotelChckOutBgn.Size = new System.Drawing.Size(110, 20);
+            this.dtHotelChckOutBgn.TabIndex = 2;
+            this.dtHotelChckOutEnd.Location = new System.Drawing.Point(236, 36);
+            this.dtHotelChckOutEnd.Size = new System.Drawing.Size(110, 20);
+            this.dtHotelChckOutEnd.TabIndex = 3;
+            this.labelControl14.Location = new System.Drawing.Point(8, 65);
+            this.labelControl14.Size = new System.Drawing.Size(110, 14);
+            this.dtHotelRcrBegin.Location = new System.Drawing.Point(122, 62);
+            this.dtHotelRcrBegin.Size = new System.Drawing.Size(110, 20);
+            this.dtHotelRcrBegin.TabIndex = 4;
+            this.dtHotelRcrdEnd.Location = new System.Drawing.Point(236, 62);
+            this.dtHotelRcrdEnd.Size = new System.Drawing.Size(110, 20);
+            this.dtHotelRcrdEnd.TabIndex = 5;
+            this.labelControl7.Location = new System.Drawing.Point(8, 91);
+            this.labelControl7.Size = new System.Drawing.Size(110, 14);
+            this.dateEditUpdateBegin.Location = new System.Drawing.Point(122, 88);
+            this.dateEditUpdateBegin.Size = new System.Drawing.Size(110, 20);
+            this.dateEditUpdateBegin.TabIndex = 6;
+            this.dateEditUpdateEnd.Location = new System.Drawing.Point(236, 88);
+            this.dateEditUpdateEnd.Size = new System.Drawing.Size(110, 20);
+            this.dateEditUpdateEnd.TabIndex = 7;
+            this.labelControl29.Location = new System.Drawing.Point(370, 13);
+            this.labelControl29.Size = new System.Drawing.Size(66, 14);
+            this.searchLookUpEdit4.Location = new System.Drawing.Point(440, 10);
+            this.searchLookUpEdit4.Size = new System.Drawing.Size(180, 20);
+            this.searchLookUpEdit4.TabIndex = 8;
+            this.labelControl10.Location = new System.Drawing.Point(370, 39);
+            this.labelControl10.Size = new System.Drawing.Size(66, 14);
+            this.checkedComboBoxEdit2.Location = new System.Drawing.Point(440, 36);
+            this.checkedComboBoxEdit2.Size = new System.Drawing.Size(244, 20);
+            this.checkedComboBoxEdit2.TabIndex = 9;
+            this.labelControl1.Location = new System.Drawing.Point(370, 65);
+            this.labelControl1.Size = new System.Drawing.Size(66, 14);
+            this.txtFirstname.Location = new System.Drawing.Point(440, 62);
+            this.txtFirstname.Size = new System.Drawing.Size(244, 20);
+            this.txtFirstname.TabIndex = 10;
+            this.labelControl2.Location = new System.Drawing.Point(370, 91);
+            this.labelControl2.Size = new System.Drawing.Size(66, 14);
+            this.txtLastname.Location = new System.Drawing.Point(440, 88);
+            this.txtLastname.Size = new System.Drawing.Size(244, 20);
+            this.txtLastname.TabIndex = 11;
+            this.lookUpEdit1.Location = new System.Drawing.Point(440, 10);
+            this.lookUpEdit1.Size = new System.Drawing.Size(180, 20);
+            this.lookUpEdit1.Visible = false;
+            this.simpleButton8.Location = new System.Drawing.Point(624, 8);
+            this.simpleButton8.Size = new System.Drawing.Size(60, 24);
+            this.simpleButton8.TabIndex = 12;
+            this.labelControl4.Location = new System.Drawing.Point(706, 13);
+            this.labelControl4.Size = new System.Drawing.Size(60, 14);
+            this.VouchertextEdit1.Location = new System.Drawing.Point(770, 10);
+            this.VouchertextEdit1.Size = new System.Drawing.Size(250, 98);
+            this.VouchertextEdit1.TabIndex = 13;
+            this.simpleButton1.Location = new System.Drawing.Point(1034, 8);
             this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.labelControl4.Location = new System.Drawing.Point(402, 8);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.gridControl4.Location = new System.Drawing.Point(8, 38);
-            this.gridControl4.Size = new System.Drawing.Size(700, 260);
-            this.labelControl15.Location = new System.Drawing.Point(716, 38);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.dtHotelChckOutEnd.Location = new System.Drawing.Point(834, 38);
-            this.dtHotelChckOutEnd.Size = new System.Drawing.Size(160, 20);
-            this.dtHotelChckOutBgn.Location = new System.Drawing.Point(8, 304);
-            this.dtHotelChckOutBgn.Size = new System.Drawing.Size(160, 20);
-            this.labelControl14.Location = new System.Drawing.Point(176, 304);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.labelControl19.Location = new System.Drawing.Point(294, 304);
-            this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.dtHotelRcrdEnd.Location = new System.Drawing.Point(412, 304);
-            this.dtHotelRcrdEnd.Size = new System.Drawing.Size(160, 20);
-            this.dtHotelRcrBegin.Location = new System.Drawing.Point(580, 304);
-            this.dtHotelRcrBegin.Size = new System.Drawing.Size(160, 20);
-            this.splitContainerControl4.Panel2.Controls.AddRange(new System.Windows.Forms.Control[] { this.dtHotelChckinBgn, this.labelControl3, this.simpleButton1, this.labelControl4, this.gridControl4, this.labelControl15, this.dtHotelChckOutEnd, this.dtHotelChckOutBgn, this.labelControl14, this.labelControl19, this.dtHotelRcrdEnd, this.dtHotelRcrBegin });
-            this.gridControl6.Location = new System.Drawing.Point(8, 8);
-            this.gridControl6.Size = new System.Drawing.Size(700, 260);
-            this.splitContainerControl6.Panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl6 });
-            this.labelControl29.Location = new System.Drawing.Point(8, 8);
-            this.labelControl29.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit4.Location = new System.Drawing.Point(126, 8);
-            this.searchLookUpEdit4.Size = new System.Drawing.Size(160, 20);
-            this.labelControl30.Location = new System.Drawing.Point(294, 8);
-            this.labelControl30.Size = new System.Drawing.Size(110, 20);
-            this.simpleButton3.Location = new System.Drawing.Point(412, 8);
+            this.simpleButton1.TabIndex = 14;
+            this.simpleButton3.Location = new System.Drawing.Point(1034, 38);
             this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton8.Location = new System.Drawing.Point(520, 8);
-            this.simpleButton8.Size = new System.Drawing.Size(100, 24);
-            this.lookUpEdit1.Location = new System.Drawing.Point(628, 8);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(796, 8);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.txtLastname.Location = new System.Drawing.Point(914, 8);
-            this.txtLastname.Size = new System.Drawing.Size(160, 20);
-            this.labelControl1.Location = new System.Drawing.Point(8, 38);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.txtFirstname.Location = new System.Drawing.Point(126, 38);
-            this.txtFirstname.Size = new System.Drawing.Size(160, 20);
-            this.splitContainerControl6.Panel2.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl29, this.searchLookUpEdit4, this.labelControl30, this.simpleButton3, this.simpleButton8, this.lookUpEdit1, this.labelControl2, this.txtLastname, this.labelControl1, this.txtFirstname });
-            this.CsvSelectDate.Location = new System.Drawing.Point(8, 8);
+            this.simpleButton3.TabIndex = 15;
+            // two labels the list's code gives no purpose are not shown
+            this.labelControl19.Location = new System.Drawing.Point(1034, 70);
+            this.labelControl19.Size = new System.Drawing.Size(10, 14);
+            this.labelControl19.Visible = false;
+            this.labelControl30.Location = new System.Drawing.Point(1034, 90);
+            this.labelControl30.Size = new System.Drawing.Size(10, 14);
+            this.labelControl30.Visible = false;
+            this.splitContainerControl4.Panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl3, this.dtHotelChckinBgn, this.dtHotelChckinEnd, this.labelControl15, this.dtHotelChckOutBgn, this.dtHotelChckOutEnd, this.labelControl14, this.dtHotelRcrBegin, this.dtHotelRcrdEnd, this.labelControl7, this.dateEditUpdateBegin, this.dateEditUpdateEnd, this.labelControl29, this.searchLookUpEdit4, this.labelControl10, this.checkedComboBoxEdit2, this.labelControl1, this.txtFirstname, this.labelControl2, this.txtLastname, this.lookUpEdit1, this.simpleButton8, this.labelControl4, this.VouchertextEdit1, this.simpleButton1, this.simpleButton3, this.labelControl19, this.labelControl30 });
+            this.splitContainerControl4.Panel2.Controls.Add(this.splitContainerControl6);
+            this.gridControl4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl6.Panel1.Controls.Add(this.gridControl4);
+            this.gridControl6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl6.Panel2.Controls.Add(this.gridControl6);
+            this.labelControl6.Location = new System.Drawing.Point(10, 13);
+            this.labelControl6.Size = new System.Drawing.Size(70, 14);
+            this.CsvOpId.Location = new System.Drawing.Point(84, 10);
+            this.CsvOpId.Size = new System.Drawing.Size(250, 20);
+            this.CsvOpId.TabIndex = 0;
+            this.labelControl5.Location = new System.Drawing.Point(10, 39);
+            this.labelControl5.Size = new System.Drawing.Size(70, 14);
+            this.CsvTheDate.Location = new System.Drawing.Point(84, 36);
+            this.CsvTheDate.Size = new System.Drawing.Size(150, 20);
+            this.CsvTheDate.TabIndex = 1;
+            this.CsvSelectDate.Location = new System.Drawing.Point(350, 8);
             this.CsvSelectDate.Size = new System.Drawing.Size(100, 24);
-            this.labelControl5.Location = new System.Drawing.Point(116, 8);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.CsvTheDate.Location = new System.Drawing.Point(234, 8);
-            this.CsvTheDate.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton2.Location = new System.Drawing.Point(402, 8);
+            this.CsvSelectDate.TabIndex = 2;
+            this.simpleButton2.Location = new System.Drawing.Point(350, 38);
             this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.CsvOpId.Location = new System.Drawing.Point(510, 8);
-            this.CsvOpId.Size = new System.Drawing.Size(160, 20);
-            this.labelControl6.Location = new System.Drawing.Point(678, 8);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.labelControl10.Location = new System.Drawing.Point(796, 8);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.checkedComboBoxEdit2.Location = new System.Drawing.Point(914, 8);
-            this.checkedComboBoxEdit2.Size = new System.Drawing.Size(160, 20);
-            this.VouchertextEdit1.Location = new System.Drawing.Point(8, 38);
-            this.VouchertextEdit1.Size = new System.Drawing.Size(300, 60);
-            this.labelControl7.Location = new System.Drawing.Point(316, 38);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.dateEditUpdateEnd.Location = new System.Drawing.Point(434, 38);
-            this.dateEditUpdateEnd.Size = new System.Drawing.Size(160, 20);
-            this.dateEditUpdateBegin.Location = new System.Drawing.Point(602, 38);
-            this.dateEditUpdateBegin.Size = new System.Drawing.Size(160, 20);
-            this.panelControlCsv.Controls.AddRange(new System.Windows.Forms.Control[] { this.CsvSelectDate, this.labelControl5, this.CsvTheDate, this.simpleButton2, this.CsvOpId, this.labelControl6, this.labelControl10, this.checkedComboBoxEdit2, this.VouchertextEdit1, this.labelControl7, this.dateEditUpdateEnd, this.dateEditUpdateBegin });
+            this.simpleButton2.TabIndex = 3;
+            this.panelControlCsv.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl6, this.CsvOpId, this.labelControl5, this.CsvTheDate, this.CsvSelectDate, this.simpleButton2 });
             // OnlyTransfersList
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1200, 700);
             this.Name = "OnlyTransfersList";
-            this.Text = "OnlyTransfersList";
+            this.Text = "Only Transfer";
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
