@@ -1528,6 +1528,11 @@ namespace BelteTix
             this.barButtonItem11.Hint = "";
             this.barManager1.Items.Add(this.barEditItem1);
             this.barEditItem1.Caption = "Görünüm";
+            // the saved layouts of the user, chosen by their code
+            this.barEditItem1.Edit = this.repositoryItemSearchLookUpEdit2;
+            this.repositoryItemSearchLookUpEdit2.DataSource = this.pivotReportBindingSource;
+            this.repositoryItemSearchLookUpEdit2.DisplayMember = "Code";
+            this.repositoryItemSearchLookUpEdit2.ValueMember = "RecId";
             this.barEditItem1.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem12);
             this.barButtonItem12.Caption = "barButtonItem12";
