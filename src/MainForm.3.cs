@@ -424,6 +424,8 @@ namespace BelteTix
                     BelteTixMain.rClient.UpdateAuthority(tmpAuth);
                 }
             }
+            // Read again, so that the screens opened in this run find the "Genel" authorities just made.
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
 
 
             // Code1 to Code3 are created for every coded form. The collection initializer calls
