@@ -243,6 +243,7 @@ namespace BelteTix
             this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
             this.splitterItem1 = new DevExpress.XtraLayout.SplitterItem();
             this.splitterItem2 = new DevExpress.XtraLayout.SplitterItem();
             this.splitterItem3 = new DevExpress.XtraLayout.SplitterItem();
@@ -425,6 +426,7 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterItem1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterItem2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterItem3)).BeginInit();
@@ -1022,7 +1024,7 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlTop);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem2, this.barButtonItem3, this.barStaticItem1, this.barEditItem1, this.barEditItem2, this.barButtonItem4, this.barButtonItem5, this.barSubItem1, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonItem9 });
             this.barSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1) });
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
             this.barDockControlLeft.Manager = this.barManager1;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
@@ -1068,6 +1070,7 @@ namespace BelteTix
             this.ButtonCopy.Name = "ButtonCopy";
             this.panelControl1.Controls.Add(this.flowLayoutPanel1);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.Controls.Add(this.popupControlContainer3);
             this.Controls.Add(this.layoutControl1);
             this.panelControl1.Controls.Add(this.panelControl6);
             this.panelControl6.Name = "panelControl6";
@@ -1079,7 +1082,6 @@ namespace BelteTix
             this.panelControl3.Name = "panelControl3";
             this.layoutControl1.Controls.Add(this.panelControl1);
             this.panelControl1.Name = "panelControl1";
-            this.Controls.Add(this.popupControlContainer3);
             this.popupControlContainer3.Visible = false;
             this.popupControlContainer3.Controls.Add(this.simpleButton5);
             this.simpleButton5.Name = "simpleButton5";
@@ -1215,6 +1217,93 @@ namespace BelteTix
             this.KeyPreview = true;
             this.gridControl6.AllowDrop = true;
             this.bandedGridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            // placing: the ticket buttons and the entry's remark in a row above the tickets; under the tickets the
+            // focused ticket's customers, charges, commissions and shops side by side. The layout-report popup shows
+            // over the grids when its bar item opens it. Controls no code uses, and the bar items without a handler, are
+            // hidden.
+            this.simpleButton4.Location = new System.Drawing.Point(8, 6);
+            this.simpleButton4.Size = new System.Drawing.Size(75, 23);
+            this.simpleButton1.Location = new System.Drawing.Point(88, 6);
+            this.simpleButton1.Size = new System.Drawing.Size(75, 23);
+            this.ButtonCopy.Location = new System.Drawing.Point(168, 6);
+            this.ButtonCopy.Size = new System.Drawing.Size(75, 23);
+            this.btnTicketPrint.Location = new System.Drawing.Point(248, 6);
+            this.btnTicketPrint.Size = new System.Drawing.Size(100, 23);
+            this.btnTicketPrint.Text = "Bilet Yazdır";
+            this.labelControl1.Location = new System.Drawing.Point(366, 11);
+            this.textEdit2.Location = new System.Drawing.Point(430, 8);
+            this.textEdit2.Size = new System.Drawing.Size(400, 20);
+            this.simpleButton2.Visible = false;
+            this.simpleButton6.Visible = false;
+            this.labelControl2.Visible = false;
+            this.spinEdit1.Visible = false;
+            this.ce_CollectDelete.Visible = false;
+            this.flowLayoutPanel1.Visible = false;
+            this.panelControl2.Visible = false;
+            this.panelControl3.Visible = false;
+            this.panelControl4.Visible = false;
+            this.panelControl5.Visible = false;
+            this.panelControl6.Visible = false;
+            this.panelControl1.Size = new System.Drawing.Size(1176, 36);
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.MaxSize = new System.Drawing.Size(0, 40);
+            this.layoutControlItem1.MinSize = new System.Drawing.Size(104, 40);
+            this.layoutControlItem1.Size = new System.Drawing.Size(1180, 40);
+            this.layoutControlItem1.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem1.TextVisible = false;
+            this.layoutControlItem2.Location = new System.Drawing.Point(0, 40);
+            this.layoutControlItem2.Size = new System.Drawing.Size(1180, 450);
+            this.layoutControlItem2.Text = "Biletler";
+            this.layoutControlItem2.TextLocation = DevExpress.Utils.Locations.Top;
+            this.splitterItem1.Location = new System.Drawing.Point(0, 490);
+            this.splitterItem1.Size = new System.Drawing.Size(1180, 5);
+            this.layoutControlItem3.Location = new System.Drawing.Point(0, 495);
+            this.layoutControlItem3.Size = new System.Drawing.Size(290, 255);
+            this.layoutControlItem3.Text = "Müşteriler";
+            this.layoutControlItem3.TextLocation = DevExpress.Utils.Locations.Top;
+            this.splitterItem2.Location = new System.Drawing.Point(290, 495);
+            this.splitterItem2.Size = new System.Drawing.Size(5, 255);
+            this.layoutControlItem4.Location = new System.Drawing.Point(295, 495);
+            this.layoutControlItem4.Size = new System.Drawing.Size(290, 255);
+            this.layoutControlItem4.Text = "Masraflar";
+            this.layoutControlItem4.TextLocation = DevExpress.Utils.Locations.Top;
+            this.splitterItem3.Location = new System.Drawing.Point(585, 495);
+            this.splitterItem3.Size = new System.Drawing.Size(5, 255);
+            this.layoutControlItem6.Control = this.gridControl2;
+            this.layoutControlItem6.Location = new System.Drawing.Point(590, 495);
+            this.layoutControlItem6.Name = "layoutControlItem6";
+            this.layoutControlItem6.Size = new System.Drawing.Size(290, 255);
+            this.layoutControlItem6.Text = "Komisyonlar";
+            this.layoutControlItem6.TextLocation = DevExpress.Utils.Locations.Top;
+            this.splitterItem4.Location = new System.Drawing.Point(880, 495);
+            this.splitterItem4.Size = new System.Drawing.Size(5, 255);
+            this.layoutControlItem5.Location = new System.Drawing.Point(885, 495);
+            this.layoutControlItem5.Size = new System.Drawing.Size(295, 255);
+            this.layoutControlItem5.Text = "Mağazalar";
+            this.layoutControlItem5.TextLocation = DevExpress.Utils.Locations.Top;
+            this.popupControlContainer3.Location = new System.Drawing.Point(420, 120);
+            this.popupControlContainer3.Size = new System.Drawing.Size(320, 100);
+            this.labelControl3.Location = new System.Drawing.Point(10, 13);
+            this.codeTextEdit.Location = new System.Drawing.Point(80, 10);
+            this.codeTextEdit.Size = new System.Drawing.Size(230, 20);
+            this.labelControl4.Location = new System.Drawing.Point(10, 39);
+            this.remarkTextEdit.Location = new System.Drawing.Point(80, 36);
+            this.remarkTextEdit.Size = new System.Drawing.Size(230, 20);
+            this.simpleButton3.Location = new System.Drawing.Point(154, 66);
+            this.simpleButton3.Size = new System.Drawing.Size(75, 23);
+            this.simpleButton5.Location = new System.Drawing.Point(235, 66);
+            this.simpleButton5.Size = new System.Drawing.Size(75, 23);
+            this.barStaticItem1.Caption = "Toplam";
+            this.bar4.Visible = false;
+            this.barButtonItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barButtonItem2.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barButtonItem3.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barButtonItem6.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barButtonItem7.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barButtonItem8.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barButtonItem9.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barEditItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.barSubItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControlItem1.Control = this.panelControl1;
@@ -1222,7 +1311,7 @@ namespace BelteTix
             this.layoutControlItem3.Control = this.gridControl4;
             this.layoutControlItem4.Control = this.gridControl5;
             this.layoutControlItem5.Control = this.gridControl6;
-            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem1, this.layoutControlItem2, this.splitterItem1, this.layoutControlItem3, this.splitterItem2, this.layoutControlItem4, this.splitterItem3, this.layoutControlItem5, this.splitterItem4 });
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlItem1, this.layoutControlItem2, this.splitterItem1, this.layoutControlItem3, this.splitterItem2, this.layoutControlItem4, this.splitterItem3, this.layoutControlItem6, this.splitterItem4, this.layoutControlItem5 });
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.layoutControlItem3.Name = "layoutControlItem3";
@@ -1312,6 +1401,7 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.splitterItem3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterItem2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitterItem1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).EndInit();
@@ -1433,5 +1523,7 @@ namespace BelteTix
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
     }
 }
