@@ -134,13 +134,32 @@ namespace BelteTix.Tests
             ("_005_TourReportDaily", () => new Reports._005_TourReportDaily()),
             ("_007_CustomerPerformList", () => new Reports._007_CustomerPerformList()));
 
+        /// <summary>The ticket service is looked at while it is shown as the dialog the main window opens; the quick ticket
+        /// entry is opened from its list's New; nothing in the program opens GuideOperation, so it is opened as the screens
+        /// beside it are.</summary>
         [Fact]
-        public void Ticket_tour_and_guide_screens_are_laid_out_for_a_user() => AllLaidOut(
-            ("TicketList", () => new TicketList()),
-            ("TicketService", () => new TicketService()),
-            ("TourPriceList", () => new TourPriceList()),
-            ("TourCalcControlList", () => new TourCalcControlList()),
-            ("GuideCommControlList", () => new GuideCommControlList()));
+        public void Ticket_tour_and_guide_screens_are_laid_out_for_a_user()
+        {
+            var main = MainFormTests.Open();
+            var faults = new List<string>();
+            ReportData.Modal(new TicketService(), d => faults.AddRange(Faults(d).Select(f => "TicketService: " + f)));
+            faults.AddRange(Walk(main,
+                ("TicketList", () => new TicketList()),
+                ("TicketOwnerEdit", () =>
+                {
+                    var list = new TicketOwnerList { MdiParent = main };
+                    list.Show();
+                    list.newItem.PerformClick();
+                    list.Close();
+                    return main.MdiChildren.OfType<TicketOwnerEdit>().Single();
+                }),
+                ("TourPriceList", () => new TourPriceList()),
+                ("TourCalcControlList", () => new TourCalcControlList()),
+                ("GuideCommControlList", () => new GuideCommControlList()),
+                ("GuideManagement", () => new GuideManagement()),
+                ("GuideOperation", () => new GuideOperation())));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
 
         [Fact]
         public void Supplier_shop_payment_and_transfer_screens_are_laid_out_for_a_user() => AllLaidOut(
