@@ -1522,6 +1522,7 @@ namespace BelteTix
             this.popupContainerControl1.Size = new System.Drawing.Size(400, 190);
             this.radioGroup1.Location = new System.Drawing.Point(8, 8);
             this.radioGroup1.Size = new System.Drawing.Size(120, 100);
+            this.radioGroup1.Properties.Columns = 1;
             this.manuel.Location = new System.Drawing.Point(140, 8);
             this.manuel.Size = new System.Drawing.Size(120, 20);
             this.labelControl12.Location = new System.Drawing.Point(140, 37);
