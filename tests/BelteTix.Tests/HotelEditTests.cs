@@ -41,8 +41,19 @@ namespace BelteTix.Tests
             room.RecId = BelteTixMain.rClient.UpdateRoomType(room).RecId;
             BelteTixMain.RoomTypeList = new List<RoomType> { room };
 
+            int group = (int)BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Otel", GroupCode = "SHL", GroupName = "Sahil" }).RecId;
+            foreach (var code in new[] { "GEL", "DON" })
+                BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = code, Remark = code });
+            BelteTixMain.RoutePlanningList = BelteTixMain.rClient.GetRoutePlanningList();
+
             var card = Open(islemTipi.Yeni);
             Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            Enter(card, "lookUpEdit2", 6);
+            Enter(card, "textEdit3", "0242 512 00 00");
+            Enter(card, "textEdit4", "rez@deniz.com");
+            Enter(card, "lookUpEdit5", group);
+            Enter(card, "searchLookUpEdit3", BelteTixMain.RoutePlanningList[0].RecId);
+            Enter(card, "searchLookUpEdit4", BelteTixMain.RoutePlanningList[1].RecId);
             var rooms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
             rooms.AddNewRow();
             rooms.SetRowCellValue(rooms.FocusedRowHandle, "RoomTypeId", room.RecId);
@@ -58,6 +69,8 @@ namespace BelteTix.Tests
             Assert.Equal(codes.region.RecId, hotel.TransferRegion);
             Assert.Equal(authority, hotel.Authority);
             Assert.Equal((byte)ProductType.Hotel, hotel.IsProduct);
+            Assert.Equal(("0242 512 00 00", "rez@deniz.com", 6, group), (hotel.Phone1, hotel.Emal, hotel.OperatorConfirme.Value, hotel.FormGroupId.Value));
+            Assert.Equal(BelteTixMain.RoutePlanningList.Select(r => r.RecId), new[] { hotel.ArrRouteId, hotel.DepRouteId });
             var stored = BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId).Single();
             Assert.Equal(room.RecId, stored.RoomTypeId);
 
@@ -244,12 +257,13 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_products_daily_plan_entered_on_the_card_is_stored_and_shown_when_it_is_opened_again()
+        public void A_products_daily_plan_and_the_tour_picked_when_it_is_opened_again_are_stored()
         {
             ContractsData.Start();
             var codes = StoreCodes();
             TestSession.Grant("Hotels");
             var stay = ReportData.Hotel("Deniz Otel");
+            var tour = TourData.Tour();
 
             var card = new HotelEdit { ProductType = ProductType.Product };
             card.Show(islemTipi.Yeni, 0);
@@ -268,8 +282,14 @@ namespace BelteTix.Tests
             Assert.Equal((product.RecId, stay.RecId, 2, 1), (stored.ProductId, stored.HotelId.Value, stored.StayDay.Value, stored.OperationType.Value));
             card = new HotelEdit { ProductType = ProductType.Product };
             card.Show(islemTipi.Duzeltme, product.RecId);
-            using (card)
-                Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11").GetRowCellValue(0, "StayDay"));
+            Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11").GetRowCellValue(0, "StayDay"));
+            Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabTourPrice");
+            Enter(card, "searchLookUpEdit6", tour.RecId);
+            // The user moves on to the tour's prices: Mono's Validate and EndEdit do not post the focused editor's value.
+            Field<DevExpress.XtraGrid.GridControl>(card, "gridControlPrice").Focus();
+            Click(card, "barButtonItem1");
+            Assert.True(Pump(() => card.IsDisposed));
+            Assert.Equal(tour.RecId, BelteTixMain.rClient.GetHotel(product.RecId).TourId);
         }
 
         [Fact]

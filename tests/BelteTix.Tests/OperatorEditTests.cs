@@ -10,7 +10,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
-    /// saved, changed with its airports when opened again, its e-mails added and deleted, given a logo that is stored and cleared again;
+    /// saved with what its lookups pick, changed with its airports when opened again, its e-mails added and deleted, given a logo that is stored and cleared again;
     /// an operator without a name and a logo over 500 KB are refused.</summary>
     public class OperatorEditTests
     {
@@ -26,24 +26,43 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void An_operator_typed_in_is_saved()
+        public void An_operator_typed_in_is_saved_with_what_its_lookups_pick()
         {
             ContractsData.Start();
             int authority = TestSession.Grant("Operators");
+            var country = StoreCodes().country;
+            int group = (int)BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör", GroupCode = "ALM", GroupName = "Almanya" }).RecId;
+            int transfer = (int)BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "PRV", Name = "Özel", SType = 1 }).RecId;
+            int arrival = TransferData.Flight("XQ140").RecId;
+            int departure = (int)BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ141", RoundTrip = 1 }).RecId;
+            BelteTixMain.rClient.UpdateBank(new Bank { Code = "ZRT", Name = "Ziraat" });
+            BelteTixMain.BankList = BelteTixMain.rClient.GetBanklist();
+            BelteTixMain.rClient.UpdateOperator(new Operator { OperatorCode = "TUIN", Code = "TUIN", Name = "TUI Nordic" });
 
             WithCard(islemTipi.Yeni, 0, card =>
             {
                 Enter(card, "textEdit1", "TUI");
                 Enter(card, "textEdit2", "Tui Deutschland");
                 Enter(card, "yetkiKoduLookUpEdit", authority);
+                Enter(card, "countrySpinEdit", country.RecId);
+                Enter(card, "lookUpEdit5", group);
+                Enter(card, "lookUpEdit8", 2);
+                Enter(card, "searchLookUpEdit2", transfer);
+                Enter(card, "searchLookUpEdit3", arrival);
+                Enter(card, "searchLookUpEdit4", departure);
+                Enter(card, "lookUpEdit3", BelteTixMain.BankList.Single().RecId);
+                Enter(card, "searchLookUpEdit1", BelteTixMain.bizimUser.RecId);
+                Enter(card, "checkedComboBoxEdit1", "TUIN");
                 Click(card, "barButtonItem1");
                 Pump(() => !card.Visible);
             });
 
-            var stored = BelteTixMain.rClient.GetOperatorlist().Single();
-            Assert.Equal("TUI", stored.OperatorCode);
+            var stored = BelteTixMain.rClient.GetOperatorlist().Single(o => o.OperatorCode == "TUI");
             Assert.Equal("Tui Deutschland", stored.OperatorName);
             Assert.Equal(authority, stored.Authority);
+            Assert.Equal(new int?[] { country.RecId, group, 2, transfer, arrival, departure, BelteTixMain.BankList.Single().RecId, BelteTixMain.bizimUser.RecId },
+                new[] { stored.CountryId, stored.FormGroupId, stored.Confirme, stored.TransferType, stored.ArrivalFlight, stored.DepartureFlight, stored.BankId, stored.WebIntegrationUser });
+            Assert.Equal("TUIN", stored.TuiOperators);
         }
 
         [Fact]
