@@ -285,8 +285,6 @@ namespace BelteTix.Tests
             Assert.Equal(2, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView11").GetRowCellValue(0, "StayDay"));
             Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabTourPrice");
             Enter(card, "searchLookUpEdit6", tour.RecId);
-            // The user moves on to the tour's prices: Mono's Validate and EndEdit do not post the focused editor's value.
-            Field<DevExpress.XtraGrid.GridControl>(card, "gridControlPrice").Focus();
             Click(card, "barButtonItem1");
             Assert.True(Pump(() => card.IsDisposed));
             Assert.Equal(tour.RecId, BelteTixMain.rClient.GetHotel(product.RecId).TourId);

@@ -12,6 +12,17 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm() { IconOptions = new FormIconOptions(this); }
         public FormIconOptions IconOptions { get; }
+
+        /// <summary>What Windows Forms' Validate does and Mono's leaves out ("not yet implemented"): the
+        /// focused editor's value goes into the record it is bound to.</summary>
+        public new bool Validate()
+        {
+            Control focused = this;
+            while (focused is ContainerControl container && container.ActiveControl != null) focused = container.ActiveControl;
+            for (var c = focused; c != null && c != this; c = c.Parent)
+                foreach (Binding binding in c.DataBindings) binding.WriteValue();
+            return true;
+        }
     }
 
     /// <summary>The icon settings of a form, passed on to the form's own Icon and ShowIcon.</summary>
