@@ -486,7 +486,15 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.btnSave, this.barButtonItem1, this.barButtonItem2, this.barButtonItem3 });
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.btnSave), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.btnSave), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3) });
+            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3) });
+            this.btnSave.Caption = "Kaydet";
+            this.btnSave.Name = "btnSave";
+            this.barButtonItem1.Name = "barButtonItem1";
+            this.barButtonItem2.Caption = "Oyun Ekle";
+            this.barButtonItem2.Name = "barButtonItem2";
+            this.barButtonItem3.Caption = "Sil";
+            this.barButtonItem3.Name = "barButtonItem3";
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -502,18 +510,100 @@ namespace BelteTix
             this.Controls.Add(this.barDockControlRight);
             this.barManager1.Form = this;
             this.popupMenu1.Manager = this.barManager1;
-            this.Controls.Add(this.operatorSearchLookUpEdit);
+            // 
+            // layoutControl1: the operator and voucher with the button that fetches the hotel reservation's
+            // guests, the guests over the games
+            // 
+            this.layoutControl1.Controls.Add(this.operatorSearchLookUpEdit);
+            this.layoutControl1.Controls.Add(this.txtVoucher);
+            this.layoutControl1.Controls.Add(this.simpleButton1);
+            this.layoutControl1.Controls.Add(this.gridControl2);
+            this.layoutControl1.Controls.Add(this.gridControl1);
+            this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Location = new System.Drawing.Point(0, 24);
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControl1.Size = new System.Drawing.Size(900, 576);
+            this.layoutControl1.TabIndex = 0;
             this.operatorSearchLookUpEdit.Name = "operatorSearchLookUpEdit";
-            this.Controls.Add(this.txtVoucher);
+            this.operatorSearchLookUpEdit.Size = new System.Drawing.Size(200, 20);
+            this.operatorSearchLookUpEdit.TabIndex = 0;
             this.txtVoucher.Name = "txtVoucher";
-            this.Controls.Add(this.gridControl2);
-            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl2.Name = "gridControl2";
-            this.Controls.Add(this.gridControl1);
-            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl1.Name = "gridControl1";
-            this.Controls.Add(this.simpleButton1);
+            this.txtVoucher.Size = new System.Drawing.Size(160, 20);
+            this.txtVoucher.TabIndex = 1;
             this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Size = new System.Drawing.Size(150, 22);
+            this.simpleButton1.TabIndex = 2;
+            this.simpleButton1.Text = "Misafirleri Getir";
+            this.gridControl2.Name = "gridControl2";
+            this.gridControl2.TabIndex = 3;
+            this.gridControl1.Name = "gridControl1";
+            this.gridControl1.TabIndex = 4;
+            this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup1.GroupBordersVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlGroup4,
+            this.layoutControlGroup3,
+            this.splitterItem1,
+            this.layoutControlGroup2});
+            this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlGroup1.Name = "Root";
+            this.layoutControlGroup1.Size = new System.Drawing.Size(892, 568);
+            this.layoutControlGroup1.Text = "Root";
+            this.layoutControlGroup1.TextVisible = false;
+            this.layoutControlGroup4.GroupBordersVisible = false;
+            this.layoutControlGroup4.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.layoutControlItem3,
+            this.emptySpaceItem1});
+            this.layoutControlGroup4.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlGroup4.Name = "layoutControlGroup4";
+            this.layoutControlGroup4.Size = new System.Drawing.Size(892, 28);
+            this.layoutControlGroup4.TextVisible = false;
+            this.layoutControlItem1.Control = this.operatorSearchLookUpEdit;
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.Size = new System.Drawing.Size(290, 28);
+            this.layoutControlItem1.Text = "Operatör";
+            this.layoutControlItem2.Control = this.txtVoucher;
+            this.layoutControlItem2.Location = new System.Drawing.Point(290, 0);
+            this.layoutControlItem2.Name = "layoutControlItem2";
+            this.layoutControlItem2.Size = new System.Drawing.Size(250, 28);
+            this.layoutControlItem2.Text = "Voucher";
+            this.layoutControlItem3.Control = this.simpleButton1;
+            this.layoutControlItem3.Location = new System.Drawing.Point(540, 0);
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.Size = new System.Drawing.Size(160, 28);
+            this.layoutControlItem3.TextVisible = false;
+            this.emptySpaceItem1.Location = new System.Drawing.Point(700, 0);
+            this.emptySpaceItem1.Name = "emptySpaceItem1";
+            this.emptySpaceItem1.Size = new System.Drawing.Size(192, 28);
+            this.layoutControlGroup3.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem4});
+            this.layoutControlGroup3.Location = new System.Drawing.Point(0, 28);
+            this.layoutControlGroup3.Name = "layoutControlGroup3";
+            this.layoutControlGroup3.Size = new System.Drawing.Size(892, 230);
+            this.layoutControlGroup3.Text = "Misafirler";
+            this.layoutControlItem4.Control = this.gridControl2;
+            this.layoutControlItem4.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem4.Name = "layoutControlItem4";
+            this.layoutControlItem4.Size = new System.Drawing.Size(868, 200);
+            this.layoutControlItem4.TextVisible = false;
+            this.splitterItem1.Location = new System.Drawing.Point(0, 258);
+            this.splitterItem1.Name = "splitterItem1";
+            this.splitterItem1.Size = new System.Drawing.Size(892, 5);
+            this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem5});
+            this.layoutControlGroup2.Location = new System.Drawing.Point(0, 263);
+            this.layoutControlGroup2.Name = "layoutControlGroup2";
+            this.layoutControlGroup2.Size = new System.Drawing.Size(892, 305);
+            this.layoutControlGroup2.Text = "Golf Oyunları";
+            this.layoutControlItem5.Control = this.gridControl1;
+            this.layoutControlItem5.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem5.Name = "layoutControlItem5";
+            this.layoutControlItem5.Size = new System.Drawing.Size(868, 275);
+            this.layoutControlItem5.TextVisible = false;
             this.Controls.Add(this.layoutControl1);
             this.operatorSearchLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.golfReservationBindingSource, "OperatorId", true));
             this.txtVoucher.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.golfReservationBindingSource, "Voucher", true));
@@ -536,6 +626,7 @@ namespace BelteTix
             this.gridView4.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView4_InitNewRow);
             this.gridView4.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridView4_MouseDown);
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.ClientSize = new System.Drawing.Size(900, 600);
             this.Name = "GolfReservationEdit";
             this.Text = "Golf Reservation";
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit4)).EndInit();
