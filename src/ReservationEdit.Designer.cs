@@ -909,7 +909,7 @@ namespace BelteTix
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Location = new System.Drawing.Point(0, 25);
             this.layoutControl1.Name = "layoutControl1";
-            this.layoutControl1.Size = new System.Drawing.Size(1200, 735);
+            this.layoutControl1.Size = new System.Drawing.Size(1500, 735);
             this.layoutControl1.TabIndex = 0;
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.operatorSearchLookUpEdit.Location = new System.Drawing.Point(0, 0);
@@ -1252,7 +1252,7 @@ namespace BelteTix
             this.txtVoucher.EditValueChanged += new System.EventHandler(this.txtVoucher_EditValueChanged);
             this.txtVoucher.Leave += new System.EventHandler(this.txtVoucher_Leave);
             this.yetkiKoduLookUpEdit.Leave += new System.EventHandler(this.yetkiKoduLookUpEdit_Leave);
-            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.ClientSize = new System.Drawing.Size(1500, 760);
             this.Name = "ReservationEdit";
             this.Text = "Reservation";
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).EndInit();
