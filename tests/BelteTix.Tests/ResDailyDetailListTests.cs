@@ -29,10 +29,10 @@ namespace BelteTix.Tests
         }
 
         /// <summary>The reservation list with the stays checking in between the dates listed on its stays tab,
-        /// the first one focused, and its first tab shown again (where the stay's menu items are).</summary>
-        internal static ReservationList ListStays(DateTime begin, DateTime end)
+        /// the first one focused, and its first tab shown again (where the stay's menu items are); in the main window given.</summary>
+        internal static ReservationList ListStays(DateTime begin, DateTime end, Form main = null)
         {
-            var list = new ReservationList();
+            var list = new ReservationList { MdiParent = main };
             list.Show();
             var tabs = Field<XtraTabControl>(list, "xtraTabControl1");
             tabs.SelectedTabPageIndex = 1;

@@ -51,7 +51,7 @@ namespace BelteTix.Tests
 
         internal static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
 
-        static void Allow() => BelteTixMain.bizimUser.UserFormRights.Add(new UserFormRight { UserId = BelteTixMain.bizimUser.RecId, FormName = "ResSpecialPrice", Allowed = 1 });
+        internal static void Allow() => BelteTixMain.bizimUser.UserFormRights.Add(new UserFormRight { UserId = BelteTixMain.bizimUser.RecId, FormName = "ResSpecialPrice", Allowed = 1 });
 
         [Fact]
         public void A_buy_price_set_by_hand_is_stored_and_spread_evenly_over_the_nights()

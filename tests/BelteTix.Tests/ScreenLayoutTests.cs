@@ -113,8 +113,46 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Reservation_list_and_cards_are_laid_out_for_a_user() => AllLaidOut(
-            ("ReservationList", () => new ReservationList()));
+        public void Reservation_list_and_cards_are_laid_out_for_a_user()
+        {
+            var main = MainFormTests.Open(() =>
+            {
+                TestSession.Grant("Reservations");
+                ReservationListTests.CodeCaptions("Reservations");
+                ResSpecialPriceTests.Allow();
+                ResSpecialPriceTests.Stay();
+            });
+            T Opened<T>(T list) where T : Form { list.MdiParent = main; list.Show(); return list; }
+            ReservationEdit NewCard() => ReservationEditTests.OpenNew(Opened(new ReservationList()), new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
+            var faults = Walk(main,
+                ("ReservationList", () => new ReservationList()),
+                ("ReservationEdit", () => NewCard()),
+                ("ReservationDetailEdit", () =>
+                {
+                    var card = NewCard();
+                    ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
+                    TestSession.Field<BarButtonItem>(card, "barButtonItem2").PerformClick();
+                    return null;
+                }),
+                ("ReservationOperatorList", () => new ReservationOperatorList()),
+                ("ReservationOperatorEdit", () =>
+                {
+                    TestSession.Field<BarButtonItem>(Opened(new ReservationOperatorList()), "barButtonItem1").PerformClick();
+                    return Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+                }),
+                ("ResSpecialPrice", () =>
+                {
+                    var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30), main);
+                    TestSession.Field<BarButtonItem>(list, "barButtonItem37").PerformClick();
+                    return null;
+                }),
+                ("GolfReservationEdit", () =>
+                {
+                    Opened(new GolfReservationList()).newItem.PerformClick();
+                    return Application.OpenForms.OfType<GolfReservationEdit>().Last();
+                }));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
 
         [Fact]
         public void Reservation_tool_and_search_screens_are_laid_out_for_a_user() => AllLaidOut(
@@ -154,7 +192,8 @@ namespace BelteTix.Tests
             ("TransferOperationList", () => new TransferOperationList()));
 
         /// <summary>Opens each screen in the main window as the program does (a card from its list where the program
-        /// opens it so), looks at it at its own size and closes it, then the main window; the faults of all.</summary>
+        /// opens it so), looks at it at its own size and closes it, then the main window; the faults of all. A screen
+        /// whose open gives no form is the dialog that its opening shows.</summary>
         internal static List<string> Walk(MainForm main, params (string name, Func<Form> open)[] screens)
         {
             var faults = new List<string>();
@@ -166,15 +205,17 @@ namespace BelteTix.Tests
             {
                 current = name;
                 Form form = null;
+                var inDialog = new List<string>();
                 try
                 {
                     Dialogs.Answer(DialogResult.OK, () =>
                     {
                         form = open();
-                        if (!form.Visible) { if (!form.Modal && form.MdiParent == null && form.Owner == null) form.MdiParent = main; form.Show(); }
+                        if (form != null && !form.Visible) { if (!form.Modal && form.MdiParent == null && form.Owner == null) form.MdiParent = main; form.Show(); }
                         Application.DoEvents();
-                    }, d => d.Close());
-                    faults.AddRange(Faults(form).Select(f => name + ": " + f));
+                    }, d => { inDialog.AddRange(Faults(d)); d.Close(); });
+                    // a screen the program opens as a dialog (open gives none) is looked at while that dialog is open
+                    faults.AddRange((form == null ? inDialog : Faults(form)).Select(f => name + ": " + f));
                 }
                 catch (Exception e) { faults.Add(name + ": " + e.GetType().Name + " " + e.Message); }
                 finally { if (form != null) Dialogs.Answer(DialogResult.Yes, form.Close, d => d.Close()); }
