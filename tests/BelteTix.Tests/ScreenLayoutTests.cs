@@ -122,8 +122,46 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Reservation_list_and_cards_are_laid_out_for_a_user() => AllLaidOut(
-            ("ReservationList", () => new ReservationList()));
+        public void Reservation_list_and_cards_are_laid_out_for_a_user()
+        {
+            var main = MainFormTests.Open(() =>
+            {
+                TestSession.Grant("Reservations");
+                ReservationListTests.CodeCaptions("Reservations");
+                ResSpecialPriceTests.Allow();
+                ResSpecialPriceTests.Stay();
+            });
+            T Opened<T>(T list) where T : Form { list.MdiParent = main; list.Show(); return list; }
+            ReservationEdit NewCard() => ReservationEditTests.OpenNew(Opened(new ReservationList()), new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
+            var faults = Walk(main,
+                ("ReservationList", () => new ReservationList()),
+                ("ReservationEdit", () => NewCard()),
+                ("ReservationDetailEdit", () =>
+                {
+                    var card = NewCard();
+                    ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
+                    TestSession.Field<BarButtonItem>(card, "barButtonItem2").PerformClick();
+                    return null;
+                }),
+                ("ReservationOperatorList", () => new ReservationOperatorList()),
+                ("ReservationOperatorEdit", () =>
+                {
+                    TestSession.Field<BarButtonItem>(Opened(new ReservationOperatorList()), "barButtonItem1").PerformClick();
+                    return Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+                }),
+                ("ResSpecialPrice", () =>
+                {
+                    var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30), main);
+                    TestSession.Field<BarButtonItem>(list, "barButtonItem37").PerformClick();
+                    return null;
+                }),
+                ("GolfReservationEdit", () =>
+                {
+                    Opened(new GolfReservationList()).newItem.PerformClick();
+                    return Application.OpenForms.OfType<GolfReservationEdit>().Last();
+                }));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
 
         [Fact]
         public void Reservation_tool_and_search_screens_are_laid_out_for_a_user() => AllLaidOut(
