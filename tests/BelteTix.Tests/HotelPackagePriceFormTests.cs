@@ -69,21 +69,22 @@ namespace BelteTix.Tests
 
         static HotelPriceItem Priced(HotelPackagePriceForm form) => Assert.Single((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
 
-        /// <summary>Books the focused package row (or the first alternative flight of it) with the guests as the booking
-        /// dialog gives them; the messages shown.</summary>
+        /// <summary>Books the focused package row (or the first alternative flight of it, clicked in the alternative flights
+        /// the grid shows under the price rows) with the guests as the booking dialog gives them; the messages shown.</summary>
         static List<string> Book(HotelPackagePriceForm form, bool alternative = false)
         {
-            var view = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "bandedGridView1");
-            view.FocusedRowHandle = 0;
-            if (alternative)
-            {
-                // the user opens the row's alternative flights and clicks into the first one
-                view.ExpandMasterRow(0);
-                var flights = (DevExpress.XtraGrid.Views.Base.ColumnView)view.GetDetailView(0, 0);
-                flights.FocusedRowHandle = 0;
-                Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1").FocusedView = flights;
-            }
+            Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "bandedGridView1").FocusedRowHandle = 0;
+            if (alternative) ClickRow(Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Last(), 0);
             return Click(form, alternative ? "barButtonItem3" : "barButtonItem2", DialogResult.OK, dialog => TestSession.Find<SimpleButton>(dialog, "saveButton").PerformClick());
+        }
+
+        /// <summary>Clicks the row of a table the grid shows, as the mouse does.</summary>
+        static void ClickRow(DataGridView table, int row)
+        {
+            var cell = table.GetCellDisplayRectangle(0, row, true);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, cell.Left + 5, cell.Top + cell.Height / 2, 0);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(table, new object[] { at });
         }
 
         static Dictionary<string, int> Seats() => BelteTixMain.rClient.GetFlightContractList().ToDictionary(c => c.ContractCode, c => c.Capacity);
@@ -166,6 +167,10 @@ namespace BelteTix.Tests
                 form.Show();
                 Search(form, op.RecId, hotel.RecId, from, to);
                 Assert.Equal(new[] { "Kaydedildi" }, Book(form, alternative: true));
+                // a click back on the price rows makes them the grid's focused view again
+                var grid = Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+                ClickRow(grid.Controls.OfType<DataGridView>().First(), 0);
+                Assert.Same(grid.MainView, grid.FocusedView);
             }
             var booked = BelteTixMain.rClient.GetReservationService1(1);
             Assert.Equal(1092.0, Assert.Single(booked.ReservationDetails).Amount);

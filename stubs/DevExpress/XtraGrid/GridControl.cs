@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraGrid.GridControl (DevExpress WinForms suite): the control that binds a
 // DataSource and shows its MainView. The rows are shown in a DataGridView (virtual mode) built
 // from the view's visible columns; the control forwards the user's clicks, keys, edits and focus
-// moves to the view, which raises the view events the screens handle.
+// moves to the view, which raises the view events the screens handle. A grid with a detail level
+// shows the focused master row's detail rows (its first relation) in a second table under them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,6 +29,8 @@ namespace DevExpress.XtraGrid
         int initCount;
         readonly GridDisplay display;
         readonly Label footer;
+        GridDisplay detail;
+        ColumnView detailView;
 
         public GridControl()
         {
@@ -66,6 +69,41 @@ namespace DevExpress.XtraGrid
         BaseView focusedView;
         /// <summary>The view the user works in: the main view, or the detail view set here (as a click into it does).</summary>
         public BaseView FocusedView { get => focusedView ?? MainView; set => focusedView = value; }
+
+        /// <summary>The user clicked or moved into a shown table: its view becomes the focused view.</summary>
+        internal void OnDisplayFocused(ColumnView view) => focusedView = view == mainView ? null : view;
+
+        /// <summary>The table that shows a view: the master rows, or the shown detail rows.</summary>
+        GridDisplay DisplayOf(BaseView view) => view == null ? null : view == mainView ? display : view == detailView ? detail : null;
+
+        /// <summary>Expands the focused master row (collapsing the others) and shows its first relation's rows
+        /// in the level's view under the master rows; when the focus stays on the shown row only a reload does.</summary>
+        void ShowDetail(bool reload)
+        {
+            if (!(mainView is GridView gv) || LevelTree.Nodes.Count == 0) return;
+            var row = gv.GetFocusedRow();
+            if (!reload && ReferenceEquals(detailView?.SourceRow, row)) return;
+            gv.CollapseAllDetails();
+            if (row != null) gv.ExpandMasterRow(gv.FocusedRowHandle);
+            var v = gv.GetDetailView(gv.FocusedRowHandle, 0) as ColumnView;
+            // an empty detail does not expand, as in the suite; nor here one without columns (a list of plain values)
+            if (v != null && (v.DataSource == null || v.RowCount == 0 || v.VisibleColumns.Count == 0)) { gv.CollapseAllDetails(); v = null; }
+            if (focusedView != null && focusedView != v) focusedView = null;
+            detailView = v;
+            if (detail == null)
+            {
+                detail = new GridDisplay(this) { Dock = DockStyle.Bottom, Height = ClientSize.Height / 2 };
+                Controls.Add(detail);
+            }
+            detail.Visible = v != null;
+            if (v != null) detail.Rebuild(v);
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (detail != null) detail.Height = ClientSize.Height / 2;
+        }
         public ViewRepositoryCollection ViewCollection { get; }
         public ViewRepositoryCollection Views => ViewCollection;
         public GridLevelTree LevelTree { get; }
@@ -109,16 +147,18 @@ namespace DevExpress.XtraGrid
 
         internal void OnViewLayoutChanged(BaseView view)
         {
-            if (view != mainView || initCount > 0 || !(view is ColumnView v) || v.IsInitializing) return;
-            display.Rebuild(v);
+            if (initCount > 0 || !(view is ColumnView v) || v.IsInitializing || DisplayOf(view) == null) return;
+            DisplayOf(view).Rebuild(v);
+            if (view != mainView) return;
             UpdateFooter(v);
+            ShowDetail(true);
         }
 
         internal void InvalidateDisplay(BaseView view)
         {
-            if (view != mainView || initCount > 0) return;
-            display.Invalidate();
-            if (view is ColumnView v) UpdateFooter(v);
+            if (initCount > 0) return;
+            DisplayOf(view)?.Invalidate();
+            if (view == mainView && view is ColumnView v) UpdateFooter(v);
         }
 
         void UpdateFooter(ColumnView v)
@@ -129,11 +169,16 @@ namespace DevExpress.XtraGrid
             footer.Text = string.Join("    ", sums.Select(s => (s.OwnerColumn != null ? s.OwnerColumn.GetCaption() + ": " : "") + s.GetDisplayText(s.SummaryValue, false)));
         }
 
-        internal void OnViewFocusChanged(ColumnView view) { if (view == mainView && initCount == 0) display.SyncCurrentCell(view); }
-        internal void OnViewErrorsChanged(ColumnView view) { if (view == mainView && initCount == 0) display.ShowErrors(view); }
-        internal void OnViewSelectionChanged(ColumnView view) { if (view == mainView && initCount == 0) display.SyncSelection(view); }
+        internal void OnViewFocusChanged(ColumnView view)
+        {
+            if (initCount > 0) return;
+            DisplayOf(view)?.SyncCurrentCell(view);
+            if (view == mainView) ShowDetail(false);
+        }
+        internal void OnViewErrorsChanged(ColumnView view) { if (initCount == 0) DisplayOf(view)?.ShowErrors(view); }
+        internal void OnViewSelectionChanged(ColumnView view) { if (initCount == 0) DisplayOf(view)?.SyncSelection(view); }
         internal void SetRowError(ColumnView view, int rowHandle, string text) { if (view == mainView) display.SetRowError(view, rowHandle, text); }
-        internal void ScrollTo(ColumnView view, int rowHandle) { if (view == mainView) display.ScrollTo(view, rowHandle); }
+        internal void ScrollTo(ColumnView view, int rowHandle) => DisplayOf(view)?.ScrollTo(view, rowHandle);
         internal void BestFit(ColumnView view, GridColumn column) { if (view == mainView) display.BestFit(view, column); }
         internal int GetLastDisplayedRow(ColumnView view) => view == mainView ? display.LastDisplayedRow(view) : view.RowCount - 1;
 
@@ -148,15 +193,16 @@ namespace DevExpress.XtraGrid
         internal DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(ColumnView view, Point pt)
         {
             var hi = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { HitPoint = pt, View = view };
-            if (view != mainView) return hi;
-            if (footer.Visible && footer.Bounds.Contains(pt)) { hi.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Footer; return hi; }
-            display.HitTest(view, new Point(pt.X - display.Left, pt.Y - display.Top), hi);
+            var shown = DisplayOf(view);
+            if (shown == null) return hi;
+            if (view == mainView && footer.Visible && footer.Bounds.Contains(pt)) { hi.HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.Footer; return hi; }
+            shown.HitTest(view, new Point(pt.X - shown.Left, pt.Y - shown.Top), hi);
             return hi;
         }
 
         /// <summary>Forwards a mouse event of the inner table to the control's and the view's handlers,
         /// in the control's coordinates.</summary>
-        internal MouseEventArgs ToControl(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + display.Left, e.Y + display.Top, e.Delta);
+        internal MouseEventArgs ToControl(Control table, MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + table.Left, e.Y + table.Top, e.Delta);
         internal void ForwardMouseDown(MouseEventArgs e) { OnMouseDown(e); }
         internal void ForwardMouseUp(MouseEventArgs e) { OnMouseUp(e); }
         internal void ForwardMouseMove(MouseEventArgs e) { OnMouseMove(e); }
@@ -171,7 +217,7 @@ namespace DevExpress.XtraGrid
         internal void ForwardDragOver(DragEventArgs e) => OnDragOver(e);
         internal void ForwardDragDrop(DragEventArgs e) => OnDragDrop(e);
         internal void ForwardDragLeave(EventArgs e) => OnDragLeave(e);
-        public override bool Focused => base.Focused || display.Focused || display.ContainsFocus;
+        public override bool Focused => base.Focused || ContainsFocus;
         public bool IsFocused => Focused;
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); display.Focus(); }
 

@@ -1,6 +1,7 @@
 // Stand-in for the master-detail members of DevExpress.XtraGrid.Views.Grid.GridView (DevExpress
 // WinForms suite): expanding a master row binds a detail view (the level's template, or the one the
-// MasterRowGetLevelDefaultView handler gives) to the row's relation list. Detail views are not drawn.
+// MasterRowGetLevelDefaultView handler gives) to the row's relation list. The grid control draws
+// the focused master row's detail view under the master rows.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
