@@ -20,7 +20,12 @@ namespace DevExpress.XtraEditors
             Control focused = this;
             while (focused is ContainerControl container && container.ActiveControl != null) focused = container.ActiveControl;
             for (var c = focused; c != null && c != this; c = c.Parent)
-                foreach (Binding binding in c.DataBindings) binding.WriteValue();
+                foreach (Binding binding in c.DataBindings)
+                {
+                    // a value its record's member does not take is left out, as a formatting binding leaves it
+                    try { binding.WriteValue(); }
+                    catch (Exception) { }
+                }
             return true;
         }
     }
