@@ -228,15 +228,21 @@ namespace BelteTix
             this.gridControl2.MainView = this.gridView7;
             this.gridView7.GridControl = this.gridControl2;
             this.gridView7.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn2, this.gridColumn3, this.gridColumn4 });
-            this.gridColumn2.Caption = "gridColumn2";
+            // the hotels the Load lists (HotelView): the tick, the hotel's id and name
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemCheckEdit4);
+            this.gridColumn2.FieldName = "Check";
+            this.gridColumn2.Caption = "Seç";
+            this.gridColumn2.ColumnEdit = this.repositoryItemCheckEdit4;
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 0;
-            this.gridColumn3.Caption = "gridColumn3";
-            this.gridColumn3.Visible = true;
-            this.gridColumn3.VisibleIndex = 1;
-            this.gridColumn4.Caption = "gridColumn4";
+            this.gridColumn3.FieldName = "RecId";
+            this.gridColumn3.Caption = "Id";
+            this.gridColumn4.FieldName = "Remark";
+            this.gridColumn4.Caption = "Otel";
+            this.gridColumn4.OptionsColumn.AllowEdit = false;
+            this.gridColumn4.Width = 200;
             this.gridColumn4.Visible = true;
-            this.gridColumn4.VisibleIndex = 2;
+            this.gridColumn4.VisibleIndex = 1;
             this.barManager1.Bars.Add(this.bar3);
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
@@ -266,6 +272,28 @@ namespace BelteTix
             this.radioGroup1.Size = new System.Drawing.Size(230, 26);
             this.radioGroup1.TabIndex = 0;
             this.Controls.Add(this.radioGroup1);
+            // the lists the code fills: the operators, sub-regions, seasons and currencies the constructor gives their
+            // binding sources, the hotel, region and operator groups the group buttons fetch; the markets the Load gives
+            // lookUpEdit1
+            this.OperatorlookUpEdit2.Properties.DataSource = this.operatorBindingSource;
+            this.OperatorlookUpEdit2.Properties.ValueMember = "RecId";
+            this.OperatorlookUpEdit2.Properties.DisplayMember = "OperatorCode";
+            this.subRegionLookUpEdit.Properties.DataSource = this.subRegionBindingSource;
+            this.subRegionLookUpEdit.Properties.ValueMember = "RecId";
+            this.subRegionLookUpEdit.Properties.DisplayMember = "Remark";
+            this.SeasonlookUpEdit1.Properties.DataSource = this.seasonBindingSource;
+            this.SeasonlookUpEdit1.Properties.ValueMember = "RecId";
+            this.SeasonlookUpEdit1.Properties.DisplayMember = "Code";
+            this.CurrlookUpEdit1.Properties.DataSource = this.currencyBindingSource1;
+            this.CurrlookUpEdit1.Properties.ValueMember = "RecId";
+            this.CurrlookUpEdit1.Properties.DisplayMember = "CurencyCode";
+            this.OtelGrplookUpEdit1.Properties.DataSource = this.formGroupBindingSource1;
+            this.BolgeGrplookUpEdit1.Properties.DataSource = this.formGroupBindingSource2;
+            this.OperatorGrplookUpEdit1.Properties.DataSource = this.formGroupBindingSource3;
+            this.OtelGrplookUpEdit1.Properties.ValueMember = this.BolgeGrplookUpEdit1.Properties.ValueMember = this.OperatorGrplookUpEdit1.Properties.ValueMember = "RecId";
+            this.OtelGrplookUpEdit1.Properties.DisplayMember = this.BolgeGrplookUpEdit1.Properties.DisplayMember = this.OperatorGrplookUpEdit1.Properties.DisplayMember = "GroupCode";
+            this.lookUpEdit1.Properties.ValueMember = "RecId";
+            this.lookUpEdit1.Properties.DisplayMember = "Code";
             // each group editor lies on its single editor, hidden until its button chooses a group
             this.labelControl9.Location = new System.Drawing.Point(8, 72);
             this.labelControl9.Text = "Operatör";

@@ -50,6 +50,17 @@ namespace BelteTix.Tests
             foreach (Binding binding in editor.DataBindings) binding.WriteValue();
         }
 
+        /// <summary>Picks the entry that shows the text in the lookup's drop-down list, as the user does.</summary>
+        public static void Pick(BaseEdit lookup, string text)
+        {
+            ShowPage(lookup);
+            var list = lookup.Controls.OfType<ComboBox>().Single();
+            var shown = list.Items.Cast<object>().Select(i => i.ToString()).ToList();
+            int index = shown.IndexOf(text);
+            if (index < 0) throw new System.InvalidOperationException(lookup.Name + " does not list " + text + " among " + string.Join(",", shown));
+            list.SelectedIndex = index;
+        }
+
         /// <summary>Brings the tab pages that hold the control to the front, as the user does before using it.</summary>
         public static void ShowPage(Control control)
         {

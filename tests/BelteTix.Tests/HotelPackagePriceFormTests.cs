@@ -52,16 +52,17 @@ namespace BelteTix.Tests
             return (from, to);
         }
 
-        static List<string> Search(HotelPackagePriceForm form, int? operatorId, int hotelId, Region from = null, Region to = null)
+        /// <summary>Searches the stay of 10-13 June for two adults, the operator, airports and hotel picked from their lookups' lists.</summary>
+        static List<string> Search(HotelPackagePriceForm form, Operator op, Hotel hotel, Region from = null, Region to = null)
         {
-            Field<SearchLookUpEdit>(form, "operatorSearchLookUpEdit").EditValue = operatorId;
+            if (op != null) GridUser.Pick(Field<SearchLookUpEdit>(form, "operatorSearchLookUpEdit"), op.OperatorCode);
             Field<DateEdit>(form, "saleDateEdit").EditValue = new DateTime(2025, 3, 1);
             Field<DateEdit>(form, "beginDateDateEdit").EditValue = new DateTime(2025, 6, 10);
             Field<DateEdit>(form, "endDateDateEdit").EditValue = new DateTime(2025, 6, 13);
             Field<CalcEdit>(form, "paxCalcEdit").EditValue = 2;
-            Field<SearchLookUpEdit>(form, "searchLookUpEdit6").EditValue = from?.RecId;
-            Field<SearchLookUpEdit>(form, "searchLookUpEdit3").EditValue = to?.RecId;
-            Field<SearchLookUpEdit>(form, "hotelSearchLookUpEdit").EditValue = hotelId;
+            if (from != null) GridUser.Pick(Field<SearchLookUpEdit>(form, "searchLookUpEdit6"), from.RegionCode);
+            if (to != null) GridUser.Pick(Field<SearchLookUpEdit>(form, "searchLookUpEdit3"), to.RegionCode);
+            GridUser.Pick(Field<SearchLookUpEdit>(form, "hotelSearchLookUpEdit"), hotel.HotelName);
             // the hotel's room types load while the wait form shows
             Assert.True(Pump(() => !BelteTixMain.Splash.IsSplashFormVisible));
             return Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(form, "simpleButton1").PerformClick());
@@ -98,7 +99,7 @@ namespace BelteTix.Tests
             using (var form = new HotelPackagePriceForm())
             {
                 form.Show();
-                Search(form, op.RecId, hotel.RecId, from, to);
+                Search(form, op, hotel, from, to);
                 var row = Priced(form);
                 Assert.Equal((hotel.RecId, BelteTixMain.rClient.GetHotelContract(hotel.RecId, 0, false, 0).Single().RecId), (row.HotelId, row.ContractId));
                 Assert.Equal(("Deniz Otel", "Standart", "Her şey dahil", 300.0), (row.HotelName, row.RoomTypeName, row.BoardName, row.HotelPrice));
@@ -122,7 +123,7 @@ namespace BelteTix.Tests
             using (var form = new HotelPackagePriceForm())
             {
                 form.Show();
-                Search(form, op.RecId, hotel.RecId, from, to);
+                Search(form, op, hotel, from, to);
                 var price = Priced(form);
                 Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "bandedGridView1").FocusedRowHandle = 0;
                 var shown = Click(form, "barButtonItem2", DialogResult.OK, dialog =>
@@ -164,7 +165,7 @@ namespace BelteTix.Tests
             using (var form = new HotelPackagePriceForm())
             {
                 form.Show();
-                Search(form, op.RecId, hotel.RecId, from, to);
+                Search(form, op, hotel, from, to);
                 Assert.Equal(new[] { "Kaydedildi" }, Book(form, alternative: true));
             }
             var booked = BelteTixMain.rClient.GetReservationService1(1);
@@ -182,11 +183,11 @@ namespace BelteTix.Tests
             using (var form = new HotelPackagePriceForm())
             {
                 form.Show();
-                Search(form, op.RecId, hotel.RecId);
+                Search(form, op, hotel);
                 Field<CheckEdit>(form, "chArrTransfer").Checked = true;
-                Field<SearchLookUpEdit>(form, "searchLookUpEdit4").EditValue = types[0].RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(form, "searchLookUpEdit4"), "VIP");
                 Field<CheckEdit>(form, "chDepTransfer").Checked = true;
-                Field<SearchLookUpEdit>(form, "searchLookUpEdit5").EditValue = types[1].RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(form, "searchLookUpEdit5"), "SHR");
                 Book(form);
             }
 
@@ -203,7 +204,7 @@ namespace BelteTix.Tests
             using (var form = new HotelPackagePriceForm())
             {
                 form.Show();
-                var shown = Search(form, null, hotel.RecId);
+                var shown = Search(form, null, hotel);
                 Assert.Contains("Operator Giriniz...", shown);
                 Assert.Empty((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
             }

@@ -60,14 +60,16 @@ namespace BelteTix.Tests
             return (s, offer);
         }
 
-        /// <summary>Exports the season's offers with the control chosen (the combo's entry and the ticked values); the workbook.</summary>
-        static ClosedXML.Excel.XLWorkbook ExportBook(Season season, int control = -1, string ticked = "")
+        /// <summary>Exports the season's offers (picked from the season list) with the control chosen (the combo's entry and the
+        /// ticked values); the workbook.</summary>
+        static ClosedXML.Excel.XLWorkbook ExportBook(Season season, int control = -1, string ticked = "", Action<SpoExcel> more = null)
         {
             ClosedXML.Excel.XLWorkbook book = null;
             ReportData.Modal(new SpoExcel(), f =>
             {
                 TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = "0";
-                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                more?.Invoke(f);
                 TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = control;
                 TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = ticked;
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
@@ -80,9 +82,17 @@ namespace BelteTix.Tests
         {
             var (s, _) = StoreOffer();
 
-            // the hotel's head (currency, category, sub-region, board), the room with its period and the
-            // offer's sales start, a row per pax mix with its price, and the offer's remark
-            var ws = ExportBook(s.Season).Worksheet("SUN");
+            // the hotel ticked in the hotel list, the operator and currency picked from theirs: the hotel's head
+            // (currency, category, sub-region, board), the room with its period and the offer's sales start, a row
+            // per pax mix with its price, and the offer's remark
+            ReportData.Operator("Sun Tours");
+            var ws = ExportBook(s.Season, more: f =>
+            {
+                var hotels = TestSession.Find<DevExpress.XtraGrid.GridControl>(f, "gridControl2");
+                GridUser.Tick(hotels, GridUser.Row(hotels, "Remark", "Sunset Beach"), "Check");
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "OperatorlookUpEdit2"), "SUN");
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "CurrlookUpEdit1"), "USD");
+            }).Worksheet("SUN");
             Assert.Equal(new[] { "Sunset Beach", "USD", "5*", "Kemer", "All inclusive" }, new[] { ws.Cell("A1"), ws.Cell("A2"), ws.Cell("B2"), ws.Cell("C2"), ws.Cell("D2") }.Select(c => c.GetString()));
             Assert.Equal(new[] { "Double", new DateTime(2025, 5, 1).ToShortDateString(), new DateTime(2025, 5, 31).ToShortDateString(), new DateTime(2025, 1, 1).ToShortDateString() },
                 new[] { ws.Cell("A4"), ws.Cell("B4"), ws.Cell("B5"), ws.Cell("B7") }.Select(c => c.GetString()));
