@@ -153,6 +153,31 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.currencyBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tourVehicleCostDefBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vehicleTypeBindingSource)).BeginInit();
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.lookUpEdit5.Properties.DataSource = this.tourVehicleTypeBindingSource;
+            this.lookUpEdit5.Properties.ValueMember = "Id";
+            this.lookUpEdit5.Properties.DisplayMember = "Remark";
+            this.gridLookUpEdit1.Properties.DataSource = this.renlatorColorsBindingSource;
+            this.gridLookUpEdit1.Properties.ValueMember = "ColorName";
+            this.gridLookUpEdit1.Properties.DisplayMember = "ColorName";
+            this.lookUpEdit7.Properties.DataSource = this.guideBindingSource;
+            this.lookUpEdit7.Properties.ValueMember = "RecId";
+            this.lookUpEdit7.Properties.DisplayMember = "GuideCode";
+            this.searchLookUpEdit2.Properties.DataSource = this.driverBindingSource;
+            this.searchLookUpEdit2.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit2.Properties.DisplayMember = "DriverName";
+            this.searchLookUpEdit3.Properties.DataSource = this.vehicleBindingSource;
+            this.searchLookUpEdit3.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit3.Properties.DisplayMember = "Plate";
+            this.searchLookUpEdit4.Properties.DataSource = this.meetingPlaceBindingSource;
+            this.searchLookUpEdit4.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit4.Properties.DisplayMember = "MeetingPlaceCode";
+            this.searchLookUpEdit5.Properties.DataSource = this.routePlanningBindingSource;
+            this.searchLookUpEdit5.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit5.Properties.DisplayMember = "Remark";
+            this.aractipilookup.Properties.DataSource = this.vehicleTypeBindingSource;
+            this.aractipilookup.Properties.ValueMember = "RecId";
+            this.aractipilookup.Properties.DisplayMember = "VehicleCode";
             // barManager1
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar3 });
             this.barManager1.DockControls.Add(this.barDockControlTop);

@@ -232,6 +232,25 @@ namespace BelteTix
             this.labelControl17.Name = "labelControl17";
             this.radioGroup5.Name = "radioGroup5";
             this.checkEdit1.Name = "checkEdit1";
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.tableLookUpEdit.Properties.DataSource = this.kodluFormlarBindingSource;
+            this.tableLookUpEdit.Properties.ValueMember = "FormAdi";
+            this.tableLookUpEdit.Properties.DisplayMember = "Languaged";
+            this.fieldLookUpEdit.Properties.DataSource = this.tableInfoBindingSource;
+            this.fieldLookUpEdit.Properties.ValueMember = "FieldName";
+            this.fieldLookUpEdit.Properties.DisplayMember = "LongName";
+            this.operatorLookUpEdit.Properties.DataSource = this.operationTypeBindingSource;
+            this.operatorLookUpEdit.Properties.ValueMember = "SqlExpression";
+            this.operatorLookUpEdit.Properties.DisplayMember = "OperationName";
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code1LookUpEdit.Properties.ValueMember = "Code";
+            this.code1LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code2LookUpEdit.Properties.ValueMember = "Code";
+            this.code2LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.code3LookUpEdit.Properties.DisplayMember = "Remark";
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colTableName, this.colFieldName, this.colOperation, this.colLogicalOperator, this.colRecId, this.gridColumn1, this.colFieldType });

@@ -357,6 +357,10 @@ namespace BelteTix
             this.spParite.Name = "spParite";
             this.radioGroup3.Name = "radioGroup3";
             this.Parite.Name = "Parite";
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.hotelSearchLookUpEdit.Properties.DataSource = this.hotelBindingSource;
+            this.hotelSearchLookUpEdit.Properties.ValueMember = "RecId";
+            this.hotelSearchLookUpEdit.Properties.DisplayMember = "HotelName";
             this.gridControl1.MainView = this.bandedGridView1;
             this.bandedGridView1.GridControl = this.gridControl1;
             this.gridControl2.MainView = this.gridView2;

@@ -713,6 +713,13 @@ namespace BelteTix
             this.repositoryItemSpinEdit1.Name = "repositoryItemSpinEdit1";
             this.layoutControlGroup14.Name = "layoutControlGroup14";
             this.layoutControlItem16.Name = "layoutControlItem16";
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.OperatorlookUpEdit2.Properties.DataSource = this.operatorBindingSource;
+            this.OperatorlookUpEdit2.Properties.ValueMember = "RecId";
+            this.OperatorlookUpEdit2.Properties.DisplayMember = "OperatorCode";
+            this.searchLookUpEdit1.Properties.DataSource = this.mainRegionBindingSource;
+            this.searchLookUpEdit1.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit1.Properties.DisplayMember = "Code";
             this.searchLookUpEdit1.Properties.View = this.searchLookUpEdit1View;
             this.repositoryItemGridLookUpEdit1.View = this.repositoryItemGridLookUpEdit1View;
             this.repositoryItemSearchLookUpEdit1.View = this.repositoryItemSearchLookUpEdit1View;

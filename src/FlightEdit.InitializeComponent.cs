@@ -193,6 +193,16 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.mainClassBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.supplierBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit9View)).BeginInit();
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code1LookUpEdit.Properties.ValueMember = "Code";
+            this.code1LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code2LookUpEdit.Properties.ValueMember = "Code";
+            this.code2LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.code3LookUpEdit.Properties.DisplayMember = "Remark";
             // barManager1
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar3 });
             this.barManager1.DockControls.Add(this.barDockControlTop);

@@ -342,6 +342,28 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem20)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit2)).BeginInit();
             this.SuspendLayout();
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.searchLookUpEdit4.Properties.DataSource = this.operatorBindingSource;
+            this.searchLookUpEdit4.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit4.Properties.DisplayMember = "OperatorCode";
+            this.searchLookUpEdit7.Properties.DataSource = this.MarketSource;
+            this.searchLookUpEdit7.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit7.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit8.Properties.DataSource = this.GroupSource;
+            this.searchLookUpEdit8.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit8.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit1.Properties.DataSource = this.HotelSource;
+            this.searchLookUpEdit1.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit1.Properties.DisplayMember = "HotelName";
+            this.checkedComboBoxEdit1.Properties.DataSource = this.regionBindingSource;
+            this.checkedComboBoxEdit1.Properties.ValueMember = "RecId";
+            this.checkedComboBoxEdit1.Properties.DisplayMember = "RegionCode";
+            this.AnacheckedComboBoxEdit2.Properties.DataSource = this.mainRegionBindingSource;
+            this.AnacheckedComboBoxEdit2.Properties.ValueMember = "RecId";
+            this.AnacheckedComboBoxEdit2.Properties.DisplayMember = "Code";
+            this.subregioncheckedComboBoxEdit.Properties.DataSource = this.subRegionBindingSource;
+            this.subregioncheckedComboBoxEdit.Properties.ValueMember = "RecId";
+            this.subregioncheckedComboBoxEdit.Properties.DisplayMember = "Code";
             this.gridControl1.MainView = this.gridView1;
             this.colRecId.FieldName = "RecId";
             this.colRecId.Name = "colRecId";

@@ -280,6 +280,16 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.BoardViewBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit3)).BeginInit();
             this.SuspendLayout();
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code1LookUpEdit.Properties.ValueMember = "Code";
+            this.code1LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code2LookUpEdit.Properties.ValueMember = "Code";
+            this.code2LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.code3LookUpEdit.Properties.DisplayMember = "Remark";
             this.code1LookUpEdit.Properties.View = this.gridLookUpEdit1View;
             this.colRemark.FieldName = "Remark";
             this.colRemark.Name = "colRemark";

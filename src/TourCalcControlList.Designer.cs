@@ -649,6 +649,28 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.gridView20)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.memoEditTicketNo)).BeginInit();
             this.SuspendLayout();
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.tourLookUpEdit.Properties.DataSource = this.tourBindingSource;
+            this.tourLookUpEdit.Properties.ValueMember = "RecId";
+            this.tourLookUpEdit.Properties.DisplayMember = "TourCode";
+            this.guideLookUpEdit.Properties.DataSource = this.guideBindingSource;
+            this.guideLookUpEdit.Properties.ValueMember = "RecId";
+            this.guideLookUpEdit.Properties.DisplayMember = "GuideCode";
+            this.chiefGuideLookUpEdit.Properties.DataSource = this.chiefGuideListBindingSource;
+            this.chiefGuideLookUpEdit.Properties.ValueMember = "RecId";
+            this.chiefGuideLookUpEdit.Properties.DisplayMember = "GuideCode";
+            this.subRegionLookUpEdit.Properties.DataSource = this.subRegionBindingSource;
+            this.subRegionLookUpEdit.Properties.ValueMember = "RecId";
+            this.subRegionLookUpEdit.Properties.DisplayMember = "Remark";
+            this.TransferRegionlookUpEdit.Properties.DataSource = this.regionBindingSource;
+            this.TransferRegionlookUpEdit.Properties.ValueMember = "RecId";
+            this.TransferRegionlookUpEdit.Properties.DisplayMember = "RegionCode";
+            this.OperatorsearchLookUpEdit.Properties.DataSource = this.operatorBindingSource;
+            this.OperatorsearchLookUpEdit.Properties.ValueMember = "RecId";
+            this.OperatorsearchLookUpEdit.Properties.DisplayMember = "OperatorCode";
+            this.HotelsearchLookUpEdit.Properties.DataSource = this.hotelBindingSource;
+            this.HotelsearchLookUpEdit.Properties.ValueMember = "RecId";
+            this.HotelsearchLookUpEdit.Properties.DisplayMember = "HotelName";
             this.gridControl99299.MainView = this.bandedGridView1;
             this.colChiefGuide.FieldName = "ChiefGuide";
             this.colChiefGuide.Name = "colChiefGuide";

@@ -197,6 +197,16 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.depositBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.currencyBindingSource)).BeginInit();
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code1LookUpEdit.Properties.ValueMember = "Code";
+            this.code1LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code2LookUpEdit.Properties.ValueMember = "Code";
+            this.code2LookUpEdit.Properties.DisplayMember = "Remark";
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            this.code3LookUpEdit.Properties.ValueMember = "Code";
+            this.code3LookUpEdit.Properties.DisplayMember = "Remark";
             // barManager1
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar3 });
             this.barManager1.DockControls.Add(this.barDockControlTop);
