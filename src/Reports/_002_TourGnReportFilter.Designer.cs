@@ -176,6 +176,19 @@ namespace BelteTix.Reports
             this.SalesRegionlookUpEdit.Name = "SalesRegionlookUpEdit";
             this.labelControl11.Name = "labelControl11";
             this.TrfRegionlookUpEdit.Name = "TrfRegionlookUpEdit";
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.TurGrouplookUpEdit1.Properties.DataSource = this.formGroupBindingSource;
+            this.TurGrouplookUpEdit1.Properties.ValueMember = "RecId";
+            this.TurGrouplookUpEdit1.Properties.DisplayMember = "GroupCode";
+            this.bolgeguruplookUpEdit1.Properties.DataSource = this.formGroupBindingSource1;
+            this.bolgeguruplookUpEdit1.Properties.ValueMember = "RecId";
+            this.bolgeguruplookUpEdit1.Properties.DisplayMember = "GroupCode";
+            this.RehberGruplookUpEdit1.Properties.DataSource = this.formGroupBindingSource2;
+            this.RehberGruplookUpEdit1.Properties.ValueMember = "RecId";
+            this.RehberGruplookUpEdit1.Properties.DisplayMember = "GroupCode";
+            this.AracgrplookUpEdit1.Properties.DataSource = this.formGroupBindingSource3;
+            this.AracgrplookUpEdit1.Properties.ValueMember = "RecId";
+            this.AracgrplookUpEdit1.Properties.DisplayMember = "GroupCode";
             this.code3LookUpEdit.Properties.View = this.gridView2;
             this.colRemark2.FieldName = "Remark";
             this.colRemark2.Caption = "Remark";

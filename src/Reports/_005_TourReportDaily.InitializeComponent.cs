@@ -195,6 +195,13 @@ namespace BelteTix.Reports
             this.simpleButton2.Name = "simpleButton2";
             this.OpGrplookUpEdit1.Name = "OpGrplookUpEdit1";
             this.radioGroup2.Name = "radioGroup2";
+            // the lists the screen's code fills (its constructor, Load or buttons), joined to the lookups that pick from them
+            this.TurGrouplookUpEdit1.Properties.DataSource = this.formGroupBindingSource;
+            this.TurGrouplookUpEdit1.Properties.ValueMember = "RecId";
+            this.TurGrouplookUpEdit1.Properties.DisplayMember = "GroupCode";
+            this.BolgeGrplookUpEdit1.Properties.DataSource = this.formGroupBindingSource2;
+            this.BolgeGrplookUpEdit1.Properties.ValueMember = "RecId";
+            this.BolgeGrplookUpEdit1.Properties.DisplayMember = "GroupCode";
             this.code3LookUpEdit.Properties.View = this.gridView2;
             this.colRemark2.FieldName = "Remark";
             this.colRemark2.Caption = "Remark";

@@ -64,8 +64,8 @@ namespace BelteTix.Tests
             return new Card<AddTourVehicle>(card =>
             {
                 var field = (Func<string, BaseEdit>)(name => ReportScreen.Field<BaseEdit>(card, name));
-                GridUser.Write(field("searchLookUpEdit3"), bus.RecId);
-                GridUser.Write(field("searchLookUpEdit2"), driver.RecId);
+                GridUser.Pick(field("searchLookUpEdit3"), bus.Plate);
+                GridUser.Pick(field("searchLookUpEdit2"), driver.DriverName);
                 GridUser.Write(field("searchLookUpEdit4"), place.RecId);
                 if (withRoute) GridUser.Write(field("searchLookUpEdit5"), route.RecId);
                 GridUser.Write(field("dateEdit1"), Day.AddHours(8));

@@ -67,7 +67,7 @@ namespace BelteTix.Tests
             var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
             {
                 TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
-                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
             });
             Assert.Equal(new[] { "İşlem Tamamlandı Excel Açılacak" }, shown);
@@ -105,7 +105,7 @@ namespace BelteTix.Tests
             var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
             {
                 TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 9;
-                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
             });
             Assert.Equal(new[] { "İşlem Tamamlandı Excel Açılacak" }, shown);
@@ -149,8 +149,8 @@ namespace BelteTix.Tests
             ReportData.Modal(new ContractCatalogExcel(), f =>
             {
                 TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 8;
-                TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = season.RecId;
-                TestSession.Find<LookUpEdit>(f, "CurrlookUpEdit1").EditValue = usd.RecId;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "CurrlookUpEdit1"), usd.CurencyCode);
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
             });
 

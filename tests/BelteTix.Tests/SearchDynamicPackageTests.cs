@@ -20,8 +20,8 @@ namespace BelteTix.Tests
             using (var search = new SearchDynamicPackage())
             {
                 search.Show();
-                Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
-                Field<SearchLookUpEdit>(search, "hotelSearchLookUpEdit").EditValue = hotel.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit"), op.OperatorCode);
+                GridUser.Pick(Field<SearchLookUpEdit>(search, "hotelSearchLookUpEdit"), hotel.HotelName);
                 // the hotel's room types load asynchronously behind the wait form, as for the user
                 for (var until = DateTime.Now.AddSeconds(10); BelteTixMain.Splash.IsSplashFormVisible && DateTime.Now < until;) Application.DoEvents();
                 Field<DateEdit>(search, "saleDateEdit").EditValue = new DateTime(2025, 1, 10);

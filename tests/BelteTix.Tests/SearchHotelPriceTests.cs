@@ -20,8 +20,8 @@ namespace BelteTix.Tests
             using (var search = new SearchHotelPrice())
             {
                 search.Show();
-                Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
-                Field<SearchLookUpEdit>(search, "hotelSearchLookUpEdit").EditValue = hotel.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit"), op.OperatorCode);
+                GridUser.Pick(Field<SearchLookUpEdit>(search, "hotelSearchLookUpEdit"), hotel.HotelName);
                 Field<DateEdit>(search, "saleDateEdit").EditValue = new DateTime(2025, 1, 10);
                 Field<DateEdit>(search, "beginDateDateEdit").EditValue = new DateTime(2025, 6, 14);
                 Field<DateEdit>(search, "endDateDateEdit").EditValue = new DateTime(2025, 6, 15);

@@ -36,7 +36,7 @@ namespace BelteTix.Tests
         {
             using (var search = Open())
             {
-                Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit"), op.OperatorCode);
                 Field<DateEdit>(search, "saleDateEdit").EditValue = saleDate;
                 Field<DateEdit>(search, "beginDateDateEdit").EditValue = checkIn;
                 Field<DateEdit>(search, "endDateDateEdit").EditValue = checkOut;

@@ -48,7 +48,7 @@ namespace BelteTix.Tests
                 var rows = Field<GridView>(f, "gridView7");
                 Assert.Equal(new[] { 150, 200 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount).OrderBy(a => a));
 
-                Field<BaseEdit>(f, "tourlookUpEdit1").EditValue = myra.RecId;
+                GridUser.Pick(Field<BaseEdit>(f, "tourlookUpEdit1"), myra.TourCode);
                 list.PerformClick();
                 Assert.Equal(1, rows.RowCount);
                 Assert.Equal(myra.RecId, ((ShopCom)rows.GetRow(0)).TourId);
