@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraBars.BarEditItem (DevExpress WinForms suite): an editor inside a bar.
-// It keeps EditValue and shows, by the kind of its Edit, a check box (check edit), a drop-down
+// It keeps EditValue and shows, by the kind of its Edit, its caption and a check box (check edit), a drop-down
 // list of the data source's rows (lookup editors, the value being the row's ValueMember), a
-// drop-down of the items (combo box), or a text box (others); changing it there sets EditValue
+// drop-down of the items (combo box), or a text box EditWidth wide (others); changing it there sets EditValue
 // and raises EditValueChanged.
 using System;
 using System.Collections;
@@ -40,7 +40,8 @@ namespace DevExpress.XtraBars
             switch (Edit)
             {
                 case RepositoryItemCheckEdit check:
-                    var box = new CheckBox { AutoSize = true, BackColor = System.Drawing.Color.Transparent };
+                    // The item's caption before the box, as a bar shows an editor item that has no image.
+                    var box = new CheckBox { AutoSize = true, BackColor = System.Drawing.Color.Transparent, CheckAlign = System.Drawing.ContentAlignment.MiddleRight };
                     box.CheckedChanged += (s, e) => { if (!updating) EditValue = check.GetValueByState(box.Checked ? CheckState.Checked : CheckState.Unchecked); };
                     return new ToolStripControlHost(box);
                 case RepositoryItemLookUpEditBase lookup:
@@ -61,7 +62,7 @@ namespace DevExpress.XtraBars
                     };
                     return items;
                 default:
-                    var text = new ToolStripTextBox { Width = width };
+                    var text = new EditBox(width);
                     text.TextChanged += (s, e) => { if (!updating) SetFromText(text.Text); };
                     return text;
             }
@@ -79,7 +80,6 @@ namespace DevExpress.XtraBars
                 strip.ToolTipText = Caption;
                 if (strip is ToolStripControlHost host && host.Control is CheckBox box && Edit is RepositoryItemCheckEdit check)
                 {
-                    box.Text = "";
                     box.Checked = check.GetCheckState(editValue) == CheckState.Checked;
                 }
                 else if (strip is ToolStripComboBox list && Edit is RepositoryItemLookUpEditBase lookup)
@@ -93,6 +93,16 @@ namespace DevExpress.XtraBars
                 }
             }
             finally { updating = false; }
+        }
+
+        /// <summary>A tool strip text box EditWidth wide whatever its text (Mono's tool strip lays a text box out
+        /// at the width of its text, nothing while it is empty).</summary>
+        sealed class EditBox : ToolStripTextBox
+        {
+            readonly int width;
+            public EditBox(int width) { this.width = width; Width = width; }
+            public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize) =>
+                new System.Drawing.Size(width, base.GetPreferredSize(constrainingSize).Height);
         }
 
         static void Fill(ToolStripComboBox box, System.Collections.Generic.IEnumerable<string> texts, int selected)

@@ -87,11 +87,12 @@ namespace DevExpress.XtraEditors
             set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
         }
 
-        /// <summary>The size of the text on its lines, no smaller than MinimumSize (the text is not
-        /// wrapped to a minimum width).</summary>
+        /// <summary>The size of the text on its lines (the text alone, as the suite measures a label's
+        /// text, without the padding TextRenderer adds around it), no smaller than MinimumSize (the text
+        /// is not wrapped to a minimum width).</summary>
         public override Size GetPreferredSize(Size proposedSize)
         {
-            var text = TextRenderer.MeasureText(string.IsNullOrEmpty(Text) ? " " : Text, Font);
+            var text = TextRenderer.MeasureText(string.IsNullOrEmpty(Text) ? " " : Text, Font, Size.Empty, TextFormatFlags.NoPadding);
             return new Size(Math.Max(MinimumSize.Width, text.Width + Padding.Horizontal),
                             Math.Max(MinimumSize.Height, text.Height + Padding.Vertical));
         }
