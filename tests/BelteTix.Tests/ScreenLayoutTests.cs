@@ -20,13 +20,21 @@ namespace BelteTix.Tests
         /// <summary>Names a designer gives a control before anyone captions it.</summary>
         static readonly Regex DefaultName = new Regex(@"^(label|labelControl|simpleButton|button|checkEdit|checkBox|groupControl|groupBox|xtraTabPage|tabPage|barButtonItem|barSubItem|barStaticItem|barCheckItem|layoutControlItem|layoutControlGroup)\d*$");
 
+        /// <summary>A name that reads as a caption: one capitalised word (a designer's default names and the
+        /// code's own names are lower-case first or joined words).</summary>
+        static readonly Regex CaptionWord = new Regex(@"^\p{Lu}\p{Ll}+$");
+
+        static bool ShowsName(string text, string name) => text == name && !CaptionWord.IsMatch(name);
+
         /// <summary>What is wrong with the open form's layout, one line a fault.</summary>
         internal static List<string> Faults(Form form)
         {
             var faults = new HashSet<string>();
             var declared = Declared(form);
-            foreach (var c in declared.OfType<Control>().Where(c => string.IsNullOrEmpty(c.Name))) c.Name = names[c];
-            foreach (var c in declared.OfType<Control>().Where(c => c.Parent == null && !(c is Form) && !(c is ToolStripDropDown) && !(c is DevExpress.XtraEditors.PopupContainerControl)
+            // A designer names every control it makes; one the code makes without a name is no part of its layout.
+            var unnamed = declared.OfType<Control>().Where(c => string.IsNullOrEmpty(c.Name)).ToList();
+            foreach (var c in unnamed) c.Name = names[c];
+            foreach (var c in declared.OfType<Control>().Where(c => c.Parent == null && !unnamed.Contains(c) && !(c is Form) && !(c is ToolStripDropDown) && !(c is DevExpress.XtraEditors.PopupContainerControl)
                 && !(c is DevExpress.XtraTab.XtraTabPage page && !page.PageVisible)))
                 faults.Add(c.Name + " is on no part of the window");
             var tabs = All(form).OfType<TabControl>().ToList();
@@ -39,11 +47,23 @@ namespace BelteTix.Tests
                     Application.DoEvents();
                     Look(form, declared, faults);
                 }
+            // A static item with no text yet holds a text its screen writes (a count, a total).
             foreach (var item in declared.OfType<BarItem>().Where(i => i.IsShownOnABar()))
-                if (item.Caption == names[item] || DefaultName.IsMatch(item.Caption) || (item.Caption.Length == 0 && item.Glyph == null && !(item is BarEditItem)))
+                if (ShowsName(item.Caption, names[item]) || DefaultName.IsMatch(item.Caption) || (item.Caption.Length == 0 && item.Glyph == null && !(item is BarEditItem) && !(item is BarStaticItem)))
                     faults.Add(names[item] + " shows no caption");
+            // An editor on a bar: a text box as wide as its item's EditWidth, a check box beside its caption.
+            foreach (var strip in All(form).OfType<ToolStrip>())
+                foreach (var entry in strip.Items.OfType<ToolStripControlHost>().Where(e => e.Available && e.Tag is BarItemLink))
+                {
+                    var item = ((BarItemLink)entry.Tag).Item;
+                    var name = names.TryGetValue(item, out var declaredName) ? declaredName : item.Name;
+                    if (entry.Width < 4)
+                        faults.Add(name + " has no size on its bar (" + entry.Width + "x" + entry.Height + ")");
+                    else if (entry.Control is CheckBox box && box.Text.Length == 0)
+                        faults.Add(name + " shows no caption");
+                }
             foreach (var item in declared.OfType<LayoutControlItem>().Where(i => i.TextVisible && i.Control != null && i.Control.Visible))
-                if (item.Text == names[item] || DefaultName.IsMatch(item.Text))
+                if (ShowsName(item.Text, names[item]) || DefaultName.IsMatch(item.Text))
                     faults.Add(names[item] + " shows its name as caption");
             return faults.OrderBy(f => f).ToList();
         }
@@ -53,7 +73,8 @@ namespace BelteTix.Tests
             var shown = declared.OfType<Control>().Where(c => c.Parent != null && c.Visible && !(c is Form)).ToList();
             foreach (var c in shown)
             {
-                if ((c.Width < 4 || c.Height < 4) && !(c is BarDockControl))
+                // An empty label (a text its screen writes) shows nothing until then, as a label sized to its text.
+                if ((c.Width < 4 || c.Height < 4) && !(c is BarDockControl) && !(c is Label && c.Text.Length == 0))
                     faults.Add(c.Name + " has no size (" + c.Width + "x" + c.Height + ")");
                 for (Control part = c; part.Parent != null && part != form; part = part.Parent)
                 {
@@ -66,10 +87,12 @@ namespace BelteTix.Tests
                         break;
                     }
                 }
-                if (c is Label || c is ButtonBase || c is GroupBox || c is TabPage)
+                // A tab control that hides its headers shows no page's caption.
+                bool headless = c is TabPage && c.Parent is DevExpress.XtraTab.XtraTabControl tabs && tabs.ShowTabHeader == DevExpress.Utils.DefaultBoolean.False;
+                if ((c is Label || c is ButtonBase || c is GroupBox || c is TabPage) && !headless)
                 {
                     bool pictured = c is ButtonBase b && (b.Image != null || b.BackgroundImage != null);
-                    if (c.Text == c.Name || DefaultName.IsMatch(c.Text ?? "") || (c.Text.Length == 0 && !pictured && !(c is Label && !DefaultName.IsMatch(c.Name))))
+                    if (ShowsName(c.Text, c.Name) || DefaultName.IsMatch(c.Text ?? "") || (c.Text.Length == 0 && !pictured && !(c is Label && !DefaultName.IsMatch(c.Name))))
                         faults.Add(c.Name + " shows no caption");
                 }
             }
@@ -79,11 +102,38 @@ namespace BelteTix.Tests
                 for (int i = 0; i < siblings.Count; i++)
                     for (int j = i + 1; j < siblings.Count; j++)
                     {
-                        var overlap = Rectangle.Intersect(siblings[i].Bounds, siblings[j].Bounds);
-                        if (overlap.Width > 2 && overlap.Height > 2)
+                        var overlap = Rectangle.Intersect(Drawn(siblings[i]), Drawn(siblings[j]));
+                        if (overlap.Width > 2 && overlap.Height > 2 && !Placed(siblings[i], siblings[j]))
                             faults.Add(siblings[i].Name + " and " + siblings[j].Name + " lie on each other");
                     }
             }
+        }
+
+        /// <summary>The part of its parent a control draws on: a check box only its box and caption line (the rest
+        /// of its bounds is blank), any other control its bounds.</summary>
+        static Rectangle Drawn(Control c)
+        {
+            if (!(c is DevExpress.XtraEditors.CheckEdit check)) return c.Bounds;
+            var text = TextRenderer.MeasureText(check.Text.Length == 0 ? " " : check.Text, check.Font);
+            int height = Math.Min(c.Height, Math.Max(text.Height, 16));
+            int width = check.Properties.GlyphAlignment == DevExpress.Utils.HorzAlignment.Far ? c.Width : Math.Min(c.Width, text.Width + 20);
+            return new Rectangle(c.Left, c.Top + (c.Height - height) / 2, width, height);
+        }
+
+        /// <summary>Two siblings a designer lays on each other on purpose: editors on one spot that the code shows
+        /// in turn (a group's lookup over the single item's), a control in front of a sibling that fills the rest
+        /// of their parent (a button over a grid's corner), or a control over a blank part of a tab control that
+        /// hides its headers (such a tab control draws nothing but its page's controls).</summary>
+        static bool Placed(Control a, Control b)
+        {
+            bool oneSpot = a is DevExpress.XtraEditors.BaseEdit && b is DevExpress.XtraEditors.BaseEdit
+                && Math.Abs(a.Left - b.Left) <= 2 && Math.Abs(a.Top - b.Top) <= 2 && Math.Abs(a.Right - b.Right) <= 2 && Math.Abs(a.Bottom - b.Bottom) <= 2;
+            bool overFill(Control front, Control fill) => fill.Dock == DockStyle.Fill && front.Dock == DockStyle.None
+                && front.Parent.Controls.GetChildIndex(front) < fill.Parent.Controls.GetChildIndex(fill);
+            bool overBlankPage(Control over, Control tabs) => tabs is DevExpress.XtraTab.XtraTabControl headless
+                && headless.ShowTabHeader == DevExpress.Utils.DefaultBoolean.False && headless.SelectedTab != null
+                && !headless.SelectedTab.Controls.Cast<Control>().Any(c => c.Visible && headless.SelectedTab.RectangleToScreen(c.Bounds).IntersectsWith(over.Parent.RectangleToScreen(over.Bounds)));
+            return oneSpot || overFill(a, b) || overFill(b, a) || overBlankPage(a, b) || overBlankPage(b, a);
         }
 
         static readonly Dictionary<object, string> names = new Dictionary<object, string>();
@@ -207,6 +257,25 @@ namespace BelteTix.Tests
                 ("CrossDefination", () => FromList(new ReservationImportList { MdiParent = main }, list => TestSession.Field<BarItem>(list, "bbiKarsiliklar").PerformClick())),
                 ("VehicleOperation", () => FromRibbon(main, "barButtonItem139")),
                 ("SpoExcel", () => FromRibbon(main, "barButtonItem73")));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
+        /// <summary>The screens whose designer parts are the first commit's own, and the contract import (whose designer
+        /// part the first commit lacks), as the main window's items open them; the parameters, the guide report filter and
+        /// the invoice summary filter are modal and looked at while open.</summary>
+        [Fact]
+        public void First_commit_screens_show_as_their_designers_lay_them_out()
+        {
+            var main = MainFormTests.Open();
+            var faults = Walk(main,
+                ("ImportContractForm", () => FromRibbon(main, "barButtonItem233")),
+                ("ParameterEdit", () => FromRibbon(main, "barButtonItem9")),
+                ("TransferOperationDetail", () => FromRibbon(main, "barButtonItem109")),
+                ("TicketIntegration", () => FromRibbon(main, "barButtonItem108")),
+                ("ContractCatalogList", () => FromRibbon(main, "barButtonItem115")),
+                ("_023_InvoiceIcmalFilter", () => FromRibbon(main, "barButtonItem79")),
+                ("TourGuideFilter", () => FromRibbon(main, "barButtonItem26")),
+                ("InvoiceIntegrations", () => FromRibbon(main, "barButtonItem237")));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
