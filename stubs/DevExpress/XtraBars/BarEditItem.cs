@@ -41,7 +41,7 @@ namespace DevExpress.XtraBars
             {
                 case RepositoryItemCheckEdit check:
                     // The item's caption before the box, as a bar shows an editor item that has no image.
-                    var box = new CheckBox { AutoSize = true, BackColor = System.Drawing.Color.Transparent, CheckAlign = System.Drawing.ContentAlignment.MiddleRight };
+                    var box = new CheckBox { AutoSize = true, CheckAlign = System.Drawing.ContentAlignment.MiddleRight };
                     box.CheckedChanged += (s, e) => { if (!updating) EditValue = check.GetValueByState(box.Checked ? CheckState.Checked : CheckState.Unchecked); };
                     return new ToolStripControlHost(box);
                 case RepositoryItemLookUpEditBase lookup:
