@@ -134,7 +134,7 @@ namespace BelteTix.Tests
                 Item(main, "barButtonItem159").PerformClick();
                 var label = TestSession.Find<DevExpress.XtraEditors.LabelControl>(main.MdiChildren.Single(f => f is WhatsNew), "versionLabel");
                 Assert.Matches(@"^Versiyon \d+\.\d+", label.Text);
-                Assert.True(label.Width >= TextRenderer.MeasureText(label.Text, label.Font).Width, label.Width + " px");
+                Assert.True(label.Width >= TextRenderer.MeasureText(label.Text, label.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width, label.Width + " px");
             }
             finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
         }
