@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -8,7 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace BelteTix.Tests
 {
-    /// <summary>Works a grid of a screen as the user does with the mouse.</summary>
+    /// <summary>Works a grid of a screen as the user does with the mouse and the keyboard.</summary>
     static class GridUser
     {
         /// <summary>Ticks (or clears) a check box cell as a click does: the row is focused, the column's check
@@ -49,6 +50,32 @@ namespace BelteTix.Tests
             editor.EditValue = value;
             foreach (Binding binding in editor.DataBindings) binding.WriteValue();
         }
+
+        /// <summary>Types keys (SendKeys codes) into a control as the user does at the keyboard: its window is made the
+        /// active one, as a window manager does when the user clicks into it (Xvfb runs none), the control takes the
+        /// focus, and the keys go through the window's message queue one by one.</summary>
+        public static void Press(Control control, string keys)
+        {
+            if (display == System.IntPtr.Zero) display = XOpenDisplay(System.IntPtr.Zero);
+            var window = ((Form)control.TopLevelControl).Handle;
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (System.IntPtr)33, 32, 0, ref window, 1);
+            XSync(display, false);
+            Application.DoEvents();
+            if (!control.ContainsFocus) control.Focus();
+            // one key at a time, each handled before the next (as typed by hand, the characters come in order)
+            foreach (System.Text.RegularExpressions.Match key in System.Text.RegularExpressions.Regex.Matches(keys, @"[+^%]*(\{[^}]*\}|.)"))
+            {
+                SendKeys.SendWait(key.Value);
+                Application.DoEvents();
+            }
+        }
+
+        static System.IntPtr display;
+        [DllImport("libX11")] static extern System.IntPtr XOpenDisplay(System.IntPtr name);
+        [DllImport("libX11")] static extern System.IntPtr XDefaultRootWindow(System.IntPtr display);
+        [DllImport("libX11")] static extern System.IntPtr XInternAtom(System.IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11")] static extern int XChangeProperty(System.IntPtr display, System.IntPtr window, System.IntPtr property, System.IntPtr type, int format, int mode, ref System.IntPtr data, int elements);
+        [DllImport("libX11")] static extern int XSync(System.IntPtr display, bool discard);
 
         /// <summary>Brings the tab pages that hold the control to the front, as the user does before using it.</summary>
         public static void ShowPage(Control control)

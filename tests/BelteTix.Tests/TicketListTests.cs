@@ -80,6 +80,9 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>Sold at the keyboard in the ticket grid: Down from the sold ticket to the new row, the hotel, guide and
+        /// operator picked by their first letter and Enter, the currency and sale day kept, the number typed, the customer
+        /// chosen in the dialog its cell opens, the adults typed, Tab on to the price, then Up leaves the row.</summary>
         [Fact]
         public void A_ticket_sold_on_the_new_row_is_priced_and_stored_with_its_customers()
         {
@@ -88,9 +91,9 @@ namespace BelteTix.Tests
             data.Ticket(1, 21);
             using (var f = Open())
             {
-                var view = Field<BandedGridView>(f, "bandedGridView1");
-                Sell(view, f, data, 22, 2);
-                Dialogs.Answer(DialogResult.OK, () => view.FocusedColumn = Field<GridColumn>(f, "colCustomers"), dialog =>
+                var grid = Field<GridControl>(f, "gridControl3");
+                var view = (BandedGridView)grid.MainView;
+                Dialogs.Answer(DialogResult.OK, () => GridUser.Press(grid, "{DOWN}S{ENTER}A{ENTER}T{ENTER}{ENTER}{ENTER}22{ENTER}"), dialog =>
                 {
                     var customers = (SelectCustomerList)dialog;
                     customers.AddCustomer();
@@ -98,8 +101,11 @@ namespace BelteTix.Tests
                     customers.gridView1.SetFocusedRowCellValue("Customer1.LastName", "Veli");
                     customers.Choose();
                 });
+                GridUser.Press(grid, "{TAB}2{TAB}{TAB}{TAB}");
+                var sold = (Ticket)view.GetFocusedRow();
+                Pump(() => sold.TourPrice > 0);
 
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => GridUser.Press(grid, "{UP}")));
 
                 var stored = BelteTixMain.rClient.GetTicketlist(data.Date.RecId).Single(t => t.TicketNo == 22);
                 Assert.Equal(2, stored.Adult);

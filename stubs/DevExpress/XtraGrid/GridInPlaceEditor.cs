@@ -107,6 +107,27 @@ namespace DevExpress.XtraGrid
             to.FormatString = from.FormatString;
         }
 
+        /// <summary>Types the key that opened the editor into it: a text starts with it, a list picks its
+        /// first entry that does.</summary>
+        public static void Type(BaseEdit editor, char key)
+        {
+            foreach (Control c in editor.Controls)
+            {
+                if (c is ComboBox list && list.DropDownStyle == ComboBoxStyle.DropDownList)
+                {
+                    int i = list.FindString(key.ToString());
+                    if (i >= 0) list.SelectedIndex = i;
+                    return;
+                }
+                if (c is TextBoxBase || c is ComboBox)
+                {
+                    c.Text = key.ToString();
+                    if (c is TextBoxBase t) t.SelectionStart = 1; else ((ComboBox)c).SelectionStart = 1;
+                    return;
+                }
+            }
+        }
+
         /// <summary>Raises a check column's CheckedChanged (and CheckStateChanged) for a cell the user ticked or cleared.</summary>
         public static void RaiseCheckChanged(RepositoryItem item, bool check)
         {
