@@ -103,6 +103,9 @@ namespace DevExpress.XtraBars
             public EditBox(int width) { this.width = width; Width = width; }
             public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize) =>
                 new System.Drawing.Size(width, base.GetPreferredSize(constrainingSize).Height);
+            // Mono's host disposes its text box from the finalizer too, which lays the strip out again off the UI thread
+            // (libgdiplus then fails measuring): left undisposed there, as Windows Forms leaves it.
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
         }
 
         static void Fill(ToolStripComboBox box, System.Collections.Generic.IEnumerable<string> texts, int selected)
