@@ -43,9 +43,9 @@ namespace DevExpress.XtraBars
                     // The item's caption before the box, as a bar shows an editor item that has no image.
                     var box = new CheckBox { AutoSize = true, CheckAlign = System.Drawing.ContentAlignment.MiddleRight };
                     box.CheckedChanged += (s, e) => { if (!updating) EditValue = check.GetValueByState(box.Checked ? CheckState.Checked : CheckState.Unchecked); };
-                    return new ToolStripControlHost(box);
+                    return new BoxHost(box);
                 case RepositoryItemLookUpEditBase lookup:
-                    var list = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    var list = new ChoiceBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
                     list.DropDown += (s, e) => ApplyTo(list, link);
                     list.SelectedIndexChanged += (s, e) =>
                     {
@@ -54,7 +54,7 @@ namespace DevExpress.XtraBars
                     };
                     return list;
                 case RepositoryItemComboBox combo:
-                    var items = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    var items = new ChoiceBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
                     items.DropDown += (s, e) => ApplyTo(items, link);
                     items.SelectedIndexChanged += (s, e) =>
                     {
@@ -103,8 +103,19 @@ namespace DevExpress.XtraBars
             public EditBox(int width) { this.width = width; Width = width; }
             public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize) =>
                 new System.Drawing.Size(width, base.GetPreferredSize(constrainingSize).Height);
-            // Mono's host disposes its text box from the finalizer too, which lays the strip out again off the UI thread
-            // (libgdiplus then fails measuring): left undisposed there, as Windows Forms leaves it.
+            // Mono's host disposes its control from the finalizer too, which lays the strip out again off the UI thread
+            // (libgdiplus then fails measuring): left undisposed there, as Windows Forms leaves it; so for the others.
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+        }
+
+        sealed class ChoiceBox : ToolStripComboBox
+        {
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+        }
+
+        sealed class BoxHost : ToolStripControlHost
+        {
+            public BoxHost(Control box) : base(box) { }
             protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
         }
 
