@@ -9,6 +9,7 @@ namespace BelteTix
     {
         public ActionLogList() : base("ActionLogList", "Entegrasyon Logları")
         {
+            AddFilter("Kullanıcı", userTextEdit);
             AddFilter("Tablo", tableTextEdit);
         }
 

@@ -34,6 +34,7 @@ namespace BelteTix
                 AddFilter("Yetişkin", adultEdit, 40);
                 AddFilter("Çocuk", childEdit, 40);
                 AddFilter("", buyEdit, 60);
+                Width = buyEdit.Right + 40;
             }
 
             static void Lookup(LookUpEdit edit, object source, string display)

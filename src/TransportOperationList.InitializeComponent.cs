@@ -277,7 +277,11 @@ namespace BelteTix.Transport.TransportForms
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.NewButton, this.EditButton, this.exportexcelbtn, this.barButtonItem1, this.barButtonItem2, this.barSubItem1, this.barButtonExcelImport, this.barButtonItem3, this.Lockbutton, this.Unlockbutton, this.SMSSend, this.AllSMS, this.ChangeDriver, this.TransferListReport, this.DeleteBtn, this.UndoDelete, this.LockBtn, this.LockUndoBtn, this.barButtonItem4, this.barButtonItem5, this.barSubItem2, this.barButtonItem6, this.barEditItem1, this.barButtonItem7, this.barButtonItem8 });
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.NewButton), new DevExpress.XtraBars.LinkPersistInfo(this.EditButton), new DevExpress.XtraBars.LinkPersistInfo(this.exportexcelbtn), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonExcelImport), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.Lockbutton), new DevExpress.XtraBars.LinkPersistInfo(this.Unlockbutton), new DevExpress.XtraBars.LinkPersistInfo(this.SMSSend), new DevExpress.XtraBars.LinkPersistInfo(this.AllSMS), new DevExpress.XtraBars.LinkPersistInfo(this.ChangeDriver), new DevExpress.XtraBars.LinkPersistInfo(this.TransferListReport), new DevExpress.XtraBars.LinkPersistInfo(this.DeleteBtn), new DevExpress.XtraBars.LinkPersistInfo(this.UndoDelete), new DevExpress.XtraBars.LinkPersistInfo(this.LockBtn), new DevExpress.XtraBars.LinkPersistInfo(this.LockUndoBtn), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            // the bar: Excel, SMS to the focused job's driver and to the chosen jobs' drivers, the job's log, the Excel import with its operator
+            // definitions; the grid's right-click menu: delete or restore, lock or unlock (the items without a handler are on none)
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.exportexcelbtn), new DevExpress.XtraBars.LinkPersistInfo(this.SMSSend), new DevExpress.XtraBars.LinkPersistInfo(this.AllSMS), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem2) });
+            this.barSubItem2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5) });
+            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.DeleteBtn), new DevExpress.XtraBars.LinkPersistInfo(this.UndoDelete), new DevExpress.XtraBars.LinkPersistInfo(this.LockBtn), new DevExpress.XtraBars.LinkPersistInfo(this.LockUndoBtn) });
             this.bar3.Text = "Tools";
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu1.Name = "popupMenu1";
@@ -299,7 +303,7 @@ namespace BelteTix.Transport.TransportForms
             this.EditButton.Caption = "EditButton";
             this.EditButton.Id = 1;
             this.EditButton.Name = "EditButton";
-            this.exportexcelbtn.Caption = "exportexcelbtn";
+            this.exportexcelbtn.Caption = "Excel'e Aktar";
             this.exportexcelbtn.Id = 2;
             this.exportexcelbtn.Name = "exportexcelbtn";
             this.barButtonItem1.Caption = "barButtonItem1";
@@ -323,10 +327,10 @@ namespace BelteTix.Transport.TransportForms
             this.Unlockbutton.Caption = "Unlockbutton";
             this.Unlockbutton.Id = 9;
             this.Unlockbutton.Name = "Unlockbutton";
-            this.SMSSend.Caption = "SMSSend";
+            this.SMSSend.Caption = "SMS Gönder";
             this.SMSSend.Id = 10;
             this.SMSSend.Name = "SMSSend";
-            this.AllSMS.Caption = "AllSMS";
+            this.AllSMS.Caption = "Seçilenlere SMS Gönder";
             this.AllSMS.Id = 11;
             this.AllSMS.Name = "AllSMS";
             this.ChangeDriver.Caption = "ChangeDriver";
@@ -335,28 +339,28 @@ namespace BelteTix.Transport.TransportForms
             this.TransferListReport.Caption = "TransferListReport";
             this.TransferListReport.Id = 13;
             this.TransferListReport.Name = "TransferListReport";
-            this.DeleteBtn.Caption = "DeleteBtn";
+            this.DeleteBtn.Caption = "Sil";
             this.DeleteBtn.Id = 14;
             this.DeleteBtn.Name = "DeleteBtn";
-            this.UndoDelete.Caption = "UndoDelete";
+            this.UndoDelete.Caption = "Silmeyi Geri Al";
             this.UndoDelete.Id = 15;
             this.UndoDelete.Name = "UndoDelete";
-            this.LockBtn.Caption = "LockBtn";
+            this.LockBtn.Caption = "Kilitle";
             this.LockBtn.Id = 16;
             this.LockBtn.Name = "LockBtn";
-            this.LockUndoBtn.Caption = "LockUndoBtn";
+            this.LockUndoBtn.Caption = "Kilidi Kaldır";
             this.LockUndoBtn.Id = 17;
             this.LockUndoBtn.Name = "LockUndoBtn";
-            this.barButtonItem4.Caption = "barButtonItem4";
+            this.barButtonItem4.Caption = "Log";
             this.barButtonItem4.Id = 18;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem5.Caption = "barButtonItem5";
+            this.barButtonItem5.Caption = "Karşılık Tanımları";
             this.barButtonItem5.Id = 19;
             this.barButtonItem5.Name = "barButtonItem5";
-            this.barSubItem2.Caption = "barSubItem2";
+            this.barSubItem2.Caption = "Excel'den Aktar";
             this.barSubItem2.Id = 20;
             this.barSubItem2.Name = "barSubItem2";
-            this.barButtonItem6.Caption = "barButtonItem6";
+            this.barButtonItem6.Caption = "Excel Dosyası Seç";
             this.barButtonItem6.Id = 21;
             this.barButtonItem6.Name = "barButtonItem6";
             this.barEditItem1.Caption = "barEditItem1";
@@ -820,44 +824,44 @@ namespace BelteTix.Transport.TransportForms
             this.panelControl1.Name = "panelControl1";
             // filtretemizle
             this.filtretemizle.Name = "filtretemizle";
-            this.filtretemizle.Text = "filtretemizle";
+            this.filtretemizle.Text = "Filtreyi Temizle";
             // SearchButton
             this.SearchButton.Name = "SearchButton";
-            this.SearchButton.Text = "SearchButton";
+            this.SearchButton.Text = "Listele";
             // EndDateEditor
             this.EndDateEditor.Name = "EndDateEditor";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
+            this.labelControl2.Text = "Bitiş";
             // BeginDateEditor
             this.BeginDateEditor.Name = "BeginDateEditor";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
+            this.labelControl1.Text = "Başlangıç";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
+            this.simpleButton1.Text = "Saate Göre Sırala";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
+            this.checkEdit1.Text = "SMS Gönderilmeyenler";
             // panelControlhatalar
             this.panelControlhatalar.Name = "panelControlhatalar";
             // controlexcelbtn
             this.controlexcelbtn.Name = "controlexcelbtn";
-            this.controlexcelbtn.Text = "controlexcelbtn";
+            this.controlexcelbtn.Text = "Excel'e Aktar";
             // deleterowbtn
             this.deleterowbtn.Name = "deleterowbtn";
-            this.deleterowbtn.Text = "deleterowbtn";
+            this.deleterowbtn.Text = "Seçilenleri Sil";
             // aktarbtn
             this.aktarbtn.Name = "aktarbtn";
-            this.aktarbtn.Text = "aktarbtn";
+            this.aktarbtn.Text = "Aktar";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
+            this.simpleButton2.Text = "Kapat";
             // popupControlContainer3
             this.popupControlContainer3.Name = "popupControlContainer3";
             // labelControl4
@@ -876,42 +880,49 @@ namespace BelteTix.Transport.TransportForms
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
             this.simpleButton3.Text = "simpleButton3";
-            this.panelControl1.Location = new System.Drawing.Point(8, 42);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.panelControlhatalar.Location = new System.Drawing.Point(576, 42);
-            this.panelControlhatalar.Size = new System.Drawing.Size(560, 240);
+            // the search on the top panel: the days, the not-texted tick, list, clear and the renumbering by meeting time; the jobs' grid under it
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Size = new System.Drawing.Size(1200, 40);
+            this.labelControl1.Location = new System.Drawing.Point(10, 12);
+            this.BeginDateEditor.Location = new System.Drawing.Point(75, 9);
+            this.BeginDateEditor.Size = new System.Drawing.Size(110, 20);
+            this.BeginDateEditor.TabIndex = 0;
+            this.labelControl2.Location = new System.Drawing.Point(200, 12);
+            this.EndDateEditor.Location = new System.Drawing.Point(235, 9);
+            this.EndDateEditor.Size = new System.Drawing.Size(110, 20);
+            this.EndDateEditor.TabIndex = 1;
+            this.checkEdit1.Location = new System.Drawing.Point(360, 9);
+            this.checkEdit1.Size = new System.Drawing.Size(160, 20);
+            this.checkEdit1.TabIndex = 2;
+            this.SearchButton.Location = new System.Drawing.Point(530, 7);
+            this.SearchButton.Size = new System.Drawing.Size(90, 24);
+            this.SearchButton.TabIndex = 3;
+            this.filtretemizle.Location = new System.Drawing.Point(630, 7);
+            this.filtretemizle.Size = new System.Drawing.Size(110, 24);
+            this.filtretemizle.TabIndex = 4;
+            this.simpleButton1.Location = new System.Drawing.Point(750, 7);
+            this.simpleButton1.Size = new System.Drawing.Size(130, 24);
+            this.simpleButton1.TabIndex = 5;
+            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl1, this.BeginDateEditor, this.labelControl2, this.EndDateEditor, this.checkEdit1, this.SearchButton, this.filtretemizle, this.simpleButton1 });
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // the Excel import's rows to check (shown by the import in the window's middle): export, delete the chosen rows, store, close
+            this.panelControlhatalar.Location = new System.Drawing.Point(150, 100);
+            this.panelControlhatalar.Size = new System.Drawing.Size(900, 500);
             this.popupControlContainer3.Size = new System.Drawing.Size(500, 300);
             this.popupControlContainer3.Visible = false;
-            this.filtretemizle.Location = new System.Drawing.Point(8, 8);
-            this.filtretemizle.Size = new System.Drawing.Size(100, 24);
-            this.SearchButton.Location = new System.Drawing.Point(116, 8);
-            this.SearchButton.Size = new System.Drawing.Size(100, 24);
-            this.EndDateEditor.Location = new System.Drawing.Point(224, 8);
-            this.EndDateEditor.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(392, 8);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.BeginDateEditor.Location = new System.Drawing.Point(510, 8);
-            this.BeginDateEditor.Size = new System.Drawing.Size(160, 20);
-            this.labelControl1.Location = new System.Drawing.Point(678, 8);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.gridControl1.Location = new System.Drawing.Point(8, 38);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.simpleButton1.Location = new System.Drawing.Point(716, 38);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.checkEdit1.Location = new System.Drawing.Point(824, 38);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.filtretemizle, this.SearchButton, this.EndDateEditor, this.labelControl2, this.BeginDateEditor, this.labelControl1, this.gridControl1, this.simpleButton1, this.checkEdit1 });
             this.controlexcelbtn.Location = new System.Drawing.Point(8, 8);
-            this.controlexcelbtn.Size = new System.Drawing.Size(100, 24);
-            this.deleterowbtn.Location = new System.Drawing.Point(116, 8);
-            this.deleterowbtn.Size = new System.Drawing.Size(100, 24);
-            this.aktarbtn.Location = new System.Drawing.Point(224, 8);
-            this.aktarbtn.Size = new System.Drawing.Size(100, 24);
-            this.gridControl2.Location = new System.Drawing.Point(332, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.simpleButton2.Location = new System.Drawing.Point(8, 274);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.panelControlhatalar.Controls.AddRange(new System.Windows.Forms.Control[] { this.controlexcelbtn, this.deleterowbtn, this.aktarbtn, this.gridControl2, this.simpleButton2 });
+            this.controlexcelbtn.Size = new System.Drawing.Size(110, 24);
+            this.deleterowbtn.Location = new System.Drawing.Point(126, 8);
+            this.deleterowbtn.Size = new System.Drawing.Size(110, 24);
+            this.aktarbtn.Location = new System.Drawing.Point(244, 8);
+            this.aktarbtn.Size = new System.Drawing.Size(110, 24);
+            this.simpleButton2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.simpleButton2.Location = new System.Drawing.Point(782, 8);
+            this.simpleButton2.Size = new System.Drawing.Size(110, 24);
+            this.gridControl2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.gridControl2.Location = new System.Drawing.Point(8, 40);
+            this.gridControl2.Size = new System.Drawing.Size(884, 452);
+            this.panelControlhatalar.Controls.AddRange(new System.Windows.Forms.Control[] { this.controlexcelbtn, this.deleterowbtn, this.aktarbtn, this.simpleButton2, this.gridControl2 });
             this.labelControl4.Location = new System.Drawing.Point(8, 8);
             this.labelControl4.Size = new System.Drawing.Size(110, 20);
             this.labelControl3.Location = new System.Drawing.Point(126, 8);
@@ -930,9 +941,10 @@ namespace BelteTix.Transport.TransportForms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1200, 700);
             this.Name = "TransportOperationList";
-            this.Text = "TransportOperationList";
-            this.Controls.Add(this.panelControl1);
+            this.Text = "Araç Operasyon";
             this.Controls.Add(this.panelControlhatalar);
+            this.Controls.Add(this.gridControl1);
+            this.Controls.Add(this.panelControl1);
             this.Controls.Add(this.popupControlContainer3);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);

@@ -60,6 +60,11 @@ namespace BelteTix.Reports
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barManager2.Bars.Add(this.bar3);
+            // the bars' dock controls
+            this.barDockControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControl3.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControl4.Dock = System.Windows.Forms.DockStyle.Right;
             this.barManager2.DockControls.Add(this.barDockControl1);
             this.barManager2.DockControls.Add(this.barDockControl2);
             this.barManager2.DockControls.Add(this.barDockControl3);
@@ -133,6 +138,7 @@ namespace BelteTix.Reports
                 rows[i].editor.Size = new System.Drawing.Size(240, 22);
                 this.Controls.Add(rows[i].editor);
             }
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.barDockControl3, this.barDockControl4, this.barDockControl2, this.barDockControl1 });
             this.Load += new System.EventHandler(this._007_CustomerPerformList_Load);
             this.Shown += new System.EventHandler(this.ContractAnalyseReport_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this._007_CustomerPerformList_FormClosing);

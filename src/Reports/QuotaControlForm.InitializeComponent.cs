@@ -96,6 +96,11 @@ namespace BelteTix.Reports
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barManager1.Bars.Add(this.bar3);
+            // the bars' dock controls
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barManager1.DockControls.Add(this.barDockControlTop);
             this.barManager1.DockControls.Add(this.barDockControlBottom);
             this.barManager1.DockControls.Add(this.barDockControlLeft);
@@ -232,6 +237,7 @@ namespace BelteTix.Reports
             this.Controls.Add(this.panelControlSalableRoom);
             this.Controls.Add(this.panelControl2);
             this.Controls.Add(this.panelControl1);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop });
             this.HotelSearchLookUpEdit.EditValueChanged += new System.EventHandler(this.HotelSearchLookUpEdit_EditValueChanged);
             this.Load += new System.EventHandler(this.QuotaControlForm_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuotaControlForm_KeyDown);

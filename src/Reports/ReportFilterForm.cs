@@ -151,7 +151,7 @@ namespace BelteTix.Reports
             foreach (var (fields, area) in new[] { (rowFields, PivotArea.RowArea), (columnFields, PivotArea.ColumnArea), (dataFields, PivotArea.DataArea) })
                 foreach (var f in fields)
                     pivotGridControl1.Fields.Add(new PivotGridField(f, area) { Name = "field" + f, AreaIndex = index++ });
-            Controls.Remove(gridControl1);
+            gridControl1.Visible = false;
             Controls.Add(pivotGridControl1);
             pivotGridControl1.BringToFront();
         }

@@ -56,6 +56,11 @@ namespace BelteTix.Reports
             this.bar1.BarName = "Tools";
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barManager1.Bars.Add(this.bar1);
+            // the bars' dock controls
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barManager1.DockControls.Add(this.barDockControlTop);
             this.barManager1.DockControls.Add(this.barDockControlBottom);
             this.barManager1.DockControls.Add(this.barDockControlLeft);
@@ -103,6 +108,7 @@ namespace BelteTix.Reports
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.lc_Season, this.le_Season, this.labelControl1, this.le_operator, this.labelControl2, this.le_market,
                 this.labelControl21, this.sle_SubRegion, this.lc_StopWatch });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop });
             this.Load += new System.EventHandler(this._066_CalculatedPriceCatalog_Load);
             this.ClientSize = new System.Drawing.Size(400, 200);
             this.Name = "_066_CalculatedPriceCatalog";
