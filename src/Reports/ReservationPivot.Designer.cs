@@ -319,129 +319,62 @@ namespace BelteTix.Reports
             this.radioGroup1.SelectedIndexChanged += new System.EventHandler(this.radioGroup1_SelectedIndexChanged);
             this.Shown += new System.EventHandler(this.ReservationPivot_Shown);
             this.barButtonItem13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem13_ItemClick);
-            this.panelControl1.Location = new System.Drawing.Point(12, 40);
-            this.panelControl1.Size = new System.Drawing.Size(760, 220);
-            this.Controls.Add(this.panelControl1);
-            this.pivotGridControl1.Location = new System.Drawing.Point(12, 268);
-            this.pivotGridControl1.Size = new System.Drawing.Size(760, 220);
+            // the filters on the top panel in three columns, each beside its label: days, flight times, direction, service kind and vehicle
+            // choice; hotel, hotel code, region, sub-region and main region; operator (its group lookup on its spot, with its button),
+            // market, service, flights, vehicle and meeting place; the list button under the first column; the pivot fills the rest
+            var filters = new (System.Windows.Forms.Control label, System.Windows.Forms.Control editor, int column, int row)[]
+            {
+                (this.labelControl1, this.dtTransferBegin, 0, 0), (this.labelControl6, this.BeginTime, 0, 1), (this.labelControl5, this.radioGroup1, 0, 2),
+                (this.labelControl13, this.ServisradioGroup2, 0, 3), (null, this.radioGroup2, 0, 4),
+                (this.labelControl2, this.OtelsearchLookUpEdit1, 1, 0), (this.labelControl7, this.lookUpEdit2, 1, 1), (this.labelControl8, this.TrBolgelookUpEdit1, 1, 2),
+                (this.labelControl14, this.BolgelookUpEdit1, 1, 3), (this.labelControl12, this.IsyerilookUpEdit3, 1, 4),
+                (this.labelControl9, this.OperatorsearchLookUpEdit2, 2, 0), (this.labelControl15, this.MarketsearchLookUpEdit3, 2, 1), (this.labelControl10, this.ServicelookUpEdit1, 2, 2),
+                (this.labelControl11, this.checkedComboBoxEdit1, 2, 3), (this.labelControl16, this.searchLookUpEdit1, 2, 4), (this.labelControl17, this.searchLookUpEdit2, 2, 5),
+            };
+            foreach (var (label, editor, column, row) in filters)
+            {
+                if (label != null)
+                {
+                    label.Location = new System.Drawing.Point(10 + column * 300, 11 + row * 28);
+                    this.panelControl1.Controls.Add(label);
+                }
+                editor.Location = new System.Drawing.Point(90 + column * 300, 8 + row * 28);
+                editor.Size = new System.Drawing.Size(200, editor is DevExpress.XtraEditors.RadioGroup ? 24 : 20);
+                editor.TabIndex = column * 6 + row;
+                this.panelControl1.Controls.Add(editor);
+            }
+            this.dtTransferBegin.Size = this.BeginTime.Size = new System.Drawing.Size(96, 20);
+            this.dtTransferEnd.Location = new System.Drawing.Point(194, 8);
+            this.dtTransferEnd.Size = new System.Drawing.Size(96, 20);
+            this.EndTime.Location = new System.Drawing.Point(194, 36);
+            this.EndTime.Size = new System.Drawing.Size(96, 20);
+            this.OperatorLookup.Location = this.OperatorsearchLookUpEdit2.Location;
+            this.OperatorLookup.Size = this.OperatorsearchLookUpEdit2.Size;
+            this.BolgeGrouplookUpEdit.Location = this.BolgelookUpEdit1.Location;
+            this.BolgeGrouplookUpEdit.Size = this.BolgelookUpEdit1.Size;
+            this.simpleButton4.Location = new System.Drawing.Point(896, 6);
+            this.simpleButton4.Size = new System.Drawing.Size(104, 24);
+            this.simpleButton1.Location = new System.Drawing.Point(90, 146);
+            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
+            this.comboBoxEdit1.Visible = false;
+            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.dtTransferEnd, this.EndTime, this.OperatorLookup, this.BolgeGrouplookUpEdit, this.simpleButton4, this.simpleButton1, this.comboBoxEdit1 });
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Size = new System.Drawing.Size(1010, 180);
+            this.pivotGridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.pivotGridControl1);
-            this.label1.Location = new System.Drawing.Point(12, 496);
-            this.Controls.Add(this.label1);
-            this.simpleButton2.Location = new System.Drawing.Point(160, 496);
-            this.simpleButton2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton2);
-            this.remarkTextEdit.Location = new System.Drawing.Point(160, 524);
-            this.remarkTextEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.remarkTextEdit);
-            this.labelControl3.Location = new System.Drawing.Point(12, 552);
-            this.Controls.Add(this.labelControl3);
-            this.codeTextEdit.Location = new System.Drawing.Point(160, 552);
-            this.codeTextEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.codeTextEdit);
-            this.simpleButton3.Location = new System.Drawing.Point(160, 580);
-            this.simpleButton3.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton3);
-            this.labelControl4.Location = new System.Drawing.Point(12, 608);
-            this.Controls.Add(this.labelControl4);
-            this.simpleButton4.Location = new System.Drawing.Point(160, 608);
-            this.simpleButton4.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton4);
-            this.labelControl13.Location = new System.Drawing.Point(12, 636);
-            this.Controls.Add(this.labelControl13);
-            this.labelControl12.Location = new System.Drawing.Point(12, 636);
-            this.Controls.Add(this.labelControl12);
-            this.comboBoxEdit1.Location = new System.Drawing.Point(160, 636);
-            this.comboBoxEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.comboBoxEdit1);
-            this.labelControl11.Location = new System.Drawing.Point(12, 664);
-            this.Controls.Add(this.labelControl11);
-            this.simpleButton1.Location = new System.Drawing.Point(160, 664);
-            this.simpleButton1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.simpleButton1);
-            this.checkedComboBoxEdit1.Location = new System.Drawing.Point(160, 692);
-            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.checkedComboBoxEdit1);
-            this.labelControl10.Location = new System.Drawing.Point(12, 720);
-            this.Controls.Add(this.labelControl10);
-            this.ServicelookUpEdit1.Location = new System.Drawing.Point(160, 720);
-            this.ServicelookUpEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.ServicelookUpEdit1);
-            this.OperatorsearchLookUpEdit2.Location = new System.Drawing.Point(160, 748);
-            this.OperatorsearchLookUpEdit2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.OperatorsearchLookUpEdit2);
-            this.labelControl9.Location = new System.Drawing.Point(12, 776);
-            this.Controls.Add(this.labelControl9);
-            this.labelControl7.Location = new System.Drawing.Point(12, 776);
-            this.Controls.Add(this.labelControl7);
-            this.EndTime.Location = new System.Drawing.Point(160, 776);
-            this.EndTime.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.EndTime);
-            this.BeginTime.Location = new System.Drawing.Point(160, 804);
-            this.BeginTime.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.BeginTime);
-            this.labelControl6.Location = new System.Drawing.Point(12, 832);
-            this.Controls.Add(this.labelControl6);
-            this.IsyerilookUpEdit3.Location = new System.Drawing.Point(160, 832);
-            this.IsyerilookUpEdit3.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.IsyerilookUpEdit3);
-            this.labelControl1.Location = new System.Drawing.Point(12, 860);
-            this.Controls.Add(this.labelControl1);
-            this.labelControl2.Location = new System.Drawing.Point(12, 860);
-            this.Controls.Add(this.labelControl2);
-            this.OtelsearchLookUpEdit1.Location = new System.Drawing.Point(160, 860);
-            this.OtelsearchLookUpEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.OtelsearchLookUpEdit1);
-            this.ServisradioGroup2.Location = new System.Drawing.Point(160, 888);
-            this.ServisradioGroup2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.ServisradioGroup2);
-            this.labelControl5.Location = new System.Drawing.Point(12, 916);
-            this.Controls.Add(this.labelControl5);
-            this.radioGroup1.Location = new System.Drawing.Point(160, 916);
-            this.radioGroup1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.radioGroup1);
-            this.dtTransferEnd.Location = new System.Drawing.Point(160, 944);
-            this.dtTransferEnd.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.dtTransferEnd);
-            this.lookUpEdit2.Location = new System.Drawing.Point(160, 972);
-            this.lookUpEdit2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.lookUpEdit2);
-            this.dtTransferBegin.Location = new System.Drawing.Point(160, 1000);
-            this.dtTransferBegin.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.dtTransferBegin);
-            this.labelControl8.Location = new System.Drawing.Point(12, 1028);
-            this.Controls.Add(this.labelControl8);
-            this.labelControl14.Location = new System.Drawing.Point(12, 1028);
-            this.Controls.Add(this.labelControl14);
-            this.labelControl15.Location = new System.Drawing.Point(12, 1028);
-            this.Controls.Add(this.labelControl15);
-            this.MarketsearchLookUpEdit3.Location = new System.Drawing.Point(160, 1028);
-            this.MarketsearchLookUpEdit3.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.MarketsearchLookUpEdit3);
-            this.BolgelookUpEdit1.Location = new System.Drawing.Point(160, 1056);
-            this.BolgelookUpEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.BolgelookUpEdit1);
-            this.TrBolgelookUpEdit1.Location = new System.Drawing.Point(160, 1084);
-            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.TrBolgelookUpEdit1);
-            this.BolgeGrouplookUpEdit.Location = new System.Drawing.Point(160, 1112);
-            this.BolgeGrouplookUpEdit.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.BolgeGrouplookUpEdit);
-            this.OperatorLookup.Location = new System.Drawing.Point(160, 1140);
-            this.OperatorLookup.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.OperatorLookup);
-            this.radioGroup2.Location = new System.Drawing.Point(160, 1168);
-            this.radioGroup2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.radioGroup2);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(160, 1196);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.searchLookUpEdit1);
-            this.labelControl16.Location = new System.Drawing.Point(12, 1224);
-            this.Controls.Add(this.labelControl16);
-            this.searchLookUpEdit2.Location = new System.Drawing.Point(160, 1224);
-            this.searchLookUpEdit2.Size = new System.Drawing.Size(220, 20);
-            this.Controls.Add(this.searchLookUpEdit2);
-            this.labelControl17.Location = new System.Drawing.Point(12, 1252);
-            this.Controls.Add(this.labelControl17);
+            this.Controls.Add(this.panelControl1);
+            // the layout's code and remark box
+            this.label1.Location = new System.Drawing.Point(10, 8);
+            this.labelControl3.Location = new System.Drawing.Point(10, 40);
+            this.codeTextEdit.Location = new System.Drawing.Point(90, 37);
+            this.codeTextEdit.Size = new System.Drawing.Size(195, 20);
+            this.labelControl4.Location = new System.Drawing.Point(10, 68);
+            this.remarkTextEdit.Location = new System.Drawing.Point(90, 65);
+            this.remarkTextEdit.Size = new System.Drawing.Size(195, 20);
+            this.simpleButton3.Location = new System.Drawing.Point(90, 100);
+            this.simpleButton3.Size = new System.Drawing.Size(90, 24);
+            this.simpleButton2.Location = new System.Drawing.Point(195, 100);
+            this.simpleButton2.Size = new System.Drawing.Size(90, 24);
             // the pivot: the transfers by day and hotel, across the service types, summing the head counts; every other field waits in the filter area
             this.pivotGridControl1.DataSource = this.TransferInforBinding;
             this.fieldAdult1.Name = "fieldAdult1";
@@ -683,6 +616,13 @@ namespace BelteTix.Reports
             this.pivotGridField7.Area = DevExpress.XtraPivotGrid.PivotArea.FilterArea;
             this.pivotGridControl1.Fields.Add(this.pivotGridField7);
             // the bar: the pivot layouts (Rapor; Dizayn: save, edit, delete, new), print (Excel, preview), close
+            // the bars' dock controls
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barManager1.DockControls.AddRange(new DevExpress.XtraBars.BarDockControl[] { this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop });
             this.barManager1.Form = this;
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
@@ -709,7 +649,7 @@ namespace BelteTix.Reports
             this.popupControlContainer1.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.labelControl3, this.codeTextEdit, this.labelControl4, this.remarkTextEdit, this.simpleButton3, this.simpleButton2 });
             this.popupControlContainer1.Visible = false;
             this.popupControlContainer1.Location = new System.Drawing.Point(160, 40);
-            this.popupControlContainer1.Size = new System.Drawing.Size(300, 160);
+            this.popupControlContainer1.Size = new System.Drawing.Size(300, 140);
             this.Controls.Add(this.popupControlContainer1);
             this.popupControlContainer1.BringToFront();
             this.label1.Text = "Dizayn";
@@ -768,10 +708,16 @@ namespace BelteTix.Reports
             this.labelControl9.Text = "Operatör";
             this.labelControl10.Text = "Servis";
             this.labelControl11.Text = "Uçuşlar";
-            this.pivotGridControl1.Size = new System.Drawing.Size(760, 400);
+            this.labelControl7.Text = "Otel Kodu";
+            this.labelControl8.Text = "Bölge";
+            this.labelControl12.Text = "İşyeri";
+            this.labelControl13.Text = "Servis Tipi";
+            this.labelControl14.Text = "Alt Bölge";
+            this.labelControl15.Text = "Market";
+            this.labelControl16.Text = "Araç";
+            this.labelControl17.Text = "Buluşma Yeri";
             this.Text = "Transfer Pivot";
-            this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(800, 700);
+            this.ClientSize = new System.Drawing.Size(1010, 700);
             this.KeyPreview = true;
             this.Name = "ReservationPivot";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
