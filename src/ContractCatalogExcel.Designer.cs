@@ -302,196 +302,142 @@ namespace BelteTix
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.Add(this.barButtonItem3);
-            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Caption = "Excel'e Aktar";
             this.barButtonItem3.Hint = "";
             this.barManager1.Items.Add(this.barButtonItem4);
             this.barButtonItem4.Caption = "barButtonItem4";
             this.barButtonItem4.Hint = "";
-            this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4 });
+            // the bar: the catalogue written to Excel (barButtonItem4 has no handler and is on no bar)
+            this.bar3.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem3 });
             this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Alış"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Satış") });
             this.radioGroup1.SelectedIndex = 0;
-            this.radioGroup1.Location = new System.Drawing.Point(8, 40);
-            this.radioGroup1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.radioGroup1);
-            this.simpleButton7.Location = new System.Drawing.Point(176, 40);
-            this.simpleButton7.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton7);
-            this.labelControl9.Location = new System.Drawing.Point(344, 40);
-            this.labelControl9.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl9);
-            this.OperatorlookUpEdit2.Location = new System.Drawing.Point(512, 40);
-            this.OperatorlookUpEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.OperatorlookUpEdit2);
-            this.OperatorGrplookUpEdit1.Location = new System.Drawing.Point(680, 40);
-            this.OperatorGrplookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.OperatorGrplookUpEdit1);
-            this.simpleButton10.Location = new System.Drawing.Point(8, 68);
-            this.simpleButton10.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton10);
-            this.labelControl3.Location = new System.Drawing.Point(176, 68);
-            this.labelControl3.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl3);
-            this.subRegionLookUpEdit.Location = new System.Drawing.Point(344, 68);
-            this.subRegionLookUpEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.subRegionLookUpEdit);
-            this.BolgeGrplookUpEdit1.Location = new System.Drawing.Point(512, 68);
-            this.BolgeGrplookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.BolgeGrplookUpEdit1);
-            this.simpleButton6.Location = new System.Drawing.Point(680, 68);
-            this.simpleButton6.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton6);
-            this.labelControl8.Location = new System.Drawing.Point(8, 96);
-            this.labelControl8.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl8);
-            this.OtelGrplookUpEdit1.Location = new System.Drawing.Point(176, 96);
-            this.OtelGrplookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.OtelGrplookUpEdit1);
-            this.labelControl6.Location = new System.Drawing.Point(344, 96);
-            this.labelControl6.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl6);
-            this.TourDateEnd.Location = new System.Drawing.Point(512, 96);
-            this.TourDateEnd.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.TourDateEnd);
-            this.TourDateBegin.Location = new System.Drawing.Point(680, 96);
-            this.TourDateBegin.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.TourDateBegin);
-            this.SeasonlookUpEdit1.Location = new System.Drawing.Point(8, 124);
-            this.SeasonlookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.SeasonlookUpEdit1);
-            this.labelControl1.Location = new System.Drawing.Point(176, 124);
-            this.labelControl1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl1);
-            this.CurrlookUpEdit1.Location = new System.Drawing.Point(344, 124);
-            this.CurrlookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.CurrlookUpEdit1);
-            this.HidecheckEdit1.Location = new System.Drawing.Point(512, 124);
-            this.HidecheckEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.HidecheckEdit1);
-            this.progressBarControl1.Location = new System.Drawing.Point(680, 124);
-            this.progressBarControl1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.progressBarControl1);
-            this.labelControl2.Location = new System.Drawing.Point(8, 152);
-            this.labelControl2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl2);
             this.comboBoxEdit1.Properties.Items.AddRange(new object[] { "Katalog 1", "Katalog 2", "Katalog 3", "Katalog 4", "Katalog 5", "Samo", "Rus", "Format 7", "Format 8", "Format 9" });
-            this.comboBoxEdit1.Location = new System.Drawing.Point(176, 152);
-            this.comboBoxEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.comboBoxEdit1);
-            this.textEdit1.Location = new System.Drawing.Point(344, 152);
-            this.textEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.textEdit1);
-            this.labelControl4.Location = new System.Drawing.Point(512, 152);
-            this.labelControl4.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl4);
-            this.MarketlookUpEdit1.Location = new System.Drawing.Point(680, 152);
-            this.MarketlookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.MarketlookUpEdit1);
-            this.HotellookUpEdit1.Location = new System.Drawing.Point(8, 180);
-            this.HotellookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.HotellookUpEdit1);
             this.checkedComboBoxEdit1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] { new DevExpress.XtraEditors.Controls.CheckedListBoxItem(0, "Fiyat"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(1, "Seçenek 1"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(2, "Açıklama"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(3, "Kod1"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(4, "Kod2"), new DevExpress.XtraEditors.Controls.CheckedListBoxItem(5, "Kod3") });
-            this.checkedComboBoxEdit1.Location = new System.Drawing.Point(176, 180);
-            this.checkedComboBoxEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkedComboBoxEdit1);
-            this.labelControl5.Location = new System.Drawing.Point(344, 180);
-            this.labelControl5.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl5);
-            this.progressBarControl2.Location = new System.Drawing.Point(512, 180);
-            this.progressBarControl2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.progressBarControl2);
-            this.labelControl7.Location = new System.Drawing.Point(680, 180);
-            this.labelControl7.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl7);
-            this.panelControl1.Location = new System.Drawing.Point(8, 208);
-            this.panelControl1.Size = new System.Drawing.Size(160, 24);
+            // the filters, each beside its label: buy or sale; operator, sub-region and hotels (each group lookup on its editor's spot,
+            // hidden until its button shows it), market, season, currency and the stay, record and sale days on the left;
+            // the catalogue format, its options, publish state and the sheet's choices on the right; the progress under them
+            var filters = new (DevExpress.XtraEditors.LabelControl label, System.Windows.Forms.Control editor, int x, int row)[]
+            {
+                (null, this.radioGroup1, 12, 0), (this.labelControl9, this.OperatorlookUpEdit2, 12, 1), (this.labelControl4, this.MarketlookUpEdit1, 12, 2),
+                (this.labelControl3, this.subRegionLookUpEdit, 12, 3), (this.labelControl8, this.popHotel, 12, 4), (this.labelControl1, this.SeasonlookUpEdit1, 12, 5),
+                (this.labelControl7, this.CurrlookUpEdit1, 12, 6), (this.labelControl6, this.TourDateBegin, 12, 7), (this.labelControl11, this.RecBegindateEdit, 12, 8),
+                (this.labelControl10, this.dateEdit1, 12, 9), (this.labelControl2, this.comboBoxEdit1, 450, 0), (this.labelControl5, this.checkedComboBoxEdit1, 450, 1),
+                (this.lblPublish, this.cmbPublish, 450, 2),
+            };
+            foreach (var (label, editor, x, row) in filters)
+            {
+                if (label != null)
+                {
+                    label.Location = new System.Drawing.Point(x, 43 + row * 28);
+                    this.Controls.Add(label);
+                }
+                editor.Location = new System.Drawing.Point(x + (x == 12 ? 98 : 90), 40 + row * 28);
+                editor.Size = new System.Drawing.Size(x == 12 ? 200 : 210, editor is DevExpress.XtraEditors.RadioGroup ? 24 : 20);
+                editor.TabIndex = x + row;
+                this.Controls.Add(editor);
+            }
+            foreach (var (end, begin) in new[] { (this.TourDateEnd, this.TourDateBegin), (this.RecEnddateEdit, this.RecBegindateEdit) })
+            {
+                begin.Width = 98;
+                end.Location = new System.Drawing.Point(212, begin.Top);
+                end.Size = new System.Drawing.Size(98, 20);
+                this.Controls.Add(end);
+            }
+            foreach (var (group, editor, button, caption) in new[] { (this.OperatorGrplookUpEdit1, (System.Windows.Forms.Control)this.OperatorlookUpEdit2, this.simpleButton7, "Operatör Grubu"),
+                (this.BolgeGrplookUpEdit1, this.subRegionLookUpEdit, this.simpleButton10, "Bölge Grubu"), (this.OtelGrplookUpEdit1, this.popHotel, this.simpleButton6, "Otel Grubu") })
+            {
+                group.Location = editor.Location;
+                group.Size = editor.Size;
+                group.Visible = false;
+                group.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete));
+                button.Text = caption;
+                button.Location = new System.Drawing.Point(315, editor.Top - 2);
+                button.Size = new System.Drawing.Size(110, 24);
+                this.Controls.AddRange(new System.Windows.Forms.Control[] { group, button });
+            }
+            this.HotellookUpEdit1.Visible = false;
+            this.HotellookUpEdit1.Location = this.popHotel.Location;
+            this.HotellookUpEdit1.Size = this.popHotel.Size;
+            this.Controls.Add(this.HotellookUpEdit1);
+            var checks = new (DevExpress.XtraEditors.CheckEdit check, string caption, int x, int row)[]
+            {
+                (this.checkEdit1, "Kod1", 450, 3), (this.checkEdit2, "Kod2", 530, 3), (this.checkEdit3, "Kod3", 610, 3),
+                (this.checkEdit4, "Bugün Satışta", 450, 4), (this.checkEdit5, "Transfer Bölgesi", 600, 4), (this.showMarket, "Market", 450, 5),
+                (this.showquota, "Kontenjan Göster", 600, 5), (this.checkEditKB, "Kick Back", 450, 6), (this.checkEditOnlyRemark, "Sadece Açıklama", 600, 6),
+                (this.HidecheckEdit1, "Excel'i Göster", 450, 7),
+            };
+            foreach (var (check, caption, x, row) in checks)
+            {
+                check.Text = caption;
+                check.Location = new System.Drawing.Point(x, 40 + row * 28);
+                check.Size = new System.Drawing.Size(x == 450 && row != 3 ? 145 : 75, 20);
+                this.Controls.Add(check);
+            }
+            this.checkEdit5.Width = this.showquota.Width = this.checkEditOnlyRemark.Width = 150;
+            // the price sheet options, enabled while the format at index 6 is chosen
+            var formatChecks = new (DevExpress.XtraEditors.CheckEdit check, string caption)[]
+            {
+                (this.PerPersoncheckEdit1, "Kişi Başı"), (this.PacketscheckEdit1, "Paketler"), (this.AvcaragecheckEdit2, "Ortalama"), (this.CarpancheckEdit1, "Çarpan"),
+                (this.GuncheckEdit3, "Gün"), (this.KontenjancheckEdit4, "Kontenjan"), (this.CatalogcheckEdit2, "SPO'lar"),
+            };
+            for (int i = 0; i < formatChecks.Length; i++)
+            {
+                formatChecks[i].check.Text = formatChecks[i].caption;
+                formatChecks[i].check.Location = new System.Drawing.Point(8 + (i / 4) * 145, 6 + (i % 4) * 20);
+                formatChecks[i].check.Size = new System.Drawing.Size(135, 20);
+                this.panelControl1.Controls.Add(formatChecks[i].check);
+            }
+            this.panelControl1.Location = new System.Drawing.Point(450, 264);
+            this.panelControl1.Size = new System.Drawing.Size(300, 88);
             this.Controls.Add(this.panelControl1);
-            this.KontenjancheckEdit4.Location = new System.Drawing.Point(176, 208);
-            this.KontenjancheckEdit4.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.KontenjancheckEdit4);
-            this.GuncheckEdit3.Location = new System.Drawing.Point(344, 208);
-            this.GuncheckEdit3.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.GuncheckEdit3);
-            this.AvcaragecheckEdit2.Location = new System.Drawing.Point(512, 208);
-            this.AvcaragecheckEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.AvcaragecheckEdit2);
-            this.PacketscheckEdit1.Location = new System.Drawing.Point(680, 208);
-            this.PacketscheckEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.PacketscheckEdit1);
-            this.CarpancheckEdit1.Location = new System.Drawing.Point(8, 236);
-            this.CarpancheckEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.CarpancheckEdit1);
-            this.CatalogcheckEdit2.Location = new System.Drawing.Point(176, 236);
-            this.CatalogcheckEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.CatalogcheckEdit2);
-            this.PerPersoncheckEdit1.Location = new System.Drawing.Point(344, 236);
-            this.PerPersoncheckEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.PerPersoncheckEdit1);
-            this.label1.Location = new System.Drawing.Point(512, 236);
-            this.label1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.label1);
-            this.labelControl10.Location = new System.Drawing.Point(680, 236);
-            this.labelControl10.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl10);
-            this.dateEdit1.Location = new System.Drawing.Point(8, 264);
-            this.dateEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.dateEdit1);
-            this.checkEdit3.Location = new System.Drawing.Point(176, 264);
-            this.checkEdit3.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEdit3);
-            this.checkEdit2.Location = new System.Drawing.Point(344, 264);
-            this.checkEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEdit2);
-            this.checkEdit1.Location = new System.Drawing.Point(512, 264);
-            this.checkEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEdit1);
-            this.checkEdit4.Location = new System.Drawing.Point(680, 264);
-            this.checkEdit4.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEdit4);
-            this.checkEdit5.Location = new System.Drawing.Point(8, 292);
-            this.checkEdit5.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEdit5);
-            this.showquota.Location = new System.Drawing.Point(176, 292);
-            this.showquota.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.showquota);
-            this.lblPublish.Location = new System.Drawing.Point(344, 292);
-            this.lblPublish.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.lblPublish);
-            this.cmbPublish.Location = new System.Drawing.Point(512, 292);
-            this.cmbPublish.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.cmbPublish);
-            this.checkEditKB.Location = new System.Drawing.Point(680, 292);
-            this.checkEditKB.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEditKB);
-            this.checkEditOnlyRemark.Location = new System.Drawing.Point(8, 320);
-            this.checkEditOnlyRemark.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.checkEditOnlyRemark);
-            this.labelControl11.Location = new System.Drawing.Point(176, 320);
-            this.labelControl11.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.labelControl11);
-            this.RecEnddateEdit.Location = new System.Drawing.Point(344, 320);
-            this.RecEnddateEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.RecEnddateEdit);
-            this.RecBegindateEdit.Location = new System.Drawing.Point(512, 320);
-            this.RecBegindateEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.RecBegindateEdit);
-            this.panelControl2.Location = new System.Drawing.Point(680, 320);
-            this.panelControl2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.panelControl2);
-            this.simpleButton8.Location = new System.Drawing.Point(8, 348);
-            this.simpleButton8.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton8);
-            this.simpleButton4.Location = new System.Drawing.Point(176, 348);
-            this.simpleButton4.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton4);
-            this.gridControl2.Location = new System.Drawing.Point(8, 376);
-            this.gridControl2.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl2);
-            this.popHotel.Location = new System.Drawing.Point(8, 604);
-            this.popHotel.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.popHotel);
-            this.showMarket.Location = new System.Drawing.Point(176, 604);
-            this.showMarket.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.showMarket);
+            this.textEdit1.Location = new System.Drawing.Point(12, 362);
+            this.textEdit1.Size = new System.Drawing.Size(738, 20);
+            this.progressBarControl1.Location = new System.Drawing.Point(12, 390);
+            this.progressBarControl1.Size = new System.Drawing.Size(738, 18);
+            this.progressBarControl2.Location = new System.Drawing.Point(12, 414);
+            this.progressBarControl2.Size = new System.Drawing.Size(738, 18);
+            this.label1.Text = "00:00:00";
+            this.label1.Location = new System.Drawing.Point(12, 438);
+            this.label1.Size = new System.Drawing.Size(200, 18);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.textEdit1, this.progressBarControl1, this.progressBarControl2, this.label1 });
+            this.labelControl9.Text = "Operatör";
+            this.labelControl4.Text = "Market";
+            this.labelControl3.Text = "Alt Bölge";
+            this.labelControl8.Text = "Otel";
+            this.labelControl1.Text = "Sezon";
+            this.labelControl7.Text = "Döviz";
+            this.labelControl6.Text = "Tarih";
+            this.labelControl11.Text = "Kayıt Tarihi";
+            this.labelControl10.Text = "Satış Tarihi";
+            this.labelControl2.Text = "Format";
+            this.labelControl5.Text = "Seçenekler";
+            this.lblPublish.Text = "Yayın Durumu";
+            // the hotels to choose: the hotel editor's drop-down, a tick a hotel over Temizle and Tamam
+            this.gridColumn2.FieldName = "Check";
+            this.gridColumn2.Caption = "Seç";
+            this.gridColumn2.ColumnEdit = this.repositoryItemCheckEdit4;
+            this.gridColumn3.FieldName = "Remark";
+            this.gridColumn3.Caption = "Otel";
+            this.gridColumn4.Visible = false;
+            this.simpleButton8.Text = "Temizle";
+            this.simpleButton8.Location = new System.Drawing.Point(8, 6);
+            this.simpleButton8.Size = new System.Drawing.Size(90, 24);
+            this.simpleButton4.Text = "Tamam";
+            this.simpleButton4.Location = new System.Drawing.Point(200, 6);
+            this.simpleButton4.Size = new System.Drawing.Size(90, 24);
+            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton8, this.simpleButton4 });
+            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl2.Size = new System.Drawing.Size(300, 36);
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2, this.panelControl2 });
+            this.popupContainerControl1.Size = new System.Drawing.Size(300, 300);
+            this.popHotel.Properties.PopupControl = this.popupContainerControl1;
+            this.popHotel.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Right) });
+            this.popHotel.QueryResultValue += this.popupContainerEdit1_QueryResultValue;
+            this.popHotel.Properties.ButtonClick += this.popupContainerEdit1_Properties_ButtonClick;
+            this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);
@@ -590,10 +536,9 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.tourBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.reportInfoBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radioGroup1)).EndInit();
-            this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(900, 700);
+            this.ClientSize = new System.Drawing.Size(770, 462);
             this.Name = "ContractCatalogExcel";
-            this.Text = "ContractCatalogExcel";
+            this.Text = "Kontrat Katalog Hazırlama";
             this.KeyPreview = true;
             this.ResumeLayout(false);
             this.PerformLayout();
