@@ -658,180 +658,96 @@ namespace BelteTix
             this.xtraTabPage1.Text = "xtraTabPage1";
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
             this.xtraTabPage2.Text = "xtraTabPage2";
-            this.layoutControl1hotelMax21.Location = new System.Drawing.Point(8, 40);
-            this.layoutControl1hotelMax21.Size = new System.Drawing.Size(860, 220);
+            // the layout: the hotel with Kaydet and the definition buttons on top; under them a tab a section of the fact sheet (general,
+            // billing, conditions and descriptions of a language, features, photos with their preview, and the rooms: the room over
+            // its own tabs of texts of a language, features and photos)
+            void Place(DevExpress.XtraLayout.LayoutControlGroup group, DevExpress.XtraLayout.LayoutControlItem item, System.Windows.Forms.Control control, string text, System.Drawing.Rectangle? bounds = null)
+            {
+                this.layoutControl1hotelMax21.Controls.Add(control);
+                item.Control = control;
+                item.Text = text;
+                item.TextVisible = text.Length > 0;
+                if (bounds is System.Drawing.Rectangle r)
+                {
+                    item.Location = r.Location;
+                    item.Size = r.Size;
+                    if (control is DevExpress.XtraEditors.SimpleButton)
+                    {
+                        item.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+                        item.MaxSize = r.Size;
+                    }
+                }
+                group.Items.Add(item);
+            }
+            this.layoutControlGroup15.GroupBordersVisible = false;
+            Place(this.layoutControlGroup15, this.layoutControlItem1, this.searchLookUpEdit1, "Otel", new System.Drawing.Rectangle(0, 0, 420, 30));
+            Place(this.layoutControlGroup15, this.layoutControlItem2, this.simpleButton1, "", new System.Drawing.Rectangle(420, 0, 100, 30));
+            Place(this.layoutControlGroup15, this.layoutControlItem3, this.simpleButton3, "", new System.Drawing.Rectangle(520, 0, 120, 30));
+            Place(this.layoutControlGroup15, this.layoutControlItem4, this.simpleButton4, "", new System.Drawing.Rectangle(640, 0, 120, 30));
+            Place(this.layoutControlGroup15, this.layoutControlItem6, this.simpleButton5, "", new System.Drawing.Rectangle(760, 0, 150, 30));
+            var pages = new (DevExpress.XtraLayout.LayoutControlGroup page, string text, (DevExpress.XtraLayout.LayoutControlItem item, System.Windows.Forms.Control control, string text)[] items)[]
+            {
+                (this.layoutControlGroup2, "Genel Bilgiler", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem7, this.facilityTypeIdLookUpEdit, "Tesis Tipi"), (this.layoutControlItem8, this.lookUpEdit1, "Yıldız"), (this.layoutControlItem9, this.addressTextEdit, "Adres"),
+                    (this.layoutControlItem10, this.townTextEdit, "İlçe"), (this.layoutControlItem11, this.cityTextEdit, "Şehir"), (this.layoutControlItem12, this.countryTextEdit, "Ülke"),
+                    (this.layoutControlItem13, this.postalCodeTextEdit, "Posta Kodu"), (this.layoutControlItem14, this.phoneTextEdit, "Telefon"), (this.layoutControlItem15, this.emailTextEdit, "E-posta"),
+                    (this.layoutControlItem16, this.websiteTextEdit, "Web Sitesi"), (this.layoutControlItem17, this.routeUrlTextEdit, "Yol Tarifi"), (this.layoutControlItem19, this.latitudeTextEdit, "Enlem"),
+                    (this.layoutControlItem20, this.longitudeTextEdit, "Boylam"), (this.layoutControlItem21, this.authorityLookUpEdit, "Yetki") }),
+                (this.layoutControlGroup3, "Fatura Bilgileri", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem22, this.titleTextEdit, "Ünvan"), (this.layoutControlItem23, this.taxOfficeTextEdit, "Vergi Dairesi"), (this.layoutControlItem24, this.taxNumberTextEdit, "Vergi No"),
+                    (this.layoutControlItem25, this.authorityLookUpEdit2, "Yetki") }),
+                (this.layoutControlGroup4, "Koşullar", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem26, this.languageCodeTextEdit, "Dil"), (this.layoutControlItem27, this.authorityLookUpEdit1, "Yetki"), (this.layoutControlItem28, this.checkinMemoEdit, "Giriş"),
+                    (this.layoutControlItem29, this.checkoutMemoEdit, "Çıkış"), (this.layoutControlItem30, this.childrensAndExtraBedMemoEdit, "Çocuk ve Ek Yatak"), (this.layoutControlItem31, this.petsMemoEdit, "Evcil Hayvan"),
+                    (this.layoutControlItem32, this.canceledAndPrePaymentMemoEdit, "İptal ve Ön Ödeme"), (this.layoutControlItem33, this.acceptCreditCardsMemoEdit, "Kredi Kartları") }),
+                (this.layoutControlGroup5, "Açıklamalar", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem34, this.languageCodeLookUpEdit, "Dil"), (this.layoutControlItem35, this.authorityLookUpEdit3, "Yetki"), (this.layoutControlItem36, this.generalMemoEdit, "Genel Açıklama") }),
+                (this.layoutControlGroup6, "Özellikler", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem37, this.sINHotelFeaturesGridControl, "") }),
+                (this.layoutControlGroup9, "Oda Bilgileri", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem38, this.nameTextEdit, "Oda Adı"), (this.layoutControlItem39, this.authorityLookUpEdit4, "Oda Yetkisi"), (this.layoutControlItem40, this.languageCodeLookUpEdit1, "Dil"),
+                    (this.layoutControlItem41, this.nameTextEdit1, "Adı"), (this.layoutControlItem42, this.roomSizeMemoEdit, "Oda Büyüklüğü"), (this.layoutControlItem43, this.bedSizeMemoEdit, "Yatak Büyüklüğü"),
+                    (this.layoutControlItem44, this.descriptionMemoEdit, "Açıklama"), (this.layoutControlItem45, this.authorityLookUpEdit5, "Yetki") }),
+                (this.layoutControlGroup10, "Oda Özellikleri", new (DevExpress.XtraLayout.LayoutControlItem, System.Windows.Forms.Control, string)[] {
+                    (this.layoutControlItem46, this.sINRoomTypeFeaturesGridControl, "") }),
+            };
+            foreach (var (page, text, items) in pages)
+            {
+                page.Text = text;
+                foreach (var (item, control, caption) in items) Place(page, item, control, caption);
+            }
+            foreach (var (page, text, add, remove, grid, picture, items) in new[] {
+                (this.layoutControlGroup7, "Resimler", this.simpleButton6, this.simpleButton7, this.gridControl1, this.pictureEdit1, new[] { this.layoutControlItem47, this.layoutControlItem48, this.layoutControlItem49, this.layoutControlItem50 }),
+                (this.layoutControlGroup14, "Oda Resimleri", this.simpleButton8, this.simpleButton9, this.gridControl2, this.pictureEdit2, new[] { this.layoutControlItem51, this.layoutControlItem52, this.layoutControlItem53, this.layoutControlItem54 }) })
+            {
+                page.Text = text;
+                add.Text = "Resim Ekle";
+                remove.Text = "Resim Sil";
+                Place(page, items[0], add, "", new System.Drawing.Rectangle(0, 0, 120, 30));
+                Place(page, items[1], remove, "", new System.Drawing.Rectangle(120, 0, 120, 30));
+                Place(page, items[2], grid, "", new System.Drawing.Rectangle(0, 30, 420, 400));
+                Place(page, items[3], picture, "", new System.Drawing.Rectangle(420, 30, 420, 400));
+            }
+            this.tabbedControlGroup2.TabPages.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup9, this.layoutControlGroup10, this.layoutControlGroup14 });
+            this.layoutControlGroup8.Text = "Odalar";
+            Place(this.layoutControlGroup8, this.layoutControlItem55, this.searchLookUpEdit2, "Oda Tipi");
+            this.layoutControlGroup8.Items.Add(this.tabbedControlGroup2);
+            this.tabbedControlGroup1.TabPages.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup2, this.layoutControlGroup3, this.layoutControlGroup4, this.layoutControlGroup5,
+                this.layoutControlGroup6, this.layoutControlGroup7, this.layoutControlGroup8 });
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup15, this.tabbedControlGroup1 });
+            this.layoutControl1hotelMax21.Root = this.layoutControlGroup1;
+            this.layoutControl1hotelMax21.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.simpleButton1.Text = "Kaydet";
+            this.simpleButton3.Text = "Tesis Tipleri";
+            this.simpleButton4.Text = "Özellikler";
+            this.simpleButton5.Text = "Özellik Kategorileri";
             this.Controls.Add(this.layoutControl1hotelMax21);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(8, 268);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.searchLookUpEdit1);
-            this.searchLookUpEdit2.Location = new System.Drawing.Point(176, 268);
-            this.searchLookUpEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.searchLookUpEdit2);
-            this.simpleButton1.Location = new System.Drawing.Point(344, 268);
-            this.simpleButton1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton1);
-            this.websiteTextEdit.Location = new System.Drawing.Point(512, 268);
-            this.websiteTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.websiteTextEdit);
-            this.townTextEdit.Location = new System.Drawing.Point(680, 268);
-            this.townTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.townTextEdit);
-            this.routeUrlTextEdit.Location = new System.Drawing.Point(8, 296);
-            this.routeUrlTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.routeUrlTextEdit);
-            this.postalCodeTextEdit.Location = new System.Drawing.Point(176, 296);
-            this.postalCodeTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.postalCodeTextEdit);
-            this.phoneTextEdit.Location = new System.Drawing.Point(344, 296);
-            this.phoneTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.phoneTextEdit);
-            this.longitudeTextEdit.Location = new System.Drawing.Point(512, 296);
-            this.longitudeTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.longitudeTextEdit);
-            this.latitudeTextEdit.Location = new System.Drawing.Point(680, 296);
-            this.latitudeTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.latitudeTextEdit);
-            this.emailTextEdit.Location = new System.Drawing.Point(8, 324);
-            this.emailTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.emailTextEdit);
-            this.countryTextEdit.Location = new System.Drawing.Point(176, 324);
-            this.countryTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.countryTextEdit);
-            this.cityTextEdit.Location = new System.Drawing.Point(344, 324);
-            this.cityTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.cityTextEdit);
-            this.authorityLookUpEdit.Location = new System.Drawing.Point(512, 324);
-            this.authorityLookUpEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.authorityLookUpEdit);
-            this.facilityTypeIdLookUpEdit.Location = new System.Drawing.Point(680, 324);
-            this.facilityTypeIdLookUpEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.facilityTypeIdLookUpEdit);
-            this.addressTextEdit.Location = new System.Drawing.Point(8, 352);
-            this.addressTextEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.addressTextEdit);
-            this.authorityLookUpEdit1.Location = new System.Drawing.Point(8, 580);
-            this.authorityLookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.authorityLookUpEdit1);
-            this.petsMemoEdit.Location = new System.Drawing.Point(8, 608);
-            this.petsMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.petsMemoEdit);
-            this.childrensAndExtraBedMemoEdit.Location = new System.Drawing.Point(8, 836);
-            this.childrensAndExtraBedMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.childrensAndExtraBedMemoEdit);
-            this.checkoutMemoEdit.Location = new System.Drawing.Point(8, 1064);
-            this.checkoutMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.checkoutMemoEdit);
-            this.checkinMemoEdit.Location = new System.Drawing.Point(8, 1292);
-            this.checkinMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.checkinMemoEdit);
-            this.canceledAndPrePaymentMemoEdit.Location = new System.Drawing.Point(8, 1520);
-            this.canceledAndPrePaymentMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.canceledAndPrePaymentMemoEdit);
-            this.acceptCreditCardsMemoEdit.Location = new System.Drawing.Point(8, 1748);
-            this.acceptCreditCardsMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.acceptCreditCardsMemoEdit);
-            this.titleTextEdit.Location = new System.Drawing.Point(8, 1976);
-            this.titleTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.titleTextEdit);
-            this.taxOfficeTextEdit.Location = new System.Drawing.Point(176, 1976);
-            this.taxOfficeTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.taxOfficeTextEdit);
-            this.taxNumberTextEdit.Location = new System.Drawing.Point(344, 1976);
-            this.taxNumberTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.taxNumberTextEdit);
-            this.authorityLookUpEdit2.Location = new System.Drawing.Point(512, 1976);
-            this.authorityLookUpEdit2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.authorityLookUpEdit2);
-            this.sINHotelFeaturesGridControl.Location = new System.Drawing.Point(8, 2004);
-            this.sINHotelFeaturesGridControl.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.sINHotelFeaturesGridControl);
-            this.authorityLookUpEdit3.Location = new System.Drawing.Point(8, 2232);
-            this.authorityLookUpEdit3.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.authorityLookUpEdit3);
-            this.generalMemoEdit.Location = new System.Drawing.Point(8, 2260);
-            this.generalMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.generalMemoEdit);
-            this.languageCodeLookUpEdit.Location = new System.Drawing.Point(8, 2488);
-            this.languageCodeLookUpEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.languageCodeLookUpEdit);
-            this.gridControl1.Location = new System.Drawing.Point(8, 2516);
-            this.gridControl1.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl1);
-            this.descriptionMemoEdit.Location = new System.Drawing.Point(8, 2744);
-            this.descriptionMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.descriptionMemoEdit);
-            this.bedSizeMemoEdit.Location = new System.Drawing.Point(8, 2972);
-            this.bedSizeMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.bedSizeMemoEdit);
-            this.roomSizeMemoEdit.Location = new System.Drawing.Point(8, 3200);
-            this.roomSizeMemoEdit.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.roomSizeMemoEdit);
-            this.authorityLookUpEdit5.Location = new System.Drawing.Point(8, 3428);
-            this.authorityLookUpEdit5.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.authorityLookUpEdit5);
-            this.languageCodeLookUpEdit1.Location = new System.Drawing.Point(176, 3428);
-            this.languageCodeLookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.languageCodeLookUpEdit1);
-            this.authorityLookUpEdit4.Location = new System.Drawing.Point(344, 3428);
-            this.authorityLookUpEdit4.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.authorityLookUpEdit4);
-            this.nameTextEdit.Location = new System.Drawing.Point(512, 3428);
-            this.nameTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.nameTextEdit);
-            this.nameTextEdit1.Location = new System.Drawing.Point(8, 3456);
-            this.nameTextEdit1.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.nameTextEdit1);
-            this.sINRoomTypeFeaturesGridControl.Location = new System.Drawing.Point(8, 3684);
-            this.sINRoomTypeFeaturesGridControl.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.sINRoomTypeFeaturesGridControl);
-            this.languageCodeTextEdit.Location = new System.Drawing.Point(8, 3912);
-            this.languageCodeTextEdit.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.languageCodeTextEdit);
-            this.simpleButton3.Location = new System.Drawing.Point(176, 3912);
-            this.simpleButton3.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton3);
-            this.simpleButton4.Location = new System.Drawing.Point(344, 3912);
-            this.simpleButton4.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton4);
-            this.simpleButton5.Location = new System.Drawing.Point(512, 3912);
-            this.simpleButton5.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton5);
-            this.simpleButton7.Location = new System.Drawing.Point(680, 3912);
-            this.simpleButton7.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton7);
-            this.simpleButton6.Location = new System.Drawing.Point(8, 3940);
-            this.simpleButton6.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton6);
-            this.simpleButton9.Location = new System.Drawing.Point(176, 3940);
-            this.simpleButton9.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton9);
-            this.simpleButton8.Location = new System.Drawing.Point(344, 3940);
-            this.simpleButton8.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton8);
-            this.gridControl2.Location = new System.Drawing.Point(8, 3968);
-            this.gridControl2.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl2);
-            this.mapControl1.Location = new System.Drawing.Point(8, 4196);
-            this.mapControl1.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.mapControl1);
-            this.pictureEdit2.Location = new System.Drawing.Point(8, 4424);
-            this.pictureEdit2.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.pictureEdit2);
-            this.pictureEdit1.Location = new System.Drawing.Point(8, 4652);
-            this.pictureEdit1.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.pictureEdit1);
-            this.lookUpEdit1.Location = new System.Drawing.Point(8, 4880);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.lookUpEdit1);
-            this.xtraTabControl1.Location = new System.Drawing.Point(8, 4908);
-            this.xtraTabControl1.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.xtraTabControl1);
-            this.gridControl3.Location = new System.Drawing.Point(8, 5136);
-            this.gridControl3.Size = new System.Drawing.Size(860, 220);
-            this.Controls.Add(this.gridControl3);
-            this.simpleButton2.Location = new System.Drawing.Point(8, 5364);
-            this.simpleButton2.Size = new System.Drawing.Size(160, 24);
-            this.Controls.Add(this.simpleButton2);
+            // the map (its handlers are empty), the tab control and grid no code fills and the button with an empty handler: not shown
+            foreach (var idle in new System.Windows.Forms.Control[] { this.mapControl1, this.xtraTabControl1, this.gridControl3, this.simpleButton2 })
+            {
+                idle.Visible = false;
+                this.Controls.Add(idle);
+            }
             this.authorityLookUpEdit1.EditValueChanged += this.authorityLookUpEdit1_EditValueChanged;
             this.DeleteButton.ButtonClick += this.DeleteButton_ButtonClick;
             this.deleteButtonRoom.ButtonClick += this.deleteButtonRoom_ButtonClick;
@@ -1026,10 +942,9 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1hotelMax21)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEditReports)).EndInit();
-            this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(900, 700);
+            this.ClientSize = new System.Drawing.Size(940, 700);
             this.Name = "SINHotelManagement";
-            this.Text = "SINHotelManagement";
+            this.Text = "Fact Sheet Otel Tanımları";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -79,16 +79,6 @@ namespace BelteTix.Reports
             this.lc_Contract2.Name = "lc_Contract2";
             this.le_Season2.Name = "le_Season2";
             this.lc_Season2.Name = "lc_Season2";
-            this.barManager1.Bars.Add(this.bar3);
-            this.bar3.BarName = "bar3";
-            this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3));
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2));
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4));
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1));
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.reportFileLookUpEdit));
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5));
-            this.bar3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7));
             this.mdiController.DesignPanelLoaded += new DevExpress.XtraReports.UserDesigner.DesignerLoadedEventHandler(this.mdiController_DesignPanelLoaded);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this._007_CustomerPerformList_FormClosing);
             this.simpleButton7.Click += new System.EventHandler(this.simpleButton7_Click);
@@ -110,6 +100,15 @@ namespace BelteTix.Reports
             // the bar: the Excel comparison (enabled once both sides are chosen) and Close
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            // the bars' dock controls (barManager1 holds no bar: its docks stay empty)
+            this.barDockControlTop.Dock = this.barDockControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlBottom.Dock = this.barDockControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlLeft.Dock = this.barDockControl3.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlRight.Dock = this.barDockControl4.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barManager1.DockControls.AddRange(new DevExpress.XtraBars.BarDockControl[] { this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight });
+            this.barManager2.DockControls.AddRange(new DevExpress.XtraBars.BarDockControl[] { this.barDockControl1, this.barDockControl2, this.barDockControl3, this.barDockControl4 });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop,
+                this.barDockControl3, this.barDockControl4, this.barDockControl2, this.barDockControl1 });
             this.barManager2.Form = this;
             this.barManager2.Bars.Add(this.bar3);
             this.barManager2.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem5, this.barButtonItem4 });
@@ -203,8 +202,13 @@ namespace BelteTix.Reports
             this.le_RoomType2.Location = new System.Drawing.Point(160, 264);
             this.le_RoomType2.Size = new System.Drawing.Size(260, 20);
             this.Controls.Add(this.le_RoomType2);
-            this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(800, 396);
+            // the hotel and operator group buttons and lookups have empty handlers: not shown
+            foreach (var idle in new System.Windows.Forms.Control[] { this.simpleButton6, this.HotelGrouplookUpEdit1, this.simpleButton7, this.OperatorGrplookUpEdit1 })
+            {
+                idle.Visible = false;
+                this.Controls.Add(idle);
+            }
+            this.ClientSize = new System.Drawing.Size(440, 300);
             this.KeyPreview = true;
             this.Name = "_059_SeasonCompareFilter";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
