@@ -210,6 +210,23 @@ namespace BelteTix.Tests
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
+        /// <summary>Each report and tool screen opened from its ribbon item (a modal one is looked at while it is shown).</summary>
+        [Fact]
+        public void Other_report_and_tool_screens_are_laid_out_for_a_user()
+        {
+            // A company's code lists hold its currencies: the contract catalogue starts on the USD entry.
+            var main = MainFormTests.Open(() => BelteTixMain.rClient.UpdateCurrency(new Data.Currency { CurencyCode = "USD" }));
+            var faults = Walk(main, new[]
+            {
+                ("TransportOperationList", "barButtonItem168"), ("ReservationPivot", "barButtonItem94"), ("Forecast", "barButtonItem82"),
+                ("ContractCatalogExcel", "barButtonItem67"), ("_059_SeasonCompareFilter", "barButtonItem228"), ("SINHotelManagement", "barButtonItem151"),
+                ("ContractAnalyseReport", "barButtonItem231"), ("QuotaControlForm", "barButtonItem175"), ("_066_CalculatedPriceCatalog", "barButtonItem241"),
+                ("ContractSaleSearch", "barButtonItem148"), ("ActionLogList", "barButtonItem158"), ("PivotReports", "barButtonItem76"),
+                ("TicketPivotReport", "barButtonItem133"), ("TourLimitReport", "barButtonItem203"), ("_068_TourPerformanceReportFilter", "barButtonItem243"),
+            }.Select(s => (s.Item1, (Func<Form>)(() => FromRibbon(main, s.Item2)))).ToArray());
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
         /// <summary>The screen the main window's ribbon item opens (null when it shows it modally).</summary>
         static Form FromRibbon(MainForm main, string item)
         {
