@@ -2205,8 +2205,55 @@ namespace BelteTix
             this.lkpRoom.Properties.DataSource = this.HotelRoomTypeSource;
             this.lkpRoom.Properties.DisplayMember = "Remark";
             this.lkpRoom.Properties.ValueMember = "RecId";
-            this.searchLookUpEdit6.Properties.DisplayMember = "Code";
-            this.searchLookUpEdit6.Properties.ValueMember = "RecId";
+            // the lists the card's code fills (its constructor and Show), joined to the lookups that pick from them
+            foreach (var operatorLookup in new[] { this.operatorSearchLookUpEdit, this.searchLookUpEdit6 })
+            {
+                operatorLookup.Properties.DataSource = this.operatorBindingSource;
+                operatorLookup.Properties.ValueMember = "RecId";
+                operatorLookup.Properties.DisplayMember = "OperatorCode";
+            }
+            this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
+            this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
+            this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            foreach (var codeLookup in new[] { this.code1LookUpEdit, this.code2LookUpEdit, this.code3LookUpEdit })
+            {
+                codeLookup.Properties.ValueMember = "Code";
+                codeLookup.Properties.DisplayMember = "Remark";
+            }
+            // the second buy contract and the sale contracts of the first and second buy contracts
+            this.gridLookUpEdit1.Properties.DataSource = this.ContractBuySource2;
+            this.lookUpEdit10.Properties.DataSource = this.ContractSaleSource;
+            this.lookUpEdit12.Properties.DataSource = this.ContractSaleSource2;
+            this.gridLookUpEdit1.Properties.ValueMember = this.lookUpEdit10.Properties.ValueMember = this.lookUpEdit12.Properties.ValueMember = "RecId";
+            this.gridLookUpEdit1.Properties.DisplayMember = this.lookUpEdit10.Properties.DisplayMember = this.lookUpEdit12.Properties.DisplayMember = "Remark";
+            // the transfer type given to the ticked guests' arrivals and departures
+            foreach (var typeLookup in new[] { this.lookUpEdit13, this.lookUpEdit14 })
+            {
+                typeLookup.Properties.DataSource = this.TransferTypeSource;
+                typeLookup.Properties.ValueMember = "RecId";
+                typeLookup.Properties.DisplayMember = "Remark";
+            }
+            // the preset notes, whose text a pick adds to the reservation, hotel and transfer notes
+            this.resDefaultEdit.Properties.DataSource = this.remarkBindingSource;
+            this.hoteldefaultEdit.Properties.DataSource = this.hotelRemarkbindingSource;
+            this.transferdefaultEdit.Properties.DataSource = this.transferRemarkbindingSource;
+            foreach (var noteLookup in new[] { this.resDefaultEdit, this.hoteldefaultEdit, this.transferdefaultEdit })
+            {
+                noteLookup.Properties.ValueMember = "Remark";
+                noteLookup.Properties.DisplayMember = "Remark";
+            }
+            // a guest's extra service: its way (arrival or departure) and its kind
+            this.colArrDep.ColumnEdit = this.repositoryItemLookUpEdit20;
+            this.repositoryItemLookUpEdit20.DataSource = this.Directionsbinding;
+            this.repositoryItemLookUpEdit20.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit20.DisplayMember = "Remark";
+            this.colServiceTypeId.ColumnEdit = this.repositoryItemLookUpEdit19;
+            this.repositoryItemLookUpEdit19.DataSource = this.bindingSourceExtraServiceType;
+            this.repositoryItemLookUpEdit19.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit19.DisplayMember = "Code";
             this.searchLookUpEdit5.Properties.DisplayMember = "CountryCode";
             this.searchLookUpEdit5.Properties.ValueMember = "RecId";
             this.searchLookUpEdit7.Properties.DataSource = this.RegionSource;

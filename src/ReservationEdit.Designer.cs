@@ -1185,6 +1185,45 @@ namespace BelteTix
             this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
             this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
             this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            // the code values of the reservation, by their code
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            foreach (var codeLookup in new[] { this.code1LookUpEdit, this.code2LookUpEdit, this.code3LookUpEdit })
+            {
+                codeLookup.Properties.ValueMember = "Code";
+                codeLookup.Properties.DisplayMember = "Remark";
+            }
+            // the guests' arrival and departure hotels and regions and their transfer types, picked in the guest grid
+            this.colSrc2ID.ColumnEdit = this.repositoryItemSearchLookUpEdit3;
+            this.colTrg2ID.ColumnEdit = this.repositoryItemSearchLookUpEdit4;
+            foreach (var hotelLookup in new[] { this.repositoryItemSearchLookUpEdit3, this.repositoryItemSearchLookUpEdit4 })
+            {
+                hotelLookup.DataSource = this.hotelBindingSource;
+                hotelLookup.ValueMember = "RecId";
+                hotelLookup.DisplayMember = "HotelCode";
+            }
+            this.colSrc3ID.ColumnEdit = this.repositoryItemSearchLookUpEdit5;
+            this.colTrg3ID.ColumnEdit = this.repositoryItemSearchLookUpEdit6;
+            foreach (var regionLookup in new[] { this.repositoryItemSearchLookUpEdit5, this.repositoryItemSearchLookUpEdit6 })
+            {
+                regionLookup.DataSource = this.RegionSource;
+                regionLookup.ValueMember = "RecId";
+                regionLookup.DisplayMember = "RegionCode";
+            }
+            this.colSrcTransferType.ColumnEdit = this.repositoryItemGridLookUpEdit1;
+            this.colTrgTransferType.ColumnEdit = this.repositoryItemGridLookUpEdit2;
+            foreach (var typeLookup in new[] { this.repositoryItemGridLookUpEdit1, this.repositoryItemGridLookUpEdit2 })
+            {
+                typeLookup.DataSource = this.ServiceSource;
+                typeLookup.ValueMember = "RecId";
+                typeLookup.DisplayMember = "Remark";
+            }
+            // the guest's country, which the guest grid asks to be chosen
+            this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
+            this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;
+            this.repositoryItemLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit7.DisplayMember = "CountryCode";
             this.CustomerBindingSource.DataSource = this.ReservationBindingSource;
             this.CustomerBindingSource.DataMember = "ReservationCustomers";
             this.gridControl2.DataSource = this.CustomerBindingSource;

@@ -1091,6 +1091,89 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.updatebegin)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.updateend)).BeginInit();
             this.SuspendLayout();
+            // the lists the screen's code fills (its constructor, Load or group buttons), joined to the filters that pick from them
+            foreach (var operatorLookup in new[] { this.operatorSearchLookUpEdit, this.searchLookUpEdit4, this.searchLookUpEdit5 })
+            {
+                operatorLookup.Properties.DataSource = this.operatorBindingSource;
+                operatorLookup.Properties.ValueMember = "RecId";
+                operatorLookup.Properties.DisplayMember = "OperatorCode";
+            }
+            this.searchLookUpEdit12.Properties.DataSource = this.GroupSource;
+            this.searchLookUpEdit12.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit12.Properties.DisplayMember = "Code";
+            this.OpGroupCheckedCombo.Properties.DataSource = this.GroupSource;
+            this.OpGroupCheckedCombo.Properties.ValueMember = "RecId";
+            this.OpGroupCheckedCombo.Properties.DisplayMember = "Code";
+            this.marketChckEdit.Properties.DataSource = this.MarketSource;
+            this.marketChckEdit.Properties.ValueMember = "RecId";
+            this.marketChckEdit.Properties.DisplayMember = "Code";
+            // the form groups a group button fetches into its lookup
+            foreach (var groupLookup in new[] { this.lookUpEdit4, this.OtelGrplookUpEdit1, this.lookUpEdit1, this.lookUpEdit2, this.lookUpEdit3 })
+            {
+                groupLookup.Properties.ValueMember = "RecId";
+                groupLookup.Properties.DisplayMember = "GroupCode";
+            }
+            this.searchLookUpEdit1.Properties.DataSource = this.hotelBindingSource;
+            this.searchLookUpEdit1.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit1.Properties.DisplayMember = "HotelName";
+            this.searchLookUpEdit15.Properties.DataSource = this.HotelCatbindingSource;
+            this.searchLookUpEdit15.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit15.Properties.DisplayMember = "Code";
+            // the recording user, sent and kept by its code
+            this.searchLookUpEdit6.Properties.DataSource = this.UserListSource;
+            this.searchLookUpEdit6.Properties.ValueMember = "UserCode";
+            this.searchLookUpEdit6.Properties.DisplayMember = "UserCode";
+            this.searchLookUpEdit10.Properties.DataSource = this.regionBindingSource;
+            this.searchLookUpEdit10.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit10.Properties.DisplayMember = "RegionCode";
+            this.searchLookUpEdit9.Properties.DataSource = this.SubregionSource;
+            this.searchLookUpEdit9.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit9.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit11.Properties.DataSource = this.mainRegionBindingSource;
+            this.searchLookUpEdit11.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit11.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit2.Properties.DataSource = this.BoardbindingSource;
+            this.searchLookUpEdit2.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit2.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit3.Properties.DataSource = this.RoomTypeBindingSource;
+            this.searchLookUpEdit3.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit3.Properties.DisplayMember = "Code";
+            this.flightsearchlookup.Properties.DataSource = this.FlightSource;
+            this.flightsearchlookup.Properties.ValueMember = "RecId";
+            this.flightsearchlookup.Properties.DisplayMember = "FlightCode";
+            // the comp choices (all, with, without) of the buy and sale companies; the free room choices the constructor gives its lookups
+            foreach (var choiceLookup in new[] { this.searchLookUpEdit13, this.searchLookUpEdit14, this.searchLookUpEdit16, this.searchLookUpEdit7 })
+            {
+                choiceLookup.Properties.ValueMember = "RecId";
+                choiceLookup.Properties.DisplayMember = "Remark";
+            }
+            this.searchLookUpEdit13.Properties.DataSource = this.hotelBuyComp;
+            this.searchLookUpEdit14.Properties.DataSource = this.hotelBuyComp;
+            this.lookUpEdit5.Properties.DataSource = this.KontenjanSource;
+            this.lookUpEdit5.Properties.ValueMember = "RecId";
+            this.lookUpEdit5.Properties.DisplayMember = "Remark";
+            // the packet kinds, matched by name against the packet types the list's Load makes
+            foreach (var packet in new[] { "EB", "KB", "KKP", "RKP", "OKP", "OZKP", "MKP", "DAY", "NA", "LS", "HM", "SN", "CAKS", "OP", "TEB", "EX", "DP", "BON" })
+                this.checkedComboBoxEdit5.Properties.Items.Add(packet, packet);
+            // the record sources of a stay, named as the stays' record source column names them
+            this.checkedComboBoxEdit6.Properties.Items.Add(0, "Normal");
+            this.checkedComboBoxEdit6.Properties.Items.Add(1, "Text Aktarım");
+            this.checkedComboBoxEdit6.Properties.Items.Add(2, "B2B");
+            this.checkedComboBoxEdit6.Properties.Items.Add(3, "Web Online");
+            // the code values of the bulk note, by their code
+            this.code1LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource;
+            this.code2LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource1;
+            this.code3LookUpEdit.Properties.DataSource = this.codeDefaultsBindingSource2;
+            foreach (var codeLookup in new[] { this.code1LookUpEdit, this.code2LookUpEdit, this.code3LookUpEdit })
+            {
+                codeLookup.Properties.ValueMember = "Code";
+                codeLookup.Properties.DisplayMember = "Remark";
+            }
+            // the user's saved layouts of the stays, chosen on the toolbar by their code
+            this.barEditItem1.Edit = this.repositoryItemSearchLookUpEdit3;
+            this.repositoryItemSearchLookUpEdit3.DataSource = this.pivotReportBindingSource;
+            this.repositoryItemSearchLookUpEdit3.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit3.DisplayMember = "Code";
             this.gridControlReservationDetail.MainView = this.gridView4;
             this.gridView4.OptionsSelection.MultiSelect = true;
             // the lines' codes, captioned from the code captions of the reservations

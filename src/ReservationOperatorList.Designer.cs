@@ -616,6 +616,15 @@ namespace BelteTix
             this.operatorSearchLookUpEdit.Properties.DataSource = this.operatorBindingSource;
             this.operatorSearchLookUpEdit.Properties.ValueMember = "RecId";
             this.operatorSearchLookUpEdit.Properties.DisplayMember = "OperatorName";
+            // the lists the screen's code fills (its constructor or group button), joined to the filters that pick from them
+            this.searchLookUpEdit5.Properties.DataSource = this.operatorBindingSource;
+            this.searchLookUpEdit5.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit5.Properties.DisplayMember = "OperatorName";
+            this.searchLookUpEdit12.Properties.DataSource = this.GroupSource;
+            this.searchLookUpEdit12.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit12.Properties.DisplayMember = "Code";
+            this.lookUpEdit4.Properties.ValueMember = "RecId";
+            this.lookUpEdit4.Properties.DisplayMember = "GroupCode";
             this.operatorSearchLookUpEdit.EditValue = 0;
             this.colOperatorCode.FieldName = "OperatorCode";
             this.colOperatorCode.Name = "colOperatorCode";

@@ -61,6 +61,16 @@ namespace BelteTix.Tests
             list.SelectedIndex = index;
         }
 
+        /// <summary>Picks the entry that shows the text in the lookup of the focused row's cell of the column, as the user
+        /// does, and leaves the cell.</summary>
+        public static void Pick(ColumnView view, string columnName, string text)
+        {
+            view.FocusedColumn = view.Columns.ColumnByName(columnName);
+            view.ShowEditor();
+            Pick(view.ActiveEditor, text);
+            view.CloseEditor();
+        }
+
         /// <summary>Brings the tab pages that hold the control to the front, as the user does before using it.</summary>
         public static void ShowPage(Control control)
         {

@@ -308,7 +308,7 @@ namespace BelteTix.Tests
                         Field<BarButtonItem>(form, "barButtonItem9").PerformClick();
                         var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExt");
                         services.AddNewRow();
-                        services.SetRowCellValue(services.FocusedRowHandle, services.Columns.ColumnByName("colServiceTypeId"), vip.RecId);
+                        GridUser.Pick(services, "colServiceTypeId", "VIP");
                         services.UpdateCurrentRow();
                         Field<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton6").PerformClick();
                         shown = ((ReservationDetailEdit.PCustomer)guests.GetRow(0)).ArrServices;

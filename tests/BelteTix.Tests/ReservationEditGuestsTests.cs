@@ -38,7 +38,7 @@ namespace BelteTix.Tests
                 var guests = Field<GridView>(card, "gridView4");
                 guests.FocusedRowHandle = 0;
                 guests.SetRowCellValue(0, guests.Columns.ColumnByName("colSrc1ID"), flight.RecId);
-                guests.SetRowCellValue(0, guests.Columns.ColumnByName("colTrg2ID"), hotel.RecId);
+                GridUser.Pick(guests, "colTrg2ID", "SUN");
 
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
                 ReservationEditTests.Enter(card, "txtVoucher", "V500");
@@ -237,6 +237,10 @@ namespace BelteTix.Tests
             ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
+            // the country and the transfer type the guest grid offers
+            BelteTixMain.CountryList = new List<Country> { new Country { RecId = 49, CountryCode = "DE" } };
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "SHT", Remark = "Shuttle", SType = 1 });
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
             using (var list = new ReservationList())
             {
                 list.Show();
@@ -251,11 +255,8 @@ namespace BelteTix.Tests
 
                 Type("colFirstname", "Hans");
                 Type("colLastname", "Müller");
-                Type("colCustomer5", 49);
-                Type("colSrc2ID", hotel.RecId);
-                Type("colTrg2ID", hotel.RecId);
-                Type("colSrcTransferType", 1);
-                Type("colTrgTransferType", 1);
+                foreach (var (column, text) in new[] { ("colCustomer5", "DE"), ("colSrc2ID", "SUN"), ("colTrg2ID", "SUN"), ("colSrcTransferType", "Shuttle"), ("colTrgTransferType", "Shuttle") })
+                    GridUser.Pick(guests, column, text);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
 
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);

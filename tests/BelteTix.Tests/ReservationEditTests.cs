@@ -78,7 +78,7 @@ namespace BelteTix.Tests
             reservation.EndDate = line.CheckOutDate;
             reservation.State = State.Modified;
             BelteTixMain.rClient.UpdateReservation(reservation);
-            Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = op.RecId;
+            GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), op.OperatorCode);
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
             Field<GridView>(list, "gridView2").FocusedRowHandle = 0;
             Field<BarButtonItem>(list, "barButtonItem3").PerformClick();

@@ -68,7 +68,7 @@ namespace BelteTix.Tests
                 Field<DateEdit>(list, "dtVoucherChckinEnd").EditValue = new DateTime(2031, 6, 30);
                 Assert.Equal(new[] { "V1", "V2" }, Listed(list).Select(r => r.Voucher).OrderBy(v => v).ToArray());
 
-                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
                 Assert.Equal(new[] { "V1" }, Listed(list).Select(r => r.Voucher).ToArray());
             }
         }
@@ -83,7 +83,7 @@ namespace BelteTix.Tests
             var started = DateTime.Now.AddSeconds(-1);
             using (var list = Open())
             {
-                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
                 Listed(list);
                 // No program opens .xlsx here: the export says so and the file stays.
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem46").PerformClick());
@@ -124,7 +124,7 @@ namespace BelteTix.Tests
             string Holder() => BelteTixMain.rClient.GetReservationService1(reservation.RecId).LockUser ?? "";
             using (var list = Open())
             {
-                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
                 Listed(list);
                 Field<GridView>(list, "gridView2").FocusedRowHandle = 0;
 
@@ -211,7 +211,7 @@ namespace BelteTix.Tests
                 try
                 {
                     Assert.Equal(new[] { "V1", "V2" }, Stays()); // new and changed, as the list starts
-                    hotel.EditValue = sun.RecId;
+                    GridUser.Pick(hotel, "Sun Beach");
                     Assert.Equal(new[] { "V1" }, Stays());
                     types.EditValue = "1,2,3";
                     Assert.Equal(new[] { "V1", "V3" }, Stays());
@@ -259,7 +259,7 @@ namespace BelteTix.Tests
             var other = Reserve(tui, hotel, "V2", new DateTime(2031, 6, 6), 7);
             using (var list = Open())
             {
-                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
                 Listed(list);
                 var rows = Field<GridView>(list, "gridView2");
                 List<string> Cancel(string voucher)

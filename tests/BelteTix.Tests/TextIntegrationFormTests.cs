@@ -252,7 +252,7 @@ namespace BelteTix.Tests
             using (var list = new ReservationList())
             {
                 list.Show();
-                TestSession.Field<DevExpress.XtraEditors.SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = op.RecId;
+                GridUser.Pick(TestSession.Field<DevExpress.XtraEditors.SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), op.OperatorCode);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton1").PerformClick()));
                 var reservations = TestSession.Field<GridView>(list, "gridView2");
                 Assert.Equal("JV-1", ((ReservationInfo)reservations.GetRow(0)).Voucher);
