@@ -175,7 +175,7 @@ namespace BelteTix.WebApiClient
             Rows<AgencyLog>(Dates("ActionDate", begin, end), Eq("FieldName", Deleted)).OrderByDescending(l => l.ActionDate).ToList();
 
         /// <summary>The sign-ins whose login day falls in [begin, end], newest first.</summary>
-        public List<BelteTix.Data.LoginInfo> GetLoginInfoList(DateTime begin, DateTime end) =>
-            Rows<LoginInfo>(Dates("LoginDate", begin, end)).Select(r => Copy<BelteTix.Data.LoginInfo>(r)).OrderByDescending(r => r.LoginDate).ToList();
+        public List<LoginInfo> GetLoginInfoList(DateTime begin, DateTime end) =>
+            Rows<LoginInfo>(Dates("LoginDate", begin, end)).OrderByDescending(r => r.LoginDate).ToList();
     }
 }

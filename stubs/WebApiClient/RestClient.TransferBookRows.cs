@@ -109,43 +109,16 @@ namespace BelteTix.WebApiClient
                 (arrival ? c.ArrTransferType : c.DepTransferType) ?? 0);
         }
 
-        /// <summary>Writes the booking's transfer onto the row as FillTransfer does for a reservation (GD "G" or "D"), marked a
-        /// transfer-only row; each guest line carries the guest's id (Sira), the booking's id (ReservationId, where the
-        /// screen reads the booking's log) and voucher, and keeps the CIP sent mark, phone number and transfer remark its line had.</summary>
+        /// <summary>Writes the booking's transfer onto the row as FillTransferRow does, marked a transfer-only row (no hotel
+        /// when the key has none); each guest line carries the booking's id (ReservationId, where the screen reads the
+        /// booking's log) and voucher.</summary>
         void FillOnlyTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int hotelId, int regionId, int serviceType) key, OnlyTransfer booking, List<OnlyTransferCustomer> guests)
         {
-            bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
-            var hotel = ById<Hotel>(key.hotelId);
-            var flight = ById<Flight>(key.flightId);
             row.OnlyTansfer = 1;
-            row.TransferType = key.type;
-            row.GD = arrival ? "G" : "D";
-            row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
-            row.FlightCode = flight?.FlightCode;
-            row.FlightDate = key.day;
-            row.TransferDate = key.day;
-            row.ServiceType = key.serviceType > 0 ? key.serviceType : (int?)null;
+            FillTransferRow(row, (key.type, key.flightId, key.day, key.hotelId, key.regionId, key.serviceType), booking.OperatorId,
+                guests.Select(c => (c.RecId, c.CustomerId, c.Customer ?? ById<Customer>(c.CustomerId ?? 0))),
+                l => { l.OnlyTransfer = true; l.ReservationId = booking.RecId; l.Voucher = booking.Voucher; });
             row.HotelId = key.hotelId > 0 ? key.hotelId : (int?)null;
-            row.HotelName = hotel?.HotelName;
-            row.FromHotelId = arrival ? 0 : key.hotelId;
-            row.FromId = arrival ? key.regionId : key.hotelId;
-            row.ToId = arrival ? key.hotelId : key.regionId;
-            row.Region = key.regionId > 0 ? key.regionId : (int?)null;
-            row.SubRegionId = hotel?.SubRegionId;
-            row.OperatorId = booking.OperatorId ?? 0;
-            row.OperatorCode = ById<Operator>(booking.OperatorId ?? 0)?.OperatorCode;
-            row.Adult = guests.Count;
-            var before = row.CustomerDetail ?? new List<TransferCustomers>();
-            row.CustomerDetail = guests.Select(c =>
-            {
-                var cu = c.Customer ?? ById<Customer>(c.CustomerId ?? 0);
-                var was = before.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
-                return new TransferCustomers
-                {
-                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, TransferRemark = was.TransferRemark, Sira = c.RecId, OnlyTransfer = true, CustomerId = c.CustomerId, ReservationId = booking.RecId, Voucher = booking.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler,
-                    Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
-                };
-            }).ToList();
         }
     }
 }

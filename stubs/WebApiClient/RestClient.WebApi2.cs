@@ -66,15 +66,26 @@ namespace BelteTix.WebApiClient
             return (type, flight, day.Date, (arrival ? c.SrcRegionId : c.TrgRegionId) ?? 0, (arrival ? c.SrcTransferType : c.TrgTransferType) ?? 0);
         }
 
-        /// <summary>Writes the reservation's transfer onto the row (not a transfer-only row, OnlyTansfer 0; GD "G" or "D"): direction and service, flight and day, the hotel
-        /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
-        /// Sira: its reservation guest row, keeping the CIP sent mark, phone number and transfer remark its line had) and their count.</summary>
+        /// <summary>Writes the reservation's transfer onto the row (not a transfer-only row, OnlyTansfer 0) as FillTransferRow does,
+        /// the hotel the detail's; each guest line carries the detail's and reservation's ids and the voucher.</summary>
         void FillTransfer(TransferInfo row, (byte type, int flightId, DateTime day, int regionId, int serviceType) key, Reservation res, ReservationDetail d, List<ReservationDetailCustomer> guests)
         {
-            bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
-            var hotel = ById<Hotel>(d.HotelId ?? 0);
-            var flight = ById<Flight>(key.flightId);
             row.OnlyTansfer = 0;
+            FillTransferRow(row, (key.type, key.flightId, key.day, d.HotelId, key.regionId, key.serviceType), res.OperatorId,
+                guests.Select(c => (c.RecId, c.CustomerId, ById<Customer>(c.CustomerId ?? 0))),
+                l => { l.ReservationDetailId = d.RecId; l.ReservationId = res.RecId; l.Voucher = res.Voucher; });
+        }
+
+        /// <summary>Writes a transfer onto the row (GD "G" or "D"): direction and service, flight and day, the hotel
+        /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
+        /// Sira, keeping the CIP sent mark, phone number and transfer remark its line had, and what <paramref name="line"/>
+        /// adds) and their count.</summary>
+        void FillTransferRow(TransferInfo row, (byte type, int flightId, DateTime day, int? hotelId, int regionId, int serviceType) key, int? operatorId,
+            IEnumerable<(int sira, int? customerId, Customer customer)> guests, Action<TransferCustomers> line)
+        {
+            bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
+            var hotel = ById<Hotel>(key.hotelId ?? 0);
+            var flight = ById<Flight>(key.flightId);
             row.TransferType = key.type;
             row.GD = arrival ? "G" : "D";
             row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
@@ -82,27 +93,28 @@ namespace BelteTix.WebApiClient
             row.FlightDate = key.day;
             row.TransferDate = key.day;
             row.ServiceType = key.serviceType > 0 ? key.serviceType : (int?)null;
-            row.HotelId = d.HotelId;
+            row.HotelId = key.hotelId;
             row.HotelName = hotel?.HotelName;
-            row.FromHotelId = arrival ? 0 : d.HotelId ?? 0;
-            row.FromId = arrival ? key.regionId : d.HotelId;
-            row.ToId = arrival ? d.HotelId : key.regionId;
+            row.FromHotelId = arrival ? 0 : key.hotelId ?? 0;
+            row.FromId = arrival ? key.regionId : key.hotelId;
+            row.ToId = arrival ? key.hotelId : key.regionId;
             row.Region = key.regionId > 0 ? key.regionId : (int?)null;
             row.SubRegionId = hotel?.SubRegionId;
-            row.OperatorId = res.OperatorId ?? 0;
-            row.OperatorCode = ById<Operator>(res.OperatorId ?? 0)?.OperatorCode;
-            row.Adult = guests.Count;
+            row.OperatorId = operatorId ?? 0;
+            row.OperatorCode = ById<Operator>(operatorId ?? 0)?.OperatorCode;
             var before = row.CustomerDetail ?? new List<TransferCustomers>();
             row.CustomerDetail = guests.Select(c =>
             {
-                var cu = ById<Customer>(c.CustomerId ?? 0);
-                var was = before.FirstOrDefault(l => l.Sira == c.RecId) ?? new TransferCustomers();
-                return new TransferCustomers
+                var was = before.FirstOrDefault(l => l.Sira == c.sira) ?? new TransferCustomers();
+                var l = new TransferCustomers
                 {
-                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, TransferRemark = was.TransferRemark, Sira = c.RecId, CustomerId = c.CustomerId, ReservationDetailId = d.RecId, ReservationId = res.RecId, Voucher = res.Voucher, FirstName = cu?.FirstName, LastName = cu?.LastName,
-                    Titler = cu?.Titler, Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
+                    CIPSend = was.CIPSend, PhoneNumber = was.PhoneNumber, TransferRemark = was.TransferRemark, Sira = c.sira, CustomerId = c.customerId, FirstName = c.customer?.FirstName, LastName = c.customer?.LastName,
+                    Titler = c.customer?.Titler, Flight = flight?.FlightCode, FlightDate = key.day, TransferDate = key.day, ArrHotel = arrival ? hotel?.HotelName : null, DepHotel = arrival ? null : hotel?.HotelName,
                 };
+                line(l);
+                return l;
             }).ToList();
+            row.Adult = row.CustomerDetail.Count;
         }
 
         /// <summary>The guests leaving leave the transfer row; a row left without guests and not on a vehicle goes.</summary>

@@ -1,19 +1,9 @@
-// Stand-in for the company's Web API service: the records the service keeps for itself (logins,
-// text files in work, blocked machines) and the SMS gateway's outbox. No screen reads them directly.
+// Stand-in for the company's Web API service: the records the service keeps for itself (text
+// files in work, blocked machines) and the SMS gateway's outbox. No screen reads them directly.
 using System;
 
 namespace BelteTix.WebApiClient
 {
-    /// <summary>One sign-in of a user: who, from which machine, when in and out.</summary>
-    internal class LoginInfo
-    {
-        public int RecId { get; set; }
-        public string UserCode { get; set; }
-        public string MachineName { get; set; }
-        public DateTime LoginDate { get; set; }
-        public DateTime? LogoutDate { get; set; }
-    }
-
     /// <summary>A reservation text file that a user is processing.</summary>
     internal class TextProcess
     {

@@ -68,6 +68,17 @@ namespace BelteTix.Tests
             return Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(form, "simpleButton1").PerformClick());
         }
 
+        /// <summary>The screen shown as the main window shows it, the stay searched with the priced hotel and the flights stored.</summary>
+        static (HotelPackagePriceForm form, Hotel hotel, Operator op) Searched()
+        {
+            var (hotel, op) = StorePricedHotel();
+            var (from, to) = StoreFlights();
+            var form = new HotelPackagePriceForm();
+            form.Show();
+            Search(form, op, hotel, from, to);
+            return (form, hotel, op);
+        }
+
         static HotelPriceItem Priced(HotelPackagePriceForm form) => Assert.Single((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
 
         /// <summary>Books the focused package row (or the first alternative flight of it, clicked in the alternative flights
@@ -95,12 +106,9 @@ namespace BelteTix.Tests
         [Fact]
         public void A_search_prices_each_room_with_the_cheapest_flights_there_and_back_and_the_insurance_and_lists_the_other_flights()
         {
-            var (hotel, op) = StorePricedHotel();
-            var (from, to) = StoreFlights();
-            using (var form = new HotelPackagePriceForm())
+            var (form, hotel, op) = Searched();
+            using (form)
             {
-                form.Show();
-                Search(form, op, hotel, from, to);
                 var row = Priced(form);
                 Assert.Equal((hotel.RecId, BelteTixMain.rClient.GetHotelContract(hotel.RecId, 0, false, 0).Single().RecId), (row.HotelId, row.ContractId));
                 Assert.Equal(("Deniz Otel", "Standart", "Her şey dahil", 300.0), (row.HotelName, row.RoomTypeName, row.BoardName, row.HotelPrice));
@@ -119,12 +127,9 @@ namespace BelteTix.Tests
         [Fact]
         public void A_package_is_booked_with_the_guests_typed_in_on_its_flights_and_takes_their_seats_until_none_are_left()
         {
-            var (hotel, op) = StorePricedHotel();
-            var (from, to) = StoreFlights();
-            using (var form = new HotelPackagePriceForm())
+            var (form, hotel, op) = Searched();
+            using (form)
             {
-                form.Show();
-                Search(form, op, hotel, from, to);
                 var price = Priced(form);
                 Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(form, "bandedGridView1").FocusedRowHandle = 0;
                 var shown = Click(form, "barButtonItem2", DialogResult.OK, dialog =>
@@ -161,12 +166,8 @@ namespace BelteTix.Tests
         [Fact]
         public void A_package_booked_on_an_alternative_flight_takes_that_flight_and_its_package_price()
         {
-            var (hotel, op) = StorePricedHotel();
-            var (from, to) = StoreFlights();
-            using (var form = new HotelPackagePriceForm())
+            using (var form = Searched().form)
             {
-                form.Show();
-                Search(form, op, hotel, from, to);
                 Assert.Equal(new[] { "Kaydedildi" }, Book(form, alternative: true));
                 // a click back on the price rows makes them the grid's focused view again
                 var grid = Field<DevExpress.XtraGrid.GridControl>(form, "gridControl1");

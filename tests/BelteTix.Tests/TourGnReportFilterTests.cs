@@ -3,6 +3,7 @@ using System.Collections;
 using System.Linq;
 using BelteTix.Reports;
 using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 using Xunit;
 
 namespace BelteTix.Tests
@@ -12,6 +13,21 @@ namespace BelteTix.Tests
     public class TourGnReportFilterTests
     {
         public TourGnReportFilterTests() { ReportScreen.Start(); }
+
+        /// <summary>Opens the filter as the ribbon item does, asks for the tour dates of the day (and what set chooses)
+        /// and answers the report it previews.</summary>
+        static XtraReport Preview(DateTime day, Action<_002_TourGnReportFilter> set = null)
+        {
+            XtraReport report = null;
+            ReportData.Modal(new _002_TourGnReportFilter(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
+                TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
+                set?.Invoke(f);
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            return report;
+        }
 
         [Fact]
         public void TheGeneralReportListsTheTourDatesOfThePeriod()
@@ -25,14 +41,7 @@ namespace BelteTix.Tests
             TourData.Ticket(date, 2);
             TourData.Date(tour, day.AddDays(10));
 
-            DevExpress.XtraReports.UI.XtraReport report = null;
-            ReportData.Modal(new _002_TourGnReportFilter(), f =>
-            {
-                Assert.Equal("Genel Tur Raporu", f.Text);
-                TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
-                TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
-                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
-            });
+            var report = Preview(day, f => Assert.Equal("Genel Tur Raporu", f.Text));
 
             var general = Assert.IsType<_002_TourGeneralReport>(report);
             var rows = ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().ToList();
@@ -54,14 +63,7 @@ namespace BelteTix.Tests
 
             foreach (var (choice, adults) in new[] { (0, new[] { 2, 3, 5 }), (1, new[] { 2, 3 }) })
             {
-                DevExpress.XtraReports.UI.XtraReport report = null;
-                ReportData.Modal(new _002_TourGnReportFilter(), f =>
-                {
-                    TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
-                    TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
-                    TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = choice;
-                    report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
-                });
+                var report = Preview(day, f => TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = choice);
                 Assert.Equal(adults, ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().Select(r => r.TAdult).OrderBy(a => a));
             }
         }
@@ -76,14 +78,7 @@ namespace BelteTix.Tests
             TourData.Ticket(date, 2);
             TourData.Date(tour, day.AddDays(10));
 
-            DevExpress.XtraReports.UI.XtraReport report = null;
-            ReportData.Modal(new _002_TourGnReportFilter(), f =>
-            {
-                TestSession.Find<DateEdit>(f, "dateEdit1").DateTime = day;
-                TestSession.Find<DateEdit>(f, "dateEdit2").DateTime = day;
-                TestSession.Find<CheckEdit>(f, "checkEdit1").Checked = true;
-                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
-            });
+            var report = Preview(day, f => TestSession.Find<CheckEdit>(f, "checkEdit1").Checked = true);
 
             Assert.IsType<_002_TourGeneralReport3>(report);
             Assert.Contains(ReportScreen.Lines(report), l => l.Length > 0 && l[0] == day.ToString("dd.MM.yyyy"));

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using BelteTix.Reports;
 using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 using Xunit;
 
 namespace BelteTix.Tests
@@ -11,6 +12,21 @@ namespace BelteTix.Tests
     public class TourSellingReportFilterTests
     {
         public TourSellingReportFilterTests() { ReportScreen.Start(); }
+
+        /// <summary>Opens the filter as its ribbon item does, asks for the tour dates of the day (and what set chooses)
+        /// and answers the report it previews.</summary>
+        static XtraReport Preview(_004_TourSellingReportFilter filter, DateTime day, Action<_004_TourSellingReportFilter> set = null)
+        {
+            XtraReport report = null;
+            ReportData.Modal(filter, f =>
+            {
+                TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
+                TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
+                set?.Invoke(f);
+                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+            return report;
+        }
 
         [Fact]
         public void TheSalesListSumsTheTicketsOfTheTourDates()
@@ -22,14 +38,10 @@ namespace BelteTix.Tests
             TourData.Ticket(date, 2);
             TourData.Ticket(TourData.Date(tour, day.AddDays(10)), 7);
 
-            DevExpress.XtraReports.UI.XtraReport report = null;
-            ReportData.Modal(new _004_TourSellingReportFilter(), f =>
+            var report = Preview(new _004_TourSellingReportFilter(), day, f =>
             {
                 Assert.Equal("Tur Satış Listesi", f.Text);
-                TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
-                TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
                 TestSession.Find<CheckEdit>(f, "LogocheckEdit1").Checked = true;
-                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
             });
 
             Assert.IsType<_004_TourSellingReport>(report);
@@ -53,14 +65,10 @@ namespace BelteTix.Tests
 
             foreach (var (choice, adults) in new[] { (0, new[] { 2, 3, 5 }), (1, new[] { 2, 3 }), (2, new[] { 5 }) })
             {
-                DevExpress.XtraReports.UI.XtraReport report = null;
-                ReportData.Modal(new _004_TourSellingReportFilter(), f =>
+                var report = Preview(new _004_TourSellingReportFilter(), day, f =>
                 {
-                    TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
-                    TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
                     TestSession.Find<CheckEdit>(f, "checkEdit1").Checked = true;
                     TestSession.Find<RadioGroup>(f, "radioGroup1").SelectedIndex = choice;
-                    report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
                 });
                 Assert.Equal(adults, ((System.Collections.IList)report.DataSource).Cast<BelteTix.Data.TourGuideSell>().Select(r => r.Adult).OrderBy(a => a));
             }
@@ -75,14 +83,7 @@ namespace BelteTix.Tests
             TourData.Ticket(date, 3, 1);
             TourData.Ticket(date, 2);
 
-            DevExpress.XtraReports.UI.XtraReport report = null;
-            ReportData.Modal(new _004_TourSellingReportFilter { kategori = 40 }, f =>
-            {
-                Assert.Equal("Tur Kotasyon Raporu", f.Text);
-                TestSession.Find<DateEdit>(f, "TourDateBegin").DateTime = day;
-                TestSession.Find<DateEdit>(f, "TourDateEnd").DateTime = day;
-                report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem5"));
-            });
+            var report = Preview(new _004_TourSellingReportFilter { kategori = 40 }, day, f => Assert.Equal("Tur Kotasyon Raporu", f.Text));
 
             Assert.IsType<_040_TourCotasyonReport>(report);
             Assert.Equal(2, ((System.Collections.IList)report.DataSource).Count);
