@@ -1,9 +1,9 @@
+// Stand-in for the RenlatorNetwork server: its service contract, callback contract and data
+// contracts, on the same names and actions as the client's service reference.
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 
-// Stand-in for the RenlatorNetwork server: its service contract, callback contract and data
-// contracts, on the same names and actions as the client's service reference.
 namespace RenlatorNetwork
 {
     [ServiceContract(Name = "IService1", Namespace = "http://tempuri.org/", CallbackContract = typeof(IService1Callback), SessionMode = SessionMode.Required)]

@@ -1,7 +1,7 @@
+// Stand-in for the RenlatorNetwork server: hosts Service1 on net.tcp at the given address.
 using System;
 using System.ServiceModel;
 
-// Stand-in for the RenlatorNetwork server: hosts Service1 on net.tcp at the given address.
 namespace RenlatorNetwork
 {
     public static class NetworkHost

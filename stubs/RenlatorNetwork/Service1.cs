@@ -1,11 +1,11 @@
+// Stand-in for the RenlatorNetwork server: keeps the users connected over their duplex sessions,
+// tells the others when one joins or leaves, and passes messages, nudges and pings to a user.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.ServiceModel;
 
-// Stand-in for the RenlatorNetwork server: keeps the users connected over their duplex sessions,
-// tells the others when one joins or leaves, and passes messages, nudges and pings to a user.
 namespace RenlatorNetwork
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]

@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service: the calls the reservation, stop-sale and search
-// screens make (second round of the reservations area), done on the local store.
+// screens make, done on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;

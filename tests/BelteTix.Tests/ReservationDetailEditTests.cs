@@ -61,8 +61,8 @@ namespace BelteTix.Tests
                 try
                 {
                     Type(form, "hotelSearchLookUpEdit", hotel.RecId);
-                    Type(form, "srcBuyBoard", WebApiFixContract.Board);
-                    Type(form, "lkpRoom", WebApiFixContract.Room);
+                    Type(form, "srcBuyBoard", StoredContract.Board);
+                    Type(form, "lkpRoom", StoredContract.Room);
                     Type(form, "mRoom", 2);
                     Type(form, "lookUpEdit15", 2);
                     Type(form, "spAdult", 2);
@@ -98,7 +98,7 @@ namespace BelteTix.Tests
         internal static (int authority, Contract contract, Hotel hotel) Contract(int quota = 0)
         {
             int authority = ReservationEditTests.Start();
-            var (contract, hotel) = WebApiFixContract.Store(quota, year: 2031);
+            var (contract, hotel) = StoredContract.Store(quota, year: 2031);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             return (authority, contract, hotel);
         }
@@ -119,7 +119,7 @@ namespace BelteTix.Tests
                 });
                 // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
                 Assert.Equal(675, priced);
-                Assert.Equal(new int?[] { hotel.RecId, contract.RecId, WebApiFixContract.Board, WebApiFixContract.Room, 2 }, new[] { line.BuyHotelId, line.BuyInvContractId, line.BuyBoardId, line.BuyRoomTypeId, (int?)line.BuyAccommodationType });
+                Assert.Equal(new int?[] { hotel.RecId, contract.RecId, StoredContract.Board, StoredContract.Room, 2 }, new[] { line.BuyHotelId, line.BuyInvContractId, line.BuyBoardId, line.BuyRoomTypeId, (int?)line.BuyAccommodationType });
                 card.Dispose();
             }
         }
@@ -131,8 +131,8 @@ namespace BelteTix.Tests
             // the hotel's sale contract for the same room and board: a night 60 for one adult, 150 for two
             BelteTixMain.rClient.UpdateContract(new Contract
             {
-                HotelId = hotel.RecId, BuySale = 1, CurrencyId = 1, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = WebApiFixContract.Board, MainBoard = true } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = WebApiFixContract.Room,
+                HotelId = hotel.RecId, BuySale = 1, CurrencyId = 1, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = StoredContract.Board, MainBoard = true } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = StoredContract.Room,
                     AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 1, Child = 0, Value = 60 }, new AccommodationType { Adult = 2, Child = 0, Value = 150 } },
                     ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = 0 } } } },
             });
@@ -143,8 +143,8 @@ namespace BelteTix.Tests
                 double? priced = null;
                 var card = TypeNewLine(list, hotel, form =>
                 {
-                    Type(form, "srcSaleBoard", WebApiFixContract.Board);
-                    Type(form, "lkpSaleRoom", WebApiFixContract.Room);
+                    Type(form, "srcSaleBoard", StoredContract.Board);
+                    Type(form, "lkpSaleRoom", StoredContract.Room);
                     Type(form, "lookUpEdit17", 2);
                     line = Field<ReservationDetail>(form, "oReservationDetail");
                     Prices(form, sale => priced = sale.Amount, side: 1);
@@ -161,7 +161,7 @@ namespace BelteTix.Tests
         {
             var (authority, contract, hotel) = Contract(quota: 1);
             var tui = ReportData.Operator("TUI");
-            WebApiFixContract.Reserve(hotel, tui.RecId, contract.RecId, (WebApiFixContract.Room, new DateTime(2031, 6, 14), new DateTime(2031, 6, 17), false)); // the quota's one room
+            StoredContract.Reserve(hotel, tui.RecId, contract.RecId, (StoredContract.Room, new DateTime(2031, 6, 14), new DateTime(2031, 6, 17), false)); // the quota's one room
             BelteTixMain.rClient.UpdateStopSale(new ResStopSale { HotelId = hotel.RecId, Authority = authority, BeginDate = new DateTime(2031, 6, 16), EndDate = new DateTime(2031, 6, 20), DeclareDate = DateTime.Today, StopType = 0 });
             using (var list = new ReservationList())
             {

@@ -311,8 +311,8 @@ namespace BelteTix.Tests
             var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
             {
                 d.Authority = authority;
-                d.RoomTypeId = WebApiFixContract.Room;
-                d.BoardId = WebApiFixContract.Board;
+                d.RoomTypeId = StoredContract.Room;
+                d.BoardId = StoredContract.Board;
             });
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
@@ -336,8 +336,8 @@ namespace BelteTix.Tests
             var line = Reserve(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
             {
                 d.Authority = authority;
-                d.RoomTypeId = WebApiFixContract.Room;
-                d.BoardId = WebApiFixContract.Board;
+                d.RoomTypeId = StoredContract.Room;
+                d.BoardId = StoredContract.Board;
             });
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {

@@ -61,8 +61,8 @@ namespace BelteTix.Tests
             ReservationEditTests.Enter(form, "dtBuySaleDate", DateTime.Today);
             ReservationEditTests.Enter(form, "hotelSearchLookUpEdit", hotel.RecId);
             ReservationEditTests.Enter(form, "lookUpEdit9", contract.RecId);
-            ReservationEditTests.Enter(form, "srcBoard", WebApiFixContract.Board);
-            ReservationEditTests.Enter(form, "lkpRoom", WebApiFixContract.Room);
+            ReservationEditTests.Enter(form, "srcBoard", StoredContract.Board);
+            ReservationEditTests.Enter(form, "lkpRoom", StoredContract.Room);
             ReservationEditTests.Enter(form, "mRoom", 2);
             ReservationEditTests.Enter(form, "spAdult", 2);
             if (guest)
@@ -87,7 +87,7 @@ namespace BelteTix.Tests
                 // 2 adults, 14-17 June: 210 + 210 + 255 from the contract's periods
                 var line = Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails);
                 Assert.Equal(675, line.BuyAmount);
-                Assert.Equal(new int?[] { hotel.RecId, WebApiFixContract.Room, WebApiFixContract.Board, 2 }, new[] { line.HotelId, line.RoomTypeId, line.BoardId, line.Adult });
+                Assert.Equal(new int?[] { hotel.RecId, StoredContract.Room, StoredContract.Board, 2 }, new[] { line.HotelId, line.RoomTypeId, line.BoardId, line.Adult });
                 Assert.Equal(guest.RecId, Assert.Single(line.ReservationDetailCustomers).CustomerId);
             });
             Assert.Empty(shown);

@@ -18,7 +18,7 @@ namespace BelteTix.Tests
         internal static (Hotel hotel, Operator op) Stored()
         {
             TestSession.Start();
-            var (_, hotel) = WebApiFixContract.Store();
+            var (_, hotel) = StoredContract.Store();
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             return (hotel, ReportData.Operator("TUI"));
         }

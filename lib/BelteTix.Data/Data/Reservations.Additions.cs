@@ -1,6 +1,5 @@
-// Data-model pieces the reservation, stop-sale and search screens use (second round of the
-// reservations area): enums and code classes the screens compare with, and the records of the
-// hotel-information service's stop/free-sale notices.
+// Data-model pieces the reservation, stop-sale and search screens use: enums and code classes the
+// screens compare with, and the records of the hotel-information service's stop/free-sale notices.
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service: the work that the reservation save does on the
-// transfers (second round of the Web API and data model agreement).
+// transfers, and the shop customers and shop calculation rows of the tickets' shop visits.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,7 +12,7 @@ namespace BelteTix.Tests
     /// <summary>Shop visits of tickets as the shop service list (ShopService, MainForm's item) shows them: a
     /// saved ticket's customers get a shop record at each of its shop visits, their purchases are the
     /// products listed, and the shop calculation's turnover rows are the commission tab's rows.</summary>
-    public class WebApi2ShopTests
+    public class TicketShopTests
     {
         [Fact]
         public void A_tickets_shop_visit_lists_its_customers_purchases_and_the_calculated_turnover()

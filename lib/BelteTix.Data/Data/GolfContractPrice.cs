@@ -1,5 +1,4 @@
-// Records of the program's own data model that the Web API answers with and that no other part
-// declares (second round of the Web API and data model agreement).
+// Record of the program's own data model that the Web API answers with: a golf game's contract price.
 namespace BelteTix.Data
 {
     /// <summary>The golf course's contract that prices a game (GetGolfContract): the contract and the game's price.</summary>

@@ -12,7 +12,7 @@ namespace BelteTix.Tests
     /// (UpdateContract, with its board), its room type (updateContractRoomTypeAsync), the room's periods
     /// (updateContractPeriod) and an accommodation with a stored price for the second period
     /// (updateAccommodationType), as ContractPrices saves them; for the stays of 2025 or the year given.</summary>
-    static class WebApiFixContract
+    static class StoredContract
     {
         public const int Room = 11, OtherRoom = 12, Board = 2;
 
@@ -76,27 +76,27 @@ namespace BelteTix.Tests
     /// <summary>The hotel price search and the reservation price calculation work on the stored contract:
     /// a night costs the period's base price times the accommodation's multiplier plus its value, or the
     /// price stored for the period and accommodation.</summary>
-    public class WebApiFixPriceTests
+    public class StayPriceTests
     {
         /// <summary>SearchHotels as the text integration screen calls it for the buy side (mode 0).</summary>
         static List<PriceList> Search(Hotel hotel, int contractId, DateTime checkIn, DateTime checkOut, int adult, int operatorId = 0)
-            => BelteTixMain.rClient.SearchHotels(operatorId, 0, checkIn, checkOut, hotel.RecId, new List<int>(), adult, 0, new List<int> { -1, -1, -1, -1, -1, -1 }, true, WebApiFixContract.Room, 0, 0,
-                new DateTime(2025, 1, 10), contractId, 0, 0, new List<short>(), new List<int>(), 0, new DateTime(2025, 1, 10), 0, WebApiFixContract.Board, false, false, false,
+            => BelteTixMain.rClient.SearchHotels(operatorId, 0, checkIn, checkOut, hotel.RecId, new List<int>(), adult, 0, new List<int> { -1, -1, -1, -1, -1, -1 }, true, StoredContract.Room, 0, 0,
+                new DateTime(2025, 1, 10), contractId, 0, 0, new List<short>(), new List<int>(), 0, new DateTime(2025, 1, 10), 0, StoredContract.Board, false, false, false,
                 false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>());
 
         [Fact]
         public void A_stay_is_priced_night_by_night_from_the_periods_and_the_stored_price()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store();
+            var (contract, hotel) = StoredContract.Store();
 
             var prices = Search(hotel, contract.RecId, new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 2);
 
             var price = Assert.Single(prices);
             Assert.Equal(210 + 210 + 255, price.Price);
             Assert.Equal(675m, price.TotalPrice);
-            Assert.Equal(WebApiFixContract.Board, price.BoardId);
-            Assert.Equal(WebApiFixContract.Room, price.HotelRoomTypeId);
+            Assert.Equal(StoredContract.Board, price.BoardId);
+            Assert.Equal(StoredContract.Room, price.HotelRoomTypeId);
             Assert.Equal(new[] { 210d, 210d, 255d }, price.Detail.Select(d => d.SalePrice));
             Assert.Equal(675d, price.Detail.Where(x => x.Type == "A").Sum(x => x.SalePrice));
         }
@@ -105,20 +105,20 @@ namespace BelteTix.Tests
         public void No_price_comes_for_other_pax_a_night_outside_the_periods_or_the_other_side()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store();
+            var (contract, hotel) = StoredContract.Store();
 
             Assert.Empty(Search(hotel, contract.RecId, new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 1));
             Assert.Empty(Search(hotel, contract.RecId, new DateTime(2025, 6, 29), new DateTime(2025, 7, 2), 2));
             Assert.Empty(BelteTixMain.rClient.SearchHotels(0, 0, new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), hotel.RecId, new List<int>(), 2, 0, new List<int>(), true,
-                WebApiFixContract.Room, 1, 0, new DateTime(2025, 1, 10), 0, 0, 0, new List<short>(), new List<int>(), 0, new DateTime(2025, 1, 10), 0, WebApiFixContract.Board, false, false, false));
+                StoredContract.Room, 1, 0, new DateTime(2025, 1, 10), 0, 0, 0, new List<short>(), new List<int>(), 0, new DateTime(2025, 1, 10), 0, StoredContract.Board, false, false, false));
         }
 
         [Fact]
         public void The_reservation_line_is_priced_from_its_buy_contract_and_keeps_the_amount()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store();
-            var reservation = WebApiFixContract.Reserve(hotel, 0, contract.RecId, (WebApiFixContract.Room, new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), false));
+            var (contract, hotel) = StoredContract.Store();
+            var reservation = StoredContract.Reserve(hotel, 0, contract.RecId, (StoredContract.Room, new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), false));
             var detail = BelteTixMain.rClient.GetReservationDetailByResId(reservation.RecId).Single();
 
             // as the reservation list does for a row
@@ -134,7 +134,7 @@ namespace BelteTix.Tests
 
     /// <summary>The quota of a contract room and the rooms the stored reservations take of it, as the
     /// reservation screens' quota check and the quota chart ask for them.</summary>
-    public class WebApiFixQuotaTests
+    public class QuotaTests
     {
         const int Operator = 7;
 
@@ -142,37 +142,37 @@ namespace BelteTix.Tests
         public void Each_night_counts_the_rooms_sold_against_the_quota_of_its_room()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store(quota: 5);
-            WebApiFixContract.Reserve(hotel, Operator, contract.RecId,
-                (WebApiFixContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 12), false),
-                (WebApiFixContract.Room, new DateTime(2025, 6, 11), new DateTime(2025, 6, 13), false),
-                (WebApiFixContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13), true),
-                (WebApiFixContract.OtherRoom, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13), false));
+            var (contract, hotel) = StoredContract.Store(quota: 5);
+            StoredContract.Reserve(hotel, Operator, contract.RecId,
+                (StoredContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 12), false),
+                (StoredContract.Room, new DateTime(2025, 6, 11), new DateTime(2025, 6, 13), false),
+                (StoredContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13), true),
+                (StoredContract.OtherRoom, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13), false));
 
             // as the reservation detail screen checks the quota of its buy contract and room
-            var nights = BelteTixMain.rClient.CheckResQuota(contract.RecId, WebApiFixContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13), Operator, 0);
+            var nights = BelteTixMain.rClient.CheckResQuota(contract.RecId, StoredContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 13), Operator, 0);
             Assert.Equal(new[] { 1, 2, 1 }, nights.Select(n => n.RoomNumber));
             Assert.All(nights, n => { Assert.Equal(5, n.Quota); Assert.Equal("Kontenjan", n.Remark); });
 
             // as the quota chart reads its cells ("sold/quota" per room type and day)
             var cells = BelteTixMain.rClient.GetQuotaControlList(new DateTime(2025, 6, 10), new DateTime(2025, 6, 12), Operator, hotel.RecId, "", "", 0);
             Assert.Equal(new[] { "1/5", "2/5", "1/5" }, cells.OrderBy(c => c.QuotaDate).Select(c => c.DisplayValue));
-            Assert.All(cells, c => Assert.Equal(WebApiFixContract.Room, c.RoomTypeId));
+            Assert.All(cells, c => Assert.Equal(StoredContract.Room, c.RoomTypeId));
         }
 
         [Fact]
         public void Nights_sold_over_the_quota_wait_as_a_request_until_it_is_confirmed()
         {
             TestSession.Start();
-            var (contract, hotel) = WebApiFixContract.Store(quota: 1);
-            WebApiFixContract.Reserve(hotel, Operator, contract.RecId,
-                (WebApiFixContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 12), false),
-                (WebApiFixContract.Room, new DateTime(2025, 6, 11), new DateTime(2025, 6, 13), false));
+            var (contract, hotel) = StoredContract.Store(quota: 1);
+            StoredContract.Reserve(hotel, Operator, contract.RecId,
+                (StoredContract.Room, new DateTime(2025, 6, 10), new DateTime(2025, 6, 12), false),
+                (StoredContract.Room, new DateTime(2025, 6, 11), new DateTime(2025, 6, 13), false));
             // as the quota chart asks for the waiting requests
             var request = new TempQuotaRequest { OperatorId = Operator, HotelId = hotel.RecId, QuotaDateBegin = new DateTime(2025, 6, 1), QuotaDateEnd = new DateTime(2025, 6, 30), OnlyWaiting = true };
 
             var waiting = Assert.Single(BelteTixMain.rClient.GetTempQuotaList(request));
-            Assert.Equal(WebApiFixContract.Room, waiting.RoomTypeId);
+            Assert.Equal(StoredContract.Room, waiting.RoomTypeId);
             Assert.Equal(new DateTime(2025, 6, 11), waiting.BeginDate);
             Assert.Equal(new DateTime(2025, 6, 11), waiting.EndDate);
             Assert.False(waiting.Confirmed);
@@ -184,7 +184,7 @@ namespace BelteTix.Tests
 
     /// <summary>Exchange rates entered on the rates screen are found by their day: the day's rates of the
     /// bank, and a currency's latest rate up to a day, as the main window asks for yesterday's.</summary>
-    public class WebApiFixExchangeRateTests
+    public class ExchangeRateTests
     {
         [Fact]
         public void A_currencys_rate_is_the_latest_stored_up_to_the_day_asked()
