@@ -115,18 +115,25 @@ namespace BelteTix.Tests
             Assert.Equal("other", BelteTixMain.rClient.GetReservationService1(others).LockUser);
         }
 
-        [Fact]
-        public void Exchange_rates_of_a_bank_and_day_are_stored_and_handed_to_the_screens()
+        /// <summary>A bank and the currencies TL (the base) and EUR, as the program holds them after its load; the bank's id.</summary>
+        internal static int StoreBankAndEuro()
         {
-            TestSession.Start();
             BelteTixMain.rClient.UpdateBank(new Bank { Code = "TCMB", Name = "Merkez" });
             BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "TL", IsBase = true });
             BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            return BelteTixMain.rClient.GetBanklist().Single().RecId;
+        }
+
+        [Fact]
+        public void Exchange_rates_of_a_bank_and_day_are_stored_and_handed_to_the_screens()
+        {
+            TestSession.Start();
+            int bank = StoreBankAndEuro();
             using (var form = new ExchangeRateEdit())
             {
                 form.Show();
-                form.bankLookUpEdit.EditValue = BelteTixMain.rClient.GetBanklist().Single().RecId;
+                form.bankLookUpEdit.EditValue = bank;
                 var eur = form.rates.Single();
                 eur.Buying = 35.1;
                 eur.Selling = 35.4;

@@ -190,11 +190,7 @@ namespace BelteTix.Tests
         public void A_currencys_rate_is_the_latest_stored_up_to_the_day_asked()
         {
             TestSession.Start();
-            BelteTixMain.rClient.UpdateBank(new Bank { Code = "TCMB", Name = "Merkez" });
-            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "TL", IsBase = true });
-            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
-            int bank = BelteTixMain.rClient.GetBanklist().Single().RecId;
+            int bank = FollowScreensTests.StoreBankAndEuro();
             using (var form = new ExchangeRateEdit())
             {
                 form.Show();
