@@ -627,6 +627,7 @@ namespace BelteTix.Reports
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barManager1.Bars.Add(this.bar3);
+            this.barEditItem1.Edit = this.repositoryItemLookUpEdit1;
             foreach (var (item, caption) in new (DevExpress.XtraBars.BarItem, string)[] { (this.barEditItem1, "Rapor"), (this.barSubItem1, "Dizayn"), (this.barSubItem2, "Yazdır"), (this.barButtonItem1, "Kapat") })
             {
                 item.Caption = caption;
@@ -640,7 +641,6 @@ namespace BelteTix.Reports
                 this.barManager1.Items.Add(item);
                 sub.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(item));
             }
-            this.barEditItem1.Edit = this.repositoryItemLookUpEdit1;
             this.repositoryItemLookUpEdit1.DataSource = this.pivotReportBindingSource;
             this.repositoryItemLookUpEdit1.DisplayMember = "Code";
             this.repositoryItemLookUpEdit1.ValueMember = "RecId";
