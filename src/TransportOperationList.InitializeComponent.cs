@@ -460,8 +460,6 @@ namespace BelteTix.Transport.TransportForms
             this.gridView2.Name = "gridView2";
             this.gridColumn1.Caption = "gridColumn1";
             this.gridColumn1.Name = "gridColumn1";
-            this.gridColumn1.Visible = true;
-            this.gridColumn1.VisibleIndex = 0;
             this.colRecId.Caption = "RecId";
             this.colRecId.FieldName = "RecId";
             this.colRecId.Name = "colRecId";
