@@ -47,6 +47,8 @@ namespace BelteTix.Tests
                     Application.DoEvents();
                     Look(form, declared, faults);
                 }
+            foreach (var layout in All(form).OfType<LayoutControl>().Where(l => l.Visible && l.Root != null))
+                LookPages(form, layout.Root.Items, declared, faults);
             // A static item with no text yet holds a text its screen writes (a count, a total).
             foreach (var item in declared.OfType<BarItem>().Where(i => i.IsShownOnABar()))
                 if (ShowsName(item.Caption, names[item]) || DefaultName.IsMatch(item.Caption) || (item.Caption.Length == 0 && item.Glyph == null && !(item is BarEditItem) && !(item is BarStaticItem)))
@@ -109,6 +111,22 @@ namespace BelteTix.Tests
                             faults.Add(Describe(siblings[i]) + " and " + Describe(siblings[j]) + " lie on each other");
                     }
             }
+        }
+
+        /// <summary>Each page of a layout's tabbed groups in turn, and the tabbed groups on that page.</summary>
+        static void LookPages(Form form, IEnumerable<BaseLayoutItem> items, List<object> declared, HashSet<string> faults)
+        {
+            foreach (var item in items.ToList())
+                if (item is TabbedControlGroup tabs)
+                    for (int i = 0; i < tabs.TabPages.Count; i++)
+                    {
+                        tabs.SelectedTabPageIndex = i;
+                        Application.DoEvents();
+                        Look(form, declared, faults);
+                        LookPages(form, tabs.TabPages[i].Items, declared, faults);
+                    }
+                else if (item is LayoutControlGroup group)
+                    LookPages(form, group.Items, declared, faults);
         }
 
         /// <summary>The part of its parent a control draws on: a check box only its box and caption line (the rest
