@@ -350,6 +350,7 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.colEndDate);
             this.colEndDate.Visible = true;
             this.gridColumn1.FieldName = "gridColumn1";
+            this.gridColumn1.Caption = "Rehberli";
             this.gridColumn1.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
             this.gridColumn1.Name = "gridColumn1";
             this.gridView1.Columns.Add(this.gridColumn1);
@@ -443,6 +444,7 @@ namespace BelteTix
             this.gridView2.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;
             this.gridColumn2.FieldName = "gridColumn2";
+            this.gridColumn2.Caption = "İş Sayısı";
             this.gridColumn2.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
             this.gridColumn2.Name = "gridColumn2";
             this.gridView2.Columns.Add(this.gridColumn2);

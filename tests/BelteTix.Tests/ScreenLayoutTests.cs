@@ -263,9 +263,9 @@ namespace BelteTix.Tests
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
-        /// <summary>The ticket service is looked at while it is shown as the dialog the main window opens; the quick ticket
-        /// entry is opened from its list's New; nothing in the program opens GuideOperation, so it is opened as the screens
-        /// beside it are.</summary>
+        /// <summary>The ticket service is looked at while it is shown as the dialog the main window opens; the ticket list and
+        /// the tour account control are opened from their ribbon items; the quick ticket entry is opened from its list's New;
+        /// nothing in the program opens GuideOperation, so it is opened as the screens beside it are.</summary>
         [Fact]
         public void Ticket_tour_and_guide_screens_are_laid_out_for_a_user()
         {
@@ -273,7 +273,7 @@ namespace BelteTix.Tests
             var faults = new List<string>();
             ReportData.Modal(new TicketService(), d => faults.AddRange(Faults(d).Select(f => "TicketService: " + f)));
             faults.AddRange(Walk(main,
-                ("TicketList", () => new TicketList()),
+                ("TicketList", () => FromRibbon(main, "barButtonItem4")),
                 ("TicketOwnerEdit", () =>
                 {
                     var list = new TicketOwnerList { MdiParent = main };
@@ -283,13 +283,14 @@ namespace BelteTix.Tests
                     return main.MdiChildren.OfType<TicketOwnerEdit>().Single();
                 }),
                 ("TourPriceList", () => new TourPriceList()),
-                ("TourCalcControlList", () => new TourCalcControlList()),
+                ("TourCalcControlList", () => FromRibbon(main, "barButtonItem10")),
                 ("GuideCommControlList", () => new GuideCommControlList()),
                 ("GuideManagement", () => new GuideManagement()),
                 ("GuideOperation", () => new GuideOperation())));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
+        /// <summary>The transfer operation list is opened from its ribbon item.</summary>
         [Fact]
         public void Supplier_shop_payment_and_transfer_screens_are_laid_out_for_a_user() => AllLaidOut(
             ("SupplierPriceList", () => new SupplierPriceList()),
@@ -299,7 +300,7 @@ namespace BelteTix.Tests
             ("PivodGridReportShop", () => new PivodGridReportShop()),
             ("PayRecControlList", () => new PayRecControlList()),
             ("OperationControlEdit", () => new OperationControlEdit()),
-            ("TransferOperationList", () => new TransferOperationList()),
+            ("TransferOperationList", () => FromRibbon(Application.OpenForms.OfType<MainForm>().Last(), "barButtonItem50")),
             ("VehicleManagementList", () => new VehicleOperation.VehicleManagementList()));
 
         [Fact]
