@@ -1,8 +1,8 @@
 // Stand-in for DevExpress.XtraBars.BarEditItem (DevExpress WinForms suite): an editor inside a bar.
 // It keeps EditValue and shows, by the kind of its Edit, its caption and a check box (check edit), a drop-down
 // list of the data source's rows (lookup editors, the value being the row's ValueMember), a
-// drop-down of the items (combo box), or a text box EditWidth wide (others); changing it there sets EditValue
-// and raises EditValueChanged.
+// drop-down of the items (combo box) or of the choices' descriptions (radio group), or a text box EditWidth wide
+// (others); changing it there sets EditValue and raises EditValueChanged.
 using System;
 using System.Collections;
 using System.Linq;
@@ -61,6 +61,16 @@ namespace DevExpress.XtraBars
                         if (!updating && items.SelectedIndex >= 0 && items.SelectedIndex < combo.Items.Count) EditValue = combo.Items[items.SelectedIndex];
                     };
                     return items;
+                case RepositoryItemRadioGroup radio:
+                    var choices = new ChoiceBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    choices.DropDown += (s, e) => ApplyTo(choices, link);
+                    choices.SelectedIndexChanged += (s, e) =>
+                    {
+                        if (updating || choices.SelectedIndex < 0 || choices.SelectedIndex >= radio.Items.Count) return;
+                        EditValue = radio.Items[choices.SelectedIndex].Value;
+                        radio.RaiseSelectedIndexChanged(this);
+                    };
+                    return choices;
                 default:
                     var text = new EditBox(width);
                     text.TextChanged += (s, e) => { if (!updating) SetFromText(text.Text); };
@@ -86,6 +96,8 @@ namespace DevExpress.XtraBars
                     Fill(list, lookup.GetRows().Cast<object>().Select(lookup.GetRowDisplayText), lookup.GetIndexByKeyValue(editValue));
                 else if (strip is ToolStripComboBox items && Edit is RepositoryItemComboBox combo)
                     Fill(items, combo.Items.Select(i => Convert.ToString(i)), combo.Items.IndexOf(editValue));
+                else if (strip is ToolStripComboBox choices && Edit is RepositoryItemRadioGroup radio)
+                    Fill(choices, radio.Items.Select(i => i.Description), radio.Items.GetItemIndexByValue(editValue));
                 else
                 {
                     var text = Convert.ToString(editValue);
