@@ -18,7 +18,23 @@ namespace DevExpress.XtraBars
 
         public BarEditItem() { }
 
-        public RepositoryItem Edit { get; set; }
+        RepositoryItem edit;
+        /// <summary>The editor; set after the item's links (as designers do), its entries are made again for it.</summary>
+        public RepositoryItem Edit
+        {
+            get => edit;
+            set
+            {
+                edit = value;
+                foreach (var old in Views.Where(v => v.Owner != null).ToList())
+                {
+                    var owner = old.Owner;
+                    owner.Items.Insert(owner.Items.IndexOf(old), CreateView((BarItemLink)old.Tag, false));
+                    owner.Items.Remove(old);
+                    old.Dispose();
+                }
+            }
+        }
         public int EditWidth { get; set; }
 
         public object EditValue
