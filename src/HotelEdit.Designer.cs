@@ -1435,7 +1435,7 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colRemark4);
             this.gridColumn20.FieldName = "Check";
             this.gridColumn20.ColumnEdit = this.repositoryItemCheckEdit7;
-            this.gridColumn20.Caption = "gridColumn20";
+            this.gridColumn20.Caption = "Seç";
             this.gridColumn20.Visible = true;
             this.gridColumn20.VisibleIndex = 0;
             this.colCode3.FieldName = "Code";
@@ -1462,15 +1462,15 @@ namespace BelteTix
             this.gridView6.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3 });
             this.gridColumn1.FieldName = "Check";
             this.gridColumn1.ColumnEdit = this.repositoryItemCheckEdit1;
-            this.gridColumn1.Caption = "gridColumn1";
+            this.gridColumn1.Caption = "Seç";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
             this.gridColumn2.FieldName = "Code";
-            this.gridColumn2.Caption = "gridColumn2";
+            this.gridColumn2.Caption = "Kod";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
             this.gridColumn3.FieldName = "Remark";
-            this.gridColumn3.Caption = "gridColumn3";
+            this.gridColumn3.Caption = "Açıklama";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
             this.gridView7.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn4, this.gridColumn5 });
@@ -1509,7 +1509,7 @@ namespace BelteTix
             this.gridView10.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn11, this.colOperatorId, this.colName1 });
             this.gridColumn11.FieldName = "Check";
             this.gridColumn11.ColumnEdit = this.repositoryItemCheckEdit2;
-            this.gridColumn11.Caption = "gridColumn11";
+            this.gridColumn11.Caption = "Seç";
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 0;
             this.colOperatorId.FieldName = "OperatorId";
@@ -2129,7 +2129,7 @@ namespace BelteTix
             this.gridColumn139.VisibleIndex = 2;
             this.gridView25.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn28, this.colRecId4, this.colMarketId1, this.gridColumn31, this.gridColumn141 });
             this.gridColumn28.FieldName = "Check";
-            this.gridColumn28.Caption = "gridColumn28";
+            this.gridColumn28.Caption = "Seç";
             this.gridColumn28.Visible = true;
             this.gridColumn28.VisibleIndex = 0;
             this.colRecId4.FieldName = "RecId";
@@ -2141,7 +2141,7 @@ namespace BelteTix
             this.colMarketId1.Visible = true;
             this.colMarketId1.VisibleIndex = 2;
             this.gridColumn31.FieldName = "Code";
-            this.gridColumn31.Caption = "gridColumn31";
+            this.gridColumn31.Caption = "Kod";
             this.gridColumn31.Visible = true;
             this.gridColumn31.VisibleIndex = 3;
             this.gridColumn141.Caption = "gridColumn141";
@@ -2149,7 +2149,7 @@ namespace BelteTix
             this.gridColumn141.VisibleIndex = 4;
             this.gridView26.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn34, this.gridColumn35, this.gridColumn37, this.gridColumn38 });
             this.gridColumn34.FieldName = "Code";
-            this.gridColumn34.Caption = "gridColumn34";
+            this.gridColumn34.Caption = "Kod";
             this.gridColumn34.Visible = true;
             this.gridColumn34.VisibleIndex = 0;
             this.gridColumn35.Caption = "gridColumn35";
