@@ -41,7 +41,7 @@ namespace BelteTix.Tests
             }
         }
 
-        static void Type(Form form, string editor, object value)
+        internal static void Type(Form form, string editor, object value)
         {
             var edit = Field<DevExpress.XtraEditors.BaseEdit>(form, editor);
             edit.EditValue = value;

@@ -232,7 +232,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete()
+        public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete_with_a_room_for_it()
         {
             ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
@@ -261,11 +261,21 @@ namespace BelteTix.Tests
 
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
                 ReservationEditTests.Enter(card, "txtVoucher", "V900");
+                // a room at the hotel for the guest, taken on its line card
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    ReservationDetailEditTests.Type(form, "hotelSearchLookUpEdit", hotel.RecId);
+                    Field<GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
+                    Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                    if (!form.IsDisposed) form.Close();
+                });
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
-                var stored = BelteTixMain.rClient.GetReservationByVoucher("V900", tui.RecId);
-                var guest = Assert.Single(BelteTixMain.rClient.GetReservationService1(stored.RecId).ReservationCustomers);
+                var stored = BelteTixMain.rClient.GetReservationService1(BelteTixMain.rClient.GetReservationByVoucher("V900", tui.RecId).RecId);
+                var guest = Assert.Single(stored.ReservationCustomers);
                 var customer = BelteTixMain.rClient.GetCustomer(guest.CustomerId.Value);
                 Assert.Equal(("Hans", "Müller", "Mr", hotel.RecId), (customer.FirstName, customer.LastName, customer.Titler, guest.SrcHotelId.Value));
+                var line = Assert.Single(stored.ReservationDetails);
+                Assert.Equal((hotel.RecId, guest.CustomerId), (line.HotelId.Value, Assert.Single(line.ReservationDetailCustomers).CustomerId));
                 if (!card.IsDisposed) card.Close();
             }
         }
