@@ -1396,6 +1396,10 @@ namespace BelteTix
             this.gridControl5.DataSource = this.ticketChargesBindingSource;
             this.gridControl2.DataSource = this.ticketCommissionsBindingSource;
             this.gridControl6.DataSource = this.ticketShopsBindingSource;
+            this.repositoryItemButtonEdit1.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
+            this.repositoryItemButtonEdit2.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
+            this.repositoryItemButtonEdit3.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
+            this.repositoryItemButtonEdit4.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.barEditItem1.Edit = this.repositoryItemButtonEdit3;
             this.barEditItem2.Edit = this.repositoryItemRadioGroup1;
             this.barEditItem3.Edit = this.repositoryItemTextEdit3;

@@ -175,7 +175,7 @@ namespace BelteTix.Tests
             return found;
         }
 
-        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        internal static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         static void AllLaidOut(params (string name, Func<Form> open)[] screens)
         {

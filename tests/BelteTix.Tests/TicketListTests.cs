@@ -172,6 +172,27 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
+        public void A_ticket_number_typed_into_the_bars_search_lists_its_day_and_focuses_the_ticket()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            data.Ticket(2, 11);
+            var found = data.Ticket(1, 12);
+            using (var f = Open())
+            {
+                Find<DateEdit>(f, "beginDateEdit").DateTime = Find<DateEdit>(f, "endDateEdit").DateTime = TicketData.Day.AddDays(1);
+                Find<SimpleButton>(f, "simpleButton1").PerformClick();
+                var search = (ButtonEdit)ScreenLayoutTests.All(f).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripControlHost>())
+                    .Single(h => h.Tag is DevExpress.XtraBars.BarItemLink link && link.Item == Field<DevExpress.XtraBars.BarEditItem>(f, "barEditItem1")).Control;
+                GridUser.Press(search, "12");
+                search.PerformClick(search.Properties.Buttons[0]);
+
+                Assert.Equal(TicketData.Day, Find<DateEdit>(f, "beginDateEdit").DateTime);
+                Assert.Equal(found.RecId, ((Ticket)Field<BandedGridView>(f, "bandedGridView1").GetFocusedRow()).RecId);
+            }
+        }
+
+        [Fact]
         public void A_ticket_is_moved_to_another_day_of_its_tour_and_repriced()
         {
             TestSession.Start();

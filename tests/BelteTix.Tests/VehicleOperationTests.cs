@@ -183,10 +183,9 @@ namespace BelteTix.Tests
             using (var screen = Open())
             {
                 ReportScreen.Click(screen, "barButtonItem1");
-                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
                 var named = ReportScreen.Field<DevExpress.XtraBars.BarManager>(screen, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>()
                     .Where(i => i.Caption == i.Name).Select(i => i.Name)
-                    .Concat(All(screen).Where(c => c.Visible && (c is Label || c is ButtonBase || c is GroupBox) && c.Text == c.Name).Select(c => c.Name)).ToList();
+                    .Concat(ScreenLayoutTests.All(screen).Where(c => c.Visible && (c is Label || c is ButtonBase || c is GroupBox) && c.Text == c.Name).Select(c => c.Name)).ToList();
                 Assert.Empty(named);
                 var card = ReportScreen.Field<DevExpress.XtraLayout.LayoutControl>(screen, "layoutControl2");
                 Assert.True(card.Visible);

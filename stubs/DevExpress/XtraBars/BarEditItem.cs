@@ -1,8 +1,8 @@
 // Stand-in for DevExpress.XtraBars.BarEditItem (DevExpress WinForms suite): an editor inside a bar.
 // It keeps EditValue and shows, by the kind of its Edit, its caption and a check box (check edit), a drop-down
 // list of the data source's rows (lookup editors, the value being the row's ValueMember), a
-// drop-down of the items (combo box) or of the choices' descriptions (radio group), or a text box EditWidth wide
-// (others); changing it there sets EditValue and raises EditValueChanged.
+// drop-down of the items (combo box) or of the choices' descriptions (radio group), a text with its buttons (button
+// editor), or a text box EditWidth wide (others); changing it there sets EditValue and raises EditValueChanged.
 using System;
 using System.Collections;
 using System.Linq;
@@ -87,6 +87,12 @@ namespace DevExpress.XtraBars
                         radio.RaiseSelectedIndexChanged(this);
                     };
                     return choices;
+                case RepositoryItemButtonEdit _ when Edit.GetType() == typeof(RepositoryItemButtonEdit):
+                    // its text and its buttons, set up from the item (whose handlers it raises) as a grid cell's editor is
+                    var editor = DevExpress.XtraGrid.GridInPlaceEditor.Create(Edit);
+                    editor.Width = width;
+                    editor.EditValueChanged += (s, e) => { if (!updating) EditValue = editor.EditValue; };
+                    return new EditorHost(editor);
                 default:
                     var text = new EditBox(width);
                     text.TextChanged += (s, e) => { if (!updating) SetFromText(text.Text); };
@@ -108,6 +114,8 @@ namespace DevExpress.XtraBars
                 {
                     box.Checked = check.GetCheckState(editValue) == CheckState.Checked;
                 }
+                else if (strip is EditorHost editorHost && !Equals(editorHost.Editor.EditValue, editValue))
+                    editorHost.Editor.EditValue = editValue;
                 else if (strip is ToolStripComboBox list && Edit is RepositoryItemLookUpEditBase lookup)
                     Fill(list, lookup.GetRows().Cast<object>().Select(lookup.GetRowDisplayText), lookup.GetIndexByKeyValue(editValue));
                 else if (strip is ToolStripComboBox items && Edit is RepositoryItemComboBox combo)
@@ -144,6 +152,15 @@ namespace DevExpress.XtraBars
         sealed class BoxHost : ToolStripControlHost
         {
             public BoxHost(Control box) : base(box) { }
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+        }
+
+        /// <summary>A suite editor on the bar; the item's caption is not written into its text.</summary>
+        sealed class EditorHost : ToolStripControlHost
+        {
+            public EditorHost(DevExpress.XtraEditors.BaseEdit editor) : base(editor) { }
+            public DevExpress.XtraEditors.BaseEdit Editor => (DevExpress.XtraEditors.BaseEdit)Control;
+            public override string Text { get => Control.Text; set { } }
             protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
         }
 

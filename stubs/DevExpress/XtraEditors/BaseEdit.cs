@@ -347,7 +347,7 @@ namespace DevExpress.XtraEditors
             buttons.Clear();
             foreach (var b in shown)
             {
-                var btn = new Button
+                var btn = new EditorButtonBox
                 {
                     Text = ButtonText(b), Width = b.Width > 0 ? b.Width : 20, Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right,
                     Enabled = b.Enabled, TabStop = false, Image = b.ImageOptions?.Image, Padding = Padding.Empty, Font = ButtonFont
@@ -358,6 +358,12 @@ namespace DevExpress.XtraEditors
                 Controls.Add(btn);
             }
             Inner.BringToFront();
+        }
+
+        /// <summary>A button beside the text that takes no focus when clicked: the text keeps it, as it does in the suite.</summary>
+        sealed class EditorButtonBox : Button
+        {
+            public EditorButtonBox() { SetStyle(ControlStyles.Selectable, false); }
         }
 
         static string ButtonText(EditorButton b)
