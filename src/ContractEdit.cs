@@ -111,8 +111,7 @@ namespace BelteTix
             if (islem == islemTipi.Yeni)
             {
                 // The first of the user's authorities for the contracts is the default, as the hotel card sets its own.
-                var yetki = BelteTixMain.yetki("Contracts");
-                oContract = new Contract { BuySale = buySale, HotelId = ProductId, State = State.Added, Authority = yetki.Count > 0 ? yetki[0].RecId : 0 };
+                oContract = new Contract { BuySale = buySale, HotelId = ProductId, State = State.Added, Authority = BelteTixMain.yetki("Contracts").Select(a => a.RecId).FirstOrDefault() };
             }
             else
             {
