@@ -16,16 +16,6 @@ namespace MailServer
         /// <summary>The port the first-run company parameters name.</summary>
         public const int DefaultPort = 2525;
 
-        /// <summary>The folder of BELTETIX_MAIL_PICKUP (else &lt;temp&gt;/BelteTix/Mail), the Chilkat stand-in's pickup folder.</summary>
-        public static string DefaultFolder
-        {
-            get
-            {
-                string dir = Environment.GetEnvironmentVariable("BELTETIX_MAIL_PICKUP");
-                return string.IsNullOrEmpty(dir) ? Path.Combine(Path.GetTempPath(), "BelteTix", "Mail") : dir;
-            }
-        }
-
         // The message text goes to the file byte for byte.
         static readonly Encoding Bytes = Encoding.GetEncoding(28591);
         readonly TcpListener listener;
@@ -105,7 +95,7 @@ namespace MailServer
 
         static void Main(string[] args)
         {
-            var server = new SmtpServer(args.Length > 0 ? int.Parse(args[0]) : DefaultPort, args.Length > 1 ? args[1] : DefaultFolder);
+            var server = new SmtpServer(args.Length > 0 ? int.Parse(args[0]) : DefaultPort, args.Length > 1 ? args[1] : Chilkat.MailMan.PickupFolder);
             Console.WriteLine("SMTP on 127.0.0.1:" + server.Port + ", messages written to " + server.Folder + "; Ctrl+C ends it.");
             Thread.Sleep(Timeout.Infinite);
         }
