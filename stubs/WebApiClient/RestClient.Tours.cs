@@ -381,9 +381,9 @@ namespace BelteTix.WebApiClient
         /// <summary>The reservations (not cancelled) checking in and out in the days asked, of the service types asked (ids, comma separated; none = any).</summary>
         Cond Arrivals(DateTime ciBegin, DateTime ciEnd, DateTime coBegin, DateTime coEnd, string services)
         {
-            var types = (services ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList();
-            var (checkin, checkout) = (Dates("CheckinDate", ciBegin, ciEnd), Dates("CheckOutDate", coBegin, coEnd));
-            return r => checkin(r) && checkout(r) && !Same(V(r, "Status"), ResCancelled) && (types.Count == 0 || types.Contains((int)N(r, "ServiceType")));
+            var types = IdsOf(services);
+            var (checkin, checkout, open) = (Dates("CheckinDate", ciBegin, ciEnd), Dates("CheckOutDate", coBegin, coEnd), Not(Eq("Status", ResCancelled)));
+            return r => checkin(r) && checkout(r) && open(r) && (types.Count == 0 || types.Contains((int)N(r, "ServiceType")));
         }
         /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
         /// their tour price (SRevenue), and the pax of the reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
@@ -479,7 +479,7 @@ namespace BelteTix.WebApiClient
         }
         public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
             => DailyTourRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId), ReportOperation(new[] { code1, code2, code3 }, tourGroupId, p13, p14, p15)),
-                (operatorIds ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList(), order, CancelChoice(listCancel, listCancelOnly)).Select(r => Copy<ReportExcursionProgram>(r)).ToList();
+                IdsOf(operatorIds), order, CancelChoice(listCancel, listCancelOnly)).Select(r => Copy<ReportExcursionProgram>(r)).ToList();
         public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
             => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId, ReportTicket(currencyId, reportCodes, p15, p16, p17, p18, cancels),
                 SaleRegion(salesRegionId, p19), Opt("TourPacketId", packetId), Opt("TicketNo", no), r => string.IsNullOrWhiteSpace(serial) || string.Equals(((Ticket)r).Serial?.Trim(), serial.Trim(), StringComparison.OrdinalIgnoreCase))
@@ -493,8 +493,8 @@ namespace BelteTix.WebApiClient
         /// sub-region groups, meeting place, group code, the operations chosen) with their tickets of the operators chosen and of the sale region.</summary>
         public List<TourGeneralReport> oreport(int p1, int p2, int tourId, int subRegionId, DateTime date, DateTime date2, int guideId, string code1, string code2, string code3, int p11, int p12, int meetingPlace, string remark, string tourVehicleId, string opGroupCode, int salesRegion, int p18, bool all)
         {
-            var chosen = (tourVehicleId ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList();
-            var operators = (opGroupCode ?? "").Split(',').Select(x => int.TryParse(x.Trim(), out var id) ? id : 0).Where(id => id > 0).ToList();
+            var chosen = IdsOf(tourVehicleId);
+            var operators = IdsOf(opGroupCode);
             return TourGeneralRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, date, date2), Opt("GuideId", guideId), ReportOperation(new[] { code1, code2, code3 }, p11, p12, 0, 0), Opt("MeetingPlaceId", meetingPlace),
                 r => string.IsNullOrWhiteSpace(remark) || string.Equals(((TourVehicle)r).GroupCode?.Trim(), remark.Trim(), StringComparison.OrdinalIgnoreCase), r => chosen.Count == 0 || chosen.Contains((int)IdOf(r))),
                 r => (operators.Count == 0 || operators.Contains(((Ticket)r).Operator ?? 0)) && SaleRegion(salesRegion, 0)(r));
