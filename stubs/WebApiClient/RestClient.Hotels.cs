@@ -461,7 +461,7 @@ namespace BelteTix.WebApiClient
                 row.OperatorRemark = e.OperatorId > 0 ? ById<Operator>(e.OperatorId)?.OperatorName : null;
                 row.MarketRemark = e.MarketId > 0 ? ById<Market>(e.MarketId)?.Name : null;
                 row.GroupRemark = e.GroupId > 0 ? ById<OperatorPriceGroup>(e.GroupId)?.Remark : null;
-                row.ReservationAmount = (decimal)CatalogStays(c.RecId, c.BuySale == 1, e).Sum(d => (c.BuySale == 1 ? d.Amount : d.BuyAmount) ?? 0);
+                row.ReservationAmount = (decimal)CatalogStays(c.RecId, c.BuySale == 1, row).Sum(d => (c.BuySale == 1 ? d.Amount : d.BuyAmount) ?? 0);
                 return row;
             })).ToList();
         }
@@ -470,7 +470,6 @@ namespace BelteTix.WebApiClient
         List<ReservationDetail> CatalogStays(long contractId, bool sale, ContractCatalogResponse level)
             => Rows<ReservationDetail>(Eq(sale ? "SaleContractId" : "ContractId", contractId), Where<ReservationDetail>(d => In(d.CheckinDate, level.BeginDate, level.EndDate)
                 && DetailOperatorIn(level.OperatorId > 0 ? new List<int> { level.OperatorId } : null)(d)));
-        List<ReservationDetail> CatalogStays(long contractId, bool sale, ContractCatalog entry) => CatalogStays(contractId, sale, Copy<ContractCatalogResponse>(entry));
         /// <summary>The contracts of the side, hotels, currency and season with one of the boards (none: any) whose sale dates
         /// (ContractDate to ContractDateEnd) meet the packet's.</summary>
         public List<Contract> GetContractForPackets(int buySale, List<int> hotels, List<int> owcs, List<int> operatorIds, int currencyId, int seasonId, DateTime saleBegin, DateTime saleEnd)
