@@ -34,9 +34,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The row's id property is one of the form group's members (any row when no group is given).</summary>
         Cond GroupMember(string name, int groupId)
         {
-            if (groupId <= 0) return r => true;
-            var ids = (ById<FormGroup>(groupId)?.FormGroupDetails ?? new List<FormGroupDetail>()).Select(d => d.FormId ?? 0).ToList();
-            return r => ids.Contains((int)N(r, name));
+            var ids = Members(groupId);
+            return r => Member(ids, (int)N(r, name));
         }
     }
 }
