@@ -107,8 +107,8 @@ namespace BelteTix.Data
         public int? RecordSource { get => recordSource_; set => Set(ref recordSource_, value); }
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }
-        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         /// <summary>The line's daily prices; a new line starts with none (the imports add to it or run through it unpriced).</summary>
+        [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ResDailyDetail> ResDailyDetails { get => resDailyDetails_; set => Set(ref resDailyDetails_, value); }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public Reservation Reservation { get => reservation_; set => Set(ref reservation_, value); }
