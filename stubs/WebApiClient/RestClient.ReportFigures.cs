@@ -47,7 +47,7 @@ namespace BelteTix.WebApiClient
             var tour = ById<Tour>(d.TourId ?? 0);
             var region = ById<SubRegion>(d.SubRegionId ?? 0);
             bool cancelOnly = cancels == 2;
-            var tickets = DateTickets(d, guideId, vehicleId).Where(t => CancelChoice(t, cancels) && filter(t)).ToList();
+            var tickets = DateTickets(d, guideId, vehicleId, cancels, filter);
             TourDateReport Row(Ticket t) => new TourDateReport
             {
                 RecId = d.RecId, TourId = d.TourId ?? 0, TourDate = d.TourDate1, SubRegionId = d.SubRegionId, Remark = region?.Remark,
@@ -119,19 +119,20 @@ namespace BelteTix.WebApiClient
             } };
         }
 
-        /// <summary>The tickets (not deleted) of the tour date, of the guide and on a tour vehicle of the vehicle asked (0 = any).</summary>
-        List<Ticket> DateTickets(TourDate d, int guideId, int vehicleId)
+        /// <summary>The tickets (not deleted) of the tour date, of the guide and on a tour vehicle of the vehicle asked (0 = any),
+        /// that pass the cancel choice (CancelChoice) and the filter.</summary>
+        List<Ticket> DateTickets(TourDate d, int guideId, int vehicleId, int cancels, Cond filter)
         {
             var onVehicle = vehicleId <= 0 ? null : Rows<TourVehicle>(Eq("TourDateId", d.RecId), Eq("VehicleId", vehicleId))
                 .SelectMany(v => Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId))).Select(t => t.TicketId).ToList();
-            return Rows<Ticket>(Eq("TourDate", d.RecId), Eq("Deleted", 0), Opt("Guide", guideId)).Where(t => onVehicle == null || onVehicle.Contains(t.RecId)).ToList();
+            return Rows<Ticket>(Eq("TourDate", d.RecId), Eq("Deleted", 0), Opt("Guide", guideId), Where<Ticket>(t => CancelChoice(t, cancels)), filter).Where(t => onVehicle == null || onVehicle.Contains(t.RecId)).ToList();
         }
 
         /// <summary>The grouped general tour report's line of a tour date: its tour, day and capacity with the pax, the
         /// cancelled pax and the net price of its tickets (of the guide and vehicle asked, 0 = any, that pass the filter and the cancel choice).</summary>
         TourDateReportGroup TourDateGroupRow(TourDate d, int guideId, int vehicleId, int cancels, Cond filter)
         {
-            var tickets = DateTickets(d, guideId, vehicleId).Where(t => CancelChoice(t, cancels) && filter(t)).ToList();
+            var tickets = DateTickets(d, guideId, vehicleId, cancels, filter);
             return new TourDateReportGroup
             {
                 TourId = d.TourId, TourDate1 = d.TourDate1, Capacity = d.Capacity,
