@@ -482,7 +482,7 @@ namespace BelteTix.WebApiClient
                 IdsOf(operatorIds), order, CancelChoice(listCancel, listCancelOnly)).Select(r => Copy<ReportExcursionProgram>(r)).ToList();
         public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
             => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId, ReportTicket(currencyId, reportCodes, p15, p16, p17, p18, cancels),
-                SaleRegion(salesRegionId, p19), Opt("TourPacketId", packetId), Opt("TicketNo", no), r => string.IsNullOrWhiteSpace(serial) || string.Equals(((Ticket)r).Serial?.Trim(), serial.Trim(), StringComparison.OrdinalIgnoreCase))
+                SaleRegion(salesRegionId, p19), Opt("TourPacketId", packetId), Opt("TicketNo", no), Opt("Serial", serial))
                 .Select(t => SellRow(t)).ToList();
         /// <summary>The tickets of the tour quotation: the seller is the ticket's guide, the guide asked (guideId) the guide of a tour
         /// operation the ticket is on; the country, city and region are the tour's codes 1-3.</summary>
@@ -496,7 +496,7 @@ namespace BelteTix.WebApiClient
             var chosen = IdsOf(tourVehicleId);
             var operators = IdsOf(opGroupCode);
             return TourGeneralRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, date, date2), Opt("GuideId", guideId), ReportOperation(new[] { code1, code2, code3 }, p11, p12, 0, 0), Opt("MeetingPlaceId", meetingPlace),
-                r => string.IsNullOrWhiteSpace(remark) || string.Equals(((TourVehicle)r).GroupCode?.Trim(), remark.Trim(), StringComparison.OrdinalIgnoreCase), r => chosen.Count == 0 || chosen.Contains((int)IdOf(r))),
+                Opt("GroupCode", remark), r => chosen.Count == 0 || chosen.Contains((int)IdOf(r))),
                 r => (operators.Count == 0 || operators.Contains(((Ticket)r).Operator ?? 0)) && SaleRegion(salesRegion, 0)(r));
         }
         /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked.</summary>
