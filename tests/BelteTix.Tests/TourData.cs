@@ -78,5 +78,15 @@ namespace BelteTix.Tests
             ticket.RecId = BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false).RecId;
             return ticket;
         }
+
+        /// <summary>Four tickets of a tour date on the day: of 2 and 3 adults, a deleted one of 4 and one of 5 whose adults are cancelled.</summary>
+        public static void TicketsWithACancelAndADelete(DateTime day)
+        {
+            var date = Date(Tour(), day);
+            Ticket(date, 2);
+            Ticket(date, 3);
+            Ticket(date, 4, more: t => t.Deleted = 1);
+            Ticket(date, 5, more: t => t.CancelAdult = 5);
+        }
     }
 }

@@ -55,11 +55,7 @@ namespace BelteTix.Tests
         public void WithoutCancelsTheCancelledTicketIsLeftOutAndADeletedTicketIsNeverCounted()
         {
             var day = DateTime.Today.AddDays(2);
-            var date = TourData.Date(TourData.Tour(), day);
-            TourData.Ticket(date, 2);
-            TourData.Ticket(date, 3);
-            TourData.Ticket(date, 4, more: t => t.Deleted = 1);
-            TourData.Ticket(date, 5, more: t => t.CancelAdult = 5);
+            TourData.TicketsWithACancelAndADelete(day);
 
             foreach (var (choice, adults) in new[] { (0, new[] { 2, 3, 5 }), (1, new[] { 2, 3 }) })
             {
