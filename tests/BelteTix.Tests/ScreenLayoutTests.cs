@@ -253,17 +253,11 @@ namespace BelteTix.Tests
         {
             var main = MainFormTests.Open(() => TestSession.Grant("Operators"));
             var faults = new List<string>();
-            Dialogs.Answer(DialogResult.OK, () =>
-            {
-                var list = new OperatorList { MdiParent = main };
-                list.Show();
-                list.newItem.PerformClick();
-                list.Close();
-            }, d => { faults.AddRange(Faults(d).Select(f => "OperatorEdit: " + f)); d.Close(); });
             ReportData.Modal(new TextIntegrationMatch { ORez = new List<Data.Reservation>(), TextOrez = new List<TextRezervasyon>() },
                 d => faults.AddRange(Faults(d).Select(f => "TextIntegrationMatch: " + f)));
             ReportData.Modal(new Reports._055_CommissionReportFilter(), d => faults.AddRange(Faults(d).Select(f => "_055_CommissionReportFilter: " + f)));
             faults.AddRange(Walk(main,
+                ("OperatorEdit", () => FromList(new OperatorList { MdiParent = main }, list => list.newItem.PerformClick())),
                 ("_004_TourSellingReportFilter", () => new Reports._004_TourSellingReportFilter()),
                 ("_020_HotelIncomeFilter", () => new Reports._020_HotelIncomeFilter()),
                 ("_002_TourGnReportFilter", () => new Reports._002_TourGnReportFilter()),
@@ -292,14 +286,7 @@ namespace BelteTix.Tests
             ReportData.Modal(new TicketService(), d => faults.AddRange(Faults(d).Select(f => "TicketService: " + f)));
             faults.AddRange(Walk(main,
                 ("TicketList", () => FromRibbon(main, "barButtonItem4")),
-                ("TicketOwnerEdit", () =>
-                {
-                    var list = new TicketOwnerList { MdiParent = main };
-                    list.Show();
-                    list.newItem.PerformClick();
-                    list.Close();
-                    return main.MdiChildren.OfType<TicketOwnerEdit>().Single();
-                }),
+                ("TicketOwnerEdit", () => FromList(new TicketOwnerList { MdiParent = main }, list => list.newItem.PerformClick())),
                 ("TourPriceList", () => new TourPriceList()),
                 ("TourCalcControlList", () => FromRibbon(main, "barButtonItem10")),
                 ("GuideCommControlList", () => new GuideCommControlList()),
