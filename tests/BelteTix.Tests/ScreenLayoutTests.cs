@@ -206,22 +206,14 @@ namespace BelteTix.Tests
                     return null;
                 }),
                 ("ReservationOperatorList", () => new ReservationOperatorList()),
-                ("ReservationOperatorEdit", () =>
-                {
-                    TestSession.Field<BarButtonItem>(Opened(new ReservationOperatorList()), "barButtonItem1").PerformClick();
-                    return Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
-                }),
+                ("ReservationOperatorEdit", () => FromList(new ReservationOperatorList { MdiParent = main }, list => TestSession.Field<BarButtonItem>(list, "barButtonItem1").PerformClick())),
                 ("ResSpecialPrice", () =>
                 {
                     var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30), main);
                     TestSession.Field<BarButtonItem>(list, "barButtonItem37").PerformClick();
                     return null;
                 }),
-                ("GolfReservationEdit", () =>
-                {
-                    Opened(new GolfReservationList()).newItem.PerformClick();
-                    return Application.OpenForms.OfType<GolfReservationEdit>().Last();
-                }));
+                ("GolfReservationEdit", () => FromList(new GolfReservationList { MdiParent = main }, list => list.newItem.PerformClick())));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
@@ -267,10 +259,7 @@ namespace BelteTix.Tests
                 ("HotelEdit", () =>
                 {
                     BelteTixMain.rClient.UpdateHotel(new Data.Hotel { HotelCode = "SEA", HotelName = "Sea", Authority = TestSession.Grant("Hotels") });
-                    var list = new HotelList { MdiParent = main };
-                    list.Show();
-                    list.editItem.PerformClick();
-                    return Application.OpenForms.OfType<HotelEdit>().Last();
+                    return FromList(new HotelList { MdiParent = main }, list => list.editItem.PerformClick());
                 })));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
