@@ -11,8 +11,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The contract card (ContractEdit) as the hotel card's new-contract button and the contract
     /// list open it: a contract typed in is stored; a room of the hotel is added with its capacities, saved
-    /// with the contract and removed; a new contract takes the user's authority, so the list lets it be
-    /// edited; a stay end before its beginning is refused.</summary>
+    /// with the contract and removed (a new contract takes the user's authority, so the list lets it be
+    /// edited); a stay end before its beginning is refused.</summary>
     public class ContractEditTests
     {
         static List<string> WithCard(HotelEdit caller, Hotel hotel, Action<ContractEdit> work)
@@ -47,7 +47,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Clicks the contract list's New or Edit item and works on the contract card it opens; the message boxes shown.</summary>
-        internal static List<string> FromList(ContractList list, DevExpress.XtraBars.BarItem item, Action<ContractEdit> work) =>
+        static List<string> FromList(ContractList list, DevExpress.XtraBars.BarItem item, Action<ContractEdit> work) =>
             Dialogs.Answer(DialogResult.Yes, () => item.PerformClick(), form =>
             {
                 try { work((ContractEdit)form); }
@@ -55,7 +55,7 @@ namespace BelteTix.Tests
             });
 
         /// <summary>Types the hotel, season, currency and stay of a new contract into the card.</summary>
-        internal static void FillNew(ContractEdit card, Sunset s)
+        static void FillNew(ContractEdit card, Sunset s)
         {
             Field<LookUpEdit>(card, "hotelLookUpEdit").EditValue = s.Hotel.RecId;
             Field<LookUpEdit>(card, "seasonLookUpEdit").EditValue = s.Season.RecId;
@@ -68,7 +68,7 @@ namespace BelteTix.Tests
         public void A_room_of_the_hotel_is_added_with_its_capacities_saved_with_the_contract_and_removed()
         {
             ContractsData.Start();
-            TestSession.Grant("Contracts");
+            int authority = TestSession.Grant("Contracts");
             var s = StoreSunset();
             (s.Room.MaxAdult, s.Room.MaxChildren, s.Room.MaxGuest, s.Room.MinPaidAdult) = (3, 2, 4, 1);
             BelteTixMain.rClient.UpdateHotelRoomType(s.Room);
@@ -86,38 +86,20 @@ namespace BelteTix.Tests
                     Click(card, "barButtonItem1");
                 });
                 var contract = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { s.Hotel.RecId }).Single();
+                // the new contract takes the user's authority, so the list lets it be edited
+                Assert.Equal(authority, contract.Authority);
                 var room = BelteTixMain.rClient.GetContractRoomType(contract.RecId).Single();
                 Assert.Equal((s.Room.RecId, 3, 2, 4, 1, 0), (room.HotelRoomTypeId ?? 0, room.MaxAdult, room.MaxChildren, room.MaxGuest, room.MinPaidAdult, room.BuySale ?? -1));
 
                 list.refreshItem.PerformClick();
-                FromList(list, list.editItem, card =>
+                Assert.Empty(FromList(list, list.editItem, card =>
                 {
                     Assert.Equal(room.RecId, ((ContractRoomType)Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView1").GetFocusedRow()).RecId);
                     Click(card, "barButtonItem4");
                     Click(card, "barButtonItem1");
-                });
+                }));
                 Assert.Empty(BelteTixMain.rClient.GetContractRoomType(contract.RecId));
             }
-        }
-
-        [Fact]
-        public void A_contract_made_on_the_card_takes_the_users_authority_so_the_list_lets_it_be_edited()
-        {
-            ContractsData.Start();
-            int authority = TestSession.Grant("Contracts");
-            var s = StoreSunset();
-
-            using (var list = new ContractList { ProductType = ProductType.Hotel })
-            {
-                list.Show();
-                FromList(list, list.newItem, card => { FillNew(card, s); Click(card, "barButtonItem1"); });
-                list.refreshItem.PerformClick();
-                bool opened = false;
-                var shown = FromList(list, list.editItem, card => opened = true);
-                Assert.Empty(shown);
-                Assert.True(opened);
-            }
-            Assert.Equal(authority, BelteTixMain.rClient.GetContractsOfHotels(new List<int> { s.Hotel.RecId }).Single().Authority);
         }
 
         [Fact]
