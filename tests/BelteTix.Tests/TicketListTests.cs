@@ -171,6 +171,7 @@ namespace BelteTix.Tests
                 Assert.Single(BelteTixMain.rClient.GetTicketlist(data.Date.RecId));
             }
         }
+
         [Fact]
         public void A_ticket_number_typed_into_the_bars_search_lists_its_day_and_focuses_the_ticket()
         {
