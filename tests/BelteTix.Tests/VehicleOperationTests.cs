@@ -183,10 +183,7 @@ namespace BelteTix.Tests
             using (var screen = Open())
             {
                 ReportScreen.Click(screen, "barButtonItem1");
-                var named = ReportScreen.Field<DevExpress.XtraBars.BarManager>(screen, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>()
-                    .Where(i => i.Caption == i.Name).Select(i => i.Name)
-                    .Concat(ScreenLayoutTests.All(screen).Where(c => c.Visible && (c is Label || c is ButtonBase || c is GroupBox) && c.Text == c.Name).Select(c => c.Name)).ToList();
-                Assert.Empty(named);
+                Assert.Empty(ScreenLayoutTests.Faults(screen));
                 var card = ReportScreen.Field<DevExpress.XtraLayout.LayoutControl>(screen, "layoutControl2");
                 Assert.True(card.Visible);
                 Assert.Equal(new[] { "Tarih", "Araç", "Şoför", "Rehber", "Buluşma Yeri", "Rota", "Operasyon Kodu" },
