@@ -226,22 +226,10 @@ namespace BelteTix.Tests
             var release = BelteTixMain.rClient.GetContractReleaseList(BelteTixMain.rClient.GetContractBySourceId(41).RecId).Single();
             Assert.Equal(((byte?)7, room), (release.DayNumber, release.ConReleaseRooms.Single().RoomTypeId));
 
-            var op = ReportData.Operator("TUI");
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            using (var search = new Search())
-            {
-                search.Show();
-                TestSession.Field<DevExpress.XtraEditors.SearchLookUpEdit>(search, "operatorSearchLookUpEdit").EditValue = op.RecId;
-                TestSession.Field<DevExpress.XtraEditors.DateEdit>(search, "saleDateEdit").EditValue = new DateTime(2030, 1, 10);
-                TestSession.Field<DevExpress.XtraEditors.DateEdit>(search, "beginDateDateEdit").EditValue = new DateTime(2030, 6, 10);
-                TestSession.Field<DevExpress.XtraEditors.DateEdit>(search, "endDateDateEdit").EditValue = new DateTime(2030, 6, 11);
-                TestSession.Field<DevExpress.XtraEditors.CalcEdit>(search, "paxCalcEdit").EditValue = 2;
-                TestSession.Field<DevExpress.XtraEditors.RadioGroup>(search, "radioGroup1").EditValue = 0;
-                TestSession.Field<List<ContractEdit.MarketSelection>>(search, "HotelView").Single(h => h.RecId == hotel).Check = true;
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<DevExpress.XtraEditors.SimpleButton>(search, "simpleButton1").PerformClick()));
-                var price = ((IEnumerable<PriceList>)TestSession.Field<BindingSource>(search, "priceListBindingSource").DataSource).Single();
-                Assert.Equal((hb, room, 72.5), (price.BoardId, price.HotelRoomTypeId, price.Price));
-            }
+            var price = Assert.Single(SearchTests.Find(BelteTixMain.hotelList.Single(h => h.RecId == hotel), ReportData.Operator("TUI"),
+                new DateTime(2030, 1, 10), new DateTime(2030, 6, 10), new DateTime(2030, 6, 11), 2));
+            Assert.Equal((hb, room, 72.5), (price.BoardId, price.HotelRoomTypeId, price.Price));
         }
     }
 }
