@@ -206,22 +206,14 @@ namespace BelteTix.Tests
                     return null;
                 }),
                 ("ReservationOperatorList", () => new ReservationOperatorList()),
-                ("ReservationOperatorEdit", () =>
-                {
-                    TestSession.Field<BarButtonItem>(Opened(new ReservationOperatorList()), "barButtonItem1").PerformClick();
-                    return Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
-                }),
+                ("ReservationOperatorEdit", () => FromList(new ReservationOperatorList { MdiParent = main }, list => TestSession.Field<BarButtonItem>(list, "barButtonItem1").PerformClick())),
                 ("ResSpecialPrice", () =>
                 {
                     var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30), main);
                     TestSession.Field<BarButtonItem>(list, "barButtonItem37").PerformClick();
                     return null;
                 }),
-                ("GolfReservationEdit", () =>
-                {
-                    Opened(new GolfReservationList()).newItem.PerformClick();
-                    return Application.OpenForms.OfType<GolfReservationEdit>().Last();
-                }));
+                ("GolfReservationEdit", () => FromList(new GolfReservationList { MdiParent = main }, list => list.newItem.PerformClick())));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
@@ -253,17 +245,11 @@ namespace BelteTix.Tests
         {
             var main = MainFormTests.Open(() => TestSession.Grant("Operators"));
             var faults = new List<string>();
-            Dialogs.Answer(DialogResult.OK, () =>
-            {
-                var list = new OperatorList { MdiParent = main };
-                list.Show();
-                list.newItem.PerformClick();
-                list.Close();
-            }, d => { faults.AddRange(Faults(d).Select(f => "OperatorEdit: " + f)); d.Close(); });
             ReportData.Modal(new TextIntegrationMatch { ORez = new List<Data.Reservation>(), TextOrez = new List<TextRezervasyon>() },
                 d => faults.AddRange(Faults(d).Select(f => "TextIntegrationMatch: " + f)));
             ReportData.Modal(new Reports._055_CommissionReportFilter(), d => faults.AddRange(Faults(d).Select(f => "_055_CommissionReportFilter: " + f)));
             faults.AddRange(Walk(main,
+                ("OperatorEdit", () => FromList(new OperatorList { MdiParent = main }, list => list.newItem.PerformClick())),
                 ("_004_TourSellingReportFilter", () => new Reports._004_TourSellingReportFilter()),
                 ("_020_HotelIncomeFilter", () => new Reports._020_HotelIncomeFilter()),
                 ("_002_TourGnReportFilter", () => new Reports._002_TourGnReportFilter()),
@@ -273,10 +259,7 @@ namespace BelteTix.Tests
                 ("HotelEdit", () =>
                 {
                     BelteTixMain.rClient.UpdateHotel(new Data.Hotel { HotelCode = "SEA", HotelName = "Sea", Authority = TestSession.Grant("Hotels") });
-                    var list = new HotelList { MdiParent = main };
-                    list.Show();
-                    list.editItem.PerformClick();
-                    return Application.OpenForms.OfType<HotelEdit>().Last();
+                    return FromList(new HotelList { MdiParent = main }, list => list.editItem.PerformClick());
                 })));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
@@ -292,14 +275,7 @@ namespace BelteTix.Tests
             ReportData.Modal(new TicketService(), d => faults.AddRange(Faults(d).Select(f => "TicketService: " + f)));
             faults.AddRange(Walk(main,
                 ("TicketList", () => FromRibbon(main, "barButtonItem4")),
-                ("TicketOwnerEdit", () =>
-                {
-                    var list = new TicketOwnerList { MdiParent = main };
-                    list.Show();
-                    list.newItem.PerformClick();
-                    list.Close();
-                    return main.MdiChildren.OfType<TicketOwnerEdit>().Single();
-                }),
+                ("TicketOwnerEdit", () => FromList(new TicketOwnerList { MdiParent = main }, list => list.newItem.PerformClick())),
                 ("TourPriceList", () => new TourPriceList()),
                 ("TourCalcControlList", () => FromRibbon(main, "barButtonItem10")),
                 ("GuideCommControlList", () => new GuideCommControlList()),
