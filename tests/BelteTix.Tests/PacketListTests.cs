@@ -215,19 +215,18 @@ namespace BelteTix.Tests
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             var packet = StorePacket(s, "Erken");
             BelteTixMain.rClient.UpdateEmailTemplate(new EmailTemplate { Header = "Yeni indirimler", Body = "Ekteki paketler" });
-            int port = SharedHelpersTests.FreePort();
             var p = BelteTixMain.RenlatorParamater;
-            (p.SmtpAdress, p.PortNo, p.SslUse, p.MailAddress, p.Password) = ("127.0.0.1", port, 0, "office@agency.test", "secret");
+            (p.SslUse, p.MailAddress, p.Password) = (0, "office@agency.test", "secret");
 
-            string mail = null;
-            var server = SharedHelpersTests.SmtpServer(port, m => mail = m);
-            using (var list = Listed(s.Hotel))
+            string mail = SharedHelpersTests.MailSent(() =>
             {
-                Enter(list, "templateSelect", BelteTixMain.rClient.GetEmailTemplateList().Single().RecId);
-                Assert.Equal(new[] { "İşlem tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraEditors.SimpleButton>(list, "CsvSelectDate").PerformClick()));
-                Assert.True(list.Packets.Single().MailSend);
-            }
-            server.Join();
+                using (var list = Listed(s.Hotel))
+                {
+                    Enter(list, "templateSelect", BelteTixMain.rClient.GetEmailTemplateList().Single().RecId);
+                    Assert.Equal(new[] { "İşlem tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraEditors.SimpleButton>(list, "CsvSelectDate").PerformClick()));
+                    Assert.True(list.Packets.Single().MailSend);
+                }
+            });
             Assert.Contains("sales@hotel.test", mail);
             Assert.Contains("Yeni indirimler", mail);
             Assert.Contains("Deniz Otel_" + DateTime.Now.ToString("dd_MM_yyyy") + ".xlsx", mail);

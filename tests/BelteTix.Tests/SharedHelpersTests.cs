@@ -119,64 +119,39 @@ namespace BelteTix.Tests
             Assert.Equal(1, (int)refused.ErrorType);
         }
 
-        /// <summary>A one-mail SMTP server on this machine; returns what the client sent after DATA.</summary>
-        internal static Thread SmtpServer(int port, Action<string> received)
+        /// <summary>The mail that the action sends to the mail server stand-in, which the parameters name at a free port of
+        /// this machine while the action runs.</summary>
+        internal static string MailSent(Action send)
         {
-            var listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            var t = new Thread(() =>
+            string folder = Path.Combine(TestSession.Folder, Guid.NewGuid().ToString("N"));
+            var p = BelteTixMain.RenlatorParamater;
+            using (var server = new MailServer.SmtpServer(0, folder))
             {
-                if (!listener.Server.Poll(10000000, SelectMode.SelectRead)) { listener.Stop(); return; }
-                using (var client = listener.AcceptTcpClient())
-                using (var stream = client.GetStream())
-                using (var reader = new StreamReader(stream, Encoding.ASCII))
-                using (var writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
-                {
-                    writer.WriteLine("220 localhost");
-                    string line;
-                    while ((line = reader.ReadLine()) != null)
-                    {
-                        var verb = line.Split(' ')[0].ToUpperInvariant();
-                        if (verb == "DATA")
-                        {
-                            writer.WriteLine("354 go on");
-                            var data = new StringBuilder();
-                            while ((line = reader.ReadLine()) != null && line != ".") data.AppendLine(line);
-                            received(data.ToString());
-                            writer.WriteLine("250 queued");
-                        }
-                        else if (verb == "QUIT") { writer.WriteLine("221 bye"); break; }
-                        else writer.WriteLine("250 OK");
-                    }
-                }
-                listener.Stop();
-            });
-            t.Start();
-            return t;
+                (p.SmtpAdress, p.PortNo) = ("127.0.0.1", server.Port);
+                send();
+            }
+            return File.ReadAllText(Directory.GetFiles(folder, "*.eml").Single());
         }
 
         [Fact]
         public void MAPI_sends_the_mail_with_its_attachment_through_the_SMTP_server_of_the_parameters()
         {
             TestSession.Start();
-            int port = FreePort();
             var p = BelteTixMain.RenlatorParamater;
-            p.SmtpAdress = "127.0.0.1";
-            p.PortNo = port;
             p.Password = "secret";
             p.MailAddress = "office@agency.test";
             string list = Path.Combine(TestSession.Folder, "StopSale.xlsx");
             File.WriteAllText(list, "stop sale list");
 
-            string mail = null;
-            var server = SmtpServer(port, m => mail = m);
             var mapi = new MAPI();
-            mapi.AddRecipientTo("sales@operator.test");
-            mapi.AddRecipientCC("ops@operator.test");
-            mapi.AddAttachment(list);
-            mapi.SendMailDirect("STOP SALE LIST", "today's stop sales");
+            string mail = MailSent(() =>
+            {
+                mapi.AddRecipientTo("sales@operator.test");
+                mapi.AddRecipientCC("ops@operator.test");
+                mapi.AddAttachment(list);
+                mapi.SendMailDirect("STOP SALE LIST", "today's stop sales");
+            });
             Assert.Equal("", mapi.GetLastError());
-            server.Join();
 
             Assert.Contains("sales@operator.test", mail);
             Assert.Contains("ops@operator.test", mail);

@@ -130,19 +130,16 @@ namespace BelteTix.Tests
             offer.State = State.Modified;
             BelteTixMain.rClient.UpdatePacket(offer);
             BelteTixMain.companyList = new List<Company> { new Company { Title2 = "Belte" } };
-            int port = SharedHelpersTests.FreePort();
             var p = BelteTixMain.RenlatorParamater;
-            (p.SmtpAdress, p.PortNo, p.SslUse, p.MailAddress, p.Password) = ("127.0.0.1", port, 0, "office@agency.test", "secret");
+            (p.SslUse, p.MailAddress, p.Password) = (0, "office@agency.test", "secret");
 
-            string mail = null;
-            var server = SharedHelpersTests.SmtpServer(port, m => mail = m);
-            var shown = ReportData.Modal(new SpoExcel(), f =>
+            List<string> shown = null;
+            string mail = SharedHelpersTests.MailSent(() => shown = ReportData.Modal(new SpoExcel(), f =>
             {
                 TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = "0";
                 TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = s.Season.RecId;
                 ReportScreen.Click(f, "barButtonItem1");
-            }, System.Windows.Forms.DialogResult.Yes);
-            server.Join();
+            }, System.Windows.Forms.DialogResult.Yes));
 
             Assert.Equal(new[] { "Mail Gönderilecek Onaylıyor Musunuz?" }, shown);
             Assert.Contains("spo@suntours.test", mail);
