@@ -52,15 +52,6 @@ namespace DevExpress.XtraBars
 
         protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
-            var strip = CreateEditor(link);
-            // Mono's host disposes its control from the finalizer too, which lays the strip out again off the UI thread
-            // (libgdiplus then fails measuring): the entry is left undisposed there, as Windows Forms leaves it.
-            GC.SuppressFinalize(strip);
-            return strip;
-        }
-
-        ToolStripItem CreateEditor(BarItemLink link)
-        {
             int width = EditWidth > 0 ? EditWidth : 100;
             switch (Edit)
             {
@@ -68,9 +59,9 @@ namespace DevExpress.XtraBars
                     // The item's caption before the box, as a bar shows an editor item that has no image.
                     var box = new CheckBox { AutoSize = true, CheckAlign = System.Drawing.ContentAlignment.MiddleRight };
                     box.CheckedChanged += (s, e) => { if (!updating) EditValue = check.GetValueByState(box.Checked ? CheckState.Checked : CheckState.Unchecked); };
-                    return new ToolStripControlHost(box);
+                    return new BoxHost(box);
                 case RepositoryItemLookUpEditBase lookup:
-                    var list = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    var list = new ChoiceBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
                     list.DropDown += (s, e) => ApplyTo(list, link);
                     list.SelectedIndexChanged += (s, e) =>
                     {
@@ -79,7 +70,7 @@ namespace DevExpress.XtraBars
                     };
                     return list;
                 case RepositoryItemComboBox combo:
-                    var items = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    var items = new ChoiceBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
                     items.DropDown += (s, e) => ApplyTo(items, link);
                     items.SelectedIndexChanged += (s, e) =>
                     {
@@ -87,7 +78,7 @@ namespace DevExpress.XtraBars
                     };
                     return items;
                 case RepositoryItemRadioGroup radio:
-                    var choices = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
+                    var choices = new ChoiceBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = width };
                     choices.DropDown += (s, e) => ApplyTo(choices, link);
                     choices.SelectedIndexChanged += (s, e) =>
                     {
@@ -148,6 +139,20 @@ namespace DevExpress.XtraBars
             public EditBox(int width) { this.width = width; Width = width; }
             public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize) =>
                 new System.Drawing.Size(width, base.GetPreferredSize(constrainingSize).Height);
+            // Mono's host disposes its control from the finalizer too, which lays the strip out again off the UI thread
+            // (libgdiplus then fails measuring): left undisposed there, as Windows Forms leaves it; so for the others.
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+        }
+
+        sealed class ChoiceBox : ToolStripComboBox
+        {
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
+        }
+
+        sealed class BoxHost : ToolStripControlHost
+        {
+            public BoxHost(Control box) : base(box) { }
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
         }
 
         /// <summary>A suite editor on the bar; the item's caption is not written into its text.</summary>
@@ -156,6 +161,7 @@ namespace DevExpress.XtraBars
             public EditorHost(DevExpress.XtraEditors.BaseEdit editor) : base(editor) { }
             public DevExpress.XtraEditors.BaseEdit Editor => (DevExpress.XtraEditors.BaseEdit)Control;
             public override string Text { get => Control.Text; set { } }
+            protected override void Dispose(bool disposing) { if (disposing) base.Dispose(disposing); }
         }
 
         static void Fill(ToolStripComboBox box, System.Collections.Generic.IEnumerable<string> texts, int selected)
