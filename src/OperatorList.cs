@@ -8,8 +8,8 @@ namespace BelteTix
     /// open the operator card (OperatorEdit), which refreshes this list after a save.</summary>
     public class OperatorList : CodeListForm<Operator>
     {
-        public OperatorList() : base("Operators", "Operatör", "Code",
-            new CodeField("Code", "Kod"),
+        public OperatorList() : base("Operators", "Operatör", "OperatorCode",
+            new CodeField("OperatorCode", "Kod"),
             new CodeField("OperatorName", "Adı"),
             new CodeField("MarketId", "Market") { LookupSource = () => BelteTixMain.MarketList, DisplayMember = "Name" },
             new CodeField("CountryId", "Ülke") { LookupSource = () => BelteTixMain.CountryList, DisplayMember = "Name" },

@@ -585,7 +585,6 @@ namespace BelteTix
             this.bandedGridColumn1.Name = "bandedGridColumn1";
             this.gridBand1.Columns.Add(this.bandedGridColumn1);
             this.bandedGridView1.Columns.Add(this.bandedGridColumn1);
-            this.bandedGridColumn1.Visible = true;
             this.bandedGridView1.Bands.Add(this.gridBand4);
             this.bandedGridView1.Bands.Add(this.gridBand5);
             this.bandedGridView1.Bands.Add(this.gridBand2);

@@ -732,8 +732,13 @@ namespace BelteTix
             this.layoutControlGroup8.Text = "Odalar";
             Place(this.layoutControlGroup8, this.layoutControlItem55, this.searchLookUpEdit2, "Oda Tipi");
             this.layoutControlGroup8.Items.Add(this.tabbedControlGroup2);
+            // the hotels with a fact sheet, listed by the button into the grid under it
+            this.layoutControlGroup16.Text = "Fact Sheet Otelleri";
+            this.simpleButton2.Text = "Listele";
+            Place(this.layoutControlGroup16, this.layoutControlItem18, this.simpleButton2, "", new System.Drawing.Rectangle(0, 0, 120, 30));
+            Place(this.layoutControlGroup16, new DevExpress.XtraLayout.LayoutControlItem(), this.gridControl3, "");
             this.tabbedControlGroup1.TabPages.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup2, this.layoutControlGroup3, this.layoutControlGroup4, this.layoutControlGroup5,
-                this.layoutControlGroup6, this.layoutControlGroup7, this.layoutControlGroup8 });
+                this.layoutControlGroup6, this.layoutControlGroup7, this.layoutControlGroup8, this.layoutControlGroup16 });
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup15, this.tabbedControlGroup1 });
             this.layoutControl1hotelMax21.Root = this.layoutControlGroup1;
             this.layoutControl1hotelMax21.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -742,8 +747,8 @@ namespace BelteTix
             this.simpleButton4.Text = "Özellikler";
             this.simpleButton5.Text = "Özellik Kategorileri";
             this.Controls.Add(this.layoutControl1hotelMax21);
-            // the map (its handlers are empty), the tab control and grid no code fills and the button with an empty handler: not shown
-            foreach (var idle in new System.Windows.Forms.Control[] { this.mapControl1, this.xtraTabControl1, this.gridControl3, this.simpleButton2 })
+            // the map (its handlers are empty) and the tab control (an empty handler): not shown
+            foreach (var idle in new System.Windows.Forms.Control[] { this.mapControl1, this.xtraTabControl1 })
             {
                 idle.Visible = false;
                 this.Controls.Add(idle);

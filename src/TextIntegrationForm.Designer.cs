@@ -989,7 +989,8 @@ namespace BelteTix
             this.rezervasyonMusteriBindingSource.DataSource = this.rezervasyonBindingSource;
             this.rezervasyonMusteriBindingSource.DataMember = "RezervasyonMusteri";
             this.gridControl2.DataSource = this.rezervasyonMusteriBindingSource;
-            // the bar's captions from what each item's handler does; items no code gives a job stay hidden
+            // the bar's captions from what each item's handler does; items no code gives a job stay hidden, and so do
+            // "Değişiklikler" and "Listeden Kaldır" until the load shows them for the definition's type
             this.barButtonItem1.Caption = "Aktar";
             this.barButtonItem2.Caption = "Fiyat Kontrol";
             this.barButtonItem8.Caption = "Kontrol";
@@ -1001,7 +1002,7 @@ namespace BelteTix
             this.barButtonItem16.Caption = "Rezervasyon Kontrol";
             this.barButtonItem17.Caption = "Kayıt Sil";
             this.barButtonItem18.Caption = "Beklemeye Al";
-            foreach (var item in new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem9, this.barCheckItem1 })
+            foreach (var item in new DevExpress.XtraBars.BarItem[] { this.barButtonItem3, this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem9, this.barButtonItem12, this.barButtonItem13, this.barCheckItem1 })
                 item.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
             this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);

@@ -121,7 +121,9 @@ namespace BelteTix.WebApiClient
             return (lines.Any(c => c.ServiceType == 1 && c.BuySale == 0 && c.Lock), lines.Any(c => c.ServiceType == 1 && c.BuySale == 1 && c.Lock));
         }
         public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
-        public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId));
+        /// <summary>The reservation's guests, each with its customer.</summary>
+        public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId))
+            .Select(c => { c.Customer = c.Customer ?? ById<Customer>(c.CustomerId ?? 0); return c; }).ToList();
         public List<Customer> GetReservationCustomerForText(System.Collections.IEnumerable customerIds) => Rows<Customer>(In("RecId", customerIds));
         public ReservationDetail GetReservationDetail(int recId) => ById<ReservationDetail>(recId);
         /// <summary>The reservation details that the request names (hotel, room, board, operators, dates, vouchers, types).</summary>

@@ -450,14 +450,15 @@ namespace BelteTix.WebApiClient
         }
         public List<TourCalcControl> GetTourCalcControlList(int tourID, int guideId, int chiefGuideId, DateTime salesDateBegin, DateTime salesDateEnd, DateTime tourDateBegin, DateTime tourDateEnd, int subRegionID, string serialNoBegin, string serialNoEnd, int ticketNoBegin, int ticketNoEnd, int transferRegionId, List<int> currency, List<int> testCollectType, List<int> collectType, string refNoBegin, string refNoEnd, DateTime dateBegin, DateTime dateEnd, int collectType20, int cancelType, int free, int priceGroupId, int hotelSearchId, int hotelGrpSearchId, int operatorSearchId, int operatorGrpSearchId, int hotelId, int hotelGrpId, int operatorId, int operatorGrpId, string receiptNoBegin, string receiptNoEnd, DateTime receiptDateBegin, DateTime receiptDateEnd, int accType, string sGroup1, string sGroup2, string sGroup3, string sGroup4, string sGroup5, string sHotelEmail, string txtOption, string invoiced, string slipCode, int details, string envelope, string accStatus, DateTime accDate, string accUser, List<int> collectTicket)
             => TicketsFor(tourID, guideId, chiefGuideId, salesDateBegin, salesDateEnd, tourDateBegin, tourDateEnd, subRegionID, hotelId, operatorId).SelectMany(CollectRows).ToList();
-        /// <summary>The tour account rows of a ticket: one per collection kept in the ticket (not deleted) with its amount, currency,
-        /// rate and receipt number (DocumentNo), or one without a collection.</summary>
+        /// <summary>The tour account rows of a ticket, each with the ticket's fields and its tour date's day: one per collection kept
+        /// in the ticket (not deleted) with its amount, currency, rate and receipt number (DocumentNo), or one without a collection.</summary>
         List<TourCalcControl> CollectRows(Ticket t)
         {
             var collects = (t.Collects ?? new List<CollectPayment>()).Where(c => c.Deleted == 0).ToList();
             return (collects.Count == 0 ? new List<CollectPayment> { null } : collects).Select(c =>
             {
                 var row = Copy<TourCalcControl>(t);
+                row.TourDate = ById<TourDate>(t.TourDate)?.TourDate1;
                 if (c != null)
                     (row.ColAmount, row.ColCurrencyId, row.ColRate, row.ColVoucherNo) = ((decimal)c.Amount, c.CurrencyId, (decimal?)c.Rate, c.DocumentNo);
                 return row;

@@ -63,6 +63,14 @@ namespace BelteTix.Tests
             Assert.Equal(new int?[] { country.RecId, group, 2, transfer, arrival, departure, BelteTixMain.BankList.Single().RecId, BelteTixMain.bizimUser.RecId },
                 new[] { stored.CountryId, stored.FormGroupId, stored.Confirme, stored.TransferType, stored.ArrivalFlight, stored.DepartureFlight, stored.BankId, stored.WebIntegrationUser });
             Assert.Equal("TUIN", stored.TuiOperators);
+
+            // the operator list shows its code in the Kod column
+            using (var list = new OperatorList())
+            {
+                list.Show();
+                var kod = list.gridView1.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "Kod");
+                Assert.Equal("TUI", list.gridView1.GetRowCellDisplayText(list.gridView1.LocateByValue("OperatorName", "Tui Deutschland"), kod));
+            }
         }
 
         [Fact]

@@ -51,6 +51,8 @@ namespace BelteTix.Tests
             {
                 var found = Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30));
                 Assert.Equal(new[] { "V1", "V2" }, found.Select(r => r.Voucher).OrderBy(v => v).ToArray());
+                // the found stays' grid shows no column without a field
+                Assert.DoesNotContain(Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(screen, "bandedGridView1").VisibleColumns, c => string.IsNullOrEmpty(c.FieldName));
                 Assert.Equal(TestSession.AdminCode, BelteTixMain.rClient.GetReservationService1(june1.ReservationId.Value).LockUser);
 
                 Field<ComboBoxEdit>(screen, "comboBoxEdit3").SelectedIndex = 2;

@@ -172,6 +172,7 @@ namespace BelteTix.Tests
                 Assert.Same(Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage3"), guests.GridControl.Parent);
                 Assert.Equal(1, guests.RowCount);
                 Assert.Equal(("Huber", "V1"), (((CustomerInfo)guests.GetRow(0)).LastName, ((CustomerInfo)guests.GetRow(0)).Voucher));
+                Assert.Equal("Huber", guests.GetRowCellDisplayText(0, "LastName")); // the grid shows the found rows' fields
 
                 // the reservation opens on the guest's line: its card shows the line's card
                 guests.FocusedRowHandle = 0;

@@ -188,7 +188,12 @@ namespace BelteTix.Tests
             {
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
                 Listed(list);
-                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+                var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2");
+                rows.FocusedRowHandle = 0;
+                // the row shows its operator, voucher and record day, the guests grid the guest's name
+                Assert.Equal(("TUI", "OP1", new DateTime(2031, 5, 6)), (rows.GetRowCellDisplayText(0, "OperatorId"), rows.GetRowCellDisplayText(0, "Voucher"), rows.GetRowCellValue(0, "RecordDate")));
+                var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView5");
+                Assert.Equal(("Ayşe", "Yılmaz"), (guests.GetRowCellDisplayText(0, "Customer.FirstName"), guests.GetRowCellDisplayText(0, "Customer.LastName")));
                 Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
                 var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
                 Assert.Equal((1, 1), (Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").RowCount, Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4").RowCount));

@@ -14,7 +14,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The SIN hotel card (SINHotelManagement) as the main window's item opens it: a hotel's general
-    /// information typed in is saved and read back; a card without a facility type or without the section's
+    /// information typed in is saved and read back and the hotel is in the list of the hotels with a fact sheet; a card without a facility type or without the section's
     /// authority is refused. Its definitions (SinDeffinations), opened from the card: a facility type typed
     /// in is stored and offered on the card.</summary>
     public class SINHotelManagementTests
@@ -89,6 +89,13 @@ namespace BelteTix.Tests
                 Enter(card, "searchLookUpEdit1", null);
                 Enter(card, "searchLookUpEdit1", hotel.RecId);
                 Assert.Equal("www.deniz.example", Field<TextEdit>(card, "websiteTextEdit").EditValue);
+
+                // The fact sheet hotels' tab lists the hotel with its one general information.
+                Field<DevExpress.XtraLayout.TabbedControlGroup>(card, "tabbedControlGroup1").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(card, "layoutControlGroup16");
+                Application.DoEvents();
+                TestSession.Find<SimpleButton>(card, "simpleButton2").PerformClick();
+                var listed = (GridView)TestSession.Find<GridControl>(card, "gridControl3").MainView;
+                Assert.Equal((hotel.HotelName, "1"), (listed.GetRowCellDisplayText(0, "HOTEL_NAME"), listed.GetRowCellDisplayText(0, "HOTEL_GENERAL_INFO_COUNT")));
             }
             finally { Close(main); }
         }

@@ -11,7 +11,7 @@ using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
-    /// <summary>ShopService, the shop services MainForm opens: the shop commissions of a shopping period, by tour.</summary>
+    /// <summary>ShopService, the shop services MainForm opens: the products of a tour day in their grid; the shop commissions of a shopping period, by tour.</summary>
     public class ShopServiceTests
     {
         static readonly DateTime Day = new DateTime(2031, 6, 2);
@@ -40,6 +40,12 @@ namespace BelteTix.Tests
             using (var f = new ShopService())
             {
                 f.Show();
+                // the products tab of the day: its grid shows the product rows' fields
+                Field<DateEdit>(f, "dateEdit1").DateTime = Day;
+                Field<DateEdit>(f, "dateEdit2").DateTime = Day;
+                Field<SimpleButton>(f, "simpleButton1").PerformClick();
+                Assert.NotNull(Field<GridView>(f, "gridView6").VisibleColumns["ShopName"]);
+
                 Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
                 Field<DateEdit>(f, "dateEdit3").DateTime = Day;
                 Field<DateEdit>(f, "dateEdit4").DateTime = Day.AddDays(1);

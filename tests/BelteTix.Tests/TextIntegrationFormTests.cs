@@ -202,6 +202,9 @@ namespace BelteTix.Tests
                     Assert.Equal(900m, g.SaleAmount);
                 });
                 Assert.Equal(new[] { "Anna", "Paul" }, fresh.RezervasyonMusteri.Select(g => g.FirstName));
+                // the changes item is on the bar, "Listeden Kaldır" (for the integration services' bookings) is not
+                Assert.Equal((true, false), (TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem12").IsShownOnABar(),
+                    TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem13").IsShownOnABar()));
             }
 
             var pending = BelteTixMain.rClient.GetAllTempJuniper();

@@ -28,7 +28,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(3));
-            var a = TourData.Ticket(date, 2, 1, DateTime.Today);
+            var a = TourData.Ticket(date, 2, 1, DateTime.Today, t => { t.TicketNo = 501; t.Serial = "A"; t.Customers = "Anna Huber"; });
             var b = TourData.Ticket(date, 3, 0, DateTime.Today);
             var cancelled = BelteTixMain.rClient.GetTicket(b.RecId);
             cancelled.CancelAdult = 1;
@@ -40,7 +40,13 @@ namespace BelteTix.Tests
                 TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
 
                 var grid = TestSession.Find<GridControl>(f, "gridControl99299");
-                Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).RowCount);
+                var view = (BandedGridView)grid.MainView;
+                Assert.Equal(2, view.RowCount);
+                // a row shows its ticket's number, serial, guests and tour day; no column without a field is shown
+                int row = view.LocateByValue("RecId", a.RecId);
+                Assert.Equal(("501", "A", "Anna Huber", DateTime.Today.AddDays(3)), (view.GetRowCellDisplayText(row, "TicketNo"), view.GetRowCellDisplayText(row, "Serial"),
+                    view.GetRowCellDisplayText(row, "Customers"), (DateTime)view.GetRowCellValue(row, "TourDate")));
+                Assert.DoesNotContain(view.VisibleColumns, c => string.IsNullOrEmpty(c.FieldName));
                 Assert.Equal(5, Convert.ToInt32(TestSession.Find<SpinEdit>(f, "katilanYetspinEdit").EditValue));
                 Assert.Equal(1, Convert.ToInt32(TestSession.Find<SpinEdit>(f, "iptalYetSpinEdit").EditValue));
                 Assert.Equal(4, Convert.ToInt32(TestSession.Find<SpinEdit>(f, "topYetSpinEdit").EditValue));

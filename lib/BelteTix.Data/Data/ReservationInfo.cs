@@ -19,6 +19,8 @@ namespace BelteTix.Data
         public DateTime? BeginDate { get; set; }
         public DateTime? EndDate { get; set; }
         public DateTime? SaleDate { get; set; }
+        public DateTime? RecordDate { get; set; }
+        public string RecordUser { get; set; }
         public double? TransferBuy { get; set; }
         public int? TransferBuyCurrencyId { get; set; }
         public double? TransferSale { get; set; }

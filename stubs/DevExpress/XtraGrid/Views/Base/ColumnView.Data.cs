@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             pendingNewIndex = -1;
             if (changed) unboundValues.Clear();
-            if (Columns.Count == 0 && !IsInitializing && !(GridControl?.IsInitializing ?? false) && AutoPopulateColumns) PopulateColumns();
+            PopulateWhenNoColumns();
             rowsDirty = true;
             RaiseDataSourceChanged();
             OnDataChanged(changed);
@@ -66,6 +66,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Whether binding a source to a view without columns creates one per field.</summary>
         internal virtual bool AutoPopulateColumns => OptionsBehavior.AutoPopulateColumns;
+
+        /// <summary>A view without columns shows the fields of its bound list's items: when a source is bound, and when
+        /// the bound list (a binding source given its list later) changes its fields.</summary>
+        void PopulateWhenNoColumns()
+        {
+            if (Columns.Count == 0 && !IsInitializing && !(GridControl?.IsInitializing ?? false) && AutoPopulateColumns) PopulateColumns();
+        }
 
         static IList ResolveList(object source, string member)
         {
@@ -99,7 +106,10 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.Reset)
+            {
                 props = ResolveProperties();
+                PopulateWhenNoColumns();
+            }
             if (e.ListChangedType == ListChangedType.ItemChanged) { Invalidate(); return; }
             if (e.ListChangedType == ListChangedType.Reset) pendingNewIndex = -1;
             rowsDirty = true;
