@@ -736,7 +736,7 @@ namespace BelteTix
             this.layoutControlGroup16.Text = "Fact Sheet Otelleri";
             this.simpleButton2.Text = "Listele";
             Place(this.layoutControlGroup16, this.layoutControlItem18, this.simpleButton2, "", new System.Drawing.Rectangle(0, 0, 120, 30));
-            Place(this.layoutControlGroup16, new DevExpress.XtraLayout.LayoutControlItem(), this.gridControl3, "");
+            Place(this.layoutControlGroup16, new DevExpress.XtraLayout.LayoutControlItem(), this.gridControl3, "", new System.Drawing.Rectangle(0, 30, 840, 400));
             this.tabbedControlGroup1.TabPages.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup2, this.layoutControlGroup3, this.layoutControlGroup4, this.layoutControlGroup5,
                 this.layoutControlGroup6, this.layoutControlGroup7, this.layoutControlGroup8, this.layoutControlGroup16 });
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.layoutControlGroup15, this.tabbedControlGroup1 });

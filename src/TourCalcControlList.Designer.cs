@@ -1117,12 +1117,11 @@ namespace BelteTix
             this.gridView3.Columns.Add(this.colNoShowtype);
             this.colNoShowtype.Visible = true;
             this.gridControl1.MainView = this.gridView1;
+            // the tickets grid's banded columns the code gives no field (hidden); the pax totals grid shows its table's columns
             this.bandedGridColumn4.Name = "bandedGridColumn4";
-            this.gridView1.Columns.Add(this.bandedGridColumn4);
-            this.bandedGridColumn4.Visible = true;
+            this.bandedGridView1.Columns.Add(this.bandedGridColumn4);
             this.bandedGridColumn5.Name = "bandedGridColumn5";
-            this.gridView1.Columns.Add(this.bandedGridColumn5);
-            this.bandedGridColumn5.Visible = true;
+            this.bandedGridView1.Columns.Add(this.bandedGridColumn5);
             this.searchLookUpEdit6.Properties.View = this.gridView4;
             this.colUserCode.FieldName = "UserCode";
             this.colUserCode.Name = "colUserCode";

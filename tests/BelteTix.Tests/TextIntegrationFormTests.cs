@@ -202,9 +202,9 @@ namespace BelteTix.Tests
                     Assert.Equal(900m, g.SaleAmount);
                 });
                 Assert.Equal(new[] { "Anna", "Paul" }, fresh.RezervasyonMusteri.Select(g => g.FirstName));
-                // the changes item is on the bar, "Listeden Kaldır" (for the integration services' bookings) is not
-                Assert.Equal((true, false), (TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem12").IsShownOnABar(),
-                    TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem13").IsShownOnABar()));
+                // the bar shows the changes item, not "Listeden Kaldır" (for the integration services' bookings)
+                var shown = ScreenLayoutTests.All(frm).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Where(i => i.Visible).Select(i => i.Text).ToList();
+                Assert.Equal((true, false), (shown.Contains("Değişiklikler"), shown.Contains("Listeden Kaldır")));
             }
 
             var pending = BelteTixMain.rClient.GetAllTempJuniper();

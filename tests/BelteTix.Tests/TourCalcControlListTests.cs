@@ -52,6 +52,7 @@ namespace BelteTix.Tests
                 Assert.Equal(4, Convert.ToInt32(TestSession.Find<SpinEdit>(f, "topYetSpinEdit").EditValue));
                 var totals = (DataTable)TestSession.Find<GridControl>(f, "gridControl1").DataSource;
                 Assert.Equal("1", totals.Rows[0]["Çoc"]);
+                Assert.Equal("1", TestSession.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").GetRowCellDisplayText(0, "Çoc")); // shown in its column
             }
         }
 

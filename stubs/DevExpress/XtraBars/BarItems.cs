@@ -137,7 +137,9 @@ namespace DevExpress.XtraBars
             strip.Enabled = Enabled;
             if (ItemAppearance.Normal.Font != null) strip.Font = ItemAppearance.Normal.Font;
             if (!ItemAppearance.Normal.ForeColor.IsEmpty) strip.ForeColor = ItemAppearance.Normal.ForeColor;
-            strip.Available = IsShown && (link == null || link.Visible);
+            bool shown = IsShown && (link == null || link.Visible);
+            // Mono lays a strip out again only when it is told to: an entry shown after the strip was laid out gets its place
+            if (strip.Available != shown) { strip.Available = shown; strip.Owner?.PerformLayout(); }
             if (link != null && link.Alignment == BarItemLinkAlignment.Right || Alignment == BarItemLinkAlignment.Right)
                 strip.Alignment = ToolStripItemAlignment.Right;
             if (strip is ToolStripMenuItem mi && ItemShortcut != null && ItemShortcut.Key != Keys.None)
