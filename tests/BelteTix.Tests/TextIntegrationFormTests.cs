@@ -202,6 +202,9 @@ namespace BelteTix.Tests
                     Assert.Equal(900m, g.SaleAmount);
                 });
                 Assert.Equal(new[] { "Anna", "Paul" }, fresh.RezervasyonMusteri.Select(g => g.FirstName));
+                // the bar shows the changes item, not "Listeden Kaldır" (for the integration services' bookings)
+                var shown = ScreenLayoutTests.All(frm).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Where(i => i.Visible).Select(i => i.Text).ToList();
+                Assert.Equal((true, false), (shown.Contains("Değişiklikler"), shown.Contains("Listeden Kaldır")));
             }
 
             var pending = BelteTixMain.rClient.GetAllTempJuniper();
