@@ -53,7 +53,7 @@ namespace BelteTix
             
             serviceTypeBindingSource.DataSource = ContractRemarkIdList;
             vehicleTypeBindingSource.DataSource = BelteTixMain.VehicleTypeList;
-            ServiceTypeAllBindingSource.DataSource = BelteTixMain.rClient.GetServiceTypeList().Where(s => s.SType != 3);
+            ServiceTypeAllBindingSource.DataSource = BelteTixMain.rClient.GetServiceTypeList().Where(s => s.SType != 3).ToList();
             currencyBindingSource.DataSource = BelteTixMain.currencyList;
             routePlanningBindingSource.DataSource = BelteTixMain.RoutePlanningList;
             TaskTypebindingSource.DataSource = BelteTixMain.VehicleTaskType;

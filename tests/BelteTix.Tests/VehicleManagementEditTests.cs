@@ -12,8 +12,8 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>The vehicle job card (VehicleManagementEdit) as the vehicle management list's New item opens it:
-    /// a vehicle chosen brings its owner, driver and code, a route its distance; the meeting date is required and a
-    /// load outside the vehicle type's capacity is warned of.</summary>
+    /// a vehicle chosen brings its owner, driver and code, a route its distance, stored with the counts left at the card's 0;
+    /// the meeting date is required and a load outside the vehicle type's capacity is warned of.</summary>
     public class VehicleManagementEditTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -32,6 +32,8 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = "AYT-LAR", Distance = 35 });
             (BelteTixMain.VehicleTypeList, BelteTixMain.VehicleList, BelteTixMain.DriverList) = (BelteTixMain.rClient.GetVehicleTypelist(), BelteTixMain.rClient.GetVehiclelist(), BelteTixMain.rClient.GetDriverlist());
             BelteTixMain.RoutePlanningList = BelteTixMain.rClient.GetRoutePlanningList();
+            // the card lists the stored service types but those of kind 3
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", Remark = "Vip", SType = 1 });
             return new Data { Bus = BelteTixMain.VehicleList.Single(), Ali = BelteTixMain.DriverList.Single(), Route = BelteTixMain.RoutePlanningList.Single() };
         }
 
@@ -72,8 +74,9 @@ namespace BelteTix.Tests
                 Field<TextEdit>(card, "RemarkEdit").Focus();
                 Assert.Equal(("AKDENIZ", (object)d.Ali.RecId), (Field<TextEdit>(card, "VehicleOwner").Text, Field<LookUpEdit>(card, "Driver").EditValue));
             }));
+            // the driver filled in from the vehicle and the child and baby counts left at the card's 0 are stored too
             var job = Stored();
-            Assert.Equal((d.Bus.RecId, "BUS1", d.Route.RecId, 35.0), (job.VehicleId.GetValueOrDefault(), job.OperationCode, job.RouteId.GetValueOrDefault(), job.Distance));
+            Assert.Equal((d.Bus.RecId, "BUS1", d.Route.RecId, 35.0, d.Ali.RecId, (int?)0, (int?)0), (job.VehicleId.GetValueOrDefault(), job.OperationCode, job.RouteId.GetValueOrDefault(), job.Distance, job.DriverId.GetValueOrDefault(), job.Child, job.Baby));
         }
 
         [Fact]

@@ -118,6 +118,7 @@ namespace DevExpress.XtraEditors
             if (!fromUser) RefreshInner();
             IsModified = true;
             OnEditValueChanged();
+            if (!fromUser) WriteCodeValue();
         }
 
         static bool ValuesEqual(object a, object b) => a == null ? b == null : a.Equals(b) && a.GetType() == b?.GetType();
