@@ -402,7 +402,8 @@ namespace BelteTix.WebApiClient
         /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
         public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
         /// <summary>Stores the vehicle job and puts the transfer rows on it; rows marked deleted come off the job (as first
-        /// or second vehicle), and a job marked deleted that keeps none of the rows sent is removed.</summary>
+        /// or second vehicle), and a job marked deleted that keeps none of the rows sent is removed. The job the rows were
+        /// put on or taken off and the jobs they left are given the passenger counts of the rows on them (CalcOperation).</summary>
         public returnMessage UptateTransferVehicle(TourVehicle vehicle, List<TransferInfo> list)
         {
             var off = (list ?? new List<TransferInfo>()).Where(Entity.IsDeleted).Select(t => (int)IdOf(t)).ToList();
@@ -412,8 +413,13 @@ namespace BelteTix.WebApiClient
             int job = (int)IdOf(saved);
             if (removed)
                 Del<TourVehicle>(job);
+            var counted = Rows<TransferInfo>(IdIn(ids)).Select(t => t.TourVehicleId ?? 0).ToList();
+            if (ids.Count + off.Count > 0 && !removed)
+                counted.Add(job);
             Edit<TransferInfo>(IdIn(ids), t => t.TourVehicleId = job);
             Edit<TransferInfo>(IdIn(off), t => { if (t.TourVehicleId == job) t.TourVehicleId = null; if (t.SecondVehicleId == job) t.SecondVehicleId = null; });
+            foreach (int counts in counted.Distinct().Where(j => j > 0))
+                CalcOperation(counts, 0);
             return Ok(job);
         }
         /// <summary>Sends an SMS through the gateway the URL names: the message is kept in the gateway's outbox and the answer carries its number ("errno=0&..."), or an error when the number or account is missing.</summary>

@@ -13,7 +13,7 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>The transfer operation as MainForm's ribbon item opens it: a day's arrivals listed by their
-    /// transfer type, the selected ones put on a vehicle with its driver; a reversed date range refused.</summary>
+    /// transfer type, the selected ones put on a vehicle with its driver and counted as its job's passengers; a reversed date range refused.</summary>
     public partial class TransferOperationListTests
     {
         internal static readonly DateTime Day = new DateTime(2031, 8, 3);
@@ -93,6 +93,60 @@ namespace BelteTix.Tests
                 var job = BelteTixMain.rClient.GetTransferVehicle(Assert.Single(jobs));
                 Assert.Equal((vehicle, driver, place, route), (job.VehicleId, job.DriverId.GetValueOrDefault(), job.MeetingPlaceId.GetValueOrDefault(), job.RouteId.GetValueOrDefault()));
             }
+        }
+
+        [Fact]
+        public void Arrivals_put_on_vehicles_are_the_jobs_passengers_in_the_occupancy_and_notification_reports_and_on_the_job_card()
+        {
+            TestSession.Start();
+            int type = BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI", MinCapacity = 1, MaxCapacity = 16 }).RecId;
+            foreach (var code in new[] { "VAN1", "BUS2" }) BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = code, Plate = "07 " + code, VehicleTypeId = type, Capacity = 16 });
+            (BelteTixMain.VehicleTypeList, BelteTixMain.VehicleList) = (BelteTixMain.rClient.GetVehicleTypelist(), BelteTixMain.rClient.GetVehiclelist());
+            Transfer(1, Day, "Lara", 3);
+            Transfer(1, Day, "Side", 2);
+            using (var screen = Open())
+            {
+                void PutOn(string hotel, string vehicle)
+                {
+                    Assert.Empty(ListArrivals(screen));
+                    var view = Field<GridView>(screen, "gridView2");
+                    view.ClearSelection();
+                    view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
+                    Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
+                    {
+                        Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(9);
+                        Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.Single(v => v.Code == vehicle).RecId;
+                        // saved without the route, meeting place and driver checks ("Kontrolsüz Kaydet")
+                        Field<CheckEdit>(card, "checkEdit2").Checked = true;
+                        Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                        if (!card.IsDisposed) card.Close();
+                    });
+                }
+                // without the company's notification user (Parametreler) a new job is not to be notified
+                PutOn("Lara", "VAN1");
+                BelteTixMain.RenlatorParamater.UETDSUser = "uetds";
+                PutOn("Side", "BUS2");
+            }
+            var occupancy = new List<VehicleOccupancyRow>();
+            ReportData.Modal(new Reports._043_VehicleForecastReportFilter(), f => { (f.dateBegin.EditValue, f.dateEnd.EditValue) = (Day, Day); occupancy = ReportData.Listed<VehicleOccupancyRow>(f); });
+            Assert.Equal(new[] { ("BUS2", 2, 14), ("VAN1", 3, 13) }, occupancy.Select(r => (r.Vehicle, r.Pax, r.Empty)).OrderBy(r => r.Vehicle));
+            var notified = new List<UetdsControlRow>();
+            ReportData.Modal(new Reports.UETDSControlList(), f => { (f.dateBegin.EditValue, f.dateEnd.EditValue) = (Day, Day); notified = ReportData.Listed<UetdsControlRow>(f); });
+            Assert.Equal(new[] { ("BUS2", 2, "Bekliyor"), ("VAN1", 3, "Gönderilmeyecek") }, notified.Select(r => (r.Vehicle, r.Pax, r.State)).OrderBy(r => r.Item1));
+
+            // the job opened on its card from the vehicle management list and saved as it stands
+            Grant("VehicleManagementList");
+            using (var list = new VehicleOperation.VehicleManagementList())
+            {
+                list.Show();
+                (Field<DateEdit>(list, "BeginDateEditor").EditValue, Field<DateEdit>(list, "EndDateEditor").EditValue) = (Day, Day);
+                Field<SimpleButton>(list, "SearchButton").PerformClick();
+                var jobs = Field<GridView>(list, "gridView1");
+                jobs.FocusedRowHandle = Enumerable.Range(0, jobs.RowCount).Single(i => ((TourVehicle)jobs.GetRow(i)).VehicleId == BelteTixMain.VehicleList.Single(v => v.Code == "VAN1").RecId);
+                Assert.Empty(new Card<VehicleManagementEdit>(card => Field<BarButtonItem>(card, "SaveButton").PerformClick()).Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "EditButton").PerformClick()));
+            }
+            var van = BelteTixMain.rClient.GetTourVehicle(notified.Single(r => r.Vehicle == "VAN1").TourVehicleId);
+            Assert.Equal((3, 0, 0, 1), (van.Adult.GetValueOrDefault(), van.Child.GetValueOrDefault(), van.Baby.GetValueOrDefault(), van.CreateType));
         }
 
         /// <summary>A vehicle job of the day with its own vehicle, driver, meeting place and route, stored and in the shared lists.</summary>
