@@ -716,6 +716,15 @@ namespace BelteTix
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit9);
             this.colTvTaskType.ColumnEdit = this.repositoryItemLookUpEdit13;
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit13);
+            // the job's company, drivers, vehicle, vehicle types and meeting place by their names, as the exports read them
+            this.colCompanyId.ColumnEdit = this.repositoryItemLookUpEdit1;
+            this.colDriverId.ColumnEdit = this.repositoryItemLookUpEdit2;
+            this.colDriver2Id.ColumnEdit = this.repositoryItemLookUpEdit2;
+            this.colVehicleId.ColumnEdit = this.repositoryItemLookUpEdit3;
+            this.colVehicleType.ColumnEdit = this.repositoryItemLookUpEdit4;
+            this.colVehicleTypeId.ColumnEdit = this.repositoryItemLookUpEdit4;
+            this.colMeetingPlaceId.ColumnEdit = this.repositoryItemLookUpEdit10;
+            this.gridControl1212.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemLookUpEdit1, this.repositoryItemLookUpEdit3, this.repositoryItemLookUpEdit4, this.repositoryItemLookUpEdit10 });
             this.repositoryItemLookUpEdit1.DataSource = this.vehicleCompanybindingSource;
             this.repositoryItemLookUpEdit1.ValueMember = "RecId";
             this.repositoryItemLookUpEdit1.DisplayMember = "FirmaCode";
@@ -737,6 +746,9 @@ namespace BelteTix
             this.repositoryItemLookUpEdit9.DataSource = this.GuidebindingSource;
             this.repositoryItemLookUpEdit9.ValueMember = "RecId";
             this.repositoryItemLookUpEdit9.DisplayMember = "GuideName";
+            this.repositoryItemLookUpEdit10.DataSource = this.MeetingPlacebindingSource;
+            this.repositoryItemLookUpEdit10.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit10.DisplayMember = "Remark";
             // panelControl2
             this.panelControl2.Name = "panelControl2";
             // gridControl1212

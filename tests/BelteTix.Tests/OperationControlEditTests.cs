@@ -271,7 +271,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_listed_job_shows_its_vehicle_driver_meeting_time_and_day_and_the_operator_export_its_plate()
+        public void A_listed_job_shows_its_vehicle_driver_vehicle_type_meeting_place_time_and_day_and_the_operator_export_them_by_name()
         {
             TestSession.Start();
             var job = BelteTixMain.rClient.GetTourVehicle(TransferOperationListTests.ReadyJob(Day, "VAN1"));
@@ -281,10 +281,12 @@ namespace BelteTix.Tests
             {
                 var row = (OperationControl)Jobs(screen).GetRow(0);
                 Assert.Equal((job.VehicleId, "07 VAN1", job.VehicleType, job.DriverId, Day.AddHours(9), Day), (row.VehicleId, row.Plate, row.VehicleType, row.DriverId, row.MeetingTime.GetValueOrDefault(), row.TourDate.GetValueOrDefault()));
+                // the plate, the driver's and the meeting place's names and the vehicle type's code, not their ids
+                Assert.Equal(new[] { "07 VAN1", "VAN1", "MIDIVAN1", "Lobby" }, new[] { "VehicleId", "DriverId", "VehicleType", "MeetingPlaceId" }.Select(f => Jobs(screen).GetRowCellDisplayText(0, f)));
                 Choose(screen, job);
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonOperatorExcel"));
             }
-            Assert.All(LastExport("xls", started), l => Assert.Equal("07 VAN1", l["Plaka"]));
+            Assert.All(LastExport("xls", started), l => Assert.Equal(("07 VAN1", "07 VAN1", "MIDIVAN1", "Lobby"), (l["Plaka"], l["Arac"], l["OperasyonTipi"], l["Bulusma"])));
         }
 
         [Fact]
