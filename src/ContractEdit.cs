@@ -11,7 +11,8 @@ namespace BelteTix
 {
     /// <summary>
     /// The contract card: a contract's hotel, season, currency, dates and remark, its room types (added
-    /// from the hotel's room types, saved with the contract) and its packets. Opened modally through Show by the hotel card, the lists and the import screens;
+    /// from the hotel's room types, saved with the contract), its boards (added from the board list, saved
+    /// with the contract) and its packets. Opened modally through Show by the hotel card, the lists and the import screens;
     /// the price, promotion and packet screens it opens call back into it to refresh what they changed.
     /// </summary>
     public partial class ContractEdit : XtraForm
@@ -33,6 +34,9 @@ namespace BelteTix
         private List<HotelRoomType> hotelRooms = new List<HotelRoomType>();
         private List<MarketSelection> roomChoices = new List<MarketSelection>();
         private List<Packet> oPackets = new List<Packet>();
+        private List<BoardCost> oBoardCosts = new List<BoardCost>();
+        /// <summary>Stored boards removed on the card, sent as deleted with the next save.</summary>
+        private List<BoardCost> deletedBoards = new List<BoardCost>();
 
         /// <summary>The form that opened the card; told of the saved contract.</summary>
         public Form CallerForm { get; set; }
@@ -47,11 +51,13 @@ namespace BelteTix
         private BarButtonItem barButtonItem2;
         private BarButtonItem barButtonItem3;
         private BarButtonItem barButtonItem4;
+        private BarButtonItem barButtonItem5;
+        private BarButtonItem barButtonItem6;
         private BarDockControl barDockControlTop;
         private BarDockControl barDockControlBottom;
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
-        private LabelControl hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl;
+        private LabelControl hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl, boardLabelControl;
         private LookUpEdit hotelLookUpEdit;
         private LookUpEdit seasonLookUpEdit;
         private LookUpEdit currencyLookUpEdit;
@@ -74,6 +80,12 @@ namespace BelteTix
         private DevExpress.XtraGrid.Columns.GridColumn colPacketName;
         private DevExpress.XtraGrid.Columns.GridColumn colPacketType;
         private DevExpress.XtraGrid.Columns.GridColumn colRemark;
+        private LookUpEdit boardLookUpEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit2;
+        private DevExpress.XtraGrid.GridControl gridControl3;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
+        private DevExpress.XtraGrid.Columns.GridColumn colBoardId;
+        private DevExpress.XtraGrid.Columns.GridColumn colMainBoard;
 
         public ContractEdit()
         {
@@ -89,12 +101,17 @@ namespace BelteTix
             currencyLookUpEdit.Properties.DisplayMember = "CurencyCode";
             roomLookUpEdit.Properties.ValueMember = repositoryItemLookUpEdit1.ValueMember = "RecId";
             roomLookUpEdit.Properties.DisplayMember = repositoryItemLookUpEdit1.DisplayMember = "Remark";
+            boardLookUpEdit.Properties.DataSource = repositoryItemLookUpEdit2.DataSource = BelteTixMain.BoardList;
+            boardLookUpEdit.Properties.ValueMember = repositoryItemLookUpEdit2.ValueMember = "RecId";
+            boardLookUpEdit.Properties.DisplayMember = repositoryItemLookUpEdit2.DisplayMember = "Code";
             hotelLookUpEdit.EditValueChanged += (s, e) => LoadHotelRooms();
             barButtonItem1.Caption = BelteTixMain.kelimeKontrol(this.Name, "Kaydet");
             barButtonItem2.Caption = BelteTixMain.kelimeKontrol(this.Name, "Fiyatlar");
             barButtonItem3.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Ekle");
             barButtonItem4.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Sil");
-            foreach (var label in new[] { hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl })
+            barButtonItem5.Caption = BelteTixMain.kelimeKontrol(this.Name, "Pansiyon Ekle");
+            barButtonItem6.Caption = BelteTixMain.kelimeKontrol(this.Name, "Pansiyon Sil");
+            foreach (var label in new[] { hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl, boardLabelControl })
                 label.Text = BelteTixMain.kelimeKontrol(this.Name, label.Text);
         }
 
@@ -138,7 +155,7 @@ namespace BelteTix
             remarkMemoEdit.EditValue = oContract.Remark;
         }
 
-        /// <summary>Reloads the contract's room types and packets from the store (a new contract shows the rooms added so far).</summary>
+        /// <summary>Reloads the contract's room types, boards and packets from the store (a new contract shows the rooms and boards added so far).</summary>
         public void refreshContract()
         {
             if (oContract == null) return;
@@ -146,9 +163,11 @@ namespace BelteTix
             {
                 oRoomTypes = BelteTixMain.rClient.GetContractRoomType(oContract.RecId);
                 oPackets = BelteTixMain.rClient.GeContractPacketList(oContract.RecId);
+                oBoardCosts = BelteTixMain.rClient.GetBoardCostList(oContract.RecId);
             }
             gridControl1.DataSource = oRoomTypes;
             gridControl2.DataSource = oPackets;
+            gridControl3.DataSource = oBoardCosts;
         }
 
         /// <summary>Lists the chosen hotel's room types for the room choice and the room grid.</summary>
@@ -191,6 +210,33 @@ namespace BelteTix
                 deletedRooms.Add(room);
             }
             gridControl1.RefreshDataSource();
+        }
+
+        /// <summary>Adds the chosen board to the contract's boards.</summary>
+        private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            int boardId = Convert.ToInt32(boardLookUpEdit.EditValue ?? 0);
+            if (boardId == 0)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Pansiyon seçiniz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            oBoardCosts.Add(new BoardCost { ContractId = oContract.RecId, BoardId = boardId, State = State.Added });
+            gridControl3.RefreshDataSource();
+        }
+
+        /// <summary>Removes the focused board from the contract; a stored one is deleted with the next save.</summary>
+        private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!(gridView3.GetFocusedRow() is BoardCost board)) return;
+            if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt silinsin mi?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            oBoardCosts.Remove(board);
+            if (board.RecId > 0)
+            {
+                board.State = State.Deleted;
+                deletedBoards.Add(board);
+            }
+            gridControl3.RefreshDataSource();
         }
 
         /// <summary>Puts the changed room type in place of the one shown (or adds it).</summary>
@@ -261,6 +307,7 @@ namespace BelteTix
             oContract.UpdateDate = DateTime.Now;
             oContract.UpdateUser = BelteTixMain.bizimUser?.UserCode;
             oContract.ContractRoomTypes = oRoomTypes.Concat(deletedRooms).ToList();
+            oContract.BoardCosts = oBoardCosts.Concat(deletedBoards).ToList();
             returnMessage rM = BelteTixMain.rClient.UpdateContract(oContract);
             if (rM.ErrorType != 0)
             {
@@ -270,6 +317,7 @@ namespace BelteTix
             oContract.RecId = rM.RecId;
             oContract.State = State.Unchanged;
             deletedRooms.Clear();
+            deletedBoards.Clear();
             islem = islemTipi.Duzeltme;
             if (CallerForm is HotelEdit hotelEdit) hotelEdit.ContractLoad(oContract);
             refreshContract();

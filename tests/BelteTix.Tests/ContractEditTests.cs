@@ -12,7 +12,8 @@ namespace BelteTix.Tests
     /// <summary>The contract card (ContractEdit) as the hotel card's new-contract button and the contract
     /// list open it: a contract typed in is stored; a room of the hotel is added with its capacities, saved
     /// with the contract and removed (a new contract takes the user's authority, so the list lets it be
-    /// edited); a stay end before its beginning is refused.</summary>
+    /// edited), and a board chosen from the board list is saved with it, shown again and taken by an early
+    /// booking; a stay end before its beginning is refused.</summary>
     public class ContractEditTests
     {
         static List<string> WithCard(HotelEdit caller, Hotel hotel, Action<ContractEdit> work)
@@ -65,7 +66,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_room_of_the_hotel_is_added_with_its_capacities_saved_with_the_contract_and_removed()
+        public void A_room_and_a_board_are_saved_with_the_contract_and_shown_again_the_room_removed_and_the_board_taken_by_an_early_booking()
         {
             ContractsData.Start();
             int authority = TestSession.Grant("Contracts");
@@ -83,6 +84,8 @@ namespace BelteTix.Tests
                     Assert.Equal("Double", Field<List<ContractEdit.MarketSelection>>(card, "roomChoices").Single().Remark);
                     Field<LookUpEdit>(card, "roomLookUpEdit").EditValue = s.Room.RecId;
                     Click(card, "barButtonItem3");
+                    Field<LookUpEdit>(card, "boardLookUpEdit").EditValue = s.Board.RecId;
+                    Click(card, "barButtonItem5");
                     Click(card, "barButtonItem1");
                 });
                 var contract = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { s.Hotel.RecId }).Single();
@@ -90,16 +93,28 @@ namespace BelteTix.Tests
                 Assert.Equal(authority, contract.Authority);
                 var room = BelteTixMain.rClient.GetContractRoomType(contract.RecId).Single();
                 Assert.Equal((s.Room.RecId, 3, 2, 4, 1, 0), (room.HotelRoomTypeId ?? 0, room.MaxAdult, room.MaxChildren, room.MaxGuest, room.MinPaidAdult, room.BuySale ?? -1));
+                Assert.Equal(s.Board.RecId, BelteTixMain.rClient.GetBoardCostList(contract.RecId).Single().BoardId);
 
                 list.refreshItem.PerformClick();
                 Assert.Empty(FromList(list, list.editItem, card =>
                 {
                     Assert.Equal(room.RecId, ((ContractRoomType)Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView1").GetFocusedRow()).RecId);
+                    Assert.Equal("AI", Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView3").GetRowCellDisplayText(0, "BoardId"));
                     Click(card, "barButtonItem4");
                     Click(card, "barButtonItem1");
                 }));
                 Assert.Empty(BelteTixMain.rClient.GetContractRoomType(contract.RecId));
             }
+
+            EarlyEditTests.Grant("EB");
+            Assert.DoesNotContain("Pansiyon Seçimi yapılmadı", EarlyEditTests.NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken %10");
+                Enter(edit, "spinEdit1", 10m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
+            }, out var shown));
+            Assert.Equal(s.Board.RecId, BelteTixMain.rClient.GetPacket(shown.Single().RecId).PacketBoardCosts.Single().BoardCostId);
         }
 
         [Fact]
