@@ -162,24 +162,25 @@ namespace BelteTix.WebApiClient
         List<PriceList> HotelPrices(SearchHotelsRequest r)
         {
             var hotels = r.hotelList != null && r.hotelList.Count > 0 ? r.hotelList : new List<int> { r.hotelId };
-            return hotels.SelectMany(h => StayPrices(h, r.contractId, r.hotelRoomTypeId, r.boardId, r.pax, r.childs, r.beginDate, r.endDate, r.buySale, r.operatorId, r.saleDate)).ToList();
+            return hotels.SelectMany(h => StayPrices(h, r.contractId, r.hotelRoomTypeId, r.boardId, r.pax, r.childs, r.beginDate, r.endDate, r.buySale, r.operatorId, r.saleDate, r.childInfo)).ToList();
         }
 
         /// <summary>The hotel stay of a flight package request as a search request.</summary>
         static SearchHotelsRequest StayRequest(FligtPriceRequest r) => new SearchHotelsRequest
         {
-            hotelId = r.HotelId, beginDate = r.CheckinDate, endDate = r.CheckOutDate, pax = r.Adult, childs = r.Child, operatorId = r.OperatorId, saleDate = r.SaleDate,
+            hotelId = r.HotelId, beginDate = r.CheckinDate, endDate = r.CheckOutDate, pax = r.Adult, childs = r.Child, childInfo = r.Childs, operatorId = r.OperatorId, saleDate = r.SaleDate,
         };
 
         /// <summary>The price of a stay from the stored contracts of the side (0 buy, 1 sale) that cover its
         /// nights, for the operator when the contract names operators: one row per contract room and
-        /// accommodation of the pax (0 adults: any) that has a period for every night. A night costs the
+        /// accommodation of the pax (0 adults: any; its children's age bands holding the child ages sent, -1 for
+        /// none) that has a period for every night. A night costs the
         /// stored price of its period and accommodation (RoomPrice + Value) when there is one, else the
         /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.
         /// With a sale date the packets the stay can use on that day are taken in (StayPackets, ApplyPackets):
         /// ContractPrice is then the contract's price and Price the price with them.
         /// An adults-only stay also gives each adult's share.</summary>
-        List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0, DateTime? saleDate = null)
+        List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0, DateTime? saleDate = null, List<int> childAges = null)
         {
             var result = new List<PriceList>();
             if (checkOut.Date <= checkIn.Date)
@@ -195,7 +196,7 @@ namespace BelteTix.WebApiClient
                 int nights = (checkOut.Date - checkIn.Date).Days;
                 var packets = saleDate > DateTime.MinValue ? StayPackets(c, buySale, saleDate.Value, checkIn, nights, operatorId, board?.BoardId ?? boardId) : new List<Packet>();
                 foreach (var room in Rows<ContractRoomType>(Eq("ContractId", c.RecId), Opt("HotelRoomTypeId", roomTypeId)))
-                    foreach (var acc in (room.AccommodationTypes ?? new List<AccommodationType>()).Where(a => (adult <= 0 || a.Adult == adult) && (a.Child ?? 0) == child))
+                    foreach (var acc in (room.AccommodationTypes ?? new List<AccommodationType>()).Where(a => (adult <= 0 || a.Adult == adult) && (a.Child ?? 0) == child && AgesFit(a, childAges)))
                     {
                         var detail = new List<PriceListDetail>();
                         for (var night = checkIn.Date; night < checkOut.Date; night = night.AddDays(1))
@@ -224,6 +225,22 @@ namespace BelteTix.WebApiClient
                     }
             }
             return result;
+        }
+
+        /// <summary>Each child age sent (-1: none) has an age band of its own among the accommodation's children
+        /// (Child1Begin-Child1End ...; a band without a bound is open on that side).</summary>
+        static bool AgesFit(AccommodationType a, List<int> childAges)
+        {
+            var bands = new List<(int? begin, int? end)> { (a.Child1Begin, a.Child1End), (a.Child2Begin, a.Child2End), (a.Child3Begin, a.Child3End),
+                (a.Child4Begin, a.Child4End), (a.Child5Begin, a.Child5End), (a.Child6Begin, a.Child6End) }.Take(a.Child ?? 0).OrderBy(b => b.end ?? int.MaxValue).ToList();
+            foreach (var age in (childAges ?? new List<int>()).Where(x => x >= 0).OrderBy(x => x))
+            {
+                int i = bands.FindIndex(b => (b.begin ?? 0) <= age && age <= (b.end ?? int.MaxValue));
+                if (i < 0)
+                    return false;
+                bands.RemoveAt(i);
+            }
+            return true;
         }
 
         /// <summary>A night's price in the period for the accommodation, rounded by the contract.</summary>

@@ -10,7 +10,7 @@ using static BelteTix.Tests.ResStopSaleListTests;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel search as MainForm opens it: the stay priced night by night from the hotel's
-    /// contract for the pax asked, lowered by an early booking on sale on the sale date, priced by a
+    /// contract for the pax asked (a child by the accommodation whose age band holds its age), lowered by an early booking on sale on the sale date, priced by a
     /// special offer and a day promotion in turn, and the search refused without an operator.</summary>
     public class SearchTests
     {
@@ -55,12 +55,17 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_hotel_stay_is_found_with_its_price_from_the_contract()
+        public void A_hotel_stay_is_found_with_its_price_from_the_contract_a_child_only_within_an_age_band()
         {
             var (hotel, op) = Stored();
+            int roomId = BelteTixMain.rClient.GetContractRoomType(BelteTixMain.rClient.GetContractsOfHotels(new List<int> { hotel.RecId }).Single().RecId).Single().RecId;
+            BelteTixMain.rClient.updateAccommodationType(new AccommodationType { ContractRoomTypeId = roomId, Adult = 2, Child = 1, Child1Begin = 0, Child1End = 6, Multiplier = 2.5, State = State.Added });
+
             var price = Assert.Single(Find(hotel, op, new DateTime(2025, 1, 10), new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 2));
             Assert.Equal(hotel.RecId, price.HotelId);
             Assert.Equal(210 + 210 + 255, price.Price);
+            Assert.Equal(250 + 250 + 300, Assert.Single(Find(hotel, op, new DateTime(2025, 1, 10), new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 2, 5)).Price);
+            Assert.Empty(Find(hotel, op, new DateTime(2025, 1, 10), new DateTime(2025, 6, 14), new DateTime(2025, 6, 17), 2, 9));
         }
 
         [Fact]
