@@ -2059,7 +2059,9 @@ namespace BelteTix
             this.Controls.Add(this.groupControl4);
             this.Controls.Add(this.groupControl9);
             this.Controls.Add(this.groupControl10);
+            // both sale dates are bound before the hotel, whose handler loads the line's contracts only once they hold the line's dates
             this.dtBuySaleDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuySaleDate", true));
+            this.dtSaleDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "SaleDate", true));
             this.lookUpEdit9.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "ContractId", true));
             this.dateEdit11.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "OptionDate", true));
             this.checkEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "HoneyMoon", true));
@@ -2089,7 +2091,6 @@ namespace BelteTix
             this.textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "Remark", true));
             this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "HotelRemark", true));
             // the buy and sale side of the line: each editor bound to the field its handler reads back
-            this.dtSaleDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "SaleDate", true));
             this.srcBuyHotel.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuyHotelId", true));
             this.srcSaleHotel.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "SaleHotelId", true));
             this.srcBuyBoard.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ReservationBindingSource, "BuyBoardId", true));

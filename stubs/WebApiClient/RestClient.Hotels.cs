@@ -111,12 +111,22 @@ namespace BelteTix.WebApiClient
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => { r.HotelRoomType = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0) ?? r.HotelRoomType; return r; }).ToList();
         /// <summary>The contract's rooms, one row per accommodation of each (its adults and children; ChildInfo "" when
-        /// adults only), a room without accommodations as one row.</summary>
+        /// adults only), a room without accommodations as one row; each with its hotel room's room type (its id and code)
+        /// and remark.</summary>
         public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).SelectMany(r =>
         {
+            var hotelRoom = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0);
+            ContractRoomInfo Info()
+            {
+                var info = Copy<ContractRoomInfo>(r);
+                info.RoomTypeId = hotelRoom?.RoomTypeId ?? 0;
+                info.Code = ById<RoomType>(info.RoomTypeId)?.Code;
+                info.RoomRemark = hotelRoom?.Remark;
+                return info;
+            }
             var stays = Rows<AccommodationType>(Eq("ContractRoomTypeId", IdOf(r)));
-            if (stays.Count == 0) return new List<ContractRoomInfo> { Copy<ContractRoomInfo>(r) };
-            return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
+            if (stays.Count == 0) return new List<ContractRoomInfo> { Info() };
+            return stays.Select(a => { var info = Info(); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
         }).ToList();
         /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
         /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any; only the
@@ -491,7 +501,7 @@ namespace BelteTix.WebApiClient
                     var boards = Rows<BoardCost>(Eq("ContractId", IdOf(c))).Where(b => (b.BoardId ?? 0) > 0).ToList();
                     if (boards.Count == 0)
                         return new List<ContractRemarkId> { Copy<ContractRemarkId>(c) };
-                    return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; return row; }).ToList();
+                    return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; row.BoardCode = ById<Board>(b.BoardId.Value)?.Code; return row; }).ToList();
                 }).ToList();
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
             => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();

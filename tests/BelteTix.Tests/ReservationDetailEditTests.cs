@@ -125,33 +125,70 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_new_lines_sale_side_is_priced_for_the_sale_accommodation_chosen_on_its_card()
+        public void Two_new_lines_of_the_room_kinds_picked_on_their_cards_are_priced_for_them_and_shown_again()
         {
-            var (_, _, hotel) = Contract();
-            // the hotel's sale contract for the same room and board: a night 60 for one adult, 150 for two
-            BelteTixMain.rClient.UpdateContract(new Contract
+            ReservationEditTests.Start();
+            BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL") };
+            var s = ContractsData.StoreSunset();
+            var dbl = BelteTixMain.rClient.GetRoomTypelist().Single();
+            dbl.StdFam = 0;
+            BelteTixMain.rClient.UpdateRoomType(dbl);
+            BelteTixMain.RoomTypeList = BelteTixMain.rClient.GetRoomTypelist();
+            // the hotel's buy contract (a night 50 for one adult, 110 for two) and its sale contract (67.5 and 145)
+            int Store(int buySale, string remark, double single, double twin, int buyContractId = 0) => (int)BelteTixMain.rClient.UpdateContract(new Contract
             {
-                HotelId = hotel.RecId, BuySale = 1, CurrencyId = 1, BoardCosts = new List<BoardCost> { new BoardCost { BoardId = StoredContract.Board, MainBoard = true } },
-                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = StoredContract.Room,
-                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 1, Child = 0, Value = 60 }, new AccommodationType { Adult = 2, Child = 0, Value = 150 } },
-                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 6, 1), EndDate = new DateTime(2031, 6, 30), BasicRoomPrice = 0 } } } },
-            });
+                HotelId = s.Hotel.RecId, BuySale = buySale, Remark = remark, BuyContractId = buyContractId, CurrencyId = s.Usd.RecId, StayDateBegin = new DateTime(2031, 5, 1), StayDateEnd = new DateTime(2031, 10, 31),
+                BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } },
+                ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelId = s.Hotel.RecId, HotelRoomTypeId = s.Room.RecId, BuySale = buySale,
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 1, Child = 0, Value = single, ChildInfo = "" }, new AccommodationType { Adult = 2, Child = 0, Value = twin, ChildInfo = "" } },
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 7, 1), EndDate = new DateTime(2031, 7, 31) } } } },
+            }).RecId;
+            Store(1, "Satış", 67.5, 145, Store(0, "Alış", 50, 110));
             using (var list = new ReservationList())
             {
                 list.Show();
-                ReservationDetail line = null;
-                double? priced = null;
-                var card = TypeNewLine(list, hotel, form =>
+                var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
+                // the user picks each entry from its lookup's list and moves on
+                void Pick(Form form, string editor, string text)
                 {
-                    Type(form, "srcSaleBoard", StoredContract.Board);
-                    Type(form, "lkpSaleRoom", StoredContract.Room);
-                    Type(form, "lookUpEdit17", 2);
-                    line = Field<ReservationDetail>(form, "oReservationDetail");
-                    Prices(form, sale => priced = sale.Amount, side: 1);
+                    GridUser.Pick(Field<DevExpress.XtraEditors.BaseEdit>(form, editor), text);
+                    foreach (Binding binding in Field<DevExpress.XtraEditors.BaseEdit>(form, editor).DataBindings) binding.WriteValue();
+                }
+                var priced = new List<(double?, double?)>();
+                foreach (var (kind, adults) in new[] { ("DBL", 2), ("SNG", 1) })
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                    {
+                        Pick(form, "hotelSearchLookUpEdit", "Sunset Beach");
+                        Pick(form, "lkpRoom", "Double");
+                        Pick(form, "mRoom", kind);
+                        Type(form, "spAdult", adults);
+                        Pick(form, "lookUpEdit15", kind);
+                        Pick(form, "lookUpEdit17", kind);
+                        Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(form, "barButtonItem4").PerformClick(), prices =>
+                        {
+                            var rows = ((List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource).Where(r => r.ServiceType == 1 && r.RoundTrip == 0).ToList();
+                            priced.Add((rows.Single(r => r.BuySale == 0).Amount, rows.Single(r => r.BuySale == 1).Amount));
+                            rows.ForEach(r => r.PrivatePrice = 1);
+                            Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
+                        }));
+                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                    }));
+                // 14-18 July: 4 nights for two adults, then for one
+                Assert.Equal(new (double?, double?)[] { (440, 580), (200, 270) }, priced);
+                var lines = Field<Reservation>(card, "oReservation").ReservationDetails;
+                Assert.Equal(new int?[] { 2, 1 }, lines.Select(l => (int?)l.SaleAccommodationType).ToArray());
+
+                // the first line opened again shows its board, contract, room and room kinds
+                var shown = new List<string>();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").FocusedRowHandle = 0;
+                var lineGrid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6").GridControl.Controls.OfType<DataGridView>().Single();
+                Dialogs.Answer(DialogResult.OK, () => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lineGrid, new object[] { EventArgs.Empty }), form =>
+                {
+                    shown = new[] { "srcBoard", "lookUpEdit9", "lkpRoom", "mRoom", "lookUpEdit15", "lookUpEdit17" }.Select(e => Field<DevExpress.XtraEditors.BaseEdit>(form, e).Text).ToList();
+                    form.Close();
                 });
-                // two adults, 14-17 June: 3 nights at 150, not the one- and two-adult prices together
-                Assert.Equal(2, line.SaleAccommodationType);
-                Assert.Equal(450, priced);
+                Assert.Equal(new[] { "AI", "Alış", "Double", "DBL", "DBL", "DBL" }, shown);
                 card.Dispose();
             }
         }

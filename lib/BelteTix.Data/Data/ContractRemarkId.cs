@@ -5,6 +5,7 @@ namespace BelteTix.Data
     {
         public int AccType { get; set; }
         public int BoardId { get; set; }
+        public string BoardCode { get; set; }
         public int BuyContractId { get; set; }
         public int BuySale { get; set; }
         public short MinStayDay { get; set; }
