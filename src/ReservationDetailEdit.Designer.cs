@@ -918,7 +918,7 @@ namespace BelteTix
             this.gridColumn151.Name = "gridColumn151";
             this.gridView17.Columns.Add(this.gridColumn151);
             this.gridColumn151.Visible = true;
-            this.gridColumn152.FieldName = "RecID";
+            this.gridColumn152.FieldName = "CustomerID";
             this.gridColumn152.Name = "gridColumn152";
             this.gridView17.Columns.Add(this.gridColumn152);
             this.gridColumn152.Visible = true;

@@ -364,7 +364,7 @@ namespace BelteTix.Tests
                 Assert.Equal((guest.RecId, hotel.RecId), (onLine.CustomerId.Value, added.HotelId.Value));
                 Assert.Equal((byte?)1, onLine.SrcTransfer);
                 var service = Assert.Single(onLine.ReservationExtraServices);
-                Assert.Equal((vip.RecId, 0), (service.ServiceTypeId, service.ArrDep));
+                Assert.Equal((vip.RecId, 0, guest.RecId), (service.ServiceTypeId, service.ArrDep, service.CustomerId));
                 if (!card.IsDisposed) card.Dispose();
             }
         }
