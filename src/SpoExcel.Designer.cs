@@ -378,6 +378,10 @@ namespace BelteTix
             this.labelControl4.Location = new System.Drawing.Point(440, 156);
             this.labelControl4.Text = "Durum";
             this.Controls.Add(this.labelControl4);
+            // The export and the mail read the ticked values: 2 with the Spo Tipi's "Fiyatsız Spolar" asks for the offers
+            // without prices (flag 2); 4 has the export confirm the without-price choice first.
+            this.checkedComboBoxEdit1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.CheckedListBoxItem[] { new DevExpress.XtraEditors.Controls.CheckedListBoxItem(2, "Fiyatsız Spolar"),
+                new DevExpress.XtraEditors.Controls.CheckedListBoxItem(4, "Fiyatsız Seçimi Onayı") });
             this.checkedComboBoxEdit1.Location = new System.Drawing.Point(550, 152);
             this.checkedComboBoxEdit1.Size = new System.Drawing.Size(300, 24);
             this.checkedComboBoxEdit1.TabIndex = 12;

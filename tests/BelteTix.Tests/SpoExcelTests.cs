@@ -18,9 +18,19 @@ namespace BelteTix.Tests
             {
                 TestSession.Find<MemoEdit>(f, "SpoIdtxt").Text = spoIds;
                 if (seasonId > 0) TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1").EditValue = seasonId;
-                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = ticked;
+                Tick(f, ticked);
                 ReportScreen.Click(f, "barButtonItem3");
             }, answer);
+
+        /// <summary>Ticks only the "Durum" entry of this caption (none for "") in the checked combo's drop-down, as the user does.</summary>
+        static void Tick(SpoExcel f, string caption)
+        {
+            var durum = TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1");
+            durum.ShowPopup();
+            var list = TestSession.Field<System.Windows.Forms.CheckedListBox>(durum, "list");
+            for (int i = 1; i < list.Items.Count; i++) list.SetItemChecked(i, list.Items[i].ToString() == caption);
+            durum.ClosePopup();
+        }
 
         [Fact]
         public void The_export_wants_a_season_well_formed_offer_ids_a_confirmed_without_price_choice_and_no_hotel_code_that_is_a_region_code()
@@ -30,8 +40,8 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Lütfen Sezon Seçiniz" }, Export("0", 0));
             Assert.Equal(new[] { "Spo Id hatalı" }, Export("12,x", season.RecId));
 
-            // the without-price choice ("4" ticked) is asked about first; No stops the export
-            Assert.Equal(new[] { "Fiyatsız seçimi yapıldı.Devam edilsin mi?" }, Export("0", 0, "4", System.Windows.Forms.DialogResult.No));
+            // the without-price choice (its confirmation ticked) is asked about first; No stops the export
+            Assert.Equal(new[] { "Fiyatsız seçimi yapıldı.Devam edilsin mi?" }, Export("0", 0, "Fiyatsız Seçimi Onayı", System.Windows.Forms.DialogResult.No));
 
             BelteTixMain.hotelList.Add(new Hotel { RecId = 2, HotelCode = "KMR", HotelName = "Kemer Otel" });
             Assert.Equal(new[] { "Otel Kodu Ve Bölge Kodu Aynı Olamaz KMR\r\n," }, Export("0", season.RecId));
@@ -71,7 +81,7 @@ namespace BelteTix.Tests
                 GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
                 more?.Invoke(f);
                 TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = control;
-                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit1").EditValue = ticked;
+                Tick(f, ticked);
                 book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
             });
             return book;
@@ -101,11 +111,11 @@ namespace BelteTix.Tests
         }
 
         /// <summary>The export's controls, chosen among the control combo's entries: none chosen gives the offers with
-        /// prices; the second entry ("Fiyatsız Spolar") with "2" ticked (KontrolId 2) the offers without prices, as
+        /// prices; the second entry ("Fiyatsız Spolar") with "Fiyatsız Spolar" ticked in "Durum" (KontrolId 2) the offers without prices, as
         /// remarks; the ninth entry ("Fiyatlı ve Fiyatsız Spolar", KontrolId 99) both.</summary>
         [Theory]
         [InlineData(-1, "", "Erken rezervasyon")]
-        [InlineData(1, "2", "Fiyat otelden")]
+        [InlineData(1, "Fiyatsız Spolar", "Fiyat otelden")]
         [InlineData(8, "", "Erken rezervasyon Fiyat otelden")]
         public void The_without_price_controls_choose_the_offers_without_prices(int control, string ticked, string remarks)
         {
