@@ -56,6 +56,7 @@ namespace BelteTix
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colBoardId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colMainBoard = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.hotelLookUpEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.seasonLookUpEdit)).BeginInit();
@@ -73,6 +74,7 @@ namespace BelteTix
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).BeginInit();
             this.SuspendLayout();
             this.barButtonItem1.Name = "barButtonItem1";
             this.barButtonItem2.Name = "barButtonItem2";
@@ -112,13 +114,14 @@ namespace BelteTix
             this.gridView3.Name = "gridView3";
             this.colBoardId.Name = "colBoardId";
             this.colMainBoard.Name = "colMainBoard";
+            this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.gridControl2.MainView = this.gridView2;
             this.gridView2.GridControl = this.gridControl2;
             this.gridControl3.MainView = this.gridView3;
             this.gridView3.GridControl = this.gridControl3;
-            this.gridControl3.RepositoryItems.Add(this.repositoryItemLookUpEdit2);
+            this.gridControl3.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemLookUpEdit2, this.repositoryItemCheckEdit1 });
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit1);
             this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId, this.colHotelRoomTypeId, this.colMaxAdult, this.colMaxChildren, this.colMaxGuest, this.colMinPaidAdult, this.colStayDay });
             this.colRecId.FieldName = "RecId";
@@ -174,6 +177,7 @@ namespace BelteTix
             this.colBoardId.VisibleIndex = 0;
             this.colMainBoard.FieldName = "MainBoard";
             this.colMainBoard.Caption = "Ana Pansiyon";
+            this.colMainBoard.ColumnEdit = this.repositoryItemCheckEdit1;
             this.colMainBoard.Visible = true;
             this.colMainBoard.VisibleIndex = 1;
             this.barManager1.Bars.Add(this.bar3);
@@ -314,6 +318,7 @@ namespace BelteTix
             this.barButtonItem4.ItemClick += this.barButtonItem4_ItemClick;
             this.barButtonItem5.ItemClick += this.barButtonItem5_ItemClick;
             this.barButtonItem6.ItemClick += this.barButtonItem6_ItemClick;
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit2)).EndInit();

@@ -86,6 +86,7 @@ namespace BelteTix
         private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
         private DevExpress.XtraGrid.Columns.GridColumn colBoardId;
         private DevExpress.XtraGrid.Columns.GridColumn colMainBoard;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
 
         public ContractEdit()
         {
