@@ -200,17 +200,21 @@ namespace BelteTix
         }
 
         /// <summary>Removes the focused room from the contract; a stored one is deleted with the next save.</summary>
-        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e) => RemoveFocused(gridView1, oRoomTypes, deletedRooms, r => r.RecId);
+
+        /// <summary>Removes the view's focused row from the contract's rows once the user agrees; a stored one (an id
+        /// above 0) is marked deleted and kept in <paramref name="deleted"/> for the next save.</summary>
+        void RemoveFocused<T>(DevExpress.XtraGrid.Views.Grid.GridView view, List<T> rows, List<T> deleted, Func<T, int> recId) where T : class, StateObject
         {
-            if (!(gridView1.GetFocusedRow() is ContractRoomType room)) return;
+            if (!(view.GetFocusedRow() is T row)) return;
             if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt silinsin mi?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
-            oRoomTypes.Remove(room);
-            if (room.RecId > 0)
+            rows.Remove(row);
+            if (recId(row) > 0)
             {
-                room.State = State.Deleted;
-                deletedRooms.Add(room);
+                row.State = State.Deleted;
+                deleted.Add(row);
             }
-            gridControl1.RefreshDataSource();
+            view.GridControl.RefreshDataSource();
         }
 
         /// <summary>Adds the chosen board to the contract's boards.</summary>
@@ -227,18 +231,7 @@ namespace BelteTix
         }
 
         /// <summary>Removes the focused board from the contract; a stored one is deleted with the next save.</summary>
-        private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
-        {
-            if (!(gridView3.GetFocusedRow() is BoardCost board)) return;
-            if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt silinsin mi?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
-            oBoardCosts.Remove(board);
-            if (board.RecId > 0)
-            {
-                board.State = State.Deleted;
-                deletedBoards.Add(board);
-            }
-            gridControl3.RefreshDataSource();
-        }
+        private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e) => RemoveFocused(gridView3, oBoardCosts, deletedBoards, b => b.RecId);
 
         /// <summary>Puts the changed room type in place of the one shown (or adds it).</summary>
         public void viewYenile(ContractRoomType room, bool refresh)
