@@ -111,12 +111,22 @@ namespace BelteTix.WebApiClient
         public List<ContractRoomType> GetContractRoomTypeForImport(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId));
         public List<ContractRoomType> getContractRoomtypeList(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).Select(r => { r.HotelRoomType = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0) ?? r.HotelRoomType; return r; }).ToList();
         /// <summary>The contract's rooms, one row per accommodation of each (its adults and children; ChildInfo "" when
-        /// adults only), a room without accommodations as one row.</summary>
+        /// adults only), a room without accommodations as one row; each with its hotel room's room type (its id and code)
+        /// and remark.</summary>
         public List<ContractRoomInfo> GetContractRoomInfo(int contractId) => Rows<ContractRoomType>(Eq("ContractId", contractId)).SelectMany(r =>
         {
+            var hotelRoom = ById<HotelRoomType>(r.HotelRoomTypeId ?? 0);
+            ContractRoomInfo Info()
+            {
+                var info = Copy<ContractRoomInfo>(r);
+                info.RoomTypeId = hotelRoom?.RoomTypeId ?? 0;
+                info.Code = ById<RoomType>(info.RoomTypeId)?.Code;
+                info.RoomRemark = hotelRoom?.Remark;
+                return info;
+            }
             var stays = Rows<AccommodationType>(Eq("ContractRoomTypeId", IdOf(r)));
-            if (stays.Count == 0) return new List<ContractRoomInfo> { Copy<ContractRoomInfo>(r) };
-            return stays.Select(a => { var info = Copy<ContractRoomInfo>(r); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
+            if (stays.Count == 0) return new List<ContractRoomInfo> { Info() };
+            return stays.Select(a => { var info = Info(); info.Adult = (short)a.Adult; info.Child = a.Child ?? 0; info.ChildInfo = a.ChildInfo ?? ""; return info; }).ToList();
         }).ToList();
         /// <summary>The contract's room types, each with its hotel room type (the copy dialog lists them by room type).</summary>
         /// <summary>The contracts of the request's hotel (0: all) and side, of its operators when it names any; only the
@@ -491,7 +501,7 @@ namespace BelteTix.WebApiClient
                     var boards = Rows<BoardCost>(Eq("ContractId", IdOf(c))).Where(b => (b.BoardId ?? 0) > 0).ToList();
                     if (boards.Count == 0)
                         return new List<ContractRemarkId> { Copy<ContractRemarkId>(c) };
-                    return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; return row; }).ToList();
+                    return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; row.BoardCode = ById<Board>(b.BoardId.Value)?.Code; return row; }).ToList();
                 }).ToList();
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
             => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();
@@ -527,10 +537,10 @@ namespace BelteTix.WebApiClient
             => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds, status);
         public List<int> GetStopSaleOperators(int hotelId, DateTime recordBegin, DateTime recordEnd, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, int operatorId, int marketId, int groupId, int p11, int p12, int p13, DateTime begin, DateTime end)
             => Rows<ResStopSale>(Opt("HotelId", hotelId), Dates("DeclareDate", recordBegin, recordEnd), StopOfOperator(operatorId)).SelectMany(StopOperators).Distinct().ToList();
-        /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale), for the operator's contracts,
-        /// with the packets the stay can use on the sale date.</summary>
+        /// <summary>The stay's prices from the stored contracts of the hotel for the room, board and pax asked (buySale 0 buy, 1 sale; the child ages sent
+        /// choose the accommodation), for the operator's contracts, with the packets the stay can use on the sale date.</summary>
         public List<PriceList> SearchHotels(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, double adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int reservationDetailId, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> flags, List<int> packetIds, int contractId2, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27 = false, int p28 = 0, bool p29 = false, bool p30 = false, bool p31 = false, int agencyId = 0, int userId = 0, int p34 = 0, List<int> p35 = null, bool p36 = false, List<int> p37 = null, List<int> p38 = null, bool p39 = false, int p40 = 0, int p41 = 0, string packetCode = null, string spoCode = null, bool p44 = false, int p45 = 0, int p46 = 0, List<int> marketIds = null, int p48 = 0, bool p49 = false, bool p50 = false, bool p51 = false, bool p52 = false, bool p53 = false, object tPanel = null)
-            => StayPrices(hotelId, contractId, roomTypeId, boardId, adult, child, checkIn, checkOut, buySale, operatorId, saleDate);
+            => StayPrices(hotelId, contractId, roomTypeId, boardId, adult, child, checkIn, checkOut, buySale, operatorId, saleDate, childAges);
         public List<HotelPriceLight> SearchHotelsMongo(int operatorId, int regionId, DateTime checkIn, DateTime checkOut, int hotelId, List<int> stars, int adult, int child, List<int> childAges, bool detail, int roomTypeId, int buySale, int p13, DateTime saleDate, int contractId, int saleCurrencyId, int currencyId, List<short> p18, List<int> p19, int p20, DateTime saleDate2, int p22, int boardId, bool stop, bool release, bool quota, bool p27, int p28, bool p29, bool p30, bool p31, int agencyId, int userId, int p34, List<int> p35, bool p36, List<int> p37, List<int> p38, bool p39, int p40, int p41, string packetCode, string spoCode, bool p44, int p45, int p46, List<int> marketIds, int p48, bool p49)
             => SearchHotels(operatorId, regionId, checkIn, checkOut, hotelId, stars, adult, child, childAges, detail, roomTypeId, buySale, 0, saleDate, contractId, saleCurrencyId, currencyId, p18, p19, p20, saleDate2, p22, boardId, stop, release, quota).Select(p => Copy<HotelPriceLight>(p)).ToList();
     }
