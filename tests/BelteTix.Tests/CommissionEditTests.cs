@@ -9,7 +9,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The commission card (CommissionEdit) as the commission list's New opens it: a commission typed
-    /// in (rate, prices, the guide of an "other" commission) is stored and the list shows it after the save; one without a code or name, or with its ticket
+    /// in through its shown editors (rate, prices, the guide of an "other" commission, a filter row) is stored and the list shows it after the save; one without a code or name, or with its ticket
     /// dates reversed, is refused.</summary>
     public class CommissionEditTests
     {
@@ -21,6 +21,7 @@ namespace BelteTix.Tests
             // The commission kinds and types as MainForm's start fills them.
             BelteTixMain.CommTypeList = new List<CommType> { new CommType { Name = "Normal", Value = 0 }, new CommType { Name = "Bonus", Value = 1 }, new CommType { Name = "Paket", Value = 2 } };
             BelteTixMain.CommissionTypeList = new List<CommissionType> { new CommissionType { Id = 0, Remark = "Satan Rehber" }, new CommissionType { Id = 1, Remark = "Şef Rehber" }, new CommissionType { Id = 2, Remark = "Diğer" } };
+            BelteTixMain.operationList.Add(new OperationType("Büyük Eşittir", ">="));
             return EarlyEditTests.Grant("Commissions");
         }
 
@@ -56,6 +57,7 @@ namespace BelteTix.Tests
             var guide = new Guide { GuideCode = "RH1", GuideName = "Ali Rehber" };
             guide.RecId = BelteTixMain.rClient.UpdateGuide(guide).RecId;
             BelteTixMain.guideList = new List<Guide> { guide };
+            var hidden = new List<string>();
             using (var list = new CommissionList())
             {
                 list.Show();
@@ -73,6 +75,17 @@ namespace BelteTix.Tests
                     Enter(card, "dateEdit1", new DateTime(2025, 4, 1));
                     Enter(card, "dateEdit2", new DateTime(2025, 10, 31));
                     Enter(card, "yetkiKoduLookUpEdit", authority);
+                    // a filter row entered in the row panel: tours of a date from the first of May on
+                    Field<DevExpress.XtraEditors.SimpleButton>(card, "btnAdd").PerformClick();
+                    Enter(card, "tableLookUpEdit", "TourDates");
+                    Enter(card, "fieldLookUpEdit", "TourDate1");
+                    Enter(card, "operatorLookUpEdit", ">=");
+                    Enter(card, "logicalOperatorRadioGroup", "And");
+                    Enter(card, "akilliDateEdit", new DateTime(2025, 5, 1));
+                    Field<DevExpress.XtraEditors.SimpleButton>(card, "btnAccept").PerformClick();
+                    hidden.AddRange(new[] { "textEdit1", "textEdit2", "spinEdit1", "calcEdit1", "calcEdit2", "calcEdit4", "filterTypeLookUpEdit", "guideLookUpEdit1", "lookUpEdit1",
+                        "dateEdit1", "dateEdit2", "yetkiKoduLookUpEdit", "tableLookUpEdit", "fieldLookUpEdit", "operatorLookUpEdit", "logicalOperatorRadioGroup", "akilliDateEdit", "btnAdd", "btnAccept" }
+                        .Where(name => !Field<Control>(card, name).Visible));
                 });
 
                 Assert.True(BelteTixMain.rClient.GetCommissionlist().Count == 1, string.Join(" | ", shown));
@@ -84,6 +97,9 @@ namespace BelteTix.Tests
                 Assert.Equal(1, stored.CommissionType);
                 Assert.Equal(new DateTime(2025, 10, 31), stored.TicketEndDate);
                 Assert.Equal(authority, stored.Authority);
+                Assert.Equal(new[] { ("TourDates", "TourDate1", ">=", "And", "D", (DateTime?)new DateTime(2025, 5, 1)) },
+                    stored.CommissionFilters.Select(f => (f.TableName, f.FieldName, f.Operation, f.LogicalOperator, f.FieldType, f.DateTimeValue)));
+                Assert.Empty(hidden);
                 Assert.Equal(stored.RecId, Assert.Single((IEnumerable<Commission>)list.gridControl1.DataSource).RecId);
             }
         }
