@@ -262,92 +262,82 @@ namespace BelteTix
             this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colRecId1, this.colVehicleId1, this.colDepositDate, this.colAmount, this.colCurrencyId, this.colPassive });
             this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Name = "gridView2";
-            this.colPeriodType.Caption = "PeriodType";
+            this.colPeriodType.Caption = "Giriş/Çıkış";
             this.colPeriodType.FieldName = "PeriodType";
             this.colPeriodType.Name = "colPeriodType";
             this.colPeriodType.Visible = true;
             this.colPeriodType.VisibleIndex = 0;
-            this.colPeriodDate.Caption = "PeriodDate";
+            this.colPeriodDate.Caption = "Tarih";
             this.colPeriodDate.FieldName = "PeriodDate";
             this.colPeriodDate.Name = "colPeriodDate";
             this.colPeriodDate.Visible = true;
             this.colPeriodDate.VisibleIndex = 1;
-            this.colVehicleKm.Caption = "VehicleKm";
+            this.colVehicleKm.Caption = "Kilometre";
             this.colVehicleKm.FieldName = "VehicleKm";
             this.colVehicleKm.Name = "colVehicleKm";
             this.colVehicleKm.Visible = true;
             this.colVehicleKm.VisibleIndex = 2;
-            this.colCurrentFual.Caption = "CurrentFual";
+            this.colCurrentFual.Caption = "Yakıt";
             this.colCurrentFual.FieldName = "CurrentFual";
             this.colCurrentFual.Name = "colCurrentFual";
             this.colCurrentFual.Visible = true;
             this.colCurrentFual.VisibleIndex = 3;
-            this.colDateBegin.Caption = "DateBegin";
+            this.colDateBegin.Caption = "Başlangıç Tarihi";
             this.colDateBegin.FieldName = "DateBegin";
             this.colDateBegin.Name = "colDateBegin";
             this.colDateBegin.Visible = true;
             this.colDateBegin.VisibleIndex = 0;
-            this.colDateEnd.Caption = "DateEnd";
+            this.colDateEnd.Caption = "Bitiş Tarihi";
             this.colDateEnd.FieldName = "DateEnd";
             this.colDateEnd.Name = "colDateEnd";
             this.colDateEnd.Visible = true;
             this.colDateEnd.VisibleIndex = 1;
-            this.colKilometerBegin.Caption = "KilometerBegin";
+            this.colKilometerBegin.Caption = "Başlangıç Km";
             this.colKilometerBegin.FieldName = "KilometerBegin";
             this.colKilometerBegin.Name = "colKilometerBegin";
             this.colKilometerBegin.Visible = true;
             this.colKilometerBegin.VisibleIndex = 2;
-            this.colKilometerEnd.Caption = "KilometerEnd";
+            this.colKilometerEnd.Caption = "Bitiş Km";
             this.colKilometerEnd.FieldName = "KilometerEnd";
             this.colKilometerEnd.Name = "colKilometerEnd";
             this.colKilometerEnd.Visible = true;
             this.colKilometerEnd.VisibleIndex = 3;
-            this.colRecId.Caption = "RecId";
+            this.colRecId.Caption = "Kayıt No";
             this.colRecId.FieldName = "RecId";
             this.colRecId.Name = "colRecId";
-            this.colRecId.Visible = true;
-            this.colRecId.VisibleIndex = 4;
-            this.colVehicleId.Caption = "VehicleId";
+            this.colVehicleId.Caption = "Araç No";
             this.colVehicleId.FieldName = "VehicleId";
             this.colVehicleId.Name = "colVehicleId";
-            this.colVehicleId.Visible = true;
-            this.colVehicleId.VisibleIndex = 5;
-            this.colState.Caption = "State";
+            this.colState.Caption = "Durum";
             this.colState.FieldName = "State";
             this.colState.Name = "colState";
-            this.colState.Visible = true;
-            this.colState.VisibleIndex = 6;
-            this.colDayCount.Caption = "DayCount";
+            this.colDayCount.Caption = "Gün Sayısı";
             this.colDayCount.FieldName = "DayCount";
             this.colDayCount.Name = "colDayCount";
             this.colDayCount.Visible = true;
             this.colDayCount.VisibleIndex = 7;
-            this.colRecId1.Caption = "RecId";
+            this.colRecId1.Caption = "Kayıt No";
             this.colRecId1.FieldName = "RecId";
             this.colRecId1.Name = "colRecId1";
-            this.colRecId1.Visible = true;
-            this.colRecId1.VisibleIndex = 0;
-            this.colVehicleId1.Caption = "VehicleId";
+            this.colVehicleId1.Caption = "Araç No";
             this.colVehicleId1.FieldName = "VehicleId";
             this.colVehicleId1.Name = "colVehicleId1";
-            this.colVehicleId1.Visible = true;
-            this.colVehicleId1.VisibleIndex = 1;
-            this.colDepositDate.Caption = "DepositDate";
+            this.colDepositDate.Caption = "Tarih";
             this.colDepositDate.FieldName = "DepositDate";
             this.colDepositDate.Name = "colDepositDate";
             this.colDepositDate.Visible = true;
             this.colDepositDate.VisibleIndex = 2;
-            this.colAmount.Caption = "Amount";
+            this.colAmount.Caption = "Tutar";
             this.colAmount.FieldName = "Amount";
             this.colAmount.Name = "colAmount";
             this.colAmount.Visible = true;
             this.colAmount.VisibleIndex = 3;
-            this.colCurrencyId.Caption = "CurrencyId";
+            this.colCurrencyId.Caption = "Döviz";
             this.colCurrencyId.FieldName = "CurrencyId";
             this.colCurrencyId.Name = "colCurrencyId";
             this.colCurrencyId.Visible = true;
             this.colCurrencyId.VisibleIndex = 4;
-            this.colPassive.Caption = "Passive";
+            this.colPassive.Caption = "Pasif";
             this.colPassive.FieldName = "Passive";
             this.colPassive.Name = "colPassive";
             this.colPassive.Visible = true;
@@ -360,6 +350,11 @@ namespace BelteTix
             this.gridControl2.RepositoryItems.Add(this.repositoryItemDateEdit5);
             this.colAmount.ColumnEdit = this.repositoryItemTextEdit1;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemTextEdit1);
+            this.colCurrencyId.ColumnEdit = this.repositoryItemLookUpEdit7;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit7);
+            this.repositoryItemLookUpEdit7.DataSource = this.currencyBindingSource;
+            this.repositoryItemLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit7.DisplayMember = "CurencyCode";
             this.colPassive.ColumnEdit = this.repositoryItemPopupContainerEdit2;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemPopupContainerEdit2);
             this.repositoryItemLookUpEdit2.DataSource = this.bindingSource2;
@@ -396,109 +391,90 @@ namespace BelteTix
             this.xtraTabControl1.Name = "xtraTabControl1";
             // xtraTabPage2
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Text = "xtraTabPage2";
             // gridControl5
             this.gridControl5.Name = "gridControl5";
             // panelControl1
             this.panelControl1.Name = "panelControl1";
             // simpleButton12
             this.simpleButton12.Name = "simpleButton12";
-            this.simpleButton12.Text = "simpleButton12";
             // xtraTabPage3
             this.xtraTabPage3.Name = "xtraTabPage3";
-            this.xtraTabPage3.Text = "xtraTabPage3";
             // xtraTabPage4
             this.xtraTabPage4.Name = "xtraTabPage4";
-            this.xtraTabPage4.Text = "xtraTabPage4";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
             // labelControl20
             this.labelControl20.Name = "labelControl20";
-            this.labelControl20.Text = "labelControl20";
             // calcEdit22
             this.calcEdit22.Name = "calcEdit22";
             // calcEdit23
             this.calcEdit23.Name = "calcEdit23";
             // labelControl19
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Text = "labelControl19";
             // calcEdit20
             this.calcEdit20.Name = "calcEdit20";
             // calcEdit21
             this.calcEdit21.Name = "calcEdit21";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Text = "labelControl18";
             // calcEdit18
             this.calcEdit18.Name = "calcEdit18";
             // calcEdit19
             this.calcEdit19.Name = "calcEdit19";
             // labelControl17
             this.labelControl17.Name = "labelControl17";
-            this.labelControl17.Text = "labelControl17";
             // calcEdit16
             this.calcEdit16.Name = "calcEdit16";
             // calcEdit17
             this.calcEdit17.Name = "calcEdit17";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
             // calcEdit14
             this.calcEdit14.Name = "calcEdit14";
             // calcEdit15
             this.calcEdit15.Name = "calcEdit15";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
             // calcEdit12
             this.calcEdit12.Name = "calcEdit12";
             // calcEdit13
             this.calcEdit13.Name = "calcEdit13";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
             // calcEdit10
             this.calcEdit10.Name = "calcEdit10";
             // calcEdit11
             this.calcEdit11.Name = "calcEdit11";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
             // calcEdit8
             this.calcEdit8.Name = "calcEdit8";
             // calcEdit9
             this.calcEdit9.Name = "calcEdit9";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
             // calcEdit6
             this.calcEdit6.Name = "calcEdit6";
             // calcEdit7
             this.calcEdit7.Name = "calcEdit7";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
             // calcEdit4
             this.calcEdit4.Name = "calcEdit4";
             // calcEdit5
             this.calcEdit5.Name = "calcEdit5";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
             // calcEdit2
             this.calcEdit2.Name = "calcEdit2";
             // calcEdit3
             this.calcEdit3.Name = "calcEdit3";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
             // calcEdit1
             this.calcEdit1.Name = "calcEdit1";
             // clEbAmount
@@ -507,81 +483,60 @@ namespace BelteTix
             this.dateEdit6.Name = "dateEdit6";
             // labelControl25
             this.labelControl25.Name = "labelControl25";
-            this.labelControl25.Text = "labelControl25";
             // dateEdit5
             this.dateEdit5.Name = "dateEdit5";
             // labelControl24
             this.labelControl24.Name = "labelControl24";
-            this.labelControl24.Text = "labelControl24";
             // dateEdit4
             this.dateEdit4.Name = "dateEdit4";
             // labelControl23
             this.labelControl23.Name = "labelControl23";
-            this.labelControl23.Text = "labelControl23";
             // dateEdit3
             this.dateEdit3.Name = "dateEdit3";
             // labelControl22
             this.labelControl22.Name = "labelControl22";
-            this.labelControl22.Text = "labelControl22";
             // dateEdit2
             this.dateEdit2.Name = "dateEdit2";
             // labelControl21
             this.labelControl21.Name = "labelControl21";
-            this.labelControl21.Text = "labelControl21";
             // dateEdit1
             this.dateEdit1.Name = "dateEdit1";
             // xtraTabPage5
             this.xtraTabPage5.Name = "xtraTabPage5";
-            this.xtraTabPage5.Text = "xtraTabPage5";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // xtraTabPage6
             this.xtraTabPage6.Name = "xtraTabPage6";
-            this.xtraTabPage6.Text = "xtraTabPage6";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // xtraTabPage1
             this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Text = "xtraTabPage1";
             // labelControl40
             this.labelControl40.Name = "labelControl40";
-            this.labelControl40.Text = "labelControl40";
             // labelControl39
             this.labelControl39.Name = "labelControl39";
-            this.labelControl39.Text = "labelControl39";
             // labelControl38
             this.labelControl38.Name = "labelControl38";
-            this.labelControl38.Text = "labelControl38";
             // labelControl37
             this.labelControl37.Name = "labelControl37";
-            this.labelControl37.Text = "labelControl37";
             // labelControl36
             this.labelControl36.Name = "labelControl36";
-            this.labelControl36.Text = "labelControl36";
             // labelControl35
             this.labelControl35.Name = "labelControl35";
-            this.labelControl35.Text = "labelControl35";
             // labelControl34
             this.labelControl34.Name = "labelControl34";
-            this.labelControl34.Text = "labelControl34";
             // labelControl33
             this.labelControl33.Name = "labelControl33";
-            this.labelControl33.Text = "labelControl33";
             // labelControl32
             this.labelControl32.Name = "labelControl32";
-            this.labelControl32.Text = "labelControl32";
             // labelControl31
             this.labelControl31.Name = "labelControl31";
-            this.labelControl31.Text = "labelControl31";
             // labelControl30
             this.labelControl30.Name = "labelControl30";
-            this.labelControl30.Text = "labelControl30";
             // labelControl29
             this.labelControl29.Name = "labelControl29";
-            this.labelControl29.Text = "labelControl29";
             // labelControl28
             this.labelControl28.Name = "labelControl28";
-            this.labelControl28.Text = "labelControl28";
             // textEdit1
             this.textEdit1.Name = "textEdit1";
             // spinEdit2
@@ -590,24 +545,20 @@ namespace BelteTix
             this.lookUpEdit3.Name = "lookUpEdit3";
             // labelControl27
             this.labelControl27.Name = "labelControl27";
-            this.labelControl27.Text = "labelControl27";
             // calcEdit24
             this.calcEdit24.Name = "calcEdit24";
             // labelControl26
             this.labelControl26.Name = "labelControl26";
-            this.labelControl26.Text = "labelControl26";
             // spinEdit1
             this.spinEdit1.Name = "spinEdit1";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
             // lookUpEdit2
             this.lookUpEdit2.Name = "lookUpEdit2";
             // notesTextEdit
             this.notesTextEdit.Name = "notesTextEdit";
             // checkEdit2
             this.checkEdit2.Name = "checkEdit2";
-            this.checkEdit2.Text = "checkEdit2";
             // capacitySpinEdit
             this.capacitySpinEdit.Name = "capacitySpinEdit";
             // vehicleTypeIdSpinEdit
@@ -620,7 +571,6 @@ namespace BelteTix
             this.companyIdSpinEdit.Name = "companyIdSpinEdit";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
             // lookUpEdit1
             this.lookUpEdit1.Name = "lookUpEdit1";
             // code1TextEdit
@@ -629,15 +579,12 @@ namespace BelteTix
             this.yetkiKoduLookUpEdit.Name = "yetkiKoduLookUpEdit";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
             // code2TextEdit
             this.code2TextEdit.Name = "code2TextEdit";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
             // code3TextEdit
             this.code3TextEdit.Name = "code3TextEdit";
             // plateTextEdit
@@ -652,16 +599,30 @@ namespace BelteTix
             this.modelTextEdit.Name = "modelTextEdit";
             // markTextEdit
             this.markTextEdit.Name = "markTextEdit";
-            this.xtraTabControl1.Location = new System.Drawing.Point(8, 42);
-            this.xtraTabControl1.Size = new System.Drawing.Size(1160, 560);
-            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage2, this.xtraTabPage3, this.xtraTabPage4, this.xtraTabPage5, this.xtraTabPage6, this.xtraTabPage1 });
-            this.gridControl5.Location = new System.Drawing.Point(8, 8);
-            this.gridControl5.Size = new System.Drawing.Size(700, 260);
-            this.panelControl1.Location = new System.Drawing.Point(8, 274);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
+            // placing: the tabs fill the window under the bar, in the order the save reads them (the kilometer rows are its
+            // fifth): the vehicle's code, plate, make, model, type, capacity, company, driver, authority and codes in two
+            // columns (a code's free-text box and its lookup on one spot: Show keeps the one its preset values call for); the
+            // periods with the button that cancels the focused one; the kilometer rows; the deposits. The third page holds
+            // nothing and the fourth's editors, like the first page's other editors, are bound or read by no code: hidden.
+            this.barButtonItem1.Caption = "Kaydet";
+            this.barButtonItem2.Caption = "Kapat";
+            this.xtraTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2, this.xtraTabPage3, this.xtraTabPage4, this.xtraTabPage5, this.xtraTabPage6 });
+            this.xtraTabPage1.Text = "Araç";
+            this.xtraTabPage2.Text = "Periyotlar";
+            this.xtraTabPage3.Text = "Diğer";
+            this.xtraTabPage3.PageVisible = false;
+            this.xtraTabPage4.Text = "Fiyatlar";
+            this.xtraTabPage4.PageVisible = false;
+            this.xtraTabPage5.Text = "Kilometre Takip";
+            this.xtraTabPage6.Text = "Depozito";
+            this.gridControl5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl1.Size = new System.Drawing.Size(660, 36);
             this.xtraTabPage2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl5, this.panelControl1 });
-            this.simpleButton12.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton12.Size = new System.Drawing.Size(100, 24);
+            this.simpleButton12.Text = "Periyodu İptal Et";
+            this.simpleButton12.Location = new System.Drawing.Point(8, 6);
+            this.simpleButton12.Size = new System.Drawing.Size(130, 24);
             this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton12 });
             this.labelControl1.Location = new System.Drawing.Point(8, 8);
             this.labelControl1.Size = new System.Drawing.Size(110, 20);
@@ -764,108 +725,45 @@ namespace BelteTix
             this.dateEdit1.Location = new System.Drawing.Point(8, 190);
             this.dateEdit1.Size = new System.Drawing.Size(160, 20);
             this.xtraTabPage4.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl1, this.labelControl2, this.labelControl20, this.calcEdit22, this.calcEdit23, this.labelControl19, this.calcEdit20, this.calcEdit21, this.labelControl18, this.calcEdit18, this.calcEdit19, this.labelControl17, this.calcEdit16, this.calcEdit17, this.labelControl16, this.calcEdit14, this.calcEdit15, this.labelControl15, this.calcEdit12, this.calcEdit13, this.labelControl14, this.calcEdit10, this.calcEdit11, this.labelControl13, this.calcEdit8, this.calcEdit9, this.labelControl12, this.calcEdit6, this.calcEdit7, this.labelControl11, this.calcEdit4, this.calcEdit5, this.labelControl10, this.calcEdit2, this.calcEdit3, this.labelControl9, this.labelControl6, this.calcEdit1, this.clEbAmount, this.dateEdit6, this.labelControl25, this.dateEdit5, this.labelControl24, this.dateEdit4, this.labelControl23, this.dateEdit3, this.labelControl22, this.dateEdit2, this.labelControl21, this.dateEdit1 });
-            this.gridControl1.Location = new System.Drawing.Point(8, 8);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
+            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabPage5.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1 });
-            this.gridControl2.Location = new System.Drawing.Point(8, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabPage6.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2 });
-            this.labelControl40.Location = new System.Drawing.Point(8, 8);
-            this.labelControl40.Size = new System.Drawing.Size(110, 20);
-            this.labelControl39.Location = new System.Drawing.Point(126, 8);
-            this.labelControl39.Size = new System.Drawing.Size(110, 20);
-            this.labelControl38.Location = new System.Drawing.Point(244, 8);
-            this.labelControl38.Size = new System.Drawing.Size(110, 20);
-            this.labelControl37.Location = new System.Drawing.Point(362, 8);
-            this.labelControl37.Size = new System.Drawing.Size(110, 20);
-            this.labelControl36.Location = new System.Drawing.Point(480, 8);
-            this.labelControl36.Size = new System.Drawing.Size(110, 20);
-            this.labelControl35.Location = new System.Drawing.Point(598, 8);
-            this.labelControl35.Size = new System.Drawing.Size(110, 20);
-            this.labelControl34.Location = new System.Drawing.Point(716, 8);
-            this.labelControl34.Size = new System.Drawing.Size(110, 20);
-            this.labelControl33.Location = new System.Drawing.Point(834, 8);
-            this.labelControl33.Size = new System.Drawing.Size(110, 20);
-            this.labelControl32.Location = new System.Drawing.Point(952, 8);
-            this.labelControl32.Size = new System.Drawing.Size(110, 20);
-            this.labelControl31.Location = new System.Drawing.Point(8, 34);
-            this.labelControl31.Size = new System.Drawing.Size(110, 20);
-            this.labelControl30.Location = new System.Drawing.Point(126, 34);
-            this.labelControl30.Size = new System.Drawing.Size(110, 20);
-            this.labelControl29.Location = new System.Drawing.Point(244, 34);
-            this.labelControl29.Size = new System.Drawing.Size(110, 20);
-            this.labelControl28.Location = new System.Drawing.Point(362, 34);
-            this.labelControl28.Size = new System.Drawing.Size(110, 20);
-            this.textEdit1.Location = new System.Drawing.Point(480, 34);
-            this.textEdit1.Size = new System.Drawing.Size(160, 20);
-            this.spinEdit2.Location = new System.Drawing.Point(648, 34);
-            this.spinEdit2.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit3.Location = new System.Drawing.Point(816, 34);
-            this.lookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl27.Location = new System.Drawing.Point(984, 34);
-            this.labelControl27.Size = new System.Drawing.Size(110, 20);
-            this.calcEdit24.Location = new System.Drawing.Point(8, 60);
-            this.calcEdit24.Size = new System.Drawing.Size(160, 20);
-            this.labelControl26.Location = new System.Drawing.Point(176, 60);
-            this.labelControl26.Size = new System.Drawing.Size(110, 20);
-            this.spinEdit1.Location = new System.Drawing.Point(294, 60);
-            this.spinEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(462, 60);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit2.Location = new System.Drawing.Point(580, 60);
-            this.lookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.notesTextEdit.Location = new System.Drawing.Point(748, 60);
-            this.notesTextEdit.Size = new System.Drawing.Size(300, 60);
-            this.checkEdit2.Location = new System.Drawing.Point(8, 126);
-            this.checkEdit2.Size = new System.Drawing.Size(140, 20);
-            this.capacitySpinEdit.Location = new System.Drawing.Point(156, 126);
-            this.capacitySpinEdit.Size = new System.Drawing.Size(160, 20);
-            this.vehicleTypeIdSpinEdit.Location = new System.Drawing.Point(324, 126);
-            this.vehicleTypeIdSpinEdit.Size = new System.Drawing.Size(160, 20);
-            this.driverIdSpinEdit.Location = new System.Drawing.Point(492, 126);
-            this.driverIdSpinEdit.Size = new System.Drawing.Size(160, 20);
-            this.CodetextEdit1.Location = new System.Drawing.Point(660, 126);
-            this.CodetextEdit1.Size = new System.Drawing.Size(160, 20);
-            this.companyIdSpinEdit.Location = new System.Drawing.Point(828, 126);
-            this.companyIdSpinEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl3.Location = new System.Drawing.Point(8, 152);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit1.Location = new System.Drawing.Point(126, 152);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.code1TextEdit.Location = new System.Drawing.Point(294, 152);
-            this.code1TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.yetkiKoduLookUpEdit.Location = new System.Drawing.Point(462, 152);
-            this.yetkiKoduLookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(630, 152);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.labelControl8.Location = new System.Drawing.Point(748, 152);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.code2TextEdit.Location = new System.Drawing.Point(866, 152);
-            this.code2TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl5.Location = new System.Drawing.Point(8, 178);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.code3TextEdit.Location = new System.Drawing.Point(126, 178);
-            this.code3TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.plateTextEdit.Location = new System.Drawing.Point(294, 178);
-            this.plateTextEdit.Size = new System.Drawing.Size(160, 20);
-            this.code1LookUpEdit.Location = new System.Drawing.Point(462, 178);
-            this.code1LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.code2LookUpEdit.Location = new System.Drawing.Point(630, 178);
-            this.code2LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.code3LookUpEdit.Location = new System.Drawing.Point(798, 178);
-            this.code3LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.modelTextEdit.Location = new System.Drawing.Point(8, 204);
-            this.modelTextEdit.Size = new System.Drawing.Size(160, 20);
-            this.markTextEdit.Location = new System.Drawing.Point(176, 204);
-            this.markTextEdit.Size = new System.Drawing.Size(160, 20);
-            this.xtraTabPage1.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl40, this.labelControl39, this.labelControl38, this.labelControl37, this.labelControl36, this.labelControl35, this.labelControl34, this.labelControl33, this.labelControl32, this.labelControl31, this.labelControl30, this.labelControl29, this.labelControl28, this.textEdit1, this.spinEdit2, this.lookUpEdit3, this.labelControl27, this.calcEdit24, this.labelControl26, this.spinEdit1, this.labelControl7, this.lookUpEdit2, this.notesTextEdit, this.checkEdit2, this.capacitySpinEdit, this.vehicleTypeIdSpinEdit, this.driverIdSpinEdit, this.CodetextEdit1, this.companyIdSpinEdit, this.labelControl3, this.lookUpEdit1, this.code1TextEdit, this.yetkiKoduLookUpEdit, this.labelControl4, this.labelControl8, this.code2TextEdit, this.labelControl5, this.code3TextEdit, this.plateTextEdit, this.code1LookUpEdit, this.code2LookUpEdit, this.code3LookUpEdit, this.modelTextEdit, this.markTextEdit });
+            void Place(DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row)
+            {
+                int left = 12 + column * 360, top = 14 + row * 26;
+                if (label != null) { label.Text = text; label.Location = new System.Drawing.Point(left, top + 3); this.xtraTabPage1.Controls.Add(label); }
+                edit.SetBounds(left + 110, top, 220, 20);
+                this.xtraTabPage1.Controls.Add(edit);
+            }
+            Place(this.labelControl26, "Kod", this.CodetextEdit1, 0, 0);
+            Place(this.labelControl27, "Plaka", this.plateTextEdit, 1, 0);
+            Place(this.labelControl28, "Marka", this.markTextEdit, 0, 1);
+            Place(this.labelControl29, "Model", this.modelTextEdit, 1, 1);
+            Place(this.labelControl30, "Araç Tipi", this.vehicleTypeIdSpinEdit, 0, 2);
+            Place(this.labelControl31, "Kapasite", this.capacitySpinEdit, 1, 2);
+            Place(this.labelControl32, "Firma", this.companyIdSpinEdit, 0, 3);
+            Place(this.labelControl7, "Şoför", this.driverIdSpinEdit, 1, 3);
+            Place(this.labelControl8, "Yetki Kodu", this.yetkiKoduLookUpEdit, 0, 4);
+            Place(this.labelControl3, "Kod 1:", this.code1TextEdit, 1, 4);
+            Place(null, "", this.code1LookUpEdit, 1, 4);
+            Place(this.labelControl4, "Kod 2:", this.code2TextEdit, 0, 5);
+            Place(null, "", this.code2LookUpEdit, 0, 5);
+            Place(this.labelControl5, "Kod 3:", this.code3TextEdit, 1, 5);
+            Place(null, "", this.code3LookUpEdit, 1, 5);
+            foreach (var hidden in new System.Windows.Forms.Control[] { this.labelControl33, this.labelControl34, this.labelControl35, this.labelControl36, this.labelControl37, this.labelControl38, this.labelControl39, this.labelControl40,
+                this.textEdit1, this.spinEdit1, this.spinEdit2, this.lookUpEdit1, this.lookUpEdit2, this.lookUpEdit3, this.calcEdit24, this.notesTextEdit, this.checkEdit2 })
+            {
+                hidden.Visible = false;
+                this.xtraTabPage1.Controls.Add(hidden);
+            }
             // VehicleEdit
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(760, 340);
             this.KeyPreview = true;
             this.Name = "VehicleEdit";
-            this.Text = "VehicleEdit";
+            this.Text = "Araç";
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);

@@ -12,41 +12,51 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The vehicle card (VehicleEdit) as the vehicle list opens it: a new vehicle is stored with
-    /// its code, plate, type and authority, and changed with its kilometer rows; a vehicle without a type and a
+    /// its code, plate, type and authority typed into its shown editors, and changed with its kilometer rows; a vehicle without a type and a
     /// kilometer row over two months are refused.</summary>
     public class VehicleEditTests
     {
+        /// <summary>The editors written that the card did not show.</summary>
+        static readonly List<string> Hidden = new List<string>();
+
         static int Setup()
         {
             TestSession.Start();
+            Hidden.Clear();
             int authority = EarlyEditTests.Grant("Vehicles");
             BelteTixMain.rClient.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI" });
             BelteTixMain.VehicleTypeList = BelteTixMain.rClient.GetVehicleTypelist();
             return authority;
         }
 
-        /// <summary>Opens a new vehicle card as VehicleList does, fills it and clicks Kaydet (the card closes
+        /// <summary>Opens a new vehicle card from the vehicle list's New, fills it and clicks Kaydet (the card closes
         /// itself once the service stored the vehicle; a refused card is closed by the user); answers the
         /// messages it showed.</summary>
         static List<string> SaveNew(string code, int? vehicleTypeId, int? authority, bool refused = false)
         {
-            return Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Yeni, 0); }, form =>
+            using (var list = new VehicleList())
             {
-                Write(TestSession.Find<TextEdit>(form, "CodetextEdit1"), code);
-                Write(TestSession.Find<TextEdit>(form, "plateTextEdit"), "07 ABC 07");
-                Write(TestSession.Find<BaseEdit>(form, "capacitySpinEdit"), 27);
-                Write(TestSession.Find<BaseEdit>(form, "vehicleTypeIdSpinEdit"), vehicleTypeId);
-                Write(TestSession.Find<BaseEdit>(form, "yetkiKoduLookUpEdit"), authority);
-                ReportScreen.Click(form, "barButtonItem1");
-                if (refused) form.Close();
-            });
+                list.Show();
+                return Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), form =>
+                {
+                    Write(TestSession.Find<TextEdit>(form, "CodetextEdit1"), code);
+                    Write(TestSession.Find<TextEdit>(form, "plateTextEdit"), "07 ABC 07");
+                    Write(TestSession.Find<BaseEdit>(form, "capacitySpinEdit"), 27);
+                    Write(TestSession.Find<BaseEdit>(form, "vehicleTypeIdSpinEdit"), vehicleTypeId);
+                    Write(TestSession.Find<BaseEdit>(form, "yetkiKoduLookUpEdit"), authority);
+                    ReportScreen.Click(form, "barButtonItem1");
+                    if (refused) form.Close();
+                });
+            }
         }
 
-        /// <summary>Opens the editor's tab page, sets its value and leaves it, so its binding writes the value.</summary>
+        /// <summary>Opens the editor's tab page, sets its value and leaves it, so its binding writes the value
+        /// (an editor the card does not show is noted in Hidden).</summary>
         static void Write(BaseEdit editor, object value)
         {
             for (Control c = editor; c != null; c = c.Parent)
                 if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            if (!editor.Visible) Hidden.Add(editor.Name);
             editor.EditValue = value;
             foreach (Binding binding in editor.DataBindings) binding.WriteValue();
         }
@@ -61,6 +71,7 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
             var stored = BelteTixMain.rClient.GetVehiclelist().Single();
             Assert.Equal(("BUS1", "07 ABC 07", 27, (int?)typeId, (int?)authority), (stored.Code, stored.Plate, stored.Capacity, stored.VehicleTypeId, stored.Authority));
+            Assert.Empty(Hidden);
         }
 
         [Fact]
@@ -151,6 +162,8 @@ namespace BelteTix.Tests
 
             var shown = Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Duzeltme, recId); }, form =>
             {
+                // the periods' page shows the grid and its cancel button
+                TestSession.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = TestSession.Field<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage2");
                 var periods = (GridView)TestSession.Field<GridControl>(form, "gridControl5").MainView;
                 periods.FocusedRowHandle = 0;
                 TestSession.Field<SimpleButton>(form, "simpleButton12").PerformClick();
