@@ -202,13 +202,13 @@ namespace BelteTix
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.barButtonItem1.Caption = "barButtonItem1";
+            this.barButtonItem1.Caption = "Kaydet";
             this.barButtonItem1.Id = 0;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem2.Caption = "barButtonItem2";
+            this.barButtonItem2.Caption = "Kapat";
             this.barButtonItem2.Id = 1;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem3.Caption = "barButtonItem3";
+            this.barButtonItem3.Caption = "Tabela ve Maliyet";
             this.barButtonItem3.Id = 2;
             this.barButtonItem3.Name = "barButtonItem3";
             this.barManager1.MaxItemId = 3;
@@ -253,7 +253,7 @@ namespace BelteTix
             this.gridView6.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCost, this.colCurrId, this.colRecId, this.colRemark1, this.colTourType, this.colTourVehicleId, this.colTourVehicleCostDefId, this.colVehicleCompany });
             this.gridView6.GridControl = this.gridControl1;
             this.gridView6.Name = "gridView6";
-            this.ColorName.Caption = "ColorName";
+            this.ColorName.Caption = "Renk";
             this.ColorName.Name = "ColorName";
             this.ColorName.Visible = true;
             this.ColorName.VisibleIndex = 0;
@@ -265,12 +265,12 @@ namespace BelteTix
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
-            this.colGuideCode.Caption = "GuideCode";
+            this.colGuideCode.Caption = "Rehber Kodu";
             this.colGuideCode.FieldName = "GuideCode";
             this.colGuideCode.Name = "colGuideCode";
             this.colGuideCode.Visible = true;
             this.colGuideCode.VisibleIndex = 0;
-            this.colGuideName.Caption = "GuideName";
+            this.colGuideName.Caption = "Rehber Adı";
             this.colGuideName.FieldName = "GuideName";
             this.colGuideName.Name = "colGuideName";
             this.colGuideName.Visible = true;
@@ -303,66 +303,58 @@ namespace BelteTix
             this.gridColumn10.Name = "gridColumn10";
             this.gridColumn10.Visible = true;
             this.gridColumn10.VisibleIndex = 1;
-            this.colCode.Caption = "Code";
+            this.colCode.Caption = "Kod";
             this.colCode.FieldName = "Code";
             this.colCode.Name = "colCode";
             this.colCode.Visible = true;
             this.colCode.VisibleIndex = 0;
-            this.colDistance.Caption = "Distance";
+            this.colDistance.Caption = "Mesafe";
             this.colDistance.FieldName = "Distance";
             this.colDistance.Name = "colDistance";
             this.colDistance.Visible = true;
             this.colDistance.VisibleIndex = 1;
-            this.colRemark.Caption = "Remark";
+            this.colRemark.Caption = "Açıklama";
             this.colRemark.FieldName = "Remark";
             this.colRemark.Name = "colRemark";
             this.colRemark.Visible = true;
             this.colRemark.VisibleIndex = 2;
-            this.colCode1.Caption = "Code1";
+            this.colCode1.Caption = "Kod 1";
             this.colCode1.FieldName = "Code1";
             this.colCode1.Name = "colCode1";
             this.colCode1.Visible = true;
             this.colCode1.VisibleIndex = 3;
-            this.colCost.Caption = "Cost";
+            this.colCost.Caption = "Tutar";
             this.colCost.FieldName = "Cost";
             this.colCost.Name = "colCost";
             this.colCost.Visible = true;
-            this.colCost.VisibleIndex = 0;
-            this.colCurrId.Caption = "CurrId";
+            this.colCost.VisibleIndex = 1;
+            this.colCurrId.Caption = "Döviz";
             this.colCurrId.FieldName = "CurrId";
             this.colCurrId.Name = "colCurrId";
             this.colCurrId.Visible = true;
-            this.colCurrId.VisibleIndex = 1;
-            this.colRecId.Caption = "RecId";
+            this.colCurrId.VisibleIndex = 2;
+            this.colRecId.Caption = "Kayıt No";
             this.colRecId.FieldName = "RecId";
             this.colRecId.Name = "colRecId";
-            this.colRecId.Visible = true;
-            this.colRecId.VisibleIndex = 2;
-            this.colRemark1.Caption = "Remark";
+            this.colRemark1.Caption = "Açıklama";
             this.colRemark1.FieldName = "Remark";
             this.colRemark1.Name = "colRemark1";
             this.colRemark1.Visible = true;
             this.colRemark1.VisibleIndex = 3;
-            this.colTourType.Caption = "TourType";
+            this.colTourType.Caption = "Tur Tipi";
             this.colTourType.FieldName = "TourType";
             this.colTourType.Name = "colTourType";
-            this.colTourType.Visible = true;
-            this.colTourType.VisibleIndex = 4;
-            this.colTourVehicleId.Caption = "TourVehicleId";
+            this.colTourVehicleId.Caption = "Araç No";
             this.colTourVehicleId.FieldName = "TourVehicleId";
             this.colTourVehicleId.Name = "colTourVehicleId";
-            this.colTourVehicleId.Visible = true;
-            this.colTourVehicleId.VisibleIndex = 5;
-            this.colTourVehicleCostDefId.Caption = "TourVehicleCostDefId";
+            this.colTourVehicleCostDefId.Caption = "Maliyet Tanımı";
             this.colTourVehicleCostDefId.FieldName = "TourVehicleCostDefId";
             this.colTourVehicleCostDefId.Name = "colTourVehicleCostDefId";
             this.colTourVehicleCostDefId.Visible = true;
-            this.colTourVehicleCostDefId.VisibleIndex = 6;
-            this.colVehicleCompany.Caption = "VehicleCompany";
+            this.colTourVehicleCostDefId.VisibleIndex = 0;
+            this.colVehicleCompany.Caption = "Araç Firması";
             this.colVehicleCompany.FieldName = "VehicleCompany";
             this.colVehicleCompany.Name = "colVehicleCompany";
-            this.colVehicleCompany.Visible = true;
-            this.colVehicleCompany.VisibleIndex = 7;
             this.colCost.ColumnEdit = this.repositoryItemCalcEdit1;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCalcEdit1);
             this.colCurrId.ColumnEdit = this.repositoryItemLookUpEdit1;
@@ -403,60 +395,49 @@ namespace BelteTix
             this.dateEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "MeetingTime", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "OperationCode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtTabela.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "TabelaNo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.lookUpEdit10.Properties.DataSource = this.vehicleTypeBindingSource;
+            this.lookUpEdit10.Properties.DataSource = this.currencyBindingSource;
             this.lookUpEdit10.Properties.ValueMember = "RecId";
-            this.lookUpEdit10.Properties.DisplayMember = "VehicleCode";
+            this.lookUpEdit10.Properties.DisplayMember = "CurencyCode";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
             // lookUpEdit1
             this.lookUpEdit1.Name = "lookUpEdit1";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
             // lookUpEdit3
             this.lookUpEdit3.Name = "lookUpEdit3";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
             // lookUpEdit4
             this.lookUpEdit4.Name = "lookUpEdit4";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
             // dateEdit1
             this.dateEdit1.Name = "dateEdit1";
             // timeEdit3
             this.timeEdit3.Name = "timeEdit3";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
             // lookUpEdit5
             this.lookUpEdit5.Name = "lookUpEdit5";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
             // lookUpEdit6
             this.lookUpEdit6.Name = "lookUpEdit6";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
             // textEdit2
             this.textEdit2.Name = "textEdit2";
             // gridLookUpEdit1
             this.gridLookUpEdit1.Name = "gridLookUpEdit1";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
             // lookUpEdit2
             this.lookUpEdit2.Name = "lookUpEdit2";
             // lookUpEdit7
@@ -475,31 +456,26 @@ namespace BelteTix
             this.searchLookUpEdit4.Name = "searchLookUpEdit4";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
             // textEdit3
             this.textEdit3.Name = "textEdit3";
             // memoEdit1
             this.memoEdit1.Name = "memoEdit1";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
             // searchLookUpEdit5
             this.searchLookUpEdit5.Name = "searchLookUpEdit5";
             // spinEdit1
             this.spinEdit1.Name = "spinEdit1";
             // labelControl17
             this.labelControl17.Name = "labelControl17";
-            this.labelControl17.Text = "labelControl17";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
             // popupContainerControl1
             this.popupContainerControl1.Name = "popupContainerControl1";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
             // textEdit5
             this.textEdit5.Name = "textEdit5";
             // textEdit4
@@ -508,218 +484,110 @@ namespace BelteTix
             this.textEdit1.Name = "textEdit1";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
             // lookUpEdit10
             this.lookUpEdit10.Name = "lookUpEdit10";
             // aractipilookup
             this.aractipilookup.Name = "aractipilookup";
             // btnaractipi
             this.btnaractipi.Name = "btnaractipi";
-            this.btnaractipi.Text = "btnaractipi";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Text = "simpleButton3";
             // checkEdit2
             this.checkEdit2.Name = "checkEdit2";
-            this.checkEdit2.Text = "checkEdit2";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Text = "labelControl18";
             // textEdit6
             this.textEdit6.Name = "textEdit6";
             // beginDate
             this.beginDate.Name = "beginDate";
             // labelControl19
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Text = "labelControl19";
             // textEdit7
             this.textEdit7.Name = "textEdit7";
             // labelControl21
             this.labelControl21.Name = "labelControl21";
-            this.labelControl21.Text = "labelControl21";
             // txtTabela
             this.txtTabela.Name = "txtTabela";
             // simpleButton4
             this.simpleButton4.Name = "simpleButton4";
-            this.simpleButton4.Text = "simpleButton4";
             // checkEdit3
             this.checkEdit3.Name = "checkEdit3";
-            this.checkEdit3.Text = "checkEdit3";
-            this.labelControl1.Location = new System.Drawing.Point(8, 42);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit1.Location = new System.Drawing.Point(126, 42);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(294, 42);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit3.Location = new System.Drawing.Point(412, 42);
-            this.lookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl3.Location = new System.Drawing.Point(580, 42);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit4.Location = new System.Drawing.Point(698, 42);
-            this.lookUpEdit4.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(866, 42);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.labelControl6.Location = new System.Drawing.Point(984, 42);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.dateEdit1.Location = new System.Drawing.Point(8, 68);
-            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.timeEdit3.Location = new System.Drawing.Point(176, 68);
-            this.timeEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(344, 68);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit5.Location = new System.Drawing.Point(462, 68);
-            this.lookUpEdit5.Size = new System.Drawing.Size(160, 20);
-            this.labelControl5.Location = new System.Drawing.Point(630, 68);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit6.Location = new System.Drawing.Point(748, 68);
-            this.lookUpEdit6.Size = new System.Drawing.Size(160, 20);
-            this.labelControl9.Location = new System.Drawing.Point(916, 68);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.labelControl10.Location = new System.Drawing.Point(1034, 68);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.labelControl11.Location = new System.Drawing.Point(8, 94);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.textEdit2.Location = new System.Drawing.Point(126, 94);
-            this.textEdit2.Size = new System.Drawing.Size(160, 20);
-            this.gridLookUpEdit1.Location = new System.Drawing.Point(294, 94);
-            this.gridLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl12.Location = new System.Drawing.Point(462, 94);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit2.Location = new System.Drawing.Point(580, 94);
-            this.lookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit7.Location = new System.Drawing.Point(748, 94);
-            this.lookUpEdit7.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(916, 94);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit2.Location = new System.Drawing.Point(8, 120);
-            this.searchLookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit3.Location = new System.Drawing.Point(176, 120);
-            this.searchLookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit9.Location = new System.Drawing.Point(344, 120);
-            this.lookUpEdit9.Size = new System.Drawing.Size(160, 20);
-            this.lookUpEdit8.Location = new System.Drawing.Point(512, 120);
-            this.lookUpEdit8.Size = new System.Drawing.Size(160, 20);
-            this.searchLookUpEdit4.Location = new System.Drawing.Point(680, 120);
-            this.searchLookUpEdit4.Size = new System.Drawing.Size(160, 20);
-            this.labelControl8.Location = new System.Drawing.Point(848, 120);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.textEdit3.Location = new System.Drawing.Point(966, 120);
-            this.textEdit3.Size = new System.Drawing.Size(160, 20);
-            this.memoEdit1.Location = new System.Drawing.Point(8, 146);
-            this.memoEdit1.Size = new System.Drawing.Size(300, 60);
-            this.labelControl13.Location = new System.Drawing.Point(316, 146);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit5.Location = new System.Drawing.Point(434, 146);
-            this.searchLookUpEdit5.Size = new System.Drawing.Size(160, 20);
-            this.spinEdit1.Location = new System.Drawing.Point(602, 146);
-            this.spinEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl17.Location = new System.Drawing.Point(770, 146);
-            this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.gridControl1.Location = new System.Drawing.Point(8, 212);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.simpleButton1.Location = new System.Drawing.Point(716, 212);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.popupContainerControl1.Size = new System.Drawing.Size(500, 300);
+            // placing: the vehicle job in two columns: plate and driver; the vehicle (its typed code and the vehicle type lookup
+            // on one spot, the buttons beside it bring either to the front, as the card's code does) and operation type; the
+            // meeting place and time; route and guide; colour and the box that lets the job be saved without route, meeting,
+            // plate and driver. The cost lines under them with the button that deletes the focused one. The bar's third item
+            // shows the panel of the sign number (with the button that takes the vehicle's) and the typed cost, which fills
+            // the card until its Tamam. The editors no code binds or reads (and their labels) are hidden.
+            void Place(System.Windows.Forms.Control parent, DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row, int width = 220)
+            {
+                int left = 12 + column * 370, top = 36 + row * 26;
+                if (parent == this.popupContainerControl1) top -= 24;
+                if (label != null) { label.Text = text; label.Location = new System.Drawing.Point(left, top + 3); parent.Controls.Add(label); }
+                edit.SetBounds(left + 110, top, width, 20);
+                parent.Controls.Add(edit);
+            }
+            Place(this, this.labelControl1, "Plaka", this.searchLookUpEdit3, 0, 0);
+            Place(this, this.labelControl2, "Şoför", this.searchLookUpEdit2, 1, 0);
+            Place(this, this.labelControl11, "Araç", this.textEdit2, 0, 1, 130);
+            Place(this, null, "", this.aractipilookup, 0, 1, 130);
+            this.btnaractipi.Text = "Kod";
+            this.btnaractipi.SetBounds(256, 61, 42, 22);
+            this.simpleButton3.Text = "Tip";
+            this.simpleButton3.SetBounds(300, 61, 42, 22);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnaractipi, this.simpleButton3 });
+            Place(this, this.labelControl7, "Operasyon Tipi", this.lookUpEdit5, 1, 1);
+            Place(this, this.labelControl3, "Buluşma Yeri", this.searchLookUpEdit4, 0, 2);
+            Place(this, this.labelControl4, "Buluşma Zamanı", this.dateEdit1, 1, 2);
+            Place(this, this.labelControl13, "Güzergah", this.searchLookUpEdit5, 0, 3);
+            Place(this, this.labelControl5, "Rehber", this.lookUpEdit7, 1, 3);
+            Place(this, this.labelControl12, "Renk", this.gridLookUpEdit1, 0, 4);
+            this.checkEdit2.Text = "Güzergah, buluşma, plaka ve şoför sonra";
+            this.checkEdit2.SetBounds(382, 140, 340, 20);
+            this.Controls.Add(this.checkEdit2);
+            this.labelControl9.Text = "Maliyetler";
+            this.labelControl9.Location = new System.Drawing.Point(12, 172);
+            this.gridControl1.SetBounds(12, 190, 650, 236);
+            this.simpleButton1.Text = "Sil";
+            this.simpleButton1.SetBounds(670, 190, 78, 24);
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl9, this.gridControl1, this.simpleButton1 });
+            Place(this.popupContainerControl1, this.labelControl21, "Tabela No", this.txtTabela, 0, 0);
+            this.simpleButton4.Text = "Araçtan Al";
+            this.simpleButton4.SetBounds(346, 11, 90, 22);
+            this.popupContainerControl1.Controls.Add(this.simpleButton4);
+            this.checkEdit1.Text = "Maliyet";
+            this.checkEdit1.SetBounds(12, 38, 100, 20);
+            this.popupContainerControl1.Controls.Add(this.checkEdit1);
+            Place(this.popupContainerControl1, this.labelControl17, "Tutar", this.spinEdit1, 0, 2);
+            Place(this.popupContainerControl1, this.labelControl18, "Döviz", this.lookUpEdit10, 0, 3);
+            this.spinEdit1.ReadOnly = true;
+            this.lookUpEdit10.ReadOnly = true;
+            this.simpleButton2.Text = "Tamam";
+            this.simpleButton2.SetBounds(122, 116, 90, 24);
+            this.popupContainerControl1.Controls.Add(this.simpleButton2);
             this.popupContainerControl1.Visible = false;
-            this.simpleButton2.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.textEdit5.Location = new System.Drawing.Point(116, 8);
-            this.textEdit5.Size = new System.Drawing.Size(160, 20);
-            this.textEdit4.Location = new System.Drawing.Point(284, 8);
-            this.textEdit4.Size = new System.Drawing.Size(160, 20);
-            this.textEdit1.Location = new System.Drawing.Point(452, 8);
-            this.textEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl16.Location = new System.Drawing.Point(620, 8);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.labelControl15.Location = new System.Drawing.Point(738, 8);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.labelControl14.Location = new System.Drawing.Point(856, 8);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.checkEdit1.Location = new System.Drawing.Point(8, 38);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.lookUpEdit10.Location = new System.Drawing.Point(156, 38);
-            this.lookUpEdit10.Size = new System.Drawing.Size(160, 20);
-            this.aractipilookup.Location = new System.Drawing.Point(324, 38);
-            this.aractipilookup.Size = new System.Drawing.Size(160, 20);
-            this.btnaractipi.Location = new System.Drawing.Point(492, 38);
-            this.btnaractipi.Size = new System.Drawing.Size(100, 24);
-            this.simpleButton3.Location = new System.Drawing.Point(600, 38);
-            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.checkEdit2.Location = new System.Drawing.Point(708, 38);
-            this.checkEdit2.Size = new System.Drawing.Size(140, 20);
-            this.labelControl18.Location = new System.Drawing.Point(856, 38);
-            this.labelControl18.Size = new System.Drawing.Size(110, 20);
-            this.textEdit6.Location = new System.Drawing.Point(8, 68);
-            this.textEdit6.Size = new System.Drawing.Size(160, 20);
-            this.beginDate.Location = new System.Drawing.Point(176, 68);
-            this.beginDate.Size = new System.Drawing.Size(160, 20);
-            this.labelControl19.Location = new System.Drawing.Point(344, 68);
-            this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.textEdit7.Location = new System.Drawing.Point(462, 68);
-            this.textEdit7.Size = new System.Drawing.Size(160, 20);
-            this.labelControl21.Location = new System.Drawing.Point(630, 68);
-            this.labelControl21.Size = new System.Drawing.Size(110, 20);
-            this.txtTabela.Location = new System.Drawing.Point(748, 68);
-            this.txtTabela.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton4.Location = new System.Drawing.Point(916, 68);
-            this.simpleButton4.Size = new System.Drawing.Size(100, 24);
-            this.checkEdit3.Location = new System.Drawing.Point(8, 98);
-            this.checkEdit3.Size = new System.Drawing.Size(140, 20);
-            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.textEdit5, this.textEdit4, this.textEdit1, this.labelControl16, this.labelControl15, this.labelControl14, this.checkEdit1, this.lookUpEdit10, this.aractipilookup, this.btnaractipi, this.simpleButton3, this.checkEdit2, this.labelControl18, this.textEdit6, this.beginDate, this.labelControl19, this.textEdit7, this.labelControl21, this.txtTabela, this.simpleButton4, this.checkEdit3 });
+            this.Controls.Add(this.popupContainerControl1);
+            this.gridLookUpEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "Color", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            foreach (var (hidden, parent) in new (System.Windows.Forms.Control, System.Windows.Forms.Control)[] { (this.lookUpEdit1, this), (this.lookUpEdit2, this), (this.lookUpEdit3, this), (this.lookUpEdit4, this),
+                (this.lookUpEdit6, this), (this.lookUpEdit8, this), (this.lookUpEdit9, this), (this.searchLookUpEdit1, this), (this.timeEdit3, this), (this.textEdit3, this), (this.memoEdit1, this),
+                (this.labelControl6, this), (this.labelControl8, this), (this.labelControl10, this), (this.textEdit1, this.popupContainerControl1), (this.textEdit4, this.popupContainerControl1),
+                (this.textEdit5, this.popupContainerControl1), (this.textEdit6, this.popupContainerControl1), (this.textEdit7, this.popupContainerControl1), (this.beginDate, this.popupContainerControl1),
+                (this.checkEdit3, this.popupContainerControl1), (this.labelControl14, this.popupContainerControl1), (this.labelControl15, this.popupContainerControl1),
+                (this.labelControl16, this.popupContainerControl1), (this.labelControl19, this.popupContainerControl1) })
+            {
+                hidden.Visible = false;
+                parent.Controls.Add(hidden);
+            }
             // AddTourVehicle
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(760, 440);
             this.KeyPreview = true;
             this.Name = "AddTourVehicle";
-            this.Text = "AddTourVehicle";
-            this.Controls.Add(this.labelControl1);
-            this.Controls.Add(this.lookUpEdit1);
-            this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.lookUpEdit3);
-            this.Controls.Add(this.labelControl3);
-            this.Controls.Add(this.lookUpEdit4);
-            this.Controls.Add(this.labelControl4);
-            this.Controls.Add(this.labelControl6);
-            this.Controls.Add(this.dateEdit1);
-            this.Controls.Add(this.timeEdit3);
-            this.Controls.Add(this.labelControl7);
-            this.Controls.Add(this.lookUpEdit5);
-            this.Controls.Add(this.labelControl5);
-            this.Controls.Add(this.lookUpEdit6);
-            this.Controls.Add(this.labelControl9);
-            this.Controls.Add(this.labelControl10);
-            this.Controls.Add(this.labelControl11);
-            this.Controls.Add(this.textEdit2);
-            this.Controls.Add(this.gridLookUpEdit1);
-            this.Controls.Add(this.labelControl12);
-            this.Controls.Add(this.lookUpEdit2);
-            this.Controls.Add(this.lookUpEdit7);
-            this.Controls.Add(this.searchLookUpEdit1);
-            this.Controls.Add(this.searchLookUpEdit2);
-            this.Controls.Add(this.searchLookUpEdit3);
-            this.Controls.Add(this.lookUpEdit9);
-            this.Controls.Add(this.lookUpEdit8);
-            this.Controls.Add(this.searchLookUpEdit4);
-            this.Controls.Add(this.labelControl8);
-            this.Controls.Add(this.textEdit3);
-            this.Controls.Add(this.memoEdit1);
-            this.Controls.Add(this.labelControl13);
-            this.Controls.Add(this.searchLookUpEdit5);
-            this.Controls.Add(this.spinEdit1);
-            this.Controls.Add(this.labelControl17);
-            this.Controls.Add(this.gridControl1);
-            this.Controls.Add(this.simpleButton1);
-            this.Controls.Add(this.popupContainerControl1);
+            this.Text = "Tur Aracı";
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

@@ -21,9 +21,13 @@ namespace BelteTix.Tests
         static MeetingPlace place;
         static RoutePlanning route;
 
+        /// <summary>The card's editors filled that it did not show.</summary>
+        static readonly List<string> Hidden = new List<string>();
+
         static void Setup(int typeMax)
         {
             TestSession.Start();
+            Hidden.Clear();
             TestSession.Grant("TourOperation");
             // The operation types as MainForm_Load lists them.
             BelteTixMain.TourVehicleTypeList = new[] { "Gidiş Toplama Aracı", "Gidiş Tur Aracı", "Dönüş Dağıtım Aracı", "Dönüş Tur Aracı", "Diğer" }
@@ -53,7 +57,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Lists the day on the tour operation screen, selects its tickets and clicks Araç Ekle; the
-        /// card that opens is filled (route only when given) and saved. Answers the messages shown with the answer.</summary>
+        /// card that opens is filled through its shown editors (route only when given) and saved. Answers the messages shown with the answer.</summary>
         static List<string> AddVehicle(TourOperation screen, bool withRoute, DialogResult answer, Action<Form> more = null)
         {
             screen.beginDateEdit.DateTime = Day;
@@ -69,6 +73,7 @@ namespace BelteTix.Tests
                 GridUser.Write(field("searchLookUpEdit4"), place.RecId);
                 if (withRoute) GridUser.Write(field("searchLookUpEdit5"), route.RecId);
                 GridUser.Write(field("dateEdit1"), Day.AddHours(8));
+                Hidden.AddRange(new[] { "searchLookUpEdit3", "searchLookUpEdit2", "searchLookUpEdit4", "searchLookUpEdit5", "dateEdit1" }.Where(name => !field(name).Visible));
                 more?.Invoke(card);
                 ReportScreen.Click(card, "barButtonItem1");
                 if (card.Visible) card.Close();
@@ -85,6 +90,7 @@ namespace BelteTix.Tests
                 var shown = AddVehicle(screen, withRoute: true, DialogResult.Yes);
 
                 Assert.Equal(new[] { "Kaydı onaylıyormusunuz?" }, shown);
+                Assert.Empty(Hidden);
                 var vehicle = BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single();
                 Assert.Equal((bus.RecId, driver.RecId, route.RecId, place.RecId, "MIDI", 240.0), (vehicle.VehicleId, vehicle.DriverId, vehicle.RouteId, vehicle.MeetingPlaceId, vehicle.OperationCode, vehicle.Distance));
                 Assert.Equal((5, 1, 2, 6), (vehicle.Adult, vehicle.Child, vehicle.TourType, vehicle.TaskType));
