@@ -10,7 +10,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The early booking packet (EarlyEdit) as the contract list's "Early Booking" item opens it
-    /// for the focused contract: an early booking typed in is stored with the contract's board and room
+    /// for the focused contract: an early booking typed into its shown editors is stored with the contract's board and room
     /// and shown under the contract, and changed through the list's edit item; one with neither a
     /// percentage nor an amount, without a name, or with its sales dates reversed is refused.</summary>
     public class EarlyEditTests
@@ -77,6 +77,7 @@ namespace BelteTix.Tests
         public void An_early_booking_typed_in_is_stored_with_the_contracts_board_and_room_and_shown_under_it()
         {
             var s = Store("EB");
+            var hidden = new List<string>();
 
             NewPacket("Early Booking", "EarlyEdit", edit =>
             {
@@ -86,8 +87,12 @@ namespace BelteTix.Tests
                 Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
                 Enter(edit, "dtStyBeg", new DateTime(2025, 5, 1));
                 Enter(edit, "dtStyEnd", new DateTime(2025, 10, 31));
-                Field<List<OperatorView>>(edit, "roomView").Single().Check = true;
+                // the room is ticked in the rooms' grid
+                GridUser.Tick(Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl1"), 0, "Check");
+                hidden.AddRange(new[] { "textEdit2", "spinEdit1", "dtSaleBeg", "dtSaleEnd", "dtStyBeg", "dtStyEnd", "gridControl1", "checkedListBoxControl1" }.Where(name => !Field<Control>(edit, name).Visible));
             }, out var shown);
+
+            Assert.Empty(hidden);
 
             var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single();
             Assert.Equal("Erken %10", packet.PacketName);
