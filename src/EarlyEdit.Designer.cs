@@ -466,9 +466,8 @@ namespace BelteTix
             this.gridView9.GridControl = this.gridControl16;
             // the grids over the lists the card fills: the hotel's rooms, and on the operator page the markets, operator groups,
             // operators and excluded operators to tick and the operators the ticks select; a tick column, codes, and a market's
-            // parent market and an operator's market and group by their codes. Columns of which no code says what they hold
-            // (the rooms' second, the markets' nationality and fifth, the excluded operators' fifth, the selected operators'
-            // tick) are not shown, nor are ids.
+            // parent market and an operator's market and group by their codes. The markets' nationality (none of theirs) and
+            // the ids are not shown, nor are the columns of which no code says what they hold.
             void Column(DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, string field, string caption, int index = -1, DevExpress.XtraEditors.Repository.RepositoryItem edit = null)
             {
                 view.Columns.Add(column);
@@ -497,12 +496,12 @@ namespace BelteTix
             this.code3LookUpEdit.Properties.PopupView = this.gridView2;
             Column(this.gridView3, this.gridColumn1, "Check", "Seç", 0, this.repositoryItemCheckEdit1);
             Column(this.gridView3, this.gridColumn5, "Code", "Oda", 1);
-            Column(this.gridView3, this.gridColumn2, "RecId", "Oda No");
+            Column(this.gridView3, this.gridColumn2, "", "");
             Column(this.gridView9, this.gridColumn44, "Check", "Seç", 0, this.repositoryItemCheckEdit18);
             Column(this.gridView9, this.gridColumn46, "Code", "Market", 1);
             Column(this.gridView9, this.gridColumn139, "ParentId", "Üst Market", 2, this.repositoryItemLookUpEdit26);
             Column(this.gridView9, this.colNationality, "Nationality", "Uyruk");
-            Column(this.gridView9, this.gridColumn3, "MarketId", "Market No");
+            Column(this.gridView9, this.gridColumn3, "", "");
             Column(this.gridView27, this.gridColumn45, "Check", "Seç", 0, this.repositoryItemCheckEdit19);
             Column(this.gridView27, this.gridColumn49, "Code", "Operatör Grubu", 1);
             Column(this.gridView19, this.gridColumn20, "Check", "Seç", 0, this.repositoryItemCheckEdit7);
@@ -514,11 +513,11 @@ namespace BelteTix
             Column(this.gridView20, this.gridColumn22, "Code", "Operatör", 1);
             Column(this.gridView20, this.gridColumn23, "MarketId", "Market", 2, this.repositoryItemLookUpEdit18);
             Column(this.gridView20, this.gridColumn24, "GroupId", "Operatör Grubu", 3, this.repositoryItemLookUpEdit19);
-            Column(this.gridView20, this.gridColumn25, "Nationality", "Uyruk");
+            Column(this.gridView20, this.gridColumn25, "", "");
             Column(this.gridView21, this.gridColumn27, "Code", "Operatör", 0);
             Column(this.gridView21, this.gridColumn28, "MarketId", "Market", 1, this.repositoryItemLookUpEdit20);
             Column(this.gridView21, this.gridColumn29, "GroupId", "Operatör Grubu", 2, this.repositoryItemLookUpEdit21);
-            Column(this.gridView21, this.gridColumn30, "Check", "Seç");
+            Column(this.gridView21, this.gridColumn30, "", "");
             foreach (var markets in new[] { this.repositoryItemLookUpEdit26, this.repositoryItemLookUpEdit16, this.repositoryItemLookUpEdit18, this.repositoryItemLookUpEdit20 }) Codes(markets, this.marketBindingSource);
             foreach (var groups in new[] { this.repositoryItemLookUpEdit17, this.repositoryItemLookUpEdit19, this.repositoryItemLookUpEdit21 }) Codes(groups, this.OperatorPriceGroupSource);
             this.gridControl16.DataSource = this.MarketViewSource;
