@@ -10,7 +10,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The special offer (SpoEdit) as the contract list's "Aksiyon (SPO)" item opens it for the
-    /// focused contract: an offer typed in, with a room type added through its room dialog, is stored
+    /// focused contract: an offer typed into its shown editors, with a room type added through its room dialog, is stored
     /// with the room and the contract's periods of that room; an offer without a name or with its
     /// sales dates reversed is refused.</summary>
     public class SpoEditTests
@@ -44,6 +44,8 @@ namespace BelteTix.Tests
                 fill(edit);
                 if (addRoom)
                 {
+                    // the room types' page shows Oda Tipi Ekle
+                    GridUser.ShowPage(Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1"));
                     Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton1").PerformClick();
                     Pump(() => Field<Packet>(edit, "oSpo").PacketSpoRoomTypes.Count > 0);
                 }
@@ -61,6 +63,7 @@ namespace BelteTix.Tests
         public void An_offer_typed_in_is_stored_with_its_room_type_and_the_contracts_periods_of_that_room()
         {
             var s = Store();
+            var hidden = new List<string>();
 
             NewSpo(edit =>
             {
@@ -69,7 +72,15 @@ namespace BelteTix.Tests
                 Enter(edit, "dateEdit2", new DateTime(2025, 3, 31));
                 Enter(edit, "dateEdit4", new DateTime(2025, 5, 1));
                 Enter(edit, "dateEdit5", new DateTime(2025, 6, 30));
+                hidden.AddRange(new[] { "textEdit2", "dateEdit1", "dateEdit2", "dateEdit4", "dateEdit5", "simpleButton1", "gridControl1" }.Where(name =>
+                {
+                    var control = Field<Control>(edit, name);
+                    GridUser.ShowPage(control);
+                    return !control.Visible;
+                }));
             }, addRoom: true);
+
+            Assert.Empty(hidden);
 
             var packet = BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single();
             Assert.Equal("Erken yaz", packet.PacketName);
