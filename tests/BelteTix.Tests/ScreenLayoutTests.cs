@@ -361,6 +361,38 @@ namespace BelteTix.Tests
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
+        /// <summary>The commission and vehicle cards from their lists' New, the tour vehicle card from the tour operation
+        /// screen's Araç Ekle on a listed tour date, and the special offer and early booking cards from the contract list's
+        /// items; all are modal and looked at while open.</summary>
+        [Fact]
+        public void Commission_vehicle_tour_vehicle_offer_and_early_booking_cards_are_laid_out_for_a_user()
+        {
+            var day = new DateTime(2031, 7, 10);
+            var main = MainFormTests.Open(() =>
+            {
+                EarlyEditTests.Store("EB");
+                foreach (var form in new[] { "Spoes", "Commissions", "Vehicles" }) EarlyEditTests.Grant(form);
+                TestSession.Grant("TourOperation");
+                var tour = new Data.Tour { TourCode = "PAM", TourName = "Pamukkale" };
+                tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+                StoreSeed.Row(new Data.TourDate { TourId = tour.RecId, TourDate1 = day });
+            });
+            Form Packet(string caption) => FromList(new ContractList { ProductType = Data.ProductType.Hotel, MdiParent = main },
+                list => TestSession.Field<BarManager>(list, "barManager1").Items.Cast<BarItem>().Single(i => i.Caption == caption).PerformClick());
+            var faults = Walk(main,
+                ("CommissionEdit", () => FromList(new CommissionList { MdiParent = main }, list => list.newItem.PerformClick())),
+                ("VehicleEdit", () => FromList(new VehicleList { MdiParent = main }, list => list.newItem.PerformClick())),
+                ("AddTourVehicle", () => FromList(new TourOperation { MdiParent = main }, screen =>
+                {
+                    screen.beginDateEdit.DateTime = screen.endDateEdit.DateTime = day;
+                    screen.listItem.PerformClick();
+                    screen.newVehicleItem.PerformClick();
+                })),
+                ("SpoEdit", () => Packet("Aksiyon (SPO)")),
+                ("EarlyEdit", () => Packet("Early Booking")));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
         /// <summary>The screen the main window's ribbon item opens (null when it shows it modally).</summary>
         static Form FromRibbon(MainForm main, string item)
         {
