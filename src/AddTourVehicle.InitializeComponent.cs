@@ -1,5 +1,7 @@
 // The designer part of AddTourVehicle that the first commit lacks: it creates the controls the other
 // parts declare, joins grids, views, columns, bars and bindings, and wires the handlers they hold.
+using static BelteTix.CardLayout;
+
 namespace BelteTix
 {
     partial class AddTourVehicle
@@ -524,14 +526,8 @@ namespace BelteTix
             // plate and driver. The cost lines under them with the button that deletes the focused one. The bar's third item
             // shows the panel of the sign number (with the button that takes the vehicle's) and the typed cost, which fills
             // the card until its Tamam. The editors no code binds or reads (and their labels) are hidden.
-            void Place(System.Windows.Forms.Control parent, DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row, int width = 220)
-            {
-                int left = 12 + column * 370, top = 36 + row * 26;
-                if (parent == this.popupContainerControl1) top -= 24;
-                if (label != null) { label.Text = text; label.Location = new System.Drawing.Point(left, top + 3); parent.Controls.Add(label); }
-                edit.SetBounds(left + 110, top, width, 20);
-                parent.Controls.Add(edit);
-            }
+            void Place(System.Windows.Forms.Control parent, DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row, int width = 220) =>
+                Captioned(parent, label, text, edit, 12 + column * 370, (parent == this.popupContainerControl1 ? 12 : 36) + row * 26, width);
             Place(this, this.labelControl1, "Plaka", this.searchLookUpEdit3, 0, 0);
             Place(this, this.labelControl2, "Şoför", this.searchLookUpEdit2, 1, 0);
             Place(this, this.labelControl11, "Araç", this.textEdit2, 0, 1, 130);
@@ -573,16 +569,10 @@ namespace BelteTix
             this.popupContainerControl1.Visible = false;
             this.Controls.Add(this.popupContainerControl1);
             this.gridLookUpEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, "Color", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            foreach (var (hidden, parent) in new (System.Windows.Forms.Control, System.Windows.Forms.Control)[] { (this.lookUpEdit1, this), (this.lookUpEdit2, this), (this.lookUpEdit3, this), (this.lookUpEdit4, this),
-                (this.lookUpEdit6, this), (this.lookUpEdit8, this), (this.lookUpEdit9, this), (this.searchLookUpEdit1, this), (this.timeEdit3, this), (this.textEdit3, this), (this.memoEdit1, this),
-                (this.labelControl6, this), (this.labelControl8, this), (this.labelControl10, this), (this.textEdit1, this.popupContainerControl1), (this.textEdit4, this.popupContainerControl1),
-                (this.textEdit5, this.popupContainerControl1), (this.textEdit6, this.popupContainerControl1), (this.textEdit7, this.popupContainerControl1), (this.beginDate, this.popupContainerControl1),
-                (this.checkEdit3, this.popupContainerControl1), (this.labelControl14, this.popupContainerControl1), (this.labelControl15, this.popupContainerControl1),
-                (this.labelControl16, this.popupContainerControl1), (this.labelControl19, this.popupContainerControl1) })
-            {
-                hidden.Visible = false;
-                parent.Controls.Add(hidden);
-            }
+            HideIn(this, this.lookUpEdit1, this.lookUpEdit2, this.lookUpEdit3, this.lookUpEdit4, this.lookUpEdit6, this.lookUpEdit8, this.lookUpEdit9, this.searchLookUpEdit1, this.timeEdit3, this.textEdit3,
+                this.memoEdit1, this.labelControl6, this.labelControl8, this.labelControl10);
+            HideIn(this.popupContainerControl1, this.textEdit1, this.textEdit4, this.textEdit5, this.textEdit6, this.textEdit7, this.beginDate, this.checkEdit3, this.labelControl14, this.labelControl15,
+                this.labelControl16, this.labelControl19);
             // AddTourVehicle
             this.ClientSize = new System.Drawing.Size(760, 440);
             this.KeyPreview = true;

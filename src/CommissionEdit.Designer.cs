@@ -1,5 +1,7 @@
 // Designer part of CommissionEdit: creates the controls its other pieces declare, joins grids, views,
 // columns, bars and tabs, and wires the handlers those pieces hold.
+using static BelteTix.CardLayout;
+
 namespace BelteTix
 {
     partial class CommissionEdit
@@ -329,13 +331,8 @@ namespace BelteTix
             // the filter rows under them with their row buttons, and the row being entered in the panel below (table, field,
             // operation, the value editor the field calls for, and/or), as the columns show them. calcEdit5 and checkEdit1
             // are bound, read or handled by no code: hidden.
-            void Place(System.Windows.Forms.Control label, string text, System.Windows.Forms.Control edit, int column, int row)
-            {
-                int left = 12 + column * 360, top = 36 + row * 26;
-                if (label != null) { label.Text = text; label.Location = new System.Drawing.Point(left, top + 3); this.Controls.Add(label); }
-                edit.SetBounds(left + 110, top, 220, 20);
-                this.Controls.Add(edit);
-            }
+            void Place(DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row) =>
+                Captioned(this, label, text, edit, 12 + column * 360, 36 + row * 26);
             Place(this.labelControl1, "Kodu", this.textEdit1, 0, 0);
             Place(this.labelControl2, "Adı", this.textEdit2, 1, 0);
             Place(this.labelControl3, "Komisyon Tipi", this.lookUpEdit1, 0, 1);
@@ -385,11 +382,7 @@ namespace BelteTix
             this.gridControl1.DataSource = this.commissionFiltersBindingSource;
             this.tableLookUpEdit.EditValueChanged += this.lookUpEdit1_EditValueChanged;
             this.fieldLookUpEdit.EditValueChanged += this.lookUpEdit2_EditValueChanged;
-            foreach (var hidden in new System.Windows.Forms.Control[] { this.calcEdit5, this.labelControl17, this.checkEdit1 })
-            {
-                hidden.Visible = false;
-                this.Controls.Add(hidden);
-            }
+            HideIn(this, this.calcEdit5, this.labelControl17, this.checkEdit1);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

@@ -1,5 +1,7 @@
 // Designer part of EarlyEdit: creates the controls its other pieces declare, joins grids, views,
 // columns, bars and tabs, and wires the handlers those pieces hold.
+using static BelteTix.CardLayout;
+
 namespace BelteTix
 {
     partial class EarlyEdit
@@ -464,62 +466,14 @@ namespace BelteTix
             this.gridView3.GridControl = this.gridControl1;
             this.gridControl16.MainView = this.gridView9;
             this.gridView9.GridControl = this.gridControl16;
-            // the grids over the lists the card fills: the hotel's rooms, and on the operator page the markets, operator groups,
-            // operators and excluded operators to tick and the operators the ticks select; a tick column, codes, and a market's
-            // parent market and an operator's market and group by their codes. The markets' nationality (none of theirs) and
-            // the ids are not shown, nor are the columns of which no code says what they hold.
-            void Column(DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, string field, string caption, int index = -1, DevExpress.XtraEditors.Repository.RepositoryItem edit = null)
-            {
-                view.Columns.Add(column);
-                column.FieldName = field;
-                column.Caption = caption;
-                column.Visible = index >= 0;
-                column.VisibleIndex = index;
-                if (edit == null) return;
-                column.ColumnEdit = edit;
-                view.GridControl.RepositoryItems.Add(edit);
-            }
-            void Codes(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit edit, System.Windows.Forms.BindingSource source)
-            {
-                edit.DataSource = source;
-                edit.ValueMember = "RecId";
-                edit.DisplayMember = "Code";
-            }
-            Column(this.gridView1, this.colCode, "Code", "Kod", 0);
-            Column(this.gridView1, this.colRemark, "Remark", "Açıklama", 1);
-            Column(this.gridView2, this.colCode2, "Code", "Kod", 0);
-            Column(this.gridView2, this.colRemark2, "Remark", "Açıklama", 1);
-            Column(this.gridLookUpEdit1View, this.colCode1, "Code", "Kod", 0);
-            Column(this.gridLookUpEdit1View, this.colRemark1, "Remark", "Açıklama", 1);
-            this.code1LookUpEdit.Properties.PopupView = this.gridLookUpEdit1View;
-            this.code2LookUpEdit.Properties.PopupView = this.gridView1;
-            this.code3LookUpEdit.Properties.PopupView = this.gridView2;
+            // the grids over the lists the card fills: the code lookups' codes, the hotel's rooms to tick (the rooms' second
+            // column, of which no code says what it holds, is not shown), and on the operator page (PacketOperators places it)
+            // the markets, operator groups, operators and excluded operators to tick and the operators the ticks select.
+            CodeViews((this.code1LookUpEdit, this.gridLookUpEdit1View, this.colCode1, this.colRemark1), (this.code2LookUpEdit, this.gridView1, this.colCode, this.colRemark),
+                (this.code3LookUpEdit, this.gridView2, this.colCode2, this.colRemark2));
             Column(this.gridView3, this.gridColumn1, "Check", "Seç", 0, this.repositoryItemCheckEdit1);
             Column(this.gridView3, this.gridColumn5, "Code", "Oda", 1);
             Column(this.gridView3, this.gridColumn2, "", "");
-            Column(this.gridView9, this.gridColumn44, "Check", "Seç", 0, this.repositoryItemCheckEdit18);
-            Column(this.gridView9, this.gridColumn46, "Code", "Market", 1);
-            Column(this.gridView9, this.gridColumn139, "ParentId", "Üst Market", 2, this.repositoryItemLookUpEdit26);
-            Column(this.gridView9, this.colNationality, "Nationality", "Uyruk");
-            Column(this.gridView9, this.gridColumn3, "", "");
-            Column(this.gridView27, this.gridColumn45, "Check", "Seç", 0, this.repositoryItemCheckEdit19);
-            Column(this.gridView27, this.gridColumn49, "Code", "Operatör Grubu", 1);
-            Column(this.gridView19, this.gridColumn20, "Check", "Seç", 0, this.repositoryItemCheckEdit7);
-            Column(this.gridView19, this.colCode5, "Code", "Operatör", 1);
-            Column(this.gridView19, this.colMarketId1, "MarketId", "Market", 2, this.repositoryItemLookUpEdit16);
-            Column(this.gridView19, this.colGroupId, "GroupId", "Operatör Grubu", 3, this.repositoryItemLookUpEdit17);
-            Column(this.gridView19, this.colRecId4, "RecId", "Operatör No");
-            Column(this.gridView20, this.gridColumn21, "Check", "Hariç", 0, this.repositoryItemCheckEdit8);
-            Column(this.gridView20, this.gridColumn22, "Code", "Operatör", 1);
-            Column(this.gridView20, this.gridColumn23, "MarketId", "Market", 2, this.repositoryItemLookUpEdit18);
-            Column(this.gridView20, this.gridColumn24, "GroupId", "Operatör Grubu", 3, this.repositoryItemLookUpEdit19);
-            Column(this.gridView20, this.gridColumn25, "", "");
-            Column(this.gridView21, this.gridColumn27, "Code", "Operatör", 0);
-            Column(this.gridView21, this.gridColumn28, "MarketId", "Market", 1, this.repositoryItemLookUpEdit20);
-            Column(this.gridView21, this.gridColumn29, "GroupId", "Operatör Grubu", 2, this.repositoryItemLookUpEdit21);
-            Column(this.gridView21, this.gridColumn30, "", "");
-            foreach (var markets in new[] { this.repositoryItemLookUpEdit26, this.repositoryItemLookUpEdit16, this.repositoryItemLookUpEdit18, this.repositoryItemLookUpEdit20 }) Codes(markets, this.marketBindingSource);
-            foreach (var groups in new[] { this.repositoryItemLookUpEdit17, this.repositoryItemLookUpEdit19, this.repositoryItemLookUpEdit21 }) Codes(groups, this.OperatorPriceGroupSource);
             this.gridControl16.DataSource = this.MarketViewSource;
             this.gridControl17.DataSource = this.GroupViewSource;
             this.gridControl9.DataSource = this.operatorViewBindingSource;
@@ -566,28 +520,11 @@ namespace BelteTix
             // its operators over the markets, operator groups, operators and excluded operators to tick, and the operators the
             // ticks select (their page refreshes them); the ticking grids' right-click menu ticks or clears all. The editors no
             // code binds or reads (and their labels) are hidden.
-            void Add(System.Windows.Forms.Control parent, System.Windows.Forms.Control control, int left, int top, int width, int height)
-            {
-                control.SetBounds(left, top, width, height);
-                parent.Controls.Add(control);
-            }
-            void Caption(System.Windows.Forms.Control parent, DevExpress.XtraEditors.LabelControl label, string text, int left, int top)
-            {
-                label.Text = text;
-                label.Location = new System.Drawing.Point(left, top + 3);
-                parent.Controls.Add(label);
-            }
             Caption(this, this.labelControl29, "Adı", 12, 36);
             Add(this, this.textEdit2, 90, 36, 330, 20);
             Caption(this, this.labelControl8, "Yetki Kodu", 450, 36);
             Add(this, this.yetkiKoduLookUpEdit, 540, 36, 200, 20);
-            foreach (var (label, text, box, lookup, left) in new (DevExpress.XtraEditors.LabelControl, string, System.Windows.Forms.Control, System.Windows.Forms.Control, int)[] {
-                (this.labelControl1, "Kod 1:", this.code1TextEdit, this.code1LookUpEdit, 12), (this.labelControl2, "Kod 2:", this.code2TextEdit, this.code2LookUpEdit, 300), (this.labelControl3, "Kod 3:", this.code3TextEdit, this.code3LookUpEdit, 588) })
-            {
-                Caption(this, label, text, left, 62);
-                Add(this, box, left + 78, 62, 200, 20);
-                Add(this, lookup, left + 78, 62, 200, 20);
-            }
+            CodeRow(this, 62, (this.labelControl1, this.code1TextEdit, this.code1LookUpEdit), (this.labelControl2, this.code2TextEdit, this.code2LookUpEdit), (this.labelControl3, this.code3TextEdit, this.code3LookUpEdit));
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2, this.tabOperator });
             this.xtraTabPage1.Text = "Genel";
             this.xtraTabPage2.Text = "Açıklama";
@@ -641,30 +578,18 @@ namespace BelteTix
             this.xtraTabControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabOperator.Controls.AddRange(new System.Windows.Forms.Control[] { this.xtraTabControl2, this.panelControl1 });
             this.xtraTabControl2.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage3, this.xtraTabPage4 });
-            this.xtraTabPage3.Text = "Seçim";
-            this.xtraTabPage4.Text = "Seçilen Operatörler";
-            foreach (var (group, text, grid, left, top) in new (DevExpress.XtraEditors.GroupControl, string, System.Windows.Forms.Control, int, int)[] {
-                (this.groupControl9, "Marketler", this.gridControl16, 4, 4), (this.groupControl14, "Operatör Grupları", this.gridControl17, 428, 4),
-                (this.groupControl11, "Operatörler", this.gridControl9, 4, 148), (this.groupControl1, "Hariç Tutulan Operatörler", this.gridControl10, 428, 148) })
-            {
-                group.Text = text;
-                Add(this.xtraTabPage3, group, left, top, 420, 140);
-                grid.Dock = System.Windows.Forms.DockStyle.Fill;
-                group.Controls.Add(grid);
-            }
-            this.gridControl11.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xtraTabPage4.Controls.Add(this.gridControl11);
-            foreach (var (hidden, parent) in new (System.Windows.Forms.Control, System.Windows.Forms.Control)[] { (this.dtPayDate, this.xtraTabPage1), (this.clPayAmount, this.xtraTabPage1),
-                (this.calcEdit1, this.xtraTabPage1), (this.calcEdit2, this.xtraTabPage1), (this.calcEdit3, this.xtraTabPage1), (this.calcEdit4, this.xtraTabPage1), (this.dateEdit3, this.xtraTabPage1),
-                (this.textEdit1, this.xtraTabPage1), (this.lookUpEdit6, this.xtraTabPage1), (this.checkEdit2, this.xtraTabPage1), (this.checkEdit26, this.xtraTabPage1),
-                (this.labelControl6, this.xtraTabPage1), (this.labelControl9, this.xtraTabPage1), (this.labelControl10, this.xtraTabPage1), (this.labelControl11, this.xtraTabPage1),
-                (this.labelControl12, this.xtraTabPage1), (this.labelControl13, this.xtraTabPage1), (this.labelControl14, this.xtraTabPage1), (this.labelControl15, this.xtraTabPage1),
-                (this.labelControl16, this.xtraTabPage1), (this.labelControl17, this.xtraTabPage1), (this.labelControl20, this.xtraTabPage1), (this.labelControl21, this.xtraTabPage1),
-                (this.labelControl28, this.xtraTabPage1), (this.labelControl38, this.xtraTabPage1), (this.memoEdit2, this.xtraTabPage2) })
-            {
-                hidden.Visible = false;
-                parent.Controls.Add(hidden);
-            }
+            PacketOperators(this.xtraTabPage3, this.xtraTabPage4, new TickGrid(this.groupControl9, this.gridControl16, this.gridView9, this.repositoryItemCheckEdit18),
+                new TickGrid(this.groupControl14, this.gridControl17, this.gridView27, this.repositoryItemCheckEdit19), new TickGrid(this.groupControl11, this.gridControl9, this.gridView19, this.repositoryItemCheckEdit7),
+                new TickGrid(this.groupControl1, this.gridControl10, this.gridView20, this.repositoryItemCheckEdit8),
+                new[] { this.gridColumn44, this.gridColumn46, this.gridColumn139, this.colNationality, this.gridColumn3 }, new[] { this.gridColumn45, this.gridColumn49 },
+                new[] { this.gridColumn20, this.colCode5, this.colMarketId1, this.colGroupId, this.colRecId4 }, new[] { this.gridColumn21, this.gridColumn22, this.gridColumn23, this.gridColumn24, this.gridColumn25 },
+                this.gridControl11, this.gridView21, new[] { this.gridColumn27, this.gridColumn28, this.gridColumn29, this.gridColumn30 },
+                new[] { this.repositoryItemLookUpEdit26, this.repositoryItemLookUpEdit16, this.repositoryItemLookUpEdit18, this.repositoryItemLookUpEdit20 }, this.marketBindingSource,
+                new[] { this.repositoryItemLookUpEdit17, this.repositoryItemLookUpEdit19, this.repositoryItemLookUpEdit21 }, this.OperatorPriceGroupSource);
+            HideIn(this.xtraTabPage1, this.dtPayDate, this.clPayAmount, this.calcEdit1, this.calcEdit2, this.calcEdit3, this.calcEdit4, this.dateEdit3, this.textEdit1, this.lookUpEdit6, this.checkEdit2,
+                this.checkEdit26, this.labelControl6, this.labelControl9, this.labelControl10, this.labelControl11, this.labelControl12, this.labelControl13, this.labelControl14, this.labelControl15,
+                this.labelControl16, this.labelControl17, this.labelControl20, this.labelControl21, this.labelControl28, this.labelControl38);
+            HideIn(this.xtraTabPage2, this.memoEdit2);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

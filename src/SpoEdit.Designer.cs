@@ -1,5 +1,7 @@
 // Designer part of SpoEdit: creates the controls its other pieces declare, joins grids, views,
 // columns, bars and tabs, and wires the handlers those pieces hold.
+using static BelteTix.CardLayout;
+
 namespace BelteTix
 {
     partial class SpoEdit
@@ -673,37 +675,12 @@ namespace BelteTix
             this.gridControl10.DataSource = this.haricSource;
             this.gridControl16.DataSource = this.MarketViewSource;
             this.gridControl17.DataSource = this.GroupViewSource;
-            // the grids over the lists the offer's code fills: its room types (the bought offer's beside them), the markets,
-            // operator groups, operators and excluded operators to tick and the operators the ticks select, its releases (with
-            // the room pickers of their drop-downs) and golf periods; ticks, codes, a market's parent market and an operator's
-            // market and group by their codes. The markets' nationality (none of theirs) and the ids are not shown, nor are the
-            // columns of which no code says what they hold.
-            void Column(DevExpress.XtraGrid.Views.Grid.GridView view, DevExpress.XtraGrid.Columns.GridColumn column, string field, string caption, int index = -1, DevExpress.XtraEditors.Repository.RepositoryItem edit = null)
-            {
-                view.Columns.Add(column);
-                column.FieldName = field;
-                column.Caption = caption;
-                column.Visible = index >= 0;
-                column.VisibleIndex = index;
-                if (edit == null) return;
-                column.ColumnEdit = edit;
-                view.GridControl?.RepositoryItems.Add(edit);
-            }
-            void Codes(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit edit, System.Windows.Forms.BindingSource source)
-            {
-                edit.DataSource = source;
-                edit.ValueMember = "RecId";
-                edit.DisplayMember = "Code";
-            }
-            Column(this.gridView1, this.colCode, "Code", "Kod", 0);
-            Column(this.gridView1, this.colRemark, "Remark", "Açıklama", 1);
-            Column(this.gridView2, this.colCode2, "Code", "Kod", 0);
-            Column(this.gridView2, this.colRemark2, "Remark", "Açıklama", 1);
-            Column(this.gridLookUpEdit1View, this.colCode1, "Code", "Kod", 0);
-            Column(this.gridLookUpEdit1View, this.colRemark1, "Remark", "Açıklama", 1);
-            this.code1LookUpEdit.Properties.PopupView = this.gridLookUpEdit1View;
-            this.code2LookUpEdit.Properties.PopupView = this.gridView1;
-            this.code3LookUpEdit.Properties.PopupView = this.gridView2;
+            // the grids over the lists the offer's code fills: the code and hotel lookups' codes and names, its room types (the
+            // bought offer's beside them), its releases (with the room pickers of their drop-downs) and golf periods, and on the
+            // operator page (PacketOperators places it) the markets, operator groups, operators and excluded operators to tick
+            // and the operators the ticks select. The ids are not shown, nor are the columns of which no code says what they hold.
+            CodeViews((this.code1LookUpEdit, this.gridLookUpEdit1View, this.colCode1, this.colRemark1), (this.code2LookUpEdit, this.gridView1, this.colCode, this.colRemark),
+                (this.code3LookUpEdit, this.gridView2, this.colCode2, this.colRemark2));
             Column(this.gridView3, this.colHotelCode, "HotelCode", "Otel Kodu", 0);
             Column(this.gridView3, this.colHotelName, "HotelName", "Otel Adı", 1);
             this.hotelSearchLookUpEdit.Properties.View = this.gridView3;
@@ -713,29 +690,6 @@ namespace BelteTix
             Column(this.gridView4, this.gridColumn3, "", "");
             Column(this.gridView4, this.gridColumn4, "", "");
             Column(this.gridView4, this.gridColumn5, "", "");
-            Column(this.gridView9, this.gridColumn44, "Check", "Seç", 0, this.repositoryItemCheckEdit18);
-            Column(this.gridView9, this.gridColumn46, "Code", "Market", 1);
-            Column(this.gridView9, this.gridColumn6, "ParentId", "Üst Market", 2, this.repositoryItemLookUpEdit26);
-            Column(this.gridView9, this.gridColumn139, "MarketId", "Market No");
-            Column(this.gridView9, this.colNationality, "Nationality", "Uyruk");
-            Column(this.gridView27, this.gridColumn45, "Check", "Seç", 0, this.repositoryItemCheckEdit19);
-            Column(this.gridView27, this.gridColumn49, "Code", "Operatör Grubu", 1);
-            Column(this.gridView19, this.gridColumn20, "Check", "Seç", 0, this.repositoryItemCheckEdit7);
-            Column(this.gridView19, this.colCode5, "Code", "Operatör", 1);
-            Column(this.gridView19, this.colMarketId1, "MarketId", "Market", 2, this.repositoryItemLookUpEdit16);
-            Column(this.gridView19, this.colGroupId, "GroupId", "Operatör Grubu", 3, this.repositoryItemLookUpEdit17);
-            Column(this.gridView19, this.colRecId4, "RecId", "Operatör No");
-            Column(this.gridView20, this.gridColumn21, "Check", "Hariç", 0, this.repositoryItemCheckEdit8);
-            Column(this.gridView20, this.gridColumn22, "Code", "Operatör", 1);
-            Column(this.gridView20, this.gridColumn23, "MarketId", "Market", 2, this.repositoryItemLookUpEdit18);
-            Column(this.gridView20, this.gridColumn24, "GroupId", "Operatör Grubu", 3, this.repositoryItemLookUpEdit19);
-            Column(this.gridView20, this.gridColumn25, "RecId", "Operatör No");
-            Column(this.gridView21, this.gridColumn27, "Code", "Operatör", 0);
-            Column(this.gridView21, this.gridColumn28, "MarketId", "Market", 1, this.repositoryItemLookUpEdit20);
-            Column(this.gridView21, this.gridColumn29, "GroupId", "Operatör Grubu", 2, this.repositoryItemLookUpEdit21);
-            Column(this.gridView21, this.gridColumn30, "", "");
-            foreach (var markets in new[] { this.repositoryItemLookUpEdit26, this.repositoryItemLookUpEdit16, this.repositoryItemLookUpEdit18, this.repositoryItemLookUpEdit20 }) Codes(markets, this.marketBindingSource);
-            foreach (var groups in new[] { this.repositoryItemLookUpEdit17, this.repositoryItemLookUpEdit19, this.repositoryItemLookUpEdit21 }) Codes(groups, this.bindingSource3);
             Column(this.gridView14, this.colBeginDate1, "BeginDate", "Başlangıç", 0, this.repositoryItemDateEdit3);
             Column(this.gridView14, this.colEndDate1, "EndDate", "Bitiş", 1, this.repositoryItemDateEdit4);
             Column(this.gridView14, this.colDayNumber, "DayNumber", "Gün", 2);
@@ -828,22 +782,6 @@ namespace BelteTix
             // (picked in a drop-down) with Ekle over the releases (whose rooms are picked in the cell's drop-down) and Sil. The
             // golf page: the golf packet over the golf periods, whose right-click menu deletes one. The editors no code binds,
             // fills or reads (and their labels and groups) and the buttons without a handler are hidden.
-            void Add(System.Windows.Forms.Control parent, System.Windows.Forms.Control control, int left, int top, int width, int height)
-            {
-                control.SetBounds(left, top, width, height);
-                parent.Controls.Add(control);
-            }
-            void Caption(System.Windows.Forms.Control parent, DevExpress.XtraEditors.LabelControl label, string text, int left, int top)
-            {
-                label.Text = text;
-                label.Location = new System.Drawing.Point(left, top + 3);
-                parent.Controls.Add(label);
-            }
-            void Fill(System.Windows.Forms.Control parent, System.Windows.Forms.Control control, System.Windows.Forms.DockStyle dock = System.Windows.Forms.DockStyle.Fill)
-            {
-                control.Dock = dock;
-                parent.Controls.Add(control);
-            }
             Caption(this, this.labelControl2, "Adı", 12, 36);
             Add(this, this.textEdit2, 90, 36, 330, 20);
             Caption(this, this.labelControl8, "Yetki Kodu", 450, 36);
@@ -852,13 +790,7 @@ namespace BelteTix
             Add(this, this.hotelSearchLookUpEdit, 90, 62, 330, 20);
             this.checkEdit3.Text = "Golf";
             Add(this, this.checkEdit3, 450, 62, 200, 20);
-            foreach (var (label, text, box, lookup, left) in new (DevExpress.XtraEditors.LabelControl, string, System.Windows.Forms.Control, System.Windows.Forms.Control, int)[] {
-                (this.labelControl3, "Kod 1:", this.code1TextEdit, this.code1LookUpEdit, 12), (this.labelControl4, "Kod 2:", this.code2TextEdit, this.code2LookUpEdit, 300), (this.labelControl5, "Kod 3:", this.code3TextEdit, this.code3LookUpEdit, 588) })
-            {
-                Caption(this, label, text, left, 88);
-                Add(this, box, left + 78, 88, 200, 20);
-                Add(this, lookup, left + 78, 88, 200, 20);
-            }
+            CodeRow(this, 88, (this.labelControl3, this.code1TextEdit, this.code1LookUpEdit), (this.labelControl4, this.code2TextEdit, this.code2LookUpEdit), (this.labelControl5, this.code3TextEdit, this.code3LookUpEdit));
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.tabRoomType, this.xtraTabPage3, this.tabOperator, this.tabRelease, this.tabGolf });
             this.xtraTabPage1.Text = "Genel";
             this.tabRoomType.Text = "Oda Tipleri";
@@ -912,17 +844,14 @@ namespace BelteTix
             Fill(this.tabOperator, this.xtraTabControl2);
             Fill(this.tabOperator, this.panelControl1, System.Windows.Forms.DockStyle.Top);
             this.xtraTabControl2.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage4, this.xtraTabPage5 });
-            this.xtraTabPage4.Text = "Seçim";
-            this.xtraTabPage5.Text = "Seçilen Operatörler";
-            foreach (var (group, text, grid, left, top) in new (DevExpress.XtraEditors.GroupControl, string, System.Windows.Forms.Control, int, int)[] {
-                (this.groupControl7, "Marketler", this.gridControl16, 4, 4), (this.groupControl8, "Operatör Grupları", this.gridControl17, 428, 4),
-                (this.groupControl11, "Operatörler", this.gridControl9, 4, 156), (this.groupControl6, "Hariç Tutulan Operatörler", this.gridControl10, 428, 156) })
-            {
-                group.Text = text;
-                Add(this.xtraTabPage4, group, left, top, 420, 148);
-                Fill(group, grid);
-            }
-            Fill(this.xtraTabPage5, this.gridControl11);
+            PacketOperators(this.xtraTabPage4, this.xtraTabPage5, new TickGrid(this.groupControl7, this.gridControl16, this.gridView9, this.repositoryItemCheckEdit18),
+                new TickGrid(this.groupControl8, this.gridControl17, this.gridView27, this.repositoryItemCheckEdit19), new TickGrid(this.groupControl11, this.gridControl9, this.gridView19, this.repositoryItemCheckEdit7),
+                new TickGrid(this.groupControl6, this.gridControl10, this.gridView20, this.repositoryItemCheckEdit8),
+                new[] { this.gridColumn44, this.gridColumn46, this.gridColumn6, this.colNationality, this.gridColumn139 }, new[] { this.gridColumn45, this.gridColumn49 },
+                new[] { this.gridColumn20, this.colCode5, this.colMarketId1, this.colGroupId, this.colRecId4 }, new[] { this.gridColumn21, this.gridColumn22, this.gridColumn23, this.gridColumn24, this.gridColumn25 },
+                this.gridControl11, this.gridView21, new[] { this.gridColumn27, this.gridColumn28, this.gridColumn29, this.gridColumn30 },
+                new[] { this.repositoryItemLookUpEdit26, this.repositoryItemLookUpEdit16, this.repositoryItemLookUpEdit18, this.repositoryItemLookUpEdit20 }, this.marketBindingSource,
+                new[] { this.repositoryItemLookUpEdit17, this.repositoryItemLookUpEdit19, this.repositoryItemLookUpEdit21 }, this.bindingSource3);
             this.splitContainerControl4.Horizontal = false;
             this.splitContainerControl4.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainerControl4.SplitterPosition = 34;
@@ -953,16 +882,10 @@ namespace BelteTix
             Fill(this.tabGolf, golfPacket, System.Windows.Forms.DockStyle.Top);
             Caption(golfPacket, this.labelControl15, "Golf Paketi", 8, 7);
             Add(golfPacket, this.searchLookUpEdit1, 90, 7, 250, 20);
-            foreach (var (hidden, parent) in new (System.Windows.Forms.Control, System.Windows.Forms.Control)[] { (this.simpleButton3, this.splitContainerControl1.Panel1), (this.simpleButton4, this.splitContainerControl1.Panel1),
-                (this.simpleButton5, this.splitContainerControl1.Panel1), (this.calcEdit1, this.splitContainerControl1.Panel1), (this.calcEdit2, this.splitContainerControl1.Panel1),
-                (this.checkEdit2, this.splitContainerControl1.Panel1), (this.textEdit1, this.splitContainerControl1.Panel1), (this.labelControl14, this.splitContainerControl1.Panel1),
-                (this.labelControl21, this.splitContainerControl1.Panel1), (this.simpleButton22, this.splitContainerControl4.Panel1), (this.dateEdit3, this.xtraTabPage1), (this.labelControl10, this.xtraTabPage1),
-                (this.labelControl1, this.xtraTabPage1), (this.labelControl6, this.xtraTabPage1), (this.labelControl11, this.xtraTabPage1), (this.labelControl28, this.xtraTabPage1),
-                (this.labelControl13, this.xtraTabPage1), (this.checkEdit26, this.xtraTabPage1), (this.groupControl9, this.xtraTabPage1), (this.memoEdit2, this.xtraTabPage3), (this.memoEdit3, this.xtraTabPage3) })
-            {
-                hidden.Visible = false;
-                parent.Controls.Add(hidden);
-            }
+            HideIn(this.splitContainerControl1.Panel1, this.simpleButton3, this.simpleButton4, this.simpleButton5, this.calcEdit1, this.calcEdit2, this.checkEdit2, this.textEdit1, this.labelControl14, this.labelControl21);
+            HideIn(this.splitContainerControl4.Panel1, this.simpleButton22);
+            HideIn(this.xtraTabPage1, this.dateEdit3, this.labelControl10, this.labelControl1, this.labelControl6, this.labelControl11, this.labelControl28, this.labelControl13, this.checkEdit26, this.groupControl9);
+            HideIn(this.xtraTabPage3, this.memoEdit2, this.memoEdit3);
             this.groupControl9.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl18, this.dtPayDate, this.labelControl19, this.clPayAmount });
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);

@@ -1,5 +1,7 @@
 // The designer part of VehicleEdit that the first commit lacks: it creates the controls the other
 // parts declare, joins grids, views, columns, bars and bindings, and wires the handlers they hold.
+using static BelteTix.CardLayout;
+
 namespace BelteTix
 {
     partial class VehicleEdit
@@ -729,13 +731,8 @@ namespace BelteTix
             this.xtraTabPage5.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1 });
             this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabPage6.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2 });
-            void Place(DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row)
-            {
-                int left = 12 + column * 360, top = 14 + row * 26;
-                if (label != null) { label.Text = text; label.Location = new System.Drawing.Point(left, top + 3); this.xtraTabPage1.Controls.Add(label); }
-                edit.SetBounds(left + 110, top, 220, 20);
-                this.xtraTabPage1.Controls.Add(edit);
-            }
+            void Place(DevExpress.XtraEditors.LabelControl label, string text, System.Windows.Forms.Control edit, int column, int row) =>
+                Captioned(this.xtraTabPage1, label, text, edit, 12 + column * 360, 14 + row * 26);
             Place(this.labelControl26, "Kod", this.CodetextEdit1, 0, 0);
             Place(this.labelControl27, "Plaka", this.plateTextEdit, 1, 0);
             Place(this.labelControl28, "Marka", this.markTextEdit, 0, 1);
@@ -751,12 +748,8 @@ namespace BelteTix
             Place(null, "", this.code2LookUpEdit, 0, 5);
             Place(this.labelControl5, "Kod 3:", this.code3TextEdit, 1, 5);
             Place(null, "", this.code3LookUpEdit, 1, 5);
-            foreach (var hidden in new System.Windows.Forms.Control[] { this.labelControl33, this.labelControl34, this.labelControl35, this.labelControl36, this.labelControl37, this.labelControl38, this.labelControl39, this.labelControl40,
-                this.textEdit1, this.spinEdit1, this.spinEdit2, this.lookUpEdit1, this.lookUpEdit2, this.lookUpEdit3, this.calcEdit24, this.notesTextEdit, this.checkEdit2 })
-            {
-                hidden.Visible = false;
-                this.xtraTabPage1.Controls.Add(hidden);
-            }
+            HideIn(this.xtraTabPage1, this.labelControl33, this.labelControl34, this.labelControl35, this.labelControl36, this.labelControl37, this.labelControl38, this.labelControl39, this.labelControl40,
+                this.textEdit1, this.spinEdit1, this.spinEdit2, this.lookUpEdit1, this.lookUpEdit2, this.lookUpEdit3, this.calcEdit24, this.notesTextEdit, this.checkEdit2);
             // VehicleEdit
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
