@@ -138,8 +138,9 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Clicks New on the list and fills the edit screen it opens (a dialog) as a user does: the
-        /// hotel, the dates and a board; then saves, confirming.</summary>
-        static List<string> NewStopSale(ResStopSaleList list, int hotelId, DateTime begin, DateTime end, bool chooseBoard)
+        /// hotel picked from its list, the dates, an operator ticked on the operators page and the first board
+        /// ticked beside the rooms; then saves, confirming.</summary>
+        static List<string> NewStopSale(ResStopSaleList list, int hotelId, DateTime begin, DateTime end, bool chooseBoard, string operatorCode = null)
         {
             // the code captions of the stop-sale form, as MainForm_Load makes them for every coded form
             foreach (var code in new[] { "Code1", "Code2", "Code3" })
@@ -148,10 +149,15 @@ namespace BelteTix.Tests
             return Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem1").PerformClick(), dialog =>
             {
                 var edit = (ResStopSaleEdit)dialog;
-                Field<SearchLookUpEdit>(edit, "hotelSearchLookUpEdit").EditValue = hotelId;
-                Field<DateEdit>(edit, "beginDateEdit").EditValue = begin;
-                Field<DateEdit>(edit, "endDateEdit").EditValue = end;
-                if (chooseBoard) Field<List<OperatorView>>(edit, "boardView").First().Check = true;
+                GridUser.Pick(Field<SearchLookUpEdit>(edit, "hotelSearchLookUpEdit"), BelteTixMain.hotelList.Single(h => h.RecId == hotelId).HotelName);
+                GridUser.Write(Field<DateEdit>(edit, "beginDateEdit"), begin);
+                GridUser.Write(Field<DateEdit>(edit, "endDateEdit"), end);
+                if (operatorCode != null)
+                {
+                    var operators = Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl9");
+                    GridUser.Tick(operators, GridUser.Row(operators, "Code", operatorCode), "Check");
+                }
+                if (chooseBoard) GridUser.Tick(Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl1"), 0, "Check");
                 edit.ValidateChildren(ValidationConstraints.None); // the entries reach the record as the user leaves each field
                 Field<BarButtonItem>(edit, "barButtonItem1").PerformClick();
                 if (!edit.IsDisposed) edit.Close();
@@ -165,15 +171,17 @@ namespace BelteTix.Tests
             TestSession.Grant("StopSale");
             BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" } };
             BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
+            var tui = ReportData.Operator("TUI");
             using (var list = Open())
             {
-                var shown = NewStopSale(list, 7, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true);
+                var shown = NewStopSale(list, 7, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true, "TUI");
 
                 Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
                 var stored = BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single();
                 Assert.Equal(new DateTime(2031, 6, 1), stored.BeginDate);
                 Assert.Equal(new DateTime(2031, 6, 10), stored.EndDate);
                 Assert.Equal(new[] { 2 }, BelteTixMain.rClient.GetStopSale(stored.RecId).StopSaleBoards.Select(b => b.BoardId).ToArray());
+                Assert.Equal(new int?[] { tui.RecId }, BelteTixMain.rClient.GetStopSale(stored.RecId).StopSaleOperators.Select(o => o.OperatorId).ToArray());
                 Assert.Equal(1, Field<GridView>(list, "gridView1").RowCount);
             }
         }
