@@ -227,22 +227,16 @@ namespace BelteTix
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.barButtonItem1.Caption = "barButtonItem1";
             this.barButtonItem1.Id = 0;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem2.Caption = "barButtonItem2";
             this.barButtonItem2.Id = 1;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem3.Caption = "barButtonItem3";
             this.barButtonItem3.Id = 2;
             this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem4.Caption = "barButtonItem4";
             this.barButtonItem4.Id = 3;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem5.Caption = "barButtonItem5";
             this.barButtonItem5.Id = 4;
             this.barButtonItem5.Name = "barButtonItem5";
-            this.barButtonItem6.Caption = "barButtonItem6";
             this.barButtonItem6.Id = 5;
             this.barButtonItem6.Name = "barButtonItem6";
             this.barManager1.MaxItemId = 6;
@@ -290,11 +284,8 @@ namespace BelteTix
             this.searchLookUpEdit9View.Name = "searchLookUpEdit9View";
             this.searchLookUpEdit9.Properties.PopupView = this.searchLookUpEdit9View;
             this.bandedGridView1.Bands.Add(this.gridBand1);
-            this.gridBand1.Caption = "gridBand1";
             this.bandedGridView1.Bands.Add(this.gridBand2);
-            this.gridBand2.Caption = "gridBand2";
             this.bandedGridView1.Bands.Add(this.gridBand3);
-            this.gridBand3.Caption = "gridBand3";
             this.colRemark.Caption = "Remark";
             this.colRemark.FieldName = "Remark";
             this.colRemark.Name = "colRemark";
@@ -380,15 +371,12 @@ namespace BelteTix
             this.colDepTime.Name = "colDepTime";
             this.colDepTime.Visible = true;
             this.colDepTime.VisibleIndex = 4;
-            this.gridColumn2.Caption = "gridColumn2";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 0;
-            this.gridColumn3.Caption = "gridColumn3";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 1;
-            this.gridColumn5.Caption = "gridColumn5";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 2;
@@ -424,8 +412,8 @@ namespace BelteTix
             this.colAuthorizedPerson.VisibleIndex = 3;
             this.colBeginDate.ColumnEdit = this.repositoryItemDateEdit2;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemDateEdit2);
-            this.colDepTime.ColumnEdit = this.repositoryItemDateEdit3;
-            this.gridControl2.RepositoryItems.Add(this.repositoryItemDateEdit3);
+            this.colDepTime.ColumnEdit = this.repositoryItemTimeEdit2;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemTimeEdit2);
             this.colMainClassId1.ColumnEdit = this.repositoryItemLookUpEdit10;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit10);
             this.colSubClassId1.ColumnEdit = this.repositoryItemLookUpEdit11;
@@ -455,7 +443,6 @@ namespace BelteTix
             this.code3LookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.FlightSource, "Code3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
             // radioGroup2
             this.radioGroup2.Name = "radioGroup2";
             // radioGroup1: the flight's direction (RoundTrip 0 outbound, 1 return; Load names 0 "Geliş" where the program is not the outgoing one)
@@ -468,35 +455,28 @@ namespace BelteTix
             this.searchLookUpEdit3.Name = "searchLookUpEdit3";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
             // searchLookUpEdit2
             this.searchLookUpEdit2.Name = "searchLookUpEdit2";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
             // searchLookUpEdit1
             this.searchLookUpEdit1.Name = "searchLookUpEdit1";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
             // textEdit1
             this.textEdit1.Name = "textEdit1";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
             // code1TextEdit
             this.code1TextEdit.Name = "code1TextEdit";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
             // code2TextEdit
             this.code2TextEdit.Name = "code2TextEdit";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
             // code3TextEdit
             this.code3TextEdit.Name = "code3TextEdit";
             // code1LookUpEdit
@@ -509,15 +489,12 @@ namespace BelteTix
             this.code3LookUpEdit.Name = "code3LookUpEdit";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
             // memoEdit1
             this.memoEdit1.Name = "memoEdit1";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // textEdit2
@@ -526,16 +503,13 @@ namespace BelteTix
             this.popupContainerControl1.Name = "popupContainerControl1";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
             // AllcheckEdit8
             this.AllcheckEdit8.Name = "AllcheckEdit8";
-            this.AllcheckEdit8.Text = "All";
+            this.AllcheckEdit8.Text = "Tümü";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
             // BitdateEdit2
             this.BitdateEdit2.Name = "BitdateEdit2";
             // BasdateEdit1
@@ -563,32 +537,26 @@ namespace BelteTix
             this.chMonday.Text = "1";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
             // FdateEdit1
             this.FdateEdit1.Name = "FdateEdit1";
             // FdateEdit2
             this.FdateEdit2.Name = "FdateEdit2";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
             // dateEdit2
             this.dateEdit2.Name = "dateEdit2";
             // dateEdit1
             this.dateEdit1.Name = "dateEdit1";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Text = "labelControl18";
             // labelControl17
             this.labelControl17.Name = "labelControl17";
-            this.labelControl17.Text = "labelControl17";
             // lookUpEdit1
             this.lookUpEdit1.Name = "lookUpEdit1";
             // labelControl19
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Text = "labelControl19";
             // panelControl2
             this.panelControl2.Name = "panelControl2";
             // panelControl1
@@ -597,197 +565,160 @@ namespace BelteTix
             this.gridControl1.Name = "gridControl1";
             // labelControl20
             this.labelControl20.Name = "labelControl20";
-            this.labelControl20.Text = "labelControl20";
             // calcSeatnumber
             this.calcSeatnumber.Name = "calcSeatnumber";
             // labelControl21
             this.labelControl21.Name = "labelControl21";
-            this.labelControl21.Text = "labelControl21";
             // searchLookUpEdit9
             this.searchLookUpEdit9.Name = "searchLookUpEdit9";
             // textEdit3
             this.textEdit3.Name = "textEdit3";
             // labelControl22
             this.labelControl22.Name = "labelControl22";
-            this.labelControl22.Text = "labelControl22";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
             // checkEdit2
             this.checkEdit2.Name = "checkEdit2";
-            this.checkEdit2.Text = "checkEdit2";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
-            this.labelControl6.Location = new System.Drawing.Point(8, 42);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.radioGroup2.Location = new System.Drawing.Point(126, 42);
-            this.radioGroup2.Size = new System.Drawing.Size(240, 30);
-            this.radioGroup1.Location = new System.Drawing.Point(374, 42);
-            this.radioGroup1.Size = new System.Drawing.Size(240, 30);
-            this.searchLookUpEdit3.Location = new System.Drawing.Point(622, 42);
-            this.searchLookUpEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(790, 42);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit2.Location = new System.Drawing.Point(908, 42);
-            this.searchLookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl3.Location = new System.Drawing.Point(8, 78);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit1.Location = new System.Drawing.Point(126, 78);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(294, 78);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.textEdit1.Location = new System.Drawing.Point(412, 78);
-            this.textEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl1.Location = new System.Drawing.Point(580, 78);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.labelControl8.Location = new System.Drawing.Point(698, 78);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.code1TextEdit.Location = new System.Drawing.Point(816, 78);
-            this.code1TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl9.Location = new System.Drawing.Point(984, 78);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.code2TextEdit.Location = new System.Drawing.Point(8, 104);
-            this.code2TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl10.Location = new System.Drawing.Point(176, 104);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.code3TextEdit.Location = new System.Drawing.Point(294, 104);
-            this.code3TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.code1LookUpEdit.Location = new System.Drawing.Point(462, 104);
-            this.code1LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.code2LookUpEdit.Location = new System.Drawing.Point(630, 104);
-            this.code2LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.yetkiKoduLookUpEdit.Location = new System.Drawing.Point(798, 104);
-            this.yetkiKoduLookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.code3LookUpEdit.Location = new System.Drawing.Point(966, 104);
-            this.code3LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl11.Location = new System.Drawing.Point(8, 130);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.labelControl7.Location = new System.Drawing.Point(126, 130);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.memoEdit1.Location = new System.Drawing.Point(244, 130);
-            this.memoEdit1.Size = new System.Drawing.Size(300, 60);
-            this.labelControl12.Location = new System.Drawing.Point(552, 130);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.gridControl2.Location = new System.Drawing.Point(8, 196);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.textEdit2.Location = new System.Drawing.Point(716, 196);
-            this.textEdit2.Size = new System.Drawing.Size(160, 20);
-            this.popupContainerControl1.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl1.Visible = false;
-            this.panelControl2.Location = new System.Drawing.Point(8, 462);
-            this.panelControl2.Size = new System.Drawing.Size(560, 240);
-            this.panelControl1.Location = new System.Drawing.Point(576, 462);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.simpleButton1.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.AllcheckEdit8.Location = new System.Drawing.Point(116, 8);
-            this.AllcheckEdit8.Size = new System.Drawing.Size(140, 20);
-            this.labelControl14.Location = new System.Drawing.Point(264, 8);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.labelControl13.Location = new System.Drawing.Point(382, 8);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.BitdateEdit2.Location = new System.Drawing.Point(500, 8);
-            this.BitdateEdit2.Size = new System.Drawing.Size(160, 20);
-            this.BasdateEdit1.Location = new System.Drawing.Point(668, 8);
-            this.BasdateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.chSunday.Location = new System.Drawing.Point(836, 8);
-            this.chSunday.Size = new System.Drawing.Size(140, 20);
-            this.chSaturday.Location = new System.Drawing.Point(8, 38);
-            this.chSaturday.Size = new System.Drawing.Size(140, 20);
-            this.chFriday.Location = new System.Drawing.Point(156, 38);
-            this.chFriday.Size = new System.Drawing.Size(140, 20);
-            this.chThursday.Location = new System.Drawing.Point(304, 38);
-            this.chThursday.Size = new System.Drawing.Size(140, 20);
-            this.chWednesday.Location = new System.Drawing.Point(452, 38);
-            this.chWednesday.Size = new System.Drawing.Size(140, 20);
-            this.chTuesday.Location = new System.Drawing.Point(600, 38);
-            this.chTuesday.Size = new System.Drawing.Size(140, 20);
-            this.chMonday.Location = new System.Drawing.Point(748, 38);
-            this.chMonday.Size = new System.Drawing.Size(140, 20);
-            this.labelControl15.Location = new System.Drawing.Point(896, 38);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.labelControl16.Location = new System.Drawing.Point(8, 64);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.FdateEdit1.Location = new System.Drawing.Point(126, 64);
-            this.FdateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.FdateEdit2.Location = new System.Drawing.Point(294, 64);
-            this.FdateEdit2.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton2.Location = new System.Drawing.Point(462, 64);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.dateEdit2.Location = new System.Drawing.Point(570, 64);
-            this.dateEdit2.Size = new System.Drawing.Size(160, 20);
-            this.dateEdit1.Location = new System.Drawing.Point(738, 64);
-            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl18.Location = new System.Drawing.Point(906, 64);
-            this.labelControl18.Size = new System.Drawing.Size(110, 20);
-            this.labelControl17.Location = new System.Drawing.Point(8, 94);
-            this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit1.Location = new System.Drawing.Point(126, 94);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl19.Location = new System.Drawing.Point(294, 94);
-            this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.AllcheckEdit8, this.labelControl14, this.labelControl13, this.BitdateEdit2, this.BasdateEdit1, this.chSunday, this.chSaturday, this.chFriday, this.chThursday, this.chWednesday, this.chTuesday, this.chMonday, this.labelControl15, this.labelControl16, this.FdateEdit1, this.FdateEdit2, this.simpleButton2 });
-            // the flight's validity dates and meeting place on the form's own panel
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.dateEdit2, this.dateEdit1, this.labelControl18, this.labelControl17, this.lookUpEdit1, this.labelControl19 });
-            this.gridControl1.Location = new System.Drawing.Point(8, 8);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.labelControl20.Location = new System.Drawing.Point(716, 8);
-            this.labelControl20.Size = new System.Drawing.Size(110, 20);
-            this.calcSeatnumber.Location = new System.Drawing.Point(834, 8);
-            this.calcSeatnumber.Size = new System.Drawing.Size(160, 20);
-            this.labelControl21.Location = new System.Drawing.Point(8, 274);
-            this.labelControl21.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit9.Location = new System.Drawing.Point(126, 274);
-            this.searchLookUpEdit9.Size = new System.Drawing.Size(160, 20);
-            this.textEdit3.Location = new System.Drawing.Point(294, 274);
-            this.textEdit3.Size = new System.Drawing.Size(160, 20);
-            this.labelControl22.Location = new System.Drawing.Point(462, 274);
-            this.labelControl22.Size = new System.Drawing.Size(110, 20);
-            this.checkEdit1.Location = new System.Drawing.Point(580, 274);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.checkEdit2.Location = new System.Drawing.Point(728, 274);
-            this.checkEdit2.Size = new System.Drawing.Size(140, 20);
-            this.labelControl5.Location = new System.Drawing.Point(876, 274);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1, this.labelControl20, this.calcSeatnumber, this.labelControl21, this.searchLookUpEdit9, this.textEdit3, this.labelControl22, this.checkEdit1, this.checkEdit2, this.labelControl5 });
-            // FlightEdit
+            // placing: the flight's code, company, airports, validity, meeting place, direction, authority, codes and
+            // remark on top and its weekly schedule (the panel a charter flight hides) under them, on one panel under the
+            // bar; the schedule wizard the bar's item opens lies over that panel's top left corner: its period, times and
+            // seat number, the weekdays it adds (ticks captioned with the day numbers the wizard reads back as each tick's
+            // day) and, for a charter flight, the seat classes of each day. radioGroup2, textEdit2, labelControl1 and the
+            // supplier, text and check editors of the schedule panel are read or bound by no code: not shown.
+            this.barButtonItem1.Caption = "Kaydet";
+            this.barButtonItem2.Caption = "Kapat";
+            this.barButtonItem3.Caption = "Uçuş Programı";
+            this.barButtonItem4.Caption = "Satır Sil";
+            this.barButtonItem5.Caption = "Uçuş Saatlerini Güncelle";
+            this.barButtonItem6.Caption = "Kaydet ve Yeni";
+            this.gridBand1.Caption = "Geçerlilik";
+            this.gridBand2.Caption = "Gün";
+            this.gridBand3.Caption = "Saatler";
+            this.colBeginDate.Caption = "Başlangıç";
+            this.colEndDate.Caption = "Bitiş";
+            this.colEndDate.ColumnEdit = this.repositoryItemDateEdit1;
+            this.colFlightDay.Caption = "Gün";
+            this.colFlightDay.ColumnEdit = this.repositoryItemLookUpEdit1;
+            this.repositoryItemLookUpEdit1.DataSource = this.weekDaysSource;
+            this.repositoryItemLookUpEdit1.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit1.DisplayMember = "Remark";
+            this.colArrTime.Caption = "Varış Saati";
+            this.colArrTime.ColumnEdit = this.repositoryItemTimeEdit1;
+            this.colDepTime.Caption = "Kalkış Saati";
+            this.gridControl2.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemDateEdit1, this.repositoryItemLookUpEdit1, this.repositoryItemTimeEdit1 });
+            this.gridColumn2.FieldName = "FlightClass";
+            this.gridColumn2.Caption = "Sınıf";
+            this.gridColumn3.FieldName = "SeatCapacity";
+            this.gridColumn3.Caption = "Kapasite";
+            this.gridColumn5.FieldName = "SeatFilledNumber";
+            this.gridColumn5.Caption = "Dolu Koltuk";
+            this.colMainClassId1.Caption = "Ana Sınıf";
+            this.colSubClassId1.Caption = "Alt Sınıf";
+            foreach (var (classes, source) in new[] { (this.repositoryItemLookUpEdit10, this.mainClassBindingSource), (this.repositoryItemLookUpEdit11, this.SubClassSource) })
+            {
+                classes.DataSource = source;
+                classes.ValueMember = "RecId";
+                classes.DisplayMember = "Name";
+            }
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(900, 620);
             this.KeyPreview = true;
             this.Name = "FlightEdit";
-            this.Text = "FlightEdit";
-            this.Controls.Add(this.labelControl6);
-            this.Controls.Add(this.radioGroup2);
-            this.Controls.Add(this.radioGroup1);
-            this.Controls.Add(this.searchLookUpEdit3);
-            this.Controls.Add(this.labelControl4);
-            this.Controls.Add(this.searchLookUpEdit2);
-            this.Controls.Add(this.labelControl3);
-            this.Controls.Add(this.searchLookUpEdit1);
-            this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.textEdit1);
-            this.Controls.Add(this.labelControl1);
-            this.Controls.Add(this.labelControl8);
-            this.Controls.Add(this.code1TextEdit);
-            this.Controls.Add(this.labelControl9);
-            this.Controls.Add(this.code2TextEdit);
-            this.Controls.Add(this.labelControl10);
-            this.Controls.Add(this.code3TextEdit);
-            this.Controls.Add(this.code1LookUpEdit);
-            this.Controls.Add(this.code2LookUpEdit);
-            this.Controls.Add(this.yetkiKoduLookUpEdit);
-            this.Controls.Add(this.code3LookUpEdit);
-            this.Controls.Add(this.labelControl11);
-            this.Controls.Add(this.labelControl7);
-            this.Controls.Add(this.memoEdit1);
-            this.Controls.Add(this.labelControl12);
-            this.Controls.Add(this.gridControl2);
-            this.Controls.Add(this.textEdit2);
-            this.Controls.Add(this.popupContainerControl1);
+            this.Text = "Uçuş";
             this.Controls.Add(this.panelControl2);
-            this.Controls.Add(this.panelControl1);
+            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (var (label, text, x, y) in new (DevExpress.XtraEditors.LabelControl, string, int, int)[] {
+                (this.labelControl2, "Uçuş Kodu", 10, 13), (this.labelControl3, "Uçuş Firması", 300, 13), (this.labelControl11, "Yetki", 610, 13),
+                (this.labelControl4, "Nereden", 10, 39), (this.labelControl6, "Nereye", 300, 39), (this.labelControl8, "Kod 1:", 610, 39),
+                (this.labelControl17, "Başlangıç Tarihi", 10, 65), (this.labelControl18, "Bitiş Tarihi", 300, 65), (this.labelControl9, "Kod 2:", 610, 65),
+                (this.labelControl19, "Karşılama Yeri", 10, 91), (this.labelControl5, "Gidiş/Dönüş:", 300, 91), (this.labelControl10, "Kod 3:", 610, 91),
+                (this.labelControl7, "Açıklama", 10, 121) })
+            {
+                this.panelControl2.Controls.Add(label);
+                label.Text = text;
+                label.Location = new System.Drawing.Point(x, y);
+            }
+            // a code shows its text box or, when it has preset values, its lookup on the same spot (the code hides the other)
+            foreach (var (edit, x, y, width) in new (DevExpress.XtraEditors.BaseEdit, int, int, int)[] {
+                (this.textEdit1, 110, 10, 170), (this.searchLookUpEdit1, 400, 10, 190), (this.yetkiKoduLookUpEdit, 680, 10, 200),
+                (this.searchLookUpEdit2, 110, 36, 170), (this.searchLookUpEdit3, 400, 36, 190), (this.code1TextEdit, 680, 36, 200), (this.code1LookUpEdit, 680, 36, 200),
+                (this.dateEdit1, 110, 62, 170), (this.dateEdit2, 400, 62, 190), (this.code2TextEdit, 680, 62, 200), (this.code2LookUpEdit, 680, 62, 200),
+                (this.lookUpEdit1, 110, 88, 170), (this.code3TextEdit, 680, 88, 200), (this.code3LookUpEdit, 680, 88, 200) })
+            {
+                this.panelControl2.Controls.Add(edit);
+                edit.Location = new System.Drawing.Point(x, y);
+                edit.Size = new System.Drawing.Size(width, 20);
+            }
+            this.panelControl2.Controls.Add(this.radioGroup1);
+            this.radioGroup1.Location = new System.Drawing.Point(400, 86);
+            this.radioGroup1.Size = new System.Drawing.Size(190, 24);
+            this.panelControl2.Controls.Add(this.memoEdit1);
+            this.memoEdit1.Location = new System.Drawing.Point(110, 118);
+            this.memoEdit1.Size = new System.Drawing.Size(770, 50);
+            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.radioGroup2, this.textEdit2, this.labelControl1 })
+            {
+                this.panelControl2.Controls.Add(unread);
+                unread.Visible = false;
+            }
+            // the weekly schedule
+            this.panelControl2.Controls.Add(this.panelControl1);
+            this.panelControl1.Location = new System.Drawing.Point(10, 178);
+            this.panelControl1.Size = new System.Drawing.Size(870, 400);
+            this.panelControl1.Controls.Add(this.gridControl2);
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.labelControl21, this.searchLookUpEdit9, this.textEdit3, this.labelControl22, this.checkEdit1, this.checkEdit2 })
+            {
+                this.panelControl1.Controls.Add(unread);
+                unread.Visible = false;
+            }
+            // the schedule wizard
+            this.panelControl2.Controls.Add(this.popupContainerControl1);
+            this.popupContainerControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+            this.popupContainerControl1.Size = new System.Drawing.Size(560, 320);
+            this.popupContainerControl1.Visible = false;
+            foreach (var (label, text, x, y) in new (DevExpress.XtraEditors.LabelControl, string, int, int)[] {
+                (this.labelControl13, "Başlangıç", 10, 13), (this.labelControl14, "Bitiş", 200, 13), (this.labelControl20, "Koltuk Sayısı", 390, 13),
+                (this.labelControl16, "Kalkış Saati", 10, 43), (this.labelControl15, "Varış Saati", 200, 43),
+                (this.labelControl12, "Günler (1 Pazartesi ... 7 Pazar)", 10, 73) })
+            {
+                this.popupContainerControl1.Controls.Add(label);
+                label.Text = text;
+                label.Location = new System.Drawing.Point(x, y);
+            }
+            foreach (var (edit, x, y, width) in new (DevExpress.XtraEditors.BaseEdit, int, int, int)[] {
+                (this.BasdateEdit1, 80, 10, 110), (this.BitdateEdit2, 275, 10, 100), (this.calcSeatnumber, 480, 10, 70),
+                (this.FdateEdit1, 80, 40, 110), (this.FdateEdit2, 275, 40, 100) })
+            {
+                this.popupContainerControl1.Controls.Add(edit);
+                edit.Location = new System.Drawing.Point(x, y);
+                edit.Size = new System.Drawing.Size(width, 20);
+            }
+            this.FdateEdit1.Properties.Mask.EditMask = "HH:mm";
+            this.FdateEdit2.Properties.Mask.EditMask = "HH:mm";
+            this.popupContainerControl1.Controls.Add(this.AllcheckEdit8);
+            this.AllcheckEdit8.Location = new System.Drawing.Point(10, 95);
+            this.AllcheckEdit8.Size = new System.Drawing.Size(60, 20);
+            var days = new[] { this.chMonday, this.chTuesday, this.chWednesday, this.chThursday, this.chFriday, this.chSaturday, this.chSunday };
+            for (int day = 0; day < days.Length; day++)
+            {
+                this.popupContainerControl1.Controls.Add(days[day]);
+                days[day].Location = new System.Drawing.Point(80 + day * 45, 95);
+                days[day].Size = new System.Drawing.Size(40, 20);
+            }
+            this.popupContainerControl1.Controls.Add(this.simpleButton1);
+            this.simpleButton1.Text = "Programa Ekle";
+            this.simpleButton1.Location = new System.Drawing.Point(10, 125);
+            this.simpleButton1.Size = new System.Drawing.Size(110, 24);
+            this.popupContainerControl1.Controls.Add(this.simpleButton2);
+            this.simpleButton2.Text = "Kapat";
+            this.simpleButton2.Location = new System.Drawing.Point(130, 125);
+            this.simpleButton2.Size = new System.Drawing.Size(80, 24);
+            this.popupContainerControl1.Controls.Add(this.gridControl1);
+            this.gridControl1.Location = new System.Drawing.Point(10, 160);
+            this.gridControl1.Size = new System.Drawing.Size(540, 150);
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

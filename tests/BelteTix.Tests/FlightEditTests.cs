@@ -42,7 +42,7 @@ namespace BelteTix.Tests
                 return Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), card =>
                 {
                     Fill(card, code, begin, end, company, from, to);
-                    Field<MemoEdit>(card, "memoEdit1").EditValue = "Morning rotation";
+                    GridUser.Write(Field<MemoEdit>(card, "memoEdit1"), "Morning rotation");
                     schedule?.Invoke(card);
                     Field<BarButtonItem>(card, saveItem).PerformClick();
                     if (!card.IsDisposed)
@@ -51,15 +51,15 @@ namespace BelteTix.Tests
             }
         }
 
-        /// <summary>A flight card's code, dates, company and airports typed in.</summary>
+        /// <summary>A flight card's code and dates typed in, its company and airports picked from their lists.</summary>
         internal static void Fill(Form card, string code, DateTime begin, DateTime end, FlightCompany company, Region from, Region to)
         {
-            Field<TextEdit>(card, "textEdit1").EditValue = code;
-            Field<DateEdit>(card, "dateEdit1").EditValue = begin;
-            Field<DateEdit>(card, "dateEdit2").EditValue = end;
-            Field<SearchLookUpEdit>(card, "searchLookUpEdit1").EditValue = company.RecId;
-            Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = from.RecId;
-            Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = to.RecId;
+            GridUser.Write(Field<TextEdit>(card, "textEdit1"), code);
+            GridUser.Write(Field<DateEdit>(card, "dateEdit1"), begin);
+            GridUser.Write(Field<DateEdit>(card, "dateEdit2"), end);
+            GridUser.Pick(Field<SearchLookUpEdit>(card, "searchLookUpEdit1"), company.Name);
+            GridUser.Pick(Field<SearchLookUpEdit>(card, "searchLookUpEdit2"), from.RegionName);
+            GridUser.Pick(Field<SearchLookUpEdit>(card, "searchLookUpEdit3"), to.RegionName);
         }
 
         [Fact]
