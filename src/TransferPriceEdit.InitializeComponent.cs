@@ -233,10 +233,8 @@ namespace BelteTix
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.barButtonItem1.Caption = "barButtonItem1";
             this.barButtonItem1.Id = 0;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem2.Caption = "barButtonItem2";
             this.barButtonItem2.Id = 1;
             this.barButtonItem2.Name = "barButtonItem2";
             this.barManager1.MaxItemId = 2;
@@ -308,127 +306,97 @@ namespace BelteTix
             this.searchLookUpEdit9View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colSuplierCode, this.colTitle1, this.colTitle2, this.colAuthorizedPerson });
             this.searchLookUpEdit9View.Name = "searchLookUpEdit9View";
             this.searchLookUpEdit9.Properties.PopupView = this.searchLookUpEdit9View;
-            this.gridColumn21.Caption = "gridColumn21";
             this.gridColumn21.Name = "gridColumn21";
             this.gridColumn21.Visible = true;
             this.gridColumn21.VisibleIndex = 0;
-            this.gridColumn22.Caption = "gridColumn22";
             this.gridColumn22.Name = "gridColumn22";
             this.gridColumn22.Visible = true;
             this.gridColumn22.VisibleIndex = 1;
-            this.gridColumn23.Caption = "gridColumn23";
             this.gridColumn23.Name = "gridColumn23";
             this.gridColumn23.Visible = true;
             this.gridColumn23.VisibleIndex = 2;
-            this.gridColumn24.Caption = "gridColumn24";
             this.gridColumn24.Name = "gridColumn24";
             this.gridColumn24.Visible = true;
             this.gridColumn24.VisibleIndex = 3;
-            this.gridColumn25.Caption = "gridColumn25";
             this.gridColumn25.Name = "gridColumn25";
             this.gridColumn25.Visible = true;
             this.gridColumn25.VisibleIndex = 4;
-            this.gridColumn20.Caption = "gridColumn20";
             this.gridColumn20.Name = "gridColumn20";
             this.gridColumn20.Visible = true;
             this.gridColumn20.VisibleIndex = 0;
-            this.colRecId4.Caption = "RecId";
             this.colRecId4.FieldName = "RecId";
             this.colRecId4.Name = "colRecId4";
             this.colRecId4.Visible = true;
             this.colRecId4.VisibleIndex = 1;
-            this.colMarketId1.Caption = "MarketId";
             this.colMarketId1.FieldName = "MarketId";
             this.colMarketId1.Name = "colMarketId1";
             this.colMarketId1.Visible = true;
             this.colMarketId1.VisibleIndex = 2;
-            this.colGroupId.Caption = "GroupId";
             this.colGroupId.FieldName = "GroupId";
             this.colGroupId.Name = "colGroupId";
             this.colGroupId.Visible = true;
             this.colGroupId.VisibleIndex = 3;
-            this.colCode5.Caption = "Code";
             this.colCode5.FieldName = "Code";
             this.colCode5.Name = "colCode5";
             this.colCode5.Visible = true;
             this.colCode5.VisibleIndex = 4;
-            this.gridColumn45.Caption = "gridColumn45";
             this.gridColumn45.Name = "gridColumn45";
             this.gridColumn45.Visible = true;
             this.gridColumn45.VisibleIndex = 0;
-            this.gridColumn49.Caption = "gridColumn49";
             this.gridColumn49.Name = "gridColumn49";
             this.gridColumn49.Visible = true;
             this.gridColumn49.VisibleIndex = 1;
-            this.gridColumn44.Caption = "gridColumn44";
             this.gridColumn44.Name = "gridColumn44";
             this.gridColumn44.Visible = true;
             this.gridColumn44.VisibleIndex = 0;
-            this.gridColumn46.Caption = "gridColumn46";
             this.gridColumn46.Name = "gridColumn46";
             this.gridColumn46.Visible = true;
             this.gridColumn46.VisibleIndex = 1;
-            this.gridColumn27.Caption = "gridColumn27";
             this.gridColumn27.Name = "gridColumn27";
             this.gridColumn27.Visible = true;
             this.gridColumn27.VisibleIndex = 0;
-            this.gridColumn28.Caption = "gridColumn28";
             this.gridColumn28.Name = "gridColumn28";
             this.gridColumn28.Visible = true;
             this.gridColumn28.VisibleIndex = 1;
-            this.gridColumn29.Caption = "gridColumn29";
             this.gridColumn29.Name = "gridColumn29";
             this.gridColumn29.Visible = true;
             this.gridColumn29.VisibleIndex = 2;
-            this.gridColumn30.Caption = "gridColumn30";
             this.gridColumn30.Name = "gridColumn30";
             this.gridColumn30.Visible = true;
             this.gridColumn30.VisibleIndex = 3;
-            this.gridColumn7.Caption = "gridColumn7";
             this.gridColumn7.Name = "gridColumn7";
             this.gridColumn7.Visible = true;
             this.gridColumn7.VisibleIndex = 0;
-            this.gridColumn8.Caption = "gridColumn8";
             this.gridColumn8.Name = "gridColumn8";
             this.gridColumn8.Visible = true;
             this.gridColumn8.VisibleIndex = 1;
-            this.gridColumn9.Caption = "gridColumn9";
             this.gridColumn9.Name = "gridColumn9";
             this.gridColumn9.Visible = true;
             this.gridColumn9.VisibleIndex = 2;
-            this.gridColumn10.Caption = "gridColumn10";
             this.gridColumn10.Name = "gridColumn10";
             this.gridColumn10.Visible = true;
             this.gridColumn10.VisibleIndex = 3;
-            this.gridColumn1.Caption = "gridColumn1";
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
-            this.gridColumn2.Caption = "gridColumn2";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
-            this.gridColumn3.Caption = "gridColumn3";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
-            this.gridColumn4.Caption = "gridColumn4";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
             this.gridColumn4.VisibleIndex = 3;
-            this.gridColumn5.Caption = "gridColumn5";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 0;
-            this.gridColumn6.Caption = "gridColumn6";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Visible = true;
             this.gridColumn6.VisibleIndex = 1;
-            this.gridColumn11.Caption = "gridColumn11";
             this.gridColumn11.Name = "gridColumn11";
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 2;
-            this.gridColumn12.Caption = "gridColumn12";
             this.gridColumn12.Name = "gridColumn12";
             this.gridColumn12.Visible = true;
             this.gridColumn12.VisibleIndex = 3;
@@ -466,12 +434,8 @@ namespace BelteTix
             this.gridControl9.RepositoryItems.Add(this.repositoryItemLookUpEdit17);
             this.gridColumn45.ColumnEdit = this.repositoryItemCheckEdit19;
             this.gridControl17.RepositoryItems.Add(this.repositoryItemCheckEdit19);
-            this.gridColumn49.ColumnEdit = this.repositoryItemLookUpEdit25;
-            this.gridControl17.RepositoryItems.Add(this.repositoryItemLookUpEdit25);
             this.gridColumn44.ColumnEdit = this.repositoryItemCheckEdit18;
             this.gridControl16.RepositoryItems.Add(this.repositoryItemCheckEdit18);
-            this.gridColumn46.ColumnEdit = this.repositoryItemLookUpEdit22;
-            this.gridControl16.RepositoryItems.Add(this.repositoryItemLookUpEdit22);
             this.gridColumn28.ColumnEdit = this.repositoryItemLookUpEdit20;
             this.gridControl11.RepositoryItems.Add(this.repositoryItemLookUpEdit20);
             this.gridColumn29.ColumnEdit = this.repositoryItemLookUpEdit21;
@@ -534,53 +498,40 @@ namespace BelteTix
             this.lookUpEdit2.Properties.DisplayMember = "RegionName";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
             // lookUpEdit1
             this.lookUpEdit1.Name = "lookUpEdit1";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
             // lookUpEdit2
             this.lookUpEdit2.Name = "lookUpEdit2";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
             // dateEdit2
             this.dateEdit2.Name = "dateEdit2";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
             // lookUpEdit5
             this.lookUpEdit5.Name = "lookUpEdit5";
             // clEbAmount
             this.clEbAmount.Name = "clEbAmount";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
             // labelControl14
             this.labelControl14.Name = "labelControl14";
-            this.labelControl14.Text = "labelControl14";
             // labelControl13
             this.labelControl13.Name = "labelControl13";
-            this.labelControl13.Text = "labelControl13";
             // labelControl11
             this.labelControl11.Name = "labelControl11";
-            this.labelControl11.Text = "labelControl11";
             // labelControl10
             this.labelControl10.Name = "labelControl10";
-            this.labelControl10.Text = "labelControl10";
             // lblChild1
             this.lblChild1.Name = "lblChild1";
-            this.lblChild1.Text = "lblChild1";
             // calcEdit6
             this.calcEdit6.Name = "calcEdit6";
             // calcEdit5
@@ -597,63 +548,50 @@ namespace BelteTix
             this.xtraTabControl1.Name = "xtraTabControl1";
             // xtraTabPage1
             this.xtraTabPage1.Name = "xtraTabPage1";
-            this.xtraTabPage1.Text = "xtraTabPage1";
             // xtraTabPage2
             this.xtraTabPage2.Name = "xtraTabPage2";
-            this.xtraTabPage2.Text = "xtraTabPage2";
             // xtraTabControl3
             this.xtraTabControl3.Name = "xtraTabControl3";
             // xtraTabPage9
             this.xtraTabPage9.Name = "xtraTabPage9";
-            this.xtraTabPage9.Text = "xtraTabPage9";
             // groupControl2
             this.groupControl2.Name = "groupControl2";
-            this.groupControl2.Text = "groupControl2";
             // gridControl10
             this.gridControl10.Name = "gridControl10";
             // groupControl11
             this.groupControl11.Name = "groupControl11";
-            this.groupControl11.Text = "groupControl11";
             // gridControl9
             this.gridControl9.Name = "gridControl9";
             // groupControl5
             this.groupControl5.Name = "groupControl5";
-            this.groupControl5.Text = "groupControl5";
             // gridControl17
             this.gridControl17.Name = "gridControl17";
             // groupControl6
             this.groupControl6.Name = "groupControl6";
-            this.groupControl6.Text = "groupControl6";
             // gridControl16
             this.gridControl16.Name = "gridControl16";
             // xtraTabPage10
             this.xtraTabPage10.Name = "xtraTabPage10";
-            this.xtraTabPage10.Text = "xtraTabPage10";
             // splitContainerControl7
             this.splitContainerControl7.Name = "splitContainerControl7";
             // simpleButton25
             this.simpleButton25.Name = "simpleButton25";
-            this.simpleButton25.Text = "simpleButton25";
             // gridControl11
             this.gridControl11.Name = "gridControl11";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
             // radioGroup1
             this.radioGroup1.Name = "radioGroup1";
             // groupControl1
             this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Text = "groupControl1";
             // grpArac
             this.grpArac.Name = "grpArac";
-            this.grpArac.Text = "grpArac";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // panelControl1
             this.panelControl1.Name = "panelControl1";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
             // popupContainerEdit1
             this.popupContainerEdit1.Name = "popupContainerEdit1";
             // popupContainerControl2
@@ -664,7 +602,6 @@ namespace BelteTix
             this.panelControl2.Name = "panelControl2";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
             // radioGroup2
             this.radioGroup2.Name = "radioGroup2";
             // popupContainerEdit2
@@ -677,7 +614,6 @@ namespace BelteTix
             this.panelControl5.Name = "panelControl5";
             // simpleButton18
             this.simpleButton18.Name = "simpleButton18";
-            this.simpleButton18.Text = "simpleButton18";
             // radioFrom
             this.radioFrom.Name = "radioFrom";
             // gridControl3
@@ -690,7 +626,6 @@ namespace BelteTix
             this.calcEdit9.Name = "calcEdit9";
             // labelControl12
             this.labelControl12.Name = "labelControl12";
-            this.labelControl12.Text = "labelControl12";
             // radioGroup3
             this.radioGroup3.Name = "radioGroup3";
             // dateEdit3
@@ -699,234 +634,170 @@ namespace BelteTix
             this.dateEdit4.Name = "dateEdit4";
             // labelControl15
             this.labelControl15.Name = "labelControl15";
-            this.labelControl15.Text = "labelControl15";
             // labelControl16
             this.labelControl16.Name = "labelControl16";
-            this.labelControl16.Text = "labelControl16";
             // labelControl17
             this.labelControl17.Name = "labelControl17";
-            this.labelControl17.Text = "labelControl17";
             // searchLookUpEdit9
             this.searchLookUpEdit9.Name = "searchLookUpEdit9";
             // labelControl18
             this.labelControl18.Name = "labelControl18";
-            this.labelControl18.Text = "labelControl18";
             // labelControl19
             this.labelControl19.Name = "labelControl19";
-            this.labelControl19.Text = "labelControl19";
             // calcEdit1
             this.calcEdit1.Name = "calcEdit1";
             // calcEdit2
             this.calcEdit2.Name = "calcEdit2";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
             // panelControl3
             this.panelControl3.Name = "panelControl3";
             // CheckinBasedCheckEdit
             this.CheckinBasedCheckEdit.Name = "CheckinBasedCheckEdit";
             this.CheckinBasedCheckEdit.Text = "CheckinBased";
-            this.labelControl1.Location = new System.Drawing.Point(8, 42);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit1.Location = new System.Drawing.Point(126, 42);
-            this.lookUpEdit1.Size = new System.Drawing.Size(160, 20);
-            this.labelControl4.Location = new System.Drawing.Point(294, 42);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.labelControl3.Location = new System.Drawing.Point(412, 42);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.labelControl2.Location = new System.Drawing.Point(530, 42);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit2.Location = new System.Drawing.Point(648, 42);
-            this.lookUpEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl6.Location = new System.Drawing.Point(816, 42);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.labelControl5.Location = new System.Drawing.Point(934, 42);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.dateEdit2.Location = new System.Drawing.Point(8, 68);
-            this.dateEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(176, 68);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.lookUpEdit5.Location = new System.Drawing.Point(294, 68);
-            this.lookUpEdit5.Size = new System.Drawing.Size(160, 20);
-            this.clEbAmount.Location = new System.Drawing.Point(462, 68);
-            this.clEbAmount.Size = new System.Drawing.Size(160, 20);
-            this.labelControl8.Location = new System.Drawing.Point(630, 68);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.labelControl14.Location = new System.Drawing.Point(748, 68);
-            this.labelControl14.Size = new System.Drawing.Size(110, 20);
-            this.labelControl13.Location = new System.Drawing.Point(866, 68);
-            this.labelControl13.Size = new System.Drawing.Size(110, 20);
-            this.labelControl11.Location = new System.Drawing.Point(984, 68);
-            this.labelControl11.Size = new System.Drawing.Size(110, 20);
-            this.labelControl10.Location = new System.Drawing.Point(8, 94);
-            this.labelControl10.Size = new System.Drawing.Size(110, 20);
-            this.lblChild1.Location = new System.Drawing.Point(126, 94);
-            this.lblChild1.Size = new System.Drawing.Size(110, 20);
-            this.calcEdit6.Location = new System.Drawing.Point(244, 94);
-            this.calcEdit6.Size = new System.Drawing.Size(160, 20);
-            this.calcEdit5.Location = new System.Drawing.Point(412, 94);
-            this.calcEdit5.Size = new System.Drawing.Size(160, 20);
-            this.calcEdit3.Location = new System.Drawing.Point(580, 94);
-            this.calcEdit3.Size = new System.Drawing.Size(160, 20);
-            this.calcEdit4.Location = new System.Drawing.Point(748, 94);
-            this.calcEdit4.Size = new System.Drawing.Size(160, 20);
-            this.calcChild1End.Location = new System.Drawing.Point(916, 94);
-            this.calcChild1End.Size = new System.Drawing.Size(160, 20);
-            this.calcChild1Begin.Location = new System.Drawing.Point(8, 120);
-            this.calcChild1Begin.Size = new System.Drawing.Size(160, 20);
-            this.xtraTabControl1.Location = new System.Drawing.Point(8, 146);
-            this.xtraTabControl1.Size = new System.Drawing.Size(1160, 560);
-            this.popupContainerControl2.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl2.Visible = false;
-            this.popupContainerControl1.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl1.Visible = false;
-            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2 });
-            this.xtraTabControl3.Location = new System.Drawing.Point(8, 8);
-            this.xtraTabControl3.Size = new System.Drawing.Size(1160, 560);
-            this.xtraTabPage2.Controls.AddRange(new System.Windows.Forms.Control[] { this.xtraTabControl3 });
-            this.xtraTabControl3.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage9, this.xtraTabPage10 });
-            this.groupControl2.Location = new System.Drawing.Point(8, 8);
-            this.groupControl2.Size = new System.Drawing.Size(560, 240);
-            this.groupControl11.Location = new System.Drawing.Point(8, 254);
-            this.groupControl11.Size = new System.Drawing.Size(560, 240);
-            this.groupControl5.Location = new System.Drawing.Point(8, 500);
-            this.groupControl5.Size = new System.Drawing.Size(560, 240);
-            this.groupControl6.Location = new System.Drawing.Point(8, 746);
-            this.groupControl6.Size = new System.Drawing.Size(560, 240);
-            this.xtraTabPage9.Controls.AddRange(new System.Windows.Forms.Control[] { this.groupControl2, this.groupControl11, this.groupControl5, this.groupControl6 });
-            this.gridControl10.Location = new System.Drawing.Point(8, 8);
-            this.gridControl10.Size = new System.Drawing.Size(700, 260);
-            this.groupControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl10 });
-            this.gridControl9.Location = new System.Drawing.Point(8, 8);
-            this.gridControl9.Size = new System.Drawing.Size(700, 260);
-            this.groupControl11.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl9 });
-            this.gridControl17.Location = new System.Drawing.Point(8, 8);
-            this.gridControl17.Size = new System.Drawing.Size(700, 260);
-            this.groupControl5.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl17 });
-            this.gridControl16.Location = new System.Drawing.Point(8, 8);
-            this.gridControl16.Size = new System.Drawing.Size(700, 260);
-            this.groupControl6.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl16 });
-            this.splitContainerControl7.Location = new System.Drawing.Point(8, 8);
-            this.splitContainerControl7.Size = new System.Drawing.Size(1160, 520);
-            this.groupControl1.Location = new System.Drawing.Point(8, 534);
-            this.groupControl1.Size = new System.Drawing.Size(560, 240);
-            this.grpArac.Location = new System.Drawing.Point(8, 780);
-            this.grpArac.Size = new System.Drawing.Size(560, 240);
-            this.panelControl1.Location = new System.Drawing.Point(8, 1026);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.panelControl2.Location = new System.Drawing.Point(8, 1272);
-            this.panelControl2.Size = new System.Drawing.Size(560, 240);
-            this.panelControl5.Location = new System.Drawing.Point(8, 1518);
-            this.panelControl5.Size = new System.Drawing.Size(560, 240);
-            this.panelControl3.Location = new System.Drawing.Point(8, 1764);
-            this.panelControl3.Size = new System.Drawing.Size(560, 240);
-            this.xtraTabPage10.Controls.AddRange(new System.Windows.Forms.Control[] { this.splitContainerControl7, this.groupControl1, this.grpArac, this.panelControl1, this.panelControl2, this.panelControl5, this.panelControl3 });
-            this.simpleButton25.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton25.Size = new System.Drawing.Size(100, 24);
-            this.splitContainerControl7.Panel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton25 });
-            this.gridControl11.Location = new System.Drawing.Point(8, 8);
-            this.gridControl11.Size = new System.Drawing.Size(700, 260);
-            this.checkEdit1.Location = new System.Drawing.Point(716, 8);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.radioGroup1.Location = new System.Drawing.Point(8, 274);
-            this.radioGroup1.Size = new System.Drawing.Size(240, 30);
-            this.splitContainerControl7.Panel2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl11, this.checkEdit1, this.radioGroup1 });
-            this.gridControl2.Location = new System.Drawing.Point(8, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.grpArac.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2 });
-            this.simpleButton1.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.popupContainerEdit1.Location = new System.Drawing.Point(116, 8);
-            this.popupContainerEdit1.Size = new System.Drawing.Size(160, 20);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton1, this.popupContainerEdit1 });
-            this.gridControl1.Location = new System.Drawing.Point(8, 8);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1 });
-            this.simpleButton2.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.radioGroup2.Location = new System.Drawing.Point(116, 8);
-            this.radioGroup2.Size = new System.Drawing.Size(240, 30);
-            this.popupContainerEdit2.Location = new System.Drawing.Point(364, 8);
-            this.popupContainerEdit2.Size = new System.Drawing.Size(160, 20);
-            this.dateEdit1.Location = new System.Drawing.Point(532, 8);
-            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.radioGroup2, this.popupContainerEdit2, this.dateEdit1 });
-            this.simpleButton18.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton18.Size = new System.Drawing.Size(100, 24);
-            this.radioFrom.Location = new System.Drawing.Point(116, 8);
-            this.radioFrom.Size = new System.Drawing.Size(240, 30);
-            this.gridControl3.Location = new System.Drawing.Point(364, 8);
-            this.gridControl3.Size = new System.Drawing.Size(700, 260);
-            this.calcEdit7.Location = new System.Drawing.Point(8, 274);
-            this.calcEdit7.Size = new System.Drawing.Size(160, 20);
-            this.calcEdit8.Location = new System.Drawing.Point(176, 274);
-            this.calcEdit8.Size = new System.Drawing.Size(160, 20);
-            this.calcEdit9.Location = new System.Drawing.Point(344, 274);
-            this.calcEdit9.Size = new System.Drawing.Size(160, 20);
-            this.labelControl12.Location = new System.Drawing.Point(512, 274);
-            this.labelControl12.Size = new System.Drawing.Size(110, 20);
-            this.radioGroup3.Location = new System.Drawing.Point(630, 274);
-            this.radioGroup3.Size = new System.Drawing.Size(240, 30);
-            this.dateEdit3.Location = new System.Drawing.Point(878, 274);
-            this.dateEdit3.Size = new System.Drawing.Size(160, 20);
-            this.dateEdit4.Location = new System.Drawing.Point(8, 310);
-            this.dateEdit4.Size = new System.Drawing.Size(160, 20);
-            this.labelControl15.Location = new System.Drawing.Point(176, 310);
-            this.labelControl15.Size = new System.Drawing.Size(110, 20);
-            this.labelControl16.Location = new System.Drawing.Point(294, 310);
-            this.labelControl16.Size = new System.Drawing.Size(110, 20);
-            this.labelControl17.Location = new System.Drawing.Point(412, 310);
-            this.labelControl17.Size = new System.Drawing.Size(110, 20);
-            this.searchLookUpEdit9.Location = new System.Drawing.Point(530, 310);
-            this.searchLookUpEdit9.Size = new System.Drawing.Size(160, 20);
-            this.labelControl18.Location = new System.Drawing.Point(698, 310);
-            this.labelControl18.Size = new System.Drawing.Size(110, 20);
-            this.labelControl19.Location = new System.Drawing.Point(816, 310);
-            this.labelControl19.Size = new System.Drawing.Size(110, 20);
-            this.calcEdit1.Location = new System.Drawing.Point(934, 310);
-            this.calcEdit1.Size = new System.Drawing.Size(160, 20);
-            this.calcEdit2.Location = new System.Drawing.Point(8, 336);
-            this.calcEdit2.Size = new System.Drawing.Size(160, 20);
-            this.labelControl9.Location = new System.Drawing.Point(176, 336);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.panelControl5.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton18, this.radioFrom, this.gridControl3, this.calcEdit7, this.calcEdit8, this.calcEdit9, this.labelControl12, this.radioGroup3, this.dateEdit3, this.dateEdit4, this.labelControl15, this.labelControl16, this.labelControl17, this.searchLookUpEdit9, this.labelControl18, this.labelControl19, this.calcEdit1, this.calcEdit2, this.labelControl9 });
-            this.CheckinBasedCheckEdit.Location = new System.Drawing.Point(8, 8);
-            this.CheckinBasedCheckEdit.Size = new System.Drawing.Size(140, 20);
-            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.CheckinBasedCheckEdit });
-            // TransferPriceEdit
+            // placing: on a panel under the bar, the price's side, price type and reverse tick, its route (from, to), the
+            // departure and arrival areas (each a drop-down of its kind choice and area list), its validity and last sale
+            // day; under them the prices page (the per-person group or, for a vehicle or operation price, the pax range
+            // prices with their delete button, on one spot: the price type shows one) and the operators page (markets,
+            // operators, price groups and excluded operators; the operators the choice comes to). The per-person group's
+            // editors, the amount, supplier, vehicle and other editors and simpleButton25 are bound or read by no code
+            // (the model's TransferPrice has no field for them): not shown.
+            this.barButtonItem1.Caption = "Kaydet";
+            this.barButtonItem2.Caption = "Kapat";
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(1000, 680);
             this.KeyPreview = true;
             this.Name = "TransferPriceEdit";
-            this.Text = "TransferPriceEdit";
-            this.Controls.Add(this.labelControl1);
-            this.Controls.Add(this.lookUpEdit1);
-            this.Controls.Add(this.labelControl4);
-            this.Controls.Add(this.labelControl3);
-            this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.lookUpEdit2);
-            this.Controls.Add(this.labelControl6);
-            this.Controls.Add(this.labelControl5);
-            this.Controls.Add(this.dateEdit2);
-            this.Controls.Add(this.labelControl7);
-            this.Controls.Add(this.lookUpEdit5);
-            this.Controls.Add(this.clEbAmount);
-            this.Controls.Add(this.labelControl8);
-            this.Controls.Add(this.labelControl14);
-            this.Controls.Add(this.labelControl13);
-            this.Controls.Add(this.labelControl11);
-            this.Controls.Add(this.labelControl10);
-            this.Controls.Add(this.lblChild1);
-            this.Controls.Add(this.calcEdit6);
-            this.Controls.Add(this.calcEdit5);
-            this.Controls.Add(this.calcEdit3);
-            this.Controls.Add(this.calcEdit4);
-            this.Controls.Add(this.calcChild1End);
-            this.Controls.Add(this.calcChild1Begin);
-            this.Controls.Add(this.xtraTabControl1);
-            this.Controls.Add(this.popupContainerControl2);
-            this.Controls.Add(this.popupContainerControl1);
+            this.Text = "Transfer Fiyatı";
+            this.Controls.Add(this.panelControl3);
+            this.panelControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (var (label, text, x, y) in new (DevExpress.XtraEditors.LabelControl, string, int, int)[] {
+                (this.labelControl12, "Alış/Satış", 10, 15), (this.labelControl6, "Fiyat Tipi", 315, 15),
+                (this.labelControl2, "Nereden", 10, 45), (this.labelControl1, "Nereye", 315, 45),
+                (this.labelControl3, "Kalkış Bölgeleri", 10, 71), (this.labelControl4, "Varış Bölgeleri", 315, 71),
+                (this.labelControl16, "Geçerlilik Başl.", 10, 97), (this.labelControl15, "Geçerlilik Bitiş", 315, 97), (this.labelControl5, "Son Satış Tarihi", 620, 97) })
+            {
+                this.panelControl3.Controls.Add(label);
+                label.Text = text;
+                label.Location = new System.Drawing.Point(x, y);
+            }
+            foreach (var (edit, x, y, width, height) in new (DevExpress.XtraEditors.BaseEdit, int, int, int, int)[] {
+                (this.radioGroup3, 115, 10, 180, 24), (this.radioGroup1, 420, 10, 260, 24), (this.checkEdit1, 700, 12, 220, 20),
+                (this.lookUpEdit2, 115, 42, 180, 20), (this.lookUpEdit1, 420, 42, 180, 20),
+                (this.popupContainerEdit2, 115, 68, 180, 20), (this.popupContainerEdit1, 420, 68, 180, 20),
+                (this.dateEdit3, 115, 94, 180, 20), (this.dateEdit4, 420, 94, 180, 20), (this.dateEdit2, 725, 94, 150, 20) })
+            {
+                this.panelControl3.Controls.Add(edit);
+                edit.Location = new System.Drawing.Point(x, y);
+                edit.Size = new System.Drawing.Size(width, height);
+            }
+            this.checkEdit1.Text = "Ters Yön Fiyatını da Kaydet";
+            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.CheckinBasedCheckEdit, this.labelControl7, this.lookUpEdit5,
+                this.labelControl8, this.clEbAmount, this.labelControl17, this.searchLookUpEdit9, this.labelControl18, this.labelControl19, this.calcEdit1,
+                this.calcEdit2, this.labelControl9, this.calcEdit7, this.calcEdit8, this.calcEdit9, this.dateEdit1 })
+            {
+                this.panelControl3.Controls.Add(unread);
+                unread.Visible = false;
+            }
+            // the areas a route departs from and arrives at: the kind of area, the list to tick and the button that closes the drop-down
+            this.popupContainerEdit2.Properties.PopupControl = this.popupContainerControl2;
+            this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
+            this.popupContainerEdit2.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
+            this.popupContainerEdit1.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
+            foreach (var (popup, panel, kind, done, list) in new[] { (this.popupContainerControl2, this.panelControl2, this.radioGroup2, this.simpleButton2, this.gridControl1),
+                (this.popupContainerControl1, this.panelControl5, this.radioFrom, this.simpleButton18, this.gridControl3) })
+            {
+                this.Controls.Add(popup);
+                popup.Size = new System.Drawing.Size(520, 300);
+                popup.Visible = false;
+                popup.Controls.Add(list);
+                list.Dock = System.Windows.Forms.DockStyle.Fill;
+                popup.Controls.Add(panel);
+                panel.Dock = System.Windows.Forms.DockStyle.Top;
+                panel.Height = 36;
+                panel.Controls.Add(kind);
+                kind.Location = new System.Drawing.Point(6, 6);
+                kind.Size = new System.Drawing.Size(420, 24);
+                panel.Controls.Add(done);
+                done.Text = "Tamam";
+                done.Location = new System.Drawing.Point(432, 6);
+                done.Size = new System.Drawing.Size(80, 24);
+            }
+            this.panelControl3.Controls.Add(this.xtraTabControl1);
+            this.xtraTabControl1.Location = new System.Drawing.Point(10, 126);
+            this.xtraTabControl1.Size = new System.Drawing.Size(980, 520);
+            // the prices
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2 });
+            this.xtraTabPage1.Text = "Fiyatlar";
+            this.xtraTabPage1.Controls.Add(this.groupControl1);
+            this.groupControl1.Text = "Kişi Başı Fiyatlar";
+            this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.labelControl14, this.labelControl13, this.labelControl11,
+                this.labelControl10, this.lblChild1, this.calcEdit6, this.calcEdit5, this.calcEdit3, this.calcEdit4, this.calcChild1End, this.calcChild1Begin })
+            {
+                this.groupControl1.Controls.Add(unread);
+                unread.Visible = false;
+            }
+            this.xtraTabPage1.Controls.Add(this.grpArac);
+            this.grpArac.Text = "Araç Fiyatları (Pax Aralığı)";
+            this.grpArac.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpArac.Visible = false;
+            this.grpArac.Controls.Add(this.gridControl2);
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpArac.Controls.Add(this.panelControl1);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Height = 36;
+            this.panelControl1.Controls.Add(this.simpleButton1);
+            this.simpleButton1.Text = "Satır Sil";
+            this.simpleButton1.Location = new System.Drawing.Point(6, 6);
+            this.simpleButton1.Size = new System.Drawing.Size(90, 24);
+            // the operators
+            this.xtraTabPage2.Text = "Operatörler";
+            this.xtraTabPage2.Controls.Add(this.xtraTabControl3);
+            this.xtraTabControl3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.xtraTabControl3.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage9, this.xtraTabPage10 });
+            this.xtraTabPage9.Text = "Seçim";
+            foreach (var (group, grid, text, width) in new[] { (this.groupControl6, this.gridControl16, "Hariç Operatörler", 0),
+                (this.groupControl11, this.gridControl9, "Operatörler", 340), (this.groupControl5, this.gridControl17, "Operatör Fiyat Grupları", 180),
+                (this.groupControl2, this.gridControl10, "Marketler", 150) })
+            {
+                this.xtraTabPage9.Controls.Add(group);
+                group.Text = text;
+                group.Dock = width == 0 ? System.Windows.Forms.DockStyle.Fill : System.Windows.Forms.DockStyle.Left;
+                if (width > 0) group.Width = width;
+                group.Controls.Add(grid);
+                grid.Dock = System.Windows.Forms.DockStyle.Fill;
+            }
+            this.xtraTabPage10.Text = "Fiyat Verilen Operatörler";
+            this.xtraTabPage10.Controls.Add(this.splitContainerControl7);
+            this.splitContainerControl7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl7.Panel2Collapsed = true;
+            this.splitContainerControl7.Panel1.Controls.Add(this.gridControl11);
+            this.gridControl11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl7.Panel2.Controls.Add(this.simpleButton25);
+            this.simpleButton25.Visible = false;
+            // the columns' captions: the market and price group columns show the codes of the market and price group lists the card fills
+            foreach (var (column, caption) in new[] {
+                (this.gridColumn44, "Seç"), (this.gridColumn46, "Market"), (this.gridColumn20, "Seç"), (this.colRecId4, "No"), (this.colMarketId1, "Market"),
+                (this.colGroupId, "Fiyat Grubu"), (this.colCode5, "Operatör"), (this.gridColumn45, "Seç"), (this.gridColumn49, "Fiyat Grubu"),
+                (this.gridColumn21, "Seç"), (this.gridColumn22, "No"), (this.gridColumn23, "Market"), (this.gridColumn24, "Fiyat Grubu"), (this.gridColumn25, "Operatör"),
+                (this.gridColumn27, "Operatör"), (this.gridColumn28, "Market"), (this.gridColumn29, "Fiyat Grubu"), (this.gridColumn30, "Açıklama"),
+                (this.gridColumn7, "Pax Başlangıç"), (this.gridColumn8, "Pax Bitiş"), (this.gridColumn10, "Fiyat"),
+                (this.gridColumn1, "No"), (this.gridColumn2, "Kod"), (this.gridColumn3, "Adı"), (this.gridColumn4, "Seç"),
+                (this.gridColumn5, "No"), (this.gridColumn6, "Kod"), (this.gridColumn11, "Adı"), (this.gridColumn12, "Seç") })
+            {
+                column.Caption = caption;
+                if (caption == "Seç" || caption == "No") column.Width = 40;
+            }
+            foreach (var (lookup, source) in new[] { (this.repositoryItemLookUpEdit16, this.marketBindingSource), (this.repositoryItemLookUpEdit18, this.marketBindingSource),
+                (this.repositoryItemLookUpEdit20, this.marketBindingSource), (this.repositoryItemLookUpEdit17, this.bindingSource3), (this.repositoryItemLookUpEdit19, this.bindingSource3),
+                (this.repositoryItemLookUpEdit21, this.bindingSource3) })
+            {
+                lookup.DataSource = source;
+                lookup.ValueMember = "RecId";
+                lookup.DisplayMember = "Code";
+            }
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

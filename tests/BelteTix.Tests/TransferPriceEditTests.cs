@@ -38,25 +38,30 @@ namespace BelteTix.Tests
             BelteTixMain.operatorList = new List<Operator> { tui, jet, fti };
         }
 
-        /// <summary>Clicks New on the price list and fills the card that opens as the user does: route,
-        /// dates, the side, the arrival regions, the market (and an excluded operator), vehicle prices by pax
-        /// range, the reverse price; then Kaydet. Answers the messages shown.</summary>
+        /// <summary>Clicks New on the price list and fills the card that opens as the user does: route picked,
+        /// dates, the side, the arrival regions ticked in their drop-down, the market (and an excluded operator),
+        /// vehicle prices by pax range, the reverse price; then Kaydet. Answers the messages shown.</summary>
         static List<string> NewPrice(TransferPriceList list, byte buySale, Region to, string[] arrivals, Action<Form> markets, bool reverse, bool refused = false)
         {
             Exception failed = null;
             var shown = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), card =>
             {
               try {
-                GridUser.Write(Field<LookUpEdit>(card, "lookUpEdit2"), airport.RecId);
-                GridUser.Write(Field<LookUpEdit>(card, "lookUpEdit1"), to.RecId);
+                GridUser.Pick(Field<LookUpEdit>(card, "lookUpEdit2"), airport.RegionName);
+                GridUser.Pick(Field<LookUpEdit>(card, "lookUpEdit1"), to.RegionName);
                 GridUser.Write(Field<DateEdit>(card, "dateEdit3"), new DateTime(2025, 4, 1));
                 GridUser.Write(Field<DateEdit>(card, "dateEdit4"), new DateTime(2025, 10, 31));
                 GridUser.Write(Field<DateEdit>(card, "dateEdit2"), new DateTime(2025, 10, 15));
                 GridUser.Write(Field<RadioGroup>(card, "radioGroup3"), buySale);
+                // the arrival areas: their drop-down opened, its kind of area chosen, the areas ticked, closed with its button
+                var arrivalAreas = Field<PopupContainerEdit>(card, "popupContainerEdit1");
+                arrivalAreas.ShowPopup();
                 var regions = Field<GridControl>(card, "gridControl3");
                 Field<RadioGroup>(card, "radioFrom").SelectedIndex = 1;
                 foreach (var code in arrivals)
                     GridUser.Tick(regions, GridUser.Row(regions, "Code", code), "Check");
+                Field<SimpleButton>(card, "simpleButton18").PerformClick();
+                Assert.Equal(string.Join(",", arrivals), arrivalAreas.EditValue);
                 markets(card);
                 GridUser.Write(Field<RadioGroup>(card, "radioGroup1"), (byte)1);
                 var prices = (GridView)Field<GridControl>(card, "gridControl2").MainView;
@@ -197,8 +202,7 @@ namespace BelteTix.Tests
                 ((GridView)list.gridControl1.MainView).FocusedRowHandle = 0;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), card =>
                 {
-                    Field<DevExpress.XtraTab.XtraTabControl>(card, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "xtraTabPage2");
-                    Field<DevExpress.XtraTab.XtraTabControl>(card, "xtraTabControl3").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "xtraTabPage10");
+                    GridUser.ShowPage(Field<GridControl>(card, "gridControl2"));
                     var prices = (GridView)Field<GridControl>(card, "gridControl2").MainView;
                     prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => ((TransferPriceDetail)prices.GetRow(i)).PaxCountBegin == 4);
                     Field<SimpleButton>(card, "simpleButton1").PerformClick();
