@@ -342,9 +342,9 @@ namespace BelteTix
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem1, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8, this.barButtonItem3, this.barButtonItem4, this.barButtonItem9, this.barCheckItem1, this.barButtonItem10, this.barButtonItem11, this.barButtonItem12, this.barButtonItem13, this.barButtonItem14, this.barButtonItem15, this.barButtonItem16, this.barButtonItem17, this.barButtonItem2, this.barButtonItem5, this.barButtonItem18, this.barButtonItem19, this.barButtonItem20 });
             this.bar3.BarName = "Tools";
             this.bar3.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9), new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem10), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem11), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem12), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem13), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem14), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem15), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem16), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem17), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20) });
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem18), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem19) });
             this.bar3.Text = "Tools";
-            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8) });
+            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6), new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem20) });
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu1.Name = "popupMenu1";
             this.popupMenu2.Manager = this.barManager1;
@@ -361,67 +361,46 @@ namespace BelteTix
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            this.barButtonItem1.Caption = "barButtonItem1";
             this.barButtonItem1.Id = 0;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem6.Caption = "barButtonItem6";
             this.barButtonItem6.Id = 1;
             this.barButtonItem6.Name = "barButtonItem6";
-            this.barButtonItem7.Caption = "barButtonItem7";
             this.barButtonItem7.Id = 2;
             this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem8.Caption = "barButtonItem8";
             this.barButtonItem8.Id = 3;
             this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonItem3.Caption = "barButtonItem3";
             this.barButtonItem3.Id = 4;
             this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem4.Caption = "barButtonItem4";
             this.barButtonItem4.Id = 5;
             this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem9.Caption = "barButtonItem9";
             this.barButtonItem9.Id = 6;
             this.barButtonItem9.Name = "barButtonItem9";
-            this.barCheckItem1.Caption = "barCheckItem1";
             this.barCheckItem1.Id = 7;
             this.barCheckItem1.Name = "barCheckItem1";
-            this.barButtonItem10.Caption = "barButtonItem10";
             this.barButtonItem10.Id = 8;
             this.barButtonItem10.Name = "barButtonItem10";
-            this.barButtonItem11.Caption = "barButtonItem11";
             this.barButtonItem11.Id = 9;
             this.barButtonItem11.Name = "barButtonItem11";
-            this.barButtonItem12.Caption = "barButtonItem12";
             this.barButtonItem12.Id = 10;
             this.barButtonItem12.Name = "barButtonItem12";
-            this.barButtonItem13.Caption = "barButtonItem13";
             this.barButtonItem13.Id = 11;
             this.barButtonItem13.Name = "barButtonItem13";
-            this.barButtonItem14.Caption = "barButtonItem14";
             this.barButtonItem14.Id = 12;
             this.barButtonItem14.Name = "barButtonItem14";
-            this.barButtonItem15.Caption = "barButtonItem15";
             this.barButtonItem15.Id = 13;
             this.barButtonItem15.Name = "barButtonItem15";
-            this.barButtonItem16.Caption = "barButtonItem16";
             this.barButtonItem16.Id = 14;
             this.barButtonItem16.Name = "barButtonItem16";
-            this.barButtonItem17.Caption = "barButtonItem17";
             this.barButtonItem17.Id = 15;
             this.barButtonItem17.Name = "barButtonItem17";
-            this.barButtonItem2.Caption = "barButtonItem2";
             this.barButtonItem2.Id = 16;
             this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem5.Caption = "barButtonItem5";
             this.barButtonItem5.Id = 17;
             this.barButtonItem5.Name = "barButtonItem5";
-            this.barButtonItem18.Caption = "barButtonItem18";
             this.barButtonItem18.Id = 18;
             this.barButtonItem18.Name = "barButtonItem18";
-            this.barButtonItem19.Caption = "barButtonItem19";
             this.barButtonItem19.Id = 19;
             this.barButtonItem19.Name = "barButtonItem19";
-            this.barButtonItem20.Caption = "barButtonItem20";
             this.barButtonItem20.Id = 20;
             this.barButtonItem20.Name = "barButtonItem20";
             this.barManager1.MaxItemId = 21;
@@ -528,13 +507,9 @@ namespace BelteTix
             this.gridView11.GridControl = this.gridControl6;
             this.gridView11.Name = "gridView11";
             this.gridView4.Bands.Add(this.gridBand6);
-            this.gridBand6.Caption = "gridBand6";
             this.gridView4.Bands.Add(this.gridBand7);
-            this.gridBand7.Caption = "gridBand7";
             this.gridView4.Bands.Add(this.gridBand8);
-            this.gridBand8.Caption = "gridBand8";
             this.gridView4.Bands.Add(this.gridBand1);
-            this.gridBand1.Caption = "gridBand1";
             this.colRemark.Caption = "Remark";
             this.colRemark.FieldName = "Remark";
             this.colRemark.Name = "colRemark";
@@ -550,7 +525,6 @@ namespace BelteTix
             this.colRemark1.Name = "colRemark1";
             this.colRemark1.Visible = true;
             this.colRemark1.VisibleIndex = 0;
-            this.gridColumn1.Caption = "gridColumn1";
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 1;
@@ -559,7 +533,6 @@ namespace BelteTix
             this.colRemark2.Name = "colRemark2";
             this.colRemark2.Visible = true;
             this.colRemark2.VisibleIndex = 0;
-            this.gridColumn2.Caption = "gridColumn2";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
@@ -673,7 +646,6 @@ namespace BelteTix
             this.colTrgTransferType.Name = "colTrgTransferType";
             this.colTrgTransferType.Visible = true;
             this.colTrgTransferType.VisibleIndex = 15;
-            this.bandedGridColumn1.Caption = "bandedGridColumn1";
             this.bandedGridColumn1.FieldName = "Customer.Age";
             this.bandedGridColumn1.Name = "bandedGridColumn1";
             this.bandedGridColumn1.Visible = true;
@@ -848,22 +820,18 @@ namespace BelteTix
             this.colRegion3.Name = "colRegion3";
             this.colRegion3.Visible = true;
             this.colRegion3.VisibleIndex = 4;
-            this.gridColumn3.Caption = "gridColumn3";
             this.gridColumn3.FieldName = "Code";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 0;
-            this.gridColumn4.Caption = "gridColumn4";
             this.gridColumn4.FieldName = "Name";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
             this.gridColumn4.VisibleIndex = 1;
-            this.gridColumn5.Caption = "gridColumn5";
             this.gridColumn5.FieldName = "FromId";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 2;
-            this.gridColumn6.Caption = "gridColumn6";
             this.gridColumn6.FieldName = "ToId";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Visible = true;
@@ -873,22 +841,18 @@ namespace BelteTix
             this.colRegion2.Name = "colRegion2";
             this.colRegion2.Visible = true;
             this.colRegion2.VisibleIndex = 4;
-            this.gridColumn7.Caption = "gridColumn7";
             this.gridColumn7.FieldName = "Code";
             this.gridColumn7.Name = "gridColumn7";
             this.gridColumn7.Visible = true;
             this.gridColumn7.VisibleIndex = 0;
-            this.gridColumn8.Caption = "gridColumn8";
             this.gridColumn8.FieldName = "Name";
             this.gridColumn8.Name = "gridColumn8";
             this.gridColumn8.Visible = true;
             this.gridColumn8.VisibleIndex = 1;
-            this.gridColumn9.Caption = "gridColumn9";
             this.gridColumn9.FieldName = "FromId";
             this.gridColumn9.Name = "gridColumn9";
             this.gridColumn9.Visible = true;
             this.gridColumn9.VisibleIndex = 2;
-            this.gridColumn10.Caption = "gridColumn10";
             this.gridColumn10.FieldName = "ToId";
             this.gridColumn10.Name = "gridColumn10";
             this.gridColumn10.Visible = true;
@@ -898,22 +862,18 @@ namespace BelteTix
             this.colRegion.Name = "colRegion";
             this.colRegion.Visible = true;
             this.colRegion.VisibleIndex = 4;
-            this.gridColumn11.Caption = "gridColumn11";
             this.gridColumn11.FieldName = "Code";
             this.gridColumn11.Name = "gridColumn11";
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 0;
-            this.gridColumn12.Caption = "gridColumn12";
             this.gridColumn12.FieldName = "Name";
             this.gridColumn12.Name = "gridColumn12";
             this.gridColumn12.Visible = true;
             this.gridColumn12.VisibleIndex = 1;
-            this.gridColumn13.Caption = "gridColumn13";
             this.gridColumn13.FieldName = "FromId";
             this.gridColumn13.Name = "gridColumn13";
             this.gridColumn13.Visible = true;
             this.gridColumn13.VisibleIndex = 2;
-            this.gridColumn14.Caption = "gridColumn14";
             this.gridColumn14.FieldName = "ToId";
             this.gridColumn14.Name = "gridColumn14";
             this.gridColumn14.Visible = true;
@@ -978,7 +938,7 @@ namespace BelteTix
             this.gridControl6.RepositoryItems.Add(this.repositoryItemLookUpEdit19);
             this.operatorSearchLookUpEdit.Properties.DataSource = this.operatorBindingSource;
             this.operatorSearchLookUpEdit.Properties.ValueMember = "RecId";
-            this.operatorSearchLookUpEdit.Properties.DisplayMember = "Code";
+            this.operatorSearchLookUpEdit.Properties.DisplayMember = "OperatorCode";
             this.repositoryItemLookUpEdit2.DataSource = this.titleBindingSource;
             this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;
             this.repositoryItemLookUpEdit7.ValueMember = "RecId";
@@ -1004,42 +964,36 @@ namespace BelteTix
             this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
             this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";
             this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
+            // the group transfer choices the card's Load lists
+            this.trGroupLookUp.Properties.DataSource = this.trGroupBinding;
+            this.trGroupLookUp.Properties.ValueMember = "RecId";
+            this.trGroupLookUp.Properties.DisplayMember = "Remark";
             // groupControl1
             this.groupControl1.Name = "groupControl1";
-            this.groupControl1.Text = "groupControl1";
             // groupControl2
             this.groupControl2.Name = "groupControl2";
-            this.groupControl2.Text = "groupControl2";
             // groupControl3
             this.groupControl3.Name = "groupControl3";
-            this.groupControl3.Text = "groupControl3";
             // groupControl4
             this.groupControl4.Name = "groupControl4";
-            this.groupControl4.Text = "groupControl4";
             // labelControl3
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "labelControl3";
             // txtVoucher
             this.txtVoucher.Name = "txtVoucher";
             // labelControl2
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "labelControl2";
             // labelControl1
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "labelControl1";
             // labelControl4
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "labelControl4";
             // code1TextEdit
             this.code1TextEdit.Name = "code1TextEdit";
             // labelControl5
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Text = "labelControl5";
             // code2TextEdit
             this.code2TextEdit.Name = "code2TextEdit";
             // labelControl6
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "labelControl6";
             // code3TextEdit
             this.code3TextEdit.Name = "code3TextEdit";
             // code1LookUpEdit
@@ -1048,24 +1002,20 @@ namespace BelteTix
             this.code2LookUpEdit.Name = "code2LookUpEdit";
             // labelControl8
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "labelControl8";
             // yetkiKoduLookUpEdit
             this.yetkiKoduLookUpEdit.Name = "yetkiKoduLookUpEdit";
             // code3LookUpEdit
             this.code3LookUpEdit.Name = "code3LookUpEdit";
             // grpReservation
             this.grpReservation.Name = "grpReservation";
-            this.grpReservation.Text = "grpReservation";
             // dtStyEnd
             this.dtStyEnd.Name = "dtStyEnd";
             // dtStyBeg
             this.dtStyBeg.Name = "dtStyBeg";
             // labelControl7
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "labelControl7";
             // grpKod
             this.grpKod.Name = "grpKod";
-            this.grpKod.Text = "grpKod";
             // gridControl2
             this.gridControl2.Name = "gridControl2";
             // operatorSearchLookUpEdit
@@ -1076,7 +1026,6 @@ namespace BelteTix
             this.spDay.Name = "spDay";
             // simpleButton1
             this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Text = "simpleButton1";
             // splitContainerControl1
             this.splitContainerControl1.Name = "splitContainerControl1";
             // popupContainerControl1
@@ -1088,7 +1037,6 @@ namespace BelteTix
             this.panelControl2.Name = "panelControl2";
             // simpleButton2
             this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Text = "simpleButton2";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // popupContainerControl2
@@ -1099,7 +1047,6 @@ namespace BelteTix
             this.panelControl1.Name = "panelControl1";
             // simpleButton3
             this.simpleButton3.Name = "simpleButton3";
-            this.simpleButton3.Text = "simpleButton3";
             // radioGroup1
             this.radioGroup1.Name = "radioGroup1";
             this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
@@ -1111,7 +1058,6 @@ namespace BelteTix
             this.panelControl3.Name = "panelControl3";
             // simpleButton4
             this.simpleButton4.Name = "simpleButton4";
-            this.simpleButton4.Text = "simpleButton4";
             // radioGroup3
             this.radioGroup3.Name = "radioGroup3";
             this.radioGroup3.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
@@ -1123,7 +1069,6 @@ namespace BelteTix
             this.panelControl4.Name = "panelControl4";
             // simpleButton5
             this.simpleButton5.Name = "simpleButton5";
-            this.simpleButton5.Text = "simpleButton5";
             // radioGroup4
             this.radioGroup4.Name = "radioGroup4";
             this.radioGroup4.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Uçak"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otel"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Bölge") });
@@ -1135,170 +1080,163 @@ namespace BelteTix
             this.panelControl5.Name = "panelControl5";
             // simpleButton6
             this.simpleButton6.Name = "simpleButton6";
-            this.simpleButton6.Text = "simpleButton6";
             // checkEdit1
             this.checkEdit1.Name = "checkEdit1";
-            this.checkEdit1.Text = "checkEdit1";
             // groupControl5
             this.groupControl5.Name = "groupControl5";
-            this.groupControl5.Text = "groupControl5";
             // labelControl9
             this.labelControl9.Name = "labelControl9";
-            this.labelControl9.Text = "labelControl9";
             // trGroupLookUp
             this.trGroupLookUp.Name = "trGroupLookUp";
-            this.groupControl1.Location = new System.Drawing.Point(8, 42);
-            this.groupControl1.Size = new System.Drawing.Size(560, 240);
-            this.groupControl2.Location = new System.Drawing.Point(576, 42);
-            this.groupControl2.Size = new System.Drawing.Size(560, 240);
-            this.groupControl3.Location = new System.Drawing.Point(8, 288);
-            this.groupControl3.Size = new System.Drawing.Size(560, 240);
-            this.groupControl4.Location = new System.Drawing.Point(576, 288);
-            this.groupControl4.Size = new System.Drawing.Size(560, 240);
-            this.grpReservation.Location = new System.Drawing.Point(8, 534);
-            this.grpReservation.Size = new System.Drawing.Size(560, 240);
-            this.grpKod.Location = new System.Drawing.Point(576, 534);
-            this.grpKod.Size = new System.Drawing.Size(560, 240);
-            this.splitContainerControl1.Location = new System.Drawing.Point(8, 780);
-            this.splitContainerControl1.Size = new System.Drawing.Size(1160, 520);
-            this.popupContainerControl1.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl1.Visible = false;
-            this.panelControl2.Location = new System.Drawing.Point(8, 1306);
-            this.panelControl2.Size = new System.Drawing.Size(560, 240);
-            this.popupContainerControl2.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl2.Visible = false;
-            this.panelControl1.Location = new System.Drawing.Point(576, 1306);
-            this.panelControl1.Size = new System.Drawing.Size(560, 240);
-            this.popupContainerControl3.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl3.Visible = false;
-            this.panelControl3.Location = new System.Drawing.Point(8, 1552);
-            this.panelControl3.Size = new System.Drawing.Size(560, 240);
-            this.popupContainerControl4.Size = new System.Drawing.Size(500, 300);
-            this.popupContainerControl4.Visible = false;
-            this.panelControl4.Location = new System.Drawing.Point(576, 1552);
-            this.panelControl4.Size = new System.Drawing.Size(560, 240);
-            this.popupExtraService.Size = new System.Drawing.Size(500, 300);
-            this.popupExtraService.Visible = false;
-            this.panelControl5.Location = new System.Drawing.Point(8, 1798);
-            this.panelControl5.Size = new System.Drawing.Size(560, 240);
-            this.groupControl5.Location = new System.Drawing.Point(576, 1798);
-            this.groupControl5.Size = new System.Drawing.Size(560, 240);
-            this.labelControl3.Location = new System.Drawing.Point(8, 8);
-            this.labelControl3.Size = new System.Drawing.Size(110, 20);
-            this.txtVoucher.Location = new System.Drawing.Point(126, 8);
-            this.txtVoucher.Size = new System.Drawing.Size(160, 20);
-            this.labelControl2.Location = new System.Drawing.Point(294, 8);
-            this.labelControl2.Size = new System.Drawing.Size(110, 20);
-            this.labelControl1.Location = new System.Drawing.Point(412, 8);
-            this.labelControl1.Size = new System.Drawing.Size(110, 20);
-            this.labelControl4.Location = new System.Drawing.Point(530, 8);
-            this.labelControl4.Size = new System.Drawing.Size(110, 20);
-            this.code1TextEdit.Location = new System.Drawing.Point(648, 8);
-            this.code1TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl5.Location = new System.Drawing.Point(816, 8);
-            this.labelControl5.Size = new System.Drawing.Size(110, 20);
-            this.code2TextEdit.Location = new System.Drawing.Point(934, 8);
-            this.code2TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl6.Location = new System.Drawing.Point(8, 34);
-            this.labelControl6.Size = new System.Drawing.Size(110, 20);
-            this.code3TextEdit.Location = new System.Drawing.Point(126, 34);
-            this.code3TextEdit.Size = new System.Drawing.Size(160, 20);
-            this.code1LookUpEdit.Location = new System.Drawing.Point(294, 34);
-            this.code1LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.code2LookUpEdit.Location = new System.Drawing.Point(462, 34);
-            this.code2LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.labelControl8.Location = new System.Drawing.Point(630, 34);
-            this.labelControl8.Size = new System.Drawing.Size(110, 20);
-            this.yetkiKoduLookUpEdit.Location = new System.Drawing.Point(748, 34);
-            this.yetkiKoduLookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.code3LookUpEdit.Location = new System.Drawing.Point(916, 34);
-            this.code3LookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.groupControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl3, this.txtVoucher, this.labelControl2, this.labelControl1, this.labelControl4, this.code1TextEdit, this.labelControl5, this.code2TextEdit, this.labelControl6, this.code3TextEdit, this.code1LookUpEdit, this.code2LookUpEdit, this.labelControl8, this.yetkiKoduLookUpEdit, this.code3LookUpEdit });
-            this.dtStyEnd.Location = new System.Drawing.Point(8, 8);
-            this.dtStyEnd.Size = new System.Drawing.Size(160, 20);
-            this.dtStyBeg.Location = new System.Drawing.Point(176, 8);
-            this.dtStyBeg.Size = new System.Drawing.Size(160, 20);
-            this.labelControl7.Location = new System.Drawing.Point(344, 8);
-            this.labelControl7.Size = new System.Drawing.Size(110, 20);
-            this.grpReservation.Controls.AddRange(new System.Windows.Forms.Control[] { this.dtStyEnd, this.dtStyBeg, this.labelControl7 });
-            this.gridControl2.Location = new System.Drawing.Point(8, 8);
-            this.gridControl2.Size = new System.Drawing.Size(700, 260);
-            this.operatorSearchLookUpEdit.Location = new System.Drawing.Point(716, 8);
-            this.operatorSearchLookUpEdit.Size = new System.Drawing.Size(160, 20);
-            this.txtVoucherNot.Location = new System.Drawing.Point(8, 274);
-            this.txtVoucherNot.Size = new System.Drawing.Size(300, 60);
-            this.spDay.Location = new System.Drawing.Point(316, 274);
-            this.spDay.Size = new System.Drawing.Size(160, 20);
-            this.simpleButton1.Location = new System.Drawing.Point(484, 274);
-            this.simpleButton1.Size = new System.Drawing.Size(100, 24);
-            this.grpKod.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl2, this.operatorSearchLookUpEdit, this.txtVoucherNot, this.spDay, this.simpleButton1 });
-            this.radioGroup2.Location = new System.Drawing.Point(116, 8);
-            this.radioGroup2.Size = new System.Drawing.Size(240, 30);
-            this.popupContainerControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl1, this.panelControl2 });
-            this.simpleButton2.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton2.Size = new System.Drawing.Size(100, 24);
-            this.gridControl1.Location = new System.Drawing.Point(116, 8);
-            this.gridControl1.Size = new System.Drawing.Size(700, 260);
-            this.panelControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton2, this.radioGroup2 });
-            this.gridControl3.Location = new System.Drawing.Point(8, 8);
-            this.gridControl3.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl2.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl3, this.panelControl1 });
-            this.simpleButton3.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton3.Size = new System.Drawing.Size(100, 24);
-            this.radioGroup1.Location = new System.Drawing.Point(116, 8);
-            this.radioGroup1.Size = new System.Drawing.Size(240, 30);
-            this.panelControl1.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton3, this.radioGroup1 });
-            this.gridControl4.Location = new System.Drawing.Point(8, 8);
-            this.gridControl4.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl4, this.panelControl3 });
-            this.simpleButton4.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton4.Size = new System.Drawing.Size(100, 24);
-            this.radioGroup3.Location = new System.Drawing.Point(116, 8);
-            this.radioGroup3.Size = new System.Drawing.Size(240, 30);
-            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton4, this.radioGroup3 });
-            this.gridControl5.Location = new System.Drawing.Point(8, 8);
-            this.gridControl5.Size = new System.Drawing.Size(700, 260);
-            this.popupContainerControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl5, this.panelControl4 });
-            this.simpleButton5.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton5.Size = new System.Drawing.Size(100, 24);
-            this.radioGroup4.Location = new System.Drawing.Point(116, 8);
-            this.radioGroup4.Size = new System.Drawing.Size(240, 30);
-            this.panelControl4.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton5, this.radioGroup4 });
-            this.gridControl6.Location = new System.Drawing.Point(8, 8);
-            this.gridControl6.Size = new System.Drawing.Size(700, 260);
-            this.popupExtraService.Controls.AddRange(new System.Windows.Forms.Control[] { this.gridControl6 });
-            this.simpleButton6.Location = new System.Drawing.Point(8, 8);
-            this.simpleButton6.Size = new System.Drawing.Size(100, 24);
-            this.checkEdit1.Location = new System.Drawing.Point(116, 8);
-            this.checkEdit1.Size = new System.Drawing.Size(140, 20);
-            this.panelControl5.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton6, this.checkEdit1 });
-            this.labelControl9.Location = new System.Drawing.Point(8, 8);
-            this.labelControl9.Size = new System.Drawing.Size(110, 20);
-            this.trGroupLookUp.Location = new System.Drawing.Point(126, 8);
-            this.trGroupLookUp.Size = new System.Drawing.Size(160, 20);
-            foreach (var panel in new[] { this.panelControl1, this.panelControl2, this.panelControl3, this.panelControl4 }) { panel.Dock = System.Windows.Forms.DockStyle.Top; panel.Height = 40; }
-            foreach (var grid in new[] { this.gridControl1, this.gridControl3, this.gridControl4, this.gridControl5 }) grid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupControl5.Controls.AddRange(new System.Windows.Forms.Control[] { this.labelControl9, this.trGroupLookUp });
-            // OnlyTransferEdit
+            // placing: the booking (operator, voucher with the operator's last voucher button, stay dates and nights), its
+            // codes and authority, the group transfer choice and the voucher note on top; the guests under them (a splitter
+            // between). Each guest's arrival and departure points drop down from their cells (the kind of point and its
+            // list; the last one's Tamam closes the open drop-down), the extra services of the focused guest show over the
+            // card from the bar's item. The bar holds the items that have a handler; the guest menu holds delete and extra
+            // services. simpleButton2 (an empty handler), simpleButton3, simpleButton4, checkEdit1 and groupControl3 have
+            // no job in any file; the guest grid's columns of the whole guest record and of fields the guest lacks are not shown.
+            this.barButtonItem1.Caption = "Kaydet";
+            this.barButtonItem5.Caption = "Müşteri Seç / Özel Fiyat";
+            this.barButtonItem6.Caption = "Kişi Sil";
+            this.barButtonItem18.Caption = "Grup Kişi Girişi";
+            this.barButtonItem19.Caption = "Log";
+            this.barButtonItem20.Caption = "Ekstra Servisler";
+            this.gridBand6.Caption = "Kişi";
+            this.gridBand7.Caption = "Geliş";
+            this.gridBand8.Caption = "Dönüş";
+            this.gridBand1.Caption = "Diğer";
+            // the guest, then the arrival, then the departure, then the record numbers
+            var guestColumns = new (DevExpress.XtraGrid.Columns.GridColumn, string)[] {
+                (this.colCustomer, "Ünvan"), (this.colCustomer1, "Adı"), (this.colCustomer2, "Soyadı"), (this.colCustomer3, "Doğum Tarihi"), (this.bandedGridColumn1, "Yaş"),
+                (this.colArrTransfer, "Geliş Transferi"), (this.colSrc1ID, "Geliş Nereden"), (this.colArrToFlightId, "Geliş Nereye"), (this.colSrc4ID, "Geliş Transfer Tarihi"),
+                (this.colSrcTransferType, "Geliş Transfer Tipi"), (this.colArrFreeTransfer, "Geliş Ücretsiz"), (this.colArrRemark, "Geliş Notu"),
+                (this.colDepTransfer, "Dönüş Transferi"), (this.colTrg1ID, "Dönüş Nereden"), (this.colDepToFlightId, "Dönüş Nereye"), (this.colTrg4ID, "Dönüş Transfer Tarihi"),
+                (this.colTrgTransferType, "Dönüş Transfer Tipi"), (this.colDepFreeTransfer, "Dönüş Ücretsiz"), (this.colDepRemark, "Dönüş Notu"),
+                (this.colCustomerId, "Müşteri No"), (this.colRecId1, "No") };
+            for (int i = 0; i < guestColumns.Length; i++)
+            {
+                guestColumns[i].Item1.Caption = guestColumns[i].Item2;
+                guestColumns[i].Item1.VisibleIndex = i;
+            }
+            foreach (var (column, caption) in new[] { (this.colRecId, "No"), (this.colArrDep, "Yön"), (this.colServiceTypeId, "Servis"), (this.colDeleted1, "Silindi") })
+                column.Caption = caption;
+            foreach (var unread in new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCustomer4, this.colCustomer5, this.colDeleted, this.colExtraServicesArr,
+                this.colExtraServicesDep, this.colExtraServicesSub, this.colArrSeat, this.colDepSeat })
+                unread.Visible = false;
+            // an extra service's direction shows as the directions the card lists
+            this.colArrDep.ColumnEdit = this.repositoryItemLookUpEdit20;
+            this.gridControl6.RepositoryItems.Add(this.repositoryItemLookUpEdit20);
+            this.repositoryItemLookUpEdit20.DataSource = this.Directionsbinding;
+            this.repositoryItemLookUpEdit20.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit20.DisplayMember = "Remark";
+            // the lists of points a guest's cell drops down (flights, hotels or regions)
+            var pointCaptions = new System.Collections.Generic.Dictionary<string, string> { { "Code", "Kod" }, { "Name", "Adı" }, { "FromId", "Nereden" }, { "ToId", "Nereye" }, { "Region", "Bölge" } };
+            foreach (var points in new[] { this.gridView6, this.gridView8, this.gridView9, this.gridView10 })
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in points.Columns)
+                    column.Caption = pointCaptions[column.FieldName];
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 700);
+            this.ClientSize = new System.Drawing.Size(1150, 700);
             this.Name = "OnlyTransferEdit";
-            this.Text = "OnlyTransferEdit";
-            this.Controls.Add(this.groupControl1);
-            this.Controls.Add(this.groupControl2);
-            this.Controls.Add(this.groupControl3);
-            this.Controls.Add(this.groupControl4);
-            this.Controls.Add(this.grpReservation);
-            this.Controls.Add(this.grpKod);
-            this.Controls.Add(this.splitContainerControl1);
-            this.Controls.Add(this.popupContainerControl1);
-            this.Controls.Add(this.popupContainerControl2);
-            this.Controls.Add(this.popupContainerControl3);
-            this.Controls.Add(this.popupContainerControl4);
+            this.Text = "Only Transfer";
+            // the extra services of the focused guest, over the card when shown
             this.Controls.Add(this.popupExtraService);
-            this.Controls.Add(this.panelControl5);
-            this.Controls.Add(this.groupControl5);
+            this.popupExtraService.Location = new System.Drawing.Point(300, 200);
+            this.popupExtraService.Size = new System.Drawing.Size(500, 300);
+            this.popupExtraService.Visible = false;
+            this.popupExtraService.Controls.Add(this.groupControl2);
+            this.groupControl2.Text = "Ekstra Servisler";
+            this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl2.Controls.Add(this.gridControl6);
+            this.gridControl6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl2.Controls.Add(this.panelControl5);
+            this.panelControl5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl5.Height = 36;
+            this.panelControl5.Controls.Add(this.simpleButton6);
+            this.simpleButton6.Text = "Tamam";
+            this.simpleButton6.Location = new System.Drawing.Point(6, 6);
+            this.simpleButton6.Size = new System.Drawing.Size(80, 24);
+            this.panelControl5.Controls.Add(this.checkEdit1);
+            this.checkEdit1.Visible = false;
+            this.Controls.Add(this.splitContainerControl1);
+            this.splitContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl1.Horizontal = false;
+            this.splitContainerControl1.SplitterPosition = 152;
+            // the booking
+            this.splitContainerControl1.Panel1.Controls.Add(this.grpReservation);
+            this.grpReservation.Text = "Rezervasyon";
+            this.grpReservation.Location = new System.Drawing.Point(5, 5);
+            this.grpReservation.Size = new System.Drawing.Size(560, 140);
+            this.splitContainerControl1.Panel1.Controls.Add(this.grpKod);
+            this.grpKod.Text = "Kodlar";
+            this.grpKod.Location = new System.Drawing.Point(570, 5);
+            this.grpKod.Size = new System.Drawing.Size(300, 140);
+            this.splitContainerControl1.Panel1.Controls.Add(this.groupControl5);
+            this.groupControl5.Text = "Transfer Grubu";
+            this.groupControl5.Location = new System.Drawing.Point(875, 5);
+            this.groupControl5.Size = new System.Drawing.Size(265, 60);
+            this.splitContainerControl1.Panel1.Controls.Add(this.groupControl4);
+            this.groupControl4.Text = "Voucher Notu";
+            this.groupControl4.Location = new System.Drawing.Point(875, 70);
+            this.groupControl4.Size = new System.Drawing.Size(265, 75);
+            this.groupControl4.Controls.Add(this.txtVoucherNot);
+            this.txtVoucherNot.Dock = System.Windows.Forms.DockStyle.Fill;
+            foreach (var (group, label, text, x, y) in new (DevExpress.XtraEditors.GroupControl, DevExpress.XtraEditors.LabelControl, string, int, int)[] {
+                (this.grpReservation, this.labelControl1, "Operatör", 10, 27), (this.grpReservation, this.labelControl3, "Voucher", 315, 27),
+                (this.grpReservation, this.labelControl7, "Konaklama", 10, 53), (this.grpReservation, this.labelControl2, "Gece", 10, 83),
+                (this.grpKod, this.labelControl4, "Kod 1:", 10, 27), (this.grpKod, this.labelControl5, "Kod 2:", 10, 53), (this.grpKod, this.labelControl6, "Kod 3:", 10, 79),
+                (this.grpKod, this.labelControl8, "Yetki", 10, 105), (this.groupControl5, this.labelControl9, "Grup Transferi", 10, 30) })
+            {
+                group.Controls.Add(label);
+                label.Text = text;
+                label.Location = new System.Drawing.Point(x, y);
+            }
+            // a code shows its text box or, when it has preset values, its lookup on the same spot (the code hides the other)
+            foreach (var (group, edit, x, y, width) in new (DevExpress.XtraEditors.GroupControl, DevExpress.XtraEditors.BaseEdit, int, int, int)[] {
+                (this.grpReservation, this.operatorSearchLookUpEdit, 100, 24, 200), (this.grpReservation, this.txtVoucher, 375, 24, 175),
+                (this.grpReservation, this.dtStyBeg, 100, 50, 120), (this.grpReservation, this.dtStyEnd, 225, 50, 120), (this.grpReservation, this.spDay, 100, 80, 70),
+                (this.grpKod, this.code1TextEdit, 90, 24, 200), (this.grpKod, this.code1LookUpEdit, 90, 24, 200), (this.grpKod, this.code2TextEdit, 90, 50, 200),
+                (this.grpKod, this.code2LookUpEdit, 90, 50, 200), (this.grpKod, this.code3TextEdit, 90, 76, 200), (this.grpKod, this.code3LookUpEdit, 90, 76, 200),
+                (this.grpKod, this.yetkiKoduLookUpEdit, 90, 102, 200), (this.groupControl5, this.trGroupLookUp, 105, 27, 150) })
+            {
+                group.Controls.Add(edit);
+                edit.Location = new System.Drawing.Point(x, y);
+                edit.Size = new System.Drawing.Size(width, 20);
+            }
+            this.grpReservation.Controls.Add(this.simpleButton1);
+            this.simpleButton1.Text = "Son Voucher No (F8)";
+            this.simpleButton1.Location = new System.Drawing.Point(375, 48);
+            this.simpleButton1.Size = new System.Drawing.Size(175, 24);
+            // the guests
+            this.splitContainerControl1.Panel2.Controls.Add(this.groupControl1);
+            this.groupControl1.Text = "Kişiler";
+            this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupControl1.Controls.Add(this.gridControl2);
+            this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl1.Panel2.Controls.Add(this.groupControl3);
+            this.groupControl3.Visible = false;
+            // a guest's arrival and departure points: the kind of point over its list
+            foreach (var (popup, panel, kinds, done, points) in new[] { (this.popupContainerControl1, this.panelControl2, this.radioGroup2, this.simpleButton2, this.gridControl1),
+                (this.popupContainerControl2, this.panelControl1, this.radioGroup1, this.simpleButton3, this.gridControl3), (this.popupContainerControl3, this.panelControl3, this.radioGroup3, this.simpleButton4, this.gridControl4),
+                (this.popupContainerControl4, this.panelControl4, this.radioGroup4, this.simpleButton5, this.gridControl5) })
+            {
+                this.Controls.Add(popup);
+                popup.Size = new System.Drawing.Size(420, 300);
+                popup.Visible = false;
+                popup.Controls.Add(points);
+                points.Dock = System.Windows.Forms.DockStyle.Fill;
+                popup.Controls.Add(panel);
+                panel.Dock = System.Windows.Forms.DockStyle.Top;
+                panel.Height = 36;
+                panel.Controls.Add(kinds);
+                kinds.Location = new System.Drawing.Point(6, 6);
+                kinds.Size = new System.Drawing.Size(300, 24);
+                panel.Controls.Add(done);
+                done.Text = "Tamam";
+                done.Location = new System.Drawing.Point(320, 6);
+                done.Size = new System.Drawing.Size(80, 24);
+                done.Visible = done == this.simpleButton5;
+            }
             this.Controls.Add(this.barDockControlTop);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlLeft);

@@ -67,9 +67,10 @@ namespace BelteTix.Tests
             return Application.OpenForms.OfType<OnlyTransferEdit>().Last();
         }
 
+        /// <summary>The operator picked from its list, the voucher and stay dates typed in; then Kaydet, confirmed.</summary>
         internal static List<string> Save(OnlyTransferEdit card, Operator op, string voucher, DateTime begin, DateTime end)
         {
-            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
+            GridUser.Pick(Field<SearchLookUpEdit>(card, "operatorSearchLookUpEdit"), op.OperatorCode);
             ReservationEditTests.Enter(card, "txtVoucher", voucher);
             ReservationEditTests.Enter(card, "dtStyBeg", begin);
             ReservationEditTests.Enter(card, "dtStyEnd", end);
