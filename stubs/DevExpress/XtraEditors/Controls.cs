@@ -134,7 +134,10 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
-        public string Description { get; set; }
+        string description;
+        /// <summary>The item's caption; a new one shows on the radio group that holds the item.</summary>
+        public string Description { get => description; set { description = value; Collection?.ItemChanged(); } }
+        internal RadioGroupItemCollection Collection { get; set; }
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
         public override string ToString() => Description;
@@ -144,6 +147,10 @@ namespace DevExpress.XtraEditors.Controls
     {
         public void AddRange(RadioGroupItem[] items) => base.AddRange(items);
         public void Add(object item) => base.Add((RadioGroupItem)item);
+        protected override void InsertItem(int index, RadioGroupItem item) { item.Collection = this; base.InsertItem(index, item); }
+        protected override void RemoveItem(int index) { this[index].Collection = null; base.RemoveItem(index); }
+        protected override void ClearItems() { foreach (var i in this) i.Collection = null; base.ClearItems(); }
+        internal void ItemChanged() => OnChanged();
         public int GetItemIndexByValue(object value)
         {
             for (int i = 0; i < Count; i++) if (ValuesEqual(this[i].Value, value)) return i;
