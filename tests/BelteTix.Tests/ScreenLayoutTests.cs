@@ -361,6 +361,26 @@ namespace BelteTix.Tests
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
+        /// <summary>The stop sale, transfer-only booking, flight (from the flights' and the charter flights' lists) and transfer
+        /// price cards, each opened by its list's new item with the rights and code captions the main window's start leaves;
+        /// the dialogs among them are looked at while they are open.</summary>
+        [Fact]
+        public void Stop_sale_transfer_only_flight_and_transfer_price_cards_are_laid_out_for_a_user()
+        {
+            var main = MainFormTests.Open(() =>
+            {
+                foreach (var form in new[] { "StopSale", "OnlyTransferList", "Flights" }) EarlyEditTests.Grant(form);
+                TestSession.Grant("TransferPrice");
+            });
+            var faults = Walk(main,
+                ("ResStopSaleEdit", () => FromList(new ResStopSaleList { MdiParent = main }, list => TestSession.Field<BarItem>(list, "barButtonItem1").PerformClick())),
+                ("OnlyTransferEdit", () => FromList(new Transport.TransportForms.OnlyTransfersList { MdiParent = main }, list => TestSession.Field<BarItem>(list, "barButtonItem1").PerformClick())),
+                ("FlightEdit", () => FromList(new FlightList { MdiParent = main }, list => list.newItem.PerformClick())),
+                ("FlightEdit charter", () => FromList(new FlightManagementList { MdiParent = main }, list => list.newItem.PerformClick())),
+                ("TransferPriceEdit", () => FromList(new TransferPriceList { MdiParent = main }, list => list.newItem.PerformClick())));
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
         /// <summary>The screen the main window's ribbon item opens (null when it shows it modally).</summary>
         static Form FromRibbon(MainForm main, string item)
         {
