@@ -78,7 +78,9 @@ namespace BelteTix
             get { return Open(ref progressBar); }
             set { progressBar = value; }
         }
-        static ProgessDialog Open(ref ProgessDialog dialog) => dialog == null || dialog.IsDisposed ? (dialog = new ProgessDialog()) : dialog;
+        // A job's worker task and the window that shows the dialog may ask for it at once: one dialog is made for both.
+        static readonly object opening = new object();
+        static ProgessDialog Open(ref ProgessDialog dialog) { lock (opening) return dialog == null || dialog.IsDisposed ? (dialog = new ProgessDialog()) : dialog; }
         #endregion
 
         #region code lists

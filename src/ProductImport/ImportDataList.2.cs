@@ -91,7 +91,7 @@ namespace BelteTix.ProductImport
                         BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             // ShowDialog blocks this handler until the continuation closes the progress form when
             // the task ends.
             BelteTixMain.oProgressBar.ShowDialog();
@@ -154,7 +154,7 @@ namespace BelteTix.ProductImport
                         }.Show(this.ReservationErrors, "Aktarım Hata ");
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             BelteTixMain.oProgressBar.ShowDialog();
         }
 
@@ -426,7 +426,7 @@ namespace BelteTix.ProductImport
                         BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0);
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             BelteTixMain.oProgressBar.ShowDialog();
         }
 

@@ -282,8 +282,9 @@ namespace BelteTix.ProductImport
 
         /// <summary>
         /// Each send button starts its worker task first and only then opens the shared progress
-        /// dialog. ShowDialog blocks this handler until the continuation closes the dialog, so the
-        /// task has to be running before that call.
+        /// dialog. ShowDialog blocks this handler until the continuation closes the dialog; the
+        /// continuation runs on this window's message loop, which the dialog keeps running, so it
+        /// closes the shown dialog even when the task ends before ShowDialog is reached.
         /// </summary>
         private void simpleButton4_Click(object sender, EventArgs e)
         {
@@ -320,7 +321,7 @@ namespace BelteTix.ProductImport
 
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             BelteTixMain.oProgressBar.ShowDialog();
         }
         /// <summary>
@@ -466,7 +467,7 @@ namespace BelteTix.ProductImport
 
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             BelteTixMain.oProgressBar.ShowDialog();
         }
 
@@ -511,7 +512,7 @@ namespace BelteTix.ProductImport
 
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             BelteTixMain.oProgressBar.ShowDialog();
         }
 
