@@ -60,12 +60,20 @@ namespace BelteTix.Tests
             s.Category.RecId = BelteTixMain.rClient.UpdateHotelCategory(s.Category).RecId;
             s.Hotel = new Hotel { HotelName = "Sunset Beach", HotelCode = "SUN", RegionId = region.RecId, SubRegionId = sub.RecId, HotelCategoryId = s.Category.RecId };
             s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
+            s.Board = new Board { Code = "AI", Remark = "All inclusive" };
+            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
+            BelteTixMain.HotelCategoryList = new List<HotelCategory> { s.Category };
+            return StoreRoomAndSeason(s);
+        }
+
+        /// <summary>A double room of the hotel, the USD currency and the season S25 stored for the hotel and board
+        /// of <paramref name="s"/>, and the lists MainForm_Load fills read again.</summary>
+        public static Sunset StoreRoomAndSeason(Sunset s)
+        {
             var roomType = new RoomType { Code = "DBL", Remark = "Double" };
             roomType.RecId = BelteTixMain.rClient.UpdateRoomType(roomType).RecId;
             s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, RoomTypeId = roomType.RecId, Remark = "Double" };
             s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
-            s.Board = new Board { Code = "AI", Remark = "All inclusive" };
-            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
             s.Usd = new Currency { CurencyCode = "USD", CurrencyName = "Dolar" };
             s.Usd.RecId = BelteTixMain.rClient.UpdateCurrency(s.Usd).RecId;
             s.Season = new Season { Code = "S25", Remark = "Yaz 2025" };
@@ -74,7 +82,6 @@ namespace BelteTix.Tests
             BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
             BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            BelteTixMain.HotelCategoryList = new List<HotelCategory> { s.Category };
             BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();

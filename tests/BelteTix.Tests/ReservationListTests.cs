@@ -23,7 +23,7 @@ namespace BelteTix.Tests
             return list;
         }
 
-        static List<ReservationInfo> Listed(ReservationList list)
+        internal static List<ReservationInfo> Listed(ReservationList list)
         {
             var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
             Assert.Empty(shown);
