@@ -156,5 +156,29 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "MAIN", "Sunset Beach", "MAIN" }, new[] { book.Worksheet("INDEX").Cell(2, 2).GetString(), book.Worksheet("INDEX").Cell(5, 2).GetString(), book.Worksheet("INDEX").Cell(5, 3).GetString() });
             Assert.Equal("Sunset Beach", book.Worksheet("MAIN").Cell(6, 2).GetString());
         }
+
+        /// <summary>A query that fails on the old database (here on a table it lacks) comes back as the server's error,
+        /// which the list's click throws for the program's exception dialog; the grid stays empty.</summary>
+        [Fact]
+        public void A_list_of_a_table_the_database_lacks_fails_with_the_servers_error()
+        {
+            TestSession.Start();
+            TestSession.Grant("Boards");
+            using (var server = new AgencyDatabase.TdsServer(0, Path.Combine(TestSession.Folder, "Agency.db")))
+            using (var screen = new ImportDataList())
+            {
+                using (var c = new SqlConnection(server.ConnectionString))
+                {
+                    c.Open();
+                    new SqlCommand("drop table Pansiyon", c).ExecuteNonQuery();
+                }
+                screen.Show();
+                TestSession.Field<DbOperation>(screen, "cmd").ConnectionString = server.ConnectionString;
+                TestSession.Field<XtraTabControl>(screen, "xtraTabControl1").SelectedTabPage = TestSession.Field<XtraTabPage>(screen, "xtraTabPage4");
+                var e = Assert.Throws<SqlException>(() => TestSession.Find<SimpleButton>(screen, "simpleButton8").PerformClick());
+                Assert.Contains("no such table: Pansiyon", e.Message);
+                Assert.Equal(0, TestSession.Field<GridView>(screen, "gridView5").RowCount);
+            }
+        }
     }
 }
