@@ -1,5 +1,5 @@
 // The designer part of ImportDataList, which the first commit lacks: it creates the controls that the
-// form's code uses, places them, joins grids to their views and columns, and wires the handlers.
+// form's code uses, places them, joins grids to their binding sources, views and columns, and wires the handlers.
 namespace BelteTix.ProductImport
 {
     partial class ImportDataList
