@@ -267,7 +267,7 @@ namespace BelteTix.WebApiClient
         public List<PacketOperator> GetPacketOperators(int packetId) => Rows<PacketOperator>(Eq("PacketId", packetId));
         public byte GetPacketRoundType(int packetId) => (byte)N(ById<Packet>(packetId) ?? new Packet(), "RoundType");
         public List<PacketsOrder> GetPacketsOrdersForContract(int contractId) => Rows<PacketsOrder>(Eq("ContractId", contractId));
-        public List<PacketSpoRoomType> GetPacketSpoRoomType(int packetId) => Rows<PacketSpoRoomType>(Eq("PacketId", packetId));
+        public List<PacketSpoRoomType> GetPacketSpoRoomType(int packetId) => WithHotelRoomTypes(Rows<PacketSpoRoomType>(Eq("PacketId", packetId)));
         public List<QuotaControlObject> GetQuotaControlList(DateTime begin, DateTime end, int operatorId, int hotelId, string balloon, string roomType, int roomTypeId) => QuotaReport(begin, end, operatorId, hotelId, roomTypeId);
         /// <summary>The hotel-information service's stop/free-sale notices (kept in the store as that service's
         /// stand-in) whose begin and end fall in the filter's ranges, of its hotel (the service's own hotel id, as
@@ -280,7 +280,12 @@ namespace BelteTix.WebApiClient
         /// <summary>The hotels that carry SIN data (stored through UpdateHotelSin).</summary>
         public List<Hotel> GetSinHotelList() => All<Hotel>().Where(h => new System.Collections.IList[] { h.SINHotelBillingInformations, h.SINHotelConditions, h.SINHotelDescriptions, h.SINHotelFeatures,
             h.SINHotelGeneralInformations, h.SINPhotoes, h.SINRoomTypes }.Any(l => l != null && l.Count > 0)).ToList();
-        public Packet GetSpo(int recId) => ById<Packet>(recId);
+        public Packet GetSpo(int recId)
+        {
+            var spo = ById<Packet>(recId);
+            if (spo != null) WithHotelRoomTypes(spo.PacketSpoRoomTypes);
+            return spo;
+        }
         public PacketAccommodationType GetSpoAccommodationType(int recId) => ById<PacketAccommodationType>(recId);
         public ResStopSale GetStopSale(int recId) => ById<ResStopSale>(recId);
         public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(Where<ResStopSale>(s => operatorIds == null || operatorIds.Count == 0 || StopOperators(s).Count == 0 || StopOperators(s).Any(operatorIds.Contains)), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end)).Select(s => Copy<StopSaleByDate>(s)).ToList();

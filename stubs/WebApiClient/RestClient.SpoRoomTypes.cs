@@ -1,6 +1,6 @@
 // Stand-in for the company's Web API service: the special offers' room types (their periods and
-// pax mixes taken from the contract when asked) and the special offers' export rows, done on the
-// local store.
+// pax mixes taken from the contract when asked, their hotel room types as the hotel stores them) and
+// the special offers' export rows, done on the local store.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +41,21 @@ namespace BelteTix.WebApiClient
                         }).ToList();
                 }
             }
-            return SaveAll(rooms);
+            return WithHotelRoomTypes(SaveAll(rooms));
+        }
+
+        /// <summary>The offer's room types, each with its hotel room type as the hotel stores it (without
+        /// that room type's own lists of packet rooms).</summary>
+        List<PacketSpoRoomType> WithHotelRoomTypes(List<PacketSpoRoomType> rooms)
+        {
+            foreach (var room in rooms)
+            {
+                room.HotelRoomType = ById<HotelRoomType>(room.HotelRoomTypeId ?? 0) ?? room.HotelRoomType;
+                if (room.HotelRoomType == null) continue;
+                room.HotelRoomType.PacketRoomTypes = null;
+                room.HotelRoomType.PacketSpoRoomTypes = null;
+            }
+            return rooms;
         }
     }
 }

@@ -11,15 +11,18 @@ namespace BelteTix.Tests
 {
     /// <summary>The special offer (SpoEdit) as the contract list's "Aksiyon (SPO)" item opens it for the
     /// focused contract: an offer typed into its shown editors, with a room type added through its room dialog, is stored
-    /// with the room and the contract's periods of that room; an offer without a name or with its
-    /// sales dates reversed is refused.</summary>
+    /// with the room and the contract's periods of that room, and a release added for that room when it is opened again
+    /// is stored; an offer without a name or with its sales dates reversed is refused.</summary>
     public class SpoEditTests
     {
-        /// <summary>The hotel and contract of EarlyEditTests.Store, its room taking two adults and three
+        /// <summary>The hotel and contract of EarlyEditTests.Store, its room (room type STD) taking two adults and three
         /// guests, and the contract pricing that room from May to June (base 100, two adults x2).</summary>
         internal static EarlyEditTests.Setup Store() => EarlyEditTests.Store("Spoes", more: s =>
         {
-            (s.Room.MaxAdult, s.Room.MaxGuest) = (2, 3);
+            var standard = new RoomType { Code = "STD", Remark = "Standart" };
+            standard.RecId = (int)BelteTixMain.rClient.UpdateRoomType(standard).RecId;
+            BelteTixMain.RoomTypeList = new List<RoomType> { standard };
+            (s.Room.MaxAdult, s.Room.MaxGuest, s.Room.RoomTypeId) = (2, 3, standard.RecId);
             BelteTixMain.rClient.UpdateHotelRoomType(s.Room);
             s.Contract.ContractRoomTypes = new List<ContractRoomType>
             {
@@ -64,6 +67,7 @@ namespace BelteTix.Tests
         {
             var s = Store();
             var hidden = new List<string>();
+            var shownRooms = new List<string>();
 
             NewSpo(edit =>
             {
@@ -78,7 +82,7 @@ namespace BelteTix.Tests
                     GridUser.ShowPage(control);
                     return !control.Visible;
                 }));
-            }, addRoom: true);
+            }, addRoom: true, then: edit => shownRooms.Add(Field<DevExpress.XtraGrid.Views.Grid.GridView>(edit, "gridView5").GetRowCellDisplayText(0, "HotelRoomType.Remark")));
 
             Assert.Empty(hidden);
 
@@ -95,6 +99,44 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2025, 5, 1), period.BeginDate);
             Assert.Equal(100, period.BasicRoomPrice);
             Assert.Equal(2, room.PacketAccommodationTypes.Single().Adult);
+
+            // opened again, its room shows its room type; a release of 7 days added on the release page for that room is stored
+            OpenAgain(edit =>
+            {
+                shownRooms.Add(Field<DevExpress.XtraGrid.Views.Grid.GridView>(edit, "gridView5").GetRowCellDisplayText(0, "HotelRoomType.Remark"));
+                GridUser.Pick(Field<DevExpress.XtraEditors.BaseEdit>(edit, "lookUpEdit4"), "STD");
+                var rooms = Field<DevExpress.XtraEditors.PopupContainerEdit>(edit, "popupContainerEdit1");
+                rooms.ShowPopup();
+                GridUser.Tick(Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl8"), 0, "Check");
+                rooms.ClosePopup();
+                Field<DevExpress.XtraEditors.SimpleButton>(edit, "simpleButton13").PerformClick();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(edit, "gridView14").SetRowCellValue(0, "DayNumber", 7);
+                Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close());
+            });
+            Assert.Equal(new[] { "Standart", "Standart" }, shownRooms);
+            var release = BelteTixMain.rClient.GetSpo(packet.RecId).PacketReleases.Single();
+            Assert.Equal((new DateTime(2025, 5, 1), new DateTime(2025, 6, 30), 7, "STD", (int?)room.RecId),
+                (release.BeginDate.GetValueOrDefault(), release.EndDate.GetValueOrDefault(), release.DayNumber, release.RoomRemark, release.PacketReleaseRooms.Single().RoomTypeId));
+        }
+
+        /// <summary>Opens the contract list's first offer again with its packet edit item and hands the screen to use
+        /// (any other dialog is closed); the screen is closed then.</summary>
+        static void OpenAgain(Action<SpoEdit> use)
+        {
+            Exception failed = null;
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                list.packetView.FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.Yes, () => list.editPacketItem.PerformClick(), form =>
+                {
+                    if (!(form is SpoEdit edit)) { form.Close(); return; }
+                    try { use(edit); }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!edit.IsDisposed) edit.Close(); }
+                });
+            }
+            Assert.Null(failed);
         }
 
         [Fact]
@@ -151,30 +193,17 @@ namespace BelteTix.Tests
 
             // opened again from the contract list's packet edit item, the same rows are ticked; a new name saved there is stored
             var shown = new List<string>();
-            Exception failed = null;
-            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            OpenAgain(edit =>
             {
-                list.Show();
-                list.packetView.FocusedRowHandle = 0;
-                Dialogs.Answer(DialogResult.Yes, () => list.editPacketItem.PerformClick(), form =>
+                foreach (var (grid, code) in ticks)
                 {
-                    if (!(form is SpoEdit edit)) { form.Close(); return; }
-                    try
-                    {
-                        foreach (var (grid, code) in ticks)
-                        {
-                            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)Field<DevExpress.XtraGrid.GridControl>(edit, grid).MainView;
-                            for (var h = 0; h < view.RowCount; h++)
-                                if (Equals(view.GetRowCellValue(h, "Check"), true)) shown.Add((string)view.GetRowCellValue(h, "Code"));
-                        }
-                        Enter(edit, "textEdit2", "Geç yaz");
-                        Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close());
-                    }
-                    catch (Exception e) { failed = e; }
-                    finally { if (!edit.IsDisposed) edit.Close(); }
-                });
-            }
-            Assert.Null(failed);
+                    var view = (DevExpress.XtraGrid.Views.Base.ColumnView)Field<DevExpress.XtraGrid.GridControl>(edit, grid).MainView;
+                    for (var h = 0; h < view.RowCount; h++)
+                        if (Equals(view.GetRowCellValue(h, "Check"), true)) shown.Add((string)view.GetRowCellValue(h, "Code"));
+                }
+                Enter(edit, "textEdit2", "Geç yaz");
+                Click(edit, "barButtonItem1", DialogResult.Yes, f => f.Close());
+            });
             Assert.Equal(new[] { "DE", "ODE", "G1" }, shown);
             stored = BelteTixMain.rClient.GetSpo(stored.RecId);
             Assert.Equal("Geç yaz", stored.PacketName);
