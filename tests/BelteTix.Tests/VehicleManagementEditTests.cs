@@ -13,7 +13,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The vehicle job card (VehicleManagementEdit) as the vehicle management list's New item opens it:
     /// a vehicle chosen brings its owner, driver and code, a route its distance, stored with the counts left at the card's 0;
-    /// the meeting date is required and a load outside the vehicle type's capacity is warned of.</summary>
+    /// the meeting date is required and a load outside the vehicle type's capacity is warned of; the list's Düzelt item opens a
+    /// stored job with its meeting day and time shown.</summary>
     public class VehicleManagementEditTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -77,6 +78,27 @@ namespace BelteTix.Tests
             // the driver filled in from the vehicle and the child and baby counts left at the card's 0 are stored too
             var job = Stored();
             Assert.Equal((d.Bus.RecId, "BUS1", d.Route.RecId, 35.0, d.Ali.RecId, (int?)0, (int?)0), (job.VehicleId.GetValueOrDefault(), job.OperationCode, job.RouteId.GetValueOrDefault(), job.Distance, job.DriverId.GetValueOrDefault(), job.Child, job.Baby));
+        }
+
+        [Fact]
+        public void A_stored_job_opened_from_the_list_shows_its_meeting_day_and_time()
+        {
+            Setup();
+            Assert.Empty(NewJob(card => { }));
+            (string, string) shown = default;
+            using (var list = new VehicleManagementList())
+            {
+                list.Show();
+                (Field<DateEdit>(list, "BeginDateEditor").EditValue, Field<DateEdit>(list, "EndDateEditor").EditValue) = (Day, Day);
+                Field<SimpleButton>(list, "SearchButton").PerformClick();
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").FocusedRowHandle = 0;
+                Assert.Empty(new Card<VehicleManagementEdit>(card =>
+                {
+                    shown = (Field<DateEdit>(card, "MeetingDate").Text, Field<TimeEdit>(card, "MeetingTime").Text);
+                    card.Close();
+                }).Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "EditButton").PerformClick()));
+            }
+            Assert.Equal((Day.ToShortDateString(), Day.AddHours(9).ToShortTimeString()), shown);
         }
 
         [Fact]

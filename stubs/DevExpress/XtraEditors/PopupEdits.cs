@@ -198,7 +198,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        static string ToPickerFormat(string f)
+        /// <summary>The picker's custom format of a .NET format: a standard one-letter format becomes the culture's
+        /// pattern (a picker reads "t" as the AM/PM letter).</summary>
+        internal static string ToPickerFormat(string f)
         {
             var dtf = CultureInfo.CurrentCulture.DateTimeFormat;
             switch (f)
@@ -249,7 +251,8 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A time editor hosting a DateTimePicker in time format; EditValue is a DateTime.</summary>
+    /// <summary>A time editor hosting a DateTimePicker in time format; EditValue is a DateTime, or text that
+    /// parses as a time (shown as that time, kept as text).</summary>
     public partial class TimeEdit : BaseSpinEdit
     {
         public TimeEdit()
@@ -264,9 +267,13 @@ namespace DevExpress.XtraEditors
         /// <summary>The shown time text ("" when empty).</summary>
         public override string Text
         {
-            get => Inner == null ? "" : EditValue is DateTime d ? d.ToString(Picker.CustomFormat) : "";
+            get => Inner == null ? "" : ShownTime(EditValue) is DateTime d ? d.ToString(Picker.CustomFormat) : "";
             set => base.Text = value;
         }
+
+        /// <summary>The time a value stands for: a DateTime, or text that parses as a time (on today's date).</summary>
+        static object ShownTime(object value) =>
+            value is string s && DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d : value;
 
         protected override Control CreateInner() => new DateTimePicker();
         protected DateTimePicker Picker => (DateTimePicker)Inner;
@@ -284,9 +291,10 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
+            value = ShownTime(value);
             var p = Picker;
             var mask = Properties.Mask.EditMask;
-            p.CustomFormat = value is DateTime ? (string.IsNullOrEmpty(mask) ? CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern : mask) : " ";
+            p.CustomFormat = value is DateTime ? DateEdit.ToPickerFormat(string.IsNullOrEmpty(mask) ? "t" : mask) : " ";
             if (value is DateTime d && d >= p.MinDate && d <= p.MaxDate) p.Value = d;
         }
 
