@@ -28,9 +28,11 @@ namespace BelteTix
                 var tanimsecim = BelteTixMain.kelimeKontrol(this.Name, (listBoxControl1.SelectedValue ?? "").ToString(), true);
                 // The group list is fetched again for the chosen type on every selection change,
                 // so gridView1 shows only groups of that type before its focused row is read
-                // below.
+                // below. Rebinding focuses the first group, whose FocusedRowChanged fills the
+                // member list; it is emptied again so that the branch below builds its rows once.
                 FormGroupList = BelteTixMain.rClient.GetFormGroupList(tanimsecim);
                 formGroupBindingSource.DataSource = FormGroupList;
+                tanimlarlist.Clear();
 
                 //Tur
                 if (tanimsecim == "Tur")

@@ -85,13 +85,17 @@ namespace BelteTix.Tests
             throw new InvalidOperationException(groupCode + " is not listed");
         }
 
-        static void Tick(FormGroupEdit f, Operator member, int sec)
+        static void Tick(FormGroupEdit f, int member, int sec)
         {
             var view = Members(f);
             for (int h = 0; h < view.RowCount; h++)
-                if (((FormGroupEdit.tanimlar)view.GetRow(h)).FormId == member.RecId) { view.FocusedRowHandle = h; view.SetRowCellValue(h, "Sec", sec); return; }
-            throw new InvalidOperationException(member.Code + " is not listed");
+                if (((FormGroupEdit.tanimlar)view.GetRow(h)).FormId == member) { view.FocusedRowHandle = h; view.SetRowCellValue(h, "Sec", sec); return; }
+            throw new InvalidOperationException(member + " is not listed");
         }
+
+        /// <summary>The members grid's rows: each record's id, with 1 where it is ticked.</summary>
+        static List<(int, int)> Listed(FormGroupEdit f)
+            => Enumerable.Range(0, Members(f).RowCount).Select(h => (FormGroupEdit.tanimlar)Members(f).GetRow(h)).Select(t => (t.FormId, t.Sec)).OrderBy(t => t).ToList();
 
         static List<FormGroup> Stored(string kind) => BelteTixMain.rClient.GetFormGroupList(kind);
 
@@ -111,8 +115,8 @@ namespace BelteTix.Tests
                 Choose(f, "Operatör");
                 Focus(f, "G1");
                 Assert.Equal(ops.Select(o => o.RecId), Enumerable.Range(0, Members(f).RowCount).Select(h => ((FormGroupEdit.tanimlar)Members(f).GetRow(h)).FormId).OrderBy(i => i));
-                Tick(f, ops[0], 1);
-                Tick(f, ops[2], 1);
+                Tick(f, ops[0].RecId, 1);
+                Tick(f, ops[2].RecId, 1);
                 Click(f, "simpleButton1");
             });
             var members = BelteTixMain.rClient.GetFormGroupId(group.RecId).FormGroupDetails;
@@ -122,7 +126,7 @@ namespace BelteTix.Tests
             {
                 Choose(f, "Operatör");
                 Focus(f, "G1");
-                Tick(f, ops[0], 0);
+                Tick(f, ops[0].RecId, 0);
                 Click(f, "simpleButton1");
             });
             members = BelteTixMain.rClient.GetFormGroupId(group.RecId).FormGroupDetails;
@@ -134,12 +138,44 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_type_lists_each_record_once_on_opening_and_after_moving_between_groups()
+        {
+            Start();
+            foreach (var code in new[] { "KMR", "SID", "ALY" })
+                BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code, RegionName = code });
+            var regions = (BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist()).Select(r => r.RecId).ToList();
+            Run(f => { Choose(f, "Transfer Bölge"); NewGroup(f, "G1", "Kemer"); NewGroup(f, "G2", "Side"); });
+
+            Run(f =>
+            {
+                Choose(f, "Transfer Bölge");
+                Assert.Equal(regions.Select(r => (r, 0)), Listed(f));
+                Tick(f, regions[0], 1);
+                Tick(f, regions[1], 1);
+                Click(f, "simpleButton1");
+            });
+            var g1 = Stored("Transfer Bölge").Single(g => g.GroupCode == "G1");
+            Assert.Equal(regions.Take(2), BelteTixMain.rClient.GetFormGroupId(g1.RecId).FormGroupDetails.Select(d => d.FormId.Value).OrderBy(i => i));
+
+            var ticked = new[] { (regions[0], 1), (regions[1], 1), (regions[2], 0) };
+            Run(f =>
+            {
+                Choose(f, "Transfer Bölge");
+                Assert.Equal(ticked, Listed(f));
+                Focus(f, "G2");
+                Assert.Equal(regions.Select(r => (r, 0)), Listed(f));
+                Focus(f, "G1");
+                Assert.Equal(ticked, Listed(f));
+            });
+        }
+
+        [Fact]
         public void A_group_is_handed_to_its_operators_and_copied_under_a_new_code()
         {
             Start();
             var ops = Operators("OP1", "OP2");
             Run(f => { Choose(f, "Operatör"); NewGroup(f, "G1", "Almanya"); });
-            Run(f => { Choose(f, "Operatör"); Focus(f, "G1"); Tick(f, ops[1], 1); Click(f, "simpleButton1"); });
+            Run(f => { Choose(f, "Operatör"); Focus(f, "G1"); Tick(f, ops[1].RecId, 1); Click(f, "simpleButton1"); });
             var group = Stored("Operatör").Single();
 
             Run(f => { Choose(f, "Operatör"); Focus(f, "G1"); Click(f, "simpleButton7"); });
