@@ -1043,7 +1043,10 @@ namespace BelteTix
 						else
 						{
 							r.RezervasyonMusteri = riList.Where(cl => cl.VoucherNumber == item.VoucherNumber && cl.SatisTarihi == item.SatisTarihi && cl.CheckInDate == item.CheckInDate && cl.CheckOutDate == item.CheckOutDate && cl.GecelemeSayisi == item.GecelemeSayisi && cl.OdaSayisi == item.OdaSayisi && cl.Opsiyonlu == item.Opsiyonlu && cl.VoucherNumber == item.VoucherNumber && cl.OperatorId == item.OperatorId && cl.TextOperatorCode == item.TextOperatorCode && cl.GroupId == item.GroupId
-								&& cl.OpOtelKodu == item.OpOtelKodu && cl.OpOdaTipi == item.OpOdaTipi && cl.OpPansiyonTipi == item.OpPansiyonTipi && cl.AccomChildCount == item.AccomChildCount && cl.AccomAdultPax == item.AccomAdultPax && cl.AccomType == item.AccomType && cl.confirmed == item.confirmed && cl.Turu == item.Turu).Select(cl => new TextRezervasyonMusteri
+								&& cl.OpOtelKodu == item.OpOtelKodu && cl.OpOdaTipi == item.OpOdaTipi && cl.OpPansiyonTipi == item.OpPansiyonTipi && cl.AccomChildCount == item.AccomChildCount && cl.AccomAdultPax == item.AccomAdultPax && cl.AccomType == item.AccomType && cl.confirmed == item.confirmed && cl.Turu == item.Turu).Select(cl => {
+									// The row's hotel, by the hotel maps; the room maps are kept under their hotel (OperatorGroupId).
+									int crossHotelId = !Samo ? CrossHotelOperatorList.Where(p => p.OperatorHotelCode == cl.OpOtelKodu && cl.SatisTarihi >= p.SalesBegin && cl.SatisTarihi <= p.SalesEnd && (cl.CheckInDate >= p.BeginDate && cl.CheckInDate <= p.EndDate || Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) <= p.EndDate || cl.CheckInDate <= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.EndDate)).Select(p => p.HotelRecId).FirstOrDefault() : cl.CrossHotelId;
+									return new TextRezervasyonMusteri
 								{
 									ImportType = cl.ImportType,
 									FirstName = cl.Adi,
@@ -1087,17 +1090,17 @@ namespace BelteTix
 
 
 
-									CrossHotelId = !Samo ? CrossHotelOperatorList.Where(p => p.OperatorHotelCode == cl.OpOtelKodu && cl.SatisTarihi >= p.SalesBegin && cl.SatisTarihi <= p.SalesEnd && (cl.CheckInDate >= p.BeginDate && cl.CheckInDate <= p.EndDate || Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) <= p.EndDate || cl.CheckInDate <= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.EndDate)).Select(p => p.HotelRecId).FirstOrDefault() : cl.CrossHotelId,
+									CrossHotelId = crossHotelId,
 									CrossBoardId = !Samo ? 0 : cl.CrossBoardId,
 
-									CrossRoomTypeId = !Samo ? CrossRoomTypeList.Where(p => p.OperatorRoomCode == cl.OpOdaTipi && cl.SatisTarihi >= p.SalesBegin && cl.SatisTarihi <= p.SalesEnd && p.OperatorGroupId == cl.CrossHotelId
+									CrossRoomTypeId = !Samo ? CrossRoomTypeList.Where(p => p.OperatorRoomCode == cl.OpOdaTipi && cl.SatisTarihi >= p.SalesBegin && cl.SatisTarihi <= p.SalesEnd && p.OperatorGroupId == crossHotelId
 										&& (cl.CheckInDate >= p.BeginDate && cl.CheckInDate <= p.EndDate
 										|| Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) <= p.EndDate
 										|| cl.CheckInDate <= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.EndDate)).Select(p => p.HotelRoomTypeRecId).LastOrDefault() : cl.CrossRoomTypeId
 
 
 
-								}).ToList();
+								}; }).ToList();
 						}
 
 					}

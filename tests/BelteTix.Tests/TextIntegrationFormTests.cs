@@ -105,8 +105,9 @@ namespace BelteTix.Tests
             public Hotel Hotel; public HotelRoomType Room; public Board Board;
         }
 
-        internal static Codes Crossed(Operator op)
+        internal static Codes Crossed(Operator op, string roomCode = "DBL")
         {
+            DateTime begin = new DateTime(2025, 1, 1), end = new DateTime(2025, 12, 31);
             var c = new Codes { Hotel = ReportData.Hotel("Sea Hotel") };
             c.Room = new HotelRoomType { HotelId = c.Hotel.RecId, Remark = "Double" };
             c.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(c.Room).RecId;
@@ -116,8 +117,8 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateCrossDefList(new CrossDef
             {
                 OperatorRecId = op.RecId,
-                CrossHotelOperatorList = new List<CrossHotelOperator> { new CrossHotelOperator { OperatorHotelCode = "SEA", HotelRecId = c.Hotel.RecId } },
-                CrossRoomTypeList = new List<CrossRoomType> { new CrossRoomType { OperatorRoomCode = "DBL", OperatorGroupId = c.Hotel.RecId, HotelRoomTypeRecId = c.Room.RecId } },
+                CrossHotelOperatorList = new List<CrossHotelOperator> { new CrossHotelOperator { OperatorHotelCode = "SEA", HotelRecId = c.Hotel.RecId, SalesBegin = begin, SalesEnd = end, BeginDate = begin, EndDate = end } },
+                CrossRoomTypeList = new List<CrossRoomType> { new CrossRoomType { OperatorRoomCode = roomCode, OperatorGroupId = c.Hotel.RecId, HotelRoomTypeRecId = c.Room.RecId, SalesBegin = begin, SalesEnd = end, BeginDate = begin, EndDate = end } },
                 CrossBoardList = new List<CrossBoard> { new CrossBoard { OperatorBoardCode = "AI", HotelRecId = c.Hotel.RecId, BoardRecId = c.Board.RecId } },
                 CrossOperators = new List<CrossOperator> { new CrossOperator { OperatorText = "SUNNY", OperatorId = op.RecId } },
             });
@@ -304,6 +305,41 @@ namespace BelteTix.Tests
             using (var frm = OpenJuniper(op))
                 Assert.Equal(0, Grid(frm).RowCount);
             Assert.Empty(BelteTixMain.rClient.GetAllTempJuniper());
+        }
+
+        /// <summary>A RALMEDEX file (type 29): a quoted semicolon line a confirmed booking at our hotel's code, its
+        /// board and room in one code (AI), two adults listed as the file's JSON, the operator by its name in files.</summary>
+        static string RalmedexFile(params string[] vouchers)
+        {
+            var file = Path.Combine(TestSession.Folder, "ralmedex.csv");
+            File.WriteAllLines(file, vouchers.Select(v =>
+            {
+                var columns = Enumerable.Repeat("", 50).ToArray();
+                (columns[1], columns[2], columns[5], columns[6], columns[8], columns[9]) = (v, "Confirmed", "2", "0", "2025-07-01", "2025-07-08");
+                (columns[11], columns[14], columns[21], columns[33], columns[35], columns[48]) = ("SEA", "2025-06-01", "AI", "700", "900", "SUNNY");
+                columns[49] = "[{\"g\":\"Mrs.\",\"n\":\"Schmidt Anna\",\"a\":\"35\"},{\"g\":\"Mr.\",\"n\":\"Schmidt Paul\",\"a\":\"37\"}]";
+                return string.Join(";", columns.Select(c => "\"" + c.Replace("\"", "\"\"") + "\""));
+            }));
+            return file;
+        }
+
+        [Fact]
+        public void RALMEDEX_bookings_at_a_mapped_hotel_board_and_room_are_accepted_with_their_line_and_guests()
+        {
+            var op = Setup();
+            var c = Crossed(op, "AI");
+            Contracts(c);
+            using (var frm = Open(29, op, RalmedexFile("R-1", "R-2")))
+                Assert.DoesNotContain("Lütfen Bütün Tanımları Yapınız", Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+            var stored = BelteTixMain.rClient.GetVoucherForOperator(new List<string> { "R-1", "R-2" }, op.RecId);
+            Assert.Equal(2, stored.Count);
+            foreach (var reservation in BelteTixMain.rClient.GetReservationForText(stored.Select(v => v.RecId).ToList()))
+            {
+                var line = reservation.ReservationDetails.Single();
+                Assert.Equal((c.Hotel.RecId, c.Room.RecId, c.Board.RecId), (line.HotelId.Value, line.RoomTypeId.Value, line.BoardId.Value));
+                var guests = BelteTixMain.rClient.GetReservationCustomerForText(reservation.ReservationCustomers.Select(g => g.CustomerId.Value).ToList());
+                Assert.Equal(new[] { "Anna", "Paul" }, guests.Select(g => g.FirstName).OrderBy(n => n));
+            }
         }
 
         /// <summary>A reservation of one room as the reservation card stores it: its guests (Anna and
