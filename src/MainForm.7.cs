@@ -112,7 +112,7 @@ namespace BelteTix
                                     try
                                     {
                                         bool Control = false;
-                                        string tcmbUrl = "https://www.tcmb.gov.tr/kurlar/";
+                                        string tcmbUrl = System.Configuration.ConfigurationManager.AppSettings["ExchangeRateBulletinAddress"];
                                         // The bulletin used for a day is the one from the day
                                         // before. Each failed load, whatever the cause, moves one
                                         // more day back. The loop ends only when a load succeeds.

@@ -8,12 +8,12 @@ using Xunit.Abstractions;
 namespace BelteTix.Tests
 {
     /// <summary>Runs the tests that read the test domain's configuration (App.config: the network address,
-    /// the agency database) before the others, then the rest in xunit's order: under Mono, once the SOAP
+    /// the agency database, the exchange-rate bulletins) before the others, then the rest in xunit's order: under Mono, once the SOAP
     /// proxy of the text integration tests has run in the test domain, the domain's configuration reads
     /// as empty.</summary>
     public class ConfigurationFirstOrderer : ITestCollectionOrderer
     {
-        static readonly string[] first = { "GermanyToolsTests", "ImportDataListTests" };
+        static readonly string[] first = { "GermanyToolsTests", "ImportDataListTests", "ExchangeRateTests" };
 
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
             => testCollections.OrderBy(c => first.Any(c.DisplayName.Contains) ? 0 : 1);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using BelteTix.Data;
 using Xunit;
 
@@ -183,9 +184,54 @@ namespace BelteTix.Tests
     }
 
     /// <summary>Exchange rates entered on the rates screen are found by their day: the day's rates of the
-    /// bank, and a currency's latest rate up to a day, as the main window asks for yesterday's.</summary>
+    /// bank, and a currency's latest rate up to a day, as the main window asks for yesterday's; and the
+    /// rates the login takes from the central bank's bulletins.</summary>
     public class ExchangeRateTests
     {
+        /// <summary>The central bank's bulletin of a day in its own layout, in the bulletin folder the
+        /// program's setting names (YYYYMM/DDMMYYYY.xml): USD and EUR, selling a tenth above buying.</summary>
+        static string Bulletin(DateTime day, double usd, double eur)
+        {
+            var folder = new Uri(System.Configuration.ConfigurationManager.AppSettings["ExchangeRateBulletinAddress"]).LocalPath;
+            var file = System.IO.Path.Combine(folder, day.ToString("yyyyMM"), day.ToString("ddMMyyyy") + ".xml");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            string Rate(double value) => value.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
+            XElement Currency(string code, double buying) => new XElement("Currency", new XAttribute("CrossOrder", 0), new XAttribute("Kod", code), new XAttribute("CurrencyCode", code),
+                new XElement("Unit", 1), new XElement("Isim", code), new XElement("CurrencyName", code), new XElement("ForexBuying", Rate(buying)), new XElement("ForexSelling", Rate(buying + 0.1)),
+                new XElement("BanknoteBuying", Rate(buying - 0.1)), new XElement("BanknoteSelling", Rate(buying + 0.2)));
+            new XElement("Tarih_Date", new XAttribute("Tarih", day.ToString("dd.MM.yyyy")), new XAttribute("Date", day.ToString("MM/dd/yyyy")), Currency("USD", usd), Currency("EUR", eur)).Save(file);
+            return file;
+        }
+
+        [Fact]
+        public void A_login_with_a_bank_stores_todays_rates_from_yesterdays_bulletin_and_the_rates_screen_lists_them()
+        {
+            // Yesterday's bulletin, and one of the week before, where the search for the earlier days of the week ends.
+            var bulletins = new[] { Bulletin(DateTime.Today.AddDays(-1), 32.25, 35.1), Bulletin(DateTime.Today.AddDays(-8), 31.9, 34.7) };
+            int bank = 0;
+            var main = MainFormTests.Open(() =>
+            {
+                bank = FollowScreensTests.StoreBankAndEuro();
+                BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "USD" });
+            });
+            try
+            {
+                TestSession.Pump(() => BelteTixMain.rClient.GetExchangeRatebyBank(bank, DateTime.Today).Count > 0);
+                MainFormTests.Item(main, "barButtonItem13").PerformClick();
+                var form = (ExchangeRateEdit)main.MdiChildren.Single(f => f is ExchangeRateEdit);
+                form.bankLookUpEdit.EditValue = bank;
+                Assert.Equal(DateTime.Today, form.dateEdit.DateTime);
+                var listed = form.rates.ToDictionary(r => BelteTixMain.currencyList.Single(c => c.RecId == r.CurrId).CurencyCode, r => (r.Buying, r.Selling));
+                Assert.Equal((32.25, 32.35), (listed["USD"].Buying.Value, Math.Round(listed["USD"].Selling.Value, 4)));
+                Assert.Equal((35.1, 35.2), (listed["EUR"].Buying.Value, Math.Round(listed["EUR"].Selling.Value, 4)));
+            }
+            finally
+            {
+                Dialogs.Answer(DialogResult.Yes, main.Close);
+                foreach (var file in bulletins) System.IO.File.Delete(file);
+            }
+        }
+
         [Fact]
         public void A_currencys_rate_is_the_latest_stored_up_to_the_day_asked()
         {
