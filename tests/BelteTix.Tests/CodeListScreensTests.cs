@@ -110,12 +110,12 @@ namespace BelteTix.Tests
             using (var list = new Authority_List())
             {
                 list.Show();
-                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Hotels"), ("Code", "Genel"), ("Remark", "Genel")));
-                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Tours"), ("Code", "Genel"), ("Remark", "Genel")));
-                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Hotels"), ("Code", "GENEL"), ("Remark", "Again")));
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Hotels"), ("Code", "Özel"), ("Remark", "Özel")));
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Tours"), ("Code", "Özel"), ("Remark", "Özel")));
+                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FormName", "Hotels"), ("Code", "ÖZEL"), ("Remark", "Again")));
                 Assert.Single(refused);
             }
-            Assert.Equal(new[] { "Hotels", "Tours" }, BelteTixMain.AuthorityList.Select(a => a.FormName));
+            Assert.Equal(new[] { "Hotels", "Tours" }, BelteTixMain.AuthorityList.Where(a => a.Code == "Özel").Select(a => a.FormName));
         }
 
         [Fact]

@@ -238,6 +238,7 @@ namespace BelteTix.Tests
             var lara = ReportData.Hotel("Lara Palace");
             Guide("AY", lara);
             ReportData.Reservation(ReportData.Operator("Sun Tours"), lara, "V1", Day, 7, 2);
+            BelteTixMain.bizimUser.UserRights.Clear();
 
             using (var f = InHouse(lara))
             {

@@ -126,6 +126,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void After_the_first_login_every_item_naming_a_screen_is_shown_and_a_new_reservation_opens_its_card()
+        {
+            var main = Open();
+            try
+            {
+                Assert.Empty(Ribbon(main).Items.Where(i => !string.IsNullOrWhiteSpace(i.Description) && i.Visibility == BarItemVisibility.Never).Select(i => i.Name + " " + i.Description));
+                Item(main, "barButtonItem35").PerformClick();
+                var list = main.MdiChildren.OfType<ReservationList>().Single();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, TestSession.Field<BarButtonItem>(list, "barButtonItem1").PerformClick));
+                Assert.Single(main.MdiChildren.OfType<ReservationEdit>());
+            }
+            finally
+            {
+                CloseAll(main);
+                Dialogs.Answer(DialogResult.Yes, main.Close);
+            }
+        }
+
+        [Fact]
         public void The_release_notes_item_names_the_version_in_full()
         {
             var main = Open();

@@ -351,6 +351,7 @@ namespace BelteTix.Tests
         public void The_vehicle_management_card_needs_the_edit_right_and_tells_of_a_locked_job()
         {
             var d = Setup();
+            BelteTixMain.bizimUser.UserRights.Clear();
             using (var screen = Open())
             {
                 Assert.Equal(new[] { "Bu Yetki Kodu İçin Düzeltme Yetkiniz Yok..." }, EditJob(screen, d.First, card => Assert.True(false, "the card opened")));

@@ -106,6 +106,7 @@ namespace BelteTix.Tests
         public void Without_the_right_to_special_prices_the_screen_does_not_open_and_the_price_stays()
         {
             TestSession.Start();
+            BelteTixMain.bizimUser.UserFormRights.RemoveAll(r => r.FormName == "ResSpecialPrice");
             var line = Stay();
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
                 Assert.Equal(new[] { "Bu ekran için yetkiniz yok" }, Open(list, form => Assert.True(false, "opened without the right")));

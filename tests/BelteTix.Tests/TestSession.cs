@@ -80,13 +80,13 @@ namespace BelteTix.Tests
             return BelteTixMain.bizimUser;
         }
 
-        /// <summary>Gives the logged-in user every action on a new authority "Genel" of the form, as the
-        /// Authority_List and UserRights screens do; returns the authority's id.</summary>
+        /// <summary>Gives the logged-in user every action on the authority "Genel" of the form (the one a new
+        /// company holds, or a new one), as the Authority_List and UserRights screens do; returns the authority's id.</summary>
         public static int Grant(string formName)
         {
-            var authority = new Authority { FormName = formName, Code = "Genel", Remark = "Genel" };
-            BelteTixMain.rClient.UpdateAuthority(authority);
-            authority = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == formName);
+            if (!BelteTixMain.rClient.GetAuthoritylist().Any(a => a.FormName == formName && a.Code == "Genel"))
+                BelteTixMain.rClient.UpdateAuthority(new Authority { FormName = formName, Code = "Genel", Remark = "Genel" });
+            var authority = BelteTixMain.rClient.GetAuthoritylist().Last(a => a.FormName == formName && a.Code == "Genel");
             var user = BelteTixMain.bizimUser;
             foreach (islemTipi action in Enum.GetValues(typeof(islemTipi)))
                 user.UserRights.Add(new UserRight { UserId = user.RecId, AuthorityId = authority.RecId, Authority1 = authority, ActionId = (int)action, Authorized = 1, FormName = formName });

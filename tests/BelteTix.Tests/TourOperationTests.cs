@@ -63,6 +63,7 @@ namespace BelteTix.Tests
         public void Without_the_right_no_vehicle_is_added()
         {
             TestSession.Start();
+            BelteTixMain.bizimUser.UserRights.Clear();
             var tour = TourData.Tour();
             var date = TourData.Date(tour, Day);
             using (var screen = new TourOperation())

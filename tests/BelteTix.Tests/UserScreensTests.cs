@@ -45,14 +45,13 @@ namespace BelteTix.Tests
             TestSession.Start();
             BelteTixMain.kodluFormList.Clear();
             BelteTixMain.kodluFormList.Add(new kodluFormlar("Boards", "Pansiyon", new[] { islemTipi.Duzeltme, islemTipi.Iptal }, true, new string[0]));
-            BelteTixMain.rClient.UpdateAuthority(new Authority { FormName = "Boards", Code = "Genel", Remark = "Genel" });
             int authority = BelteTixMain.rClient.GetAuthoritylist().Single(a => a.FormName == "Boards").RecId;
             using (var form = new UserRights())
             {
                 form.Show();
                 form.subjectLookUpEdit.EditValue = BelteTixMain.bizimUser.RecId;
                 Assert.Equal(new[] { "Yeni", "Duzeltme", "Iptal" }, form.actionRights.Select(r => r.Action));
-                form.actionRights.Where(r => r.ActionId != (int)islemTipi.Iptal).ToList().ForEach(r => r.Allowed = true);
+                form.actionRights.ForEach(r => r.Allowed = r.ActionId != (int)islemTipi.Iptal);
                 form.formRights.Single(r => r.FormName == "Boards").Allowed = true;
                 Dialogs.Answer(DialogResult.OK, () => form.saveButton.PerformClick());
 
