@@ -57,8 +57,8 @@ namespace BelteTix
                     }
 
 
-                    // One row is built per tour, keyed by the tour's RecId. A row is added only
-                    // when the focused group has no detail for that tour.
+                    // One row is built per tour, keyed by the tour's RecId; a tour the focused group
+                    // holds comes from its stored detail, ticked.
                     foreach (Tour otour in BelteTixMain.tourList)
                     {
                         if (drw.FormGroupDetails != null)
@@ -79,6 +79,16 @@ namespace BelteTix
                                 // the name.
                                 ftanimlar.FormId2 = otour.RecId;
 
+                                tanimlarlist.Add(ftanimlar);
+                            }
+                            else
+                            {
+                                tanimlar ftanimlar = new tanimlar();
+                                ftanimlar.RecId = fgdet.RecId;
+                                ftanimlar.GroupId = fgdet.GroupId.Value;
+                                ftanimlar.FormId = fgdet.FormId.Value;
+                                ftanimlar.FormId2 = fgdet.FormId.Value;
+                                ftanimlar.Sec = 1;
                                 tanimlarlist.Add(ftanimlar);
                             }
                         }

@@ -137,33 +137,39 @@ namespace BelteTix.Tests
             Assert.Empty(Stored("Operatör"));
         }
 
-        [Fact]
-        public void A_type_lists_each_record_once_on_opening_and_after_moving_between_groups()
+        [Theory]
+        [InlineData("Transfer Bölge")]
+        [InlineData("Tur")]
+        public void A_type_lists_each_record_once_on_opening_and_after_moving_between_groups(string kind)
         {
             Start();
-            foreach (var code in new[] { "KMR", "SID", "ALY" })
-                BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code, RegionName = code });
-            var regions = (BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist()).Select(r => r.RecId).ToList();
-            Run(f => { Choose(f, "Transfer Bölge"); NewGroup(f, "G1", "Kemer"); NewGroup(f, "G2", "Side"); });
+            var codes = new[] { "KMR", "SID", "ALY" };
+            if (kind == "Tur")
+                foreach (var code in codes) TourData.Tour(code, code);
+            else
+                foreach (var code in codes) BelteTixMain.rClient.UpdateRegion(new Region { RegionCode = code, RegionName = code });
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            var records = (kind == "Tur" ? BelteTixMain.tourList.Select(t => t.RecId) : BelteTixMain.regionList.Select(r => r.RecId)).OrderBy(i => i).ToList();
+            Run(f => { Choose(f, kind); NewGroup(f, "G1", "Kemer"); NewGroup(f, "G2", "Side"); });
 
             Run(f =>
             {
-                Choose(f, "Transfer Bölge");
-                Assert.Equal(regions.Select(r => (r, 0)), Listed(f));
-                Tick(f, regions[0], 1);
-                Tick(f, regions[1], 1);
+                Choose(f, kind);
+                Assert.Equal(records.Select(r => (r, 0)), Listed(f));
+                Tick(f, records[0], 1);
+                Tick(f, records[1], 1);
                 Click(f, "simpleButton1");
             });
-            var g1 = Stored("Transfer Bölge").Single(g => g.GroupCode == "G1");
-            Assert.Equal(regions.Take(2), BelteTixMain.rClient.GetFormGroupId(g1.RecId).FormGroupDetails.Select(d => d.FormId.Value).OrderBy(i => i));
+            var g1 = Stored(kind).Single(g => g.GroupCode == "G1");
+            Assert.Equal(records.Take(2), BelteTixMain.rClient.GetFormGroupId(g1.RecId).FormGroupDetails.Select(d => d.FormId.Value).OrderBy(i => i));
 
-            var ticked = new[] { (regions[0], 1), (regions[1], 1), (regions[2], 0) };
+            var ticked = new[] { (records[0], 1), (records[1], 1), (records[2], 0) };
             Run(f =>
             {
-                Choose(f, "Transfer Bölge");
+                Choose(f, kind);
                 Assert.Equal(ticked, Listed(f));
                 Focus(f, "G2");
-                Assert.Equal(regions.Select(r => (r, 0)), Listed(f));
+                Assert.Equal(records.Select(r => (r, 0)), Listed(f));
                 Focus(f, "G1");
                 Assert.Equal(ticked, Listed(f));
             });
