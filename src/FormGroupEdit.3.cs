@@ -28,9 +28,11 @@ namespace BelteTix
                 var tanimsecim = BelteTixMain.kelimeKontrol(this.Name, (listBoxControl1.SelectedValue ?? "").ToString(), true);
                 // The group list is fetched again for the chosen type on every selection change,
                 // so gridView1 shows only groups of that type before its focused row is read
-                // below.
+                // below. Rebinding focuses the first group, whose FocusedRowChanged fills the
+                // member list; it is emptied again so that the branch below builds its rows once.
                 FormGroupList = BelteTixMain.rClient.GetFormGroupList(tanimsecim);
                 formGroupBindingSource.DataSource = FormGroupList;
+                tanimlarlist.Clear();
 
                 //Tur
                 if (tanimsecim == "Tur")
@@ -55,8 +57,8 @@ namespace BelteTix
                     }
 
 
-                    // One row is built per tour, keyed by the tour's RecId. A row is added only
-                    // when the focused group has no detail for that tour.
+                    // One row is built per tour, keyed by the tour's RecId; a tour the focused group
+                    // holds comes from its stored detail, ticked.
                     foreach (Tour otour in BelteTixMain.tourList)
                     {
                         if (drw.FormGroupDetails != null)
@@ -77,6 +79,16 @@ namespace BelteTix
                                 // the name.
                                 ftanimlar.FormId2 = otour.RecId;
 
+                                tanimlarlist.Add(ftanimlar);
+                            }
+                            else
+                            {
+                                tanimlar ftanimlar = new tanimlar();
+                                ftanimlar.RecId = fgdet.RecId;
+                                ftanimlar.GroupId = fgdet.GroupId.Value;
+                                ftanimlar.FormId = fgdet.FormId.Value;
+                                ftanimlar.FormId2 = fgdet.FormId.Value;
+                                ftanimlar.Sec = 1;
                                 tanimlarlist.Add(ftanimlar);
                             }
                         }

@@ -7,13 +7,13 @@ using Xunit.Abstractions;
 
 namespace BelteTix.Tests
 {
-    /// <summary>Runs the tests that read the test domain's configuration (App.config: the network address)
-    /// before the others, then the rest in xunit's order: under Mono, once the SOAP
+    /// <summary>Runs the tests that read the test domain's configuration (App.config: the network address,
+    /// the exchange-rate bulletins) before the others, then the rest in xunit's order: under Mono, once the SOAP
     /// proxy of the text integration tests has run in the test domain, the domain's configuration reads
     /// as empty.</summary>
     public class ConfigurationFirstOrderer : ITestCollectionOrderer
     {
-        static readonly string[] first = { "GermanyToolsTests" };
+        static readonly string[] first = { "GermanyToolsTests", "ExchangeRateTests" };
 
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
             => testCollections.OrderBy(c => first.Any(c.DisplayName.Contains) ? 0 : 1);
