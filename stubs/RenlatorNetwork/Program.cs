@@ -13,7 +13,11 @@ namespace RenlatorNetwork
         {
             var host = new ServiceHost(service);
             host.AddServiceEndpoint(typeof(IService1), new NetTcpBinding(SecurityMode.None), address);
+            // Mono's ServiceHost.Open leaves a transaction of its own as the calling thread's ambient one, which a later
+            // SqlConnection opened on that thread would enlist in: the caller's is put back.
+            var ambient = System.Transactions.Transaction.Current;
             host.Open();
+            System.Transactions.Transaction.Current = ambient;
             return host;
         }
 
