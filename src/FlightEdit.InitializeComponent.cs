@@ -658,22 +658,14 @@ namespace BelteTix
             this.panelControl2.Controls.Add(this.memoEdit1);
             this.memoEdit1.Location = new System.Drawing.Point(110, 118);
             this.memoEdit1.Size = new System.Drawing.Size(770, 50);
-            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.radioGroup2, this.textEdit2, this.labelControl1 })
-            {
-                this.panelControl2.Controls.Add(unread);
-                unread.Visible = false;
-            }
+            CardLayout.HideIn(this.panelControl2, this.radioGroup2, this.textEdit2, this.labelControl1);
             // the weekly schedule
             this.panelControl2.Controls.Add(this.panelControl1);
             this.panelControl1.Location = new System.Drawing.Point(10, 178);
             this.panelControl1.Size = new System.Drawing.Size(870, 400);
             this.panelControl1.Controls.Add(this.gridControl2);
             this.gridControl2.Dock = System.Windows.Forms.DockStyle.Fill;
-            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.labelControl21, this.searchLookUpEdit9, this.textEdit3, this.labelControl22, this.checkEdit1, this.checkEdit2 })
-            {
-                this.panelControl1.Controls.Add(unread);
-                unread.Visible = false;
-            }
+            CardLayout.HideIn(this.panelControl1, this.labelControl21, this.searchLookUpEdit9, this.textEdit3, this.labelControl22, this.checkEdit1, this.checkEdit2);
             // the schedule wizard
             this.panelControl2.Controls.Add(this.popupContainerControl1);
             this.popupContainerControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;

@@ -783,11 +783,7 @@ namespace BelteTix
             this.popupContainerControl4.Controls.Add(this.gridControl12);
             this.gridControl12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl12.Name = "gridControl12";
-            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.checkEdit4, this.lblMinStay, this.calcMinStay, this.calcEdit2, this.calcEdit1, this.labelControl4, this.labelControl2 })
-            {
-                this.popupContainerControl4.Controls.Add(unread);
-                unread.Visible = false;
-            }
+            CardLayout.HideIn(this.popupContainerControl4, this.checkEdit4, this.lblMinStay, this.calcMinStay, this.calcEdit2, this.calcEdit1, this.labelControl4, this.labelControl2);
             this.checkEdit4.Name = "checkEdit4";
             this.lblMinStay.Name = "lblMinStay";
             this.calcMinStay.Name = "calcMinStay";
