@@ -9,7 +9,7 @@ using DevExpress.XtraTab;
 namespace BelteTix
 {
     /// <summary>Placing helpers the cards' designer parts written here share: a control at its bounds, a label's
-    /// caption, a captioned editor, a docked control, hidden controls, a grid column, a lookup over a code list, the
+    /// caption, a captioned editor, a docked control, a drop-down with its choice over its list, hidden controls, a grid column, a lookup over a code list, the
     /// code lookups' views, a row of codes and the operator page of a packet card.</summary>
     static class CardLayout
     {
@@ -37,6 +37,21 @@ namespace BelteTix
         {
             control.Dock = dock;
             parent.Controls.Add(control);
+        }
+
+        /// <summary>A drop-down the card shows from an editor or a cell, as wide as given and 300 high: on top a panel with
+        /// the choice of what the list holds and the button that closes it (Tamam), under them the list to tick.</summary>
+        public static void ChoicePopup(Control form, PopupContainerControl popup, Control panel, Control choice, SimpleButton done, Control list, int width)
+        {
+            form.Controls.Add(popup);
+            popup.Size = new System.Drawing.Size(width, 300);
+            popup.Visible = false;
+            Fill(popup, list);
+            Fill(popup, panel, DockStyle.Top);
+            panel.Height = 36;
+            Add(panel, choice, 6, 6, width - 120, 24);
+            done.Text = "Tamam";
+            Add(panel, done, width - 100, 6, 80, 24);
         }
 
         /// <summary>Controls the card keeps but does not show (no code binds, reads or handles them).</summary>

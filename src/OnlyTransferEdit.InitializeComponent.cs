@@ -1220,21 +1220,7 @@ namespace BelteTix
                 (this.popupContainerControl2, this.panelControl1, this.radioGroup1, this.simpleButton3, this.gridControl3), (this.popupContainerControl3, this.panelControl3, this.radioGroup3, this.simpleButton4, this.gridControl4),
                 (this.popupContainerControl4, this.panelControl4, this.radioGroup4, this.simpleButton5, this.gridControl5) })
             {
-                this.Controls.Add(popup);
-                popup.Size = new System.Drawing.Size(420, 300);
-                popup.Visible = false;
-                popup.Controls.Add(points);
-                points.Dock = System.Windows.Forms.DockStyle.Fill;
-                popup.Controls.Add(panel);
-                panel.Dock = System.Windows.Forms.DockStyle.Top;
-                panel.Height = 36;
-                panel.Controls.Add(kinds);
-                kinds.Location = new System.Drawing.Point(6, 6);
-                kinds.Size = new System.Drawing.Size(300, 24);
-                panel.Controls.Add(done);
-                done.Text = "Tamam";
-                done.Location = new System.Drawing.Point(320, 6);
-                done.Size = new System.Drawing.Size(80, 24);
+                CardLayout.ChoicePopup(this, popup, panel, kinds, done, points, 420);
                 done.Visible = done == this.simpleButton5;
             }
             this.Controls.Add(this.barDockControlTop);

@@ -693,13 +693,9 @@ namespace BelteTix
                 edit.Size = new System.Drawing.Size(width, height);
             }
             this.checkEdit1.Text = "Ters Yön Fiyatını da Kaydet";
-            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.CheckinBasedCheckEdit, this.labelControl7, this.lookUpEdit5,
+            CardLayout.HideIn(this.panelControl3, this.CheckinBasedCheckEdit, this.labelControl7, this.lookUpEdit5,
                 this.labelControl8, this.clEbAmount, this.labelControl17, this.searchLookUpEdit9, this.labelControl18, this.labelControl19, this.calcEdit1,
-                this.calcEdit2, this.labelControl9, this.calcEdit7, this.calcEdit8, this.calcEdit9, this.dateEdit1 })
-            {
-                this.panelControl3.Controls.Add(unread);
-                unread.Visible = false;
-            }
+                this.calcEdit2, this.labelControl9, this.calcEdit7, this.calcEdit8, this.calcEdit9, this.dateEdit1);
             // the areas a route departs from and arrives at: the kind of area, the list to tick and the button that closes the drop-down
             this.popupContainerEdit2.Properties.PopupControl = this.popupContainerControl2;
             this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
@@ -707,23 +703,7 @@ namespace BelteTix
             this.popupContainerEdit1.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
             foreach (var (popup, panel, kind, done, list) in new[] { (this.popupContainerControl2, this.panelControl2, this.radioGroup2, this.simpleButton2, this.gridControl1),
                 (this.popupContainerControl1, this.panelControl5, this.radioFrom, this.simpleButton18, this.gridControl3) })
-            {
-                this.Controls.Add(popup);
-                popup.Size = new System.Drawing.Size(520, 300);
-                popup.Visible = false;
-                popup.Controls.Add(list);
-                list.Dock = System.Windows.Forms.DockStyle.Fill;
-                popup.Controls.Add(panel);
-                panel.Dock = System.Windows.Forms.DockStyle.Top;
-                panel.Height = 36;
-                panel.Controls.Add(kind);
-                kind.Location = new System.Drawing.Point(6, 6);
-                kind.Size = new System.Drawing.Size(420, 24);
-                panel.Controls.Add(done);
-                done.Text = "Tamam";
-                done.Location = new System.Drawing.Point(432, 6);
-                done.Size = new System.Drawing.Size(80, 24);
-            }
+                CardLayout.ChoicePopup(this, popup, panel, kind, done, list, 520);
             this.panelControl3.Controls.Add(this.xtraTabControl1);
             this.xtraTabControl1.Location = new System.Drawing.Point(10, 126);
             this.xtraTabControl1.Size = new System.Drawing.Size(980, 520);
@@ -733,12 +713,8 @@ namespace BelteTix
             this.xtraTabPage1.Controls.Add(this.groupControl1);
             this.groupControl1.Text = "Kişi Başı Fiyatlar";
             this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            foreach (System.Windows.Forms.Control unread in new System.Windows.Forms.Control[] { this.labelControl14, this.labelControl13, this.labelControl11,
-                this.labelControl10, this.lblChild1, this.calcEdit6, this.calcEdit5, this.calcEdit3, this.calcEdit4, this.calcChild1End, this.calcChild1Begin })
-            {
-                this.groupControl1.Controls.Add(unread);
-                unread.Visible = false;
-            }
+            CardLayout.HideIn(this.groupControl1, this.labelControl14, this.labelControl13, this.labelControl11,
+                this.labelControl10, this.lblChild1, this.calcEdit6, this.calcEdit5, this.calcEdit3, this.calcEdit4, this.calcChild1End, this.calcChild1Begin);
             this.xtraTabPage1.Controls.Add(this.grpArac);
             this.grpArac.Text = "Araç Fiyatları (Pax Aralığı)";
             this.grpArac.Dock = System.Windows.Forms.DockStyle.Fill;
