@@ -75,13 +75,14 @@ namespace BelteTix.Tests
             return card;
         }
 
-        /// <summary>Opens the line's prices and works on their rows (the accommodation row of the side given: 0 buy, 1 sale),
-        /// then takes them with the dialog's OK.</summary>
-        static void Prices(Form line, Action<InvoiceCalcControl> onRow, int side = 0) =>
+        /// <summary>Opens the line's prices and works on the buy side's accommodation row (and the sale side's, when
+        /// asked), then takes them with the dialog's OK.</summary>
+        static void Prices(Form line, Action<InvoiceCalcControl> onBuy, Action<InvoiceCalcControl> onSale = null) =>
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(line, "barButtonItem4").PerformClick(), prices =>
             {
-                var rows = (List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource;
-                onRow(rows.Single(r => r.ServiceType == 1 && r.BuySale == side && r.RoundTrip == 0));
+                var rows = ((List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource).Where(r => r.ServiceType == 1 && r.RoundTrip == 0).ToList();
+                onBuy(rows.Single(r => r.BuySale == 0));
+                onSale?.Invoke(rows.Single(r => r.BuySale == 1));
                 Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
             }));
 
@@ -165,13 +166,9 @@ namespace BelteTix.Tests
                         Type(form, "spAdult", adults);
                         Pick(form, "lookUpEdit15", kind);
                         Pick(form, "lookUpEdit17", kind);
-                        Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(form, "barButtonItem4").PerformClick(), prices =>
-                        {
-                            var rows = ((List<InvoiceCalcControl>)Field<BindingSource>(prices, "InvoiceSource").DataSource).Where(r => r.ServiceType == 1 && r.RoundTrip == 0).ToList();
-                            priced.Add((rows.Single(r => r.BuySale == 0).Amount, rows.Single(r => r.BuySale == 1).Amount));
-                            rows.ForEach(r => r.PrivatePrice = 1);
-                            Field<BarButtonItem>(prices, "barButtonItem1").PerformClick();
-                        }));
+                        double? buy = null, sale = null;
+                        Prices(form, b => { buy = b.Amount; b.PrivatePrice = 1; }, s => { sale = s.Amount; s.PrivatePrice = 1; });
+                        priced.Add((buy, sale));
                         Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
                     }));
                 // 14-18 July: 4 nights for two adults, then for one
