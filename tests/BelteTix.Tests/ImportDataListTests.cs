@@ -73,7 +73,7 @@ namespace BelteTix.Tests
         {
             TestSession.Field<XtraTabControl>(screen, "xtraTabControl1").SelectedTabPage = TestSession.Field<XtraTabPage>(screen, page);
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(screen, list).PerformClick()));
-            var shown = Enumerable.Range(0, view.RowCount).Select(r => string.Join(" ", fields.Select(f => view.GetRowCellDisplayText(r, f)))).ToArray();
+            var shown = Cells(view, fields);
             var testContext = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try { Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(screen, take).PerformClick(), progress => { }); }
@@ -81,13 +81,17 @@ namespace BelteTix.Tests
             return shown;
         }
 
+        /// <summary>Each row of the view as it shows it: the cells of the fields.</summary>
+        static string[] Cells(GridView view, params string[] fields)
+            => Enumerable.Range(0, view.RowCount).Select(r => string.Join(" ", fields.Select(f => view.GetRowCellDisplayText(r, f)))).ToArray();
+
         /// <summary>A code list of the program as it shows its rows: the cells of the fields.</summary>
         static string[] Shown<T>(CodeListForm<T> list, params string[] fields) where T : class, new()
         {
             using (list)
             {
                 list.Show();
-                return Enumerable.Range(0, list.gridView1.RowCount).Select(r => string.Join(" ", fields.Select(f => list.gridView1.GetRowCellDisplayText(r, f)))).ToArray();
+                return Cells(list.gridView1, fields);
             }
         }
 
