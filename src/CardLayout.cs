@@ -9,7 +9,7 @@ using DevExpress.XtraTab;
 namespace BelteTix
 {
     /// <summary>Placing helpers the cards' designer parts written here share: a control at its bounds, a label's
-    /// caption, a captioned editor, a docked control, a drop-down with its choice over its list, hidden controls, a grid column, a lookup over a code list, the
+    /// caption, a captioned editor, a group of dates, a docked control, a drop-down with its choice over its list, hidden controls, a grid column, a lookup over a code list, the
     /// code lookups' views, a row of codes and the operator page of a packet card.</summary>
     static class CardLayout
     {
@@ -37,6 +37,15 @@ namespace BelteTix
         {
             control.Dock = dock;
             parent.Controls.Add(control);
+        }
+
+        /// <summary>A group captioned with its dates' meaning, 280 wide at the top given, holding a date range (or one date).</summary>
+        public static void Dates(Control parent, GroupControl group, string text, Control first, Control second, int top)
+        {
+            group.Text = text;
+            Add(parent, group, 8, top, 280, 54);
+            Add(group, first, 8, 24, 128, 20);
+            if (second != null) Add(group, second, 144, 24, 128, 20);
         }
 
         /// <summary>A drop-down the card shows from an editor or a cell, as wide as given and 300 high: on top a panel with

@@ -531,15 +531,10 @@ namespace BelteTix
             this.tabOperator.Text = "Operatörler";
             this.xtraTabControl1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             Add(this, this.xtraTabControl1, 12, 92, 866, 396);
-            foreach (var (group, text, first, second, top) in new (DevExpress.XtraEditors.GroupControl, string, System.Windows.Forms.Control, System.Windows.Forms.Control, int)[] {
-                (this.groupControl5, "Satış Tarihleri", this.dtSaleBeg, this.dtSaleEnd, 8), (this.groupControl4, "Giriş Tarihleri", this.dtCheckBeg, this.dtCheckEnd, 66),
-                (this.groupControl2, "Konaklama Tarihleri", this.dtStyBeg, this.dtStyEnd, 124), (this.groupControl6, "Kayıt Tarihi", this.dtSave, null, 182) })
-            {
-                group.Text = text;
-                Add(this.xtraTabPage1, group, 8, top, 280, 54);
-                Add(group, first, 8, 24, 128, 20);
-                if (second != null) Add(group, second, 144, 24, 128, 20);
-            }
+            Dates(this.xtraTabPage1, this.groupControl5, "Satış Tarihleri", this.dtSaleBeg, this.dtSaleEnd, 8);
+            Dates(this.xtraTabPage1, this.groupControl4, "Giriş Tarihleri", this.dtCheckBeg, this.dtCheckEnd, 66);
+            Dates(this.xtraTabPage1, this.groupControl2, "Konaklama Tarihleri", this.dtStyBeg, this.dtStyEnd, 124);
+            Dates(this.xtraTabPage1, this.groupControl6, "Kayıt Tarihi", this.dtSave, null, 182);
             this.groupControl8.Text = "Early Booking";
             Add(this.xtraTabPage1, this.groupControl8, 8, 240, 280, 78);
             Caption(this.groupControl8, this.labelControl4, "Yüzde", 8, 24);

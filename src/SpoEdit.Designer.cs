@@ -800,14 +800,8 @@ namespace BelteTix
             this.tabGolf.Text = "Golf";
             this.xtraTabControl1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             Add(this, this.xtraTabControl1, 12, 118, 866, 430);
-            foreach (var (group, text, first, second, top) in new (DevExpress.XtraEditors.GroupControl, string, System.Windows.Forms.Control, System.Windows.Forms.Control, int)[] {
-                (this.groupControl1, "Satış Tarihleri", this.dateEdit1, this.dateEdit2, 8), (this.groupControl2, "Konaklama Tarihleri", this.dateEdit4, this.dateEdit5, 66) })
-            {
-                group.Text = text;
-                Add(this.xtraTabPage1, group, 8, top, 280, 54);
-                Add(group, first, 8, 24, 128, 20);
-                Add(group, second, 144, 24, 128, 20);
-            }
+            Dates(this.xtraTabPage1, this.groupControl1, "Satış Tarihleri", this.dateEdit1, this.dateEdit2, 8);
+            Dates(this.xtraTabPage1, this.groupControl2, "Konaklama Tarihleri", this.dateEdit4, this.dateEdit5, 66);
             this.groupControl3.Text = "Fiyat";
             Add(this.xtraTabPage1, this.groupControl3, 8, 124, 280, 78);
             Caption(this.groupControl3, this.labelControl7, "Yuvarlama", 8, 24);
