@@ -9,7 +9,7 @@ using DevExpress.XtraTab;
 namespace BelteTix
 {
     /// <summary>Placing helpers the cards' designer parts written here share: a control at its bounds, a label's
-    /// caption, a captioned editor, a docked control, hidden controls, a grid column, a lookup over a code list, the
+    /// caption, a captioned editor, a group of dates, a docked control, a drop-down with its choice over its list, hidden controls, a grid column, a lookup over a code list, the
     /// code lookups' views, a row of codes and the operator page of a packet card.</summary>
     static class CardLayout
     {
@@ -37,6 +37,30 @@ namespace BelteTix
         {
             control.Dock = dock;
             parent.Controls.Add(control);
+        }
+
+        /// <summary>A group captioned with its dates' meaning, 280 wide at the top given, holding a date range (or one date).</summary>
+        public static void Dates(Control parent, GroupControl group, string text, Control first, Control second, int top)
+        {
+            group.Text = text;
+            Add(parent, group, 8, top, 280, 54);
+            Add(group, first, 8, 24, 128, 20);
+            if (second != null) Add(group, second, 144, 24, 128, 20);
+        }
+
+        /// <summary>A drop-down the card shows from an editor or a cell, as wide as given and 300 high: on top a panel with
+        /// the choice of what the list holds and the button that closes it (Tamam), under them the list to tick.</summary>
+        public static void ChoicePopup(Control form, PopupContainerControl popup, Control panel, Control choice, SimpleButton done, Control list, int width)
+        {
+            form.Controls.Add(popup);
+            popup.Size = new System.Drawing.Size(width, 300);
+            popup.Visible = false;
+            Fill(popup, list);
+            Fill(popup, panel, DockStyle.Top);
+            panel.Height = 36;
+            Add(panel, choice, 6, 6, width - 120, 24);
+            done.Text = "Tamam";
+            Add(panel, done, width - 100, 6, 80, 24);
         }
 
         /// <summary>Controls the card keeps but does not show (no code binds, reads or handles them).</summary>

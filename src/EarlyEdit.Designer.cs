@@ -531,15 +531,10 @@ namespace BelteTix
             this.tabOperator.Text = "Operatörler";
             this.xtraTabControl1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             Add(this, this.xtraTabControl1, 12, 92, 866, 396);
-            foreach (var (group, text, first, second, top) in new (DevExpress.XtraEditors.GroupControl, string, System.Windows.Forms.Control, System.Windows.Forms.Control, int)[] {
-                (this.groupControl5, "Satış Tarihleri", this.dtSaleBeg, this.dtSaleEnd, 8), (this.groupControl4, "Giriş Tarihleri", this.dtCheckBeg, this.dtCheckEnd, 66),
-                (this.groupControl2, "Konaklama Tarihleri", this.dtStyBeg, this.dtStyEnd, 124), (this.groupControl6, "Kayıt Tarihi", this.dtSave, null, 182) })
-            {
-                group.Text = text;
-                Add(this.xtraTabPage1, group, 8, top, 280, 54);
-                Add(group, first, 8, 24, 128, 20);
-                if (second != null) Add(group, second, 144, 24, 128, 20);
-            }
+            Dates(this.xtraTabPage1, this.groupControl5, "Satış Tarihleri", this.dtSaleBeg, this.dtSaleEnd, 8);
+            Dates(this.xtraTabPage1, this.groupControl4, "Giriş Tarihleri", this.dtCheckBeg, this.dtCheckEnd, 66);
+            Dates(this.xtraTabPage1, this.groupControl2, "Konaklama Tarihleri", this.dtStyBeg, this.dtStyEnd, 124);
+            Dates(this.xtraTabPage1, this.groupControl6, "Kayıt Tarihi", this.dtSave, null, 182);
             this.groupControl8.Text = "Early Booking";
             Add(this.xtraTabPage1, this.groupControl8, 8, 240, 280, 78);
             Caption(this.groupControl8, this.labelControl4, "Yüzde", 8, 24);
@@ -557,17 +552,13 @@ namespace BelteTix
             Add(this.groupControl10, this.radioGroup3, 8, 52, 264, 78);
             this.groupControl12.Text = "Pansiyonlar";
             Add(this.xtraTabPage1, this.groupControl12, 296, 206, 280, 140);
-            this.checkedListBoxControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupControl12.Controls.Add(this.checkedListBoxControl1);
+            Fill(this.groupControl12, this.checkedListBoxControl1);
             this.groupControl13.Text = "Odalar";
             Add(this.xtraTabPage1, this.groupControl13, 584, 8, 270, 338);
-            this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupControl13.Controls.Add(this.gridControl1);
+            Fill(this.groupControl13, this.gridControl1);
             this.groupControl7.Text = "Açıklama";
-            this.groupControl7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xtraTabPage2.Controls.Add(this.groupControl7);
-            this.memoEdit1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupControl7.Controls.Add(this.memoEdit1);
+            Fill(this.xtraTabPage2, this.groupControl7);
+            Fill(this.groupControl7, this.memoEdit1);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl1.Height = 34;
             Caption(this.panelControl1, this.labelControl7, "Operatör Grubu", 8, 7);
