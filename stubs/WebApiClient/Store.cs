@@ -39,6 +39,7 @@ namespace BelteTix.WebApiClient
         JObject nextIds = new JObject();
         DateTime stamp;
         long length = -1;
+        string text;
 
         Store(string folder)
         {
@@ -98,13 +99,18 @@ namespace BelteTix.WebApiClient
             {
                 try
                 {
-                    string text;
+                    string read;
                     using (var fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     using (var rd = new StreamReader(fs))
-                        text = rd.ReadToEnd();
-                    var doc = text.Length == 0 ? new JObject() : JObject.Parse(text);
-                    rows = doc["Rows"] as JObject ?? new JObject();
-                    nextIds = doc["NextIds"] as JObject ?? new JObject();
+                        read = rd.ReadToEnd();
+                    // The text this store last read or wrote is what it holds already.
+                    if (read != text)
+                    {
+                        var doc = read.Length == 0 ? new JObject() : JObject.Parse(read);
+                        rows = doc["Rows"] as JObject ?? new JObject();
+                        nextIds = doc["NextIds"] as JObject ?? new JObject();
+                        text = read;
+                    }
                     info.Refresh();
                     stamp = info.LastWriteTimeUtc;
                     length = info.Length;
@@ -143,9 +149,20 @@ namespace BelteTix.WebApiClient
         void Save()
         {
             Directory.CreateDirectory(Folder);
-            var doc = new JObject { ["NextIds"] = nextIds, ["Rows"] = rows };
             string tmp = FilePath + "." + Guid.NewGuid().ToString("N") + ".tmp";
-            File.WriteAllText(tmp, doc.ToString(Formatting.Indented));
+            // Written from the held tables as they are (a new document holding them would copy them all first).
+            var sw = new StringWriter();
+            using (var w = new JsonTextWriter(sw) { Formatting = Formatting.Indented })
+            {
+                w.WriteStartObject();
+                w.WritePropertyName("NextIds");
+                nextIds.WriteTo(w);
+                w.WritePropertyName("Rows");
+                rows.WriteTo(w);
+                w.WriteEndObject();
+            }
+            text = sw.ToString();
+            File.WriteAllText(tmp, text);
             if (File.Exists(FilePath))
                 File.Copy(tmp, FilePath, true);
             else
