@@ -27,7 +27,7 @@ namespace AgencyDatabase
         const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20, SelectCommand = 0xC1;
         // sp_executesql's id in an RPC request.
         const ushort ExecuteSql = 10;
-        // Latin1_General_CI_AS: the server's collation, for the texts sent as nvarchar.
+        // SQL_Latin1_General_CP1_CI_AS (LCID 1033, sort id 52): the server's collation, for the texts sent as nvarchar.
         static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
         readonly TcpListener listener;
