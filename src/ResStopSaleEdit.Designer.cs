@@ -811,7 +811,7 @@ namespace BelteTix
             this.yetkiKoduLookUpEdit.Properties.DisplayMember = "Code";
             this.lookUpEdit1.Properties.DataSource = this.FormGroupSource;
             this.lookUpEdit1.Properties.ValueMember = "RecId";
-            this.lookUpEdit1.Properties.DisplayMember = "Code";
+            this.lookUpEdit1.Properties.DisplayMember = "GroupName";
             this.gridControl16.DataSource = this.MarketViewSource;
             this.gridControl9.DataSource = this.operatorViewBindingSource;
             this.gridControl17.DataSource = this.GroupViewSource;
