@@ -612,9 +612,7 @@ namespace BelteTix
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPage1, this.xtraTabPage2, this.xtraTabPage3, this.xtraTabPage4, this.xtraTabPage5, this.xtraTabPage6 });
             this.xtraTabPage1.Text = "Araç";
             this.xtraTabPage2.Text = "Periyotlar";
-            this.xtraTabPage3.Text = "Diğer";
             this.xtraTabPage3.PageVisible = false;
-            this.xtraTabPage4.Text = "Fiyatlar";
             this.xtraTabPage4.PageVisible = false;
             this.xtraTabPage5.Text = "Kilometre Takip";
             this.xtraTabPage6.Text = "Depozito";
