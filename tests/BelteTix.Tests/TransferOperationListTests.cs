@@ -135,13 +135,10 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { ("BUS2", 2, "Bekliyor"), ("VAN1", 3, "Gönderilmeyecek") }, notified.Select(r => (r.Vehicle, r.Pax, r.State)).OrderBy(r => r.Item1));
 
             // the job opened on its card from the vehicle management list and saved as it stands
-            Grant("VehicleManagementList");
-            using (var list = new VehicleOperation.VehicleManagementList())
+            var (list, jobs) = VehicleManagementListTests.Open(Day);
+            using (list)
             {
-                list.Show();
-                (Field<DateEdit>(list, "BeginDateEditor").EditValue, Field<DateEdit>(list, "EndDateEditor").EditValue) = (Day, Day);
-                Field<SimpleButton>(list, "SearchButton").PerformClick();
-                var jobs = Field<GridView>(list, "gridView1");
+                VehicleManagementListTests.Search(list);
                 jobs.FocusedRowHandle = Enumerable.Range(0, jobs.RowCount).Single(i => ((TourVehicle)jobs.GetRow(i)).VehicleId == BelteTixMain.VehicleList.Single(v => v.Code == "VAN1").RecId);
                 Assert.Empty(new Card<VehicleManagementEdit>(card => Field<BarButtonItem>(card, "SaveButton").PerformClick()).Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "EditButton").PerformClick()));
             }

@@ -86,12 +86,11 @@ namespace BelteTix.Tests
             Setup();
             Assert.Empty(NewJob(card => { }));
             (string, string) shown = default;
-            using (var list = new VehicleManagementList())
+            var (list, jobs) = VehicleManagementListTests.Open(Day);
+            using (list)
             {
-                list.Show();
-                (Field<DateEdit>(list, "BeginDateEditor").EditValue, Field<DateEdit>(list, "EndDateEditor").EditValue) = (Day, Day);
-                Field<SimpleButton>(list, "SearchButton").PerformClick();
-                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").FocusedRowHandle = 0;
+                VehicleManagementListTests.Search(list);
+                jobs.FocusedRowHandle = 0;
                 Assert.Empty(new Card<VehicleManagementEdit>(card =>
                 {
                     shown = (Field<DateEdit>(card, "MeetingDate").Text, Field<TimeEdit>(card, "MeetingTime").Text);

@@ -32,7 +32,7 @@ namespace BelteTix.Tests
             return job;
         }
 
-        static (VehicleManagementList screen, GridView view) Open(DateTime? begin = null)
+        internal static (VehicleManagementList screen, GridView view) Open(DateTime? begin = null)
         {
             Grant("VehicleManagementList");
             var screen = new VehicleManagementList();
@@ -42,7 +42,7 @@ namespace BelteTix.Tests
             return (screen, Field<GridView>(screen, "gridView1"));
         }
 
-        static List<string> Search(VehicleManagementList screen) => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "SearchButton").PerformClick());
+        internal static List<string> Search(VehicleManagementList screen) => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(screen, "SearchButton").PerformClick());
 
         static string[] Codes(GridView view) => Enumerable.Range(0, view.RowCount).Select(i => ((TourVehicle)view.GetRow(i)).OperationCode).OrderBy(c => c).ToArray();
 
