@@ -5,7 +5,8 @@ using DevExpress.XtraEditors;
 namespace BelteTix
 {
     /// <summary>The progress window of long runs: a bar that the caller sizes with Maximum and
-    /// moves Step by Step with PerformStep.</summary>
+    /// moves Step by Step with PerformStep. Jobs size and move it from their worker tasks while the window's
+    /// thread may still be building it: the values are kept here and put on the bar on that thread.</summary>
     public class ProgessDialog : XtraForm
     {
         readonly ProgressBarControl progressBar = new ProgressBarControl { Dock = DockStyle.Fill };
@@ -20,14 +21,30 @@ namespace BelteTix
             Controls.Add(progressBar);
         }
 
-        public int Maximum { get => progressBar.Properties.Maximum; set => progressBar.Properties.Maximum = value; }
-        public int Step { get => progressBar.Properties.Step; set => progressBar.Properties.Step = value; }
-        public int Position => progressBar.Position;
+        int maximum = 100, step = 10, position;
+
+        public int Maximum { get => maximum; set { maximum = value; ShowProgress(); } }
+        public int Step { get => step; set => step = value; }
+        public int Position => position;
 
         public void PerformStep()
         {
-            if (InvokeRequired) { BeginInvoke(new MethodInvoker(PerformStep)); return; }
-            progressBar.PerformStep();
+            position = System.Math.Min(position + step, maximum);
+            ShowProgress();
+        }
+
+        void ShowProgress()
+        {
+            if (!IsHandleCreated) return;
+            if (InvokeRequired) { BeginInvoke(new MethodInvoker(ShowProgress)); return; }
+            progressBar.Properties.Maximum = maximum;
+            progressBar.Position = position;
+        }
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ShowProgress();
         }
     }
 }
