@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -29,7 +30,7 @@ namespace BelteTix
 
         public void PerformStep()
         {
-            position = System.Math.Min(position + step, maximum);
+            position = Math.Min(position + step, maximum);
             ShowProgress();
         }
 
@@ -41,7 +42,7 @@ namespace BelteTix
             progressBar.Position = position;
         }
 
-        protected override void OnHandleCreated(System.EventArgs e)
+        protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             ShowProgress();
