@@ -280,7 +280,6 @@ namespace BelteTix
             BelteTixMain.kodluFormList.Add(new kodluFormlar("WhatsUpList", "WhatsUp Takip Listesi", new islemTipi[] { }, true));
             BelteTixMain.kodluFormList.Add(new kodluFormlar("TourSalePermitList", "Satış İzleme", new islemTipi[] { islemTipi.Yeni, islemTipi.Duzeltme, islemTipi.Iptal, islemTipi.Izleme }, true));
             BelteTixMain.kodluFormList.Add(new kodluFormlar("OperatorBalance", "Operatör Balans", new islemTipi[] { islemTipi.Yeni, islemTipi.Duzeltme, islemTipi.Iptal, islemTipi.Izleme }, true));
-            BelteTixMain.kodluFormList.Add(new kodluFormlar("TransferOperation", "Transfer Operasyon", new islemTipi[] { islemTipi.Yeni, islemTipi.Duzeltme, islemTipi.Iptal, islemTipi.Izleme }, true));
             BelteTixMain.kodluFormList.Add(new kodluFormlar("TransferPrice", "Transfer Fiyatları", new islemTipi[] { islemTipi.Yeni, islemTipi.Duzeltme, islemTipi.Iptal, islemTipi.Izleme }, true));
             BelteTixMain.kodluFormList.Add(new kodluFormlar("VehicleRentControl", "Araç Kira Kontrol", new islemTipi[] { islemTipi.Yeni, islemTipi.Duzeltme, islemTipi.Iptal, islemTipi.Izleme }, true));
             BelteTixMain.kodluFormList.Add(new kodluFormlar("ManagementHotelRevenue", "Otel Kar Zarar Raporu", new islemTipi[] { }, true));

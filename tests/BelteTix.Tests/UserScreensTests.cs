@@ -67,6 +67,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Each_transfer_operation_right_is_offered_once_on_the_authority_its_screen_checks()
+        {
+            TestSession.Start();
+            // as the main window lists the coded forms after login, the authorities read
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            using (var main = new MainForm()) main.CreateKodluFormList();
+            int checkedAuthority = BelteTixMain.AuthorityList.First(a => a.FormName == "TransferOperation" && a.Remark == "Genel").RecId;
+            using (var form = new UserRights())
+            {
+                form.Show();
+                form.subjectLookUpEdit.EditValue = BelteTixMain.bizimUser.RecId;
+                var rows = form.actionRights.Where(r => r.FormName == "TransferOperation").ToList();
+                Assert.All(rows, r => Assert.Equal(checkedAuthority, r.AuthorityId));
+                Assert.Equal(rows.Select(r => r.ActionId).Distinct(), rows.Select(r => r.ActionId));
+            }
+        }
+
+        [Fact]
         public void Group_rights_are_stored_on_the_group()
         {
             TestSession.Start();
