@@ -13,12 +13,12 @@ namespace BelteTix.WebApiClient
         public returnMessage CalculateFreeRoomForReservation(FreeRoomCalculateRequest param) => FreeRoomsForReservation(param);
         /// <summary>True when the contract has an accommodation of the room (the caller's cross room is our hotel room type's
         /// id) for the pax whose age bands hold the children's
-        /// ages in the slots given (age1 in Child1Begin..Child1End, ...; -1 none); a band without an end age takes any age.</summary>
+        /// ages in the slots given (age1 in Child1Begin..Child1End, ...; -1 none); a band without an end age takes any age (an end age of 0 holds age 0 alone).</summary>
         public bool CheckContractAccState(DateTime checkIn, DateTime checkOut, DateTime saleDate, int crossHotelId, int crossRoomTypeId, int contractId, int adult, int child, int age1, int age2, int age3, int age4, int age5, int age6)
         {
             var ages = new[] { age1, age2, age3, age4, age5, age6 };
             return ContractAccommodations(contractId, crossRoomTypeId, adult, child).Any(a => ages.Select((age, i) => i >= child || age < 0
-                || N(a, $"Child{i + 1}End") == 0 || (age >= N(a, $"Child{i + 1}Begin") && age <= N(a, $"Child{i + 1}End"))).All(fits => fits));
+                || V(a, $"Child{i + 1}End") == null || (age >= N(a, $"Child{i + 1}Begin") && age <= N(a, $"Child{i + 1}End"))).All(fits => fits));
         }
         /// <summary>The contracts' accommodation rule: RecId 1 when its rooms ask for a lady guest, 2 when no children are taken.</summary>
         public returnMessage CheckContractAccType(int buyContractId, int saleContractId) => Ok((long)Rows<Contract>(In("RecId", new[] { buyContractId, saleContractId })).Select(c => N(c, "AccType")).DefaultIfEmpty(0).Max());

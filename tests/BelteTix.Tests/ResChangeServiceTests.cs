@@ -447,6 +447,33 @@ namespace BelteTix.Tests
             Assert.Equal((new DateTime(2031, 6, 9), 320.0, 400.0), (moved.CheckOutDate.Value, moved.BuyAmount.Value, moved.Amount.Value));
         }
         [Fact]
+        public void A_child_older_than_an_age_band_ending_at_0_finds_no_accommodation_and_the_stay_is_kept()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            // the contracts' one child slot holds a baby: ages 0 to 0
+            var (room, _, _) = Contracts(hotel, 80, 100, c =>
+            {
+                var acc = c.ContractRoomTypes[0].AccommodationTypes[0];
+                (acc.Child, acc.Child1Begin, acc.Child1End) = (1, (byte)0, (byte)0);
+            });
+            int child = (int)BelteTixMain.rClient.UpdateCustomer(new Customer { FirstName = "Leo", Age = 5 }).RecId;
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2, child: 1, more: d =>
+            {
+                d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate;
+                d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = child } };
+            });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
+                Assert.Empty(Apply(screen));
+                Application.OpenForms.OfType<ResCalcErros>().Single().Close();
+                Assert.Equal("Alış Kontratı Konaklama bulunamadı", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);
+            }
+            Assert.Equal(new DateTime(2031, 6, 8), BelteTixMain.rClient.GetReservationDetail(stay.RecId).CheckOutDate);
+        }
+        [Fact]
         public void A_reservation_another_user_holds_is_left_out_of_the_change_and_named_in_the_message_panel()
         {
             TestSession.Start();
