@@ -302,8 +302,9 @@ namespace BelteTix.Tests
                 Choose(screen, d.First);
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItemFuel"));
             }
-            Assert.Equal(new[] { ("OPA", "Y-77", "133.33", "200"), ("OPB", "Y-77", "66.67", "100") },
-                LastExport("xls", started).Select(l => (l["Operator"], l["FaturaNo"], l["FaturaTutar"], l["Tutar"])).OrderBy(l => l.Item1));
+            // the vehicle type by its code, not its id
+            Assert.Equal(new[] { ("OPA", "Y-77", "133.33", "200", "MIDI"), ("OPB", "Y-77", "66.67", "100", "MIDI") },
+                LastExport("xls", started).Select(l => (l["Operator"], l["FaturaNo"], l["FaturaTutar"], l["Tutar"], l["OperasyonTipi"])).OrderBy(l => l.Item1));
         }
 
         [Fact]

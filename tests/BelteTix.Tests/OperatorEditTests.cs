@@ -11,7 +11,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
     /// saved with what its lookups pick, changed with its airports when opened again, its e-mails added and deleted, given a logo that is stored and cleared again;
-    /// an operator without a name and a logo over 500 KB are refused.</summary>
+    /// an operator without a name, one new from the list without a code the code settings force, and a logo over 500 KB are refused.</summary>
     public class OperatorEditTests
     {
         /// <summary>Opens the card (modal, as the list opens it) and lets the test fill it; returns the messages shown.</summary>
@@ -209,6 +209,32 @@ namespace BelteTix.Tests
             });
 
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Adı Giriniz" }, shown);
+            Assert.Empty(BelteTixMain.rClient.GetOperatorlist());
+        }
+
+        [Fact]
+        public void An_operator_new_from_the_list_without_a_code_the_code_settings_force_is_refused()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            var code1 = BelteTixMain.codeCaptionList.Single(c => c.TableName == "Operators" && c.CodeName == "Code1");
+            code1.Forced = 1;
+            BelteTixMain.rClient.UpdateCodeCaption(new List<CodeCaption> { code1 });
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            var shown = new List<string>();
+            using (var list = new OperatorList())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), card =>
+                {
+                    Enter(card, "textEdit1", "TUI");
+                    Enter(card, "textEdit2", "Tui Deutschland");
+                    Enter(card, "yetkiKoduLookUpEdit", authority);
+                    shown = Click(card, "barButtonItem1", DialogResult.Yes);
+                    card.Close();
+                });
+            }
+            Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Code1 Seçiniz..." }, shown);
             Assert.Empty(BelteTixMain.rClient.GetOperatorlist());
         }
     }
