@@ -38,8 +38,12 @@ namespace BelteTix.Tests
             {
                 run.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (errors) errors.Add(e.Data); };
                 run.BeginErrorReadLine();
-                var output = run.StandardOutput.ReadToEnd();
-                Assert.True(run.WaitForExit(120000), "the program's run did not end");
+                // Read while the run goes on, so that a run that never ends fails the test instead of holding it.
+                var reading = run.StandardOutput.ReadToEndAsync();
+                bool ended = run.WaitForExit(120000);
+                if (!ended) run.Kill();
+                Assert.True(ended, "the program's run did not end: " + string.Join(Environment.NewLine, errors));
+                var output = reading.Result;
                 var lines = output.Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToList();
                 Assert.True(lines.Contains("ended: yes"), "the run failed: " + string.Join(Environment.NewLine, lines.Concat(errors)));
                 return lines;
