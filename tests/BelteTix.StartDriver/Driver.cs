@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 
 namespace BelteTix.StartDriver
@@ -13,7 +14,7 @@ namespace BelteTix.StartDriver
     /// code and password it is given into the login dialog and clicks its OK button, confirms every
     /// message box with OK and notes its text, and notes what the main window shows when the first
     /// message box after the login appears. Once the program's run is over it prints what it saw, one
-    /// "key: value" a line. Usage: BelteTix.StartDriver userCode password</summary>
+    /// "key: value" a line, in UTF-8 whatever the locale. Usage: BelteTix.StartDriver userCode password</summary>
     static class Driver
     {
         static readonly List<string> report = new List<string>();
@@ -39,6 +40,7 @@ namespace BelteTix.StartDriver
             }
             timer.Stop();
             report.Add("open forms: " + Application.OpenForms.Count);
+            Console.OutputEncoding = new UTF8Encoding(false);
             foreach (var line in report)
                 Console.WriteLine(line);
             return 0;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 using BelteTix.Data;
 using BelteTix.WebApiClient;
@@ -26,6 +27,7 @@ namespace BelteTix.Tests
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                StandardOutputEncoding = Encoding.UTF8,
                 RedirectStandardError = true,
                 WorkingDirectory = home,
             };
