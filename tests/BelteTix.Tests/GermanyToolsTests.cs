@@ -35,8 +35,12 @@ namespace BelteTix.Tests
                 network.almanyayaLogin();
                 Assert.True(joined.Wait(TimeSpan.FromSeconds(20)), "the user did not join");
                 // The server's answer to the login waits for its callback, which the proxy hands to this
-                // thread's window messages (as on the program's UI thread): let them run.
-                for (int i = 0; i < 50; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(20); }
+                // thread's window messages (as on the program's UI thread): they run until the answer is in.
+                // Mono's proxy gives its calls' begins and ends one event: a leave begun before that answer
+                // would leave the answer's end waiting for ever, and the test domain could not unload.
+                var answered = new ManualResetEventSlim();
+                TestSession.Field<RenlatorNetworkReference.Service1Client>(network, "osClient").ConnectCompleted += (s, e) => answered.Set();
+                TestSession.Pump(() => answered.IsSet);
                 var user = Assert.Single(server.ConnectedUsers);
                 Assert.Equal(TestSession.AdminCode, user.Code);
                 Assert.Equal("BelteTix", user.DatabaseName);
