@@ -460,6 +460,8 @@ namespace BelteTix.Tests
             }
             Application.ThreadException -= loopFault;
             Dialogs.Answer(DialogResult.Yes, main.Close);
+            // A card whose entries its save refuses does not close, nor the main window with it: disposed with its screens.
+            main.Dispose();
             return faults;
         }
     }
