@@ -1,8 +1,9 @@
 // Stand-in for DevExpress.XtraSplashScreen and DevExpress.XtraWaitForm (DevExpress WinForms suite):
-// the wait window shown while a long call runs. Plain: a small top-most form shown on the caller's
+// the wait window shown while a long call runs. Plain: a small top-most form shown on the windows'
 // UI thread and repainted whenever its text changes.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraWaitForm;
 
@@ -27,6 +28,10 @@ namespace DevExpress.XtraSplashScreen
         /// <summary>Shows the wait form; showing a second one while the first is open is an error.</summary>
         public void ShowWaitForm()
         {
+            // Called from a worker, it is shown on the windows' thread (the suite gives it a thread of its own): X and
+            // libgdiplus under Mono take no window built on a second thread.
+            var windows = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated);
+            if (windows != null && windows.InvokeRequired) { windows.Invoke((Action)ShowWaitForm); return; }
             if (IsSplashFormVisible)
                 throw new InvalidOperationException("Splash Form has already been displayed. Close it before showing a new one.");
             form = (Form)Activator.CreateInstance(formType);
