@@ -216,6 +216,7 @@ namespace BelteTix
                         // Children and infants are taken from the guest titles. A null Titler
                         // would throw at Contains.
                         var chdList = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList();
+                        CHD = YasHesapla(chdList);
 
                         hataMesaji = "(Err6)";
                         int? CalcAgeBuy = 0;
@@ -250,8 +251,8 @@ namespace BelteTix
                         }
                         else
                         {
-                            // When there are no children, CHD is not rebuilt here, so it keeps
-                            // whatever value the previous booking left in it.
+                            // When there are no children, CHD keeps the empty slots built
+                            // from this booking's guests above.
                             if (chdList.Count > 0)
                             {
                                 if (Samo)

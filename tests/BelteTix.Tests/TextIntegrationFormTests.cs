@@ -216,7 +216,8 @@ namespace BelteTix.Tests
             Assert.True(sync > DateTime.Now.AddMinutes(-5));
         }
 
-        /// <summary>The hotel's buy and sale contracts for the summer, each with our room for two adults.</summary>
+        /// <summary>The hotel's buy and sale contracts for the summer, each with our room for two adults and for two adults
+        /// and a child of 2 to 11.</summary>
         static void Contracts(Codes c)
         {
             var eur = new Currency { CurencyCode = "EUR", Code = "EUR" };
@@ -226,7 +227,7 @@ namespace BelteTix.Tests
                 BelteTixMain.rClient.UpdateContract(new Contract
                 {
                     HotelId = c.Hotel.RecId, BuySale = side, CurrencyId = eur.RecId, StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31),
-                    ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = c.Room.RecId, AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2 } } } },
+                    ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = c.Room.RecId, AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2 }, new AccommodationType { Adult = 2, Child = 1, Child1Begin = 2, Child1End = 11 } } } },
                 });
         }
 
@@ -311,16 +312,18 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A RALMEDEX file (type 29): a quoted semicolon line a confirmed booking at our hotel's code, its
-        /// board and room in one code (AI), two adults listed as the file's JSON, the operator by its name in files.</summary>
-        static string RalmedexFile(params string[] vouchers)
+        /// board and room in one code (AI), two adults (and a child of the age given) listed as the file's JSON, the
+        /// operator by its name in files.</summary>
+        static string RalmedexFile(params (string Voucher, int? ChildAge)[] bookings)
         {
             var file = Path.Combine(TestSession.Folder, "ralmedex.csv");
-            File.WriteAllLines(file, vouchers.Select(v =>
+            File.WriteAllLines(file, bookings.Select(b =>
             {
                 var columns = Enumerable.Repeat("", 50).ToArray();
-                (columns[1], columns[2], columns[5], columns[6], columns[8], columns[9]) = (v, "Confirmed", "2", "0", "2025-07-01", "2025-07-08");
+                (columns[1], columns[2], columns[5], columns[6], columns[8], columns[9]) = (b.Voucher, "Confirmed", "2", b.ChildAge == null ? "0" : "1", "2025-07-01", "2025-07-08");
                 (columns[11], columns[14], columns[21], columns[33], columns[35], columns[48]) = ("SEA", "2025-06-01", "AI", "700", "900", "SUNNY");
-                columns[49] = "[{\"g\":\"Mrs.\",\"n\":\"Schmidt Anna\",\"a\":\"35\"},{\"g\":\"Mr.\",\"n\":\"Schmidt Paul\",\"a\":\"37\"}]";
+                columns[49] = "[{\"g\":\"Mrs.\",\"n\":\"Schmidt Anna\",\"a\":\"35\"},{\"g\":\"Mr.\",\"n\":\"Schmidt Paul\",\"a\":\"37\"}"
+                    + (b.ChildAge == null ? "" : ",{\"g\":\"CHD.\",\"n\":\"Schmidt Max\",\"a\":\"" + b.ChildAge + "\"}") + "]";
                 return string.Join(";", columns.Select(c => "\"" + c.Replace("\"", "\"\"") + "\""));
             }));
             return file;
@@ -332,7 +335,7 @@ namespace BelteTix.Tests
             var op = Setup();
             var c = Crossed(op, "AI");
             Contracts(c);
-            using (var frm = Open(29, op, RalmedexFile("R-1", "R-2")))
+            using (var frm = Open(29, op, RalmedexFile(("R-1", null), ("R-2", null))))
                 Assert.DoesNotContain("Lütfen Bütün Tanımları Yapınız", Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
             var stored = BelteTixMain.rClient.GetVoucherForOperator(new List<string> { "R-1", "R-2" }, op.RecId);
             Assert.Equal(2, stored.Count);
@@ -342,6 +345,27 @@ namespace BelteTix.Tests
                 Assert.Equal((c.Hotel.RecId, c.Room.RecId, c.Board.RecId), (line.HotelId.Value, line.RoomTypeId.Value, line.BoardId.Value));
                 var guests = BelteTixMain.rClient.GetReservationCustomerForText(reservation.ReservationCustomers.Select(g => g.CustomerId.Value).ToList());
                 Assert.Equal(new[] { "Anna", "Paul" }, guests.Select(g => g.FirstName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void The_price_check_of_RALMEDEX_bookings_reads_each_bookings_own_child_ages()
+        {
+            var op = Setup();
+            Contracts(Crossed(op, "AI"));
+            using (var frm = Open(29, op, RalmedexFile(("R-1", null), ("R-2", 15))))
+            {
+                // A check that never returns is stopped after a minute and fails the test.
+                var thread = System.Threading.Thread.CurrentThread;
+                bool stopped = false;
+                List<string> shown = null;
+                using (new System.Threading.Timer(_ => { stopped = true; thread.Abort(); }, null, 60000, System.Threading.Timeout.Infinite))
+                    try { shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem2").PerformClick()); }
+                    catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
+                Assert.False(stopped, "the price check did not return");
+                // The child of 15 is out of the contracts' child band: only that booking has no price.
+                Assert.Equal(new[] { "Fiyat Bulunamadı" }, shown);
+                Assert.Equal(new[] { false, true }, Rows(frm).Select(r => (r.ErrorMessage ?? "").Contains("Fiyat Bulunamadı")));
             }
         }
 
