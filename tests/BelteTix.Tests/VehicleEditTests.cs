@@ -12,7 +12,7 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>The vehicle card (VehicleEdit) as the vehicle list opens it: a new vehicle is stored with
-    /// its code, plate, type and authority typed into its shown editors, and changed with its kilometer rows; a vehicle without a type and a
+    /// its code, plate, model, type and authority typed into its shown editors (the model shown again on its reopened card), and changed with its kilometer rows; a vehicle without a type and a
     /// kilometer row over two months are refused.</summary>
     public class VehicleEditTests
     {
@@ -41,6 +41,7 @@ namespace BelteTix.Tests
                 {
                     Write(TestSession.Find<TextEdit>(form, "CodetextEdit1"), code);
                     Write(TestSession.Find<TextEdit>(form, "plateTextEdit"), "07 ABC 07");
+                    Write(TestSession.Find<TextEdit>(form, "modelTextEdit"), "Sprinter");
                     Write(TestSession.Find<BaseEdit>(form, "capacitySpinEdit"), 27);
                     Write(TestSession.Find<BaseEdit>(form, "vehicleTypeIdSpinEdit"), vehicleTypeId);
                     Write(TestSession.Find<BaseEdit>(form, "yetkiKoduLookUpEdit"), authority);
@@ -62,7 +63,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_new_vehicle_is_stored_with_its_code_plate_capacity_type_and_authority()
+        public void A_new_vehicle_is_stored_with_its_code_plate_model_capacity_type_and_authority_and_its_card_shows_the_model_again()
         {
             int authority = Setup();
             int typeId = BelteTixMain.VehicleTypeList.Single().RecId;
@@ -70,8 +71,15 @@ namespace BelteTix.Tests
 
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, shown);
             var stored = BelteTixMain.rClient.GetVehiclelist().Single();
-            Assert.Equal(("BUS1", "07 ABC 07", 27, (int?)typeId, (int?)authority), (stored.Code, stored.Plate, stored.Capacity, stored.VehicleTypeId, stored.Authority));
+            Assert.Equal(("BUS1", "07 ABC 07", "Sprinter", 27, (int?)typeId, (int?)authority), (stored.Code, stored.Plate, stored.Model, stored.Capacity, stored.VehicleTypeId, stored.Authority));
             Assert.Empty(Hidden);
+            string model = null;
+            Dialogs.Answer(DialogResult.Yes, () => { using (var card = new VehicleEdit()) card.Show(islemTipi.Duzeltme, stored.RecId); }, form =>
+            {
+                model = TestSession.Find<TextEdit>(form, "modelTextEdit").Text;
+                form.Close();
+            });
+            Assert.Equal("Sprinter", model);
         }
 
         [Fact]

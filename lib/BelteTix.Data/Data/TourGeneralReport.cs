@@ -58,7 +58,7 @@ namespace BelteTix.Data
         public int VAdult { get; set; }
         public int VBaby { get; set; }
         public int VChild { get; set; }
-        public VehicleCompany VehicleCompany { get; set; }
+        public string VehicleCompany { get; set; }
         public int VehicleId { get; set; }
         public int VehicleType { get; set; }
         public DateTime VMeetingTime { get; set; }

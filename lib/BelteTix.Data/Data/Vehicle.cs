@@ -26,9 +26,9 @@ namespace BelteTix.Data
         private List<VehiclePeriod> vehiclePeriods_;
         private int? vehicleTypeId_;
         public string Mark { get => mark_; set => Set(ref mark_, value); }
-        public VehicleCompany Model { get => model_; set => Set(ref model_, value); }
+        public string Model { get => model_; set => Set(ref model_, value); }
         private string mark_;
-        private VehicleCompany model_;
+        private string model_;
         public int? CompanyId { get; set; }
         public int? DriverId { get; set; }
         public int? DriverId1 { get; set; }
