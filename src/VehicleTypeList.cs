@@ -4,11 +4,12 @@ using BelteTix.Framework;
 
 namespace BelteTix
 {
-    /// <summary>The vehicle types (Araç Tipleri): code, seats from and to, and whether the operation uses them.</summary>
+    /// <summary>The vehicle types (Araç Tipleri): code, name, seats from and to, and whether the operation uses them.</summary>
     public class VehicleTypeList : CodeListForm<VehicleType>
     {
         public VehicleTypeList() : base("VehicleTypes", "Araç Tipleri", "VehicleCode",
             new CodeField("VehicleCode", "Kod", true),
+            new CodeField("Remark", "Adı", true),
             new CodeField("MinCapacity", "En Az Kapasite"),
             new CodeField("MaxCapacity", "En Çok Kapasite", true),
             new CodeField("UseAtOperation", "Operasyonda Kullan"))

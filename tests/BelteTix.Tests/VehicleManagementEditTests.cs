@@ -14,7 +14,7 @@ namespace BelteTix.Tests
     /// <summary>The vehicle job card (VehicleManagementEdit) as the vehicle management list's New item opens it:
     /// a vehicle chosen brings its owner, driver and code, a route its distance, stored with the counts left at the card's 0;
     /// the meeting date is required and a load outside the vehicle type's capacity is warned of; the list's Düzelt item opens a
-    /// stored job with its meeting day and time shown.</summary>
+    /// stored job with its meeting day and time shown, and a vehicle type picked on it by the name its list gave it.</summary>
     public class VehicleManagementEditTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -80,24 +80,67 @@ namespace BelteTix.Tests
             Assert.Equal((d.Bus.RecId, "BUS1", d.Route.RecId, 35.0, d.Ali.RecId, (int?)0, (int?)0), (job.VehicleId.GetValueOrDefault(), job.OperationCode, job.RouteId.GetValueOrDefault(), job.Distance, job.DriverId.GetValueOrDefault(), job.Child, job.Baby));
         }
 
+        /// <summary>Opens the day's stored job from the list's Düzelt item and lets <paramref name="use"/> use the card;
+        /// answers the messages shown.</summary>
+        static List<string> EditJob(Action<VehicleManagementEdit> use)
+        {
+            var (list, jobs) = VehicleManagementListTests.Open(Day);
+            using (list)
+            {
+                VehicleManagementListTests.Search(list);
+                jobs.FocusedRowHandle = 0;
+                return new Card<VehicleManagementEdit>(use).Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "EditButton").PerformClick());
+            }
+        }
+
         [Fact]
         public void A_stored_job_opened_from_the_list_shows_its_meeting_day_and_time()
         {
             Setup();
             Assert.Empty(NewJob(card => { }));
             (string, string) shown = default;
-            var (list, jobs) = VehicleManagementListTests.Open(Day);
-            using (list)
+            Assert.Empty(EditJob(card =>
             {
-                VehicleManagementListTests.Search(list);
-                jobs.FocusedRowHandle = 0;
-                Assert.Empty(new Card<VehicleManagementEdit>(card =>
-                {
-                    shown = (Field<DateEdit>(card, "MeetingDate").Text, Field<TimeEdit>(card, "MeetingTime").Text);
-                    card.Close();
-                }).Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "EditButton").PerformClick()));
-            }
+                shown = (Field<DateEdit>(card, "MeetingDate").Text, Field<TimeEdit>(card, "MeetingTime").Text);
+                card.Close();
+            }));
             Assert.Equal((Day.ToShortDateString(), Day.AddHours(9).ToShortTimeString()), shown);
+        }
+
+        [Fact]
+        public void A_vehicle_type_named_on_its_list_and_picked_on_a_stored_job_shows_its_name_there_and_on_reopening()
+        {
+            Setup();
+            int authority = Grant("VehicleTypes");
+            using (var types = new VehicleTypeList())
+            {
+                types.Show();
+                Dialogs.Answer(DialogResult.OK, () => types.newItem.PerformClick(), d =>
+                {
+                    foreach (var (field, value) in new (string, object)[] { ("VehicleCode", "VAN"), ("Remark", "Minibüs"), ("MinCapacity", 2), ("MaxCapacity", 8), ("Authority", authority) })
+                        Find<BaseEdit>(d, field + "Edit").EditValue = value;
+                    Find<SimpleButton>(d, "saveButton").PerformClick();
+                });
+            }
+            int van = BelteTixMain.VehicleTypeList.Single(t => t.VehicleCode == "VAN").RecId;
+            Assert.Empty(NewJob(card => { }));
+            string picked = null, reopened = null;
+            Assert.Empty(EditJob(card =>
+            {
+                var type = Field<LookUpEdit>(card, "VehicleType");
+                type.Focus();
+                type.EditValue = van;
+                picked = type.Text;
+                Field<TextEdit>(card, "RemarkEdit").Focus();
+                Field<BarButtonItem>(card, "SaveButton").PerformClick();
+                if (!card.IsDisposed) card.Close();
+            }));
+            Assert.Empty(EditJob(card =>
+            {
+                reopened = Field<LookUpEdit>(card, "VehicleType").Text;
+                card.Close();
+            }));
+            Assert.Equal(("Minibüs", "Minibüs"), (picked, reopened));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ namespace BelteTix.Data
         public int MinCapacity { get; set; }
         public int RecId { get; set; }
         public string VehicleCode { get; set; }
+        public string Remark { get; set; }
         public bool UseAtOperation { get; set; }
         public string VehicleTypeCode { get; set; }
         public int Authority { get; set; }
