@@ -16,7 +16,7 @@ namespace BelteTix.WebApiClient
         DateTime? JobDay(TourVehicle v) => ById<TourDate>(v.TourDateId ?? 0)?.TourDate1?.Date ?? v.MeetingTime?.Date;
 
         /// <summary>A vehicle job as the operation control lists it: its vehicle, driver, guide, meeting, codes and costs; its
-        /// day (JobDay), its tour and sub-region (its tour date's), remark, task and lock; its vehicle's plate, mark, capacity, type and owner; its
+        /// day (JobDay), its tour and sub-region (its tour date's), remark, task and lock; its vehicle's plate, mark, model, capacity, type and owner; its
         /// invoice (number, date, rate and remark) and its fuel invoice (numbers "" when it has none).</summary>
         OperationControl OperationRow(TourVehicle v)
         {
@@ -25,7 +25,7 @@ namespace BelteTix.WebApiClient
             var vehicle = ById<Vehicle>(v.VehicleId ?? 0) ?? new Vehicle();
             row.TvLock = v.Lock == true;
             (row.TourId, row.TourDate, row.SubRegionId, row.TvRemark, row.TvTaskType) = (date?.TourId, JobDay(v), date?.SubRegionId, v.Remark, v.TaskType);
-            (row.Plate, row.Mark, row.Capacity, row.VehicleTypeId, row.CompanyId) = (vehicle.Plate, vehicle.Mark, vehicle.Capacity, vehicle.VehicleTypeId, vehicle.CompanyId);
+            (row.Plate, row.Mark, row.Model, row.Capacity, row.VehicleTypeId, row.CompanyId) = (vehicle.Plate, vehicle.Mark, vehicle.Model, vehicle.Capacity, vehicle.VehicleTypeId, vehicle.CompanyId);
             var fuel = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Eq("Type", FuelInvoiceType)).FirstOrDefault();
             row.FuelInvoiceNo = fuel?.InvoiceNo ?? "";
             row.FuelInvoiceDate = fuel?.InvoiceDate;

@@ -286,7 +286,7 @@ namespace BelteTix.Tests
                 Choose(screen, job);
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonOperatorExcel"));
             }
-            Assert.All(LastExport("xls", started), l => Assert.Equal(("07 VAN1", "07 VAN1", "MIDIVAN1", "Lobby"), (l["Plaka"], l["Arac"], l["OperasyonTipi"], l["Bulusma"])));
+            Assert.All(LastExport("xls", started), l => Assert.Equal(("07 VAN1", "07 VAN1", "Sprinter", "MIDIVAN1", "Lobby"), (l["Plaka"], l["Arac"], l["Model"], l["OperasyonTipi"], l["Bulusma"])));
         }
 
         [Fact]

@@ -149,7 +149,7 @@ namespace BelteTix.Tests
         /// <summary>A vehicle job of the day with its own vehicle, driver, meeting place and route, stored and in the shared lists.</summary>
         internal static int ReadyJob(DateTime day, string code)
         {
-            int vehicle = BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = code, Plate = "07 " + code }).RecId;
+            int vehicle = BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = code, Plate = "07 " + code, Model = "Sprinter" }).RecId;
             int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = code, DriverName = code }).RecId;
             int place = BelteTixMain.rClient.UpdateMeetingPlace(new MeetingPlace { MeetingPlaceCode = code, Remark = "Lobby" }).RecId;
             int route = BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = code, Distance = 20 }).RecId;
