@@ -267,7 +267,7 @@ namespace BelteTix.WebApiClient
             => kind == 2 ? SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OpConfirme", hotelConfirm), ("OpConfirmeDate", DateTime.Now))
                          : SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
         /// <summary>Stores the reservation with its details and guests (a new guest, sent with a temporary negative
-        /// customer id, stored as a customer and its guest and room rows pointed at it), and the transfer rows of its
+        /// customer id, stored as a customer and its guest and room rows and their extra services pointed at it), and the transfer rows of its
         /// guests' arrivals and departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
@@ -279,7 +279,10 @@ namespace BelteTix.WebApiClient
                 int temp = guest.CustomerId.Value;
                 guest.CustomerId = guest.Customer.RecId = Save(guest.Customer).RecId;
                 foreach (var room in (r.ReservationDetails ?? new List<ReservationDetail>()).SelectMany(d => d.ReservationDetailCustomers ?? new List<ReservationDetailCustomer>()).Where(c => c.CustomerId == temp))
+                {
                     room.CustomerId = guest.CustomerId;
+                    (room.ReservationExtraServices ?? new List<ReservationExtraService>()).Where(s => s.CustomerId == temp).ToList().ForEach(s => s.CustomerId = guest.CustomerId.Value);
+                }
             }
             var saved = Put(r);
             if (IsOk(saved))

@@ -307,6 +307,17 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>The focused guest's extra services on the line card: a VIP service added on arrival, then the popup closed.</summary>
+        static void AddVip(Form form)
+        {
+            Field<BarButtonItem>(form, "barButtonItem9").PerformClick();
+            var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExt");
+            services.AddNewRow();
+            GridUser.Pick(services, "colServiceTypeId", "VIP");
+            services.UpdateCurrentRow();
+            Field<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton6").PerformClick();
+        }
+
         [Fact]
         public void A_guests_arrival_transfer_and_extra_service_chosen_on_a_new_line_are_stored_with_the_lines_guest()
         {
@@ -338,13 +349,7 @@ namespace BelteTix.Tests
                         var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17");
                         guests.SetRowCellValue(0, "check", true);
                         Field<DevExpress.XtraEditors.CheckEdit>(form, "checkEdit6").Checked = true; // the ticked guests' arrival transfer
-                        // the guest's extra services: a VIP service added on arrival, then the popup closed
-                        Field<BarButtonItem>(form, "barButtonItem9").PerformClick();
-                        var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExt");
-                        services.AddNewRow();
-                        GridUser.Pick(services, "colServiceTypeId", "VIP");
-                        services.UpdateCurrentRow();
-                        Field<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton6").PerformClick();
+                        AddVip(form);
                         shown = ((ReservationDetailEdit.PCustomer)guests.GetRow(0)).ArrServices;
                         Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
                     }
@@ -362,6 +367,59 @@ namespace BelteTix.Tests
                 Assert.Equal((byte?)1, onLine.SrcTransfer);
                 var service = Assert.Single(onLine.ReservationExtraServices);
                 Assert.Equal((vip.RecId, 0, guest.RecId), (service.ServiceTypeId, service.ArrDep, service.CustomerId));
+                if (!card.IsDisposed) card.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_typed_in_guests_extra_service_on_a_new_reservations_line_is_stored_and_shown_again_under_the_stored_guest()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", Remark = "Vip", SType = 4 });
+            ReservationEditGuestsTests.GuestCodes();
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
+                var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                guests.AddNewRow();
+                ReservationEditGuestsTests.TypeIn(guests);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V900");
+                Exception failed = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+                {
+                    try
+                    {
+                        Type(form, "hotelSearchLookUpEdit", hotel.RecId);
+                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView17").SetRowCellValue(0, "check", true);
+                        AddVip(form);
+                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                    }
+                    catch (Exception e) { failed = e; }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                Assert.Null(failed);
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                var stored = BelteTixMain.rClient.GetReservationService1(BelteTixMain.rClient.GetReservationByVoucher("V900", tui.RecId).RecId);
+                int guestId = Assert.Single(stored.ReservationCustomers).CustomerId.Value;
+                var line = Assert.Single(stored.ReservationDetails);
+                Assert.Equal(guestId, Assert.Single(Assert.Single(line.ReservationDetailCustomers).ReservationExtraServices).CustomerId);
+                // the line card opened again from the stored reservation lists the service under the stored guest
+                card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                var lines = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6");
+                lines.FocusedRowHandle = 0;
+                int? shown = null;
+                ReservationImportListTests.DoubleClick(lines, form =>
+                {
+                    Field<BarButtonItem>(form, "barButtonItem9").PerformClick();
+                    shown = ((ReservationExtraService)Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewExt").GetRow(0))?.CustomerId;
+                    form.Close();
+                });
+                Assert.Equal(guestId, shown);
                 if (!card.IsDisposed) card.Dispose();
             }
         }

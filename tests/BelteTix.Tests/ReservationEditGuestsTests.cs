@@ -231,16 +231,30 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>The country and the transfer type the guest grid offers (before the card opens).</summary>
+        internal static void GuestCodes()
+        {
+            BelteTixMain.CountryList = new List<Country> { new Country { RecId = 49, CountryCode = "DE" } };
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "SHT", Remark = "Shuttle", SType = 1 });
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+        }
+
+        /// <summary>Types Mr Hans Müller's title, name, country, hotels and transfer types into the guest grid's focused row.</summary>
+        internal static void TypeIn(GridView guests)
+        {
+            foreach (var (column, text) in new[] { ("colTitle", "Mr"), ("colFirstname", "Hans"), ("colLastname", "Müller") })
+                guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), text);
+            foreach (var (column, text) in new[] { ("colCustomer5", "DE"), ("colSrc2ID", "SUN"), ("colTrg2ID", "SUN"), ("colSrcTransferType", "Shuttle"), ("colTrgTransferType", "Shuttle") })
+                GridUser.Pick(guests, column, text);
+        }
+
         [Fact]
         public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete_with_a_room_for_it()
         {
             ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
-            // the country and the transfer type the guest grid offers
-            BelteTixMain.CountryList = new List<Country> { new Country { RecId = 49, CountryCode = "DE" } };
-            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "SHT", Remark = "Shuttle", SType = 1 });
-            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            GuestCodes();
             using (var list = new ReservationList())
             {
                 list.Show();
@@ -253,10 +267,7 @@ namespace BelteTix.Tests
                 foreach (var rule in new[] { "isim girmediniz", "Soyad girmediniz", "Ülke seçmediniz", "Otel,Uçak,Bölge den Birini Seçmelisiniz", "Geliş Transfer Tipini Giriniz" })
                     Assert.Contains(rule, refused);
 
-                Type("colFirstname", "Hans");
-                Type("colLastname", "Müller");
-                foreach (var (column, text) in new[] { ("colCustomer5", "DE"), ("colSrc2ID", "SUN"), ("colTrg2ID", "SUN"), ("colSrcTransferType", "Shuttle"), ("colTrgTransferType", "Shuttle") })
-                    GridUser.Pick(guests, column, text);
+                TypeIn(guests);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
 
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);

@@ -67,9 +67,9 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "V1/FTI", "V1/TUI", "V2/TUI" }, kept);
         }
         /// <summary>The user double-clicks the focused definition in the grid as it is shown.</summary>
-        internal static List<string> DoubleClick(GridView view) => Dialogs.Answer(DialogResult.OK, () =>
+        internal static List<string> DoubleClick(GridView view, System.Action<Form> onDialog = null) => Dialogs.Answer(DialogResult.OK, () =>
             typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(view.GridControl.Controls.OfType<DataGridView>().Single(), new object[] { System.EventArgs.Empty }));
+                .Invoke(view.GridControl.Controls.OfType<DataGridView>().Single(), new object[] { System.EventArgs.Empty }), onDialog);
 
         [Fact]
         public void A_definition_opened_gives_its_import_screen_its_operator_and_the_sale_date_of_its_file_and_Juniper_needs_its_users()
