@@ -67,7 +67,7 @@ namespace BelteTix.Tests
                     Enter(card, "textEdit2", "Satış komisyonu");
                     Enter(card, "spinEdit1", 10);
                     Enter(card, "calcEdit1", 15m);
-                    Enter(card, "calcEdit2", 8m);
+                    Enter(card, "calcEdit2", 2.5m);
                     Enter(card, "calcEdit4", 5m);
                     Enter(card, "filterTypeLookUpEdit", 2);
                     Enter(card, "guideLookUpEdit1", guide.RecId);
@@ -92,7 +92,7 @@ namespace BelteTix.Tests
                 var stored = BelteTixMain.rClient.GetCommissionlist().Single();
                 Assert.Equal("K10", stored.Code);
                 Assert.Equal("Satış komisyonu", stored.Name);
-                Assert.Equal((10, 15, 8, 5), (stored.AdultRate, stored.AdultPrice, stored.ChildPrice, stored.FixedPrice));
+                Assert.Equal((10, 15, 2.5m, 5), (stored.AdultRate, stored.AdultPrice, stored.ChildPrice, stored.FixedPrice));
                 Assert.Equal(guide.RecId, stored.GuideId);
                 Assert.Equal(1, stored.CommissionType);
                 Assert.Equal(new DateTime(2025, 10, 31), stored.TicketEndDate);
@@ -100,7 +100,8 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { ("TourDates", "TourDate1", ">=", "And", "D", (DateTime?)new DateTime(2025, 5, 1)) },
                     stored.CommissionFilters.Select(f => (f.TableName, f.FieldName, f.Operation, f.LogicalOperator, f.FieldType, f.DateTimeValue)));
                 Assert.Empty(hidden);
-                Assert.Equal(stored.RecId, Assert.Single((IEnumerable<Commission>)list.gridControl1.DataSource).RecId);
+                var listed = Assert.Single((IEnumerable<Commission>)list.gridControl1.DataSource);
+                Assert.Equal((stored.RecId, 2.5m), (listed.RecId, listed.ChildPrice));
             }
         }
 
