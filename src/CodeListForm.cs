@@ -28,7 +28,7 @@ namespace BelteTix
     }
 
     /// <summary>The list screen of one kind of record, in the style of the program's list screens: a bar
-    /// with New, Edit, View, Delete, Log and Refresh over a grid of the stored rows. Each action is
+    /// with New, Edit, View, Delete, Log (where the screen's rights offer it) and Refresh over a grid of the stored rows. Each action is
     /// checked against the user's rights on the record's authority (SecControl), where the kind of
     /// record has one; New and Edit open the generated editor unless the screen has its own; saving checks the
     /// required fields and that the code is not used twice; after a change the rows are read again and
@@ -97,6 +97,9 @@ namespace BelteTix
             viewItem.ItemClick += (s, e) => Open(islemTipi.Izleme);
             deleteItem.ItemClick += (s, e) => DeleteFocused();
             logItem.ItemClick += (s, e) => ShowLog();
+            // Log is checked on the row's authority: offered where the rights screens offer the form's Log right.
+            if (typeof(T).GetProperty("Authority") != null && !BelteTixMain.kodluFormList.Any(f => f.Kodlumu && f.FormAdi == formName && f.Islemler.Contains(islemTipi.Log)))
+                logItem.Visibility = BarItemVisibility.Never;
             refreshItem.ItemClick += (s, e) => RefreshRows();
 
             Controls.Add(gridControl1);

@@ -44,6 +44,27 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_log_is_offered_where_the_rights_screens_offer_it_and_lists_a_rows_changes()
+        {
+            TestSession.Start();
+            using (var main = new MainForm()) main.CreateKodluFormList();
+            using (var cities = new CityList())
+            {
+                cities.Show();
+                Assert.False(cities.logItem.IsShownOnABar());
+            }
+            using (var list = new CustomerList())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Name", "Ayşe"), ("Surname", "Yılmaz"), ("Authority", BelteTixMain.yetki("Customers").First().RecId)));
+                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("Name", "Ayşe Nur")));
+                IEnumerable changes = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.logItem.PerformClick(), d => { changes = (IEnumerable)TestSession.Find<DevExpress.XtraGrid.GridControl>(d, "gridControl1").DataSource; d.Close(); }));
+                Assert.Contains(changes.Cast<AgencyLog>(), l => l.FieldName == "Name" && l.OldValue == "Ayşe" && l.NewValue == "Ayşe Nur");
+            }
+        }
+
+        [Fact]
         public void A_follow_up_without_its_date_is_refused_and_its_customer_is_listed_by_name()
         {
             TestSession.Start();
