@@ -753,18 +753,20 @@ namespace BelteTix
             this.colOperatorId1.Name = "colOperatorId1";
             this.gridView2.Columns.Add(this.colOperatorId1);
             this.colOperatorId1.Visible = true;
+            // the guest counts (Mr, Chd, Inf, all): their handler reads a row as a Reservation with its guests, but the
+            // grid lists ReservationInfo rows, which are no Reservation and carry no guests: the four columns are not shown
             this.gridColumn24.Name = "gridColumn24";
             this.gridView2.Columns.Add(this.gridColumn24);
-            this.gridColumn24.Visible = true;
+            this.gridColumn24.Visible = false;
             this.gridColumn25.Name = "gridColumn25";
             this.gridView2.Columns.Add(this.gridColumn25);
-            this.gridColumn25.Visible = true;
+            this.gridColumn25.Visible = false;
             this.gridColumn26.Name = "gridColumn26";
             this.gridView2.Columns.Add(this.gridColumn26);
-            this.gridColumn26.Visible = true;
+            this.gridColumn26.Visible = false;
             this.gridColumn27.Name = "gridColumn27";
             this.gridView2.Columns.Add(this.gridColumn27);
-            this.gridColumn27.Visible = true;
+            this.gridColumn27.Visible = false;
             this.colCompanyId.FieldName = "CompanyId";
             this.colCompanyId.Name = "colCompanyId";
             this.gridView2.Columns.Add(this.colCompanyId);

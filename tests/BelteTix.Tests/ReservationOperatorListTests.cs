@@ -144,6 +144,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_reservation_listed_with_its_guests_shows_no_column_without_a_caption()
+        {
+            ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var reservation = BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId);
+                reservation.ReservationCustomers = new[] { "Mr", "Mrs", "Chd", "Inf" }.Select(title =>
+                {
+                    var guest = ReportData.Guest("Ali", "Kaya");
+                    guest.Titler = title;
+                    guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+                    return new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, State = State.Added };
+                }).ToList();
+                reservation.State = State.Modified;
+                BelteTixMain.rClient.UpdateReservation(reservation);
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Assert.Single(Listed(list));
+                var shown = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl2").Controls.OfType<DataGridView>().Single();
+                Assert.DoesNotContain(shown.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.HeaderText.Length == 0);
+            }
+        }
+
+        [Fact]
         public void A_listed_reservation_cancelled_on_the_list_leaves_the_store_and_the_list()
         {
             ReservationEditTests.Start();
