@@ -78,6 +78,9 @@ namespace BelteTix.Tests
                 // An empty label (a text its screen writes) shows nothing until then, as a label sized to its text.
                 if ((c.Width < 4 || c.Height < 4) && !(c is BarDockControl) && !(c is Label && c.Text.Length == 0))
                     faults.Add(c.Name + " has no size (" + c.Width + "x" + c.Height + ")");
+                // Mono moves the window of a control whose parent's window it lost to a hidden one at the screen's origin.
+                if (c.IsHandleCreated && c.Width >= 4 && c.Height >= 4 && !c.Parent.RectangleToScreen(c.Bounds).Contains(c.PointToScreen(Point.Empty)))
+                    faults.Add(c.Name + " is drawn at " + c.PointToScreen(Point.Empty) + ", away from its place " + c.Parent.RectangleToScreen(c.Bounds));
                 for (Control part = c; part.Parent != null && part != form; part = part.Parent)
                 {
                     var parent = part.Parent;
@@ -142,18 +145,21 @@ namespace BelteTix.Tests
 
         /// <summary>Two siblings a designer lays on each other on purpose: editors on one spot that the code shows
         /// in turn (a group's lookup over the single item's), a control in front of a sibling that fills the rest
-        /// of their parent (a button over a grid's corner), or a control over a blank part of a tab control that
-        /// hides its headers (such a tab control draws nothing but its page's controls).</summary>
+        /// of their parent (a button over a grid's corner), a drop-down panel the code shows in front of its siblings,
+        /// or a control over a blank part of a tab control that hides its headers (such a tab control draws nothing
+        /// but its page's controls).</summary>
         static bool Placed(Control a, Control b)
         {
             bool oneSpot = a is DevExpress.XtraEditors.BaseEdit && b is DevExpress.XtraEditors.BaseEdit
                 && Math.Abs(a.Left - b.Left) <= 2 && Math.Abs(a.Top - b.Top) <= 2 && Math.Abs(a.Right - b.Right) <= 2 && Math.Abs(a.Bottom - b.Bottom) <= 2;
             bool overFill(Control front, Control fill) => fill.Dock == DockStyle.Fill && front.Dock == DockStyle.None
                 && front.Parent.Controls.GetChildIndex(front) < fill.Parent.Controls.GetChildIndex(fill);
+            bool dropDown(Control front, Control under) => front is DevExpress.XtraEditors.PopupContainerControl
+                && front.Parent.Controls.GetChildIndex(front) < under.Parent.Controls.GetChildIndex(under);
             bool overBlankPage(Control over, Control tabs) => tabs is DevExpress.XtraTab.XtraTabControl headless
                 && headless.ShowTabHeader == DevExpress.Utils.DefaultBoolean.False && headless.SelectedTab != null
                 && !headless.SelectedTab.Controls.Cast<Control>().Any(c => c.Visible && headless.SelectedTab.RectangleToScreen(c.Bounds).IntersectsWith(over.Parent.RectangleToScreen(over.Bounds)));
-            return oneSpot || overFill(a, b) || overFill(b, a) || overBlankPage(a, b) || overBlankPage(b, a);
+            return oneSpot || overFill(a, b) || overFill(b, a) || dropDown(a, b) || dropDown(b, a) || overBlankPage(a, b) || overBlankPage(b, a);
         }
 
         static readonly Dictionary<object, string> names = new Dictionary<object, string>();
@@ -404,12 +410,24 @@ namespace BelteTix.Tests
                 foreach (var form in new[] { "StopSale", "OnlyTransferList", "Flights" }) EarlyEditTests.Grant(form);
                 TestSession.Grant("TransferPrice");
             });
-            var faults = Walk(main,
+            var faults = new List<string>();
+            using (var charters = new FlightManagementList { MdiParent = main })
+            {
+                charters.Show();
+                Dialogs.Answer(DialogResult.OK, () => charters.newItem.PerformClick(), card =>
+                {
+                    TestSession.Field<BarItem>(card, "barButtonItem3").PerformClick(); // Uçuş Programı
+                    Application.DoEvents();
+                    faults.AddRange(Faults(card).Select(f => "FlightEdit charter schedule: " + f));
+                    card.Close();
+                });
+            }
+            faults.AddRange(Walk(main,
                 ("ResStopSaleEdit", () => FromList(new ResStopSaleList { MdiParent = main }, list => TestSession.Field<BarItem>(list, "barButtonItem1").PerformClick())),
                 ("OnlyTransferEdit", () => FromList(new Transport.TransportForms.OnlyTransfersList { MdiParent = main }, list => TestSession.Field<BarItem>(list, "barButtonItem1").PerformClick())),
                 ("FlightEdit", () => FromList(new FlightList { MdiParent = main }, list => list.newItem.PerformClick())),
                 ("FlightEdit charter", () => FromList(new FlightManagementList { MdiParent = main }, list => list.newItem.PerformClick())),
-                ("TransferPriceEdit", () => FromList(new TransferPriceList { MdiParent = main }, list => list.newItem.PerformClick())));
+                ("TransferPriceEdit", () => FromList(new TransferPriceList { MdiParent = main }, list => list.newItem.PerformClick()))));
             Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
         }
 
