@@ -31,7 +31,7 @@ namespace BelteTix
 
         protected override returnMessage SaveRow(Authority row)
         {
-            if (rows.Any(a => a.RecId != row.RecId && a.FormName == row.FormName && string.Equals((a.Code ?? "").Trim(), (row.Code ?? "").Trim(), System.StringComparison.CurrentCultureIgnoreCase)))
+            if (rows.Any(a => a.RecId != row.RecId && a.FormName == row.FormName && string.Equals((a.Code ?? "").Trim(), (row.Code ?? "").Trim(), System.StringComparison.OrdinalIgnoreCase)))
                 return new returnMessage { ErrorType = 3, Message = "Bu kod daha önce kullanılmış" };
             BelteTixMain.rClient.UpdateAuthority(row);
             return new returnMessage();

@@ -171,7 +171,7 @@ namespace BelteTix
             if (codeField != null)
             {
                 var code = Convert.ToString(Get(row, codeField)).Trim();
-                if (rows.Any(r => RecId(r) != RecId(row) && string.Equals(Convert.ToString(Get(r, codeField)).Trim(), code, StringComparison.CurrentCultureIgnoreCase)))
+                if (rows.Any(r => RecId(r) != RecId(row) && string.Equals(Convert.ToString(Get(r, codeField)).Trim(), code, StringComparison.OrdinalIgnoreCase)))
                     return "Bu kod daha önce kullanılmış";
             }
             if (RecId(row) == 0 && row.GetType().GetProperty("Authority") != null && Authority(row) == 0)

@@ -68,7 +68,7 @@ namespace BelteTix
             DateTime.TryParseExact(text.Trim(), dateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d
             : DateTime.TryParse(text.Trim(), CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ? d : (DateTime?)null;
 
-        static int RegionId(string code) => BelteTixMain.regionList.FirstOrDefault(r => string.Equals(r.RegionCode?.Trim(), code.Trim(), StringComparison.CurrentCultureIgnoreCase))?.RecId ?? 0;
+        static int RegionId(string code) => BelteTixMain.regionList.FirstOrDefault(r => string.Equals(r.RegionCode?.Trim(), code.Trim(), StringComparison.OrdinalIgnoreCase))?.RecId ?? 0;
 
         /// <summary>Reads the file's lines into the grid, each with what it will do or why it cannot.</summary>
         public List<Row> LoadFile(string path)
@@ -83,7 +83,7 @@ namespace BelteTix
                 if (row.BeginDate == null && row.EndDate == null && rows.Count == 0) continue; // a heading line
                 row.FromId = RegionId(row.From);
                 row.ToId = RegionId(row.To);
-                row.Flight = flights.FirstOrDefault(f => string.Equals(f.FlightCode?.Trim(), row.FlightCode, StringComparison.CurrentCultureIgnoreCase));
+                row.Flight = flights.FirstOrDefault(f => string.Equals(f.FlightCode?.Trim(), row.FlightCode, StringComparison.OrdinalIgnoreCase));
                 row.Status = row.FlightCode.Length == 0 ? "Uçuş kodu yok"
                     : row.BeginDate == null || row.EndDate == null || row.EndDate < row.BeginDate ? "Tarih hatalı"
                     : row.FromId == 0 || row.ToId == 0 ? "Bölge bulunamadı"

@@ -119,6 +119,20 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_user_code_taken_in_other_letters_case_is_refused_as_the_service_finds_it()
+        {
+            TestSession.Start();
+            using (var list = new UserList())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("UserCode", "ali"), ("UserName", "Ali Kaya"), ("Password", "ali1")));
+                var refused = Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("UserCode", "ALI"), ("UserName", "Ali Demir"), ("Password", "ALI2")));
+                Assert.Equal(new[] { "Bu kod daha önce kullanılmış" }, refused);
+            }
+            Assert.Equal(new[] { "ali" }, BelteTixMain.rClient.GetUserlist().Select(u => u.UserCode).Where(c => c != TestSession.AdminCode));
+        }
+
+        [Fact]
         public void A_currency_entered_on_its_screen_gives_the_program_its_code()
         {
             TestSession.Start();
