@@ -60,9 +60,9 @@ namespace BelteTix.Tests
             Assert.Equal("Double\nAll inclusive", ws.Cell(9, 2).GetString());
             Assert.Equal(new[] { "100", "120" }, new[] { ws.Cell(11, 4).GetString(), ws.Cell(11, 5).GetString() });
             // one row per accommodation: its factor on the base, then its price in each period
-            Assert.Equal(new[] { "1AD", "0.80", "80", "96" }, Enumerable.Range(2, 4).Select(c => ws.Cell(12, c).GetString()));
-            Assert.Equal(new[] { "2AD", "1.00", "100", "120" }, Enumerable.Range(2, 4).Select(c => ws.Cell(13, c).GetString()));
-            Assert.Equal(new[] { "2AD+1CHD", "1.50", "150", "180" }, Enumerable.Range(2, 4).Select(c => ws.Cell(14, c).GetString()));
+            Assert.Equal(new[] { "1AD", 0.8.ToString("0.00"), "80", "96" }, Enumerable.Range(2, 4).Select(c => ws.Cell(12, c).GetString()));
+            Assert.Equal(new[] { "2AD", 1.0.ToString("0.00"), "100", "120" }, Enumerable.Range(2, 4).Select(c => ws.Cell(13, c).GetString()));
+            Assert.Equal(new[] { "2AD+1CHD", 1.5.ToString("0.00"), "150", "180" }, Enumerable.Range(2, 4).Select(c => ws.Cell(14, c).GetString()));
             Assert.Equal(new[] { "MINIMUM STAY", "", "3", "" }, Enumerable.Range(2, 4).Select(c => ws.Cell(15, c).GetString()));
         }
 

@@ -55,7 +55,7 @@ namespace BelteTix.Tests
             // the pivot prints the rows the report was given, not its empty design-time source
             var pivot = ReportScreen.Field<DevExpress.XtraReports.UI.XRPivotGrid>(report, "xrPivotGrid1");
             Assert.Same(report.DataSource, pivot.DataSource);
-            Assert.Contains("200.00", ReportScreen.Lines(report).Single(l => l.Contains("Lara Palace")));
+            Assert.Contains(200.0.ToString("n2"), ReportScreen.Lines(report).Single(l => l.Contains("Lara Palace")));
             Assert.DoesNotContain(ReportScreen.Lines(report), l => l.Contains("Kemer Beach"));
         }
 

@@ -303,7 +303,7 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItemFuel"));
             }
             // the vehicle type by its code, not its id
-            Assert.Equal(new[] { ("OPA", "Y-77", "133.33", "200", "MIDI"), ("OPB", "Y-77", "66.67", "100", "MIDI") },
+            Assert.Equal(new[] { ("OPA", "Y-77", 133.33.ToString(), "200", "MIDI"), ("OPB", "Y-77", 66.67.ToString(), "100", "MIDI") },
                 LastExport("xls", started).Select(l => (l["Operator"], l["FaturaNo"], l["FaturaTutar"], l["Tutar"], l["OperasyonTipi"])).OrderBy(l => l.Item1));
         }
 
