@@ -129,7 +129,7 @@ namespace BelteTix.ExcelImport
                         return ania;
 
                     }
-                    RoomType roomType = BelteTixMain.RoomTypeList.Where(r => r.Remark.Trim().ToUpper() == roomName.ToString().Trim().ToUpper(new System.Globalization.CultureInfo("en-US", false))).FirstOrDefault();
+                    RoomType roomType = BelteTixMain.RoomTypeList.Where(r => r.Remark.Trim().ToUpper(new System.Globalization.CultureInfo("en-US", false)) == roomName.ToString().Trim().ToUpper(new System.Globalization.CultureInfo("en-US", false))).FirstOrDefault();
 
                     if (roomType == null)
                     {
