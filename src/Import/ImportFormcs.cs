@@ -63,7 +63,7 @@ namespace BelteTix.Import
             gridView1.RefreshData();
         }
 
-        static bool Same(string a, string b) => string.Equals((a ?? "").Trim(), (b ?? "").Trim(), StringComparison.CurrentCultureIgnoreCase);
+        static bool Same(string a, string b) => string.Equals((a ?? "").Trim(), (b ?? "").Trim(), StringComparison.OrdinalIgnoreCase);
 
         /// <summary>The contract made of the sent one, or the reason it cannot be made. It is a buy contract (the
         /// sender sells its contract to this company) holding what the sender sends: its boards, its rooms (the hotel's
