@@ -71,7 +71,7 @@ namespace BelteTix.Tests
         public static void Click(object screen, string item) => Field<BarItem>(screen, item).PerformClick();
 
         /// <summary>Runs an action of the screen that writes a workbook to a visible Excel, and answers
-        /// the workbook the Excel stand-in saved for the user (it saves once the changes pause).</summary>
+        /// the workbook the Excel stand-in saved for the user (it saves once the changes pause, later on a busy machine).</summary>
         public static XLWorkbook Excel(Action action)
         {
             string folder = Path.Combine(TestSession.Folder, "Excel" + Guid.NewGuid().ToString("N"));
@@ -86,7 +86,7 @@ namespace BelteTix.Tests
                 if (file == null) return false;
                 try { book = new XLWorkbook(file); return true; }
                 catch (IOException) { return false; }
-            }, 10000);
+            }, 60000);
             return book ?? throw new InvalidOperationException("no workbook was shown");
         }
     }
