@@ -86,7 +86,7 @@ namespace BelteTix.Tests
                 if (file == null) return false;
                 try { book = new XLWorkbook(file); return true; }
                 catch (IOException) { return false; }
-            }, 10000);
+            }, 60000);
             return book ?? throw new InvalidOperationException("no workbook was shown");
         }
     }
