@@ -251,8 +251,8 @@ namespace BelteTix
                         }
                         else
                         {
-                            // When there are no children, CHD keeps the empty slots built
-                            // from this booking's guests above.
+                            // When there are no children, CHD keeps the -1 ages (no child)
+                            // built above from this booking's guests.
                             if (chdList.Count > 0)
                             {
                                 if (Samo)

@@ -281,7 +281,8 @@ namespace BelteTix.WebApiClient
                 foreach (var room in (r.ReservationDetails ?? new List<ReservationDetail>()).SelectMany(d => d.ReservationDetailCustomers ?? new List<ReservationDetailCustomer>()).Where(c => c.CustomerId == temp))
                 {
                     room.CustomerId = guest.CustomerId;
-                    (room.ReservationExtraServices ?? new List<ReservationExtraService>()).Where(s => s.CustomerId == temp).ToList().ForEach(s => s.CustomerId = guest.CustomerId.Value);
+                    foreach (var service in (room.ReservationExtraServices ?? new List<ReservationExtraService>()).Where(s => s.CustomerId == temp))
+                        service.CustomerId = guest.CustomerId.Value;
                 }
             }
             var saved = Put(r);
