@@ -24,7 +24,7 @@ namespace BelteTix.Data
         public string OperatorCode { get => operatorCode_; set => Set(ref operatorCode_, value); }
         public int? OperatorId { get => operatorId_; set => Set(ref operatorId_, value); }
         public int RecId { get => recId_; set => Set(ref recId_, value); }
-        public DateTime RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
+        public DateTime? RecordDate { get => recordDate_; set => Set(ref recordDate_, value); }
         public string RecordUser { get => recordUser_; set => Set(ref recordUser_, value); }
         public string Remark { get => remark_; set => Set(ref remark_, value); }
         public ReservationContactDetail ReservationContactDetail { get => reservationContactDetail_; set => Set(ref reservationContactDetail_, value); }
@@ -32,7 +32,7 @@ namespace BelteTix.Data
         public List<ReservationCustomer> ReservationCustomers { get => reservationCustomers_; set => Set(ref reservationCustomers_, value); }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationDetail> ReservationDetails { get => reservationDetails_; set => Set(ref reservationDetails_, value); }
-        public DateTime SaleDate { get => saleDate_; set => Set(ref saleDate_, value); }
+        public DateTime? SaleDate { get => saleDate_; set => Set(ref saleDate_, value); }
         public double? SalePrice { get => salePrice_; set => Set(ref salePrice_, value); }
         public State State { get => state_; set => Set(ref state_, value); }
         public string Voucher { get => voucher_; set => Set(ref voucher_, value); }
@@ -55,13 +55,13 @@ namespace BelteTix.Data
         private string operatorCode_;
         private int? operatorId_;
         private int recId_;
-        private DateTime recordDate_;
+        private DateTime? recordDate_;
         private string recordUser_;
         private string remark_;
         private ReservationContactDetail reservationContactDetail_;
         private List<ReservationCustomer> reservationCustomers_;
         private List<ReservationDetail> reservationDetails_;
-        private DateTime saleDate_;
+        private DateTime? saleDate_;
         private double? salePrice_;
         private State state_;
         private string voucher_;

@@ -2,9 +2,8 @@
 using System;
 namespace BelteTix.Data
 {
-    public class ReservationInfo
+    public class ReservationInfo : Reservation
     {
-        public int? Authority { get; set; }
         public double? FlightBuy { get; set; }
         public int? FlightBuyCurrencyId { get; set; }
         public double? FlightSale { get; set; }
@@ -13,14 +12,6 @@ namespace BelteTix.Data
         public int? HotelBuyCurrencyId { get; set; }
         public double? HotelSale { get; set; }
         public int? HotelSaleCurrencyId { get; set; }
-        public int RecId { get; set; }
-        public string Voucher { get; set; }
-        public int? OperatorId { get; set; }
-        public DateTime? BeginDate { get; set; }
-        public DateTime? EndDate { get; set; }
-        public DateTime? SaleDate { get; set; }
-        public DateTime? RecordDate { get; set; }
-        public string RecordUser { get; set; }
         public double? TransferBuy { get; set; }
         public int? TransferBuyCurrencyId { get; set; }
         public double? TransferSale { get; set; }
