@@ -9,7 +9,9 @@ namespace BelteTix
     public class CommissionList : CodeListForm<Commission>
     {
         public CommissionList() : base("Commissions", "Komisyonlar", null,
-            new CodeField("CommissionType", "Komisyon Tipi") { LookupSource = () => BelteTixMain.CommissionTypeList, ValueMember = "Id", DisplayMember = "Remark" },
+            new CodeField("Code", "Kod", true),
+            new CodeField("Name", "Adı", true),
+            new CodeField("CommissionType", "Komisyon Tipi") { LookupSource = () => BelteTixMain.CommTypeList, ValueMember = "Value", DisplayMember = "Name" },
             new CodeField("AdultRate", "Yetişkin Oran"),
             new CodeField("AdultPrice", "Yetişkin Fiyat"),
             new CodeField("ChildPrice", "Çocuk Fiyat"),

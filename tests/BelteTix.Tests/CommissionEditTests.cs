@@ -9,7 +9,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The commission card (CommissionEdit) as the commission list's New opens it: a commission typed
-    /// in through its shown editors (rate, prices, the guide of an "other" commission, a filter row) is stored and the list shows it after the save; one without a code or name, or with its ticket
+    /// in through its shown editors (rate, prices, the guide of an "other" commission, a filter row) is stored and the list shows it after the save, with its code, name and kind; one without a code or name, or with its ticket
     /// dates reversed, is refused.</summary>
     public class CommissionEditTests
     {
@@ -102,6 +102,27 @@ namespace BelteTix.Tests
                 Assert.Empty(hidden);
                 var listed = Assert.Single((IEnumerable<Commission>)list.gridControl1.DataSource);
                 Assert.Equal((stored.RecId, 2.5m), (listed.RecId, listed.ChildPrice));
+            }
+        }
+
+        [Fact]
+        public void Commissions_saved_as_Normal_and_Paket_are_listed_with_their_codes_names_and_kinds()
+        {
+            Start();
+            using (var list = new CommissionList())
+            {
+                list.Show();
+                foreach (var (code, name, kind) in new[] { ("K10", "Satış komisyonu", 0), ("P20", "Paket komisyonu", 2) })
+                    New(list, card =>
+                    {
+                        Enter(card, "textEdit1", code);
+                        Enter(card, "textEdit2", name);
+                        Enter(card, "lookUpEdit1", kind);
+                    });
+
+                var view = list.gridView1;
+                Assert.Equal(new[] { "K10 Satış komisyonu Normal", "P20 Paket komisyonu Paket" }, Enumerable.Range(0, view.RowCount)
+                    .Select(r => string.Join(" ", new[] { "Code", "Name", "CommissionType" }.Select(f => view.GetRowCellDisplayText(r, f)))).OrderBy(t => t));
             }
         }
 
