@@ -120,7 +120,7 @@ namespace BelteTix.WebApiClient
             var lines = GetInvoiceCalcControl(reservationDetailId);
             return (lines.Any(c => c.ServiceType == 1 && c.BuySale == 0 && c.Lock), lines.Any(c => c.ServiceType == 1 && c.BuySale == 1 && c.Lock));
         }
-        public ReservationInfo GetReservationContract(int reservationId) => Copy<ReservationInfo>(ById<Reservation>(reservationId));
+        public ReservationInfo GetReservationContract(int reservationId) => ListedReservation(ById<Reservation>(reservationId));
         /// <summary>The reservation's guests, each with its customer.</summary>
         public List<ReservationCustomer> GetReservationCustomer(int reservationId) => Rows<ReservationCustomer>(Eq("ReservationId", reservationId))
             .Select(c => { c.Customer = c.Customer ?? ById<Customer>(c.CustomerId ?? 0); return c; }).ToList();
@@ -389,7 +389,28 @@ namespace BelteTix.WebApiClient
         /// <summary>The reservations of the dates, voucher, type and operators.</summary>
         public List<ReservationInfo> GetReservations(DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recordBegin, DateTime recordEnd, string voucher, string resType, bool withCancelled, List<int> operatorList, int marketId, bool p12, List<int> quotaType)
             => Rows<Reservation>(Dates("BeginDate", checkinBegin, checkinEnd), Dates("EndDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recordBegin, recordEnd), Like("Voucher", voucher), In("OperatorId", operatorList),
-                marketId > 0 ? Where<Reservation>(r => ById<Operator>(r.OperatorId ?? 0)?.MarketId == marketId) : r => true, withCancelled ? r => true : Not(Cancelled)).Select(r => Copy<ReservationInfo>(r)).ToList();
+                marketId > 0 ? Where<Reservation>(r => ById<Operator>(r.OperatorId ?? 0)?.MarketId == marketId) : r => true, withCancelled ? r => true : Not(Cancelled)).Select(ListedReservation).ToList();
+        /// <summary>A reservation as the reservation lists show it: its guests with their customers; the buy and sale amounts of its
+        /// lines that are not cancelled, each with the currency of its first part (none where it has none): hotel (the lines' BuyAmount
+        /// and Amount), flight (their flight tickets' TicketCost and TicketPrice, in the flight date's currency) and transfer (their
+        /// transfer invoice lines, ServiceType 2, BuySale 0 buy, 1 sale, in the line's currency where the invoice line has none).</summary>
+        ReservationInfo ListedReservation(Reservation r)
+        {
+            var row = Copy<ReservationInfo>(r);
+            row.ReservationCustomers = GetReservationCustomer(row.RecId);
+            var lines = Rows<ReservationDetail>(Eq("ReservationId", row.RecId), Not(Eq("Status", ResCancelled)));
+            (double?, int?) Total(IEnumerable<(double? amount, int currencyId)> parts) => parts.Any() ? (parts.Sum(p => p.amount ?? 0), parts.First().currencyId) : ((double?)null, (int?)null);
+            (row.HotelBuy, row.HotelBuyCurrencyId) = Total(lines.Select(d => (d.BuyAmount, d.BuyCurrencyId)));
+            (row.HotelSale, row.HotelSaleCurrencyId) = Total(lines.Select(d => (d.Amount, d.SaleCurrencyId)));
+            var tickets = lines.SelectMany(d => Rows<FlightTicket>(Eq("ReservationDetailId", d.RecId))).Select(t => (t, currencyId: ById<FlightDate>(t.FlightDateId)?.CurrencyId ?? 0)).ToList();
+            (row.FlightBuy, row.FlightBuyCurrencyId) = Total(tickets.Select(x => ((double?)x.t.TicketCost, x.currencyId)));
+            (row.FlightSale, row.FlightSaleCurrencyId) = Total(tickets.Select(x => ((double?)x.t.TicketPrice, x.currencyId)));
+            var transfers = lines.SelectMany(d => GetInvoiceCalcControl(d.RecId).Where(c => c.ServiceType == 2)
+                .Select(c => (c, currencyId: (c.CurrencyId ?? 0) > 0 ? c.CurrencyId.Value : c.BuySale == 1 ? d.SaleCurrencyId : d.BuyCurrencyId))).ToList();
+            (row.TransferBuy, row.TransferBuyCurrencyId) = Total(transfers.Where(x => (x.c.BuySale ?? 0) == 0).Select(x => (x.c.Amount, x.currencyId)));
+            (row.TransferSale, row.TransferSaleCurrencyId) = Total(transfers.Where(x => x.c.BuySale == 1).Select(x => (x.c.Amount, x.currencyId)));
+            return row;
+        }
         /// <summary>A reservation is cancelled when it has details and every one is cancelled.</summary>
         Cond Cancelled => r => { var ds = Rows<ReservationDetail>(Eq("ReservationId", IdOf(r))); return ds.Count > 0 && ds.All(d => d.Status == ResCancelled); };
         /// <summary>A reservation detail of one of the operators (its reservation's OperatorId); an empty list asks for all.</summary>
