@@ -74,6 +74,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_listed_reservation_shows_its_hotel_lines_buy_and_sale_amounts()
+        {
+            TestSession.Start();
+            var eur = new Currency { CurencyCode = "EUR" };
+            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
+            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, sale: 240, cost: 200,
+                more: d => { d.BuyCurrencyId = eur.RecId; d.SaleCurrencyId = eur.RecId; });
+            using (var list = Open())
+            {
+                GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
+                Listed(list);
+                var rows = Field<GridView>(list, "gridView2");
+                string Shown(string caption) => rows.GetRowCellDisplayText(0, rows.VisibleColumns.Single(c => c.GetCaption() == caption));
+                Assert.Equal(("V1", "200", "240"), (Shown("Voucher"), Shown("Otel Alış"), Shown("Otel Satış")));
+            }
+        }
+
+        [Fact]
         public void The_listed_reservations_are_exported_to_an_excel_file()
         {
             TestSession.Start();
