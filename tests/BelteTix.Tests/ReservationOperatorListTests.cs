@@ -144,27 +144,56 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_reservation_listed_with_its_guests_shows_no_column_without_a_caption()
+        public void A_listed_reservation_shows_its_hotel_margin_and_guest_counts_and_a_line_sold_below_cost_is_marked_orange()
         {
-            ReservationEditTests.Start();
+            int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
-            using (var list = Open())
+            var hotel = ReportData.Hotel("Sun Beach");
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist(); // as MainForm's load leaves it
+            int eur = BelteTixMain.currencyList.Single().RecId;
+            void Book(string voucher, double cost, double sale, params string[] titles)
             {
-                Save(OpenNew(list), tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
-                var reservation = BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId);
-                reservation.ReservationCustomers = new[] { "Mr", "Mrs", "Chd", "Inf" }.Select(title =>
+                var line = ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 5), 7, 2, sale: sale, cost: cost, more: d => { d.BuyCurrencyId = eur; d.SaleCurrencyId = eur; });
+                var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+                reservation.Authority = authority;
+                reservation.BeginDate = line.CheckinDate;
+                reservation.EndDate = line.CheckOutDate;
+                reservation.ReservationCustomers = titles.Select(title =>
                 {
                     var guest = ReportData.Guest("Ali", "Kaya");
                     guest.Titler = title;
                     guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
-                    return new ReservationCustomer { CustomerId = guest.RecId, Customer = guest, State = State.Added };
+                    return new ReservationCustomer { CustomerId = guest.RecId, State = State.Added };
                 }).ToList();
                 reservation.State = State.Modified;
                 BelteTixMain.rClient.UpdateReservation(reservation);
+            }
+            Book("OP1", 200, 240, "Mr", "Mrs", "Chd", "Inf");
+            Book("OP2", 300, 250);
+            using (var list = Open())
+            {
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
-                Assert.Single(Listed(list));
-                var shown = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl2").Controls.OfType<DataGridView>().Single();
-                Assert.DoesNotContain(shown.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.HeaderText.Length == 0);
+                Assert.Equal(2, Listed(list).Count);
+                var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2");
+                int Row(string voucher) => Enumerable.Range(0, rows.RowCount).Single(i => ((ReservationInfo)rows.GetRow(i)).Voucher == voucher);
+                object Cell(string voucher, string column) => rows.GetRowCellValue(Row(voucher), rows.Columns.ColumnByName(column));
+                Assert.Equal((200.0, 240.0, "EUR", 40.0, -50.0), (Convert.ToDouble(Cell("OP1", "colHotelBuy")), Convert.ToDouble(Cell("OP1", "colHotelSale")), rows.GetRowCellDisplayText(Row("OP1"), rows.Columns.ColumnByName("colHotelSaleCurrencyId")),
+                    Convert.ToDouble(Cell("OP1", "colHotelFark")), Convert.ToDouble(Cell("OP2", "colHotelFark"))));
+                // Mr counts Mrs too (the title contains Mr), the last column all guests
+                Assert.Equal(new object[] { 2, 1, 1, 4 }, new[] { "gridColumn24", "gridColumn25", "gridColumn26", "gridColumn27" }.Select(c => Cell("OP1", c)).ToArray());
+
+                // the rows as the grid draws them, the hotel margin in view: the loss is orange
+                var painted = new Dictionary<string, System.Drawing.Color>();
+                rows.CustomDrawCell += (o, e) => { if (e.Column.Name == "colHotelFark") painted[((ReservationInfo)rows.GetRow(e.RowHandle)).Voucher] = e.Appearance.BackColor; };
+                rows.FocusedRowHandle = Row("OP1");
+                rows.FocusedColumn = rows.Columns.ColumnByName("colHotelFark");
+                var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl2").Controls.OfType<DataGridView>().Single();
+                using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
+                    grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                Assert.Equal(System.Drawing.Color.Orange, painted["OP2"]);
+                Assert.NotEqual(System.Drawing.Color.Orange, painted["OP1"]);
+                Assert.DoesNotContain(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.HeaderText.Length == 0);
             }
         }
 
@@ -195,6 +224,7 @@ namespace BelteTix.Tests
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs"; // a guest added on the card has the title its wizard gives
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             // a stored service with its guest, who is the reservation's guest
             var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP1", new DateTime(2031, 6, 5), 7, 2, more: d =>
