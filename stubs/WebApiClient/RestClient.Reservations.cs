@@ -206,7 +206,7 @@ namespace BelteTix.WebApiClient
             TransferItem arrival = legs?.Departure, departure = legs?.Return;
             r.ReservationCustomers = (reservation.Customers ?? new List<WebCustomer>()).Select(c => new ReservationCustomer
             {
-                Customer = new Customer { Title = c.Title, FirstName = c.FirstName, LastName = c.LastName, BirthDate = c.BirthDate }, State = State.Added,
+                Customer = new Customer { Titler = c.Title, FirstName = c.FirstName, LastName = c.LastName, BirthDate = c.BirthDate }, State = State.Added,
                 SrcFlightId = seats[0].flight?.RecId, TrgFlightId = seats[1].flight?.RecId,
                 SrcTransfer = arrival != null ? (byte?)1 : null, SrcTransferType = arrival?.TransferTypeId, SrcTransferDate = arrival?.TransferDate,
                 TrgTransfer = departure != null ? (byte?)1 : null, TrgTransferType = departure?.TransferTypeId, TrgTransferDate = departure?.TransferDate,

@@ -72,7 +72,7 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.InsertPacgkageReservation(new PackageReservationItem
             {
                 OperatorId = tui.RecId, Adult = 2, BeginDate = new DateTime(2031, 6, 10), EndDate = new DateTime(2031, 6, 13),
-                Customers = new List<WebCustomer> { new WebCustomer { FirstName = "Ayşe", LastName = "Yılmaz" } },
+                Customers = new List<WebCustomer> { new WebCustomer { Title = "Mr", FirstName = "Ayşe", LastName = "Yılmaz" } },
                 Services = { ["Hotel"] = new HotelObject { HotelId = hotel.RecId, CheckinDate = new DateTime(2031, 6, 10), CheckOutDate = new DateTime(2031, 6, 13) } },
             });
             using (var list = Open())
@@ -87,6 +87,8 @@ namespace BelteTix.Tests
                 TestSession.Find<SimpleButton>(list, "simpleButton6").PerformClick(); // temizle
                 June();
                 Assert.Equal(tui.RecId, Assert.Single(Listed(list)).OperatorId);
+                var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2");
+                Assert.Equal(1, rows.GetRowCellValue(0, rows.Columns.ColumnByName("gridColumn24"))); // the booked guest's title counts
             }
         }
 
