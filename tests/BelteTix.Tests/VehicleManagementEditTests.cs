@@ -14,7 +14,7 @@ namespace BelteTix.Tests
     /// <summary>The vehicle job card (VehicleManagementEdit) as the vehicle management list's New item opens it:
     /// a vehicle chosen brings its owner, driver and code, a route its distance, stored with the counts left at the card's 0;
     /// the meeting date is required and a load outside the vehicle type's capacity is warned of; the list's Düzelt item opens a
-    /// stored job with its meeting day and time shown, and a vehicle type picked on it by the name its list gave it.</summary>
+    /// stored job with its meeting day and time shown, and a vehicle type picked on it by the name its list gave it; the vehicle type list ticks the types the operation uses.</summary>
     public class VehicleManagementEditTests
     {
         static readonly DateTime Day = new DateTime(2025, 7, 7);
@@ -141,6 +141,28 @@ namespace BelteTix.Tests
                 card.Close();
             }));
             Assert.Equal(("Minibüs", "Minibüs"), (picked, reopened));
+        }
+
+        [Fact]
+        public void A_vehicle_type_used_in_the_operation_is_ticked_on_its_list_and_one_not_used_is_not()
+        {
+            Start();
+            int authority = Grant("VehicleTypes");
+            using (var types = new VehicleTypeList())
+            {
+                types.Show();
+                foreach (var (code, used) in new[] { ("VAN", true), ("BUS", false) })
+                    Dialogs.Answer(DialogResult.OK, () => types.newItem.PerformClick(), d =>
+                    {
+                        foreach (var (field, value) in new (string, object)[] { ("VehicleCode", code), ("Remark", code), ("MaxCapacity", 8), ("UseAtOperation", used), ("Authority", authority) })
+                            Find<BaseEdit>(d, field + "Edit").EditValue = value;
+                        Find<SimpleButton>(d, "saveButton").PerformClick();
+                    });
+                var shown = types.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                var ticks = shown.Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["VehicleCode"].Value, r => r.Cells["UseAtOperation"]);
+                Assert.All(ticks.Values, cell => Assert.IsType<DataGridViewCheckBoxCell>(cell));
+                Assert.Equal((true, false), (ticks["VAN"].Value, ticks["BUS"].Value));
+            }
         }
 
         [Fact]
