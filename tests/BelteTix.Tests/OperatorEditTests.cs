@@ -186,14 +186,10 @@ namespace BelteTix.Tests
             Assert.Null(BelteTixMain.rClient.GetOperatorLogo(BelteTixMain.rClient.GetOperatorlist().Single().RecId));
         }
 
-        /// <summary>Clicks the card's logo button and picks the file in the open dialog as the user does (its name
-        /// typed in, Open clicked); returns the messages shown.</summary>
+        /// <summary>Clicks the card's logo button and picks the file in the open dialog as the user does; returns the
+        /// messages shown.</summary>
         static List<string> ChooseLogo(OperatorEdit card, string file)
-            => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(card, "simpleButton1").PerformClick(), dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-            });
+            => Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(card, "simpleButton1").PerformClick(), dialog => Dialogs.PickFile(dialog, file));
 
         [Fact]
         public void An_operator_without_a_name_is_refused()

@@ -154,5 +154,17 @@ namespace BelteTix.Tests
             }
             return texts;
         }
+
+        /// <summary>Picks the file in an open file dialog as a user does: its folder typed in and opened, then its name.
+        /// The dialog starts in the folder it was last used in or, where that folder is gone, on its virtual Desktop,
+        /// whose Open takes no file path.</summary>
+        public static void PickFile(Form dialog, string file)
+        {
+            foreach (var name in new[] { Path.GetDirectoryName(file), Path.GetFileName(file) })
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = name;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            }
+        }
     }
 }

@@ -177,12 +177,7 @@ namespace BelteTix.Tests
 
         /// <summary>Clicks the vehicle import and picks the file in its file dialog; the texts of the message boxes.</summary>
         static List<string> ImportVehicles(TransferOperationList screen, string file)
-            => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem51").PerformClick(), dialog =>
-            {
-                var chooser = Field<FileDialog>(dialog, "owner");
-                Field<ComboBox>(chooser, "fileNameComboBox").Text = file;
-                Field<Button>(chooser, "openSaveButton").PerformClick();
-            });
+            => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem51").PerformClick(), dialog => Dialogs.PickFile(dialog, file));
 
         static readonly string[] VehicleColumns = { "No", "Araç Kayıt No", "Plaka No" };
 
