@@ -107,6 +107,15 @@ namespace BelteTix.Tests
             Assert.Equal((Day.ToShortDateString(), Day.AddHours(9).ToShortTimeString()), shown);
         }
 
+        /// <summary>Adds a vehicle type through the list's Yeni dialog, its editors given the values.</summary>
+        static void AddType(VehicleTypeList types, params (string field, object value)[] values)
+            => Dialogs.Answer(DialogResult.OK, () => types.newItem.PerformClick(), d =>
+            {
+                foreach (var (field, value) in values)
+                    Find<BaseEdit>(d, field + "Edit").EditValue = value;
+                Find<SimpleButton>(d, "saveButton").PerformClick();
+            });
+
         [Fact]
         public void A_vehicle_type_named_on_its_list_and_picked_on_a_stored_job_shows_its_name_there_and_on_reopening()
         {
@@ -115,12 +124,7 @@ namespace BelteTix.Tests
             using (var types = new VehicleTypeList())
             {
                 types.Show();
-                Dialogs.Answer(DialogResult.OK, () => types.newItem.PerformClick(), d =>
-                {
-                    foreach (var (field, value) in new (string, object)[] { ("VehicleCode", "VAN"), ("Remark", "Minibüs"), ("MinCapacity", 2), ("MaxCapacity", 8), ("Authority", authority) })
-                        Find<BaseEdit>(d, field + "Edit").EditValue = value;
-                    Find<SimpleButton>(d, "saveButton").PerformClick();
-                });
+                AddType(types, ("VehicleCode", "VAN"), ("Remark", "Minibüs"), ("MinCapacity", 2), ("MaxCapacity", 8), ("Authority", authority));
             }
             int van = BelteTixMain.VehicleTypeList.Single(t => t.VehicleCode == "VAN").RecId;
             Assert.Empty(NewJob(card => { }));
@@ -152,12 +156,7 @@ namespace BelteTix.Tests
             {
                 types.Show();
                 foreach (var (code, used) in new[] { ("VAN", true), ("BUS", false) })
-                    Dialogs.Answer(DialogResult.OK, () => types.newItem.PerformClick(), d =>
-                    {
-                        foreach (var (field, value) in new (string, object)[] { ("VehicleCode", code), ("Remark", code), ("MaxCapacity", 8), ("UseAtOperation", used), ("Authority", authority) })
-                            Find<BaseEdit>(d, field + "Edit").EditValue = value;
-                        Find<SimpleButton>(d, "saveButton").PerformClick();
-                    });
+                    AddType(types, ("VehicleCode", code), ("Remark", code), ("MaxCapacity", 8), ("UseAtOperation", used), ("Authority", authority));
                 var shown = types.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
                 var ticks = shown.Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["VehicleCode"].Value, r => r.Cells["UseAtOperation"]);
                 Assert.All(ticks.Values, cell => Assert.IsType<DataGridViewCheckBoxCell>(cell));
