@@ -125,52 +125,70 @@ namespace BelteTix.Tests
             }
         }
 
-        [Fact]
-        public void Two_new_lines_of_the_room_kinds_picked_on_their_cards_are_priced_for_them_and_shown_again()
+        /// <summary>Behind the licence check, Sunset Beach (ContractsData.StoreSunset) with its double room sold as SNG (one adult)
+        /// and DBL (two), and its buy and sale contracts of 2031 in the currency given (stored) or else in USD: a July night
+        /// bought for 50 or 110, sold for 67.5 or 145.</summary>
+        internal static ContractsData.Sunset SunsetContracts(Currency currency = null)
         {
             ReservationEditTests.Start();
             BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL") };
             var s = ContractsData.StoreSunset();
+            if (currency != null)
+            {
+                currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
+                BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            }
             var dbl = BelteTixMain.rClient.GetRoomTypelist().Single();
             dbl.StdFam = 0;
             BelteTixMain.rClient.UpdateRoomType(dbl);
             BelteTixMain.RoomTypeList = BelteTixMain.rClient.GetRoomTypelist();
-            // the hotel's buy contract (a night 50 for one adult, 110 for two) and its sale contract (67.5 and 145)
             int Store(int buySale, string remark, double single, double twin, int buyContractId = 0) => (int)BelteTixMain.rClient.UpdateContract(new Contract
             {
-                HotelId = s.Hotel.RecId, BuySale = buySale, Remark = remark, BuyContractId = buyContractId, CurrencyId = s.Usd.RecId, StayDateBegin = new DateTime(2031, 5, 1), StayDateEnd = new DateTime(2031, 10, 31),
+                HotelId = s.Hotel.RecId, BuySale = buySale, Remark = remark, BuyContractId = buyContractId, CurrencyId = (currency ?? s.Usd).RecId, StayDateBegin = new DateTime(2031, 5, 1), StayDateEnd = new DateTime(2031, 10, 31),
                 BoardCosts = new List<BoardCost> { new BoardCost { BoardId = s.Board.RecId, MainBoard = true } },
                 ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelId = s.Hotel.RecId, HotelRoomTypeId = s.Room.RecId, BuySale = buySale,
                     AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 1, Child = 0, Value = single, ChildInfo = "" }, new AccommodationType { Adult = 2, Child = 0, Value = twin, ChildInfo = "" } },
                     ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2031, 7, 1), EndDate = new DateTime(2031, 7, 31) } } } },
             }).RecId;
             Store(1, "Satış", 67.5, 145, Store(0, "Alış", 50, 110));
+            return s;
+        }
+
+        /// <summary>A new line of Sunset Beach's double room (SunsetContracts) of the room kind and adults, typed in on the card's
+        /// new line card as a user picks each entry from its lookup's list and moves on, its contract prices taken on both sides
+        /// and the line saved; answers the buy and sale prices.</summary>
+        internal static (double? buy, double? sale) NewSunsetLine(ReservationEdit card, string kind, int adults)
+        {
+            void Pick(Form form, string editor, string text)
+            {
+                GridUser.Pick(Field<DevExpress.XtraEditors.BaseEdit>(form, editor), text);
+                foreach (Binding binding in Field<DevExpress.XtraEditors.BaseEdit>(form, editor).DataBindings) binding.WriteValue();
+            }
+            double? buy = null, sale = null;
+            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
+            {
+                Pick(form, "hotelSearchLookUpEdit", "Sunset Beach");
+                Pick(form, "lkpRoom", "Double");
+                Pick(form, "mRoom", kind);
+                Type(form, "spAdult", adults);
+                Pick(form, "lookUpEdit15", kind);
+                Pick(form, "lookUpEdit17", kind);
+                Prices(form, b => { buy = b.Amount; b.PrivatePrice = 1; }, s => { sale = s.Amount; s.PrivatePrice = 1; });
+                Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+            }));
+            return (buy, sale);
+        }
+
+        [Fact]
+        public void Two_new_lines_of_the_room_kinds_picked_on_their_cards_are_priced_for_them_and_shown_again()
+        {
+            SunsetContracts();
             using (var list = new ReservationList())
             {
                 list.Show();
                 var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", ReportData.Operator("TUI").RecId);
-                // the user picks each entry from its lookup's list and moves on
-                void Pick(Form form, string editor, string text)
-                {
-                    GridUser.Pick(Field<DevExpress.XtraEditors.BaseEdit>(form, editor), text);
-                    foreach (Binding binding in Field<DevExpress.XtraEditors.BaseEdit>(form, editor).DataBindings) binding.WriteValue();
-                }
-                var priced = new List<(double?, double?)>();
-                foreach (var (kind, adults) in new[] { ("DBL", 2), ("SNG", 1) })
-                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
-                    {
-                        Pick(form, "hotelSearchLookUpEdit", "Sunset Beach");
-                        Pick(form, "lkpRoom", "Double");
-                        Pick(form, "mRoom", kind);
-                        Type(form, "spAdult", adults);
-                        Pick(form, "lookUpEdit15", kind);
-                        Pick(form, "lookUpEdit17", kind);
-                        double? buy = null, sale = null;
-                        Prices(form, b => { buy = b.Amount; b.PrivatePrice = 1; }, s => { sale = s.Amount; s.PrivatePrice = 1; });
-                        priced.Add((buy, sale));
-                        Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
-                    }));
+                var priced = new[] { NewSunsetLine(card, "DBL", 2), NewSunsetLine(card, "SNG", 1) };
                 // 14-18 July: 4 nights for two adults, then for one
                 Assert.Equal(new (double?, double?)[] { (440, 580), (200, 270) }, priced);
                 var lines = Field<Reservation>(card, "oReservation").ReservationDetails;
