@@ -285,13 +285,28 @@ namespace BelteTix.WebApiClient
                         service.CustomerId = guest.CustomerId.Value;
                 }
             }
+            (r.ReservationDetails ?? new List<ReservationDetail>()).ForEach(LineCurrencies);
             var saved = Put(r);
             if (IsOk(saved))
                 ReservationTransfers((int)saved.RecId);
             return saved;
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
-        public returnMessage UpdateReservationDetail(ReservationDetail detail) => Put(detail);
+        public returnMessage UpdateReservationDetail(ReservationDetail detail)
+        {
+            if (detail != null)
+                LineCurrencies(detail);
+            return Put(detail);
+        }
+        /// <summary>Gives a line with no currency on a side that of the side's day prices, else its hotel invoice lines (ServiceType 1), else its contracts.</summary>
+        void LineCurrencies(ReservationDetail d)
+        {
+            int Side(int buySale, params int?[] contracts) => (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(x => (x.BuySale ?? 0) == buySale && x.State != State.Deleted).Select(x => x.CurrencyId ?? 0)
+                .Concat((d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(c => c.ServiceType == 1 && (c.BuySale ?? 0) == buySale && c.State != State.Deleted).Select(c => c.CurrencyId ?? 0))
+                .Concat(contracts.Select(id => ById<Contract>(id ?? 0)?.CurrencyId ?? 0)).FirstOrDefault(c => c > 0);
+            if (d.BuyCurrencyId <= 0) d.BuyCurrencyId = Side(0, d.BuyInvContractId, d.ContractId);
+            if (d.SaleCurrencyId <= 0) d.SaleCurrencyId = Side(1, d.SaleInvContractId, d.SaleContractId);
+        }
         /// <summary>Applies the catalogue entry to the reservation details it covers: those of its hotel and contract
         /// (its buy or sale side) and operator checking in in its dates get its id as CatalogId, and the entry is used.</summary>
         public returnMessage UpdateReservationDetailCatalogId(ContractCatalogResponse level)
