@@ -179,6 +179,18 @@ namespace BelteTix.Tests
             return (buy, sale);
         }
 
+        /// <summary>A reservation of the operator booked on the list's New card: 14-18 July 2031, one new line of Sunset
+        /// Beach's double room (NewSunsetLine) of the room kind and adults, the voucher typed in and the card saved.</summary>
+        internal static void BookSunset(ReservationList list, Operator op, string voucher, string kind, int adults)
+        {
+            var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
+            ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
+            NewSunsetLine(card, kind, adults);
+            ReservationEditTests.Enter(card, "txtVoucher", voucher);
+            Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+            if (!card.IsDisposed) card.Dispose();
+        }
+
         [Fact]
         public void Two_new_lines_of_the_room_kinds_picked_on_their_cards_are_priced_for_them_and_shown_again()
         {

@@ -102,6 +102,46 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_priced_reservation_list_shows_the_contract_currency_of_lines_booked_on_the_card_and_their_local_amounts_at_the_check_in_days_rate()
+        {
+            var eur = new Currency { CurencyCode = "EUR", CurrencyName = "Euro" };
+            var sunset = ReservationDetailEditTests.SunsetContracts(eur);
+            var tui = ReportData.Operator("TUI");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                ReservationDetailEditTests.BookSunset(list, tui, "NST-1001", "DBL", 2);
+                ReservationDetailEditTests.BookSunset(list, tui, "ALP-77", "SNG", 1);
+            }
+            // the EUR rate of the check-in day entered on the rates screen
+            BelteTixMain.rClient.UpdateBank(new Bank { Code = "TCMB", Name = "Merkez" });
+            var tl = new Currency { CurencyCode = "TL", IsBase = true };
+            tl.RecId = BelteTixMain.rClient.UpdateCurrency(tl).RecId;
+            using (var rates = new ExchangeRateEdit())
+            {
+                rates.Show();
+                rates.bankLookUpEdit.EditValue = BelteTixMain.rClient.GetBanklist().Single().RecId;
+                rates.dateEdit.DateTime = new DateTime(2031, 7, 14);
+                rates.rates.Single(r => r.CurrId == eur.RecId).Selling = 35;
+                rates.saveButton.PerformClick();
+            }
+            // a stay of the period priced in the base currency
+            BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = tui.RecId, Voucher = "TL-5", ReservationDetails = new List<ReservationDetail> { new ReservationDetail {
+                HotelId = sunset.Hotel.RecId, CheckinDate = new DateTime(2031, 7, 15), CheckOutDate = new DateTime(2031, 7, 17), Adult = 2, ReservationStatus = 1,
+                Amount = 1000, BuyAmount = 800, SaleCurrencyId = tl.RecId, BuyCurrencyId = tl.RecId } } });
+            ReportData.Modal(new _032_InvoiceListWithPrice(), f =>
+            {
+                f.checkinBegin.EditValue = new DateTime(2031, 7, 1);
+                f.checkinEnd.EditValue = new DateTime(2031, 7, 31);
+                f.listItem.PerformClick();
+                string Shown(int row) => string.Join(" | ", new[] { "Voucher", "Satış", "Satış Döviz", "Alış", "Alış Döviz", "Yerel Satış", "Yerel Alış", "Kar" }
+                    .Select(caption => f.gridView1.GetRowCellDisplayText(row, f.gridView1.VisibleColumns.Single(c => c.GetCaption() == caption))));
+                Assert.Equal(new[] { "ALP-77 | 270 | EUR | 200 | EUR | 9450 | 7000 | 2450", "NST-1001 | 580 | EUR | 440 | EUR | 20300 | 15400 | 4900",
+                    "TL-5 | 1000 | TL | 800 | TL | 1000 | 800 | 200" }, Enumerable.Range(0, f.gridView1.RowCount).Select(Shown));
+            });
+        }
+
+        [Fact]
         public void The_management_reports_total_sales_costs_and_profit_by_their_group()
         {
             TestSession.Start();
