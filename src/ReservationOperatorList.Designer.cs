@@ -752,7 +752,7 @@ namespace BelteTix
             this.colOperatorId1.ColumnEdit = this.repositoryItemSearchLookUpEdit2;
             this.colOperatorId1.Name = "colOperatorId1";
             this.gridView2.Columns.Add(this.colOperatorId1);
-            this.colOperatorId1.Visible = true;
+            this.colOperatorId1.Visible = false;
             this.gridColumn24.Caption = "Mr";
             this.gridColumn24.Name = "gridColumn24";
             this.gridColumn24.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
