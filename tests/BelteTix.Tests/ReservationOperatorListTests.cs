@@ -200,6 +200,39 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Reservations_booked_on_the_cards_show_their_lines_hotel_and_currencies_and_the_operator_once()
+        {
+            ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            var tui = ReportData.Operator("TUI");
+            using (var booking = new ReservationList())
+            {
+                booking.Show();
+                void Book(string voucher, string kind, int adults)
+                {
+                    var card = ReservationEditTests.OpenNew(booking, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
+                    ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                    ReservationDetailEditTests.NewSunsetLine(card, kind, adults);
+                    ReservationEditTests.Enter(card, "txtVoucher", voucher);
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
+                    Assert.True(card.IsDisposed);
+                }
+                Book("NST-1001", "DBL", 2);
+                Book("ALP-77", "SNG", 1);
+            }
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                // the rows as the grid shows them to the user
+                var grid = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl2").Controls.OfType<DataGridView>().Single();
+                string Shown(int row, string column) => grid.Rows[row].Cells[column].FormattedValue as string;
+                Assert.Equal(new[] { ("EUR", "EUR", "Sunset Beach"), ("EUR", "EUR", "Sunset Beach") },
+                    Enumerable.Range(0, grid.RowCount).Select(r => (Shown(r, "colHotelBuyCurrencyId"), Shown(r, "colHotelSaleCurrencyId"), Shown(r, "colHotelId"))).ToArray());
+                Assert.Single(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "OperatorId");
+            }
+        }
+
+        [Fact]
         public void A_listed_reservation_cancelled_on_the_list_leaves_the_store_and_the_list()
         {
             ReservationEditTests.Start();
