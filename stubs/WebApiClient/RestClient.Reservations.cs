@@ -406,7 +406,7 @@ namespace BelteTix.WebApiClient
             => Rows<Reservation>(Dates("BeginDate", checkinBegin, checkinEnd), Dates("EndDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recordBegin, recordEnd), Like("Voucher", voucher), In("OperatorId", operatorList),
                 marketId > 0 ? Where<Reservation>(r => ById<Operator>(r.OperatorId ?? 0)?.MarketId == marketId) : r => true, withCancelled ? r => true : Not(Cancelled)).Select(ListedReservation).ToList();
         /// <summary>A reservation as the reservation lists show it: its guests with their customers; the hotel of its first line that is
-        /// not cancelled where it has none of its own; the buy and sale amounts of its
+        /// not cancelled and has one, where it has none of its own; the buy and sale amounts of its
         /// lines that are not cancelled, each with the currency of its first part (none where it has none): hotel (the lines' BuyAmount
         /// and Amount), flight (their flight tickets' TicketCost and TicketPrice, in the flight date's currency) and transfer (their
         /// transfer invoice lines, ServiceType 2, BuySale 0 buy, 1 sale, in the line's currency where the invoice line has none).</summary>
@@ -415,7 +415,7 @@ namespace BelteTix.WebApiClient
             var row = Copy<ReservationInfo>(r);
             row.ReservationCustomers = GetReservationCustomer(row.RecId);
             var lines = Rows<ReservationDetail>(Eq("ReservationId", row.RecId), Not(Eq("Status", ResCancelled)));
-            if (row.HotelId == 0) row.HotelId = lines.FirstOrDefault()?.HotelId ?? 0;
+            if (row.HotelId == 0) row.HotelId = lines.Select(d => d.HotelId ?? 0).FirstOrDefault(h => h > 0);
             (double?, int?) Total(IEnumerable<(double? amount, int currencyId)> parts) => parts.Any() ? (parts.Sum(p => p.amount ?? 0), parts.First().currencyId) : ((double?)null, (int?)null);
             (row.HotelBuy, row.HotelBuyCurrencyId) = Total(lines.Select(d => (d.BuyAmount, d.BuyCurrencyId)));
             (row.HotelSale, row.HotelSaleCurrencyId) = Total(lines.Select(d => (d.Amount, d.SaleCurrencyId)));

@@ -207,17 +207,8 @@ namespace BelteTix.Tests
             using (var booking = new ReservationList())
             {
                 booking.Show();
-                void Book(string voucher, string kind, int adults)
-                {
-                    var card = ReservationEditTests.OpenNew(booking, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
-                    ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
-                    ReservationDetailEditTests.NewSunsetLine(card, kind, adults);
-                    ReservationEditTests.Enter(card, "txtVoucher", voucher);
-                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
-                    Assert.True(card.IsDisposed);
-                }
-                Book("NST-1001", "DBL", 2);
-                Book("ALP-77", "SNG", 1);
+                ReservationDetailEditTests.BookSunset(booking, tui, "NST-1001", "DBL", 2);
+                ReservationDetailEditTests.BookSunset(booking, tui, "ALP-77", "SNG", 1);
             }
             using (var list = Open())
             {
