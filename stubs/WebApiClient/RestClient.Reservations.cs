@@ -298,7 +298,7 @@ namespace BelteTix.WebApiClient
                 LineCurrencies(detail);
             return Put(detail);
         }
-        /// <summary>Gives a line with no currency on a side that of the side's day prices, else its hotel invoice lines (ServiceType 1), else its contracts.</summary>
+        /// <summary>Gives each side (buy, sale) of the line that has no currency the one it was priced in: that of the side's day prices, else of its hotel invoice lines (ServiceType 1), else of its contracts.</summary>
         void LineCurrencies(ReservationDetail d)
         {
             int Side(int buySale, params int?[] contracts) => (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(x => (x.BuySale ?? 0) == buySale && x.State != State.Deleted).Select(x => x.CurrencyId ?? 0)
