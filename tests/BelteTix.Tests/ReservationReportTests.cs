@@ -125,10 +125,11 @@ namespace BelteTix.Tests
                 rates.rates.Single(r => r.CurrId == eur.RecId).Selling = 35;
                 rates.saveButton.PerformClick();
             }
-            // a stay of the period priced in the base currency
+            // a stay of the period priced with a contract in the base currency
+            int tlContract = BelteTixMain.rClient.UpdateContract(new Contract { HotelId = sunset.Hotel.RecId, CurrencyId = tl.RecId }).RecId;
             BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = tui.RecId, Voucher = "TL-5", ReservationDetails = new List<ReservationDetail> { new ReservationDetail {
                 HotelId = sunset.Hotel.RecId, CheckinDate = new DateTime(2031, 7, 15), CheckOutDate = new DateTime(2031, 7, 17), Adult = 2, ReservationStatus = 1,
-                Amount = 1000, BuyAmount = 800, SaleCurrencyId = tl.RecId, BuyCurrencyId = tl.RecId } } });
+                Amount = 1000, BuyAmount = 800, BuyInvContractId = tlContract, SaleInvContractId = tlContract } } });
             ReportData.Modal(new _032_InvoiceListWithPrice(), f =>
             {
                 f.checkinBegin.EditValue = new DateTime(2031, 7, 1);
