@@ -492,12 +492,8 @@ namespace BelteTix
             this.gridControl5.MainView = this.gridView5;
             this.colHotelCode.FieldName = "HotelCode";
             this.colHotelCode.Name = "colHotelCode";
-            this.gridView5.Columns.Add(this.colHotelCode);
-            this.colHotelCode.Visible = true;
             this.colHotelName.FieldName = "HotelName";
             this.colHotelName.Name = "colHotelName";
-            this.gridView5.Columns.Add(this.colHotelName);
-            this.colHotelName.Visible = true;
             this.colTitler.FieldName = "Customer.Titler";
             this.colTitler.Caption = "Titler";
             this.colTitler.Name = "colTitler";
@@ -524,7 +520,8 @@ namespace BelteTix
             this.gridView5.Columns.Add(this.colPassNo);
             this.colPassNo.Visible = true;
             this.gridControl3.MainView = this.gridView3;
-            this.colHotelCode1.FieldName = "HotelCode";
+            this.colHotelCode1.FieldName = "HotelId";
+            this.colHotelCode1.ColumnEdit = this.repositoryItemSearchLookUpEdit1;
             this.colHotelCode1.Name = "colHotelCode1";
             this.gridView3.Columns.Add(this.colHotelCode1);
             this.colHotelCode1.Visible = true;
@@ -690,10 +687,12 @@ namespace BelteTix
             this.colRemark1.Visible = true;
             this.colService.FieldName = "Service";
             this.colService.Name = "colService";
-            this.repositoryItemSearchLookUpEdit3View.Columns.Add(this.colService);
+            this.colService.UnboundType = DevExpress.Data.UnboundColumnType.String;
+            this.gridView3.Columns.Add(this.colService);
             this.colService.Visible = true;
             this.collServiceType.Name = "collServiceType";
-            this.repositoryItemSearchLookUpEdit3View.Columns.Add(this.collServiceType);
+            this.collServiceType.UnboundType = DevExpress.Data.UnboundColumnType.String;
+            this.gridView3.Columns.Add(this.collServiceType);
             this.collServiceType.Visible = true;
             this.colOperatorId.FieldName = "OperatorId";
             this.colOperatorId.ColumnEdit = this.repositoryItemSearchLookUpEdit2;

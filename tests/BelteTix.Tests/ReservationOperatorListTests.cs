@@ -220,6 +220,12 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { ("EUR", "EUR", "Sunset Beach"), ("EUR", "EUR", "Sunset Beach") },
                     Enumerable.Range(0, grid.RowCount).Select(r => (Shown(r, "colHotelBuyCurrencyId"), Shown(r, "colHotelSaleCurrencyId"), Shown(r, "colHotelId"))).ToArray());
                 Assert.Single(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "OperatorId");
+                // the focused reservation's lines pane: each line's kind, service and hotel
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 1;
+                var lines = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl3").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(("Hotel", "Sunset Beach 14/07/31-18/07/31", "Sunset Beach"), (lines.Rows[0].Cells["collServiceType"].FormattedValue, lines.Rows[0].Cells["colService"].FormattedValue, lines.Rows[0].Cells["colHotelCode1"].FormattedValue));
+                // the guests pane has no hotel of its own to show
+                Assert.DoesNotContain(Field<DevExpress.XtraGrid.GridControl>(list, "gridControl5").Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.Name.StartsWith("colHotel"));
             }
         }
 
