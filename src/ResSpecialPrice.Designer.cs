@@ -197,7 +197,8 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.gridColumn2);
             this.gridColumn2.Visible = true;
             this.gridColumn3.Name = "gridColumn3";
-            this.gridView1.Columns.Add(this.gridColumn3);
+            this.gridColumn3.UnboundType = DevExpress.Data.UnboundColumnType.String;
+            this.gridView3.Columns.Add(this.gridColumn3);
             this.gridColumn3.Visible = true;
             this.colCurrencyAmount.FieldName = "CurrencyAmount";
             this.colCurrencyAmount.Name = "colCurrencyAmount";

@@ -14,19 +14,20 @@ namespace BelteTix.Tests
     /// hand, spread over the nights; refused without its right.</summary>
     public class ResSpecialPriceTests
     {
-        /// <summary>A stored stay of four nights with its contract, buy and sale dates and its buy
-        /// accommodation price line of 400, which the system made.</summary>
-        internal static ReservationDetail Stay()
+        /// <summary>A stored stay of four nights with its contract, buy hotel, buy and sale dates and its buy
+        /// accommodation price line of 400, which the system made (or, packet priced, set by hand with packets).</summary>
+        internal static ReservationDetail Stay(bool packetPriced = false)
         {
             var checkin = new DateTime(2031, 6, 5);
             var line = ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
             var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
             stay.ContractId = 7;
+            stay.BuyHotelId = stay.HotelId;
             stay.BuyCheckinDate = stay.SaleCheckinDate = stay.CheckinDate;
             stay.BuyCheckOutDate = stay.SaleCheckOutDate = stay.CheckOutDate;
             stay.BuySaleDate = stay.SaleDate;
             stay.BuyAmount = 400;
-            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = 0, IsSystem = true, CurrencyId = 1, Amount = 400 } };
+            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = (byte)(packetPriced ? 1 : 0), PacketSelected = packetPriced, IsSystem = true, CurrencyId = 1, Amount = 400 } };
             stay.State = State.Modified;
             BelteTixMain.rClient.UpdateReservationDetail(stay);
             return line;
@@ -80,22 +81,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_price_lines_paint_their_service_type_by_name()
+        public void The_price_lines_paint_their_service_type_by_name_and_show_their_checked_packets()
         {
             TestSession.Start();
             Allow();
-            var line = Stay();
+            var line = Stay(packetPriced: true);
+            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = line.HotelId, BuySale = 0, Remark = "EB 10", SalesDateBegin = new DateTime(2031, 1, 1), SalesDateEnd = new DateTime(2031, 12, 31) });
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 var painted = new List<string>();
                 Open(list, form =>
                 {
                     var view = Field<GridView>(form, "gridView3");
+                    // the hand-set line's packet ticked in its packet choice
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((InvoiceCalcControl)view.GetRow(i)).PrivatePrice == 1);
+                    Field<BarButtonItem>(form, "barButtonItem5").PerformClick();
+                    var packets = Field<GridView>(form, "gridView1");
+                    packets.SetRowCellValue(0, packets.Columns.ColumnByName("colCheck"), true);
+                    TestSession.Find<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton2").PerformClick();
                     // after the screen's own handler: the text it gives the service type cell
                     view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType") painted.Add(e.DisplayText); };
                     var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
                     using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
                         grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                    Assert.Equal("EB 10,", grid.Rows[view.FocusedRowHandle].Cells["gridColumn3"].FormattedValue);
                     form.Close();
                 });
                 Assert.Contains("Konaklama", painted);
