@@ -503,7 +503,9 @@ namespace BelteTix
             this.gridColumn10.Name = "gridColumn10";
             this.gridView6.Columns.Add(this.gridColumn10);
             this.gridColumn10.Visible = true;
+            this.colbolge.FieldName = "Bolge";
             this.colbolge.Name = "colbolge";
+            this.colbolge.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView4.Columns.Add(this.colbolge);
             this.colbolge.Visible = true;
             this.colAdult.FieldName = "Adult";

@@ -31,7 +31,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             var op = ReportData.Operator("Sun Tours");
             var other = ReportData.Operator("Moon Travel");
-            var lara = ReportData.Hotel("Lara Palace");
+            var lara = StoreSunset().Hotel; // in the sub-region KMR
             var ayse = Guide("AY", lara);
             ReportData.Reservation(op, lara, "V1", Day, 7, 2, child: 1);
             ReportData.Reservation(op, lara, "V2", Day, 5, 2);
@@ -49,6 +49,7 @@ namespace BelteTix.Tests
 
                 var row = Assert.Single((IEnumerable<GuideInfoList.MyInfo>)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource);
                 Assert.Equal((lara.RecId, "AY", "AY3", 5, Day, Day.AddDays(1)), (row.OtelId, row.OtelRehberi, row.KisaKod, row.Pax.Value, row.GelisTarihi.Value, row.InfoTarihi.Value));
+                Assert.Equal("KMR", Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView4").GetRowCellDisplayText(0, "Bolge"));
 
                 var shown = Click(f, "barButtonItem4", DialogResult.Yes);
                 Assert.Equal(new[] { "Kayıt Edilecek Onaylıyor Musunuz?", "İşlem Tamamlandı" }, shown);
@@ -172,7 +173,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var op = ReportData.Operator("Sun Tours");
-            var lara = ReportData.Hotel("Lara Palace");
+            var lara = StoreSunset().Hotel;
             Guide("AY", lara);
             var mehmet = Guide("MT", ReportData.Hotel("Side Star"));
             ReportData.Reservation(op, lara, "V1", Day, 7, 2);
