@@ -49,7 +49,11 @@ namespace BelteTix.Tests
             TestSession.Start();
             int authority = TestSession.Grant("StopSale");
             BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" }, new Hotel { RecId = 8, HotelName = "Sea" } };
-            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 3, authority));
+            BelteTixMain.RoomTypeList = new List<RoomType> { new RoomType { Code = "DBL", Remark = "Double" }, new RoomType { Code = "SGL", Remark = "Single" } };
+            var online = StopSale(7, 3, authority);
+            online.RecordSource = 1;
+            online.RoomRemark = "DBL,SGL";
+            BelteTixMain.rClient.UpdateStopSale(online);
             BelteTixMain.rClient.UpdateStopSale(StopSale(8, 3, authority));
             BelteTixMain.rClient.UpdateStopSale(StopSale(7, 4, authority));
 
@@ -61,6 +65,7 @@ namespace BelteTix.Tests
                 var view = Field<GridView>(list, "gridView1");
                 Assert.Equal(2, view.RowCount);
                 Assert.All(Enumerable.Range(0, view.RowCount), i => Assert.Equal(7, ((StopSaleInfo)view.GetRow(i)).HotelId));
+                Assert.Equal(new[] { "Web Online Double,Single", "Normal " }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellDisplayText(i, "RSource") + " " + view.GetRowCellDisplayText(i, "RoomTypeRemark")));
             }
         }
 
