@@ -648,8 +648,10 @@ namespace BelteTix
             this.colErrorMessage2.Visible = true;
             this.gridControl9.MainView = this.gridView10;
             this.gridControl10.MainView = this.gridView11;
+            this.gridColumn2.FieldName = "Otel";
             this.gridColumn2.Name = "gridColumn2";
-            this.gridView11.Columns.Add(this.gridColumn2);
+            this.gridColumn2.UnboundType = DevExpress.Data.UnboundColumnType.String;
+            this.gridView1.Columns.Add(this.gridColumn2);
             this.gridColumn2.Visible = true;
             this.colAccomType.FieldName = "AccomType";
             this.colAccomType.Name = "colAccomType";

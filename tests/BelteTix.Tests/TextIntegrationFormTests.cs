@@ -203,6 +203,7 @@ namespace BelteTix.Tests
                     Assert.Equal(900m, g.SaleAmount);
                 });
                 Assert.Equal(new[] { "Anna", "Paul" }, fresh.RezervasyonMusteri.Select(g => g.FirstName));
+                Assert.Equal("Sea Hotel", Grid(frm).GetRowCellDisplayText(rows.IndexOf(fresh), "Otel")); // the first guest's hotel
                 // the bar shows the changes item, not "Listeden Kaldır" (for the integration services' bookings)
                 var shown = ScreenLayoutTests.All(frm).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Where(i => i.Visible).Select(i => i.Text).ToList();
                 Assert.Equal((true, false), (shown.Contains("Değişiklikler"), shown.Contains("Listeden Kaldır")));
