@@ -235,7 +235,9 @@ namespace BelteTix
             this.searchLookUpEdit1View.Columns.Add(this.colMarketId);
             this.colMarketId.Visible = true;
             this.gridControl2.MainView = this.gridView4;
+            this.bndOrder.FieldName = "Order";
             this.bndOrder.Name = "bndOrder";
+            this.bndOrder.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
             this.gridView4.Columns.Add(this.bndOrder);
             this.bndOrder.Visible = true;
             this.colCustomer.FieldName = "Customer";

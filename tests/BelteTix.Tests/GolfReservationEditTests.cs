@@ -49,6 +49,7 @@ namespace BelteTix.Tests
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
                 ReservationEditTests.Enter(card, "txtVoucher", "G1");
                 Field<SimpleButton>(card, "simpleButton1").PerformClick(); // the guests of the hotel reservation
+                Assert.Equal(new object[] { 1 }, ReservationEditTests.Cells(card, ("gridView4", "bndOrder"))); // numbered
 
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
                 {

@@ -68,7 +68,8 @@ namespace BelteTix.Tests
                     wizard.arrivalCheckEdit.Checked = true;
                     wizard.okButton.PerformClick();
                 });
-                Assert.Equal(3, Field<GridView>(card, "gridView4").RowCount);
+                var shown = Field<GridView>(card, "gridView4");
+                Assert.Equal(new object[] { 1, 2, 3 }, Enumerable.Range(0, shown.RowCount).Select(i => shown.GetRowCellValue(i, shown.Columns.ColumnByName("bndOrder"))));
 
                 ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
                 ReservationEditTests.Enter(card, "txtVoucher", "V600");
@@ -251,7 +252,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_guest_typed_into_a_new_row_is_refused_without_name_country_or_transfer_and_saved_once_complete_with_a_room_for_it()
         {
-            ReservationEditTests.Start();
+            int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
             GuestCodes();
@@ -288,6 +289,12 @@ namespace BelteTix.Tests
                 var line = Assert.Single(stored.ReservationDetails);
                 Assert.Equal((hotel.RecId, guest.CustomerId), (line.HotelId.Value, Assert.Single(line.ReservationDetailCustomers).CustomerId));
                 if (!card.IsDisposed) card.Close();
+
+                // with an extra charge stored on each side of the room, the card opened again numbers its guest and totals the extras
+                ReservationEditTests.StoreExtras(line.RecId, 25, 40);
+                card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                Assert.Equal(new object[] { 1, 25.0, 40.0 }, ReservationEditTests.Cells(card, ("gridView4", "bndOrder"), ("gridView6", "ExtraUnboundBuyCol1"), ("gridView6", "ExtraUnboundSaleCol1")));
+                card.Dispose();
             }
         }
 
@@ -374,7 +381,7 @@ namespace BelteTix.Tests
                 var painted = new Dictionary<string, System.Drawing.Color>();
                 guests.FocusedRowHandle = 0;
                 guests.FocusedColumn = guests.Columns.ColumnByName("colTitle");
-                guests.CustomDrawCell += (o, e) => { if (e.Column.Name == "colTitle") painted[((ReservationCustomer)guests.GetRow(e.RowHandle)).Customer.FirstName] = e.Appearance.BackColor; };
+                guests.CustomDrawCell += (o, e) => painted[((ReservationCustomer)guests.GetRow(e.RowHandle)).Customer.FirstName] = e.Appearance.BackColor;
                 var grid = guests.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
                 using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
                     grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));

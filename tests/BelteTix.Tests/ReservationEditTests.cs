@@ -85,6 +85,23 @@ namespace BelteTix.Tests
             return Application.OpenForms.OfType<ReservationEdit>().Last();
         }
 
+        /// <summary>Gives the stored line an extra charge on each side: a daily row of Extra 1 bought for buy and sold for sale.</summary>
+        internal static void StoreExtras(int lineId, double buy, double sale)
+        {
+            var line = BelteTixMain.rClient.GetReservationDetail(lineId);
+            (line.ResDailyDetails = line.ResDailyDetails ?? new List<ResDailyDetail>()).AddRange(new[] { (0, buy), (1, sale) }.Select(x =>
+                new ResDailyDetail { ResDetailId = lineId, StayDay = 1, BuySale = x.Item1, Amount = x.Item2, Extra = 1, State = State.Added }));
+            line.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservationDetail(line);
+        }
+
+        /// <summary>The values the card's grid views (gridView4 its guests, gridView6 its rooms) show in their first row's cells of the columns named.</summary>
+        internal static object[] Cells(Form card, params (string view, string column)[] cells) => cells.Select(c =>
+        {
+            var view = Field<GridView>(card, c.view);
+            return view.GetRowCellValue(0, view.Columns.ColumnByName(c.column));
+        }).ToArray();
+
         [Fact]
         public void A_stored_line_double_clicked_on_the_card_opens_on_its_line_card()
         {

@@ -119,10 +119,13 @@ namespace BelteTix.Tests
             (reservation, guest, hotel, card) =>
             {
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
-                // the reservation opened again from the list and its service double-clicked
+                ReservationEditTests.StoreExtras(Assert.Single(BelteTixMain.rClient.GetReservationService1(reservation.RecId).ReservationDetails).RecId, 25, 40);
+                // the reservation opened again from the list (its guest numbered, its service's kind, text and extra charges shown) and its service double-clicked
                 var list = Application.OpenForms.OfType<ReservationOperatorList>().Single();
                 Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
                 var again = Application.OpenForms.OfType<ReservationOperatorEdit>().Last();
+                Assert.Equal(new object[] { 1, "Hotel", hotel.HotelName + " 14/06/31-17/06/31", 25.0, 40.0 }, ReservationEditTests.Cells(again, ("gridView4", "bndOrder"),
+                    ("gridView6", "colServiceType"), ("gridView6", "colService"), ("gridView6", "ExtraUnboundBuyCol1"), ("gridView6", "ExtraUnboundSaleCol1")));
                 var services = Field<DevExpress.XtraGrid.Views.Grid.GridView>(again, "gridView6");
                 services.FocusedRowHandle = 0;
                 var shownGrid = services.GridControl.Controls.OfType<DataGridView>().Single();
