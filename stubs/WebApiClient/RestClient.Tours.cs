@@ -431,9 +431,15 @@ namespace BelteTix.WebApiClient
                 && Member(tours, r.TdTourId) && Member(shops, r.ShopId) && Member(guides, r.TourGuideId) && Member(operators, r.operatorId) && (tourType <= 0 || ById<Tour>(r.TdTourId ?? 0)?.TourType == tourType)
                 && (regionId <= 0 && regions == null || inRegion(ById<Ticket>(r.TicketId ?? 0)) && Member(regions, TourDateOf(ById<Ticket>(r.TicketId ?? 0))?.SubRegionId))).ToList();
         }
-        /// <summary>The shop commission rows of the tour, shop, shop days and guide asked, of tickets of the operator and hotel asked (0 = any).</summary>
+        /// <summary>The shop commission rows of the tour, shop, shop days and guide asked, of tickets of the operator and hotel asked (0 = any),
+        /// each with its shop's code and its ticket's operator and hotel name.</summary>
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
-            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), ShopTicketOf(operatorId, hotelId));
+            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), ShopTicketOf(operatorId, hotelId)).Select(r =>
+            {
+                var t = TicketOfCustomer(r.TicketCustomerId);
+                (r.ShopCode, r.OperatorId, r.HotelName) = (ById<Shop>(r.ShopId)?.ShopCode, t?.Operator ?? 0, ById<Hotel>(t?.Hotel ?? 0)?.HotelName);
+                return r;
+            }).ToList();
         /// <summary>The shop row's customer is on a ticket of the operator and hotel (0 = any).</summary>
         Cond ShopTicketOf(int operatorId, int hotelId) => operatorId <= 0 && hotelId <= 0 ? (Cond)(r => true) : r =>
         {
@@ -500,14 +506,14 @@ namespace BelteTix.WebApiClient
                 Opt("GroupCode", remark), r => chosen.Count == 0 || chosen.Contains((int)IdOf(r))),
                 r => (operators.Count == 0 || operators.Contains(((Ticket)r).Operator ?? 0)) && SaleRegion(salesRegion, 0)(r));
         }
-        /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked.</summary>
+        /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked, with its ticket's operator.</summary>
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)))
                 .GroupBy(r => r.TicketShopCustomerId).Select(g => g.First())
                 .SelectMany(r => (ById<TicketShopCustomer>(r.TicketShopCustomerId)?.CustomerShoppings ?? new List<CustomerShopping>()).Select(p => new ShoppingProduct
                 {
                     ShopId = r.ShopId ?? 0, TourId = r.TdTourId ?? 0, ShopDate = r.ShopDate, ShopName = ById<Shop>(r.ShopId ?? 0)?.ShopName, FirstName = r.FirstName, LastName = r.LastName,
-                    ProductAmount = (decimal)p.Amount, ChiefGuide = r.ChiefGuide,
+                    ProductAmount = (decimal)p.Amount, ChiefGuide = r.ChiefGuide, OperatorId = r.operatorId,
                 })).ToList();
         /// <summary>The tickets that the report filters ask for, and the further conditions given (a deleted ticket is not a sale and is left out).</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId, params Cond[] more)

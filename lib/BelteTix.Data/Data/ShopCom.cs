@@ -18,5 +18,8 @@ namespace BelteTix.Data
         public int SellType { get; set; }
         public int Amount { get; set; }
         public int BonusAmount { get; set; }
+        public string ShopCode { get; set; }
+        public string HotelName { get; set; }
+        public int OperatorId { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace BelteTix.Data
         public string LastName { get; set; }
         public decimal ProductAmount { get; set; }
         public int ChiefGuide { get; set; }
+        public int OperatorId { get; set; }
     }
 }
