@@ -82,7 +82,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Each row of the view as it shows it: the cells of the fields.</summary>
-        static string[] Cells(GridView view, params string[] fields)
+        internal static string[] Cells(GridView view, params string[] fields)
             => Enumerable.Range(0, view.RowCount).Select(r => string.Join(" ", fields.Select(f => view.GetRowCellDisplayText(r, f)))).ToArray();
 
         /// <summary>A code list of the program as it shows its rows: the cells of the fields.</summary>

@@ -11,17 +11,28 @@ using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
-    /// <summary>ShopService, the shop services MainForm opens: the products of a tour day in their grid; the shop commissions of a shopping period, by tour.</summary>
+    /// <summary>ShopService, the shop services MainForm opens: the products and the shop commissions of a shopping period with their
+    /// shops' codes and their sales' operators (and hotels), the commissions narrowed to a tour.</summary>
     public class ShopServiceTests
     {
         static readonly DateTime Day = new DateTime(2031, 6, 2);
 
-        /// <summary>A customer's shopping in a shop on a tour, with its commission calculated as the shop account screen does.</summary>
-        static void Shopping(Shop shop, Tour tour, DateTime day, double amount, int currency)
+        /// <summary>A guest's purchase in a shop on a tour, on a ticket of the operator and hotel, recorded and its commission
+        /// calculated as the shop account screen does.</summary>
+        static void Shopping(Shop shop, Tour tour, DateTime day, double amount, int currency, Operator op, Hotel hotel)
         {
-            var customer = new TicketShopCustomer { Amount = amount, CurrencyId = currency, State = State.Added };
-            customer.RecId = (int)BelteTixMain.rClient.UpdateTicketShopCustomer(customer).RecId;
-            var r = BelteTixMain.rClient.ShopCalculate(new List<ShopCustomer> { new ShopCustomer { TicketShopCustomerId = customer.RecId, ShopId = shop.RecId, TourId = tour.RecId, ShopDate = day } }, true);
+            var rc = BelteTixMain.rClient;
+            TourData.Ticket(TourData.Date(tour, day), 1, more: t =>
+            {
+                (t.Operator, t.Hotel) = (op.RecId, hotel.RecId);
+                t.TicketCustomers = new List<TicketCustomer> { new TicketCustomer { Customer1 = ReportData.Guest("JANE", "DOE") } };
+                t.TicketShops = new List<TicketShop> { new TicketShop { ShopId = shop.RecId, ShopDate = day } };
+            });
+            var row = rc.GetShopCalcControlList(tour.RecId, shop.RecId, 0, default, default, day, day, 0, 0, 0, 0, 0, 0, 0, default, default, 0, default, default, null, 0, 0).Single();
+            var customer = rc.GetTicketShopCustomer(row.TicketCustomerId, row.RecId.Value);
+            customer.CustomerShoppings = new List<CustomerShopping> { new CustomerShopping { ProductId = 1, Amount = amount, CurrencyId = currency } };
+            rc.UpdateTicketShopCustomer(customer);
+            var r = rc.ShopCalculate(new List<ShopCustomer> { new ShopCustomer { TicketShopCustomerId = customer.RecId, ShopId = shop.RecId, TourId = tour.RecId, ShopDate = day } }, true);
             Assert.Equal(0, r.ErrorType);
         }
 
@@ -30,29 +41,31 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var eur = TourData.Euro();
-            var shop = TourData.Shop("LTR", "Leather");
+            var shop = TourData.Shop("LTR", "Leather", s => (s.Code1, s.Code2, s.Code3) = ("TR", "ANT", "KMR"));
             var pamukkale = TourData.Tour("PAM", "Pamukkale");
             var myra = TourData.Tour("MYR", "Myra");
-            Shopping(shop, pamukkale, Day, 200, eur.RecId);
-            Shopping(shop, myra, Day.AddDays(1), 150, eur.RecId);
-            Shopping(shop, myra, Day.AddDays(10), 90, eur.RecId);
+            var (tui, sunrise) = (ReportData.Operator("Tui"), ReportData.Hotel("Sunrise"));
+            Shopping(shop, pamukkale, Day, 200, eur.RecId, tui, sunrise);
+            Shopping(shop, myra, Day.AddDays(1), 150, eur.RecId, tui, sunrise);
+            Shopping(shop, myra, Day.AddDays(10), 90, eur.RecId, tui, sunrise);
 
             using (var f = new ShopService())
             {
                 f.Show();
-                // the products tab of the day: its grid shows the product rows' fields
-                Field<DateEdit>(f, "dateEdit1").DateTime = Day;
-                Field<DateEdit>(f, "dateEdit2").DateTime = Day;
-                Field<SimpleButton>(f, "simpleButton1").PerformClick();
-                Assert.NotNull(Field<GridView>(f, "gridView6").VisibleColumns["ShopName"]);
-
-                Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
+                // the products tab of the period: each purchase with its shop's codes and its sale's operator
                 Field<DateEdit>(f, "dateEdit3").DateTime = Day;
                 Field<DateEdit>(f, "dateEdit4").DateTime = Day.AddDays(1);
                 var list = Field<SimpleButton>(f, "simpleButton1");
                 list.PerformClick();
+                Assert.Equal(new[] { "TR ANT KMR Tui", "TR ANT KMR Tui" }, ImportDataListTests.Cells(Field<GridView>(f, "gridView6"), "gridColumn7", "gridColumn8", "gridColumn9", "gridColumn13"));
+
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
+                list.PerformClick();
                 var rows = Field<GridView>(f, "gridView7");
                 Assert.Equal(new[] { 150, 200 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount).OrderBy(a => a));
+                // each commission row with its shop's codes, its sale's hotel (and that hotel's code) and operator
+                Assert.Equal(new[] { "LTR TR ANT KMR Sunrise SUN Tui", "LTR TR ANT KMR Sunrise SUN Tui" },
+                    ImportDataListTests.Cells(rows, "ShopCode", "gridColumn10", "gridColumn11", "gridColumn12", "HotelName", "gridColumn14", "gridColumn15"));
 
                 GridUser.Pick(Field<BaseEdit>(f, "tourlookUpEdit1"), myra.TourCode);
                 list.PerformClick();

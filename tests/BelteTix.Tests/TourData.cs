@@ -35,12 +35,14 @@ namespace BelteTix.Tests
             return g;
         }
 
-        /// <summary>A shop stored as the shop card stores it, with BelteTixMain's shop list reloaded.</summary>
-        public static Shop Shop(string code, string name)
+        /// <summary>A shop stored as the shop card stores it (<paramref name="more"/> fills in what else a test needs),
+        /// with BelteTixMain's shop lists reloaded.</summary>
+        public static Shop Shop(string code, string name, Action<Shop> more = null)
         {
             var shop = new Shop { ShopCode = code, ShopName = name };
+            more?.Invoke(shop);
             shop.RecId = (int)BelteTixMain.rClient.UpdateShop(shop).RecId;
-            BelteTixMain.ShopList = BelteTixMain.rClient.GetShoplist();
+            BelteTixMain.ShopList = BelteTixMain.ShopListAll = BelteTixMain.rClient.GetShoplist();
             return shop;
         }
 
