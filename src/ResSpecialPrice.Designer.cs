@@ -196,6 +196,7 @@ namespace BelteTix
             this.gridColumn2.Name = "gridColumn2";
             this.gridView1.Columns.Add(this.gridColumn2);
             this.gridColumn2.Visible = true;
+            this.gridColumn3.FieldName = "Packets";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView3.Columns.Add(this.gridColumn3);

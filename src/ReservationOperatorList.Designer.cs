@@ -690,6 +690,7 @@ namespace BelteTix
             this.colService.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView3.Columns.Add(this.colService);
             this.colService.Visible = true;
+            this.collServiceType.FieldName = "ServiceKind";
             this.collServiceType.Name = "collServiceType";
             this.collServiceType.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView3.Columns.Add(this.collServiceType);
