@@ -134,16 +134,23 @@ namespace BelteTix.WebApiClient
         /// <summary>A stay as the reservation list shows it: with its reservation's voucher and (where the stay has none) operator.</summary>
         ReservationDetailInfo ListedDetail(ReservationDetail d)
         {
-            var row = Copy<ReservationDetailInfo>(d);
+            var row = DetailRow(d);
             var res = ById<Reservation>(d.ReservationId ?? 0);
             if (res != null) { row.Voucher = res.Voucher; row.OperatorId = row.OperatorId ?? res.OperatorId; }
             return row;
         }
-        public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
-        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", r.FreeRoomId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        /// <summary>A reservation line as a detail row: its buy and sale currencies as its contract currencies.</summary>
+        ReservationDetailInfo DetailRow(ReservationDetail d)
+        {
+            var row = Copy<ReservationDetailInfo>(d);
+            (row.BuyContractCurrency, row.SaleContractCurrency) = (d.BuyCurrencyId, d.SaleCurrencyId);
+            return row;
+        }
+        public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(DetailRow).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailbyFreeRoom(FreeRoomReservationRequest r) => Rows<ReservationDetail>(Eq("FreeRoomId", r.FreeRoomId)).Select(DetailRow).ToList();
         public List<ReservationDetailInfo> GetReservationDetailById(int reservationId) => GetReservationDetailByResId(reservationId);
-        public List<ReservationDetailInfo> GetReservationDetailbyPacket(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => N(d, "ReservationDetailId")).Distinct().Select(id => Copy<ReservationDetailInfo>(ById<ReservationDetail>((long)id))).ToList();
-        public List<ReservationDetailInfo> GetReservationDetailByResId(int reservationId) => Rows<ReservationDetail>(Eq("ReservationId", reservationId)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailbyPacket(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => N(d, "ReservationDetailId")).Distinct().Select(id => DetailRow(ById<ReservationDetail>((long)id))).ToList();
+        public List<ReservationDetailInfo> GetReservationDetailByResId(int reservationId) => Rows<ReservationDetail>(Eq("ReservationId", reservationId)).Select(DetailRow).ToList();
         public List<ReservationDetailCustomer> GetReservationDetailCustomerById(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId));
         public List<ReservationDetailCustomer> GetReservationDetailCustomers(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId));
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
