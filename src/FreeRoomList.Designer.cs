@@ -612,7 +612,9 @@ namespace BelteTix
             this.gridBand9.Columns.Add(this.colbndAmount1);
             this.gridView4.Columns.Add(this.colbndAmount1);
             this.colbndAmount1.Visible = true;
+            this.bandedGridColumn6.Caption = "Fark Doviz";
             this.bandedGridColumn6.Name = "bandedGridColumn6";
+            this.bandedGridColumn6.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridBand9.Columns.Add(this.bandedGridColumn6);
             this.gridView4.Columns.Add(this.bandedGridColumn6);
             this.bandedGridColumn6.Visible = true;
@@ -620,8 +622,12 @@ namespace BelteTix
             this.gridBand9.Columns.Add(this.colbndBuyAmount);
             this.gridView4.Columns.Add(this.colbndBuyAmount);
             this.colbndBuyAmount.Visible = true;
+            this.colFark.Caption = "Fark";
+            this.colFark.DisplayFormat.FormatString = "n2";
+            this.colFark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colFark.FieldName = "Fark";
             this.colFark.Name = "colFark";
+            this.colFark.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             this.gridBand9.Columns.Add(this.colFark);
             this.gridView4.Columns.Add(this.colFark);
             this.colFark.Visible = true;

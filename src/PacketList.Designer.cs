@@ -1136,7 +1136,8 @@ namespace BelteTix
             this.colbndAmount1.Caption = "bndAmount1";
             this.colbndAmount1.Visible = true;
             this.colbndAmount1.VisibleIndex = 24;
-            this.bandedGridColumn6.Caption = "bandedGridColumn6";
+            this.bandedGridColumn6.Caption = "Fark Doviz";
+            this.bandedGridColumn6.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.bandedGridColumn6.Visible = true;
             this.bandedGridColumn6.VisibleIndex = 25;
             this.colbndBuyAmount.FieldName = "bndBuyAmount";
@@ -1145,6 +1146,9 @@ namespace BelteTix
             this.colbndBuyAmount.VisibleIndex = 26;
             this.colFark.FieldName = "Fark";
             this.colFark.Caption = "Fark";
+            this.colFark.DisplayFormat.FormatString = "n2";
+            this.colFark.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colFark.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             this.colFark.Visible = true;
             this.colFark.VisibleIndex = 27;
             this.colBuyContractCurrency.FieldName = "BuyContractCurrency";
@@ -1235,8 +1239,9 @@ namespace BelteTix
             this.colCompanyId1.Caption = "CompanyId1";
             this.colCompanyId1.Visible = true;
             this.colCompanyId1.VisibleIndex = 49;
-            this.colRecordSource.FieldName = "RecordSource";
-            this.colRecordSource.Caption = "RecordSource";
+            this.colRecordSource.FieldName = "RSource";
+            this.colRecordSource.Caption = "Aktarım Tipi";
+            this.colRecordSource.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.colRecordSource.Visible = true;
             this.colRecordSource.VisibleIndex = 50;
             this.colReservation1.FieldName = "Reservation1";

@@ -74,18 +74,21 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Calculating_a_free_room_gives_it_to_the_hotels_reservations_in_its_dates()
+        public void Calculating_a_free_room_gives_it_to_the_hotels_reservations_in_its_dates_shown_with_their_margin()
         {
-            TestSession.Start();
+            var hotel = ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" }).Hotel;
             int authority = TestSession.Grant("FreeRooms");
-            var hotel = ReportData.Hotel("Sun Beach");
             var op = ReportData.Operator("TUI");
-            var inside = ReportData.Reservation(op, hotel, "V1", new DateTime(2031, 6, 5), 7, 2);
+            using (var booking = new ReservationList())
+            {
+                booking.Show();
+                ReservationDetailEditTests.BookSunset(booking, op, "V1", "DBL", 2);
+            }
             ReportData.Reservation(op, hotel, "V2", new DateTime(2031, 9, 5), 7, 2);
             using (var list = new FreeRoomList())
             {
                 list.Show();
-                NewFreeRoom(list, hotel.RecId, authority, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30));
+                NewFreeRoom(list, hotel.RecId, authority, new DateTime(2031, 7, 1), new DateTime(2031, 7, 31));
                 var view = Field<GridView>(list, "gridView1");
                 view.SelectRow(0);
 
@@ -95,8 +98,11 @@ namespace BelteTix.Tests
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem5").PerformClick()));
                 TestSession.Pump(() => Given().Any() && list.Cursor == Cursors.Default);
 
-                Assert.Equal(new[] { inside.RecId }, Given().Select(d => d.RecId).ToArray());
+                Assert.Equal(new int?[] { BelteTixMain.rClient.GetReservationByVoucher("V1", op.RecId).RecId }, Given().Select(d => d.ReservationId).ToArray());
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ResCalcErros);
+                // the reservations tab: the stay booked on the card with its margin in its sale currency
+                Field<DevExpress.XtraLayout.TabbedControlGroup>(list, "tabbedControlGroup1").SelectedTabPageIndex = 1;
+                Assert.Equal(new[] { "140,00", "EUR" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Fark", "Fark Doviz"));
             }
         }
         [Fact]

@@ -98,6 +98,10 @@ namespace BelteTix.Tests
             view.CloseEditor();
         }
 
+        /// <summary>The row's cells under the visible columns of these captions, as the grid shows them.</summary>
+        public static string[] Shown(ColumnView view, int row, params string[] captions)
+            => captions.Select(caption => view.GetRowCellDisplayText(row, view.VisibleColumns.Single(c => c.GetCaption() == caption))).ToArray();
+
         /// <summary>Brings the tab pages that hold the control to the front, as the user does before using it.</summary>
         public static void ShowPage(Control control)
         {

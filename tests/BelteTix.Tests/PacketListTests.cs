@@ -181,14 +181,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_reservations_a_listed_packet_priced_are_shown_as_affected_and_on_the_reservations_page()
+        public void The_reservations_a_listed_packet_priced_are_shown_as_affected_and_on_the_reservations_page_with_their_margin()
         {
-            var s = EarlyEditTests.Store("EB");
+            var sunset = ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            TestSession.Grant("EB");
+            var s = new EarlyEditTests.Setup { Hotel = sunset.Hotel, Contract = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { sunset.Hotel.RecId }).Single(c => c.BuySale == 0) };
             var packet = StorePacket(s, "Erken");
             var op = ReportData.Operator("Sun Tours");
-            var priced = ReportData.Reservation(op, s.Hotel, "V-100", new DateTime(2025, 7, 1), 2, 2, more: d =>
-                d.ResDailyDetails = new List<ResDailyDetail> { new ResDailyDetail { BuySale = 0, PacketId = packet.RecId, StayDate = new DateTime(2025, 7, 1), Amount = 90 } });
-            ReportData.Reservation(op, s.Hotel, "V-200", new DateTime(2025, 7, 1), 2, 2);
+            using (var booking = new ReservationList())
+            {
+                booking.Show();
+                ReservationDetailEditTests.BookSunset(booking, op, "V-100", "DBL", 2);
+            }
+            // the line booked on the card with a buy night of the packet among its day prices
+            var priced = BelteTixMain.rClient.GetReservationDetail(BelteTixMain.rClient.GetReservationDetailByResId(BelteTixMain.rClient.GetReservationByVoucher("V-100", op.RecId).RecId).Single().RecId);
+            priced.ResDailyDetails = new List<ResDailyDetail> { new ResDailyDetail { BuySale = 0, PacketId = packet.RecId, StayDate = new DateTime(2031, 7, 14), Amount = 99 } };
+            priced.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservationDetail(priced);
+            ReportData.Reservation(op, s.Hotel, "V-200", new DateTime(2031, 7, 1), 2, 2);
 
             using (var list = Listed(s.Hotel))
             {
@@ -203,6 +213,7 @@ namespace BelteTix.Tests
                 tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage2");
                 var reservations = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView4");
                 Assert.Equal(priced.RecId, ((ReservationDetailInfo)reservations.GetRow(Assert.Single(Enumerable.Range(0, reservations.RowCount)))).RecId);
+                Assert.Equal(new[] { "140,00", "EUR", "Normal" }, GridUser.Shown(reservations, 0, "Fark", "Fark Doviz", "Aktarım Tipi"));
             }
         }
 

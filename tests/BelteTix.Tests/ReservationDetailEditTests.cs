@@ -180,12 +180,14 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A reservation of the operator booked on the list's New card: 14-18 July 2031, one new line of Sunset
-        /// Beach's double room (NewSunsetLine) of the room kind and adults, the voucher typed in and the card saved.</summary>
-        internal static void BookSunset(ReservationList list, Operator op, string voucher, string kind, int adults)
+        /// Beach's double room (NewSunsetLine) of the room kind and adults, what <paramref name="more"/> enters on the card,
+        /// the voucher typed in and the card saved.</summary>
+        internal static void BookSunset(ReservationList list, Operator op, string voucher, string kind, int adults, Action<ReservationEdit> more = null)
         {
             var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
             ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
             NewSunsetLine(card, kind, adults);
+            more?.Invoke(card);
             ReservationEditTests.Enter(card, "txtVoucher", voucher);
             Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
             if (!card.IsDisposed) card.Dispose();
@@ -358,6 +360,7 @@ namespace BelteTix.Tests
             vip.RecId = (int)BelteTixMain.rClient.UpdateServiceType(vip).RecId;
             BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs"; // a guest added on the card has the title its wizard gives
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2);
             var reservation = BelteTixMain.rClient.GetReservationService1(first.ReservationId.Value);

@@ -156,6 +156,7 @@ namespace BelteTix.Tests
             product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs"; // a guest added on the card has the title its wizard gives
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             var line = ReportData.Reservation(seed.Operator, stay, "V700", TicketData.Day, 3, 1, more: d => { d.ReservationType = 1; d.ProductId = product.RecId; });
             var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);

@@ -258,6 +258,7 @@ namespace BelteTix.Tests
             int authority = Start();
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            guest.Titler = "Mrs"; // a guest added on the card has the title its wizard gives
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
             // its guest has no arrival or departure yet

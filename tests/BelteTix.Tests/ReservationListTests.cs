@@ -74,20 +74,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_listed_reservation_shows_its_hotel_lines_buy_and_sale_amounts()
+        public void A_reservation_booked_on_the_card_shows_its_hotel_amounts_and_guest_counts_and_its_stay_the_margin_its_currency_and_source()
         {
-            TestSession.Start();
-            var eur = new Currency { CurencyCode = "EUR" };
-            eur.RecId = (int)BelteTixMain.rClient.UpdateCurrency(eur).RecId;
-            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, sale: 240, cost: 200,
-                more: d => { d.BuyCurrencyId = eur.RecId; d.SaleCurrencyId = eur.RecId; });
-            using (var list = Open())
+            ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            var tui = ReportData.Operator("TUI");
+            using (var booking = Open())
+                // a Mr, a Mrs, a Chd and an Inf entered through the card's group guests wizard
+                ReservationDetailEditTests.BookSunset(booking, tui, "V1", "DBL", 2, card =>
+                {
+                    foreach (var title in new[] { "Mr", "Mrs", "Chd", "Inf" })
+                        Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
+                        {
+                            var group = (GroupReservationCustomerWizard)form;
+                            (group.firstNameTextEdit.Text, group.lastNameTextEdit.Text, group.titleComboBoxEdit.EditValue) = ("Ali", "Kaya", title);
+                            group.okButton.PerformClick();
+                        });
+                });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
                 GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
                 Listed(list);
-                var rows = Field<GridView>(list, "gridView2");
-                string Shown(string caption) => rows.GetRowCellDisplayText(0, rows.VisibleColumns.Single(c => c.GetCaption() == caption));
-                Assert.Equal(("V1", "200", "240"), (Shown("Voucher"), Shown("Otel Alış"), Shown("Otel Satış")));
+                Assert.Equal(new[] { "V1", "440", "580", "2", "1", "1", "4" }, GridUser.Shown(Field<GridView>(list, "gridView2"), 0, "Voucher", "Otel Alış", "Otel Satış", "Mr", "Chd", "Inf", "Toplam"));
+                // the stays tab: the margin in the sale currency, and the line made on the card
+                Assert.Equal(new[] { "140,00", "EUR", "Normal" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Fark", "Fark Doviz", "Aktarım Tipi"));
             }
         }
 
