@@ -529,14 +529,27 @@ namespace BelteTix.WebApiClient
                 }).ToList();
         /// <summary>The contract's season prices for the hotel, as hotel price rows.</summary>
         public List<HotelPriceLight> GetSeasonPriceOnMongo(HotelPriceParameter p) => PricesOfContract(p.ContractId).Select(x => Copy<HotelPriceLight>(x)).ToList();
-        /// <summary>The special price of a stay: the local amount less the packets' discount percents and the given percent.</summary>
+        /// <summary>The special price of a stay: one row a night from check-in to check-out (StayDay from 1), the night's price
+        /// in the detail sent (the contract's nightly prices, their contract with it) or else the local amount (a nightly rate),
+        /// less the percent of each packet sent whose stay dates hold the night (the first of them its PacketId) and then the
+        /// given percent; Price is the stay's total. The packets give no extra nights.</summary>
         public PriceList GetSpecialPrice(DateTime checkIn, DateTime checkOut, double localAmount, List<PriceListDetail> detail, List<int> packetIds, List<short> adultAges, List<short> childAges, int discountPercent)
         {
-            var amount = (decimal)localAmount;
-            foreach (var p in Rows<Packet>(IdIn(packetIds)))
-                amount -= amount * (decimal)(p.PacketPercent ?? 0) / 100m;
-            amount -= amount * discountPercent / 100m;
-            return new PriceList { Price = (double)amount, TotalPrice = amount };
+            var packets = Rows<Packet>(IdIn(packetIds));
+            var nights = new List<PriceListDetail>();
+            for (var night = checkIn.Date; night < checkOut.Date; night = night.AddDays(1))
+            {
+                var n = night;
+                var sent = (detail ?? new List<PriceListDetail>()).Where(d => d.StayDate.Date == n).ToList();
+                var amount = sent.Count > 0 ? (decimal)sent.Sum(d => d.Amount ?? 0) : (decimal)localAmount;
+                var applied = packets.Where(p => (p.PacketPercent ?? 0) > 0 && In(n, p.StayDateBegin, p.StayDateEnd)).ToList();
+                foreach (var p in applied)
+                    amount -= amount * (decimal)p.PacketPercent.Value / 100m;
+                amount -= amount * discountPercent / 100m;
+                nights.Add(new PriceListDetail { Date = n, StayDate = n, StayDay = nights.Count + 1, Amount = (double)amount, LocalAmount = (double)amount, PacketId = applied.FirstOrDefault()?.RecId, ContractId = sent.FirstOrDefault()?.ContractId ?? 0 });
+            }
+            var total = nights.Sum(d => (decimal)d.Amount.Value);
+            return new PriceList { Price = (double)total, TotalPrice = total, Detail = nights };
         }
         public List<SpoExcelObject> GetSpoExcel(DateTime beginDate, DateTime endDate, List<int> hotelIds, List<int> operatorIds, int seasonId, int currencyId, short buySale, DateTime recBegin, DateTime recEnd, List<int> status, DateTime updateBegin, DateTime updateEnd, List<int> spoIds)
             => SpoExcelRows(beginDate, endDate, hotelIds, operatorIds, seasonId, currencyId, buySale, recBegin, recEnd, updateBegin, updateEnd, spoIds, status);

@@ -15,8 +15,8 @@ namespace BelteTix.Tests
     public class ResSpecialPriceTests
     {
         /// <summary>A stored stay of four nights with its contract, buy hotel, buy and sale dates and its buy
-        /// accommodation price line of 400, which the system made (or, packet priced, set by hand with packets).</summary>
-        internal static ReservationDetail Stay(bool packetPriced = false)
+        /// accommodation price line of 400, which the system made.</summary>
+        internal static ReservationDetail Stay()
         {
             var checkin = new DateTime(2031, 6, 5);
             var line = ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
@@ -27,7 +27,7 @@ namespace BelteTix.Tests
             stay.BuyCheckOutDate = stay.SaleCheckOutDate = stay.CheckOutDate;
             stay.BuySaleDate = stay.SaleDate;
             stay.BuyAmount = 400;
-            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = (byte)(packetPriced ? 1 : 0), PacketSelected = packetPriced, IsSystem = true, CurrencyId = 1, Amount = 400 } };
+            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = 0, IsSystem = true, CurrencyId = 1, Amount = 400 } };
             stay.State = State.Modified;
             BelteTixMain.rClient.UpdateReservationDetail(stay);
             return line;
@@ -51,6 +51,23 @@ namespace BelteTix.Tests
         internal static List<InvoiceCalcControl> Lines(Form form) => (List<InvoiceCalcControl>)Field<BindingSource>(form, "InvoiceSource").DataSource;
 
         internal static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
+
+        /// <summary>Focuses the stay's buy accommodation price line and gives it.</summary>
+        static InvoiceCalcControl FocusBuy(Form form)
+        {
+            var prices = Field<GridView>(form, "gridView3");
+            prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => prices.GetRow(i) is InvoiceCalcControl l && l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
+            return (InvoiceCalcControl)prices.GetFocusedRow();
+        }
+
+        /// <summary>Ticks the first packet in the focused line's packet choice and takes it.</summary>
+        static void TickPacket(Form form)
+        {
+            Field<BarButtonItem>(form, "barButtonItem5").PerformClick();
+            var packets = Field<GridView>(form, "gridView1");
+            packets.SetRowCellValue(0, packets.Columns.ColumnByName("colCheck"), true);
+            TestSession.Find<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton2").PerformClick();
+        }
 
         internal static void Allow() => BelteTixMain.bizimUser.UserFormRights.Add(new UserFormRight { UserId = BelteTixMain.bizimUser.RecId, FormName = "ResSpecialPrice", Allowed = 1 });
 
@@ -81,24 +98,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_price_lines_paint_their_service_type_by_name_and_show_their_checked_packets()
+        public void A_buy_price_saved_with_a_ticked_packet_is_stored_night_by_night_less_its_percent_and_the_lines_show_the_packet()
         {
             TestSession.Start();
             Allow();
-            var line = Stay(packetPriced: true);
-            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = line.HotelId, BuySale = 0, Remark = "EB 10", SalesDateBegin = new DateTime(2031, 1, 1), SalesDateEnd = new DateTime(2031, 12, 31) });
+            var line = Stay();
+            int packet = BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = line.HotelId, BuySale = 0, Remark = "EB 10", PacketPercent = 10, SalesDateBegin = new DateTime(2031, 1, 1), SalesDateEnd = new DateTime(2031, 12, 31) }).RecId;
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
+                // the buy line set by hand (400 for the stay) with its packet ticked, saved
+                Open(list, form => { FocusBuy(form).PrivatePrice = 1; TickPacket(form); Save(form); });
                 var painted = new List<string>();
                 Open(list, form =>
                 {
                     var view = Field<GridView>(form, "gridView3");
-                    // the hand-set line's packet ticked in its packet choice
-                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((InvoiceCalcControl)view.GetRow(i)).PrivatePrice == 1);
-                    Field<BarButtonItem>(form, "barButtonItem5").PerformClick();
-                    var packets = Field<GridView>(form, "gridView1");
-                    packets.SetRowCellValue(0, packets.Columns.ColumnByName("colCheck"), true);
-                    TestSession.Find<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton2").PerformClick();
+                    // the packet-priced line's packet ticked in its packet choice
+                    FocusBuy(form);
+                    TickPacket(form);
                     // after the screen's own handler: the text it gives the service type cell
                     view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType") painted.Add(e.DisplayText); };
                     var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
@@ -109,6 +125,11 @@ namespace BelteTix.Tests
                 });
                 Assert.Contains("Konaklama", painted);
             }
+            Assert.Equal(360, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
+            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
+            Assert.Equal(new double?[] { 90, 90, 90, 90 }, nights.Select(d => d.Amount).ToArray());
+            Assert.All(nights, d => Assert.Equal(packet, d.PacketId));
+            Assert.Equal(new DateTime(2031, 6, 5), nights[0].StayDate);
         }
 
         [Fact]
@@ -132,16 +153,15 @@ namespace BelteTix.Tests
             {
                 Open(list, form =>
                 {
-                    var prices = Field<GridView>(form, "gridView3");
-                    prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => prices.GetRow(i) is InvoiceCalcControl l && l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
-                    ((InvoiceCalcControl)prices.GetFocusedRow()).PrivatePrice = 1;
+                    var buy = FocusBuy(form);
+                    buy.PrivatePrice = 1;
                     // the nights' prices: one row a night, typed in and taken
                     Field<BarButtonItem>(form, "barButtonItem3").PerformClick();
                     var nights = (List<ResDailyDetail>)Field<BindingSource>(form, "resDailyDetailBindingSource").DataSource;
                     Assert.Equal(4, nights.Count);
                     for (int i = 0; i < 4; i++) nights[i].Amount = 100 + 20 * i;
                     Field<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton32").PerformClick();
-                    Assert.Equal(130, ((InvoiceCalcControl)prices.GetFocusedRow()).Amount);
+                    Assert.Equal(130, buy.Amount);
                     Save(form);
                 });
             }
