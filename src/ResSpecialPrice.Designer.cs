@@ -148,7 +148,7 @@ namespace BelteTix
             this.colPaymentType.Name = "colPaymentType";
             this.gridView3.Columns.Add(this.colPaymentType);
             this.colPaymentType.Visible = true;
-            this.colLocalAmount.FieldName = "LocalAmount";
+            this.colLocalAmount.FieldName = "Amount";
             this.colLocalAmount.Name = "colLocalAmount";
             this.gridView3.Columns.Add(this.colLocalAmount);
             this.colLocalAmount.Visible = true;

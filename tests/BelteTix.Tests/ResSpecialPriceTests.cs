@@ -81,8 +81,9 @@ namespace BelteTix.Tests
             {
                 var shown = Open(list, form =>
                 {
-                    var buy = Lines(form).Single(l => l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
+                    var buy = FocusBuy(form);
                     Assert.Equal(400, buy.Amount);
+                    Assert.Equal("400", Field<GridView>(form, "gridView3").GetFocusedRowCellDisplayText("Amount")); // its amount cell
                     buy.PrivatePrice = 1;
                     buy.Amount = 600;
                     Save(form);
