@@ -290,8 +290,20 @@ namespace BelteTix.WebApiClient
         public ResStopSale GetStopSale(int recId) => ById<ResStopSale>(recId);
         public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(Where<ResStopSale>(s => operatorIds == null || operatorIds.Count == 0 || StopOperators(s).Count == 0 || StopOperators(s).Any(operatorIds.Contains)), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end)).Select(s => Copy<StopSaleByDate>(s)).ToList();
         public ResStopSale GetStopSaleBySourceId(int sourceId) => Row<ResStopSale>(Eq("SourceId", sourceId));
-        public List<StopSaleInfo> GetStopSaleListContract(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Select(s => Copy<StopSaleInfo>(s)).ToList();
-        public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(s => Copy<StopSaleInfo>(s)).ToList();
+        public List<StopSaleInfo> GetStopSaleListContract(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Select(StopSaleListRow).ToList();
+        public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(StopSaleListRow).ToList();
+        /// <summary>A stop sale as the stop-sale lists show it: Rooms holds the codes of its room types joined by ","
+        /// ("All" when it names none, which closes them all, or every room type of its hotel); a stop sale that
+        /// stores no RoomRemark gets the same there.</summary>
+        StopSaleInfo StopSaleListRow(ResStopSale s)
+        {
+            var row = Copy<StopSaleInfo>(s);
+            var rooms = (s.StopSaleRooms ?? new List<StopSaleRoom>()).Select(r => r.RoomTypeId ?? 0).ToList();
+            row.Rooms = rooms.Count == 0 || Rows<HotelRoomType>(Eq("HotelId", s.HotelId ?? 0)).All(h => rooms.Contains(h.RecId)) ? "All"
+                : string.Join(",", rooms.Select(id => ById<RoomType>(ById<HotelRoomType>(id)?.RoomTypeId ?? 0)?.Code).Where(c => c != null));
+            if (string.IsNullOrEmpty(row.RoomRemark)) row.RoomRemark = row.Rooms;
+            return row;
+        }
         public List<int> GetStopSaleOperatorByToday(DateTime date) => Rows<ResStopSale>(Dates("DeclareDate", date, date)).SelectMany(StopOperators).Distinct().ToList();
         public List<ResStopSale> GetStopSaleTodayByOperator(StopSaleRequest r) => Rows<ResStopSale>(StopOfOperator(r.OperatorId), Dates("DeclareDate", DateTime.Today, DateTime.Today));
         /// <summary>The requests for more rooms of the operator's hotel over the quota days asked; only the waiting ones when asked.</summary>

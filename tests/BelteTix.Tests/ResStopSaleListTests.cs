@@ -49,23 +49,25 @@ namespace BelteTix.Tests
             TestSession.Start();
             int authority = TestSession.Grant("StopSale");
             BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" }, new Hotel { RecId = 8, HotelName = "Sea" } };
-            BelteTixMain.RoomTypeList = new List<RoomType> { new RoomType { Code = "DBL", Remark = "Double" }, new RoomType { Code = "SGL", Remark = "Single" } };
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
+            foreach (var type in new[] { "DBL Double", "SGL Single", "TRP Triple" }.Select(t => t.Split(' ')))
+                BelteTixMain.rClient.UpdateHotelRoomType(new HotelRoomType { HotelId = 7, RoomTypeId = BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = type[0], Remark = type[1] }).RecId });
+            BelteTixMain.RoomTypeList = BelteTixMain.rClient.GetRoomTypelist();
             var online = StopSale(7, 3, authority);
             online.RecordSource = 1;
-            online.RoomRemark = "DBL,SGL";
             BelteTixMain.rClient.UpdateStopSale(online);
             BelteTixMain.rClient.UpdateStopSale(StopSale(8, 3, authority));
-            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 4, authority));
 
             using (var list = Open())
             {
+                NewStopSale(list, 7, new DateTime(2031, 6, 1), new DateTime(2031, 6, 10), true, null, "DBL", "TRP");
                 Field<SearchLookUpEdit>(list, "searchLookUpEdit1").EditValue = 7;
                 TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick();
 
                 var view = Field<GridView>(list, "gridView1");
                 Assert.Equal(2, view.RowCount);
                 Assert.All(Enumerable.Range(0, view.RowCount), i => Assert.Equal(7, ((StopSaleInfo)view.GetRow(i)).HotelId));
-                Assert.Equal(new[] { "Web Online Double,Single", "Normal " }, Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellDisplayText(i, "RSource") + " " + view.GetRowCellDisplayText(i, "RoomTypeRemark")));
+                Assert.Equal(new[] { "Web Online All ", "Normal DBL,TRP Double,Triple" }, Enumerable.Range(0, view.RowCount).Select(i => string.Join(" ", new[] { "RSource", "Rooms", "RoomTypeRemark" }.Select(f => view.GetRowCellDisplayText(i, f)))));
             }
         }
 
@@ -143,9 +145,9 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Clicks New on the list and fills the edit screen it opens (a dialog) as a user does: the
-        /// hotel picked from its list, the dates, an operator ticked on the operators page and the first board
-        /// ticked beside the rooms; then saves, confirming.</summary>
-        static List<string> NewStopSale(ResStopSaleList list, int hotelId, DateTime begin, DateTime end, bool chooseBoard, string operatorCode = null)
+        /// hotel picked from its list, the dates, an operator ticked on the operators page, the rooms ticked and the
+        /// first board ticked beside them; then saves, confirming.</summary>
+        static List<string> NewStopSale(ResStopSaleList list, int hotelId, DateTime begin, DateTime end, bool chooseBoard, string operatorCode = null, params string[] roomCodes)
         {
             // the code captions of the stop-sale form, as MainForm_Load makes them for every coded form
             foreach (var code in new[] { "Code1", "Code2", "Code3" })
@@ -157,11 +159,9 @@ namespace BelteTix.Tests
                 GridUser.Pick(Field<SearchLookUpEdit>(edit, "hotelSearchLookUpEdit"), BelteTixMain.hotelList.Single(h => h.RecId == hotelId).HotelName);
                 GridUser.Write(Field<DateEdit>(edit, "beginDateEdit"), begin);
                 GridUser.Write(Field<DateEdit>(edit, "endDateEdit"), end);
-                if (operatorCode != null)
-                {
-                    var operators = Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl9");
-                    GridUser.Tick(operators, GridUser.Row(operators, "Code", operatorCode), "Check");
-                }
+                void Tick(string grid, string code) { var rows = Field<DevExpress.XtraGrid.GridControl>(edit, grid); GridUser.Tick(rows, GridUser.Row(rows, "Code", code), "Check"); }
+                if (operatorCode != null) Tick("gridControl9", operatorCode);
+                foreach (var code in roomCodes) Tick("gridControl2", code); // the hotel's rooms
                 if (chooseBoard) GridUser.Tick(Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl1"), 0, "Check");
                 edit.ValidateChildren(ValidationConstraints.None); // the entries reach the record as the user leaves each field
                 Field<BarButtonItem>(edit, "barButtonItem1").PerformClick();
