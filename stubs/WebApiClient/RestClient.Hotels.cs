@@ -292,16 +292,13 @@ namespace BelteTix.WebApiClient
         public ResStopSale GetStopSaleBySourceId(int sourceId) => Row<ResStopSale>(Eq("SourceId", sourceId));
         public List<StopSaleInfo> GetStopSaleListContract(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Select(StopSaleListRow).ToList();
         public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(StopSaleListRow).ToList();
-        /// <summary>A stop sale as the stop-sale lists show it: Rooms holds the codes of its room types joined by ","
-        /// ("All" when it names none, which closes them all, or every room type of its hotel); a stop sale that
-        /// stores no RoomRemark gets the same there.</summary>
+        /// <summary>A stop sale as the stop-sale lists show it: Rooms holds the occupancies its rooms close (their
+        /// accommodation remarks joined by ","), "All" when none of its rooms limits them, as the stop-sale export reads it.</summary>
         StopSaleInfo StopSaleListRow(ResStopSale s)
         {
             var row = Copy<StopSaleInfo>(s);
-            var rooms = (s.StopSaleRooms ?? new List<StopSaleRoom>()).Select(r => r.RoomTypeId ?? 0).ToList();
-            row.Rooms = rooms.Count == 0 || Rows<HotelRoomType>(Eq("HotelId", s.HotelId ?? 0)).All(h => rooms.Contains(h.RecId)) ? "All"
-                : string.Join(",", rooms.Select(id => ById<RoomType>(ById<HotelRoomType>(id)?.RoomTypeId ?? 0)?.Code).Where(c => c != null));
-            if (string.IsNullOrEmpty(row.RoomRemark)) row.RoomRemark = row.Rooms;
+            var closed = (s.StopSaleRooms ?? new List<StopSaleRoom>()).Select(r => r.AccommodationRemark).Where(a => !string.IsNullOrEmpty(a)).Distinct().ToList();
+            row.Rooms = closed.Count == 0 ? "All" : string.Join(",", closed);
             return row;
         }
         public List<int> GetStopSaleOperatorByToday(DateTime date) => Rows<ResStopSale>(Dates("DeclareDate", date, date)).SelectMany(StopOperators).Distinct().ToList();

@@ -67,7 +67,7 @@ namespace BelteTix.Tests
                 var view = Field<GridView>(list, "gridView1");
                 Assert.Equal(2, view.RowCount);
                 Assert.All(Enumerable.Range(0, view.RowCount), i => Assert.Equal(7, ((StopSaleInfo)view.GetRow(i)).HotelId));
-                Assert.Equal(new[] { "Web Online All ", "Normal DBL,TRP Double,Triple" }, Enumerable.Range(0, view.RowCount).Select(i => string.Join(" ", new[] { "RSource", "Rooms", "RoomTypeRemark" }.Select(f => view.GetRowCellDisplayText(i, f)))));
+                Assert.Equal(new[] { "Web Online All ", "Normal All Double,Triple" }, Enumerable.Range(0, view.RowCount).Select(i => string.Join(" ", new[] { "RSource", "Rooms", "RoomTypeRemark" }.Select(f => view.GetRowCellDisplayText(i, f)))));
             }
         }
 
