@@ -613,6 +613,7 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colbndAmount1);
             this.colbndAmount1.Visible = true;
             this.bandedGridColumn6.Caption = "Fark Doviz";
+            this.bandedGridColumn6.FieldName = "FarkDoviz";
             this.bandedGridColumn6.Name = "bandedGridColumn6";
             this.bandedGridColumn6.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridBand9.Columns.Add(this.bandedGridColumn6);

@@ -1137,6 +1137,7 @@ namespace BelteTix
             this.colbndAmount1.Visible = true;
             this.colbndAmount1.VisibleIndex = 24;
             this.bandedGridColumn6.Caption = "Fark Doviz";
+            this.bandedGridColumn6.FieldName = "FarkDoviz";
             this.bandedGridColumn6.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.bandedGridColumn6.Visible = true;
             this.bandedGridColumn6.VisibleIndex = 25;

@@ -1248,6 +1248,7 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.bandedGridColumn2);
             this.bandedGridColumn2.Visible = true;
             this.bandedGridColumn5.Caption = "Fark Doviz";
+            this.bandedGridColumn5.FieldName = "FarkDoviz";
             this.bandedGridColumn5.Name = "bandedGridColumn5";
             this.bandedGridColumn5.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView4.Columns.Add(this.bandedGridColumn5);
