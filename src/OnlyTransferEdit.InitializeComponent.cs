@@ -460,7 +460,7 @@ namespace BelteTix
             this.gridView5.GridControl = this.gridControl2;
             this.gridView5.Name = "gridView5";
             // gridView4
-            this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colCustomer, this.colCustomer1, this.colCustomer2, this.colCustomer3, this.colCustomer4, this.colCustomerId, this.colRecId1, this.colCustomer5, this.colSrc1ID, this.colTrg1ID, this.colArrTransfer, this.colDepTransfer, this.colSrc4ID, this.colTrg4ID, this.colSrcTransferType, this.colTrgTransferType, this.bandedGridColumn1, this.colArrToFlightId, this.colDepToFlightId, this.colArrFreeTransfer, this.colDepFreeTransfer, this.colArrRemark, this.colDepRemark, this.colDeleted, this.colExtraServicesArr, this.colExtraServicesDep, this.colExtraServicesSub, this.colArrSeat, this.colDepSeat });
+            this.gridView4.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { this.colCustomer, this.colCustomer1, this.colCustomer2, this.colCustomer3, this.colCustomerId, this.colRecId1, this.colCustomer5, this.colSrc1ID, this.colTrg1ID, this.colArrTransfer, this.colDepTransfer, this.colSrc4ID, this.colTrg4ID, this.colSrcTransferType, this.colTrgTransferType, this.bandedGridColumn1, this.colArrToFlightId, this.colDepToFlightId, this.colArrFreeTransfer, this.colDepFreeTransfer, this.colArrRemark, this.colDepRemark, this.colDeleted, this.colExtraServicesArr, this.colExtraServicesDep, this.colExtraServicesSub, this.colArrSeat, this.colDepSeat });
             this.gridView4.GridControl = this.gridControl2;
             this.gridView4.Name = "gridView4";
             // gridView7
@@ -589,8 +589,6 @@ namespace BelteTix
             this.colCustomer4.Caption = "Customer";
             this.colCustomer4.FieldName = "Customer";
             this.colCustomer4.Name = "colCustomer4";
-            this.colCustomer4.Visible = true;
-            this.colCustomer4.VisibleIndex = 4;
             this.colCustomerId.Caption = "CustomerId";
             this.colCustomerId.FieldName = "CustomerId";
             this.colCustomerId.Name = "colCustomerId";
@@ -602,7 +600,7 @@ namespace BelteTix
             this.colRecId1.Visible = true;
             this.colRecId1.VisibleIndex = 6;
             this.colCustomer5.Caption = "Customer";
-            this.colCustomer5.FieldName = "Customer";
+            this.colCustomer5.FieldName = "Customer.Country";
             this.colCustomer5.Name = "colCustomer5";
             this.colCustomer5.Visible = true;
             this.colCustomer5.VisibleIndex = 7;
@@ -933,6 +931,8 @@ namespace BelteTix
             this.colDepFreeTransfer.ColumnEdit = this.repositoryItemCheckEdit4;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemCheckEdit4);
             this.colDepRemark.ColumnEdit = this.repositoryItemTextEdit4;
+            this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
+            this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit7);
             this.gridControl2.RepositoryItems.Add(this.repositoryItemTextEdit4);
             this.colServiceTypeId.ColumnEdit = this.repositoryItemLookUpEdit19;
             this.gridControl6.RepositoryItems.Add(this.repositoryItemLookUpEdit19);
@@ -942,7 +942,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit2.DataSource = this.titleBindingSource;
             this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;
             this.repositoryItemLookUpEdit7.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit7.DisplayMember = "ETDSCode";
+            this.repositoryItemLookUpEdit7.DisplayMember = "CountryCode";
             this.repositoryItemLookUpEdit8.DataSource = this.FlightArrSource;
             this.repositoryItemLookUpEdit8.ValueMember = "RecId";
             this.repositoryItemLookUpEdit8.DisplayMember = "Remark";
@@ -1094,7 +1094,7 @@ namespace BelteTix
             // list; the last one's Tamam closes the open drop-down), the extra services of the focused guest show over the
             // card from the bar's item. The bar holds the items that have a handler; the guest menu holds delete and extra
             // services. simpleButton2 (an empty handler), simpleButton3, simpleButton4, checkEdit1 and groupControl3 have
-            // no job in any file; the guest grid's columns of the whole guest record and of fields the guest lacks are not shown.
+            // no job in any file; the guest grid's columns of fields the guest lacks are not shown.
             this.barButtonItem1.Caption = "Kaydet";
             this.barButtonItem5.Caption = "Müşteri Seç / Özel Fiyat";
             this.barButtonItem6.Caption = "Kişi Sil";
@@ -1107,7 +1107,7 @@ namespace BelteTix
             this.gridBand1.Caption = "Diğer";
             // the guest, then the arrival, then the departure, then the record numbers
             var guestColumns = new (DevExpress.XtraGrid.Columns.GridColumn, string)[] {
-                (this.colCustomer, "Ünvan"), (this.colCustomer1, "Adı"), (this.colCustomer2, "Soyadı"), (this.colCustomer3, "Doğum Tarihi"), (this.bandedGridColumn1, "Yaş"),
+                (this.colCustomer, "Ünvan"), (this.colCustomer1, "Adı"), (this.colCustomer2, "Soyadı"), (this.colCustomer3, "Doğum Tarihi"), (this.bandedGridColumn1, "Yaş"), (this.colCustomer5, "Ülke"),
                 (this.colArrTransfer, "Geliş Transferi"), (this.colSrc1ID, "Geliş Nereden"), (this.colArrToFlightId, "Geliş Nereye"), (this.colSrc4ID, "Geliş Transfer Tarihi"),
                 (this.colSrcTransferType, "Geliş Transfer Tipi"), (this.colArrFreeTransfer, "Geliş Ücretsiz"), (this.colArrRemark, "Geliş Notu"),
                 (this.colDepTransfer, "Dönüş Transferi"), (this.colTrg1ID, "Dönüş Nereden"), (this.colDepToFlightId, "Dönüş Nereye"), (this.colTrg4ID, "Dönüş Transfer Tarihi"),
@@ -1120,7 +1120,7 @@ namespace BelteTix
             }
             foreach (var (column, caption) in new[] { (this.colRecId, "No"), (this.colArrDep, "Yön"), (this.colServiceTypeId, "Servis"), (this.colDeleted1, "Silindi") })
                 column.Caption = caption;
-            foreach (var unread in new DevExpress.XtraGrid.Columns.GridColumn[] { this.colCustomer4, this.colCustomer5, this.colDeleted, this.colExtraServicesArr,
+            foreach (var unread in new DevExpress.XtraGrid.Columns.GridColumn[] { this.colDeleted, this.colExtraServicesArr,
                 this.colExtraServicesDep, this.colExtraServicesSub, this.colArrSeat, this.colDepSeat })
                 unread.Visible = false;
             // an extra service's direction shows as the directions the card lists

@@ -617,8 +617,6 @@ namespace BelteTix
             this.colBirthDate.Visible = true;
             this.colCustomer4.FieldName = "Customer";
             this.colCustomer4.Name = "colCustomer4";
-            this.gridView4.Columns.Add(this.colCustomer4);
-            this.colCustomer4.Visible = true;
             this.colCustomerId.FieldName = "CustomerId";
             this.colCustomerId.Name = "colCustomerId";
             this.gridView4.Columns.Add(this.colCustomerId);

@@ -181,6 +181,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
+            BelteTixMain.CountryList = new List<Country> { new Country { RecId = 49, CountryCode = "DE" } };
             using (var list = Open())
             {
                 var card = NewCard(list);
@@ -194,13 +195,18 @@ namespace BelteTix.Tests
                     guests.SetFocusedRowCellValue("DepTransfer", 0);
                     guests.UpdateCurrentRow();
                     guests.SetFocusedRowCellValue("Customer.Titler", "Mrs");
+                    GridUser.Pick(guests, "colCustomer5", "DE");
                     guests.UpdateCurrentRow();
                 });
                 Assert.Equal(new[] { " Mr/s Seçmediniz " }, refused);
 
                 Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR3", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
                 var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR3").OnlyTransferCustomers;
-                Assert.Equal(new[] { ("Mrs", "Ayse", "Kaya") }, stored.Select(g => (g.Customer.Titler, g.Customer.FirstName, g.Customer.LastName)));
+                Assert.Equal(new[] { ("Mrs", "Ayse", "Kaya", (int?)49) }, stored.Select(g => (g.Customer.Titler, g.Customer.FirstName, g.Customer.LastName, g.Customer.Country)));
+                // the booking opened again shows the guest with the country's code
+                card = OpenFirst(list, tui);
+                Assert.Equal(new[] { "Mrs", "Ayse", "Kaya", "DE" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4"), 0, "Ünvan", "Adı", "Soyadı", "Ülke"));
+                card.Dispose();
             }
         }
         [Fact]

@@ -295,6 +295,9 @@ namespace BelteTix.Tests
                 ReservationEditTests.StoreExtras(line.RecId, 25, 40);
                 card = ReservationEditTests.OpenStored(list, tui, line, authority);
                 Assert.Equal(new object[] { 1, 25.0, 40.0 }, ReservationEditTests.Cells(card, ("gridView4", "bndOrder"), ("gridView6", "ExtraUnboundBuyCol1"), ("gridView6", "ExtraUnboundSaleCol1")));
+                // no cell of the guest's row shows the guest record's type name
+                var reopened = Field<GridView>(card, "gridView4");
+                Assert.DoesNotContain(reopened.VisibleColumns, c => reopened.GetRowCellDisplayText(0, c).Contains(typeof(Customer).FullName));
                 card.Dispose();
             }
         }
