@@ -255,7 +255,7 @@ namespace BelteTix.Tests
         {
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
-            var guest = ReportData.Guest("Ayşe", "Yılmaz");
+            var guest = ReportData.Guest("Ayşe", "Yılmaz", new DateTime(1985, 3, 4));
             guest.Titler = "Mrs"; // a guest added on the card has the title its wizard gives
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             // a stored service with its guest, who is the reservation's guest
@@ -273,6 +273,17 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateReservation(reservation);
             using (var list = Open())
             {
+                // the guests tab finds the service's guest, with a value in every column it shows
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1");
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage3");
+                Field<DateEdit>(list, "dtCstChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                Field<DateEdit>(list, "dtCstChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "simpleButton5").PerformClick()));
+                var found = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
+                Assert.Equal(1, found.RowCount);
+                Assert.DoesNotContain(found.VisibleColumns, c => found.GetRowCellDisplayText(0, c).Length == 0);
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage1");
+
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
                 Listed(list);
                 var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2");
