@@ -431,25 +431,30 @@ namespace BelteTix.WebApiClient
                 && Member(tours, r.TdTourId) && Member(shops, r.ShopId) && Member(guides, r.TourGuideId) && Member(operators, r.operatorId) && (tourType <= 0 || ById<Tour>(r.TdTourId ?? 0)?.TourType == tourType)
                 && (regionId <= 0 && regions == null || inRegion(ById<Ticket>(r.TicketId ?? 0)) && Member(regions, TourDateOf(ById<Ticket>(r.TicketId ?? 0))?.SubRegionId))).ToList();
         }
-        /// <summary>The shop commission rows of the tour, shop, shop days and guide asked, of tickets of the operator and hotel asked (0 = any),
-        /// each with its shop's code and its ticket's operator and hotel name.</summary>
+        /// <summary>The shop commission rows of the tour, shop, shop days, guide and shop group asked, of tickets of the shop service
+        /// filters (ShopServiceTicket), and of the commission type asked (null = any): the chief guide's (0) the rows with a chief guide,
+        /// the tour guide's (2) those with a tour guide; no row records a hotel guide (1), driver (3) or selected guide (4). Each with
+        /// its shop's code and its ticket's operator and hotel name. The status, whose values no caller shows, is not applied.</summary>
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
-            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), ShopTicketOf(operatorId, hotelId)).Select(r =>
+            => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), GroupMember("ShopId", shopGroupId),
+                ShopTicketOf(ShopServiceTicket(regionId, tourBegin, tourEnd, operatorId, hotelId, tourGroupId, regionGroupId, guideTourGroupId, operatorGroupId, hotelGroupId, subRegionId)),
+                Where<ShopCom>(r => type == null || type == 0 && r.ChiefGuide > 0 || type == 2 && r.TourGuideId > 0)).Select(r =>
             {
                 var t = TicketOfCustomer(r.TicketCustomerId);
                 (r.ShopCode, r.OperatorId, r.HotelName) = (ById<Shop>(r.ShopId)?.ShopCode, t?.Operator ?? 0, ById<Hotel>(t?.Hotel ?? 0)?.HotelName);
                 return r;
             }).ToList();
-        /// <summary>The shop row's customer is on a ticket of the operator and hotel (0 = any).</summary>
-        Cond ShopTicketOf(int operatorId, int hotelId) => operatorId <= 0 && hotelId <= 0 ? (Cond)(r => true) : r =>
-        {
-            var t = TicketOfCustomer((int)N(r, "TicketCustomerId"));
-            return t != null && (operatorId <= 0 || t.Operator == operatorId) && (hotelId <= 0 || t.Hotel == hotelId);
-        };
+        /// <summary>The shop row's customer (TicketCustomerId) is on a ticket that meets the conditions.</summary>
+        Cond ShopTicketOf(params Cond[] ticket) => r => TicketOfCustomer((int)N(r, "TicketCustomerId")) is Ticket t && ticket.All(c => c(t));
+        /// <summary>The shop service screen's filters on a shop row's ticket (0 = any): its tour days, operator and hotel, its tour date's
+        /// sub-region (the screen's region, as the shop account's, and its sub-region) and the groups of its tour, sub-region, guide, operator and hotel.</summary>
+        Cond[] ShopServiceTicket(int regionId, DateTime tourBegin, DateTime tourEnd, int operatorId, int hotelId, int tourGroupId, int regionGroupId, int guideGroupId, int operatorGroupId, int hotelGroupId, int subRegionId)
+            => new[] { TicketOn(tourBegin, tourEnd), Opt("Operator", operatorId), Opt("Hotel", hotelId), TicketInSubRegion(regionId), TicketInSubRegion(subRegionId),
+                ReportTicket(0, null, tourGroupId, regionGroupId, operatorGroupId, hotelGroupId, 0), GroupMember("Guide", guideGroupId) };
         public List<StoreShopRep> GetStoreShopRep(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25)
         {
             var (perform, inRegion) = (PerformTicket(tourGroupId, packetTourId, bolgeId, hotelGroupId, operaturGroupId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId), TicketInSubRegion(tourandtravelId));
-            return StoreShopRows(Rows<ShopCom>(Opt("TourId", tourId), ShopTicketOf(operaturId, hotelId), Dates("ShopDate", tourDate1, tourDate2),
+            return StoreShopRows(Rows<ShopCom>(Opt("TourId", tourId), ShopTicketOf(Opt("Operator", operaturId), Opt("Hotel", hotelId)), Dates("ShopDate", tourDate1, tourDate2),
                     r => TicketOfCustomer((int)N(r, "TicketCustomerId")) is Ticket t && t.Deleted == 0 && perform(t) && inRegion(t)),
                 PerformTickets(sellUserID, tourId, tourGroupId, packetTourId, bolgeId, hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, tourDate1, tourDate2, sellDate1, sellDate2),
                 hotelId, Arrivals(ciDate1, ciDate2, coDate1, coDate2, ""));
@@ -506,15 +511,20 @@ namespace BelteTix.WebApiClient
                 Opt("GroupCode", remark), r => chosen.Count == 0 || chosen.Contains((int)IdOf(r))),
                 r => (operators.Count == 0 || operators.Contains(((Ticket)r).Operator ?? 0)) && SaleRegion(salesRegion, 0)(r));
         }
-        /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop and shop days asked, with its ticket's operator.</summary>
+        /// <summary>The products bought at the shops: one row per purchase of a shop customer, of the tour, shop, shop days, guide and shop
+        /// group asked and of tickets of the shop service filters (ShopServiceTicket), with its ticket's operator. The status, whose values
+        /// no caller shows, is not applied.</summary>
         public List<ShoppingProduct> ShoppingProductList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
-            => ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)))
+        {
+            var (shops, ticket) = (GroupMember("ShopId", shopGroupId), ShopTicketOf(ShopServiceTicket(regionId, tourBegin, tourEnd, operatorId, hotelId, tourGroupId, regionGroupId, guideTourGroupId, operatorGroupId, hotelGroupId, subRegionId)));
+            return ShopCalcRows().Where(r => (tourId <= 0 || r.TdTourId == tourId) && (shopId <= 0 || r.ShopId == shopId) && In(r.ShopDate, Day(shopBegin), Day(shopEnd)) && (guideId <= 0 || r.TourGuideId == guideId) && shops(r) && ticket(r))
                 .GroupBy(r => r.TicketShopCustomerId).Select(g => g.First())
                 .SelectMany(r => (ById<TicketShopCustomer>(r.TicketShopCustomerId)?.CustomerShoppings ?? new List<CustomerShopping>()).Select(p => new ShoppingProduct
                 {
                     ShopId = r.ShopId ?? 0, TourId = r.TdTourId ?? 0, ShopDate = r.ShopDate, ShopName = ById<Shop>(r.ShopId ?? 0)?.ShopName, FirstName = r.FirstName, LastName = r.LastName,
                     ProductAmount = (decimal)p.Amount, ChiefGuide = r.ChiefGuide, OperatorId = r.operatorId,
                 })).ToList();
+        }
         /// <summary>The tickets that the report filters ask for, and the further conditions given (a deleted ticket is not a sale and is left out).</summary>
         List<Ticket> TicketsFor(int tourId, int guideId, int chiefGuideId, DateTime saleBegin, DateTime saleEnd, DateTime tourBegin, DateTime tourEnd, int subRegionId, int hotelId, int operatorId, params Cond[] more)
             => Rows<Ticket>(new[] { Eq("Deleted", 0), TicketOfTour(tourId), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId), Dates("SalesDate", saleBegin, saleEnd), TicketOn(tourBegin, tourEnd), TicketInSubRegion(subRegionId), Opt("Hotel", hotelId), Opt("Operator", operatorId) }.Concat(more).ToArray());

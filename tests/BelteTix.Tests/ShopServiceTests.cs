@@ -74,5 +74,37 @@ namespace BelteTix.Tests
                 Assert.Equal(150, ((ShopCom)rows.GetRow(0)).Amount);
             }
         }
+
+        [Fact]
+        public void The_operator_narrows_the_products_and_the_tour_date_the_commissions()
+        {
+            TestSession.Start();
+            var eur = TourData.Euro();
+            var (dri, alt) = (TourData.Shop("DRI", "Deri"), TourData.Shop("ALT", "Altın"));
+            var tour = TourData.Tour("PAM", "Pamukkale");
+            var (nec, tui) = (ReportData.Operator("Neckermann"), ReportData.Operator("Tui"));
+            var (sunrise, blueSea) = (ReportData.Hotel("Sunrise Park"), ReportData.Hotel("Blue Sea"));
+            Shopping(dri, tour, Day, 200, eur.RecId, nec, sunrise);
+            Shopping(alt, tour, Day, 120, eur.RecId, tui, blueSea);
+            Shopping(dri, tour, Day.AddDays(1), 80, eur.RecId, nec, sunrise);
+
+            using (var f = new ShopService())
+            {
+                f.Show();
+                var list = Field<SimpleButton>(f, "simpleButton1");
+                GridUser.Pick(Field<BaseEdit>(f, "OperatorsearchLookUpEdit3"), "TUI");
+                list.PerformClick();
+                var products = Field<GridView>(f, "gridView6");
+                Assert.Equal(new[] { 120m }, Enumerable.Range(0, products.RowCount).Select(i => ((ShoppingProduct)products.GetRow(i)).ProductAmount));
+
+                // Neckermann's purchases on the tour of the second day
+                GridUser.Pick(Field<BaseEdit>(f, "OperatorsearchLookUpEdit3"), "NEC");
+                Field<DateEdit>(f, "dateEdit1").DateTime = Field<DateEdit>(f, "dateEdit2").DateTime = Day.AddDays(1);
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
+                list.PerformClick();
+                var rows = Field<GridView>(f, "gridView7");
+                Assert.Equal(new[] { 80 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount));
+            }
+        }
     }
 }
