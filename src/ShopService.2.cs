@@ -144,7 +144,7 @@ namespace BelteTix
         {
             if (e.Column == gridColumn7)
             {
-                int ID = Convert.ToInt32(gridView6.GetRowCellValue(e.ListSourceRowIndex, colShopId));
+                int ID = Convert.ToInt32(gridView6.GetListSourceRowCellValue(e.ListSourceRowIndex, colShopId));
                 if (ID > 0)
                 {
                     // The catch only rethrows, so a failed lookup behaves exactly as it would
@@ -158,7 +158,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn8)
             {
-                int ID = Convert.ToInt32(gridView6.GetRowCellValue(e.ListSourceRowIndex, colShopId));
+                int ID = Convert.ToInt32(gridView6.GetListSourceRowCellValue(e.ListSourceRowIndex, colShopId));
                 if (ID > 0)
                 {
                     e.Value = BelteTixMain.ShopListAll.Where(c => c.RecId == ID).FirstOrDefault().Code2;
@@ -166,7 +166,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn9)
             {
-                int ID = Convert.ToInt32(gridView6.GetRowCellValue(e.ListSourceRowIndex, colShopId));
+                int ID = Convert.ToInt32(gridView6.GetListSourceRowCellValue(e.ListSourceRowIndex, colShopId));
                 if (ID > 0)
                 {
                     e.Value = BelteTixMain.ShopListAll.Where(c => c.RecId == ID).FirstOrDefault().Code3;
@@ -174,7 +174,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn13)
             {
-                int ID = Convert.ToInt32(gridView6.GetRowCellValue(e.ListSourceRowIndex, colOperatorId));
+                int ID = Convert.ToInt32(gridView6.GetListSourceRowCellValue(e.ListSourceRowIndex, colOperatorId));
                 if (ID > 0)
                 {
                     e.Value = BelteTixMain.operatorList.Where(c => c.RecId == ID).FirstOrDefault().OperatorName;
@@ -190,7 +190,7 @@ namespace BelteTix
         {
             if (e.Column == gridColumn10)
             {
-                string ID =Convert.ToString( gridView7.GetRowCellValue(e.ListSourceRowIndex, colShopCode1));
+                string ID =Convert.ToString( gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colShopCode1));
                 if (!string.IsNullOrEmpty(ID))
                 {
                     e.Value =  BelteTixMain.ShopListAll.Where(c =>c.ShopCode== ID).FirstOrDefault().Code1; 
@@ -198,7 +198,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn11)
             {
-                string ID = Convert.ToString(gridView7.GetRowCellValue(e.ListSourceRowIndex, colShopCode1));
+                string ID = Convert.ToString(gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colShopCode1));
                 if (!string.IsNullOrEmpty(ID))
                 {
                     e.Value = BelteTixMain.ShopListAll.Where(c => c.ShopCode == ID).FirstOrDefault().Code2;
@@ -207,7 +207,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn12)
             {
-                string ID = Convert.ToString(gridView7.GetRowCellValue(e.ListSourceRowIndex, colShopCode1));
+                string ID = Convert.ToString(gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colShopCode1));
                 if (!string.IsNullOrEmpty(ID))
                 {
                     e.Value = BelteTixMain.ShopListAll.Where(c => c.ShopCode == ID).FirstOrDefault().Code3;
@@ -215,7 +215,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn14)
             {
-                string ID =Convert.ToString( gridView7.GetRowCellValue(e.ListSourceRowIndex, colHotelName2));
+                string ID =Convert.ToString( gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colHotelName2));
                 if (!string.IsNullOrEmpty(ID))
                 {
                     // When several hotels share a name, the code comes from the first match in
@@ -225,7 +225,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn15)
             {
-                int ID = Convert.ToInt32(gridView7.GetRowCellValue(e.ListSourceRowIndex, colOperatorId1));
+                int ID = Convert.ToInt32(gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colOperatorId1));
                 if (ID > 0)
                 {
                     e.Value = BelteTixMain.operatorList.Where(c => c.RecId == ID).FirstOrDefault().OperatorName;
@@ -233,7 +233,7 @@ namespace BelteTix
             }
             if (e.Column == gridColumn16)
             {
-                int ID = Convert.ToInt32(gridView7.GetRowCellValue(e.ListSourceRowIndex, colOperatorId1));
+                int ID = Convert.ToInt32(gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colOperatorId1));
                 if (ID > 0)
                 {
                     // This needs two lookups, operator to FormGroupId and then group to GroupCode.

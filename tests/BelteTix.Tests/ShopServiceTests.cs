@@ -4,28 +4,30 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelteTix.Data;
+using DevExpress.Data;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
-    /// <summary>ShopService, the shop services MainForm opens: the products and the shop commissions of a shopping period with their
-    /// shops' codes and their sales' operators (and hotels), the commissions narrowed to a tour.</summary>
+    /// <summary>ShopService, the shop services MainForm opens: the products (with their guests) and the shop commissions of a shopping
+    /// period with their shops' codes and their sales' operators (and hotels), sorted by operator, the commissions narrowed to a tour.</summary>
     public class ShopServiceTests
     {
         static readonly DateTime Day = new DateTime(2031, 6, 2);
 
         /// <summary>A guest's purchase in a shop on a tour, on a ticket of the operator and hotel, recorded and its commission
         /// calculated as the shop account screen does.</summary>
-        static void Shopping(Shop shop, Tour tour, DateTime day, double amount, int currency, Operator op, Hotel hotel)
+        static void Shopping(Shop shop, Tour tour, DateTime day, double amount, int currency, Operator op, Hotel hotel, string first = "JANE", string last = "DOE")
         {
             var rc = BelteTixMain.rClient;
             TourData.Ticket(TourData.Date(tour, day), 1, more: t =>
             {
                 (t.Operator, t.Hotel) = (op.RecId, hotel.RecId);
-                t.TicketCustomers = new List<TicketCustomer> { new TicketCustomer { Customer1 = ReportData.Guest("JANE", "DOE") } };
+                t.TicketCustomers = new List<TicketCustomer> { new TicketCustomer { Customer1 = ReportData.Guest(first, last) } };
                 t.TicketShops = new List<TicketShop> { new TicketShop { ShopId = shop.RecId, ShopDate = day } };
             });
             var row = rc.GetShopCalcControlList(tour.RecId, shop.RecId, 0, default, default, day, day, 0, 0, 0, 0, 0, 0, 0, default, default, 0, default, default, null, 0, 0).Single();
@@ -42,30 +44,41 @@ namespace BelteTix.Tests
             TestSession.Start();
             var eur = TourData.Euro();
             var shop = TourData.Shop("LTR", "Leather", s => (s.Code1, s.Code2, s.Code3) = ("TR", "ANT", "KMR"));
+            var gold = TourData.Shop("GLD", "Gold", s => (s.Code1, s.Code2, s.Code3) = ("TR", "IST", "KPL"));
             var pamukkale = TourData.Tour("PAM", "Pamukkale");
             var myra = TourData.Tour("MYR", "Myra");
             var (tui, sunrise) = (ReportData.Operator("Tui"), ReportData.Hotel("Sunrise"));
-            Shopping(shop, pamukkale, Day, 200, eur.RecId, tui, sunrise);
-            Shopping(shop, myra, Day.AddDays(1), 150, eur.RecId, tui, sunrise);
+            var (neckermann, blueSea) = (ReportData.Operator("Neckermann"), ReportData.Hotel("Blue Sea"));
+            Shopping(shop, pamukkale, Day, 200, eur.RecId, neckermann, sunrise, "HANS", "MULLER");
+            Shopping(gold, myra, Day.AddDays(1), 150, eur.RecId, tui, blueSea, "ANNA", "SCHMIDT");
             Shopping(shop, myra, Day.AddDays(10), 90, eur.RecId, tui, sunrise);
 
             using (var f = new ShopService())
             {
                 f.Show();
-                // the products tab of the period: each purchase with its shop's codes and its sale's operator
+                // the products tab of the period: each purchase with its guest, shop and amount, its shop's codes and its sale's operator,
+                // each row still its own once sorted by operator
                 Field<DateEdit>(f, "dateEdit3").DateTime = Day;
                 Field<DateEdit>(f, "dateEdit4").DateTime = Day.AddDays(1);
                 var list = Field<SimpleButton>(f, "simpleButton1");
                 list.PerformClick();
-                Assert.Equal(new[] { "TR ANT KMR Tui", "TR ANT KMR Tui" }, ImportDataListTests.Cells(Field<GridView>(f, "gridView6"), "gridColumn7", "gridColumn8", "gridColumn9", "gridColumn13"));
+                var products = Field<GridView>(f, "gridView6");
+                string[] Products() => ImportDataListTests.Cells(products, "FirstName", "LastName", "ShopName", "ProductAmount", "gridColumn7", "gridColumn8", "gridColumn9", "gridColumn13");
+                Assert.Equal(new[] { "HANS MULLER Leather 200 TR ANT KMR Neckermann", "ANNA SCHMIDT Gold 150 TR IST KPL Tui" }, Products());
+                Field<GridColumn>(f, "colOperatorId").SortOrder = ColumnSortOrder.Ascending;
+                Assert.Equal(new[] { "ANNA SCHMIDT Gold 150 TR IST KPL Tui", "HANS MULLER Leather 200 TR ANT KMR Neckermann" }, Products());
 
                 Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
                 list.PerformClick();
                 var rows = Field<GridView>(f, "gridView7");
                 Assert.Equal(new[] { 150, 200 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount).OrderBy(a => a));
-                // each commission row with its shop's codes, its sale's hotel (and that hotel's code) and operator
-                Assert.Equal(new[] { "LTR TR ANT KMR Sunrise SUN Tui", "LTR TR ANT KMR Sunrise SUN Tui" },
-                    ImportDataListTests.Cells(rows, "ShopCode", "gridColumn10", "gridColumn11", "gridColumn12", "HotelName", "gridColumn14", "gridColumn15"));
+                // each commission row with its shop's codes, its sale's hotel (and that hotel's code) and operator, sorted by operator too;
+                // no column is empty on every row
+                string[] Commissions() => ImportDataListTests.Cells(rows, "ShopCode", "gridColumn10", "gridColumn11", "gridColumn12", "HotelName", "gridColumn14", "gridColumn15");
+                Assert.Equal(new[] { "LTR TR ANT KMR Sunrise SUN Neckermann", "GLD TR IST KPL Blue Sea BLU Tui" }, Commissions());
+                Assert.Empty(rows.VisibleColumns.Where(c => Enumerable.Range(0, rows.RowCount).All(r => rows.GetRowCellDisplayText(r, c) == "")).Select(c => c.Name));
+                Field<GridColumn>(f, "colOperatorId1").SortOrder = ColumnSortOrder.Ascending;
+                Assert.Equal(new[] { "GLD TR IST KPL Blue Sea BLU Tui", "LTR TR ANT KMR Sunrise SUN Neckermann" }, Commissions());
 
                 GridUser.Pick(Field<BaseEdit>(f, "tourlookUpEdit1"), myra.TourCode);
                 list.PerformClick();

@@ -227,7 +227,7 @@ namespace DevExpress.XtraGrid.Views.Base
         static object RowKey(object row) => row is DataRowView v ? v.Row : row;
 
         /// <summary>The value of a field (or column) of the row at a list index.</summary>
-        internal object GetListSourceRowCellValue(int listIndex, GridColumn column)
+        public object GetListSourceRowCellValue(int listIndex, GridColumn column)
         {
             if (list == null || listIndex < 0 || listIndex >= list.Count || column == null) return null;
             if (column.UnboundType != DevExpress.Data.UnboundColumnType.Bound) return GetUnboundValue(listIndex, column);
