@@ -42,19 +42,13 @@ namespace BelteTix.WebApiClient
             return PayRecRow(c, d, ById<Reservation>(d.ReservationId ?? 0) ?? new Reservation(), Rows<CollectPayment>(Eq("CollectPaymentId", c.RecId), Eq("Deleted", 0)), null);
         }
 
-        /// <summary>Every invoice line with its reservation detail: the lines the reservation card keeps
-        /// inside the detail and the lines stored on their own (ResDetailId).</summary>
+        /// <summary>Every invoice line with its reservation detail (the lines that name it by ResDetailId).</summary>
         IEnumerable<(InvoiceCalcControl c, ReservationDetail d)> PayRecLines()
         {
             var details = Rows<ReservationDetail>();
             foreach (var d in details)
                 foreach (var c in d.InvoiceCalcControls ?? new List<InvoiceCalcControl>())
                     yield return (c, d);
-            foreach (var c in Rows<InvoiceCalcControl>())
-            {
-                var d = details.FirstOrDefault(x => x.RecId == (c.ResDetailId ?? 0));
-                if (d != null) yield return (c, d);
-            }
         }
 
         static bool Within(DateTime? date, DateTime begin, DateTime end) => date == null || (date.Value.Date >= begin.Date && date.Value.Date <= end.Date);

@@ -69,9 +69,9 @@ namespace BelteTix.WebApiClient
             return Rows<ReservationDetail>(Opt("HotelId", r.hotelId), DetailOperatorIn(r.operators), r.checkin == 1 ? Dates("CheckinDate", begin, end) : Period("CheckinDate", "CheckOutDate", begin, end)).Select(d => Copy<ReservationDetailInfo>(d)).ToList();
         }
         static DateTime? Day(DateTime d) => d.Year > 1900 ? d : (DateTime?)null;
-        /// <summary>The invoice lines of a stay: those kept in the stay (as the reservation screens save them) and those stored on their own.</summary>
+        /// <summary>The invoice lines of a stay (those that name it by ResDetailId).</summary>
         public List<InvoiceCalcControl> GetInvoiceCalcControl(int reservationDetailId)
-            => (ById<ReservationDetail>(reservationDetailId)?.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Concat(Rows<InvoiceCalcControl>(Eq("ResDetailId", reservationDetailId))).ToList();
+            => ById<ReservationDetail>(reservationDetailId)?.InvoiceCalcControls ?? new List<InvoiceCalcControl>();
         public int GetInvoiceCalcRecIdForCatalog(int contractId, int buySale) => (int)IdOf(Row<InvoiceCalcControl>(Eq("ContractId", contractId), Eq("BuySale", buySale)) ?? new InvoiceCalcControl());
         public List<InvoiceMatch> GetInvoiceMatchtList(int calcControlId, int onlyTransferId, byte buySale, string invoiceNo, int resDetailId, int tourVehicleId, int vRentId, bool all)
             => Rows<InvoiceMatch>(Opt("InvoiceControlId", calcControlId), Opt("OnlyTransferId", onlyTransferId), Eq("BuySale", buySale), Like("InvoiceNo", invoiceNo), Opt("ResDetailId", resDetailId), Opt("TourVehicleId", tourVehicleId), vRentId > 0 ? Where<InvoiceMatch>(m => m.SourceType == VehicleRentSource && m.SourceId == vRentId) : r => true);
@@ -241,7 +241,7 @@ namespace BelteTix.WebApiClient
                 return Fail(S(held, "LockUser") + " kilitlemiş", 1);
             void Change(InvoiceCalcControl c) { c.Lock = locking; c.LockUser = locking ? userCode : null; }
             Edit<InvoiceCalcControl>(IdIn(ids), Change);
-            Edit<ReservationDetail>(IdIn(inDetails.Select(d => d.RecId)), d => d.InvoiceCalcControls.Where(Listed).ToList().ForEach(Change));
+            Edit<ReservationDetail>(IdIn(inDetails.Select(d => d.RecId)), d => (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(Listed).ToList().ForEach(Change));
             return Ok();
         }
         /// <summary>Locks (or unlocks) the invoice lines of the side (0 buy, 1 sale) of the stays: those stored on their own and those kept in the stay.</summary>
@@ -292,7 +292,7 @@ namespace BelteTix.WebApiClient
                         service.CustomerId = guest.CustomerId.Value;
                 }
             }
-            (r.ReservationDetails ?? new List<ReservationDetail>()).ForEach(LineCurrencies);
+            (r.ReservationDetails ?? new List<ReservationDetail>()).ForEach(d => { LineCurrencies(d); LinePrices(d); });
             var saved = Put(r);
             if (IsOk(saved))
                 ReservationTransfers((int)saved.RecId);
@@ -302,8 +302,27 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateReservationDetail(ReservationDetail detail)
         {
             if (detail != null)
+            {
                 LineCurrencies(detail);
+                LinePrices(detail);
+            }
             return Put(detail);
+        }
+        /// <summary>The line's own price lines, the total (PaymentType 2) of its accommodation (ServiceType 1) or transfer (2), are the service's
+        /// (IsSystem), the others not. Each buy night (BuySale 0) names the packet that priced it (DayPacketId: its PacketId) and carries its
+        /// price before that packet's percent and the buy accommodation line's discount (BuyAmount), which the special price took off where
+        /// that line is packet-priced (PacketSelected).</summary>
+        void LinePrices(ReservationDetail d)
+        {
+            var lines = d.InvoiceCalcControls ?? new List<InvoiceCalcControl>();
+            lines.ForEach(c => c.IsSystem = c.PaymentType == 2 && (c.ServiceType == 1 || c.ServiceType == 2));
+            var buy = lines.FirstOrDefault(c => c.ServiceType == 1 && (c.BuySale ?? 0) == 0 && c.State != State.Deleted);
+            foreach (var night in (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(x => (x.BuySale ?? 0) == 0))
+            {
+                night.DayPacketId = night.PacketId;
+                decimal left = buy?.PacketSelected == true ? (1 - (decimal)(ById<Packet>(night.PacketId ?? 0)?.PacketPercent ?? 0) / 100m) * (1 - buy.DiscountPercent / 100m) : 1;
+                night.BuyAmount = left == 0 ? night.Amount : (double)((decimal)(night.Amount ?? 0) / left);
+            }
         }
         /// <summary>Gives each side (buy, sale) of the line that has no currency the one it was priced in: that of the side's day prices, else of its hotel invoice lines (ServiceType 1), else of its contracts.</summary>
         void LineCurrencies(ReservationDetail d)

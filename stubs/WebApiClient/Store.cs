@@ -534,8 +534,9 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Lists whose rows name their parent otherwise than "(parent type)Id": a product's
-        /// daily plan rows name the product (ProductId); their HotelId is the hotel the plan stays at.</summary>
-        static readonly Dictionary<string, string> ForeignKeyNames = new Dictionary<string, string> { ["Hotel.ProductDailyPlans"] = "ProductId" };
+        /// daily plan rows name the product (ProductId); their HotelId is the hotel the plan stays at.
+        /// A stay's invoice lines name the stay ResDetailId.</summary>
+        static readonly Dictionary<string, string> ForeignKeyNames = new Dictionary<string, string> { ["Hotel.ProductDailyPlans"] = "ProductId", ["ReservationDetail.InvoiceCalcControls"] = "ResDetailId" };
 
         static IEnumerable<Link> Find(Type t)
         {

@@ -73,10 +73,8 @@ namespace BelteTix.Tests
         [Fact]
         public void A_buy_price_changed_from_the_daily_prices_is_stored_and_its_nights_recalculated()
         {
-            TestSession.Start();
-            TestSession.Grant("Reservations");
             var line = ResSpecialPriceTests.Stay();
-            using (var list = ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            using (var list = ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
                 Exception failed = null;
                 var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem29").PerformClick(), form =>

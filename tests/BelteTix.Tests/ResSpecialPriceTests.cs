@@ -11,32 +11,28 @@ using static BelteTix.Tests.ResStopSaleListTests;
 namespace BelteTix.Tests
 {
     /// <summary>A stay's special price as the reservation list's "special price" opens it: a buy price set by
-    /// hand, spread over the nights; refused without its right.</summary>
+    /// hand, spread over the nights; a packet-priced one shown again before its packet; refused without its right.</summary>
     public class ResSpecialPriceTests
     {
-        /// <summary>A stored stay of four nights with its contract, buy hotel, buy and sale dates and its buy
-        /// accommodation price line of 400, which the system made.</summary>
+        /// <summary>A new session and a stay of four nights (14-18 July 2031) in Sunset Beach's double room for two adults,
+        /// booked for TUI on the reservation list's New card against the EUR contracts (buy 440, sale 580) and stored as the
+        /// card and the service store it.</summary>
         internal static ReservationDetail Stay()
         {
-            var checkin = new DateTime(2031, 6, 5);
-            var line = ReservationListTests.Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", checkin, 4);
-            var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
-            stay.ContractId = 7;
-            stay.BuyHotelId = stay.HotelId;
-            stay.BuyCheckinDate = stay.SaleCheckinDate = stay.CheckinDate;
-            stay.BuyCheckOutDate = stay.SaleCheckOutDate = stay.CheckOutDate;
-            stay.BuySaleDate = stay.SaleDate;
-            stay.BuyAmount = 400;
-            stay.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ResDetailId = line.RecId, ServiceType = 1, BuySale = 0, RoundTrip = 0, PaymentType = 2, PrivatePrice = 0, IsSystem = true, CurrencyId = 1, Amount = 400 } };
-            stay.State = State.Modified;
-            BelteTixMain.rClient.UpdateReservationDetail(stay);
-            return line;
+            ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                ReservationDetailEditTests.BookSunset(list, ReportData.Operator("TUI"), "V1", "DBL", 2);
+            }
+            return BelteTixMain.rClient.GetReservationService1(BelteTixMain.rClient.GetReservationByVoucher("V1", 0).RecId).ReservationDetails.Single();
         }
 
-        /// <summary>Opens the special price from the list's focused stay and works on it; a failure in the
-        /// work is thrown here, after the dialog closed.</summary>
+        /// <summary>Opens the special price of the focused stay on the list's Konaklamalar tab (Fiyat → Özel Fiyat) and
+        /// works on it; a failure in the work is thrown here, after the dialog closed.</summary>
         static List<string> Open(ReservationList list, Action<Form> onDialog)
         {
+            Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
             Exception failed = null;
             var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem37").PerformClick(), form =>
             {
@@ -74,17 +70,18 @@ namespace BelteTix.Tests
         [Fact]
         public void A_buy_price_set_by_hand_is_stored_and_spread_evenly_over_the_nights()
         {
-            TestSession.Start();
-            Allow();
             var line = Stay();
-            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            Allow();
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
                 var shown = Open(list, form =>
                 {
+                    // the stay's lines each once: the total of each side (buy, sale) and direction (stay, arrival, departure)
+                    Assert.Equal(6, Lines(form).Select(l => (l.BuySale, l.RoundTrip)).Distinct().Count());
+                    Assert.Equal(6, Lines(form).Count);
                     var buy = FocusBuy(form);
-                    Assert.Equal(400, buy.Amount);
-                    Assert.Equal("400", Field<GridView>(form, "gridView3").GetFocusedRowCellDisplayText("Amount")); // its amount cell
-                    buy.PrivatePrice = 1;
+                    Assert.Equal(440, buy.Amount);
+                    Assert.Equal("440", Field<GridView>(form, "gridView3").GetFocusedRowCellDisplayText("Amount")); // its amount cell
                     buy.Amount = 600;
                     Save(form);
                 });
@@ -95,67 +92,69 @@ namespace BelteTix.Tests
             Assert.Equal((byte?)1, stored.InvoiceCalcControls.Single(l => l.ServiceType == 1 && l.BuySale == 0).PrivatePrice);
             var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
             Assert.Equal(new double?[] { 150, 150, 150, 150 }, nights.Select(d => d.Amount).ToArray());
-            Assert.Equal(new DateTime(2031, 6, 5), nights.First().StayDate);
+            Assert.Equal(new DateTime(2031, 7, 14), nights.First().StayDate);
+        }
+
+        /// <summary>The stay's stored buy total and its buy nights' amounts, each with the packet given.</summary>
+        static void AssertBuy(ReservationDetail line, double total, double night, int packet)
+        {
+            Assert.Equal(total, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
+            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
+            Assert.Equal(new double?[] { night, night, night, night }, nights.Select(d => d.Amount).ToArray());
+            Assert.All(nights, d => Assert.Equal(packet, d.PacketId));
+            Assert.Equal(new DateTime(2031, 7, 14), nights[0].StayDate);
         }
 
         [Fact]
-        public void A_buy_price_saved_with_a_ticked_packet_is_stored_night_by_night_less_its_percent_and_the_lines_show_the_packet()
+        public void A_buy_price_saved_with_a_ticked_packet_is_stored_night_by_night_less_its_percent_and_reopens_at_its_price_before_with_the_packet()
         {
-            TestSession.Start();
-            Allow();
             var line = Stay();
-            int packet = BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = line.HotelId, BuySale = 0, Remark = "EB 10", PacketPercent = 10, SalesDateBegin = new DateTime(2031, 1, 1), SalesDateEnd = new DateTime(2031, 12, 31) }).RecId;
-            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            Allow();
+            int packet = BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = line.HotelId, BuySale = 0, Remark = "EB 10", PacketPercent = 10, SalesDateBegin = DateTime.Today.AddYears(-1), SalesDateEnd = new DateTime(2031, 12, 31) }).RecId;
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
-                // the buy line set by hand (400 for the stay) with its packet ticked, saved
-                Open(list, form => { FocusBuy(form).PrivatePrice = 1; TickPacket(form); Save(form); });
+                // the buy line (440 for the stay) with its packet ticked, saved
+                Open(list, form => { FocusBuy(form); TickPacket(form); Save(form); });
+                AssertBuy(line, 396, 99, packet);
                 var painted = new List<string>();
                 Open(list, form =>
                 {
                     var view = Field<GridView>(form, "gridView3");
-                    // the packet-priced line's packet ticked in its packet choice
-                    FocusBuy(form);
-                    TickPacket(form);
+                    // opened again: the price before the packet, the packet ticked; then saved unchanged
+                    Assert.Equal(440, FocusBuy(form).Amount);
                     // after the screen's own handler: the text it gives the service type cell
                     view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType") painted.Add(e.DisplayText); };
                     var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
                     using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
                         grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
                     Assert.Equal("EB 10,", grid.Rows[view.FocusedRowHandle].Cells["gridColumn3"].FormattedValue);
-                    form.Close();
+                    Save(form);
                 });
                 Assert.Contains("Konaklama", painted);
             }
-            Assert.Equal(360, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
-            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
-            Assert.Equal(new double?[] { 90, 90, 90, 90 }, nights.Select(d => d.Amount).ToArray());
-            Assert.All(nights, d => Assert.Equal(packet, d.PacketId));
-            Assert.Equal(new DateTime(2031, 6, 5), nights[0].StayDate);
+            AssertBuy(line, 396, 99, packet);
         }
 
         [Fact]
         public void Without_the_right_to_special_prices_the_screen_does_not_open_and_the_price_stays()
         {
-            TestSession.Start();
-            BelteTixMain.bizimUser.UserFormRights.RemoveAll(r => r.FormName == "ResSpecialPrice");
             var line = Stay();
-            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            BelteTixMain.bizimUser.UserFormRights.RemoveAll(r => r.FormName == "ResSpecialPrice");
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
                 Assert.Equal(new[] { "Bu ekran için yetkiniz yok" }, Open(list, form => Assert.True(false, "opened without the right")));
-            Assert.Equal(400, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
+            Assert.Equal(440, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
         }
 
         [Fact]
         public void A_buy_price_entered_night_by_night_is_stored_with_each_nights_amount_and_their_average_on_the_line()
         {
-            TestSession.Start();
-            Allow();
             var line = Stay();
-            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            Allow();
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
                 Open(list, form =>
                 {
                     var buy = FocusBuy(form);
-                    buy.PrivatePrice = 1;
                     // the nights' prices: one row a night, typed in and taken
                     Field<BarButtonItem>(form, "barButtonItem3").PerformClick();
                     var nights = (List<ResDailyDetail>)Field<BindingSource>(form, "resDailyDetailBindingSource").DataSource;

@@ -194,10 +194,10 @@ namespace BelteTix.Tests
         {
             var main = MainFormTests.Open(() =>
             {
+                ResSpecialPriceTests.Stay();
                 TestSession.Grant("Reservations");
                 ReservationListTests.CodeCaptions("Reservations");
                 ResSpecialPriceTests.Allow();
-                ResSpecialPriceTests.Stay();
             });
             T Opened<T>(T list) where T : Form { list.MdiParent = main; list.Show(); return list; }
             ReservationEdit NewCard() => ReservationEditTests.OpenNew(Opened(new ReservationList()), new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
@@ -215,7 +215,7 @@ namespace BelteTix.Tests
                 ("ReservationOperatorEdit", () => FromList(new ReservationOperatorList { MdiParent = main }, list => TestSession.Field<BarButtonItem>(list, "barButtonItem1").PerformClick())),
                 ("ResSpecialPrice", () =>
                 {
-                    var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30), main);
+                    var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31), main);
                     TestSession.Field<BarButtonItem>(list, "barButtonItem37").PerformClick();
                     return null;
                 }),

@@ -8,7 +8,7 @@ namespace BelteTix.Data
         public double? Amount { get; set; }
         public double? BasicRoomPrice { get; set; }
         public int? BoardCostId { get; set; }
-        public int? BuyAmount { get; set; }
+        public double? BuyAmount { get; set; }
         public int? BuySale { get; set; }
         public int? ContractId { get; set; }
         public int? CurrencyId { get; set; }
