@@ -532,16 +532,19 @@ namespace BelteTix
             this.colShopCode1.Visible = true;
             this.gridColumn10.FieldName = "gridColumn10";
             this.gridColumn10.Name = "gridColumn10";
+            this.gridColumn10.Caption = "Kod 1";
             this.gridColumn10.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView7.Columns.Add(this.gridColumn10);
             this.gridColumn10.Visible = true;
             this.gridColumn11.FieldName = "gridColumn11";
             this.gridColumn11.Name = "gridColumn11";
+            this.gridColumn11.Caption = "Kod 2";
             this.gridColumn11.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView7.Columns.Add(this.gridColumn11);
             this.gridColumn11.Visible = true;
             this.gridColumn12.FieldName = "gridColumn12";
             this.gridColumn12.Name = "gridColumn12";
+            this.gridColumn12.Caption = "Kod 3";
             this.gridColumn12.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView7.Columns.Add(this.gridColumn12);
             this.gridColumn12.Visible = true;
@@ -571,6 +574,7 @@ namespace BelteTix
             this.colHotelName2.Visible = true;
             this.gridColumn14.FieldName = "gridColumn14";
             this.gridColumn14.Name = "gridColumn14";
+            this.gridColumn14.Caption = "Otel Kodu";
             this.gridColumn14.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView7.Columns.Add(this.gridColumn14);
             this.gridColumn14.Visible = true;
@@ -626,6 +630,7 @@ namespace BelteTix
             this.colOperatorId1.Visible = true;
             this.gridColumn15.FieldName = "gridColumn15";
             this.gridColumn15.Name = "gridColumn15";
+            this.gridColumn15.Caption = "Operatör";
             this.gridColumn15.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView7.Columns.Add(this.gridColumn15);
             this.gridColumn15.Visible = true;
