@@ -582,15 +582,15 @@ namespace BelteTix
             this.bndOrder.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
             this.gridView4.Columns.Add(this.bndOrder);
             this.bndOrder.Visible = true;
-            this.colCustomer.FieldName = "Customer";
+            this.colCustomer.FieldName = "Customer.Titler";
             this.colCustomer.Name = "colCustomer";
             this.gridView4.Columns.Add(this.colCustomer);
             this.colCustomer.Visible = true;
-            this.colCustomer1.FieldName = "Customer";
+            this.colCustomer1.FieldName = "Customer.FirstName";
             this.colCustomer1.Name = "colCustomer1";
             this.gridView4.Columns.Add(this.colCustomer1);
             this.colCustomer1.Visible = true;
-            this.colCustomer2.FieldName = "Customer";
+            this.colCustomer2.FieldName = "Customer.LastName";
             this.colCustomer2.Name = "colCustomer2";
             this.gridView4.Columns.Add(this.colCustomer2);
             this.colCustomer2.Visible = true;
@@ -598,10 +598,7 @@ namespace BelteTix
             this.colCustomer3.Name = "colCustomer3";
             this.gridView4.Columns.Add(this.colCustomer3);
             this.colCustomer3.Visible = true;
-            this.colCustomer4.FieldName = "Customer";
             this.colCustomer4.Name = "colCustomer4";
-            this.gridView4.Columns.Add(this.colCustomer4);
-            this.colCustomer4.Visible = true;
             this.colCustomerId.FieldName = "CustomerId";
             this.colCustomerId.Name = "colCustomerId";
             this.gridView4.Columns.Add(this.colCustomerId);
@@ -610,7 +607,7 @@ namespace BelteTix
             this.colRecId1.Name = "colRecId1";
             this.gridView4.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;
-            this.colCustomer5.FieldName = "Customer";
+            this.colCustomer5.FieldName = "Customer.Country";
             this.colCustomer5.Name = "colCustomer5";
             this.gridView4.Columns.Add(this.colCustomer5);
             this.colCustomer5.Visible = true;
@@ -736,11 +733,11 @@ namespace BelteTix
             this.SaleTotalCol.Visible = true;
             this.colSrcTransferType.FieldName = "SrcTransferType";
             this.colSrcTransferType.Name = "colSrcTransferType";
-            this.repositoryItemSearchLookUpEdit6View.Columns.Add(this.colSrcTransferType);
+            this.gridView4.Columns.Add(this.colSrcTransferType);
             this.colSrcTransferType.Visible = true;
             this.colTrgTransferType.FieldName = "TrgTransferType";
             this.colTrgTransferType.Name = "colTrgTransferType";
-            this.repositoryItemSearchLookUpEdit6View.Columns.Add(this.colTrgTransferType);
+            this.gridView4.Columns.Add(this.colTrgTransferType);
             this.colTrgTransferType.Visible = true;
             this.repositoryItemGridLookUpEdit1.View = this.repositoryItemGridLookUpEdit1View;
             this.colCode1.FieldName = "Code";
@@ -1171,6 +1168,11 @@ namespace BelteTix
                 typeLookup.ValueMember = "RecId";
                 typeLookup.DisplayMember = "Remark";
             }
+            // the guest's country, picked in the guest grid
+            this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
+            this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;
+            this.repositoryItemLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit7.DisplayMember = "CountryCode";
             this.CustomerBindingSource.DataSource = this.ReservationBindingSource;
             this.CustomerBindingSource.DataMember = "ReservationCustomers";
             this.gridControl2.DataSource = this.CustomerBindingSource;

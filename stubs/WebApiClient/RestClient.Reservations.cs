@@ -274,7 +274,8 @@ namespace BelteTix.WebApiClient
             => kind == 2 ? SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("OpConfirme", hotelConfirm), ("OpConfirmeDate", DateTime.Now))
                          : SetWhere<ReservationDetail>(IdIs(reservationDetailId), ("HtConfirme", hotelConfirm), ("HtConfirmeDate", DateTime.Now));
         /// <summary>Stores the reservation with its details and guests (a new guest, sent with a temporary negative
-        /// customer id, stored as a customer and its guest and room rows and their extra services pointed at it), and the transfer rows of its
+        /// customer id, stored as a customer and its guest and room rows and their extra services pointed at it; a stored guest whose customer
+        /// is marked changed has its customer updated), and the transfer rows of its
         /// guests' arrivals and departures; ErrorType 3 when another reservation of the operator has the voucher.</summary>
         public returnMessage UpdateReservation(Reservation r)
         {
@@ -291,6 +292,11 @@ namespace BelteTix.WebApiClient
                     foreach (var service in (room.ReservationExtraServices ?? new List<ReservationExtraService>()).Where(s => s.CustomerId == temp))
                         service.CustomerId = guest.CustomerId.Value;
                 }
+            }
+            foreach (var guest in (r.ReservationCustomers ?? new List<ReservationCustomer>()).Where(c => c.CustomerId > 0 && c.Customer?.State == State.Modified).ToList())
+            {
+                guest.Customer.State = State.Unchanged;
+                Save(guest.Customer);
             }
             (r.ReservationDetails ?? new List<ReservationDetail>()).ForEach(LineCurrencies);
             var saved = Put(r);
@@ -336,7 +342,16 @@ namespace BelteTix.WebApiClient
                 t => (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => ids.Contains(transfer ? c.ReservationId : c.ReservationDetailId ?? 0)).ToList().ForEach(c => c.TransferRemark = remark));
             return Ok();
         }
-        public returnMessage UpdateReservationForGolf(GolfReservation r) => Put(r);
+        /// <summary>Stores the golf reservation with its guests and games; a guest whose customer is marked changed has its customer updated.</summary>
+        public returnMessage UpdateReservationForGolf(GolfReservation r)
+        {
+            foreach (var guest in (r.GolfReservationCustomers ?? new List<GolfReservationCustomer>()).Where(c => c.CustomerId > 0 && c.Customer?.State == State.Modified).ToList())
+            {
+                guest.Customer.State = State.Unchanged;
+                Save(guest.Customer);
+            }
+            return Put(r);
+        }
         /// <summary>Claims (lock) or releases a reservation for the user. ErrorType 1 with the holder's code when another user holds it; a reservation may be named by voucher when its id is 0.</summary>
         public returnMessage UpdateReservationLockUser(int reservationId, int detailId, string userCode, string voucher, bool lockIt, bool checkOnly = false)
         {

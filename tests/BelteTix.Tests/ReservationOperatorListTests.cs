@@ -92,26 +92,68 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>The card's guests as its guest grid shows them: title, first and last name, country and arrival and
+        /// departure hotel; no cell of the grid shows a record's type name.</summary>
+        static string[] Guests(ReservationOperatorEdit card)
+        {
+            var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+            var rows = Enumerable.Range(0, guests.RowCount).ToList();
+            Assert.DoesNotContain(rows.SelectMany(i => guests.VisibleColumns.Select(c => guests.GetRowCellDisplayText(i, c))), text => text.StartsWith("BelteTix."));
+            return rows.Select(i => string.Join(" ", new[] { "colCustomer", "colCustomer1", "colCustomer2", "colCustomer5", "colSrc2ID", "colTrg2ID" }
+                .Select(c => guests.GetRowCellDisplayText(i, guests.Columns.ColumnByName(c))).Where(t => t.Length > 0))).ToArray();
+        }
+
         [Fact]
         public void A_listed_reservation_opened_from_the_list_is_changed_and_saved()
         {
             ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
+            ReportData.Hotel("Sun Beach");
+            ReservationEditGuestsTests.GuestCodes();
+            var family = new[] { "Mr Jonas Berg", "Mrs Ida Berg", "Chd Emil Berg", "Inf Saga Berg", "Mr Hans Müller DE SUN SUN" };
             using (var list = Open())
             {
-                Save(OpenNew(list), tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var card = OpenNew(list);
+                ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
+                ReservationEditTests.Enter(card, "dtStyEnd", new DateTime(2031, 7, 8));
+                // a family entered in the group guest wizard, a run for each title (the child 8, the infant 1) ...
+                foreach (var (title, name, age) in new[] { ("Mr", "Jonas", 0), ("Mrs", "Ida", 0), ("Chd", "Emil", 8), ("Inf", "Saga", 1) })
+                    Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem22").PerformClick(), form =>
+                    {
+                        var wizard = (GroupReservationCustomerWizard)form;
+                        wizard.titleComboBoxEdit.EditValue = title;
+                        wizard.firstNameTextEdit.EditValue = name;
+                        wizard.lastNameTextEdit.EditValue = "Berg";
+                        wizard.ageSpinEdit.EditValue = age;
+                        wizard.okButton.PerformClick();
+                    });
+                // ... and a guest typed into a new row of the guest grid
+                var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                guests.AddNewRow();
+                foreach (var (column, text) in new[] { ("colCustomer", "Mr"), ("colCustomer1", "Hans"), ("colCustomer2", "Müller") })
+                    guests.SetRowCellValue(guests.FocusedRowHandle, guests.Columns.ColumnByName(column), text);
+                foreach (var (column, text) in new[] { ("colCustomer5", "DE"), ("colSrc2ID", "SUN"), ("colTrg2ID", "SUN"), ("colSrcTransferType", "Shuttle"), ("colTrgTransferType", "Shuttle") })
+                    GridUser.Pick(guests, column, text);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+                Assert.Equal(family, Guests(card));
+                Save(card, tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
                 Assert.Single(Listed(list));
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
 
                 Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
-                var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
+                card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
                 Assert.Equal("OP1", Field<TextEdit>(card, "txtVoucher").Text);
+                Assert.Equal(family, Guests(card));
+                guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                guests.FocusedRowHandle = 1;
+                guests.SetRowCellValue(1, guests.Columns.ColumnByName("colCustomer1"), "Idun"); // Mrs Ida renamed in the grid
                 Save(card, tui, "OP1-B", new DateTime(2031, 7, 2), new DateTime(2031, 7, 10));
                 Assert.True(card.IsDisposed);
             }
             Assert.Null(BelteTixMain.rClient.GetReservationByVoucher("OP1", tui.RecId));
             var stored = BelteTixMain.rClient.GetReservationByVoucher("OP1-B", tui.RecId);
+            Assert.Contains("Idun", BelteTixMain.rClient.GetReservationByCustomer(stored.ReservationCustomers.Select(g => g.CustomerId.Value).ToList()).Select(c => c.FirstName));
             Assert.Equal(new DateTime(2031, 7, 2), stored.BeginDate);
             Assert.Equal(new DateTime(2031, 7, 10), stored.EndDate);
         }
