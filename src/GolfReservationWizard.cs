@@ -11,7 +11,8 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace BelteTix
 {
     /// <summary>Adds games to a golf reservation: the course, game type and date, and the guests who play
-    /// (ticked in the list); OK hands one game line per guest to the golf reservation (OpenedForm).</summary>
+    /// (ticked in the list); OK hands the game once, with the ticked guests, to the golf reservation (OpenedForm),
+    /// which books it for each of them.</summary>
     public class GolfReservationWizard : XtraForm
     {
         protected internal readonly LookUpEdit courseLookUpEdit = new LookUpEdit { Name = "courseLookUpEdit", Width = 220 };
@@ -67,7 +68,7 @@ namespace BelteTix
             };
         }
 
-        /// <summary>Hands a game line for every ticked guest to the golf reservation and closes.</summary>
+        /// <summary>Hands the game and the ticked guests to the golf reservation and closes.</summary>
         public void Add()
         {
             gridView1.PostEditor();
@@ -78,7 +79,7 @@ namespace BelteTix
                 return;
             }
             int courseId = Convert.ToInt32(courseLookUpEdit.EditValue), gameType = Convert.ToInt32(gameTypeSpinEdit.EditValue ?? 0);
-            var details = playing.Select(p => new GolfReservationDetail { CourseId = courseId, GameTypeId = gameType, GameDate = gameDateEdit.DateTime.Date, CustomerId = p.CustomerId, State = State.New }).ToList();
+            var details = new List<GolfReservationDetail> { new GolfReservationDetail { CourseId = courseId, GameTypeId = gameType, GameDate = gameDateEdit.DateTime.Date, State = State.New } };
             var guests = playing.Select(p => new ReservationDetailEdit.PCustomer { CustomerID = p.CustomerId, Name = p.Name, check = true }).ToList();
             OpenedForm.AddGolfDetail(guests, details);
             DialogResult = DialogResult.OK;

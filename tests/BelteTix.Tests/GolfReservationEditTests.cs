@@ -11,7 +11,7 @@ using static BelteTix.Tests.ResStopSaleListTests;
 namespace BelteTix.Tests
 {
     /// <summary>The golf reservation card as a golf reservation list opens it (nothing in the program opens
-    /// it): the guests of the hotel reservation of the voucher, a game for one of them priced from the
+    /// it): the guests of the hotel reservation of the voucher, a game for them priced from the
     /// course's golf packets, saved.</summary>
     public class GolfReservationEditTests
     {
@@ -23,22 +23,40 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateGolfPacketPeriod(new GolfPacketPeriod { PacketId = packet.RecId, GameTypeId = 1, GameDateBegin = new DateTime(2031, 6, 1), GameDateEnd = new DateTime(2031, 6, 30), Price = price });
         }
 
-        /// <summary>Behind the licence check: TUI's hotel reservation G1 at Sun Beach (5-12 June 2031) of its guest
-        /// Anna Schmidt, and the golf course, in BelteTixMain's hotel list.</summary>
-        static (Operator tui, Hotel course) HotelGuest()
+        /// <summary>Behind the licence check: TUI's hotel reservation G1 at Sun Beach (5-12 June 2031) of its stored guest
+        /// Mrs Anna Schmidt of Germany (and Mr Tom Schmidt when asked), and the golf course, in BelteTixMain's hotel list.</summary>
+        static (Operator tui, Hotel course) HotelGuest(bool couple = false)
         {
             TestSession.Start();
+            ReservationEditGuestsTests.GuestCodes();
             var tui = ReportData.Operator("TUI");
             var course = ReportData.Hotel("Golf Club");
-            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, guests: ReportData.Guest("Anna", "Schmidt"));
+            var guests = new[] { ("Mrs", "Anna"), ("Mr", "Tom") }.Take(couple ? 2 : 1).Select(g =>
+            {
+                var guest = ReportData.Guest(g.Item2, "Schmidt");
+                guest.Titler = g.Item1;
+                guest.Country = g.Item2 == "Anna" ? 49 : (int?)null;
+                return new ReservationDetailCustomer { CustomerId = BelteTixMain.rClient.UpdateCustomer(guest).RecId };
+            }).ToList();
+            ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationDetailCustomers = guests);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             return (tui, course);
         }
 
-        [Fact]
-        public void A_game_of_a_hotel_guest_is_saved_with_its_prices_from_the_courses_golf_packets()
+        /// <summary>The card's guests as its guest grid shows them: title, first and last name, country; no cell of the grid
+        /// shows a record's type name.</summary>
+        static string[] Guests(GolfReservationEdit card)
         {
-            var (tui, course) = HotelGuest();
+            var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+            var rows = Enumerable.Range(0, guests.RowCount).ToList();
+            Assert.DoesNotContain(rows.SelectMany(i => guests.VisibleColumns.Select(c => guests.GetRowCellDisplayText(i, c))), text => text.StartsWith("BelteTix."));
+            return rows.Select(i => string.Join(" ", new[] { "colCustomer", "colCustomer1", "colCustomer2", "colCustomer5" }.Select(c => guests.GetRowCellDisplayText(i, guests.Columns.ColumnByName(c))).Where(t => t.Length > 0))).ToArray();
+        }
+
+        [Fact]
+        public void A_game_of_two_hotel_guests_is_saved_once_for_each_with_its_prices_from_the_courses_golf_packets()
+        {
+            var (tui, course) = HotelGuest(couple: true);
             GolfPacket(course, 0, 60);
             GolfPacket(course, 1, 80);
             using (var list = new GolfReservationList())
@@ -50,6 +68,7 @@ namespace BelteTix.Tests
                 ReservationEditTests.Enter(card, "txtVoucher", "G1");
                 Field<SimpleButton>(card, "simpleButton1").PerformClick(); // the guests of the hotel reservation
                 Assert.Equal(new object[] { 1 }, ReservationEditTests.Cells(card, ("gridView4", "bndOrder"))); // numbered
+                Assert.Equal(new[] { "Mrs Anna Schmidt DE", "Mr Tom Schmidt" }, Guests(card));
 
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
                 {
@@ -57,7 +76,7 @@ namespace BelteTix.Tests
                     Field<LookUpEdit>(wizard, "courseLookUpEdit").EditValue = course.RecId;
                     Field<SpinEdit>(wizard, "gameTypeSpinEdit").EditValue = 1;
                     Field<DateEdit>(wizard, "gameDateEdit").EditValue = new DateTime(2031, 6, 6);
-                    wizard.Players.Single().Check = true;
+                    wizard.Players.ForEach(p => p.Check = true);
                     wizard.Add();
                 });
                 var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
@@ -67,11 +86,9 @@ namespace BelteTix.Tests
             }
             var stored = BelteTixMain.rClient.GetReservationForGolf(BelteTixMain.rClient.GetGolfReservationlist().Single().RecId);
             Assert.Equal("G1", stored.Voucher);
-            var game = stored.GolfReservationDetails.Single();
-            Assert.Equal(new DateTime(2031, 6, 6), game.GameDate);
-            Assert.Equal(60, game.Price);
-            Assert.Equal(80, game.SalePrice);
-            Assert.Equal(game.CustomerId, stored.GolfReservationCustomers.Single().CustomerId);
+            // one game for each guest
+            Assert.Equal(stored.GolfReservationCustomers.Select(c => c.CustomerId.Value).OrderBy(id => id), stored.GolfReservationDetails.Select(g => g.CustomerId).OrderBy(id => id));
+            Assert.All(stored.GolfReservationDetails, game => Assert.Equal((new DateTime(2031, 6, 6), 60m, 80m), (game.GameDate.Value, game.Price, game.SalePrice)));
         }
         [Fact]
         public void A_booking_without_an_operator_or_a_voucher_is_refused_and_a_game_without_golf_packets_is_saved_unpriced_with_a_warning()
@@ -126,6 +143,10 @@ namespace BelteTix.Tests
                 list.gridView1.FocusedRowHandle = 0;
                 list.editItem.PerformClick();
                 var card = Application.OpenForms.OfType<GolfReservationEdit>().Single();
+                Assert.Equal(new[] { "Anna Schmidt" }, Guests(card));
+                var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                guests.FocusedRowHandle = 0;
+                guests.SetRowCellValue(0, guests.Columns.ColumnByName("colCustomer1"), "Anne"); // renamed in the grid
                 var games = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "bandedGridView1");
                 Assert.Equal(2, games.RowCount);
                 games.FocusedRowHandle = Enumerable.Range(0, 2).Single(i => ((GolfReservationDetail)games.GetRow(i)).GameDate == new DateTime(2031, 6, 8));
@@ -135,6 +156,7 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
             }
             var kept = Assert.Single(BelteTixMain.rClient.GetReservationForGolf(booking.RecId).GolfReservationDetails);
+            Assert.Equal("Anne", BelteTixMain.rClient.GetCustomer(guest.RecId).FirstName);
             Assert.Equal(new DateTime(2031, 6, 6), kept.GameDate);
         }
     }
