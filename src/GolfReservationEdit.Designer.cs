@@ -257,8 +257,6 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colCustomer3);
             this.colCustomer3.Visible = true;
             this.bandedGridColumn1.Name = "bandedGridColumn1";
-            this.gridView4.Columns.Add(this.bandedGridColumn1);
-            this.bandedGridColumn1.Visible = true;
             this.colCustomer4.Name = "colCustomer4";
             this.colCustomerId.FieldName = "CustomerId";
             this.colCustomerId.Name = "colCustomerId";
