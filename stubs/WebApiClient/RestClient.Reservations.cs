@@ -282,27 +282,41 @@ namespace BelteTix.WebApiClient
             var voucher = S(r, "Voucher");
             if (voucher.Length > 0 && Any<Reservation>(Eq("Voucher", voucher), Eq("OperatorId", N(r, "OperatorId")), Not(IdIs(IdOf(r)))))
                 return Fail("Bu voucher başka bir rezervasyonda var");
-            foreach (var guest in (r.ReservationCustomers ?? new List<ReservationCustomer>()).Where(c => c.CustomerId < 0 && c.Customer != null))
+            SaveGuestCustomers(r.ReservationCustomers, (temp, id) =>
             {
-                int temp = guest.CustomerId.Value;
-                guest.CustomerId = guest.Customer.RecId = Save(guest.Customer).RecId;
                 foreach (var room in (r.ReservationDetails ?? new List<ReservationDetail>()).SelectMany(d => d.ReservationDetailCustomers ?? new List<ReservationDetailCustomer>()).Where(c => c.CustomerId == temp))
                 {
-                    room.CustomerId = guest.CustomerId;
+                    room.CustomerId = id;
                     foreach (var service in (room.ReservationExtraServices ?? new List<ReservationExtraService>()).Where(s => s.CustomerId == temp))
-                        service.CustomerId = guest.CustomerId.Value;
+                        service.CustomerId = id;
                 }
-            }
-            foreach (var guest in (r.ReservationCustomers ?? new List<ReservationCustomer>()).Where(c => c.CustomerId > 0 && c.Customer?.State == State.Modified).ToList())
-            {
-                guest.Customer.State = State.Unchanged;
-                Save(guest.Customer);
-            }
+            });
             (r.ReservationDetails ?? new List<ReservationDetail>()).ForEach(d => { LineCurrencies(d); LinePrices(d); });
             var saved = Put(r);
             if (IsOk(saved))
                 ReservationTransfers((int)saved.RecId);
             return saved;
+        }
+        /// <summary>Stores the guests' customers (guests: rows with a CustomerId and a Customer): a new guest, sent with a temporary
+        /// negative customer id, is stored as a customer and the guest and its customer take the new id, which moved(temporary, new)
+        /// hands on to the other rows that name the temporary one; a stored guest whose customer is marked changed has it updated.</summary>
+        void SaveGuestCustomers(IEnumerable<object> guests, Action<int, int> moved = null)
+        {
+            foreach (var guest in (guests ?? new List<object>()).ToList())
+            {
+                var customer = V(guest, "Customer") as Customer;
+                int temp = (int)N(guest, "CustomerId");
+                if (customer != null && temp < 0)
+                {
+                    Set(guest, "CustomerId", customer.RecId = Save(customer).RecId);
+                    moved?.Invoke(temp, customer.RecId);
+                }
+                else if (customer?.State == State.Modified && temp > 0)
+                {
+                    customer.State = State.Unchanged;
+                    Save(customer);
+                }
+            }
         }
         /// <summary>Stores the line's changed buy and sale amounts on its reservation detail.</summary>
         public returnMessage UpdateReservationDetail(ReservationDetail detail)

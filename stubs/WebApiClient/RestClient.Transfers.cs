@@ -310,9 +310,12 @@ namespace BelteTix.WebApiClient
         /// <summary>Marks a transfer guest row (by its Sira number) no-show (1) or shown (0).</summary>
         public void UpdateNoShow(int recId, int noShow, bool departure) => Edit<TransferInfo>(Where<TransferInfo>(t => t.CustomerDetail != null && t.CustomerDetail.Any(c => c.Sira == recId)),
             t => t.CustomerDetail.Where(c => c.Sira == recId).ToList().ForEach(c => c.NoShow = noShow.ToString()));
-        /// <summary>Stores the transfer-only booking with its guests, and the transfer rows of their arrivals and departures.</summary>
+        /// <summary>Stores the transfer-only booking with its guests (a new guest, sent with a temporary negative customer id, stored
+        /// as a customer and its guest row pointed at it; a stored guest whose customer is marked changed has its customer updated),
+        /// and the transfer rows of their arrivals and departures.</summary>
         public returnMessage UpdateOnlyTransfer(OnlyTransfer o)
         {
+            SaveGuestCustomers(o?.OnlyTransferCustomers);
             var saved = Put(o);
             if (IsOk(saved))
                 OnlyTransferTransfers((int)saved.RecId);

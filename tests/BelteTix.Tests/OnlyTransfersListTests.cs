@@ -203,10 +203,20 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR3", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
                 var stored = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR3").OnlyTransferCustomers;
                 Assert.Equal(new[] { ("Mrs", "Ayse", "Kaya", (int?)49) }, stored.Select(g => (g.Customer.Titler, g.Customer.FirstName, g.Customer.LastName, g.Customer.Country)));
-                // the booking opened again shows the guest with the country's code
+                // the booking opened again shows the guest with the country's code and the number of the customer it is stored as
                 card = OpenFirst(list, tui);
-                Assert.Equal(new[] { "Mrs", "Ayse", "Kaya", "DE" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4"), 0, "Ünvan", "Adı", "Soyadı", "Ülke"));
+                var shown = GridUser.Shown(Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4"), 0, "Ünvan", "Adı", "Soyadı", "Ülke", "Müşteri No");
+                Assert.Equal(new[] { "Mrs", "Ayse", "Kaya", "DE" }, shown.Take(4));
                 card.Dispose();
+                // a guest typed into another booking is a customer of its own
+                card = NewCard(list);
+                guests = NewGuest(card);
+                guests.SetFocusedRowCellValue("ArrTransfer", 0);
+                guests.SetFocusedRowCellValue("DepTransfer", 0);
+                guests.UpdateCurrentRow();
+                Save(card, tui, "TR5", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                int other = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR5").OnlyTransferCustomers.Single().CustomerId.Value;
+                Assert.Equal(new[] { "Kaya", "Kaya" }, new[] { int.Parse(shown[4]), other }.Distinct().Select(id => BelteTixMain.rClient.GetCustomer(id)?.LastName));
             }
         }
         [Fact]
