@@ -375,14 +375,11 @@ namespace BelteTix.WebApiClient
                 t => (t.CustomerDetail ?? new List<TransferCustomers>()).Where(c => ids.Contains(transfer ? c.ReservationId : c.ReservationDetailId ?? 0)).ToList().ForEach(c => c.TransferRemark = remark));
             return Ok();
         }
-        /// <summary>Stores the golf reservation with its guests and games; a guest whose customer is marked changed has its customer updated.</summary>
+        /// <summary>Stores the golf reservation with its guests and games (a new guest, sent with a temporary negative customer id, stored as a
+        /// customer and its games pointed at it; a guest whose customer is marked changed has its customer updated).</summary>
         public returnMessage UpdateReservationForGolf(GolfReservation r)
         {
-            foreach (var guest in (r.GolfReservationCustomers ?? new List<GolfReservationCustomer>()).Where(c => c.CustomerId > 0 && c.Customer?.State == State.Modified).ToList())
-            {
-                guest.Customer.State = State.Unchanged;
-                Save(guest.Customer);
-            }
+            SaveGuestCustomers(r.GolfReservationCustomers, (temp, id) => (r.GolfReservationDetails ?? new List<GolfReservationDetail>()).Where(d => d.CustomerId == temp).ToList().ForEach(d => d.CustomerId = id));
             return Put(r);
         }
         /// <summary>Claims (lock) or releases a reservation for the user. ErrorType 1 with the holder's code when another user holds it; a reservation may be named by voucher when its id is 0.</summary>
