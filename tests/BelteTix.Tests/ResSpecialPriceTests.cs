@@ -79,6 +79,7 @@ namespace BelteTix.Tests
                     // the stay's lines each once: the total of each side (buy, sale) and direction (stay, arrival, departure)
                     Assert.Equal(6, Lines(form).Select(l => (l.BuySale, l.RoundTrip)).Distinct().Count());
                     Assert.Equal(6, Lines(form).Count);
+                    Assert.Equal("", Field<DevExpress.XtraEditors.DateEdit>(form, "BuyDueDate").Text); // the stay has no due date
                     var buy = FocusBuy(form);
                     Assert.Equal(440, buy.Amount);
                     Assert.Equal("440", Field<GridView>(form, "gridView3").GetFocusedRowCellDisplayText("Amount")); // its amount cell

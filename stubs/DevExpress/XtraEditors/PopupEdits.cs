@@ -104,7 +104,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPopupBaseAutoSearchEdit Properties => (RepositoryItemPopupBaseAutoSearchEdit)base.Properties;
     }
 
-    /// <summary>A date editor hosting a DateTimePicker; EditValue is a DateTime or null (shown blank).</summary>
+    /// <summary>A date editor hosting a DateTimePicker; EditValue is a DateTime or null (null and the null date, DateTime.MinValue, shown blank).</summary>
     public partial class DateEdit : PopupBaseEdit
     {
         public DateEdit()
@@ -113,14 +113,14 @@ namespace DevExpress.XtraEditors
             p.Format = DateTimePickerFormat.Custom;
             p.ValueChanged += (s, e) => { if (!UpdatingInner) InnerChanged(FromPicker(p.Value)); };
             // A date picked while the editor is empty may equal the picker's hidden value (no ValueChanged).
-            p.CloseUp += (s, e) => { if (EditValue == null) InnerChanged(FromPicker(p.Value)); };
+            p.CloseUp += (s, e) => { if (IsNullDate(EditValue)) InnerChanged(FromPicker(p.Value)); };
             RefreshInner();
         }
 
         /// <summary>The shown date text ("" when empty).</summary>
         public override string Text
         {
-            get => Inner == null ? "" : EditValue is DateTime d ? d.ToString(ToPickerFormat(FormatString)) : "";
+            get => Inner == null || IsNullDate(EditValue) ? "" : ((DateTime)EditValue).ToString(ToPickerFormat(FormatString));
             set => base.Text = value;
         }
 
@@ -217,10 +217,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Empty: no date, or the null date (DateTime.MinValue), which the editor shows as empty.</summary>
+        static bool IsNullDate(object value) => !(value is DateTime d) || d == DateTime.MinValue;
+
         protected override void ShowValue(object value)
         {
             var p = Picker;
-            if (value is DateTime d)
+            if (value is DateTime d && !IsNullDate(d))
             {
                 p.CustomFormat = ToPickerFormat(FormatString);
                 if (d < p.MinDate) d = p.MinDate;
