@@ -175,6 +175,10 @@ namespace BelteTix
             this.colCurrencyId.Name = "colCurrencyId";
             this.gridView3.Columns.Add(this.colCurrencyId);
             this.colCurrencyId.Visible = true;
+            this.colCurrencyId.ColumnEdit = this.repositoryItemLookUpEdit10;
+            this.repositoryItemLookUpEdit10.DataSource = this.bindingSource2;
+            this.repositoryItemLookUpEdit10.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit10.DisplayMember = "CurencyCode";
             this.gridControl1.MainView = this.gridView4;
             this.colStayDay.FieldName = "StayDay";
             this.colStayDay.Name = "colStayDay";

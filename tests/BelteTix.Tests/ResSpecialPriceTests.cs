@@ -82,7 +82,10 @@ namespace BelteTix.Tests
                     Assert.Equal("", Field<DevExpress.XtraEditors.DateEdit>(form, "BuyDueDate").Text); // the stay has no due date
                     var buy = FocusBuy(form);
                     Assert.Equal(440, buy.Amount);
-                    Assert.Equal("440", Field<GridView>(form, "gridView3").GetFocusedRowCellDisplayText("Amount")); // its amount cell
+                    var prices = Field<GridView>(form, "gridView3");
+                    Assert.Equal("440", prices.GetFocusedRowCellDisplayText("Amount")); // its amount cell
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "CurrencyId", BelteTixMain.currencyList.Single(c => c.CurencyCode == "EUR").RecId);
+                    Assert.Equal("EUR", prices.GetFocusedRowCellDisplayText("CurrencyId")); // its currency cell, given the currency
                     buy.Amount = 600;
                     Save(form);
                 });
