@@ -10,16 +10,6 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>The reservation as the card reads it: each detail with its invoice lines (those stored with it,
-        /// else the stored lines of the detail's id), which tell whether its buy or sale side is locked.</summary>
-        Reservation WithInvoiceLines(Reservation r)
-        {
-            foreach (var d in r?.ReservationDetails ?? new List<ReservationDetail>())
-                if (d.InvoiceCalcControls == null)
-                    d.InvoiceCalcControls = Rows<InvoiceCalcControl>(Eq("ResDetailId", d.RecId));
-            return r;
-        }
-
         public FreeRoomInfo GetFreeRoom(int recId) => ById<FreeRoomInfo>(recId);
         public returnMessage UpdateFreeRoom(FreeRoomInfo freeRoom) => Put(freeRoom);
 

@@ -155,7 +155,7 @@ namespace BelteTix.WebApiClient
         public List<ReservationDetailCustomer> GetReservationDetailCustomers(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId));
         public GolfReservation GetReservationForGolf(int recId) => ById<GolfReservation>(recId);
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
-        public Reservation GetReservationService1(int recId) => WithInvoiceLines(ById<Reservation>(recId));
+        public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
         public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(RoomOrderLine).ToList();
         /// <summary>A stay as a room order line: its id, hotel (and fax), and its reservation's voucher and operator.</summary>
         RoomOrderReport RoomOrderLine(ReservationDetail d)
@@ -228,27 +228,20 @@ namespace BelteTix.WebApiClient
         /// <summary>The reservation details priced with the packet whose price the packet no longer gives.</summary>
         public List<ReservationDetailInfo> IsChangedReservationPrice(BuyPacketInfo pkt) => GetReservationDetailbyPacket(new List<int> { (int)IdOf(pkt) });
         public bool IsMatch(int reservationDetailId) => Any<InvoiceMatch>(Eq("ResDetailId", reservationDetailId));
-        /// <summary>Locks (kind 1) or unlocks (kind 0) the invoice controls for the user, those stored on their own
-        /// and those a reservation detail holds; ErrorType 1 when another user holds one that is to be locked.</summary>
+        /// <summary>Locks (kind 1) or unlocks (kind 0) the invoice controls for the user; ErrorType 1 when another user holds one that is to be locked.</summary>
         public returnMessage LockAndControlInvoice(List<int> ids, bool lockIt, bool control, int kind, string userCode, bool force, bool payment)
         {
             bool locking = lockIt && kind == 1;
-            bool Listed(InvoiceCalcControl c) => ids.Contains(c.RecId);
-            var inDetails = Rows<ReservationDetail>(r => (((ReservationDetail)r).InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Any(Listed));
-            var held = Rows<InvoiceCalcControl>(IdIn(ids)).Concat(inDetails.SelectMany(d => d.InvoiceCalcControls.Where(Listed)))
-                .FirstOrDefault(c => S(c, "LockUser").Length > 0 && S(c, "LockUser") != userCode);
+            var held = Rows<InvoiceCalcControl>(IdIn(ids)).FirstOrDefault(c => S(c, "LockUser").Length > 0 && S(c, "LockUser") != userCode);
             if (held != null && locking && !force)
                 return Fail(S(held, "LockUser") + " kilitlemiş", 1);
-            void Change(InvoiceCalcControl c) { c.Lock = locking; c.LockUser = locking ? userCode : null; }
-            Edit<InvoiceCalcControl>(IdIn(ids), Change);
-            Edit<ReservationDetail>(IdIn(inDetails.Select(d => d.RecId)), d => (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(Listed).ToList().ForEach(Change));
+            Edit<InvoiceCalcControl>(IdIn(ids), c => { c.Lock = locking; c.LockUser = locking ? userCode : null; });
             return Ok();
         }
-        /// <summary>Locks (or unlocks) the invoice lines of the side (0 buy, 1 sale) of the stays: those stored on their own and those kept in the stay.</summary>
+        /// <summary>Locks (or unlocks) the invoice lines of the side (0 buy, 1 sale) of the stays.</summary>
         public returnMessage LockInvoiceControlFromReservation(List<int> reservationDetailIds, bool lockIt, byte buySale)
         {
             Edit<InvoiceCalcControl>(In("ResDetailId", reservationDetailIds), Eq("BuySale", buySale), c => c.Lock = lockIt);
-            Edit<ReservationDetail>(IdIn(reservationDetailIds), d => (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(c => c.BuySale == buySale).ToList().ForEach(c => c.Lock = lockIt));
             return Ok();
         }
         public returnMessage RemoveHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("RemoveHandlingFee", true));
