@@ -43,16 +43,6 @@ namespace BelteTix.Tests
             return (tui, course);
         }
 
-        /// <summary>The card's guests as its guest grid shows them: title, first and last name, country; no cell of the grid
-        /// shows a record's type name.</summary>
-        static string[] Guests(GolfReservationEdit card)
-        {
-            var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
-            var rows = Enumerable.Range(0, guests.RowCount).ToList();
-            Assert.DoesNotContain(rows.SelectMany(i => guests.VisibleColumns.Select(c => guests.GetRowCellDisplayText(i, c))), text => text.StartsWith("BelteTix."));
-            return rows.Select(i => string.Join(" ", new[] { "colCustomer", "colCustomer1", "colCustomer2", "colCustomer5" }.Select(c => guests.GetRowCellDisplayText(i, guests.Columns.ColumnByName(c))).Where(t => t.Length > 0))).ToArray();
-        }
-
         [Fact]
         public void A_game_of_two_hotel_guests_is_saved_once_for_each_with_its_prices_from_the_courses_golf_packets()
         {
@@ -68,7 +58,7 @@ namespace BelteTix.Tests
                 ReservationEditTests.Enter(card, "txtVoucher", "G1");
                 Field<SimpleButton>(card, "simpleButton1").PerformClick(); // the guests of the hotel reservation
                 Assert.Equal(new object[] { 1 }, ReservationEditTests.Cells(card, ("gridView4", "bndOrder"))); // numbered
-                Assert.Equal(new[] { "Mrs Anna Schmidt DE", "Mr Tom Schmidt" }, Guests(card));
+                Assert.Equal(new[] { "Mrs Anna Schmidt DE", "Mr Tom Schmidt" }, ReservationOperatorListTests.Guests(card));
 
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
                 {
@@ -143,7 +133,7 @@ namespace BelteTix.Tests
                 list.gridView1.FocusedRowHandle = 0;
                 list.editItem.PerformClick();
                 var card = Application.OpenForms.OfType<GolfReservationEdit>().Single();
-                Assert.Equal(new[] { "Anna Schmidt" }, Guests(card));
+                Assert.Equal(new[] { "Anna Schmidt" }, ReservationOperatorListTests.Guests(card));
                 var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
                 guests.FocusedRowHandle = 0;
                 guests.SetRowCellValue(0, guests.Columns.ColumnByName("colCustomer1"), "Anne"); // renamed in the grid

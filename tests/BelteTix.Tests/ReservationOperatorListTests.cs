@@ -92,14 +92,14 @@ namespace BelteTix.Tests
             }
         }
 
-        /// <summary>The card's guests as its guest grid shows them: title, first and last name, country and arrival and
-        /// departure hotel; no cell of the grid shows a record's type name.</summary>
-        static string[] Guests(ReservationOperatorEdit card)
+        /// <summary>A card's guests as its guest grid (gridView4) shows them: title, first and last name, country and the further
+        /// columns asked, each row's non-empty cells joined; no cell of the grid shows a record's type name.</summary>
+        internal static string[] Guests(Form card, params string[] more)
         {
             var guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
             var rows = Enumerable.Range(0, guests.RowCount).ToList();
             Assert.DoesNotContain(rows.SelectMany(i => guests.VisibleColumns.Select(c => guests.GetRowCellDisplayText(i, c))), text => text.StartsWith("BelteTix."));
-            return rows.Select(i => string.Join(" ", new[] { "colCustomer", "colCustomer1", "colCustomer2", "colCustomer5", "colSrc2ID", "colTrg2ID" }
+            return rows.Select(i => string.Join(" ", new[] { "colCustomer", "colCustomer1", "colCustomer2", "colCustomer5" }.Concat(more)
                 .Select(c => guests.GetRowCellDisplayText(i, guests.Columns.ColumnByName(c))).Where(t => t.Length > 0))).ToArray();
         }
 
@@ -135,7 +135,7 @@ namespace BelteTix.Tests
                 foreach (var (column, text) in new[] { ("colCustomer5", "DE"), ("colSrc2ID", "SUN"), ("colTrg2ID", "SUN"), ("colSrcTransferType", "Shuttle"), ("colTrgTransferType", "Shuttle") })
                     GridUser.Pick(guests, column, text);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
-                Assert.Equal(family, Guests(card));
+                Assert.Equal(family, Guests(card, "colSrc2ID", "colTrg2ID"));
                 Save(card, tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
                 Assert.Single(Listed(list));
@@ -144,7 +144,7 @@ namespace BelteTix.Tests
                 Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
                 card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
                 Assert.Equal("OP1", Field<TextEdit>(card, "txtVoucher").Text);
-                Assert.Equal(family, Guests(card));
+                Assert.Equal(family, Guests(card, "colSrc2ID", "colTrg2ID"));
                 guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
                 guests.FocusedRowHandle = 1;
                 guests.SetRowCellValue(1, guests.Columns.ColumnByName("colCustomer1"), "Idun"); // Mrs Ida renamed in the grid
