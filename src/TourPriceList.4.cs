@@ -214,18 +214,18 @@ namespace BelteTix
 					// The ids are filtered again by the supplier value currently in the focused
 					// cell, so only prices of that supplier reach the list.
 					List<int?> oServices = supplierPricelistBySupplier.AsEnumerable().Where((SupplierPrice cl) => cl.SupplierId == (int?)bandedGridView1.GetFocusedRowCellValue(colSupplierId1)).Select((SupplierPrice cl) => cl.ServiceId).ToList();
-					// The projection gives the lookup Kod, Adı and RecId columns. RecId is the
-					// value matched against the service id.
+					// The projection gives the lookup ServiceCode, ServiceName and RecId columns, as its
+					// other fillings do. RecId is the value matched against the service id.
 					serviceBindingSource.DataSource = (from cl in BelteTixMain.ServiceList.Where((Service cl) => oServices.Contains(cl.RecId)).Select((Service cl) => new
 					{
-						Kod = cl.ServiceCode,
-						Adı = cl.ServiceName,
+						ServiceCode = cl.ServiceCode,
+						ServiceName = cl.ServiceName,
 						RecId = cl.RecId
 					})
 													   select new
 													   {
-														   Kod = cl.Kod,
-														   Adı = cl.Adı,
+														   ServiceCode = cl.ServiceCode,
+														   ServiceName = cl.ServiceName,
 														   RecId = cl.RecId
 													   }).ToList();
 				}

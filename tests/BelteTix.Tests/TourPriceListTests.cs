@@ -68,6 +68,13 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             var tour = StoredTour();
+            tour.Authority = TestSession.Grant("Tours"); // a tour the user may edit
+            BelteTixMain.rClient.UpdateTour(tour);
+            var supplier = TourData.Supplier("BUS", "Otobüs");
+            var service = StoreSeed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
+            BelteTixMain.ServiceList = new List<Service> { service };
+            BelteTixMain.rClient.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, State = State.Added });
+            ReportData.Operator("Tui");
             using (var f = Open())
             {
                 Assert.Empty(TypePrice(f, 45, June, June.AddDays(29)));
@@ -76,6 +83,12 @@ namespace BelteTix.Tests
                 Assert.Equal(tour.Currency, stored.Currency);
                 Assert.Equal(June.AddDays(29), stored.EndDate);
                 Assert.Equal(stored.RecId, Prices(f).Single().RecId);
+                // the price's supplier, one of its services and an operator picked by name: the row shows them so
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                GridUser.Pick(view, "colSupplierId1", "Otobüs");
+                GridUser.Pick(view, "colServiceId", "Transfer");
+                GridUser.Pick(view, "colOperatorId", "Tui");
+                Assert.Equal(new[] { "Otobüs", "Transfer", "Tui" }, GridUser.Shown(view, 0, "Esnaf", "Hizmet", "Operatör"));
             }
         }
 
