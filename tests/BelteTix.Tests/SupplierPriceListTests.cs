@@ -88,6 +88,7 @@ namespace BelteTix.Tests
                     list.Show();
                     Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 1);
                     var view = Field<BandedGridView>(list, "bandedGridView1");
+                    Assert.Equal("Transfer", view.GetRowCellDisplayText(0, "ServiceId")); // the stored price's service, by name
                     List<string> Enter(DateTime from, DateTime to, int adult)
                     {
                         view.FocusedRowHandle = GridControl.NewItemRowHandle;
