@@ -518,6 +518,11 @@ namespace BelteTix
             this.colCurrencyId.Name = "colCurrencyId";
             this.gridView1.Columns.Add(this.colCurrencyId);
             this.colCurrencyId.Visible = true;
+            this.colCurrencyId.Caption = "Döviz";
+            this.colCurrencyId.ColumnEdit = this.repositoryItemLookUpEdit2;
+            this.repositoryItemLookUpEdit2.DataSource = this.currencyBindingSource;
+            this.repositoryItemLookUpEdit2.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit2.DisplayMember = "CurencyCode";
             this.colPacketRemark1.FieldName = "PacketRemark";
             this.colPacketRemark1.Name = "colPacketRemark1";
             this.gridView1.Columns.Add(this.colPacketRemark1);

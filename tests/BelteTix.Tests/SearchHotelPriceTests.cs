@@ -17,6 +17,8 @@ namespace BelteTix.Tests
         public void Stays_of_each_check_in_day_and_length_are_priced_from_the_contract()
         {
             var (hotel, op) = SearchTests.Stored();
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" }); // the contract's currency (1)
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             using (var search = new SearchHotelPrice())
             {
                 search.Show();
@@ -37,6 +39,7 @@ namespace BelteTix.Tests
                 // check-in the 14th or 15th, 2 or 3 nights: 14-16 210+210, 14-17 +255, 15-17 210+255, 15-18 +255
                 Assert.Equal(new double?[] { 420, 675, 465, 720 }, found.Select(p => p.Price).ToArray());
                 Assert.All(found, p => Assert.Equal(hotel.RecId, p.HotelId));
+                Assert.Equal("EUR", GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridView1"), 0, "Döviz").Single()); // the price's currency by its code
             }
         }
 
