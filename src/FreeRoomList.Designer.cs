@@ -535,6 +535,11 @@ namespace BelteTix
             this.colBoardId.Name = "colBoardId";
             this.gridView4.Columns.Add(this.colBoardId);
             this.colBoardId.Visible = true;
+            this.colBoardId.Caption = "Pansiyon";
+            this.colBoardId.ColumnEdit = this.repositoryItemLookUpEdit26;
+            this.repositoryItemLookUpEdit26.DataSource = this.BoardbindingSource;
+            this.repositoryItemLookUpEdit26.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit26.DisplayMember = "Code";
             this.colReservationType.FieldName = "ReservationType";
             this.colReservationType.Name = "colReservationType";
             this.gridView4.Columns.Add(this.colReservationType);
