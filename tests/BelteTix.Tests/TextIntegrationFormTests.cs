@@ -421,6 +421,9 @@ namespace BelteTix.Tests
                         var match = (TextIntegrationMatch)d;
                         stored = TestSession.Field<GridView>(match, "gridView1").RowCount;
                         file = TestSession.Field<GridView>(match, "gridView2").RowCount;
+                        // each side's room shows its hotel, room and board by name
+                        foreach (var side in new[] { "gridView1", "gridView2" })
+                            Assert.Equal(new[] { "Sea Hotel", "Double", "AI" }, GridUser.Shown(TestSession.Field<GridView>(match, side), 0, "Otel", "Oda Tipi", "Pansiyon"));
                         // Match all: the stored room is paired with the file's and its guests with theirs.
                         TestSession.Find<DevExpress.XtraEditors.SimpleButton>(match, "simpleButton1").PerformClick();
                         TestSession.Field<DevExpress.XtraBars.BarButtonItem>(match, "barButtonItem1").PerformClick();
