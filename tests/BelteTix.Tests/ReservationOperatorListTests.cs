@@ -103,6 +103,21 @@ namespace BelteTix.Tests
                 .Select(c => guests.GetRowCellDisplayText(i, guests.Columns.ColumnByName(c))).Where(t => t.Length > 0))).ToArray();
         }
 
+        /// <summary>The texts a grid view paints in the column's cells (as the screen's CustomDrawCell leaves them), row by row,
+        /// the column scrolled into view.</summary>
+        internal static string[] Painted(DevExpress.XtraGrid.Views.Grid.GridView view, string column)
+        {
+            var painted = new Dictionary<int, string>();
+            DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler paint = (o, e) => { if (e.Column.Name == column) painted[e.RowHandle] = e.DisplayText; };
+            view.CustomDrawCell += paint;
+            view.FocusedColumn = view.Columns.ColumnByName(column);
+            var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+            using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
+                grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            view.CustomDrawCell -= paint;
+            return Enumerable.Range(0, view.RowCount).Select(h => painted.TryGetValue(h, out var text) ? text : null).ToArray();
+        }
+
         [Fact]
         public void A_listed_reservation_opened_from_the_list_is_changed_and_saved()
         {
@@ -135,6 +150,11 @@ namespace BelteTix.Tests
                 foreach (var (column, text) in new[] { ("colCustomer5", "DE"), ("colSrc2ID", "SUN"), ("colTrg2ID", "SUN"), ("colSrcTransferType", "Shuttle"), ("colTrgTransferType", "Shuttle") })
                     GridUser.Pick(guests, column, text);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => guests.UpdateCurrentRow()));
+                guests.FocusedRowHandle = 1;
+                guests.SetRowCellValue(1, guests.Columns.ColumnByName("colCustomer3"), new DateTime(1982, 9, 21)); // Mrs Ida's birth date typed in
+                // the typed birth date shows; the guests of a typed age (the child, the infant) or none have none
+                var birthDates = new[] { "", "21.09.1982", "", "", "" };
+                Assert.Equal(birthDates, Painted(guests, "colCustomer3"));
                 Assert.Equal(family, Guests(card, "colSrc2ID", "colTrg2ID"));
                 Save(card, tui, "OP1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
@@ -146,6 +166,7 @@ namespace BelteTix.Tests
                 Assert.Equal("OP1", Field<TextEdit>(card, "txtVoucher").Text);
                 Assert.Equal(family, Guests(card, "colSrc2ID", "colTrg2ID"));
                 guests = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                Assert.Equal(birthDates, Painted(guests, "colCustomer3"));
                 guests.FocusedRowHandle = 1;
                 guests.SetRowCellValue(1, guests.Columns.ColumnByName("colCustomer1"), "Idun"); // Mrs Ida renamed in the grid
                 Save(card, tui, "OP1-B", new DateTime(2031, 7, 2), new DateTime(2031, 7, 10));
