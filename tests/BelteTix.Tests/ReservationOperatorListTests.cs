@@ -320,6 +320,7 @@ namespace BelteTix.Tests
             var tui = ReportData.Operator("TUI");
             var guest = ReportData.Guest("Ayşe", "Yılmaz", new DateTime(1985, 3, 4));
             guest.Titler = "Mrs"; // a guest added on the card has the title its wizard gives
+            guest.PassNo = "NO8841207";
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             // a stored service with its guest, who is the reservation's guest
             var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP1", new DateTime(2031, 6, 5), 7, 2, more: d =>
@@ -345,6 +346,7 @@ namespace BelteTix.Tests
                 var found = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
                 Assert.Equal(1, found.RowCount);
                 Assert.DoesNotContain(found.VisibleColumns, c => found.GetRowCellDisplayText(0, c).Length == 0);
+                Assert.Equal("NO8841207", found.GetRowCellDisplayText(0, "PassNo"));
                 tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage1");
 
                 Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;

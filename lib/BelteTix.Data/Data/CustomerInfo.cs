@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public int? HotelID { get; set; }
         public int? IsOnlyTransfer { get; set; }
         public string LastName { get; set; }
-        public int PassNo { get; set; }
+        public string PassNo { get; set; }
         public int RecId { get; set; }
         public int? ReservationDetailId { get; set; }
         public int? ReservationId { get; set; }
