@@ -1228,6 +1228,12 @@ namespace BelteTix
                 typeLookup.ValueMember = "RecId";
                 typeLookup.DisplayMember = "Remark";
             }
+            // the stay's board, by its code
+            this.colBoardId.Caption = "Pansiyon";
+            this.colBoardId.ColumnEdit = this.repositoryItemLookUpEdit4;
+            this.repositoryItemLookUpEdit4.DataSource = this.BoardbindingSource;
+            this.repositoryItemLookUpEdit4.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit4.DisplayMember = "Code";
             // the guest's country, which the guest grid asks to be chosen
             this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
             this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;

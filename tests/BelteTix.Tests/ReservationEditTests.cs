@@ -110,7 +110,10 @@ namespace BelteTix.Tests
             var hotel = ReportData.Hotel("Sun Beach");
             // two new (type 1) lines with their buy and sale stays, as the line card stores them
             void AsCard(ReservationDetail d) { d.ReservationType = 1; d.BuyCheckinDate = d.SaleCheckinDate = d.CheckinDate; d.BuyCheckOutDate = d.SaleCheckOutDate = d.CheckOutDate; }
-            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: AsCard);
+            var board = new Board { Code = "AI", Remark = "All inclusive" };
+            board.RecId = BelteTixMain.rClient.UpdateBoard(board).RecId;
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { AsCard(d); d.BoardId = board.RecId; });
             var second = ReportData.Stay(line, hotel, new DateTime(2031, 6, 5), 7, 2, d => { AsCard(d); d.OrderNumber = 2; });
             using (var list = new ReservationList())
             {
@@ -118,6 +121,7 @@ namespace BelteTix.Tests
                 var card = OpenStored(list, tui, line, authority);
                 var lines = Field<GridView>(card, "gridView6");
                 Assert.Equal(2, lines.RowCount);
+                Assert.Contains("AI", ImportDataListTests.Cells(lines, "BoardId")); // the first line's board by its code
                 lines.FocusedRowHandle = Enumerable.Range(0, lines.RowCount).Single(i => ((ReservationDetail)lines.GetRow(i)).RecId == second.RecId);
 
                 string title = null;
