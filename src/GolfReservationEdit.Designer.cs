@@ -619,6 +619,12 @@ namespace BelteTix
             this.repositoryItemLookUpEdit7.ValueMember = "RecId";
             this.repositoryItemLookUpEdit7.DisplayMember = "CountryCode";
             this.gridControl1.DataSource = this.DetailBindingSource;
+            // the game's course, by its name
+            this.colCourseId.Caption = "Saha";
+            this.colCourseId.ColumnEdit = this.repositoryItemSearchLookUpEdit7;
+            this.repositoryItemSearchLookUpEdit7.DataSource = this.CourseSource;
+            this.repositoryItemSearchLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit7.DisplayMember = "HotelName";
             this.bandedGridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.bandedGridView1_CellValueChanged);
             this.bandedGridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.bandedGridView1_CustomDrawCell);
             this.bandedGridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.bandedGridView1_FocusedRowChanged);

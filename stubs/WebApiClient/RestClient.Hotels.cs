@@ -217,8 +217,9 @@ namespace BelteTix.WebApiClient
             return Rows<Contract>(Eq("HotelId", hotelId)).Where(c => op <= 0 || !Any<ContractOperatorList>(Eq("ContractId", c.RecId)) || Any<ContractOperatorList>(Eq("ContractId", c.RecId), Eq("OperatorId", op)))
                 .SelectMany(c => Rows<ContractRoomType>(Eq("ContractId", c.RecId))).Select(t => t.HotelRoomTypeId ?? 0).Where(t => t > 0).Distinct().ToList();
         }
-        public List<HotelRoomType> GetHotelRoomTypelist(int hotelId) => Rows<HotelRoomType>(Eq("HotelId", hotelId));
-        public List<HotelRoomType> GetHotelRoomTypelistAll(List<int?> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
+        /// <summary>The hotel's room types, each with its room type (whose code the golf card shows as a game type).</summary>
+        public List<HotelRoomType> GetHotelRoomTypelist(int hotelId) => GetHotelRoomTypelistAll(new List<int?> { hotelId });
+        public List<HotelRoomType> GetHotelRoomTypelistAll(List<int?> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds)).Select(r => { r.RoomType = ById<RoomType>(r.RoomTypeId ?? 0) ?? r.RoomType; return r; }).ToList();
         public void GetHotelRoomTypelistAsync(int hotelId, Action<List<HotelRoomType>> callback) => Async(() => GetHotelRoomTypelist(hotelId), callback);
         public List<HotelRoomType> GetHotelRoomTypes(List<int> hotelIds) => Rows<HotelRoomType>(In("HotelId", hotelIds));
         public List<HotelRoomType> GetHotelRoomTypesWithoudRoom() => Rows<HotelRoomType>(Eq("HotelId", 0));

@@ -15,22 +15,28 @@ namespace BelteTix.Tests
     /// course's golf packets, saved.</summary>
     public class GolfReservationEditTests
     {
-        /// <summary>The course's golf packet of the side (0 purchase, 1 sale) with one game period in June.</summary>
-        static void GolfPacket(Hotel course, short side, double price)
+        /// <summary>The course's golf packet of the side (0 purchase, 1 sale) with one game period in June of its game type.</summary>
+        static void GolfPacket(Hotel course, int gameType, short side, double price)
         {
             var packet = new Packet { HotelId = course.RecId, BuySale = side, Remark = "Golf" };
             packet.RecId = (int)BelteTixMain.rClient.UpdatePacket(packet).RecId;
-            BelteTixMain.rClient.UpdateGolfPacketPeriod(new GolfPacketPeriod { PacketId = packet.RecId, GameTypeId = 1, GameDateBegin = new DateTime(2031, 6, 1), GameDateEnd = new DateTime(2031, 6, 30), Price = price });
+            BelteTixMain.rClient.UpdateGolfPacketPeriod(new GolfPacketPeriod { PacketId = packet.RecId, GameTypeId = gameType, GameDateBegin = new DateTime(2031, 6, 1), GameDateEnd = new DateTime(2031, 6, 30), Price = price });
         }
 
         /// <summary>Behind the licence check: TUI's hotel reservation G1 at Sun Beach (5-12 June 2031) of its stored guest
-        /// Mrs Anna Schmidt of Germany (and Mr Tom Schmidt when asked), and the golf course, in BelteTixMain's hotel list.</summary>
-        static (Operator tui, Hotel course) HotelGuest(bool couple = false)
+        /// Mrs Anna Schmidt of Germany (and Mr Tom Schmidt when asked), and the golf course (a hotel of IsProduct 2) with its
+        /// game type "18 Delik" (a hotel room type), in BelteTixMain's hotel list.</summary>
+        static (Operator tui, Hotel course, int gameType) HotelGuest(bool couple = false)
         {
             TestSession.Start();
             ReservationEditGuestsTests.GuestCodes();
             var tui = ReportData.Operator("TUI");
-            var course = ReportData.Hotel("Golf Club");
+            var course = new Hotel { HotelName = "Göcek Golf Parkı", HotelCode = "GGP", IsProduct = 2 };
+            course.RecId = BelteTixMain.rClient.UpdateHotel(course).RecId;
+            var holes = new RoomType { Code = "18 Delik" };
+            holes.RecId = BelteTixMain.rClient.UpdateRoomType(holes).RecId;
+            var gameType = new HotelRoomType { HotelId = course.RecId, RoomTypeId = holes.RecId, Remark = "18 holes" };
+            gameType.RecId = BelteTixMain.rClient.UpdateHotelRoomType(gameType).RecId;
             var guests = new[] { ("Mrs", "Anna"), ("Mr", "Tom") }.Take(couple ? 2 : 1).Select(g =>
             {
                 var guest = ReportData.Guest(g.Item2, "Schmidt");
@@ -40,15 +46,15 @@ namespace BelteTix.Tests
             }).ToList();
             ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationDetailCustomers = guests);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            return (tui, course);
+            return (tui, course, gameType.RecId);
         }
 
         [Fact]
         public void A_game_of_two_hotel_guests_is_saved_once_for_each_with_its_prices_from_the_courses_golf_packets()
         {
-            var (tui, course) = HotelGuest(couple: true);
-            GolfPacket(course, 0, 60);
-            GolfPacket(course, 1, 80);
+            var (tui, course, gameType) = HotelGuest(couple: true);
+            GolfPacket(course, gameType, 0, 60);
+            GolfPacket(course, gameType, 1, 80);
             using (var list = new GolfReservationList())
             {
                 list.Show();
@@ -63,16 +69,29 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem2").PerformClick(), form =>
                 {
                     var wizard = (GolfReservationWizard)form;
-                    Field<LookUpEdit>(wizard, "courseLookUpEdit").EditValue = course.RecId;
-                    Field<SpinEdit>(wizard, "gameTypeSpinEdit").EditValue = 1;
+                    // the golf courses on a booking without games yet, and the picked course's game types
+                    GridUser.Pick(Field<LookUpEdit>(wizard, "courseLookUpEdit"), "Göcek Golf Parkı");
+                    GridUser.Pick(Field<LookUpEdit>(wizard, "gameTypeLookUpEdit"), "18 Delik");
                     Field<DateEdit>(wizard, "gameDateEdit").EditValue = new DateTime(2031, 6, 6);
                     wizard.Players.ForEach(p => p.Check = true);
                     wizard.Add();
                 });
+                void GamesShown(GolfReservationEdit shown)
+                {
+                    var games = Field<DevExpress.XtraGrid.Views.Grid.GridView>(shown, "bandedGridView1");
+                    Assert.Equal(new[] { "Göcek Golf Parkı", "Göcek Golf Parkı" }, ImportDataListTests.Cells(games, "CourseId"));
+                    Assert.Equal(new[] { "18 Delik", "18 Delik" }, ReservationOperatorListTests.Painted(games, "colGameTypeId"));
+                }
+                GamesShown(card);
                 var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "btnSave").PerformClick());
                 Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, shown);
                 Assert.True(card.IsDisposed);
                 Assert.Equal("G1", ((GolfReservation)list.gridView1.GetRow(0)).Voucher); // the list refreshed by the card's save
+                list.gridView1.FocusedRowHandle = 0;
+                list.editItem.PerformClick();
+                card = Application.OpenForms.OfType<GolfReservationEdit>().Single();
+                GamesShown(card);
+                card.Dispose();
             }
             var stored = BelteTixMain.rClient.GetReservationForGolf(BelteTixMain.rClient.GetGolfReservationlist().Single().RecId);
             Assert.Equal("G1", stored.Voucher);
@@ -83,7 +102,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_booking_without_an_operator_or_a_voucher_is_refused_and_a_game_without_golf_packets_is_saved_unpriced_with_a_warning()
         {
-            var (tui, course) = HotelGuest();
+            var (tui, course, _) = HotelGuest();
             using (var list = new GolfReservationList())
             using (var card = new GolfReservationEdit { AcanForm = list })
             {
