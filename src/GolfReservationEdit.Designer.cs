@@ -241,18 +241,22 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.bndOrder);
             this.bndOrder.Visible = true;
             this.colCustomer.FieldName = "Customer.Titler";
+            this.colCustomer.Caption = "Ünvan";
             this.colCustomer.Name = "colCustomer";
             this.gridView4.Columns.Add(this.colCustomer);
             this.colCustomer.Visible = true;
             this.colCustomer1.FieldName = "Customer.FirstName";
+            this.colCustomer1.Caption = "Adı";
             this.colCustomer1.Name = "colCustomer1";
             this.gridView4.Columns.Add(this.colCustomer1);
             this.colCustomer1.Visible = true;
             this.colCustomer2.FieldName = "Customer.LastName";
+            this.colCustomer2.Caption = "Soyadı";
             this.colCustomer2.Name = "colCustomer2";
             this.gridView4.Columns.Add(this.colCustomer2);
             this.colCustomer2.Visible = true;
             this.colCustomer3.FieldName = "Customer.BirthDate";
+            this.colCustomer3.Caption = "Doğum Tarihi";
             this.colCustomer3.Name = "colCustomer3";
             this.gridView4.Columns.Add(this.colCustomer3);
             this.colCustomer3.Visible = true;
@@ -267,6 +271,7 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;
             this.colCustomer5.FieldName = "Customer.Country";
+            this.colCustomer5.Caption = "Ülke";
             this.colCustomer5.Name = "colCustomer5";
             this.gridView4.Columns.Add(this.colCustomer5);
             this.colCustomer5.Visible = true;
@@ -614,6 +619,12 @@ namespace BelteTix
             this.repositoryItemLookUpEdit7.ValueMember = "RecId";
             this.repositoryItemLookUpEdit7.DisplayMember = "CountryCode";
             this.gridControl1.DataSource = this.DetailBindingSource;
+            // the game's course, by its name
+            this.colCourseId.Caption = "Saha";
+            this.colCourseId.ColumnEdit = this.repositoryItemSearchLookUpEdit7;
+            this.repositoryItemSearchLookUpEdit7.DataSource = this.CourseSource;
+            this.repositoryItemSearchLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemSearchLookUpEdit7.DisplayMember = "HotelName";
             this.bandedGridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.bandedGridView1_CellValueChanged);
             this.bandedGridView1.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.bandedGridView1_CustomDrawCell);
             this.bandedGridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.bandedGridView1_FocusedRowChanged);

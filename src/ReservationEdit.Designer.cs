@@ -600,18 +600,22 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.bndOrder);
             this.bndOrder.Visible = true;
             this.colTitle.FieldName = "Customer.Titler";
+            this.colTitle.Caption = "Ünvan";
             this.colTitle.Name = "colTitle";
             this.gridView4.Columns.Add(this.colTitle);
             this.colTitle.Visible = true;
             this.colFirstname.FieldName = "Customer.FirstName";
+            this.colFirstname.Caption = "Adı";
             this.colFirstname.Name = "colFirstname";
             this.gridView4.Columns.Add(this.colFirstname);
             this.colFirstname.Visible = true;
             this.colLastname.FieldName = "Customer.LastName";
+            this.colLastname.Caption = "Soyadı";
             this.colLastname.Name = "colLastname";
             this.gridView4.Columns.Add(this.colLastname);
             this.colLastname.Visible = true;
             this.colBirthDate.FieldName = "Customer.BirthDate";
+            this.colBirthDate.Caption = "Doğum Tarihi";
             this.colBirthDate.Name = "colBirthDate";
             this.gridView4.Columns.Add(this.colBirthDate);
             this.colBirthDate.Visible = true;
@@ -626,6 +630,7 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;
             this.colCustomer5.FieldName = "Customer.Country";
+            this.colCustomer5.Caption = "Ülke";
             this.colCustomer5.Name = "colCustomer5";
             this.gridView4.Columns.Add(this.colCustomer5);
             this.colCustomer5.Visible = true;
@@ -1223,6 +1228,12 @@ namespace BelteTix
                 typeLookup.ValueMember = "RecId";
                 typeLookup.DisplayMember = "Remark";
             }
+            // the stay's board, by its code
+            this.colBoardId.Caption = "Pansiyon";
+            this.colBoardId.ColumnEdit = this.repositoryItemLookUpEdit4;
+            this.repositoryItemLookUpEdit4.DataSource = this.BoardbindingSource;
+            this.repositoryItemLookUpEdit4.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit4.DisplayMember = "Code";
             // the guest's country, which the guest grid asks to be chosen
             this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
             this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;

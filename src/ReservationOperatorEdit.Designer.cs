@@ -583,18 +583,22 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.bndOrder);
             this.bndOrder.Visible = true;
             this.colCustomer.FieldName = "Customer.Titler";
+            this.colCustomer.Caption = "Ünvan";
             this.colCustomer.Name = "colCustomer";
             this.gridView4.Columns.Add(this.colCustomer);
             this.colCustomer.Visible = true;
             this.colCustomer1.FieldName = "Customer.FirstName";
+            this.colCustomer1.Caption = "Adı";
             this.colCustomer1.Name = "colCustomer1";
             this.gridView4.Columns.Add(this.colCustomer1);
             this.colCustomer1.Visible = true;
             this.colCustomer2.FieldName = "Customer.LastName";
+            this.colCustomer2.Caption = "Soyadı";
             this.colCustomer2.Name = "colCustomer2";
             this.gridView4.Columns.Add(this.colCustomer2);
             this.colCustomer2.Visible = true;
             this.colCustomer3.FieldName = "Customer.BirthDate";
+            this.colCustomer3.Caption = "Doğum Tarihi";
             this.colCustomer3.Name = "colCustomer3";
             this.gridView4.Columns.Add(this.colCustomer3);
             this.colCustomer3.Visible = true;
@@ -608,6 +612,7 @@ namespace BelteTix
             this.gridView4.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;
             this.colCustomer5.FieldName = "Customer.Country";
+            this.colCustomer5.Caption = "Ülke";
             this.colCustomer5.Name = "colCustomer5";
             this.gridView4.Columns.Add(this.colCustomer5);
             this.colCustomer5.Visible = true;
@@ -1168,6 +1173,12 @@ namespace BelteTix
                 typeLookup.ValueMember = "RecId";
                 typeLookup.DisplayMember = "Remark";
             }
+            // the stay's board, by its code
+            this.colBoardId.Caption = "Pansiyon";
+            this.colBoardId.ColumnEdit = this.repositoryItemLookUpEdit4;
+            this.repositoryItemLookUpEdit4.DataSource = this.BoardbindingSource;
+            this.repositoryItemLookUpEdit4.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit4.DisplayMember = "Code";
             // the guest's country, picked in the guest grid
             this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
             this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;
