@@ -173,13 +173,16 @@ namespace BelteTix.Tests
                 Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
                 view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == "Lara"));
+                string driver = null;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem8").PerformClick(), card =>
                 {
                     var vehicles = Field<GridView>(card, "gridView1");
                     Assert.Equal(new[] { job }, Enumerable.Range(0, vehicles.RowCount).Select(i => ((TourVehicle)vehicles.GetRow(i)).RecId).ToArray());
+                    driver = vehicles.GetRowCellDisplayText(0, "DriverId");
                     vehicles.FocusedRowHandle = 0;
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
                 }));
+                Assert.Equal("V1", driver);
             }
             Assert.Equal(new[] { ("Lara", job), ("Side", job) }, BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.TourVehicleId.GetValueOrDefault())).OrderBy(t => t));
         }
@@ -911,6 +914,9 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            var guided = BelteTixMain.rClient.GetTourVehicle(first);
+            guided.GuideId = TourData.Guide("AY", "Ayşe").RecId;
+            BelteTixMain.rClient.UpdateTourVehicle(guided);
             using (var screen = Open())
             {
                 Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
@@ -926,6 +932,8 @@ namespace BelteTix.Tests
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => vehicles.PerformClick()));
                 var view = Field<GridView>(screen, "gridView10");
                 Assert.Equal(new[] { "07 V1", "07 V2" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).OrderBy(p => p).ToArray());
+                int shown = Enumerable.Range(0, view.RowCount).Single(i => ((FenriroTourVehicle)view.GetRow(i)).RecId == first);
+                Assert.Equal(new[] { "07 V1", "Ayşe", "Lobby", "V1" }, new[] { "VehicleId", "GuideId", "MeetingPlaceId", "RouteId" }.Select(f => view.GetRowCellDisplayText(shown, f)));
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((FenriroTourVehicle)view.GetRow(i)).RecId == second);
                 Field<BarButtonItem>(screen, "barButtonItem72").PerformClick();
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
