@@ -92,6 +92,7 @@ namespace BelteTix.Tests
             using (var screen = Open())
             {
                 Assert.Equal(new[] { d.Late.RecId, d.Early.RecId, d.Other.RecId }, Rows(screen).Select(r => r.RecId));
+                Assert.Equal(new[] { "Ali", "Ali", "Veli" }, Enumerable.Range(0, 3).Select(h => Jobs(screen).GetRowCellDisplayText(h, "DriverId")));
                 Assert.Empty(Search(screen, Day, Day.AddDays(1)));
                 Assert.Equal(4, Rows(screen).Count);
                 Assert.Equal(new[] { "Başlangıç tarihi seçiniz" }, Search(screen, null, Day));

@@ -138,6 +138,7 @@ namespace BelteTix.Tests
                 var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem5").PerformClick()).Worksheet(1);
                 Assert.Equal(("Buluşma Tarihi", "Toplam Pax", "Açıklama"), (sheet.Cell(1, 1).GetString(), sheet.Cell(1, 8).GetString(), sheet.Cell(1, 15).GetString()));
                 Assert.Equal(new[] { "5", "3", "", "0" }, new[] { sheet.Cell(2, 8), sheet.Cell(2, 9), sheet.Cell(3, 8), sheet.Cell(4, 8) }.Select(c => c.GetString()));
+                Assert.Equal("ALI", sheet.Cell(2, 14).GetString());
                 Assert.True(sheet.Cell(3, 1).IsMerged());
                 Assert.Equal("", sheet.Cell(6, 8).GetString());
             }
