@@ -424,7 +424,7 @@ namespace BelteTix
             this.colGroupCode.Name = "colGroupCode";
             this.colGroupCode.Visible = true;
             this.colGroupCode.VisibleIndex = 11;
-            this.colGuideId.Caption = "GuideId";
+            this.colGuideId.Caption = "Rehber";
             this.colGuideId.FieldName = "GuideId";
             this.colGuideId.Name = "colGuideId";
             this.colGuideId.Visible = true;
@@ -444,12 +444,12 @@ namespace BelteTix
             this.colOperationCode.Name = "colOperationCode";
             this.colOperationCode.Visible = true;
             this.colOperationCode.VisibleIndex = 15;
-            this.colRouteId.Caption = "RouteId";
+            this.colRouteId.Caption = "Güzergah";
             this.colRouteId.FieldName = "RouteId";
             this.colRouteId.Name = "colRouteId";
             this.colRouteId.Visible = true;
             this.colRouteId.VisibleIndex = 16;
-            this.colTourGuideId.Caption = "TourGuideId";
+            this.colTourGuideId.Caption = "Tur Rehberi";
             this.colTourGuideId.FieldName = "TourGuideId";
             this.colTourGuideId.Name = "colTourGuideId";
             this.colTourGuideId.Visible = true;
@@ -469,12 +469,12 @@ namespace BelteTix
             this.colTourDate.Name = "colTourDate";
             this.colTourDate.Visible = true;
             this.colTourDate.VisibleIndex = 20;
-            this.colSubRegionId.Caption = "SubRegionId";
+            this.colSubRegionId.Caption = "Bölge";
             this.colSubRegionId.FieldName = "SubRegionId";
             this.colSubRegionId.Name = "colSubRegionId";
             this.colSubRegionId.Visible = true;
             this.colSubRegionId.VisibleIndex = 21;
-            this.colTourId.Caption = "TourId";
+            this.colTourId.Caption = "Tur";
             this.colTourId.FieldName = "TourId";
             this.colTourId.Name = "colTourId";
             this.colTourId.Visible = true;
@@ -712,11 +712,12 @@ namespace BelteTix
             this.colRemark3.VisibleIndex = 1;
             this.bandedGridColumn3.ColumnEdit = this.repositoryItemLookUpEdit2;
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit2);
-            this.colTourName.ColumnEdit = this.repositoryItemLookUpEdit9;
+            this.colGuideId.ColumnEdit = this.repositoryItemLookUpEdit9;
+            this.colTourGuideId.ColumnEdit = this.repositoryItemLookUpEdit9;
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit9);
             this.colTvTaskType.ColumnEdit = this.repositoryItemLookUpEdit13;
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit13);
-            // the job's company, drivers, vehicle, vehicle types and meeting place by their names, as the exports read them
+            // the job's company, drivers, vehicle, vehicle types, meeting place, sub-region, route and tour by their names, as the exports read them
             this.colCompanyId.ColumnEdit = this.repositoryItemLookUpEdit1;
             this.colDriverId.ColumnEdit = this.repositoryItemLookUpEdit2;
             this.colDriver2Id.ColumnEdit = this.repositoryItemLookUpEdit2;
@@ -724,7 +725,10 @@ namespace BelteTix
             this.colVehicleType.ColumnEdit = this.repositoryItemLookUpEdit4;
             this.colVehicleTypeId.ColumnEdit = this.repositoryItemLookUpEdit4;
             this.colMeetingPlaceId.ColumnEdit = this.repositoryItemLookUpEdit10;
-            this.gridControl1212.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemLookUpEdit1, this.repositoryItemLookUpEdit3, this.repositoryItemLookUpEdit4, this.repositoryItemLookUpEdit10 });
+            this.colSubRegionId.ColumnEdit = this.repositoryItemLookUpEdit5;
+            this.colRouteId.ColumnEdit = this.repositoryItemLookUpEdit7;
+            this.colTourId.ColumnEdit = this.repositoryItemLookUpEdit8;
+            this.gridControl1212.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemLookUpEdit1, this.repositoryItemLookUpEdit3, this.repositoryItemLookUpEdit4, this.repositoryItemLookUpEdit10, this.repositoryItemLookUpEdit5, this.repositoryItemLookUpEdit7, this.repositoryItemLookUpEdit8 });
             this.repositoryItemLookUpEdit1.DataSource = this.vehicleCompanybindingSource;
             this.repositoryItemLookUpEdit1.ValueMember = "RecId";
             this.repositoryItemLookUpEdit1.DisplayMember = "FirmaCode";
@@ -740,6 +744,12 @@ namespace BelteTix
             this.repositoryItemLookUpEdit5.DataSource = this.subRegionbindingSource;
             this.repositoryItemLookUpEdit5.ValueMember = "RecId";
             this.repositoryItemLookUpEdit5.DisplayMember = "Remark";
+            this.repositoryItemLookUpEdit7.DataSource = this.routebindingSource;
+            this.repositoryItemLookUpEdit7.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit7.DisplayMember = "Code";
+            this.repositoryItemLookUpEdit8.DataSource = this.TourbindingSource;
+            this.repositoryItemLookUpEdit8.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit8.DisplayMember = "TourName";
             this.repositoryItemLookUpEdit6.DataSource = this.tourvehicleTypebindingSource;
             this.repositoryItemLookUpEdit6.ValueMember = "Id";
             this.repositoryItemLookUpEdit6.DisplayMember = "Remark";

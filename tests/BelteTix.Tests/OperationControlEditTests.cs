@@ -281,8 +281,8 @@ namespace BelteTix.Tests
             {
                 var row = (OperationControl)Jobs(screen).GetRow(0);
                 Assert.Equal((job.VehicleId, "07 VAN1", job.VehicleType, job.DriverId, Day.AddHours(9), Day), (row.VehicleId, row.Plate, row.VehicleType, row.DriverId, row.MeetingTime.GetValueOrDefault(), row.TourDate.GetValueOrDefault()));
-                // the plate, the driver's and the meeting place's names and the vehicle type's code, not their ids
-                Assert.Equal(new[] { "07 VAN1", "VAN1", "MIDIVAN1", "Lobby" }, new[] { "VehicleId", "DriverId", "VehicleType", "MeetingPlaceId" }.Select(f => Jobs(screen).GetRowCellDisplayText(0, f)));
+                // the plate, the driver's and the meeting place's names and the vehicle type's and route's codes, not their ids
+                Assert.Equal(new[] { "07 VAN1", "VAN1", "MIDIVAN1", "Lobby", "VAN1" }, new[] { "VehicleId", "DriverId", "VehicleType", "MeetingPlaceId", "RouteId" }.Select(f => Jobs(screen).GetRowCellDisplayText(0, f)));
                 Choose(screen, job);
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonOperatorExcel"));
             }
