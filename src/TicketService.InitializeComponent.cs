@@ -535,6 +535,7 @@ namespace BelteTix
             this.bandedGridView2.Bands.Add(this.gridBand10);
             this.bandedGridView2.Bands.Add(this.gridBand9);
             this.bandedGridView2.Bands.Add(this.gridBand8);
+            this.gridControl3.DataSource = this.tourVehicleBindingSource;
             this.gridControl3.MainView = this.gridView1;
             this.colAdult2.FieldName = "Adult";
             this.colAdult2.Name = "colAdult2";
@@ -553,14 +554,17 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.colDriver2Id);
             this.colDriver2Id.Visible = true;
             this.colDriverId.FieldName = "DriverId";
+            this.colDriverId.Caption = "Şoför";
             this.colDriverId.Name = "colDriverId";
             this.gridView1.Columns.Add(this.colDriverId);
             this.colDriverId.Visible = true;
             this.colGuideId.FieldName = "GuideId";
+            this.colGuideId.Caption = "Rehber";
             this.colGuideId.Name = "colGuideId";
             this.gridView1.Columns.Add(this.colGuideId);
             this.colGuideId.Visible = true;
             this.colMeetingPlaceId.FieldName = "MeetingPlaceId";
+            this.colMeetingPlaceId.Caption = "Buluşma Yeri";
             this.colMeetingPlaceId.Name = "colMeetingPlaceId";
             this.gridView1.Columns.Add(this.colMeetingPlaceId);
             this.colMeetingPlaceId.Visible = true;
@@ -585,6 +589,7 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.colTourGuideId);
             this.colTourGuideId.Visible = true;
             this.colVehicleId.FieldName = "VehicleId";
+            this.colVehicleId.Caption = "Araç";
             this.colVehicleId.Name = "colVehicleId";
             this.gridView1.Columns.Add(this.colVehicleId);
             this.colVehicleId.Visible = true;
@@ -685,6 +690,23 @@ namespace BelteTix
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit15);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit13);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit12);
+            // the vehicles grid's lookups over the lists the screen fills
+            this.colDriverId.ColumnEdit = this.soforItemLookUpEdit11;
+            this.soforItemLookUpEdit11.DataSource = this.driverBindingSource;
+            this.soforItemLookUpEdit11.ValueMember = "RecId";
+            this.soforItemLookUpEdit11.DisplayMember = "DriverName";
+            this.colGuideId.ColumnEdit = this.rehberItemLookUpEdit11;
+            this.rehberItemLookUpEdit11.DataSource = this.guideBindingSource;
+            this.rehberItemLookUpEdit11.ValueMember = "RecId";
+            this.rehberItemLookUpEdit11.DisplayMember = "GuideCode";
+            this.colMeetingPlaceId.ColumnEdit = this.bulusmaItemLookUpEdit11;
+            this.bulusmaItemLookUpEdit11.DataSource = this.meetingPlaceBindingSource;
+            this.bulusmaItemLookUpEdit11.ValueMember = "RecId";
+            this.bulusmaItemLookUpEdit11.DisplayMember = "Remark";
+            this.colVehicleId.ColumnEdit = this.aracItemLookUpEdit11;
+            this.aracItemLookUpEdit11.DataSource = this.vehicleBindingSource;
+            this.aracItemLookUpEdit11.ValueMember = "RecId";
+            this.aracItemLookUpEdit11.DisplayMember = "Plate";
             this.barManager1.Bars.Add(this.bar2);
             this.barManager1.DockControls.Add(this.barDockControlTop);
             this.barManager1.DockControls.Add(this.barDockControlBottom);

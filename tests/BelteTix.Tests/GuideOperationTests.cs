@@ -54,6 +54,7 @@ namespace BelteTix.Tests
                 var jobs = Field<GridView>(f, "gridView1");
                 Assert.Equal(3, jobs.RowCount);
                 Assert.Equal(date.RecId, ((TourVehicle)jobs.GetRow(0)).TourDate.RecId);
+                Assert.Equal("AY", jobs.GetRowCellDisplayText(0, "GuideId"));
                 Assert.Equal(new object[] { true, true, false }, Enumerable.Range(0, 3).Select(i => jobs.GetRowCellValue(i, "gridColumn1")));
 
                 var guides = Field<GridView>(f, "gridView2");
