@@ -19,14 +19,14 @@ namespace BelteTix.Tests
     {
         static readonly DateTime Day = new DateTime(2031, 6, 2);
 
-        /// <summary>A guest's purchase in a shop on a tour, on a ticket of the operator and hotel, recorded and its commission
-        /// calculated as the shop account screen does.</summary>
-        static void Shopping(Shop shop, Tour tour, DateTime day, double amount, int currency, Operator op, Hotel hotel, string first = "JANE", string last = "DOE")
+        /// <summary>A guest's purchase in a shop on a tour (of the sub-region), on a ticket of the operator, hotel and guide, recorded and its
+        /// commission calculated as the shop account screen does.</summary>
+        static void Shopping(Shop shop, Tour tour, DateTime day, double amount, int currency, Operator op, Hotel hotel, string first = "JANE", string last = "DOE", int? subRegion = null, int? guide = null)
         {
             var rc = BelteTixMain.rClient;
-            TourData.Ticket(TourData.Date(tour, day), 1, more: t =>
+            TourData.Ticket(TourData.Date(tour, day, subRegion), 1, more: t =>
             {
-                (t.Operator, t.Hotel) = (op.RecId, hotel.RecId);
+                (t.Operator, t.Hotel, t.Guide) = (op.RecId, hotel.RecId, guide);
                 t.TicketCustomers = new List<TicketCustomer> { new TicketCustomer { Customer1 = ReportData.Guest(first, last) } };
                 t.TicketShops = new List<TicketShop> { new TicketShop { ShopId = shop.RecId, ShopDate = day } };
             });
@@ -50,8 +50,10 @@ namespace BelteTix.Tests
             var (tui, sunrise) = (ReportData.Operator("Tui"), ReportData.Hotel("Sunrise"));
             var (neckermann, blueSea) = (ReportData.Operator("Neckermann"), ReportData.Hotel("Blue Sea"));
             Shopping(shop, pamukkale, Day, 200, eur.RecId, neckermann, sunrise, "HANS", "MULLER");
-            Shopping(gold, myra, Day.AddDays(1), 150, eur.RecId, tui, blueSea, "ANNA", "SCHMIDT");
+            Shopping(gold, myra, Day.AddDays(1), 150, eur.RecId, tui, blueSea, "ANNA", "SCHMIDT", guide: TourData.Guide("MEH", "Mehmet").RecId);
             Shopping(shop, myra, Day.AddDays(10), 90, eur.RecId, tui, sunrise);
+            // the sale types MainForm_Load lists
+            BelteTixMain.SellTypeList.Add(new SellType { Id = 0, Value = "Satış" });
 
             using (var f = new ShopService())
             {
@@ -65,7 +67,9 @@ namespace BelteTix.Tests
                 var products = Field<GridView>(f, "gridView6");
                 string[] Products() => ImportDataListTests.Cells(products, "FirstName", "LastName", "ShopName", "ProductAmount", "gridColumn7", "gridColumn8", "gridColumn9", "gridColumn13");
                 Assert.Equal(new[] { "HANS MULLER Leather 200 TR ANT KMR Neckermann", "ANNA SCHMIDT Gold 150 TR IST KPL Tui" }, Products());
-                Field<GridColumn>(f, "colOperatorId").SortOrder = ColumnSortOrder.Ascending;
+                // the shop, tour and operator by their codes
+                Assert.Equal(new[] { "GLD", "MYR", "TUI" }, GridUser.Shown(products, 1, "Mağaza Kodu", "Tur Kodu", "Operatör Kodu"));
+                Field<GridColumn>(f, "colOperatorId").SortOrder = ColumnSortOrder.Descending;
                 Assert.Equal(new[] { "ANNA SCHMIDT Gold 150 TR IST KPL Tui", "HANS MULLER Leather 200 TR ANT KMR Neckermann" }, Products());
 
                 Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
@@ -77,7 +81,10 @@ namespace BelteTix.Tests
                 string[] Commissions() => ImportDataListTests.Cells(rows, "ShopCode", "gridColumn10", "gridColumn11", "gridColumn12", "HotelName", "gridColumn14", "gridColumn15");
                 Assert.Equal(new[] { "LTR TR ANT KMR Sunrise SUN Neckermann", "GLD TR IST KPL Blue Sea BLU Tui" }, Commissions());
                 Assert.Empty(rows.VisibleColumns.Where(c => Enumerable.Range(0, rows.RowCount).All(r => rows.GetRowCellDisplayText(r, c) == "")).Select(c => c.Name));
-                Field<GridColumn>(f, "colOperatorId1").SortOrder = ColumnSortOrder.Ascending;
+                // each field once; the currency, guide, sale type and operator by their codes (or name)
+                Assert.Empty(rows.VisibleColumns.GroupBy(c => c.FieldName).Where(g => g.Count() > 1).Select(g => g.Key));
+                Assert.Equal(new[] { "EUR", "MEH", "Satış", "TUI" }, GridUser.Shown(rows, 1, "Döviz", "Tur Rehberi", "Satış Tipi", "Operatör Kodu"));
+                Field<GridColumn>(f, "colOperatorId1").SortOrder = ColumnSortOrder.Descending;
                 Assert.Equal(new[] { "GLD TR IST KPL Blue Sea BLU Tui", "LTR TR ANT KMR Sunrise SUN Neckermann" }, Commissions());
 
                 GridUser.Pick(Field<BaseEdit>(f, "tourlookUpEdit1"), myra.TourCode);
@@ -89,7 +96,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_operator_narrows_the_products_and_the_tour_date_the_commissions()
+        public void The_region_sub_region_operator_and_tour_date_narrow_the_products_and_commissions()
         {
             TestSession.Start();
             var eur = TourData.Euro();
@@ -97,25 +104,41 @@ namespace BelteTix.Tests
             var tour = TourData.Tour("PAM", "Pamukkale");
             var (nec, tui) = (ReportData.Operator("Neckermann"), ReportData.Operator("Tui"));
             var (sunrise, blueSea) = (ReportData.Hotel("Sunrise Park"), ReportData.Hotel("Blue Sea"));
-            Shopping(dri, tour, Day, 200, eur.RecId, nec, sunrise);
-            Shopping(alt, tour, Day, 120, eur.RecId, tui, blueSea);
-            Shopping(dri, tour, Day.AddDays(1), 80, eur.RecId, nec, sunrise);
+            var (sid, bel) = (TourData.SubRegion("SID", "Side"), TourData.SubRegion("BEL", "Belek"));
+            Shopping(dri, tour, Day, 200, eur.RecId, nec, sunrise, subRegion: sid.RecId);
+            Shopping(alt, tour, Day, 120, eur.RecId, tui, blueSea, subRegion: bel.RecId);
+            Shopping(dri, tour, Day.AddDays(1), 80, eur.RecId, nec, sunrise, subRegion: sid.RecId);
 
             using (var f = new ShopService())
             {
                 f.Show();
                 var list = Field<SimpleButton>(f, "simpleButton1");
+                var products = Field<GridView>(f, "gridView6");
+                var rows = Field<GridView>(f, "gridView7");
+                var tabs = Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1");
+                // Bölge SID: the SID purchases on both tabs; Alt Bölge BEL, Bölge cleared: the BEL one
+                var (region, subRegion) = (Field<BaseEdit>(f, "RegionlookUpEdit2"), Field<BaseEdit>(f, "searchLookUpEdit1"));
+                GridUser.Pick(region, "SID");
+                list.PerformClick();
+                Assert.Equal(new[] { 200m, 80m }, Enumerable.Range(0, products.RowCount).Select(i => ((ShoppingProduct)products.GetRow(i)).ProductAmount));
+                tabs.SelectedTabPageIndex = 1;
+                Assert.Equal(new[] { 200, 80 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount));
+                region.EditValue = null;
+                GridUser.Pick(subRegion, "BEL");
+                list.PerformClick();
+                Assert.Equal(new[] { 120 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount));
+                subRegion.EditValue = null;
+                tabs.SelectedTabPageIndex = 0;
+
                 GridUser.Pick(Field<BaseEdit>(f, "OperatorsearchLookUpEdit3"), "TUI");
                 list.PerformClick();
-                var products = Field<GridView>(f, "gridView6");
                 Assert.Equal(new[] { 120m }, Enumerable.Range(0, products.RowCount).Select(i => ((ShoppingProduct)products.GetRow(i)).ProductAmount));
 
                 // Neckermann's purchases on the tour of the second day
                 GridUser.Pick(Field<BaseEdit>(f, "OperatorsearchLookUpEdit3"), "NEC");
                 Field<DateEdit>(f, "dateEdit1").DateTime = Field<DateEdit>(f, "dateEdit2").DateTime = Day.AddDays(1);
-                Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPageIndex = 1;
+                tabs.SelectedTabPageIndex = 1;
                 list.PerformClick();
-                var rows = Field<GridView>(f, "gridView7");
                 Assert.Equal(new[] { 80 }, Enumerable.Range(0, rows.RowCount).Select(i => ((ShopCom)rows.GetRow(i)).Amount));
             }
         }
