@@ -72,12 +72,12 @@ namespace BelteTix
             xlApp = new Microsoft.Office.Interop.Excel.Application();
 
             Workbook wb = xlApp.Workbooks.Add(true);
-            pArry = Process.GetProcesses();
+            pArry = Process.GetProcessesByName("EXCEL");
 
             // Excel processes are listed right after this instance starts, and the last id is
             // taken as this run's Excel so the format branches below can end it by id. This
             // depends on process enumeration order, not on which process was created here.
-            var ExcelAcma = pArry.Where(c => c.ProcessName == "EXCEL").ToList().Select(p => p.Id).ToList();
+            var ExcelAcma = pArry.Select(p => p.Id).ToList();
 
 
             this.ExcelId = ExcelAcma.LastOrDefault();
@@ -248,7 +248,7 @@ namespace BelteTix
                 {
                     // Unlike the other format branches, this ends every Excel process found in the
                     // snapshot, not only the one opened here, before FormatRus runs.
-                    var ExcelFinish = pArry.Where(c => c.ProcessName == "EXCEL").ToList();
+                    var ExcelFinish = pArry.ToList();
 
                     ExcelFinish.ForEach(c => c.Kill());
 

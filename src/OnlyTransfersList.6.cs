@@ -72,8 +72,8 @@ namespace BelteTix.Transport.TransportForms
                 {
                     // This ends every running process named EXCEL, not only the instance started
                     // above. Any failure while doing so is ignored.
-                    Process[] processlist = Process.GetProcesses();
-                    processlist.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                    Process[] processlist = Process.GetProcessesByName("EXCEL");
+                    processlist.ToList().ForEach(c => c.Kill());
                 }
                 catch
                 {
@@ -371,8 +371,8 @@ namespace BelteTix.Transport.TransportForms
                 {
                     try
                     {
-                        Process[] processlist = Process.GetProcesses();
-                        processlist.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                        Process[] processlist = Process.GetProcessesByName("EXCEL");
+                        processlist.ToList().ForEach(c => c.Kill());
                     }
                     catch
                     {
@@ -388,8 +388,8 @@ namespace BelteTix.Transport.TransportForms
             }
             try
             {
-                Process[] processlist = Process.GetProcesses();
-                processlist.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                Process[] processlist = Process.GetProcessesByName("EXCEL");
+                processlist.ToList().ForEach(c => c.Kill());
             }
             catch
             {

@@ -53,8 +53,8 @@ namespace BelteTix
                 {
                     // Ends every process named EXCEL, including instances opened outside this
                     // screen. Any failure while doing so is ignored.
-                    var killAllProccess = System.Diagnostics.Process.GetProcesses();
-                    killAllProccess.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                    var killAllProccess = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                    killAllProccess.ToList().ForEach(c => c.Kill());
                 }
                 catch
                 {
@@ -182,8 +182,8 @@ namespace BelteTix
                     {
                         try
                         {
-                            var killAllProccess = System.Diagnostics.Process.GetProcesses();
-                            killAllProccess.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                            var killAllProccess = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                            killAllProccess.ToList().ForEach(c => c.Kill());
                         }
                         catch
                         {
@@ -198,8 +198,8 @@ namespace BelteTix
                 {
                     // Excel is closed once all rows have been read. Everything after this point
                     // works only on the in-memory lists.
-                    var killAllProccess = System.Diagnostics.Process.GetProcesses();
-                    killAllProccess.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                    var killAllProccess = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                    killAllProccess.ToList().ForEach(c => c.Kill());
                 }
                 catch
                 {

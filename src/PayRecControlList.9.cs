@@ -60,7 +60,7 @@ namespace BelteTix
 				{
 					// This kills every process named EXCEL, including instances the user opened
 					// separately, not just the one created above.
-					System.Diagnostics.Process.GetProcesses().Where(pr => pr.ProcessName.Trim() == "EXCEL").ToList().ForEach(prs => prs.Kill());
+					System.Diagnostics.Process.GetProcessesByName("EXCEL").ToList().ForEach(prs => prs.Kill());
 				}
 				catch { }
 				if (BelteTixMain.Splash.IsSplashFormVisible)
@@ -186,7 +186,7 @@ namespace BelteTix
 				{
 					try
 					{
-						System.Diagnostics.Process.GetProcesses().Where(pr => pr.ProcessName.Trim() == "EXCEL").ToList().ForEach(prs => prs.Kill());
+						System.Diagnostics.Process.GetProcessesByName("EXCEL").ToList().ForEach(prs => prs.Kill());
 					}
 					catch { }
 					if (BelteTixMain.Splash.IsSplashFormVisible)
@@ -197,7 +197,7 @@ namespace BelteTix
 			}
 			try
 			{
-				System.Diagnostics.Process.GetProcesses().Where(pr => pr.ProcessName.Trim() == "EXCEL").ToList().ForEach(prs => prs.Kill());
+				System.Diagnostics.Process.GetProcessesByName("EXCEL").ToList().ForEach(prs => prs.Kill());
 			}
 			catch { }
 			// If any row failed validation, nothing is saved. Only the error list is exported,

@@ -290,10 +290,10 @@ namespace BelteTix
 
 					try
 					{
-						var processlist = Process.GetProcesses();
+						var processlist = Process.GetProcessesByName("EXCEL");
 						// Kills every process named EXCEL on the machine, including ones the user
 						// opened, not just the instance started here. Failures are ignored.
-						processlist.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+						processlist.ToList().ForEach(c => c.Kill());
 					}
 					catch { }
 

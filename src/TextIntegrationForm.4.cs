@@ -406,8 +406,8 @@ namespace BelteTix
                 {
                     // Every process named EXCEL on the machine is ended, not only the instance
                     // started above.
-                    System.Diagnostics.Process[] listOfProc = System.Diagnostics.Process.GetProcesses();
-                    listOfProc.Where(g => g.ProcessName == "EXCEL").ToList().ForEach(h => { h.Kill(); });
+                    System.Diagnostics.Process[] listOfProc = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                    listOfProc.ToList().ForEach(h => { h.Kill(); });
                 }
                 catch
                 {
@@ -583,8 +583,8 @@ namespace BelteTix
                 dockPanel4.Anchor = AnchorStyles.Top;
                 try
                 {
-                    System.Diagnostics.Process[] listOfProc = System.Diagnostics.Process.GetProcesses();
-                    listOfProc.Where(g => g.ProcessName == "EXCEL").ToList().ForEach(h => { h.Kill(); });
+                    System.Diagnostics.Process[] listOfProc = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                    listOfProc.ToList().ForEach(h => { h.Kill(); });
                 }
                 catch
                 {
@@ -742,8 +742,8 @@ namespace BelteTix
                 dockPanel4.Anchor = AnchorStyles.Top;
                 try
                 {
-                    System.Diagnostics.Process[] listOfProc = System.Diagnostics.Process.GetProcesses();
-                    listOfProc.Where(g => g.ProcessName == "EXCEL").ToList().ForEach(h => { h.Kill(); });
+                    System.Diagnostics.Process[] listOfProc = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                    listOfProc.ToList().ForEach(h => { h.Kill(); });
                 }
                 catch
                 {

@@ -277,8 +277,8 @@ namespace BelteTix.Transport.TransportForms {
             // This kills every process named EXCEL on the machine, including instances the user
             // opened separately. Failures are ignored.
             try {
-                Process[] List = System.Diagnostics.Process.GetProcesses();
-                List.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                Process[] List = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                List.ToList().ForEach(c => c.Kill());
             } catch {
 
             }

@@ -151,8 +151,8 @@ namespace BelteTix.VehicleOperation
 
             try
             {
-                System.Diagnostics.Process[] pro = System.Diagnostics.Process.GetProcesses();
-                pro.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                System.Diagnostics.Process[] pro = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                pro.ToList().ForEach(c => c.Kill());
             }
             catch
             {

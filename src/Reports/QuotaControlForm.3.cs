@@ -75,8 +75,8 @@ namespace BelteTix.Reports
 
                 // Every process named EXCEL is killed, including Excel windows the user opened
                 // separately, so their unsaved work is lost.
-                System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
-                processes.Where(c => c.ProcessName == "EXCEL").ToList().ForEach(c => c.Kill());
+                System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("EXCEL");
+                processes.ToList().ForEach(c => c.Kill());
                 // Only the intermediate export is deleted; the copy saved with the extra "x" stays
                 // in the temp folder and is the one opened.
                 File.Delete(filePath);
