@@ -126,14 +126,16 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The golf price of the course for the game type and date: the golf packet of the course on the
-        /// side asked (sale or purchase) whose period holds the day; its price is the agency price.</summary>
+        /// side asked (sale or purchase) whose period holds the day and the game type; its price is the agency price.
+        /// The game names its game type by the course's hotel room type, a packet period by that room type's room type.</summary>
         public GolfContractInfo GetGolfContract(GolfContractRequest r)
         {
             int buySale = r.IsSaleContract ? 1 : 0;
+            var gameType = ById<HotelRoomType>(r.GameTypeId)?.RoomTypeId;
             foreach (var packet in Rows<Packet>(Eq("HotelId", r.CourseId), Eq("BuySale", buySale)))
             {
                 var period = Rows<GolfPacketPeriod>(Eq("PacketId", packet.RecId))
-                    .FirstOrDefault(p => p.GameTypeId == r.GameTypeId && p.GameDateBegin.Date <= r.GameDate.Date && p.GameDateEnd.Date >= r.GameDate.Date);
+                    .FirstOrDefault(p => p.GameTypeId == gameType && p.GameDateBegin.Date <= r.GameDate.Date && p.GameDateEnd.Date >= r.GameDate.Date);
                 if (period != null)
                     return new GolfContractInfo { ContractId = packet.RecId, AgencyPrice = (decimal)period.Price };
             }

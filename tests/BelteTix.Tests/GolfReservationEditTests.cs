@@ -15,7 +15,8 @@ namespace BelteTix.Tests
     /// course's golf packets, saved.</summary>
     public class GolfReservationEditTests
     {
-        /// <summary>The course's golf packet of the side (0 purchase, 1 sale) with one game period in June of its game type.</summary>
+        /// <summary>The course's golf packet of the side (0 purchase, 1 sale) with one game period in June of its game type (a room type,
+        /// as the packet card's game list names it).</summary>
         static void GolfPacket(Hotel course, int gameType, short side, double price)
         {
             var packet = new Packet { HotelId = course.RecId, BuySale = side, Remark = "Golf" };
@@ -25,7 +26,8 @@ namespace BelteTix.Tests
 
         /// <summary>Behind the licence check: TUI's hotel reservation G1 at Sun Beach (5-12 June 2031) of its stored guest
         /// Mrs Anna Schmidt of Germany (and Mr Tom Schmidt when asked), and the golf course (a hotel of IsProduct 2) with its
-        /// game type "18 Delik" (a hotel room type), in BelteTixMain's hotel list.</summary>
+        /// game type "18 Delik" (a hotel room type of that room type, stored after another room type so that the two ids differ), in
+        /// BelteTixMain's hotel list; the game type returned is the room type's id, as golf packets name it.</summary>
         static (Operator tui, Hotel course, int gameType) HotelGuest(bool couple = false)
         {
             TestSession.Start();
@@ -33,6 +35,7 @@ namespace BelteTix.Tests
             var tui = ReportData.Operator("TUI");
             var course = new Hotel { HotelName = "Göcek Golf Parkı", HotelCode = "GGP", IsProduct = 2 };
             course.RecId = BelteTixMain.rClient.UpdateHotel(course).RecId;
+            BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = "9 Delik" });
             var holes = new RoomType { Code = "18 Delik" };
             holes.RecId = BelteTixMain.rClient.UpdateRoomType(holes).RecId;
             var gameType = new HotelRoomType { HotelId = course.RecId, RoomTypeId = holes.RecId, Remark = "18 holes" };
@@ -46,7 +49,7 @@ namespace BelteTix.Tests
             }).ToList();
             ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "G1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationDetailCustomers = guests);
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
-            return (tui, course, gameType.RecId);
+            return (tui, course, holes.RecId);
         }
 
         [Fact]
