@@ -318,7 +318,7 @@ namespace BelteTix.WebApiClient
 
         // ---- guests by age (_049_ArrivalInhouseCustomersFilter, _056_ChilAgesReportFilter) ----
 
-        /// <summary>The guest's age on the day: the stored age, else counted from the birth date.</summary>
+        /// <summary>The guest's age on the day: counted from the birth date, else the stored age (none when neither is known).</summary>
         static int? RptAge(Customer c, DateTime? on)
         {
             if (c == null) return null;
@@ -328,7 +328,7 @@ namespace BelteTix.WebApiClient
                 int age = day.Year - c.BirthDate.Value.Year;
                 return c.BirthDate.Value.Date > day.AddYears(-age) ? age - 1 : age;
             }
-            return c.Age ?? c.CalcAge;
+            return c.Age;
         }
 
         /// <summary>Each guest of the details with the detail and reservation.</summary>

@@ -247,7 +247,9 @@ namespace BelteTix.Tests
         public void Guests_are_listed_and_counted_by_their_age_on_arrival()
         {
             TestSession.Start();
-            new Season();
+            var s = new Season();
+            // a guest of no age or birth date, as the text import stores one (CalcAge 0)
+            ReportData.Reservation(s.Jet, s.Sea, "J3", June.AddDays(2), 3, 1, guests: new Customer { FirstName = "Eva", LastName = "Lind", CalcAge = 0 });
             ReportData.Modal(new _049_ArrivalInhouseCustomersFilter(), f =>
             {
                 JuneFirstTen(f.stayBegin, f.stayEnd);
@@ -256,6 +258,8 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { ("Ole Holm", 40), ("Anna Berg", 75) }, rows.Select(r => (r.Guest, r.Age.Value)).OrderBy(r => r.Item2));
                 f.maxAgeEdit.EditValue = 10m;
                 Assert.False(f.List());
+                f.minAgeEdit.EditValue = 0m;
+                Assert.Equal(new[] { ("Jan Berg", 4) }, ReportData.Listed<GuestAgeRow>(f).Select(r => (r.Guest, r.Age.Value)));
             });
             ReportData.Modal(new _056_ChilAgesReportFilter(), f =>
             {
