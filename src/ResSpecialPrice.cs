@@ -371,13 +371,14 @@ namespace BelteTix
                             else
                             {
                                 // For a packet-selected row the stored amount is replaced by the
-                                // sum of the non-null BuyAmount values in DailyDetail. For
-                                // example, daily amounts of 100, 120 and null give 220.
+                                // sum of the non-null BuyAmount values of the row's side in
+                                // DailyDetail. For example, daily amounts of 100, 120 and null
+                                // give 220.
                                 if(inAccBuy.PacketSelected == true)
                                 {
-                                    double amount = DailyDetail.Where(r=>r.BuyAmount != null).Sum(r => r.BuyAmount ?? 0);
+                                    double amount = DailyDetail.Where(r=>r.BuySale == buy && r.BuyAmount != null).Sum(r => r.BuyAmount ?? 0);
                                     if (inAccBuy.PaymentType == 1)
-                                        amount = DailyDetail.Where(r => r.BuyAmount != null).Sum(r => r.BuyAmount ?? 0) / day;
+                                        amount = DailyDetail.Where(r => r.BuySale == buy && r.BuyAmount != null).Sum(r => r.BuyAmount ?? 0) / day;
 
                                     inAccBuy.Amount = amount;
                                 }

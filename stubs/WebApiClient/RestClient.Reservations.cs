@@ -322,18 +322,18 @@ namespace BelteTix.WebApiClient
             return Put(detail);
         }
         /// <summary>The line's own price lines, the total (PaymentType 2) of its accommodation (ServiceType 1) or transfer (2), are the service's
-        /// (IsSystem), the others not. Each buy night (BuySale 0) names the packet that priced it (DayPacketId: its PacketId) and carries its
-        /// price before that packet's percent and the buy accommodation line's discount (BuyAmount), which the special price took off where
-        /// that line is packet-priced (PacketSelected).</summary>
+        /// (IsSystem), the others not. Each night names the packet that priced it (DayPacketId: its PacketId) and carries its price before
+        /// that packet's percent and the discount of its side's accommodation line (BuyAmount; buy nights BuySale 0, sale nights 1), which
+        /// the special price took off where that line is packet-priced (PacketSelected).</summary>
         void LinePrices(ReservationDetail d)
         {
             var lines = d.InvoiceCalcControls ?? new List<InvoiceCalcControl>();
             lines.ForEach(c => c.IsSystem = c.PaymentType == 2 && (c.ServiceType == 1 || c.ServiceType == 2));
-            var buy = lines.FirstOrDefault(c => c.ServiceType == 1 && (c.BuySale ?? 0) == 0 && c.State != State.Deleted);
-            foreach (var night in (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(x => (x.BuySale ?? 0) == 0))
+            foreach (var night in d.ResDailyDetails ?? new List<ResDailyDetail>())
             {
+                var line = lines.FirstOrDefault(c => c.ServiceType == 1 && (c.BuySale ?? 0) == (night.BuySale ?? 0) && c.State != State.Deleted);
                 night.DayPacketId = night.PacketId;
-                decimal left = buy?.PacketSelected == true ? (1 - (decimal)(ById<Packet>(night.PacketId ?? 0)?.PacketPercent ?? 0) / 100m) * (1 - buy.DiscountPercent / 100m) : 1;
+                decimal left = line?.PacketSelected == true ? (1 - (decimal)(ById<Packet>(night.PacketId ?? 0)?.PacketPercent ?? 0) / 100m) * (1 - line.DiscountPercent / 100m) : 1;
                 night.BuyAmount = left == 0 ? night.Amount : (double)((decimal)(night.Amount ?? 0) / left);
             }
         }

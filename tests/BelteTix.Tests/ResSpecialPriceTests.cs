@@ -11,7 +11,8 @@ using static BelteTix.Tests.ResStopSaleListTests;
 namespace BelteTix.Tests
 {
     /// <summary>A stay's special price as the reservation list's "special price" opens it: a buy price set by
-    /// hand, spread over the nights; a packet-priced one shown again before its packet; refused without its right.</summary>
+    /// hand, spread over the nights; a packet-priced buy and a discount-priced sale one shown again before them; refused without its
+    /// right.</summary>
     public class ResSpecialPriceTests
     {
         /// <summary>A new session and a stay of four nights (14-18 July 2031) in Sunset Beach's double room for two adults,
@@ -48,11 +49,11 @@ namespace BelteTix.Tests
 
         internal static void Save(Form form) => Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
 
-        /// <summary>Focuses the stay's buy accommodation price line and gives it.</summary>
-        static InvoiceCalcControl FocusBuy(Form form)
+        /// <summary>Focuses the stay's accommodation price line of the side (0 buy, 1 sale) and gives it.</summary>
+        static InvoiceCalcControl FocusStay(Form form, int side = 0)
         {
             var prices = Field<GridView>(form, "gridView3");
-            prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => prices.GetRow(i) is InvoiceCalcControl l && l.ServiceType == 1 && l.BuySale == 0 && l.RoundTrip == 0);
+            prices.FocusedRowHandle = Enumerable.Range(0, prices.RowCount).Single(i => prices.GetRow(i) is InvoiceCalcControl l && l.ServiceType == 1 && l.BuySale == side && l.RoundTrip == 0);
             return (InvoiceCalcControl)prices.GetFocusedRow();
         }
 
@@ -80,7 +81,7 @@ namespace BelteTix.Tests
                     Assert.Equal(6, Lines(form).Select(l => (l.BuySale, l.RoundTrip)).Distinct().Count());
                     Assert.Equal(6, Lines(form).Count);
                     Assert.Equal("", Field<DevExpress.XtraEditors.DateEdit>(form, "BuyDueDate").Text); // the stay has no due date
-                    var buy = FocusBuy(form);
+                    var buy = FocusStay(form);
                     Assert.Equal(440, buy.Amount);
                     var prices = Field<GridView>(form, "gridView3");
                     Assert.Equal("440", prices.GetFocusedRowCellDisplayText("Amount")); // its amount cell
@@ -99,33 +100,46 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2031, 7, 14), nights.First().StayDate);
         }
 
-        /// <summary>The stay's stored buy total and its buy nights' amounts, each with the packet given.</summary>
-        static void AssertBuy(ReservationDetail line, double total, double night, int packet)
+        /// <summary>The stay's stored total of the side (0 buy, 1 sale) and that side's nights' amounts, each with the packet given.</summary>
+        static void AssertSide(ReservationDetail line, int side, double total, double night, int packet)
         {
-            Assert.Equal(total, BelteTixMain.rClient.GetReservationDetail(line.RecId).BuyAmount);
-            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).OrderBy(d => d.StayDate).ToList();
+            var stored = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+            Assert.Equal(total, side == 0 ? stored.BuyAmount : stored.Amount);
+            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == side).OrderBy(d => d.StayDate).ToList();
             Assert.Equal(new double?[] { night, night, night, night }, nights.Select(d => d.Amount).ToArray());
             Assert.All(nights, d => Assert.Equal(packet, d.PacketId));
             Assert.Equal(new DateTime(2031, 7, 14), nights[0].StayDate);
         }
 
         [Fact]
-        public void A_buy_price_saved_with_a_ticked_packet_is_stored_night_by_night_less_its_percent_and_reopens_at_its_price_before_with_the_packet()
+        public void A_buy_price_saved_with_a_ticked_packet_and_a_sale_price_with_a_discount_are_stored_night_by_night_less_their_percents_and_reopen_at_their_prices_before()
         {
             var line = Stay();
             Allow();
             int packet = BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = line.HotelId, BuySale = 0, Remark = "EB 10", PacketPercent = 10, SalesDateBegin = DateTime.Today.AddYears(-1), SalesDateEnd = new DateTime(2031, 12, 31) }).RecId;
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
-                // the buy line (440 for the stay) with its packet ticked, saved
-                Open(list, form => { FocusBuy(form); TickPacket(form); Save(form); });
-                AssertBuy(line, 396, 99, packet);
+                // the buy line (440 for the stay) with its packet ticked, the sale line (580) given 10 % discount in EUR, saved
+                Open(list, form =>
+                {
+                    FocusStay(form);
+                    TickPacket(form);
+                    var prices = Field<GridView>(form, "gridView3");
+                    FocusStay(form, 1);
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "CurrencyId", BelteTixMain.currencyList.Single(c => c.CurencyCode == "EUR").RecId);
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "DiscountPercent", 10);
+                    Save(form);
+                });
+                AssertSide(line, 0, 396, 99, packet);
+                AssertSide(line, 1, 522, 130.5, 0);
                 var painted = new List<string>();
                 Open(list, form =>
                 {
                     var view = Field<GridView>(form, "gridView3");
-                    // opened again: the price before the packet, the packet ticked; then saved unchanged
-                    Assert.Equal(440, FocusBuy(form).Amount);
+                    // opened again: each side at its price before its packet or discount, the packet ticked; then saved unchanged
+                    var sale = FocusStay(form, 1);
+                    Assert.Equal((580d, 10), (sale.Amount, sale.DiscountPercent));
+                    Assert.Equal(440, FocusStay(form).Amount);
                     // after the screen's own handler: the text it gives the service type cell
                     view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType") painted.Add(e.DisplayText); };
                     var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
@@ -136,7 +150,8 @@ namespace BelteTix.Tests
                 });
                 Assert.Contains("Konaklama", painted);
             }
-            AssertBuy(line, 396, 99, packet);
+            AssertSide(line, 0, 396, 99, packet);
+            AssertSide(line, 1, 522, 130.5, 0);
         }
 
         [Fact]
@@ -158,7 +173,7 @@ namespace BelteTix.Tests
             {
                 Open(list, form =>
                 {
-                    var buy = FocusBuy(form);
+                    var buy = FocusStay(form);
                     // the nights' prices: one row a night, typed in and taken
                     Field<BarButtonItem>(form, "barButtonItem3").PerformClick();
                     var nights = (List<ResDailyDetail>)Field<BindingSource>(form, "resDailyDetailBindingSource").DataSource;
