@@ -11,8 +11,8 @@ using static BelteTix.Tests.ResStopSaleListTests;
 namespace BelteTix.Tests
 {
     /// <summary>A stay's special price as the reservation list's "special price" opens it: a buy price set by
-    /// hand, spread over the nights; a packet-priced buy and a discount-priced sale one shown again before them; refused without its
-    /// right.</summary>
+    /// hand, spread over the nights; a packet-priced buy and a discount-priced sale one shown again before them; a hotel extra added in the
+    /// lines' new item row; refused without its right.</summary>
     public class ResSpecialPriceTests
     {
         /// <summary>A new session and a stay of four nights (14-18 July 2031) in Sunset Beach's double room for two adults,
@@ -152,6 +152,47 @@ namespace BelteTix.Tests
             }
             AssertSide(line, 0, 396, 99, packet);
             AssertSide(line, 1, 522, 130.5, 0);
+        }
+
+        [Fact]
+        public void A_hotel_extra_typed_into_the_new_item_row_is_stored_and_reopens_once_shown_by_name()
+        {
+            var line = Stay();
+            Allow();
+            int extra = BelteTixMain.rClient.UpdateExtraPrice(new ExtraPrice { ExtraType = 0, Code = "MSJ", Remark = "Masaj" }).RecId;
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
+            {
+                var shown = Open(list, form =>
+                {
+                    var prices = Field<GridView>(form, "gridView3");
+                    var grid = prices.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
+                    // the user clicks into the blank row under the lines and starts typing: the row is added as a hotel extra
+                    prices.FocusedColumn = prices.Columns.ColumnByName("colPrivatePrice");
+                    grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["colPrivatePrice"];
+                    prices.ShowEditor();
+                    prices.CloseEditor();
+                    Assert.Equal("Otel Ekstra", prices.GetFocusedRowCellDisplayText("ServiceType"));
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "PrivatePrice", (byte)1);
+                    GridUser.Pick(prices, "colExtraPriceId", "Masaj");
+                    GridUser.Pick(prices, "colBuySale", "Alış");
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "Amount", 25d);
+                    GridUser.Pick(prices, "colCurrencyId", "EUR");
+                    prices.FocusedRowHandle = 0;
+                    Save(form);
+                });
+                Assert.Empty(shown);
+                var stored = BelteTixMain.rClient.GetInvoiceCalcControl(line.RecId).Single(l => l.ServiceType == 4);
+                Assert.Equal((extra, 0, 25d, BelteTixMain.currencyList.Single(c => c.CurencyCode == "EUR").RecId), (stored.ExtraPriceId.Value, stored.BuySale.Value, stored.Amount.Value, stored.CurrencyId.Value));
+                Open(list, form =>
+                {
+                    var prices = Field<GridView>(form, "gridView3");
+                    Assert.Single(Lines(form), l => l.ServiceType == 4);
+                    int added = GridUser.Row(prices.GridControl, "ServiceType", (byte)4);
+                    Assert.Equal(new[] { "Otel Ekstra", "Masaj", "Alış", "Toplam", "25", "EUR" }, new[] { "ServiceType", "ExtraPriceId", "BuySale", "PaymentType", "Amount", "CurrencyId" }.Select(f => prices.GetRowCellDisplayText(added, f)));
+                    Assert.Equal("Geliş", prices.GetRowCellDisplayText(GridUser.Row(prices.GridControl, "RoundTrip", 1), "RoundTrip"));
+                    Field<BarButtonItem>(form, "barButtonItem2").PerformClick();
+                });
+            }
         }
 
         [Fact]
