@@ -93,7 +93,7 @@ namespace BelteTix.WebApiClient
         public List<string> GetCancelableTicket(Ticket oTicket, bool p2) => (Joined(ById<Ticket>(oTicket.RecId))?.TicketCustomers ?? new List<TicketCustomer>())
             .Where(c => Any<TicketShopCustomer>(Eq("TicketCustomerId", c.RecId), Eq("InShop", 1))).Select(c => (c.Customer1?.FirstName + " " + c.Customer1?.LastName).Trim()).ToList();
         /// <summary>The tour's charges valid on the tour date for the sub-region (0 = any).</summary>
-        public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegionId") == 0 || N(c, "SubRegionId") == subRegionId).ToList();
+        public List<TourCharge> GetChargeForTicket(int tourId, int subRegionId, DateTime tourDate) => Rows<TourCharge>(Eq("TourId", tourId), Active(), Dates("BeginDate", null, tourDate), Dates("EndDate", tourDate, null)).Where(c => N(c, "SubRegion") == 0 || N(c, "SubRegion") == subRegionId).ToList();
         /// <summary>The supplier account rows of the ticket charge: one per invoice, or one without an invoice.</summary>
         public List<ChargeInvoice> GetChargeInvoice(int chargeId) => Rows<TicketCharge>(IdIs(chargeId)).SelectMany(ChargeRows).ToList();
         public List<Guide> GetChiefGuideFromInfoList() => Rows<Guide>(Eq("ChiefGuide", 1));

@@ -75,6 +75,8 @@ namespace BelteTix.Tests
             BelteTixMain.ServiceList = new List<Service> { service };
             BelteTixMain.rClient.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, State = State.Added });
             ReportData.Operator("Tui");
+            ReportData.Hotel("Sea Hotel");
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 3, Code = "AI" } };
             using (var f = Open())
             {
                 Assert.Empty(TypePrice(f, 45, June, June.AddDays(29)));
@@ -89,6 +91,54 @@ namespace BelteTix.Tests
                 GridUser.Pick(view, "colServiceId", "Transfer");
                 GridUser.Pick(view, "colOperatorId", "Tui");
                 Assert.Equal(new[] { "Otobüs", "Transfer", "Tui" }, GridUser.Shown(view, 0, "Esnaf", "Hizmet", "Operatör"));
+                GridUser.Pick(view, "colOtelId", "Sea Hotel");
+                GridUser.Pick(view, "colBoardId", "AI");
+                Assert.Equal(new[] { "Sea Hotel", "AI", "EUR" }, GridUser.Shown(view, 0, "Otel", "Pansiyon", "Döviz"));
+                // made passive, the price leaves the list (its show-passives tick is off)
+                Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton6").PerformClick());
+                Pump(() => view.RowCount == 0);
+                Assert.Equal(0, view.RowCount);
+            }
+        }
+
+        /// <summary>Adds a row to the grid as a user does: picks each column's entry by its text, then leaves the row.</summary>
+        static void Enter(GridView view, params (string column, string text)[] picks)
+        {
+            view.FocusedRowHandle = GridControl.NewItemRowHandle;
+            view.AddNewRow();
+            foreach (var (column, text) in picks) GridUser.Pick(view, column, text);
+            view.UpdateCurrentRow();
+            view.FocusedRowHandle = 0;
+            Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+        }
+
+        [Fact]
+        public void A_quotation_and_a_charge_picked_by_name_are_stored_and_shown_so_on_the_reopened_list()
+        {
+            TestSession.Start();
+            var tour = StoredTour();
+            TourData.Supplier("VAN", "Minibüs");
+            var supplier = TourData.Supplier("BUS", "Otobüs");
+            var service = StoreSeed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
+            BelteTixMain.ServiceList = new List<Service> { service };
+            BelteTixMain.rClient.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, State = State.Added });
+            TourData.SubRegion("ALY", "Alanya");
+            var side = TourData.SubRegion("SID", "Side");
+            using (var f = Open())
+            {
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    Enter(Field<GridView>(f, "gridView6"), ("colSupplierId2", "Otobüs"), ("colServiceId1", "Transfer"));
+                    Enter(Field<GridView>(f, "gridView2"), ("colSupplierId", "Otobüs"), ("colServisId", "Transfer"), ("colSubRegion", "Side"));
+                }));
+            }
+            Assert.Equal(side.RecId, Assert.Single(BelteTixMain.rClient.GetTourChargelistByTour(tour.RecId)).SubRegion);
+            using (var f = Open())
+            {
+                Assert.Equal(new[] { "Otobüs", "Transfer" }, GridUser.Shown(Field<GridView>(f, "gridView6"), 0, "Esnaf", "Hizmet"));
+                var charges = Field<GridView>(f, "gridView2");
+                charges.FocusedRowHandle = 0;
+                Assert.Equal(new[] { "Otobüs", "Transfer", "Side" }, GridUser.Shown(charges, 0, "Esnaf", "Hizmet", "Ara Bölge"));
             }
         }
 

@@ -17,7 +17,7 @@ namespace BelteTix.Data
         public string RecordUser { get; set; }
         public int ServisId { get; set; }
         public State State { get; set; }
-        public bool? SubRegion { get; set; }
+        public int? SubRegion { get; set; }
         public int SupplierId { get; set; }
         public int? TourId { get; set; }
     }

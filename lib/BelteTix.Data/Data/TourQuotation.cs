@@ -9,9 +9,12 @@ namespace BelteTix.Data
         public DateTime BeginDate { get; set; }
         public int Child { get; set; }
         public DateTime EndDate { get; set; }
+        public int? PacketId { get; set; }
         public int RecId { get; set; }
+        public int? ServiceId { get; set; }
         public State State { get; set; }
-        public bool SupplierId { get; set; }
+        public int? SubRegionId { get; set; }
+        public int? SupplierId { get; set; }
         public int TourId { get; set; }
     }
 }
