@@ -76,8 +76,9 @@ namespace BelteTix.Tests
             var service = StoreSeed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
             BelteTixMain.ServiceList = new List<Service> { service };
             var eur = TourData.Euro();
+            var hotel = ReportData.Hotel("Sea Hotel");
             DateTime Day(int month, int day) => new DateTime(2031, month, day);
-            rc.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, CurrencyType = eur.RecId, AdultPrice = 20,
+            rc.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, CurrencyType = eur.RecId, OtelId = hotel.RecId, AdultPrice = 20,
                 ValidDateBegin = Day(1, 1), ValidDateEnd = Day(3, 31), SaleDateBegin = Day(1, 1), SaleDateEnd = Day(12, 31), State = State.Added });
             var testContext = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -88,7 +89,8 @@ namespace BelteTix.Tests
                     list.Show();
                     Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 1);
                     var view = Field<BandedGridView>(list, "bandedGridView1");
-                    Assert.Equal("Transfer", view.GetRowCellDisplayText(0, "ServiceId")); // the stored price's service, by name
+                    // the stored price's service and hotel by name, its currency by code
+                    Assert.Equal(new[] { "Transfer", "Sea Hotel", "EUR" }, new[] { "ServiceId", "OtelId", "CurrencyType" }.Select(c => view.GetRowCellDisplayText(0, c)));
                     List<string> Enter(DateTime from, DateTime to, int adult)
                     {
                         view.FocusedRowHandle = GridControl.NewItemRowHandle;
