@@ -30,7 +30,7 @@ namespace BelteTix
             tourEdit.Properties.DisplayMember = "TourName";
             packetEdit.Properties.ValueMember = "RecId";
             packetEdit.Properties.DisplayMember = "Remark";
-            tourEdit.EditValueChanged += (s, e) => packetEdit.Properties.DataSource = BelteTixMain.rClient.getTourPacketList(Convert.ToInt32(tourEdit.EditValue ?? 0)).Select(p => new { p.RecId, Remark = p.Packet?.PacketName ?? p.RecId.ToString() }).ToList();
+            tourEdit.EditValueChanged += (s, e) => packetEdit.Properties.DataSource = BelteTixMain.rClient.getTourPacketList(Convert.ToInt32(tourEdit.EditValue ?? 0)).Select(p => new { p.RecId, Remark = p.Packet ?? p.RecId.ToString() }).ToList();
             dateEdit.DateTime = DateTime.Today;
             adultEdit.EditValue = 1;
             childEdit.EditValue = 0;

@@ -94,6 +94,14 @@ namespace BelteTix.Tests
                 GridUser.Pick(view, "colOtelId", "Sea Hotel");
                 GridUser.Pick(view, "colBoardId", "AI");
                 Assert.Equal(new[] { "Sea Hotel", "AI", "EUR" }, GridUser.Shown(view, 0, "Otel", "Pansiyon", "Döviz"));
+                // a packet named in the tour's packets grid is picked for the price by that name
+                var packets = Field<GridView>(f, "gridView4");
+                packets.FocusedRowHandle = GridControl.NewItemRowHandle;
+                packets.AddNewRow();
+                packets.SetRowCellValue(packets.FocusedRowHandle, "Packet", "Tam Gün");
+                packets.UpdateCurrentRow();
+                GridUser.Pick(view, "colPacketId", "Tam Gün");
+                Assert.Equal(new[] { "Tam Gün" }, GridUser.Shown(view, 0, "Paket"));
                 // made passive, the price leaves the list (its show-passives tick is off)
                 Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton6").PerformClick());
                 Pump(() => view.RowCount == 0);

@@ -26,7 +26,7 @@ namespace BelteTix.Data
         public string OperationCode { get; set; }
         public string OperatorCode { get; set; }
         public string OperatorName { get; set; }
-        public Packet Packet { get; set; }
+        public string Packet { get; set; }
         public string Packets { get; set; }
         public string Plate { get; set; }
         public int RecId { get; set; }

@@ -3,7 +3,7 @@ namespace BelteTix.Data
 {
     public class TourPacket : StateObject
     {
-        public Packet Packet { get; set; }
+        public string Packet { get; set; }
         public int? Passive { get; set; }
         public int RecId { get; set; }
         public State State { get; set; }
