@@ -464,6 +464,11 @@ namespace BelteTix
             this.colHotelId.Name = "colHotelId";
             this.bandedGridView1.Columns.Add(this.colHotelId);
             this.colHotelId.Visible = true;
+            this.colHotelId.Caption = "Otel";
+            this.colHotelId.ColumnEdit = this.repositoryItemLookUpEdit30;
+            this.repositoryItemLookUpEdit30.DataSource = this.hotelBindingSource;
+            this.repositoryItemLookUpEdit30.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit30.DisplayMember = "HotelName";
             this.colCheckinDate.FieldName = "CheckinDate";
             this.colCheckinDate.Name = "colCheckinDate";
             this.bandedGridView1.Columns.Add(this.colCheckinDate);
@@ -500,6 +505,11 @@ namespace BelteTix
             this.colRoomTypeId.Name = "colRoomTypeId";
             this.bandedGridView1.Columns.Add(this.colRoomTypeId);
             this.colRoomTypeId.Visible = true;
+            this.colRoomTypeId.Caption = "Oda Tipi";
+            this.colRoomTypeId.ColumnEdit = this.repositoryItemLookUpEdit31;
+            this.repositoryItemLookUpEdit31.DataSource = this.RoomTypeBindingSource;
+            this.repositoryItemLookUpEdit31.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit31.DisplayMember = "Code";
             this.colAdult.FieldName = "Adult";
             this.colAdult.Name = "colAdult";
             this.bandedGridView1.Columns.Add(this.colAdult);
@@ -516,6 +526,11 @@ namespace BelteTix
             this.colBoardId.Name = "colBoardId";
             this.bandedGridView1.Columns.Add(this.colBoardId);
             this.colBoardId.Visible = true;
+            this.colBoardId.Caption = "Pansiyon";
+            this.colBoardId.ColumnEdit = this.repositoryItemLookUpEdit26;
+            this.repositoryItemLookUpEdit26.DataSource = this.BoardbindingSource;
+            this.repositoryItemLookUpEdit26.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit26.DisplayMember = "Code";
             this.colRoomNumber.FieldName = "RoomNumber";
             this.colRoomNumber.Name = "colRoomNumber";
             this.bandedGridView1.Columns.Add(this.colRoomNumber);
@@ -540,6 +555,11 @@ namespace BelteTix
             this.colOperatorId.Name = "colOperatorId";
             this.bandedGridView1.Columns.Add(this.colOperatorId);
             this.colOperatorId.Visible = true;
+            this.colOperatorId.Caption = "Operatör";
+            this.colOperatorId.ColumnEdit = this.repositoryItemLookUpEdit1;
+            this.repositoryItemLookUpEdit1.DataSource = this.operatorBindingSource;
+            this.repositoryItemLookUpEdit1.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit1.DisplayMember = "OperatorCode";
             this.colBuyLock.FieldName = "BuyLock";
             this.colBuyLock.Name = "colBuyLock";
             this.bandedGridView1.Columns.Add(this.colBuyLock);
@@ -1172,7 +1192,7 @@ namespace BelteTix
             this.searchLookUpEdit3.Properties.DisplayMember = "Code";
             this.searchLookUpEdit3.Properties.ValueMember = "RecId";
             this.searchLookUpEdit4.Properties.DataSource = this.operatorBindingSource;
-            this.searchLookUpEdit4.Properties.DisplayMember = "Code";
+            this.searchLookUpEdit4.Properties.DisplayMember = "OperatorCode";
             this.searchLookUpEdit4.Properties.ValueMember = "RecId";
             this.searchLookUpEdit8.Properties.DataSource = this.OperatorFormSource;
             this.searchLookUpEdit8.Properties.DisplayMember = "GroupName";

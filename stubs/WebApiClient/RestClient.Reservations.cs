@@ -100,11 +100,14 @@ namespace BelteTix.WebApiClient
         /// <summary>The stays the bulk change's filter finds (ChangeFilters).</summary>
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(ChangeFilters(r)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
+        /// its hotel room (HotelRoomTypeId, the line's RoomTypeId) and that room's room type (RoomTypeId), as the screen reads them,
         /// its sale amount (as the reservation list's price rows carry it), its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
         /// and the child rule (ChildCalc) of its buy and sale contracts.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
             var row = Copy<InvoiceCalcRow>(d);
+            row.HotelRoomTypeId = d.RoomTypeId;
+            row.RoomTypeId = ById<HotelRoomType>(d.RoomTypeId ?? 0)?.RoomTypeId;
             row.SaleAmount = d.Amount;
             row.HotelConfirme = (byte)(d.HtConfirme ?? 0);
             (row.BuyLock, row.SaleLock) = HotelLineLocks(d.RecId);

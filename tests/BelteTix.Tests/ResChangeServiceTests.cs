@@ -203,6 +203,7 @@ namespace BelteTix.Tests
                 var shown = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(screen, "bandedGridView1");
                 Assert.All(shown.Columns.Where(c => c.FieldName != ""), c => Assert.NotNull(typeof(InvoiceCalcRow).GetProperty(c.FieldName)));
                 Assert.Equal(("V2", "K2", "EB10"), (shown.GetRowCellValue(0, "Voucher"), shown.GetRowCellValue(0, "Code1"), shown.GetRowCellValue(0, "SpoCode")));
+                Assert.Equal(new[] { "Sun Beach", "FAM", "HB", "TUI" }, GridUser.Shown(shown, 0, "Otel", "Oda Tipi", "Pansiyon", "Operatör")); // the stay's hotel room by its room type
                 var invoice = Field<LookUpEdit>(screen, "lkpBuyInvoice");
                 invoice.EditValue = 0;
                 Assert.Equal("Faturalama", invoice.Text);
