@@ -102,7 +102,7 @@ namespace BelteTix.Tests
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ResCalcErros);
                 // the reservations tab: the stay booked on the card with its margin in its sale currency
                 Field<DevExpress.XtraLayout.TabbedControlGroup>(list, "tabbedControlGroup1").SelectedTabPageIndex = 1;
-                Assert.Equal(new[] { "140,00", "EUR", "AI" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Fark", "Fark Doviz", "Pansiyon"));
+                Assert.Equal(new[] { "140,00", "EUR", "AI", "EUR" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Fark", "Fark Doviz", "Pansiyon", "Satış Döviz"));
             }
         }
         [Fact]
