@@ -178,7 +178,8 @@ namespace BelteTix.WebApiClient
         /// stored price of its period and accommodation (RoomPrice + Value) when there is one, else the
         /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.
         /// With a sale date the packets the stay can use on that day are taken in (StayPackets, ApplyPackets):
-        /// ContractPrice is then the contract's price and Price the price with them.
+        /// ContractPrice is then the contract's price and Price the price with them. A row names the operator asked (OperatorId), whose
+        /// price it is and for whom the search's detail prices it again.
         /// An adults-only stay also gives each adult's share.</summary>
         List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0, DateTime? saleDate = null, List<int> childAges = null)
         {
@@ -217,6 +218,7 @@ namespace BelteTix.WebApiClient
                         result.Add(new PriceList
                         {
                             HotelId = c.HotelId ?? 0, HotelRoomTypeId = room.HotelRoomTypeId, BoardId = board?.BoardId ?? boardId, AccommodationTypeId = acc.RecId, AccommodationType = acc,
+                            OperatorId = operatorId > 0 ? operatorId : (int?)null,
                             CurrencyId = c.CurrencyId ?? 0, ContractPrice = contractTotal, Price = total, TotalPrice = (decimal)total, Detail = detail,
                             PacketRemark = string.Join(", ", applied.Select(p => p.PacketName)), SpoId = spo?.RecId ?? 0, SpoRemark = spo?.PacketName,
                             // each adult's share (type 1) of an adults-only stay

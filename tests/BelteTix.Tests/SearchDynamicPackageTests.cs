@@ -35,6 +35,7 @@ namespace BelteTix.Tests
                 var found = ((IEnumerable<PriceList>)Field<BindingSource>(search, "priceListBindingSource").DataSource).ToList();
                 var price = Assert.Single(found);
                 Assert.Equal(210 + 210 + 255, price.Price);
+                Assert.Equal(new[] { "Deniz Otel", "TUI" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "grdFlightPrices"), 0, "Otel", "Operatör"));
             }
         }
 

@@ -39,7 +39,8 @@ namespace BelteTix.Tests
                 // check-in the 14th or 15th, 2 or 3 nights: 14-16 210+210, 14-17 +255, 15-17 210+255, 15-18 +255
                 Assert.Equal(new double?[] { 420, 675, 465, 720 }, found.Select(p => p.Price).ToArray());
                 Assert.All(found, p => Assert.Equal(hotel.RecId, p.HotelId));
-                Assert.Equal("EUR", GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridView1"), 0, "Döviz").Single()); // the price's currency by its code
+                // the price's currency by its code, its hotel and operator
+                Assert.Equal(new[] { "EUR", "Deniz Otel", "TUI" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridView1"), 0, "Döviz", "Otel", "Operatör"));
             }
         }
 

@@ -35,23 +35,31 @@ namespace BelteTix.Tests
         internal static List<PriceList> Find(Hotel hotel, Operator op, DateTime saleDate, DateTime checkIn, DateTime checkOut, int adults, params int[] childAges)
         {
             using (var search = Open())
-            {
-                GridUser.Pick(Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit"), op.OperatorCode);
-                Field<DateEdit>(search, "saleDateEdit").EditValue = saleDate;
-                Field<DateEdit>(search, "beginDateDateEdit").EditValue = checkIn;
-                Field<DateEdit>(search, "endDateDateEdit").EditValue = checkOut;
-                Field<CalcEdit>(search, "paxCalcEdit").EditValue = adults;
-                Field<CalcEdit>(search, "childsCalcEdit").EditValue = childAges.Length;
-                for (int i = 0; i < childAges.Length; i++)
-                    Field<CalcEdit>(search, "childAge" + (i + 1) + "CalcEdit").EditValue = childAges[i];
-                Field<RadioGroup>(search, "radioGroup1").EditValue = 0;
-                Field<List<ContractEdit.MarketSelection>>(search, "HotelView").Single(h => h.RecId == hotel.RecId).Check = true;
+                return Find(search, hotel, op, saleDate, checkIn, checkOut, adults, childAges);
+        }
 
-                var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(search, "simpleButton1").PerformClick());
+        /// <summary>The search on the open screen, the hotel ticked in the drop-down of its hotels (which loads the hotel's rooms).</summary>
+        static List<PriceList> Find(Search search, Hotel hotel, Operator op, DateTime saleDate, DateTime checkIn, DateTime checkOut, int adults, params int[] childAges)
+        {
+            GridUser.Pick(Field<SearchLookUpEdit>(search, "operatorSearchLookUpEdit"), op.OperatorCode);
+            Field<DateEdit>(search, "saleDateEdit").EditValue = saleDate;
+            Field<DateEdit>(search, "beginDateDateEdit").EditValue = checkIn;
+            Field<DateEdit>(search, "endDateDateEdit").EditValue = checkOut;
+            Field<CalcEdit>(search, "paxCalcEdit").EditValue = adults;
+            Field<CalcEdit>(search, "childsCalcEdit").EditValue = childAges.Length;
+            for (int i = 0; i < childAges.Length; i++)
+                Field<CalcEdit>(search, "childAge" + (i + 1) + "CalcEdit").EditValue = childAges[i];
+            Field<RadioGroup>(search, "radioGroup1").EditValue = 0;
+            Field<PopupContainerEdit>(search, "popupContainerEdit1").ShowPopup();
+            var hotels = Field<DevExpress.XtraGrid.GridControl>(search, "gridControl2");
+            GridUser.Tick(hotels, GridUser.Row(hotels, "RecId", hotel.RecId), "Check");
+            Field<SimpleButton>(search, "simpleButton4").PerformClick();
+            TestSession.Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
 
-                Assert.Empty(shown);
-                return ((IEnumerable<PriceList>)Field<BindingSource>(search, "priceListBindingSource").DataSource).ToList();
-            }
+            var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(search, "simpleButton1").PerformClick());
+
+            Assert.Empty(shown);
+            return ((IEnumerable<PriceList>)Field<BindingSource>(search, "priceListBindingSource").DataSource).ToList();
         }
 
         [Fact]
@@ -116,8 +124,13 @@ namespace BelteTix.Tests
             TestSession.Pump(() => saved);
             Packet(3, "7=6", p => { p.CalcType = 4; p.PacketFreeDays = new List<PacketFreeDay> { new PacketFreeDay { BeginDay = 7, EndDay = 120, FreeDay = 1 } }; });
 
-            var found = Find(s.Hotel, op, new DateTime(2025, 2, 10), new DateTime(2025, 5, 28), new DateTime(2025, 6, 4), 2).Single();
-            Assert.Equal((4 * 100 + 3 * 120d, 4 * 100 + 3 * 90 - 90d, "Haziran, 7=6", offer.RecId), (found.ContractPrice.Value, found.Price.Value, found.PacketRemark, found.SpoId));
+            using (var search = Open())
+            {
+                var found = Find(search, s.Hotel, op, new DateTime(2025, 2, 10), new DateTime(2025, 5, 28), new DateTime(2025, 6, 4), 2).Single();
+                Assert.Equal((4 * 100 + 3 * 120d, 4 * 100 + 3 * 90 - 90d, "Haziran, 7=6", offer.RecId), (found.ContractPrice.Value, found.Price.Value, found.PacketRemark, found.SpoId));
+                // the row's hotel, room, board and operator as the user sees them
+                Assert.Equal(new[] { "Sunset Beach", "Double", "AI", "TUI" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridView1"), 0, "Otel", "Oda Tipi", "Pansiyon", "Operatör"));
+            }
         }
 
         [Fact]
