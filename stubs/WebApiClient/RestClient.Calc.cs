@@ -179,7 +179,7 @@ namespace BelteTix.WebApiClient
         /// period's base price times the accommodation's multiplier plus its value, rounded by the contract.
         /// With a sale date the packets the stay can use on that day are taken in (StayPackets, ApplyPackets):
         /// ContractPrice is then the contract's price and Price the price with them. A row names the operator asked (OperatorId), whose
-        /// price it is and for whom the search's detail prices it again.
+        /// price it is and for whom the search's detail prices it again; its RecId is its contract, as the searches' detail and the line cards read it.
         /// An adults-only stay also gives each adult's share.</summary>
         List<PriceList> StayPrices(int hotelId, int contractId, int roomTypeId, int boardId, double adult, int child, DateTime checkIn, DateTime checkOut, int buySale, int operatorId = 0, DateTime? saleDate = null, List<int> childAges = null)
         {
@@ -217,7 +217,7 @@ namespace BelteTix.WebApiClient
                         var spo = applied.FirstOrDefault(p => p.PacketType == SpoPacket);
                         result.Add(new PriceList
                         {
-                            HotelId = c.HotelId ?? 0, HotelRoomTypeId = room.HotelRoomTypeId, BoardId = board?.BoardId ?? boardId, AccommodationTypeId = acc.RecId, AccommodationType = acc,
+                            RecId = c.RecId, HotelId = c.HotelId ?? 0, HotelRoomTypeId = room.HotelRoomTypeId, BoardId = board?.BoardId ?? boardId, AccommodationTypeId = acc.RecId, AccommodationType = acc,
                             OperatorId = operatorId > 0 ? operatorId : (int?)null,
                             CurrencyId = c.CurrencyId ?? 0, ContractPrice = contractTotal, Price = total, TotalPrice = (decimal)total, Detail = detail,
                             PacketRemark = string.Join(", ", applied.Select(p => p.PacketName)), SpoId = spo?.RecId ?? 0, SpoRemark = spo?.PacketName,
