@@ -8,7 +8,7 @@ using static BelteTix.Tests.ContractsData;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in and saved,
+    /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in, its room type picked by name, and saved,
     /// then opened again, changed and saved, with its child ages, companies, region and authorised operators; the rules its save and
     /// its room grid check.</summary>
     public class HotelEditTests
@@ -18,6 +18,18 @@ namespace BelteTix.Tests
             var card = new HotelEdit { ProductType = ProductType.Hotel };
             card.Show(action, recId);
             return card;
+        }
+
+        /// <summary>A row added in the room type cell of the card's room grid, its room type picked by the name the grid shows.</summary>
+        static DevExpress.XtraGrid.Views.Grid.GridView PickRoom(HotelEdit card, string room)
+        {
+            var rooms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+            GridUser.ShowPage(rooms.GridControl);
+            rooms.FocusedColumn = rooms.Columns.ColumnByName("colRoomTypeId");
+            rooms.AddNewRow();
+            GridUser.Pick(rooms, "colRoomTypeId", room);
+            rooms.UpdateCurrentRow();
+            return rooms;
         }
 
         static void Type(HotelEdit card, string code, string name, int? country, int? category, int? region)
@@ -37,7 +49,7 @@ namespace BelteTix.Tests
             var codes = StoreCodes();
             int authority = TestSession.Grant("Hotels");
 
-            var room = new RoomType { Code = "DBL", Remark = "Double" };
+            var room = new RoomType { Code = "DBL", Remark = "Double Room" };
             room.RecId = BelteTixMain.rClient.UpdateRoomType(room).RecId;
             BelteTixMain.RoomTypeList = new List<RoomType> { room };
 
@@ -54,10 +66,7 @@ namespace BelteTix.Tests
             Enter(card, "lookUpEdit5", group);
             Enter(card, "searchLookUpEdit3", BelteTixMain.RoutePlanningList[0].RecId);
             Enter(card, "searchLookUpEdit4", BelteTixMain.RoutePlanningList[1].RecId);
-            var rooms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
-            rooms.AddNewRow();
-            rooms.SetRowCellValue(rooms.FocusedRowHandle, "RoomTypeId", room.RecId);
-            rooms.UpdateCurrentRow();
+            Assert.Equal(new[] { "Double Room" }, GridUser.Shown(PickRoom(card, "Double Room"), 0, "Oda Tipi"));
             Click(card, "barButtonItem1");
             Assert.True(Pump(() => card.IsDisposed));
 
@@ -76,6 +85,7 @@ namespace BelteTix.Tests
 
             card = Open(islemTipi.Duzeltme, hotel.RecId);
             Assert.Equal("Deniz Otel", Field<TextEdit>(card, "textEdit2").EditValue);
+            Assert.Equal(new[] { "Double Room" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4"), 0, "Oda Tipi"));
             Enter(card, "textEdit2", "Deniz Otel & Spa");
             Click(card, "barButtonItem1");
             Assert.True(Pump(() => card.IsDisposed));
