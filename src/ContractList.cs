@@ -96,7 +96,7 @@ namespace BelteTix
         bool Golf => ProductType == ProductType.Golf || ProductType == ProductType.GolfOyun;
 
         /// <summary>The cards of the list's product type: golf courses, or every other card.</summary>
-        List<int> Hotels() => BelteTixMain.rClient.GetHotellist().Where(h => ((h.IsProduct ?? 0) == (int)ProductType.Golf) == Golf).Select(h => h.RecId).ToList();
+        List<int> Hotels() => BelteTixMain.rClient.GetHotellist().Where(h => ((h.IsProduct ?? 0) == (int)ProductType.Activity) == Golf).Select(h => h.RecId).ToList();
 
         protected override List<Contract> LoadRows() => BelteTixMain.rClient.GetContractsOfHotels(Hotels());
         protected override returnMessage SaveRow(Contract row) => BelteTixMain.rClient.UpdateContract(row);

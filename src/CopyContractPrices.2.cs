@@ -193,7 +193,7 @@ namespace BelteTix
             byte productType = (byte)this.ProductType;
             // Only hotels whose IsProduct matches this form's product type are offered. A null
             // IsProduct counts as 0.
-            this.hotelBindingSource.DataSource = (object)BelteTixMain.hotelList.Where<Hotel>((Func<Hotel, bool>)(r => r.IsProduct.GetValueOrDefault() == productType));
+            this.hotelBindingSource.DataSource = (object)BelteTixMain.hotelList.Where<Hotel>((Func<Hotel, bool>)(r => r.IsProduct.GetValueOrDefault() == productType)).ToList();
             for (int i = 0; i < radioGroup1.Properties.Items.Count; i++)
                 radioGroup1.Properties.Items[i].Description = BelteTixMain.kelimeKontrol(this.Name, radioGroup1.Properties.Items[i].Description);
             for (int i = 0; i < radioGroup2.Properties.Items.Count; i++)

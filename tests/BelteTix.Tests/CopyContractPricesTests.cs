@@ -103,11 +103,13 @@ namespace BelteTix.Tests
             var card = new HotelEdit { ProductType = ProductType.Hotel };
             card.Show(islemTipi.Duzeltme, hotel.RecId);
             ContractsData.Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = ContractsData.Field<DevExpress.XtraTab.XtraTabPage>(card, "tabContract");
+            string copiedTo = null;
             var shown = ContractsData.Click(card, "btnCopy", DialogResult.Yes, form =>
             {
                 if (!(form is CopyContractPrices copy)) { form.Close(); return; }
                 try
                 {
+                    copiedTo = Editor<SearchLookUpEdit>(copy, "hotelSearchLookUpEdit").Text;
                     Editor<SpinEdit>(copy, "spinEdit1").EditValue = 10m;
                     Editor<LookUpEdit>(copy, "lkpQuotaType").EditValue = 1;
                     ContractsData.Field<DevExpress.XtraBars.BarItem>(copy, "barButtonItem1").PerformClick();
@@ -117,6 +119,8 @@ namespace BelteTix.Tests
             card.Close();
 
             Assert.Empty(shown);
+            // the dialog offers the hotels (the card's kind) and shows the card's hotel as the copy's
+            Assert.Equal(hotel.HotelName, copiedTo);
             var contracts = BelteTixMain.rClient.GetContractlist(new ContractRequest { HotelId = hotel.RecId, BuySale = 0 }).OrderBy(c => c.RecId).ToList();
             Assert.Equal(2, contracts.Count);
             var period = BelteTixMain.rClient.GetContractRoomType(contracts[1].RecId).Single().ContractPeriods.Single();

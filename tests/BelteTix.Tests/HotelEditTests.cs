@@ -9,7 +9,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in, its room type picked by name, and saved,
-    /// then opened again, changed and saved, with its child ages, companies, region and authorised operators; the rules its save and
+    /// then opened again from the list, changed and saved, with its child ages, companies, region and authorised operators; the rules its save and
     /// its room grid check.</summary>
     public class HotelEditTests
     {
@@ -18,6 +18,13 @@ namespace BelteTix.Tests
             var card = new HotelEdit { ProductType = ProductType.Hotel };
             card.Show(action, recId);
             return card;
+        }
+
+        /// <summary>The card the hotel list's New opens, as Tanımlar → Otel → Yeni does.</summary>
+        static HotelEdit New(HotelList list)
+        {
+            list.newItem.PerformClick();
+            return Application.OpenForms.OfType<HotelEdit>().Last();
         }
 
         /// <summary>A row added in the room type cell of the card's room grid, its room type picked by the name the grid shows.</summary>
@@ -30,6 +37,37 @@ namespace BelteTix.Tests
             GridUser.Pick(rooms, "colRoomTypeId", room);
             rooms.UpdateCurrentRow();
             return rooms;
+        }
+
+        /// <summary>Sunset Beach (SUN, in the country, region and category of StoreCodes) made on the hotel list's New card in the
+        /// session started, its double room (DBL) picked on the card and named "Double" there; the AI board and the USD currency stored. For
+        /// ReservationDetailEditTests.SunsetContracts, which prices the room.</summary>
+        internal static Sunset SunsetOnItsCard()
+        {
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix");
+            BelteTixMain.Confirmation = new List<ContractRemarkId> { new ContractRemarkId { RecId = 1, Remark = "Evet" } };
+            ReservationListTests.CodeCaptions("Hotels");
+            TestSession.Grant("Hotels");
+            var codes = StoreCodes();
+            BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = "DBL", Remark = "Double" });
+            BelteTixMain.RoomTypeList = BelteTixMain.rClient.GetRoomTypelist();
+            var s = new Sunset { Category = codes.category, Board = new Board { Code = "AI", Remark = "All inclusive" }, Usd = new Currency { CurencyCode = "USD", CurrencyName = "Dolar" } };
+            s.Board.RecId = BelteTixMain.rClient.UpdateBoard(s.Board).RecId;
+            s.Usd.RecId = BelteTixMain.rClient.UpdateCurrency(s.Usd).RecId;
+            BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            using (var list = new HotelList { Product = ProductType.HotelProduct })
+            {
+                list.Show();
+                var card = New(list);
+                Type(card, "SUN", "Sunset Beach", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+                PickRoom(card, "Double").SetRowCellValue(0, "Remark", "Double");
+                Click(card, "barButtonItem1");
+                Assert.True(Pump(() => card.IsDisposed));
+            }
+            s.Hotel = BelteTixMain.hotelList.Single();
+            s.Room = BelteTixMain.rClient.GetHotelRoomTypelist(s.Hotel.RecId).Single();
+            return s;
         }
 
         static void Type(HotelEdit card, string code, string name, int? country, int? category, int? region)
@@ -58,7 +96,9 @@ namespace BelteTix.Tests
                 BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = code, Remark = code });
             BelteTixMain.RoutePlanningList = BelteTixMain.rClient.GetRoutePlanningList();
 
-            var card = Open(islemTipi.Yeni);
+            var list = new HotelList { Product = ProductType.HotelProduct };
+            list.Show();
+            var card = New(list);
             Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
             Enter(card, "lookUpEdit2", 6);
             Enter(card, "textEdit3", "0242 512 00 00");
@@ -77,19 +117,23 @@ namespace BelteTix.Tests
             Assert.Equal(codes.category.RecId, hotel.HotelCategoryId);
             Assert.Equal(codes.region.RecId, hotel.TransferRegion);
             Assert.Equal(authority, hotel.Authority);
-            Assert.Equal((byte)ProductType.Hotel, hotel.IsProduct);
+            Assert.Equal((byte?)0, hotel.IsProduct);
             Assert.Equal(("0242 512 00 00", "rez@deniz.com", 6, group), (hotel.Phone1, hotel.Emal, hotel.OperatorConfirme.Value, hotel.FormGroupId.Value));
             Assert.Equal(BelteTixMain.RoutePlanningList.Select(r => r.RecId), new[] { hotel.ArrRouteId, hotel.DepRouteId });
             var stored = BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId).Single();
             Assert.Equal(room.RecId, stored.RoomTypeId);
 
-            card = Open(islemTipi.Duzeltme, hotel.RecId);
+            // listed on the hotel list, and opened again from there with its room shown by name
+            Assert.Equal("DNZ", ((Hotel)list.gridView1.GetRow(0)).HotelCode);
+            list.editItem.PerformClick();
+            card = Application.OpenForms.OfType<HotelEdit>().Last();
             Assert.Equal("Deniz Otel", Field<TextEdit>(card, "textEdit2").EditValue);
             Assert.Equal(new[] { "Double Room" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4"), 0, "Oda Tipi"));
             Enter(card, "textEdit2", "Deniz Otel & Spa");
             Click(card, "barButtonItem1");
             Assert.True(Pump(() => card.IsDisposed));
             Assert.Equal("Deniz Otel & Spa", BelteTixMain.rClient.GetHotel(hotel.RecId).HotelName);
+            list.Dispose();
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             int authority = TestSession.Grant("Hotels");
             int hotel = Hotel("H1", null, authority);
-            Hotel("G1", ProductType.Golf, authority);
+            Hotel("G1", ProductType.Activity, authority);
             BelteTixMain.rClient.UpdateContract(new Contract { HotelId = hotel });
             using (var list = new HotelList { Product = ProductType.HotelProduct })
             {
@@ -48,7 +48,7 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             int hotel = Hotel("H1");
-            int golf = Hotel("G1", ProductType.Golf);
+            int golf = Hotel("G1", ProductType.Activity);
             int contract = BelteTixMain.rClient.UpdateContract(new Contract { HotelId = hotel, Remark = "Yaz" }).RecId;
             BelteTixMain.rClient.UpdateContract(new Contract { HotelId = golf, Remark = "Golf" });
             BelteTixMain.rClient.UpdatePacket(new Packet { ContractId = contract, HotelId = hotel, PacketName = "EB 10", PacketType = 1 });

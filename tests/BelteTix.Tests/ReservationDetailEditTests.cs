@@ -127,12 +127,12 @@ namespace BelteTix.Tests
 
         /// <summary>Behind the licence check, Sunset Beach (ContractsData.StoreSunset) with its double room sold as SNG (one adult)
         /// and DBL (two), and its buy and sale contracts of 2031 in the currency given (stored) or else in USD: a July night
-        /// bought for 50 or 110, sold for 67.5 or 145.</summary>
-        internal static ContractsData.Sunset SunsetContracts(Currency currency = null)
+        /// bought for 50 or 110, sold for 67.5 or 145. The hotel is the one <paramref name="sunset"/> makes when given.</summary>
+        internal static ContractsData.Sunset SunsetContracts(Currency currency = null, Func<ContractsData.Sunset> sunset = null)
         {
             ReservationEditTests.Start();
             BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL") };
-            var s = ContractsData.StoreSunset();
+            var s = (sunset ?? ContractsData.StoreSunset)();
             if (currency != null)
             {
                 currency.RecId = BelteTixMain.rClient.UpdateCurrency(currency).RecId;
@@ -191,6 +191,21 @@ namespace BelteTix.Tests
             ReservationEditTests.Enter(card, "txtVoucher", voucher);
             Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
             if (!card.IsDisposed) card.Dispose();
+        }
+
+        [Fact]
+        public void A_hotel_made_on_the_hotel_list_is_offered_on_the_line_card_and_a_stay_is_booked_on_it()
+        {
+            var s = SunsetContracts(sunset: HotelEditTests.SunsetOnItsCard);
+            var tui = ReportData.Operator("TUI");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                // the line card offers the hotel (a hotel's kind) by its name and its room, priced from the contract
+                BookSunset(list, tui, "SUN-1", "DBL", 2);
+            }
+            var line = Assert.Single(BelteTixMain.rClient.GetReservationDetailByResId(BelteTixMain.rClient.GetReservationByVoucher("SUN-1", tui.RecId).RecId));
+            Assert.Equal((s.Hotel.RecId, s.Room.RecId, 440.0), (line.HotelId.Value, line.RoomTypeId.Value, line.BuyAmount.Value));
         }
 
         [Fact]

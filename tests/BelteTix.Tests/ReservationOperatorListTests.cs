@@ -272,6 +272,28 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_reservations_hotel_flight_insurance_and_transfer_lines_are_named_by_their_kind_in_its_lines_pane()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ServiceType = 1);
+            // the Uçak card's Uçak, Sigorta and Transfer lines (ReservationOperatorServiceEdit's service types 2, 3, 4)
+            foreach (byte kind in new byte[] { 2, 3, 4 })
+                BelteTixMain.rClient.UpdateReservationDetail(new ReservationDetail { ReservationId = line.ReservationId, ServiceType = kind, Adult = 2, CheckinDate = line.CheckinDate, CheckOutDate = line.CheckinDate, FlightDate = line.CheckinDate });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            (reservation.Authority, reservation.BeginDate, reservation.EndDate, reservation.State) = (authority, line.CheckinDate, line.CheckOutDate, State.Modified);
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+                var lines = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl3").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new object[] { "Hotel", "Flight", "Insurance", "Transfer" }, lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["collServiceType"].FormattedValue).ToArray());
+            }
+        }
+
+        [Fact]
         public void A_listed_reservation_cancelled_on_the_list_leaves_the_store_and_the_list()
         {
             ReservationEditTests.Start();
