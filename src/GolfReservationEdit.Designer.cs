@@ -236,6 +236,7 @@ namespace BelteTix
             this.colMarketId.Visible = true;
             this.gridControl2.MainView = this.gridView4;
             this.bndOrder.FieldName = "Order";
+            this.bndOrder.Caption = "Sıra";
             this.bndOrder.Name = "bndOrder";
             this.bndOrder.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
             this.gridView4.Columns.Add(this.bndOrder);
@@ -263,10 +264,12 @@ namespace BelteTix
             this.bandedGridColumn1.Name = "bandedGridColumn1";
             this.colCustomer4.Name = "colCustomer4";
             this.colCustomerId.FieldName = "CustomerId";
+            this.colCustomerId.Caption = "Müşteri No";
             this.colCustomerId.Name = "colCustomerId";
             this.gridView4.Columns.Add(this.colCustomerId);
             this.colCustomerId.Visible = true;
             this.colRecId1.FieldName = "RecId";
+            this.colRecId1.Caption = "Kayıt No";
             this.colRecId1.Name = "colRecId1";
             this.gridView4.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;

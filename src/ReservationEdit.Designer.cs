@@ -595,6 +595,7 @@ namespace BelteTix
             this.gridView6.Columns.Add(this.colOpConfirmeDate);
             this.colOpConfirmeDate.Visible = true;
             this.bndOrder.FieldName = "Order";
+            this.bndOrder.Caption = "Sıra";
             this.bndOrder.Name = "bndOrder";
             this.bndOrder.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
             this.gridView4.Columns.Add(this.bndOrder);
@@ -622,10 +623,12 @@ namespace BelteTix
             this.colCustomer4.FieldName = "Customer";
             this.colCustomer4.Name = "colCustomer4";
             this.colCustomerId.FieldName = "CustomerId";
+            this.colCustomerId.Caption = "Müşteri No";
             this.colCustomerId.Name = "colCustomerId";
             this.gridView4.Columns.Add(this.colCustomerId);
             this.colCustomerId.Visible = true;
             this.colRecId1.FieldName = "RecId";
+            this.colRecId1.Caption = "Kayıt No";
             this.colRecId1.Name = "colRecId1";
             this.gridView4.Columns.Add(this.colRecId1);
             this.colRecId1.Visible = true;
