@@ -149,6 +149,9 @@ namespace BelteTix
             this.colPrivatePrice.Name = "colPrivatePrice";
             this.gridView3.Columns.Add(this.colPrivatePrice);
             this.colPrivatePrice.Visible = true;
+            this.colPrivatePrice.ColumnEdit = this.repositoryItemCheckEdit1;
+            this.repositoryItemCheckEdit1.ValueChecked = ((byte)(1));
+            this.repositoryItemCheckEdit1.ValueUnchecked = ((byte)(0));
             this.colPaymentType.FieldName = "PaymentType";
             this.colPaymentType.Name = "colPaymentType";
             this.gridView3.Columns.Add(this.colPaymentType);

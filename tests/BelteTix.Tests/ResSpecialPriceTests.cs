@@ -12,7 +12,7 @@ namespace BelteTix.Tests
 {
     /// <summary>A stay's special price as the reservation list's "special price" opens it: a buy price set by
     /// hand, spread over the nights; a packet-priced buy and a discount-priced sale one shown again before them; a hotel extra added in the
-    /// lines' new item row; refused without its right.</summary>
+    /// lines' new item row; an arrival line's tick cleared with its amount; refused without its right.</summary>
     public class ResSpecialPriceTests
     {
         /// <summary>A new session and a stay of four nights (14-18 July 2031) in Sunset Beach's double room for two adults,
@@ -155,7 +155,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_hotel_extra_typed_into_the_new_item_row_is_stored_and_reopens_once_shown_by_name()
+        public void A_hotel_extra_ticked_in_the_new_item_row_is_stored_and_reopens_once_shown_by_name_and_an_arrival_line_cleared_again_drops_its_amount()
         {
             var line = Stay();
             Allow();
@@ -166,13 +166,11 @@ namespace BelteTix.Tests
                 {
                     var prices = Field<GridView>(form, "gridView3");
                     var grid = prices.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
-                    // the user clicks into the blank row under the lines and starts typing: the row is added as a hotel extra
-                    prices.FocusedColumn = prices.Columns.ColumnByName("colPrivatePrice");
+                    // the user clicks the special price box of the blank row under the lines and ticks it: the row is added as a hotel extra
                     grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["colPrivatePrice"];
-                    prices.ShowEditor();
-                    prices.CloseEditor();
+                    GridUser.Press(grid, " ");
                     Assert.Equal("Otel Ekstra", prices.GetFocusedRowCellDisplayText("ServiceType"));
-                    prices.SetRowCellValue(prices.FocusedRowHandle, "PrivatePrice", (byte)1);
+                    Assert.Equal("Checked", prices.GetFocusedRowCellDisplayText("PrivatePrice"));
                     GridUser.Pick(prices, "colExtraPriceId", "Masaj");
                     GridUser.Pick(prices, "colBuySale", "Alış");
                     prices.SetRowCellValue(prices.FocusedRowHandle, "Amount", 25d);
@@ -189,7 +187,15 @@ namespace BelteTix.Tests
                     Assert.Single(Lines(form), l => l.ServiceType == 4);
                     int added = GridUser.Row(prices.GridControl, "ServiceType", (byte)4);
                     Assert.Equal(new[] { "Otel Ekstra", "Masaj", "Alış", "Toplam", "25", "EUR" }, new[] { "ServiceType", "ExtraPriceId", "BuySale", "PaymentType", "Amount", "CurrencyId" }.Select(f => prices.GetRowCellDisplayText(added, f)));
-                    Assert.Equal("Geliş", prices.GetRowCellDisplayText(GridUser.Row(prices.GridControl, "RoundTrip", 1), "RoundTrip"));
+                    int arrival = GridUser.Row(prices.GridControl, "RoundTrip", 1);
+                    Assert.Equal("Geliş", prices.GetRowCellDisplayText(arrival, "RoundTrip"));
+                    // the arrival line ticked, given 30 and cleared again: its amount goes with the tick
+                    var grid = prices.GridControl.Controls.OfType<DataGridView>().Single();
+                    grid.CurrentCell = grid.Rows[arrival].Cells["colPrivatePrice"];
+                    GridUser.Press(grid, " ");
+                    prices.SetRowCellValue(arrival, "Amount", 30d);
+                    GridUser.Press(grid, " ");
+                    Assert.Equal(("Unchecked", "0"), (prices.GetRowCellDisplayText(arrival, "PrivatePrice"), prices.GetRowCellDisplayText(arrival, "Amount")));
                     Field<BarButtonItem>(form, "barButtonItem2").PerformClick();
                 });
             }

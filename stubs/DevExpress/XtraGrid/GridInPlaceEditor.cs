@@ -128,14 +128,16 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>Raises a check column's CheckedChanged (and CheckStateChanged) for a cell the user ticked or cleared.</summary>
-        public static void RaiseCheckChanged(RepositoryItem item, bool check)
+        /// <summary>Raises a check column's CheckedChanged (and CheckStateChanged) for a cell the user ticked or cleared,
+        /// with a check editor holding the new state; gives the value it holds after them (a handler may take the tick back).</summary>
+        public static object RaiseCheckChanged(RepositoryItem item, bool check)
         {
-            if (!(item is RepositoryItemCheckEdit c)) return;
+            if (!(item is RepositoryItemCheckEdit c)) return check;
             var editor = new CheckEdit();
             editor.Properties.Assign(c);
             editor.Checked = check;
             c.RaiseCheckedChanged(editor);
+            return editor.EditValue;
         }
     }
 }
