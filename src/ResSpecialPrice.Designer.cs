@@ -180,6 +180,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit8.DataSource = this.BuySaleSource;
             this.repositoryItemLookUpEdit8.ValueMember = "RecId";
             this.repositoryItemLookUpEdit8.DisplayMember = "Remark";
+            this.gridColumn1.Caption = "Toplam Tutar";
             this.gridColumn1.Name = "gridColumn1";
             this.gridView3.Columns.Add(this.gridColumn1);
             this.gridColumn1.Visible = true;

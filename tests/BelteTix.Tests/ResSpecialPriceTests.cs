@@ -140,8 +140,8 @@ namespace BelteTix.Tests
                     var sale = FocusStay(form, 1);
                     Assert.Equal((580d, 10), (sale.Amount, sale.DiscountPercent));
                     Assert.Equal(440, FocusStay(form).Amount);
-                    // after the screen's own handler: the text it gives the service type cell
-                    view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType") painted.Add(e.DisplayText); };
+                    // after the screen's own handler: the text it gives the service type and total cells
+                    view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType" || e.Column.GetCaption() == "Toplam Tutar") painted.Add(e.DisplayText); };
                     var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
                     using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
                         grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
@@ -149,6 +149,7 @@ namespace BelteTix.Tests
                     Save(form);
                 });
                 Assert.Contains("Konaklama", painted);
+                Assert.Contains("440", painted); // the buy line's total
             }
             AssertSide(line, 0, 396, 99, packet);
             AssertSide(line, 1, 522, 130.5, 0);
