@@ -149,6 +149,9 @@ namespace BelteTix
             this.colPrivatePrice.Name = "colPrivatePrice";
             this.gridView3.Columns.Add(this.colPrivatePrice);
             this.colPrivatePrice.Visible = true;
+            this.colPrivatePrice.ColumnEdit = this.repositoryItemCheckEdit1;
+            this.repositoryItemCheckEdit1.ValueChecked = ((byte)(1));
+            this.repositoryItemCheckEdit1.ValueUnchecked = ((byte)(0));
             this.colPaymentType.FieldName = "PaymentType";
             this.colPaymentType.Name = "colPaymentType";
             this.gridView3.Columns.Add(this.colPaymentType);
@@ -177,6 +180,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit8.DataSource = this.BuySaleSource;
             this.repositoryItemLookUpEdit8.ValueMember = "RecId";
             this.repositoryItemLookUpEdit8.DisplayMember = "Remark";
+            this.gridColumn1.Caption = "Toplam Tutar";
             this.gridColumn1.Name = "gridColumn1";
             this.gridView3.Columns.Add(this.gridColumn1);
             this.gridColumn1.Visible = true;
