@@ -138,6 +138,7 @@ namespace BelteTix
             this.gridControl4.MainView = this.gridView3;
             this.gridView3.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.colServiceType.FieldName = "ServiceType";
+            this.colServiceType.Caption = "Hizmet Tipi";
             this.colServiceType.Name = "colServiceType";
             this.gridView3.Columns.Add(this.colServiceType);
             this.colServiceType.Visible = true;
@@ -146,6 +147,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit5.ValueMember = "RecId";
             this.repositoryItemLookUpEdit5.DisplayMember = "Remark";
             this.colPrivatePrice.FieldName = "PrivatePrice";
+            this.colPrivatePrice.Caption = "Özel Fiyat";
             this.colPrivatePrice.Name = "colPrivatePrice";
             this.gridView3.Columns.Add(this.colPrivatePrice);
             this.colPrivatePrice.Visible = true;
@@ -153,6 +155,7 @@ namespace BelteTix
             this.repositoryItemCheckEdit1.ValueChecked = ((byte)(1));
             this.repositoryItemCheckEdit1.ValueUnchecked = ((byte)(0));
             this.colPaymentType.FieldName = "PaymentType";
+            this.colPaymentType.Caption = "Ödeme Tipi";
             this.colPaymentType.Name = "colPaymentType";
             this.gridView3.Columns.Add(this.colPaymentType);
             this.colPaymentType.Visible = true;
@@ -161,10 +164,12 @@ namespace BelteTix
             this.repositoryItemLookUpEdit7.ValueMember = "RecId";
             this.repositoryItemLookUpEdit7.DisplayMember = "Remark";
             this.colLocalAmount.FieldName = "Amount";
+            this.colLocalAmount.Caption = "Tutar";
             this.colLocalAmount.Name = "colLocalAmount";
             this.gridView3.Columns.Add(this.colLocalAmount);
             this.colLocalAmount.Visible = true;
             this.colRoundTrip.FieldName = "RoundTrip";
+            this.colRoundTrip.Caption = "Yön";
             this.colRoundTrip.Name = "colRoundTrip";
             this.gridView3.Columns.Add(this.colRoundTrip);
             this.colRoundTrip.Visible = true;
@@ -173,6 +178,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit6.ValueMember = "RecId";
             this.repositoryItemLookUpEdit6.DisplayMember = "Remark";
             this.colBuySale.FieldName = "BuySale";
+            this.colBuySale.Caption = "Alış/Satış";
             this.colBuySale.Name = "colBuySale";
             this.gridView3.Columns.Add(this.colBuySale);
             this.colBuySale.Visible = true;
@@ -185,6 +191,7 @@ namespace BelteTix
             this.gridView3.Columns.Add(this.gridColumn1);
             this.gridColumn1.Visible = true;
             this.colExtraPriceId.FieldName = "ExtraPriceId";
+            this.colExtraPriceId.Caption = "Ekstra";
             this.colExtraPriceId.Name = "colExtraPriceId";
             this.gridView3.Columns.Add(this.colExtraPriceId);
             this.colExtraPriceId.Visible = true;
@@ -193,10 +200,12 @@ namespace BelteTix
             this.repositoryItemLookUpEdit9.ValueMember = "RecId";
             this.repositoryItemLookUpEdit9.DisplayMember = "Remark";
             this.colRemark.FieldName = "Remark";
+            this.colRemark.Caption = "Açıklama";
             this.colRemark.Name = "colRemark";
             this.gridView3.Columns.Add(this.colRemark);
             this.colRemark.Visible = true;
             this.colCurrencyId.FieldName = "CurrencyId";
+            this.colCurrencyId.Caption = "Döviz";
             this.colCurrencyId.Name = "colCurrencyId";
             this.gridView3.Columns.Add(this.colCurrencyId);
             this.colCurrencyId.Visible = true;
@@ -226,11 +235,13 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.gridColumn2);
             this.gridColumn2.Visible = true;
             this.gridColumn3.FieldName = "Packets";
+            this.gridColumn3.Caption = "Paketler";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.UnboundType = DevExpress.Data.UnboundColumnType.String;
             this.gridView3.Columns.Add(this.gridColumn3);
             this.gridColumn3.Visible = true;
             this.colCurrencyAmount.FieldName = "CurrencyAmount";
+            this.colCurrencyAmount.Caption = "Kur";
             this.colCurrencyAmount.Name = "colCurrencyAmount";
             this.gridView3.Columns.Add(this.colCurrencyAmount);
             this.colCurrencyAmount.Visible = true;
@@ -238,6 +249,7 @@ namespace BelteTix
             this.gridView1.Columns.Add(this.gridColumn4);
             this.gridColumn4.Visible = true;
             this.colDiscountPercent.FieldName = "DiscountPercent";
+            this.colDiscountPercent.Caption = "İndirim %";
             this.colDiscountPercent.Name = "colDiscountPercent";
             this.gridView3.Columns.Add(this.colDiscountPercent);
             this.colDiscountPercent.Visible = true;
