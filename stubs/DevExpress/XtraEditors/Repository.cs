@@ -255,11 +255,12 @@ namespace DevExpress.XtraEditors.Repository
             return -1;
         }
 
+        /// <summary>The display member of the value's row; NullText for no value, nothing for a value no row has.</summary>
         public override string GetDisplayText(object editValue)
         {
             if (editValue == null || editValue is DBNull) return NullText;
             var row = GetRowByKeyValue(editValue);
-            return row != null ? GetRowDisplayText(row) : base.GetDisplayText(editValue);
+            return row != null ? GetRowDisplayText(row) : "";
         }
     }
 
