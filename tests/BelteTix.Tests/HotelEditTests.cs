@@ -8,7 +8,7 @@ using static BelteTix.Tests.ContractsData;
 
 namespace BelteTix.Tests
 {
-    /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in, its room type picked by name, and saved,
+    /// <summary>The hotel card (HotelEdit) as the hotel list opens it: a new hotel typed in, its room type picked by name (the room named after it), and saved,
     /// then opened again from the list, changed and saved, with its child ages, companies, region and authorised operators; the rules its save and
     /// its room grid check.</summary>
     public class HotelEditTests
@@ -40,7 +40,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Sunset Beach (SUN, in the country, region and category of StoreCodes) made on the hotel list's New card in the
-        /// session started, its double room (DBL) picked on the card and named "Double" there; the AI board and the USD currency stored. For
+        /// session started, its double room (DBL) picked on the card, which names it "Double" after its room type; the AI board and the USD currency stored. For
         /// ReservationDetailEditTests.SunsetContracts, which prices the room.</summary>
         internal static Sunset SunsetOnItsCard()
         {
@@ -61,7 +61,7 @@ namespace BelteTix.Tests
                 list.Show();
                 var card = New(list);
                 Type(card, "SUN", "Sunset Beach", codes.country.RecId, codes.category.RecId, codes.region.RecId);
-                PickRoom(card, "Double").SetRowCellValue(0, "Remark", "Double");
+                PickRoom(card, "Double");
                 Click(card, "barButtonItem1");
                 Assert.True(Pump(() => card.IsDisposed));
             }
@@ -106,7 +106,7 @@ namespace BelteTix.Tests
             Enter(card, "lookUpEdit5", group);
             Enter(card, "searchLookUpEdit3", BelteTixMain.RoutePlanningList[0].RecId);
             Enter(card, "searchLookUpEdit4", BelteTixMain.RoutePlanningList[1].RecId);
-            Assert.Equal(new[] { "Double Room" }, GridUser.Shown(PickRoom(card, "Double Room"), 0, "Oda Tipi"));
+            Assert.Equal(new[] { "Double Room", "Double Room" }, GridUser.Shown(PickRoom(card, "Double Room"), 0, "Oda Tipi", "Remark4"));
             Click(card, "barButtonItem1");
             Assert.True(Pump(() => card.IsDisposed));
 

@@ -50,7 +50,7 @@ namespace BelteTix.Tests
         static List<InvoiceMatch> Lines(InvoiceMatchEdit match)
         {
             var grid = TestSession.Field<GridView>(match, "gridView1");
-            return Enumerable.Range(0, grid.RowCount).Select(h => (InvoiceMatch)grid.GetRow(h)).ToList();
+            return Enumerable.Range(0, grid.DataRowCount).Select(h => (InvoiceMatch)grid.GetRow(h)).ToList();
         }
 
         static void Save(InvoiceMatchEdit match) => TestSession.Field<BarButtonItem>(match, "KaydetButtonItem1").PerformClick();

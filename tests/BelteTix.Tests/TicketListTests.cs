@@ -41,7 +41,7 @@ namespace BelteTix.Tests
                 var tickets = Field<BandedGridView>(f, "bandedGridView1");
                 Assert.Equal(1, dates.RowCount);
                 Assert.Equal(data.Date.RecId, ((TourDate)dates.GetRow(0)).RecId);
-                Assert.Equal(2, tickets.RowCount);
+                Assert.Equal(2, tickets.DataRowCount);
                 Assert.Equal(new[] { 11, 12 }, Enumerable.Range(0, 2).Select(h => ((Ticket)tickets.GetRow(h)).TicketNo.Value).OrderBy(n => n));
             }
         }
@@ -70,13 +70,13 @@ namespace BelteTix.Tests
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                Assert.Equal(0, view.RowCount);
+                Assert.Equal(0, view.DataRowCount);
                 Sell(view, f, data, 61, 1);
                 view.FocusedRowHandle = 0;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Sell(view, f, data, 62, 2)));
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
                 Assert.Equal(new[] { 61, 62 }, BelteTixMain.rClient.GetTicketlist(data.Date.RecId).Select(t => t.TicketNo.Value).OrderBy(n => n));
-                Assert.Equal(2, view.RowCount);
+                Assert.Equal(2, view.DataRowCount);
             }
         }
 
@@ -113,7 +113,7 @@ namespace BelteTix.Tests
                 Assert.Equal(100, stored.NetPrice);
                 Assert.Equal(data.Tour.Currency, stored.Currency);
                 Assert.Equal("Veli", stored.TicketCustomers.Single().Customer1.LastName);
-                Assert.Equal(2, view.RowCount);
+                Assert.Equal(2, view.DataRowCount);
             }
         }
 
@@ -127,7 +127,7 @@ namespace BelteTix.Tests
             using (var f = Open())
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                int Handle(Ticket t) => Enumerable.Range(0, view.RowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
+                int Handle(Ticket t) => Enumerable.Range(0, view.DataRowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
                 view.FocusedRowHandle = Handle(changed);
                 TicketData.Set(view, f, "colAdult1", 3);
                 var asked = Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = Handle(cancelled));
@@ -137,7 +137,7 @@ namespace BelteTix.Tests
 
                 Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
                 Assert.Null(BelteTixMain.rClient.GetTicket(cancelled.RecId));
-                Assert.Equal(1, view.RowCount);
+                Assert.Equal(1, view.DataRowCount);
             }
         }
 
@@ -214,7 +214,7 @@ namespace BelteTix.Tests
                 var stored = BelteTixMain.rClient.GetTicket(moved.RecId);
                 Assert.Equal(next.RecId, stored.TourDate);
                 Assert.Equal(100, stored.TourPrice);
-                Assert.Equal(0, view.RowCount);
+                Assert.Equal(0, view.DataRowCount);
             }
         }
 
@@ -233,7 +233,7 @@ namespace BelteTix.Tests
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 var refund = TestSession.Find<SimpleButton>(f, "simpleButton2");
-                int Handle(Ticket t) => Enumerable.Range(0, view.RowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
+                int Handle(Ticket t) => Enumerable.Range(0, view.DataRowCount).Single(h => ((Ticket)view.GetRow(h)).RecId == t.RecId);
                 view.FocusedRowHandle = Handle(used);
                 Assert.Contains("Ali Veli", Dialogs.Answer(DialogResult.Yes, () => refund.PerformClick()).Single());
                 Assert.Equal(0, BelteTixMain.rClient.GetTicket(used.RecId).CancelAdult);

@@ -59,14 +59,14 @@ namespace BelteTix.Tests
                 var list = main.MdiChildren.OfType<TicketOwnerList>().Single();
                 list.newItem.PerformClick();
                 var fresh = main.MdiChildren.OfType<TicketOwnerEdit>().Single();
-                Assert.Equal(0, Field<BandedGridView>(fresh, "bandedGridView1").RowCount);
+                Assert.Equal(0, Field<BandedGridView>(fresh, "bandedGridView1").DataRowCount);
 
                 list.gridView1.FocusedRowHandle = 0;
                 list.editItem.PerformClick();
                 var entry = main.MdiChildren.OfType<TicketOwnerEdit>().Single(f => f != fresh);
                 Assert.EndsWith("-" + owner.RecId, entry.Text);
                 var view = Field<BandedGridView>(entry, "bandedGridView1");
-                Pump(() => view.RowCount == 1);
+                Pump(() => view.DataRowCount == 1);
                 Assert.Equal(201, ((TicketInfo)view.GetRow(0)).ticket.TicketNo);
             }
             finally { MainFormTests.CloseAll(main); Dialogs.Answer(DialogResult.Yes, main.Close); }
@@ -117,16 +117,16 @@ namespace BelteTix.Tests
             using (var f = Open(owner.RecId, islemTipi.Duzeltme))
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                Assert.Equal(2, view.RowCount);
+                Assert.Equal(2, view.DataRowCount);
                 Assert.Equal("Lobi", TestSession.Find<TextEdit>(f, "textEdit2").EditValue);
                 Assert.Contains("Yet:5", Field<DevExpress.XtraBars.BarStaticItem>(f, "barStaticItem1").Caption);
                 Assert.Contains("250", Field<DevExpress.XtraBars.BarStaticItem>(f, "barStaticItem1").Caption);
 
                 view.FocusedRowHandle = Enumerable.Range(0, 2).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == second.RecId);
                 Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
-                Pump(() => view.RowCount == 1);
+                Pump(() => view.DataRowCount == 1);
 
-                Assert.Equal(1, view.RowCount);
+                Assert.Equal(1, view.DataRowCount);
                 Assert.Null(BelteTixMain.rClient.GetTicket(second.RecId));
                 Assert.Single(BelteTixMain.rClient.GetTicketInfolist(owner.RecId));
             }
@@ -197,7 +197,7 @@ namespace BelteTix.Tests
             using (var f = Open(owner.RecId, islemTipi.Duzeltme))
             {
                 var view = Field<BandedGridView>(f, "bandedGridView1");
-                int Handle(int recId) => Enumerable.Range(0, view.RowCount).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == recId);
+                int Handle(int recId) => Enumerable.Range(0, view.DataRowCount).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == recId);
                 view.FocusedRowHandle = Handle(changed.RecId);
                 TicketData.Set(view, f, "colAdult1", 3);
                 Assert.Single(Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = 1 - Handle(changed.RecId)));
@@ -210,7 +210,7 @@ namespace BelteTix.Tests
                 Assert.Equal((byte?)1, copy.ManuealTicket);
                 Assert.Equal(3, copy.Adult);
                 Assert.Equal(data.Date.RecId, copy.TourDate);
-                Assert.Equal(3, view.RowCount);
+                Assert.Equal(3, view.DataRowCount);
             }
         }
     }

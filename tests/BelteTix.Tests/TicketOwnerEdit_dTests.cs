@@ -33,14 +33,14 @@ namespace BelteTix.Tests
                 var view = Field<BandedGridView>(f, "bandedGridView1");
                 System.Collections.Generic.List<string> Cancel(Ticket t)
                 {
-                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == t.RecId);
+                    view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).Single(h => ((TicketInfo)view.GetRow(h)).ticket.RecId == t.RecId);
                     return Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton4").PerformClick());
                 }
 
                 Assert.Equal(new[] { "Bilet Kilitli" }, Cancel(locked));
                 Assert.Equal(new[] { "Tur Kilitli" }, Cancel(open));
                 Assert.Equal(2, BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Count);
-                Assert.Equal(2, view.RowCount);
+                Assert.Equal(2, view.DataRowCount);
             }
         }
     }

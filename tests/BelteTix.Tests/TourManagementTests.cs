@@ -32,7 +32,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { Monday, Monday.AddDays(2), Monday.AddDays(4) }, stored.Select(d => d.TourDate1.Value).OrderBy(d => d));
                 Assert.All(stored, d => Assert.Equal(sub.RecId, d.SubRegionId));
                 Assert.Equal(3, BelteTixMain.rClient.GetLimitList(tour.RecId).Count);
-                Assert.Equal(3, Field<GridView>(f, "gridView3").RowCount);
+                Assert.Equal(3, Field<GridView>(f, "gridView3").DataRowCount);
                 Assert.Equal(3, Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(f, "bandedGridView1").RowCount);
             }
         }

@@ -71,7 +71,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Kayıtlar Silinecek Onaylıyormusunuz?" }, shown);
                 var left = BelteTixMain.rClient.getTourDateList(Monday, Monday.AddDays(6), 0, 0, tour.RecId, 0).Select(d => d.TourDate1.Value.DayOfWeek).OrderBy(d => d).ToArray();
                 Assert.Equal(new[] { DayOfWeek.Sunday, DayOfWeek.Monday, DayOfWeek.Wednesday, DayOfWeek.Friday, DayOfWeek.Saturday }, left);
-                Assert.Equal(5, TestSession.Field<GridView>(f, "gridView3").RowCount);
+                Assert.Equal(5, TestSession.Field<GridView>(f, "gridView3").DataRowCount);
             }
         }
 

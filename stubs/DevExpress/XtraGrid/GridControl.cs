@@ -87,7 +87,7 @@ namespace DevExpress.XtraGrid
             if (row != null) gv.ExpandMasterRow(gv.FocusedRowHandle);
             var v = gv.GetDetailView(gv.FocusedRowHandle, 0) as ColumnView;
             // an empty detail does not expand, as in the suite; nor here one without columns (a list of plain values)
-            if (v != null && (v.DataSource == null || v.RowCount == 0 || v.VisibleColumns.Count == 0)) { gv.CollapseAllDetails(); v = null; }
+            if (v != null && (v.DataSource == null || v.DataRowCount == 0 || v.VisibleColumns.Count == 0)) { gv.CollapseAllDetails(); v = null; }
             if (focusedView != null && focusedView != v) focusedView = null;
             detailView = v;
             if (detail == null)
@@ -180,7 +180,7 @@ namespace DevExpress.XtraGrid
         internal void SetRowError(ColumnView view, int rowHandle, string text) { if (view == mainView) display.SetRowError(view, rowHandle, text); }
         internal void ScrollTo(ColumnView view, int rowHandle) => DisplayOf(view)?.ScrollTo(view, rowHandle);
         internal void BestFit(ColumnView view, GridColumn column) { if (view == mainView) display.BestFit(view, column); }
-        internal int GetLastDisplayedRow(ColumnView view) => view == mainView ? display.LastDisplayedRow(view) : view.RowCount - 1;
+        internal int GetLastDisplayedRow(ColumnView view) => view == mainView ? display.LastDisplayedRow(view) : view.DataRowCount - 1;
 
         internal void PostEditor(ColumnView view) { if (view == mainView) display.PostEdit(); }
         internal void CloseEditor(ColumnView view) { if (view == mainView) display.CloseEdit(); }

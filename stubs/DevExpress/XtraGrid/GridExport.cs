@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid
             var t = new GridExportTable { Title = view.ViewCaption };
             var cols = view.GetDisplayColumns().ToList();
             t.Captions.AddRange(cols.Select(c => c.GetCaption()));
-            for (int h = 0; h < view.RowCount; h++)
+            for (int h = 0; h < view.DataRowCount; h++)
             {
                 t.Values.Add(cols.Select(c => ExportValue(view, h, c)).ToArray());
                 t.Texts.Add(cols.Select(c => view.GetRowCellDisplayText(h, c)).ToArray());

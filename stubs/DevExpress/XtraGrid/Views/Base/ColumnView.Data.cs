@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraGrid.Views.Base.ColumnView (DevExpress WinForms suite), data part: the
 // view reads its rows from the grid's DataSource (lists of objects, DataTable/DataView,
-// BindingSource, arrays), keeps them filtered and sorted as row handles 0..RowCount-1, and reads and
+// BindingSource, arrays), keeps them filtered and sorted as row handles 0..DataRowCount-1, and reads and
 // writes cell values through the rows' properties (or unbound values).
 using System;
 using System.Collections;
@@ -380,8 +380,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal int[] GetListIndices() { EnsureRows(); return rows.ToArray(); }
         internal int PendingNewIndex => pendingNewIndex;
 
-        public override int RowCount { get { EnsureRows(); return rows.Count; } }
-        public int DataRowCount => RowCount;
+        public override int RowCount => DataRowCount;
+        /// <summary>The data rows shown (without a new item row).</summary>
+        public int DataRowCount { get { EnsureRows(); return rows.Count; } }
         public bool IsValidRowHandle(int rowHandle) => GetDataSourceRowIndex(rowHandle) >= 0;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public bool IsGroupRow(int rowHandle) => false;
@@ -390,7 +391,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
             if (column == null) return GridControl.InvalidRowHandle;
-            for (int h = Math.Max(0, startRowHandle); h < RowCount; h++)
+            for (int h = Math.Max(0, startRowHandle); h < DataRowCount; h++)
                 if (GridExpression.Compare(GetRowCellValue(h, column), value) == 0) return h;
             return GridControl.InvalidRowHandle;
         }

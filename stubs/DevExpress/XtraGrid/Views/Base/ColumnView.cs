@@ -266,7 +266,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (value != GridControl.NewItemRowHandle && value != GridControl.InvalidRowHandle && value != GridControl.AutoFilterRowHandle)
             {
-                int n = RowCount;
+                int n = DataRowCount;
                 if (n == 0) value = GridControl.InvalidRowHandle;
                 else if (value < 0) value = 0;
                 else if (value >= n) value = n - 1;
@@ -306,8 +306,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 int h = li >= 0 ? GetRowHandle(li) : GridControl.InvalidRowHandle;
                 if (h >= 0) target = h;
             }
-            if (sourceChanged || target == GridControl.InvalidRowHandle || target == GridControl.NewItemRowHandle) target = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
-            else if (target >= RowCount) target = RowCount - 1 >= 0 ? RowCount - 1 : GridControl.InvalidRowHandle;
+            if (sourceChanged || target == GridControl.InvalidRowHandle || target == GridControl.NewItemRowHandle) target = DataRowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+            else if (target >= DataRowCount) target = DataRowCount - 1 >= 0 ? DataRowCount - 1 : GridControl.InvalidRowHandle;
             var newObj = GetRow(target);
             var prevObj = focusedRowObject;
             // A row of another type under the focus: the view was given other data (a binding source
@@ -352,8 +352,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void MoveFirst() => FocusedRowHandle = 0;
-        public void MoveLast() => FocusedRowHandle = RowCount - 1;
-        public void MoveNext() { if (FocusedRowHandle < RowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
+        public void MoveLast() => FocusedRowHandle = DataRowCount - 1;
+        public void MoveNext() { if (FocusedRowHandle < DataRowCount - 1) FocusedRowHandle = FocusedRowHandle + 1; }
         public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
         public void MoveTo(int rowHandle) => FocusedRowHandle = rowHandle;
         public void MakeRowVisible(int rowHandle) => GridControl?.ScrollTo(this, rowHandle);
@@ -369,7 +369,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!IsMultiSelect) return IsValidRowHandle(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
             var result = new List<int>();
-            for (int h = 0; h < RowCount; h++) if (selectedRows.Contains(RowKey(GetRow(h)))) result.Add(h);
+            for (int h = 0; h < DataRowCount; h++) if (selectedRows.Contains(RowKey(GetRow(h)))) result.Add(h);
             return result.ToArray();
         }
 
@@ -396,7 +396,7 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { EndSelection(); }
         }
 
-        public void SelectAll() { if (IsMultiSelect) SelectRange(0, RowCount - 1); }
+        public void SelectAll() { if (IsMultiSelect) SelectRange(0, DataRowCount - 1); }
 
         public void ClearSelection()
         {
@@ -436,7 +436,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal object CalcSummary(GridSummaryItem item, IList<int> handles)
         {
             if (item.SummaryType == DevExpress.Data.SummaryItemType.None) return null;
-            if (handles == null) handles = Enumerable.Range(0, RowCount).ToList();
+            if (handles == null) handles = Enumerable.Range(0, DataRowCount).ToList();
             if (item.SummaryType == DevExpress.Data.SummaryItemType.Custom) return CalcCustomSummary(item, handles);
             var field = item.FieldName;
             var values = handles.Select(h => GetRowCellValue(h, field)).Where(v => !GridExpression.IsNull(v)).ToList();

@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CollapseMasterRow(int rowHandle) { var row = GetRow(rowHandle); if (row != null) details.Remove(row); }
         public void CollapseMasterRow(int rowHandle, int relationIndex) { var row = GetRow(rowHandle); if (row != null && details.TryGetValue(row, out var r)) r.Remove(relationIndex); }
         public void CollapseAllDetails() => details.Clear();
-        public void ExpandAllDetails() { for (int h = 0; h < RowCount; h++) ExpandMasterRow(h); }
+        public void ExpandAllDetails() { for (int h = 0; h < DataRowCount; h++) ExpandMasterRow(h); }
 
         /// <summary>The detail view of an expanded master row, or null when the row is not expanded.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex)

@@ -45,6 +45,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override bool AutoPopulateColumns => base.AutoPopulateColumns && OptionsBehavior.PopulateColumns;
 
+        /// <summary>The data rows and one more for the new item row shown at the bottom or, hidden, while a row added
+        /// is pending (that row keeps NewItemRowHandle; the handle RowCount - 1 has no data row).</summary>
+        public override int RowCount => DataRowCount + (OptionsView.NewItemRowPosition == NewItemRowPosition.Bottom
+            || OptionsView.NewItemRowPosition == NewItemRowPosition.None && PendingNewIndex >= 0 ? 1 : 0);
+
         internal override IList<GridColumn> GetDisplayColumns()
         {
             var cols = VisibleColumns.ToList();

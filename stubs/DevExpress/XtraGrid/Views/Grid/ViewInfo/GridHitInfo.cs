@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         readonly GridView view;
         internal GridRowInfoCollection(GridView view) { this.view = view; }
         /// <summary>The handle of the last row shown in the control, or of the last row when nothing is shown.</summary>
-        public int GetLastVisibleRowIndex() => view.GridControl?.GetLastDisplayedRow(view) ?? view.RowCount - 1;
+        public int GetLastVisibleRowIndex() => view.GridControl?.GetLastDisplayedRow(view) ?? view.DataRowCount - 1;
     }
 
     public partial class GridCellInfo
