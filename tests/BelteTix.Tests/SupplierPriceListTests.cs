@@ -103,6 +103,9 @@ namespace BelteTix.Tests
 
                     Assert.Empty(Enter(Day(4, 1), Day(6, 30), 30));
                     Pump(() => rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Count == 2);
+                    // the screen lists the supplier's stored prices again (each with its record number, which its overlap check reads),
+                    // as a user sees them before typing the next one
+                    Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist").All(p => p.RecId > 0) && !BelteTixMain.Splash.IsSplashFormVisible);
                     Assert.Equal(new[] { 20, 30 }, rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Select(p => p.AdultPrice).OrderBy(a => a));
 
                     Enter(Day(2, 1), Day(5, 31), 40);
