@@ -645,7 +645,7 @@ namespace BelteTix
             this.colFuelInvoiceAmount.Name = "colFuelInvoiceAmount";
             this.colFuelInvoiceAmount.Visible = true;
             this.colFuelInvoiceAmount.VisibleIndex = 56;
-            this.colTvTaskType.Caption = "TvTaskType";
+            this.colTvTaskType.Caption = "İş Tipi";
             this.colTvTaskType.FieldName = "TvTaskType";
             this.colTvTaskType.Name = "colTvTaskType";
             this.colTvTaskType.Visible = true;
@@ -717,6 +717,9 @@ namespace BelteTix
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit9);
             this.colTvTaskType.ColumnEdit = this.repositoryItemLookUpEdit13;
             this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit13);
+            this.repositoryItemLookUpEdit13.DataSource = this.TaskTypebindingSource;
+            this.repositoryItemLookUpEdit13.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit13.DisplayMember = "Remark";
             // the job's company, drivers, vehicle, vehicle types, meeting place, sub-region, route and tour by their names, as the exports read them
             this.colCompanyId.ColumnEdit = this.repositoryItemLookUpEdit1;
             this.colDriverId.ColumnEdit = this.repositoryItemLookUpEdit2;

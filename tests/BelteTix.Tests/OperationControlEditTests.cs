@@ -276,17 +276,19 @@ namespace BelteTix.Tests
             TestSession.Start();
             var job = BelteTixMain.rClient.GetTourVehicle(TransferOperationListTests.ReadyJob(Day, "VAN1"));
             Guests(job);
+            // two of the task types MainForm_Load lists; the job's is 0
+            BelteTixMain.VehicleTaskType = new List<ContractRemarkId> { new ContractRemarkId { RecId = 6, Remark = "Tur" }, new ContractRemarkId { RecId = 0, Remark = "Diğer" } };
             var started = DateTime.Now.AddSeconds(-1);
             using (var screen = Open())
             {
                 var row = (OperationControl)Jobs(screen).GetRow(0);
                 Assert.Equal((job.VehicleId, "07 VAN1", job.VehicleType, job.DriverId, Day.AddHours(9), Day), (row.VehicleId, row.Plate, row.VehicleType, row.DriverId, row.MeetingTime.GetValueOrDefault(), row.TourDate.GetValueOrDefault()));
-                // the plate, the driver's and the meeting place's names and the vehicle type's and route's codes, not their ids
-                Assert.Equal(new[] { "07 VAN1", "VAN1", "MIDIVAN1", "Lobby", "VAN1" }, new[] { "VehicleId", "DriverId", "VehicleType", "MeetingPlaceId", "RouteId" }.Select(f => Jobs(screen).GetRowCellDisplayText(0, f)));
+                // the plate, the driver's, the meeting place's and the task type's names and the vehicle type's and route's codes, not their ids
+                Assert.Equal(new[] { "07 VAN1", "VAN1", "MIDIVAN1", "Lobby", "VAN1", "Diğer" }, new[] { "VehicleId", "DriverId", "VehicleType", "MeetingPlaceId", "RouteId", "TvTaskType" }.Select(f => Jobs(screen).GetRowCellDisplayText(0, f)));
                 Choose(screen, job);
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonOperatorExcel"));
             }
-            Assert.All(LastExport("xls", started), l => Assert.Equal(("07 VAN1", "07 VAN1", "Sprinter", "MIDIVAN1", "Lobby"), (l["Plaka"], l["Arac"], l["Model"], l["OperasyonTipi"], l["Bulusma"])));
+            Assert.All(LastExport("xls", started), l => Assert.Equal(("07 VAN1", "07 VAN1", "Sprinter", "MIDIVAN1", "Lobby", "Diğer"), (l["Plaka"], l["Arac"], l["Model"], l["OperasyonTipi"], l["Bulusma"], l["YapilanIs"])));
         }
 
         [Fact]
