@@ -500,7 +500,7 @@ namespace BelteTix.VehicleOperation
             this.colSpecialPrice.Name = "colSpecialPrice";
             this.colSpecialPrice.Visible = true;
             this.colSpecialPrice.VisibleIndex = 31;
-            this.colServiceTypeId.Caption = "ServiceTypeId";
+            this.colServiceTypeId.Caption = "Departman";
             this.colServiceTypeId.FieldName = "ServiceTypeId";
             this.colServiceTypeId.Name = "colServiceTypeId";
             this.colServiceTypeId.Visible = true;
@@ -525,7 +525,7 @@ namespace BelteTix.VehicleOperation
             this.colCreateType.Name = "colCreateType";
             this.colCreateType.Visible = true;
             this.colCreateType.VisibleIndex = 36;
-            this.colRouteId1.Caption = "RouteId";
+            this.colRouteId1.Caption = "Güzergah Kodu";
             this.colRouteId1.FieldName = "RouteId";
             this.colRouteId1.Name = "colRouteId1";
             this.colRouteId1.Visible = true;
@@ -559,7 +559,7 @@ namespace BelteTix.VehicleOperation
             this.colEndTime.Name = "colEndTime";
             this.colEndTime.Visible = true;
             this.colEndTime.VisibleIndex = 43;
-            this.colTransferTypeId.Caption = "TransferTypeId";
+            this.colTransferTypeId.Caption = "Transfer Tipi";
             this.colTransferTypeId.FieldName = "TransferTypeId";
             this.colTransferTypeId.Name = "colTransferTypeId";
             this.colTransferTypeId.Visible = true;
@@ -569,7 +569,7 @@ namespace BelteTix.VehicleOperation
             this.colRecId1.Name = "colRecId1";
             this.colRecId1.Visible = true;
             this.colRecId1.VisibleIndex = 45;
-            this.colTaskType.Caption = "TaskType";
+            this.colTaskType.Caption = "Yapılan İş";
             this.colTaskType.FieldName = "TaskType";
             this.colTaskType.Name = "colTaskType";
             this.colTaskType.Visible = true;
@@ -689,6 +689,19 @@ namespace BelteTix.VehicleOperation
             this.repositoryItemLookUpEdit25.DataSource = this.tourBindingSource;
             this.repositoryItemLookUpEdit25.ValueMember = "RecId";
             this.repositoryItemLookUpEdit25.DisplayMember = "Remark";
+            // the job's department, route (by its code), transfer type and task, over the lists the screen fills for them
+            this.repositoryItemLookUpEdit10.DataSource = this.serviceTypeBindingSource;
+            this.repositoryItemLookUpEdit10.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit10.DisplayMember = "Remark";
+            this.repositoryItemLookUpEdit13.DataSource = this.routePlanningBindingSource;
+            this.repositoryItemLookUpEdit13.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit13.DisplayMember = "Code";
+            this.repositoryItemLookUpEdit16.DataSource = this.ServiceTypeAllBindingSource;
+            this.repositoryItemLookUpEdit16.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit16.DisplayMember = "Name";
+            this.repositoryItemLookUpEdit19.DataSource = this.TaskTypebindingSource;
+            this.repositoryItemLookUpEdit19.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit19.DisplayMember = "Remark";
             // gridControl1
             this.gridControl1.Name = "gridControl1";
             // panelControl1

@@ -126,7 +126,10 @@ namespace BelteTix.Tests
             Start();
             Driver ali = Driver("ALI");
             var first = Job(Day, "A-1", null, ali);
-            first.Adult = 3; first.Child = 1; first.Baby = 1;
+            // two of the task types MainForm_Load lists, and a service type for the job's transfer type
+            BelteTixMain.VehicleTaskType = new List<ContractRemarkId> { new ContractRemarkId { RecId = 2, Remark = "Arrival" }, new ContractRemarkId { RecId = 4, Remark = "Departure" } };
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", Name = "Vip Transfer", SType = 1 });
+            first.Adult = 3; first.Child = 1; first.Baby = 1; first.TaskType = 4; first.TransferTypeId = BelteTixMain.rClient.GetServiceTypeList().Single().RecId;
             BelteTixMain.rClient.UpdateTourVehicle(first);
             Job(Day, "A-2", null, ali);
             Job(Day, "A-3", null, ali);
@@ -139,6 +142,8 @@ namespace BelteTix.Tests
                 Assert.Equal(("Buluşma Tarihi", "Toplam Pax", "Açıklama"), (sheet.Cell(1, 1).GetString(), sheet.Cell(1, 8).GetString(), sheet.Cell(1, 15).GetString()));
                 Assert.Equal(new[] { "5", "3", "", "0" }, new[] { sheet.Cell(2, 8), sheet.Cell(2, 9), sheet.Cell(3, 8), sheet.Cell(4, 8) }.Select(c => c.GetString()));
                 Assert.Equal("ALI", sheet.Cell(2, 14).GetString());
+                // the task and transfer type by their names
+                Assert.Equal(("Departure", "Vip Transfer"), (sheet.Cell(2, 4).GetString(), sheet.Cell(2, 7).GetString()));
                 Assert.True(sheet.Cell(3, 1).IsMerged());
                 Assert.Equal("", sheet.Cell(6, 8).GetString());
             }
