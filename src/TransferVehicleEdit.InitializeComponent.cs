@@ -520,7 +520,7 @@ namespace BelteTix
             this.gridColumn18.Name = "gridColumn18";
             this.gridColumn18.Visible = true;
             this.gridColumn18.VisibleIndex = 0;
-            this.gridColumn19.Caption = "gridColumn19";
+            this.gridColumn19.Caption = "Döviz";
             this.gridColumn19.FieldName = "CurrId";
             this.gridColumn19.Name = "gridColumn19";
             this.gridColumn19.Visible = true;
@@ -598,6 +598,9 @@ namespace BelteTix
             this.gridControl2.RepositoryItems.Add(this.repositoryItemCalcEdit2);
             this.gridColumn19.ColumnEdit = this.repositoryItemLookUpEdit2;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit2);
+            this.repositoryItemLookUpEdit2.DataSource = this.currencyBindingSource;
+            this.repositoryItemLookUpEdit2.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit2.DisplayMember = "CurencyCode";
             this.colTourVehicleCostDefId.ColumnEdit = this.repositoryItemLookUpEdit1;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit1);
             this.repositoryItemLookUpEdit1.DataSource = this.tourVehicleCostDefBindingSource;

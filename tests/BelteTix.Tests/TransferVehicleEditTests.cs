@@ -122,8 +122,10 @@ namespace BelteTix.Tests
         {
             TestSession.Start();
             int job = TransferOperationListTests.ReadyJob(Day, "V5");
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             var vehicle = BelteTixMain.rClient.GetTransferVehicle(job);
-            vehicle.TourVehicleCosts = new List<TourVehicleCost> { new TourVehicleCost { TourVehicleId = job, Cost = 80, CurrId = 1, TourVehicleCostDefId = 4, TourType = 1 } };
+            vehicle.TourVehicleCosts = new List<TourVehicleCost> { new TourVehicleCost { TourVehicleId = job, Cost = 80, CurrId = BelteTixMain.currencyList.Single().RecId, TourVehicleCostDefId = 4, TourType = 1 } };
             BelteTixMain.rClient.UpdateTourVehicle(vehicle);
             Arrival("Lara", job);
             using (var screen = ListArrivals())
@@ -132,6 +134,8 @@ namespace BelteTix.Tests
                 {
                     Field<BarButtonItem>(card, "barButtonItem1").PerformClick();
                     Assert.Equal(1, Field<GridView>(card, "gridView9").RowCount);
+                    // the cost's currency by its code
+                    Assert.Equal("EUR", Field<GridView>(card, "gridView9").GetRowCellDisplayText(0, "CurrId"));
                     Field<SimpleButton>(card, "simpleButton3").PerformClick();
                     Assert.Equal(0, Field<GridView>(card, "gridView9").RowCount);
                     Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
