@@ -1103,6 +1103,15 @@ namespace BelteTix.Transport.TransportForms
             this.gridControlUpdateArrFrom.RepositoryItems.Add(this.repositoryItemLookUpEdit13);
             this.gridColumn36.ColumnEdit = this.repositoryItemLookUpEdit14;
             this.gridControlUpdateArrFrom.RepositoryItems.Add(this.repositoryItemLookUpEdit14);
+            // a listed flight's departure and arrival airports, the regions its From and To hold
+            foreach (var airport in new[] { this.repositoryItemLookUpEdit2, this.repositoryItemLookUpEdit3, this.repositoryItemLookUpEdit4, this.repositoryItemLookUpEdit5,
+                this.repositoryItemLookUpEdit6, this.repositoryItemLookUpEdit7, this.repositoryItemLookUpEdit8, this.repositoryItemLookUpEdit12,
+                this.repositoryItemLookUpEdit13, this.repositoryItemLookUpEdit14, this.repositoryItemLookUpEdit15, this.repositoryItemLookUpEdit16 })
+            {
+                airport.DataSource = this.RegionSource;
+                airport.ValueMember = "RecId";
+                airport.DisplayMember = "RegionName";
+            }
             this.colDepVehicle.ColumnEdit = this.repositoryItemCheckEdit3;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
             this.searchLookUpEditDepServiceType.Properties.DataSource = this.serviceTypeBindingSource;

@@ -1445,7 +1445,7 @@ namespace BelteTix
             this.colTransferCurr.Name = "colTransferCurr";
             this.colTransferCurr.Visible = true;
             this.colTransferCurr.VisibleIndex = 67;
-            this.colRoutePlaningId.Caption = "RoutePlaningId";
+            this.colRoutePlaningId.Caption = "Güzergah";
             this.colRoutePlaningId.FieldName = "RoutePlaningId";
             this.colRoutePlaningId.Name = "colRoutePlaningId";
             this.colRoutePlaningId.Visible = true;
@@ -2172,6 +2172,9 @@ namespace BelteTix
             this.barManager1.RepositoryItems.Add(this.repositoryItemTextEdit3);
             this.colRoutePlaningId.ColumnEdit = this.repositoryItemLookUpEdit17;
             this.gridControlMusteri9.RepositoryItems.Add(this.repositoryItemLookUpEdit17);
+            this.repositoryItemLookUpEdit17.DataSource = this.routePlanningBindingSource;
+            this.repositoryItemLookUpEdit17.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit17.DisplayMember = "Code";
             this.colVehicleCompanyId.ColumnEdit = this.repositoryItemLookUpEdit19;
             this.gridControlMusteri9.RepositoryItems.Add(this.repositoryItemLookUpEdit19);
             this.colCountry.ColumnEdit = this.repositoryItemLookUpEdit24;

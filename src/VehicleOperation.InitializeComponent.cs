@@ -472,7 +472,7 @@ namespace BelteTix.VehicleOperation
             this.colCompanyId.Name = "colCompanyId";
             this.colCompanyId.Visible = true;
             this.colCompanyId.VisibleIndex = 31;
-            this.colDriverId1.Caption = "DriverId";
+            this.colDriverId1.Caption = "Şoför";
             this.colDriverId1.FieldName = "DriverId";
             this.colDriverId1.Name = "colDriverId1";
             this.colDriverId1.Visible = true;
@@ -675,6 +675,9 @@ namespace BelteTix.VehicleOperation
             this.repositoryItemLookUpEdit4.DataSource = this.vehicleCompanyBindingSource;
             this.repositoryItemLookUpEdit4.ValueMember = "RecId";
             this.repositoryItemLookUpEdit4.DisplayMember = "FirmaCode";
+            this.repositoryItemLookUpEdit5.DataSource = this.driverBindingSource;
+            this.repositoryItemLookUpEdit5.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit5.DisplayMember = "DriverName";
             // layoutControl1
             this.layoutControl1.Name = "layoutControl1";
             // gridControl2
