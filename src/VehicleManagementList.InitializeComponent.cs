@@ -365,7 +365,9 @@ namespace BelteTix.VehicleOperation
             this.colMeetingPlaceId.Name = "colMeetingPlaceId";
             this.colMeetingPlaceId.Visible = true;
             this.colMeetingPlaceId.VisibleIndex = 4;
-            this.colMeetingTime.Caption = "MeetingTime";
+            this.colMeetingTime.Caption = "Buluşma Saati";
+            this.colMeetingTime.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colMeetingTime.DisplayFormat.FormatString = "t";
             this.colMeetingTime.FieldName = "MeetingTime";
             this.colMeetingTime.Name = "colMeetingTime";
             this.colMeetingTime.Visible = true;
@@ -539,7 +541,9 @@ namespace BelteTix.VehicleOperation
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 39;
-            this.colMeetingTime1.Caption = "MeetingTime";
+            this.colMeetingTime1.Caption = "Buluşma Tarihi";
+            this.colMeetingTime1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colMeetingTime1.DisplayFormat.FormatString = "d";
             this.colMeetingTime1.FieldName = "MeetingTime";
             this.colMeetingTime1.Name = "colMeetingTime1";
             this.colMeetingTime1.Visible = true;
@@ -632,7 +636,6 @@ namespace BelteTix.VehicleOperation
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit13);
             this.colSms.ColumnEdit = this.repositoryItemCheckEdit3;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemCheckEdit3);
-            this.colMeetingTime1.ColumnEdit = this.repositoryItemLookUpEdit14;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit14);
             this.colRouteId2.ColumnEdit = this.repositoryItemLookUpEdit15;
             this.gridControl1.RepositoryItems.Add(this.repositoryItemLookUpEdit15);

@@ -142,7 +142,8 @@ namespace BelteTix.Tests
                 Assert.Equal(("Buluşma Tarihi", "Toplam Pax", "Açıklama"), (sheet.Cell(1, 1).GetString(), sheet.Cell(1, 8).GetString(), sheet.Cell(1, 15).GetString()));
                 Assert.Equal(new[] { "5", "3", "", "0" }, new[] { sheet.Cell(2, 8), sheet.Cell(2, 9), sheet.Cell(3, 8), sheet.Cell(4, 8) }.Select(c => c.GetString()));
                 Assert.Equal("ALI", sheet.Cell(2, 14).GetString());
-                // the task and transfer type by their names
+                // the meeting day and hour, the task and transfer type by their names
+                Assert.Equal((first.MeetingTime.Value.ToString("d"), first.MeetingTime.Value.ToString("t")), (sheet.Cell(2, 1).GetString(), sheet.Cell(2, 2).GetString()));
                 Assert.Equal(("Departure", "Vip Transfer"), (sheet.Cell(2, 4).GetString(), sheet.Cell(2, 7).GetString()));
                 Assert.True(sheet.Cell(3, 1).IsMerged());
                 Assert.Equal("", sheet.Cell(6, 8).GetString());
