@@ -901,7 +901,6 @@ namespace BelteTix
             this.colDeleted1.Name = "colDeleted1";
             this.colDeleted1.Visible = true;
             this.colDeleted1.VisibleIndex = 3;
-            this.colDepTransfer.ColumnEdit = this.repositoryItemSearchLookUpEdit3;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemSearchLookUpEdit3);
             this.colHotelName.ColumnEdit = this.repositoryItemSearchLookUpEdit5;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemSearchLookUpEdit5);
