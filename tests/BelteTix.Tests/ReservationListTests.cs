@@ -94,9 +94,10 @@ namespace BelteTix.Tests
             {
                 GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), "TUI");
                 Listed(list);
-                Assert.Equal(new[] { "V1", "440", "580", "2", "1", "1", "4" }, GridUser.Shown(Field<GridView>(list, "gridView2"), 0, "Voucher", "Otel Alış", "Otel Satış", "Mr", "Chd", "Inf", "Toplam"));
-                // the stays tab: the margin in the sale currency, and the line made on the card
+                Assert.Equal(new[] { "V1", "TUI", "440", "580", "2", "1", "1", "4" }, GridUser.Shown(Field<GridView>(list, "gridView2"), 0, "Voucher", "Operatör", "Otel Alış", "Otel Satış", "Mr", "Chd", "Inf", "Toplam"));
+                // the stays tab: the margin in the sale currency, and the line made on the card with its hotel, board, room kind and operator by name or code
                 Assert.Equal(new[] { "140,00", "EUR", "Normal" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Fark", "Fark Doviz", "Aktarım Tipi"));
+                Assert.Equal(new[] { "Sunset Beach", "AI", "DBL", "TUI" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Otel", "Pansiyon", "Oda", "Operatör"));
             }
         }
 
