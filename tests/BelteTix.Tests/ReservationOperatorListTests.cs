@@ -283,6 +283,8 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { ("EUR", "EUR", "Sunset Beach"), ("EUR", "EUR", "Sunset Beach") },
                     Enumerable.Range(0, grid.RowCount).Select(r => (Shown(r, "colHotelBuyCurrencyId"), Shown(r, "colHotelSaleCurrencyId"), Shown(r, "colHotelId"))).ToArray());
                 Assert.Single(grid.Columns.Cast<DataGridViewColumn>(), c => c.Visible && ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "OperatorId");
+                // the operator, hotel and authority by name under their captions
+                Assert.Equal(new[] { "TUI", "Sunset Beach", "Genel" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2"), 0, "Operatör", "Otel", "Yetki Kodu"));
                 // the focused reservation's lines pane: each line's kind, service and hotel
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 1;
                 var lines = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl3").Controls.OfType<DataGridView>().Single();
