@@ -2203,7 +2203,7 @@ namespace BelteTix
             this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit29);
             this.repositoryItemLookUpEdit29.DataSource = this.vehicleBindingSource;
             this.repositoryItemLookUpEdit29.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit29.DisplayMember = "Plate";
+            this.repositoryItemLookUpEdit29.DisplayMember = "Code";
             this.colGuideId1.ColumnEdit = this.repositoryItemLookUpEdit30;
             this.gridControl2.RepositoryItems.Add(this.repositoryItemLookUpEdit30);
             this.repositoryItemLookUpEdit30.DataSource = this.guideBindingSource;

@@ -933,7 +933,7 @@ namespace BelteTix.Tests
                 var view = Field<GridView>(screen, "gridView10");
                 Assert.Equal(new[] { "07 V1", "07 V2" }, Enumerable.Range(0, view.RowCount).Select(i => ((FenriroTourVehicle)view.GetRow(i)).Plate).OrderBy(p => p).ToArray());
                 int shown = Enumerable.Range(0, view.RowCount).Single(i => ((FenriroTourVehicle)view.GetRow(i)).RecId == first);
-                Assert.Equal(new[] { "07 V1", "Ayşe", "Lobby", "V1" }, new[] { "VehicleId", "GuideId", "MeetingPlaceId", "RouteId" }.Select(f => view.GetRowCellDisplayText(shown, f)));
+                Assert.Equal(new[] { "V1", "Ayşe", "Lobby", "V1" }, new[] { "VehicleId", "GuideId", "MeetingPlaceId", "RouteId" }.Select(f => view.GetRowCellDisplayText(shown, f)));
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((FenriroTourVehicle)view.GetRow(i)).RecId == second);
                 Field<BarButtonItem>(screen, "barButtonItem72").PerformClick();
                 Field<SearchLookUpEdit>(screen, "searchLookUpEdit7").EditValue = BelteTixMain.RoutePlanningList.First().RecId;
