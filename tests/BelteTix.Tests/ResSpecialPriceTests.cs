@@ -141,10 +141,8 @@ namespace BelteTix.Tests
                     Assert.Equal((580d, 10), (sale.Amount, sale.DiscountPercent));
                     Assert.Equal(440, FocusStay(form).Amount);
                     // after the screen's own handler: the text it gives the service type and total cells
-                    view.CustomDrawCell += (s, e) => { if (e.Column.FieldName == "ServiceType" || e.Column.GetCaption() == "Toplam Tutar") painted.Add(e.DisplayText); };
+                    painted.AddRange(ReservationOperatorListTests.Painted(view, "colServiceType").Concat(ReservationOperatorListTests.Painted(view, "gridColumn1")));
                     var grid = view.GridControl.Controls.OfType<DataGridView>().Single(); // the rows as the grid shows them
-                    using (var bitmap = new System.Drawing.Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
-                        grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height));
                     Assert.Equal("EB 10,", grid.Rows[view.FocusedRowHandle].Cells["gridColumn3"].FormattedValue);
                     Save(form);
                 });
