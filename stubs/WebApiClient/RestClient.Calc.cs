@@ -84,11 +84,12 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The quota chart's cells, by day: "sold/quota" of each hotel room type, with the stop sale
-        /// that closes the day and the salable and blocked rooms stored for it.</summary>
+        /// that closes the day, the salable and blocked rooms stored for it and whether it was opened for sale.</summary>
         List<QuotaControlObject> QuotaReport(DateTime begin, DateTime end, int operatorId, int hotelId, int roomTypeId)
         {
             var salable = Rows<StopSaleSalableRoom>(Opt("OperatorId", operatorId), Dates("SoldDate", begin, end));
             var blocked = Rows<QuotaOpenSaleObject>(Opt("OperatorId", operatorId), Dates("OpenDate", begin, end));
+            var opened = Rows<QuotaOpenedDay>(Opt("OperatorId", operatorId), Dates("OpenDate", begin, end));
             var list = new List<QuotaControlObject>();
             foreach (var x in QuotaDays(begin, end, operatorId, hotelId, roomTypeId))
             {
@@ -102,6 +103,7 @@ namespace BelteTix.WebApiClient
                     QuotaRoom = x.quota, DisplayValue = x.sold + "/" + x.quota, isStop = stop?.RecId ?? 0,
                     FreeSale = sale != null && sale.FreeSale ? 1 : 0, SalableRoom = sale != null && !sale.FreeSale ? sale.SalableRoom : 0,
                     Blokade = blocked.Where(b => b.HotelId == x.hotelId && b.RoomTypeId == x.roomTypeId && b.OpenDate.Date == x.date).Select(b => b.Quota).LastOrDefault(),
+                    OpenSale = opened.Any(o => o.HotelId == x.hotelId && o.RoomTypeId == x.roomTypeId && o.OpenDate.Date == x.date) ? 1 : 0,
                 });
             }
             return list;

@@ -25,7 +25,8 @@ namespace BelteTix.WebApiClient
 
         /// <summary>The catalogue lines of a contract: one per room type, accommodation and price period,
         /// with the hotel's names, the contract's main board and currency, the accommodation's night
-        /// price (BasicRoomPrice) and the period's base, double room price (Price).</summary>
+        /// price (BasicRoomPrice), the period's base, double room price (Price), its release (days, from
+        /// the release's first day) and quota, and the room type's standard or family kind (StdFam).</summary>
         public List<ContractExcelRep> GetContractExcelRep(int contractId, List<int> operatorIds, int format)
         {
             var c = ById<Contract>(contractId);
@@ -44,6 +45,8 @@ namespace BelteTix.WebApiClient
                 var accommodations = (room.AccommodationTypes ?? new List<AccommodationType>()).OrderBy(a => a.Child ?? 0).ThenBy(a => a.Adult).ToList();
                 foreach (var acc in accommodations)
                     foreach (var period in (room.ContractPeriods ?? new List<ContractPeriod>()).OrderBy(p => p.BeginDate))
+                    {
+                        var (release, quota) = PeriodAllotment(c.RecId, room.HotelRoomTypeId ?? 0, period.BeginDate);
                         lines.Add(new ContractExcelRep
                         {
                             RecId = c.RecId, Sira = accommodations.IndexOf(acc), AccType = c.AccType, MinStayDay = c.MinStayDay,
@@ -56,7 +59,9 @@ namespace BelteTix.WebApiClient
                             BeginDate = period.BeginDate ?? DateTime.MinValue, EndDate = period.EndDate ?? DateTime.MinValue,
                             Period = Day(period.BeginDate) + "-" + Day(period.EndDate),
                             BasicRoomPrice = (decimal)NightPrice(c, period, acc), Price = (decimal)(period.BasicRoomPrice ?? 0),
+                            Release = release?.DayNumber?.ToString(), ReleaseDate = release?.BeginDate ?? DateTime.MinValue, Quota = quota?.ToString(), StdFam = roomType?.StdFam,
                         });
+                    }
             }
             return lines;
         }
@@ -64,8 +69,9 @@ namespace BelteTix.WebApiClient
         /// <summary>The price lines of the contracts of the side for the hotels, season, currency and
         /// operators whose stay dates meet the dates (record dates in [begRecord, finRecord]): one per
         /// contract, room type, accommodation and period, with the period's base, the accommodation's
-        /// factor and addition, the contract's rounding, the room type's standard or family kind (StdFam)
-        /// and the main board by its name (the screens find the board in their list by it).</summary>
+        /// factor and addition and its own price and addition stored for the period (RoomPriceRP, ValueRP),
+        /// the period's release days and quota, the contract's rounding, the room type's standard or family
+        /// kind (StdFam) and the main board by its name (the screens find the board in their list by it).</summary>
         public List<SpoExcelObject> GetContractExcel(DateTime beginDate, DateTime endDate, List<int> hotel, List<int> op_list, int season, int currency_id, short buysale, DateTime UpdateDate, DateTime CreateDate, DateTime begRecord, DateTime finRecord)
         {
             var lines = new List<SpoExcelObject>();
@@ -81,12 +87,15 @@ namespace BelteTix.WebApiClient
                     foreach (var period in (room.ContractPeriods ?? new List<ContractPeriod>()).OrderBy(p => p.BeginDate))
                         foreach (var acc in room.AccommodationTypes ?? new List<AccommodationType>())
                         {
+                            var stored = (acc.ContractRoomPrices ?? new List<ContractRoomPrice>()).FirstOrDefault(x => x.ContractPeriodId == period.RecId);
+                            var (release, quota) = PeriodAllotment(c.RecId, room.HotelRoomTypeId ?? 0, period.BeginDate);
                             var line = new SpoExcelObject
                             {
                                 RecId = c.RecId, HotelId = c.HotelId ?? 0, HotelName = h?.HotelName, HotelCode = h?.HotelCode, CurrencyId = c.CurrencyId,
                                 RoomType = hotelRoom?.Remark, StdFam = ById<RoomType>(hotelRoom?.RoomTypeId ?? 0)?.StdFam ?? 0, Board = board?.Remark, BoardRemark = board?.Remark, Remark = c.Remark, MarketRemark = c.MarketRemark, RoundType = c.RoundType,
                                 PeriodId = period.RecId, BeginDate = period.BeginDate ?? DateTime.MinValue, EndDate = period.EndDate ?? DateTime.MinValue, BasicRoomPrice = period.BasicRoomPrice,
                                 AccId = acc.RecId, Adult = (int)acc.Adult, Child = acc.Child ?? 0, Multiplier = acc.Multiplier, Value = acc.Value,
+                                RoomPriceRP = stored?.RoomPrice, ValueRP = stored?.Value, Release = release?.DayNumber, Quota = quota ?? 0,
                                 RecordDate = c.RecordDate, UpdateDate = c.UpdateDate,
                             };
                             for (var i = 1; i <= 6; i++)
@@ -102,7 +111,8 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The hotel's promotions of the side and season on sale on the date (for the operators
-        /// asked, a packet naming none being for all), each with its kind as the catalogue names it.</summary>
+        /// asked, a packet naming none being for all), each with its kind as the catalogue names it, its
+        /// free days ("BeginDay-EndDay=FreeDay", comma-separated) and its rooms' remarks ("All" when it names none).</summary>
         public List<ContractRepAction> GetContractExcelCatalogPacketDetail(int hotelId, int seasonId, List<int> operatorIds, int buySale, DateTime date)
             => Rows<Packet>(Eq("HotelId", hotelId), Opt("SeasonId", seasonId), Eq("BuySale", buySale), Period("SalesDateBegin", "SalesDateEnd", date, date))
                 .Where(p => operatorIds == null || operatorIds.Count == 0 || (p.PacketOperatorLists ?? new List<PacketOperatorList>()).Count == 0 || p.PacketOperatorLists.Any(o => operatorIds.Contains((int)N(o, "OperatorId"))))
@@ -113,6 +123,9 @@ namespace BelteTix.WebApiClient
                     action.ActionType = PacketKinds.TryGetValue(p.PacketType ?? -1, out var kind) ? kind : "";
                     action.PacketRemark = p.Remark;
                     action.HotelName = ById<Hotel>(hotelId)?.HotelName;
+                    action.days = string.Join(",", (p.PacketFreeDays ?? new List<PacketFreeDay>()).Select(f => f.BeginDay + "-" + f.EndDay + "=" + f.FreeDay));
+                    var rooms = (p.PacketRoomTypes ?? new List<PacketRoomType>()).Select(r => ById<HotelRoomType>(r.HotelRoomTypeId ?? 0)?.Remark).Where(r => r != null).ToList();
+                    action.rooms = rooms.Count > 0 ? string.Join(",", rooms) : "All";
                     return action;
                 }).ToList();
 
@@ -130,6 +143,16 @@ namespace BelteTix.WebApiClient
             var adults = (int)a.Adult;
             var label = adults == 1 ? "SNG" : adults == 2 ? "DBL" : adults == 3 ? "TRP" : adults == 4 ? "QDLP" : adults + "ADL";
             return (a.Child ?? 0) > 0 ? label + "+" + a.Child : label;
+        }
+
+        /// <summary>The contract's release and quota of the hotel room on the day (a price period's first day): the first
+        /// release and the quotas whose dates hold it and that name the room or none; the quota is their sum (null when none).</summary>
+        (ContractRelease release, int? quota) PeriodAllotment(int contractId, int hotelRoomTypeId, DateTime? day)
+        {
+            var release = Rows<ContractRelease>(Eq("ContractId", contractId), Period("BeginDate", "EndDate", day, day)).OrderBy(r => r.BeginDate)
+                .FirstOrDefault(r => (r.ConReleaseRooms?.Count ?? 0) == 0 || r.ConReleaseRooms.Any(x => x.RoomTypeId == hotelRoomTypeId));
+            var quotas = Rows<ContractQuota>(Eq("ContractId", contractId), Period("BeginDate", "EndDate", day, day)).Where(q => QuotaHasRoom(q, hotelRoomTypeId)).ToList();
+            return (release, quotas.Count > 0 ? quotas.Sum(q => q.Quota ?? 0) : (int?)null);
         }
 
         static string Day(DateTime? d) => d?.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture) ?? "";

@@ -289,7 +289,17 @@ namespace BelteTix.WebApiClient
         }
         public PacketAccommodationType GetSpoAccommodationType(int recId) => ById<PacketAccommodationType>(recId);
         public ResStopSale GetStopSale(int recId) => ById<ResStopSale>(recId);
-        public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(Where<ResStopSale>(s => operatorIds == null || operatorIds.Count == 0 || StopOperators(s).Count == 0 || StopOperators(s).Any(operatorIds.Contains)), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end)).Select(s => Copy<StopSaleByDate>(s)).ToList();
+        /// <summary>The stop sales of the hotels in the dates for the operators: one row for each of its operators and rooms (a stop
+        /// sale naming no operator or room closes those asked), with the room's pax (Accommodation) and their names.</summary>
+        public List<StopSaleByDate> GetStopsaleByPeriod(List<int> operatorIds, List<int> hotelIds, List<int> roomTypeIds, DateTime begin, DateTime end) => Rows<ResStopSale>(Where<ResStopSale>(s => operatorIds == null || operatorIds.Count == 0 || StopOperators(s).Count == 0 || StopOperators(s).Any(operatorIds.Contains)), In("HotelId", hotelIds), Period("BeginDate", "EndDate", begin, end))
+            .SelectMany(s => (StopOperators(s).Count > 0 ? StopOperators(s) : operatorIds ?? new List<int>()).DefaultIfEmpty(0)
+                .SelectMany(op => ((s.StopSaleRooms?.Count ?? 0) > 0 ? s.StopSaleRooms : (roomTypeIds ?? new List<int>()).Select(r => new StopSaleRoom { RoomTypeId = r }).ToList()).DefaultIfEmpty(new StopSaleRoom())
+                    .Select(room =>
+                    {
+                        var row = Copy<StopSaleByDate>(s);
+                        (row.OperatorId, row.RoomTypeId, row.Accommodation, row.AccommodationRemark) = (op, room.RoomTypeId ?? 0, room.Accommodation, room.AccommodationRemark);
+                        return row;
+                    }))).ToList();
         public ResStopSale GetStopSaleBySourceId(int sourceId) => Row<ResStopSale>(Eq("SourceId", sourceId));
         public List<StopSaleInfo> GetStopSaleListContract(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Select(StopSaleListRow).ToList();
         public List<StopSaleInfo> GetStopSaleListImport(StopSaleRequest r) => GetAllStopSaleByOperatorContractService(r).Where(s => N(s, "SourceId") == 0).Select(StopSaleListRow).ToList();
@@ -399,7 +409,8 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage UpdatePacketValidDate(PacketValidDateObject pv) => SetWhere<Packet>(IdIn(pv.PacketIds), (pv.isBeginDate ? "SalesDateBegin" : "SalesDateEnd", pv.ValidDate));
         public returnMessage UpdateQuotaBlokade(List<QuotaOpenSaleObject> rows) => PutAll(rows);
-        public returnMessage UpdateQuotaOpenSale(List<QuotaOpenSaleObject> rows) => PutAll(rows);
+        /// <summary>Stores the quota days opened for sale, apart from the blockades (UpdateQuotaBlokade).</summary>
+        public returnMessage UpdateQuotaOpenSale(List<QuotaOpenSaleObject> rows) => PutAll(rows.Select(r => Copy<QuotaOpenedDay>(r)));
         public returnMessage updateSpoAccommodationType(PacketAccommodationType nw) => Put(nw);
         public void updateSpoAccommodationTypeListWithReturnAsync(List<PacketAccommodationType> list, Action<List<PacketAccommodationType>> callback) => Async(() => SaveAll(list), callback);
         public void UpdateSpoNumber(int operatorId, string spoTrackingNumber) => Edit<Operator>(IdIs(operatorId), o => Set(o, "SpoTrackingNumber", spoTrackingNumber));
@@ -518,10 +529,19 @@ namespace BelteTix.WebApiClient
                         return new List<ContractRemarkId> { Copy<ContractRemarkId>(c) };
                     return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; row.BoardCode = ById<Board>(b.BoardId.Value)?.Code; return row; }).ToList();
                 }).ToList();
+        /// <summary>The stays (not cancelled) of the hotels, rooms and pax in the dates, sold in the sale dates: one row a night
+        /// (DefaultDate, check-in to the night before check-out) with its reservation's operator.</summary>
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
-            => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd)).Select(d => Copy<ForeCastObject>(d)).ToList();
+            => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd), Not(Eq("Status", ResCancelled)))
+                .SelectMany(d => Enumerable.Range(0, RptNights(d)).Select(night =>
+                {
+                    var row = Copy<ForeCastObject>(d);
+                    row.DefaultDate = d.CheckinDate.Value.Date.AddDays(night);
+                    row.OperatorId = ById<Reservation>(d.ReservationId ?? 0)?.OperatorId ?? 0;
+                    return row;
+                })).ToList();
         /// <summary>The buy contracts of the hotel (sub and main region; 0 = any; the model keeps no hotel group membership) and season in the dates:
-        /// per contract its accommodations, operators (named and as codes) and quota rooms.</summary>
+        /// per contract its accommodations, operators (named and as codes), quota and guaranteed rooms.</summary>
         public List<ForeCastInfo> GetForeCasts(DateTime begin, DateTime end, int hotelGroupId, int hotelId, List<int> forms, int subRegionId, int mainRegionId, int seasonId)
             => Rows<Contract>(Opt("HotelId", hotelId), Eq("BuySale", 0), Opt("SeasonId", seasonId), Period("BeginDate", "EndDate", begin, end),
                     HotelInRegions(subRegionId > 0 ? new List<int> { subRegionId } : null, null, mainRegionId > 0 ? new List<int> { mainRegionId } : null))
@@ -534,7 +554,7 @@ namespace BelteTix.WebApiClient
                         Accommodations = Rows<ContractRoomType>(Eq("ContractId", c.RecId)).SelectMany(r => (r.AccommodationTypes ?? new List<AccommodationType>())
                             .Select(a => new ForeCastRoom { HotelRoomTypeId = r.HotelRoomTypeId, Adult = (byte)a.Adult })).ToList(),
                         Operators = ops.Select(o => new ForeCastOperator { OperatorId = o.RecId }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
-                        Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
+                        Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), Guaranty = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Guaranty), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
                     };
                 }).ToList();
         /// <summary>The contract's season prices for the hotel, as hotel price rows.</summary>

@@ -28,7 +28,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored reservations of the operator that the text reservations' vouchers no longer carry.</summary>
         public List<changedText> ControlRenlatorVoucher(int operatorId, int pax, DateTime checkinBegin, DateTime checkinEnd, List<string> vouchers, string rooms, int hotelId, DateTime saleBegin, DateTime saleEnd)
             => Rows<Reservation>(Eq("OperatorId", operatorId), Dates("BeginDate", checkinBegin, checkinEnd), Opt("HotelId", hotelId)).Where(r => vouchers == null || !vouchers.Contains(S(r, "Voucher"))).Select(r => Copy<changedText>(r)).ToList();
-        /// <summary>The fields of the stored reservation with the voucher that the text changes.</summary>
+        /// <summary>The fields of the stored reservation with the voucher that the text changes: its dates, pax and, where
+        /// the text names them (our ids), the hotel, board and room of its first stay, each by name.</summary>
         public List<changedText> ControlVoucher(ControlVoucherObject cvo)
         {
             var changes = new List<changedText>();
@@ -41,6 +42,11 @@ namespace BelteTix.WebApiClient
             diff("CheckoutDate", r.EndDate, cvo.CheckoutDate);
             diff("Adult", details.Sum(d => d.Adult ?? 0), cvo.Adult);
             diff("Child", details.Sum(d => d.Child ?? 0), cvo.Child);
+            var stay = details.OrderBy(d => d.RecId).FirstOrDefault();
+            Action<string, int?, int, Func<int, string>> moved = (field, stored, text, name) => { if (text > 0 && (stored ?? 0) != text) changes.Add(new changedText { Voucher = cvo.Voucher, Field = field, OldValue = name(stored ?? 0), NewValue = name(text) }); };
+            moved("Hotel", stay?.HotelId, cvo.CrossHotelId, id => ById<Hotel>(id)?.HotelName);
+            moved("Board", stay?.BoardId, cvo.CrossBoardId, id => ById<Board>(id)?.Remark);
+            moved("RoomType", stay?.RoomTypeId, cvo.CrossRoomTypeId, id => ById<HotelRoomType>(id)?.Remark);
             return changes;
         }
         public returnMessage DeleteReservationByDetail(int recId) => Del<ReservationDetail>(recId);

@@ -1,5 +1,6 @@
 // Stand-in for the company's Web API service: the records the service keeps for itself (text
-// files in work, blocked machines) and the SMS gateway's outbox. No screen reads them directly.
+// files in work, blocked machines, quota days opened for sale) and the SMS gateway's outbox. No
+// screen reads them directly.
 using System;
 
 namespace BelteTix.WebApiClient
@@ -17,6 +18,12 @@ namespace BelteTix.WebApiClient
     {
         public int RecId { get; set; }
         public string MacAddress { get; set; }
+    }
+
+    /// <summary>A quota day of a hotel room type opened for sale (the quota chart's open sale), kept apart from the
+    /// blockades, which are stored as QuotaOpenSaleObject.</summary>
+    internal class QuotaOpenedDay : BelteTix.Data.QuotaOpenSaleObject
+    {
     }
 
     /// <summary>A message that the SMS gateway took.</summary>

@@ -19,14 +19,16 @@ namespace BelteTix.Tests
 
         /// <summary>A five-star hotel in Kemer with a USD buy contract of the season: a double room on AI, periods of
         /// May (base 100) and June (base 120), for one adult (x0.8), two adults (x1) and two adults and a
-        /// child (x1.5); and an early-booking promotion of the hotel on sale today.</summary>
-        static Season Catalogue()
+        /// child (x1.5); and an early-booking promotion of the hotel on sale today; with what <paramref name="more"/>
+        /// adds before the contract is stored.</summary>
+        static Season Catalogue(Action<ContractsData.Sunset, Contract> more = null)
         {
             var s = ContractsData.StoreSunset();
             ContractsData.StoreContract(s, c =>
             {
                 (c.StayDateBegin, c.StayDateEnd) = (May, June.AddDays(29));
                 c.ContractRoomTypes = new List<ContractRoomType> { PricedRoom(s) };
+                more?.Invoke(s, c);
             });
             BelteTixMain.rClient.UpdatePacket(new Packet
             {
@@ -119,6 +121,41 @@ namespace BelteTix.Tests
             // and an index of the hotels by sub-region
             var index = book.Worksheet("Index");
             Assert.Equal(new[] { "Kemer", "5*", "Sunset Beach" }, new[] { index.Cell(5, 2).GetString(), index.Cell(7, 2).GetString(), index.Cell(7, 4).GetString() });
+        }
+
+        [Fact]
+        public void TheCatalogueOfFormat7WritesEachPeriodsReleaseAndTheHotelsDayPromotion()
+        {
+            var season = Catalogue((s, c) =>
+            {
+                c.ContractReleases = new List<ContractRelease> { new ContractRelease { BeginDate = May, EndDate = May.AddDays(30), DayNumber = 7 },
+                    new ContractRelease { BeginDate = June, EndDate = June.AddDays(29), DayNumber = 3 } };
+                BelteTixMain.rClient.UpdatePacket(new Packet
+                {
+                    HotelId = s.Hotel.RecId, SeasonId = s.Season.RecId, BuySale = 0, PacketType = 3, Remark = "Stay 7 pay 4",
+                    SalesDateBegin = DateTime.Today.AddDays(-10), SalesDateEnd = DateTime.Today.AddDays(10),
+                    PacketFreeDays = new List<PacketFreeDay> { new PacketFreeDay { BeginDay = 7, EndDay = 10, FreeDay = 3 } },
+                    PacketRoomTypes = new List<PacketRoomType> { new PacketRoomType { HotelRoomTypeId = s.Room.RecId } },
+                });
+            });
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 7;
+                TestSession.Find<CheckEdit>(f, "PacketscheckEdit1").Checked = true;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            Assert.Empty(shown);
+
+            var ws = book.Worksheet("SUN");
+            // the release row under the prices: the release days of each period's column
+            Assert.Equal(new[] { "End", "7", "3" }, new[] { "A8", "C8", "D8" }.Select(a => ws.Cell(a).GetString()));
+            // the promotions' list: the day promotion's free days ("7-10=3" as "7=4") and room; the early booking names no room
+            var reductions = book.Worksheet("REDUCTIONS LIST");
+            Assert.Equal(new[] { "DAY PROMOTION(DP)", "7=4,", "Double" }, new[] { "B2", "E2", "K2" }.Select(a => reductions.Cell(a).GetString()));
+            Assert.Equal(new[] { "EARLY BOOKING(EB)", "All" }, new[] { "B3", "K3" }.Select(a => reductions.Cell(a).GetString()));
         }
 
         [Fact]

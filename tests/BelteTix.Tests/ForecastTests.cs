@@ -10,12 +10,14 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The hotel occupancy forecast (Forecast) as the main window opens it: a hotel's buy
-    /// contract gives its quota rows by day for the dates asked; dates without a contract give none.</summary>
+    /// contract gives its quota rows by day for the dates asked, with the rooms its operators' stays take
+    /// each night, its stop sales' days and its guarantee; dates without a contract give none.</summary>
     public class ForecastTests
     {
         /// <summary>The hotel and buy contract of EarlyEditTests.Store (the screen's rights), the hotel in a region
-        /// (with its sub and main region), the contract for June with the hotel's room and a quota of 10 rooms.</summary>
-        static Hotel StoreHotelWithQuota() => EarlyEditTests.Store(nameof(Forecast), more: s =>
+        /// (with its sub and main region), the contract for June with the hotel's room, a quota of 10 rooms (4 of them
+        /// guaranteed) and what <paramref name="more"/> adds before it is stored.</summary>
+        static EarlyEditTests.Setup StoreHotelWithQuota(Action<EarlyEditTests.Setup> more = null) => EarlyEditTests.Store(nameof(Forecast), more: s =>
         {
             var main = new MainRegion { Code = "AKD" };
             main.RecId = BelteTixMain.rClient.UpdateMainRegion(main).RecId;
@@ -30,16 +32,18 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateHotel(s.Hotel);
 
             (s.Contract.StayDateBegin, s.Contract.StayDateEnd) = (new DateTime(2025, 6, 1), new DateTime(2025, 6, 30));
-            s.Contract.ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), Quota = 10 } };
+            s.Contract.ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = new DateTime(2025, 6, 1), EndDate = new DateTime(2025, 6, 30), Quota = 10, Guaranty = 4 } };
             s.Contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelId = s.Hotel.RecId, HotelRoomTypeId = s.Room.RecId,
                 AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2 } } } };
-        }).Hotel;
+            more?.Invoke(s);
+        });
 
-        static DataTable Run(Hotel hotel, DateTime begin, DateTime end)
+        static DataTable Run(Hotel hotel, DateTime begin, DateTime end, bool guaranty = false)
         {
             using (var forecast = new Forecast())
             {
                 forecast.Show();
+                Field<CheckEdit>(forecast, "chGaranty").Checked = guaranty;
                 Field<DateEdit>(forecast, "beginDate").EditValue = begin;
                 Field<DateEdit>(forecast, "endDate").EditValue = end;
                 Field<SearchLookUpEdit>(forecast, "HotellookUpEdit1").EditValue = hotel.RecId;
@@ -51,7 +55,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_contract_quota_is_shown_on_every_day_of_its_stay()
         {
-            var hotel = StoreHotelWithQuota();
+            var hotel = StoreHotelWithQuota().Hotel;
 
             var table = Run(hotel, new DateTime(2025, 6, 29), new DateTime(2025, 7, 2));
 
@@ -64,9 +68,33 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_operators_stays_are_sold_on_each_night_and_a_stop_sale_marks_its_day()
+        {
+            Operator op = null;
+            var s = StoreHotelWithQuota(c => c.Contract.ContractOperatorLists = new List<ContractOperatorList> { new ContractOperatorList { OperatorId = (op = ReportData.Operator("Sun Tours")).RecId } });
+            Action<ReservationDetail> stay = d => (d.RoomTypeId, d.BuyHotelId, d.BuyInvContractId, d.AccommodationType, d.RoomNumber) = (s.Room.RecId, s.Hotel.RecId, s.Contract.RecId, 2, 1);
+            ReportData.Reservation(op, s.Hotel, "V1", new DateTime(2025, 6, 28), 2, 2, more: stay);
+            ReportData.Reservation(op, s.Hotel, "V2", new DateTime(2025, 6, 29), 1, 2, more: d => { stay(d); d.Status = 2; });
+            BelteTixMain.rClient.UpdateStopSale(new ResStopSale { HotelId = s.Hotel.RecId, BeginDate = new DateTime(2025, 6, 30), EndDate = new DateTime(2025, 6, 30),
+                StopSaleOperatorLists = new List<StopSaleOperatorList> { new StopSaleOperatorList { OperatorId = op.RecId } }, StopSaleRooms = new List<StopSaleRoom> { new StopSaleRoom { RoomTypeId = s.Room.RecId } } });
+
+            var rows = Run(s.Hotel, new DateTime(2025, 6, 28), new DateTime(2025, 6, 30), guaranty: true).Rows.Cast<DataRow>()
+                .Where(r => Convert.ToInt32(r["Id"]) == s.Hotel.RecId).ToDictionary(r => Convert.ToInt32(r["RowType"]));
+
+            // sold (1) and left (2) by night; the cancelled stay takes no room
+            Assert.Equal(new object[] { 1, 1, 0 }, new[] { "Date2806", "Date2906", "Date3006" }.Select(c => rows[1][c]));
+            Assert.Equal(new object[] { 9, 9, 10 }, new[] { "Date2806", "Date2906", "Date3006" }.Select(c => rows[2][c]));
+            // the stop sale marks (red) its day on the sold row
+            Assert.Equal(new object[] { 0, 0, 1 }, new[] { "SDate2806", "SDate2906", "SDate3006" }.Select(c => rows[1][c]));
+            // the guarantee (3) and what is left of it (4)
+            Assert.Equal(new object[] { 4, 4, 4 }, new[] { "Date2806", "Date2906", "Date3006" }.Select(c => rows[3][c]));
+            Assert.Equal(new object[] { 3, 3, 4 }, new[] { "Date2806", "Date2906", "Date3006" }.Select(c => rows[4][c]));
+        }
+
+        [Fact]
         public void Dates_without_a_contract_give_no_rows()
         {
-            var hotel = StoreHotelWithQuota();
+            var hotel = StoreHotelWithQuota().Hotel;
 
             var table = Run(hotel, new DateTime(2025, 8, 1), new DateTime(2025, 8, 5));
 

@@ -11,7 +11,7 @@ using Xunit;
 namespace BelteTix.Tests
 {
     /// <summary>QuotaControlForm: the chart of rooms sold and quota of a hotel's room types by day for an
-    /// operator, and the actions on the cells chosen in it (a request for more rooms, salable rooms),
+    /// operator, and the actions on the cells chosen in it (a request for more rooms, salable rooms, opening for sale, a blockade),
     /// opened as MainForm's ribbon item opens it.</summary>
     public class QuotaControlFormTests
     {
@@ -106,6 +106,25 @@ namespace BelteTix.Tests
                 var row = Chart(form);
                 Assert.Equal("0/5/z", row[Col(Day.AddDays(2))]);
                 Assert.Equal("1/5", row[Col(Day)]);
+            }
+        }
+
+        [Fact]
+        public void ADayOpenedForSaleIsMarkedOpenAndABlockedDayBlocked()
+        {
+            var (hotel, room, op) = Quota();
+            using (var form = Open(hotel, op))
+            {
+                Chart(form);
+                Choose(form, Day);
+                ReportScreen.Click(form, "barButtonItem8");
+                Choose(form, Day.AddDays(2));
+                ReportScreen.Click(form, "barButtonItem9");
+                TestSession.Find<TextEdit>(form, "Txt_SalableRoom").EditValue = 2;
+                TestSession.Find<SimpleButton>(form, "simpleButton4").PerformClick();
+
+                var row = Chart(form);
+                Assert.Equal(new object[] { "1/5/o", "1/5", "0/5/b" }, new object[] { row[Col(Day)], row[Col(Day.AddDays(1))], row[Col(Day.AddDays(2))] });
             }
         }
 

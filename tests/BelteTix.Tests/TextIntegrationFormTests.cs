@@ -370,6 +370,21 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void The_check_reports_a_held_booking_that_the_file_moves_to_another_hotel_by_the_hotels_names()
+        {
+            var op = Setup();
+            var c = Crossed(op, "AI");
+            Held(op, new Codes { Hotel = ReportData.Hotel("Bay Hotel"), Room = c.Room, Board = c.Board }, "R-1");
+            using (var frm = Open(29, op, RalmedexFile(("R-1", null))))
+            {
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem8").PerformClick());
+                // the changes, as the check exports them
+                var changes = (List<changedText>)((DevExpress.XtraGrid.GridControl)frm.Controls.Find("ExportGridControl", true).Single()).DataSource;
+                Assert.Contains(changes, x => (x.Voucher, x.Field, x.OldValue, x.NewValue) == ("R-1", "Hotel", "Bay Hotel", "Sea Hotel"));
+            }
+        }
+
         /// <summary>A reservation of one room as the reservation card stores it: its guests (Anna and
         /// Paul Schmidt, 35 and 37) at the reservation and in the room, the room first in its order.</summary>
         static Reservation Held(Operator op, Codes c, string voucher)
