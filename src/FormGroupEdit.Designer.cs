@@ -222,7 +222,7 @@ namespace BelteTix
             // 
             this.operatorLookup.AutoHeight = false;
             this.operatorLookup.DataSource = this.operatorBindingSource;
-            this.operatorLookup.DisplayMember = "Code";
+            this.operatorLookup.DisplayMember = "OperatorCode";
             this.operatorLookup.ValueMember = "RecId";
             this.operatorLookup.NullText = "";
             this.operatorLookup.Name = "operatorLookup";
@@ -231,7 +231,7 @@ namespace BelteTix
             // 
             this.OPERATORADILOOKUP.AutoHeight = false;
             this.OPERATORADILOOKUP.DataSource = this.operatorBindingSource;
-            this.OPERATORADILOOKUP.DisplayMember = "Name";
+            this.OPERATORADILOOKUP.DisplayMember = "OperatorName";
             this.OPERATORADILOOKUP.ValueMember = "RecId";
             this.OPERATORADILOOKUP.NullText = "";
             this.OPERATORADILOOKUP.Name = "OPERATORADILOOKUP";
@@ -240,7 +240,7 @@ namespace BelteTix
             // 
             this.otelLookup.AutoHeight = false;
             this.otelLookup.DataSource = this.hotelBindingSource;
-            this.otelLookup.DisplayMember = "Code";
+            this.otelLookup.DisplayMember = "HotelCode";
             this.otelLookup.ValueMember = "RecId";
             this.otelLookup.NullText = "";
             this.otelLookup.Name = "otelLookup";
@@ -321,7 +321,7 @@ namespace BelteTix
             // 
             this.rehberlookup.AutoHeight = false;
             this.rehberlookup.DataSource = this.guideBindingSource;
-            this.rehberlookup.DisplayMember = "Code";
+            this.rehberlookup.DisplayMember = "GuideCode";
             this.rehberlookup.ValueMember = "RecId";
             this.rehberlookup.NullText = "";
             this.rehberlookup.Name = "rehberlookup";

@@ -624,7 +624,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit1.DisplayMember = "GuideName";
             this.repositoryItemLookUpEdit2.DataSource = this.vehicleTypeBindingSource;
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit2.DisplayMember = "VehicleTypeCode";
+            this.repositoryItemLookUpEdit2.DisplayMember = "VehicleCode";
             this.repositoryItemLookUpEdit3.DataSource = this.vehicleBindingSource;
             this.repositoryItemLookUpEdit3.ValueMember = "RecId";
             this.repositoryItemLookUpEdit3.DisplayMember = "Plate";

@@ -2874,7 +2874,7 @@ namespace BelteTix
             this.lookUpEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Region", true));
             this.lookUpEdit3.Properties.DataSource = this.regionBindingSource;
             this.lookUpEdit3.Properties.ValueMember = "RecId";
-            this.lookUpEdit3.Properties.DisplayMember = "Code";
+            this.lookUpEdit3.Properties.DisplayMember = "RegionCode";
             this.yetkiKoduLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.hotelBindingSource, "Authority", true));
             this.yetkiKoduLookUpEdit.Properties.DataSource = this.authorityBindingSource;
             this.yetkiKoduLookUpEdit.Properties.ValueMember = "RecId";

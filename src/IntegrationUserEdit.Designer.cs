@@ -365,7 +365,7 @@ namespace BelteTix
             this.repositoryItemLookUpEdit17.Name = "repositoryItemLookUpEdit17";
             this.repositoryItemLookUpEdit2.DataSource = this.operatorBindingSource;
             this.repositoryItemLookUpEdit2.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit2.DisplayMember = "Code";
+            this.repositoryItemLookUpEdit2.DisplayMember = "OperatorCode";
             this.repositoryItemLookUpEdit2.NullText = "";
             this.repositoryItemLookUpEdit2.Name = "repositoryItemLookUpEdit2";
             this.repositoryItemLookUpEdit3.DataSource = this.valueObjectBaseBindingSource;

@@ -1706,9 +1706,9 @@ namespace BelteTix.Transport.TransportForms
             this.gridColumn37.FieldName = "Region";
             this.searchLookUpEditOperator.Properties.DataSource = this.operatorBindingSource;
             this.searchLookUpEditOperator.Properties.ValueMember = "RecId";
-            this.searchLookUpEditOperator.Properties.DisplayMember = "Code";
+            this.searchLookUpEditOperator.Properties.DisplayMember = "OperatorCode";
             this.searchLookUpEditOperator.Properties.PopupView = this.gridView10;
-            this.gridColumn8.FieldName = "Code";
+            this.gridColumn8.FieldName = "OperatorCode";
             this.gridColumn9.FieldName = "OperatorName";
             this.searchLookUpEditArrServiceType.Properties.DataSource = this.serviceTypeBindingSource;
             this.searchLookUpEditArrServiceType.Properties.ValueMember = "RecId";

@@ -2265,13 +2265,13 @@ namespace BelteTix
             this.tourLookUpEdit.Properties.DisplayMember = "TourName";
             this.regionLookUpEdit.Properties.DataSource = this.regionBindingSource;
             this.regionLookUpEdit.Properties.ValueMember = "RecId";
-            this.regionLookUpEdit.Properties.DisplayMember = "Code";
+            this.regionLookUpEdit.Properties.DisplayMember = "RegionCode";
             this.HotelsearchLookUpEdit.Properties.DataSource = this.hotelBindingSource;
             this.HotelsearchLookUpEdit.Properties.ValueMember = "RecId";
             this.HotelsearchLookUpEdit.Properties.DisplayMember = "HotelName";
             this.OperatorsearchLookUpEdit.Properties.DataSource = this.operatorBindingSource;
             this.OperatorsearchLookUpEdit.Properties.ValueMember = "RecId";
-            this.OperatorsearchLookUpEdit.Properties.DisplayMember = "Name";
+            this.OperatorsearchLookUpEdit.Properties.DisplayMember = "OperatorName";
             this.searchLookUpEdit1.Properties.DataSource = this.formGroupBindingSource;
             this.searchLookUpEdit1.Properties.ValueMember = "RecId";
             this.searchLookUpEdit1.Properties.DisplayMember = "GroupName";

@@ -2249,7 +2249,7 @@ namespace BelteTix
             this.colCIPSend.ColumnEdit = this.repositoryItemCheckEdit7;
             this.OtelsearchLookUpEdit1.Properties.DataSource = this.hotelBindingSource;
             this.OtelsearchLookUpEdit1.Properties.ValueMember = "RecId";
-            this.OtelsearchLookUpEdit1.Properties.DisplayMember = "Name";
+            this.OtelsearchLookUpEdit1.Properties.DisplayMember = "HotelName";
             this.repositoryItemLookUpEdit12.DataSource = this.TransferInforBinding;
             this.repositoryItemLookUpEdit12.ValueMember = "RecId";
             this.repositoryItemLookUpEdit12.DisplayMember = "Plate";
@@ -2263,10 +2263,10 @@ namespace BelteTix
             this.repositoryItemLookUpEdit23.DataSource = this.FlightDepSource;
             this.repositoryItemLookUpEdit6.DataSource = this.operatorBindingSource;
             this.repositoryItemLookUpEdit6.ValueMember = "RecId";
-            this.repositoryItemLookUpEdit6.DisplayMember = "Code";
+            this.repositoryItemLookUpEdit6.DisplayMember = "OperatorCode";
             this.OperatorsearchLookUpEdit2.Properties.DataSource = this.operatorBindingSource;
             this.OperatorsearchLookUpEdit2.Properties.ValueMember = "RecId";
-            this.OperatorsearchLookUpEdit2.Properties.DisplayMember = "Code";
+            this.OperatorsearchLookUpEdit2.Properties.DisplayMember = "OperatorCode";
             this.repositoryItemLookUpEdit13.DataSource = this.serviceTypeBindingSource;
             this.repositoryItemLookUpEdit13.ValueMember = "RecId";
             this.repositoryItemLookUpEdit13.DisplayMember = "Name";

@@ -95,11 +95,13 @@ namespace BelteTix.Tests
             foreach (var code in new[] { "GEL", "DON" })
                 BelteTixMain.rClient.UpdateRoutePlanning(new RoutePlanning { Code = code, Remark = code });
             BelteTixMain.RoutePlanningList = BelteTixMain.rClient.GetRoutePlanningList();
+            var kemer = ReportData.Region("KMR", "Kemer");
 
             var list = new HotelList { Product = ProductType.HotelProduct };
             list.Show();
             var card = New(list);
             Type(card, "DNZ", "Deniz Otel", codes.country.RecId, codes.category.RecId, codes.region.RecId);
+            GridUser.Pick(Field<LookUpEdit>(card, "lookUpEdit3"), "KMR");
             Enter(card, "lookUpEdit2", 6);
             Enter(card, "textEdit3", "0242 512 00 00");
             Enter(card, "textEdit4", "rez@deniz.com");
@@ -115,7 +117,7 @@ namespace BelteTix.Tests
             Assert.Equal("Deniz Otel", hotel.HotelName);
             Assert.Equal(codes.country.RecId, hotel.CountryId);
             Assert.Equal(codes.category.RecId, hotel.HotelCategoryId);
-            Assert.Equal(codes.region.RecId, hotel.TransferRegion);
+            Assert.Equal(kemer.RecId, hotel.TransferRegion);
             Assert.Equal(authority, hotel.Authority);
             Assert.Equal((byte?)0, hotel.IsProduct);
             Assert.Equal(("0242 512 00 00", "rez@deniz.com", 6, group), (hotel.Phone1, hotel.Emal, hotel.OperatorConfirme.Value, hotel.FormGroupId.Value));
@@ -128,6 +130,7 @@ namespace BelteTix.Tests
             list.editItem.PerformClick();
             card = Application.OpenForms.OfType<HotelEdit>().Last();
             Assert.Equal("Deniz Otel", Field<TextEdit>(card, "textEdit2").EditValue);
+            Assert.Equal("KMR", Field<LookUpEdit>(card, "lookUpEdit3").Text);
             Assert.Equal(new[] { "Double Room" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4"), 0, "Oda Tipi"));
             Enter(card, "textEdit2", "Deniz Otel & Spa");
             Click(card, "barButtonItem1");

@@ -57,6 +57,7 @@ namespace BelteTix.Tests
         public void A_new_user_is_saved_with_its_operators_and_service_address_and_the_list_shows_it()
         {
             var (ops, _) = Seed();
+            var tui = ReportData.Operator("TUI");
             var list = new IntegrationUserList();
             list.Show();
             try
@@ -71,6 +72,7 @@ namespace BelteTix.Tests
                     services.AddNewRow();
                     services.SetRowCellValue(services.FocusedRowHandle, "Name", "Fiyat");
                     services.SetRowCellValue(services.FocusedRowHandle, "Address", "http://127.0.0.1/price");
+                    GridUser.Pick(services, "colOperatorId", "TUI");
                     services.UpdateCurrentRow();
                 });
 
@@ -80,7 +82,10 @@ namespace BelteTix.Tests
                 Assert.True(user.IsActive);
                 Assert.False(string.IsNullOrEmpty(user.UniqueId));
                 Assert.Equal(ops[1].RecId, Assert.Single(user.IntegrationOperatorPermissions).OperatorId);
-                Assert.Equal("http://127.0.0.1/price", Assert.Single(user.IntegrationServiceConfigs).Address);
+                Assert.Equal(("http://127.0.0.1/price", tui.RecId), (Assert.Single(user.IntegrationServiceConfigs).Address, user.IntegrationServiceConfigs[0].OperatorId.GetValueOrDefault()));
+                string operatorShown = null;
+                Save(islemTipi.Duzeltme, user.RecId, card => operatorShown = ((GridView)TestSession.Find<GridControl>(card, "gridControl2").MainView).GetRowCellDisplayText(0, "OperatorId"));
+                Assert.Equal("TUI", operatorShown);
                 var shown = (GridView)TestSession.Find<GridControl>(list, "gridControl1").MainView;
                 Assert.Equal("B2B1", ((IntegrationUser)shown.GetRow(0)).Code);
             }
