@@ -993,6 +993,12 @@ namespace BelteTix.Transport.TransportForms
             this.simpleButton2.Text = "Kapat";
             // CsvOpId
             this.CsvOpId.Name = "CsvOpId";
+            this.CsvOpId.Properties.DataSource = this.operatorBindingSource;
+            this.CsvOpId.Properties.ValueMember = "RecId";
+            this.CsvOpId.Properties.DisplayMember = "OperatorCode";
+            this.CsvOpId.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("OperatorCode", "Kod"),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("OperatorName", "Adı")});
             // labelControl6
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Text = "Operatör";

@@ -14,7 +14,7 @@ using static BelteTix.Tests.TestSession;
 namespace BelteTix.Tests
 {
     /// <summary>The transfer-only bookings as MainForm opens them: a booking created on the list's card
-    /// and listed by its operator; the refused ones.</summary>
+    /// and listed by its operator, and those the Fenriro import takes in from a workbook; the refused ones.</summary>
     public class OnlyTransfersListTests
     {
         internal static OnlyTransfersList Open()
@@ -101,6 +101,42 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "TR1" }, listed.Select(r => r.Voucher).ToArray());
                 Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = fti.RecId;
                 Assert.Empty(Listed(list));
+            }
+        }
+
+        [Fact]
+        public void The_fenriro_import_takes_the_operator_picked_by_its_code_and_its_workbooks_transfers_are_listed()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            ReportData.Operator("JET");
+            var (sea, sun) = (ReportData.Hotel("Sea Hotel"), ReportData.Hotel("Sun Beach"));
+            BelteTixMain.rClient.UpdateCrossDefList(new CrossDef
+            {
+                OperatorRecId = tui.RecId,
+                CrossOperators = new List<CrossOperator> { new CrossOperator { OperatorText = "TUI DE", OperatorId = tui.RecId } },
+                CrossHotelOperatorList = new[] { sea, sun }.Select(h => new CrossHotelOperator { OperatorHotelCode = "X" + h.HotelCode, HotelRecId = h.RecId }).ToList(),
+                CrossTransferTypes = new List<CrossTransferType> { new CrossTransferType { OperatorTransferType = "PRV", TransferTypeId = 1 } },
+            });
+            // a header row, then two guests moved from hotel to hotel (S), each on a voucher of their own
+            string file = System.IO.Path.Combine(TestSession.Folder, "fenriro.xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sayfa1");
+                var rows = new[] { new object[] { "Operator" }, new object[] { "TUI DE", "FV1", "Mr", "Ali", "Kaya", null, null, "P1", "TR", "S", "XSEA", "XSUN", "PRV", new DateTime(2031, 7, 2) },
+                    new object[] { "TUI DE", "FV2", "Mrs", "Ayse", "Kaya", null, null, "P2", "TR", "S", "XSUN", "XSEA", "PRV", new DateTime(2031, 7, 3) } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                book.SaveAs(file);
+            }
+            using (var list = Open())
+            {
+                Field<BarButtonItem>(list, "barButtonItem55").PerformClick();
+                GridUser.Pick(Field<LookUpEdit>(list, "CsvOpId"), "TUI");
+                Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "CsvSelectDate").PerformClick(), dialog => Dialogs.PickFile(dialog, file));
+                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                Assert.Equal(new[] { "FV1", "FV2" }, Listed(list).Select(r => r.Voucher).OrderBy(v => v).ToArray());
             }
         }
 
