@@ -97,6 +97,8 @@ namespace BelteTix
                 // fills that list with Satis and Eslestirme.
                 List<ReservationDetail> oDetail = oReservation.ReservationDetails.Where(r => r.State != State.Deleted && oReservationStatus.Contains(r.ReservationType.Value)).OrderBy(r => r.OrderNumber).ToList();
 
+                // The stays' room type column names each stay's hotel room among the rooms of their hotels.
+                RoomType.DataSource = BelteTixMain.rClient.GetHotelRoomTypelistAll(oDetail.Select(r => r.HotelId).Distinct().ToList());
                 DetailBindingSource.DataSource = oDetail;
                 gridControl1.DataSource = DetailBindingSource;
                 gridControl1.RefreshDataSource();

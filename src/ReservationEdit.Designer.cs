@@ -1237,6 +1237,17 @@ namespace BelteTix
             this.repositoryItemLookUpEdit4.DataSource = this.BoardbindingSource;
             this.repositoryItemLookUpEdit4.ValueMember = "RecId";
             this.repositoryItemLookUpEdit4.DisplayMember = "Code";
+            // the stay's hotel, by its name, and its hotel room, by the name of its room type
+            this.colHotelId.Caption = "Otel";
+            this.colHotelId.ColumnEdit = this.repositoryItemLookUpEdit3;
+            this.repositoryItemLookUpEdit3.DataSource = this.hotelBindingSource;
+            this.repositoryItemLookUpEdit3.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit3.DisplayMember = "HotelName";
+            this.colRoomTypeId.Caption = "Oda Tipi";
+            this.colRoomTypeId.ColumnEdit = this.repositoryItemLookUpEdit6;
+            this.repositoryItemLookUpEdit6.DataSource = this.RoomType;
+            this.repositoryItemLookUpEdit6.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit6.DisplayMember = "Remark";
             // the guest's country, which the guest grid asks to be chosen
             this.colCustomer5.ColumnEdit = this.repositoryItemLookUpEdit7;
             this.repositoryItemLookUpEdit7.DataSource = this.countryBindingSource;

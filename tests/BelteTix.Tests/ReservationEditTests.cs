@@ -113,7 +113,8 @@ namespace BelteTix.Tests
             var board = new Board { Code = "AI", Remark = "All inclusive" };
             board.RecId = BelteTixMain.rClient.UpdateBoard(board).RecId;
             BelteTixMain.BoardList = BelteTixMain.rClient.GetBoardlist();
-            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { AsCard(d); d.BoardId = board.RecId; });
+            int room = BelteTixMain.rClient.UpdateHotelRoomType(new HotelRoomType { HotelId = hotel.RecId, Remark = "Double" }).RecId;
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { AsCard(d); d.BoardId = board.RecId; d.RoomTypeId = room; });
             var second = ReportData.Stay(line, hotel, new DateTime(2031, 6, 5), 7, 2, d => { AsCard(d); d.OrderNumber = 2; });
             using (var list = new ReservationList())
             {
@@ -122,6 +123,7 @@ namespace BelteTix.Tests
                 var lines = Field<GridView>(card, "gridView6");
                 Assert.Equal(2, lines.RowCount);
                 Assert.Contains("AI", ImportDataListTests.Cells(lines, "BoardId")); // the first line's board by its code
+                Assert.Equal(new[] { "Sun Beach Double", "Sun Beach " }, ImportDataListTests.Cells(lines, "HotelId", "RoomTypeId")); // each line's hotel and its room by their names
                 lines.FocusedRowHandle = Enumerable.Range(0, lines.RowCount).Single(i => ((ReservationDetail)lines.GetRow(i)).RecId == second.RecId);
 
                 string title = null;
