@@ -42,7 +42,7 @@ namespace BelteTix
 			}
 			if (!BelteTixMain.Splash.IsSplashFormVisible)
 				BelteTixMain.Splash.ShowWaitForm();
-			Excel.Application app = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+			Excel.Application app = (Excel.Application)new Microsoft.Office.Interop.Excel.Application();
 			var workbook = app.Workbooks.Add(true);
 			workbook = app.Workbooks.Open(filePath, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true);
 			Excel._Worksheet worksheet = (Excel._Worksheet)workbook.Worksheets[1];

@@ -344,8 +344,7 @@ namespace BelteTix
             {
                 if (StopSaleList.Count > 0)
                 {
-                    // Creates Excel through its COM class id rather than a typed constructor.
-                    Microsoft.Office.Interop.Excel.Application oXL = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"))) as Microsoft.Office.Interop.Excel.Application;
+                    Microsoft.Office.Interop.Excel.Application oXL = new Microsoft.Office.Interop.Excel.Application() as Microsoft.Office.Interop.Excel.Application;
                     oXL.Visible = true;
                     Microsoft.Office.Interop.Excel._Workbook oWB = oXL.Workbooks.Add(true);
                     Microsoft.Office.Interop.Excel._Worksheet oSheet = oXL.ActiveSheet as Microsoft.Office.Interop.Excel._Worksheet;

@@ -47,9 +47,9 @@ namespace BelteTix
 				}
 				else
 				{
-					// Starts Excel through COM by class id and opens the workbook; the sheet data
+					// Starts Excel and opens the workbook; the sheet data
 					// itself is read below through OLE DB.
-					var excelext = Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+					var excelext = new Microsoft.Office.Interop.Excel.Application();
 
 					Microsoft.Office.Interop.Excel.Application application;
 					application = (Microsoft.Office.Interop.Excel.Application)excelext;

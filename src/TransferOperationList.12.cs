@@ -75,10 +75,9 @@ namespace BelteTix
                 // is one cell. For example, column 'C' with 5 gives "C5" to "C5".
                 int rowIndex1 = 1;
                 int rowIndex = 1;
-                // Excel is started through its COM class id, and the result is cast to the interop
-                // Application type. A new workbook is then added, and its active sheet receives
-                // all the rows.
-                Application excelapp = (Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                // Excel is started and a new workbook is added; its active sheet receives all the
+                // rows.
+                Application excelapp = (Application)new Microsoft.Office.Interop.Excel.Application();
                 Workbook workbook = excelapp.Workbooks.Add(true);
                 Worksheet xlWorkSheet = (Worksheet)excelapp.ActiveSheet;
                 // All cells get white borders at the start, so only cells whose borders are set to

@@ -263,6 +263,62 @@ namespace BelteTix.Tests
             }, side: 0);
         }
     
+        /// <summary>A Renlator payment workbook as the import reads it: a heading in A1 (given or empty), then a
+        /// row a payment: its number (A), stay (C), document no (P), pay type (Q), pay style (R), day (S, a serial
+        /// number), currency (T) and amount (U).</summary>
+        static string RenlatorWorkbook(string heading, params (int stay, string document, double amount)[] payments)
+        {
+            var file = System.IO.Path.Combine(TestSession.Folder, "renlator-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.Worksheets.Add("Sayfa1");
+                sheet.Cell("A1").Value = heading;
+                for (int i = 0; i < payments.Length; i++)
+                {
+                    var row = sheet.Row(i + 2);
+                    row.Cell(1).Value = (i + 1).ToString();
+                    row.Cell(3).Value = payments[i].stay;
+                    row.Cell(16).Value = payments[i].document;
+                    row.Cell(17).Value = "NORMAL";
+                    row.Cell(18).Value = "Banka";
+                    row.Cell(19).Value = new DateTime(2025, 7, 3).ToOADate();
+                    row.Cell(20).Value = "EUR";
+                    row.Cell(21).Value = payments[i].amount;
+                }
+                book.SaveAs(file);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void A_Renlator_workbook_with_a_faulty_row_exports_its_faults_and_stores_nothing_and_one_without_a_heading_says_so()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                int Stay(string voucher) => BelteTixMain.rClient.GetReservationByVoucher(voucher, op.RecId).ReservationDetails.Single().RecId;
+                int v100 = Stay("V100"), v200 = Stay("V200");
+                var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+                var file = RenlatorWorkbook("Renlator", (v100, "RN-1", 300), (v200, "RN-2", 0), (v200, "RN-3", 200));
+                Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, "bbi_RenlatorImport").PerformClick(), d => Dialogs.PickFile(d, file));
+
+                var faults = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
+                using (var stream = System.IO.File.OpenRead(faults))
+                using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+                {
+                    var sheet = book.Worksheet(1);
+                    Assert.Equal(new[] { "3", v200.ToString(), "0", "Tutar sıfır" }, Enumerable.Range(1, 4).Select(c => sheet.Cell(2, c).GetString()));
+                    Assert.True(sheet.Cell(3, 1).IsEmpty());
+                }
+                System.IO.File.Delete(faults);
+                Assert.All(new[] { "V100", "V200" }, v => Assert.Empty(Paid(Row(view, v).RecId)));
+
+                file = RenlatorWorkbook("", (v100, "RN-4", 300));
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, "bbi_RenlatorImport").PerformClick(), d => Dialogs.PickFile(d, file));
+                Assert.Equal(new[] { "Excel Sayfa1 hücre A1 boş" }, shown);
+            });
+        }
+
         [Fact]
         public void Locking_an_invoice_line_is_stored_keeps_collections_off_it_and_a_second_click_unlocks_it()
         {

@@ -144,6 +144,28 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void The_printable_list_writes_the_listed_stop_sales_to_a_workbook()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("StopSale");
+            BelteTixMain.SubregionList = new List<SubRegion> { new SubRegion { RecId = 4, Remark = "Lara" } };
+            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun", SubRegionId1 = 4 }, new Hotel { RecId = 8, HotelName = "Sea", SubRegionId1 = 4 } };
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, 3, authority));
+            BelteTixMain.rClient.UpdateStopSale(StopSale(8, 3, authority));
+            using (var list = Open())
+            {
+                TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick();
+                var book = ReportScreen.Excel(() => Field<BarButtonItem>(list, "barButtonItem11").PerformClick());
+
+                var sheet = book.Worksheet(1);
+                string begin = new DateTime(2031, 6, 1).ToShortDateString(), end = new DateTime(2031, 6, 10).ToShortDateString();
+                Assert.Equal((begin, "STOP SALE LIST", "Hotel"), (sheet.Cell("E2").GetString(), sheet.Cell("E3").GetString(), sheet.Cell("A5").GetString()));
+                Assert.Equal(new[] { $"Sun Lara {begin} {end}", $"Sea Lara {begin} {end}" },
+                    new[] { 6, 7 }.Select(r => string.Join(" ", new[] { "A", "C", "G", "H" }.Select(c => sheet.Cell(c + r).GetString()))).OrderByDescending(t => t));
+            }
+        }
+
         /// <summary>Clicks New on the list and fills the edit screen it opens (a dialog) as a user does: the
         /// hotel picked from its list, the dates, an operator ticked on the operators page, the rooms ticked and the
         /// first board ticked beside them; then saves, confirming.</summary>
