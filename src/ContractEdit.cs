@@ -10,9 +10,9 @@ using DevExpress.XtraEditors;
 namespace BelteTix
 {
     /// <summary>
-    /// The contract card: a contract's hotel, season, currency, dates and remark, its room types (added
-    /// from the hotel's room types, saved with the contract), its boards (added from the board list, saved
-    /// with the contract) and its packets. Opened modally through Show by the hotel card, the lists and the import screens;
+    /// The contract card: a contract's hotel, season, currency, stay and contract (sale) dates and remark, its
+    /// room types (added from the hotel's room types, saved with the contract), its boards (added from the board
+    /// list, saved with the contract) and its packets. Opened modally through Show by the hotel card, the lists and the import screens;
     /// the price, promotion and packet screens it opens call back into it to refresh what they changed.
     /// </summary>
     public partial class ContractEdit : XtraForm
@@ -57,12 +57,14 @@ namespace BelteTix
         private BarDockControl barDockControlBottom;
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
-        private LabelControl hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl, boardLabelControl;
+        private LabelControl hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, contractBeginLabelControl, contractEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl, boardLabelControl;
         private LookUpEdit hotelLookUpEdit;
         private LookUpEdit seasonLookUpEdit;
         private LookUpEdit currencyLookUpEdit;
         private DateEdit stayBeginDateEdit;
         private DateEdit stayEndDateEdit;
+        private DateEdit contractBeginDateEdit;
+        private DateEdit contractEndDateEdit;
         private MemoEdit remarkMemoEdit;
         private LookUpEdit roomLookUpEdit;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
@@ -112,7 +114,7 @@ namespace BelteTix
             barButtonItem4.Caption = BelteTixMain.kelimeKontrol(this.Name, "Oda Sil");
             barButtonItem5.Caption = BelteTixMain.kelimeKontrol(this.Name, "Pansiyon Ekle");
             barButtonItem6.Caption = BelteTixMain.kelimeKontrol(this.Name, "Pansiyon Sil");
-            foreach (var label in new[] { hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl, boardLabelControl })
+            foreach (var label in new[] { hotelLabelControl, seasonLabelControl, currencyLabelControl, stayBeginLabelControl, stayEndLabelControl, contractBeginLabelControl, contractEndLabelControl, remarkLabelControl, roomLabelControl, packetLabelControl, boardLabelControl })
                 label.Text = BelteTixMain.kelimeKontrol(this.Name, label.Text);
         }
 
@@ -153,6 +155,8 @@ namespace BelteTix
             currencyLookUpEdit.EditValue = oContract.CurrencyId;
             stayBeginDateEdit.EditValue = oContract.StayDateBegin;
             stayEndDateEdit.EditValue = oContract.StayDateEnd;
+            contractBeginDateEdit.EditValue = oContract.ContractDate;
+            contractEndDateEdit.EditValue = oContract.ContractDateEnd;
             remarkMemoEdit.EditValue = oContract.Remark;
         }
 
@@ -287,6 +291,8 @@ namespace BelteTix
             oContract.CurrencyId = currencyLookUpEdit.EditValue == null ? (int?)null : Convert.ToInt32(currencyLookUpEdit.EditValue);
             oContract.StayDateBegin = stayBeginDateEdit.EditValue == null ? (DateTime?)null : stayBeginDateEdit.DateTime;
             oContract.StayDateEnd = stayEndDateEdit.EditValue == null ? (DateTime?)null : stayEndDateEdit.DateTime;
+            oContract.ContractDate = contractBeginDateEdit.EditValue == null ? (DateTime?)null : contractBeginDateEdit.DateTime;
+            oContract.ContractDateEnd = contractEndDateEdit.EditValue == null ? (DateTime?)null : contractEndDateEdit.DateTime;
             oContract.Remark = Convert.ToString(remarkMemoEdit.EditValue);
             if (oContract.RecId == 0)
             {

@@ -13,7 +13,8 @@ namespace BelteTix.Tests
     /// list open it: a contract typed in is stored; a room of the hotel is added with its capacities, saved
     /// with the contract and removed (a new contract takes the user's authority, so the list lets it be
     /// edited), and a board chosen from the board list is saved with it, shown again and taken by an early
-    /// booking; a stay end before its beginning is refused.</summary>
+    /// booking; a contract made from the hotel card keeps its contract dates, reopens with them and is copied
+    /// with them as a sale contract; a stay end before its beginning is refused.</summary>
     public class ContractEditTests
     {
         static List<string> WithCard(HotelEdit caller, Hotel hotel, Action<ContractEdit> work)
@@ -115,6 +116,71 @@ namespace BelteTix.Tests
                 Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
             }, out var shown));
             Assert.Equal(s.Board.RecId, BelteTixMain.rClient.GetPacket(shown.Single().RecId).PacketBoardCosts.Single().BoardCostId);
+        }
+
+        [Fact]
+        public void A_contract_made_from_the_hotel_card_keeps_its_contract_dates_and_is_copied_with_them_as_a_sale_contract()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Hotels");
+            TestSession.Grant("Contracts");
+            var s = StoreSunset();
+            BelteTixMain.RoomTypeList = BelteTixMain.rClient.GetRoomTypelist();
+            DateTime sale = new DateTime(2031, 1, 1), saleEnd = new DateTime(2031, 6, 30), stay = new DateTime(2031, 7, 1), stayEnd = new DateTime(2031, 7, 31);
+            (DateTime, DateTime, DateTime, DateTime) Dates(Form form, params string[] editors)
+            {
+                var d = editors.Select(e => (DateTime)Field<DateEdit>(form, e).EditValue).ToArray();
+                return (d[0], d[1], d[2], d[3]);
+            }
+
+            var hotelCard = new HotelEdit { ProductType = ProductType.Hotel };
+            hotelCard.Show(islemTipi.Duzeltme, s.Hotel.RecId);
+            Field<DevExpress.XtraTab.XtraTabControl>(hotelCard, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(hotelCard, "tabContract");
+            Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(hotelCard, "simpleButton1").PerformClick(), form =>
+            {
+                try
+                {
+                    Enter(form, "seasonLookUpEdit", s.Season.RecId);
+                    Enter(form, "currencyLookUpEdit", s.Usd.RecId);
+                    Enter(form, "stayBeginDateEdit", stay);
+                    Enter(form, "stayEndDateEdit", stayEnd);
+                    Enter(form, "contractBeginDateEdit", sale);
+                    Enter(form, "contractEndDateEdit", saleEnd);
+                    Field<LookUpEdit>(form, "roomLookUpEdit").EditValue = s.Room.RecId;
+                    Click(form, "barButtonItem3");
+                    Click(form, "barButtonItem1");
+                }
+                finally { form.Close(); }
+            });
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(hotelCard, "gridView14");
+            view.FocusedRowHandle = 0;
+            var reopened = default((DateTime, DateTime, DateTime, DateTime));
+            ReservationImportListTests.DoubleClick(view, form =>
+            {
+                try { reopened = Dates(form, "contractBeginDateEdit", "contractEndDateEdit", "stayBeginDateEdit", "stayEndDateEdit"); }
+                finally { form.Close(); }
+            });
+            var copied = default((DateTime, DateTime, DateTime, DateTime));
+            var shown = Click(hotelCard, "btnCopy", DialogResult.Yes, form =>
+            {
+                try
+                {
+                    copied = Dates(form, "contractDateDateEdit", "dateEdit9", "dateEdit4", "dateEdit3");
+                    Field<RadioGroup>(form, "radioGroup1").EditValue = (byte)1;
+                    Field<LookUpEdit>(form, "lkpQuotaType").EditValue = 1;
+                    Field<DevExpress.XtraBars.BarItem>(form, "barButtonItem1").PerformClick();
+                }
+                finally { if (form.DialogResult != DialogResult.OK) form.Close(); }
+            });
+            hotelCard.Close();
+
+            Assert.Equal((sale, saleEnd, stay, stayEnd), reopened);
+            Assert.Equal((sale, saleEnd, stay, stayEnd), copied);
+            Assert.Empty(shown);
+            var contracts = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { s.Hotel.RecId });
+            var buy = contracts.Single(c => c.BuySale == 0);
+            var copy = contracts.Single(c => c.BuySale == 1);
+            Assert.Equal((sale, saleEnd, stay, stayEnd, buy.RecId), (copy.ContractDate, copy.ContractDateEnd, copy.StayDateBegin, copy.StayDateEnd, copy.BuyContractId));
         }
 
         [Fact]

@@ -4,7 +4,7 @@ namespace BelteTix.Data
     public class BuyContractInfo
     {
         public int BuyContractId { get; set; }
-        public short? BuySale { get; set; }
+        public int? BuySale { get; set; }
         public System.DateTime? ContractDate { get; set; }
         public System.DateTime? ContractDateEnd { get; set; }
         public int? DirectlyHotel { get; set; }
