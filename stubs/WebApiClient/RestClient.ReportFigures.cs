@@ -66,9 +66,13 @@ namespace BelteTix.WebApiClient
         /// none; when only cancels are listed, the cancelled pax of its tickets; an operation whose tickets the choice drops all
         /// of is left out); in the order of the start time (option 0) or of the tour (1) within each day.</summary>
         List<ReportDailyTour> DailyTourRows(IEnumerable<TourVehicle> operations, ICollection<int> operators, int option, int cancels = 0)
+            => DailyTourJobs(operations, operators, option, cancels).Select(j => j.row).ToList();
+
+        /// <summary>The daily tour program's rows (DailyTourRows), each with its tour operation and the tickets it counts.</summary>
+        List<(ReportDailyTour row, TourVehicle job, List<Ticket> tickets)> DailyTourJobs(IEnumerable<TourVehicle> operations, ICollection<int> operators, int option, int cancels)
         {
             bool cancelOnly = cancels == 2;
-            var rows = new List<(string tour, ReportDailyTour row)>();
+            var rows = new List<(string tour, ReportDailyTour row, TourVehicle job, List<Ticket> tickets)>();
             foreach (var v in operations)
             {
                 var tickets = Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null && t.Deleted == 0).ToList();
@@ -87,9 +91,23 @@ namespace BelteTix.WebApiClient
                     Adult = tickets.Count == 0 ? v.Adult ?? 0 : tickets.Sum(t => cancelOnly ? t.CancelAdult ?? 0 : t.Adult ?? 0),
                     Child = tickets.Count == 0 ? v.Child ?? 0 : tickets.Sum(t => cancelOnly ? t.CancelChild ?? 0 : t.Child ?? 0),
                     Baby = tickets.Count == 0 ? v.Baby ?? 0 : tickets.Sum(t => cancelOnly ? t.CancelBaby : t.Baby), Remark = v.Remark,
-                }));
+                }, v, tickets));
             }
-            return rows.OrderBy(r => r.row.OperationDate).ThenBy(r => option == 1 ? r.tour : "").ThenBy(r => r.row.StartTime?.TimeOfDay).Select(r => r.row).ToList();
+            return rows.OrderBy(r => r.row.OperationDate).ThenBy(r => option == 1 ? r.tour : "").ThenBy(r => r.row.StartTime?.TimeOfDay).Select(r => (r.row, r.job, r.tickets)).ToList();
+        }
+
+        /// <summary>A line of the excursion program: the daily program's row of the tour operation under the names its Excel grid
+        /// reads: day (Tarih), time (Saat), tour name (Excursion), vehicle (Coach), guide, meeting place (Meeting), remark (Note) and
+        /// group code, the operators of its tickets (of those asked, when any are) by code and name, its cost with the cost's currency
+        /// code and its vehicle type's code, and its route's code (Guzergah).</summary>
+        ReportExcursionProgram ExcursionRow(ReportDailyTour daily, TourVehicle v, List<Ticket> tickets, ICollection<int> operators)
+        {
+            var row = Copy<ReportExcursionProgram>(daily);
+            var ops = tickets.Select(t => t.Operator ?? 0).Where(o => operators.Count == 0 || operators.Contains(o)).Distinct().Select(o => ById<Operator>(o)).Where(o => o != null).ToList();
+            (row.Tarih, row.Saat, row.Excursion, row.Coach, row.Guide, row.Note) = (daily.OperationDate, daily.StartTime, ById<Tour>(ById<TourDate>(v.TourDateId ?? 0)?.TourId ?? 0)?.TourName, daily.Vehicles, daily.Guides, daily.Remark);
+            (row.Meeting, row.GroupCode, row.Cost, row.CurencyCode, row.Guzergah) = (ById<MeetingPlace>(v.MeetingPlaceId ?? 0)?.Remark, v.GroupCode, v.Cost, ById<Currency>(v.CostCurrencyId ?? 0)?.CurencyCode, ById<RoutePlanning>(v.RouteId ?? 0)?.Code);
+            (row.OperatorCode, row.OperatorName, row.vehicleType) = (string.Join(", ", ops.Select(o => o.OperatorCode)), string.Join(", ", ops.Select(o => o.OperatorName)), ById<VehicleType>(v.VehicleType ?? 0)?.VehicleCode);
+            return row;
         }
 
         /// <summary>The flight excursions performance: per guide of the tickets sold (seller = the ticket's guide) the pax

@@ -11,7 +11,7 @@ namespace BelteTix.WebApiClient
     public partial class RestClient
     {
         /// <summary>The tour guide list's rows: a row for each ticket (not deleted, of the filter) placed on each tour vehicle of the
-        /// tour dates, with the vehicle's tour, date, sub-region, guide and head counts and the ticket's
+        /// tour dates, with the vehicle's tour, date, sub-region, guide, meeting place and time, drivers and head counts and the ticket's
         /// hotel, operator and head counts.</summary>
         List<TourGeneralReport> TourGeneralRows(IEnumerable<TourVehicle> vehicles, Cond tickets)
         {
@@ -22,6 +22,8 @@ namespace BelteTix.WebApiClient
                 var tour = ById<Tour>(td?.TourId ?? 0);
                 var region = ById<SubRegion>(td?.SubRegionId ?? 0);
                 var guide = ById<Guide>(v.GuideId ?? 0);
+                var place = ById<MeetingPlace>(v.MeetingPlaceId ?? 0);
+                var (driver, driver2) = (ById<Driver>(v.DriverId ?? 0), ById<Driver>(v.Driver2Id));
                 foreach (var ticket in Rows<TourVehicleTicket>(Eq("TourVehicle", v.RecId)).Select(t => ById<Ticket>(t.TicketId)).Where(t => t != null && t.Deleted == 0 && tickets(t)))
                 {
                     var row = Copy<TourGeneralReport>(v);
@@ -35,6 +37,8 @@ namespace BelteTix.WebApiClient
                     row.RegName = region?.Remark;
                     row.GuideCode = guide?.GuideCode;
                     row.GuideName = guide?.GuideName;
+                    (row.MeetingPlaceCode, row.MpRemark, row.VMeetingTime) = (place?.MeetingPlaceCode, place?.Remark, v.MeetingTime ?? default);
+                    (row.DriverCode, row.DriverName, row.Driver2Code, row.Driver2Name) = (driver?.DriverCode, driver?.DriverName, driver2?.DriverCode, driver2?.DriverName);
                     row.VAdult = v.Adult ?? 0;
                     row.VChild = v.Child ?? 0;
                     row.VBaby = v.Baby ?? 0;
@@ -59,7 +63,8 @@ namespace BelteTix.WebApiClient
             return rows;
         }
             /// <summary>A ticket as the tour sales lists show it: its counts and prices with the names of its tour
-        /// and sub-region (from its tour date), guide, operator and currency, and its commission rows summed.</summary>
+        /// and sub-region (from its tour date), guide, operator and currency, its commission rows summed and its
+        /// collections (kept in the ticket, not deleted) summed.</summary>
         TourGuideSell SellRow(Ticket t)
         {
             var row = Copy<TourGuideSell>(t);
@@ -70,6 +75,7 @@ namespace BelteTix.WebApiClient
             row.OperatorName = ById<Operator>(t.Operator ?? 0)?.OperatorName;
             row.CurrencyCode = ById<Currency>(t.Currency ?? 0)?.CurencyCode;
             row.Komisyon = Rows<TicketCommission>(Eq("TickecId", t.RecId)).Sum(c => (decimal)c.Amount);
+            row.Tahsilat = (t.Collects ?? new List<CollectPayment>()).Where(c => c.Deleted == 0).Sum(c => (decimal)c.Amount);
             return row;
         }
 

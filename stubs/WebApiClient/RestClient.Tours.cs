@@ -173,7 +173,7 @@ namespace BelteTix.WebApiClient
         public List<TicketInfo> GetTicketInfolist(int ownerId) => ownerId <= 0 ? new List<TicketInfo>() : Joined(Rows<Ticket>(Eq("OwnerId", ownerId))).Select(Info).ToList();
         public List<Ticket> GetTicketlist(int tourDateId) => Joined(Rows<Ticket>(Eq("TourDateId", tourDateId)));
         public List<Ticket> GetTicketlistBetweenDate(DateTime begin, DateTime end, int tourId, int subRegionId, DateTime salesBegin, DateTime salesEnd, int guideId, int chiefGuideId, int hotelSupplierId)
-            => Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId));
+            => Joined(Rows<Ticket>(TicketOn(begin, end), TicketOfTour(tourId), TicketInSubRegion(subRegionId), Dates("SalesDate", salesBegin, salesEnd), Opt("Guide", guideId), Opt("ChiefGuide", chiefGuideId)));
         public decimal getTicketPrice(Ticket ticket) => TicketPrice(ticket);
         public void getTicketPriceAsync(Ticket oTicket, Action<decimal> callback) => Async(() => getTicketPrice(oTicket), callback);
         /// <summary>The shop customer of a ticket customer at a shop visit (a shop calculation row's id is its ticket shop's).</summary>
@@ -259,7 +259,15 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>Calculates the shop commissions of the shop customers: amount times the tour shop's commission percent.</summary>
         public returnMessage ShopCalculate(List<ShopCustomer> customers, bool save) => ShopCommissions(customers, save);
-        public List<ShopComRep> ShopComExcel(DateTime begin, DateTime end, string tourIds, string shopIds, string typeId) => Rows<ShopCom>(Dates("ShopDate", begin, end), In("TourId", IdsOf(tourIds)), In("ShopId", IdsOf(shopIds))).Select(s => Copy<ShopComRep>(s)).ToList();
+        /// <summary>The shop commissions of the shop days, tours and shops asked for the commission workbook: each with its ticket's operator
+        /// and hotel (WithTicket), its shop's and tour's names, its tour guide's and chief guide's codes and names and its amount (SatisTutar).</summary>
+        public List<ShopComRep> ShopComExcel(DateTime begin, DateTime end, string tourIds, string shopIds, string typeId) => Rows<ShopCom>(Dates("ShopDate", begin, end), In("TourId", IdsOf(tourIds)), In("ShopId", IdsOf(shopIds))).Select(WithTicket).Select(s =>
+        {
+            var (row, guide, chief) = (Copy<ShopComRep>(s), ById<Guide>(s.TourGuideId), ById<Guide>(s.ChiefGuide));
+            (row.ShopName, row.TourName, row.SatisTutar) = (ById<Shop>(s.ShopId)?.ShopName, ById<Tour>(s.TourId)?.TourName, s.Amount);
+            (row.TourGuideCode, row.TourGuideName, row.SefKodu, row.SefAdi) = (guide?.GuideCode, guide?.GuideName, chief?.GuideCode, chief?.GuideName);
+            return row;
+        }).ToList();
         public returnMessage TourDateMultiDelete(List<int> tourDateIds) => Any<Ticket>(In("TourDateId", tourDateIds)) ? Fail("Bilet girilmiş tarihler var") : DelWhere<TourDate>(IdIn(tourDateIds));
         public void TourDateMultiDelete2(List<TourDate> dates) => TourDateMultiDelete((dates ?? new List<TourDate>()).Select(d => (int)IdOf(d)).ToList());
         /// <summary>Marks the tickets (the guide commission list's rows) collected (1) or not (0).</summary>
@@ -386,7 +394,8 @@ namespace BelteTix.WebApiClient
             return r => checkin(r) && checkout(r) && open(r) && (types.Count == 0 || types.Contains((int)N(r, "ServiceType")));
         }
         /// <summary>The guides' performance: per guide of the tickets sold (seller = the ticket's guide) the pax sold (STotal) and
-        /// their tour price (SRevenue), and the pax of the reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
+        /// their tour price (SRevenue), which as excursions are also the report's Gezi figures (GTotal, GRevenue), and the pax of the
+        /// reservations checking in at the guide's hotels in the check-in days (ATotal).</summary>
         public List<GuidePerform> GetGuidePerform(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
         {
             var arrivals = Arrivals(ciDate1, ciDate2, coDate1, coDate2, service);
@@ -395,14 +404,14 @@ namespace BelteTix.WebApiClient
                 {
                     GuideName = ById<Guide>(g.Key)?.GuideName, STotal = g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0),
                     ATotal = (ById<Guide>(g.Key)?.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Select(h => h.HotelId).Distinct().Sum(h => ArrivalPax(h, arrivals)),
-                }).ToList();
+                }).Select(r => { (r.GTotal, r.GRevenue) = (r.STotal, r.SRevenue); return r; }).ToList();
         }
         /// <summary>A ticket's pax: adults and children.</summary>
         static double TicketPax(Ticket t) => (t.Adult ?? 0) + (t.Child ?? 0);
         /// <summary>The pax (adults and children) of the hotel's reservations of the arrivals asked (Arrivals).</summary>
         double ArrivalPax(int hotelId, Cond arrivals) => Rows<ReservationDetail>(Eq("HotelId", hotelId), arrivals).Sum(d => (d.Adult ?? 0) + (d.Child ?? 0));
-        /// <summary>The hotels' performance: per hotel of the tickets sold the pax sold (STotal) and their tour price (SRevenue), and the pax
-        /// of the hotel's reservations checking in in the check-in days (ATotal).</summary>
+        /// <summary>The hotels' performance: per hotel of the tickets sold the pax sold (STotal) and their tour price (SRevenue), also
+        /// the report's Gezi figures (GTotal, GRevenue), and the pax of the hotel's reservations checking in in the check-in days (ATotal).</summary>
         public List<GuidePerformHotel> GetGuidePerformHotel(int sellUserID, int tourId, int tourGroupId, int packetTourId, int bolgeId, int hotelId, int hotelGroupId, int operaturId, int operaturGroupId, int tourandtravelId, int tourandtravelGroupId, int tourandtravelSellId, int tourandtravelSellGroupId, DateTime ciDate1, DateTime ciDate2, DateTime coDate1, DateTime coDate2, DateTime tourDate1, DateTime tourDate2, DateTime sellDate1, DateTime sellDate2, string p22, string p23, string p24, string p25, string service)
         {
             var arrivals = Arrivals(ciDate1, ciDate2, coDate1, coDate2, service);
@@ -410,7 +419,7 @@ namespace BelteTix.WebApiClient
                 .GroupBy(t => t.Hotel ?? 0).Select(g => new GuidePerformHotel
                 {
                     HotelName = ById<Hotel>(g.Key)?.HotelName, STotal = (decimal)g.Sum(TicketPax), SRevenue = (int)g.Sum(t => t.TourPrice ?? 0), ATotal = (decimal)ArrivalPax(g.Key, arrivals),
-                }).ToList();
+                }).Select(r => { (r.GTotal, r.GRevenue) = (r.STotal, r.SRevenue); return r; }).ToList();
         }
         public List<ReportDailyTour> GetReportDailyTour(int vehicleId, int vehicleGroupId, int tourId, int subRegionId, DateTime begin, DateTime end, int guideId, string code1, string code2, string code3, int tourGroupId, int regionGroupId, int operatorId, int operatorGroupId, int option)
             => DailyTourRows(Rows<TourVehicle>(Opt("VehicleId", vehicleId), VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), ReportOperation(new[] { code1, code2, code3 }, tourGroupId, regionGroupId, 0, vehicleGroupId)),
@@ -438,12 +447,14 @@ namespace BelteTix.WebApiClient
         public List<ShopCom> GetShopCommissionList(int tourId, int shopId, int regionId, DateTime tourBegin, DateTime tourEnd, DateTime shopBegin, DateTime shopEnd, int guideId, int operatorId, int hotelId, int? type, int tourGroupId, int shopGroupId, int regionGroupId, int guideTourGroupId, int operatorGroupId, int hotelGroupId, string status, int subRegionId)
             => Rows<ShopCom>(Opt("TourId", tourId), Opt("ShopId", shopId), Dates("ShopDate", shopBegin, shopEnd), Opt("TourGuideId", guideId), GroupMember("ShopId", shopGroupId),
                 ShopTicketOf(ShopServiceTicket(regionId, tourBegin, tourEnd, operatorId, hotelId, tourGroupId, regionGroupId, guideTourGroupId, operatorGroupId, hotelGroupId, subRegionId)),
-                Where<ShopCom>(r => type == null || type == 0 && r.ChiefGuide > 0 || type == 2 && r.TourGuideId > 0)).Select(r =>
-            {
-                var t = TicketOfCustomer(r.TicketCustomerId);
-                (r.ShopCode, r.OperatorId, r.HotelName) = (ById<Shop>(r.ShopId)?.ShopCode, t?.Operator ?? 0, ById<Hotel>(t?.Hotel ?? 0)?.HotelName);
-                return r;
-            }).ToList();
+                Where<ShopCom>(r => type == null || type == 0 && r.ChiefGuide > 0 || type == 2 && r.TourGuideId > 0)).Select(WithTicket).ToList();
+        /// <summary>The shop commission row with its shop's code and its ticket's operator and hotel name.</summary>
+        ShopCom WithTicket(ShopCom r)
+        {
+            var t = TicketOfCustomer(r.TicketCustomerId);
+            (r.ShopCode, r.OperatorId, r.HotelName) = (ById<Shop>(r.ShopId)?.ShopCode, t?.Operator ?? 0, ById<Hotel>(t?.Hotel ?? 0)?.HotelName);
+            return r;
+        }
         /// <summary>The shop row's customer (TicketCustomerId) is on a ticket that meets the conditions.</summary>
         Cond ShopTicketOf(params Cond[] ticket) => r => TicketOfCustomer((int)N(r, "TicketCustomerId")) is Ticket t && ticket.All(c => c(t));
         /// <summary>The shop service screen's filters on a shop row's ticket (0 = any): its tour days, operator and hotel, its tour date's
@@ -490,8 +501,11 @@ namespace BelteTix.WebApiClient
                 && (vehicles == null || Rows<TourVehicleTicket>(Eq("TicketId", IdOf(r))).Any(v => Member(vehicles, ById<TourVehicle>(v.TourVehicle ?? 0)?.VehicleId)));
         }
         public List<ReportExcursionProgram> GetTourExcursionProgram(int tourId, DateTime begin, DateTime end, int subRegionId, int guideId, int vehicleId, bool listCancel, bool listCancelOnly, string code1, string code2, string code3, int tourGroupId, int p13, int p14, int p15, string operatorIds, int order)
-            => DailyTourRows(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId), ReportOperation(new[] { code1, code2, code3 }, tourGroupId, p13, p14, p15)),
-                IdsOf(operatorIds), order, CancelChoice(listCancel, listCancelOnly)).Select(r => Copy<ReportExcursionProgram>(r)).ToList();
+        {
+            var operators = IdsOf(operatorIds);
+            return DailyTourJobs(Rows<TourVehicle>(VehicleOn(tourId, subRegionId, begin, end), Opt("GuideId", guideId), Opt("VehicleId", vehicleId), ReportOperation(new[] { code1, code2, code3 }, tourGroupId, p13, p14, p15)),
+                operators, order, CancelChoice(listCancel, listCancelOnly)).Select(j => ExcursionRow(j.row, j.job, j.tickets, operators)).ToList();
+        }
         public List<TourGuideSell> GetTourGuideSellingReport(int operatorId, int hotelId, int tourId, DateTime tourDateBegin, DateTime tourDateEnd, DateTime saleBegin, DateTime saleEnd, int subRegionId, int salesRegionId, int guideId, int packetId, string serial, int no, List<string> reportCodes, int p15, int p16, int p17, int p18, int p19, int cancels, int currencyId, object p22)
             => TicketsFor(tourId, guideId, 0, saleBegin, saleEnd, tourDateBegin, tourDateEnd, subRegionId, hotelId, operatorId, ReportTicket(currencyId, reportCodes, p15, p16, p17, p18, cancels),
                 SaleRegion(salesRegionId, p19), Opt("TourPacketId", packetId), Opt("TicketNo", no), Opt("Serial", serial))

@@ -32,7 +32,8 @@ namespace BelteTix.Tests
             var perf = Assert.IsType<_007_GuidePerfomReport>(report);
             var row = Assert.Single(((System.Collections.IList)report.DataSource).Cast<GuidePerform>());
             Assert.Equal("Ayşe", row.GuideName);
-            Assert.Equal(6, row.STotal);
+            // the excursions sold: the report's Gezi column too
+            Assert.Equal((6.0, 6.0), (row.STotal, row.GTotal));
             Assert.Equal(DateTime.Today.ToShortDateString() + "-" + DateTime.Today.ToShortDateString(), perf.TourxrTableCell46.Text);
         }
 

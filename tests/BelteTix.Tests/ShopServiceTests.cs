@@ -96,6 +96,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Komisyon_Excel_writes_each_commission_with_its_operator_shop_tour_guide_and_amount()
+        {
+            TestSession.Start();
+            var eur = TourData.Euro();
+            Shopping(TourData.Shop("LTR", "Leather"), TourData.Tour("PAM", "Pamukkale"), Day, 200, eur.RecId, ReportData.Operator("Neckermann"), ReportData.Hotel("Sunrise"),
+                guide: TourData.Guide("MEH", "Mehmet").RecId);
+
+            ClosedXML.Excel.XLWorkbook book;
+            using (var f = new ShopService())
+            {
+                f.Show();
+                Field<DateEdit>(f, "dateEdit3").DateTime = Field<DateEdit>(f, "dateEdit4").DateTime = Day;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem8"));
+            }
+
+            using (book)
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Equal(2, sheet.RowsUsed().Count());
+                string Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetFormattedString();
+                Assert.Equal(new[] { "Neckermann", "Leather", "Pamukkale", "MEH", "Mehmet", "Sunrise", "200" },
+                    new[] { "Operator", "ShopName", "TourName", "TourGuideCode", "TourGuideName", "HotelName", "SatisTutar" }.Select(Cell));
+            }
+        }
+
+        [Fact]
         public void The_region_sub_region_operator_and_tour_date_narrow_the_products_and_commissions()
         {
             TestSession.Start();

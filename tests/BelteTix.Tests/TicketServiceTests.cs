@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -47,6 +48,30 @@ namespace BelteTix.Tests
             Assert.NotNull(added);
             Assert.Equal(inRange.RecId, added.TicketId);
             Assert.DoesNotContain(shown, s => s.Contains("Kayıt Bulunamadı"));
+        }
+
+        [Fact]
+        public void A_tour_group_lists_only_the_tickets_of_its_tours()
+        {
+            TestSession.Start();
+            var (pamukkale, myra) = (TourData.Tour("PAM", "Pamukkale"), TourData.Tour("MYR", "Myra"));
+            var day = new DateTime(2025, 7, 10);
+            var inGroup = TourData.Ticket(TourData.Date(pamukkale, day), 2);
+            TourData.Ticket(TourData.Date(myra, day), 3);
+            BelteTixMain.rClient.UpdateTourCharge(new TourCharge { TourId = pamukkale.RecId, BeginDate = day.AddDays(-30), EndDate = day.AddDays(30), ServisId = 1, State = State.Added });
+            BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Tur", GroupCode = "KLT", GroupName = "Kültür", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = pamukkale.RecId } } });
+
+            int[] listed = null;
+            Run(f =>
+            {
+                GridUser.Pick(Field<BaseEdit>(f, "TuGrouplookUpEdit3"), "KLT");
+                List(f, day, day, "checkEdit1");
+                Pump(() => BelteTixMain.rClient.GetTicketChargeByTourChargeId(1) != null);
+                var rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "bandedGridView1");
+                listed = Enumerable.Range(0, rows.RowCount).Select(rows.GetRow).OfType<Ticket>().Select(t => t.RecId).ToArray();
+            });
+
+            Assert.Equal(new[] { inGroup.RecId }, listed);
         }
 
         [Fact]

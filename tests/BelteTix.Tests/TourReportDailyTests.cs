@@ -84,6 +84,45 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheExcursionProgramExcelWritesEachOperationsDayTimeTourVehicleGuideAndCost()
+        {
+            var day = DateTime.Today.AddDays(1);
+            var date = TourData.Date(TourData.Tour("PAM", "Pamukkale"), day);
+            var rc = BelteTixMain.rClient;
+            var op = Operation(date, "OP-1", 12);
+            (op.GuideId, op.VehicleId, op.MeetingPlaceId) = (TourData.Guide("AY", "Ayse").RecId, rc.UpdateVehicle(new Vehicle { Code = "V1", Plate = "07 ABC 01" }).RecId, rc.UpdateMeetingPlace(new MeetingPlace { Remark = "Otel önü" }).RecId);
+            (op.StartTime, op.GroupCode, op.Remark, op.Cost, op.CostCurrencyId) = (day.AddHours(8.5), "G1", "Öğle yemeği dahil", 150, TourData.Euro().RecId);
+            (op.RouteId, op.VehicleType) = (rc.UpdateRoutePlanning(new RoutePlanning { Code = "ANT-PAM" }).RecId, rc.UpdateVehicleType(new VehicleType { VehicleCode = "MIDI" }).RecId);
+            rc.UpdateOperationVehicle(op);
+            var sun = ReportData.Operator("Sun Tours");
+            rc.UpdateTourVehicleTicketList(new List<TourVehicleTicket> { new TourVehicleTicket { TourVehicle = op.RecId, TicketId = TourData.Ticket(date, 3, more: t => t.Operator = sun.RecId).RecId } }, null, 0);
+
+            var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+            ReportData.Modal(new _005_TourReportDaily(), f =>
+            {
+                TestSession.Find<DateEdit>(f, "BegindateDateEdit").DateTime = day;
+                TestSession.Find<DateEdit>(f, "EnddateEdit1").DateTime = day;
+                // the cost columns, and the operator's
+                TestSession.Find<CheckEdit>(f, "checkEdit1").Checked = true;
+                TestSession.Find<GridLookUpEdit>(f, "OperatorgridLookUpEdit1").EditValue = sun.RecId;
+                ReportScreen.Click(f, "barButtonItem2");
+            });
+
+            var file = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
+            using (var stream = System.IO.File.OpenRead(file))
+            using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+            {
+                var sheet = book.Worksheet(1);
+                ClosedXML.Excel.IXLCell Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber);
+                Assert.Equal((day, day.AddHours(8.5)), (Cell("Tarih").GetDateTime(), Cell("Saat").GetDateTime()));
+                Assert.Equal(new[] { "Pamukkale", "07 ABC 01", "Ayse", "Otel önü", "Öğle yemeği dahil", "G1", "SUN", "Sun Tours", "150", "EUR", "MIDI", "ANT-PAM" },
+                    new[] { "Excursion", "Coach", "Guide", "Meeting", "Note", "GroupCode", "OperatorCode", "OperatorName", "Cost", "CurencyCode", "vehicleType", "Guzergah" }.Select(c => Cell(c).GetFormattedString()));
+            }
+            // the export is named by the second: another export of this second must find it new
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void TheDailyProgramIsExportedToExcelWithThePaxOfItsOperations()
         {
             var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(1));

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using BelteTix.Data;
 using BelteTix.Reports;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
@@ -34,7 +36,8 @@ namespace BelteTix.Tests
             var tour = TourData.Tour();
             var day = DateTime.Today.AddDays(3);
             var date = TourData.Date(tour, day);
-            TourData.Ticket(date, 3, 1);
+            // 50 collected on the first ticket (a deleted collection is none)
+            TourData.Ticket(date, 3, 1, more: t => t.Collects = new List<CollectPayment> { new CollectPayment { Amount = 50 }, new CollectPayment { Amount = 20, Deleted = 1 } });
             TourData.Ticket(date, 2);
             TourData.Ticket(TourData.Date(tour, day.AddDays(10)), 7);
 
@@ -48,8 +51,8 @@ namespace BelteTix.Tests
             var lines = ReportScreen.Lines(report);
             Assert.Contains(lines, l => l.Contains("Tur Satış Raporu"));
             Assert.Contains(new[] { "Tur Tarihi: " + day.ToShortDateString() + " - " + day.ToShortDateString() }, lines);
-            // summed per tour (not detailed): one row of the tour with 5 adults and 1 child, and the totals
-            Assert.Contains(lines, l => l.Length > 3 && l[0] == "Pamukkale" && l[1] == "5" && l[2] == "1");
+            // summed per tour (not detailed): one row of the tour with 5 adults and 1 child and its collection, and the totals
+            Assert.Contains(lines, l => l.Length > 3 && l[0] == "Pamukkale" && l[1] == "5" && l[2] == "1" && l.Contains("50"));
             Assert.Contains(lines, l => l.Length > 2 && l[0] == "5" && l[1] == "1");
         }
 

@@ -15,5 +15,19 @@ namespace BelteTix.Data
         public int? Child { get; set; }
         public int? Baby { get; set; }
         public string Remark { get; set; }
+        public DateTime? Tarih { get; set; }
+        public DateTime? Saat { get; set; }
+        public string Excursion { get; set; }
+        public string Coach { get; set; }
+        public string Guide { get; set; }
+        public string Meeting { get; set; }
+        public string Note { get; set; }
+        public string GroupCode { get; set; }
+        public string OperatorCode { get; set; }
+        public string OperatorName { get; set; }
+        public double Cost { get; set; }
+        public string CurencyCode { get; set; }
+        public string vehicleType { get; set; }
+        public string Guzergah { get; set; }
     }
 }
