@@ -300,9 +300,12 @@ namespace BelteTix.Tests
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var line = ReportData.Reservation(tui, ReportData.Hotel("Sun Beach"), "OP1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ServiceType = 1);
-            // the Uçak card's Uçak, Sigorta and Transfer lines (ReservationOperatorServiceEdit's service types 2, 3, 4)
+            // the Uçak card's Uçak, Sigorta and Transfer lines (ReservationOperatorServiceEdit's service types 2, 3, 4); the flight XQ810 AYT→OSL on 14.07.2031
+            var (ayt, osl) = (ReportData.Region("AYT", "Antalya"), ReportData.Region("OSL", "Oslo"));
+            int flight = BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ810", FlightType = 1, FromId = ayt.RecId, ToId = osl.RecId }).RecId;
             foreach (byte kind in new byte[] { 2, 3, 4 })
-                BelteTixMain.rClient.UpdateReservationDetail(new ReservationDetail { ReservationId = line.ReservationId, ServiceType = kind, Adult = 2, CheckinDate = line.CheckinDate, CheckOutDate = line.CheckinDate, FlightDate = line.CheckinDate });
+                BelteTixMain.rClient.UpdateReservationDetail(new ReservationDetail { ReservationId = line.ReservationId, ServiceType = kind, Adult = 2, CheckinDate = line.CheckinDate, CheckOutDate = line.CheckinDate,
+                    FlightDate = new DateTime(2031, 7, 14), FlightId = kind == 2 ? flight : 0, ArrivalId = ayt.RecId, DepartureId = osl.RecId });
             var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
             (reservation.Authority, reservation.BeginDate, reservation.EndDate, reservation.State) = (authority, line.CheckinDate, line.CheckOutDate, State.Modified);
             BelteTixMain.rClient.UpdateReservation(reservation);
@@ -313,6 +316,7 @@ namespace BelteTix.Tests
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
                 var lines = Field<DevExpress.XtraGrid.GridControl>(list, "gridControl3").Controls.OfType<DataGridView>().Single();
                 Assert.Equal(new object[] { "Hotel", "Flight", "Insurance", "Transfer" }, lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["collServiceType"].FormattedValue).ToArray());
+                Assert.Equal("XQ810 (AYT->OSL) 14/07/31", lines.Rows[1].Cells["colService"].FormattedValue);
             }
         }
 

@@ -78,7 +78,7 @@ namespace BelteTix.Data
         public decimal ExVatSaleArrivalTransferPrice { get; set; }
         public decimal ExVatSaleHotelExtraPrice { get; set; }
         public decimal ExVatSalePacketExtraPrice { get; set; }
-        public int? FlightDate { get; set; }
+        public DateTime? FlightDate { get; set; }
         public int FlightId { get; set; }
         public string GroupCode1 { get; set; }
         public string GroupCode2 { get; set; }
