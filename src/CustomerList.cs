@@ -8,9 +8,9 @@ namespace BelteTix
     public class CustomerList : CodeListForm<Customer>
     {
         public CustomerList() : base("Customers", "Müşteri", null,
-            new CodeField("Title", "Ünvan"),
-            new CodeField("Name", "Adı", true),
-            new CodeField("Surname", "Soyadı", true),
+            new CodeField("Titler", "Ünvan"),
+            new CodeField("FirstName", "Adı", true),
+            new CodeField("LastName", "Soyadı", true),
             new CodeField("BirthDate", "Doğum Tarihi"),
             new CodeField("PassNo", "Pasaport No"),
             new CodeField("Country", "Ülke") { LookupSource = () => BelteTixMain.CountryList, DisplayMember = "CountryCode" },

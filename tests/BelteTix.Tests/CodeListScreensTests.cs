@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -56,11 +57,49 @@ namespace BelteTix.Tests
             using (var list = new CustomerList())
             {
                 list.Show();
-                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Name", "Ayşe"), ("Surname", "Yılmaz"), ("Authority", BelteTixMain.yetki("Customers").First().RecId)));
-                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("Name", "Ayşe Nur")));
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FirstName", "Ayşe"), ("LastName", "Yılmaz"), ("Authority", BelteTixMain.yetki("Customers").First().RecId)));
+                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("FirstName", "Ayşe Nur")));
                 IEnumerable changes = null;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.logItem.PerformClick(), d => { changes = (IEnumerable)TestSession.Find<DevExpress.XtraGrid.GridControl>(d, "gridControl1").DataSource; d.Close(); }));
-                Assert.Contains(changes.Cast<AgencyLog>(), l => l.FieldName == "Name" && l.OldValue == "Ayşe" && l.NewValue == "Ayşe Nur");
+                Assert.Contains(changes.Cast<AgencyLog>(), l => l.FieldName == "FirstName" && l.OldValue == "Ayşe" && l.NewValue == "Ayşe Nur");
+            }
+        }
+
+        [Fact]
+        public void A_guest_booked_on_a_card_is_listed_with_title_and_names_and_a_customer_renamed_there_is_offered_by_name_on_the_card()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var bookings = OnlyTransfersListTests.Open())
+            {
+                var card = OnlyTransfersListTests.NewCard(bookings);
+                var guests = OnlyTransfersListTests.NewGuest(card);
+                guests.SetFocusedRowCellValue("ArrTransfer", 0);
+                guests.SetFocusedRowCellValue("DepTransfer", 0);
+                guests.UpdateCurrentRow();
+                OnlyTransfersListTests.Save(card, tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+            }
+            using (var list = new CustomerList())
+            {
+                list.Show();
+                Assert.Equal(new[] { "Mrs", "Ayse", "Kaya" }, GridUser.Shown(list.gridView1, 0, "Ünvan", "Adı", "Soyadı"));
+                Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("Titler", "Mr"), ("FirstName", "Ali"), ("LastName", "Demir"), ("Authority", BelteTixMain.yetki("Customers").First().RecId)));
+                list.gridView1.FocusedRowHandle = 1;
+                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("FirstName", "Veli")));
+            }
+            // the only-transfer card's customer choice offers the customer made and renamed there
+            using (var bookings = OnlyTransfersListTests.Open())
+            {
+                var card = OnlyTransfersListTests.NewCard(bookings);
+                var offered = new List<string>();
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(card, "barButtonItem5").PerformClick(), d =>
+                {
+                    if (d is CustomerList_Select pick)
+                        offered.AddRange(Enumerable.Range(0, pick.gridView1.RowCount).Select(i => string.Join(" ", GridUser.Shown(pick.gridView1, i, "Adı", "Soyadı"))));
+                    d.Close();
+                });
+                Assert.Equal(new[] { "Ayse Kaya", "Veli Demir" }, offered);
+                card.Dispose();
             }
         }
 

@@ -32,7 +32,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A new booking's card with its stay dates entered.</summary>
-        static OnlyTransferEdit NewCard(OnlyTransfersList list)
+        internal static OnlyTransferEdit NewCard(OnlyTransfersList list)
         {
             var card = OpenNew(list);
             ReservationEditTests.Enter(card, "dtStyBeg", new DateTime(2031, 7, 1));
@@ -41,7 +41,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A new guest row, Mrs Ayse Kaya, begun in the card's guest grid (not yet ended).</summary>
-        static DevExpress.XtraGrid.Views.BandedGrid.BandedGridView NewGuest(OnlyTransferEdit card)
+        internal static DevExpress.XtraGrid.Views.BandedGrid.BandedGridView NewGuest(OnlyTransferEdit card)
         {
             var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
             guests.AddNewRow();

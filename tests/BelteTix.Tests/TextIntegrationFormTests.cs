@@ -554,5 +554,35 @@ namespace BelteTix.Tests
                 Assert.Equal(("NO", "Voucher BulunamadıX-1"), (list.Single().Statu, list.Single().error));
             }
         }
+
+        [Fact]
+        public void The_transfer_change_finds_the_booked_guest_a_row_names_and_not_one_the_reservation_lacks()
+        {
+            var op = Setup();
+            op.Name = op.OperatorName; // the operator as the rows name it
+            BelteTixMain.rClient.UpdateOperator(op);
+            // the guest as the reservation card sends a new one: its customer under a temporary id, on the reservation and its stay
+            BelteTixMain.rClient.UpdateReservation(new Reservation
+            {
+                OperatorId = op.RecId, Voucher = "X-1", BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 8), State = State.Added,
+                ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = -1, Customer = new Customer { Titler = "Mrs", FirstName = "Anna", LastName = "Schmidt" }, State = State.Added } },
+                ReservationDetails = new List<ReservationDetail> { new ReservationDetail { CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), Adult = 1, ReservationStatus = 1, State = State.Added,
+                    ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = -1, State = State.Added } } } },
+            });
+            // the SLR file's (type 18) arrival transfer rows of the voucher: its guest's and a guest's it lacks
+            TrList Row(string first, string last) => new TrList
+            {
+                Voucher = "X-1", Yonu = "D", Ucus = "XQ100", From = "FRA", To = "AYT", Tarih = new DateTime(2025, 7, 1), Saat = "08:30", VarisSaati = "12:30",
+                isim = first, Soyisim = last, Operator = op.OperatorName, SaSrSr = "T", Private = "", Statu = "", error = "",
+            };
+            var rows = new List<TrList> { Row("Anna", "Schmidt"), Row("Max", "Muster") };
+            using (var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = 18, OperatorRecId = op.RecId, Name = "SLR" }, opr = op })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Show());
+                TestSession.Field<List<TrList>>(frm, "olist").AddRange(rows);
+                Dialogs.Answer(DialogResult.OK, () => typeof(TextIntegrationForm).GetMethod("TransferDegistir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+            }
+            Assert.Equal(new[] { ("OK", ""), ("NO", "Müşteri Bulunamadı Max/Muster") }, rows.Select(r => (r.Statu, r.error)));
+        }
 }
 }

@@ -13,10 +13,10 @@ namespace BelteTix.Data
         public string FirstName { get; set; }
         public int Id { get; set; }
         public string LastName { get; set; }
-        public string Name { get; set; }
+        [JsonIgnore] public string Name { get => FirstName; set => FirstName = value; }
         public int RecId { get; set; }
         public State State { get; set; }
-        public string Surname { get; set; }
+        [JsonIgnore] public string Surname { get => LastName; set => LastName = value; }
         public string Titler { get; set; }
         public DateTime Birthday { get; set; }
         public string Code1 { get; set; }
@@ -27,8 +27,8 @@ namespace BelteTix.Data
         public string PassSerialNo { get; set; }
         [JsonProperty(ReferenceLoopHandling = ReferenceLoopHandling.Ignore, ItemReferenceLoopHandling = ReferenceLoopHandling.Ignore)]
         public List<ReservationCustomer> ReservationCustomers { get; set; }
-        public string SurName { get; set; }
-        public string Title { get; set; }
+        [JsonIgnore] public string SurName { get => LastName; set => LastName = value; }
+        [JsonIgnore] public string Title { get => Titler; set => Titler = value; }
         public string Phone { get; set; }
         public string Email { get; set; }
         public string ArrivalFlight { get; set; }
