@@ -344,7 +344,8 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Prices a reservation line (calc.RecId) from its stored buy and sale contracts: the new buy and
         /// sale amounts, stored on the line; a side with no price for every night comes back 0. A buy-only type
-        /// (Buy, BuyPrice) leaves the sale side as it is, a sale-only type (Sale, SalePrice) the buy side.</summary>
+        /// (Buy, BuyPrice) leaves the sale side as it is, a sale-only type (Sale, SalePrice) the buy side. A side whose
+        /// hotel invoice line has a private price is marked special-priced (BuySpecialPrice, SaleSpecialPrice 1) and keeps its stored amount.</summary>
         InvoiceCalcRow PriceReservation(InvoiceCalcRow calc, object type)
         {
             var d = ById<ReservationDetail>(calc.RecId);
@@ -366,7 +367,8 @@ namespace BelteTix.WebApiClient
             calc.NewSaleAmount = sale ? Side(1, d.SaleHotelId, d.SaleInvContractId, d.SaleRoomTypeId, d.SaleBoardId, d.SaleChild, d.SaleCheckinDate, d.SaleCheckOutDate) : d.Amount;
             calc.BuyCaclDate = calc.SaleCalcDate = DateTime.Now;
             calc.BuyCaclUser = calc.SaleCaclUser = UserName;
-            Edit<ReservationDetail>(IdIs(calc.RecId), x => { x.BuyAmount = calc.NewBuyAmount; x.Amount = calc.NewSaleAmount; });
+            (calc.BuySpecialPrice, calc.SaleSpecialPrice) = (PrivateOn(d.RecId, 0) ? 1 : 0, PrivateOn(d.RecId, 1) ? 1 : 0);
+            Edit<ReservationDetail>(IdIs(calc.RecId), x => { if (calc.BuySpecialPrice != 1) x.BuyAmount = calc.NewBuyAmount; if (calc.SaleSpecialPrice != 1) x.Amount = calc.NewSaleAmount; });
             calc.Message = Ok(calc.RecId);
             return calc;
         }

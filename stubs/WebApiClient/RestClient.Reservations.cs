@@ -50,16 +50,28 @@ namespace BelteTix.WebApiClient
         public List<CollectPayment> GetCollectPaymentList(int payRecId, int buySale, string documentNo) => Rows<CollectPayment>(Eq("CollectPaymentId", payRecId));
         public List<CollectPayment> GetCollectPaymentList(List<int> payRecIds, int processType) => Rows<CollectPayment>(In("CollectPaymentId", payRecIds));
         public Customer GetCustomer(int recId) => ById<Customer>(recId);
-        /// <summary>The guests of a reservation detail.</summary>
-        public List<CustomerInfo> GetCustomerInfoDetail(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => Copy<CustomerInfo>(ById<Customer>((long)N(c, "CustomerId")) ?? (object)c)).ToList();
+        /// <summary>The guests of a reservation detail, each with the codes of its arrival and departure flights (SrcFlightId,
+        /// TrgFlightId) and its arrival and departure transfer dates.</summary>
+        public List<CustomerInfo> GetCustomerInfoDetail(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c =>
+        {
+            var guest = Copy<CustomerInfo>(ById<Customer>((long)N(c, "CustomerId")) ?? (object)c);
+            (guest.ArrivalFlight, guest.DepartureFlight) = (ById<Flight>(c.SrcFlightId ?? 0)?.FlightCode, ById<Flight>(c.TrgFlightId ?? 0)?.FlightCode);
+            (guest.ArrivalTransferDate, guest.DepartureTransferDate) = (c.SrcTransferDate, c.TrgTransferDate);
+            return guest;
+        }).ToList();
         public List<Customer> GetCustomerListForShop(List<int> customerIds) => Rows<Customer>(IdIn(customerIds));
         /// <summary>The special-offer packets that the daily price rows of the packets used.</summary>
         public List<int> GetDailyDetailSpoes(List<int> packetIds) => Rows<ResDailyDetail>(In("PacketId", packetIds)).Select(d => (int)N(d, "PacketId")).Distinct().ToList();
         /// <summary>The price lines of the daily rows given or, when none are given, of the detail's stored
-        /// daily rows (ResDetailId); BuySale reads "Alış" (0) or "Satış" (1) as the daily price list checks it.</summary>
+        /// daily rows (ReservationDetailId); BuySale reads "Alış" (0) or "Satış" (1) as the daily price list checks it.</summary>
         public List<PriceListDetail> GetDalyDetail(List<ResDailyDetail> days, int operatorId, int hotelId, int reservationDetailId)
-            => (days != null && days.Any() ? days : Rows<ResDailyDetail>(Eq("ResDetailId", reservationDetailId)))
-                .Select(d => { var p = Copy<PriceListDetail>(d); p.BuySale = (d.BuySale ?? 0) == 0 ? "Alış" : "Satış"; p.LocalAmount = d.LoacalAmount; return p; }).ToList();
+            => (days != null && days.Any() ? days : Rows<ResDailyDetail>(Eq("ReservationDetailId", reservationDetailId)))
+                .Select(d => { var p = Copy<PriceListDetail>(d); p.BuySale = (d.BuySale ?? 0) == 0 ? "Alış" : "Satış"; p.LocalAmount = d.LoacalAmount; p.PacketRemark = NightRemark(d); return p; }).ToList();
+        /// <summary>A night's description as the daily price list writes it for its own rows: a night of no packet is the contract's
+        /// ("(K) Kontrat") or, with a board cost, a board difference ("(P) Pansiyon Farkı "); packet -1 a special discount; any
+        /// other packet "(id) " and the packet's remark.</summary>
+        string NightRemark(ResDailyDetail d) => (d.PacketId ?? 0) == 0 ? ((d.BoardCostId ?? 0) == 0 ? "(K) Kontrat" : "(P) Pansiyon Farkı ")
+            : d.PacketId == -1 ? "Special Discount" : "(" + d.PacketId + ") " + ById<Packet>(d.PacketId.Value)?.Remark;
         public List<ExtraPrice> GetExtraPricelist() => All<ExtraPrice>();
         /// <summary>The reservation details of the request's hotel and operators in house in its days (checked in, not yet out).</summary>
         /// <summary>The stays of the hotel and operators in house in the days asked, or (checkin 1) arriving in them.</summary>
@@ -101,7 +113,8 @@ namespace BelteTix.WebApiClient
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(ChangeFilters(r)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
         /// its hotel room (HotelRoomTypeId, the line's RoomTypeId) and that room's room type (RoomTypeId), as the screen reads them,
-        /// its sale amount (as the reservation list's price rows carry it), its hotel confirmation (HtConfirme) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
+        /// its sale amount (as the reservation list's price rows carry it), its hotel confirmation (HtConfirme), its buy contract (BuyInvContractId, where the
+        /// change stores it back) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
         /// and the child rule (ChildCalc) of its buy and sale contracts.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
@@ -110,6 +123,7 @@ namespace BelteTix.WebApiClient
             row.RoomTypeId = ById<HotelRoomType>(d.RoomTypeId ?? 0)?.RoomTypeId;
             row.SaleAmount = d.Amount;
             row.HotelConfirme = (byte)(d.HtConfirme ?? 0);
+            row.BuyContractId = d.BuyInvContractId ?? 0;
             (row.BuyLock, row.SaleLock) = HotelLineLocks(d.RecId);
             row.BuyContractChild = ById<Contract>(d.BuyInvContractId ?? 0)?.ChildCalc ?? 0;
             row.SaleContractChild = ById<Contract>(d.SaleInvContractId ?? 0)?.ChildCalc ?? 0;
@@ -133,20 +147,19 @@ namespace BelteTix.WebApiClient
         public List<ReservationDetailInfo> GetReservationDetail(GetReservationDetailRequest r) => Rows<ReservationDetail>(Opt("HotelId", r.hotelRecID), Opt("RoomTypeId", r.hotelRoomTypeId), Opt("BoardId", r.boardId), DetailOperatorIn(r.operatorIdList),
             Dates("CheckinDate", r.checkin?.BeginDate, r.checkin?.EndDate), Dates("CheckOutDate", r.checkOut?.BeginDate, r.checkOut?.EndDate), Period("CheckinDate", "CheckOutDate", r.stayDateInfo?.BeginDate, r.stayDateInfo?.EndDate),
             Dates("SaleDate", r.saleDate?.BeginDate, r.saleDate?.EndDate), Dates("RecordDate", r.record?.BeginDate, r.record?.EndDate),
-            StayVoucherIn(r.VoucherList), StayTypeIn(r.reservationType)).Select(ListedDetail).ToList();
-        /// <summary>A stay as the reservation list shows it: with its reservation's voucher and (where the stay has none) operator.</summary>
-        ReservationDetailInfo ListedDetail(ReservationDetail d)
-        {
-            var row = DetailRow(d);
-            var res = ById<Reservation>(d.ReservationId ?? 0);
-            if (res != null) { row.Voucher = res.Voucher; row.OperatorId = row.OperatorId ?? res.OperatorId; }
-            return row;
-        }
-        /// <summary>A reservation line as a detail row: its buy and sale currencies as its contract currencies.</summary>
+            StayVoucherIn(r.VoucherList), StayTypeIn(r.reservationType)).Select(DetailRow).ToList();
+        /// <summary>A reservation line as a detail row, as the reservation list shows it: its buy and sale currencies as its contract currencies,
+        /// its hotel room (HotelRoomTypeId, the line's RoomTypeId), the invoice locks of its hotel lines (1 locked, 0 not) and its
+        /// reservation's voucher and (where the stay has none) operator.</summary>
         ReservationDetailInfo DetailRow(ReservationDetail d)
         {
             var row = Copy<ReservationDetailInfo>(d);
             (row.BuyContractCurrency, row.SaleContractCurrency) = (d.BuyCurrencyId, d.SaleCurrencyId);
+            row.HotelRoomTypeId = d.RoomTypeId ?? 0;
+            var (buyLock, saleLock) = HotelLineLocks(d.RecId);
+            (row.BuyLock, row.SaleLock) = (buyLock ? 1 : 0, saleLock ? 1 : 0);
+            var res = ById<Reservation>(d.ReservationId ?? 0);
+            if (res != null) { row.Voucher = res.Voucher; row.OperatorId = row.OperatorId ?? res.OperatorId; }
             return row;
         }
         public List<ReservationDetailInfo> GetReservationDetailbyContract(int contractId, int buySale) => Rows<ReservationDetail>(Eq(buySale == 0 ? "BuyInvContractId" : "SaleInvContractId", contractId)).Select(DetailRow).ToList();
@@ -160,12 +173,13 @@ namespace BelteTix.WebApiClient
         public List<Reservation> GetReservationForText(List<int> reservationIds) => Rows<Reservation>(IdIn(reservationIds));
         public Reservation GetReservationService1(int recId) => ById<Reservation>(recId);
         public List<RoomOrderReport> GetRoomOrderReportReport(RoomOrderFilter f) => Rows<ReservationDetail>(f.GetSelectedDetails ? IdIn(f.DetailIds) : Eq("ReservationId", f.RecId)).Select(RoomOrderLine).ToList();
-        /// <summary>A stay as a room order line: its id, hotel (and fax), and its reservation's voucher and operator.</summary>
+        /// <summary>A stay as a room order line: its id, hotel (and fax), its kind in capitals (RezType, "İPTAL" for a cancelled one) and its reservation's voucher and operator.</summary>
         RoomOrderReport RoomOrderLine(ReservationDetail d)
         {
             var line = Copy<RoomOrderReport>(d);
             var r = ById<Reservation>(d.ReservationId ?? 0);
             line.DetailRecId = (int)IdOf(d);
+            line.RezType = StayKind(d).ToUpper(new System.Globalization.CultureInfo("tr-TR"));
             line.Voucher = r?.Voucher;
             line.OperatorName = S(ById<Operator>(r?.OperatorId ?? 0), "OperatorName");
             line.HotelFax = S(ById<Hotel>(d.HotelId ?? 0), "Fax");
@@ -492,9 +506,11 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
         /// <summary>The stay row with its hotel's name and category (Star), its reservation's operator name and voucher,
-        /// its nights, room type and board.</summary>
+        /// its nights, room type and board, its kind (Tip) and its hotel confirmation (Confirme) by name.</summary>
         HotelIncome Named(HotelIncome row, ReservationDetail d)
         {
+            row.Tip = StayKind(d);
+            row.Confirme = HotelConfirmations.ElementAtOrDefault(d.HtConfirme ?? 0) ?? "";
             var hotel = ById<Hotel>(d.HotelId ?? 0);
             row.HotelName = hotel?.HotelName;
             row.Star = ById<HotelCategory>(hotel?.HotelCategoryId ?? 0)?.Code;
@@ -506,6 +522,10 @@ namespace BelteTix.WebApiClient
             row.Voucher = row.Voucher ?? reservation?.Voucher;
             return row;
         }
+        /// <summary>A stay's kind by the name the reservation list gives it (1 Yeni, 2 Değişiklik, 3 İptal, 4 Pasif); a cancelled stay (Status 2) is "İptal".</summary>
+        static string StayKind(ReservationDetail d) => d.Status == ResCancelled ? "İptal" : new[] { "", "Yeni", "Değişiklik", "İptal", "Pasif" }.ElementAtOrDefault(d.ReservationType ?? 0) ?? "";
+        /// <summary>The hotel confirmations by the names the reservation list's filter gives them (1 to 6).</summary>
+        static readonly string[] HotelConfirmations = { "", "Evet", "Hayır", "Beklemede", "Gönderildi", "Gönderilmedi", "Hesaplatılacak" };
         List<ReservationDetail> DetailRows(int hotelId, int operatorId, DateTime checkinBegin, DateTime checkinEnd, DateTime checkoutBegin, DateTime checkoutEnd, DateTime recBegin, DateTime recEnd, DateTime saleBegin, DateTime saleEnd)
             => Rows<ReservationDetail>(Opt("HotelId", hotelId), DetailOperatorIn(operatorId > 0 ? new[] { operatorId } : null), Dates("CheckinDate", checkinBegin, checkinEnd), Dates("CheckOutDate", checkoutBegin, checkoutEnd), Dates("RecordDate", recBegin, recEnd), Dates("SaleDate", saleBegin, saleEnd));
     }

@@ -35,7 +35,6 @@ namespace BelteTix.WebApiClient
             DateTime? Begin(FilterDateInfo f) => f?.BeginDate > new DateTime(1900, 1, 1) ? f.BeginDate : null;
             DateTime? End(FilterDateInfo f) => f?.EndDate < new DateTime(2099, 12, 31) ? f.EndDate : null;
             Cond Days(string name, FilterDateInfo f) => Dates(name, Begin(f), End(f));
-            bool PrivateOn(ReservationDetail d, int side) => GetInvoiceCalcControl(d.RecId).Any(c => c.ServiceType == 1 && c.BuySale == side && c.PrivatePrice == 1);
             return new[]
             {
                 In("HotelId", r.Hotels), GroupMember("HotelId", r.HotelGroupId), HotelInRegions(r.SubRegions, r.Regions, r.MainRegions),
@@ -47,12 +46,15 @@ namespace BelteTix.WebApiClient
                 Like("GroupCode1", r.GroupCode1), Like("GroupCode2", r.GroupCode2), Like("GroupCode3", r.GroupCode3), Like("GroupCode4", r.GroupCode4), Like("GroupCode5", r.GroupCode5),
                 Where<ReservationDetail>(d => r.RoomTypeId <= 0 || ById<HotelRoomType>(d.RoomTypeId ?? 0)?.RoomTypeId == r.RoomTypeId),
                 Where<ReservationDetail>(d => r.Ballon == 2 || (d.Balloon == 1) == (r.Ballon == 1)),
-                Where<ReservationDetail>(d => r.PrivatePrice <= 0 || PrivateOn(d, r.PrivatePrice - 1)),
+                Where<ReservationDetail>(d => r.PrivatePrice <= 0 || PrivateOn(d.RecId, r.PrivatePrice - 1)),
                 Where<ReservationDetail>(d => r.Pax == 0 || d.Adult == r.Pax),
                 Where<ReservationDetail>(d => r.DayCount <= 0 || (d.CheckOutDate - d.CheckinDate)?.Days == r.DayCount),
                 Where<ReservationDetail>(d => !r.IsGetJustProductCard || d.ProductId > 0),
             };
         }
+
+        /// <summary>Whether the stay's hotel invoice line of the side (ServiceType 1, BuySale 0 buy, 1 sale) has a private price.</summary>
+        bool PrivateOn(int reservationDetailId, int side) => GetInvoiceCalcControl(reservationDetailId).Any(c => c.ServiceType == 1 && c.BuySale == side && c.PrivatePrice == 1);
 
         /// <summary>A stay with a guest arriving on the arrival flight and one leaving on the departure flight (0 asks for any).</summary>
         Cond StayFlights(int arrivalFlightId, int departureFlightId)

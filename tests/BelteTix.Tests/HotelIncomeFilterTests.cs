@@ -24,7 +24,7 @@ namespace BelteTix.Tests
             var op = ReportData.Operator("Sun Tours");
             var lara = ReportData.Hotel("Lara Palace");
             var day = DateTime.Today.AddDays(4);
-            ReportData.Reservation(op, lara, "V-100", day, 7, 2, 1);
+            ReportData.Reservation(op, lara, "V-100", day, 7, 2, 1, more: d => { d.ReservationType = 2; d.HtConfirme = 1; });
             ReportData.Reservation(op, ReportData.Hotel("Kemer Beach"), "V-200", day.AddDays(3), 7, 2);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
@@ -35,13 +35,13 @@ namespace BelteTix.Tests
                 TestSession.Find<DateEdit>(f, "ciEnddateEdit2").DateTime = day;
                 TestSession.Find<DateEdit>(f, "RecBegdate").EditValue = null;
                 TestSession.Find<DateEdit>(f, "RecEndDate").EditValue = null;
-                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit3").EditValue = "0, 1, 2, 3, 4";
+                TestSession.Find<CheckedComboBoxEdit>(f, "checkedComboBoxEdit3").EditValue = "0, 1, 2, 3, 4, 8, 10";
                 report = ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
             });
 
             var list = Assert.IsType<_020_HotelIncomeList>(report);
             var stay = Assert.Single(((IList)report.DataSource).Cast<HotelIncome>());
-            Assert.Equal(("Lara Palace", "Sun Tours", "V-100", 7), (stay.HotelName, stay.OperatorName, stay.Voucher, stay.StayDay));
+            Assert.Equal(("Lara Palace", "Sun Tours", "V-100", 7, "Değişiklik", "Evet"), (stay.HotelName, stay.OperatorName, stay.Voucher, stay.StayDay, stay.Tip, stay.Confirme));
             // the columns not chosen are blanked: room number (5) and on
             Assert.Equal("Voucher", list.xrTable1.Rows[0].Cells[1].Text);
             Assert.Equal("", list.xrTable1.Rows[0].Cells[4].Text);

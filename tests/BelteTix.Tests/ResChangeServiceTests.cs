@@ -125,7 +125,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             var hotel = ReportData.Hotel("Sun Beach");
             var (room, _, _) = Contracts(hotel, 80, 100);
-            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2,
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2, sale: 500, cost: 400,
                 more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate;
                     d.InvoiceCalcControls = new[] { 0, 1 }.Select(side => new InvoiceCalcControl { ServiceType = 1, BuySale = side, PrivatePrice = 1 }).ToList(); });
             using (var screen = Open())
@@ -136,8 +136,8 @@ namespace BelteTix.Tests
             }
             var lines = BelteTixMain.rClient.GetInvoiceCalcControl(stay.RecId);
             Assert.Equal(((byte?)0, (byte?)1), (lines.Single(l => l.BuySale == 0).PrivatePrice, lines.Single(l => l.BuySale == 1).PrivatePrice));
-            var repriced = BelteTixMain.rClient.GetReservationDetail(stay.RecId); // the cancel reprices the stay from its contracts
-            Assert.Equal((240.0, 300.0), (repriced.BuyAmount.Value, repriced.Amount.Value));
+            var repriced = BelteTixMain.rClient.GetReservationDetail(stay.RecId); // the cancel reprices the buy side from its contract; the sale keeps its private price
+            Assert.Equal((240.0, 500.0), (repriced.BuyAmount.Value, repriced.Amount.Value));
         }
         [Fact]
         public void Only_the_stays_of_the_pasted_vouchers_are_found_and_the_list_is_written_back_clean()
@@ -440,6 +440,10 @@ namespace BelteTix.Tests
             using (var screen = Open())
             {
                 Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                // the found stay's "Alış Kontratı" opens its buy contract
+                Contract opened = null;
+                Dialogs.Answer(DialogResult.OK, () => Field<DevExpress.XtraBars.BarButtonItem>(screen, "barButtonItem3").PerformClick(), form => { opened = ((ContractEdit)form).Contract; form.Close(); });
+                Assert.Equal(buy.RecId, opened?.RecId);
                 Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 9);
                 Assert.Empty(Apply(screen));
                 Assert.Equal("", Field<List<InvoiceCalcRow>>(screen, "oReservations").Single().UpdateDescription);

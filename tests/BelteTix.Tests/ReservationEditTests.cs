@@ -135,7 +135,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_line_locked_for_buy_invoicing_on_the_list_opens_its_card_locked()
+        public void A_line_locked_for_buy_invoicing_on_the_list_opens_its_card_locked_and_read_only_once_listed_again()
         {
             int authority = Start();
             var tui = ReportData.Operator("TUI");
@@ -179,6 +179,14 @@ namespace BelteTix.Tests
                 // its locked line is not cancelled: no question is asked and the line stays
                 Assert.Empty(Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem8").PerformClick()));
                 Assert.Equal(1, Field<GridView>(card, "gridView6").RowCount);
+                card.Close();
+
+                // listed again, the stay shows its lock and its reservation opens read-only ("Aç")
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+                Assert.Equal(new[] { "1", "0" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Alış Kilit", "Satış Kilit"));
+                Field<BarButtonItem>(list, "barButtonItem41").PerformClick();
+                card = Application.OpenForms.OfType<ReservationEdit>().Single();
+                Assert.False(Field<BarButtonItem>(card, "barButtonItem1").Enabled);
                 card.Close();
             }
         }

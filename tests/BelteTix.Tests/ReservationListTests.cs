@@ -123,6 +123,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_operations_workbook_lists_the_guests_of_the_listed_stays_with_their_flights_and_transfer_days()
+        {
+            TestSession.Start();
+            Flight Flight(string code) { var f = new Flight { FlightCode = code, BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 12, 31) }; f.RecId = BelteTixMain.rClient.UpdateFlight(f).RecId; return f; }
+            var (arrival, departure) = (Flight("XQ 140"), Flight("XQ 141"));
+            BelteTixMain.FlightList = new List<Flight> { arrival, departure };
+            var guest = ReportData.Guest("Anna", "Huber");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var june5 = new DateTime(2031, 6, 5);
+            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", june5, 7, more: d => d.ReservationDetailCustomers = new List<ReservationDetailCustomer>
+                { new ReservationDetailCustomer { CustomerId = guest.RecId, SrcFlightId = arrival.RecId, TrgFlightId = departure.RecId, SrcTransferDate = june5, TrgTransferDate = june5.AddDays(7) } });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var row = ReportScreen.Excel(() => Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "btnExcelOperasyon").PerformClick()))).Worksheets.First().Row(2);
+                Assert.Equal(new[] { "V1", "Huber,Anna", "XQ 140", "XQ 141", "05.06.2031", "12.06.2031" }, new[] { 2, 6, 10, 12, 33, 34 }.Select(c => row.Cell(c).GetString()).ToArray());
+            }
+        }
+
+        [Fact]
         public void An_empty_tab_is_exported_to_a_pdf_of_its_column_headers()
         {
             TestSession.Start();
@@ -332,28 +351,36 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_stays_selected_get_their_buy_price_again_from_their_hotels_contract_and_keep_their_sale_price()
+        public void The_stays_selected_get_their_buy_price_again_from_their_hotels_contract_and_keep_their_sale_price_and_a_special_buy_price()
         {
             var (authority, _, hotel) = ReservationDetailEditTests.Contract();
             var tui = ReportData.Operator("TUI");
-            // 2 adults, 14-17 June in the contract's room and board, stored at old prices
-            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
+            // 2 adults, 14-17 June in the contract's room and board, stored at old prices; the second with a special buy price
+            ReservationDetail Stay(string voucher, int privatePrice) => ReportData.Reservation(tui, hotel, voucher, new DateTime(2031, 6, 14), 3, 2, sale: 900, cost: 500, more: d =>
             {
                 d.Authority = authority;
                 d.RoomTypeId = StoredContract.Room;
                 d.BoardId = StoredContract.Board;
+                d.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 0, Amount = 500, PrivatePrice = (byte)privatePrice } };
             });
+            var line = Stay("V1", 0);
+            var special = Stay("V2", 1);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
-                Field<GridView>(list, "gridView4").SelectRow(0);
-
-                Assert.Equal(new[] { "Seçili Rezervasyonların Fiyatı hesaplanacaktır devam edilsin mi?" },
-                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem39").PerformClick()));
-                TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
-                // the contract's buy price: 210 + 210 + 255
+                var stays = Field<GridView>(list, "gridView4");
+                foreach (var stay in new[] { line, special })
+                {
+                    stays.ClearSelection();
+                    stays.SelectRow(Enumerable.Range(0, stays.RowCount).Single(i => ((ReservationDetailInfo)stays.GetRow(i)).RecId == stay.RecId));
+                    Assert.Equal(new[] { "Seçili Rezervasyonların Fiyatı hesaplanacaktır devam edilsin mi?" },
+                        Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem39").PerformClick()));
+                    TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                }
+                // the contract's buy price: 210 + 210 + 255; the special buy price kept
                 var stored = BelteTixMain.rClient.GetReservationDetail(line.RecId);
                 Assert.Equal((675.0, 900.0), (stored.BuyAmount.Value, stored.Amount.Value));
+                Assert.Equal(500.0, BelteTixMain.rClient.GetReservationDetail(special.RecId).BuyAmount.Value);
             }
         }
 

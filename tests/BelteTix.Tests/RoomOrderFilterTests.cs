@@ -28,6 +28,7 @@ namespace BelteTix.Tests
             var hotel = ReportData.Hotel("Lara Palace");
             var first = ReportData.Reservation(op, hotel, "V100", new DateTime(2025, 7, 1), 7, 2);
             ReportData.Stay(first, hotel, new DateTime(2025, 7, 8), 3, 2);
+            ReportData.Stay(first, hotel, new DateTime(2025, 7, 11), 3, 2, d => d.ReservationType = 3); // cancelled: left off the slip
             ReportData.Reservation(op, hotel, "V200", new DateTime(2025, 7, 1), 7, 2);
 
             DevExpress.XtraReports.UI.XtraReport report = null;
