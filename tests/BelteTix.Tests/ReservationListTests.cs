@@ -437,6 +437,7 @@ namespace BelteTix.Tests
             var hotel = ReportData.Hotel("Sun Beach");
             var tui = ReportData.Operator("TUI");
             var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.AccommodationType = 2);
+            var second = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2, more: d => d.AccommodationType = 2);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
                 var worker = Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker");
@@ -447,11 +448,12 @@ namespace BelteTix.Tests
                 Assert.False(worker.IsBusy);
                 Assert.Null(BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
 
-                // released, it is confirmed through the hotel's "confirmed" item
+                // released, it is confirmed through the hotel's "confirmed" item, with the other stay selected beside it
                 BelteTixMain.rClient.UpdateReservationLockUser(line.ReservationId.Value, 0, "ayse", "", false);
+                Field<GridView>(list, "gridView4").SelectRow(1);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick()));
                 TestSession.Pump(() => !worker.IsBusy);
-                Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).HtConfirme);
+                Assert.Equal(new int?[] { 2, 2 }, new[] { line, second }.Select(d => BelteTixMain.rClient.GetReservationDetail(d.RecId).HtConfirme).ToArray());
             }
         }
 
