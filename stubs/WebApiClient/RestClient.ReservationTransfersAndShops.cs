@@ -76,16 +76,19 @@ namespace BelteTix.WebApiClient
                 l => { l.ReservationDetailId = d.RecId; l.ReservationId = res.RecId; l.Voucher = res.Voucher; });
         }
 
-        /// <summary>Writes a transfer onto the row (GD "G" or "D"): direction and service, flight and day, the hotel
+        /// <summary>Writes a transfer onto the row (GD "G" or "D"): direction and service, flight and day, the flight's time
+        /// on that day by its schedule (FlightTimeOn; without one, the time the row held for the same flight and day), the hotel
         /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
         /// Sira, keeping the CIP sent mark, phone number and transfer remark its line had, and what <paramref name="line"/>
-        /// adds) and their count.</summary>
+        /// adds) and their count (CountGuests).</summary>
         void FillTransferRow(TransferInfo row, (byte type, int flightId, DateTime day, int? hotelId, int regionId, int serviceType) key, int? operatorId,
             IEnumerable<(int sira, int? customerId, Customer customer)> guests, Action<TransferCustomers> line)
         {
             bool arrival = key.type == ArrivalTransfer || key.type == ArrivalNoTransfer;
             var hotel = ById<Hotel>(key.hotelId ?? 0);
             var flight = ById<Flight>(key.flightId);
+            bool sameFlight = row.FlightId == key.flightId && row.FlightDate.Date == key.day;
+            row.FlightTime = FlightTimeOn(flight, key.day, arrival) ?? (sameFlight ? row.FlightTime : null);
             row.TransferType = key.type;
             row.GD = arrival ? "G" : "D";
             row.FlightId = key.flightId > 0 ? key.flightId : (int?)null;
@@ -114,7 +117,14 @@ namespace BelteTix.WebApiClient
                 line(l);
                 return l;
             }).ToList();
-            row.Adult = row.CustomerDetail.Count;
+            CountGuests(row);
+        }
+
+        /// <summary>Counts the row's guests by their titles, as the program counts them: a "Chd" a child, an "Inf" a baby, any other an adult.</summary>
+        static void CountGuests(TransferInfo row)
+        {
+            var titles = (row.CustomerDetail ?? new List<TransferCustomers>()).Select(c => c.Titler).ToList();
+            (row.Adult, row.Child, row.Baby) = (titles.Count(t => t != "Chd" && t != "Inf"), titles.Count(t => t == "Chd"), titles.Count(t => t == "Inf"));
         }
 
         /// <summary>The guests leaving leave the transfer row; a row left without guests and not on a vehicle goes.</summary>
@@ -124,7 +134,7 @@ namespace BelteTix.WebApiClient
             if (row == null)
                 return;
             row.CustomerDetail = (row.CustomerDetail ?? new List<TransferCustomers>()).Where(c => !leaving(c)).ToList();
-            row.Adult = row.CustomerDetail.Count;
+            CountGuests(row);
             if (row.CustomerDetail.Count == 0 && (row.TourVehicleId ?? 0) == 0)
                 Del<TransferInfo>(transferId);
             else

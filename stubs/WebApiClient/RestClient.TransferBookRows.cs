@@ -18,7 +18,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>A transfer row of the cover sheets: Tipi "Arrival" or "Departure" by its direction, Tarih its
         /// flight day, FromCode and ToCode the codes of its from and to regions, RegionCode its region's code,
-        /// SubRemark its sub-region's remark and FlishtTime its flight time (HH:mm).</summary>
+        /// SubRemark its sub-region's remark, FlishtTime its flight time (HH:mm) and its flight's airports (FlightAirports).</summary>
         TransferInfo BookRow(TransferInfo t)
         {
             bool? arrival = IsArrival(t);
@@ -29,24 +29,39 @@ namespace BelteTix.WebApiClient
             t.RegionCode = ById<Region>(t.Region ?? 0)?.RegionCode;
             t.SubRemark = ById<SubRegion>(t.SubRegionId ?? 0)?.Remark;
             t.FlishtTime = t.FlightTime?.ToString("HH:mm");
+            FlightAirports(t);
             return t;
         }
 
-        /// <summary>A transfer row as the transfer lists read it: its operator's and region's names, its service's code (TrType),
-        /// its flight time (HH:mm) and airport (the region its flight comes from on arrival, goes to on departure), and what the
-        /// vehicle job it is on says: its vehicle's plate, its driver's and guide's names and codes, its meeting place's code and
-        /// its meeting time (HH:mm) where the row holds no time of its own.</summary>
-        TransferInfo ListRow(TransferInfo t)
+        /// <summary>The row's flight's airports: FromAirport and ToAirport the regions it flies from and to, AirPortName the name of
+        /// the one it comes from on arrival, goes to on departure.</summary>
+        void FlightAirports(TransferInfo t)
         {
             var flight = ById<Flight>(t.FlightId ?? 0);
-            (t.OperatorName, t.RegionName, t.TrType, t.FlishtTime) = (ById<Operator>(t.OperatorId)?.OperatorName, ById<Region>(t.Region ?? 0)?.RegionName, ById<ServiceType>(t.ServiceType ?? 0)?.Code, t.FlightTime?.ToString("HH:mm"));
+            (t.FromAirport, t.ToAirport) = (flight?.FromId, flight?.ToId);
             t.AirPortName = ById<Region>((IsArrival(t) == false ? flight?.ToId : flight?.FromId) ?? 0)?.RegionName;
+        }
+
+        /// <summary>A transfer row as the transfer lists read it: its operator's and region's names, its service's code (TrType),
+        /// its flight time (HH:mm) and airports (FlightAirports), its hotel's line and arrival numbers, its second vehicle's job
+        /// (FenriroTourJobId), and what the vehicle job it is on says: its vehicle (with its plate and company), route (with its
+        /// code and remark), cost and cost currency, operation code, remark (VehicleRemark), colour and duty code (the row's own
+        /// where the job has none), its driver's and guide's names and codes, its meeting place's code and remark and its meeting
+        /// time (HH:mm) where the row holds no time of its own.</summary>
+        TransferInfo ListRow(TransferInfo t)
+        {
+            (t.OperatorName, t.RegionName, t.TrType, t.FlishtTime) = (ById<Operator>(t.OperatorId)?.OperatorName, ById<Region>(t.Region ?? 0)?.RegionName, ById<ServiceType>(t.ServiceType ?? 0)?.Code, t.FlightTime?.ToString("HH:mm"));
+            FlightAirports(t);
+            var hotel = ById<Hotel>(t.HotelId ?? 0);
+            (t.LineNummer, t.ArrivalNummer, t.FenriroTourJobId) = (hotel?.LineNummer?.ToString(), hotel?.ArrivalNummer?.ToString(), t.SecondVehicleId);
             var job = ById<TourVehicle>(t.TourVehicleId ?? 0);
             if (job == null)
                 return t;
-            var (driver, guide) = (ById<Driver>(job.DriverId ?? 0), ById<Guide>(job.GuideId ?? 0));
-            (t.Plate, t.DriverName, t.DriverCode, t.GuideName, t.GuideCode) = (ById<Vehicle>(job.VehicleId ?? 0)?.Plate, driver?.DriverName, driver?.DriverCode, guide?.GuideName, guide?.GuideCode);
-            t.MeetingPlaceCode = ById<MeetingPlace>(job.MeetingPlaceId ?? 0)?.MeetingPlaceCode;
+            var (driver, guide, vehicle, route, place) = (ById<Driver>(job.DriverId ?? 0), ById<Guide>(job.GuideId ?? 0), ById<Vehicle>(job.VehicleId ?? 0), ById<RoutePlanning>(job.RouteId ?? 0), ById<MeetingPlace>(job.MeetingPlaceId ?? 0));
+            (t.Plate, t.DriverName, t.DriverCode, t.GuideName, t.GuideCode) = (vehicle?.Plate, driver?.DriverName, driver?.DriverCode, guide?.GuideName, guide?.GuideCode);
+            (t.VehicleId, t.VehicleCompanyId, t.RoutePlaningId, t.RouteCode, t.RouteRemark) = (job.VehicleId ?? 0, vehicle?.CompanyId, job.RouteId ?? 0, route?.Code, route?.Remark);
+            (t.Cost, t.CostCurrencyId, t.OperationCode, t.VehicleRemark, t.Color, t.DutyCode) = (job.Cost, job.CostCurrencyId, job.OperationCode, job.Remark, job.Color ?? t.Color, job.DutyCode ?? t.DutyCode);
+            (t.MeetingPlaceCode, t.MpRemark) = (place?.MeetingPlaceCode, place?.Remark);
             t.MeetingTime = string.IsNullOrEmpty(t.MeetingTime) ? job.MeetingTime?.ToString("HH:mm") : t.MeetingTime;
             return t;
         }

@@ -73,10 +73,11 @@ namespace BelteTix.WebApiClient
             var day = ById<TourDate>(ById<TourVehicle>(row.RecId)?.TourDateId ?? 0)?.TourDate1 ?? DateTime.Today;
             return (double)Rows<TourVehicleCost>(Eq("TourVehicleId", row.RecId)).Sum(c => N(c, "Cost") * RateOf((int)N(c, "CurrId"), day));
         }
-        /// <summary>The vehicle jobs, each with the passengers of the transfers on it (as first or second vehicle) and its tour day.</summary>
+        /// <summary>The vehicle jobs (TourVehicleJobId: the job's id), each with the passengers of the transfers on it (as first or second vehicle) and its tour day.</summary>
         public List<FenriroTourVehicle> GetFenriroTourVehicleList(List<int> tourVehicleIds) => Rows<TourVehicle>(IdIn(tourVehicleIds)).Select(v =>
         {
             var row = Copy<FenriroTourVehicle>(v);
+            row.TourVehicleJobId = v.RecId;
             var on = All<TransferInfo>().Where(t => t.TourVehicleId == v.RecId || t.SecondVehicleId == v.RecId).ToList();
             (row.Adult, row.Child) = (on.Sum(t => t.Adult), on.Sum(t => t.Child));
             row.TransferDate = ById<TourDate>(v.TourDateId ?? 0)?.TourDate1 ?? row.TransferDate;
@@ -100,7 +101,16 @@ namespace BelteTix.WebApiClient
         }
         /// <summary>The colour of the last vehicle job that has one.</summary>
         public string GetLastColor() => All<TourVehicle>().Where(v => S(v, "Color").Length > 0).OrderBy(IdOf).Select(v => S(v, "Color")).LastOrDefault() ?? "";
-        public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c => Copy<CustomerInfo>(c)).ToList();
+        /// <summary>The transfer-only booking's guests (RecId: the guest row), each with its customer's title, birth date, age and
+        /// passport number, its arrival and departure transfer days and the codes of its arrival and departure flights.</summary>
+        public List<CustomerInfo> GetOnlyInfoDetail(int onlyTransferId) => Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", onlyTransferId)).Select(c =>
+        {
+            var (info, customer) = (Copy<CustomerInfo>(c), c.Customer ?? ById<Customer>(c.CustomerId ?? 0));
+            (info.Titler, info.BirthDate, info.Age, info.PassNo) = (customer?.Titler, customer?.BirthDate, customer?.Age, customer?.PassNo);
+            (info.ArrivalTransferDate, info.DepartureTransferDate) = (c.ArrTransferDate, c.DepTransferDate);
+            (info.ArrivalFlight, info.DepartureFlight) = (ById<Flight>(c.ArrFromFlightId ?? 0)?.FlightCode, ById<Flight>(c.DepToFlightId ?? 0)?.FlightCode);
+            return info;
+        }).ToList();
         public OnlyTransfer GetOnlyTransferByVoucherService1(string voucher) => Row<OnlyTransfer>(Eq("Voucher", voucher));
         public OnlyTransferInfo GetOnlyTransferContractService(int recId) => OnlyTransferRow(ById<OnlyTransfer>(recId));
         /// <summary>A transfer-only booking as its list shows it: its voucher, operator, codes, record and update stamps and
@@ -138,9 +148,15 @@ namespace BelteTix.WebApiClient
         /// offers: 0 tours (cost type 0), 1 transfers (cost type 1), any other value all.</summary>
         public List<TourVehicle> GetOperationVehicle(int recId, DateTime begin, DateTime end, byte type) => Rows<TourVehicle>(Opt("RecId", recId), VehicleOn(0, 0, begin, end),
             Where<TourVehicle>(v => type > 1 || (v.CostType ?? 0) == type));
-        /// <summary>The people of the vehicle job's transfer rows counted per operator (children all counted as paid).</summary>
+        /// <summary>The people of the vehicle job counted per operator (children all counted as paid): of a tour job (tourType 0)
+        /// those of the tickets on it that are not deleted, less their cancelled people; of another job those of its transfer rows.</summary>
         public List<OperationOperators> GetOperatorCountsByTVehicle(int tourVehicleId, int tourType)
-            => Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId).Select(g => new OperationOperators
+            => tourType == 0 ? Rows<TourVehicleTicket>(Eq("TourVehicle", tourVehicleId)).Select(v => ById<Ticket>(v.TicketId)).Where(t => t != null && t.Deleted == 0).GroupBy(t => t.Operator ?? 0).Select(g => new OperationOperators
+            {
+                OperatorCode = ById<Operator>(g.Key)?.Code, Adult = g.Sum(t => (t.Adult ?? 0) - (t.CancelAdult ?? 0)), Chd = g.Sum(t => (t.Child ?? 0) - (t.CancelChild ?? 0)),
+                PaidChd = g.Sum(t => (t.Child ?? 0) - (t.CancelChild ?? 0)), Baby = g.Sum(t => t.Baby - t.CancelBaby),
+            }).ToList()
+            : Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId).Select(g => new OperationOperators
             {
                 OperatorCode = ById<Operator>(g.Key)?.Code ?? g.First().OperatorCode, Adult = g.Sum(t => t.Adult), Chd = g.Sum(t => t.Child), PaidChd = g.Sum(t => t.Child), Baby = g.Sum(t => t.Baby),
             }).ToList();
@@ -239,12 +255,12 @@ namespace BelteTix.WebApiClient
             if (moved.Count == 0)
                 return Fail("Ayrılacak müşteri bulunamadı");
             t.CustomerDetail = (t.CustomerDetail ?? new List<TransferCustomers>()).Except(moved).ToList();
-            t.Adult = t.CustomerDetail.Count;
+            CountGuests(t);
             Save(t);
             Entity.SetId(t, 0);
             t.TourVehicleId = null;
             t.CustomerDetail = moved;
-            t.Adult = moved.Count;
+            CountGuests(t);
             int line = (int)IdOf(Save(t));
             var guests = moved.Select(c => new TransferOperationInfo { RecId = c.Sira }).ToList();
             bool arrival = IsArrival(t) != false;
@@ -289,20 +305,14 @@ namespace BelteTix.WebApiClient
         }
         public returnMessage UpdateFlightDate(FlightDate fd) => Put(fd);
         public returnMessage UpdateFlightDays(List<FlightDay> days) => PutAll(days);
-        /// <summary>Stores the flight and moves its code onto its transfers, and the time of its schedule row of a transfer's
-        /// flight date (in the row's period, on its weekday, 1 Monday) onto the transfer: an arrival's the arrival time, a
-        /// departure's the departure time.</summary>
+        /// <summary>Stores the flight and moves its code onto its transfers, and its time on a transfer's flight date by its
+        /// schedule (FlightTimeOn) onto the transfer where the schedule has one.</summary>
         public returnMessage UpdateFlightTime(Flight oFlight)
         {
             Edit<TransferInfo>(Eq("FlightId", IdOf(oFlight)), (TransferInfo t) =>
             {
                 t.FlightCode = oFlight.FlightCode;
-                var day = t.FlightDate.Date;
-                var row = (oFlight.FlightDetails ?? new List<FlightDetail>()).FirstOrDefault(d => !Entity.IsDeleted(d)
-                    && d.BeginDate.Date <= day && day <= d.EndDate.Date && d.FlightDay == ((int)day.DayOfWeek + 6) % 7 + 1);
-                var arrival = IsArrival(t);
-                if (row != null && arrival.HasValue)
-                    t.FlightTime = day + (arrival.Value ? row.ArrTime : row.DepTime).TimeOfDay;
+                t.FlightTime = FlightTimeOn(oFlight, t.FlightDate, IsArrival(t)) ?? t.FlightTime;
             });
             return UpdateFlight(oFlight);
         }
@@ -379,13 +389,13 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateTransferPrice(TransferPrice price) => Put(price);
         public returnMessage UpdateTransferRemark(List<int> recIds, string remark) { Edit<TransferInfo>(IdIn(recIds), t => t.TransferRemark = remark); return Ok(); }
         /// <summary>Writes the request's transfer remark and remark (those given) on its transfer rows, and its vehicle
-        /// remark on every transfer row of their vehicle jobs.</summary>
+        /// remark on their vehicle jobs (the remark every transfer row of a job lists, ListRow).</summary>
         public returnMessage UpdateTransferRemarks(TransferOperationRemarkRequest r)
         {
             var jobs = Rows<TransferInfo>(In("RecId", r.RecIdList)).Select(t => t.TourVehicleId ?? 0).Where(j => j > 0).ToList();
             Edit<TransferInfo>(In("RecId", r.RecIdList), t => { t.TransferRemark = r.TransferRemark ?? t.TransferRemark; t.Remark = r.Remark ?? t.Remark; });
             if (r.VehicleRemark != null)
-                Edit<TransferInfo>(Where<TransferInfo>(t => jobs.Contains(t.TourVehicleId ?? 0)), t => t.VehicleRemark = r.VehicleRemark);
+                Edit<TourVehicle>(IdIn(jobs), v => v.Remark = r.VehicleRemark);
             return Ok();
         }
         public returnMessage UpdateTransportVehicle(TransportVehicle v) => Put(v);

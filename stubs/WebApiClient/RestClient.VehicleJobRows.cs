@@ -17,7 +17,8 @@ namespace BelteTix.WebApiClient
 
         /// <summary>A vehicle job as the operation control lists it: its vehicle, driver, guide, meeting, codes and costs; its
         /// day (JobDay), its tour and sub-region (its tour date's), remark, task and lock; its vehicle's plate, mark, model, capacity, type and owner; its
-        /// invoice (number, date, rate and remark) and its fuel invoice (numbers "" when it has none).</summary>
+        /// invoice (the first's number, date, rate and remark; the currency amounts, currency and local amounts of all its invoices,
+        /// InvoiceAmount rounded), its rate (TvRate) and its fuel invoice (numbers "" when it has none).</summary>
         OperationControl OperationRow(TourVehicle v)
         {
             var row = Copy<OperationControl>(v);
@@ -30,8 +31,10 @@ namespace BelteTix.WebApiClient
             row.FuelInvoiceNo = fuel?.InvoiceNo ?? "";
             row.FuelInvoiceDate = fuel?.InvoiceDate;
             row.FuelInvoiceAmount = fuel?.CurrAmount;
-            var invoice = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Not(Eq("Type", FuelInvoiceType))).FirstOrDefault();
+            var invoices = Rows<InvoiceMatch>(Eq("TourVehicleId", v.RecId), Not(Eq("Type", FuelInvoiceType)));
+            var invoice = invoices.FirstOrDefault();
             (row.InvoiceNo, row.InvoiceDate, row.InvoiceRate, row.InvoiceRemark) = (invoice?.InvoiceNo ?? "", invoice?.InvoiceDate, invoice?.Rate, invoice?.Remark);
+            (row.InvoiceAmount, row.InvoiceCurr, row.InvoiceLocalAmount, row.TvRate) = ((int)Math.Round(invoices.Sum(m => m.CurrAmount ?? 0)), invoice?.CurrencyId ?? 0, invoices.Sum(m => m.LocalAmount ?? 0), v.Rate);
             return row;
         }
 

@@ -18,13 +18,13 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A reservation at the hotel whose guests (stored customers, kept on the stay by their id as the
-        /// reservation card keeps them) arrive on the day on the first flight and leave on the other day on the second,
-        /// both ways with the transfer service.</summary>
+        /// reservation card keeps them; "first last [title]", Mr when no title is named) arrive on the day on the first
+        /// flight and leave on the other day on the second, both ways with the transfer service.</summary>
         public static void Travelling(Operator op, Hotel hotel, string voucher, DateTime arrive, Flight arrival, DateTime leave, Flight departure, params string[] names)
         {
             var guests = names.Select(n => new ReservationDetailCustomer
             {
-                CustomerId = BelteTixMain.rClient.UpdateCustomer(new Customer { FirstName = n.Split(' ')[0], LastName = n.Split(' ')[1], Titler = "Mr" }).RecId,
+                CustomerId = BelteTixMain.rClient.UpdateCustomer(new Customer { FirstName = n.Split(' ')[0], LastName = n.Split(' ')[1], Titler = n.Split(' ').ElementAtOrDefault(2) ?? "Mr" }).RecId,
                 SrcTransfer = 1, SrcFlightId = arrival.RecId, SrcTransferDate = arrive, TrgTransfer = 1, TrgFlightId = departure.RecId, TrgTransferDate = leave,
             }).ToList();
             var stay = new ReservationDetail { HotelId = hotel.RecId, CheckinDate = arrive, CheckOutDate = leave, Adult = names.Length, ReservationStatus = 1, ReservationDetailCustomers = guests };

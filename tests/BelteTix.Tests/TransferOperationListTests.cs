@@ -574,6 +574,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_reservations_arrival_is_written_to_the_arrival_departure_workbook_with_its_children_babies_flight_time_and_route_and_a_line_for_its_second_vehicle()
+        {
+            TestSession.Start();
+            Operator tui = ReportData.Operator("Tui");
+            var flight = new Flight { FlightCode = "XQ 810", FlightDetails = new List<FlightDetail> { new FlightDetail { BeginDate = Day.AddDays(-7), EndDate = Day.AddDays(7), FlightDay = 7, ArrTime = Day.AddHours(10.5) } } };
+            flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0);
+            TransferData.Travelling(tui, ReportData.Hotel("Lara Palace"), "V1", Day, flight, Day.AddDays(7), flight, "Ali Kaya", "Ayse Kaya Mrs", "Can Kaya Chd", "Ece Kaya Inf");
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day.AddDays(1), "V2");
+            TransferData.OnVehicle(first, Day, 1);
+            var row = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single();
+            row.SecondVehicleId = second;
+            BelteTixMain.rClient.UpdateTransferInfo(row);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem20").PerformClick()).Worksheet(1);
+                // day, adults, children, babies, flight time, vehicle, job and route: the transfer's, then its second vehicle's
+                var rows = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", new[] { 2, 10, 11, 12, 14, 19, 20, 21 }.Select(c => r.Cell(c).GetString())));
+                Assert.Equal(new[] { $"{Day.ToShortDateString()}|2|1|1|10:30|V1|{first}|V1", $"{Day.AddDays(1).ToShortDateString()}|2|1|1|10:30|V2|{second}|V2" }, rows);
+            }
+        }
+
+        [Fact]
         public void A_transfer_only_bookings_arrival_is_listed_with_its_guests_and_alone_under_the_only_transfer_filter()
         {
             TestSession.Start();
@@ -729,10 +755,13 @@ namespace BelteTix.Tests
             Region airport = ReportData.Region("AYT", null), lara = ReportData.Region("LAR", null), kundu = ReportData.Region("KUN", null);
             BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = airport.RecId, ToRegion = lara.RecId, Duration = 30 });
             BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = kundu.RecId, ToRegion = lara.RecId, Duration = 15 });
-            int job = Job("FIRST");
-            foreach (var (hotel, stop, region) in new[] { ("Lara Palace", "3", lara), ("Lara Star", "2", lara), ("Kundu Bay", "1", kundu) })
-                Transfer(2, Day, hotel, 2, t => { t.TourVehicleId = job; t.LineNummer = stop; t.Region = region.RecId; t.HotelId = int.Parse(stop);
-                    t.FromAirport = airport.RecId; t.FlightTime = Day.AddHours(14); t.PickUpTime = Day; });
+            int job = Job("FIRST"), flight = BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ 811", FromId = airport.RecId }).RecId;
+            // the stops in the line order of their hotels' cards, from the airport the flight leaves
+            foreach (var (hotel, line, region) in new[] { ("Lara Palace", 3, lara), ("Lara Star", 2, lara), ("Kundu Bay", 1, kundu) })
+            {
+                int stop = BelteTixMain.rClient.UpdateHotel(new Hotel { HotelName = hotel, LineNummer = line }).RecId;
+                Transfer(2, Day, hotel, 2, t => { t.TourVehicleId = job; t.Region = region.RecId; t.HotelId = stop; t.FlightId = flight; t.FlightTime = Day.AddHours(14); t.PickUpTime = Day; });
+            }
             using (var screen = Open())
             {
                 Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 0;
@@ -810,21 +839,28 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_cost_report_lists_each_vehicles_arrival_and_departure_passengers_with_its_cost()
+        public void The_cost_report_lists_a_vehicle_job_once_with_its_passengers_route_distance_company_code_and_cost_and_a_transfer_on_no_job_without_them()
         {
             TestSession.Start();
             BelteTixMain.currencyList = new List<Currency> { new Currency { RecId = 1, CurencyCode = "EUR" } };
-            int arrival = Job("FIRST"), departure = Job("SECOND");
-            foreach (var (type, hotel, adult, job, cost) in new[] { (1, "Lara", 2, arrival, 100), (1, "Side", 3, arrival, 100), (2, "Belek", 1, departure, 40) })
-                Transfer((byte)type, Day, hotel, adult, t => { t.TourVehicleId = job; t.GroupCode = "G" + job; t.Cost = cost; t.CostCurrencyId = 1; });
+            int company = BelteTixMain.rClient.UpdateVehicleCompany(new VehicleCompany { FirmaCode = "ABC" }).RecId;
+            BelteTixMain.VehicleCompanyList = BelteTixMain.rClient.GetVehicleCompanylist();
+            var job = BelteTixMain.rClient.GetTourVehicle(ReadyJob(Day, "VAN1"));
+            (job.Cost, job.CostCurrencyId, job.OperationCode) = (45, 1, "OP7");
+            BelteTixMain.rClient.UpdateTourVehicle(job);
+            var vehicle = BelteTixMain.rClient.GetVehicle(job.VehicleId.Value);
+            vehicle.CompanyId = company;
+            BelteTixMain.rClient.UpdateVehicle(vehicle);
+            foreach (var (type, hotel, adult, on) in new[] { (1, "Lara", 2, job.RecId), (1, "Side", 3, job.RecId), (2, "Belek", 1, 0) })
+                Transfer((byte)type, Day, hotel, adult, t => { t.TourVehicleId = on; t.GroupCode = "G1"; });
             using (var screen = Open())
             {
                 Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
                 Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
                 var started = DateTime.Now.AddSeconds(-1);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem37").PerformClick());
-                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["Tipi"], l["GrupNo"], l["AdultChild"], l["Cost"], l["Currency"])).ToArray();
-                Assert.Equal(new[] { ("Dönüş", "G" + departure, "1", "40", "EUR"), ("Gelis", "G" + arrival, "5", "100", "EUR") }, lines);
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => string.Join("|", new[] { "Tipi", "AdultChild", "RouteCode", "Distance", "Cost", "Currency", "CompanyCode", "OperationCode" }.Select(c => l[c])));
+                Assert.Equal(new[] { "Dönüş|1||0|0|||", "Gelis|5|VAN1|20|45|EUR|ABC|OP7" }, lines);
             }
         }
 

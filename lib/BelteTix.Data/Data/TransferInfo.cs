@@ -50,6 +50,7 @@ namespace BelteTix.Data
         public string RegionName { get; set; }
         public string Remark { get; set; }
         public string RouteCode { get; set; }
+        public string RouteRemark { get; set; }
         public int RoutePlaningId { get; set; }
         public int? SecondVehicleId { get; set; }
         public int ServiceStatu { get; set; }
