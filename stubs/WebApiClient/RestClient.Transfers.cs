@@ -153,7 +153,7 @@ namespace BelteTix.WebApiClient
         public List<OperationOperators> GetOperatorCountsByTVehicle(int tourVehicleId, int tourType)
             => tourType == 0 ? Rows<TourVehicleTicket>(Eq("TourVehicle", tourVehicleId)).Select(v => ById<Ticket>(v.TicketId)).Where(t => t != null && t.Deleted == 0).GroupBy(t => t.Operator ?? 0).Select(g => new OperationOperators
             {
-                OperatorCode = ById<Operator>(g.Key)?.Code, Adult = g.Sum(t => (t.Adult ?? 0) - (t.CancelAdult ?? 0)), Chd = g.Sum(t => (t.Child ?? 0) - (t.CancelChild ?? 0)),
+                OperatorCode = ById<Operator>(g.Key)?.Code ?? ById<Operator>(g.Key)?.OperatorCode, Adult = g.Sum(t => (t.Adult ?? 0) - (t.CancelAdult ?? 0)), Chd = g.Sum(t => (t.Child ?? 0) - (t.CancelChild ?? 0)),
                 PaidChd = g.Sum(t => (t.Child ?? 0) - (t.CancelChild ?? 0)), Baby = g.Sum(t => t.Baby - t.CancelBaby),
             }).ToList()
             : Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId)).GroupBy(t => t.OperatorId).Select(g => new OperationOperators
