@@ -9,7 +9,10 @@ namespace BelteTix
     {
         public CompanyList() : base("Companies", "Şirketler", "CompanyCode",
             new CodeField("CompanyCode", "Kod", true),
-            new CodeField("Name", "Adı", true))
+            new CodeField("Name", "Adı", true),
+            new CodeField("Title1", "Ünvan 1"),
+            new CodeField("Title2", "Ünvan 2"),
+            new CodeField("CompanyTitle", "Şirket Ünvanı"))
         {
         }
 

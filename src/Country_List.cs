@@ -9,7 +9,7 @@ namespace BelteTix
     {
         public Country_List() : base("Countries", "Ülke", "CountryCode",
             new CodeField("CountryCode", "Kod", true),
-            new CodeField("Name", "Adı", true),
+            new CodeField("CountryName", "Adı", true),
             new CodeField("ETDSCode", "ETDS Kodu"))
         {
         }

@@ -191,14 +191,14 @@ namespace BelteTix
             this.HotellookUpEdit1.Properties.DisplayMember = "HotelName";
             this.HotellookUpEdit1.Properties.ValueMember = "RecId";
             this.OtelGrplookUpEdit1.Properties.DataSource = this.formGroupBindingSource;
-            this.OtelGrplookUpEdit1.Properties.DisplayMember = "Remark";
+            this.OtelGrplookUpEdit1.Properties.DisplayMember = "GroupName";
             this.OtelGrplookUpEdit1.Properties.ValueMember = "RecId";
             this.OtelGrplookUpEdit1.Visible = false;
             this.OperatorlookUpEdit2.Properties.DataSource = this.operatorBindingSource;
             this.OperatorlookUpEdit2.Properties.DisplayMember = "OperatorName";
             this.OperatorlookUpEdit2.Properties.ValueMember = "RecId";
             this.OperatorGrplookUpEdit1.Properties.DataSource = this.opFormGrpbindingSource;
-            this.OperatorGrplookUpEdit1.Properties.DisplayMember = "Remark";
+            this.OperatorGrplookUpEdit1.Properties.DisplayMember = "GroupName";
             this.OperatorGrplookUpEdit1.Properties.ValueMember = "RecId";
             this.OperatorGrplookUpEdit1.Visible = false;
             this.searchLookUpEdit6.Properties.View = this.gridView21;

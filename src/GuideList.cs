@@ -12,7 +12,7 @@ namespace BelteTix
         public GuideList() : base("Guides", "Rehber", "GuideCode",
             new CodeField("GuideCode", "Kod", true),
             new CodeField("GuideName", "Adı", true),
-            new CodeField("GuideTypeId", "Rehber Tipi") { LookupSource = () => BelteTixMain.guideTypeList, DisplayMember = "GuideTypeRemark" },
+            new CodeField("GuideType", "Rehber Tipi") { LookupSource = () => BelteTixMain.guideTypeList, DisplayMember = "GuideTypeRemark" },
             new CodeField("Phone", "Telefon"),
             new CodeField("ChiefGuide", "Şef Rehber"),
             new CodeField("Passive", "Pasif"))

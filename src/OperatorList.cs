@@ -12,7 +12,7 @@ namespace BelteTix
             new CodeField("OperatorCode", "Kod"),
             new CodeField("OperatorName", "Adı"),
             new CodeField("MarketId", "Market") { LookupSource = () => BelteTixMain.MarketList, DisplayMember = "Name" },
-            new CodeField("CountryId", "Ülke") { LookupSource = () => BelteTixMain.CountryList, DisplayMember = "Name" },
+            new CodeField("CountryId", "Ülke") { LookupSource = () => BelteTixMain.CountryList, DisplayMember = "CountryName" },
             new CodeField("Email", "Email"))
         {
         }

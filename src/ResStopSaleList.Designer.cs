@@ -622,7 +622,7 @@ namespace BelteTix
             this.searchLookUpEdit8.Properties.DisplayMember = "Code";
             this.HotelGrupsearchLookUpEdit.Properties.DataSource = this.HotelFormSource;
             this.HotelGrupsearchLookUpEdit.Properties.ValueMember = "RecId";
-            this.HotelGrupsearchLookUpEdit.Properties.DisplayMember = "Code";
+            this.HotelGrupsearchLookUpEdit.Properties.DisplayMember = "GroupCode";
             this.subregioncheckedComboBoxEdit.Properties.DataSource = this.subRegionBindingSource;
             this.subregioncheckedComboBoxEdit.Properties.ValueMember = "RecId";
             this.subregioncheckedComboBoxEdit.Properties.DisplayMember = "Code";

@@ -838,6 +838,7 @@ namespace BelteTix
 						r.DepTransferType = i.DepTransferType;
 						r.KontTipi = i.KontTipi;
 						r.Remark3 = i.ReservationRemark;
+						r.OperatorCode = i.OperatorCode;
 					}
 
 					if (recr.Type == 38)

@@ -9,7 +9,7 @@ namespace BelteTix.Settings
     {
         public CityList() : base("CityList", "Şehir", null,
             new CodeField("Name", "Adı", true),
-            new CodeField("CountryId", "Ülke", true) { LookupSource = () => BelteTixMain.CountryList, DisplayMember = "Name" })
+            new CodeField("CountryId", "Ülke", true) { LookupSource = () => BelteTixMain.CountryList, DisplayMember = "CountryName" })
         {
         }
 

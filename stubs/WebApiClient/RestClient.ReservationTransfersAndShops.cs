@@ -167,7 +167,7 @@ namespace BelteTix.WebApiClient
                             TdTourId = date?.TourId, TourDate1 = date?.TourDate1 ?? DateTime.MinValue, TourGuideId = t.Guide ?? 0, ChiefGuide = t.ChiefGuide ?? 0, operatorId = t.Operator ?? 0, Hotel = t.Hotel,
                             HotelCode = hotel?.HotelCode, HotelName = hotel?.HotelName, SalesDate = t.SalesDate, Adult = t.Adult, Child = t.Child, Baby = t.Baby, CancelAdult = t.CancelAdult, CancelChild = t.CancelChild, CancelBaby = t.CancelBaby,
                             TourPrice = (decimal?)t.TourPrice, NetPrice = (decimal?)t.NetPrice,
-                            FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler, BirthDate = cu?.BirthDate,
+                            FirstName = cu?.FirstName, LastName = cu?.LastName, Titler = cu?.Titler, BirthDate = cu?.BirthDate, Country = cu?.Country,
                             InShop = sc.InShop, Control = sc.Control, Amount = sc.Amount, ShopAdult = sc.ShopAdult, ShopTeen = sc.ShopTeen, ShopChild = sc.ShopChild, ShopInfant = sc.ShopInfant,
                             TscCurrencyId = sc.CurrencyId, TCurrency = t.Currency ?? 0, Code1 = t.Code1, Code2 = t.Code2, Code3 = t.Code3,
                         };

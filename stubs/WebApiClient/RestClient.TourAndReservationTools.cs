@@ -14,7 +14,7 @@ namespace BelteTix.WebApiClient
         public returnMessage DeleteTourType(int recId) => Del<TourType>(recId);
 
         public returnMessage UpdateGuideType(GuideType row) => Put(row);
-        public returnMessage DeleteGuideType(int recId) => Any<Guide>(Eq("GuideTypeId", recId)) ? Fail("Rehber tipi rehberlerde kullanılıyor") : Del<GuideType>(recId);
+        public returnMessage DeleteGuideType(int recId) => Any<Guide>(Eq("GuideType", recId)) ? Fail("Rehber tipi rehberlerde kullanılıyor") : Del<GuideType>(recId);
 
         public returnMessage UpdateGuide(Guide row) => Put(row);
         public returnMessage DeleteGuide(int recId) => Any<Ticket>(Eq("Guide", recId)) ? Fail("Rehber biletlerde kullanılıyor") : Del<Guide>(recId);

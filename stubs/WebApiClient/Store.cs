@@ -575,7 +575,8 @@ namespace BelteTix.WebApiClient
     }
 
     /// <summary>Every public read/write property is kept, whatever serialization attributes the
-    /// data model carries; members that are not data (delegates, images, controls) are left out.</summary>
+    /// data model carries, but a JsonIgnore one (a second name of a value kept under another);
+    /// members that are not data (delegates, images, controls) are left out.</summary>
     internal sealed class StoreContractResolver : DefaultContractResolver
     {
         protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization)

@@ -20,7 +20,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Fills the generated editor's fields (name, value) and saves.</summary>
-        static void Fill(Form dialog, params (string field, object value)[] values)
+        internal static void Fill(Form dialog, params (string field, object value)[] values)
         {
             foreach (var (field, value) in values)
                 TestSession.Find<BaseEdit>(dialog, field + "Edit").EditValue = value;

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -158,6 +162,31 @@ namespace BelteTix.Tests
             // the currency heading the hotel and its board codes is the agency's, then a row per pax with its prices
             Assert.Equal(new[] { "USD", "USD/AI" }, new[] { ws.Cell("D4").GetString(), ws.Cell("A8").GetString() });
             Assert.Equal(new[] { "2ADL", "100", "120", "1ADL", "80", "96" }, new[] { "A10", "B10", "C10", "A11", "B11", "C11" }.Select(a => ws.Cell(a).GetString()));
+        }
+
+        [Fact]
+        public void TheCataloguesCountryReferencesNameEachCountryAsTheCountryListGaveIt()
+        {
+            var season = Catalogue();
+            int authority = TestSession.Grant("Countries");
+            using (var countries = new Country_List())
+            {
+                countries.Show();
+                Dialogs.Answer(DialogResult.OK, () => countries.newItem.PerformClick(), d => CodeListScreensTests.Fill(d, ("CountryCode", "DE"), ("CountryName", "Almanya"), ("Authority", authority)));
+            }
+
+            // FormatXml (which no item calls) writes the catalogue's references to d:\Deneme.xml, here under the session's folder
+            string cwd = Environment.CurrentDirectory, file = Path.Combine(TestSession.Folder, "d:", "Deneme.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (var f = new ContractCatalogExcel())
+                try
+                {
+                    Environment.CurrentDirectory = TestSession.Folder;
+                    typeof(ContractCatalogExcel).GetMethod("FormatXml", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { new List<int>(), new List<int>(), season.RecId, 0, (short)0 });
+                }
+                finally { Environment.CurrentDirectory = cwd; }
+            var germany = XDocument.Load(file).Descendants("Country").Single(c => (string)c.Element("Code") == "DE");
+            Assert.Equal("Almanya", (string)germany.Element("LatinName"));
         }
     }
 }

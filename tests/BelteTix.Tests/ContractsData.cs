@@ -31,7 +31,7 @@ namespace BelteTix.Tests
         /// <summary>A country, a region and a hotel category stored and put into BelteTixMain's lists.</summary>
         public static (Country country, Region region, HotelCategory category) StoreCodes()
         {
-            var country = new Country { CountryCode = "TR", Name = "Türkiye", CountryName = "Türkiye" };
+            var country = new Country { CountryCode = "TR", CountryName = "Türkiye" };
             country.RecId = BelteTixMain.rClient.UpdateCountry(country).RecId;
             var region = new Region { Code = "ALY", RegionCode = "ALY", RegionName = "Alanya" };
             region.RecId = BelteTixMain.rClient.UpdateRegion(region).RecId;

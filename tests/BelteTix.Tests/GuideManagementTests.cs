@@ -108,6 +108,35 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_guide_type_ticked_lists_only_the_guides_the_guide_list_gave_that_type()
+        {
+            TestSession.Start();
+            foreach (var code in new[] { "TUR", "TRF" })
+                BelteTixMain.rClient.UpdateGuideType(new GuideType { GuidTypeCode = code, GuideTypeRemark = code });
+            BelteTixMain.guideTypeList = BelteTixMain.rClient.GetGuideTypelist();
+            int authority = TestSession.Grant("Guides");
+            using (var guides = new GuideList())
+            {
+                guides.Show();
+                foreach (var (code, name, type) in new[] { ("AY", "Ayşe", "TUR"), ("MH", "Mehmet", "TRF") })
+                    Dialogs.Answer(DialogResult.OK, () => guides.newItem.PerformClick(), d => CodeListScreensTests.Fill(d,
+                        ("GuideCode", code), ("GuideName", name), ("GuideType", BelteTixMain.guideTypeList.Single(t => t.GuidTypeCode == type).RecId), ("Authority", authority)));
+            }
+            var ayse = BelteTixMain.guideList.Single(g => g.GuideCode == "AY");
+
+            using (var f = Open())
+            {
+                // the guide type popup: TUR ticked, OK
+                TestSession.Find<PopupContainerEdit>(f, "pce_GuideType").ShowPopup();
+                var types = TestSession.Field<GridControl>(f, "gc_GuideType");
+                GridUser.Tick(types, GridUser.Row(types, "Kod", "TUR"), "Sec");
+                TestSession.Field<SimpleButton>(f, "sb_GuideTypeOK").PerformClick();
+                TestSession.Find<SimpleButton>(f, "sb_Get").PerformClick();
+                Assert.Equal(new[] { ayse.RecId }, Rows<GuideOperationModel>(f, "gc_GuideOp").Select(o => o.GuideId).Distinct());
+            }
+        }
+
+        [Fact]
         public void A_period_shorter_than_three_days_is_refused()
         {
             TestSession.Start();

@@ -257,5 +257,38 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { board.RecId }, BelteTixMain.rClient.GetStopSale(stored.RecId).StopSaleBoards.Select(b => b.BoardId).ToArray());
             }
         }
-    }
+    
+        [Fact]
+        public void The_stop_sale_file_of_an_operator_names_its_sheets_by_the_company_title_entered_on_the_company_list()
+        {
+            TestSession.Start();
+            int authority = TestSession.Grant("StopSale");
+            using (var companies = new CompanyList())
+            {
+                companies.Show();
+                Dialogs.Answer(DialogResult.OK, () => companies.newItem.PerformClick(), d => CodeListScreensTests.Fill(d, ("CompanyCode", "BLT"), ("Name", "Belte"), ("Title2", "BELTE")));
+            }
+            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", SendStopSaleMail = true, OperatorEmails = new List<OperatorEmail> { new OperatorEmail { Email = "stop@tui.de", State = State.Added } } };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+            BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
+            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" } };
+            var stop = StopSale(7, op.RecId, authority);
+            stop.SaveDate = DateTime.Now;
+            BelteTixMain.rClient.UpdateStopSale(stop);
+
+            using (var list = Open())
+            {
+                TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick();
+                // the mail popup: no mail sent, the file kept
+                Field<BarButtonItem>(list, "barButtonItem6").PerformClick();
+                Field<CheckEdit>(list, "chkStopMail").Checked = true;
+                Assert.Equal(new[] { "Ekrandaki Kayıtlar Gönderilecek Onaylıyor Musunuz?" }, Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(list, "simpleButton32").PerformClick()));
+            }
+            var file = Directory.GetFiles(TestSession.Folder, "BELTE Stop Sale List*_TUI.xls").Single();
+            // saved as an xlsx workbook under the .xls name the list gives it
+            using (var stream = File.OpenRead(file))
+            using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+                Assert.Contains("BELTE STOP SALE LIST", book.Worksheets.Select(w => w.Name.Trim()));
+        }
+}
 }

@@ -554,5 +554,52 @@ namespace BelteTix.Tests
                 Assert.Equal(("NO", "Voucher BulunamadıX-1"), (list.Single().Statu, list.Single().error));
             }
         }
+
+        /// <summary>A Prime sheet (type 31): a row a voucher of one guest at our hotel's codes (SEA, DBL, AI), its
+        /// operator by the name in column 7 that the cross records map.</summary>
+        static string PrimeFile(params (string Voucher, string Operator)[] vouchers)
+        {
+            var file = Path.Combine(TestSession.Folder, "prime.xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.AddWorksheet("Sayfa1");
+                for (int row = 1; row <= vouchers.Length; row++)
+                    foreach (var (column, value) in new (int, object)[] { (1, "Yeni"), (4, "Mrs"), (5, "Anna Schmidt"), (7, vouchers[row - 1].Operator), (9, vouchers[row - 1].Voucher),
+                        (10, "HOTEL"), (11, 1), (12, new DateTime(2025, 7, 1)), (13, new DateTime(2025, 7, 8)), (18, "DBL"), (24, "AI"), (26, "Hayır"), (28, "Hayır"), (38, "Ok"), (53, 35), (66, 1),
+                        (67, new DateTime(2025, 6, 1)), (76, new DateTime(2025, 7, 1)), (77, new DateTime(2025, 7, 8)), (79, "SEA"), (84, new DateTime(2025, 6, 1)) })
+                        sheet.Cell(row, column).Value = ClosedXML.Excel.XLCellValue.FromObject(value);
+                book.SaveAs(file);
+            }
+            return file;
+        }
+
+        [Fact]
+        public void A_Prime_sheets_vouchers_take_their_own_operators_transfer_type_and_the_infant_company()
+        {
+            var op = Setup();
+            Contracts(Crossed(op));
+            var moon = ReportData.Operator("Moon Travel");
+            moon.TransferType = (int)BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", SType = 1 }).RecId;
+            BelteTixMain.rClient.UpdateOperator(moon);
+            var infants = ReportData.Operator("INF");
+            infants.CountryId = 99999912;
+            BelteTixMain.rClient.UpdateOperator(infants);
+            BelteTixMain.rClient.UpdateCrossDefList(new CrossDef { OperatorRecId = op.RecId, CrossOperators = new List<CrossOperator> { new CrossOperator { OperatorText = "SUNNY", OperatorId = op.RecId }, new CrossOperator { OperatorText = "MOON", OperatorId = moon.RecId } } });
+            BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+
+            using (var frm = Open(31, op, PrimeFile(("P-1", "SUNNY"), ("P-2", "MOON"))))
+                Assert.Contains("İşlem Tamamlandı", Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+
+            // each voucher's reservation: its own operator, that operator's transfer type (Sunny has none: the first, TRF), the INF operator as infant company
+            foreach (var (o, transfer) in new[] { (op, BelteTixMain.ServiceType[0].RecId), (moon, moon.TransferType.Value) })
+            {
+                var listed = BelteTixMain.rClient.GetReservations(default, default, default, default, default, default, "", "", true, new List<int> { o.RecId }, 0, false, null).Single();
+                var stored = BelteTixMain.rClient.GetReservationForText(new List<int> { listed.RecId }).Single();
+                var line = stored.ReservationDetails.Single();
+                Assert.Equal((transfer, infants.RecId), ((int)line.TransferType, line.InfCompany.Value));
+                Assert.All(stored.ReservationCustomers, g => Assert.Equal((transfer, transfer), (g.SrcTransferType.Value, g.TrgTransferType.Value)));
+            }
+        }
 }
 }

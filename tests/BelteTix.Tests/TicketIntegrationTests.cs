@@ -77,6 +77,7 @@ namespace BelteTix.Tests
             public Hotel Sun, Sea;
             public Tour Tour;
             public Region Region;
+            public Guide Guide;
         }
 
         /// <summary>The codes the imports resolve: hotels, a region with its sub-region, a tour with its price,
@@ -92,7 +93,7 @@ namespace BelteTix.Tests
             var sub = TourData.SubRegion("ALY", "Alanya");
             s.Tour = TourData.Tour();
             BelteTixMain.rClient.UpdateTourPrice(new TourPrice { Tour = s.Tour.RecId, BeginDate = new DateTime(2025, 1, 1), EndDate = new DateTime(2025, 12, 31), AdultPrice = 40, ChildPrice = 20 });
-            var guide = TourData.Guide("G1", "Ali", g => g.Code = "G1");
+            s.Guide = TourData.Guide("G1", "Ali");
             var eur = new Currency { AmountPara = true };
             eur.RecId = BelteTixMain.rClient.UpdateCurrency(eur).RecId;
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
@@ -171,6 +172,7 @@ namespace BelteTix.Tests
                 Assert.Equal(s.Sun.RecId, ticket.Hotel);
                 Assert.Equal(100, ticket.TourPrice);   // 2 adults x 40 + 1 child x 20
                 Assert.Equal(new DateTime(1900, 1, 1, 8, 30, 0), ticket.TransferTime);
+                Assert.Equal(s.Guide.RecId, ticket.ChiefGuide);   // the guide the row names by code
                 Assert.Equal(new[] { "JANE", "JOHN" }, ticket.TicketCustomers.Select(c => c.Customer1.FirstName).OrderBy(n => n));
 
                 // The service lists the booking again, now as cancelled at the source (its RecId given, Cancel 0).

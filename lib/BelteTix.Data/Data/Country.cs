@@ -6,7 +6,6 @@ namespace BelteTix.Data
         public int RecId { get; set; }
         public string ETDSCode { get; set; }
         public string CountryCode { get; set; }
-        public string Name { get; set; }
         public int Authority { get; set; }
         public int CountryGroup { get; set; }
         public string CountryName { get; set; }

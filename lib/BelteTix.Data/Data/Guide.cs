@@ -1,5 +1,6 @@
 // BelteTix.Data.Guide: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Guide
@@ -13,9 +14,9 @@ namespace BelteTix.Data
         public int Authority { get; set; }
         public int Passive { get; set; }
         public int ChiefGuide { get; set; }
-        public int? GuideTypeId { get; set; }
         public string Phone { get; set; }
-        public string Code { get; set; }
+        /// <summary>The guide's code under the name the ticket import reads: the same value as GuideCode.</summary>
+        [JsonIgnore] public string Code { get => GuideCode; set => GuideCode = value; }
         public string Code3 { get; set; }
         public int? GuideType { get; set; }
         public int? Lojman { get; set; }

@@ -1,6 +1,7 @@
 // BelteTix.Data.Operator: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Operator : NotifyingRecord, StateObject
@@ -14,7 +15,8 @@ namespace BelteTix.Data
         public int Authority { get => authority_; set => Set(ref authority_, value); }
         public int BankId { get => bankId_; set => Set(ref bankId_, value); }
         public string City { get => city_; set => Set(ref city_, value); }
-        public string Code { get => code_; set => Set(ref code_, value); }
+        /// <summary>The operator's code under the name the text integrations read: the same value as OperatorCode.</summary>
+        [JsonIgnore] public string Code { get => OperatorCode; set => OperatorCode = value; }
         public int? Confirme { get => confirme_; set => Set(ref confirme_, value); }
         public int? CountryId { get => countryId_; set => Set(ref countryId_, value); }
         public int? DepartureFlight { get => departureFlight_; set => Set(ref departureFlight_, value); }
@@ -41,7 +43,6 @@ namespace BelteTix.Data
         private int authority_;
         private int bankId_;
         private string city_;
-        private string code_;
         private int? confirme_;
         private int? countryId_;
         private int? departureFlight_;
@@ -61,13 +62,13 @@ namespace BelteTix.Data
         private string tuiOperators_;
         private string webIntegrationAddress_;
         private int? webIntegrationUser_;
-        public int Country { get => country_; set => Set(ref country_, value); }
+        /// <summary>The operator's country under the name the Prime import reads: the same value as CountryId.</summary>
+        [JsonIgnore] public int Country { get => CountryId ?? 0; set => CountryId = value; }
         public string CurCode { get => curCode_; set => Set(ref curCode_, value); }
         public bool Deleted { get => deleted_; set => Set(ref deleted_, value); }
         /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
         public int Id => RecId;
         public int OperatorId { get => operatorId_; set => Set(ref operatorId_, value); }
-        private int country_;
         private string curCode_;
         private bool deleted_;
         private int operatorId_;
@@ -76,6 +77,7 @@ namespace BelteTix.Data
         public int? FormGroupId { get; set; }
         public string Code3 { get; set; }
         public string InitiateCode { get; set; }
-        public string Name { get; set; }
+        /// <summary>The operator's name under the name the transfer change import reads: the same value as OperatorName.</summary>
+        [JsonIgnore] public string Name { get => OperatorName; set => OperatorName = value; }
     }
 }

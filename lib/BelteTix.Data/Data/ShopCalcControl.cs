@@ -26,7 +26,7 @@ namespace BelteTix.Data
         public decimal? CollectAmount { get; set; }
         public DateTime CollectDate { get; set; }
         public int? Control { get; set; }
-        public Country Country { get; set; }
+        public int? Country { get; set; }
         public int CsCurrencyId { get; set; }
         public string CustomerRemark { get; set; }
         public DateTime DeliveryDate { get; set; }

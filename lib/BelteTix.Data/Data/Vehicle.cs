@@ -1,5 +1,6 @@
 // BelteTix.Data.Vehicle: record of the program's own data model, as the screens and the Web API use it.
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Vehicle : NotifyingRecord, StateObject
@@ -34,7 +35,8 @@ namespace BelteTix.Data
         public int? DriverId1 { get; set; }
         public bool UseAtOperation { get; set; }
         public VehicleCompany VehicleCompany { get; set; }
-        public int? VehicleType { get; set; }
+        /// <summary>The vehicle's type under the name the vehicle job import reads: the same value as VehicleTypeId.</summary>
+        [JsonIgnore] public int? VehicleType { get => VehicleTypeId; set => VehicleTypeId = value; }
         public int? Authority { get; set; }
     }
 }
