@@ -32,7 +32,7 @@ namespace BelteTix.WebApiClient
             return RptNames<HotelRoomType>(r => r.RecId, r => string.IsNullOrWhiteSpace(r.Remark) ? RptName(rooms, r.RoomTypeId) : r.Remark);
         }
 
-        static string RptPerson(Customer c) => c == null ? "" : ((c.Title ?? c.Titler ?? "") + " " + (c.FirstName ?? c.Name ?? "") + " " + (c.LastName ?? c.Surname ?? c.SurName ?? "")).Trim();
+        static string RptPerson(Customer c) => c == null ? "" : ((c.Titler ?? "") + " " + (c.FirstName ?? "") + " " + (c.LastName ?? "")).Trim();
 
         /// <summary>The guests of each reservation detail, by the detail's id.</summary>
         Dictionary<int, List<Customer>> RptGuests()
