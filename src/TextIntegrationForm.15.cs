@@ -839,6 +839,7 @@ namespace BelteTix
 						r.KontTipi = i.KontTipi;
 						r.Remark3 = i.ReservationRemark;
 						r.OperatorCode = i.OperatorCode;
+						r.Voucher = i.VoucherNumber;
 					}
 
 					if (recr.Type == 38)

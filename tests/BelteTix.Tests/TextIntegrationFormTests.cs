@@ -634,11 +634,12 @@ namespace BelteTix.Tests
             using (var frm = Open(31, op, PrimeFile(("P-1", "SUNNY"), ("P-2", "MOON"))))
                 Assert.Contains("İşlem Tamamlandı", Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
 
-            // each voucher's reservation: its own operator, that operator's transfer type (Sunny has none: the first, TRF), the INF operator as infant company
-            foreach (var (o, transfer) in new[] { (op, BelteTixMain.ServiceType[0].RecId), (moon, moon.TransferType.Value) })
+            // each voucher's reservation: its voucher, its own operator, that operator's transfer type (Sunny has none: the first, TRF), the INF operator as infant company
+            foreach (var (o, transfer, voucher) in new[] { (op, BelteTixMain.ServiceType[0].RecId, "P-1"), (moon, moon.TransferType.Value, "P-2") })
             {
                 var listed = BelteTixMain.rClient.GetReservations(default, default, default, default, default, default, "", "", true, new List<int> { o.RecId }, 0, false, null).Single();
                 var stored = BelteTixMain.rClient.GetReservationForText(new List<int> { listed.RecId }).Single();
+                Assert.Equal(voucher, stored.Voucher);
                 var line = stored.ReservationDetails.Single();
                 Assert.Equal((transfer, infants.RecId), ((int)line.TransferType, line.InfCompany.Value));
                 Assert.All(stored.ReservationCustomers, g => Assert.Equal((transfer, transfer), (g.SrcTransferType.Value, g.TrgTransferType.Value)));
