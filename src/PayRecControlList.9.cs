@@ -218,9 +218,9 @@ namespace BelteTix
 				var detailIds = importList.GroupBy(g => g.DetailId).Select(s => s.Key).ToList();
 				foreach (var detail in detailIds)
 				{
-					// The invoice controls are fetched once per distinct record id and shared by
-					// every row that has that id.
-					List<InvoiceCalcControl> iccs = BelteTixMain.rClient.GetInvoiceCalcControl(detail);
+					// The invoice controls of the import's side (payrec: 0 buy, 1 sale) are fetched
+					// once per distinct record id and shared by every row that has that id.
+					List<InvoiceCalcControl> iccs = BelteTixMain.rClient.GetInvoiceCalcControl(detail).Where(i => i.BuySale == payrec).ToList();
 					try
 					{
 						var imports = importList.Where(i => i.DetailId == detail).ToList();

@@ -175,14 +175,14 @@ namespace BelteTix.WebApiClient
             var packet = (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(x => (x.BuySale ?? 0) == buySale && (x.PacketId ?? 0) > 0)
                 .Select(x => ById<Packet>(x.PacketId.Value)).FirstOrDefault(x => x != null);
             var invoice = (d.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(l => (l.BuySale ?? 0) == buySale).ToList();
-            var lines = invoice.Select(l => (Kind: l.ServiceType ?? 1, Amount: l.Amount ?? 0, CurrencyId: (l.CurrencyId ?? 0) > 0 ? l.CurrencyId.Value : sideCurrency, Remark: l.Remark, Type: l.SrvTypeId)).ToList();
+            var lines = invoice.Select(l => (Kind: l.ServiceType ?? 1, Amount: l.Amount ?? 0, CurrencyId: (l.CurrencyId ?? 0) > 0 ? l.CurrencyId.Value : sideCurrency, Remark: l.Remark)).ToList();
             if (lines.Count == 0)
-                lines.Add((1, (buySale == 0 ? d.BuyAmount : d.Amount) ?? 0, sideCurrency, null, 0));
+                lines.Add((1, (buySale == 0 ? d.BuyAmount : d.Amount) ?? 0, sideCurrency, null));
             string Code(int currencyId) => ById<Currency>(currencyId)?.CurencyCode?.Trim() ?? "";
             var detailList = lines.Select(l => new ProformaDetail
             {
                 RecId = d.RecId, CurencyCode = Code(l.CurrencyId), Total = l.Amount, Remark = l.Remark ?? d.Remark,
-                ServiceTypeCode = ById<ServiceType>(l.Type)?.Code ?? ProformaKinds.FirstOrDefault(k => k.Kind == l.Kind).Name ?? "",
+                ServiceTypeCode = ProformaKinds.FirstOrDefault(k => k.Kind == l.Kind).Name ?? "",
                 PacketType = l.Kind == 1 ? packet?.PacketType ?? 0 : 0, PacketName = l.Kind == 1 ? packet?.PacketName : null,
                 PayDate = l.Kind == 1 ? packet?.PayDate : null, PayPercent = l.Kind == 1 ? packet?.PayPercent : null,
             }).ToList();

@@ -13,8 +13,8 @@ namespace BelteTix.WebApiClient
         public bool AnyInvoiceMatch(int recId) => Any<InvoiceMatch>(Eq("ResDetailId", recId));
         public returnMessage CancelReservationForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("Status", ResCancelled));
         public returnMessage ChangeTempResStatus(TempReservationRequest req) => SetWhere<TempReservation>(IdIs((long)N(req, "RecId")), ("Status", N(req, "Status")));
-        /// <summary>A warning (ErrorType 1) when a payment is recorded on an invoice line (InvoiceCalcControl.CollectPaymentId) of the reservation detail.</summary>
-        public returnMessage CheckPayRecForDetail(int recId) => Any<InvoiceCalcControl>(Eq("ResDetailId", recId), Where<InvoiceCalcControl>(c => c.CollectPaymentId > 0)) ? Fail("Ödeme kaydı var", 1) : Ok();
+        /// <summary>A warning (ErrorType 1) when a payment (CollectPayment, naming its line by CollectPaymentId) is recorded on an invoice line of the reservation detail.</summary>
+        public returnMessage CheckPayRecForDetail(int recId) => Any<CollectPayment>(In("CollectPaymentId", GetInvoiceCalcControl(recId).Select(c => c.RecId).ToList()), Eq("Deleted", 0)) ? Fail("Ödeme kaydı var", 1) : Ok();
         /// <summary>Removes temporary reservations that repeat an earlier one's voucher and operator.</summary>
         public returnMessage ClearDublicateTempReservation()
         {
@@ -271,7 +271,9 @@ namespace BelteTix.WebApiClient
         /// <summary>The ages of the reservation detail's child guests.</summary>
         public List<byte?> ReservationChildInfo(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => ById<Customer>((long)N(c, "CustomerId"))).Where(c => c != null && N(c, "Age") < 18 && N(c, "Age") > 0).Select(c => (byte?)N(c, "Age")).ToList();
         public InvoiceCalcRow ReservationPrices(InvoiceCalcRow calc, object priceCalcType, bool p3 = false) => PriceReservation(calc, priceCalcType);
-        public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind) => PutAll(payments);
+        /// <summary>Stores the payments (a deleted one removed); one under a temporary (negative) id that its sender marks unchanged
+        /// (Saved, as the Excel payment import, ImportRenlatorExcel, marks each group it has stored before sending the group again) is stored already.</summary>
+        public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind) => PutAll(payments.Where(p => p.RecId >= 0 || p.State != State.Unchanged));
         public void UpdateExportState(List<int> reservationDetailIds) => Edit<ReservationDetail>(IdIn(reservationDetailIds), d => d.ExportState = true);
         /// <summary>Gives the reservation detail its handling fee back.</summary>
         public returnMessage UpdateHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("RemoveHandlingFee", false));

@@ -25,10 +25,8 @@ namespace BelteTix.Tests
         {
             var sun = ContractsData.StoreSunset();
             var s = new Setup { Hotel = sun.Hotel, Season = sun.Season, Board = sun.Board, Room = sun.Room };
-            (sun.Usd.CurrencyId, sun.Hotel.CurrencyId) = (1, 1);
-            BelteTixMain.rClient.UpdateCurrency(sun.Usd);
+            sun.Hotel.CurrencyId = sun.Usd.RecId;
             BelteTixMain.rClient.UpdateHotel(sun.Hotel);
-            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             s.Market = new Market { Code = "DE", Remark = "Almanya" };
             s.Market.RecId = (int)BelteTixMain.rClient.UpdateMarket(s.Market).RecId;

@@ -290,32 +290,65 @@ namespace BelteTix.Tests
             return file;
         }
 
+        static int Stay(Operator op, string voucher) => BelteTixMain.rClient.GetReservationByVoucher(voucher, op.RecId).ReservationDetails.Single().RecId;
+
+        /// <summary>Imports the workbook through the screen's Renlator item and answers the first two rows of
+        /// the sheet it exports (its first four cells each), the exported file removed.</summary>
+        static string[][] Import(PayRecControlList screen, string file)
+        {
+            var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+            Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, "bbi_RenlatorImport").PerformClick(), d => Dialogs.PickFile(d, file));
+            var exported = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
+            try
+            {
+                using (var stream = System.IO.File.OpenRead(exported))
+                using (var book = new ClosedXML.Excel.XLWorkbook(stream))
+                    return new[] { 2, 3 }.Select(r => Enumerable.Range(1, 4).Select(c => book.Worksheet(1).Cell(r, c).GetString()).ToArray()).ToArray();
+            }
+            finally { System.IO.File.Delete(exported); }
+        }
+
         [Fact]
         public void A_Renlator_workbook_with_a_faulty_row_exports_its_faults_and_stores_nothing_and_one_without_a_heading_says_so()
         {
             var op = Store();
             WithScreen(op, (screen, view) =>
             {
-                int Stay(string voucher) => BelteTixMain.rClient.GetReservationByVoucher(voucher, op.RecId).ReservationDetails.Single().RecId;
-                int v100 = Stay("V100"), v200 = Stay("V200");
-                var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
+                int v100 = Stay(op, "V100"), v200 = Stay(op, "V200");
                 var file = RenlatorWorkbook("Renlator", (v100, "RN-1", 300), (v200, "RN-2", 0), (v200, "RN-3", 200));
-                Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, "bbi_RenlatorImport").PerformClick(), d => Dialogs.PickFile(d, file));
-
-                var faults = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
-                using (var stream = System.IO.File.OpenRead(faults))
-                using (var book = new ClosedXML.Excel.XLWorkbook(stream))
-                {
-                    var sheet = book.Worksheet(1);
-                    Assert.Equal(new[] { "3", v200.ToString(), "0", "Tutar sıfır" }, Enumerable.Range(1, 4).Select(c => sheet.Cell(2, c).GetString()));
-                    Assert.True(sheet.Cell(3, 1).IsEmpty());
-                }
-                System.IO.File.Delete(faults);
+                var faults = Import(screen, file);
+                Assert.Equal(new[] { "3", v200.ToString(), "0", "Tutar sıfır" }, faults[0]);
+                Assert.Equal("", faults[1][0]);
                 Assert.All(new[] { "V100", "V200" }, v => Assert.Empty(Paid(Row(view, v).RecId)));
 
                 file = RenlatorWorkbook("", (v100, "RN-4", 300));
                 var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, "bbi_RenlatorImport").PerformClick(), d => Dialogs.PickFile(d, file));
                 Assert.Equal(new[] { "Excel Sayfa1 hücre A1 boş" }, shown);
+            });
+        }
+
+        [Fact]
+        public void A_clean_Renlator_workbook_stores_each_payment_once_on_its_stays_line_of_the_side_and_the_list_shows_them()
+        {
+            var op = Store();
+            // A stay priced on both sides, its lines stored as the price dialog stores them (buy first).
+            ReportData.Reservation(op, ReportData.Hotel("Side Star"), "V300", new DateTime(2025, 7, 2), 7, 2, more: d => d.InvoiceCalcControls = new List<InvoiceCalcControl>
+            {
+                new InvoiceCalcControl { BuySale = 0, ServiceType = 1, RoundTrip = 0, Amount = 400, CurrencyId = eur.RecId, CurrencyAmount = 29, LocalAmount = 400 * 29 },
+                new InvoiceCalcControl { BuySale = 1, ServiceType = 1, RoundTrip = 0, Amount = 600, CurrencyId = eur.RecId, CurrencyAmount = 31, LocalAmount = 600 * 31 },
+            });
+            WithScreen(op, (screen, view) =>
+            {
+                int v300 = Stay(op, "V300");
+                var saved = Import(screen, RenlatorWorkbook("Renlator", (v300, "RN-1", 300), (v300, "RN-2", 200)));
+                Assert.Equal(new[] { new[] { "", "RN-1", v300.ToString(), "" }, new[] { "", "RN-2", v300.ToString(), "" } }, saved);
+
+                var paid = Paid(Row(view, "V300").RecId).OrderBy(p => p.DocumentNo).ToList();
+                Assert.Equal(new[] { ("RN-1", 300d, 9300d), ("RN-2", 200d, 6200d) }, paid.Select(p => (p.DocumentNo, p.Amount, p.LocalAmount ?? 0)));
+                Assert.All(paid, p => Assert.Equal((eur.RecId, 1, new DateTime(2025, 7, 3)), (p.CurrencyId, (int)p.CollPayType, p.DocumentDate)));
+                Assert.Empty(Paid(BelteTixMain.rClient.GetInvoiceCalcControl(v300).Single(c => c.BuySale == 0).RecId));
+                Field<SimpleButton>(screen, "simpleButton3").PerformClick();
+                Assert.Equal((500d, 0d), (Row(view, "V300").MAmount, Row(view, "V100").MAmount));
             });
         }
 

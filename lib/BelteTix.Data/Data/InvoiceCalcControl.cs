@@ -1,5 +1,6 @@
 // BelteTix.Data.InvoiceCalcControl: record of the program's own data model, as the screens and the Web API use it.
 using System;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class InvoiceCalcControl : StateObject
@@ -30,10 +31,12 @@ namespace BelteTix.Data
         public int? ResDetailId { get; set; }
         public int? RoundTrip { get; set; }
         public byte? ServiceType { get; set; }
-        public int SrvRoundTrip { get; set; }
-        public int SrvTypeId { get; set; }
+        /// <summary>The line's direction and service kind under the names the Excel payment import (ImportRenlatorExcel) reads: RoundTrip and ServiceType.</summary>
+        [JsonIgnore] public int SrvRoundTrip => RoundTrip ?? 0;
+        [JsonIgnore] public int SrvTypeId => ServiceType ?? 0;
         public State State { get; set; }
-        public int CollectPaymentId { get; set; }
-        public double? SrvRate { get; set; }
+        /// <summary>The line's key, which its payments name (CollectPayment.CollectPaymentId), and its rate (CurrencyAmount), under the names the Excel payment import (ImportRenlatorExcel) reads.</summary>
+        [JsonIgnore] public int CollectPaymentId => RecId;
+        [JsonIgnore] public double? SrvRate => CurrencyAmount;
     }
 }
