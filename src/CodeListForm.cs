@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,6 +72,8 @@ namespace BelteTix
             int index = 0;
             foreach (var f in this.fields)
             {
+                // a picture is shown on the editor, not in the list
+                if (typeof(T).GetProperty(f.Name)?.PropertyType == typeof(byte[])) continue;
                 var column = new GridColumn { FieldName = f.Name, Caption = f.Caption, Visible = true, VisibleIndex = index++ };
                 if (f.LookupSource != null)
                 {
@@ -224,8 +227,9 @@ namespace BelteTix
         internal string FormName => formName;
     }
 
-    /// <summary>The editor of one record of a code list: one editor per field, the authority among the
-    /// user's authorities of the screen on a new record, Save and Cancel. Viewing shows it read-only.</summary>
+    /// <summary>The editor of one record of a code list: one editor per field (a picture with a button that
+    /// chooses its image file), the authority among the user's authorities of the screen on a new record,
+    /// Save and Cancel. Viewing shows it read-only.</summary>
     public class CodeEditForm<T> : XtraForm where T : class, new()
     {
         readonly CodeListForm<T> list;
@@ -258,6 +262,20 @@ namespace BelteTix
                 Controls.Add(new LabelControl { Text = f.Caption, Location = new Point(12, y + 3) });
                 Controls.Add(editor);
                 editors[f.Name] = editor;
+                if (editor is PictureEdit picture)
+                {
+                    // the picture is chosen from an image file; the file's bytes are its value
+                    picture.Height = 100;
+                    var choose = new SimpleButton { Name = f.Name + "Choose", Text = f.Caption + " Seç", Location = new Point(12, y + 25), Width = 90, Enabled = action != islemTipi.Izleme };
+                    choose.Click += (s, e) =>
+                    {
+                        using (var dialog = new OpenFileDialog { Filter = "Resim Dosyaları|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff" })
+                            if (dialog.ShowDialog() == DialogResult.OK)
+                                picture.EditValue = File.ReadAllBytes(dialog.FileName);
+                    };
+                    Controls.Add(choose);
+                    y += 80;
+                }
                 y += 30;
             }
             saveButton.Location = new Point(200, y + 8);
@@ -282,6 +300,7 @@ namespace BelteTix
                 lookup.Properties.DisplayMember = f.DisplayMember;
                 return lookup;
             }
+            if (type == typeof(byte[])) return new PictureEdit();
             if (type == typeof(bool)) return new CheckEdit { Text = "" };
             if (type == typeof(DateTime)) return new DateEdit();
             if (type == typeof(int) || type == typeof(short) || type == typeof(byte) || type == typeof(decimal) || type == typeof(double)) return new CalcEdit();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTix.Data;
@@ -20,6 +21,49 @@ namespace BelteTix.Tests
         public void The_voucher_of_the_focused_booking_prints_its_voucher_and_dates()
         {
             ReportScreen.Start();
+            var report = Printed();
+
+            Assert.IsType<_041_OnlyTransferVoucher>(report);
+            var booking = Assert.Single(((IList)report.DataSource).Cast<OnlyTransfer>());
+            Assert.Equal("TR1", booking.Voucher);
+            Assert.Equal(new[] { "Voucher :", "TR1" }, ReportScreen.Line(report, "Voucher :"));
+            Assert.Equal(new[] { "Tarih :", "01.07.2031", "08.07.2031" }, ReportScreen.Line(report, "Tarih :"));
+            Assert.Equal(new[] { "Operatör :", "TUI" }, ReportScreen.Line(report, "Operatör :"));
+        }
+
+        [Fact]
+        public void A_company_made_on_the_company_list_with_a_logo_heads_the_voucher_with_its_title_address_and_phone()
+        {
+            ReportScreen.Start();
+            var logo = Path.Combine(TestSession.Folder, "logo.png");
+            using (var image = new System.Drawing.Bitmap(4, 4)) image.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            object[] reopened = null;
+            using (var companies = new CompanyList())
+            {
+                companies.Show();
+                // the logo editor takes the picture file's bytes, as its button leaves them; Mono's file dialog is not driven here:
+                // closed or moved on at once from a folder it lists with pictures, its thumbnail thread hangs or aborts Mono
+                Dialogs.Answer(DialogResult.OK, () => companies.newItem.PerformClick(), d => CodeListScreensTests.Fill(d, ("CompanyCode", "BLT"), ("Name", "Belte"),
+                    ("CompanyLogo", File.ReadAllBytes(logo)), ("Title1", "Belte Turizm"), ("Adress", "Lara Cad. 5"), ("Address1", "Antalya"), ("Tel1", "0242 111 22 33"), ("TaxNo", "1234567890")));
+                Dialogs.Answer(DialogResult.OK, () => companies.editItem.PerformClick(), d =>
+                {
+                    reopened = new[] { "Title1", "Adress", "Tel1", "TaxNo", "CompanyLogo" }.Select(n => Find<BaseEdit>(d, n + "Edit").EditValue)
+                        .Append(Find<PictureEdit>(d, "CompanyLogoEdit").Image?.Width).ToArray();
+                    d.Close();
+                });
+            }
+            Assert.Equal(new object[] { "Belte Turizm", "Lara Cad. 5", "0242 111 22 33", "1234567890", File.ReadAllBytes(logo), 4 }, reopened);
+
+            var report = Printed();
+            Assert.NotNull(ReportScreen.Field<DevExpress.XtraReports.UI.XRPictureBox>(report, "xrPictureBox1").Image);
+            Assert.Equal(new[] { "Unvan:", "Belte Turizm" }, ReportScreen.Line(report, "Unvan:"));
+            Assert.Equal("Lara Cad. 5 Antalya", ReportScreen.Line(report, "Adres:")[1].Trim());
+            Assert.Equal("0242 111 22 33", ReportScreen.Line(report, "Telefon:")[1].Trim());
+        }
+
+        /// <summary>The voucher of a TUI booking TR1 (1-8 July 2031) made and printed from the only-transfer list.</summary>
+        static DevExpress.XtraReports.UI.XtraReport Printed()
+        {
             var tui = ReportData.Operator("TUI");
             using (var list = OnlyTransfersListTests.Open())
             {
@@ -32,13 +76,7 @@ namespace BelteTix.Tests
                     try { report = ReportScreen.Previewed(() => ReportScreen.Field<SimpleButton>(d, "previewButton").PerformClick()); }
                     finally { d.Close(); }
                 });
-
-                Assert.IsType<_041_OnlyTransferVoucher>(report);
-                var booking = Assert.Single(((IList)report.DataSource).Cast<OnlyTransfer>());
-                Assert.Equal("TR1", booking.Voucher);
-                Assert.Equal(new[] { "Voucher :", "TR1" }, ReportScreen.Line(report, "Voucher :"));
-                Assert.Equal(new[] { "Tarih :", "01.07.2031", "08.07.2031" }, ReportScreen.Line(report, "Tarih :"));
-                Assert.Equal(new[] { "Operatör :", "TUI" }, ReportScreen.Line(report, "Operatör :"));
+                return report;
             }
         }
     }
