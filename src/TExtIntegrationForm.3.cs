@@ -479,11 +479,13 @@ namespace BelteTix
 
         void WriteText(string value)
         {
-            // Log files are kept in a fixed folder on drive C, which is created on first use.
-            // CreateDirectory already does nothing if the folder exists.
-            if (!Directory.Exists(@"C:\RenlatorImportFiles"))
+            // Log files are kept in a fixed folder on drive C, which is created on first use, as the
+            // file write below resolves it (under Mono, C:/RenlatorImportFiles in the working
+            // directory). CreateDirectory already does nothing if the folder exists.
+            string folder = Path.GetDirectoryName(string.Format(@"C:\RenlatorImportFiles\{0}.txt", TextAdi).Replace('\\', Path.DirectorySeparatorChar));
+            if (!Directory.Exists(folder))
             {
-                Directory.CreateDirectory(@"C:\RenlatorImportFiles");
+                Directory.CreateDirectory(folder);
             }
 
             // Appends to a file named after TextAdi and creates it if it is missing. The file is

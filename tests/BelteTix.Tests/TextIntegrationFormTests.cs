@@ -525,6 +525,21 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Aktar_checks_an_Atcore_files_bookings_against_our_codes_and_stores_them()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            var file = Path.Combine(TestSession.Folder, "atcore.json");
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationDto> { Booked("A-1", op), Booked("A-2", op) }));
+            using (var frm = Open(14, op, file))
+                Assert.Equal(new[] { "İşlem Tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+            var stored = BelteTixMain.rClient.GetVoucherForOperator(new List<string> { "A-1", "A-2" }, op.RecId);
+            Assert.Equal(2, stored.Count);
+            foreach (var reservation in BelteTixMain.rClient.GetReservationForText(stored.Select(v => v.RecId).ToList()))
+                Assert.Equal((c.Hotel.RecId, c.Room.RecId, c.Board.RecId, 2), (reservation.ReservationDetails.Single().HotelId.Value, reservation.ReservationDetails.Single().RoomTypeId.Value, reservation.ReservationDetails.Single().BoardId.Value, reservation.ReservationCustomers.Count));
+        }
+
+        [Fact]
         public void An_SLR_files_guest_rows_are_listed_as_their_room_and_a_wrong_title_stops_the_list()
         {
             var op = Setup();
@@ -617,6 +632,27 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_Prime_voucher_the_service_refuses_is_a_line_of_the_log()
+        {
+            var op = Setup();
+            var c = Crossed(op);
+            Contracts(c);
+            // the operator's earlier reservation of the voucher, cancelled: the service takes no other of it
+            ReportData.Reservation(op, c.Hotel, "P-1", new DateTime(2025, 7, 1), 7, 1, more: d => d.Status = 2);
+            string cwd = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = TestSession.Folder;
+                using (var frm = Open(31, op, PrimeFile(("P-1", "SUNNY"))))
+                    Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick());
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+            // the log, in C:\RenlatorImportFiles as Mono resolves it: under the working directory
+            var log = Directory.GetFiles(Path.Combine(TestSession.Folder, "C:", "RenlatorImportFiles")).SelectMany(File.ReadAllLines);
+            Assert.Contains("P-1,Bu voucher başka bir rezervasyonda var", log);
+        }
+
+        [Fact]
         public void A_Prime_sheets_vouchers_take_their_own_operators_transfer_type_and_the_infant_company()
         {
             var op = Setup();
@@ -632,7 +668,10 @@ namespace BelteTix.Tests
             BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
 
             using (var frm = Open(31, op, PrimeFile(("P-1", "SUNNY"), ("P-2", "MOON"))))
+            {
                 Assert.Contains("İşlem Tamamlandı", Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+                Assert.Empty(frm.Controls.Find("ExportGridControl", true)); // no voucher reported as not stored
+            }
 
             // each voucher's reservation: its voucher, its own operator, that operator's transfer type (Sunny has none: the first, TRF), the INF operator as infant company
             foreach (var (o, transfer, voucher) in new[] { (op, BelteTixMain.ServiceType[0].RecId, "P-1"), (moon, moon.TransferType.Value, "P-2") })

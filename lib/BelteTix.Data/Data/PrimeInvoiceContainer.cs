@@ -4,8 +4,8 @@ namespace BelteTix.Data
 {
     public class PrimeInvoiceContainer
     {
-        public List<CollectPayment> Collects { get; set; }
-        public List<InvoiceMatch> Matches { get; set; }
+        public List<CollectPayment> Collects { get; set; } = new List<CollectPayment>();
+        public List<InvoiceMatch> Matches { get; set; } = new List<InvoiceMatch>();
         public int ResId { get; set; }
     }
 }

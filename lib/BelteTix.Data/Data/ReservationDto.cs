@@ -6,7 +6,7 @@ namespace BelteTix.Data
     {
         public List<ReservationDetailDto> Rooms { get; set; }
         public string Voucher { get; set; }
-        public List<ReservationCustomerDto> Customers { get; set; }
+        public List<ReservationCustomerDto> Customers { get; set; } = new List<ReservationCustomerDto>();
         public bool IsIntegreted { get; set; }
         public int Status { get; set; }
     }
