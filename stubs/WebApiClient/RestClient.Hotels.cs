@@ -416,7 +416,12 @@ namespace BelteTix.WebApiClient
         public void UpdateSpoNumber(int operatorId, string spoTrackingNumber) => Edit<Operator>(IdIs(operatorId), o => Set(o, "SpoTrackingNumber", spoTrackingNumber));
         public returnMessage updateSpoPeriod(PacketPeriod period) => Put(period);
         public void updateSpoRoomTypeAsync(updateSpoRoomTypeRequest r, Action<List<PacketSpoRoomType>> callback) => Async(() => SaveSpoRoomTypes(r), callback);
-        public returnMessage UpdateStopSale(ResStopSale model) => Put(model);
+        /// <summary>Stores the stop sale, stamped with the time it is stored at (SaveDate) where it brings none.</summary>
+        public returnMessage UpdateStopSale(ResStopSale model)
+        {
+            model.SaveDate = model.SaveDate ?? DateTime.Now;
+            return Put(model);
+        }
         /// <summary>Stores the stop sale that the reservation request asks for on its hotel, rooms and dates.</summary>
         public returnMessage UpdateStopSaleRoom(ReservationStopSaleRequest r) => Put(Copy<ResStopSale>(r));
         public returnMessage UpdateStopSaleSalableRoom(StopSaleSalableRoom ssr) => Put(ssr);
@@ -529,10 +534,10 @@ namespace BelteTix.WebApiClient
                         return new List<ContractRemarkId> { Copy<ContractRemarkId>(c) };
                     return boards.Select(b => { var row = Copy<ContractRemarkId>(c); row.BoardId = b.BoardId.Value; row.BoardCostId = b.RecId; row.BoardCode = ById<Board>(b.BoardId.Value)?.Code; return row; }).ToList();
                 }).ToList();
-        /// <summary>The stays (not cancelled) of the hotels, rooms and pax in the dates, sold in the sale dates: one row a night
+        /// <summary>The stays (not cancelled) of the hotels, rooms, pax and operators in the dates, sold in the sale dates: one row a night
         /// (DefaultDate, check-in to the night before check-out) with its reservation's operator.</summary>
         public List<ForeCastObject> GetForeCastReport(DateTime begin, DateTime end, List<int?> operatorIds, List<int?> hotelRoomTypeIds, List<byte?> adults, List<int?> hotelIds, List<int?> contractIds, bool withOptions, List<int> countries, List<int> cities, DateTime saleBegin, DateTime saleEnd, int option)
-            => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd), Not(Eq("Status", ResCancelled)))
+            => Rows<ReservationDetail>(In("HotelId", hotelIds), In("RoomTypeId", hotelRoomTypeIds), In("Adult", adults), DetailOperatorIn(operatorIds?.Select(o => o ?? 0)), Period("CheckinDate", "CheckOutDate", begin, end), Dates("SaleDate", saleBegin, saleEnd), Not(Eq("Status", ResCancelled)))
                 .SelectMany(d => Enumerable.Range(0, RptNights(d)).Select(night =>
                 {
                     var row = Copy<ForeCastObject>(d);
@@ -540,22 +545,25 @@ namespace BelteTix.WebApiClient
                     row.OperatorId = ById<Reservation>(d.ReservationId ?? 0)?.OperatorId ?? 0;
                     return row;
                 })).ToList();
-        /// <summary>The buy contracts of the hotel (sub and main region; 0 = any; the model keeps no hotel group membership) and season in the dates:
-        /// per contract its accommodations, operators (named and as codes), quota and guaranteed rooms.</summary>
+        /// <summary>The buy contracts of the hotel (sub and main region; 0 = any; the model keeps no hotel group membership) and season in the dates
+        /// that name one of the operators asked (forms; none asks for all): per contract and quota period in the dates (the contract's stay where it has none)
+        /// its accommodations, operators (those asked, named and as codes), the period's quota and guaranteed rooms.</summary>
         public List<ForeCastInfo> GetForeCasts(DateTime begin, DateTime end, int hotelGroupId, int hotelId, List<int> forms, int subRegionId, int mainRegionId, int seasonId)
             => Rows<Contract>(Opt("HotelId", hotelId), Eq("BuySale", 0), Opt("SeasonId", seasonId), Period("BeginDate", "EndDate", begin, end),
                     HotelInRegions(subRegionId > 0 ? new List<int> { subRegionId } : null, null, mainRegionId > 0 ? new List<int> { mainRegionId } : null))
-                .Select(c =>
+                .SelectMany(c =>
                 {
-                    var ops = Rows<ContractOperatorList>(Eq("ContractId", c.RecId)).Select(o => ById<Operator>(o.OperatorId ?? 0)).Where(o => o != null).ToList();
-                    return new ForeCastInfo
+                    var ops = Rows<ContractOperatorList>(Eq("ContractId", c.RecId)).Select(o => ById<Operator>(o.OperatorId ?? 0)).Where(o => o != null && (forms == null || forms.Count == 0 || forms.Contains(o.RecId))).ToList();
+                    if (forms?.Count > 0 && ops.Count == 0) return new List<ForeCastInfo>();
+                    var quotas = Rows<ContractQuota>(Eq("ContractId", c.RecId), Period("BeginDate", "EndDate", begin, end));
+                    return (quotas.Count > 0 ? quotas : new List<ContractQuota> { new ContractQuota { RecId = c.RecId, BeginDate = c.StayDateBegin, EndDate = c.StayDateEnd } }).Select(q => new ForeCastInfo
                     {
-                        RecId = c.RecId, ContractId = c.RecId, HotelID = c.HotelId ?? 0, Contract = c.Remark, BeginDate = c.StayDateBegin ?? begin, EndDate = c.StayDateEnd ?? end,
+                        RecId = q.RecId, ContractId = c.RecId, HotelID = c.HotelId ?? 0, Contract = c.Remark, BeginDate = q.BeginDate ?? begin, EndDate = q.EndDate ?? end,
                         Accommodations = Rows<ContractRoomType>(Eq("ContractId", c.RecId)).SelectMany(r => (r.AccommodationTypes ?? new List<AccommodationType>())
                             .Select(a => new ForeCastRoom { HotelRoomTypeId = r.HotelRoomTypeId, Adult = (byte)a.Adult })).ToList(),
                         Operators = ops.Select(o => new ForeCastOperator { OperatorId = o.RecId }).ToList(), Operator = string.Join(",", ops.Select(o => o.OperatorCode)),
-                        Quota = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Quota ?? 0), Guaranty = Rows<ContractQuota>(Eq("ContractId", c.RecId)).Sum(q => q.Guaranty), QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
-                    };
+                        Quota = q.Quota ?? 0, Guaranty = q.Guaranty, QuotaContracts = c.QuotaContractId > 0 ? new List<int> { c.QuotaContractId } : new List<int>(),
+                    });
                 }).ToList();
         /// <summary>The contract's season prices for the hotel, as hotel price rows.</summary>
         public List<HotelPriceLight> GetSeasonPriceOnMongo(HotelPriceParameter p) => PricesOfContract(p.ContractId).Select(x => Copy<HotelPriceLight>(x)).ToList();

@@ -119,8 +119,8 @@ namespace BelteTix.WebApiClient
         public List<InvoiceCalcRow> GetReservationChangeList(ReservationChangeRequest r) => Rows<ReservationDetail>(ChangeFilters(r)).Select(ChangeRow).ToList();
         /// <summary>A reservation line as the bulk change lists it: with its reservation's voucher and operator, by which the screen holds it,
         /// its hotel room (HotelRoomTypeId, the line's RoomTypeId) and that room's room type (RoomTypeId), as the screen reads them,
-        /// its sale amount (as the reservation list's price rows carry it), its hotel confirmation (HtConfirme), its buy contract (BuyInvContractId, where the
-        /// change stores it back) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
+        /// its sale amount (as the reservation list's price rows carry it), its hotel confirmation (HtConfirme), its buy and sale contracts (BuyInvContractId and SaleInvContractId, where the
+        /// change stores them back) and the invoice locks of its hotel lines (ServiceType 1, BuySale 0 buy, 1 sale)
         /// and the child rule (ChildCalc) of its buy and sale contracts.</summary>
         InvoiceCalcRow ChangeRow(ReservationDetail d)
         {
@@ -130,6 +130,7 @@ namespace BelteTix.WebApiClient
             row.SaleAmount = d.Amount;
             row.HotelConfirme = (byte)(d.HtConfirme ?? 0);
             row.BuyContractId = d.BuyInvContractId ?? 0;
+            row.SaleContractId = d.SaleInvContractId ?? 0;
             (row.BuyLock, row.SaleLock) = HotelLineLocks(d.RecId);
             row.BuyContractChild = ById<Contract>(d.BuyInvContractId ?? 0)?.ChildCalc ?? 0;
             row.SaleContractChild = ById<Contract>(d.SaleInvContractId ?? 0)?.ChildCalc ?? 0;
@@ -514,7 +515,7 @@ namespace BelteTix.WebApiClient
         /// <summary>The stored reservation of the tour operator's text file (by id, or by file).</summary>
         /// <summary>The reservation details that the report filters ask for.</summary>
         /// <summary>The stay row with its hotel's name and category (Star), its reservation's operator name and voucher,
-        /// its nights, room type and board, its kind (Tip) and its hotel confirmation (Confirme) by name.</summary>
+        /// its nights, room type and board (code and name), its kind (Tip) and its hotel confirmation (Confirme) by name.</summary>
         HotelIncome Named(HotelIncome row, ReservationDetail d)
         {
             row.Tip = StayKind(d);
@@ -524,7 +525,8 @@ namespace BelteTix.WebApiClient
             row.Star = ById<HotelCategory>(hotel?.HotelCategoryId ?? 0)?.Code;
             row.StayDay = RptNights(d);
             row.RoomType = ById<RoomType>(ById<HotelRoomType>(d.RoomTypeId ?? 0)?.RoomTypeId ?? 0);
-            row.BoardCode = ById<Board>(d.BoardId ?? 0)?.Code;
+            var board = ById<Board>(d.BoardId ?? 0);
+            (row.BoardCode, row.BoardName) = (board?.Code, board?.Remark);
             var reservation = ById<Reservation>(d.ReservationId ?? 0);
             row.OperatorName = ById<Operator>(reservation?.OperatorId ?? 0)?.OperatorName;
             row.Voucher = row.Voucher ?? reservation?.Voucher;

@@ -129,11 +129,17 @@ namespace BelteTix.WebApiClient
         public List<SubRegion> GetSubRegionlist() => All<SubRegion>();
         public List<Translation> GetTranslations() => All<Translation>();
         public List<CrossDef> GetTransportCrossDefList() => new List<CrossDef> { CrossDefOf(0, TransportCross) };
-        public User GetUser(int recId) => ById<User>(recId);
-        public User getUserByCode(string userCode) => Row<User>(Eq("UserCode", userCode));
+        public User GetUser(int recId) => WithGroup(ById<User>(recId));
+        public User getUserByCode(string userCode) => WithGroup(Row<User>(Eq("UserCode", userCode)));
+        /// <summary>The user with its group (UserGroup1) as the group's rights screen stores it, not the copy saved with the user.</summary>
+        User WithGroup(User user)
+        {
+            if (user != null) user.UserGroup1 = ById<UserGroup>(user.UserGroupId ?? 0) ?? user.UserGroup1;
+            return user;
+        }
         public List<UserGroup> GetUserGroupList() => All<UserGroup>();
         public List<Language> GetUserLanguages() => All<Language>();
-        public List<User> GetUserlist() => All<User>();
+        public List<User> GetUserlist() => All<User>().Select(WithGroup).ToList();
         public List<WebUser> GetWebUserlist() => All<WebUser>();
         /// <summary>ErrorType 1 when rows of other kinds point at the record (a form's main record).</summary>
         public returnMessage IsUsedAnyWhere(string formName, int recId) => UsedAnywhere(formName, recId);

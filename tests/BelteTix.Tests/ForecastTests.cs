@@ -53,18 +53,17 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_contract_quota_is_shown_on_every_day_of_its_stay()
+        public void Each_quota_period_of_a_contract_is_shown_on_the_days_of_its_period()
         {
-            var hotel = StoreHotelWithQuota().Hotel;
+            var hotel = StoreHotelWithQuota(s => { s.Contract.StayDateEnd = new DateTime(2025, 7, 31);
+                s.Contract.ContractQuotas.Add(new ContractQuota { BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 31), Quota = 6 }); }).Hotel;
 
-            var table = Run(hotel, new DateTime(2025, 6, 29), new DateTime(2025, 7, 2));
+            var table = Run(hotel, new DateTime(2025, 6, 29), new DateTime(2025, 8, 1));
 
             Assert.NotNull(table);
             var quota = table.Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["RowType"]) == 0);
             Assert.Equal("DNZ", quota["Code"]);
-            Assert.Equal(10, quota["Date2906"]);
-            Assert.Equal(10, quota["Date3006"]);
-            Assert.Equal(0, quota["Date0107"]);
+            Assert.Equal(new object[] { 10, 10, 6, 6, 0 }, new[] { "Date2906", "Date3006", "Date0107", "Date3107", "Date0108" }.Select(c => quota[c]));
         }
 
         [Fact]

@@ -216,6 +216,41 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_user_made_before_its_groups_rights_were_set_sees_the_groups_screens()
+        {
+            var main = Open();
+            try
+            {
+                using (var groups = new UserGroupList()) { groups.Show(); Dialogs.Answer(DialogResult.OK, groups.newItem.PerformClick, d => CodeListScreensTests.Fill(d, ("Name", "Rezervasyon"))); }
+                int group = BelteTixMain.UserGroupList.Single().RecId;
+                using (var users = new UserList())
+                {
+                    users.Show();
+                    Dialogs.Answer(DialogResult.OK, users.newItem.PerformClick, d => CodeListScreensTests.Fill(d, ("UserCode", "ali"), ("UserName", "Ali"), ("Password", "ali1"), ("UserGroupId", group), ("UseGroupRight", 1)));
+                }
+                using (var rights = new UserGroupRights { frm = main })
+                {
+                    rights.Show();
+                    rights.subjectLookUpEdit.EditValue = group;
+                    rights.formRights.Single(r => r.FormName == "Reservations").Allowed = true;
+                    Dialogs.Answer(DialogResult.OK, rights.saveButton.PerformClick);
+                }
+
+                // Logout, and the new user logs in.
+                new Card<Login>(login =>
+                {
+                    TestSession.Find<DevExpress.XtraEditors.TextEdit>(login, "userCodeTextEdit").Text = "ali";
+                    TestSession.Find<DevExpress.XtraEditors.TextEdit>(login, "passwordTextEdit").Text = "ali1";
+                    TestSession.Find<DevExpress.XtraEditors.SimpleButton>(login, "okButton").PerformClick();
+                }).Answer(DialogResult.OK, Item(main, "barButtonItem114").PerformClick);
+                Assert.Equal("ali", BelteTixMain.bizimUser.UserCode);
+                Assert.NotEqual(BarItemVisibility.Never, Item(main, "barButtonItem35").Visibility); // Reservations
+                Assert.Equal(BarItemVisibility.Never, Item(main, "barButtonItem32").Visibility); // PriceSearch
+            }
+            finally { Dialogs.Answer(DialogResult.Yes, main.Close); }
+        }
+
+        [Fact]
         public void A_logout_whose_login_is_cancelled_closes_the_window()
         {
             var main = Open();

@@ -294,9 +294,7 @@ namespace BelteTix.Tests
             op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
             BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
             BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" } };
-            var stop = StopSale(7, op.RecId, authority);
-            stop.SaveDate = DateTime.Now;
-            BelteTixMain.rClient.UpdateStopSale(stop);
+            BelteTixMain.rClient.UpdateStopSale(StopSale(7, op.RecId, authority));
 
             using (var list = Open())
             {
