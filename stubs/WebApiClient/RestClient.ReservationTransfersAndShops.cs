@@ -78,7 +78,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>Writes a transfer onto the row (GD "G" or "D"): direction and service, flight and day, the flight's time
         /// on that day by its schedule (FlightTimeOn; without one, the time the row held for the same flight and day), the hotel
-        /// (to it on arrival, from it on departure) and the region, the operator, the guests (each with its own number,
+        /// (to it on arrival, from it on departure) and the region (the hotel's where the guests name none), the operator, the guests (each with its own number,
         /// Sira, keeping the CIP sent mark, phone number and transfer remark its line had, and what <paramref name="line"/>
         /// adds) and their count (CountGuests).</summary>
         void FillTransferRow(TransferInfo row, (byte type, int flightId, DateTime day, int? hotelId, int regionId, int serviceType) key, int? operatorId,
@@ -101,7 +101,7 @@ namespace BelteTix.WebApiClient
             row.FromHotelId = arrival ? 0 : key.hotelId ?? 0;
             row.FromId = arrival ? key.regionId : key.hotelId;
             row.ToId = arrival ? key.hotelId : key.regionId;
-            row.Region = key.regionId > 0 ? key.regionId : (int?)null;
+            row.Region = key.regionId > 0 ? key.regionId : hotel?.RegionId > 0 ? hotel.RegionId : (int?)null;
             row.SubRegionId = hotel?.SubRegionId;
             row.OperatorId = operatorId ?? 0;
             row.OperatorCode = ById<Operator>(operatorId ?? 0)?.OperatorCode;

@@ -34,12 +34,12 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The row's flight's airports: FromAirport and ToAirport the regions it flies from and to, AirPortName the name of
-        /// the one it comes from on arrival, goes to on departure.</summary>
+        /// the one it lands at on arrival, leaves from on departure.</summary>
         void FlightAirports(TransferInfo t)
         {
             var flight = ById<Flight>(t.FlightId ?? 0);
             (t.FromAirport, t.ToAirport) = (flight?.FromId, flight?.ToId);
-            t.AirPortName = ById<Region>((IsArrival(t) == false ? flight?.ToId : flight?.FromId) ?? 0)?.RegionName;
+            t.AirPortName = ById<Region>((IsArrival(t) == false ? flight?.FromId : flight?.ToId) ?? 0)?.RegionName;
         }
 
         /// <summary>A transfer row as the transfer lists read it: its operator's and region's names, its service's code (TrType),
@@ -63,6 +63,35 @@ namespace BelteTix.WebApiClient
             (t.Cost, t.CostCurrencyId, t.OperationCode, t.VehicleRemark, t.Color, t.DutyCode) = (job.Cost, job.CostCurrencyId, job.OperationCode, job.Remark, job.Color ?? t.Color, job.DutyCode ?? t.DutyCode);
             (t.MeetingPlaceCode, t.MpRemark) = (place?.MeetingPlaceCode, place?.Remark);
             t.MeetingTime = string.IsNullOrEmpty(t.MeetingTime) ? job.MeetingTime?.ToString("HH:mm") : t.MeetingTime;
+            return t;
+        }
+
+        /// <summary>The row's sale price and its currency code in its direction (ArrTransfer and ArrTransferCurr on an arrival, DeppTransfer
+        /// and DeppTransferCurr on a departure), none without <paramref name="priced"/>: on a transfer-only booking's row its guests'
+        /// ArrTransferPrice or DepTransferPrice, on another the sale transfer invoice lines of its guests' stays (ServiceType 2,
+        /// BuySale 1; RoundTrip 1 the arrival, 2 the departure), in the first line's currency, else its stay's sale currency.</summary>
+        TransferInfo SalePrices(TransferInfo t, bool priced)
+        {
+            bool? arrival = IsArrival(t);
+            (t.ArrTransfer, t.ArrTransferCurr, t.DeppTransfer, t.DeppTransferCurr) = (null, null, null, null);
+            if (!priced || arrival == null)
+                return t;
+            int? price;
+            string currency = null;
+            if (t.OnlyTansfer == 1)
+                price = Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (arrival.Value ? c.ArrOperationId : c.DepOperationId) == t.RecId)).Sum(c => arrival.Value ? c.ArrTransferPrice : c.DepTransferPrice);
+            else
+            {
+                var lines = (t.CustomerDetail ?? new List<TransferCustomers>()).Select(l => l.ReservationDetailId ?? 0).Distinct().Select(id => ById<ReservationDetail>(id)).Where(d => d != null)
+                    .SelectMany(d => GetInvoiceCalcControl(d.RecId).Where(c => c.ServiceType == 2 && c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2))
+                        .Select(c => (c.Amount, currencyId: (c.CurrencyId ?? 0) > 0 ? c.CurrencyId.Value : d.SaleCurrencyId))).ToList();
+                price = lines.Count == 0 ? (int?)null : (int)Math.Round(lines.Sum(x => x.Amount ?? 0));
+                currency = ById<Currency>(lines.Select(x => x.currencyId).FirstOrDefault())?.CurencyCode;
+            }
+            if (arrival.Value)
+                (t.ArrTransfer, t.ArrTransferCurr) = (price, currency);
+            else
+                (t.DeppTransfer, t.DeppTransferCurr) = (price, currency);
             return t;
         }
 

@@ -10,10 +10,10 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>Adds up a vehicle job's adults, children and babies from its transfer rows and stores them on the job.</summary>
+        /// <summary>Adds up a vehicle job's adults, children and babies from its transfer rows (as first or second vehicle) and stores them on the job.</summary>
         public returnMessage CalcOperation(int tourVehicleId, int type)
         {
-            var rows = Rows<TransferInfo>(Eq("TourVehicleId", tourVehicleId));
+            var rows = Rows<TransferInfo>(Where<TransferInfo>(t => t.TourVehicleId == tourVehicleId || t.SecondVehicleId == tourVehicleId));
             return SetWhere<TourVehicle>(IdIs(tourVehicleId), ("Adult", rows.Sum(t => t.Adult)), ("Child", rows.Sum(t => t.Child)), ("Baby", rows.Sum(t => t.Baby)));
         }
         public returnMessage CalcTransferVehicleByParam(int tourVehicleId, bool p2, int cType) => CalcOperation(tourVehicleId, cType);
@@ -414,9 +414,11 @@ namespace BelteTix.WebApiClient
         public returnMessage UpdateVehicleManagement(TourVehicle v) { if (v.State == State.Added) Entity.SetId(v, 0); return Put(v); }
         /// <summary>Locks or unlocks the vehicle job as the row says; ErrorType 1 when the job is not stored.</summary>
         public returnMessage UpdateVehicleManagementLock(TourVehicle v) => SetWhere<TourVehicle>(IdIs(IdOf(v)), ("Lock", v.Lock));
-        /// <summary>Stores the vehicle job and puts the transfer rows on it; rows marked deleted come off the job (as first
-        /// or second vehicle), and a job marked deleted that keeps none of the rows sent is removed. The job the rows were
-        /// put on or taken off and the jobs they left are given the passenger counts of the rows on them (CalcOperation).</summary>
+        /// <summary>Stores the vehicle job and puts the transfer rows on it: as their vehicle, or as their second vehicle
+        /// (SecondVehicleId, their vehicle kept) when the job names the rows' job as its main one (MainRecId); rows marked
+        /// deleted come off the job (as first or second vehicle), and a job marked deleted that keeps none of the rows sent
+        /// is removed. The job the rows were put on or taken off and the jobs they left are given the passenger counts of the
+        /// rows on them (CalcOperation).</summary>
         public returnMessage UptateTransferVehicle(TourVehicle vehicle, List<TransferInfo> list)
         {
             var off = (list ?? new List<TransferInfo>()).Where(Entity.IsDeleted).Select(t => (int)IdOf(t)).ToList();
@@ -429,7 +431,7 @@ namespace BelteTix.WebApiClient
             var counted = Rows<TransferInfo>(IdIn(ids)).Select(t => t.TourVehicleId ?? 0).ToList();
             if (ids.Count + off.Count > 0 && !removed)
                 counted.Add(job);
-            Edit<TransferInfo>(IdIn(ids), t => t.TourVehicleId = job);
+            Edit<TransferInfo>(IdIn(ids), t => { if ((vehicle.MainRecId ?? 0) > 0) t.SecondVehicleId = job; else t.TourVehicleId = job; });
             Edit<TransferInfo>(IdIn(off), t => { if (t.TourVehicleId == job) t.TourVehicleId = null; if (t.SecondVehicleId == job) t.SecondVehicleId = null; });
             foreach (int counts in counted.Distinct().Where(j => j > 0))
                 CalcOperation(counts, 0);
@@ -449,12 +451,13 @@ namespace BelteTix.WebApiClient
             => Rows<TransferInfo>(Dates("FlightDate", date, date), In("SubRegionId", IdsOf(subRegionIds))).Select(BookRow).ToList();
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
             => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
-        /// <summary>The transfer rows of the dates (and hotel, transfer type, transfer region, hotel region, vehicle job, row id, flights where given). The
-        /// rows carry their names and vehicle job (ListRow). The transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
+        /// <summary>The transfer rows of the dates (and hotel, transfer type, transfer region, hotel region, vehicle job, row id, flights, operator where given:
+        /// p11 and countryId, the screens' two operator filters). The rows carry their names and vehicle job (ListRow), and with p20 (the screens' price
+        /// tick) their sale prices (SalePrices). The transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
         /// 3, 4 without it, 5, 6 both; 0 asks for all. p19 1 keeps only the transfer-only bookings' rows (OnlyTansfer 1), 2 only the others.</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int regionId = 0, int subRegionId = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int p15 = 0, int p16 = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int tourVehicleId = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
             => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("HotelId", p3), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)),
-                Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1))).Select(ListRow).ToList();
+                Opt("OperatorId", p11), Opt("OperatorId", countryId), Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1))).Select(t => SalePrices(ListRow(t), p20)).ToList();
 
         /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
         /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when

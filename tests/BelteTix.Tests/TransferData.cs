@@ -9,9 +9,9 @@ namespace BelteTix.Tests
     /// store them; the reservation save gives the guests their transfer rows.</summary>
     static class TransferData
     {
-        public static Flight Flight(string code)
+        public static Flight Flight(string code, Region from = null, Region to = null)
         {
-            var flight = new Flight { FlightCode = code, RoundTrip = 0 };
+            var flight = new Flight { FlightCode = code, RoundTrip = 0, FromId = from?.RecId, ToId = to?.RecId };
             flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
             BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0);
             return flight;
@@ -29,6 +29,15 @@ namespace BelteTix.Tests
             }).ToList();
             var stay = new ReservationDetail { HotelId = hotel.RecId, CheckinDate = arrive, CheckOutDate = leave, Adult = names.Length, ReservationStatus = 1, ReservationDetailCustomers = guests };
             BelteTixMain.rClient.UpdateReservation(new Reservation { OperatorId = op.RecId, Voucher = voucher, ReservationDetails = new List<ReservationDetail> { stay } });
+        }
+
+        /// <summary>The sale transfer prices, arrival and departure in the currency, of the stay of the reservation (by its voucher) arriving
+        /// on the day, stored as the stay's special price gives them (ServiceType 2, BuySale 1; RoundTrip 1 the arrival, 2 the departure).</summary>
+        public static void SalePrices(string voucher, DateTime arrive, int currencyId, double arrival, double departure)
+        {
+            var stay = BelteTixMain.rClient.GetReservationDetail(BelteTixMain.rClient.GetTransferInfoList(arrive, arrive, 0, "", 1).SelectMany(t => t.CustomerDetail).First(c => c.Voucher == voucher).ReservationDetailId.Value);
+            stay.InvoiceCalcControls = new[] { arrival, departure }.Select((amount, i) => new InvoiceCalcControl { ServiceType = 2, BuySale = 1, RoundTrip = i + 1, PaymentType = 2, Amount = amount, CurrencyId = currencyId }).ToList();
+            BelteTixMain.rClient.UpdateReservationDetail(stay);
         }
 
         /// <summary>The transfer rows of the day (arrivals 1, departures 2; of the hotel when given) put on the vehicle job, as the

@@ -112,15 +112,7 @@ namespace BelteTix.Tests
                     var view = Field<GridView>(screen, "gridView2");
                     view.ClearSelection();
                     view.SelectRow(Enumerable.Range(0, view.RowCount).Single(i => ((TransferInfo)view.GetRow(i)).HotelName == hotel));
-                    Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
-                    {
-                        Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(9);
-                        Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = BelteTixMain.VehicleList.Single(v => v.Code == vehicle).RecId;
-                        // saved without the route, meeting place and driver checks ("Kontrolsüz Kaydet")
-                        Field<CheckEdit>(card, "checkEdit2").Checked = true;
-                        Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
-                        if (!card.IsDisposed) card.Close();
-                    });
+                    SaveVehicleCard(screen, "barButtonItem1", BelteTixMain.VehicleList.Single(v => v.Code == vehicle).RecId);
                 }
                 // without the company's notification user (Parametreler) a new job is not to be notified
                 PutOn("Lara", "VAN1");
@@ -145,6 +137,18 @@ namespace BelteTix.Tests
             var van = BelteTixMain.rClient.GetTourVehicle(notified.Single(r => r.Vehicle == "VAN1").TourVehicleId);
             Assert.Equal((3, 0, 0, 1), (van.Adult.GetValueOrDefault(), van.Child.GetValueOrDefault(), van.Baby.GetValueOrDefault(), van.CreateType));
         }
+
+        /// <summary>The vehicle card opened by the item on the selected transfers, saved with the vehicle at 09:00 without the route,
+        /// meeting place and driver checks ("Kontrolsüz Kaydet").</summary>
+        static void SaveVehicleCard(TransferOperationList screen, string item, int vehicle)
+            => Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, item).PerformClick(), card =>
+            {
+                Field<DateEdit>(card, "dateEdit1").EditValue = Day.AddHours(9);
+                Field<SearchLookUpEdit>(card, "searchLookUpEdit3").EditValue = vehicle;
+                Field<CheckEdit>(card, "checkEdit2").Checked = true;
+                Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                if (!card.IsDisposed) card.Close();
+            });
 
         /// <summary>A vehicle job of the day with its own vehicle, driver, meeting place and route, stored and in the shared lists.</summary>
         internal static int ReadyJob(DateTime day, string code)
@@ -435,6 +439,38 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_second_pickup_vehicle_added_to_transfers_on_a_vehicle_is_their_second_vehicle_and_they_stay_on_their_own()
+        {
+            TestSession.Start();
+            int first = ReadyJob(Day, "V1");
+            Transfer(1, Day, "Lara", 2, t => t.TourVehicleId = first);
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                SaveVehicleCard(screen, "barButtonItem69", BelteTixMain.VehicleList.Single().RecId);
+            }
+            var row = BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Single();
+            Assert.Equal((first, first), (row.TourVehicleId.GetValueOrDefault(), BelteTixMain.rClient.GetTourVehicle(row.SecondVehicleId.GetValueOrDefault())?.MainRecId ?? 0));
+        }
+
+        [Fact]
+        public void Arrivals_show_the_airport_their_flight_lands_at_and_departures_the_one_it_leaves_from()
+        {
+            TestSession.Start();
+            Region oslo = ReportData.Region("OSL", "OSL"), antalya = ReportData.Region("AYT", "AYT");
+            TransferData.Travelling(ReportData.Operator("Tui"), ReportData.Hotel("Lara"), "V1", Day, TransferData.Flight("XQ100", oslo, antalya), Day, TransferData.Flight("XQ101", antalya, oslo), "Ali Kaya");
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 2;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                var view = Field<GridView>(screen, "gridView2");
+                Assert.Equal(new[] { "G|AYT", "D|AYT" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).GD + "|" + view.GetRowCellDisplayText(i, "AirPortName")).OrderByDescending(l => l));
+            }
+        }
+
+        [Fact]
         public void The_follow_form_prints_the_days_arrivals_and_departures_of_the_chosen_transfer_region()
         {
             TestSession.Start();
@@ -488,25 +524,34 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_income_report_sums_each_operator_groups_passengers_and_transfer_income()
+        public void The_income_report_sums_each_operator_groups_passengers_transfer_income_and_net_of_its_vehicles()
         {
             TestSession.Start();
             BelteTixMain.rClient.UpdateBank(new Bank { Code = "B1" });
             BelteTixMain.BankList = BelteTixMain.rClient.GetBanklist();
+            int eur = TourData.Euro().RecId;
             Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
             BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör Operasyon ", GroupName = "TUI GRUP", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = tui.RecId } } });
-            int job = Job("FIRST");
-            Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = job; t.OperatorId = tui.RecId; t.ArrTransfer = 100; t.ArrTransferCurr = "EUR"; });
-            Transfer(2, Day, "Lara", 2, t => { t.TourVehicleId = job; t.OperatorId = tui.RecId; t.DeppTransfer = 60; t.DeppTransferCurr = "EUR"; });
-            Transfer(1, Day, "Side", 5, t => { t.OperatorId = jet.RecId; t.ArrTransfer = 500; t.ArrTransferCurr = "EUR"; });
+            Hotel lara = ReportData.Hotel("Lara");
+            var flight = Flight("XQ100");
+            TransferData.Travelling(tui, lara, "V1", Day, flight, Day.AddDays(7), flight, "Ali Kaya", "Ayse Kaya");
+            TransferData.Travelling(jet, ReportData.Hotel("Side"), "V2", Day, flight, Day.AddDays(7), flight, "Can Er");
+            foreach (var voucher in new[] { "V1", "V2" })
+                TransferData.SalePrices(voucher, Day, eur, 100, 60);
+            var job = BelteTixMain.rClient.GetTourVehicle(Job("FIRST"));
+            (job.Cost, job.CostCurrencyId) = (45, eur);
+            BelteTixMain.rClient.UpdateTourVehicle(job);
+            TransferData.OnVehicle(job.RecId, Day, 1, lara.RecId);
+            TransferData.OnVehicle(Job("BACK"), Day.AddDays(7), 2, lara.RecId);
             using (var screen = Open())
             {
                 Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
                 Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day.AddDays(7);
                 var started = DateTime.Now.AddSeconds(-1);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem42").PerformClick());
-                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["ARR_PAX"], l["DEP_PAX"], l["INCOME"], l["DOVIZ"])).ToArray();
-                Assert.Equal(new[] { ("TUI GRUP", "2", "2", "160", "EUR"), ("GENEL TOPLAM", "2", "2", "160", "") }, lines);
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["ARR_PAX"], l["DEP_PAX"], l["INCOME"], l["KALAN_NET"], l["DOVIZ"])).ToArray();
+                Assert.Equal(new[] { ("TUI GRUP", "2", "2", "160", "115", "EUR"), ("GENEL TOPLAM", "2", "2", "160", "115", "") }, lines);
             }
         }
 
@@ -908,17 +953,20 @@ namespace BelteTix.Tests
         public void The_transfer_income_sheet_totals_each_operators_prices_and_passengers_per_currency()
         {
             TestSession.Start();
-            Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
-            Transfer(1, Day, "Lara", 2, t => { t.GD = "G"; t.OperatorId = tui.RecId; t.ArrTransfer = 100; t.ArrTransferCurr = "EUR"; });
-            Transfer(2, Day, "Lara", 2, t => { t.GD = "D"; t.OperatorId = tui.RecId; t.DeppTransfer = 60; t.DeppTransferCurr = "EUR"; });
-            Transfer(1, Day, "Side", 3, t => { t.GD = "G"; t.OperatorId = jet.RecId; t.ArrTransfer = 90; t.ArrTransferCurr = "USD"; });
+            var (flight, hotel) = (Flight("XQ100"), ReportData.Hotel("Lara"));
+            foreach (var (op, currency, arrival, departure, guests) in new[] { ("Tui", "EUR", 100, 60, new[] { "Ali Kaya", "Ayse Kaya" }), ("Jet", "USD", 90, 40, new[] { "Can Er", "Eda Er", "Nur Er" }) })
+            {
+                TransferData.Travelling(ReportData.Operator(op), hotel, op, Day, flight, Day.AddDays(7), flight, guests);
+                TransferData.SalePrices(op, Day, (int)BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = currency }).RecId, arrival, departure);
+            }
             using (var screen = Open())
             {
                 Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
                 Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day.AddDays(7);
                 var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
                 var lines = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))).OrderBy(l => l).ToArray();
-                Assert.Equal(new[] { "Jet|90|USD|0|USD|3|0|90", "Tui|100|EUR|60|EUR|2|2|160" }, lines);
+                Assert.Equal(new[] { "Jet|90|USD|40|USD|3|3|130", "Tui|100|EUR|60|EUR|2|2|160" }, lines);
             }
         }
 
