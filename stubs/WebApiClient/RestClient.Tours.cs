@@ -260,11 +260,19 @@ namespace BelteTix.WebApiClient
         /// <summary>Calculates the shop commissions of the shop customers: amount times the tour shop's commission percent.</summary>
         public returnMessage ShopCalculate(List<ShopCustomer> customers, bool save) => ShopCommissions(customers, save);
         /// <summary>The shop commissions of the shop days, tours and shops asked for the commission workbook: each with its ticket's operator
-        /// and hotel (WithTicket), its shop's and tour's names, its tour guide's and chief guide's codes and names and its amount (SatisTutar).</summary>
+        /// and hotel (WithTicket) and hotel code, its tour date's day and sub-region (Bolge), its shop's and tour's names, its tour's type, its
+        /// shop customer's adults (the ticket's when none are noted), the codes of the products bought in its currency, its tour guide's and
+        /// chief guide's codes and names and its amount (SatisTutar).</summary>
         public List<ShopComRep> ShopComExcel(DateTime begin, DateTime end, string tourIds, string shopIds, string typeId) => Rows<ShopCom>(Dates("ShopDate", begin, end), In("TourId", IdsOf(tourIds)), In("ShopId", IdsOf(shopIds))).Select(WithTicket).Select(s =>
         {
             var (row, guide, chief) = (Copy<ShopComRep>(s), ById<Guide>(s.TourGuideId), ById<Guide>(s.ChiefGuide));
-            (row.ShopName, row.TourName, row.SatisTutar) = (ById<Shop>(s.ShopId)?.ShopName, ById<Tour>(s.TourId)?.TourName, s.Amount);
+            var (ticket, customer, tour) = (TicketOfCustomer(s.TicketCustomerId), ById<TicketShopCustomer>(s.TicketShopCustomerId), ById<Tour>(s.TourId));
+            var date = ticket == null ? null : TourDateOf(ticket);
+            (row.ShopName, row.TourName, row.SatisTutar) = (ById<Shop>(s.ShopId)?.ShopName, tour?.TourName, s.Amount);
+            (row.Bolge, row.TourDate, row.HotelCode) = (ById<SubRegion>(date?.SubRegionId ?? 0)?.Remark, date?.TourDate1 ?? default, ById<Hotel>(ticket?.Hotel ?? 0)?.HotelCode);
+            (row.Adult, row.TourTypeName) = (customer?.ShopAdult > 0 ? (int)customer.ShopAdult : ticket?.Adult ?? 0, ById<TourType>(tour?.TourType ?? 0)?.TourTypeName);
+            row.ProductCode = string.Join(", ", (customer?.CustomerShoppings ?? new List<CustomerShopping>()).Where(p => p.State != State.Deleted && p.CurrencyId == (s.CurrencyId ?? 0))
+                .Select(p => ById<Product>(p.ProductId)?.Code).Distinct());
             (row.TourGuideCode, row.TourGuideName, row.SefKodu, row.SefAdi) = (guide?.GuideCode, guide?.GuideName, chief?.GuideCode, chief?.GuideName);
             return row;
         }).ToList();

@@ -96,12 +96,16 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Komisyon_Excel_writes_each_commission_with_its_operator_shop_tour_guide_and_amount()
+        public void Komisyon_Excel_writes_each_commission_with_its_operator_region_tour_day_and_type_hotel_shop_product_guide_and_amount()
         {
             TestSession.Start();
-            var eur = TourData.Euro();
-            Shopping(TourData.Shop("LTR", "Leather"), TourData.Tour("PAM", "Pamukkale"), Day, 200, eur.RecId, ReportData.Operator("Neckermann"), ReportData.Hotel("Sunrise"),
-                guide: TourData.Guide("MEH", "Mehmet").RecId);
+            var (eur, rc) = (TourData.Euro(), BelteTixMain.rClient);
+            var tour = TourData.Tour("PAM", "Pamukkale");
+            (tour.TourType, tour.State) = ((int)rc.UpdateTourType(new TourType { TourTypeCde = "KLT", TourTypeName = "Kültür" }).RecId, State.Modified);
+            rc.UpdateTour(tour);
+            rc.UpdateProduct(new Product { Code = "CKT", Remark = "Ceket" });
+            Shopping(TourData.Shop("LTR", "Leather"), tour, Day, 200, eur.RecId, ReportData.Operator("Neckermann"), ReportData.Hotel("Sunrise"),
+                subRegion: TourData.SubRegion("SID", "Side").RecId, guide: TourData.Guide("MEH", "Mehmet").RecId);
 
             ClosedXML.Excel.XLWorkbook book;
             using (var f = new ShopService())
@@ -118,6 +122,8 @@ namespace BelteTix.Tests
                 string Cell(string column) => sheet.Cell(2, sheet.Row(1).CellsUsed().First(c => c.GetString() == column).Address.ColumnNumber).GetFormattedString();
                 Assert.Equal(new[] { "Neckermann", "Leather", "Pamukkale", "MEH", "Mehmet", "Sunrise", "200" },
                     new[] { "Operator", "ShopName", "TourName", "TourGuideCode", "TourGuideName", "HotelName", "SatisTutar" }.Select(Cell));
+                // the tour date's sub-region and day, the hotel's code, the ticket's adult, the tour's type and the product bought
+                Assert.Equal(new[] { "Side", Day.ToShortDateString(), "SUN", "1", "Kültür", "CKT" }, new[] { "Bolge", "TourDate", "HotelCode", "Adult", "TourTypeName", "ProductCode" }.Select(Cell));
             }
         }
 

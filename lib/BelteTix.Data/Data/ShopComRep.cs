@@ -27,12 +27,12 @@ namespace BelteTix.Data
         public string SefRehberHakEdis { get; set; }
         public string ShopName { get; set; }
         public string sofor { get; set; }
-        public TourDate TourDate { get; set; }
+        public DateTime TourDate { get; set; }
         public string TourGuideCode { get; set; }
         public string TourGuideHakEdis { get; set; }
         public string TourGuideName { get; set; }
         public string TourName { get; set; }
-        public int TourTypeName { get; set; }
+        public string TourTypeName { get; set; }
         public DateTime TurneTarih { get; set; }
         public decimal TurneTutar { get; set; }
         public string World { get; set; }
