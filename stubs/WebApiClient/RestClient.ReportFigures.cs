@@ -40,8 +40,8 @@ namespace BelteTix.WebApiClient
         /// <summary>The general tour report's rows of a tour date (RecId): one per ticket of the guide and on a tour vehicle of the
         /// vehicle asked (0 = any) that passes the filter and the cancel choice (CancelChoice), with its pax (adults, children,
         /// babies; the cancelled ones when only cancels are listed) both as the ticket's (T*) and as its part of the tour date's
-        /// (yet, coc, beb, which the screen sums per tour date), and the tour, day, sub-region (Remark) and guide; a tour date with
-        /// no ticket (when neither guide, vehicle nor only cancels are asked) gives one row of no pax.</summary>
+        /// (yet, coc, beb, which the screen sums per tour date), and the tour, day, sub-region (Remark), guide and its vehicle job's
+        /// operation code; a tour date with no ticket (when neither guide, vehicle nor only cancels are asked) gives one row of no pax.</summary>
         IEnumerable<TourDateReport> TourDateReportRows(TourDate d, int guideId, int vehicleId, int cancels, Cond filter)
         {
             var tour = ById<Tour>(d.TourId ?? 0);
@@ -52,6 +52,7 @@ namespace BelteTix.WebApiClient
             {
                 RecId = d.RecId, TourId = d.TourId ?? 0, TourDate = d.TourDate1, SubRegionId = d.SubRegionId, Remark = region?.Remark,
                 TourCode = tour?.TourCode, TourName = tour?.TourName, GuideName = ById<Guide>(t?.Guide ?? 0)?.GuideName,
+                OperationCode = t == null ? null : ById<TourVehicle>(Rows<TourVehicleTicket>(Eq("TicketId", t.RecId)).FirstOrDefault()?.TourVehicle ?? 0)?.OperationCode,
                 TAdult = t == null ? 0 : cancelOnly ? t.CancelAdult ?? 0 : t.Adult ?? 0, TChild = t == null ? 0 : cancelOnly ? t.CancelChild ?? 0 : t.Child ?? 0,
                 TBaby = t == null ? 0 : cancelOnly ? t.CancelBaby : t.Baby,
             };

@@ -17,5 +17,6 @@ namespace BelteTix.Data
         public string TourCode { get; set; }
         public string TourName { get; set; }
         public string GuideName { get; set; }
+        public string OperationCode { get; set; }
     }
 }
