@@ -9,18 +9,20 @@ namespace BelteTix.WebApiClient
 {
     public partial class RestClient
     {
-        /// <summary>The arrival row of a stay: its day, flight (its arrival time that day), brand and market codes, hotel, the guide whose hotels hold the hotel that day,
+        /// <summary>The arrival row of a stay: its day, flight (the stay's own, else its guests' arrival flight; its arrival time that day by its schedule),
+        /// brand and market codes, hotel, the guide whose hotels hold the hotel that day,
         /// the stored guide info of that guide, hotel and day (its id, info time and note) and the pax.</summary>
         SamoInfo InfoRow(ReservationDetail d)
         {
             var day = (d.CheckinDate ?? default).Date;
             var guide = All<Guide>().FirstOrDefault(g => (g.GuideHotelInfoes ?? new List<GuideHotelInfo>()).Any(h => h.HotelId == d.HotelId && h.BeginDate.Date <= day && day <= h.EndDate.Date));
-            var flight = ById<Flight>(d.FlightId ?? 0);
+            var flightId = d.FlightId > 0 ? d.FlightId : Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", d.RecId)).Select(c => c.SrcFlightId).FirstOrDefault(f => f > 0);
+            var flight = ById<Flight>(flightId ?? 0);
             var info = Rows<GuideInfo>(Eq("HotelId", d.HotelId ?? 0), Eq("GuideId", guide?.RecId ?? 0)).FirstOrDefault(i => i.ArrivalDate.Date == day);
             return new SamoInfo
             {
-                DDate = day, ArrivalDate = day, FlightId = d.FlightId, DFlight = flight?.FlightCode ?? d.ArrivalFlightCode, code1 = d.Code1, code3 = d.Code3,
-                trgTime = (flight?.FlightDetails ?? new List<FlightDetail>()).FirstOrDefault(f => f.BeginDate.Date <= day && day <= f.EndDate.Date)?.ArrTime ?? default,
+                DDate = day, ArrivalDate = day, FlightId = flightId, DFlight = flight?.FlightCode ?? d.ArrivalFlightCode, code1 = d.Code1, code3 = d.Code3,
+                trgTime = FlightTimeOn(flight, day, true) ?? default,
                 HotelId = d.HotelId, SubCompanyName = ById<Hotel>(d.HotelId ?? 0)?.HotelName, GuideId = guide?.RecId, GuideCode = guide?.GuideCode,
                 RecId = info?.RecId, InfoDate = info?.InfoDate, Remark = info?.Note, SelectedGuide = info?.SelectedGuide,
                 A = d.Adult ?? 0, C = d.Child ?? 0, B = (d.Baby ?? 0).ToString(), Pax = (d.Adult ?? 0) + (d.Child ?? 0) + (d.Baby ?? 0),

@@ -141,9 +141,10 @@ namespace BelteTix.Tests
             TestSession.Start();
             var lara = ReportData.Hotel("Lara Palace");
             var ayse = Guide("AY", lara);
-            var flight = new Flight { FlightCode = "XQ140", State = State.Added, FlightDetails = new List<FlightDetail> { new FlightDetail { BeginDate = Day.AddDays(-7), EndDate = Day.AddDays(7), ArrTime = Day.AddHours(14.5) } } };
+            // flown on Mondays at 09:00 and Thursdays (the arrival day) at 14:30; the stay booked on the card, its guest on the flight
+            var flight = new Flight { FlightCode = "XQ140", State = State.Added, FlightDetails = new[] { (1, 9), (4, 14.5) }.Select(r => new FlightDetail { BeginDate = Day.AddDays(-7), EndDate = Day.AddDays(7), FlightDay = (byte)r.Item1, ArrTime = Day.AddHours(r.Item2) }).ToList() };
             flight.RecId = (int)BelteTixMain.rClient.UpdateFlight(flight).RecId;
-            ReportData.Reservation(ReportData.Operator("Sun Tours"), lara, "V1", Day, 7, 2, child: 1, more: d => { d.FlightId = flight.RecId; d.Code1 = "BR"; });
+            ReportData.Reservation(ReportData.Operator("Sun Tours"), lara, "V1", Day, 7, 2, child: 1, more: d => { d.ReservationDetailCustomers.Single().SrcFlightId = flight.RecId; d.Code1 = "BR"; }, guests: ReportData.Guest("ANNA", "KAYA"));
             var info = StoredInfo(ayse, lara);
             info.Note = "Lobide";
             info.State = State.Modified;
@@ -152,6 +153,9 @@ namespace BelteTix.Tests
             var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
             using (var f = InHouse(lara))
             {
+                // listed again for its flight
+                Field<TextEdit>(f, "textEdit1").Text = "XQ140";
+                Field<SimpleButton>(f, "simpleButton1").PerformClick();
                 Click(f, "barButtonItem5", DialogResult.OK);
                 f.Close();
             }
