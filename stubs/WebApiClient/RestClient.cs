@@ -56,7 +56,8 @@ namespace BelteTix.WebApiClient
         static readonly HashSet<string> unlogged = new HashSet<string> { "RecordDate", "RecordUser", "UpdateDate", "UpdateUser", "State" };
 
         /// <summary>The change log of a saved row (what LogList and the log mails read): one line for a
-        /// new row, else one line for each plain field whose value changed.</summary>
+        /// new row, else one line for each plain stored field whose value, as the log writes it, changed (an empty text that
+        /// becomes null or the reverse is no change; a [JsonIgnore] second name of a field is not logged again).</summary>
         void WriteLog<T>(T saved, T before) where T : class
         {
             if (saved == null || typeof(T) == typeof(AgencyLog)) return;
@@ -70,11 +71,11 @@ namespace BelteTix.WebApiClient
             if (before == null)
                 lines.Add(Line("Yeni Kayıt", null, IdOf(saved)));
             else
-                foreach (var p in typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !unlogged.Contains(p.Name)
+                foreach (var p in typeof(T).GetProperties().Where(p => p.GetIndexParameters().Length == 0 && !unlogged.Contains(p.Name) && !p.IsDefined(typeof(Newtonsoft.Json.JsonIgnoreAttribute), true)
                     && (p.PropertyType.IsValueType || p.PropertyType == typeof(string))))
                 {
                     object o = p.GetValue(before, null), n = p.GetValue(saved, null);
-                    if (!Equals(o, n)) lines.Add(Line(p.Name, o, n));
+                    if (Convert.ToString(o) != Convert.ToString(n)) lines.Add(Line(p.Name, o, n));
                 }
             if (lines.Count > 0) Db.SaveAll(lines, UserName);
         }

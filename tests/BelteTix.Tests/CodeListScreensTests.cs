@@ -58,10 +58,12 @@ namespace BelteTix.Tests
             {
                 list.Show();
                 Dialogs.Answer(DialogResult.OK, () => list.newItem.PerformClick(), d => Fill(d, ("FirstName", "Ayşe"), ("LastName", "Yılmaz"), ("Authority", BelteTixMain.yetki("Customers").First().RecId)));
-                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("FirstName", "Ayşe Nur")));
+                Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("FirstName", "Ayşe Nur"), ("LastName", "Kaya")));
                 IEnumerable changes = null;
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.logItem.PerformClick(), d => { changes = (IEnumerable)TestSession.Find<DevExpress.XtraGrid.GridControl>(d, "gridControl1").DataSource; d.Close(); }));
-                Assert.Contains(changes.Cast<AgencyLog>(), l => l.FieldName == "FirstName" && l.OldValue == "Ayşe" && l.NewValue == "Ayşe Nur");
+                // one line a change, under the stored field (not again under the name and surname views of those fields)
+                Assert.Equal(new[] { ("FirstName", "Ayşe", "Ayşe Nur"), ("LastName", "Yılmaz", "Kaya") },
+                    changes.Cast<AgencyLog>().Where(l => l.FieldName != "Yeni Kayıt").Select(l => (l.FieldName, l.OldValue, l.NewValue)).OrderBy(l => l.FieldName));
             }
         }
 

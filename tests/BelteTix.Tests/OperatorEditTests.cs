@@ -10,7 +10,7 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
-    /// saved with what its lookups pick, changed with its airports when opened again, its e-mails added and deleted, given a logo that is stored and cleared again;
+    /// saved with what its lookups pick, changed with its airports when opened again (each change one line of its log), its e-mails added and deleted, given a logo that is stored and cleared again;
     /// an operator without a name, one new from the list without a code the code settings force, and a logo over 500 KB are refused.</summary>
     public class OperatorEditTests
     {
@@ -91,6 +91,7 @@ namespace BelteTix.Tests
                 var airports = Field<DevExpress.XtraGrid.GridControl>(card, "gridControl3");
                 GridUser.Tick(airports, GridUser.Row(airports, "Code", "AYT"), "Check", false);
                 GridUser.Tick(airports, GridUser.Row(airports, "Code", "GZP"), "Check");
+                Enter(card, "textEdit1", "TUX");
                 Enter(card, "textEdit2", "Tui Deutschland");
                 Click(card, "barButtonItem1");
                 Pump(() => !card.Visible);
@@ -100,6 +101,15 @@ namespace BelteTix.Tests
             var stored = BelteTixMain.rClient.GetOperator(op.RecId);
             Assert.Equal("Tui Deutschland", stored.OperatorName);
             Assert.Equal(BelteTixMain.regionList[1].RecId, stored.OperatorAirPorts.Single().AirPortId);
+            // the list's log: one line a changed field, under its stored name
+            using (var list = new OperatorList())
+            {
+                list.Show();
+                List<AgencyLog> lines = null;
+                Dialogs.Answer(DialogResult.OK, () => list.logItem.PerformClick(), d => { lines = (List<AgencyLog>)Control<DevExpress.XtraGrid.GridControl>(d, "gridControl1").DataSource; d.Close(); });
+                Assert.Equal(new[] { ("OperatorCode", "TUI", "TUX"), ("OperatorName", "Tui", "Tui Deutschland") },
+                    lines.Where(l => l.FieldName != "Yeni Kayıt").Select(l => (l.FieldName, l.OldValue, l.NewValue)).OrderBy(l => l.FieldName));
+            }
         }
 
         [Fact]
