@@ -1,6 +1,6 @@
-// The layout of the list: the list button above the tabs; each tab's filter over its grids: the reservations
-// with their lines and guests on the first tab, the stays with the focused stay's guests on the second, the
-// guests on the third.
+// The layout of the list: the list button above the tabs; each tab's filter over its grids: the stays with the
+// focused stay's guests on the first tab, the guests on the second, the reservations with their lines and guests
+// on the third.
 // The designer part of ReservationList, which the first commit lacks: it creates the controls that the
 // form's code uses, places them, joins grids to their views and columns, and wires the handlers.
 namespace BelteTix
@@ -1783,9 +1783,10 @@ namespace BelteTix
             this.xtraTabControl1.Name = "xtraTabControl1";
             this.xtraTabControl1.Size = new System.Drawing.Size(1500, 841);
             this.xtraTabControl1.TabIndex = 1;
-            this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
+            // the tabs in the order the list's handlers read its selected index: 0 the stays, 1 the guests, 2 the reservations
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage2);
             this.xtraTabControl1.TabPages.Add(this.xtraTabPage3);
+            this.xtraTabControl1.TabPages.Add(this.xtraTabPage1);
             this.xtraTabPage1.Name = "xtraTabPage1";
             this.xtraTabPage1.Text = "Rezervasyonlar";
             this.xtraTabPage2.Name = "xtraTabPage2";

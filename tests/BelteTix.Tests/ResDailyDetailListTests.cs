@@ -30,19 +30,17 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateReservationDetail(stay);
         }
 
-        /// <summary>The reservation list with the stays checking in between the dates listed on its stays tab,
-        /// the first one focused, and its first tab shown again (where the stay's menu items are); in the main window given.</summary>
+        /// <summary>The reservation list with the stays checking in between the dates listed on its stays tab (Konaklamalar,
+        /// the first tab, where the stay's menu items act), the first one focused; in the main window given.</summary>
         internal static ReservationList ListStays(DateTime begin, DateTime end, Form main = null)
         {
             var list = new ReservationList { MdiParent = main };
             list.Show();
-            var tabs = Field<XtraTabControl>(list, "xtraTabControl1");
-            tabs.SelectedTabPageIndex = 1;
+            Assert.Equal("Konaklamalar", Field<XtraTabControl>(list, "xtraTabControl1").SelectedTabPage.Text);
             Field<DateEdit>(list, "dtHotelChckinBgn").EditValue = begin;
             Field<DateEdit>(list, "dtHotelChckinEnd").EditValue = end;
             Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
             Field<GridView>(list, "gridView4").FocusedRowHandle = 0;
-            tabs.SelectedTabPageIndex = 0;
             return list;
         }
 
@@ -82,7 +80,6 @@ namespace BelteTix.Tests
             ResSpecialPriceTests.Stay();
             using (var list = ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
             {
-                Field<XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
                 // the stay's reservation opened on its line card, and saved
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem3").PerformClick(), form => form.Close());
                 var card = Application.OpenForms.OfType<ReservationEdit>().Single();
@@ -90,7 +87,6 @@ namespace BelteTix.Tests
                 card.Close();
                 Assert.Equal(new[] { "V1", "TUI" }, GridUser.Shown(Field<GridView>(list, "gridView4"), 0, "Voucher", "Operatör"));
 
-                Field<XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 0;
                 var opened = new List<Form>();
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem29").PerformClick(), form => { opened.Add(form); form.Close(); }));
                 Assert.IsType<ResDailyDetailList>(Assert.Single(opened));

@@ -33,7 +33,6 @@ namespace BelteTix.Tests
         /// works on it; a failure in the work is thrown here, after the dialog closed.</summary>
         static List<string> Open(ReservationList list, Action<Form> onDialog)
         {
-            Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
             Exception failed = null;
             var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem37").PerformClick(), form =>
             {

@@ -79,7 +79,7 @@ namespace BelteTix.Tests
             reservation.State = State.Modified;
             BelteTixMain.rClient.UpdateReservation(reservation);
             GridUser.Pick(Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), op.OperatorCode);
-            Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick()));
+            ReservationListTests.Listed(list);
             Field<GridView>(list, "gridView2").FocusedRowHandle = 0;
             Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
             return Application.OpenForms.OfType<ReservationEdit>().Last();
@@ -161,7 +161,6 @@ namespace BelteTix.Tests
             BelteTixMain.rClient.UpdateReservation(reservation);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
-                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
                 Field<GridView>(list, "gridView4").SelectRow(0);
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem47").PerformClick()));
                 Assert.True(Assert.Single(BelteTixMain.rClient.GetReservationDetail(line.RecId).InvoiceCalcControls).Lock);

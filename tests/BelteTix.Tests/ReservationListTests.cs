@@ -23,12 +23,17 @@ namespace BelteTix.Tests
             return list;
         }
 
+        /// <summary>The reservations listed on their tab (Rezervasyonlar) by the filters set.</summary>
         internal static List<ReservationInfo> Listed(ReservationList list)
         {
+            Reservations(list);
             var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
             Assert.Empty(shown);
             return ((IEnumerable<ReservationInfo>)Field<BindingSource>(list, "ReservationbindingSource").DataSource).ToList();
         }
+
+        internal static void Reservations(ReservationList list) =>
+            Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage1");
 
         /// <summary>The code captions of a coded form, as MainForm_Load makes them for every coded form.</summary>
         internal static void CodeCaptions(string form)
@@ -149,7 +154,7 @@ namespace BelteTix.Tests
             string caption;
             using (var list = Open())
             {
-                caption = ((GridView)Field<DevExpress.XtraGrid.GridControl>(list, "gridControl2").MainView).VisibleColumns[0].GetCaption();
+                caption = ((GridView)Field<DevExpress.XtraGrid.GridControl>(list, "gridControlReservationDetail").MainView).VisibleColumns[0].GetCaption();
                 // No program opens .pdf here: the export says so and the file stays.
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem32").PerformClick());
             }
@@ -244,7 +249,6 @@ namespace BelteTix.Tests
             ReportData.Reservation(tui, sun, "V3", june5, 7, 2, more: d => d.ReservationType = 3);
             using (var list = Open())
             {
-                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
                 Field<DateEdit>(list, "dtHotelChckinBgn").EditValue = new DateTime(2031, 6, 1);
                 Field<DateEdit>(list, "dtHotelChckinEnd").EditValue = new DateTime(2031, 6, 30);
                 string[] Stays(string answerShown = null)
@@ -283,6 +287,7 @@ namespace BelteTix.Tests
             TestSession.Start();
             using (var list = Open())
             {
+                Reservations(list);
                 var shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(list, "simpleButton1").PerformClick());
                 Assert.Equal(new[] { "Tarih alanları yada operator,voucher alanlarından biri girilmelidir" }, shown);
 
@@ -335,7 +340,6 @@ namespace BelteTix.Tests
             var kept = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2, more: d => d.Authority = authority);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
-                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
                 var stays = Field<GridView>(list, "gridView4");
                 int Row(int recId) => Enumerable.Range(0, stays.RowCount).Single(i => ((ReservationDetailInfo)stays.GetRow(i)).RecId == recId);
                 stays.FocusedRowHandle = Row(cancelled.RecId);
@@ -367,7 +371,6 @@ namespace BelteTix.Tests
             var special = Stay("V2", 1);
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
-                Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1").SelectedTabPageIndex = 1;
                 var stays = Field<GridView>(list, "gridView4");
                 foreach (var stay in new[] { line, special })
                 {
@@ -417,14 +420,14 @@ namespace BelteTix.Tests
                 // after the buy price item on the stays tab (675 from the contract), the stay stored at 500 again
                 // gets the buy price again through the reservations tab's item, its sale price kept
                 var tabs = Field<DevExpress.XtraTab.XtraTabControl>(list, "xtraTabControl1");
-                tabs.SelectedTabPageIndex = 1;
+                tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(list, "xtraTabPage2");
                 Field<GridView>(list, "gridView4").SelectRow(0);
                 Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem39").PerformClick());
                 TestSession.Pump(() => !worker.IsBusy);
                 var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
                 stay.BuyAmount = 500;
                 BelteTixMain.rClient.UpdateReservationDetail(stay);
-                tabs.SelectedTabPageIndex = 0;
+                Reservations(list);
                 PriceItem();
                 Assert.Equal((675.0, 900.0), Stored());
             }
@@ -454,6 +457,33 @@ namespace BelteTix.Tests
                 Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem20").PerformClick()));
                 TestSession.Pump(() => !worker.IsBusy);
                 Assert.Equal(new int?[] { 2, 2 }, new[] { line, second }.Select(d => BelteTixMain.rClient.GetReservationDetail(d.RecId).HtConfirme).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Two_stays_selected_on_the_stays_tab_print_on_the_room_order_form()
+        {
+            ReportScreen.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2);
+            ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 6), 7, 2);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var stays = Field<GridView>(list, "gridView4");
+                stays.SelectRow(0);
+                stays.SelectRow(1);
+                DevExpress.XtraReports.UI.XtraReport slip = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "barButtonItem14").PerformClick(), form =>
+                {
+                    try
+                    {
+                        Field<RadioGroup>(form, "ParamradioGroup1").SelectedIndex = 3; // the selected stays
+                        slip = ReportScreen.Previewed(() => ReportScreen.Click(form, "barButtonItem5"));
+                    }
+                    finally { form.Close(); }
+                }));
+                Assert.Equal(new[] { "Voucher: V1", "Voucher: V2" }, ReportScreen.Lines(slip).Select(l => l[0]).Where(c => c.StartsWith("Voucher:")).OrderBy(v => v).ToArray());
             }
         }
 

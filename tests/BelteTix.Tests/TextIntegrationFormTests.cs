@@ -259,7 +259,7 @@ namespace BelteTix.Tests
             {
                 list.Show();
                 GridUser.Pick(TestSession.Field<DevExpress.XtraEditors.SearchLookUpEdit>(list, "operatorSearchLookUpEdit"), op.OperatorCode);
-                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<DevExpress.XtraEditors.SimpleButton>(list, "simpleButton1").PerformClick()));
+                ReservationListTests.Listed(list);
                 var reservations = TestSession.Field<GridView>(list, "gridView2");
                 Assert.Equal("JV-1", ((ReservationInfo)reservations.GetRow(0)).Voucher);
                 reservations.FocusedRowHandle = 0;
