@@ -2261,6 +2261,8 @@ namespace BelteTix
             this.repositoryItemLookUpEdit22.ValueMember = "RecId";
             this.repositoryItemLookUpEdit22.DisplayMember = "Remark";
             this.repositoryItemLookUpEdit23.DataSource = this.FlightDepSource;
+            this.colOperatorId.ColumnEdit = this.repositoryItemLookUpEdit6;
+            this.gridControlVoucher1.RepositoryItems.Add(this.repositoryItemLookUpEdit6);
             this.repositoryItemLookUpEdit6.DataSource = this.operatorBindingSource;
             this.repositoryItemLookUpEdit6.ValueMember = "RecId";
             this.repositoryItemLookUpEdit6.DisplayMember = "OperatorCode";
