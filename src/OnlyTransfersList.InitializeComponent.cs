@@ -958,6 +958,9 @@ namespace BelteTix.Transport.TransportForms
             this.labelControl29.Text = "Operatör";
             // searchLookUpEdit4
             this.searchLookUpEdit4.Name = "searchLookUpEdit4";
+            this.searchLookUpEdit4.Properties.DataSource = this.operatorBindingSource;
+            this.searchLookUpEdit4.Properties.ValueMember = "RecId";
+            this.searchLookUpEdit4.Properties.DisplayMember = "OperatorCode";
             // labelControl30
             this.labelControl30.Name = "labelControl30";
             // simpleButton3

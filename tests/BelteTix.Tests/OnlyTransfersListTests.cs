@@ -96,7 +96,7 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Yapılan değişiklikler kaydedilsin mi?" }, Save(card, tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8)));
                 Assert.True(card.IsDisposed);
 
-                Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = tui.RecId;
+                GridUser.Pick(Field<SearchLookUpEdit>(list, "searchLookUpEdit4"), "TUI");
                 var listed = Listed(list);
                 Assert.Equal(new[] { "TR1" }, listed.Select(r => r.Voucher).ToArray());
                 Field<SearchLookUpEdit>(list, "searchLookUpEdit4").EditValue = fti.RecId;
