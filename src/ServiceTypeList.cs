@@ -4,13 +4,17 @@ using BelteTix.Framework;
 
 namespace BelteTix
 {
-    /// <summary>The service types (Servis Tipleri) of transfers and tours.</summary>
+    /// <summary>The service types (Servis Tipleri) of transfers and tours, with their kind (SType: 4 the extra
+    /// services the reservation and transfer cards offer, 1 the operators' transfer types, 3 and 4 kept out of the
+    /// service lists) and type (Type 3 or 4: the text integration's private transfer codes), as the screens read them.</summary>
     public class ServiceTypeList : CodeListForm<ServiceType>
     {
         public ServiceTypeList() : base("ServiceTypes", "Servis Tipleri", "Code",
             new CodeField("Code", "Kod", true),
             new CodeField("Name", "Adı", true),
-            new CodeField("Remark", "Açıklama"))
+            new CodeField("Remark", "Açıklama"),
+            new CodeField("SType", "Servis Türü"),
+            new CodeField("Type", "Tip"))
         {
         }
 

@@ -425,7 +425,13 @@ namespace BelteTix.Tests
             int authority = ReservationEditTests.Start();
             var tui = ReportData.Operator("TUI");
             var hotel = ReportData.Hotel("Sun Beach");
-            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", Remark = "Vip", SType = 4 });
+            // the extra service made on Servis Tipleri
+            TestSession.Grant("ServiceTypes");
+            using (var types = new ServiceTypeList())
+            {
+                types.Show();
+                Dialogs.Answer(DialogResult.OK, () => types.newItem.PerformClick(), d => CodeListScreensTests.Fill(d, ("Code", "VIP"), ("Name", "Vip"), ("SType", 4), ("Authority", BelteTixMain.yetki("ServiceTypes").First().RecId)));
+            }
             ReservationEditGuestsTests.GuestCodes();
             using (var list = new ReservationList())
             {
