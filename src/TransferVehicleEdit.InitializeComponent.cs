@@ -712,7 +712,7 @@ namespace BelteTix
             foreach (var (edit, source, value, display) in new (DevExpress.XtraEditors.LookUpEditBase, System.Windows.Forms.BindingSource, string, string)[] {
                 (this.searchLookUpEdit3, this.vehicleBindingSource, "RecId", "Plate"), (this.searchLookUpEdit2, this.driverBindingSource, "RecId", "DriverName"),
                 (this.searchLookUpEdit4, this.meetingPlaceBindingSource, "RecId", "Remark"), (this.searchLookUpEdit5, this.routePlanningBindingSource, "RecId", "Code"),
-                (this.lookUpEdit7, this.guideBindingSource, "RecId", "GuideName") })
+                (this.lookUpEdit7, this.guideBindingSource, "RecId", "GuideName"), (this.txtspinEdit2, this.currencyBindingSource, "RecId", "CurencyCode") })
             {
                 edit.Properties.DataSource = source;
                 edit.Properties.ValueMember = value;
@@ -720,7 +720,7 @@ namespace BelteTix
             }
             foreach (var (edit, field) in new (DevExpress.XtraEditors.BaseEdit, string)[] {
                 (this.searchLookUpEdit3, "VehicleId"), (this.searchLookUpEdit2, "DriverId"), (this.searchLookUpEdit4, "MeetingPlaceId"), (this.searchLookUpEdit5, "RouteId"),
-                (this.lookUpEdit7, "GuideId"), (this.dateEdit1, "MeetingTime"), (this.textEdit2, "OperationCode") })
+                (this.lookUpEdit7, "GuideId"), (this.dateEdit1, "MeetingTime"), (this.textEdit2, "OperationCode"), (this.spinEdit1, "Cost"), (this.txtspinEdit2, "CostCurrencyId") })
                 edit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tourVehicleBindingSource, field, true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             // labelControl1
             this.labelControl1.Name = "labelControl1";

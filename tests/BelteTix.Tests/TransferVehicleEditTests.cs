@@ -13,7 +13,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
     /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
-    /// vehicle's new driver and meeting time, its transfers kept on it; its bulk change gives the vehicles of the selected arrivals a new driver.</summary>
+    /// vehicle's new driver and meeting time, its transfers kept on it; its bulk change gives the vehicles of the selected arrivals a new driver; a price typed by hand is stored in its currency.</summary>
     public class TransferVehicleEditTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 5);
@@ -116,6 +116,25 @@ namespace BelteTix.Tests
                 var saved = BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts;
                 Assert.Equal(new[] { (150, 1, 4, job, 1) }, saved.Select(c => (c.Cost.GetValueOrDefault(), c.CurrId.GetValueOrDefault(), c.TourVehicleCostDefId.GetValueOrDefault(), c.TourVehicleId, c.TourType)));
             }
+        }
+        [Fact]
+        public void A_price_typed_by_hand_on_the_card_is_stored_with_the_vehicle_in_its_currency()
+        {
+            TestSession.Start();
+            int job = TransferOperationListTests.ReadyJob(Day, "V4");
+            int eur = BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" }).RecId;
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            Arrival("Lara", job);
+            using (var screen = ListArrivals())
+                Assert.Empty(OnCard(screen, job, DialogResult.OK, card =>
+                {
+                    Field<CheckEdit>(card, "checkEdit1").Checked = true; // Elle Fiyat
+                    Field<SpinEdit>(card, "spinEdit1").EditValue = 45m;
+                    GridUser.Pick(Field<LookUpEdit>(card, "txtspinEdit2"), "EUR");
+                    Field<BarButtonItem>(card, "KaydetbarButtonItem1").PerformClick();
+                }));
+            var saved = BelteTixMain.rClient.GetTransferVehicle(job);
+            Assert.Equal((45.0, eur), (saved.Cost, saved.CostCurrencyId.GetValueOrDefault()));
         }
         [Fact]
         public void A_stored_cost_removed_on_the_cards_cost_tab_is_gone_after_the_save()
