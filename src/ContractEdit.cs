@@ -286,6 +286,11 @@ namespace BelteTix
                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bitiş tarihi başlangıç tarihinden önce olamaz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            if (contractBeginDateEdit.EditValue == null || contractEndDateEdit.EditValue == null)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Satış tarihlerini giriniz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             oContract.HotelId = Convert.ToInt32(hotelLookUpEdit.EditValue);
             oContract.SeasonId = seasonLookUpEdit.EditValue == null ? (int?)null : Convert.ToInt32(seasonLookUpEdit.EditValue);
             oContract.CurrencyId = currencyLookUpEdit.EditValue == null ? (int?)null : Convert.ToInt32(currencyLookUpEdit.EditValue);

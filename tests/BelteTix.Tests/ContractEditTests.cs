@@ -14,7 +14,7 @@ namespace BelteTix.Tests
     /// with the contract and removed (a new contract takes the user's authority, so the list lets it be
     /// edited), and a board chosen from the board list is saved with it, shown again and taken by an early
     /// booking; a contract made from the hotel card keeps its contract dates, reopens with them and is copied
-    /// with them as a sale contract; a stay end before its beginning is refused.</summary>
+    /// with them as a sale contract; a stay end before its beginning, or a contract without its contract dates, is refused.</summary>
     public class ContractEditTests
     {
         static List<string> WithCard(HotelEdit caller, Hotel hotel, Action<ContractEdit> work)
@@ -33,13 +33,18 @@ namespace BelteTix.Tests
             ContractsData.Start();
             var hotel = StoreSunset().Hotel;
 
+            List<string> refused = null;
             WithCard(null, hotel, card =>
             {
                 Field<DateEdit>(card, "stayBeginDateEdit").EditValue = new DateTime(2025, 5, 1);
                 Field<DateEdit>(card, "stayEndDateEdit").EditValue = new DateTime(2025, 10, 31);
                 Field<MemoEdit>(card, "remarkMemoEdit").EditValue = "Yaz 2025";
+                refused = Click(card, "barButtonItem1", DialogResult.OK);
+                ContractDates(card);
                 Click(card, "barButtonItem1", DialogResult.OK);
             });
+
+            Assert.Equal(new[] { "Satış tarihlerini giriniz" }, refused);
 
             var stored = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { hotel.RecId }).Single();
             Assert.Equal(new DateTime(2025, 5, 1), stored.StayDateBegin);
@@ -56,9 +61,16 @@ namespace BelteTix.Tests
                 finally { form.Close(); }
             });
 
-        /// <summary>Types the hotel, season, currency and stay of a new contract into the card.</summary>
+        static void ContractDates(ContractEdit card)
+        {
+            Field<DateEdit>(card, "contractBeginDateEdit").EditValue = new DateTime(2025, 1, 1);
+            Field<DateEdit>(card, "contractEndDateEdit").EditValue = new DateTime(2025, 9, 30);
+        }
+
+        /// <summary>Types the hotel, season, currency, stay and contract dates of a new contract into the card.</summary>
         static void FillNew(ContractEdit card, Sunset s)
         {
+            ContractDates(card);
             Field<LookUpEdit>(card, "hotelLookUpEdit").EditValue = s.Hotel.RecId;
             Field<LookUpEdit>(card, "seasonLookUpEdit").EditValue = s.Season.RecId;
             Field<LookUpEdit>(card, "currencyLookUpEdit").EditValue = s.Usd.RecId;
