@@ -22,6 +22,9 @@ namespace BelteTix
                 .OrderBy(a => a.ActionType)
                 .ToList();
             if (actions.Count == 0) return;
+            // Formats 1 and 2 end a block with its release (and allotment) rows seven rows under the
+            // next block's start, x - 5 here: the footer stays five rows under the block, as in format 0.
+            if (comboBoxEdit1.SelectedIndex == 1 || comboBoxEdit1.SelectedIndex == 2) x += 7;
 
             SetColums("DISCOUNT TYPE", sayfa.Range["A" + x, "A" + x], false, 10, true, Color.LightSkyBlue, "C", "C", Color.Black, 30);
             SetColums("Explains", sayfa.Range["B" + x, "J" + x], true, 10, true, Color.LightSkyBlue, "C", "C", Color.Black, 15);

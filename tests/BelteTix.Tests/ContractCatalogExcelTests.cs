@@ -103,6 +103,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheCataloguesOfFormats1And2KeepEachPriceAndReleaseRowWithThePromotionsBelowTheHotel()
+        {
+            var season = Catalogue((s, c) => c.ContractReleases = new List<ContractRelease> { new ContractRelease { BeginDate = May, EndDate = June.AddDays(29), DayNumber = 7 } });
+            foreach (var (format, rows) in new[]
+            {
+                (1, new[] { "SNG|80|96", "DBL|100|120", "DBL+1|150|180", "Release Periods|7|7" }),
+                (2, new[] { "DBL|100|120", "SGL|80|96", "2ADL+1|150|180", "Release Periods|7|7", "Allotment||" }),
+            })
+            {
+                ClosedXML.Excel.XLWorkbook book = null;
+                ReportData.Modal(new ContractCatalogExcel(), f =>
+                {
+                    TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = format;
+                    GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                    book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+                });
+                // the hotel's last rows: a row per accommodation, the releases, then its promotions
+                var used = book.Worksheet("SUN").RowsUsed().Select(r => string.Join("|", Enumerable.Range(1, 3).Select(c => r.Cell(c).GetString()))).ToList();
+                Assert.Equal(rows.Concat(new[] { "DISCOUNT TYPE|Explains|", "EARLY BOOKING|10% until 31 March|" }), used.Skip(used.Count - rows.Length - 2));
+            }
+        }
+
+        [Fact]
         public void TheRoomPriceListWritesEachRoomsPeriodsWithAColumnPerAccommodation()
         {
             var season = Catalogue();
