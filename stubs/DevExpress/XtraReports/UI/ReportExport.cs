@@ -50,7 +50,8 @@ namespace DevExpress.XtraReports.UI
                     var cell = ws.Cell(rowNo, columns.IndexOf(Math.Round(item.Bounds.X)) + 1);
                     var text = item.TextOn(1, 1);
                     if (item.IsNumber) cell.Value = ReportData.ToDecimal(item.Value);
-                    else if (item.Value is DateTime d) { cell.Value = d; cell.Style.DateFormat.Format = "dd.MM.yyyy"; }
+                    // a date the report shows as its day is a date cell; shown otherwise (a time) it is its text
+                    else if (item.Value is DateTime d && (text == d.ToShortDateString() || text == d.ToString("dd.MM.yyyy"))) { cell.Value = d; cell.Style.DateFormat.Format = "dd.MM.yyyy"; }
                     else cell.Value = text;
                     if (item.Font != null && item.Font.Bold) cell.Style.Font.Bold = true;
                 }
