@@ -762,6 +762,14 @@ namespace BelteTix
             this.repositoryItemLookUpEdit10.DataSource = this.MeetingPlacebindingSource;
             this.repositoryItemLookUpEdit10.ValueMember = "RecId";
             this.repositoryItemLookUpEdit10.DisplayMember = "Remark";
+            // the job's cost and invoice currencies by their codes
+            this.colCostCurrencyId.ColumnEdit = this.repositoryItemLookUpEdit11;
+            this.colInvoiceCurr.ColumnEdit = this.repositoryItemLookUpEdit11;
+            this.colInvoiceReturnCurr.ColumnEdit = this.repositoryItemLookUpEdit11;
+            this.gridControl1212.RepositoryItems.Add(this.repositoryItemLookUpEdit11);
+            this.repositoryItemLookUpEdit11.DataSource = this.currbindingSource;
+            this.repositoryItemLookUpEdit11.ValueMember = "RecId";
+            this.repositoryItemLookUpEdit11.DisplayMember = "CurencyCode";
             // panelControl2
             this.panelControl2.Name = "panelControl2";
             // gridControl1212
