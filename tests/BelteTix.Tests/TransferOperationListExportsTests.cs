@@ -14,7 +14,7 @@ using static BelteTix.Tests.TransferOperationListTests;
 namespace BelteTix.Tests
 {
     /// <summary>The transfer operation's exports besides the workbooks: the listed transfers as PDF and as
-    /// a Word file, and the listed vehicles as a workbook.</summary>
+    /// a Word file, and the listed vehicles and a hotel group's arrivals and departures as workbooks.</summary>
     public class TransferOperationListExportsTests
     {
         static readonly DateTime Day = TransferOperationListTests.Day;
@@ -90,6 +90,34 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem59").PerformClick());
                 var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["OperationCode"], l["Adult"], DateTime.Parse(l["TransferDate"]))).OrderBy(l => l);
                 Assert.Equal(new[] { ("V1", "2", Day), ("V2", "3", Day) }, lines);
+            }
+        }
+
+        [Fact]
+        public void A_hotel_groups_arrival_and_departure_workbook_lists_its_hotels_transfers_with_their_flights_airports()
+        {
+            Start();
+            Region dus = ReportData.Region("DUS", null), ayt = ReportData.Region("AYT", null);
+            var flight = new Flight { FlightCode = "XQ 810", FromId = dus.RecId, ToId = ayt.RecId };
+            flight.RecId = BelteTixMain.rClient.UpdateFlight(flight).RecId;
+            BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0);
+            Hotel lara = ReportData.Hotel("Lara Palace"), side = ReportData.Hotel("Side Star");
+            int tui = ReportData.Operator("Tui").RecId;
+            int group = (int)BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Otel", GroupName = "Lara",
+                FormGroupDetails = new System.Collections.Generic.List<FormGroupDetail> { new FormGroupDetail { FormId = lara.RecId } } }).RecId;
+            foreach (var hotel in new[] { lara, side })
+                Transfer(1, Day, hotel.HotelName, 2, t => { t.HotelId = hotel.RecId; t.FlightId = flight.RecId; t.OperatorId = tui; });
+            using (var screen = Open())
+            {
+                // the hotel group filter (the group button that would list the groups is wired to none)
+                Field<LookUpEdit>(screen, "lookUpEdit1").EditValue = group;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem20").PerformClick()).Worksheet(1);
+                // the group's hotel, then the flight's departure and arrival airports
+                var rows = sheet.RowsUsed().Skip(1).Select(r => string.Join("|", new[] { 9, 26, 27 }.Select(c => r.Cell(c).GetString())));
+                Assert.Equal(new[] { "Lara Palace|DUS|AYT" }, rows);
             }
         }
 

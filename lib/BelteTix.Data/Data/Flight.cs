@@ -1,6 +1,7 @@
 // BelteTix.Data.Flight: record of the program's own data model, as the screens and the Web API use it.
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 namespace BelteTix.Data
 {
     public class Flight : NotifyingRecord, StateObject
@@ -66,7 +67,8 @@ namespace BelteTix.Data
         private string return_;
         /// <summary>The record's key under the name the transfer operation's export reads: the same as RecId.</summary>
         public int? Id => RecId;
-        public int? DepAirportId { get; set; }
-        public int? ArrAirportId { get; set; }
+        /// <summary>The departure and arrival airports (regions) under the names the transfer operation's workbook reads: the same values as FromId and ToId.</summary>
+        [JsonIgnore] public int? DepAirportId { get => FromId; set => FromId = value; }
+        [JsonIgnore] public int? ArrAirportId { get => ToId; set => ToId = value; }
     }
 }
