@@ -7,7 +7,8 @@ namespace BelteTix.AirlinesOperation
     /// <summary>The travel insurances (Sigorta) sold with flights, and their prices.</summary>
     public class FlightInsuranceList : CodeListForm<FlightInsurance>
     {
-        public FlightInsuranceList() : base("FlightInsuranceList", "Sigorta", "Name",
+        public FlightInsuranceList() : base("FlightInsuranceList", "Sigorta", "Code",
+            new CodeField("Code", "Kod", true),
             new CodeField("Name", "Adı", true),
             new CodeField("InsurancePrice", "Fiyat", true),
             new CodeField("CurrencyId", "Döviz", true) { LookupSource = () => BelteTixMain.currencyList, DisplayMember = "CurencyCode" })

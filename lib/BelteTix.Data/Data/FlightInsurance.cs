@@ -5,6 +5,7 @@ namespace BelteTix.Data
     public class FlightInsurance
     {
         public int RecId { get; set; }
+        public string Code { get; set; }
         public string Name { get; set; }
         public double InsurancePrice { get; set; }
         public int CurrencyId { get; set; }
