@@ -337,7 +337,6 @@ namespace BelteTix.VehicleOperation
             this.gridView1.Name = "gridView1";
             this.gridView1.OptionsSelection.MultiSelect = true;
             // gridView2
-            this.gridView2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colBreakPoint, this.colGuideId1, this.colGuideId2, this.colOperationDate, this.colDriverCode, this.colGuideCode, this.colTourName, this.colDriver2Code, this.colTransportCompany });
             this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Name = "gridView2";
             this.colRecId.Caption = "RecId";

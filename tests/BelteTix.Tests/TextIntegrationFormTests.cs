@@ -598,6 +598,24 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { ("OK", ""), ("NO", "Müşteri Bulunamadı Max/Muster") }, rows.Select(r => (r.Statu, r.error)));
         }
 
+        [Fact]
+        public void A_Cedok_workbooks_bookings_are_listed_a_row_each()
+        {
+            var op = Setup();
+            // a row a guest: no, voucher, hotel, -, -, check-in, check-out, -, -, room, ..., room text (13), board, -, title, surname, name, ..., sale day (49)
+            object[] Guest(int no, string voucher, string name)
+            {
+                var row = new object[50];
+                (row[0], row[1], row[2], row[5], row[6], row[9], row[13], row[14], row[16], row[17], row[18], row[49]) =
+                    (no, voucher, "SEA", new DateTime(2025, 7, 1), new DateTime(2025, 7, 8), "DBL", "DBL 1", "AI", "MRS", "Schmidt", name, new DateTime(2025, 6, 1));
+                return row;
+            }
+            string file = TransferOperationListTests.VehicleBook(Enumerable.Range(1, 50).Select(c => "C" + c).ToArray(), Guest(1, "C-1", "Anna"), Guest(2, "C-2", "Eva"));
+            using (var frm = Open(22, op, file))
+                Assert.Equal(new[] { ("C-1", "Anna", new DateTime(2025, 7, 1)), ("C-2", "Eva", new DateTime(2025, 7, 1)) },
+                    Rows(frm).Select(r => (r.VoucherNumber, r.RezervasyonMusteri.Single().FirstName, r.CheckInDate.Value)).OrderBy(r => r));
+        }
+
         /// <summary>A Prime sheet (type 31): a row a voucher of one guest at our hotel's codes (SEA, DBL, AI), its
         /// operator by the name in column 7 that the cross records map.</summary>
         static string PrimeFile(params (string Voucher, string Operator)[] vouchers)

@@ -159,7 +159,7 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A workbook of the vehicle import in the session's folder: the header row, then the rows.</summary>
-        static string VehicleBook(string[] header, params object[][] rows)
+        internal static string VehicleBook(string[] header, params object[][] rows)
         {
             string file = Path.Combine(Folder, "vehicles" + Guid.NewGuid().ToString("N") + ".xlsx");
             using (var book = new ClosedXML.Excel.XLWorkbook())

@@ -246,6 +246,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_rows_of_a_workbook_are_listed_for_import_and_stored_as_jobs()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateCrossDefList(new CrossDef { CrossTransferTypes = new List<CrossTransferType> { new CrossTransferType { OperatorTransferType = "MIDIBUS", TransferTypeId = d.Bus.VehicleTypeId } } });
+            // the sheet's 21 columns: day, -, time, agency, meeting place, route, -, -, guide, pax, vehicle type, plate, second plate, cancelled, remark, -...
+            object[] Row(string time, int pax) => new object[] { Day.AddDays(2), null, time, "SUNNY", "LOBI", "R1", null, null, "Rehber", pax, "MIDIBUS", d.Bus.Plate, null, null, "Not", null, null, null, null, null, "-" };
+            string file = TransferOperationListTests.VehicleBook(Enumerable.Range(1, 21).Select(c => "S" + c).ToArray(), Row("07:45", 5), Row("09:30", 8));
+            using (var screen = Open())
+            {
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem6"), dialog => Dialogs.PickFile(dialog, file));
+                var import = ReportScreen.Field<GridView>(screen, "gridView2");
+                Assert.Equal(new[] { "SUNNY", "SUNNY" }, Enumerable.Range(0, import.RowCount).Select(i => import.GetRowCellValue(i, "Acenta")));
+                Assert.Equal(new[] { "Listedeki kayıtlar aktarılsın mı?", "İşlem Tamamlandı!" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Field<SimpleButton>(screen, "aktarbtn").PerformClick()));
+            }
+            Assert.Equal(new[] { ("07:45", 5, d.Bus.RecId, "Not"), ("09:30", 8, d.Bus.RecId, "Not") },
+                BelteTixMain.rClient.GetTransportOperationList(Day.AddDays(2), Day.AddDays(2), false).Select(r => (r.MeetingTime, r.Adult, r.VehicleId, r.Remark)).OrderBy(r => r));
+        }
+
+        [Fact]
         public void The_cleared_filter_asks_for_a_begin_date_again()
         {
             Setup();

@@ -237,6 +237,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_jobs_of_a_workbook_are_listed_for_import_and_stored_on_their_day()
+        {
+            Start();
+            BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = "BUS1", Plate = "07 AB 1" });
+            BelteTixMain.VehicleList = BelteTixMain.rClient.GetVehiclelist();
+            string[] columns = { "Güzergah Kodu", "Bölge", "Hat", "Default Görev Kodu", "Uçuş No", "Depar", "Gurup", "Görev Kodu", "Rehber", "Transfer Açıklama", "Mesafe", "Firma",
+                "Kapasite", "Rehber Kodu", "Açıklama", "Araç", "Tarih", "Yet", "Beb", "Çoc", "Tip", "Buluşma Saati", "Buluşma Yer" };
+            object[] Job(int adults, string time) => new object[] { "G1", null, null, null, null, null, null, null, null, null, null, null, null, null, null, "BUS1", Day, adults, 0, 1, null, time };
+            string file = TransferOperationListTests.VehicleBook(columns, Job(2, "08:30"), Job(3, "10:15"));
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonExcelImport").PerformClick(), dialog => Dialogs.PickFile(dialog, file));
+                var import = Field<GridView>(screen, "gridView2");
+                Assert.Equal(new[] { "08:30", "10:15" }, Enumerable.Range(0, import.RowCount).Select(i => import.GetRowCellValue(i, "Buluşma Saati")));
+                Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(screen, "aktarbtn").PerformClick());
+                Assert.Equal(0, import.RowCount);
+                Search(screen);
+                Assert.Equal(new[] { (Day.AddHours(8.5), 2, 1), (Day.AddHours(10.25), 3, 1) },
+                    Enumerable.Range(0, view.RowCount).Select(i => (TourVehicle)view.GetRow(i)).Select(j => (j.MeetingTime.Value, (int)j.Adult, (int)j.Child)).OrderBy(j => j));
+            }
+        }
+
+        [Fact]
         public void The_chosen_jobs_are_copied_and_deleted_but_a_transfer_job_without_people_is_kept()
         {
             Start();
