@@ -121,10 +121,13 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Counts the row's guests by their titles, as the program counts them: a "Chd" a child, an "Inf" a baby, any other an adult.</summary>
-        static void CountGuests(TransferInfo row)
+        static void CountGuests(TransferInfo row) => (row.Adult, row.Child, row.Baby) = GuestsByTitle((row.CustomerDetail ?? new List<TransferCustomers>()).Select(c => c.Titler));
+
+        /// <summary>Adults, children ("Chd") and babies ("Inf") of the guests' titles.</summary>
+        static (int, int, int) GuestsByTitle(IEnumerable<string> titles)
         {
-            var titles = (row.CustomerDetail ?? new List<TransferCustomers>()).Select(c => c.Titler).ToList();
-            (row.Adult, row.Child, row.Baby) = (titles.Count(t => t != "Chd" && t != "Inf"), titles.Count(t => t == "Chd"), titles.Count(t => t == "Inf"));
+            var list = titles.ToList();
+            return (list.Count(t => t != "Chd" && t != "Inf"), list.Count(t => t == "Chd"), list.Count(t => t == "Inf"));
         }
 
         /// <summary>The guests leaving leave the transfer row; a row left without guests and not on a vehicle goes.</summary>

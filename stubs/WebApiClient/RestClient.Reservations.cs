@@ -272,8 +272,17 @@ namespace BelteTix.WebApiClient
         public List<byte?> ReservationChildInfo(int reservationDetailId) => Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", reservationDetailId)).Select(c => ById<Customer>((long)N(c, "CustomerId"))).Where(c => c != null && N(c, "Age") < 18 && N(c, "Age") > 0).Select(c => (byte?)N(c, "Age")).ToList();
         public InvoiceCalcRow ReservationPrices(InvoiceCalcRow calc, object priceCalcType, bool p3 = false) => PriceReservation(calc, priceCalcType);
         /// <summary>Stores the payments (a deleted one removed); one under a temporary (negative) id that its sender marks unchanged
-        /// (Saved, as the Excel payment import, ImportRenlatorExcel, marks each group it has stored before sending the group again) is stored already.</summary>
-        public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind) => PutAll(payments.Where(p => p.RecId >= 0 || p.State != State.Unchanged));
+        /// (Saved, as the Excel payment import, ImportRenlatorExcel, marks each group it has stored before sending the group again), or
+        /// that it sent before under that id (the Prime payment import, ImportExcel, sends a line's payments once for each of its rows), is stored already.</summary>
+        public returnMessage UpdateCollectPaymentList(List<CollectPayment> payments, int kind)
+        {
+            var fresh = payments.Where(p => p.RecId >= 0 || (p.State != State.Unchanged && !sentPayments.TryGetValue(p, out _))).ToList();
+            var saved = PutAll(fresh);
+            fresh.Where(p => p.RecId < 0).ToList().ForEach(p => sentPayments.GetValue(p, _ => null));
+            return saved;
+        }
+        /// <summary>The payments sent under a temporary id and stored, as their sender holds them.</summary>
+        readonly System.Runtime.CompilerServices.ConditionalWeakTable<CollectPayment, object> sentPayments = new System.Runtime.CompilerServices.ConditionalWeakTable<CollectPayment, object>();
         public void UpdateExportState(List<int> reservationDetailIds) => Edit<ReservationDetail>(IdIn(reservationDetailIds), d => d.ExportState = true);
         /// <summary>Gives the reservation detail its handling fee back.</summary>
         public returnMessage UpdateHandingFeeForDetail(int recId) => SetWhere<ReservationDetail>(IdIs(recId), ("RemoveHandlingFee", false));

@@ -39,17 +39,19 @@ namespace BelteTix.Tests
             foreach (var (voucher, amount) in new[] { ("V100", 700d), ("V200", 500d) })
                 ReportData.Reservation(op, hotel, voucher, new DateTime(2025, 7, 1), 7, 2, more: d => d.InvoiceCalcControls = new List<InvoiceCalcControl>
                 {
-                    new InvoiceCalcControl { BuySale = side, ServiceType = 1, Amount = amount, CurrencyId = eur.RecId, CurrencyAmount = 30, LocalAmount = amount * 30 },
+                    new InvoiceCalcControl { BuySale = side, ServiceType = 1, RoundTrip = 0, Amount = amount, CurrencyId = eur.RecId, CurrencyAmount = 30, LocalAmount = amount * 30 },
                 });
             return op;
         }
 
-        static void WithScreen(Operator op, Action<PayRecControlList, BandedGridView> work, int side = 1)
+        /// <summary>The screen listing the side's lines of the operator and the kind of booking (0 reservations, 1 transfer-only, 2 all).</summary>
+        static void WithScreen(Operator op, Action<PayRecControlList, BandedGridView> work, int side = 1, int kind = 2)
         {
             using (var screen = new PayRecControlList())
             {
                 screen.Show();
                 Field<RadioGroup>(screen, "radioGroup1").EditValue = side;
+                Field<ComboBoxEdit>(screen, "RezOrOnlyTrOrAll").SelectedIndex = kind;
                 Field<SearchLookUpEdit>(screen, "OperatorsearchLookUpEdit2").EditValue = op?.RecId;
                 Field<SimpleButton>(screen, "simpleButton3").PerformClick();
                 work(screen, Field<BandedGridView>(screen, "gridView4"));
@@ -267,23 +269,27 @@ namespace BelteTix.Tests
         /// row a payment: its number (A), stay (C), document no (P), pay type (Q), pay style (R), day (S, a serial
         /// number), currency (T) and amount (U).</summary>
         static string RenlatorWorkbook(string heading, params (int stay, string document, double amount)[] payments)
+            => Workbook(heading, new[] { 1, 3, 16, 17, 18, 19, 20, 21 }, payments.Select((p, i) => new ClosedXML.Excel.XLCellValue[] { (i + 1).ToString(), p.stay, p.document, "NORMAL", "Banka", new DateTime(2025, 7, 3).ToOADate(), "EUR", p.amount }));
+
+        /// <summary>A Prime payment workbook as its import reads it: a heading in A1, then a row a payment: its amount (Q),
+        /// day (R, a serial number), document no (S), stay (T), pay type (U), currency (V) and pay style (W).</summary>
+        static string PrimeWorkbook(params (int stay, string document, double amount)[] payments)
+            => Workbook("Prime", new[] { 17, 18, 19, 20, 21, 22, 23 }, payments.Select(p => new ClosedXML.Excel.XLCellValue[] { p.amount, new DateTime(2025, 7, 3).ToOADate(), p.document, p.stay, "NORMAL", "EUR", "Banka" }));
+
+        /// <summary>A workbook of one sheet: the heading in A1, then a row a payment, its values in the columns.</summary>
+        static string Workbook(string heading, int[] columns, IEnumerable<ClosedXML.Excel.XLCellValue[]> rows)
         {
-            var file = System.IO.Path.Combine(TestSession.Folder, "renlator-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var file = System.IO.Path.Combine(TestSession.Folder, "payments-" + Guid.NewGuid().ToString("N") + ".xlsx");
             using (var book = new ClosedXML.Excel.XLWorkbook())
             {
                 var sheet = book.Worksheets.Add("Sayfa1");
                 sheet.Cell("A1").Value = heading;
-                for (int i = 0; i < payments.Length; i++)
+                int r = 2;
+                foreach (var values in rows)
                 {
-                    var row = sheet.Row(i + 2);
-                    row.Cell(1).Value = (i + 1).ToString();
-                    row.Cell(3).Value = payments[i].stay;
-                    row.Cell(16).Value = payments[i].document;
-                    row.Cell(17).Value = "NORMAL";
-                    row.Cell(18).Value = "Banka";
-                    row.Cell(19).Value = new DateTime(2025, 7, 3).ToOADate();
-                    row.Cell(20).Value = "EUR";
-                    row.Cell(21).Value = payments[i].amount;
+                    for (int c = 0; c < columns.Length; c++)
+                        sheet.Cell(r, columns[c]).Value = values[c];
+                    r++;
                 }
                 book.SaveAs(file);
             }
@@ -292,12 +298,12 @@ namespace BelteTix.Tests
 
         static int Stay(Operator op, string voucher) => BelteTixMain.rClient.GetReservationByVoucher(voucher, op.RecId).ReservationDetails.Single().RecId;
 
-        /// <summary>Imports the workbook through the screen's Renlator item and answers the first two rows of
+        /// <summary>Imports the workbook through the screen's Renlator item (or the item named) and answers the first two rows of
         /// the sheet it exports (its first four cells each), the exported file removed.</summary>
-        static string[][] Import(PayRecControlList screen, string file)
+        static string[][] Import(PayRecControlList screen, string file, string item = "bbi_RenlatorImport")
         {
             var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").ToList();
-            Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, "bbi_RenlatorImport").PerformClick(), d => Dialogs.PickFile(d, file));
+            Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, item).PerformClick(), d => Dialogs.PickFile(d, file));
             var exported = Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "*.xls").Except(before));
             try
             {
@@ -350,6 +356,51 @@ namespace BelteTix.Tests
                 Field<SimpleButton>(screen, "simpleButton3").PerformClick();
                 Assert.Equal((500d, 0d), (Row(view, "V300").MAmount, Row(view, "V100").MAmount));
             });
+        }
+
+        [Fact]
+        public void A_Prime_workbook_stores_one_payment_a_row_also_where_rows_share_a_line()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                int v100 = Stay(op, "V100"), v200 = Stay(op, "V200");
+                Import(screen, PrimeWorkbook((v100, "PR-1", 100), (v100, "PR-2", 200)), "bbi_Import");
+                Assert.Equal(new[] { "PR-1", "PR-2" }, Paid(Row(view, "V100").RecId).Select(p => p.DocumentNo).OrderBy(d => d));
+                Import(screen, PrimeWorkbook((v100, "PR-3", 50), (v200, "PR-4", 60), (v200, "PR-5", 70)), "bbi_Import");
+                Assert.Equal(new[] { "PR-1", "PR-2", "PR-3" }, Paid(Row(view, "V100").RecId).Select(p => p.DocumentNo).OrderBy(d => d));
+                Assert.Equal(new[] { ("PR-4", 1800d), ("PR-5", 2100d) }, Paid(Row(view, "V200").RecId).Select(p => (p.DocumentNo, p.LocalAmount ?? 0)).OrderBy(p => p));
+            });
+        }
+
+        [Fact]
+        public void A_transfer_only_booking_is_listed_as_the_booking_kind_chosen_and_takes_a_collection()
+        {
+            var op = Store();
+            BelteTixMain.rClient.UpdateOnlyTransfer(new OnlyTransfer
+            {
+                OperatorId = op.RecId, Voucher = "TR1", BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 8),
+                OnlyTransferCustomers = new[] { "Mr", "Chd" }.Select(t => new OnlyTransferCustomer { Customer = new Customer { Titler = t, FirstName = "Ali", LastName = "Kaya" } }).ToList(),
+                InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { BuySale = 1, PrivatePrice = 1, Amount = 80, CurrencyId = eur.RecId } },
+            });
+            string Listed(BandedGridView view) => string.Join(" ", Enumerable.Range(0, view.RowCount).Select(i => ((PayRecControl)view.GetRow(i)).Voucher).OrderBy(v => v));
+            WithScreen(op, (screen, view) => Assert.Equal("V100 V200", Listed(view)), kind: 0);
+            WithScreen(op, (screen, view) => Assert.Equal("TR1 V100 V200", Listed(view)));
+            WithScreen(op, (screen, view) =>
+            {
+                var line = Row(view, "TR1");
+                Assert.Equal((80d, new DateTime(2025, 7, 1), 1, 1), (line.Amount.Value, line.CheckinDate, line.Adult.Value, line.Child.Value));
+                Assert.True(line.OnlyTransferId > 0);
+                Select(view, "TR1");
+                ClickDialog(screen, "barButtonItem10", DialogResult.Yes, d =>
+                {
+                    Fill(d, "MK-T", 80);
+                    Field<SpinEdit>(d, "kurspinEdit").EditValue = 30;
+                    Field<BarItem>(d, "KaydetButtonItem1").PerformClick();
+                });
+                Assert.Equal((80d, 2400d), Paid(line.RecId).Select(p => (p.Amount, p.LocalAmount ?? 0)).Single());
+                Assert.Equal(("TR1", 80d), (Listed(view), Row(view, "TR1").MAmount));
+            }, kind: 1);
         }
 
         [Fact]
