@@ -35,8 +35,8 @@ namespace BelteTix.Integrations.Contracts
     /// <summary>
     /// A source of operator reservations (a file or a service). GetReservations reads them as
     /// reservations with rooms; a provider that reads import rows itself leaves them in
-    /// TextReservations. Validate checks a room against the matching lists; SaveReservation and
-    /// ChangeReservationStatus report back to the source.
+    /// TextReservations. Validate checks a room against the matching lists; SaveReservation stores
+    /// a checked reservation as ours and, with ChangeReservationStatus, reports back to the source.
     /// </summary>
     public abstract class ReservationService
     {
