@@ -479,10 +479,12 @@ namespace BelteTix
 
         void WriteText(string value)
         {
-            // Log files are kept in a fixed folder on drive C, which is created on first use, as the
-            // file write below resolves it (under Mono, C:/RenlatorImportFiles in the working
-            // directory). CreateDirectory already does nothing if the folder exists.
-            string folder = Path.GetDirectoryName(string.Format(@"C:\RenlatorImportFiles\{0}.txt", TextAdi).Replace('\\', Path.DirectorySeparatorChar));
+            // Log files are kept in a fixed folder on drive C, which is created on first use, and are
+            // named after the file's name alone (TextAdi may be a whole path where it has no
+            // backslash); the folder and the file resolve alike (under Mono, C:/RenlatorImportFiles
+            // in the working directory). CreateDirectory already does nothing if the folder exists.
+            string log = string.Format(@"C:\RenlatorImportFiles\{0}.txt", Path.GetFileName(TextAdi)).Replace('\\', Path.DirectorySeparatorChar);
+            string folder = Path.GetDirectoryName(log);
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
@@ -490,7 +492,7 @@ namespace BelteTix
 
             // Appends to a file named after TextAdi and creates it if it is missing. The file is
             // opened and closed on every call, and the writer is not closed if WriteLine throws.
-            StreamWriter myWriter = File.AppendText(string.Format(@"C:\RenlatorImportFiles\{0}.txt", TextAdi));
+            StreamWriter myWriter = File.AppendText(log);
             myWriter.WriteLine(value);
             myWriter.Close();
         }

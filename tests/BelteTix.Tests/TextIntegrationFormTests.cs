@@ -539,16 +539,20 @@ namespace BelteTix.Tests
                 Assert.Equal((c.Hotel.RecId, c.Room.RecId, c.Board.RecId, 2), (reservation.ReservationDetails.Single().HotelId.Value, reservation.ReservationDetails.Single().RoomTypeId.Value, reservation.ReservationDetails.Single().BoardId.Value, reservation.ReservationCustomers.Count));
         }
 
+        /// <summary>A guest row of an SLR file (type 18) or Renlator workbook (37): a room of the voucher at the
+        /// operator's codes (SEA, DBL, AI).</summary>
+        static ReservationImport SlrGuest(Operator op, string voucher, string first, string title) => new ReservationImport
+        {
+            VoucherNumber = voucher, OperatorId = op.RecId, Adi = first, Soyadi = "Schmidt", Unvan = title, Turu = "Yeni", OpOtelKodu = "SEA", OpOdaTipi = "DBL", OpPansiyonTipi = "AI",
+            OdaSayisi = 1, RecId = 7, CheckInDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), SatisTarihi = new DateTime(2025, 6, 1), ErrorMessage = "",
+        };
+
         [Fact]
         public void An_SLR_files_guest_rows_are_listed_as_their_room_and_a_wrong_title_stops_the_list()
         {
             var op = Setup();
             var file = Path.Combine(TestSession.Folder, "slr.json");
-            ReservationImport Guest(string first, string title) => new ReservationImport
-            {
-                VoucherNumber = "S-30", OperatorId = op.RecId, Adi = first, Soyadi = "Schmidt", Unvan = title, Turu = "Yeni", OpOtelKodu = "SEA", OpOdaTipi = "DBL", OpPansiyonTipi = "AI",
-                OdaSayisi = 1, RecId = 7, CheckInDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), SatisTarihi = new DateTime(2025, 6, 1), ErrorMessage = "",
-            };
+            ReservationImport Guest(string first, string title) => SlrGuest(op, "S-30", first, title);
             File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new List<ReservationImport> { Guest("Anna", "Mrs"), Guest("Paul", "Mr") }));
             using (var frm = Open(18, op, file))
                 AssertListed(frm, "S-30");
@@ -565,6 +569,45 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Hatalı Ünvan:Xx ," }, shown);
             Assert.Equal(0, Grid(frm2).RowCount);
             frm2.Dispose();
+        }
+
+        /// <summary>Aktar on the screen of the definition's file: the messages shown, and the stored reservations of
+        /// the vouchers.</summary>
+        static (List<string> Shown, List<Reservation> Stored) Aktar(int type, Operator op, string file, params string[] vouchers)
+        {
+            List<string> shown;
+            using (var frm = Open(type, op, file))
+                shown = Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick());
+            var stored = BelteTixMain.rClient.GetVoucherForOperator(vouchers.ToList(), op.RecId);
+            return (shown, BelteTixMain.rClient.GetReservationForText(stored.Select(v => v.RecId).ToList()));
+        }
+
+        [Fact]
+        public void An_SLR_booking_whose_guests_have_transfer_rows_is_stored_with_each_guest_once()
+        {
+            var op = Setup();
+            Contracts(Crossed(op));
+            var rows = new List<ReservationImport> { SlrGuest(op, "S-40", "Anna", "Mrs"), SlrGuest(op, "S-40", "Paul", "Mr") };
+            // each guest's own transfer row, in the booking's room
+            rows.AddRange(rows.Select(g => { var t = SlrGuest(op, "S-40", g.Adi, g.Unvan); t.TrType = "TR"; return t; }).ToList());
+            var file = Path.Combine(TestSession.Folder, "slr.json");
+            File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(rows));
+            var stored = Aktar(18, op, file, "S-40").Stored.Single();
+            Assert.Equal((2, 2), (stored.ReservationCustomers.Count, (int)stored.ReservationDetails.Single().Adult));
+        }
+
+        [Fact]
+        public void A_Renlator_workbooks_two_bookings_are_listed_and_stored_by_Aktar()
+        {
+            var op = Setup();
+            Contracts(Crossed(op));
+            // the first sheet: a header row of the import row's members, a guest a row
+            string[] members = { "VoucherNumber", "Adi", "Soyadi", "Unvan", "Turu", "OpOtelKodu", "OpOdaTipi", "OpPansiyonTipi", "OdaSayisi", "RecId", "CheckInDate", "CheckOutDate", "SatisTarihi" };
+            var guests = new[] { SlrGuest(op, "R-1", "Anna", "Mrs"), SlrGuest(op, "R-1", "Paul", "Mr"), SlrGuest(op, "R-2", "Eva", "Mrs"), SlrGuest(op, "R-2", "Max", "Mr") };
+            string file = TransferOperationListTests.VehicleBook(members, guests.Select(g => members.Select(m => typeof(ReservationImport).GetProperty(m).GetValue(g)).ToArray()).ToArray());
+            var (shown, stored) = Aktar(37, op, file, "R-1", "R-2");
+            Assert.Contains("İşlem Tamamlandı", shown);
+            Assert.Equal(new[] { ("R-1", 2), ("R-2", 2) }, stored.Select(r => (r.Voucher, r.ReservationCustomers.Count)).OrderBy(r => r));
         }
 
         [Fact]
@@ -649,8 +692,12 @@ namespace BelteTix.Tests
             return file;
         }
 
-        [Fact]
-        public void A_Prime_voucher_the_service_refuses_is_a_line_of_the_log()
+        /// <summary>The log is named after the definition's file once "Fiyat Kontrol" has named it (under Mono a
+        /// path without backslashes), and is ".txt" before.</summary>
+        [Theory]
+        [InlineData(false, ".txt")]
+        [InlineData(true, "prime.xlsx.txt")]
+        public void A_Prime_voucher_the_service_refuses_is_a_line_of_the_log(bool priceChecked, string logName)
         {
             var op = Setup();
             var c = Crossed(op);
@@ -662,11 +709,12 @@ namespace BelteTix.Tests
             {
                 Environment.CurrentDirectory = TestSession.Folder;
                 using (var frm = Open(31, op, PrimeFile(("P-1", "SUNNY"))))
-                    Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick());
+                    foreach (var item in priceChecked ? new[] { "barButtonItem2", "barButtonItem1" } : new[] { "barButtonItem1" })
+                        Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, item).PerformClick());
             }
             finally { Environment.CurrentDirectory = cwd; }
             // the log, in C:\RenlatorImportFiles as Mono resolves it: under the working directory
-            var log = Directory.GetFiles(Path.Combine(TestSession.Folder, "C:", "RenlatorImportFiles")).SelectMany(File.ReadAllLines);
+            var log = File.ReadAllLines(Path.Combine(TestSession.Folder, "C:", "RenlatorImportFiles", logName));
             Assert.Contains("P-1,Bu voucher başka bir rezervasyonda var", log);
         }
 

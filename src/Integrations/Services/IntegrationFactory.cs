@@ -11,8 +11,8 @@ namespace BelteTix.Integrations
     /// <summary>
     /// Builds the reservation provider that a configuration's AppName names: "Temp" (reservations
     /// kept on the service), "Atcore" (an Atcore file), and the files that give import rows
-    /// ("Slr", "SlrNew", "RenlatorExcel", "PalmaExcel"); sends a stop sale to the systems of its
-    /// operators.
+    /// (the JSON lists "Slr" and "SlrNew", the workbooks "RenlatorExcel" and "PalmaExcel"); sends
+    /// a stop sale to the systems of its operators.
     /// </summary>
     public class IntegrationFactory
     {
@@ -30,9 +30,10 @@ namespace BelteTix.Integrations
                     return new AtcoreReservationService(Client, AsFileConfig(config));
                 case "Slr":
                 case "SlrNew":
+                    return new SlrReservationService(Client, AsFileConfig(config));
                 case "RenlatorExcel":
                 case "PalmaExcel":
-                    return new SlrReservationService(Client, AsFileConfig(config));
+                    return new ExcelReservationService(Client, AsFileConfig(config));
                 default:
                     throw new Exception("nesne bulunamadı");
             }

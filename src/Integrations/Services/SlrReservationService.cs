@@ -10,10 +10,10 @@ using Newtonsoft.Json;
 namespace BelteTix.Integrations.Services
 {
     /// <summary>
-    /// A file whose rows are already the operator's guest rows (SLR, Renlator and Palma lists): a
-    /// JSON list of import rows. The rows go to TextReservations as they are, with the file's
-    /// operator where a row names none; rows of excluded hotels are left out. GetReservations
-    /// groups them by voucher.
+    /// A file whose rows are already the operator's guest rows (SLR lists; the Renlator and Palma
+    /// workbooks through ExcelReservationService): a JSON list of import rows. The rows go to
+    /// TextReservations as they are, with the file's operator where a row names none; rows of
+    /// excluded hotels are left out. GetReservations groups their hotel rows by voucher.
     /// </summary>
     public class SlrReservationService : ReservationService
     {
@@ -26,15 +26,21 @@ namespace BelteTix.Integrations.Services
             this.config = config;
         }
 
+        /// <summary>The file's import rows: a JSON list.</summary>
+        protected virtual List<ReservationImport> ReadRows(string filePath)
+            => JsonConvert.DeserializeObject<List<ReservationImport>>(File.ReadAllText(filePath));
+
         public override List<ReservationDto> GetReservations()
         {
-            var rows = JsonConvert.DeserializeObject<List<ReservationImport>>(File.ReadAllText(config.FilePath)) ?? new List<ReservationImport>();
+            var rows = ReadRows(config.FilePath) ?? new List<ReservationImport>();
             rows = rows.Where(r => !Defination.Excluded(r.OpOtelKodu)).ToList();
             foreach (var row in rows.Where(r => (r.OperatorId ?? 0) == 0 && config.OperatorId > 0))
                 row.OperatorId = config.OperatorId;
             TextReservations.Clear();
             TextReservations.AddRange(rows);
-            return rows.GroupBy(r => r.VoucherNumber).Select(g => new ReservationDto
+            // A guest's transfer rows (TrType "TR") stay in TextReservations for the transfer grid;
+            // the rooms take their guests and pax from the hotel rows only.
+            return rows.Where(r => r.TrType != "TR").GroupBy(r => r.VoucherNumber).Select(g => new ReservationDto
             {
                 Voucher = g.Key,
                 Rooms = g.GroupBy(r => r.OdaSayisi).Select(room => new ReservationDetailDto
