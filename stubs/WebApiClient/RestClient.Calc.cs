@@ -345,7 +345,7 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>Prices a reservation line (calc.RecId) from its stored buy and sale contracts: the new buy and
-        /// sale amounts, stored on the line; a side with no price for every night comes back 0. A buy-only type
+        /// sale amounts, stored on the line and its side's accommodation line (AccommodationLine) by the line's save; a side with no price for every night comes back 0. A buy-only type
         /// (Buy, BuyPrice) leaves the sale side as it is, a sale-only type (Sale, SalePrice) the buy side. A side whose
         /// hotel invoice line has a private price is marked special-priced (BuySpecialPrice, SaleSpecialPrice 1) and keeps its stored amount.</summary>
         InvoiceCalcRow PriceReservation(InvoiceCalcRow calc, object type)
@@ -356,23 +356,32 @@ namespace BelteTix.WebApiClient
                 calc.Message = Fail("Rezervasyon bulunamadı", 1);
                 return calc;
             }
-            double? Side(int buySale, int? hotel, int? contract, int? room, int? board, int? child, DateTime? checkIn, DateTime? checkOut)
-            {
-                var cin = checkIn ?? d.CheckinDate ?? DateTime.Today;
-                var price = StayPrices(hotel ?? d.HotelId ?? 0, contract ?? 0, room ?? d.RoomTypeId ?? 0, board ?? d.BoardId ?? 0, d.Adult ?? 0, child ?? d.Child ?? 0,
-                    cin, checkOut ?? d.CheckOutDate ?? cin.AddDays(1), buySale, calc.OperatorId ?? 0).FirstOrDefault();
-                return price?.Price ?? 0;
-            }
             var t = type as PriceCalculationType?;
             bool buy = t != PriceCalculationType.Sale && t != PriceCalculationType.SalePrice, sale = t != PriceCalculationType.Buy && t != PriceCalculationType.BuyPrice;
-            calc.NewBuyAmount = buy ? Side(0, d.BuyHotelId, d.BuyInvContractId, d.BuyRoomTypeId, d.BuyBoardId, d.BuyChild, d.BuyCheckinDate, d.BuyCheckOutDate) : d.BuyAmount;
-            calc.NewSaleAmount = sale ? Side(1, d.SaleHotelId, d.SaleInvContractId, d.SaleRoomTypeId, d.SaleBoardId, d.SaleChild, d.SaleCheckinDate, d.SaleCheckOutDate) : d.Amount;
+            calc.NewBuyAmount = buy ? SidePrice(d, 0, calc.OperatorId ?? 0)?.Price ?? 0 : d.BuyAmount;
+            calc.NewSaleAmount = sale ? SidePrice(d, 1, calc.OperatorId ?? 0)?.Price ?? 0 : d.Amount;
             calc.BuyCaclDate = calc.SaleCalcDate = DateTime.Now;
             calc.BuyCaclUser = calc.SaleCaclUser = UserName;
             (calc.BuySpecialPrice, calc.SaleSpecialPrice) = (PrivateOn(d.RecId, 0) ? 1 : 0, PrivateOn(d.RecId, 1) ? 1 : 0);
-            Edit<ReservationDetail>(IdIs(calc.RecId), x => { if (calc.BuySpecialPrice != 1) x.BuyAmount = calc.NewBuyAmount; if (calc.SaleSpecialPrice != 1) x.Amount = calc.NewSaleAmount; });
+            if (calc.BuySpecialPrice != 1) d.BuyAmount = calc.NewBuyAmount;
+            if (calc.SaleSpecialPrice != 1) d.Amount = calc.NewSaleAmount;
+            var (buyLine, saleLine) = (AccommodationLine(d.InvoiceCalcControls, 0), AccommodationLine(d.InvoiceCalcControls, 1));
+            if (buy && buyLine != null && calc.BuySpecialPrice != 1) buyLine.Amount = d.BuyAmount;
+            if (sale && saleLine != null && calc.SaleSpecialPrice != 1) saleLine.Amount = d.Amount;
+            UpdateReservationDetail(d);
             calc.Message = Ok(calc.RecId);
             return calc;
+        }
+
+        /// <summary>The price of the stay's side (0 buy, 1 sale) from the side's stored contract, hotel, room, board, children
+        /// and dates (else the stay's) for the operator; with a sale date, with the packets the side can use on it (StayPrices).</summary>
+        PriceList SidePrice(ReservationDetail d, int buySale, int operatorId, DateTime? saleDate = null)
+        {
+            bool b = buySale == 0;
+            var cin = (b ? d.BuyCheckinDate : d.SaleCheckinDate) ?? d.CheckinDate ?? DateTime.Today;
+            return StayPrices((b ? d.BuyHotelId : d.SaleHotelId) ?? d.HotelId ?? 0, (b ? d.BuyInvContractId : d.SaleInvContractId) ?? 0, (b ? d.BuyRoomTypeId : d.SaleRoomTypeId) ?? d.RoomTypeId ?? 0,
+                (b ? d.BuyBoardId : d.SaleBoardId) ?? d.BoardId ?? 0, d.Adult ?? 0, (b ? d.BuyChild : d.SaleChild) ?? d.Child ?? 0,
+                cin, (b ? d.BuyCheckOutDate : d.SaleCheckOutDate) ?? d.CheckOutDate ?? cin.AddDays(1), buySale, operatorId, saleDate).FirstOrDefault();
         }
 
         // ---- tickets and shops ----

@@ -65,8 +65,7 @@ namespace BelteTix.WebApiClient
         static bool Within(DateTime? date, DateTime begin, DateTime end) => date == null || (date.Value.Date >= begin.Date && date.Value.Date <= end.Date);
 
         /// <summary>One screen line: the invoice amounts, the reservation it belongs to, the sums of
-        /// its payments (EB payments, ProcessType 1, apart) and, on an accommodation line, the percent
-        /// (PacketPercent) of the early-booking packet that priced a night of its side (the night's PacketId).</summary>
+        /// its payments (EB payments, ProcessType 1, apart) and, on an accommodation line, its side's early-booking rate (EarlyBookingRate).</summary>
         PayRecControl PayRecRow(InvoiceCalcControl c, ReservationDetail d, Reservation r, List<CollectPayment> payments, string invoiceNo, int onlyTransferId)
         {
             var last = payments.Where(p => string.IsNullOrWhiteSpace(invoiceNo) || p.DocumentNo == invoiceNo.Trim()).OrderBy(p => p.DocumentDate).LastOrDefault();
@@ -83,9 +82,19 @@ namespace BelteTix.WebApiClient
                 MAmount = payments.Where(p => p.ProcessType != 1).Sum(p => p.Amount),
                 MAmountEB = payments.Where(p => p.ProcessType == 1).Sum(p => p.Amount),
                 DocumentNo = last?.DocumentNo,
-                EBRate = c.ServiceType != 1 ? 0 : (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(n => (n.BuySale ?? 0) == (c.BuySale ?? 0))
-                    .Select(n => ById<Packet>(n.PacketId ?? 0)).FirstOrDefault(p => p?.PacketType == EarlyBookingPacket)?.PacketPercent ?? 0,
+                EBRate = c.ServiceType != 1 ? 0 : EarlyBookingRate(d, c.BuySale ?? 0, r.OperatorId ?? 0),
             };
+        }
+
+        /// <summary>The percent (PacketPercent) of the early-booking packet that priced a night of the stay's side (the night's PacketId);
+        /// a side with no nights (priced on the line card, which keeps the summed price) takes that of the early-booking packet its stay
+        /// price applies for the operator on the side's sale date (SidePrice: buy BuySaleDate, sale SaleDate).</summary>
+        double EarlyBookingRate(ReservationDetail d, int buySale, int operatorId)
+        {
+            var packetIds = (d.ResDailyDetails ?? new List<ResDailyDetail>()).Where(n => (n.BuySale ?? 0) == buySale).Select(n => n.PacketId).ToList();
+            if (packetIds.Count == 0)
+                packetIds = (SidePrice(d, buySale, operatorId, buySale == 0 ? d.BuySaleDate : d.SaleDate)?.Detail ?? new List<PriceListDetail>()).Select(n => n.PacketId).ToList();
+            return packetIds.Select(id => ById<Packet>(id ?? 0)).FirstOrDefault(p => p?.PacketType == EarlyBookingPacket)?.PacketPercent ?? 0;
         }
     }
 }

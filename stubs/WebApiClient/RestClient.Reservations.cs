@@ -366,12 +366,15 @@ namespace BelteTix.WebApiClient
             lines.ForEach(c => c.IsSystem = c.PaymentType == 2 && (c.ServiceType == 1 || c.ServiceType == 2));
             foreach (var night in d.ResDailyDetails ?? new List<ResDailyDetail>())
             {
-                var line = lines.FirstOrDefault(c => c.ServiceType == 1 && (c.BuySale ?? 0) == (night.BuySale ?? 0) && c.State != State.Deleted);
+                var line = AccommodationLine(lines, night.BuySale ?? 0);
                 night.DayPacketId = night.PacketId;
                 decimal left = line?.PacketSelected == true ? (1 - (decimal)(ById<Packet>(night.PacketId ?? 0)?.PacketPercent ?? 0) / 100m) * (1 - line.DiscountPercent / 100m) : 1;
                 night.BuyAmount = left == 0 ? night.Amount : (double)((decimal)(night.Amount ?? 0) / left);
             }
         }
+        /// <summary>The side's (0 buy, 1 sale) accommodation line (ServiceType 1) among the line's price lines; null when it has none.</summary>
+        static InvoiceCalcControl AccommodationLine(List<InvoiceCalcControl> lines, int side)
+            => (lines ?? new List<InvoiceCalcControl>()).FirstOrDefault(c => c.ServiceType == 1 && (c.BuySale ?? 0) == side && c.State != State.Deleted);
         /// <summary>Gives each side (buy, sale) of the line that has no currency the one it was priced in: that of the side's day prices, else of its hotel invoice lines (ServiceType 1), else of its contracts.</summary>
         void LineCurrencies(ReservationDetail d)
         {

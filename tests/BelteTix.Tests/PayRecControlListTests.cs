@@ -404,6 +404,35 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stay_priced_on_the_card_with_an_early_booking_packet_shows_its_rate_and_a_collection_by_service_stores_its_share()
+        {
+            var sunset = ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            var sale = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { sunset.Hotel.RecId }).Single(c => c.BuySale == 1);
+            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = sunset.Hotel.RecId, ContractId = sale.RecId, PacketName = "Erken", PacketType = 1, BuySale = 1, PacketPercent = 10,
+                SalesDateBegin = DateTime.Today.AddDays(-1), SalesDateEnd = DateTime.Today.AddDays(1) });
+            var op = ReportData.Operator("Sun Tours");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                // 580 less the packet's 10 %; the sale line's rate as its currency on the Fiyat dialog gives it
+                ReservationDetailEditTests.BookSunset(list, op, "V1", "DBL", 2, card => Field<Reservation>(card, "oReservation").ReservationDetails.Single().InvoiceCalcControls.Single(l => l.BuySale == 1).CurrencyAmount = 30);
+            }
+            WithScreen(op, (screen, view) =>
+            {
+                var line = Row(view, "V1");
+                Assert.Equal((522d, 10d), (line.Amount.Value, line.EBRate));
+                Select(view, "V1");
+                ClickDialog(screen, "bbi_ServiceCalc", DialogResult.Yes, d =>
+                {
+                    Fill(d, "TS-1");
+                    Field<CheckEdit>(d, "accCheck").Checked = Field<CheckEdit>(d, "ebCheck").Checked = true;
+                    Field<BarItem>(d, "KaydetButtonItem1").PerformClick();
+                });
+                Assert.Equal(new[] { (0, 469.8), (1, 52.2) }, Paid(line.RecId).Select(p => ((int)p.ProcessType, Math.Round(p.Amount, 2))).OrderBy(p => p));
+            });
+        }
+
+        [Fact]
         public void Locking_an_invoice_line_is_stored_keeps_collections_off_it_and_a_second_click_unlocks_it()
         {
             var op = Store();

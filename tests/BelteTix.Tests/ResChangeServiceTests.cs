@@ -140,6 +140,24 @@ namespace BelteTix.Tests
             Assert.Equal((240.0, 500.0), (repriced.BuyAmount.Value, repriced.Amount.Value));
         }
         [Fact]
+        public void A_cancelled_sale_private_price_reprices_the_stays_sale_hotel_line_with_the_stay()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, sale) = Contracts(hotel, 80, 100);
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), hotel, "V1", new DateTime(2031, 6, 5), 3, 2, sale: 580,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate;
+                    d.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 1, PaymentType = 2, PrivatePrice = 1, Amount = 580 } }; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<CheckEdit>(screen, "chkSpecialPriceSale1").Checked = true;
+                Assert.Empty(Apply(screen));
+            }
+            var repriced = BelteTixMain.rClient.GetReservationDetail(stay.RecId); // the Fiyat dialog shows the sale line's stored amount
+            Assert.Equal((sale.RecId, 300.0, 300.0), (repriced.SaleInvContractId.Value, repriced.Amount.Value, BelteTixMain.rClient.GetInvoiceCalcControl(stay.RecId).Single().Amount.Value));
+        }
+        [Fact]
         public void Only_the_stays_of_the_pasted_vouchers_are_found_and_the_list_is_written_back_clean()
         {
             TestSession.Start();
