@@ -4,6 +4,12 @@ namespace BelteTix
 {
     partial class TransferOperationList
     {
+        private DevExpress.XtraEditors.SimpleButton simpleButton29;
+        private DevExpress.XtraEditors.SimpleButton simpleButton30;
+        private DevExpress.XtraEditors.SimpleButton simpleButton31;
+        private DevExpress.XtraEditors.SimpleButton simpleButton32;
+        private DevExpress.XtraEditors.SimpleButton simpleButton33;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -231,6 +237,11 @@ namespace BelteTix
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.simpleButton4 = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton5 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton29 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton30 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton31 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton32 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton33 = new DevExpress.XtraEditors.SimpleButton();
             this.colTransferType = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.BolgeGrouplookUpEdit = new DevExpress.XtraEditors.LookUpEdit();
             this.trGroupBolgeLookUpEdit1 = new DevExpress.XtraEditors.LookUpEdit();
@@ -2273,6 +2284,11 @@ namespace BelteTix
             this.repositoryItemLookUpEdit13.ValueMember = "RecId";
             this.repositoryItemLookUpEdit13.DisplayMember = "Name";
             this.OperatorLookup.Properties.DataSource = this.formGroupBindingSource;
+            foreach (var group in new[] { this.lookUpEdit1, this.lookUpEdit2, this.OperatorLookup, this.BolgeGrouplookUpEdit, this.trGroupBolgeLookUpEdit1 })
+            {
+                group.Properties.ValueMember = "RecId";
+                group.Properties.DisplayMember = "GroupCode";
+            }
             this.MarketsearchLookUpEdit3.Properties.DataSource = this.marketBindingSource;
             this.MarketsearchLookUpEdit3.Properties.ValueMember = "RecId";
             this.MarketsearchLookUpEdit3.Properties.DisplayMember = "Name";
@@ -2370,6 +2386,22 @@ namespace BelteTix
             // simpleButton5
             this.simpleButton5.Name = "simpleButton5";
             this.simpleButton5.Text = "Sıralamayı Kaldır";
+            // simpleButton29-33: the group buttons beside the hotel, operator, region, transfer region and guide pickers
+            this.simpleButton29.Name = "simpleButton29";
+            this.simpleButton29.Text = "Grup";
+            this.simpleButton29.ToolTip = "Otel";
+            this.simpleButton30.Name = "simpleButton30";
+            this.simpleButton30.Text = "Grup";
+            this.simpleButton30.ToolTip = "Operatör";
+            this.simpleButton31.Name = "simpleButton31";
+            this.simpleButton31.Text = "Grup";
+            this.simpleButton31.ToolTip = "Bölge";
+            this.simpleButton32.Name = "simpleButton32";
+            this.simpleButton32.Text = "Grup";
+            this.simpleButton32.ToolTip = "Transfer Bölge";
+            this.simpleButton33.Name = "simpleButton33";
+            this.simpleButton33.Text = "Grup";
+            this.simpleButton33.ToolTip = "Rehber";
             // BolgeGrouplookUpEdit
             this.BolgeGrouplookUpEdit.Name = "BolgeGrouplookUpEdit";
             // trGroupBolgeLookUpEdit1
@@ -2597,6 +2629,7 @@ namespace BelteTix
             this.panelControl3.Controls.Add(this.ExtracheckEdit);
             this.panelControl3.Controls.Add(this.checkEdit1);
             this.panelControl3.Controls.Add(this.checkEdit2);
+            this.panelControl3.Controls.AddRange(new System.Windows.Forms.Control[] { this.simpleButton29, this.simpleButton30, this.simpleButton31, this.simpleButton32, this.simpleButton33 });
             this.panelControl3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl3.Location = new System.Drawing.Point(0, 25);
             this.panelControl3.Size = new System.Drawing.Size(1400, 166);
@@ -2627,7 +2660,9 @@ namespace BelteTix
             this.labelControl3.Size = new System.Drawing.Size(118, 14);
             // OtelsearchLookUpEdit1
             this.OtelsearchLookUpEdit1.Location = new System.Drawing.Point(130, 34);
-            this.OtelsearchLookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            this.OtelsearchLookUpEdit1.Size = new System.Drawing.Size(99, 20);
+            this.simpleButton29.Location = new System.Drawing.Point(231, 33);
+            this.simpleButton29.Size = new System.Drawing.Size(44, 22);
             // lookUpEdit1
             this.lookUpEdit1.Location = new System.Drawing.Point(279, 34);
             this.lookUpEdit1.Size = new System.Drawing.Size(145, 20);
@@ -2636,7 +2671,9 @@ namespace BelteTix
             this.labelControl5.Size = new System.Drawing.Size(118, 14);
             // OperatorsearchLookUpEdit2
             this.OperatorsearchLookUpEdit2.Location = new System.Drawing.Point(555, 34);
-            this.OperatorsearchLookUpEdit2.Size = new System.Drawing.Size(145, 20);
+            this.OperatorsearchLookUpEdit2.Size = new System.Drawing.Size(99, 20);
+            this.simpleButton30.Location = new System.Drawing.Point(656, 33);
+            this.simpleButton30.Size = new System.Drawing.Size(44, 22);
             // OperatorLookup
             this.OperatorLookup.Location = new System.Drawing.Point(704, 34);
             this.OperatorLookup.Size = new System.Drawing.Size(145, 20);
@@ -2648,7 +2685,9 @@ namespace BelteTix
             this.labelControl6.Size = new System.Drawing.Size(118, 14);
             // BolgelookUpEdit1
             this.BolgelookUpEdit1.Location = new System.Drawing.Point(130, 60);
-            this.BolgelookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            this.BolgelookUpEdit1.Size = new System.Drawing.Size(99, 20);
+            this.simpleButton31.Location = new System.Drawing.Point(231, 59);
+            this.simpleButton31.Size = new System.Drawing.Size(44, 22);
             // BolgeGrouplookUpEdit
             this.BolgeGrouplookUpEdit.Location = new System.Drawing.Point(279, 60);
             this.BolgeGrouplookUpEdit.Size = new System.Drawing.Size(145, 20);
@@ -2657,7 +2696,9 @@ namespace BelteTix
             this.labelControl7.Size = new System.Drawing.Size(118, 14);
             // TrBolgelookUpEdit1
             this.TrBolgelookUpEdit1.Location = new System.Drawing.Point(555, 60);
-            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            this.TrBolgelookUpEdit1.Size = new System.Drawing.Size(99, 20);
+            this.simpleButton32.Location = new System.Drawing.Point(656, 59);
+            this.simpleButton32.Size = new System.Drawing.Size(44, 22);
             // trGroupBolgeLookUpEdit1
             this.trGroupBolgeLookUpEdit1.Location = new System.Drawing.Point(704, 60);
             this.trGroupBolgeLookUpEdit1.Size = new System.Drawing.Size(145, 20);
@@ -2666,7 +2707,9 @@ namespace BelteTix
             this.labelControl8.Size = new System.Drawing.Size(118, 14);
             // searchLookUpEdit1
             this.searchLookUpEdit1.Location = new System.Drawing.Point(980, 60);
-            this.searchLookUpEdit1.Size = new System.Drawing.Size(145, 20);
+            this.searchLookUpEdit1.Size = new System.Drawing.Size(99, 20);
+            this.simpleButton33.Location = new System.Drawing.Point(1081, 59);
+            this.simpleButton33.Size = new System.Drawing.Size(44, 22);
             // lookUpEdit2
             this.lookUpEdit2.Location = new System.Drawing.Point(1129, 60);
             this.lookUpEdit2.Size = new System.Drawing.Size(145, 20);
@@ -3031,6 +3074,8 @@ namespace BelteTix
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             this.simpleButton4.Click += new System.EventHandler(this.simpleButton4_Click);
             this.simpleButton5.Click += new System.EventHandler(this.simpleButton5_Click_1);
+            foreach (var button in new[] { this.simpleButton29, this.simpleButton30, this.simpleButton31, this.simpleButton32, this.simpleButton33 })
+                button.Click += new System.EventHandler(this.simpleButton5_Click);
             this.simpleButton6.Click += new System.EventHandler(this.simpleButton6_Click);
             this.simpleButton7.Click += new System.EventHandler(this.simpleButton7_Click_2);
             this.simpleButton8.Click += new System.EventHandler(this.simpleButton8_Click);

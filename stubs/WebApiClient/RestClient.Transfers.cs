@@ -452,12 +452,12 @@ namespace BelteTix.WebApiClient
         public List<TransferIncExpReport> GetTransferIncExpList(string operators, DateTime begin, DateTime end, string p4)
             => Rows<TransferInfo>(In("OperatorId", IdsOf(operators)), Dates("FlightDate", begin, end)).Select(t => Copy<TransferIncExpReport>(t)).ToList();
         /// <summary>The transfer rows of the dates (and hotel, transfer type, transfer region, hotel region, vehicle job, row id, flights, operator where given:
-        /// p11 and countryId, the screens' two operator filters). The rows carry their names and vehicle job (ListRow), and with p20 (the screens' price
-        /// tick) their sale prices (SalePrices). The transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
+        /// p11 the operator, countryId the operator group: the operators its form group details name). The rows carry their names and vehicle job
+        /// (ListRow), and with p20 (the screens' price tick) their sale prices (SalePrices). The transfer type is the screens' code: odd arrivals, even departures; 1, 2 with the transfer service,
         /// 3, 4 without it, 5, 6 both; 0 asks for all. p19 1 keeps only the transfer-only bookings' rows (OnlyTansfer 1), 2 only the others.</summary>
         public List<TransferInfo> GetTransferInfoList(DateTime begin, DateTime end, int p3, string p4, byte transferType, int regionId = 0, int subRegionId = 0, int p8 = 0, DateTime? p9 = null, int recId = 0, int p11 = 0, int p12 = 0, string p13 = null, int countryId = 0, int p15 = 0, int p16 = 0, string operators = null, DateTime? p18 = null, int p19 = 0, bool p20 = false, object p21 = null, object p22 = null, int vehicleTypeId = 0, int tourVehicleId = 0, int p25 = 0, int p26 = 0, int p27 = 0, bool p28 = false)
             => Rows<TransferInfo>(Dates("FlightDate", begin, end), Where<TransferInfo>(t => OfTransferType(t, transferType)), Opt("HotelId", p3), Opt("TourVehicleId", tourVehicleId), Opt("RecId", recId), Opt("SubRegionId", subRegionId), Opt("Region", regionId), In("OperatorId", IdsOf(operators)), In("FlightId", IdsOf(p13)),
-                Opt("OperatorId", p11), Opt("OperatorId", countryId), Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1))).Select(t => SalePrices(ListRow(t), p20)).ToList();
+                Opt("OperatorId", p11), Where<TransferInfo>(t => Member(Members(countryId), t.OperatorId)), Where<TransferInfo>(t => p19 != 1 && p19 != 2 || (t.OnlyTansfer == 1) == (p19 == 1))).Select(t => SalePrices(ListRow(t), p20)).ToList();
 
         /// <summary>The row is of the screens' transfer type code: its direction from its TransferType (1, 3
         /// arrival; 2, 4 departure) or else its GD ("G" arrival, "D" departure); without the service when

@@ -109,7 +109,7 @@ namespace BelteTix.Tests
                 Transfer(1, Day, hotel.HotelName, 2, t => { t.HotelId = hotel.RecId; t.FlightId = flight.RecId; t.OperatorId = tui; });
             using (var screen = Open())
             {
-                // the hotel group filter (the group button that would list the groups is wired to none)
+                // the hotel group filter
                 Field<LookUpEdit>(screen, "lookUpEdit1").EditValue = group;
                 Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
                 Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
