@@ -3073,9 +3073,9 @@ namespace BelteTix
             this.groupControl1.Controls.Add(this.checkEdit6);
             this.checkEdit6.Name = "checkEdit6";
             this.checkEdit6.Visible = false;
+            this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.panelControl1);
-            this.Controls.Add(this.popupContainerControl1);
             this.Controls.Add(this.popupControlContainer1);
             this.Controls.Add(this.popupControlContainer3);
             this.gridControl1.DataSource = this.ResCustomer;

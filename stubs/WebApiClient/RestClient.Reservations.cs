@@ -434,7 +434,29 @@ namespace BelteTix.WebApiClient
             var days = Rows<ResDailyDetail>(Eq("ReservationDetailId", IdOf(d)));
             return SetWhere<ReservationDetail>(IdIs(IdOf(d)), ("BuyAmount", days.Where(x => (x.BuySale ?? 0) == 0).Sum(x => x.Amount ?? 0)), ("Amount", days.Where(x => x.BuySale == 1).Sum(x => x.Amount ?? 0)));
         }
-        public returnMessage UpdateReservationRemark(ReservationNoteInfo note) => SetWhere<Reservation>(IdIs(note.RecId), ("Remark", note.ReservationRemark));
+        /// <summary>Toplu Not ve Kod on one stay (RecId): its hotel, transfer and operator notes and the operator's two confirmation messages
+        /// on the stay, the reservation note on its reservation; a typed note replaces the stored one, or goes after it (IsCombineWith…) or
+        /// before it (BeginIsCombineWith…); an empty one leaves it. A code whose IsChangedCode is set is set on the stay.</summary>
+        public returnMessage UpdateReservationRemark(ReservationNoteInfo note)
+        {
+            string Joined(string stored, string typed, bool after, bool before) => string.IsNullOrEmpty(typed) ? stored
+                : string.IsNullOrEmpty(stored) || !(after || before) ? typed : after ? stored + " " + typed : typed + " " + stored;
+            var stay = Edit<ReservationDetail>(IdIs(note.RecId), d =>
+            {
+                d.HotelRemark = Joined(d.HotelRemark, note.HotelRemark, note.IsCombineWithHotelRemark, note.BeginIsCombineWithHotelRemark);
+                d.TransferRemark = Joined(d.TransferRemark, note.TransferRemark, note.IsCombineWithTransferRemark, note.BeginIsCombineWithTransferRemark);
+                d.OperatorRemark = Joined(d.OperatorRemark, note.OperatorRemark, note.IsCombineWithOperatorRemark, note.BeginIsCombineWithOperatorRemark);
+                d.OperatorConfirmeMessage = Joined(d.OperatorConfirmeMessage, note.OperatorConfirmeMessage, note.IsCombineWithOperatorConfirmeRemark, note.BeginIsCombineWithOperatorConfirmeRemark);
+                d.OperatorConfirmeMessage2 = Joined(d.OperatorConfirmeMessage2, note.OperatorConfirmeMessage2, note.IsCombineWithOperatorConfirmeRemark2, note.BeginIsCombineWithOperatorConfirmeRemark2);
+                if (note.IsChangedCode1) d.Code1 = note.Code1;
+                if (note.IsChangedCode2) d.Code2 = note.Code2;
+                if (note.IsChangedCode3) d.Code3 = note.Code3;
+            }).SingleOrDefault();
+            if (stay == null)
+                return Fail("Rezervasyon bulunamadı", 1);
+            Edit<Reservation>(IdIs(stay.ReservationId ?? 0), r => r.Remark = Joined(r.Remark, note.ReservationRemark, note.IsCombineWithReservationRemark, note.BeginIsCombineWithReservationRemark));
+            return Ok(note.RecId);
+        }
         /// <summary>Marks the details' room order printed (sent to the hotel).</summary>
         public void UpdateReservationStatus(List<int> detailIds) => Edit<ReservationDetail>(IdIn(detailIds), d => d.PrintState = 1);
         public returnMessage UpdateReservationStopSale(ReservationStopSaleRequest r) => SetWhere<ReservationDetail>(IdIs(r.RecId), ("IsStopSalePeriod", r.IsStopSale));

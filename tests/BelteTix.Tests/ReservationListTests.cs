@@ -538,5 +538,44 @@ namespace BelteTix.Tests
                 Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(line.RecId).OpConfirme);
             }
         }
+
+        [Fact]
+        public void Toplu_Not_ve_Kod_on_two_selected_stays_stores_the_hotel_note_on_them_and_the_reservation_note_on_their_reservations_only()
+        {
+            ReservationEditTests.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var tui = ReportData.Operator("TUI");
+            var first = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2);
+            // the first reservation's second stay, so that stay and reservation ids differ
+            int second = BelteTixMain.rClient.UpdateReservationDetail(new ReservationDetail { ReservationId = first.ReservationId, HotelId = hotel.RecId, CheckinDate = new DateTime(2031, 6, 6), CheckOutDate = new DateTime(2031, 6, 13), Adult = 2, ReservationStatus = 1, SaleDate = first.SaleDate }).RecId;
+            var other = ReportData.Reservation(tui, hotel, "V2", new DateTime(2031, 6, 7), 7, 2);
+            var third = ReportData.Reservation(tui, hotel, "V3", new DateTime(2031, 6, 8), 7, 2);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var stays = Field<GridView>(list, "gridView4");
+                foreach (int stay in new[] { second, third.RecId })
+                    stays.SelectRow(Enumerable.Range(0, stays.RowCount).Single(i => ((ReservationDetailInfo)stays.GetRow(i)).RecId == stay));
+                void Note(string hotelNote, string reservationNote)
+                {
+                    Field<BarButtonItem>(list, "barButtonItem54").PerformClick();
+                    // the note dialog shows over the stays
+                    var dialog = Field<PopupContainerControl>(list, "popupContainerControl1");
+                    Assert.Same(dialog, list.GetChildAtPoint(new System.Drawing.Point(dialog.Left + dialog.Width / 2, dialog.Top + dialog.Height / 2)));
+                    Field<TextEdit>(list, "textEdit5").Text = hotelNote;
+                    Field<TextEdit>(list, "textEdit4").Text = reservationNote;
+                    Field<SimpleButton>(list, "simpleButton14").PerformClick();
+                    TestSession.Pump(() => Field<DevExpress.XtraGrid.GridControl>(list, "gridControlReservationDetail").Enabled);
+                }
+                (string, string)[] Stored() => new[] { first.RecId, second, other.RecId, third.RecId }.Select(id => BelteTixMain.rClient.GetReservationDetail(id))
+                    .Select(d => (d.HotelRemark, BelteTixMain.rClient.GetReservationService1(d.ReservationId.Value).Remark)).ToArray();
+
+                Note("Deniz manzarası", "Geç giriş");
+                Assert.Equal(new[] { (null, "Geç giriş"), ("Deniz manzarası", "Geç giriş"), (null, null), ("Deniz manzarası", "Geç giriş") }, Stored());
+                // typed again with Sonuna Ekle, the hotel note goes after the stored one; the reservation note left empty stays
+                Field<CheckEdit>(list, "checkEdit7").Checked = true;
+                Note("Üst kat", "");
+                Assert.Equal(new[] { (null, "Geç giriş"), ("Deniz manzarası Üst kat", "Geç giriş"), (null, null), ("Deniz manzarası Üst kat", "Geç giriş") }, Stored());
+            }
+        }
     }
 }
