@@ -135,10 +135,10 @@ namespace BelteTix
         static int RecId(T row) => Convert.ToInt32(Get(row, "RecId") ?? 0);
 
         /// <summary>Whether the user may do the action on the row: checked against the row's authority;
-        /// a kind of record without an authority is not checked.</summary>
+        /// a kind of record without an authority, or a record whose authority is empty, is not checked.</summary>
         protected bool Allowed(T row, islemTipi action)
         {
-            if (typeof(T).GetProperty("Authority") == null) return true;
+            if (typeof(T).GetProperty("Authority") == null || Authority(row) == 0) return true;
             string message = BelteTixMain.SecControl(formName, Authority(row), action);
             if (message.Length == 0) return true;
             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);

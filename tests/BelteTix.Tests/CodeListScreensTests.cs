@@ -68,6 +68,37 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_guest_booked_on_the_reservation_card_is_changed_and_its_log_listed_on_Müşteri()
+        {
+            ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            ReportData.Hotel("Sun Beach");
+            ReservationEditGuestsTests.GuestCodes();
+            using (var reservations = new ReservationList())
+            {
+                reservations.Show();
+                var card = ReservationEditTests.OpenNew(reservations, new DateTime(2031, 6, 1), new DateTime(2031, 6, 8));
+                var guests = TestSession.Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView4");
+                guests.AddNewRow();
+                ReservationEditGuestsTests.TypeIn(guests);
+                guests.UpdateCurrentRow();
+                ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", tui.RecId);
+                ReservationEditTests.Enter(card, "txtVoucher", "V900");
+                Dialogs.Answer(DialogResult.Yes, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(card, "barButtonItem1").PerformClick());
+                card.Dispose();
+            }
+            using (var main = new MainForm()) main.CreateKodluFormList();
+            using (var list = new CustomerList())
+            {
+                list.Show();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.editItem.PerformClick(), d => Fill(d, ("FirstName", "Hans Peter"))));
+                IEnumerable changes = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => list.logItem.PerformClick(), d => { changes = (IEnumerable)TestSession.Find<DevExpress.XtraGrid.GridControl>(d, "gridControl1").DataSource; d.Close(); }));
+                Assert.Equal(new[] { ("FirstName", "Hans", "Hans Peter") }, changes.Cast<AgencyLog>().Where(l => l.FieldName != "Yeni Kayıt").Select(l => (l.FieldName, l.OldValue, l.NewValue)));
+            }
+        }
+
+        [Fact]
         public void A_guest_booked_on_a_card_is_listed_with_title_and_names_and_a_customer_renamed_there_is_offered_by_name_on_the_card()
         {
             TestSession.Start();
