@@ -15,7 +15,8 @@ namespace BelteTix
 {
     /// <summary>Special price of a transfer-only booking (Özel Fiyat): copies of the booking's price
     /// lines, each with its amount, currency, remark and private-price flag; Yeni adds a private line
-    /// (buy or sale); Kaydet hands the lines to the owner's ApplySpecialPrice (the booking screen or the
+    /// (buy or sale) under a temporary id of its own (-1, -2, ...), so that the owner adds each one;
+    /// Kaydet hands the lines to the owner's ApplySpecialPrice (the booking screen or the
     /// transfer-only list) and closes.</summary>
     public class OnlySpecialPrice : XtraForm
     {
@@ -64,7 +65,7 @@ namespace BelteTix
 
         void AddLine()
         {
-            lines.Add(new InvoiceCalcControl { RecId = 0, PrivatePrice = 1, BuySale = 1, State = State.New, CurrencyId = BelteTixMain.currencyList.Select(c => c.RecId).FirstOrDefault() });
+            lines.Add(new InvoiceCalcControl { RecId = System.Math.Min(0, lines.Select(l => l.RecId).DefaultIfEmpty().Min()) - 1, PrivatePrice = 1, BuySale = 1, State = State.New, CurrencyId = BelteTixMain.currencyList.Select(c => c.RecId).FirstOrDefault() });
             gridControl1.RefreshDataSource();
             gridView1.FocusedRowHandle = lines.Count - 1;
         }

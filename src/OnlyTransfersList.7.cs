@@ -117,8 +117,8 @@ namespace BelteTix.Transport.TransportForms
 
             foreach (InvoiceCalcControl item in oInvoice)
             {
-                // An item not yet stored (RecId 0) matches the first existing line that is not
-                // stored either, instead of being added as new.
+                // An item not yet stored carries the temporary RecId (0 or less) Özel Fiyat gave it,
+                // its own, so it matches only the line added under that id.
                 int inv_index = oTransfer.InvoiceCalcControls.FindIndex(r => r.RecId == item.RecId);
                 if (inv_index > -1)
                 {

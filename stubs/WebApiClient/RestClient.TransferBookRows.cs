@@ -67,27 +67,23 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The row's sale price and its currency code in its direction (ArrTransfer and ArrTransferCurr on an arrival, DeppTransfer
-        /// and DeppTransferCurr on a departure), none without <paramref name="priced"/>: on a transfer-only booking's row its guests'
-        /// ArrTransferPrice or DepTransferPrice, on another the sale transfer invoice lines of its guests' stays (ServiceType 2,
-        /// BuySale 1; RoundTrip 1 the arrival, 2 the departure), in the first line's currency, else its stay's sale currency.</summary>
+        /// and DeppTransferCurr on a departure), none without <paramref name="priced"/>: on a transfer-only booking's row the sale
+        /// invoice lines of its booking (BuySale 1, as its special price keeps them), on another the sale transfer invoice lines of its
+        /// guests' stays (ServiceType 2, BuySale 1), each of its direction (RoundTrip 1 the arrival, 2 the departure), in the first
+        /// line's currency, else its stay's sale currency.</summary>
         TransferInfo SalePrices(TransferInfo t, bool priced)
         {
             bool? arrival = IsArrival(t);
             (t.ArrTransfer, t.ArrTransferCurr, t.DeppTransfer, t.DeppTransferCurr) = (null, null, null, null);
             if (!priced || arrival == null)
                 return t;
-            int? price;
-            string currency = null;
-            if (t.OnlyTansfer == 1)
-                price = Rows<OnlyTransferCustomer>(Where<OnlyTransferCustomer>(c => (arrival.Value ? c.ArrOperationId : c.DepOperationId) == t.RecId)).Sum(c => arrival.Value ? c.ArrTransferPrice : c.DepTransferPrice);
-            else
-            {
-                var lines = (t.CustomerDetail ?? new List<TransferCustomers>()).Select(l => l.ReservationDetailId ?? 0).Distinct().Select(id => ById<ReservationDetail>(id)).Where(d => d != null)
+            var lines = t.OnlyTansfer == 1
+                ? (BookingOf(t)?.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(c => c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2)).Select(c => (c.Amount, currencyId: c.CurrencyId ?? 0)).ToList()
+                : (t.CustomerDetail ?? new List<TransferCustomers>()).Select(l => l.ReservationDetailId ?? 0).Distinct().Select(id => ById<ReservationDetail>(id)).Where(d => d != null)
                     .SelectMany(d => GetInvoiceCalcControl(d.RecId).Where(c => c.ServiceType == 2 && c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2))
                         .Select(c => (c.Amount, currencyId: (c.CurrencyId ?? 0) > 0 ? c.CurrencyId.Value : d.SaleCurrencyId))).ToList();
-                price = lines.Count == 0 ? (int?)null : (int)Math.Round(lines.Sum(x => x.Amount ?? 0));
-                currency = ById<Currency>(lines.Select(x => x.currencyId).FirstOrDefault())?.CurencyCode;
-            }
+            int? price = lines.Count == 0 ? (int?)null : (int)Math.Round(lines.Sum(x => x.Amount ?? 0));
+            string currency = ById<Currency>(lines.Select(x => x.currencyId).FirstOrDefault())?.CurencyCode;
             if (arrival.Value)
                 (t.ArrTransfer, t.ArrTransferCurr) = (price, currency);
             else

@@ -391,5 +391,42 @@ namespace BelteTix.Tests
                 Assert.All(stored, g => Assert.Equal(("Schmidt", 1, 0, new DateTime(2031, 7, 1)), (g.Customer.LastName, g.ArrTransfer.GetValueOrDefault(), g.DepTransfer.GetValueOrDefault(), g.ArrTransferDate.GetValueOrDefault())));
             }
         }
+
+        [Fact]
+        public void Two_lines_added_on_the_cards_special_price_are_stored_and_are_the_bookings_prices_in_the_operator_currency_summary()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            var (begin, end) = (new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR8", begin, end);
+                var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8");
+                booking.OnlyTransferCustomers = new List<OnlyTransferCustomer> { new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" }, ArrTransfer = 1, DepTransfer = 1 } };
+                BelteTixMain.rClient.UpdateOnlyTransfer(booking);
+                var card = OpenFirst(list, tui);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick());
+                var price = Application.OpenForms.OfType<OnlySpecialPrice>().Single();
+                foreach (var (way, amount) in new[] { (1, 18), (2, 22) })
+                {
+                    price.newItem.PerformClick();
+                    price.gridView1.SetFocusedRowCellValue("RoundTrip", way);
+                    price.gridView1.SetFocusedRowCellValue("Amount", amount);
+                }
+                price.saveItem.PerformClick();
+                Save(card, tui, "TR8", begin, end);
+            }
+            Assert.Equal(new[] { (1, 18.0), (2, 22.0) }, BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8").InvoiceCalcControls.Select(l => (l.RoundTrip ?? 0, l.Amount ?? 0)));
+            using (var screen = TransferOperationListTests.Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = end;
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
+                Assert.Equal(new[] { "TUI|18|EUR|22|EUR|1|1|40" }, sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))));
+            }
+        }
     }
 }
