@@ -128,7 +128,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_operations_workbook_lists_the_guests_of_the_listed_stays_with_their_flights_and_transfer_days()
+        public void The_stays_tab_shows_the_stays_order_number_and_notes_and_the_operations_workbook_their_guests_flights_transfer_days_and_notes()
         {
             TestSession.Start();
             Flight Flight(string code) { var f = new Flight { FlightCode = code, BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 12, 31) }; f.RecId = BelteTixMain.rClient.UpdateFlight(f).RecId; return f; }
@@ -137,12 +137,14 @@ namespace BelteTix.Tests
             var guest = ReportData.Guest("Anna", "Huber");
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             var june5 = new DateTime(2031, 6, 5);
-            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", june5, 7, more: d => d.ReservationDetailCustomers = new List<ReservationDetailCustomer>
-                { new ReservationDetailCustomer { CustomerId = guest.RecId, SrcFlightId = arrival.RecId, TrgFlightId = departure.RecId, SrcTransferDate = june5, TrgTransferDate = june5.AddDays(7) } });
+            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", june5, 7, more: d => { (d.OrderNumber, d.HotelRemark, d.TransferRemark) = (2, "Deniz manzarası", "Geç uçuş"); d.ReservationDetailCustomers = new List<ReservationDetailCustomer>
+                { new ReservationDetailCustomer { CustomerId = guest.RecId, SrcFlightId = arrival.RecId, TrgFlightId = departure.RecId, SrcTransferDate = june5, TrgTransferDate = june5.AddDays(7) } }; });
             using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
             {
+                Assert.Equal(new[] { "2", "Deniz manzarası", "Geç uçuş" }, new[] { "colOrderNumber", "colHotelRemark", "colTransferRemark" }
+                    .Select(c => Field<GridView>(list, "gridView4").GetRowCellDisplayText(0, Field<DevExpress.XtraGrid.Columns.GridColumn>(list, c))).ToArray());
                 var row = ReportScreen.Excel(() => Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "btnExcelOperasyon").PerformClick()))).Worksheets.First().Row(2);
-                Assert.Equal(new[] { "V1", "Huber,Anna", "XQ 140", "XQ 141", "05.06.2031", "12.06.2031" }, new[] { 2, 6, 10, 12, 33, 34 }.Select(c => row.Cell(c).GetString()).ToArray());
+                Assert.Equal(new[] { "V1", "2", "Huber,Anna", "XQ 140", "XQ 141", "05.06.2031", "12.06.2031", "Geç uçuş" }, new[] { 2, 3, 6, 10, 12, 33, 34, 40 }.Select(c => row.Cell(c).GetString()).ToArray());
             }
         }
 

@@ -87,6 +87,7 @@ namespace BelteTix.Data
         public string GroupCode5 { get; set; }
         public string HotelConfirmed { get; set; }
         public int? HotelId { get; set; }
+        public string HotelRemark { get; set; }
         public int HotelRoomTypeId { get; set; }
         public byte HtConfirme { get; set; }
         public DateTime HtConfirmeDate { get; set; }
@@ -109,6 +110,7 @@ namespace BelteTix.Data
         public int? OperatorId { get; set; }
         public string OperatorRemark { get; set; }
         public DateTime OptionDate { get; set; }
+        public int? OrderNumber { get; set; }
         public byte PrevHtKonfirme { get; set; }
         public byte PrevOpKonfirme { get; set; }
         public int PriceId { get; set; }
@@ -157,8 +159,10 @@ namespace BelteTix.Data
         public int ServiceType { get; set; }
         public string SourceStringId { get; set; }
         public string StopSales { get; set; }
+        public string TransferRemark { get; set; }
         public int VatRate { get; set; }
         public string Voucher { get; set; }
+        public string WebHotelRemark { get; set; }
     
         /// <summary>Adults and children of the detail (babies are not counted), as prices are split per person.</summary>
         public decimal TotalPax()
