@@ -2289,6 +2289,14 @@ namespace BelteTix
                 group.Properties.ValueMember = "RecId";
                 group.Properties.DisplayMember = "GroupCode";
             }
+            // the filter panel's pickers and group lookups: a Plus button beside the drop-down clears them
+            foreach (var edit in new DevExpress.XtraEditors.LookUpEditBase[] { this.OtelsearchLookUpEdit1, this.OperatorsearchLookUpEdit2, this.BolgelookUpEdit1, this.TrBolgelookUpEdit1, this.searchLookUpEdit1, this.lookUpEdit1, this.OperatorLookup, this.BolgeGrouplookUpEdit, this.trGroupBolgeLookUpEdit1, this.lookUpEdit2 })
+            {
+                edit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)});
+                edit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonClick);
+            }
             this.MarketsearchLookUpEdit3.Properties.DataSource = this.marketBindingSource;
             this.MarketsearchLookUpEdit3.Properties.ValueMember = "RecId";
             this.MarketsearchLookUpEdit3.Properties.DisplayMember = "Name";
