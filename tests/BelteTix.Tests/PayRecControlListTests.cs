@@ -433,6 +433,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stay_priced_on_the_card_takes_its_sale_sides_early_booking_packet_by_its_sale_date_not_the_buy_sides()
+        {
+            var sunset = ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            var sale = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { sunset.Hotel.RecId }).Single(c => c.BuySale == 1);
+            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = sunset.Hotel.RecId, ContractId = sale.RecId, PacketName = "Erken", PacketType = 1, BuySale = 1, PacketPercent = 10,
+                SalesDateBegin = DateTime.Today.AddDays(-1), SalesDateEnd = DateTime.Today.AddDays(1) });
+            var op = ReportData.Operator("Sun Tours");
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                // V1's Alış Satış Tarihi, V2's Satış Tarihi typed in before the packet's sale dates
+                foreach (var (voucher, editor) in new[] { ("V1", "dtBuySaleDate"), ("V2", "dtSaleDate") })
+                    ReservationDetailEditTests.BookSunset(list, op, voucher, "DBL", 2, onLine: line => ReservationDetailEditTests.Type(line, editor, DateTime.Today.AddDays(-5)));
+            }
+            WithScreen(op, (screen, view) => Assert.Equal(new[] { (522d, 10d), (580d, 0d) }, new[] { "V1", "V2" }.Select(v => (Row(view, v).Amount.Value, Row(view, v).EBRate))));
+        }
+
+        [Fact]
         public void Locking_an_invoice_line_is_stored_keeps_collections_off_it_and_a_second_click_unlocks_it()
         {
             var op = Store();

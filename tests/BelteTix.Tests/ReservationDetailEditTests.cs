@@ -156,8 +156,8 @@ namespace BelteTix.Tests
 
         /// <summary>A new line of Sunset Beach's double room (SunsetContracts) of the room kind and adults, typed in on the card's
         /// new line card as a user picks each entry from its lookup's list and moves on, its contract prices taken on both sides
-        /// and the line saved; answers the buy and sale prices.</summary>
-        internal static (double? buy, double? sale) NewSunsetLine(ReservationEdit card, string kind, int adults)
+        /// and the line saved (after what <paramref name="onLine"/> enters on it); answers the buy and sale prices.</summary>
+        internal static (double? buy, double? sale) NewSunsetLine(ReservationEdit card, string kind, int adults, Action<Form> onLine = null)
         {
             void Pick(Form form, string editor, string text)
             {
@@ -173,6 +173,7 @@ namespace BelteTix.Tests
                 Type(form, "spAdult", adults);
                 Pick(form, "lookUpEdit15", kind);
                 Pick(form, "lookUpEdit17", kind);
+                onLine?.Invoke(form);
                 Prices(form, b => { buy = b.Amount; b.PrivatePrice = 1; }, s => { sale = s.Amount; s.PrivatePrice = 1; });
                 Field<BarButtonItem>(form, "barButtonItem1").PerformClick();
             }));
@@ -180,13 +181,13 @@ namespace BelteTix.Tests
         }
 
         /// <summary>A reservation of the operator booked on the list's New card: 14-18 July 2031, one new line of Sunset
-        /// Beach's double room (NewSunsetLine) of the room kind and adults, what <paramref name="more"/> enters on the card,
+        /// Beach's double room (NewSunsetLine, with what <paramref name="onLine"/> enters on it) of the room kind and adults, what <paramref name="more"/> enters on the card,
         /// the voucher typed in and the card saved.</summary>
-        internal static void BookSunset(ReservationList list, Operator op, string voucher, string kind, int adults, Action<ReservationEdit> more = null)
+        internal static void BookSunset(ReservationList list, Operator op, string voucher, string kind, int adults, Action<ReservationEdit> more = null, Action<Form> onLine = null)
         {
             var card = ReservationEditTests.OpenNew(list, new DateTime(2031, 7, 14), new DateTime(2031, 7, 18));
             ReservationEditTests.Enter(card, "operatorSearchLookUpEdit", op.RecId);
-            NewSunsetLine(card, kind, adults);
+            NewSunsetLine(card, kind, adults, onLine);
             more?.Invoke(card);
             ReservationEditTests.Enter(card, "txtVoucher", voucher);
             Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick());
