@@ -69,26 +69,37 @@ namespace BelteTix.WebApiClient
         /// <summary>The row's sale price and its currency code in its direction (ArrTransfer and ArrTransferCurr on an arrival, DeppTransfer
         /// and DeppTransferCurr on a departure), none without <paramref name="priced"/>: on a transfer-only booking's row the sale
         /// invoice lines of its booking (BuySale 1, as its special price keeps them), on another the sale transfer invoice lines of its
-        /// guests' stays (ServiceType 2, BuySale 1), each of its direction (RoundTrip 1 the arrival, 2 the departure), in the first
-        /// line's currency, else its stay's sale currency.</summary>
+        /// guests' stays (ServiceType 2, BuySale 1), each of its direction (RoundTrip 1 the arrival, 2 the departure), each line by the
+        /// share of the booking's (or stay's) guests on a row of that direction that are on this one (RowShare), so its rows add up to
+        /// the lines once; in the first line's currency that has one (a stay's line without one its stay's sale currency).</summary>
         TransferInfo SalePrices(TransferInfo t, bool priced)
         {
             bool? arrival = IsArrival(t);
             (t.ArrTransfer, t.ArrTransferCurr, t.DeppTransfer, t.DeppTransferCurr) = (null, null, null, null);
             if (!priced || arrival == null)
                 return t;
+            var booking = t.OnlyTansfer == 1 ? BookingOf(t) : null;
             var lines = t.OnlyTansfer == 1
-                ? (BookingOf(t)?.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(c => c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2)).Select(c => (c.Amount, currencyId: c.CurrencyId ?? 0)).ToList()
+                ? (booking?.InvoiceCalcControls ?? new List<InvoiceCalcControl>()).Where(c => c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2))
+                    .Select(c => (c.Amount, currencyId: c.CurrencyId ?? 0, share: RowShare(Rows<OnlyTransferCustomer>(Eq("OnlyTransferId", booking.RecId)).Select(g => arrival.Value ? g.ArrOperationId : g.DepOperationId), t.RecId))).ToList()
                 : (t.CustomerDetail ?? new List<TransferCustomers>()).Select(l => l.ReservationDetailId ?? 0).Distinct().Select(id => ById<ReservationDetail>(id)).Where(d => d != null)
                     .SelectMany(d => GetInvoiceCalcControl(d.RecId).Where(c => c.ServiceType == 2 && c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2))
-                        .Select(c => (c.Amount, currencyId: (c.CurrencyId ?? 0) > 0 ? c.CurrencyId.Value : d.SaleCurrencyId))).ToList();
-            int? price = lines.Count == 0 ? (int?)null : (int)Math.Round(lines.Sum(x => x.Amount ?? 0));
-            string currency = ById<Currency>(lines.Select(x => x.currencyId).FirstOrDefault())?.CurencyCode;
+                        .Select(c => (c.Amount, currencyId: (c.CurrencyId ?? 0) > 0 ? c.CurrencyId.Value : d.SaleCurrencyId,
+                            share: RowShare(Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", d.RecId)).Select(g => arrival.Value ? g.TransferArrId : g.TransferDepId), t.RecId)))).ToList();
+            int? price = lines.Count == 0 ? (int?)null : (int)Math.Round(lines.Sum(x => (x.Amount ?? 0) * x.share));
+            string currency = ById<Currency>(lines.Select(x => x.currencyId).FirstOrDefault(id => id > 0))?.CurencyCode;
             if (arrival.Value)
                 (t.ArrTransfer, t.ArrTransferCurr) = (price, currency);
             else
                 (t.DeppTransfer, t.DeppTransferCurr) = (price, currency);
             return t;
+        }
+
+        /// <summary>The share of the row <paramref name="rowId"/> among the transfer rows that the guests are on (<paramref name="rowIds"/>), none when it holds none of them.</summary>
+        static double RowShare(IEnumerable<int?> rowIds, int rowId)
+        {
+            var on = rowIds.Where(id => id > 0).ToList();
+            return on.Count == 0 ? 0 : (double)on.Count(id => id == rowId) / on.Count;
         }
 
         /// <summary>The transfer-only booking whose guest is on the transfer row (ArrOperationId / DepOperationId).</summary>

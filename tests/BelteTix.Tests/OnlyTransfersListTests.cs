@@ -393,7 +393,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Two_lines_added_on_the_cards_special_price_are_stored_and_are_the_bookings_prices_in_the_operator_currency_summary()
+        public void Two_lines_added_on_the_cards_special_price_are_stored_and_are_the_bookings_prices_shared_by_its_rows_and_once_in_the_operator_currency_summary()
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
@@ -404,7 +404,7 @@ namespace BelteTix.Tests
             {
                 Save(OpenNew(list), tui, "TR8", begin, end);
                 var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8");
-                booking.OnlyTransferCustomers = new List<OnlyTransferCustomer> { new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" }, ArrTransfer = 1, DepTransfer = 1 } };
+                booking.OnlyTransferCustomers = new[] { "Lara", "Side" }.Select(hotel => new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" }, ArrTransfer = 1, DepTransfer = 1, ArrToHotelId = ReportData.Hotel(hotel).RecId }).ToList();
                 BelteTixMain.rClient.UpdateOnlyTransfer(booking);
                 var card = OpenFirst(list, tui);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick());
@@ -421,11 +421,13 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { (1, 18.0), (2, 22.0) }, BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8").InvoiceCalcControls.Select(l => (l.RoundTrip ?? 0, l.Amount ?? 0)));
             using (var screen = TransferOperationListTests.Open())
             {
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
+                Field<CheckEdit>(screen, "PricecheckEdit1").Checked = true;
+                Assert.Empty(TransferOperationListTests.ListArrivals(screen, begin));
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(screen, "gridView2");
+                Assert.Equal(new[] { "9 EUR", "9 EUR" }, Enumerable.Range(0, view.RowCount).Select(i => (TransferInfo)view.GetRow(i)).Select(t => $"{t.ArrTransfer} {t.ArrTransferCurr}"));
                 Field<DateEdit>(screen, "dtTransferEnd").EditValue = end;
                 var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
-                Assert.Equal(new[] { "TUI|18|EUR|22|EUR|1|1|40" }, sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))));
+                Assert.Equal(new[] { "TUI|18|EUR|22|EUR|2|2|40" }, sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))));
             }
         }
     }
