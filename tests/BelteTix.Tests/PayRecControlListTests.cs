@@ -403,14 +403,21 @@ namespace BelteTix.Tests
             }, kind: 1);
         }
 
-        [Fact]
-        public void A_stay_priced_on_the_card_with_an_early_booking_packet_shows_its_rate_and_a_collection_by_service_stores_its_share()
+        /// <summary>Sunset Beach's contracts (SunsetContracts) in EUR, the sale contract with a 10 % early-booking packet on sale
+        /// from yesterday to tomorrow; answers the operator the stays are booked for.</summary>
+        static Operator SunsetWithEarlyBooking()
         {
             var sunset = ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
             var sale = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { sunset.Hotel.RecId }).Single(c => c.BuySale == 1);
             BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = sunset.Hotel.RecId, ContractId = sale.RecId, PacketName = "Erken", PacketType = 1, BuySale = 1, PacketPercent = 10,
                 SalesDateBegin = DateTime.Today.AddDays(-1), SalesDateEnd = DateTime.Today.AddDays(1) });
-            var op = ReportData.Operator("Sun Tours");
+            return ReportData.Operator("Sun Tours");
+        }
+
+        [Fact]
+        public void A_stay_priced_on_the_card_with_an_early_booking_packet_shows_its_rate_and_a_collection_by_service_stores_its_share()
+        {
+            var op = SunsetWithEarlyBooking();
             using (var list = new ReservationList())
             {
                 list.Show();
@@ -435,11 +442,7 @@ namespace BelteTix.Tests
         [Fact]
         public void A_stay_priced_on_the_card_takes_its_sale_sides_early_booking_packet_by_its_sale_date_not_the_buy_sides()
         {
-            var sunset = ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
-            var sale = BelteTixMain.rClient.GetContractsOfHotels(new List<int> { sunset.Hotel.RecId }).Single(c => c.BuySale == 1);
-            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = sunset.Hotel.RecId, ContractId = sale.RecId, PacketName = "Erken", PacketType = 1, BuySale = 1, PacketPercent = 10,
-                SalesDateBegin = DateTime.Today.AddDays(-1), SalesDateEnd = DateTime.Today.AddDays(1) });
-            var op = ReportData.Operator("Sun Tours");
+            var op = SunsetWithEarlyBooking();
             using (var list = new ReservationList())
             {
                 list.Show();

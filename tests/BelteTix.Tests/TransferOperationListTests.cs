@@ -66,24 +66,7 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
-        public void An_operator_group_picked_through_its_button_lists_only_its_operators_transfers()
-        {
-            TestSession.Start();
-            int jet = ReportData.Operator("Jet").RecId, tui = ReportData.Operator("Tui").RecId;
-            BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör", GroupCode = "TUI", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = tui } } });
-            Transfer(1, Day, "Lara", 2, t => t.OperatorId = tui);
-            Transfer(1, Day, "Side", 3, t => t.OperatorId = jet);
-            using (var screen = Open())
-            {
-                Field<SimpleButton>(screen, "simpleButton30").PerformClick();
-                Field<LookUpEdit>(screen, "OperatorLookup").Text = "TUI";
-                Assert.Empty(ListArrivals(screen));
-                var view = Field<GridView>(screen, "gridView2");
-                Assert.Equal(new[] { "Lara" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).HotelName).ToArray());
-            }
-        }
-        [Fact]
-        public void An_operator_group_taken_off_with_its_plus_lets_an_operator_outside_it_list_its_transfers()
+        public void An_operator_group_picked_through_its_button_lists_only_its_operators_transfers_and_taken_off_with_its_plus_lets_an_operator_outside_it_list_its_own()
         {
             TestSession.Start();
             int jet = ReportData.Operator("Jet").RecId, tui = ReportData.Operator("Tui").RecId;
@@ -95,11 +78,12 @@ namespace BelteTix.Tests
                 Field<SimpleButton>(screen, "simpleButton30").PerformClick();
                 var group = Field<LookUpEdit>(screen, "OperatorLookup");
                 group.Text = "TUI";
-                group.PerformClick(group.Properties.Buttons.FirstOrDefault(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
-                Field<SearchLookUpEdit>(screen, "OperatorsearchLookUpEdit2").EditValue = jet;
-                Assert.Empty(ListArrivals(screen));
                 var view = Field<GridView>(screen, "gridView2");
-                Assert.Equal(new[] { "Side" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).HotelName).ToArray());
+                string[] Hotels() { Assert.Empty(ListArrivals(screen)); return Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).HotelName).ToArray(); }
+                Assert.Equal(new[] { "Lara" }, Hotels());
+                group.PerformClick(group.Properties.Buttons.First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Plus));
+                Field<SearchLookUpEdit>(screen, "OperatorsearchLookUpEdit2").EditValue = jet;
+                Assert.Equal(new[] { "Side" }, Hotels());
             }
         }
         [Fact]
