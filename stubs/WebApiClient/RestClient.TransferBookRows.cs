@@ -67,16 +67,17 @@ namespace BelteTix.WebApiClient
         }
 
         /// <summary>The row's sale price and its currency code in its direction (ArrTransfer and ArrTransferCurr on an arrival, DeppTransfer
-        /// and DeppTransferCurr on a departure), none without <paramref name="priced"/>: on a transfer-only booking's row the sale
-        /// invoice lines of its booking (BuySale 1, as its special price keeps them), on another the sale transfer invoice lines of its
-        /// guests' stays (ServiceType 2, BuySale 1), each of its direction (RoundTrip 1 the arrival, 2 the departure), each line by the
-        /// share of the booking's (or stay's) guests on a row of that direction that are on this one (RowShare), so its rows add up to
+        /// and DeppTransferCurr on a departure), none without <paramref name="priced"/> or on a no-transfer row (TransferType 3, 4): on a
+        /// transfer-only booking's row the sale invoice lines of its booking (BuySale 1, as its special price keeps them), on another the
+        /// sale transfer invoice lines of its guests' stays (ServiceType 2, BuySale 1), each of its direction (RoundTrip 1 the arrival,
+        /// 2 the departure), each line by the share of the booking's (or stay's) guests on a transfer row of that direction that are on
+        /// this one (RowShare): the line's running total rounded through this row less that rounded before it, so its rows add up to
         /// the lines once; in the first line's currency that has one (a stay's line without one its stay's sale currency).</summary>
         TransferInfo SalePrices(TransferInfo t, bool priced)
         {
             bool? arrival = IsArrival(t);
             (t.ArrTransfer, t.ArrTransferCurr, t.DeppTransfer, t.DeppTransferCurr) = (null, null, null, null);
-            if (!priced || arrival == null)
+            if (!priced || arrival == null || t.TransferType == ArrivalNoTransfer || t.TransferType == DepartureNoTransfer)
                 return t;
             var booking = t.OnlyTansfer == 1 ? BookingOf(t) : null;
             var lines = t.OnlyTansfer == 1
@@ -86,7 +87,7 @@ namespace BelteTix.WebApiClient
                     .SelectMany(d => GetInvoiceCalcControl(d.RecId).Where(c => c.ServiceType == 2 && c.BuySale == 1 && c.RoundTrip == (arrival.Value ? 1 : 2))
                         .Select(c => (c.Amount, currencyId: (c.CurrencyId ?? 0) > 0 ? c.CurrencyId.Value : d.SaleCurrencyId,
                             share: RowShare(Rows<ReservationDetailCustomer>(Eq("ReservationDetailId", d.RecId)).Select(g => arrival.Value ? g.TransferArrId : g.TransferDepId), t.RecId)))).ToList();
-            int? price = lines.Count == 0 ? (int?)null : (int)Math.Round(lines.Sum(x => (x.Amount ?? 0) * x.share));
+            int? price = lines.Count == 0 ? (int?)null : (int)lines.Sum(x => Math.Round((x.Amount ?? 0) * x.share.through) - Math.Round((x.Amount ?? 0) * x.share.before));
             string currency = ById<Currency>(lines.Select(x => x.currencyId).FirstOrDefault(id => id > 0))?.CurencyCode;
             if (arrival.Value)
                 (t.ArrTransfer, t.ArrTransferCurr) = (price, currency);
@@ -95,11 +96,12 @@ namespace BelteTix.WebApiClient
             return t;
         }
 
-        /// <summary>The share of the row <paramref name="rowId"/> among the transfer rows that the guests are on (<paramref name="rowIds"/>), none when it holds none of them.</summary>
-        static double RowShare(IEnumerable<int?> rowIds, int rowId)
+        /// <summary>The share of the guests on the transfer rows (TransferType 1, 2) among the rows they are on (<paramref name="rowIds"/>)
+        /// that are on the rows before the row <paramref name="rowId"/> and on those through it, the rows in RecId order; none when none is.</summary>
+        (double before, double through) RowShare(IEnumerable<int?> rowIds, int rowId)
         {
-            var on = rowIds.Where(id => id > 0).ToList();
-            return on.Count == 0 ? 0 : (double)on.Count(id => id == rowId) / on.Count;
+            var on = rowIds.Where(id => id > 0 && ById<TransferInfo>(id.Value)?.TransferType is byte type && (type == ArrivalTransfer || type == DepartureTransfer)).ToList();
+            return on.Count == 0 ? (0, 0) : ((double)on.Count(id => id < rowId) / on.Count, (double)on.Count(id => id <= rowId) / on.Count);
         }
 
         /// <summary>The transfer-only booking whose guest is on the transfer row (ArrOperationId / DepOperationId).</summary>

@@ -393,23 +393,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void Two_lines_added_on_the_cards_special_price_are_stored_and_are_the_bookings_prices_shared_by_its_rows_and_once_in_the_operator_currency_summary()
+        public void Two_lines_added_on_the_cards_special_price_are_stored_and_are_the_bookings_prices_shared_by_its_transfer_rows_to_the_unit_and_once_in_the_operator_currency_summary()
         {
             TestSession.Start();
             var tui = ReportData.Operator("TUI");
             BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR" });
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             var (begin, end) = (new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+            int flight = BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ8" }).RecId;
             using (var list = Open())
             {
                 Save(OpenNew(list), tui, "TR8", begin, end);
                 var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8");
-                booking.OnlyTransferCustomers = new[] { "Lara", "Side" }.Select(hotel => new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" }, ArrTransfer = 1, DepTransfer = 1, ArrToHotelId = ReportData.Hotel(hotel).RecId }).ToList();
+                // The guest going to Side flies back without the departure transfer.
+                booking.OnlyTransferCustomers = new[] { ("Lara", 1), ("Side", 0) }.Select(g => new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = "Kaya" }, ArrTransfer = 1, DepTransfer = g.Item2, DepToFlightId = flight, ArrToHotelId = ReportData.Hotel(g.Item1).RecId }).ToList();
                 BelteTixMain.rClient.UpdateOnlyTransfer(booking);
                 var card = OpenFirst(list, tui);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(card, "barButtonItem5").PerformClick());
                 var price = Application.OpenForms.OfType<OnlySpecialPrice>().Single();
-                foreach (var (way, amount) in new[] { (1, 18), (2, 22) })
+                foreach (var (way, amount) in new[] { (1, 25), (2, 12) })
                 {
                     price.newItem.PerformClick();
                     price.gridView1.SetFocusedRowCellValue("RoundTrip", way);
@@ -418,16 +420,27 @@ namespace BelteTix.Tests
                 price.saveItem.PerformClick();
                 Save(card, tui, "TR8", begin, end);
             }
-            Assert.Equal(new[] { (1, 18.0), (2, 22.0) }, BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8").InvoiceCalcControls.Select(l => (l.RoundTrip ?? 0, l.Amount ?? 0)));
+            Assert.Equal(new[] { (1, 25.0), (2, 12.0) }, BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR8").InvoiceCalcControls.Select(l => (l.RoundTrip ?? 0, l.Amount ?? 0)));
             using (var screen = TransferOperationListTests.Open())
             {
                 Field<CheckEdit>(screen, "PricecheckEdit1").Checked = true;
                 Assert.Empty(TransferOperationListTests.ListArrivals(screen, begin));
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(screen, "gridView2");
-                Assert.Equal(new[] { "9 EUR", "9 EUR" }, Enumerable.Range(0, view.RowCount).Select(i => (TransferInfo)view.GetRow(i)).Select(t => $"{t.ArrTransfer} {t.ArrTransferCurr}"));
-                Field<DateEdit>(screen, "dtTransferEnd").EditValue = end;
-                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
-                Assert.Equal(new[] { "TUI|18|EUR|22|EUR|2|2|40" }, sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))));
+                IEnumerable<TransferInfo> Rows() => Enumerable.Range(0, view.RowCount).Select(i => (TransferInfo)view.GetRow(i));
+                Assert.Equal(new[] { "12 EUR", "13 EUR" }, Rows().Select(t => $"{t.ArrTransfer} {t.ArrTransferCurr}").OrderBy(p => p));
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 1;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 0;
+                Assert.Empty(TransferOperationListTests.List(screen, end, end));
+                Assert.Equal(new[] { "2: 12 EUR", "4:  " }, Rows().Select(t => $"{t.TransferType}: {t.DeppTransfer} {t.DeppTransferCurr}").OrderBy(p => p));
+                string Summary(int service)
+                {
+                    Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
+                    (Field<DateEdit>(screen, "dtTransferEnd").EditValue, Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex) = (end, service);
+                    var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
+                    return string.Join(" / ", sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))));
+                }
+                Assert.Equal("TUI|25|EUR|12|EUR|2|1|37", Summary(1));
+                Assert.Equal("TUI|25|EUR|12|EUR|2|1|37 / TUI|0||0||0|1|0", Summary(0));
             }
         }
     }

@@ -43,7 +43,7 @@ namespace BelteTix.Tests
             return List(screen, day ?? Day, day ?? Day);
         }
 
-        static List<string> List(TransferOperationList screen, DateTime begin, DateTime end)
+        internal static List<string> List(TransferOperationList screen, DateTime begin, DateTime end)
         {
             Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
             Field<DateEdit>(screen, "dtTransferEnd").EditValue = end;
