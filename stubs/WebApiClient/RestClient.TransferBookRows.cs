@@ -16,6 +16,9 @@ namespace BelteTix.WebApiClient
                 : t.TransferType == DepartureTransfer || t.TransferType == DepartureNoTransfer ? false
                 : t.GD == "G" ? true : t.GD == "D" ? (bool?)false : null;
 
+        /// <summary>The row is one of guests without the transfer service (TransferType 3, 4).</summary>
+        static bool NoTransfer(TransferInfo t) => t.TransferType == ArrivalNoTransfer || t.TransferType == DepartureNoTransfer;
+
         /// <summary>A transfer row of the cover sheets: Tipi "Arrival" or "Departure" by its direction, Tarih its
         /// flight day, FromCode and ToCode the codes of its from and to regions, RegionCode its region's code,
         /// SubRemark its sub-region's remark, FlishtTime its flight time (HH:mm) and its flight's airports (FlightAirports).</summary>
@@ -77,7 +80,7 @@ namespace BelteTix.WebApiClient
         {
             bool? arrival = IsArrival(t);
             (t.ArrTransfer, t.ArrTransferCurr, t.DeppTransfer, t.DeppTransferCurr) = (null, null, null, null);
-            if (!priced || arrival == null || t.TransferType == ArrivalNoTransfer || t.TransferType == DepartureNoTransfer)
+            if (!priced || arrival == null || NoTransfer(t))
                 return t;
             var booking = t.OnlyTansfer == 1 ? BookingOf(t) : null;
             var lines = t.OnlyTansfer == 1
@@ -96,11 +99,11 @@ namespace BelteTix.WebApiClient
             return t;
         }
 
-        /// <summary>The share of the guests on the transfer rows (TransferType 1, 2) among the rows they are on (<paramref name="rowIds"/>)
-        /// that are on the rows before the row <paramref name="rowId"/> and on those through it, the rows in RecId order; none when none is.</summary>
+        /// <summary>Of the guests on a row with the transfer service among the rows they are on (<paramref name="rowIds"/>), the part on the
+        /// rows before the row <paramref name="rowId"/> and the part on those through it, the rows in RecId order; none when no guest is on one.</summary>
         (double before, double through) RowShare(IEnumerable<int?> rowIds, int rowId)
         {
-            var on = rowIds.Where(id => id > 0 && ById<TransferInfo>(id.Value)?.TransferType is byte type && (type == ArrivalTransfer || type == DepartureTransfer)).ToList();
+            var on = rowIds.Where(id => id > 0 && ById<TransferInfo>(id.Value) is TransferInfo row && !NoTransfer(row)).ToList();
             return on.Count == 0 ? (0, 0) : ((double)on.Count(id => id < rowId) / on.Count, (double)on.Count(id => id <= rowId) / on.Count);
         }
 

@@ -468,8 +468,7 @@ namespace BelteTix.WebApiClient
                 return true;
             if (IsArrival(t) != (code % 2 == 1))
                 return false;
-            bool service = t.TransferType != ArrivalNoTransfer && t.TransferType != DepartureNoTransfer;
-            return code >= 5 || service == (code <= 2);
+            return code >= 5 || !NoTransfer(t) == (code <= 2);
         }
         /// <summary>One line per guest of the arrival rows of the arrival days (without those days, of the departure rows of
         /// the departure days), of the row id, operator and flight where given, whose names and voucher hold the parts given,

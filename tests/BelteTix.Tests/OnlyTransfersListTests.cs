@@ -432,10 +432,12 @@ namespace BelteTix.Tests
                 Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 0;
                 Assert.Empty(TransferOperationListTests.List(screen, end, end));
                 Assert.Equal(new[] { "2: 12 EUR", "4:  " }, Rows().Select(t => $"{t.TransferType}: {t.DeppTransfer} {t.DeppTransferCurr}").OrderBy(p => p));
+                // The operator currency summary of the booking's days (the begin date moves the end date, so it goes first).
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = end;
                 string Summary(int service)
                 {
-                    Field<DateEdit>(screen, "dtTransferBegin").EditValue = begin;
-                    (Field<DateEdit>(screen, "dtTransferEnd").EditValue, Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex) = (end, service);
+                    Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = service;
                     var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem34").PerformClick()).Worksheet(1);
                     return string.Join(" / ", sheet.RowsUsed().Skip(1).Select(r => string.Join("|", r.Cells(1, 8).Select(c => c.GetString()))));
                 }
