@@ -117,9 +117,9 @@ namespace BelteTix
                     {
                         try
                         {
-                            // On later dates Odate still holds the tour date fetched for the
-                            // previous date; if reading it throws, today is used instead.
-                            rTourVehicle.MeetingTime = Odate.TourDate1;
+                            // The meeting time is taken from the current tour date; if reading
+                            // it throws, today is used instead.
+                            rTourVehicle.MeetingTime = Convert.ToDateTime(date);
                         }
                         catch
                         {
@@ -141,12 +141,12 @@ namespace BelteTix
                     {
                         if (Araclar != null)
                         {
-                            // An entry is appended only if the text does not already contain it,
+                            // An entry is appended only if the list does not already contain it,
                             // e.g. "A," merged with ["A","B"] gives "A,B,". Repeating this for
                             // every ticket adds nothing new after the first pass.
                             foreach (string arac in Araclar)
                             {
-                                if (Arac.Contains(arac) == false)
+                                if (Arac.Split(',').Contains(arac) == false)
                                 {
                                     Arac = Arac + arac + ",";
                                 }
@@ -157,7 +157,7 @@ namespace BelteTix
                         {
                             foreach (string surucu in Soforler)
                             {
-                                if (Rehber.Contains(surucu) == false)
+                                if (Rehber.Split(',').Contains(surucu) == false)
                                 {
                                     Rehber = Rehber + surucu + ",";
                                 }
@@ -168,7 +168,7 @@ namespace BelteTix
                         {
                             foreach (string rehber in Rehberler)
                             {
-                                if (Sofor.Contains(rehber) == false)
+                                if (Sofor.Split(',').Contains(rehber) == false)
                                 {
                                     Sofor = Sofor + rehber + ",";
                                 }
