@@ -561,7 +561,7 @@ namespace BelteTix
 
                         oTourVehicle.VehicleType = BelteTixMain.VehicleList.Where(p => p.RecId == oTourVehicle.VehicleId)
                                                     .Select(s => s.VehicleTypeId).FirstOrDefault();
-                        this.aractipilookup.EditValue = BelteTixMain.VehicleTypeList.Where(p => p.RecId == oTourVehicle.VehicleType).Select(s => s.VehicleCode).FirstOrDefault();
+                        this.aractipilookup.EditValue = BelteTixMain.VehicleTypeList.Where(p => p.RecId == oTourVehicle.VehicleType).Select(s => (object)s.RecId).FirstOrDefault();
 
                         oTourVehicle.OperationCode = BelteTixMain.VehicleList.Where(p => p.RecId == oTourVehicle.VehicleId)
                                                    .Select(s => s.Code).FirstOrDefault();
