@@ -241,10 +241,10 @@ namespace BelteTix
                 {
                     if (EklenecekBiletler.Any(r => r.ReservationId > 0))
                     {
-                        // Check-in and check-out come from the first ticket's reservation. The
+                        // Check-in and check-out come from the reservation of the first ticket that has one. The
                         // dates are taken from the detail row whose HotelId equals that ticket's
                         // ProductId. If no row matches, BeginDate and EndDate stay unset.
-                        Ticket oBilet = EklenecekBiletler.FirstOrDefault();
+                        Ticket oBilet = EklenecekBiletler.FirstOrDefault(r => r.ReservationId > 0);
                         List<ReservationDetailInfo> odayList = BelteTixMain.rClient.GetReservationDetailByResId(Convert.ToInt32(oBilet.ReservationId));
                         if (odayList.Any())
                         {
