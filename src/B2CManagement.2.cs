@@ -34,6 +34,7 @@ namespace BelteTix
                 else
                 {
                     gridView1.DeleteRow(gridView1.FocusedRowHandle);
+                    B2CHotelModuleGroupList.Remove(row);
                 }
                 // Rebinding to a filtered copy hides deleted rows while B2CHotelModuleGroupList
                 // keeps them for the save.
@@ -373,6 +374,7 @@ namespace BelteTix
                 else
                 {
                     gridView3.DeleteRow(gridView3.FocusedRowHandle);
+                    row.B2CHotelModuleGroupItem.Remove(val);
                 }
             }
             pictureEdit1.CancelLoadAsync();

@@ -109,6 +109,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_group_and_an_item_deleted_before_they_are_saved_are_not_stored()
+        {
+            TestSession.Start();
+            var form = Open();
+            try
+            {
+                Navigate(form, "Menü Modülleri");
+                var groups = View(form, "gridControl19891");
+                NewRow(groups, ("Name", "Ana Menü"), ("RotationNumber", 1));
+                NewRow(View(form, "gridControl3551"), ("Name", "Antalya"), ("PlaceCategoryId", 1));
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(form, "simpleButton3").PerformClick()));
+                NewRow(groups, ("Name", "Yan Menü"), ("RotationNumber", 2));
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(form, "simpleButton6").PerformClick()));
+                Assert.Equal(1, groups.RowCount);
+                Assert.Empty(Save(form));
+            }
+            finally { form.Close(); }
+            var group = Assert.Single(BelteTixMain.rClient.GetB2CHotelModuleGroup(0));
+            Assert.Equal("Ana Menü", group.Name);
+            Assert.Empty(group.B2CHotelModuleGroupItem);
+        }
+
+        [Fact]
         public void A_recommendation_lists_its_own_groups_with_the_hotels_of_the_item_ticked()
         {
             TestSession.Start();
