@@ -370,6 +370,7 @@ namespace BelteTix
             BelteTixMain.savelayout(this.Name, layoutControl1x9xxx2);
             BelteTixMain.savelayout(this.Name, layoutControl2535xxx3);
             BelteTixMain.savelayout(this.Name, layoutControl35661xxx4);
+            BelteTixMain.savelayout(this.Name, layoutControl499xxx5);
 
             BelteTixMain.saveGrid(this.Name, gridControl19891);
             BelteTixMain.saveGrid(this.Name, gridControl3551);
