@@ -130,14 +130,19 @@ namespace BelteTix
                         BelteTixMain.Splash.ShowWaitForm();
                     }
 
-                    BelteTixMain.rClient.UpdateFormGroup(oGroup);
-                    FormGroupList = BelteTixMain.rClient.GetFormGroupList(BelteTixMain.kelimeKontrol(this.Name, (listBoxControl1.SelectedValue ?? "").ToString(), true));
-
-                    this.formGroupBindingSource.DataSource = FormGroupList;
-
-                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    try
                     {
-                        BelteTixMain.Splash.CloseWaitForm();
+                        BelteTixMain.rClient.UpdateFormGroup(oGroup);
+                        FormGroupList = BelteTixMain.rClient.GetFormGroupList(BelteTixMain.kelimeKontrol(this.Name, (listBoxControl1.SelectedValue ?? "").ToString(), true));
+
+                        this.formGroupBindingSource.DataSource = FormGroupList;
+                    }
+                    finally
+                    {
+                        if (BelteTixMain.Splash.IsSplashFormVisible)
+                        {
+                            BelteTixMain.Splash.CloseWaitForm();
+                        }
                     }
                 }
 
