@@ -48,12 +48,12 @@ void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
 					XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Satış bitiş tarihi başlangıç tarihinden büyük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
-				if (dtCheckEnd.DateTime < dtCheckBeg.DateTime)
+				if (dtCheckEnd.Text != "" && dtCheckEnd.DateTime < dtCheckBeg.DateTime)
 				{
 					XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Giriş bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
-				if (dtStyEnd.DateTime < dtStyBeg.DateTime)
+				if (dtStyEnd.Text != "" && dtStyEnd.DateTime < dtStyBeg.DateTime)
 				{
 					XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
@@ -84,7 +84,7 @@ void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
 					if (field == "Code1")
 					{
 
-						if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+						if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
 						{
 							XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz..."));
 							return;
@@ -92,7 +92,7 @@ void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
 					}
 					if (field == "Code2")
 					{
-						if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+						if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
 						{
 							XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz..."));
 							return;
@@ -100,7 +100,7 @@ void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
 					}
 					if (field == "Code3")
 					{
-						if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+						if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
 						{
 							XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz..."));
 							return;

@@ -12,7 +12,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The board cost packet (BoardCostEdit) as the contract list's "Pansiyon Farkı" item opens
     /// it for the focused contract: a packet typed in is stored with its board and room type and shown
-    /// under the contract; a packet without a board, or with its sales dates reversed, is refused.</summary>
+    /// under the contract, one with a check-in begin and no check-in end open-ended; a packet without a board, or with its
+    /// sales dates reversed, is refused.</summary>
     public class BoardCostEditTests
     {
         /// <summary>A hotel with a room, a buy contract on its main board, the board cost packets' rights and code captions.</summary>
@@ -71,6 +72,26 @@ namespace BelteTix.Tests
             }, out _);
             Assert.Contains("Satış bitiş tarihi başlangıç tarihinden büyük olamaz...", shown);
             Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
+        }
+
+        [Fact]
+        public void A_packet_with_a_check_in_begin_and_no_check_in_end_is_stored_open_ended()
+        {
+            var s = Store();
+
+            var shown = NewPacket(edit =>
+            {
+                Enter(edit, "textEdit2", "AI farkı");
+                Enter(edit, "searchLookUpEdit2", s.Board.RecId);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+                Enter(edit, "dtCheckBeg", new DateTime(2025, 5, 1));
+            }, out _);
+
+            Assert.DoesNotContain("Giriş bitiş tarihi başlangıç tarihinden küçük olamaz...", shown);
+            var stored = BelteTixMain.rClient.GetPacket(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single().RecId);
+            Assert.Equal(new DateTime(2025, 5, 1), stored.CheckinDateBegin);
+            Assert.Equal(new DateTime(2099, 12, 31), stored.CheckinDateEnd);
         }
     }
 }
