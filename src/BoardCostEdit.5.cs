@@ -318,7 +318,7 @@ namespace BelteTix
             {
                 gridView9.SetRowCellValue(rows[j], "Check", true);
             }
-            gridControl9.RefreshDataSource();
+            gridControl16.RefreshDataSource();
         }
 
         private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
