@@ -94,6 +94,7 @@ namespace BelteTix
                 if (s.Trim() != label.Text.Trim())
                 {
                     var lb = label;
+                    var oldWidth = lb.ClientSize.Width;
                     // Far alignment plus horizontal auto-size keeps the text against the right
                     // edge, next to the editor.
                     lb.Appearance.Options.UseTextOptions = true;
@@ -109,10 +110,10 @@ namespace BelteTix
                     // Convert.ToInt32 rounds the float width to the nearest whole pixel, so 120.6
                     // becomes 121 and 120.4 becomes 120.
                     var fTemp = System.Convert.ToInt32(stSize);
-                    var fDif = fTemp - lb.ClientSize.Width;
+                    var fDif = fTemp - oldWidth;
                     // Grows only; a caption shorter than the current width never shrinks the
                     // label.
-                    if (fTemp > lb.ClientSize.Width)
+                    if (fTemp > oldWidth)
                     {
                         lb.Width = fTemp;
                         System.Drawing.Point p = new System.Drawing.Point();
