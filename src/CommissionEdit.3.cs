@@ -653,8 +653,11 @@ namespace BelteTix
                             if (_sub.Rows.Count > 0)
                             {
                                 // The expression is built as ValueMember=IntValue, for example
-                                // "RecId=42". The first matching row supplies the display text.
-                                DataRow dr = _sub.Select((oShema.ValueMember + "=" + oRow.IntValue.ToString())).FirstOrDefault();
+                                // "RecId=42", or as a quoted StringValue for string fields. The
+                                // first matching row supplies the display text.
+                                DataRow dr = oShema.FieldType == TypeCode.String
+                                    ? _sub.Select(oShema.ValueMember + "='" + (oRow.StringValue ?? "").Replace("'", "''") + "'").FirstOrDefault()
+                                    : (oRow.IntValue.HasValue ? _sub.Select((oShema.ValueMember + "=" + oRow.IntValue.ToString())).FirstOrDefault() : null);
                                 if (dr != null)
                                 {
                                     e.DisplayText = dr[oShema.DisplayMember].ToString();
