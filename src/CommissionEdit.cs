@@ -183,6 +183,7 @@ namespace BelteTix
             if (e.ErrorType != ErrorTypeEnum.Succes)
             {
                 MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, e.Message));
+                oCommission.PropertyChanged += new PropertyChangedEventHandler(oCommission_PropertyChanged);
                 return;
             }
             else
@@ -365,7 +366,7 @@ namespace BelteTix
                             label = item.Caption;
                             if (captionItem == "Code1")
                             {
-                                if (String.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                                if (String.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, "Lütfen " + label + " Seçiniz..."));
                                     return;
@@ -373,7 +374,7 @@ namespace BelteTix
                             }
                             if (captionItem == "Code2")
                             {
-                                if (String.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                                if (String.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, "Lütfen " + label + " Seçiniz..."));
                                     return;
@@ -382,7 +383,7 @@ namespace BelteTix
 
                             if (captionItem == "Code3")
                             {
-                                if (String.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                                if (String.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, "Lütfen " + label + " Seçiniz..."));
                                     return;
@@ -391,8 +392,8 @@ namespace BelteTix
                         }
                         // The handler is detached before the save starts because it sets State to
                         // Modified on any property change. Left attached, a change during the save
-                        // would overwrite the Added state set below. It is not attached again on
-                        // this path.
+                        // would overwrite the Added state set below. It is attached again if the
+                        // save fails.
                         this.oCommission.PropertyChanged -= new PropertyChangedEventHandler(oCommission_PropertyChanged);
                         if (islem == islemTipi.Yeni)
                         {
@@ -451,7 +452,7 @@ namespace BelteTix
         private void lookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
             // An empty or blank table selection leaves the field list as it was.
-            if (tableLookUpEdit.EditValue.ToString().Trim() != "")
+            if (Convert.ToString(tableLookUpEdit.EditValue).Trim() != "")
             {
                 InfoList = BelteTixMain.rClient.getModelInfo(tableLookUpEdit.EditValue.ToString());
                 if (tableLookUpEdit.EditValue.ToString() == "TourDates")

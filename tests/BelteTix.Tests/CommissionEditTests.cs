@@ -9,8 +9,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>The commission card (CommissionEdit) as the commission list's New opens it: a commission typed
-    /// in through its shown editors (rate, prices, the guide of an "other" commission, a filter row) is stored and the list shows it after the save, with its code, name and kind; one without a code or name, or with its ticket
-    /// dates reversed, is refused.</summary>
+    /// in through its shown editors (rate, prices, the guide of an "other" commission, a filter row) is stored and the list shows it after the save, with its code, name and kind,
+    /// also with a compulsory code typed in its text box; one without a code or name, or with its ticket dates reversed, is refused.</summary>
     public class CommissionEditTests
     {
         static int Start()
@@ -143,6 +143,29 @@ namespace BelteTix.Tests
                     Enter(card, "dateEdit2", new DateTime(2025, 4, 1));
                 }));
                 Assert.Empty(BelteTixMain.rClient.GetCommissionlist());
+            }
+        }
+
+        [Fact]
+        public void A_commission_whose_compulsory_code_is_typed_in_its_text_box_is_stored()
+        {
+            Start();
+            // Kod 1 is made compulsory on the code caption screen; with no preset values the card shows its text box
+            var code1 = BelteTixMain.codeCaptionList.Single(c => c.TableName == "Commissions" && c.CodeName == "Code1");
+            code1.Forced = 1;
+            BelteTixMain.rClient.UpdateCodeCaption(new List<CodeCaption> { code1 });
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            using (var list = new CommissionList())
+            {
+                list.Show();
+                var shown = New(list, card =>
+                {
+                    Enter(card, "textEdit1", "K10");
+                    Enter(card, "textEdit2", "Satış komisyonu");
+                    Enter(card, "code1TextEdit", "A1");
+                });
+
+                Assert.True(BelteTixMain.rClient.GetCommissionlist().Count == 1, string.Join(" | ", shown));
             }
         }
     }
