@@ -19,6 +19,19 @@ namespace BelteTix
 {
     public partial class ContractCatalogExcel : DevExpress.XtraEditors.XtraForm
     {
+        private static string ExcelColumnName(int index)
+        {
+            int n = index - 64;
+            string name = "";
+            while (n > 0)
+            {
+                n--;
+                name = (char)('A' + n % 26) + name;
+                n /= 26;
+            }
+            return name;
+        }
+
         /// <summary>
         /// Writes the catalog onto the active sheet. The title block and the period header row are
         /// written once, then one row per distinct Remark/AcType/BoardCode. The list must not be
@@ -61,7 +74,7 @@ namespace BelteTix
                          } into g
                          select new { g.Key.Period, ROOMTYPECATEGORY = "ROOM TYPE/CATEGORY", PANS = "PANS", ACCOMMODATION = "ACCOMMODATION" }).ToList();
             // 65 is the character code of 'A', so (char)BasIndex is a single-letter column name.
-            // Values from 91 up are past 'Z' and go through the two-letter lookup below.
+            // Values from 91 up are past 'Z' and take their name from ExcelColumnName below.
             byte BasIndex = 65;
             bool firststep = false;
 
@@ -119,8 +132,8 @@ namespace BelteTix
                         // Remembers the header row. The price loop reads the period names back
                         // from this row to find which period each column holds.
                         secondIndex = basIndex;
-                        // Once BasIndex passes 'Z', the column name comes from this table. Values
-                        // 91 to 140 each map to the two-letter name assigned below.
+                        // Once BasIndex passes 'Z', the column name is built from BasIndex by
+                        // ExcelColumnName, so values from 91 up map to AA, AB and onward.
                         if (BasIndex >= 91)
                         {
                             if (BasIndex == 91)
@@ -323,9 +336,10 @@ namespace BelteTix
                             {
                                 headcharindex = "BZ";
                             }
+                            headcharindex = ExcelColumnName(BasIndex);
                             rg = (Range)Ebook.Range[headcharindex + "" + basIndex.ToString(), headcharindex + "" + basIndex.ToString()];
                             // BasIndex keeps counting past 'Z', so the next period lands in the
-                            // next table entry.
+                            // next column.
                             BasIndex++;
                             SetColums($"{ cl.Period }", rg, false, 10, false, Color.LightGray, "C", "C", Color.Black, 15);
                         }
@@ -590,6 +604,7 @@ namespace BelteTix
                         {
                             headcharindex = "BZ";
                         }
+                        headcharindex = ExcelColumnName(BasIndex);
                         // Reads the period name back from the sheet cell, not from items. What
                         // matches is the text Excel holds in that cell.
                         rg = (Range)Ebook.Range[headcharindex + "" + secondIndex.ToString(), headcharindex + "" + secondIndex.ToString()];
