@@ -41,14 +41,14 @@ namespace BelteTix
                     // Splits AcType on '['. The first part is the occupancy type, and the other
                     // parts without '+' that differ from it are appended as the child text. For
                     // example "DBL[2/[4/" gives Tipi "DBL" and Chd "2/4". Parts that contain '+'
-                    // are left out of Chd.
+                    // are appended in the same way.
                     String[] accessTypesArray = (t1.AcType).Split('[');
                     Konaklamalar dr = new Konaklamalar();
                     dr.Tipi = accessTypesArray[0];
                     dr.Chd = "";
                     foreach (var t2 in accessTypesArray)
                     {
-                        if (!t2.Trim().Contains('+'))
+                        if (t2.Trim() != "")
                         {
                             if (dr.Tipi != (t2.Trim()).TrimEnd('/'))
                             {
@@ -127,7 +127,7 @@ namespace BelteTix
                 var dates = konList.GroupBy(cl => new { cl.Release, cl.Period, cl.KonTip }).Select(g => new { g.Key.Period, g.Key.Release, g.Key.KonTip }).ToList();
                 // l is the letter of the header column being read back, and 70 is 'F', the same
                 // column as Colin = 6. Reading and writing stay aligned only while l and Colin
-                // advance together, one step per price found.
+                // advance together, one step per header column read.
                 Char l = (char)70;//fiyat başlıklarının okunacağı sütun harfi
                 Colin = 6;
                 // The progress bar is reset for each block and counts its periods, so it shows
@@ -162,16 +162,15 @@ namespace BelteTix
                     ws.Cells[Rowi, 2].Borders.Color = Color.Black;
                     ws.Cells[Rowi, 2].ColumnWidth = 15;
                     // Walks the occupancy header columns from left to right for the current
-                    // period. It stops at the first column whose type cell is blank or whose price
-                    // is missing, and every exit resets l and Colin so the next period starts
-                    // again at column F.
+                    // period. It stops at the first column whose type cell is blank, and the exit
+                    // resets l and Colin so the next period starts again at column F.
                     while (true)
                     {
                         String First = ""; String Second = "";
                         // Values above 90 ('Z') no longer form a column name on their own, so each
-                        // value from 91 to 165 is tied by hand to a two-letter column. Any value
-                        // past 165 matches no branch, First stays empty, and the row ends at the
-                        // blank check below.
+                        // value from 91 to 165 is tied by hand to a two-letter column, and 200 to
+                        // 202 read AP, BP and CP. Any other value past 165 matches no branch,
+                        // First stays empty, and the row ends at the blank check below.
                         if ((int)l > 90)
                         {
                             if ((int)l == 91)//Z+1=[
@@ -292,7 +291,15 @@ namespace BelteTix
                                 First = oRange.Value2 ?? "";
                                 oRange = ws.Range["AO" + (RowStay + 1).ToString(), "AO" + (RowStay + 1).ToString()];
                                 Second = oRange.Value2 ?? "";
-                                l = (char)((int)l + 1);
+                                l = (char)200;
+                            }
+                            else if ((int)l == 200)
+                            {
+                                oRange = ws.Range["AP" + RowStay.ToString(), "AP" + RowStay.ToString()];
+                                First = oRange.Value2 ?? "";
+                                oRange = ws.Range["AP" + (RowStay + 1).ToString(), "AP" + (RowStay + 1).ToString()];
+                                Second = oRange.Value2 ?? "";
+                                l = (char)106;
                             }
                             else if ((int)l == 106)
                             {
@@ -492,7 +499,15 @@ namespace BelteTix
                                 First = oRange.Value2 ?? "";
                                 oRange = ws.Range["BO" + (RowStay + 1).ToString(), "BO" + (RowStay + 1).ToString()];
                                 Second = oRange.Value2 ?? "";
-                                l = (char)((int)l + 1);
+                                l = (char)201;
+                            }
+                            else if ((int)l == 201)
+                            {
+                                oRange = ws.Range["BP" + RowStay.ToString(), "BP" + RowStay.ToString()];
+                                First = oRange.Value2 ?? "";
+                                oRange = ws.Range["BP" + (RowStay + 1).ToString(), "BP" + (RowStay + 1).ToString()];
+                                Second = oRange.Value2 ?? "";
+                                l = (char)131;
                             }
                             else if ((int)l == 131)
                             {
@@ -692,7 +707,15 @@ namespace BelteTix
                                 First = oRange.Value2 ?? "";
                                 oRange = ws.Range["CO" + (RowStay + 1).ToString(), "CO" + (RowStay + 1).ToString()];
                                 Second = oRange.Value2 ?? "";
-                                l = (char)((int)l + 1);
+                                l = (char)202;
+                            }
+                            else if ((int)l == 202)
+                            {
+                                oRange = ws.Range["CP" + RowStay.ToString(), "CP" + RowStay.ToString()];
+                                First = oRange.Value2 ?? "";
+                                oRange = ws.Range["CP" + (RowStay + 1).ToString(), "CP" + (RowStay + 1).ToString()];
+                                Second = oRange.Value2 ?? "";
+                                l = (char)156;
                             }
                             else if ((int)l == 156)
                             {
@@ -792,14 +815,14 @@ namespace BelteTix
                         String dip = "";
                         // Rebuilds the AcType key from the two header cells, the reverse of the
                         // split at the top of the block. With First "DBL" and Second "2/4,99", the
-                        // parts become "2/[" and "4/[", dip trims to "2/[4/", and the key is
-                        // "DBL[2/[4/". ",99" is removed from each part before joining.
+                        // parts become "2/[" and "4,99/[", dip trims to "2/[4,99/", and the key is
+                        // "DBL[2/[4,99/". Each part is kept as written, ",99" included.
                         if (Second != "")
                         {
                             string[] newdip = Second.Split('/');
                             foreach (var t1 in newdip)
                             {
-                                String newString = t1.Replace(",99", "");
+                                String newString = t1;
                                 dip = dip + (String)newString + "/" + "[";
                             }
                         }
@@ -816,9 +839,9 @@ namespace BelteTix
                         {
                             val = (from c in konList where c.Release == de.Release && c.Period == de.Period && c.KonTip == de.KonTip && c.AcType == Second select c).FirstOrDefault();
                         }
-                        // The price is written and Colin advanced only when a match exists, so a
-                        // gap never shifts later prices under the wrong header. A missing price
-                        // ends the row instead.
+                        // The price is written only when a match exists, and Colin advances either
+                        // way, so a gap never shifts later prices under the wrong header. A missing
+                        // price leaves its cell empty and the row goes on.
                         if (val != null)
                         {
                             ws.Cells[Rowi, Colin] = val.BasicRoomPrice;
@@ -828,7 +851,7 @@ namespace BelteTix
                             ws.Cells[Rowi, Colin].VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
                             Colin++;
                         }
-                        else { l = (char)70; Colin = 6; break; }
+                        else { Colin++; }
                     }
                     // Each period takes one row under the headers.
                     Rowi++;
