@@ -93,6 +93,8 @@ namespace BelteTix
 
             //Create COM Objects. Create a COM object for everything that is referenced
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbooks workbooks = excelApp.Workbooks;
             Microsoft.Office.Interop.Excel.Workbook excelWorkbook = workbooks.Add(misValue);
             Microsoft.Office.Interop.Excel.Sheets sheets = excelWorkbook.Worksheets;
@@ -300,17 +302,17 @@ namespace BelteTix
 
                     // 1 rounds up, 2 rounds down and 3 rounds to nearest. Math.Round uses banker's
                     // rounding, so 2.5 becomes 2. 0 keeps the raw value.
-                    if (record.RoundType==1)
+                    if (record.RoundType==1 && Ta.HasValue)
                     {
                         Ta = Math.Ceiling((double)Ta);
                     }
 
-                    if (record.RoundType == 2)
+                    if (record.RoundType == 2 && Ta.HasValue)
                     {
                         Ta = Math.Floor((double)Ta);
                     }
 
-                    if (record.RoundType == 3)
+                    if (record.RoundType == 3 && Ta.HasValue)
                     {
                         Ta = Math.Round((double)Ta);
                     }
@@ -378,6 +380,17 @@ namespace BelteTix
             excelWorkbook = null;
             excelApp = null;
             GC.Collect();
+            }
+            catch
+            {
+                if (excelApp != null)
+                {
+                    excelApp.DisplayAlerts = false;
+                    excelApp.Quit();
+                    if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
+                }
+                throw;
+            }
         }
 
 

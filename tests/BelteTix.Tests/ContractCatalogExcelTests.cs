@@ -186,6 +186,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheSamoCatalogueOfAContractThatRoundsItsPricesListsEachPeriodWithAColumnPerAccommodation()
+        {
+            // the contract rounds its prices up, and its triple has no factor yet
+            var season = Catalogue((s, c) => { c.RoundType = 1; c.ContractRoomTypes[0].AccommodationTypes.Add(new AccommodationType { Adult = 3 }); });
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            var shown = ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 5;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+            Assert.Equal(new[] { "İşlem Tamamlandı Excel Açılacak" }, shown);
+
+            // the hotel, then its headers and a row per period of the room and board with its prices (none for the triple)
+            var ws = book.Worksheet(1);
+            Assert.Equal("Sunset Beach", ws.Cell(1, 1).GetString());
+            Assert.Equal(new[] { "FROM", "TILL", "Room Type", "Meal", "Nights", "SNG", "DBL", "DBL+1CHD(2-12)", "TRP" }, Enumerable.Range(1, 9).Select(c => ws.Cell(2, c).GetString()));
+            Assert.Equal(new[] { May.ToShortDateString(), "Double", "100", "" }, new[] { 1, 3, 7, 9 }.Select(c => ws.Cell(3, c).GetString()));
+            Assert.Equal(new[] { June.ToShortDateString(), "Double", "120", "" }, new[] { 1, 3, 7, 9 }.Select(c => ws.Cell(4, c).GetString()));
+        }
+
+        [Fact]
         public void WithoutASeasonNothingIsExported()
         {
             Catalogue();
