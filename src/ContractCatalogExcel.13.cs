@@ -75,15 +75,15 @@ namespace BelteTix
 
             #region Excel Body
 
-            object[,] tdepo = new object[11, 2];
+            object[,] tdepo = new object[2, 11];
             tdepo[0, 9] = oRepeort[0].HotelName;
 
             #endregion
 
             #region Excel Format
 
-            // Only a start cell is given, so the array is written from column 12 of the start row.
-            var rgx = ((Excel._Worksheet)xlWorkSheet).Range[xlWorkSheet.Cells[startRowIndex, 12], Type.Missing];
+            // The range is as large as the array, so all of it is written from column 12 of the start row.
+            var rgx = ((Excel._Worksheet)xlWorkSheet).Range[xlWorkSheet.Cells[startRowIndex, 12], xlWorkSheet.Cells[startRowIndex + tdepo.GetLength(0) - 1, 12 + tdepo.GetLength(1) - 1]];
             rgx.Value2 = tdepo;
 
             #endregion
