@@ -84,13 +84,13 @@ namespace BelteTix
             }
         }
         /// <summary>
-        /// Columns are added without a type, so both hold strings and RecId is stored as text.
+        /// HotelName is added without a type and holds strings. RecId is stored as an integer.
         /// </summary>
         public DataTable OtelLookupTable(List<Hotel> list)
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("HotelName");
-            dt.Columns.Add("RecId");
+            dt.Columns.Add("RecId", typeof(int));
             foreach (Hotel Otel in list)
                 dt.Rows.Add(Otel.HotelName, Otel.RecId);
             return dt;
@@ -164,6 +164,8 @@ namespace BelteTix
             Process processx = ProcessExcel(exelw);
             Hotel Otel = null;
             ExcelId = processx.Id;
+            excelleratilan = new List<ExceleAtilan>();
+            contrator = new List<ContractRepAction>();
 
             for (i = 1; i <= exelsayfalar.Count; i++)
             {
@@ -180,8 +182,6 @@ namespace BelteTix
                 // below.
                 int satircop = (intRow <= 800) ? intRow : 800;
                 exceller = new List<ExceleAtilan>();
-                excelleratilan = new List<ExceleAtilan>();
-                contrator = new List<ContractRepAction>();
                 ExcelCOP.Minimum = 0;
                 ExcelCOP.Maximum = satircop;
                 ConcurencyCop.Minimum = 0;
@@ -204,8 +204,8 @@ namespace BelteTix
                     if (my != null)
                     {
                         // On long sheets an empty room-code cell ends the sheet. toplamsutun, the
-                        // width of the merged room-code cell, is taken only before the first
-                        // description has been counted.
+                        // width of the merged room-code cell, is taken only when the previous
+                        // row counted no description.
                         if (intRow >= 800)
                             if (my.Value2 == null)
                             { j = intRow + 1; break; }
@@ -217,6 +217,9 @@ namespace BelteTix
                             // The first empty room-code cell ends the rows on every sheet,
                             // whatever its length.
                             if (my.Value2 == null) { break; }
+                            aciklamaaxsayisi = Math.Max(aciklamaaxsayisi, aciklamaax);
+                            aciklamaax = 0;
+                            AcikSutunAyiraci = 0;
                             for (k = colRoomCode; k <= intCol; k++)  //sütun okuma
                             {
                                 Excel.Range cel2 = exelsayfa.UsedRange.Cells[colRoomCode, k];
@@ -279,8 +282,8 @@ namespace BelteTix
                                             cp.Hotel = Otel;
                                             cp.Remark = str;
                                             contrator.Add(cp);
-                                            // aciklamaax counts descriptions for this sheet. The
-                                            // largest count over all sheets is kept in
+                                            // aciklamaax counts descriptions for this row. The
+                                            // largest count over all rows and sheets is kept in
                                             // aciklamaaxsayisi.
                                             aciklamaax++;
                                         }
@@ -289,7 +292,7 @@ namespace BelteTix
                                 }
                             }
                         }
-                        catch (Exception e) { KontrolEvet.Clear(); }
+                        catch (Exception e) { KontrolEvet.Clear(); exeluyg.Quit(); throw; }
                         ExelCOP.Value++;
                     }
                 }
