@@ -64,17 +64,15 @@ namespace BelteTix
                     if (item.AcType.Contains("DBL+4")) item.Order = 10;
                     if (item.AcType.Contains("DBL+5")) item.Order = 11;
                     if (item.AcType.Contains("TRP")) item.Order = 12;
-                    // Every "<n>ADL" substring found for n from 0 to 49 takes the next number from
-                    // 13 upward. A type that contains several such substrings ends up with the
-                    // last number assigned. For example, "12ADL" matches both "2ADL" and "12ADL":
-                    // n=2 gives 13 and n=12 then gives 14.
-                    int num = 13;
+                    // Every "<n>ADL" substring found for n from 0 to 49 sets Order to 13 + n.
+                    // A type that contains several such substrings ends up with the largest n.
+                    // For example, "12ADL" matches both "2ADL" and "12ADL":
+                    // n=2 gives 15 and n=12 then gives 25.
                     for (int y1 = 0; y1 < 50; y1++)
                     {
                         if (item.AcType.Contains(y1 + "ADL"))
                         {
-                            item.Order = num;
-                            num = num + 1;
+                            item.Order = 13 + y1;
                         }
                     }
                 }
@@ -82,7 +80,7 @@ namespace BelteTix
                 // because OrderBy is stable.
                 xPos = xPos.OrderBy(p => p.Order).ToList();
                 // ord is the current period column letter, starting at B. It is increased with ++
-                // and has no wrap past Z.
+                // and is written as AA to AZ once it passes Z.
                 char ord = 'B';
                 // Only the first block on a sheet (x == 1) gets the full header: title, region,
                 // category, board, web link, periods and the min-stay row. Later blocks get the
@@ -299,11 +297,12 @@ namespace BelteTix
 
                     foreach (var item in result)
                     {
-                        Microsoft.Office.Interop.Excel.Range kont = sayfa.Range[ord + (x + nVer - 1).ToString(), ord + (x + nVer - 1).ToString()];
+                        string col = ord > 90 ? "A" + ((char)(ord - 26)).ToString() : ord.ToString();
+                        Microsoft.Office.Interop.Excel.Range kont = sayfa.Range[col + (x + nVer - 1).ToString(), col + (x + nVer - 1).ToString()];
                         // The KonTip text is turned into English labels for the sheet ("Girisler"
                         // becomes "C-in", "Konaklama" becomes "Stay").
                         SetColums(item.KonTip.Replace("Girisler", "C-in").Replace("Konaklama", "Stay"), kont, false, 10, true, Color.LightBlue, "C", "C", Color.Black, 15);
-                        Microsoft.Office.Interop.Excel.Range mk = sayfa.Range[ord + (x + nVer).ToString(), ord + (x + nVer).ToString()];
+                        Microsoft.Office.Interop.Excel.Range mk = sayfa.Range[col + (x + nVer).ToString(), col + (x + nVer).ToString()];
                         mk.ColumnWidth = 15;
                         // The date goes in as a short-date string. The dd.MM.yyyy format affects
                         // it only if Excel parses the string as a date.
@@ -314,7 +313,7 @@ namespace BelteTix
                         mk.Interior.Color = Color.LightBlue;
                         mk.NumberFormat = "dd.MM.yyyy";
 
-                        Microsoft.Office.Interop.Excel.Range mk1 = sayfa.Range[ord + (x + nVer1).ToString(), ord + (x + nVer1).ToString()];
+                        Microsoft.Office.Interop.Excel.Range mk1 = sayfa.Range[col + (x + nVer1).ToString(), col + (x + nVer1).ToString()];
                         mk1.ColumnWidth = 15;
                         mk1.Value = Convert.ToDateTime(item.EndDate).ToShortDateString();
                         mk1.Borders.Color = System.Drawing.Color.Black;
@@ -323,7 +322,7 @@ namespace BelteTix
                         mk1.NumberFormat = "dd.MM.yyyy";
                         mk1.HorizontalAlignment = XlVAlign.xlVAlignCenter;
 
-                        Microsoft.Office.Interop.Excel.Range mk2 = sayfa.Range[ord + (x + nVer1 + 1).ToString(), ord + (x + nVer1 + 1).ToString()];
+                        Microsoft.Office.Interop.Excel.Range mk2 = sayfa.Range[col + (x + nVer1 + 1).ToString(), col + (x + nVer1 + 1).ToString()];
                         mk2.ColumnWidth = 15;
                         mk2.Value = item.Release;
                         mk2.HorizontalAlignment = XlVAlign.xlVAlignCenter;
@@ -339,7 +338,7 @@ namespace BelteTix
                             var minstay = minstays.Where(mwr => mwr.RoomTypeId == orep[0].RoomTypeId && mwr.BoardId == orep[0].BoardId && mwr.ChdMpId == orep[0].ChdMpId && mwr.BeginDate == item.BeginDate && mwr.EndDate == item.EndDate).FirstOrDefault();
                             if (minstay != null)
                             {
-                                Microsoft.Office.Interop.Excel.Range mk3 = sayfa.Range[ord + (x + nVer1 + 2).ToString(), ord + (x + nVer1 + 2).ToString()];
+                                Microsoft.Office.Interop.Excel.Range mk3 = sayfa.Range[col + (x + nVer1 + 2).ToString(), col + (x + nVer1 + 2).ToString()];
                                 mk3.ColumnWidth = 15;
                                 mk3.Value = minstay.MinStay;
                                 mk3.HorizontalAlignment = XlVAlign.xlVAlignCenter;
@@ -347,7 +346,7 @@ namespace BelteTix
                             }
                             else
                             {
-                                Microsoft.Office.Interop.Excel.Range mk3 = sayfa.Range[ord + (x + nVer1 + 2).ToString(), ord + (x + nVer1 + 2).ToString()];
+                                Microsoft.Office.Interop.Excel.Range mk3 = sayfa.Range[col + (x + nVer1 + 2).ToString(), col + (x + nVer1 + 2).ToString()];
                                 mk3.ColumnWidth = 15;
                                 mk3.Value = null;
                                 mk3.HorizontalAlignment = XlVAlign.xlVAlignCenter;
@@ -355,9 +354,8 @@ namespace BelteTix
                             }
                         }
 
-                        // Each period moves one column to the right. Going past 'Z' gives
-                        // characters that are not column letters, because this branch has no AA
-                        // wrap.
+                        // Each period moves one column to the right. Past 'Z' the column is
+                        // written as AA to AZ.
                         ord++;
                     }
 
@@ -439,13 +437,12 @@ namespace BelteTix
                         {
                             string acType1 = item.AcType;
                             // FirstOrDefault gives null when a room type has no entry for a
-                            // period. The next line then throws, so every AcType must exist in
-                            // every period.
+                            // period, and that cell is then written as 0.
                             ContractExcelRep selectedContractXROM = orep.Where(p => p.BeginDate == item2.BeginDate && p.EndDate == item2.EndDate && p.KonTip == item2.KonTip && p.AcType == acType1).FirstOrDefault();
                             // Row 0 is rewritten for every room type, so the DBL/PP row ends up
                             // with the Price of the last room type in the order.
-                            values2[0, ti] = selectedContractXROM.Price;
-                            values2[t2 + 1, ti] = selectedContractXROM.BasicRoomPrice;
+                            values2[0, ti] = selectedContractXROM != null ? selectedContractXROM.Price : 0;
+                            values2[t2 + 1, ti] = selectedContractXROM != null ? selectedContractXROM.BasicRoomPrice : 0;
 
                             ti++;
                             ord1++;
@@ -550,8 +547,8 @@ namespace BelteTix
                         {
                             string acType1 = item.AcType;
                             ContractExcelRep selectedContractXROM = orep.Where(p => p.BeginDate == item2.BeginDate && p.EndDate == item2.EndDate && p.KonTip == item2.KonTip && p.AcType == acType1).FirstOrDefault();
-                            values2[0, ti] = selectedContractXROM.Price;
-                            values2[t2 + 1, ti] = selectedContractXROM.BasicRoomPrice;
+                            values2[0, ti] = selectedContractXROM != null ? selectedContractXROM.Price : 0;
+                            values2[t2 + 1, ti] = selectedContractXROM != null ? selectedContractXROM.BasicRoomPrice : 0;
 
                             ti++;
                             ord1++;
@@ -745,8 +742,9 @@ namespace BelteTix
 
                     string Contractkosulus = "";
                     // This retries GerMarketRemark up to 3 times until it returns text. Any
-                    // exception restarts the loop, so a call that always throws never leaves it.
+                    // exception restarts the loop, at most three times before it gives up.
                     // Three empty results leave the text empty.
+                    int remarkTries = 0;
                     while (true)
                     {
                         try
@@ -760,7 +758,7 @@ namespace BelteTix
                         }
                         catch
                         {
-                            continue;
+                            if (++remarkTries < 3) continue;
                         }
                         break;
                     }
@@ -1063,7 +1061,7 @@ namespace BelteTix
                                  .ToList();
 
                 // StdFam is part of the row key, so one AcType with two StdFam values gives two
-                // entries. The price loops then group by AcType alone.
+                // entries. The label and price loops group the same way.
                 xPos = orep.GroupBy(cl => new { cl.AcType, cl.StdFam })
                                  .Select(g => new Xpossition
                                  {
@@ -1164,6 +1162,7 @@ namespace BelteTix
                     SetColums(orep[0].HotelName, Otel, true, 34, true, System.Drawing.Color.White, "L", "C", Color.Black, 30);
 
                     string Contractkosulus = "";
+                    int remarkTries = 0;
                     while (true)
                     {
                         try
@@ -1177,7 +1176,7 @@ namespace BelteTix
                         }
                         catch
                         {
-                            continue;
+                            if (++remarkTries < 3) continue;
                         }
                         break;
                     }
@@ -1292,11 +1291,10 @@ namespace BelteTix
                 nVer = 10;
                 ord = 'B';
                 bool k = false;
-                // Grouping by AcType alone merges StdFam variants into one price row. The label
-                // loop above lists each AcType/StFam pair, so with duplicates the label rows
-                // outnumber the price rows.
-                foreach (var item in xPos.Select(cl => new { cl.AcType, cl.StFam }).ToList().GroupBy(cl => new { cl.AcType })
-                        .Select(g => new { g.Key.AcType }).ToList())
+                // Grouping by AcType and StFam gives one price row for each AcType/StFam label
+                // row written by the loop above.
+                foreach (var item in xPos.Select(cl => new { cl.AcType, cl.StFam }).ToList().GroupBy(cl => new { cl.AcType, cl.StFam })
+                        .Select(g => new { g.Key.AcType, g.Key.StFam }).ToList())
                 {
                     foreach (var item2 in others)
                     {
@@ -1306,7 +1304,7 @@ namespace BelteTix
                             col = "A" + ((char)(ord - 26)).ToString();
                         }
 
-                        ContractExcelRep selectedContractXROM = orep.Where(p => p.BeginDate == item2.BeginDate && p.EndDate == item2.EndDate && p.KonTip == item2.KonTip && p.AcType == item.AcType).FirstOrDefault();
+                        ContractExcelRep selectedContractXROM = orep.Where(p => p.BeginDate == item2.BeginDate && p.EndDate == item2.EndDate && p.KonTip == item2.KonTip && p.AcType == item.AcType && (short)p.StdFam.GetValueOrDefault() == item.StFam).FirstOrDefault();
                         Microsoft.Office.Interop.Excel.Range sin = sayfa.Range[col + (x + nVer), col + (x + nVer)];
 
                         sin.Value = selectedContractXROM != null ? selectedContractXROM.BasicRoomPrice : 0;
