@@ -32,24 +32,25 @@ namespace BelteTix
             Workbooks workbooks;
             Object oMissing = Missing.Value;
             int t;
-            // The fetch is repeated while the call throws. If no exception occurs, up to three
-            // attempts are made, and the loop stops as soon as any rows come back.
+            // Any exception is shown and ends the export. Otherwise up to three attempts are
+            // made, and the loop stops as soon as any rows come back.
             while (true)
             {
                 try
                 {
                     for (t = 0; t < 3; t++)
                     {
-                        hotel.Add(-1);
-                        periods = BelteTixMain.rClient.GetContractExcel(beg, end, hotel, opList, season, curr, buysale, checkEdit4.Checked
+                        var hotelIds = new List<int>(hotel) { -1 };
+                        periods = BelteTixMain.rClient.GetContractExcel(beg, end, hotelIds, opList, season, curr, buysale, checkEdit4.Checked
                             ? DateTime.Today
                             : new DateTime(1, 1, 1), checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1), RecBegin, RecEnd);
                         if (periods.Count > 0) break;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    continue;
+                    XtraMessageBox.Show(ex.Message);
+                    return;
                 }
                 break;
             }
@@ -131,7 +132,7 @@ namespace BelteTix
                     per.staytype = item.StayType;
                     per.SaleDateBegin = Convert.ToDateTime(item.SalesDateBegin);
                     per.SaleDateEnd = Convert.ToDateTime(item.SalesDateEnd);
-                    interval = item.BeginDate - item.EndDate;
+                    interval = item.EndDate - item.BeginDate;
                     day = (short)interval.Days;
                     per.day = day + 1;
                     per.Avg = 0;
@@ -515,9 +516,9 @@ namespace BelteTix
                     col = 4;
                     col = 2;
                     row++;
-                    // This retries while the call throws. A successful call, with or without
-                    // results, ends the loop, and any rows returned are tagged with this hotel's
-                    // name.
+                    // An exception is shown and the packets are skipped for this hotel. A successful
+                    // call, with or without results, ends the loop, and any rows returned are tagged
+                    // with this hotel's name.
                     while (true)
                     {
                         try
@@ -536,9 +537,10 @@ namespace BelteTix
                                 break;
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
-                            continue;
+                            XtraMessageBox.Show(ex.Message);
+                            break;
                         }
                         break;
                     }
