@@ -19,7 +19,7 @@ namespace BelteTix
             DateTime date2 = Convert.ToDateTime(this.TourDateEnd.EditValue);
             string seasonRemark = BelteTixMain.SeasonList.FirstOrDefault(p => p.RecId == season).Remark;
             List<SpoExcelObject> spoExcelObjectList = new List<SpoExcelObject>();
-            // Any exception restarts the whole request. A call that succeeds leaves the loop even
+            // Any exception is shown and ends the export. A call that succeeds leaves the loop even
             // if it returns nothing after three tries.
             while (true)
             {
@@ -27,19 +27,20 @@ namespace BelteTix
                 {
                     for (int index = 0; index < 3; ++index)
                     {
-                        // A -1 is appended to the hotel list before every attempt, so the request
-                        // sent on a retry carries more -1 entries than the first one.
-                        hotel.Add(-1);
+                        // A -1 is added to a copy of the hotel list, so the caller's list is left
+                        // as it is.
+                        var hotelIds = new List<int>(hotel) { -1 };
                         // With checkEdit4 set, today is sent as both extra dates. Otherwise
                         // DateTime(1,1,1) is sent for both.
-                        spoExcelObjectList = BelteTixMain.rClient.GetContractExcel(date1, date2, hotel, opList, season, curr, buysale, checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1), checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1), RecBegin, RecEnd);
+                        spoExcelObjectList = BelteTixMain.rClient.GetContractExcel(date1, date2, hotelIds, opList, season, curr, buysale, checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1), checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1), RecBegin, RecEnd);
                         if (spoExcelObjectList.Count > 0)
                             break;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    continue;
+                    XtraMessageBox.Show(ex.Message);
+                    return;
                 }
                 break;
             }
@@ -126,7 +127,7 @@ namespace BelteTix
                         SaleDateEnd = Convert.ToDateTime(spoExcelObject.SalesDateEnd)
                     };
                     // days is written to the period but not read anywhere in this method.
-                    TimeSpan timeSpan = spoExcelObject.BeginDate - spoExcelObject.EndDate;
+                    TimeSpan timeSpan = spoExcelObject.EndDate - spoExcelObject.BeginDate;
                     short days = (short)timeSpan.Days;
                     excelPeriod1.day = days + 1;
                     excelPeriod1.Avg = 0.0;
@@ -662,8 +663,9 @@ namespace BelteTix
                                     if (periodPrice == null)
                                     {
                                         prices[priceRow, colIndex - 1] = "N/A";
-                                        prices[priceRow, colIndex - 2] = 0;
-                                        prices[priceRow, colIndex - 3] = 0;
+                                        prices[priceRow, 2] = 0;
+                                        if (!multiplierWritten)
+                                            prices[priceRow, 1] = 0;
                                         colIndex++;
                                         dayIndex++;
                                     }
@@ -678,8 +680,8 @@ namespace BelteTix
                                         // multiplier shown in column B.
                                         if (!multiplierWritten)
                                         {
-                                            prices[priceRow, colIndex - 2] = 0;
-                                            prices[priceRow, colIndex - 3] = periodPrice.Multiplayer;
+                                            prices[priceRow, 2] = 0;
+                                            prices[priceRow, 1] = periodPrice.Multiplayer;
                                             multiplierWritten = true;
                                         }
                                         colIndex++;
@@ -847,7 +849,7 @@ namespace BelteTix
                     List<ContractRepAction> packetList = new List<ContractRepAction>();
                     if (this.PacketscheckEdit1.Checked)
                     {
-                        // Same retry pattern as the contract request: an exception restarts, and
+                        // An exception is shown and the packets are skipped for this hotel, and
                         // an empty result is retried up to three times.
                         while (true)
                         {
@@ -863,9 +865,10 @@ namespace BelteTix
                                         break;
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
-                                continue;
+                                XtraMessageBox.Show(ex.Message);
+                                break;
                             }
                             break;
                         }
@@ -1033,7 +1036,7 @@ namespace BelteTix
                                         // and 1 under Addition. Any other value leaves both at 0.
                                         packetRows[packetIndex, 3] = contractRepAction.PacketPercent.GetValueOrDefault() > 0.0 && contractRepAction.Adddiscount.GetValueOrDefault() == 0 ? (object)(contractRepAction.PacketPercent.GetValueOrDefault() / 100.0) : (object)0;
                                         packetRows[packetIndex, 4] = contractRepAction.PacketPercent.GetValueOrDefault() > 0.0 && contractRepAction.Adddiscount.GetValueOrDefault() == 1 ? (object)(contractRepAction.PacketPercent.GetValueOrDefault() / 100.0) : (object)0;
-                                        packetRows[packetIndex, 5] = Convert.ToDateTime((object)contractRepAction.PayDate).ToShortDateString();
+                                        packetRows[packetIndex, 5] = this.nullDate(contractRepAction.PayDate);
                                         packetRows[packetIndex, 6] = contractRepAction.PayPercent.GetValueOrDefault() > 0.0 ? (object)(contractRepAction.PayPercent.GetValueOrDefault() / 100.0) : (object)0.0;
                                         packetRows[packetIndex, 7] = this.nullDate(contractRepAction.CheckinDateBegin);
                                         packetRows[packetIndex, 8] = this.nullDate(contractRepAction.CheckinDateEnd);
@@ -1050,7 +1053,7 @@ namespace BelteTix
                                         packetRows[packetIndex, 2] = this.nullDate(contractRepAction.SalesDateEnd);
                                         packetRows[packetIndex, 3] = contractRepAction.PacketPercent.GetValueOrDefault() > 0.0 && contractRepAction.Adddiscount.GetValueOrDefault() == 0 ? (object)(contractRepAction.PacketPercent.GetValueOrDefault() / 100.0) : (object)0;
                                         packetRows[packetIndex, 4] = contractRepAction.PacketPercent.GetValueOrDefault() > 0.0 && contractRepAction.Adddiscount.GetValueOrDefault() == 1 ? (object)(contractRepAction.PacketPercent.GetValueOrDefault() / 100.0) : (object)0;
-                                        packetRows[packetIndex, 5] = Convert.ToDateTime((object)contractRepAction.PayDate).ToShortDateString();
+                                        packetRows[packetIndex, 5] = this.nullDate(contractRepAction.PayDate);
                                         packetRows[packetIndex, 6] = contractRepAction.PayPercent.GetValueOrDefault() > 0.0 ? (object)(contractRepAction.PayPercent.GetValueOrDefault() / 100.0) : (object)0.0;
                                         packetRows[packetIndex, 7] = this.nullDate(contractRepAction.CheckinDateBegin);
                                         packetRows[packetIndex, 8] = this.nullDate(contractRepAction.CheckinDateEnd);
@@ -1257,7 +1260,7 @@ namespace BelteTix
                                         packetRows[packetIndex, 10] = contractRepAction.rooms;
                                         packetRows[packetIndex, 11] = contractRepAction.StayDaysBegin.ToString() + "-" + contractRepAction.StayDaysEnd.ToString();
                                         packetRows[packetIndex, 12] = contractRepAction.PacketRemark;
-                                        packetRows[packetIndex, 13] = Convert.ToDateTime((object)contractRepAction.StayDateBegin).ToShortDateString() + "-" + Convert.ToDateTime((object)contractRepAction.StayDateEnd).ToShortDateString();
+                                        packetRows[packetIndex, 13] = this.nullDate(contractRepAction.StayDateBegin) + "-" + this.nullDate(contractRepAction.StayDateEnd);
                                     }
                                     if (contractRepAction.ActionType == "OTHER")
                                     {
