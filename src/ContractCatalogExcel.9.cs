@@ -53,7 +53,7 @@ namespace BelteTix
                 // Row 1 stays empty when no companies are loaded.
                 if (IsyeriListesi.Count != 0)
                     objSheet.Cells[1, 1] = IsyeriListesi[0].CompanyTitle;
-                oRange.Style.HorizontalAlignment = System.Windows.Forms.VisualStyles.HorizontalAlign.Center;
+                oRange.HorizontalAlignment = XlHAlign.xlHAlignCenter;
                 oRange.MergeCells = true;
                 oRange.Font.Bold = true;
                 oRange.Font.Size = 14;
@@ -65,9 +65,9 @@ namespace BelteTix
             objSheet.Cells[2, 1] = "Hotel Name";
             objSheet.Cells[2, 2] = "Category";
             objSheet.Cells[2, 3] = "Transfer Region";
-            // oRange still points at A1:C1 here, so this styles the title row, not the header row
-            // in row 2.
-            oRange.MergeCells = true;
+            // This styles the header row in row 2.
+            oRange = (Microsoft.Office.Interop.Excel.Range)objSheet.get_Range("A2", "C2");
+            oRange.MergeCells = false;
             oRange.Font.Bold = true;
             oRange.Font.Size = 12;
             oRange.Borders.Color = System.Drawing.Color.Black;
