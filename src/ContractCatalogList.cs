@@ -458,6 +458,9 @@ namespace BelteTix
             if (BelteTixMain.Splash.IsSplashFormVisible == false)
                 BelteTixMain.Splash.ShowWaitForm();
 
+            try
+            {
+
             // The returned list replaces the earlier result completely, so rows from a previous
             // search are never mixed into the new one.
             response = BelteTixMain.rClient.GetContractCatalogInfo(request);
@@ -480,11 +483,14 @@ namespace BelteTix
             // The binding happens after the loop on purpose. If it were done before the loop, the
             // grid would show the rows without the computed amounts until it was refreshed.
             contractCatalogResponseBindingSource.DataSource = response;
-
+            }
+            finally
+            {
             // The close is checked against visibility so that it pairs with the conditional show
             // above.
             if (BelteTixMain.Splash.IsSplashFormVisible)
                 BelteTixMain.Splash.CloseWaitForm();
+            }
         }
 
         private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
