@@ -90,6 +90,8 @@ namespace BelteTix
                             accType.ContractRoomType = oCpt;
                             oCpt.AccommodationTypes.Add(accType);
                         }
+                        else
+                            MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, rM.Message));
 
 
                     }
@@ -322,12 +324,11 @@ namespace BelteTix
                     FilterChildAgeInfo childB = childsCB[i];
                     FilterChildAgeInfo childE = childsE[i];
 
-                    // A slot overlaps when the new begin or end age falls inside the existing
-                    // range, bounds included. Example: new 2 to 6 against existing 0 to 5 overlaps
+                    // A slot overlaps when the new and existing ranges share at least one age,
+                    // bounds included. Example: new 2 to 6 against existing 0 to 5 overlaps
                     // because 2 lies in 0..5; new 7 to 12 against 0 to 5 does not.
                     propertyResults.Add(
-                                        childB.BeginAge >= childE.BeginAge && childB.BeginAge <= childE.EndAge ||
-                                        childB.EndAge >= childE.BeginAge && childB.EndAge <= childE.EndAge
+                                        childB.BeginAge <= childE.EndAge && childB.EndAge >= childE.BeginAge
                                         );
                 }
 
@@ -478,7 +479,7 @@ namespace BelteTix
                             {
                                 if (index >= 0)
                                 {
-                                    ORoomType.AccommodationTypes[index].ContractRoomType = ORoomType;
+                                    EditAcc.ContractRoomType = ORoomType;
                                     ORoomType.AccommodationTypes[index] = EditAcc;
                                 }
 
@@ -503,7 +504,8 @@ namespace BelteTix
                                 }
                             }
                         }
-                        ((AccommodationType)EditAcc).State = State.None;
+                        if (oMessage.ErrorType == ErrorType.Basarili)
+                            ((AccommodationType)EditAcc).State = State.None;
                     }
 
                 }

@@ -104,6 +104,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_accommodation_whose_child_ages_take_in_those_of_a_stored_one_is_refused()
+        {
+            var (contract, room) = StoreContract();
+
+            var shown = WithPrices(contract, room.RecId, prices =>
+            {
+                var accommodations = Field<GridView>(prices, "gridView1");
+                Accommodation(accommodations, 2, 1, 2, 6);
+                Accommodation(accommodations, 2, 1, 0, 12);
+            });
+
+            Assert.Contains(shown, m => m.Contains("Çocuk yaşları çakışıyor"));
+            Assert.Equal("2-6", BelteTixMain.rClient.GetContractRoomTypeById(room.RecId).AccommodationTypes.Select(a => a.Child1Begin + "-" + a.Child1End).Single());
+        }
+
+        [Fact]
         public void A_period_outside_the_contract_dates_is_refused()
         {
             var (contract, room) = StoreContract();
