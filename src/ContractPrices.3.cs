@@ -444,6 +444,7 @@ namespace BelteTix
                     {
                         List<int> lstRowHAndle = gridView2.GetSelectedRows().ToList();
                         List<int> tobeDeletedContractPeriod = new List<int>();
+                        bool deleteFailed = false;
                         ContractPeriod row = new ContractPeriod();
                         // Each period is deleted on the service one at a time. Only the ones
                         // reported as deleted are queued for local removal, so a failed delete
@@ -451,6 +452,7 @@ namespace BelteTix
                         foreach (var item in lstRowHAndle)
                         {
                             row = gridView2.GetRow(item) as ContractPeriod;
+                            State prevState = row.State;
                             row.State = State.Deleted;
                             returnMessage oMessage = BelteTixMain.rClient.DeleteContractPeriod(row.RecId);
                             if (oMessage.ErrorType == ErrorTypes.Normal)
@@ -460,6 +462,12 @@ namespace BelteTix
                                 {
                                     tobeDeletedContractPeriod.Add(ORoomType.ContractPeriods[idx].RecId);
                                 }
+                            }
+                            else
+                            {
+                                row.State = prevState;
+                                deleteFailed = true;
+                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, oMessage.Message, false));
                             }
                         }
                         // Removal from the list happens after the loop, because the selected row
@@ -483,6 +491,8 @@ namespace BelteTix
                                 ((ContractEdit)frm).viewYenile(oRoomType, true);
                             }
                         }
+
+                        if (deleteFailed) return;
 
                         // Template rows get their values below, so the default start and end dates
                         // from InitNewRow must not run for them.
