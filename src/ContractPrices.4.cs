@@ -40,10 +40,12 @@ namespace BelteTix
                 {
                     List<int> selected = gridView1.GetSelectedRows().ToList<int>();
                     List<int> deleteList = new List<int>();
+                    bool deleteFailed = false;
                     AccommodationType uData = new AccommodationType();
                     foreach (int dr0 in selected)
                     { 
                         uData = (AccommodationType)gridView1.GetRow(dr0);
+                        var oldState = uData.State;
                         uData.State = State.deleted;
 
                         BelteTix.Framework.returnMessage gettir = BelteTixMain.rClient.DeleteAccommodationById(uData.RecId);
@@ -56,6 +58,12 @@ namespace BelteTix
                             {
                                 deleteList.Add(ORoomType.AccommodationTypes[indx].RecId);
                             }
+                        }
+                        else
+                        {
+                            uData.State = oldState;
+                            gridView1.UnselectRow(dr0);
+                            deleteFailed = true;
                         }
 
                     }
@@ -82,6 +90,7 @@ namespace BelteTix
                             ((ContractEdit)item).BandRefresh(oRoomType.RecId);
                         }
                     }
+                    if (deleteFailed) return;
                     // The flag is true only while template rows are added and is cleared after the
                     // loop.
                     stopInitNewRow = true;
