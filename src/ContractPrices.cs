@@ -457,7 +457,7 @@ namespace BelteTix
                         // their types in the same order.
                         BelteTix.Data.AccommodationType cur_acc = oRoomType.AccommodationTypes.Where(r => r.RecId == rp.AccommodationTypeId).FirstOrDefault();
                         int oIndex = oRoomType.AccommodationTypes.FindIndex(delegate(BelteTix.Data.AccommodationType r) { return r.RecId == cur_acc.RecId; });
-                        if (oIndex > -1)
+                        if (oIndex > -1 && oIndex < newRoom.AccommodationTypes.Count)
                         {
                             BelteTix.Data.AccommodationType cur_newacc = newRoom.AccommodationTypes[oIndex];
 
@@ -483,6 +483,10 @@ namespace BelteTix
                     {
                         oPeriod.RecId = oRM1.RecId;
                         newRoom.ContractPeriods.Add(oPeriod);
+                    }
+                    else
+                    {
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, oRM1.Message));
                     }
                 }
                 BelteTix.Data.ContractRoomType clonedRoom = BelteTixMain.rClient.GetContractRoomTypeById(newRoom.RecId);
