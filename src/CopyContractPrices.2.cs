@@ -313,10 +313,10 @@ namespace BelteTix
                 recId = oHaricView.Where(r => r.Check).Select(r => r.RecId).ToList();
                 for (int i = 0; i < recId.Count; i++)
                 {
-                    // List.Remove drops only the first matching entry.
+                    // List.RemoveAll drops every matching entry.
                     if (secilenlerAnul.Contains(recId[i]))
                     {
-                        secilenlerAnul.Remove(recId[i]);
+                        secilenlerAnul.RemoveAll(x => x == recId[i]);
                     }
                 }
             }
