@@ -29,14 +29,14 @@ namespace BelteTix
 
                 if (e.Column == this.colSourceId2 && !string.IsNullOrEmpty(row.SourceId))
                 {
-                    // A non-numeric SourceId throws here. The empty catch then skips every later
-                    // step without notice.
+                    // A non-numeric SourceId throws here. The catch then skips every later
+                    // step and shows the error.
                     int sourceId = Convert.ToInt32(row.SourceId);
                     if (sourceId > 0)
                     {
                         ValueObjectBase sourceRoom = SourceRooms.FirstOrDefault(r => r.Id == sourceId);
 
-                        // If no source room has this Id, reading Name throws and is swallowed the
+                        // If no source room has this Id, reading Name throws and is reported the
                         // same way.
                         row.OperatorRoomCode = sourceRoom.Name;
                     }
@@ -50,17 +50,17 @@ namespace BelteTix
                 }
 
                 int adet = CrossDeffList[0].CrossRoomTypeList.Where(cl => cl.OperatorRoomCode == row.OperatorRoomCode && cl.HotelRoomType.HotelId == row.HotelRoomType.HotelId && cl.OperatorGroupId == row.OperatorGroupId && cl.SalesBegin == row.SalesBegin && cl.SalesEnd == row.SalesEnd).Count();
-                // The edited row also matches itself when it is in this list, so a count of 2
-                // means exactly one other mapping. Clearing the code ends the duplicate.
-                if (adet == 2)
+                // The edited row also matches itself when it is in this list, so a count of 2 or
+                // more means at least one other mapping. Clearing the code ends the duplicate.
+                if (adet >= 2)
                 {
                     MessageBox.Show("Aynı Oda Tipi Tannımı Mevcut");
                     row.OperatorRoomCode = "";
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
