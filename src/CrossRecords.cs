@@ -176,6 +176,7 @@ namespace BelteTix
                     crossList.Add(new CrossHotelOperator() { Authority = 0, Code1 = string.Empty, Code2 = string.Empty, Code3 = string.Empty, HotelRecId = oHotel.RecId, OperatorHotelCode = string.Empty, OperatorRecId = operatorRecId, State = State.New });
                 }
             }
+            crossHotelOperatorBindingSource.ResetBindings(false);
             BelteTixMain.oProgress.Close();
             BelteTixMain.oProgress = new ProgessDialog();
         }
@@ -422,14 +423,14 @@ namespace BelteTix
         /// </summary>
         private void bbiTAMAM_ItemClick(object sender, ItemClickEventArgs e)
         {
-            OtelCaprazlamalariniKaydet();
-            OdaCaprazlamalariniKaydet();
-            PansiyonCaprazlamalariniKaydet();
-            BolgeCaprazlamalariniKaydet();
             // Moving focus to the operator editor lets the grid finish an edit in progress before
             // the lists are read.
             if (ledtOperator.CanFocus)
                 ledtOperator.Focus();
+            OtelCaprazlamalariniKaydet();
+            OdaCaprazlamalariniKaydet();
+            PansiyonCaprazlamalariniKaydet();
+            BolgeCaprazlamalariniKaydet();
             Getir();
 
         }

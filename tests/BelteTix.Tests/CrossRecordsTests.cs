@@ -60,5 +60,24 @@ namespace BelteTix.Tests
             });
             Assert.Empty(BelteTixMain.rClient.GetCrossHotelOperatorList(op.RecId));
         }
+
+        [Fact]
+        public void A_code_still_being_typed_in_its_cell_when_OK_is_clicked_is_stored()
+        {
+            ContractsData.Start();
+            var op = ReportData.Operator("Tui");
+            var hotel = ReportData.Hotel("DNZ");
+
+            WithCrossRecords(op.RecId, screen =>
+            {
+                var view = Field<GridView>(screen, "gvOtel");
+                view.FocusedColumn = view.Columns.ColumnByFieldName("OperatorHotelCode");
+                view.ShowEditor();
+                view.EditingValue = "AYT-DNZ";
+                Click(screen, "bbiTAMAM", DialogResult.OK);
+            });
+            var stored = BelteTixMain.rClient.GetCrossHotelOperatorList(op.RecId).Single();
+            Assert.Equal((hotel.RecId, "AYT-DNZ"), (stored.HotelRecId, stored.OperatorHotelCode));
+        }
     }
 }
