@@ -43,7 +43,7 @@ namespace BelteTix
             this.radioGroup4.Properties.Items.Clear();
             this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Tümüne uygulansın", false), Value = (byte)0 });
             this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Yetişkinlere uygulansın", false), Value = (byte)1 });
-            this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Çocuklara uygulansın", false), Value = (byte)1 });
+            this.radioGroup4.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Çocuklara uygulansın", false), Value = (byte)2 });
 
 
 
