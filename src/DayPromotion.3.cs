@@ -70,11 +70,11 @@ namespace BelteTix
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Satış bitiş tarihi başlangıç tarihinden büyük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (dtCheckEnd.DateTime < dtCheckBeg.DateTime)
+                else if (dtCheckEnd.Text != "" && dtCheckEnd.DateTime < dtCheckBeg.DateTime)
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Giriş bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (dtStyEnd.DateTime < dtStyBeg.DateTime)
+                else if (dtStyEnd.Text != "" && dtStyEnd.DateTime < dtStyBeg.DateTime)
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Konaklama bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -117,7 +117,7 @@ namespace BelteTix
 
                         if (code == "Code1")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + msg + " Seçiniz..."));
                                 return;
@@ -125,7 +125,7 @@ namespace BelteTix
                         }
                         if (code == "Code2")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + msg + " Seçiniz..."));
                                 return;
@@ -133,7 +133,7 @@ namespace BelteTix
                         }
                         if (code == "Code3")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + msg + " Seçiniz..."));
                                 return;
@@ -142,8 +142,8 @@ namespace BelteTix
                     }
 
                     // Detaches the change handler so the many assignments below don't raise
-                    // oEb_PropertyChanged. This method never reattaches it. A return before this
-                    // line leaves the handler attached; a return after it leaves it detached.
+                    // oEb_PropertyChanged. It is reattached when the save is cancelled at the
+                    // duplicate prompt or fails. A return before this line leaves the handler attached.
                     oDo.PropertyChanged -= oEb_PropertyChanged;
 
                     #region Kurallar
@@ -188,7 +188,7 @@ namespace BelteTix
                                 PacketFreeDay oFreePack = new PacketFreeDay();
                                 oFreePack.PacketId = oDo.RecId;
                                 oFreePack.BeginDay = (short)(oControl["BeginDay"]);
-                                oFreePack.EndDay = (short)(oControl["EndDay"]);
+                                oFreePack.EndDay = string.IsNullOrEmpty(oControl["EndDay"].ToString()) ? (short)120 : (short)(oControl["EndDay"]);
                                 oFreePack.FreeDay = (short)(oControl["FreeDay"]);
                                 oFreePack.State = BelteTix.Data.State.Added;
                                 oDo.PacketFreeDays.Add(oFreePack);
@@ -273,6 +273,7 @@ namespace BelteTix
                             koc.State = BelteTix.Data.State.Added;
                             oDo.PacketRoomTypes.Add(koc);
                         }
+                        else if (oControl.State == BelteTix.Data.State.Deleted) oControl.State = BelteTix.Data.State.NoChanges;
                     }
 
                     #endregion Roomtype
@@ -318,6 +319,7 @@ namespace BelteTix
                             oDo.PacketBoardCosts.Add(koc);
 
                         }
+                        else if (oControl.State == BelteTix.Data.State.Deleted) oControl.State = BelteTix.Data.State.NoChanges;
                     }
                     #endregion Board
 
@@ -383,6 +385,7 @@ namespace BelteTix
                             koc.State = BelteTix.Data.State.Added;
                             oDo.PacketMarkets.Add(koc);
                         }
+                        else if (oControl.State == BelteTix.Data.State.Deleted) oControl.State = BelteTix.Data.State.NoChanges;
 
                         // Every operator of a checked market is added to the operator list and to
                         // alicisatici.
@@ -469,6 +472,7 @@ namespace BelteTix
                             koc.State = BelteTix.Data.State.Added;
                             oDo.PacketOperators.Add(koc);
                         }
+                        else if (oControl.State == BelteTix.Data.State.Deleted) oControl.State = BelteTix.Data.State.NoChanges;
                         PacketOperatorList kPackOperatorList = oDo.PacketOperatorLists.Where(r => r.OperatorId == opId).FirstOrDefault();
                         if (kPackOperatorList == null)
                         {
@@ -541,6 +545,7 @@ namespace BelteTix
                             oDo.PacketOperatorGroups.Add(koc);
 
                         }
+                        else if (oControl.State == BelteTix.Data.State.Deleted) oControl.State = BelteTix.Data.State.NoChanges;
 
                         // Every operator in a checked group is added to the operator list and to
                         // alicisatici.
@@ -578,7 +583,7 @@ namespace BelteTix
                             lstRecId.Add(oSira.RecId);
                             if (alicisatici.Contains(oSira.RecId))
                             {
-                                alicisatici.Remove(oSira.RecId);
+                                alicisatici.RemoveAll(x => x == oSira.RecId);
                             }
 
                             if (!oDo.PackettOperatorDifs.Any(r => r.OperatorId == oSira.RecId))
@@ -600,6 +605,7 @@ namespace BelteTix
                         {
                             oRow.State = BelteTix.Data.State.Deleted;
                         }
+                        else if (oRow.State == BelteTix.Data.State.Deleted) oRow.State = BelteTix.Data.State.NoChanges;
                     }
 
                     // Any operator-list row not reached through markets, operators or groups, or
@@ -611,6 +617,7 @@ namespace BelteTix
                         {
                             oRow.State = BelteTix.Data.State.Deleted;
                         }
+                        else if (oRow.State == BelteTix.Data.State.Deleted) oRow.State = BelteTix.Data.State.NoChanges;
                     }
 
                     foreach (PacketOperatorList vRow in oDo.PacketOperatorLists.ToList())
@@ -654,14 +661,10 @@ namespace BelteTix
                             kSaleDeger.State = BelteTix.Data.State.Added;
                         }
 
-                        foreach (PacketRoomType kSaleDeger in oDo.PacketRoomTypes)
+                        foreach (PacketRoomType kSaleDeger in stDO.PacketRoomTypes)
                         {
                             kSaleDeger.State = BelteTix.Data.State.Added;
                         }
-
-                        // The mirror is sent asynchronously, and rClient_UpdatePacketCompleted
-                        // receives the result.
-                        BelteTixMain.rClient.UpdatePacketAsync(stDO, rClient_UpdatePacketCompleted);
                     }
 
                     // Inputs for the duplicate check. Null room type ids become 0. Null stay-day
@@ -698,6 +701,7 @@ namespace BelteTix
                         }
                         else
                         {
+                            oDo.PropertyChanged += oEb_PropertyChanged;
                             return;
                         }
                     }
@@ -712,12 +716,18 @@ namespace BelteTix
                     {
                         this.Cursor = Cursors.Default;
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, ret.Message));
+                        oDo.PropertyChanged += oEb_PropertyChanged;
                     }
                     else
                     {
                         // Keeps the id returned by the service so the calling screens receive the
                         // saved record.
                         oDo.RecId = ret.RecId;
+
+                        // The mirror is sent asynchronously once the main save succeeds, and
+                        // rClient_UpdatePacketCompleted receives the result.
+                        if (CiftKay)
+                            BelteTixMain.rClient.UpdatePacketAsync(stDO, rClient_UpdatePacketCompleted);
 
                         // The combination form opens for a new packet. For an existing one, it
                         // opens only when a sales date differs from the OrjEb snapshot.

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using BelteTix.Data;
 using Xunit;
 using static BelteTix.Tests.ContractsData;
@@ -9,8 +10,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The day promotion packet (DayPromotion) as the contract list's "Day Promotion" item opens
     /// it for the focused contract: a promotion with its free days typed in is stored with the
-    /// contract's board and shown under the contract; one without a name or with its sales dates
-    /// reversed is refused.</summary>
+    /// contract's board and shown under the contract, and a free days row added to it later without an end day is stored
+    /// up to 120 nights; one without a name or with its sales dates reversed is refused.</summary>
     public class DayPromotionTests
     {
         [Fact]
@@ -61,6 +62,35 @@ namespace BelteTix.Tests
             }, out _);
             Assert.Contains("Satış bitiş tarihi başlangıç tarihinden büyük olamaz...", texts);
             Assert.Empty(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }));
+        }
+
+        [Fact]
+        public void A_free_days_row_added_without_an_end_to_a_stored_day_promotion_is_stored_up_to_120_nights()
+        {
+            var s = EarlyEditTests.Store("DAY");
+            EarlyEditTests.NewPacket("Day Promotion", "DayPromotion", edit =>
+            {
+                Enter(edit, "textEdit2", "7=6");
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 4, 30));
+                ((DataTable)Control<DevExpress.XtraGrid.GridControl>(edit, "gridControl1").DataSource).Rows.Add(DBNull.Value, (short)7, (short)13, (short)1);
+            }, out _);
+
+            // opened again from the contract list's packet edit item, a row is typed with no end day
+            using (var list = new ContractList { ProductType = ProductType.Hotel })
+            {
+                list.Show();
+                list.packetView.FocusedRowHandle = 0;
+                Dialogs.Answer(DialogResult.Yes, () => list.editPacketItem.PerformClick(), form =>
+                {
+                    ((DataTable)Control<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource).Rows.Add(DBNull.Value, (short)14, DBNull.Value, (short)2);
+                    Click(form, "barButtonItem1", DialogResult.Yes, f => f.Close());
+                    if (!form.IsDisposed) form.Close();
+                });
+            }
+
+            var stored = BelteTixMain.rClient.GetPacket(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single().RecId);
+            Assert.Equal(new[] { (7, 13, 1), (14, 120, 2) }, stored.PacketFreeDays.Select(f => ((int)f.BeginDay, (int)f.EndDay, (int)f.FreeDay)).OrderBy(f => f.Item1));
         }
     }
 }
