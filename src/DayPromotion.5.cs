@@ -230,7 +230,7 @@ namespace BelteTix
                 gridView9.SetRowCellValue(oro[i], "Check", true);
             }
 
-            gridControl9.RefreshDataSource();
+            gridControl16.RefreshDataSource();
         }
 
         private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
