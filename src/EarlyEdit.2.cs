@@ -33,7 +33,7 @@ namespace BelteTix
             radioGroup3.Properties.Items.Clear();
             radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Tümüne uygulansın"), Value = (byte)0 });
             radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Yetişkinlere uygulansın"), Value = (byte)1 });
-            radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Çocuklara uygulansın"), Value = (byte)1 });
+            radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem() { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Çocuklara uygulansın"), Value = (byte)2 });
             #endregion
 
             FrmType = formtype;
