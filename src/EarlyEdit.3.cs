@@ -74,12 +74,12 @@ namespace BelteTix
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Satış bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (dtCheckEnd.DateTime < dtCheckBeg.DateTime)
+                if (dtCheckEnd.Text != "" && dtCheckEnd.DateTime < dtCheckBeg.DateTime)
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Giriş bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (dtStyEnd.DateTime < dtStyBeg.DateTime)
+                if (dtStyEnd.Text != "" && dtStyEnd.DateTime < dtStyBeg.DateTime)
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -114,7 +114,7 @@ namespace BelteTix
 
                     if (a == "Code1")
                     {
-                        if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                        if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + str + " Seçiniz..."));
                             return;
@@ -122,7 +122,7 @@ namespace BelteTix
                     }
                     if (a == "Code2")
                     {
-                        if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                        if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + str + " Seçiniz..."));
                             return;
@@ -130,7 +130,7 @@ namespace BelteTix
                     }
                     if (a == "Code3")
                     {
-                        if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                        if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + str + " Seçiniz..."));
                             return;
@@ -193,6 +193,7 @@ namespace BelteTix
                         pk.State = State.NewEntry;
                         oEb.PacketRoomTypes.Add(pk);
                     }
+                    else if (oht1.State == State.Deleted) oht1.State = State.NoAction;
                 }
 
                 foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem oItem in checkedListBoxControl1.CheckedItems)
@@ -229,6 +230,7 @@ namespace BelteTix
                         oht1.State = State.NewEntry;
                         oEb.PacketBoardCosts.Add(oht1);
                     }
+                    else if (htr.State == State.Deleted) htr.State = State.NoAction;
                 }
 
 
@@ -292,6 +294,7 @@ namespace BelteTix
                         oht.State = State.NewEntry;
                         oEb.PacketMarkets.Add(oht);
                     }
+                    else if (oht1.State == State.Deleted) oht1.State = State.NoAction;
                     // Every operator of a selected market is added to operatorIdList and gets a
                     // PacketOperatorList row. Directly chosen operators and group members are
                     // added the same way below. operatorIdList is the full expanded operator set.
@@ -363,6 +366,7 @@ namespace BelteTix
                         oht.State = State.NewEntry;
                         oEb.PacketOperators.Add(oht);
                     }
+                    else if (oht1.State == State.Deleted) oht1.State = State.NoAction;
                     // A directly chosen operator also goes into the expanded set, next to its
                     // PacketOperator link.
                     operatorIdList.Add(opId);
@@ -431,6 +435,7 @@ namespace BelteTix
                         oht.State = State.NewEntry;
                         oEb.PacketOperatorGroups.Add(oht);
                     }
+                    else if (oht1.State == State.Deleted) oht1.State = State.NoAction;
                     // Every operator whose OperatorGroupId matches a checked group joins the
                     // expanded set.
                     List<int> oprt = BelteTixMain.operatorList.Where(r => r.OperatorGroupId == opId).Select(r => r.RecId).ToList();
@@ -461,12 +466,12 @@ namespace BelteTix
                     {
                         hrlist.Add(oSira.RecId);
 
-                        // List.Remove drops one matching entry from operatorIdList.
+                        // List.RemoveAll drops every matching entry from operatorIdList.
                         // PacketOperatorList rows whose operator no longer appears there are
                         // marked Deleted below.
                         if (operatorIdList.Contains(oSira.RecId))
                         {
-                            operatorIdList.Remove(oSira.RecId);
+                            operatorIdList.RemoveAll(r => r == oSira.RecId);
                         }
                         if (oEb.PackettOperatorDifs.Any(r => r.OperatorId == oSira.RecId) == false)
                         {
@@ -485,6 +490,7 @@ namespace BelteTix
                     {
                         oht.State = State.Deleted;
                     }
+                    else if (oht.State == State.Deleted) oht.State = State.NoAction;
                 }
                 // Must run after markets, operators, groups and exclusions have all built
                 // operatorIdList. Running it earlier would delete rows that a later step adds back
@@ -495,6 +501,7 @@ namespace BelteTix
                     {
                         oht.State = State.Deleted;
                     }
+                    else if (oht.State == State.Deleted) oht.State = State.NoAction;
                 }
                 foreach (PacketOperatorList oht in oEb.PacketOperatorLists.ToList())
                 {
@@ -544,6 +551,7 @@ namespace BelteTix
                     }
                     else
                     {
+                        oEb.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(oEb_PropertyChanged);
                         return;
                     }
                 }
@@ -558,6 +566,7 @@ namespace BelteTix
                 {
                     Cursor = Cursors.Default;
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, oMSg.Message));
+                    oEb.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(oEb_PropertyChanged);
                 }
                 else
                 {

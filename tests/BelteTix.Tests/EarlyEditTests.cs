@@ -11,7 +11,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The early booking packet (EarlyEdit) as the contract list's "Early Booking" item opens it
     /// for the focused contract: an early booking typed into its shown editors is stored with the contract's board and room
-    /// and shown under the contract, and changed through the list's edit item; one with neither a
+    /// and shown under the contract, and changed through the list's edit item; an operator it excludes is left out of its operators
+    /// though the contract's market and operator both bring it in; one with neither a
     /// percentage nor an amount, without a name, or with its sales dates reversed is refused.</summary>
     public class EarlyEditTests
     {
@@ -106,6 +107,40 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2099, 12, 31), stored.CheckinDateEnd);
             Assert.Equal(s.Board.RecId, stored.PacketBoardCosts.Single().BoardCostId);
             Assert.Equal(s.Room.RecId, stored.PacketRoomTypes.Single().HotelRoomTypeId);
+        }
+
+        [Fact]
+        public void An_operator_excluded_on_an_early_booking_is_left_out_though_the_contracts_market_and_operator_both_bring_it_in()
+        {
+            var s = Store("EB", more: c =>
+            {
+                var europe = new Market { Code = "EU" };
+                europe.RecId = (int)BelteTixMain.rClient.UpdateMarket(europe).RecId;
+                var germany = new Market { Code = "DE", ParentId = europe.RecId };
+                germany.RecId = (int)BelteTixMain.rClient.UpdateMarket(germany).RecId;
+                var tui = new Operator { OperatorCode = "TUI", MarketId = germany.RecId };
+                tui.RecId = (int)BelteTixMain.rClient.UpdateOperator(tui).RecId;
+                BelteTixMain.rClient.UpdateOperator(new Operator { OperatorCode = "FTI", MarketId = germany.RecId });
+                BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
+                BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
+                // the contract is sold to the market DE and, by name, to its operator TUI
+                c.Contract.ContractMarkets.Add(new ContractMarket { MarketId = germany.RecId });
+                c.Contract.ContractOperators.Add(new ContractOperator { OperatorId = tui.RecId });
+            });
+
+            NewPacket("Early Booking", "EarlyEdit", edit =>
+            {
+                Enter(edit, "textEdit2", "Erken %10");
+                Enter(edit, "spinEdit1", 10m);
+                Enter(edit, "dtSaleBeg", new DateTime(2025, 1, 1));
+                Enter(edit, "dtSaleEnd", new DateTime(2025, 3, 31));
+                // TUI is ticked in the excluded operators' grid
+                var excluded = Field<DevExpress.XtraGrid.GridControl>(edit, "gridControl10");
+                GridUser.Tick(excluded, GridUser.Row(excluded, "Code", "TUI"), "Check");
+            }, out _);
+
+            var stored = BelteTixMain.rClient.GetPacket(BelteTixMain.rClient.GetPacketList(new PacketRequest { ContractId = s.Contract.RecId }).Single().RecId);
+            Assert.Equal(new[] { "FTI" }, stored.PacketOperatorLists.Select(l => BelteTixMain.operatorList.Single(o => o.RecId == l.OperatorId).OperatorCode));
         }
 
         [Fact]
