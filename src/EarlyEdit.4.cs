@@ -495,7 +495,7 @@ namespace BelteTix
                 {
                     if(secilenlerIn.Contains(okunanOper[i]))
                     {
-                        secilenlerIn.Remove(okunanOper[i]);
+                        secilenlerIn.RemoveAll(x => x == okunanOper[i]);
                     }
                 }
             }
