@@ -183,7 +183,7 @@ namespace BelteTix
                 gridView9.SetRowCellValue(ctfedit[count], "Check", true);
             }
 
-            gridControl9.RefreshDataSource();
+            gridControl16.RefreshDataSource();
         }
 
         private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
