@@ -541,14 +541,14 @@ namespace BelteTix.ExcelImport
                 }
 
                 // A NOTE row before any promotion block ends the scan. Its column 4 overrides the
-                // sale begin date.
+                // sale end date.
                 if (basVale.ToString().Contains("NOTE"))
                 {
                     haveNOte = true;
                     var satisBitis = exContractList.Data[j, 4];
                     if (satisBitis != null && satisBitis.ToString() != "")
                     {
-                        contract.SaleDateBegin = Convert.ToDateTime(satisBitis);
+                        contract.SaleDateEnd = Convert.ToDateTime(satisBitis);
                     }
                     break;
                 }
@@ -575,10 +575,12 @@ namespace BelteTix.ExcelImport
                     if (packageRecord.ToString().Trim() == "")
                         break;
 
-                    // A NOTE row inside a block ends the scan of that block. Here its column 4
-                    // overrides the sale end date instead of the begin date.
+                    // A NOTE row inside a block ends the whole scan. Here too its column 4
+                    // overrides the sale end date.
                     if (packageRecord.ToString().Contains("NOTE"))
                     {
+                        haveNOte = true;
+                        haveRelease = false;
                         var satisBitisi = exContractList.Data[j, 4];
                         if (satisBitisi != null && satisBitisi.ToString() != "")
                         {

@@ -90,6 +90,39 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_kontrat_sheet_whose_promotion_block_ends_in_its_note_keeps_its_rooms_and_the_notes_sale_end()
+        {
+            ReportData.Operator("Tui");
+            BelteTixMain.RoomTypeList = new List<RoomType> { new RoomType { RecId = 7, Code = "DBL", Remark = "Double" } };
+            BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(2, "DBL") };
+            BelteTixMain.FamAdultTypeList = new List<AdultType> { new AdultType(2, "FAM") };
+            DateTime may1 = new DateTime(2031, 5, 1), may31 = new DateTime(2031, 5, 31), saleEnd = new DateTime(2031, 4, 15);
+            var path = Sheet("Yaz 2031", "Sun Hotel", "AI", "Euro", ws =>
+            {
+                ws.Cell(9, 5).Value = "TUI";
+                ws.Cell(15, 3).Value = may1; ws.Cell(15, 4).Value = may31;
+                ws.Cell(17, 1).Value = "Double";
+                ws.Cell(18, 3).Value = 10;      // quota
+                ws.Cell(19, 3).Value = 100;     // base price
+                ws.Cell(20, 1).Value = "2 AD"; ws.Cell(20, 3).Value = 200;
+                ws.Cell(23, 1).Value = "Release"; ws.Cell(23, 3).Value = 7;
+                ws.Cell(25, 1).Value = "Long Stay Promotion ;";
+                ws.Cell(27, 1).Value = new DateTime(2031, 1, 1); ws.Cell(27, 2).Value = saleEnd;
+                ws.Cell(27, 3).Value = may1; ws.Cell(27, 4).Value = may31;
+                ws.Cell(27, 5).Value = 0.1; ws.Cell(27, 6).Value = 7; ws.Cell(27, 7).Value = 14; ws.Cell(27, 8).Value = "S";
+                ws.Cell(28, 1).Value = "NOTE"; ws.Cell(28, 4).Value = saleEnd;
+            });
+
+            var data = ExcelProvider.Create(ExcelProvider.ExcelCustomerFormat.BraviNia).ImportContract(path);
+
+            Assert.Equal(0, (int)data.Message.ErrorType);
+            var contract = Assert.Single(data.Contracts);
+            Assert.Single(contract.Rooms);
+            Assert.Equal(saleEnd, contract.SaleDateEnd);
+            Assert.Equal(new short[] { 7 }, data.Packets.Select(p => p.StayDaysBegin));
+        }
+
+        [Fact]
         public void A_sheet_without_a_board_or_naming_an_unknown_hotel_currency_season_or_board_is_refused()
         {
             Assert.Equal("pansiyon  Bulunamadı ", Import(Sheet("Yaz 2031", "Sun Hotel", null, "Euro")).Text);
