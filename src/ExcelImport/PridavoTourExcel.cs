@@ -228,11 +228,13 @@ namespace BelteTix.ExcelImport
                             accommodation.Multiplier=Math.Round(Convert.ToDouble(mult), 2);
 
                             var multlist = new List<RoomPriceData>();
+                            var rprices = new List<RoomPriceData>();
                             foreach (var per in room.Periods)
                             {
                                 var priceItem = cons.FirstOrDefault(r => r.GROUPTYPE == acc.GROUPTYPE
                                                  && r.OPERATORS == item.Operators 
                                                  && r.HOTEL_CONTRACT_ID == item.ID 
+                                                 && r.OP_BOARD_ID == item.BoardId
                                                  && r.OP_ROOM_TYPE_ID == it 
                                                  && r.CURRENCY_ID == item.CurrencyId
                                                  && r.START_DATE == per.BeginDate
@@ -245,8 +247,8 @@ namespace BelteTix.ExcelImport
                                         mult = mult.Replace("PP", "").Replace("(", "").Replace(")", "").Trim();
                                     }
                                     // This reuses mult, the value already cleaned for this
-                                    // accommodation, so the comparison below is against the
-                                    // sheet's MULTIPLE for the row being built.
+                                    // accommodation, so multiplie holds the sheet's MULTIPLE
+                                    // for the row being built.
                                     var multiplie = Math.Round(Convert.ToDouble(mult), 2);
                                 // The per-room multiplier is the row's contract price divided by
                                 // the period's basic (lowest per-person) price, rounded to two
@@ -256,17 +258,17 @@ namespace BelteTix.ExcelImport
                                 var rmultitem=new RoomPriceData();
                                 rmultitem.Multiplier = Math.Round(rmult, 2);
                                 multlist.Add(rmultitem);
-                                // A period whose derived multiplier equals the sheet's MULTIPLE
-                                // value needs no explicit room price, so only periods that differ
-                                // get a RoomPriceData entry.
-                                if (multiplie == rmult) continue;
+                                // A period whose derived multiplier equals the accommodation's
+                                // final default needs no explicit room price, so entries are
+                                // collected here and only periods that differ are added once the
+                                // default is chosen.
                                 var rprice = new RoomPriceData();
                                 rprice.AccommodationTypeId = accommodation.RecId;
                                 rprice.Multiplier = rmult;
                                 rprice.ContractPeriodId = per.RecId; 
                                 rprice.RoomPrice = priceItem.CONTRACT_PRICE;
                                 rprice.Value = 0;
-                                accommodation.RoomPrices.Add(rprice);
+                                rprices.Add(rprice);
                                 }
                             }
 
@@ -294,6 +296,10 @@ namespace BelteTix.ExcelImport
                                 // the default becomes 1.5.
                                 accommodation.Multiplier = multlist.LastOrDefault().Multiplier;
                                 }
+                            }
+                            foreach (var rp in rprices)
+                            {
+                                if (rp.Multiplier != accommodation.Multiplier) accommodation.RoomPrices.Add(rp);
                             }
 
                             room.Accommodations.Add(accommodation);

@@ -99,6 +99,19 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_period_priced_apart_from_the_rooms_usual_multiplier_keeps_its_own_room_price()
+        {
+            DateTime may = new DateTime(2025, 5, 1), june = new DateTime(2025, 6, 1), july = new DateTime(2025, 7, 1);
+            var path = Sheet((may, may.AddDays(30), 2, 50, 100), (june, june.AddDays(29), 2, 50, 90), (july, july.AddDays(30), 2, 50, 90));
+
+            var data = ExcelProvider.Create(ExcelProvider.ExcelCustomerFormat.PridavoTour).ImportContract(path);
+
+            var accommodation = Assert.Single(Assert.Single(Assert.Single(data.Contracts).Rooms).Accommodations);
+            Assert.Equal(1.8, accommodation.Multiplier);
+            Assert.Equal(new double[] { 100 }, accommodation.RoomPrices.Select(p => p.RoomPrice));
+        }
+
+        [Fact]
         public void A_period_package_sheet_gives_a_packet_on_the_stored_contract_of_its_stay()
         {
             var room = BelteTixMain.rClient.ReturnHotelRoomType(dbl.RecId, hotel.RecId);
