@@ -146,16 +146,20 @@ namespace BelteTix
             string Key = value;
             // OpenSubKey returns null if HKCU\Software\BelteTix does not exist, so this key must
             // already be there before calling.
-            var x = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+            string[] x;
+            using (var rk = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+                x = rk.GetValueNames();
             // The first read of a missing setting saves the given default and returns it; later
             // reads return the stored value with spaces trimmed.
             if (!x.Contains(ParamName))
             {
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(ParamName, value);
+                using (var rk = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+                    rk.SetValue(ParamName, value);
             }
             else
             {
-                Key = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue(ParamName).ToString().Trim();
+                using (var rk = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+                    Key = rk.GetValue(ParamName).ToString().Trim();
             }
 
             return Key;
@@ -163,10 +167,13 @@ namespace BelteTix
 
         public static void SetRegedit(string ParamName, string value)
         {
-            string[] x = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+            string[] x;
+            using (var rk = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+                x = rk.GetValueNames();
             // The write access needed by SetValue comes from opening the subkey with writable set
             // to true.
-            Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(ParamName, value);
+            using (var rk = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+                rk.SetValue(ParamName, value);
         }
         private static bool formbul(string formAdi)
         {
@@ -190,9 +197,10 @@ namespace BelteTix
         {
             if (stopit)
             {
+                CancellationToken token = ct;
                 t1= Task.Factory.StartNew(() =>
               {
-                  if (ct.IsCancellationRequested)
+                  if (token.IsCancellationRequested)
                   {
                       return;
                   }
@@ -216,14 +224,17 @@ namespace BelteTix
                     ts.Cancel();
                     if (formbul("ProgessDialog"))
                     {
-                        BelteTixMain.oProgress.Close();
+                        BelteTixMain.oProgress.Invoke(new Action(BelteTixMain.oProgress.Close));
                     }
+                }
+                catch { }
+                finally
+                {
                     // A cancelled source cannot be reset, so a new one is created; otherwise every
                     // later ShowWait(true) would return at once.
                     ts = new CancellationTokenSource();
                     ct = ts.Token;
                 }
-                catch { }
             }
         }
 
@@ -251,7 +262,7 @@ namespace BelteTix
                  ExportView.GridControl = ExportWinControl;
                  ExportView.Name = "xExportGridView";
 
-                 // The hidden grid is added to winForm and stays there after the method returns.
+                 // The hidden grid is added to winForm while its columns are read.
                  winForm.Controls.Add(ExportWinControl);
 
                  ((System.ComponentModel.ISupportInitialize)(ExportWinControl)).EndInit();
@@ -267,6 +278,8 @@ namespace BelteTix
                      excel.ValueMember = item.FieldName;
                      ShownColums.Add(excel);
                  }
+                 winForm.Controls.Remove(ExportWinControl);
+                 ExportWinControl.Dispose();
              }
              else
              {
@@ -415,7 +428,7 @@ namespace BelteTix
                     tableRow = 0;
 
                     // The first table starts at row 1; each later table starts at j, which the
-                    // previous pass set to that table's row count plus 3 plus splitcnt, leaving
+                    // previous pass set to that table's start row plus its row count plus 2 plus splitcnt, leaving
                     // blank rows between blocks.
                     Excel.Range start = xlWSheet.Range["A" + (j).ToString(), "A" + (j).ToString()];//baştan 1 kayma yapayacak
                     // rowValue has one header row plus one row per data row, so the target range
@@ -424,10 +437,9 @@ namespace BelteTix
                     Excel.Range end = xlWSheet.Cells[oTable.Rows.Count + 1, oTable.Columns.Count];
                     if (tableno >= 2)
                     {
-                        // From the second table on, the end row is taken from the table two places
-                        // back in oset.Tables (index tableno - 2) plus 3, not from the current
-                        // table, so the range size follows that earlier table's row count.
-                        end = xlWSheet.Cells[oset.Tables[tableno - 2].Rows.Count + 3, oTable.Columns.Count];
+                        // From the second table on, the end row is counted from this table's start
+                        // row j, so the range covers its header and data rows.
+                        end = xlWSheet.Cells[j + oTable.Rows.Count, oTable.Columns.Count];
                     }
                     Excel.Range chartRange = xlWSheet.Range[start, end];
 
@@ -447,9 +459,9 @@ namespace BelteTix
                     {
                         GetSplitChar(oTable);
                     }
-                    // Next start row: for a table of 10 rows with splitcnt 0, the next block
+                    // Next start row: for a first table of 10 rows with splitcnt 0, the next block
                     // begins at row 13.
-                    j = oTable.Rows.Count + 3 + (splitcnt);
+                    j = j + oTable.Rows.Count + 2 + (splitcnt);
                 }
 
                 xlApp.Columns.AutoFit();
@@ -460,6 +472,9 @@ namespace BelteTix
             {
                 // Every failure is rethrown as a plain Exception carrying only the message, so the
                 // original type and stack trace are lost to callers.
+                xlApp.DisplayAlerts = false;
+                xlApp.Quit();
+                if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
                 throw new Exception("ExportToExcel: \n" + ex.Message);
             }
         }
@@ -780,8 +795,8 @@ namespace BelteTix
         private static object GetExlData(Excel.Worksheet sayfa)
         {
             // The row and column counts start at 1 and stop at the first null in row 1 and in
-            // column 1, so each ends one past the last filled cell; with 3 filled header cells _y
-            // becomes 4 and the array gets one extra empty column.
+            // column 1, so each ends one past the last filled cell and is reduced by one before
+            // the array is sized.
             int _y = 1, _x = 1;
             while (true)
             {
@@ -799,6 +814,8 @@ namespace BelteTix
             }
             // The array is indexed [row, column] from 0, while Excel cells start at 1, hence the
             // +1 when reading.
+            _x--;
+            _y--;
             object[,] objArray = new object[_x, _y];
             for (int j = 0; j < _y; j++)
             {
