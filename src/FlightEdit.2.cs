@@ -84,7 +84,7 @@ namespace BelteTix
                     captionName = xclst.Caption;
                     if (codeName == "Code1")
                     {
-                        if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                        if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + captionName + " Seçiniz..."));
                             return false;
@@ -92,7 +92,7 @@ namespace BelteTix
                     }
                     if (codeName == "Code2")
                     {
-                        if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                        if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + captionName + " Seçiniz..."));
                             return false;
@@ -100,7 +100,7 @@ namespace BelteTix
                     }
                     if (codeName == "Code3")
                     {
-                        if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                        if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + captionName + " Seçiniz..."));
                             return false;
@@ -162,6 +162,11 @@ namespace BelteTix
                 // Uses the current RecId. For a flight not yet saved, that is the id it holds now.
                 detail.FlightId = oFlight.RecId;
                 detail.State = State.New;
+                // The grid may be bound to a filtered copy, so the new row is also kept in the flight.
+                if (oFlight.FlightDetails != null && !oFlight.FlightDetails.Contains(detail))
+                {
+                    oFlight.FlightDetails.Add(detail);
+                }
             }
         }
 
@@ -456,8 +461,8 @@ namespace BelteTix
                 if (oFlight.RecId > 0 && oFlight.FlightDetails != null && oFlight.FlightDetails.Any())
                 {
                     var rsult = BelteTixMain.rClient.UpdateFlightTime(oFlight);
-                    // Only NoAccess stops here with the server's message.
-                    if (rsult.ErrorType == ErrorType.NoAccess)
+                    // Any failure stops here with the server's message.
+                    if (rsult.ErrorType != ErrorType.Success)
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rsult.Message, false));
                         return;
