@@ -137,7 +137,7 @@ namespace BelteTix
                         newHotelTotal["Code2"] = htl.Code2;
                         newHotelTotal["Contract"] = simdiContract;
                         newHotelTotal["ContractId"] = simdiContractId;
-                        newHotelTotal["Operator"] = oInfo.Operator;
+                        newHotelTotal["Operator"] = oList[k - 1].Operator;
                         newHotelTotal["Id"] = simdikiHotelId;
                         newHotelTotal["AccRemark"] = "Toplam";
                         newHotelTotal["AccId"] = 0;
@@ -152,7 +152,7 @@ namespace BelteTix
                         newRow["Code2"] = htl.Code2;
                         newRow["Contract"] = simdiContract;
                         newRow["ContractId"] = simdiContractId;
-                        newRow["Operator"] = oInfo.Operator;
+                        newRow["Operator"] = oList[k - 1].Operator;
                         newRow["Id"] = simdikiHotelId;
                         newRow["AccRemark"] = "Toplam";
                         newRow["AccId"] = 0;
@@ -166,7 +166,7 @@ namespace BelteTix
                         newRow2["Remark"] = htl.HotelName;
                         newRow2["Code2"] = htl.Code2;
                         newRow2["Contract"] = simdiContract;
-                        newRow2["Operator"] = oInfo.Operator;
+                        newRow2["Operator"] = oList[k - 1].Operator;
                         newRow2["ContractId"] = simdiContractId;
 
                         newRow2["Id"] = simdikiHotelId;
@@ -182,7 +182,7 @@ namespace BelteTix
                         newRow3["Remark"] = htl.HotelName;
                         newRow3["Code2"] = htl.Code2;
                         newRow3["Contract"] = simdiContract;
-                        newRow3["Operator"] = oInfo.Operator;
+                        newRow3["Operator"] = oList[k - 1].Operator;
                         newRow3["ContractId"] = simdiContractId;
                         newRow3["Id"] = simdikiHotelId;
                         newRow3["AccRemark"] = "Toplam";
@@ -204,7 +204,7 @@ namespace BelteTix
                             newRow3Par["Code2"] = htl.Code2;
                             newRow3Par["Contract"] = simdiContract;
                             newRow3Par["ContractId"] = simdiContractId;
-                            newRow3Par["Operator"] = oInfo.Operator;
+                            newRow3Par["Operator"] = oList[k - 1].Operator;
                             newRow3Par["Id"] = simdikiHotelId;
                             newRow3Par["AccRemark"] = "Toplam";
                             newRow3Par["AccId"] = 0;
@@ -219,7 +219,7 @@ namespace BelteTix
                             newRow4Par["Code2"] = htl.Code2;
                             newRow4Par["Contract"] = simdiContract;
                             newRow4Par["ContractId"] = simdiContractId;
-                            newRow4Par["Operator"] = oInfo.Operator;
+                            newRow4Par["Operator"] = oList[k - 1].Operator;
                             newRow4Par["Id"] = simdikiHotelId;
                             newRow4Par["AccRemark"] = "Toplam";
                             newRow4Par["AccId"] = 0;
@@ -234,7 +234,7 @@ namespace BelteTix
                             newRow5Par["Code2"] = htl.Code2;
                             newRow5Par["Contract"] = simdiContract;
                             newRow5Par["ContractId"] = simdiContractId;
-                            newRow5Par["Operator"] = oInfo.Operator;
+                            newRow5Par["Operator"] = oList[k - 1].Operator;
                             newRow5Par["Id"] = simdikiHotelId;
                             newRow5Par["AccRemark"] = "Toplam";
                             newRow5Par["AccId"] = 0;
@@ -312,11 +312,6 @@ namespace BelteTix
                             if (guaranty)
                             {
                                 var d = simdikiGrar - (simdikiGrarBakiye <= 0 ? 0 : simdikiGrarBakiye);
-                                // Operator names are appended with no separator, and only when the
-                                // group's quota total is not 0.
-                                newRow3Par["Operator"] = newRow3Par["Operator"]?.ToString() + oInfo.Operator;
-                                newRow4Par["Operator"] = newRow4Par["Operator"] ?.ToString() + oInfo.Operator;
-                                newRow5Par["Operator"] = newRow5Par["Operator"] ?.ToString() + oInfo.Operator;
                                 newRow3Par["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
                                 newRow4Par["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
                                 newRow5Par["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
@@ -350,6 +345,10 @@ namespace BelteTix
                         }
                     }
                 }
+                htl = BelteTixMain.hotelList.FirstOrDefault(cl => cl.RecId == oInfo.HotelID) ?? htl;
+                rgn = BelteTixMain.regionList.FirstOrDefault(r => r.RecId == htl.Region);
+                sbrgn = BelteTixMain.SubregionList.FirstOrDefault(r => r.RecId == rgn.SubRegionId);
+                mainRgn = BelteTixMain.MainregionList.FirstOrDefault(r => r.RecId == rgn.MainRegionId);
                 // Quotes are doubled, so a room description like a'b becomes the literal 'a''b'
                 // inside the Select filter.
                 string roomFilter = (oInfo.RoomDescription ?? "").Replace("'", "''");
@@ -398,7 +397,7 @@ namespace BelteTix
                             // what earlier records put there.
                             selectedList[0][col] = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col]) + oInfo.Quota.GetValueOrDefault();
                         }
-                        if (guaranty)
+                        if (guaranty && simdikiTarih >= oInfo.BeginDate && simdikiTarih <= oInfo.EndDate)
                         {
                             selectedGrntyList[0][col] = Convert.ToInt32(Convert.IsDBNull(selectedGrntyList[0][col]) ? 0 : selectedGrntyList[0][col]) + (oInfo.Guaranty.GetValueOrDefault(0));
                         }
@@ -492,7 +491,7 @@ namespace BelteTix
                         if (guaranty)
                         {
                             simdikiGrar += Convert.ToInt32(Convert.IsDBNull(selectedGrntyList[0][col]) ? 0 : selectedGrntyList[0][col]);
-                            var gr = simdikiGrar- simdikiStUsd;
+                            var gr = Convert.ToInt32(Convert.IsDBNull(selectedGrntyList[0][col]) ? 0 : selectedGrntyList[0][col]) - Convert.ToInt32(Convert.IsDBNull(selectedUsdList[0][col]) ? 0 : selectedUsdList[0][col]);
                             simdikiGrarBakiye += gr <= 0 ? 0 : gr;
                         
                         }
@@ -511,7 +510,7 @@ namespace BelteTix
                         selectedHoltoList[0]["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
                         if (guaranty)
                         {
-                            selectedGrntyList[0]["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(simdikiGrarBakiye * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                            selectedGrntyList[0]["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal((simdikiGrar - simdikiGrarBakiye) * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
                         }
                     }
 
@@ -666,6 +665,7 @@ namespace BelteTix
                                     int usdRows = usdRows0.Sum(r => r.RoomNumber ?? 0);
                                     if ((stop.RoomNumber ?? 0) > 0)
                                     {
+                                        simdikiToplam += usdRows + (stop.RoomNumber ?? 0) - Convert.ToInt32(Convert.IsDBNull(newRow[col]) ? 0 : newRow[col]);
                                         newRow[col] = usdRows + stop.RoomNumber ?? 0;
                                     }
                                     newRow0["S" + col] = 1;
@@ -969,7 +969,7 @@ namespace BelteTix
                     // of 10 plus 5 of 10 gives 40, not 80. A zero quota gives 0.
                     if (Convert.ToInt32(dr["RowType"]) == 1)
                     {
-                        var dra = oldTable.Select("Id=" + dr["Id"].ToString().Trim()+ " and RowType=0 ");
+                        var dra = oldTable.Select("Id=" + dr["Id"].ToString().Trim()+ " and RowType=0 and ContractId = " + dr["ContractId"].ToString().Trim());
                         var tAc = Convert.ToInt32(dr["Toplam"] ?? 0);
                         var tT = Convert.ToInt32(dra[0]["Toplam"] ?? 0);
                         if (tT != 0)

@@ -38,12 +38,14 @@ namespace BelteTix.Tests
             more?.Invoke(s);
         });
 
-        static DataTable Run(Hotel hotel, DateTime begin, DateTime end, bool guaranty = false)
+        static DataTable Run(Hotel hotel, DateTime begin, DateTime end, bool guaranty = false, bool byHotel = false)
         {
             using (var forecast = new Forecast())
             {
                 forecast.Show();
                 Field<CheckEdit>(forecast, "chGaranty").Checked = guaranty;
+                if (byHotel)
+                    Field<RadioGroup>(forecast, "rdDetail").SelectedIndex = 0;
                 Field<DateEdit>(forecast, "beginDate").EditValue = begin;
                 Field<DateEdit>(forecast, "endDate").EditValue = end;
                 Field<SearchLookUpEdit>(forecast, "HotellookUpEdit1").EditValue = hotel.RecId;
@@ -64,6 +66,18 @@ namespace BelteTix.Tests
             var quota = table.Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["RowType"]) == 0);
             Assert.Equal("DNZ", quota["Code"]);
             Assert.Equal(new object[] { 10, 10, 6, 6, 0 }, new[] { "Date2906", "Date3006", "Date0107", "Date3107", "Date0108" }.Select(c => quota[c]));
+        }
+
+        [Fact]
+        public void Each_quota_periods_guarantee_is_shown_on_the_days_of_its_period()
+        {
+            var hotel = StoreHotelWithQuota(s => { s.Contract.StayDateEnd = new DateTime(2025, 7, 31);
+                s.Contract.ContractQuotas.Add(new ContractQuota { BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 31), Quota = 6, Guaranty = 2 }); }).Hotel;
+
+            // "Otel Detaylı" puts both periods on one row
+            var guarantee = Run(hotel, new DateTime(2025, 6, 29), new DateTime(2025, 8, 1), guaranty: true, byHotel: true).Rows.Cast<DataRow>()
+                .First(r => Convert.ToInt32(r["RowType"]) == 3 && Convert.ToInt32(r["Id"]) == hotel.RecId);
+            Assert.Equal(new object[] { 4, 4, 2, 2, 0 }, new[] { "Date2906", "Date3006", "Date0107", "Date3107", "Date0108" }.Select(c => guarantee[c]));
         }
 
         [Fact]
