@@ -85,12 +85,14 @@ namespace BelteTix
         private void gridView1_CellMerge(object sender, CellMergeEventArgs e)
         {
             // In listed columns, cells merge when their key matches after trimming. When it does
-            // not match, Handled stays false and the grid's default value comparison decides.
+            // not match, Handled stays false and the grid's default value comparison decides,
+            // except in Remark, Code2 and Code, which then stay split.
             if (e.Column.FieldName != "Code" && e.Column.FieldName != "Code2" && e.Column.FieldName != "Remark" && e.Column.FieldName != "AccRemark" && e.Column.FieldName != "Contract"
                 && e.Column.FieldName != "Operator" && e.Column.FieldName != "Region" && e.Column.FieldName != "SubRegion" && e.Column.FieldName != "MainRegion")
                 e.Handled = true;
             else if (e.Column.FieldName == "Remark")
             {
+                e.Handled = true;
                 // Remark, Code2 and Code merge by the row Id, not by their displayed text, so
                 // equal text under different Ids stays split.
                 if (gridView1.GetRowCellValue(e.RowHandle1, "Id").ToString().Trim() == gridView1.GetRowCellValue(e.RowHandle2, "Id").ToString().Trim())
@@ -101,6 +103,7 @@ namespace BelteTix
             }
             else if (e.Column.FieldName == "Code2")
             {
+                e.Handled = true;
                 if (gridView1.GetRowCellValue(e.RowHandle1, "Id").ToString().Trim() == gridView1.GetRowCellValue(e.RowHandle2, "Id").ToString().Trim())
                 {
                     e.Merge = true;
@@ -109,6 +112,7 @@ namespace BelteTix
             }
             else if (e.Column.FieldName == "Code")
             {
+                e.Handled = true;
                 if (gridView1.GetRowCellValue(e.RowHandle1, "Id").ToString().Trim() == gridView1.GetRowCellValue(e.RowHandle2, "Id").ToString().Trim())
                 {
                     e.Merge = true;
