@@ -260,6 +260,7 @@ namespace BelteTix {
             // Every exit from this method must close the wait form and reset the cursor, including
             // the early return below.
             if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+            try {
             oList = BelteTixMain.rClient.GetForeCasts(begin, end, otelGrpId, otelId, forms, subRegionId,  mainRegionId, seasonId);
 
             // When the forecast is empty, no report, stop-sale or release request is made and the
@@ -354,8 +355,10 @@ namespace BelteTix {
             Release = BelteTixMain.rClient.GetForecastRelease(request);
 
             LoadData(oList, fList);
+            } finally {
             if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
             this.Cursor = Cursors.Default;
+            }
         }
     }
 }

@@ -105,6 +105,17 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_listing_that_fails_on_a_region_without_a_sub_region_closes_the_wait_form()
+        {
+            // the region card does not require a sub-region
+            var hotel = StoreHotelWithQuota(s => BelteTixMain.regionList[0].SubRegionId = 0).Hotel;
+
+            Record.Exception(() => Run(hotel, new DateTime(2025, 6, 1), new DateTime(2025, 6, 3)));
+
+            Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+        }
+
+        [Fact]
         public void Dates_without_a_contract_give_no_rows()
         {
             var hotel = StoreHotelWithQuota().Hotel;
