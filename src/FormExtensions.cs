@@ -153,6 +153,7 @@ namespace BelteTix
                 proc.StartInfo.Verb = "Open";
                 proc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                 proc.Start();
+                proc.Dispose();
             }
             catch
             {
@@ -354,7 +355,7 @@ namespace BelteTix
                     // derives from GridView does not match this test.
                     if (((GridControl)Owner).ViewCollection[0].GetType() == typeof(GridView))
                     {
-                        foreach (GridView gr in ((GridControl)Owner).ViewCollection)
+                        foreach (GridView gr in ((GridControl)Owner).ViewCollection.OfType<GridView>())
                         {
                             foreach (GridColumn gc in gr.Columns)
                             {
