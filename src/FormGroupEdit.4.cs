@@ -103,6 +103,8 @@ namespace BelteTix
             {
                 BelteTixMain.Splash.ShowWaitForm();
             }
+            try
+            {
             // The detail list is cleared before this call, so only the group's own fields are sent
             // with the update.
             retVal = BelteTixMain.rClient.UpdateFormGroup(oDate);
@@ -111,10 +113,13 @@ namespace BelteTix
             // to new rows show up in the grid.
             FormGroupList = BelteTixMain.rClient.GetFormGroupList(BelteTixMain.kelimeKontrol(this.Name, (listBoxControl1.SelectedValue ?? "").ToString(), true));
             formGroupBindingSource.DataSource = FormGroupList;
-
+            }
+            finally
+            {
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
+            }
             }
          
         }
