@@ -48,7 +48,18 @@ namespace BelteTix
                 {
                     BelteTixMain.Splash.ShowWaitForm();
                 }
-                BelteTixMain.rClient.UpdateFormGroup(dr);
+                try
+                {
+                returnMessage delDetails = BelteTixMain.rClient.UpdateFormGroup(dr);
+                if (delDetails.ErrorType != eErrorType.NoError)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    {
+                        BelteTixMain.Splash.CloseWaitForm();
+                    }
+                    XtraMessageBox.Show(delDetails.Message, BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // The details were already handled by the first call, so the second call sends the
                 // group alone, marked Delete.
                 dr.FormGroupDetails.Clear();
@@ -58,9 +69,13 @@ namespace BelteTix
                 // instead of removing the row locally.
                 FormGroupList = BelteTixMain.rClient.GetFormGroupList(BelteTixMain.kelimeKontrol(Name, (listBoxControl1.SelectedValue ?? string.Empty) + "", true));
                 formGroupBindingSource.DataSource = FormGroupList;
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
+                }
                 }
 
             }
@@ -286,6 +301,8 @@ namespace BelteTix
                                     returnMessage rm = BelteTixMain.rClient.UpdateHotel(item);
                                     if (rm.ErrorType != eErrorType.NoError)
                                     {
+                                        item.Region1 = BelteTixMain.regionList.Where(c => c.RecId == item.Region).FirstOrDefault();
+                                        item.Region2 = BelteTixMain.regionList.Where(c => c.RecId == item.TransferRegion).FirstOrDefault();
                                         progressBarControl1.Properties.Minimum = 0;
                                         progressBarControl1.Properties.Step = 1;
                                         progressBarControl1.EditValue = 0;
