@@ -114,10 +114,13 @@ namespace BelteTix {
             }
             if (isWaitFormShow) BelteTixMain.Splash.ShowWaitForm();
             List<FreeRoomInfo> oresult;
-            oresult = BelteTixMain.rClient.GetFreeRooms(request);
-            // Closes the wait form only if it is showing, because it is not opened when
-            // isWaitFormShow is false.
-            if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+            try {
+                oresult = BelteTixMain.rClient.GetFreeRooms(request);
+            } finally {
+                // Closes the wait form only if it is showing, because it is not opened when
+                // isWaitFormShow is false.
+                if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+            }
             return oresult;
         }
 
@@ -203,16 +206,17 @@ namespace BelteTix {
             Calculate(true);
         }
         private async void Calculate(bool isSale) {
-            // CalculateFreeRoom runs on a thread-pool thread but reads gridView1 and sets Cursor,
-            // so this form turns off the cross-thread access check.
+            // CalculateFreeRoom runs on a thread-pool thread and passes its grid, cursor and
+            // wait form calls to the UI thread.
             CheckForIllegalCrossThreadCalls = false;
             List<ReservationPriceCalcError> ReservationErrors = new List<ReservationPriceCalcError>();
             Task<NotificationForWeb> task = CalculateFreeRoomTask(isSale);
-            // Runs after the background calculation ends. IsCompleted is also true for a faulted
-            // task, and in that case reading x.Result rethrows the task's exception.
+            // Runs on the UI thread after the background calculation ends. The result is read
+            // only when the task ran to completion.
             await task.ContinueWith(x => {
-                if (x.IsCompleted) {
-                    Cursor = Cursors.Default;
+                Cursor = Cursors.Default;
+                if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                if (x.Status == TaskStatus.RanToCompletion) {
                     foreach (WebMessage oMessage in x.Result.Errors) {
                         ReservationErrors.Add(new ReservationPriceCalcError() {
                             Description = oMessage.Description
@@ -223,8 +227,10 @@ namespace BelteTix {
                         oResCalcErros.Owner = this;
                         oResCalcErros.Show(ReservationErrors, "Free Room hata");
                     }
+                } else if (x.IsFaulted) {
+                    XtraMessageBox.Show(x.Exception.GetBaseException().Message);
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
             // Reloads the list without a wait form, after the continuation has shown any errors.
             Yenile(false);
         }
@@ -233,21 +239,21 @@ namespace BelteTix {
             // Only the selected rows are recalculated. Group rows give no FreeRoomInfo and are
             // skipped by the null check below, but they still advance the progress bar, so the bar
             // always reaches the count it was given.
-            int[] oIndexs = gridView1.GetSelectedRows();
-            this.Cursor = Cursors.WaitCursor;
+            int[] oIndexs = (int[])Invoke(new Func<int[]>(() => gridView1.GetSelectedRows()));
+            Invoke(new Action(() => this.Cursor = Cursors.WaitCursor));
             int Count = oIndexs.Count();
-            BelteTixMain.Splash.ShowWaitForm();
+            Invoke(new Action(() => BelteTixMain.Splash.ShowWaitForm()));
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarVisible, true);
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarMaximum, oIndexs.Count());
 
             for (int i = 0; i < oIndexs.Count(); i++) {
-                FreeRoomInfo freeRoom = ((FreeRoomInfo)gridView1.GetRow(oIndexs[i]));
+                FreeRoomInfo freeRoom = (FreeRoomInfo)Invoke(new Func<object>(() => gridView1.GetRow(oIndexs[i])));
 
                 if (freeRoom != null && freeRoom.RecId > 0) {
                     // Shows the hotel name as the progress text. The hotel is looked up by
                     // HotelId, with null treated as 0.
                     Hotel oHotel = BelteTixMain.hotelList.FirstOrDefault(r => r.RecId == (freeRoom.HotelId ?? 0));
-                    BelteTixMain.Splash.SetWaitFormDescription($"{oHotel.HotelName}");
+                    BelteTixMain.Splash.SetWaitFormDescription($"{oHotel?.HotelName}");
                     FreeRoomCalculateRequest param = new FreeRoomCalculateRequest();
                     param.RecId = freeRoom.RecId;
 
@@ -266,7 +272,7 @@ namespace BelteTix {
 
             }
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarVisible, false);
-            BelteTixMain.Splash.CloseWaitForm();
+            Invoke(new Action(() => BelteTixMain.Splash.CloseWaitForm()));
             return oNotificationForWeb;
         }
 
