@@ -16,6 +16,8 @@ namespace BelteTix
 
         Service1Client osClient = null;
 
+        readonly object proxyLock = new object();
+
         /// <summary>
         /// This is the user record last sent to the server. It is reused on reconnect so the same
         /// Guid is kept, and it is cleared only after DisconnectAsync.
@@ -40,6 +42,7 @@ namespace BelteTix
 
         void threadedalmanyayaLogin() {
             if (IsGermanyConnected() == true)
+            lock (proxyLock)
             {
                 try
                 {
@@ -138,13 +141,14 @@ namespace BelteTix
         /// </summary>
         void threadedBagliyim() {
             if (IsGermanyConnected() == true)
+            lock (proxyLock)
             {
                 bool sonuc = false;
 
                 if (osClient != null)
                 {
                     // Closed and Faulted proxies cannot be reopened in WCF, so a new client is
-                    // built in their place. The old faulted one is not aborted here.
+                    // built in their place. The old one is aborted first.
                     if (osClient.State == CommunicationState.Closed || osClient.State == CommunicationState.Faulted)
                     {
                         try
@@ -171,6 +175,7 @@ namespace BelteTix
                                 bizimUser = user;
                             }
 
+                            osClient.Abort();
                             InstanceContext callback = new InstanceContext(this);
                             EndpointAddress endpoint = new EndpointAddress(germanyAddress);
                             osClient = new Service1Client(callback, "EndPointTCP", endpoint);
@@ -296,6 +301,7 @@ namespace BelteTix
         /// </summary>
         public void almanyadanKop() {
             if (IsGermanyConnected() == true)
+            lock (proxyLock)
             {
                 if (osClient != null)
                 {
@@ -405,11 +411,16 @@ namespace BelteTix
         }
 
         /// <summary>
-        /// This shakes the main window when nudged. It touches the form directly and, unlike
-        /// MessageVer, does not marshal through Invoke, so it must run on the UI thread.
+        /// This shakes the main window when nudged. Like MessageVer, it marshals through Invoke
+        /// when it is called off the UI thread.
         /// </summary>
         public void ZangirZangirVer()
         {
+            if (((MainForm)oMainform).InvokeRequired)
+            {
+                ((MainForm)oMainform).Invoke((System.Windows.Forms.MethodInvoker)ZangirZangirVer);
+                return;
+            }
 
             bool buyutme = false;
             int left = ((MainForm)oMainform).Left;
