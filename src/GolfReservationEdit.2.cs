@@ -101,7 +101,7 @@ namespace BelteTix
             if (!bandedGridView1.IsNewItemRow(e.FocusedRowHandle))
             {
                 var curHotelDetail = (GolfReservationDetail)bandedGridView1.GetFocusedRow();
-                if (curHotelDetail.CourseId > 0)
+                if (curHotelDetail != null && curHotelDetail.CourseId > 0)
                 {
                     // Same per-course cache as in CellValueChanged. The new item row is skipped,
                     // so no detail object is read for it.
@@ -184,7 +184,8 @@ namespace BelteTix
                                 foreach (var item in ReservationCustomers)
                                 {
                                     var oCust = Customers.FirstOrDefault(r=>r.RecId== item.CustomerId);
-                                    item.Customer = oCust;
+                                    if (CustomerId.Contains(item.CustomerId))
+                                        item.Customer = oCust;
                                 }
                             }
                         }
@@ -223,7 +224,7 @@ namespace BelteTix
         }
         public void DeleteDetail()
         {
-            if (gridView4.RowCount > 0 && islem != islemTipi.Izleme)
+            if (bandedGridView1.RowCount > 0 && islem != islemTipi.Izleme && bandedGridView1.GetFocusedRow() is GolfReservationDetail)
             {
                 if (DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Seçili Detay Silinecektir Onaylıyor Musunuz?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

@@ -132,6 +132,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Loading_the_guests_of_the_voucher_keeps_the_guests_the_stored_booking_has()
+        {
+            var (tui, _, _) = HotelGuest();
+            var guest = ReportData.Guest("Tom", "Brown");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            BelteTixMain.rClient.UpdateReservationForGolf(new GolfReservation
+            {
+                OperatorId = tui.RecId, Voucher = "G1", State = State.Added, GolfReservationDetails = new List<GolfReservationDetail>(),
+                GolfReservationCustomers = new List<GolfReservationCustomer> { new GolfReservationCustomer { CustomerId = guest.RecId, State = State.Added } },
+            });
+            using (var list = new GolfReservationList())
+            {
+                list.Show();
+                list.gridView1.FocusedRowHandle = 0;
+                list.editItem.PerformClick();
+                var card = Application.OpenForms.OfType<GolfReservationEdit>().Single();
+                Field<SimpleButton>(card, "simpleButton1").PerformClick(); // the guests of the hotel reservation
+                Assert.Equal(new[] { "Tom Brown", "Mrs Anna Schmidt DE" }, ReservationOperatorListTests.Guests(card));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
         public void A_game_removed_from_a_stored_golf_booking_opened_from_the_list_is_gone_once_saved()
         {
             TestSession.Start();
