@@ -383,9 +383,9 @@ namespace BelteTix
                     if (string.IsNullOrEmpty(akilliTextEdit.Text))
                     {
                         MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Değer Giriniz...", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        // For string fields the value comes from akilliTextEdit, yet focus is sent
-                        // to the lookup editor.
-                        akilliLookUpEdit.Focus();
+                        // For string fields the value comes from akilliTextEdit, so focus is sent
+                        // there.
+                        akilliTextEdit.Focus();
                         return;
                     }
                 }
@@ -800,8 +800,9 @@ namespace BelteTix
             filter.FieldType = TypeCode.Int32;
             filter.TableName = "Regions";
             filter.ValueMember = "RecId";
-            // This entry has no DataListName, so for Regions rows the grid shows the raw
-            // MainRegionId. The SubRegions entry below does set it.
+            // DataListName lets the grid show the region code for Regions rows, as the
+            // SubRegions entry below does.
+            filter.DataListName = "MainregionList";
             filter.ColumnList = new List<string[]>();
             filter.ColumnList.Add(new string[] { "Code", "Grup Kodu" });
             filter.ColumnList.Add(new string[] { "Remark", "Grup Adı" });
@@ -1172,9 +1173,9 @@ namespace BelteTix
                             if (dt.Rows.Count > 0)
                             {
                                 // Non-code lists are matched on the integer id, for example
-                                // "RecId=42". When IntValue is null, the expression ends in a bare
-                                // "=".
-                                DataRow dRow = dt.Select(oShema.ValueMember + "=" + oRow.IntValue.ToString()).FirstOrDefault();
+                                // "RecId=42", or on the quoted text for string rows. When IntValue
+                                // is null on an integer row, the expression ends in a bare "=".
+                                DataRow dRow = dt.Select(oShema.ValueMember + "=" + (oRow.FieldType == "S" ? "'" + (oRow.StringValue ?? "").Replace("'", "''") + "'" : oRow.IntValue.ToString())).FirstOrDefault();
                                 if (dRow != null)
                                 {
                                     e.DisplayText = dRow[oShema.DisplayMember].ToString();
