@@ -125,8 +125,7 @@ namespace BelteTix
                     // leaves them as they were.
                     foreach (var oRecId in kilitListesi)
                     {
-                        int index = oFilteredTicketList.FindIndex(p => p.ComRecId == oRecId);
-                        if (index != -1)
+                        for (int index = oFilteredTicketList.FindIndex(p => p.ComRecId == oRecId); index != -1; index = oFilteredTicketList.FindIndex(index + 1, p => p.ComRecId == oRecId))
                         {
                             // This toggles the value, so the same button both locks and unlocks. 0
                             // becomes 1, and any other value becomes 0.
@@ -308,7 +307,9 @@ namespace BelteTix
                 }
                 // Grid rows are removed only after every server delete has succeeded. toplamAl
                 // then runs on the remaining rows.
+                List<GuideCommControl> oDeletedRows = iRowHandle.Select(h => (GuideCommControl)bandedGridView1.GetRow(h)).ToList();
                 bandedGridView1.DeleteSelectedRows();
+                oDeletedRows.ForEach(k => oFilteredTicketList.Remove(k));
                 TourCommissiongridControl99299.RefreshDataSource();
                 toplamAl();
             }
