@@ -26,12 +26,14 @@ namespace BelteTix
         private void Format2(List<int> Operators)
         {
             List<int> HotelIds = new List<int>();
+            bool subRegionSelected = false;
 
 
-                // A sub-region above zero restricts rows to its hotels; an empty HotelIds list
-                // means no sub-region restriction.
+                // A sub-region above zero restricts rows to its hotels, so a sub-region
+                // without hotels leaves no rows.
                 if (Convert.ToInt32(lookUpEdit1.EditValue) > 0)
                 {
+                    subRegionSelected = true;
                     List<BelteTix.Data.Hotel> hotls = BelteTixMain.hotelList.Where(c => c.Region1.SubRegionId == Convert.ToInt32(lookUpEdit1.EditValue)).ToList();
                     if (hotls.Count > 0)
                     {
@@ -66,7 +68,7 @@ namespace BelteTix
             {
                // Bookings with a null HotelId become 0 here, so they pass only if some hotel has
                // RecId 0; the HotelIds.Contains branch reads HotelId.Value and needs it non-null.
-               MyInfoList =InfoObjectList.Where(cl=>otelIds.Contains(cl.HotelId.GetValueOrDefault()) && (HotelIds.Count<=0? cl.HotelId==cl.HotelId: HotelIds.Contains(cl.HotelId.Value))).GroupBy(cl => new { cl.GuideId, cl.InfoDate, cl.SrcTransferDate, cl.HotelId, cl.SelectedGuide }).Select(g => new MyInfo
+               MyInfoList =InfoObjectList.Where(cl=>otelIds.Contains(cl.HotelId.GetValueOrDefault()) && (!subRegionSelected? cl.HotelId==cl.HotelId: HotelIds.Contains(cl.HotelId.Value))).GroupBy(cl => new { cl.GuideId, cl.InfoDate, cl.SrcTransferDate, cl.HotelId, cl.SelectedGuide }).Select(g => new MyInfo
                     {
                      
                         ArrivalNo = BelteTixMain.hotelList.Where(c => c.RecId == g.Key.HotelId).FirstOrDefault().LineNummer,
@@ -96,7 +98,7 @@ namespace BelteTix
                 // When no main-region hotels are found, a null hotel lookup makes the hotel test
                 // compare each booking with itself, so every hotel passes; a selected hotel keeps
                 // only its own bookings.
-                MyInfoList =InfoObjectList.Where(cl => cl.HotelId == Convert.ToInt32((otelsearchLookUpEdit1.EditValue) ?? (cl.HotelId)) && (HotelIds.Count <= 0 ? cl.HotelId == cl.HotelId : HotelIds.Contains(cl.HotelId.Value))).GroupBy(cl => new { cl.GuideId, cl.InfoDate, cl.SrcTransferDate, cl.HotelId, cl.SelectedGuide }).Select(g => new MyInfo
+                MyInfoList =InfoObjectList.Where(cl => cl.HotelId == Convert.ToInt32((otelsearchLookUpEdit1.EditValue) ?? (cl.HotelId)) && (!subRegionSelected ? cl.HotelId == cl.HotelId : HotelIds.Contains(cl.HotelId.Value))).GroupBy(cl => new { cl.GuideId, cl.InfoDate, cl.SrcTransferDate, cl.HotelId, cl.SelectedGuide }).Select(g => new MyInfo
                     {
                  
                         ArrivalNo = BelteTixMain.hotelList.Where(c => c.RecId == g.Key.HotelId).FirstOrDefault().LineNummer,
