@@ -231,10 +231,9 @@ namespace BelteTix
                         samo.Pax = 0;
                         samo.InfoDate = null;
                         InfoGridControl.RefreshDataSource();
+                        MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt Silindi", false));
                     }
                 }
-
-                MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt Silindi", false));
             }
         }
 
@@ -341,6 +340,13 @@ namespace BelteTix
                 {
                     OgInfo = BelteTixMain.rClient.GetGuideInfo(dDatebegin.DateTime, DdateEnd.DateTime, 0);
                 }
+            }
+
+            if (MyInfoList.Cast<MyInfo>().Any(i => !BelteTixMain.hotelList.Any(c => c.HotelName == i.Otel)))
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Otel bulunamadı", false));
+                return;
             }
 
             // Saving first deletes every existing entry, then adds the new list. An error stops
