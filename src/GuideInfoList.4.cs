@@ -55,13 +55,12 @@ namespace BelteTix
                         GuideCode = BelteTixMain.guideList.Where(p => p.RecId == cl.GuideId).FirstOrDefault() != null ? BelteTixMain.guideList.Where(p => p.RecId == cl.GuideId).FirstOrDefault().GuideCode : "",
                         cl.Remark
                     }).ToList();
-                    // Any exception while building or exporting this list is swallowed, so the
-                    // user sees nothing happen.
+                    // Any exception while building or exporting this list shows an error message.
                     ExportExcelTool.ExportDocument(this, list, "xls");
                 }
                 catch
                 {
-
+                    DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Excel Dosyası" + " " + "Açılamadı." + "", false), BelteTixMain.kelimeKontrol(Name, "" + "Dikkat" + "", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -163,9 +162,11 @@ namespace BelteTix
 
                     if ((info.Otel ?? "") != "")
                     {
-                        // Throws if no hotel has this name or its subregion is not in
-                        // SubregionList, since both lookups are dereferenced without a null check.
-                        e.Value = BelteTixMain.SubregionList.Where(f => f.RecId == BelteTixMain.hotelList.FirstOrDefault(c => c.HotelName == info.Otel).Region1.SubRegionId).FirstOrDefault().Code;
+                        // Leaves the value empty if no hotel has this name or its subregion is not
+                        // in SubregionList.
+                        var hotel = BelteTixMain.hotelList.FirstOrDefault(c => c.HotelName == info.Otel);
+                        var subregion = hotel != null ? BelteTixMain.SubregionList.Where(f => f.RecId == hotel.Region1.SubRegionId).FirstOrDefault() : null;
+                        if (subregion != null) e.Value = subregion.Code;
                     }
 
 
