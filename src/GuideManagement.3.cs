@@ -209,7 +209,7 @@ namespace BelteTix
                 e.Data.GetDataPresent(DataFormats.FileDrop))
                 e.Effect = DragDropEffects.Move;
             else
-                e.Effect = DragDropEffects.Move;
+                e.Effect = DragDropEffects.None;
         }
         private void grid_DragDrop(object sender, DragEventArgs e)
         {
@@ -250,6 +250,8 @@ namespace BelteTix
 
                     // The grid cell and the underlying object are both set so that the display and
                     // the object sent to the server agree on the new guide.
+                    var oldGuideId = selectedRow.GuideId;
+                    var oldState = selectedRow.State;
                     sourceView.SetRowCellValue(selectedRowHandle, colGuideId, targetRow.GuideId);
                     TourVehicle tv = (TourVehicle)sourceView.GetRow(selectedRowHandle);
                     tv.State = State.Modified;
@@ -259,6 +261,9 @@ namespace BelteTix
                     returnMessage rM = BelteTixMain.rClient.UpdateOperationVehicle(tv);
                     if (rM.ErrorType != 0)
                     {
+                        sourceView.SetRowCellValue(selectedRowHandle, colGuideId, oldGuideId);
+                        tv.GuideId = oldGuideId;
+                        tv.State = oldState;
                         if (BelteTixMain.Splash.IsSplashFormVisible)
                         {
                             BelteTixMain.Splash.CloseWaitForm();
