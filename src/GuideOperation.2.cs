@@ -100,10 +100,11 @@ namespace BelteTix
                     tv.State = State.Unchanged;
                     tv.TourDate = tourDate;
                     TourVehicleList.Add(tv);
-                    // The record's index in TourVehicleList is used as the grid's focused row
+                    // The record's index in TourVehicleList is mapped to the grid's focused row
                     // handle.
                     var row = TourVehicleList.FindIndex(c => c.RecId == tv.RecId);
-                    gridView1.FocusedRowHandle = row;
+                    gridControl1.RefreshDataSource();
+                    gridView1.FocusedRowHandle = gridView1.GetRowHandle(row);
                 }
                 if (tv.State == State.Modified)
                 {
@@ -166,10 +167,28 @@ namespace BelteTix
                     }
                 }
             }
+            else
+            {
+                foreach (Control control in layoutControl2.Controls)
+                {
+                    control.Enabled = true;
+                }
+            }
             gridControl1.Enabled = false;
             gridControl2.Enabled = false;
             // The popup edits a fresh server copy, so cancelling leaves the grid row as it was.
             tv = BelteTixMain.rClient.GetOperationVehicle(tv.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)(comboBoxEdit1.SelectedIndex)).FirstOrDefault();
+
+            if (tv == null)
+            {
+                gridControl1.Enabled = true;
+                gridControl2.Enabled = true;
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
+                return;
+            }
 
             tv.State = State.Modified;
 
@@ -210,6 +229,14 @@ namespace BelteTix
                 // The record is re-read from the server before it is marked Deleted and sent.
                 tv = BelteTixMain.rClient.GetOperationVehicle(tv.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)(comboBoxEdit1.SelectedIndex)).FirstOrDefault();
 
+                if (tv == null)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    {
+                        BelteTixMain.Splash.CloseWaitForm();
+                    }
+                    return;
+                }
                 tv.State = State.Deleted;
                 returnMessage returnMessage = BelteTixMain.rClient.UpdateOperationVehicle(tv);
                 if (returnMessage.ErrorType != ErrorType.Success)
@@ -249,9 +276,10 @@ namespace BelteTix
             Guide op = (Guide)gridView2.GetFocusedRow();
             if (op != null)
             {
-                // The grid is bound to a filtered copy of the list. A guide with no vehicles gives
+                // The grid is bound to the list itself and filtered by guide. A guide with no vehicles gives
                 // an empty grid.
-                tourVehicleBindingSource.DataSource = TourVehicleList.Where(c => c.GuideId == op.RecId).ToList();
+                tourVehicleBindingSource.DataSource = TourVehicleList;
+                gridView1.ActiveFilterString = "[GuideId] = " + op.RecId;
                 gridControl1.RefreshDataSource();
             }
         }

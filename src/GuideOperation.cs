@@ -101,8 +101,10 @@ namespace BelteTix
             }
 
             // TourVehicleList is replaced rather than cleared, so the binding source has to be
-            // pointed at the new list here.
+            // pointed at the new list here. A guide filter set by barButtonItem4 is dropped, so
+            // every loaded vehicle is shown.
             tourVehicleBindingSource.DataSource = TourVehicleList;
+            gridView1.ActiveFilterString = "";
 
             gridControl1.RefreshDataSource();
             gridControl2.RefreshDataSource();
@@ -389,11 +391,13 @@ namespace BelteTix
                     if (BelteTixMain.Splash.IsSplashFormVisible) { BelteTixMain.Splash.CloseWaitForm(); }
 
 
-                    // Refreshing after each row recomputes the unbound columns, so the assigned
-                    // flag and every guide's count follow the saves as they happen.
-                    gridControl1.RefreshDataSource();
+                    // Refreshing after each row recomputes the unbound columns, so every guide's
+                    // count follows the saves as they happen. The vehicles are refreshed once
+                    // after the loop: a refresh drops the rows that leave the guide filter, which
+                    // would move the selected row handles still to be read.
                     gridControl2.RefreshDataSource();
                 }
+                gridControl1.RefreshDataSource();
             }
 
             // Files dropped from outside add one row each to the target view. The first column

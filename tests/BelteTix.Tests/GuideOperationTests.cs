@@ -94,5 +94,30 @@ namespace BelteTix.Tests
                 Assert.Equal(1, jobs.RowCount);
             }
         }
+
+        [Fact]
+        public void A_job_deleted_from_a_guides_own_jobs_leaves_them_and_listing_again_shows_every_job()
+        {
+            TestSession.Start();
+            var ayse = TourData.Guide("AY");
+            var date = TourData.Date(TourData.Tour(), Day);
+            var kept = Job(date, ayse.RecId, 9);
+            var deleted = Job(date, ayse.RecId, 9);
+            Job(date, null, 0);
+
+            using (var f = Listed(Day, Day))
+            {
+                var jobs = Field<GridView>(f, "gridView1");
+                var guides = Field<GridView>(f, "gridView2");
+                guides.FocusedRowHandle = Enumerable.Range(0, guides.RowCount).First(i => ((Guide)guides.GetRow(i)).RecId == ayse.RecId);
+                Field<DevExpress.XtraBars.BarButtonItem>(f, "barButtonItem4").PerformClick();
+                jobs.FocusedRowHandle = Enumerable.Range(0, jobs.RowCount).First(i => ((TourVehicle)jobs.GetRow(i)).RecId == deleted.RecId);
+                Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraBars.BarButtonItem>(f, "barButtonItem3").PerformClick());
+                Assert.Equal(new[] { kept.RecId }, Enumerable.Range(0, jobs.RowCount).Select(i => ((TourVehicle)jobs.GetRow(i)).RecId));
+
+                Field<SimpleButton>(f, "simpleButton1").PerformClick();
+                Assert.Equal(2, jobs.RowCount);
+            }
+        }
     }
 }
