@@ -228,13 +228,13 @@ namespace BelteTix
 
         private void grid_DragOver(object sender, DragEventArgs e)
         {
-            // Every drag shows the Move cursor. What is actually applied is decided in
-            // grid_DragDrop.
+            // Only a grid's rows or files show the Move cursor; other data is refused. What is
+            // actually applied is decided in grid_DragDrop.
             if (e.Data.GetDataPresent(typeof(DevExpress.XtraGrid.Views.Grid.GridView)) ||
                 e.Data.GetDataPresent(DataFormats.FileDrop))
                 e.Effect = DragDropEffects.Move;
             else
-                e.Effect = DragDropEffects.Move;
+                e.Effect = DragDropEffects.None;
         }
 
         private void grid_DragDrop(object sender, DragEventArgs e)
@@ -357,10 +357,10 @@ namespace BelteTix
                         return;
                     }
 
-                    // The saved vehicle is re-read with the same dates and filter as the grid, so
-                    // it must still match them for ss to be non-null below.
+                    // The saved vehicle is re-read with the same dates and filter as the grid; if
+                    // it no longer matches them, the vehicle as sent is kept.
                     ss = BelteTixMain.rClient.GetOperationVehicle(veararter.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)comboBoxEdit1.SelectedIndex)
-                        .FirstOrDefault();
+                        .FirstOrDefault() ?? ss;
 
                     var TourDataList = new List<int> { ss.TourDateId.Value };
                     var Tours = BelteTixMain.rClient.GetTourDateForOp(TourDataList);
