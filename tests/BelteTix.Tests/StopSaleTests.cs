@@ -64,6 +64,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_operator_excluded_and_also_chosen_through_its_market_gets_no_stop_sale()
+        {
+            TestSession.Start();
+            var sale = NewStopSale();
+            sale.Authority = TestSession.Grant("StopSale");
+            sale.HotelId = 7;
+            sale.BeginDate = new DateTime(2031, 6, 1);
+            sale.EndDate = new DateTime(2031, 6, 10);
+            var tui = ReportData.Operator("TUI", 1);
+            var fti = ReportData.Operator("FTI", 1);
+            var operators = new List<OperatorView> { new OperatorView { RecId = tui.RecId, Code = "TUI", Check = true } };
+            var boards = new List<OperatorView> { new OperatorView { RecId = 2, Code = "AI", Check = true } };
+            var rooms = new List<RoomTypeHotelForStop> { new RoomTypeHotelForStop { RecId = 11, Code = "DBL", RoomRemark = "Double", Check = true } };
+            var service = Service(operators, boards, rooms);
+            service.MarketView.Add(new OperatorView { RecId = 1, Code = "DE", Check = true });
+            service.HaricOperatorView.Add(new OperatorView { RecId = tui.RecId, Code = "TUI", Check = true });
+
+            Assert.Empty(service.SaveChanges(sale).Errors);
+            var stored = BelteTixMain.rClient.GetStopSale(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest { HotelId = 7 }).Single().RecId);
+            Assert.Equal(new[] { fti.RecId }, stored.StopSaleOperatorLists.Select(o => o.OperatorId.Value).ToArray());
+        }
+
+        [Fact]
         public void A_stop_sale_without_authority_or_dates_or_with_its_dates_reversed_is_refused()
         {
             TestSession.Start();

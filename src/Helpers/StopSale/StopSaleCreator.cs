@@ -203,14 +203,15 @@ namespace BelteTix.Helpers.StopSale
                     newop.StopSaleId = model.RecId;
                     newop.State = State.New;
 
-                    // A new room row copies its accommodation entries but skips any entry already
-                    // in state Delete only on the update path below; here all of
-                    // marketId.Accommodation is copied.
+                    // A new room row copies its accommodation entries and, as on the update path
+                    // below, skips any entry already in state Delete.
                     newop.Accommodation = marketId.AccType;
                     newop.AccommodationRemark = marketId.AccommodationType;
                     newop.StopSaleRoomAccAccomodations = new List<StopSaleRoomAccAccomodation>();
                     foreach (AccommodationForStop acc in marketId.Accommodation)
                     {
+                        if (acc.State == State.Delete)
+                            continue;
                         newop.StopSaleRoomAccAccomodations.Add(new StopSaleRoomAccAccomodation
                         {
                             RoomId = newop.RecId,
@@ -400,10 +401,9 @@ namespace BelteTix.Helpers.StopSale
 
                     if (lstOpId.Contains(oSira.RecId))
                     {
-                        // List.Remove drops only the first match, so an excluded operator that
-                        // entered lstOpId twice (say directly and through its group) still keeps
-                        // one copy and still gets a StopSaleOperatorList row.
-                        lstOpId.Remove(oSira.RecId);
+                        // RemoveAll drops every copy, since an excluded operator can enter
+                        // lstOpId twice (say directly and through its group).
+                        lstOpId.RemoveAll(id => id == oSira.RecId);
                     }
 
                     if (!model.StopSaleOperatorDifs.Any(r => r.OperatorId == oSira.RecId))
