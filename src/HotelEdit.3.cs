@@ -112,7 +112,7 @@ namespace BelteTix
                             msg = cap.Caption;
                             if (code == "Code1")
                             {
-                                if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                                if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                                 {
                                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Lütfen " + msg + " Seçiniz..."));
                                     return;
@@ -120,7 +120,7 @@ namespace BelteTix
                             }
                             if (code == "Code2")
                             {
-                                if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                                if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                                 {
                                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Lütfen " + msg + " Seçiniz..."));
                                     return;
@@ -128,7 +128,7 @@ namespace BelteTix
                             }
                             if (code == "Code3")
                             {
-                                if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                                if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                                 {
                                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Lütfen " + msg + " Seçiniz..."));
                                     return;
@@ -303,6 +303,7 @@ namespace BelteTix
                                 if (HotelRoomTypes.Count > 1)
                                 {
                                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Aynı Oda Tipi Mevcut...\r\n"));
+                                    otel.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(otel_PropertyChanged);
                                     return;
                                 }
                             }
@@ -450,15 +451,18 @@ namespace BelteTix
             // If the value is missing it is created as "0", and the HotelCodeChange field keeps
             // its current value. Otherwise any trimmed value other than "0" enables code changes,
             // so " 0 " counts as off.
-            string[] Na = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
-            if (!Na.Contains("HotelCodeChange"))
+            using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix"))
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue("HotelCodeChange", "0");
-            }
-            else
-            {
-                string res = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue("HotelCodeChange").ToString().Trim();
-                HotelCodeChange = (res == "0") ? false : true;
+                string[] Na = key.GetValueNames();
+                if (!Na.Contains("HotelCodeChange"))
+                {
+                    key.SetValue("HotelCodeChange", "0");
+                }
+                else
+                {
+                    string res = Convert.ToString(key.GetValue("HotelCodeChange")).Trim();
+                    HotelCodeChange = (res == "0") ? false : true;
+                }
             }
         }
 
