@@ -50,6 +50,7 @@ namespace BelteTix
                     }
                 }
 
+                TourCharge oncekiOrjinaTourCharge = orjinaTourCharge;
                 //Focuslanan satır yedekleme
                 if (gridView16.GetRow(e.FocusedRowHandle) as TourCharge != null)
                 {
@@ -58,7 +59,7 @@ namespace BelteTix
                     orjinaTourCharge =
                         BelteTixMain.DataContractSerialization<TourCharge>(
                             (TourCharge)gridView16.GetRow(e.FocusedRowHandle));
-                    if (orjinaTourCharge.RecId == 0)
+                    if (orjinaTourCharge.RecId == 0 && EditedTourCharge == null)
                     {
                         Mislem = islemTipi.Yeni;
                     }
@@ -110,7 +111,7 @@ namespace BelteTix
                                             // Here the returned date is checked against BeginDate
                                             // instead.
                                             DateTime odate = BelteTixMain.rClient.GetMaxTicketForTCharge(1, OtourCharge.RecId);
-                                            if (OtourCharge.BeginDate == null || OtourCharge.BeginDate != DateTime.MinValue)
+                                            if (odate != DateTime.MinValue)
                                             {
                                                 if (odate < OtourCharge.BeginDate)
                                                 {
@@ -136,7 +137,7 @@ namespace BelteTix
                                                     int index = TourChargelist.FindIndex(p => p.RecId == hataliPrice.RecId);
                                                     if (index >= 0)
                                                     {
-                                                        TourChargelist[index] = orjinaTourCharge;
+                                                        TourChargelist[index] = oncekiOrjinaTourCharge;
                                                     }
                                                     gridView16.UpdateCurrentRow();
                                                     return;
@@ -178,7 +179,7 @@ namespace BelteTix
                                             int index = TourChargelist.FindIndex(p => p.RecId == hataliPrice.RecId);
                                             if (index >= 0)
                                             {
-                                                TourChargelist[index] = orjinaTourCharge;
+                                                TourChargelist[index] = oncekiOrjinaTourCharge;
                                             }
                                             gridView16.UpdateCurrentRow();
                                             }
@@ -188,7 +189,21 @@ namespace BelteTix
                             }
                             else
                             {
-                                BelteTixMain.rClient.UpdateTourChargeAsync(EditedTourCharge, oClient_UpdateTourChargeCompleted);
+                                var sentCharge = EditedTourCharge;
+                                var sentState = EditedTourCharge.State;
+                                BelteTixMain.rClient.UpdateTourChargeAsync(EditedTourCharge, r =>
+                                {
+                                    if (r.ErrorType != MessageType.Succee)
+                                    {
+                                        if (sentCharge.State == State.Unchanged)
+                                            sentCharge.State = sentState;
+                                    }
+                                    else if (sentCharge.RecId == 0)
+                                    {
+                                        sentCharge.RecId = r.RecId;
+                                    }
+                                    oClient_UpdateTourChargeCompleted(r);
+                                });
                                 // Marked Unchanged as soon as the async call is started, before
                                 // its result arrives, so leaving the row again does not send it a
                                 // second time.
@@ -298,7 +313,7 @@ namespace BelteTix
         private string HataKontrolTC(TourCharge oTCP)
         {
             string strHata = "";
-            gridView2.ClearColumnErrors();
+            gridView16.ClearColumnErrors();
 
             // Convert.ToInt32 turns null into 0, so a null field and a 0 field both count as not
             // chosen below.
@@ -488,7 +503,7 @@ namespace BelteTix
                         }
                         else
                         {
-                            if ((gridView16.FocusedColumn != colBeginDate2 && gridView16.FocusedColumn != colEndDate2))
+                            if ((gridView16.FocusedColumn != colBeginDate2 && gridView16.FocusedColumn != colEndDate2) && !e.Cancel)
                             {
                                 e.Cancel = false;
                             }
