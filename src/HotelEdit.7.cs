@@ -29,7 +29,7 @@ namespace BelteTix
         {
             // ErrorText is cleared first because each check below appends to it.
             e.ErrorText = "";
-            gridView2.ClearColumnErrors();
+            gridView16.ClearColumnErrors();
             int liServiceId = Convert.ToInt32(gridView16.GetRowCellValue(e.RowHandle, colServisId));
             int liRecId = Convert.ToInt32(gridView16.GetRowCellValue(e.RowHandle, colRecId3));
             int liSupplierId = Convert.ToInt32(gridView16.GetRowCellValue(e.RowHandle, colSupplierId));
@@ -45,14 +45,14 @@ namespace BelteTix
             if (liTourId == 0)
             {
                 e.ErrorText += "Tur Seçiniz...\r\n";
-                gridView2.SetColumnError(colTourId, e.ErrorText);
+                gridView16.SetColumnError(colTourId, e.ErrorText);
                 e.Valid = false;
 
             }
             if (String.IsNullOrEmpty(Convert.ToString(liServiceId)) || liServiceId == 0)
             {
                 e.ErrorText += "Hizmet Seçiniz...\r\n";
-                gridView2.SetColumnError(colServisId, e.ErrorText);
+                gridView16.SetColumnError(colServisId, e.ErrorText);
                 e.Valid = false;
             }
 
@@ -69,7 +69,7 @@ namespace BelteTix
             if (String.IsNullOrEmpty(Convert.ToString(liSubRegion)) || (liSubRegion == 0 && tourType != 2 && tourType != 3))
             {
                 e.ErrorText += "Ara Bölge Seçiniz...\r\n";
-                gridView2.SetColumnError(colSubRegion, e.ErrorText);
+                gridView16.SetColumnError(colSubRegion, e.ErrorText);
                 e.Valid = false;
 
             }
@@ -201,8 +201,8 @@ namespace BelteTix
         {
             if (bandedGridView1.RowCount < 0)
                 return;
-            // Leaving the new item row means an insert. The completion handler relies on Mislem
-            // being Yeni to copy the returned RecId back.
+            // Leaving the new item row means an insert. The row sent without a RecId takes the one
+            // the service returns when its save answers.
             if (bandedGridView1.IsNewItemRow(e.PrevFocusedRowHandle))
             {
                 EditedPrice = newRow;
@@ -222,7 +222,21 @@ namespace BelteTix
                     // The row is sent only when HataKontrol returns blank text.
                     if (HataKontrol(EditedPrice).Trim().Length == 0)
                     {
-                        BelteTixMain.rClient.UpdateTourPriceAsync(EditedPrice, oClient_UpdateTourPriceCompleted);
+                        var sentPrice = EditedPrice;
+                        var sentState = EditedPrice.State;
+                        BelteTixMain.rClient.UpdateTourPriceAsync(EditedPrice, r =>
+                        {
+                            if (r.ErrorType != 0)
+                            {
+                                if (sentPrice.State == BelteTix.Data.State.Unchanged)
+                                    sentPrice.State = sentState;
+                            }
+                            else if (sentPrice.RecId == 0)
+                            {
+                                sentPrice.RecId = r.RecId;
+                            }
+                            oClient_UpdateTourPriceCompleted(r);
+                        });
                         // The state is reset as soon as the request is sent, so leaving the row
                         // again does not send it a second time.
                         EditedPrice.State = BelteTix.Data.State.Unchanged;

@@ -381,6 +381,51 @@ namespace BelteTix.Tests
             Assert.Equal((45d, 2, new System.DateTime(2031, 12, 31)), (stored.AdultPrice, stored.Currency, stored.EndDate));
         }
 
+        [Fact]
+        public void A_tour_price_left_again_before_its_save_answers_is_changed_afterwards_not_stored_twice()
+        {
+            ContractsData.Start();
+            TestSession.Grant("Hotels");
+            var parameter = BelteTixMain.RenlatorParamater;
+            (parameter.WorkingPeriodBegin, parameter.WorkingPeriodEnd) = (new System.DateTime(2031, 1, 1), new System.DateTime(2031, 12, 31));
+            var tour = new Tour { TourCode = "PAM", TourName = "Pamukkale", Currency = 2, TourDates = new List<TourDate>(), TourPackets = new List<TourPacket>(), State = State.Added };
+            tour.RecId = BelteTixMain.rClient.UpdateTour(tour).RecId;
+            BelteTixMain.tourList = new List<Tour> { tour };
+            var product = new Hotel { HotelCode = "PKT", HotelName = "Paket", TourId = tour.RecId, IsProduct = (byte)ProductType.Product };
+            product.RecId = BelteTixMain.rClient.UpdateHotel(product).RecId;
+
+            using (var card = new HotelEdit { ProductType = ProductType.Product })
+            {
+                card.Show(islemTipi.Duzeltme, product.RecId);
+                Field<DevExpress.XtraTab.XtraTabControl>(card, "tabContainerHotel").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "tabTourPrice");
+                var prices = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "bandedGridView1");
+                var shown = Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    // a price in the tour's currency, then one in another currency
+                    foreach (var (price, currency) in new[] { (40d, 2), (45d, 1) })
+                    {
+                        Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                        prices.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        prices.AddNewRow();
+                        prices.SetRowCellValue(prices.FocusedRowHandle, "AdultPrice", price);
+                        prices.SetRowCellValue(prices.FocusedRowHandle, "Currency", currency);
+                        prices.UpdateCurrentRow();
+                        prices.FocusedRowHandle = 0;
+                    }
+                    // the user goes back to the second price before the service has answered its save
+                    prices.FocusedRowHandle = 1;
+                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                    prices.SetRowCellValue(1, "AdultPrice", 50d);
+                    prices.UpdateCurrentRow();
+                    prices.FocusedRowHandle = 0;
+                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                });
+                Assert.Empty(shown);
+            }
+
+            Assert.Equal(new[] { 40d, 50d }, BelteTixMain.rClient.GetTourPricelistByProduct(product.RecId, tour.RecId).Select(p => p.AdultPrice).OrderBy(p => p));
+        }
+
         /// <summary>Opens the card's feature tab, as the user does; its grid of features.</summary>
         static DevExpress.XtraGrid.GridControl FeatureTab(HotelEdit card)
         {
