@@ -165,7 +165,7 @@ namespace BelteTix
             }
 
             // The wait form is shown just before the blocking service call and closed right after
-            // it. The form stays open if the call throws.
+            // it. It is closed even if the call throws.
             int basketId = 0;
             BelteTixMain.Splash.ShowWaitForm();
 
@@ -203,9 +203,14 @@ namespace BelteTix
             _Request.ArrivalPlace = PlaceCategory.Airport;
             _Request.DeparturePlace = PlaceCategory.Airport;
             
-            HotelPrices = BelteTixMain.rClient.GetHotelPackagePrices(_Request);
-
-            BelteTixMain.Splash.CloseWaitForm();
+            try
+            {
+                HotelPrices = BelteTixMain.rClient.GetHotelPackagePrices(_Request);
+            }
+            finally
+            {
+                BelteTixMain.Splash.CloseWaitForm();
+            }
             return HotelPrices;
         }
 
@@ -301,7 +306,7 @@ namespace BelteTix
         /// </summary>
         private void calcEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            if (!String.IsNullOrEmpty((this.calcEdit1.EditValue ?? 0).ToString()) && this.beginDateDateEdit.DateTime != new DateTime(1, 1, 1))
+            if (!String.IsNullOrEmpty((this.calcEdit1.EditValue ?? "").ToString()) && this.beginDateDateEdit.DateTime != new DateTime(1, 1, 1))
             {
                 var Days = Convert.ToDouble(this.calcEdit1.EditValue.ToString());
 

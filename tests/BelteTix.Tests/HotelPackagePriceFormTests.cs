@@ -204,6 +204,20 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Clearing_the_nights_keeps_the_stay_dates()
+        {
+            StorePricedHotel();
+            using (var form = new HotelPackagePriceForm())
+            {
+                form.Show();
+                Field<DateEdit>(form, "beginDateDateEdit").EditValue = new DateTime(2025, 6, 10);
+                Field<DateEdit>(form, "endDateDateEdit").EditValue = new DateTime(2025, 6, 13);
+                Enter(form, "calcEdit1", null);
+                Assert.Equal(new DateTime(2025, 6, 13), Field<DateEdit>(form, "endDateDateEdit").DateTime);
+            }
+        }
+
+        [Fact]
         public void A_search_without_an_operator_is_refused()
         {
             var (hotel, _) = StorePricedHotel();
