@@ -133,8 +133,7 @@ namespace BelteTix
         }
 
         /// <summary>
-        /// Runs only if Load is subscribed to this method. InitializeComponent does not subscribe
-        /// it.
+        /// Runs only if Load is subscribed to this method. InitializeComponent subscribes it.
         /// </summary>
         private void HotelProductList_Load(object sender, EventArgs e)
         {
@@ -963,6 +962,7 @@ namespace BelteTix
             Name = "HotelProductList";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Ürün Listesi";
+            Load += new System.EventHandler(HotelProductList_Load);
             ((System.ComponentModel.ISupportInitialize)(barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(hotelBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(authorityBindingSource)).EndInit();
