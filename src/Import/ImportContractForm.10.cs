@@ -202,9 +202,9 @@ namespace BelteTix.Import
                 foreach (var itemRoomType in packet.PacketSpoRoomTypes)
                 {
                     var roomId = definitionMatches.Where(p => p.MatchType == MatchType.HotelRoom && p.SourceId == itemRoomType.HotelRoomTypeId).Select(s => s.MatchingId).FirstOrDefault();
-                    // Room types are matched on the translated id. A match is kept and updated,
-                    // but its periods, accommodations and prices are all flagged Deleted and
-                    // rebuilt from the source.
+                    // Room types are matched on the translated id. A stored match is kept and
+                    // updated, but its periods, accommodations and prices are all flagged Deleted
+                    // and rebuilt from the source.
                     var destRoomType = destPacket.PacketSpoRoomTypes.FirstOrDefault(r => r.HotelRoomTypeId == roomId);
                     if (destRoomType == null)
                     {
@@ -218,7 +218,7 @@ namespace BelteTix.Import
                         destRoomType.MaxGuest = itemRoomType.MaxGuest;
                         tempRecId++;
                     }
-                    else
+                    else if (destRoomType.RecId > 0)
                     {
                         destRoomType.State = State.Updated;
 
@@ -291,9 +291,9 @@ namespace BelteTix.Import
 
                         destRoomType.PacketAccommodationTypes.Add(itemPacket_Accommodation_New);
                     }
-                    // Only room types created above carry a non-positive temporary id and still
-                    // need adding. A matched room type is already in the collection.
-                    if (destRoomType.RecId <= 0)
+                    // Only room types not yet in the collection are added. A matched room type,
+                    // stored or created above for another source room, is already there.
+                    if (!destPacket.PacketSpoRoomTypes.Contains(destRoomType))
                         destPacket.PacketSpoRoomTypes.Add(destRoomType);
                 }
             }
@@ -402,7 +402,7 @@ namespace BelteTix.Import
                     // This links to the release's temporary id, which is assigned before the rooms
                     // are built.
                     itemPacket_Room_dest.ReleaseId = itemPacket_Release_New.RecId;
-                    itemPacket_Room_dest.RoomTypeId = itemPacket_Room.RoomTypeId;
+                    itemPacket_Room_dest.RoomTypeId = definitionMatches.Where(p => p.MatchType == MatchType.HotelRoom && p.SourceId == itemPacket_Room.RoomTypeId).Select(s => s.MatchingId).FirstOrDefault();
                     itemPacket_Room_dest.State = State.Added;
                     tempRecId++;
                     itemPacket_Release_New.PacketReleaseRooms.Add(itemPacket_Room_dest);
