@@ -190,11 +190,17 @@ namespace BelteTix.Import
                 };
                 // The request asks for BuySale 0 and contracts that have a source id. The Where
                 // repeats the BuySale filter on the returned list.
-                importedContracts = BelteTixMain.rClient.GetContractlist(_ContractRequest).Where(p => p.BuySale == 0).ToList();
-                bs_ImportedContracts.DataSource = importedContracts;
-                if (BelteTixMain.Splash.IsSplashFormVisible)
+                try
                 {
-                    BelteTixMain.Splash.CloseWaitForm();
+                    importedContracts = BelteTixMain.rClient.GetContractlist(_ContractRequest).Where(p => p.BuySale == 0).ToList();
+                    bs_ImportedContracts.DataSource = importedContracts;
+                }
+                finally
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    {
+                        BelteTixMain.Splash.CloseWaitForm();
+                    }
                 }
             }
 
