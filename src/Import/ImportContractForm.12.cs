@@ -241,7 +241,7 @@ namespace BelteTix.Import
                 foreach (var r in release.ConReleaseRooms)
                 {
                     var roomId = definitionMatches.Where(p => p.MatchType == MatchType.RoomType && p.SourceId == r.RoomTypeId).Select(s => s.MatchingId).FirstOrDefault();
-                    var hr = sourceContract.ContractRoomTypes.Where(s => s.HotelRoomTypeId == roomId).FirstOrDefault();
+                    var hr = sourceContract.ContractRoomTypes.Where(s => s.HotelRoomTypeId == r.RoomTypeId).FirstOrDefault();
                     // A release room is dropped when this lookup finds no room type in the source
                     // contract.
                     if(hr == null)
@@ -259,6 +259,7 @@ namespace BelteTix.Import
                 }
                 contract.ContractReleases.Add(bc2);
             }
+            contract.ContractMinStays.ForEach(r => r.State = State.Deleted);
             foreach (var it in sourceContract.ContractMinStays)
             {
                 int? roomId = definitionMatches.Where(p => p.MatchType == MatchType.RoomType && p.SourceId == it.HotelRoomTypeId).Select(s => s.MatchingId).FirstOrDefault();
@@ -446,6 +447,8 @@ namespace BelteTix.Import
             // contract id.
             var orderList = client.GetPacketsOrdersForContract(bc.RecId);
             var retMsg = BelteTixMain.rClient.SetPacketsOrdersForContract(contract.RecId, orderList);
+            if (retMsg.ErrorType != ErrorType.NONE)
+                errorMessages.Add(retMsg);
 
             ImportSaleContractAuto(contract);
 

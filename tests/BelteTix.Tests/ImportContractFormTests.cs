@@ -228,6 +228,46 @@ namespace BelteTix.Tests
             Assert.Equal(ours.RecId, BelteTixMain.rClient.GetPacketBySourceId(packet.RecId).ContractId);
         }
 
+        [Fact]
+        public void Import_all_done_twice_keeps_one_minimum_stay_and_puts_the_releases_on_our_room()
+        {
+            ContractsData.Start();
+            var partner = WritePartner();
+            // The partner's contract has a release and a minimum stay of its room, and its special offer a release of that room.
+            var client = PartnerClient(partner);
+            int partnerRoom = partner.Contract.ContractRoomTypes.Single().HotelRoomTypeId.Value;
+            var contract = client.GetContract(partner.Contract.RecId);
+            contract.ContractReleases = new List<ContractRelease> { new ContractRelease { DayNumber = 7, BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30),
+                ConReleaseRooms = new List<ConReleaseRoom> { new ConReleaseRoom { RoomTypeId = partnerRoom } } } };
+            contract.ContractMinStays = new List<ContractMinStay> { new ContractMinStay { MinStay = 3, BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 6, 30), HotelRoomTypeId = partnerRoom,
+                ConMinStayRooms = new List<ConMinStayRoom> { new ConMinStayRoom { RoomTypeId = partnerRoom } } } };
+            client.UpdateContract(contract);
+            var packet = WritePacket(partner);
+            packet.PacketType = 0;
+            packet.PacketSpoRoomTypes = new List<PacketSpoRoomType> { new PacketSpoRoomType { HotelRoomTypeId = partnerRoom } };
+            packet.PacketReleases = new List<PacketRelease> { new PacketRelease { DayNumber = 5, PacketReleaseRooms = new List<PacketReleaseRoom> { new PacketReleaseRoom { RoomTypeId = partnerRoom } } } };
+            packet.State = State.Modified;
+            client.UpdatePacket(packet);
+            // A room of ours stored first, so that our room's id is not the partner's.
+            BelteTixMain.rClient.UpdateHotelRoomType(new HotelRoomType { Remark = "Bahçe Manzaralı" });
+            var user = StoreOursWithRights(partner);
+            int room = BelteTixMain.rClient.GetHotelRoomTypelist(BelteTixMain.hotelList.Single(h => h.HotelCode == "DNZ1").RecId).Single().RecId;
+            Assert.NotEqual(partnerRoom, room);
+            using (var form = Fetched(user))
+            {
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gcv_SourceContract").FocusedRowHandle = 0;
+                Assert.Contains("Aktarım tamamlandı", Click(form, "bbi_ImportAll"));
+                Assert.Contains("Aktarım tamamlandı", Click(form, "bbi_ImportAll"));
+            }
+
+            var ours = BelteTixMain.rClient.GetContractBySourceId(partner.Contract.RecId);
+            Assert.Equal(room, Assert.Single(ours.ContractMinStays).HotelRoomTypeId.Value);
+            Assert.Equal(room, Assert.Single(Assert.Single(BelteTixMain.rClient.GetContractReleaseList(ours.RecId)).ConReleaseRooms).RoomTypeId);
+            Assert.Equal(room, Assert.Single(Assert.Single(BelteTixMain.rClient.GetPacketBySourceId(packet.RecId).PacketReleases).PacketReleaseRooms).RoomTypeId.Value);
+            var sale = BelteTixMain.rClient.GetContractlist(new ContractRequest { BuySale = (short)ContractProperty.Sale, BuyContractIdForSaleContract = ours.RecId });
+            Assert.Single(BelteTixMain.rClient.GetContract(Assert.Single(sale).RecId).ContractMinStays);
+        }
+
         /// <summary>The partner's stop sale of its hotel's room and board for the agency, in July.</summary>
         static ResStopSale WriteStop(Partner partner)
         {
