@@ -191,7 +191,7 @@ namespace BelteTix.Import
                         };
                         recId2++;
                     }
-                    else
+                    else if (packetSpoRoomType1.RecId > 0)
                     {
                         packetSpoRoomType1.State = State.Update;
                         packetSpoRoomType1.PacketPeriods.ForEach(r => r.State = State.Delete);
@@ -272,7 +272,7 @@ namespace BelteTix.Import
 
                     // New room types carry a negative temporary id and must be attached here.
                     // Reused ones are already in packet.PacketSpoRoomTypes.
-                    if (packetSpoRoomType1.RecId <= 0)
+                    if (!packet.PacketSpoRoomTypes.Contains(packetSpoRoomType1))
                         packet.PacketSpoRoomTypes.Add(packetSpoRoomType1);
                 }
             }
@@ -382,7 +382,7 @@ namespace BelteTix.Import
                 {
                     // A release room is copied only when the source packet has an SPO room type
                     // with the same room type id. When the source has no SPO room types, every
-                    // release room is dropped. RoomTypeId keeps the value from the source row.
+                    // release room is dropped. RoomTypeId is mapped to the agency room id.
                     PacketSpoRoomType packetSpoRoomType2 = packetx.PacketSpoRoomTypes.FirstOrDefault(s => s.HotelRoomTypeId == r.RoomTypeId);
                     if (packetSpoRoomType2 == null)
                         continue;
@@ -391,7 +391,7 @@ namespace BelteTix.Import
                         RecId = recId2,
                         State = State.Create,
                         ReleaseId = release.RecId,
-                        RoomTypeId = r.RoomTypeId
+                        RoomTypeId = definitionMatches.Where(p => p.MatchType == MatchType.Room && p.SourceId == r.RoomTypeId).Select(s => s.MatchingId).FirstOrDefault()
                     };
                     recId2++;
                     release.PacketReleaseRooms.Add(packetReleaseRoom);
