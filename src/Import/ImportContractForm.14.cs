@@ -192,12 +192,11 @@ namespace BelteTix.Import
                             MidpointRounding.AwayFromZero);
                         foreach (var a in it.AccommodationTypes)
                         {
-                            var priceIndex = 0;
                             foreach (var o in a.ContractRoomPrices)
                             {
                                 // Only positive room prices get the markup. Zero and negative
                                 // prices pass through as they are.
-                                if (o.RoomPrice > 0)
+                                if (o.RoomPrice > 0 && o.ContractPeriodId == x.RecId)
                                 {
                                     // The source contract's prices are changed in place. The
                                     // accommodation type copy below reads RoomPrice from these
@@ -206,9 +205,12 @@ namespace BelteTix.Import
                                     o.RoomPrice = ((o.RoomPrice/100)*markUp) + o.RoomPrice;
                                     o.RoomPrice = Math.Round(o.RoomPrice.GetValueOrDefault(), 2,
                                         MidpointRounding.AwayFromZero);
-                                    x.ContractRoomPrices[priceIndex].RoomPrice = o.RoomPrice;
+                                    var periodPrice = x.ContractRoomPrices.FirstOrDefault(p => p.RecId == o.RecId);
+                                    if (periodPrice != null)
+                                    {
+                                        periodPrice.RoomPrice = o.RoomPrice;
+                                    }
                                 }
-                                ++priceIndex;
                             }
                         }
                     }
@@ -325,6 +327,7 @@ namespace BelteTix.Import
 
             #region MinStay
 
+            newContract.ContractMinStays.ForEach(r => r.State = State.Deleted);
             foreach (var r in contract.ContractMinStays)
             {
                 // The ConMinStayRooms list is created here because the rooms below are added to
@@ -612,6 +615,12 @@ namespace BelteTix.Import
                 var packets = BelteTixMain.rClient.GetPacketsOrdersForContract(contract.RecId);
                 var result = BelteTixMain.rClient.SetPacketsOrdersForContract(newContract.RecId,
                     packets);
+                if (result.ErrorType != ErrorTypes.Success)
+                {
+                    result.Message =
+                        BelteTixMain.kelimeKontrol(Name, "Paket sıralaması kaydedilemedi" + result.Message, false);
+                    errorMessages.Add(result);
+                }
             }
         }
     }
