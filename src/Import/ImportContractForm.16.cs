@@ -30,6 +30,7 @@ namespace BelteTix.Import
             if (crossDefinition.CrossCurrencyList == null) crossDefinition.CrossCurrencyList = new List<CrossCurrency>();
             if (crossDefinition.CrossGuideList == null) crossDefinition.CrossGuideList = new List<CrossGuide>();
             if (crossDefinition.CrossTourList == null) crossDefinition.CrossTourList = new List<CrossTour>();
+            if (crossDefinition.CrossBoardList == null) crossDefinition.CrossBoardList = new List<CrossBoard>();
 
             if (!deleted)
             {
@@ -128,8 +129,11 @@ namespace BelteTix.Import
                             if (cr != null)
                             {
                                 exist = BelteTixMain.hotelList.Where(p => p.RecId == cr.HotelRecId).FirstOrDefault();
-                                match.MatchingId = exist.RecId;
-                                match.MatchedAlready = true;
+                                if (exist != null)
+                                {
+                                    match.MatchingId = exist.RecId;
+                                    match.MatchedAlready = true;
+                                }
                                 match.RecId = cr.RecId;
                             }
                         }
@@ -158,8 +162,11 @@ namespace BelteTix.Import
                                 if (cr != null)
                                 {
                                     exist = BelteTixMain.BoardList.Where(p => p.RecId == cr.BoardRecId).FirstOrDefault();
-                                    match.MatchingId = exist.RecId;
-                                    match.MatchedAlready = true;
+                                    if (exist != null)
+                                    {
+                                        match.MatchingId = exist.RecId;
+                                        match.MatchedAlready = true;
+                                    }
                                     match.RecId = cr.RecId;
                                 }
                             }
@@ -185,9 +192,8 @@ namespace BelteTix.Import
                         if (!targetHotelRooms.Any(p => p.HotelId == id))
                             targetHotelRooms.AddRange(BelteTixMain.rClient.GetHotelRoomTypelist(id));
 
-                        // Source room types are loaded only when the list is present but empty; a
-                        // null list is left as it is.
-                        if (shotel.HotelRoomTypes != null && shotel.HotelRoomTypes.Count() == 0)
+                        // Source room types are loaded when the list is null or empty.
+                        if (shotel.HotelRoomTypes == null || shotel.HotelRoomTypes.Count() == 0)
                             shotel.HotelRoomTypes = client.GetHotelRoomTypelist(shotel.RecId);
                         foreach (StopSaleRoom room in stop.StopSaleRooms)
                         {
