@@ -32,7 +32,7 @@ namespace BelteTix.Import
                 {
                     try
                     {
-                        matches.Add(definitionMatches.Where(p => p.MatchType == MatchType.Hotel && p.SourceId == sc.HotelId).FirstOrDefault());
+                        matches.AddRange(definitionMatches.Where(p => p.MatchType == MatchType.Hotel && p.SourceId == sc.HotelId).Take(1));
                     }
                     catch
                     {
@@ -148,8 +148,11 @@ namespace BelteTix.Import
                                     if (cr != null)
                                     {
                                         adp = BelteTixMain.BoardList.Where(p => p.RecId == cr.BoardRecId).FirstOrDefault();
-                                        match.MatchingId = adp.RecId;
-                                        match.MatchedAlready = true;
+                                        if (adp != null)
+                                        {
+                                            match.MatchingId = adp.RecId;
+                                            match.MatchedAlready = true;
+                                        }
                                     }
                                 }
                                 else
