@@ -47,10 +47,13 @@ namespace BelteTix.Import
                     }
 
                 if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+                try
+                {
                 var crossHotels = new List<CrossHotelOperator>();
-                // Only unsaved hotel pairings become new records. Each is flagged at once so a
-                // later call does not send it again.
-                foreach (var match in definitionMatches.ToList().Where(p => p.MatchType == MatchType.Hotel && !p.MatchedAlready).ToList())
+                // Only unsaved hotel pairings become new records. They are flagged once the server
+                // has stored them, so a later call does not send them again.
+                var newHotelMatches = definitionMatches.ToList().Where(p => p.MatchType == MatchType.Hotel && !p.MatchedAlready).ToList();
+                foreach (var match in newHotelMatches)
                 {
                     // Valid from yesterday and open-ended to 2099. Season is the target of the
                     // first season pairing, or the default value when there is none.
@@ -68,11 +71,12 @@ namespace BelteTix.Import
                         Season = definitionMatches.Where(p => p.MatchType == MatchType.Season).Select(s => s.MatchingId).FirstOrDefault()
                     };
                     crossHotels.Add(crossHotel);
-                    match.MatchedAlready = true;
                 }
 
 
                 var resultCrosshotels = BelteTixMain.rClient.UpdateCrossHotelList(crossHotels);
+                if (resultCrosshotels.ErrorType == ErrorType.Success)
+                    newHotelMatches.ForEach(m => m.MatchedAlready = true);
                 foreach (var contract in sourceStopSales)
                 {
                     var shotel = sourceDefinition.Hotels.Where(p => p.RecId == contract.HotelId).FirstOrDefault();
@@ -128,7 +132,11 @@ namespace BelteTix.Import
                 bs_HotelRoomType.DataSource = targetHotelRooms;
                 gc_RoomMatch.RefreshDataSource();
                 gc_RoomMatch.Enabled = true;
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                }
             }
             else
             {
@@ -150,8 +158,11 @@ namespace BelteTix.Import
                     }
 
                 if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+                try
+                {
                 var crossHotels = new List<CrossHotelOperator>();
-                foreach (var match in matches.ToList().Where(p => p.MatchType == MatchType.Hotel && !p.MatchedAlready).ToList())
+                var newHotelMatches = matches.ToList().Where(p => p.MatchType == MatchType.Hotel && !p.MatchedAlready).ToList();
+                foreach (var match in newHotelMatches)
                 {
                     var crossHotel = new CrossHotelOperator
                     {
@@ -167,9 +178,10 @@ namespace BelteTix.Import
                         Season = definitionMatches.Where(p => p.MatchType == MatchType.Season).Select(s => s.MatchingId).FirstOrDefault()
                     };
                     crossHotels.Add(crossHotel);
-                    match.MatchedAlready = true;
                 }
                 var resultCrosshotels = BelteTixMain.rClient.UpdateCrossHotelList(crossHotels);
+                if (resultCrosshotels.ErrorType == ErrorType.Success)
+                    newHotelMatches.ForEach(m => m.MatchedAlready = true);
                 var contract = sourceStopSales.Where(p => p.RecId == stopId).FirstOrDefault();
                 var shotel = sourceDefinition.Hotels.Where(p => p.RecId == contract.HotelId).FirstOrDefault();
                 var tRecId = definitionMatches.Where(p => p.MatchType == MatchType.Hotel && p.SourceId == shotel.RecId).Select(s => s.MatchingId).FirstOrDefault();
@@ -208,7 +220,11 @@ namespace BelteTix.Import
                 bs_HotelRoomType.DataSource = targetHotelRooms;
                 gc_RoomMatch.RefreshDataSource();
                 gc_RoomMatch.Enabled = true;
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                }
                 MonitorStopMatches();
             }
 
