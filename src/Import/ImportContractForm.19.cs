@@ -116,6 +116,7 @@ namespace BelteTix.Import
                 stop.StopSaleOperators = new List<StopSaleOperator>();
                 stop.StopSaleOpGroups = new List<StopSaleOpGroup>();
                 stop.StopSaleRooms = new List<StopSaleRoom>();
+                stop.StopSaleBoards = new List<StopSaleBoard>();
 
                 stop.RecordSource = 0;
             }
