@@ -55,8 +55,11 @@ namespace BelteTix.Import
                             if (chop != null)
                             {
                                 tHotel = BelteTixMain.hotelList.Where(p => p.RecId == chop.HotelRecId).FirstOrDefault();
-                                current.MatchingId = tHotel.RecId;
-                                current.MatchedAlready = true;
+                                if (tHotel != null)
+                                {
+                                    current.MatchingId = tHotel.RecId;
+                                    current.MatchedAlready = true;
+                                }
                                 // Only a match found through a saved cross-reference carries that
                                 // row's RecId. Direct matches leave RecId unset.
                                 current.RecId = chop.RecId;
@@ -94,8 +97,11 @@ namespace BelteTix.Import
                                 if (cbrd != null)
                                 {
                                     tHotel = BelteTixMain.BoardList.Where(p => p.RecId == cbrd.BoardRecId).FirstOrDefault();
-                                    current.MatchingId = tHotel.RecId;
-                                    current.MatchedAlready = true;
+                                    if (tHotel != null)
+                                    {
+                                        current.MatchingId = tHotel.RecId;
+                                        current.MatchedAlready = true;
+                                    }
                                     current.RecId = cbrd.RecId;
                                 }
                             }
@@ -194,7 +200,7 @@ namespace BelteTix.Import
                             targetHotelRooms.AddRange(BelteTixMain.rClient.GetHotelRoomTypelist(hotelRecId));
                         }
 
-                        if (shotel.HotelRoomTypes != null && shotel.HotelRoomTypes.Count() == 0)
+                        if (shotel.HotelRoomTypes == null || shotel.HotelRoomTypes.Count() == 0)
                         {
                             shotel.HotelRoomTypes = client.GetHotelRoomTypelist(shotel.RecId);
                         }
