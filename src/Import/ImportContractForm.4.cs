@@ -35,7 +35,7 @@ namespace BelteTix.Import
                 {
                     try
                     {
-                        matches.Add(definitionMatches.Where(p => p.MatchType == MatchType.Hotel && p.SourceId == sc.HotelId).FirstOrDefault());
+                        matches.AddRange(definitionMatches.Where(p => p.MatchType == MatchType.Hotel && p.SourceId == sc.HotelId).Take(1));
                     }
                     catch { }
                 }
@@ -43,7 +43,7 @@ namespace BelteTix.Import
                 {
                     try
                     {
-                        matches.Add(definitionMatches.Where(p => p.MatchType == MatchType.Currency && p.SourceId == sc.CurrencyId).FirstOrDefault());
+                        matches.AddRange(definitionMatches.Where(p => p.MatchType == MatchType.Currency && p.SourceId == sc.CurrencyId).Take(1));
                     }
                     catch { }
                 }
@@ -51,7 +51,7 @@ namespace BelteTix.Import
                 {
                     try
                     {
-                        matches.Add(definitionMatches.Where(p => p.MatchType == MatchType.Season && p.SourceId == sc.SeasonId).FirstOrDefault());
+                        matches.AddRange(definitionMatches.Where(p => p.MatchType == MatchType.Season && p.SourceId == sc.SeasonId).Take(1));
                     }
                     catch { }
                 }
@@ -173,8 +173,11 @@ namespace BelteTix.Import
                                     if (cr != null)
                                     {
                                         tRoom = BelteTixMain.BoardList.Where(p => p.RecId == cr.BoardRecId).FirstOrDefault();
-                                        match.MatchingId = tRoom.RecId;
-                                        match.MatchedAlready = true;
+                                        if (tRoom != null)
+                                        {
+                                            match.MatchingId = tRoom.RecId;
+                                            match.MatchedAlready = true;
+                                        }
                                     }
                                 }
                                 else
@@ -239,7 +242,8 @@ namespace BelteTix.Import
             config = integrationUser.IntegrationServiceConfigs.Where(p => p.Name == "Renlator").FirstOrDefault();
 
             // With no operator permission the access throws, and the catch leaves operatorId
-            // unchanged.
+            // at 0.
+            operatorId = 0;
             try
             {
                 operatorId = integrationUser.IntegrationOperatorPermissions.FirstOrDefault().OperatorId.GetValueOrDefault();
@@ -249,9 +253,10 @@ namespace BelteTix.Import
 
             }
 
-            // This method only ever enables sb_Login and never disables it.
+            // sb_Login is enabled only when the selected user has an operator.
             if (operatorId == 0)
             {
+                sb_Login.Enabled = false;
                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Entegrasyon Kullanıcısı Operatör tanımı eksik", false));
             }
             else

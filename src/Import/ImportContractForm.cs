@@ -428,7 +428,6 @@ namespace BelteTix.Import
                     // fetched again, so fetching stays disabled until then.
                     sb_GetContract.Enabled = false;
                     sb_GetStops.Enabled = false;
-                    sb_Login.Enabled = true;
                     xtb_ImportedContracts.PageEnabled = true;
                     xtb_StopSale.PageEnabled = true;
                 }

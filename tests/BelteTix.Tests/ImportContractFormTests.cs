@@ -423,6 +423,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_integration_user_without_an_operator_cannot_log_in()
+        {
+            ContractsData.Start();
+            var user = StoreIntegrationUser(WritePartner(), "gizli");
+            user.IntegrationOperatorPermissions = new List<IntegrationOperatorPermission>();
+            BelteTixMain.rClient.UpdateIntegrationUser(user);
+            BelteTixMain.IntegrationUsers = BelteTixMain.rClient.GetIntegrationUsers();
+            using (var form = new ImportContractForm())
+            {
+                form.Show();
+                Assert.Contains("Entegrasyon Kullanıcısı Operatör tanımı eksik", Dialogs.Answer(DialogResult.OK, () => Enter(form, "sle_IntegrationUser", user.RecId)));
+                Assert.False(Field<SimpleButton>(form, "sb_Login").Enabled);
+            }
+        }
+
+        [Fact]
         public void A_stop_sale_of_an_unmatched_hotel_or_a_packet_of_a_contract_not_imported_yet_is_not_imported()
         {
             ContractsData.Start();
