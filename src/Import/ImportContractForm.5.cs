@@ -61,10 +61,14 @@ namespace BelteTix.Import
                 {
                     BelteTixMain.Splash.ShowWaitForm();
                 }
+                try
+                {
                 List<CrossHotelOperator> crosshotels = new List<CrossHotelOperator>();
                 // Only hotel matches not yet saved become new cross-references. The flag is set
-                // here, so running this again does not send the same hotel twice.
-                foreach (var match in definitionMatches.Where(p => p.MatchType == MatchType.Otel && !p.MatchedAlready).ToList())
+                // once the server has stored them, so running this again does not send the same
+                // hotel twice.
+                var newHotelMatches = definitionMatches.Where(p => p.MatchType == MatchType.Otel && !p.MatchedAlready).ToList();
+                foreach (var match in newHotelMatches)
                 {
                     CrossHotelOperator ch = new CrossHotelOperator();
                     // The validity and sales windows open a day before today, so today falls
@@ -81,9 +85,10 @@ namespace BelteTix.Import
                     ch.Season = definitionMatches.Where(p => p.MatchType == MatchType.Sezon).Select(s => s.MatchingId).FirstOrDefault();
                     ch.State = State.New;
                     crosshotels.Add(ch);
-                    match.MatchedAlready = true;
                 }
                 var rResponse = BelteTixMain.rClient.UpdateCrossHotelList(crosshotels);
+                if (rResponse.ErrorType == ErrorType.Success)
+                    newHotelMatches.ForEach(m => m.MatchedAlready = true);
                 foreach (var contract in sourceContracts)
                 {
                     var shotel = sourceDefinition.Hotels.Where(p => p.RecId == contract.HotelId).FirstOrDefault();
@@ -161,9 +166,13 @@ namespace BelteTix.Import
                 bs_HotelRoomType.DataSource = targetHotelRooms;
                 gc_RoomMatch.RefreshDataSource();
                 gc_RoomMatch.Enabled = true;
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
+                }
                 }
             }
             else
@@ -188,8 +197,11 @@ namespace BelteTix.Import
                 {
                     BelteTixMain.Splash.ShowWaitForm();
                 }
+                try
+                {
                 List<CrossHotelOperator> crosshotels = new List<CrossHotelOperator>();
-                foreach (var match in matches.Where(p => p.MatchType == MatchType.Otel && !p.MatchedAlready).ToList())
+                var newHotelMatches = matches.Where(p => p.MatchType == MatchType.Otel && !p.MatchedAlready).ToList();
+                foreach (var match in newHotelMatches)
                 {
                     CrossHotelOperator ch = new CrossHotelOperator();
                     ch.BeginDate = DateTime.Today.AddDays(-1);
@@ -203,9 +215,10 @@ namespace BelteTix.Import
                     ch.Season = definitionMatches.Where(p => p.MatchType == MatchType.Sezon).Select(s => s.MatchingId).FirstOrDefault();
                     ch.State = State.New;
                     crosshotels.Add(ch);
-                    match.MatchedAlready = true;
                 }
                 var rResponse = BelteTixMain.rClient.UpdateCrossHotelList(crosshotels);
+                if (rResponse.ErrorType == ErrorType.Success)
+                    newHotelMatches.ForEach(m => m.MatchedAlready = true);
                 var contract = sourceContracts.Where(p => p.RecId == contractId).FirstOrDefault();
                 var shotel = sourceDefinition.Hotels.Where(p => p.RecId == contract.HotelId).FirstOrDefault();
                 int thotelid = definitionMatches.Where(p => p.MatchType == MatchType.Otel && p.SourceId == shotel.RecId).Select(s => s.MatchingId).FirstOrDefault();
@@ -262,9 +275,13 @@ namespace BelteTix.Import
                 bs_HotelRoomType.DataSource = targetHotelRooms;
                 gc_RoomMatch.RefreshDataSource();
                 gc_RoomMatch.Enabled = true;
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
+                }
                 }
                 MonitorMatches();
             }
