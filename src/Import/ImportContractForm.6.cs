@@ -282,8 +282,13 @@ namespace BelteTix.Import
                 // Redraws the grid so the new statuses and remarks show.
                 gc_SourceContract.RefreshDataSource();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
+                XtraMessageBox.Show(ex.Message);
             }
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
