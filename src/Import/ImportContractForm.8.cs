@@ -312,7 +312,7 @@ namespace BelteTix.Import
                                   where item.MatchType == MatchType.RoomType && item.SourceId == it.RoomTypeId
                                   select item.MatchingId).FirstOrDefault();
 
-                    BelteTix.Data.ContractRoomType importRoomType = hotelContract.ContractRoomTypes.FirstOrDefault(s => s.HotelRoomTypeId == roomId);
+                    BelteTix.Data.ContractRoomType importRoomType = importContract.ContractRoomTypes.FirstOrDefault(s => s.HotelRoomTypeId == roomId);
                     if (importRoomType == null) continue;
 
                     BelteTix.Data.ConReleaseRoom contractReleaseRoom = new BelteTix.Data.ConReleaseRoom
@@ -328,6 +328,7 @@ namespace BelteTix.Import
                 importContract.ContractReleases.Add(contractRelease);
             }
 
+            importContract.ContractMinStays.ForEach(r => r.State = State.Deleted);
             foreach (BelteTix.Data.ContractMinStay it in hotelContract.ContractMinStays)
             {
                 int? MarketId = definitionMatches.Where(p => p.MatchType == MatchType.RoomType
@@ -481,6 +482,14 @@ namespace BelteTix.Import
                 // contract id.
                 var packOrderList = client.GetPacketsOrdersForContract(bc.RecId);                
                 returnMessage rtrn1 = BelteTixMain.rClient.SetPacketsOrdersForContract(importContract.RecId, packOrderList);
+                if (rtrn1 != null && rtrn1.ErrorType != 0)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    {
+                        BelteTixMain.Splash.CloseWaitForm();
+                    }
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, rtrn1.Message));
+                }
             }
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
