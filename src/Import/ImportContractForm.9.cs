@@ -23,6 +23,8 @@ namespace BelteTix.Import
         {
             if (!BelteTixMain.Splash.IsSplashFormVisible)
                 BelteTixMain.Splash.ShowWaitForm();
+            try
+            {
 
             BuyContractInfo contract = (BuyContractInfo)this.gcv_SourceContract.GetFocusedRow();
 
@@ -66,8 +68,12 @@ namespace BelteTix.Import
                 bs_SourcePacket.DataSource = sourcePackets;
             }
 
-            if (BelteTixMain.Splash.IsSplashFormVisible)
-                BelteTixMain.Splash.CloseWaitForm();
+            }
+            finally
+            {
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                    BelteTixMain.Splash.CloseWaitForm();
+            }
         }
     }
 }
