@@ -119,6 +119,7 @@ namespace BelteTix.Import
             // Clearing first means a failed load leaves an empty list rather than the previous
             // file's rows.
             imports = new List<ImportInvoiceDto>();
+            setDatasource();
 
             if (string.IsNullOrEmpty(sb_FilePath.Text))
             {
@@ -341,9 +342,8 @@ namespace BelteTix.Import
             // notes or imported flags can be reloaded through the JSON import type.
             string jsonSerializePro = JsonConvert.SerializeObject(imports);
 
-            // Replace affects every ".xml" in the path and is case sensitive. A path without a
-            // lowercase ".xml", including a chosen JSON file, is rewritten in place.
-            File.WriteAllText(sb_FilePath.Text.Replace(".xml", ".json"), jsonSerializePro);
+            // The file extension is swapped for ".json"; a chosen JSON file is rewritten in place.
+            File.WriteAllText(Path.ChangeExtension(sb_FilePath.Text, ".json"), jsonSerializePro);
 
             setDatasource();
         }
@@ -413,9 +413,11 @@ namespace BelteTix.Import
             {
 
                 this.selected = selected;
-                var match = new InvoiceIntegrationMatch();
-                match.importDto = this.selected;
-                match.ShowDialog();
+                using (var match = new InvoiceIntegrationMatch())
+                {
+                    match.importDto = this.selected;
+                    match.ShowDialog();
+                }
             }
         }
 
@@ -438,7 +440,7 @@ namespace BelteTix.Import
             // Throws if no row has this Id, since FirstOrDefault returns null.
             imports.FirstOrDefault(p => p.Id == dto.Id).Imported = true;
             string jsonSerializePro = JsonConvert.SerializeObject(imports);
-            File.WriteAllText(sb_FilePath.Text.Replace(".xml", ".json"), jsonSerializePro);
+            File.WriteAllText(Path.ChangeExtension(sb_FilePath.Text, ".json"), jsonSerializePro);
             setDatasource();
         }
 
@@ -448,7 +450,7 @@ namespace BelteTix.Import
             // saved JSON copy. The removed rows return only by importing the XML again.
             imports = imports.Where(p => BelteTixMain.hotelList.Any(s => s.TaxNo == p.TaxNo)).ToList();
             string jsonSerializePro = JsonConvert.SerializeObject(imports);
-            File.WriteAllText(sb_FilePath.Text.Replace(".xml", ".json"), jsonSerializePro);
+            File.WriteAllText(Path.ChangeExtension(sb_FilePath.Text, ".json"), jsonSerializePro);
             setDatasource();
         }
 
@@ -512,7 +514,7 @@ namespace BelteTix.Import
                 if (dr != DialogResult.Yes) return;
                 selected.Remark = textEdit1.Text;
                 string jsonSerializePro = JsonConvert.SerializeObject(imports);
-                File.WriteAllText(sb_FilePath.Text.Replace(".xml", ".json"), jsonSerializePro);
+                File.WriteAllText(Path.ChangeExtension(sb_FilePath.Text, ".json"), jsonSerializePro);
                 setDatasource();
                 textEdit1.Text = "";
                 popupContainerControl1.Hide();

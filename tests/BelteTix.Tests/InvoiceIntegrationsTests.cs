@@ -16,9 +16,9 @@ namespace BelteTix.Tests
     /// (an invoice closed against the stay it is for).</summary>
     public class InvoiceIntegrationsTests
     {
-        static string InvoiceFile(string voucher, string taxNo, string amount)
+        static string InvoiceFile(string voucher, string taxNo, string amount, string name = "invoices.xml")
         {
-            var path = Path.Combine(TestSession.Folder, "invoices.xml");
+            var path = Path.Combine(TestSession.Folder, name);
             File.WriteAllText(path,
                 "<ElementList xmlns:cbc=\"urn:cbc\" xmlns:cac=\"urn:cac\"><Invoice>" +
                 "<cbc:ID>INV2025000017</cbc:ID><cbc:IssueDate>2025-06-20</cbc:IssueDate><cbc:InvoiceTypeCode>SATIS</cbc:InvoiceTypeCode>" +
@@ -74,6 +74,20 @@ namespace BelteTix.Tests
                 var saved = JsonConvert.DeserializeObject<List<ImportInvoiceDto>>(File.ReadAllText(file.Replace(".xml", ".json")));
                 Assert.True(saved.Single().Imported);
             }
+        }
+
+        [Fact]
+        public void An_invoice_file_with_an_upper_case_extension_keeps_its_invoices_beside_the_json_copy()
+        {
+            TestSession.Start();
+            var file = InvoiceFile("V-1001", "1234567890", "500", "INVOICES.XML");
+            using (var screen = Open(file))
+            {
+                TestSession.Find<SimpleButton>(screen, "sb_Start").PerformClick();
+                Assert.Single((List<ImportInvoiceDto>)TestSession.Field<GridView>(screen, "gv_Imports").DataSource);
+            }
+            Assert.StartsWith("<ElementList", File.ReadAllText(file));
+            Assert.Equal("INV2025000017", JsonConvert.DeserializeObject<List<ImportInvoiceDto>>(File.ReadAllText(Path.Combine(TestSession.Folder, "INVOICES.json"))).Single().InvoiceNo);
         }
 
         [Fact]
