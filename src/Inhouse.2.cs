@@ -66,6 +66,7 @@ namespace BelteTix
             Microsoft.Win32.RegistryKey RenlatorWeb = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true);
             RenlatorWeb.SetValue("Inhouse_checkEdit1", checkEdit1.Checked ? "1" : "0");
             RenlatorWeb.SetValue("Inhouse_roundCount", this.roundCount.EditValue.ToString());
+            RenlatorWeb.Close();
         }
 
         private void Inhouse_Load(object sender, EventArgs e)
@@ -114,6 +115,7 @@ namespace BelteTix
             // before becoming a bool; a value other than an integer string throws here.
             this.checkEdit1.Checked =Convert.ToBoolean(Convert.ToInt32(myKey.GetValue("Inhouse_checkEdit1")));
             this.roundCount.EditValue = Convert.ToInt32(myKey.GetValue("Inhouse_roundCount"));
+            myKey.Close();
 
             // Only the saved layouts of this form's category that belong to the current user are
             // listed. The same filter is repeated after every save so the list matches what was
@@ -288,9 +290,9 @@ namespace BelteTix
 
                 if (PRS.XmlData != null)
                 {
-                    // The stored XML is turned back into bytes as ASCII, so any non-ASCII
-                    // characters in it become '?' before the grid reads the layout.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(PRS.XmlData);
+                    // The stored XML is turned back into bytes as UTF-8 before the grid reads
+                    // the layout.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(PRS.XmlData);
                     MemoryStream stream = new MemoryStream(byteArray);
 
                     this.InHouseControl.RestoreLayoutFromStream(stream);
