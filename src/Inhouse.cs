@@ -311,11 +311,13 @@ namespace BelteTix
 
                 // Opening goes through the shell, so the program registered for the extension
                 // decides what starts; a missing association ends in the catch below.
-                System.Diagnostics.Process proc = new System.Diagnostics.Process();
-                proc.StartInfo.FileName = tempFile;
-                proc.StartInfo.Verb = "Open";
-                proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-                proc.Start();
+                using (System.Diagnostics.Process proc = new System.Diagnostics.Process())
+                {
+                    proc.StartInfo.FileName = tempFile;
+                    proc.StartInfo.Verb = "Open";
+                    proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                    proc.Start();
+                }
 
             }
             catch (Exception ex)
