@@ -239,9 +239,8 @@ namespace BelteTix.Integrations
 
 
 
-            // The config found above is not passed on. CreateProvider reads config.AppName, so a
-            // null argument throws NullReferenceException before any connector is built.
-            var provider = CreateProvider(null);
+            // The config found above chooses the connector through its AppName.
+            var provider = CreateProvider(integrationConfig);
             notification = provider.AddPackage(intPacket);
 
             return notification;
