@@ -230,9 +230,9 @@ namespace BelteTix
                     {
                         // Accommodation-only amount: the extras are taken off the full amount.
                         // Example: local 1000, ExtraLocalAmount 150 and HotelExtraLocalAmount 50
-                        // give 800. The currency side takes off only ExtraAmount.
+                        // give 800. The currency side takes off ExtraAmount and HotelExtraAmount.
                         tamt = fatutaIdleri.Sum(p => Convert.ToDouble(this.GetLocalAmount(p)) - (p.ExtraLocalAmount + p.HotelExtraLocalAmount));
-                        camt = fatutaIdleri.Sum(p => Convert.ToDouble(this.GetAmount(p)) - (p.ExtraAmount));
+                        camt = fatutaIdleri.Sum(p => Convert.ToDouble(this.GetAmount(p)) - (p.ExtraAmount + p.HotelExtraAmount));
                     }
 
                     if (matchType == 3)
