@@ -327,10 +327,10 @@ namespace BelteTix
                                     handlisu.Type = (byte)1;
                                     handlisu.BuySale = BuySale;
                                     handlisu.Remark = RemarktextEdit1.Text ?? "";
-                                    // The handling return is written with ReturnType 0, while the
-                                    // handling lines it was summed from are selected by ReturnType
-                                    // 4.
-                                    handlisu.ReturnType = (byte)0;
+                                    // The handling return is written with ReturnType 4, the same
+                                    // ReturnType the handling lines it was summed from are
+                                    // selected by.
+                                    handlisu.ReturnType = (byte)4;
                                     handlisu.CurrAmount = (double)(handlikur - aihk) * -1;
                                     handlisu.LocalAmount = (double)(handlikur2 - aihk2) * -1;
                                     if (handlisu.CurrAmount == 0)
@@ -529,9 +529,9 @@ namespace BelteTix
                                 }
                                 #region IslemKategorisi 1  transfer operasyon faturalandırması için
                                 List<InvoiceMatch> imtinr = iml2.Where(p => p.InvoiceControlId == i.RecId && p.Type == 0).ToList();
-                                // Type 1 lines are taken here without checking ReturnType, so
-                                // every return for the record reduces the accommodation remainder.
-                                List<InvoiceMatch> imtir = iml2.Where(p => p.InvoiceControlId == i.RecId && p.Type == 1).ToList();
+                                // Only type 1 lines with ReturnType 0 are taken here, so only
+                                // accommodation returns reduce the accommodation remainder.
+                                List<InvoiceMatch> imtir = iml2.Where(p => p.InvoiceControlId == i.RecId && p.Type == 1 && p.ReturnType == 0).ToList();
                                 List<InvoiceMatch> iabl = iml2.Where(p => p.InvoiceControlId == i.RecId && p.Type == 2).ToList();
                                 List<InvoiceMatch> iac = iml2.Where(p => p.InvoiceControlId == i.RecId && p.Type == 3).ToList();
                                 List<InvoiceMatch> iat = iml2.Where(p => p.InvoiceControlId == i.RecId && p.Type == 4).ToList();
@@ -605,6 +605,7 @@ namespace BelteTix
                                         {
                                             esc = new InvoiceMatch();
                                             esc.Type = (byte)0;
+                                            des = i.AccomAmount;
                                             // In remainder mode the amount becomes price minus
                                             // everything already booked. If that goes below zero,
                                             // the line turns into a type 1 return with ReturnType
@@ -616,8 +617,8 @@ namespace BelteTix
                                                 if (imtinr.Count > 0)
                                                 {
                                                     // Without any booked type 0 lines, des keeps the
-                                                    // amount-plus-discount value from above, even in
-                                                    // remainder mode.
+                                                    // plain accommodation amount, even in remainder
+                                                    // mode.
                                                     des = i.AccomAmount - imtinr.Sum(c => c.CurrAmount).GetValueOrDefault() - imtir.Sum(r => r.CurrAmount).GetValueOrDefault();
                                                     dim = i.AccomLocalAmount - imtinr.Sum(c => c.LocalAmount).GetValueOrDefault() - imtir.Sum(r => r.LocalAmount).GetValueOrDefault();
 
@@ -710,7 +711,7 @@ namespace BelteTix
                                                 {
                                                     esc = new InvoiceMatch();
                                                     esc.Type = (byte)2;
-                                                    if (KalancheckEdit2.Checked)
+                                                    if (KalancheckEdit2.Checked && iabl.Count > 0)
                                                     {
                                                         if (iabl.Count > 0)
                                                         {
@@ -754,7 +755,7 @@ namespace BelteTix
                                                 {
                                                     esc = new InvoiceMatch();
                                                     esc.Type = (byte)2;
-                                                    if (KalancheckEdit2.Checked)
+                                                    if (KalancheckEdit2.Checked && iabl.Count > 0)
                                                     {
                                                         if (iabl.Count > 0)
                                                         {
