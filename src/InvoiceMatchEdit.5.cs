@@ -116,9 +116,9 @@ namespace BelteTix
 
         private void gridView1_InvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
         {
-            // DisplayError keeps the grid's own error display while a message box also reports the
+            // NoAction suppresses the grid's own error dialog, so only the message box reports the
             // text.
-            e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError;
+            e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction;
             DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, e.ErrorText), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -128,9 +128,8 @@ namespace BelteTix
             {
                 DateTime BirKaydedilecek = Convert.ToDateTime(FatdateEdit1.EditValue);
                 // Any date on or before the lock date brings up a warning; the value in
-                // FatdateEdit1 itself is not changed here. A null edit value becomes
-                // DateTime.MinValue and also triggers the warning.
-                if (BirKaydedilecek <= BelteTixMain.RenlatorParamater.AccountingBlockDate)
+                // FatdateEdit1 itself is not changed here. A null edit value gives no warning.
+                if (FatdateEdit1.EditValue != null && BirKaydedilecek <= BelteTixMain.RenlatorParamater.AccountingBlockDate)
                 {
                     BirKaydedilecek = Convert.ToDateTime(BelteTixMain.RenlatorParamater.AccountingBlockDate);
                     DevExpress.XtraEditors.XtraMessageBox.Show(BirKaydedilecek.ToString("dd.MM.yyyy") + BelteTixMain.kelimeKontrol(this.Name, " tarihinden önceye fatura giremezsiniz"));
