@@ -42,7 +42,7 @@ namespace BelteTix
             radioGroup3.Properties.Items.Clear();
             radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem { Description = BelteTixMain.kelimeKontrol(this.Name, "Tümüne uygulansın"), Value = (byte)0 });
             radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Yetişkinlere uygulansın"), Value =(byte) 1 });
-            radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Çocuklara uygulansın"), Value = (byte)1 });
+            radioGroup3.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem { Description = BelteTixMain.kelimeKontrol(this.Name, "Sadece Çocuklara uygulansın"), Value = (byte)2 });
            
             // listAge collects every operator id that should stay in PacketOperatorLists. It is
             // filled from checked markets, operators and operator groups, and excluded operators
@@ -90,11 +90,11 @@ namespace BelteTix
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Satış bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (dtCheckEnd.DateTime < dtCheckBeg.DateTime)
+                else if (dtCheckEnd.Text != "" && dtCheckEnd.DateTime < dtCheckBeg.DateTime)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Giriş bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (dtStyEnd.DateTime < dtStyBeg.DateTime)
+                else if (dtStyEnd.Text != "" && dtStyEnd.DateTime < dtStyBeg.DateTime)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -145,7 +145,7 @@ namespace BelteTix
 
                         if (ccColName == "Code1")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + CodeCap + " Seçiniz..."));
                                 return;
@@ -153,7 +153,7 @@ namespace BelteTix
                         }
                         if (ccColName == "Code2")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + CodeCap + " Seçiniz..."));
                                 return;
@@ -161,7 +161,7 @@ namespace BelteTix
                         }
                         if (ccColName == "Code3")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + CodeCap + " Seçiniz..."));
                                 return;
@@ -244,6 +244,7 @@ namespace BelteTix
                             pm.State = State.Added;
                             oKb.PacketRoomTypes.Add(pm);
                         }
+                        else if (ov.State == State.Deleted) ov.State = State.None;
                     }
 
 
@@ -289,6 +290,7 @@ namespace BelteTix
                             pm.State = State.Added;
                             oKb.PacketBoardCosts.Add(pm);
                         }
+                        else if (ov.State == State.Deleted) ov.State = State.None;
                     }
 
                     #endregion
@@ -358,6 +360,7 @@ namespace BelteTix
                             pm.State = State.Added;
                             oKb.PacketMarkets.Add(pm);
                         }
+                        else if (oitem.State == State.Deleted) oitem.State = State.None;
 
                         // A checked market brings in every operator of that market from
                         // BelteTixMain.operatorList. Each one is kept in listAge and gets a
@@ -439,6 +442,7 @@ namespace BelteTix
                             pm.State = State.Added;
                             oKb.PacketOperators.Add(pm);
                         }
+                        else if (oitem.State == State.Deleted) oitem.State = State.None;
 
                         // A chosen operator needs both a PacketOperators row and a
                         // PacketOperatorLists row. The second is looked up by OperatorId only.
@@ -510,6 +514,7 @@ namespace BelteTix
                             pm.State = State.Added;
                             oKb.PacketOperatorGroups.Add(pm);
                         }
+                        else if (oitem.State == State.Deleted) oitem.State = State.None;
 
                         // Same expansion as for markets: every operator in a checked group is kept
                         // in listAge and gets a PacketOperatorLists row.
@@ -545,7 +550,7 @@ namespace BelteTix
                         {
                             chos.Add(oSira.RecId);
                             if (listAge.Contains(oSira.RecId))
-                                listAge.Remove(oSira.RecId);
+                                listAge.RemoveAll(x => x == oSira.RecId);
                             if (!oKb.PackettOperatorDifs.Any(r => r.OperatorId == oSira.RecId))
                             {
                                 BelteTix.Data.PackettOperatorDif itm = new BelteTix.Data.PackettOperatorDif();
@@ -564,6 +569,7 @@ namespace BelteTix
                         {
                             oItem.State = State.Deleted;
                         }
+                        else if (oItem.State == State.Deleted) oItem.State = State.None;
                     }
                     // Operator list rows not reached this run by any checked market, operator or
                     // group, or reached only by an excluded one, are marked Deleted.
@@ -573,6 +579,7 @@ namespace BelteTix
                         {
                             oItem.State = State.Deleted;
                         }
+                        else if (oItem.State == State.Deleted) oItem.State = State.None;
                     }
 
                     foreach (PacketOperatorList oItem in oKb.PacketOperatorLists.ToList<PacketOperatorList>())
@@ -641,6 +648,7 @@ namespace BelteTix
                         }  
                         else
                         {
+                            oKb.PropertyChanged += new PropertyChangedEventHandler(oKb_PropertyChanged);
                             return;
                         }
                     }
@@ -657,6 +665,7 @@ namespace BelteTix
                     if (oRetA.ErrorType != 0)
                     {
                         this.Cursor = Cursors.Default;
+                        oKb.PropertyChanged += new PropertyChangedEventHandler(oKb_PropertyChanged);
 
                         DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, oRetA.Message));
                     }
