@@ -51,7 +51,7 @@ namespace BelteTix
                 {
                     if (result.Contains(liste1[i]))
                     {
-                        result.Remove(liste1[i]);
+                        result.RemoveAll(r => r == liste1[i]);
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace BelteTix
             {
                 gridView9.SetRowCellValue(row[i], "Check", true);
             }
-            gridControl9.RefreshDataSource();
+            gridControl16.RefreshDataSource();
         }
 
         private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
