@@ -69,7 +69,7 @@ namespace BelteTix
                         process.StartInfo.FileName = ngenStr;
 
                         string assemblyPath = Application.StartupPath;
-                        process.StartInfo.Arguments = "install \"" + assemblyPath + "\\beltetix.exe ";
+                        process.StartInfo.Arguments = "install \"" + assemblyPath + "\\beltetix.exe\"";
                         process.StartInfo.UseShellExecute = false;
                         process.StartInfo.CreateNoWindow = true;
                         process.StartInfo.RedirectStandardOutput = true;
