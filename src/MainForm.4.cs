@@ -94,21 +94,27 @@ namespace BelteTix
                 #region Registry  ayaklandırılması
                 // CreateSubKey opens the key if it already exists, so the OpenSubKey calls after
                 // it find both this key and its parent.
-                Registry.CurrentUser.CreateSubKey(@"Software\BelteTix\DbSettings");
+                using (RegistryKey dbSettingsKey = Registry.CurrentUser.CreateSubKey(@"Software\BelteTix\DbSettings"))
+                {
                 // Defaults are written only when the key has no values at all. A key holding some
                 // values is not completed. A missing value makes GetValue(...).ToString() below
                 // throw, which reaches the outer catch and exits.
-                if (Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\DbSettings", true).GetValueNames().Length == 0)
+                if (dbSettingsKey.GetValueNames().Length == 0)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\DbSettings", true).SetValue("Protokol", "Http");
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\DbSettings", true).SetValue("ServiceUrl", @"http://localhost/BelteTixService");
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\DbSettings", true).SetValue("ServicePort", "80");
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\DbSettings", true).SetValue("WindowsUser", "");
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\DbSettings", true).SetValue("WindowsPassword", "");
+                    dbSettingsKey.SetValue("Protokol", "Http");
+                    dbSettingsKey.SetValue("ServiceUrl", @"http://localhost/BelteTixService");
+                    dbSettingsKey.SetValue("ServicePort", "80");
+                    dbSettingsKey.SetValue("WindowsUser", "");
+                    dbSettingsKey.SetValue("WindowsPassword", "");
                 }
-                string[] strKeys = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+                }
+                string[] strKeys;
+                using (RegistryKey rootKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+                {
+                strKeys = rootKey.GetValueNames();
                 if (!strKeys.Contains("LastUser"))
-                    Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue("LastUser", "");
+                    rootKey.SetValue("LastUser", "");
+                }
                 #endregion
 
 
@@ -116,10 +122,13 @@ namespace BelteTix
                 LoadModules();
 
                 // Ayarlardan serviceurl serviceport service
-                BelteTixMain.serviceProtokol = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\DbSettings").GetValue("Protokol").ToString().Trim();
-                BelteTixMain.serviceUrl = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\DbSettings").GetValue("ServiceUrl").ToString().Trim();
-                BelteTixMain.serviceWindowsUserName = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\DbSettings").GetValue("WindowsUser").ToString().Trim();
-                BelteTixMain.serviceWindowsPassword = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\DbSettings").GetValue("WindowsPassword").ToString().Trim();
+                using (RegistryKey readKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\DbSettings"))
+                {
+                BelteTixMain.serviceProtokol = readKey.GetValue("Protokol").ToString().Trim();
+                BelteTixMain.serviceUrl = readKey.GetValue("ServiceUrl").ToString().Trim();
+                BelteTixMain.serviceWindowsUserName = readKey.GetValue("WindowsUser").ToString().Trim();
+                BelteTixMain.serviceWindowsPassword = readKey.GetValue("WindowsPassword").ToString().Trim();
+                }
 
                 DataSet ds = new DataSet("SettingsSet");
 
@@ -176,12 +185,15 @@ namespace BelteTix
                 // Uses the key names captured before LastUser was written; LastSetting is
                 // unaffected by that write.
                 if (!strKeys.Contains("LastSetting"))
-                    Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue("LastSetting", "0");
+                    using (RegistryKey settingKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+                        settingKey.SetValue("LastSetting", "0");
 
                 // Convert.ToInt32 throws on a non-numeric value, which ends in the outer catch and
                 // exits. An index past the last row falls back to 0; for example, LastSetting "3"
                 // with 2 rows gives row 0.
-                int dbIndex = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue("LastSetting").ToString().Trim());
+                int dbIndex;
+                using (RegistryKey settingKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+                    dbIndex = Convert.ToInt32(settingKey.GetValue("LastSetting").ToString().Trim());
                 if (BelteTixMain.tblSetings.Rows.Count < (dbIndex + 1))
                     dbIndex = 0;
 
