@@ -274,6 +274,8 @@ namespace BelteTix
             {
             }
            
+            try
+            {
             BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
             BelteTixMain.tourTypeList = BelteTixMain.rClient.GetTourTypelist();
             
@@ -319,7 +321,13 @@ namespace BelteTix
             BelteTixMain.VehicleCompanyList = BelteTixMain.rClient.GetVehicleCompanylist();
             BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
             BelteTixMain.TourExtraList = BelteTixMain.rClient.GetTourExtraList();
-            BelteTixMain.flightRegions = BelteTixMain.regionList;
+            // A login call keeps the user loaded at login. A manual refresh reloads the user from
+            // the server by code before the region and operator filters below use it.
+            if (!loginmi)
+            {
+                BelteTixMain.bizimUser = BelteTixMain.rClient.getUserByCode(BelteTixMain.bizimUser.UserCode);
+            }
+            BelteTixMain.flightRegions = BelteTixMain.regionList.ToList();
             if (BelteTixMain.bizimUser.RegionRight == false)
             {
                 // With restricted region rights, whether the user has any region rights decides
@@ -397,13 +405,6 @@ namespace BelteTix
             // Only routes with RouteType 0 are kept.
             BelteTixMain.RoutePlanningList = BelteTixMain.rClient.GetRoutePlanningList().Where(p => p.RouteType == 0).ToList();
 
-            // A login call keeps the user loaded at login. A manual refresh reloads the user from
-            // the server by code, after the region and operator filters above have already used
-            // the earlier user record.
-            if (!loginmi)
-            {
-                BelteTixMain.bizimUser = BelteTixMain.rClient.getUserByCode(BelteTixMain.bizimUser.UserCode);
-            }
             BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
             BelteTixMain.DefaultRemarkList = BelteTixMain.rClient.GetDefaultRemarkList();
             
@@ -622,8 +623,12 @@ namespace BelteTix
                         Remark = BelteTixMain.kelimeKontrol("","Muhasebe Onaylı") 
                     }
                 };
-            // The wait form is closed even when it was already open before this method started.
-            BelteTixMain.Splash.CloseWaitForm();
+            }
+            finally
+            {
+                // The wait form is closed even when it was already open before this method started.
+                BelteTixMain.Splash.CloseWaitForm();
+            }
         }
         #endregion
 
