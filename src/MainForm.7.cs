@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -114,8 +115,8 @@ namespace BelteTix
                                         bool Control = false;
                                         string tcmbUrl = System.Configuration.ConfigurationManager.AppSettings["ExchangeRateBulletinAddress"];
                                         // The bulletin used for a day is the one from the day
-                                        // before. Each failed load, whatever the cause, moves one
-                                        // more day back. The loop ends only when a load succeeds.
+                                        // before. Each load that finds no bulletin moves one more
+                                        // day back. Any other network failure ends the loop.
                                         DateTime tarih = Date.AddDays(-1);
                                         string yol;
                                         do
@@ -130,6 +131,12 @@ namespace BelteTix
                                                 doc.Load(yol);  
                                                 Control = true;
                                             } 
+                                            catch (WebException webEx)
+                                            {
+                                                HttpWebResponse yanit = webEx.Response as HttpWebResponse;
+                                                if (yanit == null || yanit.StatusCode != HttpStatusCode.NotFound) throw;
+                                                tarih = tarih.AddDays(-1);
+                                            }
                                             catch (Exception)
                                             {
                                                 tarih = tarih.AddDays(-1);
@@ -139,10 +146,12 @@ namespace BelteTix
                                         // The document is read again through a reader with DTD
                                         // processing ignored. The load above only finds a date
                                         // that exists.
-                                        XmlTextReader Okuyucu = new XmlTextReader(yol);
-                                        Okuyucu.DtdProcessing = DtdProcessing.Ignore;
                                         XmlDocument Xml_Doc = new XmlDocument();
-                                        Xml_Doc.Load(Okuyucu);
+                                        using (XmlTextReader Okuyucu = new XmlTextReader(yol))
+                                        {
+                                            Okuyucu.DtdProcessing = DtdProcessing.Ignore;
+                                            Xml_Doc.Load(Okuyucu);
+                                        }
                                         XmlNode Tarih_Bilgisi = Xml_Doc.SelectSingleNode("/Tarih_Date/@Tarih");
                                         // These lists are read in parallel by one index. Every
                                         // Currency element must carry each of these children, or
@@ -365,15 +374,14 @@ namespace BelteTix
                         {
                             if (OCurr.ManualUpdate == true)
                             {
-                                // Date is seven days before today here, because the loop above
-                                // stepped it back once per day. The search therefore covers 8 to
-                                // 14 days before today, nearest first. The first stored row with a
+                                // The search covers 1 to 7 days before today, nearest first.
+                                // The first stored row with a
                                 // nonzero Buying is copied onto every row of that currency,
                                 // whatever the row's own date.
                                 for (int i = -1; i >= -7; i--)
                                 {
                                     //// Manuel kur girişi yapılan dövizlere önce 1 gün öncesi sonra 2 gün öncesi vs değerlerini ekle
-                                    DateTime prevDt = Date.AddDays(i);
+                                    DateTime prevDt = DateTime.Today.AddDays(i);
                                     var kur = KurTablosu.Where(p => p.CurrId == OCurr.RecId && p.ExchangeDate == prevDt).FirstOrDefault();
                                     if (kur != null && (kur.Buying ?? 0) != 0)
                                     {

@@ -233,6 +233,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_login_gives_a_currency_rated_by_hand_its_latest_rate_of_the_week_before()
+        {
+            var bulletins = new[] { Bulletin(DateTime.Today.AddDays(-1), 32.25, 35.1), Bulletin(DateTime.Today.AddDays(-8), 31.9, 34.7) };
+            int bank = 0, gbp = 0;
+            var main = MainFormTests.Open(() =>
+            {
+                bank = FollowScreensTests.StoreBankAndEuro();
+                BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "GBP", ManualUpdate = true });
+                gbp = BelteTixMain.rClient.GetCurrencylist().Single(c => c.CurencyCode == "GBP").RecId;
+                BelteTixMain.rClient.UpdateExchangeRate(new List<ExchangeRate> { new ExchangeRate { BankId = bank, CurrId = gbp, ExchangeDate = DateTime.Today.AddDays(-3), Buying = 41.5, Selling = 41.6, State = State.Added } });
+            });
+            try
+            {
+                TestSession.Pump(() => BelteTixMain.rClient.GetExchangeRatebyBank(bank, DateTime.Today).Count > 0);
+                Assert.Equal(41.5, BelteTixMain.rClient.GetExchangeRatebyBank(bank, DateTime.Today).Single(r => r.CurrId == gbp).Buying.Value);
+            }
+            finally
+            {
+                Dialogs.Answer(DialogResult.Yes, main.Close);
+                foreach (var file in bulletins) System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void A_currencys_rate_is_the_latest_stored_up_to_the_day_asked()
         {
             TestSession.Start();
