@@ -204,6 +204,11 @@ namespace BelteTix
                 return false;
             }
 
+            if (this.InvokeRequired)
+            {
+                return (bool)this.Invoke(new Func<bool>(do_Set_SpecialReportMenu));
+            }
+
             ribbonPage_SpecialReport.Visible = true;
             // Clearing first keeps a rebuild from stacking duplicate groups.
             this.ribbonPage_SpecialReport.Groups.Clear();
@@ -422,15 +427,20 @@ namespace BelteTix
                     }
                 }
 
+                int acikFormSayisi = Application.OpenForms.Count;
                 int rBtn = 0;
                 for (int i = 0; i < Application.OpenForms.Count; i++)
                 {
                     // Closing a form removes it from OpenForms, so the index stays on the same
-                    // slot and moves on only to step past this form.
+                    // slot and moves on only to step past this form or a form that stayed open.
                     Form f = Application.OpenForms[rBtn];
                     if (f != this)
                     {
                         f.Close();
+                        if (rBtn < Application.OpenForms.Count && Application.OpenForms[rBtn] == f)
+                        {
+                            rBtn = rBtn + 1;
+                        }
                     }
                     else
                     {
@@ -447,11 +457,20 @@ namespace BelteTix
                     if (f != this)
                     {
                         f.Close();
+                        if (rBtn < Application.OpenForms.Count && Application.OpenForms[rBtn] == f)
+                        {
+                            rBtn = rBtn + 1;
+                        }
                     }
                     else
                     {
                         rBtn = rBtn + 1;
                     }
+                }
+
+                if (Application.OpenForms.Count >= acikFormSayisi)
+                {
+                    sayac = true;
                 }
             } while (sayac != true);
         }
@@ -491,7 +510,7 @@ namespace BelteTix
         private void alertControl1_AlertClick(object sender, DevExpress.XtraBars.Alerter.AlertClickEventArgs e)
         {
             // The detail form opens only when the last poll found at least one guest.
-            if (LostGuestList.Count > 0)
+            if (LostGuestList != null && LostGuestList.Count > 0)
             {
                 CalcDetailEdit f = new CalcDetailEdit();
                 f.Show(LostGuestList, false);
@@ -520,7 +539,7 @@ namespace BelteTix
                     info.Image = Properties.Resources.alert;
                     alertControl1.Show(this, info);
 
-                    if (File.Exists(@"C:\windows\media\ding.wav"))
+                    if (File.Exists(@"C:\windows\media\tada.wav"))
                     {
                         SoundPlayer sPlayer = new SoundPlayer();
                         string filePath = @"C:\windows\media\tada.wav";
@@ -677,8 +696,8 @@ namespace BelteTix
         {
             refreshDefaults(true);
            
-                // Builds the custom-reports menu on a thread-pool thread, so the rest of Shown
-                // does not wait for the file checks and the XML read.
+                // Starts the custom-reports menu on a thread-pool thread, which hands the ribbon
+                // changes back to the UI thread, so the rest of Shown does not wait for them.
                 Task tTask = SpecialReportMenuTask();
                 tTask.ContinueWith((x) =>
                 {
