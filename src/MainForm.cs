@@ -444,10 +444,12 @@ namespace BelteTix
             InitSkinGallery();
             // CreateSubKey opens the key if it already exists, so this is harmless on later runs.
             // It guarantees that the OpenSubKey calls below find the key and do not return null.
-            Registry.CurrentUser.CreateSubKey(@"Software\BelteTix");
+            using (Registry.CurrentUser.CreateSubKey(@"Software\BelteTix")) { }
             // This is a snapshot of the value names taken once. Both checks below test this array,
             // not the live key.
-            string[] keys = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+            string[] keys;
+            using (RegistryKey readKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+                keys = readKey.GetValueNames();
             // The value is only written when missing, so a skin the user chose earlier survives
             // restarts.
             if (!keys.Contains("SkinName"))
@@ -455,7 +457,8 @@ namespace BelteTix
                 // The key is reopened with writable set to true because a key from plain
                 // OpenSubKey is read-only and SetValue would throw. At this point SkinName has not
                 // been changed yet, so the library's default skin is what gets stored.
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue("SkinName", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
+                using (RegistryKey writeKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+                    writeKey.SetValue("SkinName", DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName);
             }
             // LogoType follows the same rule as SkinName: it is seeded once and left alone after
             // that.
@@ -463,7 +466,8 @@ namespace BelteTix
             {
                 // The value is stored as the string "0", not as a DWORD, so any reader must treat
                 // it as text and parse it if a number is needed.
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue("LogoType", "0");
+                using (RegistryKey writeKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+                    writeKey.SetValue("LogoType", "0");
             }
             // UserLookAndFeel.Default is shared by every control that has no look-and-feel of its
             // own, so the settings below apply to all open and future forms.
@@ -478,7 +482,8 @@ namespace BelteTix
             // The SkinName value is always present here because the check above writes it when it
             // is missing. Trim drops any surrounding whitespace in a value that was edited by
             // hand, so the name can match a skin.
-            look.SkinName = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue("SkinName").ToString().Trim();
+            using (RegistryKey skinKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+                look.SkinName = skinKey.GetValue("SkinName").ToString().Trim();
         }
         /// <summary>
         /// This is a plain read/write wrapper over mesajsizcik, with no checks and no side effects.
