@@ -120,7 +120,7 @@ namespace BelteTix
             {
                 BuyPacketInfo item = (BuyPacketInfo)gridView3.GetFocusedRow();
 
-                if (item != null)
+                if (item != null && !bgWorker.IsBusy)
                 {
                     // The reservation check comes before any deletion. If the packet is in use,
                     // neither it nor its inner packets are touched.
@@ -145,7 +145,13 @@ namespace BelteTix
                                 BelteTixMain.Splash.ShowWaitForm();
                             }
                             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
-                            bgWorker.RunWorkerAsync();
+                            // The bar's maximum equals the inner packet count, and each reported step adds 1. For
+                            // example, 4 inner packets give 4 steps to a full bar.
+                            BelteTixMain.oProgressBar.Maximum = packets.Count;
+                            BelteTixMain.oProgressBar.Step = 1;
+                            // The main packet is deleted when the worker completes.
+                            bgWorker.RunWorkerAsync(item.RecId);
+                            return;
                         }
 
                         // On success the list is reloaded. On an error the server message is
@@ -167,12 +173,6 @@ namespace BelteTix
 
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Control.CheckForIllegalCrossThreadCalls = false;
-            // The bar's maximum equals the inner packet count, and each reported step adds 1. For
-            // example, 4 inner packets give 4 steps to a full bar.
-            int MaxCount = packets.Count;
-            BelteTixMain.oProgressBar.Maximum = MaxCount;
-            BelteTixMain.oProgressBar.Step = 1;
             // The list is cleared at the start of each run, so the final report lists only this
             // run's failures.
             messages.Clear();
@@ -185,6 +185,7 @@ namespace BelteTix
 
                 bgWorker.ReportProgress(i + 1);
             }
+            e.Result = e.Argument;
         }
 
         private void bgWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -199,13 +200,29 @@ namespace BelteTix
             {
                 BelteTixMain.Splash.CloseWaitForm();
             }
-            // The message is shown only when at least one inner packet failed. Ids are joined with
-            // ',' after the text.
+            // A worker error is shown and the main packet is kept. Otherwise the message is shown
+            // only when at least one inner packet failed. Ids are joined with ',' after the text.
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message,
+                                 BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             if (messages.Any())
             {
                 string gelen = messages.ListToString(',');
                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Silinirken hata oldu paket kayıt no:\n" + gelen , false),
                                  BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            returnMessage processSonuc = BelteTixMain.rClient.DeletePacket((int)e.Result);
+            if (processSonuc.ErrorType != ErrorTypes.Normal)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, processSonuc.Message, false),
+                     BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            else
+            {
+                PacketLoad();
             }
         }
 
