@@ -43,8 +43,8 @@ namespace BelteTix.Transport.TransportForms
 
         /// <summary>
         /// Prepares the grid just before the popup opens. A radio group with no choice (-1)
-        /// defaults to flights. Only the flight case is rebuilt here; for hotels and regions the
-        /// grid keeps the list and columns set by the radio group's SelectedIndexChanged handler.
+        /// defaults to flights. The flight case is rebuilt here; for hotels and regions the grid
+        /// is rebuilt by calling the radio group's SelectedIndexChanged handler.
         /// </summary>
         private void popupContainerEditArrFrom_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -66,6 +66,8 @@ namespace BelteTix.Transport.TransportForms
                 radioGroupArrFrom.SelectedIndex = 0;
 
             }
+            else
+                radioGroupArrFrom_SelectedIndexChanged(radioGroupArrFrom, EventArgs.Empty);
         }
 
         /// <summary>
@@ -117,11 +119,13 @@ namespace BelteTix.Transport.TransportForms
                 DepartureInfoBindingSource.DataSource = FlightToList;
                 gridViewArrTo.Columns.ColumnByName("gridColumn2").Visible = false;
                 gridViewArrTo.Columns.ColumnByName("gridColumn3").Visible = true;
-                gridViewArrTo.Columns.ColumnByName("gridColumn5").Visible = true;
+                gridViewArrTo.Columns.ColumnByName("gridColumn4").Visible = true;
                 gridViewArrTo.Columns.ColumnByName("gridColumn5").Visible = false;
                 gridControlArrTo.RefreshDataSource();
                 radioGroupArrTo.SelectedIndex = 0;
             }
+            else
+                radioGroupArrTo_SelectedIndexChanged(radioGroupArrTo, EventArgs.Empty);
         }
 
         /// <summary>
@@ -174,6 +178,8 @@ namespace BelteTix.Transport.TransportForms
                 radioGroupDepFrom.SelectedIndex = 0;
 
             }
+            else
+                radioGroupDepFrom_SelectedIndexChanged(radioGroupDepFrom, EventArgs.Empty);
         }
 
         /// <summary>
@@ -224,6 +230,8 @@ namespace BelteTix.Transport.TransportForms
                 gridControlDepTo.RefreshDataSource();
                 radioGroupDepTo.SelectedIndex = 0;
             }
+            else
+                radioGroupDepTo_SelectedIndexChanged(radioGroupDepTo, EventArgs.Empty);
         }
 
         /// <summary>
@@ -276,6 +284,8 @@ namespace BelteTix.Transport.TransportForms
                 radioGroupUpdateArrFrom.SelectedIndex = 0;
 
             }
+            else
+                radioGroupUpdateArrFrom_SelectedIndexChanged(radioGroupUpdateArrFrom, EventArgs.Empty);
         }
 
         /// <summary>
@@ -316,14 +326,16 @@ namespace BelteTix.Transport.TransportForms
                 radioGroupUpdateArrTo.SelectedIndex = 0;
             if (radioGroupUpdateArrTo.SelectedIndex == 0)
             {
-                ArrivalInfoBindingSource.DataSource = FlightList;
-                gridViewUpdateArrFrom.Columns.ColumnByName("gridColumn34").Visible = false;
-                gridViewUpdateArrFrom.Columns.ColumnByName("gridColumn35").Visible = true;
-                gridViewUpdateArrFrom.Columns.ColumnByName("gridColumn36").Visible = true;
-                gridViewUpdateArrFrom.Columns.ColumnByName("gridColumn37").Visible = false;
-                gridControlUpdateArrFrom.RefreshDataSource();
+                DepartureInfoBindingSource.DataSource = FlightToList;
+                gridViewUpdateArrTo.Columns.ColumnByName("gridColumn29").Visible = false;
+                gridViewUpdateArrTo.Columns.ColumnByName("gridColumn30").Visible = true;
+                gridViewUpdateArrTo.Columns.ColumnByName("gridColumn31").Visible = true;
+                gridViewUpdateArrTo.Columns.ColumnByName("gridColumn32").Visible = false;
+                gridControlUpdateArrTo.RefreshDataSource();
                 radioGroupUpdateArrTo.SelectedIndex = 0;
             }
+            else
+                radioGroupUpdateArrTo_SelectedIndexChanged(radioGroupUpdateArrTo, EventArgs.Empty);
         }
 
         /// <summary>
@@ -375,6 +387,8 @@ namespace BelteTix.Transport.TransportForms
                 radioGroupUpdateDepFrom.SelectedIndex = 0;
 
             }
+            else
+                radioGroupUpdateDepFrom_SelectedIndexChanged(radioGroupUpdateDepFrom, EventArgs.Empty);
         }
 
         /// <summary>
@@ -426,6 +440,8 @@ namespace BelteTix.Transport.TransportForms
                 gridControlUpdateDepTo.RefreshDataSource();
                 radioGroupUpdateDepTo.SelectedIndex = 0;
             }
+            else
+                radioGroupUpdateDepTo_SelectedIndexChanged(radioGroupUpdateDepTo, EventArgs.Empty);
         }
 
         /// <summary>

@@ -123,6 +123,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_drop_off_hotel_picked_after_the_departure_picker_turned_to_regions_is_taken_from_the_hotels()
+        {
+            var d = Setup();
+            using (var screen = Open())
+            {
+                Search(screen, d.Opa, Day, Day);
+                ReportScreen.Field<RadioGroup>(screen, "radioGroupUpdateArrTo").SelectedIndex = 1;
+                ReportScreen.Field<RadioGroup>(screen, "radioGroupUpdateDepTo").SelectedIndex = 2;
+                PickArrivalHotel(screen, d.Sun);
+                Assert.Equal("SUN", ReportScreen.Field<PopupContainerEdit>(screen, "popupContainerEditUpdateArrTo").EditValue);
+                Update(screen);
+            }
+            Assert.All(Guests(d.First), g => Assert.Equal(d.Sun.RecId, g.ArrToHotelId.GetValueOrDefault()));
+        }
+
+        [Fact]
         public void The_found_guests_are_listed_in_the_window_with_their_names_voucher_transfer_types_and_points()
         {
             var d = Setup();
