@@ -64,7 +64,7 @@ namespace BelteTix.Transport.TransportForms
                 gridViewUpdateDepFrom.Columns.ColumnByName("gridColumn25").Visible = false;
                 gridViewUpdateDepFrom.Columns.ColumnByName("gridColumn26").Visible = false;
                 gridViewUpdateDepFrom.Columns.ColumnByName("gridColumn27").Visible = true;
-                gridControlUpdateArrFrom.RefreshDataSource();
+                gridControlUpdateDepFrom.RefreshDataSource();
             }
             if (radioGroupUpdateDepFrom.SelectedIndex == 2)
             {
@@ -515,12 +515,12 @@ namespace BelteTix.Transport.TransportForms
             DialogResult result = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Seçili satırlar silinsin mi?"), 
                 BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.YesNo);
             if (result == DialogResult.No) return;
-            // The grid is not refreshed until after the loop, so the selected handles still point
-            // to the original rows while the list shrinks. Every row with a matching RecId is
+            // The selected handles are resolved to their records before any removal, so the
+            // shrinking list cannot shift them. Every row with a matching RecId is
             // removed, duplicates included.
-            foreach (int selectedRow in selectedRows)
+            List<OnlyTransferChangeCustomer> selectedCustomers = selectedRows.Select(r => (OnlyTransferChangeCustomer)gridView1.GetRow(r)).ToList();
+            foreach (OnlyTransferChangeCustomer customer in selectedCustomers)
             {
-                OnlyTransferChangeCustomer customer = (OnlyTransferChangeCustomer)gridView1.GetRow(selectedRow);
                 if (customer != null)
                 {
                     customerList.RemoveAll(p => p.RecId == customer.RecId);
