@@ -370,7 +370,7 @@ namespace BelteTix
                 {
 
                     var v = rowView.Customer.Age;
-                    if (v != null && !ageChange)
+                    if (v != null && !ageChange && oTransfer.BeginDate.HasValue)
                     {
                         rowView.Customer.BirthDate = BelteTixMain.BirtDateCalc(oTransfer.BeginDate.Value, Convert.ToDouble(v.ToString()));
                         rowView.Customer.CalcAge = 1;
@@ -387,8 +387,8 @@ namespace BelteTix
                     // 2024-05-31 gives 13, and CalcAge = 0 marks the age as derived. 1900-01-01 is
                     // treated as "no birth date" and clears both values.
                     ageChange = true;
-                    var a = rowView.Customer.BirthDate.Value;
-                    if (rowView.Customer.BirthDate.Value != new DateTime(1900, 01, 01))
+                    var a = rowView.Customer.BirthDate.GetValueOrDefault(new DateTime(1900, 01, 01));
+                    if (a != new DateTime(1900, 01, 01))
                     {
                         DateTime bed = oTransfer.BeginDate.Value;
                         var c = rowView.Customer.BirthDate.Value;
@@ -403,6 +403,7 @@ namespace BelteTix
                         rowView.Customer.Age = null;
                         rowView.Customer.BirthDate = null;
                     }
+                    ageChange = false;
                 }
                 // Rows still marked Added stay Added so that saving inserts them. Any other edited
                 // row, together with its customer, becomes Modified.
