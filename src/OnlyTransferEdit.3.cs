@@ -82,7 +82,7 @@ namespace BelteTix {
                 return false;
             }
             // Only fields marked Forced = 1 for this form's table are required. The codes Code1
-            // through Code3 map to the three lookup editors. Any other CodeName is ignored.
+            // through Code3 map to the shown editor of each code. Any other CodeName is ignored.
             var yetkiAyar = BelteTixMain.codeCaptionList.Where(cl => cl.TableName == formName && cl.Forced == 1).ToList();
             string caption = "";
             foreach (CodeCaption kolon in yetkiAyar)
@@ -91,7 +91,7 @@ namespace BelteTix {
                 caption = kolon.Caption;
                 if (kolonism == "Code1")
                 {
-                    if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                    if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + caption + " Seçiniz..."));
                         return false;
@@ -100,7 +100,7 @@ namespace BelteTix {
                 }
                 if (kolonism == "Code2")
                 {
-                    if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                    if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + caption + " Seçiniz..."));
                         return false;
@@ -108,7 +108,7 @@ namespace BelteTix {
                 }
                 if (kolonism == "Code3")
                 {
-                    if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                    if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + caption + " Seçiniz..."));
                         return false;
@@ -331,7 +331,7 @@ namespace BelteTix {
                 gridView4.SetColumnError(colCustomer1, e.ErrorText);
                 e.Valid = false;
             }
-            if ((string.IsNullOrEmpty(cutomer.Customer.FirstName)))
+            if ((string.IsNullOrEmpty(cutomer.Customer.LastName)))
             {
                 e.ErrorText += " Soyad girmediniz ";
                 gridView4.SetColumnError(colCustomer2, e.ErrorText);
