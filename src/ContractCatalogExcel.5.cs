@@ -39,9 +39,7 @@ namespace BelteTix
             Microsoft.Office.Interop.Excel.Workbooks movies; object misValue = System.Reflection.Missing.Value; excel = new Microsoft.Office.Interop.Excel.Application();
             movies = excel.Workbooks; excelworkBook = movies.Add(misValue); excelsheets = excelworkBook.Worksheets; excelsheet = (Microsoft.Office.Interop.Excel.Worksheet)excelsheets.get_Item(1); progressBarControl1.Visible = true; progressBarControl1.Properties.Minimum = 0; progressBarControl1.Properties.Step = 0;
 
-            // Retries the contract query until a call completes without an exception, with no
-            // limit on attempts or on time. If the service keeps failing, the form never gets past
-            // this point.
+            // Any exception is shown and ends the export.
             while (true)
             {
                 try
@@ -51,10 +49,10 @@ namespace BelteTix
                     // writes no hotel sheets.
                     for (int i = 0; i < 3; i++)
                     {
-                        // Appends -1 to the caller's hotel list on every attempt, so the list
-                        // passed to the service grows by one entry per attempt.
-                        hotel.Add(-1);
-                        sql = BelteTixMain.rClient.GetContractExcel(beginDate, endDate, hotel, opList, season, curr, buysale,
+                        // A -1 is added to a copy of the hotel list, so the caller's list is left
+                        // as it is.
+                        var hotelIds = new List<int>(hotel) { -1 };
+                        sql = BelteTixMain.rClient.GetContractExcel(beginDate, endDate, hotelIds, opList, season, curr, buysale,
                             checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1),
                             checkEdit4.Checked ? DateTime.Today : new DateTime(1, 1, 1), RecBegin, RecEnd);
                         if (sql.Count > 0)
@@ -66,7 +64,8 @@ namespace BelteTix
                 }
                 catch (Exception ex)
                 {
-                    continue;
+                    XtraMessageBox.Show(ex.Message);
+                    return;
                 }
             }
 
@@ -162,7 +161,7 @@ namespace BelteTix
                         staytype = item.StayType,
                         SaleDateBegin = Convert.ToDateTime(item.SalesDateBegin),
                         SaleDateEnd = Convert.ToDateTime(item.SalesDateEnd),
-                        day = Convert.ToInt16((item.BeginDate - item.EndDate).Days) + 1,
+                        day = Convert.ToInt16((item.EndDate - item.BeginDate).Days) + 1,
                         Avg = 0,
                         Multiplayer = item.Multiplier ?? 0,
                         Quata = item.Quota,
@@ -883,7 +882,7 @@ namespace BelteTix
                     }
                     excelRow++;
 
-                    // Retries until the call completes without an exception, with no limit. A
+                    // An exception is shown and the packets are skipped for this hotel. A
                     // non-empty result is tagged with this hotel's name and added to packets. An
                     // empty result is accepted without another attempt.
                     while (true)
@@ -909,7 +908,8 @@ namespace BelteTix
                         }
                         catch (Exception ex)
                         {
-                            continue;
+                            XtraMessageBox.Show(ex.Message);
+                            break;
                         }
                     }
 
@@ -1034,9 +1034,7 @@ namespace BelteTix
                                     myArray[PacketExcel, dc] = 0;
                                 }
                                 dc++;
-                                // A null PayDate turns into DateTime's minimum date, because
-                                // Convert.ToDateTime(null) returns that.
-                                myArray[PacketExcel, dc] = Convert.ToDateTime(packetData.PayDate).ToShortDateString();
+                                myArray[PacketExcel, dc] = nullDate(packetData.PayDate);
                                 dc++;
                                 myArray[PacketExcel, dc] = packetData.PayPercent > 0 ? packetData.PayPercent / 100 : 0;
                                 dc++;
@@ -1077,7 +1075,7 @@ namespace BelteTix
                                     myArray[PacketExcel, dc] = 0;
                                 }
                                 dc++;
-                                myArray[PacketExcel, dc] = Convert.ToDateTime(packetData.PayDate).ToShortDateString();
+                                myArray[PacketExcel, dc] = nullDate(packetData.PayDate);
                                 dc++;
                                 myArray[PacketExcel, dc] = packetData.PayPercent > 0 ? packetData.PayPercent / 100 : 0;
                                 dc++;
