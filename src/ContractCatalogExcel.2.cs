@@ -326,9 +326,9 @@ namespace BelteTix
             }
             List<BelteTix.Framework.returnMessage> gelen = new List<BelteTix.Framework.returnMessage>();
             // Retry pattern used throughout: the for loop makes up to three calls while the result
-            // is empty, and an exception restarts the whole attempt through continue. Repeated
-            // exceptions therefore keep it looping with no upper bound, while three empty results
-            // just fall through to break with an empty list.
+            // is empty, and three empty results just fall through to break with an empty list. An
+            // exception is shown; here it ends the export, and for a hotel's rows or packets it
+            // leaves them empty.
             while (true)
             {
                 try
@@ -346,7 +346,7 @@ namespace BelteTix
                     }
 
                 }
-                catch { continue; }
+                catch (Exception ex) { XtraMessageBox.Show(ex.Message); return; }
                 break;
             }
 
@@ -440,7 +440,7 @@ namespace BelteTix
                                 }
 
                             }
-                            catch { continue; }
+                            catch (Exception ex) { XtraMessageBox.Show(ex.Message); break; }
                             break;
                         }
 
@@ -472,7 +472,7 @@ namespace BelteTix
                             }
 
                         }
-                        catch { continue; }
+                        catch (Exception ex) { XtraMessageBox.Show(ex.Message); break; }
                         break;
                     }
                     toplam = this.liste.GroupBy(cl => new { Remark = cl.Remark }).Select(g => new { g.Key.Remark }).ToList().Count();
@@ -518,7 +518,7 @@ namespace BelteTix
                             if (Action.Count > 0) break;
                         }
                     }
-                    catch { continue; }
+                    catch (Exception ex) { XtraMessageBox.Show(ex.Message); break; }
                     break;
 
                 }
