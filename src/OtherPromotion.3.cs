@@ -64,11 +64,11 @@ namespace BelteTix
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Pansiyon Seçimi yapılmadı"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (this.dtCheckEnd.DateTime < this.dtCheckBeg.DateTime)
+                else if (this.dtCheckEnd.Text != "" && this.dtCheckEnd.DateTime < this.dtCheckBeg.DateTime)
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Giriş bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (this.dtStyEnd.DateTime < this.dtStyBeg.DateTime)
+                else if (this.dtStyEnd.Text != "" && this.dtStyEnd.DateTime < this.dtStyBeg.DateTime)
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama bitiş tarihi başlangıç tarihinden küçük olamaz..."), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -124,7 +124,7 @@ namespace BelteTix
                         capt = capts.Caption;
                         if (np == "Code1")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + capt + " Seçiniz..."));
                                 return;
@@ -132,7 +132,7 @@ namespace BelteTix
                         }
                         if (np == "Code2")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + capt + " Seçiniz..."));
                                 return;
@@ -140,7 +140,7 @@ namespace BelteTix
                         }
                         if (np == "Code3")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + capt + " Seçiniz..."));
                                 return;
@@ -148,8 +148,8 @@ namespace BelteTix
                         }
                     }
                     // The handler is detached before the many field writes below, so
-                    // oEb_PropertyChanged does not fire for each one. Every early return from here
-                    // on leaves it detached.
+                    // oEb_PropertyChanged does not fire for each one. It is attached again when the
+                    // save is declined at the duplicate question or fails.
                     oOp.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this.oEb_PropertyChanged);
                     List<int> list2 = new List<int>();
                     // A new packet adds every day and child row as new. An edited packet syncs
@@ -376,6 +376,7 @@ namespace BelteTix
                             item.State = BelteTix.Data.State.Added;
                             oOp.PacketRoomTypes.Add(item);
                         }
+                        else if (accountBras.State == BelteTix.Data.State.Deleted) accountBras.State = BelteTix.Data.State.Unchanged;
                     }
                     List<int> boardCostIds = new List<int>();
                     foreach (DevExpress.XtraEditors.Controls.ListBoxItem listBoxItem in this.checkedListBoxControl1.CheckedItems)
@@ -410,6 +411,7 @@ namespace BelteTix
                             item.State = BelteTix.Data.State.Added;
                             oOp.PacketBoardCosts.Add(item);
                         }
+                        else if (accountBras.State == BelteTix.Data.State.Deleted) accountBras.State = BelteTix.Data.State.Unchanged;
                     }
                     list2.Clear();
                     list2 = new List<int>();
@@ -463,6 +465,7 @@ namespace BelteTix
                             item2.State = BelteTix.Data.State.Added;
                             oOp.PacketMarkets.Add(item2);
                         }
+                        else if (item.State == BelteTix.Data.State.Deleted) item.State = BelteTix.Data.State.Unchanged;
                         // Every operator of a checked market joins the flattened operator list,
                         // even when it is not checked by itself.
                         var list4 = (from r in BelteTixMain.operatorList where r.MarketId == num select r.RecId).ToList<int>();
@@ -529,6 +532,7 @@ namespace BelteTix
                             packetOperator.State = BelteTix.Data.State.Added;
                             oOp.PacketOperators.Add(packetOperator);
                         }
+                        else if (accountySubBranch.State == BelteTix.Data.State.Deleted) accountySubBranch.State = BelteTix.Data.State.Unchanged;
                         PacketOperatorList packetOperatorList = oOp.PacketOperatorLists.Where(r => r.OperatorId == opId).FirstOrDefault();
                         if (packetOperatorList == null)
                         {
@@ -587,6 +591,7 @@ namespace BelteTix
                             packetOperator.State = BelteTix.Data.State.Added;
                             oOp.PacketOperatorGroups.Add(packetOperator);
                         }
+                        else if (accountySubBranch.State == BelteTix.Data.State.Deleted) accountySubBranch.State = BelteTix.Data.State.Unchanged;
 
                         // Each checked group also brings in all of its operators from
                         // BelteTixMain.operatorList.
@@ -613,11 +618,11 @@ namespace BelteTix
                         {
                             list2.Add(returItem.RecId);
 
-                            // List.Remove drops a single occurrence of the excluded id from list.
+                            // List.RemoveAll drops every occurrence of the excluded id from list.
                             // The operator-list pass below then flags the matching row Deleted.
                             if (list.Contains(returItem.RecId))
                             {
-                                list.Remove(returItem.RecId);
+                                list.RemoveAll(x => x == returItem.RecId);
                             }
 
                             if (!oOp.PackettOperatorDifs.Any(r => r.OperatorId == returItem.RecId))
@@ -636,6 +641,7 @@ namespace BelteTix
                         {
                             oCurrAcc1.State = BelteTix.Data.State.Deleted;
                         }
+                        else if (oCurrAcc1.State == BelteTix.Data.State.Deleted) oCurrAcc1.State = BelteTix.Data.State.Unchanged;
                     }
                     // PacketOperatorLists is the flattened operator set. It holds the operators of
                     // the checked markets, the directly checked operators and the operators of the
@@ -647,6 +653,7 @@ namespace BelteTix
                         {
                             item5.State = BelteTix.Data.State.Deleted;
                         }
+                        else if (item5.State == BelteTix.Data.State.Deleted) item5.State = BelteTix.Data.State.Unchanged;
                     }
                     foreach (PacketOperatorList item5 in oOp.PacketOperatorLists.ToList())
                     {
@@ -807,8 +814,8 @@ namespace BelteTix
                     // The mirrored copy is a deep copy of the fully synced oOp with the opposite
                     // BuySale (FrmType 1 gives 0, anything else gives 1). The header and the
                     // market, room, day and child rows are flagged Added so the server inserts
-                    // them. It is sent asynchronously before the main save below, and its result
-                    // is handled in oClient_UpdatePacketCompleted.
+                    // them. It is sent asynchronously once the main save below succeeds, and its
+                    // result is handled in oClient_UpdatePacketCompleted.
                     if (this.CiftKay)
                     {
 
@@ -832,8 +839,6 @@ namespace BelteTix
                         {
                             item.State = BelteTix.Data.State.Added;
                         }
-
-                        BelteTixMain.rClient.UpdatePacketAsync(stDO, oClient_UpdatePacketCompleted);
                     }
                     // These ids and date ranges feed the duplicate check below and the contract
                     // lookup after the save.
@@ -868,6 +873,7 @@ namespace BelteTix
                             }
                             else
                             {
+                                oOp.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.oEb_PropertyChanged);
                                 return;
                             }
                         }
@@ -884,10 +890,14 @@ namespace BelteTix
                     {
                         this.Cursor = Cursors.Default;
                         DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, rtnResult.Message));
+                        oOp.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.oEb_PropertyChanged);
                     }
                     else
                     {                        
                         oOp.RecId = rtnResult.RecId;
+
+                        if (this.CiftKay)
+                            BelteTixMain.rClient.UpdatePacketAsync(stDO, oClient_UpdatePacketCompleted);
 
                         if (this.IsMainPacket)
                         {
