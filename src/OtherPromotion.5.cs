@@ -102,7 +102,7 @@ namespace BelteTix
                 {
                     if (result.Contains(IDListe[i]))
                     {
-                        result.Remove(IDListe[i]);
+                        result.RemoveAll(x => x == IDListe[i]);
                     }
                 }
             }
@@ -504,7 +504,7 @@ namespace BelteTix
             {
                 gridView9.SetRowCellValue(selRows[i], "Check", true);
             }
-            gridControl9.RefreshDataSource();
+            gridControl16.RefreshDataSource();
         }
     }
 }
