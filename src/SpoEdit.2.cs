@@ -474,7 +474,12 @@ namespace BelteTix
                             BelteTixMain.Splash.CloseWaitForm();
                         }
                         DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, rslt.Message, false));
+                        oSpo.PropertyChanged += new PropertyChangedEventHandler(oSpo_PropertyChanged);
                     }
+                }
+                else
+                {
+                    oSpo.PropertyChanged += new PropertyChangedEventHandler(oSpo_PropertyChanged);
                 }
             }
         }
