@@ -102,9 +102,9 @@ namespace BelteTix
                 string Deger = x.CodeName;
                 Caption = x.Caption;
 
-                if (Deger == "Code1") { if (String.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue))) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + Caption + " Seçiniz..."));  return false; } }
-                if (Deger == "Code2") { if (String.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue))) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + Caption + " Seçiniz..."));  return false; } }
-                if (Deger == "Code3") { if (String.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue))) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + Caption + " Seçiniz...")); return false; } }
+                if (Deger == "Code1") { if (String.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue))) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + Caption + " Seçiniz..."));  return false; } }
+                if (Deger == "Code2") { if (String.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue))) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + Caption + " Seçiniz..."));  return false; } }
+                if (Deger == "Code3") { if (String.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue))) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + Caption + " Seçiniz...")); return false; } }
             }
 
 
@@ -193,6 +193,7 @@ namespace BelteTix
                     xy.State = State.Added;
                     oSpo.PacketBoardCosts.Add(xy);
                 }
+                else if (cm.State == State.Deleted) cm.State = State.Unchanged;
             }
 
             //Kullanıcı seçtiyse Market kaydet
@@ -249,6 +250,7 @@ namespace BelteTix
                     xy.State = State.Added;
                     oSpo.PacketMarkets.Add(xy);
                 }
+                else if (cm.State == State.Deleted) cm.State = State.Unchanged;
 
                 // A checked market also pulls in every operator of that market, both into
                 // secilenler and as a PacketOperatorList row.
@@ -315,6 +317,7 @@ namespace BelteTix
                     oo.State = State.Added;
                     oSpo.PacketOperators.Add(oo);
                 }
+                else if (cm.State == State.Deleted) cm.State = State.Unchanged;
                 // Directly checked operators also count as selected and get a PacketOperatorList
                 // row.
                 secilenler.Add(opId);
@@ -377,6 +380,7 @@ namespace BelteTix
                     cCheckedMarket.State = State.Added;
                     oSpo.PacketOperatorGroups.Add(cCheckedMarket);
                 }
+                else if (cm.State == State.Deleted) cm.State = State.Unchanged;
 
                 // A checked group pulls in its operators the same way a market does at 223.
                 List<int> cOperators = BelteTixMain.operatorList.Where(r => r.OperatorGroupId == opId).Select(r => r.RecId).ToList<int>();
@@ -474,7 +478,7 @@ namespace BelteTix
                     Hariclist.Add(oSira.RecId);
                     // Excluding an operator takes it out of secilenler, so its PacketOperatorList
                     // row is marked Deleted below even if a market or group pulled it in.
-                    if (secilenler.Contains(oSira.RecId)) { secilenler.Remove(oSira.RecId); }
+                    if (secilenler.Contains(oSira.RecId)) { secilenler.RemoveAll(x => x == oSira.RecId); }
                     if (oSpo.PackettOperatorDifs.Any(r => r.OperatorId == oSira.RecId) == false)
                     {
                         PackettOperatorDif cRoomHaric = new PackettOperatorDif();
@@ -491,6 +495,7 @@ namespace BelteTix
                 {
                     xz.State = State.Deleted;
                 }
+                else if (xz.State == State.Deleted) xz.State = State.Unchanged;
             }
 
             foreach (PackettOperatorDif xz in oSpo.PackettOperatorDifs.ToList<PackettOperatorDif>())
@@ -508,6 +513,7 @@ namespace BelteTix
                 {
                     xz.State = State.Deleted;
                 }
+                else if (xz.State == State.Deleted) xz.State = State.Unchanged;
             }
 
             foreach (PacketOperatorList xz in oSpo.PacketOperatorLists.ToList<PacketOperatorList>())
