@@ -167,7 +167,7 @@ namespace BelteTix
                 {
                     if (operList.Contains(silinenidler[i]))
                     {
-                        operList.Remove(silinenidler[i]);
+                        operList.RemoveAll(x => x == silinenidler[i]);
                     }
                 }
             }
