@@ -117,7 +117,7 @@ namespace BelteTix
             {
                 gridView9.SetRowCellValue(selRows[i], "Check", true);
             }
-            this.gridControl9.RefreshDataSource();
+            this.gridControl16.RefreshDataSource();
         }
 
         #region Windows Form Designer generated code
