@@ -334,7 +334,7 @@ namespace BelteTix
             // date of 10 June with 7 nights gives an end date of 17 June. Setting the end date
             // then fires its own handler, which writes the same 7 back. The value settles there,
             // so the handlers do not keep triggering each other.
-            if (!string.IsNullOrEmpty((calcEdit1.EditValue ?? 0).ToString()) && beginDateDateEdit.DateTime != new DateTime(0001, 01, 01))
+            if (!string.IsNullOrEmpty((calcEdit1.EditValue ?? "").ToString()) && beginDateDateEdit.DateTime != new DateTime(0001, 01, 01))
             {
                 double day = Convert.ToDouble((calcEdit1.EditValue).ToString());
                 if (day > 0)
