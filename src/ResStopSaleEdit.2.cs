@@ -298,9 +298,9 @@ namespace BelteTix
                 {
                     if (selectOperator.Contains(list[i]))
                     {
-                        // Remove drops only the first occurrence, so an operator added twice, for
-                        // example through both its market and its group, stays in the result once.
-                        selectOperator.Remove(list[i]);
+                        // RemoveAll drops every copy, since an operator can be added twice, for
+                        // example through both its market and its group.
+                        selectOperator.RemoveAll(id => id == list[i]);
                     }
 
                 }
