@@ -361,7 +361,7 @@ namespace BelteTix
                 PivotReport kayit = BelteTixMain.rClient.GetPivotReport(Convert.ToInt32(barEditItem1.EditValue));
                 if (kayit != null && kayit.XmlData != null)
                 {
-                    byte[] Bytes = System.Text.Encoding.ASCII.GetBytes(kayit.XmlData);
+                    byte[] Bytes = System.Text.Encoding.UTF8.GetBytes(kayit.XmlData);
                     System.IO.MemoryStream stream = new System.IO.MemoryStream(Bytes);
                     gridControlReservationDetail.MainView.RestoreLayoutFromStream(stream);
 
