@@ -87,7 +87,7 @@ namespace BelteTix
 
         private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (gridView4.RowCount > 0 && islem != islemTipi.Izleme)
+            if (gridView6.RowCount > 0 && islem != islemTipi.Izleme && gridView6.GetFocusedRow() is ReservationDetail)
             {
                 // The locks abort silently, with no message.
                 if (BuyLock || SaleLock) return;
