@@ -136,7 +136,7 @@ namespace BelteTix
 
         private void barButtonItem8_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (gridView4.RowCount > 0 && islem != islemTipi.Izleme)
+            if (gridView6.RowCount > 0 && islem != islemTipi.Izleme)
             {
                 // Any buy or sale lock blocks detail deletion silently, before the confirmation is
                 // shown.
