@@ -327,6 +327,7 @@ namespace BelteTix.Import
             if (crossDefinition.CrossCurrencyList == null) crossDefinition.CrossCurrencyList = new List<CrossCurrency>();
             if (crossDefinition.CrossGuideList == null) crossDefinition.CrossGuideList = new List<CrossGuide>();
             if (crossDefinition.CrossTourList == null) crossDefinition.CrossTourList = new List<CrossTour>();
+            if (crossDefinition.CrossBoardList == null) crossDefinition.CrossBoardList = new List<CrossBoard>();
 
             if (!deleted)
             {
