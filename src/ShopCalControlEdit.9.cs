@@ -97,9 +97,8 @@ namespace BelteTix
                 PivotReport piv = BelteTixMain.rClient.GetPivotReport(Convert.ToInt32(barEditItem2.EditValue));
                 if (piv.XmlData != null)
                 {
-                    // The stored layout is read as ASCII bytes, so any character outside ASCII in
-                    // the XML becomes '?' before the grid parses it.
-                    Byte[] byteArray = Encoding.ASCII.GetBytes(piv.XmlData);
+                    // The stored layout is turned back into UTF-8 bytes before the grid parses it.
+                    Byte[] byteArray = Encoding.UTF8.GetBytes(piv.XmlData);
                     System.IO.MemoryStream mem = new MemoryStream(byteArray);
                     gridControl1.MainView.RestoreLayoutFromStream(mem);
                 }
