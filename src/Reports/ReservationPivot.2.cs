@@ -404,9 +404,8 @@ namespace BelteTix.Reports
                 PivotReport pivotReport = BelteTixMain.rClient.GetPivotReport(Convert.ToInt32(barEditItem1.EditValue));
                 if(pivotReport.XmlData != null)
                 {
-                    // The XML is encoded as ASCII, so any non-ASCII characters in stored layout
-                    // text become '?' before the layout is restored.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(pivotReport.XmlData);
+                    // The stored layout text is encoded as UTF-8 before the layout is restored.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(pivotReport.XmlData);
                     MemoryStream stream = new MemoryStream(byteArray);
                     pivotGridControl1.RestoreLayoutFromStream(stream);
                 }
