@@ -224,9 +224,9 @@ namespace BelteTix
                                 {
                                     // Names are kept as one comma-joined string with a trailing
                                     // comma, for example "A,B,". A name is appended only if the
-                                    // string does not already contain it, so looping once per
+                                    // list does not already contain it, so looping once per
                                     // ticket adds no repeats.
-                                    if (!araclar.Contains(item2))
+                                    if (!araclar.Split(',').Contains(item2))
                                     {
                                         araclar = araclar + item2 + ",";
                                     }
@@ -237,7 +237,7 @@ namespace BelteTix
                             {
                                 foreach (String item2 in Soforler)
                                 {
-                                    if (!soforler.Contains(item2))
+                                    if (!soforler.Split(',').Contains(item2))
                                     {
                                         soforler = soforler + item2 + ",";
                                     }
@@ -248,7 +248,7 @@ namespace BelteTix
                             {
                                 foreach (String item2 in Rehberler)
                                 {
-                                    if (!rehberler.Contains(item2))
+                                    if (!rehberler.Split(',').Contains(item2))
                                     {
                                         rehberler = rehberler + item2 + ",";
                                     }
@@ -267,21 +267,21 @@ namespace BelteTix
                                     Vehicle oVehicle = BelteTixMain.VehicleList.Where(p => p.RecId == oTourVehicle.VehicleId).FirstOrDefault();
                                     if (oDriver != null)
                                     {
-                                        if (!item2.Drivers.Contains(oDriver.DriverName))
+                                        if (!item2.Drivers.Split(',').Contains(oDriver.DriverName))
                                         {
                                             item2.Drivers = item2.Drivers + oDriver.DriverName.ToString() + ",";
                                         }
                                     }
                                     if (oGuide != null)
                                     {
-                                        if (!item2.Guides.Contains(oGuide.GuideCode))
+                                        if (!item2.Guides.Split(',').Contains(oGuide.GuideCode))
                                         {
                                             item2.Guides = item2.Guides + oGuide.GuideCode.ToString() + ",";
                                         }
                                     }
                                     if (oVehicle != null)
                                     {
-                                        if (!item2.Vehicles.Contains(oVehicle.Plate))
+                                        if (!item2.Vehicles.Split(',').Contains(oVehicle.Plate))
                                         {
                                             item2.Vehicles = item2.Vehicles + oVehicle.Plate.ToString() + ",";
                                         }
