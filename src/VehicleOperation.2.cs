@@ -116,9 +116,10 @@ namespace BelteTix.VehicleOperation
                         XtraMessageBox.Show(updateMessage.Message);
                         return;
                     }
-                    // Reloads the saved booking with the current date range and combo filter.
-                    // TourDateId.Value on the next line needs a non-null TourDateId.
-                    tvu = BelteTixMain.rClient.GetOperationVehicle(updateMessage.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)comboBoxEdit1.SelectedIndex).FirstOrDefault();
+                    // Reloads the saved booking with the current date range and combo filter; if
+                    // it no longer matches them, the booking as sent is kept. TourDateId.Value on
+                    // the next line needs a non-null TourDateId.
+                    tvu = BelteTixMain.rClient.GetOperationVehicle(updateMessage.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)comboBoxEdit1.SelectedIndex).FirstOrDefault() ?? tvu;
                     List<int> ids = new List<int>() { tvu.TourDateId.Value };
                     List<TourDate> dates = BelteTixMain.rClient.GetTourDateForOp(ids);
                     foreach (TourDate item in dates)
@@ -159,12 +160,14 @@ namespace BelteTix.VehicleOperation
                         BelteTixMain.Splash.CloseWaitForm();
                     }
                     // Refreshing recomputes the unbound count, load and capacity columns from
-                    // TourVehicleList.
-                    gridControl1.RefreshDataSource();
+                    // TourVehicleList. The bookings are refreshed once after the loop: a refresh
+                    // drops the rows that leave the vehicle filter, which would move the selected
+                    // row handles still to be read.
                     gridControl2.RefreshDataSource();
 
 
                 }
+                gridControl1.RefreshDataSource();
             }
             string[] fileNames = e.Data.GetData(DataFormats.FileDrop) as string[];
             if (fileNames != null)
@@ -389,7 +392,8 @@ namespace BelteTix.VehicleOperation
 
                     TourVehicleList.Add(tv);
                     int focusIndex = TourVehicleList.FindIndex(c => c.RecId == tv.RecId);
-                    gridView1.FocusedRowHandle = focusIndex;
+                    gridControl1.RefreshDataSource();
+                    gridView1.FocusedRowHandle = gridView1.GetRowHandle(focusIndex);
                 }
 
                 if (tv.State == State.Updated)
@@ -446,11 +450,28 @@ namespace BelteTix.VehicleOperation
                     }
                 }
             }
+            else
+            {
+                foreach (Control item in layoutControl2.Controls)
+                {
+                    item.Enabled = true;
+                }
+            }
             gridControl1.Enabled = false;
             gridControl2.Enabled = false;
             // The popup edits a freshly loaded copy rather than the grid row. The cached entry is
             // replaced only after a successful save.
             current = BelteTixMain.rClient.GetOperationVehicle(current.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)comboBoxEdit1.SelectedIndex).FirstOrDefault();
+            if (current == null)
+            {
+                gridControl1.Enabled = true;
+                gridControl2.Enabled = true;
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
+                return;
+            }
             current.State = State.Updated;
 
             TvbbindingSource.DataSource = current;
@@ -481,6 +502,14 @@ namespace BelteTix.VehicleOperation
                     BelteTixMain.Splash.ShowWaitForm();
                 }
                 tv = BelteTixMain.rClient.GetOperationVehicle(tv.RecId, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)comboBoxEdit1.SelectedIndex).FirstOrDefault();
+                if (tv == null)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                    {
+                        BelteTixMain.Splash.CloseWaitForm();
+                    }
+                    return;
+                }
                 tv.State = State.Deleted;
                 var updateMessage = BelteTixMain.rClient.UpdateOperationVehicle(tv);
 
@@ -519,9 +548,10 @@ namespace BelteTix.VehicleOperation
             Vehicle tv = (Vehicle)gridView2.GetFocusedRow();
             if (tv != null)
             {
-                // The filter binds a separate list holding the same objects. Bookings added to
-                // TourVehicleList later do not appear until this is run again.
-                tourVehicleBindingSource.DataSource = TourVehicleList.Where(c => c.VehicleId == tv.RecId).ToList();
+                // The grid is bound to TourVehicleList itself and filtered by vehicle, so
+                // bookings added, changed or deleted later show at once.
+                tourVehicleBindingSource.DataSource = TourVehicleList;
+                gridView1.ActiveFilterString = "[VehicleId] = " + tv.RecId;
                 gridControl1.RefreshDataSource();
             }
 

@@ -278,8 +278,10 @@ namespace BelteTix.VehicleOperation
                 TourVehicleList.Where(c => c.TourDateId == item.RecId).ToList().ForEach(y => y.TourDate = item);
             }
         
-            // Both grids are refreshed after the source points to the new list.
+            // Both grids are refreshed after the source points to the new list. A vehicle filter
+            // set by barButtonItem4 is dropped, so every loaded booking is shown.
             tourVehicleBindingSource.DataSource = TourVehicleList;
+            gridView1.ActiveFilterString = "";
             gridControl1.RefreshDataSource();
             gridControl2.RefreshDataSource();
             if (BelteTixMain.Splash.IsSplashFormVisible)

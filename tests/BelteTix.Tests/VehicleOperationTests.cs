@@ -123,6 +123,26 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Jobs_dragged_from_a_vehicles_own_jobs_onto_another_leave_them_and_listing_again_shows_every_job()
+        {
+            var d = Setup();
+            using (var screen = Open())
+            {
+                Drag(screen, d.Midi, d.Transfer, d.Other);
+                Vehicles(screen).FocusedRowHandle = GridUser.Row(Vehicles(screen).GridControl, "RecId", d.Midi.RecId);
+                ReportScreen.Click(screen, "barButtonItem4");
+                Assert.Equal(3, Jobs(screen).RowCount);
+
+                Assert.Empty(Drag(screen, d.Bus, d.Tour, d.Transfer));
+                var jobs = Jobs(screen);
+                Assert.Equal(new[] { d.Other.RecId }, Enumerable.Range(0, jobs.RowCount).Select(h => ((TourVehicle)jobs.GetRow(h)).RecId));
+                ReportScreen.Field<SimpleButton>(screen, "simpleButton1").PerformClick();
+                Assert.Equal(3, jobs.RowCount);
+            }
+            Assert.Equal(new int?[] { d.Bus.RecId, d.Bus.RecId, d.Midi.RecId }, new[] { d.Tour, d.Transfer, d.Other }.Select(j => BelteTixMain.rClient.GetTourVehicle(j.RecId).VehicleId));
+        }
+
+        [Fact]
         public void A_transfer_job_is_added_on_its_day_and_deleted_but_a_tour_job_is_not()
         {
             var d = Setup();
