@@ -386,10 +386,9 @@ namespace BelteTix.VehicleOperation
         }
         void grid_DragOver(object sender, DragEventArgs e)
         {
-            // Both branches set Move, so any drag over either grid shows the move effect, whatever
-            // its data.
+            // Only a grid's rows or files show the move effect; any other data is refused.
             if (e.Data.GetDataPresent(typeof(GridView)) || e.Data.GetDataPresent(DataFormats.FileDrop)) e.Effect = DragDropEffects.Move;
-            else e.Effect = DragDropEffects.Move;
+            else e.Effect = DragDropEffects.None;
         }
     }
 }
