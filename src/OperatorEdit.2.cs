@@ -48,19 +48,19 @@ namespace BelteTix
                         string codeName = it.CodeName;
                         mesage = it.Caption;
                         if (codeName == "Code1")
-                            if (string.IsNullOrEmpty(Convert.ToString(this.code1LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(this.code1LookUpEdit.Visible ? this.code1LookUpEdit.EditValue : this.code1TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + mesage + " Seçiniz..."));
                                 return;
                             }
                         if (codeName == "Code2")
-                            if (string.IsNullOrEmpty(Convert.ToString(this.code2LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(this.code2LookUpEdit.Visible ? this.code2LookUpEdit.EditValue : this.code2TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + mesage + " Seçiniz..."));
                                 return;
                             }
                         if (codeName == "Code3")
-                            if (string.IsNullOrEmpty(Convert.ToString(this.code3LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(this.code3LookUpEdit.Visible ? this.code3LookUpEdit.EditValue : this.code3TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + mesage + " Seçiniz..."));
                                 return;

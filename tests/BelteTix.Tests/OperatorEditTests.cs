@@ -11,6 +11,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The operator card (OperatorEdit) as the operator list opens it: an operator typed in is
     /// saved with what its lookups pick, changed with its airports when opened again (each change one line of its log), its e-mails added and deleted, given a logo that is stored and cleared again;
+    /// one new from the list with the code the code settings force typed in its text box is stored;
     /// an operator without a name, one new from the list without a code the code settings force, and a logo over 500 KB are refused.</summary>
     public class OperatorEditTests
     {
@@ -242,6 +243,34 @@ namespace BelteTix.Tests
             }
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Code1 Seçiniz..." }, shown);
             Assert.Empty(BelteTixMain.rClient.GetOperatorlist());
+        }
+
+        [Fact]
+        public void An_operator_new_from_the_list_with_the_code_the_code_settings_force_typed_in_its_text_box_is_stored()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            // Kod 1 is made compulsory; with no preset values the card shows its text box
+            var code1 = BelteTixMain.codeCaptionList.Single(c => c.TableName == "Operators" && c.CodeName == "Code1");
+            code1.Forced = 1;
+            BelteTixMain.rClient.UpdateCodeCaption(new List<CodeCaption> { code1 });
+            BelteTixMain.codeCaptionList = BelteTixMain.rClient.GetCodeCaptionlist();
+            var shown = new List<string>();
+            using (var list = new OperatorList())
+            {
+                list.Show();
+                Dialogs.Answer(DialogResult.Yes, () => list.newItem.PerformClick(), card =>
+                {
+                    Enter(card, "textEdit1", "TUI");
+                    Enter(card, "textEdit2", "Tui Deutschland");
+                    Enter(card, "yetkiKoduLookUpEdit", authority);
+                    Enter(card, "code1TextEdit", "A1");
+                    shown = Click(card, "barButtonItem1", DialogResult.Yes);
+                    Pump(() => !card.Visible);
+                    if (!card.IsDisposed) card.Close();
+                });
+            }
+            Assert.True(BelteTixMain.rClient.GetOperatorlist().SingleOrDefault()?.Code1 == "A1", string.Join(" | ", shown));
         }
     }
 }
