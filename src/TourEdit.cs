@@ -255,8 +255,8 @@ namespace BelteTix
                     #region Codelar Kontrol
 
                     // Only code captions marked Forced==1 for "Tours" are required. The check
-                    // reads the lookup editors, so a forced code whose text box is the visible
-                    // editor is still tested through its hidden lookup.
+                    // reads the editor Show left for each code: the lookup when the caption has
+                    // default values, else the text box.
                     List<CodeCaption> CCList = BelteTixMain.codeCaptionList.Where(cl => cl.TableName == "Tours" && cl.Forced==1).ToList();
                     string aciklama = "";
                     foreach (CodeCaption oCode in CCList)
@@ -265,7 +265,7 @@ namespace BelteTix
                         aciklama = oCode.Caption;
                         if (sCodeName == "Code1")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(oCode.CodeDefaults.Count > 0 ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + aciklama + " Seçiniz..."));
                                 return;
@@ -273,7 +273,7 @@ namespace BelteTix
                         }
                         if (sCodeName == "Code2")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(oCode.CodeDefaults.Count > 0 ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + aciklama + " Seçiniz..."));
                                 return;
@@ -281,7 +281,7 @@ namespace BelteTix
                         }
                         if (sCodeName == "Code3")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(oCode.CodeDefaults.Count > 0 ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                             {
                                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Lütfen " + aciklama + " Seçiniz..."));
                                 return;

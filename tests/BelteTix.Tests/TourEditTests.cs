@@ -127,7 +127,7 @@ namespace BelteTix.Tests
                 var ages = NewCard(list, d =>
                 {
                     Fill(d, "PAM", "Pamukkale", authority, eur.RecId, 2);
-                    ContractsData.Enter(d, "code1LookUpEdit", "A");
+                    ContractsData.Enter(d, "code1TextEdit", "A");
                     ContractsData.Enter(d, "childEndSpinEdit", 0);
                     ContractsData.Enter(d, "textEdit3", "");
                 });
