@@ -398,7 +398,7 @@ namespace BelteTix
                         #region VehicleCode
                         if (item == "Code1")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(item2.CodeDefaults.Count > 0 ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz...", false));
                                 return;
@@ -406,7 +406,7 @@ namespace BelteTix
                         }
                         if (item == "Code2")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(item2.CodeDefaults.Count > 0 ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz...", false));
                                 return;
@@ -414,7 +414,7 @@ namespace BelteTix
                         }
                         if (item == "Code3")
                         {
-                            if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.EditValue)))
+                            if (string.IsNullOrEmpty(Convert.ToString(item2.CodeDefaults.Count > 0 ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz...", false));
                                 return;
