@@ -496,8 +496,8 @@ namespace BelteTix
             {
                if (sonuc.Contains(selectedOperators[i]))
                {
-                  // List.Remove drops only the first occurrence of the id.
-                  sonuc.Remove(selectedOperators[i]);
+                  // List.RemoveAll drops every occurrence of the id.
+                  sonuc.RemoveAll(r => r == selectedOperators[i]);
                }
             }
          }
