@@ -266,7 +266,7 @@ namespace BelteTix
                     hariciOperatorList.Add(oSira.RecId);
                     if (dt.Contains(oSira.RecId))
                     {
-                        dt.Remove(oSira.RecId);
+                        dt.RemoveAll(r => r == oSira.RecId);
                     }
                     if (!oTransfer.TransferPriceOperatorDifs.Any(r => r.OperatorId == oSira.RecId))
                     {
