@@ -319,12 +319,11 @@ namespace BelteTix
                         {
                             gridView4.AddNewRow();
                         }
-                        int visibleIndex = ((GridViewInfo)gridView4.GetViewInfo()).RowsInfo.GetLastVisibleRowIndex();
+                        int visibleIndex = gridView4.GetVisibleIndex(gridView4.FocusedRowHandle);
                         // Copies the value from the row at visibleIndex - 1 into the focused cell.
-                        // That index comes from the last visible row in the view info, not from
-                        // the row above the focused one. With 10 visible rows, for example, the
-                        // source is index 8 whatever row has focus.
-                        gridView4.SetRowCellValue(gridView4.FocusedRowHandle, gridView4.FocusedColumn, gridView4.GetRowCellValue(visibleIndex - 1, gridView4.FocusedColumn));
+                        // That index is the focused row's visible index, so the source is the row
+                        // above the focused one.
+                        gridView4.SetRowCellValue(gridView4.FocusedRowHandle, gridView4.FocusedColumn, gridView4.GetRowCellValue(gridView4.GetVisibleRowHandle(visibleIndex - 1), gridView4.FocusedColumn));
                     }
                 }
             }
@@ -407,8 +406,8 @@ namespace BelteTix
             if (e.Control == true && e.KeyCode == Keys.V)
             {
                 // This runs on KeyUp after Ctrl+V, so EditValue already holds the pasted text. If
-                // EditValue is null, ToString throws before the empty check.
-                string pasteString = (sender as TextEdit).EditValue.ToString();
+                // EditValue is null, it becomes an empty string and is skipped by the empty check.
+                string pasteString = Convert.ToString((sender as TextEdit).EditValue);
                 if (!string.IsNullOrEmpty(pasteString))
                 {
                     OnlyTransferCustomer oldRow = gridView4.GetFocusedRow() as OnlyTransferCustomer;

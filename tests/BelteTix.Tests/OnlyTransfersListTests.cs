@@ -276,6 +276,27 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void Ctrl_enter_in_a_guest_cell_copies_the_value_of_the_guest_above()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR6", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR6");
+                booking.OnlyTransferCustomers = new[] { "Kaya", "Demir", "Sahin" }.Select(n => new OnlyTransferCustomer { OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = n } }).ToList();
+                BelteTixMain.rClient.UpdateOnlyTransfer(booking);
+                var card = OpenFirst(list, tui);
+                var guests = Field<DevExpress.XtraGrid.Views.BandedGrid.BandedGridView>(card, "gridView4");
+                guests.FocusedRowHandle = 1;
+                guests.FocusedColumn = guests.Columns["Customer.LastName"];
+                GridUser.Press(guests.GridControl, "^{ENTER}");
+                Assert.Equal(new object[] { "Kaya", "Kaya", "Sahin" }, Enumerable.Range(0, 3).Select(h => guests.GetRowCellValue(h, "Customer.LastName")));
+                card.Dispose();
+            }
+        }
+
         /// <summary>Opens the guest cell's drop-down, picks the kind (0 flight, 1 hotel, 2 region) and the
         /// point's row in its grid, and closes it as the user does.</summary>
         static void Pick(OnlyTransferEdit card, string column, string kinds, string points, int kind, int recId)

@@ -377,6 +377,23 @@ namespace DevExpress.XtraGrid.Views.Base
             return handleOfIndex.TryGetValue(dataSourceIndex, out var h) ? h : GridControl.InvalidRowHandle;
         }
 
+        /// <summary>The visible position of a row: a data row's handle is its position (the rows are not grouped), the
+        /// new item row comes after them (-1 when shown at the top); InvalidRowHandle for a row not shown.</summary>
+        public int GetVisibleIndex(int rowHandle)
+        {
+            if (rowHandle != GridControl.NewItemRowHandle) return IsValidRowHandle(rowHandle) ? rowHandle : GridControl.InvalidRowHandle;
+            var position = (this as Grid.GridView)?.OptionsView.NewItemRowPosition ?? Grid.NewItemRowPosition.None;
+            if (position == Grid.NewItemRowPosition.None && pendingNewIndex < 0) return GridControl.InvalidRowHandle;
+            return position == Grid.NewItemRowPosition.Top ? -1 : DataRowCount;
+        }
+        /// <summary>The handle of the row at a visible position (NewItemRowHandle for the new item row after the data
+        /// rows), or InvalidRowHandle.</summary>
+        public int GetVisibleRowHandle(int visibleIndex)
+        {
+            if (visibleIndex >= 0 && visibleIndex < DataRowCount) return visibleIndex;
+            return visibleIndex == DataRowCount && GetVisibleIndex(GridControl.NewItemRowHandle) == visibleIndex ? GridControl.NewItemRowHandle : GridControl.InvalidRowHandle;
+        }
+
         internal int[] GetListIndices() { EnsureRows(); return rows.ToArray(); }
         internal int PendingNewIndex => pendingNewIndex;
 
