@@ -576,9 +576,11 @@ namespace BelteTix
             // flights are used as defaults, but only where each of those values is positive.
             if ((oTransfer.OperatorId ?? 0) > 0)
             {
-                // FirstOrDefault returns null when the operator id is not in operatorList, and the
-                // following lines read oOperator without a null check.
+                // FirstOrDefault returns null when the operator id is not in operatorList, so the
+                // defaults below are applied only when an operator is found.
                 Operator oOperator = BelteTixMain.operatorList.Where(r => r.RecId == (oTransfer.OperatorId ?? 0)).FirstOrDefault();
+                if (oOperator != null)
+                {
                 if ((oOperator.TransferType ?? 0) > 0)
                 {
                     oGroupCustomer.ArrivalOnlyTransferType = oOperator.TransferType ?? 0;
@@ -593,6 +595,7 @@ namespace BelteTix
                     oGroupCustomer.DepartureFromFlightId = oOperator.DepartureFlight ?? 0;
                 }
                 oGroupCustomer.CountryId = oOperator.CountryId;
+                }
             }
             frm.Customer = oGroupCustomer;
             frm.IsOnlyTransfer = true;
