@@ -198,7 +198,7 @@ namespace BelteTix.Transport.TransportForms
                             List<string> voucherList = new List<string>();
                             foreach (string voucher in vouchers)
                             {
-                                if (!string.IsNullOrEmpty(voucher))
+                                if (!string.IsNullOrWhiteSpace(voucher))
                                 {
                                     voucherNo = voucherNo + voucher.Replace("\t", "").Replace("\r\n", "").Trim() + ",";
                                     voucherList.Add(voucher.Replace("\t", "").Replace("\r\n", "").Trim());
@@ -230,11 +230,17 @@ namespace BelteTix.Transport.TransportForms
                                     request.RecordStatus.Add(Convert.ToInt32(id));
                             }
                               
-                            OnlyTransfers = BelteTixMain.rClient.GetOnlyTransfers(request);
-                            this.Cursor = Cursors.Default;
-                            if (BelteTixMain.Splash.IsSplashFormVisible)
+                            try
                             {
-                                BelteTixMain.Splash.CloseWaitForm();
+                                OnlyTransfers = BelteTixMain.rClient.GetOnlyTransfers(request);
+                            }
+                            finally
+                            {
+                                this.Cursor = Cursors.Default;
+                                if (BelteTixMain.Splash.IsSplashFormVisible)
+                                {
+                                    BelteTixMain.Splash.CloseWaitForm();
+                                }
                             }
                             ReserDetailbindingSource.DataSource = OnlyTransfers;
 
@@ -435,6 +441,9 @@ namespace BelteTix.Transport.TransportForms
                     barSubItem5.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                     barSubItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                     barButtonItem33.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                    barButtonItem12.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                    barButtonItem34.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                    barButtonItem9.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 }
                 if (xtraTabControl1.SelectedTabPageIndex == 2)
                 {
@@ -599,8 +608,8 @@ namespace BelteTix.Transport.TransportForms
 
         private async void barButtonItem48_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // ReCalculateData reads gridView4 rows on a thread-pool thread, and this flag stops
-            // the grid's data controller from reporting that cross-thread access. It is set before
+            // ReCalculateData runs on a thread-pool thread, and this flag stops
+            // the grid's data controller from reporting cross-thread access. It is set before
             // the task starts and is never reset here.
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
             ReservationErrors.Clear();
@@ -634,7 +643,7 @@ namespace BelteTix.Transport.TransportForms
                         f.Show(ReservationErrors, "Fiyat Hesaplama Hata Listesi");
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
 
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
@@ -657,18 +666,19 @@ namespace BelteTix.Transport.TransportForms
 
         public NotificationForWeb ReCalculateData()
         {
-            var ids = gridView4.GetSelectedRows().ToList();
+            List<OnlyTransferInfo> rows = null;
+            Invoke(new Action(() => rows = gridView4.GetSelectedRows().Select(h => (OnlyTransferInfo)gridView4.GetRow(h)).ToList()));
+            var ids = rows;
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarVisible, true);
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarMaximum, ids.Count);
             NotificationForWeb result = new NotificationForWeb();
+            result.IsSuccess = true;
             // The counter is 1-based so both the text and the bar show completed work. With 3
             // selected rows the bar maximum is 3 and the text shows (1/3), (2/3), (3/3).
             int counter = 1;
-            foreach (int rowHandle in ids)
+            foreach (var reservation in ids)
             {
-                var reservation = ((OnlyTransferInfo)gridView4.GetRow(rowHandle));
                 BelteTixMain.Splash.SetWaitFormDescription($"Voucher :{reservation.Voucher} ({counter}/{ids.Count})");
-                result.IsSuccess = true;
 
                 var returnMessage = BelteTixMain.rClient.UpdateInvoiceForOnly(reservation.RecId);
 

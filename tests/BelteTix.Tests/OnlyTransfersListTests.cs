@@ -297,6 +297,34 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void A_booking_whose_price_calculation_fails_is_named_in_the_error_list()
+        {
+            TestSession.Start();
+            var tui = ReportData.Operator("TUI");
+            using (var list = Open())
+            {
+                Save(OpenNew(list), tui, "TR7", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                ListFirst(list, tui);
+                // removed by another user after it was listed
+                BelteTixMain.rClient.DeleteOnlyTransfer(BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR7").RecId);
+                // The calculation's answer comes back on the window's message loop (the click runs under its context).
+                var testContext = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try
+                {
+                    Field<BarButtonItem>(list, "barButtonItem48").PerformClick();
+                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                }
+                finally { System.Threading.SynchronizationContext.SetSynchronizationContext(testContext); }
+                using (var errors = Application.OpenForms.OfType<ResCalcErros>().Single())
+                {
+                    Assert.False(errors.InvokeRequired);
+                    Assert.Equal(new[] { "Kayıt bulunamadı" }, ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.GridControl>(errors, "gridControl1").DataSource).Cast<ReservationPriceCalcError>().Select(r => r.Description));
+                }
+            }
+        }
+
         /// <summary>Opens the guest cell's drop-down, picks the kind (0 flight, 1 hotel, 2 region) and the
         /// point's row in its grid, and closes it as the user does.</summary>
         static void Pick(OnlyTransferEdit card, string column, string kinds, string points, int kind, int recId)
