@@ -46,13 +46,34 @@ namespace BelteTix.Transport.TransportForms
             {
                 // Each line needs at least as many comma fields as the header; extra fields are
                 // dropped.
-                csvHeaders = csvData[i].Split(',');
+                csvHeaders = SplitCsvLine(csvData[i]);
                 row = mainTable.NewRow();
                 for (int j = 0; j < colCount; j++)
                     row[j] = csvHeaders[j].Replace(cr, blank).Trim();
                 mainTable.Rows.Add(row);
             }
             return mainTable;
+        }
+
+        private static string[] SplitCsvLine(string line)
+        {
+            var fields = new System.Collections.Generic.List<string>();
+            var current = new System.Text.StringBuilder();
+            bool inQuotes = false;
+            foreach (char c in line)
+            {
+                if (c == '"')
+                    inQuotes = !inQuotes;
+                if (c == ',' && !inQuotes)
+                {
+                    fields.Add(current.ToString());
+                    current.Clear();
+                }
+                else
+                    current.Append(c);
+            }
+            fields.Add(current.ToString());
+            return fields.ToArray();
         }
 
         private void barButtonItem50_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
