@@ -146,9 +146,9 @@ namespace BelteTix.Transport.TransportForms
                     return;
                 }
 
-                if (!dt.Columns.Contains("Return Date"))
+                if (!dt.Columns.Contains("Booking Reference"))
                 {
-                    XtraMessageBox.Show("Return Date sütunu yok!");
+                    XtraMessageBox.Show("Booking Reference sütunu yok!");
                     return;
                 }
 
