@@ -57,6 +57,8 @@ namespace BelteTix.Transport.TransportForms
                     // Only error type 3 is reported. Any other result passes silently.
                     if (rm.ErrorType == 3)
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    else
+                        Info1.Deleted = 0;
                 }
                 gridControl4.RefreshDataSource();
                 gridView4.ClearSelection();
@@ -95,18 +97,24 @@ namespace BelteTix.Transport.TransportForms
                     // Rows already locked are skipped, so no service call is made for them.
                     if (!Info1.ResLock)
                     {
-                        // The grid flag changes before the fetch and update. If either throws, the
-                        // empty catch below swallows it and the flag stays set.
-                        Info1.ResLock = true;
+                        // The grid flag changes only after the fetch and update succeed. If either
+                        // throws, the catch below reports it and the flag stays as it was.
                         OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
                         obj.State = BelteTix.Data.State.Update;
                         obj.Lock = true;
                         returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
                         if (rm.ErrorType == 3)
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        else
+                            Info1.ResLock = true;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, ex.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+                }
             }
             if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
             gridControl4.RefreshDataSource();
@@ -136,18 +144,24 @@ namespace BelteTix.Transport.TransportForms
                     // Only locked rows are sent. Unlocked ones are skipped without a service call.
                     if (Info1.ResLock)
                     {
-                        // As with locking, the grid flag is cleared before the service call and is
-                        // not restored if it throws.
-                        Info1.ResLock = false;
+                        // As with locking, the grid flag is cleared only after the service call
+                        // succeeds and stays as it was if it throws.
                         OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
                         obj.State = BelteTix.Data.State.Update;
                         obj.Lock = false;
                         returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
                         if (rm.ErrorType == 3)
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        else
+                            Info1.ResLock = false;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, ex.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    if (!BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.ShowWaitForm();
+                }
             }
             if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
             gridControl4.RefreshDataSource();
