@@ -55,6 +55,7 @@ namespace BelteTix.Transport.TransportForms
             {
                 BelteTixMain.Splash.ShowWaitForm();
             }
+            string errorMessage = null;
             foreach (int handle in gridView4.GetSelectedRows())
             {
                 // Rows with no data object are skipped.
@@ -62,16 +63,25 @@ namespace BelteTix.Transport.TransportForms
                 if (transfer != null)
                 {
                     // Locked transfers and transfers with no positive fee are left alone. The
-                    // completion message is shown either way.
+                    // completion message is shown only when no call returned an error.
                     if (transfer.ResLock == false && (transfer.HandingFeePrice ?? 0) > 0)
                     {
                         BelteTix.Framework.returnMessage returnMessage = BelteTixMain.rClient.RemoveHandingFeeForTransfer(transfer.RecId);
+                        if (returnMessage.ErrorType != 0)
+                        {
+                            errorMessage = returnMessage.Message;
+                        }
                     }
                 }
             }
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
+            }
+            if (errorMessage != null)
+            {
+                XtraMessageBox.Show(errorMessage);
+                return;
             }
             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "İşlem tamamlandı!"));
         }
