@@ -199,20 +199,20 @@ namespace BelteTix.Transport.TransportForms
                     OnlyTransferInfo rcrd = gridView4.GetRow(selRows[i]) as OnlyTransferInfo;
                     // A null row, a refused permission or a locked booking ends the whole batch at
                     // that row; selected rows after it are not sent to the server.
-                    if (rcrd == null) return;
+                    if (rcrd == null) break;
                     // Checked per row against that row's own Authority for the Iptal operation. A
                     // non-empty trimmed message means refused.
                     string msg = BelteTixMain.SecControl(formName, rcrd.Authority, islemTipi.Iptal).ToString().Trim();
                     if (msg.Length > 0)
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, msg, false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return;
+                        break;
                     }
                     // Locked bookings are refused before any server call is made for them.
                     if (rcrd.Lock)
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Rezervasyon kitli", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return;
+                        break;
                     }
                     // One server call per row. A row counts as cancelled for every ErrorType other
                     // than Status and Authority.
