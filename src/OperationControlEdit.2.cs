@@ -158,8 +158,8 @@ namespace BelteTix
 
     /// <summary>
     /// Each selected job is fetched again by RecId with the current filters, and the row is
-    /// replaced in OperationControlList in place. Indexing [0] needs the server to return at least
-    /// one row for that id.
+    /// replaced in OperationControlList in place. A job the server no longer returns for that id
+    /// is skipped.
     /// </summary>
     public void RefReshSelectedRow()
     {
@@ -167,7 +167,7 @@ namespace BelteTix
       for (int index = 0; index < Enumerable.Count<int>((IEnumerable<int>) selectedRows); ++index)
       {
         OperationControl operationControl = (OperationControl) this.bandedGridView1.GetRow(selectedRows[index]);
-        OperationControl row = BelteTixMain.rClient.GetOperationControl(Convert.ToDateTime(this.dateEdit1.DateTime), Convert.ToDateTime(this.dateEdit2.DateTime), Convert.ToInt32(this.gridLookUpEdit1.EditValue), (byte) Convert.ToInt32(this.comboBoxEdit3.SelectedIndex), Convert.ToInt32(this.lookUpEdit1.EditValue), Convert.ToString(this.textEdit1.EditValue), (byte) this.comboBoxEdit2.SelectedIndex, (byte) this.comboBoxEdit1.SelectedIndex, Convert.ToInt32(this.gridLookUpEdit2.EditValue), operationControl.RecId, 0, 0, 0, this.selectedServices)[0];
+        OperationControl row = Enumerable.FirstOrDefault<OperationControl>((IEnumerable<OperationControl>) BelteTixMain.rClient.GetOperationControl(Convert.ToDateTime(this.dateEdit1.DateTime), Convert.ToDateTime(this.dateEdit2.DateTime), Convert.ToInt32(this.gridLookUpEdit1.EditValue), (byte) Convert.ToInt32(this.comboBoxEdit3.SelectedIndex), Convert.ToInt32(this.lookUpEdit1.EditValue), Convert.ToString(this.textEdit1.EditValue), (byte) this.comboBoxEdit2.SelectedIndex, (byte) this.comboBoxEdit1.SelectedIndex, Convert.ToInt32(this.gridLookUpEdit2.EditValue), operationControl.RecId, 0, 0, 0, this.selectedServices));
         if (row != null)
         {
           List<OperationControl> operationControlList = this.OperationControlList;
@@ -229,10 +229,9 @@ namespace BelteTix
           list.Add(row);
         }
       }
-      // The early return looks at the selection, not at the collected list. The dialog can
-      // therefore open with an empty list when the first selected row is locked.
-      int[] selectedRows2 = this.bandedGridView1.GetSelectedRows();
-      if (Enumerable.Count<int>((IEnumerable<int>) selectedRows2) <= 0)
+      // The early return looks at the collected list, so the dialog does not open when no
+      // unlocked row was collected.
+      if (list.Count <= 0)
         return;
       using (InvoiceMatchEdit invoiceMatchEdit = new InvoiceMatchEdit())
       {
@@ -380,10 +379,11 @@ namespace BelteTix
           if (this.bandedGridView1.GetFocusedRowCellValue("RecId") == null || Convert.ToInt32(this.bandedGridView1.GetFocusedRowCellValue("RecId")) == 0)
             return;
           TourVehicle tourVehicle = BelteTixMain.rClient.GetTourVehicle(Convert.ToInt32(this.bandedGridView1.GetFocusedRowCellValue("RecId")));
-          new VehicleManagementEdit()
+          using (VehicleManagementEdit vehicleManagementEdit = new VehicleManagementEdit()
           {
             myVehicle = tourVehicle
-          }.ShowDialog();
+          })
+            vehicleManagementEdit.ShowDialog();
         }
       }
       else
@@ -397,10 +397,11 @@ namespace BelteTix
           if (this.bandedGridView1.GetFocusedRowCellValue("RecId") == null || Convert.ToInt32(this.bandedGridView1.GetFocusedRowCellValue("RecId")) == 0)
             return;
           TourVehicle tourVehicle = BelteTixMain.rClient.GetTourVehicle(Convert.ToInt32(this.bandedGridView1.GetFocusedRowCellValue("RecId")));
-          new VehicleManagementEdit()
+          using (VehicleManagementEdit vehicleManagementEdit = new VehicleManagementEdit()
           {
             myVehicle = tourVehicle
-          }.ShowDialog();
+          })
+            vehicleManagementEdit.ShowDialog();
         }
       }
     }
@@ -414,10 +415,11 @@ namespace BelteTix
       List<int> list = new List<int>();
       foreach (int rowHandle in this.bandedGridView1.GetSelectedRows())
         list.Add(Convert.ToInt32(this.bandedGridView1.GetRowCellValue(rowHandle, (GridColumn) this.colRecId)));
-      new TourVehicleExtraCost()
+      using (TourVehicleExtraCost tourVehicleExtraCost = new TourVehicleExtraCost()
       {
         tourVehicleIDs = list
-      }.ShowDialog();
+      })
+        tourVehicleExtraCost.ShowDialog();
     }
 
     private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
@@ -430,6 +432,7 @@ namespace BelteTix
       // what was saved.
       tourVehicleExtraCostEdit.FormClosed += new FormClosedEventHandler(this.VEdit_FormClosed);
       tourVehicleExtraCostEdit.ShowDialog();
+      tourVehicleExtraCostEdit.Dispose();
     }
 
     private void VEdit_FormClosed(object sender, FormClosedEventArgs e)
