@@ -24,9 +24,11 @@ namespace BelteTix
         /// </summary>
         private void OperatorExcel(int type)
         {
-            // The wait cursor is put back to default only at the end of the method, after the
-            // export call returns.
+            // The wait cursor is put back to default when the method ends, whether the export
+            // call returns or throws.
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
             // Selected row handles are read once up front, so the export follows the selection as
             // it stood when it started. With nothing selected, an empty list is still passed to
             // the exporter.
@@ -58,6 +60,7 @@ namespace BelteTix
                     // children are written out but never carry a share of any amount. For example,
                     // operators with 4+0 and 1+1 paying passengers give a total of 6.
                     var totalPersonCount = operatorCountList.Sum(p => p.Adult) + operatorCountList.Sum(p => p.PaidChd);
+                    if (totalPersonCount == 0) totalPersonCount = 1;
                     foreach (var opCountObject in operatorCountList)
                     {
                         // This operator's share of every split amount is amount / totalPersonCount
@@ -286,6 +289,7 @@ namespace BelteTix
                     // so both sheets split amounts over the same passenger counts.
                     List<BelteTix.Data.OperationOperators> operatorCountList = BelteTixMain.rClient.GetOperatorCountsByTVehicle(operationControlObject.RecId, turTipi);
                     var totalPersonCount = operatorCountList.Sum(p => p.Adult) + operatorCountList.Sum(p => p.PaidChd);
+                    if (totalPersonCount == 0) totalPersonCount = 1;
                     foreach (var opCountObject in operatorCountList)
                     {
                         var opPersonCount = opCountObject.Adult + opCountObject.PaidChd;
@@ -418,7 +422,11 @@ namespace BelteTix
                 // layout.
                 ExportExcelTool.ExportDocument(this, exportfuelObjectList, "xls");
             }
+            }
+            finally
+            {
             this.Cursor = Cursors.Default;
+            }
         }
     }
 }
