@@ -24,7 +24,7 @@ namespace BelteTix
             // nothing is entered for any of them.
             foreach (int gridSelectedRowIndex in bandedGridView1.GetSelectedRows())
             {
-                if (!string.IsNullOrEmpty(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colFuelInvoiceNo).ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colFuelInvoiceNo))))
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name,"Yakıt faturası önceden girilmiş kayıtlar var!",false));
                     return;
@@ -60,6 +60,11 @@ namespace BelteTix
             // Each trip gets a share of the amount in proportion to its route distance. For
             // example, 300 over routes of 100 and 200 gives a rate of 1.0 and shares of 100 and
             // 200.
+            if (total == 0.0)
+            {
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Seçili seferlerin toplam mesafesi sıfır!", false));
+                return;
+            }
             double rate = invAmount / total;
             foreach (int gridSelectedRowIndex in bandedGridView1.GetSelectedRows())
             {
@@ -117,12 +122,16 @@ namespace BelteTix
             // are skipped without notice.
             foreach (int gridSelectedRowIndex in bandedGridView1.GetSelectedRows())
             {
-                if (!string.IsNullOrEmpty(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colFuelInvoiceNo).ToString()))
+                if (!string.IsNullOrEmpty(Convert.ToString(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colFuelInvoiceNo))))
                     intList.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRecId) == null ? 0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRecId)));
             }
             if (intList.Count > 0)
             {
                 returnMessage returnMessage = BelteTixMain.rClient.DeleteFuelInvoice(intList);
+                if (returnMessage.ErrorType != 0)
+                {
+                    int num1 = (int)XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, returnMessage.Message, false));
+                }
             }
             else
             {
@@ -138,7 +147,7 @@ namespace BelteTix
             this.popupControlContainer2.BringToFront();
             if (this.bandedGridView1.GetFocusedRow() == null)
                 return;
-            this.textEdit6.Text = ((object)this.bandedGridView1.GetFocusedRowCellValue((DevExpress.XtraGrid.Columns.GridColumn)this.colInvoiceNo)).ToString();
+            this.textEdit6.Text = Convert.ToString(this.bandedGridView1.GetFocusedRowCellValue((DevExpress.XtraGrid.Columns.GridColumn)this.colInvoiceNo));
         }
 
         private void simpleButton4_Click(object sender, EventArgs e)
@@ -228,6 +237,8 @@ namespace BelteTix
             {
                 // This assumes the focused row is an OperationControl.
                 OperationControl focusedRow = (OperationControl)this.bandedGridView1.GetFocusedRow();
+                if (focusedRow == null)
+                    return;
                 invoiceMatchEdit.TransferOperation = true;
                 invoiceMatchEdit.TourVehicleId = focusedRow.RecId;
                 // TopMost keeps the modal invoice-matching dialog above this form.
