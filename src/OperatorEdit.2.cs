@@ -146,6 +146,7 @@ namespace BelteTix
                         // Rebuilds the single Email field from the non-deleted rows, joined by
                         // ';'. For example, rows a@x and b@y give "a@x;b@y", and no rows give "".
                         // Any exception here is ignored and the save goes on.
+                        SyncEmailRows();
                         if (oOperator.OperatorEmails != null)
                         {
                             oOperator.Email = "";
@@ -251,7 +252,10 @@ namespace BelteTix
                     double fileSizeKb = fileLength / 1024f;
                     if (fileSizeKb <= 500d)
                     {
-                        this.pictureEdit1.Image = Image.FromFile(openFileDialog.FileName);
+                        Image oldImage = this.pictureEdit1.Image;
+                        using (Image loaded = Image.FromFile(openFileDialog.FileName))
+                            this.pictureEdit1.Image = new Bitmap(loaded);
+                        if (oldImage != null) oldImage.Dispose();
                         // The raw file bytes are stored, not the decoded image, so the logo keeps
                         // its original format.
                         this.picture = FileToByteArray(openFileDialog.FileName);
@@ -262,6 +266,18 @@ namespace BelteTix
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds to OperatorEmails the rows the grid holds but the list lacks. After a delete the
+        /// grid is bound to a filtered copy, so rows added later land only in that copy.
+        /// </summary>
+        private void SyncEmailRows()
+        {
+            if (this.oOperator.OperatorEmails == null) return;
+            foreach (BelteTix.Data.OperatorEmail row in this.operatorEmailsBindingSource.List.OfType<BelteTix.Data.OperatorEmail>().ToList())
+                if (row.State != State.Deleted && !this.oOperator.OperatorEmails.Contains(row))
+                    this.oOperator.OperatorEmails.Add(row);
         }
 
         /// <summary>
@@ -297,7 +313,9 @@ namespace BelteTix
 
             if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Resim silinecektir?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
+                Image oldImage = this.pictureEdit1.Image;
                 this.pictureEdit1.Image = null;
+                if (oldImage != null) oldImage.Dispose();
                 // A null picture means the operator has no logo.
                 this.picture = null;
             }
@@ -425,6 +443,7 @@ namespace BelteTix
 
                     this.oOperator.State = State.Modified;
                     selectedRow.State = State.Deleted;
+                    SyncEmailRows();
                     // Rebinds to a filtered copy so the deleted row disappears from the grid but
                     // stays in OperatorEmails, flagged Deleted, for the save.
                     this.operatorEmailsBindingSource.DataSource = this.oOperator.OperatorEmails.Where(p => p.State != State.Deleted).ToList();

@@ -145,6 +145,34 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_e_mail_added_after_one_is_deleted_is_stored()
+        {
+            ContractsData.Start();
+            int authority = TestSession.Grant("Operators");
+            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", Authority = authority, OperatorAirPorts = new List<OperatorAirPort>(),
+                OperatorServiceAddresses = new List<OperatorServiceAddress>(), OperatorEmails = new List<OperatorEmail> { new OperatorEmail { Email = "old@tui.de", State = State.Added } } };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+
+            WithCard(islemTipi.Duzeltme, op.RecId, card =>
+            {
+                var mails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView9");
+                mails.FocusedRowHandle = GridUser.Row(mails.GridControl, "Email", "old@tui.de");
+                mails.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(card, "gridColumn7");
+                mails.ShowEditor();
+                var delete = (ButtonEdit)mails.ActiveEditor;
+                Dialogs.Answer(DialogResult.Yes, () => delete.PerformClick(delete.Properties.Buttons[0]));
+                mails.AddNewRow();
+                mails.SetRowCellValue(mails.FocusedRowHandle, "Email", "new@tui.de");
+                mails.UpdateCurrentRow();
+                Click(card, "barButtonItem1");
+                Pump(() => !card.Visible);
+            });
+
+            var stored = BelteTixMain.rClient.GetOperator(op.RecId);
+            Assert.Equal(("new@tui.de", "new@tui.de"), (stored.OperatorEmails.Single().Email, stored.Email));
+        }
+
+        [Fact]
         public void A_logo_chosen_on_the_card_is_stored_and_a_cleared_logo_is_removed()
         {
             ContractsData.Start();
