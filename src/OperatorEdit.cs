@@ -378,7 +378,8 @@ namespace BelteTix
 
 				if (oLogo != null)
 				{
-					using (MemoryStream bytesM = new MemoryStream(oLogo.Logo))
+					// The stream stays open for the bitmap's lifetime, as GDI+ reads from it later.
+					MemoryStream bytesM = new MemoryStream(oLogo.Logo);
 					{
 						System.Drawing.Image img = new System.Drawing.Bitmap(bytesM);
 						pictureEdit1.Image = img;
