@@ -484,7 +484,7 @@ namespace BelteTix
 
         private void repositoryItemCheckEdit8_CheckStateChanged(object sender, EventArgs e)
         {
-            gridView9.CloseEditor();
+            gridView20.CloseEditor();
         }
         #endregion
         #endregion
