@@ -880,6 +880,7 @@ namespace BelteTix
 			// completion take the normal path again.
 			this.stDO.State = State.Unchanged;
 			this.CiftKay = false;
+			base.Cursor = Cursors.Default;
 		}
 	}
 }
