@@ -248,8 +248,10 @@ namespace BelteTix
                         }
                         // The packet is reloaded from the server and then marked Deleted through
                         // UpdatePacket, so the record is updated, not removed. If GetPacket
-                        // returns nothing, nothing is sent and the worker is not stopped in this
-                        // method.
+                        // returns nothing, nothing is sent, and the worker is still stopped in the
+                        // finally block below.
+                        try
+                        {
                         Packet tPacket = BelteTixMain.rClient.GetPacket(oPacket.RecId);
                         if (tPacket != null && tPacket.RecId > 0)
                         {
@@ -279,6 +281,15 @@ namespace BelteTix
                                 // cancelled row without a reload.
                                 buyPacketInfoBindingSource.DataSource = oList;
                                 gridControl1.RefreshDataSource();
+                            }
+                        }
+                        }
+                        finally
+                        {
+                            if (BelteTixMain.progresWorker.IsBusy && !BelteTixMain.progresWorker.CancellationPending)
+                            {
+                                BelteTixMain.progresWorker.ReportProgress(0);
+                                BelteTixMain.progresWorker.CancelAsync();
                             }
                         }
                     }
@@ -326,7 +337,7 @@ namespace BelteTix
         {
             BelteTixMain.saveGrid(Name, gridControl1);
             // An empty style selector is treated as style 0.
-            if (barEditItem1.EditValue == "") { barEditItem1.EditValue = 0; }
+            if (object.Equals(barEditItem1.EditValue, "")) { barEditItem1.EditValue = 0; }
             int id = Convert.ToInt32(barEditItem1.EditValue);
             // Tab 0 stores its choice under PacketGridStyle, and any other tab stores it under
             // UserGridStyle.
@@ -337,25 +348,25 @@ namespace BelteTix
                 if (id == 0)
                 {
                     // The registry key must already exist, because OpenSubKey does not create it.
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true).SetValue("PacketGridStyle", "0");
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true)) key.SetValue("PacketGridStyle", "0");
                     BelteTixMain.saveGrid(Name, gridControl1);
                 }
                 else
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true).SetValue("PacketGridStyle", id.ToString());
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true)) key.SetValue("PacketGridStyle", id.ToString());
                 }
             }
             else
             {
                 if (id == 0)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true).SetValue("UserGridStyle", "0");
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true)) key.SetValue("UserGridStyle", "0");
                     // On the second tab the layout saved is gridControl4, not gridControl1.
                     BelteTixMain.saveGrid(Name, gridControl4);
                 }
                 else
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true).SetValue("UserGridStyle", id.ToString());
+                    using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Package", true)) key.SetValue("UserGridStyle", id.ToString());
                 }
             }
         }

@@ -127,6 +127,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Cancelling_a_listed_packet_already_gone_from_the_store_stops_the_progress_display()
+        {
+            var s = EarlyEditTests.Store("EB");
+            ProgressWorker.Start();
+            var packet = StorePacket(s, "Erken");
+
+            using (var list = Listed(s.Hotel))
+            {
+                packet.State = State.Deleted;
+                BelteTixMain.rClient.UpdatePacket(packet);
+                Assert.Equal(new[] { "İptali Onaylıyor Musunuz?" }, Click(list, "barButtonItem2"));
+                Assert.True(Pump(() => !BelteTixMain.progresWorker.IsBusy));
+            }
+        }
+
+        [Fact]
         public void A_packet_of_an_authority_the_user_has_no_rights_on_is_not_opened()
         {
             var s = EarlyEditTests.Store("EB");
