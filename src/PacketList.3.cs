@@ -362,27 +362,41 @@ namespace BelteTix
                 this.pivotReportBindingSource.DataSource = BelteTixMain.rClient.GetPivotReportList().Where(p => p.Category == category && p.UserCode == BelteTixMain.bizimUser.UserCode).ToList();
                 // The registry key is created on first visit so the OpenSubKey calls below, which
                 // assume it exists, do not return null.
-                if (Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true) == null)
+                using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true))
                 {
-                    Registry.CurrentUser.CreateSubKey(@"Software\BelteTix\Package");
+                    if (pkgKey == null)
+                    {
+                        Registry.CurrentUser.CreateSubKey(@"Software\BelteTix\Package").Close();
+                    }
                 }
 
                 int styleType = 0;
 
                 // Each tab keeps its own value under the same key: UserGridStyle for the
                 // reservation tab, PacketGridStyle for the packet tab.
-                string[] valueNames = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package").GetValueNames();
+                string[] valueNames;
+                using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package"))
+                {
+                    valueNames = pkgKey.GetValueNames();
+                }
                 if (!valueNames.Contains(@"UserGridStyle"))
                 {
                     // A missing value is written as "0", so the saved layout is loaded on this
                     // first visit and the value exists next time.
-                    Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true).SetValue(@"UserGridStyle", "0");
+                    using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true))
+                    {
+                        pkgKey.SetValue(@"UserGridStyle", "0");
+                    }
                 }
                 else
                 {
                     // An empty value leaves styleType at 0; a non-numeric value makes
                     // Convert.ToInt32 throw.
-                    string gridStyle = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package").GetValue(@"UserGridStyle").ToString().Trim();
+                    string gridStyle;
+                    using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package"))
+                    {
+                        gridStyle = pkgKey.GetValue(@"UserGridStyle").ToString().Trim();
+                    }
                     if (!string.IsNullOrEmpty(gridStyle))
                     {
                         styleType = Convert.ToInt32(gridStyle);
@@ -420,21 +434,35 @@ namespace BelteTix
             {
                 category = 377;
                 this.pivotReportBindingSource.DataSource = BelteTixMain.rClient.GetPivotReportList().Where(p => p.Category == category && p.UserCode == BelteTixMain.bizimUser.UserCode).ToList();
-                if (Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true) == null)
+                using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true))
                 {
-                    Registry.CurrentUser.CreateSubKey(@"Software\BelteTix\Package");
+                    if (pkgKey == null)
+                    {
+                        Registry.CurrentUser.CreateSubKey(@"Software\BelteTix\Package").Close();
+                    }
                 }
 
                 int styleType = 0;
 
-                string[] valueNames = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package").GetValueNames();
+                string[] valueNames;
+                using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package"))
+                {
+                    valueNames = pkgKey.GetValueNames();
+                }
                 if (!valueNames.Contains(@"PacketGridStyle"))
                 {
-                    Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true).SetValue(@"PacketGridStyle", "0");
+                    using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package", true))
+                    {
+                        pkgKey.SetValue(@"PacketGridStyle", "0");
+                    }
                 }
                 else
                 {
-                    string gridStyle = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package").GetValue(@"PacketGridStyle").ToString().Trim();
+                    string gridStyle;
+                    using (RegistryKey pkgKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix\Package"))
+                    {
+                        gridStyle = pkgKey.GetValue(@"PacketGridStyle").ToString().Trim();
+                    }
                     if (!string.IsNullOrEmpty(gridStyle))
                     {
                         styleType = Convert.ToInt32(gridStyle);
@@ -522,9 +550,9 @@ namespace BelteTix
                     {
                         ExchangeRate puan = oExchangeRate.Where(rs => rs.CurrId == detail.BuyContractCurrency.GetValueOrDefault(0)).FirstOrDefault();
                         ExchangeRate puan1 = oExchangeRate.Where(rs => rs.CurrId == detail.SaleContractCurrency.GetValueOrDefault(0)).FirstOrDefault();
-                        // If either rate is missing, or only one currency is set, no value is
-                        // assigned and the cell stays empty.
-                        if (puan1 != null && puan != null)
+                        // If either rate is missing, the sale rate has no selling value, or only one
+                        // currency is set, no value is assigned and the cell stays empty.
+                        if (puan1 != null && puan != null && puan1.Selling.GetValueOrDefault(0) != 0)
                         {
                             double buyValue = (double)puan.Buying.Value * (detail.BuyAmount.GetValueOrDefault(0) + detail.BuyDiscount.GetValueOrDefault(0));
                             e.Value = Math.Round((detail.Amount.GetValueOrDefault(0) + detail.SaleDiscount.GetValueOrDefault(0)) - (buyValue / (double)puan1.Selling.GetValueOrDefault(0)), 2);
