@@ -145,8 +145,8 @@ namespace BelteTix
             // the grid land only in that copy, which is why gridView1_InitNewRow also adds each
             // new row to PhotoSizeList.
             photoSizeBindingSource.DataSource = PhotoSizeList.OrderBy(c => c.Type).ToList();
-            // This binds SocialNetworkList directly, so rows added in gridView2 already go into it
-            // and gridView2_InitNewRow does not add them again.
+            // This binds SocialNetworkList directly, so rows added in gridView2 go into it. After a
+            // delete binds a filtered copy instead, gridView2_InitNewRow adds each new row to it.
             socialNetworkBindingSource.DataSource = SocialNetworkList;
         }
 
@@ -363,6 +363,7 @@ namespace BelteTix
                 else
                 {
                     gridView2.DeleteRow(gridView2.FocusedRowHandle);
+                    SocialNetworkList.Remove(u);
                 }
 
 
@@ -380,6 +381,8 @@ namespace BelteTix
                 Id++;
 
                 u.State = State.New;
+                if (!SocialNetworkList.Contains(u))
+                    SocialNetworkList.Add(u);
 
             }
         }
@@ -392,6 +395,7 @@ namespace BelteTix
             // parameter record.
             ll.RecId = BelteTixMain.RenlatorParamater.RecId;
             ll.ShowDialog();
+            ll.Dispose();
         }
 
         private void label20_Click(object sender, EventArgs e)

@@ -82,6 +82,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_social_network_added_after_a_stored_one_is_deleted_is_saved()
+        {
+            Start();
+            BelteTixMain.rClient.UpdateSocialNetwork(new BelteTix.Data.SocialNetwork { Name = "Facebook", Link = "https://www.facebook.com/", State = BelteTix.Data.State.New });
+            EditAndSave(DialogResult.Yes, form =>
+            {
+                var networks = (DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetField("gridView2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                var delete = TestSession.Find<SimpleButton>(form, "simpleButton4");
+                GridUser.ShowPage(delete);
+                networks.FocusedRowHandle = 0;
+                delete.PerformClick();
+                networks.AddNewRow();
+                networks.SetRowCellValue(networks.FocusedRowHandle, "Name", "Instagram");
+                networks.UpdateCurrentRow();
+            });
+            Assert.Equal("Instagram", Assert.Single(BelteTixMain.rClient.GetSocialNetwork(0)).Name);
+        }
+
+        [Fact]
         public void Nothing_is_saved_when_the_confirmation_is_refused()
         {
             Start();
