@@ -88,6 +88,10 @@ namespace BelteTix
                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Faturalar Kilitli"));
                 return;
             }
+            if (gridView4.GetFocusedRow() == null)
+            {
+                return;
+            }
             CollectPaymentEditService formView = new CollectPaymentEditService();
             // The payment id and BuySale come from the focused row, not from the selection.
             // BuySale.Value throws if it has no value.
