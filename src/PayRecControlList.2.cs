@@ -132,9 +132,9 @@ namespace BelteTix
                 DateTime HotelRcrBegin = dtHotelRcrBegin.EditValue == null ? new DateTime(1, 1, 1) : Convert.ToDateTime(dtHotelRcrBegin.EditValue);
                 DateTime HotelRcrEnd = dtHotelRcrdEnd.EditValue == null ? new DateTime(1, 1, 1) : Convert.ToDateTime(dtHotelRcrdEnd.EditValue);
                 // The end is stretched to the last second of its day so that records from that
-                // whole day match. For example, a chosen day at midnight becomes 23:59:59 with 59
+                // whole day match. For example, a chosen day at midnight becomes 23:59:59 with 999
                 // milliseconds on that same day.
-                HotelRcrEnd = new DateTime(HotelRcrEnd.Year, HotelRcrEnd.Month, HotelRcrEnd.Day, 23, 59, 59, 59);
+                HotelRcrEnd = new DateTime(HotelRcrEnd.Year, HotelRcrEnd.Month, HotelRcrEnd.Day, 23, 59, 59, 999);
                 string ResStatus = Convert.ToString(AnacheckedComboBoxEdit2.EditValue ?? "");
                 
                 foreach (int valInt in selectedRows)
@@ -164,11 +164,11 @@ namespace BelteTix
                         var oCurRow = BelteTixMain.rClient.GetPayRecCalcList(EbHotelChckinBegin, EbHotelChckinEnd, EbHotelChckOutBegin, EbHotelChckOutEnd,
                          EbHotelRegION, EbHotelGroupId, EbOperatorGroupId, EbPersonel, PayRecId, ResNo, EbCurrencyID, EbCancel, EbInvoiceDateBegin,
                          EbInvoiceDateEnd, EbInvoiceNo, dopacketfilter, EbPayDateBegin, EbPayDateEnd, EbHoteCodeBegin,
-                         EbHotelCodeEnd, ResStatus, EbDurumcomboBoxEdit.SelectedIndex, HotelRcrBegin, HotelRcrEnd, GrupVarMi, MatchInvNotextEdit1.Text ?? "", EbPayProcess, Convert.ToString(OtelConfcheckedComboBoxEdit2.EditValue ?? ""), Convert.ToString(OpConfcheckedComboBoxEdit3.EditValue ?? ""), checkedComboBoxRezType.EditValue.ToString(),
+                         EbHotelCodeEnd, ResStatus, EbDurumcomboBoxEdit.SelectedIndex, HotelRcrBegin, HotelRcrEnd, GrupVarMi, MatchInvNotextEdit1.Text ?? "", EbPayProcess, Convert.ToString(OtelConfcheckedComboBoxEdit2.EditValue ?? ""), Convert.ToString(OpConfcheckedComboBoxEdit3.EditValue ?? ""), Convert.ToString(checkedComboBoxRezType.EditValue ?? ""),
                          checkEditOnlyThisInvoice.Checked,"",proformaCheckEdit.Checked,RezOrOnlyTrOrAll.SelectedIndex,UnSelecteds.Checked, ce_directHotel.Checked).FirstOrDefault();
-                        ServiceInclude(oCurRow);
                         if (oCurRow != null)
                         {//update row
+                            ServiceInclude(oCurRow);
                             // A returned row is written back only if its RecId is already in the
                             // list. It is never appended.
                             int index = oInvoiceList.FindIndex(p => p.RecId == oCurRow.RecId);
@@ -188,7 +188,10 @@ namespace BelteTix
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
             // The refresh and totals run once after all rows are processed, not per row.
