@@ -118,7 +118,7 @@ namespace BelteTix
             var ClPay = clList.Where(cl => cl.Amount > 0 && cl.CurrencyId > 0).Select(cl => new
             {
                 Birim = BelteTixMain.currencyList.Where(c => c.RecId == cl.CurrencyId).Select(s => s.CurencyCode).FirstOrDefault(),
-                Hizmet = BelteTixMain.PayTypeList.Where(c => c.Id == cl.PayType).FirstOrDefault().Remark,
+                Hizmet = BelteTixMain.PayTypeList.Where(c => c.Id == cl.PayType).Select(s => s.Remark).FirstOrDefault(),
                 Tutar = cl.Amount
 
             }).ToList();
