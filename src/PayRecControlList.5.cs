@@ -35,6 +35,7 @@ namespace BelteTix
                 Font f = new Font("Tahoma", 10.0f);
                 var sf = new Rectangle(e.Bounds.Left, e.Bounds.Top + 25, e.Bounds.Width - 15, e.Bounds.Height - 15);
                 e.Graphics.DrawString(Kelime, f, Brushes.Black, sf);
+                f.Dispose();
             }
         }
         private void gridView4_DoubleClick(object sender, EventArgs e)
