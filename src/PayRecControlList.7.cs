@@ -36,6 +36,7 @@ namespace BelteTix
 				{
 					BelteTixMain.Splash.ShowWaitForm();
 				}
+				Microsoft.Office.Interop.Excel.Application oApp = null;
 				try
 				{
 					// Empty date filters widen to 1900-01-01 through 2099-12-31, so a blank editor
@@ -62,10 +63,10 @@ namespace BelteTix
 					var eBookingEnd = dtHotelRcrdEnd.EditValue == null ? new DateTime(1, 1, 1) : (DateTime)dtHotelRcrdEnd.EditValue;
 					// The end date is pushed to 23:59:59 so bookings made during the last selected
 					// day still match. With no date picked this becomes 1/1/0001 23:59:59.
-					eBookingEnd = new DateTime(eBookingEnd.Year, eBookingEnd.Month, eBookingEnd.Day, 23, 59, 59, 59);
+					eBookingEnd = new DateTime(eBookingEnd.Year, eBookingEnd.Month, eBookingEnd.Day, 23, 59, 59, 999);
 					string AnaList = Convert.ToString(AnacheckedComboBoxEdit2.EditValue ?? "");
 
-					Microsoft.Office.Interop.Excel.Application oApp = new Microsoft.Office.Interop.Excel.Application();
+					oApp = new Microsoft.Office.Interop.Excel.Application();
 					Microsoft.Office.Interop.Excel.Workbook oWBook = oApp.Workbooks.Add(true);
 					Microsoft.Office.Interop.Excel.Worksheet oSheet = (Microsoft.Office.Interop.Excel.Worksheet)oApp.ActiveSheet;
 					string[] ArrayTitles = { "Operatör", "Voucher", "Otel", "Giriş", "Çıkış", "Ödeme Tutar", "Ödenen Tutar", "Tahsilat Tutar", "Tahsil Edilen Tutar" };
@@ -102,7 +103,7 @@ namespace BelteTix
 						var Balon = Convert.ToString(BalonComboCheckEdit.EditValue);
 						// The server is queried once per distinct reservation. The row's own
 						// HotelId wins when it has one; the hotel lookup is only the fallback.
-						var controls = BelteTixMain.rClient.GetPayRecCalcList(bCheck, eCheck, bOut, eOut, control.HotelId != null ? control.HotelId.GetValueOrDefault() : hotelId, otGrpId, opGrpId, control.OperatorId.GetValueOrDefault(), 0, control.Voucher, curr, ControlType, bInv, eInv, fcode, dopacketfilter, EbPayDateBegin, EbPayDateEnd, EbHoteCodeBegin, EbHotelCodeEnd, AnaList,EbDurumcomboBoxEdit.SelectedIndex, eBookingBegin, eBookingEnd, PayType, MatchInvNotextEdit1.Text ?? "", Balon, System.Convert.ToString( OtelConfcheckedComboBoxEdit2.EditValue??"" ), System.Convert.ToString( OpConfcheckedComboBoxEdit3.EditValue??""),checkedComboBoxRezType.EditValue.ToString(),checkEditOnlyThisInvoice.Checked,"", proformaCheckEdit.Checked,RezOrOnlyTrOrAll.SelectedIndex,UnSelecteds.Checked, ce_directHotel.Checked);
+						var controls = BelteTixMain.rClient.GetPayRecCalcList(bCheck, eCheck, bOut, eOut, control.HotelId != null ? control.HotelId.GetValueOrDefault() : hotelId, otGrpId, opGrpId, control.OperatorId.GetValueOrDefault(), 0, control.Voucher, curr, ControlType, bInv, eInv, fcode, dopacketfilter, EbPayDateBegin, EbPayDateEnd, EbHoteCodeBegin, EbHotelCodeEnd, AnaList,EbDurumcomboBoxEdit.SelectedIndex, eBookingBegin, eBookingEnd, PayType, MatchInvNotextEdit1.Text ?? "", Balon, System.Convert.ToString( OtelConfcheckedComboBoxEdit2.EditValue??"" ), System.Convert.ToString( OpConfcheckedComboBoxEdit3.EditValue??""),System.Convert.ToString( checkedComboBoxRezType.EditValue??"" ),checkEditOnlyThisInvoice.Checked,"", proformaCheckEdit.Checked,RezOrOnlyTrOrAll.SelectedIndex,UnSelecteds.Checked, ce_directHotel.Checked);
 
 						// Server-side lines narrowed to this reservation; they feed the columns
 						// not taken from the grid selection.
@@ -157,6 +158,13 @@ namespace BelteTix
 
 				catch (Exception ep)
 				{
+					if (oApp != null && !oApp.Visible)
+					{
+						oApp.DisplayAlerts = false;
+						oApp.Quit();
+						if (System.Runtime.InteropServices.Marshal.IsComObject(oApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oApp);
+						oApp = null;
+					}
 					// Failures also close the wait form; otherwise it would stay up after the
 					// message box.
 					if (BelteTixMain.Splash.IsSplashFormVisible)
