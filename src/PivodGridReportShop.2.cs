@@ -15,6 +15,20 @@ namespace BelteTix
     {
         private void toplamal()
         {
+            // The filters run before the filling, so only kept rows decide which row of a run
+            // receives the values.
+            if (checkEdit2.Checked)
+            {
+                ShopCalcControlList = (from p in ShopCalcControlList where p.Control == 1 select p).ToList();
+            }
+            if (checkEdit1.Checked)
+            {
+                ShopCalcControlList = (from p in ShopCalcControlList where p.InShop == 1 select p).ToList();
+            }
+            // An empty chief guide selection becomes 0, which applies no chief guide filter.
+            int ChiefId = Convert.ToInt32(SefRehbersearchLookUpEdit3.EditValue ?? 0);
+            if (ChiefId > 0) ShopCalcControlList = ShopCalcControlList.Where(c => c.ChiefGuide == ChiefId).ToList();
+
             // Snapshot of the distinct value combinations, taken before the rows are cleared
             // below. ToList copies the values into anonymous objects, so clearing the rows does
             // not empty this snapshot.
@@ -85,62 +99,61 @@ namespace BelteTix
 
                 if (cl.Adult == null)
                 {
-                    // The lookup matches on TicketId alone and takes the first snapshot entry. If
-                    // one ticket has rows with different amounts, every filled row gets the
-                    // amounts of the first entry, whatever its shop or sub-region.
-                    cl.Adult = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.Adult).FirstOrDefault();
+                    // The lookup matches on ticket, shop and sub-region and takes the first
+                    // snapshot entry for that key.
+                    cl.Adult = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.Adult).FirstOrDefault();
                 }
                 if (cl.Child == null)
                 {
-                    cl.Child = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.Child).FirstOrDefault();
+                    cl.Child = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.Child).FirstOrDefault();
                 }
                 if (cl.Baby == null)
                 {
-                    cl.Baby = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.Baby).FirstOrDefault();
+                    cl.Baby = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.Baby).FirstOrDefault();
                 }
                 if (cl.CancelAdult == null)
                 {
-                    cl.CancelAdult = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.CancelAdult).FirstOrDefault();
+                    cl.CancelAdult = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.CancelAdult).FirstOrDefault();
                 }
                 if (cl.CancelChild == null)
                 {
-                    cl.CancelChild = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.CancelChild).FirstOrDefault();
+                    cl.CancelChild = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.CancelChild).FirstOrDefault();
                 }
                 if (cl.CancelBaby == null)
                 {
-                    cl.CancelBaby = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.CancelBaby).FirstOrDefault();
+                    cl.CancelBaby = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.CancelBaby).FirstOrDefault();
                 }
                 if (cl.SellAdult == null)
                 {
-                    cl.SellAdult = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.SellAdult).FirstOrDefault();
+                    cl.SellAdult = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.SellAdult).FirstOrDefault();
                 }
                 if (cl.SellChild == null)
                 {
-                    cl.SellChild = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.SellChild).FirstOrDefault();
+                    cl.SellChild = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.SellChild).FirstOrDefault();
                 }
                 if (cl.SellBaby == null)
                 {
-                    cl.SellBaby = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.SellBaby).FirstOrDefault();
+                    cl.SellBaby = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.SellBaby).FirstOrDefault();
                 }
                 if (cl.TourPrice == null)
                 {
-                    cl.TourPrice = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.TourPrice).FirstOrDefault();
+                    cl.TourPrice = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.TourPrice).FirstOrDefault();
                 }
                 if (cl.NetPrice == null)
                 {
-                    cl.NetPrice = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.NetPrice).FirstOrDefault();
+                    cl.NetPrice = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.NetPrice).FirstOrDefault();
                 }
                 if (cl.Discount == null)
                 {
-                    cl.Discount = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.Discount).FirstOrDefault();
+                    cl.Discount = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.Discount).FirstOrDefault();
                 }
                 if (cl.DiscountPlus == null)
                 {
-                    cl.DiscountPlus = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.DiscountPlus).FirstOrDefault();
+                    cl.DiscountPlus = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.DiscountPlus).FirstOrDefault();
                 }
                 if (cl.CollectAmount == null)
                 {
-                    cl.CollectAmount = (from p in groups4.Where(p => p.TicketId == cl.TicketId) select p.CollectAmount).FirstOrDefault();
+                    cl.CollectAmount = (from p in groups4.Where(p => p.TicketId == cl.TicketId && p.ShopId == cl.ShopId && p.TsSubRegion == cl.TsSubRegion) select p.CollectAmount).FirstOrDefault();
                 }
             }
 
@@ -161,21 +174,6 @@ namespace BelteTix
                     i = cl.TicketShopCustomerId;
                 }
             }
-
-
-            // The filters run after the filling. A row that is filtered out still decides which
-            // row of its run received the values, so a kept row can be left with nulls.
-            if (checkEdit2.Checked)
-            {
-                ShopCalcControlList = (from p in ShopCalcControlList where p.Control == 1 select p).ToList();
-            }
-            if (checkEdit1.Checked)
-            {
-                ShopCalcControlList = (from p in ShopCalcControlList where p.InShop == 1 select p).ToList();
-            }
-            // An empty chief guide selection becomes 0, which applies no chief guide filter.
-            int ChiefId = Convert.ToInt32(SefRehbersearchLookUpEdit3.EditValue ?? 0);
-            if (ChiefId > 0) ShopCalcControlList = ShopCalcControlList.Where(c => c.ChiefGuide == ChiefId).ToList();
 
 
             // The filtered list replaces ShopCalcControlList, so a later call works only on the
