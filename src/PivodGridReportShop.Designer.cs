@@ -123,7 +123,7 @@ namespace BelteTix
                 var title = Convert.ToString(e.GetListSourceColumnValue("Titler"));
                 var firstname = Convert.ToString(e.GetListSourceColumnValue("FirstName"));
                 var lastname = Convert.ToString(e.GetListSourceColumnValue("LastName"));
-                e.Value = (title ?? "Mr") + " " + firstname + " " + lastname;
+                e.Value = (string.IsNullOrEmpty(title) ? "Mr" : title) + " " + firstname + " " + lastname;
             }
             if (e.Field == this.TourType)
             {
