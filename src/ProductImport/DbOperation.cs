@@ -509,14 +509,13 @@ namespace BelteTix.ProductImport
                     it.BuyOperatorId = oper.RecId;
                     it.SaleOperatorId = oper.RecId;
                 }
-                // SaleHotelId first takes the board id here. When the hotel lookup below finds a
-                // match, it overwrites SaleHotelId with the hotel id.
+                // The board id is copied to the buy and sale sides here.
                 var board = BelteTixMain.BoardList.FirstOrDefault(r => r.Code == it.Code1);
                 if (board != null)
                 {
                     it.BoardId = board.RecId;
                     it.BuyBoardId = board.RecId;
-                    it.SaleHotelId = board.RecId;
+                    it.SaleBoardId = board.RecId;
                 }
                 // The hotel is matched by the row's Otel column, not by Grup1 as in
                 // GetReservations.
