@@ -139,7 +139,7 @@ namespace BelteTix
                 }
                 // The list is fetched again so that the server state includes the uploads made
                 // above.
-                pRapor = BelteTixMain.rClient.getReportList(reportKategori);
+                pRapor = BelteTixMain.rClient.getReportList(reportKategori).Where(cl => cl.deleted == 0).ToList();
 
                 foreach (ReportInfo rInfo in pRapor)
                 {
@@ -181,12 +181,13 @@ namespace BelteTix
                         else
                         {
                             AgencyReport pAgencyReport = new AgencyReport();
+                            pAgencyReport.RecId = rInfo.recId;
                             pAgencyReport.KategoriName = BelteTixMain.ReportKatgorileri[reportKategori];
                             pAgencyReport.ReportFileName = dRow[0]["FileName"].ToString().Trim();
                             pAgencyReport.ReportHash = dRow[0]["Hash"].ToString().Trim();
                             pAgencyReport.ReportKategori = reportKategori;
                             pAgencyReport.ReportFile = FileToByteArray(dRow[0]["FullName"].ToString().Trim());
-                            pAgencyReport.State = State.New;
+                            pAgencyReport.State = State.Updated;
                             pAgencyReport.Deleted = 0;
                             pAgencyReport.UpdateDate = DateTime.Now;
                             BelteTixMain.rClient.updateReport(pAgencyReport);

@@ -44,6 +44,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void ReportTool_removes_a_layout_the_service_marks_deleted_and_does_not_bring_it_back()
+        {
+            TestSession.Start();
+            BelteTixMain.ReportKatgorileri[7] = "Tur";
+            string file = Path.Combine(BelteTixMain.reportPath, "007_Liste.repx");
+            File.WriteAllText(file, "<layout>Liste</layout>");
+            new ReportTool().SyncReport(7);
+
+            var stored = BelteTixMain.rClient.getReport(BelteTixMain.rClient.getReportList(7).Single().recId);
+            stored.Deleted = 1;
+            BelteTixMain.rClient.updateReport(stored);
+            new ReportTool().SyncReport(7);
+            Assert.False(File.Exists(file));
+        }
+
+        [Fact]
         public void ExportDocument_writes_the_list_with_only_the_chosen_columns()
         {
             TestSession.Start();
