@@ -64,8 +64,10 @@ namespace BelteTix.Reports
                         hotelRoomTypesBindingSource.DataSource = hotel.HotelRoomTypes;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    hotelRoomTypesBindingSource.DataSource = new List<HotelRoomType>();
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
