@@ -145,7 +145,17 @@ namespace BelteTix.Reports
                     return;
                 }
 
-                GetData();
+                try
+                {
+                    GetData();
+                }
+                catch
+                {
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
+                        BelteTixMain.Splash.CloseWaitForm();
+
+                    throw;
+                }
 
                 // The server may return null price lists. They are replaced with empty lists so
                 // the Any() checks below do not throw.
