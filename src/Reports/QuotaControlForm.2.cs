@@ -78,6 +78,8 @@ namespace BelteTix.Reports
 
 
 
+            try
+            {
             list = BelteTixMain.rClient.GetQuotaControlList(dateBegin, dateEnd, operatorId, hotelId, BalonSelection.EditValue.ToString(), RoomType, roomTypeId);
             TempQuotaRequest r = new TempQuotaRequest();
             r.OperatorId = operatorId;
@@ -124,12 +126,13 @@ namespace BelteTix.Reports
                     }
                     else
                     {
-                        // Day and month are read back from the "ddMMyy" column name. The year is
-                        // not compared, so the match relies on day and month alone.
+                        // Day, month and two-digit year are read back from the "ddMMyy" column
+                        // name, so the match covers the full date.
                         int day = Convert.ToInt32(c.Caption.Substring(0, 2));
                         int mont = Convert.ToInt32(c.Caption.Substring(2, 2));
-                        var celValue = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.DisplayValue).FirstOrDefault();
-                        var sellDate = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.QuotaDate).FirstOrDefault();
+                        int yr = Convert.ToInt32(c.Caption.Substring(4, 2));
+                        var celValue = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.DisplayValue).FirstOrDefault();
+                        var sellDate = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.QuotaDate).FirstOrDefault();
                         // A room type with no entry for that day shows as "0/0", so the draw
                         // handler always finds at least two numeric parts.
                         if (string.IsNullOrEmpty(celValue)) celValue = "0/0";
@@ -142,7 +145,7 @@ namespace BelteTix.Reports
                             celValue += "/x";
                         }
 
-                        int isStop = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.isStop).FirstOrDefault();
+                        int isStop = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.isStop).FirstOrDefault();
                         if (isStop > 0)
                         {
                             celValue += "/y";
@@ -151,7 +154,7 @@ namespace BelteTix.Reports
                         // The free sale, open sale, block and salable markers exclude each other
                         // in this order: "q" wins over "o", "o" over "b", and "b" over "z". A cell
                         // carries at most one of them.
-                        int freeSale = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.FreeSale).FirstOrDefault();
+                        int freeSale = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.FreeSale).FirstOrDefault();
                         if (freeSale > 0)
                         {
                             celValue += "/q";
@@ -159,21 +162,21 @@ namespace BelteTix.Reports
                         else
                         {
 
-                            int OpenSale = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.OpenSale).FirstOrDefault();
+                            int OpenSale = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.OpenSale).FirstOrDefault();
                             if (OpenSale > 0)
                             {
                                 celValue += "/o";
                             }
                             else
                             {
-                                int isBlokade = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.Blokade).FirstOrDefault();
+                                int isBlokade = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.Blokade).FirstOrDefault();
                                 if (isBlokade > 0)
                                 {
                                     celValue += "/b";
                                 }
                                 else
                                 {
-                                    int isSalsble = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.SalableRoom).FirstOrDefault();
+                                    int isSalsble = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.SalableRoom).FirstOrDefault();
                                     if (isSalsble > 0)
                                     {
                                         celValue += "/z";
@@ -186,7 +189,7 @@ namespace BelteTix.Reports
                         }
                         // The resale marker is added independently of the chain above, so "r" can
                         // appear together with any of the other markers.
-                        int isReSalsble = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont).Select(s => s.ReSalable).FirstOrDefault();
+                        int isReSalsble = list.Where(p => p.RoomTypeId == i && p.QuotaDate.Day == day && p.QuotaDate.Month == mont && p.QuotaDate.Year % 100 == yr).Select(s => s.ReSalable).FirstOrDefault();
                         if (isReSalsble > 0)
                         {
                             celValue += "/r";
@@ -243,11 +246,12 @@ namespace BelteTix.Reports
 
             foreach (var item in list)
             {
-                // Starts a new month band each time the month changes between consecutive items.
-                // This also relies on the list being ordered by date.
-                if (mon == 0 || mon != item.QuotaDate.Month)
+                // Starts a new month band each time the month or year changes between consecutive
+                // items. This also relies on the list being ordered by date.
+                if (mon == 0 || mon != item.QuotaDate.Month || cur.Year != item.QuotaDate.Year)
                 {
                     mon = item.QuotaDate.Month;
+                    cur = item.QuotaDate;
                     Name1 =CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(mon);
 
 
@@ -267,11 +271,11 @@ namespace BelteTix.Reports
                         }
                         else
                         {
-                            // Characters 2-3 of the field name hold the month. Only the columns of
-                            // the current month are attached to this band and captioned with their
-                            // day.
-                            string kolon = bc.FieldName.Substring(2, 2);
-                            if (kolon != item.QuotaDate.ToString("MM")) continue;
+                            // Characters 2-5 of the field name hold the month and year. Only the
+                            // columns of the current month are attached to this band and captioned
+                            // with their day.
+                            string kolon = bc.FieldName.Substring(2, 4);
+                            if (kolon != item.QuotaDate.ToString("MMyy")) continue;
                             bc.MinWidth = 50;
                             bc.Caption = bc.FieldName.Substring(0, 2);
                             bc.Width = 50;
@@ -296,11 +300,15 @@ namespace BelteTix.Reports
             }
             bandedGridView1.OptionsSelection.MultiSelect = true;
             bandedGridView1.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            }
+            finally
+            {
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
             }
             Cursor = Cursors.Default;
+            }
         }
 
 

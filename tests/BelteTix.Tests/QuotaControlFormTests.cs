@@ -129,6 +129,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheSameDayOfTheNextYearShowsItsOwnQuotaUnderItsOwnYearsBand()
+        {
+            var (hotel, room, op) = Quota();
+            var next = Day.AddYears(1);
+            BelteTixMain.rClient.UpdateContract(new Contract { HotelId = hotel.RecId, ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = next, EndDate = next, Quota = 7,
+                ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = room.RecId } } } } });
+            using (var form = Open(hotel, op))
+            {
+                TestSession.Find<DateEdit>(form, "EndDateEditor").EditValue = next;
+                var row = Chart(form);
+                Assert.Equal(("1/5", "0/7"), (row[Col(Day)], row[Col(next)]));
+                var columns = ReportScreen.Field<BandedGridView>(form, "bandedGridView1").Columns;
+                Assert.Equal((Day.ToString("MMMM-yyyy"), next.ToString("MMMM-yyyy")), (columns[Col(Day)].OwnerBand?.Caption, columns[Col(next)].OwnerBand?.Caption));
+            }
+        }
+
+        [Fact]
         public void TheChartNeedsAHotelAndAnOperator()
         {
             var (hotel, room, op) = Quota();
