@@ -73,9 +73,10 @@ namespace BelteTix.Reports
             string EndDate = cells.Select(p => p.Column.FieldName).Last();
 
             DateTime ED = new DateTime(Convert.ToInt32("20" + EndDate.Substring(4, 2)), Convert.ToInt32(EndDate.Substring(2, 2)), Convert.ToInt32(EndDate.Substring(0, 2)));
-            // This is null when the picked operator is not in operatorList. OP is then
-            // dereferenced without a check further down.
+            // This is null when the picked operator is not in operatorList. The method then
+            // returns without saving.
             Operator OP = BelteTixMain.operatorList.Where(p => p.RecId == Convert.ToInt32(OperatorSearchLookUpEdit.EditValue)).FirstOrDefault();
+            if (OP == null) return;
             ResStopSale Stop = new ResStopSale();
             Stop.Active = 1;
             // This takes the first StopSale authority record. It throws if yetki returns an empty
@@ -254,7 +255,7 @@ namespace BelteTix.Reports
             if (blokade)
             {
                 panelControlSalableRoom.Visible = false;
-                List<GridCell> cells = bandedGridView1.GetSelectedCells().ToList();
+                List<GridCell> cells = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
                 if (cells.Count() == 0) return;
 
                 // The wait form is shared, so it is opened only when it is not already visible and
@@ -291,7 +292,7 @@ namespace BelteTix.Reports
             else
             {
                 panelControlSalableRoom.Visible = false;
-                List<GridCell> cells = bandedGridView1.GetSelectedCells().ToList();
+                List<GridCell> cells = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
                 if (cells.Count() == 0) return;
                 cells = cells.OrderBy(p => p.Column.VisibleIndex).ToList();
                 createStop = false;
@@ -319,6 +320,7 @@ namespace BelteTix.Reports
                 this.Cursor = Cursors.WaitCursor;
                 DateTime dtNow = DateTime.Now;
                 List<int> ids = new List<int>();
+                int failedCount = 0;
                 foreach (GridCell GC in cells)
                 {
                     try
@@ -365,6 +367,7 @@ namespace BelteTix.Reports
                     }
                     catch
                     {
+                        failedCount++;
                         continue;
                     }
                 }
@@ -380,6 +383,8 @@ namespace BelteTix.Reports
                     BelteTixMain.Splash.CloseWaitForm();
                 }
                 this.Cursor = Cursors.Default;
+                if (failedCount > 0)
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bazı hücreler kaydedilemedi") + ": " + failedCount, BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // The grid is reloaded so that it shows the values the server now holds.
                 SearchButton.PerformClick();
             }
