@@ -27,6 +27,8 @@ namespace BelteTix.Reports {
                 quotaOpen.OperatorId = Convert.ToInt32(OperatorSearchLookUpEdit.EditValue);
 
                 string y = col.FieldName;
+                if (y == null || y.Length < 6 || !y.Substring(0, 6).All(char.IsDigit))
+                    continue;
                 var x = new DateTime(Convert.ToInt32("20" + y.Substring(4, 2)), Convert.ToInt32(y.Substring(2, 2)), Convert.ToInt32(y.Substring(0, 2)));
                 quotaOpen.OpenDate = x;
                 quotaOpen.Quota = list.Where(p => p.HotelId == quotaOpen.HotelId && p.RoomTypeId == quotaOpen.RoomTypeId && p.QuotaDate == quotaOpen.OpenDate).Sum(p => p.QuotaRoom);
