@@ -299,7 +299,7 @@ namespace BelteTix.Reports
             {
                 // An empty bar value is turned into 0 so that the following Convert.ToInt32 sees a
                 // number and the save falls into the "new layout" branch below.
-                if (barEditItem1.EditValue == "") { barEditItem1.EditValue = 0; }
+                if (Convert.ToString(barEditItem1.EditValue) == "") { barEditItem1.EditValue = 0; }
                 // A nonzero id in barEditItem1 means a saved layout is selected, so that record is
                 // fetched and overwritten. Zero means a new record is created from the name and
                 // remark fields.
@@ -446,6 +446,7 @@ namespace BelteTix.Reports
             pro.StartInfo.Verb = "Open";
             pro.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             pro.Start();
+            pro.Dispose();
         }
 
         private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
