@@ -24,6 +24,7 @@ namespace BelteTix.Reports
             marqueeProgressBarControl1.Visible = true;
             try
             {
+                OrePort2.GroupHeader1.GroupFields.Clear();
                 // The sort label holds names joined by '+'. Each part may add more than one group
                 // field, because it is matched with Contains, and the fields are added in the
                 // order the parts appear.
@@ -103,6 +104,16 @@ namespace BelteTix.Reports
                 var toplamGr = oTourGuideListReport.GroupBy(cl => new { cl.RecId, cl.yet, cl.coc, cl.beb, cl.Remark }).Select(g => new { Adult = g.Key.yet, Baby = g.Key.beb, Child = g.Key.coc, g.Key.RecId, Bolge = g.Key.Remark }).ToList();
                 var TurDate = toplamGr.GroupBy(cl => new { cl.Bolge }).Select(g => new { g.Key.Bolge, Adult = g.Sum(p => p.Adult), Child = g.Sum(p => p.Child), Baby = g.Sum(p => p.Baby), Tone = g.Sum(p => p.Adult) + g.Sum(p => p.Child) + g.Sum(p => p.Baby) }).ToList();
                
+                OrePort2.KemA.Text = OrePort2.KemC.Text = OrePort2.KemB.Text = OrePort2.KemT.Text = string.Empty;
+                OrePort2.BELY.Text = OrePort2.BELC.Text = OrePort2.BELB.Text = OrePort2.BELT.Text = string.Empty;
+                OrePort2.ALY.Text = OrePort2.ALC.Text = OrePort2.ALB.Text = OrePort2.ALT.Text = string.Empty;
+                OrePort2.KUNY.Text = OrePort2.KUNC.Text = OrePort2.KUNB.Text = OrePort2.KUNT.Text = string.Empty;
+                OrePort2.SIDY.Text = OrePort2.SIDC.Text = OrePort2.SIDB.Text = OrePort2.SIDT.Text = string.Empty;
+                OrePort2.KEMYT.Text = OrePort2.KEMCT.Text = OrePort2.KEMBT.Text = OrePort2.KEMTT.Text = string.Empty;
+                OrePort2.BELYT.Text = OrePort2.BELCT.Text = OrePort2.BELBT.Text = OrePort2.BELTT.Text = string.Empty;
+                OrePort2.ALYYT.Text = OrePort2.ALYCT.Text = OrePort2.ALYBT.Text = OrePort2.ALYTT.Text = string.Empty;
+                OrePort2.KUNYT.Text = OrePort2.KUNCT.Text = OrePort2.KUNBT.Text = OrePort2.KUNTT.Text = string.Empty;
+                OrePort2.SIDYT.Text = OrePort2.SIDCT.Text = OrePort2.SIDBT.Text = OrePort2.SIDTT.Text = string.Empty;
                 // Rows with no region are left out, because Contains would throw on null. A region
                 // name that contains more than one keyword fills every matching set of cells.
                 foreach (var item in toplamAl.Where(c => c.Bolge != null).ToList())
@@ -241,6 +252,8 @@ namespace BelteTix.Reports
                 // option is unchecked, every report parameter is removed, not only this one.
                 if (LogocheckEdit3.Checked == true)
                 {
+                    Parameter eski = OrePort2.Parameters["Logo"];
+                    if (eski != null) OrePort2.Parameters.Remove(eski);
                     Parameter paramet = new Parameter();
                     paramet.Name = "Logo";
                     paramet.Value = 1;
