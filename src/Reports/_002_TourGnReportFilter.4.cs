@@ -45,6 +45,7 @@ namespace BelteTix.Reports
             {
                 mdiController.ActiveDesignPanel.CloseReport();
             }
+            designForm.Dispose();
         }
 
         /// <summary>
@@ -241,17 +242,19 @@ namespace BelteTix.Reports
             // unselected filters.
             var VehicleCode = Convert.ToInt32(VehiclelookUpEdit1.EditValue ?? 0);
 
-            // Indexes 0 and 1 set ListCancel, index 2 sets ListCancelOnly; each index changes only
-            // its own flag, so the other flag keeps the value it had from the form state or from
+            // Indexes 0 and 1 set ListCancel and clear ListCancelOnly, index 2 sets ListCancelOnly;
+            // index 2 leaves ListCancel at the value it had from the form state or from
             // an earlier run.
             if (radioGroup1.SelectedIndex == 0)
             {
                 ListCancel = true;
+                ListCancelOnly = false;
             }
 
             if (radioGroup1.SelectedIndex == 1)
             {
                 ListCancel = false;
+                ListCancelOnly = false;
             }
 
             if (radioGroup1.SelectedIndex == 2)
@@ -390,11 +393,13 @@ namespace BelteTix.Reports
             if (radioGroup1.SelectedIndex == 0)
             {
                 ListCancel = true;
+                ListCancelOnly = false;
             }
 
             if (radioGroup1.SelectedIndex == 1)
             {
                 ListCancel = false;
+                ListCancelOnly = false;
             }
 
             if (radioGroup1.SelectedIndex == 2)
