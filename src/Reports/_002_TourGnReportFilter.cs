@@ -23,7 +23,7 @@ namespace BelteTix.Reports {
         /// missing. The key Software\BelteTix must already exist under the current user, or
         /// OpenSubKey returns null and the form's construction throws.
         /// </summary>
-        string[] regRootDegerler = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValueNames();
+        string[] regRootDegerler = ReadRegValueNames();
         List<ReportInfo> oReportList;
         bool ListCancel = false;
         bool ListCancelOnly = false;
@@ -166,6 +166,24 @@ namespace BelteTix.Reports {
             noshowtype.DataSource = BelteTixMain.TicketNoShowTypeList;
         }
         
+        private static string[] ReadRegValueNames() {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix")) {
+                return key.GetValueNames();
+            }
+        }
+
+        private static object ReadRegValue(string name) {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix")) {
+                return key.GetValue(name);
+            }
+        }
+
+        private static void WriteRegValue(string name, object value) {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true)) {
+                key.SetValue(name, value);
+            }
+        }
+
         private void LoadRegedit(Object owner) {
             if (owner.GetType() == typeof(DevExpress.XtraEditors.RadioGroup)) {
                 // Each setting is stored under the control's Name plus "_" plus kategori, for
@@ -174,10 +192,10 @@ namespace BelteTix.Reports {
                 if (!this.regRootDegerler.Contains(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString())) {
                     // On first use nothing is restored: the control's current state is written as
                     // the default, and the control keeps the value it already has.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString(), ((RadioGroup)owner).SelectedIndex);
+                    WriteRegValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString(), ((RadioGroup)owner).SelectedIndex);
                 }
                 else {
-                    ((RadioGroup)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString()).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = Convert.ToInt32(ReadRegValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString()).ToString().Trim());
                 }
 
             }
@@ -189,25 +207,25 @@ namespace BelteTix.Reports {
                     // The default written for a lookup is the string "0", and a restored value is
                     // always a trimmed string, so the editor's value type must accept a string
                     // key.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori.ToString(), "0");
+                    WriteRegValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori.ToString(), "0");
                 }
                 else {
-                    ((LookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = ReadRegValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.CheckEdit)) {
                 if (!this.regRootDegerler.Contains(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString())) {
                     if (((CheckEdit)owner).Checked) {
-                        Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "1");
+                        WriteRegValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "1");
                     }
                     else {
-                        Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "0");
+                        WriteRegValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "0");
                     }
                 }
                 else {
                     // Only the exact text "1" restores the box as checked; any other stored value,
                     // including an empty one, clears it.
-                    if (Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim() == "1") {
+                    if (ReadRegValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim() == "1") {
                         ((CheckEdit)owner).Checked = true;
                     }
                     else {
@@ -217,30 +235,30 @@ namespace BelteTix.Reports {
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.SearchLookUpEdit)) {
                 if (!this.regRootDegerler.Contains(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString())) {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString(), "0");
+                    WriteRegValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString(), "0");
                 }
                 else {
-                    ((SearchLookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = ReadRegValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.CheckedComboBoxEdit)) {
                 if (!this.regRootDegerler.Contains(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString())) {
                     // An empty string means no export columns are chosen; the restored text is the
                     // editor's delimited list of checked values.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString(), "");
+                    WriteRegValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString(), "");
                 }
                 else {
-                    ((CheckedComboBoxEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = ReadRegValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.GridLookUpEdit)) {
                 if (!this.regRootDegerler.Contains(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString())) {
                     // A grid lookup defaults to an empty string, not "0", so an empty selection is
                     // restored as empty text.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString(), "");
+                    WriteRegValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString(), "");
                 }
                 else {
-                    ((GridLookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = ReadRegValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -248,16 +266,16 @@ namespace BelteTix.Reports {
             // the Load handler adds to the list.
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem)) {
                 if (!this.regRootDegerler.Contains(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString())) {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString(), "0");
+                    WriteRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString(), "0");
                 }
                 else {
                     // The stored text may be the type name of an object that was persisted instead
                     // of a value, so a value containing "System.Object" is reset to layout 0
                     // rather than passed to Convert.ToInt32, which would throw on it.
-                    if (Convert.ToString(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString()).ToString().Trim() ?? "0").Contains("System.Object")) {
+                    if (Convert.ToString(ReadRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString()).ToString().Trim() ?? "0").Contains("System.Object")) {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(0);
                     }
-                    else { ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString()).ToString().Trim() ?? "0"); }
+                    else { ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(ReadRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString()).ToString().Trim() ?? "0"); }
                 }
             }
         }
@@ -271,37 +289,37 @@ namespace BelteTix.Reports {
                 // SelectedIndex is -1 when nothing is chosen; that case is stored as "0", so the
                 // next load selects the first item.
                 if (((RadioGroup)owner).SelectedIndex != -1) {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString(), ((RadioGroup)owner).SelectedIndex.ToString());
+                    WriteRegValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString(), ((RadioGroup)owner).SelectedIndex.ToString());
                 }
                 else {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString(), "0");
+                    WriteRegValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori.ToString(), "0");
                 }
 
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.LookUpEdit)) {
-                // EditValue is passed to SetValue as an object. A null value makes SetValue throw,
+                // EditValue is passed to SetValue as an object. A null value is stored as "0",
                 // and a non-string value is stored in a different registry value kind than the
                 // strings that LoadRegedit writes.
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori.ToString(), ((LookUpEdit)owner).EditValue);
+                WriteRegValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori.ToString(), ((LookUpEdit)owner).EditValue ?? "0");
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.CheckEdit)) {
                 if (((CheckEdit)owner).Checked) {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "1");
+                    WriteRegValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "1");
                 }
                 else {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "0");
+                    WriteRegValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori.ToString(), "0");
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.SearchLookUpEdit)) {
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString(), ((SearchLookUpEdit)owner).EditValue);
+                WriteRegValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori.ToString(), ((SearchLookUpEdit)owner).EditValue ?? "0");
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.CheckedComboBoxEdit)) {
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString(), ((CheckedComboBoxEdit)owner).EditValue);
+                WriteRegValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString(), ((CheckedComboBoxEdit)owner).EditValue ?? "");
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.GridLookUpEdit)) {
                 // Convert.ToString turns a null selection into an empty string, which matches the
                 // default that LoadRegedit writes for this editor type.
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString(), Convert.ToString(((GridLookUpEdit)owner).EditValue));
+                WriteRegValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori.ToString(), Convert.ToString(((GridLookUpEdit)owner).EditValue));
             }
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem)) {
                 // A null value is replaced on the control itself, not just in what is saved, so
@@ -309,7 +327,7 @@ namespace BelteTix.Reports {
                 if(((DevExpress.XtraBars.BarEditItem)owner).EditValue ==null) {
                     ((DevExpress.XtraBars.BarEditItem)owner).EditValue = "0";
                 }
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString(), Convert.ToString(((DevExpress.XtraBars.BarEditItem)owner).EditValue??"0"));
+                WriteRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori.ToString(), Convert.ToString(((DevExpress.XtraBars.BarEditItem)owner).EditValue??"0"));
             }
         }
 
