@@ -19,6 +19,13 @@ namespace BelteTix.Reports
 {
     public partial class _004_TourSellingReportFilter : XtraForm
     {
+        private void SaveRegValue(string name, object value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true))
+            {
+                key.SetValue(name, value);
+            }
+        }
         /// <summary>
         /// Persists one filter control's value under HKCU\Software\BelteTix, keyed by the control's
         /// Name plus "_" plus kategori, so the sales report (4) and the quotation report (40) keep
@@ -35,43 +42,43 @@ namespace BelteTix.Reports
                 {
                     // A radio group with nothing selected is stored as "0", so on reload the first
                     // option is picked instead of leaving the group empty.
-                    Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((RadioGroup)owner)).Name + "_" + kategori.ToString(), ((RadioGroup)owner).SelectedIndex.ToString());
+                    SaveRegValue(((Control)((RadioGroup)owner)).Name + "_" + kategori.ToString(), ((RadioGroup)owner).SelectedIndex.ToString());
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((RadioGroup)owner)).Name + "_" + kategori.ToString(), "0");
+                    SaveRegValue(((Control)((RadioGroup)owner)).Name + "_" + kategori.ToString(), "0");
                 }
             }
             if (owner.GetType() == typeof(LookUpEdit))
             {
 
-                // EditValue is written as-is here. Unlike the GridLookUpEdit and BarEditItem
+                // A non-null EditValue is written as-is here. Unlike the GridLookUpEdit and BarEditItem
                 // branches, it is not converted to a string first.
-                Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((LookUpEdit)owner)).Name + "_" + kategori.ToString(), ((LookUpEdit)owner).EditValue);
+                SaveRegValue(((Control)((LookUpEdit)owner)).Name + "_" + kategori.ToString(), ((LookUpEdit)owner).EditValue ?? "");
             }
             if (owner.GetType() == typeof(CheckEdit))
             {
                 if (((CheckEdit)owner).Checked)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((CheckEdit)owner)).Name + "_" + kategori.ToString(), "1");
+                    SaveRegValue(((Control)((CheckEdit)owner)).Name + "_" + kategori.ToString(), "1");
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((CheckEdit)owner)).Name + "_" + kategori.ToString(), "0");
+                    SaveRegValue(((Control)((CheckEdit)owner)).Name + "_" + kategori.ToString(), "0");
                 }
             }
             if (owner.GetType() == typeof(SearchLookUpEdit))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((SearchLookUpEdit)owner)).Name + "_" + kategori.ToString(), ((SearchLookUpEdit)owner).EditValue);
+                SaveRegValue(((Control)((SearchLookUpEdit)owner)).Name + "_" + kategori.ToString(), ((SearchLookUpEdit)owner).EditValue ?? "");
             }
 
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((CheckedComboBoxEdit)owner)).Name + "_" + kategori.ToString(), ((CheckedComboBoxEdit)owner).EditValue);
+                SaveRegValue(((Control)((CheckedComboBoxEdit)owner)).Name + "_" + kategori.ToString(), ((CheckedComboBoxEdit)owner).EditValue ?? "");
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((Control)((GridLookUpEdit)owner)).Name + "_" + kategori.ToString(), Convert.ToString(((GridLookUpEdit)owner).EditValue));
+                SaveRegValue(((Control)((GridLookUpEdit)owner)).Name + "_" + kategori.ToString(), Convert.ToString(((GridLookUpEdit)owner).EditValue));
             }
             // BarEditItem is handled separately because it derives from BarItem, not Control, so
             // its Name comes from the BarItem cast.
@@ -83,7 +90,7 @@ namespace BelteTix.Reports
                 {
                     ((BarEditItem)owner).EditValue = "0";
                 }
-                Registry.CurrentUser.OpenSubKey("Software\\" + "BelteTix", true).SetValue(((BarItem)((BarEditItem)owner)).Name + "_" + kategori.ToString(), Convert.ToString(((BarEditItem)owner).EditValue) ?? "0");
+                SaveRegValue(((BarItem)((BarEditItem)owner)).Name + "_" + kategori.ToString(), Convert.ToString(((BarEditItem)owner).EditValue) ?? "0");
             }
         }
 
@@ -265,9 +272,11 @@ namespace BelteTix.Reports
                     }
                     else
                     {
-                        // Clearing removes every parameter, including the "tur" and "satis" date
-                        // ranges filled in above, so without a logo those captions are lost too.
-                        xrep.Parameters.Clear();
+                        // Only a "Logo" parameter from the loaded layout is removed, so the "tur"
+                        // and "satis" date ranges filled in above are kept.
+                        DevExpress.XtraReports.Parameters.Parameter logoParam = xrep.Parameters["Logo"];
+                        if (logoParam != null)
+                            xrep.Parameters.Remove(logoParam);
                     }
 
                     // The preview title goes through kelimeKontrol with the form name and the
@@ -360,7 +369,7 @@ namespace BelteTix.Reports
                     }
                     else
                     {
-                        // As in the sales report, clearing removes all parameters when no logo is
+                        // Clearing removes all parameters when no logo is
                         // wanted.
                         xrep.Parameters.Clear();
                     }

@@ -57,6 +57,17 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheSalesListWithoutTheLogoStillShowsTheTourDates()
+        {
+            var day = DateTime.Today.AddDays(3);
+            TourData.Ticket(TourData.Date(TourData.Tour(), day), 2);
+
+            var report = Preview(new _004_TourSellingReportFilter(), day, f => TestSession.Find<CheckEdit>(f, "LogocheckEdit1").Checked = false);
+
+            Assert.Contains(new[] { "Tur Tarihi: " + day.ToShortDateString() + " - " + day.ToShortDateString() }, ReportScreen.Lines(report));
+        }
+
+        [Fact]
         public void TheCancelChoiceListsAllTheUncancelledOrOnlyTheCancelledTicketsAndNeverADeletedOne()
         {
             var day = DateTime.Today.AddDays(3);
