@@ -135,7 +135,17 @@ namespace BelteTix.Reports
                     ReportInfo ToraddTemplate = oReportList.Where(cl => cl.recId == tempid).FirstOrDefault();
                     // Template files live under reportPath, and the stored name is trimmed before
                     // use.
-                    orep.LoadLayout(BelteTixMain.reportPath + "\\" + ToraddTemplate.fileName.Trim());
+                    try
+                    {
+                        orep.LoadLayout(BelteTixMain.reportPath + "\\" + ToraddTemplate.fileName.Trim());
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Cursor = Cursors.Default;
+                        designForm.Dispose();
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
 
                 // ShowDialog blocks until the designer closes, and the open report is closed
@@ -153,7 +163,17 @@ namespace BelteTix.Reports
                     int tempid = System.Convert.ToInt32(barEditItem1.EditValue);
 
                     ReportInfo ToraddTemplate = oReportList.Where(cl => cl.recId == tempid).FirstOrDefault();
-                    orep.LoadLayout(BelteTixMain.reportPath + "\\" + ToraddTemplate.fileName.Trim());
+                    try
+                    {
+                        orep.LoadLayout(BelteTixMain.reportPath + "\\" + ToraddTemplate.fileName.Trim());
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Cursor = Cursors.Default;
+                        designForm.Dispose();
+                        MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
 
                 mdiController.OpenReport(orep);
@@ -161,6 +181,7 @@ namespace BelteTix.Reports
                 if (mdiController.ActiveDesignPanel != null)
                     mdiController.ActiveDesignPanel.CloseReport();
             }
+            designForm.Dispose();
         }
 
         /// <summary>
