@@ -29,7 +29,31 @@ namespace BelteTix.Reports
         /// Read once when the form is built. The key must already exist; if it does not, OpenSubKey
         /// returns null and the form cannot be constructed.
         /// </summary>
-        string[] regRootDegerler = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValueNames();
+        string[] regRootDegerler = ReadRegNames();
+
+        private static string[] ReadRegNames()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValueNames();
+            }
+        }
+
+        private static object GetRegValue(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValue(name);
+            }
+        }
+
+        private static void SetRegValue(string name, object value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+            {
+                key.SetValue(name, value);
+            }
+        }
         int Cancels = 0;
         ReportTool oTool = new ReportTool();
 
@@ -364,11 +388,11 @@ namespace BelteTix.Reports
                 {
                     // A first visit stores the current index, but a later visit writes it back to
                     // EditValue, not SelectedIndex.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString(), (object)((RadioGroup)owner).SelectedIndex);
+                    SetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString(), (object)((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = (object)Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString()).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = (object)Convert.ToInt32(GetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString()).ToString().Trim());
                 }
             }
 
@@ -376,11 +400,11 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    SetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = (object)Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = (object)GetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -391,14 +415,14 @@ namespace BelteTix.Reports
                 if (!this.regRootDegerler.Contains<string>(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
                     if (((CheckEdit)owner).Checked)
-                        Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"1");
+                        SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"1");
                     else
-                        Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                        SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
 
                 else
                 {
-                    if (Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() == "1")
+                    if (GetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -414,11 +438,11 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    SetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = (object)Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = (object)GetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -428,22 +452,22 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
+                    SetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = (object)Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = (object)GetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
+                    SetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = (object)Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = (object)GetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -456,19 +480,19 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    SetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
                 else
                 {
                     // A stored value containing the type name "System.Object" means the edit value
                     // was an unset object when saved; it is restored as 0 instead of being parsed.
-                    if (Convert.ToString(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0").Contains(typeof(System.Object).ToString()))
+                    if (Convert.ToString(GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0").Contains(typeof(System.Object).ToString()))
                     {
                         ((BarEditItem)owner).EditValue = (object)0;
                     }
                     else
                     {
-                        ((BarEditItem)owner).EditValue = (object)Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0");
+                        ((BarEditItem)owner).EditValue = (object)Convert.ToInt32(GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0");
                     }
 
 
