@@ -128,7 +128,17 @@ namespace BelteTix.Reports
             {
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 BelteTix.Data.ReportInfo tempReport = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                _005_TourReportDailyReport.LoadLayout(BelteTixMain.reportPath + "\\" + tempReport.fileName.Trim());
+                try
+                {
+                    _005_TourReportDailyReport.LoadLayout(BelteTixMain.reportPath + "\\" + tempReport.fileName.Trim());
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    _XRDesignForm.Dispose();
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
             }
             mdiController.OpenReport(_005_TourReportDailyReport);
             _XRDesignForm.ShowDialog();
@@ -138,6 +148,7 @@ namespace BelteTix.Reports
             {
                 mdiController.ActiveDesignPanel.CloseReport();
             }
+            _XRDesignForm.Dispose();
         }
 
         void mdiController_DesignPanelLoaded(object sender, DevExpress.XtraReports.UserDesigner.DesignerLoadedEventArgs e)
