@@ -245,28 +245,44 @@ namespace BelteTix.Reports
 
         #region Regedit
 
+        private static object GetRegValue(string name)
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValue(name);
+            }
+        }
+
+        private static void SetRegValue(string name, object value)
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+            {
+                key.SetValue(name, value);
+            }
+        }
+
         private void LoadRegedit(object owner)
         {
             if (owner.GetType() == typeof(RadioGroup))
             {
                 if (!regRootDegerler.Contains(((RadioGroup)owner).Name + "_" + kategori))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
+                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = Convert.ToInt32(Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = Convert.ToInt32(GetRegValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
                 }
             }
             if (owner.GetType() == typeof(LookUpEdit))
             {
                 if (!regRootDegerler.Contains(((LookUpEdit)owner).Name + "_" + kategori))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = GetRegValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckEdit))
@@ -275,16 +291,16 @@ namespace BelteTix.Reports
                 {
                     if (((CheckEdit)owner).Checked == true)
                     {
-                        Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
                     }
                     else
                     {
-                        Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
                     }
                 }
                 else
                 {
-                    if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
+                    if (GetRegValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -298,50 +314,50 @@ namespace BelteTix.Reports
             {
                 if (!regRootDegerler.Contains(((SearchLookUpEdit)owner).Name + "_" + kategori))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = GetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
                 if (!regRootDegerler.Contains(((CheckedComboBoxEdit)owner).Name + "_" + kategori))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
+                    SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
                 if (!regRootDegerler.Contains(((GridLookUpEdit)owner).Name + "_" + kategori))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
+                    SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = GetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
             {
                 if (!regRootDegerler.Contains(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    if (Convert.ToString(Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
+                    if (Convert.ToString(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
                     {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
                     }
 
                 }
@@ -350,48 +366,51 @@ namespace BelteTix.Reports
 
         private void SetRegedit(object owner)
         {
-            if (owner.GetType() == typeof(RadioGroup))
+            using (var regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
             {
-                if (((RadioGroup)owner).SelectedIndex != -1)
+                if (owner.GetType() == typeof(RadioGroup))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex.ToString());
+                    if (((RadioGroup)owner).SelectedIndex != -1)
+                    {
+                        regKey.SetValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex.ToString());
+                    }
+                    else regKey.SetValue(((RadioGroup)owner).Name + "_" + kategori, "0");
                 }
-                else Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((RadioGroup)owner).Name + "_" + kategori, "0");
-            }
-            if (owner.GetType() == typeof(LookUpEdit))
-            {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
-            }
-            if (owner.GetType() == typeof(CheckEdit))
-            {
-                if (((CheckEdit)owner).Checked == true)
+                if (owner.GetType() == typeof(LookUpEdit))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                    regKey.SetValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
                 }
-                else
+                if (owner.GetType() == typeof(CheckEdit))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                    if (((CheckEdit)owner).Checked == true)
+                    {
+                        regKey.SetValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                    }
+                    else
+                    {
+                        regKey.SetValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                    }
                 }
-            }
-            if (owner.GetType() == typeof(SearchLookUpEdit))
-            {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
-            }
-            if (owner.GetType() == typeof(CheckedComboBoxEdit))
-            {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue);
-            }
-            if (owner.GetType() == typeof(GridLookUpEdit))
-            {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((GridLookUpEdit)owner).Name + "_" + kategori, Convert.ToString(((GridLookUpEdit)owner).EditValue));
-            }
-            if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
-            {
-                if (((DevExpress.XtraBars.BarEditItem)owner).EditValue == null)
+                if (owner.GetType() == typeof(SearchLookUpEdit))
                 {
-                    ((DevExpress.XtraBars.BarEditItem)owner).EditValue = "0";
+                    regKey.SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
                 }
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, Convert.ToString(((DevExpress.XtraBars.BarEditItem)owner).EditValue ?? "0"));
+                if (owner.GetType() == typeof(CheckedComboBoxEdit))
+                {
+                    regKey.SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue ?? "");
+                }
+                if (owner.GetType() == typeof(GridLookUpEdit))
+                {
+                    regKey.SetValue(((GridLookUpEdit)owner).Name + "_" + kategori, Convert.ToString(((GridLookUpEdit)owner).EditValue));
+                }
+                if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
+                {
+                    if (((DevExpress.XtraBars.BarEditItem)owner).EditValue == null)
+                    {
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = "0";
+                    }
+                    regKey.SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, Convert.ToString(((DevExpress.XtraBars.BarEditItem)owner).EditValue ?? "0"));
+                }
             }
         }
         #endregion
