@@ -194,7 +194,15 @@ namespace BelteTix.Reports
         /// Software\BelteTix key does not exist, because OpenSubKey returns null for a missing
         /// key.
         /// </summary>
-        String[] regRootDegerler = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+        String[] regRootDegerler = ReadRegRootDegerler();
+
+        private static String[] ReadRegRootDegerler()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+            {
+                return key.GetValueNames();
+            }
+        }
 
         List<BelteTix.Data.TourVehicle> oVehicle;
         public List<BelteTix.Data.TourVehicle> OVehicle
