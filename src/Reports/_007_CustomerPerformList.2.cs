@@ -206,21 +206,24 @@ namespace BelteTix.Reports
                 double? sumISTPax = guidePerformances.Sum(p => p.ISTPax);
                 double? sumCYPax = guidePerformances.Sum(p => p.CYPPax);
 
-                // Each airport share is that airport's pax as a percentage of the ATotal sum. For
-                // example, ISRPax 30 out of ATotal 120 gives 25.
-                double? IsrYperc = (sumIsrYpax / sumATotal) * 100;
-                double? IstYperc = (sumISTPax / sumATotal) * 100;
-                double? CypYperc = (sumCYPax / sumATotal) * 100;
+                if (sumATotal > 0)
+                {
+                    // Each airport share is that airport's pax as a percentage of the ATotal sum. For
+                    // example, ISRPax 30 out of ATotal 120 gives 25.
+                    double? IsrYperc = (sumIsrYpax / sumATotal) * 100;
+                    double? IstYperc = (sumISTPax / sumATotal) * 100;
+                    double? CypYperc = (sumCYPax / sumATotal) * 100;
 
-                // The average is worked out in decimal. For example, TotalPax 95 out of ATotal 120
-                // gives 79.1666… and is shown as 79. Math.Round with no mode rounds halves to
-                // even, so 78.5 shows as 78.
-                decimal? Avperc = ((decimal?)sumTotal / (decimal?)sumATotal) * 100;
+                    // The average is worked out in decimal. For example, TotalPax 95 out of ATotal 120
+                    // gives 79.1666… and is shown as 79. Math.Round with no mode rounds halves to
+                    // even, so 78.5 shows as 78.
+                    decimal? Avperc = ((decimal?)sumTotal / (decimal?)sumATotal) * 100;
 
-                ((DevExpress.XtraReports.UI.XRTableCell)xRep.ISRxrTableCell36).Text = Math.Round((decimal)IsrYperc, 0).ToString();
-                ((DevExpress.XtraReports.UI.XRTableCell)xRep.ISTxrTableCell36).Text = Math.Round((decimal)IstYperc, 0).ToString();
-                ((DevExpress.XtraReports.UI.XRTableCell)xRep.CypxrTableCell36).Text = Math.Round((decimal)CypYperc, 0).ToString();
-                ((DevExpress.XtraReports.UI.XRTableCell)xRep.AvxrTableCell36).Text = Math.Round((decimal)Avperc, 0).ToString();
+                    ((DevExpress.XtraReports.UI.XRTableCell)xRep.ISRxrTableCell36).Text = Math.Round((decimal)IsrYperc, 0).ToString();
+                    ((DevExpress.XtraReports.UI.XRTableCell)xRep.ISTxrTableCell36).Text = Math.Round((decimal)IstYperc, 0).ToString();
+                    ((DevExpress.XtraReports.UI.XRTableCell)xRep.CypxrTableCell36).Text = Math.Round((decimal)CypYperc, 0).ToString();
+                    ((DevExpress.XtraReports.UI.XRTableCell)xRep.AvxrTableCell36).Text = Math.Round((decimal)Avperc, 0).ToString();
+                }
                 // The percentage cells are set before the data source and are not recalculated
                 // from the bound rows.
                 xRep.DataSource = guidePerformances;
@@ -283,7 +286,7 @@ namespace BelteTix.Reports
                         int? YetE = guidePerformances.Sum(p => p.LGroup);
                         int? YetG = guidePerformances.Sum(p => p.Lind);
                         int? YetO = guidePerformances.Sum(p => p.LOtels);
-                        int? YetJ = guidePerformances.Sum(p => p.LGroup);
+                        int? YetJ = guidePerformances.Sum(p => p.JGroup);
                         int? YetJE = guidePerformances.Sum(p => p.Jind);
                         int? YetJO = guidePerformances.Sum(p => p.JOtels);
                         int? YetT = guidePerformances.Sum(p => p.Adult);
@@ -300,9 +303,8 @@ namespace BelteTix.Reports
                         double? RevOrt = Convert.ToDouble(Convert.ToDouble(Rev) / Convert.ToDouble(ATot));
 
                         // All the shares below are percentages of the Adult sum. For example, 12
-                        // out of 80 gives 15.00. The Adult sum must be nonzero: with zero, the
-                        // double result is NaN or infinity, and the decimal cast below throws
-                        // outside any try block.
+                        // out of 80 gives 15.00. With an Adult sum of zero, the double result is
+                        // NaN or infinity, and those cells keep their designer text.
                         double? YET2E = Convert.ToDouble((Convert.ToDouble(YetE) / Convert.ToDouble(YetT)) * 100);
                         double? YET2G = Convert.ToDouble((Convert.ToDouble(YetG) / Convert.ToDouble(YetT)) * 100);
                         double? YET2O = Convert.ToDouble((Convert.ToDouble(YetO) / Convert.ToDouble(YetT)) * 100);
@@ -314,14 +316,17 @@ namespace BelteTix.Reports
 
                         ((DevExpress.XtraReports.UI.XRTableCell)xRep.ort1xrTableCell67).Text = Math.Round((decimal)SOM, 2).ToString();
                         ((DevExpress.XtraReports.UI.XRTableCell)xRep.PPxrTableCell67).Text = Math.Round((decimal)RevOrt, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtL0xrTableCell67).Text = Math.Round((decimal)YET2E, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtL1xrTableCell67).Text = Math.Round((decimal)YET2G, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtL2xrTableCell67).Text = Math.Round((decimal)YET2O, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtJxrTableCell67).Text = Math.Round((decimal)YETJE, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtJ1xrTableCell67).Text = Math.Round((decimal)YETJE2, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtJ2xrTableCell67).Text = Math.Round((decimal)YETJO, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtT0xrTableCell67).Text = Math.Round((decimal)YETTGrp, 2).ToString();
-                        ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtT1xrTableCell67).Text = Math.Round((decimal)YETTind, 2).ToString();
+                        if (YetT > 0)
+                        {
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtL0xrTableCell67).Text = Math.Round((decimal)YET2E, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtL1xrTableCell67).Text = Math.Round((decimal)YET2G, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtL2xrTableCell67).Text = Math.Round((decimal)YET2O, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtJxrTableCell67).Text = Math.Round((decimal)YETJE, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtJ1xrTableCell67).Text = Math.Round((decimal)YETJE2, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtJ2xrTableCell67).Text = Math.Round((decimal)YETJO, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtT0xrTableCell67).Text = Math.Round((decimal)YETTGrp, 2).ToString();
+                            ((DevExpress.XtraReports.UI.XRTableCell)xRep.OrtT1xrTableCell67).Text = Math.Round((decimal)YETTind, 2).ToString();
+                        }
                     }
                     // The data source is set whether or not the averages were filled.
                     xRep.DataSource = guidePerformances;

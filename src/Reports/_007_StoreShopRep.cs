@@ -20,6 +20,7 @@ namespace BelteTix.Reports
             Column("LGroup", "L Grup", "n0", total: true);
             Column("Lind", "L Bireysel", "n0", total: true);
             Column("LOtels", "L Otel", "n0", total: true);
+            Column("JGroup", "J Grup", "n0", total: true);
             Column("Jind", "J Bireysel", "n0", total: true);
             Column("JOtels", "J Otel", "n0", total: true);
             Column("TGroup", "T Grup", "n0", total: true);

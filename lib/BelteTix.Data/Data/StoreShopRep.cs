@@ -5,6 +5,7 @@ namespace BelteTix.Data
     {
         public int Adult { get; set; }
         public double? ATotal { get; set; }
+        public int JGroup { get; set; }
         public int Jind { get; set; }
         public int JOtels { get; set; }
         public int LGroup { get; set; }
