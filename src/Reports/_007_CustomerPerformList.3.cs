@@ -42,9 +42,8 @@ public partial class _007_CustomerPerformList : DevExpress.XtraEditors.XtraForm
         
         foreach (GuidePerformHotel o in olist)
         {
-            // Convert.ToDecimal reads "0,5" with the current culture's separators, so it is one
-            // half only where the comma is the decimal separator.
-            Decimal D1 = System.Convert.ToDecimal("0,5");
+            // One half, written as a literal so it does not depend on the current culture.
+            Decimal D1 = 0.5m;
             // Math.Round below rounds to even, so an exact 0.5 would become 0. Adding 0.5 first
             // turns it into 1.0, so a single half-counted guest still shows as one. Other
             // midpoints are left alone: 2.5 still rounds to 2.
@@ -106,9 +105,8 @@ public partial class _007_CustomerPerformList : DevExpress.XtraEditors.XtraForm
 
         foreach (GuidePerform o in olist)
         {
-            // Like the decimal version, this depends on the current culture to read the comma as a
-            // decimal point.
-            Double D1 = System.Convert.ToDouble("0,5");
+            // Like the decimal version, this is one half regardless of the current culture.
+            Double D1 = 0.5;
             if (o.ATotal == D1)
             {
                 o.ATotal = o.ATotal + D1;
