@@ -34,7 +34,31 @@ namespace BelteTix.Reports
         /// decide whether a key exists, so keys written later by this same form instance are not
         /// seen here.
         /// </summary>
-        private string[] regRootDegerler = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValueNames();
+        private string[] regRootDegerler = ReadRegNames();
+
+        private static string[] ReadRegNames()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValueNames();
+            }
+        }
+
+        private static object GetRegValue(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValue(name);
+            }
+        }
+
+        private static void SetRegValue(string name, object value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+            {
+                key.SetValue(name, value);
+            }
+        }
 
         public _008_GuideTourSellingReport()
         {
@@ -65,11 +89,11 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((RadioGroup)owner).Name + "_" + kategori))
                 {
 
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
+                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = Convert.ToInt32(GetRegValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
                 }
             }
 
@@ -81,11 +105,11 @@ namespace BelteTix.Reports
 
                     // First-run default for lookups is "0", stored as a string. On later runs that
                     // string becomes EditValue as it is.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = GetRegValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckEdit))
@@ -94,16 +118,16 @@ namespace BelteTix.Reports
                 {
                     if (((CheckEdit)owner).Checked)
                     {
-                        Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
                     }
                     else
                     {
-                        Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
                     }
                 }
                 else
                 {
-                    if (Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
+                    if (GetRegValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -121,11 +145,11 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((SearchLookUpEdit)owner).Name + "_" + kategori))
                 {
 
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = GetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
@@ -136,11 +160,11 @@ namespace BelteTix.Reports
 
                     // Checked-combo and grid-lookup keys start as an empty string, which means
                     // nothing is checked or selected.
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
+                    SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
@@ -149,11 +173,11 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((GridLookUpEdit)owner).Name + "_" + kategori))
                 {
 
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
+                    SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = GetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
 
@@ -165,19 +189,19 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori))
                 {
 
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
                     // ToString() never returns null here, so the "?? 0" fallback has no effect. A
                     // missing value would already have thrown before reaching this point.
-                    if (Convert.ToString(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
+                    if (Convert.ToString(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
                     {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
                     }
                    
                 }
@@ -197,11 +221,11 @@ namespace BelteTix.Reports
                 // first item.
                 if (((RadioGroup)owner).SelectedIndex != -1)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex.ToString());
+                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex.ToString());
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((RadioGroup)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, "0");
                 }
             }
             
@@ -209,33 +233,33 @@ namespace BelteTix.Reports
             {
                 // The EditValue is written as an object. A null value here makes
                 // RegistryKey.SetValue throw.
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
+                SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(CheckEdit))
             {
                 if (((CheckEdit)owner).Checked)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                    SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                    SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
                 }
             }
             if (owner.GetType() == typeof(SearchLookUpEdit))
             {
 
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
+                SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
 
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue);
+                SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
 
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((GridLookUpEdit)owner).Name + "_" + kategori, ((GridLookUpEdit)owner).EditValue);
+                SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, ((GridLookUpEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
             {
@@ -245,7 +269,7 @@ namespace BelteTix.Reports
                 {
                     ((DevExpress.XtraBars.BarEditItem)owner).EditValue = "0";
                 }
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, ((DevExpress.XtraBars.BarEditItem)owner).EditValue);
+                SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, ((DevExpress.XtraBars.BarEditItem)owner).EditValue);
             }
         }
 
@@ -547,7 +571,18 @@ namespace BelteTix.Reports
 
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 ReportInfo reportInfo = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                report.LoadLayout(BelteTixMain.reportPath + "\\" + reportInfo.fileName.Trim());
+                try
+                {
+                    report.LoadLayout(BelteTixMain.reportPath + "\\" + reportInfo.fileName.Trim());
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    report.Dispose();
+                    frm.Dispose();
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
             }
             mdiController.OpenReport(report);
             frm.ShowDialog();
@@ -555,6 +590,8 @@ namespace BelteTix.Reports
             {
                 mdiController.ActiveDesignPanel.CloseReport();
             }
+            frm.Dispose();
+            report.Dispose();
         }
 
         /// <summary>
