@@ -17,6 +17,22 @@ namespace BelteTix.Reports
     /// <inheritdoc />
     public partial class _014_TransferInfoFilter : XtraForm
     {
+        private static void WriteSetting(string name, object value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+            {
+                key.SetValue(name, value);
+            }
+        }
+
+        private static object ReadSetting(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValue(name);
+            }
+        }
+
         /// <summary>
         /// Remembers a control's state under the value name "{control name}_{kategori}", so each
         /// report type keeps its own settings. Only exact type matches are stored; a derived editor
@@ -32,41 +48,41 @@ namespace BelteTix.Reports
                 // selected rather than none.
                 if (((RadioGroup)owner).SelectedIndex != -1)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((RadioGroup)owner).Name, kategori), ((RadioGroup)owner).SelectedIndex.ToString());
+                    WriteSetting(string.Format("{0}_{1}", ((RadioGroup)owner).Name, kategori), ((RadioGroup)owner).SelectedIndex.ToString());
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((RadioGroup)owner).Name, kategori), "0");
+                    WriteSetting(string.Format("{0}_{1}", ((RadioGroup)owner).Name, kategori), "0");
                 }
             }
             if (owner.GetType() == typeof(LookUpEdit))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((LookUpEdit)owner).Name, kategori), ((LookUpEdit)owner).EditValue);
+                WriteSetting(string.Format("{0}_{1}", ((LookUpEdit)owner).Name, kategori), ((LookUpEdit)owner).EditValue ?? "");
             }
             if (owner.GetType() == typeof(CheckEdit))
             {
                 if (((CheckEdit)owner).Checked == true)
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((CheckEdit)owner).Name, kategori), "1");
+                    WriteSetting(string.Format("{0}_{1}", ((CheckEdit)owner).Name, kategori), "1");
                 }
                 else
                 {
-                    Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((CheckEdit)owner).Name, kategori), "0");
+                    WriteSetting(string.Format("{0}_{1}", ((CheckEdit)owner).Name, kategori), "0");
                 }
             }
             if (owner.GetType() == typeof(SearchLookUpEdit))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((SearchLookUpEdit)owner).Name, kategori), ((SearchLookUpEdit)owner).EditValue);
+                WriteSetting(string.Format("{0}_{1}", ((SearchLookUpEdit)owner).Name, kategori), ((SearchLookUpEdit)owner).EditValue ?? "");
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((CheckedComboBoxEdit)owner).Name, kategori), ((CheckedComboBoxEdit)owner).EditValue);
+                WriteSetting(string.Format("{0}_{1}", ((CheckedComboBoxEdit)owner).Name, kategori), ((CheckedComboBoxEdit)owner).EditValue ?? "");
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
                 // Convert.ToString turns a null EditValue into "", so an empty grid lookup is
                 // stored as an empty string.
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((GridLookUpEdit)owner).Name, kategori), Convert.ToString(((GridLookUpEdit)owner).EditValue));
+                WriteSetting(string.Format("{0}_{1}", ((GridLookUpEdit)owner).Name, kategori), Convert.ToString(((GridLookUpEdit)owner).EditValue));
             }
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
             {
@@ -76,7 +92,7 @@ namespace BelteTix.Reports
                 {
                     ((DevExpress.XtraBars.BarEditItem)owner).EditValue = "0";
                 }
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(string.Format("{0}_{1}", ((DevExpress.XtraBars.BarEditItem)owner).Name, kategori), Convert.ToString(((DevExpress.XtraBars.BarEditItem)owner).EditValue ?? "0"));
+                WriteSetting(string.Format("{0}_{1}", ((DevExpress.XtraBars.BarEditItem)owner).Name, kategori), Convert.ToString(((DevExpress.XtraBars.BarEditItem)owner).EditValue ?? "0"));
             }
         }
 
@@ -217,8 +233,8 @@ namespace BelteTix.Reports
                 // follow the "{control}_{kategori}" scheme.
                 try
                 {
-                    var UseCCMail = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("Rpt_10_UseCCMail").ToString().Trim();
-                    var CCMail = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("Rpt_10_CCMail").ToString().Trim();
+                    var UseCCMail = ReadSetting("Rpt_10_UseCCMail").ToString().Trim();
+                    var CCMail = ReadSetting("Rpt_10_CCMail").ToString().Trim();
                     if (UseCCMail == "1") ce_CC.Checked = true;
                     if (!string.IsNullOrEmpty(CCMail)) te_CCMail.Text = CCMail;
                 }
@@ -227,8 +243,11 @@ namespace BelteTix.Reports
                     // A failure while writing the defaults is ignored, and the window still opens.
                     try
                     {
-                        Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix").SetValue("Rpt_10_UseCCMail", "0");
-                        Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix").SetValue("Rpt_10_CCMail", "");
+                        using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix"))
+                        {
+                            key.SetValue("Rpt_10_UseCCMail", "0");
+                            key.SetValue("Rpt_10_CCMail", "");
+                        }
                     }
                     catch (Exception)
                     { }
