@@ -52,7 +52,17 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    try
+                    {
+                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        designForm.Dispose();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -69,7 +79,17 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    try
+                    {
+                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        designForm.Dispose();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -85,7 +105,17 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    try
+                    {
+                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        designForm.Dispose();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -101,7 +131,17 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    try
+                    {
+                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Cursor = System.Windows.Forms.Cursors.Default;
+                        designForm.Dispose();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return;
+                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -121,7 +161,17 @@ namespace BelteTix.Reports
                     {
                         int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                         BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                        try
+                        {
+                            oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                        }
+                        catch (Exception ex)
+                        {
+                            this.Cursor = System.Windows.Forms.Cursors.Default;
+                            designForm.Dispose();
+                            System.Windows.Forms.MessageBox.Show(ex.Message);
+                            return;
+                        }
                     }
                     mdiController.OpenReport(oReport);
                     designForm.ShowDialog();
@@ -137,7 +187,17 @@ namespace BelteTix.Reports
                     {
                         int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                         BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                        try
+                        {
+                            oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
+                        }
+                        catch (Exception ex)
+                        {
+                            this.Cursor = System.Windows.Forms.Cursors.Default;
+                            designForm.Dispose();
+                            System.Windows.Forms.MessageBox.Show(ex.Message);
+                            return;
+                        }
                     }
                     mdiController.OpenReport(oReport);
                     designForm.ShowDialog();
@@ -148,6 +208,8 @@ namespace BelteTix.Reports
                 }
             }
             #endregion
+            designForm.Dispose();
+            this.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
         private void Yenile(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
