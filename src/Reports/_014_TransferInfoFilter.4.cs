@@ -115,9 +115,11 @@ namespace BelteTix.Reports
                 // checkbox is stored as the string "1" or "0".
                 try
                 {
-                    RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\BelteTix");
-                    key.SetValue("Rpt_10_UseCCMail", ce_CC.Checked ? "1" : "0");
-                    key.SetValue("Rpt_10_CCMail", te_CCMail.Text.Trim());
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\BelteTix"))
+                    {
+                        key.SetValue("Rpt_10_UseCCMail", ce_CC.Checked ? "1" : "0");
+                        key.SetValue("Rpt_10_CCMail", te_CCMail.Text.Trim());
+                    }
                 }
                 catch { }
 
