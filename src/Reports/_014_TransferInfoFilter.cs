@@ -39,7 +39,7 @@ namespace BelteTix.Reports
         /// until a new form instance reads the names again. The key must already exist, because
         /// OpenSubKey returns null for a missing key and construction would then fail.
         /// </summary>
-        string[] regRootDegerler = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValueNames();
+        string[] regRootDegerler = ReadBelteTixValueNames();
         private List<int> selectedHotels = new List<int>();
         private List<int> selectedFlights = new List<int>();
         private string seciliFlightString = "";
@@ -130,7 +130,7 @@ namespace BelteTix.Reports
         private void CreateReportReg()
         {
             string[] regRootDegerler = new string[10];
-            regRootDegerler = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValueNames();
+            using (RegistryKey rootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix")) regRootDegerler = rootKey.GetValueNames();
 
 
             #region get kayıtlılar
@@ -140,7 +140,7 @@ namespace BelteTix.Reports
             // keeps its designer value until a later open reads the stored value back.
             if (regRootDegerler.Contains("TransferInfoDefaultReport_" + kategori.ToString()) == false)
             {
-                RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                 // Written as a string, so later reads go through ToString and Trim.
                 regeditRootKey.SetValue("TransferInfoDefaultReport_" + kategori.ToString(), "0");
             }
@@ -148,23 +148,39 @@ namespace BelteTix.Reports
             {
                 // The trimmed stored text is assigned as is, so the report lookup receives a
                 // string key.
-                reportFileLookUpEdit.EditValue = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue("TransferInfoDefaultReport_" + kategori.ToString()).ToString().Trim();
+                reportFileLookUpEdit.EditValue = ReadBelteTixValue("TransferInfoDefaultReport_" + kategori.ToString()).ToString().Trim();
 
             }
 
             if (regRootDegerler.Contains("TransferInfoLang_" + kategori.ToString()) == false)
             {
-                RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                 // First-run language default, stored as text under the category's language value.
                 regeditRootKey.SetValue("TransferInfoLang_" + kategori.ToString(), "Tur");
             }
             else
             {
-                LangbarEditItem1.EditValue = System.Convert.ToString(Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue("TransferInfoLang_" + kategori.ToString()).ToString().Trim());
+                LangbarEditItem1.EditValue = System.Convert.ToString(ReadBelteTixValue("TransferInfoLang_" + kategori.ToString()).ToString().Trim());
 
             }
 
             #endregion
+        }
+
+        private static string[] ReadBelteTixValueNames()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix"))
+            {
+                return key.GetValueNames();
+            }
+        }
+
+        private static object ReadBelteTixValue(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix"))
+            {
+                return key.GetValue(name);
+            }
         }
 
         #region secim
@@ -196,7 +212,7 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     // SelectedIndex is an int, so the registry holds it as a number. The restore
                     // path reads it back through its text form with Convert.ToInt32 and assigns it
                     // to EditValue.
@@ -204,7 +220,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.RadioGroup)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
+                    ((DevExpress.XtraEditors.RadioGroup)owner).EditValue = Convert.ToInt32(ReadBelteTixValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
                 }
 
             }
@@ -213,14 +229,14 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     // Lookups default to the text "0" and are restored as trimmed strings, not as
                     // numbers.
                     regeditRootKey.SetValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.LookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.LookUpEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
 
@@ -229,7 +245,7 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     if (((DevExpress.XtraEditors.CheckEdit)owner).Checked == true)
                     {
                         regeditRootKey.SetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori, "1");
@@ -243,7 +259,7 @@ namespace BelteTix.Reports
                 {
                     // Only the exact text "1", after trimming, restores a checked box. Any other
                     // stored text, including an empty one, leaves it unchecked.
-                    if (Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
+                    if (ReadBelteTixValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
                     {
 
                         ((DevExpress.XtraEditors.CheckEdit)owner).Checked = true;
@@ -260,12 +276,12 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     regeditRootKey.SetValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.SearchLookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.SearchLookUpEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.CheckedComboBoxEdit))
@@ -273,13 +289,13 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     // Multi-select and grid lookups default to an empty string rather than "0".
                     regeditRootKey.SetValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.GridLookUpEdit))
@@ -287,12 +303,12 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     regeditRootKey.SetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.GridLookUpEdit)owner).EditValue = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.GridLookUpEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
 
@@ -301,7 +317,7 @@ namespace BelteTix.Reports
 
                 if (regRootDegerler.Contains(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori) == false)
                 {
-                    RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true);
+                    using (RegistryKey regeditRootKey = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix", true))
                     regeditRootKey.SetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
                 }
                 else
@@ -309,13 +325,13 @@ namespace BelteTix.Reports
                     // Text containing "System.Object" cannot be parsed as a number, so it is
                     // mapped to 0 before Convert.ToInt32 is reached. Any other non-numeric text
                     // still reaches Convert.ToInt32, which throws a FormatException.
-                    if (Convert.ToString(Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
+                    if (Convert.ToString(ReadBelteTixValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
                     {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix").GetValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(ReadBelteTixValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
 
                     }
                 }
