@@ -187,7 +187,7 @@ namespace BelteTix.Reports
             this.ParamradioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Seçili Rezervasyonu Listele"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Voucher Daki Tüm Rezervasyonları Listele"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Otele Ait Rezervasyonları Listele"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Otele Ait Rezervasyonları Listele"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Seçilenleri Listele")});
             this.ParamradioGroup1.Size = new System.Drawing.Size(431, 75);
             this.ParamradioGroup1.TabIndex = 1752;
