@@ -108,7 +108,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((RadioGroup)owner).Name + "_" + kategori.ToString()).ToString().Trim());
+                    ((RadioGroup)owner).SelectedIndex = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((RadioGroup)owner).Name + "_" + kategori.ToString()).ToString().Trim());
                 }
             }
 
@@ -534,14 +534,16 @@ namespace BelteTix.Reports
             }
             catch (Exception ex)
             {
-                // Any failure closes the wait form before the message is shown, so the dialog
-                // stays usable.
+                // Any failure closes the wait form and hides the progress bar before the message is
+                // shown, so the dialog stays usable.
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
                 }
+                marqueeProgressBarControl1.Visible = false;
 
                 MessageBox.Show(BelteTixMain.kelimeKontrol(Name, ex.Message, false));
+                olist = new List<RoomOrderReport>();
                 return;
             }
 
@@ -562,7 +564,7 @@ namespace BelteTix.Reports
         {
             XRDesignPanel panel = e.DesignerHost.GetService(typeof(XRDesignPanel)) as XRDesignPanel;
 
-            if (Convert.ToInt32(barEditItem1.EditValue) != 0)
+            if (Convert.ToInt32(barEditItem1.EditValue) != 0 && oReportList.Any(cl => cl.recId == Convert.ToInt32(barEditItem1.EditValue)))
             {
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 ReportInfo rInfo = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
@@ -639,8 +641,8 @@ namespace BelteTix.Reports
 
         /// <summary>
         /// Opens the report designer on the selected layout, or on the built-in one when the id is
-        /// 0. ShowDialog blocks until the designer closes, and only then is the active panel's
-        /// report closed.
+        /// 0 or no longer in the list. ShowDialog blocks until the designer closes, and only then
+        /// is the active panel's report closed.
         /// </summary>
         private void Duzelt()
         {
@@ -653,7 +655,8 @@ namespace BelteTix.Reports
             {
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 ReportInfo rInfo = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                Rec.LoadLayout(BelteTixMain.reportPath + "\\" + rInfo.fileName.Trim());
+                if (rInfo != null)
+                    Rec.LoadLayout(BelteTixMain.reportPath + "\\" + rInfo.fileName.Trim());
             }
             mdiController.OpenReport(Rec);
 
@@ -662,6 +665,8 @@ namespace BelteTix.Reports
             {
                 mdiController.ActiveDesignPanel.CloseReport();
             }
+            mdiController.DesignPanelLoaded -= mdiController_DesignPanelLoaded;
+            designForm.Dispose();
         }
 
         void cikis()
@@ -714,11 +719,11 @@ namespace BelteTix.Reports
             Getir();
 
             // The reservation status is updated only for printer output, and only for the detail
-            // ids in olist.
+            // ids that were printed.
             if (PrintradioGroup2.SelectedIndex == 0)
             {
                 if (olist.Count > 0)
-                    BelteTixMain.rClient.UpdateReservationStatus(olist.GroupBy(c => c.DetailRecId).Select(f => f.Key.Value).ToList());
+                    BelteTixMain.rClient.UpdateReservationStatus(olist.Where(c => DetailIds.Contains(c.DetailRecId.Value)).GroupBy(c => c.DetailRecId).Select(f => f.Key.Value).ToList());
             }
         }
 

@@ -48,5 +48,23 @@ namespace BelteTix.Tests
             Assert.Contains(ReportScreen.Lines(report), l => l.Contains("Deniz manzaralı"));
             var lines = ReportScreen.Lines(report); Assert.True(lines.Count(l => l.Length > 1 && l[0] == "V100" && l[1] == "Sun Tours") == 2, string.Join("\n", lines.Select(l => string.Join("|", l))));
         }
+
+        [Fact]
+        public void PrintingTheFocusedStayMarksOnlyThatStayPrinted()
+        {
+            var hotel = ReportData.Hotel("Lara Palace");
+            var first = ReportData.Reservation(ReportData.Operator("Sun Tours"), hotel, "V300", new DateTime(2025, 8, 1), 7, 2);
+            var second = ReportData.Stay(first, hotel, new DateTime(2025, 8, 8), 3, 2);
+
+            var shown = ReportData.Modal(Open(first, hotel), f =>
+            {
+                TestSession.Find<RadioGroup>(f, "PrintradioGroup2").SelectedIndex = 0;
+                TestSession.Find<RadioGroup>(f, "ParamradioGroup1").SelectedIndex = 0;
+                ReportScreen.Click(f, "barButtonItem3");
+            });
+            Assert.Empty(shown);
+            Assert.Equal(1, BelteTixMain.rClient.GetReservationDetail(first.RecId).PrintState);
+            Assert.NotEqual(1, BelteTixMain.rClient.GetReservationDetail(second.RecId).PrintState);
+        }
     }
 }
