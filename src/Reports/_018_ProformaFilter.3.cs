@@ -86,44 +86,46 @@ namespace BelteTix.Reports
             // so purchase (18) and sales (22) keep separate choices. A missing value is written
             // with its default and the control keeps its designer value; a present value is read
             // back into the control.
-            string[] regkeynames = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValueNames();
+            RegistryKey regKey = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true);
+            string[] regkeynames = regKey.GetValueNames();
             if (!regkeynames.Contains("ProformaDefaultReport_" + this.kategori.ToString()))
             {
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("ProformaDefaultReport_" + this.kategori.ToString(), "0");
+                regKey.SetValue("ProformaDefaultReport_" + this.kategori.ToString(), "0");
                 reportFileLookUpEdit.EditValue = 0;
             }
             else
-                reportFileLookUpEdit.EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("ProformaDefaultReport_" + this.kategori.ToString()).ToString().Trim();
+                reportFileLookUpEdit.EditValue = regKey.GetValue("ProformaDefaultReport_" + this.kategori.ToString()).ToString().Trim();
 
 
             // Section choices are stored as a comma-separated list of item values, "0,1,2,3,4" on
             // first run.
             if (!regkeynames.Contains("ProformaReportShow_" + this.kategori.ToString()))
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("ProformaReportShow_" + this.kategori.ToString(), "0,1,2,3,4");
+                regKey.SetValue("ProformaReportShow_" + this.kategori.ToString(), "0,1,2,3,4");
             else
-                checkedComboBoxEdit1.EditValue = Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("ProformaReportShow_" + this.kategori.ToString()).ToString().Trim();
+                checkedComboBoxEdit1.EditValue = regKey.GetValue("ProformaReportShow_" + this.kategori.ToString()).ToString().Trim();
 
 
             // Stored as a radio index, so the value must parse as an integer within the group's
             // item count.
             if (!regkeynames.Contains("ProformaShowAllRecord_" + this.kategori.ToString()))
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("ProformaShowAllRecord_" + this.kategori.ToString(), "0");
+                regKey.SetValue("ProformaShowAllRecord_" + this.kategori.ToString(), "0");
             else
-                ParamradioGroup1.SelectedIndex = Convert.ToInt32(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("ProformaShowAllRecord_" + this.kategori.ToString()).ToString().Trim());
+                ParamradioGroup1.SelectedIndex = Convert.ToInt32(regKey.GetValue("ProformaShowAllRecord_" + this.kategori.ToString()).ToString().Trim());
 
 
             if (!regkeynames.Contains("ProformaLang_" + this.kategori.ToString()))
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("ProformaLang_" + this.kategori.ToString(), "Tur");
+                regKey.SetValue("ProformaLang_" + this.kategori.ToString(), "Tur");
             else
-                LangbarEditItem1.EditValue = Convert.ToString(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("ProformaLang_" + this.kategori.ToString()).ToString().Trim());
+                LangbarEditItem1.EditValue = Convert.ToString(regKey.GetValue("ProformaLang_" + this.kategori.ToString()).ToString().Trim());
 
 
             // Stored as the text "true" or "false" and read back with Convert.ToBoolean, so any
             // other text throws.
             if (!regkeynames.Contains("ProformaShowAtBottom_" + this.kategori.ToString()))
-                Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("ProformaShowAtBottom_" + this.kategori.ToString(), "true");
+                regKey.SetValue("ProformaShowAtBottom_" + this.kategori.ToString(), "true");
             else
-                checkEdit1.EditValue = Convert.ToBoolean(Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("ProformaShowAtBottom_" + this.kategori.ToString()).ToString().Trim());
+                checkEdit1.EditValue = Convert.ToBoolean(regKey.GetValue("ProformaShowAtBottom_" + this.kategori.ToString()).ToString().Trim());
+            regKey.Close();
 
         }
         private void _018_ProformaFilter_KeyDown(object sender, KeyEventArgs e)
