@@ -161,10 +161,9 @@ namespace BelteTix.Reports
             // path.
             XRDesignPanel ot = e.DesignerHost.GetService(typeof(XRDesignPanel)) as XRDesignPanel;
 
-            // A value of 0 is the "Default" entry added by Yenile, so any non-zero value must
-            // match a recId in oReportList. If Yenile has not run, that list is empty, and
-            // FirstOrDefault returns null, so oSelectedRow.fileName throws.
-            if (Convert.ToInt32(reportFileLookUpEdit.EditValue) != 0)
+            // A value of 0 is the "Default" entry added by Yenile. A non-zero value that matches
+            // no recId in oReportList is treated the same way.
+            if (Convert.ToInt32(reportFileLookUpEdit.EditValue) != 0 && oReportList.Any(cl => cl.recId == Convert.ToInt32(reportFileLookUpEdit.EditValue)))
             {
                 int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                 ReportInfo oSelectedRow = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
@@ -216,7 +215,8 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     ReportInfo oSelectedRow = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    report.LoadLayout(BelteTixMain.reportPath + "\\" + oSelectedRow.fileName.Trim());
+                    if (oSelectedRow != null)
+                        report.LoadLayout(BelteTixMain.reportPath + "\\" + oSelectedRow.fileName.Trim());
                 }
                 mdiController.OpenReport(report);
                 // ShowDialog blocks until the designer closes. Only then is the active panel's
@@ -224,6 +224,8 @@ namespace BelteTix.Reports
                 reportDesigner.ShowDialog();
                 if (mdiController.ActiveDesignPanel != null)
                     mdiController.ActiveDesignPanel.CloseReport();
+                reportDesigner.Dispose();
+                report.Dispose();
             }
             else
             {
@@ -232,12 +234,15 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     ReportInfo oSelectedRow = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    report.LoadLayout(BelteTixMain.reportPath + "\\" + oSelectedRow.fileName.Trim());
+                    if (oSelectedRow != null)
+                        report.LoadLayout(BelteTixMain.reportPath + "\\" + oSelectedRow.fileName.Trim());
                 }
                 mdiController.OpenReport(report);
                 reportDesigner.ShowDialog();
                 if (mdiController.ActiveDesignPanel != null)
                     mdiController.ActiveDesignPanel.CloseReport();
+                reportDesigner.Dispose();
+                report.Dispose();
             }
         }
 
