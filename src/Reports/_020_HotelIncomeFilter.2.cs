@@ -157,20 +157,21 @@ namespace BelteTix.Reports
             barEditItem1.EditValue = 0;
             // Every stored setting is keyed by control name plus kategori, so each report category
             // keeps its own layout, language and filter values in the same registry key.
-            string[] subkeyStrings = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+            RegistryKey belteKey = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true);
+            string[] subkeyStrings = belteKey.GetValueNames();
             // A missing value is written with the current default so that later reads of the same
             // name find it.
             if (subkeyStrings.Contains(barEditItem1.Name + kategori.ToString()) == false)
             {
                 barEditItem1.EditValue = 0;
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(barEditItem1.Name + kategori.ToString(), "0");
+                belteKey.SetValue(barEditItem1.Name + kategori.ToString(), "0");
 
             }
             else
             {
                 // The stored layout id is kept as a string and read back as an int; a value that
                 // is not a whole number would make Convert.ToInt32 throw during load.
-                barEditItem1.EditValue = Convert.ToInt32(Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue(barEditItem1.Name + kategori.ToString()).ToString().Trim());
+                barEditItem1.EditValue = Convert.ToInt32(belteKey.GetValue(barEditItem1.Name + kategori.ToString()).ToString().Trim());
 
             }
             if (subkeyStrings.Contains("DefaultLang_" + kategori.ToString()) == false)
@@ -178,12 +179,12 @@ namespace BelteTix.Reports
 
                 // "Tur" is written as the default language but LangbarEditItem1 is only set from
                 // the registry when the value already existed.
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue("DefaultLang_" + kategori.ToString(), "Tur");
+                belteKey.SetValue("DefaultLang_" + kategori.ToString(), "Tur");
 
             }
             else
             {
-                LangbarEditItem1.EditValue = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue("DefaultLang_" + kategori.ToString()).ToString().Trim();
+                LangbarEditItem1.EditValue = belteKey.GetValue("DefaultLang_" + kategori.ToString()).ToString().Trim();
 
             }
 
@@ -192,14 +193,15 @@ namespace BelteTix.Reports
 
                 // The first run stores whatever checkedComboBoxEdit3 holds at this point, which
                 // becomes the saved value on later loads.
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(checkedComboBoxEdit3.Name + "_" + kategori.ToString(), Convert.ToString(checkedComboBoxEdit3.EditValue));
+                belteKey.SetValue(checkedComboBoxEdit3.Name + "_" + kategori.ToString(), Convert.ToString(checkedComboBoxEdit3.EditValue));
 
             }
             else
             {
-                checkedComboBoxEdit3.EditValue = Convert.ToString(Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue(checkedComboBoxEdit3.Name + "_" + kategori.ToString()).ToString().Trim());
+                checkedComboBoxEdit3.EditValue = Convert.ToString(belteKey.GetValue(checkedComboBoxEdit3.Name + "_" + kategori.ToString()).ToString().Trim());
 
             }
+            belteKey.Close();
           
 
         }
@@ -339,8 +341,9 @@ namespace BelteTix.Reports
         {
             XRDesignPanel designPanel = e.DesignerHost.GetService(typeof(XRDesignPanel)) as XRDesignPanel;
             // A layout id of 0 means the "Default" entry added at load time, which has no saved
-            // file, so the path is built from the report name instead of a ReportInfo.
-            if (Convert.ToInt32(barEditItem1.EditValue) != 0)
+            // file, so the path is built from the report name instead of a ReportInfo; an id no
+            // longer in oReportList is treated the same way.
+            if (Convert.ToInt32(barEditItem1.EditValue) != 0 && oReportList.Any(cl => cl.recId == Convert.ToInt32(barEditItem1.EditValue)))
             {
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
 
@@ -389,7 +392,8 @@ namespace BelteTix.Reports
 
                     ReportInfo ri = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
 
-                    htl.LoadLayout(BelteTixMain.reportPath + "\\" + ri.fileName.Trim());
+                    if (ri != null)
+                        htl.LoadLayout(BelteTixMain.reportPath + "\\" + ri.fileName.Trim());
                 }
                 mdiController.OpenReport(htl);
                 // ShowDialog blocks until the designer closes, and only then is the active report
@@ -411,7 +415,8 @@ namespace BelteTix.Reports
 
                     ReportInfo ri = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
 
-                    htl.LoadLayout(BelteTixMain.reportPath + "\\" + ri.fileName.Trim());
+                    if (ri != null)
+                        htl.LoadLayout(BelteTixMain.reportPath + "\\" + ri.fileName.Trim());
                 }
                 mdiController.OpenReport(htl);
                 form.ShowDialog();
@@ -430,7 +435,8 @@ namespace BelteTix.Reports
 
                     ReportInfo ri = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
 
-                    htl.LoadLayout(BelteTixMain.reportPath + "\\" + ri.fileName.Trim());
+                    if (ri != null)
+                        htl.LoadLayout(BelteTixMain.reportPath + "\\" + ri.fileName.Trim());
                 }
                 mdiController.OpenReport(htl);
                 form.ShowDialog();
@@ -440,6 +446,7 @@ namespace BelteTix.Reports
                     mdiController.ActiveDesignPanel.CloseReport();
                 }
             }
+            form.Dispose();
         }
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
