@@ -67,10 +67,12 @@ namespace BelteTix.Reports
             // by the category number, so each report category keeps its own report choice,
             // language and column selection. OpenSubKey returns null when the key does not exist,
             // and SetValue then throws before the try block starts.
-            RegistryKey anahtarWrite = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true);
-            anahtarWrite.SetValue(barEditItem1.Name + kategori.ToString(), barEditItem1.EditValue.ToString());
-            anahtarWrite.SetValue("DefaultLang_" + kategori.ToString(), LangbarEditItem1.EditValue.ToString());
-            anahtarWrite.SetValue(checkedComboBoxEdit3.Name + "_" + kategori.ToString(), checkedComboBoxEdit3.EditValue.ToString());
+            using (RegistryKey anahtarWrite = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true))
+            {
+                anahtarWrite.SetValue(barEditItem1.Name + kategori.ToString(), barEditItem1.EditValue.ToString());
+                anahtarWrite.SetValue("DefaultLang_" + kategori.ToString(), LangbarEditItem1.EditValue.ToString());
+                anahtarWrite.SetValue(checkedComboBoxEdit3.Name + "_" + kategori.ToString(), Convert.ToString(checkedComboBoxEdit3.EditValue));
+            }
             // Same end-of-day widening as the sale end date. It runs after the registry writes,
             // and the order does not matter here because the registry does not store dates.
             if (recEnd != new DateTime(1, 1, 1))
@@ -460,12 +462,9 @@ namespace BelteTix.Reports
                                 }
                             }
                             // The per-hotel report is new, so the three note texts are copied
-                            // again. They are set before LoadLayout, and a layout that is loaded
-                            // afterwards replaces them.
+                            // again. They are set after LoadLayout, so a loaded layout does not
+                            // replace them.
                             pReport = new _036_ProformaListReport();
-                            pReport.PageHeagerxrLabel3.Text = BasmemoEdit1.Text;
-                            pReport.PageFooterxrLabel3.Text = PageNotememoEdit2.Text;
-                            pReport.ReportFooterxrLabel3.Text = ReportNotememoEdit1.Text;
                             BelteTix.Data.Hotel otel = BelteTixMain.hotelList.Where(p => p.HotelName == item).FirstOrDefault();
                             if ((otel.Email2 ?? "") == "" && (otel.Emal ?? "") == "")
                             {
@@ -480,14 +479,17 @@ namespace BelteTix.Reports
                                 oTool.checkReport(revir);
                                 pReport.LoadLayout(BelteTixMain.reportPath + "\\" + revir.fileName.Trim());
                             }
+                            pReport.PageHeagerxrLabel3.Text = BasmemoEdit1.Text;
+                            pReport.PageFooterxrLabel3.Text = PageNotememoEdit2.Text;
+                            pReport.ReportFooterxrLabel3.Text = ReportNotememoEdit1.Text;
                             printTool.Owner = this.Owner;
 
                             if (mail2)
                             {
                                 MailInfoEdit frm = new MailInfoEdit();
-                                // The proforma mail dialog uses the detailed invoice title as its
-                                // subject, while the direct send below uses the proforma title.
-                                frm.Konu = BelteTixMain.kelimeKontrol(this.Name, "Detaylı Fatura Listesi");
+                                // The proforma mail dialog uses the proforma title as its
+                                // subject, the same as the direct send below.
+                                frm.Konu = BelteTixMain.kelimeKontrol(this.Name, "Otel Proforma Listesi");
                                 frm.Mail = "";
                                 if (!string.IsNullOrEmpty(otel.Emal))
                                 {
@@ -567,9 +569,6 @@ namespace BelteTix.Reports
                                 }
                             }
                             pReport = new _036_ProformaListReport();
-                            pReport.PageHeagerxrLabel3.Text = BasmemoEdit1.Text;
-                            pReport.PageFooterxrLabel3.Text = PageNotememoEdit2.Text;
-                            pReport.ReportFooterxrLabel3.Text = ReportNotememoEdit1.Text;
                             BelteTix.Data.Hotel otel = BelteTixMain.hotelList.Where(p => p.HotelName == item).FirstOrDefault();
                             pReport.DataSource = Proformalist.Where(p => p.HotelName == item).ToList();
 
@@ -580,6 +579,9 @@ namespace BelteTix.Reports
                                 oTool.checkReport(revir);
                                 pReport.LoadLayout(BelteTixMain.reportPath + "\\" + revir.fileName.Trim());
                             }
+                            pReport.PageHeagerxrLabel3.Text = BasmemoEdit1.Text;
+                            pReport.PageFooterxrLabel3.Text = PageNotememoEdit2.Text;
+                            pReport.ReportFooterxrLabel3.Text = ReportNotememoEdit1.Text;
                             printTool.Owner = this.Owner;
 
                             // fax mesajı
@@ -1428,6 +1430,7 @@ namespace BelteTix.Reports
             }
             catch (Exception kir)
             {
+                marqueeProgressBarControl1.Visible = false;
                 MessageBox.Show(kir.Message);
             }
         }
