@@ -341,16 +341,13 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    // Only the name of checkedComboBoxEdit2's items is consulted below, whichever
-                    // CheckedComboBoxEdit is passed in, so the check states of
-                    // checkedComboBoxEdit2 are rewritten from another control's stored text. The
-                    // match is a substring test on the stored text: a stored value list containing
-                    // "12" also checks an item whose value is 1 or 2.
+                    // The passed-in control's items are checked by comparing each item value with
+                    // the stored value list, split at the control's separator character.
                     string dene = (Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue(((CheckedComboBoxEdit)owner).Name.ToString() + "_" + kategori.ToString()).ToString().Trim());
                     ((CheckedComboBoxEdit)owner).EditValue = (Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValue(((CheckedComboBoxEdit)owner).Name.ToString() + "_" + kategori.ToString()).ToString().Trim());
-                    foreach (CheckedListBoxItem item in checkedComboBoxEdit2.Properties.Items)
+                    foreach (CheckedListBoxItem item in ((CheckedComboBoxEdit)owner).Properties.Items)
                     {
-                        if (dene.Contains(Convert.ToString(item.Value)))
+                        if (dene.Split(((CheckedComboBoxEdit)owner).Properties.SeparatorChar).Select(s => s.Trim()).Contains(Convert.ToString(item.Value)))
                         {
                             item.CheckState = CheckState.Checked;
                         }
@@ -421,10 +418,10 @@ namespace BelteTix.Reports
 
             if (Convert.ToString(owner.GetType()) == "DevExpress.XtraEditors.LookUpEdit")
             {
-                // EditValue is handed to SetValue as it is. RegistryKey.SetValue throws
-                // ArgumentNullException on a null value, so an empty lookup, search lookup, grid
-                // lookup or checked combo fails at this step.
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
+                // EditValue is handed to SetValue, with an empty string in place of null, because
+                // RegistryKey.SetValue throws ArgumentNullException on a null value; this applies
+                // to lookup, search lookup, grid lookup and checked combo alike.
+                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue ?? "");
             }
 
             if (Convert.ToString(owner.GetType()) == "DevExpress.XtraEditors.CheckEdit")
@@ -441,16 +438,16 @@ namespace BelteTix.Reports
 
             if (Convert.ToString(owner.GetType()) == "DevExpress.XtraEditors.SearchLookUpEdit")
             {
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
+                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue ?? "");
             }
 
             if (Convert.ToString(owner.GetType()) == "DevExpress.XtraEditors.CheckedComboBoxEdit")
             {
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue);
+                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue ?? "");
             }
             if (Convert.ToString(owner.GetType()) == "DevExpress.XtraEditors.GridLookUpEdit")
             {
-                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori, ((DevExpress.XtraEditors.GridLookUpEdit)owner).EditValue);
+                Registry.CurrentUser.OpenSubKey(@"Software\BelteTix", true).SetValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori, ((DevExpress.XtraEditors.GridLookUpEdit)owner).EditValue ?? "");
             }
             if (Convert.ToString(owner.GetType()) == "DevExpress.XtraBars.BarEditItem")
             {
