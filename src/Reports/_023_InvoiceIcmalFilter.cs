@@ -296,6 +296,7 @@ namespace BelteTix.Reports
             {
                 mdiController.ActiveDesignPanel.CloseReport();
             }
+            xRDesignForm1.Dispose();
 
         }
 
@@ -549,7 +550,8 @@ namespace BelteTix.Reports
             {
 
                 // On any failure the wait form is closed and the message is shown. The progress
-                // bar is left as it was, because it is hidden only on the success path.
+                // bar is hidden as well.
+                marqueeProgressBarControl1.Visible = false;
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
