@@ -173,11 +173,11 @@ namespace BelteTix.Reports
                     }
                     item.Customer.Code3 = item.Customer.Titler + " " + item.Customer.LastName + " " + item.Customer.FirstName;
                 }
-                Operator op = BelteTixMain.operatorList.Where(p => p.RecId == ot[0].OperatorId.Value).FirstOrDefault();
-                if (op.BankId > 0)
+                Operator op = BelteTixMain.operatorList.Where(p => ot[0].OperatorId.HasValue && p.RecId == ot[0].OperatorId.Value).FirstOrDefault();
+                if (op != null && op.BankId > 0)
                 {
                     Bank bnk = BelteTixMain.BankList.Where(p => p.RecId == op.BankId).FirstOrDefault();
-                    xrTableCell40.Text = bnk.IBAN;
+                    xrTableCell40.Text = bnk != null ? bnk.IBAN : string.Empty;
                 }
             }
         }
