@@ -166,6 +166,7 @@ namespace BelteTix.Reports
             {
                 mdiController.ActiveDesignPanel.CloseReport();
             }
+            designForm.Dispose();
         }
 
         /// <summary>
@@ -238,8 +239,8 @@ namespace BelteTix.Reports
                     reportObj.LoadLayout(BelteTixMain.reportPath + "\\" + oReportFileInfo.fileName.Trim());
                 }
 
-                // The progress bar is hidden here only on success; if the fetch throws, it stays
-                // visible after the error message.
+                // The progress bar is hidden here on success; if the fetch throws, the catch
+                // block hides it before the error message.
                 marqueeProgressBarControl1.Visible = false;
                 ReportPreview oPrev = new ReportPreview();
                 oPrev.Owner = Owner;
@@ -247,6 +248,7 @@ namespace BelteTix.Reports
             }
             catch (Exception errorMsg)
             {
+                marqueeProgressBarControl1.Visible = false;
                 DevExpress.XtraEditors.XtraMessageBox.Show(errorMsg.Message);
             }
         }
@@ -493,6 +495,7 @@ namespace BelteTix.Reports
             companylookup.Properties.ValueMember = "RecId";
             companylookup.Size = new Size(206, 20);
             companylookup.TabIndex = 255;
+            companylookup.ButtonClick += guideLookUpEdit_ButtonClick;
             // vehicleCompanyBindingSource
             vehicleCompanyBindingSource.DataSource = typeof(BelteTix.Data.VehicleCompany);
             // labelControl2
@@ -516,6 +519,7 @@ namespace BelteTix.Reports
             vtypelookup.Properties.ValueMember = "RecId";
             vtypelookup.Size = new Size(206, 20);
             vtypelookup.TabIndex = 257;
+            vtypelookup.ButtonClick += guideLookUpEdit_ButtonClick;
             // vehicleTypeBindingSource
             vehicleTypeBindingSource.DataSource = typeof(BelteTix.Data.VehicleType);
             // labelControl4
@@ -539,6 +543,7 @@ namespace BelteTix.Reports
             regionlookup.Properties.ValueMember = "RecId";
             regionlookup.Size = new Size(206, 20);
             regionlookup.TabIndex = 259;
+            regionlookup.ButtonClick += guideLookUpEdit_ButtonClick;
             // SubRegionSource
             SubRegionSource.DataSource = typeof(BelteTix.Data.SubRegion);
             // labelControl6
@@ -562,6 +567,7 @@ namespace BelteTix.Reports
             operatorlookup.Properties.ValueMember = "RecId";
             operatorlookup.Size = new Size(206, 20);
             operatorlookup.TabIndex = 261;
+            operatorlookup.ButtonClick += guideLookUpEdit_ButtonClick;
             // operatorBindingSource
             operatorBindingSource.DataSource = typeof(BelteTix.Data.Operator);
             // labelControl7
@@ -584,6 +590,7 @@ namespace BelteTix.Reports
             departmentlookup.Properties.ValueMember = "RecId";
             departmentlookup.Size = new Size(206, 20);
             departmentlookup.TabIndex = 263;
+            departmentlookup.ButtonClick += guideLookUpEdit_ButtonClick;
             // bindingSource2
             bindingSource2.DataSource = typeof(BelteTix.Data.VehicleType);
             // labelControl9
