@@ -281,6 +281,7 @@ namespace BelteTix.Reports
             if (bizimFiltre.SaleDateBegin == new DateTime(1, 1, 1) && bizimFiltre.TourDateBegin == new DateTime(1, 1, 1))
             {
                 XtraMessageBox.Show("Tur Tarihi ya da Satış Tarihi seçiniz");
+                this.marqueeProgressBarControl1.Visible = false;
                 return;
             }
 
@@ -294,21 +295,25 @@ namespace BelteTix.Reports
             if (reportList.Count == 0)
             {
                 XtraMessageBox.Show("Aradığınız kriterlere göre kayıt bulunamadı");
+                this.marqueeProgressBarControl1.Visible = false;
                 return;
             }
 
 
             // A non-zero layout id loads that stored .repx over the compiled report. The record is
             // found by recId in oReportList, so the id must come from the current list; a stale id
-            // gives null from FirstOrDefault and the fileName access then throws.
+            // gives null from FirstOrDefault and the compiled layout is then used.
             if (Convert.ToInt32(barEditItem1.EditValue) != 0)
             {
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 ReportInfo repInfo = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
                 // The stored layout file is checked against its record before it is loaded from
                 // reportPath. The designer path loads without this step.
-                oTool.checkReport(repInfo);
-                bizimReport.LoadLayout(BelteTixMain.reportPath + "\\" + repInfo.fileName.Trim());
+                if (repInfo != null)
+                {
+                    oTool.checkReport(repInfo);
+                    bizimReport.LoadLayout(BelteTixMain.reportPath + "\\" + repInfo.fileName.Trim());
+                }
             }
 
             // The detail rows are bound before CommTypeStr is filled in below. They are the same
@@ -394,7 +399,10 @@ namespace BelteTix.Reports
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 ReportInfo repInfo = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
 
-                bizimReport.LoadLayout(BelteTixMain.reportPath + "\\" + repInfo.fileName.Trim());
+                if (repInfo != null)
+                    bizimReport.LoadLayout(BelteTixMain.reportPath + "\\" + repInfo.fileName.Trim());
+                else
+                    barEditItem1.EditValue = 0;
             }
 
 
@@ -405,6 +413,9 @@ namespace BelteTix.Reports
 
             if (mdiController.ActiveDesignPanel != null)
                 mdiController.ActiveDesignPanel.CloseReport();
+            designForm.Dispose();
+            mdiController.Dispose();
+            bizimReport.Dispose();
         }
 
         /// <summary>
