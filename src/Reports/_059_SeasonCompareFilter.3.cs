@@ -69,7 +69,7 @@ namespace BelteTix.Reports
                     if (id > 0)
                     {
                         // FirstOrDefault gives null when the id is not in hotelList; the next line
-                        // then throws and the empty catch swallows it, leaving the season field
+                        // then throws and the catch shows the message, leaving the season field
                         // hidden.
                         hotel =  BelteTixMain.hotelList.Where(p => p.RecId == id).FirstOrDefault();                         
                         // The room types are cached on the hotel object so both contract handlers
@@ -77,10 +77,18 @@ namespace BelteTix.Reports
                         hotel.HotelRoomTypes = BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId);
                         lc_Season.Visible = true;
                         le_Season.Visible = true;
+                        le_Season.EditValue = null;
+                        le_Contract.EditValue = null;
+                        le_RoomType.EditValue = null;
+                        le_Season2.EditValue = null;
+                        le_Contract2.EditValue = null;
+                        le_RoomType2.EditValue = null;
+                        barButtonItem5.Enabled = false;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
@@ -109,8 +117,9 @@ namespace BelteTix.Reports
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
@@ -147,8 +156,9 @@ namespace BelteTix.Reports
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
@@ -228,8 +238,9 @@ namespace BelteTix.Reports
 
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
         }
