@@ -93,8 +93,8 @@ namespace BelteTix.Reports
 					SetColums("", myRange, true, 10, false, Color.PowderBlue, "L", "C", Color.White, 10);
 
 					cI = cI + 3;
-					// Contracts without accommodations are dropped. currentItems[0] is read below,
-					// so a hotel with no such contract would throw there.
+					// Contracts without accommodations are dropped. A hotel with no such contract
+					// gets no price columns.
 					List<XmlContract> currentItems = contracts.Where(p => p.HotelId == hotel.RecId && p.Accommodations != null).ToList();
 					List<XmlAccommodation> accList = new List<XmlAccommodation>();
 					currentItems.Where(p => p.Accommodations != null).ToList().ForEach(f => accList.AddRange(f.Accommodations));
@@ -110,17 +110,10 @@ namespace BelteTix.Reports
 					SetColums("", myRange, false, 10, true, Color.SkyBlue, "C", "C", Color.White, 11);
 
 					int cnt = 0;
-					// The currency comes only from the hotel's first contract. Any code other than
+					// The INDEX currency comes only from the hotel's first contract. Any code other than
 					// EUR, USD or GBP falls back to the lira symbol.
-					string cur = BelteTixMain.currencyList.Where(p => p.RecId == currentItems[0].CurrencyId).Select(s => s.CurencyCode).FirstOrDefault();
-					string currencyIcon = "";
-					switch (cur)
-					{
-						case "EUR": currencyIcon = "€"; break;
-						case "USD": currencyIcon = "$"; break;
-						case "GBP": currencyIcon = "£"; break;
-						default: currencyIcon = "₺"; break;
-					}
+					string cur = currentItems.Count == 0 ? null : BelteTixMain.currencyList.Where(p => p.RecId == currentItems[0].CurrencyId).Select(s => s.CurencyCode).FirstOrDefault();
+					string currencyIcon = GetCurrencyIcon(cur);
 
 					foreach (var ap in ar)
 					{
@@ -148,6 +141,7 @@ namespace BelteTix.Reports
 						// Only the first board of the contract is shown. A contract with an empty
 						// Boards list would throw here.
 						string board = BelteTixMain.BoardList.Where(p => p.RecId == contract.Boards[0]).Select(s => s.Remark).FirstOrDefault();
+						currencyIcon = GetCurrencyIcon(BelteTixMain.currencyList.Where(p => p.RecId == contract.CurrencyId).Select(s => s.CurencyCode).FirstOrDefault());
 						var rooms = contract.Accommodations.GroupBy(g => g.RoomType).Select(s => s.Key).ToList();
 
 						foreach (var room in rooms)
@@ -302,6 +296,8 @@ namespace BelteTix.Reports
 									XmlMinStay minStay = contract.MinStays.Where(p => p.BeginDate == period.Begin).FirstOrDefault();
 									if (minStay != null)
 										SetColums(minStay.Day.ToString("0"), myRange, false, 10, true, Color.SkyBlue, "C", "C", Color.Black, 0);
+									else if (contract.MinStayDay.GetValueOrDefault() > 0)
+										SetColums(contract.MinStayDay.GetValueOrDefault().ToString("0"), myRange, false, 10, true, Color.SkyBlue, "C", "C", Color.Black, 0);
 									else
 										SetColums("", myRange, false, 10, true, Color.SkyBlue, "C", "C", Color.Black, 0);
 								}
@@ -332,6 +328,17 @@ namespace BelteTix.Reports
 
 			((Excel.Worksheet)excel.ActiveWorkbook.Sheets[1]).Select();
 			excel.Visible = true;
+		}
+
+		private static string GetCurrencyIcon(string code)
+		{
+			switch (code)
+			{
+				case "EUR": return "€";
+				case "USD": return "$";
+				case "GBP": return "£";
+				default: return "₺";
+			}
 		}
     }
 }
