@@ -73,10 +73,10 @@ namespace BelteTix.Reports
             CatalogRequest cRequest = new CatalogRequest();
             if (le_market.EditValue != null && !Convert.IsDBNull(le_market.EditValue) && le_market.EditValue.ToString() != "")
             {
-                int mId = Convert.ToInt32(le_market.EditValue);
-                // Only the first operator whose MarketId matches is taken; if none matches,
+                List<int> mIds = le_market.EditValue.ToString().Split(new[] { le_market.Properties.SeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Select(x => Convert.ToInt32(x.Trim())).ToList();
+                // Only the first operator whose MarketId matches a checked market is taken; if none matches,
                 // OperatorId stays 0 and the request is refused further down.
-                cRequest.OperatorId = BelteTixMain.operatorList.Where(p => p.MarketId == mId).Select(s => s.RecId).FirstOrDefault();
+                cRequest.OperatorId = BelteTixMain.operatorList.Where(p => mIds.Any(m => p.MarketId == m)).Select(s => s.RecId).FirstOrDefault();
             }
             // Runs after the market branch, so a chosen operator always overrides the operator
             // derived from the market.

@@ -67,6 +67,26 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TwoTickedMarketsGiveTheCatalogueOfTheirOperator()
+        {
+            var (season, op) = Catalogue();
+            var de = new Market { Code = "DE" }; de.RecId = (int)BelteTixMain.rClient.UpdateMarket(de).RecId;
+            var uk = new Market { Code = "UK" }; uk.RecId = (int)BelteTixMain.rClient.UpdateMarket(uk).RecId;
+            op.MarketId = uk.RecId;
+            BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            var shown = ReportData.Modal(new _066_CalculatedPriceCatalog(), f =>
+            {
+                TestSession.Find<LookUpEdit>(f, "le_Season").EditValue = season.RecId;
+                TestSession.Find<CheckedComboBoxEdit>(f, "le_market").EditValue = de.RecId + ", " + uk.RecId;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem5"));
+            });
+            Assert.Empty(shown);
+            Assert.Equal("Sunset Beach", book.Worksheet("INDEX").Cell(5, 2).GetString());
+        }
+
+        [Fact]
         public void TheCatalogueNeedsASeasonAndAnOperatorOrMarketWithContracts()
         {
             var (season, op) = Catalogue();
