@@ -121,6 +121,8 @@ namespace BelteTix
             }
             catch (Exception ex)
             {
+                Cursor = System.Windows.Forms.Cursors.Default;
+                XtraMessageBox.Show(ex.Message);
                 FilterRoomTypeSource.DataSource = "";
                 BoardbindingSource.DataSource = "";
 
