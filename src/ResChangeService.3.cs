@@ -203,7 +203,8 @@ namespace BelteTix
                     foreach (var item in oReservations)
                     {
                         item.IsCalculateLater = checkEdit4.Checked;
-                        item.ReservationStatus = ReservationSourceInfo.ReservationStatus;
+                        if (ReservationSourceInfo.ReservationStatus != 0)
+                            item.ReservationStatus = ReservationSourceInfo.ReservationStatus;
                         if (ReservationSourceInfo.ReservationType > 0)
                             item.ReservationType = (byte)ReservationSourceInfo.ReservationType;
                         BelteTixMain.oProgressBar.PerformStep();
@@ -219,9 +220,11 @@ namespace BelteTix
                         DateTime CheckInDate = CheckinDate == new DateTime(1900, 1, 1) ? item.CheckinDate.Value : CheckinDate;
                         DateTime CheckOutdate = CheckOutDate == new DateTime(1900, 1, 1) ? item.CheckOutDate.Value : CheckOutDate;
                      
-                        // ReservationSourceInfo is one object shared by all bookings, so this flag
-                        // is reset for each booking before it is evaluated.
+                        // ReservationSourceInfo is one object shared by all bookings, so these flags
+                        // are reset for each booking before they are evaluated.
                         ReservationSourceInfo.IsTransferChanged = false;
+                        ReservationSourceInfo.IsArrivalTransferChanged = false;
+                        ReservationSourceInfo.IsDepartureTransferChanged = false;
                         if (CheckinDate != new DateTime(1900, 1, 1) || CheckOutDate != new DateTime(1900, 1, 1))
                         {
                             ReservationSourceInfo.IsTransferChanged = true;
@@ -574,22 +577,20 @@ namespace BelteTix
                         }
 
                         // Reservation types above 3 are sent without price recalculation.
-                        if (item.ReservationType > 3)
-                            ReservationSourceInfo.PriceCalc = false;
+                        ReservationSourceInfo.PriceCalc = item.ReservationType > 3 ? false : PriceCalc;
                         // The shared source object carries the id of the booking being updated.
                         ReservationSourceInfo.RecId = item.RecId;
                         // For hotel-confirmed states 1, 2 and 4, any change to hotel, dates,
                         // board, room or buy date resets confirmation to 3, unless checkEdit5 is
-                        // ticked. The type is also set to 2. The date comparison uses the dates
-                        // already written to item.
+                        // ticked. The type is also set to 2. Hotel and date changes are taken
+                        // from the per-booking transfer-change flags.
                         if ((item.HotelConfirme == 1 || item.HotelConfirme == 2 || item.HotelConfirme == 4) &&
-                            !(ReservationSourceInfo.HotelId == item.HotelId &&
-                             ReservationSourceInfo.CheckinDate == item.CheckinDate &&
-                             ReservationSourceInfo.CheckOutDate == item.CheckOutDate &&
-                             ReservationSourceInfo.BoardId == item.BoardId &&
-                             ReservationSourceInfo.RoomTypeId == item.RoomTypeId &&
-                             ReservationSourceInfo.HotelRoomTypeId == item.HotelRoomTypeId &&
-                             ReservationSourceInfo.BuySaleDate == item.BuySaleDate))
+                            !(!ReservationSourceInfo.IsArrivalTransferChanged &&
+                             !ReservationSourceInfo.IsDepartureTransferChanged &&
+                             newBoardId == item.BoardId.GetValueOrDefault() &&
+                             newRoomTypeId == item.RoomTypeId.GetValueOrDefault() &&
+                             (newRoomTypeIdHotel == 0 || newRoomTypeIdHotel == item.HotelRoomTypeId) &&
+                             (ReservationSourceInfo.BuySaleDate == new DateTime(1900, 1, 1) || ReservationSourceInfo.BuySaleDate == item.BuySaleDate)))
                         {
                             if (checkEdit5.Checked == false)
                             {

@@ -580,5 +580,39 @@ namespace BelteTix.Tests
             Assert.Equal((byte?)2, BelteTixMain.rClient.GetReservationDetail(onFlight.RecId).ReservationType);
             Assert.Null(BelteTixMain.rClient.GetReservationDetail(other.RecId).ReservationType);
         }
+        [Fact]
+        public void A_remark_alone_leaves_the_hotels_confirmation_and_the_kind_of_a_confirmed_stay()
+        {
+            TestSession.Start();
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 3, 2,
+                more: d => { d.RoomTypeId = 5; d.BoardId = 2; d.HtConfirme = 1; });
+            using (var screen = Open())
+            {
+                Assert.Single(Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)));
+                Field<TextEdit>(screen, "textEdit5").Text = "Sea view";
+                Assert.Empty(Apply(screen));
+            }
+            var kept = BelteTixMain.rClient.GetReservationDetail(stay.RecId);
+            Assert.Equal(("Sea view", 1, (byte?)null), (kept.HotelRemark, kept.HtConfirme.Value, kept.ReservationType));
+        }
+        [Fact]
+        public void A_stay_of_a_kind_above_3_is_not_repriced_and_the_stays_after_it_still_are()
+        {
+            TestSession.Start();
+            var hotel = ReportData.Hotel("Sun Beach");
+            var (room, _, _) = Contracts(hotel, 80, 100);
+            ReservationDetail Stay(string voucher, int day, byte? kind) => ReportData.Reservation(ReportData.Operator("TUI"), hotel, voucher, new DateTime(2031, 6, day), 3, 2,
+                more: d => { d.RoomTypeId = room; d.BoardId = 2; d.BuySaleDate = d.SaleDate; d.ReservationType = kind; });
+            var passive = Stay("V1", 5, 4);
+            var normal = Stay("V2", 9, null);
+            using (var screen = Open())
+            {
+                Assert.Equal(new[] { "V1", "V2" }, Find(screen, new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)).Select(r => r.Voucher).ToArray());
+                Field<DateEdit>(screen, "dateEdit8").EditValue = new DateTime(2031, 6, 14);
+                Assert.Empty(Apply(screen));
+            }
+            Assert.Equal(0.0, BelteTixMain.rClient.GetReservationDetail(passive.RecId).Amount.Value);
+            Assert.Equal(500.0, BelteTixMain.rClient.GetReservationDetail(normal.RecId).Amount.Value);
+        }
     }
 }
