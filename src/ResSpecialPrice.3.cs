@@ -276,7 +276,7 @@ namespace BelteTix
                                         // Starting one day before check-in makes day 1 fall on the
                                         // check-in date. The total is split evenly, so 400 over 4
                                         // nights gives four rows of 100.
-                                        DateTime dateDay = res.CheckinDate.Value.AddDays(-1);
+                                        DateTime dateDay = res.BuyCheckinDate.Value.AddDays(-1);
                                         for (short day = 1; day <= buyNight; day++)
                                         {
                                             ResDailyDetail daydetail = new ResDailyDetail();
@@ -393,7 +393,7 @@ namespace BelteTix
                                     }
 
                                     PriceList sprice =
-                                        BelteTixMain.rClient.GetSpecialPrice(res.SaleCheckinDate.Value, res.SaleCheckOutDate.Value, localAmount, detail, packetInfo, adultAges, new List<short>(), item.DiscountPercent);
+                                        BelteTixMain.rClient.GetSpecialPrice(res.SaleCheckinDate.Value, res.SaleCheckOutDate.Value, localAmount, detail, packetInfo, adultAges, childAges, item.DiscountPercent);
                                     if (item.PaymentType == 1)
                                     {
                                         localAmount = sprice.Price.GetValueOrDefault(0) / saleNight;
@@ -489,6 +489,7 @@ namespace BelteTix
                                                 daydetail.Amount = it.Amount;
                                                 daydetail.LoacalAmount = it.Amount;
                                                 daydetail.StayDate = it.StayDate;
+                                                daydetail.Extra = it.Extra;
                                                 res.ResDailyDetails.Add(daydetail);
                                             }
                                         }

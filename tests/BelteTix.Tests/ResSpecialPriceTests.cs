@@ -99,6 +99,21 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime(2031, 7, 14), nights.First().StayDate);
         }
 
+        [Fact]
+        public void A_buy_price_set_by_hand_is_spread_over_the_nights_from_the_buy_check_in()
+        {
+            var line = Stay();
+            Allow();
+            // the hotel's buy stay starts a day after the reservation's: 15-19 July
+            var stay = BelteTixMain.rClient.GetReservationDetail(line.RecId);
+            (stay.BuyCheckinDate, stay.BuyCheckOutDate, stay.State) = (new DateTime(2031, 7, 15), new DateTime(2031, 7, 19), State.Modified);
+            BelteTixMain.rClient.UpdateReservationDetail(stay);
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 7, 1), new DateTime(2031, 7, 31)))
+                Open(list, form => { FocusStay(form).Amount = 600; Save(form); });
+            var nights = BelteTixMain.rClient.GetPriceDaily(line.RecId).Where(d => d.BuySale == 0).Select(d => d.StayDate).OrderBy(d => d).ToArray();
+            Assert.Equal(Enumerable.Range(15, 4).Select(d => (DateTime?)new DateTime(2031, 7, d)), nights);
+        }
+
         /// <summary>The stay's stored total of the side (0 buy, 1 sale) and that side's nights' amounts, each with the packet given.</summary>
         static void AssertSide(ReservationDetail line, int side, double total, double night, int packet)
         {
