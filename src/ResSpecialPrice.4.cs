@@ -41,12 +41,12 @@ namespace BelteTix
                     currExchangeRate = oExchangeRate.Where(rs => rs.ExchangeDate == currencyDate &&
                       rs.CurrId == oCon.CurrencyId.GetValueOrDefault()).OrderByDescending(rs => rs.ExchangeDate).FirstOrDefault();
 
-                    // The fallback looks up the newest rate on or before today, not before the
-                    // stay date. For example, with a stay on the 20th, today the 10th and rates on
+                    // The fallback looks up the newest rate on or before the stay date.
+                    // For example, with a stay on the 20th and rates on
                     // the 5th and 8th, the rate from the 8th is used.
                     if (currExchangeRate == null)
                     {
-                        currExchangeRate = oExchangeRate.Where(rs => rs.ExchangeDate <= DateTime.Today &&
+                        currExchangeRate = oExchangeRate.Where(rs => rs.ExchangeDate <= currencyDate &&
                              rs.CurrId == oCon.CurrencyId.GetValueOrDefault()).OrderByDescending(rs => rs.ExchangeDate).FirstOrDefault();
                     }
 
