@@ -58,6 +58,10 @@ namespace BelteTix
                         {
                             gridView3.Columns.ColumnByName("colDiscountPercent").OptionsColumn.AllowEdit = true;
                         }
+                        else
+                        {
+                            gridView3.Columns.ColumnByName("colDiscountPercent").OptionsColumn.AllowEdit = false;
+                        }
 
                         // Types below 4 keep their service type and take no extra price. Types 4
                         // and above may change service type but never take a discount.
@@ -215,7 +219,7 @@ namespace BelteTix
                 var oCon = (e.Row as InvoiceCalcControl);
                 if (oCon.PaymentType == 1)
                 {
-                    var value = (double)oCon.Amount.Value * Day;
+                    var value = (double)oCon.Amount.GetValueOrDefault() * Day;
                     if (value != 0)
                     {
                         e.Value = value;
