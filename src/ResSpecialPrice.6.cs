@@ -191,12 +191,12 @@ namespace BelteTix
 
         private void gridView3_MouseDown(object sender, MouseEventArgs e)
         {
-            InvoiceCalcControl focusedRow = (InvoiceCalcControl)gridView3.GetFocusedRow();
             GridView view = sender as GridView;
             view.Focus();
             if (view == null) return;
-            if (focusedRow == null) return;
             GridHitInfo info = view.CalcHitInfo(new Point(e.X, e.Y));
+            InvoiceCalcControl focusedRow = (InvoiceCalcControl)view.GetRow(info.RowHandle);
+            if (focusedRow == null) return;
             // The menu opens only on a right-click inside a row whose line is special-priced,
             // unlocked and of service type 1.
             if (e.Button == MouseButtons.Right && info.InRow &&
@@ -268,7 +268,7 @@ namespace BelteTix
 
                     if (e.Value.ToString().Trim() != "")
                     {
-                        object st = gridView3.GetRowCellValue(e.ListSourceRowIndex, colServiceType);
+                        object st = gridView3.GetListSourceRowCellValue(e.ListSourceRowIndex, colServiceType);
                         if (st != null && !String.IsNullOrEmpty(st.ToString()))
                         {
                             // The extra price id is shown as its Remark, and only once the service
