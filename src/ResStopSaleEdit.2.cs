@@ -176,9 +176,10 @@ namespace BelteTix
                 var notify = stopSaleSave.SaveChanges(oSale);
                 // Errors are listed before informational descriptions, each on its own line, and a
                 // single warning is shown only when there is any text.
-                string mesaj = string.Empty; foreach (var a in notify.Errors)
+                string mesaj = string.Empty; bool hata = false; foreach (var a in notify.Errors)
                 {
                     mesaj += a.Description + "\n";
+                    hata = true;
                 }
                 foreach (var a in notify.Descriptions)
                 {
@@ -186,8 +187,13 @@ namespace BelteTix
                 }
                 if (!string.IsNullOrEmpty(mesaj))
                     XtraMessageBox.Show(mesaj, BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (hata)
+                {
+                    oSale.PropertyChanged += new PropertyChangedEventHandler(oSale_PropertyChanged);
+                    return;
+                }
                 // The state is set to Unchanged before Close so that FormClosing does not ask
-                // about unsaved changes. This happens even when the service reported errors.
+                // about unsaved changes. This happens only when the service reported no errors.
                 oSale.State = BelteTix.Data.State.Unchanged;
                 // This throws if acanForm was never set. Only a ResStopSaleList opener is told to
                 // reload.

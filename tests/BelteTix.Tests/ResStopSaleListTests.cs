@@ -230,6 +230,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stop_sale_the_service_refuses_stays_open_with_its_entries()
+        {
+            TestSession.Start();
+            TestSession.Grant("StopSale");
+            BelteTixMain.hotelList = new List<Hotel> { new Hotel { RecId = 7, HotelName = "Sun" } };
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 2, Code = "AI" } };
+            using (var list = Open())
+            {
+                var shown = NewStopSale(list, 7, new DateTime(2031, 6, 10), new DateTime(2031, 6, 1), true);
+
+                Assert.StartsWith("Başlangıc Tarihi Bitiş Tarihinden büyük olamaz", shown[1]);
+                Assert.Equal("Değişiklik Yaptınız.Çıkışı Onaylıyor Musunuz?", shown.Last()); // left open: closing asks
+                Assert.Empty(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest()));
+            }
+        }
+
+        [Fact]
         public void Saving_a_stop_sale_over_the_dates_of_reservations_not_yet_sent_says_so()
         {
             TestSession.Start();
