@@ -286,7 +286,7 @@ namespace BelteTix
             {
                 // A row is matched on both RecId and Adult because new, unsaved rows can share the
                 // same RecId.
-                int find = RoomType.Accommodation.FindIndex(r => r.RecId == it.RecId && r.Adult == it.Adult);
+                int find = RoomType.Accommodation.FindIndex(r => r.RecId == it.RecId && r.Adult == it.Adult && r.State != BelteTix.Data.State.Deleted);
                 if (find > -1)
                 {
                     RoomType.Accommodation[find].State = BelteTix.Data.State.Deleted;
