@@ -221,9 +221,9 @@ namespace BelteTix
 
         public System.Threading.Tasks.Task<bool> ExcelDosyaHazirlaTask()
         {
-            // The task is created and started explicitly, so ExcelDosyaHazirla runs on a
-            // thread-pool thread, not the UI thread.
-            System.Threading.Tasks.Task<bool> gorev = new System.Threading.Tasks.Task<bool>(() => ExcelDosyaHazirla());
+            // The task is created and started explicitly, and ExcelDosyaHazirla is invoked on the
+            // UI thread, since it reads and sets form controls.
+            System.Threading.Tasks.Task<bool> gorev = new System.Threading.Tasks.Task<bool>(() => (bool)Invoke(new Func<bool>(ExcelDosyaHazirla)));
             gorev.Start();
             return gorev;
         }
