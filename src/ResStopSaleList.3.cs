@@ -279,6 +279,7 @@ namespace BelteTix
             // Only the focused row is cancelled, even though the prompt speaks of the selected
             // records.
             var row = gridView1.GetFocusedRow() as StopSaleInfo;
+            if (row == null) return;
 
             if (DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, ("Seçili StopSale ler iptal edilecektir devam edilsin mi?")), BelteTixMain.kelimeKontrol(Name, ("Dikkat")), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -380,15 +381,15 @@ namespace BelteTix
                     for (int i = 0; i < StopSaleList.Count(); i++)
                     {
                         var otel = BelteTixMain.hotelList.FirstOrDefault(c => c.RecId == StopSaleList[i].HotelId);
-                        // Looks up the same hotel again instead of using otel. If either lookup
-                        // finds no hotel, the code throws a NullReferenceException.
-                        users[i, 0] = BelteTixMain.hotelList.FirstOrDefault(c => c.RecId == StopSaleList[i].HotelId).HotelName;
+                        // Uses otel found above; a missing hotel leaves the hotel and region
+                        // cells empty.
+                        users[i, 0] = otel != null ? otel.HotelName : "";
                         users[i, 1] = StopSaleList[i].OperatorRemark;
                         var trf = BelteTixMain.regionList.FirstOrDefault(c => c.RecId == StopSaleList[i].TraficRegionId);
-                        // Region is the hotel's first subregion. If no subregion matches, bolge is
-                        // null and the next line throws.
-                        var bolge = BelteTixMain.SubregionList.FirstOrDefault(c => c.RecId == otel.SubRegionId1);
-                        users[i, 2] = bolge.Remark;
+                        // Region is the hotel's first subregion. If no subregion matches, the
+                        // region cell is left empty.
+                        var bolge = otel == null ? null : BelteTixMain.SubregionList.FirstOrDefault(c => c.RecId == otel.SubRegionId1);
+                        users[i, 2] = bolge != null ? bolge.Remark : "";
                         users[i, 3] = (StopSaleList[i].Rooms ?? "").Replace("All", "<All>");
                         users[i, 4] = (StopSaleList[i].RoomRemark ?? "").Replace("All", "<All>");
                         // Board column is always written empty.
@@ -399,9 +400,8 @@ namespace BelteTix
                         users[i, 9] = StopSaleList[i].Remark;
                     }
                     Microsoft.Office.Interop.Excel.Range c3 = oSheet.Cells[6, 1];
-                    // Ends at row 6 + Count, one row past the last data row (5 records fill rows 6
-                    // to 10, but the range reaches 11). Excel fills the extra row with #N/A.
-                    Microsoft.Office.Interop.Excel.Range c4 = oSheet.Cells[6 + StopSaleList.Count(), 10];
+                    // Ends at row 5 + Count, the last data row (5 records fill rows 6 to 10).
+                    Microsoft.Office.Interop.Excel.Range c4 = oSheet.Cells[5 + StopSaleList.Count(), 10];
                     Microsoft.Office.Interop.Excel.Range range2 = oSheet.Range[c3, c4];
                     range2.Font.Bold = false;
                     range2.Font.Size = 8;
