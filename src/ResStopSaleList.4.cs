@@ -124,8 +124,17 @@ namespace BelteTix
             var allTasks = tasks.ToArray();
             // Blocks the UI thread until every task has finished, so factoryMessage is complete
             // when it is read below. If a task throws, WaitAll raises an AggregateException here.
-            // The cursor reset and CloseWaitForm after this point would then not run.
-            System.Threading.Tasks.Task.WaitAll(allTasks);
+            // The cursor and wait form are then restored before the exception is rethrown.
+            try
+            {
+                System.Threading.Tasks.Task.WaitAll(allTasks);
+            }
+            catch
+            {
+                this.Cursor = Cursors.Default;
+                BelteTixMain.Splash.CloseWaitForm();
+                throw;
+            }
             this.Cursor = Cursors.Default;
 
             List<ReservationPriceCalcError> listNotification = new List<ReservationPriceCalcError>();
@@ -192,6 +201,8 @@ namespace BelteTix
 
 
                             Excel.Application oExcel = new Excel.Application();
+                            try
+                            {
                             Excel.Workbook workBook = oExcel.Workbooks.Add(true);
                             Excel.Worksheet oSheet = (Excel.Worksheet)oExcel.ActiveSheet;
                             Excel.Range range = oSheet.Range["A2", "A2"];
@@ -356,6 +367,17 @@ namespace BelteTix
                             // Excel is shown to the user, and the workbook is neither saved nor
                             // closed here. What happens to it afterwards is up to the user.
                             oExcel.Visible = true;
+                            }
+                            catch
+                            {
+                                oExcel.DisplayAlerts = false;
+                                oExcel.Quit();
+                                if (BelteTixMain.Splash.IsSplashFormVisible)
+                                {
+                                    BelteTixMain.Splash.CloseWaitForm();
+                                }
+                                throw;
+                            }
 
                             if (BelteTixMain.Splash.IsSplashFormVisible)
                             {
