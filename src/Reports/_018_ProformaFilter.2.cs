@@ -124,8 +124,8 @@ namespace BelteTix.Reports
                 // This is stored as a boolean, not as text like the other settings. Whatever reads
                 // it back has to expect that type.
                 rfol5.SetValue("ProformaShowAtBottom_" + kategori,Convert.ToBoolean(checkEdit1.EditValue));
-                // The progress bar is hidden again only on the two success paths at the end. After
-                // an exception it stays visible.
+                // The progress bar is hidden again on the two success paths at the end, and by
+                // the catch below after an exception.
                 marqueeProgressBarControl1.Visible = true;
                 // A single service call returns every reservation row. All later filtering,
                 // sorting and totalling happens on this list in memory.
@@ -2122,6 +2122,7 @@ namespace BelteTix.Reports
             {
                 // Only the exception message is shown. Service, registry and layout failures all
                 // end here, and no preview opens.
+                marqueeProgressBarControl1.Visible = false;
                 MessageBox.Show(ex.Message);
             }
         }
