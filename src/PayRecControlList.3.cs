@@ -70,13 +70,13 @@ namespace BelteTix
                 List<int> hotelTypeList = new List<int>();
                 List<int> clientTypeList = new List<int>();
 
-                string rezTypeList = ((dynamic)checkedComboBoxRezType.EditValue).ToString();
+                string rezTypeList = Convert.ToString(checkedComboBoxRezType.EditValue ?? "");
                 DateTime reservationDateBegin = dtHotelRcrBegin.EditValue == null ? new DateTime(1, 1, 1) : (DateTime)dtHotelRcrBegin.EditValue;
 
                 DateTime reservationDateEnd = dtHotelRcrdEnd.EditValue == null ? new DateTime(1, 1, 1) : (DateTime)dtHotelRcrdEnd.EditValue;
-                // The end date is pushed to 23:59:59 and 59 ms of the same day so records from
+                // The end date is pushed to 23:59:59 and 999 ms of the same day so records from
                 // anywhere on that day are included; an empty editor gives 1/1/0001 at that time.
-                reservationDateEnd = new DateTime(reservationDateEnd.Year, reservationDateEnd.Month, reservationDateEnd.Day, 23, 59, 59, 59);
+                reservationDateEnd = new DateTime(reservationDateEnd.Year, reservationDateEnd.Month, reservationDateEnd.Day, 23, 59, 59, 999);
 
 
                 string operatorConfList = Convert.ToString(AnacheckedComboBoxEdit2.EditValue ?? "");
