@@ -32,7 +32,7 @@ namespace BelteTix
                 this.CiftKay = checkEdit1.Checked;
                 if (this.CiftKay)
                 {
-                    if ((XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, (this.FrmType == 1) ? "Alış " : "Satış Kısmınında oluşturulmasını onaylıyormusunuz?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
+                    if ((XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, ((this.FrmType == 1) ? "Alış " : "Satış ") + "Kısmınında oluşturulmasını onaylıyormusunuz?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                     {
                         this.CiftKay = true;
                     }
@@ -1024,7 +1024,7 @@ namespace BelteTix
                                             // instead of touching the main packet's row.
                                             childItem.MapTo(it);
                                             it.State = BelteTix.Data.State.Added;
-                                            it.PacketId = new int?(oOp.RecId);
+                                            it.PacketId = new int?(this.stDO.RecId);
                                             it.RecId = 0;
                                             this.stDO.PacketChilds.Add(it);
                                         }
