@@ -45,8 +45,8 @@ namespace BelteTix
             // CiftKay stays true only if the user confirms the prompt.
             if (CiftKay)
             {
-                if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, BuySale == 1
-                            ? "Alış " : "Satış Kısmınında oluşturulmasını onaylıyormusunuz?"), BelteTixMain.kelimeKontrol(Name, "Dikkat"),
+                if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, (BuySale == 1
+                            ? "Alış " : "Satış ") + "Kısmınında oluşturulmasını onaylıyormusunuz?"), BelteTixMain.kelimeKontrol(Name, "Dikkat"),
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
        
