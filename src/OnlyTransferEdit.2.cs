@@ -252,11 +252,12 @@ namespace BelteTix
             BelteTix.Data.OnlyTransferCustomer rowView = (BelteTix.Data.OnlyTransferCustomer)gridView4.GetFocusedRow();
             if (rowView != null)
             {
-                // Operator defaults are applied only when an operator is chosen. A transfer type
-                // or flight id of zero or less on the operator leaves the row's value unchanged.
-                if (oTransfer.OperatorId.GetValueOrDefault() > 0)
+                // Operator defaults are applied only when an operator is chosen and found in the
+                // operator list. A transfer type or flight id of zero or less on the operator leaves
+                // the row's value unchanged.
+                BelteTix.Data.Operator oprOpr = BelteTixMain.operatorList.Where(r => r.RecId == oTransfer.OperatorId).FirstOrDefault();
+                if (oTransfer.OperatorId.GetValueOrDefault() > 0 && oprOpr != null)
                 {
-                    BelteTix.Data.Operator oprOpr = BelteTixMain.operatorList.Where(r => r.RecId == oTransfer.OperatorId).FirstOrDefault();
                     if (oprOpr.TransferType.GetValueOrDefault() > 0)
                     {
                         rowView.ArrTransferType = oprOpr.TransferType;
