@@ -25,9 +25,11 @@ namespace BelteTix.Reports
             {
                 SetRegedit(owner);
             }
-            RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true);
-            key.SetValue("TransferInfoDefaultReport_" + kategori, Convert.ToString(reportFileLookUpEdit.EditValue));
-            key.SetValue("TransferInfoLang_" + kategori, Convert.ToString(LangbarEditItem1.EditValue));
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+            {
+                key.SetValue("TransferInfoDefaultReport_" + kategori, Convert.ToString(reportFileLookUpEdit.EditValue));
+                key.SetValue("TransferInfoLang_" + kategori, Convert.ToString(LangbarEditItem1.EditValue));
+            }
 
             byte direction = (byte)(rdTransferTypeSelection.SelectedIndex == 0 ? 1 : rdTransferTypeSelection.SelectedIndex == 1 ? 2 : 0);
             int service = rdServiceTypeSelection.SelectedIndex == 0 ? 2 : rdServiceTypeSelection.SelectedIndex == 2 ? 1 : 0;
