@@ -151,10 +151,9 @@ namespace BelteTix.Reports
                             , Convert.ToInt32(radioGroup2.EditValue), Convert.ToInt32(searchLookUpEdit2.EditValue), false
 
                             );
-                    // Rows without a flight code show the pickup hotel's name in its place.
-                    // FirstOrDefault followed by .HotelName throws if FromHotelId is missing from
-                    // hotelList, and the catch below then reports the message.
-                    TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                    // Rows without a flight code show the pickup hotel's name in its place. A
+                    // FromHotelId missing from hotelList leaves the flight code empty.
+                    TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                     radioGroup1.SelectedIndex = 1;
                     if (radioGroup1.SelectedIndex == 0)
@@ -185,7 +184,7 @@ namespace BelteTix.Reports
                             , Convert.ToInt32(radioGroup2.EditValue), Convert.ToInt32(searchLookUpEdit2.EditValue), false
 
                             );
-                    gidis.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                    gidis.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
                     // Both lists hold the same element type, so the second leg is appended to the
                     // first and the grid shows them as one list.
                     if (gidis.Count > 0)
@@ -201,7 +200,7 @@ namespace BelteTix.Reports
                             , Convert.ToInt32(radioGroup2.EditValue), Convert.ToInt32(searchLookUpEdit2.EditValue), false
 
                             );
-                    TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                    TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                 }
 
@@ -278,10 +277,9 @@ namespace BelteTix.Reports
         /// </summary>
         private void barButtonItem9_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // This compares references with the string literal, so it only matches the interned
-            // empty string. Convert.ToInt32 on the next line still throws for other non-numeric
-            // text.
-            if (barEditItem1.EditValue == "")
+            // An empty, null or database-null selection counts as 0. Convert.ToInt32 on the next
+            // line still throws for other non-numeric text.
+            if (Convert.ToString(barEditItem1.EditValue) == "")
             {
                 barEditItem1.EditValue = 0;
             }
@@ -329,7 +327,7 @@ namespace BelteTix.Reports
         /// </summary>
         private void barButtonItem10_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (barEditItem1.EditValue == "")
+            if (Convert.ToString(barEditItem1.EditValue) == "")
             {
                 barEditItem1.EditValue = 0;
             }
@@ -352,7 +350,7 @@ namespace BelteTix.Reports
         /// </summary>
         private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (barEditItem1.EditValue == "")
+            if (Convert.ToString(barEditItem1.EditValue) == "")
             {
                 barEditItem1.EditValue = 0;
             }
@@ -394,7 +392,7 @@ namespace BelteTix.Reports
         private void barEditItem1_EditValueChanged(object sender, EventArgs e)
         {
            
-            if (barEditItem1.EditValue == "")
+            if (Convert.ToString(barEditItem1.EditValue) == "")
             {
                 barEditItem1.EditValue = 0;
             }
