@@ -36,14 +36,13 @@ namespace BelteTix.Reports
             DateTime date2 = dateEdit2.DateTime;
             // The ?? 0 gives an empty vehicle editor the same 0 as the unselected lookups above.
             int intVehicleID = Convert.ToInt32(VehiclelookUpEdit1.EditValue ?? 0);
-            // Radio index 0 sets ListCancel to true, index 1 sets it to false, and index 2 sets
-            // ListCancelOnly.
+            // Radio index 0 sets ListCancel to true, index 1 sets it to false, and only index 2
+            // sets ListCancelOnly.
             if (radioGroup1.SelectedIndex == 0)
                 ListCancel = true;
             if (radioGroup1.SelectedIndex == 1)
                 ListCancel = false;
-            if (radioGroup1.SelectedIndex == 2)
-                ListCancelOnly = true;
+            ListCancelOnly = radioGroup1.SelectedIndex == 2;
             // A value chosen in the code lookup takes precedence, and the free-text box is read
             // only when the lookup is empty.
             var strCode1 = string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.EditValue)) ? code1TextEdit.Text ?? "" : Convert.ToString(code1LookUpEdit.EditValue ?? "");

@@ -65,6 +65,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void AfterACancelledOnlyRunTheNextRunWithAllListsEveryTicketAgain()
+        {
+            var day = DateTime.Today.AddDays(2);
+            TourData.TicketsWithACancelAndADelete(day);
+
+            var report = Preview(day, f =>
+            {
+                var choice = TestSession.Find<RadioGroup>(f, "radioGroup1");
+                choice.SelectedIndex = 2;
+                ReportScreen.Previewed(() => ReportScreen.Click(f, "barButtonItem3"));
+                choice.SelectedIndex = 0;
+            });
+            Assert.Equal(new[] { 2, 3, 5 }, ((IList)report.DataSource).Cast<BelteTix.Data.TourDateReport>().Select(r => r.TAdult).OrderBy(a => a));
+        }
+
+        [Fact]
         public void TheGroupedReportListsTheTourDatesOfThePeriod()
         {
             var tour = TourData.Tour();
