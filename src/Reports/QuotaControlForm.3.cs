@@ -89,6 +89,7 @@ namespace BelteTix.Reports
                 p.StartInfo.Verb = "Open";
                 p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                 p.Start();
+                p.Dispose();
             }
             catch (Exception)
             {
@@ -107,7 +108,7 @@ namespace BelteTix.Reports
         private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 
-            var list = bandedGridView1.GetSelectedCells().ToList();
+            var list = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
             if (list.Count() == 0)
                 return;
             // Sorting by visible column index puts the earliest date column first and the latest
@@ -194,7 +195,7 @@ namespace BelteTix.Reports
         /// </summary>
         private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var list = bandedGridView1.GetSelectedCells().ToList();
+            var list = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
             if (list.Count() == 0)
                 return;
             list = list.OrderBy(p => p.Column.VisibleIndex).ToList();
@@ -234,9 +235,10 @@ namespace BelteTix.Reports
             }
             fName = list.Select(p => p.Column.FieldName).Last();
             var editDate = new DateTime(Convert.ToInt32("20" + fName.Substring(4, 2)), Convert.ToInt32(fName.Substring(2, 2)), Convert.ToInt32(fName.Substring(0, 2)));
-            // FirstOrDefault may yield null when no operator is selected; the operator is then
-            // dereferenced further down without a check.
+            // FirstOrDefault may yield null when no operator is selected; the method then
+            // returns without saving.
             BelteTix.Data.Operator ope = BelteTixMain.operatorList.Where(p => p.RecId == Convert.ToInt32(OperatorSearchLookUpEdit.EditValue)).FirstOrDefault();
+            if (ope == null) return;
             ResStopSale newStop = new ResStopSale();
             newStop.Active = 0;
             newStop.Authority = BelteTixMain.yetki("StopSale").FirstOrDefault().RecId;
