@@ -403,7 +403,7 @@ namespace BelteTix
                 trfar = trfIns;
             }
 
-            TransferInfoList.Where(p => ((p.FlightCode ?? "") == "") && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+            TransferInfoList.Where(p => ((p.FlightCode ?? "") == "") && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
 
             // A form group choice keeps only rows whose hotel belongs to that group.
