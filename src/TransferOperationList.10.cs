@@ -286,7 +286,7 @@ namespace BelteTix
 
                 // Rows with no flight code but a source hotel show that hotel's name in the flight
                 // column instead.
-                Dep.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                Dep.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
 
                 // The hotel group filter is applied last, only when the chosen group has members.
@@ -347,7 +347,7 @@ namespace BelteTix
                     Arr = TList2;
                 }
 
-                Arr.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                Arr.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
 
                 if (HotelIds.Count > 0)
