@@ -196,7 +196,7 @@ namespace BelteTix
                 // Transfers with no flight code but with a pickup hotel get that hotel's name in
                 // FlightCode. This changes the objects themselves, so the sort by FlightCode and
                 // the flight columns below show the hotel name.
-                Dep.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                Dep.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                 if (Dep.Count > 0)
                 {
@@ -233,7 +233,7 @@ namespace BelteTix
                 {
                     Arr = Arr.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                 }
-                Arr.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                Arr.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
                 if (HotelIds.Count > 0)
                 {
                     Arr = Arr.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
