@@ -179,7 +179,7 @@ namespace BelteTix
 
                 // A row with a blank flight code and a source hotel shows that hotel's name in
                 // FlightCode. This runs before the hotel group filter.
-                Dep.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                Dep.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                 if (HotelIds.Count > 0)
                 {
@@ -204,7 +204,7 @@ namespace BelteTix
                 if (stypes.Count > 0) Arr = data.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                 else Arr = data;
 
-                Arr.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                Arr.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                 if (HotelIds.Count > 0)
                 {
