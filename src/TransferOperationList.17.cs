@@ -113,9 +113,9 @@ namespace BelteTix
 
 
             // This fills in missing flight codes on TransferInfoList, not on trfar, so the rows
-            // grouped below are not affected by it; FirstOrDefault().HotelName throws when the
-            // hotel id is not in hotelList.
-            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && (p.FromHotelId > 0)).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+            // grouped below are not affected by it; a hotel id not in hotelList leaves the flight
+            // code empty.
+            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && (p.FromHotelId > 0)).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
             var departuretrfar = new List<TransferInfo>();
             pList = BelteTixMain.rClient.GetTransferInfoList(dTransferBegin, dTransferEnd, selOtelId, Flights, 2, trBolgeId, bolgeId, isYeriId, BegTime, 0, operatorId, 0, Convert.ToString(checkedComboBoxEdit1.EditValue), agentId, transferRecId, trbolgConId, Operatorler, EndTime, OnlyTr, PricecheckEdit1.Checked, DutyBegin.Text.ToString(), DutyEnd.Text.ToString(), unitId, 0, 0, -1, 0, false);
@@ -127,7 +127,7 @@ namespace BelteTix
             {
                 departuretrfar = pList;
             }
-            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && (p.FromHotelId > 0)).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && (p.FromHotelId > 0)).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
             // Departures are appended after the stypes filter and before the hotel filter, so the
             // HotelIds filter applies to both arrivals and departures.
             trfar.AddRange(departuretrfar);
