@@ -151,8 +151,8 @@ namespace BelteTix
 
             // This rewrites FlightCode on TransferInfoList, not on giden or trfar; rows without a
             // flight code that start from a hotel get that hotel's name.
-            // FirstOrDefault().HotelName throws if FromHotelId is not in hotelList.
-            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+            // A FromHotelId missing from hotelList leaves the flight code empty.
+            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
             if (HotelIds.Count > 0)
             {
@@ -175,7 +175,7 @@ namespace BelteTix
                 donus = gelenler;
             }
 
-            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
             if (HotelIds.Count > 0)
             {
