@@ -299,9 +299,9 @@ namespace BelteTix
 
                             // This fills a blank FlightCode with the name of the pickup hotel. It
                             // only touches rows already in TransferInfoList at this point.
-                            // FirstOrDefault followed by .HotelName throws if FromHotelId has no
-                            // match in hotelList.
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.FirstOrDefault(d => d.RecId == c.FromHotelId).HotelName);
+                            // A FromHotelId with no match in hotelList leaves the flight code
+                            // empty.
+                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             // i goes back to 0 after each voucher query, so the later no-voucher
                             // queries send 0 as the record filter.
@@ -334,7 +334,7 @@ namespace BelteTix
                                 mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -364,7 +364,7 @@ namespace BelteTix
                             TransferInfoList = TransferInfoList.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                         }
 
-                        TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.FirstOrDefault(d => d.RecId == c.FromHotelId).HotelName);
+                        TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
 
                     }
@@ -424,7 +424,7 @@ namespace BelteTix
 
                             // In this pass the blank-flight fill runs on the new batch before it
                             // is appended.
-                            mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                            mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -455,7 +455,7 @@ namespace BelteTix
                                 mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).FirstOrDefault().HotelName);
+                            mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -482,7 +482,7 @@ namespace BelteTix
                             mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                         }
 
-                        mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.FirstOrDefault(d => d.RecId == c.FromHotelId).HotelName);
+                        mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
 
                         if (mtm.Count > 0)
@@ -534,7 +534,7 @@ namespace BelteTix
                                 mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.FirstOrDefault(d => d.RecId == c.FromHotelId).HotelName);
+                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -563,7 +563,7 @@ namespace BelteTix
                                 mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.FirstOrDefault(d => d.RecId == c.FromHotelId).HotelName);
+                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -591,7 +591,7 @@ namespace BelteTix
                                 TransferInfoList = TransferInfoList.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.FirstOrDefault(d => d.RecId == c.FromHotelId).HotelName);
+                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
                         }
 
 
