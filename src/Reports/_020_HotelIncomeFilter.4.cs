@@ -54,7 +54,7 @@ namespace BelteTix.Reports
         {
             // An empty selection is normalised to 0 so the Convert.ToInt32 below gets a number; 0
             // means no hotel.
-            if (OtelsearchLookUpEdit1.EditValue == "")
+            if (Convert.ToString(OtelsearchLookUpEdit1.EditValue) == "")
             {
                 OtelsearchLookUpEdit1.EditValue = 0;
             }
@@ -74,11 +74,11 @@ namespace BelteTix.Reports
 
         private void OperatorsearchLookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            if (OperatorsearchLookUpEdit1.EditValue == "")
+            if (Convert.ToString(OperatorsearchLookUpEdit1.EditValue) == "")
             {
                 OperatorsearchLookUpEdit1.EditValue = 0;
             }
-            if (OtelsearchLookUpEdit1.EditValue == "")
+            if (Convert.ToString(OtelsearchLookUpEdit1.EditValue) == "")
             {
                 OtelsearchLookUpEdit1.EditValue = 0;
             }
