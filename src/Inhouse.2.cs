@@ -140,10 +140,9 @@ namespace BelteTix
             if (string.IsNullOrEmpty(this.codeTextEdit.Text) == false)
                 if (MessageBox.Show("Kaydı onaylıyormusunuz?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
-                    // The bar editor can hold an empty string when nothing is selected, so it is
-                    // set to 0 before Convert.ToInt32 runs. Zero means "no saved layout selected"
-                    // throughout this form.
-                    if (this.barEditItem1.EditValue == "")
+                    // An empty, null or database-null selection is set to 0 before Convert.ToInt32
+                    // runs. Zero means "no saved layout selected" throughout this form.
+                    if (Convert.ToString(this.barEditItem1.EditValue) == "")
                     {
                         this.barEditItem1.EditValue = 0;
                     }
@@ -208,7 +207,7 @@ namespace BelteTix
 
         private void barButtonItem7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (this.barEditItem1.EditValue == "")
+            if (Convert.ToString(this.barEditItem1.EditValue) == "")
             {
                 this.barEditItem1.EditValue = 0;
             }
@@ -230,7 +229,7 @@ namespace BelteTix
 
         private void barButtonItem6_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (this.barEditItem1.EditValue == "")
+            if (Convert.ToString(this.barEditItem1.EditValue) == "")
             {
                 this.barEditItem1.EditValue = 0;
             }
@@ -277,7 +276,7 @@ namespace BelteTix
 
         private void barEditItem1_EditValueChanged(object sender, EventArgs e)
         {
-            if (this.barEditItem1.EditValue == "")
+            if (Convert.ToString(this.barEditItem1.EditValue) == "")
             {
                 this.barEditItem1.EditValue = 0;
             }
