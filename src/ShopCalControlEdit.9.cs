@@ -84,9 +84,9 @@ namespace BelteTix
 
         private void barEditItem2_EditValueChanged(object sender, EventArgs e)
         {
-            // The editor can hand back an empty string after clearing; it is mapped to 0 so the
-            // conversion below does not throw and the default layout is reloaded.
-            if (barEditItem2.EditValue == "")
+            // An empty, null or database-null value is mapped to 0 so the conversion below does
+            // not throw and the default layout is reloaded.
+            if (Convert.ToString(barEditItem2.EditValue) == "")
             {
                 barEditItem2.EditValue = 0;
             }
