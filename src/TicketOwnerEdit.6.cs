@@ -382,7 +382,7 @@ namespace BelteTix
     {
       BarEditItem barEditItem = sender as BarEditItem;
       // An empty selection is turned into 0, which selects the default layout branch below.
-      if (barEditItem.EditValue == (object) "")
+      if (Convert.ToString(barEditItem.EditValue) == "")
         barEditItem.EditValue = (object) 0;
       if (Convert.ToInt32(barEditItem.EditValue) != 0)
       {
