@@ -40,9 +40,9 @@ namespace BelteTix
                       HotelIds=  hotls.Select(c=>c.RecId).ToList();
                     }
                 }
-                // The search lookup can hold an empty string; it is reset to null so the ??
+                // An empty or database-null value in the search lookup is reset to null so the ??
                 // fallback in the hotel filter treats it as "no hotel selected".
-                if ((object)otelsearchLookUpEdit1.EditValue == (object)"") otelsearchLookUpEdit1.EditValue = null;
+                if (Convert.ToString(otelsearchLookUpEdit1.EditValue) == "") otelsearchLookUpEdit1.EditValue = null;
             
             OgInfo = BelteTixMain.rClient.GetGuideInfo(this.dDatebegin.DateTime, this.DdateEnd.DateTime,0);
             InfoObjectList = BelteTixMain.rClient.GetInfoObjectList(this.dDatebegin.DateTime, this.DdateEnd.DateTime, Operators, checkEdit1.Checked);
