@@ -1,4 +1,5 @@
 using DevExpress.XtraReports.UI;
+using Microsoft.Win32;
 using BelteTix;
 using BelteTix.Data;
 using System;
@@ -316,6 +317,54 @@ namespace BelteTix
         /// This makes sure a single layout is present and current before it is used, downloading it
         /// when it is missing or older.
         /// </summary>
+        /// <summary>
+        /// Loads a stored layout into a report that is opened in the designer. When the layout is
+        /// not in the list or its file can't be read, the owner's wait cursor is reset, the design
+        /// form is closed, the message is shown and false is returned.
+        /// </summary>
+        public static bool LoadDesignLayout(Control owner, XtraReport report, ReportInfo layout, Form designForm)
+        {
+            try
+            {
+                report.LoadLayout(BelteTixMain.reportPath + "\\" + layout.fileName.Trim());
+                return true;
+            }
+            catch (Exception ex)
+            {
+                owner.Cursor = Cursors.Default;
+                designForm.Dispose();
+                MessageBox.Show(ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>The names of the values under the program's registry key.</summary>
+        public static string[] ReadRegNames()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValueNames();
+            }
+        }
+
+        /// <summary>A value under the program's registry key, or null when it is not set.</summary>
+        public static object GetRegValue(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+            {
+                return key.GetValue(name);
+            }
+        }
+
+        /// <summary>Writes a value under the program's registry key.</summary>
+        public static void SetRegValue(string name, object value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+            {
+                key.SetValue(name, value);
+            }
+        }
+
         public void checkReport(ReportInfo oInfo)
         {
 

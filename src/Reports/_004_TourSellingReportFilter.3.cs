@@ -135,17 +135,8 @@ namespace BelteTix.Reports
                     ReportInfo ToraddTemplate = oReportList.Where(cl => cl.recId == tempid).FirstOrDefault();
                     // Template files live under reportPath, and the stored name is trimmed before
                     // use.
-                    try
-                    {
-                        orep.LoadLayout(BelteTixMain.reportPath + "\\" + ToraddTemplate.fileName.Trim());
-                    }
-                    catch (Exception ex)
-                    {
-                        this.Cursor = Cursors.Default;
-                        designForm.Dispose();
-                        MessageBox.Show(ex.Message);
+                    if (!ReportTool.LoadDesignLayout(this, orep, ToraddTemplate, designForm))
                         return;
-                    }
                 }
 
                 // ShowDialog blocks until the designer closes, and the open report is closed
@@ -163,17 +154,8 @@ namespace BelteTix.Reports
                     int tempid = System.Convert.ToInt32(barEditItem1.EditValue);
 
                     ReportInfo ToraddTemplate = oReportList.Where(cl => cl.recId == tempid).FirstOrDefault();
-                    try
-                    {
-                        orep.LoadLayout(BelteTixMain.reportPath + "\\" + ToraddTemplate.fileName.Trim());
-                    }
-                    catch (Exception ex)
-                    {
-                        this.Cursor = Cursors.Default;
-                        designForm.Dispose();
-                        MessageBox.Show(ex.Message);
+                    if (!ReportTool.LoadDesignLayout(this, orep, ToraddTemplate, designForm))
                         return;
-                    }
                 }
 
                 mdiController.OpenReport(orep);

@@ -29,31 +29,7 @@ namespace BelteTix.Reports
         /// Read once when the form is built. The key must already exist; if it does not, OpenSubKey
         /// returns null and the form cannot be constructed.
         /// </summary>
-        string[] regRootDegerler = ReadRegNames();
-
-        private static string[] ReadRegNames()
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
-            {
-                return key.GetValueNames();
-            }
-        }
-
-        private static object GetRegValue(string name)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
-            {
-                return key.GetValue(name);
-            }
-        }
-
-        private static void SetRegValue(string name, object value)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
-            {
-                key.SetValue(name, value);
-            }
-        }
+        string[] regRootDegerler = ReportTool.ReadRegNames();
         int Cancels = 0;
         ReportTool oTool = new ReportTool();
 
@@ -388,11 +364,11 @@ namespace BelteTix.Reports
                 {
                     // A first visit stores the current index, but a later visit writes it back to
                     // EditValue, not SelectedIndex.
-                    SetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString(), (object)((RadioGroup)owner).SelectedIndex);
+                    ReportTool.SetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString(), (object)((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = (object)Convert.ToInt32(GetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString()).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = (object)Convert.ToInt32(ReportTool.GetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString()).ToString().Trim());
                 }
             }
 
@@ -400,11 +376,11 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    SetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    ReportTool.SetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = (object)GetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -415,14 +391,14 @@ namespace BelteTix.Reports
                 if (!this.regRootDegerler.Contains<string>(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
                     if (((CheckEdit)owner).Checked)
-                        SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"1");
+                        ReportTool.SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"1");
                     else
-                        SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                        ReportTool.SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
 
                 else
                 {
-                    if (GetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() == "1")
+                    if (ReportTool.GetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -438,11 +414,11 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    SetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    ReportTool.SetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = (object)GetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -452,22 +428,22 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    SetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
+                    ReportTool.SetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = (object)GetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
                 if (!this.regRootDegerler.Contains<string>(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    SetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
+                    ReportTool.SetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = (object)GetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -480,19 +456,19 @@ namespace BelteTix.Reports
             {
                 if (!this.regRootDegerler.Contains<string>(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    SetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    ReportTool.SetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString(), (object)"0");
                 }
                 else
                 {
                     // A stored value containing the type name "System.Object" means the edit value
                     // was an unset object when saved; it is restored as 0 instead of being parsed.
-                    if (Convert.ToString(GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0").Contains(typeof(System.Object).ToString()))
+                    if (Convert.ToString(ReportTool.GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0").Contains(typeof(System.Object).ToString()))
                     {
                         ((BarEditItem)owner).EditValue = (object)0;
                     }
                     else
                     {
-                        ((BarEditItem)owner).EditValue = (object)Convert.ToInt32(GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0");
+                        ((BarEditItem)owner).EditValue = (object)Convert.ToInt32(ReportTool.GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0");
                     }
 
 

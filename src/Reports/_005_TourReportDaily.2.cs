@@ -128,17 +128,8 @@ namespace BelteTix.Reports
             {
                 int reportId = Convert.ToInt32(barEditItem1.EditValue);
                 BelteTix.Data.ReportInfo tempReport = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                try
-                {
-                    _005_TourReportDailyReport.LoadLayout(BelteTixMain.reportPath + "\\" + tempReport.fileName.Trim());
-                }
-                catch (Exception ex)
-                {
-                    this.Cursor = Cursors.Default;
-                    _XRDesignForm.Dispose();
-                    MessageBox.Show(ex.Message);
+                if (!ReportTool.LoadDesignLayout(this, _005_TourReportDailyReport, tempReport, _XRDesignForm))
                     return;
-                }
             }
             mdiController.OpenReport(_005_TourReportDailyReport);
             _XRDesignForm.ShowDialog();

@@ -245,44 +245,28 @@ namespace BelteTix.Reports
 
         #region Regedit
 
-        private static object GetRegValue(string name)
-        {
-            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
-            {
-                return key.GetValue(name);
-            }
-        }
-
-        private static void SetRegValue(string name, object value)
-        {
-            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
-            {
-                key.SetValue(name, value);
-            }
-        }
-
         private void LoadRegedit(object owner)
         {
             if (owner.GetType() == typeof(RadioGroup))
             {
                 if (!regRootDegerler.Contains(((RadioGroup)owner).Name + "_" + kategori))
                 {
-                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
+                    ReportTool.SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = Convert.ToInt32(GetRegValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
                 }
             }
             if (owner.GetType() == typeof(LookUpEdit))
             {
                 if (!regRootDegerler.Contains(((LookUpEdit)owner).Name + "_" + kategori))
                 {
-                    SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = GetRegValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = ReportTool.GetRegValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckEdit))
@@ -291,16 +275,16 @@ namespace BelteTix.Reports
                 {
                     if (((CheckEdit)owner).Checked == true)
                     {
-                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                        ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
                     }
                     else
                     {
-                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                        ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
                     }
                 }
                 else
                 {
-                    if (GetRegValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
+                    if (ReportTool.GetRegValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -314,50 +298,50 @@ namespace BelteTix.Reports
             {
                 if (!regRootDegerler.Contains(((SearchLookUpEdit)owner).Name + "_" + kategori))
                 {
-                    SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = GetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
                 if (!regRootDegerler.Contains(((CheckedComboBoxEdit)owner).Name + "_" + kategori))
                 {
-                    SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
+                    ReportTool.SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = ReportTool.GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
                 if (!regRootDegerler.Contains(((GridLookUpEdit)owner).Name + "_" + kategori))
                 {
-                    SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
+                    ReportTool.SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = GetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
             {
                 if (!regRootDegerler.Contains(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori))
                 {
-                    SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    if (Convert.ToString(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
+                    if (Convert.ToString(ReportTool.GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
                     {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
                     }
 
                 }

@@ -34,31 +34,7 @@ namespace BelteTix.Reports
         /// decide whether a key exists, so keys written later by this same form instance are not
         /// seen here.
         /// </summary>
-        private string[] regRootDegerler = ReadRegNames();
-
-        private static string[] ReadRegNames()
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
-            {
-                return key.GetValueNames();
-            }
-        }
-
-        private static object GetRegValue(string name)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
-            {
-                return key.GetValue(name);
-            }
-        }
-
-        private static void SetRegValue(string name, object value)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
-            {
-                key.SetValue(name, value);
-            }
-        }
+        private string[] regRootDegerler = ReportTool.ReadRegNames();
 
         public _008_GuideTourSellingReport()
         {
@@ -89,11 +65,11 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((RadioGroup)owner).Name + "_" + kategori))
                 {
 
-                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
+                    ReportTool.SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = Convert.ToInt32(GetRegValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
                 }
             }
 
@@ -105,11 +81,11 @@ namespace BelteTix.Reports
 
                     // First-run default for lookups is "0", stored as a string. On later runs that
                     // string becomes EditValue as it is.
-                    SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = GetRegValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = ReportTool.GetRegValue(((LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckEdit))
@@ -118,16 +94,16 @@ namespace BelteTix.Reports
                 {
                     if (((CheckEdit)owner).Checked)
                     {
-                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                        ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
                     }
                     else
                     {
-                        SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                        ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
                     }
                 }
                 else
                 {
-                    if (GetRegValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
+                    if (ReportTool.GetRegValue(((CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -145,11 +121,11 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((SearchLookUpEdit)owner).Name + "_" + kategori))
                 {
 
-                    SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = GetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
@@ -160,11 +136,11 @@ namespace BelteTix.Reports
 
                     // Checked-combo and grid-lookup keys start as an empty string, which means
                     // nothing is checked or selected.
-                    SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
+                    ReportTool.SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = ReportTool.GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
@@ -173,11 +149,11 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((GridLookUpEdit)owner).Name + "_" + kategori))
                 {
 
-                    SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
+                    ReportTool.SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, "");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = GetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
 
@@ -189,19 +165,19 @@ namespace BelteTix.Reports
                 if (!regRootDegerler.Contains(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori))
                 {
 
-                    SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, "0");
                 }
                 else
                 {
                     // ToString() never returns null here, so the "?? 0" fallback has no effect. A
                     // missing value would already have thrown before reaching this point.
-                    if (Convert.ToString(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
+                    if (Convert.ToString(ReportTool.GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
                     {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
                     }
                    
                 }
@@ -221,11 +197,11 @@ namespace BelteTix.Reports
                 // first item.
                 if (((RadioGroup)owner).SelectedIndex != -1)
                 {
-                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex.ToString());
+                    ReportTool.SetRegValue(((RadioGroup)owner).Name + "_" + kategori, ((RadioGroup)owner).SelectedIndex.ToString());
                 }
                 else
                 {
-                    SetRegValue(((RadioGroup)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((RadioGroup)owner).Name + "_" + kategori, "0");
                 }
             }
             
@@ -233,33 +209,33 @@ namespace BelteTix.Reports
             {
                 // The EditValue is written as an object. A null value here makes
                 // RegistryKey.SetValue throw.
-                SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
+                ReportTool.SetRegValue(((LookUpEdit)owner).Name + "_" + kategori, ((LookUpEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(CheckEdit))
             {
                 if (((CheckEdit)owner).Checked)
                 {
-                    SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
+                    ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "1");
                 }
                 else
                 {
-                    SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
+                    ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + kategori, "0");
                 }
             }
             if (owner.GetType() == typeof(SearchLookUpEdit))
             {
 
-                SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
+                ReportTool.SetRegValue(((SearchLookUpEdit)owner).Name + "_" + kategori, ((SearchLookUpEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
 
-                SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue);
+                ReportTool.SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori, ((CheckedComboBoxEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
 
-                SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, ((GridLookUpEdit)owner).EditValue);
+                ReportTool.SetRegValue(((GridLookUpEdit)owner).Name + "_" + kategori, ((GridLookUpEdit)owner).EditValue);
             }
             if (owner.GetType() == typeof(DevExpress.XtraBars.BarEditItem))
             {
@@ -269,7 +245,7 @@ namespace BelteTix.Reports
                 {
                     ((DevExpress.XtraBars.BarEditItem)owner).EditValue = "0";
                 }
-                SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, ((DevExpress.XtraBars.BarEditItem)owner).EditValue);
+                ReportTool.SetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori, ((DevExpress.XtraBars.BarEditItem)owner).EditValue);
             }
         }
 

@@ -52,17 +52,8 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    try
-                    {
-                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
-                    }
-                    catch (Exception ex)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        designForm.Dispose();
-                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    if (!ReportTool.LoadDesignLayout(this, oReport, cOdaTipi, designForm))
                         return;
-                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -79,17 +70,8 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    try
-                    {
-                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
-                    }
-                    catch (Exception ex)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        designForm.Dispose();
-                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    if (!ReportTool.LoadDesignLayout(this, oReport, cOdaTipi, designForm))
                         return;
-                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -105,17 +87,8 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    try
-                    {
-                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
-                    }
-                    catch (Exception ex)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        designForm.Dispose();
-                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    if (!ReportTool.LoadDesignLayout(this, oReport, cOdaTipi, designForm))
                         return;
-                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -131,17 +104,8 @@ namespace BelteTix.Reports
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                     BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    try
-                    {
-                        oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
-                    }
-                    catch (Exception ex)
-                    {
-                        this.Cursor = System.Windows.Forms.Cursors.Default;
-                        designForm.Dispose();
-                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                    if (!ReportTool.LoadDesignLayout(this, oReport, cOdaTipi, designForm))
                         return;
-                    }
                 }
                 mdiController.OpenReport(oReport);
                 designForm.ShowDialog();
@@ -161,17 +125,8 @@ namespace BelteTix.Reports
                     {
                         int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                         BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                        try
-                        {
-                            oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
-                        }
-                        catch (Exception ex)
-                        {
-                            this.Cursor = System.Windows.Forms.Cursors.Default;
-                            designForm.Dispose();
-                            System.Windows.Forms.MessageBox.Show(ex.Message);
+                        if (!ReportTool.LoadDesignLayout(this, oReport, cOdaTipi, designForm))
                             return;
-                        }
                     }
                     mdiController.OpenReport(oReport);
                     designForm.ShowDialog();
@@ -187,17 +142,8 @@ namespace BelteTix.Reports
                     {
                         int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
                         BelteTix.Data.ReportInfo cOdaTipi = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                        try
-                        {
-                            oReport.LoadLayout(string.Format("{0}\\{1}", BelteTixMain.reportPath, cOdaTipi.fileName.Trim()));
-                        }
-                        catch (Exception ex)
-                        {
-                            this.Cursor = System.Windows.Forms.Cursors.Default;
-                            designForm.Dispose();
-                            System.Windows.Forms.MessageBox.Show(ex.Message);
+                        if (!ReportTool.LoadDesignLayout(this, oReport, cOdaTipi, designForm))
                             return;
-                        }
                     }
                     mdiController.OpenReport(oReport);
                     designForm.ShowDialog();

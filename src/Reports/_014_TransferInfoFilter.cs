@@ -39,7 +39,7 @@ namespace BelteTix.Reports
         /// until a new form instance reads the names again. The key must already exist, because
         /// OpenSubKey returns null for a missing key and construction would then fail.
         /// </summary>
-        string[] regRootDegerler = ReadBelteTixValueNames();
+        string[] regRootDegerler = ReportTool.ReadRegNames();
         private List<int> selectedHotels = new List<int>();
         private List<int> selectedFlights = new List<int>();
         private string seciliFlightString = "";
@@ -148,7 +148,7 @@ namespace BelteTix.Reports
             {
                 // The trimmed stored text is assigned as is, so the report lookup receives a
                 // string key.
-                reportFileLookUpEdit.EditValue = ReadBelteTixValue("TransferInfoDefaultReport_" + kategori.ToString()).ToString().Trim();
+                reportFileLookUpEdit.EditValue = ReportTool.GetRegValue("TransferInfoDefaultReport_" + kategori.ToString()).ToString().Trim();
 
             }
 
@@ -160,27 +160,11 @@ namespace BelteTix.Reports
             }
             else
             {
-                LangbarEditItem1.EditValue = System.Convert.ToString(ReadBelteTixValue("TransferInfoLang_" + kategori.ToString()).ToString().Trim());
+                LangbarEditItem1.EditValue = System.Convert.ToString(ReportTool.GetRegValue("TransferInfoLang_" + kategori.ToString()).ToString().Trim());
 
             }
 
             #endregion
-        }
-
-        private static string[] ReadBelteTixValueNames()
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix"))
-            {
-                return key.GetValueNames();
-            }
-        }
-
-        private static object ReadBelteTixValue(string name)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\\BelteTix"))
-            {
-                return key.GetValue(name);
-            }
         }
 
         #region secim
@@ -220,7 +204,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.RadioGroup)owner).EditValue = Convert.ToInt32(ReadBelteTixValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
+                    ((DevExpress.XtraEditors.RadioGroup)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((DevExpress.XtraEditors.RadioGroup)owner).Name + "_" + kategori).ToString().Trim());
                 }
 
             }
@@ -236,7 +220,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.LookUpEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.LookUpEdit)owner).EditValue = ReportTool.GetRegValue(((DevExpress.XtraEditors.LookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
 
@@ -259,7 +243,7 @@ namespace BelteTix.Reports
                 {
                     // Only the exact text "1", after trimming, restores a checked box. Any other
                     // stored text, including an empty one, leaves it unchecked.
-                    if (ReadBelteTixValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
+                    if (ReportTool.GetRegValue(((DevExpress.XtraEditors.CheckEdit)owner).Name + "_" + kategori).ToString().Trim() == "1")
                     {
 
                         ((DevExpress.XtraEditors.CheckEdit)owner).Checked = true;
@@ -281,7 +265,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.SearchLookUpEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.SearchLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((DevExpress.XtraEditors.SearchLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.CheckedComboBoxEdit))
@@ -295,7 +279,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).EditValue = ReportTool.GetRegValue(((DevExpress.XtraEditors.CheckedComboBoxEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(DevExpress.XtraEditors.GridLookUpEdit))
@@ -308,7 +292,7 @@ namespace BelteTix.Reports
                 }
                 else
                 {
-                    ((DevExpress.XtraEditors.GridLookUpEdit)owner).EditValue = ReadBelteTixValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
+                    ((DevExpress.XtraEditors.GridLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((DevExpress.XtraEditors.GridLookUpEdit)owner).Name + "_" + kategori).ToString().Trim();
                 }
             }
 
@@ -325,13 +309,13 @@ namespace BelteTix.Reports
                     // Text containing "System.Object" cannot be parsed as a number, so it is
                     // mapped to 0 before Convert.ToInt32 is reached. Any other non-numeric text
                     // still reaches Convert.ToInt32, which throws a FormatException.
-                    if (Convert.ToString(ReadBelteTixValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
+                    if (Convert.ToString(ReportTool.GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0").Contains("System.Object"))
                     {
                         ((DevExpress.XtraBars.BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(ReadBelteTixValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
+                        ((DevExpress.XtraBars.BarEditItem)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((DevExpress.XtraBars.BarEditItem)owner).Name + "_" + kategori).ToString().Trim() ?? "0");
 
                     }
                 }
