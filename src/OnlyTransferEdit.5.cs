@@ -574,13 +574,11 @@ namespace BelteTix
             oGroupCustomer.DepartureOnlyTransferDate = oTransfer.EndDate;
             // With a positive OperatorId, the operator's transfer type, arrival and departure
             // flights are used as defaults, but only where each of those values is positive.
-            if ((oTransfer.OperatorId ?? 0) > 0)
+            // FirstOrDefault returns null when the operator id is not in operatorList, so the
+            // defaults are applied only when an operator is found.
+            Operator oOperator = BelteTixMain.operatorList.Where(r => r.RecId == (oTransfer.OperatorId ?? 0)).FirstOrDefault();
+            if ((oTransfer.OperatorId ?? 0) > 0 && oOperator != null)
             {
-                // FirstOrDefault returns null when the operator id is not in operatorList, so the
-                // defaults below are applied only when an operator is found.
-                Operator oOperator = BelteTixMain.operatorList.Where(r => r.RecId == (oTransfer.OperatorId ?? 0)).FirstOrDefault();
-                if (oOperator != null)
-                {
                 if ((oOperator.TransferType ?? 0) > 0)
                 {
                     oGroupCustomer.ArrivalOnlyTransferType = oOperator.TransferType ?? 0;
@@ -595,7 +593,6 @@ namespace BelteTix
                     oGroupCustomer.DepartureFromFlightId = oOperator.DepartureFlight ?? 0;
                 }
                 oGroupCustomer.CountryId = oOperator.CountryId;
-                }
             }
             frm.Customer = oGroupCustomer;
             frm.IsOnlyTransfer = true;

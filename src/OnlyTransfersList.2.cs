@@ -666,9 +666,8 @@ namespace BelteTix.Transport.TransportForms
 
         public NotificationForWeb ReCalculateData()
         {
-            List<OnlyTransferInfo> rows = null;
-            Invoke(new Action(() => rows = gridView4.GetSelectedRows().Select(h => (OnlyTransferInfo)gridView4.GetRow(h)).ToList()));
-            var ids = rows;
+            List<OnlyTransferInfo> ids = null;
+            Invoke(new Action(() => ids = gridView4.GetSelectedRows().Select(h => (OnlyTransferInfo)gridView4.GetRow(h)).ToList()));
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarVisible, true);
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarMaximum, ids.Count);
             NotificationForWeb result = new NotificationForWeb();
