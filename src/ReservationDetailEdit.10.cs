@@ -43,20 +43,20 @@ namespace BelteTix
                     if (ss.Count > 1)
                     {
                         SaleContractSource.DataSource = onlyBoard.Where(r => r.BuySale == 1 && r.SeasonId == ss[0]).ToList();
-                        SaleContractId = onlyBoard.Where(r => r.BuySale == 1 && r.SeasonId == ss[0]).FirstOrDefault().RecId;
+                        SaleContractId = onlyBoard.Where(r => r.BuySale == 1 && r.SeasonId == ss[0]).FirstOrDefault()?.RecId ?? 0;
                         oReservationDetail.SaleInvContractId = SaleContractId;
                         gridLookUpEdit7.EditValue = SaleContractId;
 
                         SaleContractSource2.DataSource = onlyBoard.Where(r => r.BuySale == 1 && r.SeasonId == ss[1]).ToList();
-                        SaleContractId2 = onlyBoard.Where(r => r.BuySale == 1 && r.SeasonId == ss[1]).FirstOrDefault().RecId;
+                        SaleContractId2 = onlyBoard.Where(r => r.BuySale == 1 && r.SeasonId == ss[1]).FirstOrDefault()?.RecId ?? 0;
                         oReservationDetail.SaleInvContractId2 = SaleContractId2;
                         gridLookUpEdit6.EditValue = SaleContractId2;
                     }
                     else
                     {
                         SaleContractSource.DataSource = onlyBoard.Where(r => r.BuySale == 1).ToList();
-                        oReservationDetail.SaleInvContractId = onlyBoard[0].RecId;
-                        gridLookUpEdit7.EditValue = onlyBoard[0].RecId;
+                        oReservationDetail.SaleInvContractId = onlyBoard.Where(r => r.BuySale == 1).FirstOrDefault()?.RecId ?? 0;
+                        gridLookUpEdit7.EditValue = onlyBoard.Where(r => r.BuySale == 1).FirstOrDefault()?.RecId ?? 0;
                     }
                     // Commits the new contract ids to the bound record before the room reload
                     // reads oReservationDetail.SaleRoomTypeId.
@@ -73,7 +73,7 @@ namespace BelteTix
         /// </summary>
         private void searchLookUpEdit3_EditValueChanged(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(srcSaleHotel.EditValue.ToString()) && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1))
+            if (!string.IsNullOrEmpty((srcSaleHotel.EditValue ?? "").ToString()) && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1))
             {
                 object hotelöd = srcSaleHotel.EditValue ?? 0;
 
@@ -176,7 +176,7 @@ namespace BelteTix
                     if (RoomId > 0)
                     {
 
-                        if (BelteTixMain.RoomTypeList.Where(r => r.RecId == RoomId).FirstOrDefault().StdFam == 0)
+                        if (BelteTixMain.RoomTypeList.Where(r => r.RecId == RoomId).FirstOrDefault()?.StdFam == 0)
                         {
                             SaleAdoultSource.DataSource = BelteTixMain.AdultTypeList.Where(r => idler.Contains(r.Adults)).ToList();
                         }
@@ -269,7 +269,7 @@ namespace BelteTix
             if (!string.IsNullOrEmpty(srcBuyHotel.EditValue.ToString()) && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1))
             {
                 object buyHotel = srcBuyHotel.EditValue ?? 0;
-                var operatorr = (int)(operatorSearchLookUpEdit).EditValue;
+                var operatorr = (int)((operatorSearchLookUpEdit).EditValue ?? 0);
                 oReservationDetail.BuyOperatorId = operatorr;
                 ReservationBindingSource.EndEdit();
 
@@ -286,7 +286,7 @@ namespace BelteTix
         /// </summary>
         private void searchLookUpEdit6_EditValueChanged(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(srcSaleHotel.EditValue.ToString()) && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1))
+            if (!string.IsNullOrEmpty((srcSaleHotel.EditValue ?? "").ToString()) && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1))
             {
                 object hotelöd = srcSaleHotel.EditValue ?? 0;
                 int operatorr = (int)(searchLookUpEdit6).EditValue;
@@ -294,7 +294,7 @@ namespace BelteTix
                 ReservationBindingSource.EndEdit();
 
                 GetContractList(params1: oReservationDetail.SaleCheckinDate.Value, params2: oReservationDetail.SaleCheckOutDate.Value, hotelöd: (int)hotelöd,
-                  params3: dtBuySaleDate.DateTime, transferType: (byte)2, Quata: oReservationDetail.Quata ?? 1, param4: false);
+                  params3: dtSaleDate.DateTime, transferType: (byte)2, Quata: oReservationDetail.Quata ?? 1, param4: false);
             }
         }
 
