@@ -147,12 +147,18 @@ namespace BelteTix
                 {
                     ContractBuySource.DataSource = oContract.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[0]).ToList();
                     ContractRemarkId firstContract = oContract.FirstOrDefault(r => r.BuySale == buySale && r.SeasonId == seasonList[0]);
-                    oReservationDetail.ContractId = firstContract.RecId;
-                    lookUpEdit9.EditValue = firstContract.RecId;
+                    if (!ilkAcilis)
+                    {
+                        oReservationDetail.ContractId = firstContract.RecId;
+                        lookUpEdit9.EditValue = firstContract.RecId;
+                    }
                     ContractBuySource2.DataSource = oContract.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[1]).ToList();
                     int secondContractId = oContract.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[1]).Select(r => r.RecId).FirstOrDefault();
-                    oReservationDetail.ContractId2 = secondContractId;
-                    gridLookUpEdit1.EditValue = secondContractId;
+                    if (!ilkAcilis)
+                    {
+                        oReservationDetail.ContractId2 = secondContractId;
+                        gridLookUpEdit1.EditValue = secondContractId;
+                    }
                 }
                 else
                 {
@@ -343,7 +349,7 @@ namespace BelteTix
                 if (!string.IsNullOrEmpty(hotel.ToString()))
                     GetContractList(dtBuyCheckinDate.DateTime, dtBuyCheckOutDate.DateTime, (int)hotel, dtBuySaleDate.DateTime, 1, quota, true);
                 hotel = srcSaleHotel.EditValue ?? "";
-                if (!string.IsNullOrEmpty(hotel.ToString()))
+                if (!string.IsNullOrEmpty(hotel.ToString()) && oReservationDetail.SaleCheckinDate.HasValue && oReservationDetail.SaleCheckOutDate.HasValue)
                     GetContractList(oReservationDetail.SaleCheckinDate.Value, oReservationDetail.SaleCheckOutDate.Value, (int)hotel, dtSaleDate.DateTime, 2, quota, true);
                 Cursor = Cursors.Default;
             }

@@ -355,6 +355,35 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void A_stored_line_whose_board_has_contracts_in_two_seasons_opens_with_its_stored_contract()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            int Store(int season) => (int)BelteTixMain.rClient.UpdateContract(new Contract { HotelId = hotel.RecId, BuySale = 0, SeasonId = season, CurrencyId = 1,
+                StayDateBegin = new DateTime(2031, 5, 1), StayDateEnd = new DateTime(2031, 10, 31), BoardCosts = new List<BoardCost> { new BoardCost { BoardId = StoredContract.Board, MainBoard = true } } }).RecId;
+            Store(1);
+            int second = Store(2);
+            var line = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d => { AsCard(d); d.BuySaleDate = d.SaleDate; d.BoardId = StoredContract.Board; d.ContractId = second; });
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, line, authority);
+                var lines = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6");
+                lines.FocusedRowHandle = 0;
+                int? shown = null;
+                ReservationImportListTests.DoubleClick(lines, form =>
+                {
+                    shown = Field<ReservationDetail>(form, "oReservationDetail").ContractId;
+                    form.Close();
+                });
+                // the line's contract of the second season stays as stored
+                Assert.Equal(second, shown);
+                card.Dispose();
+            }
+        }
+
         /// <summary>The focused guest's extra services on the line card: a VIP service added on arrival, then the popup closed.</summary>
         static void AddVip(Form form)
         {
