@@ -99,11 +99,6 @@ namespace BelteTix
             // When sale contracts are allowed, barButtonItem7 is hidden.
             if (BelteTixMain.RenlatorParamater.AllowSaleContract == true)
                 barButtonItem7.Visibility = BarItemVisibility.Never;
-            if (IsProductCard)
-            {
-                barButtonItem7.Visibility = BarItemVisibility.Never;
-                oReservationDetail.IsProduct = true;
-            }
 
         }
 
@@ -196,6 +191,11 @@ namespace BelteTix
             BelteTixMain.loadGrid(this.Name, grdCustomer);
             xtraTabControl1.SelectedTabPage = xtraTabPage3;
             xtraTabControl1.SelectedTabPage = xtraTabPage2;
+            if (IsProductCard)
+            {
+                barButtonItem7.Visibility = BarItemVisibility.Never;
+                oReservationDetail.IsProduct = true;
+            }
             ReservationBindingSource.DataSource = oReservationDetail;
             ilkAcilis = false;
 
@@ -238,7 +238,7 @@ namespace BelteTix
                             }
                         }
                     }
-                    oReservationDetail.Quata = oHotel.QuotaType;
+                    oReservationDetail.Quata = oHotel?.QuotaType;
                     oReservationDetail.SaleDate = DateTime.Now;
                     oReservationDetail.BuySaleDate = DateTime.Now;
                     // The chosen hotel becomes both the buy hotel and the sale hotel, on the
