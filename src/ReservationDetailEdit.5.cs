@@ -137,7 +137,7 @@ namespace BelteTix {
                     if (SelectCustomer.Any()) {
                         // Too many are ticked, so it unticks from the end of the ticked
                         // candidates. With 2 needed and 3 ticked, the last one is unticked.
-                        for (int i = 0; i < CountSelec - CountPass; i++) {
+                        for (int i = 0; i < CountSelec - CountPass && i < SelectCustomer.Count; i++) {
                             SelectCustomer[SelectCustomer.Count - 1 - i].check = false;
                         }
                     }
@@ -151,7 +151,7 @@ namespace BelteTix {
         #region GraiEvents
 
         private void lookUpEdit2_EditValueChanged(object sender, EventArgs e) {
-            if (!string.IsNullOrEmpty(lkpRoom.EditValue.ToString())) {
+            if (lkpRoom.EditValue != null && !string.IsNullOrEmpty(lkpRoom.EditValue.ToString())) {
                 // Allowed adult counts come from this type's room entries that have no child
                 // information.
                 List<short> idler = CntRoom.Where(r => r.ChildInfo == "" && r.HotelRoomTypeId == (int)lkpRoom.EditValue).Select(r => r.Adult).ToList();
@@ -176,7 +176,7 @@ namespace BelteTix {
 
                         // StdFam 0 selects the standard adult-type list. Any other value selects
                         // the family list.
-                        if (StdFam.StdFam == 0) {
+                        if (StdFam?.StdFam == 0) {
                             adultTypeBindingSource.DataSource = BelteTixMain.AdultTypeList.Where(r => idler.Contains(r.Adults)).ToList();
 
                             if (!ilkAcilis) {
@@ -243,11 +243,11 @@ namespace BelteTix {
         private void spRoom_EditValueChanged(object sender, EventArgs e) {
             if (spRoom.EditValue != null && xy) {
                 int toplam = (Convert.ToInt32(oReservationDetail.Adult) +
-                    Convert.ToInt32(oReservationDetail.Child) +
+                    Convert.ToInt32(spChild.EditValue) +
                     Convert.ToInt32(oReservationDetail.Baby)) * Convert.ToInt32(spRoom.EditValue.ToString());
                 spinEdit1.EditValue = toplam.ToString();
                 Int16 p1 = (Int16)(Convert.ToInt16(oReservationDetail.Adult) * Convert.ToInt16(spRoom.EditValue.ToString()));
-                Int16 p2 = (Int16)(Convert.ToInt16(oReservationDetail.Child) * Convert.ToInt16(spRoom.EditValue.ToString()));
+                Int16 p2 = (Int16)(Convert.ToInt16(spChild.EditValue) * Convert.ToInt16(spRoom.EditValue.ToString()));
                 Int16 p3 = (Int16)(Convert.ToInt16(oReservationDetail.Baby) * Convert.ToInt16(spRoom.EditValue.ToString()));
 
                 // Type 3 rechecks adults, children and infants together.
