@@ -203,15 +203,15 @@ namespace BelteTix
                         }
                     }
                 }
-                if (e.Column == colSrc4ID)
+                if (e.Column == colSrc4ID && oResCustomer.SrcTransferDate.HasValue)
                 {
-                    // SrcTransferDate must have a value here, or .Value throws. Unticking a guest
+                    // The refresh runs only when SrcTransferDate has a value. Unticking a guest
                     // sets it to null.
                     FlightSourceRefresh(oResCustomer.SrcTransferDate.Value, new DateTime(1900, 01, 01));
                 }
-                if (e.Column == colTrg4ID)
+                if (e.Column == colTrg4ID && oResCustomer.TrgTransferDate.HasValue)
                 {
-                    FlightSourceRefresh(new DateTime(1900, 01, 01), oResCustomer.SrcTransferDate.Value);
+                    FlightSourceRefresh(new DateTime(1900, 01, 01), oResCustomer.TrgTransferDate.Value);
                 }
                 // For departure, a set region, hotel or flight leaves its own column alone and
                 // sets the other Trg columns. With nothing set but transfer type 1, all five are
