@@ -320,7 +320,7 @@ namespace BelteTix
                 {
                     e.ErrorText += "Otel,Uçak,Bölge den Birini Seçmelisiniz...\r\n";
 
-                    gridView1.SetColumnError(colSrc1ID, e.ErrorText);
+                    gridView17.SetColumnError(colSrc1ID, e.ErrorText);
 
                     e.Valid = false;
 
@@ -332,7 +332,7 @@ namespace BelteTix
                 {
                     e.ErrorText += " Geliş Uçağı Seçilmedi \r\n";
 
-                    gridView1.SetColumnError(colSrc1ID, e.ErrorText);
+                    gridView17.SetColumnError(colSrc1ID, e.ErrorText);
 
                     e.Valid = false;
 
@@ -342,7 +342,7 @@ namespace BelteTix
                 {
                     e.ErrorText += "Geliş Transfer tarihini Giriniz...\r\n";
 
-                    gridView1.SetColumnError(colSrc4ID, e.ErrorText);
+                    gridView17.SetColumnError(colSrc4ID, e.ErrorText);
 
                     e.Valid = false;
                 }
@@ -358,9 +358,9 @@ namespace BelteTix
                 {
                     e.ErrorText += "Otel,Uçak,Bölge den Birini Seçmelisiniz...\r\n";
 
-                    gridView1.SetColumnError(colTrg1ID, e.ErrorText);
-                    gridView1.SetColumnError(colTrg2ID, e.ErrorText);
-                    gridView1.SetColumnError(colTrg3ID, e.ErrorText);
+                    gridView17.SetColumnError(colTrg1ID, e.ErrorText);
+                    gridView17.SetColumnError(colTrg2ID, e.ErrorText);
+                    gridView17.SetColumnError(colTrg3ID, e.ErrorText);
 
                     e.Valid = false;
 
@@ -370,7 +370,7 @@ namespace BelteTix
                 {
                     e.ErrorText += "Geliş Transfer tarihini Giriniz...\r\n";
 
-                    gridView1.SetColumnError(colTrg4ID, e.ErrorText);
+                    gridView17.SetColumnError(colTrg4ID, e.ErrorText);
 
                     e.Valid = false;
                 }
@@ -423,8 +423,8 @@ BelteTixMain.kelimeKontrol(this.Name, "Kayıt Hata", false),
         private void lookUpEdit9_Leave(object sender, EventArgs e)
         {
            
-            // EditValue must not be null, because ToString is called on it directly.
-            if (!string.IsNullOrEmpty(lookUpEdit9.EditValue.ToString()))
+            // A null or empty EditValue is skipped.
+            if (!string.IsNullOrEmpty(Convert.ToString(lookUpEdit9.EditValue)))
             {
                 var as1 = (int)lookUpEdit9.EditValue;
                
@@ -435,14 +435,14 @@ BelteTixMain.kelimeKontrol(this.Name, "Kayıt Hata", false),
 
         private void lookUpEdit9_Leave_1(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(lookUpEdit9.EditValue.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(lookUpEdit9.EditValue)))
             {
             }
         }
 
         private void lookUpEdit9_EditValueChanged(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(lookUpEdit9.EditValue.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(lookUpEdit9.EditValue)))
             {
                 var as1 = (int)lookUpEdit9.EditValue;
                 // 0 stands for no contract chosen, so the room lists are left untouched.
