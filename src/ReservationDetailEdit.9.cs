@@ -85,7 +85,7 @@ namespace BelteTix
                 // Committed before GetContractList reads check-in and check-out from
                 // oReservationDetail.
                 ReservationBindingSource.EndEdit();
-                GetContractList(oReservationDetail.BuyCheckinDate.Value, oReservationDetail.BuyCheckOutDate.Value, (int)hotelId, dtBuySaleDate.DateTime, 1, oReservationDetail.Quata ?? 1, false);
+                if (oReservationDetail.BuyCheckinDate.HasValue && oReservationDetail.BuyCheckOutDate.HasValue) GetContractList(oReservationDetail.BuyCheckinDate.Value, oReservationDetail.BuyCheckOutDate.Value, (int)hotelId, dtBuySaleDate.DateTime, 1, oReservationDetail.Quata ?? 1, false);
             }
         }
         private void searchLookUpEdit4_EditValueChanged(object sender, EventArgs e)
@@ -121,12 +121,18 @@ namespace BelteTix
                     {
                         BuyContractSource.DataSource = oList.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[0]).ToList();
                         selectedContractRecId_2 = oList.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[0]).Select(r => r.RecId).FirstOrDefault();
-                        oReservationDetail.BuyInvContractId = selectedContractRecId_2;
-                        gridLookUpEdit4.EditValue = selectedContractRecId_2;
+                        if (!ilkAcilis)
+                        {
+                            oReservationDetail.BuyInvContractId = selectedContractRecId_2;
+                            gridLookUpEdit4.EditValue = selectedContractRecId_2;
+                        }
                         BuyContractSource2.DataSource = oList.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[1]).ToList();
                         selectedContractRecId_3 = oList.Where(r => r.BuySale == buySale && r.SeasonId == seasonList[1]).Select(r => r.RecId).FirstOrDefault();
-                        oReservationDetail.BuyInvContractId2 = selectedContractRecId_3;
-                        gridLookUpEdit5.EditValue = selectedContractRecId_3;
+                        if (!ilkAcilis)
+                        {
+                            oReservationDetail.BuyInvContractId2 = selectedContractRecId_3;
+                            gridLookUpEdit5.EditValue = selectedContractRecId_3;
+                        }
                     }
                     else
                     {
@@ -135,7 +141,7 @@ namespace BelteTix
                         {
                             // Assigned only outside ilkAcilis, so a stored contract is not
                             // overwritten when the form opens.
-                            selectedContractRecId_1 = oList[0].RecId;
+                            selectedContractRecId_1 = oList.Where(r => r.BuySale == buySale).Select(r => r.RecId).FirstOrDefault();
                             oReservationDetail.BuyInvContractId = selectedContractRecId_1;
                             gridLookUpEdit4.EditValue = selectedContractRecId_1;
                         }
@@ -251,7 +257,7 @@ namespace BelteTix
         private void txtBuyDay_EditValueChanged(object sender, EventArgs e)
         {
             var buyCheckinDate=dtBuyCheckinDate.DateTime;
-            if (dtBuyCheckinDate.DateTime != new DateTime(1, 1, 1) && !tarih)
+            if (dtBuyCheckinDate.DateTime != new DateTime(1, 1, 1) && !tarih && !string.IsNullOrEmpty((txtBuyDay.EditValue ?? "").ToString()))
             {
                 // Check-out follows check-in plus the nights entered. Day 10 plus 7 gives day 17.
                 // This is skipped while tarih is set.
@@ -311,7 +317,7 @@ namespace BelteTix
         private void txtSaleDay_EditValueChanged(object sender, EventArgs e)
         {
             var buyCheckinDate = dtSaleCheckinDate.DateTime;
-            if (dtSaleCheckinDate.DateTime != new DateTime(1, 1, 1) && !tarih)
+            if (dtSaleCheckinDate.DateTime != new DateTime(1, 1, 1) && !tarih && !string.IsNullOrEmpty((txtSaleDay.EditValue ?? "").ToString()))
             {
                 double a = Convert.ToDouble(txtSaleDay.EditValue.ToString());
                 dtSaleCheckOutDate.EditValue = dtSaleCheckinDate.DateTime.AddDays(a);
