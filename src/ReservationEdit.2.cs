@@ -93,9 +93,9 @@ namespace BelteTix
             {
                 // The source is set to null first so the grid rebinds to the newly filtered list.
                 gridControl1.DataSource = null;
-                // Deleted lines and lines whose type is not in oReservationStatus are hidden. Show
-                // fills that list with Satis and Eslestirme.
-                List<ReservationDetail> oDetail = oReservation.ReservationDetails.Where(r => r.State != State.Deleted && oReservationStatus.Contains(r.ReservationType.Value)).OrderBy(r => r.OrderNumber).ToList();
+                // Deleted lines and lines without a type or whose type is not in oReservationStatus
+                // are hidden. Show fills that list with Satis and Eslestirme.
+                List<ReservationDetail> oDetail = oReservation.ReservationDetails.Where(r => r.State != State.Deleted && r.ReservationType.HasValue && oReservationStatus.Contains(r.ReservationType.Value)).OrderBy(r => r.OrderNumber).ToList();
 
                 // The stays' room type column names each stay's hotel room among the rooms of their hotels.
                 RoomType.DataSource = BelteTixMain.rClient.GetHotelRoomTypelistAll(oDetail.Select(r => r.HotelId).Distinct().ToList());
@@ -104,9 +104,9 @@ namespace BelteTix
                 gridControl1.RefreshDataSource();
                 gridControl2.RefreshDataSource();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -175,7 +175,7 @@ namespace BelteTix
                     if (BuyControl) BuyLock = true;
                     if (SaleControl) SaleLock = true;
 
-                    if (BuyLock || SaleLock)
+                    if (BuyControl || SaleControl)
                     {
                         foreach (ReservationDetailCustomer orDetailCus in orDetail.ReservationDetailCustomers)
                         {

@@ -396,6 +396,53 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_guest_of_an_open_line_stored_after_a_locked_line_keeps_their_birth_date_open()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            int Stored(string firstName)
+            {
+                var c = ReportData.Guest(firstName, "Yılmaz");
+                c.Titler = "Mr";
+                return BelteTixMain.rClient.UpdateCustomer(c).RecId;
+            }
+            int ayse = Stored("Ayşe"), ali = Stored("Ali");
+            var locked = ReportData.Reservation(tui, hotel, "V1", new DateTime(2031, 6, 5), 7, 2, more: d =>
+            {
+                d.ReservationType = 1;
+                d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = ayse } };
+                d.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 1, Amount = 700, Lock = true } };
+            });
+            ReportData.Stay(locked, hotel, new DateTime(2031, 6, 5), 7, 2, d =>
+            {
+                d.ReservationType = 1;
+                d.ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = ali } };
+            });
+            var reservation = BelteTixMain.rClient.GetReservationService1(locked.ReservationId.Value);
+            reservation.ReservationCustomers = new[] { ayse, ali }.Select(id => new ReservationCustomer { CustomerId = id, State = State.Added }).ToList();
+            reservation.State = State.Modified;
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = new ReservationList())
+            {
+                list.Show();
+                var card = ReservationEditTests.OpenStored(list, tui, locked, authority);
+                var guests = Field<GridView>(card, "gridView4");
+                bool Opens(string firstName)
+                {
+                    guests.FocusedRowHandle = Enumerable.Range(0, guests.RowCount).Single(i => ((ReservationCustomer)guests.GetRow(i)).Customer.FirstName == firstName);
+                    guests.FocusedColumn = guests.Columns.ColumnByName("colBirthDate");
+                    guests.ShowEditor();
+                    bool editing = guests.IsEditing;
+                    guests.HideEditor();
+                    return editing;
+                }
+                Assert.Equal((false, true), (Opens("Ayşe"), Opens("Ali")));
+                card.Dispose();
+            }
+        }
+
+        [Fact]
         public void The_guest_grids_flight_lists_offer_the_stored_flights_of_the_focused_guests_arrival_and_departure_days()
         {
             Flight Fly(string code, int roundTrip, int month)
