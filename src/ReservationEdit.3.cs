@@ -100,7 +100,7 @@ namespace BelteTix
                 if (oReservationCustomer.TrgTransferDate > new DateTime(1900, 1, 1))
                     endDate1 = oReservationCustomer.TrgTransferDate.Value;
                 else
-                    endDate1 = (oReservation.BeginDate > new DateTime(1900, 1, 1)) ? oReservation.BeginDate.Value : DateTime.Today;
+                    endDate1 = (oReservation.EndDate > new DateTime(1900, 1, 1)) ? oReservation.EndDate.Value : DateTime.Today;
                 FlightSourceRefresh(beginDate1, endDate1);
                 customerStartId = customerStartId + 1;
             }
@@ -129,6 +129,7 @@ namespace BelteTix
             CustomerList_Select f = new CustomerList_Select();
             f.AcanForm = this;
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void gridView4_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -193,7 +194,7 @@ namespace BelteTix
                 }
                 if (e.Column == colTrg4ID)
                 {
-                    FlightSourceRefresh(new DateTime(1900,1,1), o.SrcTransferDate.Value);
+                    FlightSourceRefresh(new DateTime(1900,1,1), o.TrgTransferDate.Value);
                 }
 
                 #region Source
@@ -403,9 +404,9 @@ namespace BelteTix
                 }
                 if (oReservation.ReservationDetails.Any())
                 {
-                    // Passes if at least one detail's check-in and check-out fall within the stay
-                    // dates.
-                    if (!oReservation.ReservationDetails.Any(r => oReservation.BeginDate <= r.CheckinDate && oReservation.EndDate >= r.CheckOutDate))
+                    // Every detail that is neither deleted nor cancelled must have its check-in and
+                    // check-out within the stay dates.
+                    if (oReservation.ReservationDetails.Any(r => r.State != BelteTix.Data.State.Deleted && r.ReservationType != 3 && !(oReservation.BeginDate <= r.CheckinDate && oReservation.EndDate >= r.CheckOutDate)))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama tarihleri rezervasyon tarihleri arasında olmalı", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return false;
