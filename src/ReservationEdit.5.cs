@@ -61,9 +61,9 @@ namespace BelteTix
                     {
                         bool odaDolu = oReservation.ReservationDetails.Where(rs => rs.State != State.Deleted && rs.ReservationDetailCustomers.Any(r => r.Customer == oCust.Customer)).Any();
                         // Returns at the first selected guest still linked to a live room. Guests
-                        // handled earlier in the loop keep their change, and CustomerYenile is not
-                        // reached.
-                        if (odaDolu) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Seçili kişiye eklenmiş oda var önce Odayı silin!"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+                        // handled earlier in the loop keep their change, and the grid is refreshed
+                        // before returning.
+                        if (odaDolu) { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Seçili kişiye eklenmiş oda var önce Odayı silin!"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk); CustomerYenile(); return; }
                         // Rows with RecId <= 0 were never saved, so they are removed. Saved rows
                         // are only marked Deleted so the deletion can be stored.
                         if (oCust.RecId <= 0)
