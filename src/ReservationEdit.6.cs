@@ -42,7 +42,7 @@ namespace BelteTix
             {
 
                 oInfo.Add(BelteTixMain.rClient.GetFlight(f.oFlight.RecId));
-                FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
+                if (rs != null) FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
 
                 if (rs != null)
                 {
@@ -68,7 +68,7 @@ namespace BelteTix
             {
 
                 oInfo.Add(BelteTixMain.rClient.GetFlight(f.oFlight.RecId));
-                FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
+                if (rs != null) FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
 
                 if (rs != null)
                 {
@@ -226,9 +226,9 @@ namespace BelteTix
                 frm.ReservationId = oReservationDetail.ReservationId.Value;
                 frm.DetailId = oReservationDetail.RecId;
                 frm.HotelId = oReservationDetail.HotelId.Value;
-                // A null Fax or Emal is passed on as an empty string.
-                frm.Fax = BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault().Fax ?? "";
-                frm.email = BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault().Emal ?? "";
+                // A hotel missing from hotelList, or a null Fax or Emal, is passed on as an empty string.
+                frm.Fax = BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault()?.Fax ?? "";
+                frm.email = BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault()?.Emal ?? "";
 
 
                 frm.ShowDialog();
