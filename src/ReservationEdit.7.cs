@@ -322,7 +322,7 @@ namespace BelteTix
             // gives first name "Anna Maria" and last name "Smith".
             if (e.Control == true && e.KeyCode == Keys.V)
             {
-                var svalue = (sender as TextEdit).EditValue.ToString();
+                var svalue = Convert.ToString((sender as TextEdit).EditValue);
                 if (!string.IsNullOrEmpty(svalue))
                 {
                     ReservationCustomer oCustomer = (ReservationCustomer)gridView4.GetFocusedRow();
