@@ -57,20 +57,20 @@ namespace BelteTix
                 Operator opr = BelteTixMain.operatorList.Where(r => r.RecId == oReservation.OperatorId).FirstOrDefault();
                 // Operator settings replace the defaults only when positive, so zero leaves the
                 // wizard's own value.
-                if (opr.TransferType>0)
+                if (opr != null && opr.TransferType>0)
                 {
                     oCustomer.ArrivalTransferType = opr.TransferType;
                     oCustomer.DepartureTransferType = opr.TransferType;
                 }
-                if (opr.ArrivalFlight>0)
+                if (opr != null && opr.ArrivalFlight>0)
                 {
                     oCustomer.ArrivalFlightId = opr.ArrivalFlight;
                 }
-                if (opr.DepartureFlight>0)
+                if (opr != null && opr.DepartureFlight>0)
                 {
                     oCustomer.DepartureFlightId = opr.DepartureFlight;
                 }
-                oCustomer.CountryId = opr.CountryId;
+                if (opr != null) oCustomer.CountryId = opr.CountryId;
             }
 
 
@@ -123,6 +123,7 @@ namespace BelteTix
 
 
             }
+            oWizard.Dispose();
 
         }
 
