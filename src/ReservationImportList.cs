@@ -86,6 +86,8 @@ namespace BelteTix
             if (gridViewResImport.RowCount > 0)
             {
                 ResCrossMain oRecord = (ResCrossMain)gridViewResImport.GetFocusedRow();
+                if (oRecord == null)
+                    return;
                 if (MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "İptali Onaylıyor Musunuz?", false),
                     BelteTixMain.kelimeKontrol(Name, "Dikkat", false),
                     MessageBoxButtons.YesNo,
@@ -204,10 +206,10 @@ namespace BelteTix
                     return;
                 }
                 // Types 3, 12, 13, 15 and 23, plus 34 and 41, skip the text-file name update.
-                // Every other type sends the file name to the server first and stops if the server
-                // reports an error.
+                // Every other type with a file path sends the file name to the server first and
+                // stops if the server reports an error.
                 list.Add(3);
-                if (ocros.Type != 34 && ocros.Type != 41 && !list.Contains(ocros.Type.GetValueOrDefault()))
+                if (ocros.Type != 34 && ocros.Type != 41 && !list.Contains(ocros.Type.GetValueOrDefault()) && !string.IsNullOrEmpty(ocros.FilePath))
                 {
                     // The file name is the part after the last backslash; a path without a
                     // backslash is sent whole.
@@ -394,8 +396,13 @@ namespace BelteTix
 
 
 
-                                // The month and day are not range-checked here, so a value such as
-                                // 13 or 32 makes the DateTime constructor throw.
+                                // A month or day outside the calendar's range leaves the cell empty.
+                                int iAy = Convert.ToInt32(ay);
+                                if (iAy < 1 || iAy > 12)
+                                    return;
+                                int iGun = Convert.ToInt32(gun);
+                                if (iGun < 1 || iGun > DateTime.DaysInMonth(Convert.ToInt32(yil), iAy))
+                                    return;
                                 DateTime tarih = new DateTime(Convert.ToInt32(yil), Convert.ToInt32(ay), Convert.ToInt32(gun));
                                 e.Value = tarih;
                             }

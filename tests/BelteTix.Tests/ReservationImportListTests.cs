@@ -107,6 +107,37 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_definition_without_a_file_opens_its_import_screen_and_a_file_name_without_a_real_date_gives_no_sale_date()
+        {
+            TestSession.Start();
+            TestSession.Grant("ResCrossMain");
+            BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "TRF", SType = 1 }); // the import screen's transfer kind
+            BelteTixMain.ServiceType = BelteTixMain.rClient.GetServiceTypeList();
+            var tui = ReportData.Operator("TUI");
+            var web = Definition("TUI Web", tui, d => d.Type = 14);
+            Definition("TUI Excel", tui, d => d.FilePath = @"C:\imp\Res_20241305_A.txt");
+            using (var list = new ReservationImportList())
+            {
+                list.Show();
+                var view = Field<GridView>(list, "gridViewResImport");
+                // 2024, month 13, day 05 is no date
+                Assert.Null(view.GetRowCellValue(System.Array.IndexOf(Listed(view), "TUI Excel"), Field<DevExpress.XtraGrid.Columns.GridColumn>(list, "gridColumn1")));
+                view.FocusedRowHandle = System.Array.IndexOf(Listed(view), "TUI Web");
+                Assert.Empty(DoubleClick(view));
+                var screen = Application.OpenForms.OfType<TextIntegrationForm>().Single();
+                try
+                {
+                    Assert.Equal(web.RecId, screen.recr.RecId);
+                }
+                finally
+                {
+                    Field<Timer>(screen, "timer1").Stop();
+                    screen.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void A_definition_entered_on_its_card_is_stored_and_listed_and_one_without_a_name_is_refused()
         {
             TestSession.Start();
