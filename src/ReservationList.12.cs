@@ -234,6 +234,8 @@ namespace BelteTix
             BelteTixMain.Splash.ShowWaitForm();
 
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook newWorkbook = excelApp.Workbooks.Add(true);
             Microsoft.Office.Interop.Excel.Worksheet ws = excelApp.ActiveSheet;
 
@@ -313,6 +315,18 @@ namespace BelteTix
             }
 
             if(updatelist.Count > 0) BelteTixMain.rClient.UpdateExportState(updatelist);
+            }
+            catch
+            {
+                excelApp.DisplayAlerts = false;
+                excelApp.Quit();
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
+                this.Cursor = Cursors.Default;
+                throw;
+            }
 
             BelteTixMain.Splash.CloseWaitForm();
             this.Cursor = Cursors.Default;
