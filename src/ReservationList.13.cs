@@ -264,7 +264,7 @@ namespace BelteTix
                         }
                         catch (Exception ex)
                         {
-
+                            XtraMessageBox.Show(gridView4.GetRowCellDisplayText(satir, colReservation) + Environment.NewLine + ex.Message, BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                     }
 
