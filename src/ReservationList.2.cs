@@ -44,6 +44,7 @@ namespace BelteTix
                 // created it first.
                 RegistryKey regKey2 = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true);
                 regKey2.SetValue("UserGridStyle", "0");
+                regKey2.Close();
 
                 BelteTixMain.saveGrid(this.Name, this.gridControlReservationDetail);
             }
@@ -51,6 +52,7 @@ namespace BelteTix
             {
                 RegistryKey regKey2 = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true);
                 regKey2.SetValue("UserGridStyle", gridStyle.ToString());
+                regKey2.Close();
             }
         }
 
@@ -107,22 +109,29 @@ namespace BelteTix
 
             // Creating the key up front lets the later OpenSubKey calls, and the ones in
             // FormClosing, return a key instead of null.
-            if (Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true) == null)
+            RegistryKey regKey1 = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true);
+            if (regKey1 == null)
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix\\Reservation");
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix\\Reservation").Close();
             }
+            else regKey1.Close();
             int gridStyle = 0;
-            string[] keyNames = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation").GetValueNames();
+            RegistryKey regKeyRead = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation");
+            string[] keyNames = regKeyRead.GetValueNames();
             if (!keyNames.Contains("UserGridStyle"))
             {
+                regKeyRead.Close();
                 RegistryKey regKey2 = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true);
                 regKey2.SetValue("UserGridStyle", "0");
+                regKey2.Close();
             }
             else
             {
                 // The value is stored as a string. Surrounding spaces are trimmed, and a
                 // non-numeric value throws in Convert.ToInt32.
-                string query1 = Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation").GetValue("UserGridStyle").ToString().Trim();
+                object storedStyle = regKeyRead.GetValue("UserGridStyle");
+                regKeyRead.Close();
+                string query1 = storedStyle.ToString().Trim();
                 if (!string.IsNullOrEmpty(query1))
                 {
                     gridStyle = Convert.ToInt32(query1);
@@ -412,6 +421,13 @@ namespace BelteTix
 
                         // A guest row with authority 0 stops here after the lock check.
                         if (hakTipId == 0) return;
+
+                        string secMsg = BelteTixMain.SecControl(this.formName, hakTipId, islemTipi.Duzeltme).ToString().Trim();
+                        if (secMsg.Length > 0)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, secMsg, false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
 
                         bool Res_open = false;
                         foreach (Form item in Application.OpenForms)
