@@ -240,7 +240,9 @@ namespace BelteTix
             }
             catch (Exception ex)
             {
-
+                ReservationDetail.DataSource = null;
+                gridControl3.RefreshDataSource();
+                XtraMessageBox.Show(ex.Message, BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -267,7 +269,9 @@ namespace BelteTix
             }
             catch (Exception ex)
             {
-
+                ReservationCustomer.DataSource = null;
+                gridControl5.RefreshDataSource();
+                XtraMessageBox.Show(ex.Message, BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
@@ -293,7 +297,8 @@ namespace BelteTix
             }
             catch (Exception ex)
             {
-
+                gridControl6.DataSource = null;
+                XtraMessageBox.Show(ex.Message, BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 
@@ -356,12 +361,12 @@ namespace BelteTix
                 // menu without it.
                 if (xtraTabControl1.SelectedTabPageIndex == 0)
                 {
-                    info = (ReservationDetailInfo)view.GetFocusedRow();
+                    info = (ReservationDetailInfo)view.GetRow(hitInfo.RowHandle);
                     if (info == null) return;
 
                     returnMessage mesaj;
-                    // This runs before the clicked row is focused (see below), so it reads the row
-                    // that had focus when the button went down. A null ReservationId is sent as 0.
+                    // This runs before the clicked row is focused (see below), so it reads the
+                    // clicked row by its handle. A null ReservationId is sent as 0.
                     mesaj = BelteTixMain.rClient.UpdateReservationLockUser( info.ReservationId ?? 0, 0, BelteTixMain.bizimUser.UserCode, "", true, true);
                     // ErrorType 1 means the lock was refused. The server message is shown ahead of
                     // the localised text, and no menu is opened.
@@ -410,6 +415,9 @@ namespace BelteTix
                     barSubItem1.Visibility = BarItemVisibility.Always;
                     barButtonItem33.Visibility = BarItemVisibility.Always;
                     barButtonItem37.Visibility = BarItemVisibility.Always;
+                    barButtonItem9.Visibility = BarItemVisibility.Always;
+                    barButtonItem12.Visibility = BarItemVisibility.Always;
+                    barButtonItem34.Visibility = BarItemVisibility.Always;
                 }
 
                 if (xtraTabControl1.SelectedTabPageIndex == 2)
@@ -527,11 +535,11 @@ namespace BelteTix
             if (recInfoDet != null)
             {
                 _016_RoomOrderFilter by = new _016_RoomOrderFilter();
-                by.Fax = BelteTixMain.hotelList.Where(p => p.RecId == recInfoDet.HotelId).FirstOrDefault().Fax ?? "";
-                by.email = BelteTixMain.hotelList.Where(p => p.RecId == recInfoDet.HotelId).FirstOrDefault().Emal ?? "";
+                by.Fax = BelteTixMain.hotelList.Where(p => p.RecId == recInfoDet.HotelId).FirstOrDefault()?.Fax ?? "";
+                by.email = BelteTixMain.hotelList.Where(p => p.RecId == recInfoDet.HotelId).FirstOrDefault()?.Emal ?? "";
                 by.ReservationId = recInfoDet.ReservationId ?? 0;
                 by.DetailId = recInfoDet.RecId;
-                by.HotelId = (int)recInfoDet.HotelId;
+                by.HotelId = Convert.ToInt32(recInfoDet.HotelId);
                 by.dets = det;
                 // The id list is passed only when more than one row was gathered. A single
                 // selection sends an empty list, and the filter form works from DetailId alone.
