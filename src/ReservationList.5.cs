@@ -91,9 +91,9 @@ namespace BelteTix
                         default: break;
                     }
                 }
-                // Both rate rows must exist; otherwise the result stays 0 and no partial figure is
-                // shown.
-                if (blistCur != null && olistCur != null)
+                // Both rate rows must exist and the sale rate must be non-zero; otherwise the result
+                // stays 0 and no partial figure is shown.
+                if (blistCur != null && olistCur != null && oAlis != 0)
                 {
                     // Converts the buy cost into the sale currency through both rates. For
                     // example, buy 100 at rate 30 and sale rate 33 gives 100 * 30 / 33 = 90.91; a
