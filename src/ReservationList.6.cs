@@ -170,11 +170,11 @@ namespace BelteTix
                                 var firstItem = result.FirstOrDefault();
                                 var secondItem = secondresult.FirstOrDefault();
                                 int daysDiff = (int)(item.CheckOutDate.Value - item.CheckinDate.Value).TotalDays;
-                                // The loop runs from 0 to daysDiff inclusive, so the checkout day
-                                // is tested too. For example, a check-in on the 10th and a
-                                // checkout on the 14th gives daysDiff 4 and tests five days, the
-                                // 10th to the 14th.
-                                for (int i = 0; i <= daysDiff; i++)
+                                // The loop runs from 0 to daysDiff exclusive, so only stayed
+                                // nights are tested. For example, a check-in on the 10th and a
+                                // checkout on the 14th gives daysDiff 4 and tests four days, the
+                                // 10th to the 13th.
+                                for (int i = 0; i < daysDiff; i++)
                                 {
                                     DateTime dayToCheck = item.CheckinDate.Value.AddDays(i);
                                     // Eğer dayToCheck zaman aralığının içinde ise ve allotment da back to back olarak verilmemiş ise
@@ -300,8 +300,8 @@ namespace BelteTix
                     bool bContinue = true;
                     foreach (var item in CalculatedReservation)
                     {
-                        // An exception in the contract or minimum-stay checks is swallowed. The
-                        // row then stays in the set and goes on to the stop-sale check.
+                        // An exception in the contract or minimum-stay checks is shown, and the
+                        // user decides whether the row stays in the set for the stop-sale check.
                         try
                         {
                             // Contract checks run only if at least one contract id is set. A
@@ -372,8 +372,14 @@ namespace BelteTix
                             }
 
                         }
-                        catch 
-                        { 
+                        catch (Exception ex)
+                        {
+                            dialogResult = XtraMessageBox.Show(item.Voucher + " nolu Voucher " + ex.Message + " Konfirme durumu değiştirilsin mi ?", "Warning", MessageBoxButtons.YesNo);
+                            if (dialogResult == DialogResult.No)
+                            {
+                                removeListItem.Add(item);
+                                continue;
+                            }
                         }
                         // This call needs OperatorId, HotelId, CheckinDate, CheckOutDate,
                         // RoomTypeId, AccommodationType and BoardId to have values, because a null
