@@ -27,12 +27,15 @@ namespace BelteTix
 
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Controls such as the status captions are set directly from this worker thread. With
+            // Controls such as the status captions are read and set through Invoke on the UI thread. With
             // the check turned off, these accesses do not raise the cross-thread exception.
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            barStaticItem2.Visibility = BarItemVisibility.Always;
-            barStaticItem1.Visibility = BarItemVisibility.Always;
+            Invoke((MethodInvoker)(() =>
+            {
+                barStaticItem2.Visibility = BarItemVisibility.Always;
+                barStaticItem1.Visibility = BarItemVisibility.Always;
+            }));
             // A null parameter counts as false. When it is true, recalculated buy prices are never
             // written back to the reservation.
             var specialPrice = BelteTixMain.RenlatorParamater.AllowSaleContract ?? false;
@@ -42,8 +45,11 @@ namespace BelteTix
             {
                 int maxPb = CalculatedReservation.Count;
 
-                BelteTixMain.oProgressBar.Maximum = CalculatedReservation.Count;
-                BelteTixMain.oProgressBar.Step = 1;
+                Invoke((MethodInvoker)(() =>
+                {
+                    BelteTixMain.oProgressBar.Maximum = CalculatedReservation.Count;
+                    BelteTixMain.oProgressBar.Step = 1;
+                }));
 
                 // Errors are cleared only when there is something to process. An empty list leaves
                 // the previous run's errors in place.
@@ -51,7 +57,7 @@ namespace BelteTix
 
                 foreach (ReservationDetailInfo oReservation in CalculatedReservation)
                 {
-                    barStaticItem2.Caption = i + "/" + maxPb;
+                    Invoke((MethodInvoker)(() => barStaticItem2.Caption = i + "/" + maxPb));
                     if (BehaviorType == 2)
                     {
                         // The reservation proceeds when at least one side is unlocked. Only a
@@ -360,7 +366,7 @@ namespace BelteTix
                                 if (PercentCalc)
                                 {
                                     double contractSalePrice = 0;
-                                    if (KontcheckEdit.Checked)
+                                    if ((bool)Invoke(new Func<bool>(() => KontcheckEdit.Checked)))
                                     {
                                         var req = new ContractPriceRequest();
                                         var resDetail = BelteTixMain.rClient.GetReservationDetail(oReservation.RecId);
@@ -411,7 +417,7 @@ namespace BelteTix
                                                 // TG_Percent_spinEdit, while the non-contract branch
                                                 // and the remark use the Percent field.
                                                 contractSalePrice = Math.Round(
-                                                    sss - (sss / 100 * Convert.ToDouble(TG_Percent_spinEdit.EditValue)),
+                                                    sss - (sss / 100 * Convert.ToDouble(Invoke(new Func<object>(() => TG_Percent_spinEdit.EditValue)))),
                                                     2, MidpointRounding.AwayFromZero);
                                             }
                                             else
@@ -421,7 +427,7 @@ namespace BelteTix
                                                 // gives 297.
                                                 var sss = lst.Sum(p => p.ContractPrice.GetValueOrDefault());
                                                 contractSalePrice = Math.Round(
-                                                    sss - (sss / 100 * Convert.ToDouble(TG_Percent_spinEdit.EditValue)),
+                                                    sss - (sss / 100 * Convert.ToDouble(Invoke(new Func<object>(() => TG_Percent_spinEdit.EditValue)))),
                                                     2, MidpointRounding.AwayFromZero);
                                             }
                                         }
@@ -473,7 +479,7 @@ namespace BelteTix
                                 // used to find that price inside the remark.
                                 var myText = SINPrice.ToString();
 
-                                if (kbCheck.Checked)
+                                if ((bool)Invoke(new Func<bool>(() => kbCheck.Checked)))
                                 {
                                     var packet = BelteTixMain.rClient.GetKBPacketByContractId(oReservation.BuyInvContractId.GetValueOrDefault(), oReservation.SaleDate.GetValueOrDefault(), oReservation.CheckinDate.GetValueOrDefault());
                                     if (packet != null)
@@ -500,7 +506,7 @@ namespace BelteTix
                                     }
                                 }
 
-                                if (kbNotu.Checked)
+                                if ((bool)Invoke(new Func<bool>(() => kbNotu.Checked)))
                                 {
                                     KBNotu = true;
                                 }
@@ -871,7 +877,7 @@ namespace BelteTix
                     }
                 }
                 // The package option is cleared only after a non-empty list has been run through.
-                kbCheck.Checked = false;
+                Invoke((MethodInvoker)(() => kbCheck.Checked = false));
             }
         }
     }
