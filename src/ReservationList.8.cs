@@ -83,7 +83,7 @@ namespace BelteTix
 
                 }
             }
-            if ((this.BehaviorType == 2 || this.BehaviorType == 6 || this.BehaviorType == 7) && this.ReservationErrors.Any())
+            if ((this.BehaviorType == 2 || this.BehaviorType == 6) && this.ReservationErrors.Any())
             {
                 ResCalcErros frm = new ResCalcErros();
                 frm.Owner = this;
@@ -96,8 +96,7 @@ namespace BelteTix
                 frm.Show(this.ReservationErrors, "İptal edilemeyen rezervasyonlar");
             }
 
-            // Type 7 also passes the check above, so with errors it opens two error windows, one
-            // under each title.
+            // Type 7 opens its own error window under its own title.
             if (this.BehaviorType == 7 && this.ReservationErrors.Any())
             {
                 ResCalcErros frm = new ResCalcErros();
