@@ -455,6 +455,7 @@ namespace BelteTix
                 int rowCount = CalculatedReservation.Count;
 
 
+                var ui = TaskScheduler.FromCurrentSynchronizationContext();
                 var task = UpdateSummaryRowTask();
                 task.ContinueWith(x =>
                 {
@@ -462,7 +463,14 @@ namespace BelteTix
                     {
                         BelteTixMain.oProgressBar.Close();
                         // Each server error becomes one row in the error list window.
-                        foreach (var err in x.Result.Errors)
+                        if (x.IsFaulted)
+                        {
+                            ReservationErrors.Add(new ReservationPriceCalcError()
+                            {
+                                Description = x.Exception.GetBaseException().Message
+                            });
+                        }
+                        else foreach (var err in x.Result.Errors)
                         {
                             ReservationErrors.Add(new ReservationPriceCalcError()
                             {
@@ -476,7 +484,7 @@ namespace BelteTix
                             oForm.Show(ReservationErrors, "Fiyat Hesaplama Hata Listesi");
                         }
                     }
-                });
+                }, ui);
             }
         }
 
@@ -493,7 +501,7 @@ namespace BelteTix
         public Task UpdateAllRowTask()
         {
             var task = new Task(() => UpdateAllRow());
-            task.Start();
+            task.Start(TaskScheduler.FromCurrentSynchronizationContext());
             return task;
         }
         #endregion
@@ -533,23 +541,33 @@ namespace BelteTix
                 {
                     if (x.IsCompleted)
                     {
-                        foreach (var err in x.Result.Errors)
+                        if (x.IsFaulted)
                         {
                             ReservationErrors.Add(new ReservationPriceCalcError()
                             {
-                                Description = err.Description
+                                Description = x.Exception.GetBaseException().Message
                             });
+                        }
+                        else
+                        {
+                            foreach (var err in x.Result.Errors)
+                            {
+                                ReservationErrors.Add(new ReservationPriceCalcError()
+                                {
+                                    Description = err.Description
+                                });
+                            }
                         }
 
                         // Moves the bar forward by one for each finished row.
                         BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarPositionAuto, 1);
                     }
-                });
+                }, ui);
             }
 
             // Runs after every row task has finished, whether it succeeded or not, and shows all
             // collected errors in one window.
-            Task.Factory.ContinueWhenAll(tasks.ToArray(), result =>
+            await Task.Factory.ContinueWhenAll(tasks.ToArray(), result =>
             {
                 if (ReservationErrors.Any())
                 {
@@ -624,7 +642,14 @@ namespace BelteTix
                 {
                     if (x.IsCompleted)
                     {
-                        foreach (var err in x.Result.Errors)
+                        if (x.IsFaulted)
+                        {
+                            ReservationErrors.Add(new ReservationPriceCalcError()
+                            {
+                                Description = x.Exception.GetBaseException().Message
+                            });
+                        }
+                        else foreach (var err in x.Result.Errors)
                         {
                             ReservationErrors.Add(new ReservationPriceCalcError()
                             {
@@ -633,7 +658,7 @@ namespace BelteTix
                         }
                         BelteTixMain.oProgressBar.PerformStep();
                     }
-                });
+                }, ui);
             }
 
             Task.Factory.ContinueWhenAll(tasks.ToArray(), result =>
