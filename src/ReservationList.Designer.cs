@@ -22,7 +22,7 @@ namespace BelteTix {
                     }
                 }else
                 {
-                      if (BelteTixMain.bizimUser.UserGroup1.UserGroupRights.Where(cl => cl.FormName.Trim() == "ResSpecialPrice").Where(cl => cl.FormName.Trim() == "Reservations" && cl.ActionId == 3 && cl.Authorized == 1).Count() == 0)
+                      if (BelteTixMain.bizimUser.UserGroup1.UserGroupRights.Where(cl => cl.FormName.Trim() == "Reservations" && cl.ActionId == 3 && cl.Authorized == 1).Count() == 0)
                       {
                           DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name,"Bu işlem için yetkiniz yok"));
                           return;

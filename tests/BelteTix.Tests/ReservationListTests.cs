@@ -357,6 +357,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_user_whose_group_may_cancel_reservations_cancels_a_stay_from_the_stays_menu()
+        {
+            int authority = ReservationEditTests.Start();
+            var stay = ReportData.Reservation(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, 2, more: d => d.Authority = authority);
+            var admin = BelteTixMain.bizimUser;
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                // the user's rights come from a group whose only right is to cancel reservations
+                BelteTixMain.bizimUser = new User { RecId = admin.RecId, UserCode = admin.UserCode, UserRights = admin.UserRights, UseGroupRight = 1,
+                    UserGroup1 = new UserGroup { UserGroupRights = new List<UserGroupRight> { new UserGroupRight { FormName = "Reservations", ActionId = (int)islemTipi.Iptal, Authorized = 1 } } } };
+                try
+                {
+                    Assert.Equal(new[] { "İptal işlemi yapılacak.Devam edilsin mi?" }, Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem33").PerformClick()));
+                    TestSession.Pump(() => !Field<System.ComponentModel.BackgroundWorker>(list, "bgWorker").IsBusy);
+                }
+                finally { BelteTixMain.bizimUser = admin; }
+                // 2: cancelled
+                Assert.Equal(2, BelteTixMain.rClient.GetReservationDetail(stay.RecId).Status);
+            }
+        }
+
+        [Fact]
         public void The_stays_selected_get_their_buy_price_again_from_their_hotels_contract_and_keep_their_sale_price_and_a_special_buy_price()
         {
             var (authority, _, hotel) = ReservationDetailEditTests.Contract();
