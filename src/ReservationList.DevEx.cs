@@ -28,6 +28,8 @@ namespace BelteTix
                     BelteTixMain.Splash.ShowWaitForm();
                 }
 
+                try
+                {
                 if (oInvoice.Any(r => r.PrivatePrice == 1 && r.ServiceType == 1 && r.BuySale == 1))
                 {
                     // When several lines match, only the first one sets the amount.
@@ -74,11 +76,11 @@ namespace BelteTix
                 // Max over an empty set of nullable ids gives null, so the currency falls back to
                 // 0. When lines differ, the highest id wins.
                 detail.BuyHotelExtraCurrency = oInvoice.Where(r =>  r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 4 && r.BuySale == 0).Max(r => r.CurrencyId) ?? 0;
-                detail.SaleHotelExtraCurrency = oInvoice.Where(r => r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 4 && r.BuySale == 0).Max(r => r.CurrencyId) ?? 0;
+                detail.SaleHotelExtraCurrency = oInvoice.Where(r => r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 4 && r.BuySale == 1).Max(r => r.CurrencyId) ?? 0;
                 detail.BuyInvoiceCurrency = oInvoice.Where(r => r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 5 && r.BuySale == 0).Max(r => r.CurrencyId) ?? 0;
                 detail.SaleInvoiceCurrency = oInvoice.Where(r => r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 5 && r.BuySale == 1).Max(r => r.CurrencyId) ?? 0;
 
-                detail.BuyDiscount = oInvoice.Where(r => r.PrivatePrice == 1 && r.ServiceType == 6 && r.BuySale == 0).Sum(r => r.Amount);
+                detail.BuyDiscount = oInvoice.Where(r => r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 6 && r.BuySale == 0).Sum(r => r.Amount);
                 detail.SaleDiscount = oInvoice.Where(r => r.State != State.Delete && r.PrivatePrice == 1 && r.ServiceType == 6 && r.BuySale == 1).Sum(r => r.Amount);
 
                 // The guest list is cleared and refreshed, then the grid is redrawn to show the
@@ -86,9 +88,13 @@ namespace BelteTix
                 CustomerInfoDetail.Clear();
                 HotelCustomerRefresh();
                 gridControlReservationDetail.RefreshDataSource();
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
+                }
                 }
             }
         }
