@@ -51,9 +51,8 @@ namespace BelteTix
                 gridControl1.DataSource = null;
                 // The grid shows only details that are not deleted and whose ReservationType is in
                 // oReservationStatus (Sip and Beklemede, set in Show). Deleted details stay in the
-                // list so the save can remove them. ReservationType.Value throws on a null type,
-                // and that exception is swallowed by the catch below.
-                List<BelteTix.Data.ReservationDetail> tmpDetailList = oReservation.ReservationDetails.Where(r => r.State != BelteTix.Data.State.Deleted && oReservationStatus.Contains(r.ReservationType.Value)).OrderBy(r => r.OrderNumber).ToList();
+                // list so the save can remove them. A detail with a null type is not shown.
+                List<BelteTix.Data.ReservationDetail> tmpDetailList = oReservation.ReservationDetails.Where(r => r.State != BelteTix.Data.State.Deleted && r.ReservationType.HasValue && oReservationStatus.Contains(r.ReservationType.Value)).OrderBy(r => r.OrderNumber).ToList();
                 DetailBindingSource.DataSource = tmpDetailList;
                 gridControl1.DataSource = DetailBindingSource;
                 gridControl1.RefreshDataSource();
@@ -293,10 +292,10 @@ namespace BelteTix
                 }
                 DateTime srcDate;
                 DateTime trgDate = DateTime.Today;
-                // A date after 1900-01-01 counts as set; otherwise BeginDate is used, and then
-                // today. The departure fallback also uses BeginDate, not EndDate.
+                // A date after 1900-01-01 counts as set; otherwise BeginDate (EndDate for the
+                // departure) is used, and then today.
                 if (oReservationCustomerInner.SrcTransferDate != null && oReservationCustomerInner.SrcTransferDate > new DateTime(1900, 1, 1)) { srcDate = oReservationCustomerInner.SrcTransferDate.Value; } else { srcDate = oReservation.BeginDate > new DateTime(1900, 1, 1) ? oReservation.BeginDate.Value : DateTime.Today; }
-                if (oReservationCustomerInner.TrgTransferDate != null && oReservationCustomerInner.TrgTransferDate > new DateTime(1900, 1, 1)) { trgDate = oReservationCustomerInner.TrgTransferDate.Value; } else { trgDate = oReservation.BeginDate > new DateTime(1900, 1, 1) ? oReservation.BeginDate.Value : DateTime.Today; }
+                if (oReservationCustomerInner.TrgTransferDate != null && oReservationCustomerInner.TrgTransferDate > new DateTime(1900, 1, 1)) { trgDate = oReservationCustomerInner.TrgTransferDate.Value; } else { trgDate = oReservation.EndDate > new DateTime(1900, 1, 1) ? oReservation.EndDate.Value : DateTime.Today; }
                 FlightSourceRefresh(srcDate, trgDate);
 
                 customerStartId = customerStartId + 1;
@@ -386,13 +385,13 @@ namespace BelteTix
                     EnablColumn(0, true, "Src");
                 }
 
-                if (e.Column == colSrc4ID)
+                if (e.Column == colSrc4ID && oRC.SrcTransferDate.HasValue)
                 {
                     // 1900-01-01 is passed for the side that did not change, so only the arrival
                     // or only the departure flight source is refreshed.
                     FlightSourceRefresh((DateTime)oRC.SrcTransferDate, new DateTime(1900, 1, 1));
                 }
-                if (e.Column == colTrg4ID)
+                if (e.Column == colTrg4ID && oRC.TrgTransferDate.HasValue)
                 {
                     FlightSourceRefresh(new DateTime(1900, 1, 1), (DateTime)oRC.TrgTransferDate);
                 }
