@@ -122,7 +122,7 @@ namespace BelteTix
                 }
 
                 //kontroller
-                if (oReservation.ReservationDetails.Any() && !oReservation.ReservationDetails.Any(r => oReservation.BeginDate <= r.CheckinDate && oReservation.EndDate >= r.CheckOutDate))
+                if (oReservation.ReservationDetails.Any() && oReservation.ReservationDetails.Any(r => r.State != State.Deleted && r.ReservationType != 3 && !(oReservation.BeginDate <= r.CheckinDate && oReservation.EndDate >= r.CheckOutDate)))
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama tarihleri rezervasyon tarihleri arasında olmalı"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     isSave = false;
