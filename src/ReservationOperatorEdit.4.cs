@@ -307,7 +307,7 @@ namespace BelteTix
                 gridView4.SetColumnError(colCustomer1, e.ErrorText);
                 e.Valid = false;
             }
-            if (string.IsNullOrEmpty(c.Customer.FirstName))
+            if (string.IsNullOrEmpty(c.Customer.LastName))
             {
                 e.ErrorText += " Soyad girmediniz ";
                 gridView4.SetColumnError(colCustomer2, e.ErrorText);
