@@ -37,7 +37,7 @@ namespace BelteTix
                 // DateTime(1,1,1) is default(DateTime), so an unset birth date shows as a blank
                 // cell rather than 01.01.0001. Convert.ToDateTime returns that same value for a
                 // null cell value, so null also blanks.
-                if (Convert.ToDateTime(e.CellValue) == new DateTime(1, 1, 1) || oCust.Customer.CalcAge == 1)
+                if (Convert.ToDateTime(e.CellValue) == new DateTime(1, 1, 1) || oCust?.Customer?.CalcAge == 1)
                 {
                     e.DisplayText = "";
                 }
@@ -187,13 +187,12 @@ namespace BelteTix
             if (flightEdit.oFlight.RecId > 0)
             {
                 oInfo.Add(BelteTixMain.rClient.GetFlight(flightEdit.oFlight.RecId));
-                // The focused customer's transfer dates are read with .Value before the null check
-                // below. A focused row with no customer, or an empty SrcTransferDate or
-                // TrgTransferDate, throws here rather than being skipped.
-                FlightSourceRefresh(oReservationCustomer.SrcTransferDate.Value, oReservationCustomer.TrgTransferDate.Value);
-
+                // Flights are refreshed only for a focused customer. An empty SrcTransferDate or
+                // TrgTransferDate falls back to the reservation's BeginDate, or to today.
                 if (oReservationCustomer != null)
                 {
+                    FlightSourceRefresh(oReservationCustomer.SrcTransferDate ?? oReservation.BeginDate ?? DateTime.Today,
+                        oReservationCustomer.TrgTransferDate ?? oReservation.BeginDate ?? DateTime.Today);
                     // This editor fills the target leg. It takes the new flight's ToId as the
                     // target region, while the Src editor below takes FromId.
                     oReservationCustomer.TrgFlightId = flightEdit.oFlight.RecId;
@@ -218,10 +217,10 @@ namespace BelteTix
                 // The new flight is added to oInfo before the refresh so that the route columns of
                 // gridView4 can resolve its region codes.
                 oInfo.Add(BelteTixMain.rClient.GetFlight(flightEdit.oFlight.RecId));
-                FlightSourceRefresh(oReservationCustomer.SrcTransferDate.Value, oReservationCustomer.TrgTransferDate.Value);
-
                 if (oReservationCustomer != null)
                 {
+                    FlightSourceRefresh(oReservationCustomer.SrcTransferDate ?? oReservation.BeginDate ?? DateTime.Today,
+                        oReservationCustomer.TrgTransferDate ?? oReservation.BeginDate ?? DateTime.Today);
                     // This handler mirrors the target-leg handler above, but sets the source
                     // flight and the flight's departure region.
                     oReservationCustomer.SrcFlightId = flightEdit.oFlight.RecId;
@@ -382,13 +381,11 @@ namespace BelteTix
                 frm.ReservationId = oReservationDetail.ReservationId.Value;
                 frm.DetailId = oReservationDetail.RecId;
                 frm.HotelId = oReservationDetail.HotelId.Value;
-                // The hotel is looked up twice for each field, and FirstOrDefault is dereferenced
-                // without a check. A HotelId missing from BelteTixMain.hotelList throws here. A
-                // null Fax or Emal is passed on as an empty string.
-                frm.Fax = BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault().Fax
-                  == null ? "" : BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault().Fax;
-                frm.email = BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault().Emal
-                  == null ? "" : BelteTixMain.hotelList.Where(p => p.RecId == oReservationDetail.HotelId).FirstOrDefault().Emal;
+                // The hotel is looked up once. A HotelId missing from BelteTixMain.hotelList, or a
+                // null Fax or Emal, is passed on as an empty string.
+                var oHotel = BelteTixMain.hotelList.FirstOrDefault(p => p.RecId == oReservationDetail.HotelId);
+                frm.Fax = oHotel?.Fax ?? "";
+                frm.email = oHotel?.Emal ?? "";
                 frm.ShowDialog();
                 
 
@@ -410,7 +407,7 @@ namespace BelteTix
                     // 0 leaves the cell empty instead of showing 0. Amount.Value throws on a
                     // matching detail that has no amount.
                     double col =
-                      oReservationDetail.ResDailyDetails.Where(r => r.BuySale == 0 &&
+                      oReservationDetail.ResDailyDetails.Where(r => r.State != State.Deleted && r.BuySale == 0 &&
                       r.Extra == 1).Sum(r => (double)r.Amount.Value);
                     if (col != 0)
                     {
@@ -476,7 +473,8 @@ namespace BelteTix
                             string sRoute = String.Empty;
                             if (oArrival != null && oDepart != null)
                             {
-                                // The route prints the arrival region before the departure region.
+                                // The service card's Nerden (from) editor fills ArrivalId and its Nereye
+                                // (to) editor DepartureId, so the route prints the ArrivalId region first.
                                 // If either region is unknown, the route stays empty and the
                                 // flight shows as "CODE () date".
                                 sRoute = $"{oArrival.RegionCode}->{oDepart.RegionCode}";
@@ -523,9 +521,9 @@ namespace BelteTix
                 {
 
                     // This is the sale counterpart of the buy total, with BuySale 1. Deleted daily
-                    // details are not filtered out in either sum.
+                    // details are left out of both sums.
                     double col =
-                      oReservationDetail.ResDailyDetails.Where(r => r.BuySale == 1 &&
+                      oReservationDetail.ResDailyDetails.Where(r => r.State != State.Deleted && r.BuySale == 1 &&
                       r.Extra == 1).Sum(r => (double)r.Amount.Value);
 
                     if (col != 0)
