@@ -57,11 +57,11 @@ namespace BelteTix
 
             // Operator defaults are applied only when the reservation has an operator; otherwise
             // the wizard opens with just the reservation dates.
-            if (oReservation.OperatorId.GetValueOrDefault() > 0)
+            Operator oOperator = oReservation.OperatorId.GetValueOrDefault() > 0 ? BelteTixMain.operatorList.Where(r => r.RecId == oReservation.OperatorId).FirstOrDefault() : null;
+            if (oOperator != null)
             {
-                Operator oOperator = BelteTixMain.operatorList.Where(r => r.RecId == oReservation.OperatorId).FirstOrDefault();
-                // oOperator comes from FirstOrDefault and is used without a null check, so an
-                // OperatorId missing from operatorList throws here.
+                // oOperator comes from FirstOrDefault; an OperatorId missing from operatorList
+                // leaves it null, so no operator defaults are applied.
                 if (oOperator.TransferType > 0)
                 {
                     GroupReservationCustomer.ArrivalTransferType = oOperator.TransferType.GetValueOrDefault();
