@@ -181,25 +181,26 @@ namespace BelteTix
             pivotReportBindingSource.DataSource = BelteTixMain.rClient.GetPivotReportList().Where(p => p.Category == category && p.UserCode == BelteTixMain.bizimUser.UserCode).ToList();
             // Makes sure the per-user registry key exists before its values are read below.
             // OpenSubKey returns null when the key is missing.
-            if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true)
+            var regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true);
+            if (regKey
                 == null)
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix\\Reservation");
+                regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\BelteTix\\Reservation");
             }
 
             int gridStyle = 0;
-            string[] Alanlar = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation").GetValueNames();
+            string[] Alanlar = regKey.GetValueNames();
             // On the first run the grid style is stored as "0". Afterwards the stored value is
             // read back into the bar editor.
             if (!Alanlar.Contains("UserGridStyle"))
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation", true)
+                regKey
                     .SetValue("UserGridStyle", "0");
             }
             else
             {
                 var userGridStyle =
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix\\Reservation")
+                    regKey
                         .GetValue("UserGridStyle").ToString().Trim();
                 // A blank or whitespace-only value keeps style 0. Any other value must be an
                 // integer string, or Convert.ToInt32 throws a FormatException.
@@ -210,11 +211,14 @@ namespace BelteTix
                 }
             }
 
+            regKey.Close();
+
             // Restores the layouts saved on closing. The layouts are keyed by the form Name, so
             // renaming the form loses them.
             BelteTixMain.loadGrid(Name, gridControl5);
             BelteTixMain.loadGrid(Name, gridControl3);
             BelteTixMain.loadGrid(Name, gridControl1);
+            BelteTixMain.loadGrid(Name, gridControl2);
         }
 
         private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
