@@ -41,7 +41,7 @@ namespace BelteTix
                 List<int> selectedFilterIds = new List<int>();
                 // The checked combo returns its checked ids as one comma-separated string, such as
                 // "1,3". Each part is parsed to an int, so every checked value must be numeric.
-                foreach (string filterId in checkedComboBoxEdit8.EditValue.ToString().Split(','))
+                foreach (string filterId in checkedComboBoxEdit8.EditValue.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     selectedFilterIds.Add(Convert.ToInt32(filterId));
                 }
@@ -72,7 +72,7 @@ namespace BelteTix
                 List<int> operatorIdlist = new List<int>();
                 // An empty operator editor leaves the list empty. A value of zero or less is also
                 // left out, so only real operator ids reach the server.
-                if ((operatorSearchLookUpEdit.EditValue.ToString()) != string.Empty)
+                if ((operatorSearchLookUpEdit.EditValue ?? "").ToString() != string.Empty)
                 {
                     iOperatorId = Convert.ToInt32(operatorSearchLookUpEdit.EditValue);
                     if (iOperatorId > 0)
@@ -104,20 +104,25 @@ namespace BelteTix
                 }
 
                 // The wait cursor and splash wrap only the server call. The child-row refresh runs
-                // before the binding source gets the new list, so it reads whatever row the grid
-                // has focused at that moment.
+                // after the binding source gets the new list, so it reads the new list's focused row.
                 this.Cursor = Cursors.WaitCursor;
                 BelteTixMain.Splash.ShowWaitForm();
-                oReservationList = BelteTixMain.rClient.GetReservationsForOutgoing(dtVoucherBgn, dtVoucherEnd, dtVoucherBgnOut, dtVoucherEndOut, dtVoucherBgnRcrd, dtVoucherEndRcrd, txtVoucher.Text.ToString(),reservationStatus, checkEdit1.Checked, operatorIdlist, resCancelationTypeId, false, selectedFilterIds);
+                try
+                {
+                    oReservationList = BelteTixMain.rClient.GetReservationsForOutgoing(dtVoucherBgn, dtVoucherEnd, dtVoucherBgnOut, dtVoucherEndOut, dtVoucherBgnRcrd, dtVoucherEndRcrd, txtVoucher.Text.ToString(),reservationStatus, checkEdit1.Checked, operatorIdlist, resCancelationTypeId, false, selectedFilterIds);
+                }
+                finally
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                    this.Cursor = Cursors.Default;
+                }
+                ReservationbindingSource.DataSource = oReservationList;
                 // Customer rows are reloaded only when something came back. On an empty result the
                 // previous customer rows stay bound.
                 if (oReservationList.Any())
                 {
                     ReservationCustomerRefresh();
                 }
-                BelteTixMain.Splash.CloseWaitForm();
-                this.Cursor = Cursors.Default;
-                ReservationbindingSource.DataSource = oReservationList;
 
 
             }
@@ -180,11 +185,17 @@ namespace BelteTix
                 BelteTixMain.Splash.ShowWaitForm();
                 // Single quotes are removed from the voucher text before it is sent. The other
                 // guest fields are passed exactly as typed.
-                oReservationCustomerList = BelteTixMain.rClient.GetDetailCustomer(dtVoucherBgn, dtVoucherEnd, dtVoucherBgnOut
-                  , dtVoucherEndOut, dtVoucherBgnRcrd, dtVoucherEndRcrd, AditextEdit1.Text, SoyaditextEdit1.Text, TCtextEdit1.Text, BirtDatetextEdit2.DateTime, passtextEdit1.Text,
-                  PassSerNotextEdit1.Text, "",iOperatorId,textEdit2.Text.Trim().Replace("'",""));
-                BelteTixMain.Splash.CloseWaitForm();
-                this.Cursor = Cursors.Default;
+                try
+                {
+                    oReservationCustomerList = BelteTixMain.rClient.GetDetailCustomer(dtVoucherBgn, dtVoucherEnd, dtVoucherBgnOut
+                      , dtVoucherEndOut, dtVoucherBgnRcrd, dtVoucherEndRcrd, AditextEdit1.Text, SoyaditextEdit1.Text, TCtextEdit1.Text, BirtDatetextEdit2.DateTime, passtextEdit1.Text,
+                      PassSerNotextEdit1.Text, "",iOperatorId,textEdit2.Text.Trim().Replace("'",""));
+                }
+                finally
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                    this.Cursor = Cursors.Default;
+                }
                 ResCustomer.DataSource = oReservationCustomerList;
             }
 
@@ -348,8 +359,8 @@ namespace BelteTix
         }
 
         /// <summary>
-        /// Fills the detail grid for the focused reservation. Any server error is swallowed and
-        /// leaves the previous rows in place.
+        /// Fills the detail grid for the focused reservation. Any server error is shown and
+        /// clears the previous rows.
         /// </summary>
         private void ReservationDetailRefresh()
         {
@@ -364,12 +375,13 @@ namespace BelteTix
             }
             catch (Exception ex)
             {
-
+                ReservationDetail.DataSource = null;
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
-        /// Fills the guest grid for the focused reservation. Errors are swallowed the same way as
+        /// Fills the guest grid for the focused reservation. Errors are handled the same way as
         /// in the detail refresh.
         /// </summary>
         private void ReservationCustomerRefresh()
@@ -385,7 +397,8 @@ namespace BelteTix
             }
             catch (Exception ex)
             {
-
+                ReservationCustomer.DataSource = null;
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -535,19 +548,22 @@ namespace BelteTix
                         var res = (ReservationInfo)gridView2.GetRow(selectedRows[i]);
                         if (res != null)
                         {
-                            detailItems.Add(res.RecId);
+                            var resDetails = BelteTixMain.rClient.GetReservationDetailByResId(res.RecId);
+                            if (resDetails.Any())
+                                detailItems.Add(resDetails[0].RecId);
                         }
                     }
                 }
             }
 
-            if (det != null)
+            if (det.HotelId != null)
             {
                 BelteTix.Reports._016_RoomOrderFilter frm = new BelteTix.Reports._016_RoomOrderFilter();
                 // The hotel's fax and email come from the cached hotel list, and a missing value
                 // becomes an empty string.
-                frm.Fax = BelteTixMain.hotelList.Where(p => p.RecId == det.HotelId).FirstOrDefault().Fax ?? "";
-                frm.email = BelteTixMain.hotelList.Where(p => p.RecId == det.HotelId).FirstOrDefault().Emal ?? "";
+                var hotel = BelteTixMain.hotelList.Where(p => p.RecId == det.HotelId).FirstOrDefault();
+                frm.Fax = hotel == null ? "" : hotel.Fax ?? "";
+                frm.email = hotel == null ? "" : hotel.Emal ?? "";
                 frm.ReservationId = det.ReservationId ?? 0;
                 frm.DetailId = det.RecId;
                 frm.HotelId = det.HotelId.Value;
