@@ -38,9 +38,9 @@ namespace BelteTix
                 {
                     _017_HotelVoucherFilter dlg1 = new _017_HotelVoucherFilter();
                     dlg1.Owner = this;
-                    dlg1.ResDetayId = (int)oMusteri.ReservationDetailId;
-                    dlg1.ResId = (int)oMusteri.ReservationId;
-                    dlg1.HotelIs1 = (int)oMusteri.HotelID;
+                    dlg1.ResDetayId = (int)oMusteri.ReservationDetailId.GetValueOrDefault();
+                    dlg1.ResId = (int)oMusteri.ReservationId.GetValueOrDefault();
+                    dlg1.HotelIs1 = (int)oMusteri.HotelID.GetValueOrDefault();
                     dlg1.readOnlyYap();
                     dlg1.ShowDialog();
                 }
@@ -489,7 +489,7 @@ namespace BelteTix
                     // order.
                     SpecialExchangeRate ozelBuyCurrency = oSpExchangeRate.Where(r => r.CurrencyId == buyCurrencyId && r.BeginDate <= dtNow && r.EndDate > dtNow).LastOrDefault();
                     SpecialExchangeRate ozelSaleCurrency = oSpExchangeRate.Where(r => r.CurrencyId == saleCurrencyId && r.BeginDate <= dtNow && r.EndDate > dtNow).LastOrDefault();
-                    if (ozelBuyCurrency!=null && ozelSaleCurrency!=null)
+                    if (ozelBuyCurrency!=null && ozelSaleCurrency!=null && ozelSaleCurrency.BankBuy.GetValueOrDefault() != 0)
                     {
                         // Example: buy 100 at a BankBuy of 30 gives 3000. With a sale-currency
                         // BankBuy of 35 that is 3000 / 35 = 85.71, so a sale of 90 gives a margin
