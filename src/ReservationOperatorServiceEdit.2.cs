@@ -141,7 +141,8 @@ namespace BelteTix
                             }
                         }
                     }
-                    oReservationDetail.Quata = otel.QuotaType;
+                    if (otel != null)
+                        oReservationDetail.Quata = otel.QuotaType;
                     oReservationDetail.SaleDate = DateTime.Now;
                     oReservationDetail.BuySaleDate = DateTime.Now;
                 }
