@@ -209,7 +209,7 @@ namespace BelteTix
                             DialogResult fax = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Sadece Bay konaklayamaz", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
 
-                        if (Custom.Where(r => r.check == true && (r.Titler == "Mr" || r.Titler == "Mrs")).Any() && Custom.Where(r => r.check == true).Count() > 0 && KntAlsc.AccType == 2)
+                        if (!Custom.Where(r => r.check == true && (r.Titler == "Mr" || r.Titler == "Mrs")).Any() && Custom.Where(r => r.check == true).Count() > 0 && KntAlsc.AccType == 2)
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Sadece çocuk konaklayamaz", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -291,6 +291,7 @@ namespace BelteTix
                             else
                             {
                                 up1 = false;
+                                return;
                             }
                         }
                     }
@@ -658,6 +659,7 @@ namespace BelteTix
                 }
                 else
                 {
+                    oReservationDetail.PropertyChanged += new PropertyChangedEventHandler(oReservationDetail_PropertyChanged);
                     return;
                 }
             }
@@ -828,7 +830,7 @@ namespace BelteTix
                                 {
                                     List<ReservationDetailCustomer> vdt = oReservationDetail.ReservationDetailCustomers.Where(r => r.State != State.Deleted && (r.Customer.Titler == "Chd" || r.Customer.Titler == "Inf")).OrderBy(r => r.Customer.Age).ToList();
                                     vdt[kon.index].BuyAmount = kon.Price;
-                                    vdt[kon.index].SalePacketExt = kon.PacketExtraPrice;
+                                    vdt[kon.index].BuyPacketExt = kon.PacketExtraPrice;
                                 }
                             }
 
@@ -1302,7 +1304,7 @@ namespace BelteTix
                     oReservationDetail.BuyInvContractId = gr.InsuranceId;
                     oReservationDetail.SaleInvContractId = gr.InsuranceId;
                     oReservationDetail.BuyAmount = gr.InsurancePrice;
-                    oReservationDetail.MarkupPrice = gr.FlightMarkupPrice;
+                    oReservationDetail.MarkupPrice = gr.InsuranceMarkupPrice;
                     oReservationDetail.CommissionPrice = gr.CommisionPrice;
                     oReservationDetail.Amount = gr.InsurancePrice + gr.InsuranceMarkupPrice;
 
