@@ -150,7 +150,7 @@ namespace BelteTix
                     // Ticks counted through SelectList2 stay.
                     if (SelectList.Any())
                     {
-                        for (int i = 0; i < say - m; i++) SelectList[SelectList.Count - 1 - i].check = false;
+                        for (int i = 0; i < say - m && i < SelectList.Count; i++) SelectList[SelectList.Count - 1 - i].check = false;
 
                     }
                 }
@@ -160,7 +160,7 @@ namespace BelteTix
 
         private void lookUpEdit2_EditValueChanged(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(lkpRoom.EditValue.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(lkpRoom.EditValue)))
             {
                 // Only rows with an empty ChildInfo decide which adult counts this room type
                 // allows.
@@ -222,9 +222,9 @@ namespace BelteTix
                 // first load, only the totals and ticks are updated.
                 if (!ilkAcilis)
                 {
-                    oReservationDetail.Child = childcount;
-                    oReservationDetail.BuyChild = childcount;
-                    oReservationDetail.SaleChild = childcount;
+                    oReservationDetail.Child = Convert.ToInt16(spChild.EditValue.ToString());
+                    oReservationDetail.BuyChild = Convert.ToInt16(spChild.EditValue.ToString());
+                    oReservationDetail.SaleChild = Convert.ToInt16(spChild.EditValue.ToString());
                 }
                 // Type 1 limits the re-tick to children. Adult and infant ticks are left alone.
                 CheckCustomer(adultcount, childcount, babycount, (oReservationDetail.RoomNumber ?? 0), 1);
