@@ -242,15 +242,17 @@ namespace BelteTix
 
                 if (e.Column == colSrc4ID)
                 {
-                    // SrcTransferDate must have a value here, which ticking the row provides.
+                    // Flights are loaded only when SrcTransferDate has a value.
                     // 1900-01-01 fills the unused date.
-                    FlightSourceRefresh(oResCustomer.SrcTransferDate.Value, new DateTime(1900, 1, 1));
+                    if (oResCustomer.SrcTransferDate.HasValue)
+                        FlightSourceRefresh(oResCustomer.SrcTransferDate.Value, new DateTime(1900, 1, 1));
                 }
 
                 if (e.Column == colTrg4ID)
                 {
-                    // This call also passes the arrival date, as its second argument.
-                    FlightSourceRefresh(new DateTime(1900, 1, 1), oResCustomer.SrcTransferDate.Value);
+                    // This call passes the departure date, as its second argument.
+                    if (oResCustomer.TrgTransferDate.HasValue)
+                        FlightSourceRefresh(new DateTime(1900, 1, 1), oResCustomer.TrgTransferDate.Value);
                 }
 
                 // The three departure targets (region 3, hotel 2, flight 1) exclude each other.
