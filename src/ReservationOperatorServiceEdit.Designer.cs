@@ -129,7 +129,7 @@ namespace BelteTix
         {
             BelteTix.Data.ContractRemarkId BuyContract = OtherContract.Where(r => r.RecId == oReservationDetail.BuyInvContractId).FirstOrDefault();
 
-            int ContractId = BuyContract.QuotaContractId > 0 ? BuyContract.QuotaContractId : oReservationDetail.BuyInvContractId.GetValueOrDefault(0);
+            int ContractId = BuyContract != null && BuyContract.QuotaContractId > 0 ? BuyContract.QuotaContractId : oReservationDetail.BuyInvContractId.GetValueOrDefault(0);
             List<BelteTix.Data.ContractQuotaControl> quota = BelteTixMain.rClient.CheckResQuota(ContractId, oReservationDetail.BuyRoomTypeId.Value, oReservationDetail.BuyCheckinDate.Value, oReservationDetail.BuyCheckOutDate.Value, oReservationDetail.BuyOperatorId.Value, (int)oReservationDetail.BuyAccommodationType.GetValueOrDefault());
             if (quota.Any())
             {
