@@ -244,7 +244,19 @@ namespace BelteTix
                             // Only photos with no room type (RoomTypeId null or 0) stay on the
                             // hotel's own photo list sent to the service.
                             SInHotel.FirstOrDefault().SINPhotoes = SInHotel.FirstOrDefault().SINPhotoes.Where(c => c.RoomTypeId.GetValueOrDefault() == 0).ToList();
-                            returnMessage result = BelteTixMain.rClient.UpdateHotelSin(SInHotel.FirstOrDefault());
+                            returnMessage result;
+                            try
+                            {
+                                result = BelteTixMain.rClient.UpdateHotelSin(SInHotel.FirstOrDefault());
+                            }
+                            catch
+                            {
+                                if (BelteTixMain.Splash.IsSplashFormVisible)
+                                {
+                                    BelteTixMain.Splash.CloseWaitForm();
+                                }
+                                throw;
+                            }
 
                             // Nothing is reloaded on error, so the state changes and photo
                             // filtering above stay in memory.
