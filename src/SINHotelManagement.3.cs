@@ -100,6 +100,7 @@ namespace BelteTix
                         catch
                         {
                         }
+                        webClient.Dispose();
 
                         imageObject.Path = sINPhoto.Path;
                         imageObject.Id = sINPhoto.Id;
@@ -262,7 +263,10 @@ namespace BelteTix
                         item.Id = Ids;
                         item.Authority = getauthority("SINRoomTypeFeature");
                         item.Authority1 = null;
-                        item.FeatureId = sınfeature.FirstOrDefault().Id;
+                        if (sınfeature.Count > 0)
+                        {
+                            item.FeatureId = sınfeature.FirstOrDefault().Id;
+                        }
                         item.IsSurcharge = false;
                         item.SINFeature = null;
                         // The grid shows a copied list, so the row is also added to the room
