@@ -29,6 +29,7 @@ namespace BelteTix
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 List<PhotoSize> photosizeList = BelteTixMain.rClient.GetPhotoSize(0).Where(c => c.Type == 0).ToList();
+                List<PhotoSize> allPhotoSizes = photosizeList;
                 int i = 0;
 
                 foreach (var s in openFileDialog1.SafeFileNames)
@@ -81,12 +82,12 @@ namespace BelteTix
                         // Sizes are split by whether Remark contains "Vertical". With sizes
                         // "Large", "Small", "VerticalLarge" and a landscape file, only "Large" and
                         // "Small" remain.
-                        photosizeList = photosizeList.Where(c => c.Remark.Contains("Vertical") == false).ToList();
+                        photosizeList = allPhotoSizes.Where(c => c.Remark.Contains("Vertical") == false).ToList();
 
                     }
                     else
                     {
-                        photosizeList = photosizeList.Where(c => c.Remark.Contains("Vertical") == true).ToList();
+                        photosizeList = allPhotoSizes.Where(c => c.Remark.Contains("Vertical") == true).ToList();
 
                     }
 
@@ -123,8 +124,8 @@ namespace BelteTix
                             // without saving, this size is skipped with nothing uploaded.
                             if (System.IO.File.Exists(NewFileName))
                             {
-                                Image img2 = Image.FromFile(NewFileName);
-                                ob.Resim = imageToByteArray(img2);
+                                using (Image img2 = Image.FromFile(NewFileName))
+                                    ob.Resim = imageToByteArray(img2);
                             }
                             else
                                 continue;
@@ -169,7 +170,7 @@ namespace BelteTix
                         ob.Path = ob.Path + rm1.Message + ";";
                         // The smaller sizes are resized from the cropped Large image, so they
                         // share its crop.
-                        Image imgForMix = Image.FromFile(NewFileName);
+                        using (Image imgForMix = Image.FromFile(NewFileName))
 
                         foreach (var item in photosizeList.Where(c => c.Remark.Contains("Large") == false).AsEnumerable())
                         {
@@ -179,6 +180,7 @@ namespace BelteTix
                             ob.height = item.HeightSize;
 
                             ob.Resim = imageToByteArray(img);
+                            img.Dispose();
                             returnMessage rm2 = BelteTixMain.rClient.UploadImage(ob, BelteTixMain.tblSetings);
                             if (rm2.ErrorType != 0)
                             {
@@ -298,6 +300,7 @@ namespace BelteTix
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 List<PhotoSize> photosizeList = BelteTixMain.rClient.GetPhotoSize(0).Where(c => c.Type == 0).ToList();
+                List<PhotoSize> allPhotoSizes = photosizeList;
                 int i = 0;
 
                 // The steps below match the hotel photo upload. Only the target room type, the
@@ -321,12 +324,12 @@ namespace BelteTix
                     }
                     if (Vertical == false)
                     {
-                        photosizeList = photosizeList.Where(c => c.Remark.Contains("Vertical") == false).ToList();
+                        photosizeList = allPhotoSizes.Where(c => c.Remark.Contains("Vertical") == false).ToList();
 
                     }
                     else
                     {
-                        photosizeList = photosizeList.Where(c => c.Remark.Contains("Vertical") == true).ToList();
+                        photosizeList = allPhotoSizes.Where(c => c.Remark.Contains("Vertical") == true).ToList();
 
                     }
                     i = 0;
@@ -378,8 +381,8 @@ namespace BelteTix
 
                             if (System.IO.File.Exists(NewFileName))
                             {
-                                Image img2 = Image.FromFile(NewFileName);
-                                ob.Resim = imageToByteArray(img2);
+                                using (Image img2 = Image.FromFile(NewFileName))
+                                    ob.Resim = imageToByteArray(img2);
                             }
                             else
                                 continue;
@@ -417,7 +420,7 @@ namespace BelteTix
                         }
                         SINPhotoes.Path = SINPhotoes.Path + rm1.Message + ";";
                         ob.Path = ob.Path + rm1.Message + ";";
-                        Image imgForMix = Image.FromFile(NewFileName);
+                        using (Image imgForMix = Image.FromFile(NewFileName))
 
                         foreach (var item in photosizeList.Where(c => c.Remark.Contains("Large") == false).AsEnumerable())
                         {
@@ -427,6 +430,7 @@ namespace BelteTix
                             ob.with = item.WithSize;
                             ob.height = item.HeightSize;
                             ob.Resim = imageToByteArray(img);
+                            img.Dispose();
 
                             returnMessage rm2 = BelteTixMain.rClient.UploadImage(ob, BelteTixMain.tblSetings);
                             if (rm2.ErrorType != 0)
