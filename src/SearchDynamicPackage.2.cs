@@ -72,12 +72,12 @@ namespace BelteTix
 
             int paxId = Convert.ToInt32(paxCalcEdit.EditValue);
             int childId = Convert.ToInt32(childsCalcEdit.EditValue);
-            int child1Id = Convert.ToInt32(childAge1CalcEdit.EditValue);
-            int child2Id = Convert.ToInt32(childAge2CalcEdit.EditValue);
-            int child3Id = Convert.ToInt32(childAge3CalcEdit.EditValue);
-            int child4Id = Convert.ToInt32(childAge4CalcEdit.EditValue);
-            int child5Id = Convert.ToInt32(childAge5CalcEdit.EditValue);
-            int child6Id = Convert.ToInt32(calcEdit2.EditValue);
+            int child1Id = Convert.ToInt32(childAge1CalcEdit.EditValue ?? -1);
+            int child2Id = Convert.ToInt32(childAge2CalcEdit.EditValue ?? -1);
+            int child3Id = Convert.ToInt32(childAge3CalcEdit.EditValue ?? -1);
+            int child4Id = Convert.ToInt32(childAge4CalcEdit.EditValue ?? -1);
+            int child5Id = Convert.ToInt32(childAge5CalcEdit.EditValue ?? -1);
+            int child6Id = Convert.ToInt32(calcEdit2.EditValue ?? -1);
             int saleTypeId = Convert.ToInt32(radioGroup1.EditValue);
             List<int> stars = new List<int>();
             if (starId > 0)
@@ -140,8 +140,7 @@ namespace BelteTix
             }
             if (childId > 0)
             {
-                // An age box can only be -1 here if the edit itself held -1. An empty box converts
-                // to 0 and passes this check as age 0.
+                // An age box is -1 here when it was left empty or the edit itself held -1.
                 if (childId >= 1 && child1Id == -1)
                 {
                     MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "1.Çocuk yaşını giriniz...", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -175,7 +174,7 @@ namespace BelteTix
                 if (childId >= 6 && child6Id == -1)
                 {
                     MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "6.Çocuk yaşını giriniz...", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    childAge5CalcEdit.Focus();
+                    calcEdit2.Focus();
                     return model;
                 }
             }
@@ -201,7 +200,7 @@ namespace BelteTix
                 }
             }
             // The wait form is shown only after validation, so early returns never leave it open.
-            // It is closed again only when the service call returns normally.
+            // It is closed again when the service call returns or throws.
             BelteTixMain.Splash.ShowWaitForm();
             var request = new FligtPriceRequest();
             request.BeginDate = beginDate;
@@ -230,9 +229,14 @@ namespace BelteTix
             // them separately.
             request.CheckinDate = dateEdit1.DateTime;
             request.CheckOutDate = dateEdit2.DateTime;
-            model = BelteTixMain.rClient.SearchDynamicPackage(request);
-
-            BelteTixMain.Splash.CloseWaitForm();
+            try
+            {
+                model = BelteTixMain.rClient.SearchDynamicPackage(request);
+            }
+            finally
+            {
+                BelteTixMain.Splash.CloseWaitForm();
+            }
             return model;
         }
 
