@@ -72,12 +72,12 @@ namespace BelteTix
             star = Convert.ToInt32(starSearchLookUpEdit.EditValue);
             pax = Convert.ToInt32(paxCalcEdit.EditValue);
             childs = Convert.ToInt32(childsCalcEdit.EditValue);
-            childAge1 = Convert.ToInt32(childAge1CalcEdit.EditValue);
-            childAge2 = Convert.ToInt32(childAge2CalcEdit.EditValue);
-            childAge3 = Convert.ToInt32(childAge3CalcEdit.EditValue);
-            childAge4 = Convert.ToInt32(childAge4CalcEdit.EditValue);
-            childAge5 = Convert.ToInt32(childAge5CalcEdit.EditValue);
-            childAge6 = Convert.ToInt32(calcEdit2.EditValue);
+            childAge1 = Convert.ToInt32(childAge1CalcEdit.EditValue ?? -1);
+            childAge2 = Convert.ToInt32(childAge2CalcEdit.EditValue ?? -1);
+            childAge3 = Convert.ToInt32(childAge3CalcEdit.EditValue ?? -1);
+            childAge4 = Convert.ToInt32(childAge4CalcEdit.EditValue ?? -1);
+            childAge5 = Convert.ToInt32(childAge5CalcEdit.EditValue ?? -1);
+            childAge6 = Convert.ToInt32(calcEdit2.EditValue ?? -1);
             buySale = Convert.ToInt32(this.radioGroup1.EditValue);
 
             List<int> star1 = new List<int>();
@@ -159,7 +159,7 @@ namespace BelteTix
                     if (childAge6 == -1)
                     {
                         MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "6.Çocuk yaşını giriniz...", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        childAge5CalcEdit.Focus();
+                        calcEdit2.Focus();
                         return null;
                     }
                 }
@@ -252,6 +252,11 @@ namespace BelteTix
             DateTime ed = this.endDateDateEdit.DateTime;
             int dateCount = (int)(ed - bd).TotalDays;
             int stayfrom, stayto;
+            if (this.calcEdit3.EditValue == null || this.calcEdit4.EditValue == null)
+            {
+                MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Konaklama Gün Giriniz...", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return searchParms;
+            }
             stayfrom = Convert.ToInt32(calcEdit3.EditValue.ToString());
             stayto = Convert.ToInt32(calcEdit4.EditValue.ToString());
             // Builds one request per begin day and stay length. With begin on the 1st, end on the
@@ -322,12 +327,12 @@ namespace BelteTix
             star = Convert.ToInt32(starSearchLookUpEdit.EditValue);
             pax = Convert.ToInt32(paxCalcEdit.EditValue);
             childs = Convert.ToInt32(childsCalcEdit.EditValue);
-            childAge1 = Convert.ToInt32(childAge1CalcEdit.EditValue);
-            childAge2 = Convert.ToInt32(childAge2CalcEdit.EditValue);
-            childAge3 = Convert.ToInt32(childAge3CalcEdit.EditValue);
-            childAge4 = Convert.ToInt32(childAge4CalcEdit.EditValue);
-            childAge5 = Convert.ToInt32(childAge5CalcEdit.EditValue);
-            childAge6 = Convert.ToInt32(calcEdit2.EditValue);
+            childAge1 = Convert.ToInt32(childAge1CalcEdit.EditValue ?? -1);
+            childAge2 = Convert.ToInt32(childAge2CalcEdit.EditValue ?? -1);
+            childAge3 = Convert.ToInt32(childAge3CalcEdit.EditValue ?? -1);
+            childAge4 = Convert.ToInt32(childAge4CalcEdit.EditValue ?? -1);
+            childAge5 = Convert.ToInt32(childAge5CalcEdit.EditValue ?? -1);
+            childAge6 = Convert.ToInt32(calcEdit2.EditValue ?? -1);
             buySale = Convert.ToInt32(this.radioGroup1.EditValue);
 
             List<int> star1 = new List<int>();
@@ -406,7 +411,7 @@ namespace BelteTix
                     if (childAge6 == -1)
                     {
                         MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "6.Çocuk yaşını giriniz...", false), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        childAge5CalcEdit.Focus();
+                        calcEdit2.Focus();
                         return null;
                     }
                 }
@@ -609,9 +614,8 @@ namespace BelteTix
 
         private void calcEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            // A null value is coalesced to 0 here, so this return only catches editor values whose
-            // text is empty.
-            if (string.IsNullOrEmpty((this.calcEdit1.EditValue??0).ToString()))
+            // An empty or null value returns here.
+            if (string.IsNullOrEmpty((this.calcEdit1.EditValue??"").ToString()))
             {
                 return;
             }
