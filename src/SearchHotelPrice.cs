@@ -258,9 +258,15 @@ namespace BelteTix {
 
             // A null result means no search parameters were built. In that case the grid keeps the
             // previous results instead of being cleared.
-            var val = GetPrice();
-            if (val != null) {
-                priceListBindingSource.DataSource = val;
+            try {
+                var val = GetPrice();
+                if (val != null) {
+                    priceListBindingSource.DataSource = val;
+                }
+            } finally {
+                if (BelteTixMain.Splash.IsSplashFormVisible) {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
             }
        
 
