@@ -122,15 +122,15 @@ namespace BelteTix
             // later row is compared with the row just before it by list index.
             if (e.ListSourceRowIndex > 0)
             {
-                int currentTicketShopCustomerId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex, colTicketShopCustomerId));
-                int oldTicketShopCustomerId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex - 1, colTicketShopCustomerId));
+                int currentTicketShopCustomerId = Convert.ToInt32(bandedGridView1.GetListSourceRowCellValue(e.ListSourceRowIndex, colTicketShopCustomerId));
+                int oldTicketShopCustomerId = Convert.ToInt32(bandedGridView1.GetListSourceRowCellValue(e.ListSourceRowIndex - 1, colTicketShopCustomerId));
 
                 // Convert.ToInt32 turns a null cell into 0, so this value is never null here and
                 // an empty product cell reads as 0.
-                int? oProductId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex, colProductId));
+                int? oProductId = Convert.ToInt32(bandedGridView1.GetListSourceRowCellValue(e.ListSourceRowIndex, colProductId));
 
-                int oTicketId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex, colTicketId));
-                int oOldTicketId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex - 1, colTicketId));
+                int oTicketId = Convert.ToInt32(bandedGridView1.GetListSourceRowCellValue(e.ListSourceRowIndex, colTicketId));
+                int oOldTicketId = Convert.ToInt32(bandedGridView1.GetListSourceRowCellValue(e.ListSourceRowIndex - 1, colTicketId));
 
                 if (oTicketId != 0)
                 {
@@ -268,11 +268,11 @@ namespace BelteTix
 
             if ((e.Button & MouseButtons.Right) != 0 && info.InRow)
             {
-                int selectedRow = bandedGridView1.FocusedRowHandle;
+                int selectedRow = info.RowHandle;
 
                 int[] integers = bandedGridView1.GetSelectedRows();
 
-                // Right-clicking with a single row selected moves that selection to the focused
+                // Right-clicking with a single row selected moves that selection to the clicked
                 // row, so the context menu acts on the row the user is on.
                 if (integers.Count() == 1)
                 {

@@ -287,5 +287,30 @@ namespace BelteTix.Tests
                 Assert.DoesNotContain(Enumerable.Range(0, view.RowCount).Select(i => (ShopCalcControl)view.GetRow(i)), r => r.FirstName == "JANE");
             }
         }
+
+        [Fact]
+        public void A_right_click_on_another_guests_row_makes_the_cancel_act_on_that_guest()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                List(f, d.Shop.RecId, Day);
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                var jane = (ShopCalcControl)view.GetRow(Pick(view, "JANE"));
+                int h = Enumerable.Range(0, view.RowCount).First(i => ((ShopCalcControl)view.GetRow(i)).FirstName == "JOHN");
+                var john = (ShopCalcControl)view.GetRow(h);
+                // the suite raises the view's MouseDown before a right click moves the focus
+                var table = Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").Controls.OfType<DataGridView>().First();
+                var cell = table.GetCellDisplayRectangle(0, h, true);
+                var at = new MouseEventArgs(MouseButtons.Right, 1, table.Left + cell.Left + 5, table.Top + cell.Top + cell.Height / 2, 0);
+                typeof(ShopCalControlEdit).GetMethod("bandedGridView1_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { view, at });
+                Assert.Equal(new[] { h }, view.GetSelectedRows());
+
+                Dialogs.Answer(DialogResult.Yes, () => Click(f, "barButtonItem7"));
+                Assert.Null(Stored(john));
+                Assert.NotNull(Stored(jane));
+            }
+        }
     }
 }
