@@ -64,14 +64,15 @@ namespace BelteTix
                             else
                             {
                                 // Commissions are deleted before the shop records below are marked
-                                // deleted. A failure here is shown, but the code still goes on to
-                                // the second pass.
+                                // deleted. A failure here is shown, and the cancellation stops
+                                // before the second pass.
                                 returnMessage r = BelteTixMain.rClient.DeleteShopingCommissions(odeleteList);
                                 if (r.ErrorType != 0)
                                 {
                                     XtraMessageBox.Show(r.Message);
                                     if (BelteTixMain.Splash.IsSplashFormVisible)
                                         BelteTixMain.Splash.CloseWaitForm();
+                                    return;
                                 }
                             }
                         }
@@ -217,9 +218,9 @@ namespace BelteTix
                     }
                     else
                     {
-                        // The same tmpShopCalcControl instance is changed and added once for each
-                        // extra line. With three or more lines, the list ends up holding the same
-                        // object several times.
+                        // Each extra line gets its own copy of the focused row, which is changed
+                        // and added to the list, so the existing row keeps the first line.
+                        tmpShopCalcControl = SatirKopyala(ShopCalcControlList[focus]);
                         tmpShopCalcControl.TicketShopCustomerId = tmpCTicketShopCustomer.RecId;
                         tmpShopCalcControl.ProductId = CStmp.ProductId;
                         tmpShopCalcControl.ProductAmount = CStmp.Amount;
@@ -239,10 +240,9 @@ namespace BelteTix
                     foreach (ShopCalcControl oorj in oList)
                     {
 
-                        // The inner loop runs Count-1 times for every outer item, each time
-                        // removing the first match. With 2 rows it removes 1 and then 1 more,
-                        // which can leave none.
-                        for (int i = 0; i < oList.Count - 1; i++)
+                        // Every item except the first removes one match, so Count-1 rows are
+                        // removed and one row is left.
+                        if (oorj != oList[0])
                         {
                             int f = ShopCalcControlList.FindIndex(p => p.RecId == oorj.RecId && p.TicketCustomerId == oorj.TicketCustomerId);
                             ShopCalcControlList.RemoveAt(f);
@@ -251,8 +251,10 @@ namespace BelteTix
                 }
             }
 
-            // The sorted result is not assigned, so ShopCalcControlList keeps its current order.
-            ShopCalcControlList.OrderBy(p => p.RecId);
+            // The sorted result is copied back into the same ShopCalcControlList instance.
+            List<ShopCalcControl> siraliListe = ShopCalcControlList.OrderBy(p => p.RecId).ToList();
+            ShopCalcControlList.Clear();
+            ShopCalcControlList.AddRange(siraliListe);
             gridControl1.RefreshDataSource();
 
         }
@@ -280,10 +282,10 @@ namespace BelteTix
                     if (Secilen.TicketShopCustomerId != 0)
                     {
                         // The server update is sent before the local cells are changed. The cells
-                        // are set even if the update fails, and the failure is reported
+                        // are set only if the update succeeds, and a failure is reported
                         // afterwards.
                         returnMessage dataResult = BelteTixMain.rClient.UpdateShopInShop(Int32.Parse(Secilen.TicketShopCustomerId.ToString()), Cstatus);
-                        if (Cstatus == 1)
+                        if (dataResult.ErrorType == 0 && Cstatus == 1)
                         {
                             // When checkEdit3 is checked, the row's own Adult/Child/Baby/Teen
                             // counts are used. Otherwise one passenger is counted by title.
@@ -317,7 +319,7 @@ namespace BelteTix
                         }
                         // Leaving the shop zeroes the same cells that entering set, using the same
                         // title rules.
-                        if (Cstatus == 0)
+                        if (dataResult.ErrorType == 0 && Cstatus == 0)
                         {
                             if (checkEdit3.Checked)
                             {
@@ -538,6 +540,17 @@ namespace BelteTix
                 TStmp.Amount = tmpTicket.Amount;
                 oOldTicketShopCustomer.Add(TStmp);
             }
+        }
+
+        private static ShopCalcControl SatirKopyala(ShopCalcControl kaynak)
+        {
+            ShopCalcControl kopya = new ShopCalcControl();
+            foreach (var pi in typeof(ShopCalcControl).GetProperties())
+            {
+                if (pi.CanRead && pi.CanWrite && pi.GetIndexParameters().Length == 0)
+                    pi.SetValue(kopya, pi.GetValue(kaynak, null), null);
+            }
+            return kopya;
         }
     }
 }
