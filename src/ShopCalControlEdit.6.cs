@@ -80,6 +80,13 @@ namespace BelteTix {
 		/// </summary>
 		public void FindTicket(int lnFindType, string lcSearchText, string lcserie) {
 			if (Convert.ToString(lcSearchText).Length > 0) {
+				// Non-numeric text is reported as not found before the sort is cleared and the
+				// wait form is shown.
+				int lnSearchNo;
+				if (!int.TryParse(lcSearchText, out lnSearchNo)) {
+					XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bilet Bulunamadı"));
+					return;
+				}
 				// Sorting is cleared during the search so FindIndex on ShopCalcControlList lines
 				// up with grid row handles, then the saved sort is put back.
 				GridColumnSortInfoCollection savedSortInfo = new GridColumnSortInfoCollection(bandedGridView1);
@@ -93,9 +100,7 @@ namespace BelteTix {
 				}
 				Ticket oTick = new Ticket();
 				if (lnFindType == 0) {
-					// Convert.ToInt32 throws on non-numeric text, leaving sorting cleared and the
-					// wait form open.
-					List<Ticket> TicketList=BelteTixMain.rClient.GetTicketByTicketNo(Convert.ToInt32(lcSearchText),lcserie);
+					List<Ticket> TicketList=BelteTixMain.rClient.GetTicketByTicketNo(lnSearchNo,lcserie);
 					   List<Ticket> TicketListNotDel=TicketList.Where(cl => cl.Deleted != 1).ToList();
 					// A non-deleted ticket wins; the "deleted" message appears only when every
 					// match is deleted. With no matches at all, oTick stays a new Ticket, whose
@@ -119,7 +124,7 @@ namespace BelteTix {
 
 				}
 				else {
-					oTick = BelteTixMain.rClient.GetTicketByRecId(Convert.ToInt32(lcSearchText));
+					oTick = BelteTixMain.rClient.GetTicketByRecId(lnSearchNo);
 					if (oTick !=null && oTick.Deleted == 1) {
 						XtraMessageBox.Show("Bilet Silinmiş");
 						if (BelteTixMain.Splash.IsSplashFormVisible)
@@ -142,12 +147,17 @@ namespace BelteTix {
 				if (oTick.RecId!= 0) {
 
 						
-						// FindIndex returns -1 when the ticket has no row in the loaded list; that
-						// handle is then focused and selected.
+						// FindIndex returns -1 when the ticket has no row in the loaded list; the
+						// list index is mapped to a grid row handle before it is focused.
 						int lnFirsTicketCustomerId =ShopCalcControlList.FindIndex(p => p.TicketId==oTick.RecId);
+					int lnTicketRowHandle = bandedGridView1.GetRowHandle(lnFirsTicketCustomerId);
+					if (bandedGridView1.IsValidRowHandle(lnTicketRowHandle)) {
 					bandedGridView1.UnselectRow(bandedGridView1.FocusedRowHandle);
-					bandedGridView1.FocusedRowHandle = lnFirsTicketCustomerId;
-					bandedGridView1.SelectRow(lnFirsTicketCustomerId);
+					bandedGridView1.FocusedRowHandle = lnTicketRowHandle;
+					bandedGridView1.SelectRow(lnTicketRowHandle);
+					} else {
+						XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bilet Bulunamadı"));
+					}
 				} else {
 					XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bilet Bulunamadı"));
 				}
@@ -248,7 +258,7 @@ namespace BelteTix {
 			}
 			if (oShopCustomerList != null)
 			{
-				int FoundRow = ShopCalcControlList.FindIndex(p => p.TicketCustomerId == oShopCustomer.TicketCustomerId && p.RecId == oShopCustomer.RecId);
+				int FoundRow = bandedGridView1.GetRowHandle(ShopCalcControlList.FindIndex(p => p.TicketCustomerId == oShopCustomer.TicketCustomerId && p.RecId == oShopCustomer.RecId));
 				bandedGridView1.SelectRow(FoundRow);
 				bandedGridView1.FocusedRowHandle = FoundRow;
 				if (!BelteTixMain.Splash.IsSplashFormVisible)
