@@ -123,7 +123,7 @@ namespace BelteTix
 
                 r = workSheet.Cells[row, column];
                 column++;
-                double iade = ShopCalcControlList.Where(c => c.SellType == 2 && c.ProductAmount > 0 && c.ShopId == magazalar[i]).Sum(f => f.ProductAmount.GetValueOrDefault());
+                double iade = ShopCalcControlList.Where(c => c.SellType == 2 && c.ProductAmount != 0 && c.ShopId == magazalar[i]).Sum(f => f.ProductAmount.GetValueOrDefault());
                 ExportExcelTool.SetColums(iade, r, false, 10, false, System.Drawing.Color.White, "C", "C", System.Drawing.Color.Black, 10, false);
                 r.NumberFormat = "#,##0.00";
 
