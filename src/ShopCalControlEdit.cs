@@ -78,7 +78,7 @@ namespace BelteTix
             regnGrupId = System.Convert.ToInt32(RegionGrouplookUpEdit4.EditValue ?? 0);
             GuideId = System.Convert.ToInt32(GuidesearchLookUpEdit1.EditValue ?? 0);
             HotelId = System.Convert.ToInt32(HotelsearchLookUpEdit2.EditValue ?? 0);
-            camp = TipilookUpEdit1.EditValue.ToString();
+            camp = (TipilookUpEdit1.EditValue ?? "").ToString();
             OperatorId = System.Convert.ToInt32(OperatorsearchLookUpEdit3.EditValue ?? 0);
             TGId = System.Convert.ToInt32(TGsearchLookUpEdit1.EditValue ?? 0);
             startDate = System.Convert.ToDateTime(dateEdit3.DateTime);
