@@ -33,8 +33,8 @@ namespace BelteTix
             int RehbergroupId = Convert.ToInt32(RehberGrouplookUpEdit1.EditValue ?? 0);
             int OtelgroupId = Convert.ToInt32(OtelGrouplookUpEdit1.EditValue ?? 0);
             int OperatorgroupId = Convert.ToInt32(OperatorGrouplookUpEdit1.EditValue ?? 0);
-            // TipilookUpEdit1 must have a value here, since ToString on a null EditValue throws.
-            string TipId = TipilookUpEdit1.EditValue.ToString();
+            // An empty TipilookUpEdit1 is sent as an empty string.
+            string TipId = Convert.ToString(TipilookUpEdit1.EditValue);
             DateTime Date1s = Convert.ToDateTime(dateEdit3.DateTime);
             DateTime Date1e = Convert.ToDateTime(dateEdit4.DateTime);
             DateTime Date2s = Convert.ToDateTime(dateEdit1.DateTime);
@@ -89,9 +89,8 @@ namespace BelteTix
                              select new
                              {
                                  // Each row takes the name of the first operator whose RecId
-                                 // matches. If none matches, FirstOrDefault yields null and
-                                 // reading OperatorName throws, so the whole export fails.
-                                 Operator=BelteTixMain.operatorList.Where(p=>p.RecId==c.OperatorId).FirstOrDefault().OperatorName,
+                                 // matches. If none matches, the name is left null.
+                                 Operator=BelteTixMain.operatorList.Where(p=>p.RecId==c.OperatorId).Select(p=>p.OperatorName).FirstOrDefault(),
                                  c.TourName,
                                  c.Bolge,
                                  c.TourDate,
@@ -137,8 +136,9 @@ namespace BelteTix
    
         /// <summary>
         /// Fills the unbound shop code and operator name cells of gridView6 from the cached lists,
-        /// keyed by the row's ShopId or OperatorId. A zero or empty id leaves the cell empty. An id
-        /// missing from the cache throws at FirstOrDefault.
+        /// keyed by the row's ShopId or OperatorId. A zero or empty id leaves the cell empty. A shop
+        /// id missing from the cache throws at FirstOrDefault; a missing operator id leaves the name
+        /// empty.
         /// </summary>
         private void gridView6_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
@@ -177,7 +177,7 @@ namespace BelteTix
                 int ID = Convert.ToInt32(gridView6.GetListSourceRowCellValue(e.ListSourceRowIndex, colOperatorId));
                 if (ID > 0)
                 {
-                    e.Value = BelteTixMain.operatorList.Where(c => c.RecId == ID).FirstOrDefault().OperatorName;
+                    e.Value = BelteTixMain.operatorList.Where(c => c.RecId == ID).Select(c => c.OperatorName).FirstOrDefault();
                 }
             }
         }
@@ -228,7 +228,7 @@ namespace BelteTix
                 int ID = Convert.ToInt32(gridView7.GetListSourceRowCellValue(e.ListSourceRowIndex, colOperatorId1));
                 if (ID > 0)
                 {
-                    e.Value = BelteTixMain.operatorList.Where(c => c.RecId == ID).FirstOrDefault().OperatorName;
+                    e.Value = BelteTixMain.operatorList.Where(c => c.RecId == ID).Select(c => c.OperatorName).FirstOrDefault();
                 }
             }
             if (e.Column == gridColumn16)
@@ -239,8 +239,8 @@ namespace BelteTix
                     // This needs two lookups, operator to FormGroupId and then group to GroupCode.
                     // A null FormGroupId converts to 0 and matches a group only if one has RecId
                     // 0.
-                    int groupid =Convert.ToInt32(BelteTixMain.operatorList.Where(a=>a.RecId==ID).FirstOrDefault().FormGroupId);
-                    e.Value = BelteTixMain.FormGroup.Where(c => c.RecId == groupid).FirstOrDefault().GroupCode;
+                    int groupid =Convert.ToInt32(BelteTixMain.operatorList.Where(a=>a.RecId==ID).Select(a=>a.FormGroupId).FirstOrDefault());
+                    e.Value = BelteTixMain.FormGroup.Where(c => c.RecId == groupid).Select(c => c.GroupCode).FirstOrDefault();
                 }
             }
         }
