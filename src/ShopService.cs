@@ -294,7 +294,7 @@ namespace BelteTix
             int CheffGuideId = Convert.ToInt32(this.SefsearchLookUpEdit2.EditValue ?? 0);
             // The checked combo's EditValue is sent to both queries as one string holding the
             // checked status items, exactly as the editor formats them.
-            string StatusStr = TipilookUpEdit1.EditValue.ToString();
+            string StatusStr = (TipilookUpEdit1.EditValue ?? "").ToString();
             // DateEdit.DateTime returns DateTime.MinValue when the editor is empty, so an empty
             // date box reaches the service as MinValue rather than null. Convert.ToDateTime on a
             // DateTime returns it unchanged.
