@@ -858,7 +858,7 @@ namespace BelteTix.Sin
 
                     foreach (var markets in newContract.ContractOperatorLists)
                     {
-                        if (newContract.ContractOperators.Any(r => r.OperatorId == markets.OperatorId))
+                        if (newContract.ContractOperatorLists.Any(r => r.OperatorId == markets.OperatorId))
                         {
                             var qoper = new ContQuotaOperatorList();
                             qoper.RecId = count;
@@ -872,7 +872,7 @@ namespace BelteTix.Sin
 
                     var quotaroom = new ContQuotaRoom();
                     quotaroom.State = State.Insert;
-                    quotaroom.RoomTypeId = roomItem.RoomTypeId;
+                    quotaroom.RoomTypeId = roomItem.Id;
 
 
                     var roomId = hotel.HotelRoomTypes.Where(r => r.RecId == roomItem.Id).Select(r => r.RoomTypeId.Value).FirstOrDefault();

@@ -10,7 +10,8 @@ using static BelteTix.Tests.ContractsData;
 namespace BelteTix.Tests
 {
     /// <summary>ContractImportFromSin: the SIN source's contracts listed, matched to our hotel, rooms and
-    /// currency by their codes, and the ticked one imported as a contract of the season chosen.</summary>
+    /// currency by their codes, and the ticked one imported as a contract of the season chosen;
+    /// with a market ticked, its quotas name the market's operators and our hotel's rooms.</summary>
     public class ContractImportFromSinTests
     {
         [Fact]
@@ -54,6 +55,52 @@ namespace BelteTix.Tests
             Assert.Equal(4, stored.BoardCosts.Single().BoardId);
             Assert.Equal(BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId).Select(r => (int?)r.RecId).OrderBy(i => i),
                 BelteTixMain.rClient.GetContractRoomType(stored.RecId).Select(r => r.HotelRoomTypeId).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void A_contract_imported_for_a_market_keeps_its_operators_and_hotel_rooms_on_its_quotas()
+        {
+            ContractsData.Start();
+            foreach (var form in new[] { "Contracts", "Spo", "KB", "EB", "DAY", "OP" }) TestSession.Grant(form);
+            BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            var season = new Season { Code = "S25", Remark = "Yaz 2025" };
+            season.RecId = BelteTixMain.rClient.UpdateSeason(season).RecId;
+            BelteTixMain.SeasonList = BelteTixMain.rClient.GetSeasonlist();
+            BelteTixMain.BoardList = new List<Board> { new Board { RecId = 4, Code = "AI", Remark = "All inclusive" } };
+            var market = new Market { Code = "DE" };
+            market.RecId = BelteTixMain.rClient.UpdateMarket(market).RecId;
+            BelteTixMain.MarketList = BelteTixMain.rClient.GetMarketlist();
+            var op = new Operator { OperatorCode = "TUI", OperatorName = "Tui", MarketId = market.RecId };
+            op.RecId = BelteTixMain.rClient.UpdateOperator(op).RecId;
+            BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
+            var hotel = new Hotel { HotelCode = "H1", HotelName = "Hotel 1", HotelInformationId = 190 };
+            hotel.RecId = BelteTixMain.rClient.UpdateHotel(hotel).RecId;
+            foreach (var code in new[] { 1, 2 })
+            {
+                var type = new RoomType { Code = "R" + code, Remark = "Oda " + code };
+                type.RecId = BelteTixMain.rClient.UpdateRoomType(type).RecId;
+                BelteTixMain.rClient.UpdateHotelRoomType(new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = type.RecId, RoomTypeInformationId = code, Remark = "Oda " + code, MaxAdult = 3 });
+            }
+            BelteTixMain.RoomTypeList = BelteTixMain.rClient.GetRoomTypelist();
+            BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(1, "SNG"), new AdultType(2, "DBL"), new AdultType(3, "TRP") };
+
+            using (var screen = new ContractImportFromSin())
+            {
+                screen.Show();
+                Field<DevExpress.XtraEditors.SimpleButton>(screen, "simpleButton3").PerformClick();
+                Field<List<ContractDTO>>(screen, "contracts").ForEach(c => c.IsCheck = true);
+                Field<DevExpress.XtraBars.BarButtonItem>(screen, "barButtonItem1").PerformClick();
+                Field<DevExpress.XtraEditors.SearchLookUpEdit>(screen, "searchLookUpEdit3").EditValue = season.RecId;
+                Field<List<ContractEdit.MarketSelection>>(screen, "MarketView").Single().Check = true;
+                Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraEditors.SimpleButton>(screen, "simpleButton32").PerformClick());
+            }
+            var stored = BelteTixMain.rClient.GetContractlist(new ContractRequest { HotelId = hotel.RecId, BuySale = 0 }).Single();
+            var quotas = BelteTixMain.rClient.GetContractQuotaList(stored.RecId);
+            Assert.NotEmpty(quotas);
+            Assert.All(quotas, q => Assert.Equal(new int?[] { op.RecId }, q.ContQuotaOperatorLists.Select(o => o.OperatorId)));
+            Assert.Subset(new HashSet<int?>(BelteTixMain.rClient.GetHotelRoomTypelist(hotel.RecId).Select(r => (int?)r.RecId)),
+                new HashSet<int?>(quotas.SelectMany(q => q.ContQuotaRooms).Select(r => (int?)r.RoomTypeId)));
         }
     }
 }
