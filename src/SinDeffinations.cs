@@ -176,20 +176,24 @@ namespace BelteTix
             sINFacilityTypeBindingSource.EndEdit();
             sINFeatureBindingSource.EndEdit();
             sINFeatureCategoryBindingSource.EndEdit();
+            addgridrows(SINFacilityTypeList, sINFacilityTypeBindingSource);
+            addgridrows(SINFeatureList, sINFeatureBindingSource);
+            addgridrows(SINFeatureCategoryList, sINFeatureCategoryBindingSource);
 
 
 
             // Save order is facility types, then features, then categories. The first failed
             // update shows the service message and returns, so rows saved before it are already
             // marked Original and later rows keep their pending state for the next save.
-            foreach (SINFacilityType c in SINFacilityTypeList.Where(c => c.State != State.Original).ToList())
+            foreach (SINFacilityType c in SINFacilityTypeList.Where(c => c.State != State.Original).OrderBy(c => c.LanguageCode != "en-US").ToList())
             {
                 if (c.LanguageCode != "en-US")
                 {
-                    // Every non-English row gets the Id of the first en-US row in the same list,
-                    // whatever row it translates. If that English row is new and not yet saved,
-                    // its Id is still the temporary negative value.
-                    c.ParentFacilityTypeId = SINFacilityTypeList.Where(x => x.LanguageCode == "en-US").FirstOrDefault().Id;
+                    // A non-English row gets the Id of the en-US row in the same list only when
+                    // exactly one exists. English rows are saved first, so that Id is the stored one.
+                    var english = SINFacilityTypeList.Where(x => x.LanguageCode == "en-US").ToList();
+                    if (english.Count == 1)
+                        c.ParentFacilityTypeId = english[0].Id;
                 }
                 returnMessage result = BelteTixMain.rClient.UpdateSINFacilityType(c);
                 if (result.ErrorType != ErrorType.Success)
@@ -207,11 +211,13 @@ namespace BelteTix
                 }
             }
 
-            foreach (SINFeature c in SINFeatureList.Where(c => c.State != State.Original).ToList())
+            foreach (SINFeature c in SINFeatureList.Where(c => c.State != State.Original).OrderBy(c => c.LanguageCode != "en-US").ToList())
             {
                 if (c.LanguageCode != "en-US")
                 {
-                    c.ParentFeatureId = SINFeatureList.Where(x => x.LanguageCode == "en-US").FirstOrDefault().Id;
+                    var english = SINFeatureList.Where(x => x.LanguageCode == "en-US").ToList();
+                    if (english.Count == 1)
+                        c.ParentFeatureId = english[0].Id;
                 }
 
                 returnMessage result = BelteTixMain.rClient.UpdateSINFeature(c);
@@ -229,11 +235,13 @@ namespace BelteTix
 
             }
 
-            foreach (SINFeatureCategory c in SINFeatureCategoryList.Where(c => c.State != State.Original).ToList())
+            foreach (SINFeatureCategory c in SINFeatureCategoryList.Where(c => c.State != State.Original).OrderBy(c => c.LanguageCode != "en-US").ToList())
             {
                 if (c.LanguageCode != "en-US")
                 {
-                    c.ParentFeatureCategoryId = SINFeatureCategoryList.Where(x => x.LanguageCode == "en-US").FirstOrDefault().Id;
+                    var english = SINFeatureCategoryList.Where(x => x.LanguageCode == "en-US").ToList();
+                    if (english.Count == 1)
+                        c.ParentFeatureCategoryId = english[0].Id;
                 }
                 returnMessage result = BelteTixMain.rClient.UpdateSINFeatureCategory(c);
                 if (result.ErrorType != ErrorType.Success)
@@ -266,6 +274,11 @@ namespace BelteTix
             {
                 return null;
             }
+        }
+
+        private static void addgridrows<T>(List<T> list, BindingSource source)
+        {
+            list.AddRange(source.List.Cast<T>().Except(list).ToList());
         }
 
         /// <summary>
@@ -392,6 +405,9 @@ namespace BelteTix
                 if (row == null) return;
                 row.State = State.Deleted;
             }
+            addgridrows(SINFacilityTypeList, sINFacilityTypeBindingSource);
+            addgridrows(SINFeatureList, sINFeatureBindingSource);
+            addgridrows(SINFeatureCategoryList, sINFeatureCategoryBindingSource);
             // All three grids are rebound to filtered copies that hide Deleted rows. The backing
             // lists remain the same objects, which the save loop iterates.
             sINFacilityTypeBindingSource.DataSource = SINFacilityTypeList.Where(c => c.State != State.Deleted).ToList();

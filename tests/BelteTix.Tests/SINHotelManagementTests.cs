@@ -16,7 +16,7 @@ namespace BelteTix.Tests
     /// <summary>The SIN hotel card (SINHotelManagement) as the main window's item opens it: a hotel's general
     /// information typed in is saved and read back and the hotel is in the list of the hotels with a fact sheet; a card without a facility type or without the section's
     /// authority is refused. Its definitions (SinDeffinations), opened from the card: a facility type typed
-    /// in is stored and offered on the card.</summary>
+    /// in (also after a row is deleted) is stored and offered on the card.</summary>
     public class SINHotelManagementTests
     {
         static Hotel StoreHotel()
@@ -146,6 +146,32 @@ namespace BelteTix.Tests
                 Assert.Equal(BelteTixMain.AuthorityList.Single(a => a.FormName == "SINFacilityType").RecId, stored.Authority);
                 var offered = (IEnumerable<SINFacilityType>)Field<LookUpEdit>(card, "facilityTypeIdLookUpEdit").Properties.DataSource;
                 Assert.Equal(stored.Id, offered.Single().Id);
+            }
+            finally { Close(main); }
+        }
+
+        [Fact]
+        public void A_facility_type_added_after_a_delete_in_the_definitions_is_stored()
+        {
+            StoreHotel();
+            BelteTixMain.rClient.UpdateSINFacilityType(new SINFacilityType { Name = "Resort", LanguageCode = "en-US", State = State.Original });
+            var (main, card) = Open();
+            try
+            {
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(card, "simpleButton3").PerformClick(), form =>
+                {
+                    var view = (GridView)TestSession.Find<GridControl>(form, "sINFacilityTypeGridControl").MainView;
+                    view.FocusedRowHandle = 0;
+                    Field<DevExpress.XtraBars.BarItem>(form, "barButtonItem3").PerformClick();
+                    view.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    view.AddNewRow();
+                    view.SetRowCellValue(view.FocusedRowHandle, "Name", "Spa");
+                    view.UpdateCurrentRow();
+                    Field<DevExpress.XtraBars.BarItem>(form, "barButtonItem1").PerformClick();
+                    if (!form.IsDisposed) form.Close();
+                });
+
+                Assert.Equal(new[] { "Spa" }, BelteTixMain.rClient.SINFacilityTypeList(0).Select(f => f.Name));
             }
             finally { Close(main); }
         }
