@@ -415,7 +415,7 @@ namespace BelteTix
         {
             try
             {
-                PacketSpoRoomType oType = (gridView5.GetFocusedRow() as PacketSpoRoomType);
+                PacketSpoRoomType oType = (gridView5.GetRow(e.RowHandle) as PacketSpoRoomType);
 
                 if (oType != null)
                 {
