@@ -15,6 +15,8 @@ namespace BelteTix
 {
     public partial class SpoEdit : XtraForm
     {
+        private readonly Dictionary<System.Drawing.Font, System.Drawing.Font> boldCellFonts = new Dictionary<System.Drawing.Font, System.Drawing.Font>();
+
         private void checkedListBoxControl4_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
         {
 
@@ -25,9 +27,8 @@ namespace BelteTix
             {
                 BandedGridView view;
 
-                // The room comes from the focused row of gridView4, not from the row in the event
-                // arguments.
-                PacketSpoRoomType oRoom = (PacketSpoRoomType)gridView4.GetFocusedRow();
+                // The room comes from the row in the event arguments.
+                PacketSpoRoomType oRoom = gridView4.GetRow(e.RowHandle) as PacketSpoRoomType;
 
                 if (oRoom != null)
                 {
@@ -313,7 +314,12 @@ namespace BelteTix
                 // type and period.
                 if (bp != null)
                 {
-                    System.Drawing.Font font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                    System.Drawing.Font font;
+                    if (!boldCellFonts.TryGetValue(e.Appearance.Font, out font))
+                    {
+                        font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                        boldCellFonts.Add(e.Appearance.Font, font);
+                    }
                     e.Appearance.Font = font;
                 }
 

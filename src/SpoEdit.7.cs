@@ -127,6 +127,11 @@ namespace BelteTix
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                foreach (System.Drawing.Font font in boldCellFonts.Values)
+                    font.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion
