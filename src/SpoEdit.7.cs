@@ -64,6 +64,8 @@ namespace BelteTix
                 if (islem != islemTipi.Izleme)
                 {
                     GolfPacketPeriod gp = bandedGridView3.GetFocusedRow() as GolfPacketPeriod;
+                    if (gp == null)
+                        return;
                     // A RecId of zero or less means the period has never been saved, so it is
                     // dropped from the list instead of being marked Deleted.
                     if (gp.RecId <= 0)
@@ -95,7 +97,7 @@ namespace BelteTix
                                 if (childMarkets.Any(c => c.RecId == item.MarketId))
                                 {
                                     item.Check = true;
-                                    gridView9.SelectRow(e.RowHandle);
+                                    gridView9.SelectRow(gridView9.GetRowHandle(marketView.IndexOf(item)));
                                 }
                             }
                         }
