@@ -74,11 +74,14 @@ namespace BelteTix
                 {
                     Otel = HotelView.Where(r => r.Check == true).Select(r => r.RecId).ToList(); ;
                 }
-                // HotelId is set only when exactly one hotel is ticked. With more than one ticked,
-                // it keeps the value it had before this click.
+                // HotelId is set only when exactly one hotel is ticked. Otherwise it is reset to 0.
                 if (Otel.Count == 1)
                 {
                     HotelId = Otel[0];
+                }
+                else
+                {
+                    HotelId = 0;
                 }
                 HotelGroupId = Convert.ToInt32(OtelGrplookUpEdit1.EditValue??0);
                 OperatorGroupId = Convert.ToInt32(OperatorGrplookUpEdit1.EditValue??0);
@@ -158,9 +161,8 @@ namespace BelteTix
 
 
                 }
-                // Region group: intersects Bolgeler with the group, then rebuilds Oteller from
-                // every hotel in those sub-regions. Hotel-level narrowing done above is therefore
-                // replaced here.
+                // Region group: intersects Bolgeler with the group, then keeps the hotels of
+                // Oteller that lie in those sub-regions.
                 if (SubRegionGroupId != 0)
                 {
 
@@ -169,7 +171,7 @@ namespace BelteTix
                         FormGroup BolgeGroup = BelteTixMain.rClient.GetFormGroupId((int)SubRegionGroupId);
                         var Bolgesc = BolgeGroup.FormGroupDetails.Select(p => p.FormId).ToList();
                         Bolgeler = Bolgeler.Where(p => Bolgesc.Contains(p)).ToList();
-                        Oteller = BelteTixMain.hotelList.Where(p=> Bolgeler.Contains(p.Region1.SubRegionId)).ToList().Select(c=>c.RecId).ToList();
+                        Oteller = BelteTixMain.hotelList.Where(p=> Bolgeler.Contains(p.Region1.SubRegionId) && Oteller.Contains(p.RecId)).ToList().Select(c=>c.RecId).ToList();
                       
                     }
 
@@ -178,7 +180,7 @@ namespace BelteTix
 
                 }
 
-                // Single sub-region works the same way. Oteller becomes all hotels of that
+                // Single sub-region works the same way. Oteller keeps its hotels of that
                 // sub-region, within whatever Bolgeler already holds.
                 if (SubRegionId != 0)
                 {
@@ -186,7 +188,7 @@ namespace BelteTix
                     if (SubRegionId != null)
                     {
                         Bolgeler = Bolgeler.Where(p => p == SubRegionId).ToList();
-                        Oteller = BelteTixMain.hotelList.Where(p => Bolgeler.Contains(p.Region1.SubRegionId)).ToList().Select(c => c.RecId).ToList();
+                        Oteller = BelteTixMain.hotelList.Where(p => Bolgeler.Contains(p.Region1.SubRegionId) && Oteller.Contains(p.RecId)).ToList().Select(c => c.RecId).ToList();
                     }
                 }
                 if (OperatorGroupId != 0)
@@ -338,11 +340,13 @@ Oteller, Operatorler, SeasonId, CurrId, BuySale, RecBeginDate, RecEndDate,Kontro
             {
                 if (regRootDegerler.Contains(((CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString()) == false)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString(), "");
+                    using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true))
+                        key.SetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString(), "");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
+                    using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix"))
+                        ((CheckedComboBoxEdit)owner).EditValue = key.GetValue(((CheckedComboBoxEdit)owner).Name + "_" + kategori.ToString()).ToString().Trim();
                 }
             }         
             if (owner.GetType() == typeof(GridLookUpEdit))
