@@ -50,7 +50,7 @@ namespace BelteTix {
             dynamic oRange = oSheet.get_Range("B1", "B1");
             oRange.Borders.Color = System.Drawing.Color.Black;
             oSheet.Name = "INDEX";
-            oRange.Style.HorizontalAlignment = System.Windows.Forms.VisualStyles.HorizontalAlign.Center;
+            oRange.HorizontalAlignment = XlHAlign.xlHAlignCenter;
             oRange.MergeCells = true;
             oRange.Font.Bold = true;
             oRange.Font.Size = 14;
