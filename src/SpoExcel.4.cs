@@ -429,9 +429,10 @@ namespace BelteTix
                                 indexRange = oSheet.get_Range("A" + (sayac + 1).ToString(), "A" + (sayac + 2).ToString());
                                 indexRange.Value2 = "Announcement";
                                 indexRange = oSheet.get_Range("A6", "G12");
+                                indexRange.MergeCells = true;
 
 
-                                indexRange.Value2 = (RemarkList.Where(cl => cl.OtelName == hotelname.HotelName).FirstOrDefault().Remark ?? "").Replace("@", "");
+                                indexRange.Value2 = (RemarkList.Where(cl => cl.OtelName == hotelname.HotelName).FirstOrDefault()?.Remark ?? "").Replace("@", "");
                                 indexRange.WrapText = true;
                             }
 
@@ -513,8 +514,8 @@ namespace BelteTix
                                     indexRange = oSheet.Cells[beg_, sayac2];
                                     if (indexRange.Value2 != null)
                                     {
-                                        string beginDateStr = indexRange.Value2;
-                                        beg = Convert.ToDateTime(beginDateStr);
+                                        object beginDateStr = indexRange.Value2;
+                                        beg = CellDate(beginDateStr);
                                     }
                                     else
                                     {
@@ -524,8 +525,8 @@ namespace BelteTix
                                     indexRange = oSheet.Cells[beg_ + 1, sayac2];
                                     if (indexRange.Value2 != null)
                                     {
-                                        string endDateStr = indexRange.Value2;
-                                        end = Convert.ToDateTime(endDateStr);
+                                        object endDateStr = indexRange.Value2;
+                                        end = CellDate(endDateStr);
                                     }
                                     else
                                     {
@@ -535,8 +536,8 @@ namespace BelteTix
                                     indexRange = oSheet.Cells[beg_ + 3, sayac2];
                                     if (indexRange.Value2 != null)
                                     {
-                                        string saleDateStr = indexRange.Value2;
-                                        sale = Convert.ToDateTime(saleDateStr);
+                                        object saleDateStr = indexRange.Value2;
+                                        sale = CellDate(saleDateStr);
                                         SatisBitis = null;
                                     }
                                     else
@@ -544,7 +545,7 @@ namespace BelteTix
                                         break;
                                     }
 
-                                    var found = periods.Where(cl => cl.accStr == s.accStr && cl.beginDate == beg && cl.endDate == end && cl.SaleDateBegin == sale).FirstOrDefault();
+                                    var found = periods.Where(cl => cl.accStr == s.accStr && cl.beginDate == beg && cl.endDate == end && cl.SaleDateBegin == sale && cl.spoId == periodStrs[sayac2 - 2].spoId && cl.staytype == periodStrs[sayac2 - 2].staytype).FirstOrDefault();
                                     if (found == null)
                                     {
                                         // A period with no price for this occupancy shows "N/A"
@@ -707,7 +708,7 @@ namespace BelteTix
                 // The sheet just filled is passed as the Before argument, so a new sheet is
                 // inserted ahead of it and becomes the next oSheet target. Naming it by HotelCode
                 // requires codes unique per hotel, because Excel rejects duplicate sheet names.
-                workBook.Worksheets.Add(oSheet, Missing.Value, Missing.Value, Missing.Value);
+                oSheet = (Worksheet)workBook.Worksheets.Add(oSheet, Missing.Value, Missing.Value, Missing.Value);
             }
 
 
@@ -723,6 +724,11 @@ namespace BelteTix
 
 
             return oExcel;
+        }
+
+        private static DateTime CellDate(object value)
+        {
+            return value is double ? DateTime.FromOADate((double)value) : Convert.ToDateTime(value);
         }
 
 

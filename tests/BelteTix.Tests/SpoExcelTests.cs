@@ -130,6 +130,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Each_hotel_exported_gets_a_sheet_of_its_own()
+        {
+            var (s, _) = StoreOffer();
+            var moon = new Hotel { HotelName = "Moonlight", HotelCode = "MON", RegionId = s.Hotel.RegionId, SubRegionId = s.Hotel.SubRegionId, HotelCategoryId = s.Category.RecId };
+            moon.RecId = BelteTixMain.rClient.UpdateHotel(moon).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            BelteTixMain.rClient.UpdatePacket(new Packet { HotelId = moon.RecId, SeasonId = s.Season.RecId, CurrencyId = s.Usd.RecId, BuySale = 0, PacketType = 0, PacketName = "Fiyatsız",
+                Remark = "Fiyat otelden", SalesDateBegin = new DateTime(2025, 1, 1), SalesDateEnd = new DateTime(2025, 3, 31),
+                PacketBoardCosts = new List<PacketBoardCost> { new PacketBoardCost { BoardCostId = s.Board.RecId } } });
+
+            // both hotels' offers, with and without prices (the ninth entry): one sheet for each hotel, by its code
+            var book = ExportBook(s.Season, 8);
+            Assert.Equal(new[] { "MON", "SUN" }, book.Worksheets.Select(w => w.Name).OrderBy(n => n));
+            Assert.Equal("Sunset Beach", book.Worksheet("SUN").Cell("A1").GetString());
+        }
+
+        [Fact]
         public void Todays_offers_are_mailed_to_each_operator_that_takes_them_with_its_next_list_number()
         {
             var (s, offer) = StoreOffer();
