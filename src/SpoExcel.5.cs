@@ -92,8 +92,8 @@ namespace BelteTix
 			OperatorList = new List<int>();
 
 			// Filters narrow in order: hotel group first sets the regions from its hotels, then
-			// region group and subregion reset hotelId to all hotels of the remaining regions,
-			// which can re-add hotels outside the hotel group.
+			// region group and subregion narrow hotelId to the already selected hotels of the
+			// remaining regions.
 			if (HotelGroupId != 0)
 			{
 				var HotelGroup = BelteTixMain.rClient.GetFormGroupId(HotelGroupId.Value);
@@ -110,12 +110,12 @@ namespace BelteTix
 				var subRegionGroup = BelteTixMain.rClient.GetFormGroupId(SubRegionGroupId.Value);
 				var regFormId = subRegionGroup.FormGroupDetails.Select(p => p.FormId).ToList();
 				regId = regId.Where(p => regFormId.Contains(p)).ToList();
-				hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId)).ToList().Select(c => c.RecId).ToList();
+				hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId) && hotelId.Contains(p.RecId)).ToList().Select(c => c.RecId).ToList();
 			}
 			if (SubRegionId != 0)
 			{
 				regId = regId.Where(p => p == SubRegionId).ToList();
-				hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId)).ToList().Select(c => c.RecId).ToList();
+				hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId) && hotelId.Contains(p.RecId)).ToList().Select(c => c.RecId).ToList();
 			}
 
 			if (OperatorGroupId != 0)
