@@ -68,12 +68,12 @@ namespace BelteTix
                 CalSayfa.Cells[Rowi, 2].ColumnWidth = 15;
                 Rowi += 1;
                 // The next row holds the currency in column 2 and the remark in column 3.
-                CalSayfa.Cells[Rowi, 2] = (from i in liste2 where i.ParaBirimi != null select i).FirstOrDefault().CurencyCode;
+                CalSayfa.Cells[Rowi, 2] = (from i in liste2 where i.CurencyCode != null select i).FirstOrDefault()?.CurencyCode;
                 CalSayfa.Cells[Rowi, 2].NumberFormat = "@";
                 CalSayfa.Cells[Rowi, 2].Borders.Color = System.Drawing.Color.Black;
                 CalSayfa.Cells[Rowi, 2].ColumnWidth = 15;
-                CalSayfa.Cells[Rowi, Colin] = (from i in liste2 where i.Remark != null select i).FirstOrDefault().Remark;
-                textEdit1.Text = cat.HotelName + "/" + (from i in liste2 where i.Konsept != null select i).FirstOrDefault().Remark;
+                CalSayfa.Cells[Rowi, Colin] = (from i in liste2 where i.Remark != null select i).FirstOrDefault()?.Remark;
+                textEdit1.Text = cat.HotelName + "/" + (from i in liste2 where i.Konsept != null select i).FirstOrDefault()?.Konsept;
                 CalSayfa.Cells[Rowi, Colin].NumberFormat = "@";
                 CalSayfa.Cells[Rowi, Colin].Borders.Color = System.Drawing.Color.Black;
                 CalSayfa.Cells[Rowi, Colin].ColumnWidth = 15;
