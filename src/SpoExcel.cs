@@ -135,7 +135,15 @@ namespace BelteTix
         /// Field initializers run before the constructor body, so this registry read happens each
         /// time the form is created, not on Load.
         /// </summary>
-        String[] regRootDegerler = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix").GetValueNames();
+        String[] regRootDegerler = ReadRegRootValueNames();
+
+        private static String[] ReadRegRootValueNames()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\BelteTix"))
+            {
+                return key.GetValueNames();
+            }
+        }
         /// <summary>
         /// These fields point at the shared lists held by BelteTixMain, not at copies, so any change
         /// made to them here is seen across the whole application.
