@@ -242,13 +242,11 @@ namespace BelteTix
             {
                 EditPeriod =(PacketPeriod)gridView2.GetRow(e.PrevFocusedRowHandle);
 
-                if (EditPeriod == null) return;
-
-                if (EditPeriod.State == State.Delete)
+                if (EditPeriod != null && EditPeriod.State == State.Delete)
                 {
                     islem = islemTipi.Iptal;
                 }
-                else
+                else if (EditPeriod != null)
                 {
                     if (EditPeriod.RecId == 0)
                     {
@@ -287,15 +285,17 @@ namespace BelteTix
                 {
 
                     EditPeriod.PacketSpoRoomType = null;
+                    var roomPrices = EditPeriod.PacketRoomPrices;
                     EditPeriod.PacketRoomPrices = new List<PacketRoomPrice>();
                     // State is worked out again from RecId: a stored row (RecId > 0) is updated
                     // and anything else is inserted.
                     EditPeriod.State = EditPeriod.RecId > 0 ? State.Update : State.Added;
                     var oMessage = BelteTixMain.rClient.updateSpoPeriod(EditPeriod);
                     EditPeriod.State = State.None;
-                    // The room type link is cleared only for the server call and is put back
-                    // afterwards.
+                    // The room type link and price list are cleared only for the server call and
+                    // are put back afterwards.
                     EditPeriod.PacketSpoRoomType = oRoomType;
+                    EditPeriod.PacketRoomPrices = roomPrices;
 
                     // On a server error the message is shown and open offer editors are not
                     // refreshed.
