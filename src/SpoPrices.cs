@@ -280,7 +280,7 @@ namespace BelteTix
                             if (a == 2) newSpoType.Multiplier = 2;
                             if (a == 3) newSpoType.Multiplier = 2.7;
                             if (a == 4) newSpoType.Multiplier = 3.2;
-                            if (a > 4) newSpoType.Multiplier = a + 1;
+                            if (a > 4) newSpoType.Multiplier = a;
                             newSpoType.State = State.Added;
                             newSpoType.Value = 0;
                             if (!newList.Contains(newSpoType)) { newList.Add(newSpoType); }
