@@ -73,7 +73,7 @@ namespace BelteTix
             // type.
             taskMarket.ContinueWith(x =>
             {
-                if (x.IsCompleted)
+                if (x.Status == System.Threading.Tasks.TaskStatus.RanToCompletion)
                 {
                     this.Cursor = Cursors.Default;
                     // Both message texts go through kelimeKontrol with the form name.
@@ -86,13 +86,18 @@ namespace BelteTix
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Aktarım tamamlandı"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
+                else if (x.IsFaulted)
+                {
+                    this.Cursor = Cursors.Default;
+                    XtraMessageBox.Show(x.Exception.GetBaseException().Message, BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
 
-            });
+            }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         public System.Threading.Tasks.Task<returnMessage> UpdateSaleTask()
         {
-            var task = new System.Threading.Tasks.Task<returnMessage>(() => UpdateSale());
+            var task = new System.Threading.Tasks.Task<returnMessage>(() => (returnMessage)Invoke(new Func<returnMessage>(UpdateSale)));
             task.Start();
             return task;
         }
@@ -114,10 +119,10 @@ namespace BelteTix
             if (!items.Any())
                 return result;
 
-            repositoryItemProgressBar1.Maximum = items.Count;
+            repositoryItemProgressBar1.Maximum = items.Count * 2;
             repositoryItemProgressBar1.Step = 1;
 
-            int CountRec = 1;
+            int CountRec = 0;
             foreach (var item in items)
             {
                 CountRec++;
@@ -145,6 +150,7 @@ namespace BelteTix
 
                 newItem.OperatorRemark = string.Empty;
                 newItem.RoomRemark = string.Empty;
+                newItem.MarketRemark = string.Empty;
 
                 newItem.StopType = 0;
                 // StopType is 0 for a stop notice and 1 for a free-sale notice.
@@ -158,6 +164,7 @@ namespace BelteTix
                 List<int> markets = new List<int>();
                 // Service hotels are matched through HotelInformationId. Without a match, the
                 // hotel name goes into ErrorDescription and the row is not saved.
+                item.isError = false;
                 var hotelCheck = Hotels.FirstOrDefault(r => r.HotelInformationId == item.Hotel.Id);
                 if (hotelCheck == null)
                 {
@@ -169,7 +176,6 @@ namespace BelteTix
                     newItem.HotelId = hotelCheck.RecId;
 
                 }
-                item.isError = false;
                 foreach (var mr in item.Markets)
                 {
 

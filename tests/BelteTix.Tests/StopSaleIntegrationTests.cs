@@ -13,7 +13,8 @@ namespace BelteTix.Tests
 {
     /// <summary>The stop-sale import from the hotel-information service, as the stop-sale list's button
     /// opens it: the notices fetched, the ticked one stored as a stop sale of the matched hotel, market
-    /// and room; a notice of a hotel the company does not know is not stored.</summary>
+    /// and room; a notice of a hotel the company does not know is not stored, one of a market it does not know is
+    /// marked as an error.</summary>
     public class StopSaleIntegrationTests
     {
         static Hotel hotel;
@@ -145,6 +146,23 @@ namespace BelteTix.Tests
             Assert.Equal("Aktarım tamamlanamadı,Açıklama Sutununu kontrol ediniz", result.Message);
             Assert.Contains("Unknown Palace", notice.ErrorDescription);
             Assert.Empty(BelteTixMain.rClient.GetStopSaleListContract(new StopSaleRequest()));
+        }
+
+        [Fact]
+        public void A_notice_of_a_market_the_company_does_not_know_is_marked_as_an_error()
+        {
+            Setup();
+            Notice(1, 501, "Sunset Beach", new DateTime(2031, 6, 1));
+            SaleInfo notice = null;
+            Import(form =>
+            {
+                notice = Fetch(form).Single();
+                notice.Markets[0].Id = 8;
+                notice.Check = true;
+                form.UpdateSale();
+            });
+
+            Assert.True(notice.isError);
         }
     }
 }
