@@ -232,9 +232,9 @@ namespace BelteTix
                         break;
 
                     case 2:
-                        // Sums Amount over sumObject, which holds one entry per RecId rather than
-                        // per charge, with no rounding.
-                        e.TotalValue = sumObject.Select(cl => new { Amount = cl.Value.TicketCharge.Amount }).Sum(p => p.Amount);
+                        // Sums Amount over sumObjectCharge, which holds one entry per charge,
+                        // with no rounding.
+                        e.TotalValue = sumObjectCharge.Select(cl => new { Amount = cl.Value.TicketCharge.Amount }).Sum(p => p.Amount);
                         break;
                 }
             }
