@@ -133,8 +133,8 @@ namespace BelteTix
         {
 
             // Bulk delete of the selected charges. Each row is checked and saved in turn, so rows
-            // before one that fails a check are already deleted on the server when the method
-            // returns early.
+            // before one that fails a check are already deleted on the server when the batch
+            // stops early.
             DialogResult diares = MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "İptali Onaylıyor musunuz?"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (diares == DialogResult.No)
                 return;
@@ -148,16 +148,15 @@ namespace BelteTix
                 ChargeInvoice tktnew = (ChargeInvoice)bandedGridView1.GetRow(selRows[i]);
                 if (tktnew != null)
                 {
-                    // Queued for removal from the grid before the checks; the early returns below
-                    // skip the removal loop entirely.
-                    silinecekekler.Add(tktnew);
+                    // Queued for removal from the grid only after a successful update; a failed
+                    // check stops the batch and the removal loop still runs.
                     // A charge that already has an invoice amount stops the whole batch, not just
                     // this row.
                     if (tktnew.TicketCharge.InvoiceAmount > 0)
                     {
                         Cursor = Cursors.Default;
                         DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Esnafın Faturası Mevcut Silinemez"), BelteTixMain.kelimeKontrol(Name, "Uyarı"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;
+                        break;
                     }
 
                     List<TicketCharge> entrll = new List<TicketCharge>();
@@ -169,7 +168,7 @@ namespace BelteTix
                     {
                         Cursor = Cursors.Default;
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Bilet masrafı kullanılmıştır :") + Environment.NewLine + deletedInfo[0].TableName.ToString());
-                        return;
+                        break;
                     }
 
 
@@ -190,12 +189,16 @@ namespace BelteTix
                     }
 
                     returnMessage retMessage = BelteTixMain.rClient.UpdateTicketCharge(oTicketCharge, this.Name);
-                    // A failed update only shows a message; the loop goes on and the row is still
-                    // dropped from the list below.
+                    // A failed update only shows a message; the loop goes on and the row stays
+                    // in the list below.
                     if (retMessage.ErrorType != 0)
                     {
                         Cursor = Cursors.Default;
-                        MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Kayıt Silinemedi..."), BelteTixMain.kelimeKontrol(Name, retMessage.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(BelteTixMain.kelimeKontrol(Name, retMessage.Message), BelteTixMain.kelimeKontrol(Name, "Kayıt Silinemedi..."), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        silinecekekler.Add(tktnew);
                     }
                 }
 

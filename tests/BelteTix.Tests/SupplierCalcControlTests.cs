@@ -188,6 +188,26 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_delete_stopped_by_an_invoiced_charge_takes_the_charge_deleted_before_it_off_the_list()
+        {
+            TestSession.Start();
+            var balloon = Supplier("BAL");
+            var open = Charge(Ticket(3), balloon, 60);
+            var invoiced = Invoiced(Ticket(2), balloon, 100, "A-1");
+
+            using (var f = Open())
+            {
+                List(f, balloon);
+                var view = View(f);
+                view.SelectAll();
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Run(f, "barButtonItem1_ItemClick_1", null));
+                Assert.Contains("Esnafın Faturası Mevcut Silinemez", shown);
+                Assert.Empty(BelteTixMain.rClient.GetChargeInvoice(open.RecId));
+                Assert.Equal(new[] { invoiced.RecId }, Enumerable.Range(0, view.RowCount).Select(h => ((ChargeInvoice)view.GetRow(h)).TicketCharge.RecId));
+            }
+        }
+
+        [Fact]
         public void The_invoices_of_chosen_charges_get_a_new_number_and_date_but_a_locked_charges_does_not()
         {
             TestSession.Start();
