@@ -87,7 +87,7 @@ namespace BelteTix
             // The cancellation editor is set here, before it is read, so the state sent below
             // comes from this value and not from an earlier choice.
             CancelcheckedComboBoxEdit.Text = "İptal Olmayan";
-            string invoiceNo = invoiceNoTextEdit.EditValue.ToString();
+            string invoiceNo = Convert.ToString(invoiceNoTextEdit.EditValue);
             DateTime tourDate1 = tourDateDateEditBegin.DateTime;
             DateTime tourDate2 = tourDateDateEditEnd.DateTime;
             DateTime invoiceDate1 = invoiceDateBeginDateEdit.DateTime;
