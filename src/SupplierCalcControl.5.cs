@@ -90,7 +90,7 @@ namespace BelteTix
                    .Where(cl => cl.IlkSatir)
                    .GroupBy(p => new { p.TicketCharge.Ticket.RecId })
                    .Select(gr => new { TicketId = gr.Key.RecId, katilanYet = gr.Average(p => p.TicketCharge.Ticket.Adult), katilanCoc = gr.Average(p => p.TicketCharge.Ticket.Child), katilanBeb = gr.Average(p => p.TicketCharge.Ticket.Baby), cancelYet = gr.Average(p => p.TicketCharge.Ticket.CancelAdult), cancelCoc = gr.Average(p => p.TicketCharge.Ticket.CancelChild), cancelBeb = gr.Average(p => p.TicketCharge.Ticket.CancelBaby) });
-                // With no matching tickets the spin edits keep their previous values and the
+                // With no matching tickets the spin edits are set to 0 and the
                 // report stays at "0".
                 if (dataEN.Count() != 0)
                 {
@@ -122,6 +122,18 @@ namespace BelteTix
                     dtRapor.Rows[2][1] = this.topYetSpinEdit.EditValue;
                     dtRapor.Rows[2][2] = this.topCocSpinEdit.EditValue;
                     dtRapor.Rows[2][3] = this.topBebSpinEdit.EditValue;
+                }
+                else
+                {
+                    this.katilanYetspinEdit.EditValue = 0;
+                    this.katilanCocSpinEdit.EditValue = 0;
+                    this.katilanBebSpinEdit.EditValue = 0;
+                    this.iptalYetSpinEdit.EditValue = 0;
+                    this.iptalCocSpinEdit.EditValue = 0;
+                    this.iptalBebSpinEdit.EditValue = 0;
+                    this.topYetSpinEdit.EditValue = 0;
+                    this.topCocSpinEdit.EditValue = 0;
+                    this.topBebSpinEdit.EditValue = 0;
                 }
 
                 // Grouping by ticket and currency and averaging takes each ticket's NetPrice once.
