@@ -102,6 +102,12 @@ namespace BelteTix
         {
             if (Convert.ToString(lcSearchText).Length > 0)
             {
+                int lnSearchNo;
+                if (!int.TryParse(lcSearchText, out lnSearchNo))
+                {
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bilet Bulunamadı", false));
+                    return;
+                }
                 // Sorting is saved and cleared so that the list index found below matches the grid
                 // row handle. It is restored after the search.
                 GridColumnSortInfoCollection collection = new GridColumnSortInfoCollection(bandedGridView1);
@@ -119,10 +125,9 @@ namespace BelteTix
                 if (lnFindType == 0)
                 {
                     // Type 0 searches by ticket number and series, any other type by RecId.
-                    // Convert.ToInt32 throws on non-numeric text. A live match wins, and "deleted"
-                    // is shown only when every match is deleted. With no match at all, oTick keeps
-                    // RecId 0 and the not-found message appears.
-                    var oFList = BelteTixMain.rClient.GetTicketByTicketNo(Convert.ToInt32(lcSearchText), lcserie);
+                    // A live match wins, and "deleted" is shown only when every match is deleted.
+                    // With no match at all, oTick keeps RecId 0 and the not-found message appears.
+                    var oFList = BelteTixMain.rClient.GetTicketByTicketNo(lnSearchNo, lcserie);
                     var oTrueList = oFList.Where(cl => cl.Deleted != 1).ToList();
                     if (oTrueList.Count() > 0)
                         oTick = oTrueList[0];
@@ -144,7 +149,7 @@ namespace BelteTix
                 }
                 else
                 {
-                    oTick = BelteTixMain.rClient.GetTicketByRecId(Convert.ToInt32(lcSearchText));
+                    oTick = BelteTixMain.rClient.GetTicketByRecId(lnSearchNo);
 
                     if (oTick != null)
                     {
@@ -171,10 +176,17 @@ namespace BelteTix
                 {
                     if (oTick.RecId != 0)
                     {
-                        int lnRowHandle = oChargeInvoiceList.FindIndex(p => p.TicketCharge.Ticket.RecId == oTick.RecId);
-                        bandedGridView1.UnselectRow(bandedGridView1.FocusedRowHandle);
-                        bandedGridView1.FocusedRowHandle = lnRowHandle;
-                        bandedGridView1.SelectRow(lnRowHandle);
+                        int lnRowHandle = bandedGridView1.GetRowHandle(oChargeInvoiceList.FindIndex(p => p.TicketCharge.Ticket.RecId == oTick.RecId));
+                        if (bandedGridView1.IsValidRowHandle(lnRowHandle))
+                        {
+                            bandedGridView1.UnselectRow(bandedGridView1.FocusedRowHandle);
+                            bandedGridView1.FocusedRowHandle = lnRowHandle;
+                            bandedGridView1.SelectRow(lnRowHandle);
+                        }
+                        else
+                        {
+                            XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bilet Bulunamadı", false));
+                        }
                     }
                     else
                     {
@@ -257,10 +269,10 @@ namespace BelteTix
 
         private void bandedGridView1_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
-            if (e.ListSourceRowIndex > 0)
+            if (e.ListSourceRowIndex >= 0)
             {
-                int recid0 = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex, colRecId2));
-                int recid1 = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.ListSourceRowIndex - 1, colRecId2));
+                int recid0 = Convert.ToInt32(bandedGridView1.GetRowCellValue(bandedGridView1.GetRowHandle(e.ListSourceRowIndex), colRecId2));
+                int recid1 = Convert.ToInt32(bandedGridView1.GetRowCellValue(bandedGridView1.GetRowHandle(e.ListSourceRowIndex) - 1, colRecId2));
 
                 // Rows whose RecId is 0 or below are never blanked. Row 0 has no previous row to
                 // compare with.
