@@ -447,13 +447,13 @@ namespace BelteTix
             #endregion
 
             DateTime ldBeginDate1 = Convert.ToDateTime(oTP.ValidDateBegin);
-            if (ldBeginDate1 == DateTime.MinValue)
+            if (ldBeginDate1 == DateTime.MinValue && !strMessage.Contains("Başlangıç Tarihi Giriniz...\r\n"))
             {
                 strMessage += "Başlangıç Tarihi Giriniz...\r\n";
                 bandedGridView1.SetColumnError(colValidDateBegin, strMessage);
             }
             DateTime ldEndDate1 = Convert.ToDateTime(oTP.ValidDateEnd);
-            if (ldEndDate1 == DateTime.MinValue)
+            if (ldEndDate1 == DateTime.MinValue && !strMessage.Contains("Bitiş Tarihi Giriniz...\r\n"))
             {
                 strMessage += "Bitiş  Tarihi Giriniz...\r\n";
                 bandedGridView1.SetColumnError(colValidDateEnd, strMessage);
