@@ -39,10 +39,10 @@ namespace BelteTix
                 if (riList.Count > 0)
                     return;
             }
-            // Spreadsheet and CSV files are not handled here. The ".xls" check ignores case, but
-            // the ".csv" check is case-sensitive.
+            // Spreadsheet and CSV files are not handled here. Both the ".xls" and ".csv" checks
+            // ignore case.
             if (filePath.ToLower().Contains(".xls")) return;
-            if (filePath.Contains(".csv")) return;
+            if (filePath.ToLower().Contains(".csv")) return;
             // SLR is set before the existence check, so it stays true even when the file is
             // missing.
             SLR = true;
