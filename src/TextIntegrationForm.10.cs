@@ -307,11 +307,11 @@ namespace BelteTix
                                     // Soyadi "Berg" and Adi "Anna Maria".
                                     fulName = fulName.Replace("/", " ");
                                     fulName = fulName.Replace(",", " ");
-                                    // Only one pass of double-space collapsing is done. Longer
-                                    // gaps can still leave empty tokens in the split.
+                                    // Only one pass of double-space collapsing is done. Empty
+                                    // tokens from longer gaps are dropped in the split.
                                     fulName = fulName.Replace("  ", " ");
 
-                                    string[] nameSurnameAorSquery = fulName.Split(' ');
+                                    string[] nameSurnameAorSquery = fulName.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).DefaultIfEmpty("").ToArray();
                                     // The last token is always taken as the surname, and every
                                     // token before it is appended to Adi with a trailing space.
                                     x.Soyadi = nameSurnameAorSquery.Last();
@@ -333,9 +333,10 @@ namespace BelteTix
                                     x.Adi = x.Adi.TrimEnd();
 
                                     xlRange = xlWorksheet.Cells[b, 53];
-                                    if (xlRange.Value2 != null || xlRange.Value2 != "")
+                                    double yas;
+                                    if (double.TryParse(Convert.ToString((object)xlRange.Value2), out yas))
                                     {
-                                        x.Yasi = Convert.ToInt32(Convert.ToInt32(xlRange.Value2));
+                                        x.Yasi = Convert.ToInt32(yas);
                                         if (x.Yasi > 0)
                                         {
                                             // Birth date is only derived for a positive age, and
@@ -461,14 +462,14 @@ namespace BelteTix
 
                                 xlRange = xlWorksheet.Cells[b, 25];
                                 x.KontTipi = xlRange.Value2;
+
+                                // z must be set to the current record before the next row is read,
+                                // because the room person counter compares against it.
+                                z = x;
+                                // Only rows whose fields were read are added here.
+                                riList.Add(x);
                                 }
                             }
-                            // z must be set to the current record before the next row is read,
-                            // because the room person counter compares against it.
-                            z = x;
-                            // Rows with a blank column A, or an empty column 10, are still added
-                            // here, carrying only the fields that were set.
-                            riList.Add(x);
                             b += 1;
                         }
                         catch(Exception ex)
