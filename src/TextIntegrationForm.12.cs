@@ -56,7 +56,7 @@ namespace BelteTix
                 {
                     BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarPosition, i);
                     i++;
-                    var Reservation = Reservations.FirstOrDefault(r => r.Voucher == item.VoucherNumber);
+                    var Reservation = Reservations.FirstOrDefault(r => r.Voucher == item.VoucherNumber && r.Rooms.Any(s => s.RecId == item.RecId));
                     foreach (TextRezervasyonMusteri it in item.RezervasyonMusteri)
                     {
                         var Customer = Reservation.Customers.FirstOrDefault(r => r.Id == it.Id);
@@ -126,7 +126,7 @@ namespace BelteTix
                     BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarPosition, i);
                     i++;
 
-                    // Matches on both voucher and room RecId, unlike the check pass, because one
+                    // Matches on both voucher and room RecId, like the check pass, because one
                     // voucher may be split across several rows with different rooms.
                     var Reservation = Reservations.FirstOrDefault(r => r.Voucher == item.VoucherNumber && r.Rooms.Any(s => s.RecId == item.RecId));
 
@@ -177,7 +177,7 @@ namespace BelteTix
                             // that RecId among the selected rows, which may differ from the
                             // current row; the current row also keeps the message from the line
                             // above.
-                            var itemerrNew = tempReservations.FirstOrDefault(r => r.RecId == itemerr.RecId);
+                            var itemerrNew = tempReservations.FirstOrDefault(r => r.RecId == itemerr.RecId) ?? item;
                             itemerrNew.ErrorMessage = mesaj.Description;
                             errors.Add(itemerrNew);
                         }
@@ -193,7 +193,7 @@ namespace BelteTix
                         if (mesaj.Item != null)
                         {
                             var itemdes = mesaj.Item as ReservationDetailDto;
-                            var itemdesNew = tempReservations.FirstOrDefault(r => r.RecId == itemdes.RecId);
+                            var itemdesNew = tempReservations.FirstOrDefault(r => r.RecId == itemdes.RecId) ?? item;
                             itemdesNew.ErrorMessage = mesaj.Description;
                             descriptions.Add(itemdesNew);
                         }
