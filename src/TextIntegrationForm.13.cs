@@ -180,7 +180,7 @@ namespace BelteTix
                             DHAKODU = cl.RezervasyonMusteri[0].DonusHavaalaniKodu,
                             DUCAKKODU = cl.RezervasyonMusteri[0].DonusUcagiKodu,
                             DDATARIHI = cl.RezervasyonMusteri[0].DonusUcusTarihi,
-                            ODATIPI = string.IsNullOrEmpty(cl.RezervasyonMusteri[0].Transfer) ? (HotelRoomTypeList.Count > 0 ? HotelRoomTypeList.FirstOrDefault(c => c.RecId == cl.RezervasyonMusteri[0].CrossRoomTypeId).Remark : "") : "",
+                            ODATIPI = string.IsNullOrEmpty(cl.RezervasyonMusteri[0].Transfer) ? (HotelRoomTypeList.FirstOrDefault(c => c.RecId == cl.RezervasyonMusteri[0].CrossRoomTypeId) != null ? HotelRoomTypeList.FirstOrDefault(c => c.RecId == cl.RezervasyonMusteri[0].CrossRoomTypeId).Remark : "") : "",
                             ODA = cl.RoomNumber,
                             SATISTARIHI = cl.SatisTarihi,
                             YETISKIN = cl.Adult,
