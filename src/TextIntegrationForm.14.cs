@@ -47,24 +47,27 @@ namespace BelteTix
                 if (String.IsNullOrEmpty(ri.VoucherNumber))
                     break;
 
-                // Keeps the first 11 characters. A voucher shorter than 11 characters throws
-                // ArgumentOutOfRangeException.
-                ri.VoucherNumber = ri.VoucherNumber.Substring(0, 11);
+                // Keeps the first 11 characters. A shorter voucher is kept whole.
+                if (ri.VoucherNumber.Length > 11)
+                    ri.VoucherNumber = ri.VoucherNumber.Substring(0, 11);
                 ri.Unvan = Convert.ToString(activeWorksheet.Range["B" + row.ToString(), "B" + row.ToString()].Value2).Trim().Replace("Herr", "Mr").Replace("Frau", "Mrs").Replace("Kind", "Chd");
                 // Column C is expected as "Surname, Firstname". Without a comma, the first-name
                 // read below throws IndexOutOfRangeException.
                 ri.Soyadi = Convert.ToString(activeWorksheet.Range["C" + row.ToString(), "C" + row.ToString()].Value2).Split(',')[0].Trim();
                 ri.Adi = Convert.ToString(activeWorksheet.Range["C" + row.ToString(), "C" + row.ToString()].Value2).Split(',')[1].Trim();
 
-                try
+                if (String.IsNullOrEmpty(Convert.ToString(activeWorksheet.Range["D" + row.ToString(), "D" + row.ToString()].Value2)) == false)
                 {
-                    // Value2 returns real Excel dates as OADate doubles. Cells holding text fail
-                    // that conversion and fall back to parsing under the current culture.
-                    ri.BirthDate = DateTime.FromOADate(Convert.ToDouble(activeWorksheet.Range["D" + row.ToString(), "D" + row.ToString()].Value2));
-                }
-                catch
-                {
-                    ri.BirthDate = Convert.ToDateTime(activeWorksheet.Range["D" + row.ToString(), "D" + row.ToString()].Value2);
+                    try
+                    {
+                        // Value2 returns real Excel dates as OADate doubles. Cells holding text fail
+                        // that conversion and fall back to parsing under the current culture.
+                        ri.BirthDate = DateTime.FromOADate(Convert.ToDouble(activeWorksheet.Range["D" + row.ToString(), "D" + row.ToString()].Value2));
+                    }
+                    catch
+                    {
+                        ri.BirthDate = Convert.ToDateTime(activeWorksheet.Range["D" + row.ToString(), "D" + row.ToString()].Value2);
+                    }
                 }
 
                 ri.OpOtelKodu = Convert.ToString(activeWorksheet.Range["E" + row.ToString(), "E" + row.ToString()].Value2).Trim();
@@ -112,8 +115,8 @@ namespace BelteTix
                 }
 
                 // Age is computed only when a birth date was read. It is measured at check-in, so
-                // CheckInDate must have a value here.
-                if (Convert.ToDateTime(ri.BirthDate) != new DateTime(1, 1, 1))
+                // it is skipped when CheckInDate has no value.
+                if (Convert.ToDateTime(ri.BirthDate) != new DateTime(1, 1, 1) && ri.CheckInDate.HasValue)
                 {
                     ri.Yasi = Convert.ToInt32(BelteTixMain.AgeCalc(ri.CheckInDate.Value, ri.BirthDate.Value));
                 }
