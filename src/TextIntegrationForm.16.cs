@@ -179,9 +179,8 @@ namespace BelteTix
 
 
 
-                    // Retries the voucher check until it completes without throwing; any
-                    // exception, including a failed service call or missing data, repeats the same
-                    // attempt, so a check that always throws never leaves this loop.
+                    // Runs the voucher check once; any exception, including a failed service call
+                    // or missing data, ends the attempt and marks the reservation row as "Error".
                     while (true)
                     {
                         try
@@ -189,8 +188,7 @@ namespace BelteTix
                             ControlVoucherObject controlVoucher = new ControlVoucherObject();
                             controlVoucher.Voucher = item.VoucherNumber;
                             // Hotel, board and room ids come from the first passenger only, so a
-                            // reservation with no passengers throws here and is retried in the
-                            // loop.
+                            // reservation with no passengers throws here and ends the check.
                             controlVoucher.CrossHotelId = item.RezervasyonMusteri[0].CrossHotelId;
                             controlVoucher.Adult = (int)item.Adult;
                             controlVoucher.Child = (int)item.Child;
@@ -256,7 +254,8 @@ namespace BelteTix
                         }
                         catch
                         {
-                            continue;
+                            item.ErrorMessage = "Error";
+                            break;
                         }
                         break;
                     }
