@@ -23,7 +23,7 @@ namespace BelteTix
         /// Validates the bookings in RezervasyonList before transfer. Returns false when an
         /// operator, board, hotel or room type mapping is missing, or when any booking lacks a buy
         /// contract, a sell contract or a price. Any exception thrown outside the retry loops is
-        /// swallowed by the outer catch, and the method then returns true.
+        /// swallowed by the outer catch, and the method then returns false.
         /// </summary>
         public bool price_Control()
         {
@@ -62,9 +62,9 @@ namespace BelteTix
                     if (Secilenler.Count > 0)
                     {
                         List<String> voucherList = RezervasyonList.Where(p => Secilenler.Contains(p.SiraNo)).ToList().Select(c => c.VoucherNumber).ToList();
-                        // This loop retries until getvoucher succeeds. Every exception is
-                        // discarded, so a lasting failure keeps the UI thread here with no way
-                        // out.
+                        // This loop retries until getvoucher succeeds. After each failure the
+                        // user is asked whether to retry, and cancelling ends the check as
+                        // failed.
                         while (true)
                         {
                             try
@@ -76,6 +76,10 @@ namespace BelteTix
                             }
                             catch
                             {
+                                if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Voucher bilgileri alınamadı. Tekrar denensin mi?", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+                                {
+                                    throw;
+                                }
                             }
                         }
                     }
@@ -90,6 +94,10 @@ namespace BelteTix
                             }
                             catch
                             {
+                                if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Voucher bilgileri alınamadı. Tekrar denensin mi?", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.RetryCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+                                {
+                                    throw;
+                                }
                             }
                         }
                     }
@@ -160,7 +168,8 @@ namespace BelteTix
                     }
                     hataMesaji = "(Err4)";
                     var ContractIdBuy = new List<int>();
-                    // Retries until the service answers. The contract is looked up with the first
+                    // Retries until the service answers, but a missing date or guest ends the
+                    // check at once. The contract is looked up with the first
                     // guest's board, hotel and room type mapping, so RezervasyonMusteri must not
                     // be empty, and OperatorId and all three dates must have values.
                     while (true)
@@ -171,6 +180,14 @@ namespace BelteTix
                             // is reported as a missing sales contract below.
                             ContractIdBuy = BelteTixMain.rClient.GetContractId(1, Orez1.OperatorId.Value, Orez1.RezervasyonMusteri[0].CrossBoardId, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value);
                             break;
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            throw;
+                        }
+                        catch (ArgumentOutOfRangeException)
+                        {
+                            throw;
                         }
                         catch
                         {
@@ -493,7 +510,7 @@ namespace BelteTix
             }
             catch
             {
-
+                returnStatu = false;
             }
             return returnStatu;
         }
