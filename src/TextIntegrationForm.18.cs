@@ -100,9 +100,8 @@ namespace BelteTix
                 {
                     ret[4] = -1;
                 }
-                // This is an exact match, so with seven or more guests the sixth slot stays -1 and
-                // later guests are ignored.
-                if (yaslar.Count() == 6)
+                // With seven or more guests, guests after the sixth are ignored.
+                if (yaslar.Count() >= 6)
                 {
                     ret[5] = yaslar[5].Age;
                 }
@@ -191,8 +190,8 @@ namespace BelteTix
                 {
                     var otr = (TextRezervasyon)gridView1.GetRow(i);
 
-                    // Only the first reservation with the same voucher has rooms removed.
-                    var rs = Reservations.FirstOrDefault(r => r.Voucher == otr.VoucherNumber);
+                    // The row's room is removed from the reservation of its voucher that holds it.
+                    var rs = Reservations.FirstOrDefault(r => r.Voucher == otr.VoucherNumber && r.Rooms.Any(s => s.RecId == otr.RecId));
                     if (rs != null) rs.Rooms.RemoveAll(r => r.RecId == otr.RecId);
                 }
             }
