@@ -175,6 +175,7 @@ namespace BelteTix
             }
             // Default result if nothing below sets one.
             int index1 = 0;
+            bool updated = false;
             returnmessage = new BelteTix.Framework.returnMessage()
             {
                 ErrorType = 0,
@@ -380,9 +381,7 @@ namespace BelteTix
                                             resDailyDetail.Amount = new double?(num2);
                                             resDailyDetail.ResDetailId = new int?(rd.RecId);
                                             resDailyDetail.ContractId = rd.SaleContractId;
-                                            // This line sets Extra on the buy row, not the sale
-                                            // row, so the sale row's Extra is never set here.
-                                            _resDailyDetail.Extra = new int?(0);
+                                            resDailyDetail.Extra = new int?(0);
                                             resDailyDetail.PacketId = new int?(0);
                                             resDailyDetail.PacketType = new int?(0);
                                             resDailyDetail.BasicRoomPrice = new double?(0.0);
@@ -624,11 +623,11 @@ namespace BelteTix
                                     {
                                         reservationDetail.ResDailyDetails = new List<BelteTix.Data.ResDailyDetail>();
                                     }
-                                    // Existing daily rows are only marked Modified. Missing rows
+                                    // Saved daily rows are only marked Modified. Missing rows
                                     // are built the same way as for type 29 but without packages,
                                     // using the detail's own buy and sale currencies.
                                     if (reservationDetail.ResDailyDetails.Count > 0)
-                                        reservationDetail.ResDailyDetails.ForEach((Action<BelteTix.Data.ResDailyDetail>)(p => p.State = BelteTix.Data.State.Modified));
+                                        reservationDetail.ResDailyDetails.ForEach((Action<BelteTix.Data.ResDailyDetail>)(p => p.State = p.RecId > 0 ? BelteTix.Data.State.Modified : p.State));
                                     else
                                     {
                                         System.TimeSpan timeSpan = (System.DateTime)reservationDetail.CheckOutDate - (System.DateTime)reservationDetail.CheckinDate;
@@ -670,9 +669,7 @@ namespace BelteTix
                                             resDailyDetail.Amount = new double?(num2);
                                             resDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
                                             resDailyDetail.ContractId = reservationDetail.SaleContractId;
-                                            // This line sets Extra on the buy row again, not the
-                                            // sale row.
-                                            _resDailyDetail.Extra = new int?(0);
+                                            resDailyDetail.Extra = new int?(0);
                                             resDailyDetail.PacketId = new int?(0);
                                             resDailyDetail.PacketType = new int?(0);
                                             resDailyDetail.BasicRoomPrice = new double?(0.0);
@@ -781,12 +778,12 @@ namespace BelteTix
                                         }
                                         // Recalculated before the sale side so the buy total
                                         // reflects the new rows. The Deleted rows are still in the
-                                        // list and are counted in this sum as well.
+                                        // list but are left out of this sum.
                                         reservationDetail.BuyAmount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
                                         {
                                             int? buySale = (int?)p.BuySale;
                                             int num = 0;
-                                            return buySale.GetValueOrDefault() == num & buySale.HasValue;
+                                            return p.State != BelteTix.Data.State.Deleted && buySale.GetValueOrDefault() == num & buySale.HasValue;
                                         })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
                                         double num5 = 0.0;
                                         try
@@ -840,7 +837,7 @@ namespace BelteTix
                                         {
                                             int? buySale = (int?)p.BuySale;
                                             int num = 1;
-                                            return buySale.GetValueOrDefault() == num & buySale.HasValue;
+                                            return p.State != BelteTix.Data.State.Deleted && buySale.GetValueOrDefault() == num & buySale.HasValue;
                                         })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
                                     }
                                 }
@@ -860,6 +857,7 @@ namespace BelteTix
                             returnmessage = BelteTixMain.rClient.UpdateReservation(orez);
                             if (returnmessage.ErrorType == 0)
                             {
+                                updated = true;
                                 type = (int?)recr.Type;
                                 id = 31;
                                 if ((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0)
@@ -900,11 +898,13 @@ namespace BelteTix
                 catch (Exception ex)
                 {
                     // An exception counts as one of six attempts. The full stack trace is logged
-                    // for the voucher, and the whole update, rebuild steps included, runs again on
-                    // the same object.
+                    // for the voucher, and unless the update already succeeded, the whole update,
+                    // rebuild steps included, runs again on the same object.
                     ++index1;
                     StackTrace stackTrace = new StackTrace(ex, true);
                     AddError(stackTrace.ToString(), orez.Voucher);
+                    if (updated)
+                        break;
                     HataliKayitlar.Add(orez);
                     continue;
                 }
