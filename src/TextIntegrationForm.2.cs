@@ -21,7 +21,8 @@ namespace BelteTix
             // Marks that the German layout is loaded.
             this.alltours = true;
 
-            System.IO.StreamReader file = new System.IO.StreamReader(filePath);
+            using (System.IO.StreamReader file = new System.IO.StreamReader(filePath))
+            {
             string ts;
             while ((ts = file.ReadLine()) != null)
             {
@@ -125,6 +126,7 @@ namespace BelteTix
                         dtlist.LastOrDefault().Remark += ts;
                     }
                 }
+            }
             }
             // All non-empty remarks of guests sharing a voucher number are joined with spaces and
             // copied to every guest of that voucher. This way each row carries the booking's full
@@ -246,7 +248,8 @@ namespace BelteTix
             SummerNew = true;
             // The summer file is read as ISO-8859-9 (Turkish Latin) so that non-ASCII letters in
             // names survive. The German file uses the reader's default UTF-8 decoding.
-            System.IO.StreamReader file = new System.IO.StreamReader(filePath, Encoding.GetEncoding("iso-8859-9"));
+            using (System.IO.StreamReader file = new System.IO.StreamReader(filePath, Encoding.GetEncoding("iso-8859-9")))
+            {
             string ts;
             while ((ts = file.ReadLine()) != null)
             {
@@ -350,6 +353,7 @@ namespace BelteTix
                         dtlist.LastOrDefault().Remark += ts;
                     }
                 }
+            }
             }
             var grp = dtlist.GroupBy(c => c.FaturaNumarasi).Select(g => g.Key).ToList();
             foreach (var item in grp)
