@@ -123,14 +123,13 @@ namespace BelteTix
             progressBarControl1.EditValue = 0;
             progressBarControl1.Properties.Minimum = 0;
 
-            // Silinecekler is applied to cashReservation only inside this branch, so when every
-            // delete succeeds the deleted items stay in the cache.
+            // Silinecekler is applied to cashReservation whether or not any delete failed.
             if (LocalReturnMessage.Count > 0)
             {
-                // Artık işlem bitenleri erText2.Listesinden çıkartalım.
-                cashReservation = cashReservation.Where(p => !Silinecekler.Contains(p.RecId)).ToList();
                 ExportExcelTool.ExportDocument(this, LocalReturnMessage, "xls");
             }
+            // Artık işlem bitenleri erText2.Listesinden çıkartalım.
+            cashReservation = cashReservation.Where(p => !Silinecekler.Contains(p.RecId)).ToList();
         }
 
         private void GetAllRezervations(List<int> rezId)
@@ -271,9 +270,8 @@ namespace BelteTix
                 // against the cache.
                 if (cashReservation.Any(c => c.Voucher == Result[0].Voucher))
                 {
-                    // Removes at most five cached entries with that voucher; any beyond five stay
-                    // alongside the new ones.
-                    for (int i = 0; i < 5; i++)
+                    // Removes every cached entry with that voucher before the new ones are added.
+                    while (cashReservation.Any(c => c.Voucher == Result[0].Voucher))
                     {
                         int key = cashReservation.FindIndex(c => c.Voucher == Result[0].Voucher);
                         if (key > -1)
