@@ -18,6 +18,8 @@ namespace BelteTix
             if (!recr.FilePath.ToLower().Contains(".xls")) return;
             XLS = true;
             Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             Workbook xlWorkBook = xlApp.Workbooks.Add(true);
             // The file is opened read-only, which replaces the workbook added on the line before.
             xlWorkBook = xlApp.Workbooks.Open(recr.FilePath, 0, true, 5, "", "", true, XlPlatform.xlWindows, "\t", false, false, 0, true);
@@ -34,13 +36,12 @@ namespace BelteTix
                 // Reading stops at the first row with a blank voucher cell, so any rows after a
                 // gap are never imported.
                 if ((Convert.ToString(oRng.Value2) ?? "").Trim() == "") break;
-                string resno = (string)oRng.Value2;
+                string resno = Convert.ToString(oRng.Value2);
 
                 oRng = xlWorkSheet.Cells[i, JAK_SATIR.STATUS];
                 string resstat = (string)oRng.Value2;
-                // Reading also stops, rather than skipping, at the first row whose status is
-                // anything other than exactly "OK", so later confirmed rows are dropped too.
-                if (resstat != "OK") break;
+                // Rows whose status is anything other than exactly "OK" are skipped.
+                if (resstat != "OK") { i = i + 1; continue; }
 
                 oRng = xlWorkSheet.Cells[i, JAK_SATIR.SALE_DATE];
                 DateTime saledate;
@@ -81,9 +82,9 @@ namespace BelteTix
 
                 oRng = xlWorkSheet.Cells[i, JAK_SATIR.TITLER];
                 string pax_title = oRng.Value2;
-                // A null title cell makes Replace throw; "ADU" becomes "Mr" and "CHD" becomes
+                // A null title cell is read as empty; "ADU" becomes "Mr" and "CHD" becomes
                 // "Chd".
-                pax_title = pax_title.Replace("ADU", "Mr").Replace("CHD", "Chd");
+                pax_title = (pax_title ?? "").Replace("ADU", "Mr").Replace("CHD", "Chd");
 
                 oRng = xlWorkSheet.Cells[i, JAK_SATIR.ROOMNO];
                 int roomcount = Convert.ToInt32(oRng.Value2);
@@ -209,6 +210,14 @@ namespace BelteTix
                 }
             }
 
+            }
+            finally
+            {
+                xlApp.DisplayAlerts = false;
+                xlApp.Workbooks.Close();
+                xlApp.Quit();
+                releaseObject(xlApp);
+            }
         }
     }
 }
