@@ -106,8 +106,9 @@ namespace BelteTix
       if (Adalar.Count > 0)
       {
         List<string> adalarvoucher = Adalar.Select(c => c.VoucherNumber).ToList();
-        // Repeats the whole lookup until getvoucher completes without throwing; break is reached
-        // only on success, and each failure is logged before the next attempt.
+        int kayitSayisi = RecordedVouchers.Count;
+        // Repeats the whole lookup while getvoucher throws and the user chooses to retry; break is
+        // reached only on success, and each failure is logged before the next attempt.
         while ((true))
         {
           try
@@ -116,6 +117,7 @@ namespace BelteTix
           }
           catch (Exception er)
           {
+            RecordedVouchers.RemoveRange(kayitSayisi, RecordedVouchers.Count - kayitSayisi);
             // A failure while logging is swallowed so that it cannot escape the retry loop.
             try
             {
@@ -123,6 +125,7 @@ namespace BelteTix
               AddError("RecordedVouchers,GetVoucher()", stackTrace.ToString());
             }
             catch { }
+            if (XtraMessageBox.Show(er.Message, "GetVoucher", System.Windows.Forms.MessageBoxButtons.RetryCancel, System.Windows.Forms.MessageBoxIcon.Error) != System.Windows.Forms.DialogResult.Retry) { return; }
             continue;
           }
           break;
@@ -145,6 +148,7 @@ namespace BelteTix
         {
 
           List<string> adalarvoucher = RezervasyonList.Select(c => c.VoucherNumber).ToList();
+          int kayitSayisi = RecordedVouchers.Count;
           while ((true))
           {
             try
@@ -153,12 +157,14 @@ namespace BelteTix
             }
             catch (Exception er)
             {
+              RecordedVouchers.RemoveRange(kayitSayisi, RecordedVouchers.Count - kayitSayisi);
               try
               {
                 StackTrace stackTrace = new StackTrace(er, true);
                 AddError("RecordedVouchers,GetVoucher()", stackTrace.ToString());
               }
               catch { }
+              if (XtraMessageBox.Show(er.Message, "GetVoucher", System.Windows.Forms.MessageBoxButtons.RetryCancel, System.Windows.Forms.MessageBoxIcon.Error) != System.Windows.Forms.DialogResult.Retry) { return; }
               continue;
             }
             break;
