@@ -107,9 +107,9 @@ namespace BelteTix
                 string ct = Convert.ToString(excelCellp.Value2);
                 if (!string.IsNullOrEmpty(ct))
                 {
-                    // An empty birth date cell leaves BirthDate unset. Any other text must parse
-                    // as a date under the current culture.
-                    oim.BirthDate = Convert.ToDateTime(ct);
+                    // An empty birth date cell leaves BirthDate unset. A numeric value is read as
+                    // a date serial; any other text must parse as a date under the current culture.
+                    oim.BirthDate = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(ct);
                 }
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
@@ -122,16 +122,16 @@ namespace BelteTix
                 // The check-in and check-out cells are required. An empty cell gives
                 // DateTime.MinValue, and text that is not a date throws, which stops the whole
                 // import.
-                oim.CheckInDate = Convert.ToDateTime(excelCellp.Value2);
+                oim.CheckInDate = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
-                oim.CheckOutDate = Convert.ToDateTime(excelCellp.Value2);
+                oim.CheckOutDate = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
                 oim.OdadakiKacinciKisi = Convert.ToInt32(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
-                oim.SatisTarihi = Convert.ToDateTime(excelCellp.Value2);
+                oim.SatisTarihi = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
                 oim.BuyAmount = Convert.ToDecimal(excelCellp.Value2);
