@@ -47,9 +47,9 @@ namespace BelteTix
             // parsing throws.
             renlator = true;
             // Files whose path does not contain ".xml" are skipped silently and riList keeps its
-            // earlier value. The check is case-sensitive and matches anywhere in the path, not
+            // earlier value. The check ignores case and matches anywhere in the path, not
             // only the extension.
-            if (filePath.Contains(".xml"))
+            if (filePath.IndexOf(".xml", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 var doc = XDocument.Parse(File.ReadAllText(filePath));
                 // Only the first ArrayOfIntegrationformat element is read, and a file without one
