@@ -139,7 +139,13 @@ namespace BelteTix
                                 rce.Show(null, "Değişiklikler");
                             }
                         }
-                        catch (Exception) { continue; }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(ex.Message,
+                                    BelteTixMain.kelimeKontrol(this.Name, "Dikkat", false),
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            continue;
+                        }
                     }
                 }
                 else
@@ -147,9 +153,10 @@ namespace BelteTix
                     foreach (var item in rowHandles)
                     {
                         var tr = (TextRezervasyon)gridView1.GetRow(item);
-                        // This assumes a reservation exists for the row. The lookups below
-                        // dereference it and the room without a null check.
+                        // Rows with no matching reservation or room are skipped.
                         var reservation = Reservations.FirstOrDefault(r => r.Voucher == tr.VoucherNumber && r.Rooms.Any(s => s.RecId == tr.RecId));
+                        if (reservation == null)
+                            continue;
                         foreach (var customer in tr.RezervasyonMusteri)
                         {
                             // Title and birth date are written into the stored customers before
@@ -162,6 +169,8 @@ namespace BelteTix
                             }
                         }
                         var room = reservation.Rooms.FirstOrDefault(r => r.RecId == tr.RecId);
+                        if (room == null)
+                            continue;
                         // The stored room's pax is overwritten with the imported counts. The
                         // comparison then measures the imported values against the service's copy,
                         // not against the old local values.
