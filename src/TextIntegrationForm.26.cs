@@ -46,7 +46,7 @@ namespace BelteTix
         /// </summary>
         private void simpleButton2_Click_1(object sender, EventArgs e)
         {
-            if (Convert.IsDBNull(ControlDate1.EditValue) || Convert.IsDBNull(ControlDate2.EditValue))
+            if (ControlDate1.EditValue == null || ControlDate2.EditValue == null || Convert.IsDBNull(ControlDate1.EditValue) || Convert.IsDBNull(ControlDate2.EditValue))
             {
                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Tarih alanlarını doldurunuz"));
             }
@@ -56,9 +56,9 @@ namespace BelteTix
 
                 string Rooms = "";
 
-                // Because of the "||", a null edit value also passes this test.
-                // Convert.ToInt32(null) then returns 0, and 0 leaves the hotel filter off.
-                if (Convert.IsDBNull(HotelControlLookUp.EditValue) == false || HotelControlLookUp.EditValue != null)
+                // A null or DBNull edit value skips this test and HotelID stays 0.
+                // 0 leaves the hotel filter off.
+                if (Convert.IsDBNull(HotelControlLookUp.EditValue) == false && HotelControlLookUp.EditValue != null)
                 {
                     HotelID = Convert.ToInt32(HotelControlLookUp.EditValue);
                 }
@@ -127,9 +127,9 @@ namespace BelteTix
                     if (I.Turu == "İptal") { ResType = 3; }
 
 
-                    // Any exception in the block retries the same voucher from scratch with
-                    // "continue". The loop only ends through "break", after ControlVoucher
-                    // returns. A fault that repeats every time keeps the screen here without end.
+                    // Any exception in the block marks the row as "Error" and ends the check of
+                    // this voucher through "break". The loop also ends through "break" after
+                    // ControlVoucher returns, so the block runs once per voucher.
                     while (true)
                     {
                         try
@@ -138,7 +138,7 @@ namespace BelteTix
                             cvo.Voucher = I.VoucherNumber;
                             cvo.CrossHotelId = I.RezervasyonMusteri[0].CrossHotelId;
                             // These ".Value" reads throw when a count or date is null. That throw
-                            // is caught below and the attempt is retried.
+                            // is caught below and the row is marked as "Error".
                             cvo.Adult = (int)I.Adult.Value;
                             cvo.Child = (int)I.Child.Value;
                             cvo.Baby = (int)I.Baby.Value;
@@ -212,12 +212,13 @@ namespace BelteTix
                         }
                         catch
                         {
-                            continue;
+                            I.ErrorMessage = "Error";
+                            break;
                         }
                         break;
                     }
-                    // After the retry loop, ctrl holds the last successful answer for this
-                    // voucher. Any difference marks the row.
+                    // After the loop, ctrl holds the service's answer for this voucher, or stays
+                    // empty when the call failed. Any difference also marks the row.
                     if (ctrl.Count > 0)
                     {
                         I.ErrorMessage = "Error";
@@ -283,9 +284,8 @@ namespace BelteTix
         private void HotelControlLookUp_EditValueChanged(object sender, EventArgs e)
         {
             HotelRoomTypeBinding.Clear();
-            // As above, "||" also lets a null value through, and Convert.ToInt32(null) then asks
-            // for room types of hotel 0.
-            if (Convert.IsDBNull(HotelControlLookUp.EditValue) == false || HotelControlLookUp.EditValue != null)
+            // As above, a null or DBNull value loads no room types.
+            if (Convert.IsDBNull(HotelControlLookUp.EditValue) == false && HotelControlLookUp.EditValue != null)
             {
                 HotelRoomTypeBinding.DataSource = BelteTixMain.rClient.GetHotelRoomTypelist(Convert.ToInt32(HotelControlLookUp.EditValue));
             }
@@ -305,7 +305,7 @@ namespace BelteTix
             }
             else
             {
-                if (filePath.Contains(".csv"))
+                if (filePath.ToLower().Contains(".csv"))
                 {
                   
                     return;
@@ -372,9 +372,8 @@ namespace BelteTix
 
                                 Resim.VoucherNumber = line.Substring(0, 9).Trim();
                                 // Reads from index 161 to the end of the line. A line of 150 to
-                                // 160 characters throws here. Nothing in this method catches that,
-                                // so the rest of the file is not read.
-                                Resim.ResInfo = line.Substring(161, line.Length-161).Trim();
+                                // 160 characters gets an empty ResInfo.
+                                Resim.ResInfo = line.Length >= 161 ? line.Substring(161, line.Length-161).Trim() : "";
                                 // "ST" marks a cancellation. Index 150 is checked separately for
                                 // "A", meaning new. Any other value leaves Turu as the default for
                                 // ReservationImport.
