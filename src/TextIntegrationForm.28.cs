@@ -50,9 +50,9 @@ namespace BelteTix
                     Row += 1;
                     if (c == 5)
                     {
-                        // Every guest is already added inside the room loop, so this adds riNew a
-                        // second time whenever it holds a voucher number.
-                        if (!String.IsNullOrEmpty(riNew.VoucherNumber))
+                        // Every guest is already added inside the room loop, so riNew is added here
+                        // only if it holds a voucher number and is not in the list yet.
+                        if (!String.IsNullOrEmpty(riNew.VoucherNumber) && !riList.Contains(riNew))
                         {
                             riList.Add(riNew);
                         }
@@ -93,7 +93,7 @@ namespace BelteTix
                             OdaSayisi += 1;
                             OdadakiKacinciKisi = 0;
                             // Guests are read from column C on rows Row+1 up to Row+29. The loop
-                            // stops at the first empty C cell and moves Row past it.
+                            // stops at the first empty C cell and moves Row on to it.
                             for (int i = 1; i < 30; i++)
                             {
                                 if (!String.IsNullOrEmpty(Convert.ToString((xlWorksheet.Range["C" + (Row + i).ToString(), "C" + (Row + i).ToString()].Value2))))
@@ -123,7 +123,7 @@ namespace BelteTix
                                     riNew.Soyadi = tempIsim.Substring(tempIsim.IndexOf(" ") + 1, tempIsim.IndexOf("(") - (tempIsim.IndexOf(" ") + 1)).Trim();
                                     // An empty age cell counts as 0. Text that is not a number
                                     // throws, and nothing here catches it.
-                                    riNew.Yasi = Convert.ToInt32(Convert.ToString((xlWorksheet.Range["E" + (Row + i).ToString(), "E" + (Row + i).ToString()].Value2)) == null ? "0" : Convert.ToString((xlWorksheet.Range["E" + (Row + i).ToString(), "E" + (Row + i).ToString()].Value2)));
+                                    riNew.Yasi = Convert.ToInt32(String.IsNullOrEmpty(Convert.ToString((xlWorksheet.Range["E" + (Row + i).ToString(), "E" + (Row + i).ToString()].Value2))) ? "0" : Convert.ToString((xlWorksheet.Range["E" + (Row + i).ToString(), "E" + (Row + i).ToString()].Value2)));
                                     OdadakiKacinciKisi += 1;
                                     riNew.OdadakiKacinciKisi = OdadakiKacinciKisi;
                                     // A bad date part is swallowed, so the field keeps whatever
@@ -144,12 +144,12 @@ namespace BelteTix
                                     }
                                     try
                                     {
-                                        // Takes five characters after '/' and reads the digits
+                                        // Takes the text after '/' and reads the digits
                                         // before 'n' as the night count. For "10.06.2019/7n ..."
                                         // the text is "7n ..." and check-out is check-in plus 7
-                                        // days. Fewer than five characters after '/' throws and is
+                                        // days. Text without a number before 'n' throws and is
                                         // swallowed.
-                                        string tempCheckOut = CheckForRoom.Substring(CheckForRoom.IndexOf("/") + 1, 5);
+                                        string tempCheckOut = CheckForRoom.Substring(CheckForRoom.IndexOf("/") + 1);
                                         string tempSayi = tempCheckOut.Substring(0, tempCheckOut.IndexOf("n"));
                                         int GeceSayisi = Convert.ToInt32(tempSayi);
                                         riNew.CheckOutDate = Convert.ToDateTime(riNew.CheckInDate).AddDays(Convert.ToInt32(tempCheckOut.Substring(0, tempCheckOut.IndexOf("n"))));
@@ -206,7 +206,7 @@ namespace BelteTix
                                 }
                                 else
                                 {
-                                    Row += 1;
+                                    Row += i - 1;
                                     break;
                                 }
                             }

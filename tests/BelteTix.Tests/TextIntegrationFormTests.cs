@@ -674,6 +674,30 @@ namespace BelteTix.Tests
                     Rows(frm).Select(r => (r.VoucherNumber, r.RezervasyonMusteri.Single().FirstName, r.CheckInDate.Value)).OrderBy(r => r));
         }
 
+        [Fact]
+        public void A_PolarWest_rooms_guests_are_listed_once_each_with_their_stay()
+        {
+            var op = Setup();
+            // the second sheet: the booking, its hotel, a flight line (accommodation only), then its room: the room type, the stay
+            // and board under it, a guest a row in C (the second adult without an age in E)
+            var file = Path.Combine(TestSession.Folder, "polarwest.xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                book.AddWorksheet("Sheet1");
+                var sheet = book.AddWorksheet("Sheet2");
+                foreach (var (cell, value) in new (string, object)[] { ("A1", "Booking ref"), ("B1", "PW-1/01.06.2025/SUN"), ("A2", "Hotel Name"), ("B2", "SEA"), ("A4", "Flights"),
+                    ("B4", "Accommodation only"), ("A5", "Room"), ("B5", "DBL"), ("B6", "01.07.2025/7n"), ("C6", "ANNA SCHMIDT (F)"), ("E6", 35), ("B7", "AI"), ("C7", "PAUL SCHMIDT (M)") })
+                    sheet.Cell(cell).Value = ClosedXML.Excel.XLCellValue.FromObject(value);
+                book.SaveAs(file);
+            }
+            using (var frm = Open(28, op, file))
+            {
+                var row = Rows(frm).Single();
+                Assert.Equal(("PW-1", new DateTime(2025, 7, 8)), (row.VoucherNumber, row.CheckOutDate.Value));
+                Assert.Equal(new[] { "ANNA", "PAUL" }, row.RezervasyonMusteri.Select(g => g.FirstName));
+            }
+        }
+
         /// <summary>A Prime sheet (type 31): a row a voucher of one guest at our hotel's codes (SEA, DBL, AI), its
         /// operator by the name in column 7 that the cross records map.</summary>
         static string PrimeFile(params (string Voucher, string Operator)[] vouchers)
