@@ -209,6 +209,42 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_reservation_with_a_line_outside_its_stay_dates_is_not_saved_until_that_line_is_removed()
+        {
+            int authority = ReservationEditTests.Start();
+            var tui = ReportData.Operator("TUI");
+            var hotel = ReportData.Hotel("Sun Beach");
+            // a stay of 5-12 June with a second line of 20-27 June
+            var line = ReportData.Reservation(tui, hotel, "OP1", new DateTime(2031, 6, 5), 7, 2, more: d => d.ReservationType = 1);
+            BelteTixMain.rClient.UpdateReservationDetail(new ReservationDetail { ReservationId = line.ReservationId, HotelId = hotel.RecId, ReservationType = 1, Adult = 2,
+                CheckinDate = new DateTime(2031, 6, 20), CheckOutDate = new DateTime(2031, 6, 27), ReservationStatus = 1, SaleDate = line.SaleDate });
+            var reservation = BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value);
+            (reservation.Authority, reservation.BeginDate, reservation.EndDate, reservation.State) = (authority, line.CheckinDate, line.CheckOutDate, State.Modified);
+            BelteTixMain.rClient.UpdateReservation(reservation);
+            using (var list = Open())
+            {
+                Field<SearchLookUpEdit>(list, "operatorSearchLookUpEdit").EditValue = tui.RecId;
+                Listed(list);
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView2").FocusedRowHandle = 0;
+                Field<BarButtonItem>(list, "barButtonItem3").PerformClick();
+                var card = Application.OpenForms.OfType<ReservationOperatorEdit>().Single();
+                try
+                {
+                    Assert.Equal(new[] { "Konaklama tarihleri rezervasyon tarihleri arasında olmalı" },
+                        Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick()).Skip(1));
+                    // the line outside the stay removed on the card, the reservation saves
+                    var lines = Field<DevExpress.XtraGrid.Views.Grid.GridView>(card, "gridView6");
+                    lines.FocusedRowHandle = Enumerable.Range(0, lines.RowCount).Single(i => ((ReservationDetail)lines.GetRow(i)).CheckinDate == new DateTime(2031, 6, 20));
+                    Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem8").PerformClick());
+                    Assert.Single(Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(card, "barButtonItem1").PerformClick()));
+                    Assert.True(card.IsDisposed);
+                }
+                finally { if (!card.IsDisposed) Dialogs.Answer(DialogResult.No, () => card.Close()); }
+            }
+            Assert.Equal(new[] { new DateTime(2031, 6, 5) }, BelteTixMain.rClient.GetReservationService1(line.ReservationId.Value).ReservationDetails.Select(d => d.CheckinDate.Value));
+        }
+
+        [Fact]
         public void A_listed_reservation_shows_its_hotel_margin_and_guest_counts_and_a_line_sold_below_cost_is_marked_orange()
         {
             int authority = ReservationEditTests.Start();
