@@ -89,13 +89,13 @@ namespace BelteTix
                     // drives which age slots are used.
                     int pax = Convert.ToInt32(paxCalcEdit.EditValue);//Toplam Kişi Sayısı
                     int children = Convert.ToInt32(childsCalcEdit.EditValue);//Çocuk Sayısı
-                    int child1 = Convert.ToInt32(childAge1CalcEdit.EditValue);
-                    int child2 = Convert.ToInt32(childAge2CalcEdit.EditValue);
-                    int child3 = Convert.ToInt32(childAge3CalcEdit.EditValue);
-                    int child4 = Convert.ToInt32(childAge4CalcEdit.EditValue);
-                    int child5 = Convert.ToInt32(childAge5CalcEdit.EditValue);
+                    int child1 = Convert.ToInt32(childAge1CalcEdit.EditValue ?? -1);
+                    int child2 = Convert.ToInt32(childAge2CalcEdit.EditValue ?? -1);
+                    int child3 = Convert.ToInt32(childAge3CalcEdit.EditValue ?? -1);
+                    int child4 = Convert.ToInt32(childAge4CalcEdit.EditValue ?? -1);
+                    int child5 = Convert.ToInt32(childAge5CalcEdit.EditValue ?? -1);
                     // calcEdit2 holds the sixth child's age.
-                    int child6 = Convert.ToInt32(calcEdit2.EditValue);
+                    int child6 = Convert.ToInt32(calcEdit2.EditValue ?? -1);
                     int salePrice = Convert.ToInt32(radioGroup1.EditValue);
 
 
@@ -242,7 +242,15 @@ namespace BelteTix
                         BelteTixMain.Splash.ShowWaitForm();
                         // Arguments are positional and must match the service's parameter order
                         // exactly. chcAviable.Checked is passed in two positions.
-                        liste = BelteTixMain.rClient.SearchHotels(operatorid, regionid, beginDate, endDate, hotelid, StarList, pax, children, ChildAgesList, detail, roomtype, salePrice, 0, saleDate, RecId, saleCurrencyId, currencyId, new List<short>(), (List<int>)null, 0, saleDate, 0, boardId, chkStop.Checked, chkRelease.Checked, chkKontenjan.Checked, false, 0, chcAviable.Checked, chArrTransfer.Checked, chDepTransfer.Checked, agencyId, userId, 0, new List<int>(), false, new List<int>(), (List<int>)null, false, 0, 0, string.Empty, string.Empty, chcAviable.Checked, 0, 0, MarketListVendor, 0, checkEdit1.Checked, OnlyMen.Checked, AdultOnly.Checked,ce_NonMen.Checked,nonChild.Checked);
+                        try
+                        {
+                            liste = BelteTixMain.rClient.SearchHotels(operatorid, regionid, beginDate, endDate, hotelid, StarList, pax, children, ChildAgesList, detail, roomtype, salePrice, 0, saleDate, RecId, saleCurrencyId, currencyId, new List<short>(), (List<int>)null, 0, saleDate, 0, boardId, chkStop.Checked, chkRelease.Checked, chkKontenjan.Checked, false, 0, chcAviable.Checked, chArrTransfer.Checked, chDepTransfer.Checked, agencyId, userId, 0, new List<int>(), false, new List<int>(), (List<int>)null, false, 0, 0, string.Empty, string.Empty, chcAviable.Checked, 0, 0, MarketListVendor, 0, checkEdit1.Checked, OnlyMen.Checked, AdultOnly.Checked,ce_NonMen.Checked,nonChild.Checked);
+                        }
+                        catch
+                        {
+                            BelteTixMain.Splash.CloseWaitForm();
+                            throw;
+                        }
 
                         // The cheapest-room filter runs only on a non-empty result and only when
                         // the box is ticked. It runs before the wait form closes.
@@ -332,12 +340,12 @@ namespace BelteTix
                     int starId = Convert.ToInt32(starSearchLookUpEdit.EditValue);
                     int pax = Convert.ToInt32(paxCalcEdit.EditValue);//Toplam Kişi Sayısı
                     int children = Convert.ToInt32(childsCalcEdit.EditValue);//Çocuk Sayısı
-                    int child1 = Convert.ToInt32(childAge1CalcEdit.EditValue);
-                    int child2 = Convert.ToInt32(childAge2CalcEdit.EditValue);
-                    int child3 = Convert.ToInt32(childAge3CalcEdit.EditValue);
-                    int child4 = Convert.ToInt32(childAge4CalcEdit.EditValue);
-                    int child5 = Convert.ToInt32(childAge5CalcEdit.EditValue);
-                    int child6 = Convert.ToInt32(calcEdit2.EditValue);
+                    int child1 = Convert.ToInt32(childAge1CalcEdit.EditValue ?? -1);
+                    int child2 = Convert.ToInt32(childAge2CalcEdit.EditValue ?? -1);
+                    int child3 = Convert.ToInt32(childAge3CalcEdit.EditValue ?? -1);
+                    int child4 = Convert.ToInt32(childAge4CalcEdit.EditValue ?? -1);
+                    int child5 = Convert.ToInt32(childAge5CalcEdit.EditValue ?? -1);
+                    int child6 = Convert.ToInt32(calcEdit2.EditValue ?? -1);
                     int salePrice = Convert.ToInt32(radioGroup1.EditValue);
 
 
@@ -470,10 +478,14 @@ namespace BelteTix
                         }
 
                         BelteTixMain.Splash.ShowWaitForm();
-                        liste = BelteTixMain.rClient.SearchHotelsMongo(operatorid, regionid, beginDate, endDate, hotelid, StarList, pax, children, ChildAgesList, detail, roomtype, salePrice, 0, saleDate, RecId, saleCurrencyId, currencyId, new List<short>(), (List<int>)null, 0, saleDate, 0, boardId, chkStop.Checked, chkRelease.Checked, chkKontenjan.Checked, false, 0, chcAviable.Checked, chArrTransfer.Checked, chDepTransfer.Checked, agencyId, userId, 0, new List<int>(), false, new List<int>(), (List<int>)null, false, 0, 0, string.Empty, string.Empty, chcAviable.Checked, 0, 0, MarketListVendor, 0, checkEdit1.Checked);
-
-
-                        BelteTixMain.Splash.CloseWaitForm();
+                        try
+                        {
+                            liste = BelteTixMain.rClient.SearchHotelsMongo(operatorid, regionid, beginDate, endDate, hotelid, StarList, pax, children, ChildAgesList, detail, roomtype, salePrice, 0, saleDate, RecId, saleCurrencyId, currencyId, new List<short>(), (List<int>)null, 0, saleDate, 0, boardId, chkStop.Checked, chkRelease.Checked, chkKontenjan.Checked, false, 0, chcAviable.Checked, chArrTransfer.Checked, chDepTransfer.Checked, agencyId, userId, 0, new List<int>(), false, new List<int>(), (List<int>)null, false, 0, 0, string.Empty, string.Empty, chcAviable.Checked, 0, 0, MarketListVendor, 0, checkEdit1.Checked);
+                        }
+                        finally
+                        {
+                            BelteTixMain.Splash.CloseWaitForm();
+                        }
                         return liste;
                     }
                 }
