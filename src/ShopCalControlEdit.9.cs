@@ -166,11 +166,13 @@ namespace BelteTix
                 // The shell verb "Open" launches whatever application is registered for the
                 // extension; if none is registered, Start throws and the catch below shows the
                 // error message.
-                Process prs = new Process();
-                prs.StartInfo.FileName = file;
-                prs.StartInfo.Verb = "Open";
-                prs.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-                prs.Start();
+                using (Process prs = new Process())
+                {
+                    prs.StartInfo.FileName = file;
+                    prs.StartInfo.Verb = "Open";
+                    prs.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                    prs.Start();
+                }
             }
             catch
             {
