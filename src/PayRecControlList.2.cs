@@ -399,11 +399,13 @@ namespace BelteTix
 
                 // Starting the file path with the "Open" verb lets the shell open it in whatever
                 // application is registered for the extension.
-                Process process = new Process();
-                process.StartInfo.FileName = filePath;
-                process.StartInfo.Verb = "Open";
-                process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                process.Start();
+                using (Process process = new Process())
+                {
+                    process.StartInfo.FileName = filePath;
+                    process.StartInfo.Verb = "Open";
+                    process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                    process.Start();
+                }
             }
             catch
             {
