@@ -503,10 +503,12 @@ namespace BelteTix
                 if (Docum == "xlsx") { pvgDailyDetail.ExportToXlsx(fullyol); dokumantipi = "Excel Dosyası"; }
                 if (Docum == "pdf") { pvgDailyDetail.ExportToPdf(fullyol); dokumantipi = "Pdf Dosyası"; }
                 if (Docum == "doc") { pvgDailyDetail.ExportToHtml(fullyol); dokumantipi = "Word Dosyası"; }
-                Process awb = new Process();
-                // The exported file opens with the application registered for its extension. A
-                // failure to export or to open shows the warning below.
-                awb.StartInfo.FileName = fullyol; awb.StartInfo.Verb = ("Open"); awb.StartInfo.WindowStyle = ProcessWindowStyle.Normal; awb.Start();
+                using (Process awb = new Process())
+                {
+                    // The exported file opens with the application registered for its extension. A
+                    // failure to export or to open shows the warning below.
+                    awb.StartInfo.FileName = fullyol; awb.StartInfo.Verb = ("Open"); awb.StartInfo.WindowStyle = ProcessWindowStyle.Normal; awb.Start();
+                }
             }
             catch
             {
