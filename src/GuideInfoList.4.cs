@@ -103,11 +103,13 @@ namespace BelteTix
                 }
                 // Opening by file path with the "Open" verb relies on the shell file association
                 // for the extension.
-                Process OpenDoc = new Process();
-                OpenDoc.StartInfo.FileName = ExportAdresi;
-                OpenDoc.StartInfo.Verb = "Open";
-                OpenDoc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                OpenDoc.Start();
+                using (Process OpenDoc = new Process())
+                {
+                    OpenDoc.StartInfo.FileName = ExportAdresi;
+                    OpenDoc.StartInfo.Verb = "Open";
+                    OpenDoc.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                    OpenDoc.Start();
+                }
             }
             catch
             {
