@@ -191,7 +191,7 @@ namespace BelteTix
 
 
                     regId = regId.Where(p => FormfIds.Contains(p)).ToList();
-                    hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId)).ToList().Select(c => c.RecId).ToList();
+                    hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId) && hotelId.Contains(p.RecId)).ToList().Select(c => c.RecId).ToList();
                 }
             }
 
@@ -200,7 +200,7 @@ namespace BelteTix
                 if (this.SubRegionId != null)
                 {
                     regId = regId.Where(p => p == (int)this.SubRegionId).ToList();
-                    hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId)).ToList().Select(c => c.RecId).ToList();
+                    hotelId = BelteTixMain.hotelList.Where(p => regId.Contains(p.Region1.SubRegionId) && hotelId.Contains(p.RecId)).ToList().Select(c => c.RecId).ToList();
                 }
             }
 
@@ -821,14 +821,16 @@ namespace BelteTix
 
 
 
-                    Process proCik = new Process();
-                    proCik.StartInfo.FileName = filePat;
+                    using (Process proCik = new Process())
+                    {
+                        proCik.StartInfo.FileName = filePat;
 
-                    // Opening by file path with the "Open" verb uses whichever program is
-                    // registered for .xlsx.
-                    proCik.StartInfo.Verb = "Open";
-                    proCik.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
-                    proCik.Start();
+                        // Opening by file path with the "Open" verb uses whichever program is
+                        // registered for .xlsx.
+                        proCik.StartInfo.Verb = "Open";
+                        proCik.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
+                        proCik.Start();
+                    }
                 }
                 else
                 {
