@@ -64,7 +64,7 @@ namespace BelteTix
             // Spreadsheet and csv paths are skipped here; only plain text exports are parsed.
             if (filePath.ToLower().Contains(".xls"))
                 return;
-            if (filePath.Contains(".csv"))
+            if (filePath.ToLower().Contains(".csv"))
                 return;
             // file takes from text.
             SLR = false;
