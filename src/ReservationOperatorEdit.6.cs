@@ -486,7 +486,7 @@ namespace BelteTix
             if (e.Control == true && e.KeyCode == Keys.V)
             {
 
-                String txt = ((TextEdit)(sender)).EditValue.ToString();
+                String txt = Convert.ToString(((TextEdit)(sender)).EditValue);
                 if (!String.IsNullOrEmpty(txt))
                 {
                     ReservationCustomer select = (ReservationCustomer)gridView4.GetFocusedRow();
