@@ -436,7 +436,7 @@ namespace BelteTix
                 List<PacketReleaseRoom> cReleaseRooms = cItem.PacketReleaseRooms.Where(rs => !secilenlerRel.Contains(rs.RoomTypeId.Value)).ToList<PacketReleaseRoom>();
                 foreach (PacketReleaseRoom Item in cReleaseRooms)
                 {
-                    int cIndex = cItem.PacketReleaseRooms.FindIndex(r => r.RecId == Item.RecId);
+                    int cIndex = cItem.PacketReleaseRooms.FindIndex(r => ReferenceEquals(r, Item));
                     if (cIndex > -1) cItem.PacketReleaseRooms[cIndex].State = State.Deleted;
                 }
 
