@@ -233,16 +233,13 @@ namespace BelteTix
             {
                 if (oSpo .RecId>0)
                 {
-                    if (!oSpo.PacketReleases.Any())
-                    {
-                        CRelease.AddRange(oSpo.PacketReleases);
-                        ReleaseSource.DataSource = oSpo.PacketReleases;
-                    }
+                    ReleaseSource.DataSource = oSpo.PacketReleases;
                 }
 
                 oRoomRelase.Clear();
                 RlsCopyRoom.Clear();
                 CntRoom.Clear();
+                oRoom.Clear();
 
                 // Room types are fetched from the server only for a saved offer (RecId > 0) whose
                 // list is still empty, so switching back to this tab does not fetch them again.
@@ -344,7 +341,7 @@ namespace BelteTix
         /// </summary>
         private void simpleButton13_Click(object sender, EventArgs e)
         {
-            var roomId = (int)lookUpEdit4.EditValue;
+            var roomId = (int)(lookUpEdit4.EditValue ?? 0);
             if (roomId > 0)
             {
                 if (oSpo.PacketSpoRoomTypes.Any())
