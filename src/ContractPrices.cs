@@ -324,7 +324,7 @@ namespace BelteTix
                                     if (i == 2) oAccType.Multiplier = 2;
                                     if (i == 3) oAccType.Multiplier = 2.7;
                                     if (i == 4) oAccType.Multiplier = 3.2;
-                                    if (i > 4) oAccType.Multiplier = i + 1;
+                                    if (i > 4) oAccType.Multiplier = i;
 
                                     oAccType.State = BelteTix.Data.State.Added;
                                     oAccType.Value = 0;
