@@ -113,11 +113,11 @@ namespace BelteTix
         {
             List<int> recIDs = new List<int>();
 
-            // This replaces the shared CalculatedReservation list, which the background jobs also
-            // read, with the current selection.
-            CalculatedReservation = GetSelectedRows();
+            // The current selection is kept in its own list, so the shared CalculatedReservation
+            // list, which the background jobs also read, is left as it is.
+            var lockReservations = GetSelectedRows();
 
-            foreach (var rowVoucher in CalculatedReservation)
+            foreach (var rowVoucher in lockReservations)
             {
                 int lockValue = 0;
                 if (buySale == 0)
@@ -147,7 +147,7 @@ namespace BelteTix
                     // After a successful call, every selected row gets the flag set to 1, and its
                     // entry in oReservationDetailList is swapped for it by RecId so both grids
                     // show the lock without a reload.
-                    foreach (var it in CalculatedReservation)
+                    foreach (var it in lockReservations)
                     {
                         if (buySale == 0)
                         {
@@ -409,7 +409,14 @@ namespace BelteTix
                     gridControlReservationDetail.Enabled = true;
                     gridControl6.Enabled = true;
                     this.popupContainerControl1.Hide();
-                    foreach (var errorTitle in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        ReservationErrors.Add(new ReservationPriceCalcError
+                        {
+                            Description = x.Exception.GetBaseException().Message
+                        });
+                    }
+                    else foreach (var errorTitle in x.Result.Errors)
                     {
                         // Errors are copied into ReservationPriceCalcError so the existing
                         // calculation-error form can list them.
@@ -427,7 +434,7 @@ namespace BelteTix
                         frmReservationPriceCalcError.Show(ReservationErrors, "Güncelleme Hatası");
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void Updateb2bStatus(bool isVisible)
@@ -441,7 +448,14 @@ namespace BelteTix
                 {
                     Cursor = Cursors.Default;
 
-                    foreach (var errorTitle in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        ReservationErrors.Add(new ReservationPriceCalcError
+                        {
+                            Description = x.Exception.GetBaseException().Message
+                        });
+                    }
+                    else foreach (var errorTitle in x.Result.Errors)
                     {
                         ReservationErrors.Add(new ReservationPriceCalcError
                         {
@@ -457,7 +471,7 @@ namespace BelteTix
                         frmReservationPriceCalcError.Show(ReservationErrors, "Güncelleme Hatası");
                     }
                 }
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         public Task<NotificationForWeb> UpdateReservationNoteTask()
@@ -478,18 +492,21 @@ namespace BelteTix
         {
             NotificationForWeb notifications = new NotificationForWeb();
 
-            int[] selectedRows = gridView4.GetSelectedRows();
-            Cursor = Cursors.WaitCursor;
+            int[] selectedRows = (int[])Invoke(new Func<int[]>(() => gridView4.GetSelectedRows()));
+            Invoke(new Action(() => Cursor = Cursors.WaitCursor));
 
             int rowCount = selectedRows.Count();
 
-            BelteTixMain.Splash.ShowWaitForm();
+            if (!BelteTixMain.Splash.IsSplashFormVisible)
+            {
+                BelteTixMain.Splash.ShowWaitForm();
+            }
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarVisible, true);
             BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarMaximum, selectedRows.Count());
 
             // One note object is shared by all rows; only RecId changes per row. The Begin* flags
             // come from a different set of checkboxes than the IsCombineWith* flags.
-            ReservationNoteInfo reservationNote = new ReservationNoteInfo
+            ReservationNoteInfo reservationNote = (ReservationNoteInfo)Invoke(new Func<ReservationNoteInfo>(() => new ReservationNoteInfo
             {
                 HotelRemark = textEdit5.Text,
                 ReservationRemark = textEdit4.Text,
@@ -513,22 +530,25 @@ namespace BelteTix
                 Code2 = code2TextEdit.Text,
                 Code3 = code3TextEdit.Text,
 
-            };
+            }));
             // barButtonItem54 hides the text box when the code has predefined values, so the
             // lookup's text is sent instead.
-            if (!code1TextEdit.Visible) { reservationNote.Code1 = code1LookUpEdit.Text; };
-            if (!code2TextEdit.Visible) { reservationNote.Code2 = code2LookUpEdit.Text; };
-            if (!code3TextEdit.Visible) { reservationNote.Code3 = code3LookUpEdit.Text; };
-            // The IsChangedCodeN flags follow the checkboxes that also enable the code editors in
-            // checkEdit13_CheckedChanged through checkEdit15_CheckedChanged.
-            reservationNote.IsChangedCode1 = checkEdit13.Checked;
-            reservationNote.IsChangedCode2 = checkEdit14.Checked;
-            reservationNote.IsChangedCode3 = checkEdit15.Checked;
-            reservationNote.GroupName = textEdit10.Text;
+            Invoke(new Action(() =>
+            {
+                if (!code1TextEdit.Visible) { reservationNote.Code1 = code1LookUpEdit.Text; };
+                if (!code2TextEdit.Visible) { reservationNote.Code2 = code2LookUpEdit.Text; };
+                if (!code3TextEdit.Visible) { reservationNote.Code3 = code3LookUpEdit.Text; };
+                // The IsChangedCodeN flags follow the checkboxes that also enable the code editors in
+                // checkEdit13_CheckedChanged through checkEdit15_CheckedChanged.
+                reservationNote.IsChangedCode1 = checkEdit13.Checked;
+                reservationNote.IsChangedCode2 = checkEdit14.Checked;
+                reservationNote.IsChangedCode3 = checkEdit15.Checked;
+                reservationNote.GroupName = textEdit10.Text;
+            }));
 
             for (int i = 0; i < selectedRows.Count(); i++)
             {
-                ReservationDetailInfo row = gridView4.GetRow(selectedRows[i]) as ReservationDetailInfo;
+                ReservationDetailInfo row = Invoke(new Func<object>(() => gridView4.GetRow(selectedRows[i]))) as ReservationDetailInfo;
                 if (row != null && row.RecId > 0)
                 {
                     reservationNote.RecId = row.RecId;
@@ -555,8 +575,8 @@ namespace BelteTix
         {
             NotificationForWeb notifications = new NotificationForWeb();
 
-            int[] selectedRows = gridView4.GetSelectedRows();
-            Cursor = Cursors.WaitCursor;
+            int[] selectedRows = (int[])Invoke(new Func<int[]>(() => gridView4.GetSelectedRows()));
+            Invoke(new Action(() => Cursor = Cursors.WaitCursor));
 
             int rowCount = selectedRows.Count();
             // The wait form and its progress settings are set up only if none is showing. The form
@@ -571,7 +591,7 @@ namespace BelteTix
 
             for (int i = 0; i < selectedRows.Count(); i++)
             {
-                ReservationDetailInfo row = gridView4.GetRow(selectedRows[i]) as ReservationDetailInfo;
+                ReservationDetailInfo row = Invoke(new Func<object>(() => gridView4.GetRow(selectedRows[i]))) as ReservationDetailInfo;
                 if (row != null && row.RecId > 0)
                 {
                     BelteTixMain.Splash.SetWaitFormDescription(string.Format("{0}", row.Voucher));
@@ -627,7 +647,7 @@ namespace BelteTix
             CodeCaption codeLast1 = BelteTixMain.codeCaptionList.Where(cl => cl.CodeName == "Code1" && cl.TableName == formName).LastOrDefault();
             CodeCaption codeLast2 = BelteTixMain.codeCaptionList.Where(cl => cl.CodeName == "Code2" && cl.TableName == formName).LastOrDefault();
             CodeCaption codeLast3 = BelteTixMain.codeCaptionList.Where(cl => cl.CodeName == "Code3" && cl.TableName == formName).LastOrDefault();
-            if (codeLast1.CodeDefaults.Count > 0)
+            if (codeLast1 != null && codeLast1.CodeDefaults.Count > 0)
             {
                 code1TextEdit.DataBindings.Clear();
                 code1TextEdit.Visible = false;
@@ -638,7 +658,7 @@ namespace BelteTix
                 code1LookUpEdit.DataBindings.Clear();
                 code1LookUpEdit.Visible = false;
             }
-            if (codeLast2.CodeDefaults.Count > 0)
+            if (codeLast2 != null && codeLast2.CodeDefaults.Count > 0)
             {
                 code2TextEdit.DataBindings.Clear();
                 code2TextEdit.Visible = false;
@@ -649,7 +669,7 @@ namespace BelteTix
                 code2LookUpEdit.DataBindings.Clear();
                 code2LookUpEdit.Visible = false;
             }
-            if (codeLast3.CodeDefaults.Count > 0)
+            if (codeLast3 != null && codeLast3.CodeDefaults.Count > 0)
             {
                 code3TextEdit.DataBindings.Clear();
                 code3TextEdit.Visible = false;
