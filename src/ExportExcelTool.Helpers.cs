@@ -18,6 +18,12 @@ namespace BelteTix
                 splitcnt += row.ItemArray.Select(cell => Convert.ToString(cell).Count(c => c == '\n')).DefaultIfEmpty(0).Max();
         }
 
+        /// <summary>A date cell's Value2: a real Excel date comes as an OADate number, text is parsed under the current culture.</summary>
+        public static DateTime CellDate(object value)
+        {
+            return value is double ? DateTime.FromOADate((double)value) : Convert.ToDateTime(value);
+        }
+
         /// <summary>The editors' button handler that ChangeControlDefaults attaches: a Delete button clears the value.</summary>
         private static void ButtonClick(object sender, ButtonPressedEventArgs e)
         {

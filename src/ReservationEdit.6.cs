@@ -42,10 +42,10 @@ namespace BelteTix
             {
 
                 oInfo.Add(BelteTixMain.rClient.GetFlight(f.oFlight.RecId));
-                if (rs != null) FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
 
                 if (rs != null)
                 {
+                    FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
                     // For this lookup the flight's arrival, ToId, becomes the target region.
                     rs.TrgFlightId = f.oFlight.RecId;
                     rs.TrgRegionId = f.oFlight.ToId;
@@ -68,10 +68,10 @@ namespace BelteTix
             {
 
                 oInfo.Add(BelteTixMain.rClient.GetFlight(f.oFlight.RecId));
-                if (rs != null) FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
 
                 if (rs != null)
                 {
+                    FlightSourceRefresh(rs.SrcTransferDate.Value, rs.TrgTransferDate.Value);
                     // For this lookup the flight's departure, FromId, becomes the source region.
                     rs.SrcFlightId = f.oFlight.RecId;
                     rs.SrcRegionId = f.oFlight.FromId;

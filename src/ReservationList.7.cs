@@ -27,8 +27,8 @@ namespace BelteTix
 
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Controls such as the status captions are read and set through Invoke on the UI thread. With
-            // the check turned off, these accesses do not raise the cross-thread exception.
+            // Controls such as the status captions are read and set through Invoke on the UI
+            // thread.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             Invoke((MethodInvoker)(() =>

@@ -562,8 +562,8 @@ namespace BelteTix
                 // The hotel's fax and email come from the cached hotel list, and a missing value
                 // becomes an empty string.
                 var hotel = BelteTixMain.hotelList.Where(p => p.RecId == det.HotelId).FirstOrDefault();
-                frm.Fax = hotel == null ? "" : hotel.Fax ?? "";
-                frm.email = hotel == null ? "" : hotel.Emal ?? "";
+                frm.Fax = hotel?.Fax ?? "";
+                frm.email = hotel?.Emal ?? "";
                 frm.ReservationId = det.ReservationId ?? 0;
                 frm.DetailId = det.RecId;
                 frm.HotelId = det.HotelId.Value;

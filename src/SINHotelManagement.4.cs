@@ -171,7 +171,6 @@ namespace BelteTix
                         // The smaller sizes are resized from the cropped Large image, so they
                         // share its crop.
                         using (Image imgForMix = Image.FromFile(NewFileName))
-
                         foreach (var item in photosizeList.Where(c => c.Remark.Contains("Large") == false).AsEnumerable())
                         {
                             Bitmap img = ResizeImage(imgForMix, Convert.ToInt32(item.WithSize), Convert.ToInt32(item.HeightSize));
@@ -421,7 +420,6 @@ namespace BelteTix
                         SINPhotoes.Path = SINPhotoes.Path + rm1.Message + ";";
                         ob.Path = ob.Path + rm1.Message + ";";
                         using (Image imgForMix = Image.FromFile(NewFileName))
-
                         foreach (var item in photosizeList.Where(c => c.Remark.Contains("Large") == false).AsEnumerable())
                         {
                             Bitmap img = ResizeImage(imgForMix, Convert.ToInt32(item.WithSize), Convert.ToInt32(item.HeightSize));

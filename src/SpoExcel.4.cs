@@ -515,7 +515,7 @@ namespace BelteTix
                                     if (indexRange.Value2 != null)
                                     {
                                         object beginDateStr = indexRange.Value2;
-                                        beg = CellDate(beginDateStr);
+                                        beg = ExportExcelTool.CellDate(beginDateStr);
                                     }
                                     else
                                     {
@@ -526,7 +526,7 @@ namespace BelteTix
                                     if (indexRange.Value2 != null)
                                     {
                                         object endDateStr = indexRange.Value2;
-                                        end = CellDate(endDateStr);
+                                        end = ExportExcelTool.CellDate(endDateStr);
                                     }
                                     else
                                     {
@@ -537,7 +537,7 @@ namespace BelteTix
                                     if (indexRange.Value2 != null)
                                     {
                                         object saleDateStr = indexRange.Value2;
-                                        sale = CellDate(saleDateStr);
+                                        sale = ExportExcelTool.CellDate(saleDateStr);
                                         SatisBitis = null;
                                     }
                                     else
@@ -724,11 +724,6 @@ namespace BelteTix
 
 
             return oExcel;
-        }
-
-        private static DateTime CellDate(object value)
-        {
-            return value is double ? DateTime.FromOADate((double)value) : Convert.ToDateTime(value);
         }
 
 

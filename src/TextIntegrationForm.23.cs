@@ -109,7 +109,7 @@ namespace BelteTix
                 {
                     // An empty birth date cell leaves BirthDate unset. A numeric value is read as
                     // a date serial; any other text must parse as a date under the current culture.
-                    oim.BirthDate = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(ct);
+                    oim.BirthDate = ExportExcelTool.CellDate(excelCellp.Value2);
                 }
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
@@ -122,16 +122,16 @@ namespace BelteTix
                 // The check-in and check-out cells are required. An empty cell gives
                 // DateTime.MinValue, and text that is not a date throws, which stops the whole
                 // import.
-                oim.CheckInDate = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(excelCellp.Value2);
+                oim.CheckInDate = ExportExcelTool.CellDate(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
-                oim.CheckOutDate = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(excelCellp.Value2);
+                oim.CheckOutDate = ExportExcelTool.CellDate(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
                 oim.OdadakiKacinciKisi = Convert.ToInt32(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
-                oim.SatisTarihi = excelCellp.Value2 is double ? DateTime.FromOADate((double)excelCellp.Value2) : Convert.ToDateTime(excelCellp.Value2);
+                oim.SatisTarihi = ExportExcelTool.CellDate(excelCellp.Value2);
                 excelCellp = excelSheetp.Cells[row, col];
                 col++;
                 oim.BuyAmount = Convert.ToDecimal(excelCellp.Value2);
