@@ -22,7 +22,7 @@ public partial class TextIntegrationForm : XtraForm
 			progressBarControl1.Properties.Maximum = RezervasyonList.Count;
 			progressBarControl1.EditValue = 0;
 			progressBarControl2.EditValue = 0;
-			progressBarControl2.EditValue = 0;
+			progressBarControl3.EditValue = 0;
 			progressBarControl1.Refresh();
 			progressBarControl2.Refresh();
 			progressBarControl3.Refresh();
@@ -59,6 +59,7 @@ public partial class TextIntegrationForm : XtraForm
 				progressBarControl1.Properties.Minimum = 0;
 				progressBarControl1.Update();
 				progressBarControl1.PerformStep();
+				BelteTixMain.rClient.UpdateTextName(fileName, false);
 				return;
 			}
 			if (!BelteTixMain.Splash.IsSplashFormVisible)
@@ -87,6 +88,7 @@ public partial class TextIntegrationForm : XtraForm
 					{
 						BelteTixMain.Splash.CloseWaitForm();
 					}
+					BelteTixMain.rClient.UpdateTextName(fileName, false);
 					return;
 				}
 				List<int> saleContractIds = new List<int>();
@@ -259,8 +261,8 @@ public partial class TextIntegrationForm : XtraForm
 							}
 						}
 						// A missing price only flags the row when the price control setting equals
-						// 1.
-						if (!priceFound && Convert.ToInt32(FiyatbarEditItem1.EditValue) == 1)
+						// 1 and the type is not 4, which has no price check.
+						if (!priceFound && recr.Type != 4 && Convert.ToInt32(FiyatbarEditItem1.EditValue) == 1)
 						{
 							int rowHandle5 = RezervasyonList.FindIndex((TextRezervasyon x) => x == orez);
 							gridView1.FocusedRowHandle = rowHandle5;
@@ -328,8 +330,8 @@ public partial class TextIntegrationForm : XtraForm
 					}
 				}
 				// Same rule for the sale contracts: the row is flagged only when no price was
-				// found and the setting equals 1.
-				if (priceFound || Convert.ToInt32(FiyatbarEditItem1.EditValue) != 1)
+				// found, the type is not 4 and the setting equals 1.
+				if (priceFound || recr.Type == 4 || Convert.ToInt32(FiyatbarEditItem1.EditValue) != 1)
 				{
 					continue;
 				}
@@ -369,6 +371,7 @@ public partial class TextIntegrationForm : XtraForm
 					BelteTixMain.Splash.CloseWaitForm();
 				}
 				XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				BelteTixMain.rClient.UpdateTextName(fileName, false);
 				return;
 			}
 			// One reservation is built per distinct voucher and operator pair. The same voucher
@@ -380,6 +383,7 @@ public partial class TextIntegrationForm : XtraForm
 			}).ToList();
 			if (vouchers.Count == 0)
 			{
+				BelteTixMain.rClient.UpdateTextName(fileName, false);
 				return;
 			}
 			int yetkiKodu = GetFlightsYetkiKodu();
@@ -407,6 +411,7 @@ public partial class TextIntegrationForm : XtraForm
 					List<returnMessage> voucherForOperator = BelteTixMain.rClient.GetVoucherForOperator(new List<string> { voucher.Voucher }, voucherRows[0].OperatorId.GetValueOrDefault(), false);
 					if (voucherForOperator.Count > 0)
 					{
+						bool hasCancelledDetail = false;
 						try
 						{
 							Reservation reservationService = GetReservationService1(voucherForOperator[0].RecId);
@@ -424,6 +429,7 @@ public partial class TextIntegrationForm : XtraForm
 							yeni = reservationService;
 							// Details with ResState true are dropped from the loaded reservation
 							// before it is compared and saved.
+							hasCancelledDetail = yeni.ReservationDetails.Any((ReservationDetail x) => x.ResState == true);
 							yeni.ReservationDetails.RemoveAll((ReservationDetail x) => x.ResState == true);
 							if (voucherRows.Any((TextRezervasyon x) => x.OperatorId == 4949))
 							{
@@ -457,7 +463,7 @@ public partial class TextIntegrationForm : XtraForm
 								continue;
 							}
 						}
-						if (yeni.ReservationDetails.Any((ReservationDetail x) => x.ResState == true))
+						if (hasCancelledDetail)
 						{
 							voucherRows.ForEach(delegate(TextRezervasyon x)
 							{
@@ -1068,9 +1074,11 @@ public partial class TextIntegrationForm : XtraForm
 											resd.TrgTransferType = (int)(byte)BelteTixMain.operatorList.Where((Operator x) => x.Code == rez.OperatorCode).FirstOrDefault().TransferType.GetValueOrDefault(TransferTipi);
 										}
 									}
-									// This unconditionally sets the departure transfer type to the
-									// operator default.
-									resd.TrgTransferType = (int)(byte)BelteTixMain.operatorList.Where((Operator x) => x.Code == rez.OperatorCode).FirstOrDefault().TransferType.GetValueOrDefault(TransferTipi);
+									else
+									{
+										// Without a departure transfer type, the operator default is used.
+										resd.TrgTransferType = (int)(byte)BelteTixMain.operatorList.Where((Operator x) => x.Code == rez.OperatorCode).FirstOrDefault().TransferType.GetValueOrDefault(TransferTipi);
+									}
 								}
 								else
 								{
@@ -1254,8 +1262,16 @@ public partial class TextIntegrationForm : XtraForm
 									CHD[5] ?? -1
 								}, true, odet.RoomTypeId.Value, 1, 0, odet.BuySaleDate.Value, odet.SaleInvContractId.GetValueOrDefault(), 0, 0, shortList, intList, odet.SaleInvContractId2.GetValueOrDefault(), rez.SatisTarihi.Value, 0, odet.BoardId.Value, (bool)stopbarEditItem2.EditValue, (bool)RelebarEditItem3.EditValue, (bool)qbarEditItem1.EditValue, false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, airPortCode, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false, false);
 							}
-							catch
+							catch (Exception ex)
 							{
+								try
+								{
+									StackTrace stackTrace = new StackTrace(ex, true);
+									AddError("SearchHotels()", stackTrace.ToString());
+								}
+								catch
+								{
+								}
 							}
 						}
 						if (salePrices.Count > 0)
@@ -1369,7 +1385,7 @@ public partial class TextIntegrationForm : XtraForm
 							{
 								AccReceiptNo = "",
 								RecId = tempRecId,
-								Remark = rez.RezervasyonMusteri[0].BuyRemark,
+								Remark = rez.RezervasyonMusteri[0].SaleRemark,
 								ResDetailId = odet.RecId,
 								RoundTrip = 0,
 								ServiceType = 1,
@@ -1411,6 +1427,7 @@ public partial class TextIntegrationForm : XtraForm
 					GetOrder(yeni);
 					NullAge(yeni);
 					returnMessage mess = new returnMessage();
+					bool saved = false;
 					try
 					{
 						int attempt = 0;
@@ -1470,6 +1487,7 @@ public partial class TextIntegrationForm : XtraForm
 							mess = UpdateReservation(yeni, yeni.RecId);
 							if (mess.ErrorType == 0)
 							{
+								saved = true;
 								break;
 							}
 							voucherRows.ForEach(delegate(TextRezervasyon x)
@@ -1488,9 +1506,11 @@ public partial class TextIntegrationForm : XtraForm
 						});
 						AktarilmayanKayitlar.AddRange(voucherRows);
 					}
-					// The reservation is listed as transferred even when the save above failed or
-					// threw. Those failed rows are also in AktarilmayanKayitlar.
-					AktarilanKayitlar.Add(yeni);
+					// The reservation is listed as transferred only when the save above succeeded.
+					if (saved)
+					{
+						AktarilanKayitlar.Add(yeni);
+					}
 				}
 				catch (Exception exs)
 				{
@@ -1509,6 +1529,7 @@ public partial class TextIntegrationForm : XtraForm
 			// Reported rows get ErrorMessage in the form "error // info" before they are exported.
 			if (Aktarilmayanlar.Count > 0)
 			{
+				Aktarilmayanlar = Aktarilmayanlar.Distinct().ToList();
 				Aktarilmayanlar.ForEach(delegate(TextRezervasyon x)
 				{
 					x.ErrorMessage = string.Format("{0} // {1} ", x.ErrorMessage, x.ResInfo);
@@ -1519,8 +1540,8 @@ public partial class TextIntegrationForm : XtraForm
 			{
 				exporExcelAll(AktarilmayanKayitlar, HataliKayitlar);
 			}
-			// This is the closing call for the mark made at the start. It is reached only when the
-			// import runs to the end.
+			// This is the closing call for the mark made at the start. The early returns above make
+			// the same call.
 			returnMessage returnMessage2 = BelteTixMain.rClient.UpdateTextName(fileName, false);
 			if (returnMessage2.ErrorType != 0)
 			{
