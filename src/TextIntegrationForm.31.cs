@@ -31,16 +31,18 @@ namespace BelteTix
         {
             ReservationImport oim;
 
-            // Only a ".csv" or ".txt" anywhere in the path lets the read go on; the check is
-            // case-sensitive, so ".CSV" returns at once.
-            if (filePath.Contains(".csv") == false && filePath.Contains(".txt") == false) return;
+            // Only a ".csv" or ".txt" anywhere in the path lets the read go on; the check
+            // ignores case, so ".CSV" is read as well.
+            if (filePath.IndexOf(".csv", StringComparison.OrdinalIgnoreCase) < 0 && filePath.IndexOf(".txt", StringComparison.OrdinalIgnoreCase) < 0) return;
             if (System.IO.File.Exists(filePath) == false) return;
 
             Microsoft.Office.Interop.Excel.Application oExcel = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook oBook = oExcel.Workbooks.Add(true);
-            // The workbook opened here comes from recr.FilePath, not from the filePath argument
-            // that was checked above. The arguments ask for a read-only open with a tab delimiter.
-            oBook = oExcel.Workbooks.Open(recr.FilePath, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, Missing.Value, Missing.Value);
+            try
+            {
+            // The workbook opened here comes from the filePath argument that was checked above.
+            // The arguments ask for a read-only open with a tab delimiter.
+            oBook = oExcel.Workbooks.Open(filePath, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, Missing.Value, Missing.Value);
 
 
             Microsoft.Office.Interop.Excel.Worksheet oSheet = oBook.Worksheets[1];
@@ -103,16 +105,17 @@ namespace BelteTix
                     else
                     {
                         ressay++;
-                        // The 50th empty row in a row ends the read; the 49 empty rows before it
-                        // have already been added to riList as blank records.
+                        // The 50th empty row in a row ends the read; empty rows are skipped
+                        // without a record.
                         if (ressay == 50) return;
+                        row++;
+                        continue;
                     }
 
 
                     oim = new ReservationImport();
 
-                    // This tests column J of a data row, or the still-empty column A of a blank
-                    // row, so blank rows skip every field and are added as empty records.
+                    // This tests column J of a data row.
                     if (!string.IsNullOrEmpty(cell.Value2))
                     {
                         cell = (Microsoft.Office.Interop.Excel.Range)oSheet.Cells[row, 1];
@@ -424,8 +427,7 @@ namespace BelteTix
                         oim.KontTipi = cell.Value2;
 
                     }
-                    // Blank rows also replace oim2, so guests after a blank row always start a new
-                    // room at position 1.
+                    // Only data rows replace oim2; blank rows are skipped before this point.
                     oim2 = oim;
                     riList.Add(oim);
                     row++;
@@ -438,6 +440,13 @@ namespace BelteTix
                     return;
                 }
 
+            }
+            }
+            finally
+            {
+                oExcel.DisplayAlerts = false;
+                oExcel.Quit();
+                releaseObject(oExcel);
             }
 
 
