@@ -75,7 +75,7 @@ namespace BelteTix
                     }
                     else
                     {
-                        onlyTransfer.RecId = recorded; onlyTransfer.State = State.New; onlyTransfer.Voucher = voucher; onlyTransfer.OperatorId = listOfTransferVouchers[0].OperatorId;
+                        onlyTransfer.RecId = recorded++; onlyTransfer.State = State.New; onlyTransfer.Voucher = voucher; onlyTransfer.OperatorId = listOfTransferVouchers[0].OperatorId;
                         onlyTransfer.BeginDate = listOfTransferVouchers[0].CheckInDate; onlyTransfer.EndDate = listOfTransferVouchers[0].CheckOutDate;
                         onlyTransfer.Deleted = 0; onlyTransfer.BuySaleDate = listOfTransferVouchers[0].SatisTarihi;
                         onlyTransfer.Code1 = listOfTransferVouchers[0].RezervasyonMusteri[0].Code1; onlyTransfer.Code2 = listOfTransferVouchers[0].RezervasyonMusteri[0].Code2;
