@@ -48,6 +48,8 @@ namespace BelteTix
                 Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Add(true);
 
 
+                try
+                {
                 // Opens the workbook read-only from recr.FilePath, not from the filePath argument.
                 // The check above only guards filePath.
                 workbook = excelApp.Workbooks.Open(recr.FilePath, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true);
@@ -68,9 +70,9 @@ namespace BelteTix
                 else
                 {
                     AnadoluCode = excelRow.Value2;
-                    // Keeps the text before the first '('. If A4 has no '(', IndexOf returns -1
-                    // and Substring throws, and this happens outside the try block.
-                    AnadoluCode = AnadoluCode.Substring(0, AnadoluCode.IndexOf('(')).Trim();
+                    // Keeps the text before the first '('. If A4 has no '(', the whole cell text
+                    // is kept.
+                    AnadoluCode = (AnadoluCode.IndexOf('(') >= 0 ? AnadoluCode.Substring(0, AnadoluCode.IndexOf('(')) : AnadoluCode).Trim();
                     dataRow = 8;
 
                     // The template code has to match exactly, after trimming, or no rows are read.
@@ -349,8 +351,7 @@ namespace BelteTix
                                         }
 
                                         // Records are added while the loop runs. If a later row
-                                        // throws, riList keeps the records added before it, and
-                                        // the method returns without closing the workbook.
+                                        // throws, riList keeps the records added before it.
                                         riList.Add(import);
                                     }
                                     #endregion
@@ -381,6 +382,13 @@ namespace BelteTix
                     }
 
 
+                }
+                }
+                finally
+                {
+                    excelApp.DisplayAlerts = false;
+                    excelApp.Quit();
+                    releaseObject(excelApp);
                 }
                
             }
