@@ -51,10 +51,9 @@ namespace BelteTix
                     {
                         if (!String.IsNullOrEmpty(line))
                         {
-                            // Quotes are stripped before splitting on commas, so a quoted value
-                            // holding a comma becomes two fields and shifts every later index.
-                            line = line.Replace("\"", "");
-                            string[] datalist = line.Split(',');
+                            // Quotes are stripped while splitting on commas, so a quoted value
+                            // may hold a comma and stays one field.
+                            string[] datalist = SplitCsvLine(line);
 
                             // Rows with an empty voucher (field 1) are skipped, as are rows with
                             // fewer than two fields, which throw here and end the load.
@@ -129,9 +128,26 @@ namespace BelteTix
             }
 
 
+            gridView5.InvalidValueException -= new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
+            gridView5.ValidatingEditor -= new BaseContainerValidateEditorEventHandler(GridView5_ValidatingEditor);
             gridView5.InvalidValueException += new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
             gridView5.ValidatingEditor += new BaseContainerValidateEditorEventHandler(GridView5_ValidatingEditor);
 
+        }
+
+        private static string[] SplitCsvLine(string line)
+        {
+            System.Collections.Generic.List<string> fields = new System.Collections.Generic.List<string>();
+            StringBuilder sb = new StringBuilder();
+            bool inQuotes = false;
+            foreach (char c in line)
+            {
+                if (c == '"') inQuotes = !inQuotes;
+                else if (c == ',' && !inQuotes) { fields.Add(sb.ToString()); sb.Clear(); }
+                else sb.Append(c);
+            }
+            fields.Add(sb.ToString());
+            return fields.ToArray();
         }
 
         /// <summary>
@@ -171,8 +187,8 @@ namespace BelteTix
                         if (!String.IsNullOrEmpty(line))
                         {
                             // Header lines have their label at column 25 and their value from
-                            // column 38. The length check keeps the label Substring in range, but
-                            // a shorter value than the read width still throws.
+                            // column 38. The length check keeps the label Substring in range, and
+                            // a value is read up to the read width or the end of the line.
                             if (line.Length > 47 && line.Substring(25, 11) == "FLIGHT-DATE")
                             {
                                 Tarih = Convert.ToDateTime(line.Substring(38, 8).Trim());
@@ -181,13 +197,13 @@ namespace BelteTix
 
                             if (line.Length > 47 && line.Substring(25, 5) == "ROUTE")
                             {
-                                Route = line.Substring(38, 15).Trim();
+                                Route = line.Substring(38, Math.Min(15, line.Length - 38)).Trim();
                                 continue;
                             }
 
                             if (line.Length > 47 && line.Substring(25, 10) == "FLIGHT-NO.")
                             {
-                                flightno = line.Substring(38, 27).Trim();
+                                flightno = line.Substring(38, Math.Min(27, line.Length - 38)).Trim();
                                 continue;
                             }
 
@@ -267,6 +283,8 @@ namespace BelteTix
             }
 
 
+            gridView5.InvalidValueException -= new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
+            gridView5.ValidatingEditor -= new BaseContainerValidateEditorEventHandler(GridView5_ValidatingEditor);
             gridView5.InvalidValueException += new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
             gridView5.ValidatingEditor += new BaseContainerValidateEditorEventHandler(GridView5_ValidatingEditor);
 
