@@ -53,12 +53,12 @@ namespace BelteTix
             // at the start so a second run does not reuse earlier results.
             GetAllRezervations(rezervasyonidleri);
             // Held outside the loop and reassigned per line, so the save step after the inner loop
-            // uses the last reservation found for this voucher. If every line fails before the
-            // lookup, it still holds the previous voucher's reservation, or this empty instance on
-            // the first voucher.
+            // uses the last reservation found for this voucher. It is cleared for each voucher, and
+            // a voucher with no reservation found is not saved.
             BelteTix.Data.Reservation orez = new Reservation();
             foreach (var v in voucherlist)
             {
+                orez = null;
                 progressBarControl1.Update();
                 progressBarControl1.PerformStep();
                 progressBarControl3.Update();
@@ -127,6 +127,7 @@ namespace BelteTix
                             // letters passes both this block and the departure block.
                             if (item.Yonu.Trim().Contains("A"))
                             {
+                                bool arrivalSet = false;
                                 // Arrivals only touch details of the matched hotel, while
                                 // departures below go through every detail of the reservation.
                                 foreach (var det in orez.ReservationDetails.Where(x => x.HotelId == cross.HotelRecId).ToList())
@@ -159,9 +160,8 @@ namespace BelteTix
                                         ucus.RecId = flightRecord(flightcode, yetki, det.HotelId.GetValueOrDefault(), item.From, item.To, 0);
 
                                     }
-                                    // Stored in a field, so the departure block for the same line
-                                    // reads this value. A departure-only line uses whatever was
-                                    // left from an earlier line.
+                                    // Stored in a field; the departure block looks it up again
+                                    // for its own details.
                                     opr = BelteTixMain.operatorList.Where(z => z.Code == orez.OperatorCode).FirstOrDefault();
                                     det.State = State.Modified;
                                     // Removes the time of day so the date can be compared with
@@ -178,17 +178,19 @@ namespace BelteTix
                                             continue;
                                         }
                                         // An arrival counts only when the flight date is exactly
-                                        // the check-in date; any other date marks the line "NO"
-                                        // without an error text.
+                                        // the check-in date; a detail with any other date marks the
+                                        // line "NO" without an error text unless an earlier detail matched.
                                         if (det.CheckinDate == trdate)
                                         {
                                             det.ReservationDetailCustomers.Where(x => index.Contains(x.CustomerId)).ToList().ForEach(z => z.ArrivalFlightId = ucus.RecId);
                                             det.ReservationDetailCustomers.Where(x => index.Contains(x.CustomerId)).ToList().ForEach(z => z.ArrivalFlightDate = trdate);
                                             det.ReservationDetailCustomers.Where(x => index.Contains(x.CustomerId)).ToList().ForEach(x => x.State = State.Modified);
+                                            arrivalSet = true;
                                         }
                                         else
                                         {
-                                            item.Statu = "NO";
+                                            if (!arrivalSet)
+                                                item.Statu = "NO";
                                             continue;
                                         }
                                         item.Statu = "OK";
@@ -196,9 +198,9 @@ namespace BelteTix
                                         foreach (var cusdet in det.ReservationDetailCustomers)
                                         {
                                             // Within the arrival block the "D" branch applies only
-                                            // if Yonu holds extra text, because the equality tests
-                                            // here compare the untrimmed value.
-                                            if (item.Yonu == "A" && !string.IsNullOrEmpty(item.VarisSaati))
+                                            // if Yonu holds extra text, because the "D" test
+                                            // here compares the untrimmed value.
+                                            if (item.Yonu.Trim() == "A" && !string.IsNullOrEmpty(item.VarisSaati))
                                             {
                                                 // One time per guest detail and direction. The first
                                                 // line to reach a guest wins, and later lines do not
@@ -262,9 +264,11 @@ namespace BelteTix
                                         // The detail is marked modified before the date check, so
                                         // it can be saved even when the check fails.
                                         det.State = State.Modified;
+                                        opr = BelteTixMain.operatorList.Where(z => z.Code == orez.OperatorCode).FirstOrDefault();
                                         if (opr == null)
                                         {
                                             item.Statu = "NO";
+                                            item.error = "Operatör Bulunamadı";
                                             continue;
                                         }
                                         // A departure must fall after check-in and no later than
@@ -303,7 +307,7 @@ namespace BelteTix
                                                 flightTimes.Add(t);
                                             }
                                         }
-                                        if (item.Yonu == "D" && !string.IsNullOrEmpty(item.VarisSaati))
+                                        if (item.Yonu.Trim() == "D" && !string.IsNullOrEmpty(item.VarisSaati))
                                         {
                                             if (flightTimes.Count == 0 || !flightTimes.Any(x => x.DetailCustomerId == cusdet.RecId && x.Direction == 2))
                                             {
@@ -333,9 +337,12 @@ namespace BelteTix
                     }
                 }
 
+                if (orez == null)
+                    continue;
                 returnMessage mes = new returnMessage();
                 mes.ErrorType = 0;
                 mes.Message = "";
+                bool kaydedildi = false;
                 // Up to three save attempts. Only a failed UpdateReservation with a modified
                 // detail leads to another try; every other path breaks after the first pass.
                 for (int i = 0; i < 3; i++)
@@ -371,13 +378,16 @@ namespace BelteTix
                                 nullCustomer(orez);
                                 mes = UpdateReservation(orez,0);
                                 if (mes.ErrorType == 0)
+                                {
+                                    kaydedildi = true;
                                     break;
+                                }
                                 olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(c => { c.Statu = "NO"; c.error = mes.Message; });
                                 AddError(orez.Voucher,mes.Message);
-                                // A failed try adds the reservation to HataliKayitlar, so after
-                                // three failures it appears there three times, and once more
-                                // below.
-                                HataliKayitlar.Add(orez);
+                                // A failed try adds the reservation to HataliKayitlar once, however
+                                // many tries fail.
+                                if (!HataliKayitlar.Contains(orez))
+                                    HataliKayitlar.Add(orez);
                             }
                             else
                             {
@@ -408,10 +418,10 @@ namespace BelteTix
                         {
                             var trMessage = new System.Diagnostics.StackTrace(ex, true);
                             AddError(orez.Voucher, trMessage.ToString());
-                            HataliKayitlar.Add(orez);
-                            // The grid line keeps mes.Message, not the stack trace, so after an
-                            // exception on the first try its error text stays empty.
-                            olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(c => { c.Statu = "NO"; c.error = mes.Message; });
+                            if (!HataliKayitlar.Contains(orez))
+                                HataliKayitlar.Add(orez);
+                            // The grid line gets the exception message, not the stack trace.
+                            olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(c => { c.Statu = "NO"; c.error = ex.Message; });
                         }
                         catch
                         {
@@ -420,15 +430,17 @@ namespace BelteTix
                         break;
                     }
                 }
-                // Added for every visited voucher, whether or not the save succeeded.
-                AktarilanKayitlar.Add(orez);
+                // Added only for a voucher whose save succeeded.
+                if (kaydedildi)
+                    AktarilanKayitlar.Add(orez);
                 // True only when the last UpdateReservation failed. Failures from an exception or
                 // from a reservation with no modified detail leave ErrorType at 0 and are not
                 // written here.
                 if (mes.ErrorType != 0)
                 {
                     WriteText(string.Format("{0},{1}", orez.Voucher, mes.Message));
-                    HataliKayitlar.Add(orez);
+                    if (!HataliKayitlar.Contains(orez))
+                        HataliKayitlar.Add(orez);
                     olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(x => { x.Statu = "NO"; x.error = mes.Message; });
                 }
             }
