@@ -138,7 +138,7 @@ namespace BelteTix
                   orez.State = State.Update;
 
                   // Contains is used here, so any direction code holding "A" counts as an arrival.
-                  // The flight-time block below needs Yonu to be exactly "A".
+                  // The flight-time block below uses the same test.
                   if (item.Yonu.Trim().Contains("A"))
                   {
                      // Only detail lines that include at least one matched guest are visited.
@@ -198,7 +198,7 @@ namespace BelteTix
                            // line, not only the matched guests.
                            foreach (var cus in cusdet.ReservationDetailCustomers.Where(d => d.State != State.Delete).ToList())
                            {
-                              if (item.Yonu == "A" && !string.IsNullOrEmpty(item.VarisSaati))
+                              if (item.Yonu.Trim().Contains("A") && !string.IsNullOrEmpty(item.VarisSaati))
                               {
                                  // Prevents a second arrival time for the same guest and date.
                                  // Rows that were already skipped earlier are not checked again.
@@ -274,11 +274,10 @@ namespace BelteTix
                            orez.State = State.Update;
                         }
 
-                        // This loop runs even when no matched guest is on this detail line, so
-                        // flight times can be recorded for lines that were never updated.
+                        // Flight times are recorded only when a matched guest is on this detail line.
                         foreach (var cus in cusdet.ReservationDetailCustomers.Where(d => d.State != State.Delete).ToList())
                         {
-                           if (item.Yonu == "D" && !string.IsNullOrEmpty(item.Saat))
+                           if (index.Count > 0 && item.Yonu.Trim().Contains("D") && !string.IsNullOrEmpty(item.Saat))
                            {
                               if (!(flightTimes.Count == 0) && flightTimes.Any(d => d.DetailCustomerId == cus.RecId &&
                                                                                   d.Direction == 2 && d.FlightDate == item.Tarih))
@@ -306,14 +305,14 @@ namespace BelteTix
             }
             // orez holds the reservation from the last row that reached the lookup. If every row
             // skipped earlier, this is the blank Reservation made at the top of the pass.
-            if (orez.ReservationDetails.Any(d => d.State == State.Update))
+            if (orez != null && orez.ReservationDetails.Any(d => d.State == State.Update))
             {
                var omes = new returnMessage() { ErrorType = 0, Message = "" };
+               bool kaydedildi = false;
                try
                {
                   // Up to three save attempts. A successful save breaks out of the loop; a failure
-                  // logs the voucher and adds the reservation to HataliKayitlar each time, so it
-                  // can appear there several times.
+                  // logs the voucher and adds the reservation to HataliKayitlar once.
                   for (int i = 0; i < 3; i++)
                   {
                      if (orez.State == State.Update)
@@ -326,14 +325,18 @@ namespace BelteTix
                            nullCustomer(orez);
                            omes = UpdateReservation(orez, 0);
                            if (omes.ErrorType == 0)
+                           {
+                              kaydedildi = true;
                               break;
+                           }
                            else
                            {
-                              // After a failed save the voucher's rows are set to "OK", so they
-                              // are not flagged "NO" in the exported sheet.
-                              this.olist.Where(d => d.Voucher == orez.Voucher).ToList().ForEach(x => x.Statu = "OK");
+                              // After a failed save the voucher's rows are set to "NO", so they
+                              // are flagged in the exported sheet.
+                              this.olist.Where(d => d.Voucher == orez.Voucher).ToList().ForEach(x => x.Statu = "NO");
                               AddError(orez.Voucher, omes.Message);
-                              this.HataliKayitlar.Add(orez);
+                              if (!this.HataliKayitlar.Contains(orez))
+                                 this.HataliKayitlar.Add(orez);
                            }
                         }
                         else
@@ -364,7 +367,8 @@ namespace BelteTix
                   {
                      StackTrace st = new StackTrace(ex, true);
                      AddError(orez.Voucher, st.ToString());
-                     this.HataliKayitlar.Add(orez);
+                     if (!this.HataliKayitlar.Contains(orez))
+                        this.HataliKayitlar.Add(orez);
 
                      this.olist.Where(d => d.Voucher == orez.Voucher).ToList().ForEach(x => x.Statu = "OK");
                   }
@@ -373,14 +377,16 @@ namespace BelteTix
                   }
                }
 
-               // Added whether the save succeeded or failed.
-               this.AktarilanKayitlar.Add(orez);
+               // Added only when the save succeeded.
+               if (kaydedildi)
+                  this.AktarilanKayitlar.Add(orez);
 
                if (omes.ErrorType != 0)
                {
                   this.WriteText(orez.Voucher + "," + omes.Message);
-                  this.HataliKayitlar.Add(orez);
-                  this.olist.Where(d => d.Voucher == orez.Voucher).ToList().ForEach(x => x.Statu = "OK");
+                  if (!this.HataliKayitlar.Contains(orez))
+                     this.HataliKayitlar.Add(orez);
+                  this.olist.Where(d => d.Voucher == orez.Voucher).ToList().ForEach(x => x.Statu = "NO");
                }
             }
          }
