@@ -54,6 +54,8 @@ namespace BelteTix
             {
                 BelteTixMain.Splash.ShowWaitForm();
             }
+            try
+            {
 
 
             var myCIintl = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
@@ -74,9 +76,10 @@ namespace BelteTix
                 int six = 0;
                 foreach (BelteTix.Data.TempReservation reservation in data)
                 {
+                    int rowsBefore = RezervasyonList.Count;
                     // If any missing element or bad date throws here, the whole reservation goes
-                    // to the retry path below. Rooms already added from this reservation stay in
-                    // RezervasyonList, so the retry can add them a second time.
+                    // to the retry path below. Rooms already added from this reservation are
+                    // removed from RezervasyonList before the retry adds them again.
                     try
                     {
                         #region Reservasyon Mus
@@ -351,6 +354,10 @@ namespace BelteTix
                     }
                     catch (Exception e)
                     {
+                        while (RezervasyonList.Count > rowsBefore)
+                        {
+                            RezervasyonList.RemoveAt(RezervasyonList.Count - 1);
+                        }
                         // Runs the same mapping again on the corrected XML. It must stay in step
                         // with the block above, and any difference between the two blocks changes
                         // the result depending on which path a reservation takes.
@@ -380,8 +387,10 @@ namespace BelteTix
                                     string costCurr = line.Element("CostCurrency").Value;
                                     string sellCurr = line.Element("SellCurrency").Value;
                                     string suupliSelected = line.Element("Supplier").Element("SupplierName").Value;
-                                    // This path has no TRY to TL rename, so the currency codes
-                                    // stay as the engine sent them.
+                                    // The engine sends "TRY" for Turkish lira, and the desktop
+                                    // system expects "TL".
+                                    if (costCurr == "TRY") costCurr = "TL";
+                                    if (sellCurr == "TRY") sellCurr = "TL";
                                     try
                                     {
                                         string rbuyPrice = line.Element("CostBaseLine").Value;
@@ -604,9 +613,13 @@ namespace BelteTix
                 gridControl1.RefreshDataSource();
                 gridControl2.RefreshDataSource();
             }
+            }
+            finally
+            {
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
+            }
             }
         }
     }
