@@ -29,10 +29,10 @@ namespace BelteTix
             List<TempReservation> TempJuniper = new List<TempReservation>();
             try
             {
-                // The sync start is overwritten with the current time before any call. It is
+                // The sync start is taken as the current time before any call. It is stored and
                 // persisted only at line 150, so it advances only when the booking list had
                 // entries.
-                JuniperConfig.Description = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
+                string syncStart = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
                 wsBookings ws = new wsBookings();
                 ws.Url = JuniperConfig.Config;
                 XmlNode Juniper = ws.getBookingList(JuniperConfig.Username, JuniperConfig.Password, "", "", "", "", "", "", ModifiedBegin.ToString("yyyyMMdd"), DateTime.Now.ToString("yyyyMMdd"), "", "", "", "", "", "", "", "", "", "", null, "");
@@ -83,10 +83,12 @@ namespace BelteTix
                                         TempType = 1,
                                         JData = JuniperRes.InnerXml
                                     }).FirstOrDefault();
+                                    if (Tempdata == null) throw new InvalidOperationException();
                                     // lstTemp is filled from parallel iterations, and List.Add is
                                     // not thread-safe, so every add goes through this lock.
                                     lock (lstTemp)
                                     {
+                                        Tempdata.RecId = count;
                                         count = count + 1;
 
                                         lstTemp.Add(Tempdata);
@@ -114,6 +116,8 @@ namespace BelteTix
                                     };
                                     lock (lstTemp)
                                     {
+                                        tempRS.RecId = count;
+                                        count = count + 1;
                                         lstTemp.Add(tempRS);
                                     }
                                 }
@@ -162,6 +166,7 @@ namespace BelteTix
                                         Res.JData = temp.JData;
                                         Res.Remark = "";
                                     }
+                                    Res.Code1 = temp.Code1;
                                     Res.Code2 = temp.Code2;
                                     Res.State = State.Modified;
                                     Res.Status = 0;
@@ -169,6 +174,7 @@ namespace BelteTix
                                 }
                             }
                         }
+                        JuniperConfig.Description = syncStart;
                         JuniperConfig.State = State.Modified;
                         BelteTixMain.rClient.UpdateIntegrationServiceConfig(JuniperConfig);
                     }
