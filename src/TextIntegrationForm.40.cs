@@ -285,11 +285,29 @@ namespace BelteTix
                     }
 
                     // The calc age is read per sales contract, and the child order is rebuilt
-                    // before each rate check. Unlike the other lookups, this call has no retry
-                    // wrapper.
+                    // before each rate check. Like the other lookups, this call is retried until
+                    // it returns.
                     foreach (int contractId in satisKontratlari)
                     {
-                        CalcAgeSat = BelteTixMain.rClient.GetContractCalcAge(contractId);
+                        while (true)
+                        {
+                            try
+                            {
+                                CalcAgeSat = BelteTixMain.rClient.GetContractCalcAge(contractId);
+                            }
+                            catch (Exception ex)
+                            {
+                                try
+                                {
+                                    AddError("GetContractCalcAge()", new StackTrace(ex, true).ToString());
+                                }
+                                catch
+                                {
+                                }
+                                continue;
+                            }
+                            break;
+                        }
                         if (CalcAgeSat == 2)
                         {
                             cocuklar = orez1.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
@@ -388,7 +406,7 @@ namespace BelteTix
                 {
                     try
                     {
-                        rezervasyonlar = RezervasyonList.Where(x => x.VoucherNumber == voucher.Voucher).ToList();
+                        rezervasyonlar = RezervasyonList.Where(x => x.VoucherNumber == voucher.Voucher && x.SatisTemsilcisi == voucher.kt.SatisTemsilcisi).ToList();
                         var Orez = new BelteTix.Data.Reservation();
                         Orez.State = State.New;
                         Orez.RecId = i;
@@ -427,14 +445,14 @@ namespace BelteTix
                         var vcVouchers = BelteTixMain.rClient.GetVoucherForOperator(new List<string> { voucher.Voucher }, rezervasyonlar[0].OperatorId.GetValueOrDefault(), false);
                         if (vcVouchers.Count > 0)
                         {
+                            bool rsvYok = false;
                             while (true)
                             {
                                 try
                                 {
                                     // The local service is tried first, and the text lookup is
-                                    // used as a fallback. If both come back empty, rsv stays null
-                                    // and the next line throws. That exception sends the loop
-                                    // round again.
+                                    // used as a fallback. If both come back empty, the voucher
+                                    // is set aside and marked "H".
                                     var rsv = GetReservationService1(vcVouchers[0].RecId);
                                     if (rsv == null)
                                     {
@@ -448,6 +466,11 @@ namespace BelteTix
                                         }
                                     }
 
+                                    if (rsv == null)
+                                    {
+                                        rsvYok = true;
+                                        break;
+                                    }
                                     Orez = rsv;
                                     // Details already marked deleted are dropped before the checks
                                     // below. When the client cancellation flag is "Evet", every
@@ -466,6 +489,12 @@ namespace BelteTix
                                     continue;
                                 }
                                 break;
+                            }
+                            if (rsvYok)
+                            {
+                                rezervasyonlar.ForEach(x => x.Remark = "H");
+                                AktarilmayanKayitlar.AddRange(rezervasyonlar);
+                                continue;
                             }
 
                             // If the stored reservation still has any detail that is not deleted,
@@ -887,8 +916,15 @@ namespace BelteTix
                                     {
                                         not1 = BelteTixMain.rClient.GetContractId(1, (int)item.OperatorId, (int)Detay.BoardId, (int)Detay.HotelId.Value, (int)Detay.RoomTypeId.Value, (DateTime)Detay.CheckinDate, (DateTime)Detay.CheckOutDate, (DateTime)Detay.BuySaleDate);
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        try
+                                        {
+                                            AddError("GetContractId()", new StackTrace(ex, true).ToString());
+                                        }
+                                        catch
+                                        {
+                                        }
                                         continue;
                                     }
 
@@ -972,7 +1008,7 @@ namespace BelteTix
                                     if (!String.IsNullOrEmpty(err))
                                     {
                                         if (!item.ErrorMessage.Contains("QUOTA AŞIMI,"))
-                                            item.ErrorMessage = "QUOTA AŞIMI,";
+                                            item.ErrorMessage += "QUOTA AŞIMI,";
                                         if (item.ErrorMessage.Contains("QUOTA AŞIMI,"))
                                         {
                                             Detay.Quata = 3;
@@ -982,13 +1018,13 @@ namespace BelteTix
                                     if (!String.IsNullOrEmpty(err))
                                     {
                                         if (!item.ErrorMessage.Contains("RELEASE AŞIMI,"))
-                                            item.ErrorMessage = "RELEASE AŞIMI,";
+                                            item.ErrorMessage += "RELEASE AŞIMI,";
                                     }
                                     err = prices.Select(x => x.StopSaleErrorCode).FirstOrDefault();
                                     if (!String.IsNullOrEmpty(err))
                                     {
                                         if (!item.ErrorMessage.Contains("STOP SALE AŞIMI,"))
-                                            item.ErrorMessage = "STOP SALE AŞIMI,";
+                                            item.ErrorMessage += "STOP SALE AŞIMI,";
                                     }
                                 }
 
@@ -1284,6 +1320,7 @@ namespace BelteTix
                         NullAge(Orez);
 
                         returnMessage mess = new returnMessage();
+                        bool aktarildi = false;
 
                         try
                         {
@@ -1347,6 +1384,7 @@ namespace BelteTix
                                     req.RecId = rezervasyonlar[0].RenlatorRecId;
                                     req.Status = 1;
                                     var rq = BelteTixMain.rClient.ChangeTempResStatus(req);
+                                    aktarildi = true;
                                     break;
                                 }
                                 rezervasyonlar.ForEach(x => x.ErrorMessage += mess.OtherMessage);
@@ -1354,15 +1392,15 @@ namespace BelteTix
                                 break;
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            rezervasyonlar.ForEach(x => x.ErrorMessage += mess.OtherMessage);
+                            rezervasyonlar.ForEach(x => x.ErrorMessage += ex.Message);
                             AktarilmayanKayitlar.AddRange(rezervasyonlar);
                         }
 
-                        // Orez is added to AktarilanKayitlar even after a failed update, because
-                        // the failure paths above do not skip this line.
-                        AktarilanKayitlar.Add(Orez);
+                        // Orez is added to AktarilanKayitlar only after a successful update.
+                        if (aktarildi)
+                            AktarilanKayitlar.Add(Orez);
                     }
                     catch (Exception ex)
                     {
