@@ -34,6 +34,8 @@ namespace BelteTix
                 {
                     BelteTixMain.Splash.ShowWaitForm();
                 }
+                try
+                {
                 if (recr.Type == 41)
                 {
                     var silinenint = new List<int>();
@@ -99,9 +101,13 @@ namespace BelteTix
                         gridControl1.RefreshDataSource();
                     }
                 }
+                }
+                finally
+                {
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
+                }
                 }
             }
         }
