@@ -55,7 +55,7 @@ namespace BelteTix
             progressBarControl1.Properties.Maximum = 0;
             progressBarControl1.EditValue = 0;
             progressBarControl2.EditValue = 0;
-            progressBarControl2.EditValue = 0;
+            progressBarControl3.EditValue = 0;
             progressBarControl1.Refresh();
             progressBarControl2.Refresh();
             progressBarControl3.Refresh();
@@ -81,6 +81,8 @@ namespace BelteTix
                 return;
             }
 
+            try
+            {
             HataliKayitlar.Clear();
             AktarilanKayitlar.Clear();
             RecordedVouchers = new List<returnMessage>();
@@ -321,8 +323,7 @@ namespace BelteTix
                                         try
                                         {
                                             // For file type 4 the accommodation check is skipped,
-                                            // so Sonuc stays false and every row would be flagged
-                                            // as having no price.
+                                            // and the row counts as priced.
                                             if (recr.Type != 4)
                                             {
                                                 if (Samo)
@@ -330,6 +331,8 @@ namespace BelteTix
                                                 else
                                                     Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                             }
+                                            else
+                                                Sonuc = true;
                                         }
                                         catch (Exception exc)
                                         {
@@ -402,6 +405,8 @@ namespace BelteTix
                                         else
                                             Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                     }
+                                    else
+                                        Sonuc = true;
                                 }
                                 catch (Exception exc)
                                 {
@@ -579,8 +584,14 @@ namespace BelteTix
                                         Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, Orez.CheckInDate.Value, 
                                         Orez.CheckOutDate.Value, Orez.SatisTarihi.Value);
                                 }
-                                catch
+                                catch (Exception exc)
                                 {
+                                    try
+                                    {
+                                        StackTrace StT = new StackTrace(exc, true);
+                                        AddError("GetContractId()", StT.ToString());
+                                    }
+                                    catch { }
                                     continue;
                                 }
                                 break;
@@ -769,8 +780,11 @@ namespace BelteTix
                         List<short> del = new List<short>();
                         List<int> dep = new List<int>();
                         List<PriceList> AlisPrice = new List<PriceList>();
+                        int musteriSira = rzvL.Take(rzvL.IndexOf(Orez)).Sum(r => r.RezervasyonMusteri.Count());
                         foreach (var item in Orez.RezervasyonMusteri)
                         {
+                            var ResMusteri = Yeni.ReservationCustomers[musteriSira];
+                            musteriSira++;
                             var Rmusteri = new ReservationDetailCustomer() { Customer = new Customer() };
                             Rmusteri.Customer.FirstName = item.FirstName;
                             Rmusteri.Customer.LastName = item.LastName;
@@ -793,11 +807,10 @@ namespace BelteTix
                             Rmusteri.State = State.New;
                             Rmusteri.RecId = l;
                             l++;
-                            // The reservation-level customer loop runs once for each guest of the
-                            // row. Each pass overwrites the transfer and flight fields of every
-                            // reservation customer, so the values from the last guest processed
-                            // win.
-                            foreach (var ilk in Yeni.ReservationCustomers)
+                            // The reservation-level loop updates only the reservation customer
+                            // built for this guest, so each customer keeps its own transfer and
+                            // flight fields.
+                            foreach (var ilk in new List<ReservationCustomer>() { ResMusteri })
                             {
                                 ilk.ReservationId = Yeni.RecId;
                                 ilk.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(p => p.RecId == Orez.OperatorId.GetValueOrDefault()).FirstOrDefault().TransferType ?? TransferTipi);
@@ -983,9 +996,7 @@ namespace BelteTix
                             {
                                 if (!Orez.ErrorMessage.Contains("QUOTA AŞIMI,"))
                                 {
-                                    // On buy prices this message replaces any earlier ErrorMessage
-                                    // text instead of appending. Sale prices below append instead.
-                                    Orez.ErrorMessage = "QUOTA AŞIMI,";
+                                    Orez.ErrorMessage += "QUOTA AŞIMI,";
                                     // A row can be added to Aktarilmayanlar several times, once
                                     // per flag, so the report can list it more than once.
                                     Aktarilmayanlar.Add(Orez);
@@ -1000,7 +1011,7 @@ namespace BelteTix
                             {
                                 if (!Orez.ErrorMessage.Contains("RELEASE AŞIMI,"))
                                 {
-                                    Orez.ErrorMessage = "RELEASE AŞIMI,";
+                                    Orez.ErrorMessage += "RELEASE AŞIMI,";
                                     Aktarilmayanlar.Add(Orez);
                                 }
                             }
@@ -1010,7 +1021,7 @@ namespace BelteTix
                             {
                                 if (!Orez.ErrorMessage.Contains("STOP SALE AŞIMI,"))
                                 {
-                                    Orez.ErrorMessage = "STOP SALE AŞIMI,";
+                                    Orez.ErrorMessage += "STOP SALE AŞIMI,";
                                     Aktarilmayanlar.Add(Orez);
                                 }
                             }
@@ -1169,10 +1180,9 @@ namespace BelteTix
                             if (Orez.RoomNumber > 1)
                             {
                                 Odet.Amount = Odet.Amount * Orez.RoomNumber;
-                                // This multiplies every daily detail, including the buy ones
-                                // already multiplied above. With 2 rooms the buy daily amounts are
-                                // therefore multiplied by 4.
-                                Odet.ResDailyDetails.ForEach(p => p.Amount = p.Amount * Orez.RoomNumber);
+                                // This multiplies only the sale daily details; the buy ones were
+                                // already multiplied above.
+                                ResDailySalL.ForEach(p => p.Amount = p.Amount * Orez.RoomNumber);
                             }
                         }
                         Yeni.ReservationDetails.Add(Odet);
@@ -1199,6 +1209,7 @@ namespace BelteTix
 
                     Hata = Yeni.Voucher;
                     returnMessage result = new returnMessage();
+                    bool kaydedildi = false;
                     try
                     {
                         // The loop exits after the first save on both success and failure, so the
@@ -1239,7 +1250,10 @@ namespace BelteTix
                             }
                             result = UpdateReservation(Yeni, Yeni.RecId);
                                 if (result.ErrorType == 0)
+                                {
+                                    kaydedildi = true;
                                     break;
+                                }
                             else
                             {
                                 rzvL.ForEach(p => p.ErrorMessage = result.Message);
@@ -1249,13 +1263,14 @@ namespace BelteTix
                             
                         }
                     }
-                    catch
+                    catch (Exception exc)
                     {
-                        rzvL.ForEach(p => p.ErrorMessage = result.Message);
+                        rzvL.ForEach(p => p.ErrorMessage = exc.Message);
                         AktarilmayanKayitlar.AddRange(rzvL);
                     }
-                    // The reservation is added to the transferred list even when the save failed.
-                    AktarilanKayitlar.Add(Yeni);
+                    // The reservation is added to the transferred list only when the save succeeded.
+                    if (kaydedildi)
+                        AktarilanKayitlar.Add(Yeni);
                 }
                 progressBarControl1.EditValue = 0;
                 progressBarControl1.Properties.Maximum = 0;
@@ -1276,8 +1291,12 @@ namespace BelteTix
                     exporExcelAll(AktarilmayanKayitlar, HataliKayitlar);
                 }
 
-                // Clears the file's processing mark. This is reached only after a full run, not on
-                // the early returns above.
+            }
+            }
+            finally
+            {
+                // Clears the file's processing mark. This runs after a full run and also after
+                // the early returns and exceptions above.
                 resultUp = BelteTixMain.rClient.UpdateTextName(Path, false);
                 
                 if (resultUp.ErrorType != 0)
