@@ -22,12 +22,14 @@ namespace BelteTix
                 return;
 
             Microsoft.Office.Interop.Excel.Application excelFile = new Microsoft.Office.Interop.Excel.Application();
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbook workbook = excelFile.Workbooks.Add((bool?)true);
 
 
-            // Opens recr.FilePath read-only, not the filePath argument, so the existence check
-            // above applies to a possibly different file.
-            workbook = excelFile.Workbooks.Open(recr.FilePath, 0,
+            // Opens the filePath argument read-only, the same file the existence check above
+            // applies to.
+            workbook = excelFile.Workbooks.Open(filePath, 0,
                                                    (bool?)true, 5, "", "",
                                                   (bool?)true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows,
                                                   "\t", (bool?)false, (bool?)false,
@@ -335,6 +337,14 @@ namespace BelteTix
             // Room numbers are only needed for the grouping above; afterwards every record is set
             // to one room.
             riList.ForEach(p => p.OdaSayisi = 1);
+            }
+            finally
+            {
+                excelFile.DisplayAlerts = false;
+                excelFile.Workbooks.Close();
+                excelFile.Quit();
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excelFile)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelFile);
+            }
 
 
         }
