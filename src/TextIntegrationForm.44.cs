@@ -22,6 +22,7 @@ namespace BelteTix
                 BelteTixMain.Splash.ShowWaitForm();
             }
 
+            List<string> errors = new List<string>();
             foreach (ReservationImport ri in riList)
             {
                 try
@@ -43,9 +44,9 @@ namespace BelteTix
                     tr.TempType = 3;
                     BelteTixMain.rClient.UpdateTempReservation(tr);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    errors.Add(ri.VoucherNumber + ": " + ex.Message);
                 }
 
             }
@@ -53,6 +54,11 @@ namespace BelteTix
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
+            }
+            if (errors.Count > 0)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(string.Join(Environment.NewLine, errors), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "İşlem tamamlandı!", false));
         }
