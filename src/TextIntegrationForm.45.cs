@@ -29,12 +29,13 @@ namespace BelteTix
         {
             // Proceeds only when the path contains ".csv" or ".txt" and the file exists; anything
             // else returns silently with nothing loaded.
-            if (!(filePath.Contains(".csv") == false &&
+            if ((filePath.Contains(".csv") == false &&
                  filePath.Contains(".txt") == false)
                  || File.Exists(filePath) == false)
                 return;
 
             Microsoft.Office.Interop.Excel.Application excelapp = new Microsoft.Office.Interop.Excel.Application();
+            excelapp.DisplayAlerts = false;
 
             Microsoft.Office.Interop.Excel.Workbook xlWorkBook = excelapp.Workbooks.Add(true);
             // The workbook opened here is read from recr.FilePath, not from the filePath argument,
@@ -56,6 +57,7 @@ namespace BelteTix
             if (string.IsNullOrEmpty(cellValue.Value2))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Excel Sayfa1 hücre A5 boş");
+                excelapp.Quit();
                 return;
             }
 
@@ -89,11 +91,12 @@ namespace BelteTix
                         {
                             break;
                         }
+                        row = row + 1;
                     }
 
 
-                    // A blank row is never advanced past in this branch, so row stays on the same
-                    // line, and hata reaches 20 on that line.
+                    // A blank row is advanced past in the branch above, so this branch only
+                    // handles passenger rows.
                     if (!string.IsNullOrEmpty(System.Convert.ToString(cellValue.Value2)))
                     {
                         TrList tr = new TrList();
@@ -269,10 +272,12 @@ namespace BelteTix
                         BelteTixMain.Splash.CloseWaitForm();
                     }
                     XtraMessageBox.Show(row + " nolu satırda hata.\r\n" + hatas.Message + "\r\n" + hatas.StackTrace);
+                    excelapp.Quit();
                     return;
                 }
             }
 
+            excelapp.Quit();
             transfer = true;
             dockPanel1.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
             dockPanel2.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
@@ -296,8 +301,10 @@ namespace BelteTix
                     item.OptionsColumn.AllowEdit = true;
             }
 
-            // These handlers are added on every successful import, so after repeated imports each
-            // event runs its handler more than once.
+            // These handlers are removed before being added on every successful import, so each
+            // event runs its handler once.
+            this.gridView5.InvalidValueException -= new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
+            this.gridView5.ValidatingEditor -= new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.GridView5_ValidatingEditor);
             this.gridView5.InvalidValueException += new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
             this.gridView5.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.GridView5_ValidatingEditor);
 
