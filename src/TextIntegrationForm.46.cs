@@ -44,9 +44,9 @@ namespace BelteTix
 
             progressBarControl3.Visible = true;
             progressBarControl3.BringToFront();
-            // Only rows with an empty Type are kept here, and their distinct Type values become
-            // the groups for the loop below.
-            List<TrList> lstr2 = olist.OrderBy(x => x.Type).ToList().Where(x => string.IsNullOrEmpty(x.Type)).ToList();
+            // All rows are kept here, and their distinct Type values become the groups for the
+            // loop below.
+            List<TrList> lstr2 = olist.OrderBy(x => x.Type).ToList();
             List<string> trlist = new List<string>();
             lastr = lstr2.GroupBy(x => x.Type).Select(x => x.Key).ToList();
             progressBarControl3.Properties.Maximum = lastr.Count();
@@ -59,8 +59,8 @@ namespace BelteTix
 
             GetAllRezervations(recres);
 
-            // Each group reassigns orez, and the save that follows uses the reservation from the
-            // last row that matched.
+            // Each group collects every reservation matched by its rows, and the save that
+            // follows runs once for each of them.
             Reservation orez = new Reservation();
 
             foreach (var v in lastr)
@@ -75,6 +75,7 @@ namespace BelteTix
                 res.Add(v);
                 List<returnMessage> Vocvarmi = new List<returnMessage>();
                 Vocvarmi = RecordedVouchers.Where(z=> res.Contains(z.arfNo)).ToList();
+                List<Reservation> grupRez = new List<Reservation>();
                 foreach (var item in olist.Where(x => x.Type == v).ToList())
                 {
                     List<string> vlist = new List<string>();
@@ -93,11 +94,10 @@ namespace BelteTix
                         item.Statu = "NO";
                         continue;
                     }
-                    // This filter narrows the list that later rows of the same group see, so a row
-                    // whose hotel prefix differs from an earlier row's is reported as "Voucher
-                    // Bulunamadı" even when its voucher was recorded.
-                    Vocvarmi = Vocvarmi.Where(x => x.VoucherPrefix==hotel.Prefix).ToList();
-                    if (Vocvarmi.Count == 0)
+                    // Only recorded vouchers whose prefix matches this row's hotel count for this
+                    // row; the group's list itself is left as it is.
+                    List<returnMessage> vocOtel = Vocvarmi.Where(x => x.VoucherPrefix==hotel.Prefix).ToList();
+                    if (vocOtel.Count == 0)
                     {
                         item.error = "Voucher Bulunamadı";
                         item.Statu = "NO";
@@ -113,6 +113,8 @@ namespace BelteTix
                         item.Statu = "NO";
                         continue;
                     }
+                    if (!grupRez.Contains(orez))
+                        grupRez.Add(orez);
                     if (Vocvarmi.Count > 0)
                     {
                         List<Customer> mus = BelteTixMain.rClient.GetReservationCustomerForText(orez.ReservationCustomers.Select(x => x.Id).ToList()); //find customer
@@ -142,14 +144,14 @@ namespace BelteTix
                                         item.error = "Uçak Bulunamadı." + item.Ucus.Trim();
                                         continue;
                                     }
-                                    // A missing transfer type mapping marks the row NO but does
-                                    // not skip it, so a later success can overwrite the status
-                                    // with OK while the error text remains.
+                                    // A missing transfer type mapping marks the row NO and skips
+                                    // this detail.
                                     CrossTransferType crosstr = CrossTransferTypes.Where(x => x.TransferTypeId.ToString() == item.Tip.Trim() && x.Direction == "A").FirstOrDefault();
                                     if (crosstr == null)
                                     {
                                         item.error += "Transfer Türü Çaprazlama Bulunamadı." + item.Tip;
                                         item.Statu = "NO";
+                                        continue;
                                     }
                                     opr = BelteTixMain.operatorList.Where(x => x.Id == orez.CheckinOperatorId).FirstOrDefault();
                                     it.State = State.Modified;
@@ -172,13 +174,12 @@ namespace BelteTix
                                         // and marks the row NO.
                                         if (it.CheckinDate == trdate)
                                         {
-                                            // Only customers with the first customer id returned
-                                            // for the reservation get the arrival flight, time and
-                                            // operator, even when several customers matched.
-                                            it.ReservationDetailCustomers.Where(x => x.CustomerId == Convert.ToInt32(customerIndex[0])).ToList().ForEach(y => y.FilightArrival = item.Ucus);
-                                            it.ReservationDetailCustomers.Where(x => x.CustomerId == Convert.ToInt32(customerIndex[0])).ToList().ForEach(y => y.ArrivalFlights = ucus.Id);
-                                            it.ReservationDetailCustomers.Where(x => x.CustomerId == Convert.ToInt32(customerIndex[0])).ToList().ForEach(y => y.ArrivalTime = item.Saat);
-                                            it.ReservationDetailCustomers.Where(x => x.CustomerId == Convert.ToInt32(customerIndex[0])).ToList().ForEach(y => y.OperatorId = opr.Id);
+                                            // Every customer returned for the reservation gets the
+                                            // arrival flight, time and operator.
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.FilightArrival = item.Ucus);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.ArrivalFlights = ucus.Id);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.ArrivalTime = item.Saat);
+                                            it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).ToList().ForEach(y => y.OperatorId = opr.Id);
                                         }
                                         else
                                         {
@@ -189,10 +190,9 @@ namespace BelteTix
                                         orez.State = State.Modified;
                                         foreach (var gus in it.ReservationDetailCustomers)
                                         {
-                                            // Unlike the check above, this uses exact equality, so
-                                            // a padded or combined direction updates the detail
-                                            // but queues no flight time.
-                                            if (item.Yonu == "A" && !string.IsNullOrEmpty(item.Saat))
+                                            // The same direction check as above decides whether a
+                                            // flight time is queued.
+                                            if (item.Yonu.Trim().Contains("A") && !string.IsNullOrEmpty(item.Saat))
                                             {
                                                 // At most one arrival time is queued per detail
                                                 // customer. The first row that reaches a customer
@@ -232,15 +232,16 @@ namespace BelteTix
                                     {
                                         item.error += "Transfer Türü Çaprazlama Bulunamadı." + item.Tip;
                                         item.Statu = "NO";
+                                        continue;
                                     }
+                                    opr = BelteTixMain.operatorList.Where(x => x.Id == orez.CheckinOperatorId).FirstOrDefault();
                                     DateTime trdate = new DateTime(Convert.ToDateTime(item.Tarih).Year, Convert.ToDateTime(item.Tarih).Month, Convert.ToDateTime(item.Tarih).Day, 0, 0, 0);
                                     List<int> index = it.ReservationDetailCustomers.Where(x => customerIndex.Contains(x.CustomerId.GetValueOrDefault())).Select(x => x.Id).ToList();
                                     if (index.Count > 0)
                                     {
                                         it.State = State.Modified;
-                                        // Departure reuses the operator found by the last arrival
-                                        // pass. If this row had no arrival part, the value is
-                                        // whatever an earlier row left in opr.
+                                        // Departure uses the operator looked up above for this
+                                        // row's reservation.
                                         if (opr == null)
                                         {
                                             item.Statu = "NO";
@@ -267,7 +268,7 @@ namespace BelteTix
                                     }
                                     foreach (var gus in it.ReservationDetailCustomers)
                                     {
-                                        if (item.Yonu == "D" && !string.IsNullOrEmpty(item.Saat))
+                                        if (item.Yonu.Trim().Contains("D") && !string.IsNullOrEmpty(item.Saat))
                                         {
                                             // At most one departure time is queued per detail
                                             // customer, using direction 2 so it does not clash
@@ -298,11 +299,15 @@ namespace BelteTix
                         item.error = "Voucher Bulunamadı";
                     }
                 }
+                foreach (Reservation kayit in grupRez)
+                {
+                orez = kayit;
                 returnMessage omes = new returnMessage()
                 {
                     ErrorType = 0,
                     Message = ""
                 };
+                bool kaydedildi = false;
                 // Up to three save attempts. A successful update, a reservation with no
                 // first-direction detail, an unchanged reservation or any exception ends the loop
                 // at once, so only a returned error message leads to another try.
@@ -342,6 +347,7 @@ namespace BelteTix
                                 omes = UpdateReservation(orez, 0);
                                 if (omes.ErrorType == 0)
                                 {
+                                    kaydedildi = true;
                                     break;
                                 }
                                 else
@@ -349,8 +355,10 @@ namespace BelteTix
                                     // A failed save marks every row with this voucher as NO,
                                     // including rows that were already set to OK.
                                     olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(y => y.Statu = "NO");
-                                    AddError(orez.Voucher, omes.Message);
-                                    HataliKayitlar.Add(orez);
+                                    if (i == 2)
+                                    {
+                                        AddError(orez.Voucher, omes.Message);
+                                    }
                                 }
                             }
                             else
@@ -379,22 +387,25 @@ namespace BelteTix
                         {
                             StackTrace stackTrace = new StackTrace(ex, true);
                             AddError(orez.Voucher, stackTrace.ToString());
-                            HataliKayitlar.Add(orez);
+                            if (!HataliKayitlar.Contains(orez))
+                                HataliKayitlar.Add(orez);
                             olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(y => y.Statu = "NO");
                         }
                         catch { }
                         break;
                     }
                 }
-                // Every processed reservation is added here, whether or not the save succeeded. A
-                // failed save also adds it to HataliKayitlar, possibly once per attempt and once
-                // more below.
-                AktarilanKayitlar.Add(orez);
+                // A reservation is added here only when its save succeeded. A save that still
+                // fails after its attempts is added to HataliKayitlar below.
+                if (kaydedildi)
+                    AktarilanKayitlar.Add(orez);
                 if (omes.ErrorType != 0)
                 {
                     WriteText(string.Format("{0},{1}", orez.Voucher, omes.Message));
-                    HataliKayitlar.Add(orez);
+                    if (!HataliKayitlar.Contains(orez))
+                        HataliKayitlar.Add(orez);
                     olist.Where(x => x.Voucher == orez.Voucher).ToList().ForEach(y => y.Statu = "NO");
+                }
                 }
             }
             // Arrival and departure times go out in two separate calls, one for each direction,
