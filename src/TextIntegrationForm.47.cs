@@ -33,7 +33,9 @@ namespace BelteTix
                 return date;
             }
 
-            if (!value.IsnullOrEmpty())
+            // A plain number, such as a serial with a time part, is not dotted date text. Group
+            // separators are not allowed here, so "05.03.2019" stays date text in every culture.
+            if (!value.IsnullOrEmpty() && !double.TryParse(value, System.Globalization.NumberStyles.Float, null, out _))
             {
                 // Text like "05.03.2019" parses with the current culture, so day and month order
                 // follows the machine's settings.
