@@ -38,6 +38,7 @@ namespace BelteTix
 
             Microsoft.Office.Interop.Excel.Application excelapp = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook excelworkBook = excelapp.Workbooks.Add(true);
+            excelworkBook.Close(false);
             // The path checked above is filePath, but the file opened is recr.FilePath. The file
             // is opened read-only, tab-delimited, with "\t" as the delimiter argument.
             excelworkBook = excelapp.Workbooks.Open(recr.FilePath,
@@ -157,6 +158,8 @@ namespace BelteTix
                     {
                         BelteTixMain.Splash.CloseWaitForm();
                     }
+                    excelworkBook.Close(false);
+                    excelapp.Quit();
                     DevExpress.XtraEditors.XtraMessageBox.Show("Hata:Satır = " + j + " Sütun = " + s);
                     return;
 
@@ -164,6 +167,8 @@ namespace BelteTix
 
             }
 
+            excelworkBook.Close(false);
+            excelapp.Quit();
             transfer = true;
             dockPanel1.Visibility = DockVisibility.Hidden;
             dockPanel2.Visibility = DockVisibility.Hidden;
