@@ -58,8 +58,8 @@ namespace BelteTix
             #endregion
 
             // Orez lives outside the voucher loop, so the save block below works on whichever
-            // reservation the last matched row of this voucher assigned. If no row matched, it
-            // still holds the previous voucher's reservation, or the empty starting instance.
+            // reservation the last matched row of this voucher assigned. It is cleared for each
+            // voucher, and the save block is skipped when no row matched.
             BelteTix.Data.Reservation Orez = new BelteTix.Data.Reservation();
             // Both progress bars step once per distinct voucher. The maximum of
             // progressBarControl3 equals the voucher count.
@@ -71,6 +71,7 @@ namespace BelteTix
                 progressBarControl3.PerformStep();
                 List<string> Indexlist = new List<string>();
                 Indexlist.Add(v);
+                Orez = null;
 
                 #region Voucherleri Bulcaz
                 var Vocvarmi = RecordedVouchers.Where(w => w.voucher == v).ToList();
@@ -197,11 +198,10 @@ namespace BelteTix
                                             Orez.State = State.Update;
                                             foreach (var cusdet in det.ReservationDetailCustomers)
                                             {
-                                                // Flight times use exact equality on Yonu, unlike
-                                                // the Contains test above. Times are added for every
-                                                // customer on the detail line, not only the matched
-                                                // guests.
-                                                if (item.Yonu == "A" && !string.IsNullOrEmpty(item.Saat))
+                                                // Flight times use the same Yonu test as above.
+                                                // Times are added for every customer on the detail
+                                                // line, not only the matched guests.
+                                                if (item.Yonu.Trim().Contains("A") && !string.IsNullOrEmpty(item.Saat))
                                                 {
                                                     // At most one time per detail customer and direction
                                                     // is kept. The first row wins and later duplicates
@@ -265,7 +265,7 @@ namespace BelteTix
                                     }
                                     foreach (var cusdet in det.ReservationDetailCustomers)
                                     {
-                                        if (item.Yonu == "D" && !string.IsNullOrEmpty(item.Saat))
+                                        if (item.Yonu.Trim().Contains("D") && !string.IsNullOrEmpty(item.Saat))
                                         {
                                             if (flightTimes.Count == 0 || !flightTimes.Any(w => w.DetailCustomerId == cusdet.RecId && w.Direction == 2))
                                             {
@@ -297,7 +297,12 @@ namespace BelteTix
                     }
                 }
 
+                if (Orez == null)
+                {
+                    continue;
+                }
                 returnMessage omes = new returnMessage { ErrorType = 0, Message = "" };
+                bool kaydedildi = false;
                 #region SaveLoop
                 try
                 {
@@ -333,18 +338,19 @@ namespace BelteTix
                                 omes = UpdateReservation(Orez, 0);
                                 if (omes.ErrorType == 0)
                                 {
+                                    kaydedildi = true;
                                     break;
                                 }
                                 // Each failed attempt marks every row of this voucher "NO" and
-                                // logs the failure, so one reservation can be added to
-                                // HataliKayitlar several times.
+                                // logs the failure. The reservation is added to HataliKayitlar
+                                // only once.
                                 olist.Where(w => w.Voucher == Orez.Voucher).ToList().ForEach(p =>
                                 {
                                     p.error = omes.Message;
                                     p.Statu = "NO";
                                 });
                                 AddError(Orez.Voucher, omes.Message);
-                                HataliKayitlar.Add(Orez);
+                                if (!HataliKayitlar.Contains(Orez)) HataliKayitlar.Add(Orez);
                             }
                             else
                             {
@@ -386,10 +392,10 @@ namespace BelteTix
                         // message.
                         StackTrace st = new StackTrace(ex, true);
                         AddError(Orez.Voucher, st.ToString());
-                        HataliKayitlar.Add(Orez);
+                        if (!HataliKayitlar.Contains(Orez)) HataliKayitlar.Add(Orez);
                         olist.Where(w => w.Voucher == Orez.Voucher).ToList().ForEach(p =>
                         {
-                            p.error = omes.Message;
+                            p.error = ex.Message;
                             p.Statu = "NO";
                         });
                     }
@@ -399,12 +405,12 @@ namespace BelteTix
                     }
                 }
                 #endregion
-                // Every processed reservation is added to AktarilanKayitlar, failed ones included.
-                AktarilanKayitlar.Add(Orez);
+                // A reservation is added to AktarilanKayitlar only when its save succeeded.
+                if (kaydedildi) AktarilanKayitlar.Add(Orez);
                 if (omes.ErrorType != 0)
                 {
                     WriteText(string.Format("{0},{1}", Orez.Voucher, omes.Message));
-                    HataliKayitlar.Add(Orez);
+                    if (!HataliKayitlar.Contains(Orez)) HataliKayitlar.Add(Orez);
                     olist.Where(w => w.Voucher == Orez.Voucher).ToList().ForEach(p =>
                     {
                         p.error = omes.Message;
