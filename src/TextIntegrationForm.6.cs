@@ -187,16 +187,16 @@ namespace BelteTix
 									}
 									else
 									{
-										// Name matching assumes isim has at least 3 characters
-										// after trimming. Substring(3) throws on shorter names,
-										// and so does Substring(0, 2) on a customer Name shorter
+										// Name matching needs isim to have at least 2 characters
+										// after trimming; a name of 2 matches on those letters alone.
+										// Substring(0, 2) still throws on a customer Name shorter
 										// than 2. The first two letters of isim are upper-cased
 										// but the customer's are not, so the comparison is
 										// case-sensitive on that side.
 										List<int> mus = (from p in customers
-														 where !string.IsNullOrEmpty(p.Surname.Trim()) && (item3.Soyisim.Contains(p.Surname.Trim()) && item3.isim.Trim().Substring(0, 2).Trim().ToUpper() == p.Name.Trim().Substring(0, 2)) && (p.Name.Trim().ToUpper().Contains(item3.isim.Trim().Substring(3)) || p.Name.Trim().ToUpper().Contains(item3.isim.Trim().Substring(3, item3.isim.Trim().Length - 3)))
+														 where item3.isim.Trim().Length >= 2 && !string.IsNullOrEmpty(p.Surname.Trim()) && (item3.Soyisim.Contains(p.Surname.Trim()) && item3.isim.Trim().Substring(0, 2).Trim().ToUpper() == p.Name.Trim().Substring(0, 2)) && (item3.isim.Trim().Length == 2 || p.Name.Trim().ToUpper().Contains(item3.isim.Trim().Substring(3)) || p.Name.Trim().ToUpper().Contains(item3.isim.Trim().Substring(3, item3.isim.Trim().Length - 3)))
 														 select p).ToList<Customer>().Select(p => p.RecId).ToList<int>();
-										if (mus != null)
+										if (mus.Count > 0)
 										{
 											// These State changes happen only in memory; nothing
 											// is saved here.
@@ -274,8 +274,8 @@ namespace BelteTix
 													}
 												}
 											}
-											// On this branch a missing operator is not caught, so
-											// op.TransferType throws when no operator has a
+											// On this branch a missing operator is not reported;
+											// transferTypeId falls back to 0 when no operator has a
 											// matching InitiateCode.
 											if (item3.Yonu.Trim().Contains("A"))
 											{
@@ -295,7 +295,7 @@ namespace BelteTix
 														item.State = State.Passive;
 														
 														Operator op = BelteTixMain.operatorList.Where(x => x.InitiateCode == item3.OperasyonKodu.Trim().Substring(0, 3)).FirstOrDefault();
-														int transferTypeId = op.TransferType.GetValueOrDefault();
+														int transferTypeId = op != null ? op.TransferType.GetValueOrDefault() : 0;
 														if (!string.IsNullOrEmpty(item3.Private))
 														{
 															var s = BelteTixMain.ServiceType.Where(y => y.Name.ToLower().Contains("özel")).ToList();
@@ -308,7 +308,7 @@ namespace BelteTix
 														if (!item.ReservationDetailCustomers.Any(x => x.You == -1))
 														{
 															item3.Statu = "NO";
-															item3.error = string.Format("Geliş Transfer Tipi Değişti {0} ", "");
+															item3.error = string.Format("Dönüş Transfer Tipi Değişti {0} ", "");
 														}
 														else if (!item.ReservationDetailCustomers.Any(x => x.You == -1 && ((x.ReservationDetailAditional1 == ucus.All21 && ucus.All21 != null) || (x.ReservationDetailAditional2 == ucus.All22 && ucus.All22 != null) || (x.ReservationDetailAditional3 == ucus.All23 && ucus.All23 != null))))
 														{
@@ -368,6 +368,7 @@ namespace BelteTix
 			 select p).ToList<ReservationCustomer>().ForEach(delegate (ReservationCustomer c)
 			 {
 				 c.Customer.Age = null;
+				 c.Customer.BirthDate = null;
 			 });
 			(from p in orezervation.ReservationCustomers
 			 where p.Customer.Titler.Contains("Mr") && p.Customer.Age == 0
