@@ -357,9 +357,9 @@ namespace BelteTix
 
                         // Columns 42 to 101 hold the remark. A blank remark keeps the one copied
                         // from the previous row.
-                        if (!string.IsNullOrEmpty(line.Substring(42, 60).Trim()))
+                        if (line.Length > 42 && !string.IsNullOrEmpty(line.Substring(42, Math.Min(60, line.Length - 42)).Trim()))
                         {
-                            oim.VoucherRemark = line.Substring(42, 60).Trim();
+                            oim.VoucherRemark = line.Substring(42, Math.Min(60, line.Length - 42)).Trim();
                         }
                     }
 
@@ -569,7 +569,7 @@ namespace BelteTix
                         DonusUcagiKodu = "",
                         DonusUcusTarihi = rl[j].CheckoutDate,
                         ErrorMessage = "",
-                        GecelemeSayisi = 10,
+                        GecelemeSayisi = ((TimeSpan)(rl[j].CheckoutDate - rl[j].CheckinDate)).Days,
                         GidisUcusSaati = null,
                         GroupId = 0,
                         KalkisHavaalani = "",
