@@ -28,6 +28,11 @@ namespace BelteTix
                 // The user is chosen as the first one whose operator permissions include this
                 // record's operator. Only the first service config of that user is used.
                 var integrationUser = BelteTixMain.IntegrationUsers.FirstOrDefault(r => r.IntegrationOperatorPermissions.Any(s => s.OperatorId == recr.OperatorRecId));
+                if (integrationUser == null)
+                {
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Entegrasyon kullanıcısı bulunamadı", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 var configs = integrationUser.IntegrationServiceConfigs.Select(r => new IntegrationConfig
                 {
                     BaseUrl = r.Address,
