@@ -485,9 +485,12 @@ namespace BelteTix
             // The thread culture is switched to en-US so that dates and decimals parse in US
             // format. The previous culture is put back at the end of the read.
             CultureInfo ctold = Thread.CurrentThread.CurrentCulture;
+            CultureInfo uiold = Thread.CurrentThread.CurrentUICulture;
             CultureInfo l_cinfo = new CultureInfo("en-US");
             Thread.CurrentThread.CurrentCulture = l_cinfo;
             Thread.CurrentThread.CurrentUICulture = l_cinfo;
+            try
+            {
             if (!BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.ShowWaitForm();
@@ -638,12 +641,16 @@ namespace BelteTix
 
                     }
                 }
+            }
+            }
+            finally
+            {
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
                 }
                 Thread.CurrentThread.CurrentCulture = ctold;
-                Thread.CurrentThread.CurrentUICulture = ctold;
+                Thread.CurrentThread.CurrentUICulture = uiold;
             }
 
             
