@@ -292,10 +292,10 @@ namespace BelteTix
             internal int atep(IGrouping<int, BelteTix.Data.ReservationImport> t) => t.Key;
 
             /// <summary>
-            /// Matches processes whose name is exactly "EXCEL", so every such process on the
-            /// machine is selected, not only ones this form started.
+            /// Matches processes whose name is exactly "EXCEL" and that have no main window, so
+            /// instances the user has open on screen are not selected.
             /// </summary>
-            internal bool atgf(System.Diagnostics.Process c) => c.ProcessName == "EXCEL";
+            internal bool atgf(System.Diagnostics.Process c) => c.ProcessName == "EXCEL" && c.MainWindowHandle == IntPtr.Zero;
 
             /// <summary>
             /// Kills each selected process outright; unsaved work in those processes is lost.
