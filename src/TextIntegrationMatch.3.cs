@@ -20,11 +20,11 @@ namespace BelteTix
         {
             List<ReservationDetail> _extraDetails = new List<ReservationDetail>();
             int BuyAmountControl = 0;
-            // Declared outside both loops, so an OrderNumber must be unique across all
-            // reservations, not just within one. Value throws if OrderNumber is null.
-            List<int> ListReserVationOrderNumberNotDublicate = new List<int>();
+            // Declared inside the reservation loop, so an OrderNumber must be unique within one
+            // reservation. Value throws if OrderNumber is null.
             foreach (Reservation item in ORez)
             {
+                List<int> ListReserVationOrderNumberNotDublicate = new List<int>();
                 foreach (ReservationDetail deItem in item.ReservationDetails)
                 {
                     if (ListReserVationOrderNumberNotDublicate.Contains(deItem.OrderNumber.Value))
@@ -88,23 +88,22 @@ namespace BelteTix
 
                 foreach (ReservationDetail de in item.ReservationDetails)
                 {
-                    // An exception restarts all three lock checks for this detail, with no limit
-                    // on restarts.
+                    // An exception counts as one of the three lock checks for this detail.
                     while (true)
                     {
-                        try
+                        // Up to three checks per detail, stopping at the first one that
+                        // reports a lock.
+                        for (int i = 0; i < 3; i++)
                         {
-                            // Up to three checks per detail, stopping at the first one that
-                            // reports a lock.
-                            for (int i = 0; i < 3; i++)
+                            try
                             {
                                 kil = BelteTixMain.rClient.IsReservationLock(de.RecId);
                                 if (kil) break;
                             }
-                        }
-                        catch
-                        {
-                            continue;
+                            catch
+                            {
+                                continue;
+                            }
                         }
                         break;
                     }
@@ -478,19 +477,20 @@ namespace BelteTix
             }
             // Used as the voucher of every unsaved-entry row added during saving.
             string SonVoucher = "";
-            // An exception restarts the whole save from the first reservation and the first of the
-            // three passes, with no limit on restarts.
+            List<Reservation> Kaydedilenler = new List<Reservation>();
+            // An exception stops the save and is shown to the user.
             while (true)
             {
                 try
                 {
-                    // Up to three passes over every reservation. A pass is repeated only when the
+                    // Up to three passes over every reservation not yet saved. A pass is repeated only when the
                     // last reservation processed in it failed, because err holds only that last
                     // result.
                     for (int i = 0; i < 3; i++)
                     {
                         foreach (Reservation item in ORez)
                         {
+                            if (Kaydedilenler.Contains(item)) continue;
                             // Room OrderNumbers are renumbered from 1 in list order, including
                             // appended new rooms and GetObject details.
                             short siraNo = 1;
@@ -595,6 +595,7 @@ namespace BelteTix
                             {
                                 // Each failed update adds an unsaved entry here. A failure on the
                                 // last reservation adds a second entry after the pass.
+                                SonVoucher = item.Voucher;
                                 err = BelteTixMain.rClient.UpdateReservation(item);
                                 if (err.ErrorType != 0)
                                 {
@@ -603,6 +604,7 @@ namespace BelteTix
                                     _item.Remark = err.Message;
                                     Aktarilmayanlar.Add(_item);
                                 }
+                                else Kaydedilenler.Add(item);
                             }
                         }
                         if (err.ErrorType == 0) break;
@@ -615,9 +617,10 @@ namespace BelteTix
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    continue;
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
                 break;
             }
