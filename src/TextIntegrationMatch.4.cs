@@ -289,7 +289,7 @@ namespace BelteTix
                         }
                     }
 
-                    foreach (var item in ORez.Where(p => p.RecId == detaylist.RecId).ToList())
+                    foreach (var item in ORez.Where(p => detaylist != null && p.RecId == detaylist.ReservationId).ToList())
                     {
                         // FindIndex returns -1 when no guest has this CustomerId, and the list
                         // indexer then throws ArgumentOutOfRangeException. Each statement repeats
@@ -459,7 +459,7 @@ namespace BelteTix
             int odetayidx = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colOrderNumber));
             int odetayidx1 = Convert.ToInt32(gridView2.GetFocusedRowCellValue(gridColumn10));
             simpleButton7.Text = odetayidx.ToString();
-            simpleButton8.Text = odetayidx.ToString();
+            simpleButton8.Text = odetayidx1.ToString();
             if (odetayidx != odetayidx1)
             {
                 MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Sıra No Aynı Değil"));
@@ -489,7 +489,7 @@ namespace BelteTix
                 int odetayidx = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colOrderNumber));
                 int odetayidx1 = Convert.ToInt32(gridView2.GetFocusedRowCellValue(gridColumn10));
                 simpleButton7.Text = odetayidx.ToString();
-                simpleButton8.Text = odetayidx.ToString();
+                simpleButton8.Text = odetayidx1.ToString();
                 if (odetayidx != odetayidx1)
                 {
                     MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Sıra No Aynı Değil"));
@@ -506,7 +506,7 @@ namespace BelteTix
 
         private void simpleButton9_Click(object sender, EventArgs e)
         {
-            this.MinimizeBox = true;
+            this.WindowState = FormWindowState.Minimized;
         }
 
         private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
