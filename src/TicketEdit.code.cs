@@ -35,7 +35,7 @@ namespace BelteTix
                 int lTour = bandedGridView1.GetRowCellValue(e.RowHandle, colTour) == null ? 0 : (int)bandedGridView1.GetRowCellValue(e.RowHandle, colTour);
                 int lHotel = bandedGridView1.GetRowCellValue(e.RowHandle, colHotel) == null ? 0 : (int)bandedGridView1.GetRowCellValue(e.RowHandle, colHotel);
                 HotelTime oHotelTime = BelteTixMain.rClient.GetHotelTime(lTour, lHotel);
-                // If no tour matches lTour, lo is null and the PersonBasedCalc check below throws.
+                // If no tour matches lTour, lo is null and the packet column stays editable.
                 Tour lo = BelteTixMain.tourList.FirstOrDefault(c => c.RecId == lTour);
                 if (oHotelTime != null)
                 {
@@ -46,7 +46,7 @@ namespace BelteTix
                 // The packet column stays editable unless the tour is priced per person
                 // (PersonBasedCalc == 1).
                 bool lb = true;
-                if (lo.PersonBasedCalc == 1)
+                if (lo != null && lo.PersonBasedCalc == 1)
                 {
                     lb = false;
                 }
@@ -350,8 +350,8 @@ namespace BelteTix
                 }
             }
 
-            // Setting Free to 1 only refreshes the detail grids and packets. It needs TourDate1 to
-            // be loaded, otherwise TourId access fails.
+            // Setting Free to 1 only refreshes the detail grids and packets. Packets are reloaded
+            // only when TourDate1 is loaded with a tour.
             if (e.Column == colFree)
             {
                 int lo = bandedGridView1.GetRowCellValue(e.RowHandle, colFree) == null ? 0 : (int)bandedGridView1.GetRowCellValue(e.RowHandle, colFree);
@@ -361,8 +361,11 @@ namespace BelteTix
                     ticketChargesBindingSource.DataSource = oTicket.TicketCharges.Where(p => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1).ToList();
                     ticketCommissionsBindingSource.DataSource = oTicket.TicketCommissions.Where(p => p.State != State.Deleted).ToList();
 
-                    List<TourPacket> ltourpacket = BelteTixMain.rClient.GetTourPacketForTicket((int)oTicket.TourDate1.TourId).Where(p => p.Passive.GetValueOrDefault() == 0).ToList();
-                    DoPacketFilter(ltourpacket);
+                    if (oTicket.TourDate1 != null && Convert.ToInt32(oTicket.TourDate1.TourId) > 0)
+                    {
+                        List<TourPacket> ltourpacket = BelteTixMain.rClient.GetTourPacketForTicket((int)oTicket.TourDate1.TourId).Where(p => p.Passive.GetValueOrDefault() == 0).ToList();
+                        DoPacketFilter(ltourpacket);
+                    }
 
                     gridControl2.RefreshDataSource();
                     gridControl5.RefreshDataSource();
@@ -388,16 +391,16 @@ namespace BelteTix
                         Customer lCustomer = new Customer();
                         if (e.Column == colTCName)
                         {
-                            // e.Value is assumed non-null here; clearing the cell throws.
-                            lCustomer.FirstName = e.Value.ToString();
+                            // A cleared cell stores null.
+                            lCustomer.FirstName = e.Value == null ? null : e.Value.ToString();
                         }
                         if (e.Column == colTCTitler)
                         {
-                            lCustomer.Titler = e.Value.ToString();
+                            lCustomer.Titler = e.Value == null ? null : e.Value.ToString();
                         }
                         if (e.Column == colTCSurName)
                         {
-                            lCustomer.LastName = e.Value.ToString();
+                            lCustomer.LastName = e.Value == null ? null : e.Value.ToString();
                         }
 
                         lCustomer.State = State.New;
@@ -418,15 +421,15 @@ namespace BelteTix
 
                         if (e.Column == colTCName)
                         {
-                            T.ticket.TicketCustomers[0].Customer1.FirstName = e.Value.ToString();
+                            T.ticket.TicketCustomers[0].Customer1.FirstName = e.Value == null ? null : e.Value.ToString();
                         }
                         if (e.Column == colTCTitler)
                         {
-                            T.ticket.TicketCustomers[0].Customer1.Titler = e.Value.ToString();
+                            T.ticket.TicketCustomers[0].Customer1.Titler = e.Value == null ? null : e.Value.ToString();
                         }
                         if (e.Column == colTCSurName)
                         {
-                            T.ticket.TicketCustomers[0].Customer1.LastName = e.Value.ToString();
+                            T.ticket.TicketCustomers[0].Customer1.LastName = e.Value == null ? null : e.Value.ToString();
                         }
                     }
                 }
