@@ -99,7 +99,7 @@ namespace BelteTix
             // namespace.
             string webserviceRequest =
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n                  <soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">\r\n                  <soap:Body>\r\n                  <GetHotelList xmlns=\"http://tempuri.org/\"><User>" +
-                UserCode + "</User><Password>" + Pasword + "</Password></GetHotelList></soap:Body></soap:Envelope>";
+                System.Security.SecurityElement.Escape(UserCode) + "</User><Password>" + System.Security.SecurityElement.Escape(Pasword) + "</Password></GetHotelList></soap:Body></soap:Envelope>";
             HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(WebIntegrationAddress);
             request.Method = "POST";
             // These are the Windows credentials of the current process for HTTP authentication.
@@ -107,7 +107,7 @@ namespace BelteTix
             request.Credentials = CredentialCache.DefaultCredentials;
             request.ContentType = "text/xml; charset=utf-8";
 
-            request.ContentLength = webserviceRequest.Length;
+            request.ContentLength = System.Text.Encoding.UTF8.GetByteCount(webserviceRequest);
 
             StreamWriter requestWriter = new StreamWriter(request.GetRequestStream());
             requestWriter.Write(webserviceRequest);
@@ -120,11 +120,14 @@ namespace BelteTix
             StreamReader respReader = new StreamReader(respStream);
 
             string xmlResponse = respReader.ReadToEnd();
+            respReader.Close();
+            respStream.Close();
+            resp.Close();
             doc.LoadXml(xmlResponse);
             // File name is month, day, four-digit year, hour, minute and second, each two-digit
             // part zero-padded. For example month 3 and day 7 give "0307…" and the name ends in
-            // ".xml". Two calls in the same second get the same name, and the later save
-            // overwrites the earlier file. Each file is read back at once, so only the newest
+            // ".xml". Two calls in the same second get the same name. Each file is read back at
+            // once and then deleted, so only the newest
             // response is ever used.
             string TempCarFileName = DateTime.Now.Month.ToString().PadLeft(2, '0') +
                                      DateTime.Now.Day.ToString().PadLeft(2, '0') +
@@ -144,9 +147,7 @@ namespace BelteTix
             // Only the first inferred table is read. It must have HotelCode and HotelName columns,
             // or the row indexer throws. An empty table gives an empty list.
             dsa.ReadXml(tempCarFilePath, XmlReadMode.Fragment);
-            respReader.Close();
-            respStream.Close();
-            resp.Close();
+            File.Delete(tempCarFilePath);
             // Imported rows get RecId 0 and NoChange because they are source codes from the
             // operator, not saved mappings.
             for (int i = 0; i < dsa.Tables[0].Rows.Count; i++)
@@ -164,13 +165,13 @@ namespace BelteTix
              doc = new XmlDocument();
              webserviceRequest =
                  "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n                  <soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">\r\n                  <soap:Body>\r\n                  <GetRegionList xmlns=\"http://tempuri.org/\"><User>" +
-                 UserCode + "</User><Password>" + Pasword + "</Password></GetRegionList></soap:Body></soap:Envelope>";
+                 System.Security.SecurityElement.Escape(UserCode) + "</User><Password>" + System.Security.SecurityElement.Escape(Pasword) + "</Password></GetRegionList></soap:Body></soap:Envelope>";
              request = (HttpWebRequest)HttpWebRequest.Create(WebIntegrationAddress);
             request.Method = "POST";
             request.Credentials = CredentialCache.DefaultCredentials;
             request.ContentType = "text/xml; charset=utf-8";
 
-            request.ContentLength = webserviceRequest.Length;
+            request.ContentLength = System.Text.Encoding.UTF8.GetByteCount(webserviceRequest);
 
              requestWriter = new StreamWriter(request.GetRequestStream());
             requestWriter.Write(webserviceRequest);
@@ -182,6 +183,9 @@ namespace BelteTix
              respReader = new StreamReader(respStream);
 
              xmlResponse = respReader.ReadToEnd();
+            respReader.Close();
+            respStream.Close();
+            resp.Close();
             doc.LoadXml(xmlResponse);
              TempCarFileName = DateTime.Now.Month.ToString().PadLeft(2, '0') +
                  DateTime.Now.Day.ToString().PadLeft(2, '0') +
@@ -197,9 +201,7 @@ namespace BelteTix
             doc.Save(tempCarFilePath);
 
             dsa.ReadXml(tempCarFilePath, XmlReadMode.Fragment);
-            respReader.Close();
-            respStream.Close();
-            resp.Close();
+            File.Delete(tempCarFilePath);
             for (int i = 0; i < dsa.Tables[0].Rows.Count; i++)
             {
               
@@ -217,13 +219,13 @@ namespace BelteTix
                 doc = new XmlDocument();
                 webserviceRequest =
                     "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n                  <soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">\r\n                  <soap:Body>\r\n                  <GetTourList xmlns=\"http://tempuri.org/\"><User>" +
-                    UserCode + "</User><Password>" + Pasword + "</Password></GetTourList></soap:Body></soap:Envelope>";
+                    System.Security.SecurityElement.Escape(UserCode) + "</User><Password>" + System.Security.SecurityElement.Escape(Pasword) + "</Password></GetTourList></soap:Body></soap:Envelope>";
                 request = (HttpWebRequest)HttpWebRequest.Create(WebIntegrationAddress);
                 request.Method = "POST";
                 request.Credentials = CredentialCache.DefaultCredentials;
                 request.ContentType = "text/xml; charset=utf-8";
 
-                request.ContentLength = webserviceRequest.Length;
+                request.ContentLength = System.Text.Encoding.UTF8.GetByteCount(webserviceRequest);
 
                 requestWriter = new StreamWriter(request.GetRequestStream());
                 requestWriter.Write(webserviceRequest);
@@ -235,6 +237,9 @@ namespace BelteTix
                 respReader = new StreamReader(respStream);
 
                 xmlResponse = respReader.ReadToEnd();
+                respReader.Close();
+                respStream.Close();
+                resp.Close();
                 doc.LoadXml(xmlResponse);
                 TempCarFileName = DateTime.Now.Month.ToString().PadLeft(2, '0') +
                                   DateTime.Now.Day.ToString().PadLeft(2, '0') +
@@ -250,9 +255,7 @@ namespace BelteTix
                 doc.Save(tempCarFilePath);
 
                 dsa.ReadXml(tempCarFilePath, XmlReadMode.Fragment);
-                respReader.Close();
-                respStream.Close();
-                resp.Close();
+                File.Delete(tempCarFilePath);
                 for (int i = 0; i < dsa.Tables[0].Rows.Count; i++)
                 {
 
@@ -272,7 +275,7 @@ namespace BelteTix
             {
                 var webserviceRequest1 =
                     "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n               <soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">\r\n               <soap:Body>\r\n               <GetServiceType xmlns=\"http://tempuri.org/\"><User>" +
-                    UserCode + "</User><Password>" + Pasword + "</Password></GetServiceType></soap:Body></soap:Envelope>";
+                    System.Security.SecurityElement.Escape(UserCode) + "</User><Password>" + System.Security.SecurityElement.Escape(Pasword) + "</Password></GetServiceType></soap:Body></soap:Envelope>";
 
                 DataSet ds1 = new DataSet();
                 ds1 = GetDataSet(webserviceRequest1, WebIntegrationAddress);
@@ -289,7 +292,7 @@ namespace BelteTix
 
                 var webserviceRequest2 =
                     "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n               <soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">\r\n               <soap:Body>\r\n               <GetOperators xmlns=\"http://tempuri.org/\"><User>" +
-                    UserCode + "</User><Password>" + Pasword + "</Password></GetOperators></soap:Body></soap:Envelope>";
+                    System.Security.SecurityElement.Escape(UserCode) + "</User><Password>" + System.Security.SecurityElement.Escape(Pasword) + "</Password></GetOperators></soap:Body></soap:Envelope>";
 
                 DataSet ds2 = new DataSet();
                 ds2 = GetDataSet(webserviceRequest2, WebIntegrationAddress);
@@ -308,7 +311,7 @@ namespace BelteTix
 
                 var webserviceRequest3 =
                     "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n            <soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">\r\n            <soap:Body>\r\n            <GetFlights xmlns=\"http://tempuri.org/\"><User>" +
-                    UserCode + "</User><Password>" + Pasword + "</Password></GetFlights></soap:Body></soap:Envelope>";
+                    System.Security.SecurityElement.Escape(UserCode) + "</User><Password>" + System.Security.SecurityElement.Escape(Pasword) + "</Password></GetFlights></soap:Body></soap:Envelope>";
 
                 DataSet ds3 = new DataSet();
                 ds3 = GetDataSet(webserviceRequest3, WebIntegrationAddress);
