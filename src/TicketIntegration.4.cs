@@ -235,11 +235,11 @@ namespace BelteTix
                 }
 
                 // The operator picked in lookUpEdit1 is the default. A row's Operator code
-                // overrides it only on an exact, untrimmed match.
+                // overrides it only on an exact match of the trimmed code.
                 int pOperator = Convert.ToInt32(lookUpEdit1.EditValue);
                 if (DATA.Columns.Contains("Operator"))
                 {
-                    var opr = BelteTixMain.operatorList.FirstOrDefault(c => c.Code1 == Convert.ToString(Convert.ToString(DATA.Rows[i]["Operator"])));
+                    var opr = BelteTixMain.operatorList.FirstOrDefault(c => c.Code1 == Convert.ToString(Convert.ToString(DATA.Rows[i]["Operator"])).Trim());
                     if (opr != null)
                     {
                         pOperator = opr.RecId;
