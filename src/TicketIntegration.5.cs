@@ -37,27 +37,34 @@ public partial class TicketIntegration : Form
 		streamWriter.Write(requestXml);
 		streamWriter.Close();
 		HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-		Stream responseStream = httpWebResponse.GetResponseStream();
-		StreamReader streamReader = new StreamReader(responseStream);
-		string xml = streamReader.ReadToEnd();
-		xmlDocument.LoadXml(xml);
-		// Month, day, hour, minute and second are padded to two digits and the year is four,
-		// giving 14 digits plus ".xml". Month 3 becomes "03". Two calls in the same second write
-		// the same file.
-		string stampedName = DateTime.Now.Month.ToString().PadLeft(2, '0') + DateTime.Now.Day.ToString().PadLeft(2, '0') + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString().PadLeft(2, '0') + DateTime.Now.Minute.ToString().PadLeft(2, '0') + DateTime.Now.Second.ToString()
-			.PadLeft(2, '0') + ".xml";
-		string tempPath = Path.GetTempPath();
-		string folder = tempPath;
-		string fileName = folder + "\\" + stampedName;
-		DataSet dataSet = new DataSet();
-		xmlDocument.Save(fileName);
-		// The response is saved to the temp folder and read back as a fragment, so the DataSet is
-		// built from the file, not the string.
-		dataSet.ReadXml(fileName, XmlReadMode.Fragment);
-		streamReader.Close();
-		responseStream.Close();
-		httpWebResponse.Close();
-		return dataSet;
+		try
+		{
+			Stream responseStream = httpWebResponse.GetResponseStream();
+			StreamReader streamReader = new StreamReader(responseStream);
+			string xml = streamReader.ReadToEnd();
+			xmlDocument.LoadXml(xml);
+			// Month, day, hour, minute and second are padded to two digits and the year is four,
+			// giving 14 digits plus ".xml". Month 3 becomes "03". Two calls in the same second write
+			// the same file.
+			string stampedName = DateTime.Now.Month.ToString().PadLeft(2, '0') + DateTime.Now.Day.ToString().PadLeft(2, '0') + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString().PadLeft(2, '0') + DateTime.Now.Minute.ToString().PadLeft(2, '0') + DateTime.Now.Second.ToString()
+				.PadLeft(2, '0') + ".xml";
+			string tempPath = Path.GetTempPath();
+			string folder = tempPath;
+			string fileName = folder + "\\" + stampedName;
+			DataSet dataSet = new DataSet();
+			xmlDocument.Save(fileName);
+			// The response is saved to the temp folder and read back as a fragment, so the DataSet is
+			// built from the file, not the string.
+			dataSet.ReadXml(fileName, XmlReadMode.Fragment);
+			File.Delete(fileName);
+			streamReader.Close();
+			responseStream.Close();
+			return dataSet;
+		}
+		finally
+		{
+			httpWebResponse.Close();
+		}
 	}
 
 	private void gridView6_ValidateRow(object sender, ValidateRowEventArgs e)
@@ -282,6 +289,10 @@ public partial class TicketIntegration : Form
 	{
 		if (oRow == null)
 		{
+			return;
+		}
+		if (oRow == null)
+		{
 			if (type == 0)
 			{
 				HotelDefination.RemoveAt(HotelDefination.FindIndex((Deffination c) => c.RecId == oRow.RecId));
@@ -455,9 +466,9 @@ public partial class TicketIntegration : Form
 		if (flight == null)
 		{
 			returnMessage returnMessage = new returnMessage();
-			// Retries the insert for as long as the call itself throws. A failure the server
-			// reports in returnMessage is not retried; it is shown to the user and the method
-			// returns 0.
+			// The insert is tried once. If the call itself throws, the error is shown and the
+			// method returns 0. A failure the server reports in returnMessage is not retried; it
+			// is shown to the user and the method returns 0.
 			while (true)
 			{
 				try
@@ -479,9 +490,10 @@ public partial class TicketIntegration : Form
 						EndDate = new DateTime(2099, 12, 31)
 					});
 				}
-				catch
+				catch (Exception ex)
 				{
-					continue;
+					MessageBox.Show(ex.Message + " Uçak Kayıt Edilemedi/" + FlightCode);
+					return 0;
 				}
 				break;
 			}
