@@ -372,6 +372,8 @@ namespace BelteTix
                 HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
                 Stream streamResponse = webResponse.GetResponseStream();
                 StreamReader reader = new StreamReader(streamResponse);
+                try
+                {
                 string Response = reader.ReadToEnd();
 
                 doc.LoadXml(Response);
@@ -394,9 +396,6 @@ namespace BelteTix
                 // inferred, indexing Tables[0] throws.
                 doc.Save(Path);
                 dsXml.ReadXml(Path, System.Data.XmlReadMode.Fragment);
-                reader.Close();
-                streamResponse.Close();
-                webResponse.Close();
                 // DATA keeps the unfiltered table. The ticket filter below acts only on this
                 // BindingSource view.
                 DATA = dsXml.Tables[0];
@@ -411,6 +410,13 @@ namespace BelteTix
                     dt.Filter = "TicketNo =" + Convert.ToInt32(spinEdit1.EditValue).ToString();
                 }
                 gridControl1.DataSource = dt;
+                }
+                finally
+                {
+                    reader.Close();
+                    streamResponse.Close();
+                    webResponse.Close();
+                }
 
             }
 
@@ -468,6 +474,8 @@ namespace BelteTix
                 HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
                 Stream streamResponse = webResponse.GetResponseStream();
                 StreamReader reader = new StreamReader(streamResponse);
+                try
+                {
                 string Response = reader.ReadToEnd();
 
                 doc.LoadXml(Response);
@@ -483,13 +491,17 @@ namespace BelteTix
                 DataSet dsXml = new System.Data.DataSet();
                 doc.Save(Path);
                 dsXml.ReadXml(Path, System.Data.XmlReadMode.Fragment);
-                reader.Close();
-                streamResponse.Close();
-                webResponse.Close();
                 // No ticket-number filter applies here. The grid is bound straight to the inferred
                 // table.
                 gridControl1.DataSource = dsXml.Tables[0];
                 DATA = dsXml.Tables[0];
+                }
+                finally
+                {
+                    reader.Close();
+                    streamResponse.Close();
+                    webResponse.Close();
+                }
 
             }
 
@@ -549,12 +561,14 @@ namespace BelteTix
                 // the first used cell, which may not be A1.
                 Excel1.Worksheet worksheet = workbook.Sheets[1];
                 Excel1.Range excelRange = worksheet.UsedRange;
-                // The sheet and range references are dropped so their COM proxies can be
-                // collected. Only the workbook is released explicitly.
+                // The sheet and range COM proxies are released explicitly once they are no
+                // longer needed.
+                Marshal.ReleaseComObject(worksheet);
                 worksheet = null;
                 // For a multi-cell range this is a 1-based object[,]. A one-cell range returns a
                 // single value, the cast then throws, and the message ends up in ErrorMessages.
                 object[,] valueArray = (object[,])excelRange.get_Value(Excel1.XlRangeValueDataType.xlRangeValueDefault);
+                Marshal.ReleaseComObject(excelRange);
                 excelRange = null;
 
                 finalTable = ProcessObjects(valueArray);
@@ -576,6 +590,7 @@ namespace BelteTix
                 if (application != null)
                 {
                     application.Quit();
+                    Marshal.ReleaseComObject(application);
                 }
                 application = null;
 
