@@ -375,9 +375,9 @@ namespace BelteTix
                 }
                 else
                 {
-                    // Closes the wait form only when it is not visible, the reverse of the guard
-                    // used elsewhere.
-                    if (!BelteTixMain.Splash.IsSplashFormVisible)
+                    // Closes the wait form only when it is visible, the same guard used
+                    // elsewhere.
+                    if (BelteTixMain.Splash.IsSplashFormVisible)
                     {
                         BelteTixMain.Splash.CloseWaitForm();
                     }
@@ -525,7 +525,10 @@ namespace BelteTix
                     oLog.ShowDialog();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+            }
         }
 
         private void searchLookUpEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
