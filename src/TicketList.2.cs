@@ -344,23 +344,23 @@ namespace BelteTix
                             oTicket.TicketCharges.Add(TicketCharge);
                         }
                     }
-                    // The charge grid and packages are refreshed only when the tour has charges; a
-                    // package load failure just clears the package list.
+                    // The charge grid is refreshed only when the tour has charges; packages are
+                    // always reloaded, and a package load failure just clears the package list.
                     if (LTourCharge.Count > 0)
                     {
                         ticketChargesBindingSource.DataSource =
                             oTicket.TicketCharges.Where(p => p.Deleted != 1 && p.State != BelteTix.Data.State.Deleted && p.Approval == 1).ToList();
-                        try
-                        {
-                            var LTPacket = BelteTixMain.rClient.GetTourPacketForTicket(objTourDate.TourId.Value).Where(p => p.Passive.GetValueOrDefault() == 0).ToList();
-                            DoPacketFilter(LTPacket);
+                    }
+                    try
+                    {
+                        var LTPacket = BelteTixMain.rClient.GetTourPacketForTicket(objTourDate.TourId.Value).Where(p => p.Passive.GetValueOrDefault() == 0).ToList();
+                        DoPacketFilter(LTPacket);
 
-                        }
-                        catch
-                        {
-                            tourPacketBindingSource.DataSource = "";
+                    }
+                    catch
+                    {
+                        tourPacketBindingSource.DataSource = "";
 
-                        }
                     }
                     List<TourShop> LTourShop = new List<TourShop>();
                     LTourShop = BelteTixMain.rClient.GetShopForTicket(CurrentTourDate.TourId.Value, CurrentTourDate.SubRegionId.Value, CurrentTourDate.TourDate1.Value);
@@ -395,10 +395,9 @@ namespace BelteTix
                     }
                     if (LTourShop.Count > 0)
                     {
-                        // The shop grid here filters by type instead of Approval, so an added type
-                        // 1 shop that isn't necessary (Approval 0) is listed now, unlike after a
-                        // focus change.
-                        ticketShopsBindingSource.DataSource = oTicket.TicketShops.Where(p => p.ShopType == 1 || p.ShopType == 2 && p.Neccessary == 1).ToList();
+                        // The shop grid shows only approved shops, the same as after a focus
+                        // change.
+                        ticketShopsBindingSource.DataSource = oTicket.TicketShops.Where(p => p.Deleted != 1 && p.State != BelteTix.Data.State.Deleted && p.Approval == 1).ToList();
                     }
                     oTicket.Currency = objTourDate.Tour.Currency;
                     oTicket.SalesDate = DateTime.Today;
