@@ -393,8 +393,7 @@ namespace BelteTix
 
             if (oTicket != null)
             {
-                // The lock and collection checks run only when the Lock cell has a value; a null
-                // Lock skips both.
+                // The lock check runs only when the Lock cell has a value; a null Lock skips it.
                 if (bandedGridView1.GetFocusedRowCellValue(colLock) != null)
                 {
                     int Lock = (int)bandedGridView1.GetFocusedRowCellValue(colLock);
@@ -403,14 +402,14 @@ namespace BelteTix
                         MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Bilet Kilitli"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                }
 
-                    bool IsCollected = BelteTixMain.rClient.IsCollected(oTicket.RecId);
+                bool IsCollected = BelteTixMain.rClient.IsCollected(oTicket.RecId);
 
-                    if (IsCollected)
-                    {
-                        MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Biletin Tahsilatı Yapılmış"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
-                    }
+                if (IsCollected)
+                {
+                    MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Biletin Tahsilatı Yapılmış"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 //  BAĞLAMALARI VARSA SİLDİRTMEYELİM...
@@ -431,6 +430,7 @@ namespace BelteTix
                 {
                     if (MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "İptali Onaylıyor musunuz?"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
+                        var eskiState = oTicket.State;
                         oTicket.State = State.Deleted;
                         islem = islemTipi.Iptal;
 
@@ -441,8 +441,9 @@ namespace BelteTix
                         {
                             MessageBox.Show(BelteTixMain.kelimeKontrol(Name, oMes.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                            // On failure focus goes back to the previous row, and the edited
-                            // ticket's state is restored from the operation type.
+                            // On failure the ticket gets its state back before focus goes back
+                            // to the previous row, so leaving the row does not save the cancel.
+                            oTicket.State = eskiState;
                             bandedGridView1.FocusedRowHandle = eskiRow;
                             if (islem == islemTipi.Duzeltme)
                             {
