@@ -58,10 +58,10 @@ namespace BelteTix
             decimal TourPrice = Convert.ToDecimal(bandedGridView1.GetRowCellValue(e.RowHandle, this.colTourPrice));
             decimal netPrice = Convert.ToDecimal(bandedGridView1.GetRowCellValue(e.RowHandle, this.colNetPrice));
             // A DBNull minimum age counts as 0. With 0, no birth date can fail the age check.
-            int TourAge = Convert.IsDBNull(m_TourDate.Tour.MinimumAge) ? 0 : Convert.ToInt32(m_TourDate.Tour.MinimumAge);
+            int TourAge = m_TourDate == null || Convert.IsDBNull(m_TourDate.Tour.MinimumAge) ? 0 : Convert.ToInt32(m_TourDate.Tour.MinimumAge);
             #endregion alanlar
             #region yaşlar sınır kontrol
-            foreach (TicketCustomer cl in row.TicketCustomers.Where(cl => cl.State != State.Deleted && cl.Deleted != 1))
+            foreach (TicketCustomer cl in row.TicketCustomers.Where(cl => m_TourDate != null && cl.State != State.Deleted && cl.Deleted != 1))
             {
                 // A missing birth date becomes 1900-01-01. That makes the passenger very old, so
                 // it never trips the minimum age limit.
@@ -220,9 +220,9 @@ namespace BelteTix
                             if (String.IsNullOrEmpty(code1))
                             {
                                 hata = true;
-                                // e.ErrorText may still be empty at this point, because the
-                                // missing field's message is only appended after the loop.
-                                bandedGridView1.SetColumnError(colCode1, e.ErrorText);
+                                // The column error carries the message that is appended to
+                                // e.ErrorText after the loop.
+                                bandedGridView1.SetColumnError(colCode1, e.ErrorText + "Lütfen " + alanadi + " Seçiniz...");
                                 break;
                             }
                         }
@@ -231,7 +231,7 @@ namespace BelteTix
                             if (String.IsNullOrEmpty(code2))
                             {
                                 hata = true;
-                                bandedGridView1.SetColumnError(colCode2, e.ErrorText);
+                                bandedGridView1.SetColumnError(colCode2, e.ErrorText + "Lütfen " + alanadi + " Seçiniz...");
                                 break;
                             }
                         }
@@ -240,7 +240,7 @@ namespace BelteTix
                             if (String.IsNullOrEmpty(code3))
                             {
                                 hata = true;
-                                bandedGridView1.SetColumnError(colCode3, e.ErrorText);
+                                bandedGridView1.SetColumnError(colCode3, e.ErrorText + "Lütfen " + alanadi + " Seçiniz...");
                                 break;
                             }
                         }
