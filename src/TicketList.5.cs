@@ -411,11 +411,11 @@ namespace BelteTix
                 int sonkonum = Personel.LastIndexOf(" ");
 
                 // Splits at the last space: everything before it becomes the last name and the
-                // remainder the first name. The remainder keeps the leading space. For "ALPHA
-                // BETA", LastName is "ALPHA" and FirstName is " BETA". A name with no space gives
-                // -1 here, and Substring(0, -1) throws ArgumentOutOfRangeException.
-                Soyad = Personel.Substring(0, sonkonum);
-                Isim = Personel.Substring(sonkonum, Personel.Length - sonkonum);
+                // remainder after the space the first name. For "ALPHA BETA", LastName is "ALPHA"
+                // and FirstName is "BETA". A name with no space gives -1 here, so the whole name
+                // becomes the first name and the last name stays empty.
+                Soyad = sonkonum >= 0 ? Personel.Substring(0, sonkonum) : "";
+                Isim = Personel.Substring(sonkonum + 1);
 
                 oTicketCustomer.Customer1 = new Customer();
                 string Isim1 = "";
