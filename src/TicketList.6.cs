@@ -99,9 +99,9 @@ namespace BelteTix
                                                                  .Where(cl => cl.SubRegionId == lSubRegion).Select(cl => new int?(cl.RecId)).ToList();
                                             // This keeps the previous row's hotel only if it
                                             // exists in hotelList and belongs to one of the
-                                            // regions in LRegion. The cast to int assumes the
-                                            // previous row has a hotel value.
-                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (int)bandedGridView1.GetRowCellValue(BottomVisibleRowIndex - 1, bandedGridView1.FocusedColumn)).Select(cl => new {
+                                            // regions in LRegion. A previous row without a hotel
+                                            // value copies nothing.
+                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (bandedGridView1.GetRowCellValue(BottomVisibleRowIndex - 1, bandedGridView1.FocusedColumn) as int?)).Select(cl => new {
                                                 cl.HotelCode,
                                                 cl.HotelName,
                                                 cl.RecId
@@ -123,7 +123,7 @@ namespace BelteTix
                                             int lSubRegion = bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle, colTransferRegionId) == null ? 0 : (int)bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle, colTransferRegionId);
                                             List<int?> LRegion = BelteTixMain.regionList.AsEnumerable()
                                                                  .Where(cl => cl.SubRegionId == lSubRegion).Select(cl => new int?(cl.RecId)).ToList();
-                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (int)bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle - 1, bandedGridView1.FocusedColumn)).Select(cl => new { cl.HotelCode, cl.HotelName, cl.RecId }).ToList().Count() > 0)
+                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle - 1, bandedGridView1.FocusedColumn) as int?)).Select(cl => new { cl.HotelCode, cl.HotelName, cl.RecId }).ToList().Count() > 0)
                                                 bandedGridView1.SetRowCellValue(bandedGridView1.FocusedRowHandle, bandedGridView1.FocusedColumn, bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle - 1, bandedGridView1.FocusedColumn));
                                         }
                                     }
@@ -168,6 +168,8 @@ namespace BelteTix
 
                                             foreach (TicketCharge q in itemprevTicket.TicketCharges)
                                             {
+                                                if (q.Deleted == 1 || q.State == State.Deleted)
+                                                    continue;
                                                 // Each copy is a new charge owned by this ticket, in
                                                 // state Created. Invoice amounts start at 0 and are
                                                 // not carried over from the source.
@@ -221,6 +223,8 @@ namespace BelteTix
 
                                             foreach (TicketShop q in itemprevTicket.TicketShops)
                                             {
+                                                if (q.Deleted == 1 || q.State == State.Deleted)
+                                                    continue;
                                                 TicketShop i = new TicketShop();
                                                 i.Deleted = 0;
                                                 i.Approval = q.Approval;
@@ -256,6 +260,8 @@ namespace BelteTix
                                         }
                                         foreach (TicketCustomer item in itemprevTicket.TicketCustomers)
                                         {
+                                            if (item.State == State.Deleted)
+                                                continue;
                                             TicketCustomer item1 = new TicketCustomer();
                                             item1.Ticket = itemTicket.RecId;
                                             item1.State = State.Created;
