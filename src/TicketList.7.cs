@@ -95,7 +95,7 @@ namespace BelteTix
             // Any cancelled passenger count above zero means the ticket is already refunded, so
             // this button switches to undoing the refund. btnRefund keeps that direction for every
             // later step.
-            if (((oTicket.CancelAdult + oTicket.CancelChild) + oTicket.CancelChild) > 0)
+            if (((oTicket.CancelAdult + oTicket.CancelChild) + oTicket.CancelBaby) > 0)
             {
                 onayMesaj = "İade İşlemini İptal Etmeyi Onaylıyor Musunuz?";
                 btnRefund = 0;
@@ -124,7 +124,7 @@ namespace BelteTix
                 // nothing.
                 if (oTicket.State != State.New)
                 {
-                    if ((oTicket.CancelAdult + oTicket.CancelChild + oTicket.CancelChild) > 0)
+                    if ((oTicket.CancelAdult + oTicket.CancelChild + oTicket.CancelBaby) > 0)
                     {
                         // Undoing the refund clears every cancel count and sets NoShowType back to
                         // 0.
@@ -504,8 +504,8 @@ namespace BelteTix
                     ticketCustomersBindingSource.DataSource = oTic.TicketCustomers.Where(p => p.State != State.Deleted).ToList();
                     // The detail grids show only approved charges and shop rows that are not
                     // deleted.
-                    ticketShopsBindingSource.DataSource = oTicket.TicketShops.Where(p => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1).ToList();
-                    ticketChargesBindingSource.DataSource = oTicket.TicketCharges.Where(p => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1).ToList();
+                    ticketShopsBindingSource.DataSource = oTic.TicketShops.Where(p => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1).ToList();
+                    ticketChargesBindingSource.DataSource = oTic.TicketCharges.Where(p => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1).ToList();
                     // Passive packets are left out. A null Passive counts as active.
                     List<TourPacket> packetList = BelteTixMain.rClient.GetTourPacketForTicket((int)oTic.TourDate1.TourId).Where(p => p.Passive.GetValueOrDefault() == 0).ToList();
                     DoPacketFilter(packetList);
