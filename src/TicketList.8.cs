@@ -124,7 +124,8 @@ namespace BelteTix
                 var ind = lastselectedindex;
                 var isRecId = Convert.ToString(barEditItem3.EditValue);
                 string txt = this.ActiveControl.Text.Trim();
-                if (Convert.ToString(txt).Length > 0)
+                int txtNo;
+                if (Convert.ToString(txt).Length > 0 && int.TryParse(txt, out txtNo))
                 {
                     // Both focus handlers are detached while the grids are reloaded and refocused
                     // in code, so the handlers do not fire partway through a search; every exit
@@ -156,8 +157,8 @@ namespace BelteTix
                     // treats the entered text as a record id.
                     if (ind == 0 || ind == -1)
                     {
-                        // Convert.ToInt32 throws on text that is not a number, and that exception
-                        // would leave the handlers detached and the sort cleared.
+                        // The text was checked as a number before the handlers were detached, so
+                        // Convert.ToInt32 does not throw here.
                         List<Ticket> temp = BelteTixMain.rClient.GetTicketByTicketNo(Convert.ToInt32(txt), isRecId);
 
                         // A ticket number can match several records; the first one that is not
