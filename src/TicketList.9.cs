@@ -76,11 +76,13 @@ namespace BelteTix
                     TurDosyaAdi = "Word Dosyası";
                 }
                 // The file is opened with the program the shell has registered for its extension.
-                System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo.FileName = @KayitYolu;
-                p.StartInfo.Verb = "Open";
-                p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
-                p.Start();
+                using (System.Diagnostics.Process p = new System.Diagnostics.Process())
+                {
+                    p.StartInfo.FileName = @KayitYolu;
+                    p.StartInfo.Verb = "Open";
+                    p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                    p.Start();
+                }
             }
             catch (Exception ex)
             {
