@@ -75,13 +75,12 @@ namespace BelteTix
                 // handle is set to -1.
                 if (LnSearchType == 0)
                 {
-                    // This lambda reads p.ticket without checking for null, while the id list
-                    // above skips entries whose ticket is null.
-                    Satir = (TicketInfoList.FindIndex(p => p.ticket.TicketNo == LnTicketNo));
+                    // Like the id list above, this lambda skips entries whose ticket is null.
+                    Satir = (TicketInfoList.FindIndex(p => p.ticket != null && p.ticket.TicketNo == LnTicketNo));
                 }
                 else
                 {
-                    Satir = (TicketInfoList.FindIndex(p => p.ticket.RecId == LnTicketNo));
+                    Satir = (TicketInfoList.FindIndex(p => p.ticket != null && p.ticket.RecId == LnTicketNo));
                 }
 
 
@@ -177,7 +176,7 @@ namespace BelteTix
                     // On a newly added ticket, the cursor moves to the column after Suppliers so
                     // entry can go on. The check on VisibleColumns.Count is meant to keep the
                     // index + 1 inside the list.
-                    if (colSuppliers.VisibleIndex != bandedGridView1.VisibleColumns.Count && otiket.State == State.Added)
+                    if (colSuppliers.VisibleIndex + 1 != bandedGridView1.VisibleColumns.Count && otiket.State == State.Added)
                     {
                         bandedGridView1.FocusedColumn = bandedGridView1.VisibleColumns[colSuppliers.VisibleIndex + 1];
                     }
@@ -196,10 +195,12 @@ namespace BelteTix
             if (otikitinfo != null)
             {
 
-                // Customers and Packets are written to the row before the null check on ticket
-                // just below, so a row with no ticket fails here.
-                bandedGridView1.SetRowCellValue(bandedGridView1.FocusedRowHandle, colCustomers, otikitinfo.ticket.Customers);
-                bandedGridView1.SetRowCellValue(bandedGridView1.FocusedRowHandle, colPackets, otikitinfo.ticket.Packets);
+                // Customers and Packets are written to the row only when the row has a ticket.
+                if (otikitinfo.ticket != null)
+                {
+                    bandedGridView1.SetRowCellValue(bandedGridView1.FocusedRowHandle, colCustomers, otikitinfo.ticket.Customers);
+                    bandedGridView1.SetRowCellValue(bandedGridView1.FocusedRowHandle, colPackets, otikitinfo.ticket.Packets);
+                }
 
 
                 Ticket otiket = otikitinfo.ticket;
@@ -210,7 +211,7 @@ namespace BelteTix
 
                     gridControl4.RefreshDataSource();
 
-                    if (colCustomers.VisibleIndex != bandedGridView1.VisibleColumns.Count)
+                    if (colCustomers.VisibleIndex + 1 != bandedGridView1.VisibleColumns.Count)
                     {
                         if (otiket.State == State.Added)
                         {
@@ -324,7 +325,7 @@ namespace BelteTix
                     gridControl6.RefreshDataSource();
 
 
-                    if (colShops.VisibleIndex != bandedGridView1.VisibleColumns.Count)
+                    if (colShops.VisibleIndex + 1 != bandedGridView1.VisibleColumns.Count)
                     {
                         if (otiket.State == State.Added)
                         {
@@ -405,12 +406,12 @@ namespace BelteTix
                     string SoyadVarStr = "";
                     string txt1 = Convert.ToString(opersonSelect.SamoCustomer.name).Trim();
                     // The operator's name is split at its last space: the part before it becomes
-                    // the last name and the rest becomes the first name. The first-name part still
-                    // begins with that space, because Substring starts at the space itself.
+                    // the last name and the rest after the space becomes the first name.
                     int lnIndex = txt1.LastIndexOf(" ");
-                    // A name with no space gives a LastIndexOf of -1, and Substring(0, -1) throws.
-                    SoyadVarStr = txt1.Substring(0, lnIndex);
-                    AdVarstr = txt1.Substring(lnIndex, txt1.Length - lnIndex);
+                    // A name with no space gives a LastIndexOf of -1; the whole name then becomes
+                    // the first name and the last name stays empty.
+                    SoyadVarStr = lnIndex >= 0 ? txt1.Substring(0, lnIndex) : "";
+                    AdVarstr = txt1.Substring(lnIndex + 1);
 
 
                     var ocustomer = new Customer();
