@@ -253,6 +253,10 @@ namespace BelteTix
 									// After a failed owner save, focus goes back to the unsaved
 									// row.
 									bandedGridView1.FocusedRowHandle = e.PrevFocusedRowHandle;
+									if (BelteTixMain.Splash.IsSplashFormVisible)
+									{
+										BelteTixMain.Splash.CloseWaitForm();
+									}
 									return;
 								}
 								lnOwnerId = returnMessage.RecId;
