@@ -216,9 +216,9 @@ namespace BelteTix
                                         {
                                             int lSubRegion = this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle, colTransferRegionId) == null ? 0 : (int)this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle, colTransferRegionId);
                                             List<int?> LRegion = BelteTixMain.regionList.AsEnumerable().Where(cl => cl.SubRegionId == lSubRegion).Select(cl => (int?)cl.RecId).ToList();
-                                            // The cast to int throws if the hotel cell above is
-                                            // null.
-                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (int)this.bandedGridView1.GetRowCellValue(BottomVisibleRowIndex - 1, this.bandedGridView1.FocusedColumn)).Select(cl => new { cl.HotelCode, cl.HotelName, cl.RecId }).ToList().Count > 0)
+                                            // A null hotel cell above matches no hotel, so the
+                                            // cell stays as it is.
+                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (this.bandedGridView1.GetRowCellValue(BottomVisibleRowIndex - 1, this.bandedGridView1.FocusedColumn) as int?)).Select(cl => new { cl.HotelCode, cl.HotelName, cl.RecId }).ToList().Count > 0)
                                             {
                                                 this.bandedGridView1.SetRowCellValue(this.bandedGridView1.FocusedRowHandle, this.bandedGridView1.FocusedColumn, this.bandedGridView1.GetRowCellValue(BottomVisibleRowIndex - 1, this.bandedGridView1.FocusedColumn));
                                             }
@@ -239,7 +239,7 @@ namespace BelteTix
                                         {
                                             int lSubRegion = this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle, colTransferRegionId) == null ? 0 : (int)this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle, colTransferRegionId);
                                             List<int?> LRegion = BelteTixMain.regionList.AsEnumerable().Where(cl => cl.SubRegionId == lSubRegion).Select(cl => (int?)cl.RecId).ToList();
-                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (int)this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle - 1, this.bandedGridView1.FocusedColumn)).Select(cl => new { cl.HotelCode, cl.HotelName, cl.RecId }).ToList().Count > 0)
+                                            if (BelteTixMain.hotelList.Where(cl => LRegion.Contains(cl.Region) && cl.RecId == (this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle - 1, this.bandedGridView1.FocusedColumn) as int?)).Select(cl => new { cl.HotelCode, cl.HotelName, cl.RecId }).ToList().Count > 0)
                                             {
                                                 this.bandedGridView1.SetRowCellValue(this.bandedGridView1.FocusedRowHandle, this.bandedGridView1.FocusedColumn, this.bandedGridView1.GetRowCellValue(this.bandedGridView1.FocusedRowHandle - 1, this.bandedGridView1.FocusedColumn));
                                             }
@@ -289,6 +289,8 @@ namespace BelteTix
                                             // to 0, so the row above keeps its own charges.
                                             foreach (var tc in _last.ticket.TicketCharges)
                                             {
+                                                if (tc.Deleted == 1 || tc.State == State.Deleted)
+                                                    continue;
                                                 TicketCharge Charge = new TicketCharge();
                                                 Charge.Deleted = 0;
                                                 Charge.Amount = tc.Amount;
@@ -346,6 +348,8 @@ namespace BelteTix
                                             }
                                             foreach (var s in _last.ticket.TicketShops)
                                             {
+                                                if (s.Deleted == 1 || s.State == State.Deleted)
+                                                    continue;
                                                 TicketShop Sho = new TicketShop();
                                                 Sho.Deleted = 0;
                                                 Sho.Approval = s.Approval;
@@ -385,6 +389,8 @@ namespace BelteTix
                                             
                                             foreach (var c in _last.ticket.TicketCustomers)
                                             {
+                                                if (c.State == State.Deleted)
+                                                    continue;
                                                 TicketCustomer _Customer = new TicketCustomer();
                                                 _Customer.Deleted = 0;
                                                 _Customer.Customer = c.Customer;
