@@ -248,19 +248,19 @@ namespace BelteTix
               if (codeName == "Code1" && string.IsNullOrEmpty(str2))
               {
                 flag1 = true;
-                this.bandedGridView1.SetColumnError((GridColumn) this.colCode1, e.ErrorText);
+                this.bandedGridView1.SetColumnError((GridColumn) this.colCode1, e.ErrorText + "Lütfen " + empty1 + " Seçiniz...");
                 break;
               }
               if (codeName == "Code2" && string.IsNullOrEmpty(str3))
               {
                 flag1 = true;
-                this.bandedGridView1.SetColumnError((GridColumn) this.colCode2, e.ErrorText);
+                this.bandedGridView1.SetColumnError((GridColumn) this.colCode2, e.ErrorText + "Lütfen " + empty1 + " Seçiniz...");
                 break;
               }
               if (codeName == "Code3" && string.IsNullOrEmpty(str4))
               {
                 flag1 = true;
-                this.bandedGridView1.SetColumnError((GridColumn) this.colCode3, e.ErrorText);
+                this.bandedGridView1.SetColumnError((GridColumn) this.colCode3, e.ErrorText + "Lütfen " + empty1 + " Seçiniz...");
                 break;
               }
             }
@@ -390,9 +390,9 @@ namespace BelteTix
         // A missing report, or one with no layout data, leaves the current grid layout unchanged.
         if (pivotReport == null || pivotReport.XmlData == null)
           return;
-        // The saved layout XML is turned into ASCII bytes and then a stream, because
+        // The saved layout XML is turned into UTF-8 bytes and then a stream, because
         // RestoreLayoutFromStream reads from a stream.
-        byte[] bytes = Encoding.ASCII.GetBytes(pivotReport.XmlData);
+        byte[] bytes = Encoding.UTF8.GetBytes(pivotReport.XmlData);
         MemoryStream memoryStream = new MemoryStream(bytes);
         this.gridControl3.MainView.RestoreLayoutFromStream((Stream) memoryStream);
       }
