@@ -205,9 +205,12 @@ namespace BelteTix
                 if (oTicket.SaleType == 1 && !oTicket.SlipAmount.HasValue)
                     oTicket.SlipAmount = oTicket.NetPrice;
             }
-            catch
+            catch (Exception ex)
             {
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                    BelteTixMain.Splash.CloseWaitForm();
 
+                global::DevExpress.XtraEditors.XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(Name, ex.Message, false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             if (BelteTixMain.Splash.IsSplashFormVisible)
@@ -385,7 +388,7 @@ namespace BelteTix
                 decimal lnPrice;
 
                 lnPrice = Convert.ToDecimal(NewTicket.TourPrice);
-                if (NewTicket.ManuelPrice == 0)
+                if (NewTicket.ManuelPrice.GetValueOrDefault() == 0)
                 {
                     if (NewTicket.TourDate1.Tour == null)
                     {
@@ -399,9 +402,9 @@ namespace BelteTix
                 }
 
                 NewTicket.TourPrice = Convert.ToDouble(lnPrice);
-                // The net price is computed from the source ticket's figures plus its extras, e.g.
+                // The net price is computed from the copy's own figures plus its extras, e.g.
                 // 100 - 10 + 5 + 20 = 115.
-                NewTicket.NetPrice = oTicket.TourPrice - oTicket.Discount + oTicket.DiscountPlus + (oTicket.ExtraPrice ?? 0);
+                NewTicket.NetPrice = NewTicket.TourPrice - NewTicket.Discount + NewTicket.DiscountPlus + (NewTicket.ExtraPrice ?? 0);
 
                 updateCopyTicket(InfoData);
 
@@ -542,9 +545,9 @@ namespace BelteTix
 
         private void gridView4_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            // The value is read from the focused row, not the row being drawn, so every painted
-            // cell turns blue while the focused row has a value of 1.
-            int nValue = Convert.ToInt32(gridView4.GetFocusedRowCellValue(colZorunlu));
+            // The value is read from the row being drawn, so a cell turns blue when its own row
+            // has a value of 1.
+            int nValue = Convert.ToInt32(gridView4.GetRowCellValue(e.RowHandle, colZorunlu));
             if (nValue == 1)
             {
                 Color backcolor = System.Drawing.Color.LightSkyBlue;
