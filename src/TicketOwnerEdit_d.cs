@@ -27,7 +27,7 @@ namespace BelteTix
 				if (BelteTixMain.Splash.IsSplashFormVisible)
 				{ BelteTixMain.Splash.CloseWaitForm(); }
 
-				XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(Name, e.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Stop);
+				XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(Name, e.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 			else
 			{
@@ -299,8 +299,8 @@ namespace BelteTix
 				{
 					List<CanDeletedInfo> lst;
 					// The lock cell is cast straight to int, so it must hold a boxed int; the tour
-					// lock below goes through Convert and takes any numeric type. When the lock
-					// cell is empty the payment check is skipped entirely.
+					// lock below goes through Convert and takes any numeric type. The payment check
+					// runs whether or not the lock cell is empty.
 					if (bandedGridView1.GetFocusedRowCellValue(colLock) != null)
 					{
 						int islock = (int)bandedGridView1.GetFocusedRowCellValue(colLock);
@@ -309,18 +309,15 @@ namespace BelteTix
 							XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(Name, "Bilet Kilitli"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 							return;
 						}
-						else
+					}
+					// A collected ticket blocks cancelling only when AllowEdit is false.
+					if (!AllowEdit)
+					{
+						bool r = BelteTixMain.rClient.IsCollected(oTicket.RecId);
+						if (r)
 						{
-							// A collected ticket blocks cancelling only when AllowEdit is false.
-							if (!AllowEdit)
-							{
-								bool r = BelteTixMain.rClient.IsCollected(oTicket.RecId);
-								if (r)
-								{
-									XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(Name, "Biletin Tahsilatı Yapılmış"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
-									return;
-								}
-							}
+							XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(Name, "Biletin Tahsilatı Yapılmış"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+							return;
 						}
 					}
 					if (bandedGridView1.GetFocusedRowCellValue(colTourLock) != null)
@@ -452,16 +449,15 @@ namespace BelteTix
 
             try
             {
-                // With an empty list the caption is left as it was, so the last totals stay shown.
+                // With an empty list the caption is reset to the bare "Toplam:" label.
                 if (TicketInfoList.Count > 0)
                 {
                     for (int i = 0; i < TicketInfoList.Count; i++)
                     {
                         foreach (Currency item in BelteTixMain.currencyList)
                         {
-                            // A ticket without a currency throws here, and the catch below leaves
-                            // the caption unchanged.
-                            if (item.RecId == TicketInfoList[i].ticket.Currency.Value)
+                            // A ticket without a currency adds no amount.
+                            if (TicketInfoList[i].ticket.Currency.HasValue && item.RecId == TicketInfoList[i].ticket.Currency.Value)
                             {
                                 totals t = new totals();
                                 t.Curr = item.CurencyCode;
@@ -488,6 +484,10 @@ namespace BelteTix
                     }
                     sTotals = sTotals + " | Yet:" + adultTotal.ToString() + " | Çoc:" + childTotal.ToString() + " | Beb:" + babyTotal.ToString() + " | ";
 
+                    barStaticItem1.Caption = sTotals;
+                }
+                else
+                {
                     barStaticItem1.Caption = sTotals;
                 }
             }
