@@ -82,7 +82,7 @@ namespace BelteTix
 
             t1 = Task.Factory.StartNew(() =>
             {
-                bandedGridView1.MoveFirst();
+                Invoke(new Action(() => bandedGridView1.MoveFirst()));
                 foreach (Ticket oTicket in oTicketListTurned)
                 {
                     // Cancellation is checked only between tickets, so the service call already
@@ -91,7 +91,7 @@ namespace BelteTix
                     {
                         return;
                     }
-                    barEditItem1.EditValue = i;
+                    Invoke(new Action(() => barEditItem1.EditValue = i));
                     i++;
                     GC.Collect();
                    
@@ -99,7 +99,7 @@ namespace BelteTix
                     // never meet a key already present.
                     var IsItem = Ids.Where(c => c == oTicket.RecId).ToList();
                     if (IsItem.Count > 0)
-                        break;
+                        continue;
                     Ids.Add(oTicket.RecId);
 
                     if (oTicket.TicketCommissions != null)
@@ -159,7 +159,7 @@ namespace BelteTix
                             oReturnMessage.ErrorType = 1;
                         if (oReturnMessage.ErrorType != 0)
                         {
-                            DicError.Add(oTicket.RecId, oReturnMessage.Message);
+                            Invoke(new Action(() => DicError.Add(oTicket.RecId, oReturnMessage.Message)));
                         }
                         continue;
                     }
@@ -169,7 +169,7 @@ namespace BelteTix
                         returnMessage retMsg2 = BelteTixMain.rClient.AddNewTicketCharges(oTicket);
                         if (retMsg2.ErrorType != 0)
                         {
-                            DicError.Add(oTicket.RecId, retMsg2.Message);
+                            Invoke(new Action(() => DicError.Add(oTicket.RecId, retMsg2.Message)));
                         }
                         
                         continue;
@@ -182,7 +182,7 @@ namespace BelteTix
                         returnMessage retMsg1 = BelteTixMain.rClient.UpdateTicket(oTicket, TourPricecheckEdit.Checked, CommissioncheckEdit.Checked, SuppliercheckEdit.Checked, CollectcheckEdit.Checked, SupplierInvoicecheckEdit.Checked, li_SupplierId, false, ShopcheckEdit.Checked, "", true, true, 2);
                         if (retMsg1.ErrorType != 0)
                         {
-                            DicError.Add(oTicket.RecId, retMsg1.Message);
+                            Invoke(new Action(() => DicError.Add(oTicket.RecId, retMsg1.Message)));
                         }
 
                     }
@@ -194,21 +194,24 @@ namespace BelteTix
                 krono.Stop();
                 // Shown as a TimeSpan string, for example 00:01:23.4567890.
                 var saniye2 = krono.Elapsed;
-                labelControl15.Text = saniye2.ToString();
                 FlushMemory();
 
-                this.Cursor = Cursors.Default;
-
-                barEditItem1.EditValue =(int) oTicketListTurned.Count();
-
-
-                // The completion message is marshalled to the UI thread and owned by this form.
+                // The final UI updates and the completion message are marshalled to the UI
+                // thread; the message is owned by this form.
                 Invoke(new Action(() =>
                {
+                   labelControl15.Text = saniye2.ToString();
+                   this.Cursor = Cursors.Default;
+                   barEditItem1.EditValue =(int) oTicketListTurned.Count();
                    MessageBox.Show(this, "İşlem Tamamlandı");
                }));
 
             });
+            t1.ContinueWith(t => Invoke(new Action(() =>
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show(this, t.Exception.GetBaseException().Message);
+            })), TaskContinuationOptions.OnlyOnFaulted);
             #endregion
 
 
@@ -530,6 +533,8 @@ namespace BelteTix
                 BelteTixMain.Splash.ShowWaitForm();
             }
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
 
             int li_VehicleId = Convert.ToInt32(lookUpEdit1.EditValue ?? 0);
             int li_TourId = Convert.ToInt32(lookUpEdit2.EditValue ?? 0);
@@ -580,7 +585,15 @@ namespace BelteTix
                     BelteTixMain.Splash.CloseWaitForm();
                 }
             }
-            this.Cursor = Cursors.Default;
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
+            }
 
 
         }
