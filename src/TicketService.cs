@@ -243,6 +243,8 @@ namespace BelteTix
             // describe only the current run.
             barEditItem1.EditValue = 0;
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
             // The loop walks the copy, not oTourDateList itself, so replacing elements of
             // oTourDateList below does not disturb this enumeration. The copy holds the same
             // TourDate objects, not clones of them.
@@ -295,15 +297,18 @@ namespace BelteTix
                     bandedGridView2.FocusedRowHandle = bandedGridView2.FocusedRowHandle + 1;
                 }
             }
-
-            // The cursor is reset only on a normal exit. If a service call throws inside the loop,
-            // the wait cursor stays on and the splash form stays open.
+            }
+            finally
+            {
+            // The cursor is reset whether the loop ends normally or a service call throws inside
+            // it, and the splash form is closed in both cases.
             this.Cursor = Cursors.Default;
             // CloseWaitForm is called only when the wait form is actually showing, so this method
             // also works when no wait form was opened before it.
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
+            }
             }
 
         }
