@@ -119,7 +119,7 @@ namespace BelteTix
             // value to 0.
             int collectType = 0;
             string[] collectFilter;
-            collectFilter = CollectFiltercheckedComboBoxEdit.Text.ToString().Trim().Split(',');
+            collectFilter = CollectFiltercheckedComboBoxEdit.Text.ToString().Trim().Split(',').Select(s => s.Trim()).ToArray();
             List<Int32> test = new List<Int32>();
             i = 1;
             foreach (string j in collectFilter)
@@ -306,52 +306,15 @@ namespace BelteTix
                 .ToList();
             oFilteredTicketList = oFilteredTicketList.OrderBy(p => p.RecId).ToList();
 
-            // acc holds the RecId of the previous row, and 0 means no previous row yet.
-            var acc = 0;
-            foreach (TourCalcControl item in oFilteredTicketList)
-            {
-                // This is the collected amount, brought into the ticket currency when the
-                // collection was made in another one. With a net price of 100 and 30 collected at
-                // rate 3 in another currency, the collected value is 90 and PaymentDiff is 10. In
-                // the same currency, 30 collected gives a PaymentDiff of 70. A missing amount or
-                // rate counts as 0, so PaymentDiff becomes the full net price.
-                decimal nTicketNetFiyat = Convert.ToDecimal(item.ColAmount.GetValueOrDefault());
-
-                if (item.Currency != item.ColCurrencyId)
-                {
-                    nTicketNetFiyat = Convert.ToDecimal((item.ColAmount.GetValueOrDefault() * item.ColRate.GetValueOrDefault()));
-                }
-
-                decimal nNetFiyat = Convert.ToDecimal(item.NetPrice);
-                item.PaymentDiff = nNetFiyat - nTicketNetFiyat;
-
-                // The list is sorted by RecId, so rows of one ticket are adjacent. Only the first
-                // row of each ticket keeps hide false, and later rows are marked hidden. A RecId
-                // of 0 is never hidden, because 0 also means "no previous row".
-                if (acc == 0)
-                {
-                    acc = item.RecId;
-                    item.hide = false;
-                }
-                else
-                {
-                    item.hide = false;
-                    if (item.RecId == acc)
-                    {
-                        item.hide = true;
-                    }
-                    else
-                        acc = item.RecId;
-                }
-            }
+            PaymentDiffAndHide(oFilteredTicketList);
 
             // hide was already set on the full result, before this voucher filter. Any other text,
             // including Tümü, leaves the list unfiltered. A null voucher number counts as empty.
-            if (checkedComboBoxEdit1.Text == "Olan")
+            if (checkedComboBoxEdit1.Text == BelteTixMain.kelimeKontrol(this.Name, "Olan"))
             {
                 oFilteredTicketList = oFilteredTicketList.Where(c => (c.ColVoucherNo ?? "") != "").ToList();
             }
-            if (checkedComboBoxEdit1.Text == "Olmayan")
+            if (checkedComboBoxEdit1.Text == BelteTixMain.kelimeKontrol(this.Name, "Olmayan"))
             {
                 oFilteredTicketList = oFilteredTicketList.Where(c => (c.ColVoucherNo ?? "") == "").ToList();
             }
@@ -429,6 +392,51 @@ namespace BelteTix
         }
 
         /// <summary>
+        /// Sets each row's PaymentDiff, and hides every row of a ticket but its first.
+        /// </summary>
+        static void PaymentDiffAndHide(List<TourCalcControl> rows)
+        {
+            // acc holds the RecId of the previous row, and 0 means no previous row yet.
+            var acc = 0;
+            foreach (TourCalcControl item in rows)
+            {
+                // This is the collected amount, brought into the ticket currency when the
+                // collection was made in another one. With a net price of 100 and 30 collected at
+                // rate 3 in another currency, the collected value is 90 and PaymentDiff is 10. In
+                // the same currency, 30 collected gives a PaymentDiff of 70. A missing amount or
+                // rate counts as 0, so PaymentDiff becomes the full net price.
+                decimal nTicketNetFiyat = Convert.ToDecimal(item.ColAmount.GetValueOrDefault());
+
+                if (item.Currency != item.ColCurrencyId)
+                {
+                    nTicketNetFiyat = Convert.ToDecimal((item.ColAmount.GetValueOrDefault() * item.ColRate.GetValueOrDefault()));
+                }
+
+                decimal nNetFiyat = Convert.ToDecimal(item.NetPrice);
+                item.PaymentDiff = nNetFiyat - nTicketNetFiyat;
+
+                // The list is sorted by RecId, so rows of one ticket are adjacent. Only the first
+                // row of each ticket keeps hide false, and later rows are marked hidden. A RecId
+                // of 0 is never hidden, because 0 also means "no previous row".
+                if (acc == 0)
+                {
+                    acc = item.RecId;
+                    item.hide = false;
+                }
+                else
+                {
+                    item.hide = false;
+                    if (item.RecId == acc)
+                    {
+                        item.hide = true;
+                    }
+                    else
+                        acc = item.RecId;
+                }
+            }
+        }
+
+        /// <summary>
         /// Reloads one ticket's rows and puts them back where the old rows started, so grid order
         /// and the focused handle stay valid. The ticket must already be in the list and the server
         /// must return at least one row. Otherwise FindIndex gives -1, or indexing [0] throws.
@@ -438,6 +446,7 @@ namespace BelteTix
             int refocus = bandedGridView1.FocusedRowHandle;
 
             List<BelteTix.Data.TourCalcControl> oldTicketCollect = BelteTixMain.rClient.GetTourCalcControl(TicketId);
+            PaymentDiffAndHide(oldTicketCollect);
             int delRecord = oFilteredTicketList.FindIndex(p => p.RecId == oldTicketCollect[0].RecId);
             oFilteredTicketList.RemoveAll(p => p.RecId == oldTicketCollect[0].RecId);
             oFilteredTicketList.InsertRange(delRecord, oldTicketCollect);
@@ -463,25 +472,7 @@ namespace BelteTix
                 int delRecord = oFilteredTicketList.FindIndex(p => p.RecId == oldTicket[0].RecId);
                 oFilteredTicketList.RemoveAll(p => p.RecId == oldTicket[0].RecId);
 
-                int acc = 0;
-                foreach (TourCalcControl item in oldTicket)
-                {
-                    if (acc == 0)
-                    {
-                        acc = item.RecId;
-                        item.hide = false;
-                    }
-                    else
-                    {
-                        item.hide = false;
-                        if (item.RecId == acc)
-                        {
-                            item.hide = true;
-                        }
-                        else
-                            acc = item.RecId;
-                    }
-                }
+                PaymentDiffAndHide(oldTicket);
 
                 // Each ticket is reinserted at its own former index before the next ticket is
                 // looked up.
