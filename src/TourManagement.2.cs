@@ -52,7 +52,7 @@ namespace BelteTix
           // A serialized copy of the row being entered is kept so Escape can put it back after a
           // failed edit. It must be taken before the save below, which may replace list entries.
           orjinalpacketlimit = BelteTixMain.DataContractSerialization(bandedGridView2.GetRow(e.FocusedRowHandle) as TourDatePacketLimit);
-          if ((orjinalpacketlimit.RecId == 0))
+          if ((orjinalpacketlimit.RecId == 0) && Editedpacketlimit == null)
           {
             islem = islemTipi.Yeni;
           }
