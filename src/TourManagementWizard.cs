@@ -309,6 +309,7 @@ namespace BelteTix
                     // Each row goes to the server in its own single-item list, so the progress bar
                     // can advance once per deleted row. The calls run on the UI thread, so Update
                     // and Refresh are needed to repaint the bar between calls.
+                    string sHata = null;
                     for (int i = 0; i < oTourDate.Count; i++)
                     {
                         progressBarControl1.PerformStep();
@@ -316,11 +317,20 @@ namespace BelteTix
                         progressBarControl1.Refresh();
                         List<TourDate> oTourDateBir = new List<TourDate>();
                         oTourDateBir.Add(oTourDate[i]);
-                        BelteTixMain.rClient.TourDateMultiDelete2(oTourDateBir);
+                        var oSonuc = BelteTixMain.rClient.TourDateMultiDelete2(oTourDateBir);
+                        if (oSonuc.ErrorType != 0)
+                        {
+                            sHata = oSonuc.Message;
+                        }
 
                     }
 
                     this.Cursor = Cursors.Default;
+                    // A date the server refused stays; the others are deleted and the user is told.
+                    if (sHata != null)
+                    {
+                        MessageBox.Show(BelteTixMain.kelimeKontrol(Name, sHata));
+                    }
 
 
                     // The calling screen is reloaded and the dialog closes only when it was opened

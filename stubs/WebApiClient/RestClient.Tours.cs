@@ -277,7 +277,7 @@ namespace BelteTix.WebApiClient
             return row;
         }).ToList();
         public returnMessage TourDateMultiDelete(List<int> tourDateIds) => Any<Ticket>(In("TourDateId", tourDateIds)) ? Fail("Bilet girilmiş tarihler var") : DelWhere<TourDate>(IdIn(tourDateIds));
-        public void TourDateMultiDelete2(List<TourDate> dates) => TourDateMultiDelete((dates ?? new List<TourDate>()).Select(d => (int)IdOf(d)).ToList());
+        public returnMessage TourDateMultiDelete2(List<TourDate> dates) => TourDateMultiDelete((dates ?? new List<TourDate>()).Select(d => (int)IdOf(d)).ToList());
         /// <summary>Marks the tickets (the guide commission list's rows) collected (1) or not (0).</summary>
         public returnMessage UpdateCollectControl(List<int> ticketIds, int collected) { Edit<Ticket>(IdIn(ticketIds), t => t.CollectControl = collected == 1); return Ok(); }
         public returnMessage UpdateCommission(Commission oCommission) => Put(oCommission);
