@@ -531,8 +531,8 @@ namespace BelteTix
         /// Shows the wait form, then starts the async tour list load. When the tour grid has rows,
         /// it loads the prices, charges, shops and the tour for the focused tour. The price list
         /// comes back through a callback. The charge and shop calls are synchronous and their
-        /// results are not used here, so those grids are only filled by their own completion
-        /// handlers. The wait form is closed by whichever callback finishes.
+        /// results are passed straight to their own completion handlers, which fill those grids.
+        /// The wait form is closed by whichever callback finishes.
         /// </summary>
         public void datayenile()
         {
@@ -547,8 +547,8 @@ namespace BelteTix
                 // A null RecId cell converts to 0, and the loads then run for tour id 0.
                 int TId = Convert.ToInt32(this.gridView5.GetRowCellValue(this.gridView5.FocusedRowHandle, colRecId));
                 BelteTixMain.rClient.GetTourPricelistByTourAsync(TId, this.oClient_GetTourPricelistByTourCompleted);
-                BelteTixMain.rClient.GetTourChargelistByTour(TId);
-                BelteTixMain.rClient.GetTourShoplistByTour(TId);
+                this.oClient_GetTourChargeListByTourCompleted(BelteTixMain.rClient.GetTourChargelistByTour(TId));
+                this.oClient_GetTourShoplistByTourCompleted(BelteTixMain.rClient.GetTourShoplistByTour(TId));
                 this.oTour = BelteTixMain.rClient.GetTour(TId);
 
                 this.bandedGridView1.RefreshData();
