@@ -57,8 +57,12 @@ namespace BelteTix
 			if (gridView5.RowCount > 0)
 			{
 				Tour oDefinition = (Tour)gridView5.GetFocusedRow();
-				// Unlike the edit and cancel handlers, this one does not check for a null focused
-				// row before reading Authority.
+				// Like the edit and cancel handlers, this one checks for a null focused row before
+				// reading Authority.
+				if (null == oDefinition)
+				{
+					return;
+				}
 				string text = BelteTixMain.SecControl(formName, oDefinition.Authority, islemTipi.Izleme).ToString().Trim();
 				if (text.Length > 0)
 				{
@@ -148,8 +152,11 @@ namespace BelteTix
 		{
 			Tour tour = (Tour)gridView5.GetFocusedRow();
 			TourPrice tourPrice = (TourPrice)bandedGridView1.GetFocusedRow();
-			// This assumes a tour is focused. With no focused tour, tour is null here.
-			tourPrice.Tour = tour.RecId;
+			// With no focused tour, tour is null here and the tour and its currency are not set.
+			if (null != tour)
+			{
+				tourPrice.Tour = tour.RecId;
+			}
 			tourPrice.State = State.Added;
 			tourPrice.AdultPrice = 0.0;
 			tourPrice.BabyAge1 = 0;
@@ -165,7 +172,10 @@ namespace BelteTix
 			tourPrice.PriceType = 0;
 			tourPrice.RecordUser = BelteTixMain.bizimUser.UserCode;
 			tourPrice.RecordDate = DateTime.Now;
-			tourPrice.Currency = tour.Currency;
+			if (null != tour)
+			{
+				tourPrice.Currency = tour.Currency;
+			}
 			tourPrice.SalesDateBegin = BelteTixMain.RenlatorParamater.WorkingPeriodBegin;
 			tourPrice.SalesDateEnd = BelteTixMain.RenlatorParamater.WorkingPeriodEnd;
 			tourPrice.BeginDate = BelteTixMain.RenlatorParamater.WorkingPeriodBegin;
@@ -252,6 +262,10 @@ namespace BelteTix
 				// Deleted and sent.
 				Validate();
 				TourPrice tourPrice = (TourPrice)bandedGridView1.GetFocusedRow();
+				if (null == tourPrice)
+				{
+					return;
+				}
 				tourPrice.State = State.Deleted;
 				islem = islemTipi.Iptal;
 				BelteTixMain.rClient.UpdateTourPriceAsync(tourPrice, oClient_UpdateTourPriceCompleted);
