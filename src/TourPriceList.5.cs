@@ -88,8 +88,9 @@ namespace BelteTix
                 }
                 else
                 {
-                    // The candidate row may already be in tourPricelist. Excluding its own RecId
-                    // keeps it from counting as its own duplicate.
+                    // The candidate row may already be in tourPricelist. Excluding the row itself
+                    // (by reference while unsaved, by RecId once saved) keeps it from counting as
+                    // its own duplicate.
                     if (liRecId == 0)
                     {
                         // Two ranges overlap when either end of the new range lies inside the
@@ -105,7 +106,7 @@ namespace BelteTix
                         && cl.BoardId.GetValueOrDefault() == boardId
                         && cl.ProductId.GetValueOrDefault() == productId
                         && (cl.GroupId ?? 0) == liGroupId
-                        && cl.RecId != liRecId
+                        && !ReferenceEquals(cl, oTP)
                         && (cl.SubRegionId ?? 0) == LiSubRegionId
                          && (cl.OperatorId ?? 0) == LiOperaTor
                         && (cl.ServiceId ?? 0) == LiService
@@ -286,10 +287,11 @@ namespace BelteTix
 
             // A charge is a duplicate when service, board, product, sub-region, supplier and day
             // all match and the date ranges overlap, by the same three-case test as the price
-            // rows. RecId is excluded so an edited row does not match itself.
+            // rows. The row itself is excluded (by RecId once saved, by reference while unsaved),
+            // so unsaved rows can still clash with each other.
             var count =
  TourChargelist.Where(cl =>
- cl.RecId != liRecId
+ (liRecId != 0 ? cl.RecId != liRecId : !ReferenceEquals(cl, oTCP))
  && cl.ServisId == Liservice
  && cl.BoardId.GetValueOrDefault() == oTCP.BoardId.GetValueOrDefault()
  && cl.ProductId.GetValueOrDefault() == oTCP.ProductId.GetValueOrDefault()
