@@ -54,15 +54,16 @@ namespace BelteTix
 				}
 
 				// This runs before the previous row is saved, so orjinaTourCharge already holds
-				// the new row's copy. Any restore further down that uses orjinaTourCharge writes
-				// that copy, not the previous row's own values.
+				// the new row's copy. The previous row's snapshot is kept in oncekiTourCharge for
+				// the restores further down.
+				BelteTix.Data.TourCharge oncekiTourCharge = orjinaTourCharge;
 				if ((BelteTix.Data.TourCharge)gridView2.GetRow(e.FocusedRowHandle) != null)
 				{
 					// Snapshot of the newly focused row, taken by serialization, so a later
 					// refusal or Escape can put the untouched values back into TourChargelist.
 					orjinaTourCharge = BelteTixMain.DataContractSerialization<BelteTix.Data.TourCharge>(gridView2.GetRow(e.FocusedRowHandle) as BelteTix.Data.TourCharge);
 					
-					if (orjinaTourCharge.RecId == 0 )
+					if (orjinaTourCharge.RecId == 0 && EditedTourCharge == null)
 					{
 						islem = islemTipi.Yeni;
 					}
@@ -114,7 +115,7 @@ namespace BelteTix
 										if (OtourCharge.BeginDate != DateTime.MinValue)
 										{
 											DateTime OtherEndDate = BelteTixMain.rClient.GetMaxTicketForTCharge(1, OtourCharge.RecId);
-											if (OtourCharge.BeginDate != DateTime.MinValue)
+											if (OtherEndDate != DateTime.MinValue)
 											{
 												if (OtourCharge.BeginDate != null)
 												if (OtherEndDate < OtourCharge.BeginDate.GetValueOrDefault())
@@ -138,7 +139,7 @@ namespace BelteTix
 													int index = TourChargelist.FindIndex(p => p.RecId == hataliPrice.RecId);
 													if (index >= 0)
 													{
-														TourChargelist[index] = orjinaTourCharge;
+														TourChargelist[index] = oncekiTourCharge;
 													}
 													this.gridView2.UpdateCurrentRow();
 													return;
@@ -176,7 +177,7 @@ namespace BelteTix
 											int index = TourChargelist.FindIndex(p => p.RecId == hataliPrice.RecId);
 											if (index >= 0)
 											{
-												TourChargelist[index] = orjinaTourCharge;
+												TourChargelist[index] = oncekiTourCharge;
 											}
 											this.gridView2.UpdateCurrentRow();
 
@@ -414,10 +415,10 @@ namespace BelteTix
 			// Overlap test for the duplicate check: another row with the same service, supplier,
 			// sub-region, board, product and day clashes if its date range intersects this one.
 			// For example, 1–10 June against 5–20 June matches the second clause, and 1–30 June
-			// against 5–20 June matches the third. RecId excludes the row itself, but unsaved rows
-			// all share RecId 0, so they never clash with each other.
+			// against 5–20 June matches the third. RecId excludes a saved row itself; an unsaved
+			// row is excluded by reference, so unsaved rows can still clash with each other.
 			var sender1 = (from cl in TourChargelist
-						   where cl.RecId != liRecId && cl.ServisId == liServiceId && cl.BoardId.GetValueOrDefault() == boardId.GetValueOrDefault() && cl.ProductId.GetValueOrDefault() == productId.GetValueOrDefault() && Convert.ToInt32(cl.SubRegion.GetValueOrDefault()) == liSubRegion && cl.SupplierId == liSupplierId &&
+						   where (liRecId != 0 ? cl.RecId != liRecId : !ReferenceEquals(cl, e.Row)) && cl.ServisId == liServiceId && cl.BoardId.GetValueOrDefault() == boardId.GetValueOrDefault() && cl.ProductId.GetValueOrDefault() == productId.GetValueOrDefault() && Convert.ToInt32(cl.SubRegion.GetValueOrDefault()) == liSubRegion && cl.SupplierId == liSupplierId &&
 						   cl.Day.GetValueOrDefault() == LiDay && ((obegindate >= cl.BeginDate && obegindate <= cl.EndDate) || (oenddate >= cl.BeginDate && oenddate <= cl.EndDate) || (obegindate <= cl.BeginDate && oenddate >= cl.EndDate))
 						   select new { cl.RecId }).ToList();
 			if (sender1.Count > 0)
