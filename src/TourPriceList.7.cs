@@ -105,7 +105,7 @@ namespace BelteTix
                         }
                         else
                         {
-                            if (gridView2.FocusedColumn != colBeginDate2 && gridView2.FocusedColumn != colEndDate2)
+                            if (gridView2.FocusedColumn != colBeginDate2 && gridView2.FocusedColumn != colEndDate2 && !(oTour.RecId != 0 && oCharge != null && BelteTixMain.bizimUser.ChargeChange != 1))
                             {
                                 e.Cancel = false;
                             }
@@ -173,7 +173,7 @@ namespace BelteTix
                     // change the values that Escape restores.
                     orjinaTourShop = BelteTixMain.DataContractSerialization(((TourShop)gridView3.GetRow(e.FocusedRowHandle)));
 
-                    if (orjinaTourShop.RecId == 0)
+                    if (orjinaTourShop.RecId == 0 && EditedTourShop == null)
                     {
                         islem = islemTipi.Yeni;
                     }
@@ -214,7 +214,7 @@ namespace BelteTix
             }
             if (oTS.ShopType == null)
             {
-                oTS.Neccesary = 0;
+                oTS.ShopType = 0;
             }
             NewTSrow = oTS;
         }
