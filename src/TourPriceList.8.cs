@@ -126,7 +126,7 @@ namespace BelteTix
                     // A deep copy of the newly focused row is kept so that pressing Escape on a
                     // row with column errors can put back the values it had when it was entered.
                     orjinalTourQuotation = BelteTixMain.DataContractSerialization((TourQuotation)gridView6.GetRow(e.FocusedRowHandle));
-                    if (orjinalTourQuotation.RecId == 0)
+                    if (orjinalTourQuotation.RecId == 0 && EditedTourQuotation == null)
                     {
                         islem = islemTipi.Yeni;
                     }
@@ -456,6 +456,10 @@ namespace BelteTix
                 {
                     Validate();
                     TourPrice otourPrice = (TourPrice)bandedGridView1.GetFocusedRow();
+                    if (otourPrice == null)
+                    {
+                        return;
+                    }
                     // Setting a record inactive is sent as a modification with Passive set, and
                     // the record is not deleted.
                     otourPrice.State = State.Modified;
