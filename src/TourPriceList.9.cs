@@ -78,10 +78,11 @@ namespace BelteTix
                     if (BelteTixMain.Splash.IsSplashFormVisible == true)
                         BelteTixMain.Splash.CloseWaitForm();
                 }
-                catch
+                catch (Exception ex)
                 {
                     if (BelteTixMain.Splash.IsSplashFormVisible == true)
                         BelteTixMain.Splash.CloseWaitForm();
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
             PassiveControl();
@@ -200,10 +201,11 @@ namespace BelteTix
                     if (BelteTixMain.Splash.IsSplashFormVisible == true)
                         BelteTixMain.Splash.CloseWaitForm();
                 }
-                catch
+                catch (Exception ex)
                 {
                     if (BelteTixMain.Splash.IsSplashFormVisible == true)
                         BelteTixMain.Splash.CloseWaitForm();
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
             PassiveControl();
@@ -475,19 +477,19 @@ MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (trpExtra.AdultPrice == 0 && trpExtra.ServicePrice == 0)
             {
                 e.ErrorText += "Fiyat giriniz...\r\n";
-                bandedGridView1.SetColumnError(colAdultPrice2, e.ErrorText);
+                gv_Extra.SetColumnError(colAdultPrice2, e.ErrorText);
                 e.Valid = false;
             }
             if (trpExtra.TourExtraId == 0)
             {
                 e.ErrorText += "Tip giriniz...\r\n";
-                bandedGridView1.SetColumnError(colTourExtraId, e.ErrorText);
+                gv_Extra.SetColumnError(colTourExtraId, e.ErrorText);
                 e.Valid = false;
             }
             if (trpExtra.EndDate < trpExtra.BeginDate)
             {
                 e.ErrorText += "Bitiş Tarihi Başlangıç Tarihinden Küçük Olamaz...\r\n";
-                bandedGridView1.SetColumnError(colBeginDate5, e.ErrorText);
+                gv_Extra.SetColumnError(colBeginDate5, e.ErrorText);
                 e.Valid = false;
             }
             else
@@ -506,7 +508,7 @@ MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (t.Count() > 0)
                 {
                     e.ErrorText += "Girilen Tarih Aralığında Tur Extra Kaydı Mevcuttur...\r\n";
-                    bandedGridView1.SetColumnError(colBeginDate5, e.ErrorText);
+                    gv_Extra.SetColumnError(colBeginDate5, e.ErrorText);
                     e.Valid = false;
                 }
 
