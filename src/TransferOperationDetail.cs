@@ -347,7 +347,7 @@ namespace BelteTix
                  
 
                
-                    ovehicle.State = State.Delete;
+                    ovehicle.State = State.Update;
                     // The shared progress worker runs only while the server update is in flight.
                     // It is stopped right after, on both success and error.
                     if (!BelteTixMain.progresWorker.IsBusy)
@@ -632,7 +632,7 @@ namespace BelteTix
                              g.Key.OnlyTrf,
                            g.Key.TourVehicleId,
                            g.Key.TransferArrId,
-                           customers = AracList.Where(gl => gl.TransferArrId == g.Key.TransferArrId).Select(gl => new { gl.CustomerId }).ToList()
+                           customers = g.Select(gl => new { gl.CustomerId }).ToList()
                        };
            
 
