@@ -982,8 +982,8 @@ namespace BelteTix
                 Microsoft.Office.Interop.Excel.Range rangePax = worksheet.get_Range("R2", "R99999");
                 rangePax.Cells.NumberFormat = "@";
 
-                rangePax.Cells.HorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Right;
-                rangeTel.Cells.HorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Right;
+                rangePax.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
+                rangeTel.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
 
                 rangeData.Font.Size = 9;
                 // All rows go to the sheet in one bulk assignment of the 2D array rather than one
