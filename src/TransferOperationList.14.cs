@@ -163,6 +163,11 @@ namespace BelteTix
                     {
                         SecondTransfer.State = State.Update;
                         returnMessage rms = BelteTixMain.rClient.UpdateVehicleManagement(SecondTransfer);
+                        if (rms.ErrorType != ErrorTypeCode.Success)
+                        {
+                            XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, rms.Message));
+                            return;
+                        }
                     }
 
 
@@ -358,11 +363,14 @@ namespace BelteTix
                     
                     // This index is a grid row handle only while sorting is off, which the
                     // clearing above ensures.
-                    gridView2.FocusedRowHandle = TransferInfoList.FindIndex(p => p.RecId == oinfo.RecId);
-                    gridView2.SelectRow(gridView2.FocusedRowHandle);
+                    if (oinfo != null)
+                    {
+                        gridView2.FocusedRowHandle = TransferInfoList.FindIndex(p => p.RecId == oinfo.RecId);
+                        gridView2.SelectRow(gridView2.FocusedRowHandle);
 
-                    // AracaTransfer runs while the new line is the focused and selected row.
-                    AracaTransfer();
+                        // AracaTransfer runs while the new line is the focused and selected row.
+                        AracaTransfer();
+                    }
                     foreach (GridColumnSortInfo sortInfo in sortedColumns)
                     {
                         gridView2.SortInfo.Add(sortInfo);
