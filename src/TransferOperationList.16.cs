@@ -56,12 +56,13 @@ namespace BelteTix
                 TransferVehicleEdit.ShowDialog();
                 List<int> p1 = new List<int>();
                 p1.Add(ov.RecId);
-                ov = BelteTixMain.rClient.GetFenriroTourVehicleList(p1).FirstOrDefault(); ;
+                FenriroTourVehicle yeniOv = BelteTixMain.rClient.GetFenriroTourVehicleList(p1).FirstOrDefault(); ;
                 // The row is reloaded from the server after the dialog closes, so the grid shows
                 // whatever the edit saved; removing by RecId before adding keeps a single entry
                 // per vehicle.
                 FenriroTourvehicleList.RemoveAll(p => p.RecId == ov.RecId);
-                FenriroTourvehicleList.Add(ov);
+                if (yeniOv != null)
+                    FenriroTourvehicleList.Add(yeniOv);
                 gridControl2.RefreshDataSource();
             }
         }
