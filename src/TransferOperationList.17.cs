@@ -134,9 +134,8 @@ namespace BelteTix
 
             if (HotelIds.Count > 0)
             {
-                // HotelId.Value throws on a transfer with no hotel id whenever a form group is
-                // selected.
-                trfar = trfar.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                // Transfers with no hotel id are left out whenever a form group is selected.
+                trfar = trfar.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
             }
 
             #region rapor
@@ -160,7 +159,7 @@ namespace BelteTix
                     // TransferType.Value throws when a transfer has no type.
                     var Tipi = Gelisler.Contains(g.Key.TransferType.Value) ? "Gelis" : "Dönüş";
                     var GrupNo = g.Key.GroupCode;
-                    // Tarih is a short date string, so the ordering below sorts dates as text, not
+                    // Tarih is a short date string; the ordering below parses it back so dates sort
                     // chronologically.
                     var Tarih = Convert.ToDateTime(g.Key.TransferDate).ToShortDateString();
                     var Saat = g.Key.MeetingTime;
@@ -204,7 +203,7 @@ namespace BelteTix
                         Cost = Cost,
                         Currency = Currency,
                     };
-                }).OrderBy(p => p.Tipi).ThenBy(c => c.Tarih).ThenBy(d => d.GrupNo).ToList();
+                }).OrderBy(p => p.Tipi).ThenBy(c => Convert.ToDateTime(c.Tarih)).ThenBy(d => d.GrupNo).ToList();
 
             #endregion
             gridControl1.DataSource = z;
