@@ -156,8 +156,8 @@ namespace BelteTix
 
             if (HotelIds.Count > 0)
             {
-                // HotelId.Value throws when a row has a null HotelId.
-                trfar = trfar.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                // Rows with a null HotelId are left out.
+                trfar = trfar.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
             }
 
             List<TransferInfo> donus = new List<TransferInfo>();
@@ -179,7 +179,7 @@ namespace BelteTix
 
             if (HotelIds.Count > 0)
             {
-                donus = donus.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                donus = donus.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
             }
 
             // Rows with no vehicle assigned are left out of both lists before grouping.
@@ -213,9 +213,8 @@ namespace BelteTix
             }
 
 
-            // Groups come only from the arrival list. An operator/currency pair that has only
-            // departures gets no row, and its departures appear in no total.
-            var query = from tr in trfar
+            // Groups come from the operator/currency pairs of both the arrival and departure lists.
+            var query = from tr in trfar.Select(p => new { p.OperatorId, p.ArrTransferCurr }).Concat(donus.Select(p => new { p.OperatorId, ArrTransferCurr = p.DeppTransferCurr }))
                         group tr by new
                         {
                             tr.OperatorId,
@@ -259,7 +258,7 @@ namespace BelteTix
                       COST = cl.COST,
                       INCOME = cl.TRANSFER,
                       KALAN_NET = cl.TRANSFER - cl.COST,
-                      CIFT_YON = Convert.ToDouble(Math.Round(Convert.ToDecimal((cl.TRANSFER - cl.COST) / cl.TOTAL_PAX), 4)),
+                      CIFT_YON = cl.TOTAL_PAX == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal((cl.TRANSFER - cl.COST) / cl.TOTAL_PAX), 4)),
                       DOVIZ = cl.ArrTransferCurr
                   }).ToList();
             // CIFT_YON in the grand total is the sum of the per-row margins, not total net divided
