@@ -55,9 +55,9 @@ namespace BelteTix
 
                 foreach (var item in ol)
                 {
-                    // Araclar holds the vehicle ids already written. A vehicle is written only
-                    // once, with the rows matching the date of its first item in ol.
-                    if (Araclar.Contains(item.TourVehicleId)) { continue; }
+                    // Araclar holds the vehicle ids already written. A vehicle is written once
+                    // per date, with the rows matching that date.
+                    if (ol.TakeWhile(p => !ReferenceEquals(p, item)).Any(p => p.TourVehicleId == item.TourVehicleId && p.TransferDate == item.TransferDate)) { continue; }
 
                     var oitem = ol.Where(p => p.TourVehicleId == item.TourVehicleId && p.TransferDate == item.TransferDate).ToList();
                     Araclar.Add(item.TourVehicleId);
@@ -107,7 +107,7 @@ namespace BelteTix
                         SetColums("", rg, false, 9, false, System.Drawing.Color.White, "L", System.Drawing.Color.Black, 5);
                         H++;
                         rg = sayfa.Range[((char)H).ToString() + "" + Convert.ToString(X), ((char)H).ToString() + "" + Convert.ToString(Y)];
-                        SetColums(BelteTixMain.hotelList.Where(p => p.RecId == ar.HotelId.Value).FirstOrDefault().HotelName, rg, false, 9, false, System.Drawing.Color.White, "L", System.Drawing.Color.Black, 5); H++;
+                        SetColums(BelteTixMain.hotelList.Where(p => p.RecId == ar.HotelId).Select(p => p.HotelName).FirstOrDefault() ?? "", rg, false, 9, false, System.Drawing.Color.White, "L", System.Drawing.Color.Black, 5); H++;
                         rg = sayfa.Range[((char)H).ToString() + "" + Convert.ToString(X), ((char)H).ToString() + "" + Convert.ToString(Y)];
                         SetColums(Convert.ToString(ar.Adult + ar.Child), rg, false, 9, false, System.Drawing.Color.White, "L", System.Drawing.Color.Black, 5);
                         H++;
