@@ -172,7 +172,7 @@ namespace BelteTix
                             // A null OnlyTansfer counts as 0 here, so regular transfers with no
                             // flag also have their passengers collected for
                             // ChangeReservationflight.
-                            if (detay.OnlyTansfer.GetValueOrDefault() == 0)
+                            if (detay != null && detay.OnlyTansfer.GetValueOrDefault() == 0)
                             {
                                 detay.CustomerDetail = new List<TransferCustomers>();
                                 var cusToplam = BelteTixMain.rClient.GetTransferCustomers(detay.RecId, ci);
@@ -253,7 +253,7 @@ namespace BelteTix
                                     return;
                                 }
                             }
-                            if (detay.OnlyTansfer == 1)
+                            if (detay != null && detay.OnlyTansfer == 1)
                             {
                                 // GroupBy on the value itself removes duplicate only-transfer ids,
                                 // so each service is loaded and saved once.
@@ -261,11 +261,10 @@ namespace BelteTix
                                 foreach (var ot in otransferid)
                                 {
                                     BelteTix.Data.OnlyTransfer o = BelteTixMain.rClient.GetOnlyTransferService1(ot);
-                                    // The customer list is replaced with an empty one right after
-                                    // loading. Every FindIndex below then returns -1, so this path
-                                    // sets no State.Update and never saves. The next line depends
-                                    // on this.
-                                    o.OnlyTransferCustomers = new List<OnlyTransferCustomer>();
+                                    // The customer list is kept as loaded, or replaced with an
+                                    // empty one when missing, so the FindIndex calls below can
+                                    // match the transfer's passengers.
+                                    o.OnlyTransferCustomers = o.OnlyTransferCustomers ?? new List<OnlyTransferCustomer>();
                                     var cusToplam = BelteTixMain.rClient.GetTransferCustomers(detay.RecId, ci);
                                     // Index 0 writes the arrival transfer date and index 1 writes
                                     // the departure date. The same radioGroup1 split picks
@@ -407,9 +406,10 @@ namespace BelteTix
                                         List<TransferOperationInfo> tsucik = new List<TransferOperationInfo>();
                                         foreach (var row in iki)
                                         {
-                                            // A selected passenger row that returns null is not
-                                            // checked for here, and Sira is read from it directly.
+                                            // A selected passenger row that returns null is
+                                            // skipped.
                                             TransferCustomers onlyCus = (TransferCustomers)gridView3.GetRow(row);
+                                            if (onlyCus == null) continue;
 
                                             TransferOperationInfo torder = new TransferOperationInfo();
                                             torder.RecId = onlyCus.Sira;
