@@ -29,7 +29,7 @@ namespace BelteTix
 	public partial class TransferOperationList : XtraForm
 	{
 		/// <summary>
-		/// Writes one Excel sheet for the arrival rows of the transfer list. Columns from B on are
+		/// Writes one Excel sheet per date for the arrival rows of the transfer list. Columns from B on are
 		/// one per flight group, rows 1 to 5 hold the header, and the rows under them list hotels
 		/// with passenger counts per column.
 		/// </summary>
@@ -170,8 +170,8 @@ namespace BelteTix
 			Application oXL = new Application();
 			Workbook oWB = oXL.Workbooks.Add(true);
             Worksheet sheet = (Worksheet)oXL.ActiveSheet;
-			// Interop does not reset this sheet per date, so each date in the loop writes over the
-			// same cells from A1.
+			// Each date after the first gets a new sheet added after the previous one, and is
+			// written from A1.
 			Excel.Range cell1 = (Excel.Range)sheet.Range["A1", "A1"];
 
 			var tarihlerAr = oAr.GroupBy(cl => new { cl.Tarih }).Select(g => new { g.Key.Tarih }).ToList();
@@ -180,6 +180,7 @@ namespace BelteTix
 
 			foreach (var ts in tarihlerAr)
 			{
+				if (!ReferenceEquals(ts, tarihlerAr[0])) sheet = (Worksheet)oWB.Worksheets.Add(After: sheet);
 				var oAr2 = oAr.Where(p => p.Tarih == ts.Tarih).ToList();
 				          // Within one date, rows 1 to 3 of column A hold the date, the first
 				          // company's name and "ARRIVAL". FirstOrDefault throws a null reference
@@ -269,6 +270,7 @@ namespace BelteTix
 				var col2 = 2;
 				foreach (var al in tarihlerAr6)
                 {
+					otellist.Clear();
 					var tarihlerAl = oAr2.Where(cl => cl.SubRemark == al.SubRemark).ToList();
 					if (tarihlerAl.Count > 0)
 					{
@@ -278,8 +280,8 @@ namespace BelteTix
 						row++;
 						foreach (var ol in tarihlerAl)
 						{
-							// otellist spans all remark groups, so a hotel prints only under the
-							// first remark where it occurs. Its counts are still taken from that
+							// otellist is cleared per remark group, so a hotel prints once under
+							// each remark where it occurs. Its counts are taken from that
 							// remark's rows only.
 							var HotelName = otellist.Where(p => p == ol.HotelName).FirstOrDefault();
 							if (HotelName == null)
@@ -315,7 +317,7 @@ namespace BelteTix
 											p.HotelName == ol.HotelName
 											&& p.FormGroupCode == op
 											&& p.FlightCode == ucus
-											&& p.FromCode == FromCode
+											&& (p.FromCode ?? "") == FromCode
 											&& p.FlishtTime == (saat ?? p.FlishtTime)
 											&& (p.AirPortName ?? "") == (ter ?? "")
 											).ToList();
@@ -418,7 +420,7 @@ namespace BelteTix
 										p.HotelName == ol.HotelName
 										&& p.FormGroupCode == op
 										&& p.FlightCode == ucus
-										&& p.FromCode == FromCode
+										&& (p.FromCode ?? "") == FromCode
 										&& p.FlishtTime == (saat ?? p.FlishtTime)
 										&& (p.AirPortName ?? "") == (ter ?? "")
 										).ToList();
@@ -429,7 +431,7 @@ namespace BelteTix
 									p.HotelName == ol.HotelName
 										&& p.FormGroupCode == op
 										&& p.FlightCode == ucus
-										&& p.FromCode == FromCode
+										&& (p.FromCode ?? "") == FromCode
 										&& p.FlishtTime == (saat ?? p.FlishtTime)
 										&& (p.AirPortName ?? "") == (ter ?? "")
 										).ToList();
@@ -499,11 +501,12 @@ namespace BelteTix
 
 				col++;
 
-				// Deleting B1:AZ1 with a shift up moves header rows 2 to 5 and all counts up one
-				// row in columns B to AZ, while column A stays where it is. This runs only after
-				// every lookup of the header rows is done.
+				// Deleting B1:AZ1 with a shift up moves header rows 2 to 5 up one row in columns
+				// B to AZ; blank cells inserted at B5:AZ5 put the counts back beside their rows in
+				// column A. This runs only after every lookup of the header rows is done.
 				cell1 = (Excel.Range)sheet.Range["B1", "AZ1"];
 				cell1.Delete(Microsoft.Office.Interop.Excel.XlDirection.xlUp);
+				sheet.Range["B5", "AZ5"].Insert(Microsoft.Office.Interop.Excel.XlInsertShiftDirection.xlShiftDown);
 
 				oXL.Columns.AutoFit();
 				oXL.Visible = true;
