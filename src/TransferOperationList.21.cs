@@ -45,6 +45,8 @@ namespace BelteTix
 
             foreach (var day in sList)
             {
+                if (sList.IndexOf(day) > 0)
+                    oSheet = (Excel.Worksheet)oWB.Worksheets.Add(After: oSheet);
 
                 var fList = tlist.Where(cl => cl.Tarih == day.Tarih).ToList();
                 // Column A holds the date, company and title in rows 1 to 3. Flight columns start
@@ -201,11 +203,11 @@ namespace BelteTix
 
                             // Matches records of this hotel against the column's header values. A
                             // null airport name on a record counts as empty.
-                            var list = Tlist.Where(p => p.HotelName == o1.HotelName && p.FormGroupCode == op && p.FlightCode == ucus && p.ToCode == to && p.FlishtTime == (saat ?? p.FlishtTime) && (p.AirPortName ?? "") == (ter ?? "")).ToList();
+                            var list = fList.Where(p => p.Privat == null && p.HotelName == o1.HotelName && (p.FormGroupCode ?? "").Trim() == op && (p.FlightCode ?? "").Trim() == ucus && (p.ToCode ?? "").Trim() == to && (p.FlishtTime ?? "").Trim() == (saat ?? "") && (p.AirPortName ?? "").Trim() == (ter ?? "")).ToList();
                             if (list != null)
                             {
-                                var ao = Tlist.Where(p => p.HotelName == o1.HotelName && p.FormGroupCode == op && p.FlightCode == ucus && p.ToCode == to && p.FlishtTime == (saat ?? p.FlishtTime) && (p.AirPortName ?? "") == (ter ?? "")).FirstOrDefault();
-                                var ao1 = Tlist.Where(p => p.HotelName == o1.HotelName && p.FormGroupCode == op && p.FlightCode == ucus && p.ToCode == to && p.FlishtTime == (saat ?? p.FlishtTime) && (p.AirPortName ?? "") == (ter ?? "")).ToList();
+                                var ao = fList.Where(p => p.Privat == null && p.HotelName == o1.HotelName && (p.FormGroupCode ?? "").Trim() == op && (p.FlightCode ?? "").Trim() == ucus && (p.ToCode ?? "").Trim() == to && (p.FlishtTime ?? "").Trim() == (saat ?? "") && (p.AirPortName ?? "").Trim() == (ter ?? "")).FirstOrDefault();
+                                var ao1 = fList.Where(p => p.Privat == null && p.HotelName == o1.HotelName && (p.FormGroupCode ?? "").Trim() == op && (p.FlightCode ?? "").Trim() == ucus && (p.ToCode ?? "").Trim() == to && (p.FlishtTime ?? "").Trim() == (saat ?? "") && (p.AirPortName ?? "").Trim() == (ter ?? "")).ToList();
 
                                 if (ao != null)
                                 {
@@ -323,14 +325,14 @@ namespace BelteTix
                             if (string.IsNullOrEmpty(op) && string.IsNullOrEmpty(ucus) && string.IsNullOrEmpty(to) && string.IsNullOrEmpty(saat) && string.IsNullOrEmpty(ter))
                                 break;
 
-                            var list = Tlist.Where(p => p.HotelName == o1.HotelName && p.FormGroupCode == op && p.FlightCode == ucus && p.ToCode == to && p.FlishtTime == (saat ?? p.FlishtTime) && (p.AirPortName ?? "") == (ter ?? "")).ToList();
+                            var list = Tlist.Where(p => p.HotelName == o1.HotelName && (p.FormGroupCode ?? "").Trim() == op && (p.FlightCode ?? "").Trim() == ucus && (p.ToCode ?? "").Trim() == to && (p.FlishtTime ?? "").Trim() == (saat ?? "") && (p.AirPortName ?? "").Trim() == (ter ?? "")).ToList();
                             // The presence check ignores transfer type. The cell value below then
                             // requires the type to match as well, and the else branch writes an
                             // empty cell when nothing matches.
                             if (list.Count > 0)
                             {
-                                var ao = Tlist.Where(p => p.TrType == o1.TrType && p.HotelName == o1.HotelName && p.FormGroupCode == op && p.FlightCode == ucus && p.ToCode == to && p.FlishtTime == (saat ?? p.FlishtTime) && (p.AirPortName ?? "") == (ter ?? "")).FirstOrDefault();
-                                var ao1 = Tlist.Where(p => p.TrType == o1.TrType && p.HotelName == o1.HotelName && p.FormGroupCode == op && p.FlightCode == ucus && p.ToCode == to && p.FlishtTime == (saat ?? p.FlishtTime) && (p.AirPortName ?? "") == (ter ?? "")).ToList();
+                                var ao = Tlist.Where(p => p.TrType == o1.TrType && p.HotelName == o1.HotelName && (p.FormGroupCode ?? "").Trim() == op && (p.FlightCode ?? "").Trim() == ucus && (p.ToCode ?? "").Trim() == to && (p.FlishtTime ?? "").Trim() == (saat ?? "") && (p.AirPortName ?? "").Trim() == (ter ?? "")).FirstOrDefault();
+                                var ao1 = Tlist.Where(p => p.TrType == o1.TrType && p.HotelName == o1.HotelName && (p.FormGroupCode ?? "").Trim() == op && (p.FlightCode ?? "").Trim() == ucus && (p.ToCode ?? "").Trim() == to && (p.FlishtTime ?? "").Trim() == (saat ?? "") && (p.AirPortName ?? "").Trim() == (ter ?? "")).ToList();
 
                                 if (ao != null)
                                 {
@@ -389,11 +391,11 @@ namespace BelteTix
                 oSheet.Cells[k, l].HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 l++;
 
-                // Deleting B1:AZ1 and shifting cells up removes the form group header row under
-                // the flight columns only, after all matching has read it. Column A is not
-                // shifted, so its labels stay in place. Flight columns beyond AZ are not affected.
+                // Clearing B1:AZ1 removes the form group header row under the flight columns
+                // only, after all matching has read it. No cells are shifted, so column A labels
+                // and the data rows stay aligned. Flight columns beyond AZ are not affected.
                 range = oSheet.get_Range("B1", "AZ1");
-                range.Delete(Excel.XlDirection.xlUp);
+                range.Clear();
                 // The sheet is shown to the user only after it is filled and the columns are
                 // sized.
                 oXL.Columns.AutoFit();
