@@ -129,8 +129,7 @@ namespace BelteTix
 		}
 		/// <summary>
 		/// Takes the passenger count (adult plus child, baby excluded) of the first row on the
-		/// vehicle for that operator. If the vehicle has rows but none for OpId, t is null and the
-		/// sum throws.
+		/// vehicle for that operator. If the vehicle has rows but none for OpId, the count is 0.
 		/// </summary>
 		int GetPax(List<TransferInfo> list, int VehId, int OpId)
 		{
@@ -139,7 +138,7 @@ namespace BelteTix
 			if (og.Count > 0)
 			{
 				TransferInfo t = og.Where(p => p.OperatorId == OpId).FirstOrDefault();
-				PaxTotal = t.Adult + t.Child;
+				if (t != null) { PaxTotal = t.Adult + t.Child; }
 			}
 			return PaxTotal;
 		}
@@ -345,9 +344,8 @@ namespace BelteTix
 				{
 					if (oi.FromHotelId > 0)
 					{
-						// Throws if FromHotelId is not found in hotelList, as FirstOrDefault
-						// yields null before .Region is read.
-						Region r = BelteTixMain.regionList.Where(c => c.RecId == BelteTixMain.hotelList.Where(p => p.RecId == oi.FromHotelId).FirstOrDefault().Region).FirstOrDefault();
+						// A FromHotelId not found in hotelList leaves the cell empty.
+						Region r = BelteTixMain.regionList.Where(c => c.RecId == BelteTixMain.hotelList.Where(p => p.RecId == oi.FromHotelId).Select(p => p.Region).FirstOrDefault()).FirstOrDefault();
 						if (r != null)
 						{
 							e.Value = r.RegionName;
@@ -362,7 +360,7 @@ namespace BelteTix
 				{
 					if (oi.HotelId > 0)
 					{
-						Region r = BelteTixMain.regionList.Where(c => c.RecId == BelteTixMain.hotelList.Where(p => p.RecId == oi.HotelId).FirstOrDefault().Region).FirstOrDefault();
+						Region r = BelteTixMain.regionList.Where(c => c.RecId == BelteTixMain.hotelList.Where(p => p.RecId == oi.HotelId).Select(p => p.Region).FirstOrDefault()).FirstOrDefault();
 						if (r != null)
 						{
 							e.Value = r.RegionName;
@@ -408,8 +406,8 @@ namespace BelteTix
 			if (oi !=null)
 			{
 				CostbarEditItem7.EditValue = oi.Cost;
-				// Throws when CostCurrencyId is set but absent from currencyList.
-				CostCurbarEditItem8.EditValue = oi.CostCurrencyId > 0 ? BelteTixMain.currencyList.Where(p => p.RecId == oi.CostCurrencyId).FirstOrDefault().CurencyCode : "";
+				// Shows blank when CostCurrencyId is set but absent from currencyList.
+				CostCurbarEditItem8.EditValue = oi.CostCurrencyId > 0 ? (BelteTixMain.currencyList.Where(p => p.RecId == oi.CostCurrencyId).Select(p => p.CurencyCode).FirstOrDefault() ?? "") : "";
 
 				// Rows with GD "G" select index 0, "D" index 1; other values leave the radio group
 				// unchanged.
@@ -455,6 +453,7 @@ namespace BelteTix
 				foreach (int i in selectedRows)
 				{
 					TransferInfo oi = (TransferInfo)gridView2.GetRow(i);
+					if (oi == null) continue;
 					Adult += oi.Adult;
 					Child += oi.Child;
 					Baby += oi.Baby;
