@@ -57,9 +57,8 @@ namespace BelteTix
                         tourVehicle.Baby = tourVehicle.Baby - y.Baby;
 
                         // Pax counts adults and children only; babies are left out of capacity
-                        // matching. The local list still includes the row being removed, so this
-                        // total is taken before the removal is saved.
-                        var Pax = TransferInfoList.Where(p => p.TourVehicleId == tourVehicle.RecId).Sum(b => b.Adult + b.Child);
+                        // matching. The row being removed is left out of this total.
+                        var Pax = TransferInfoList.Where(p => p.TourVehicleId == tourVehicle.RecId && p.RecId != det.RecId).Sum(b => b.Adult + b.Child);
                         if (!string.IsNullOrEmpty(VouchertextEdit1.Text))
                         {
                             byte com = 1;
@@ -86,7 +85,7 @@ namespace BelteTix
                             // direction (radioGroup1) and service type (ServisradioGroup2) as 1 to
                             // 6, with odd values for index 0 and even for index 1.
                             var TInfoList = BelteTixMain.rClient.GetTransferInfoList(new DateTime(2000, 1, 1), new DateTime(2099, 1, 1), 0, "", com, 0, 0, 0, new DateTime(1900, 1, 1), 0, 0, 0, "", 0, 0, 0, "", new DateTime(1900, 1, 1), 0, false, DutyBegin.Text.ToString(), DutyEnd.Text.ToString(), 0, tourVehicle.RecId, 0, -1, 0);
-                            Pax = TInfoList.Where(p => p.TourVehicleId == tourVehicle.RecId).Sum(b => b.Adult + b.Child);
+                            Pax = TInfoList.Where(p => p.TourVehicleId == tourVehicle.RecId && p.RecId != det.RecId).Sum(b => b.Adult + b.Child);
                         }
 
                         var carList = BelteTixMain.VehicleList.Where(c => c.UseAtOperation == true).ToList();
@@ -191,8 +190,12 @@ namespace BelteTix
                         if (rm.ErrorType != 0)
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message));
-                            // On a failed save this returns before the grids refresh and before
-                            // the wait form is closed.
+                            // On a failed save the grids are refreshed and the wait form is closed
+                            // before returning.
+                            gridControlVoucher1.RefreshDataSource();
+                            gridControlMusteri9.RefreshDataSource();
+                            if (BelteTixMain.Splash.IsSplashFormVisible)
+                                BelteTixMain.Splash.CloseWaitForm();
                             return;
                         }
                         Refresh(list.Select(p => p.RecId).ToList());
@@ -211,8 +214,8 @@ namespace BelteTix
             var acTourInfo = new TransferInfo();
             TransferVehicleEdit TransferInfoEdit = new TransferVehicleEdit();
             TransferInfoEdit.oTourVehicle = new TourVehicle();
-            // acTourInfo is still new at this point, so the date comes from an empty TransferInfo
-            // and not from the selected rows.
+            // acTourInfo is still new at this point, so the date is set again from the selected
+            // rows once they are read.
             TransferInfoEdit.TransferDate = Convert.ToDateTime(acTourInfo.TransferDate);
             TransferInfoEdit.yon = (byte)radioGroup1.SelectedIndex;
 
@@ -228,6 +231,7 @@ namespace BelteTix
                     acTourInfo.TourVehicleId = 0;
                     list.Add(acTourInfo);
                 }
+                TransferInfoEdit.TransferDate = Convert.ToDateTime(acTourInfo.TransferDate);
                 TransferInfoEdit.Adult = list.Sum(p => p.Adult);
                 TransferInfoEdit.Child = list.Sum(p => p.Child);
                 TransferInfoEdit.Baby = list.Sum(p => p.Baby);
