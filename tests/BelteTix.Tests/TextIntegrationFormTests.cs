@@ -774,5 +774,27 @@ namespace BelteTix.Tests
                 Assert.All(stored.ReservationCustomers, g => Assert.Equal((transfer, transfer), (g.SrcTransferType.Value, g.TrgTransferType.Value)));
             }
         }
+
+        [Fact]
+        public void A_Prime_guest_with_an_arrival_flight_keeps_the_departure_transfer_type_of_the_file()
+        {
+            var op = Setup();
+            Contracts(Crossed(op));
+            var vip = BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", Name = "VIP", SType = 1 }).RecId;
+            var file = PrimeFile(("P-1", "SUNNY"));
+            using (var book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                book.Worksheet(1).Cell(1, 74).Value = "VIP"; // departure transfer type
+                book.Worksheet(1).Cell(1, 86).Value = "PC 1"; // arrival flight
+                book.Save();
+            }
+
+            using (var frm = Open(31, op, file))
+                Assert.Contains("İşlem Tamamlandı", Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+
+            var listed = BelteTixMain.rClient.GetReservations(default, default, default, default, default, default, "", "", true, new List<int> { op.RecId }, 0, false, null).Single();
+            var guest = BelteTixMain.rClient.GetReservationForText(new List<int> { listed.RecId }).Single().ReservationDetails.Single().ReservationDetailCustomers.Single();
+            Assert.Equal(vip, guest.TrgTransferType.Value);
+        }
 }
 }
