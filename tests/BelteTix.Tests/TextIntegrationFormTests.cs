@@ -796,5 +796,18 @@ namespace BelteTix.Tests
             var guest = BelteTixMain.rClient.GetReservationForText(new List<int> { listed.RecId }).Single().ReservationDetails.Single().ReservationDetailCustomers.Single();
             Assert.Equal(vip, guest.TrgTransferType.Value);
         }
+
+        [Fact]
+        public void A_Prime_import_stopped_for_an_unmapped_room_leaves_the_file_free_for_another_user()
+        {
+            var op = Setup();
+            Contracts(Crossed(op, "SGL")); // the file's room, DBL, has no mapping
+            var file = PrimeFile(("P-1", "SUNNY"));
+            using (var frm = Open(31, op, file))
+                Assert.Contains(Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()), m => m.StartsWith("Lütfen Bütün Tanımları Yapınız"));
+
+            BelteTixMain.rClient.UserName = "OTHER";
+            Assert.Equal(0, BelteTixMain.rClient.UpdateTextName(file, true).ErrorType);
+        }
 }
 }
