@@ -959,16 +959,15 @@ namespace BelteTix
                                 }
                                 if (tList.Count > 0)
                                 {
-                                    // Only the first purchase result's remarks are checked. On
-                                    // this side ErrorMessage is assigned, not appended, so a later
-                                    // breach overwrites an earlier one. The row is still saved but
+                                    // Only the first purchase result's remarks are checked. Each
+                                    // breach is appended to ErrorMessage. The row is still saved but
                                     // also exported.
                                     string sel = tList.Select(p => p.QuotaRemark).FirstOrDefault();
                                     if (!string.IsNullOrEmpty(sel))
                                     {
                                         if (!Orez.ErrorMessage.Contains("QUOTA AŞIMI,"))
                                         {
-                                            Orez.ErrorMessage = "QUOTA AŞIMI,";
+                                            Orez.ErrorMessage += "QUOTA AŞIMI,";
                                             Aktarilmayanlar.Add(Orez);
                                         }
                                         if (Orez.ErrorMessage.Contains("QUOTA AŞIMI,"))
@@ -981,7 +980,7 @@ namespace BelteTix
                                     {
                                         if (!Orez.ErrorMessage.Contains("RELEASE AŞIMI,"))
                                         {
-                                            Orez.ErrorMessage = "RELEASE AŞIMI,";
+                                            Orez.ErrorMessage += "RELEASE AŞIMI,";
                                             Aktarilmayanlar.Add(Orez);
                                         }
                                     }
@@ -990,7 +989,7 @@ namespace BelteTix
                                     {
                                         if (!Orez.ErrorMessage.Contains("STOP SALE AŞIMI,"))
                                         {
-                                            Orez.ErrorMessage = "STOP SALE AŞIMI,";
+                                            Orez.ErrorMessage += "STOP SALE AŞIMI,";
                                             Aktarilmayanlar.Add(Orez);
                                         }
                                     }
@@ -1198,6 +1197,7 @@ namespace BelteTix
                     NullAge(Yeni);
                     error = Yeni.Voucher;
                     BelteTix.Framework.returnMessage mess = new BelteTix.Framework.returnMessage();
+                    bool kaydedildi = false;
                     try
                     {
                         // This is written as up to three save attempts, but both outcomes break
@@ -1239,6 +1239,7 @@ namespace BelteTix
                             mess = UpdateReservation(Yeni, Yeni.RecId);
                             if (mess.ErrorType == 0)
                             {
+                                kaydedildi = true;
                                 break;
                             }
                             else
@@ -1254,8 +1255,9 @@ namespace BelteTix
                         tRezervasyon.ForEach(p => p.ErrorMessage = mess.Message);
                         AktarilmayanKayitlar.AddRange(tRezervasyon);
                     }
-                    // The reservation is added to the imported list even when its save failed.
-                    AktarilanKayitlar.Add(Yeni);
+                    // The reservation is added to the imported list only when the save succeeded.
+                    if (kaydedildi)
+                        AktarilanKayitlar.Add(Yeni);
                 }
                 progressBarControl1.EditValue = 0;
                 progressBarControl1.Properties.Maximum = 0;
