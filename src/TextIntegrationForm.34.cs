@@ -1112,11 +1112,7 @@ namespace BelteTix
                                                 {
                                                     if (!Orez.ErrorMessage.Contains("QUOTA AŞIMI,"))
                                                     {
-                                                        // The purchase-side remarks replace ErrorMessage
-                                                        // with =, while the sale-side ones append with +=. A
-                                                        // release remark here therefore wipes an earlier
-                                                        // quota message.
-                                                        Orez.ErrorMessage = "QUOTA AŞIMI,";
+                                                        Orez.ErrorMessage += "QUOTA AŞIMI,";
                                                         // The same row can enter Aktarilmayanlar once per
                                                         // remark, so it may be exported more than once.
                                                         Aktarilmayanlar.Add(Orez);
@@ -1133,7 +1129,7 @@ namespace BelteTix
                                                 {
                                                     if (!Orez.ErrorMessage.Contains("RELEASE AŞIMI,"))
                                                     {
-                                                        Orez.ErrorMessage = "RELEASE AŞIMI,";
+                                                        Orez.ErrorMessage += "RELEASE AŞIMI,";
                                                         Aktarilmayanlar.Add(Orez);
                                                     }
                                                 }
@@ -1143,7 +1139,7 @@ namespace BelteTix
                                                 {
                                                     if (!Orez.ErrorMessage.Contains("STOP SALE AŞIMI,"))
                                                     {
-                                                        Orez.ErrorMessage = "STOP SALE AŞIMI,";
+                                                        Orez.ErrorMessage += "STOP SALE AŞIMI,";
                                                         Aktarilmayanlar.Add(Orez);
                                                     }
                                                 }
@@ -1535,6 +1531,7 @@ namespace BelteTix
                                     NullAge(TopRes);
                                     sdd = TopRes.Voucher;
                                     returnMessage mess = new returnMessage();
+                                    bool kaydedildi = false;
                                     try
                                     {
 
@@ -1579,13 +1576,11 @@ namespace BelteTix
                                                 }
                                             }
 
-                                            // Whatever the result, the reservation goes into
-                                            // AktarilanKayitlar below. A failed save therefore
-                                            // shows in both lists.
                                             mess = UpdateReservation(TopRes, TopRes.RecId);
 
                                             if (mess.ErrorType == (byte)ErrorType.Normal)
                                             {
+                                                kaydedildi = true;
                                                 break;
                                             }
                                             else
@@ -1604,7 +1599,10 @@ namespace BelteTix
                                         AktarilmayanKayitlar.AddRange(RezList);
                                     }
 
-                                    AktarilanKayitlar.Add(TopRes);
+                                    // The reservation is added to the transferred list only when the save
+                                    // succeeded.
+                                    if (kaydedildi)
+                                        AktarilanKayitlar.Add(TopRes);
                                 }
                             }
 
