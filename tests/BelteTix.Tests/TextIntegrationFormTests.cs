@@ -312,6 +312,23 @@ namespace BelteTix.Tests
             Assert.Empty(BelteTixMain.rClient.GetAllTempJuniper());
         }
 
+        [Fact]
+        public void A_pending_Juniper_booking_read_again_from_the_service_lists_each_room_once()
+        {
+            var op = Setup();
+            Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddDays(-2));
+            // The kept copy has a second room without its guest list: its first room is read, then the booking is read again from the service.
+            var kept = XElement.Load(Path.Combine(folder, "1001.xml"));
+            kept.Element("Lines").Element("Line").Element("roomlist").Add(new XElement("room", new XElement("namehotel", "SEA"), new XElement("boardtype", "AI"), new XElement("typeroomname", "DBL")));
+            BelteTixMain.rClient.UpdateTempReservation(new TempReservation { State = State.New, Operator = "Agent", Voucher = "JV-1", Code1 = (string)kept.Attribute("LastModifiedDate"), Code2 = "1001", TempType = 1, JData = new XElement("Bookings", kept).ToString(SaveOptions.DisableFormatting) });
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret", Description = DateTime.Now.AddDays(-1).ToString("dd.MM.yyyy HH:mm:ss") });
+
+            using (var frm = OpenJuniper(op))
+                Assert.Equal(new[] { "JV-1" }, Rows(frm).Select(r => r.VoucherNumber));
+        }
+
         /// <summary>A RALMEDEX file (type 29): a quoted semicolon line a confirmed booking at our hotel's code, its
         /// board and room in one code (AI), two adults (and a child of the age given) listed as the file's JSON, the
         /// operator by its name in files.</summary>
