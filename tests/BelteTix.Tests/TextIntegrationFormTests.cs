@@ -715,6 +715,33 @@ namespace BelteTix.Tests
             }
         }
 
+        [Fact]
+        public void A_BG_workbooks_guests_are_stored_each_with_their_own_return_flights_day()
+        {
+            var op = Setup();
+            var c = Crossed(op, "AI");
+            // a buy and a sale contract of the room, 100 a night for two adults
+            foreach (var side in new[] { 0, 1 })
+                BelteTixMain.rClient.UpdateContract(new Contract
+                {
+                    HotelId = c.Hotel.RecId, BuySale = side, StayDateBegin = new DateTime(2025, 5, 1), StayDateEnd = new DateTime(2025, 10, 31),
+                    ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = c.Room.RecId, AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } },
+                        ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = new DateTime(2025, 5, 1), EndDate = new DateTime(2025, 10, 31), BasicRoomPrice = 100 } } } },
+                });
+            // a row a guest: marker, ..., return day (8), return flight, ..., nights (14), check-in, check-out, hotel, room and board (20), room no,
+            // name (23), adults (26), voucher (30), sale day
+            object[] Guest(string name, DateTime back, string flight)
+            {
+                var row = new object[31];
+                (row[0], row[7], row[8], row[13], row[14], row[15], row[16], row[19], row[20], row[22], row[25], row[29], row[30]) =
+                    ("Y", back, flight, 7, new DateTime(2025, 7, 1), new DateTime(2025, 7, 8), "SEA", "AI", 1, name, 1, "B-1", new DateTime(2025, 6, 1));
+                return row;
+            }
+            string file = TransferOperationListTests.VehicleBook(new string[31], Guest("SCHMIDT ANNA", new DateTime(2025, 7, 7), "XQ1"), Guest("SCHMIDT PAUL", new DateTime(2025, 7, 8), "XQ2"));
+            var stored = Aktar(38, op, file, "B-1").Stored.Single();
+            Assert.Equal(new DateTime?[] { new DateTime(2025, 7, 7), new DateTime(2025, 7, 8) }, stored.ReservationCustomers.Select(g => g.TrgTransferDate));
+        }
+
         /// <summary>A Prime sheet (type 31): a row a voucher of one guest at our hotel's codes (SEA, DBL, AI), its
         /// operator by the name in column 7 that the cross records map.</summary>
         static string PrimeFile(params (string Voucher, string Operator)[] vouchers)
