@@ -520,6 +520,18 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_fixed_width_texts_guest_lines_without_a_remark_are_listed()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "sandio.txt");
+            // the header: voucher, new, stay, hotel, rooms, room, board, operator; then a guest a line, no remark after the birth date
+            string header = "@".PadRight(10) + "S-100".PadRight(7) + "N" + "20250701" + "20250708" + "SEA".PadRight(12) + "  1" + "DBL".PadRight(40) + "AI  " + "SU".PadRight(12);
+            File.WriteAllLines(file, new[] { header, " 01DSCHMIDT/ANNA".PadRight(34) + "19900101", " 02HSCHMIDT/PAUL".PadRight(34) + "19880101" });
+            using (var frm = Open(1, op, file))
+                Assert.Equal(new[] { ("S-100", "ANNA", "SCHMIDT"), ("S-100", "PAUL", "SCHMIDT") }, frm.riList.Select(r => (r.VoucherNumber, r.Adi, r.Soyadi)));
+        }
+
+        [Fact]
         public void An_Atcore_file_is_listed_and_without_its_file_nothing_is_read()
         {
             var op = Setup();
