@@ -367,6 +367,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_RALMEDEX_row_that_fails_to_read_leaves_the_users_culture()
+        {
+            var op = Setup();
+            var file = RalmedexFile(("R-1", null));
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"700\"", "\"\"")); // no buy amount
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
+            using (var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = 29, FilePath = file, OperatorRecId = op.RecId, Name = "TEXT29" }, opr = op })
+            {
+                Dialogs.Answer(DialogResult.OK, () =>
+                {
+                    frm.Show();
+                    Assert.Throws<TargetInvocationException>(() => typeof(TextIntegrationForm).GetMethod("timer1_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                });
+                Assert.Equal(culture, System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+            }
+        }
+
+        [Fact]
         public void The_price_check_of_RALMEDEX_bookings_reads_each_bookings_own_child_ages()
         {
             var op = Setup();
