@@ -17,8 +17,9 @@ namespace BelteTix
             Excel.Application excel = new Excel.Application();
 
             Excel.Workbook excelWorkbook = excel.Workbooks.Add(true);
+            excelWorkbook.Close(false);
             // Opens the file read-only with a tab delimiter. The workbook from Workbooks.Add is
-            // replaced here and no longer used.
+            // closed and replaced here.
             excelWorkbook = excel.Workbooks.Open(recr.FilePath,
                 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows,
                 "\t", false, false, 0, true, Type.Missing, Type.Missing);
@@ -127,6 +128,8 @@ namespace BelteTix
                 riList.Add(ri);
                 row++;
             }
+            excelWorkbook.Close(false);
+            excel.Quit();
         }
     }
 }
