@@ -20,8 +20,9 @@ namespace BelteTix
             Excel.Workbook xlWorkbook;
 
             xlWorkbook = xlApp.Workbooks.Add(true);
-            // Opened read-only. The workbook added on the line before is replaced here, so only
-            // this one is read.
+            xlWorkbook.Close(false);
+            // Opened read-only. The workbook added on the line before is closed and replaced
+            // here, so only this one is read.
             xlWorkbook = xlApp.Workbooks.Open(recr.FilePath, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true, Type.Missing, Type.Missing);
             Excel.Worksheet xlWorksheet = (Excel.Worksheet)xlWorkbook.Worksheets[2];
 
@@ -56,6 +57,8 @@ namespace BelteTix
                         {
                             riList.Add(riNew);
                         }
+                        xlWorkbook.Close(false);
+                        xlApp.Quit();
                         return;
                     }
                 }
