@@ -187,6 +187,27 @@ namespace BelteTix.Tests
             }
         }
         [Fact]
+        public void A_hotel_picked_before_the_tour_is_stored_with_the_ticket_line()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            using (var f = Open(0, islemTipi.Yeni))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.AddNewRow();
+                TicketData.Set(view, f, "colHotel", data.Hotel.RecId);
+                foreach (var (column, value) in new (string, object)[] { ("colTour", data.Tour.RecId), ("colSubRegion", data.SubRegion.RecId), ("colTourDate", TicketData.Day),
+                    ("colGuide", data.Guide.RecId), ("colOperator", data.Operator.RecId), ("colCurrency", data.Currency.RecId), ("colTicketNo", 501), ("colAdult1", 1) })
+                    TicketData.Set(view, f, column, value);
+                view.FocusedColumn = Field<GridColumn>(f, "colTourPrice");
+
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.FocusedRowHandle = 0));
+                var owner = BelteTixMain.rClient.GetTicketOwnerlist().Single();
+                Assert.Equal(data.Hotel.RecId, BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Single().ticket.Hotel);
+            }
+        }
+
+        [Fact]
         public void A_changed_ticket_line_is_saved_on_leaving_it_and_a_ticket_is_copied_as_a_manual_ticket()
         {
             TestSession.Start();
