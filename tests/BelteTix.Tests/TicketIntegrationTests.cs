@@ -285,5 +285,22 @@ namespace BelteTix.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Online_tickets_are_saved_for_a_web_user_whose_password_has_turkish_letters_and_an_ampersand()
+        {
+            TestSession.Start();
+            using (var service = TicketService())
+            {
+                var s = Codes(service.Address, "TUI");
+                s.Op.WebIntegrationUser = BelteTixMain.rClient.UpdateUser(new User { UserCode = "tui", Password = "Güneş&1", UserName = "Tui" }).RecId;
+                BelteTixMain.rClient.UpdateOperator(s.Op);
+                Tickets(service, new object[] { 0, 0, "TUI", 7001, "A", "SUN", "PAM", "ALY", "2025-07-10", "08:30:00", "08:00:00", 1, 0, 0, "MR  JOHN DOE", "", "2025-07-01", "G1", 40 });
+
+                Import(0, s.Op, f => Click(f, "barButtonItem1"));
+
+                Assert.Single(BelteTixMain.rClient.GetTicketByTicketNo(7001, "A"));
+            }
+        }
     }
 }
