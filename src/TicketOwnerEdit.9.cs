@@ -78,7 +78,7 @@ namespace BelteTix
             using (var stream = new MemoryStream())
             {
                 gridControl3.MainView.SaveLayoutToStream(stream);
-                report.XmlData = Encoding.ASCII.GetString(stream.ToArray());
+                report.XmlData = Encoding.UTF8.GetString(stream.ToArray());
             }
             returnMessage message = BelteTixMain.rClient.UpdatePivotReport(report);
             if (message.ErrorType != 0)
