@@ -234,5 +234,27 @@ namespace BelteTix.Tests
                 Assert.Equal(3, view.DataRowCount);
             }
         }
+
+        [Fact]
+        public void A_copied_ticket_is_priced_on_its_own_tour_price_without_the_discount_of_the_source()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var owner = TicketData.Owner();
+            var source = data.Ticket(2, 611, owner.RecId);
+            source.Discount = 20; source.NetPrice = 80; source.State = State.Modified;
+            BelteTixMain.rClient.UpdateTicket(source, false, false, false, false, false);
+            using (var f = Open(owner.RecId, islemTipi.Duzeltme))
+            {
+                var view = Field<BandedGridView>(f, "bandedGridView1");
+                view.FocusedRowHandle = 0;
+                TicketData.Set(view, f, "colAdult1", 3);
+                var copyKey = typeof(TicketOwnerEdit).GetMethod("GuideList1_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => copyKey.Invoke(f, new object[] { f, new KeyEventArgs(Keys.Control | Keys.F2) })));
+                var copy = BelteTixMain.rClient.GetTicketInfolist(owner.RecId).Select(i => i.ticket).Single(t => t.RecId != source.RecId);
+                Assert.Equal(150, copy.TourPrice);
+                Assert.Equal(150, copy.NetPrice);
+            }
+        }
     }
 }
