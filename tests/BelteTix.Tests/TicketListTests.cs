@@ -253,6 +253,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_refund_of_a_ticket_whose_baby_was_cancelled_is_undone()
+        {
+            TestSession.Start();
+            var data = TicketData.Seed();
+            var ticket = data.Ticket(2, 63);
+            ticket.Baby = 1; ticket.CancelBaby = 1; ticket.State = State.Modified;
+            BelteTixMain.rClient.UpdateTicket(ticket, false, false, false, false, false);
+            using (var f = Open())
+            {
+                Field<BandedGridView>(f, "bandedGridView1").FocusedRowHandle = 0;
+                Assert.Single(Dialogs.Answer(DialogResult.Yes, () => TestSession.Find<SimpleButton>(f, "simpleButton2").PerformClick()));
+                var stored = BelteTixMain.rClient.GetTicket(ticket.RecId);
+                Assert.Equal(0, stored.CancelBaby);
+                Assert.Equal(0, stored.CancelAdult);
+            }
+        }
+
+        [Fact]
         public void A_tickets_customers_who_did_not_join_are_split_off_on_its_separation_screen()
         {
             TestSession.Start();
