@@ -46,6 +46,7 @@ namespace BelteTix
 
             if (e.ErrorType != BelteTix.Framework.returnType.Success)
             {
+                oTour.PropertyChanged += new PropertyChangedEventHandler(oTour_PropertyChanged);
                 MessageBox.Show(BelteTixMain.kelimeKontrol(Name, e.Message));
             }
             else
@@ -763,6 +764,12 @@ namespace BelteTix
 
                     if (BelteTixMain.Splash.IsSplashFormVisible)
                         BelteTixMain.Splash.CloseWaitForm();
+
+                    if (oResult.ErrorType != BelteTix.Framework.returnType.Success)
+                    {
+                        MessageBox.Show(BelteTixMain.kelimeKontrol(Name, oResult.Message));
+                        return;
+                    }
 
                     Close();
                 }
