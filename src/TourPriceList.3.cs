@@ -115,7 +115,7 @@ namespace BelteTix
                                             && cl.Currency == liCurrency
                                             && (cl.BoardId ?? 0) == (boardId ?? 0)
                                             && (cl.ProductId ?? 0) == (productId ?? 0)
-                                            && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId
+                                            && (cl.GroupId ?? 0) == liGroupId && !ReferenceEquals(cl, e.Row)
                                             && (cl.SubRegionId ?? 0) == liSubRegion
                                             && (cl.OperatorId ?? 0) == LiOperaTor
                                             && (cl.ServiceId ?? 0) == LiService && (cl.OtelId ?? 0) == LiOtelId && (cl.ServiceId ?? 0) == LiService
