@@ -76,6 +76,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_date_with_tickets_is_kept_and_named_while_the_other_ticked_dates_are_deleted()
+        {
+            TestSession.Start();
+            var sub = TourData.SubRegion("ALY");
+            var tour = TourData.Tour();
+            var dates = Enumerable.Range(0, 7).Select(day => TourData.Date(tour, Monday.AddDays(day), sub.RecId)).ToList();
+            TourData.Ticket(dates[1], 2);
+
+            using (var f = TourScreen.Open(tour))
+            {
+                var shown = TourScreen.Wizard(f, DialogResult.Yes, "simpleButton3", sub.RecId.ToString(), Monday, Monday.AddDays(6), DayOfWeek.Tuesday, DayOfWeek.Thursday);
+
+                Assert.Equal(new[] { "Kayıtlar Silinecek Onaylıyormusunuz?", "Bilet girilmiş tarihler var" }, shown);
+                var left = BelteTixMain.rClient.getTourDateList(Monday, Monday.AddDays(6), 0, 0, tour.RecId, 0).Select(d => d.TourDate1.Value.DayOfWeek).OrderBy(d => d).ToArray();
+                Assert.Equal(new[] { DayOfWeek.Sunday, DayOfWeek.Monday, DayOfWeek.Tuesday, DayOfWeek.Wednesday, DayOfWeek.Friday, DayOfWeek.Saturday }, left);
+            }
+        }
+
+        [Fact]
         public void Without_a_region_nothing_is_made_and_a_reversed_period_or_a_second_run_adds_no_date()
         {
             TestSession.Start();
