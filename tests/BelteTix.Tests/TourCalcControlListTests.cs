@@ -85,6 +85,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_refreshed_ticket_keeps_the_difference_of_each_collection_and_hides_its_second_row()
+        {
+            TestSession.Start();
+            var eur = TourData.Euro();
+            var date = TourData.Date(TourData.Tour(), DateTime.Today.AddDays(3));
+            var ticket = TourData.Ticket(date, 2, 0, DateTime.Today, t =>
+            {
+                t.NetPrice = 150; t.Currency = eur.RecId;
+                t.Collects = new List<CollectPayment> { new CollectPayment { Amount = 100, CurrencyId = eur.RecId, Rate = 1 }, new CollectPayment { Amount = 30, CurrencyId = eur.RecId, Rate = 1 } };
+            });
+
+            using (var f = Open())
+            {
+                var view = (BandedGridView)TestSession.Find<GridControl>(f, "gridControl99299").MainView;
+                string[] Rows() => Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, "ColAmount") + ":" + view.GetRowCellValue(h, "PaymentDiff") + ":" + view.GetRowCellValue(h, "hide")).OrderBy(r => r).ToArray();
+                TestSession.Find<SimpleButton>(f, "simpleButton1").PerformClick();
+                Assert.Equal(new[] { "100:50:False", "30:120:True" }, Rows());
+
+                f.TicketRefresh(ticket.RecId);
+                Assert.Equal(new[] { "100:50:False", "30:120:True" }, Rows());
+            }
+        }
+
+        [Fact]
         public void Without_the_lock_right_the_lock_items_are_off()
         {
             TestSession.Start();
