@@ -13,6 +13,7 @@ using DevExpress.XtraLayout;
 using BelteTix.Data;
 using DevExpress.XtraNavBar;
 using Renlator.Library.Extensions;
+using System.Runtime.InteropServices;
 
 
 namespace BelteTix
@@ -116,7 +117,7 @@ namespace BelteTix
                 range.Font.Color = Color.Black;
                 range.Borders.Color = Color.Black;
                 range.Value2 = "TRANSFER TAKIP FORMU";
-                range = ws.Range["A2", "H2"];
+                range = ws.Range["A2", "I2"];
                 range.MergeCells = true;
                 range.Merge();
                 range.Font.Bold = true;
@@ -293,7 +294,7 @@ namespace BelteTix
                 // A group id of 0 or less skips it.
                 if (HotelIds.Count > 0)
                 {
-                    Dep = Dep.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                    Dep = Dep.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                 }
 
 
@@ -352,7 +353,7 @@ namespace BelteTix
 
                 if (HotelIds.Count > 0)
                 {
-                    Arr = Arr.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                    Arr = Arr.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                 }
 
 
@@ -383,6 +384,10 @@ namespace BelteTix
                 {
                     BelteTixMain.Splash.CloseWaitForm();
                 }
+                // The hidden Excel of the failed export is closed and released.
+                oXL.DisplayAlerts = false;
+                oXL.Quit();
+                if (Marshal.IsComObject(oXL)) Marshal.ReleaseComObject(oXL);
 
                 MessageBox.Show(exc.Message);
             }
