@@ -409,7 +409,7 @@ namespace BelteTix
             // A form group choice keeps only rows whose hotel belongs to that group.
             if (HotelIds.Count > 0)
             {
-                trfar = trfar.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                trfar = trfar.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
             }
 
             // One row per distinct combination of group code, date, meeting time and place, route,
