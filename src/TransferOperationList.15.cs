@@ -183,7 +183,7 @@ namespace BelteTix
 
                 if (HotelIds.Count > 0)
                 {
-                    Dep = Dep.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                    Dep = Dep.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                 }              
 
                 IoType = 1;
@@ -208,7 +208,7 @@ namespace BelteTix
 
                 if (HotelIds.Count > 0)
                 {
-                    Arr = Arr.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                    Arr = Arr.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                 }             
 
                 // Arrivals are added to All before departures.
