@@ -370,11 +370,11 @@ namespace BelteTix
                     }
 
                     // In the combined mode the hotel-group filter runs on the arrival rows here,
-                    // and again at line 447 after the departure rows are added. HotelId.Value
-                    // throws for a row with a null HotelId.
+                    // and again at line 447 after the departure rows are added. A row with a
+                    // null HotelId is left out.
                     if (HotelIds.Count > 0)
                     {
-                        TransferInfoList = TransferInfoList.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                        TransferInfoList = TransferInfoList.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                     }
 
 
@@ -498,7 +498,7 @@ namespace BelteTix
 
                     if (HotelIds.Count > 0)
                     {
-                        TransferInfoList = TransferInfoList.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                        TransferInfoList = TransferInfoList.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                     }
 
                     if (BelteTixMain.Splash.IsSplashFormVisible)
@@ -599,7 +599,7 @@ namespace BelteTix
 
                     if (HotelIds.Count > 0)
                     {
-                        TransferInfoList = TransferInfoList.Where(c => HotelIds.Contains(c.HotelId.Value)).ToList();
+                        TransferInfoList = TransferInfoList.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
                     }
 
                     if (BelteTixMain.Splash.IsSplashFormVisible)
