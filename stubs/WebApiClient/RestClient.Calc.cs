@@ -422,13 +422,13 @@ namespace BelteTix.WebApiClient
         /// <summary>What holds a record, as the screens list it (TableName).</summary>
         static CanDeletedInfo Hold(decimal recId, string why) => new CanDeletedInfo { TableName = why };
 
-        /// <summary>The first (0) or last (1) tour date among the tickets.</summary>
+        /// <summary>The first (0) or last (1) tour date among the tickets; DateTime.MinValue when there is none.</summary>
         DateTime TicketDateEdge(int which, IEnumerable<decimal> ticketIds)
         {
             var ids = ticketIds.Select(i => (int)i).ToList();
             var dates = Rows<Ticket>(IdIn(ids)).Select(t => D(TourDateOf(t), "TourDate1")).Where(d => d.HasValue).Select(d => d.Value).ToList();
             if (dates.Count == 0)
-                return which == 0 ? DateTime.MaxValue.Date : DateTime.MinValue;
+                return DateTime.MinValue;
             return which == 0 ? dates.Min() : dates.Max();
         }
 
