@@ -713,6 +713,7 @@ namespace BelteTix
                 // Stays at ErrorType 0 unless a save attempt returns an error, so a reservation
                 // that is never saved is not written to the text log below.
                 var omes = new returnMessage() { ErrorType = 0, Message = "" };
+                bool kaydedildi = false;
                 while (true)
                 {
                     try
@@ -757,6 +758,7 @@ namespace BelteTix
                                     omes = UpdateReservation(orez, 0);
                                     if (omes.ErrorType == 0)
                                     {
+                                        kaydedildi = true;
                                         break;
                                     }
                                     // A failed save marks every row of this voucher "NO" and
@@ -764,7 +766,8 @@ namespace BelteTix
                                     // attempt is made.
                                     olist.Where(s => s.Voucher == orez.Voucher).ToList().ForEach(q => q.Statu = "NO");
                                     AddError(orez.Voucher, omes.Message);
-                                    HataliKayitlar.Add(orez);
+                                    if (!HataliKayitlar.Contains(orez))
+                                        HataliKayitlar.Add(orez);
                                 }
                                 else
                                 {
@@ -799,7 +802,8 @@ namespace BelteTix
                             var st = new StackTrace(k, true);
 
                             AddError(orez.Voucher, st.ToString());
-                            HataliKayitlar.Add(orez);
+                            if (!HataliKayitlar.Contains(orez))
+                                HataliKayitlar.Add(orez);
                             olist.Where(s => s.Voucher == orez.Voucher).ToList().ForEach(q => q.Statu = "NO");
                         }
                         catch
@@ -813,13 +817,14 @@ namespace BelteTix
 
 
 
-                // Every processed reservation is added to the transferred list, whether or not it
-                // was saved.
-                AktarilanKayitlar.Add(orez);
+                // A reservation is added to the transferred list only when it was saved.
+                if (kaydedildi)
+                    AktarilanKayitlar.Add(orez);
                 if (omes.ErrorType != 0)
                 {
                     WriteText(String.Format("{0},{1}", orez.Voucher, omes.Message));
-                    HataliKayitlar.Add(orez);
+                    if (!HataliKayitlar.Contains(orez))
+                        HataliKayitlar.Add(orez);
                     olist.Where(j => j.Voucher == orez.Voucher).ToList().ForEach(c => c.Statu = "NO");
                 }
             }
