@@ -189,8 +189,8 @@ namespace BelteTix
                 try
                 {
                     // Inner loop: a failed update that returns an error, without throwing, is
-                    // tried again, up to 3 times. Each failure is logged and the reservation is
-                    // added to HataliKayitlar again.
+                    // tried again, up to 3 times. Each failure is logged, and the reservation is
+                    // added to HataliKayitlar once.
                     for (int index2 = 0; index2 < 3; ++index2)
                     {
                         // flag1 and flag2 are always false here because any lock or match has
@@ -886,7 +886,8 @@ namespace BelteTix
                                 break;
                             }
                             AddError(returnmessage.Message, orez.Voucher);
-                            HataliKayitlar.Add(orez);
+                            if (!HataliKayitlar.Contains(orez))
+                                HataliKayitlar.Add(orez);
                         }
                         else
                             break;
@@ -905,7 +906,8 @@ namespace BelteTix
                     AddError(stackTrace.ToString(), orez.Voucher);
                     if (updated)
                         break;
-                    HataliKayitlar.Add(orez);
+                    if (!HataliKayitlar.Contains(orez))
+                        HataliKayitlar.Add(orez);
                     continue;
                 }
                 break;
