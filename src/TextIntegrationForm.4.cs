@@ -464,6 +464,7 @@ namespace BelteTix
                 catch (Exception)
                 {
                     XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                    xlApp.Quit();
                     return;
                 }
 
@@ -570,6 +571,7 @@ namespace BelteTix
                 }
                 else
                 {
+                    xlApp.Quit();
                     return;
                 }
                 transfer = true;
@@ -633,6 +635,7 @@ namespace BelteTix
                 catch
                 {
                     XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                    xlApp.Quit();
                     return;
                 }
 
@@ -729,6 +732,7 @@ namespace BelteTix
                 }
                 else
                 {
+                    xlApp.Quit();
                     return;
                 }
                 transfer = true;
