@@ -27,6 +27,8 @@ namespace BelteTix
             {
                 Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel.Workbook xlWorkbook = xlApp.Workbooks.Add(true);
+                try
+                {
                 xlWorkbook = xlApp.Workbooks.Open(recr.FilePath, 0, true, 5, "", "", true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t", false, false, 0, true);
                 Microsoft.Office.Interop.Excel.Worksheet xlWorksheet = xlWorkbook.Worksheets.Item[1];
                 // riList is replaced on every call, so rows from an earlier import are dropped
@@ -482,6 +484,13 @@ namespace BelteTix
                             return;
                         }
                     }
+                }
+                }
+                finally
+                {
+                    xlApp.DisplayAlerts = false;
+                    xlApp.Quit();
+                    releaseObject(xlApp);
                 }
             }
 
