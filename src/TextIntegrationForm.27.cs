@@ -82,6 +82,7 @@ namespace BelteTix
 					catch
 					{
 						XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+						application.Quit();
 						return;
 					}
 
