@@ -87,6 +87,7 @@ namespace BelteTix.Transport.TransportForms {
                     conn.Open();
                 } catch {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Access Database Engine yüklü değil." + @"https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                    excelapp.Quit();
                     return;
                 }
                 DataTable schemaTable = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
