@@ -35,8 +35,8 @@ namespace BelteTix.VehicleOperation
                 string fileName = dialog.FileName;
                 this.Cursor = Cursors.WaitCursor;
 
-                // This Excel instance and workbook are never closed or released here; the process
-                // sweep after the dialog block is what ends them.
+                // This Excel instance and workbook are not released here; the early returns quit
+                // it, and the process sweep after the dialog block ends it otherwise.
                 Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Open(dialog.FileName, 0, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, 0, true, false, false);
                 Microsoft.Office.Interop.Excel.Worksheet worksheet = workbook.Worksheets[1];
@@ -72,6 +72,7 @@ namespace BelteTix.VehicleOperation
                 {
                     this.Cursor = Cursors.Default;
                     DevExpress.XtraEditors.XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                    excelApp.Quit();
                     return;
                 }
 
@@ -88,12 +89,13 @@ namespace BelteTix.VehicleOperation
                     adapter.Fill(dt);
                 }
 
-                // On this early return the connection is left open and the Excel process sweep
-                // still runs.
+                // On this early return the connection is left open; Excel is quit here, as the
+                // return skips the process sweep.
                 if (!dt.Columns.Contains("Güzergah Kodu"))
                 {
                     this.Cursor = Cursors.Default;
                     DevExpress.XtraEditors.XtraMessageBox.Show("Güzergah Kodu sütunu bulunamadı");
+                    excelApp.Quit();
                     return;
                 }
                 connection.Close();
