@@ -74,6 +74,7 @@ namespace BelteTix.VehicleOperation
                     catch
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                        excel.Quit();
                         return;
                     }
                     Cursor = Cursors.WaitCursor;
@@ -96,6 +97,7 @@ namespace BelteTix.VehicleOperation
                         dataTable.Locale = System.Globalization.CultureInfo.CurrentCulture;
                         da.Fill(dataTable);
                     }
+                    excel.Quit();
                     // An empty first sheet, or a skipped sheet, both end here without any update.
                     if (dataTable.Rows.Count == 0)
                     {
