@@ -37,34 +37,28 @@ public partial class TicketIntegration : Form
 		streamWriter.Write(requestXml);
 		streamWriter.Close();
 		HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-		try
-		{
-			Stream responseStream = httpWebResponse.GetResponseStream();
-			StreamReader streamReader = new StreamReader(responseStream);
-			string xml = streamReader.ReadToEnd();
-			xmlDocument.LoadXml(xml);
-			// Month, day, hour, minute and second are padded to two digits and the year is four,
-			// giving 14 digits plus ".xml". Month 3 becomes "03". Two calls in the same second write
-			// the same file.
-			string stampedName = DateTime.Now.Month.ToString().PadLeft(2, '0') + DateTime.Now.Day.ToString().PadLeft(2, '0') + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString().PadLeft(2, '0') + DateTime.Now.Minute.ToString().PadLeft(2, '0') + DateTime.Now.Second.ToString()
-				.PadLeft(2, '0') + ".xml";
-			string tempPath = Path.GetTempPath();
-			string folder = tempPath;
-			string fileName = folder + "\\" + stampedName;
-			DataSet dataSet = new DataSet();
-			xmlDocument.Save(fileName);
-			// The response is saved to the temp folder and read back as a fragment, so the DataSet is
-			// built from the file, not the string.
-			dataSet.ReadXml(fileName, XmlReadMode.Fragment);
-			File.Delete(fileName);
-			streamReader.Close();
-			responseStream.Close();
-			return dataSet;
-		}
-		finally
-		{
-			httpWebResponse.Close();
-		}
+		Stream responseStream = httpWebResponse.GetResponseStream();
+		StreamReader streamReader = new StreamReader(responseStream);
+		string xml = streamReader.ReadToEnd();
+		streamReader.Close();
+		responseStream.Close();
+		httpWebResponse.Close();
+		xmlDocument.LoadXml(xml);
+		// Month, day, hour, minute and second are padded to two digits and the year is four,
+		// giving 14 digits plus ".xml". Month 3 becomes "03". Two calls in the same second write
+		// the same file.
+		string stampedName = DateTime.Now.Month.ToString().PadLeft(2, '0') + DateTime.Now.Day.ToString().PadLeft(2, '0') + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString().PadLeft(2, '0') + DateTime.Now.Minute.ToString().PadLeft(2, '0') + DateTime.Now.Second.ToString()
+			.PadLeft(2, '0') + ".xml";
+		string tempPath = Path.GetTempPath();
+		string folder = tempPath;
+		string fileName = folder + "\\" + stampedName;
+		DataSet dataSet = new DataSet();
+		xmlDocument.Save(fileName);
+		// The response is saved to the temp folder and read back as a fragment, so the DataSet is
+		// built from the file, not the string.
+		dataSet.ReadXml(fileName, XmlReadMode.Fragment);
+		File.Delete(fileName);
+		return dataSet;
 	}
 
 	private void gridView6_ValidateRow(object sender, ValidateRowEventArgs e)

@@ -372,9 +372,10 @@ namespace BelteTix
                 HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
                 Stream streamResponse = webResponse.GetResponseStream();
                 StreamReader reader = new StreamReader(streamResponse);
-                try
-                {
                 string Response = reader.ReadToEnd();
+                reader.Close();
+                streamResponse.Close();
+                webResponse.Close();
 
                 doc.LoadXml(Response);
 
@@ -410,13 +411,6 @@ namespace BelteTix
                     dt.Filter = "TicketNo =" + Convert.ToInt32(spinEdit1.EditValue).ToString();
                 }
                 gridControl1.DataSource = dt;
-                }
-                finally
-                {
-                    reader.Close();
-                    streamResponse.Close();
-                    webResponse.Close();
-                }
 
             }
 
@@ -474,9 +468,10 @@ namespace BelteTix
                 HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
                 Stream streamResponse = webResponse.GetResponseStream();
                 StreamReader reader = new StreamReader(streamResponse);
-                try
-                {
                 string Response = reader.ReadToEnd();
+                reader.Close();
+                streamResponse.Close();
+                webResponse.Close();
 
                 doc.LoadXml(Response);
 
@@ -495,13 +490,6 @@ namespace BelteTix
                 // table.
                 gridControl1.DataSource = dsXml.Tables[0];
                 DATA = dsXml.Tables[0];
-                }
-                finally
-                {
-                    reader.Close();
-                    streamResponse.Close();
-                    webResponse.Close();
-                }
 
             }
 
@@ -563,12 +551,12 @@ namespace BelteTix
                 Excel1.Range excelRange = worksheet.UsedRange;
                 // The sheet and range COM proxies are released explicitly once they are no
                 // longer needed.
-                Marshal.ReleaseComObject(worksheet);
+                if (Marshal.IsComObject(worksheet)) Marshal.ReleaseComObject(worksheet);
                 worksheet = null;
                 // For a multi-cell range this is a 1-based object[,]. A one-cell range returns a
                 // single value, the cast then throws, and the message ends up in ErrorMessages.
                 object[,] valueArray = (object[,])excelRange.get_Value(Excel1.XlRangeValueDataType.xlRangeValueDefault);
-                Marshal.ReleaseComObject(excelRange);
+                if (Marshal.IsComObject(excelRange)) Marshal.ReleaseComObject(excelRange);
                 excelRange = null;
 
                 finalTable = ProcessObjects(valueArray);
@@ -583,14 +571,14 @@ namespace BelteTix
                 {
                     // false closes without saving, so Excel shows no prompt before Quit.
                     workbook.Close(false, path, Type.Missing);
-                    Marshal.ReleaseComObject(workbook);
+                    if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                 }
                 workbook = null;
 
                 if (application != null)
                 {
                     application.Quit();
-                    Marshal.ReleaseComObject(application);
+                    if (Marshal.IsComObject(application)) Marshal.ReleaseComObject(application);
                 }
                 application = null;
 
