@@ -501,12 +501,11 @@ namespace BelteTix
 
 				col++;
 
-				// Deleting B1:AZ1 with a shift up moves header rows 2 to 5 up one row in columns
-				// B to AZ; blank cells inserted at B5:AZ5 put the counts back beside their rows in
-				// column A. This runs only after every lookup of the header rows is done.
+				// Clearing B1:AZ1 removes the form group header row under the flight columns,
+				// as the departure sheet does. No cells are shifted, so the counts stay beside their
+				// rows in column A. This runs only after every lookup of the header rows is done.
 				cell1 = (Excel.Range)sheet.Range["B1", "AZ1"];
-				cell1.Delete(Microsoft.Office.Interop.Excel.XlDirection.xlUp);
-				sheet.Range["B5", "AZ5"].Insert(Microsoft.Office.Interop.Excel.XlInsertShiftDirection.xlShiftDown);
+				cell1.Clear();
 
 				oXL.Columns.AutoFit();
 				oXL.Visible = true;

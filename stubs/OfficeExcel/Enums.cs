@@ -70,12 +70,6 @@ namespace Microsoft.Office.Interop.Excel
         xlUp = -4162
     }
 
-    public enum XlInsertShiftDirection
-    {
-        xlShiftDown = -4121,
-        xlShiftToRight = -4161
-    }
-
     public enum XlRangeValueDataType
     {
         xlRangeValueDefault = 10,

@@ -189,18 +189,14 @@ namespace Microsoft.Office.Interop.Excel
             return true;
         }
 
-        /// <summary>Inserts as many empty rows (or columns) before the range as it has; with xlShiftDown a range of
-        /// cells gets empty cells, only its own columns shifting down.</summary>
+        /// <summary>Inserts as many empty rows (or columns) before the range as it has.</summary>
         public dynamic Insert(object Shift = null, object CopyOrigin = null)
         {
             bool columns = kind == Kind.Columns || WholeColumns || Args.Int(Shift, 0) == (int)XlDirection.xlToRight;
-            bool cellsDown = kind == Kind.Cells && !WholeRows && Args.Int(Shift, 0) == (int)XlInsertShiftDirection.xlShiftDown;
             Edit(() =>
             {
                 if (columns)
                     Sheet.Column(Column).InsertColumnsBefore(ColumnCount);
-                else if (cellsDown)
-                    XL.InsertRowsAbove(RowCount);
                 else
                     Sheet.Row(Row).InsertRowsAbove(RowCount);
             });

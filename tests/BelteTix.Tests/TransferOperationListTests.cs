@@ -614,7 +614,7 @@ namespace BelteTix.Tests
                 string[] Column(int column, int rows) => Enumerable.Range(2, rows).Select(r => sheet.Cell(r, column).GetString()).ToArray();
                 Assert.Equal(Day, sheet.Cell(1, 1).GetDateTime());
                 Assert.Equal(new[] { "Belte Travel", "ARRIVAL", "", "Lara", "Lara Palace/KUN", "Side Star/KUN", "Toplam Pax:5" }, Column(1, 7));
-                Assert.Equal(new[] { "XQ1", "DUS", "10:30", "", "", "2", "3" }, new[] { sheet.Cell(1, 2).GetString() }.Concat(Column(2, 6)));
+                Assert.Equal(new[] { "", "XQ1", "DUS", "10:30", "", "2", "3" }, new[] { sheet.Cell(1, 2).GetString() }.Concat(Column(2, 6)));
             }
         }
 
