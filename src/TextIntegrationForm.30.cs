@@ -261,8 +261,8 @@ public partial class TextIntegrationForm : XtraForm
 							}
 						}
 						// A missing price only flags the row when the price control setting equals
-						// 1 and the type is not 4, which has no price check.
-						if (!priceFound && recr.Type != 4 && Convert.ToInt32(FiyatbarEditItem1.EditValue) == 1)
+						// 1.
+						if (!priceFound && Convert.ToInt32(FiyatbarEditItem1.EditValue) == 1)
 						{
 							int rowHandle5 = RezervasyonList.FindIndex((TextRezervasyon x) => x == orez);
 							gridView1.FocusedRowHandle = rowHandle5;
@@ -330,8 +330,8 @@ public partial class TextIntegrationForm : XtraForm
 					}
 				}
 				// Same rule for the sale contracts: the row is flagged only when no price was
-				// found, the type is not 4 and the setting equals 1.
-				if (priceFound || recr.Type == 4 || Convert.ToInt32(FiyatbarEditItem1.EditValue) != 1)
+				// found and the setting equals 1.
+				if (priceFound || Convert.ToInt32(FiyatbarEditItem1.EditValue) != 1)
 				{
 					continue;
 				}

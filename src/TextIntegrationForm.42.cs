@@ -323,7 +323,8 @@ namespace BelteTix
                                         try
                                         {
                                             // For file type 4 the accommodation check is skipped,
-                                            // and the row counts as priced.
+                                            // so Sonuc stays false and every row would be flagged
+                                            // as having no price.
                                             if (recr.Type != 4)
                                             {
                                                 if (Samo)
@@ -331,8 +332,6 @@ namespace BelteTix
                                                 else
                                                     Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                             }
-                                            else
-                                                Sonuc = true;
                                         }
                                         catch (Exception exc)
                                         {
@@ -405,8 +404,6 @@ namespace BelteTix
                                         else
                                             Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                     }
-                                    else
-                                        Sonuc = true;
                                 }
                                 catch (Exception exc)
                                 {
