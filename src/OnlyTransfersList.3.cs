@@ -55,7 +55,7 @@ namespace BelteTix.Transport.TransportForms
             return mainTable;
         }
 
-        private static string[] SplitCsvLine(string line)
+        internal static string[] SplitCsvLine(string line)
         {
             var fields = new System.Collections.Generic.List<string>();
             var current = new System.Text.StringBuilder();

@@ -53,7 +53,7 @@ namespace BelteTix
                         {
                             // Quotes are stripped while splitting on commas, so a quoted value
                             // may hold a comma and stays one field.
-                            string[] datalist = SplitCsvLine(line);
+                            string[] datalist = BelteTix.Transport.TransportForms.OnlyTransfersList.SplitCsvLine(line).Select(f => f.Replace("\"", "")).ToArray();
 
                             // Rows with an empty voucher (field 1) are skipped, as are rows with
                             // fewer than two fields, which throw here and end the load.
@@ -133,21 +133,6 @@ namespace BelteTix
             gridView5.InvalidValueException += new InvalidValueExceptionEventHandler(GridView5_InvalidValueException);
             gridView5.ValidatingEditor += new BaseContainerValidateEditorEventHandler(GridView5_ValidatingEditor);
 
-        }
-
-        private static string[] SplitCsvLine(string line)
-        {
-            System.Collections.Generic.List<string> fields = new System.Collections.Generic.List<string>();
-            StringBuilder sb = new StringBuilder();
-            bool inQuotes = false;
-            foreach (char c in line)
-            {
-                if (c == '"') inQuotes = !inQuotes;
-                else if (c == ',' && !inQuotes) { fields.Add(sb.ToString()); sb.Clear(); }
-                else sb.Append(c);
-            }
-            fields.Add(sb.ToString());
-            return fields.ToArray();
         }
 
         /// <summary>
