@@ -244,6 +244,7 @@ namespace BelteTix
             {
             
                 FormGroup group = BelteTixMain.rClient.GetFormGroupId(GroupId);
+                operatorlist = operatorlist + ",";
                 foreach (FormGroupDetail row in group.FormGroupDetails)
                 {
                     operatorlist = operatorlist + row.FormId.ToString() + ",";
@@ -325,22 +326,22 @@ namespace BelteTix
 
             // The Software\BelteTix key must already exist under HKCU, because OpenSubKey
             // returns null for a missing key.
-            var valuesArray = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValueNames();
+            string[] valuesArray; using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix")) valuesArray = key.GetValueNames();
             // The flag is kept as the string "1" or "0". When the value is absent it is created as
             // "0".
             if (!valuesArray.Contains("FlightTimeDisabled"))
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("FlightTimeDisabled", "0");
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true)) key.SetValue("FlightTimeDisabled", "0");
             }
             else
             {
                 if (Convert.ToBoolean(barEditItem8.EditValue))
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("FlightTimeDisabled", "1");
+                    using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true)) key.SetValue("FlightTimeDisabled", "1");
                 }
                 else
                 {
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("FlightTimeDisabled", "0");
+                    using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true)) key.SetValue("FlightTimeDisabled", "0");
                 }
             }
         }
@@ -553,15 +554,15 @@ namespace BelteTix
 
             // Reads the flight-time setting saved when the form closed, creating it as "0" on
             // first run.
-            var valuesArray = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValueNames();
+            string[] valuesArray; using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix")) valuesArray = key.GetValueNames();
             if (!valuesArray.Contains("FlightTimeDisabled"))
             {
-                Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true).SetValue("FlightTimeDisabled", "0");
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix", true)) key.SetValue("FlightTimeDisabled", "0");
             }
             else
             {
                 // Any stored text other than "0" turns the flight-time option on.
-                string uguk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix").GetValue("FlightTimeDisabled").ToString().Trim();
+                string uguk; using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\BelteTix")) uguk = key.GetValue("FlightTimeDisabled").ToString().Trim();
                 barEditItem8.EditValue = uguk == "0" ? false : true;
             }
         }
