@@ -140,15 +140,19 @@ namespace BelteTix
             catch { }
 
             // A code that is not a plain integer is taken as one prefix character followed by
-            // digits, e.g. "A100" gives prefix "A" and number 100; anything else throws here.
-            if (!convertNumber) GroupNumber = Convert.ToInt32(GroupCode.Substring(1, GroupCode.Length - 1));
+            // digits, e.g. "A100" gives prefix "A" and number 100; anything else is rejected here.
+            if (!convertNumber && (GroupCode.Length < 2 || !int.TryParse(GroupCode.Substring(1), out GroupNumber)))
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Grup kodu geçersiz, lütfen kontrol ediniz."));
+                return;
+            }
 
             int step = Convert.ToInt32(textEdit3.EditValue);
 
             foreach (int i in selectedRows)
             {
                 TransferInfo ti = (TransferInfo)gridView2.GetRow(i);
-                if (ti.TourVehicleId == null) continue;
+                if (ti == null || ti.TourVehicleId == null) continue;
                 // Each vehicle is numbered once: the first selected row of a vehicle claims the
                 // next number and every other selected row of the same vehicle gets that same
                 // code.
@@ -159,7 +163,7 @@ namespace BelteTix
                     foreach (int selectedRow in selectedRows)
                     {
                         TransferInfo ti2 = (TransferInfo)gridView2.GetRow(selectedRow);
-                        if (ti2.TourVehicleId == ti.TourVehicleId)
+                        if (ti2 != null && ti2.TourVehicleId == ti.TourVehicleId)
                         {
                             // The prefix is kept only when the typed code had one, so "A100" with
                             // step 5 yields A100, A105, A110 for successive vehicles.
@@ -206,7 +210,7 @@ namespace BelteTix
             foreach (int i in selectedRows)
             {
                 TransferInfo focusedRow = (TransferInfo)gridView2.GetRow(i);
-                if (focusedRow.TourVehicleId == null) continue;
+                if (focusedRow == null || focusedRow.TourVehicleId == null) continue;
                 // Only rows still at "00:00" are filled, so times already set are not overwritten.
                 if (focusedRow.MeetingTime != "00:00") continue;
 
@@ -228,7 +232,7 @@ namespace BelteTix
                     foreach (int selectedRow in selectedRows)
                     {
                         TransferInfo ti = (TransferInfo)gridView2.GetRow(selectedRow);
-                        if (ti.TourVehicleId == focusedRow.TourVehicleId)
+                        if (ti != null && ti.TourVehicleId == focusedRow.TourVehicleId)
                         {
                             transferInfoListByTransferInfo.Add(ti);
                         }
@@ -238,13 +242,16 @@ namespace BelteTix
 
                     if (radioGroup1.SelectedIndex == 1)
                     {
-                        // Rows with no time sort first and then fail on .Value, so every selected
-                        // row of the vehicle needs a time.
-                        dt = transferInfoListByTransferInfo.OrderBy(x => x.PickUpTime).FirstOrDefault().PickUpTime.Value;
+                        // Rows with no time are ignored; a vehicle with no timed row is skipped.
+                        TransferInfo earliest = transferInfoListByTransferInfo.Where(x => x.PickUpTime.HasValue).OrderBy(x => x.PickUpTime).FirstOrDefault();
+                        if (earliest == null) continue;
+                        dt = earliest.PickUpTime.Value;
                     }
                     if (radioGroup1.SelectedIndex == 0)
                     {
-                        dt = transferInfoListByTransferInfo.OrderBy(x => x.FlightTime).FirstOrDefault().FlightTime.Value;
+                        TransferInfo earliest = transferInfoListByTransferInfo.Where(x => x.FlightTime.HasValue).OrderBy(x => x.FlightTime).FirstOrDefault();
+                        if (earliest == null) continue;
+                        dt = earliest.FlightTime.Value;
                     }
 
                     // The minutes may be negative, e.g. flight 14:30 with -120 gives 12:30; only
@@ -255,9 +262,15 @@ namespace BelteTix
 
                     transferInfoListByTransferInfo.ForEach(p => p.MeetingTime = focusedRow.MeetingTime);
 
-                    // Only the first row is sent to the server; the others get the time in memory
-                    // only.
-                    returnMessage rm = BelteTixMain.rClient.UpdateTransferInfoMeetingTime(focusedRow);
+                    // Every selected row of the vehicle is sent to the server.
+                    foreach (TransferInfo p in transferInfoListByTransferInfo)
+                    {
+                        returnMessage rm = BelteTixMain.rClient.UpdateTransferInfoMeetingTime(p);
+                        if (rm.ErrorType != BelteTix.Framework.eReturnMessage.Success)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Buluşma saati kaydedilemedi,lütfen kontrol ediniz.") + " " + rm.Message);
+                        }
+                    }
 
                     txList.Add(focusedRow.TourVehicleId.GetValueOrDefault());
                 }
