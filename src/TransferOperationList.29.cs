@@ -45,13 +45,16 @@ namespace BelteTix
                     }
                     // changedVT holds every row already handled in this call, so later rows on the
                     // same tour vehicle copy its meeting time and don't call the server again.
-                    // changedTF holds the rows of the flight most recently updated, so a flight is
-                    // not updated twice for back-to-back rows.
+                    // changedTF holds the rows of the flight most recently updated (when shifting,
+                    // of every flight updated so far), so a flight is not updated twice.
                     List<TransferInfo> changedVT = new List<TransferInfo>();
                     List<TransferInfo> changedTF = new List<TransferInfo>();
                     foreach (var item in gridView2.GetSelectedRows())
                     {
                         TransferInfo currentRow = (TransferInfo)gridView2.GetRow(item);
+                        // A handle with no data row, such as a group row, is skipped.
+                        if (currentRow == null)
+                            continue;
                         if (currentRow.TourVehicleId > 0)
                         {
                             if (changetime && timetypes.Contains("Meeting"))
@@ -138,17 +141,16 @@ namespace BelteTix
                                                     // (radioGroup1 index 0), only for rows tied to a
                                                     // vehicle, and only when the meeting parameter is
                                                     // set. It is the flight time minus the parameter's
-                                                    // minute part, and the hour is ignored. Example:
-                                                    // flight 14:30 with a parameter of 00:45 gives
-                                                    // 13:45. This changes the local list only and is not
-                                                    // sent to the server here.
+                                                    // full time of day. Example: flight 14:30 with a
+                                                    // parameter of 01:45 gives 12:45. This changes the
+                                                    // local list only and is not sent to the server here.
                                                     if (radioGroup1.SelectedIndex == 0)
                                                     {
                                                         if (Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime) > new DateTime(1900, 1, 1, 0, 0, 0))
                                                         {
                                                             if (TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].FlightTime > new DateTime(1900, 1, 1, 0, 0, 0))
                                                             {
-                                                                TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).Minute * -1).ToShortTimeString();
+                                                                TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).TimeOfDay.TotalMinutes * -1).ToShortTimeString();
                                                             }
                                                         }
                                                     }
@@ -192,10 +194,11 @@ namespace BelteTix
                                     }
                                     if (changedTF.Count == 0 || !changedTF.Any(p => p.FlightId == currentRow.FlightId))
                                     {
-                                        changedTF = TransferInfoList.Where(p => p.FlightId == currentRow.FlightId).ToList();
+                                        var shiftedTF = TransferInfoList.Where(p => p.FlightId == currentRow.FlightId).ToList();
+                                        changedTF.AddRange(shiftedTF);
                                         // Flight rows with no time are skipped. They are not sent
                                         // and their meeting time is not recalculated.
-                                        foreach (var fi in changedTF)
+                                        foreach (var fi in shiftedTF)
                                         {
                                             if (fi.FlightTime != null)
                                                 fi.FlightTime = Convert.ToDateTime(fi.FlightTime).AddHours(thh).AddMinutes(tmm);
@@ -211,7 +214,7 @@ namespace BelteTix
                                                     {
                                                         if (TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].FlightTime > new DateTime(1900, 1, 1, 0, 0, 0))
                                                         {
-                                                            TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).Minute * -1).ToShortTimeString();
+                                                            TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == fi.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).TimeOfDay.TotalMinutes * -1).ToShortTimeString();
                                                         }
                                                     }
                                                 }
@@ -393,7 +396,7 @@ namespace BelteTix
                     {
                         TransferInfo row = (TransferInfo)gridView2.GetRow(i);
                         // Rows tied to a tour vehicle are left out of date and flight moves.
-                        if (row != null) if (row.TourVehicleId > 0) continue;
+                        if (row == null || row.TourVehicleId > 0) continue;
                         // Package reservations (OnlyTansfer 0) and transfer-only bookings go
                         // through different customer queries and different server calls. So they
                         // are collected into separate lists.
@@ -549,10 +552,11 @@ namespace BelteTix
                     int transferDate = Convert.ToInt32(radioGroup1.SelectedIndex);
                     List<TransferOperationInfo> newdata = new List<TransferOperationInfo>();
                     List<TransferInfo> vs = new List<TransferInfo>();
+                    Dictionary<int, OnlyTransfer> pendingOnlyTransfers = new Dictionary<int, OnlyTransfer>();
                     foreach (var i in array)
                     {
                         TransferInfo row = (TransferInfo)gridView2.GetRow(i);
-                        if (row != null) if (row.TourVehicleId > 0) continue;
+                        if (row == null || row.TourVehicleId > 0) continue;
                         vs.Add(row);
                         if (row.OnlyTansfer == 0)
                         {
@@ -581,7 +585,10 @@ namespace BelteTix
                             onlyTransferIds = onlyTransferIds.GroupBy(p => p).Select(c => c.Key).ToList();
                             foreach (var item in onlyTransferIds)
                             {
-                                var rkv = BelteTixMain.rClient.GetOnlyTransferService1(item);
+                                // A booking met again on a later row keeps the changes made for the
+                                // earlier rows; each booking is saved once, after the question below.
+                                OnlyTransfer rkv;
+                                if (!pendingOnlyTransfers.TryGetValue(item, out rkv)) rkv = BelteTixMain.rClient.GetOnlyTransferService1(item);
                                 var rgv = BelteTixMain.rClient.GetOnlyTransferCustomers(row.RecId, transferDate);
                                 if (radioGroup1.SelectedIndex == 0)
                                 {
@@ -614,7 +621,7 @@ namespace BelteTix
 
                                 if (rkv.State == State.Modified)
                                 {
-                                    var retiurn = BelteTixMain.rClient.UpdateOnlyTransfer(rkv);
+                                    pendingOnlyTransfers[item] = rkv;
                                 }
                             }
                         }
@@ -626,7 +633,7 @@ namespace BelteTix
                     }
                     // Rows are grouped by flight code. More than one group means the selection
                     // spans different flights, so the user must confirm before anything is moved.
-                    // Transfer-only bookings were already saved above by then.
+                    // Transfer-only bookings are saved only after that.
                     var id = vs.GroupBy(cl => new { cl.FlightCode }).Select(g => new { g.Key.FlightCode }).ToList();
                     if (id.Count > 1)
                     {
@@ -635,6 +642,10 @@ namespace BelteTix
                             // Returning here skips the final reload and refresh as well.
                             return;
                         }
+                    }
+                    foreach (var booking in pendingOnlyTransfers.Values)
+                    {
+                        BelteTixMain.rClient.UpdateOnlyTransfer(booking);
                     }
                     // Sending the 1900-01-01 marker tells the server to change the flight, not the
                     // date.
