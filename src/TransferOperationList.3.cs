@@ -85,7 +85,8 @@ namespace BelteTix
                 Operatorler = Operatorler.TrimEnd(',');
             }
             // The new, edit and cancel branches all re-read each affected record by id and replace
-            // it in place, so the grid keeps its rows and order.
+            // it in place, so the grid keeps its order; a record that no longer passes the
+            // service-type filter is removed.
             if(islem == islemTipi.Yeni)
             {
                 foreach(int infoid in InfoId)
@@ -101,8 +102,12 @@ namespace BelteTix
                         {
                             // With service types chosen, the first returned record whose type is
                             // in the list is stored. A record with no type counts as type 0. If
-                            // nothing matches, the slot becomes null.
-                            TransferInfoList[index] = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                            // nothing matches, the row is removed from the list.
+                            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                            if (match != null)
+                                TransferInfoList[index] = match;
+                            else
+                                TransferInfoList.RemoveAt(index);
                         }
                         else
                         {
@@ -123,7 +128,11 @@ namespace BelteTix
                         List<BelteTix.Data.TransferInfo> result = BelteTixMain.rClient.GetTransferInfoList(new DateTime(1900, 1, 1), new DateTime(2099, 12, 31), 0, "", datemode, 0, 0, 0, Date, infoid,0,0, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorId, TrType, TrCapacity, Operatorler, EndTimeC, opt, PricecheckEdit1.Checked,DutyBegin.Text.ToString(),DutyEnd.Text.ToString(), CustomerType, 0, 0, -1, 0, false);
                         if (stypes.Count > 0)
                         {
-                            TransferInfoList[index] = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                            if (match != null)
+                                TransferInfoList[index] = match;
+                            else
+                                TransferInfoList.RemoveAt(index);
                         }
                         else
                         {
@@ -143,7 +152,11 @@ namespace BelteTix
                         List<BelteTix.Data.TransferInfo> result = BelteTixMain.rClient.GetTransferInfoList(new DateTime(1900, 1, 1), new DateTime(2099, 12, 31), 0, "", datemode, 0, 0, 0, Date, infoid,0,0, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorId, TrType, TrCapacity, Operatorler, EndTimeC, opt, PricecheckEdit1.Checked, DutyBegin.Text.ToString(), DutyEnd.Text.ToString(), CustomerType, 0, 0, -1, 0, false);
                         if (stypes.Count > 0)
                         {
-                            TransferInfoList[index] = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                            if (match != null)
+                                TransferInfoList[index] = match;
+                            else
+                                TransferInfoList.RemoveAt(index);
                         }
                         else
                         {
@@ -221,8 +234,9 @@ namespace BelteTix
                 );
                 Operatorler = Operatorler.TrimEnd(',');
             }
-            // Every id in Index is looked up in TransferInfoList without an existence check,
-            // unlike in Guncelle.
+            // Without a service-type filter every id in Index is looked up in TransferInfoList
+            // without an existence check, unlike in Guncelle. With the filter, an id removed by an
+            // earlier refresh is skipped.
             foreach (int infoid in Index)
             {
 
@@ -231,7 +245,14 @@ namespace BelteTix
                 List<BelteTix.Data.TransferInfo> result = BelteTixMain.rClient.GetTransferInfoList(new DateTime(1900, 1, 1), new DateTime(2099, 12, 31), 0, "", datemode, 0, 0, 0, Date, infoid,0,0, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorId, TrType, TrCapacity, Operatorler, EndTimeC, opt, PricecheckEdit1.Checked,"","",CustomerType,0,0,-1,0,false);
                 if (stypes.Count > 0)
                 {
-                    TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == infoid)] = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                    int pos = TransferInfoList.FindIndex(p => p.RecId == infoid);
+                    if (pos < 0)
+                        continue;
+                    BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                    if (match != null)
+                        TransferInfoList[pos] = match;
+                    else
+                        TransferInfoList.RemoveAt(pos);
                 }
                 else
                 {
@@ -266,6 +287,9 @@ namespace BelteTix
             foreach (int i in selectedRowHandles)
             {
                 BelteTix.Data.TransferInfo item = (BelteTix.Data.TransferInfo)gridView2.GetRow(i);
+                // A handle with no data row, such as a group row, is skipped.
+                if (item == null)
+                    continue;
                 Index.Add(item.RecId);
             }
             DateTime Date = new DateTime(1, 1, 1);
@@ -324,8 +348,13 @@ namespace BelteTix
                 List<BelteTix.Data.TransferInfo> result = BelteTixMain.rClient.GetTransferInfoList(new DateTime(1900, 1, 1), new DateTime(2099, 12, 31), 0, "", datemode, 0, 0, 0, Date, id,0,0, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorId, TrType, TrCapacity, Operatorler, EndTimeC, opt, PricecheckEdit1.Checked,DutyBegin.Text.ToString(),DutyEnd.Text.ToString(),CustomerType,0,0,-1,0,false);
                 if (stypes.Count > 0)
                 {
-                    // A selected row that fails the service-type filter is replaced with null.
-                    TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == id)] = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                    // A selected row that fails the service-type filter is removed from the list.
+                    int pos = TransferInfoList.FindIndex(p => p.RecId == id);
+                    BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+                    if (match != null)
+                        TransferInfoList[pos] = match;
+                    else
+                        TransferInfoList.RemoveAt(pos);
                 }
                 else
                 {
