@@ -16,6 +16,7 @@ using BelteTix.WebApiClient;
 using Renlator.Library;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -150,10 +151,10 @@ namespace BelteTix
                         string routing = BelteTixMain.regionList.Where(p => p.RecId == flight.FromId).Select(s => s.RegionCode).FirstOrDefault() + "-" + BelteTixMain.regionList.Where(p => p.RecId == flight.ToId).Select(s => s.RegionCode).FirstOrDefault();
                         newCip.Destination = routing;
                     }
-                    // The date is formatted as dd.MM.yyyy and reparsed with the current culture,
-                    // so the parse depends on the machine's date settings; a missing flight date
-                    // gives 01.01.0001 and an unparseable FlightTime throws.
-                    DateTime senddt = Convert.ToDateTime(customer.FlightDate.GetValueOrDefault().ToString("dd.MM.yyyy") + " " + customer.FlightTime);
+                    // The date is formatted as yyyy-MM-dd and reparsed with the invariant culture,
+                    // so the parse does not depend on the machine's date settings; a missing flight date
+                    // gives 0001-01-01 and an unparseable FlightTime throws.
+                    DateTime senddt = Convert.ToDateTime(customer.FlightDate.GetValueOrDefault().ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + " " + customer.FlightTime, CultureInfo.InvariantCulture);
                     newCip.ScheduledTime = senddt;
                     newCip.ScheduledTimeSaat = customer.FlightTime;
                     if (direction == 1)
@@ -406,6 +407,8 @@ namespace BelteTix
             foreach (int selectedRowHandle in selectedRowHandles)
             {
                 TransferInfo row = (TransferInfo)gridView2.GetRow(selectedRowHandle);
+                if (row == null)
+                    continue;
                 tor.RecIdList.Add(row.RecId);
             }
 
@@ -421,6 +424,8 @@ namespace BelteTix
             foreach (int selectedRowHandle in selectedRowHandles)
             {
                 TransferInfo row = (TransferInfo)gridView2.GetRow(selectedRowHandle);
+                if (row == null)
+                    continue;
 
                 if (!string.IsNullOrEmpty(trremark2textEdit.Text))
                 {
