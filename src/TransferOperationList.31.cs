@@ -85,9 +85,9 @@ namespace BelteTix
                             transfers = transfers.OrderByDescending(p => p.LineNummer).ToList();
                             if (transfers.Count == 0) continue;
                             // The earliest flight time among the vehicle's transfers is the
-                            // anchor; only its hour and minute are used, and a null flight time
-                            // falls back to midnight of DateTime's default date.
-                            var firstTransfer = transfers.OrderBy(p => p.FlightTime).ToList().FirstOrDefault().FlightTime ?? new DateTime();
+                            // anchor; only its hour and minute are used, and when no row has a
+                            // flight time it falls back to midnight of DateTime's default date.
+                            var firstTransfer = transfers.OrderBy(p => p.FlightTime == null).ThenBy(p => p.FlightTime).ToList().FirstOrDefault().FlightTime ?? new DateTime();
                             //// iniş aktarması olabileceği için sıralıyor
                             transfers = transfers.OrderByDescending(p => p.LineNummer).ToList();
                             // The date comes from the pickup of the highest LineNummer row, which
