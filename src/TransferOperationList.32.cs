@@ -166,7 +166,7 @@ namespace BelteTix
                                         TransferType = gridView2.GetRowCellDisplayText(rw, colServiceType).ToString(),
                                         FlightCode = gridView2.GetRowCellDisplayText(rw, colFlightCode).ToString(),
                                         FlightTime = gridView2.GetRowCellDisplayText(rw, colFlightTime).ToString(),
-                                        ToAirport = gridView2.GetRowCellDisplayText(rw, colToAirport).ToString(),
+                                        ToAirport = gridView2.GetRowCellDisplayText(rw, (kType == 0 ? colToAirport : colFromAirport)).ToString(),
                                         MainRegion = gridView2.GetRowCellDisplayText(rw, colSubRegionId).ToString(),
                                         Hotel = gridView2.GetRowCellDisplayText(rw, colHotelId1).ToString(),
                                         Guide = gridView2.GetRowCellDisplayText(rw, colGuideName).ToString()
@@ -264,7 +264,7 @@ namespace BelteTix
 
                     // The autofit range is fixed at A1:Z9999. Rows written past 9999 or columns
                     // past Z are not autofitted.
-                    Range allData = excelAppWorksheet["A1", "Z9999"];
+                    Range allData = excelAppWorksheet.Range["A1", "Z9999"];
                     allData.Columns.AutoFit();
                     // The workbook is shown to the user and not saved or closed here, so the user
                     // takes over the Excel instance.
@@ -344,8 +344,8 @@ namespace BelteTix
             {
                 try
                 {
-                    // Only a positive break point id is applied. A failing conversion is
-                    // swallowed, but the popup is still hidden.
+                    // Only a positive break point id is applied. An exception while applying it
+                    // is reported to the user and the popup stays open.
                     int breakids = Convert.ToInt32(searchLookUpEdit7.EditValue);
                     if (breakids > 0)
                     {
@@ -355,15 +355,22 @@ namespace BelteTix
                             if (pg != null)
                             {
                                 pg.BreakPoint = breakids;
-                                // The return message of each update is ignored, so a failed save
-                                // here shows nothing to the user.
+                                // A failed save here shows the returned message to the user.
                                 returnMessage rt = BelteTixMain.rClient.UpdateVehicleDutyCode(pg);
+                                if (rt.ErrorType != 0)
+                                {
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(rt.Message);
+                                }
                             }
                         }
 
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    return;
+                }
                 popupControlContainer4.Visible = false;
                 popupControlContainer4.Hide();
             }
