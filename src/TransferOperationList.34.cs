@@ -146,10 +146,9 @@ namespace BelteTix
                                     var primepsn = ottrancusts.Where(p => p.Voucher == voucher && tits.Contains(p.Titler)).OrderByDescending(o => o.Age).ToList().FirstOrDefault();
                                     if (primepsn == null)
                                     {
-                                        // This fallback takes the first passenger of the whole
-                                        // transfer, not of this voucher. So a voucher with no Mr,
-                                        // Mrs or Grp passenger shows someone else's name.
-                                        row.Name = ottrancusts.Select(s => s.FirstName + " " + s.LastName).FirstOrDefault();
+                                        // This fallback takes the first passenger of this
+                                        // voucher.
+                                        row.Name = ottrancusts.Where(p => p.Voucher == voucher).Select(s => s.FirstName + " " + s.LastName).FirstOrDefault();
                                     }
                                     else
                                     {
@@ -177,9 +176,9 @@ namespace BelteTix
                                     row.TransferType = this.gridView2.GetRowCellDisplayText(selectedRow, this.colServiceType).ToString();
                                     row.FlightCode = this.gridView2.GetRowCellDisplayText(selectedRow, this.colFlightCode).ToString();
                                     row.FlightTime = this.gridView2.GetRowCellDisplayText(selectedRow, this.colFlightTime).ToString();
-                                    // Unlike the transfer-only branch, this always uses the
-                                    // destination airport column whatever the direction.
-                                    row.ToAirport = this.gridView2.GetRowCellDisplayText(selectedRow, this.colToAirport).ToString();
+                                    // As in the transfer-only branch, the airport column
+                                    // follows the direction.
+                                    row.ToAirport = this.gridView2.GetRowCellDisplayText(selectedRow, gelisDonus == 0 ? this.colToAirport : this.colFromAirport).ToString();
                                     row.MainRegion = this.gridView2.GetRowCellDisplayText(selectedRow, this.colSubRegionId).ToString();
                                     row.Hotel = this.gridView2.GetRowCellDisplayText(selectedRow, this.colHotelId1).ToString();
                                     row.Guide = this.gridView2.GetRowCellDisplayText(selectedRow, this.colGuideName).ToString();
@@ -226,9 +225,8 @@ namespace BelteTix
                                     if (primepsn == null)
                                     {
                                         // As in the other branch, this fallback uses the first
-                                        // passenger of the whole transfer rather than of this
-                                        // voucher.
-                                        row.Name = trancusts.Select(s => s.FirstName + " " + s.LastName).FirstOrDefault();
+                                        // passenger of this voucher.
+                                        row.Name = trancusts.Where(p => p.Voucher == voucher).Select(s => s.FirstName + " " + s.LastName).FirstOrDefault();
                                     }
                                     else
                                     {
