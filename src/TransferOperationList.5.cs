@@ -31,6 +31,9 @@ namespace BelteTix
                 foreach (var selectedRow in selectedRows)
                 {
                     var transfre = (TransferInfo)gridView.GetRow(selectedRow);
+                    // A handle with no data row, such as a group row, is skipped.
+                    if (transfre == null)
+                        continue;
                     var bulunanTransferListe = TransferInfoList.Where(p => p.FlightCode == transfre.FlightCode && p.TransferDate == transfre.TransferDate).ToList();
                     if (Type == 0)
                     {
@@ -40,10 +43,9 @@ namespace BelteTix
                         var farklipsaatlitransferList = TransferInfoList.Where(p => p.FlightTime != new DateTime(1900, 1, 1) && p.FlightCode == transfre.FlightCode
                       && p.FlightTime != Convert.ToDateTime(ptimeEdit1.EditValue) && p.RecId != transfre.RecId
                      ).ToList();
-                        // The prompt appears only when at least two other transfers disagree, so a
-                        // single differing time is overwritten without asking. Answering No
+                        // The prompt appears when at least one other transfer disagrees. Answering No
                         // returns at once, leaving the popup open and the flags set.
-                        if (farklipsaatlitransferList.Count > 1)
+                        if (farklipsaatlitransferList.Count > 0)
                         {
                             DateTime saat = Convert.ToDateTime(farklipsaatlitransferList[0].FlightTime);
                             if (XtraMessageBox.Show(saat.ToShortTimeString() + BelteTixMain.kelimeKontrol(Name, " Aynı Uçuşa Ait Farklı Saatler Var, Değiştirmek İstermisiniz?", false), BelteTixMain.kelimeKontrol(Name,"Dikkat", false), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -79,12 +81,11 @@ namespace BelteTix
                                             {
                                                 if (TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].FlightTime > new DateTime(1900, 1, 1, 0, 0, 0))
                                                 {
-                                                    // Only the minute part of the parameter is
-                                                    // subtracted, so its hours are ignored. For example,
-                                                    // a parameter of 01:30 and a flight at 14:00 give a
-                                                    // meeting time of 13:30, not 12:30. The result is
-                                                    // stored as a short time string.
-                                                    TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).Minute * -1).ToShortTimeString();
+                                                    // The full time of day of the parameter is
+                                                    // subtracted. For example, a parameter of 01:30
+                                                    // and a flight at 14:00 give a meeting time of
+                                                    // 12:30. The result is stored as a short time string.
+                                                    TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).TimeOfDay.TotalMinutes * -1).ToShortTimeString();
                                                 }
                                             }
                                         }
@@ -101,7 +102,7 @@ namespace BelteTix
                             }
                         }
                     }
-                    else
+                    else if (!selectedRows.TakeWhile(r => r != selectedRow).Select(r => (TransferInfo)gridView.GetRow(r)).Any(t => t != null && t.FlightCode == transfre.FlightCode && t.TransferDate == transfre.TransferDate))
                     {
                         foreach (var row in bulunanTransferListe)
                         {
@@ -133,8 +134,8 @@ namespace BelteTix
                                     if(row.FlightTime != null)
                                     {
                                         // Shifting can cross midnight and change the date part of
-                                        // the stored DateTime. Two selected rows on the same
-                                        // flight and date are shifted twice, once per selection.
+                                        // the stored DateTime. Each flight and date group is
+                                        // shifted once, however many of its rows are selected.
                                         row.FlightTime = Convert.ToDateTime(row.FlightTime).AddHours(mod1).AddMinutes(mod2);
                                     }
                                     else
@@ -156,7 +157,7 @@ namespace BelteTix
                                             {
                                                 if (TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].FlightTime > new DateTime(1900, 1, 1, 0, 0, 0))
                                                 {
-                                                    TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).Minute * -1).ToShortTimeString();
+                                                    TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].MeetingTime = Convert.ToDateTime(TransferInfoList[TransferInfoList.FindIndex(p => p.RecId == row.RecId)].FlightTime).AddMinutes(Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime).TimeOfDay.TotalMinutes * -1).ToShortTimeString();
 
                                                 }
                                             }
