@@ -135,8 +135,9 @@ namespace BelteTix
                                     return;
                                 }
                             }
-                            // The row is added before the null check has any effect, so a null row
-                            // reaches the OnlyTansfer read just below.
+                            // A handle with no data row, such as a group row, is skipped.
+                            if (row == null)
+                                continue;
                             tlist.Add(row);
                             if (row.OnlyTansfer.GetValueOrDefault() == 0)
                             {
@@ -258,9 +259,8 @@ namespace BelteTix
                                     return;
                                 }
                             }
-                            // This assumes row is not null. The check above only guards the
-                            // vehicle test.
-                            if (row.OnlyTansfer == 1)
+                            // A handle with no data row is skipped here as well.
+                            if (row != null && row.OnlyTansfer == 1)
                             {
                                 // Only-transfer bookings can point to several services for the
                                 // chosen direction. Duplicate ids are removed so each service is
