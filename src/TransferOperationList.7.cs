@@ -38,6 +38,9 @@ namespace BelteTix
             foreach (int i in selectedRowHandles)
             {
                 TransferInfo tf = (TransferInfo)gridView2.GetRow(i);
+                // A handle with no data row, such as a group row, is skipped.
+                if (tf == null)
+                    continue;
                 // Rows without a vehicle are skipped here, so several rows sharing one vehicle
                 // update it once.
                 if (tf.TourVehicleId > 0)
@@ -113,14 +116,26 @@ namespace BelteTix
                 if (transferremark.ToString().Trim().Length > 0)
                 {
                     returnMessage resMess = BelteTixMain.rClient.UpdateTransferRemark(RecIds, transferremark);
+                    if (resMess.ErrorType != ErrorTypes.Ok)
+                    {
+                        if (BelteTixMain.Splash.IsSplashFormVisible)
+                        {
+                            BelteTixMain.Splash.CloseWaitForm();
+                        }
+                        XtraMessageBox.Show(resMess.Message);
+                    }
                 }
-                // The wait form is closed only inside this branch, so it is closed only when at
-                // least one vehicle was updated.
+                // The wait form is closed here and again after this branch, so it is closed
+                // whether or not any vehicle was updated.
                 RefreshSelected();
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
                 }
+            }
+            if (BelteTixMain.Splash.IsSplashFormVisible)
+            {
+                BelteTixMain.Splash.CloseWaitForm();
             }
             gridControlVoucher1.Refresh();
             gridControlVoucher1.RefreshDataSource();
@@ -147,6 +162,10 @@ namespace BelteTix
                         DevExpress.XtraEditors.XtraMessageBox.Show("Araç Ataması Yapılmış Kayıtlar Mevcut");
                         return;
                     }
+                    // A handle with no data row, such as a group row, is skipped, so tf stays
+                    // the last selected data row.
+                    if (gridView2.GetRow(i) == null)
+                        continue;
                     tf = (TransferInfo)gridView2.GetRow(i);
                     // The previous check returned on any positive vehicle id, so this lookup runs
                     // with 0 or the stored value at most 0.
