@@ -59,25 +59,25 @@ namespace BelteTix
 			foreach (var item in FenriroTourvehicleList)
 			{
 				{
-					var list = TransferInfoList.Where(p => p.TourVehicleId == item.RecId).GroupBy(g => g.Region).Select(s => s.Key).ToList();
+					var list = TransferInfoList.Where(p => p.TourVehicleId == item.RecId || p.SecondVehicleId == item.RecId).GroupBy(g => g.Region).Select(s => s.Key).ToList();
 					// A column shows a name only when every transfer on this vehicle shares one
 					// value; mixed values show "...".
 					if (list.Count == 1)
 						item.Region = BelteTixMain.regionList.Where(p => p.RecId == list.FirstOrDefault()).Select(s => s.RegionName).FirstOrDefault();
 					else
 						item.Region = "...";
-					list = TransferInfoList.Where(p => p.TourVehicleId == item.RecId).GroupBy(g => g.SubRegionId).Select(s => s.Key).ToList();
+					list = TransferInfoList.Where(p => p.TourVehicleId == item.RecId || p.SecondVehicleId == item.RecId).GroupBy(g => g.SubRegionId).Select(s => s.Key).ToList();
 					if (list.Count == 1)
 						item.MainRegion = BelteTixMain.SubregionList.Where(p => p.RecId == list.FirstOrDefault()).Select(s => s.Remark).FirstOrDefault();
 					else
 						item.MainRegion = "...";
-					list = TransferInfoList.Where(p => p.TourVehicleId == item.RecId).GroupBy(g => g.ServiceType).Select(s => s.Key).ToList();
+					list = TransferInfoList.Where(p => p.TourVehicleId == item.RecId || p.SecondVehicleId == item.RecId).GroupBy(g => g.ServiceType).Select(s => s.Key).ToList();
 					if (list.Count == 1)
 						item.TransferType = BelteTixMain.ServiceType.Where(p => p.RecId == list.FirstOrDefault()).Select(s => s.Remark).FirstOrDefault();
 					else
 						item.TransferType = "...";
 					// Direction is taken from the first matching transfer only.
-					item.Direction = TransferInfoList.Where(p => p.TourVehicleId == item.RecId).Select(s => s.GD)
+					item.Direction = TransferInfoList.Where(p => p.TourVehicleId == item.RecId || p.SecondVehicleId == item.RecId).Select(s => s.GD)
 							.FirstOrDefault(); 
 				}
 			}
