@@ -45,6 +45,7 @@ namespace BelteTix
                     {
                         int x = rowHandles[r];
                         TransferInfo transfer = (TransferInfo)(gridView2.GetRow(x));
+                        if (transfer == null) continue;
                         // FirstOrDefault yields 0 when the hotel is not in hotelList. The regin >
                         // 0 check then leaves the region text empty instead of looking up region
                         // 0.
@@ -59,8 +60,8 @@ namespace BelteTix
                         // to choose which passengers are returned.
                         var Par = Convert.ToInt32(radioGroup1.SelectedIndex);
 
-                        // transfer is dereferenced in the hotel lookup above, so a null row fails
-                        // before this check is reached.
+                        // A null row is skipped before the hotel lookup above, so transfer is set
+                        // here.
                         if (transfer != null)
                         {
                             // Transfer-only records are always fetched again and replace any
@@ -461,11 +462,14 @@ namespace BelteTix
                 // A transfer with no vehicle (null or 0) leaves the vehicle grid focus unchanged.
                 if (SecilenTransfer.TourVehicleId.GetValueOrDefault() != 0)
                 {
-                    // The list index is used directly as a row handle, which only matches while
-                    // gridView10 shows FenriroTourvehicleList unsorted and unfiltered. FindIndex
-                    // returns -1 when the vehicle is not in the list.
-                    gridView10.FocusedRowHandle = FenriroTourvehicleList.FindIndex(p => p.RecId == SecilenTransfer.TourVehicleId);
-                    gridView10.SelectRow(FenriroTourvehicleList.FindIndex(p => p.RecId == SecilenTransfer.TourVehicleId));
+                    // The list index is converted to a row handle, so sorting and filtering in
+                    // gridView10 are respected. A vehicle missing or filtered out is not focused.
+                    int vehicleHandle = gridView10.GetRowHandle(FenriroTourvehicleList.FindIndex(p => p.RecId == SecilenTransfer.TourVehicleId));
+                    if (gridView10.IsValidRowHandle(vehicleHandle))
+                    {
+                        gridView10.FocusedRowHandle = vehicleHandle;
+                        gridView10.SelectRow(vehicleHandle);
+                    }
 
                 }
             }
