@@ -108,10 +108,10 @@ namespace BelteTix
                             // becomes 0001-01-01.
                             if (Convert.ToDateTime(dateTime2).Year == 1900)
                                 dateTime2 = new DateTime(Convert.ToDateTime((object)oTourVehicle.MeetingTime).Year, Convert.ToDateTime((object)oTourVehicle.MeetingTime).Month, Convert.ToDateTime((object)oTourVehicle.MeetingTime).Day, Convert.ToDateTime(dateTime2).Hour, Convert.ToDateTime(dateTime2).Minute, Convert.ToDateTime(dateTime2).Second);
-                            // Only the minute part of the MeetingTime parameter is subtracted and
-                            // its hour is ignored. A 14:30 flight with a parameter of 01:45 gives
-                            // a meeting time of 13:45, not 12:45.
-                            oTourVehicle.MeetingTime = new DateTime?(dateTime2.AddMinutes((double)(dateTime1.Minute * -1)));
+                            // The hour and minute parts of the MeetingTime parameter are
+                            // subtracted. A 14:30 flight with a parameter of 01:45 gives
+                            // a meeting time of 12:45.
+                            oTourVehicle.MeetingTime = new DateTime?(dateTime2.AddMinutes((double)((dateTime1.Hour * 60 + dateTime1.Minute) * -1)));
                         }
                     }
                     if (list != null)
