@@ -64,7 +64,7 @@ namespace BelteTix
 
                     aractipilookup.EditValue = (from p in BelteTixMain.VehicleTypeList where p.RecId == oTourVehicle.VehicleType select p.VehicleCode).FirstOrDefault();
                     oTourVehicle.OperationCode = (from p in BelteTixMain.VehicleList where p.Code == CodegridLookUpEdit2.EditValue.ToString() select p.Code).FirstOrDefault();
-                    searchLookUpEdit3.EditValue = oTourVehicle.VehicleId;
+                    searchLookUpEdit3.EditValue = (from p in BelteTixMain.VehicleList where p.Code == CodegridLookUpEdit2.EditValue.ToString() select p.RecId).FirstOrDefault();
                 }
             }
         }
@@ -118,7 +118,7 @@ namespace BelteTix
             {
                 // A value that is not a DateTime is replaced with midnight, so the meeting time
                 // falls at 00:00 on the meeting day.
-                if (timeEdit3.EditValue.GetType() != typeof(DateTime))
+                if (timeEdit3.EditValue == null || timeEdit3.EditValue.GetType() != typeof(DateTime))
                 {
                     timeEdit3.EditValue = new DateTime(1900, 1, 1, 0, 0, 0);
                 }
@@ -321,7 +321,7 @@ namespace BelteTix
         {
             if (aractipilookup.EditValue != null && !Convert.IsDBNull(aractipilookup.EditValue))
             {
-                oTourVehicle.VehicleType = Convert.ToInt32(aractipilookup.EditValue);
+                oTourVehicle.VehicleType = (from p in BelteTixMain.VehicleTypeList where p.VehicleCode == aractipilookup.EditValue.ToString().Trim() select p.RecId).FirstOrDefault();
             }
 
             if (!string.IsNullOrEmpty(Convert.ToString(aractipilookup.EditValue)))
