@@ -248,6 +248,7 @@ namespace BelteTix
                 {
                     ((TransferOperationList)Application.OpenForms["TransferOperationList"]).TopluGuncelle(oTourVehicle, textEdit5.EditValue.ToString());
                     this.Close();
+                    return;
                 }
 
                 if (aractipilookup.EditValue != null)
@@ -323,11 +324,11 @@ namespace BelteTix
                     }
                     if (TransferInfoList.Count > 0)
                     {
-                        if (!Convert.IsDBNull(TransferInfoList[0].TransferType))
+                        if (TransferInfoList[0].TransferType.HasValue)
                         {
                             List<int?> hotelids = TransferInfoList.Select(t => t.HotelId).ToList();
                             List<Hotel> orderhotels = BelteTixMain.hotelList.Where(h => hotelids.Contains(h.RecId))
-                                .OrderBy(o => TransferInfoList[0].TransferType == 0 ? o.LineNummer : o.ArrivalNummer)
+                                .OrderBy(o => TransferInfoList[0].TransferType == 1 ? o.LineNummer : o.ArrivalNummer)
                                 .ToList();
                             if (orderhotels.Count > 0)
                             {
