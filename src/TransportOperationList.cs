@@ -220,6 +220,7 @@ namespace BelteTix.Transport.TransportForms
                 // are skipped and keep whatever OrderNo they had, so the live rows get 1, 2, 3…
                 // with no gaps.
                 int i = 1;
+                bool saveFailed = false;
                 // GetRow(j) treats j as a row handle. The loop depends on the sort above so that
                 // handles are visited in MeetingTime order.
                 for (int j = 0; j < gridView1.RowCount; j++)
@@ -259,12 +260,16 @@ namespace BelteTix.Transport.TransportForms
                             }
                         }
                     }
-                    catch { }
+                    catch { saveFailed = true; }
                 }
 
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                 {
                     BelteTixMain.Splash.CloseWaitForm();
+                }
+                if (saveFailed)
+                {
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Bazı satırlar kaydedilemedi", false));
                 }
                 // After all rows are saved the list is reloaded from the server, so the grid shows
                 // the stored numbering and record ids instead of the in-memory rows.
