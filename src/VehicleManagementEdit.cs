@@ -101,7 +101,10 @@ namespace BelteTix
                 {
                     ServiceType.EditValue = myVehicle.ServiceTypeId;
                 }
-                dateEdit1.EditValue = myVehicle.TourDate.TourDate1;
+                if (myVehicle.TourDate != null)
+                {
+                    dateEdit1.EditValue = myVehicle.TourDate.TourDate1;
+                }
                 // One stored MeetingTime is split across a date editor and a time editor. Save
                 // recombines them.
                 MeetingTime.EditValue = Convert.ToDateTime(myVehicle.MeetingTime).ToShortTimeString();
@@ -157,7 +160,7 @@ namespace BelteTix
             // and minute of MeetingTime, then parsed back. Parts are not zero-padded, so day 5,
             // month 3, hour 9 and minute 7 give "5.3.<year> 9:7". Seconds are always dropped.
             string Hour = Convert.ToDateTime(MeetingDate.EditValue).Day.ToString() + "." + Convert.ToDateTime(MeetingDate.EditValue).Month.ToString() + "." + Convert.ToDateTime(MeetingDate.EditValue).Year.ToString() + " " + Convert.ToDateTime(MeetingTime.EditValue).Hour.ToString() + ":" + Convert.ToDateTime(MeetingTime.EditValue).Minute.ToString();
-            myVehicle.MeetingTime = Convert.ToDateTime(Hour);
+            myVehicle.MeetingTime = DateTime.ParseExact(Hour, "d.M.yyyy H:m", System.Globalization.CultureInfo.InvariantCulture);
             // Any record saved from this form is marked CreateType 1, so the load-time lock on pax
             // and special price applies only to records not yet saved here.
             myVehicle.CreateType = 1;
@@ -203,8 +206,8 @@ namespace BelteTix
             // Sms is reset first and then set only from the checkbox, so it is always 0 or 1 after
             // saving.
             myVehicle.Sms = 0;
-            myVehicle.LocalAmount = LocalAmount.Text == null ? 0 : Convert.ToDouble(LocalAmount.Text);
-            myVehicle.Cost = CostAmount.Text == null ? 0 : Convert.ToDouble(CostAmount.Text);
+            myVehicle.LocalAmount = string.IsNullOrWhiteSpace(LocalAmount.Text) ? 0 : Convert.ToDouble(LocalAmount.Text);
+            myVehicle.Cost = string.IsNullOrWhiteSpace(CostAmount.Text) ? 0 : Convert.ToDouble(CostAmount.Text);
             // Null currency and cost type are stored as 0 rather than left empty.
             myVehicle.CostCurrencyId = myVehicle.CostCurrencyId == null ? 0 : myVehicle.CostCurrencyId;
             myVehicle.CostType = myVehicle.CostType == null ? (byte)0 : myVehicle.CostType;
@@ -245,8 +248,7 @@ namespace BelteTix
                 {
                     myVehicle.VehicleId = Convert.ToInt32(VehicleLookUpEdit.EditValue);
                     int? vCompanyId = BelteTixMain.VehicleList.Where(v => v.RecId == Convert.ToInt32(VehicleLookUpEdit.EditValue)).Select(s => s.CompanyId).FirstOrDefault();
-                    VehicleOwner.Text = MyVehicleCompany.Where(c => c.RecId == vCompanyId).Select(o => o.FirmaCode).FirstOrDefault()
-                        .ToString();
+                    VehicleOwner.Text = Convert.ToString(MyVehicleCompany.Where(c => c.RecId == vCompanyId).Select(o => o.FirmaCode).FirstOrDefault());
 
                     // This overwrites any driver chosen earlier with the vehicle's assigned
                     // driver.
