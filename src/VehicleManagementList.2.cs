@@ -224,7 +224,7 @@ namespace BelteTix.VehicleOperation
             TourVehicle myVehicle = (TourVehicle)gridView1.GetFocusedRow();
             myVehicle.State = BelteTix.Data.State.Edited;
 
-            if (gridView1.GetFocusedRowCellValue(colOperationCode).ToString() != "")
+            if (Convert.ToString(gridView1.GetFocusedRowCellValue(colOperationCode)) != "")
             {
                 var vhec = BelteTixMain.VehicleList.Where(v => v.Code == gridView1.GetFocusedRowCellValue(colOperationCode).ToString()).FirstOrDefault();
                 if (vhec != null)
@@ -293,6 +293,7 @@ namespace BelteTix.VehicleOperation
                 returnMessage message = BelteTixMain.rClient.UpdateVehicleManagementLock(myVehicle);
                 if (message.ErrorType != 0)
                 {
+                    myVehicle.Lock = false;
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, myVehicle.RecId.ToString() + " .Kilitlenmedi,lütfen kontrol ediniz.", false) + message.Message);
                 }
             }
@@ -322,6 +323,7 @@ namespace BelteTix.VehicleOperation
                 returnMessage message = BelteTixMain.rClient.UpdateVehicleManagementLock(myVehicle);
                 if (message.ErrorType != 0)
                 {
+                    myVehicle.Lock = true;
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, myVehicle.RecId.ToString() + " .Kilit açılamadı,lütfen kontrol ediniz.", false) + message.Message);
                 }
             }
