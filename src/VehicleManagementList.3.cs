@@ -127,6 +127,7 @@ namespace BelteTix.VehicleOperation
             // A null RecId is sent as 0.
             sForm.RecId = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colRecId) ?? 0);
             sForm.ShowDialog();
+            sForm.Dispose();
         }
 
         private void SForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -223,10 +224,9 @@ namespace BelteTix.VehicleOperation
                         
                         if (smsin.Length > 480)
                         {
-                            // The overflow part starts at index 479, so the 480th character is
-                            // sent in both messages; text beyond 960 characters is not split again
-                            // and goes whole into the second message.
-                            smsin2 = smsin.Substring(479, smsin.Length - 479);
+                            // The overflow part starts at index 480; text beyond 960 characters
+                            // is not split again and goes whole into the second message.
+                            smsin2 = smsin.Substring(480, smsin.Length - 480);
                             smsin = smsin.Substring(0, 480);
                         }
                         RestClient cl = new RestClient("https://www.postaguvercini.com");
@@ -242,9 +242,9 @@ namespace BelteTix.VehicleOperation
                             string res2 = cl.SendSms(Phone, smsin2, BelteTixMain.RenlatorParamater.SMSUser.Trim(), BelteTixMain.RenlatorParamater.SMSPassword.Trim());
                         }
                         // Only the first reply decides the Sms flag; the reply to the second
-                        // message is not checked. Substring(0, 8) throws if the reply is shorter
-                        // than eight characters.
-                        if (res.Substring(0,8) == "errno=0&")
+                        // message is not checked. A null reply or one shorter than eight
+                        // characters counts as not sent.
+                        if (res != null && res.StartsWith("errno=0&"))
                         {
                             // Every job of this driver is flagged as sent, one server round trip
                             // per job, each fetched fresh from the server rather than taken from
@@ -401,8 +401,8 @@ namespace BelteTix.VehicleOperation
                 foreach (int dr in gridView1.GetSelectedRows())
                 {
 
-                    // The grid row is the TourVehicle object itself, so the new DriverId is set on
-                    // the in-memory row even if the server update does not succeed.
+                    // The grid row is the TourVehicle object itself; a change the server refuses
+                    // is taken back on the row and named with the server's message.
                     TourVehicle vehicleVizard = (TourVehicle)gridView1.GetRow(dr);
                     // Locked jobs and jobs already reported to the authorities keep their driver;
                     // each one is named by RecId in its own message box.
@@ -416,9 +416,17 @@ namespace BelteTix.VehicleOperation
                         XtraMessageBox.Show(vehicleVizard.RecId + "--Kimlik bildirim yapılmış");
                         continue;
                     }
+                    var oldDriverId = vehicleVizard.DriverId;
+                    var oldState = vehicleVizard.State;
                     vehicleVizard.DriverId = Convert.ToInt32(DriverSelect.EditValue);
                     vehicleVizard.State = State.Modified;
                     returnMessage message = BelteTixMain.rClient.UpdateVehicleManagement(vehicleVizard);
+                    if (message.ErrorType != 0)
+                    {
+                        vehicleVizard.DriverId = oldDriverId;
+                        vehicleVizard.State = oldState;
+                        XtraMessageBox.Show(vehicleVizard.RecId + "--" + message.Message);
+                    }
 
                 }
                 // Redraws the grid from the changed row objects; nothing is reloaded from the
