@@ -262,6 +262,8 @@ namespace BelteTix.VehicleOperation
             {
                 BelteTixMain.Splash.ShowWaitForm();
             }
+            try
+            {
             // Each search replaces the list rather than adding to it. With nothing chosen in
             // comboBoxEdit1, SelectedIndex is -1 and the unchecked byte cast sends 255.
             TourVehicleList = BelteTixMain.rClient.GetOperationVehicle(0, Convert.ToDateTime(dateEdit1.DateTime), Convert.ToDateTime(dateEdit2.DateTime), (byte)comboBoxEdit1.SelectedIndex);
@@ -284,9 +286,13 @@ namespace BelteTix.VehicleOperation
             gridView1.ActiveFilterString = "";
             gridControl1.RefreshDataSource();
             gridControl2.RefreshDataSource();
+            }
+            finally
+            {
             if (BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.CloseWaitForm();
+            }
             }
         }
         /// <summary>
