@@ -296,6 +296,7 @@ namespace BelteTix
                 webTourDeffinationProgramBindingSource.DataSource = WebTourDeffinationList.Where(c => c.WebTourId == webtour.RecId && c.Type == Convert.ToInt32(WebTourType.Program)).ToList();
                 webTourDeffinationLocationBindingSource.DataSource = WebTourDeffinationList.Where(c => c.WebTourId == webtour.RecId && c.Type == Convert.ToInt32(WebTourType.Location)).ToList();
                 webTourPhotoBindingSource.DataSource = WebTourPhotoList.Where(c => c.WebTourId == webtour.RecId).ToList();
+                tabbinding.DataSource = WebTourDeffinationList.Where(c => c.WebTourId == webtour.RecId && c.Type == Convert.ToInt32(WebTourType.Notifications)).ToList();
             }
      
 
