@@ -63,6 +63,7 @@ namespace BelteTix
             List<int> ServiceTypes = ServicelookUpEdit1.EditValue.ToString().StringToList(',');
             List<returnMessage> ArrivalMessages = new List<returnMessage>();
             List<returnMessage> ReturnMessages = new List<returnMessage>();
+            bool combinedMode = false;
 
 
             try
@@ -103,9 +104,8 @@ namespace BelteTix
 
 
                 // This order check runs before empty dates are replaced. An empty end date
-                // (0001-01-01) with a set begin date is rejected here, and it is never widened to
-                // 2099-12-31.
-                if (ListEnd < ListBegin)
+                // (0001-01-01) is not compared here, so it is later widened to 2099-12-31.
+                if (ListEnd < ListBegin && ListEnd != new DateTime(1, 1, 1))
                 {
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name.ToString(), "Bitiş tarihi başlangıç tarihinden küçük olamaz", false));
                     return;
@@ -243,6 +243,7 @@ namespace BelteTix
                 // radio group's change event runs at each of these steps.
                 if (radioGroup1.SelectedIndex == 2)
                 {
+                    combinedMode = true;
                     radioGroup1.SelectedIndex = 0;
 
                     if (radioGroup1.SelectedIndex == 0)
@@ -534,7 +535,7 @@ namespace BelteTix
                                 mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
+                            mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -563,7 +564,7 @@ namespace BelteTix
                                 mtm = mtm.Where(p => ServiceTypes.Contains(p.ServiceType.GetValueOrDefault())).ToList();
                             }
 
-                            TransferInfoList.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
+                            mtm.Where(p => (p.FlightCode ?? "") == "" && p.FromHotelId > 0).ToList().ForEach(c => c.FlightCode = BelteTixMain.hotelList.Where(d => d.RecId == c.FromHotelId).Select(d => d.HotelName).FirstOrDefault());
 
                             i = 0;
 
@@ -626,6 +627,9 @@ namespace BelteTix
                 {
                     BelteTixMain.Splash.CloseWaitForm();
                 }
+
+                if (combinedMode)
+                    radioGroup1.SelectedIndex = 2;
 
                 XtraMessageBox.Show(exs.Message);
             }
