@@ -76,7 +76,7 @@ namespace BelteTix
 			 SubregionIds= SubregionIds.TrimEnd(',');
  
 			if (FormId > 0)
-			{ SubregionIdsAdd = FormId.ToString(); }
+			{ SubregionIdsAdd = FormId.ToString() + ","; }
 
 			// A chosen region replaces the work-place list outright; the list is not merged.
 			if (RegionId > 0)
@@ -89,8 +89,8 @@ namespace BelteTix
 				{ SubregionIdsAdd += item.FormId + ","; }
 			}
 	
-			// Each group loop leaves a trailing comma, so the list is trimmed after it. An empty
-			// selection stays an empty string.
+			// The operator and each group member leave a trailing comma, so the list is trimmed
+			// after it. An empty selection stays an empty string.
 			SubregionIdsAdd = SubregionIdsAdd.TrimEnd(',');
 			 
 
