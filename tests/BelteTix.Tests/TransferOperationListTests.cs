@@ -383,6 +383,18 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_transfer_only_booking_keeps_its_flight_when_a_change_across_flights_is_declined()
+        {
+            TestSession.Start();
+            var flight = Flight("XQ200");
+            Arriving(Flight("XQ101"), "Can");
+            int booking = OnlyArriving("OT1", "Nur");
+            using (var screen = Open())
+                Assert.Equal(new[] { "Farklı uçaklar var. Devam Etmek İstiyor Musunuz ?" }, Change(screen, DialogResult.No, c => c.flightEdit.EditValue = flight.RecId, "Can", "Nur"));
+            Assert.Equal(0, OnlyGuest(booking).ArrFromFlightId.GetValueOrDefault());
+        }
+
+        [Fact]
         public void Guests_are_not_separated_when_the_user_declines_when_none_is_chosen_or_from_a_transfer_of_one_guest()
         {
             TestSession.Start();
@@ -772,6 +784,24 @@ namespace BelteTix.Tests
                     Enumerable.Range(0, view.RowCount).Select(i => (TransferInfo)view.GetRow(i)).Select(t => (t.HotelName, t.MeetingTime)).OrderBy(t => t));
             }
             Assert.Contains(BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 2), t => t.TourVehicleId == job && t.MeetingTime == "09:00");
+        }
+
+        [Fact]
+        public void Every_arrival_of_a_vehicle_stores_the_meeting_time_worked_from_its_earliest_flight_time_and_one_without_a_flight_time_does_not_stop_it()
+        {
+            TestSession.Start();
+            int job = ReadyJob(Day, "V1");
+            Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; t.FlightTime = Day.AddHours(10); });
+            Transfer(1, Day, "Side", 3, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; t.FlightTime = Day.AddHours(9.5); });
+            Transfer(1, Day, "Kemer", 1, t => { t.TourVehicleId = job; t.MeetingTime = "00:00"; });
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem63").PerformClick()));
+            }
+            Assert.Equal(new[] { ("Kemer", "09:00"), ("Lara", "09:00"), ("Side", "09:00") },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 1).Select(t => (t.HotelName, t.MeetingTime)).OrderBy(t => t));
         }
 
         [Fact]
