@@ -269,5 +269,28 @@ namespace BelteTix.Tests
             var stored = BelteTixMain.rClient.GetTourVehicle(job);
             Assert.Equal((0, Day.AddHours(8)), (stored.Adult.GetValueOrDefault(), stored.MeetingTime.GetValueOrDefault()));
         }
+
+        [Fact]
+        public void Under_a_service_filter_a_bulk_change_drops_a_transfer_moved_to_another_service_and_changes_the_others_vehicle()
+        {
+            Start();
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            var lara = Transfer(1, Day, "Lara", 2, t => { t.TourVehicleId = first; t.ServiceType = 1; });
+            Transfer(1, Day, "Side", 3, t => { t.TourVehicleId = second; t.ServiceType = 1; });
+            int driver = BelteTixMain.rClient.UpdateDriver(new Driver { DriverCode = "NEW", DriverName = "Yeni" }).RecId;
+            BelteTixMain.DriverList = BelteTixMain.rClient.GetDriverlist();
+            using (var screen = Open())
+            {
+                Field<CheckedComboBoxEdit>(screen, "ServicelookUpEdit1").EditValue = "1";
+                Assert.Empty(ListArrivals(screen));
+                var view = Field<GridView>(screen, "gridView2");
+                view.SelectAll();
+                lara.ServiceType = 2;
+                BelteTixMain.rClient.UpdateTransferInfo(lara);
+                Assert.Empty(BulkChange(screen, card => Field<SearchLookUpEdit>(card, "searchLookUpEdit2").EditValue = driver));
+                Assert.Equal(new[] { "Side" }, Enumerable.Range(0, view.RowCount).Select(i => ((TransferInfo)view.GetRow(i)).HotelName));
+            }
+            Assert.Equal(driver, BelteTixMain.rClient.GetTourVehicle(second).DriverId.GetValueOrDefault());
+        }
     }
 }
