@@ -292,5 +292,18 @@ namespace BelteTix.Tests
             }
             Assert.Equal(driver, BelteTixMain.rClient.GetTourVehicle(second).DriverId.GetValueOrDefault());
         }
+
+        [Fact]
+        public void A_bulk_change_over_an_empty_list_closes_its_wait_form()
+        {
+            Start();
+            ReadyJob(Day, "V1");
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Assert.Empty(BulkChange(screen));
+                Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+            }
+        }
     }
 }
