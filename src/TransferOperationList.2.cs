@@ -516,6 +516,7 @@ namespace BelteTix
                     foreach (int row in iki)
                     {
                         var detay = (TransferInfo)gridView2.GetRow(row);
+                        if (detay == null) continue;
                         detay.FlightDate = dateedit.DateTime;
                         // The result of the update is not checked, so a failed save does not stop
                         // the loop or show a message.
