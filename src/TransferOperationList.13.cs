@@ -100,8 +100,9 @@ namespace BelteTix
                 foreach (int rowsatir in rowHandles)
                 {
                     TransferInfo rw = (TransferInfo)gridView2.GetRow(rowsatir);
-                    // Rows with no vehicle assigned (null or 0) have nothing to update.
-                    if (rw.TourVehicleId.GetValueOrDefault() == 0)
+                    // Rows with no vehicle assigned (null or 0), and handles with no data row such
+                    // as a group row, have nothing to update.
+                    if (rw == null || rw.TourVehicleId.GetValueOrDefault() == 0)
                         continue;
                     if (tourVehicles.Contains(rw.TourVehicleId.GetValueOrDefault()))
                         continue;
@@ -135,7 +136,7 @@ namespace BelteTix
                             foreach (int rowsatir in rowHandles)
                             {
                                 TransferInfo rw = (TransferInfo)gridView2.GetRow(rowsatir);
-                                if (rw.TourVehicleId.GetValueOrDefault() == rowAracsatir)
+                                if (rw != null && rw.TourVehicleId.GetValueOrDefault() == rowAracsatir)
                                 {
                                     rw.MeetingTime = rmMessage.Message;
                                 }
@@ -164,6 +165,9 @@ namespace BelteTix
                 foreach (int rowsatir in rowHandles)
                 {
                     TransferInfo rw = (TransferInfo)gridView2.GetRow(rowsatir);
+                    // A handle with no data row, such as a group row, is skipped.
+                    if (rw == null)
+                        continue;
                     // A selected row without a vehicle aborts the whole bulk edit before the
                     // editor opens, leaving secilenlerinfo partly filled.
                     if (rw.TourVehicleId.GetValueOrDefault() == 0)
