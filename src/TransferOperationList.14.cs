@@ -84,6 +84,9 @@ namespace BelteTix
                 foreach (int selectedRowHandle in selectedRowHandles)
                 {
                     transferCustomer = (TransferCustomers)gridView3.GetRow(selectedRowHandle);
+                    // A handle with no data row, such as a group row, is skipped.
+                    if (transferCustomer == null)
+                        continue;
                     seperateCustomers.Add(transferCustomer.Sira);
                     transferCustomers.Add(transferCustomer);
                 }
@@ -299,17 +302,9 @@ namespace BelteTix
                     // line.
                     gridView2.UnselectRow(gridView2.FocusedRowHandle);
                     TransferInfoList.Add(oinfo);
-                    // Only the first null entry is removed. The loop must break straight after
-                    // Remove, because changing a List while enumerating it with foreach throws on
-                    // the next step.
-                    foreach (TransferInfo info in TransferInfoList)
-                    {
-                        if (info == null)
-                        {
-                            TransferInfoList.Remove(info);
-                            break;
-                        }
-                    }
+                    // Every null entry is removed: the original line, the new line or both come
+                    // back null when they no longer match the filters.
+                    TransferInfoList.RemoveAll(info => info == null);
                     gridControlVoucher1.RefreshDataSource();
                     gridView2.MoveLast();
 
@@ -349,16 +344,8 @@ namespace BelteTix
                     gridView2.UnselectRow(gridView2.FocusedRowHandle);
                     TransferInfoList.Add(oinfo);
                     gridControlVoucher1.RefreshDataSource();
-                    // Same single-null cleanup as in the other branch, with a break for the same
-                    // reason.
-                    foreach (TransferInfo info in TransferInfoList)
-                    {
-                        if (info == null)
-                        {
-                            TransferInfoList.Remove(info);
-                            break;
-                        }
-                    }
+                    // Same null cleanup as in the other branch.
+                    TransferInfoList.RemoveAll(info => info == null);
                     
                     
                     // This index is a grid row handle only while sorting is off, which the
