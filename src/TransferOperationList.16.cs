@@ -124,7 +124,9 @@ namespace BelteTix
             foreach (int rowHandle in selectedRowHandles)
             {
                 TransferInfo selTransferInfo = (TransferInfo)gridView2.GetRow(rowHandle);
-                selItems.Add(selTransferInfo);
+                // A handle with no data row, such as a group row, is left out.
+                if (selTransferInfo != null)
+                    selItems.Add(selTransferInfo);
             }
             List<int?> TransferIds = new List<int?>();
             List<DateTime> TransferDate = new List<DateTime>();
