@@ -224,6 +224,10 @@ namespace BelteTix
             {
                 foreach (var item in x)
                 {
+                    // A handle with no data row, such as a group row, is skipped, so acTourInfo
+                    // stays the last selected data row.
+                    if (gridView2.GetRow(item) == null)
+                        continue;
                     acTourInfo = (TransferInfo)gridView2.GetRow(item);
                     acTourInfo.State = State.Insert;
                     // The selected guests are marked as new inserts with vehicle id 0, so the edit
