@@ -204,6 +204,9 @@ namespace BelteTix
                 // Each selected row gets the duty code from textEdit1 and is saved on its own. An
                 // empty text box saves an empty code.
                 TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(num);
+                // A handle with no data row, such as a group row, is skipped.
+                if (transferInfo == null)
+                    continue;
                 transferInfo.DutyCodeRow = this.textEdit1.Text;
                 BelteTixMain.rClient.UpdateTransferInfo(transferInfo);
                 // Focus moves to each updated row and then one row past the last one, which lets
@@ -231,9 +234,9 @@ namespace BelteTix
                 this.gridView2.FocusedRowHandle = num2;
                 this.gridView2.SelectRow(num2);
                 TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(num2);
-                // Rows with no vehicle (null or 0) are skipped silently and produce neither a
-                // price nor an error.
-                if (transferInfo.TourVehicleId.GetValueOrDefault() != 0)
+                // Rows with no vehicle (null or 0), and handles with no data row such as a group
+                // row, are skipped silently and produce neither a price nor an error.
+                if (transferInfo != null && transferInfo.TourVehicleId.GetValueOrDefault() != 0)
                 {
                     TourVehicle tourVehicle = BelteTixMain.rClient.GetTransferVehicle(transferInfo.TourVehicleId.GetValueOrDefault());
                     // A locked vehicle is logged with the grid row handle in the Vehicle column,
