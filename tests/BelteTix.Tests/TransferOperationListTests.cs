@@ -873,6 +873,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_pick_up_times_of_a_departure_vehicle_are_worked_back_from_its_flight_when_another_of_its_transfers_has_no_flight_time()
+        {
+            TestSession.Start();
+            (BelteTixMain.RenlatorParamater.ReachAirportDuration, BelteTixMain.RenlatorParamater.TrRegionHotelsDuration) = (120, 10);
+            Region airport = ReportData.Region("AYT", null), lara = ReportData.Region("LAR", null);
+            BelteTixMain.rClient.UpdateRegionsDuration(new RegionsDuration { FromRegion = airport.RecId, ToRegion = lara.RecId, Duration = 30 });
+            int job = Job("FIRST"), flight = BelteTixMain.rClient.UpdateFlight(new Flight { FlightCode = "XQ 811", FromId = airport.RecId }).RecId;
+            foreach (var (hotel, line, time) in new[] { ("Lara Palace", 2, (DateTime?)Day.AddHours(14)), ("Lara Star", 1, null) })
+            {
+                int stop = BelteTixMain.rClient.UpdateHotel(new Hotel { HotelName = hotel, LineNummer = line }).RecId;
+                Transfer(2, Day, hotel, 2, t => { t.TourVehicleId = job; t.Region = lara.RecId; t.HotelId = stop; t.FlightId = flight; t.FlightTime = time; t.PickUpTime = Day; });
+            }
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "radioGroup1").SelectedIndex = 1;
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Assert.Empty(List(screen, Day, Day));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(screen, "barButtonItem70").PerformClick());
+            }
+            Assert.Equal(new[] { ("Lara Palace", "03.08.2031 11:30"), ("Lara Star", "03.08.2031 11:20") },
+                BelteTixMain.rClient.GetTransferInfoList(Day, Day, 0, "", 2).Select(t => (t.HotelName, t.PickUpTime.Value.ToString("dd.MM.yyyy HH:mm"))).OrderBy(t => t));
+        }
+
+        [Fact]
         public void The_selected_transfers_come_off_their_vehicle_but_one_on_a_locked_vehicle_stays()
         {
             TestSession.Start();
