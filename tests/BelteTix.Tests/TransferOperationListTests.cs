@@ -844,6 +844,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_selected_transfer_is_written_for_the_transfer_company_with_each_vouchers_own_lead_name()
+        {
+            TestSession.Start();
+            TransferCustomers Guest(string voucher, string name, string title) => new TransferCustomers { Voucher = voucher, FirstName = name, LastName = "Test", Titler = title };
+            Transfer(1, Day, "Lara", 3, t => t.CustomerDetail = new List<TransferCustomers> { Guest("V-1", "Ada", "Mrs"), Guest("V-2", "Can", "Chd"), Guest("V-2", "Eda", "Inf") });
+            using (var screen = Open())
+            {
+                Assert.Empty(ListArrivals(screen));
+                Field<GridView>(screen, "gridView2").SelectAll();
+                var sheet = ReportScreen.Excel(() => Field<BarButtonItem>(screen, "barButtonItem75").PerformClick()).Worksheet(1);
+                var lines = sheet.RowsUsed().Skip(1).Select(r => (r.Cell(12).GetString(), r.Cell(8).GetString())).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { ("V-1", "Ada Test"), ("V-2", "Can Test") }, lines);
+            }
+        }
+
+        [Fact]
         public void The_pick_up_times_of_a_departure_vehicle_are_worked_back_from_its_flight_stop_by_stop_and_only_departures_are_timed()
         {
             TestSession.Start();
