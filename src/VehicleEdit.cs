@@ -424,36 +424,8 @@ namespace BelteTix
                         #endregion
                     }
                 }
-                // Detach the handler before setting State, so that if setting State raises
-                // PropertyChanged, Musteri_PropertyChanged cannot turn New back into Changed. It
-                // is never attached again, so later edits no longer mark the vehicle Changed.
-                // Every validation return above leaves the handler attached.
-                Arac.PropertyChanged -= new PropertyChangedEventHandler(Musteri_PropertyChanged);
-                if (islem == islemTipi.Yeni)
-                {
-                    Arac.State = State.New;
-                }
-                // VehiclePeriods holds the periods loaded in Show, matched by RecId. Any loaded
-                // period missing from Arac.VehiclePeriods is added back with State.Deleted, so the
-                // service is told to delete it. For a new vehicle the list is empty and nothing is
-                // added.
-                foreach (var item in VehiclePeriods)
-                {
-                    var Exists = Arac.VehiclePeriods.Where(cl => cl.RecId == item.RecId).FirstOrDefault();
-                    if (Exists == null)
-                    {
-                        item.State = State.Deleted;
-                        Arac.VehiclePeriods.Add(item);
-                    }
-
-                }
-
-
-
-                // The vehicle is sent before the kilometer rows are checked. Its completion
-                // handler closes this form on success, so the kilometer save below runs without
-                // waiting for that result.
-                BelteTixMain.rClient.UpdateVehicleAsync(Arac, oClient_UpdateVehicleCompleted);
+                // The kilometer rows of a stored vehicle are checked and saved before the vehicle
+                // is sent, so a bad row stops the whole save and leaves the card open.
                 if (islem != islemTipi.Yeni)
                 {
 
@@ -482,9 +454,8 @@ namespace BelteTix
                                     {
                                         
                                         DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen Kilometre Takip satırlarını kontrol ediniz", false));
-                                        // Returning here skips the kilometer save and the wait
-                                        // form, but the vehicle update above has already been
-                                        // sent.
+                                        // Returning here skips the kilometer save, the vehicle
+                                        // update and the wait form.
                                         return;
                                     }
                                 }
@@ -501,7 +472,32 @@ namespace BelteTix
                     BelteTixMain.rClient.UpdateVehicleKilometer(Arac.RecId, data);
                 }
 
+                // Detach the handler before setting State, so that if setting State raises
+                // PropertyChanged, Musteri_PropertyChanged cannot turn New back into Changed. It
+                // is never attached again, so later edits no longer mark the vehicle Changed.
+                // Every validation return above leaves the handler attached.
+                Arac.PropertyChanged -= new PropertyChangedEventHandler(Musteri_PropertyChanged);
+                if (islem == islemTipi.Yeni)
+                {
+                    Arac.State = State.New;
+                }
+                // VehiclePeriods holds the periods loaded in Show, matched by RecId. Any loaded
+                // period missing from Arac.VehiclePeriods is added back with State.Deleted, so the
+                // service is told to delete it. For a new vehicle the list is empty and nothing is
+                // added.
+                foreach (var item in VehiclePeriods)
+                {
+                    var Exists = Arac.VehiclePeriods.Where(cl => cl.RecId == item.RecId).FirstOrDefault();
+                    if (Exists == null)
+                    {
+                        item.State = State.Deleted;
+                        Arac.VehiclePeriods.Add(item);
+                    }
 
+                }
+
+                // The completion handler closes this form on success.
+                BelteTixMain.rClient.UpdateVehicleAsync(Arac, oClient_UpdateVehicleCompleted);
                 // The wait form is shown only after the async call starts.
                 // oClient_UpdateVehicleCompleted closes it, and only if it is visible.
                 if (!BelteTixMain.Splash.IsSplashFormVisible)

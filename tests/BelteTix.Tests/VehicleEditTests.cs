@@ -116,8 +116,7 @@ namespace BelteTix.Tests
             SaveNew("BUS3", BelteTixMain.VehicleTypeList.Single().RecId, authority);
             int recId = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
 
-            // The vehicle itself is sent before the kilometer rows are checked; whether its answer closes the
-            // card before the user does depends on timing, so only the first two messages are certain.
+            // A refused save leaves the card open for the user to close.
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Kilometre Takip satırlarını kontrol ediniz" },
                 SaveChanged(recId, "07 XYZ 07", new DateTime(2025, 3, 28), new DateTime(2025, 4, 3), refused: true).Take(2));
             Assert.Empty(BelteTixMain.rClient.GetVehicleKilometer(recId));
