@@ -13,7 +13,7 @@ namespace BelteTix.Tests
 {
     /// <summary>The transfer vehicle card (TransferVehicleEdit) as the transfer operation's change item opens it
     /// on the focused vehicle of the listed day's vehicle list: the card refuses a save without a route, and stores the
-    /// vehicle's new driver and meeting time, its transfers kept on it; its bulk change gives the vehicles of the selected arrivals a new driver; a price typed by hand is stored in its currency.</summary>
+    /// vehicle's new driver and meeting time, its transfers kept on it; its bulk change gives the vehicles of the selected arrivals a new driver; a price typed by hand is stored in its currency; a new arrival's vehicle meets the meeting parameter's hours and minutes before its flight.</summary>
     public class TransferVehicleEditTests
     {
         static readonly DateTime Day = new DateTime(2031, 8, 5);
@@ -163,6 +163,24 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "Silinecek Onaylıyor Musunuz?" }, shown);
                 Assert.Empty(BelteTixMain.rClient.GetTransferVehicle(job).TourVehicleCosts ?? new List<TourVehicleCost>());
             }
+        }
+        [Fact]
+        public void A_new_vehicle_for_an_arrival_meets_the_hours_and_minutes_of_the_meeting_parameter_before_its_flight()
+        {
+            TestSession.Start();
+            BelteTixMain.RenlatorParamater.MeetingTime = "01:45";
+            TransferOperationListTests.Transfer(1, Day, "Lara", 2, t => t.FlightTime = Day.AddHours(14.5));
+            DateTime? meeting = null;
+            using (var screen = ListArrivals())
+            {
+                Field<GridView>(screen, "gridView2").SelectAll();
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem1").PerformClick(), card =>
+                {
+                    meeting = ((TransferVehicleEdit)card).oTourVehicle.MeetingTime;
+                    card.Close();
+                });
+            }
+            Assert.Equal(Day.AddHours(12.75), meeting);
         }
     }
 }
