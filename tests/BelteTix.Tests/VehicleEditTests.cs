@@ -116,10 +116,11 @@ namespace BelteTix.Tests
             SaveNew("BUS3", BelteTixMain.VehicleTypeList.Single().RecId, authority);
             int recId = BelteTixMain.rClient.GetVehiclelist().Single().RecId;
 
-            // A refused save leaves the card open for the user to close.
+            // A refused save stores nothing of the vehicle and leaves the card open for the user to close.
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?", "Lütfen Kilometre Takip satırlarını kontrol ediniz" },
                 SaveChanged(recId, "07 XYZ 07", new DateTime(2025, 3, 28), new DateTime(2025, 4, 3), refused: true).Take(2));
             Assert.Empty(BelteTixMain.rClient.GetVehicleKilometer(recId));
+            Assert.Equal("07 ABC 07", BelteTixMain.rClient.GetVehicle(recId).Plate);
 
             Assert.Equal(new[] { "Kaydı Onaylıyor Musunuz?" }, SaveChanged(recId, "07 XYZ 08", new DateTime(2025, 3, 1), new DateTime(2025, 3, 31)));
             Assert.Equal("07 XYZ 08", BelteTixMain.rClient.GetVehicle(recId).Plate);
