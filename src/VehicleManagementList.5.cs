@@ -71,9 +71,17 @@ namespace BelteTix.VehicleOperation
                     {
                         oledbcon.Open();
                     }
-                    catch
+                    catch (InvalidOperationException)
                     {
+                        Cursor = Cursors.Default;
                         DevExpress.XtraEditors.XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                        excel.Quit();
+                        return;
+                    }
+                    catch (Exception ex)
+                    {
+                        Cursor = Cursors.Default;
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                         excel.Quit();
                         return;
                     }
@@ -97,6 +105,7 @@ namespace BelteTix.VehicleOperation
                         dataTable.Locale = System.Globalization.CultureInfo.CurrentCulture;
                         da.Fill(dataTable);
                     }
+                    oledbcon.Close();
                     excel.Quit();
                     // An empty first sheet, or a skipped sheet, both end here without any update.
                     if (dataTable.Rows.Count == 0)
@@ -268,11 +277,22 @@ namespace BelteTix.VehicleOperation
                         continue;
                     }
                     // OperationCode takes the lookup's display text, so it matches the chosen
-                    // vehicle shown in the editor.
+                    // vehicle shown in the editor. A change the server refuses is taken back on
+                    // the row and named with the server's message.
+                    var oldVehicleId = tourvehicle.VehicleId;
+                    var oldOperationCode = tourvehicle.OperationCode;
+                    var oldState = tourvehicle.State;
                     tourvehicle.VehicleId = Convert.ToInt32(lookUpEdit1.EditValue);
                     tourvehicle.OperationCode = lookUpEdit1.Text;
                     tourvehicle.State = State.Updated;
-                    BelteTixMain.rClient.UpdateVehicleManagement(tourvehicle);
+                    var updateRet = BelteTixMain.rClient.UpdateVehicleManagement(tourvehicle);
+                    if (updateRet.ErrorType != ReturnMessageType.Successful)
+                    {
+                        tourvehicle.VehicleId = oldVehicleId;
+                        tourvehicle.OperationCode = oldOperationCode;
+                        tourvehicle.State = oldState;
+                        DevExpress.XtraEditors.XtraMessageBox.Show(tourvehicle.RecId + "--" + updateRet.Message);
+                    }
                 }
                 // The TourVehicle objects were changed in place, so the grid only needs to redraw
                 // its data source.
@@ -489,7 +509,7 @@ namespace BelteTix.VehicleOperation
             var Item = sender as DevExpress.XtraBars.BarEditItem;
             // An empty selection becomes 0. That again raises this event, which then restores the
             // default layout.
-            if (Item.EditValue.ToString() == "")
+            if (Item.EditValue == null || Item.EditValue.ToString() == "")
             {
                 Item.EditValue = 0;
             }
