@@ -61,17 +61,24 @@ namespace BelteTix.VehicleOperation
                     builder["Extended Properties"] = "Excel 8.0;HDR=" + hdr + ";IMEX=0";
                 }
 
-                // A failed Open is reported as a missing database engine, whatever the real cause
-                // was.
+                // A provider that is not registered is reported as a missing database engine;
+                // any other failed Open (a locked or unreadable file) with its own message.
                 System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(builder.ConnectionString);
                 try
                 {
                     connection.Open();
                 }
-                catch
+                catch (InvalidOperationException)
                 {
                     this.Cursor = Cursors.Default;
                     DevExpress.XtraEditors.XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
+                    excelApp.Quit();
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                     excelApp.Quit();
                     return;
                 }
