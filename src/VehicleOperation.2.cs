@@ -101,8 +101,18 @@ namespace BelteTix.VehicleOperation
                     if (sourceView.GridControl.Name == "gridControl2")
                     {
                         // When dragging from the vehicle grid, the booking to save is the target
-                        // row under the cursor, not the dragged row.
+                        // row under the cursor, not the dragged row. A drop on empty space aborts
+                        // with a message.
                         tvu = (TourVehicle)targetView.GetRow(hitInfo.RowHandle);
+                        if (tvu == null)
+                        {
+                            if (BelteTixMain.Splash.IsSplashFormVisible)
+                            {
+                                BelteTixMain.Splash.CloseWaitForm();
+                            }
+                            XtraMessageBox.Show("İşlem Yapılamadı");
+                            return;
+                        }
 
                     }
                     tvu.State = State.Updated;
@@ -235,9 +245,9 @@ namespace BelteTix.VehicleOperation
                             {
                                 e.Value = vehicletype.MaxCapacity * kapasitesizlik - (atoplam + ctoplam);
                             }
-                            // Strictly inside the range, the value is the seats left. A load of 30
+                            // Inside the range, bounds included, the value is the seats left. A load of 30
                             // gives 40 - 30 = 10.
-                            if (atoplam + ctoplam > (vehicletype.MinCapacity * kapasitesizlik) && atoplam + ctoplam < (vehicletype.MaxCapacity * kapasitesizlik))
+                            if (atoplam + ctoplam >= (vehicletype.MinCapacity * kapasitesizlik) && atoplam + ctoplam <= (vehicletype.MaxCapacity * kapasitesizlik))
                             {
                                 e.Value = vehicletype.MaxCapacity * kapasitesizlik - (atoplam + ctoplam);
                             }
