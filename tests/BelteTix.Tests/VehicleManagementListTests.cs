@@ -72,6 +72,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_job_without_an_operation_code_changed_in_the_grid_is_stored()
+        {
+            Start();
+            TourVehicle job = Job(Day, null, null, Driver("ALI"));
+            var (screen, view) = Open(Day);
+            using (screen)
+            {
+                Search(screen);
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns.ColumnByFieldName("Remark");
+                view.ShowEditor();
+                view.EditingValue = "Otel önü";
+                view.CloseEditor();
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.UpdateCurrentRow()));
+            }
+            Assert.Equal("Otel önü", BelteTixMain.rClient.GetTourVehicle(job.RecId).Remark);
+        }
+
+        [Fact]
         public void The_chosen_jobs_are_locked_and_unlocked_and_a_job_without_a_vehicle_is_named()
         {
             Start();
