@@ -82,9 +82,17 @@ namespace BelteTix.Tests
             source.ClearSelection();
             foreach (var job in jobs) source.SelectRow(GridUser.Row(source.GridControl, "RecId", job.RecId));
             var target = (GridControl)Vehicles(screen).GridControl;
-            var table = target.Controls.OfType<DataGridView>().Single();
-            var cell = table.GetRowDisplayRectangle(GridUser.Row(target, "RecId", vehicle.RecId), true);
-            var drop = table.PointToScreen(new Point(cell.Left + 5, cell.Top + cell.Height / 2));
+            var cell = Table(target).GetRowDisplayRectangle(GridUser.Row(target, "RecId", vehicle.RecId), true);
+            return Drop(source, target, new Point(cell.Left + 5, cell.Top + cell.Height / 2));
+        }
+
+        static DataGridView Table(GridControl grid) => grid.Controls.OfType<DataGridView>().Single();
+
+        /// <summary>Drops the source view's chosen rows at the point of the target grid's table, as the mouse
+        /// does; answers the messages shown.</summary>
+        static List<string> Drop(GridView source, GridControl target, Point point)
+        {
+            var drop = Table(target).PointToScreen(point);
             var e = new DragEventArgs(new DataObject(source), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move);
             return Dialogs.Answer(DialogResult.OK, () => typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e }));
         }
@@ -120,6 +128,22 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { d.Transfer.RecId, d.Other.RecId }, Enumerable.Range(0, jobs.RowCount).Select(h => ((TourVehicle)jobs.GetRow(h)).RecId));
             }
             Assert.Equal(new int?[] { d.Bus.RecId, d.Bus.RecId }, new[] { d.Transfer, d.Other }.Select(j => BelteTixMain.rClient.GetTourVehicle(j.RecId).VehicleId));
+        }
+
+        [Fact]
+        public void A_vehicle_dropped_below_the_jobs_is_refused_and_changes_none()
+        {
+            var d = Setup();
+            using (var screen = Open())
+            {
+                var vehicles = Vehicles(screen);
+                vehicles.FocusedRowHandle = GridUser.Row(vehicles.GridControl, "RecId", d.Bus.RecId);
+                vehicles.SelectRow(vehicles.FocusedRowHandle);
+                var jobs = (GridControl)Jobs(screen).GridControl;
+                Assert.Equal(new[] { "İşlem Yapılamadı" }, Drop(vehicles, jobs, new Point(5, Table(jobs).Height - 5)));
+                Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+            }
+            Assert.Equal(new int?[] { d.Midi.RecId, null, null }, new[] { d.Tour, d.Transfer, d.Other }.Select(j => BelteTixMain.rClient.GetTourVehicle(j.RecId).VehicleId));
         }
 
         [Fact]
