@@ -103,11 +103,7 @@ namespace BelteTix
                             // With service types chosen, the first returned record whose type is
                             // in the list is stored. A record with no type counts as type 0. If
                             // nothing matches, the row is removed from the list.
-                            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
-                            if (match != null)
-                                TransferInfoList[index] = match;
-                            else
-                                TransferInfoList.RemoveAt(index);
+                            ReplaceOrRemove(index, result, stypes);
                         }
                         else
                         {
@@ -128,11 +124,7 @@ namespace BelteTix
                         List<BelteTix.Data.TransferInfo> result = BelteTixMain.rClient.GetTransferInfoList(new DateTime(1900, 1, 1), new DateTime(2099, 12, 31), 0, "", datemode, 0, 0, 0, Date, infoid,0,0, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorId, TrType, TrCapacity, Operatorler, EndTimeC, opt, PricecheckEdit1.Checked,DutyBegin.Text.ToString(),DutyEnd.Text.ToString(), CustomerType, 0, 0, -1, 0, false);
                         if (stypes.Count > 0)
                         {
-                            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
-                            if (match != null)
-                                TransferInfoList[index] = match;
-                            else
-                                TransferInfoList.RemoveAt(index);
+                            ReplaceOrRemove(index, result, stypes);
                         }
                         else
                         {
@@ -152,11 +144,7 @@ namespace BelteTix
                         List<BelteTix.Data.TransferInfo> result = BelteTixMain.rClient.GetTransferInfoList(new DateTime(1900, 1, 1), new DateTime(2099, 12, 31), 0, "", datemode, 0, 0, 0, Date, infoid,0,0, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorId, TrType, TrCapacity, Operatorler, EndTimeC, opt, PricecheckEdit1.Checked, DutyBegin.Text.ToString(), DutyEnd.Text.ToString(), CustomerType, 0, 0, -1, 0, false);
                         if (stypes.Count > 0)
                         {
-                            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
-                            if (match != null)
-                                TransferInfoList[index] = match;
-                            else
-                                TransferInfoList.RemoveAt(index);
+                            ReplaceOrRemove(index, result, stypes);
                         }
                         else
                         {
@@ -170,6 +158,16 @@ namespace BelteTix
             // matches none of the branches.
             gridControlVoucher1.Refresh();
             gridControlVoucher1.RefreshDataSource();
+        }
+        /// <summary>Puts the first record of result whose service type is in stypes at position index of
+        /// TransferInfoList, or removes the row there when none is.</summary>
+        void ReplaceOrRemove(int index, List<BelteTix.Data.TransferInfo> result, List<int> stypes)
+        {
+            BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
+            if (match != null)
+                TransferInfoList[index] = match;
+            else
+                TransferInfoList.RemoveAt(index);
         }
         public void Refresh(List<int> Index)
         {
@@ -248,11 +246,7 @@ namespace BelteTix
                     int pos = TransferInfoList.FindIndex(p => p.RecId == infoid);
                     if (pos < 0)
                         continue;
-                    BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
-                    if (match != null)
-                        TransferInfoList[pos] = match;
-                    else
-                        TransferInfoList.RemoveAt(pos);
+                    ReplaceOrRemove(pos, result, stypes);
                 }
                 else
                 {
@@ -350,11 +344,7 @@ namespace BelteTix
                 {
                     // A selected row that fails the service-type filter is removed from the list.
                     int pos = TransferInfoList.FindIndex(p => p.RecId == id);
-                    BelteTix.Data.TransferInfo match = result.Where(p => stypes.Contains(p.ServiceType.GetValueOrDefault())).FirstOrDefault();
-                    if (match != null)
-                        TransferInfoList[pos] = match;
-                    else
-                        TransferInfoList.RemoveAt(pos);
+                    ReplaceOrRemove(pos, result, stypes);
                 }
                 else
                 {
