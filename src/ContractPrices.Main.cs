@@ -9,7 +9,7 @@ namespace BelteTix
     /// <summary>
     /// The prices of one room type of a contract: its accommodation types (pax mixes) in gridView1 and
     /// its price periods in gridView2. The contract card opens it through Show for the focused room
-    /// type; the pieces ContractPrices.cs to .4.cs hold its handlers.
+    /// type; its other pieces hold its handlers.
     /// </summary>
     public partial class ContractPrices : XtraForm
     {

@@ -9,7 +9,7 @@ namespace BelteTix
     /// <summary>
     /// The packet list (promotions, SPOs, kick-backs and board costs of the hotels): the filter panel
     /// (hotels, markets, operators, operator groups, buy/sale, active only, sale, stay and check-in
-    /// dates) and the list it fills. MainForm opens it; the pieces PacketList.cs to .4.cs hold the
+    /// dates) and the list it fills. MainForm opens it; its other pieces hold the
     /// editing, mailing, export and validity handlers.
     /// </summary>
     public partial class PacketList

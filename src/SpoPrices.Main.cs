@@ -9,7 +9,7 @@ namespace BelteTix
     /// <summary>
     /// The prices of one room type of a special offer: its accommodation types (pax mixes) in
     /// gridView1 and its price periods in gridView2. The SPO screen sets HotelId, rooms (the offer's
-    /// room types), AcanForm and ORoomType and shows it modally; the pieces SpoPrices.cs to .3.cs
+    /// room types), AcanForm and ORoomType and shows it modally; its other pieces
     /// hold its handlers.
     /// </summary>
     public partial class SpoPrices : XtraForm
