@@ -1,8 +1,0 @@
-using DevExpress.XtraEditors;
-
-namespace BelteTix
-{
-  public partial class TransferOperationList : XtraForm
-  {
-  }
-}
