@@ -1,4 +1,4 @@
-// The designer part of B2CManagement that the first commit lacks: it creates the controls the other parts
+// The designer part of B2CManagement: it creates the controls the other parts
 // declare (the site's module groups and their items with the hotels of an item, the slider, the pages),
 // joins grids, views, columns, bindings and the layouts, and wires the handlers they hold.
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Members of B2CManagement that its other parts call and the first commit lacks: the slider list, the
+// Members of B2CManagement that its other parts call: the slider list, the
 // hotels of a module item, and the route path made from a page's title.
 using System.Collections.Generic;
 using System.Globalization;

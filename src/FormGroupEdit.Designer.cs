@@ -1,4 +1,4 @@
-// The designer part of FormGroupEdit that the first commit lacks: it creates the controls the other
+// The designer part of FormGroupEdit: it creates the controls the other
 // parts declare (the record kinds, the groups of the chosen kind, the records of the focused group,
 // the copy popup), joins grids, views, columns, lookups, bars and bindings, and wires the handlers they hold.
 namespace BelteTix

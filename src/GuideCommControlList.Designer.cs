@@ -1,4 +1,4 @@
-// The designer part of GuideCommControlList, which the first commit lacks: it creates the controls that the
+// The designer part of GuideCommControlList: it creates the controls that the
 // form's code uses, places them, joins grids to their views and columns, and wires the handlers.
 namespace BelteTix
 {
@@ -909,7 +909,7 @@ namespace BelteTix
             // label; the guide commissions under them, and at the bottom the pax summary, the pax totals, the totals by
             // currency and the commission totals. The operator group lookup stands on the operator's spot until its button
             // shows it; the other group lookups stay hidden on their editors' spots, as their buttons have no handler (nor
-            // has the list button, hidden too: no code of the first commit lists this screen). The commission items are
+            // has the list button, hidden too: no code lists this screen). The commission items are
             // also the list's right-click menu; the controls no code uses are hidden.
             this.Controls.Add(this.layoutControl1);
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;

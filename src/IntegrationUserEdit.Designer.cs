@@ -1,4 +1,4 @@
-// The designer part of IntegrationUserEdit that the first commit lacks: it creates the controls the other
+// The designer part of IntegrationUserEdit: it creates the controls the other
 // parts declare (the user's fields, the operator, shop, hotel and tour permission grids, the service
 // configs), joins grids, views, columns, lookups, bars, bindings and the layout, and wires the handlers they hold.
 using BelteTix.Data;

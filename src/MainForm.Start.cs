@@ -5,7 +5,7 @@ using DevExpress.XtraBars;
 
 namespace BelteTix
 {
-    /// <summary>The start's steps that MainForm_Load calls and the first commit lacks.</summary>
+    /// <summary>The start's steps that MainForm_Load calls.</summary>
     public partial class MainForm
     {
         /// <summary>Lists the plug-in modules beside the program (Dll_Modul_*.dll) under the Modules menu;

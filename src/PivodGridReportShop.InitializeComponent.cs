@@ -1,4 +1,4 @@
-// The designer part of PivodGridReportShop, which the first commit lacks: it creates the controls that the
+// The designer part of PivodGridReportShop: it creates the controls that the
 // form's code uses, places them, joins grids to their views and columns, and wires the handlers.
 namespace BelteTix
 {
@@ -415,7 +415,7 @@ namespace BelteTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barSubItem1, this.barButtonItem1, this.barButtonItem2, this.barEditItem3, this.barEditItem2, this.barEditItem1, this.barButtonItem3, this.barButtonItem5, this.barButtonItem4, this.barButtonItem7, this.barButtonItem6, this.barButtonItem8 });
-            // its items have no handler in the first commit: the bar is not shown
+            // its items have no handler: the bar is not shown
             this.bar3.Visible = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;

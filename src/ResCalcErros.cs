@@ -1,5 +1,5 @@
 // ResCalcErros: the error list window that the reservation screens open after a batch job (price
-// calculation, bulk change, stop-sale sending, imports). The first commit opens it and lacks it.
+// calculation, bulk change, stop-sale sending, imports).
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;

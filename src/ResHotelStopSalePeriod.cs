@@ -1,7 +1,7 @@
 // ResHotelStopSalePeriod: the question the reservation list asks before confirming reservations to
 // the hotel when some of them fall in a stop-sale period. It lists those reservations; the user
 // confirms them all (ActionType 1) or leaves the ones in the stop-sale period as they are
-// (ActionType 2). The first commit opens it and lacks it.
+// (ActionType 2).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BelteTix.Data;

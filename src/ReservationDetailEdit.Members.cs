@@ -5,7 +5,7 @@ using BelteTix.Data;
 
 namespace BelteTix
 {
-    // Members of the reservation line screen that its pieces use and the first commit lacks.
+    // Members of the reservation line screen that its pieces use.
     public partial class ReservationDetailEdit
     {
         /// <summary>A change of the line marks it changed and not saved.</summary>

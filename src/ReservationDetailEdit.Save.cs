@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 
 namespace BelteTix
 {
-    // The line card's save item, which the first commit leaves without a handler: the line passes the quota and
+    // The line card's save item: the line passes the quota and
     // stop-sale checks of the operator service card's save, the guests ticked in the card's guest grid become the
     // line's guests (as that card's save takes them), the line goes to the card that opened it (ReservationEdit or
     // ReservationOperatorEdit), whose datayenile takes it into the reservation, and the line card closes.

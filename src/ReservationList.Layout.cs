@@ -1,7 +1,7 @@
 // The layout of the list: the list button above the tabs; each tab's filter over its grids: the stays with the
 // focused stay's guests on the first tab, the guests on the second, the reservations with their lines and guests
 // on the third.
-// The designer part of ReservationList, which the first commit lacks: it creates the controls that the
+// The designer part of ReservationList: it creates the controls that the
 // form's code uses, places them, joins grids to their views and columns, and wires the handlers.
 namespace BelteTix
 {

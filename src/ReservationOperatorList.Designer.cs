@@ -1,4 +1,4 @@
-// The designer part of ReservationOperatorList, which the first commit lacks: it creates the controls that the
+// The designer part of ReservationOperatorList: it creates the controls that the
 // form's code uses, places them, joins grids to their views and columns, and wires the handlers.
 namespace BelteTix
 {
@@ -695,7 +695,7 @@ namespace BelteTix
             this.colEndDate.Visible = true;
             this.colAuthority1.FieldName = "Authority";
             this.colAuthority1.Caption = "Yetki Kodu";
-            // the authority by its remark, through the lookup the first commit declares beside the authority list the constructor fills
+            // the authority by its remark, through the lookup declared beside the authority list the constructor fills
             this.colAuthority1.ColumnEdit = this.repositoryItemLookUpEdit3;
             this.repositoryItemLookUpEdit3.DataSource = this.authorityBindingSource;
             this.repositoryItemLookUpEdit3.ValueMember = "RecId";

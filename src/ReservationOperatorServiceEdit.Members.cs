@@ -8,8 +8,7 @@ using DevExpress.XtraEditors;
 
 namespace BelteTix
 {
-    // Members of the operator reservation's service line screen that its pieces and designer parts use
-    // and the first commit lacks.
+    // Members of the operator reservation's service line screen that its pieces and designer parts use.
     public partial class ReservationOperatorServiceEdit
     {
         /// <summary>A change of the line marks it changed and not saved.</summary>

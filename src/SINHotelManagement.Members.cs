@@ -5,7 +5,7 @@ using BelteTix.Data;
 
 namespace BelteTix
 {
-    /// <summary>The members of SINHotelManagement that its pieces use and the first commit lacks:
+    /// <summary>The members of SINHotelManagement that its pieces use:
     /// the star and language choices, the authority of a section, the reload of the chosen hotel
     /// and the enabling of the editors that depend on it.</summary>
     public partial class SINHotelManagement

@@ -1,5 +1,5 @@
 // SearchDetail: the window the price searches open to show one price's daily lines (date, contract,
-// packet, amounts). The first commit opens it and lacks it.
+// packet, amounts).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BelteTix.Data;

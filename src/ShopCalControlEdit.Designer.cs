@@ -1,4 +1,4 @@
-// The designer part of ShopCalControlEdit (the shop account control), which the first commit lacks: the form's
+// The designer part of ShopCalControlEdit (the shop account control): the form's
 // fields, its constructor, and InitializeComponent, which creates the controls that the form's code uses, places
 // them, joins the grid to its banded view and columns and the lookups to their lists, and wires the handlers.
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ using BelteTix.Framework;
 
 namespace BelteTix
 {
-    // Members of TextIntegrationForm that its pieces use and the first commit lacks.
+    // Members of TextIntegrationForm that its pieces use.
     public partial class TextIntegrationForm
     {
         /// <summary>The operator integration types (recr.Type) the load handler treats apart:

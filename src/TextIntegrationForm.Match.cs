@@ -5,8 +5,8 @@ using DevExpress.XtraEditors;
 
 namespace BelteTix
 {
-    // The match of a changed voucher's rooms and guests (TextIntegrationMatch), which the first commit
-    // has and nothing opens: it saves the stored reservations and resets this form's cancel flag.
+    // The match of a changed voucher's rooms and guests (TextIntegrationMatch), which
+    // nothing opens: it saves the stored reservations and resets this form's cancel flag.
     public partial class TextIntegrationForm
     {
         /// <summary>Opens the match on the chosen rows (the focused one when none is chosen) whose

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace BelteTix
 {
-    /// <summary>The part of the tour ticket list that the first commit lacks: its constructor, the rights and state
+    /// <summary>The part of the tour ticket list: its constructor, the rights and state
     /// its handlers read, the tour dates of the filter (datayenile), the tickets of the focused tour date, the price
     /// that comes back for the focused ticket and the change mail.</summary>
     public partial class TicketList

@@ -1,4 +1,4 @@
-// The designer part of TicketList, which the first commit lacks: it creates the controls that the
+// The designer part of TicketList: it creates the controls that the
 // form's code uses, places them, joins grids to their views and columns, and wires the handlers.
 namespace BelteTix
 {

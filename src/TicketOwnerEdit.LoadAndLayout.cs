@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace BelteTix
 {
-    /// <summary>The part of the ticket entry (a ticket owner's tickets) that the first commit lacks: the total line's
+    /// <summary>The part of the ticket entry (a ticket owner's tickets): the total line's
     /// rows, the opening of the screen (layouts, rights, the owner and its tickets) and the saving of the ticket grid's
     /// layout as a named report.</summary>
     public partial class TicketOwnerEdit

@@ -5,7 +5,7 @@ using BelteTix.Data;
 
 namespace BelteTix
 {
-    /// <summary>The part of the tour account control that the first commit lacks: its constructor, the listed rows,
+    /// <summary>The part of the tour account control: its constructor, the listed rows,
     /// the lock right and the pax totals (sold, cancelled, joined and free) under the list.</summary>
     public partial class TourCalcControlList
     {

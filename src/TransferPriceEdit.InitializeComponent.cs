@@ -1,4 +1,4 @@
-// The designer part of TransferPriceEdit that the first commit lacks: it creates the controls the other
+// The designer part of TransferPriceEdit: it creates the controls the other
 // parts declare, joins grids, views, columns, bars and bindings, and wires the handlers they hold.
 namespace BelteTix
 {

@@ -1,4 +1,4 @@
-// The designer part of WebTourForm that the first commit lacks: it creates the controls the other parts
+// The designer part of WebTourForm: it creates the controls the other parts
 // declare (the web tours, their definitions, programs, locations, tabs and photos per language), joins
 // grids, views, columns, bindings and the layout, and wires the handlers they hold.
 using BelteTix.Data;

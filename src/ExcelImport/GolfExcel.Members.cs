@@ -5,7 +5,7 @@ using BelteTix.Data;
 
 namespace BelteTix.ExcelImport
 {
-    // The importer members a golf sheet needs that the first commit's GolfExcel lacks.
+    // The importer members of GolfExcel that a golf sheet needs.
     public partial class GolfExcel
     {
         /// <summary>A golf sheet's contracts are read as ImportContract reads them.</summary>

@@ -1,4 +1,4 @@
-// The designer part of ImportDataList, which the first commit lacks: it creates the controls that the
+// The designer part of ImportDataList: it creates the controls that the
 // form's code uses, places them, joins grids to their binding sources, views and columns, and wires the handlers.
 namespace BelteTix.ProductImport
 {

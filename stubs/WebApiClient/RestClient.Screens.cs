@@ -1,5 +1,5 @@
 // Stand-in for the company's Web API service: the calls of the screens the program's main window
-// opens that the first commit lacks (code lists, users and their rights), on the local store.
+// opens (code lists, users and their rights), on the local store.
 using System.Collections.Generic;
 using BelteTix.Data;
 using BelteTix.Framework;

@@ -1,5 +1,5 @@
 // di: the room-type pair (room type id, accommodation remark) that the stop-sale checks build from
-// a stop sale's rooms before keying them by room type. The first commit uses it and lacks it.
+// a stop sale's rooms before keying them by room type.
 namespace BelteTix.Helpers.StopSale
 {
     internal sealed class di<TValue, TAccommodationRemark>
