@@ -519,7 +519,7 @@ namespace BelteTix.Helpers.StopSale
 
             // ToDictionary throws if two live room rows share a RoomTypeId.
             Dictionary<int, string> roomTypes = model.StopSaleRooms.Where(c => c.State != State.Delete)
-                .Select(key => new di<int, string>(key.RoomTypeId.Value, key.AccommodationRemark))
+                .Select(key => new RoomTypePair<int, string>(key.RoomTypeId.Value, key.AccommodationRemark))
                 .ToDictionary(key => key.Value, key => key.AccommodationRemark);
             List<int> roomKeys = roomTypes.Keys.ToList();
 

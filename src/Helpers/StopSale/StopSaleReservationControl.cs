@@ -16,7 +16,7 @@ namespace BelteTix.Helpers.StopSale
             // throws if any remaining row has no operator.
             var operatorList = model.StopSaleOperatorLists.Where(c => c.State != State.Deleted).Select(p => p.OperatorId.Value).ToList();
             // ToDictionary throws on a duplicate room type among the non-deleted rooms.
-            var roomList = model.StopSaleRooms.Where(c => c.State != State.Deleted).Select(key => new di<int, string>( key.RoomTypeId.Value, key.AccommodationRemark)).ToDictionary(key => key.Value, key => key.AccommodationRemark);
+            var roomList = model.StopSaleRooms.Where(c => c.State != State.Deleted).Select(key => new RoomTypePair<int, string>( key.RoomTypeId.Value, key.AccommodationRemark)).ToDictionary(key => key.Value, key => key.AccommodationRemark);
 
             var boardList = model.StopSaleBoards.Where(c => c.State != State.Deleted).Select(p => p.BoardId).ToList();
 

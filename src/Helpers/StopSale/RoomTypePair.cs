@@ -1,10 +1,10 @@
-// di: the room-type pair (room type id, accommodation remark) that the stop-sale checks build from
+// RoomTypePair: the pair (room type id, accommodation remark) that the stop-sale checks build from
 // a stop sale's rooms before keying them by room type.
 namespace BelteTix.Helpers.StopSale
 {
-    internal sealed class di<TValue, TAccommodationRemark>
+    internal sealed class RoomTypePair<TValue, TAccommodationRemark>
     {
-        public di(TValue value, TAccommodationRemark accommodationRemark)
+        public RoomTypePair(TValue value, TAccommodationRemark accommodationRemark)
         {
             Value = value;
             AccommodationRemark = accommodationRemark;
