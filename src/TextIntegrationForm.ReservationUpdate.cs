@@ -21,10 +21,9 @@ namespace BelteTix
         /// </summary>
         private BelteTix.Framework.returnMessage UpdateReservation(BelteTix.Data.Reservation orez, int TuiId)
         {
-            bool flag1;
-            bool flag2;
+            bool isLocked;
+            bool isMatched;
 
-            int id;
             BelteTix.Framework.returnMessage returnmessage;
 
             // For type 22, a voucher already seen in this run with the same number of details is
@@ -35,8 +34,7 @@ namespace BelteTix
                 // a different number of details still goes on.
                 if (CedokControl.Any((BelteTix.Data.Reservation p) => p.Voucher == orez.Voucher && p.ReservationDetails.Count == orez.ReservationDetails.Count))
                 {
-                    returnmessage = new BelteTix.Framework.returnMessage();
-                    return returnmessage;
+                    return new BelteTix.Framework.returnMessage();
                 }
                 // This condition is always true once the check above has not returned, so every
                 // type 22 reservation that reaches here is added to CedokControl before the server
@@ -51,20 +49,18 @@ namespace BelteTix
                     BelteTix.Data.Reservation reservationByVoucher = BelteTixMain.rClient.GetReservationByVoucher(orez.Voucher, orez.OperatorId.GetValueOrDefault());
                     if (reservationByVoucher != null)
                     {
-                        BelteTix.Framework.returnMessage _returnMessage = new BelteTix.Framework.returnMessage()
+                        return new BelteTix.Framework.returnMessage()
                         {
                             ErrorType = 1,
                             Message = "Mevcut Kayıt",
                             RecId = 0
                         };
-                        returnmessage = _returnMessage;
-                        return returnmessage;
                     }
                 }
             }
             // Normalisation pass over every detail before any lock checks; it runs for all record
             // types.
-            foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+            foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
             {
                 // With SummerNew set, details of an already saved reservation that still carry
                 // type 1 are switched to type 2 and marked Modified, so the server stores the
@@ -76,10 +72,9 @@ namespace BelteTix
                         if (reservationDetail.RecId > 0)
                         {
                             int? reservationType = (int?)reservationDetail.ReservationType;
-                            id = 1;
                             // This is true only when ReservationType has a value equal to 1; a
                             // null type is left alone.
-                            if ((reservationType.GetValueOrDefault() == id ? (reservationType.HasValue ? 1 : 0) : 0) != 0 && reservationDetail.RecId > 0)
+                            if ((reservationType.GetValueOrDefault() == 1 ? (reservationType.HasValue ? 1 : 0) : 0) != 0 && reservationDetail.RecId > 0)
                             {
                                 reservationDetail.State = BelteTix.Data.State.Modified;
                                 reservationDetail.ReservationType = new byte?((byte)2);
@@ -89,7 +84,7 @@ namespace BelteTix
                 }
                 if (reservationDetail.InvoiceCalcControls != null)
                 {
-                    foreach (BelteTix.Data.InvoiceCalcControl invoiceCalcControl in (IEnumerable<BelteTix.Data.InvoiceCalcControl>)reservationDetail.InvoiceCalcControls)
+                    foreach (BelteTix.Data.InvoiceCalcControl invoiceCalcControl in reservationDetail.InvoiceCalcControls)
                     {
                         // Remarks are trimmed and cut to 150 characters; a null remark becomes
                         // empty. The length is checked after trimming, so surrounding spaces do
@@ -103,8 +98,8 @@ namespace BelteTix
                 }
             }
 
-            flag1 = false;
-            flag2 = false;
+            isLocked = false;
+            isMatched = false;
 
             // Lock and match checks only apply when the first detail is already saved; a new
             // reservation skips them. An empty detail list throws here.
@@ -113,23 +108,21 @@ namespace BelteTix
                 for (int index = 0; index < orez.ReservationDetails.Count; ++index)
                 {
                     int? type = (int?)recr.Type;
-                    id = 33;
                     // Type 33 records bypass the lock and match checks entirely.
-                    if (!((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0))
+                    if (!((type.GetValueOrDefault() == 33 ? (type.HasValue ? 1 : 0) : 0) != 0))
                     {
                         // KilitLiRez holds detail ids already found locked or matched earlier in
                         // this run, so a repeat is rejected without another server call.
                         if (KilitLiRez.Contains(orez.ReservationDetails[index].RecId))
                         {
-                            BelteTix.Framework.returnMessage _returnMessage = new BelteTix.Framework.returnMessage()
+                            BelteTix.Framework.returnMessage lockError = new BelteTix.Framework.returnMessage()
                             {
                                 ErrorType = 3,
                                 Message = string.Format("Voucher:{0}\r\nHata:Kapama veya Kilit", orez.Voucher),
                                 RecId = orez.RecId
                             };
-                            AddError(_returnMessage.Message, orez.Voucher);
-                            returnmessage = _returnMessage;
-                            return returnmessage;
+                            AddError(lockError.Message, orez.Voucher);
+                            return lockError;
                         }
 
                         // Server lock and match queries run only when IsTransfer is set. Each
@@ -137,20 +130,20 @@ namespace BelteTix
                         // visits every detail.
                         if (IsTransfer)
                         {
-                            if (!flag1)
+                            if (!isLocked)
                             {
-                                flag1 = BelteTixMain.rClient.IsReservationLock(orez.ReservationDetails[index].RecId);
-                                if (flag1)
+                                isLocked = BelteTixMain.rClient.IsReservationLock(orez.ReservationDetails[index].RecId);
+                                if (isLocked)
                                 {
                                     // A locked or matched id is cached so later reservations
                                     // sharing it are rejected by the check above.
                                     KilitLiRez.Add(orez.ReservationDetails[index].RecId);
                                 }
                             }
-                            if (!flag2)
+                            if (!isMatched)
                             {
-                                flag2 = BelteTixMain.rClient.IsMatch(orez.ReservationDetails[index].RecId);
-                                if (flag2)
+                                isMatched = BelteTixMain.rClient.IsMatch(orez.ReservationDetails[index].RecId);
+                                if (isMatched)
                                 {
                                     KilitLiRez.Add(orez.ReservationDetails[index].RecId);
                                 }
@@ -160,21 +153,20 @@ namespace BelteTix
                 }
                 // Any lock or match on any detail rejects the whole reservation with ErrorType 3
                 // and records the error for the voucher.
-                if (flag1 || flag2)
+                if (isLocked || isMatched)
                 {
-                    BelteTix.Framework.returnMessage _returnMessage = new BelteTix.Framework.returnMessage()
+                    BelteTix.Framework.returnMessage lockError = new BelteTix.Framework.returnMessage()
                     {
                         ErrorType = 3,
                         Message = string.Format("Voucher:{0}\r\nHata:Kapama veya Kilit", orez.Voucher),
                         RecId = orez.RecId
                     };
-                    AddError(_returnMessage.Message, orez.Voucher);
-                    returnmessage = _returnMessage;
-                    return returnmessage;
+                    AddError(lockError.Message, orez.Voucher);
+                    return lockError;
                 }
             }
             // Default result if nothing below sets one.
-            int index1 = 0;
+            int attempt = 0;
             bool updated = false;
             returnmessage = new BelteTix.Framework.returnMessage()
             {
@@ -182,32 +174,30 @@ namespace BelteTix
                 Message = "",
                 RecId = 0
             };
-            // Outer retry loop: an exception raises index1 and tries again, up to 6 attempts in
-            // all. Normal completion sets index1 to 6 and breaks out.
-            while (index1 != 6)
+            // Outer retry loop: an exception raises attempt and tries again, up to 6 attempts in
+            // all. Normal completion sets attempt to 6 and breaks out.
+            while (attempt != 6)
             {
                 try
                 {
                     // Inner loop: a failed update that returns an error, without throwing, is
                     // tried again, up to 3 times. Each failure is logged, and the reservation is
                     // added to HataliKayitlar once.
-                    for (int index2 = 0; index2 < 3; ++index2)
+                    for (int updateAttempt = 0; updateAttempt < 3; ++updateAttempt)
                     {
-                        // flag1 and flag2 are always false here because any lock or match has
-                        // already returned, so this branch always runs.
-                        if (!flag1 && !flag2)
+                        // isLocked and isMatched are always false here because any lock or match
+                        // has already returned, so this branch always runs.
+                        if (!isLocked && !isMatched)
                         {
                             int? type = (int?)recr.Type;
-                            id = 2;
                             // Type 2: the quota type of the buy contract is copied onto each
                             // detail. Details with no contract, a missing contract, or a contract
                             // without a quota type keep their current value.
-                            if ((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0)
+                            if ((type.GetValueOrDefault() == 2 ? (type.HasValue ? 1 : 0) : 0) != 0)
                             {
-                                foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
                                 {
-                                    id = reservationDetail.ContractId.GetValueOrDefault();
-                                    if (id > 0)
+                                    if (reservationDetail.ContractId.GetValueOrDefault() > 0)
                                     {
                                         BelteTix.Data.Contract contract = BelteTixMain.rClient.GetContract(reservationDetail.ContractId.Value);
                                         if (contract != null)
@@ -221,13 +211,11 @@ namespace BelteTix
                                 }
                             }
                             type = (int?)recr.Type;
-                            id = 5;
                             int isType5Or40;
-                            if (!((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0))
+                            if (!((type.GetValueOrDefault() == 5 ? (type.HasValue ? 1 : 0) : 0) != 0))
                             {
                                 type = (int?)recr.Type;
-                                id = 40;
-                                isType5Or40 = (type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0 ? 1 : 0;
+                                isType5Or40 = (type.GetValueOrDefault() == 40 ? (type.HasValue ? 1 : 0) : 0) != 0 ? 1 : 0;
                             }
                             else
                                 isType5Or40 = 1;
@@ -237,45 +225,40 @@ namespace BelteTix
                                 // When a reservation mixes type 4 and type 1 details, every type 1
                                 // detail becomes type 2. A reservation holding only type 1 details
                                 // is left unchanged.
-                                if (orez.ReservationDetails.Any((Func<BelteTix.Data.ReservationDetail, bool>)(c =>
+                                if (orez.ReservationDetails.Any(c =>
                                 {
                                     int? reservationType = (int?)c.ReservationType;
-                                    int num = 4;
-                                    return reservationType.GetValueOrDefault() == num & reservationType.HasValue;
-                                })) && orez.ReservationDetails.Any((Func<BelteTix.Data.ReservationDetail, bool>)(c =>
+                                    return reservationType.GetValueOrDefault() == 4 & reservationType.HasValue;
+                                }) && orez.ReservationDetails.Any(c =>
                                 {
                                     int? reservationType = (int?)c.ReservationType;
-                                    int num = 1;
-                                    return reservationType.GetValueOrDefault() == num & reservationType.HasValue;
-                                })))
-                                    orez.ReservationDetails.Where<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, bool>)(c =>
+                                    return reservationType.GetValueOrDefault() == 1 & reservationType.HasValue;
+                                }))
+                                    orez.ReservationDetails.Where<BelteTix.Data.ReservationDetail>(c =>
                                     {
                                         int? reservationType = (int?)c.ReservationType;
-                                        int num = 1;
-                                        return reservationType.GetValueOrDefault() == num & reservationType.HasValue;
-                                    })).ToList<BelteTix.Data.ReservationDetail>().ForEach((Action<BelteTix.Data.ReservationDetail>)(c => c.ReservationType = new byte?((byte)2)));
-                                foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                        return reservationType.GetValueOrDefault() == 1 & reservationType.HasValue;
+                                    }).ToList<BelteTix.Data.ReservationDetail>().ForEach(c => c.ReservationType = new byte?((byte)2));
+                                foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
                                 {
                                     // Customer objects are cleared where a CustomerId is already
                                     // set, so only the id is sent and the linked customer is not
                                     // saved again from import data.
-                                    foreach (BelteTix.Data.ReservationDetailCustomer reservationDetailCustomer in (IEnumerable<BelteTix.Data.ReservationDetailCustomer>)reservationDetail.ReservationDetailCustomers)
+                                    foreach (BelteTix.Data.ReservationDetailCustomer reservationDetailCustomer in reservationDetail.ReservationDetailCustomers)
                                     {
-                                        id = reservationDetailCustomer.CustomerId.GetValueOrDefault();
-                                        if (id > 0)
-                                            reservationDetailCustomer.Customer = (BelteTix.Data.Customer)null;
+                                        if (reservationDetailCustomer.CustomerId.GetValueOrDefault() > 0)
+                                            reservationDetailCustomer.Customer = null;
                                     }
                                 }
-                                foreach (BelteTix.Data.ReservationCustomer reservationCustomer in (IEnumerable<BelteTix.Data.ReservationCustomer>)orez.ReservationCustomers)
+                                foreach (BelteTix.Data.ReservationCustomer reservationCustomer in orez.ReservationCustomers)
                                 {
-                                    id = reservationCustomer.CustomerId.GetValueOrDefault();
-                                    if (id > 0)
-                                        reservationCustomer.Customer = (BelteTix.Data.Customer)null;
+                                    if (reservationCustomer.CustomerId.GetValueOrDefault() > 0)
+                                        reservationCustomer.Customer = null;
                                 }
                                 // A birth date of 1900-01-01 is treated as unknown: both birth
                                 // date and age are cleared. Only customers still attached after
                                 // the step above, those without an id, reach this check.
-                                foreach (BelteTix.Data.ReservationCustomer reservationCustomer in (IEnumerable<BelteTix.Data.ReservationCustomer>)orez.ReservationCustomers)
+                                foreach (BelteTix.Data.ReservationCustomer reservationCustomer in orez.ReservationCustomers)
                                 {
                                     if (reservationCustomer.Customer != null)
                                     {
@@ -283,16 +266,14 @@ namespace BelteTix
                                         DateTime dateTime = new DateTime(1900, 1, 1);
                                         if (birthDate.HasValue && birthDate.GetValueOrDefault() == dateTime)
                                         {
-                                            BelteTix.Data.Customer customer1 = reservationCustomer.Customer;
-                                            customer1.BirthDate = new DateTime?();
-                                            BelteTix.Data.Customer customer2 = reservationCustomer.Customer;
-                                            customer2.Age = new byte?();
+                                            reservationCustomer.Customer.BirthDate = new DateTime?();
+                                            reservationCustomer.Customer.Age = new byte?();
                                         }
                                     }
                                 }
-                                foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
                                 {
-                                    foreach (BelteTix.Data.ReservationDetailCustomer reservationDetailCustomer in (IEnumerable<BelteTix.Data.ReservationDetailCustomer>)reservationDetail.ReservationDetailCustomers)
+                                    foreach (BelteTix.Data.ReservationDetailCustomer reservationDetailCustomer in reservationDetail.ReservationDetailCustomers)
                                     {
                                         if (reservationDetailCustomer.Customer != null)
                                         {
@@ -300,10 +281,8 @@ namespace BelteTix
                                             DateTime dateTime = new DateTime(1900, 1, 1);
                                             if (birthDate.HasValue && birthDate.GetValueOrDefault() == dateTime)
                                             {
-                                                BelteTix.Data.Customer customer1 = reservationDetailCustomer.Customer;
-                                                customer1.BirthDate = new DateTime?();
-                                                BelteTix.Data.Customer customer2 = reservationDetailCustomer.Customer;
-                                                customer2.Age = new byte?();
+                                                reservationDetailCustomer.Customer.BirthDate = new DateTime?();
+                                                reservationDetailCustomer.Customer.Age = new byte?();
                                             }
                                         }
                                     }
@@ -312,13 +291,12 @@ namespace BelteTix
 
 
                             type = (int?)recr.Type;
-                            id = 29;
                             // Type 29 builds daily price rows, only for details that have none
                             // yet. A detail that already has daily rows is left untouched,
                             // including its amounts.
-                            if ((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0)
+                            if ((type.GetValueOrDefault() == 29 ? (type.HasValue ? 1 : 0) : 0) != 0)
                             {
-                                foreach (BelteTix.Data.ReservationDetail rd in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                foreach (BelteTix.Data.ReservationDetail rd in orez.ReservationDetails)
                                 {
                                     if (rd.ResDailyDetails == null)
                                     {
@@ -335,9 +313,9 @@ namespace BelteTix
                                         // the cast throws. For example, check-in on the 1st and
                                         // check-out on the 8th gives 7 nights.
                                         System.TimeSpan timeSpan = (System.DateTime)rd.CheckOutDate - (System.DateTime)rd.CheckinDate;
-                                        int int32 = Convert.ToInt32(timeSpan.Days);
-                                        double num1 = 0.0;
-                                        double num2 = 0.0;
+                                        int nightCount = Convert.ToInt32(timeSpan.Days);
+                                        double nightlyBuyPrice = 0.0;
+                                        double nightlySalePrice = 0.0;
                                         try
                                         {
                                             double? buyAmount = rd.BuyAmount;
@@ -346,9 +324,9 @@ namespace BelteTix
                                             // rebuilt total is 1000.02. With 0 nights the division
                                             // gives Infinity, no exception is thrown, and no rows
                                             // are made.
-                                            num1 = Math.Round(buyAmount.GetValueOrDefault() / (double)int32, 2, MidpointRounding.AwayFromZero);
+                                            nightlyBuyPrice = Math.Round(buyAmount.GetValueOrDefault() / (double)nightCount, 2, MidpointRounding.AwayFromZero);
                                             double? amount = rd.Amount;
-                                            num2 = Math.Round(amount.GetValueOrDefault() / (double)int32, 2, MidpointRounding.AwayFromZero);
+                                            nightlySalePrice = Math.Round(amount.GetValueOrDefault() / (double)nightCount, 2, MidpointRounding.AwayFromZero);
                                         }
                                         catch
                                         {
@@ -356,74 +334,74 @@ namespace BelteTix
                                         // One buy row (BuySale 0) and one sale row (BuySale 1) for
                                         // each night, all in EUR. The currency lookup throws if
                                         // the EUR entry is missing from the list.
-                                        for (int index3 = 1; index3 <= int32; ++index3)
+                                        for (int stayDay = 1; stayDay <= nightCount; ++stayDay)
                                         {
-                                            BelteTix.Data.ResDailyDetail _resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                            _resDailyDetail.StayDay = new short?((short)index3);
-                                            _resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)rd.CheckinDate).AddDays((double)(index3 - 1)));
-                                            _resDailyDetail.BuySale = new short?((short)0);
-                                            _resDailyDetail.Amount = new double?(num1);
-                                            _resDailyDetail.ContractId = rd.ContractId;
-                                            _resDailyDetail.Extra = new int?(0);
-                                            _resDailyDetail.ResDetailId = new int?(rd.RecId);
-                                            _resDailyDetail.PacketId = new int?(0);
-                                            _resDailyDetail.PacketType = new int?(0);
-                                            _resDailyDetail.BasicRoomPrice = new double?(0.0);
-                                            _resDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault((Func<BelteTix.Data.Currency, bool>)(c => c.CurencyCode == "EUR")).RecId);
-                                            _resDailyDetail.Rate = new double?(0.0);
-                                            _resDailyDetail.LoacalAmount = new double?(num1);
-                                            _resDailyDetail.State = BelteTix.Data.State.New;
-                                            rd.ResDailyDetails.Add(_resDailyDetail);
-                                            BelteTix.Data.ResDailyDetail resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                            resDailyDetail.StayDay = new short?((short)index3);
-                                            resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)rd.CheckinDate).AddDays((double)(index3 - 1)));
-                                            resDailyDetail.BuySale = new short?((short)1);
-                                            resDailyDetail.Amount = new double?(num2);
-                                            resDailyDetail.ResDetailId = new int?(rd.RecId);
-                                            resDailyDetail.ContractId = rd.SaleContractId;
-                                            resDailyDetail.Extra = new int?(0);
-                                            resDailyDetail.PacketId = new int?(0);
-                                            resDailyDetail.PacketType = new int?(0);
-                                            resDailyDetail.BasicRoomPrice = new double?(0.0);
-                                            resDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault((Func<BelteTix.Data.Currency, bool>)(c => c.CurencyCode == "EUR")).RecId);
-                                            resDailyDetail.Rate = new double?(0.0);
-                                            resDailyDetail.LoacalAmount = new double?(num2);
-                                            resDailyDetail.State = BelteTix.Data.State.New;
-                                            rd.ResDailyDetails.Add(resDailyDetail);
+                                            BelteTix.Data.ResDailyDetail buyDailyDetail = new BelteTix.Data.ResDailyDetail();
+                                            buyDailyDetail.StayDay = new short?((short)stayDay);
+                                            buyDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(rd.CheckinDate).AddDays((double)(stayDay - 1)));
+                                            buyDailyDetail.BuySale = new short?((short)0);
+                                            buyDailyDetail.Amount = new double?(nightlyBuyPrice);
+                                            buyDailyDetail.ContractId = rd.ContractId;
+                                            buyDailyDetail.Extra = new int?(0);
+                                            buyDailyDetail.ResDetailId = new int?(rd.RecId);
+                                            buyDailyDetail.PacketId = new int?(0);
+                                            buyDailyDetail.PacketType = new int?(0);
+                                            buyDailyDetail.BasicRoomPrice = new double?(0.0);
+                                            buyDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault(c => c.CurencyCode == "EUR").RecId);
+                                            buyDailyDetail.Rate = new double?(0.0);
+                                            buyDailyDetail.LoacalAmount = new double?(nightlyBuyPrice);
+                                            buyDailyDetail.State = BelteTix.Data.State.New;
+                                            rd.ResDailyDetails.Add(buyDailyDetail);
+                                            BelteTix.Data.ResDailyDetail saleDailyDetail = new BelteTix.Data.ResDailyDetail();
+                                            saleDailyDetail.StayDay = new short?((short)stayDay);
+                                            saleDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(rd.CheckinDate).AddDays((double)(stayDay - 1)));
+                                            saleDailyDetail.BuySale = new short?((short)1);
+                                            saleDailyDetail.Amount = new double?(nightlySalePrice);
+                                            saleDailyDetail.ResDetailId = new int?(rd.RecId);
+                                            saleDailyDetail.ContractId = rd.SaleContractId;
+                                            saleDailyDetail.Extra = new int?(0);
+                                            saleDailyDetail.PacketId = new int?(0);
+                                            saleDailyDetail.PacketType = new int?(0);
+                                            saleDailyDetail.BasicRoomPrice = new double?(0.0);
+                                            saleDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault(c => c.CurencyCode == "EUR").RecId);
+                                            saleDailyDetail.Rate = new double?(0.0);
+                                            saleDailyDetail.LoacalAmount = new double?(nightlySalePrice);
+                                            saleDailyDetail.State = BelteTix.Data.State.New;
+                                            rd.ResDailyDetails.Add(saleDailyDetail);
                                         }
                                         // Package lists are loaded for the buy contract and the
                                         // sale contract. The first package linked to this
                                         // reservation's operator applies to each side; operator
                                         // ids match only when both are null or both are equal.
-                                        List<BelteTix.Data.Packet> source1 = BelteTixMain.rClient.GeContractPacketList(rd.ContractId.GetValueOrDefault());
-                                        List<BelteTix.Data.Packet> source2 = BelteTixMain.rClient.GeContractPacketList(rd.SaleContractId.GetValueOrDefault());
-                                        BelteTix.Data.Packet packet1 = ((IEnumerable<BelteTix.Data.Packet>)source1.Where<BelteTix.Data.Packet>((Func<BelteTix.Data.Packet, bool>)(p => p.PacketOperatorLists.Any((Func<BelteTix.Data.PacketOperatorList, bool>)(s =>
+                                        List<BelteTix.Data.Packet> buyPackets = BelteTixMain.rClient.GeContractPacketList(rd.ContractId.GetValueOrDefault());
+                                        List<BelteTix.Data.Packet> salePackets = BelteTixMain.rClient.GeContractPacketList(rd.SaleContractId.GetValueOrDefault());
+                                        BelteTix.Data.Packet buyPacket = buyPackets.Where<BelteTix.Data.Packet>(p => p.PacketOperatorLists.Any(s =>
                                         {
-                                            int? operatorId1 = s.OperatorId;
-                                            int? operatorId2 = orez.OperatorId;
-                                            return operatorId1.GetValueOrDefault() == operatorId2.GetValueOrDefault() & operatorId1.HasValue == operatorId2.HasValue;
-                                        }))))).FirstOrDefault<BelteTix.Data.Packet>();
-                                        BelteTix.Data.Packet packet2 = ((IEnumerable<BelteTix.Data.Packet>)source2.Where<BelteTix.Data.Packet>((Func<BelteTix.Data.Packet, bool>)(p => p.PacketOperatorLists.Any((Func<BelteTix.Data.PacketOperatorList, bool>)(s =>
+                                            int? packetOperatorId = s.OperatorId;
+                                            int? reservationOperatorId = orez.OperatorId;
+                                            return packetOperatorId.GetValueOrDefault() == reservationOperatorId.GetValueOrDefault() & packetOperatorId.HasValue == reservationOperatorId.HasValue;
+                                        })).FirstOrDefault<BelteTix.Data.Packet>();
+                                        BelteTix.Data.Packet salePacket = salePackets.Where<BelteTix.Data.Packet>(p => p.PacketOperatorLists.Any(s =>
                                         {
-                                            int? operatorId1 = s.OperatorId;
-                                            int? operatorId2 = orez.OperatorId;
-                                            return operatorId1.GetValueOrDefault() == operatorId2.GetValueOrDefault() & operatorId1.HasValue == operatorId2.HasValue;
-                                        }))))).FirstOrDefault<BelteTix.Data.Packet>();
-                                        if (packet1 != null)
+                                            int? packetOperatorId = s.OperatorId;
+                                            int? reservationOperatorId = orez.OperatorId;
+                                            return packetOperatorId.GetValueOrDefault() == reservationOperatorId.GetValueOrDefault() & packetOperatorId.HasValue == reservationOperatorId.HasValue;
+                                        })).FirstOrDefault<BelteTix.Data.Packet>();
+                                        if (buyPacket != null)
                                         {
                                             // When a buy-side package applies, the buy
                                             // room-service invoice lines (BuySale 0, ServiceType
                                             // 1) are marked as package-selected.
-                                            rd.InvoiceCalcControls.Where<BelteTix.Data.InvoiceCalcControl>((Func<BelteTix.Data.InvoiceCalcControl, bool>)(p =>
+                                            rd.InvoiceCalcControls.Where<BelteTix.Data.InvoiceCalcControl>(p =>
                                             {
-                                                int? buySale = (int?)p.BuySale;
+                                                int? buySale = p.BuySale;
                                                 if (buySale.GetValueOrDefault() == 0 & buySale.HasValue)
                                                 {
                                                     int? serviceType = (int?)p.ServiceType;
                                                     return serviceType.GetValueOrDefault() == 1 & serviceType.HasValue;
                                                 }
                                                 return false;
-                                            })).ToList<BelteTix.Data.InvoiceCalcControl>().ForEach((Action<BelteTix.Data.InvoiceCalcControl>)(f => f.PacketSelected = new bool?(true)));
+                                            }).ToList<BelteTix.Data.InvoiceCalcControl>().ForEach(f => f.PacketSelected = new bool?(true));
                                             double packetAmount = 0.0;
                                             double? packetPercent;
                                             // The buy discount per night comes from the first rule
@@ -432,66 +410,66 @@ namespace BelteTix
                                             // nightly price, then a fixed Amount when RoomPax is
                                             // 0, otherwise RoomPaxPrice times the adult count. For
                                             // example, 10% of 142.86 gives 14.29.
-                                            if (packet1.PacketPercent.GetValueOrDefault() > 0.0)
+                                            if (buyPacket.PacketPercent.GetValueOrDefault() > 0.0)
                                             {
-                                                double percentBase = num1 / 100.0;
-                                                packetPercent = packet1.PacketPercent;
-                                                double? nullable1 = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
-                                                packetAmount = Math.Round(Convert.ToDouble((object)nullable1), 2, MidpointRounding.AwayFromZero);
+                                                double percentBase = nightlyBuyPrice / 100.0;
+                                                packetPercent = buyPacket.PacketPercent;
+                                                double? percentAmount = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
+                                                packetAmount = Math.Round(Convert.ToDouble(percentAmount), 2, MidpointRounding.AwayFromZero);
                                             }
-                                            else if (packet1.RoomPax == 0)
+                                            else if (buyPacket.RoomPax == 0)
                                             {
-                                                packetPercent = packet1.RoomPaxPercent;
+                                                packetPercent = buyPacket.RoomPaxPercent;
                                                 if (packetPercent.GetValueOrDefault() > 0.0)
                                                 {
-                                                    double percentBase = num1 / 100.0;
-                                                    packetPercent = packet1.RoomPaxPercent;
-                                                    double? nullable1 = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
-                                                    packetAmount = Math.Round(Convert.ToDouble((object)nullable1), 2, MidpointRounding.AwayFromZero);
+                                                    double percentBase = nightlyBuyPrice / 100.0;
+                                                    packetPercent = buyPacket.RoomPaxPercent;
+                                                    double? percentAmount = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
+                                                    packetAmount = Math.Round(Convert.ToDouble(percentAmount), 2, MidpointRounding.AwayFromZero);
                                                 }
                                                 else
                                                 {
-                                                    packetPercent = packet1.Amount;
+                                                    packetPercent = buyPacket.Amount;
                                                     packetAmount = packetPercent.GetValueOrDefault();
                                                 }
                                             }
                                             else
                                             {
-                                                packetPercent = packet1.RoomPaxPercent;
+                                                packetPercent = buyPacket.RoomPaxPercent;
                                                 if (packetPercent.GetValueOrDefault() > 0.0)
                                                 {
-                                                    double percentBase = num1 / 100.0;
-                                                    packetPercent = packet1.RoomPaxPercent;
-                                                    double? nullable1 = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
-                                                    packetAmount = Math.Round(Convert.ToDouble((object)nullable1), 2, MidpointRounding.AwayFromZero);
+                                                    double percentBase = nightlyBuyPrice / 100.0;
+                                                    packetPercent = buyPacket.RoomPaxPercent;
+                                                    double? percentAmount = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
+                                                    packetAmount = Math.Round(Convert.ToDouble(percentAmount), 2, MidpointRounding.AwayFromZero);
                                                 }
                                                 else
                                                 {
                                                     // The adult count must have a value here or .Value
                                                     // throws.
-                                                    double num3 = (double)rd.Adult.Value;
-                                                    packetPercent = packet1.RoomPaxPrice;
-                                                    double num4 = packetPercent.GetValueOrDefault();
-                                                    packetAmount = Math.Round(num3 * num4, 2, MidpointRounding.AwayFromZero);
+                                                    double adultCount = (double)rd.Adult.Value;
+                                                    packetPercent = buyPacket.RoomPaxPrice;
+                                                    double roomPaxPrice = packetPercent.GetValueOrDefault();
+                                                    packetAmount = Math.Round(adultCount * roomPaxPrice, 2, MidpointRounding.AwayFromZero);
                                                 }
                                             }
                                             // The discount is added as one negative row for each
                                             // night, tagged with the package, so the sum of the
                                             // rows gives the net price.
-                                            for (int index3 = 1; index3 <= int32; ++index3)
+                                            for (int stayDay = 1; stayDay <= nightCount; ++stayDay)
                                             {
                                                 BelteTix.Data.ResDailyDetail resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                                resDailyDetail.StayDay = new short?((short)index3);
-                                                resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)rd.CheckinDate).AddDays((double)(index3 - 1)));
+                                                resDailyDetail.StayDay = new short?((short)stayDay);
+                                                resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(rd.CheckinDate).AddDays((double)(stayDay - 1)));
                                                 resDailyDetail.BuySale = new short?((short)0);
                                                 resDailyDetail.Amount = new double?(packetAmount * -1.0);
                                                 resDailyDetail.ContractId = rd.ContractId;
                                                 resDailyDetail.Extra = new int?(0);
                                                 resDailyDetail.ResDetailId = new int?(rd.RecId);
-                                                resDailyDetail.PacketId = new int?(packet1.RecId);
-                                                resDailyDetail.PacketType = packet1.PacketType;
+                                                resDailyDetail.PacketId = new int?(buyPacket.RecId);
+                                                resDailyDetail.PacketType = buyPacket.PacketType;
                                                 resDailyDetail.BasicRoomPrice = new double?(0.0);
-                                                resDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault((Func<BelteTix.Data.Currency, bool>)(c => c.CurencyCode == "EUR")).RecId);
+                                                resDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault(c => c.CurencyCode == "EUR").RecId);
                                                 resDailyDetail.Rate = new double?(0.0);
                                                 resDailyDetail.LoacalAmount = new double?(packetAmount * -1.0);
                                                 resDailyDetail.State = BelteTix.Data.State.New;
@@ -500,75 +478,75 @@ namespace BelteTix
                                         }
                                         // The sale side uses the same rules on the nightly sale
                                         // price and the sale contract's package.
-                                        if (packet2 != null)
+                                        if (salePacket != null)
                                         {
-                                            rd.InvoiceCalcControls.Where<BelteTix.Data.InvoiceCalcControl>((Func<BelteTix.Data.InvoiceCalcControl, bool>)(p =>
+                                            rd.InvoiceCalcControls.Where<BelteTix.Data.InvoiceCalcControl>(p =>
                                             {
-                                                int? buySale = (int?)p.BuySale;
+                                                int? buySale = p.BuySale;
                                                 if (buySale.GetValueOrDefault() == 1 & buySale.HasValue)
                                                 {
                                                     int? serviceType = (int?)p.ServiceType;
                                                     return serviceType.GetValueOrDefault() == 1 & serviceType.HasValue;
                                                 }
                                                 return false;
-                                            })).ToList<BelteTix.Data.InvoiceCalcControl>().ForEach((Action<BelteTix.Data.InvoiceCalcControl>)(f => f.PacketSelected = new bool?(true)));
+                                            }).ToList<BelteTix.Data.InvoiceCalcControl>().ForEach(f => f.PacketSelected = new bool?(true));
                                             double packetAmount = 0.0;
                                             double? packetPercent;
-                                            if (packet2.PacketPercent.GetValueOrDefault() > 0.0)
+                                            if (salePacket.PacketPercent.GetValueOrDefault() > 0.0)
                                             {
-                                                double percentBase = num2 / 100.0;
-                                                packetPercent = packet2.PacketPercent;
-                                                double? nullable1 = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
-                                                packetAmount = Math.Round(Convert.ToDouble((object)nullable1), 2, MidpointRounding.AwayFromZero);
+                                                double percentBase = nightlySalePrice / 100.0;
+                                                packetPercent = salePacket.PacketPercent;
+                                                double? percentAmount = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
+                                                packetAmount = Math.Round(Convert.ToDouble(percentAmount), 2, MidpointRounding.AwayFromZero);
                                             }
-                                            else if (packet2.RoomPax == 0)
+                                            else if (salePacket.RoomPax == 0)
                                             {
-                                                packetPercent = packet2.RoomPaxPercent;
+                                                packetPercent = salePacket.RoomPaxPercent;
                                                 if (packetPercent.GetValueOrDefault() > 0.0)
                                                 {
-                                                    double percentBase = num2 / 100.0;
-                                                    packetPercent = packet2.RoomPaxPercent;
-                                                    double? nullable1 = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
-                                                    packetAmount = Math.Round(Convert.ToDouble((object)nullable1), 2, MidpointRounding.AwayFromZero);
+                                                    double percentBase = nightlySalePrice / 100.0;
+                                                    packetPercent = salePacket.RoomPaxPercent;
+                                                    double? percentAmount = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
+                                                    packetAmount = Math.Round(Convert.ToDouble(percentAmount), 2, MidpointRounding.AwayFromZero);
                                                 }
                                                 else
                                                 {
-                                                    packetPercent = packet2.Amount;
+                                                    packetPercent = salePacket.Amount;
                                                     packetAmount = packetPercent.GetValueOrDefault();
                                                 }
                                             }
                                             else
                                             {
-                                                packetPercent = packet2.RoomPaxPercent;
+                                                packetPercent = salePacket.RoomPaxPercent;
                                                 if (packetPercent.GetValueOrDefault() > 0.0)
                                                 {
-                                                    double percentBase = num2 / 100.0;
-                                                    packetPercent = packet2.RoomPaxPercent;
-                                                    double? nullable1 = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
-                                                    packetAmount = Math.Round(Convert.ToDouble((object)nullable1), 2, MidpointRounding.AwayFromZero);
+                                                    double percentBase = nightlySalePrice / 100.0;
+                                                    packetPercent = salePacket.RoomPaxPercent;
+                                                    double? percentAmount = packetPercent.HasValue ? new double?(percentBase * packetPercent.GetValueOrDefault()) : new double?();
+                                                    packetAmount = Math.Round(Convert.ToDouble(percentAmount), 2, MidpointRounding.AwayFromZero);
                                                 }
                                                 else
                                                 {
-                                                    double num3 = (double)rd.Adult.Value;
-                                                    packetPercent = packet2.RoomPaxPrice;
-                                                    double num4 = packetPercent.GetValueOrDefault();
-                                                    packetAmount = Math.Round(num3 * num4, 2, MidpointRounding.AwayFromZero);
+                                                    double adultCount = (double)rd.Adult.Value;
+                                                    packetPercent = salePacket.RoomPaxPrice;
+                                                    double roomPaxPrice = packetPercent.GetValueOrDefault();
+                                                    packetAmount = Math.Round(adultCount * roomPaxPrice, 2, MidpointRounding.AwayFromZero);
                                                 }
                                             }
-                                            for (int index3 = 1; index3 <= int32; ++index3)
+                                            for (int stayDay = 1; stayDay <= nightCount; ++stayDay)
                                             {
                                                 BelteTix.Data.ResDailyDetail resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                                resDailyDetail.StayDay = new short?((short)index3);
-                                                resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)rd.CheckinDate).AddDays((double)(index3 - 1)));
+                                                resDailyDetail.StayDay = new short?((short)stayDay);
+                                                resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(rd.CheckinDate).AddDays((double)(stayDay - 1)));
                                                 resDailyDetail.BuySale = new short?((short)1);
                                                 resDailyDetail.Amount = new double?(packetAmount * -1.0);
                                                 resDailyDetail.ContractId = rd.SaleContractId;
                                                 resDailyDetail.Extra = new int?(0);
                                                 resDailyDetail.ResDetailId = new int?(rd.RecId);
-                                                resDailyDetail.PacketId = new int?(packet2.RecId);
-                                                resDailyDetail.PacketType = packet2.PacketType;
+                                                resDailyDetail.PacketId = new int?(salePacket.RecId);
+                                                resDailyDetail.PacketType = salePacket.PacketType;
                                                 resDailyDetail.BasicRoomPrice = new double?(0.0);
-                                                resDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault((Func<BelteTix.Data.Currency, bool>)(c => c.CurencyCode == "EUR")).RecId);
+                                                resDailyDetail.CurrencyId = new int?(BelteTixMain.currencyList.FirstOrDefault(c => c.CurencyCode == "EUR").RecId);
                                                 resDailyDetail.Rate = new double?(0.0);
                                                 resDailyDetail.LoacalAmount = new double?(packetAmount * -1.0);
                                                 resDailyDetail.State = BelteTix.Data.State.New;
@@ -579,38 +557,36 @@ namespace BelteTix
                                         // The detail totals are recalculated from the rows, so
                                         // they now include the package discounts and the rounding
                                         // drift of the nightly prices.
-                                        rd.Amount = rd.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        rd.Amount = rd.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
-                                            int? buySale = (int?)p.BuySale;
+                                            int? buySale = p.BuySale;
                                             return buySale.GetValueOrDefault() == 1 & buySale.HasValue;
-                                        })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
-                                        rd.BuyAmount = rd.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        }).Sum<BelteTix.Data.ResDailyDetail>(s => s.Amount);
+                                        rd.BuyAmount = rd.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
-                                            int? buySale = (int?)p.BuySale;
+                                            int? buySale = p.BuySale;
                                             return buySale.GetValueOrDefault() == 0 & buySale.HasValue;
-                                        })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
+                                        }).Sum<BelteTix.Data.ResDailyDetail>(s => s.Amount);
                                     }
                                 }
                                 // The reservation's buy total (Amount) and sale total (SalePrice)
                                 // are the sums of the detail totals.
-                                orez.Amount = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, double?>)(p => p.BuyAmount));
-                                orez.SalePrice = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, double?>)(p => p.Amount));
+                                orez.Amount = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>(p => p.BuyAmount);
+                                orez.SalePrice = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>(p => p.Amount);
                             }
                             // Stays empty unless type 31 replaces it. It is kept until after the
                             // update so the invoice data can be sent again.
                             BelteTix.Data.PrimeInvoiceContainer primeInvoiceContainer = new BelteTix.Data.PrimeInvoiceContainer();
 
                             type = (int?)recr.Type;
-                            id = 31;
                             // Type 31 fetches the prime invoice data for each saved detail and
                             // points it at the reservation. Only the last detail's result is kept,
                             // and a null result from a later detail replaces an earlier one.
-                            if ((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0)
+                            if ((type.GetValueOrDefault() == 31 ? (type.HasValue ? 1 : 0) : 0) != 0)
                             {
-                                foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
                                 {
-                                    id = reservationDetail.RecId;
-                                    if (id > 0)
+                                    if (reservationDetail.RecId > 0)
                                     {
                                         primeInvoiceContainer = BelteTixMain.rClient.GetPrimeInvoice(reservationDetail.RecId);
                                         if (primeInvoiceContainer != null)
@@ -627,132 +603,127 @@ namespace BelteTix
                                     // are built the same way as for type 29 but without packages,
                                     // using the detail's own buy and sale currencies.
                                     if (reservationDetail.ResDailyDetails.Count > 0)
-                                        reservationDetail.ResDailyDetails.ForEach((Action<BelteTix.Data.ResDailyDetail>)(p => p.State = p.RecId > 0 ? BelteTix.Data.State.Modified : p.State));
+                                        reservationDetail.ResDailyDetails.ForEach(p => p.State = p.RecId > 0 ? BelteTix.Data.State.Modified : p.State);
                                     else
                                     {
                                         System.TimeSpan timeSpan = (System.DateTime)reservationDetail.CheckOutDate - (System.DateTime)reservationDetail.CheckinDate;
-                                        int int32 = Convert.ToInt32(timeSpan.Days);
-                                        double num1 = 0.0;
-                                        double num2 = 0.0;
+                                        int nightCount = Convert.ToInt32(timeSpan.Days);
+                                        double nightlyBuyPrice = 0.0;
+                                        double nightlySalePrice = 0.0;
                                         try
                                         {
                                             double? buyAmount = reservationDetail.BuyAmount;
-                                            num1 = Math.Round(buyAmount.GetValueOrDefault() / (double)int32, 2, MidpointRounding.AwayFromZero);
+                                            nightlyBuyPrice = Math.Round(buyAmount.GetValueOrDefault() / (double)nightCount, 2, MidpointRounding.AwayFromZero);
                                             double? amount = reservationDetail.Amount;
-                                            num2 = Math.Round(amount.GetValueOrDefault() / (double)int32, 2, MidpointRounding.AwayFromZero);
+                                            nightlySalePrice = Math.Round(amount.GetValueOrDefault() / (double)nightCount, 2, MidpointRounding.AwayFromZero);
                                         }
                                         catch
                                         {
                                         }
-                                        for (int index3 = 1; index3 <= int32; ++index3)
+                                        for (int stayDay = 1; stayDay <= nightCount; ++stayDay)
                                         {
-                                            BelteTix.Data.ResDailyDetail _resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                            _resDailyDetail.StayDay = new short?((short)index3);
-                                            _resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)reservationDetail.CheckinDate).AddDays((double)(index3 - 1)));
-                                            _resDailyDetail.BuySale = new short?((short)0);
-                                            _resDailyDetail.Amount = new double?(num1);
-                                            _resDailyDetail.ContractId = reservationDetail.ContractId;
-                                            _resDailyDetail.Extra = new int?(0);
-                                            _resDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
-                                            _resDailyDetail.PacketId = new int?(0);
-                                            _resDailyDetail.PacketType = new int?(0);
-                                            _resDailyDetail.BasicRoomPrice = new double?(0.0);
-                                            _resDailyDetail.CurrencyId = reservationDetail.BuyCurrencyId;
-                                            _resDailyDetail.Rate = new double?(0.0);
-                                            _resDailyDetail.LoacalAmount = new double?(num1);
-                                            _resDailyDetail.State = BelteTix.Data.State.New;
-                                            reservationDetail.ResDailyDetails.Add(_resDailyDetail);
-                                            BelteTix.Data.ResDailyDetail resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                            resDailyDetail.StayDay = new short?((short)index3);
-                                            resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)reservationDetail.CheckinDate).AddDays((double)(index3 - 1)));
-                                            resDailyDetail.BuySale = new short?((short)1);
-                                            resDailyDetail.Amount = new double?(num2);
-                                            resDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
-                                            resDailyDetail.ContractId = reservationDetail.SaleContractId;
-                                            resDailyDetail.Extra = new int?(0);
-                                            resDailyDetail.PacketId = new int?(0);
-                                            resDailyDetail.PacketType = new int?(0);
-                                            resDailyDetail.BasicRoomPrice = new double?(0.0);
-                                            resDailyDetail.CurrencyId = reservationDetail.SaleCurrencyId;
-                                            resDailyDetail.Rate = new double?(0.0);
-                                            resDailyDetail.LoacalAmount = new double?(num2);
-                                            resDailyDetail.State = BelteTix.Data.State.New;
-                                            reservationDetail.ResDailyDetails.Add(resDailyDetail);
+                                            BelteTix.Data.ResDailyDetail buyDailyDetail = new BelteTix.Data.ResDailyDetail();
+                                            buyDailyDetail.StayDay = new short?((short)stayDay);
+                                            buyDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(reservationDetail.CheckinDate).AddDays((double)(stayDay - 1)));
+                                            buyDailyDetail.BuySale = new short?((short)0);
+                                            buyDailyDetail.Amount = new double?(nightlyBuyPrice);
+                                            buyDailyDetail.ContractId = reservationDetail.ContractId;
+                                            buyDailyDetail.Extra = new int?(0);
+                                            buyDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
+                                            buyDailyDetail.PacketId = new int?(0);
+                                            buyDailyDetail.PacketType = new int?(0);
+                                            buyDailyDetail.BasicRoomPrice = new double?(0.0);
+                                            buyDailyDetail.CurrencyId = reservationDetail.BuyCurrencyId;
+                                            buyDailyDetail.Rate = new double?(0.0);
+                                            buyDailyDetail.LoacalAmount = new double?(nightlyBuyPrice);
+                                            buyDailyDetail.State = BelteTix.Data.State.New;
+                                            reservationDetail.ResDailyDetails.Add(buyDailyDetail);
+                                            BelteTix.Data.ResDailyDetail saleDailyDetail = new BelteTix.Data.ResDailyDetail();
+                                            saleDailyDetail.StayDay = new short?((short)stayDay);
+                                            saleDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(reservationDetail.CheckinDate).AddDays((double)(stayDay - 1)));
+                                            saleDailyDetail.BuySale = new short?((short)1);
+                                            saleDailyDetail.Amount = new double?(nightlySalePrice);
+                                            saleDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
+                                            saleDailyDetail.ContractId = reservationDetail.SaleContractId;
+                                            saleDailyDetail.Extra = new int?(0);
+                                            saleDailyDetail.PacketId = new int?(0);
+                                            saleDailyDetail.PacketType = new int?(0);
+                                            saleDailyDetail.BasicRoomPrice = new double?(0.0);
+                                            saleDailyDetail.CurrencyId = reservationDetail.SaleCurrencyId;
+                                            saleDailyDetail.Rate = new double?(0.0);
+                                            saleDailyDetail.LoacalAmount = new double?(nightlySalePrice);
+                                            saleDailyDetail.State = BelteTix.Data.State.New;
+                                            reservationDetail.ResDailyDetails.Add(saleDailyDetail);
                                         }
-                                        reservationDetail.Amount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        reservationDetail.Amount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
-                                            int? buySale = (int?)p.BuySale;
-                                            int num = 1;
-                                            return buySale.GetValueOrDefault() == num & buySale.HasValue;
-                                        })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
-                                        reservationDetail.BuyAmount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                            int? buySale = p.BuySale;
+                                            return buySale.GetValueOrDefault() == 1 & buySale.HasValue;
+                                        }).Sum<BelteTix.Data.ResDailyDetail>(s => s.Amount);
+                                        reservationDetail.BuyAmount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
-                                            int? buySale = (int?)p.BuySale;
-                                            int num = 0;
-                                            return buySale.GetValueOrDefault() == num & buySale.HasValue;
-                                        })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
+                                            int? buySale = p.BuySale;
+                                            return buySale.GetValueOrDefault() == 0 & buySale.HasValue;
+                                        }).Sum<BelteTix.Data.ResDailyDetail>(s => s.Amount);
                                     }
                                 }
-                                orez.Amount = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, double?>)(p => p.BuyAmount));
-                                orez.SalePrice = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, double?>)(p => p.Amount));
+                                orez.Amount = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>(p => p.BuyAmount);
+                                orez.SalePrice = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>(p => p.Amount);
                             }
                             type = (int?)recr.Type;
-                            id = 34;
                             // Type 34 rebuilds the daily rows from the current detail totals.
-                            if ((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0)
+                            if ((type.GetValueOrDefault() == 34 ? (type.HasValue ? 1 : 0) : 0) != 0)
                             {
-                                foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
                                 {
                                     if (reservationDetail.ResDailyDetails == null)
                                     {
                                         reservationDetail.ResDailyDetails = new List<BelteTix.Data.ResDailyDetail>();
                                     }
                                     type = (int?)reservationDetail.ReservationType;
-                                    id = 2;
                                     // Details with a type above 2 lose their unsaved rows, and
                                     // their saved rows are marked Deleted, so the stay produces no
                                     // prices. Their totals are left as they are.
-                                    if ((type.GetValueOrDefault() > id ? (type.HasValue ? 1 : 0) : 0) != 0)
+                                    if ((type.GetValueOrDefault() > 2 ? (type.HasValue ? 1 : 0) : 0) != 0)
                                     {
-                                        reservationDetail.ResDailyDetails.RemoveAll((Predicate<BelteTix.Data.ResDailyDetail>)(p => p.RecId <= 0));
-                                        reservationDetail.ResDailyDetails.ForEach((Action<BelteTix.Data.ResDailyDetail>)(p => p.State = BelteTix.Data.State.Deleted));
+                                        reservationDetail.ResDailyDetails.RemoveAll(p => p.RecId <= 0);
+                                        reservationDetail.ResDailyDetails.ForEach(p => p.State = BelteTix.Data.State.Deleted);
                                     }
                                     else
                                     {
                                         System.TimeSpan timeSpan = (System.DateTime)reservationDetail.CheckOutDate - (System.DateTime)reservationDetail.CheckinDate;
-                                        int int32 = Convert.ToInt32(timeSpan.Days);
-                                        double num1 = 0.0;
+                                        int nightCount = Convert.ToInt32(timeSpan.Days);
+                                        double nightlyBuyPrice = 0.0;
                                         try
                                         {
                                             double? buyAmount = reservationDetail.BuyAmount;
-                                            num1 = Math.Round(buyAmount.GetValueOrDefault() / (double)int32, 2, MidpointRounding.AwayFromZero);
+                                            nightlyBuyPrice = Math.Round(buyAmount.GetValueOrDefault() / (double)nightCount, 2, MidpointRounding.AwayFromZero);
                                         }
                                         catch
                                         {
                                         }
                                         // Unsaved buy rows are removed outright; saved ones are
                                         // marked Deleted so the server removes them.
-                                        reservationDetail.ResDailyDetails.RemoveAll((Predicate<BelteTix.Data.ResDailyDetail>)(p => p.RecId <= 0 && (int?)p.BuySale == 0));
-                                        reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        reservationDetail.ResDailyDetails.RemoveAll(p => p.RecId <= 0 && p.BuySale == 0);
+                                        reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
                                             // The check is RecId >= 0, so a row with RecId 0 would
                                             // also be marked Deleted, but the removal just before
                                             // has already dropped every row at 0 or below.
                                             if (p.RecId >= 0)
                                             {
-                                                int? buySale = (int?)p.BuySale;
-                                                int num = 0;
-                                                return buySale.GetValueOrDefault() == num & buySale.HasValue;
+                                                int? buySale = p.BuySale;
+                                                return buySale.GetValueOrDefault() == 0 & buySale.HasValue;
                                             }
                                             return false;
-                                        })).ToList<BelteTix.Data.ResDailyDetail>().ForEach((Action<BelteTix.Data.ResDailyDetail>)(s => s.State = BelteTix.Data.State.Deleted));
-                                        for (int index3 = 1; index3 <= int32; ++index3)
+                                        }).ToList<BelteTix.Data.ResDailyDetail>().ForEach(s => s.State = BelteTix.Data.State.Deleted);
+                                        for (int stayDay = 1; stayDay <= nightCount; ++stayDay)
                                         {
                                             BelteTix.Data.ResDailyDetail resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                            resDailyDetail.StayDay = new short?((short)index3);
-                                            resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)reservationDetail.CheckinDate).AddDays((double)(index3 - 1)));
+                                            resDailyDetail.StayDay = new short?((short)stayDay);
+                                            resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(reservationDetail.CheckinDate).AddDays((double)(stayDay - 1)));
                                             resDailyDetail.BuySale = new short?((short)0);
-                                            resDailyDetail.Amount = new double?(num1);
+                                            resDailyDetail.Amount = new double?(nightlyBuyPrice);
                                             resDailyDetail.ContractId = reservationDetail.ContractId;
                                             resDailyDetail.Extra = new int?(0);
                                             resDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
@@ -761,59 +732,57 @@ namespace BelteTix
                                             resDailyDetail.BasicRoomPrice = new double?(0.0);
                                             resDailyDetail.CurrencyId = reservationDetail.BuyCurrencyId;
                                             resDailyDetail.Rate = new double?(0.0);
-                                            resDailyDetail.LoacalAmount = new double?(num1);
+                                            resDailyDetail.LoacalAmount = new double?(nightlyBuyPrice);
                                             resDailyDetail.State = BelteTix.Data.State.New;
                                             // The last night takes the rounding remainder so the
                                             // rows add up to the total. For example, 1000 over 7
                                             // nights gives 142.86 for six nights and 142.84 for
                                             // the last.
-                                            if (index3 == int32)
+                                            if (stayDay == nightCount)
                                             {
                                                 double? amount = reservationDetail.BuyAmount;
-                                                double num2 = Math.Round(amount.GetValueOrDefault() - num1 * (double)int32, 2, MidpointRounding.AwayFromZero);
-                                                resDailyDetail.Amount = new double?(num1 + num2);
-                                                resDailyDetail.LoacalAmount = new double?(num1 + num2);
+                                                double remainder = Math.Round(amount.GetValueOrDefault() - nightlyBuyPrice * (double)nightCount, 2, MidpointRounding.AwayFromZero);
+                                                resDailyDetail.Amount = new double?(nightlyBuyPrice + remainder);
+                                                resDailyDetail.LoacalAmount = new double?(nightlyBuyPrice + remainder);
                                             }
                                             reservationDetail.ResDailyDetails.Add(resDailyDetail);
                                         }
                                         // Recalculated before the sale side so the buy total
                                         // reflects the new rows. The Deleted rows are still in the
                                         // list but are left out of this sum.
-                                        reservationDetail.BuyAmount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        reservationDetail.BuyAmount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
-                                            int? buySale = (int?)p.BuySale;
-                                            int num = 0;
-                                            return p.State != BelteTix.Data.State.Deleted && buySale.GetValueOrDefault() == num & buySale.HasValue;
-                                        })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
-                                        double num5 = 0.0;
+                                            int? buySale = p.BuySale;
+                                            return p.State != BelteTix.Data.State.Deleted && buySale.GetValueOrDefault() == 0 & buySale.HasValue;
+                                        }).Sum<BelteTix.Data.ResDailyDetail>(s => s.Amount);
+                                        double nightlySalePrice = 0.0;
                                         try
                                         {
                                             double? amount = reservationDetail.Amount;
-                                            num5 = Math.Round(amount.GetValueOrDefault() / (double)int32, 2, MidpointRounding.AwayFromZero);
+                                            nightlySalePrice = Math.Round(amount.GetValueOrDefault() / (double)nightCount, 2, MidpointRounding.AwayFromZero);
                                         }
                                         catch
                                         {
                                         }
                                         // The sale side gets the same rebuild and remainder rule,
                                         // using the sale total and the sale currency.
-                                        reservationDetail.ResDailyDetails.RemoveAll((Predicate<BelteTix.Data.ResDailyDetail>)(p => p.RecId <= 0 && (int?)p.BuySale == 1));
-                                        reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        reservationDetail.ResDailyDetails.RemoveAll(p => p.RecId <= 0 && p.BuySale == 1);
+                                        reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
                                             if (p.RecId >= 0)
                                             {
-                                                int? buySale = (int?)p.BuySale;
-                                                int num = 1;
-                                                return buySale.GetValueOrDefault() == num & buySale.HasValue;
+                                                int? buySale = p.BuySale;
+                                                return buySale.GetValueOrDefault() == 1 & buySale.HasValue;
                                             }
                                             return false;
-                                        })).ToList<BelteTix.Data.ResDailyDetail>().ForEach((Action<BelteTix.Data.ResDailyDetail>)(s => s.State = BelteTix.Data.State.Deleted));
-                                        for (int index3 = 1; index3 <= int32; ++index3)
+                                        }).ToList<BelteTix.Data.ResDailyDetail>().ForEach(s => s.State = BelteTix.Data.State.Deleted);
+                                        for (int stayDay = 1; stayDay <= nightCount; ++stayDay)
                                         {
                                             BelteTix.Data.ResDailyDetail resDailyDetail = new BelteTix.Data.ResDailyDetail();
-                                            resDailyDetail.StayDay = new short?((short)index3);
-                                            resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime((object)reservationDetail.CheckinDate).AddDays((double)(index3 - 1)));
+                                            resDailyDetail.StayDay = new short?((short)stayDay);
+                                            resDailyDetail.StayDate = new DateTime?(Convert.ToDateTime(reservationDetail.CheckinDate).AddDays((double)(stayDay - 1)));
                                             resDailyDetail.BuySale = new short?((short)1);
-                                            resDailyDetail.Amount = new double?(num5);
+                                            resDailyDetail.Amount = new double?(nightlySalePrice);
                                             resDailyDetail.ResDetailId = new int?(reservationDetail.RecId);
                                             resDailyDetail.ContractId = reservationDetail.SaleContractId;
                                             resDailyDetail.Extra = new int?(0);
@@ -822,33 +791,32 @@ namespace BelteTix
                                             resDailyDetail.BasicRoomPrice = new double?(0.0);
                                             resDailyDetail.CurrencyId = reservationDetail.SaleCurrencyId;
                                             resDailyDetail.Rate = new double?(0.0);
-                                            resDailyDetail.LoacalAmount = new double?(num5);
+                                            resDailyDetail.LoacalAmount = new double?(nightlySalePrice);
                                             resDailyDetail.State = BelteTix.Data.State.New;
-                                            if (index3 == int32)
+                                            if (stayDay == nightCount)
                                             {
                                                 double? amount = reservationDetail.Amount;
-                                                double num2 = Math.Round(amount.GetValueOrDefault() - num5 * (double)int32, 2, MidpointRounding.AwayFromZero);
-                                                resDailyDetail.Amount = new double?(num5 + num2);
-                                                resDailyDetail.LoacalAmount = new double?(num5 + num2);
+                                                double remainder = Math.Round(amount.GetValueOrDefault() - nightlySalePrice * (double)nightCount, 2, MidpointRounding.AwayFromZero);
+                                                resDailyDetail.Amount = new double?(nightlySalePrice + remainder);
+                                                resDailyDetail.LoacalAmount = new double?(nightlySalePrice + remainder);
                                             }
                                             reservationDetail.ResDailyDetails.Add(resDailyDetail);
                                         }
-                                        reservationDetail.Amount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, bool>)(p =>
+                                        reservationDetail.Amount = reservationDetail.ResDailyDetails.Where<BelteTix.Data.ResDailyDetail>(p =>
                                         {
-                                            int? buySale = (int?)p.BuySale;
-                                            int num = 1;
-                                            return p.State != BelteTix.Data.State.Deleted && buySale.GetValueOrDefault() == num & buySale.HasValue;
-                                        })).Sum<BelteTix.Data.ResDailyDetail>((Func<BelteTix.Data.ResDailyDetail, double?>)(s => s.Amount));
+                                            int? buySale = p.BuySale;
+                                            return p.State != BelteTix.Data.State.Deleted && buySale.GetValueOrDefault() == 1 & buySale.HasValue;
+                                        }).Sum<BelteTix.Data.ResDailyDetail>(s => s.Amount);
                                     }
                                 }
-                                orez.Amount = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, double?>)(p => p.BuyAmount));
-                                orez.SalePrice = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>((Func<BelteTix.Data.ReservationDetail, double?>)(p => p.Amount));
-                                foreach (BelteTix.Data.ReservationDetail reservationDetail in (IEnumerable<BelteTix.Data.ReservationDetail>)orez.ReservationDetails)
+                                orez.Amount = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>(p => p.BuyAmount);
+                                orez.SalePrice = orez.ReservationDetails.Sum<BelteTix.Data.ReservationDetail>(p => p.Amount);
+                                foreach (BelteTix.Data.ReservationDetail reservationDetail in orez.ReservationDetails)
                                 {
                                     // The back-reference from each daily row to its detail is
                                     // cleared before sending, leaving only the detail-to-row link.
-                                    foreach (BelteTix.Data.ResDailyDetail resDailyDetail in (IEnumerable<BelteTix.Data.ResDailyDetail>)reservationDetail.ResDailyDetails)
-                                        resDailyDetail.ReservationDetail = (BelteTix.Data.ReservationDetail)null;
+                                    foreach (BelteTix.Data.ResDailyDetail resDailyDetail in reservationDetail.ResDailyDetails)
+                                        resDailyDetail.ReservationDetail = null;
                                 }
                             }
 
@@ -859,14 +827,13 @@ namespace BelteTix
                             {
                                 updated = true;
                                 type = (int?)recr.Type;
-                                id = 31;
-                                if ((type.GetValueOrDefault() == id ? (type.HasValue ? 1 : 0) : 0) != 0)
+                                if ((type.GetValueOrDefault() == 31 ? (type.HasValue ? 1 : 0) : 0) != 0)
                                 {
                                     // The invoice data is sent again only when it has matches or
                                     // collections to carry over.
                                     if (primeInvoiceContainer != null && (primeInvoiceContainer.Matches.Any<BelteTix.Data.InvoiceMatch>() || primeInvoiceContainer.Collects.Any<BelteTix.Data.CollectPayment>()))
                                     {
-                                        BelteTix.Framework.returnMessage _returnMessage = BelteTixMain.rClient.UpdatePrimeInvoice(primeInvoiceContainer);
+                                        BelteTixMain.rClient.UpdatePrimeInvoice(primeInvoiceContainer);
                                     }
                                 }
                                 type = (int?)recr.Type;
@@ -894,14 +861,14 @@ namespace BelteTix
                     }
                     // Reached when the inner loop ends without an exception, after success or
                     // three failed updates; it ends the retry loop.
-                    index1 = 6;
+                    attempt = 6;
                 }
                 catch (Exception ex)
                 {
                     // An exception counts as one of six attempts. The full stack trace is logged
                     // for the voucher, and unless the update already succeeded, the whole update,
                     // rebuild steps included, runs again on the same object.
-                    ++index1;
+                    ++attempt;
                     StackTrace stackTrace = new StackTrace(ex, true);
                     AddError(stackTrace.ToString(), orez.Voucher);
                     if (updated)
