@@ -30,7 +30,6 @@ namespace BelteTix
 			{
 				this.IsTransfer = true;
 			}
-			List<TrList> list = new List<TrList>();
 			this.cashReservation.Clear();
 			this.progressBarControl1.EditValue = 0;
 			this.progressBarControl1.Properties.Minimum = 0;
@@ -42,8 +41,8 @@ namespace BelteTix
 			{
 				this.olist = this.olist1;
 			}
-			int flightsYetkiKodu = GetFlightsYetkiKodu();
-			List<string> list2 = (from o in this.olist
+			GetFlightsYetkiKodu();
+			List<string> voucherNumbers = (from o in this.olist
 								  select o.Voucher).ToList<string>();
 			this.progressBarControl3.EditValue = 0;
 			this.progressBarControl3.Properties.Minimum = 0;
@@ -55,23 +54,22 @@ namespace BelteTix
 												   select p).ToList<TrList>()
 										where !string.IsNullOrEmpty(p.Voucher)
 										select p).ToList<TrList>();
-			List<string> list3 = new List<string>();
 			// Only distinct non-empty vouchers are walked. Rows with an empty Voucher are never
 			// checked and keep their incoming Statu.
-			list2 = (from p in voucherlist
+			voucherNumbers = (from p in voucherlist
 					 group p by p.Voucher into x
 					 select x.Key).ToList<string>();
-			this.progressBarControl3.Properties.Maximum = list2.Count<string>();
+			this.progressBarControl3.Properties.Maximum = voucherNumbers.Count<string>();
 			// Called before GetAllRezervations, which is handed the RecIds read from
 			// RecordedVouchers.
 			this.getvoucher((from p in this.olist
 							 group p by p.Voucher into x
 							 select x.Key).ToList<string>());
-			List<int> r = (from p in this.RecordedVouchers
+			List<int> reservationIds = (from p in this.RecordedVouchers
 						   group p by p.RecId into x
 						   select x.Key).ToList<int>();
-			this.GetAllRezervations(r);
-			using (List<string>.Enumerator enumerator = list2.GetEnumerator())
+			this.GetAllRezervations(reservationIds);
+			using (List<string>.Enumerator enumerator = voucherNumbers.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -80,14 +78,14 @@ namespace BelteTix
 					this.progressBarControl1.PerformStep();
 					this.progressBarControl3.Update();
 					this.progressBarControl3.PerformStep();
-                    List<returnMessage> list4 = new List<returnMessage>();
+                    List<returnMessage> voucherRecords = new List<returnMessage>();
                     List<string> vouchers = new List<string>()
 					{
 						voucher
 					};
 					try
 					{
-						list4 = BelteTixMain.rClient.GetVoucher((from p in vouchers
+						voucherRecords = BelteTixMain.rClient.GetVoucher((from p in vouchers
 																		group p by p into x
 																		select x.Key).ToList<string>());
 					}
@@ -106,33 +104,33 @@ namespace BelteTix
 						continue;
 					}
 					Reservation reservation = new Reservation();
-					if (list4.Count > 0)
+					if (voucherRecords.Count > 0)
 					{
 						try
 						{
-							reservation = this.GetReservationService1(list4[0].RecId);
+							reservation = this.GetReservationService1(voucherRecords[0].RecId);
 							if (reservation == null)
 							{
 								// Falls back to a direct service call when GetReservationService1
 								// returns null. If that also returns nothing, reservation stays as
 								// the empty instance created above.
-								List<Reservation> list5 = BelteTixMain.rClient.GetReservationForText(new List<int>
+								List<Reservation> textReservations = BelteTixMain.rClient.GetReservationForText(new List<int>
 										{
-											list4[0].RecId
+											voucherRecords[0].RecId
 										});
-								if (list5 != null)
+								if (textReservations != null)
 								{
-									if (list5.Count > 0)
+									if (textReservations.Count > 0)
 									{
-										reservation = list5[0];
+										reservation = textReservations[0];
 									}
 								}
 							}
 						}
-						catch (Exception ex2)
+						catch (Exception ex)
 						{
-							StackTrace stackTrace2 = new StackTrace(ex2, true);
-							this.AddError(list4[0].RecId.ToString(), stackTrace2.ToString());
+							StackTrace stackTrace = new StackTrace(ex, true);
+							this.AddError(voucherRecords[0].RecId.ToString(), stackTrace.ToString());
 							// A failure while loading the reservation skips the whole voucher. It
 							// is logged under the reservation RecId, not under the voucher.
 							continue;
@@ -140,50 +138,45 @@ namespace BelteTix
 					}
 					else
 					{
-						using (List<TrList>.Enumerator enumerator2 = (from p in this.olist
+						using (List<TrList>.Enumerator rowEnumerator = (from p in this.olist
 																	  where p.Voucher == voucher
 																	  select p).ToList<TrList>().GetEnumerator())
 						{
-							while (enumerator2.MoveNext())
+							while (rowEnumerator.MoveNext())
 							{
-								TrList item3 = enumerator2.Current;
-								item3.error = "Voucher Bulunamadı" + voucher;
-								item3.Statu = "NO";
+								TrList row = rowEnumerator.Current;
+								row.error = "Voucher Bulunamadı" + voucher;
+								row.Statu = "NO";
 							}
 							continue;
 						}
 					}
-					using (List<TrList>.Enumerator enumerator2 = (from p in this.olist
+					using (List<TrList>.Enumerator rowEnumerator = (from p in this.olist
 																  where p.Voucher == voucher
 																  select p).ToList<TrList>().GetEnumerator())
 					{
-						while (enumerator2.MoveNext())
+						while (rowEnumerator.MoveNext())
 						{
-							TrList item3 = enumerator2.Current;
-							List<string> vouch = new List<string>
-								{
-									item3.Voucher
-								};
-							// Keeps only RecType 32 entries. list4 is reassigned, so rows later in
-							// the same voucher see the already filtered list.
-							list4 = (from var in list4
+							TrList row = rowEnumerator.Current;
+							// Keeps only RecType 32 entries. voucherRecords is reassigned, so rows later
+							// in the same voucher see the already filtered list.
+							voucherRecords = (from var in voucherRecords
 									 where var.RecType == 32
 									 select var).ToList<returnMessage>();
-							if (list4.Count == 0)
+							if (voucherRecords.Count == 0)
 							{
-								item3.error = "Voucher Bulunamadı";
-								item3.Statu = "NO";
+								row.error = "Voucher Bulunamadı";
+								row.Statu = "NO";
 							}
 							else
 							{
-								returnMessage v = list4.FirstOrDefault<returnMessage>();
-								if (list4.Count > 0)
+								if (voucherRecords.Count > 0)
 								{
 									List<Customer> customers = BelteTixMain.rClient.GetReservationCustomerForText(reservation.ReservationCustomers.Select(p => p.RecId).ToList<int>());
 									if (customers.Count == 0)
 									{
-										item3.Statu = "NO";
-										item3.error = string.Format("Müşteri Bulunamadı {0}/{1}", item3.isim, item3.Soyisim);
+										row.Statu = "NO";
+										row.error = string.Format("Müşteri Bulunamadı {0}/{1}", row.isim, row.Soyisim);
 									}
 									else
 									{
@@ -193,10 +186,10 @@ namespace BelteTix
 										// than 2. The first two letters of isim are upper-cased
 										// but the customer's are not, so the comparison is
 										// case-sensitive on that side.
-										List<int> mus = (from p in customers
-														 where item3.isim.Trim().Length >= 2 && !string.IsNullOrEmpty(p.Surname.Trim()) && (item3.Soyisim.Contains(p.Surname.Trim()) && item3.isim.Trim().Substring(0, 2).Trim().ToUpper() == p.Name.Trim().Substring(0, 2)) && (item3.isim.Trim().Length == 2 || p.Name.Trim().ToUpper().Contains(item3.isim.Trim().Substring(3)) || p.Name.Trim().ToUpper().Contains(item3.isim.Trim().Substring(3, item3.isim.Trim().Length - 3)))
+										List<int> matchedCustomerIds = (from p in customers
+														 where row.isim.Trim().Length >= 2 && !string.IsNullOrEmpty(p.Surname.Trim()) && (row.Soyisim.Contains(p.Surname.Trim()) && row.isim.Trim().Substring(0, 2).Trim().ToUpper() == p.Name.Trim().Substring(0, 2)) && (row.isim.Trim().Length == 2 || p.Name.Trim().ToUpper().Contains(row.isim.Trim().Substring(3)) || p.Name.Trim().ToUpper().Contains(row.isim.Trim().Substring(3, row.isim.Trim().Length - 3)))
 														 select p).ToList<Customer>().Select(p => p.RecId).ToList<int>();
-										if (mus.Count > 0)
+										if (matchedCustomerIds.Count > 0)
 										{
 											// These State changes happen only in memory; nothing
 											// is saved here.
@@ -205,13 +198,13 @@ namespace BelteTix
 											// You == 1, and "A" against You == -1. A row
 											// containing both letters goes through both checks,
 											// and the later error overwrites the earlier one.
-											if (item3.Yonu.Trim().Contains("D"))
+											if (row.Yonu.Trim().Contains("D"))
 											{
-												var ucus = GetFlightList(item3.Ucus, 0, item3.From, item3.To);
+												var ucus = GetFlightList(row.Ucus, 0, row.From, row.To);
 												if (ucus == null)
 												{
-													item3.error = "Uçuş Bulunamadı" + item3.Ucus;
-													item3.Statu = "NO";
+													row.error = "Uçuş Bulunamadı" + row.Ucus;
+													row.Statu = "NO";
 													// A missing flight ends the check for this row only;
 													// the next row of the voucher is still processed.
 													continue;
@@ -219,25 +212,25 @@ namespace BelteTix
 												foreach (ReservationDetail item in reservation.ReservationDetails)
 												{
 													item.State = State.Passive;
-													string[] tdt = item3.Saat.Split(':');
+													string[] timeParts = row.Saat.Split(':');
 													// Only the date part of Tarih is compared with
 													// ReservationDetailAditional4. The Saat parts split
 													// above are not used in any comparison.
-													DateTime trdate = new DateTime(Convert.ToDateTime(item3.Tarih).Year, Convert.ToDateTime(item3.Tarih).Month, Convert.ToDateTime(item3.Tarih).Day);
-													var index = item.ReservationDetailCustomers.Where(x => mus.Contains(x.ReservationCustomer.RecId)).Select(x => x.RecId).ToList();
-													opr = BelteTixMain.operatorList.Where(x => x.InitiateCode == item3.OperasyonKodu.Trim().Substring(0, 3)).FirstOrDefault();
+													DateTime trdate = new DateTime(Convert.ToDateTime(row.Tarih).Year, Convert.ToDateTime(row.Tarih).Month, Convert.ToDateTime(row.Tarih).Day);
+													var matchedDetailCustomerIds = item.ReservationDetailCustomers.Where(x => matchedCustomerIds.Contains(x.ReservationCustomer.RecId)).Select(x => x.RecId).ToList();
+													opr = BelteTixMain.operatorList.Where(x => x.InitiateCode == row.OperasyonKodu.Trim().Substring(0, 3)).FirstOrDefault();
 													int transferTypeId = opr != null ? opr.TransferType.GetValueOrDefault() : 0;
 
-													if (!string.IsNullOrEmpty(item3.Private))
+													if (!string.IsNullOrEmpty(row.Private))
 													{
-														var s = BelteTixMain.ServiceType.Where(y => y.Name.ToLower().Contains("özel")).ToList();
-														var t = s.FirstOrDefault(y => y.Name.ToLower().Contains(item3.Private.Trim()));
-														if (t != null)
+														var privateServiceTypes = BelteTixMain.ServiceType.Where(y => y.Name.ToLower().Contains("özel")).ToList();
+														var privateServiceType = privateServiceTypes.FirstOrDefault(y => y.Name.ToLower().Contains(row.Private.Trim()));
+														if (privateServiceType != null)
 														{
-															transferTypeId = t.RecId;
+															transferTypeId = privateServiceType.RecId;
 														}
 													}
-													if (index.Count > 0)
+													if (matchedDetailCustomerIds.Count > 0)
 													{
 														if (SLR)
 														{
@@ -248,24 +241,24 @@ namespace BelteTix
 														}
 														if (opr == null)
 														{
-															item3.Statu = "NO";
-															item3.error = "Operatör Bulunamadı";
+															row.Statu = "NO";
+															row.error = "Operatör Bulunamadı";
 														}
 														else if (!item.ReservationDetailCustomers.Any(x => x.You == 1))
 														{
-															item3.Statu = "NO";
-															item3.error = string.Format("Geliş Transfer Tipi Değişti {0} ", "");
+															row.Statu = "NO";
+															row.error = string.Format("Geliş Transfer Tipi Değişti {0} ", "");
 														}
 														else if (!item.ReservationDetailCustomers.Any(x => x.You == 1 && ((x.ReservationDetailAditional1 == ucus.All21 && ucus.All21 != null) || (x.ReservationDetailAditional2 == ucus.All22 && ucus.All22 != null) || (x.ReservationDetailAditional3 == ucus.All23 && ucus.All23 != null))))
 														{
-															item3.Statu = "NO";
-															item3.error = string.Format("Geliş Uçak Değiştri {0} ", item3.Ucus);
+															row.Statu = "NO";
+															row.error = string.Format("Geliş Uçak Değiştri {0} ", row.Ucus);
 														}
 
 														else if (!item.ReservationDetailCustomers.Any(x => x.You == 1 && x.ReservationDetailAditional4 == trdate))
 														{
-															item3.Statu = "NO";
-															item3.error = string.Format("Geliş Transfer Tarihi değişti {0} ", trdate);
+															row.Statu = "NO";
+															row.error = string.Format("Geliş Transfer Tarihi değişti {0} ", trdate);
 														}
 
 														else
@@ -277,48 +270,48 @@ namespace BelteTix
 											// On this branch a missing operator is not reported;
 											// transferTypeId falls back to 0 when no operator has a
 											// matching InitiateCode.
-											if (item3.Yonu.Trim().Contains("A"))
+											if (row.Yonu.Trim().Contains("A"))
 											{
-												var ucus = GetFlightList(item3.Ucus, 1, item3.From, item3.To);
+												var ucus = GetFlightList(row.Ucus, 1, row.From, row.To);
 												if (ucus == null)
 												{
-													item3.error = "Uçuş Bulunamadı" + item3.Ucus;
-													item3.Statu = "NO";
+													row.error = "Uçuş Bulunamadı" + row.Ucus;
+													row.Statu = "NO";
 													continue;
 												}
 												foreach (ReservationDetail item in reservation.ReservationDetails)
 												{
-													DateTime trdate1 = new DateTime(Convert.ToDateTime(item3.Tarih).Year, Convert.ToDateTime(item3.Tarih).Month, Convert.ToDateTime(item3.Tarih).Day);
-													var index = item.ReservationDetailCustomers.Where(x => mus.Contains(x.ReservationCustomer.RecId)).Select(x => x.RecId).ToList();
-													if (index.Count > 0)
+													DateTime trdate = new DateTime(Convert.ToDateTime(row.Tarih).Year, Convert.ToDateTime(row.Tarih).Month, Convert.ToDateTime(row.Tarih).Day);
+													var matchedDetailCustomerIds = item.ReservationDetailCustomers.Where(x => matchedCustomerIds.Contains(x.ReservationCustomer.RecId)).Select(x => x.RecId).ToList();
+													if (matchedDetailCustomerIds.Count > 0)
 													{
 														item.State = State.Passive;
 														
-														Operator op = BelteTixMain.operatorList.Where(x => x.InitiateCode == item3.OperasyonKodu.Trim().Substring(0, 3)).FirstOrDefault();
+														Operator op = BelteTixMain.operatorList.Where(x => x.InitiateCode == row.OperasyonKodu.Trim().Substring(0, 3)).FirstOrDefault();
 														int transferTypeId = op != null ? op.TransferType.GetValueOrDefault() : 0;
-														if (!string.IsNullOrEmpty(item3.Private))
+														if (!string.IsNullOrEmpty(row.Private))
 														{
-															var s = BelteTixMain.ServiceType.Where(y => y.Name.ToLower().Contains("özel")).ToList();
-															var t = s.FirstOrDefault(y => y.Name.ToLower().Contains(item3.Private.Trim()));
-															if (t != null)
+															var privateServiceTypes = BelteTixMain.ServiceType.Where(y => y.Name.ToLower().Contains("özel")).ToList();
+															var privateServiceType = privateServiceTypes.FirstOrDefault(y => y.Name.ToLower().Contains(row.Private.Trim()));
+															if (privateServiceType != null)
 															{
-																transferTypeId = t.RecId;
+																transferTypeId = privateServiceType.RecId;
 															}
 														}
 														if (!item.ReservationDetailCustomers.Any(x => x.You == -1))
 														{
-															item3.Statu = "NO";
-															item3.error = string.Format("Dönüş Transfer Tipi Değişti {0} ", "");
+															row.Statu = "NO";
+															row.error = string.Format("Dönüş Transfer Tipi Değişti {0} ", "");
 														}
 														else if (!item.ReservationDetailCustomers.Any(x => x.You == -1 && ((x.ReservationDetailAditional1 == ucus.All21 && ucus.All21 != null) || (x.ReservationDetailAditional2 == ucus.All22 && ucus.All22 != null) || (x.ReservationDetailAditional3 == ucus.All23 && ucus.All23 != null))))
 														{
-															item3.Statu = "NO";
-															item3.error = string.Format("Dönüş Uçak Değiştri {0} ", item3.Ucus);
+															row.Statu = "NO";
+															row.error = string.Format("Dönüş Uçak Değiştri {0} ", row.Ucus);
 														}
-														else if (!item.ReservationDetailCustomers.Any(x => x.You == -1 && x.ReservationDetailAditional4 == trdate1))
+														else if (!item.ReservationDetailCustomers.Any(x => x.You == -1 && x.ReservationDetailAditional4 == trdate))
 														{
-															item3.Statu = "NO";
-															item3.error = string.Format("Dönüş Transfer Tarihi değişti {0} ", trdate1);
+															row.Statu = "NO";
+															row.error = string.Format("Dönüş Transfer Tarihi değişti {0} ", trdate);
 														}
 
 														else
@@ -330,15 +323,15 @@ namespace BelteTix
 										}
 										else
 										{
-											item3.Statu = "NO";
-											item3.error = string.Format("Müşteri Bulunamadı {0}/{1}", item3.isim, item3.Soyisim);
+											row.Statu = "NO";
+											row.error = string.Format("Müşteri Bulunamadı {0}/{1}", row.isim, row.Soyisim);
 										}
 									}
 								}
 								else
 								{
-									item3.Statu = "NO";
-									item3.error = "Voucher Bulunamadı";
+									row.Statu = "NO";
+									row.error = "Voucher Bulunamadı";
 								}
 							}
 						}
@@ -393,12 +386,12 @@ namespace BelteTix
 					}
 					if (Convert.ToDateTime(item.Customer.BirthDate) != new DateTime(1, 1, 1) && item.Customer.Age.GetValueOrDefault() == 0)
 					{
-						decimal? num = BelteTixMain.AgeCalc(Convert.ToDateTime(item.Reservation.ReservationDetails[0].CheckinDate), Convert.ToDateTime(item.Customer.BirthDate));
+						decimal? age = BelteTixMain.AgeCalc(Convert.ToDateTime(item.Reservation.ReservationDetails[0].CheckinDate), Convert.ToDateTime(item.Customer.BirthDate));
 						// A negative result, such as a birth date after check-in, leaves Age
 						// unchanged. Convert.ToByte throws when the age is above 255.
-						if (num >= 0)
+						if (age >= 0)
 						{
-							item.Customer.Age = Convert.ToByte(Convert.ToInt32(num));
+							item.Customer.Age = Convert.ToByte(Convert.ToInt32(age));
 						}
 					}
 					continue;
@@ -415,10 +408,10 @@ namespace BelteTix
 				}
 				if (Convert.ToDateTime(item.Customer.BirthDate) != new DateTime(1, 1, 1))
 				{
-					decimal? num2 = BelteTixMain.AgeCalc(Convert.ToDateTime(item.Reservation.ReservationDetails[0].CheckinDate), Convert.ToDateTime(item.Customer.BirthDate));
-					if (num2 >= 0)
+					decimal? age = BelteTixMain.AgeCalc(Convert.ToDateTime(item.Reservation.ReservationDetails[0].CheckinDate), Convert.ToDateTime(item.Customer.BirthDate));
+					if (age >= 0)
 					{
-						item.Customer.Age = Convert.ToByte(Convert.ToInt32(num2));
+						item.Customer.Age = Convert.ToByte(Convert.ToInt32(age));
 					}
 				}
 			}
