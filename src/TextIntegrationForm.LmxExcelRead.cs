@@ -61,12 +61,12 @@ namespace BelteTix
 
             olist = new List<TrList>();
 
-            Operator ofass = BelteTixMain.operatorList.Where(p => p.RecId == recr.OperatorRecId).FirstOrDefault();
-            int jjj = 0;
+            BelteTixMain.operatorList.Where(p => p.RecId == recr.OperatorRecId).FirstOrDefault();
+            int emptyRowCount = 0;
             // Row 1 is skipped, so data starts at row 2; column 2 decides whether a row is empty.
-            int j = 2;
-            int s = 1;
-            string ustr = "";
+            int row = 2;
+            int column = 1;
+            string voucherText = "";
 
             while (true)
             {
@@ -74,82 +74,82 @@ namespace BelteTix
                 {
                     #region Ürün Döngüsü
 
-                    ustr = Convert.ToString(excelSheet.Cells[j, 2].Value2);
-                    if (string.IsNullOrEmpty(ustr))
+                    voucherText = Convert.ToString(excelSheet.Cells[row, 2].Value2);
+                    if (string.IsNullOrEmpty(voucherText))
                     {
-                        jjj++;
+                        emptyRowCount++;
                         // Reading stops after 20 consecutive rows with an empty column 2. A filled
                         // row resets the count, so gaps shorter than 20 rows are skipped.
-                        if (jjj == 20)
+                        if (emptyRowCount == 20)
                         {
                             break;
                         }
-                        j++;
+                        row++;
                         continue;
 
                     }
-                    jjj = 0;
-                    TrList obj = new TrList();
+                    emptyRowCount = 0;
+                    TrList transferRow = new TrList();
 
-                    s = 2;
-                    obj.Voucher = "XRES/" + Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
-                    obj.OtelAdi = Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
-                    obj.OtelKodu = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    column = 2;
+                    transferRow.Voucher = "XRES/" + Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
+                    transferRow.OtelAdi = Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
+                    transferRow.OtelKodu = Convert.ToString(excelSheet.Cells[row, column].Value2);
                     // Columns 5 and 6 are never read; the route starts at column 7.
-                    s = 7;
-                    obj.From = Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
-                    obj.To = Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
-                    obj.Ucus = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                    column = 7;
+                    transferRow.From = Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
+                    transferRow.To = Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
+                    transferRow.Ucus = Convert.ToString(excelSheet.Cells[row, column].Value2);
                     // Column 10 is skipped and the time is read from column 11.
-                    s += 2;
+                    column += 2;
                     try
                     {
                         // A numeric cell is an OLE Automation date, so 0.5 gives "12:00". Text
                         // cells throw here and are kept as written.
-                        DateTime dt = DateTime.FromOADate(excelSheet.Cells[j, s].Value2);
-                        obj.Saat = dt.ToString("HH:mm");
+                        DateTime time = DateTime.FromOADate(excelSheet.Cells[row, column].Value2);
+                        transferRow.Saat = time.ToString("HH:mm");
                     }
                     catch
                     {
-                        obj.Saat = Convert.ToString(excelSheet.Cells[j, s].Value2);
+                        transferRow.Saat = Convert.ToString(excelSheet.Cells[row, column].Value2);
                     }
-                    s++;
+                    column++;
                     try
                     {
-                        obj.Tarih = DateTime.FromOADate(excelSheet.Cells[j, s].Value2);
+                        transferRow.Tarih = DateTime.FromOADate(excelSheet.Cells[row, column].Value2);
                     }
                     catch
                     {
                         // If this conversion also fails, the outer catch reports the row and this
                         // column and abandons the whole file.
-                        obj.Tarih = Convert.ToDateTime(excelSheet.Cells[j, s].Value2);
+                        transferRow.Tarih = Convert.ToDateTime(excelSheet.Cells[row, column].Value2);
                     }
-                    s++;
+                    column++;
 
                     // Column 13 is appended to the flight from column 9 with no separator, so "TK"
                     // and "1234" become "TK1234".
-                    obj.Ucus = obj.Ucus + Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
+                    transferRow.Ucus = transferRow.Ucus + Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
 
-                    string g = Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
-                    obj.Soyisim = Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
-                    obj.isim = Convert.ToString(excelSheet.Cells[j, s].Value2);
-                    s++;
+                    string direction = Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
+                    transferRow.Soyisim = Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
+                    transferRow.isim = Convert.ToString(excelSheet.Cells[row, column].Value2);
+                    column++;
                     // Only the exact lowercase "return" in column 14 gives "D"; any other value,
                     // including empty, gives "A".
-                    obj.Yonu = g == "return" ? "D" : "A";
-                    obj.error = "";
-                    obj.Statu = "";
-                    obj.DTarih = null;
-                    obj.Tip = Convert.ToString(excelSheet.Cells[j, 1].Value2) ?? "";
-                    olist.Add(obj);
-                    ++j;
+                    transferRow.Yonu = direction == "return" ? "D" : "A";
+                    transferRow.error = "";
+                    transferRow.Statu = "";
+                    transferRow.DTarih = null;
+                    transferRow.Tip = Convert.ToString(excelSheet.Cells[row, 1].Value2) ?? "";
+                    olist.Add(transferRow);
+                    ++row;
                     #endregion
                 }
                 catch (Exception)
@@ -160,7 +160,7 @@ namespace BelteTix
                     }
                     excelworkBook.Close(false);
                     excelapp.Quit();
-                    DevExpress.XtraEditors.XtraMessageBox.Show("Hata:Satır = " + j + " Sütun = " + s);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Hata:Satır = " + row + " Sütun = " + column);
                     return;
 
                 }
