@@ -24,65 +24,65 @@ namespace BelteTix
         {
             // SiraNo is the reservation index i, so every guest of one reservation shares it,
             // while OdadakiKacinciKisi restarts at 1 for each reservation.
-            var tr = BelteTixMain.rClient.GetTuiReservation(0, 0, recr.FilePath);
+            var tuiReservations = BelteTixMain.rClient.GetTuiReservation(0, 0, recr.FilePath);
             riList.Clear();
-            for (int i = 0; i < tr.Count(); i++)
+            for (int i = 0; i < tuiReservations.Count(); i++)
             {
                 int sira = 1;
-                foreach (TuiReservationGuest rg in tr[i].TuiReservationGuestList)
+                foreach (TuiReservationGuest guest in tuiReservations[i].TuiReservationGuestList)
                 {
                     riList.Add(new ReservationImport
                     {
                         AccomAdultPax = 0,
                         AccomChildCount = 0,
                         AccomType = "",
-                        Adi = rg.Firstname,
+                        Adi = guest.Firstname,
                         AktarilmayacakOtel = false,
                         BirthDate = null,
                         CancelDate = null,
-                        CancelReservation = tr[i].ResStatus == 3 ? true : false,
-                        CheckInDate = tr[i].CheckinDate,
-                        CheckOutDate = tr[i].CheckoutDate,
+                        CancelReservation = tuiReservations[i].ResStatus == 3 ? true : false,
+                        CheckInDate = tuiReservations[i].CheckinDate,
+                        CheckOutDate = tuiReservations[i].CheckoutDate,
                         confirmed = false,
                         CrossBoardId = 0,
                         CrossHotelId = 0,
                         CrossRoomTypeId = 0,
                         DontRecordMessage = "",
-                        VoucherNumber = tr[i].TourOpId.ToString().Substring(0, 8),
-                        varisHavaalaniKodu = rg.SrcarrivalCode,
-                        GidisHavaalaniKodu = rg.SrcarrivalCode,
-                        GidisUcakKodu = rg.SrctransportID,
-                        GidisUcusTarihi = rg.SrctransportTime,
-                        DonusHavaalaniKodu = rg.TrgarrivalCode,
-                        DonusUcagiKodu = rg.TrgtransportID,
-                        DonusUcusTarihi = rg.TrgtransportTime,
+                        VoucherNumber = tuiReservations[i].TourOpId.ToString().Substring(0, 8),
+                        varisHavaalaniKodu = guest.SrcarrivalCode,
+                        GidisHavaalaniKodu = guest.SrcarrivalCode,
+                        GidisUcakKodu = guest.SrctransportID,
+                        GidisUcusTarihi = guest.SrctransportTime,
+                        DonusHavaalaniKodu = guest.TrgarrivalCode,
+                        DonusUcagiKodu = guest.TrgtransportID,
+                        DonusUcusTarihi = guest.TrgtransportTime,
                         ErrorMessage = "",
-                        GecelemeSayisi = tr[i].Day,
+                        GecelemeSayisi = tuiReservations[i].Day,
                         GidisUcusSaati = null,
                         GroupId = 0,
-                        KalkisHavaalani = rg.SrcarrivalCode,
+                        KalkisHavaalani = guest.SrcarrivalCode,
                         KayitVar = false,
                         OdadakiKacinciKisi = sira++,
-                        OdaSayisi = tr[i].RoomNumber.Value,
-                        OperatorCode = getoperator(tr[i].Board),
-                        OperatorId = getoperatorId(tr[i].Board),
-                        OpOdaTipi = tr[i].RoomType,
-                        OpOtelKodu = tr[i].Hotel,
-                        OpPansiyonTipi = tr[i].Board,
+                        OdaSayisi = tuiReservations[i].RoomNumber.Value,
+                        OperatorCode = getoperator(tuiReservations[i].Board),
+                        OperatorId = getoperatorId(tuiReservations[i].Board),
+                        OpOdaTipi = tuiReservations[i].RoomType,
+                        OpOtelKodu = tuiReservations[i].Hotel,
+                        OpPansiyonTipi = tuiReservations[i].Board,
                         Opsiyonlu = 0,
                         ReservationRecId = 0,
                         ResInfo = "",
-                        SatisTarihi = tr[i].SaleDate,
+                        SatisTarihi = tuiReservations[i].SaleDate,
                         SiraNo = i,
-                        Soyadi = rg.Lastname,
-                        TextOperatorCode = getoperator(tr[i].Board),
+                        Soyadi = guest.Lastname,
+                        TextOperatorCode = getoperator(tuiReservations[i].Board),
                         TrType = "",
-                        Turu = tr[i].ResStatus == 1 ? "Yeni" : tr[i].ResStatus == 2 ? "Değişiklik" : "İptal",
-                        Unvan = rg.Title.Replace("Child", "Chd").Replace("CHILD", "Chd").Replace("FEMALE", "Mrs").Replace("Female", "Mrs").Replace("MALE", "Mr").Replace("Male", "Mr"),
+                        Turu = tuiReservations[i].ResStatus == 1 ? "Yeni" : tuiReservations[i].ResStatus == 2 ? "Değişiklik" : "İptal",
+                        Unvan = guest.Title.Replace("Child", "Chd").Replace("CHILD", "Chd").Replace("FEMALE", "Mrs").Replace("Female", "Mrs").Replace("MALE", "Mr").Replace("Male", "Mr"),
                         VarisUcusSaati = null,
                         VoucherRemark = "",
-                        Yasi = rg.Age,
-                        RecId = tr[i].RecId
+                        Yasi = guest.Age,
+                        RecId = tuiReservations[i].RecId
                     });
                 }
             }
@@ -156,101 +156,93 @@ namespace BelteTix
             {
                 return;
             }
-            TextIntegrationForm.ImportCondition importCondition = new TextIntegrationForm.ImportCondition();
             ReservationImport oim = new ReservationImport();
             // The ISO-8859-9 (Turkish) encoding is used so that Turkish letters in names decode
             // correctly.
             using (StreamReader streamReader = new StreamReader(filePath, Encoding.GetEncoding("iso-8859-9")))
             {
                 SLR = true;
-                int num = 1;
+                int sequenceNumber = 1;
                 byte csvValidData = 0;
-                bool flag = true;
-                string str;
-                while ((str = streamReader.ReadLine()) != null)
+                bool isFirstLine = true;
+                string line;
+                while ((line = streamReader.ReadLine()) != null)
                 {
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(line))
                     {
-                        bool b;
-                        // flag is cleared after the first non-empty line, so the format test runs
-                        // only once. The header line itself is skipped by the continue.
-                        if (flag)
+                        // isFirstLine is cleared after the first non-empty line, so the format
+                        // test runs only once. The header line itself is skipped by the continue.
+                        if (isFirstLine)
                         {
                             string[] separator = new string[]
                             {
 					";"
 					};
-                            string[] stringArray = str.Split(separator, StringSplitOptions.None);
+                            string[] stringArray = line.Split(separator, StringSplitOptions.None);
                             if (stringArray.Count<string>() > 0)
                             {
                                 if (stringArray[0].Contains("Booking"))
                                 {
                                     csvValidData = 1;
-                                    b = false;
-                                    flag = b;
+                                    isFirstLine = false;
                                     continue;
                                 }
-                                b = false;
                             }
-                            else
-                            {
-                                b = false;
-                            }
-                            flag = b;
+                            isFirstLine = false;
                         }
                         oim = new ReservationImport();
                         int? yasi;
                         if (csvValidData == 1)
                         {
-                            string[] s = str.Split(';');
+                            string[] fields = line.Split(';');
                             // A repeated header line later in the file is skipped here as well.
-                            if (s[0].Contains("Booking"))
+                            if (fields[0].Contains("Booking"))
                             {
                                 continue;
                             }
 
-                            oim.VoucherNumber = s[0].ToString().Trim();
+                            oim.VoucherNumber = fields[0].ToString().Trim();
                             // The order of these replacements matters. "M" is expanded first; if
                             // "F" were expanded to "Mrs" first, the following "M" step would turn
                             // it into "Mrrs". None of the later results contain C, F or I, so they
                             // are not rewritten again.
-                            oim.Unvan = s[4].ToString().Trim().Replace("M", "Mr").Replace("C", "Chd").Replace("F", "Mrs").Replace("I", "Inf");
-                            oim.Soyadi = s[2].ToString().Trim();
-                            oim.Adi = s[3].ToString().Trim();
+                            oim.Unvan = fields[4].ToString().Trim().Replace("M", "Mr").Replace("C", "Chd").Replace("F", "Mrs").Replace("I", "Inf");
+                            oim.Soyadi = fields[2].ToString().Trim();
+                            oim.Adi = fields[3].ToString().Trim();
                             // A blank or non-numeric age column throws here and ends the read.
-                            oim.Yasi = new int?(Convert.ToInt32(s[5]));
-                            oim.Turu = s[6].ToString().Trim();
+                            oim.Yasi = new int?(Convert.ToInt32(fields[5]));
+                            oim.Turu = fields[6].ToString().Trim();
                             if (oim.Turu == "N")
                                 oim.Turu = "Yeni";
                             if (oim.Turu == "C")
                                 oim.Turu = "İptal";
                             if (oim.Turu == "E")
                                 oim.Turu = "Değişiklik";
-                            oim.OpOtelKodu = s[10].ToString();
-                            oim.OpPansiyonTipi = (s[7] ?? "").ToString().Trim();
+                            oim.OpOtelKodu = fields[10].ToString();
+                            oim.OpPansiyonTipi = (fields[7] ?? "").ToString().Trim();
 
-                            oim.CheckInDate = new DateTime?(Convert.ToDateTime(s[14].ToString()));
-                            oim.CheckOutDate = new DateTime?(Convert.ToDateTime(s[15].ToString()));
+                            oim.CheckInDate = new DateTime?(Convert.ToDateTime(fields[14].ToString()));
+                            oim.CheckOutDate = new DateTime?(Convert.ToDateTime(fields[15].ToString()));
                             oim.GecelemeSayisi = new int?(GecelemeBul(oim.CheckInDate.Value, oim.CheckOutDate.Value));
                             // An empty outbound flight date falls back to the check-in date, and
                             // an empty return date (below) falls back to the check-out date, so
                             // the two conversions further down always receive a value.
-                            if (string.IsNullOrEmpty((s[20] ?? "").ToString().Trim()))
+                            if (string.IsNullOrEmpty((fields[20] ?? "").ToString().Trim()))
                             {
-                                s[20] = Convert.ToDateTime(oim.CheckInDate).ToShortDateString();
+                                fields[20] = Convert.ToDateTime(oim.CheckInDate).ToShortDateString();
                             }
-                            if (string.IsNullOrEmpty((s[23] ?? "").ToString().Trim()))
+                            if (string.IsNullOrEmpty((fields[23] ?? "").ToString().Trim()))
                             {
-                                s[23] = Convert.ToDateTime(oim.CheckOutDate).ToShortDateString();
+                                fields[23] = Convert.ToDateTime(oim.CheckOutDate).ToShortDateString();
                             }
-                            oim.GidisUcakKodu = (s[19] ?? "???").ToString().Trim();
-                            oim.GidisUcusTarihi = new DateTime?(Convert.ToDateTime((s[20] ?? "").ToString().Trim()));
-                            oim.GidisHavaalaniKodu = (s[18] ?? "???").ToString().Trim();
-                            oim.varisHavaalaniKodu = (s[17] ?? "").ToString().Trim();
-                            oim.KalkisHavaalani = (s[18] ?? "").ToString().Trim();
-                            oim.DonusHavaalaniKodu = (s[17] ?? "").ToString().Trim();
-                            oim.OdaSayisi = Convert.ToInt32((s[8] ?? "1").ToString().Trim());
-                            oim.DonusUcagiKodu = (s[22] ?? "").ToString().Trim();
+                            oim.GidisUcakKodu = (fields[19] ?? "???").ToString().Trim();
+                            oim.GidisUcusTarihi = new DateTime?(Convert.ToDateTime((fields[20] ?? "").ToString().Trim()));
+                            oim.GidisHavaalaniKodu = (fields[18] ?? "???").ToString().Trim();
+                            oim.varisHavaalaniKodu = (fields[17] ?? "").ToString().Trim();
+                            oim.KalkisHavaalani = (fields[18] ?? "").ToString().Trim();
+                            oim.DonusHavaalaniKodu = (fields[17] ?? "").ToString().Trim();
+                            oim.OdaSayisi = Convert.ToInt32((fields[8] ?? "1").ToString().Trim());
+                            oim.DonusUcagiKodu = (fields[22] ?? "").ToString().Trim();
                             if (string.IsNullOrEmpty(oim.GidisUcakKodu))
                             {
                                 oim.GidisUcakKodu = "???";
@@ -277,7 +269,7 @@ namespace BelteTix
                             }
                             // When the room column holds a comma list, only its first entry is
                             // kept as the room type.
-                            string gruptext = (s[12] ?? "").ToString().Trim();
+                            string gruptext = (fields[12] ?? "").ToString().Trim();
                             if (gruptext.Contains(","))
                             {
                                 string[] odatip = gruptext.Split(',');
@@ -288,12 +280,12 @@ namespace BelteTix
                             }
                             else
                             {
-                                oim.OpOdaTipi = (s[12] ?? "").ToString().Trim();
+                                oim.OpOdaTipi = (fields[12] ?? "").ToString().Trim();
                             }
-                            oim.DonusUcusTarihi = new DateTime?(Convert.ToDateTime((s[23] ?? "").ToString().Trim()));
-                            oim.SatisTarihi = new DateTime?(Convert.ToDateTime((s[1] ?? "").ToString().Trim()));
-                            oim.VoucherRemark = (s[16] ?? "").ToString().Trim();
-                            oim.ReservationRemark = (s[9] ?? "").ToString().Trim();
+                            oim.DonusUcusTarihi = new DateTime?(Convert.ToDateTime((fields[23] ?? "").ToString().Trim()));
+                            oim.SatisTarihi = new DateTime?(Convert.ToDateTime((fields[1] ?? "").ToString().Trim()));
+                            oim.VoucherRemark = (fields[16] ?? "").ToString().Trim();
+                            oim.ReservationRemark = (fields[9] ?? "").ToString().Trim();
                             oim.Code3 = "P";
                             oim.OdadakiKacinciKisi = new int?(0);
                             oim.TextOperatorCode = BelteTixMain.operatorList.FirstOrDefault(c => c.RecId == recr.OperatorRecId).OperatorCode;
@@ -306,10 +298,10 @@ namespace BelteTix
                             // The birth date is taken from the last column. If that text cannot be
                             // parsed, the catch derives it from age and check-in date, but only
                             // when the age is greater than 0.
-                            int lastindex = s.Length - 1;
+                            int lastindex = fields.Length - 1;
                             try
                             {
-                                string birtsttr = s[lastindex];
+                                string birtsttr = fields[lastindex];
                                 if (!string.IsNullOrEmpty(birtsttr))
                                 {
                                     oim.BirthDate = new DateTime?(Convert.ToDateTime(birtsttr));
@@ -318,13 +310,12 @@ namespace BelteTix
                             catch
                             {
                                 yasi = oim.Yasi;
-                                int num2 = 0;
-                                if (yasi.GetValueOrDefault() > num2 & yasi != null)
+                                if (yasi.GetValueOrDefault() > 0 & yasi != null)
                                 {
                                     oim.BirthDate = new DateTime?(BelteTixMain.BirtDateCalc(oim.CheckInDate.Value, Convert.ToDouble(oim.Yasi)));
                                 }
                             }
-                            oim.SiraNo = num++;
+                            oim.SiraNo = sequenceNumber++;
                             this.riList.Add(oim);
                         }
                         else
@@ -332,16 +323,16 @@ namespace BelteTix
                             // Fixed-width layout, using zero-based offsets: voucher 0–8, title
                             // 9–11, surname 14–38, first name 39–63, age 64–65. A line shorter
                             // than 585 characters throws at the remark read below (185 + 400).
-                            oim.VoucherNumber = str.Substring(0, 9).Trim();
+                            oim.VoucherNumber = line.Substring(0, 9).Trim();
                             // "MRS" is replaced before "MR" so that it becomes "Mrs" rather than
                             // "MrS".
-                            oim.Unvan = str.Substring(9, 3).Trim().Replace("MRS", "Mrs").Replace("MR", "Mr").Replace("CHD", "Chd").Replace("INF", "Inf").Replace("GRP", "Grp");
-                            oim.Soyadi = str.Substring(14, 25).Trim();
-                            oim.Adi = str.Substring(39, 25).Trim();
-                            oim.Yasi = new int?(Convert.ToInt32(str.Substring(64, 2).Trim()));
+                            oim.Unvan = line.Substring(9, 3).Trim().Replace("MRS", "Mrs").Replace("MR", "Mr").Replace("CHD", "Chd").Replace("INF", "Inf").Replace("GRP", "Grp");
+                            oim.Soyadi = line.Substring(14, 25).Trim();
+                            oim.Adi = line.Substring(39, 25).Trim();
+                            oim.Yasi = new int?(Convert.ToInt32(line.Substring(64, 2).Trim()));
                             // Columns 175–176 hold the record type: NW means new, ST means
                             // cancelled, CH means changed. Any other code is kept as it is.
-                            oim.Turu = str.Substring(175, 2).Trim();
+                            oim.Turu = line.Substring(175, 2).Trim();
                             if (oim.Turu == "NW")
                                 oim.Turu = "Yeni";
                             if (oim.Turu == "ST")
@@ -352,21 +343,21 @@ namespace BelteTix
                             {
                                 oim.CancelReservation = true;
                             }
-                            oim.OpOtelKodu = str.Substring(67, 7).Trim();
-                            oim.OpPansiyonTipi = str.Substring(79, 1).Trim();
-                            oim.CheckInDate = new DateTime?(Convert.ToDateTime(str.Substring(82, 8).Trim()));
-                            oim.CheckOutDate = new DateTime?(Convert.ToDateTime(str.Substring(91, 8).Trim()));
+                            oim.OpOtelKodu = line.Substring(67, 7).Trim();
+                            oim.OpPansiyonTipi = line.Substring(79, 1).Trim();
+                            oim.CheckInDate = new DateTime?(Convert.ToDateTime(line.Substring(82, 8).Trim()));
+                            oim.CheckOutDate = new DateTime?(Convert.ToDateTime(line.Substring(91, 8).Trim()));
                             string datetext;
                             try
                             {
                                 // The birth date is the last 10 characters of the line, or the 10
                                 // characters before a trailing ';'. For example, "...01.02.1980;"
                                 // yields "01.02.1980".
-                                string pd = str.Substring(str.Length - 1, 1).Trim();
-                                datetext = str.Substring(str.Length - 10, 10);
-                                if (pd == ";")
+                                string lastChar = line.Substring(line.Length - 1, 1).Trim();
+                                datetext = line.Substring(line.Length - 10, 10);
+                                if (lastChar == ";")
                                 {
-                                    datetext = str.Substring(str.Length - 11, 10);
+                                    datetext = line.Substring(line.Length - 11, 10);
                                 }
                                 if (!string.IsNullOrEmpty(datetext))
                                 {
@@ -376,20 +367,18 @@ namespace BelteTix
                             catch
                             {
                                 yasi = oim.Yasi;
-                                int num2 = 0;
-                                if (yasi.GetValueOrDefault() > num2 & yasi != null)
+                                if (yasi.GetValueOrDefault() > 0 & yasi != null)
                                 {
                                     oim.BirthDate = new DateTime?(BelteTixMain.BirtDateCalc(oim.CheckInDate.Value, Convert.ToDouble(oim.Yasi)));
                                 }
                             }
                             yasi = oim.Yasi;
-                            int num3 = 0;
                             // An adult or group guest with age 0 and no parsed birth date gets 1
                             // January 1900 as a placeholder birth date.
-                            if (yasi.GetValueOrDefault() == num3 & yasi != null)
+                            if (yasi.GetValueOrDefault() == 0 & yasi != null)
                             {
-                                string unv = oim.Unvan ?? "Mr";
-                                if (unv.Contains("Mr") || unv.Contains("Grp"))
+                                string title = oim.Unvan ?? "Mr";
+                                if (title.Contains("Mr") || title.Contains("Grp"))
                                 {
                                     if (!oim.BirthDate.HasValue)
                                     {
@@ -399,28 +388,28 @@ namespace BelteTix
                             }
                             // The night count is read from columns 100–101 as written in the file;
                             // it is not computed from the two dates as the CSV branch does.
-                            oim.GecelemeSayisi = new int?(Convert.ToInt32(str.Substring(100, 2).Trim()));
+                            oim.GecelemeSayisi = new int?(Convert.ToInt32(line.Substring(100, 2).Trim()));
                             oim.GidisUcakKodu = "???";
                             oim.GidisUcusTarihi = oim.CheckInDate;
-                            oim.GidisHavaalaniKodu = ((str.Substring(133, 3).Trim() == "") ? "???" : str.Substring(133, 3).Trim());
-                            oim.varisHavaalaniKodu = ((str.Substring(137, 3).Trim() == "") ? "???" : str.Substring(137, 3).Trim());
-                            oim.KalkisHavaalani = ((str.Substring(137, 3).Trim() == "") ? "???" : str.Substring(137, 3).Trim());
-                            oim.DonusHavaalaniKodu = ((str.Substring(167, 3).Trim() == "") ? "???" : str.Substring(167, 3).Trim());
-                            oim.OdaSayisi = Convert.ToInt32(str.Substring(141, 2).Trim());
+                            oim.GidisHavaalaniKodu = ((line.Substring(133, 3).Trim() == "") ? "???" : line.Substring(133, 3).Trim());
+                            oim.varisHavaalaniKodu = ((line.Substring(137, 3).Trim() == "") ? "???" : line.Substring(137, 3).Trim());
+                            oim.KalkisHavaalani = ((line.Substring(137, 3).Trim() == "") ? "???" : line.Substring(137, 3).Trim());
+                            oim.DonusHavaalaniKodu = ((line.Substring(167, 3).Trim() == "") ? "???" : line.Substring(167, 3).Trim());
+                            oim.OdaSayisi = Convert.ToInt32(line.Substring(141, 2).Trim());
                             oim.DonusUcagiKodu = "????";
                             oim.DonusUcusTarihi = oim.CheckOutDate;
-                            oim.OpOdaTipi = str.Substring(74, 3).Trim();
-                            oim.SatisTarihi = new DateTime?(Convert.ToDateTime(str.Substring(177, 8).Trim()));
-                            oim.VoucherRemark = str.Substring(185, 400);
-                            oim.OdadakiKacinciKisi = new int?(Convert.ToInt32(str.Substring(173, 2).Trim()));
+                            oim.OpOdaTipi = line.Substring(74, 3).Trim();
+                            oim.SatisTarihi = new DateTime?(Convert.ToDateTime(line.Substring(177, 8).Trim()));
+                            oim.VoucherRemark = line.Substring(185, 400);
+                            oim.OdadakiKacinciKisi = new int?(Convert.ToInt32(line.Substring(173, 2).Trim()));
                             oim.TextOperatorCode = BelteTixMain.operatorList.FirstOrDefault(c => c.RecId == recr.OperatorRecId).OperatorCode;
                             oim.OperatorId = recr.OperatorRecId;
                             // An "O" at column 144 marks the booking as optional (Opsiyonlu = 1);
                             // any other value leaves it at its default.
-                            string txtopsiyon = str.Substring(144, 1).Trim();
+                            string txtopsiyon = line.Substring(144, 1).Trim();
                             if (txtopsiyon == "O")
                                 oim.Opsiyonlu = 1;
-                            oim.SiraNo = num++;
+                            oim.SiraNo = sequenceNumber++;
                             this.riList.Add(oim);
                         }
                     }
@@ -431,20 +420,20 @@ namespace BelteTix
                 // room become positions 1, 2 and 3.
                 if (csvValidData == 1)
                 {
-                    var v = from cl in riList
+                    var roomGroupQuery = from cl in riList
                             group cl by new { cl.VoucherNumber, cl.OdaSayisi, cl.OpOdaTipi, cl.OpPansiyonTipi, cl.OpOtelKodu, cl.CheckInDate, cl.CheckOutDate } into g
                             select new { g.Key.VoucherNumber, g.Key.OdaSayisi, g.Key.OpOdaTipi, g.Key.OpOtelKodu, g.Key.OpPansiyonTipi, g.Key.CheckInDate, g.Key.CheckOutDate };
-                    var it = v.ToList();
-                    foreach (var vc in it)
+                    var roomGroups = roomGroupQuery.ToList();
+                    foreach (var roomGroup in roomGroups)
                     {
                         int sira = 1;
                         foreach (ReservationImport rec in (from cl in riList
-                                                           where cl.VoucherNumber == vc.VoucherNumber
-                                                           && cl.OpOdaTipi == vc.OpOdaTipi
-                                                           && cl.OpPansiyonTipi == vc.OpPansiyonTipi
-                                                           && cl.OpOtelKodu == vc.OpOtelKodu
-                                                           && cl.CheckInDate == vc.CheckInDate
-                                                           && cl.CheckOutDate == vc.CheckOutDate
+                                                           where cl.VoucherNumber == roomGroup.VoucherNumber
+                                                           && cl.OpOdaTipi == roomGroup.OpOdaTipi
+                                                           && cl.OpPansiyonTipi == roomGroup.OpPansiyonTipi
+                                                           && cl.OpOtelKodu == roomGroup.OpOtelKodu
+                                                           && cl.CheckInDate == roomGroup.CheckInDate
+                                                           && cl.CheckOutDate == roomGroup.CheckOutDate
                                                            select cl).AsEnumerable())
                         {
                             rec.OdaSayisi = 1;
@@ -486,9 +475,9 @@ namespace BelteTix
             // format. The previous culture is put back at the end of the read.
             CultureInfo ctold = Thread.CurrentThread.CurrentCulture;
             CultureInfo uiold = Thread.CurrentThread.CurrentUICulture;
-            CultureInfo l_cinfo = new CultureInfo("en-US");
-            Thread.CurrentThread.CurrentCulture = l_cinfo;
-            Thread.CurrentThread.CurrentUICulture = l_cinfo;
+            CultureInfo usCulture = new CultureInfo("en-US");
+            Thread.CurrentThread.CurrentCulture = usCulture;
+            Thread.CurrentThread.CurrentUICulture = usCulture;
             try
             {
             if (!BelteTixMain.Splash.IsSplashFormVisible)
@@ -500,35 +489,35 @@ namespace BelteTix
             {
                 SLR = true;
                 int i = 1;
-                string str;
-                while ((str = streamReader.ReadLine()) != null)
+                string line;
+                while ((line = streamReader.ReadLine()) != null)
                 {
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(line))
                     {
-                        string[] tmpArr = str.Split(';');
+                        string[] fields = line.Split(';');
                         // The header row's status column is not "Confirmed", so the header is
                         // already dropped here, before the "Res#" test below.
-                        if(tmpArr[2].Replace("\"", "") != "Confirmed")
+                        if(fields[2].Replace("\"", "") != "Confirmed")
                         {
                             continue;
                         }
-                        if (tmpArr[0].Replace("\"", "") == "Res#")
+                        if (fields[0].Replace("\"", "") == "Res#")
                         {
                             continue;
                         }
 
                         // The JSON is stored CSV-quoted, with doubled quotes and outer quotes. For
                         // example, "[{""n"":""X Y""}]" becomes [{"n":"X Y"}].
-                        string jsoval = tmpArr[49].Replace("\"\"", "\"").TrimEnd('"').TrimStart('"');
+                        string guestsJson = fields[49].Replace("\"\"", "\"").TrimEnd('"').TrimStart('"');
                        
-                        List<RALMEDEX_Customer> dcol = Newtonsoft.Json.JsonConvert.DeserializeObject<List<RALMEDEX_Customer>>(jsoval);
+                        List<RALMEDEX_Customer> guests = Newtonsoft.Json.JsonConvert.DeserializeObject<List<RALMEDEX_Customer>>(guestsJson);
                         int sirakisi = 1;
                         int odasayisi = 1;
-                        foreach (RALMEDEX_Customer dc in dcol)
+                        foreach (RALMEDEX_Customer guest in guests)
                         {
                             oim = new ReservationImport();
-                            oim.VoucherNumber = tmpArr[1].Replace("\"", "").ToString().Trim();
-                            oim.Unvan = dc.g.TrimEnd('.').Replace("CHD", "Chd").Replace("INF", "Inf");
+                            oim.VoucherNumber = fields[1].Replace("\"", "").ToString().Trim();
+                            oim.Unvan = guest.g.TrimEnd('.').Replace("CHD", "Chd").Replace("INF", "Inf");
                             // Any title other than Mr, Mrs, Chd or Inf is normalised to Mr.
                             if(oim.Unvan != "Mr" && oim.Unvan != "Mrs" && oim.Unvan != "Chd" && oim.Unvan != "Inf")
                             {
@@ -537,24 +526,24 @@ namespace BelteTix
                             // The first word of the name is used as the surname and the second
                             // word as the first name. A one-word name fills both fields, and words
                             // after the second are dropped.
-                            oim.Soyadi = dc.n.Split(' ')[0];
-                            if (dc.n.Split(' ').Length > 1)
+                            oim.Soyadi = guest.n.Split(' ')[0];
+                            if (guest.n.Split(' ').Length > 1)
                             {
-                                oim.Adi = dc.n.Split(' ')[1];
+                                oim.Adi = guest.n.Split(' ')[1];
                             }
                             else
                             {
-                                oim.Adi = dc.n.Split(' ')[0];
+                                oim.Adi = guest.n.Split(' ')[0];
                             }
                             
                             // A blank age or "#no-age" becomes 0. With age 0, no birth date is
                             // derived further down.
-                            oim.Yasi = new int?(Convert.ToInt32(((dc.a == "" || dc.a == "#no-age") ? "0" : dc.a)));
+                            oim.Yasi = new int?(Convert.ToInt32(((guest.a == "" || guest.a == "#no-age") ? "0" : guest.a)));
                             oim.Turu = "Yeni";
 
-                            oim.OpOtelKodu = tmpArr[11].Replace("\"", "");
-                            oim.OpPansiyonTipi = tmpArr[21].Replace("\"", "");
-                            oim.Code2 = tmpArr[36].Replace("\"", "");
+                            oim.OpOtelKodu = fields[11].Replace("\"", "");
+                            oim.OpPansiyonTipi = fields[21].Replace("\"", "");
+                            oim.Code2 = fields[36].Replace("\"", "");
                             if (!string.IsNullOrEmpty(oim.Code2))
                             {
                                 // Code2 is cut to at most 50 characters.
@@ -563,8 +552,8 @@ namespace BelteTix
                                     oim.Code2 = oim.Code2.Substring(0, 50);
                                 }
                             }
-                            oim.CheckInDate = new DateTime?(Convert.ToDateTime(tmpArr[8].Replace("\"", "")));
-                            oim.CheckOutDate = new DateTime?(Convert.ToDateTime(tmpArr[9].Replace("\"", "")));
+                            oim.CheckInDate = new DateTime?(Convert.ToDateTime(fields[8].Replace("\"", "")));
+                            oim.CheckOutDate = new DateTime?(Convert.ToDateTime(fields[9].Replace("\"", "")));
                             oim.GecelemeSayisi = GecelemeBul(oim.CheckInDate.Value, oim.CheckOutDate.Value);
                             // odasayisi is never incremented, so every guest gets room count 1,
                             // while sirakisi numbers the guests 1, 2, … within each row.
@@ -597,37 +586,36 @@ namespace BelteTix
                             oim.GidisUcusTarihi = oim.CheckInDate;
                             oim.DonusUcusTarihi = oim.CheckOutDate;
                             // Column 21 is used for both board type and room type.
-                            oim.OpOdaTipi = tmpArr[21].Replace("\"", "");
+                            oim.OpOdaTipi = fields[21].Replace("\"", "");
 
-                            oim.AccomAdultPax = Convert.ToInt32(tmpArr[5].Replace("\"", ""));
-                            oim.AccomChildCount = Convert.ToInt32(tmpArr[6].Replace("\"", ""));
-                            oim.SatisTarihi = new DateTime?(Convert.ToDateTime(tmpArr[14].Replace("\"", "") ?? ""));
+                            oim.AccomAdultPax = Convert.ToInt32(fields[5].Replace("\"", ""));
+                            oim.AccomChildCount = Convert.ToInt32(fields[6].Replace("\"", ""));
+                            oim.SatisTarihi = new DateTime?(Convert.ToDateTime(fields[14].Replace("\"", "") ?? ""));
                             oim.OdadakiKacinciKisi = new int?(sirakisi);
                             sirakisi++;
-                            oim.TextOperatorCode = tmpArr[48].Replace("\"", "");
+                            oim.TextOperatorCode = fields[48].Replace("\"", "");
                             // The operator is matched by its text in column 48 against
                             // CrossOperators. When there is no match, OperatorId and OperatorCode
                             // are not assigned here.
-                            var resultr = CrossOperators.Where(x => x.OperatorText == oim.TextOperatorCode).FirstOrDefault();
-                            if (resultr != null)
+                            var crossOperator = CrossOperators.Where(x => x.OperatorText == oim.TextOperatorCode).FirstOrDefault();
+                            if (crossOperator != null)
                             {
-                                oim.OperatorId = resultr.OperatorId;
-                                oim.OperatorCode = BelteTixMain.operatorList.FirstOrDefault(c => c.RecId == resultr.OperatorId).OperatorCode;
+                                oim.OperatorId = crossOperator.OperatorId;
+                                oim.OperatorCode = BelteTixMain.operatorList.FirstOrDefault(c => c.RecId == crossOperator.OperatorId).OperatorCode;
                             }
 
                             // Amounts are rounded to 2 decimals with halves rounded away from
                             // zero, so 12.345 becomes 12.35. Code3 and Code1 then hold the text of
                             // the rounded buy and sale amounts.
-                            oim.BuyAmount = new decimal?(Math.Round(Convert.ToDecimal(tmpArr[33].Replace("\"", "")), 2, MidpointRounding.AwayFromZero));
-                            oim.SaleAmount = new decimal?(Math.Round(Convert.ToDecimal(tmpArr[35].Replace("\"", "")), 2, MidpointRounding.AwayFromZero));
+                            oim.BuyAmount = new decimal?(Math.Round(Convert.ToDecimal(fields[33].Replace("\"", "")), 2, MidpointRounding.AwayFromZero));
+                            oim.SaleAmount = new decimal?(Math.Round(Convert.ToDecimal(fields[35].Replace("\"", "")), 2, MidpointRounding.AwayFromZero));
                             oim.Code3 = oim.BuyAmount.ToString();
                             oim.Code1 = oim.SaleAmount.ToString();
                             oim.Transfer = "";
                             oim.TrType = "";
                             oim.Opsiyonlu = 0;
-                            int? num3 = oim.Yasi;
-                            int num4 = 0;
-                            if (num3.GetValueOrDefault() > num4 & num3 != null)
+                            int? age = oim.Yasi;
+                            if (age.GetValueOrDefault() > 0 & age != null)
                             {
                                 oim.BirthDate = new DateTime?(BelteTixMain.BirtDateCalc(oim.CheckInDate.Value, Convert.ToDouble(oim.Yasi)));
                             }
