@@ -65,15 +65,15 @@ namespace BelteTix
             GC.Collect();
             // The file name is the last segment after splitting on backslash. A path with no
             // backslash yields the whole string.
-            string[] FP = recr.FilePath.Split('\\');
-            string Path = FP[FP.Count() - 1];
+            string[] pathParts = recr.FilePath.Split('\\');
+            string fileName = pathParts[pathParts.Count() - 1];
 
             returnMessage resultUp = new returnMessage();
             resultUp.ErrorType = 0;
             // Marks the file as being processed on the server, using only the file name taken from
             // the path. The same call with false at the end clears the mark. A non-zero ErrorType
             // aborts before any state is built.
-            resultUp = BelteTixMain.rClient.UpdateTextName(Path, true);
+            resultUp = BelteTixMain.rClient.UpdateTextName(fileName, true);
 
             if (resultUp.ErrorType != 0)
             {
@@ -110,14 +110,14 @@ namespace BelteTix
 
                 bool SatKontratOku = false, AlKontratOku = false, FiyatOkuma = false;
                 string Hata = "";
-                foreach (var Orez1 in RezervasyonList)
+                foreach (var Orez in RezervasyonList)
                 {
                     // Any guest with a zero board, hotel or room-type mapping aborts the whole
                     // method through the return inside this loop. Only the first such guest is
                     // reported.
-                    foreach (TextRezervasyonMusteri Bm in Orez1.RezervasyonMusteri.Where(p => p.CrossBoardId == 0 || p.CrossHotelId == 0 || p.CrossRoomTypeId == 0).ToList())
+                    foreach (TextRezervasyonMusteri guest in Orez.RezervasyonMusteri.Where(p => p.CrossBoardId == 0 || p.CrossHotelId == 0 || p.CrossRoomTypeId == 0).ToList())
                     {
-                        var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez1.SiraNo);
+                        var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez.SiraNo);
                         gridView1.FocusedRowHandle = SiraNo;
                         gridView1.SelectRow(SiraNo);
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen Bütün Tanımları Yapınız"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -140,16 +140,16 @@ namespace BelteTix
                             // Contract lookup uses only the first guest's mappings. Every row
                             // therefore needs at least one guest in RezervasyonMusteri. Type 1
                             // here is reported as a sale contract.
-                            ALI = BelteTixMain.rClient.GetContractId(1, Orez1.OperatorId.Value, Orez1.RezervasyonMusteri[0].CrossBoardId, 
-                                Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, Orez1.CheckInDate.Value, 
-                                Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value);
+                            ALI = BelteTixMain.rClient.GetContractId(1, Orez.OperatorId.Value, Orez.RezervasyonMusteri[0].CrossBoardId, 
+                                Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, Orez.CheckInDate.Value, 
+                                Orez.CheckOutDate.Value, Orez.SatisTarihi.Value);
                         }
                         catch (Exception exc)
                         {
                             try
                             {
-                                StackTrace StT = new StackTrace(exc, true);
-                                AddError("GetContractId()", StT.ToString());
+                                StackTrace stackTrace = new StackTrace(exc, true);
+                                AddError("GetContractId()", stackTrace.ToString());
                             }
                             catch { }
 
@@ -161,7 +161,7 @@ namespace BelteTix
                     // so every missing contract gets marked before the summary message.
                     if (ALI.Count == 0)
                     {
-                        var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez1.SiraNo);
+                        var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez.SiraNo);
                         gridView1.FocusedRowHandle = SiraNo;
                         gridView1.SelectRow(SiraNo);
                         AlKontratOku = true;
@@ -180,14 +180,14 @@ namespace BelteTix
                         {
                             try
                             {
-                                SAT = BelteTixMain.rClient.GetContractId(0, Orez1.OperatorId.Value, Orez1.RezervasyonMusteri[0].CrossBoardId, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value);
+                                SAT = BelteTixMain.rClient.GetContractId(0, Orez.OperatorId.Value, Orez.RezervasyonMusteri[0].CrossBoardId, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value);
                             }
                             catch (Exception exc)
                             {
                                 try
                                 {
-                                    StackTrace StT = new StackTrace(exc, true);
-                                    AddError("GetContractId()", StT.ToString());
+                                    StackTrace stackTrace = new StackTrace(exc, true);
+                                    AddError("GetContractId()", stackTrace.ToString());
                                 }
                                 catch { }
                                 continue;
@@ -196,7 +196,7 @@ namespace BelteTix
                         }
                         if (SAT.Count == 0)
                         {
-                            var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez1.SiraNo);
+                            var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez.SiraNo);
                             gridView1.FocusedRowHandle = SiraNo;
                             gridView1.SelectRow(SiraNo);
                             SatKontratOku = true;
@@ -212,10 +212,10 @@ namespace BelteTix
                         // Cocuklar takes "Chd" plus any title containing "Inf". The BabyS count
                         // matches only exact "Inf", so a title such as "Inf2" is treated as a
                         // child for ages but not counted as a baby.
-                        var Cocuklar = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList();
-                        int? Adults = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Mrs" || p.Titler == "Mr" || p.Titler == "Grp").Count();
-                        int? Chds = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd").Count();
-                        int? BabyS = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Inf").Count();
+                        var Cocuklar = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList();
+                        int? Adults = Orez.RezervasyonMusteri.Where(p => p.Titler == "Mrs" || p.Titler == "Mr" || p.Titler == "Grp").Count();
+                        int? Chds = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd").Count();
+                        int? BabyS = Orez.RezervasyonMusteri.Where(p => p.Titler == "Inf").Count();
                         // CHD is indexed 0 to 5 below, and the calls use .Value on each entry.
                         // YasHesapla must therefore return at least six non-null slots.
                         CHD = YasHesapla(Cocuklar);
@@ -234,8 +234,8 @@ namespace BelteTix
                                 {
                                     try
                                     {
-                                        StackTrace StT = new StackTrace(exc, true);
-                                        AddError("GetContractCalcAge()", StT.ToString());
+                                        StackTrace stackTrace = new StackTrace(exc, true);
+                                        AddError("GetContractCalcAge()", stackTrace.ToString());
                                     }
                                     catch { }
                                     continue;
@@ -248,13 +248,13 @@ namespace BelteTix
                             // slots sent to the contract check.
                             if (CalcAge == 2)
                             {
-                                Cocuklar = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderByDescending(c => c.Age).ToList();
+                                Cocuklar = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderByDescending(c => c.Age).ToList();
                                 if (Samo)
                                 {
-                                    var Co = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderByDescending(c => c.Age).ToList();
+                                    var childGuests = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderByDescending(c => c.Age).ToList();
                                     // In Samo mode only "Chd" guests are used, capped at
                                     // AccomChildCount. A null AccomChildCount throws on the cast.
-                                    Cocuklar = Co.Take((int)Orez1.AccomChildCount).ToList();
+                                    Cocuklar = childGuests.Take((int)Orez.AccomChildCount).ToList();
                                 }
                                 CHD = YasHesapla(Cocuklar);
                             }
@@ -264,11 +264,11 @@ namespace BelteTix
                                 {
                                     if (Samo)
                                     {
-                                        var Co = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderBy(c => c.Age).ToList();
-                                        Cocuklar = Co.Take((int)Orez1.AccomChildCount).ToList();
+                                        var childGuests = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderBy(c => c.Age).ToList();
+                                        Cocuklar = childGuests.Take((int)Orez.AccomChildCount).ToList();
                                     }
                                     else
-                                        Cocuklar = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderBy(c => c.Age).ToList();
+                                        Cocuklar = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderBy(c => c.Age).ToList();
 
                                     CHD = YasHesapla(Cocuklar);
                                 }
@@ -279,39 +279,39 @@ namespace BelteTix
                             // integer division. For example, 5 adults across 2 rooms gives 2. Samo
                             // always divides. Otherwise it divides only when this voucher has a
                             // single non-MS/MN row.
-                            if (Orez1.RoomNumber > 1)
+                            if (Orez.RoomNumber > 1)
                             {
-                                var Qrez = RezervasyonList.Where(p => p.VoucherNumber == Orez1.VoucherNumber && p.Turu != "MS" && p.Turu != "MN").ToList();
+                                var voucherRows = RezervasyonList.Where(p => p.VoucherNumber == Orez.VoucherNumber && p.Turu != "MS" && p.Turu != "MN").ToList();
                                 if (Samo)
                                 {
                                     if (Adults > 0)
-                                        Adults = Adults / Orez1.RoomNumber;
+                                        Adults = Adults / Orez.RoomNumber;
 
                                     if (Chds > 0)
-                                        Chds = Chds / Orez1.RoomNumber;
+                                        Chds = Chds / Orez.RoomNumber;
 
                                     if (BabyS > 0)
-                                        BabyS = BabyS / Orez1.RoomNumber;
+                                        BabyS = BabyS / Orez.RoomNumber;
                                 }
                                 else
                                 {
-                                    if (Qrez.Count() == 1)
+                                    if (voucherRows.Count() == 1)
                                     {
                                         if (Adults > 0)
-                                            Adults = Adults / Orez1.RoomNumber;
+                                            Adults = Adults / Orez.RoomNumber;
 
                                         if (Chds > 0)
-                                            Chds = Chds / Orez1.RoomNumber;
+                                            Chds = Chds / Orez.RoomNumber;
 
                                         if (BabyS > 0)
-                                            BabyS = BabyS / Orez1.RoomNumber;
+                                            BabyS = BabyS / Orez.RoomNumber;
                                     }
                                 }
                             }
                             Sonuc = false;
                             // Cancelled rows skip the price check on the type 0 contracts, but
                             // they still go through the type 1 check below.
-                            if (!Orez1.CancelReservation)
+                            if (!Orez.CancelReservation)
                             {
                                 // Every type 0 contract must return a price. The first false stops
                                 // the loop, and the row is then marked "Fiyat Bulunamadı".
@@ -328,17 +328,17 @@ namespace BelteTix
                                             if (recr.Type != 4)
                                             {
                                                 if (Samo)
-                                                    Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Orez1.AccomAdultPax.GetValueOrDefault(), Orez1.AccomChildCount.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
+                                                    Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, kt, Orez.AccomAdultPax.GetValueOrDefault(), Orez.AccomChildCount.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                                 else
-                                                    Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
+                                                    Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                             }
                                         }
                                         catch (Exception exc)
                                         {
                                             try
                                             {
-                                                StackTrace StT = new StackTrace(exc, true);
-                                                AddError("CheckContractAccState()", StT.ToString());
+                                                StackTrace stackTrace = new StackTrace(exc, true);
+                                                AddError("CheckContractAccState()", stackTrace.ToString());
                                             }
                                             catch { }
 
@@ -351,7 +351,7 @@ namespace BelteTix
                                 }
                                 if (Sonuc == false)
                                 {
-                                    var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez1.SiraNo);
+                                    var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez.SiraNo);
                                     gridView1.FocusedRowHandle = SiraNo;
                                     gridView1.SelectRow(SiraNo);
                                     RezervasyonList[SiraNo].ErrorMessage += "Fiyat Bulunamadı";
@@ -372,11 +372,11 @@ namespace BelteTix
                             {
                                 if (Samo)
                                 {
-                                    var Ch = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderByDescending(c => c.Age).ToList();
-                                    Cocuklar = Ch.Take((int)Orez1.AccomChildCount).ToList();
+                                    var childGuests = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderByDescending(c => c.Age).ToList();
+                                    Cocuklar = childGuests.Take((int)Orez.AccomChildCount).ToList();
                                 }
                                 else
-                                    Cocuklar = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderByDescending(c => c.Age).ToList();
+                                    Cocuklar = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderByDescending(c => c.Age).ToList();
                                 CHD = YasHesapla(Cocuklar);
                             }
                             else
@@ -385,11 +385,11 @@ namespace BelteTix
                                 {
                                     if (Samo)
                                     {
-                                        var Ch = (Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderBy(c => c.Age)).ToList();
-                                        Cocuklar = Ch.Take((int)Orez1.AccomChildCount).ToList();
+                                        var childGuests = (Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().OrderBy(c => c.Age)).ToList();
+                                        Cocuklar = childGuests.Take((int)Orez.AccomChildCount).ToList();
                                     }
                                     else
-                                        Cocuklar = Orez1.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderBy(c => c.Age).ToList();
+                                        Cocuklar = Orez.RezervasyonMusteri.Where(p => p.Titler == "Chd" || p.Titler.Contains("Inf")).ToList().OrderBy(c => c.Age).ToList();
                                     CHD = YasHesapla(Cocuklar);
                                 }
                             }
@@ -400,17 +400,17 @@ namespace BelteTix
                                     if (recr.Type != 4)
                                     {
                                         if (Samo)
-                                            Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Orez1.AccomAdultPax.GetValueOrDefault(), Orez1.AccomChildCount.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
+                                            Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, kt, Orez.AccomAdultPax.GetValueOrDefault(), Orez.AccomChildCount.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                         else
-                                            Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez1.CheckInDate.Value, Orez1.CheckOutDate.Value, Orez1.SatisTarihi.Value, Orez1.RezervasyonMusteri[0].CrossHotelId, Orez1.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
+                                            Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                     }
                                 }
                                 catch (Exception exc)
                                 {
                                     try
                                     {
-                                        StackTrace StT = new StackTrace(exc, true);
-                                        AddError("CheckContractAccState()", StT.ToString());
+                                        StackTrace stackTrace = new StackTrace(exc, true);
+                                        AddError("CheckContractAccState()", stackTrace.ToString());
                                     }
                                     catch { }
                                     continue;
@@ -422,7 +422,7 @@ namespace BelteTix
                         }
                         if (Sonuc == false)
                         {
-                            var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez1.SiraNo);
+                            var SiraNo = RezervasyonList.FindIndex(p => p.SiraNo == Orez.SiraNo);
                             gridView1.FocusedRowHandle = SiraNo;
                             gridView1.SelectRow(SiraNo);
                             RezervasyonList[SiraNo].ErrorMessage += "Fiyat Bulunamadı";
@@ -438,26 +438,26 @@ namespace BelteTix
                 // Temporary record ids start at int.MinValue and increase by one for each new
                 // object. Reservations, customers and details therefore never share an id, and all
                 // of them stay negative, so they are not confused with saved keys.
-                int l = int.MinValue;
+                int nextTempId = int.MinValue;
 
                 // Any missing contract or price found in the validation pass blocks the whole
                 // import. Nothing is saved for any voucher.
                 if (SatKontratOku || AlKontratOku || FiyatOkuma)
                 {
-                    string Ms = "";
+                    string message = "";
                     if (SatKontratOku)
                     {
-                        Ms += "Alış Kontratı Bulunamadı,";
+                        message += "Alış Kontratı Bulunamadı,";
                     }
                     if (AlKontratOku)
                     {
-                        Ms += "Satış Kontratı Bulunamadı,";
+                        message += "Satış Kontratı Bulunamadı,";
                     }
                     if (FiyatOkuma)
                     {
-                        Ms += "Fiyat Bulunamadı";
+                        message += "Fiyat Bulunamadı";
                     }
-                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, Ms), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, message), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 // One reservation is built for each distinct voucher. Rows that share a voucher
@@ -466,7 +466,7 @@ namespace BelteTix
                 if (Vchr.Count == 0)
                     return;
 
-                int SecId = GetFlightsYetkiKodu();
+                GetFlightsYetkiKodu();
 
                 foreach (string voucher in Vchr)
                 {
@@ -474,8 +474,8 @@ namespace BelteTix
 
                     Reservation Yeni = new Reservation();
                     Yeni.State = State.New;
-                    Yeni.RecId = l;
-                    l++;
+                    Yeni.RecId = nextTempId;
+                    nextTempId++;
 
                     Yeni.OperatorId = rzvL[0].OperatorId;
                     Yeni.Authority = recr.Authority;
@@ -493,8 +493,8 @@ namespace BelteTix
 
                     // A voucher that already exists for this operator is skipped and reported as
                     // "Mevcut Kayıt".
-                    var kntlr = BelteTixMain.rClient.GetVoucherForOperator(new List<string>() { voucher }, rzvL[0].OperatorId.GetValueOrDefault(), false);
-                    if (kntlr.Count > 0)
+                    var existingVouchers = BelteTixMain.rClient.GetVoucherForOperator(new List<string>() { voucher }, rzvL[0].OperatorId.GetValueOrDefault(), false);
+                    if (existingVouchers.Count > 0)
                     {
                         rzvL.ForEach(p => p.ResInfo = "Mevcut Kayıt");
                         Aktarilmayanlar.AddRange(rzvL);
@@ -503,23 +503,23 @@ namespace BelteTix
 
                     foreach (var item in rzvL)
                     {
-                        foreach (var Bm in item.RezervasyonMusteri)
+                        foreach (var guest in item.RezervasyonMusteri)
                         {
                             ReservationCustomer ResCustomer = new ReservationCustomer() { Customer = new Customer() };
-                            ResCustomer.Customer.RecId = l;
-                            l++;
+                            ResCustomer.Customer.RecId = nextTempId;
+                            nextTempId++;
                             // FirstOrDefault on operatorList is dereferenced directly, so the
                             // operator must be present in BelteTixMain.operatorList.
                             ResCustomer.Customer.Country = BelteTixMain.operatorList.Where(p => p.RecId == Yeni.OperatorId).FirstOrDefault().CountryId;
 
-                            ResCustomer.Customer.FirstName = Bm.FirstName;
-                            ResCustomer.Customer.Titler = Bm.Titler;
-                            ResCustomer.Customer.LastName = Bm.LastName;
-                            ResCustomer.Customer.BirthDate = Bm.BirthDate;
+                            ResCustomer.Customer.FirstName = guest.FirstName;
+                            ResCustomer.Customer.Titler = guest.Titler;
+                            ResCustomer.Customer.LastName = guest.LastName;
+                            ResCustomer.Customer.BirthDate = guest.BirthDate;
 
                             // CalcAge is set to 1 only when the birth date equals today. A null
                             // BirthDate converts to DateTime.MinValue and gives 0.
-                            if (Convert.ToDateTime(Bm.BirthDate) == DateTime.Today)
+                            if (Convert.ToDateTime(guest.BirthDate) == DateTime.Today)
                             {
                                 ResCustomer.Customer.CalcAge = 1;
                             }
@@ -527,12 +527,12 @@ namespace BelteTix
                             {
                                 ResCustomer.Customer.CalcAge = 0;
                             }
-                            ResCustomer.Customer.Age = (byte?)Bm.Age;
+                            ResCustomer.Customer.Age = (byte?)guest.Age;
                             ResCustomer.Customer.State = State.New;
                             ResCustomer.Reservation = Yeni;
                             ResCustomer.State = State.New;
-                            ResCustomer.RecId = l;
-                            l++;
+                            ResCustomer.RecId = nextTempId;
+                            nextTempId++;
                             ResCustomer.CustomerId = ResCustomer.Customer.RecId;
                             // The default transfer type comes from the operator, or from
                             // TransferTipi when the operator has none.
@@ -543,11 +543,11 @@ namespace BelteTix
                             // type Remark. An unmatched text clears both transfer types to null.
                             if (!string.IsNullOrEmpty(item.RezervasyonMusteri[0].Transfer))
                             {
-                                var blm = this.ServiceTypeList.Where(g => g.Remark == item.RezervasyonMusteri[0].Transfer.Trim()).FirstOrDefault();
-                                if (blm != null)
+                                var serviceType = this.ServiceTypeList.Where(g => g.Remark == item.RezervasyonMusteri[0].Transfer.Trim()).FirstOrDefault();
+                                if (serviceType != null)
                                 {
-                                    ResCustomer.SrcTransferType = blm.RecId;
-                                    ResCustomer.TrgTransferType = blm.RecId;
+                                    ResCustomer.SrcTransferType = serviceType.RecId;
+                                    ResCustomer.TrgTransferType = serviceType.RecId;
                                 }
                                 else
                                 {
@@ -585,8 +585,8 @@ namespace BelteTix
                                 {
                                     try
                                     {
-                                        StackTrace StT = new StackTrace(exc, true);
-                                        AddError("GetContractId()", StT.ToString());
+                                        StackTrace stackTrace = new StackTrace(exc, true);
+                                        AddError("GetContractId()", stackTrace.ToString());
                                     }
                                     catch { }
                                     continue;
@@ -665,8 +665,8 @@ namespace BelteTix
                         }
 
                         Odet.State = State.New;
-                        Odet.RecId = l;
-                        l++;
+                        Odet.RecId = nextTempId;
+                        nextTempId++;
                         Odet.Reservation = Yeni;
                         Odet.Adult = (byte?)Adults;
                         Odet.Child = (byte?)Chds;
@@ -802,8 +802,8 @@ namespace BelteTix
                             Rmusteri.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(p => p.RecId == Orez.OperatorId.GetValueOrDefault()).FirstOrDefault().TransferType ?? TransferTipi);
                             Rmusteri.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(p => p.RecId == Orez.OperatorId.GetValueOrDefault()).FirstOrDefault().TransferType ?? TransferTipi);
                             Rmusteri.State = State.New;
-                            Rmusteri.RecId = l;
-                            l++;
+                            Rmusteri.RecId = nextTempId;
+                            nextTempId++;
                             // The reservation-level loop updates only the reservation customer
                             // built for this guest, so each customer keeps its own transfer and
                             // flight fields.
@@ -845,7 +845,7 @@ namespace BelteTix
                                     ilk.SrcTransfer = 1;
                                     Rmusteri.SrcTransfer = 1;
                                     Rmusteri.SrcFlightId = ilk.SrcFlightId;
-                                    string[] kur;
+                                    string[] timeParts;
                                     // A missing arrival time defaults to "00:00". The split result
                                     // is not used in the shown code, and the transfer date keeps
                                     // midnight.
@@ -853,7 +853,7 @@ namespace BelteTix
                                     {
                                         item.VarisUcusSaati = "00:00";
                                     }
-                                    kur = item.VarisUcusSaati.Split(':');
+                                    timeParts = item.VarisUcusSaati.Split(':');
                                     ilk.SrcTransferDate = new DateTime(Convert.ToDateTime(item.GidisUcusTarihi).Year, Convert.ToDateTime(item.GidisUcusTarihi).Month, Convert.ToDateTime(item.GidisUcusTarihi).Day, 0, 0, 0);
                                     Rmusteri.SrcTransferDate = new DateTime(Convert.ToDateTime(item.GidisUcusTarihi).Year, Convert.ToDateTime(item.GidisUcusTarihi).Month, Convert.ToDateTime(item.GidisUcusTarihi).Day, 0, 0, 0);
                                     Rmusteri.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(p => p.RecId == Orez.OperatorId.GetValueOrDefault()).FirstOrDefault().TransferType ?? TransferTipi);
@@ -918,7 +918,7 @@ namespace BelteTix
                             Odet.OrderNumber = 1;
                             Odet.ReservationDetailCustomers.Add(Rmusteri);
                         }
-                        string det = "";
+                        string packetCode = "";
                         // Indexing [0] assumes the row has at least one guest. The packet code is
                         // taken from the Code3 of the outbound flight's destination region.
                         if (Odet.ReservationDetailCustomers[0].SrcFlightId > 0)
@@ -926,13 +926,13 @@ namespace BelteTix
                             var flt = Ucuslar.FirstOrDefault(c => c.RecId == Odet.ReservationDetailCustomers[0].SrcFlightId);
                             if (flt != null)
                             {
-                                var ooo = BelteTixMain.regionList.FirstOrDefault(c => c.RecId == flt.ToId);
-                                if (ooo != null)
+                                var region = BelteTixMain.regionList.FirstOrDefault(c => c.RecId == flt.ToId);
+                                if (region != null)
                                 {
-                                    if (!string.IsNullOrEmpty(ooo.Code3))
+                                    if (!string.IsNullOrEmpty(region.Code3))
                                     {
-                                        det = ooo.Code3;
-                                        Odet.PacketCode = ooo.Code3;
+                                        packetCode = region.Code3;
+                                        Odet.PacketCode = region.Code3;
                                     }
                                 }
                             }
@@ -949,7 +949,7 @@ namespace BelteTix
                                     {
                                         // Buy price search with direction 0 against ContractId and
                                         // ContractId2. Empty CHD slots are passed as -1.
-                                        AlisPrice = BelteTixMain.rClient.SearchHotels(Orez.OperatorId.Value, 0, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Odet.HotelId.Value, new List<int>(), Odet.Adult.Value, Odet.Child.GetValueOrDefault() + Odet.Baby.GetValueOrDefault(), new List<int>() { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, Odet.RoomTypeId.Value, 0, 0, Odet.BuySaleDate.Value, Odet.ContractId.GetValueOrDefault(), 0, 0, del, dep, Odet.ContractId2.GetValueOrDefault(0), Orez.SatisTarihi.Value, 0, Odet.BoardId.Value, stopbarEditItem2.EditValue.ToBoolean(), RelebarEditItem3.EditValue.ToBoolean(), qbarEditItem1.EditValue.ToBoolean(), false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, det, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false,false);
+                                        AlisPrice = BelteTixMain.rClient.SearchHotels(Orez.OperatorId.Value, 0, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Odet.HotelId.Value, new List<int>(), Odet.Adult.Value, Odet.Child.GetValueOrDefault() + Odet.Baby.GetValueOrDefault(), new List<int>() { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, Odet.RoomTypeId.Value, 0, 0, Odet.BuySaleDate.Value, Odet.ContractId.GetValueOrDefault(), 0, 0, del, dep, Odet.ContractId2.GetValueOrDefault(0), Orez.SatisTarihi.Value, 0, Odet.BoardId.Value, stopbarEditItem2.EditValue.ToBoolean(), RelebarEditItem3.EditValue.ToBoolean(), qbarEditItem1.EditValue.ToBoolean(), false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, packetCode, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false,false);
                                     }
                                     catch
                                     {
@@ -961,7 +961,7 @@ namespace BelteTix
                             if (AlisPrice.Count > 0)
                             {
                                 AlisFiyat = AlisPrice;
-                                var tutar = AlisPrice[0].Detail.Where(r => r.Extra == 0).Sum(r => (double)r.Amount.GetValueOrDefault());
+                                var tutar = AlisPrice[0].Detail.Where(r => r.Extra == 0).Sum(r => r.Amount.GetValueOrDefault());
                                 // A buy price whose non-extra amounts total zero counts as no
                                 // price. The row is reported and skipped.
                                 if (tutar == 0)
@@ -988,8 +988,8 @@ namespace BelteTix
                         }
                         if (AlisPrice.Count > 0)
                         {
-                            string ery = AlisPrice.Select(p => p.QuotaRemark).FirstOrDefault();
-                            if (!string.IsNullOrEmpty(ery))
+                            string remark = AlisPrice.Select(p => p.QuotaRemark).FirstOrDefault();
+                            if (!string.IsNullOrEmpty(remark))
                             {
                                 if (!Orez.ErrorMessage.Contains("QUOTA AŞIMI,"))
                                 {
@@ -1003,8 +1003,8 @@ namespace BelteTix
                                     Odet.Quata = 3;
                                 }
                             }
-                            ery = AlisPrice.Select(p => p.ReleaseRemark).FirstOrDefault();
-                            if (!string.IsNullOrEmpty(ery))
+                            remark = AlisPrice.Select(p => p.ReleaseRemark).FirstOrDefault();
+                            if (!string.IsNullOrEmpty(remark))
                             {
                                 if (!Orez.ErrorMessage.Contains("RELEASE AŞIMI,"))
                                 {
@@ -1013,8 +1013,8 @@ namespace BelteTix
                                 }
                             }
 
-                            ery = AlisPrice.Select(p => p.StopSaleRemark).FirstOrDefault();
-                            if (!string.IsNullOrEmpty(ery))
+                            remark = AlisPrice.Select(p => p.StopSaleRemark).FirstOrDefault();
+                            if (!string.IsNullOrEmpty(remark))
                             {
                                 if (!Orez.ErrorMessage.Contains("STOP SALE AŞIMI,"))
                                 {
@@ -1075,7 +1075,7 @@ namespace BelteTix
                                     // Sale price search with direction 1 against the sale invoice
                                     // contracts. When fiyatbul is true but no contract id exists,
                                     // a zero contract id is sent.
-                                    SearchPrice = BelteTixMain.rClient.SearchHotels(Orez.OperatorId.Value, 0, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Odet.HotelId.Value, new List<int>(), Odet.Adult.Value, Odet.Child.GetValueOrDefault() + Odet.Baby.GetValueOrDefault(), new List<int>() { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, Odet.RoomTypeId.Value, 1, 0, Odet.BuySaleDate.Value, Odet.SaleInvContractId.GetValueOrDefault(), 0, 0, del, dep, Odet.SaleInvContractId2.GetValueOrDefault(0), Orez.SatisTarihi.Value, 0, Odet.BoardId.Value, stopbarEditItem2.EditValue.ToBoolean(), RelebarEditItem3.EditValue.ToBoolean(), qbarEditItem1.EditValue.ToBoolean(), false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, det, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false,false);
+                                    SearchPrice = BelteTixMain.rClient.SearchHotels(Orez.OperatorId.Value, 0, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Odet.HotelId.Value, new List<int>(), Odet.Adult.Value, Odet.Child.GetValueOrDefault() + Odet.Baby.GetValueOrDefault(), new List<int>() { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, Odet.RoomTypeId.Value, 1, 0, Odet.BuySaleDate.Value, Odet.SaleInvContractId.GetValueOrDefault(), 0, 0, del, dep, Odet.SaleInvContractId2.GetValueOrDefault(0), Orez.SatisTarihi.Value, 0, Odet.BoardId.Value, stopbarEditItem2.EditValue.ToBoolean(), RelebarEditItem3.EditValue.ToBoolean(), qbarEditItem1.EditValue.ToBoolean(), false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, packetCode, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false,false);
                                 }
                                 catch
                                 {
@@ -1088,8 +1088,8 @@ namespace BelteTix
                         if (SearchPrice.Count > 0)
                         {
                             SatisFiyat = SearchPrice;
-                            string ery = SearchPrice.Select(p => p.QuotaRemark).FirstOrDefault();
-                            if (!string.IsNullOrEmpty(ery))
+                            string remark = SearchPrice.Select(p => p.QuotaRemark).FirstOrDefault();
+                            if (!string.IsNullOrEmpty(remark))
                             {
                                 if (!Orez.ErrorMessage.Contains("QUOTA AŞIMI,"))
                                 {
@@ -1101,8 +1101,8 @@ namespace BelteTix
                                     Odet.Quata = 3;
                                 }
                             }
-                            ery = SearchPrice.Select(p => p.ReleaseRemark).FirstOrDefault();
-                            if (!string.IsNullOrEmpty(ery))
+                            remark = SearchPrice.Select(p => p.ReleaseRemark).FirstOrDefault();
+                            if (!string.IsNullOrEmpty(remark))
                             {
                                 if (!Orez.ErrorMessage.Contains("RELEASE AŞIMI,"))
                                 {
@@ -1111,8 +1111,8 @@ namespace BelteTix
                                 }
                             }
 
-                            ery = SearchPrice.Select(p => p.StopSaleRemark).FirstOrDefault();
-                            if (!string.IsNullOrEmpty(ery))
+                            remark = SearchPrice.Select(p => p.StopSaleRemark).FirstOrDefault();
+                            if (!string.IsNullOrEmpty(remark))
                             {
                                 if (!Orez.ErrorMessage.Contains("STOP SALE AŞIMI,"))
                                 {
@@ -1138,7 +1138,7 @@ namespace BelteTix
                             foreach (var item in AlisPrice)
                             {
                                 ///Alıfiyatı
-                                Odet.BuyAmount += item.Detail.Where(r => r.Extra == 0).Sum(r => (double)r.Amount.GetValueOrDefault());
+                                Odet.BuyAmount += item.Detail.Where(r => r.Extra == 0).Sum(r => r.Amount.GetValueOrDefault());
                             }
                             Odet.PacketRemark = AlisPrice[0].PacketRemark ?? "";
 
@@ -1169,7 +1169,7 @@ namespace BelteTix
                             Odet.Amount = 0;
                             foreach (var item in SearchPrice)
                             {
-                                Odet.Amount += item.Detail.Where(r => r.Extra == 0).Sum(r => (double)r.Amount.GetValueOrDefault());
+                                Odet.Amount += item.Detail.Where(r => r.Extra == 0).Sum(r => r.Amount.GetValueOrDefault());
                             }
 
                             Odet.SaleBoardId = SearchPrice[0].BoardId;
@@ -1294,7 +1294,7 @@ namespace BelteTix
             {
                 // Clears the file's processing mark. This runs after a full run and also after
                 // the early returns and exceptions above.
-                resultUp = BelteTixMain.rClient.UpdateTextName(Path, false);
+                resultUp = BelteTixMain.rClient.UpdateTextName(fileName, false);
                 
                 if (resultUp.ErrorType != 0)
                 {
