@@ -118,11 +118,11 @@ namespace BelteTix
 			else
 			{
 
-				List<int?> hotelId = riList.Where(d => d.CrossHotelId > 0).GroupBy(p => p.CrossHotelId).Select(c => (int?)c.Key).ToList();
+				List<int?> hotelIds = riList.Where(d => d.CrossHotelId > 0).GroupBy(p => p.CrossHotelId).Select(c => (int?)c.Key).ToList();
 				if (otelodatipleri.Count == 0)
 				{
 
-					HotelRoomTypeList = BelteTixMain.rClient.GetHotelRoomTypelistAll(hotelId);
+					HotelRoomTypeList = BelteTixMain.rClient.GetHotelRoomTypelistAll(hotelIds);
 				}
 				else
 				{
@@ -132,18 +132,18 @@ namespace BelteTix
 				// the grid always shows some text.
 				HotelRoomTypeList.ForEach(r => r.Remark = string.IsNullOrEmpty(r.Remark) ? r.RoomType.Remark : r.Remark);
 
-				foreach (int? i in hotelId)
+				foreach (int? hotelRecId in hotelIds)
 				{
 
 
-					int index = BelteTixMain.hotelList.FindIndex(p => p.RecId == i);
+					int index = BelteTixMain.hotelList.FindIndex(p => p.RecId == hotelRecId);
 					if (index != -1)
 					{
 						// Each mapped hotel gets a new list holding only its own room types,
 						// replacing what it had before. The room-type editor is bound to
 						// hotelList.
 						BelteTixMain.hotelList[index].HotelRoomTypes = new List<HotelRoomType>();
-						BelteTixMain.hotelList[index].HotelRoomTypes = HotelRoomTypeList.Where(p => p.HotelId == i).ToList();
+						BelteTixMain.hotelList[index].HotelRoomTypes = HotelRoomTypeList.Where(p => p.HotelId == hotelRecId).ToList();
 
 
 
@@ -228,7 +228,7 @@ namespace BelteTix
 					progressBarControl2.Refresh();
 
 				}
-				catch (Exception ex)
+				catch (Exception)
 				{
 					hata = true;
 				}
@@ -293,32 +293,32 @@ namespace BelteTix
 				{
 					if (recr.Type == 30 || recr.Type == 37)
 					{
-						string h = "Yes";
+						string hdr = "Yes";
 
-						string cs;
+						string connectionString;
 						var filePath = recr.FilePath;
 						// The extension picks the OLE DB provider: ACE 12.0 for .xlsx, Jet 4.0 for
 						// older .xls. HDR=Yes treats the first sheet row as column names.
 						if (filePath.Substring(filePath.LastIndexOf('.')).ToLower() == ".xlsx")
 						{
 
-							cs = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties=\"Excel 12.0;HDR=" + h + ";IMEX=0\"";
+							connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties=\"Excel 12.0;HDR=" + hdr + ";IMEX=0\"";
 						}
 						else
 						{
 
-							cs = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";Extended Properties=\"Excel 8.0;HDR=" + h + ";IMEX=0\"";
+							connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";Extended Properties=\"Excel 8.0;HDR=" + hdr + ";IMEX=0\"";
 						}
-						var con = new OleDbConnection(cs);
+						var connection = new OleDbConnection(connectionString);
 						// A trial open checks that the provider is installed. If it fails, the
 						// user is told and the import stops before any rows are read.
 						try
 						{
-							con.Open();
-							con.Close();
+							connection.Open();
+							connection.Close();
 
 						}
-						catch (Exception ex)
+						catch (Exception)
 						{
 							XtraMessageBox.Show("Access Database Engine yüklü değil.https://www.microsoft.com/en-us/download/details.aspx?id=13255");
 							return;
@@ -335,18 +335,18 @@ namespace BelteTix
 
 					GetReservationsFromIntegration();
 
-					bool res1;
+					bool hasBadTitle;
 					// For types 18 and 44, any row whose error ends with "Title Hatalı" stops the
 					// import. The message lists each distinct bad title once; with two rows
 					// carrying the same bad title it appears once.
 					if (recr.Type == 18 || recr.Type == 44)
 					{
-						res1 = riList.Any(p => p.ErrorMessage.EndsWith("Title Hatalı"));
+						hasBadTitle = riList.Any(p => p.ErrorMessage.EndsWith("Title Hatalı"));
 
 					}
-					else res1 = false;
+					else hasBadTitle = false;
 
-					if (res1)
+					if (hasBadTitle)
 					{
 						string hatalı = "Hatalı Ünvan:";
 						List<string> hatalıListe = new List<string>();
@@ -450,16 +450,16 @@ namespace BelteTix
 
 							// The leg is tagged "PRIV" or "AYT" from the hotel code prefix. These
 							// prefixes are the same ones used to select the rows above.
-							foreach (var s in olist1)
+							foreach (var leg in olist1)
 							{
-								if (s.OtelKodu.StartsWith("PRIV"))
+								if (leg.OtelKodu.StartsWith("PRIV"))
 								{
-									s.Private = "PRIV";
+									leg.Private = "PRIV";
 								}
 
-								if (s.OtelKodu.StartsWith("AYTALAN") || s.OtelKodu.StartsWith("AYTSIDE") || s.OtelKodu.StartsWith("AYTLARA") || s.OtelKodu.StartsWith("AYTBELEK") || s.OtelKodu.StartsWith("AYTKEMER"))
+								if (leg.OtelKodu.StartsWith("AYTALAN") || leg.OtelKodu.StartsWith("AYTSIDE") || leg.OtelKodu.StartsWith("AYTLARA") || leg.OtelKodu.StartsWith("AYTBELEK") || leg.OtelKodu.StartsWith("AYTKEMER"))
 								{
-									s.Private = "AYT";
+									leg.Private = "AYT";
 								}
 							}
 
@@ -490,9 +490,9 @@ namespace BelteTix
 				riList = riList.Where(p => (p.VoucherNumber ?? "") != "" && !excludeHotelList.Contains(p.OpOtelKodu)).Where(p => p.TrType != "TR").ToList();
 
 
-				int gr = 0;
+				int groupNumber = 0;
 				string oldVoucher = "";
-				int? cok = 0;
+				int? lastPosition = 0;
 				progressBarControl1.EditValue = 0;
 				progressBarControl1.Properties.Maximum = riList.Count();
 				progressBarControl1.Properties.Minimum = 0;
@@ -543,129 +543,129 @@ namespace BelteTix
 						progressBarControl1.PerformStep();
 						progressBarControl1.Update();
 						progressBarControl1.Refresh();
-						// gr is the room group counter. It increases when the voucher changes, or
-						// when a guest's position in the room (OdadakiKacinciKisi) does not rise
-						// past the previous one. Example: voucher A with positions 1,2,1,2 gives
-						// groups 0,0,1,1; a following voucher B starting at position 1 gets group
-						// 2.
+						// groupNumber is the room group counter. It increases when the voucher
+						// changes, or when a guest's position in the room (OdadakiKacinciKisi) does
+						// not rise past the previous one. Example: voucher A with positions 1,2,1,2
+						// gives groups 0,0,1,1; a following voucher B starting at position 1 gets
+						// group 2.
 						if (item.VoucherNumber != oldVoucher && oldVoucher != "")
 						{
-							gr++;
-							cok = 0;
+							groupNumber++;
+							lastPosition = 0;
 						}
-						if (cok == item.OdadakiKacinciKisi)
+						if (lastPosition == item.OdadakiKacinciKisi)
 
 						{
-							gr++;
+							groupNumber++;
 						}
-						else if (item.OdadakiKacinciKisi - cok < 0)
+						else if (item.OdadakiKacinciKisi - lastPosition < 0)
 						{
-							gr++;
+							groupNumber++;
 						}
 
-						// Only positions 1 to 299 set GroupId and update cok. A row outside that
-						// range keeps the GroupId it had, and the next row is compared against the
-						// earlier position.
+						// Only positions 1 to 299 set GroupId and update lastPosition. A row
+						// outside that range keeps the GroupId it had, and the next row is compared
+						// against the earlier position.
 						if (item.OdadakiKacinciKisi == 1)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 2)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 3)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 4)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 5)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 6)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 
 						if (item.OdadakiKacinciKisi == 7)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 8)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 9)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 10)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 11)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 12)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						if (item.OdadakiKacinciKisi == 13)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 						if (item.OdadakiKacinciKisi == 14)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 						if (item.OdadakiKacinciKisi == 15)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 						if (item.OdadakiKacinciKisi == 16)
 						{
-							cok = item.OdadakiKacinciKisi;
-							item.GroupId = gr;
+							lastPosition = item.OdadakiKacinciKisi;
+							item.GroupId = groupNumber;
 						}
 
 						for (int i = 17; i < 300; i++)
 						{
 							if (item.OdadakiKacinciKisi == i)
 							{
-								cok = item.OdadakiKacinciKisi;
-								item.GroupId = gr;
+								lastPosition = item.OdadakiKacinciKisi;
+								item.GroupId = groupNumber;
 							}
 
 
@@ -684,7 +684,7 @@ namespace BelteTix
 				// One reservation is built for each distinct combination of these fields. Because
 				// GroupId and RecId are part of the key, each room of a voucher becomes its own
 				// reservation.
-				var list2 = riList.GroupBy(cl => new
+				var roomGroups = riList.GroupBy(cl => new
 				{
 					cl.SatisTarihi,
 					cl.VoucherNumber,
@@ -744,7 +744,7 @@ namespace BelteTix
 				// reservations.
 				if (recr.Type == 38)
 				{
-					list2 = riList.GroupBy(cl => new
+					roomGroups = riList.GroupBy(cl => new
 					{
 						cl.SatisTarihi,
 						cl.VoucherNumber,
@@ -798,120 +798,120 @@ namespace BelteTix
 
 					}).ToList();
 				}
-				int i1 = 1;
+				int sequenceNumber = 1;
 				progressBarControl1.EditValue = 0;
-				progressBarControl1.Properties.Maximum = list2.Count();
+				progressBarControl1.Properties.Maximum = roomGroups.Count();
 				progressBarControl1.Properties.Minimum = 0;
 				progressBarControl1.EditValue = 0;
 				progressBarControl1.Visible = true;
 				progressBarControl2.PerformStep();
 				progressBarControl2.Update();
 				progressBarControl2.Refresh();
-				foreach (var item in list2)
+				foreach (var item in roomGroups)
 				{
-					TextRezervasyon r = null;
+					TextRezervasyon reservation = null;
 
 					progressBarControl1.PerformStep();
 					progressBarControl1.Update();
 					progressBarControl1.Refresh();
 
-					r = new TextRezervasyon { VoucherNumber = item.VoucherNumber, AccomAdultPax = item.AccomAdultPax, AccomType = item.AccomType, CheckInDate = item.CheckInDate, CheckOutDate = item.CheckOutDate, GecelemeSayisi = item.GecelemeSayisi, Opsiyonlu = item.Opsiyonlu };
+					reservation = new TextRezervasyon { VoucherNumber = item.VoucherNumber, AccomAdultPax = item.AccomAdultPax, AccomType = item.AccomType, CheckInDate = item.CheckInDate, CheckOutDate = item.CheckOutDate, GecelemeSayisi = item.GecelemeSayisi, Opsiyonlu = item.Opsiyonlu };
 
 					if (recr.Type == 31)
 					{
 						// Types 31 and 38 copy these extra fields from the first row of the
 						// voucher, so they are voucher-wide, not per room.
-						var i = riList.Where(p => p.VoucherNumber == item.VoucherNumber).FirstOrDefault();
-						r.OperatorRemark = i.OperatorRemark;
-						r.HotelRemark = i.HotelRemark;
-						r.FirstPrice = i.FirstPrice;
-						r.HtConfirm = i.HtConfirm;
-						r.OpConfirm = i.OpConfirm;
-						r.HtConfirmDate = i.HtConfirmDate;
-						r.OpConfirmDate = i.OpConfirmDate;
-						r.Balon = i.Balon;
-						r.ResStatus = i.ResStatus;
-						r.TransferRemark = i.TransferRemark;
-						r.HotelBuyDate = i.HotelBuyDate;
-						r.Honeymoon = i.Honeymoon;
-						r.ArrTransferType = i.ArrTransferType;
-						r.DepTransferType = i.DepTransferType;
-						r.KontTipi = i.KontTipi;
-						r.Remark3 = i.ReservationRemark;
-						r.OperatorCode = i.OperatorCode;
-						r.Voucher = i.VoucherNumber;
+						var firstRow = riList.Where(p => p.VoucherNumber == item.VoucherNumber).FirstOrDefault();
+						reservation.OperatorRemark = firstRow.OperatorRemark;
+						reservation.HotelRemark = firstRow.HotelRemark;
+						reservation.FirstPrice = firstRow.FirstPrice;
+						reservation.HtConfirm = firstRow.HtConfirm;
+						reservation.OpConfirm = firstRow.OpConfirm;
+						reservation.HtConfirmDate = firstRow.HtConfirmDate;
+						reservation.OpConfirmDate = firstRow.OpConfirmDate;
+						reservation.Balon = firstRow.Balon;
+						reservation.ResStatus = firstRow.ResStatus;
+						reservation.TransferRemark = firstRow.TransferRemark;
+						reservation.HotelBuyDate = firstRow.HotelBuyDate;
+						reservation.Honeymoon = firstRow.Honeymoon;
+						reservation.ArrTransferType = firstRow.ArrTransferType;
+						reservation.DepTransferType = firstRow.DepTransferType;
+						reservation.KontTipi = firstRow.KontTipi;
+						reservation.Remark3 = firstRow.ReservationRemark;
+						reservation.OperatorCode = firstRow.OperatorCode;
+						reservation.Voucher = firstRow.VoucherNumber;
 					}
 
 					if (recr.Type == 38)
 					{
-						var i = riList.Where(p => p.VoucherNumber == item.VoucherNumber).FirstOrDefault();
-						r.ArrTransferType = i.ArrTransferType;
-						r.DepTransferType = i.DepTransferType;
+						var firstRow = riList.Where(p => p.VoucherNumber == item.VoucherNumber).FirstOrDefault();
+						reservation.ArrTransferType = firstRow.ArrTransferType;
+						reservation.DepTransferType = firstRow.DepTransferType;
 					}
 					if (Samo)
-						r.CancelDate = item.CancelDate;
+						reservation.CancelDate = item.CancelDate;
 
 					if (recr.Type == 5 || recr.Type == 40 || recr.Type == 41)
 					{
-						r.OpOdaTipi = item.OpOdaTipi;
-						r.OpOtelKodu = item.OpOtelKodu;
+						reservation.OpOdaTipi = item.OpOdaTipi;
+						reservation.OpOtelKodu = item.OpOtelKodu;
 					}
 
 					if (recr.Type == 4)
 					{
-						r.Operator = item.TextOperatorCode;
-						r.VoucherRemark = item.VoucherRemark;
-						r.OperatorId = item.OperatorId;
+						reservation.Operator = item.TextOperatorCode;
+						reservation.VoucherRemark = item.VoucherRemark;
+						reservation.OperatorId = item.OperatorId;
 
 					}
 					if (JAKARANDA)
 					{
 						if (item.OperatorId > 0)
-							r.Operator = BelteTixMain.operatorList.Where(p => p.RecId == item.OperatorId).FirstOrDefault().OperatorName;
+							reservation.Operator = BelteTixMain.operatorList.Where(p => p.RecId == item.OperatorId).FirstOrDefault().OperatorName;
 					}
 					else
 					{
 						if (recr.Type != 4)
-							r.Operator = opr.OperatorName;
+							reservation.Operator = opr.OperatorName;
 					}
-					r.OperatorId = item.OperatorId;
-					r.AccomChildCount = item.AccomChildCount;
-					r.Turu = item.Turu ?? "Yeni";
+					reservation.OperatorId = item.OperatorId;
+					reservation.AccomChildCount = item.AccomChildCount;
+					reservation.Turu = item.Turu ?? "Yeni";
 					if (!string.IsNullOrEmpty(item.VoucherRemark))
 					{
-						r.VoucherRemark = item.VoucherRemark;
+						reservation.VoucherRemark = item.VoucherRemark;
 					}
 
 					// SiraNo numbers the built reservations from 1 in list order.
-					r.SiraNo = i1++;
+					reservation.SiraNo = sequenceNumber++;
 					// The cast to short means a room count above 32767 would wrap.
-					r.RoomNumber = (short)item.OdaSayisi;
-					r.SatisTarihi = item.SatisTarihi;
-					r.ErrorMessage = "";
-					r.CancelReservation = item.CancelReservation;
-					r.IsPassive = item.Passive;
+					reservation.RoomNumber = (short)item.OdaSayisi;
+					reservation.SatisTarihi = item.SatisTarihi;
+					reservation.ErrorMessage = "";
+					reservation.CancelReservation = item.CancelReservation;
+					reservation.IsPassive = item.Passive;
 
-					r.OperatorId = item.OperatorId;
-					r.TextOperatorCode = item.TextOperatorCode;
-					r.RecId = item.RecId;
+					reservation.OperatorId = item.OperatorId;
+					reservation.TextOperatorCode = item.TextOperatorCode;
+					reservation.RecId = item.RecId;
 
 
 					if (recr.Type == 2)
 					{
-						r.GroupNo = Convert.ToInt32(item.GroupId);
+						reservation.GroupNo = Convert.ToInt32(item.GroupId);
 					}
 
 					if (recr.Type == 41)
 					{
-						r.FullRowText = riList[0].FullRowText;
+						reservation.FullRowText = riList[0].FullRowText;
 					}
 
 
 					if (recr.Type == 40)
 					{
-						r.FullRowText = recr.Name;
+						reservation.FullRowText = recr.Name;
 					}
-					r.RezervasyonMusteri = new List<TextRezervasyonMusteri>();
+					reservation.RezervasyonMusteri = new List<TextRezervasyonMusteri>();
 
 
 
@@ -923,36 +923,36 @@ namespace BelteTix
 					{
 						if (item.OperatorId > 0)
 						{
-							var opera = BelteTixMain.operatorList.Where(p => p.RecId == item.OperatorId).FirstOrDefault();
-							if (opera != null)
+							var rowOperator = BelteTixMain.operatorList.Where(p => p.RecId == item.OperatorId).FirstOrDefault();
+							if (rowOperator != null)
 							{
-								r.Operator = opera.OperatorName;
+								reservation.Operator = rowOperator.OperatorName;
 							}
 
 
 						}
-						var reser = Reservations.Where(p => p.Voucher == item.VoucherNumber).FirstOrDefault();
-						ReservationDetailDto res = reser.Rooms.Where(p => p.CheckIn == item.CheckInDate && p.CheckOut == item.CheckOutDate && p.Category == item.OpOdaTipi && p.Board == item.OpPansiyonTipi).FirstOrDefault();
+						var integrationReservation = Reservations.Where(p => p.Voucher == item.VoucherNumber).FirstOrDefault();
+						ReservationDetailDto room = integrationReservation.Rooms.Where(p => p.CheckIn == item.CheckInDate && p.CheckOut == item.CheckOutDate && p.Category == item.OpOdaTipi && p.Board == item.OpPansiyonTipi).FirstOrDefault();
 
 
 
 
 
-						r.Adult = (short)res.Adult;
-						r.Child = (short)res.Child;
-						r.Baby = (short)res.Baby;
+						reservation.Adult = (short)room.Adult;
+						reservation.Child = (short)room.Child;
+						reservation.Baby = (short)room.Baby;
 
-						if (!res.Customers.Any())
+						if (!room.Customers.Any())
 						{
-							r.ErrorMessage += "Konaklayacak kişi bulunamadı, ";
+							reservation.ErrorMessage += "Konaklayacak kişi bulunamadı, ";
 						}
 
-						if (!string.IsNullOrEmpty(res.IntegrationMessage))
+						if (!string.IsNullOrEmpty(room.IntegrationMessage))
 						{
-							r.ErrorMessage += res.IntegrationMessage;
+							reservation.ErrorMessage += room.IntegrationMessage;
 						}
 
-						r.RezervasyonMusteri = res.Customers.Select(ov => new TextRezervasyonMusteri
+						reservation.RezervasyonMusteri = room.Customers.Select(ov => new TextRezervasyonMusteri
 						{
 							FirstName = ov.Name,
 							LastName = ov.SurName,
@@ -996,7 +996,7 @@ namespace BelteTix
 					{
 						if (recr.Type == 32)
 						{
-							r.RezervasyonMusteri = riList.Where(cl => cl.VoucherNumber == item.VoucherNumber && cl.SatisTarihi == item.SatisTarihi && cl.CheckInDate == item.CheckInDate && cl.CheckOutDate == item.CheckOutDate && cl.GecelemeSayisi == item.GecelemeSayisi && cl.OdaSayisi == item.OdaSayisi && cl.Opsiyonlu == item.Opsiyonlu && cl.VoucherNumber == item.VoucherNumber && cl.OperatorId == item.OperatorId && cl.TextOperatorCode == item.TextOperatorCode && cl.GroupId == item.GroupId
+							reservation.RezervasyonMusteri = riList.Where(cl => cl.VoucherNumber == item.VoucherNumber && cl.SatisTarihi == item.SatisTarihi && cl.CheckInDate == item.CheckInDate && cl.CheckOutDate == item.CheckOutDate && cl.GecelemeSayisi == item.GecelemeSayisi && cl.OdaSayisi == item.OdaSayisi && cl.Opsiyonlu == item.Opsiyonlu && cl.VoucherNumber == item.VoucherNumber && cl.OperatorId == item.OperatorId && cl.TextOperatorCode == item.TextOperatorCode && cl.GroupId == item.GroupId
 								&& cl.OpOtelKodu == item.OpOtelKodu && cl.OpOdaTipi == item.OpOdaTipi && cl.OpPansiyonTipi == item.OpPansiyonTipi && cl.AccomChildCount == item.AccomChildCount && cl.AccomAdultPax == item.AccomAdultPax && cl.AccomType == item.AccomType && cl.confirmed == item.confirmed && cl.Turu == item.Turu).Select(cl => new TextRezervasyonMusteri
 								{
 									ImportType = cl.ImportType,
@@ -1044,7 +1044,7 @@ namespace BelteTix
 						}
 						else
 						{
-							r.RezervasyonMusteri = riList.Where(cl => cl.VoucherNumber == item.VoucherNumber && cl.SatisTarihi == item.SatisTarihi && cl.CheckInDate == item.CheckInDate && cl.CheckOutDate == item.CheckOutDate && cl.GecelemeSayisi == item.GecelemeSayisi && cl.OdaSayisi == item.OdaSayisi && cl.Opsiyonlu == item.Opsiyonlu && cl.VoucherNumber == item.VoucherNumber && cl.OperatorId == item.OperatorId && cl.TextOperatorCode == item.TextOperatorCode && cl.GroupId == item.GroupId
+							reservation.RezervasyonMusteri = riList.Where(cl => cl.VoucherNumber == item.VoucherNumber && cl.SatisTarihi == item.SatisTarihi && cl.CheckInDate == item.CheckInDate && cl.CheckOutDate == item.CheckOutDate && cl.GecelemeSayisi == item.GecelemeSayisi && cl.OdaSayisi == item.OdaSayisi && cl.Opsiyonlu == item.Opsiyonlu && cl.VoucherNumber == item.VoucherNumber && cl.OperatorId == item.OperatorId && cl.TextOperatorCode == item.TextOperatorCode && cl.GroupId == item.GroupId
 								&& cl.OpOtelKodu == item.OpOtelKodu && cl.OpOdaTipi == item.OpOdaTipi && cl.OpPansiyonTipi == item.OpPansiyonTipi && cl.AccomChildCount == item.AccomChildCount && cl.AccomAdultPax == item.AccomAdultPax && cl.AccomType == item.AccomType && cl.confirmed == item.confirmed && cl.Turu == item.Turu).Select(cl => {
 									// The row's hotel, by the hotel maps; the room maps are kept under their hotel (OperatorGroupId).
 									int crossHotelId = !Samo ? CrossHotelOperatorList.Where(p => p.OperatorHotelCode == cl.OpOtelKodu && cl.SatisTarihi >= p.SalesBegin && cl.SatisTarihi <= p.SalesEnd && (cl.CheckInDate >= p.BeginDate && cl.CheckInDate <= p.EndDate || Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) <= p.EndDate || cl.CheckInDate <= p.BeginDate && Convert.ToDateTime(cl.CheckOutDate).AddDays(-1) >= p.EndDate)).Select(p => p.HotelRecId).FirstOrDefault() : cl.CrossHotelId;
@@ -1110,22 +1110,22 @@ namespace BelteTix
 
 
 
-					foreach (var yas in r.RezervasyonMusteri)
+					foreach (var guest in reservation.RezervasyonMusteri)
 					{
 						// ImportType and, at the end of the loop, ResInfo are overwritten on every
 						// pass, so the last guest's values remain.
-						r.ImportType = yas.ImportType;
+						reservation.ImportType = guest.ImportType;
 						if (!Samo)
 						{
 							if (!JAKARANDA)
 							{
-								if (yas.CrossBoardId == 0)
+								if (guest.CrossBoardId == 0)
 								{
 
 
 									// Board is mapped by import code only, with no date window. If
 									// several mappings match, the last one wins.
-									yas.CrossBoardId = CrossBoardList.Where(p => p.ImportCode == yas.OpPansiyonTipi).Select(p => p.BoardRecId).LastOrDefault();
+									guest.CrossBoardId = CrossBoardList.Where(p => p.ImportCode == guest.OpPansiyonTipi).Select(p => p.BoardRecId).LastOrDefault();
 
 
 								}
@@ -1134,12 +1134,12 @@ namespace BelteTix
 
 						if (XLS)
 						{
-							if (yas.CrossBoardId == 0)
+							if (guest.CrossBoardId == 0)
 							{
-								var item2 = BelteTixMain.BoardList.Where(p => p.XlsCode == yas.OpPansiyonTipi).FirstOrDefault();
-								if (item2 != null)
+								var board = BelteTixMain.BoardList.Where(p => p.XlsCode == guest.OpPansiyonTipi).FirstOrDefault();
+								if (board != null)
 								{
-									yas.CrossBoardId = item2.RecId;
+									guest.CrossBoardId = board.RecId;
 
 
 								}
@@ -1148,14 +1148,14 @@ namespace BelteTix
 
 						if (JAKARANDA)
 						{
-							if (yas.CrossBoardId == 0)
+							if (guest.CrossBoardId == 0)
 							{
 								// JAKARANDA guests with no board default to the board coded "AI",
 								// if that board exists.
-								var item2 = BelteTixMain.BoardList.Where(p => p.Code == "AI").FirstOrDefault();
-								if (item2 != null)
+								var board = BelteTixMain.BoardList.Where(p => p.Code == "AI").FirstOrDefault();
+								if (board != null)
 								{
-									yas.CrossBoardId = item2.RecId;
+									guest.CrossBoardId = board.RecId;
 
 
 								}
@@ -1168,24 +1168,24 @@ namespace BelteTix
 						if (!Samo)
 							if (recr.Type != 32)
 							{
-								var roomType = CrossRoomTypeList.Where(p => p.HotelRoomTypeRecId == yas.CrossRoomTypeId).FirstOrDefault();
+								var roomType = CrossRoomTypeList.Where(p => p.HotelRoomTypeRecId == guest.CrossRoomTypeId).FirstOrDefault();
 								// Type 0 only: a "Chd" guest older than the room type's ChildEnd
 								// is recounted as an adult. Example: ChildEnd 12 and age 13
 								// becomes "Mr". A ChildEnd of 0 disables this check.
 								if (recr.Type == 0 && roomType != null && roomType.ChildEnd > 0)
-									if (yas.Titler == "Chd")
-										if (yas.Age > roomType.ChildEnd)
-											yas.Titler = "Mr";
+									if (guest.Titler == "Chd")
+										if (guest.Age > roomType.ChildEnd)
+											guest.Titler = "Mr";
 
 
 
 								if (roomType != null)
 								{
-									yas.CrossRoomTypeId = roomType.HotelRoomTypeRecId;
+									guest.CrossRoomTypeId = roomType.HotelRoomTypeRecId;
 								}
 							}
 
-						if (r.RezervasyonMusteri.Count > 0 && (recr.Type < 12 || recr.Type == 19 ||
+						if (reservation.RezervasyonMusteri.Count > 0 && (recr.Type < 12 || recr.Type == 19 ||
 							recr.Type == 22 || recr.Type == 28 || recr.Type == 29 || recr.Type == 30 || recr.Type == 31)
 							|| recr.Type == 32 || recr.Type == 37 || recr.Type == 38 || recr.Type == 40 || recr.Type == 41 || recr.Type == 43)
 						{
@@ -1193,92 +1193,92 @@ namespace BelteTix
 							// Chd as children, Inf as babies. Any other title is not counted. The
 							// counts are recalculated on every guest pass, and the result is the
 							// same each time.
-							r.Adult = (short)(r.RezervasyonMusteri.Where(p => p.Titler == "Mr" || p.Titler == "Mrs" || p.Titler == "Grp").ToList().Count());
-							r.Child = (short)(r.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().Count());
-							r.Baby = (short)(r.RezervasyonMusteri.Where(p => p.Titler == "Inf").ToList().Count());
+							reservation.Adult = (short)(reservation.RezervasyonMusteri.Where(p => p.Titler == "Mr" || p.Titler == "Mrs" || p.Titler == "Grp").ToList().Count());
+							reservation.Child = (short)(reservation.RezervasyonMusteri.Where(p => p.Titler == "Chd").ToList().Count());
+							reservation.Baby = (short)(reservation.RezervasyonMusteri.Where(p => p.Titler == "Inf").ToList().Count());
 						}
 						else
 						{
 							if (recr.Type < 12 || recr.Type == 40 || recr.Type == 41)
 							{
-								r.Adult = 0;
-								r.Child = 0;
-								r.Baby = 0;
+								reservation.Adult = 0;
+								reservation.Child = 0;
+								reservation.Baby = 0;
 							}
 
 						}
 						// An age of -1 is stored as 0.
-						if (yas.Age == -1)
+						if (guest.Age == -1)
 						{
-							yas.Age = 0;
+							guest.Age = 0;
 						}
 						// The Contains check adds each missing-mapping tag only once per
 						// reservation, however many guests lack it.
-						if (yas.CrossBoardId == 0)
+						if (guest.CrossBoardId == 0)
 						{
 
-							if (!r.ErrorMessage.Contains("-Panisyon Tanımı-"))
+							if (!reservation.ErrorMessage.Contains("-Panisyon Tanımı-"))
 							{
-								r.ErrorMessage += "-Panisyon Tanımı-";
+								reservation.ErrorMessage += "-Panisyon Tanımı-";
 							}
 
 						}
-						if (yas.CrossRoomTypeId == 0)
+						if (guest.CrossRoomTypeId == 0)
 						{
-							if (!r.ErrorMessage.Contains("-Oda Tipi Tanımı-"))
+							if (!reservation.ErrorMessage.Contains("-Oda Tipi Tanımı-"))
 							{
-								r.ErrorMessage += "-Oda Tipi Tanımı-";
+								reservation.ErrorMessage += "-Oda Tipi Tanımı-";
 							}
 						}
 
 						// Transfer markers overwrite ErrorMessage instead of appending. The board
 						// and room tags added for this guest are replaced, while a later "-Otel
 						// Tanımı-" can still be appended.
-						if (yas.Transfer == "New")
+						if (guest.Transfer == "New")
 						{
-							r.ErrorMessage = "OnlyTransfer Yeni Kayıt";
+							reservation.ErrorMessage = "OnlyTransfer Yeni Kayıt";
 						}
 
-						if (yas.Transfer == "Cxl")
+						if (guest.Transfer == "Cxl")
 						{
-							r.ErrorMessage = "OnlyTransfer İptal Talebi";
+							reservation.ErrorMessage = "OnlyTransfer İptal Talebi";
 						}
 
-						if (yas.Transfer == "Chg")
+						if (guest.Transfer == "Chg")
 						{
-							r.ErrorMessage = "OnlyTransfer Değişiklik Talebi-İşleme Alınmayacak";
+							reservation.ErrorMessage = "OnlyTransfer Değişiklik Talebi-İşleme Alınmayacak";
 						}
 
-						if (yas.CrossHotelId == 0)
+						if (guest.CrossHotelId == 0)
 						{
-							if (!r.ErrorMessage.Contains("-Otel Tanımı-"))
+							if (!reservation.ErrorMessage.Contains("-Otel Tanımı-"))
 							{
-								r.ErrorMessage += "-Otel Tanımı-";
+								reservation.ErrorMessage += "-Otel Tanımı-";
 							}
 						}
 						// Type 13 also checks that both airports and the departure transfer type
 						// are mapped. These tags can repeat, once for each guest.
 						if (recr.Type == 13)
 						{
-							if (!CrossRegions.Any(p => p.ImportCode == yas.GidisHavaalaniKodu))
+							if (!CrossRegions.Any(p => p.ImportCode == guest.GidisHavaalaniKodu))
 							{
-								r.ErrorMessage += "-Gidis Havaalani Tanımı-";
+								reservation.ErrorMessage += "-Gidis Havaalani Tanımı-";
 							}
-							if (!CrossRegions.Any(p => p.ImportCode == yas.DonusHavaalaniKodu))
+							if (!CrossRegions.Any(p => p.ImportCode == guest.DonusHavaalaniKodu))
 							{
-								r.ErrorMessage += "-Dönüş Havaalani Tanımı-";
+								reservation.ErrorMessage += "-Dönüş Havaalani Tanımı-";
 							}
-							if (!CrossTransferTypes.Any(p => p.Code == yas.DepTransferType))
+							if (!CrossTransferTypes.Any(p => p.Code == guest.DepTransferType))
 							{
-								r.ErrorMessage += "-Transfer Tip Tanımı-";
+								reservation.ErrorMessage += "-Transfer Tip Tanımı-";
 							}
 						}
 
-						r.ResInfo = yas.HotelName;
+						reservation.ResInfo = guest.HotelName;
 					}
-					RezervasyonList.Add(r);
+					RezervasyonList.Add(reservation);
 					if (recr.Type == 2)
-						Adalar.Add(r);
+						Adalar.Add(reservation);
 
 				}
 
@@ -1304,8 +1304,8 @@ namespace BelteTix
 					foreach (var vchr in vouchers)
 					{
 						var rezList = RezervasyonList.Where(p => p.VoucherNumber == vchr).ToList();
-						var t = rezList.Select(p => p.Turu).GroupBy(s => s).Select(s => s.Key).ToList();
-						if (t.Count == 1 && (rezList[0].Turu == "Yeni" || rezList[0].Turu == "İptal"))
+						var turuValues = rezList.Select(p => p.Turu).GroupBy(s => s).Select(s => s.Key).ToList();
+						if (turuValues.Count == 1 && (rezList[0].Turu == "Yeni" || rezList[0].Turu == "İptal"))
 						{
 							slrSafeList.AddRange(rezList);
 						}
