@@ -72,13 +72,13 @@ namespace BelteTix
             bool AlisKontrataYok = false;
             bool SatisKontrataYok = false;
             bool FiyatYok = false;
-            foreach (var orez1 in RezervasyonList)
+            foreach (var reservationRow in RezervasyonList)
             {
                 // Any guest without a board, hotel, room type or country mapping aborts the whole
                 // run on the first one found.
-                foreach (var c in orez1.RezervasyonMusteri.Where(x => x.CrossBoardId <= 0 || x.CrossHotelId <= 0 || x.CrossRoomTypeId <= 0 || x.CountryId <= 0).ToList())
+                foreach (var c in reservationRow.RezervasyonMusteri.Where(x => x.CrossBoardId <= 0 || x.CrossHotelId <= 0 || x.CrossRoomTypeId <= 0 || x.CountryId <= 0).ToList())
                 {
-                    int index = RezervasyonList.FindIndex(x => x.VoucherNumber == orez1.VoucherNumber);
+                    int index = RezervasyonList.FindIndex(x => x.VoucherNumber == reservationRow.VoucherNumber);
                     gridView1.FocusedRowHandle = index;
                     gridView1.SelectRow(index);
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen Bütün Tanımları Yapınız"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -106,7 +106,7 @@ namespace BelteTix
                         // 0 purchase contracts, as used here and in the detail loop further down.
                         // Only the first guest's cross-mapped board, hotel and room type are used
                         // for the whole row.
-                        satisKontratlari = BelteTixMain.rClient.GetContractId(1, orez1.OperatorId.Value, orez1.RezervasyonMusteri[0].CrossBoardId, orez1.RezervasyonMusteri[0].CrossHotelId, orez1.RezervasyonMusteri[0].CrossRoomTypeId, orez1.CheckInDate.Value, orez1.CheckOutDate.Value, orez1.SatisTarihi.Value);
+                        satisKontratlari = BelteTixMain.rClient.GetContractId(1, reservationRow.OperatorId.Value, reservationRow.RezervasyonMusteri[0].CrossBoardId, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value);
                     }
                     catch (Exception ex)
                     {
@@ -123,7 +123,7 @@ namespace BelteTix
                 }
                 if (satisKontratlari.Count == 0)
                 {
-                    int index = RezervasyonList.FindIndex(x => x.VoucherNumber == orez1.VoucherNumber);
+                    int index = RezervasyonList.FindIndex(x => x.VoucherNumber == reservationRow.VoucherNumber);
                     gridView1.FocusedRowHandle = index;
                     gridView1.SelectRow(index);
                     SatisKontrataYok = true;
@@ -139,7 +139,7 @@ namespace BelteTix
                     {
                         try
                         {
-                            alisKontratlari = BelteTixMain.rClient.GetContractId(0, orez1.OperatorId.Value, orez1.RezervasyonMusteri[0].CrossBoardId, orez1.RezervasyonMusteri[0].CrossHotelId, orez1.RezervasyonMusteri[0].CrossRoomTypeId, orez1.CheckInDate.Value, orez1.CheckOutDate.Value, orez1.SatisTarihi.Value);
+                            alisKontratlari = BelteTixMain.rClient.GetContractId(0, reservationRow.OperatorId.Value, reservationRow.RezervasyonMusteri[0].CrossBoardId, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value);
                         }
                         catch (Exception ex)
                         {
@@ -156,7 +156,7 @@ namespace BelteTix
                     }
                     if (alisKontratlari.Count == 0)
                     {
-                        int index = RezervasyonList.FindIndex(x => x.VoucherNumber == orez1.VoucherNumber);
+                        int index = RezervasyonList.FindIndex(x => x.VoucherNumber == reservationRow.VoucherNumber);
                         gridView1.FocusedRowHandle = index;
                         gridView1.SelectRow(index);
                         AlisKontrataYok = true;
@@ -171,10 +171,10 @@ namespace BelteTix
                 {
                     // Everyone whose CountryId is not 14 is taken as a child candidate. The 14, 15
                     // and 16 counts become yetiskinSayisi, cocukSayisi and bebekSayisi.
-                    var cocuklar = orez1.RezervasyonMusteri.Where(x => x.CountryId != 14).ToList();
-                    int? yetiskinSayisi = orez1.RezervasyonMusteri.Count(x => x.CountryId == 14);
-                    int? cocukSayisi = orez1.RezervasyonMusteri.Count(x => x.CountryId == 15);
-                    int? bebekSayisi = orez1.RezervasyonMusteri.Count(x => x.CountryId == 16);
+                    var cocuklar = reservationRow.RezervasyonMusteri.Where(x => x.CountryId != 14).ToList();
+                    int? yetiskinSayisi = reservationRow.RezervasyonMusteri.Count(x => x.CountryId == 14);
+                    int? cocukSayisi = reservationRow.RezervasyonMusteri.Count(x => x.CountryId == 15);
+                    int? bebekSayisi = reservationRow.RezervasyonMusteri.Count(x => x.CountryId == 16);
                     CHD = YasHesapla(cocuklar);
                     bool fiyatVar = false;
                     if (!SaleControl)
@@ -205,35 +205,35 @@ namespace BelteTix
                         // which slot.
                         if (alisCalcAge == 2)
                         {
-                            cocuklar = orez1.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
+                            cocuklar = reservationRow.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
                             // With Samo, only AccomChildCount children go into the age slots.
                             // AccomChildCount must have a value here, because .Value throws when
                             // it is null.
                             if (Samo)
-                                cocuklar = cocuklar.Take(orez1.AccomChildCount.Value).ToList();
+                                cocuklar = cocuklar.Take(reservationRow.AccomChildCount.Value).ToList();
                             CHD = YasHesapla(cocuklar);
                         }
                         else if (cocuklar.Count > 0)
                         {
-                            cocuklar = orez1.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(x => x.Age).ToList();
+                            cocuklar = reservationRow.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(x => x.Age).ToList();
                             if (Samo)
-                                cocuklar = cocuklar.Take(orez1.AccomChildCount.Value).ToList();
+                                cocuklar = cocuklar.Take(reservationRow.AccomChildCount.Value).ToList();
                             CHD = YasHesapla(cocuklar);
                         }
 
                         // Integer division splits the head count per room. Example: 5 counted
                         // guests over RoomNumber 2 gives 2, and the remainder is dropped.
-                        if (orez1.RoomNumber > 1)
+                        if (reservationRow.RoomNumber > 1)
                         {
                             if (yetiskinSayisi > 0)
-                                yetiskinSayisi = yetiskinSayisi / orez1.RoomNumber;
+                                yetiskinSayisi = yetiskinSayisi / reservationRow.RoomNumber;
                             if (cocukSayisi > 0)
-                                cocukSayisi = cocukSayisi / orez1.RoomNumber;
+                                cocukSayisi = cocukSayisi / reservationRow.RoomNumber;
                             if (bebekSayisi > 0)
-                                bebekSayisi = bebekSayisi / orez1.RoomNumber;
+                                bebekSayisi = bebekSayisi / reservationRow.RoomNumber;
                         }
 
-                        if (!orez1.CancelReservation)
+                        if (!reservationRow.CancelReservation)
                         {
                             // The check stops at the first contract that has no price, so fiyatVar
                             // ends true only when every contract in the list passed.
@@ -247,12 +247,12 @@ namespace BelteTix
                                         // and fiyatVar keeps its earlier value.
                                         if (recr.Type != 4)
                                         {
-                                            int adult = Samo ? orez1.AccomAdultPax.GetValueOrDefault() : yetiskinSayisi.GetValueOrDefault();
-                                            int child = Samo ? orez1.AccomChildCount.GetValueOrDefault() : cocukSayisi.GetValueOrDefault() + bebekSayisi.GetValueOrDefault();
+                                            int adult = Samo ? reservationRow.AccomAdultPax.GetValueOrDefault() : yetiskinSayisi.GetValueOrDefault();
+                                            int child = Samo ? reservationRow.AccomChildCount.GetValueOrDefault() : cocukSayisi.GetValueOrDefault() + bebekSayisi.GetValueOrDefault();
                                             // CHD[0] to CHD[5] are read with .Value, so YasHesapla
                                             // must return at least six slots that all have a
                                             // value.
-                                            fiyatVar = BelteTixMain.rClient.CheckContractAccState(orez1.CheckInDate.Value, orez1.CheckOutDate.Value, orez1.SatisTarihi.Value, orez1.RezervasyonMusteri[0].CrossHotelId, orez1.RezervasyonMusteri[0].CrossRoomTypeId, contractId, adult, child, CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
+                                            fiyatVar = BelteTixMain.rClient.CheckContractAccState(reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, contractId, adult, child, CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                         }
                                     }
                                     catch (Exception ex)
@@ -275,7 +275,7 @@ namespace BelteTix
                             // set to 1. A missing sales price further down is always reported.
                             if (!fiyatVar && Convert.ToInt32(FiyatbarEditItem1.EditValue) == 1)
                             {
-                                int index = RezervasyonList.FindIndex(x => x.VoucherNumber == orez1.VoucherNumber);
+                                int index = RezervasyonList.FindIndex(x => x.VoucherNumber == reservationRow.VoucherNumber);
                                 gridView1.FocusedRowHandle = index;
                                 gridView1.SelectRow(index);
                                 RezervasyonList[index].ErrorMessage += "Fiyat Bulunamadı";
@@ -310,16 +310,16 @@ namespace BelteTix
                         }
                         if (CalcAgeSat == 2)
                         {
-                            cocuklar = orez1.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
+                            cocuklar = reservationRow.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
                             if (Samo)
-                                cocuklar = cocuklar.Take(orez1.AccomChildCount.Value).ToList();
+                                cocuklar = cocuklar.Take(reservationRow.AccomChildCount.Value).ToList();
                             CHD = YasHesapla(cocuklar);
                         }
                         else if (cocuklar.Count > 0)
                         {
-                            cocuklar = orez1.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(x => x.Age).ToList();
+                            cocuklar = reservationRow.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(x => x.Age).ToList();
                             if (Samo)
-                                cocuklar = cocuklar.Take(orez1.AccomChildCount.Value).ToList();
+                                cocuklar = cocuklar.Take(reservationRow.AccomChildCount.Value).ToList();
                             CHD = YasHesapla(cocuklar);
                         }
                         while (true)
@@ -328,9 +328,9 @@ namespace BelteTix
                             {
                                 if (recr.Type != 4)
                                 {
-                                    int adult = Samo ? orez1.AccomAdultPax.GetValueOrDefault() : yetiskinSayisi.GetValueOrDefault();
-                                    int child = Samo ? orez1.AccomChildCount.GetValueOrDefault() : cocukSayisi.GetValueOrDefault() + bebekSayisi.GetValueOrDefault();
-                                    fiyatVar = BelteTixMain.rClient.CheckContractAccState(orez1.CheckInDate.Value, orez1.CheckOutDate.Value, orez1.SatisTarihi.Value, orez1.RezervasyonMusteri[0].CrossHotelId, orez1.RezervasyonMusteri[0].CrossRoomTypeId, contractId, adult, child, CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
+                                    int adult = Samo ? reservationRow.AccomAdultPax.GetValueOrDefault() : yetiskinSayisi.GetValueOrDefault();
+                                    int child = Samo ? reservationRow.AccomChildCount.GetValueOrDefault() : cocukSayisi.GetValueOrDefault() + bebekSayisi.GetValueOrDefault();
+                                    fiyatVar = BelteTixMain.rClient.CheckContractAccState(reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, contractId, adult, child, CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                 }
                             }
                             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace BelteTix
                     // not reached, so no sales price check is made for it.
                     if (!fiyatVar)
                     {
-                        int index = RezervasyonList.FindIndex(x => x.VoucherNumber == orez1.VoucherNumber);
+                        int index = RezervasyonList.FindIndex(x => x.VoucherNumber == reservationRow.VoucherNumber);
                         gridView1.FocusedRowHandle = index;
                         gridView1.SelectRow(index);
                         RezervasyonList[index].ErrorMessage += "Fiyat Bulunamadı";
@@ -370,21 +370,21 @@ namespace BelteTix
             // gets a unique negative id that cannot clash with the positive ids of stored rows.
             // Each new reservation, customer, detail, detail customer and invoice line takes the
             // next value.
-            int i = int.MinValue;
+            int nextTempId = int.MinValue;
             // The whole import stops when any row lacks a contract or a price. The error texts
             // stay on the grid rows, and no reservation is written.
             if (AlisKontrataYok || SatisKontrataYok || FiyatYok)
             {
-                string TText = "";
+                string message = "";
                 if (AlisKontrataYok)
-                    TText += "Alış Kontratı Bulunamadı,";
+                    message += "Alış Kontratı Bulunamadı,";
                 if (SatisKontrataYok)
-                    TText += "Satış Kontratı Bulunamadı,";
+                    message += "Satış Kontratı Bulunamadı,";
                 if (FiyatYok)
-                    TText += "Fiyat Bulunamadı";
+                    message += "Fiyat Bulunamadı";
                 if (BelteTixMain.Splash.IsSplashFormVisible)
                     BelteTixMain.Splash.CloseWaitForm();
-                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, TText), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, message), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -401,7 +401,7 @@ namespace BelteTix
                         BelteTixMain.Splash.CloseWaitForm();
                     return;
                 }
-                int YetkiKodu = GetFlightsYetkiKodu();
+                GetFlightsYetkiKodu();
                 foreach (PrimeVoucher voucher in list)
                 {
                     try
@@ -409,8 +409,8 @@ namespace BelteTix
                         rezervasyonlar = RezervasyonList.Where(x => x.VoucherNumber == voucher.Voucher && x.SatisTemsilcisi == voucher.kt.SatisTemsilcisi).ToList();
                         var Orez = new BelteTix.Data.Reservation();
                         Orez.State = State.New;
-                        Orez.RecId = i;
-                        i++;
+                        Orez.RecId = nextTempId;
+                        nextTempId++;
                         Orez.OperatorId = rezervasyonlar[0].OperatorId;
                         Orez.Authority = recr.Authority;
                         Orez.BeginDate = rezervasyonlar.OrderBy(x => x.CheckInDate).ToList()[0].CheckInDate;
@@ -456,12 +456,12 @@ namespace BelteTix
                                     var rsv = GetReservationService1(vcVouchers[0].RecId);
                                     if (rsv == null)
                                     {
-                                        var r = BelteTixMain.rClient.GetReservationForText(new List<int> { vcVouchers[0].RecId });
-                                        if (r != null)
+                                        var textReservations = BelteTixMain.rClient.GetReservationForText(new List<int> { vcVouchers[0].RecId });
+                                        if (textReservations != null)
                                         {
-                                            if (r.Count > 0)
+                                            if (textReservations.Count > 0)
                                             {
-                                                rsv = r[0];
+                                                rsv = textReservations[0];
                                             }
                                         }
                                     }
@@ -648,38 +648,38 @@ namespace BelteTix
                         {
                             foreach (var mus in item.RezervasyonMusteri)
                             {
-                                var hts = new ReservationCustomer { Customer = new BelteTix.Data.Customer { RecId = i } };
-                                i++;
+                                var reservationCustomer = new ReservationCustomer { Customer = new BelteTix.Data.Customer { RecId = nextTempId } };
+                                nextTempId++;
 
                                 // With no CountryId, the operator's country is used. This assumes
                                 // the operator is in operatorList, because FirstOrDefault followed
                                 // by .CountryId throws when it is missing.
                                 if (mus.CountryId > 0)
                                 {
-                                    hts.Customer.Country = (int)mus.CountryId;
+                                    reservationCustomer.Customer.Country = mus.CountryId;
                                 }
                                 else
                                 {
-                                    hts.Customer.Country = BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().CountryId;
+                                    reservationCustomer.Customer.Country = BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().CountryId;
                                 }
-                                hts.Customer.FirstName = mus.FirstName;
-                                hts.Customer.Titler = mus.Titler;
-                                hts.Customer.LastName = mus.LastName;
-                                hts.Customer.BirthDate = mus.BirthDate;
+                                reservationCustomer.Customer.FirstName = mus.FirstName;
+                                reservationCustomer.Customer.Titler = mus.Titler;
+                                reservationCustomer.Customer.LastName = mus.LastName;
+                                reservationCustomer.Customer.BirthDate = mus.BirthDate;
                                 // CalcAge is set to 1 only for a birth date equal to today.
                                 // Convert.ToDateTime turns a null value into DateTime.MinValue,
                                 // which gives 0.
                                 if (Convert.ToDateTime(mus.BirthDate) == DateTime.Today)
-                                { hts.Customer.CalcAge = 1; }
+                                { reservationCustomer.Customer.CalcAge = 1; }
                                 else
-                                { hts.Customer.CalcAge = 0; }
-                                hts.Customer.Age = (byte?)mus.Age;
-                                hts.Customer.State = State.New;
-                                hts.Reservation = Orez;
-                                hts.State = State.New;
-                                hts.RecId = i;
-                                i++;
-                                hts.CustomerId = hts.Customer.RecId;
+                                { reservationCustomer.Customer.CalcAge = 0; }
+                                reservationCustomer.Customer.Age = (byte?)mus.Age;
+                                reservationCustomer.Customer.State = State.New;
+                                reservationCustomer.Reservation = Orez;
+                                reservationCustomer.State = State.New;
+                                reservationCustomer.RecId = nextTempId;
+                                nextTempId++;
+                                reservationCustomer.CustomerId = reservationCustomer.Customer.RecId;
                                 // The transfer code is taken from the first guest of the row and
                                 // applies to every guest in it. An unknown code falls back to the
                                 // operator's transfer type, or to TransferTipi when that is null.
@@ -688,21 +688,21 @@ namespace BelteTix
                                     var TransferCode = ServiceTypeList.FirstOrDefault(x => x.Code == item.RezervasyonMusteri[0].Transfer);
                                     if (TransferCode != null)
                                     {
-                                        hts.SrcTransferType = TransferCode.RecId;
-                                        hts.TrgTransferType = TransferCode.RecId;
+                                        reservationCustomer.SrcTransferType = TransferCode.RecId;
+                                        reservationCustomer.TrgTransferType = TransferCode.RecId;
                                     }
                                     else
                                     {
-                                        hts.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
-                                        hts.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                        reservationCustomer.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                        reservationCustomer.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                     }
                                 }
                                 else
                                 {
-                                    hts.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
-                                    hts.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                    reservationCustomer.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                    reservationCustomer.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                 }
-                                Orez.ReservationCustomers.Add(hts);
+                                Orez.ReservationCustomers.Add(reservationCustomer);
                             }
                         }
 
@@ -712,33 +712,33 @@ namespace BelteTix
                             #region yeni odalar ekleniyor
                             // Here the children are ordered by age from youngest up until the
                             // contract's calc age is known below.
-                            var cus = item.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(order => order.Age).ToList();
-                            CHD = YasHesapla(cus);
-                            int Mrk = item.RezervasyonMusteri.Where(x => x.CountryId == 14).Count();
-                            int Msg = item.RezervasyonMusteri.Where(x => x.CountryId == 15).Count();
-                            int Mus = item.RezervasyonMusteri.Where(x => x.CountryId == 16).Count();
+                            var childGuests = item.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(order => order.Age).ToList();
+                            CHD = YasHesapla(childGuests);
+                            int adultCount = item.RezervasyonMusteri.Where(x => x.CountryId == 14).Count();
+                            int childCount = item.RezervasyonMusteri.Where(x => x.CountryId == 15).Count();
+                            int babyCount = item.RezervasyonMusteri.Where(x => x.CountryId == 16).Count();
                             // Per-room counts overwrite Adult, Child and AccomAdultPax on the
-                            // import row. Example: Mrk 4 with RoomNumber 2 stores 2 in both
-                            // fields.
+                            // import row. Example: adultCount 4 with RoomNumber 2 stores 2 in
+                            // both fields.
                             if (item.RoomNumber > 1)
                             {
-                                if (Mrk > 0)
+                                if (adultCount > 0)
                                 {
-                                    Mrk = Mrk / (int)item.RoomNumber;
-                                    item.Adult = (short?)Mrk; item.AccomAdultPax = (short?)Mrk;
+                                    adultCount = adultCount / (int)item.RoomNumber;
+                                    item.Adult = (short?)adultCount; item.AccomAdultPax = (short?)adultCount;
                                 }
-                                if (Msg > 0)
+                                if (childCount > 0)
                                 {
-                                    Msg = Msg / (int)item.RoomNumber;
-                                    item.Child = (short?)Msg; item.AccomChildCount = (short?)Msg;
+                                    childCount = childCount / (int)item.RoomNumber;
+                                    item.Child = (short?)childCount; item.AccomChildCount = (short?)childCount;
                                 }
-                                if (Mus > 0)
+                                if (babyCount > 0)
                                 {
-                                    Mus = Mus / (int)item.RoomNumber;
-                                    item.Baby = (short?)Mus;
+                                    babyCount = babyCount / (int)item.RoomNumber;
+                                    item.Baby = (short?)babyCount;
                                 }
                             }
-                            var not = new List<int>();
+                            var buyContractIds = new List<int>();
 
                             bool CurrencyControl1 = false;
                             if (!SaleControl)
@@ -747,7 +747,7 @@ namespace BelteTix
                                 {
                                     try
                                     {
-                                        not = BelteTixMain.rClient.GetContractId(0, (int)Orez.OperatorId, (int)item.RezervasyonMusteri[0].CrossBoardId, (int)item.RezervasyonMusteri[0].CrossHotelId, (int)item.RezervasyonMusteri[0].CrossRoomTypeId, (DateTime)item.CheckInDate, (DateTime)item.CheckOutDate, (DateTime)item.SatisTarihi);
+                                        buyContractIds = BelteTixMain.rClient.GetContractId(0, (int)Orez.OperatorId, (int)item.RezervasyonMusteri[0].CrossBoardId, (int)item.RezervasyonMusteri[0].CrossHotelId, (int)item.RezervasyonMusteri[0].CrossRoomTypeId, (DateTime)item.CheckInDate, (DateTime)item.CheckOutDate, (DateTime)item.SatisTarihi);
                                     }
                                     catch
                                     {
@@ -758,23 +758,23 @@ namespace BelteTix
                                 }
                                 // CurrencyControl1 means a purchase contract exists. The price
                                 // search below runs only when it stays true.
-                                CurrencyControl1 = not.Count > 0;
+                                CurrencyControl1 = buyContractIds.Count > 0;
                             }
 
                             var Detay = new BelteTix.Data.ReservationDetail();
                             if (CurrencyControl1 || SaleControl)
                             {
-                                if (not.Count > 0)
+                                if (buyContractIds.Count > 0)
                                 {
                                     // The first two purchase contracts are kept as the primary and
                                     // secondary contract. Further ones are ignored.
-                                    Detay.ContractId = not[0];
-                                    Detay.BuyInvContractId = not[0];
+                                    Detay.ContractId = buyContractIds[0];
+                                    Detay.BuyInvContractId = buyContractIds[0];
                                 }
-                                if (not.Count > 1)
+                                if (buyContractIds.Count > 1)
                                 {
-                                    Detay.BuyInvContractId2 = not[1];
-                                    Detay.ContractId2 = not[1];
+                                    Detay.BuyInvContractId2 = buyContractIds[1];
+                                    Detay.ContractId2 = buyContractIds[1];
                                 }
                                 int? CalcAge = 0;
                                 if (!SaleControl)
@@ -795,20 +795,20 @@ namespace BelteTix
 
                                 if (CalcAge == 2)
                                 {
-                                    cus = item.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
-                                    CHD = YasHesapla(cus);
+                                    childGuests = item.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderByDescending(x => x.Age).ToList();
+                                    CHD = YasHesapla(childGuests);
                                 }
                                 else
                                 {
-                                    cus = item.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(x => x.Age).ToList();
-                                    CHD = YasHesapla(cus);
+                                    childGuests = item.RezervasyonMusteri.Where(x => x.CountryId != 14).OrderBy(x => x.Age).ToList();
+                                    CHD = YasHesapla(childGuests);
                                 }
                             }
 
                             // With no purchase contract the row is set aside with a reason and
                             // gets no detail. Setting Orez.Remark to "H" marks the whole
                             // reservation.
-                            if (!SaleControl && not.Count == 0)
+                            if (!SaleControl && buyContractIds.Count == 0)
                             {
                                 Orez.Remark = "H";
                                 item.ResInfo += "Alış Kontratı Bulunamadı";
@@ -825,12 +825,12 @@ namespace BelteTix
                                 if ((item.AccomChildCount ?? 0) > 0) { Detay.CalcChild = (byte?)item.AccomChildCount; }
 
                                 Detay.State = State.New;
-                                Detay.RecId = i;
-                                i++;
+                                Detay.RecId = nextTempId;
+                                nextTempId++;
                                 Detay.Reservation = Orez;
-                                Detay.Adult = (short?)Mrk;
-                                Detay.Child = (short?)Msg;
-                                Detay.Baby = (short?)Mus;
+                                Detay.Adult = (short?)adultCount;
+                                Detay.Child = (short?)childCount;
+                                Detay.Baby = (short?)babyCount;
                                 Detay.ReservationId = Orez.RecId;
                                 Detay.HotelId = item.RezervasyonMusteri[0].CrossHotelId;
                                 Detay.BuyOperatorId = Orez.OperatorId;
@@ -848,8 +848,8 @@ namespace BelteTix
                                 Detay.RecordDate = DateTime.Now;
                                 Detay.RecordSource = 1;
                                 Detay.RecordUser = BelteTixMain.bizimUser.UserCode;
-                                var hot = BelteTixMain.hotelList.Where(x => x.RecId == item.RezervasyonMusteri[0].CrossHotelId).FirstOrDefault();
-                                Detay.HtConfirme = hot.Confirme ?? 5;
+                                var hotel = BelteTixMain.hotelList.Where(x => x.RecId == item.RezervasyonMusteri[0].CrossHotelId).FirstOrDefault();
+                                Detay.HtConfirme = hotel.Confirme ?? 5;
                                 Detay.OpConfirme = 5;
                                 Detay.Quata = 1;
                                 Detay.PrintState = 1;
@@ -884,8 +884,8 @@ namespace BelteTix
                                 Detay.SaleInvoice = 1;
                                 Detay.BuyChild = Detay.Child;
                                 Detay.SaleChild = Detay.Child;
-                                Detay.BuyAccommodationType = (byte?)Mrk;
-                                Detay.SaleAccommodationType = (byte?)Mrk;
+                                Detay.BuyAccommodationType = (byte?)adultCount;
+                                Detay.SaleAccommodationType = (byte?)adultCount;
                                 Detay.BuyRoomTypeId = item.RezervasyonMusteri[0].CrossRoomTypeId;
                                 Detay.SaleRoomTypeId = item.RezervasyonMusteri[0].CrossRoomTypeId;
                                 Detay.BuyBoardId = item.RezervasyonMusteri[0].CrossBoardId;
@@ -909,12 +909,12 @@ namespace BelteTix
                                 {
                                     Detay.Quata = 3;
                                 }
-                                var not1 = new List<int>();
+                                var saleContractIds = new List<int>();
                                 while (true)
                                 {
                                     try
                                     {
-                                        not1 = BelteTixMain.rClient.GetContractId(1, (int)item.OperatorId, (int)Detay.BoardId, (int)Detay.HotelId.Value, (int)Detay.RoomTypeId.Value, (DateTime)Detay.CheckinDate, (DateTime)Detay.CheckOutDate, (DateTime)Detay.BuySaleDate);
+                                        saleContractIds = BelteTixMain.rClient.GetContractId(1, (int)item.OperatorId, (int)Detay.BoardId, Detay.HotelId.Value, Detay.RoomTypeId.Value, (DateTime)Detay.CheckinDate, (DateTime)Detay.CheckOutDate, (DateTime)Detay.BuySaleDate);
                                     }
                                     catch (Exception ex)
                                     {
@@ -930,14 +930,14 @@ namespace BelteTix
 
                                     break;
                                 }
-                                if (not1.Count > 0)
+                                if (saleContractIds.Count > 0)
                                 {
-                                    Detay.SaleContractId = not1[0];
-                                    Detay.SaleInvContractId = not1[0];
-                                    if (not1.Count > 1)
+                                    Detay.SaleContractId = saleContractIds[0];
+                                    Detay.SaleInvContractId = saleContractIds[0];
+                                    if (saleContractIds.Count > 1)
                                     {
-                                        Detay.SaleContractId2 = not1[1];
-                                        Detay.SaleInvContractId2 = not1[1];
+                                        Detay.SaleContractId2 = saleContractIds[1];
+                                        Detay.SaleInvContractId2 = saleContractIds[1];
                                     }
                                 }
                                 else
@@ -960,12 +960,13 @@ namespace BelteTix
                                     {
                                         try
                                         {
-                                            // For multi-room rows, the age slots from Msg onward
-                                            // are set to -1, so the search sees only the per-room
-                                            // child count. This indexing assumes Msg is at most 6.
+                                            // For multi-room rows, the age slots from childCount
+                                            // onward are set to -1, so the search sees only the
+                                            // per-room child count. This indexing assumes
+                                            // childCount is at most 6.
                                             if (item.RoomNumber > 1)
                                             {
-                                                for (int rep = Msg; rep < 6; rep++)
+                                                for (int rep = childCount; rep < 6; rep++)
                                                     CHD[rep] = -1;
                                             }
                                             prices = BelteTixMain.rClient.SearchHotels((int)item.OperatorId, 0, (DateTime)item.CheckInDate, (DateTime)item.CheckOutDate, (int)Detay.HotelId, new List<int>(), (int)Detay.Adult, Detay.Child.GetValueOrDefault() + Detay.Baby.GetValueOrDefault(), new List<int> { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, (int)Detay.RoomTypeId, 0, 0, (DateTime)Detay.BuySaleDate, Detay.ContractId.GetValueOrDefault(), 0, 0, CHDa, ekListe, Detay.ContractId2 ?? 0, (DateTime)item.SatisTarihi, 0, (int)Detay.BoardId, (bool)stopbarEditItem2.EditValue, (bool)RelebarEditItem3.EditValue, (bool)qbarEditItem1.EditValue, false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, string.Empty, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false, false);
@@ -983,8 +984,8 @@ namespace BelteTix
                                         // A result whose adult-line sale total is 0 is treated as
                                         // having no price. The row is set aside, and the continue
                                         // moves on to the next row of the voucher.
-                                        var rms = prices[0].Detail.Where(x => x.AdultTotal >= 1).Sum(x => x.SaleAmount);
-                                        if (rms == 0)
+                                        var saleTotal = prices[0].Detail.Where(x => x.AdultTotal >= 1).Sum(x => x.SaleAmount);
+                                        if (saleTotal == 0)
                                         {
                                             Orez.Remark = "H";
                                             item.ResInfo += string.Format(" Alış Fiyatı Bulunamadı, Kontratı:{0} Oda Tipi:{1} Otel:{2}", Detay.ContractId, Detay.RoomTypeId, Detay.HotelId);
@@ -1031,11 +1032,11 @@ namespace BelteTix
                                 if (prices.Count > 0)
                                 {
                                     Detay.BuyBoardId = prices[0].BoardId;
-                                    var prices1 = new List<PriceList>();
+                                    var salePrices = new List<PriceList>();
                                     Detay.ResDailyDetails = new List<ResDailyDetail>();
                                     // Only the first five age slots are passed to the daily
                                     // breakdown.
-                                    Detay.ResDailyDetails = ResDailyDetailAktar(CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, item, prices, prices1);
+                                    Detay.ResDailyDetails = ResDailyDetailAktar(CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, item, prices, salePrices);
                                     Detay.ResDailyDetails.ForEach(x => x.ReservationDetailId = Detay.RecId);
                                     Detay.ResDailyDetails.ForEach(x => x.ReservationDetail = Detay);
 
@@ -1055,124 +1056,124 @@ namespace BelteTix
                                     }
                                 }
 
-                                foreach (var custd in item.RezervasyonMusteri)
+                                foreach (var guest in item.RezervasyonMusteri)
                                 {
-                                    var ltyv = new ReservationDetailCustomer { Customer = new BelteTix.Data.Customer() };
-                                    ltyv.Customer.FirstName = custd.FirstName;
-                                    ltyv.Customer.LastName = custd.LastName;
-                                    ltyv.Customer.BirthDate = custd.BirthDate;
-                                    ltyv.Customer.Titler = custd.Titler;
-                                    if (custd.CountryId > 0) ltyv.Customer.Country = custd.CountryId; else ltyv.Customer.Country = BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().CountryId;
-                                    if (Convert.ToDateTime(ltyv.Customer.BirthDate) == DateTime.Today)
-                                    { ltyv.Customer.CalcAge = 1; }
+                                    var detailCustomer = new ReservationDetailCustomer { Customer = new BelteTix.Data.Customer() };
+                                    detailCustomer.Customer.FirstName = guest.FirstName;
+                                    detailCustomer.Customer.LastName = guest.LastName;
+                                    detailCustomer.Customer.BirthDate = guest.BirthDate;
+                                    detailCustomer.Customer.Titler = guest.Titler;
+                                    if (guest.CountryId > 0) detailCustomer.Customer.Country = guest.CountryId; else detailCustomer.Customer.Country = BelteTixMain.operatorList.Where(x => x.RecId == Orez.OperatorId).FirstOrDefault().CountryId;
+                                    if (Convert.ToDateTime(detailCustomer.Customer.BirthDate) == DateTime.Today)
+                                    { detailCustomer.Customer.CalcAge = 1; }
                                     else
-                                    { ltyv.Customer.CalcAge = 0; }
-                                    ltyv.Customer.Age = (byte?)custd.Age;
-                                    ltyv.CustomerId = ltyv.Customer.RecId;
-                                    ltyv.State = State.New;
-                                    ltyv.RecId = i;
-                                    i++;
+                                    { detailCustomer.Customer.CalcAge = 0; }
+                                    detailCustomer.Customer.Age = (byte?)guest.Age;
+                                    detailCustomer.CustomerId = detailCustomer.Customer.RecId;
+                                    detailCustomer.State = State.New;
+                                    detailCustomer.RecId = nextTempId;
+                                    nextTempId++;
                                     // This loop runs for every guest of the row, so the
                                     // reservation-level transfer fields are set again each time.
                                     // The values left are those set for the last guest.
-                                    foreach (var st in Orez.ReservationCustomers)
+                                    foreach (var reservationCustomer in Orez.ReservationCustomers)
                                     {
-                                        st.ReservationId = Orez.RecId;
+                                        reservationCustomer.ReservationId = Orez.RecId;
                                         if (!string.IsNullOrEmpty(item.ArrTransferType))
                                         {
                                             var ArrTransferCode = ServiceTypeList.FirstOrDefault(x => x.Code == item.ArrTransferType);
                                             if (ArrTransferCode != null)
                                             {
-                                                st.SrcTransferType = ArrTransferCode.RecId;
+                                                reservationCustomer.SrcTransferType = ArrTransferCode.RecId;
                                             }
                                             else
                                             {
-                                                st.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                                reservationCustomer.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                             }
                                         }
-                                        else st.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                        else reservationCustomer.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
 
                                         if (!string.IsNullOrEmpty(item.DepTransferType))
                                         {
                                             var DepTransferCode = ServiceTypeList.FirstOrDefault(x => x.Code == item.DepTransferType);
                                             if (DepTransferCode != null)
                                             {
-                                                st.TrgTransferType = DepTransferCode.RecId;
+                                                reservationCustomer.TrgTransferType = DepTransferCode.RecId;
                                             }
                                             else
                                             {
-                                                st.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                                reservationCustomer.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                             }
                                         }
-                                        else st.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                        else reservationCustomer.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                         var opr = BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault();
-                                        if (!string.IsNullOrEmpty(custd.GidisUcakKodu))
+                                        if (!string.IsNullOrEmpty(guest.GidisUcakKodu))
                                         {
-                                            st.SrcFlightId = opr.ArrivalFlight; // arrival
-                                            st.SrcTransfer = 1;
-                                            ltyv.SrcTransfer = 1;
+                                            reservationCustomer.SrcFlightId = opr.ArrivalFlight; // arrival
+                                            reservationCustomer.SrcTransfer = 1;
+                                            detailCustomer.SrcTransfer = 1;
 
-                                            ltyv.SrcFlightId = st.SrcFlightId;
+                                            detailCustomer.SrcFlightId = reservationCustomer.SrcFlightId;
                                             // A missing arrival time defaults to "00:00", but the
                                             // transfer date keeps only the day part of
                                             // GidisUcusTarihi.
-                                            if (string.IsNullOrEmpty(custd.VarisUcusSaati)) custd.VarisUcusSaati = "00:00";
-                                            var gidisTarihi = Convert.ToDateTime(custd.GidisUcusTarihi);
-                                            st.SrcTransferDate = new DateTime(gidisTarihi.Year, gidisTarihi.Month, gidisTarihi.Day, 0, 0, 0);
-                                            ltyv.SrcTransferDate = new DateTime(gidisTarihi.Year, gidisTarihi.Month, gidisTarihi.Day, 0, 0, 0);
+                                            if (string.IsNullOrEmpty(guest.VarisUcusSaati)) guest.VarisUcusSaati = "00:00";
+                                            var gidisTarihi = Convert.ToDateTime(guest.GidisUcusTarihi);
+                                            reservationCustomer.SrcTransferDate = new DateTime(gidisTarihi.Year, gidisTarihi.Month, gidisTarihi.Day, 0, 0, 0);
+                                            detailCustomer.SrcTransferDate = new DateTime(gidisTarihi.Year, gidisTarihi.Month, gidisTarihi.Day, 0, 0, 0);
                                             if (!string.IsNullOrEmpty(item.ArrTransferType))
                                             {
                                                 var ArrTransferCode = ServiceTypeList.FirstOrDefault(x => x.Code == item.ArrTransferType);
                                                 if (ArrTransferCode != null)
                                                 {
-                                                    ltyv.SrcTransferType = ArrTransferCode.RecId;
+                                                    detailCustomer.SrcTransferType = ArrTransferCode.RecId;
                                                 }
                                                 else
                                                 {
-                                                    ltyv.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                                    detailCustomer.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                                 }
                                             }
-                                            else ltyv.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                            else detailCustomer.SrcTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
 
                                             if (!string.IsNullOrEmpty(item.DepTransferType))
                                             {
                                                 var DepTransferCode = ServiceTypeList.FirstOrDefault(x => x.Code == item.DepTransferType);
                                                 if (DepTransferCode != null)
                                                 {
-                                                    ltyv.TrgTransferType = DepTransferCode.RecId;
+                                                    detailCustomer.TrgTransferType = DepTransferCode.RecId;
                                                 }
                                                 else
                                                 {
-                                                    ltyv.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                                    detailCustomer.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                                 }
                                             }
-                                            else ltyv.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
+                                            else detailCustomer.TrgTransferType = (byte)(BelteTixMain.operatorList.Where(x => x.RecId == item.OperatorId).FirstOrDefault().TransferType ?? TransferTipi);
                                         }
                                         else
                                         {
-                                            st.SrcTransfer = 0;
-                                            ltyv.SrcTransfer = 0;
+                                            reservationCustomer.SrcTransfer = 0;
+                                            detailCustomer.SrcTransfer = 0;
                                         }
-                                        if (!string.IsNullOrEmpty(custd.DonusUcagiKodu))
+                                        if (!string.IsNullOrEmpty(guest.DonusUcagiKodu))
                                         {
-                                            st.TrgFlightId = opr.DepartureFlight; // departure
-                                            st.TrgTransfer = 1;
-                                            ltyv.TrgTransfer = 1;
-                                            ltyv.TrgFlightId = st.TrgFlightId;
-                                            st.TrgTransferDate = custd.DonusUcusTarihi;
-                                            ltyv.TrgTransferDate = custd.DonusUcusTarihi;
+                                            reservationCustomer.TrgFlightId = opr.DepartureFlight; // departure
+                                            reservationCustomer.TrgTransfer = 1;
+                                            detailCustomer.TrgTransfer = 1;
+                                            detailCustomer.TrgFlightId = reservationCustomer.TrgFlightId;
+                                            reservationCustomer.TrgTransferDate = guest.DonusUcusTarihi;
+                                            detailCustomer.TrgTransferDate = guest.DonusUcusTarihi;
                                         }
                                         else
                                         {
-                                            st.TrgTransfer = 0;
-                                            ltyv.TrgTransfer = 0;
+                                            reservationCustomer.TrgTransfer = 0;
+                                            detailCustomer.TrgTransfer = 0;
                                         }
                                     }
 
-                                    ltyv.ReservationDetailId = Detay.RecId;
-                                    ltyv.ReservationDetail = Detay;
+                                    detailCustomer.ReservationDetailId = Detay.RecId;
+                                    detailCustomer.ReservationDetail = Detay;
                                     Detay.OrderNumber = 1;
-                                    Detay.ReservationDetailCustomers.Add(ltyv);
+                                    Detay.ReservationDetailCustomers.Add(detailCustomer);
                                 }
                                 // Invoice lines and supplier codes are added only for new or
                                 // changed stays, meaning ReservationType 1 or 2, never for
@@ -1216,7 +1217,7 @@ namespace BelteTix
                                     #region veresiye invoice
                                     var invcalcAck = new InvoiceCalcControl();
                                     invcalcAck.AccReceiptNo = "";
-                                    invcalcAck.RecId = i;
+                                    invcalcAck.RecId = nextTempId;
                                     invcalcAck.Amount = Convert.ToDouble(item.RezervasyonMusteri[0].SaleAmount);
                                     invcalcAck.CurrencyAmount = 0;
                                     invcalcAck.Remark = item.RezervasyonMusteri[0].BuyRemark;
@@ -1244,8 +1245,8 @@ namespace BelteTix
                                     // setting RecId here changes the line that was just filled in.
                                     // Only one sale invoice line is added.
                                     var invcalcSat = invcalcAck;
-                                    invcalcSat.RecId = i;
-                                    i++;
+                                    invcalcSat.RecId = nextTempId;
+                                    nextTempId++;
                                     Detay.InvoiceCalcControls.Add(invcalcSat);
                                     // A purchase invoice line is written only for private prices.
                                     // Contract-priced rows take their buy amount from the price
@@ -1266,7 +1267,7 @@ namespace BelteTix
 
                                         var invcalcAc = new InvoiceCalcControl();
                                         invcalcAc.AccReceiptNo = "";
-                                        invcalcAc.RecId = i;
+                                        invcalcAc.RecId = nextTempId;
                                         invcalcAc.Amount = Convert.ToDouble(item.RezervasyonMusteri[0].BuyAmount);
                                         invcalcAc.CurrencyAmount = 0;
                                         invcalcAc.LocalAmount = 0;
@@ -1294,8 +1295,8 @@ namespace BelteTix
                                         // invcalcBuy refers to the same object as invcalcAc. The
                                         // purchase line is added once, with the current id.
                                         var invcalcBuy = invcalcAc;
-                                        invcalcBuy.RecId = i;
-                                        i++;
+                                        invcalcBuy.RecId = nextTempId;
+                                        nextTempId++;
                                         Detay.InvoiceCalcControls.Add(invcalcBuy);
                                     }
 
@@ -1309,11 +1310,11 @@ namespace BelteTix
                         }
                         // Details are numbered from 1 in ReservationType order, so new stays come
                         // before changes and cancellations.
-                        short yuv = 1;
-                        foreach (var detayx in Orez.ReservationDetails.OrderBy(x => x.ReservationType).ToList())
+                        short orderNumber = 1;
+                        foreach (var detail in Orez.ReservationDetails.OrderBy(x => x.ReservationType).ToList())
                         {
-                            detayx.OrderNumber = yuv;
-                            yuv++;
+                            detail.OrderNumber = orderNumber;
+                            orderNumber++;
                         }
                         GetOrder(Orez);
 
@@ -1326,7 +1327,7 @@ namespace BelteTix
                         {
                             // The loop body always ends in a break on its first pass, so the
                             // update is sent once.
-                            for (int i1 = 0; i1 < 3; i1++)
+                            for (int attempt = 0; attempt < 3; attempt++)
                             {
                                 // A new reservation forces every detail and daily row to New,
                                 // including those marked otherwise earlier.
@@ -1347,35 +1348,35 @@ namespace BelteTix
 
                                 Orez.ReservationDetails.ForEach(x => x.Authority = Orez.Authority);
 
-                                int ats = 1;
-                                foreach (var dom in Orez.ReservationDetails.OrderBy(x => x.ReservationType).ToList())
+                                int nextOrderNumber = 1;
+                                foreach (var detail in Orez.ReservationDetails.OrderBy(x => x.ReservationType).ToList())
                                 {
-                                    dom.OrderNumber = (short?)ats;
-                                    ats++;
-                                    if (dom.State == State.Unchanged)
-                                        dom.State = State.Modified;
+                                    detail.OrderNumber = (short?)nextOrderNumber;
+                                    nextOrderNumber++;
+                                    if (detail.State == State.Unchanged)
+                                        detail.State = State.Modified;
                                 }
 
-                                foreach (var dom in Orez.ReservationDetails)
+                                foreach (var detail in Orez.ReservationDetails)
                                 {
                                     // Only the first detail in list order becomes a cancellation,
                                     // because the flag is cleared right after.
                                     if (Orez.GroupCode5 == "İptal")
                                     {
-                                        dom.ReservationType = 3;
+                                        detail.ReservationType = 3;
                                         Orez.GroupCode5 = "";
                                     }
-                                    foreach (var dom1 in dom.ReservationDetailCustomers)
+                                    foreach (var detailCustomer in detail.ReservationDetailCustomers)
                                     {
                                         // Customer graphs are detached before saving so that the
                                         // linked objects are not sent back with the update.
-                                        dom1.Customer = null;
+                                        detailCustomer.Customer = null;
                                     }
                                 }
 
-                                foreach (var st in Orez.ReservationCustomers)
+                                foreach (var reservationCustomer in Orez.ReservationCustomers)
                                 {
-                                    if (st.Customer != null) st.Customer.ReservationCustomers = null;
+                                    if (reservationCustomer.Customer != null) reservationCustomer.Customer.ReservationCustomers = null;
                                 }
                                 mess = UpdateReservation(Orez, Orez.RecId);
                                 if (mess.ErrorType == 0)
@@ -1383,7 +1384,7 @@ namespace BelteTix
                                     var req = new TempReservationRequest();
                                     req.RecId = rezervasyonlar[0].RenlatorRecId;
                                     req.Status = 1;
-                                    var rq = BelteTixMain.rClient.ChangeTempResStatus(req);
+                                    BelteTixMain.rClient.ChangeTempResStatus(req);
                                     aktarildi = true;
                                     break;
                                 }
