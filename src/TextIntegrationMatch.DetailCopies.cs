@@ -107,8 +107,7 @@ namespace BelteTix
                 UpdateUser = dr.UpdateUser,
                 WebHotelRemark = dr.WebHotelRemark
             };
-            ReservationDetail n = res;
-            return n;
+            return res;
         }
         /// <summary>
         /// Same copy as GetNewObject, plus AccommodationType1 and a new copy of every guest
@@ -206,13 +205,12 @@ namespace BelteTix
                 UpdateUser = dr.UpdateUser,
                 WebHotelRemark = dr.WebHotelRemark
             };
-            ReservationDetail n = res;
             foreach (var citem in dr.ReservationDetailCustomers)
             {
-                // Each copied guest points to the new line n. ReservationDetailId takes n.RecId,
-                // which is still 0 here, so the link holds by object reference until the line gets
-                // a key.
-                ReservationDetailCustomer r = new ReservationDetailCustomer
+                // Each copied guest points to the new line res. ReservationDetailId takes
+                // res.RecId, which is still 0 here, so the link holds by object reference until
+                // the line gets a key.
+                ReservationDetailCustomer guestCopy = new ReservationDetailCustomer
                 {
                     CustomerId = citem.CustomerId,
                     State = State.New,
@@ -221,8 +219,8 @@ namespace BelteTix
                     BuyAmount = citem.BuyAmount,
                     BuyPacketExt = citem.BuyPacketExt,
                     DepTransferPrice = citem.DepTransferPrice,
-                    ReservationDetail = n,
-                    ReservationDetailId = n.RecId,
+                    ReservationDetail = res,
+                    ReservationDetailId = res.RecId,
                     SaleAmount = citem.SaleAmount,
                     SalePacketExt = citem.SalePacketExt,
                     Seperate = citem.Seperate,
@@ -241,9 +239,9 @@ namespace BelteTix
                     TrgTransferDate = citem.TrgTransferDate,
                     TrgTransferType = citem.TrgTransferType
                 };
-                n.ReservationDetailCustomers.Add(r);
+                res.ReservationDetailCustomers.Add(guestCopy);
             }
-            return n;
+            return res;
         }
 
         private void gridView4_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -276,20 +274,20 @@ namespace BelteTix
                     // are picked up as changes.
                     odet.Customer.State = State.Modified;
                     odet.Customer.CalcAge = 1;
-                    ReservationDetail detaylist = new ReservationDetail();
+                    ReservationDetail ownerDetail = new ReservationDetail();
                     // Finds the booking line that owns the target guest by searching every
                     // reservation in ORez for a detail whose RecId equals the guest's
                     // ReservationDetailId. The search stops at the first hit.
                     foreach (var item in ORez)
                     {
-                        detaylist = item.ReservationDetails.Where(p => p.RecId == odet.ReservationDetailId).FirstOrDefault();
-                        if (detaylist != null)
+                        ownerDetail = item.ReservationDetails.Where(p => p.RecId == odet.ReservationDetailId).FirstOrDefault();
+                        if (ownerDetail != null)
                         {
                             break;
                         }
                     }
 
-                    foreach (var item in ORez.Where(p => detaylist != null && p.RecId == detaylist.ReservationId).ToList())
+                    foreach (var item in ORez.Where(p => ownerDetail != null && p.RecId == ownerDetail.ReservationId).ToList())
                     {
                         // FindIndex returns -1 when no guest has this CustomerId, and the list
                         // indexer then throws ArgumentOutOfRangeException. Each statement repeats
@@ -347,8 +345,8 @@ namespace BelteTix
                     // i of gridView4 and both grids must list guests in the same order. A pair
                     // counts as a match only when first name, last name, birth date and age are
                     // all equal. This runs after both the match and the mismatch branch.
-                    int s = gridView3.RowCount;
-                    for (int i = 0; i < s; i++)
+                    int guestRowCount = gridView3.RowCount;
+                    for (int i = 0; i < guestRowCount; i++)
                     {
                         // SetFocusedRowCellValue writes to the focused row, so both views are
                         // focused on row i before the flag is set. Setting colRecId1 raises
@@ -356,16 +354,16 @@ namespace BelteTix
                         // value is 1.
                         gridView3.FocusedRowHandle = i;
                         gridView4.FocusedRowHandle = i;
-                        ReservationDetailCustomer odetayIdx = (ReservationDetailCustomer)gridView3.GetRow(i);
-                        ReservationDetailCustomer odetayIdx1 = (ReservationDetailCustomer)gridView4.GetRow(i);
+                        ReservationDetailCustomer targetGuest = (ReservationDetailCustomer)gridView3.GetRow(i);
+                        ReservationDetailCustomer sourceGuest = (ReservationDetailCustomer)gridView4.GetRow(i);
                         // Either view can return null for a row beyond its own count. Such rows
                         // are skipped and their flag keeps its value.
-                        if (odetayIdx != null && odetayIdx1 != null)
+                        if (targetGuest != null && sourceGuest != null)
                         {
-                            if (odetayIdx.Customer.FirstName == odetayIdx1.Customer.FirstName
-                                        && odetayIdx.Customer.LastName == odetayIdx1.Customer.LastName
-                                        && odetayIdx.Customer.BirthDate == odetayIdx1.Customer.BirthDate
-                                        && odetayIdx.Customer.Age == odetayIdx1.Customer.Age)
+                            if (targetGuest.Customer.FirstName == sourceGuest.Customer.FirstName
+                                        && targetGuest.Customer.LastName == sourceGuest.Customer.LastName
+                                        && targetGuest.Customer.BirthDate == sourceGuest.Customer.BirthDate
+                                        && targetGuest.Customer.Age == sourceGuest.Customer.Age)
                             {
                                 gridView3.SetFocusedRowCellValue(colRecId1, 1);
                             }
@@ -398,15 +396,15 @@ namespace BelteTix
             {
                 for (int i = 0; i < gridView1.RowCount; i++)
                 {
-                    ReservationDetail odet1 = (ReservationDetail)gridView2.GetRow(i);
+                    ReservationDetail importedDetail = (ReservationDetail)gridView2.GetRow(i);
                     ReservationDetail odet = (ReservationDetail)gridView1.GetRow(i);
                     // A differing guest count is recorded by setting the imported line's
                     // SalePacketRemark to "0". The row is still paired.
-                    if (odet1.ReservationDetailCustomers.Count != odet.ReservationDetailCustomers.Count)
+                    if (importedDetail.ReservationDetailCustomers.Count != odet.ReservationDetailCustomers.Count)
                     {
-                        odet1.SalePacketRemark = "0";
+                        importedDetail.SalePacketRemark = "0";
                     }
-                    gridView1.SetFocusedRowCellValue(colOrderNumber, odet1.OrderNumber);
+                    gridView1.SetFocusedRowCellValue(colOrderNumber, importedDetail.OrderNumber);
                     // Writing 1 to gridColumn20 raises gridView1_CellValueChanged, which runs the
                     // voucher check and the guest matching for this pair. Both views then move
                     // together to keep the pairing aligned.
@@ -423,15 +421,15 @@ namespace BelteTix
 
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            ReservationDetail odet1 = (ReservationDetail)gridView2.GetFocusedRow();
+            ReservationDetail importedDetail = (ReservationDetail)gridView2.GetFocusedRow();
             // Focused-row version of one step of simpleButton1_Click, followed by a move to the
             // next pair.
             ReservationDetail odet = (ReservationDetail)gridView1.GetFocusedRow();
-            if (odet1.ReservationDetailCustomers.Count != odet.ReservationDetailCustomers.Count)
+            if (importedDetail.ReservationDetailCustomers.Count != odet.ReservationDetailCustomers.Count)
             {
-                odet1.SalePacketRemark = "0";
+                importedDetail.SalePacketRemark = "0";
             }
-            gridView1.SetFocusedRowCellValue(colOrderNumber, odet1.OrderNumber);
+            gridView1.SetFocusedRowCellValue(colOrderNumber, importedDetail.OrderNumber);
             gridView1.SetFocusedRowCellValue(gridColumn20, 1);
             gridView1.MoveNext();
             gridView2.MoveNext();
@@ -439,14 +437,14 @@ namespace BelteTix
 
         private void simpleButton3_Click(object sender, EventArgs e)
         {
-            ReservationDetail odet1 = (ReservationDetail)gridView2.GetFocusedRow();
+            ReservationDetail importedDetail = (ReservationDetail)gridView2.GetFocusedRow();
             // Same step as simpleButton2_Click, but both views move back one row.
             ReservationDetail odet = (ReservationDetail)gridView1.GetFocusedRow();
-            if (odet1.ReservationDetailCustomers.Count != odet.ReservationDetailCustomers.Count)
+            if (importedDetail.ReservationDetailCustomers.Count != odet.ReservationDetailCustomers.Count)
             {
-                odet1.SalePacketRemark = "0";
+                importedDetail.SalePacketRemark = "0";
             }
-            gridView1.SetFocusedRowCellValue(colOrderNumber, odet1.OrderNumber);
+            gridView1.SetFocusedRowCellValue(colOrderNumber, importedDetail.OrderNumber);
             gridView1.SetFocusedRowCellValue(gridColumn20, 1);
             gridView1.MovePrev();
             gridView2.MovePrev();
@@ -456,11 +454,11 @@ namespace BelteTix
         {
             // A guest is flagged only when the order number on the focused gridView1 row equals
             // the gridColumn10 value on the focused gridView2 row. A null cell converts to 0.
-            int odetayidx = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colOrderNumber));
-            int odetayidx1 = Convert.ToInt32(gridView2.GetFocusedRowCellValue(gridColumn10));
-            simpleButton7.Text = odetayidx.ToString();
-            simpleButton8.Text = odetayidx1.ToString();
-            if (odetayidx != odetayidx1)
+            int existingOrderNumber = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colOrderNumber));
+            int importedOrderNumber = Convert.ToInt32(gridView2.GetFocusedRowCellValue(gridColumn10));
+            simpleButton7.Text = existingOrderNumber.ToString();
+            simpleButton8.Text = importedOrderNumber.ToString();
+            if (existingOrderNumber != importedOrderNumber)
             {
                 MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Sıra No Aynı Değil"));
             }
@@ -486,11 +484,11 @@ namespace BelteTix
             {
                 // The Return key does the same as a double click: it flags the focused guest and
                 // advances both guest views when the order numbers agree.
-                int odetayidx = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colOrderNumber));
-                int odetayidx1 = Convert.ToInt32(gridView2.GetFocusedRowCellValue(gridColumn10));
-                simpleButton7.Text = odetayidx.ToString();
-                simpleButton8.Text = odetayidx1.ToString();
-                if (odetayidx != odetayidx1)
+                int existingOrderNumber = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colOrderNumber));
+                int importedOrderNumber = Convert.ToInt32(gridView2.GetFocusedRowCellValue(gridColumn10));
+                simpleButton7.Text = existingOrderNumber.ToString();
+                simpleButton8.Text = importedOrderNumber.ToString();
+                if (existingOrderNumber != importedOrderNumber)
                 {
                     MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Sıra No Aynı Değil"));
                 }
@@ -514,8 +512,8 @@ namespace BelteTix
             ReservationDetail detayDetay = (ReservationDetail)gridView1.GetFocusedRow();
             // Counts the guests chosen on the newly focused line. When none are chosen a warning
             // is shown, but the row change is not undone.
-            int a = detayDetay.ReservationDetailCustomers.Where(p => p.BuyAmount == 1).ToList().Count;
-            if (a == 0)
+            int chosenGuestCount = detayDetay.ReservationDetailCustomers.Where(p => p.BuyAmount == 1).ToList().Count;
+            if (chosenGuestCount == 0)
             {
                 MessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Müşteri Seçmediniz"));
                 gridView1.FocusedRowHandle = e.FocusedRowHandle;
