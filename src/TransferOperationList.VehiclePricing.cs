@@ -16,22 +16,20 @@ namespace BelteTix
             int[] selectedRows = this.gridView2.GetSelectedRows();
             if (selectedRows.Count<int>() > 0)
             {
-                int[] array = selectedRows;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < selectedRows.Length; i++)
                 {
-                    int handle = array[i];
+                    int handle = selectedRows[i];
                     TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(handle);
                     // Radio index 0 means the arrival side, so ArrOperationId, ArrId and
                     // TransferArrId are cleared. Any other index clears the departure fields.
-                    int num = Convert.ToInt32(this.radioGroup1.SelectedIndex);
+                    int direction = Convert.ToInt32(this.radioGroup1.SelectedIndex);
                     if (transferInfo != null)
                     {
                         int? tourVehicleId = transferInfo.TourVehicleId;
-                        int num2 = 0;
                         // Any selected row that is already on a vehicle stops the whole loop. Rows
                         // before it have already been released and saved, while rows after it are
                         // left untouched, and the grid refresh at the end is skipped.
-                        if ((tourVehicleId.GetValueOrDefault() > num2) && tourVehicleId.HasValue)
+                        if ((tourVehicleId.GetValueOrDefault() > 0) && tourVehicleId.HasValue)
                         {
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Önce Mevcut Kaydı Araçtan Çıkarınız", false));
                             return;
@@ -44,22 +42,22 @@ namespace BelteTix
                             // bookings go through their reservations.
                             if ((onlyTansfer.GetValueOrDefault() == 1) && onlyTansfer.HasValue)
                             {
-                                List<OTCustomer> onlyTransferCustomers = BelteTixMain.rClient.GetOnlyTransferCustomers(transferInfo.RecId, num);
+                                List<OTCustomer> onlyTransferCustomers = BelteTixMain.rClient.GetOnlyTransferCustomers(transferInfo.RecId, direction);
                                 // Grouping by id means a record shared by several customers is
                                 // loaded and saved only once.
-                                List<int> list = onlyTransferCustomers.GroupBy<OTCustomer, int>(delegate(OTCustomer c)
+                                List<int> onlyTransferIds = onlyTransferCustomers.GroupBy<OTCustomer, int>(delegate(OTCustomer c)
                                 {
                                     return c.OnlyTransferId;
                                 }).Select(delegate(IGrouping<int, OTCustomer> g)
                                 {
                                     return g.Key;
                                 }).ToList<int>();
-                                foreach (int onlyTransferId in list)
+                                foreach (int onlyTransferId in onlyTransferIds)
                                 {
                                     OnlyTransfer onlyTransfer = BelteTixMain.rClient.GetOnlyTransferService1(onlyTransferId);
                                     if (onlyTransfer != null)
                                     {
-                                        if (num == 0)
+                                        if (direction == 0)
                                         {
                                             onlyTransfer.OnlyTransferCustomers.ForEach(delegate(OnlyTransferCustomer c)
                                             {
@@ -82,7 +80,7 @@ namespace BelteTix
                                         });
                                         // The update result is not checked, so a failed save is
                                         // silent and the loop carries on.
-                                        returnMessage returnMessage = BelteTixMain.rClient.UpdateOnlyTransfer(onlyTransfer);
+                                        BelteTixMain.rClient.UpdateOnlyTransfer(onlyTransfer);
                                     }
                                 }
                             }
@@ -90,25 +88,25 @@ namespace BelteTix
                             {
                                 // A null customer list skips the row. Unlike the transfer-only
                                 // path, this path checks the list for null.
-                                List<TransferCustomers> transferCustomers = BelteTixMain.rClient.GetTransferCustomers(transferInfo.RecId, num);
+                                List<TransferCustomers> transferCustomers = BelteTixMain.rClient.GetTransferCustomers(transferInfo.RecId, direction);
                                 if (transferCustomers != null)
                                 {
-                                    List<int> list2 = transferCustomers.GroupBy<TransferCustomers, int>(delegate(TransferCustomers c)
+                                    List<int> reservationIds = transferCustomers.GroupBy<TransferCustomers, int>(delegate(TransferCustomers c)
                                     {
                                         return c.ReservationId;
                                     }).Select(delegate(IGrouping<int, TransferCustomers> g)
                                     {
                                         return g.Key;
                                     }).ToList<int>();
-                                    using (List<int>.Enumerator enumerator2 = list2.GetEnumerator())
+                                    using (List<int>.Enumerator enumerator = reservationIds.GetEnumerator())
                                     {
-                                        while (enumerator2.MoveNext())
+                                        while (enumerator.MoveNext())
                                         {
-                                            int reservationId = enumerator2.Current;
+                                            int reservationId = enumerator.Current;
                                             Reservation reservation = BelteTixMain.rClient.GetReservationService1(reservationId);
                                             if (reservation != null)
                                             {
-                                                if (num == 0)
+                                                if (direction == 0)
                                                 {
                                                     reservation.ReservationCustomers.ForEach(delegate(ReservationCustomer c)
                                                     {
@@ -133,12 +131,12 @@ namespace BelteTix
                                                 {
                                                     c.Customer = null;
                                                 });
-                                                foreach (ReservationDetail current in reservation.ReservationDetails)
+                                                foreach (ReservationDetail detail in reservation.ReservationDetails)
                                                 {
-                                                    current.State = State.Modified;
-                                                    if (num == 0)
+                                                    detail.State = State.Modified;
+                                                    if (direction == 0)
                                                     {
-                                                        current.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
+                                                        detail.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
                                                         {
                                                             c.TransferArrId = new int?(0);
                                                         });
@@ -146,31 +144,31 @@ namespace BelteTix
                                                         // explicitly marked Modified. The departure branch
                                                         // does not do this, so departure changes rely on the
                                                         // parent detail's state.
-                                                        current.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
+                                                        detail.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
                                                         {
                                                             c.State = State.Modified;
                                                         });
                                                     }
                                                     else
                                                     {
-                                                        current.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
+                                                        detail.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
                                                         {
                                                             c.TransferDepId = new int?(0);
                                                         });
                                                     }
                                                     // Seperate is reset to 0 on every detail customer
                                                     // whichever side is released.
-                                                    current.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
+                                                    detail.ReservationDetailCustomers.ForEach(delegate(ReservationDetailCustomer c)
                                                     {
                                                         c.Seperate = new int?(0);
                                                     });
                                                     // HotelRoomType and Board are nulled for the same
                                                     // reason, so that only the detail rows themselves
                                                     // are saved.
-                                                    current.HotelRoomType = null;
-                                                    current.Board = null;
+                                                    detail.HotelRoomType = null;
+                                                    detail.Board = null;
                                                 }
-                                                returnMessage returnMessage2 = BelteTixMain.rClient.UpdateReservation(reservation);
+                                                BelteTixMain.rClient.UpdateReservation(reservation);
                                             }
                                         }
                                         continue;
@@ -200,10 +198,10 @@ namespace BelteTix
             int[] selectedRows = this.gridView2.GetSelectedRows();
             for (int i = 0; i < selectedRows.Length; i++)
             {
-                int num = selectedRows[i];
+                int handle = selectedRows[i];
                 // Each selected row gets the duty code from textEdit1 and is saved on its own. An
                 // empty text box saves an empty code.
-                TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(num);
+                TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(handle);
                 // A handle with no data row, such as a group row, is skipped.
                 if (transferInfo == null)
                     continue;
@@ -211,7 +209,7 @@ namespace BelteTix
                 BelteTixMain.rClient.UpdateTransferInfo(transferInfo);
                 // Focus moves to each updated row and then one row past the last one, which lets
                 // staff continue down the list.
-                this.gridView2.FocusedRowHandle = num;
+                this.gridView2.FocusedRowHandle = handle;
             }
             this.gridView2.MoveNext();
         }
@@ -220,20 +218,19 @@ namespace BelteTix
             if (!BelteTixMain.Splash.IsSplashFormVisible)
                 BelteTixMain.Splash.ShowWaitForm();
 
-            List<TransferPriceErrorLog> list = new List<TransferPriceErrorLog>();
+            List<TransferPriceErrorLog> errorLogs = new List<TransferPriceErrorLog>();
             int[] selectedRows = this.gridView2.GetSelectedRows();
-            int num = Convert.ToInt32(this.radioGroup1.SelectedIndex);
-            List<TransferCustomers> list2 = new List<TransferCustomers>();
-            List<TransferInfo> list3 = new List<TransferInfo>();
-            int[] array = selectedRows;
-            for (int i = 0; i < array.Length; i++)
+            int direction = Convert.ToInt32(this.radioGroup1.SelectedIndex);
+            List<TransferCustomers> vehicleCustomers = new List<TransferCustomers>();
+            List<TransferInfo> rowsToPrice = new List<TransferInfo>();
+            for (int i = 0; i < selectedRows.Length; i++)
             {
-                int num2 = array[i];
+                int handle = selectedRows[i];
                 // Focusing and reselecting each row as it is visited keeps the grid selection in
                 // step with the rows being priced.
-                this.gridView2.FocusedRowHandle = num2;
-                this.gridView2.SelectRow(num2);
-                TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(num2);
+                this.gridView2.FocusedRowHandle = handle;
+                this.gridView2.SelectRow(handle);
+                TransferInfo transferInfo = (TransferInfo)this.gridView2.GetRow(handle);
                 // Rows with no vehicle (null or 0), and handles with no data row such as a group
                 // row, are skipped silently and produce neither a price nor an error.
                 if (transferInfo != null && transferInfo.TourVehicleId.GetValueOrDefault() != 0)
@@ -243,27 +240,27 @@ namespace BelteTix
                     // not the vehicle id. All other error entries use the vehicle id.
                     if (tourVehicle != null && tourVehicle.Lock.GetValueOrDefault())
                     {
-                        list.Add(new TransferPriceErrorLog
+                        errorLogs.Add(new TransferPriceErrorLog
                         {
-                            Vehicle = num2.ToString(),
+                            Vehicle = handle.ToString(),
                             Message = "Araç kilitli durumda,hesaplama yapılmadı"
                         });
                     }
                     else
                     {
-                        list3.Add(transferInfo);
+                        rowsToPrice.Add(transferInfo);
                     }
                 }
             }
-            List<int> list4 = (from r in list3
+            List<int> vehicleIds = (from r in rowsToPrice
                                group r by r.TourVehicleId.GetValueOrDefault() into r
                                select r.Key).ToList<int>();
-            using (List<int>.Enumerator enumerator = list4.GetEnumerator())
+            using (List<int>.Enumerator enumerator = vehicleIds.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
                     int vehicleId = enumerator.Current;
-                    List<TransferCustomers> transferCustomersForVehicle = BelteTixMain.rClient.GetTransferCustomersForVehicle(vehicleId, num);
+                    List<TransferCustomers> transferCustomersForVehicle = BelteTixMain.rClient.GetTransferCustomersForVehicle(vehicleId, direction);
                     if (transferCustomersForVehicle != null)
                     {
                         // Customers are copied into new objects stamped with the vehicle id they
@@ -304,59 +301,59 @@ namespace BelteTix
                                                                                             select cl).ToList<TransferCustomers>()
                                                                       orderby v.Sira
                                                                       select v).ToList<TransferCustomers>();
-                        list2.AddRange(transferCustomers);
+                        vehicleCustomers.AddRange(transferCustomers);
                     }
                 }
             }
-            if (list2.Any<TransferCustomers>())
+            if (vehicleCustomers.Any<TransferCustomers>())
             {
-                List<int> list5 = (from r in list2
+                List<int> pricedVehicleIds = (from r in vehicleCustomers
                                    group r by r.TourVehicleId into r
                                    select r.Key).ToList<int>();
                 BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarVisible, true);
-                BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarMaximum, list5.Count);
-                int num3 = 1;
-                using (List<int>.Enumerator enumerator3 = list5.GetEnumerator())
+                BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarMaximum, pricedVehicleIds.Count);
+                int vehicleNumber = 1;
+                using (List<int>.Enumerator enumerator = pricedVehicleIds.GetEnumerator())
                 {
-                    while (enumerator3.MoveNext())
+                    while (enumerator.MoveNext())
                     {
-                        int num4 = enumerator3.Current;
-                        BelteTixMain.Splash.SetWaitFormDescription(string.Format("Araç : {0}/{1}",num3,list5.Count));
-                        BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarPosition, num3);
-                        num3++;
+                        int tourVehicleId = enumerator.Current;
+                        BelteTixMain.Splash.SetWaitFormDescription(string.Format("Araç : {0}/{1}",vehicleNumber,pricedVehicleIds.Count));
+                        BelteTixMain.Splash.SendCommand(WaitForm1.WaitFormCommand.SetProgressBarPosition, vehicleNumber);
+                        vehicleNumber++;
                         // The type comes from the first selected row on this vehicle. If several
                         // selected rows share the vehicle, any type difference among them is
                         // ignored.
-                        TransferInfo transferInfo2 = list3.FirstOrDefault((TransferInfo r) => r.TourVehicleId == num4);
+                        TransferInfo firstRow = rowsToPrice.FirstOrDefault((TransferInfo r) => r.TourVehicleId == tourVehicleId);
                         // ReservationDetailId is read with .Value, so a customer on this vehicle
                         // with no detail id throws here.
-                        List<int> list6 = (from r in list2.Where((TransferCustomers r) => r.TourVehicleId == num4)
+                        List<int> detailIds = (from r in vehicleCustomers.Where((TransferCustomers r) => r.TourVehicleId == tourVehicleId)
                                            group r by r.ReservationDetailId.Value into r
                                            select r.Key).ToList<int>();
-                        List<int> regions = (from r in list2.Where((TransferCustomers r) => r.TourVehicleId == num4)
+                        List<int> regions = (from r in vehicleCustomers.Where((TransferCustomers r) => r.TourVehicleId == tourVehicleId)
                                              group r by r.RegionId into r
                                              select r.Key).ToList<int>();
                         // Region ids on the vehicle are mapped to their SubRegionId through the
                         // cached region list. Two customers in different regions that share one
                         // sub-region still count as one area, so only distinct sub-regions block
                         // pricing.
-                        List<int> list7 = (from t in (from r in BelteTixMain.regionList
+                        List<int> subRegionIds = (from t in (from r in BelteTixMain.regionList
                                                       where regions.Contains(r.RecId)
                                                       select r).GroupBy((Region g) => g.SubRegionId)
                                            select t.Key).ToList<int>();
                         // Customers with a null CustomerId are grouped under 0, so at most one 0
                         // entry is sent.
-                        List<int> list8 = (from r in list2.Where((TransferCustomers r) => r.TourVehicleId == num4)
+                        List<int> customerIds = (from r in vehicleCustomers.Where((TransferCustomers r) => r.TourVehicleId == tourVehicleId)
                                            group r by r.CustomerId.GetValueOrDefault() into r
                                            select r.Key).ToList<int>();
                         // A vehicle that spans more than one sub-region gets an error entry and no
                         // price requests. If a region id is missing from the cached list, it adds
                         // no sub-region, so it can never trigger this check.
-                        if (list7.Count > 1)
+                        if (subRegionIds.Count > 1)
                         {
-                            list.Add(new TransferPriceErrorLog
+                            errorLogs.Add(new TransferPriceErrorLog
                             {
-                                Vehicle = num4.ToString(),
+                                Vehicle = tourVehicleId.ToString(),
                                 Message = "Aynı araç içerisinde birden fazla bölge oldugundan hesaplanamadı"
                             });
                         }
@@ -364,12 +361,12 @@ namespace BelteTix
                         {
                             // Transfer types 3 and 4 are sent to the pricing service as 1 and 2.
                             // Every other value is passed unchanged, and a null type becomes 0.
-                            byte transferType = transferInfo2.TransferType.GetValueOrDefault();
-                            if (transferInfo2.TransferType.GetValueOrDefault() == 3)
+                            byte transferType = firstRow.TransferType.GetValueOrDefault();
+                            if (firstRow.TransferType.GetValueOrDefault() == 3)
                             {
                                 transferType = 1;
                             }
-                            if (transferInfo2.TransferType.GetValueOrDefault() == 4)
+                            if (firstRow.TransferType.GetValueOrDefault() == 4)
                             {
                                 transferType = 2;
                             }
@@ -378,50 +375,48 @@ namespace BelteTix
                             // details as Reservations. For example, details {5, 8, 9} produce
                             // three calls: (5, [8, 9]), (8, [5, 9]) and (9, [5, 8]). Every call
                             // gets the same customer id list.
-                            foreach (int num5 in list6)
+                            foreach (int detailId in detailIds)
                             {
-                                List<int> list9 = new List<int>();
-                                list9.AddRange(list6);
-                                list9.Remove(num5);
+                                List<int> otherDetailIds = new List<int>();
+                                otherDetailIds.AddRange(detailIds);
+                                otherDetailIds.Remove(detailId);
                                 TransferPriceForVehicleRequest transferPriceForVehicleRequest = new TransferPriceForVehicleRequest();
-                                transferPriceForVehicleRequest.ReservationId = num5;
+                                transferPriceForVehicleRequest.ReservationId = detailId;
                                 transferPriceForVehicleRequest.TransferType = transferType;
-                                transferPriceForVehicleRequest.Reservations = list9;
-                                transferPriceForVehicleRequest.Customers = list8;
+                                transferPriceForVehicleRequest.Reservations = otherDetailIds;
+                                transferPriceForVehicleRequest.Customers = customerIds;
                                 InvoiceCalcRow invoiceCalcRow = BelteTixMain.rClient.CalculateTransferVehiclePrice(transferPriceForVehicleRequest);
-                                if (invoiceCalcRow.Message.ErrorType != 0)
+                                if (invoiceCalcRow.Message.ErrorType != ErrorType.Success)
                                 {
-                                    list.Add(new TransferPriceErrorLog
+                                    errorLogs.Add(new TransferPriceErrorLog
                                     {
-                                        Vehicle = num4.ToString(),
+                                        Vehicle = tourVehicleId.ToString(),
                                         Message = invoiceCalcRow.Message.Message
                                     });
                                 }
                                 else
                                 {
-                                    string text = string.Empty;
-                                    double? arrivalTransferPrice = invoiceCalcRow.ArrivalTransferPrice;
-                                    double num6 = 0.0;
+                                    string missingPrices = string.Empty;
+                                    double? transferPrice = invoiceCalcRow.ArrivalTransferPrice;
                                     // A null price is treated the same as 0. A zero price only
                                     // counts as missing when the service says that leg of the
                                     // transfer applies, so a one-way booking does not report the
                                     // other leg.
-                                    if (arrivalTransferPrice.GetValueOrDefault(num6) == 0.0 && invoiceCalcRow.ArrivalTransfer)
+                                    if (transferPrice.GetValueOrDefault(0.0) == 0.0 && invoiceCalcRow.ArrivalTransfer)
                                     {
-                                        text += "Geliş Transfer Fiyatı bulunamadı.";
+                                        missingPrices += "Geliş Transfer Fiyatı bulunamadı.";
                                     }
-                                    arrivalTransferPrice = invoiceCalcRow.DepartureTransferPrice;
-                                    num6 = 0.0;
-                                    if (arrivalTransferPrice.GetValueOrDefault(num6) == 0.0 && invoiceCalcRow.DepartureTransfer)
+                                    transferPrice = invoiceCalcRow.DepartureTransferPrice;
+                                    if (transferPrice.GetValueOrDefault(0.0) == 0.0 && invoiceCalcRow.DepartureTransfer)
                                     {
-                                        text += "Dönüş Transfer Fiyatı bulunamadı.";
+                                        missingPrices += "Dönüş Transfer Fiyatı bulunamadı.";
                                     }
-                                    if (!string.IsNullOrEmpty(text))
+                                    if (!string.IsNullOrEmpty(missingPrices))
                                     {
-                                        list.Add(new TransferPriceErrorLog
+                                        errorLogs.Add(new TransferPriceErrorLog
                                         {
-                                            Vehicle = num4.ToString(),
-                                            Message = text
+                                            Vehicle = tourVehicleId.ToString(),
+                                            Message = missingPrices
                                         });
                                     }
                                 }
@@ -439,11 +434,11 @@ namespace BelteTix
                 BelteTixMain.Splash.CloseWaitForm();
             }
 
-            if (list.Any<TransferPriceErrorLog>())
+            if (errorLogs.Any<TransferPriceErrorLog>())
             {
                 ResCalcErros resCalcErros = new ResCalcErros();
                 resCalcErros.Owner = this;
-                resCalcErros.Data = list;
+                resCalcErros.Data = errorLogs;
                 resCalcErros.Show(null, "Transfer Fiyatı Hata Listesi");
             }
         }
@@ -458,8 +453,7 @@ namespace BelteTix
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 // The filter offers .xls, .xlsx and .xlsm. Reading goes through Excel Interop, so
                 // Excel must be installed, which is checked above.
-                string filter = "Excel Dosyasi(*.xls)|*.xls|2007 ve ustu (*.xlsx)|*.xlsx|Other (*.xlsm)|*.xlsm";
-                openFileDialog.Filter = filter;
+                openFileDialog.Filter = "Excel Dosyasi(*.xls)|*.xls|2007 ve ustu (*.xlsx)|*.xlsx|Other (*.xlsm)|*.xlsm";
                 openFileDialog.Title = "Excel Dosyası Seç";
                 openFileDialog.DefaultExt = "xls";
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
@@ -469,81 +463,81 @@ namespace BelteTix
                     {
                         return;
                     }
-                    bool flag = true;
+                    bool hasMore = true;
                     int i = 2;
-                    int num2 = 0;
-                    int num3 = 0;
-                    int num4 = 0;
-                    int num5 = 1;
-                    while (flag)
+                    int recordNoColumn = 0;
+                    int plateColumn = 0;
+                    int codeColumn = 0;
+                    int column = 1;
+                    while (hasMore)
                     {
                         // Header scanning stops at column 40, at the first empty header cell, or
                         // at the end of the used range, whichever comes first. Headers beyond that
                         // point are never found.
-                        if (num5 > 40)
+                        if (column > 40)
                         {
-                            flag = false;
+                            hasMore = false;
                         }
                         else
                         {
-                            if (excelObject.Data[1, num5] == null)
+                            if (excelObject.Data[1, column] == null)
                             {
-                                flag = false;
+                                hasMore = false;
                             }
                             else
                             {
-                                string a = excelObject.Data[1, num5].ToString().Trim();
+                                string header = excelObject.Data[1, column].ToString().Trim();
                                 // Column positions are matched by exact trimmed header text. If a
                                 // header appears twice, the rightmost match wins.
-                                if (a == "Plaka No")
+                                if (header == "Plaka No")
                                 {
-                                    num3 = num5;
+                                    plateColumn = column;
                                 }
-                                if (a == "Araç Kayıt No")
+                                if (header == "Araç Kayıt No")
                                 {
-                                    num2 = num5;
+                                    recordNoColumn = column;
                                 }
-                                if (a == "No")
+                                if (header == "No")
                                 {
-                                    num4 = num5;
+                                    codeColumn = column;
                                 }
-                                num5++;
-                                flag = (excelObject.ColumnCount >= num5);
+                                column++;
+                                hasMore = (excelObject.ColumnCount >= column);
                             }
                         }
                     }
                     i = 2;
-                    flag = true;
+                    hasMore = true;
                     // All three columns must be present. Each index starts at 0 and Excel columns
                     // start at 1, so 0 means not found.
-                    if (num3 == 0 || num2 == 0 || num4 == 0)
+                    if (plateColumn == 0 || recordNoColumn == 0 || codeColumn == 0)
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Araç güncellemesi tamamlanamadı Plaka No yada Araç Kayıt No yada No alanları excelde bulunamadı.", false), BelteTixMain.kelimeKontrol(this.Name, "Bilgi", false), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     else
                     {
 
-                        while (flag)
+                        while (hasMore)
                         {
                             string vehicleCode;
 
                             // A row with an empty record-number cell is skipped. The loop runs
                             // through the last used row, which is result.Count.
-                            if (excelObject.Data[i, num2] == null)
+                            if (excelObject.Data[i, recordNoColumn] == null)
                             {
                                 i++;
-                                flag = (excelObject.Count >= i);
+                                hasMore = (excelObject.Count >= i);
                             }
                             else
                             {
-                                vehicleCode = excelObject.Data[i, num4].ToString().Trim();
+                                vehicleCode = excelObject.Data[i, codeColumn].ToString().Trim();
                                 // The record number must parse as an integer, or Convert throws
                                 // and the import stops partway, keeping the rows already saved. A
                                 // value of 0 or less skips the row.
-                                int num6 = Convert.ToInt32( excelObject.Data[i, num2].ToString());
-                                if (num6 > 0)
+                                int tourVehicleId = Convert.ToInt32( excelObject.Data[i, recordNoColumn].ToString());
+                                if (tourVehicleId > 0)
                                 {
-                                    TourVehicle tourVehicle = BelteTixMain.rClient.GetTourVehicle(num6);
+                                    TourVehicle tourVehicle = BelteTixMain.rClient.GetTourVehicle(tourVehicleId);
                                     if (tourVehicle != null)
                                     {
                                         // The sheet's "No" value is looked up against the cached
@@ -553,40 +547,40 @@ namespace BelteTix
                                         if (vehicle == null)
                                         {
                                             i++;
-                                            flag = (excelObject.Count >= i);
+                                            hasMore = (excelObject.Count >= i);
                                             continue;
                                         }
                                         else
                                         {
-                                            Vehicle vehicle2 = BelteTixMain.rClient.GetVehicle(vehicle.RecId);
-                                            if (vehicle2 != null)
+                                            Vehicle storedVehicle = BelteTixMain.rClient.GetVehicle(vehicle.RecId);
+                                            if (storedVehicle != null)
                                             {
-                                                vehicle2.State = State.Modified;
+                                                storedVehicle.State = State.Modified;
                                                 // The plate cell is read with ToString, so an empty
                                                 // plate cell throws here.
-                                                vehicle2.Plate = excelObject.Data[i, num3].ToString().Trim();
-                                                returnMessage returnMessage = BelteTixMain.rClient.UpdateVehicle(vehicle2);
+                                                storedVehicle.Plate = excelObject.Data[i, plateColumn].ToString().Trim();
+                                                returnMessage returnMessage = BelteTixMain.rClient.UpdateVehicle(storedVehicle);
                                                 // The tour vehicle is reassigned only after the
                                                 // vehicle's plate update succeeds. A failed plate
                                                 // save shows the record number and leaves the tour
                                                 // vehicle as it was.
-                                                if (returnMessage.ErrorType == 0)
+                                                if (returnMessage.ErrorType == ErrorType.Success)
                                                 {
                                                     tourVehicle.State = State.Modified;
                                                     tourVehicle.OperationCode = vehicleCode;
-                                                    tourVehicle.VehicleId = new int?(vehicle2.RecId);
+                                                    tourVehicle.VehicleId = new int?(storedVehicle.RecId);
                                                     returnMessage = BelteTixMain.rClient.UpdateTourVehicle(tourVehicle);
-                                                    if (returnMessage.ErrorType != 0)
+                                                    if (returnMessage.ErrorType != ErrorType.Success)
                                                     {
-                                                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt no :" + num6.ToString() + " " + returnMessage.Message, false), BelteTixMain.kelimeKontrol(this.Name, "Bilgi", false), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt no :" + tourVehicleId.ToString() + " " + returnMessage.Message, false), BelteTixMain.kelimeKontrol(this.Name, "Bilgi", false), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                                     }
                                                 }
                                                 else
                                                 {
                                                         
-                                                    if (returnMessage.ErrorType != 0)
+                                                    if (returnMessage.ErrorType != ErrorType.Success)
                                                     {
-                                                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt no :" + num6.ToString() + " " + returnMessage.Message, false), BelteTixMain.kelimeKontrol(this.Name, "Bilgi", false), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kayıt no :" + tourVehicleId.ToString() + " " + returnMessage.Message, false), BelteTixMain.kelimeKontrol(this.Name, "Bilgi", false), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                                     }
                                                    
                                                 }
@@ -598,7 +592,7 @@ namespace BelteTix
                                     }
                                 }
                                 i++;
-                                flag = (excelObject.Count >= i);
+                                hasMore = (excelObject.Count >= i);
                             }
                         }
                         // This completion message is shown even when some rows were skipped or
