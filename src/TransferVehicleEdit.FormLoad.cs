@@ -77,54 +77,52 @@ namespace BelteTix
                     if (string.IsNullOrEmpty(BelteTixMain.RenlatorParamater.UETDSUser))
                         oTourVehicle.UETDSDontSend = new bool?(true);
                     oTourVehicle.MeetingTime = meetingTime;
-                    tourVehicleBindingSource.DataSource = (object)oTourVehicle;
-                    List<VehicleType> list = BelteTixMain.VehicleTypeList.Where(c => c.UseAtOperation).ToList();
-                    byte? nullable2 = yon;
+                    tourVehicleBindingSource.DataSource = oTourVehicle;
+                    List<VehicleType> operationVehicleTypes = BelteTixMain.VehicleTypeList.Where(c => c.UseAtOperation).ToList();
+                    byte? direction = yon;
                     int? nullable3;
-                    if (!nullable2.HasValue)
+                    if (!direction.HasValue)
                     {
                         nullable1 = new int?();
                         nullable3 = nullable1;
                     }
                     else
-                        nullable3 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                        nullable3 = direction.HasValue ? new int?((int)direction.GetValueOrDefault()) : new int?();
                     nullable1 = nullable3;
-                    int num2 = 0;
                     // A null yon fails this check as well as the other yon checks, so a null
                     // direction skips the arrival-only steps.
-                    if ((nullable1.GetValueOrDefault() == num2 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    if ((nullable1.GetValueOrDefault() == 0 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                     {
-                        DateTime dateTime1 = Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime);
-                        DateTime dateTime2 = new DateTime(1900, 1, 1);
+                        DateTime meetingTimeParameter = Convert.ToDateTime(BelteTixMain.RenlatorParamater.MeetingTime);
+                        DateTime flightTime = new DateTime(1900, 1, 1);
                         if (TransferInfoList.Count > 0)
-                            dateTime2 = Convert.ToDateTime((object)TransferInfoList.LastOrDefault().FlightTime);
+                            flightTime = Convert.ToDateTime(TransferInfoList.LastOrDefault().FlightTime);
                         // A value of exactly 1900-01-01 00:00 means no usable time. With it,
                         // MeetingTime keeps the value assigned above.
-                        if (dateTime2 != new DateTime(1900, 1, 1, 0, 0, 0) && dateTime1 != new DateTime(1900, 1, 1, 0, 0, 0))
+                        if (flightTime != new DateTime(1900, 1, 1, 0, 0, 0) && meetingTimeParameter != new DateTime(1900, 1, 1, 0, 0, 0))
                         {
                             // A flight time that carries only a time of day, with year 1900, is
                             // moved onto the date of the current MeetingTime. If MeetingTime is
                             // null, Convert.ToDateTime returns DateTime.MinValue, so the date
                             // becomes 0001-01-01.
-                            if (Convert.ToDateTime(dateTime2).Year == 1900)
-                                dateTime2 = new DateTime(Convert.ToDateTime((object)oTourVehicle.MeetingTime).Year, Convert.ToDateTime((object)oTourVehicle.MeetingTime).Month, Convert.ToDateTime((object)oTourVehicle.MeetingTime).Day, Convert.ToDateTime(dateTime2).Hour, Convert.ToDateTime(dateTime2).Minute, Convert.ToDateTime(dateTime2).Second);
+                            if (Convert.ToDateTime(flightTime).Year == 1900)
+                                flightTime = new DateTime(Convert.ToDateTime(oTourVehicle.MeetingTime).Year, Convert.ToDateTime(oTourVehicle.MeetingTime).Month, Convert.ToDateTime(oTourVehicle.MeetingTime).Day, Convert.ToDateTime(flightTime).Hour, Convert.ToDateTime(flightTime).Minute, Convert.ToDateTime(flightTime).Second);
                             // The hour and minute parts of the MeetingTime parameter are
                             // subtracted. A 14:30 flight with a parameter of 01:45 gives
                             // a meeting time of 12:45.
-                            oTourVehicle.MeetingTime = new DateTime?(dateTime2.AddMinutes((double)((dateTime1.Hour * 60 + dateTime1.Minute) * -1)));
+                            oTourVehicle.MeetingTime = new DateTime?(flightTime.AddMinutes((double)((meetingTimeParameter.Hour * 60 + meetingTimeParameter.Minute) * -1)));
                         }
                     }
-                    if (list != null)
+                    if (operationVehicleTypes != null)
                     {
                         nullable1 = oTourVehicle.VehicleType;
-                        int num3 = 0;
                         // A vehicle type is picked automatically only when none is set yet. The
                         // count uses the Adult and Child fields, not the list sums, and babies are
                         // not counted. With 5 adults and 2 children, 7 falls inside a 5–8 type.
                         // When ranges overlap, the first match in list order wins.
-                        if (nullable1.GetValueOrDefault() == num3 && list.Count > 0 && Adult + Child > 0)
+                        if (nullable1.GetValueOrDefault() == 0 && operationVehicleTypes.Count > 0 && Adult + Child > 0)
                         {
-                            VehicleType vehicleType = list.Where(p => p.MinCapacity <= Adult + Child && p.MaxCapacity >= Adult + Child).FirstOrDefault();
+                            VehicleType vehicleType = operationVehicleTypes.Where(p => p.MinCapacity <= Adult + Child && p.MaxCapacity >= Adult + Child).FirstOrDefault();
                             if (vehicleType != null)
                             {
                                 oTourVehicle.VehicleType = new int?(vehicleType.RecId);
@@ -140,26 +138,24 @@ namespace BelteTix
                         if (flight != null)
                         {
                             nullable1 = flight.MeetingPlaceId;
-                            int num3 = 0;
-                            if ((nullable1.GetValueOrDefault() > num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                            if ((nullable1.GetValueOrDefault() > 0 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                                 oTourVehicle.MeetingPlaceId = flight.MeetingPlaceId;
                         }
                     }
-                    nullable2 = yon;
+                    direction = yon;
                     int? nullable4;
-                    if (!nullable2.HasValue)
+                    if (!direction.HasValue)
                     {
                         nullable3 = new int?();
                         nullable4 = nullable3;
                     }
                     else
-                        nullable4 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                        nullable4 = direction.HasValue ? new int?((int)direction.GetValueOrDefault()) : new int?();
                     nullable1 = nullable4;
-                    int num4 = 0;
                     // Arrival: the hotel of the last transfer by ArrivalNummer supplies
                     // ArrRouteId, and the task type is 2. A route ID of zero or null leaves
                     // RouteId unchanged.
-                    if ((nullable1.GetValueOrDefault() == num4 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    if ((nullable1.GetValueOrDefault() == 0 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                     {
                         TransferInfo transferInfo = TransferInfoList.OrderBy(c => c.ArrivalNummer).ToList().LastOrDefault();
                         if (transferInfo != null)
@@ -168,27 +164,25 @@ namespace BelteTix
                             if (hotel != null)
                             {
                                 nullable1 = hotel.ArrRouteId;
-                                int num3 = 0;
-                                if ((nullable1.GetValueOrDefault() > num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                                if ((nullable1.GetValueOrDefault() > 0 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                                     oTourVehicle.RouteId = hotel.ArrRouteId;
                             }
                         }
                         oTourVehicle.TaskType = 2;
                     }
-                    nullable2 = yon;
+                    direction = yon;
                     int? nullable5;
-                    if (!nullable2.HasValue)
+                    if (!direction.HasValue)
                     {
                         nullable3 = new int?();
                         nullable5 = nullable3;
                     }
                     else
-                        nullable5 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                        nullable5 = direction.HasValue ? new int?((int)direction.GetValueOrDefault()) : new int?();
                     nullable1 = nullable5;
-                    int num5 = 1;
                     // Departure: the hotel of the last transfer by LineNummer supplies DepRouteId,
                     // and the task type is 4.
-                    if ((nullable1.GetValueOrDefault() == num5 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                    if ((nullable1.GetValueOrDefault() == 1 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                     {
                         TransferInfo transferInfo = TransferInfoList.OrderBy(c => c.LineNummer).ToList().LastOrDefault();
                         if (transferInfo != null)
@@ -197,8 +191,7 @@ namespace BelteTix
                             if (hotel != null)
                             {
                                 nullable1 = hotel.DepRouteId;
-                                int num3 = 0;
-                                if ((nullable1.GetValueOrDefault() > num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                                if ((nullable1.GetValueOrDefault() > 0 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                                     oTourVehicle.RouteId = hotel.DepRouteId;
                             }
                         }
@@ -210,25 +203,23 @@ namespace BelteTix
                     if (BelteTixMain.RoutePlanningList.Any(p =>
                     {
                         int? startRegion = p.StartRegion;
-                        int num3 = 0;
-                        return (startRegion.GetValueOrDefault() > num3 ? (startRegion.HasValue ? 1 : 0) : 0) != 0;
+                        return (startRegion.GetValueOrDefault() > 0 ? (startRegion.HasValue ? 1 : 0) : 0) != 0;
                     }))
                     {
                         try
                         {
-                            nullable2 = yon;
-                            if (!nullable2.HasValue)
+                            direction = yon;
+                            if (!direction.HasValue)
                             {
                                 nullable1 = new int?();
                                 nullable3 = nullable1;
                             }
                             else
-                                nullable3 = nullable2.HasValue ? new int?((int)nullable2.GetValueOrDefault()) : new int?();
+                                nullable3 = direction.HasValue ? new int?((int)direction.GetValueOrDefault()) : new int?();
                             nullable1 = nullable3;
-                            int num3 = 0;
                             // For arrivals, the flight's ToId is matched to the route's start
                             // region and the hotel's TransferRegion to its end region.
-                            if ((nullable1.GetValueOrDefault() == num3 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
+                            if ((nullable1.GetValueOrDefault() == 0 ? (nullable1.HasValue ? 1 : 0) : 0) != 0)
                             {
                                 // Only the first transfer with a flight ID is used for the region
                                 // lookup.
@@ -247,8 +238,7 @@ namespace BelteTix
                                             RoutePlanning routePlanning = BelteTixMain.RoutePlanningList.Where(p =>
                                             {
                                                 int? startRegion = p.StartRegion;
-                                                int regionId = startRegionId;
-                                                return startRegion.GetValueOrDefault() == regionId & startRegion.HasValue && p.EndRegion.GetValueOrDefault() == hotel.TransferRegion & p.EndRegion.HasValue;
+                                                return startRegion.GetValueOrDefault() == startRegionId & startRegion.HasValue && p.EndRegion.GetValueOrDefault() == hotel.TransferRegion & p.EndRegion.HasValue;
                                             }).FirstOrDefault();
                                             if (routePlanning != null)
                                                 oTourVehicle.RouteId = new int?(routePlanning.RecId);
@@ -273,8 +263,7 @@ namespace BelteTix
                                             RoutePlanning routePlanning = BelteTixMain.RoutePlanningList.Where(p =>
                                             {
                                                 int? endRegion = p.EndRegion;
-                                                int regionId = startRegionId;
-                                                return endRegion.GetValueOrDefault() == regionId & endRegion.HasValue && p.StartRegion.GetValueOrDefault() == hotel.TransferRegion & p.StartRegion.HasValue;
+                                                return endRegion.GetValueOrDefault() == startRegionId & endRegion.HasValue && p.StartRegion.GetValueOrDefault() == hotel.TransferRegion & p.StartRegion.HasValue;
                                             }).FirstOrDefault();
                                             if (routePlanning != null)
                                                 oTourVehicle.RouteId = new int?(routePlanning.RecId);
@@ -294,22 +283,22 @@ namespace BelteTix
                     // below therefore works on that instance, and the binding has to be reset to
                     // it.
                     oTourVehicle = BelteTixMain.rClient.GetTransferVehicle(oTourVehicle.RecId);
-                    tourVehicleBindingSource.DataSource = (object)oTourVehicle;
+                    tourVehicleBindingSource.DataSource = oTourVehicle;
                     if (oTourVehicle.VehicleId.HasValue)
                     {
                         // The lookups show Code and VehicleCode, so the stored IDs are translated
                         // back into those display values.
-                        CodegridLookUpEdit2.EditValue = (object)BelteTixMain.VehicleList.Where(p =>
+                        CodegridLookUpEdit2.EditValue = BelteTixMain.VehicleList.Where(p =>
                         {
                             int recId =p.RecId;
-                            int? vehicleId1 = oTourVehicle.VehicleId;
-                            int valueOrDefault = vehicleId1.GetValueOrDefault();
-                            return recId == valueOrDefault & vehicleId1.HasValue;
+                            int? vehicleId = oTourVehicle.VehicleId;
+                            int valueOrDefault = vehicleId.GetValueOrDefault();
+                            return recId == valueOrDefault & vehicleId.HasValue;
                         }).Select(s => s.Code).FirstOrDefault();
                     }
                     if (oTourVehicle.VehicleType.HasValue)
                     {
-                        aractipilookup.EditValue = (object)BelteTixMain.VehicleTypeList.Where(p =>
+                        aractipilookup.EditValue = BelteTixMain.VehicleTypeList.Where(p =>
                         {
                             int recId = p.RecId;
                             int? vehicleType = oTourVehicle.VehicleType;
@@ -325,84 +314,84 @@ namespace BelteTix
                 }
                 // Colour names in this list are never offered for new vehicles. Names longer than
                 // 15 characters are dropped as well.
-                List<string> source = new List<string>();
-                source.Add("ActiveCaption");
-                source.Add("AppWorkspace");
-                source.Add("ControlDark");
-                source.Add("ControlDarkDark");
-                source.Add("ControlText");
-                source.Add("Desktop");
-                source.Add("GrayText");
-                source.Add("ControlDark");
-                source.Add("Highlight");
-                source.Add("HotTrack");
-                source.Add("InactiveCaption");
-                source.Add("InfoText");
-                source.Add("MenuText");
-                source.Add("WindowFrame");
-                source.Add("WindowText");
-                source.Add("Black");
-                source.Add("DarkBlue");
-                source.Add("DarkGreen");
-                source.Add("DarkRed");
-                source.Add("DarkSlateBlue");
-                source.Add("DarkSlateGray");
-                source.Add("DimGray");
-                source.Add("Indigo");
-                source.Add("Maroon");
-                source.Add("MediumBlue");
-                source.Add("MidnightBlue");
-                source.Add("Navy");
-                source.Add("Purple");
-                source.Add("MenuHighlight");
-                source.Add("ButtonShadow");
-                source.Add("SaddleBrown");
-                source.Add("Control");
-                source.Add("ControlLight");
-                source.Add("HighlightText");
-                source.Add("InactiveBorder");
-                source.Add("Info");
-                source.Add("Menu");
-                source.Add("ScrollBar");
-                source.Add("Window");
-                source.Add("DarkGray");
-                source.Add("DarkMagenta");
-                source.Add("Gray");
-                source.Add("Snow");
-                source.Add("MenuBar");
-                source.Add("Bisque");
-                source.Add("GhostWhite");
-                source.Add("Ivory");
-                source.Add("Linen");
-                source.Add("MintCream");
-                source.Add("OldLace");
-                source.Add("Blue");
-                source.Add("SlateGray");
-                source.Add("Teal");
-                source.Add("Transparent");
-                source.Add("HoneyDew");
-                source.Add("FloralWhite");
-                source.Add("White");
-                source.Add("AliceBlue");
-                source.Add("Azure");
-                source.Add("Beige");
-                source.Add("Gainsboro");
-                source.Add("LightCyan");
-                source.Add("Honeydew");
-                source.Add("LavenderBlush");
-                source.Add("LightYellow");
-                source.Add("MistyRose");
-                source.Add("ButtonHighlight");
-                source.Add("Cornsilk");
-                source.Add("PapayaWhip");
-                source.Add("SeaShell");
-                source.Add("WhiteSmoke");
-                source.Add("ButtonFace");
+                List<string> excludedColors = new List<string>();
+                excludedColors.Add("ActiveCaption");
+                excludedColors.Add("AppWorkspace");
+                excludedColors.Add("ControlDark");
+                excludedColors.Add("ControlDarkDark");
+                excludedColors.Add("ControlText");
+                excludedColors.Add("Desktop");
+                excludedColors.Add("GrayText");
+                excludedColors.Add("ControlDark");
+                excludedColors.Add("Highlight");
+                excludedColors.Add("HotTrack");
+                excludedColors.Add("InactiveCaption");
+                excludedColors.Add("InfoText");
+                excludedColors.Add("MenuText");
+                excludedColors.Add("WindowFrame");
+                excludedColors.Add("WindowText");
+                excludedColors.Add("Black");
+                excludedColors.Add("DarkBlue");
+                excludedColors.Add("DarkGreen");
+                excludedColors.Add("DarkRed");
+                excludedColors.Add("DarkSlateBlue");
+                excludedColors.Add("DarkSlateGray");
+                excludedColors.Add("DimGray");
+                excludedColors.Add("Indigo");
+                excludedColors.Add("Maroon");
+                excludedColors.Add("MediumBlue");
+                excludedColors.Add("MidnightBlue");
+                excludedColors.Add("Navy");
+                excludedColors.Add("Purple");
+                excludedColors.Add("MenuHighlight");
+                excludedColors.Add("ButtonShadow");
+                excludedColors.Add("SaddleBrown");
+                excludedColors.Add("Control");
+                excludedColors.Add("ControlLight");
+                excludedColors.Add("HighlightText");
+                excludedColors.Add("InactiveBorder");
+                excludedColors.Add("Info");
+                excludedColors.Add("Menu");
+                excludedColors.Add("ScrollBar");
+                excludedColors.Add("Window");
+                excludedColors.Add("DarkGray");
+                excludedColors.Add("DarkMagenta");
+                excludedColors.Add("Gray");
+                excludedColors.Add("Snow");
+                excludedColors.Add("MenuBar");
+                excludedColors.Add("Bisque");
+                excludedColors.Add("GhostWhite");
+                excludedColors.Add("Ivory");
+                excludedColors.Add("Linen");
+                excludedColors.Add("MintCream");
+                excludedColors.Add("OldLace");
+                excludedColors.Add("Blue");
+                excludedColors.Add("SlateGray");
+                excludedColors.Add("Teal");
+                excludedColors.Add("Transparent");
+                excludedColors.Add("HoneyDew");
+                excludedColors.Add("FloralWhite");
+                excludedColors.Add("White");
+                excludedColors.Add("AliceBlue");
+                excludedColors.Add("Azure");
+                excludedColors.Add("Beige");
+                excludedColors.Add("Gainsboro");
+                excludedColors.Add("LightCyan");
+                excludedColors.Add("Honeydew");
+                excludedColors.Add("LavenderBlush");
+                excludedColors.Add("LightYellow");
+                excludedColors.Add("MistyRose");
+                excludedColors.Add("ButtonHighlight");
+                excludedColors.Add("Cornsilk");
+                excludedColors.Add("PapayaWhip");
+                excludedColors.Add("SeaShell");
+                excludedColors.Add("WhiteSmoke");
+                excludedColors.Add("ButtonFace");
                 foreach (string allColor in allColors)
                 {
                     SednaColors renlatorColors = new SednaColors();
                     renlatorColors.ColorName = allColor;
-                    if (renlatorColors.ColorName.ToString().Trim().Length <= 15 && !source.Contains(allColor))
+                    if (renlatorColors.ColorName.ToString().Trim().Length <= 15 && !excludedColors.Contains(allColor))
                         colorList.Add(renlatorColors);
                 }
                 // A new vehicle gets the colour that follows the server's last used colour in
@@ -412,39 +401,39 @@ namespace BelteTix
                 if (oTourVehicle.State == State.New)
                 {
                     string lastColor = BelteTixMain.rClient.GetLastColor();
-                    bool flag = false;
-                    string str1 = "ActiveBorder";
+                    bool takeNext = false;
+                    string nextColor = "ActiveBorder";
                     foreach (SednaColors renlatorColors in colorList)
                     {
-                        if (flag)
+                        if (takeNext)
                         {
-                            str1 = renlatorColors.ColorName;
-                            flag = false;
+                            nextColor = renlatorColors.ColorName;
+                            takeNext = false;
                         }
                         if (renlatorColors.ColorName.Trim() == lastColor.Trim())
-                            flag = true;
+                            takeNext = true;
                     }
-                    oTourVehicle.Color = str1;
+                    oTourVehicle.Color = nextColor;
                 }
                 // The same rule fills in a missing colour on an existing record.
                 if (string.IsNullOrEmpty(oTourVehicle.Color))
                 {
                     string lastColor = BelteTixMain.rClient.GetLastColor();
-                    bool flag = false;
-                    string str1 = "ActiveBorder";
+                    bool takeNext = false;
+                    string nextColor = "ActiveBorder";
                     foreach (SednaColors renlatorColors in colorList)
                     {
-                        if (flag)
+                        if (takeNext)
                         {
-                            str1 = renlatorColors.ColorName;
-                            flag = false;
+                            nextColor = renlatorColors.ColorName;
+                            takeNext = false;
                         }
                         if (renlatorColors.ColorName.Trim() == lastColor.Trim())
-                            flag = true;
+                            takeNext = true;
                     }
-                    oTourVehicle.Color = str1;
+                    oTourVehicle.Color = nextColor;
                 }
-                renlatorColorsBindingSource.DataSource = (object)colorList;
+                renlatorColorsBindingSource.DataSource = colorList;
                 // The lookup's background is painted with the colour its text names. The text must
                 // therefore be a name that ColorConverter accepts.
                 if (!string.IsNullOrEmpty(gridLookUpEdit1.Text))
@@ -458,23 +447,23 @@ namespace BelteTix
             if (Ekle)
             {
                 xtraTabControl1.SelectedTabPageIndex = 1;
-                tourVehicleBindingSource.DataSource = (object)araclist;
+                tourVehicleBindingSource.DataSource = araclist;
             }
             // The handler is attached only after all the assignments above. Those assignments
             // therefore do not raise it, and in edit mode it is attached to the reloaded instance
             // rather than the one passed in.
             oTourVehicle.PropertyChanged += new PropertyChangedEventHandler(oTourVehicle_PropertyChanged);
-            textEdit5.EditValue = (object)"";
+            textEdit5.EditValue = "";
             if (islem == islemTipi.Duzeltme)
             {
                 if (oTourVehicle.VehicleId.HasValue)
                 {
-                    CodegridLookUpEdit2.EditValue = (object)BelteTixMain.VehicleList.Where(p =>
+                    CodegridLookUpEdit2.EditValue = BelteTixMain.VehicleList.Where(p =>
                     {
                         int recId =p.RecId;
-                        int? vehicleId1 = oTourVehicle.VehicleId;
-                        int valueOrDefault = vehicleId1.GetValueOrDefault();
-                        return recId == valueOrDefault & vehicleId1.HasValue;
+                        int? vehicleId = oTourVehicle.VehicleId;
+                        int valueOrDefault = vehicleId.GetValueOrDefault();
+                        return recId == valueOrDefault & vehicleId.HasValue;
                     }).Select(s => s.Code).FirstOrDefault();
                 }
             }
