@@ -20,12 +20,12 @@ namespace BelteTix.Transport.TransportForms
 
         private void gridView4_CustomDrawCell(object sender, DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
         {
-            OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(e.RowHandle);
-            if (Info1 != null && Info1.IsChanged)
+            OnlyTransferInfo onlyTransferInfo = (OnlyTransferInfo)gridView4.GetRow(e.RowHandle);
+            if (onlyTransferInfo != null && onlyTransferInfo.IsChanged)
             { e.Appearance.BackColor = Color.LightSeaGreen; }
             // Checked after the changed test, so a row that is both changed and deleted is drawn
             // red.
-            if (Info1 != null && Info1.Deleted == 1)
+            if (onlyTransferInfo != null && onlyTransferInfo.Deleted == 1)
             { e.Appearance.BackColor = Color.Red; }
         }
         private void barButtonItem51_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -37,28 +37,28 @@ namespace BelteTix.Transport.TransportForms
                 int[] rows = gridView4.GetSelectedRows();
                 for (int i = 0; i < rows.Length; i++)
                 {
-                    OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
+                    OnlyTransferInfo onlyTransferInfo = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
                     // A null row, a permission message or a locked booking ends the whole run at
                     // that row. Rows before it stay restored, and the refresh and selection clear
                     // below are skipped.
-                    if (Info1 == null) return;
-                    string mtext = BelteTixMain.SecControl(formName, Info1.Authority, islemTipi.Iptal).ToString().Trim();
+                    if (onlyTransferInfo == null) return;
+                    string mtext = BelteTixMain.SecControl(formName, onlyTransferInfo.Authority, islemTipi.Iptal).ToString().Trim();
                     if (mtext.Length > 0)
                     { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, mtext), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
-                    if (Info1.Lock)
+                    if (onlyTransferInfo.Lock)
                     { XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Rezervasyon kitli"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
-                    OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
-                    obj.State = BelteTix.Data.State.Update;
-                    obj.Deleted = 0;
+                    OnlyTransfer onlyTransfer = BelteTixMain.rClient.GetOnlyTransferService1(onlyTransferInfo.RecId);
+                    onlyTransfer.State = BelteTix.Data.State.Update;
+                    onlyTransfer.Deleted = 0;
                     // The booking's customers are restored along with it, all sent in the same
                     // update.
-                    obj.OnlyTransferCustomers.ForEach(r => { r.State = BelteTix.Data.State.Update; r.Deleted = 0; });
-                    returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
+                    onlyTransfer.OnlyTransferCustomers.ForEach(r => { r.State = BelteTix.Data.State.Update; r.Deleted = 0; });
+                    returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(onlyTransfer);
                     // Only error type 3 is reported. Any other result passes silently.
-                    if (rm.ErrorType == 3)
+                    if (rm.ErrorType == errorTypes.Business)
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     else
-                        Info1.Deleted = 0;
+                        onlyTransferInfo.Deleted = 0;
                 }
                 gridControl4.RefreshDataSource();
                 gridView4.ClearSelection();
@@ -80,14 +80,14 @@ namespace BelteTix.Transport.TransportForms
             {
                 try
                 {
-                    OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
-                    if (Info1 == null)
+                    OnlyTransferInfo onlyTransferInfo = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
+                    if (onlyTransferInfo == null)
                     {
                         // Every early exit closes the wait form first so it is not left open.
                         if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
                         return;
                     }
-                    string mtext = BelteTixMain.SecControl(formName, Info1.Authority, islemTipi.Duzeltme).ToString().Trim();
+                    string mtext = BelteTixMain.SecControl(formName, onlyTransferInfo.Authority, islemTipi.Duzeltme).ToString().Trim();
                     if (mtext.Length > 0)
                     {
                         if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
@@ -95,18 +95,18 @@ namespace BelteTix.Transport.TransportForms
                         return;
                     }
                     // Rows already locked are skipped, so no service call is made for them.
-                    if (!Info1.ResLock)
+                    if (!onlyTransferInfo.ResLock)
                     {
                         // The grid flag changes only after the fetch and update succeed. If either
                         // throws, the catch below reports it and the flag stays as it was.
-                        OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
-                        obj.State = BelteTix.Data.State.Update;
-                        obj.Lock = true;
-                        returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
-                        if (rm.ErrorType == 3)
+                        OnlyTransfer onlyTransfer = BelteTixMain.rClient.GetOnlyTransferService1(onlyTransferInfo.RecId);
+                        onlyTransfer.State = BelteTix.Data.State.Update;
+                        onlyTransfer.Lock = true;
+                        returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(onlyTransfer);
+                        if (rm.ErrorType == errorTypes.Business)
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         else
-                            Info1.ResLock = true;
+                            onlyTransferInfo.ResLock = true;
                     }
                 }
                 catch (Exception ex)
@@ -128,13 +128,13 @@ namespace BelteTix.Transport.TransportForms
             {
                 try
                 {
-                    OnlyTransferInfo Info1 = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
-                    if (Info1 == null)
+                    OnlyTransferInfo onlyTransferInfo = (OnlyTransferInfo)gridView4.GetRow(rows[i]);
+                    if (onlyTransferInfo == null)
                     {
                         if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
                         return;
                     }
-                    string mtext = BelteTixMain.SecControl(formName, Info1.Authority, islemTipi.Duzeltme).ToString().Trim();
+                    string mtext = BelteTixMain.SecControl(formName, onlyTransferInfo.Authority, islemTipi.Duzeltme).ToString().Trim();
                     if (mtext.Length > 0)
                     {
                         if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
@@ -142,18 +142,18 @@ namespace BelteTix.Transport.TransportForms
                         return;
                     }
                     // Only locked rows are sent. Unlocked ones are skipped without a service call.
-                    if (Info1.ResLock)
+                    if (onlyTransferInfo.ResLock)
                     {
                         // As with locking, the grid flag is cleared only after the service call
                         // succeeds and stays as it was if it throws.
-                        OnlyTransfer obj = BelteTixMain.rClient.GetOnlyTransferService1(Info1.RecId);
-                        obj.State = BelteTix.Data.State.Update;
-                        obj.Lock = false;
-                        returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(obj);
-                        if (rm.ErrorType == 3)
+                        OnlyTransfer onlyTransfer = BelteTixMain.rClient.GetOnlyTransferService1(onlyTransferInfo.RecId);
+                        onlyTransfer.State = BelteTix.Data.State.Update;
+                        onlyTransfer.Lock = false;
+                        returnMessage rm = BelteTixMain.rClient.UpdateOnlyTransfer(onlyTransfer);
+                        if (rm.ErrorType == errorTypes.Business)
                             XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rm.Message), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         else
-                            Info1.ResLock = false;
+                            onlyTransferInfo.ResLock = false;
                     }
                 }
                 catch (Exception ex)
