@@ -60,7 +60,7 @@ namespace BelteTix.Transport.TransportForms
 						dbItem.UpdateDate = DateTime.Now;
 						dbItem.UpdateUser = BelteTixMain.bizimUser.UserCode;
 					}
-					returnMessage rm = BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
+					BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
 				}
 			}
 		}
@@ -85,7 +85,7 @@ namespace BelteTix.Transport.TransportForms
 						dbItem.UpdateDate = DateTime.Now;
 						dbItem.UpdateUser = BelteTixMain.bizimUser.UserCode;
 					}
-					returnMessage rm = BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
+					BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
 				}
 			}
 		}
@@ -121,7 +121,7 @@ namespace BelteTix.Transport.TransportForms
 							dbItem.UpdateDate = DateTime.Now;
 							dbItem.UpdateUser = BelteTixMain.bizimUser.UserCode;
 						}
-						returnMessage rm = BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
+						BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
 					}
 
 				}
@@ -159,7 +159,7 @@ namespace BelteTix.Transport.TransportForms
 							dbItem.UpdateDate = DateTime.Now;
 							dbItem.UpdateUser = BelteTixMain.bizimUser.UserCode;
 						}
-						returnMessage rm = BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
+						BelteTixMain.rClient.UpdateTransportVehicle(dbItem);
 					}
 
 				}
@@ -244,17 +244,17 @@ namespace BelteTix.Transport.TransportForms
 			{
 				smsbody = smsbody.Substring(0, 480);
 			}
-			SMSForm sF = new SMSForm();
-			sF.textEdit1.Text = driverTel;
-			sF.textBox1.Text = smsbody;
-			sF.isTransport = true;
+			SMSForm smsForm = new SMSForm();
+			smsForm.textEdit1.Text = driverTel;
+			smsForm.textBox1.Text = smsbody;
+			smsForm.isTransport = true;
 			// Refreshing on close shows any change the SMS form made to the job, such as its
 			// notified flag.
-			sF.FormClosing += SForm_FormClosing;
+			smsForm.FormClosing += SForm_FormClosing;
 			// RecId lets the SMS form tie the message to this job; 0 is used when the row has no
 			// id.
-			sF.RecId = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colRecId) ?? 0);
-			sF.ShowDialog();
+			smsForm.RecId = Convert.ToInt32(gridView1.GetFocusedRowCellValue(colRecId) ?? 0);
+			smsForm.ShowDialog();
 		}
 
 		private void AllSMS_ItemClick(object sender, ItemClickEventArgs e)
@@ -299,7 +299,7 @@ namespace BelteTix.Transport.TransportForms
 						}
 						int sayac = 1;
 						string smsbody = "";
-						string smsbody1 = "";
+						string secondSmsBody = "";
 						string driverTel = "";
 						driverTel = BelteTixMain.DriverList.Where(p => p.RecId == driver).Select(s => s.Phone).FirstOrDefault();
 						if (string.IsNullOrEmpty(driverTel))
@@ -332,25 +332,25 @@ namespace BelteTix.Transport.TransportForms
 						// Collects every selected row for this driver into one body, numbering
 						// jobs from 1 and recording their RecIds so their Sms flag can be set
 						// after sending.
-						foreach (int dr in gridView1.GetSelectedRows())
+						foreach (int jobRowHandle in gridView1.GetSelectedRows())
 						{
-							if (Convert.ToInt32(gridView1.GetRowCellValue(dr, colDriverId) ?? 0) == driver)
+							if (Convert.ToInt32(gridView1.GetRowCellValue(jobRowHandle, colDriverId) ?? 0) == driver)
 							{
 								smsbody += " ";
 								smsbody += sayac.ToString();
 								smsbody += ".is ";
-								smsbody += Convert.ToDateTime(gridView1.GetRowCellValue(dr, colMeetingTime) ?? "01.01.1900 00:00").ToString("dd.MM.yyyy HH:mm");
+								smsbody += Convert.ToDateTime(gridView1.GetRowCellValue(jobRowHandle, colMeetingTime) ?? "01.01.1900 00:00").ToString("dd.MM.yyyy HH:mm");
 								smsbody += ",";
-								smsbody += BelteTixMain.MeetingPlaceList.Where(p => p.MeetingPlaceCode == Convert.ToString(gridView1.GetRowCellValue(dr, colMeetingPlace))).Select(s => s.Remark).FirstOrDefault();
+								smsbody += BelteTixMain.MeetingPlaceList.Where(p => p.MeetingPlaceCode == Convert.ToString(gridView1.GetRowCellValue(jobRowHandle, colMeetingPlace))).Select(s => s.Remark).FirstOrDefault();
 								smsbody += ",";
-								smsbody += gridView1.GetRowCellValue(dr, colGuide).ToString();
+								smsbody += gridView1.GetRowCellValue(jobRowHandle, colGuide).ToString();
 								smsbody += ",";
-								smsbody += BelteTixMain.RoutePlanningList.Where(p => p.RecId == Convert.ToInt32(gridView1.GetRowCellValue(dr, colRouteId) ?? 0)).Select(s => s.Remark).FirstOrDefault();
+								smsbody += BelteTixMain.RoutePlanningList.Where(p => p.RecId == Convert.ToInt32(gridView1.GetRowCellValue(jobRowHandle, colRouteId) ?? 0)).Select(s => s.Remark).FirstOrDefault();
 								smsbody += ",";
-								smsbody += (gridView1.GetRowCellValue(dr, colRemark) ?? "").ToString();
+								smsbody += (gridView1.GetRowCellValue(jobRowHandle, colRemark) ?? "").ToString();
 								smsbody += ",";
 
-								Reclist.Add(Convert.ToInt32(gridView1.GetRowCellValue(dr,colRecId)));
+								Reclist.Add(Convert.ToInt32(gridView1.GetRowCellValue(jobRowHandle,colRecId)));
 								sayac++;
 							}
 						}
@@ -360,7 +360,7 @@ namespace BelteTix.Transport.TransportForms
 						// 700-character body is sent as 480 characters and then 220.
 						if (smsbody.Length > 480)
 						{
-							smsbody1 = smsbody.Substring(480, smsbody.Length - 480);
+							secondSmsBody = smsbody.Substring(480, smsbody.Length - 480);
 							smsbody = smsbody.Substring(0, 480);
 						}
 						RestClient myrestClient = new RestClient("https://www.postaguvercini.com");
@@ -370,10 +370,10 @@ namespace BelteTix.Transport.TransportForms
 						smsbody = latinchar(smsbody);
 						string cvp = myrestClient.SendSms(driverTel, smsbody, BelteTixMain.RenlatorParamater.SMSUser.Trim(), BelteTixMain.RenlatorParamater.SMSPassword.Trim());
 						
-						if(smsbody1.Length > 0)
+						if(secondSmsBody.Length > 0)
 						{
-							smsbody1 = latinchar(smsbody1);
-							var cvp2 = myrestClient.SendSms(driverTel, smsbody1, BelteTixMain.RenlatorParamater.SMSUser.Trim(), BelteTixMain.RenlatorParamater.SMSPassword.Trim());
+							secondSmsBody = latinchar(secondSmsBody);
+							myrestClient.SendSms(driverTel, secondSmsBody, BelteTixMain.RenlatorParamater.SMSUser.Trim(), BelteTixMain.RenlatorParamater.SMSPassword.Trim());
 						}
 						
 						// Only the first message's reply decides the Sms flag; a reply starting
@@ -389,7 +389,7 @@ namespace BelteTix.Transport.TransportForms
 								TransportVehicle searchitem = BelteTixMain.rClient.GetTransportVehicle(recid);
 								searchitem.State = State.Modified;
 								searchitem.Sms = true;
-								returnMessage ItemReturn = BelteTixMain.rClient.UpdateTransportVehicle(searchitem);
+								BelteTixMain.rClient.UpdateTransportVehicle(searchitem);
 							}
 						}
 						else
@@ -399,7 +399,7 @@ namespace BelteTix.Transport.TransportForms
 								TransportVehicle searchitem = BelteTixMain.rClient.GetTransportVehicle(recid);
 								searchitem.State = State.Modified;
 								searchitem.Sms = false;
-								returnMessage ItemReturn = BelteTixMain.rClient.UpdateTransportVehicle(searchitem);
+								BelteTixMain.rClient.UpdateTransportVehicle(searchitem);
 							}
 						}
 					}
@@ -425,9 +425,7 @@ namespace BelteTix.Transport.TransportForms
 
 		public string latinchar(string turkishchar)
 		{
-			string latinchar = "";
-			latinchar = turkishchar.Replace("Ç", "C").Replace("İ", "I").Replace("Ö", "O").Replace("Ş", "S").Replace("Ğ", "G").Replace("Ü", "U");
-			return latinchar;
+			return turkishchar.Replace("Ç", "C").Replace("İ", "I").Replace("Ö", "O").Replace("Ş", "S").Replace("Ğ", "G").Replace("Ü", "U");
 		}
 
 		private void SForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -446,18 +444,18 @@ namespace BelteTix.Transport.TransportForms
 			{
 				var dbItem = (TransportVehicle)gridView1.GetFocusedRow();
 				if (dbItem == null) return;
-				LogList fG = new LogList();
-				fG.TableName = "TransportVehicle";
-				fG.RecId = dbItem.RecId;
-				fG.ShowDialog();
+				LogList logForm = new LogList();
+				logForm.TableName = "TransportVehicle";
+				logForm.RecId = dbItem.RecId;
+				logForm.ShowDialog();
 			}
 		}
 
 		private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			TransportCrossDefinition d = new TransportCrossDefinition();
-			d.FormClosed += OForm_FormClosed;
-			d.ShowDialog();
+			TransportCrossDefinition crossDefinitionForm = new TransportCrossDefinition();
+			crossDefinitionForm.FormClosed += OForm_FormClosed;
+			crossDefinitionForm.ShowDialog();
 		}
 
 		/// <summary>
