@@ -35,27 +35,27 @@ namespace BelteTix
       Ticket ticket = focusedRow.ticket;
       if (ticket == null)
         return;
-      int currency = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colCurrency));
-      int num1 = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colGuide) ?? (object) 0);
-      int num2 = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colHotel));
-      int num3 = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colRecId1));
-      int num4 = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colOperator) ?? (object) 0);
-      byte num5 = this.bandedGridView1.GetFocusedRowCellValue((GridColumn) this.colManuelTicket) == null ? (byte) 0 : (byte) this.bandedGridView1.GetFocusedRowCellValue((GridColumn) this.colManuelTicket);
-      int num6 = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTourDate1));
-      string str1 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTicketNo));
-      string str2 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colCode1));
-      string str3 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colCode2));
-      string str4 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colCode3));
-      Decimal num7 = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colBaby1));
-      Decimal num8 = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colChild1));
-      Decimal num9 = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colAdult1));
-      Decimal num10 = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTourPrice));
-      Decimal num11 = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colNetPrice));
-      int num12 = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colFree));
+      int currency = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colCurrency));
+      int guideId = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colGuide) ?? 0);
+      int hotelId = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colHotel));
+      int recId = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colRecId1));
+      int operatorId = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colOperator) ?? 0);
+      byte manualTicket = this.bandedGridView1.GetFocusedRowCellValue(this.colManuelTicket) == null ? (byte) 0 : (byte) this.bandedGridView1.GetFocusedRowCellValue(this.colManuelTicket);
+      int tourDateId = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTourDate1));
+      string ticketNo = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTicketNo));
+      string code1 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colCode1));
+      string code2 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colCode2));
+      string code3 = Convert.ToString(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colCode3));
+      Decimal babyCount = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colBaby1));
+      Decimal childCount = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colChild1));
+      Decimal adultCount = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colAdult1));
+      Decimal tourPrice = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTourPrice));
+      Decimal netPrice = Convert.ToDecimal(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colNetPrice));
+      int free = Convert.ToInt32(this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colFree));
       if (ticket.TourDate1 != null && ticket.TourDate1.Tour != null)
       {
         // A tour with no minimum age counts as 0, so every customer passes the age check.
-        int minimumAge = Convert.IsDBNull((object) ticket.TourDate1.Tour.MinimumAge) ? 0 : Convert.ToInt32((object) ticket.TourDate1.Tour.MinimumAge);
+        int minimumAge = Convert.IsDBNull(ticket.TourDate1.Tour.MinimumAge) ? 0 : Convert.ToInt32(ticket.TourDate1.Tour.MinimumAge);
         // Only customers still in use are checked: not in the Deleted state, and with a Deleted
         // flag other than 1. A null flag counts as active.
         foreach (TicketCustomer ticketCustomer in ticket.TicketCustomers.Where<TicketCustomer>((Func<TicketCustomer, bool>) (cl => {
@@ -69,27 +69,27 @@ namespace BelteTix
           // A missing birth date becomes 1900-01-01. That gives a very large age, so such
           // customers always pass the limit.
           DateTime birthDay = birthDate.HasValue ? birthDate.GetValueOrDefault() : new DateTime(1900, 1, 1, 0, 0, 0);
-          TimeSpan timeSpan = Convert.ToDateTime((object) ticket.TourDate1.TourDate1) - birthDay;
+          TimeSpan timeSpan = Convert.ToDateTime(ticket.TourDate1.TourDate1) - birthDay;
           // Whole years are taken as days divided by the mean year length and then floored. For
           // example, 3652 days / 365.242199 = 9.998, which floors to 9.
           Decimal age = Math.Floor(Convert.ToDecimal(timeSpan.Days) / Convert.ToDecimal(365.242199));
           if (age < (Decimal) minimumAge)
           {
             e.ErrorText = e.ErrorText + "Tur İçin Yaş Sınırı :" + minimumAge.ToString() + "\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colCustomers, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colCustomers, e.ErrorText);
             e.Valid = false;
             return;
           }
         }
       }
-      int num13 = this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTour) == null ? 0 : (int) this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTour);
-      int num14 = this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colSubRegion) == null ? 0 : (int) this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colSubRegion);
-      DateTime dateTime1 = this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTourDate) == null ? DateTime.MinValue : (DateTime) this.bandedGridView1.GetRowCellValue(e.RowHandle, (GridColumn) this.colTourDate);
+      int tourId = this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTour) == null ? 0 : (int) this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTour);
+      int subRegionId = this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colSubRegion) == null ? 0 : (int) this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colSubRegion);
+      DateTime tourDate = this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTourDate) == null ? DateTime.MinValue : (DateTime) this.bandedGridView1.GetRowCellValue(e.RowHandle, this.colTourDate);
       // A tour date id of 0 means no tour date is chosen for the row.
-      if (num6 == 0)
+      if (tourDateId == 0)
       {
         e.ErrorText += "Tur Bulunamadı...\r\n";
-        this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText);
+        this.bandedGridView1.SetColumnError(this.colTour, e.ErrorText);
         e.Valid = false;
       }
       else
@@ -97,43 +97,36 @@ namespace BelteTix
         if (ticket.TourDate1.Tour == null)
           return;
         int? supplierNecessary = ticket.TourDate1.Tour.SupplierNecessary;
-        int num15 = 1;
         // When the tour requires a supplier, the row needs at least one charge that is not
         // deleted, has Approval equal to 1 and has ChargeType equal to 1. Null values never match.
-        if (supplierNecessary.GetValueOrDefault() == num15 && supplierNecessary.HasValue && ticket.TicketCharges.Where<TicketCharge>((Func<TicketCharge, bool>) (p => {
+        if (supplierNecessary.GetValueOrDefault() == 1 && supplierNecessary.HasValue && ticket.TicketCharges.Where<TicketCharge>((Func<TicketCharge, bool>) (p => {
           int? deleted = p.Deleted;
-          int num16 = 1;
-          if (deleted.GetValueOrDefault() != num16 && p.State != State.Deleted)
+          if (deleted.GetValueOrDefault() != 1 && p.State != State.Deleted)
           {
             deleted = p.Approval;
-            int num17 = 1;
-            if (deleted.GetValueOrDefault() == num17 && deleted.HasValue)
+            if (deleted.GetValueOrDefault() == 1 && deleted.HasValue)
             {
               int? chargeType = p.ChargeType;
-              int num18 = 1;
-              return chargeType.GetValueOrDefault() == num18 && chargeType.HasValue;
+              return chargeType.GetValueOrDefault() == 1 && chargeType.HasValue;
             }
           }
           return false;
         })).ToList<TicketCharge>().Count == 0)
         {
           e.ErrorText += "Bu tur için esnaf seçimi zorunludur...\r\n";
-          this.bandedGridView1.SetColumnError((GridColumn) this.colSuppliers, e.ErrorText);
+          this.bandedGridView1.SetColumnError(this.colSuppliers, e.ErrorText);
           e.Valid = false;
           return;
         }
         supplierNecessary = ticket.TourDate1.Tour.ShopNecessary;
-        int num19 = 1;
         // The same rule applies to shops: at least one shop that is not deleted, has Approval
         // equal to 1 and has ShopType equal to 1.
-        if (supplierNecessary.GetValueOrDefault() == num19 && supplierNecessary.HasValue && ticket.TicketShops.Where<TicketShop>((Func<TicketShop, bool>) (p => {
+        if (supplierNecessary.GetValueOrDefault() == 1 && supplierNecessary.HasValue && ticket.TicketShops.Where<TicketShop>((Func<TicketShop, bool>) (p => {
           int? deleted = p.Deleted;
-          int num20 = 1;
-          if (deleted.GetValueOrDefault() != num20 && p.State != State.Deleted)
+          if (deleted.GetValueOrDefault() != 1 && p.State != State.Deleted)
           {
             int? approval = p.Approval;
-            int num21 = 1;
-            if (approval.GetValueOrDefault() == num21 && approval.HasValue)
+            if (approval.GetValueOrDefault() == 1 && approval.HasValue)
             {
               int? shopType = p.ShopType;
               return shopType.GetValueOrDefault() == 1 && shopType.HasValue;
@@ -143,7 +136,7 @@ namespace BelteTix
         })).ToList<TicketShop>().Count == 0)
         {
           e.ErrorText += "Bu tur için mağaza seçimi zorunludur...\r\n";
-          this.bandedGridView1.SetColumnError((GridColumn) this.colShops, e.ErrorText);
+          this.bandedGridView1.SetColumnError(this.colShops, e.ErrorText);
           e.Valid = false;
           return;
         }
@@ -151,154 +144,150 @@ namespace BelteTix
         if (string.IsNullOrEmpty(currency.ToString()) || currency == 0)
         {
           e.ErrorText += "Döviz cinsi seçiniz...\r\n";
-          this.bandedGridView1.SetColumnError((GridColumn) this.colCurrency, e.ErrorText);
+          this.bandedGridView1.SetColumnError(this.colCurrency, e.ErrorText);
           e.Valid = false;
         }
         else
         {
           byte? saleType = ticket.SaleType;
           // A null sale type becomes -1, so it never triggers the card slip checks below.
-          int num22 = saleType.HasValue ? (int) saleType.GetValueOrDefault() : -1;
+          int saleTypeValue = saleType.HasValue ? (int) saleType.GetValueOrDefault() : -1;
           // Slip number and slip amount are required only when slip checking is enabled and the
           // sale type is 1.
-          if (this.checkSlipNo && num22 == 1 && string.IsNullOrEmpty(ticket.SlipNo))
+          if (this.checkSlipNo && saleTypeValue == 1 && string.IsNullOrEmpty(ticket.SlipNo))
           {
             e.ErrorText += "K.Kartı seçiminde SlipNo zorunludur...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colSlipno, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colSlipno, e.ErrorText);
             e.Valid = false;
             return;
           }
-          if (this.checkSlipNo && num22 == 1 && ticket.SlipAmount.GetValueOrDefault() == 0.0)
+          if (this.checkSlipNo && saleTypeValue == 1 && ticket.SlipAmount.GetValueOrDefault() == 0.0)
           {
             e.ErrorText += "K.Kartı seçiminde Slip Tutarı zorunludur...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colSlipAmount, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colSlipAmount, e.ErrorText);
             e.Valid = false;
             return;
           }
           // A ticket number is required unless the row is flagged as a manual ticket (value 1).
-          if (string.IsNullOrEmpty(str1) && num5 != (byte) 1)
+          if (string.IsNullOrEmpty(ticketNo) && manualTicket != (byte) 1)
           {
             e.ErrorText += "Bilet No Giriniz...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colTicketNo, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colTicketNo, e.ErrorText);
             e.Valid = false;
           }
-          else if (num1 == 0)
+          else if (guideId == 0)
           {
             e.ErrorText += "Rehber Seçiniz...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colGuide, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colGuide, e.ErrorText);
             e.Valid = false;
           }
-          else if (num2 == 0)
+          else if (hotelId == 0)
           {
             e.ErrorText += "Hotel Seçiniz...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colHotel, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colHotel, e.ErrorText);
             e.Valid = false;
           }
-          else if (num4 == 0)
+          else if (operatorId == 0)
           {
             e.ErrorText += "Operator Seçiniz...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colOperator, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colOperator, e.ErrorText);
             e.Valid = false;
           }
-          else if (num7 + num8 + num9 <= Decimal.Zero)
+          else if (babyCount + childCount + adultCount <= Decimal.Zero)
           {
             e.ErrorText += "Lütfen kişi sayısı giriniz...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colBaby1, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colBaby1, e.ErrorText);
             e.Valid = false;
           }
-          else if (num10 <= Decimal.Zero && num12 == 0)
+          else if (tourPrice <= Decimal.Zero && free == 0)
           {
             e.ErrorText += "Bilet Tutarı 0...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colTourPrice, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colTourPrice, e.ErrorText);
             e.Valid = false;
           }
-          else if (num11 <= Decimal.Zero && num12 == 0)
+          else if (netPrice <= Decimal.Zero && free == 0)
           {
             e.ErrorText += "Net Tutar Hatalı...\r\n";
-            this.bandedGridView1.SetColumnError((GridColumn) this.colNetPrice, e.ErrorText);
+            this.bandedGridView1.SetColumnError(this.colNetPrice, e.ErrorText);
             e.Valid = false;
           }
           else
           {
             // These are the code captions marked as forced for the Tickets table. Code1 to Code3
             // must be filled for each caption listed.
-            List<CodeCaption> list = BelteTixMain.codeCaptionList.Where<CodeCaption>((Func<CodeCaption, bool>) (cl => {
+            List<CodeCaption> forcedCaptions = BelteTixMain.codeCaptionList.Where<CodeCaption>((Func<CodeCaption, bool>) (cl => {
               if (cl.TableName == "Tickets")
               {
                 byte? forced = cl.Forced;
-                int? nullable1;
+                int? forcedValue;
                 if (!forced.HasValue)
-                  nullable1 = new int?();
+                  forcedValue = new int?();
                 else
-                  nullable1 = new int?((int) forced.GetValueOrDefault());
-                int? nullable3 = nullable1;
-                int num36 = 1;
-                return nullable3.GetValueOrDefault() == num36 && nullable3.HasValue;
+                  forcedValue = new int?((int) forced.GetValueOrDefault());
+                return forcedValue.GetValueOrDefault() == 1 && forcedValue.HasValue;
               }
               return false;
             })).ToList<CodeCaption>();
-            bool flag1 = false;
-            string empty1 = string.Empty;
-            // The loop stops at the first forced code left empty. empty1 then holds that caption,
+            bool codeMissing = false;
+            string caption = string.Empty;
+            // The loop stops at the first forced code left empty. caption then holds its caption,
             // which goes into the message.
-            foreach (CodeCaption codeCaption in list)
+            foreach (CodeCaption codeCaption in forcedCaptions)
             {
               string codeName = codeCaption.CodeName;
-              empty1 = codeCaption.Caption;
-              if (codeName == "Code1" && string.IsNullOrEmpty(str2))
+              caption = codeCaption.Caption;
+              if (codeName == "Code1" && string.IsNullOrEmpty(code1))
               {
-                flag1 = true;
-                this.bandedGridView1.SetColumnError((GridColumn) this.colCode1, e.ErrorText + "Lütfen " + empty1 + " Seçiniz...");
+                codeMissing = true;
+                this.bandedGridView1.SetColumnError(this.colCode1, e.ErrorText + "Lütfen " + caption + " Seçiniz...");
                 break;
               }
-              if (codeName == "Code2" && string.IsNullOrEmpty(str3))
+              if (codeName == "Code2" && string.IsNullOrEmpty(code2))
               {
-                flag1 = true;
-                this.bandedGridView1.SetColumnError((GridColumn) this.colCode2, e.ErrorText + "Lütfen " + empty1 + " Seçiniz...");
+                codeMissing = true;
+                this.bandedGridView1.SetColumnError(this.colCode2, e.ErrorText + "Lütfen " + caption + " Seçiniz...");
                 break;
               }
-              if (codeName == "Code3" && string.IsNullOrEmpty(str4))
+              if (codeName == "Code3" && string.IsNullOrEmpty(code3))
               {
-                flag1 = true;
-                this.bandedGridView1.SetColumnError((GridColumn) this.colCode3, e.ErrorText + "Lütfen " + empty1 + " Seçiniz...");
+                codeMissing = true;
+                this.bandedGridView1.SetColumnError(this.colCode3, e.ErrorText + "Lütfen " + caption + " Seçiniz...");
                 break;
               }
             }
-            if (flag1)
+            if (codeMissing)
             {
-              e.ErrorText = e.ErrorText + "Lütfen " + empty1 + " Seçiniz...";
+              e.ErrorText = e.ErrorText + "Lütfen " + caption + " Seçiniz...";
               e.Valid = false;
             }
             else
             {
               byte? manuealTicket = ticket.ManuealTicket;
-              int? nullable4;
+              int? manuealTicketValue;
               if (!manuealTicket.HasValue)
-                nullable4 = new int?();
+                manuealTicketValue = new int?();
               else
-                nullable4 = new int?((int) manuealTicket.GetValueOrDefault());
-              supplierNecessary = nullable4;
-              int num37 = 1;
+                manuealTicketValue = new int?((int) manuealTicket.GetValueOrDefault());
+              supplierNecessary = manuealTicketValue;
               // Ticket number checks run only for tickets that are not manual, and only when
               // ticket owners are forced. A null manual flag counts as not manual.
-              if ((supplierNecessary.GetValueOrDefault() != num37 || !supplierNecessary.HasValue) && BelteTixMain.RenlatorParamater.IsTicketOwnerForced)
+              if ((supplierNecessary.GetValueOrDefault() != 1 || !supplierNecessary.HasValue) && BelteTixMain.RenlatorParamater.IsTicketOwnerForced)
               {
                 byte? noAddTicketEntry = BelteTixMain.RenlatorParamater.NoAddTicketEntry;
-                int? nullable6;
+                int? noAddTicketEntryValue;
                 if (!noAddTicketEntry.HasValue)
-                  nullable6 = new int?();
+                  noAddTicketEntryValue = new int?();
                 else
-                  nullable6 = new int?((int) noAddTicketEntry.GetValueOrDefault());
-                supplierNecessary = nullable6;
-                int num38 = 0;
+                  noAddTicketEntryValue = new int?((int) noAddTicketEntry.GetValueOrDefault());
+                supplierNecessary = noAddTicketEntryValue;
                 // The range check on the ticket number runs only when NoAddTicketEntry is exactly
                 // 0. A null value skips it.
-                if (supplierNecessary.GetValueOrDefault() == num38 && supplierNecessary.HasValue)
+                if (supplierNecessary.GetValueOrDefault() == 0 && supplierNecessary.HasValue)
                 {
                   if (!BelteTixMain.rClient.IsTicketNoInAdd(ticket))
                   {
                     e.ErrorText += "Bilet No Hatalı...\r\n";
-                    this.bandedGridView1.SetColumnError((GridColumn) this.colTicketNo, e.ErrorText);
+                    this.bandedGridView1.SetColumnError(this.colTicketNo, e.ErrorText);
                     e.Valid = false;
                     return;
                   }
@@ -308,19 +297,19 @@ namespace BelteTix
                 if (BelteTixMain.rClient.IsTicketNoRepeated(ticket.TicketNo.Value, Convert.ToString(ticket.Serial), Convert.ToInt32(ticket.Operator.GetValueOrDefault()), ticket.RecId, ticket.Guide.GetValueOrDefault()))
                 {
                   e.ErrorText += "Aynı noda bilet var...\r\n";
-                  this.bandedGridView1.SetColumnError((GridColumn) this.colTicketNo, e.ErrorText);
+                  this.bandedGridView1.SetColumnError(this.colTicketNo, e.ErrorText);
                   e.Valid = false;
                   return;
                 }
               }
               // Availability can be checked only when tour, sub region and date are all set. Any
               // of them missing is reported the same way as no tour on that date.
-              if (num13 > 0 && num14 > 0 && dateTime1 > DateTime.MinValue)
+              if (tourId > 0 && subRegionId > 0 && tourDate > DateTime.MinValue)
               {
-                if (BelteTixMain.rClient.GetTourDateQuick(num13, num14, dateTime1) == null)
+                if (BelteTixMain.rClient.GetTourDateQuick(tourId, subRegionId, tourDate) == null)
                 {
                   e.ErrorText += "Seçilen Tarihte Tur Yoktur...";
-                  this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText);
+                  this.bandedGridView1.SetColumnError(this.colTour, e.ErrorText);
                   e.Valid = false;
                   return;
                 }
@@ -328,29 +317,29 @@ namespace BelteTix
               else
               {
                 e.ErrorText += "Seçilen Tarihte Tur Yoktur...\r\n";
-                this.bandedGridView1.SetColumnError((GridColumn) this.colTour, e.ErrorText);
+                this.bandedGridView1.SetColumnError(this.colTour, e.ErrorText);
                 e.Valid = false;
                 return;
               }
               // By default the stored tour price is used. When ManuelPrice is 0 or null, the price
               // is recalculated from the tour instead, so a manually set price is kept as entered.
-              double num41 = (double) ticket.TourPrice.GetValueOrDefault();
+              double ticketPrice = ticket.TourPrice.GetValueOrDefault();
               manuealTicket = ticket.ManuelPrice;
               if (manuealTicket.GetValueOrDefault() == 0)
               {
                 if (ticket.TourDate1.Tour == null)
                 {
-                  XtraMessageBox.Show((IWin32Window) this, BelteTixMain.kelimeKontrol(this.Name, "Tur Bulunamadı", false));
+                  XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(this.Name, "Tur Bulunamadı", false));
                   return;
                 }
-                num41 = Convert.ToDouble(BelteTixMain.rClient.getTicketPrice(ticket));
+                ticketPrice = Convert.ToDouble(BelteTixMain.rClient.getTicketPrice(ticket));
               }
               // The row counts as having no price only when it is not free and the resulting price
               // is exactly 0.
-              if ((ticket.Free.GetValueOrDefault() == 0 && ticket.Free.GetValueOrDefault() == 0) && num41 == 0.0)
+              if ((ticket.Free.GetValueOrDefault() == 0 && ticket.Free.GetValueOrDefault() == 0) && ticketPrice == 0.0)
               {
                 e.ErrorText += "Bilet Tutarı 0 ... \r\n";
-                this.bandedGridView1.SetColumnError((GridColumn) this.colTourPrice, e.ErrorText);
+                this.bandedGridView1.SetColumnError(this.colTourPrice, e.ErrorText);
                 e.Valid = false;
               }
             }
@@ -383,7 +372,7 @@ namespace BelteTix
       BarEditItem barEditItem = sender as BarEditItem;
       // An empty selection is turned into 0, which selects the default layout branch below.
       if (Convert.ToString(barEditItem.EditValue) == "")
-        barEditItem.EditValue = (object) 0;
+        barEditItem.EditValue = 0;
       if (Convert.ToInt32(barEditItem.EditValue) != 0)
       {
         PivotReport pivotReport = BelteTixMain.rClient.GetPivotReport(Convert.ToInt32(barEditItem.EditValue));
@@ -394,7 +383,7 @@ namespace BelteTix
         // RestoreLayoutFromStream reads from a stream.
         byte[] bytes = Encoding.UTF8.GetBytes(pivotReport.XmlData);
         MemoryStream memoryStream = new MemoryStream(bytes);
-        this.gridControl3.MainView.RestoreLayoutFromStream((Stream) memoryStream);
+        this.gridControl3.MainView.RestoreLayoutFromStream(memoryStream);
       }
       else
       {
@@ -412,7 +401,7 @@ namespace BelteTix
       if (e.Button.Kind != DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)
         return;
       LookUpEdit lookUpEdit = sender as LookUpEdit;
-      lookUpEdit.EditValue = (object) 0;
+      lookUpEdit.EditValue = 0;
       this.localize(false, this.Name);
       BelteTixMain.loadGrid(this.Name, this.gridControl3);
     }
