@@ -86,11 +86,11 @@ namespace BelteTix
 						// A DBNull TourDate or Free counts as 0; a free ticket has its tour and
 						// net prices set to zero, and otherwise prices are recalculated only when
 						// a tour date is set.
-						int num = (!Convert.IsDBNull(ticket.TourDate)) ? Convert.ToInt32(ticket.TourDate) : 0;
-						int num2 = ((!Convert.IsDBNull(ticket.Free)) ? Convert.ToInt32(ticket.Free) : 0);
-						if (num2 == 0)
+						int tourDateId = (!Convert.IsDBNull(ticket.TourDate)) ? Convert.ToInt32(ticket.TourDate) : 0;
+						int free = ((!Convert.IsDBNull(ticket.Free)) ? Convert.ToInt32(ticket.Free) : 0);
+						if (free == 0)
 						{
-							if (num > 0)
+							if (tourDateId > 0)
 							{
 								CalcTicketPrice(ticket);
 							}
@@ -105,18 +105,18 @@ namespace BelteTix
 			}
 			if (e.FocusedColumn == colSuppliers)
 			{
-				TicketInfo focusedRow2 = (TicketInfo)bandedGridView1.GetFocusedRow();
-				if (focusedRow2 != null)
+				TicketInfo focusedRow = (TicketInfo)bandedGridView1.GetFocusedRow();
+				if (focusedRow != null)
 				{
-					Ticket ticket2 = focusedRow2.ticket;
+					Ticket ticket = focusedRow.ticket;
 					// The charge picker opens only for new tickets that still have at least one
 					// optional charge of type 1 to choose from.
-					if (ticket2 != null && ticket2.State == State.New && ticket2.TicketCharges.Where((TicketCharge p) => p.Necessary == 0 && p.ChargeType == 1).Count() > 0)
+					if (ticket != null && ticket.State == State.New && ticket.TicketCharges.Where((TicketCharge p) => p.Necessary == 0 && p.ChargeType == 1).Count() > 0)
 					{
-						List<TourCharge> ticketChargeList = BelteTixMain.rClient.GetChargeForTicket((int)ticket2.TourDate1.TourId, (int)ticket2.TourDate1.SubRegionId, ticket2.TourDate1.TourDate1.Value);
+						List<TourCharge> ticketChargeList = BelteTixMain.rClient.GetChargeForTicket((int)ticket.TourDate1.TourId, (int)ticket.TourDate1.SubRegionId, ticket.TourDate1.TourDate1.Value);
 						SelectCharge selectCharge = new SelectCharge();
 						selectCharge.AcanForm = this;
-						selectCharge.OTicket = ticket2;
+						selectCharge.OTicket = ticket;
 						selectCharge.OTourChargeList = ticketChargeList;
 						selectCharge.ShowDialog();
 					}
@@ -124,41 +124,41 @@ namespace BelteTix
 			}
 			if (e.FocusedColumn == colShops)
 			{
-				TicketInfo focusedRow3 = (TicketInfo)bandedGridView1.GetFocusedRow();
-				if (focusedRow3 != null)
+				TicketInfo focusedRow = (TicketInfo)bandedGridView1.GetFocusedRow();
+				if (focusedRow != null)
 				{
-					Ticket ticket3 = focusedRow3.ticket;
+					Ticket ticket = focusedRow.ticket;
 					// Same rule as for charges: the shop picker opens only for a new ticket with
 					// an optional shop of type 1.
-					if (ticket3 != null && ticket3.State == State.New && ticket3.TicketShops.Where((TicketShop p) => p.Neccessary == 0 && p.ShopType == 1).Count() > 0)
+					if (ticket != null && ticket.State == State.New && ticket.TicketShops.Where((TicketShop p) => p.Neccessary == 0 && p.ShopType == 1).Count() > 0)
 					{
-						List<TourShop> list = BelteTixMain.rClient.GetShopForTicket((int)ticket3.TourDate1.TourId, (int)ticket3.TourDate1.SubRegionId, ticket3.TourDate1.TourDate1.Value);
+						List<TourShop> tourShopList = BelteTixMain.rClient.GetShopForTicket((int)ticket.TourDate1.TourId, (int)ticket.TourDate1.SubRegionId, ticket.TourDate1.TourDate1.Value);
 						SelectShopxxx selectShopxxx = new SelectShopxxx();
 						selectShopxxx.AcanForm = this;
-						selectShopxxx.OTourShopList = list;
-						selectShopxxx.OTicket = ticket3;
+						selectShopxxx.OTourShopList = tourShopList;
+						selectShopxxx.OTicket = ticket;
 						selectShopxxx.ShowDialog();
 					}
 				}
 			}
 			// Customers are picked from a dialog only when the customer entry type is 0.
-			if (e.FocusedColumn == colCustomers && (int?)BelteTixMain.RenlatorParamater.CustomerEntryType == 0)
+			if (e.FocusedColumn == colCustomers && BelteTixMain.RenlatorParamater.CustomerEntryType == 0)
 			{
-				TicketInfo focusedRow4 = (TicketInfo)bandedGridView1.GetFocusedRow();
-				if (focusedRow4 != null)
+				TicketInfo focusedRow = (TicketInfo)bandedGridView1.GetFocusedRow();
+				if (focusedRow != null)
 				{
-					Ticket ticket4 = focusedRow4.ticket;
-					if (ticket4 != null)
+					Ticket ticket = focusedRow.ticket;
+					if (ticket != null)
 					{
 						// A null tour date cell becomes DateTime.MinValue, and then no customer
 						// dialog opens.
-						DateTime dateTime = ((bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle, colTourDate) != null) ? ((DateTime)bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle, colTourDate)) : DateTime.MinValue);
-						if (dateTime > DateTime.MinValue)
+						DateTime tourDate = ((bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle, colTourDate) != null) ? ((DateTime)bandedGridView1.GetRowCellValue(bandedGridView1.FocusedRowHandle, colTourDate)) : DateTime.MinValue);
+						if (tourDate > DateTime.MinValue)
 						{
 							SelectCustomerList selectCustomerList = new SelectCustomerList();
 							selectCustomerList.AcanForm = this;
-							selectCustomerList.OTicket = ticket4;
-							selectCustomerList.ODate = Convert.ToDateTime(dateTime);
+							selectCustomerList.OTicket = ticket;
+							selectCustomerList.ODate = Convert.ToDateTime(tourDate);
 							selectCustomerList.ShowDialog();
 						}
 					}
@@ -195,9 +195,9 @@ namespace BelteTix
 				{
 					// A serialized copy is taken so that later edits to the grid row do not change
 					// the captured original.
-					TicketInfo ticketInfo2 = BelteTixMain.DataContractSerialization((TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle));
-					orjinalTicket = ((ticketInfo2 == null) ? null : ticketInfo2.ticket);
-					Ticket ticket = ticketInfo2.ticket;
+					TicketInfo focusedCopy = BelteTixMain.DataContractSerialization((TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle));
+					orjinalTicket = ((focusedCopy == null) ? null : focusedCopy.ticket);
+					Ticket ticket = focusedCopy.ticket;
 					bool allowEdit = true;
 					// Tours with person-based calculation do not allow the tour packet to be
 					// changed.
@@ -213,14 +213,14 @@ namespace BelteTix
 					// ticket may be saved.
 					if (HataKontrol(editedTicket).Trim().Length == 0)
 					{
-						bool flag = true;
+						bool confirmed = true;
 						// Only updated tickets ask for confirmation; new tickets are saved without
 						// a prompt.
 						if (editedTicket.State == State.Updated && XtraMessageBox.Show(this, BelteTixMain.kelimeKontrol(base.Name, "Kaydı Değiştirmeyi Onaylıyor Musunuz?"), BelteTixMain.kelimeKontrol(base.Name, "Onay"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 						{
-							flag = false;
+							confirmed = false;
 						}
-						if (flag)
+						if (confirmed)
 						{
 							if (islem == islemTipi.Yeni)
 							{
@@ -317,18 +317,18 @@ namespace BelteTix
 								}
 								// The row is reloaded from the server so the grid shows the values
 								// as saved.
-								Ticket ticket2 = BelteTixMain.rClient.GetTicket(oMessage.RecId);
-								int num = TicketInfoList.FindIndex((TicketInfo p) => p.ticket.RecId == oMessage.RecId);
-								if (num >= 0)
+								Ticket savedTicket = BelteTixMain.rClient.GetTicket(oMessage.RecId);
+								int index = TicketInfoList.FindIndex((TicketInfo p) => p.ticket.RecId == oMessage.RecId);
+								if (index >= 0)
 								{
-									TicketInfoList[num].ticket = ticket2;
+									TicketInfoList[index].ticket = savedTicket;
 								}
 								bandedGridView1.RefreshRow(lnFocusedRowHandle);
 							}
 							if (islem == islemTipi.Yeni && TicketInfoList.Count > 0)
 							{
-								Ticket ticket3 = BelteTixMain.rClient.GetTicket(oMessage.RecId);
-								TicketInfoList[TicketInfoList.Count - 1].ticket = ticket3;
+								Ticket savedTicket = BelteTixMain.rClient.GetTicket(oMessage.RecId);
+								TicketInfoList[TicketInfoList.Count - 1].ticket = savedTicket;
 								bandedGridView1.RefreshRow(lnFocusedRowHandle);
 							}
 							if (BelteTixMain.Splash.IsSplashFormVisible)
@@ -345,16 +345,16 @@ namespace BelteTix
 						{
 							// When the change is declined, the row gets back the copy taken when
 							// it was focused (oldorjinalTicket).
-							TicketInfo ticketInfo3 = (TicketInfo)bandedGridView1.GetRow(e.PrevFocusedRowHandle);
-							if (ticketInfo3 != null)
+							TicketInfo ticketInfo = (TicketInfo)bandedGridView1.GetRow(e.PrevFocusedRowHandle);
+							if (ticketInfo != null)
 							{
-								Ticket oOldTicket = ticketInfo3.ticket;
+								Ticket oOldTicket = ticketInfo.ticket;
 								if (oOldTicket != null)
 								{
-									int num2 = TicketInfoList.FindIndex((TicketInfo p) => p.ticket.RecId == oOldTicket.RecId);
-									if (num2 >= 0)
+									int index = TicketInfoList.FindIndex((TicketInfo p) => p.ticket.RecId == oOldTicket.RecId);
+									if (index >= 0)
 									{
-										TicketInfoList[num2].ticket = oldorjinalTicket;
+										TicketInfoList[index].ticket = oldorjinalTicket;
 										bandedGridView1.RefreshRow(e.PrevFocusedRowHandle);
 									}
 								}
@@ -364,34 +364,34 @@ namespace BelteTix
 				}
 				if ((TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle) != null)
 				{
-					TicketInfo ticketInfo4 = BelteTixMain.DataContractSerialization((TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle));
+					TicketInfo focusedCopy = BelteTixMain.DataContractSerialization((TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle));
 					// This copy of the newly focused row is what a declined update is rolled back
 					// to.
-					oldorjinalTicket = ticketInfo4.ticket;
+					oldorjinalTicket = focusedCopy.ticket;
 				}
 			}
-			TicketInfo ticketInfo5 = (TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle);
-			if (ticketInfo5 != null)
+			TicketInfo focusedInfo = (TicketInfo)bandedGridView1.GetRow(e.FocusedRowHandle);
+			if (focusedInfo != null)
 			{
-				Ticket ticket4 = ticketInfo5.ticket;
-				if (ticket4 != null)
+				Ticket ticket = focusedInfo.ticket;
+				if (ticket != null)
 				{
 					// Deleted detail records are hidden; shops and charges are also limited to
 					// approved, not-deleted entries.
-					ticketCommissionsBindingSource.DataSource = (from p in ticket4.TicketCommissions.Where((TicketCommission p) => p.State != State.Deleted)
+					ticketCommissionsBindingSource.DataSource = (from p in ticket.TicketCommissions.Where((TicketCommission p) => p.State != State.Deleted)
 						select p).ToList();
-					ticketCustomersBindingSource.DataSource = (from p in ticket4.TicketCustomers.Where((TicketCustomer p) => p.State != State.Deleted)
+					ticketCustomersBindingSource.DataSource = (from p in ticket.TicketCustomers.Where((TicketCustomer p) => p.State != State.Deleted)
 						select p).ToList();
-					ticketShopsBindingSource.DataSource = (from p in ticket4.TicketShops.Where((TicketShop p) => (int?)p.Deleted != 1 && p.State != State.Deleted && (int?)p.Approval == 1)
+					ticketShopsBindingSource.DataSource = (from p in ticket.TicketShops.Where((TicketShop p) => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1)
 						select p).ToList();
-					ticketChargesBindingSource.DataSource = (from p in ticket4.TicketCharges.Where((TicketCharge p) => (int?)p.Deleted != 1 && p.State != State.Deleted && (int?)p.Approval == 1)
+					ticketChargesBindingSource.DataSource = (from p in ticket.TicketCharges.Where((TicketCharge p) => p.Deleted != 1 && p.State != State.Deleted && p.Approval == 1)
 						select p).ToList();
 					// Only non-passive packets of the focused ticket's tour are offered; TDTourId
 					// must have a value here.
-					List<TourPacket> list = (from p in BelteTixMain.rClient.GetTourPacketForTicket(ticketInfo5.TDTourId.Value)
+					List<TourPacket> tourPacketList = (from p in BelteTixMain.rClient.GetTourPacketForTicket(focusedInfo.TDTourId.Value)
 						where p.Passive.GetValueOrDefault() == 0
 						select p).ToList();
-					DoPacketFilter(list);
+					DoPacketFilter(tourPacketList);
 				}
 				else
 				{
