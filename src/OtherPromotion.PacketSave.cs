@@ -24,7 +24,7 @@ namespace BelteTix
             textEdit2.Focus();
             // This collects the effective operator ids from markets, direct operators and groups.
             // Excluded operators are removed from it later.
-            List<int> list = new List<int>();
+            List<int> effectiveOperatorIds = new List<int>();
             if (XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kaydı Onaylıyor Musunuz?"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // The checkbox alone is not enough. The mirrored copy is saved only when the
@@ -46,11 +46,11 @@ namespace BelteTix
                 // changed at that point.
                 if (string.IsNullOrEmpty(oOp.PacketName))
                 {
-                    DialogResult d2 = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, " Adı Yazınız"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, " Adı Yazınız"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else if (!oOp.Authority.HasValue)
                 {
-                    DialogResult d2 = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Yetki kodunu Seçiniz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Yetki kodunu Seçiniz"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else if (!oOp.SalesDateBegin.HasValue || !oOp.SalesDateEnd.HasValue)
                 {
@@ -105,44 +105,44 @@ namespace BelteTix
                     if (!oOp.AdultAgeEnd.HasValue)
                         oOp.AdultAgeEnd = 99;
 
-                    var asd = oOp.SalesDateEnd.Value;
+                    var salesDateEnd = oOp.SalesDateEnd.Value;
 
                     // An end date entered without a time is moved to 23:59:59 of the same day, so
                     // sales on the last day are included. An end with any hour or minute set is
                     // left unchanged.
-                    if (asd.Hour == 0 && asd.Minute == 0)
-                        oOp.SalesDateEnd = new DateTime(asd.Year, asd.Month, asd.Day, 23, 59, 59);
+                    if (salesDateEnd.Hour == 0 && salesDateEnd.Minute == 0)
+                        oOp.SalesDateEnd = new DateTime(salesDateEnd.Year, salesDateEnd.Month, salesDateEnd.Day, 23, 59, 59);
 
                     // Captions flagged Forced for this form make the matching code lookup
                     // mandatory. The return happens before any collection is touched.
-                    var cl1 = BelteTixMain.codeCaptionList.Where(cl => cl.TableName == formName && cl.Forced == 1).ToList();
+                    var forcedCaptions = BelteTixMain.codeCaptionList.Where(cl => cl.TableName == formName && cl.Forced == 1).ToList();
 
-                    string capt = "";
-                    foreach (CodeCaption capts in cl1)
+                    string caption = "";
+                    foreach (CodeCaption codeCaption in forcedCaptions)
                     {
-                        var np = capts.CodeName;
-                        capt = capts.Caption;
-                        if (np == "Code1")
+                        var codeName = codeCaption.CodeName;
+                        caption = codeCaption.Caption;
+                        if (codeName == "Code1")
                         {
                             if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
                             {
-                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + capt + " Seçiniz..."));
+                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz..."));
                                 return;
                             }
                         }
-                        if (np == "Code2")
+                        if (codeName == "Code2")
                         {
                             if (string.IsNullOrEmpty(Convert.ToString(code2LookUpEdit.Visible ? code2LookUpEdit.EditValue : code2TextEdit.EditValue)))
                             {
-                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + capt + " Seçiniz..."));
+                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz..."));
                                 return;
                             }
                         }
-                        if (np == "Code3")
+                        if (codeName == "Code3")
                         {
                             if (string.IsNullOrEmpty(Convert.ToString(code3LookUpEdit.Visible ? code3LookUpEdit.EditValue : code3TextEdit.EditValue)))
                             {
-                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + capt + " Seçiniz..."));
+                                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Lütfen " + caption + " Seçiniz..."));
                                 return;
                             }
                         }
@@ -151,7 +151,7 @@ namespace BelteTix
                     // oEb_PropertyChanged does not fire for each one. It is attached again when the
                     // save is declined at the duplicate question or fails.
                     oOp.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this.oEb_PropertyChanged);
-                    List<int> list2 = new List<int>();
+                    List<int> keptIds = new List<int>();
                     // A new packet adds every day and child row as new. An edited packet syncs
                     // them against the grids by RecId.
                     if (islem == islemTipi.Yeni)
@@ -159,35 +159,35 @@ namespace BelteTix
                         oOp.State = BelteTix.Data.State.Added;
                         if(radioGroup1.SelectedIndex == 1)
                         {
-                            foreach (DataRow item4 in this.dt_chouseDay.Rows)
+                            foreach (DataRow dayRow in this.dt_chouseDay.Rows)
                             {
 
                                 PacketDay item = new PacketDay();
                                 item.PacketId = new int?(oOp.RecId);
                                 // Unboxing with (short) needs the column's type to be exactly
                                 // Int16, or it throws InvalidCastException.
-                                item.BeginDay = new short?((short)item4["BeginDay"]);
-                                item.EndDay = new short?((short)item4["EndDay"]);
-                                item.DayNumber = new short?((short)item4["DayNumber"]);
+                                item.BeginDay = new short?((short)dayRow["BeginDay"]);
+                                item.EndDay = new short?((short)dayRow["EndDay"]);
+                                item.DayNumber = new short?((short)dayRow["DayNumber"]);
                                 item.State = BelteTix.Data.State.Added;
                                 oOp.PacketDays.Add(item);
                             }
                         }
                         if (radioGroup3.SelectedIndex == 1)
                         {
-                            foreach (DataRow item4 in this.dt_ChildPrice.Rows)
+                            foreach (DataRow childRow in this.dt_ChildPrice.Rows)
                             {
                                 PacketChild item = new PacketChild();
                                 item.PacketId = new int?(oOp.RecId);
-                                item.ChildAgeBegin = new short?((short)((item4["ChildAgeBegin"] ?? (object)0)));
-                                item.ChildAgeEnd = new short?((short)((item4["ChildAgeEnd"] ?? (object)0)));
-                                var val1 = item4["Price"] ?? (object)0;
-                                var val2 = item4["Child1"] ?? (object)0;
-                                var val3 = item4["Child2"] ?? (object)0;
-                                var val4 = item4["Child3"] ?? (object)0;
-                                var val5 = item4["Child4"] ?? (object)0;
-                                var val6 = item4["Child5"] ?? (object)0;
-                                var val7 = item4["Child6"] ?? (object)0;
+                                item.ChildAgeBegin = new short?((short)((childRow["ChildAgeBegin"] ?? 0)));
+                                item.ChildAgeEnd = new short?((short)((childRow["ChildAgeEnd"] ?? 0)));
+                                var val1 = childRow["Price"] ?? 0;
+                                var val2 = childRow["Child1"] ?? 0;
+                                var val3 = childRow["Child2"] ?? 0;
+                                var val4 = childRow["Child3"] ?? 0;
+                                var val5 = childRow["Child4"] ?? 0;
+                                var val6 = childRow["Child5"] ?? 0;
+                                var val7 = childRow["Child6"] ?? 0;
                                 // A DBNull cell prints as an empty string, so it is stored as 0.
                                 item.Price = new double?(Convert.ToDouble(((val1 == (object)0) || (val1 == null) || (val1.ToString() == string.Empty) ? "0" : val1.ToString())));
                                 item.State = BelteTix.Data.State.Added;
@@ -212,90 +212,90 @@ namespace BelteTix
                                 item.State = BelteTix.Data.State.Deleted;
                             }
                         }
-                        foreach (DataRow item3 in this.dt_chouseDay.Rows)
+                        foreach (DataRow dayRow in this.dt_chouseDay.Rows)
                         {
 
                             // An empty RecId cell marks a row added in the grid since loading.
-                            if (string.IsNullOrEmpty(item3["RecId"].ToString()))
+                            if (string.IsNullOrEmpty(dayRow["RecId"].ToString()))
                             {
                                 PacketDay item = new PacketDay();
                                 item.PacketId = new int?(oOp.RecId);
-                                item.BeginDay = new short?((short)item3["BeginDay"]);
-                                item.EndDay = new short?((short)item3["EndDay"]);
-                                item.DayNumber = new short?((short)item3["DayNumber"]);
+                                item.BeginDay = new short?((short)dayRow["BeginDay"]);
+                                item.EndDay = new short?((short)dayRow["EndDay"]);
+                                item.DayNumber = new short?((short)dayRow["DayNumber"]);
                                 item.State = BelteTix.Data.State.Added;
                                 oOp.PacketDays.Add(item);
                             }
                             else
                             {
-                                list2.Add((int)item3["RecId"]);
-                                PacketDay packetDay = oOp.PacketDays.Where(cl => cl.RecId == (int)item3["RecId"]).FirstOrDefault();
+                                keptIds.Add((int)dayRow["RecId"]);
+                                PacketDay packetDay = oOp.PacketDays.Where(cl => cl.RecId == (int)dayRow["RecId"]).FirstOrDefault();
                                 if (packetDay != null)
                                 {
-                                    packetDay.BeginDay = new short?((short)item3["BeginDay"]);
-                                    packetDay.EndDay = new short?((short)item3["EndDay"]);
-                                    packetDay.DayNumber = new short?((short)item3["DayNumber"]);
+                                    packetDay.BeginDay = new short?((short)dayRow["BeginDay"]);
+                                    packetDay.EndDay = new short?((short)dayRow["EndDay"]);
+                                    packetDay.DayNumber = new short?((short)dayRow["DayNumber"]);
                                     packetDay.State = BelteTix.Data.State.Modified;
                                 }
                             }
                         }     
-                        foreach (PacketDay accountBranchAttachment in oOp.PacketDays)
+                        foreach (PacketDay packetDay in oOp.PacketDays)
                         {
                             // The RecId > 0 test keeps rows added just above (RecId 0) from being
                             // flagged Deleted.
-                            if (!list2.Contains(Convert.ToInt32(accountBranchAttachment.RecId)) && accountBranchAttachment.RecId > 0)
+                            if (!keptIds.Contains(Convert.ToInt32(packetDay.RecId)) && packetDay.RecId > 0)
                             {
-                                accountBranchAttachment.State = BelteTix.Data.State.Deleted;
+                                packetDay.State = BelteTix.Data.State.Deleted;
                             }
                         }
-                        // list2 is reused for each collection and must be reset, or day ids would
+                        // keptIds is reused for each collection and must be reset, or day ids would
                         // leak into the child-price sync.
-                        list2 = new List<int>();
+                        keptIds = new List<int>();
 
-                        foreach (DataRow item3 in this.dt_ChildPrice.Rows)
+                        foreach (DataRow childRow in this.dt_ChildPrice.Rows)
                         {
-                            if (string.IsNullOrEmpty(item3["RecId"].ToString()))
+                            if (string.IsNullOrEmpty(childRow["RecId"].ToString()))
                             {
                                 PacketChild item = new PacketChild();
                                 item.PacketId = new int?(oOp.RecId);
                                 // These direct casts need every cell filled with the column's
                                 // exact type. A DBNull cell throws InvalidCastException.
-                                item.ChildAgeBegin = new short?((short)item3["ChildAgeBegin"]);
-                                item.ChildAgeEnd = new short?((short)item3["ChildAgeEnd"]);
-                                item.Price = new double?((double)item3["Price"]);
+                                item.ChildAgeBegin = new short?((short)childRow["ChildAgeBegin"]);
+                                item.ChildAgeEnd = new short?((short)childRow["ChildAgeEnd"]);
+                                item.Price = new double?((double)childRow["Price"]);
                                 item.State = BelteTix.Data.State.Added;
-                                item.Child1 = new double?((double)item3["Child1"]);
-                                item.Child2 = new double?((double)item3["Child2"]);
-                                item.Child3 = new double?((double)item3["Child3"]);
-                                item.Child4 = new double?((double)item3["Child4"]);
-                                item.Child5 = new double?((double)item3["Child5"]);
-                                item.Child6 = new double?((double)item3["Child6"]);
+                                item.Child1 = new double?((double)childRow["Child1"]);
+                                item.Child2 = new double?((double)childRow["Child2"]);
+                                item.Child3 = new double?((double)childRow["Child3"]);
+                                item.Child4 = new double?((double)childRow["Child4"]);
+                                item.Child5 = new double?((double)childRow["Child5"]);
+                                item.Child6 = new double?((double)childRow["Child6"]);
                                 oOp.PacketChilds.Add(item);
                             }
                             else
                             {
-                                list2.Add((int)item3["RecId"]);
-                                PacketChild accountBook = oOp.PacketChilds.Where(cl => cl.RecId == (int)item3["RecId"]).FirstOrDefault();
-                                if (accountBook != null)
+                                keptIds.Add((int)childRow["RecId"]);
+                                PacketChild packetChild = oOp.PacketChilds.Where(cl => cl.RecId == (int)childRow["RecId"]).FirstOrDefault();
+                                if (packetChild != null)
                                 {
-                                    accountBook.ChildAgeBegin = new short?((short)item3["ChildAgeBegin"]);
-                                    accountBook.ChildAgeEnd = new short?((short)item3["ChildAgeEnd"]);
-                                    accountBook.Price = new double?((double)item3["Price"]);
-                                    accountBook.Child1 = new double?((double)item3["Child1"]);
-                                    accountBook.Child2 = new double?((double)item3["Child2"]);
-                                    accountBook.Child3 = new double?((double)item3["Child3"]);
-                                    accountBook.Child4 = new double?((double)item3["Child4"]);
-                                    accountBook.Child5 = new double?((double)item3["Child5"]);
-                                    accountBook.Child6 = new double?((double)item3["Child6"]);
-                                    accountBook.State = BelteTix.Data.State.Modified;
+                                    packetChild.ChildAgeBegin = new short?((short)childRow["ChildAgeBegin"]);
+                                    packetChild.ChildAgeEnd = new short?((short)childRow["ChildAgeEnd"]);
+                                    packetChild.Price = new double?((double)childRow["Price"]);
+                                    packetChild.Child1 = new double?((double)childRow["Child1"]);
+                                    packetChild.Child2 = new double?((double)childRow["Child2"]);
+                                    packetChild.Child3 = new double?((double)childRow["Child3"]);
+                                    packetChild.Child4 = new double?((double)childRow["Child4"]);
+                                    packetChild.Child5 = new double?((double)childRow["Child5"]);
+                                    packetChild.Child6 = new double?((double)childRow["Child6"]);
+                                    packetChild.State = BelteTix.Data.State.Modified;
                                 }
                             }
                         }
-                        foreach (PacketChild accountBook in oOp.PacketChilds)
+                        foreach (PacketChild packetChild in oOp.PacketChilds)
                         {
-                            if (!list2.Contains(Convert.ToInt32(accountBook.RecId)) && accountBook.RecId > 0)
+                            if (!keptIds.Contains(Convert.ToInt32(packetChild.RecId)) && packetChild.RecId > 0)
                             {
-                                accountBook.State = BelteTix.Data.State.Deleted;
+                                packetChild.State = BelteTix.Data.State.Deleted;
                             }
                         }
 
@@ -323,16 +323,16 @@ namespace BelteTix
                     }
                     // Entries of pAdultPrice with no RecId match in the current list are appended
                     // flagged Deleted, so the server removes the rows dropped in the grid.
-                    foreach (PacketAccAdultPrice item4 in this.pAdultPrice)
+                    foreach (PacketAccAdultPrice oldPrice in this.pAdultPrice)
                     {
-                        PacketAccAdultPrice accountBras = oOp.PacketAccAdultPrices.Where(cl => cl.RecId == item4.RecId).FirstOrDefault();
-                        if (accountBras == null)
+                        PacketAccAdultPrice existingPrice = oOp.PacketAccAdultPrices.Where(cl => cl.RecId == oldPrice.RecId).FirstOrDefault();
+                        if (existingPrice == null)
                         {
-                            item4.State = BelteTix.Data.State.Deleted;
-                            oOp.PacketAccAdultPrices.Add(item4);
+                            oldPrice.State = BelteTix.Data.State.Deleted;
+                            oOp.PacketAccAdultPrices.Add(oldPrice);
                         }
                     }
-                    list2 = new List<int>();              
+                    keptIds = new List<int>();              
                     foreach (OperatorView oItem in this.roomView)
                     {
                         // Only checked rows that also exist in contractRoomTypeList count as
@@ -340,12 +340,12 @@ namespace BelteTix
                         HotelRoomType item = contractRoomTypeList.Where(cl => cl.RecId == oItem.RecId).FirstOrDefault();
                         if (item != null && oItem.Check)
                         {
-                            list2.Add(item.RecId);
+                            keptIds.Add(item.RecId);
                         }
                     }
                     foreach (PacketRoomType item in oOp.PacketRoomTypes)
                     {
-                        if (!list2.Contains(Convert.ToInt32(item.HotelRoomTypeId)))
+                        if (!keptIds.Contains(Convert.ToInt32(item.HotelRoomTypeId)))
                         {
                             item.State = BelteTix.Data.State.Deleted;
                         }
@@ -355,28 +355,28 @@ namespace BelteTix
                     // server removes them. The ToList copy lets the loop remove items from the
                     // collection it walks. The same pattern repeats for board costs, markets,
                     // operators, groups, operator lists and hotel lists.
-                    foreach (PacketRoomType item5 in oOp.PacketRoomTypes.ToList())
+                    foreach (PacketRoomType roomType in oOp.PacketRoomTypes.ToList())
                     {
-                        if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                        if (roomType.State == BelteTix.Data.State.Deleted && roomType.RecId == 0)
                         {
-                            oOp.PacketRoomTypes.Remove(item5);
+                            oOp.PacketRoomTypes.Remove(roomType);
                         }
                     }
-                    foreach (int item4 in list2)
+                    foreach (int roomTypeId in keptIds)
                     {
                         // The match uses both HotelRoomTypeId and PacketId. For an unsaved packet,
                         // PacketId is compared against RecId 0.
-                        PacketRoomType accountBras = oOp.PacketRoomTypes.Where(cl => cl.HotelRoomTypeId == item4 && cl.PacketId == oOp.RecId).FirstOrDefault();
-                        if (accountBras == null)
+                        PacketRoomType existingRoomType = oOp.PacketRoomTypes.Where(cl => cl.HotelRoomTypeId == roomTypeId && cl.PacketId == oOp.RecId).FirstOrDefault();
+                        if (existingRoomType == null)
                         {
 
                             PacketRoomType item = new PacketRoomType();
                             item.PacketId = new int?(oOp.RecId);
-                            item.HotelRoomTypeId = new int?(item4);
+                            item.HotelRoomTypeId = new int?(roomTypeId);
                             item.State = BelteTix.Data.State.Added;
                             oOp.PacketRoomTypes.Add(item);
                         }
-                        else if (accountBras.State == BelteTix.Data.State.Deleted) accountBras.State = BelteTix.Data.State.Unchanged;
+                        else if (existingRoomType.State == BelteTix.Data.State.Deleted) existingRoomType.State = BelteTix.Data.State.Unchanged;
                     }
                     List<int> boardCostIds = new List<int>();
                     foreach (DevExpress.XtraEditors.Controls.ListBoxItem listBoxItem in this.checkedListBoxControl1.CheckedItems)
@@ -393,36 +393,36 @@ namespace BelteTix
                             pca.State = BelteTix.Data.State.Deleted;
                         }
                     }
-                    foreach (PacketBoardCost item5 in oOp.PacketBoardCosts.ToList())
+                    foreach (PacketBoardCost boardCost in oOp.PacketBoardCosts.ToList())
                     {
-                        if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                        if (boardCost.State == BelteTix.Data.State.Deleted && boardCost.RecId == 0)
                         {
-                            oOp.PacketBoardCosts.Remove(item5);
+                            oOp.PacketBoardCosts.Remove(boardCost);
                         }
                     }
-                    foreach (int item4 in boardCostIds)
+                    foreach (int boardCostId in boardCostIds)
                     {
-                        PacketBoardCost accountBras = oOp.PacketBoardCosts.Where(cl => cl.BoardCostId == item4 && cl.PacketId == oOp.RecId).FirstOrDefault();
-                        if (accountBras == null)
+                        PacketBoardCost existingBoardCost = oOp.PacketBoardCosts.Where(cl => cl.BoardCostId == boardCostId && cl.PacketId == oOp.RecId).FirstOrDefault();
+                        if (existingBoardCost == null)
                         {
                             PacketBoardCost item = new PacketBoardCost();
                             item.PacketId = new int?(oOp.RecId);
-                            item.BoardCostId = new int?(item4);
+                            item.BoardCostId = new int?(boardCostId);
                             item.State = BelteTix.Data.State.Added;
                             oOp.PacketBoardCosts.Add(item);
                         }
-                        else if (accountBras.State == BelteTix.Data.State.Deleted) accountBras.State = BelteTix.Data.State.Unchanged;
+                        else if (existingBoardCost.State == BelteTix.Data.State.Deleted) existingBoardCost.State = BelteTix.Data.State.Unchanged;
                     }
-                    list2.Clear();
-                    list2 = new List<int>();
+                    keptIds.Clear();
+                    keptIds = new List<int>();
                     StringBuilder stringBuilder = new StringBuilder();
-                    List<OperatorView> list3 = this.marketView.Where(r => r.Check).ToList<OperatorView>();
-                    foreach (OperatorView returItem in list3)
+                    List<OperatorView> checkedMarkets = this.marketView.Where(r => r.Check).ToList<OperatorView>();
+                    foreach (OperatorView checkedItem in checkedMarkets)
                     {
-                        if (returItem != null)
+                        if (checkedItem != null)
                         {
-                            list2.Add(returItem.RecId);
-                            stringBuilder.Append(returItem.Code);
+                            keptIds.Add(checkedItem.RecId);
+                            stringBuilder.Append(checkedItem.Code);
                             stringBuilder.Append(",");
                         }
                     }
@@ -441,37 +441,37 @@ namespace BelteTix
                         if (oOp.RecId > 0)
                             oOp.State = BelteTix.Data.State.Modified;
                     }
-                    foreach (PacketMarket danGift in oOp.PacketMarkets)
+                    foreach (PacketMarket market in oOp.PacketMarkets)
                     {
-                        if (!list2.Contains(Convert.ToInt32(danGift.MarketId)))
+                        if (!keptIds.Contains(Convert.ToInt32(market.MarketId)))
                         {
-                            danGift.State = BelteTix.Data.State.Deleted;
+                            market.State = BelteTix.Data.State.Deleted;
                         }
                     }
-                    foreach (PacketMarket item5 in oOp.PacketMarkets.ToList())
+                    foreach (PacketMarket market in oOp.PacketMarkets.ToList())
                     {
-                        if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                        if (market.State == BelteTix.Data.State.Deleted && market.RecId == 0)
                         {
-                            oOp.PacketMarkets.Remove(item5);
+                            oOp.PacketMarkets.Remove(market);
                         }
                     }
-                    foreach (int num in list2)
+                    foreach (int marketId in keptIds)
                     {
-                        PacketMarket item = oOp.PacketMarkets.Where(cl => cl.MarketId == num).FirstOrDefault();
+                        PacketMarket item = oOp.PacketMarkets.Where(cl => cl.MarketId == marketId).FirstOrDefault();
                         if (item == null)
                         {
                             PacketMarket item2 = new PacketMarket();
-                            item2.MarketId = new int?(num);
+                            item2.MarketId = new int?(marketId);
                             item2.State = BelteTix.Data.State.Added;
                             oOp.PacketMarkets.Add(item2);
                         }
                         else if (item.State == BelteTix.Data.State.Deleted) item.State = BelteTix.Data.State.Unchanged;
                         // Every operator of a checked market joins the flattened operator list,
                         // even when it is not checked by itself.
-                        var list4 = (from r in BelteTixMain.operatorList where r.MarketId == num select r.RecId).ToList<int>();
-                        foreach (int opId in list4)
+                        var marketOperatorIds = (from r in BelteTixMain.operatorList where r.MarketId == marketId select r.RecId).ToList<int>();
+                        foreach (int opId in marketOperatorIds)
                         {
-                            list.Add(opId);
+                            effectiveOperatorIds.Add(opId);
                             PacketOperatorList packetOperatorList = oOp.PacketOperatorLists.Where(r => r.OperatorId == opId).FirstOrDefault();
                             if (packetOperatorList == null)
                             {
@@ -483,23 +483,23 @@ namespace BelteTix
                             }
                         }
                     }
-                    list2 = new List<int>();
-                    StringBuilder opN = new StringBuilder();
-                    List<OperatorView> list5 = this.opView.Where(r => r.Check).ToList<OperatorView>();
-                    foreach (OperatorView returItem in list5)
+                    keptIds = new List<int>();
+                    StringBuilder operatorCodes = new StringBuilder();
+                    List<OperatorView> checkedOperators = this.opView.Where(r => r.Check).ToList<OperatorView>();
+                    foreach (OperatorView checkedItem in checkedOperators)
                     {
-                        if (returItem != null)
+                        if (checkedItem != null)
                         {
-                            list2.Add(returItem.RecId);
-                            opN.Append(returItem.Code);
-                            opN.Append(",");
+                            keptIds.Add(checkedItem.RecId);
+                            operatorCodes.Append(checkedItem.Code);
+                            operatorCodes.Append(",");
                         }
                     }
-                    if (opN.Length > 0)
+                    if (operatorCodes.Length > 0)
                     {
-                        if (oOp.OperatorRemark != opN.ToString().TrimEnd(','))
+                        if (oOp.OperatorRemark != operatorCodes.ToString().TrimEnd(','))
                             oOp.State = BelteTix.Data.State.Modified;
-                        oOp.OperatorRemark = opN.ToString().TrimEnd(',');
+                        oOp.OperatorRemark = operatorCodes.ToString().TrimEnd(',');
                     }
                     else
                     {
@@ -507,32 +507,32 @@ namespace BelteTix
                         if (oOp.RecId > 0)
                             oOp.State = BelteTix.Data.State.Modified;
                     }
-                    foreach (PacketOperator oAcenta in oOp.PacketOperators)
+                    foreach (PacketOperator packetOperator in oOp.PacketOperators)
                     {
-                        if (!list2.Contains(Convert.ToInt32(oAcenta.OperatorId)))
+                        if (!keptIds.Contains(Convert.ToInt32(packetOperator.OperatorId)))
                         {
-                            oAcenta.State = BelteTix.Data.State.Deleted;
+                            packetOperator.State = BelteTix.Data.State.Deleted;
                         }
                     }
-                    foreach (PacketOperator item5 in oOp.PacketOperators.ToList())
+                    foreach (PacketOperator packetOperator in oOp.PacketOperators.ToList())
                     {
-                        if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                        if (packetOperator.State == BelteTix.Data.State.Deleted && packetOperator.RecId == 0)
                         {
-                            oOp.PacketOperators.Remove(item5);
+                            oOp.PacketOperators.Remove(packetOperator);
                         }
                     }
-                    foreach (int opId in list2)
+                    foreach (int opId in keptIds)
                     {
-                        list.Add(opId);
-                        PacketOperator accountySubBranch = oOp.PacketOperators.Where(cl => cl.OperatorId == opId).FirstOrDefault();
-                        if (accountySubBranch == null)
+                        effectiveOperatorIds.Add(opId);
+                        PacketOperator existingOperator = oOp.PacketOperators.Where(cl => cl.OperatorId == opId).FirstOrDefault();
+                        if (existingOperator == null)
                         {
                             PacketOperator packetOperator = new PacketOperator();
                             packetOperator.OperatorId = new int?(opId);
                             packetOperator.State = BelteTix.Data.State.Added;
                             oOp.PacketOperators.Add(packetOperator);
                         }
-                        else if (accountySubBranch.State == BelteTix.Data.State.Deleted) accountySubBranch.State = BelteTix.Data.State.Unchanged;
+                        else if (existingOperator.State == BelteTix.Data.State.Deleted) existingOperator.State = BelteTix.Data.State.Unchanged;
                         PacketOperatorList packetOperatorList = oOp.PacketOperatorLists.Where(r => r.OperatorId == opId).FirstOrDefault();
                         if (packetOperatorList == null)
                         {
@@ -543,23 +543,23 @@ namespace BelteTix
                             oOp.PacketOperatorLists.Add(packetOperator);
                         }
                     }
-                    list2 = new List<int>();
-                    StringBuilder opN2 = new StringBuilder();
-                    List<OperatorView> list6 = this.operatorGroupView.Where(r => r.Check).ToList<OperatorView>();
-                    foreach (OperatorView returItem in list6)
+                    keptIds = new List<int>();
+                    StringBuilder groupCodes = new StringBuilder();
+                    List<OperatorView> checkedGroups = this.operatorGroupView.Where(r => r.Check).ToList<OperatorView>();
+                    foreach (OperatorView checkedItem in checkedGroups)
                     {
-                        if (returItem != null)
+                        if (checkedItem != null)
                         {
-                            list2.Add(returItem.RecId);
-                            opN2.Append(returItem.Code);
-                            opN2.Append(",");
+                            keptIds.Add(checkedItem.RecId);
+                            groupCodes.Append(checkedItem.Code);
+                            groupCodes.Append(",");
                         }
                     }
-                    if (opN2.Length > 0)
+                    if (groupCodes.Length > 0)
                     {
-                        if (oOp.GroupRemark != opN2.ToString().TrimEnd(','))
+                        if (oOp.GroupRemark != groupCodes.ToString().TrimEnd(','))
                             oOp.State = BelteTix.Data.State.Modified;
-                        oOp.GroupRemark = opN2.ToString().TrimEnd(',');
+                        oOp.GroupRemark = groupCodes.ToString().TrimEnd(',');
                     }
                     else
                     {
@@ -567,38 +567,38 @@ namespace BelteTix
                         if (oOp.RecId > 0)
                             oOp.State = BelteTix.Data.State.Modified;
                     }
-                    foreach (PacketOperatorGroup oWorkInfo in oOp.PacketOperatorGroups)
+                    foreach (PacketOperatorGroup operatorGroup in oOp.PacketOperatorGroups)
                     {
-                        if (!list2.Contains(Convert.ToInt32(oWorkInfo.OperatorGroupId)))
+                        if (!keptIds.Contains(Convert.ToInt32(operatorGroup.OperatorGroupId)))
                         {
-                            oWorkInfo.State = BelteTix.Data.State.Deleted;
+                            operatorGroup.State = BelteTix.Data.State.Deleted;
                         }
                     }
-                    foreach (PacketOperatorGroup item5 in oOp.PacketOperatorGroups.ToList())
+                    foreach (PacketOperatorGroup operatorGroup in oOp.PacketOperatorGroups.ToList())
                     {
-                        if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                        if (operatorGroup.State == BelteTix.Data.State.Deleted && operatorGroup.RecId == 0)
                         {
-                            oOp.PacketOperatorGroups.Remove(item5);
+                            oOp.PacketOperatorGroups.Remove(operatorGroup);
                         }
                     }
-                    foreach (int opId in list2)
+                    foreach (int opId in keptIds)
                     {
-                        PacketOperatorGroup accountySubBranch = oOp.PacketOperatorGroups.Where(cl => cl.OperatorGroupId == opId).FirstOrDefault();
-                        if (accountySubBranch == null)
+                        PacketOperatorGroup existingGroup = oOp.PacketOperatorGroups.Where(cl => cl.OperatorGroupId == opId).FirstOrDefault();
+                        if (existingGroup == null)
                         {
-                            PacketOperatorGroup packetOperator = new PacketOperatorGroup();
-                            packetOperator.OperatorGroupId = new int?(opId);
-                            packetOperator.State = BelteTix.Data.State.Added;
-                            oOp.PacketOperatorGroups.Add(packetOperator);
+                            PacketOperatorGroup packetOperatorGroup = new PacketOperatorGroup();
+                            packetOperatorGroup.OperatorGroupId = new int?(opId);
+                            packetOperatorGroup.State = BelteTix.Data.State.Added;
+                            oOp.PacketOperatorGroups.Add(packetOperatorGroup);
                         }
-                        else if (accountySubBranch.State == BelteTix.Data.State.Deleted) accountySubBranch.State = BelteTix.Data.State.Unchanged;
+                        else if (existingGroup.State == BelteTix.Data.State.Deleted) existingGroup.State = BelteTix.Data.State.Unchanged;
 
                         // Each checked group also brings in all of its operators from
                         // BelteTixMain.operatorList.
-                        var list4 = (from r in BelteTixMain.operatorList where r.OperatorGroupId == opId select r.RecId).ToList<int>();
-                        foreach (int id in list4)
+                        var groupOperatorIds = (from r in BelteTixMain.operatorList where r.OperatorGroupId == opId select r.RecId).ToList<int>();
+                        foreach (int id in groupOperatorIds)
                         {
-                            list.Add(id);
+                            effectiveOperatorIds.Add(id);
                             PacketOperatorList packetOperatorList = oOp.PacketOperatorLists.Where(r => r.OperatorId == id).FirstOrDefault();
                             if (packetOperatorList == null)
                             {
@@ -610,56 +610,57 @@ namespace BelteTix
                             }
                         }
                     }
-                    list2 = new List<int>();
-                    List<OperatorView> list7 = this.haricView.Where(r => r.Check).ToList<OperatorView>();
-                    foreach (OperatorView returItem in list7)
+                    keptIds = new List<int>();
+                    List<OperatorView> checkedExclusions = this.haricView.Where(r => r.Check).ToList<OperatorView>();
+                    foreach (OperatorView checkedItem in checkedExclusions)
                     {
-                        if (returItem != null)
+                        if (checkedItem != null)
                         {
-                            list2.Add(returItem.RecId);
+                            keptIds.Add(checkedItem.RecId);
 
-                            // List.RemoveAll drops every occurrence of the excluded id from list.
-                            // The operator-list pass below then flags the matching row Deleted.
-                            if (list.Contains(returItem.RecId))
+                            // List.RemoveAll drops every occurrence of the excluded id from
+                            // effectiveOperatorIds. The operator-list pass below then flags the
+                            // matching row Deleted.
+                            if (effectiveOperatorIds.Contains(checkedItem.RecId))
                             {
-                                list.RemoveAll(x => x == returItem.RecId);
+                                effectiveOperatorIds.RemoveAll(x => x == checkedItem.RecId);
                             }
 
-                            if (!oOp.PackettOperatorDifs.Any(r => r.OperatorId == returItem.RecId))
+                            if (!oOp.PackettOperatorDifs.Any(r => r.OperatorId == checkedItem.RecId))
                             {
                                 PackettOperatorDif item = new PackettOperatorDif();
-                                item.OperatorId = new int?(returItem.RecId);
+                                item.OperatorId = new int?(checkedItem.RecId);
                                 item.PacketId = new int?(oOp.RecId);
                                 item.State = BelteTix.Data.State.Added;
                                 oOp.PackettOperatorDifs.Add(item);
                             }
                         }
                     }
-                    foreach (PackettOperatorDif oCurrAcc1 in oOp.PackettOperatorDifs)
+                    foreach (PackettOperatorDif excludedOperator in oOp.PackettOperatorDifs)
                     {
-                        if (!list2.Contains(oCurrAcc1.OperatorId.Value))
+                        if (!keptIds.Contains(excludedOperator.OperatorId.Value))
                         {
-                            oCurrAcc1.State = BelteTix.Data.State.Deleted;
+                            excludedOperator.State = BelteTix.Data.State.Deleted;
                         }
-                        else if (oCurrAcc1.State == BelteTix.Data.State.Deleted) oCurrAcc1.State = BelteTix.Data.State.Unchanged;
+                        else if (excludedOperator.State == BelteTix.Data.State.Deleted) excludedOperator.State = BelteTix.Data.State.Unchanged;
                     }
                     // PacketOperatorLists is the flattened operator set. It holds the operators of
                     // the checked markets, the directly checked operators and the operators of the
                     // checked groups, with the excluded operators taken out. Any row whose
-                    // operator is no longer in list is flagged Deleted.
-                    foreach (PacketOperatorList item5 in oOp.PacketOperatorLists)
+                    // operator is no longer in effectiveOperatorIds is flagged Deleted.
+                    foreach (PacketOperatorList listedOperator in oOp.PacketOperatorLists)
                     {
-                        if (!list.Contains(item5.OperatorId.Value))
+                        if (!effectiveOperatorIds.Contains(listedOperator.OperatorId.Value))
                         {
-                            item5.State = BelteTix.Data.State.Deleted;
+                            listedOperator.State = BelteTix.Data.State.Deleted;
                         }
-                        else if (item5.State == BelteTix.Data.State.Deleted) item5.State = BelteTix.Data.State.Unchanged;
+                        else if (listedOperator.State == BelteTix.Data.State.Deleted) listedOperator.State = BelteTix.Data.State.Unchanged;
                     }
-                    foreach (PacketOperatorList item5 in oOp.PacketOperatorLists.ToList())
+                    foreach (PacketOperatorList listedOperator in oOp.PacketOperatorLists.ToList())
                     {
-                        if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                        if (listedOperator.State == BelteTix.Data.State.Deleted && listedOperator.RecId == 0)
                         {
-                            oOp.PacketOperatorLists.Remove(item5);
+                            oOp.PacketOperatorLists.Remove(listedOperator);
                         }
                     }
 
@@ -682,14 +683,13 @@ namespace BelteTix
                     if (this.IsMainPacket)
                     {
                         List<int> selectredHotel = new List<int>();
-                        List<int> list4 = new List<int>();
                         List<int> hotelIds = new List<int>();
-                        List<TransferRegionInfo> list8 = this.hotelInfo.Where(r => r.Check).ToList<TransferRegionInfo>();
-                        foreach (TransferRegionInfo returItem in list8)
+                        List<TransferRegionInfo> checkedHotelInfo = this.hotelInfo.Where(r => r.Check).ToList<TransferRegionInfo>();
+                        foreach (TransferRegionInfo checkedItem in checkedHotelInfo)
                         {
-                            if (returItem != null)
+                            if (checkedItem != null)
                             {
-                                selectredHotel.Add(returItem.RecId);
+                                selectredHotel.Add(checkedItem.RecId);
                             }
                         }
 
@@ -708,13 +708,13 @@ namespace BelteTix
 
                             oOp.PacketHotelFormGroups.ForEach(r => r.State = BelteTix.Data.State.Deleted);
                             oOp.PacketHotels.ForEach(r => r.State = BelteTix.Data.State.Deleted);
-                            foreach (int rg in selectredHotel)
+                            foreach (int selectedId in selectredHotel)
                             {
-                                PacketHotelRegion item = oOp.PacketHotelRegions.Where(cl => cl.RegionId == rg).FirstOrDefault();
+                                PacketHotelRegion item = oOp.PacketHotelRegions.Where(cl => cl.RegionId == selectedId).FirstOrDefault();
                                 if (item == null)
                                 {
                                     PacketHotelRegion item2 = new PacketHotelRegion();
-                                    item2.RegionId = new int?(rg);
+                                    item2.RegionId = new int?(selectedId);
                                     item2.State = BelteTix.Data.State.Added;
                                     oOp.PacketHotelRegions.Add(item2);
                                 }
@@ -738,17 +738,17 @@ namespace BelteTix
                             }
                             oOp.PacketHotelFormGroups.ForEach(r => r.State = BelteTix.Data.State.Deleted);
                             oOp.PacketHotelRegions.ForEach(r => r.State = BelteTix.Data.State.Deleted);
-                            foreach (int rg in selectredHotel)
+                            foreach (int selectedId in selectredHotel)
                             {
-                                PacketHotel pHotels = oOp.PacketHotels.Where(cl => cl.HotelId == rg).FirstOrDefault();
-                                if (pHotels == null)
+                                PacketHotel packetHotel = oOp.PacketHotels.Where(cl => cl.HotelId == selectedId).FirstOrDefault();
+                                if (packetHotel == null)
                                 {
                                     PacketHotel item = new PacketHotel();
-                                    item.HotelId = new int?(rg);
+                                    item.HotelId = new int?(selectedId);
                                     item.State = BelteTix.Data.State.Added;
                                     oOp.PacketHotels.Add(item);
                                 }
-                                hotelIds.Add(rg);
+                                hotelIds.Add(selectedId);
                             }
                         }
 
@@ -765,13 +765,13 @@ namespace BelteTix
                             }
                             oOp.PacketHotelRegions.ForEach(r => r.State = BelteTix.Data.State.Deleted);
                             oOp.PacketHotels.ForEach(r => r.State = BelteTix.Data.State.Deleted);
-                            foreach (int rg in selectredHotel)
+                            foreach (int selectedId in selectredHotel)
                             {
-                                PacketHotelFormGroup item = oOp.PacketHotelFormGroups.Where(cl => cl.GroupId == rg).FirstOrDefault();
+                                PacketHotelFormGroup item = oOp.PacketHotelFormGroups.Where(cl => cl.GroupId == selectedId).FirstOrDefault();
                                 if (item == null)
                                 {
                                     PacketHotelFormGroup item2 = new PacketHotelFormGroup();
-                                    item2.GroupId = new int?(rg);
+                                    item2.GroupId = new int?(selectedId);
                                     item2.State = BelteTix.Data.State.Added;
                                     oOp.PacketHotelFormGroups.Add(item2);
                                 }
@@ -784,20 +784,20 @@ namespace BelteTix
                                 item.State = BelteTix.Data.State.Deleted;
                             }
                         }
-                        foreach (PacketHotelList item5 in oOp.PacketHotelLists.ToList())
+                        foreach (PacketHotelList listedHotel in oOp.PacketHotelLists.ToList())
                         {
-                            if (item5.State == BelteTix.Data.State.Deleted && item5.RecId == 0)
+                            if (listedHotel.State == BelteTix.Data.State.Deleted && listedHotel.RecId == 0)
                             {
-                                oOp.PacketHotelLists.Remove(item5);
+                                oOp.PacketHotelLists.Remove(listedHotel);
                             }
                         }
-                        foreach (int num in hotelIds)
+                        foreach (int hotelId in hotelIds)
                         {
-                            PacketHotelList item = oOp.PacketHotelLists.Where(r => r.HotelId == num).FirstOrDefault();
+                            PacketHotelList item = oOp.PacketHotelLists.Where(r => r.HotelId == hotelId).FirstOrDefault();
                             if (item == null)
                             {
                                 PacketHotelList pHotelList = new PacketHotelList();
-                                pHotelList.HotelId = new int?(num);
+                                pHotelList.HotelId = new int?(hotelId);
                                 pHotelList.PacketId = new int?(oOp.RecId);
                                 pHotelList.State = BelteTix.Data.State.Added;
                                 oOp.PacketHotelLists.Add(pHotelList);
@@ -902,16 +902,16 @@ namespace BelteTix
                         if (this.IsMainPacket)
                         {
                             List<int> hotels = (from r in oOp.PacketHotelLists select r.HotelId.GetValueOrDefault()).ToList();
-                            List<int> owcs = (from r in oOp.PacketBoardCosts select r.BoardCostId.GetValueOrDefault()).ToList();
+                            List<int> packetBoardCostIds = (from r in oOp.PacketBoardCosts select r.BoardCostId.GetValueOrDefault()).ToList();
                             this.Cursor = Cursors.WaitCursor;
 
                             // Contracts are matched on buy/sell side, the packet's hotel list,
                             // board costs, operators, currency, season and the sales date range.
                             // Each matching contract gets one sub-packet.
-                            var op = BelteTixMain.rClient.GetContractForPackets(oOp.BuySale.Value, hotels, owcs, operatorIds, oOp.CurrencyId.GetValueOrDefault(0), oOp.SeasonId.GetValueOrDefault(0), oOp.SalesDateBegin.Value, oOp.SalesDateEnd.Value);
+                            var contracts = BelteTixMain.rClient.GetContractForPackets(oOp.BuySale.Value, hotels, packetBoardCostIds, operatorIds, oOp.CurrencyId.GetValueOrDefault(0), oOp.SeasonId.GetValueOrDefault(0), oOp.SalesDateBegin.Value, oOp.SalesDateEnd.Value);
 
                             var packets = BelteTixMain.rClient.GetPacketForMainPacket(oOp.RecId);
-                            foreach (var item in op)
+                            foreach (var item in contracts)
                             {
                                 // A contract already has a sub-packet when both HotelId and
                                 // ContractId match. Otherwise a new sub-packet is built from a
@@ -1070,25 +1070,25 @@ namespace BelteTix
                                     stDO.PacketHotels = new List<PacketHotel>();
                                     stDO.PacketBoardCosts = new List<PacketBoardCost>();
 
-                                    foreach (var item2 in stDO.PacketAccAdultPrices)
+                                    foreach (var price in stDO.PacketAccAdultPrices)
                                     {
-                                        item2.State = BelteTix.Data.State.Added;
+                                        price.State = BelteTix.Data.State.Added;
                                     }
-                                    foreach (var item2 in stDO.PacketMarkets)
+                                    foreach (var market in stDO.PacketMarkets)
                                     {
-                                        item2.State = BelteTix.Data.State.Added;
+                                        market.State = BelteTix.Data.State.Added;
                                     }
-                                    foreach (var item2 in stDO.PacketRoomTypes)
+                                    foreach (var roomType in stDO.PacketRoomTypes)
                                     {
-                                        item2.State = BelteTix.Data.State.Added;
+                                        roomType.State = BelteTix.Data.State.Added;
                                     }
-                                    foreach (var item3 in stDO.PacketDays)
+                                    foreach (var day in stDO.PacketDays)
                                     {
-                                        item3.State = BelteTix.Data.State.Added;
+                                        day.State = BelteTix.Data.State.Added;
                                     }
-                                    foreach (var item2 in stDO.PacketChilds)
+                                    foreach (var child in stDO.PacketChilds)
                                     {
-                                        item2.State = BelteTix.Data.State.Added;
+                                        child.State = BelteTix.Data.State.Added;
                                     }
                                     foreach (var roomItem in item.ContractRoomTypes)
                                     {
