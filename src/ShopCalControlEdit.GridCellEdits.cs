@@ -59,10 +59,10 @@ namespace BelteTix
                 if (Convert.ToInt32(barEditItem2.EditValue) != 0)
                 {
                     Cursor = Cursors.WaitCursor;
-                    BelteTix.Data.PivotReport obj = BelteTixMain.rClient.GetPivotReport(Convert.ToInt32(barEditItem2.EditValue));
-                    obj.State = BelteTix.Data.State.Update;
-                    obj.Category = category;
-                    obj.UserCode = BelteTixMain.bizimUser.UserCode;
+                    BelteTix.Data.PivotReport report = BelteTixMain.rClient.GetPivotReport(Convert.ToInt32(barEditItem2.EditValue));
+                    report.State = BelteTix.Data.State.Update;
+                    report.Category = category;
+                    report.UserCode = BelteTixMain.bizimUser.UserCode;
                     // The layout goes through a temp XML file named after form, grid and user.
                     // This lets the same user's forms overwrite only their own file, and its text
                     // becomes the report's XmlData.
@@ -70,36 +70,36 @@ namespace BelteTix
                     System.IO.StreamReader oSR = new System.IO.StreamReader(Name + gridControl1.Name + BelteTixMain.bizimUser.UserCode + "Temp1.xml");
                     String sData = oSR.ReadToEnd();
                     oSR.Close();
-                    obj.XmlData = sData;
+                    report.XmlData = sData;
                     // Updating and creating both use UpdatePivotReport. The State set above
                     // (Update or New) decides which one happens.
-                    returnMessage rm1 = BelteTixMain.rClient.UpdatePivotReport(obj);
+                    returnMessage result = BelteTixMain.rClient.UpdatePivotReport(report);
                     Cursor = Cursors.Default;
-                    if (rm1.ErrorType != ErrorTypes.None)
+                    if (result.ErrorType != ErrorTypes.None)
                     {
-                        MessageBox.Show(rm1.Message, "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(result.Message, "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     popupControlContainer1.Visible = false;
                 }
                 else
                 {
-                    var obj = new BelteTix.Data.PivotReport();
-                    obj.Code = codeTextEdit.Text;
-                    obj.Remark = remarkTextEdit.Text;
-                    obj.State = BelteTix.Data.State.New;
-                    obj.Category = category;
-                    obj.UserCode = BelteTixMain.bizimUser.UserCode;
+                    var report = new BelteTix.Data.PivotReport();
+                    report.Code = codeTextEdit.Text;
+                    report.Remark = remarkTextEdit.Text;
+                    report.State = BelteTix.Data.State.New;
+                    report.Category = category;
+                    report.UserCode = BelteTixMain.bizimUser.UserCode;
                     gridControl1.MainView.SaveLayoutToXml(Name + gridControl1.Name + BelteTixMain.bizimUser.UserCode + "Temp1.xml");
                     System.IO.StreamReader oSR = new System.IO.StreamReader(Name + gridControl1.Name + BelteTixMain.bizimUser.UserCode + "Temp1.xml");
                     String sData = oSR.ReadToEnd();
                     oSR.Close();
-                    obj.XmlData = sData;
-                    returnMessage rm1 = BelteTixMain.rClient.UpdatePivotReport(obj);
+                    report.XmlData = sData;
+                    returnMessage result = BelteTixMain.rClient.UpdatePivotReport(report);
                     Cursor = Cursors.Default;
-                    if (rm1.ErrorType != ErrorTypes.None)
+                    if (result.ErrorType != ErrorTypes.None)
                     {
-                        MessageBox.Show(rm1.Message, "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(result.Message, "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     popupControlContainer1.Visible = false;
@@ -270,21 +270,21 @@ namespace BelteTix
             {
                 int selectedRow = info.RowHandle;
 
-                int[] integers = bandedGridView1.GetSelectedRows();
+                int[] selectedHandles = bandedGridView1.GetSelectedRows();
 
                 // Right-clicking with a single row selected moves that selection to the clicked
                 // row, so the context menu acts on the row the user is on.
-                if (integers.Count() == 1)
+                if (selectedHandles.Count() == 1)
                 {
-                    bandedGridView1.UnselectRow(integers[0]);
+                    bandedGridView1.UnselectRow(selectedHandles[0]);
                     bandedGridView1.SelectRow(selectedRow);
-                    integers = bandedGridView1.GetSelectedRows();
+                    selectedHandles = bandedGridView1.GetSelectedRows();
                     info.RowHandle = selectedRow;
                 }
 
                 // Adding a product only makes sense for one shop visit, so the menu item is hidden
                 // when several rows are selected.
-                if (integers.Count() > 1)
+                if (selectedHandles.Count() > 1)
                 {
                     barButtonItem1.Visibility = BarItemVisibility.Never;
                 }
