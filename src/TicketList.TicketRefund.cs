@@ -37,11 +37,11 @@ namespace BelteTix
 
             AvailableCharges = BelteTixMain.rClient.GetChargeForTicket((int)CurrentTourDate.TourId, (int)CurrentTourDate.SubRegionId, (DateTime)CurrentTourDate.TourDate1);
 
-            SelectCharge frmEvrakListe = new SelectCharge();
-            frmEvrakListe.AcanForm = this;
-            frmEvrakListe.OTicket = oDr;
-            frmEvrakListe.OTourChargeList = AvailableCharges;
-            frmEvrakListe.ShowDialog();
+            SelectCharge selectCharge = new SelectCharge();
+            selectCharge.AcanForm = this;
+            selectCharge.OTicket = oDr;
+            selectCharge.OTourChargeList = AvailableCharges;
+            selectCharge.ShowDialog();
         }
 
         private void repositoryItemButtonEdit2_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -53,17 +53,17 @@ namespace BelteTix
             }
             // A customer can be picked only while a tour date is focused, because the dialog needs
             // that date.
-            TourDate oDr2 = (TourDate)bandedGridView2.GetFocusedRow();
-            if (oDr2 == null)
+            TourDate tourDate = (TourDate)bandedGridView2.GetFocusedRow();
+            if (tourDate == null)
             {
                 return;
             }
-            SelectCustomerList frmEvrakListe = new SelectCustomerList();
-            frmEvrakListe.AcanForm = this;
-            frmEvrakListe.OTicket = oDr;
-            frmEvrakListe.ODate = Convert.ToDateTime(oDr2.TourDate1);
-            frmEvrakListe.OTDate = oDr2;
-            frmEvrakListe.ShowDialog();
+            SelectCustomerList selectCustomerList = new SelectCustomerList();
+            selectCustomerList.AcanForm = this;
+            selectCustomerList.OTicket = oDr;
+            selectCustomerList.ODate = Convert.ToDateTime(tourDate.TourDate1);
+            selectCustomerList.OTDate = tourDate;
+            selectCustomerList.ShowDialog();
         }
         private void simpleButton2_Click_1(object sender, EventArgs e)
         {
@@ -194,11 +194,11 @@ namespace BelteTix
                     {
                         TourDate oDate = (TourDate)bandedGridView2.GetFocusedRow();
                         int id = oDate.RecId;
-                        TourDate oDicLoc = BelteTixMain.rClient.GetTourDate(id);
-                        int index2 = tourDateList.FindIndex(p => p.RecId == id);
-                        if (index2 >= 0)
+                        TourDate reloadedTourDate = BelteTixMain.rClient.GetTourDate(id);
+                        int tourDateIndex = tourDateList.FindIndex(p => p.RecId == id);
+                        if (tourDateIndex >= 0)
                         {
-                            tourDateList[index2] = oDicLoc;
+                            tourDateList[tourDateIndex] = reloadedTourDate;
                         }
                         gridControl1.RefreshDataSource();
                     }
@@ -292,8 +292,8 @@ namespace BelteTix
 
                         if (oDr.RecId > 0)
                         {
-                            List<TicketCharge> tcTest = oDr.TicketCharges.Where(c => c.Lock == 1).ToList<TicketCharge>();
-                            if (tcTest.Count > 0)
+                            List<TicketCharge> lockedCharges = oDr.TicketCharges.Where(c => c.Lock == 1).ToList<TicketCharge>();
+                            if (lockedCharges.Count > 0)
                             {
                                 MessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Bilet Esnafı Kilitli"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 e.Cancel = true;
@@ -368,13 +368,13 @@ namespace BelteTix
             // Rows flagged in TicketId allow only ManuelPrice. Once ManuelPrice is nonzero,
             // discount, currency and price become editable too.
             int ticketId = Convert.ToInt32(bandedGridView1.GetFocusedRowCellValue(colRecId));
-            int PriceId = Convert.ToInt32(bandedGridView1.GetFocusedRowCellValue(colManuelPrice));
+            int manuelPriceFlag = Convert.ToInt32(bandedGridView1.GetFocusedRowCellValue(colManuelPrice));
             if (TicketId.Contains(ticketId))
             {
 
                 if (bandedGridView1.FocusedColumn != colManuelPrice)
                 {
-                    if (PriceId == 0)
+                    if (manuelPriceFlag == 0)
                     {
                         e.Cancel = true;
                     }
@@ -463,8 +463,8 @@ namespace BelteTix
                 // is approved, and its Necessary and ChargeType are copied from the tour charge.
                 foreach (TicketCharge tc in oTicket.TicketCharges)
                 {
-                    TourCharge oCharge = BelteTixMain.rClient.GetTourCharge((int)tc.TourChargeId);
-                    if ((int?)oCharge.Necessary == 1)
+                    TourCharge oCharge = BelteTixMain.rClient.GetTourCharge(tc.TourChargeId);
+                    if (oCharge.Necessary == 1)
                     {
                         if (tc.Approval == 0)
                         {
@@ -514,11 +514,11 @@ namespace BelteTix
                 {
                     TourDate oDate = (TourDate)bandedGridView2.GetFocusedRow();
                     int id = oDate.RecId;
-                    TourDate oDicLoc = BelteTixMain.rClient.GetTourDate(id);
-                    int index2 = tourDateList.FindIndex(p => p.RecId == id);
-                    if (index2 >= 0)
+                    TourDate reloadedTourDate = BelteTixMain.rClient.GetTourDate(id);
+                    int tourDateIndex = tourDateList.FindIndex(p => p.RecId == id);
+                    if (tourDateIndex >= 0)
                     {
-                        tourDateList[index2] = oDicLoc;
+                        tourDateList[tourDateIndex] = reloadedTourDate;
                     }
                     gridControl1.RefreshDataSource();
                 }
