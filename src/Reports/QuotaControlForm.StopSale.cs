@@ -26,13 +26,11 @@ namespace BelteTix.Reports
                 var fileName = DateTime.Now.Month.ToString().PadLeft(2, '0') + DateTime.Now.Day.ToString().PadLeft(2, '0') + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString().PadLeft(2, '0') + DateTime.Now.Minute.ToString().PadLeft(2, '0') + DateTime.Now.Second.ToString().PadLeft(2, '0') + ".xlsx";
                 string tempPath = Path.GetTempPath();
                 var filePath = tempPath + fileName;
-                string type = string.Empty;
                 // The grid is written before the wait form is shown, so the wait form does not
                 // cover the export itself.
                 gridControl1.ExportToXlsx(filePath);
                 if (!BelteTixMain.Splash.IsSplashFormVisible)
                     BelteTixMain.Splash.ShowWaitForm();
-                type = "Excel Dosyası";
                 Microsoft.Office.Interop.Excel.Application myExcel = new Microsoft.Office.Interop.Excel.Application();
                 // The workbook is opened editable (ReadOnly false) so that cell values can be
                 // rewritten before saving.
@@ -42,13 +40,13 @@ namespace BelteTix.Reports
                 {
                     // Value2 is read as a string, so only text cells whose content contains a
                     // slash are rewritten.
-                    string col = cell.Value2;
-                    if (col != null && col.Contains("/"))
+                    string cellText = cell.Value2;
+                    if (cellText != null && cellText.Contains("/"))
                     {
                         // Text format keeps values such as "5/3" from being reinterpreted as dates
                         // once they are written back.
                         cell.NumberFormat = "@";
-                        cell.Value2 = (col).Replace("/y", "")
+                        cell.Value2 = (cellText).Replace("/y", "")
                                            .Replace("/o", "")
                                            .Replace("/x", "")
                                            .Replace("/z", "")
@@ -57,13 +55,13 @@ namespace BelteTix.Reports
                         
                         // The test uses the original text, not the cleaned value, so a cell that
                         // had any marker still enters this branch.
-                        if (col.ToString().Contains("/"))
+                        if (cellText.ToString().Contains("/"))
                         {
-                            var list = col.ToString().Split('/');
+                            var parts = cellText.ToString().Split('/');
                             // With the stop box checked, a cell marked only "y" (no z, q, o or b)
                             // has its second part forced to zero; "3/1/y" becomes "3/0".
-                            if (list.Any(p => p == "y") && checkEditStop.Checked && !(list.Any(p => p == "z") || list.Any(p => p == "q") || list.Any(p => p == "o") || list.Any(p => p == "b")))
-                            { list[1] = "0"; cell.Value2 = list[0] + "/" + list[1]; }
+                            if (parts.Any(p => p == "y") && checkEditStop.Checked && !(parts.Any(p => p == "z") || parts.Any(p => p == "q") || parts.Any(p => p == "o") || parts.Any(p => p == "b")))
+                            { parts[1] = "0"; cell.Value2 = parts[0] + "/" + parts[1]; }
                         }
 
                         // Writes the resulting value back through set_Value so the text format set
@@ -71,7 +69,7 @@ namespace BelteTix.Reports
                         cell.set_Value(Type.Missing, cell.Value2);
                     }
                 }
-                ((Microsoft.Office.Interop.Excel.Worksheet)Sheet).SaveAs(filePath.Replace(".xls", "x.xls"));
+                Sheet.SaveAs(filePath.Replace(".xls", "x.xls"));
 
                 // Every process named EXCEL is killed, including Excel windows the user opened
                 // separately, so their unsaved work is lost.
@@ -108,26 +106,26 @@ namespace BelteTix.Reports
         private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 
-            var list = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
-            if (list.Count() == 0)
+            var selectedCells = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
+            if (selectedCells.Count() == 0)
                 return;
             // Sorting by visible column index puts the earliest date column first and the latest
             // last, which the date range below relies on.
-            list = list.OrderBy(p => p.Column.VisibleIndex).ToList();
-            int? rowMarket = -1;
+            selectedCells = selectedCells.OrderBy(p => p.Column.VisibleIndex).ToList();
+            int? rowHandle = -1;
             List<int> RoomTypeIds = new List<int>();
             bool salableRoom = false;
-            foreach (var c in list)
+            foreach (var c in selectedCells)
             {
                 // Because the list is sorted by column, not row, a row can be visited again after
                 // another row; then its room type id is added a second time.
-                if (rowMarket == -1 || rowMarket != c.RowHandle)
+                if (rowHandle == -1 || rowHandle != c.RowHandle)
                 {
-                    rowMarket = c.RowHandle;
-                    RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowMarket.Value, "RoomTypeId")));
+                    rowHandle = c.RowHandle;
+                    RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId")));
                     // Only the first cell reached for each row change is checked for markers;
                     // other cells of that row are not inspected.
-                    var text = bandedGridView1.GetRowCellValue(rowMarket.Value, c.Column.FieldName).ToString();
+                    var text = bandedGridView1.GetRowCellValue(rowHandle.Value, c.Column.FieldName).ToString();
                     // A "/x" marker means a request already exists for that date, and the whole
                     // action stops.
                     if (text.Contains("/x"))
@@ -153,10 +151,10 @@ namespace BelteTix.Reports
                 return;
             }
             var newForm = new QuotaControlEdit();
-            var fName = list.Select(p => p.Column.FieldName).First();
+            var fName = selectedCells.Select(p => p.Column.FieldName).First();
             // Date column field names are read as ddMMyy; for example "150624" gives 15 June 2024.
             newForm.BeginDateEditor.EditValue = new DateTime(Convert.ToInt32("20" + fName.Substring(4, 2)), Convert.ToInt32(fName.Substring(2, 2)), Convert.ToInt32(fName.Substring(0, 2)));
-            fName = list.Select(p => p.Column.FieldName).Last();
+            fName = selectedCells.Select(p => p.Column.FieldName).Last();
             newForm.EndDateEditor.EditValue = new DateTime(Convert.ToInt32("20" + fName.Substring(4, 2)), Convert.ToInt32(fName.Substring(2, 2)), Convert.ToInt32(fName.Substring(0, 2)));
             newForm.HotelId = Convert.ToInt32(HotelSearchLookUpEdit.EditValue);
             newForm.OperatorId = Convert.ToInt32(OperatorSearchLookUpEdit.EditValue);
@@ -195,28 +193,28 @@ namespace BelteTix.Reports
         /// </summary>
         private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var list = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
-            if (list.Count() == 0)
+            var selectedCells = bandedGridView1.GetSelectedCells().Where(p => p.Column.FieldName.All(char.IsDigit)).ToList();
+            if (selectedCells.Count() == 0)
                 return;
-            list = list.OrderBy(p => p.Column.VisibleIndex).ToList();
-            int? rowMarket = -1;
+            selectedCells = selectedCells.OrderBy(p => p.Column.VisibleIndex).ToList();
+            int? rowHandle = -1;
             List<int> RoomTypeIds = new List<int>();
-            foreach (var c in list)
+            foreach (var c in selectedCells)
             {
-                if (rowMarket == -1 || rowMarket != c.RowHandle)
+                if (rowHandle == -1 || rowHandle != c.RowHandle)
                 {
-                    rowMarket = c.RowHandle;
+                    rowHandle = c.RowHandle;
                     // Room type ids are kept unique here, unlike the booking request handler.
-                    if (!RoomTypeIds.Contains(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowMarket.Value, "RoomTypeId"))))
+                    if (!RoomTypeIds.Contains(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId"))))
                     {
-                        RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowMarket.Value, "RoomTypeId")));
+                        RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId")));
                     }
-                    var text = bandedGridView1.GetRowCellValue(rowMarket.Value, c.Column.FieldName).ToString();
+                    bandedGridView1.GetRowCellValue(rowHandle.Value, c.Column.FieldName).ToString();
                 }
 
             }
 
-            var fName = list.Select(p => p.Column.FieldName).First();
+            var fName = selectedCells.Select(p => p.Column.FieldName).First();
             var beginDate = new DateTime(Convert.ToInt32("20" + fName.Substring(4, 2)), Convert.ToInt32(fName.Substring(2, 2)), Convert.ToInt32(fName.Substring(0, 2)));
             // Past start dates are rejected only when createStop is false; with createStop set, no
             // prompts are shown in this method.
@@ -233,7 +231,7 @@ namespace BelteTix.Reports
                     return;
                 }
             }
-            fName = list.Select(p => p.Column.FieldName).Last();
+            fName = selectedCells.Select(p => p.Column.FieldName).Last();
             var editDate = new DateTime(Convert.ToInt32("20" + fName.Substring(4, 2)), Convert.ToInt32(fName.Substring(2, 2)), Convert.ToInt32(fName.Substring(0, 2)));
             // FirstOrDefault may yield null when no operator is selected; the method then
             // returns without saving.
@@ -285,26 +283,26 @@ namespace BelteTix.Reports
             newSto.BoardView = new List<OperatorView>();
             // Every board of the hotel valid on the start date is included in the stop.
             List<BelteTix.Data.Board> boardlist = BelteTixMain.rClient.GetHotelBoardList(newStop.HotelId.GetValueOrDefault(), beginDate);
-            foreach (var item in boardlist)
+            foreach (var board in boardlist)
             {
-                newSto.BoardView.Add(new OperatorView() { Check = true, Code = item.Code, RecId = item.RecId });
+                newSto.BoardView.Add(new OperatorView() { Check = true, Code = board.Code, RecId = board.RecId });
             }
             newSto.OperatorView.Add(new OperatorView() { Check = true, Code = ope.OperatorCode, RecId = ope.RecId, MarketId = ope.MarketId.GetValueOrDefault(), GroupId = ope.OperatorGroupId.GetValueOrDefault() });
             newSto.HaricOperatorView = new List<OperatorView>();
             newSto.RoomTypes = new List<RoomTypeHotelForStop>();
             newSto.ActionType = islemTipi.Yeni;
             var RoomTypeList = BelteTixMain.rClient.GetHotelRoomTypelist(newStop.HotelId.GetValueOrDefault());
-            foreach (var room in RoomTypeIds)
+            foreach (var roomTypeId in RoomTypeIds)
             {
                 var addStopSaleRoom = new StopSaleRoom();
-                addStopSaleRoom.RoomTypeId = room;
+                addStopSaleRoom.RoomTypeId = roomTypeId;
                 addStopSaleRoom.StopSaleId = newStop.RecId;
                 addStopSaleRoom.State = State.Add;
                 addStopSaleRoom.Accommodation = 0;
                 newStop.StopSaleRooms.Add(addStopSaleRoom);
                 // A handler is attached once per room type, so with several room types the overlap
                 // question can be asked several times for one save.
-                newSto.StopSaleInformation += delegate (string message, StopSaleBase obj)
+                newSto.StopSaleInformation += delegate (string message, StopSaleBase stopSale)
                 {
                     if (!createStop)
                     {
@@ -312,7 +310,7 @@ namespace BelteTix.Reports
                         {
                             // Answering No sets StopProsses on the object passed by the service,
                             // which the service is expected to read to cancel the save.
-                            obj.StopProsses = true;
+                            stopSale.StopProsses = true;
                         }
                     }
 
@@ -320,21 +318,21 @@ namespace BelteTix.Reports
             }
             // Every room type of the hotel is listed for the service, checked only when it is
             // among the selected room types.
-            foreach (var obj in RoomTypeList)
+            foreach (var hotelRoomType in RoomTypeList)
             {
                 var newRt = new RoomTypeHotelForStop();
-                var rCode = BelteTixMain.RoomTypeList.Where(cl => cl.RecId == obj.RoomTypeId)
+                var rCode = BelteTixMain.RoomTypeList.Where(cl => cl.RecId == hotelRoomType.RoomTypeId)
                        .Select(cl => cl.Code)
                        .FirstOrDefault();
                 // This matches the stop room's RoomTypeId against the hotel room type's RecId,
-                // while the code lookup above matches against obj.RoomTypeId.
-                var roomType = newStop.StopSaleRooms.Where(cl => cl.RoomTypeId == obj.RecId).FirstOrDefault();
+                // while the code lookup above matches against hotelRoomType.RoomTypeId.
+                var roomType = newStop.StopSaleRooms.Where(cl => cl.RoomTypeId == hotelRoomType.RecId).FirstOrDefault();
                 if (roomType == null)
                 {
                     newRt.Check = false;
-                    newRt.AccType = (byte)0;
-                    newRt.RoomRemark = obj.Remark;
-                    newRt.RecId = obj.RecId;
+                    newRt.AccType = 0;
+                    newRt.RoomRemark = hotelRoomType.Remark;
+                    newRt.RecId = hotelRoomType.RecId;
                     newRt.Code = rCode;
                     newRt.Accommodation = new List<AccommodationForStop>();
                     newRt.AccommodationType = string.Empty;
@@ -343,9 +341,9 @@ namespace BelteTix.Reports
                 {
                     newRt.Check = true;
                     newRt.AccType = roomType.Accommodation.GetValueOrDefault();
-                    newRt.RecId = obj.RecId;
+                    newRt.RecId = hotelRoomType.RecId;
                     newRt.Code = rCode;
-                    newRt.RoomRemark = obj.Remark;
+                    newRt.RoomRemark = hotelRoomType.Remark;
                     newRt.AccommodationType = string.Empty;
                     // Only freshly created stop rooms reach this point, and their accommodation
                     // list is never assigned in this method.
