@@ -223,18 +223,16 @@ namespace BelteTix.Reports
 
             // A "Default" template with recId 0 is always added, so the template list is never
             // empty even when the server returns none.
-            ReportInfo default1 = new ReportInfo();
-            default1.deleted = new byte?(Convert.ToByte((object)0));
-            default1.fileName = "Default";
-            default1.hash = "";
-            default1.recId = Convert.ToInt32((object)0);
-            default1.updateDate = new DateTime?(DateTime.Today);
-            List<ReportInfo> list = this.oReportList;
-            ReportInfo reportInfo1 = default1;
-            list.Add(reportInfo1);
+            ReportInfo defaultReport = new ReportInfo();
+            defaultReport.deleted = new byte?(Convert.ToByte((object)0));
+            defaultReport.fileName = "Default";
+            defaultReport.hash = "";
+            defaultReport.recId = Convert.ToInt32((object)0);
+            defaultReport.updateDate = new DateTime?(DateTime.Today);
+            this.oReportList.Add(defaultReport);
             // Only rows with deleted set to 0 are shown, sorted by recId, so "Default" (recId 0)
             // sorts ahead of any server template with a positive recId.
-            this.reportInfoBindingSource.DataSource = (object)this.oReportList.Where<ReportInfo>((Func<ReportInfo, bool>)(cl => cl.deleted.HasValue && cl.deleted.Value == 0)).OrderBy<ReportInfo, int>((Func<ReportInfo, int>)(cl => cl.recId)).ToList();
+            this.reportInfoBindingSource.DataSource = this.oReportList.Where<ReportInfo>(cl => cl.deleted.HasValue && cl.deleted.Value == 0).OrderBy<ReportInfo, int>(cl => cl.recId).ToList();
 
             var c1 = BelteTixMain.codeCaptionList.Where(p => p.TableName == "Tours" && p.CodeName == "Code1").FirstOrDefault();
             var c2 = BelteTixMain.codeCaptionList.Where(p => p.TableName == "Tours" && p.CodeName == "Code2").FirstOrDefault();
@@ -360,27 +358,27 @@ namespace BelteTix.Reports
             {
                 // Presence is checked against the name list read when the form was built, not the
                 // live registry, so values written during this session are not seen here.
-                if (!this.regRootDegerler.Contains<string>(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((RadioGroup)owner).Name + "_" + this.kategori.ToString()))
                 {
                     // A first visit stores the current index, but a later visit writes it back to
                     // EditValue, not SelectedIndex.
-                    ReportTool.SetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString(), (object)((RadioGroup)owner).SelectedIndex);
+                    ReportTool.SetRegValue(((RadioGroup)owner).Name + "_" + this.kategori.ToString(), ((RadioGroup)owner).SelectedIndex);
                 }
                 else
                 {
-                    ((RadioGroup)owner).EditValue = (object)Convert.ToInt32(ReportTool.GetRegValue(((Control)(RadioGroup)owner).Name + "_" + this.kategori.ToString()).ToString().Trim());
+                    ((RadioGroup)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((RadioGroup)owner).Name + "_" + this.kategori.ToString()).ToString().Trim());
                 }
             }
 
             if (owner.GetType() == typeof(LookUpEdit))
             {
-                if (!this.regRootDegerler.Contains<string>(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((LookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    ReportTool.SetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    ReportTool.SetRegValue(((LookUpEdit)owner).Name + "_" + this.kategori.ToString(), "0");
                 }
                 else
                 {
-                    ((LookUpEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(LookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((LookUpEdit)owner).EditValue = ReportTool.GetRegValue(((LookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -388,17 +386,17 @@ namespace BelteTix.Reports
             // "1" unchecks the box.
             if (owner.GetType() == typeof(CheckEdit))
             {
-                if (!this.regRootDegerler.Contains<string>(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((CheckEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
                     if (((CheckEdit)owner).Checked)
-                        ReportTool.SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"1");
+                        ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + this.kategori.ToString(), "1");
                     else
-                        ReportTool.SetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                        ReportTool.SetRegValue(((CheckEdit)owner).Name + "_" + this.kategori.ToString(), "0");
                 }
 
                 else
                 {
-                    if (ReportTool.GetRegValue(((Control)(CheckEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() == "1")
+                    if (ReportTool.GetRegValue(((CheckEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() == "1")
                     {
                         ((CheckEdit)owner).Checked = true;
                     }
@@ -412,13 +410,13 @@ namespace BelteTix.Reports
 
             if (owner.GetType() == typeof(SearchLookUpEdit))
             {
-                if (!this.regRootDegerler.Contains<string>(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    ReportTool.SetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    ReportTool.SetRegValue(((SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString(), "0");
                 }
                 else
                 {
-                    ((SearchLookUpEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((SearchLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((SearchLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -426,24 +424,24 @@ namespace BelteTix.Reports
             // A new key starts as an empty string, so the combo comes back with nothing checked.
             if (owner.GetType() == typeof(CheckedComboBoxEdit))
             {
-                if (!this.regRootDegerler.Contains<string>(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    ReportTool.SetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
+                    ReportTool.SetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString(), "");
                 }
                 else
                 {
-                    ((CheckedComboBoxEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((CheckedComboBoxEdit)owner).EditValue = ReportTool.GetRegValue(((CheckedComboBoxEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
             if (owner.GetType() == typeof(GridLookUpEdit))
             {
-                if (!this.regRootDegerler.Contains<string>(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    ReportTool.SetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString(), (object)"");
+                    ReportTool.SetRegValue(((GridLookUpEdit)owner).Name + "_" + this.kategori.ToString(), "");
                 }
                 else
                 {
-                    ((GridLookUpEdit)owner).EditValue = (object)ReportTool.GetRegValue(((Control)(GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
+                    ((GridLookUpEdit)owner).EditValue = ReportTool.GetRegValue(((GridLookUpEdit)owner).Name + "_" + this.kategori.ToString()).ToString().Trim();
                 }
             }
 
@@ -454,21 +452,21 @@ namespace BelteTix.Reports
             // name throws a FormatException.
             if (owner.GetType() == typeof(BarEditItem))
             {
-                if (!this.regRootDegerler.Contains<string>(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()))
+                if (!this.regRootDegerler.Contains<string>(((BarEditItem)owner).Name + "_" + this.kategori.ToString()))
                 {
-                    ReportTool.SetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString(), (object)"0");
+                    ReportTool.SetRegValue(((BarEditItem)owner).Name + "_" + this.kategori.ToString(), "0");
                 }
                 else
                 {
                     // A stored value containing the type name "System.Object" means the edit value
                     // was an unset object when saved; it is restored as 0 instead of being parsed.
-                    if (Convert.ToString(ReportTool.GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0").Contains(typeof(System.Object).ToString()))
+                    if (Convert.ToString(ReportTool.GetRegValue(((BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0").Contains(typeof(System.Object).ToString()))
                     {
-                        ((BarEditItem)owner).EditValue = (object)0;
+                        ((BarEditItem)owner).EditValue = 0;
                     }
                     else
                     {
-                        ((BarEditItem)owner).EditValue = (object)Convert.ToInt32(ReportTool.GetRegValue(((BarItem)(BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0");
+                        ((BarEditItem)owner).EditValue = Convert.ToInt32(ReportTool.GetRegValue(((BarEditItem)owner).Name + "_" + this.kategori.ToString()).ToString().Trim() ?? "0");
                     }
 
 
