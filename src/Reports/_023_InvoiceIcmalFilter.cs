@@ -22,20 +22,20 @@ namespace BelteTix.Reports
             this.InitializeComponent();
             // The status, quota and confirmation lookups are filled from fixed local lists. The
             // server receives their RecId values, so each value must keep its id.
-            List<ContractRemarkId> ls = new List<ContractRemarkId>();
-            ls.Add(new ContractRemarkId { RecId = 1, Remark = "Normal" });
-            ls.Add(new ContractRemarkId { RecId = 2, Remark = "Garanti" });
-            ls.Add(new ContractRemarkId { RecId = 3, Remark = "Sor-Sat" });
+            List<ContractRemarkId> quotaTypes = new List<ContractRemarkId>();
+            quotaTypes.Add(new ContractRemarkId { RecId = 1, Remark = "Normal" });
+            quotaTypes.Add(new ContractRemarkId { RecId = 2, Remark = "Garanti" });
+            quotaTypes.Add(new ContractRemarkId { RecId = 3, Remark = "Sor-Sat" });
 
-            quatacheckedComboBoxEdit2.Properties.DataSource = ls;
+            quatacheckedComboBoxEdit2.Properties.DataSource = quotaTypes;
             quatacheckedComboBoxEdit2.Properties.DisplayMember = "Remark";
             quatacheckedComboBoxEdit2.Properties.ValueMember = "RecId";
 
-            List<ContractRemarkId> ls2 = new List<ContractRemarkId>();
-            ls2.Add(new ContractRemarkId { RecId = 1, Remark = "O.K" });
-            ls2.Add(new ContractRemarkId { RecId = 2, Remark = "No Show" });
-            ls2.Add(new ContractRemarkId { RecId = 3, Remark = "Go Show" });
-            ls2.Add(new ContractRemarkId { RecId = 4, Remark = "Opsiyon" });
+            List<ContractRemarkId> reservationStatuses = new List<ContractRemarkId>();
+            reservationStatuses.Add(new ContractRemarkId { RecId = 1, Remark = "O.K" });
+            reservationStatuses.Add(new ContractRemarkId { RecId = 2, Remark = "No Show" });
+            reservationStatuses.Add(new ContractRemarkId { RecId = 3, Remark = "Go Show" });
+            reservationStatuses.Add(new ContractRemarkId { RecId = 4, Remark = "Opsiyon" });
 
             OpGroupBindingSource.DataSource = BelteTixMain.rClient.GetOperatorPriceGroupList();
 
@@ -45,21 +45,19 @@ namespace BelteTix.Reports
             mainRegionBindingSource.DataSource = BelteTixMain.MainregionList;
             regionBindingSource.DataSource = BelteTixMain.regionList;
 
-            List<ContractRemarkId> ls3 = new List<ContractRemarkId>();
-            ls3.Add(new ContractRemarkId { RecId = 1, Remark = "Evet" });
-            ls3.Add(new ContractRemarkId { RecId = 2, Remark = "hayır" });
-            ls3.Add(new ContractRemarkId { RecId = 3, Remark = "Beklemede" });
-            ls3.Add(new ContractRemarkId { RecId = 4, Remark = "Gönderildi" });
-            ls3.Add(new ContractRemarkId { RecId = 5, Remark = "Gönderilmedi" });
-            HotelConfirmeSource.DataSource = ls3.ToList();
+            List<ContractRemarkId> hotelConfirmStatuses = new List<ContractRemarkId>();
+            hotelConfirmStatuses.Add(new ContractRemarkId { RecId = 1, Remark = "Evet" });
+            hotelConfirmStatuses.Add(new ContractRemarkId { RecId = 2, Remark = "hayır" });
+            hotelConfirmStatuses.Add(new ContractRemarkId { RecId = 3, Remark = "Beklemede" });
+            hotelConfirmStatuses.Add(new ContractRemarkId { RecId = 4, Remark = "Gönderildi" });
+            hotelConfirmStatuses.Add(new ContractRemarkId { RecId = 5, Remark = "Gönderilmedi" });
+            HotelConfirmeSource.DataSource = hotelConfirmStatuses.ToList();
 
-            ResStSource.DataSource = ls2;
+            ResStSource.DataSource = reservationStatuses;
 
             LangbarEditItem1.EditValue = BelteTixMain.language;
             hotelBindingSource.DataSource = BelteTixMain.hotelList;
             operatorBindingSource.DataSource = BelteTixMain.operatorList;
-
-            List<ContractRemarkId> ls4 = new List<ContractRemarkId>();
 
         }
 
@@ -106,13 +104,13 @@ namespace BelteTix.Reports
             // built-in layout", so no file is loaded for it. Sorting by recId puts it first,
             // provided stored ids are positive.
             oReportList = BelteTixMain.rClient.getReportList(kategori);
-            ReportInfo rF = new ReportInfo();
-            rF.deleted = 0;
-            rF.fileName = "Default";
-            rF.hash = "";
-            rF.recId = Convert.ToInt32(0);
-            rF.updateDate = System.DateTime.Today;
-            oReportList.Add(rF);
+            ReportInfo defaultReport = new ReportInfo();
+            defaultReport.deleted = 0;
+            defaultReport.fileName = "Default";
+            defaultReport.hash = "";
+            defaultReport.recId = Convert.ToInt32(0);
+            defaultReport.updateDate = System.DateTime.Today;
+            oReportList.Add(defaultReport);
 
             reportInfoBindingSource.DataSource = oReportList
                 .Where(cl => cl.deleted == 0)
@@ -125,8 +123,8 @@ namespace BelteTix.Reports
             // A single empty row is enough here: it is only passed so GetExcelColums can list the
             // columns offered for the Excel export.
             List<InvoiceIcmal> lst = new List<InvoiceIcmal>();
-            InvoiceIcmal obj = new InvoiceIcmal();
-            lst.Add(obj);
+            InvoiceIcmal emptyRow = new InvoiceIcmal();
+            lst.Add(emptyRow);
 
             excelcolumnchek.DataSource = ExportExcelTool.GetExcelColums(lst, null, this);
             excelcolumnchek.DisplayMember = "DisplayMember";
@@ -311,13 +309,13 @@ namespace BelteTix.Reports
             oTool.SyncReport(kategori);
 
             oReportList = BelteTixMain.rClient.getReportList(kategori);
-            ReportInfo rF = new ReportInfo();
-            rF.deleted = 0;
-            rF.fileName = "Default";
-            rF.hash = "";
-            rF.recId = Convert.ToInt32(0);
-            rF.updateDate = System.DateTime.Today;
-            oReportList.Add(rF);
+            ReportInfo defaultReport = new ReportInfo();
+            defaultReport.deleted = 0;
+            defaultReport.fileName = "Default";
+            defaultReport.hash = "";
+            defaultReport.recId = Convert.ToInt32(0);
+            defaultReport.updateDate = System.DateTime.Today;
+            oReportList.Add(defaultReport);
 
             reportInfoBindingSource.DataSource = oReportList
                 .Where(cl => cl.deleted == 0)
@@ -380,8 +378,6 @@ namespace BelteTix.Reports
                 RecEnddates = new DateTime(RecEnddates.Year, RecEnddates.Month, RecEnddates.Day, 23, 59, 59);
             }
 
-            string voubegs = VBegtextEdit1.Text;
-            string vouends = VEndtextEdit2.Text;
             string hoteStr = "";
             string operterstr = "";
             string marketstr = "";
@@ -515,9 +511,9 @@ namespace BelteTix.Reports
                 if (Convert.ToInt32(reportFileLookUpEdit.EditValue) != 0)
                 {
                     int reportId = Convert.ToInt32(reportFileLookUpEdit.EditValue);
-                    ReportInfo rapor1 = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
-                    oTool.checkReport(rapor1);
-                    rapor.LoadLayout(BelteTixMain.reportPath + "\\" + rapor1.fileName.Trim());
+                    ReportInfo reportInfo = oReportList.Where(cl => cl.recId == reportId).FirstOrDefault();
+                    oTool.checkReport(reportInfo);
+                    rapor.LoadLayout(BelteTixMain.reportPath + "\\" + reportInfo.fileName.Trim());
                 }
 
                 marqueeProgressBarControl1.Visible = false;
