@@ -40,18 +40,18 @@ namespace BelteTix
             this.hotelBindingSource.DataSource = (from r in BelteTixMain.hotelList
                                                   where (r.IsProduct.GetValueOrDefault() == product)
                                                   select r).ToList<Hotel>();
-            List<ContractRemarkId> list12 = new List<ContractRemarkId>();
-            list12.Add(new ContractRemarkId
+            List<ContractRemarkId> directionList = new List<ContractRemarkId>();
+            directionList.Add(new ContractRemarkId
             {
                 RecId = 0,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Geliş", false)
             });
-            list12.Add(new ContractRemarkId
+            directionList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Dönüş", false)
             });
-            this.Directionsbinding.DataSource = list12;
+            this.Directionsbinding.DataSource = directionList;
             this.FlightSourceRefresh(DateTime.Today, DateTime.Today);
             this.islem = iIslem;
             this.orjDetail = BelteTixMain.DataContractSerialization<ReservationDetail>(oDetail);
@@ -73,140 +73,140 @@ namespace BelteTix
             // Page 3 is selected before page 2, so page 2 is the one shown when the dialog opens.
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPage3;
             this.xtraTabControl1.SelectedTabPage = this.xtraTabPage2;
-            List<ContractRemarkId> list2 = new List<ContractRemarkId>();
-            list2.Add(new ContractRemarkId
+            List<ContractRemarkId> quotaTypeList = new List<ContractRemarkId>();
+            quotaTypeList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Normal", false)
             });
-            list2.Add(new ContractRemarkId
+            quotaTypeList.Add(new ContractRemarkId
             {
                 RecId = 2,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Garanti", false)
             });
-            list2.Add(new ContractRemarkId
+            quotaTypeList.Add(new ContractRemarkId
             {
                 RecId = 3,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Sor-Sat", false)
             });
-            this.KontenjanSource.DataSource = list2;
-            List<ContractRemarkId> list3 = new List<ContractRemarkId>();
-            list3.Add(new ContractRemarkId
+            this.KontenjanSource.DataSource = quotaTypeList;
+            List<ContractRemarkId> reservationStatusList = new List<ContractRemarkId>();
+            reservationStatusList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = "O.K"
             });
-            list3.Add(new ContractRemarkId
+            reservationStatusList.Add(new ContractRemarkId
             {
                 RecId = 2,
                 Remark = "No Show"
             });
-            list3.Add(new ContractRemarkId
+            reservationStatusList.Add(new ContractRemarkId
             {
                 RecId = 3,
                 Remark = "Go Show"
             });
-            list3.Add(new ContractRemarkId
+            reservationStatusList.Add(new ContractRemarkId
             {
                 RecId = 4,
                 Remark = "Opsiyon"
             });
-            list3.Add(new ContractRemarkId
+            reservationStatusList.Add(new ContractRemarkId
             {
                 RecId = 5,
                 Remark = "Cancel Request"
             });
-            this.ResStSource.DataSource = list3;
-            List<ContractRemarkId> list4 = new List<ContractRemarkId>();
-            list4.Add(new ContractRemarkId
+            this.ResStSource.DataSource = reservationStatusList;
+            List<ContractRemarkId> reservationTypeList = new List<ContractRemarkId>();
+            reservationTypeList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Yeni", false)
             });
-            list4.Add(new ContractRemarkId
+            reservationTypeList.Add(new ContractRemarkId
             {
                 RecId = 2,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Değişiklik", false)
             });
-            list4.Add(new ContractRemarkId
+            reservationTypeList.Add(new ContractRemarkId
             {
                 RecId = 3,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "iptal", false)
             });
-            list4.Add(new ContractRemarkId
+            reservationTypeList.Add(new ContractRemarkId
             {
                 RecId = 4,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Pasif", false)
             });
-            this.ResTypeSource.DataSource = list4;
+            this.ResTypeSource.DataSource = reservationTypeList;
 
-            List<ContractRemarkId> list5 = new List<ContractRemarkId>();
-            list5.Add(new ContractRemarkId
+            List<ContractRemarkId> yesNoList = new List<ContractRemarkId>();
+            yesNoList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Evet", false)
             });
-            list5.Add(new ContractRemarkId
+            yesNoList.Add(new ContractRemarkId
             {
                 RecId = 2,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Hayır", false)
             });
             // ToList gives each of the three sources its own list. The confirmation lists at 202
             // and 203 share a single list instead.
-            this.FaturaAlisSource.DataSource = list5.ToList();
-            this.FaturaSatisSource.DataSource = list5.ToList();
-            this.BaskiSource.DataSource = list5.ToList();
+            this.FaturaAlisSource.DataSource = yesNoList.ToList();
+            this.FaturaSatisSource.DataSource = yesNoList.ToList();
+            this.BaskiSource.DataSource = yesNoList.ToList();
 
-            List<ContractRemarkId> list6 = new List<ContractRemarkId>();
-            list6.Add(new ContractRemarkId
+            List<ContractRemarkId> transferTypeList = new List<ContractRemarkId>();
+            transferTypeList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Individual", false)
             });
-            list6.Add(new ContractRemarkId
+            transferTypeList.Add(new ContractRemarkId
             {
                 RecId = 2,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "İç Hat Transfer", false)
             });
-            list6.Add(new ContractRemarkId
+            transferTypeList.Add(new ContractRemarkId
             {
                 RecId = 3,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Dış Hat Transfer", false)
             });
-            list6.Add(new ContractRemarkId
+            transferTypeList.Add(new ContractRemarkId
             {
                 RecId = 4,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Ara Transfer", false)
             });
-            this.TransferTypeSource.DataSource = list6;
-            List<ContractRemarkId> list7 = new List<ContractRemarkId>();
-            list7.Add(new ContractRemarkId
+            this.TransferTypeSource.DataSource = transferTypeList;
+            List<ContractRemarkId> confirmationList = new List<ContractRemarkId>();
+            confirmationList.Add(new ContractRemarkId
             {
                 RecId = 1,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Evet", false)
             });
-            list7.Add(new ContractRemarkId
+            confirmationList.Add(new ContractRemarkId
             {
                 RecId = 2,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Hayır", false)
             });
-            list7.Add(new ContractRemarkId
+            confirmationList.Add(new ContractRemarkId
             {
                 RecId = 3,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Beklemede", false)
             });
-            list7.Add(new ContractRemarkId
+            confirmationList.Add(new ContractRemarkId
             {
                 RecId = 4,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Gönderildi", false)
             });
-            list7.Add(new ContractRemarkId
+            confirmationList.Add(new ContractRemarkId
             {
                 RecId = 5,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Gönderilmedi", false)
             });
-            this.HotelConfirmeSource.DataSource = list7;
-            this.OpConfirmeSource.DataSource = list7;
+            this.HotelConfirmeSource.DataSource = confirmationList;
+            this.OpConfirmeSource.DataSource = confirmationList;
 
             // orjDetail's State is taken from oDetail after the DataContractSerialization call.
             orjDetail.State = oDetail.State;
@@ -440,12 +440,12 @@ namespace BelteTix
                 // An empty result leaves the caption as it was.
                 if (!string.IsNullOrEmpty(oReservationDetail.AdditionalServiceRemark)) 
                 { 
-                    var exJObject = BelteTixMain.rClient.GetAddinitionService(oReservationDetail.AdditionalServiceRemark);
-                    additionalServiceBindingSource.DataSource = exJObject;
-                    if (exJObject.Any())
+                    var additionalServices = BelteTixMain.rClient.GetAddinitionService(oReservationDetail.AdditionalServiceRemark);
+                    additionalServiceBindingSource.DataSource = additionalServices;
+                    if (additionalServices.Any())
                     {
                         
-                        xtraTabPage5.Text = string.Format("Ek Servis ({0})", exJObject.Count);
+                        xtraTabPage5.Text = string.Format("Ek Servis ({0})", additionalServices.Count);
                     }
                 }
                 
@@ -529,12 +529,12 @@ namespace BelteTix
             // Collects guests already placed on the reservation's other lines, including ones
             // marked deleted. The line is excluded by RecId, so for a new line this depends on the
             // negative RecId set above.
-            List<ReservationDetail> otDetail1 = oRes.ReservationDetails.Where((ReservationDetail rs) => rs.RecId != oReservationDetail.RecId).ToList<ReservationDetail>();
-            if (otDetail1 != null)
+            List<ReservationDetail> otherDetails = oRes.ReservationDetails.Where((ReservationDetail rs) => rs.RecId != oReservationDetail.RecId).ToList<ReservationDetail>();
+            if (otherDetails != null)
             {
-                foreach (ReservationDetail dt in otDetail1)
+                foreach (ReservationDetail otherDetail in otherDetails)
                 {
-                    this.usedCustomerList.AddRange(dt.ReservationDetailCustomers.Select((ReservationDetailCustomer rs) => rs).ToList<ReservationDetailCustomer>());
+                    this.usedCustomerList.AddRange(otherDetail.ReservationDetailCustomers.Select((ReservationDetailCustomer rs) => rs).ToList<ReservationDetailCustomer>());
                 }
             }
             this.ServiceSource.DataSource = this.oService.ToList<ServiceType>();
@@ -543,81 +543,81 @@ namespace BelteTix
             // out of change handling.
             this.oReservationDetail.PropertyChanged += new PropertyChangedEventHandler(this.oReservationDetail_PropertyChanged);
             // Guests are numbered from 1 in the order oCustomer gives them.
-            short num = 1;
-            using (List<ReservationCustomer>.Enumerator gd = oCustomer.GetEnumerator())
+            short orderNumber = 1;
+            using (List<ReservationCustomer>.Enumerator customerEnumerator = oCustomer.GetEnumerator())
             {
-                while (gd.MoveNext())
+                while (customerEnumerator.MoveNext())
                 {
-                    ReservationCustomer item = gd.Current;
+                    ReservationCustomer item = customerEnumerator.Current;
                     // Only non-deleted links count. A guest is therefore matched to this line only
                     // when a live ReservationDetailCustomer exists for that CustomerId.
-                    ReservationDetailCustomer gr = oReservationDetail.ReservationDetailCustomers.Where((ReservationDetailCustomer rs) => rs.CustomerId == item.CustomerId && rs.State != BelteTix.Data.State.Delete).FirstOrDefault();
-                    PCustomer gx = new PCustomer();
-                    gx.customer = item.Customer;
+                    ReservationDetailCustomer link = oReservationDetail.ReservationDetailCustomers.Where((ReservationDetailCustomer rs) => rs.CustomerId == item.CustomerId && rs.State != BelteTix.Data.State.Delete).FirstOrDefault();
+                    PCustomer guest = new PCustomer();
+                    guest.customer = item.Customer;
                     // 0 marks a guest who has no link to this line yet.
-                    gx.RecIdID = gr == null ? 0 : gr.RecId;
-                    gx.Name = item.Customer.FirstName + " " + item.Customer.LastName;
-                    gx.Titler = item.Customer.Titler;
-                    gx.OrderNumber = num;
-                    gx.CalcAge = item.Customer.CalcAge.GetValueOrDefault(0);
-                    gx.Yas = item.Customer.Age.GetValueOrDefault(0);
+                    guest.RecIdID = link == null ? 0 : link.RecId;
+                    guest.Name = item.Customer.FirstName + " " + item.Customer.LastName;
+                    guest.Titler = item.Customer.Titler;
+                    guest.OrderNumber = orderNumber;
+                    guest.CalcAge = item.Customer.CalcAge.GetValueOrDefault(0);
+                    guest.Yas = item.Customer.Age.GetValueOrDefault(0);
                     // Age is computed only when a real birth date is present, excluding null and
                     // 1/1/0001, and no CalcAge is stored. It is measured at the reservation's
                     // begin date. The decimal-to-short cast truncates, so a result of 7.9 gives 7.
-                    if (item.Customer.BirthDate != null && item.Customer.BirthDate != new DateTime(1, 1, 1) && gx.CalcAge == 0)
+                    if (item.Customer.BirthDate != null && item.Customer.BirthDate != new DateTime(1, 1, 1) && guest.CalcAge == 0)
                     {
-                        gx.DogumTarih = item.Customer.BirthDate.Value;
+                        guest.DogumTarih = item.Customer.BirthDate.Value;
                         decimal age = BelteTixMain.AgeCalc(oReservation.BeginDate.Value, item.Customer.BirthDate.Value);
-                        gx.Yas = (short)(age);
+                        guest.Yas = (short)(age);
                     }
                     // CustomerId must be set on every ReservationCustomer, because .Value throws
                     // when it is null.
-                    gx.CustomerID = item.CustomerId.Value;
-                    if(gr!=null)
+                    guest.CustomerID = item.CustomerId.Value;
+                    if(link!=null)
                     {
-                        // gr is never in Delete state here because of the filter at 504, so a
+                        // link is never in Delete state here because of the filter at 504, so a
                         // matched guest always starts checked.
-                        gx.check = (gr.State == State.Delete ? false : true);
+                        guest.check = (link.State == State.Delete ? false : true);
                         xy = false;
-                        gx.SrcFlightId = gr.SrcFlightId.GetValueOrDefault();
-                        gx.SrcHotelId = gr.SrcHotelId.GetValueOrDefault();
-                        gx.SrcRegionId = gr.SrcRegionId.GetValueOrDefault();
-                        gx.TrgTransfer = gr.TrgTransfer.GetValueOrDefault();
-                        gx.SrcTransfer = gr.SrcTransfer.GetValueOrDefault();
-                        gx.TrgFlightId = gr.TrgFlightId.GetValueOrDefault();
-                        gx.TrgHotelId = gr.TrgHotelId.GetValueOrDefault();
-                        gx.TrgRegionId = gr.TrgRegionId.GetValueOrDefault();
-                        gx.TrgTransferDate = gr.TrgTransferDate;
-                        gx.SrcTransferDate = gr.SrcTransferDate;                        
-                        gx.SrcTransferType = gr.SrcTransferType.GetValueOrDefault();
-                        gx.TrgTransferType = gr.TrgTransferType.GetValueOrDefault();
+                        guest.SrcFlightId = link.SrcFlightId.GetValueOrDefault();
+                        guest.SrcHotelId = link.SrcHotelId.GetValueOrDefault();
+                        guest.SrcRegionId = link.SrcRegionId.GetValueOrDefault();
+                        guest.TrgTransfer = link.TrgTransfer.GetValueOrDefault();
+                        guest.SrcTransfer = link.SrcTransfer.GetValueOrDefault();
+                        guest.TrgFlightId = link.TrgFlightId.GetValueOrDefault();
+                        guest.TrgHotelId = link.TrgHotelId.GetValueOrDefault();
+                        guest.TrgRegionId = link.TrgRegionId.GetValueOrDefault();
+                        guest.TrgTransferDate = link.TrgTransferDate;
+                        guest.SrcTransferDate = link.SrcTransferDate;                        
+                        guest.SrcTransferType = link.SrcTransferType.GetValueOrDefault();
+                        guest.TrgTransferType = link.TrgTransferType.GetValueOrDefault();
                     }
                     else
                     {
-                        gx.check = false;
+                        guest.check = false;
                     }
-                    gx.ExtraServices = gr == null ? new List<ReservationExtraService>() : gr.ReservationExtraServices;
-                    gx.ArrServices = "";
-                    gx.DepServices = "";
+                    guest.ExtraServices = link == null ? new List<ReservationExtraService>() : link.ReservationExtraServices;
+                    guest.ArrServices = "";
+                    guest.DepServices = "";
 
                     // Deleted services are skipped. ArrDep 0 goes to the arrival list and 1 to the
                     // departure list, and any other value is ignored. A ServiceTypeId with no
                     // matching type adds only a comma.
-                    foreach (var service in gx.ExtraServices)
+                    foreach (var service in guest.ExtraServices)
                     {
                         if (service.Deleted)
                             continue;
                         if (service.ArrDep == 0)
-                            gx.ArrServices += ExtraServiceTypes.Where(p => p.RecId == service.ServiceTypeId).Select(s => s.Code).FirstOrDefault() + ",";
+                            guest.ArrServices += ExtraServiceTypes.Where(p => p.RecId == service.ServiceTypeId).Select(s => s.Code).FirstOrDefault() + ",";
                         if (service.ArrDep == 1)
-                            gx.DepServices += ExtraServiceTypes.Where(p => p.RecId == service.ServiceTypeId).Select(s => s.Code).FirstOrDefault() + ",";
+                            guest.DepServices += ExtraServiceTypes.Where(p => p.RecId == service.ServiceTypeId).Select(s => s.Code).FirstOrDefault() + ",";
                     }
                     // TrimEnd removes every trailing comma. For example, "VIP,WC," becomes
                     // "VIP,WC", and "VIP,," from an unmatched last code becomes "VIP".
-                    gx.ArrServices = gx.ArrServices.TrimEnd(',');
-                    gx.DepServices = gx.DepServices.TrimEnd(',');
-                    this.Custom.Add(gx);
-                    num+=1;
+                    guest.ArrServices = guest.ArrServices.TrimEnd(',');
+                    guest.DepServices = guest.DepServices.TrimEnd(',');
+                    this.Custom.Add(guest);
+                    orderNumber+=1;
                 }
             }
             this.grdCustomer.DataSource = this.Custom;
@@ -668,11 +668,11 @@ namespace BelteTix
                 code3LookUpEdit.DataBindings.Clear();
                 code3LookUpEdit.Visible = false;
             }
-            List<LabelControl> ol = new List<LabelControl>();
-            ol.Add(this.labelControl4);
-            ol.Add(this.labelControl5);
-            ol.Add(this.labelControl6);
-            this.oTool.UpdateLabel(ol, formName);
+            List<LabelControl> codeLabels = new List<LabelControl>();
+            codeLabels.Add(this.labelControl4);
+            codeLabels.Add(this.labelControl5);
+            codeLabels.Add(this.labelControl6);
+            this.oTool.UpdateLabel(codeLabels, formName);
             if (islem != islemTipi.Yeni)
                 this.checkEdit5.Checked = true;
             base.ShowDialog();
