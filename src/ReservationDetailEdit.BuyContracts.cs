@@ -158,14 +158,14 @@ namespace BelteTix
         {
             if (!string.IsNullOrEmpty((gridLookUpEdit4.EditValue ?? "").ToString()))
             {
-                int rev = (int)gridLookUpEdit4.EditValue;
+                int buyContractId = (int)gridLookUpEdit4.EditValue;
                 // A contract id of 0 returns before BuyRoom is cleared, so the previous room list
                 // stays.
-                if (rev == 0)
+                if (buyContractId == 0)
                     return;
-                BuyCntRoom = BelteTixMain.rClient.GetContractRoomInfo(rev);
+                BuyCntRoom = BelteTixMain.rClient.GetContractRoomInfo(buyContractId);
                 BuyRoom.Clear();
-                oReservationDetail.BuyInvContractId = rev;
+                oReservationDetail.BuyInvContractId = buyContractId;
                 ReservationBindingSource.EndEdit();
                 // One entry per distinct remark and hotel room type pair, so several adult or
                 // child price rows for one room show only once.
@@ -206,7 +206,7 @@ namespace BelteTix
                 }
                 // Sale contracts linked to this buy contract. The sale contract is filled in only
                 // when exactly one exists.
-                KontratSatis = OtherContract2.Where(rs => rs.BuyContractId == rev && rs.BuySale == 1).ToList();
+                KontratSatis = OtherContract2.Where(rs => rs.BuyContractId == buyContractId && rs.BuySale == 1).ToList();
                 if (KontratSatis.Count == 1)
                 {
                     oReservationDetail.SaleInvContractId = KontratSatis[0].RecId;
@@ -256,13 +256,12 @@ namespace BelteTix
         }
         private void txtBuyDay_EditValueChanged(object sender, EventArgs e)
         {
-            var buyCheckinDate=dtBuyCheckinDate.DateTime;
             if (dtBuyCheckinDate.DateTime != new DateTime(1, 1, 1) && !tarih && !string.IsNullOrEmpty((txtBuyDay.EditValue ?? "").ToString()))
             {
                 // Check-out follows check-in plus the nights entered. Day 10 plus 7 gives day 17.
                 // This is skipped while tarih is set.
-                double a = Convert.ToDouble(txtBuyDay.EditValue.ToString());
-                dtBuyCheckOutDate.EditValue = dtBuyCheckinDate.DateTime.AddDays(a);
+                double dayCount = Convert.ToDouble(txtBuyDay.EditValue.ToString());
+                dtBuyCheckOutDate.EditValue = dtBuyCheckinDate.DateTime.AddDays(dayCount);
                 ReservationBindingSource.EndEdit();
             }
             // Contracts reload only when the hotel and all four dates are set. An unset DateTime
@@ -270,10 +269,10 @@ namespace BelteTix
             if (oReservationDetail.BuyHotelId > 0 && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1) && dtBuyCheckinDate.DateTime != new DateTime(1, 1, 1) && dtBuyCheckOutDate.DateTime != new DateTime(1, 1, 1))
             {
                 this.Cursor = Cursors.WaitCursor;
-                object obj = srcBuyHotel.EditValue ?? "";
+                object hotelId = srcBuyHotel.EditValue ?? "";
                 // The buy side passes 1 and the buy sale date. The sale side passes 2 and the sale
                 // date. Quata defaults to 1.
-                if (!string.IsNullOrEmpty(obj.ToString())) GetContractList(dtBuyCheckinDate.DateTime, dtBuyCheckOutDate.DateTime, (int)obj, dtBuySaleDate.DateTime, 1, (oReservationDetail.Quata ?? 1), false);
+                if (!string.IsNullOrEmpty(hotelId.ToString())) GetContractList(dtBuyCheckinDate.DateTime, dtBuyCheckOutDate.DateTime, (int)hotelId, dtBuySaleDate.DateTime, 1, (oReservationDetail.Quata ?? 1), false);
                 this.Cursor = Cursors.Default;
             }
         }
@@ -281,8 +280,6 @@ namespace BelteTix
         private void dtBuyCheckOutDate_EditValueChanged(object sender, EventArgs e)
         {
           
-            var buyCheckinDate = dtBuyCheckinDate.DateTime;
-
             if (dtBuyCheckinDate.DateTime != new DateTime(1, 1, 1) && dtBuyCheckOutDate.DateTime != new DateTime(1, 1, 1))
             {
             if (dtBuyCheckOutDate.DateTime != new DateTime(1, 1, 1))
@@ -300,8 +297,6 @@ namespace BelteTix
 
         private void dtSaleCheckOutDate_EditValueChanged(object sender, EventArgs e)
         {
-            var buyCheckinDate = dtSaleCheckinDate.DateTime;
-
             if (dtSaleCheckinDate.DateTime != new DateTime(1, 1, 1) && dtSaleCheckOutDate.DateTime != new DateTime(1, 1, 1))
             {
                 if (dtSaleCheckOutDate.DateTime != new DateTime(1, 1, 1))
@@ -316,20 +311,19 @@ namespace BelteTix
 
         private void txtSaleDay_EditValueChanged(object sender, EventArgs e)
         {
-            var buyCheckinDate = dtSaleCheckinDate.DateTime;
             if (dtSaleCheckinDate.DateTime != new DateTime(1, 1, 1) && !tarih && !string.IsNullOrEmpty((txtSaleDay.EditValue ?? "").ToString()))
             {
-                double a = Convert.ToDouble(txtSaleDay.EditValue.ToString());
-                dtSaleCheckOutDate.EditValue = dtSaleCheckinDate.DateTime.AddDays(a);
+                double dayCount = Convert.ToDouble(txtSaleDay.EditValue.ToString());
+                dtSaleCheckOutDate.EditValue = dtSaleCheckinDate.DateTime.AddDays(dayCount);
                 ReservationBindingSource.EndEdit();
             }
             if (oReservationDetail.SaleHotelId > 0 && dtSaleDate.DateTime != new DateTime(1, 1, 1) && dtBuySaleDate.DateTime != new DateTime(1, 1, 1) && dtSaleCheckinDate.DateTime != new DateTime(1, 1, 1) && dtSaleCheckOutDate.DateTime != new DateTime(1, 1, 1))
             {
                 this.Cursor = Cursors.WaitCursor;
-                object obj = srcSaleHotel.EditValue ?? "";
+                object hotelId = srcSaleHotel.EditValue ?? "";
                 // Dates come from oReservationDetail, so EndEdit above must run first to push the
                 // new check-out into it.
-                if (!string.IsNullOrEmpty(obj.ToString())) GetContractList(oReservationDetail.SaleCheckinDate.Value, oReservationDetail.SaleCheckOutDate.Value, (int)obj, dtSaleDate.DateTime, 2, (oReservationDetail.Quata ?? 1),false);
+                if (!string.IsNullOrEmpty(hotelId.ToString())) GetContractList(oReservationDetail.SaleCheckinDate.Value, oReservationDetail.SaleCheckOutDate.Value, (int)hotelId, dtSaleDate.DateTime, 2, (oReservationDetail.Quata ?? 1),false);
                 this.Cursor = Cursors.Default;
             }
         }
