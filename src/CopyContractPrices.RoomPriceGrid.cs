@@ -35,10 +35,10 @@ namespace BelteTix
             // The set difference is taken in both directions, so adding an id and removing one are
             // each seen as a change. For example, with a saved list of {1,2} and checked items
             // {2,3}, this yields {3} and the next line yields {1}.
-            List<int> secilenColumn = seciliMarketler.Except(oldMarkets).ToList();
-            List<int> deleteNamecheapid = oldMarkets.Except(seciliMarketler).ToList();
+            List<int> secilenMarket = seciliMarketler.Except(oldMarkets).ToList();
+            List<int> deleteMarket = oldMarkets.Except(seciliMarketler).ToList();
 
-            if (secilenColumn.Any() || deleteNamecheapid.Any())
+            if (secilenMarket.Any() || deleteMarket.Any())
                 oldmarket = true;
 
             List<int> seciliGruplar = oPriceGroup.Where(r => r.Check).Select(r => r.GroupId).ToList();
@@ -109,23 +109,23 @@ namespace BelteTix
 
             // Item 0 is the "no rounding" choice. The four rounding items are overwritten by
             // index, so their order must match what the caller expects.
-            comboBoxEdit1.EditValue = (object)(BelteTixMain.kelimeKontrol(this.Name, "Yuvarlamasın"));
-            comboBoxEdit1.Properties.Items[0] = (object)BelteTixMain.kelimeKontrol(this.Name, "Yuvarlamasın");
-            comboBoxEdit1.Properties.Items[1] = (object)BelteTixMain.kelimeKontrol(this.Name, "Alta Yuvarlasın");
-            comboBoxEdit1.Properties.Items[2] = (object)BelteTixMain.kelimeKontrol(this.Name, "Üste Yuvarlasın");
-            comboBoxEdit1.Properties.Items[3] = (object)BelteTixMain.kelimeKontrol(this.Name, "0,5 Alt/Üst yuvarlasın");
+            comboBoxEdit1.EditValue = BelteTixMain.kelimeKontrol(this.Name, "Yuvarlamasın");
+            comboBoxEdit1.Properties.Items[0] = BelteTixMain.kelimeKontrol(this.Name, "Yuvarlamasın");
+            comboBoxEdit1.Properties.Items[1] = BelteTixMain.kelimeKontrol(this.Name, "Alta Yuvarlasın");
+            comboBoxEdit1.Properties.Items[2] = BelteTixMain.kelimeKontrol(this.Name, "Üste Yuvarlasın");
+            comboBoxEdit1.Properties.Items[3] = BelteTixMain.kelimeKontrol(this.Name, "0,5 Alt/Üst yuvarlasın");
             radioGroup2.Properties.Items.Clear();
             // The special-price mode is stored as a byte: 0 means derived from the multiplier, 1
             // means by person count.
-            radioGroup2.Properties.Items.Add((object)new RadioGroupItem()
+            radioGroup2.Properties.Items.Add(new RadioGroupItem()
             {
                 Description = BelteTixMain.kelimeKontrol(this.Name, "Özel Fiyat Çarpandan Oluşsun"),
-                Value = (object)(byte)0
+                Value = (byte)0
             });
-            radioGroup2.Properties.Items.Add((object)new RadioGroupItem()
+            radioGroup2.Properties.Items.Add(new RadioGroupItem()
             {
                 Description = BelteTixMain.kelimeKontrol(this.Name, "Özel Fiyat Kişi Sayısına Göre Oluşsun"),
-                Value = (object)(byte)1
+                Value = (byte)1
             });
 
             comboBoxEdit1.Text = "Yuvarlamasın";
@@ -134,12 +134,12 @@ namespace BelteTix
             contractRemarkIdList.Add(new ContractRemarkId() { RecId = 1, Remark = BelteTixMain.kelimeKontrol(this.Name, "Normal") });
             contractRemarkIdList.Add(new ContractRemarkId() { RecId = 2, Remark = BelteTixMain.kelimeKontrol(this.Name, "Garanti") });
             contractRemarkIdList.Add(new ContractRemarkId() { RecId = 3, Remark = BelteTixMain.kelimeKontrol(this.Name, "Sor-Sat") });
-            KontenjanSource.DataSource = (object)contractRemarkIdList;
+            KontenjanSource.DataSource = contractRemarkIdList;
 
-            dateEdit4.EditValue = (object)this.cont.StayDateBegin.Value;
-            dateEdit3.EditValue = (object)this.cont.StayDateEnd.Value;
-            contractDateDateEdit.EditValue = (object)this.cont.ContractDate.Value;
-            dateEdit9.EditValue = (object)this.cont.ContractDateEnd.Value;
+            dateEdit4.EditValue = this.cont.StayDateBegin.Value;
+            dateEdit3.EditValue = this.cont.StayDateEnd.Value;
+            contractDateDateEdit.EditValue = this.cont.ContractDate.Value;
+            dateEdit9.EditValue = this.cont.ContractDateEnd.Value;
 
             this.oPacket = BelteTixMain.rClient.GetContractPacketInfo(this.cont.RecId);
             List<ContractMarket> lcMarket = BelteTixMain.rClient.GetContractMarketList(this.cont.RecId);
@@ -193,7 +193,7 @@ namespace BelteTix
             byte productType = (byte)this.ProductType;
             // Only hotels whose IsProduct matches this form's product type are offered. A null
             // IsProduct counts as 0.
-            this.hotelBindingSource.DataSource = (object)BelteTixMain.hotelList.Where<Hotel>((Func<Hotel, bool>)(r => r.IsProduct.GetValueOrDefault() == productType)).ToList();
+            this.hotelBindingSource.DataSource = BelteTixMain.hotelList.Where<Hotel>(r => r.IsProduct.GetValueOrDefault() == productType).ToList();
             for (int i = 0; i < radioGroup1.Properties.Items.Count; i++)
                 radioGroup1.Properties.Items[i].Description = BelteTixMain.kelimeKontrol(this.Name, radioGroup1.Properties.Items[i].Description);
             for (int i = 0; i < radioGroup2.Properties.Items.Count; i++)
@@ -255,8 +255,8 @@ namespace BelteTix
             oPacket.Where(p => p.Active.Equals(true)).ToList().ForEach(r => r.Check = true);
             // All selections must be applied before ReturnOperatorList runs. That way,
             // oldSelectedOperators reflects the contract as loaded.
-            this.PacketSource.DataSource = (object)oPacket;
-            hotelSearchLookUpEdit.EditValue = (object)HotelId;
+            this.PacketSource.DataSource = oPacket;
+            hotelSearchLookUpEdit.EditValue = HotelId;
             this.oldSelectedOperators = this.ReturnOperatorList();
             // The room grid needs contractRoomTypeList and oPeriod, so it is built after they are
             // loaded.
@@ -363,13 +363,13 @@ namespace BelteTix
                         int i = 1;
                         foreach (ContractPeriod per in oPeriod)
                         {
-                            item[("ColPeriodPercent" + i.ToString())] = (object)Convert.ToDouble(spinEdit1.EditValue.ToString());
+                            item[("ColPeriodPercent" + i.ToString())] = Convert.ToDouble(spinEdit1.EditValue.ToString());
                             i++;
                         }
                     }
                     else
                     {
-                        item[("ColPeriodPercent1")] = (object)Convert.ToDouble(spinEdit1.EditValue.ToString());
+                        item[("ColPeriodPercent1")] = Convert.ToDouble(spinEdit1.EditValue.ToString());
                     }
                 }
                 gridControl1.RefreshDataSource();
@@ -394,13 +394,13 @@ namespace BelteTix
                         int i = 1;
                         foreach (ContractPeriod per in oPeriod)
                         {
-                            item[("ColPeriodAdult" + i.ToString())] = (object)Convert.ToDouble(spinEdit2.EditValue.ToString());
+                            item[("ColPeriodAdult" + i.ToString())] = Convert.ToDouble(spinEdit2.EditValue.ToString());
                             i++;
                         }
                     }
                     else
                     {
-                        item[("ColPeriodAdult1")] = (object)Convert.ToDouble(spinEdit2.EditValue.ToString());
+                        item[("ColPeriodAdult1")] = Convert.ToDouble(spinEdit2.EditValue.ToString());
                     }
                 }
                 gridControl1.RefreshDataSource();
@@ -423,13 +423,13 @@ namespace BelteTix
                             int i = 1;
                             foreach (ContractPeriod per in oPeriod)
                             {
-                                item[("ColPeriodChild" + i.ToString())] = (object)Convert.ToDouble(spinEdit3.EditValue.ToString());
+                                item[("ColPeriodChild" + i.ToString())] = Convert.ToDouble(spinEdit3.EditValue.ToString());
                                 i++;
                             }
                         }
                         else
                         {
-                            item[("ColPeriodChild1")] = (object)Convert.ToDouble(spinEdit3.EditValue.ToString());
+                            item[("ColPeriodChild1")] = Convert.ToDouble(spinEdit3.EditValue.ToString());
                         }
                     }
                 }
@@ -490,11 +490,11 @@ namespace BelteTix
                 });
 
                 DataRow dr = dt_RoomInfo.NewRow();
-                dr["RoomTypeId"] = (object)item.HotelRoomType.RoomTypeId;
-                dr["HotelId"] = (object)item.HotelId.GetValueOrDefault(); ;
-                dr["Check"] = (object)true;
-                dr["hotelRoomTypeId"] = (object)item.HotelRoomTypeId;
-                dr["ContractRoomTypeId"] = (object)item.RecId;
+                dr["RoomTypeId"] = item.HotelRoomType.RoomTypeId;
+                dr["HotelId"] = item.HotelId.GetValueOrDefault(); ;
+                dr["Check"] = true;
+                dr["hotelRoomTypeId"] = item.HotelRoomTypeId;
+                dr["ContractRoomTypeId"] = item.RecId;
                 // The column layout follows chkPeriodPrice, while the edit handlers use
                 // PeriodPrice. Both must agree, or the handlers write to columns that do not
                 // exist.
@@ -503,15 +503,15 @@ namespace BelteTix
                     int i = 1;
                     foreach (ContractPeriod per in oPeriod)
                     {
-                        dr[("ColPerRecId" + i.ToString())] = (object)per.RecId;
-                        dr[("ColCount" + i.ToString())] = (object)i;
+                        dr[("ColPerRecId" + i.ToString())] = per.RecId;
+                        dr[("ColCount" + i.ToString())] = i;
                         i++;
                     }
                 }
                 else
                 {
-                    dr[("ColPerRecId1")] = (object)0;
-                    dr[("ColCount1")] = (object)1;
+                    dr[("ColPerRecId1")] = 0;
+                    dr[("ColCount1")] = 1;
                 }
                 dt_RoomInfo.Rows.Add(dr);
             }
@@ -520,7 +520,7 @@ namespace BelteTix
             // it sees the complete table.
             this.NewBandedColumn(oPeriod);
 
-            this.gridControl1.DataSource = (object)dt_RoomInfo;
+            this.gridControl1.DataSource = dt_RoomInfo;
         }
 
     }
