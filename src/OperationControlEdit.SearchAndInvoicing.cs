@@ -28,8 +28,8 @@ namespace BelteTix
     private void OperationControlEdit_Load(object sender, EventArgs e)
     {
       FormExtensions.localize(this, false, this.Name);
-      foreach (Control control1 in this.panelControl1.Controls)
-        ExportExcelTool.ChangeControlDefaults(control1);
+      foreach (Control control in this.panelControl1.Controls)
+        ExportExcelTool.ChangeControlDefaults(control);
       this.dateEdit1.DateTime = DateTime.Today;
       this.dateEdit2.DateTime = DateTime.Today;
       // The difference is own cost plus extra cost, minus invoiced amount plus invoice returns, in
@@ -43,32 +43,32 @@ namespace BelteTix
       // The item order of these combos matters: SelectedIndex is cast to byte and sent to the
       // server as a filter code, so reordering the items changes the query.
       this.comboBoxEdit3.Properties.Items.Clear();
-      this.comboBoxEdit3.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Tümü", false)));
-      this.comboBoxEdit3.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Transfer", false)));
-      this.comboBoxEdit3.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Tur", false)));
+      this.comboBoxEdit3.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Tümü", false)));
+      this.comboBoxEdit3.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Transfer", false)));
+      this.comboBoxEdit3.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Tur", false)));
       this.comboBoxEdit3.Text = BelteTixMain.kelimeKontrol(this.Name, "Tümü", false);
       this.comboBoxEdit1.Properties.Items.Clear();
-      this.comboBoxEdit1.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Faturası Gelen", false)));
-      this.comboBoxEdit1.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Faturası Gelmeyen", false)));
-      this.comboBoxEdit1.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Tümü", false)));
+      this.comboBoxEdit1.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Faturası Gelen", false)));
+      this.comboBoxEdit1.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Faturası Gelmeyen", false)));
+      this.comboBoxEdit1.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Tümü", false)));
       this.comboBoxEdit1.Text = BelteTixMain.kelimeKontrol(this.Name, "Tümü", false);
       this.comboBoxEdit2.Properties.Items.Clear();
-      this.comboBoxEdit2.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Tümü", false)));
-      this.comboBoxEdit2.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Muhasebeleşen", false)));
-      this.comboBoxEdit2.Properties.Items.Add((object) new ComboBoxItem((object) BelteTixMain.kelimeKontrol(this.Name, "Muhasebeleşmeyen", false)));
+      this.comboBoxEdit2.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Tümü", false)));
+      this.comboBoxEdit2.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Muhasebeleşen", false)));
+      this.comboBoxEdit2.Properties.Items.Add(new ComboBoxItem(BelteTixMain.kelimeKontrol(this.Name, "Muhasebeleşmeyen", false)));
       this.comboBoxEdit2.Text = BelteTixMain.kelimeKontrol(this.Name, "Tümü", false);
       BelteTixMain.loadGrid(this.Name, this.gridControl1212);
       // Service types are wrapped in unselected secim rows ordered by Kod. The same list backs
       // both bs2 and gridControl3, so a tick in one shows in the other.
-      this.serviceSecim = Enumerable.ToList<OperationControlEdit.secim>(Enumerable.OrderBy<OperationControlEdit.secim, string>((IEnumerable<OperationControlEdit.secim>) Enumerable.Select<ServiceType, OperationControlEdit.secim>((IEnumerable<ServiceType>) BelteTixMain.ServiceType, (Func<ServiceType, OperationControlEdit.secim>) (cl => new OperationControlEdit.secim()
+      this.serviceSecim = Enumerable.ToList<OperationControlEdit.secim>(Enumerable.OrderBy<OperationControlEdit.secim, string>(Enumerable.Select<ServiceType, OperationControlEdit.secim>(BelteTixMain.ServiceType, cl => new OperationControlEdit.secim()
       {
         Sec = false,
         id = cl.RecId,
         Kod = cl.Code,
         Ad = cl.Remark
-      })), (Func<OperationControlEdit.secim, string>) (f => f.Kod)));
-      this.bs2.DataSource = (object) this.serviceSecim;
-      this.gridControl3.DataSource = (object) this.serviceSecim;
+      }), f => f.Kod));
+      this.bs2.DataSource = this.serviceSecim;
+      this.gridControl3.DataSource = this.serviceSecim;
       this.gridView9.Columns["id"].Visible = false;
       // This applies the saved column layout for "Operationcontrol" after loadGrid has restored
       // the grid state.
@@ -77,8 +77,8 @@ namespace BelteTix
 
     private void simpleButton1_Click(object sender, EventArgs e)
     {
-      if ((this.gridLookUpEdit2.EditValue ?? (object) "") == (object) "")
-        this.gridLookUpEdit2.EditValue = (object) "0";
+      if ((this.gridLookUpEdit2.EditValue ?? "") == (object) "")
+        this.gridLookUpEdit2.EditValue = "0";
       int trRegionId = 0;
       int regionId = 0;
       int workplaceId = 0;
@@ -106,16 +106,16 @@ namespace BelteTix
       {
         // When the box is ticked, jobs with no passengers (adult + child + baby = 0) are dropped.
         // Null counts count as 0.
-        this.OperationControlList = Enumerable.ToList<OperationControl>(Enumerable.Where<OperationControl>((IEnumerable<OperationControl>) this.OperationControlList, (Func<OperationControl, bool>) (c => c.Adult.GetValueOrDefault() + c.Child.GetValueOrDefault() + c.Baby.GetValueOrDefault() > 0)));
-        this.operationBindingSource.DataSource = (object) this.OperationControlList;
+        this.OperationControlList = Enumerable.ToList<OperationControl>(Enumerable.Where<OperationControl>(this.OperationControlList, c => c.Adult.GetValueOrDefault() + c.Child.GetValueOrDefault() + c.Baby.GetValueOrDefault() > 0));
+        this.operationBindingSource.DataSource = this.OperationControlList;
       }
       else
       {
         // When the box is not ticked, zero-passenger jobs stay in the list and textEdit4 is shown
         // as a marker that such rows exist.
-        if (Enumerable.Count<OperationControl>(Enumerable.Where<OperationControl>((IEnumerable<OperationControl>) this.OperationControlList, (Func<OperationControl, bool>) (c => c.Adult.GetValueOrDefault() + c.Child.GetValueOrDefault() + c.Baby.GetValueOrDefault() == 0))) > 0)
+        if (Enumerable.Count<OperationControl>(Enumerable.Where<OperationControl>(this.OperationControlList, c => c.Adult.GetValueOrDefault() + c.Child.GetValueOrDefault() + c.Baby.GetValueOrDefault() == 0)) > 0)
           this.textEdit4.Visible = true;
-        this.operationBindingSource.DataSource = (object) this.OperationControlList;
+        this.operationBindingSource.DataSource = this.OperationControlList;
       }
       // Top totals are recalculated only after the data source has been replaced, so they match
       // the rows shown.
@@ -126,7 +126,7 @@ namespace BelteTix
     private void bandedGridView1_MouseDown(object sender, MouseEventArgs e)
     {
       BandedGridView bandedGridView = sender as BandedGridView;
-      if ((object) (OperationControl) bandedGridView.GetFocusedRow() == null)
+      if ((OperationControl) bandedGridView.GetFocusedRow() == null)
         return;
       if (bandedGridView == null)
         return;
@@ -138,14 +138,14 @@ namespace BelteTix
       {
         int focusedRowHandle = this.bandedGridView1.FocusedRowHandle;
         int[] selectedRows = this.bandedGridView1.GetSelectedRows();
-        if (Enumerable.Count<int>((IEnumerable<int>) selectedRows) == 1)
+        if (Enumerable.Count<int>(selectedRows) == 1)
         {
           this.bandedGridView1.UnselectRow(selectedRows[0]);
           this.bandedGridView1.SelectRow(focusedRowHandle);
           selectedRows = this.bandedGridView1.GetSelectedRows();
           gridHitInfo.RowHandle = focusedRowHandle;
         }
-        if (Enumerable.Count<int>((IEnumerable<int>) selectedRows) == 0)
+        if (Enumerable.Count<int>(selectedRows) == 0)
         {
           this.bandedGridView1.SelectRow(focusedRowHandle);
           selectedRows = this.bandedGridView1.GetSelectedRows();
@@ -164,19 +164,19 @@ namespace BelteTix
     public void RefReshSelectedRow()
     {
       int[] selectedRows = this.bandedGridView1.GetSelectedRows();
-      for (int index = 0; index < Enumerable.Count<int>((IEnumerable<int>) selectedRows); ++index)
+      for (int index = 0; index < Enumerable.Count<int>(selectedRows); ++index)
       {
         OperationControl operationControl = (OperationControl) this.bandedGridView1.GetRow(selectedRows[index]);
-        OperationControl row = Enumerable.FirstOrDefault<OperationControl>((IEnumerable<OperationControl>) BelteTixMain.rClient.GetOperationControl(Convert.ToDateTime(this.dateEdit1.DateTime), Convert.ToDateTime(this.dateEdit2.DateTime), Convert.ToInt32(this.gridLookUpEdit1.EditValue), (byte) Convert.ToInt32(this.comboBoxEdit3.SelectedIndex), Convert.ToInt32(this.lookUpEdit1.EditValue), Convert.ToString(this.textEdit1.EditValue), (byte) this.comboBoxEdit2.SelectedIndex, (byte) this.comboBoxEdit1.SelectedIndex, Convert.ToInt32(this.gridLookUpEdit2.EditValue), operationControl.RecId, 0, 0, 0, this.selectedServices));
+        OperationControl row = Enumerable.FirstOrDefault<OperationControl>(BelteTixMain.rClient.GetOperationControl(Convert.ToDateTime(this.dateEdit1.DateTime), Convert.ToDateTime(this.dateEdit2.DateTime), Convert.ToInt32(this.gridLookUpEdit1.EditValue), (byte) Convert.ToInt32(this.comboBoxEdit3.SelectedIndex), Convert.ToInt32(this.lookUpEdit1.EditValue), Convert.ToString(this.textEdit1.EditValue), (byte) this.comboBoxEdit2.SelectedIndex, (byte) this.comboBoxEdit1.SelectedIndex, Convert.ToInt32(this.gridLookUpEdit2.EditValue), operationControl.RecId, 0, 0, 0, this.selectedServices));
         if (row != null)
         {
           List<OperationControl> operationControlList = this.OperationControlList;
           // FindIndex gives -1 if the RecId is no longer in the list, and indexing with -1 throws.
-          operationControlList[operationControlList.FindIndex((Predicate<OperationControl>) (c => c.RecId == row.RecId))] = row;
+          operationControlList[operationControlList.FindIndex(c => c.RecId == row.RecId)] = row;
         }
       }
       this.gridControl1212.RefreshDataSource();
-      this.operationBindingSource.DataSource = (object) this.OperationControlList;
+      this.operationBindingSource.DataSource = this.OperationControlList;
       this.CaclTopTotals();
     }
 
@@ -185,7 +185,7 @@ namespace BelteTix
       int[] selectedRows = this.bandedGridView1.GetSelectedRows();
       // With exactly one row selected, that job's invoice match opens directly. With several rows
       // selected, the invoice entry popup opens instead, and its fields are cleared each time.
-      if (Enumerable.Count<int>((IEnumerable<int>) selectedRows) == 1)
+      if (Enumerable.Count<int>(selectedRows) == 1)
       {
         using (InvoiceMatchEdit invoiceMatchEdit = new InvoiceMatchEdit())
         {
@@ -205,9 +205,9 @@ namespace BelteTix
         this.calcAmount.Visible = false;
         this.textEdit3.Visible = true;
         this.labelControl11.Text = "Açıklama:";
-        this.dateEdit3.EditValue = (object) null;
+        this.dateEdit3.EditValue = null;
         this.textEdit2.Text = "";
-        this.calcAmount.EditValue = (object) 0;
+        this.calcAmount.EditValue = 0;
       }
     }
 
@@ -217,21 +217,21 @@ namespace BelteTix
     /// </summary>
     private void FaturaKapat(int kapamatipi)
     {
-      int[] selectedRows1 = this.bandedGridView1.GetSelectedRows();
-      List<OperationControl> list = new List<OperationControl>();
-      foreach (int num in selectedRows1)
+      int[] selectedRows = this.bandedGridView1.GetSelectedRows();
+      List<OperationControl> unlockedRows = new List<OperationControl>();
+      foreach (int rowHandle in selectedRows)
       {
-        OperationControl row = (OperationControl) this.bandedGridView1.GetRow(num);
+        OperationControl row = (OperationControl) this.bandedGridView1.GetRow(rowHandle);
         if (row != null)
         {
           if (row.TvLock)
             break;
-          list.Add(row);
+          unlockedRows.Add(row);
         }
       }
       // The early return looks at the collected list, so the dialog does not open when no
       // unlocked row was collected.
-      if (list.Count <= 0)
+      if (unlockedRows.Count <= 0)
         return;
       using (InvoiceMatchEdit invoiceMatchEdit = new InvoiceMatchEdit())
       {
@@ -240,8 +240,8 @@ namespace BelteTix
         // BuySale 1 together with tab 0 and TransferChecked opens the matcher on the transfer
         // purchase side. Invoice date, number and remark come from the popup fields.
         invoiceMatchEdit.BuySale = (byte) 1;
-        invoiceMatchEdit.OperationControlList.AddRange((IEnumerable<OperationControl>) list);
-        invoiceMatchEdit.Owner = (Form) this;
+        invoiceMatchEdit.OperationControlList.AddRange(unlockedRows);
+        invoiceMatchEdit.Owner = this;
         invoiceMatchEdit.TransferOperation = true;
         invoiceMatchEdit.FatDate = this.dateEdit3.DateTime;
         invoiceMatchEdit.Fatno = this.textEdit2.Text;
@@ -265,7 +265,7 @@ namespace BelteTix
       int[] selectedRows = this.bandedGridView1.GetSelectedRows();
       List<int> Locked = new List<int>();
       List<int> UnLocked = new List<int>();
-      for (int index = 0; index < Enumerable.Count<int>((IEnumerable<int>) selectedRows); ++index)
+      for (int index = 0; index < Enumerable.Count<int>(selectedRows); ++index)
       {
         OperationControl operationControl = (OperationControl) this.bandedGridView1.GetRow(selectedRows[index]);
         if (operationControl.TvLock)
@@ -281,7 +281,7 @@ namespace BelteTix
         if (returnMessage.ErrorType != enumErrorType.Successfull)
           MessageBox.Show(returnMessage.Message);
         else
-          Enumerable.ToList<OperationControl>(Enumerable.Where<OperationControl>((IEnumerable<OperationControl>) this.OperationControlList, (Func<OperationControl, bool>) (f => Locked.Contains(f.RecId)))).ForEach((Action<OperationControl>) (c => c.TvLock = true));
+          Enumerable.ToList<OperationControl>(Enumerable.Where<OperationControl>(this.OperationControlList, f => Locked.Contains(f.RecId))).ForEach(c => c.TvLock = true);
       }
       if (UnLocked.Count > 0)
       {
@@ -289,9 +289,9 @@ namespace BelteTix
         if (returnMessage.ErrorType != enumErrorType.Successfull)
           MessageBox.Show(returnMessage.Message);
         else
-          Enumerable.ToList<OperationControl>(Enumerable.Where<OperationControl>((IEnumerable<OperationControl>) this.OperationControlList, (Func<OperationControl, bool>) (f => UnLocked.Contains(f.RecId)))).ForEach((Action<OperationControl>) (c => c.TvLock = false));
+          Enumerable.ToList<OperationControl>(Enumerable.Where<OperationControl>(this.OperationControlList, f => UnLocked.Contains(f.RecId))).ForEach(c => c.TvLock = false);
       }
-      this.operationBindingSource.DataSource = (object) this.OperationControlList;
+      this.operationBindingSource.DataSource = this.OperationControlList;
       this.gridControl1212.RefreshDataSource();
     }
 
@@ -365,11 +365,11 @@ namespace BelteTix
       // the user group's rights are checked. Both paths need edit action 1 on
       // VehicleManagementList.
       short? useGroupRight = BelteTixMain.bizimUser.UseGroupRight;
-      bool flag = !useGroupRight.HasValue || useGroupRight.GetValueOrDefault() == (short) 0;
-      if (flag)
+      bool usesOwnRights = !useGroupRight.HasValue || useGroupRight.GetValueOrDefault() == (short) 0;
+      if (usesOwnRights)
       {
-        List<UserRight> list = Enumerable.ToList<UserRight>(Enumerable.Where<UserRight>((IEnumerable<UserRight>) BelteTixMain.bizimUser.UserRights, (Func<UserRight, bool>) (cl => cl.FormName.Trim() == "VehicleManagementList" && cl.ActionId == 1 && cl.Authorized == 1)));
-        if (Enumerable.Count<UserRight>((IEnumerable<UserRight>) list) == 0)
+        List<UserRight> userRights = Enumerable.ToList<UserRight>(Enumerable.Where<UserRight>(BelteTixMain.bizimUser.UserRights, cl => cl.FormName.Trim() == "VehicleManagementList" && cl.ActionId == 1 && cl.Authorized == 1));
+        if (Enumerable.Count<UserRight>(userRights) == 0)
         {
           XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bu Yetki Kodu İçin Düzeltme Yetkiniz Yok...", false));
         }
@@ -388,7 +388,7 @@ namespace BelteTix
       }
       else
       {
-        if (Enumerable.Count<UserGroupRight>(Enumerable.Where<UserGroupRight>((IEnumerable<UserGroupRight>) BelteTixMain.bizimUser.UserGroup1.UserGroupRights, (Func<UserGroupRight, bool>) (cl => cl.FormName.Trim() == "VehicleManagementList" && cl.ActionId == 1 && cl.Authorized == 1))) == 0)
+        if (Enumerable.Count<UserGroupRight>(Enumerable.Where<UserGroupRight>(BelteTixMain.bizimUser.UserGroup1.UserGroupRights, cl => cl.FormName.Trim() == "VehicleManagementList" && cl.ActionId == 1 && cl.Authorized == 1)) == 0)
         {
           XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Bu Yetki Kodu İçin Düzeltme Yetkiniz Yok...", false));
         }
@@ -412,22 +412,22 @@ namespace BelteTix
       // at once.
       if (this.bandedGridView1.SelectedRowsCount <= 0)
         return;
-      List<int> list = new List<int>();
+      List<int> recIds = new List<int>();
       foreach (int rowHandle in this.bandedGridView1.GetSelectedRows())
-        list.Add(Convert.ToInt32(this.bandedGridView1.GetRowCellValue(rowHandle, (GridColumn) this.colRecId)));
+        recIds.Add(Convert.ToInt32(this.bandedGridView1.GetRowCellValue(rowHandle, this.colRecId)));
       using (TourVehicleExtraCost tourVehicleExtraCost = new TourVehicleExtraCost()
       {
-        tourVehicleIDs = list
+        tourVehicleIDs = recIds
       })
         tourVehicleExtraCost.ShowDialog();
     }
 
     private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
     {
-      if (Convert.IsDBNull(this.bandedGridView1.GetFocusedRowCellValue((GridColumn) this.colRecId)))
+      if (Convert.IsDBNull(this.bandedGridView1.GetFocusedRowCellValue(this.colRecId)))
         return;
       TourVehicleExtraCostEdit tourVehicleExtraCostEdit = new TourVehicleExtraCostEdit();
-      tourVehicleExtraCostEdit.recId = Convert.ToInt32(this.bandedGridView1.GetFocusedRowCellValue((GridColumn) this.colRecId));
+      tourVehicleExtraCostEdit.recId = Convert.ToInt32(this.bandedGridView1.GetFocusedRowCellValue(this.colRecId));
       // When the editor closes, the focused row's extra cost is reloaded, so the grid reflects
       // what was saved.
       tourVehicleExtraCostEdit.FormClosed += new FormClosedEventHandler(this.VEdit_FormClosed);
@@ -440,7 +440,7 @@ namespace BelteTix
       OperationControl focusedRow = (OperationControl) this.bandedGridView1.GetFocusedRow();
       List<TourVehicleCost> vehicleExtraCost = BelteTixMain.rClient.GetTourVehicleExtraCost(focusedRow.RecId);
       // A null Cost counts as zero in the sum, and an empty list gives 0.
-      focusedRow.ExtraCost = Enumerable.Sum<TourVehicleCost>((IEnumerable<TourVehicleCost>) vehicleExtraCost, (Func<TourVehicleCost, double?>) (p => p.Cost)).GetValueOrDefault();
+      focusedRow.ExtraCost = Enumerable.Sum<TourVehicleCost>(vehicleExtraCost, (Func<TourVehicleCost, double?>) (p => p.Cost)).GetValueOrDefault();
       // The local amount is reset first, so a job with no extra cost shows 0 instead of a stale
       // local value. The server conversion runs only for a positive cost.
       focusedRow.ExtraCostLocal = 0.0;
@@ -463,21 +463,21 @@ namespace BelteTix
       // 0 in the search.
       if (e.Button.Kind != ButtonPredefines.Right)
         return;
-      this.IsyerilookUpEdit3.EditValue = (object) null;
+      this.IsyerilookUpEdit3.EditValue = null;
     }
 
     private void BolgelookUpEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
       if (e.Button.Kind != ButtonPredefines.Right)
         return;
-      this.BolgelookUpEdit1.EditValue = (object) null;
+      this.BolgelookUpEdit1.EditValue = null;
     }
 
     private void TrBolgelookUpEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
       if (e.Button.Kind != ButtonPredefines.Right)
         return;
-      this.TrBolgelookUpEdit1.EditValue = (object) null;
+      this.TrBolgelookUpEdit1.EditValue = null;
     }
 
     private void barButtonOperatorExcel_ItemClick(object sender, ItemClickEventArgs e)
