@@ -39,9 +39,9 @@ namespace BelteTix
             this.calcAmount.Visible = true;
             this.labelControl11.Text = "Tutar";
             this.textEdit3.Visible = false;
-            this.dateEdit3.EditValue = (object)null;
+            this.dateEdit3.EditValue = null;
             this.textEdit2.Text = "";
-            this.calcAmount.EditValue = (object)0;
+            this.calcAmount.EditValue = 0;
         }
 
         private void FuelInvoice()
@@ -49,13 +49,13 @@ namespace BelteTix
             List<RoutePlanning> routePlanningList = BelteTixMain.RoutePlanningList;
             List<InvoiceMatch> invoiceMatchList = new List<InvoiceMatch>();
             double total = 0.0;
-            double invAmount = Convert.ToDouble((object)this.calcAmount.EditValue);
+            double invAmount = Convert.ToDouble(this.calcAmount.EditValue);
             foreach (int gridSelectedRowIndex in bandedGridView1.GetSelectedRows())
             {
-                int num = Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId) == null ? (object)0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId));
+                int routeId = Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId) == null ? (object)0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId));
                 // A row with no route, a route missing from the list, or a route with no distance
                 // adds 0 here, and its trip later gets a share of 0.
-                total += ((IEnumerable<double>)routePlanningList.Where<RoutePlanning>((Func<RoutePlanning, bool>)(p => p.RecId == num)).Select<RoutePlanning, double>((Func<RoutePlanning, double>)(s => s.Distance.GetValueOrDefault()))).FirstOrDefault<double>();
+                total += routePlanningList.Where<RoutePlanning>(p => p.RecId == routeId).Select<RoutePlanning, double>(s => s.Distance.GetValueOrDefault()).FirstOrDefault<double>();
             }
             // Each trip gets a share of the amount in proportion to its route distance. For
             // example, 300 over routes of 100 and 200 gives a rate of 1.0 and shares of 100 and
@@ -81,10 +81,10 @@ namespace BelteTix
                 invoiceMatch.OnlyTransferId = new int?(0);
                 invoiceMatch.RecordDate = new DateTime?(DateTime.Now);
                 invoiceMatch.RecordUser = BelteTixMain.bizimUser.UserCode;
-                int num = Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId) == null ? 0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId));
+                int routeId = Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId) == null ? 0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRouteId));
                 // This lookup must match the one used for the total, or the shares will not add
                 // back up to the amount.
-                double distance = ((IEnumerable<double>)routePlanningList.Where<RoutePlanning>((Func<RoutePlanning, bool>)(p => p.RecId == num)).Select<RoutePlanning, double>((Func<RoutePlanning, double>)(s => s.Distance.GetValueOrDefault()))).FirstOrDefault<double>();
+                double distance = routePlanningList.Where<RoutePlanning>(p => p.RecId == routeId).Select<RoutePlanning, double>(s => s.Distance.GetValueOrDefault()).FirstOrDefault<double>();
                 // Each share is rounded on its own to two decimals, so the shares can add up to a
                 // little more or less than the entered amount. For example, 100 over three equal
                 // routes gives 33.33 each, which sums to 99.99.
@@ -93,7 +93,7 @@ namespace BelteTix
                 // equals the currency amount.
                 invoiceMatch.LocalAmount = invoiceMatch.CurrAmount;
                 // This takes the first currency marked as base. If there is none, the id is 0.
-                invoiceMatch.CurrencyId = new int?(((IEnumerable<int>)BelteTixMain.currencyList.Where<Currency>((Func<Currency, bool>)(p => p.IsBase)).Select<Currency, int>((Func<Currency, int>)(s => s.RecId))).FirstOrDefault<int>());         
+                invoiceMatch.CurrencyId = new int?(BelteTixMain.currencyList.Where<Currency>(p => p.IsBase).Select<Currency, int>(s => s.RecId).FirstOrDefault<int>());         
                 invoiceMatchList.Add(invoiceMatch);
             }
             if (invoiceMatchList.Count<InvoiceMatch>() > 0)
@@ -117,25 +117,25 @@ namespace BelteTix
             if (dialogResult == DialogResult.No)
                 return;
 
-            List<int> intList = new List<int>();
+            List<int> recIds = new List<int>();
             // Only selected rows that have a fuel invoice number are sent for deletion. Other rows
             // are skipped without notice.
             foreach (int gridSelectedRowIndex in bandedGridView1.GetSelectedRows())
             {
                 if (!string.IsNullOrEmpty(Convert.ToString(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colFuelInvoiceNo))))
-                    intList.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRecId) == null ? 0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRecId)));
+                    recIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRecId) == null ? 0 : bandedGridView1.GetRowCellValue(gridSelectedRowIndex, this.colRecId)));
             }
-            if (intList.Count > 0)
+            if (recIds.Count > 0)
             {
-                returnMessage returnMessage = BelteTixMain.rClient.DeleteFuelInvoice(intList);
-                if (returnMessage.ErrorType != 0)
+                returnMessage returnMessage = BelteTixMain.rClient.DeleteFuelInvoice(recIds);
+                if (returnMessage.ErrorType != enumErrorType.Successfull)
                 {
-                    int num1 = (int)XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, returnMessage.Message, false));
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, returnMessage.Message, false));
                 }
             }
             else
             {
-                int num = (int)XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Silinecek yakıt faturası bulunamadı!", false));
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Silinecek yakıt faturası bulunamadı!", false));
             }
         }
 
@@ -147,7 +147,7 @@ namespace BelteTix
             this.popupControlContainer2.BringToFront();
             if (this.bandedGridView1.GetFocusedRow() == null)
                 return;
-            this.textEdit6.Text = Convert.ToString(this.bandedGridView1.GetFocusedRowCellValue((DevExpress.XtraGrid.Columns.GridColumn)this.colInvoiceNo));
+            this.textEdit6.Text = Convert.ToString(this.bandedGridView1.GetFocusedRowCellValue(this.colInvoiceNo));
         }
 
         private void simpleButton4_Click(object sender, EventArgs e)
@@ -168,15 +168,15 @@ namespace BelteTix
 
             // The popup closes only on success. On an error it stays open and shows the returned
             // message.
-            if (returnMessage.ErrorType == 0)
+            if (returnMessage.ErrorType == enumErrorType.Successfull)
             {
                 this.popupControlContainer2.Visible = false;
-                int num = (int)XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, this.textEdit6.Text.Trim() + " nolu faturalar silindi!", false));
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, this.textEdit6.Text.Trim() + " nolu faturalar silindi!", false));
                 this.textEdit6.Text = "";
             }
             else
             {
-                int num1 = (int)XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, returnMessage.Message, false));
+                XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, returnMessage.Message, false));
             }
             
            
@@ -212,15 +212,15 @@ namespace BelteTix
             // read.
             this.bs2.EndEdit();
             this.selectedServices = new List<int>();
-            List<secim> list = Enumerable.ToList(Enumerable.Where(serviceSecim, c => c.Sec));
-            if (list.Count > 0)
-                this.selectedServices = Enumerable.ToList(Enumerable.Select(list, c => c.id));
+            List<secim> checkedServices = Enumerable.ToList(Enumerable.Where(serviceSecim, c => c.Sec));
+            if (checkedServices.Count > 0)
+                this.selectedServices = Enumerable.ToList(Enumerable.Select(checkedServices, c => c.id));
             this.popupContainerEdit2.Text = "";
             this.seciliServiceString = "";
-            foreach (secim serviceSeci in list)
+            foreach (secim service in checkedServices)
             {
-                this.popupContainerEdit2.Text = this.popupContainerEdit2.Text + serviceSeci.Kod + ",";
-                this.seciliServiceString = this.seciliServiceString + serviceSeci.id.ToString() + ",";
+                this.popupContainerEdit2.Text = this.popupContainerEdit2.Text + service.Kod + ",";
+                this.seciliServiceString = this.seciliServiceString + service.id.ToString() + ",";
             }
             // Only the id string loses its trailing comma. For example, ids 3 and 7 give "3,7",
             // while the shown text keeps "A,B,".
@@ -244,7 +244,7 @@ namespace BelteTix
                 // TopMost keeps the modal invoice-matching dialog above this form.
                 invoiceMatchEdit.TopMost = true;
                 invoiceMatchEdit.BringToFront();
-                int num = (int)invoiceMatchEdit.ShowDialog();
+                invoiceMatchEdit.ShowDialog();
             }
         }
 
