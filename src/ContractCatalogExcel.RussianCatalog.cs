@@ -92,12 +92,12 @@ namespace BelteTix
                     string childText = string.Empty;
                     for (int index = 1; index <= spoExcelObject.Child; ++index)
                     {
-                        PropertyInfo property1 = ((object)spoExcelObject).GetType().GetProperty(string.Format("Child{0}Begin", index));
-                        PropertyInfo property2 = ((object)spoExcelObject).GetType().GetProperty(string.Format("Child{0}End", index));
+                        PropertyInfo beginProperty = spoExcelObject.GetType().GetProperty(string.Format("Child{0}Begin", index));
+                        PropertyInfo endProperty = spoExcelObject.GetType().GetProperty(string.Format("Child{0}End", index));
                         // Each child age band is read by reflection from Child{n}Begin and
                         // Child{n}End, for n from 1 to Child. The end age gets ".99" appended.
                         // Example: 2 and 11 give "(2-11.99)".
-                        childText += string.Format("({0}-{1})", property1.GetValue(spoExcelObject, null), property2.GetValue(spoExcelObject, null)?.ToString() + ".99");
+                        childText += string.Format("({0}-{1})", beginProperty.GetValue(spoExcelObject, null), endProperty.GetValue(spoExcelObject, null)?.ToString() + ".99");
                     }
                     if (!string.IsNullOrEmpty(childText))
                         childText = string.Format("+{0}CHD{1}", spoExcelObject.Child.ToString(), childText);
@@ -116,7 +116,7 @@ namespace BelteTix
                         accEntry.periods = new List<excelPeriod>();
                         excellAccList.Add(accEntry);
                     }
-                    excelPeriod excelPeriod1 = new excelPeriod()
+                    excelPeriod periodEntry = new excelPeriod()
                     {
                         beginDate = spoExcelObject.BeginDate,
                         endDate = spoExcelObject.EndDate,
@@ -129,17 +129,17 @@ namespace BelteTix
                     // days is written to the period but not read anywhere in this method.
                     TimeSpan timeSpan = spoExcelObject.EndDate - spoExcelObject.BeginDate;
                     short days = (short)timeSpan.Days;
-                    excelPeriod1.day = days + 1;
-                    excelPeriod1.Avg = 0.0;
-                    excelPeriod1.Multiplayer = spoExcelObject.Multiplier.GetValueOrDefault();
-                    excelPeriod1.Quata = spoExcelObject.Quota;
-                    excelPeriod1.Release = spoExcelObject.Release;
+                    periodEntry.day = days + 1;
+                    periodEntry.Avg = 0.0;
+                    periodEntry.Multiplayer = spoExcelObject.Multiplier.GetValueOrDefault();
+                    periodEntry.Quata = spoExcelObject.Quota;
+                    periodEntry.Release = spoExcelObject.Release;
                     // Price = BasicRoomPrice × Multiplier + Value, with missing values taken as 0.
                     // Example: 50 × 2 + 10 = 110.
                     double? price = spoExcelObject.BasicRoomPrice.GetValueOrDefault() * spoExcelObject.Multiplier.GetValueOrDefault() + spoExcelObject.Value.GetValueOrDefault();
                     // The decimal round trip keeps 15 significant digits, which drops binary noise
                     // such as 109.99999999999999 becoming 110.
-                    price = Convert.ToDouble(Convert.ToDecimal((object)price));
+                    price = Convert.ToDouble(Convert.ToDecimal(price));
                     // A positive RP room price replaces the computed price completely. Example:
                     // RoomPriceRP 95 and ValueRP 5 give 100 regardless of the multiplier.
                     if (spoExcelObject.RoomPriceRP > 0.0)
@@ -148,16 +148,16 @@ namespace BelteTix
                     // away from zero. Example: 110.5 becomes 110.5, 111, 110 and 111. Any other
                     // RoundType leaves price unset, and Convert.ToDecimal then yields 0.
                     if (spoExcelObject.RoundType == 0)
-                        excelPeriod1.price = price;
+                        periodEntry.price = price;
                     if (spoExcelObject.RoundType == 1)
-                        excelPeriod1.price = Math.Ceiling(price.Value);
+                        periodEntry.price = Math.Ceiling(price.Value);
                     if (spoExcelObject.RoundType == 2)
-                        excelPeriod1.price = Math.Floor(price.Value);
+                        periodEntry.price = Math.Floor(price.Value);
                     if (spoExcelObject.RoundType == 3)
-                        excelPeriod1.price = Math.Round(price.Value, MidpointRounding.AwayFromZero);
-                    excelPeriod1.price = Convert.ToDouble(Convert.ToDecimal((object)excelPeriod1.price));
-                    excelPeriod1.BasicRoomPrice = spoExcelObject.BasicRoomPrice;
-                    accEntry.periods.Add(excelPeriod1);
+                        periodEntry.price = Math.Round(price.Value, MidpointRounding.AwayFromZero);
+                    periodEntry.price = Convert.ToDouble(Convert.ToDecimal(periodEntry.price));
+                    periodEntry.BasicRoomPrice = spoExcelObject.BasicRoomPrice;
+                    accEntry.periods.Add(periodEntry);
                 }
                 foreach (excellAcc accEntry in excellAccList)
                     accEntry.periods = accEntry.periods.OrderBy(cl => cl.beginDate).OrderBy(cl => cl.endDate).ToList();
@@ -330,13 +330,13 @@ namespace BelteTix
                         colIndex = 1;
                         // otelBoardList holds the first board seen per hotel. The index page shows
                         // only that board for the hotel.
-                        OtelBoard otelBoard1 = otelBoardList.FirstOrDefault(p => p.OtelName == hotelGroup.HotelName);
-                        if (otelBoard1 == null)
+                        OtelBoard existingBoard = otelBoardList.FirstOrDefault(p => p.OtelName == hotelGroup.HotelName);
+                        if (existingBoard == null)
                         {
-                            OtelBoard otelBoard2 = new OtelBoard();
-                            otelBoard2.BoardName = boardName;
-                            otelBoard2.OtelName = hotelGroup.HotelName;
-                            otelBoardList.Add(otelBoard2);
+                            OtelBoard newBoard = new OtelBoard();
+                            newBoard.BoardName = boardName;
+                            newBoard.OtelName = hotelGroup.HotelName;
+                            otelBoardList.Add(newBoard);
                         }
                         List<excellAcc> accs = excellAccList.Where(cl => cl.boardName == boardName && cl.hotelName == hotelGroup.HotelName).ToList();
                         // A hotel with a board but no accommodation entry still gets a block,
