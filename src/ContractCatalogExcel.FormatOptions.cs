@@ -160,36 +160,36 @@ namespace BelteTix
 
             Excel.XlLineStyle cizgiTipi = Excel.XlLineStyle.xlContinuous;
 
-            border[Excel.XlBordersIndex.xlEdgeLeft].LineStyle = (object)cizgiTipi;
+            border[Excel.XlBordersIndex.xlEdgeLeft].LineStyle = cizgiTipi;
 
             // Weight is set after LineStyle on each edge, so the thicker line applies to a border
             // that is already drawn.
-            if (kalin) border[Excel.XlBordersIndex.xlEdgeLeft].Weight = (object)Excel.XlBorderWeight.xlMedium;
+            if (kalin) border[Excel.XlBordersIndex.xlEdgeLeft].Weight = Excel.XlBorderWeight.xlMedium;
 
-            border[Excel.XlBordersIndex.xlEdgeTop].LineStyle = (object)cizgiTipi;
+            border[Excel.XlBordersIndex.xlEdgeTop].LineStyle = cizgiTipi;
 
-            if (kalin) border[Excel.XlBordersIndex.xlEdgeTop].Weight = (object)Excel.XlBorderWeight.xlMedium;
+            if (kalin) border[Excel.XlBordersIndex.xlEdgeTop].Weight = Excel.XlBorderWeight.xlMedium;
 
-            border[Excel.XlBordersIndex.xlEdgeRight].LineStyle = (object)cizgiTipi;
+            border[Excel.XlBordersIndex.xlEdgeRight].LineStyle = cizgiTipi;
 
-            if (kalin) border[Excel.XlBordersIndex.xlEdgeRight].Weight = (object)Excel.XlBorderWeight.xlMedium;
+            if (kalin) border[Excel.XlBordersIndex.xlEdgeRight].Weight = Excel.XlBorderWeight.xlMedium;
 
 
-            border[Excel.XlBordersIndex.xlEdgeBottom].LineStyle = (object)cizgiTipi;
+            border[Excel.XlBordersIndex.xlEdgeBottom].LineStyle = cizgiTipi;
 
-            if (kalin) border[Excel.XlBordersIndex.xlEdgeBottom].Weight = (object)Excel.XlBorderWeight.xlMedium;
+            if (kalin) border[Excel.XlBordersIndex.xlEdgeBottom].Weight = Excel.XlBorderWeight.xlMedium;
 
 
             if (aralar)
             {
-                border[Excel.XlBordersIndex.xlInsideHorizontal].LineStyle = (object)cizgiTipi;
-                border[Excel.XlBordersIndex.xlInsideVertical].LineStyle = (object)cizgiTipi;
+                border[Excel.XlBordersIndex.xlInsideHorizontal].LineStyle = cizgiTipi;
+                border[Excel.XlBordersIndex.xlInsideVertical].LineStyle = cizgiTipi;
             }
 
             else
             {
-                border[Excel.XlBordersIndex.xlInsideHorizontal].LineStyle = (object)Excel.Constants.xlNone;
-                border[Excel.XlBordersIndex.xlInsideVertical].LineStyle = (object)Excel.Constants.xlNone;
+                border[Excel.XlBordersIndex.xlInsideHorizontal].LineStyle = Excel.Constants.xlNone;
+                border[Excel.XlBordersIndex.xlInsideVertical].LineStyle = Excel.Constants.xlNone;
             }
             // Only the Borders object created here is released. The caller keeps ownership of
             // oRange and must release it.
