@@ -18,14 +18,14 @@ namespace BelteTix
 		/// </summary>
 		private void gridView5_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
 		{
-			int num = Convert.ToInt32(gridView5.GetRowCellValue(gridView5.FocusedRowHandle, colRecId));
-			if (num > 0)
+			int tourId = Convert.ToInt32(gridView5.GetRowCellValue(gridView5.FocusedRowHandle, colRecId));
+			if (tourId > 0)
 			{
-				BelteTixMain.rClient.GetTourPricelistByTourAsync(num, oClient_GetTourPricelistByTourCompleted);
-				BelteTixMain.rClient.GetTourChargelistByTourAsync(num, oClient_GetTourChargeListByTourCompleted);
-				BelteTixMain.rClient.GetTourShoplistByTourAsync(num, oClient_GetTourShoplistByTourCompleted);
-				BelteTixMain.rClient.GetTourAsync(num, oClient_GetTourCompleted);
-				BelteTixMain.rClient.GetTourQuotationlistByTourAsync(num, oClient_GetTourQuotationlistByTourCompleted);
+				BelteTixMain.rClient.GetTourPricelistByTourAsync(tourId, oClient_GetTourPricelistByTourCompleted);
+				BelteTixMain.rClient.GetTourChargelistByTourAsync(tourId, oClient_GetTourChargeListByTourCompleted);
+				BelteTixMain.rClient.GetTourShoplistByTourAsync(tourId, oClient_GetTourShoplistByTourCompleted);
+				BelteTixMain.rClient.GetTourAsync(tourId, oClient_GetTourCompleted);
+				BelteTixMain.rClient.GetTourQuotationlistByTourAsync(tourId, oClient_GetTourQuotationlistByTourCompleted);
 			}
 			RefreshExtras();
 		}
@@ -34,21 +34,21 @@ namespace BelteTix
 		{
 			if (gridView5.RowCount > 0)
 			{
-				Tour oDefinition2 = (Tour)gridView5.GetFocusedRow();
-				if (null == oDefinition2)
+				Tour tour = (Tour)gridView5.GetFocusedRow();
+				if (null == tour)
 				{
 					return;
 				}
 				// SecControl returns a message when the operation is denied; an empty result means
 				// the user may proceed.
-				string text = BelteTixMain.SecControl(formName, oDefinition2.Authority, islemTipi.Duzeltme).ToString().Trim();
-				if (text.Length > 0)
+				string securityMessage = BelteTixMain.SecControl(formName, tour.Authority, islemTipi.Duzeltme).ToString().Trim();
+				if (securityMessage.Length > 0)
 				{
-					MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, text), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, securityMessage), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				TourEdit tourEdit = new TourEdit();
-				tourEdit.Show(islemTipi.Duzeltme, oDefinition2.RecId);
+				tourEdit.Show(islemTipi.Duzeltme, tour.RecId);
 			}
 		}
 
@@ -63,10 +63,10 @@ namespace BelteTix
 				{
 					return;
 				}
-				string text = BelteTixMain.SecControl(formName, oDefinition.Authority, islemTipi.Izleme).ToString().Trim();
-				if (text.Length > 0)
+				string securityMessage = BelteTixMain.SecControl(formName, oDefinition.Authority, islemTipi.Izleme).ToString().Trim();
+				if (securityMessage.Length > 0)
 				{
-					MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, text), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, securityMessage), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				TourEdit tourEdit = new TourEdit();
@@ -78,15 +78,15 @@ namespace BelteTix
 		{
 			if (gridView5.RowCount > 0)
 			{
-				Tour oDefinition2 = (Tour)gridView5.GetFocusedRow();
-				if (null == oDefinition2)
+				Tour tour = (Tour)gridView5.GetFocusedRow();
+				if (null == tour)
 				{
 					return;
 				}
-				string text = BelteTixMain.SecControl(formName, oDefinition2.Authority, islemTipi.Iptal).ToString().Trim();
-				if (text.Length > 0)
+				string securityMessage = BelteTixMain.SecControl(formName, tour.Authority, islemTipi.Iptal).ToString().Trim();
+				if (securityMessage.Length > 0)
 				{
-					MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, text), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, securityMessage), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				if (MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, "Tur İptalini Onaylıyor Musunuz?"), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -94,12 +94,12 @@ namespace BelteTix
 					// Cancelling a tour marks it and every one of its price rows Deleted, then
 					// sends them in a single update. The wait form is shown only if it is not
 					// already visible, so a second cancel does not open another.
-					oDefinition2.State = State.Deleted;
-					foreach (TourPrice tourPrice in oDefinition2.TourPrices)
+					tour.State = State.Deleted;
+					foreach (TourPrice tourPrice in tour.TourPrices)
 					{
 						tourPrice.State = State.Deleted;
 					}
-					BelteTixMain.rClient.UpdateTourAsync(oDefinition2, oClient_UpdateTourCompleted);
+					BelteTixMain.rClient.UpdateTourAsync(tour, oClient_UpdateTourCompleted);
 					if (!BelteTixMain.Splash.IsSplashFormVisible)
 					{
 						BelteTixMain.Splash.ShowWaitForm();
@@ -116,12 +116,12 @@ namespace BelteTix
 		{
 			if (gridControlPrice.IsFocused ? true : false)
 			{
-				TourPrice oDefinition1 = (TourPrice)bandedGridView1.GetFocusedRow();
-				if (null != oDefinition1 ? true : false)
+				TourPrice tourPrice = (TourPrice)bandedGridView1.GetFocusedRow();
+				if (null != tourPrice ? true : false)
 				{
 					LogList oLog = new LogList();
 					oLog.TableName = "TourPrice";
-					oLog.RecId = oDefinition1.RecId;
+					oLog.RecId = tourPrice.RecId;
 					oLog.ShowDialog();
 				}
 			}
@@ -130,10 +130,10 @@ namespace BelteTix
 				Tour focusedRow = (Tour)gridView5.GetFocusedRow();
 				if (null != focusedRow ? true : false)
 				{
-					string text = BelteTixMain.SecControl(formName, focusedRow.Authority, islemTipi.Log).ToString().Trim();
-					if (text.Length > 0)
+					string securityMessage = BelteTixMain.SecControl(formName, focusedRow.Authority, islemTipi.Log).ToString().Trim();
+					if (securityMessage.Length > 0)
 					{
-						MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, text), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, securityMessage), BelteTixMain.kelimeKontrol(base.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
 					}
 					LogList logList = new LogList();
