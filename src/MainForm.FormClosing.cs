@@ -117,7 +117,7 @@ namespace BelteTix
 		/// </summary>
 		public void OpenTicketForm(string lsRecordNo, islemTipi liislemtipi, int liTicketNo, int searchType)
 		{
-			bool flag = false;
+			bool alreadyOpen = false;
 			// Searches only the first view of documentManager1, so that view must exist.
 			foreach (BaseDocument item in documentManager1.ViewCollection[0].Documents)
 			{
@@ -125,22 +125,22 @@ namespace BelteTix
 				// non-null Tag. The one created below always does.
 				if (item.Form.Name == "TicketOwnerEdit" && item.Form.Tag.ToString().Trim() == lsRecordNo.ToString().Trim())
 				{
-					flag = true;
+					alreadyOpen = true;
 					documentManager1.ViewCollection[0].Controller.Activate(item);
 					break;
 				}
 			}
-			if (!flag)
+			if (!alreadyOpen)
 			{
-				TicketOwnerEdit obj = new TicketOwnerEdit
+				TicketOwnerEdit ticketOwnerEdit = new TicketOwnerEdit
 				{
 					Tag = lsRecordNo.Trim(),
 					MdiParent = this
 				};
-				obj.Text += "-" + lsRecordNo.Trim();
+				ticketOwnerEdit.Text += "-" + lsRecordNo.Trim();
 				// lsRecordNo must be an integer string. For example, " 125 " opens record 125,
 				// while a non-numeric value throws FormatException here.
-				obj.Show(liislemtipi, Convert.ToInt32(lsRecordNo), Convert.ToInt32(liTicketNo), searchType);
+				ticketOwnerEdit.Show(liislemtipi, Convert.ToInt32(lsRecordNo), Convert.ToInt32(liTicketNo), searchType);
 			}
 		}
 
