@@ -219,8 +219,8 @@ namespace BelteTix
 
             // Each counter is raised before use, so the first item of each kind gets Id 10000, the
             // next 10001, and so on.
-            int index = 9999;
-            int index1 = 9999;
+            int subItemId = 9999;
+            int buttonItemId = 9999;
             string kategori="";
 
 
@@ -251,57 +251,57 @@ namespace BelteTix
 
 
 
-                    DevExpress.XtraBars.BarButtonItem barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+                    DevExpress.XtraBars.BarButtonItem reportButton = new DevExpress.XtraBars.BarButtonItem();
                     this.ribbonControl.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-                        barButtonItem3});
+                        reportButton});
 
 
-                    barButtonItem3.Caption = row["ReportName"].ToString();
-                    index1 += 1;
-                    barButtonItem3.Id = index1;
+                    reportButton.Caption = row["ReportName"].ToString();
+                    buttonItemId += 1;
+                    reportButton.Id = buttonItemId;
                     // Name is Path without its last four characters, e.g. "Sales.rpt" gives
                     // "Sales", and the click handler rebuilds "<SpecialReportPath>\Sales.rpt" from
                     // Name. Path must therefore end in a four-character extension, and a Path
                     // shorter than four characters throws ArgumentOutOfRangeException.
-                    barButtonItem3.Name = row["Path"].ToString().Substring(0, row["Path"].ToString().Length - 4);
-                    barButtonItem3.Tag = row["Path"].ToString();
-                    barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.do_SpecialReportMenu_Item_Click);
+                    reportButton.Name = row["Path"].ToString().Substring(0, row["Path"].ToString().Length - 4);
+                    reportButton.Tag = row["Path"].ToString();
+                    reportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.do_SpecialReportMenu_Item_Click);
 
 
 
                     barSubItem = new DevExpress.XtraBars.BarSubItem();
                     barSubItem.Caption = "Reports";
-                    index += 1;
-                    barSubItem.Id = index;
+                    subItemId += 1;
+                    barSubItem.Id = subItemId;
                     barSubItem.ImageIndex = 71;
                     barSubItem.Name = row["Kategori"].ToString().Trim();
                     barSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-                    new DevExpress.XtraBars.LinkPersistInfo(barButtonItem3)});
+                    new DevExpress.XtraBars.LinkPersistInfo(reportButton)});
                     barSubItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
                     group.ItemLinks.Add(barSubItem);
 
-                    barSubItem.AddItems(new DevExpress.XtraBars.BarItem[] { barButtonItem3 });
+                    barSubItem.AddItems(new DevExpress.XtraBars.BarItem[] { reportButton });
                 }
                 else 
                 {
-                    DevExpress.XtraBars.BarButtonItem barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+                    DevExpress.XtraBars.BarButtonItem reportButton = new DevExpress.XtraBars.BarButtonItem();
                     this.ribbonControl.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-                        barButtonItem3});
+                        reportButton});
 
 
-                    barButtonItem3.Caption = row["ReportName"].ToString();
-                    index1 += 1;
-                    barButtonItem3.Id = index1;
-                    barButtonItem3.Name = row["Path"].ToString().Substring(0, row["Path"].ToString().Length - 4);
-                    barButtonItem3.Tag = row["Path"].ToString();
-                    barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.do_SpecialReportMenu_Item_Click);
+                    reportButton.Caption = row["ReportName"].ToString();
+                    buttonItemId += 1;
+                    reportButton.Id = buttonItemId;
+                    reportButton.Name = row["Path"].ToString().Substring(0, row["Path"].ToString().Length - 4);
+                    reportButton.Tag = row["Path"].ToString();
+                    reportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.do_SpecialReportMenu_Item_Click);
 
 
 
                     barSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-                    new DevExpress.XtraBars.LinkPersistInfo(barButtonItem3)});
+                    new DevExpress.XtraBars.LinkPersistInfo(reportButton)});
 
-                    barSubItem.AddItems(new DevExpress.XtraBars.BarItem[] { barButtonItem3 });
+                    barSubItem.AddItems(new DevExpress.XtraBars.BarItem[] { reportButton });
                 }
 
                
@@ -339,9 +339,9 @@ namespace BelteTix
                     // order, or Invoke throws.
                     if (type.Name == "C_Dll_Call")
                     {
-                        MethodInfo myMethod1 = type.GetMethod("do_Report_Run");
+                        MethodInfo reportRunMethod = type.GetMethod("do_Report_Run");
 
-                        myMethod1.Invoke(type, new object[] {   Sql_Server,                        //Server adı
+                        reportRunMethod.Invoke(type, new object[] {   Sql_Server,                        //Server adı
                                                                         Sql_Database,                      //Veritabanı adı
                                                                         Sql_UserName,                      //Database Kullanıcı Adı
                                                                         Sql_Password,                      //Database Şifresi
@@ -407,12 +407,12 @@ namespace BelteTix
         /// </summary>
         void CloseAllMenu()
         {
-            bool sayac = false;
+            bool done = false;
             do
             {
                 if (Application.OpenForms.Count <= 1)
                 {
-                    sayac = true;
+                    done = true;
                     break;
                 }
 
@@ -422,57 +422,57 @@ namespace BelteTix
                 {
                     if (Application.OpenForms[0].GetType() == typeof(BelteTix.MainForm) && Application.OpenForms[1].GetType() == typeof(BelteTix.ReLogin))
                     {
-                        sayac = true;
+                        done = true;
                         break;
                     }
                 }
 
                 int acikFormSayisi = Application.OpenForms.Count;
-                int rBtn = 0;
+                int formIndex = 0;
                 for (int i = 0; i < Application.OpenForms.Count; i++)
                 {
                     // Closing a form removes it from OpenForms, so the index stays on the same
                     // slot and moves on only to step past this form or a form that stayed open.
-                    Form f = Application.OpenForms[rBtn];
+                    Form f = Application.OpenForms[formIndex];
                     if (f != this)
                     {
                         f.Close();
-                        if (rBtn < Application.OpenForms.Count && Application.OpenForms[rBtn] == f)
+                        if (formIndex < Application.OpenForms.Count && Application.OpenForms[formIndex] == f)
                         {
-                            rBtn = rBtn + 1;
+                            formIndex = formIndex + 1;
                         }
                     }
                     else
                     {
-                        rBtn = rBtn + 1;
+                        formIndex = formIndex + 1;
                     }
                 }
 
                 // The loop bound is read again while the list shrinks, so one pass can stop early;
                 // this second pass and the outer loop pick up the forms left behind.
-                rBtn = 0;
+                formIndex = 0;
                 for (int i = 0; i < Application.OpenForms.Count; i++)
                 {
-                    Form f = Application.OpenForms[rBtn];
+                    Form f = Application.OpenForms[formIndex];
                     if (f != this)
                     {
                         f.Close();
-                        if (rBtn < Application.OpenForms.Count && Application.OpenForms[rBtn] == f)
+                        if (formIndex < Application.OpenForms.Count && Application.OpenForms[formIndex] == f)
                         {
-                            rBtn = rBtn + 1;
+                            formIndex = formIndex + 1;
                         }
                     }
                     else
                     {
-                        rBtn = rBtn + 1;
+                        formIndex = formIndex + 1;
                     }
                 }
 
                 if (Application.OpenForms.Count >= acikFormSayisi)
                 {
-                    sayac = true;
+                    done = true;
                 }
-            } while (sayac != true);
+            } while (done != true);
         }
 
         private void barButtonItem115_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -758,7 +758,7 @@ namespace BelteTix
         public bool IsFileFound(string uri)
         {
 
-            bool flag = false;
+            bool found = false;
             try
             {
                 WebRequest request = WebRequest.Create(new Uri(uri));
@@ -769,14 +769,14 @@ namespace BelteTix
                     string type = response.ContentType;
                     //Request Heads and Get content length and type.
                 }
-                flag = true;
+                found = true;
             }
             catch (Exception ex)
             {
                 //Any exception will returns false.
-                flag = false;
+                found = false;
             }
-            return flag;
+            return found;
         }
 
         /// <summary>
