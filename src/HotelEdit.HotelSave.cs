@@ -64,8 +64,8 @@ namespace BelteTix
                 // still goes ahead.
                 if (transBolgeDegisti)
                 {
-                    bool ret = BelteTixMain.rClient.isUsingHotel(otel.RecId);
-                    if (ret)
+                    bool inUse = BelteTixMain.rClient.isUsingHotel(otel.RecId);
+                    if (inUse)
                     {
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Transfer Bölgesini değiştirdiniz...\r\n Bu Otelin rezervasyonlarını tekrar hesaplatınız."), BelteTixMain.kelimeKontrol("HotelEdit", "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -76,7 +76,6 @@ namespace BelteTix
             // any message.
             if (this.Validate() == true && MessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Kaydı Onaylıyor Musunuz?"), "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                DialogResult dialogResult = new DialogResult();
                 // A non-empty result lists the missing fields among code, name and authorisation
                 // code.
                 string EmptyMessages = BelteTixMain.EmptyControl(textEdit1.Text, textEdit2.Text, Convert.ToString(yetkiKoduLookUpEdit.EditValue));
@@ -91,12 +90,12 @@ namespace BelteTix
                     // is treated the same way.
                     if (otel.CountryId.GetValueOrDefault() == 0)
                     {
-                        dialogResult = XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Ülke seçilmemiş"), BelteTixMain.kelimeKontrol("HotelEdit", "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Ülke seçilmemiş"), BelteTixMain.kelimeKontrol("HotelEdit", "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     else if (otel.Confirme.GetValueOrDefault() == 0)
                     {
-                        dialogResult = XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Otel Konfirmesi seçilmemiş"), BelteTixMain.kelimeKontrol("HotelEdit", "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol("HotelEdit", "Otel Konfirmesi seçilmemiş"), BelteTixMain.kelimeKontrol("HotelEdit", "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     else
@@ -165,27 +164,27 @@ namespace BelteTix
                         List<int> HotelCompanies = new List<int>();
 
                         #region operetör bağlantıları için
-                        List<HotelOperatorConnectionInfo> list2 = new List<HotelOperatorConnectionInfo>();
+                        List<HotelOperatorConnectionInfo> selectedConnections = new List<HotelOperatorConnectionInfo>();
 
                         // When the connection list is empty, this whole sync is skipped and the
                         // existing operator services are left exactly as loaded.
                         if (oConnectionInfo.Any())
                         {
-                            List<HotelOperatorConnectionInfo> list = oConnectionInfo.Where(r => r.Check).ToList<HotelOperatorConnectionInfo>();
-                            foreach (HotelOperatorConnectionInfo item in list)
+                            List<HotelOperatorConnectionInfo> checkedConnections = oConnectionInfo.Where(r => r.Check).ToList<HotelOperatorConnectionInfo>();
+                            foreach (HotelOperatorConnectionInfo item in checkedConnections)
                             {
                                 if (item != null)
-                                    list2.Add(item);
+                                    selectedConnections.Add(item);
                             }
 
                             //artık checki falseolan servisleri sil
-                            foreach (HotelOperatorService spoMar in otel.HotelOperatorServices)
+                            foreach (HotelOperatorService operatorService in otel.HotelOperatorServices)
                             {
                                 // Services are matched by ServiceId against the connection's
                                 // RecId, not by OperatorId.
-                                if (!(list2.Any(r => r.RecId == spoMar.ServiceId) == true))
+                                if (!(selectedConnections.Any(r => r.RecId == operatorService.ServiceId) == true))
                                 {
-                                    spoMar.State = BelteTix.Data.State.Deleted;
+                                    operatorService.State = BelteTix.Data.State.Deleted;
                                 }
                             }
                             //statesi delete ve o operatora ait firmalar kayıt edilmemiş ise(yeni girilmiş gibi) 
@@ -197,18 +196,18 @@ namespace BelteTix
                             }
 
 
-                            foreach (HotelOperatorConnectionInfo marketId in list2)
+                            foreach (HotelOperatorConnectionInfo connection in selectedConnections)
                             {
-                                HotelOperatorService otelOperator = otel.HotelOperatorServices.Where(cl => cl.ServiceId == marketId.RecId).FirstOrDefault();
+                                HotelOperatorService otelOperator = otel.HotelOperatorServices.Where(cl => cl.ServiceId == connection.RecId).FirstOrDefault();
                                 if (otelOperator == null)
                                 {
-                                    HotelOperatorService spo = new HotelOperatorService();
-                                    spo.ServiceId = marketId.RecId;
-                                    spo.IntegrationId = marketId.IntegrationId;
-                                    spo.State = BelteTix.Data.State.New;
-                                    spo.OperatorId = marketId.OperatorId;
-                                    spo.HotelId = otel.RecId;
-                                    otel.HotelOperatorServices.Add(spo);
+                                    HotelOperatorService newService = new HotelOperatorService();
+                                    newService.ServiceId = connection.RecId;
+                                    newService.IntegrationId = connection.IntegrationId;
+                                    newService.State = BelteTix.Data.State.New;
+                                    newService.OperatorId = connection.OperatorId;
+                                    newService.HotelId = otel.RecId;
+                                    otel.HotelOperatorServices.Add(newService);
                                 }
                             }
                         }
@@ -217,8 +216,8 @@ namespace BelteTix
 
                         if (oCompanyInfo.Any())
                         {
-                            List<HotelCompanyInfo> list = oCompanyInfo.Where(r => r.Check).ToList<HotelCompanyInfo>();
-                            foreach (HotelCompanyInfo item in list)
+                            List<HotelCompanyInfo> checkedCompanies = oCompanyInfo.Where(r => r.Check).ToList<HotelCompanyInfo>();
+                            foreach (HotelCompanyInfo item in checkedCompanies)
                             {
                                 if (item != null)
                                     HotelCompanies.Add(item.RecId);
@@ -241,23 +240,23 @@ namespace BelteTix
                             }
 
 
-                            foreach (int marketId in HotelCompanies)
+                            foreach (int selectedCompanyId in HotelCompanies)
                             {
-                                HotelCompany otelCompany = otel.HotelCompanies.Where(cl => cl.CompanyId == marketId).FirstOrDefault();
+                                HotelCompany otelCompany = otel.HotelCompanies.Where(cl => cl.CompanyId == selectedCompanyId).FirstOrDefault();
                                 if (otelCompany == null)
                                 {
-                                    HotelCompany spo = new HotelCompany();
-                                    spo.CompanyId = marketId;
-                                    spo.State = BelteTix.Data.State.New;
-                                    spo.HotelId = otel.RecId;
-                                    otel.HotelCompanies.Add(spo);
+                                    HotelCompany newCompany = new HotelCompany();
+                                    newCompany.CompanyId = selectedCompanyId;
+                                    newCompany.State = BelteTix.Data.State.New;
+                                    newCompany.HotelId = otel.RecId;
+                                    otel.HotelCompanies.Add(newCompany);
                                 }
                             }
                         }
                         if (oFeatureInfo.Any())
                         {
-                            List<HotelFeatureInfo> list = oFeatureInfo.Where(r => r.Check).ToList<HotelFeatureInfo>();
-                            foreach (HotelFeatureInfo item in list)
+                            List<HotelFeatureInfo> checkedFeatures = oFeatureInfo.Where(r => r.Check).ToList<HotelFeatureInfo>();
+                            foreach (HotelFeatureInfo item in checkedFeatures)
                             {
                                 if (item != null)
                                     FeatureId.Add(item.RecId);
@@ -280,16 +279,16 @@ namespace BelteTix
                             }
 
 
-                            foreach (int marketId in FeatureId)
+                            foreach (int selectedFeatureId in FeatureId)
                             {
-                                HotelFeature otelFeature = otel.HotelFeatures.Where(cl => cl.FeatureId == marketId).FirstOrDefault();
+                                HotelFeature otelFeature = otel.HotelFeatures.Where(cl => cl.FeatureId == selectedFeatureId).FirstOrDefault();
                                 if (otelFeature == null)
                                 {
-                                    HotelFeature spo = new HotelFeature();
-                                    spo.FeatureId = marketId;
-                                    spo.State = BelteTix.Data.State.New;
-                                    spo.HotelId = otel.RecId;
-                                    otel.HotelFeatures.Add(spo);
+                                    HotelFeature newFeature = new HotelFeature();
+                                    newFeature.FeatureId = selectedFeatureId;
+                                    newFeature.State = BelteTix.Data.State.New;
+                                    newFeature.HotelId = otel.RecId;
+                                    otel.HotelFeatures.Add(newFeature);
                                 }
                             }
                         }
@@ -435,8 +434,8 @@ namespace BelteTix
             // already had.
             try
             {
-                bool ret = BelteTixMain.rClient.isUsingHotel(otel.RecId);
-                if (ret)
+                bool inUse = BelteTixMain.rClient.isUsingHotel(otel.RecId);
+                if (inUse)
                 {
                     kullanimlabel.Text = BelteTixMain.kelimeKontrol("HotelEdit", "Otel Kullanımda");
                 }
@@ -453,15 +452,15 @@ namespace BelteTix
             // so " 0 " counts as off.
             using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\BelteTix"))
             {
-                string[] Na = key.GetValueNames();
-                if (!Na.Contains("HotelCodeChange"))
+                string[] valueNames = key.GetValueNames();
+                if (!valueNames.Contains("HotelCodeChange"))
                 {
                     key.SetValue("HotelCodeChange", "0");
                 }
                 else
                 {
-                    string res = Convert.ToString(key.GetValue("HotelCodeChange")).Trim();
-                    HotelCodeChange = (res == "0") ? false : true;
+                    string codeChangeValue = Convert.ToString(key.GetValue("HotelCodeChange")).Trim();
+                    HotelCodeChange = (codeChangeValue == "0") ? false : true;
                 }
             }
         }
