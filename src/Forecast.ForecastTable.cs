@@ -42,8 +42,8 @@ namespace BelteTix
             // Both ends are inclusive: 1 to 3 June gives TotalDays 2 and dayCount 3. A fractional
             // difference is rounded to the nearest whole day, halves to even. If endDate is before
             // beginDate, dayCount is 0 or less and no day columns are made.
-            TimeSpan dt = endDate.DateTime - beginDate.DateTime;
-            int dayCount = Convert.ToInt32(dt.TotalDays);
+            TimeSpan dateSpan = endDate.DateTime - beginDate.DateTime;
+            int dayCount = Convert.ToInt32(dateSpan.TotalDays);
             dayCount++;
             for (int day = 0; day < dayCount; day++)
             {
@@ -125,119 +125,119 @@ namespace BelteTix
                 {
                     if (chRoomDetail.Checked)
                     {
-                        DataRow newHotelTotal = table.NewRow();
+                        DataRow subtotalReleaseRow = table.NewRow();
                         // RowType 6 exists only in subtotal blocks and holds each day's release
                         // day count for the contract.
-                        newHotelTotal["RowType"] = 6;
-                        newHotelTotal["Region"] = rgn.RegionCode;
-                        newHotelTotal["SubRegion"] = sbrgn.Code;
-                        newHotelTotal["MainRegion"] = mainRgn.Code;
-                        newHotelTotal["Code"] = htl.HotelCode;
-                        newHotelTotal["Remark"] = htl.HotelName;
-                        newHotelTotal["Code2"] = htl.Code2;
-                        newHotelTotal["Contract"] = simdiContract;
-                        newHotelTotal["ContractId"] = simdiContractId;
-                        newHotelTotal["Operator"] = oList[k - 1].Operator;
-                        newHotelTotal["Id"] = simdikiHotelId;
-                        newHotelTotal["AccRemark"] = "Toplam";
-                        newHotelTotal["AccId"] = 0;
+                        subtotalReleaseRow["RowType"] = 6;
+                        subtotalReleaseRow["Region"] = rgn.RegionCode;
+                        subtotalReleaseRow["SubRegion"] = sbrgn.Code;
+                        subtotalReleaseRow["MainRegion"] = mainRgn.Code;
+                        subtotalReleaseRow["Code"] = htl.HotelCode;
+                        subtotalReleaseRow["Remark"] = htl.HotelName;
+                        subtotalReleaseRow["Code2"] = htl.Code2;
+                        subtotalReleaseRow["Contract"] = simdiContract;
+                        subtotalReleaseRow["ContractId"] = simdiContractId;
+                        subtotalReleaseRow["Operator"] = oList[k - 1].Operator;
+                        subtotalReleaseRow["Id"] = simdikiHotelId;
+                        subtotalReleaseRow["AccRemark"] = "Toplam";
+                        subtotalReleaseRow["AccId"] = 0;
                       
-                        DataRow newRow = table.NewRow();
-                        newRow["RowType"] = 0;
-                        newRow["Region"] = rgn.RegionCode;
-                        newRow["SubRegion"] = sbrgn.Code;
-                        newRow["MainRegion"] = mainRgn.Code;
-                        newRow["Code"] = htl.HotelCode;
-                        newRow["Remark"] = htl.HotelName;
-                        newRow["Code2"] = htl.Code2;
-                        newRow["Contract"] = simdiContract;
-                        newRow["ContractId"] = simdiContractId;
-                        newRow["Operator"] = oList[k - 1].Operator;
-                        newRow["Id"] = simdikiHotelId;
-                        newRow["AccRemark"] = "Toplam";
-                        newRow["AccId"] = 0;
+                        DataRow subtotalQuotaRow = table.NewRow();
+                        subtotalQuotaRow["RowType"] = 0;
+                        subtotalQuotaRow["Region"] = rgn.RegionCode;
+                        subtotalQuotaRow["SubRegion"] = sbrgn.Code;
+                        subtotalQuotaRow["MainRegion"] = mainRgn.Code;
+                        subtotalQuotaRow["Code"] = htl.HotelCode;
+                        subtotalQuotaRow["Remark"] = htl.HotelName;
+                        subtotalQuotaRow["Code2"] = htl.Code2;
+                        subtotalQuotaRow["Contract"] = simdiContract;
+                        subtotalQuotaRow["ContractId"] = simdiContractId;
+                        subtotalQuotaRow["Operator"] = oList[k - 1].Operator;
+                        subtotalQuotaRow["Id"] = simdikiHotelId;
+                        subtotalQuotaRow["AccRemark"] = "Toplam";
+                        subtotalQuotaRow["AccId"] = 0;
 
-                        DataRow newRow2 = table.NewRow();
-                        newRow2["RowType"] = 1;
-                        newRow2["Region"] = rgn.RegionCode;
-                        newRow2["SubRegion"] = sbrgn.Code;
-                        newRow2["MainRegion"] = mainRgn.Code;
-                        newRow2["Code"] = htl.HotelCode;
-                        newRow2["Remark"] = htl.HotelName;
-                        newRow2["Code2"] = htl.Code2;
-                        newRow2["Contract"] = simdiContract;
-                        newRow2["Operator"] = oList[k - 1].Operator;
-                        newRow2["ContractId"] = simdiContractId;
+                        DataRow subtotalSoldRow = table.NewRow();
+                        subtotalSoldRow["RowType"] = 1;
+                        subtotalSoldRow["Region"] = rgn.RegionCode;
+                        subtotalSoldRow["SubRegion"] = sbrgn.Code;
+                        subtotalSoldRow["MainRegion"] = mainRgn.Code;
+                        subtotalSoldRow["Code"] = htl.HotelCode;
+                        subtotalSoldRow["Remark"] = htl.HotelName;
+                        subtotalSoldRow["Code2"] = htl.Code2;
+                        subtotalSoldRow["Contract"] = simdiContract;
+                        subtotalSoldRow["Operator"] = oList[k - 1].Operator;
+                        subtotalSoldRow["ContractId"] = simdiContractId;
 
-                        newRow2["Id"] = simdikiHotelId;
-                        newRow2["AccRemark"] = "Toplam";
-                        newRow2["AccId"] = 0;
+                        subtotalSoldRow["Id"] = simdikiHotelId;
+                        subtotalSoldRow["AccRemark"] = "Toplam";
+                        subtotalSoldRow["AccId"] = 0;
 
-                        DataRow newRow3 = table.NewRow();
-                        newRow3["RowType"] = 2;
-                        newRow3["Region"] = rgn.RegionCode;
-                        newRow3["SubRegion"] = sbrgn.Code;
-                        newRow3["MainRegion"] = mainRgn.Code;
-                        newRow3["Code"] = htl.HotelCode;
-                        newRow3["Remark"] = htl.HotelName;
-                        newRow3["Code2"] = htl.Code2;
-                        newRow3["Contract"] = simdiContract;
-                        newRow3["Operator"] = oList[k - 1].Operator;
-                        newRow3["ContractId"] = simdiContractId;
-                        newRow3["Id"] = simdikiHotelId;
-                        newRow3["AccRemark"] = "Toplam";
-                        newRow3["AccId"] = 0;
+                        DataRow subtotalRemainingRow = table.NewRow();
+                        subtotalRemainingRow["RowType"] = 2;
+                        subtotalRemainingRow["Region"] = rgn.RegionCode;
+                        subtotalRemainingRow["SubRegion"] = sbrgn.Code;
+                        subtotalRemainingRow["MainRegion"] = mainRgn.Code;
+                        subtotalRemainingRow["Code"] = htl.HotelCode;
+                        subtotalRemainingRow["Remark"] = htl.HotelName;
+                        subtotalRemainingRow["Code2"] = htl.Code2;
+                        subtotalRemainingRow["Contract"] = simdiContract;
+                        subtotalRemainingRow["Operator"] = oList[k - 1].Operator;
+                        subtotalRemainingRow["ContractId"] = simdiContractId;
+                        subtotalRemainingRow["Id"] = simdikiHotelId;
+                        subtotalRemainingRow["AccRemark"] = "Toplam";
+                        subtotalRemainingRow["AccId"] = 0;
 
-                        DataRow newRow3Par = null;
-                        DataRow newRow4Par = null;
-                        DataRow newRow5Par = null;
+                        DataRow subtotalGuaranteeRow = null;
+                        DataRow subtotalGuaranteeLeftRow = null;
+                        DataRow subtotalGuaranteeUsageRow = null;
                         if (guaranty)
                         {
 
-                            newRow3Par = table.NewRow();
-                            newRow3Par["RowType"] = 3;
-                            newRow3Par["Region"] = rgn.RegionCode;
-                            newRow3Par["SubRegion"] = sbrgn.Code;
-                            newRow3Par["MainRegion"] = mainRgn.Code;
-                            newRow3Par["Code"] = htl.HotelCode;
-                            newRow3Par["Remark"] = htl.HotelName;
-                            newRow3Par["Code2"] = htl.Code2;
-                            newRow3Par["Contract"] = simdiContract;
-                            newRow3Par["ContractId"] = simdiContractId;
-                            newRow3Par["Operator"] = oList[k - 1].Operator;
-                            newRow3Par["Id"] = simdikiHotelId;
-                            newRow3Par["AccRemark"] = "Toplam";
-                            newRow3Par["AccId"] = 0;
+                            subtotalGuaranteeRow = table.NewRow();
+                            subtotalGuaranteeRow["RowType"] = 3;
+                            subtotalGuaranteeRow["Region"] = rgn.RegionCode;
+                            subtotalGuaranteeRow["SubRegion"] = sbrgn.Code;
+                            subtotalGuaranteeRow["MainRegion"] = mainRgn.Code;
+                            subtotalGuaranteeRow["Code"] = htl.HotelCode;
+                            subtotalGuaranteeRow["Remark"] = htl.HotelName;
+                            subtotalGuaranteeRow["Code2"] = htl.Code2;
+                            subtotalGuaranteeRow["Contract"] = simdiContract;
+                            subtotalGuaranteeRow["ContractId"] = simdiContractId;
+                            subtotalGuaranteeRow["Operator"] = oList[k - 1].Operator;
+                            subtotalGuaranteeRow["Id"] = simdikiHotelId;
+                            subtotalGuaranteeRow["AccRemark"] = "Toplam";
+                            subtotalGuaranteeRow["AccId"] = 0;
 
-                            newRow4Par = table.NewRow();
-                            newRow4Par["RowType"] = 4;
-                            newRow4Par["Region"] = rgn.RegionCode;
-                            newRow4Par["SubRegion"] = sbrgn.Code;
-                            newRow4Par["MainRegion"] = mainRgn.Code;
-                            newRow4Par["Code"] = htl.HotelCode;
-                            newRow4Par["Remark"] = htl.HotelName;
-                            newRow4Par["Code2"] = htl.Code2;
-                            newRow4Par["Contract"] = simdiContract;
-                            newRow4Par["ContractId"] = simdiContractId;
-                            newRow4Par["Operator"] = oList[k - 1].Operator;
-                            newRow4Par["Id"] = simdikiHotelId;
-                            newRow4Par["AccRemark"] = "Toplam";
-                            newRow4Par["AccId"] = 0;
+                            subtotalGuaranteeLeftRow = table.NewRow();
+                            subtotalGuaranteeLeftRow["RowType"] = 4;
+                            subtotalGuaranteeLeftRow["Region"] = rgn.RegionCode;
+                            subtotalGuaranteeLeftRow["SubRegion"] = sbrgn.Code;
+                            subtotalGuaranteeLeftRow["MainRegion"] = mainRgn.Code;
+                            subtotalGuaranteeLeftRow["Code"] = htl.HotelCode;
+                            subtotalGuaranteeLeftRow["Remark"] = htl.HotelName;
+                            subtotalGuaranteeLeftRow["Code2"] = htl.Code2;
+                            subtotalGuaranteeLeftRow["Contract"] = simdiContract;
+                            subtotalGuaranteeLeftRow["ContractId"] = simdiContractId;
+                            subtotalGuaranteeLeftRow["Operator"] = oList[k - 1].Operator;
+                            subtotalGuaranteeLeftRow["Id"] = simdikiHotelId;
+                            subtotalGuaranteeLeftRow["AccRemark"] = "Toplam";
+                            subtotalGuaranteeLeftRow["AccId"] = 0;
 
-                            newRow5Par = table.NewRow();
-                            newRow5Par["RowType"] = 5;
-                            newRow5Par["Region"] = rgn.RegionCode;
-                            newRow5Par["SubRegion"] = sbrgn.Code;
-                            newRow5Par["MainRegion"] = mainRgn.Code;
-                            newRow5Par["Code"] = htl.HotelCode;
-                            newRow5Par["Remark"] = htl.HotelName;
-                            newRow5Par["Code2"] = htl.Code2;
-                            newRow5Par["Contract"] = simdiContract;
-                            newRow5Par["ContractId"] = simdiContractId;
-                            newRow5Par["Operator"] = oList[k - 1].Operator;
-                            newRow5Par["Id"] = simdikiHotelId;
-                            newRow5Par["AccRemark"] = "Toplam";
-                            newRow5Par["AccId"] = 0;
+                            subtotalGuaranteeUsageRow = table.NewRow();
+                            subtotalGuaranteeUsageRow["RowType"] = 5;
+                            subtotalGuaranteeUsageRow["Region"] = rgn.RegionCode;
+                            subtotalGuaranteeUsageRow["SubRegion"] = sbrgn.Code;
+                            subtotalGuaranteeUsageRow["MainRegion"] = mainRgn.Code;
+                            subtotalGuaranteeUsageRow["Code"] = htl.HotelCode;
+                            subtotalGuaranteeUsageRow["Remark"] = htl.HotelName;
+                            subtotalGuaranteeUsageRow["Code2"] = htl.Code2;
+                            subtotalGuaranteeUsageRow["Contract"] = simdiContract;
+                            subtotalGuaranteeUsageRow["ContractId"] = simdiContractId;
+                            subtotalGuaranteeUsageRow["Operator"] = oList[k - 1].Operator;
+                            subtotalGuaranteeUsageRow["Id"] = simdikiHotelId;
+                            subtotalGuaranteeUsageRow["AccRemark"] = "Toplam";
+                            subtotalGuaranteeUsageRow["AccId"] = 0;
                         }
 
                         for (int day = 0; day < dayCount; day++)
@@ -248,10 +248,10 @@ namespace BelteTix
                             // The first release period covering the day for this contract wins. A
                             // null DayNumber shows as 0, and days with no release period stay at
                             // the default 0.
-                            var re = Release.FirstOrDefault(r => simdikiTarih >= r.BeginDate && simdikiTarih <= r.EndDate && r.ContractId == simdiContractId);
-                            if (re != null)
+                            var releasePeriod = Release.FirstOrDefault(r => simdikiTarih >= r.BeginDate && simdikiTarih <= r.EndDate && r.ContractId == simdiContractId);
+                            if (releasePeriod != null)
                             {
-                                newHotelTotal[col] = re.DayNumber == null ? 0 : re.DayNumber;
+                                subtotalReleaseRow[col] = releasePeriod.DayNumber == null ? 0 : releasePeriod.DayNumber;
                             }
 
                             // Subtotals are computed with Compute over rows already in the table
@@ -260,75 +260,75 @@ namespace BelteTix
                             // of oList. Otherwise the rows of an earlier run, subtotals included,
                             // would be summed in again.
                             var toplamDegeri = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=0 and Id=" + simdikiHotelId.ToString() + " and ContractId=" + simdiContractId.ToString()));
-                            newRow[col] = toplamDegeri;
+                            subtotalQuotaRow[col] = toplamDegeri;
                             simdikiToplam += toplamDegeri;
 
                             var toplamUsdDegeri = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=1 and Id=" + simdikiHotelId.ToString() + " and ContractId=" + simdiContractId.ToString()));
-                            newRow2[col] = toplamUsdDegeri;
+                            subtotalSoldRow[col] = toplamUsdDegeri;
                             simdikiStUsd += toplamUsdDegeri;
 
                             var toplamHoltoDegeri = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=2 and Id=" + simdikiHotelId.ToString() + " and ContractId=" + simdiContractId.ToString()));
-                            newRow3[col] = toplamHoltoDegeri;
+                            subtotalRemainingRow[col] = toplamHoltoDegeri;
                             simdikiHolto += toplamHoltoDegeri;
 
                             // Percent sold for the day, rounded to 2 places: 3 sold of 8 gives
                             // 37.5. It is skipped when the quota is 0, leaving the default 0.
                             if (toplamDegeri != 0 && chyuzde.Checked)
-                                newRow2["% " + col] = Math.Round(Convert.ToDecimal(toplamUsdDegeri * 100) / Convert.ToDecimal(toplamDegeri), 2);
+                                subtotalSoldRow["% " + col] = Math.Round(Convert.ToDecimal(toplamUsdDegeri * 100) / Convert.ToDecimal(toplamDegeri), 2);
 
                             if (guaranty)
                             {
                                 var toplamGaranti = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=3 and Id=" + simdikiHotelId.ToString() + " and ContractId=" + simdiContractId.ToString()));
-                                newRow3Par[col] = toplamGaranti;
+                                subtotalGuaranteeRow[col] = toplamGaranti;
                                 simdikiGrar += toplamGaranti;
                               
                                 toplamHoltoDegeri = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=4 and Id=" + simdikiHotelId.ToString() + " and ContractId=" + simdiContractId.ToString()));
-                                int ss = toplamHoltoDegeri;
-                                newRow4Par[col] = ss;
+                                int guaranteeLeft = toplamHoltoDegeri;
+                                subtotalGuaranteeLeftRow[col] = guaranteeLeft;
                                 // Negative day balances count as 0 in the total.
-                                simdikiGrarBakiye = simdikiGrarBakiye + (ss <= 0 ? 0 : ss);
+                                simdikiGrarBakiye = simdikiGrarBakiye + (guaranteeLeft <= 0 ? 0 : guaranteeLeft);
                                 // Usage is the guarantee minus what is left, over the guarantee: a
                                 // guarantee of 10 with 4 left gives 60. With no guarantee the cell
                                 // is 0.
-                                var d = toplamGaranti - (ss <= 0 ? 0 : ss);
-                                newRow5Par[col] = toplamGaranti> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(toplamGaranti), 2) : 0;
+                                var guaranteeUsed = toplamGaranti - (guaranteeLeft <= 0 ? 0 : guaranteeLeft);
+                                subtotalGuaranteeUsageRow[col] = toplamGaranti> 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(toplamGaranti), 2) : 0;
                             }
                         }
-                        newRow["Toplam"] = simdikiToplam;
-                        newRow2["Toplam"] = simdikiStUsd;
-                        newRow3["Toplam"] = simdikiHolto;
+                        subtotalQuotaRow["Toplam"] = simdikiToplam;
+                        subtotalSoldRow["Toplam"] = simdikiStUsd;
+                        subtotalRemainingRow["Toplam"] = simdikiHolto;
                         if (guaranty)
                         {
-                            newRow3Par["Toplam"] = simdikiGrar;
-                            newRow4Par["Toplam"] = simdikiGrarBakiye;
+                            subtotalGuaranteeRow["Toplam"] = simdikiGrar;
+                            subtotalGuaranteeLeftRow["Toplam"] = simdikiGrarBakiye;
                         }
                         if (simdikiToplam != 0)
                         {
                             // Rows 0, 1 and 2 all show the same overall figure, total sold over
                             // total quota: 45 of 60 gives 75.
-                            newRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
-                            newRow2["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
-                            newRow3["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
+                            subtotalQuotaRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
+                            subtotalSoldRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
+                            subtotalRemainingRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
                             if (guaranty)
                             {
-                                var d = simdikiGrar - (simdikiGrarBakiye <= 0 ? 0 : simdikiGrarBakiye);
-                                newRow3Par["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
-                                newRow4Par["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
-                                newRow5Par["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                                var guaranteeUsed = simdikiGrar - (simdikiGrarBakiye <= 0 ? 0 : simdikiGrarBakiye);
+                                subtotalGuaranteeRow["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                                subtotalGuaranteeLeftRow["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                                subtotalGuaranteeUsageRow["Yuzde"] = simdikiGrar> 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
                             }
                         }
                         
                         // Rows go in as quota, sold, remaining, release, then guarantee rows,
                         // which is the order they show in unless the grid is sorted.
-                        table.Rows.Add(newRow);
-                        table.Rows.Add(newRow2);
-                        table.Rows.Add(newRow3);
-                        table.Rows.Add(newHotelTotal);
+                        table.Rows.Add(subtotalQuotaRow);
+                        table.Rows.Add(subtotalSoldRow);
+                        table.Rows.Add(subtotalRemainingRow);
+                        table.Rows.Add(subtotalReleaseRow);
                         if (guaranty)
                         {
-                            table.Rows.Add(newRow3Par);
-                            table.Rows.Add(newRow4Par);
-                            table.Rows.Add(newRow5Par);
+                            table.Rows.Add(subtotalGuaranteeRow);
+                            table.Rows.Add(subtotalGuaranteeLeftRow);
+                            table.Rows.Add(subtotalGuaranteeUsageRow);
                         }
 
                         simdikiToplam = 0;
@@ -416,14 +416,14 @@ namespace BelteTix
                                 // match beginDate's. It was bought under this contract in either
                                 // contract field. Its adult count and room type pair is one of the
                                 // record's accommodations. Its hotel matches.
-                                var usdRows0 = fList.AsQueryable().Where(cl => (cl.DefaultDate == simdikiTarih) && (cl.BuyInvContractId == oInfo.ContractId|| cl.BuyInvContractId2==oInfo.ContractId) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID);
+                                var soldQuery = fList.AsQueryable().Where(cl => (cl.DefaultDate == simdikiTarih) && (cl.BuyInvContractId == oInfo.ContractId|| cl.BuyInvContractId2==oInfo.ContractId) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID);
                                 if (rdDetail.SelectedIndex == 1)
                                 {
                                     // On the second rdDetail option only sales by the record's own
                                     // operators are counted.
-                                    usdRows0 = usdRows0.Where(cl => oInfo.Operators.Where((r) => r.OperatorId==cl.OperatorId).Count()>0);
+                                    soldQuery = soldQuery.Where(cl => oInfo.Operators.Where((r) => r.OperatorId==cl.OperatorId).Count()>0);
                                 }
-                                var usdRows = usdRows0.Sum(r => r.RoomNumber ?? 0);
+                                var soldRooms = soldQuery.Sum(r => r.RoomNumber ?? 0);
                                 // Stop-sale lookup: a StopType 0 entry covering the day, for one
                                 // of the record's operators, this hotel and a matching room type.
                                 // Its AccommodationRemark must be empty or contain the adult
@@ -449,12 +449,12 @@ namespace BelteTix
                                         // Only sales made up to the stop's save date are counted
                                         // here. That count plus the stop's RoomNumber becomes the
                                         // day's quota.
-                                        usdRows0 = fList.AsQueryable().Where(cl => (cl.DefaultDate == simdikiTarih) && (cl.BuyInvContractId == oInfo.ContractId || cl.BuyInvContractId2 == oInfo.ContractId) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID && cl.SaleDate <= stopRcrdDate);
+                                        soldQuery = fList.AsQueryable().Where(cl => (cl.DefaultDate == simdikiTarih) && (cl.BuyInvContractId == oInfo.ContractId || cl.BuyInvContractId2 == oInfo.ContractId) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID && cl.SaleDate <= stopRcrdDate);
                                         if (rdDetail.SelectedIndex == 1)
                                         {
-                                            usdRows0 = usdRows0.Where(cl => oInfo.Operators.Where((r) => r.OperatorId == cl.OperatorId).Count() > 0);
+                                            soldQuery = soldQuery.Where(cl => oInfo.Operators.Where((r) => r.OperatorId == cl.OperatorId).Count() > 0);
                                         }
-                                        int stopRows = usdRows0.Sum(r => r.RoomNumber ?? 0);
+                                        int stopRows = soldQuery.Sum(r => r.RoomNumber ?? 0);
                                         // Example: 6 rooms sold before the stop and a stop
                                         // RoomNumber of 2 set the quota to 8. A stop with no
                                         // RoomNumber leaves the quota as is but still marks the
@@ -470,29 +470,29 @@ namespace BelteTix
                                 }
                                 // Sold is written after the stop block, so a stop changes the
                                 // quota but never the sold figure.
-                                selectedUsdList[0][col] = usdRows;
-                                var yuzdeList = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col]);
-                                if (yuzdeList != 0 && chyuzde.Checked)
-                                    selectedUsdList[0]["% " + col] = Math.Round(Convert.ToDecimal(usdRows * 100) / Convert.ToDecimal(yuzdeList), 2);
-                               selectedHoltoList[0][col] = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col])- usdRows;
+                                selectedUsdList[0][col] = soldRooms;
+                                var dayQuota = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col]);
+                                if (dayQuota != 0 && chyuzde.Checked)
+                                    selectedUsdList[0]["% " + col] = Math.Round(Convert.ToDecimal(soldRooms * 100) / Convert.ToDecimal(dayQuota), 2);
+                               selectedHoltoList[0][col] = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col])- soldRooms;
                             }
                         }
                         // Remaining is recomputed for every day of the grid, not only the record's
                         // range, so it follows the merged quota. It goes negative when more is
                         // sold than contracted.
-                        var simdikiToplamList = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col]);
-                        selectedHoltoList[0][col] = simdikiToplamList - Convert.ToInt32(Convert.IsDBNull(selectedUsdList[0][col]) ? 0 : selectedUsdList[0][col]);
+                        var mergedDayQuota = Convert.ToInt32(Convert.IsDBNull(selectedList[0][col]) ? 0 : selectedList[0][col]);
+                        selectedHoltoList[0][col] = mergedDayQuota - Convert.ToInt32(Convert.IsDBNull(selectedUsdList[0][col]) ? 0 : selectedUsdList[0][col]);
                         // Totals are rebuilt from the merged row's full day values rather than
                         // added to the previous Toplam. The running sums start at 0 at the top of
                         // each loop pass.
-                        simdikiToplam += simdikiToplamList;
+                        simdikiToplam += mergedDayQuota;
                         simdikiStUsd += Convert.ToInt32(Convert.IsDBNull(selectedUsdList[0][col]) ? 0 : selectedUsdList[0][col]);
                         simdikiHolto += Convert.ToInt32(Convert.IsDBNull(selectedHoltoList[0][col]) ? 0 : selectedHoltoList[0][col]);
                         if (guaranty)
                         {
                             simdikiGrar += Convert.ToInt32(Convert.IsDBNull(selectedGrntyList[0][col]) ? 0 : selectedGrntyList[0][col]);
-                            var gr = Convert.ToInt32(Convert.IsDBNull(selectedGrntyList[0][col]) ? 0 : selectedGrntyList[0][col]) - Convert.ToInt32(Convert.IsDBNull(selectedUsdList[0][col]) ? 0 : selectedUsdList[0][col]);
-                            simdikiGrarBakiye += gr <= 0 ? 0 : gr;
+                            var guaranteeLeft = Convert.ToInt32(Convert.IsDBNull(selectedGrntyList[0][col]) ? 0 : selectedGrntyList[0][col]) - Convert.ToInt32(Convert.IsDBNull(selectedUsdList[0][col]) ? 0 : selectedUsdList[0][col]);
+                            simdikiGrarBakiye += guaranteeLeft <= 0 ? 0 : guaranteeLeft;
                         
                         }
                     }
@@ -517,21 +517,21 @@ namespace BelteTix
                 }
                 else
                 {
-                    DataRow newRow = table.NewRow();
-                    newRow["RowType"] = 0;
-                    newRow["Region"] = rgn.RegionCode;
-                    newRow["SubRegion"] = sbrgn.Code;
-                    newRow["MainRegion"] = mainRgn.Code;
-                    newRow["Code"] = BelteTixMain.hotelList.Where(cl => cl.RecId == oInfo.HotelID).Select(cl => cl.HotelCode).FirstOrDefault();
-                    newRow["Remark"] = BelteTixMain.hotelList.Where(cl => cl.RecId == oInfo.HotelID).Select(cl => cl.HotelName).FirstOrDefault();
-                    newRow["Code2"] = BelteTixMain.hotelList.Where(cl => cl.RecId == oInfo.HotelID).Select(cl => cl.Code2).FirstOrDefault();
+                    DataRow quotaRow = table.NewRow();
+                    quotaRow["RowType"] = 0;
+                    quotaRow["Region"] = rgn.RegionCode;
+                    quotaRow["SubRegion"] = sbrgn.Code;
+                    quotaRow["MainRegion"] = mainRgn.Code;
+                    quotaRow["Code"] = BelteTixMain.hotelList.Where(cl => cl.RecId == oInfo.HotelID).Select(cl => cl.HotelCode).FirstOrDefault();
+                    quotaRow["Remark"] = BelteTixMain.hotelList.Where(cl => cl.RecId == oInfo.HotelID).Select(cl => cl.HotelName).FirstOrDefault();
+                    quotaRow["Code2"] = BelteTixMain.hotelList.Where(cl => cl.RecId == oInfo.HotelID).Select(cl => cl.Code2).FirstOrDefault();
 
-                    newRow["Contract"] = oInfo.Contract;
-                    newRow["Operator"] = oInfo.Operator;
-                    newRow["ContractId"] = oInfo.ContractId;
-                    newRow["Id"] = oInfo.HotelID;
-                    newRow["AccRemark"] = oInfo.RoomDescription ?? "";
-                    newRow["AccId"] = oInfo.RecId;
+                    quotaRow["Contract"] = oInfo.Contract;
+                    quotaRow["Operator"] = oInfo.Operator;
+                    quotaRow["ContractId"] = oInfo.ContractId;
+                    quotaRow["Id"] = oInfo.HotelID;
+                    quotaRow["AccRemark"] = oInfo.RoomDescription ?? "";
+                    quotaRow["AccId"] = oInfo.RecId;
                   
                     for (int day = 0; day < dayCount; day++)
                     {
@@ -543,93 +543,93 @@ namespace BelteTix
                         if (simdikiTarih >= oInfo.BeginDate && simdikiTarih <= oInfo.EndDate)
                         {
                             var sumQuota = oInfo.Quota;
-                            int sduota = sumQuota.GetValueOrDefault(0);
+                            int dayQuota = sumQuota.GetValueOrDefault(0);
 
-                            newRow[col] = sduota;
+                            quotaRow[col] = dayQuota;
                             simdikiToplam = (simdikiToplam + sumQuota).GetValueOrDefault();
                         }
                     }
-                    var newRow0 = table.NewRow();
-                    newRow0["RowType"] = 1;
-                    newRow0["Region"] = rgn.RegionCode;
-                    newRow0["SubRegion"] = sbrgn.Code;
-                    newRow0["MainRegion"] = mainRgn.Code;
-                    newRow0["Code"] = htl.HotelCode;
-                    newRow0["Remark"] = htl.HotelName;
-                    newRow0["Code2"] = htl.Code2;
-                    newRow0["Contract"] = oInfo.Contract;
-                    newRow0["ContractId"] = oInfo.ContractId;
-                    newRow0["Operator"] = oInfo.Operator;
-                    newRow0["Id"] = oInfo.HotelID;
-                    newRow0["AccRemark"] = oInfo.RoomDescription ?? "";
-                    newRow0["AccId"] = oInfo.RecId;
+                    var soldRow = table.NewRow();
+                    soldRow["RowType"] = 1;
+                    soldRow["Region"] = rgn.RegionCode;
+                    soldRow["SubRegion"] = sbrgn.Code;
+                    soldRow["MainRegion"] = mainRgn.Code;
+                    soldRow["Code"] = htl.HotelCode;
+                    soldRow["Remark"] = htl.HotelName;
+                    soldRow["Code2"] = htl.Code2;
+                    soldRow["Contract"] = oInfo.Contract;
+                    soldRow["ContractId"] = oInfo.ContractId;
+                    soldRow["Operator"] = oInfo.Operator;
+                    soldRow["Id"] = oInfo.HotelID;
+                    soldRow["AccRemark"] = oInfo.RoomDescription ?? "";
+                    soldRow["AccId"] = oInfo.RecId;
 
 
-                    DataRow newRow1 = table.NewRow();
-                    newRow1["RowType"] = 2;
-                    newRow1["Region"] = rgn.RegionCode;
-                    newRow1["SubRegion"] = sbrgn.Code;
-                    newRow1["MainRegion"] = mainRgn.Code;
-                    newRow1["Code"] = htl.HotelCode;
-                    newRow1["Remark"] = htl.HotelName;
-                    newRow1["Code2"] = htl.Code2;
-                    newRow1["Contract"] = oInfo.Contract;
-                    newRow1["ContractId"] = oInfo.ContractId;
-                    newRow1["Operator"] = oInfo.Operator;
-                    newRow1["Id"] = oInfo.HotelID;
-                    newRow1["AccRemark"] = oInfo.RoomDescription ?? "";
-                    newRow1["AccId"] = oInfo.RecId;
+                    DataRow remainingRow = table.NewRow();
+                    remainingRow["RowType"] = 2;
+                    remainingRow["Region"] = rgn.RegionCode;
+                    remainingRow["SubRegion"] = sbrgn.Code;
+                    remainingRow["MainRegion"] = mainRgn.Code;
+                    remainingRow["Code"] = htl.HotelCode;
+                    remainingRow["Remark"] = htl.HotelName;
+                    remainingRow["Code2"] = htl.Code2;
+                    remainingRow["Contract"] = oInfo.Contract;
+                    remainingRow["ContractId"] = oInfo.ContractId;
+                    remainingRow["Operator"] = oInfo.Operator;
+                    remainingRow["Id"] = oInfo.HotelID;
+                    remainingRow["AccRemark"] = oInfo.RoomDescription ?? "";
+                    remainingRow["AccId"] = oInfo.RecId;
 
 
-                    DataRow newRow2 = null;
-                    DataRow newRow3 = null;
-                    DataRow newRow4 = null;
+                    DataRow guaranteeRow = null;
+                    DataRow guaranteeLeftRow = null;
+                    DataRow guaranteeUsageRow = null;
                     if (guaranty)
                     {
-                        newRow2 = table.NewRow();
-                        newRow2["Region"] = rgn.RegionCode;
-                        newRow2["SubRegion"] = sbrgn.Code;
-                        newRow2["MainRegion"] = mainRgn.Code;
-                        newRow2["RowType"] = 3;
-                        newRow2["Code"] = htl.HotelCode;
-                        newRow2["Remark"] = htl.HotelName;
-                        newRow2["Code2"] = htl.Code2;
-                        newRow2["Contract"] = oInfo.Contract;
-                        newRow2["ContractId"] = oInfo.ContractId;
-                        newRow2["Operator"] = oInfo.Operator;
-                        newRow2["Id"] = oInfo.HotelID;
-                        newRow2["AccRemark"] = oInfo.RoomDescription ?? "";
-                        newRow2["AccId"] = oInfo.RecId;
+                        guaranteeRow = table.NewRow();
+                        guaranteeRow["Region"] = rgn.RegionCode;
+                        guaranteeRow["SubRegion"] = sbrgn.Code;
+                        guaranteeRow["MainRegion"] = mainRgn.Code;
+                        guaranteeRow["RowType"] = 3;
+                        guaranteeRow["Code"] = htl.HotelCode;
+                        guaranteeRow["Remark"] = htl.HotelName;
+                        guaranteeRow["Code2"] = htl.Code2;
+                        guaranteeRow["Contract"] = oInfo.Contract;
+                        guaranteeRow["ContractId"] = oInfo.ContractId;
+                        guaranteeRow["Operator"] = oInfo.Operator;
+                        guaranteeRow["Id"] = oInfo.HotelID;
+                        guaranteeRow["AccRemark"] = oInfo.RoomDescription ?? "";
+                        guaranteeRow["AccId"] = oInfo.RecId;
 
-                        newRow3 = table.NewRow();
-                        newRow3["Region"] = rgn.RegionCode;
-                        newRow3["SubRegion"] = sbrgn.Code;
-                        newRow3["MainRegion"] = mainRgn.Code;
-                        newRow3["RowType"] = 4;
-                        newRow3["Code"] = htl.HotelCode;
-                        newRow3["Remark"] = htl.HotelName;
-                        newRow3["Code2"] = htl.Code2;
-                        newRow3["Contract"] = oInfo.Contract;
-                        newRow3["ContractId"] = oInfo.ContractId;
-                        newRow3["Operator"] = oInfo.Operator;
-                        newRow3["Id"] = oInfo.HotelID;
-                        newRow3["AccRemark"] = oInfo.RoomDescription ?? "";
-                        newRow3["AccId"] = oInfo.RecId;
+                        guaranteeLeftRow = table.NewRow();
+                        guaranteeLeftRow["Region"] = rgn.RegionCode;
+                        guaranteeLeftRow["SubRegion"] = sbrgn.Code;
+                        guaranteeLeftRow["MainRegion"] = mainRgn.Code;
+                        guaranteeLeftRow["RowType"] = 4;
+                        guaranteeLeftRow["Code"] = htl.HotelCode;
+                        guaranteeLeftRow["Remark"] = htl.HotelName;
+                        guaranteeLeftRow["Code2"] = htl.Code2;
+                        guaranteeLeftRow["Contract"] = oInfo.Contract;
+                        guaranteeLeftRow["ContractId"] = oInfo.ContractId;
+                        guaranteeLeftRow["Operator"] = oInfo.Operator;
+                        guaranteeLeftRow["Id"] = oInfo.HotelID;
+                        guaranteeLeftRow["AccRemark"] = oInfo.RoomDescription ?? "";
+                        guaranteeLeftRow["AccId"] = oInfo.RecId;
 
-                        newRow4 = table.NewRow();
-                        newRow4["RowType"] = 5;
-                        newRow4["Region"] = rgn.RegionCode;
-                        newRow4["SubRegion"] = sbrgn.Code;
-                        newRow4["MainRegion"] = mainRgn.Code;
-                        newRow4["Code"] = htl.HotelCode;
-                        newRow4["Remark"] = htl.HotelName;
-                        newRow4["Code2"] = htl.Code2;
-                        newRow4["Contract"] = oInfo.Contract;
-                        newRow4["ContractId"] = oInfo.ContractId;
-                        newRow4["Operator"] = oInfo.Operator;
-                        newRow4["Id"] = oInfo.HotelID;
-                        newRow4["AccRemark"] = oInfo.RoomDescription ?? "";
-                        newRow4["AccId"] = oInfo.RecId;
+                        guaranteeUsageRow = table.NewRow();
+                        guaranteeUsageRow["RowType"] = 5;
+                        guaranteeUsageRow["Region"] = rgn.RegionCode;
+                        guaranteeUsageRow["SubRegion"] = sbrgn.Code;
+                        guaranteeUsageRow["MainRegion"] = mainRgn.Code;
+                        guaranteeUsageRow["Code"] = htl.HotelCode;
+                        guaranteeUsageRow["Remark"] = htl.HotelName;
+                        guaranteeUsageRow["Code2"] = htl.Code2;
+                        guaranteeUsageRow["Contract"] = oInfo.Contract;
+                        guaranteeUsageRow["ContractId"] = oInfo.ContractId;
+                        guaranteeUsageRow["Operator"] = oInfo.Operator;
+                        guaranteeUsageRow["Id"] = oInfo.HotelID;
+                        guaranteeUsageRow["AccRemark"] = oInfo.RoomDescription ?? "";
+                        guaranteeUsageRow["AccId"] = oInfo.RecId;
                     }
                     // Sales bought under any contract in QuotaContracts count toward this row's
                     // sold figure as well.
@@ -647,8 +647,8 @@ namespace BelteTix
                         {
                             // Operator filtering always applies here, whatever rdDetail says. A
                             // null contract id becomes 0, which matches only if 0 is in contracts.
-                            var rows0 = fList.Where(cl => (cl.DefaultDate == simdikiTarih) && (contracts.Contains( cl.BuyInvContractId.GetValueOrDefault()) || contracts.Contains(cl.BuyInvContractId2.GetValueOrDefault())) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID && oInfo.Operators.Where((r) => r.OperatorId == cl.OperatorId).Count() > 0).ToList();
-                            int toplamUsd = rows0.Sum(r => r.RoomNumber.GetValueOrDefault());
+                            var soldRows = fList.Where(cl => (cl.DefaultDate == simdikiTarih) && (contracts.Contains( cl.BuyInvContractId.GetValueOrDefault()) || contracts.Contains(cl.BuyInvContractId2.GetValueOrDefault())) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID && oInfo.Operators.Where((r) => r.OperatorId == cl.OperatorId).Count() > 0).ToList();
+                            int toplamUsd = soldRows.Sum(r => r.RoomNumber.GetValueOrDefault());
                             var stop = Stops.Where(rs => (simdikiTarih >= rs.BeginDate && simdikiTarih <= rs.EndDate) && oInfo.Operators.Any(r => r.OperatorId == rs.OperatorId) && rs.HotelId == oInfo.HotelID && oInfo.Accommodations.Any(r => (r.HotelRoomTypeId == rs.RoomTypeId) &&
                             (string.IsNullOrEmpty(rs.AccommodationRemark) || rs.AccommodationRemark.Contains(BelteTixMain.AdultTypeList.FirstOrDefault(s => s.Adults == r.Adult).Remark))) && rs.StopType == 0).LastOrDefault();
                             if (stop != null)
@@ -657,76 +657,76 @@ namespace BelteTix
                                 if (!isLastVersion)
                                 {
                                     DateTime stopRcrdDate = Convert.ToDateTime(Stops.Where(rs => (simdikiTarih >= rs.BeginDate && simdikiTarih <= rs.EndDate) && oInfo.Operators.Any(r => r.OperatorId == rs.OperatorId) && rs.HotelId == oInfo.HotelID && oInfo.Accommodations.Any(r => (r.HotelRoomTypeId == rs.RoomTypeId) && (rs.Accommodation.GetValueOrDefault() == 0 ? true : r.Adult == rs.Accommodation)) && rs.StopType == 0).Select(s => s.SaveDate).FirstOrDefault());
-                                    var usdRows0 = fList.AsQueryable().Where(cl => (cl.DefaultDate == simdikiTarih) && (cl.BuyInvContractId == oInfo.ContractId || cl.BuyInvContractId2 == oInfo.ContractId) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID&& cl.SaleDate<= stopRcrdDate);
+                                    var soldQuery = fList.AsQueryable().Where(cl => (cl.DefaultDate == simdikiTarih) && (cl.BuyInvContractId == oInfo.ContractId || cl.BuyInvContractId2 == oInfo.ContractId) && oInfo.Accommodations.Any(r => (r.Adult == cl.AccommodationType && r.HotelRoomTypeId == cl.RoomTypeId)) && cl.BuyHotelId == oInfo.HotelID&& cl.SaleDate<= stopRcrdDate);
                                     if (rdDetail.SelectedIndex == 1)
                                     {
-                                        usdRows0 = usdRows0.Where(cl => oInfo.Operators.Where((r) => r.OperatorId == cl.OperatorId).Count() > 0);
+                                        soldQuery = soldQuery.Where(cl => oInfo.Operators.Where((r) => r.OperatorId == cl.OperatorId).Count() > 0);
                                     }
-                                    int usdRows = usdRows0.Sum(r => r.RoomNumber ?? 0);
+                                    int soldRooms = soldQuery.Sum(r => r.RoomNumber ?? 0);
                                     if ((stop.RoomNumber ?? 0) > 0)
                                     {
-                                        simdikiToplam += usdRows + (stop.RoomNumber ?? 0) - Convert.ToInt32(Convert.IsDBNull(newRow[col]) ? 0 : newRow[col]);
-                                        newRow[col] = usdRows + stop.RoomNumber ?? 0;
+                                        simdikiToplam += soldRooms + (stop.RoomNumber ?? 0) - Convert.ToInt32(Convert.IsDBNull(quotaRow[col]) ? 0 : quotaRow[col]);
+                                        quotaRow[col] = soldRooms + stop.RoomNumber ?? 0;
                                     }
-                                    newRow0["S" + col] = 1;
+                                    soldRow["S" + col] = 1;
                                 }
                             }
-                            newRow0[col] = toplamUsd;
+                            soldRow[col] = toplamUsd;
                             simdikiStUsd += toplamUsd;
                             // Remaining is quota minus sold and is not clamped: a quota of 5 with
                             // 7 sold shows -2.
-                            simdikiHolto += (Convert.ToInt32(Convert.IsDBNull(newRow[col]) ? 0 : newRow[col]) - toplamUsd);
-                            newRow1[col] = Convert.ToInt32(Convert.IsDBNull(newRow[col]) ? 0 : newRow[col]) - toplamUsd;
-                            var dd = Convert.ToInt32(Convert.IsDBNull(newRow[col]) ? 0 : newRow[col]);
-                            if (dd != 0 && chyuzde.Checked)
-                                newRow0["% " + col] = Math.Round(Convert.ToDecimal(toplamUsd * 100) / Convert.ToDecimal(dd), 2);
+                            simdikiHolto += (Convert.ToInt32(Convert.IsDBNull(quotaRow[col]) ? 0 : quotaRow[col]) - toplamUsd);
+                            remainingRow[col] = Convert.ToInt32(Convert.IsDBNull(quotaRow[col]) ? 0 : quotaRow[col]) - toplamUsd;
+                            var dayQuota = Convert.ToInt32(Convert.IsDBNull(quotaRow[col]) ? 0 : quotaRow[col]);
+                            if (dayQuota != 0 && chyuzde.Checked)
+                                soldRow["% " + col] = Math.Round(Convert.ToDecimal(toplamUsd * 100) / Convert.ToDecimal(dayQuota), 2);
                             if (guaranty)
                             {
-                                newRow2[col] = oInfo.Guaranty.GetValueOrDefault(0);
+                                guaranteeRow[col] = oInfo.Guaranty.GetValueOrDefault(0);
                                 // Guarantee left is clamped at 0, and usage follows from it.
                                 // Guarantee 5 with 2 sold leaves 3 and shows 40; with 7 sold it
                                 // leaves 0 and shows 100.
-                                var dd2 = oInfo.Guaranty.GetValueOrDefault(0) - toplamUsd;
-                                newRow3[col] = dd2 <= 0 ? 0 : dd2;
+                                var guaranteeLeft = oInfo.Guaranty.GetValueOrDefault(0) - toplamUsd;
+                                guaranteeLeftRow[col] = guaranteeLeft <= 0 ? 0 : guaranteeLeft;
                                 simdikiGrar += oInfo.Guaranty.GetValueOrDefault(0);
-                                simdikiGrarBakiye += dd2 <= 0 ? 0 : dd2;
-                                var dd3 = oInfo.Guaranty.GetValueOrDefault(0) - (dd2 <= 0 ? 0 : dd2);
-                                newRow4[col] = oInfo.Guaranty.GetValueOrDefault(0) <= 0 ? 0 : Math.Round(Convert.ToDecimal(dd3 * 100) / Convert.ToDecimal(oInfo.Guaranty.GetValueOrDefault(0)), 2);
+                                simdikiGrarBakiye += guaranteeLeft <= 0 ? 0 : guaranteeLeft;
+                                var guaranteeUsed = oInfo.Guaranty.GetValueOrDefault(0) - (guaranteeLeft <= 0 ? 0 : guaranteeLeft);
+                                guaranteeUsageRow[col] = oInfo.Guaranty.GetValueOrDefault(0) <= 0 ? 0 : Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(oInfo.Guaranty.GetValueOrDefault(0)), 2);
                             }
 
                         }
 
                     }
-                    newRow["Toplam"] = simdikiToplam;
-                    newRow0["Toplam"] = simdikiStUsd;
-                    newRow1["Toplam"] = simdikiHolto;
+                    quotaRow["Toplam"] = simdikiToplam;
+                    soldRow["Toplam"] = simdikiStUsd;
+                    remainingRow["Toplam"] = simdikiHolto;
                     if (guaranty)
                     {
-                        newRow2["Toplam"] = simdikiGrar;
-                        newRow3["Toplam"] = simdikiGrarBakiye;
+                        guaranteeRow["Toplam"] = simdikiGrar;
+                        guaranteeLeftRow["Toplam"] = simdikiGrarBakiye;
                     }
 
                     if (simdikiToplam != 0)
                     {
-                        newRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
-                        newRow0["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
-                        newRow1["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
+                        quotaRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
+                        soldRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
+                        remainingRow["Yuzde"] = Math.Round(Convert.ToDecimal(simdikiStUsd * 100) / Convert.ToDecimal(simdikiToplam), 2);
                         if (guaranty)
                         {
-                            var d = simdikiGrar - (simdikiGrarBakiye <= 0 ? 0 : simdikiGrarBakiye);
-                            newRow2["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
-                            newRow3["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
-                            newRow4["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                            var guaranteeUsed = simdikiGrar - (simdikiGrarBakiye <= 0 ? 0 : simdikiGrarBakiye);
+                            guaranteeRow["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                            guaranteeLeftRow["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
+                            guaranteeUsageRow["Yuzde"] = simdikiGrar > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(simdikiGrar), 2) : 0;
                         }
                     }
-                    table.Rows.Add(newRow);
-                    table.Rows.Add(newRow0);
-                    table.Rows.Add(newRow1);
+                    table.Rows.Add(quotaRow);
+                    table.Rows.Add(soldRow);
+                    table.Rows.Add(remainingRow);
                     if (guaranty)
                     {
-                        table.Rows.Add(newRow2);
-                        table.Rows.Add(newRow3);
-                        table.Rows.Add(newRow4);
+                        table.Rows.Add(guaranteeRow);
+                        table.Rows.Add(guaranteeLeftRow);
+                        table.Rows.Add(guaranteeUsageRow);
                     }
                 }
             }
@@ -735,109 +735,109 @@ namespace BelteTix
             Text = stopWatch.Elapsed.ToString();
             // Grand total rows use AccId -1 with Id and ContractId 0. That keeps them out of the
             // "AccId > 0" filters below, and they form their own group when rows are collapsed.
-            DataRow newRowTot = table.NewRow();
-            newRowTot["RowType"] = 0;
-            newRowTot["Region"] = "";
-            newRowTot["SubRegion"] = "";
-            newRowTot["MainRegion"] = "";
-            newRowTot["Code"] = "";
-            newRowTot["Remark"] = "";
-            newRowTot["Code2"] = "";
-            newRowTot["Contract"] = "";
-            newRowTot["ContractId"] = 0;
-            newRowTot["Operator"] = "";
-            newRowTot["Id"] = 0;
-            newRowTot["AccRemark"] = "Genel Toplam";
-            newRowTot["AccId"] = -1;
+            DataRow totalQuotaRow = table.NewRow();
+            totalQuotaRow["RowType"] = 0;
+            totalQuotaRow["Region"] = "";
+            totalQuotaRow["SubRegion"] = "";
+            totalQuotaRow["MainRegion"] = "";
+            totalQuotaRow["Code"] = "";
+            totalQuotaRow["Remark"] = "";
+            totalQuotaRow["Code2"] = "";
+            totalQuotaRow["Contract"] = "";
+            totalQuotaRow["ContractId"] = 0;
+            totalQuotaRow["Operator"] = "";
+            totalQuotaRow["Id"] = 0;
+            totalQuotaRow["AccRemark"] = "Genel Toplam";
+            totalQuotaRow["AccId"] = -1;
 
-            DataRow newRowTot0 = table.NewRow();
-            newRowTot0["RowType"] = 1;
-            newRowTot0["Region"] = "";
-            newRowTot0["SubRegion"] = "";
-            newRowTot0["MainRegion"] = "";
-            newRowTot0["Code"] = "";
-            newRowTot0["Remark"] = "";
-            newRowTot0["Code2"] = "";
-            newRowTot0["Contract"] = "";
-            newRowTot0["ContractId"] = 0;
-            newRowTot0["Operator"] = "";
-            newRowTot0["Id"] = 0;
-            newRowTot0["AccRemark"] = "Genel Toplam";
-            newRowTot0["AccId"] = -1;
+            DataRow totalSoldRow = table.NewRow();
+            totalSoldRow["RowType"] = 1;
+            totalSoldRow["Region"] = "";
+            totalSoldRow["SubRegion"] = "";
+            totalSoldRow["MainRegion"] = "";
+            totalSoldRow["Code"] = "";
+            totalSoldRow["Remark"] = "";
+            totalSoldRow["Code2"] = "";
+            totalSoldRow["Contract"] = "";
+            totalSoldRow["ContractId"] = 0;
+            totalSoldRow["Operator"] = "";
+            totalSoldRow["Id"] = 0;
+            totalSoldRow["AccRemark"] = "Genel Toplam";
+            totalSoldRow["AccId"] = -1;
 
-            DataRow newRowTot1 = table.NewRow();
-            newRowTot1["RowType"] = 2;
-            newRowTot1["Region"] = "";
-            newRowTot1["SubRegion"] = "";
-            newRowTot1["MainRegion"] = "";
-            newRowTot1["Code"] = "";
-            newRowTot1["Remark"] = "";
-            newRowTot1["Code2"] = "";
-            newRowTot1["Contract"] = "";
-            newRowTot1["ContractId"] = 0;
-            newRowTot1["Operator"] = "";
-            newRowTot1["Id"] = 0;
-            newRowTot1["AccRemark"] = "Genel Toplam";
-            newRowTot1["AccId"] = -1;
+            DataRow totalRemainingRow = table.NewRow();
+            totalRemainingRow["RowType"] = 2;
+            totalRemainingRow["Region"] = "";
+            totalRemainingRow["SubRegion"] = "";
+            totalRemainingRow["MainRegion"] = "";
+            totalRemainingRow["Code"] = "";
+            totalRemainingRow["Remark"] = "";
+            totalRemainingRow["Code2"] = "";
+            totalRemainingRow["Contract"] = "";
+            totalRemainingRow["ContractId"] = 0;
+            totalRemainingRow["Operator"] = "";
+            totalRemainingRow["Id"] = 0;
+            totalRemainingRow["AccRemark"] = "Genel Toplam";
+            totalRemainingRow["AccId"] = -1;
 
-            DataRow newRow2Tot = null;
-            DataRow newRow3Tot = null;
-            DataRow newRow4Tot = null;
+            DataRow totalGuaranteeRow = null;
+            DataRow totalGuaranteeLeftRow = null;
+            DataRow totalGuaranteeUsageRow = null;
             if (guaranty)
             {
-                newRow2Tot = table.NewRow();
-                newRow2Tot["RowType"] = 3;
-                newRow2Tot["Region"] = "";
-                newRow2Tot["SubRegion"] = "";
-                newRow2Tot["MainRegion"] = "";
-                newRow2Tot["Code"] = "";
-                newRow2Tot["Remark"] = "";
-                newRow2Tot["Code2"] = "";
-                newRow2Tot["Contract"] = "";
-                newRow2Tot["ContractId"] = 0;
-                newRow2Tot["Id"] = 0;
-                newRow2Tot["AccRemark"] = "Genel Toplam";
-                newRow2Tot["AccId"] = -1;
-                newRow2Tot["Operator"] = "";
+                totalGuaranteeRow = table.NewRow();
+                totalGuaranteeRow["RowType"] = 3;
+                totalGuaranteeRow["Region"] = "";
+                totalGuaranteeRow["SubRegion"] = "";
+                totalGuaranteeRow["MainRegion"] = "";
+                totalGuaranteeRow["Code"] = "";
+                totalGuaranteeRow["Remark"] = "";
+                totalGuaranteeRow["Code2"] = "";
+                totalGuaranteeRow["Contract"] = "";
+                totalGuaranteeRow["ContractId"] = 0;
+                totalGuaranteeRow["Id"] = 0;
+                totalGuaranteeRow["AccRemark"] = "Genel Toplam";
+                totalGuaranteeRow["AccId"] = -1;
+                totalGuaranteeRow["Operator"] = "";
 
-                newRow3Tot = table.NewRow();
-                newRow3Tot["RowType"] = 4;
-                newRow3Tot["Region"] = "";
-                newRow3Tot["SubRegion"] = "";
-                newRow3Tot["MainRegion"] = "";
-                newRow3Tot["Code"] = "";
-                newRow3Tot["Remark"] = "";
-                newRow3Tot["Code2"] = "";
-                newRow3Tot["Contract"] = "";
-                newRow3Tot["ContractId"] = 0;
-                newRow3Tot["Id"] = 0;
-                newRow3Tot["AccRemark"] = "Genel Toplam";
-                newRow3Tot["AccId"] = -1;
-                newRow3Tot["Operator"] = "";
+                totalGuaranteeLeftRow = table.NewRow();
+                totalGuaranteeLeftRow["RowType"] = 4;
+                totalGuaranteeLeftRow["Region"] = "";
+                totalGuaranteeLeftRow["SubRegion"] = "";
+                totalGuaranteeLeftRow["MainRegion"] = "";
+                totalGuaranteeLeftRow["Code"] = "";
+                totalGuaranteeLeftRow["Remark"] = "";
+                totalGuaranteeLeftRow["Code2"] = "";
+                totalGuaranteeLeftRow["Contract"] = "";
+                totalGuaranteeLeftRow["ContractId"] = 0;
+                totalGuaranteeLeftRow["Id"] = 0;
+                totalGuaranteeLeftRow["AccRemark"] = "Genel Toplam";
+                totalGuaranteeLeftRow["AccId"] = -1;
+                totalGuaranteeLeftRow["Operator"] = "";
 
-                newRow4Tot = table.NewRow();
-                newRow4Tot["RowType"] = 5;
-                newRow4Tot["Region"] = "";
-                newRow4Tot["SubRegion"] = "";
-                newRow4Tot["MainRegion"] = "";
-                newRow4Tot["Code"] = "";
-                newRow4Tot["Remark"] = "";
-                newRow4Tot["Code2"] = "";
-                newRow4Tot["Contract"] = "";
-                newRow4Tot["ContractId"] = 0;
-                newRow4Tot["Id"] = 0;
-                newRow4Tot["AccRemark"] = "Genel Toplam";
-                newRow4Tot["AccId"] = -1;
-                newRow4Tot["Operator"] = "";
+                totalGuaranteeUsageRow = table.NewRow();
+                totalGuaranteeUsageRow["RowType"] = 5;
+                totalGuaranteeUsageRow["Region"] = "";
+                totalGuaranteeUsageRow["SubRegion"] = "";
+                totalGuaranteeUsageRow["MainRegion"] = "";
+                totalGuaranteeUsageRow["Code"] = "";
+                totalGuaranteeUsageRow["Remark"] = "";
+                totalGuaranteeUsageRow["Code2"] = "";
+                totalGuaranteeUsageRow["Contract"] = "";
+                totalGuaranteeUsageRow["ContractId"] = 0;
+                totalGuaranteeUsageRow["Id"] = 0;
+                totalGuaranteeUsageRow["AccRemark"] = "Genel Toplam";
+                totalGuaranteeUsageRow["AccId"] = -1;
+                totalGuaranteeUsageRow["Operator"] = "";
             }
 
 
 
-            int sim2 = 0;
-            int sim2Sold=0;
-            int sim2Holto = 0;
-            int sim2Grnt = 0;
-            int sim2GrntHolto = 0;
+            int totalQuota = 0;
+            int totalSold=0;
+            int totalRemaining = 0;
+            int totalGuarantee = 0;
+            int totalGuaranteeLeft = 0;
 
             for (int day = 0; day < dayCount; day++)
             {
@@ -846,87 +846,87 @@ namespace BelteTix
                 // grand totals -1. Nothing is counted twice as long as every oInfo.RecId is above
                 // 0.
                 var toplamDegeri = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=0 and AccId >0 "));
-                newRowTot[col] = toplamDegeri;
-                sim2 += toplamDegeri;
+                totalQuotaRow[col] = toplamDegeri;
+                totalQuota += toplamDegeri;
 
                 var toplamDegerKanal = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=1 and AccId >0 "));
-                newRowTot0[col] = toplamDegerKanal;
-                sim2Sold += toplamDegerKanal;
+                totalSoldRow[col] = toplamDegerKanal;
+                totalSold += toplamDegerKanal;
                 if (toplamDegeri != 0 && chyuzde.Checked)
-                    newRowTot0["% " + col] = Math.Round(Convert.ToDecimal(toplamDegerKanal * 100) / Convert.ToDecimal(toplamDegeri), 2);
+                    totalSoldRow["% " + col] = Math.Round(Convert.ToDecimal(toplamDegerKanal * 100) / Convert.ToDecimal(toplamDegeri), 2);
 
                 var toplamDegerKanalHolto = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=2 and AccId >0 "));
-                newRowTot1[col] = toplamDegerKanalHolto;
-                sim2Holto += toplamDegerKanalHolto;
+                totalRemainingRow[col] = toplamDegerKanalHolto;
+                totalRemaining += toplamDegerKanalHolto;
             
                 if (guaranty)
                 {
                     var toplamDegerKanalGrnt = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=3 and AccId>0 "));
-                    newRow2Tot[col] = toplamDegerKanalGrnt;
-                    sim2Grnt += toplamDegerKanalGrnt;
+                    totalGuaranteeRow[col] = toplamDegerKanalGrnt;
+                    totalGuarantee += toplamDegerKanalGrnt;
 
-                    var g = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=4 and AccId>0 "));
-                    newRow3Tot[col] = g;
+                    var guaranteeLeft = Convert.ToInt32(table.Compute("Sum(" + col + ")", "RowType=4 and AccId>0 "));
+                    totalGuaranteeLeftRow[col] = guaranteeLeft;
                     // As in the subtotals, negative day balances count as 0 in the total.
-                    sim2GrntHolto = sim2GrntHolto+(g <= 0 ? 0 : g);
+                    totalGuaranteeLeft = totalGuaranteeLeft+(guaranteeLeft <= 0 ? 0 : guaranteeLeft);
 
-                    var gg = toplamDegerKanalGrnt- (g <= 0 ? 0 : g);
-                    newRow4Tot[col] = toplamDegerKanalGrnt > 0 ? Math.Round(Convert.ToDecimal(gg * 100) / Convert.ToDecimal(toplamDegerKanalGrnt), 2) : 0;
+                    var guaranteeUsed = toplamDegerKanalGrnt- (guaranteeLeft <= 0 ? 0 : guaranteeLeft);
+                    totalGuaranteeUsageRow[col] = toplamDegerKanalGrnt > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(toplamDegerKanalGrnt), 2) : 0;
                 }
             }
-            newRowTot["Toplam"] = sim2;
-            newRowTot0["Toplam"] = sim2Sold;
-            newRowTot1["Toplam"] = sim2Holto;
+            totalQuotaRow["Toplam"] = totalQuota;
+            totalSoldRow["Toplam"] = totalSold;
+            totalRemainingRow["Toplam"] = totalRemaining;
             if (guaranty)
             {
-                newRow2Tot["Toplam"] = sim2Grnt;
-                newRow3Tot["Toplam"] = sim2GrntHolto;
+                totalGuaranteeRow["Toplam"] = totalGuarantee;
+                totalGuaranteeLeftRow["Toplam"] = totalGuaranteeLeft;
             }
         
-            if (sim2 != 0)
+            if (totalQuota != 0)
             {
-                newRowTot["Yuzde"] = Math.Round(Convert.ToDecimal(sim2Sold * 100) / Convert.ToDecimal(sim2), 2);
-                newRowTot0["Yuzde"] = Math.Round(Convert.ToDecimal(sim2Sold * 100) / Convert.ToDecimal(sim2), 2);
-                newRowTot1["Yuzde"] = Math.Round(Convert.ToDecimal(sim2Sold * 100) / Convert.ToDecimal(sim2), 2);
+                totalQuotaRow["Yuzde"] = Math.Round(Convert.ToDecimal(totalSold * 100) / Convert.ToDecimal(totalQuota), 2);
+                totalSoldRow["Yuzde"] = Math.Round(Convert.ToDecimal(totalSold * 100) / Convert.ToDecimal(totalQuota), 2);
+                totalRemainingRow["Yuzde"] = Math.Round(Convert.ToDecimal(totalSold * 100) / Convert.ToDecimal(totalQuota), 2);
                 if (guaranty)
-                {   var d = sim2Grnt - (sim2GrntHolto <= 0 ? 0 : sim2GrntHolto);
-                    newRow2Tot["Yuzde"] = sim2Grnt > 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(sim2Grnt), 2) : 0;
-                    newRow3Tot["Yuzde"] = sim2Grnt > 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(sim2Grnt), 2) : 0;
-                    newRow4Tot["Yuzde"] = sim2Grnt > 0 ? Math.Round(Convert.ToDecimal(d * 100) / Convert.ToDecimal(sim2Grnt), 2) : 0;
+                {   var guaranteeUsed = totalGuarantee - (totalGuaranteeLeft <= 0 ? 0 : totalGuaranteeLeft);
+                    totalGuaranteeRow["Yuzde"] = totalGuarantee > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(totalGuarantee), 2) : 0;
+                    totalGuaranteeLeftRow["Yuzde"] = totalGuarantee > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(totalGuarantee), 2) : 0;
+                    totalGuaranteeUsageRow["Yuzde"] = totalGuarantee > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(totalGuarantee), 2) : 0;
                 }
             
             }
-            table.Rows.Add(newRowTot);
-            table.Rows.Add(newRowTot0);
-            table.Rows.Add(newRowTot1);
+            table.Rows.Add(totalQuotaRow);
+            table.Rows.Add(totalSoldRow);
+            table.Rows.Add(totalRemainingRow);
             if (guaranty)
             {
-                table.Rows.Add(newRow2Tot);
-                table.Rows.Add(newRow3Tot);
-                table.Rows.Add(newRow4Tot);
+                table.Rows.Add(totalGuaranteeRow);
+                table.Rows.Add(totalGuaranteeLeftRow);
+                table.Rows.Add(totalGuaranteeUsageRow);
             }
             // Without room detail, rows collapse to one per hotel, contract and RowType. Date and
             // Toplam cells are summed, and room description and AccId are blanked.
             if (chRoomDetail.Checked == false)
             {
                 // Copy then Clear keeps the full schema, defaults included, with no rows.
-                DataTable oldTable = table.Copy();
-                oldTable.Clear();
+                DataTable collapsedTable = table.Copy();
+                collapsedTable.Clear();
                 foreach (DataRow dr in table.Rows)
                 {
                     // Id, RowType and ContractId are numbers, so they go into the filter unquoted.
-                    DataRow[] dra= oldTable.Select("Id=" + dr["Id"].ToString().Trim() + " and RowType="+dr["RowType"].ToString().Trim()+" and ContractId = " + dr["ContractId"].ToString().Trim());
-                    if (dra.Count() == 0)
+                    DataRow[] matchingRows= collapsedTable.Select("Id=" + dr["Id"].ToString().Trim() + " and RowType="+dr["RowType"].ToString().Trim()+" and ContractId = " + dr["ContractId"].ToString().Trim());
+                    if (matchingRows.Count() == 0)
                     {
-                        DataRow newRowc = oldTable.NewRow();
+                        DataRow collapsedRow = collapsedTable.NewRow();
                         foreach (DataColumn col in table.Columns)
                         {
-                            newRowc[col.ColumnName] = dr[col.ColumnName];
+                            collapsedRow[col.ColumnName] = dr[col.ColumnName];
                             
-                                newRowc["AccRemark"] = "";
-                            newRowc["AccId"] = 0;
+                                collapsedRow["AccRemark"] = "";
+                            collapsedRow["AccId"] = 0;
                         }
-                        oldTable.Rows.Add(newRowc);
+                        collapsedTable.Rows.Add(collapsedRow);
 
                     }
                     else
@@ -944,16 +944,16 @@ namespace BelteTix
                                     // Cells are summed as Int32. RowType 5 day percentages are
                                     // overwritten just below. The "% " columns don't start with
                                     // "Date", so they keep the first row's values here.
-                                    dra[0][col.ColumnName] = Convert.ToInt32(Convert.IsDBNull(dra[0][col.ColumnName]) ? 0 : dra[0][col.ColumnName]) + Convert.ToInt32(Convert.IsDBNull(dr[col.ColumnName]) ? 0 : dr[col.ColumnName]);
+                                    matchingRows[0][col.ColumnName] = Convert.ToInt32(Convert.IsDBNull(matchingRows[0][col.ColumnName]) ? 0 : matchingRows[0][col.ColumnName]) + Convert.ToInt32(Convert.IsDBNull(dr[col.ColumnName]) ? 0 : dr[col.ColumnName]);
                                     if (col.ColumnName.StartsWith("Date") && dr["RowType"].ToString().Trim() == "5")
                                     {
                                         // Usage percent is rebuilt from the guarantee and balance
                                         // sums over all per-record rows of the contract, because
                                         // percentages cannot be added.
-                                        var p = Convert.ToInt32(table.Compute("Sum(" + col.ColumnName + ")", "RowType=3 and AccId>0  and ContractId = " + dr["ContractId"].ToString().Trim()));
-                                        var p1 = Convert.ToInt32(table.Compute("Sum(" + col.ColumnName + ")", "RowType=4 and AccId>0  and ContractId = " + dr["ContractId"].ToString().Trim()));
-                                        var LL = p - (p1 <= 0 ? 0 : p1);
-                                        dra[0][col.ColumnName] = p > 0 ? Math.Round(Convert.ToDecimal(LL * 100) / Convert.ToDecimal(p), 2) : 0;
+                                        var guaranteeSum = Convert.ToInt32(table.Compute("Sum(" + col.ColumnName + ")", "RowType=3 and AccId>0  and ContractId = " + dr["ContractId"].ToString().Trim()));
+                                        var guaranteeLeftSum = Convert.ToInt32(table.Compute("Sum(" + col.ColumnName + ")", "RowType=4 and AccId>0  and ContractId = " + dr["ContractId"].ToString().Trim()));
+                                        var guaranteeUsed = guaranteeSum - (guaranteeLeftSum <= 0 ? 0 : guaranteeLeftSum);
+                                        matchingRows[0][col.ColumnName] = guaranteeSum > 0 ? Math.Round(Convert.ToDecimal(guaranteeUsed * 100) / Convert.ToDecimal(guaranteeSum), 2) : 0;
                                     }
                                 }
                             }
@@ -963,18 +963,18 @@ namespace BelteTix
                     }
 
                 }
-                foreach (DataRow dr in oldTable.Rows)
+                foreach (DataRow dr in collapsedTable.Rows)
                 {
                     // Sold percentages are recomputed from the merged sums for the same reason: 3
                     // of 10 plus 5 of 10 gives 40, not 80. A zero quota gives 0.
                     if (Convert.ToInt32(dr["RowType"]) == 1)
                     {
-                        var dra = oldTable.Select("Id=" + dr["Id"].ToString().Trim()+ " and RowType=0 and ContractId = " + dr["ContractId"].ToString().Trim());
-                        var tAc = Convert.ToInt32(dr["Toplam"] ?? 0);
-                        var tT = Convert.ToInt32(dra[0]["Toplam"] ?? 0);
-                        if (tT != 0)
+                        var quotaRows = collapsedTable.Select("Id=" + dr["Id"].ToString().Trim()+ " and RowType=0 and ContractId = " + dr["ContractId"].ToString().Trim());
+                        var soldTotal = Convert.ToInt32(dr["Toplam"] ?? 0);
+                        var quotaTotal = Convert.ToInt32(quotaRows[0]["Toplam"] ?? 0);
+                        if (quotaTotal != 0)
                         {
-                            dr["Yuzde"] = Math.Round(Convert.ToDecimal(tAc * 100) / Convert.ToDecimal(tT), 2);
+                            dr["Yuzde"] = Math.Round(Convert.ToDecimal(soldTotal * 100) / Convert.ToDecimal(quotaTotal), 2);
                         }
                         else
                         {
@@ -985,11 +985,11 @@ namespace BelteTix
                             for (int day = 0; day < dayCount; day++)
                             {
                                 string col = "Date" + Convert.ToString(beginDate.DateTime.AddDays(day).Day).PadLeft(2, '0') + Convert.ToString(beginDate.DateTime.AddDays(day).Month).PadLeft(2, '0');
-                                var aAc = Convert.ToInt32(dr[col] ?? 0);
-                                var aT = Convert.ToInt32(dra[0][col] ?? 0);
-                                if (aT != 0)
+                                var daySold = Convert.ToInt32(dr[col] ?? 0);
+                                var dayQuota = Convert.ToInt32(quotaRows[0][col] ?? 0);
+                                if (dayQuota != 0)
                                 {
-                                    dr["% " + col] = Math.Round(Convert.ToDecimal(aAc * 100) / Convert.ToDecimal(aT), 2);
+                                    dr["% " + col] = Math.Round(Convert.ToDecimal(daySold * 100) / Convert.ToDecimal(dayQuota), 2);
                                 }
                                 else
                                 {
@@ -1002,7 +1002,7 @@ namespace BelteTix
 
                 }
                 // From here on, table is the collapsed copy, and that is what the grid binds to.
-                table = oldTable.Copy();
+                table = collapsedTable.Copy();
             }
 
 
@@ -1061,13 +1061,13 @@ namespace BelteTix
                 // The S flag columns only drive coloring and stay hidden. The condition paints a
                 // day cell red when the same row's S flag for that day is non-zero.
                 gridView1.Columns["S" + col].Visible = false;
-                DevExpress.XtraGrid.StyleFormatCondition cond3 = new DevExpress.XtraGrid.StyleFormatCondition();
-                cond3.Column = gridView1.Columns[col];
-                cond3.Appearance.BackColor = System.Drawing.Color.Red;
-                cond3.Appearance.Options.UseBackColor = true;
-                cond3.Condition = DevExpress.XtraGrid.FormatConditionEnum.Expression;
-                cond3.Expression = "[S" + col + "] != 0 ";
-                gridView1.FormatConditions.Add(cond3);
+                DevExpress.XtraGrid.StyleFormatCondition stopSaleCondition = new DevExpress.XtraGrid.StyleFormatCondition();
+                stopSaleCondition.Column = gridView1.Columns[col];
+                stopSaleCondition.Appearance.BackColor = System.Drawing.Color.Red;
+                stopSaleCondition.Appearance.Options.UseBackColor = true;
+                stopSaleCondition.Condition = DevExpress.XtraGrid.FormatConditionEnum.Expression;
+                stopSaleCondition.Expression = "[S" + col + "] != 0 ";
+                gridView1.FormatConditions.Add(stopSaleCondition);
             }
             gridView1.Columns["AccRemark"].Width = 100;
             foreCastGridControl.EndUpdate();
