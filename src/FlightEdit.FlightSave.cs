@@ -37,29 +37,29 @@ namespace BelteTix
                 }
                 if (!oFlight.Authority.HasValue)
                 {
-                    DialogResult sonuc = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Yetki kodunu Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Yetki kodunu Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
                 if (string.IsNullOrEmpty(textEdit1.Text))
                 {
-                    DialogResult sonuc = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Uçuş Kodu Yazınız", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Uçuş Kodu Yazınız", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
                 // GetValueOrDefault treats null and 0 alike as not chosen. Passive flights may be
                 // saved without a carrier.
                 if (oFlight.FlightCompanyId.GetValueOrDefault() == 0 && oFlight.Passive == 0)
                 {
-                    DialogResult sonuc = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Uçuş Firması Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Uçuş Firması Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
                 if (oFlight.FromId.GetValueOrDefault() == 0)
                 {
-                    DialogResult sonuc = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Geliş yönunu Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Geliş yönunu Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
                 if (oFlight.ToId.GetValueOrDefault() == 0)
                 {
-                    DialogResult sonuc = XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Gidiş Yönunu Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Gidiş Yönunu Seçiniz", false), BelteTixMain.kelimeKontrol(Name, "Dikkat", false), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return false;
                 }
                 // Open-ended defaults are written into the flight and saved. CheckFlight below
@@ -76,12 +76,12 @@ namespace BelteTix
                 }
                 // Only forced codes named Code1, Code2 or Code3 are checked. Any other CodeName
                 // passes without a check.
-                var xclstlst = BelteTixMain.codeCaptionList.Where(cl => cl.TableName == formname && cl.Forced == 1).ToList();
+                var forcedCaptions = BelteTixMain.codeCaptionList.Where(cl => cl.TableName == formname && cl.Forced == 1).ToList();
                 string captionName = "";
-                foreach (var xclst in xclstlst)
+                foreach (var codeCaption in forcedCaptions)
                 {
-                    string codeName = xclst.CodeName;
-                    captionName = xclst.Caption;
+                    string codeName = codeCaption.CodeName;
+                    captionName = codeCaption.Caption;
                     if (codeName == "Code1")
                     {
                         if (string.IsNullOrEmpty(Convert.ToString(code1LookUpEdit.Visible ? code1LookUpEdit.EditValue : code1TextEdit.EditValue)))
@@ -192,17 +192,17 @@ namespace BelteTix
                     gridControl1.Visible = true;
                     simpleButton2.Visible = false;
                     simpleButton1.Visible = false;
-                    var xlst = BelteTixMain.rClient.GetFlightDays(oFlight.RecId);
-                    if (xlst.Any())
+                    var flightDays = BelteTixMain.rClient.GetFlightDays(oFlight.RecId);
+                    if (flightDays.Any())
                     {
                         // Only the first stored day prefills times, seats and classes. The grid is
                         // bound to that day's own capacity list, so grid edits change those
                         // objects.
-                        var xFDays = xlst.FirstOrDefault();
-                        FdateEdit2.EditValue = xFDays.ArrivalTime;
-                        FdateEdit1.EditValue = xFDays.DepartureTime;
-                        calcSeatnumber.EditValue = xFDays.SeatNumber;
-                        flightCapacity = xFDays.FlightCapacities;
+                        var firstDay = flightDays.FirstOrDefault();
+                        FdateEdit2.EditValue = firstDay.ArrivalTime;
+                        FdateEdit1.EditValue = firstDay.DepartureTime;
+                        calcSeatnumber.EditValue = firstDay.SeatNumber;
+                        flightCapacity = firstDay.FlightCapacities;
                         bindingSource1.DataSource = flightCapacity;
                         gridControl1.RefreshDataSource();
                     }
@@ -460,11 +460,11 @@ namespace BelteTix
                 // Runs only for a saved flight that has at least one schedule row.
                 if (oFlight.RecId > 0 && oFlight.FlightDetails != null && oFlight.FlightDetails.Any())
                 {
-                    var rsult = BelteTixMain.rClient.UpdateFlightTime(oFlight);
+                    var result = BelteTixMain.rClient.UpdateFlightTime(oFlight);
                     // Any failure stops here with the server's message.
-                    if (rsult.ErrorType != ErrorType.Success)
+                    if (result.ErrorType != ErrorType.Success)
                     {
-                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, rsult.Message, false));
+                        XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, result.Message, false));
                         return;
                     }
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Uçuk Saatleri güncellendi", false));
@@ -490,11 +490,11 @@ namespace BelteTix
 
         private void gridView5_InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            FlightCapacity obj = (FlightCapacity)gridView5.GetFocusedRow();
-            obj.State = State.New;
+            FlightCapacity capacity = (FlightCapacity)gridView5.GetFocusedRow();
+            capacity.State = State.New;
             // A zero RecId and State New make the row an insert, with no seats filled.
-            obj.RecId = 0;
-            obj.SeatFilledNumber = 0;
+            capacity.RecId = 0;
+            capacity.SeatFilledNumber = 0;
 
         }
         private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
