@@ -18,7 +18,7 @@ namespace BelteTix
         /// </summary>
         private void gridView3_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            bool xbwPrivatePrice = false;
+            bool hotelCompOnSide = false;
             // On the new item row only PrivatePrice is switched on. Every other column keeps the
             // state left by the previously focused row.
             if (!gridView3.IsNewItemRow(e.FocusedRowHandle))
@@ -29,9 +29,9 @@ namespace BelteTix
                     // BuySale 0 is the buy side and 1 is the sale side. Each side checks its own
                     // hotel flag on ReservationDetail.
                     if (oCon.BuySale == 0 && ReservationDetail.BuyHotelComp == 1)
-                        xbwPrivatePrice = true;
+                        hotelCompOnSide = true;
                     if (oCon.BuySale == 1 && ReservationDetail.SaleHotelComp == 1)
-                        xbwPrivatePrice = true;
+                        hotelCompOnSide = true;
 
                     if (oCon.PrivatePrice == 0)
                     {
@@ -128,7 +128,7 @@ namespace BelteTix
                     // becomes read-only when a locked ServiceType 1 line exists on the same side,
                     // unless this row is ServiceType 2. The hotel flag applies here even to
                     // ServiceType 2 rows.
-                    if (xbwPrivatePrice ||
+                    if (hotelCompOnSide ||
                         (oCon.ServiceType != 2 &&
                         oInvoice.Any(r => r.BuySale == oCon.BuySale && r.ServiceType == 1 && r.Lock == true)))
                     {
@@ -178,14 +178,14 @@ namespace BelteTix
                 InvoiceCalcControl oCon = gridView3.GetFocusedRow() as InvoiceCalcControl;
                 if (oCon != null)
                 {
-                    bool xbwPrivatePrice = false;
+                    bool hotelCompOnSide = false;
                     if (oCon.BuySale == 0 && ReservationDetail.BuyHotelComp == 1)
-                        xbwPrivatePrice = true;
+                        hotelCompOnSide = true;
                     if (oCon.BuySale == 1 && ReservationDetail.SaleHotelComp == 1)
-                        xbwPrivatePrice = true;
+                        hotelCompOnSide = true;
 
                     if (oCon.Lock == true) ch.Checked = false;
-                    if (xbwPrivatePrice && oCon.ServiceType != 2) ch.Checked = false;
+                    if (hotelCompOnSide && oCon.ServiceType != 2) ch.Checked = false;
                     if (allowSaleContract && oCon.BuySale == 0) ch.Checked = false;
                 }
             }
@@ -219,7 +219,7 @@ namespace BelteTix
                 var oCon = (e.Row as InvoiceCalcControl);
                 if (oCon.PaymentType == 1)
                 {
-                    var value = (double)oCon.Amount.GetValueOrDefault() * Day;
+                    var value = oCon.Amount.GetValueOrDefault() * Day;
                     if (value != 0)
                     {
                         e.Value = value;
@@ -264,9 +264,9 @@ namespace BelteTix
             {
                 if (oCon.PaymentType == 1)
                 {
-                    var ePrice = oCon.BuySale == 0 ? Day : SaleDay;
+                    var dayCount = oCon.BuySale == 0 ? Day : SaleDay;
 
-                    var value = (double)oCon.Amount.GetValueOrDefault() * ePrice;
+                    var value = oCon.Amount.GetValueOrDefault() * dayCount;
                     if (value != 0)
                     {
                         e.DisplayText = value.ToString();
