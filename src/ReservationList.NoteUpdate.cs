@@ -71,10 +71,7 @@ namespace BelteTix
         {
             if (view.SelectedRowsCount == 0) return "";
 
-            string s = "";
-            s = view.GetFocusedRowCellDisplayText(view.FocusedColumn.FieldName);
-
-            return s;
+            return view.GetFocusedRowCellDisplayText(view.FocusedColumn.FieldName);
         }
 
         private void gridView4_KeyDown(object sender, KeyEventArgs e)
@@ -87,10 +84,10 @@ namespace BelteTix
                 // stops the grid's default copy from running as well.
                 if (!view.IsEditing)
                 {
-                    string s = GetSelectedValues(view);
+                    string cellText = GetSelectedValues(view);
 
 
-                    System.Windows.Forms.Clipboard.SetDataObject(s);
+                    System.Windows.Forms.Clipboard.SetDataObject(cellText);
                     e.Handled = true;
                 }
 
@@ -476,16 +473,16 @@ namespace BelteTix
 
         public Task<NotificationForWeb> UpdateReservationNoteTask()
         {
-            var res = new Task<NotificationForWeb>(() => UpdateReservationNote());
-            res.Start();
-            return res;
+            var task = new Task<NotificationForWeb>(() => UpdateReservationNote());
+            task.Start();
+            return task;
         }
 
         public Task<NotificationForWeb> UpdateReservationShowingStateTask(bool isVisible)
         {
-            var res = new Task<NotificationForWeb>(() => UpdateReservationShowingState(isVisible));
-            res.Start();
-            return res;
+            var task = new Task<NotificationForWeb>(() => UpdateReservationShowingState(isVisible));
+            task.Start();
+            return task;
         }
 
         public NotificationForWeb UpdateReservationNote()
@@ -494,8 +491,6 @@ namespace BelteTix
 
             int[] selectedRows = (int[])Invoke(new Func<int[]>(() => gridView4.GetSelectedRows()));
             Invoke(new Action(() => Cursor = Cursors.WaitCursor));
-
-            int rowCount = selectedRows.Count();
 
             if (!BelteTixMain.Splash.IsSplashFormVisible)
             {
@@ -578,7 +573,6 @@ namespace BelteTix
             int[] selectedRows = (int[])Invoke(new Func<int[]>(() => gridView4.GetSelectedRows()));
             Invoke(new Action(() => Cursor = Cursors.WaitCursor));
 
-            int rowCount = selectedRows.Count();
             // The wait form and its progress settings are set up only if none is showing. The form
             // is closed at the end whenever one is visible, including one that was already open
             // before this call.
@@ -682,12 +676,12 @@ namespace BelteTix
             }
 
 
-            List<DevExpress.XtraEditors.LabelControl> cList = new List<DevExpress.XtraEditors.LabelControl>();
-            cList.Add(labelControl76);
-            cList.Add(labelControl77);
-            cList.Add(labelControl78);
+            List<DevExpress.XtraEditors.LabelControl> codeLabels = new List<DevExpress.XtraEditors.LabelControl>();
+            codeLabels.Add(labelControl76);
+            codeLabels.Add(labelControl77);
+            codeLabels.Add(labelControl78);
             // Gives the three code labels the captions defined for this form.
-            oTool.UpdateLabel(cList, formName);
+            oTool.UpdateLabel(codeLabels, formName);
         }
 
         private void simpleButton15_Click(object sender, EventArgs e)
