@@ -97,8 +97,8 @@ namespace BelteTix
                     oDate.FormGroupDetails.Clear();
                 }  
             returnMessage retVal;
-            // Shows the wait form only when it is not already visible, and line 101 closes it only
-            // when it is visible.
+            // Shows the wait form only when it is not already visible, and the finally block below
+            // closes it only when it is visible.
             if (!BelteTixMain.Splash.IsSplashFormVisible)
             {
                 BelteTixMain.Splash.ShowWaitForm();

@@ -365,7 +365,8 @@ namespace BelteTix
             OgInfo.Clear();
 
             // New entries get temporary ids counting up from int.MinValue. These are negative, so
-            // they cannot clash with stored ids and are recognised at line 297 on the next save.
+            // they cannot clash with stored ids and are recognised by the negative-RecId check
+            // near the start of this handler on the next save.
             int re = int.MinValue;
             foreach (MyInfo item in MyInfoList)
             {

@@ -63,7 +63,7 @@ namespace BelteTix
             returnMessage returnMessage;
 
             // A RecId of 0 marks a new record. Only the id is set here, and TourDate is attached
-            // at line 94 after the save succeeds.
+            // in the Added branch below, after the save succeeds.
             if (tv.RecId == 0)
             {
                 tourDate = BelteTixMain.rClient.GetTransferTourDate(dateEdit4.DateTime);

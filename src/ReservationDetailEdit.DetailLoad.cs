@@ -151,8 +151,8 @@ namespace BelteTix
                 RecId = 2,
                 Remark = BelteTixMain.kelimeKontrol(base.Name, "Hayır", false)
             });
-            // ToList gives each of the three sources its own list. The confirmation lists at 202
-            // and 203 share a single list instead.
+            // ToList gives each of the three sources its own list. The hotel and operator
+            // confirmation sources, set below, share a single list instead.
             this.FaturaAlisSource.DataSource = yesNoList.ToList();
             this.FaturaSatisSource.DataSource = yesNoList.ToList();
             this.BaskiSource.DataSource = yesNoList.ToList();
@@ -371,7 +371,8 @@ namespace BelteTix
                         else oReservationDetail.OpConfirme = 5;
                     }
                     
-                    // 5 is the RecId of the last entry in the confirmation list filled at 176.
+                    // 5 is the RecId of the last entry in the confirmation list filled earlier in
+                    // Show.
                     oReservationDetail.HtConfirme = 5;
 
                     oReservationDetail.ReservationType = 1;
@@ -384,7 +385,8 @@ namespace BelteTix
                     oReservationDetail.RecordSource = 0;
                     oReservationDetail.State = State.New;
                 }
-                // New lines open with this box cleared; existing lines have it checked at 606.
+                // New lines open with this box cleared; existing lines have it checked at the end
+                // of Show, just before ShowDialog.
                 checkEdit5.Checked = false;
             }
             else
@@ -396,9 +398,9 @@ namespace BelteTix
                     XtraMessageBox.Show(BelteTixMain.kelimeKontrol(base.Name, "Transfer araç ataması yapılmış!", false));
                 }
                 oReservationDetail = oDetail;
-                // ReservationType 4 matches RecId 4 in the list filled at 116. Such a line is
-                // locked on both sides and switched to view mode, which the check at 423 then
-                // applies.
+                // ReservationType 4 matches RecId 4 in the reservation type list filled earlier in
+                // Show. Such a line is locked on both sides and switched to view mode, which the
+                // view-mode check below then applies.
                 if (oDetail.ReservationType == 4)
                 {
                     BuyLock = true;
@@ -575,8 +577,8 @@ namespace BelteTix
                     guest.CustomerID = item.CustomerId.Value;
                     if(link!=null)
                     {
-                        // link is never in Delete state here because of the filter at 504, so a
-                        // matched guest always starts checked.
+                        // link is never in Delete state here because of the State filter in the
+                        // lookup that found it above, so a matched guest always starts checked.
                         guest.check = (link.State == State.Delete ? false : true);
                         xy = false;
                         guest.SrcFlightId = link.SrcFlightId.GetValueOrDefault();

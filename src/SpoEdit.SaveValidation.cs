@@ -36,8 +36,8 @@ namespace BelteTix
             textEdit2.Focus();
 
             // Collects every operator implied by the checked markets, operators and groups.
-            // Excluded operators are removed from it at 430, and any PacketOperatorList row whose
-            // operator is not in it is marked Deleted at 460.
+            // Excluded operators are removed from it in the exclusion loop further down, and any
+            // PacketOperatorList row whose operator is not in it is then marked Deleted.
             List<int> secilenler = new List<int>();
             
             CiftKay = checkEdit1.Checked;
@@ -82,8 +82,9 @@ namespace BelteTix
                 return false;
             }
                
-            // Open-ended ranges are filled with 1900-01-01 or 2099-12-31. The .Value reads at
-            // 486-495 rely on this and would throw on an empty date.
+            // Open-ended ranges are filled with 1900-01-01 or 2099-12-31. The .Value reads that
+            // fill SaleDates, StayDates and CheckinDates below rely on this and would throw on an
+            // empty date.
             if (!oSpo.StayDateEnd.HasValue) oSpo.StayDateEnd = new DateTime(2099, 12, 31);
             if (!oSpo.StayDateBegin.HasValue) oSpo.StayDateBegin = new DateTime(1900, 1, 1);
             if (!oSpo.MaxCheckOutDate.HasValue) oSpo.MaxCheckOutDate = new DateTime(2099, 12, 31);
@@ -126,9 +127,10 @@ namespace BelteTix
                 }
             }
 
-            // The three remarks are cleared here, so the comparisons at 185, 254 and 314 always
-            // see an empty string. Any non-empty selection therefore marks the offer Modified. An
-            // empty operator or group selection leaves its remark empty.
+            // The three remarks are cleared here, so the market, operator and group remark
+            // comparisons below always see an empty string. Any non-empty selection therefore
+            // marks the offer Modified. An empty operator or group selection leaves its remark
+            // empty.
             oSpo.MarketRemark = string.Empty;
             oSpo.OperatorRemark = string.Empty;
             oSpo.GroupRemark = string.Empty;
@@ -382,7 +384,7 @@ namespace BelteTix
                 }
                 else if (cm.State == State.Deleted) cm.State = State.Unchanged;
 
-                // A checked group pulls in its operators the same way a market does at 223.
+                // A checked group pulls in its operators the same way a checked market does above.
                 List<int> cOperators = BelteTixMain.operatorList.Where(r => r.OperatorGroupId == opId).Select(r => r.RecId).ToList<int>();
                 foreach (int id in cOperators)
                 {
@@ -562,7 +564,8 @@ namespace BelteTix
             {
                 List<int> newprintOperatorIds = OrjSpo.PacketOperatorLists.Select(r => r.OperatorId.GetValueOrDefault()).ToList();
 
-                // Deleted rows are left out here, but printOperatorIds at 482 still includes them.
+                // Deleted rows are left out here, but printOperatorIds, built above from the same
+                // list, still includes them.
                 List<int> cOperatorList = oSpo.PacketOperatorLists.Where(r => r.State != State.Deleted).Select(r => r.OperatorId.GetValueOrDefault()).ToList();
                 var fark = cOperatorList.Except(newprintOperatorIds);
                 if (fark.Any())

@@ -30,8 +30,8 @@ namespace BelteTix
             try
             {
                 // The sync start is taken as the current time before any call. It is stored and
-                // persisted only at line 150, so it advances only when the booking list had
-                // entries.
+                // persisted only after the bookings are saved, below, so it advances only when the
+                // booking list had entries.
                 string syncStart = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss");
                 wsBookings ws = new wsBookings();
                 ws.Url = JuniperConfig.Config;
@@ -56,7 +56,8 @@ namespace BelteTix
                     if (lstBookings.Any())
                     {
                         // RecId starts at int.MinValue and rises with each added reservation. New
-                        // rows get their real RecId from the server at line 129.
+                        // rows get their real RecId from the server when UpdateTempReservation
+                        // saves them below.
                         int count = int.MinValue;
                         Parallel.ForEach(lstBookings, current =>
                         {
@@ -98,8 +99,9 @@ namespace BelteTix
                             catch
                             {
                                 // If the detail call or parsing fails, the booking is still
-                                // recorded from the list data with empty JData. It is retried at
-                                // line 114 and again at line 157.
+                                // recorded from the list data with empty JData. It is retried in
+                                // the loop over lstTemp below, and again where empty JData is
+                                // refilled after it.
                                 DateTime LastModifiedDate = Convert.ToDateTime(current.LastModifiedDate);
                                 if (ModifiedBegin < LastModifiedDate)
                                 {

@@ -228,8 +228,8 @@ namespace BelteTix
                     All =  All.Where(p => p.ArrTransfer > 0 || p.DeppTransfer > 0).ToList();
                 }
                 // A missing currency on one side is copied from the other side, so a row priced on
-                // one side only still gets a usable grouping key. Line 210 runs first, so a row
-                // with both sides empty stays empty.
+                // one side only still gets a usable grouping key. The arrival-side copy just below
+                // runs first, so a row with both sides empty stays empty.
                 All.Where(p => (p.ArrTransferCurr ?? "") == "").ToList().ForEach(p => p.ArrTransferCurr = p.DeppTransferCurr);
                 All.Where(p => (p.DeppTransferCurr ?? "") == "").ToList().ForEach(p => p.DeppTransferCurr = p.ArrTransferCurr);
                 // Null prices become 0 so the per-row sum in TotalTransfer is not null. Example:

@@ -281,9 +281,10 @@ namespace BelteTix
 
                     if (ArrivalMessages.Count > 0)
                     {
-                        // Arrival voucher hits are grouped by RecId, and departure hits (line 281)
-                        // by ErrorType. Each distinct non-zero value is passed as the record
-                        // filter i, with one server query per value. Zero values are skipped.
+                        // Arrival voucher hits are grouped by RecId, and departure hits (the
+                        // ReturnMessages loop below) by ErrorType. Each distinct non-zero value is
+                        // passed as the record filter i, with one server query per value. Zero
+                        // values are skipped.
                         List<int> gg = ArrivalMessages.GroupBy(c => c.RecId).Select(g => g.Key).ToList();
 
                         foreach (int h in gg)
@@ -356,8 +357,8 @@ namespace BelteTix
 
 
                         // This assignment replaces TransferInfoList. In the combined mode it holds
-                        // the arrival rows, and the departure rows are appended to it later at
-                        // line 438.
+                        // the arrival rows, and the departure rows are appended to it later, in
+                        // the departure pass below.
                         TransferInfoList = BelteTixMain.rClient.GetTransferInfoList(ListBegin, ListEnd, OtelId, FlightCode, TransferType, TransferRegionType, RegionID, ToHotelID, StartHour, i, AgencyId, DepartureNotransfer, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorID, 0, TrBolgeGroupID, Operatorler, EndHour, OnlyTr, PricecheckEdit1.Checked, DutyBegin.Text.ToString(), DutyEnd.Text.ToString(), BagajindenKisiler, 0, 0, -1, 0, ExtracheckEdit.Checked);
 
                         if (ServiceTypes.Count > 0)
@@ -371,8 +372,8 @@ namespace BelteTix
                     }
 
                     // In the combined mode the hotel-group filter runs on the arrival rows here,
-                    // and again at line 447 after the departure rows are added. A row with a
-                    // null HotelId is left out.
+                    // and again below, after the departure rows are added. A row with a null
+                    // HotelId is left out.
                     if (HotelIds.Count > 0)
                     {
                         TransferInfoList = TransferInfoList.Where(c => c.HotelId.HasValue && HotelIds.Contains(c.HotelId.Value)).ToList();
@@ -582,7 +583,7 @@ namespace BelteTix
 
                         // With no voucher hits, the list is queried only when the voucher box is
                         // empty. If a voucher was typed but found nothing, TransferInfoList stays
-                        // as cleared at line 38.
+                        // as cleared at the start of this handler.
                         if (string.IsNullOrEmpty(VouchertextEdit1.Text))
                         {
                             TransferInfoList = BelteTixMain.rClient.GetTransferInfoList(ListBegin, ListEnd, OtelId, FlightCode, TransferType, TransferRegionType, RegionID, ToHotelID, StartHour, i, AgencyId, DepartureNotransfer, Convert.ToString(checkedComboBoxEdit1.EditValue), OperatorID, 0, TrBolgeGroupID, Operatorler, EndHour, OnlyTr, PricecheckEdit1.Checked, DutyBegin.Text.ToString(), DutyEnd.Text.ToString(), BagajindenKisiler, 0, 0, -1, 0, ExtracheckEdit.Checked);

@@ -75,14 +75,14 @@ namespace BelteTix.Import
 
             errorMessages = new List<returnMessage>();
 
-            // The row is flagged as Sending before the save, and line 241 always overwrites that
-            // flag with Success or Failed.
+            // The row is flagged as Sending before the save, and the status update after
+            // UpdateStopSale returns always overwrites that flag with Success or Failed.
             ContractIntegrationRequest request = new ContractIntegrationRequest() { Contracts = new List<int> { sInfo.RecId }, SendStatus = PacketSendStatus.Sending, OperatorId = loginResponse.RecId };
             client.UpdateStopSaleIntStatusTable(request);
 
             // New rows get negative temporary ids counting up from int.MinValue, so they never
             // clash with saved positive ids. A new stop takes int.MinValue itself, which is why
-            // line 172 treats RecId <= 0 as new.
+            // the operator-row check below treats RecId <= 0 as new.
             int recordId = int.MinValue;
 
             List<Authority> authorityList = BelteTixMain.AuthorityList.Where(p => p.Code == "Genel").ToList();
@@ -258,8 +258,8 @@ namespace BelteTix.Import
             }
             else
             {
-                // Marks the grid row as transferred, so a repeated save passes the check on line
-                // 32.
+                // Marks the grid row as transferred, so a repeated save passes the IntegrationStatus
+                // check at the start of SaveStopSale.
                 sInfo.IntegrationStatus = 1;
                 sInfo.SourceId = sInfo.RecId;
                 request = new ContractIntegrationRequest() { Contracts = new List<int> { sInfo.RecId }, SendStatus = PacketSendStatus.Success, OperatorId = loginResponse.RecId };

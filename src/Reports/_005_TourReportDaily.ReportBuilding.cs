@@ -40,7 +40,7 @@ namespace BelteTix.Reports
                 daylyTourProgram = BelteTixMain.rClient.GetReportDailyTour(Vehicleid, VehicleGrpid,  tourid, subRegionid, beginDate, endDate, guideid, code1, code2, code3, tourGroupid, BolgeGrpTourid, TempOpid, GroupTempOpid, optionselected);
                 // The Excel path returns before the layout, lookups and preview are touched, and
                 // it clears Exc so that the next call previews again. If an exception is thrown
-                // before line 46, Exc stays true and the next call exports again.
+                // before Exc is cleared, Exc stays true and the next call exports again.
                 if (Exc == true)
                 { 
                      System.Data.DataSet oDS = new System.Data.DataSet();
