@@ -13,7 +13,7 @@ namespace BelteTix.Tests
 {
     /// <summary>ContractCatalogExcel: the contract catalogue of a season (the buy contracts' hotels,
     /// rooms, boards, prices by period and pax, and the hotels' promotions) written to Excel, in the
-    /// catalogue layout and in the room price list layout (ContractCatalogExcel3's Format9), opened as
+    /// catalogue layout and in the room price list layout (Format9, in ContractCatalogExcel.RoomBoardSheets), opened as
     /// MainForm's ribbon item opens it (modal).</summary>
     public class ContractCatalogExcelTests
     {

@@ -9,9 +9,9 @@ using static BelteTix.Tests.TestSession;
 
 namespace BelteTix.Tests
 {
-    /// <summary>TicketOwnerEdit_d, the quick ticket entry's cancel rules: a locked ticket or a ticket on a locked
+    /// <summary>TicketOwnerEdit.TicketCancel, the quick ticket entry's cancel rules: a locked ticket or a ticket on a locked
     /// tour date is not cancelled from the entry.</summary>
-    public class TicketOwnerEdit_dTests
+    public class TicketOwnerEditCancelTests
     {
         [Fact]
         public void A_locked_ticket_or_a_ticket_on_a_locked_tour_date_is_not_cancelled()
