@@ -718,9 +718,8 @@ namespace BelteTix
             DateTime CekSon = contractCatalogResponseBindingSource.List.OfType<ContractCatalogResponse>().Max(v => v.EndDate).Date;
             string mesaj = "";
             List<MissingDatesInfo> missingDatersInfo = new List<MissingDatesInfo>();
-            // HotelId holds one entry per row, so a hotel with several rows is scanned more than
-            // once.
-            List<int> HotelId = contractCatalogResponseBindingSource.List.OfType<ContractCatalogResponse>().Select(x=>x.HotelId).ToList();
+            // HotelId holds each hotel once, however many rows it has.
+            List<int> HotelId = contractCatalogResponseBindingSource.List.OfType<ContractCatalogResponse>().Select(x=>x.HotelId).Distinct().ToList();
             foreach (int Hotel in HotelId)
             {
 
