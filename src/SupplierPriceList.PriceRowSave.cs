@@ -223,6 +223,10 @@ namespace BelteTix
                     // A deep copy of the row gaining focus is stored, so later edits can be
                     // compared against or restored from it.
                     orjinalSupplierPrice = BelteTixMain.DataContractSerialization((SupplierPrice)bandedGridView1.GetRow(e.FocusedRowHandle));
+                    // A row left without a change takes no snapshot below, so the one that a
+                    // declined change on this row puts back is taken here.
+                    if (EditedPrice == null || EditedPrice.State == State.UnChanged)
+                        OldOginalPrice = BelteTixMain.DataContractSerialization((SupplierPrice)bandedGridView1.GetRow(e.FocusedRowHandle));
                 }
                 if (EditedPrice != null)
                 {

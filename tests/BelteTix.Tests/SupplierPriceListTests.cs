@@ -117,6 +117,41 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_price_switched_passive_whose_change_is_declined_on_leaving_its_row_stays_in_the_list()
+        {
+            TestSession.Start();
+            TestSession.Grant("Suppliers");
+            BelteTixMain.AuthorityList = BelteTixMain.rClient.GetAuthoritylist();
+            var rc = BelteTixMain.rClient;
+            var supplier = TourData.Supplier("BUS", "Otobüs");
+            var service = StoreSeed.Row(new Service { ServiceCode = "TR", ServiceName = "Transfer" });
+            BelteTixMain.ServiceList = new List<Service> { service };
+            var eur = TourData.Euro();
+            foreach (var (month, adult) in new[] { (1, 20), (4, 30) })
+                rc.UpdateSupplierPrice(new SupplierPrice { SupplierId = supplier.RecId, ServiceId = service.RecId, CurrencyType = eur.RecId, AdultPrice = adult,
+                    ValidDateBegin = new DateTime(2031, month, 1), ValidDateEnd = new DateTime(2031, month + 2, 28), SaleDateBegin = new DateTime(2031, 1, 1), SaleDateEnd = new DateTime(2031, 12, 31), State = State.Added });
+            var testContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                using (var list = new SupplierPriceList())
+                {
+                    list.Show();
+                    Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 2);
+                    var view = Field<BandedGridView>(list, "bandedGridView1");
+                    var first = (SupplierPrice)view.GetRow(0);
+                    Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(list, "simpleButton2").PerformClick());
+                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                    // leaving the row asks for its change again; a No puts back the row as it was when it was focused
+                    Assert.Contains(Dialogs.Answer(DialogResult.No, () => view.FocusedRowHandle = 1), m => m.Contains("Değiştirmeyi Onaylıyor"));
+                    var row = Field<List<SupplierPrice>>(list, "SupplierPricelist")[0];
+                    Assert.Equal((first.RecId, 20), (row?.RecId, row?.AdultPrice));
+                }
+            }
+            finally { SynchronizationContext.SetSynchronizationContext(testContext); }
+        }
+
+        [Fact]
         public void The_bar_docks_without_a_bar_take_no_room_from_the_list()
         {
             TestSession.Start();
