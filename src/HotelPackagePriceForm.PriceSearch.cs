@@ -76,12 +76,12 @@ namespace BelteTix
             int StarId = System.Convert.ToInt32(this.starSearchLookUpEdit.EditValue);
             int Adults = System.Convert.ToInt32(this.paxCalcEdit.EditValue);
             int Childs = System.Convert.ToInt32(this.childsCalcEdit.EditValue);
-            int ChildAge1 = System.Convert.ToInt32(this.childAge1CalcEdit.EditValue);
-            int ChildAge2 = System.Convert.ToInt32(this.childAge2CalcEdit.EditValue);
-            int ChildAge3 = System.Convert.ToInt32(this.childAge3CalcEdit.EditValue);
-            int ChildAge4 = System.Convert.ToInt32(this.childAge4CalcEdit.EditValue);
-            int ChildAge5 = System.Convert.ToInt32(this.childAge5CalcEdit.EditValue);
-            int ChildAge6 = System.Convert.ToInt32(this.calcEdit2.EditValue);
+            int ChildAge1 = System.Convert.ToInt32(this.childAge1CalcEdit.EditValue ?? -1);
+            int ChildAge2 = System.Convert.ToInt32(this.childAge2CalcEdit.EditValue ?? -1);
+            int ChildAge3 = System.Convert.ToInt32(this.childAge3CalcEdit.EditValue ?? -1);
+            int ChildAge4 = System.Convert.ToInt32(this.childAge4CalcEdit.EditValue ?? -1);
+            int ChildAge5 = System.Convert.ToInt32(this.childAge5CalcEdit.EditValue ?? -1);
+            int ChildAge6 = System.Convert.ToInt32(this.calcEdit2.EditValue ?? -1);
 
             int CurrencyId = System.Convert.ToInt32(this.radioGroup1.EditValue);
 
@@ -473,7 +473,7 @@ namespace BelteTix
 
         /// <summary>
         /// This resets every search editor. Dates and child ages become null, so they read back as
-        /// empty dates and as age 0.
+        /// empty dates and as no age entered.
         /// </summary>
         private void simpleButton3_Click(object sender, EventArgs e)
         {

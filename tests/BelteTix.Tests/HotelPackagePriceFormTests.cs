@@ -229,5 +229,21 @@ namespace BelteTix.Tests
                 Assert.Empty((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
             }
         }
+
+        [Fact]
+        public void A_search_for_a_child_whose_age_is_left_empty_is_refused()
+        {
+            var (hotel, op) = StorePricedHotel();
+            using (var form = new HotelPackagePriceForm())
+            {
+                form.Show();
+                // Temizle empties the age editors
+                Field<SimpleButton>(form, "simpleButton3").PerformClick();
+                Field<CalcEdit>(form, "childsCalcEdit").EditValue = 1;
+                var shown = Search(form, op, hotel);
+                Assert.Contains("1.Çocuk yaşını giriniz...", shown);
+                Assert.Empty((IEnumerable<HotelPriceItem>)Field<BindingSource>(form, "hotelPriceItemBindingSource").DataSource);
+            }
+        }
     }
 }
