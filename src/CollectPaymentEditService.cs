@@ -159,15 +159,15 @@ namespace BelteTix
                             break;
                         }
 
+                        double faturaAmount = fatura.Amount.GetValueOrDefault();
                         if (servicesIncluded)
                         {
-                            // With servicesIncluded, Amount and LocalAmount are reduced in place
-                            // on each PayRecControl in fatutaIdleri, so the caller's objects keep
-                            // the reduced values after this method returns. Example: Amount 1000
-                            // with Transfer 100, Extra 50, HotelExtra 0 and Handling 20 becomes
-                            // 830 before the accommodation split below.
-                            fatura.Amount = fatura.Amount.GetValueOrDefault() - (fatura.TransferAmount.GetValueOrDefault() + fatura.ExtraAmount.GetValueOrDefault() + fatura.HotelExtraAmount.GetValueOrDefault() + fatura.HandlingAmount.GetValueOrDefault());
-                            fatura.LocalAmount = fatura.LocalAmount.GetValueOrDefault() - (fatura.TransferLocalAmount.GetValueOrDefault() + fatura.ExtraLocalAmount.GetValueOrDefault() + fatura.HotelExtraLocalAmount.GetValueOrDefault() + fatura.HandlingLocalAmount.GetValueOrDefault());
+                            // With servicesIncluded, the services are taken off a copy of Amount,
+                            // so the caller's PayRecControl objects keep their amounts and a
+                            // repeated save starts from them again. Example: Amount 1000 with
+                            // Transfer 100, Extra 50, HotelExtra 0 and Handling 20 gives 830
+                            // before the accommodation split below.
+                            faturaAmount = faturaAmount - (fatura.TransferAmount.GetValueOrDefault() + fatura.ExtraAmount.GetValueOrDefault() + fatura.HotelExtraAmount.GetValueOrDefault() + fatura.HandlingAmount.GetValueOrDefault());
                         }
 
                         #region - Tahsilat Kaydı - 
@@ -194,7 +194,7 @@ namespace BelteTix
                             // The accommodation share is Amount minus the EB percentage of it.
                             // Example: Amount 830 and EBRate 10 give 830 - 83 = 747, and a
                             // positive MAmount of 47 lowers this to 700.
-                            amount = fatura.Amount.GetValueOrDefault() - ((fatura.Amount.GetValueOrDefault() / 100) * fatura.EBRate);
+                            amount = faturaAmount - ((faturaAmount / 100) * fatura.EBRate);
                             if (fatura.MAmount > 0)
                             {
                                 amount -= fatura.MAmount;
@@ -255,7 +255,7 @@ namespace BelteTix
                             // The EB record takes the complementary share, so accommodation plus
                             // EB add up to Amount before MAmount and MAmountEB are taken off.
                             // Example: 830 at EBRate 10 gives 83.
-                            double amount = (fatura.Amount.GetValueOrDefault() / 100) * fatura.EBRate;
+                            double amount = (faturaAmount / 100) * fatura.EBRate;
 
                             if (fatura.MAmountEB > 0)
                             {

@@ -68,6 +68,38 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_second_save_on_the_open_card_takes_the_services_off_the_invoice_once()
+        {
+            TestSession.Start();
+            var invoice = Invoice();
+            invoice.ExtraAmount = 100;
+            invoice.ExtraLocalAmount = 3000;
+            using (var opener = new PayRecControlList())
+            {
+                opener.Show();
+                var card = new CollectPaymentEditService { CollectPaymentId = invoice.RecId, ColPay = 1, fatutaIdleri = new List<PayRecControl> { invoice }, servicesIncluded = true };
+                Dialogs.Answer(DialogResult.Yes, () => card.ShowDialog(), f =>
+                {
+                    Dialogs.Answer(DialogResult.Yes, () =>
+                    {
+                        // Transfer ticked first: the invoice has none, so nothing is stored and the card stays open.
+                        Field<TextEdit>(card, "FatNotextEdit1").Text = "F-100";
+                        Field<CheckEdit>(card, "trfCheck").Checked = true;
+                        Field<BarButtonItem>(card, "KaydetButtonItem1").PerformClick();
+                        Field<CheckEdit>(card, "trfCheck").Checked = false;
+                        Field<CheckEdit>(card, "accCheck").Checked = true;
+                        Field<BarButtonItem>(card, "KaydetButtonItem1").PerformClick();
+                    });
+                    if (!card.IsDisposed) card.Close();
+                });
+            }
+
+            // 1000 less the extra 100, less 10 % early booking.
+            Assert.Equal(810, BelteTixMain.rClient.GetCollectPaymentList(41, 1, "").Single().Amount, 5);
+            Assert.Equal(1000, invoice.Amount);
+        }
+
+        [Fact]
         public void A_card_without_a_document_number_or_a_service_type_is_refused()
         {
             TestSession.Start();
