@@ -115,6 +115,7 @@ namespace BelteTix
                         Convert.ToString(OpConfcheckedComboBoxEdit3.EditValue ?? ""),
                         rezTypeList, checkEditOnlyThisInvoice.Checked, txtMatch.Text ?? "", proformaCheckEdit.Checked, RezOrOnlyTrOrAll.SelectedIndex, UnSelecteds.Checked, ce_directHotel.Checked);
 
+                    if (oInvoiceList == null) return;
                     // Rows with no service amount must show no KbAmount either, so both Kb values
                     // are zeroed before any transfer adjustment sets Amount.
                     foreach (var item in oInvoiceList)
@@ -126,7 +127,6 @@ namespace BelteTix
                         }
                     }
 
-                    if (oInvoiceList == null) return;
                     var ttt = oInvoiceList.Where(p => p.OnlyTransferId > 0).AsEnumerable();
                     foreach (var item in ttt)
                     {
