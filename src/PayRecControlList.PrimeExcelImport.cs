@@ -354,11 +354,11 @@ namespace BelteTix
                     {
                         if (!BelteTixMain.Splash.IsSplashFormVisible)
                             BelteTixMain.Splash.ShowWaitForm();
-                        // Each entry in notPayList sends every payment whose CollectPaymentId
-                        // matches it in one UpdateCollectPaymentList call. The result is then
-                        // written back to those payments as Code2 ("OK" or "Hata"), with the
-                        // server message in Remark on failure.
-                        foreach (var i in notPayList)
+                        // Each distinct entry in notPayList sends every payment whose
+                        // CollectPaymentId matches it in one UpdateCollectPaymentList call. The
+                        // result is then written back to those payments as Code2 ("OK" or
+                        // "Hata"), with the server message in Remark on failure.
+                        foreach (var i in notPayList.Distinct())
                         {
                             // Filters by CollectPaymentId, so payments from different Excel rows
                             // that map to the same control are saved in one call.
