@@ -393,8 +393,8 @@ namespace BelteTix
 				if (!BelteTixMain.Splash.IsSplashFormVisible)
 					BelteTixMain.Splash.ShowWaitForm();
 				// details holds one entry per record, so a CollectPaymentId shared by several rows
-				// is sent several times with the same group of payments.
-				foreach (var i in details)
+				// is taken once and its group of payments sent once.
+				foreach (var i in details.Distinct())
 				{
 					var cps = collectPayments.Where(x => x.CollectPaymentId == i).ToList();
 					// One save call is made for each CollectPaymentId group. A failure marks only
