@@ -33,7 +33,7 @@ namespace BelteTix
                 int groupId = Convert.ToInt32(searchLookUpEdit12.EditValue);
                 // Every comma-separated item of the quota combo is parsed as an int and sent as
                 // the quota type list.
-                string[] quotaTypeStr = checkedComboBoxEdit8.EditValue.ToString().Split(',');
+                string[] quotaTypeStr = checkedComboBoxEdit8.EditValue.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 List<int> quotaType = new();
                 foreach (string s in quotaTypeStr)
                 {

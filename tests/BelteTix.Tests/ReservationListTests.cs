@@ -79,6 +79,20 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Reservations_are_listed_with_no_quota_type_ticked()
+        {
+            TestSession.Start();
+            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7);
+            using (var list = Open())
+            {
+                Field<DateEdit>(list, "dtVoucherChckinBgn").EditValue = new DateTime(2031, 6, 1);
+                Field<DateEdit>(list, "dtVoucherChckinEnd").EditValue = new DateTime(2031, 6, 30);
+                Field<CheckedComboBoxEdit>(list, "checkedComboBoxEdit8").UnCheckAll();
+                Assert.Equal(new[] { "V1" }, Listed(list).Select(r => r.Voucher).ToArray());
+            }
+        }
+
+        [Fact]
         public void A_reservation_booked_on_the_card_shows_its_hotel_amounts_and_guest_counts_and_its_stay_the_margin_its_currency_and_source()
         {
             ReservationDetailEditTests.SunsetContracts(new Currency { CurencyCode = "EUR", CurrencyName = "Euro" });
