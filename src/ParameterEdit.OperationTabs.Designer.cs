@@ -715,7 +715,7 @@ namespace BelteTix {
       // 
       // checkEdit58
       // 
-      this.checkEdit58.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.parameterBindingSource, "IsTicketNumberMandatory", true));
+      this.checkEdit58.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.parameterBindingSource, "TSOnlyOperatorCustomers", true));
       this.checkEdit58.Location = new System.Drawing.Point(18, 149);
       this.checkEdit58.MenuManager = this.barManager1;
       this.checkEdit58.Name = "checkEdit58";

@@ -383,8 +383,7 @@ namespace BelteTix
             if (comboBoxEdit1.SelectedIndex == 0)
                 BelteTixMain.RenlatorParamater.TourCalcType = 0;
 
-            // This only ever sets the flag to true. An unchecked box leaves whatever value the
-            // parameter already holds.
+            // The box's binding already holds its value in the flag; a ticked box sets it again.
             if (checkEdit58.Checked)
             {
                 BelteTixMain.RenlatorParamater.TSOnlyOperatorCustomers = true;

@@ -25,6 +25,16 @@ namespace BelteTix.Tests
             foreach (Binding binding in edit.DataBindings) binding.WriteValue();
         }
 
+        /// <summary>Opens the box's tab page, ticks or unticks it and leaves it, so its binding writes the value.</summary>
+        static void Tick(Form form, string box, bool check)
+        {
+            var edit = TestSession.Find<CheckEdit>(form, box);
+            for (Control c = edit; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            edit.Checked = check;
+            foreach (Binding binding in edit.DataBindings) binding.WriteValue();
+        }
+
         /// <summary>The company parameters and error settings as MainForm's refreshDefaults leaves them.</summary>
         static void Start()
         {
@@ -63,6 +73,19 @@ namespace BelteTix.Tests
             // A second save changes the same record.
             EditAndSave(DialogResult.Yes, form => Type(form, "smtptextEdit4", "mail.example.test"));
             Assert.Equal("mail.example.test", BelteTixMain.rClient.getParameter().SmtpAdress);
+        }
+
+        [Fact]
+        public void The_only_operator_customers_box_is_saved_as_its_own_parameter_not_as_a_mandatory_ticket_number()
+        {
+            Start();
+            EditAndSave(DialogResult.Yes, form => Tick(form, "checkEdit58", true));
+            var stored = BelteTixMain.rClient.getParameter();
+            Assert.True(stored.TSOnlyOperatorCustomers);
+            Assert.False(stored.IsTicketNumberMandatory);
+
+            EditAndSave(DialogResult.Yes, form => Tick(form, "checkEdit58", false));
+            Assert.False(BelteTixMain.rClient.getParameter().TSOnlyOperatorCustomers);
         }
 
         [Fact]
