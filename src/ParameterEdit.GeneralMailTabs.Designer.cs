@@ -888,7 +888,7 @@ namespace BelteTix
             // 
             // checkEdit3
             // 
-            this.checkEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.parameterBindingSource, "MailSend", true));
+            this.checkEdit3.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.errorSettingBindingSource, "MailSend", true));
             this.checkEdit3.Location = new System.Drawing.Point(98, 292);
             this.checkEdit3.MenuManager = this.barManager1;
             this.checkEdit3.Name = "checkEdit3";

@@ -89,6 +89,18 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_error_mails_auto_send_box_is_saved_with_the_error_settings_not_as_the_general_auto_send()
+        {
+            Start();
+            EditAndSave(DialogResult.Yes, form => Tick(form, "checkEdit3", true));
+            Assert.Equal(0, BelteTixMain.rClient.getParameter().MailSend);
+            BelteTix.Data.ErrorSetting stored = null;
+            BelteTixMain.rClient.GetErrorSettingAsync(r => stored = r);
+            while (stored == null) Application.DoEvents();
+            Assert.Equal(1, stored.MailSend);
+        }
+
+        [Fact]
         public void The_SMS_user_saved_here_lets_the_carriers_SMS_item_open_its_window()
         {
             var main = MainFormTests.Open();

@@ -5,6 +5,7 @@ namespace BelteTix.Data
     {
         public int RecId { get; set; }
         public byte CaptureError { get; set; }
+        public int MailSend { get; set; }
         public string Smtp { get; set; }
         public string Port { get; set; }
         public string Sender { get; set; }
