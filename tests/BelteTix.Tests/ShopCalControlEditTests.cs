@@ -208,6 +208,21 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_summary_counts_the_teens_entered_in_the_shop_as_its_shop_teens()
+        {
+            TestSession.Start();
+            var d = Seed();
+            using (var f = Open())
+            {
+                int h = JaneInShop(f, d);
+                Dialogs.Answer(DialogResult.OK, () => Field<BandedGridView>(f, "bandedGridView1").SetRowCellValue(h, Field<GridColumn>(f, "colShopTeen"), 1));
+                Assert.Empty(List(f, d.Shop.RecId, Day));
+                var pax = Totals(Field<PivotGridControl>(f, "pivotGridControl3")).Single();
+                Assert.Equal(1, Convert.ToInt32(pax["ShopCoc"]));
+            }
+        }
+
+        [Fact]
         public void The_lists_layout_is_saved_under_a_name_and_offered_again()
         {
             TestSession.Start();
