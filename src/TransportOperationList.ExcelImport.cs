@@ -413,9 +413,8 @@ namespace BelteTix.Transport.TransportForms {
                 }
                 gridView2.DeleteSelectedRows();
 
-                // This check runs after DeleteSelectedRows, so it looks only at rows that are
-                // still selected, not at the rows left unsent.
-                if (gridView2.GetSelectedRows().Count() > 0) {
+                // Only the rows left unsent are still in the list after DeleteSelectedRows.
+                if (gridView2.RowCount > 0) {
                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Kalan satırlar aktarılmadı lütfen kontrol ediniz!"), BelteTixMain.kelimeKontrol(this.Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 } else {
                     DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "İşlem Tamamlandı!"));

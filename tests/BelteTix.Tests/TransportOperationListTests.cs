@@ -265,6 +265,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_rows_of_a_workbook_left_unsent_stay_listed_and_are_reported()
+        {
+            var d = Setup();
+            BelteTixMain.rClient.UpdateCrossDefList(new CrossDef { CrossTransferTypes = new List<CrossTransferType> { new CrossTransferType { OperatorTransferType = "MIDIBUS", TransferTypeId = d.Bus.VehicleTypeId } } });
+            object[] Row(string time, string type) => new object[] { Day.AddDays(2), null, time, "SUNNY", "LOBI", "R1", null, null, "Rehber", 5, type, d.Bus.Plate, null, null, "Not", null, null, null, null, null, "-" };
+            string file = TransferOperationListTests.VehicleBook(Enumerable.Range(1, 21).Select(c => "S" + c).ToArray(), Row("07:45", "VAN"), Row("09:30", "MIDIBUS"));
+            using (var screen = Open())
+            {
+                Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem6"), dialog => Dialogs.PickFile(dialog, file));
+                Assert.Equal(new[] { "Listedeki kayıtlar aktarılsın mı?", "Kalan satırlar aktarılmadı lütfen kontrol ediniz!" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Field<SimpleButton>(screen, "aktarbtn").PerformClick()));
+                var import = ReportScreen.Field<GridView>(screen, "gridView2");
+                Assert.Equal(new object[] { "VAN" }, Enumerable.Range(0, import.RowCount).Select(i => import.GetRowCellValue(i, "AraçTipi")));
+            }
+            Assert.Equal(new[] { "09:30" }, BelteTixMain.rClient.GetTransportOperationList(Day.AddDays(2), Day.AddDays(2), false).Select(r => r.MeetingTime));
+        }
+
+        [Fact]
         public void The_cleared_filter_asks_for_a_begin_date_again()
         {
             Setup();
