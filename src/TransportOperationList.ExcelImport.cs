@@ -340,6 +340,7 @@ namespace BelteTix.Transport.TransportForms {
                     BelteTixMain.Splash.ShowWaitForm();
                 }
 
+                gridView2.ClearSelection();
                 for (int i = 0; i < this.gridView2.RowCount; i++) {
                     TransportVehicle tVehicle = new TransportVehicle();
                     try {

@@ -274,8 +274,9 @@ namespace BelteTix.Tests
             using (var screen = Open())
             {
                 Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "barButtonItem6"), dialog => Dialogs.PickFile(dialog, file));
-                Assert.Equal(new[] { "Listedeki kayıtlar aktarılsın mı?", "Kalan satırlar aktarılmadı lütfen kontrol ediniz!" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Field<SimpleButton>(screen, "aktarbtn").PerformClick()));
                 var import = ReportScreen.Field<GridView>(screen, "gridView2");
+                import.SelectRow(0);
+                Assert.Equal(new[] { "Listedeki kayıtlar aktarılsın mı?", "Kalan satırlar aktarılmadı lütfen kontrol ediniz!" }, Dialogs.Answer(DialogResult.Yes, () => ReportScreen.Field<SimpleButton>(screen, "aktarbtn").PerformClick()));
                 Assert.Equal(new object[] { "VAN" }, Enumerable.Range(0, import.RowCount).Select(i => import.GetRowCellValue(i, "AraçTipi")));
             }
             Assert.Equal(new[] { "09:30" }, BelteTixMain.rClient.GetTransportOperationList(Day.AddDays(2), Day.AddDays(2), false).Select(r => r.MeetingTime));
