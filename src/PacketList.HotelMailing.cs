@@ -211,8 +211,10 @@ namespace BelteTix
                                     msg.Attachments.Add(send);
                                     
                                     // Send throws on failure, so the packets below are marked only
-                                    // when the message was accepted.
-                                    smtpClient.Send(msg);
+                                    // when the message was accepted. Disposing the message closes
+                                    // its attachment, so a later run can delete the file.
+                                    using (msg)
+                                        smtpClient.Send(msg);
                                     foreach (var i2 in packets)
                                     {
                                         i2.MailSend = true;
