@@ -40,8 +40,7 @@ namespace BelteTix
 
             // Contract code lists load only for type 13 when an integration user has configs and
             // permission for this operator. Only the first config is checked, and its Config text
-            // must contain "DataSource". The connection values below are set here, not read from
-            // that config.
+            // must contain "DataSource": it holds the contract database's connection values as JSON.
             if (MainObject != null && MainObject.Type == 13)
             {
                 var user = BelteTixMain.IntegrationUsers.FirstOrDefault(r=>r.IntegrationServiceConfigs.Any() && r.IntegrationOperatorPermissions.Any(s=>s.OperatorId == MainObject.OperatorRecId));
@@ -57,11 +56,7 @@ namespace BelteTix
                     var configs = ff.FirstOrDefault();
                     if (configs != null && !string.IsNullOrEmpty(configs.Config) && configs.Config.Contains("DataSource"))
                     {
-                        var config = new ZenbeTorIntegrationConfig
-                        {
-                            DataSource = "contracts-db.example", InitialCatalog = "TRK2012", Username = "<db-username>",
-                            Password = "<db-password>"
-                        };
+                        var config = Newtonsoft.Json.JsonConvert.DeserializeObject<ZenbeTorIntegrationConfig>(configs.Config);
                         service = new ZenbeTorContractService(config);
                         HotelCrossSource.DataSource = SourceHotels = service.GetHotels();
                         BoardCrossSource.DataSource = SourceBoards = service.GetBoards();

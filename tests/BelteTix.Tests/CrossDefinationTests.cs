@@ -130,6 +130,42 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_type_13_import_reads_its_contract_database_from_its_operators_integration_config()
+        {
+            var codes = Store();
+            using (var server = new AgencyDatabase.TdsServer(0, System.IO.Path.Combine(TestSession.Folder, "Contracts.db")))
+            {
+                using (var c = new System.Data.SqlClient.SqlConnection(server.ConnectionString))
+                {
+                    c.Open();
+                    foreach (var table in new[] { "Hotel", "Board", "Room" })
+                    {
+                        new System.Data.SqlClient.SqlCommand("create table " + table + " (Id integer, Name nvarchar(100))", c).ExecuteNonQuery();
+                        new System.Data.SqlClient.SqlCommand("insert into " + table + " (Id, Name) values (1, 'Sunset " + table + "')", c).ExecuteNonQuery();
+                    }
+                }
+                // the integration user as the service hands it: its config knows its user
+                var user = new IntegrationUser { RecId = 1, IntegrationOperatorPermissions = { new IntegrationOperatorPermission { OperatorId = codes.Operator.RecId } } };
+                user.IntegrationServiceConfigs.Add(new IntegrationServiceConfig { Name = "Contracts", OperatorId = codes.Operator.RecId, IntegrationUser = user,
+                    Config = "{\"DataSource\":\"127.0.0.1," + server.Port + "\",\"InitialCatalog\":\"Contracts\",\"Username\":\"contracts\",\"Password\":\"contracts\"}" });
+                BelteTixMain.IntegrationUsers = new List<IntegrationUser> { user };
+                try
+                {
+                    using (var screen = new CrossDefination { MainObject = new ResCrossMain { Type = 13, OperatorRecId = codes.Operator.RecId } })
+                    {
+                        screen.Show();
+                        List(screen, codes.Operator.RecId);
+                        var hotels = Field<GridView>(screen, "gridView1");
+                        hotels.SetRowCellValue(0, "SourceId", "1");
+                        Assert.Equal("Sunset Hotel", ((CrossHotelOperator)hotels.GetRow(0)).OperatorHotelCode);
+                        screen.Close();
+                    }
+                }
+                finally { BelteTixMain.IntegrationUsers = new List<IntegrationUser>(); }
+            }
+        }
+
+        [Fact]
         public void A_main_region_keeps_the_codes_of_its_hotels_only()
         {
             var codes = Store();
