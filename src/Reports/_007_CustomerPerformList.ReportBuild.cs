@@ -4,6 +4,7 @@ using BelteTix.Data;
 using Renlator.Library;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -98,7 +99,7 @@ namespace BelteTix.Reports
                 // The guide performance and flight reports pass seciliServis as the last argument.
                 // The store call below does not take it.
                 List<BelteTix.Data.GuidePerform> guidePerformances = BelteTixMain.rClient.GetGuidePerform(SellUserID, tourId, tourGroupId, packetTourId, bolgeId,
-                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, "203.0.113.10", "income", "wintour", "<db-password>", seciliServis);
+                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, ConfigurationManager.AppSettings["PerformanceReportServer"], ConfigurationManager.AppSettings["PerformanceReportDatabase"], ConfigurationManager.AppSettings["PerformanceReportUser"], ConfigurationManager.AppSettings["PerformanceReportPassword"], seciliServis);
                 // Totals are written into the report before the data source is set.
                 calctotalsReh(guidePerformances, xRep);
                 xRep.DataSource = guidePerformances;
@@ -147,7 +148,7 @@ namespace BelteTix.Reports
                 ((DevExpress.XtraReports.UI.XRTableCell)xRep.GirisxrTableCell44).Text = ciDate1.ToShortDateString() + "-" + ciDate2.ToShortDateString();
                 ((DevExpress.XtraReports.UI.XRTableCell)xRep.TourxrTableCell46).Text =tourDate1.ToShortDateString() + "-" + tourDate2.ToShortDateString();
                 List<BelteTix.Data.GuidePerformHotel> guidePerformances = BelteTixMain.rClient.GetGuidePerformHotel(SellUserID, tourId, tourGroupId, packetTourId, bolgeId,
-                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, "203.0.113.20", "SAMO2011", "sa", "<db-password>", seciliServis);
+                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, ConfigurationManager.AppSettings["HotelPerformanceReportServer"], ConfigurationManager.AppSettings["HotelPerformanceReportDatabase"], ConfigurationManager.AppSettings["HotelPerformanceReportUser"], ConfigurationManager.AppSettings["HotelPerformanceReportPassword"], seciliServis);
                 // Hotel rows use calctotals, while guide rows above use calctotalsReh.
                 calctotals(guidePerformances, xRep);
                 xRep.DataSource = guidePerformances;
@@ -189,7 +190,7 @@ namespace BelteTix.Reports
                 ((DevExpress.XtraReports.UI.XRTableCell)xRep.SellxrTableCell3).Text = sellDate1.ToShortDateString() + "-" + sellDate2.ToShortDateString();
 
                 List<BelteTix.Data.GuideFlyRep> guidePerformances = BelteTixMain.rClient.GetGuideFlyRep(SellUserID, tourId, tourGroupId, packetTourId, bolgeId,
-                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, "203.0.113.10", "income", "wintour", "<db-password>", seciliServis);
+                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, ConfigurationManager.AppSettings["PerformanceReportServer"], ConfigurationManager.AppSettings["PerformanceReportDatabase"], ConfigurationManager.AppSettings["PerformanceReportUser"], ConfigurationManager.AppSettings["PerformanceReportPassword"], seciliServis);
 
                 // With no rows, the handler shows a message and returns before the sums, so the
                 // percentage cells are never filled from an empty list.
@@ -265,7 +266,7 @@ namespace BelteTix.Reports
                 ((DevExpress.XtraReports.UI.XRTableCell)xRep.selldatexrTableCell2).Text = SelDate1dateEdit6.DateTime.ToShortDateString() + "-" + SellDate2dateEdit5.DateTime.ToShortDateString();
 
                 List<BelteTix.Data.StoreShopRep> guidePerformances = BelteTixMain.rClient.GetStoreShopRep(SellUserID, tourId, tourGroupId, packetTourId, bolgeId,
-                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, "203.0.113.10", "income", "wintour", "<db-password>");
+                   hotelId, hotelGroupId, operaturId, operaturGroupId, tourandtravelId, tourandtravelGroupId, tourandtravelSellId, tourandtravelSellGroupId, ciDate1, ciDate2, coDate1, coDate2, tourDate1, tourDate2, sellDate1, sellDate2, ConfigurationManager.AppSettings["PerformanceReportServer"], ConfigurationManager.AppSettings["PerformanceReportDatabase"], ConfigurationManager.AppSettings["PerformanceReportUser"], ConfigurationManager.AppSettings["PerformanceReportPassword"]);
 
 
                 // On an empty result, this report only shows the message and skips the preview. It
