@@ -105,6 +105,8 @@ namespace BelteTix.Reports
         private void _035_OnlyTransferProforma_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             ot = DataSource as List<OnlyTransfer>;
+            // The guest lines are the customers of the bookings the report is given.
+            DetailReport.DataSource = DataSource;
             try
             {
                 MemoryStream ms = new MemoryStream(BelteTixMain.companyList[0].CompanyLogo);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -61,13 +62,37 @@ namespace BelteTix.Tests
             Assert.Equal("0242 111 22 33", ReportScreen.Line(report, "Telefon:")[1].Trim());
         }
 
-        /// <summary>The voucher of a TUI booking TR1 (1-8 July 2031) made and printed from the only-transfer list.</summary>
-        static DevExpress.XtraReports.UI.XtraReport Printed()
+        [Fact]
+        public void Each_guest_of_the_booking_has_a_line_of_the_voucher()
+        {
+            ReportScreen.Start();
+            var report = Printed(booking => booking.OnlyTransferCustomers = Guests(booking, ("Kaya", "Lara Palace"), ("Demir", "Side Garden")));
+
+            Assert.Equal(new[] { "Mr Kaya Ali", "Mr Demir Ali" }, ReportScreen.Lines(report).SelectMany(l => l).Where(c => c.StartsWith("Mr ")));
+        }
+
+        /// <summary>Mr Ali (surname) of each pair, brought from a new hotel of the given name to it and taken from it back.</summary>
+        static List<OnlyTransferCustomer> Guests(OnlyTransfer booking, params (string surname, string hotel)[] guests)
+            => guests.Select(g => new OnlyTransferCustomer
+            {
+                OnlyTransferId = booking.RecId, Customer = new Customer { Titler = "Mr", FirstName = "Ali", LastName = g.surname },
+                ArrToHotelId = ReportData.Hotel(g.hotel).RecId, DepFromHotelId = BelteTixMain.hotelList.Single(h => h.HotelName == g.hotel).RecId,
+            }).ToList();
+
+        /// <summary>The voucher of a TUI booking TR1 (1-8 July 2031) made and printed from the only-transfer list,
+        /// its stored booking first changed by <paramref name="guests"/> when given.</summary>
+        static DevExpress.XtraReports.UI.XtraReport Printed(Action<OnlyTransfer> guests = null)
         {
             var tui = ReportData.Operator("TUI");
             using (var list = OnlyTransfersListTests.Open())
             {
                 OnlyTransfersListTests.Save(OnlyTransfersListTests.OpenNew(list), tui, "TR1", new DateTime(2031, 7, 1), new DateTime(2031, 7, 8));
+                if (guests != null)
+                {
+                    var booking = BelteTixMain.rClient.GetOnlyTransferByVoucherService1("TR1");
+                    guests(booking);
+                    BelteTixMain.rClient.UpdateOnlyTransfer(booking);
+                }
                 OnlyTransfersListTests.ListFirst(list, tui);
 
                 DevExpress.XtraReports.UI.XtraReport report = null;
