@@ -126,11 +126,11 @@ namespace BelteTix.Reports
                 {
                     if (item.ArrToHotelId > 0)
                     {
-                        xrTableCell33.Text = BelteTixMain.hotelList.Where(p => p.RecId == ot[0].OnlyTransferCustomers[0].ArrToHotelId).Select(s => s.HotelName).FirstOrDefault();
+                        item.ArrToHotelName = BelteTixMain.hotelList.Where(p => p.RecId == item.ArrToHotelId).Select(s => s.HotelName).FirstOrDefault();
                     }
                     if (item.DepFromHotelId > 0)
                     {
-                        xrTableCell30.Text = BelteTixMain.hotelList.Where(p => p.RecId == ot[0].OnlyTransferCustomers[0].DepFromHotelId).Select(s => s.HotelName).FirstOrDefault();
+                        item.DepFromHotelName = BelteTixMain.hotelList.Where(p => p.RecId == item.DepFromHotelId).Select(s => s.HotelName).FirstOrDefault();
                     }
                     if (item.ArrTransferType > 0)
                     {
@@ -880,6 +880,7 @@ namespace BelteTix.Reports
             // 
             // xrTableCell33
             // 
+            xrTableCell33.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[ArrToHotelName]") });
             xrTableCell33.Multiline = true;
             xrTableCell33.Name = "xrTableCell33";
             xrTableCell33.StylePriority.UseTextAlignment = false;
@@ -899,6 +900,7 @@ namespace BelteTix.Reports
             // 
             // xrTableCell30
             // 
+            xrTableCell30.ExpressionBindings.AddRange(new DevExpress.XtraReports.UI.ExpressionBinding[] { new DevExpress.XtraReports.UI.ExpressionBinding("BeforePrint", "Text", "[DepFromHotelName]") });
             xrTableCell30.Multiline = true;
             xrTableCell30.Name = "xrTableCell30";
             xrTableCell30.StylePriority.UseTextAlignment = false;

@@ -71,6 +71,17 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "Mr Kaya Ali", "Mr Demir Ali" }, ReportScreen.Lines(report).SelectMany(l => l).Where(c => c.StartsWith("Mr ")));
         }
 
+        [Fact]
+        public void Each_guests_line_names_the_hotel_that_guest_goes_to_and_comes_from()
+        {
+            ReportScreen.Start();
+            var report = Printed(booking => booking.OnlyTransferCustomers = Guests(booking, ("Kaya", "Lara Palace"), ("Demir", "Side Garden")));
+
+            var lines = ReportScreen.Lines(report);
+            Assert.Equal(new[] { "Lara Palace", "Lara Palace" }, lines.Single(l => l.Contains("Mr Kaya Ali")).Skip(2));
+            Assert.Equal(new[] { "Side Garden", "Side Garden" }, lines.Single(l => l.Contains("Mr Demir Ali")).Skip(2));
+        }
+
         /// <summary>Mr Ali (surname) of each pair, brought from a new hotel of the given name to it and taken from it back.</summary>
         static List<OnlyTransferCustomer> Guests(OnlyTransfer booking, params (string surname, string hotel)[] guests)
             => guests.Select(g => new OnlyTransferCustomer

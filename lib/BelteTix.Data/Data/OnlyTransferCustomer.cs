@@ -10,6 +10,8 @@ namespace BelteTix.Data
         public int? ArrFromHotelId { get; set; }
         public int? ArrFromRegionId { get; set; }
         public string ArrRemark { get; set; }
+        /// <summary>The name of the hotel the guest is brought to, as the transfer voucher prints it.</summary>
+        public string ArrToHotelName { get; set; }
         public int? ArrToFlightId { get; set; }
         public int? ArrToHotelId { get; set; }
         public int? ArrToRegionId { get; set; }
@@ -25,6 +27,8 @@ namespace BelteTix.Data
         public int? DepFromHotelId { get; set; }
         public int? DepFromRegionId { get; set; }
         public string DepRemark { get; set; }
+        /// <summary>The name of the hotel the guest is taken from, as the transfer voucher prints it.</summary>
+        public string DepFromHotelName { get; set; }
         public int? DepToFlightId { get; set; }
         public int? DepToHotelId { get; set; }
         public int? DepToRegionId { get; set; }
