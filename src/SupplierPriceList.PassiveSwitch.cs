@@ -36,6 +36,7 @@ namespace BelteTix
                     supplierPrice.State = State.Modified;
                     supplierPrice.Passive = true;
                     islem = islemTipi.Duzeltme;
+                    EditedPrice = supplierPrice;
                     bandedGridView1.CellValueChanged += bandedGridView1_CellValueChanged;
 
                     // The call returns at once, so the wait form is shown only after the request
@@ -63,6 +64,7 @@ namespace BelteTix
                     supplierPrice.State = State.Modified;
                     supplierPrice.Passive = false;
                     islem = islemTipi.Duzeltme;
+                    EditedPrice = supplierPrice;
                     bandedGridView1.CellValueChanged += bandedGridView1_CellValueChanged;
 
                     BelteTixMain.rClient.UpdateSupplierPriceAsync(supplierPrice, oClient_UpdateSupplierPriceCompleted);

@@ -117,7 +117,44 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void A_price_switched_passive_whose_change_is_declined_on_leaving_its_row_stays_in_the_list()
+        public void A_price_switched_passive_takes_its_own_record_id_and_is_not_asked_for_again()
+        {
+            var (list, view, testContext) = OpenTwoPrices();
+            try
+            {
+                var first = (SupplierPrice)view.GetRow(0);
+                var second = (SupplierPrice)view.GetRow(1);
+                var ids = (first.RecId, second.RecId);
+                view.FocusedRowHandle = 1;
+                Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(list, "simpleButton2").PerformClick());
+                Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
+                Assert.Equal(ids, (first.RecId, second.RecId));
+                Assert.Empty(Dialogs.Answer(DialogResult.No, () => view.FocusedRowHandle = 0));
+                Assert.True(BelteTixMain.rClient.GetSupplierPrice(second.RecId).Passive);
+            }
+            finally { list.Dispose(); SynchronizationContext.SetSynchronizationContext(testContext); }
+        }
+
+        [Fact]
+        public void A_price_whose_cancel_the_service_refuses_and_whose_change_is_declined_on_leaving_its_row_stays_in_the_list()
+        {
+            var (list, view, testContext) = OpenTwoPrices();
+            try
+            {
+                var first = (SupplierPrice)view.GetRow(0);
+                // another user has removed the record, so the service refuses the cancel
+                new BelteTix.WebApiClient.RestClient(BelteTixMain.rClient.ServiceUrl).UpdateSupplierPrice(new SupplierPrice { RecId = first.RecId, State = State.Deleted });
+                Assert.Contains(Dialogs.Answer(DialogResult.Yes, () => { Field<SimpleButton>(list, "simpleButton1").PerformClick(); Pump(() => !BelteTixMain.Splash.IsSplashFormVisible); }), m => m.Contains("Kayıt bulunamadı"));
+                // leaving the row asks for its change; a No puts back the row as it was when it was focused
+                Assert.Contains(Dialogs.Answer(DialogResult.No, () => view.FocusedRowHandle = 1), m => m.Contains("Değiştirmeyi Onaylıyor"));
+                var row = Field<List<SupplierPrice>>(list, "SupplierPricelist")[0];
+                Assert.Equal((first.RecId, 20), (row?.RecId, row?.AdultPrice));
+            }
+            finally { list.Dispose(); SynchronizationContext.SetSynchronizationContext(testContext); }
+        }
+
+        /// <summary>Opens the price list on two prices of one supplier, on the window's synchronization context.</summary>
+        static (SupplierPriceList, BandedGridView, SynchronizationContext) OpenTwoPrices()
         {
             TestSession.Start();
             TestSession.Grant("Suppliers");
@@ -132,23 +169,10 @@ namespace BelteTix.Tests
                     ValidDateBegin = new DateTime(2031, month, 1), ValidDateEnd = new DateTime(2031, month + 2, 28), SaleDateBegin = new DateTime(2031, 1, 1), SaleDateEnd = new DateTime(2031, 12, 31), State = State.Added });
             var testContext = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            try
-            {
-                using (var list = new SupplierPriceList())
-                {
-                    list.Show();
-                    Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 2);
-                    var view = Field<BandedGridView>(list, "bandedGridView1");
-                    var first = (SupplierPrice)view.GetRow(0);
-                    Dialogs.Answer(DialogResult.Yes, () => Field<SimpleButton>(list, "simpleButton2").PerformClick());
-                    Pump(() => !BelteTixMain.Splash.IsSplashFormVisible);
-                    // leaving the row asks for its change again; a No puts back the row as it was when it was focused
-                    Assert.Contains(Dialogs.Answer(DialogResult.No, () => view.FocusedRowHandle = 1), m => m.Contains("Değiştirmeyi Onaylıyor"));
-                    var row = Field<List<SupplierPrice>>(list, "SupplierPricelist")[0];
-                    Assert.Equal((first.RecId, 20), (row?.RecId, row?.AdultPrice));
-                }
-            }
-            finally { SynchronizationContext.SetSynchronizationContext(testContext); }
+            var list = new SupplierPriceList();
+            list.Show();
+            Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 2);
+            return (list, Field<BandedGridView>(list, "bandedGridView1"), testContext);
         }
 
         [Fact]
