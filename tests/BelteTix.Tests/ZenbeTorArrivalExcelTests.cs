@@ -99,6 +99,19 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void An_empty_sheet_after_the_list_leaves_the_lists_rows()
+        {
+            var path = Workbook(ws =>
+            {
+                ws.Cell(2, 1).Value = "ARR;2024-07-06;XQ 555";
+                ws.Cell(5, 1).Value = "1"; ws.Cell(5, 2).Value = "A-1"; ws.Cell(5, 3).Value = "SMITH ANNA"; ws.Cell(5, 6).Value = "ZENBE"; ws.Cell(5, 11).Value = "SUN HOTEL";
+                ws.Workbook.AddWorksheet("Sheet2");
+            });
+
+            Assert.Equal(new[] { "A-1" }, new ZenbeTorArrivalExcel().GetDepartureTransfer(path).ConvertAll(r => r.Voucher));
+        }
+
+        [Fact]
         public void The_transfer_only_import_stores_a_booking_a_voucher_with_its_guests_hotel_and_flight_and_names_an_unknown_operator()
         {
             Operator zenbe = ReportData.Operator("ZENBE");

@@ -39,6 +39,10 @@ namespace BelteTix.ExcelImport.Transfer
                     return excelObject;
                 }
 
+                // An empty sheet's used range is one empty cell; it keeps the earlier sheet's data.
+                if (excelRange.Value[XlRangeValueDataType.xlRangeValueDefault] == null)
+                    continue;
+
                 excelObject.Count = excelRange.Rows.Count;
 
                 excelObject.Data = (object[,])excelRange.Value[XlRangeValueDataType.xlRangeValueDefault];
