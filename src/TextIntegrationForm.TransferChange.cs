@@ -192,12 +192,13 @@ namespace BelteTix
                         {
                             // The cached reservation is tried first; only when it is null is the
                             // reservation fetched directly by the first voucher's RecId. If that
-                            // also returns nothing, orez stays the empty Reservation created
-                            // above.
+                            // also returns nothing, orez is an empty Reservation, with no
+                            // customers or stays.
                             orez = GetReservationService1(voucher[0].RecId);
                             if (orez == null)
                             {
                                 var vr = BelteTixMain.rClient.GetReservationForText(new List<int>() { voucher[0].RecId });
+                                orez = new Reservation { ReservationCustomers = new List<ReservationCustomer>(), ReservationDetails = new List<ReservationDetail>() };
                                 if (vr != null)
                                 {
                                     if (vr.Count > 0)
