@@ -57,11 +57,11 @@ namespace BelteTix
 			foreach (TransferInfo p in tebilgileri)
 			{
 				// Converts each row's cost into targetcurr in place, before grouping, so grouping
-				// and summing see converted amounts. This overwrites Cost on the objects in og, so
-				// a second call on the same list converts again. A blank targetcurr leaves costs
-				// in their own currencies.
+				// and summing see converted amounts. This overwrites Cost and CostCurrencyId on the
+				// objects in og, so a second call on the same list converts from targetcurr. A
+				// blank targetcurr leaves costs in their own currencies.
 				if (p.Cost > 0 && p.CostCurrencyId > 0 && !String.IsNullOrEmpty(targetcurr))
-				{ p.Cost = KurCevir((double)p.Cost, (Int32)p.CostCurrencyId, targetcurr); }
+				{ p.Cost = KurCevir((double)p.Cost, (Int32)p.CostCurrencyId, targetcurr); p.CostCurrencyId = BelteTixMain.currencyList.Where(c => c.CurencyCode == targetcurr).FirstOrDefault().RecId; }
 			}
 
 			// Groups by vehicle, cost and currency so that two rows of one vehicle with the same

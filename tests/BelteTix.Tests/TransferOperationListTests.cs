@@ -589,6 +589,40 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_income_report_gives_each_sale_currency_of_an_operator_group_its_vehicles_cost_in_that_currency()
+        {
+            TestSession.Start();
+            BelteTixMain.rClient.UpdateBank(new Bank { Code = "B1" });
+            BelteTixMain.BankList = BelteTixMain.rClient.GetBanklist();
+            int eur = TourData.Euro().RecId;
+            int usd = (int)BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "USD" }).RecId, gbp = (int)BelteTixMain.rClient.UpdateCurrency(new Currency { CurencyCode = "GBP" }).RecId;
+            BelteTixMain.currencyList = BelteTixMain.rClient.GetCurrencylist();
+            BelteTixMain.rClient.UpdateExchangeRate(new[] { (eur, 60), (usd, 30), (gbp, 90) }.Select(r => new ExchangeRate { BankId = BelteTixMain.BankList[0].RecId, CurrId = r.Item1, ExchangeDate = DateTime.Today, Buying = r.Item2, State = State.Added }).ToList());
+            Operator tui = ReportData.Operator("Tui");
+            BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör Operasyon ", GroupName = "TUI GRUP", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = tui.RecId } } });
+            var flight = Flight("XQ100");
+            // one arrival sold in euros, one in dollars, both on a vehicle that costs 45 pounds
+            TransferData.Travelling(tui, ReportData.Hotel("Lara"), "V1", Day, flight, Day.AddDays(7), flight, "Ali Kaya");
+            TransferData.Travelling(tui, ReportData.Hotel("Side"), "V2", Day, flight, Day.AddDays(7), flight, "Can Er");
+            TransferData.SalePrices("V1", Day, eur, 100, 60);
+            TransferData.SalePrices("V2", Day, usd, 100, 60);
+            var job = BelteTixMain.rClient.GetTourVehicle(Job("FIRST"));
+            (job.Cost, job.CostCurrencyId) = (45, gbp);
+            BelteTixMain.rClient.UpdateTourVehicle(job);
+            TransferData.OnVehicle(job.RecId, Day, 1);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day.AddDays(7);
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem42").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Where(l => l["DOVIZ"] != "").Select(l => (l["DOVIZ"], l["COST"])).OrderBy(l => l).ToArray();
+                Assert.Equal(new[] { ("EUR", "67,5"), ("USD", "135") }, lines);
+            }
+        }
+
+        [Fact]
         public void The_listed_transfers_are_exported_to_a_workbook()
         {
             TestSession.Start();
