@@ -704,6 +704,33 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_transfer_change_marks_a_row_whose_operator_is_not_known()
+        {
+            var op = Setup();
+            BelteTixMain.rClient.UpdateReservation(new Reservation
+            {
+                OperatorId = op.RecId, Voucher = "X-1", BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 8), State = State.Added,
+                ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = -1, Customer = new Customer { Titler = "Mrs", FirstName = "Anna", LastName = "Schmidt" }, State = State.Added } },
+                ReservationDetails = new List<ReservationDetail> { new ReservationDetail { CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), Adult = 1, ReservationStatus = 1, State = State.Added,
+                    ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = -1, State = State.Added } } } },
+            });
+            var row = new TrList
+            {
+                Voucher = "X-1", Yonu = "D", Ucus = "XQ100", From = "FRA", To = "AYT", Tarih = new DateTime(2025, 7, 1), Saat = "08:30", VarisSaati = "12:30",
+                isim = "Anna", Soyisim = "Schmidt", Operator = "Other Tours", SaSrSr = "T", Private = "", Statu = "", error = "",
+            };
+            using (var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = 18, OperatorRecId = op.RecId, Name = "SLR" }, opr = op })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Show());
+                // stopped, as the tick that reads the file leaves it before the change runs
+                TestSession.Field<Timer>(frm, "timer1").Stop();
+                TestSession.Field<List<TrList>>(frm, "olist").Add(row);
+                Dialogs.Answer(DialogResult.OK, () => typeof(TextIntegrationForm).GetMethod("TransferDegistir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+            }
+            Assert.Equal(("NO", "Operatör Bulunamadı"), (row.Statu, row.error));
+        }
+
+        [Fact]
         public void A_Cedok_workbooks_bookings_are_listed_a_row_each()
         {
             var op = Setup();
