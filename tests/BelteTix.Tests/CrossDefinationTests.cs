@@ -141,7 +141,9 @@ namespace BelteTix.Tests
                     foreach (var table in new[] { "Hotel", "Board", "Room" })
                     {
                         new System.Data.SqlClient.SqlCommand("create table " + table + " (Id integer, Name nvarchar(100))", c).ExecuteNonQuery();
-                        new System.Data.SqlClient.SqlCommand("insert into " + table + " (Id, Name) values (1, 'Sunset " + table + "')", c).ExecuteNonQuery();
+                        var insert = new System.Data.SqlClient.SqlCommand("insert into " + table + " (Id, Name) values (1, @name)", c);
+                        insert.Parameters.AddWithValue("@name", "Sunset " + table);
+                        insert.ExecuteNonQuery();
                     }
                 }
                 // the integration user as the service hands it: its config knows its user
