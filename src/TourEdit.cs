@@ -334,10 +334,9 @@ namespace BelteTix
                     }
 
 
-                    // TourDates is emptied right before the async save, so the server receives the
-                    // tour without its date rows. Dates added by the wizard are discarded here and
-                    // are never sent through this call.
-                    oTour.TourDates.Clear(); //update karmaşası olduğu için artık hep temizle başa oluşturacak.
+                    // The stored date rows are taken out right before the async save, so the server
+                    // receives only the dates the wizard added, and the stored ones are not sent back.
+                    oTour.TourDates.RemoveAll(p => p.State != BelteTix.Data.State.Added);
                     BelteTixMain.rClient.UpdateTourAsync(oTour, oClient_UpdateTourCompleted);
                     if (!BelteTixMain.Splash.IsSplashFormVisible)
                         BelteTixMain.Splash.ShowWaitForm();

@@ -137,6 +137,32 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_dates_the_wizard_makes_for_a_new_tour_are_stored_with_it()
+        {
+            var (authority, eur) = Setup();
+            var lara = TourData.SubRegion("LAR", "Lara");
+            BelteTixMain.RenlatorParamater.WorkingPeriodBegin = new DateTime(2031, 6, 2);
+            BelteTixMain.RenlatorParamater.WorkingPeriodEnd = new DateTime(2031, 6, 4);
+            using (var list = OpenList())
+            {
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem1").PerformClick(), d =>
+                {
+                    Fill(d, "PAM", "Pamukkale", authority, eur.RecId, 2);
+                    Field<DevExpress.XtraBars.BarButtonItem>(d, "barButtonItem3").PerformClick();
+                    ContractsData.Enter(d, "BolgelercheckedComboBoxEdit", lara.RecId.ToString());
+                    Field<SimpleButton>(d, "simpleButton1").PerformClick();
+                    Save(d);
+                    Pump(() => !d.Visible);
+                });
+                Assert.Equal(new[] { "Kaydı Onaylıyormusunuz?" }, shown);
+                var tour = Assert.Single(BelteTixMain.rClient.GetTourlist());
+                var dates = BelteTixMain.rClient.getTourDateList(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30), 0, 0, tour.RecId, 0);
+                Assert.Equal(new[] { 2, 3, 4 }, dates.Select(x => x.TourDate1.Value.Day).OrderBy(x => x));
+                Assert.All(dates, x => Assert.Equal(lara.RecId, x.SubRegionId));
+            }
+        }
+
+        [Fact]
         public void The_code_of_a_tour_that_has_dates_is_not_changed()
         {
             var (authority, eur) = Setup();
