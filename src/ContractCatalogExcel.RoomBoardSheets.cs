@@ -410,9 +410,10 @@ namespace BelteTix
 
                     Range aA1 = worksheet.Cells[curRow, 1];
 
-                    // The target range runs from curRow to curRow + periodCount + 1 and spans 4 +
-                    // bakbu columns, counting from column A.
-                    Range bA2 = worksheet.Cells[curRow + periodCount + 1, 4 + bakbu];
+                    // The target range runs from curRow to curRow + periodCount + 1 and spans FROM,
+                    // TILL, the DBL/SNG/TRP columns (two, or three when all are present) and the bakbu
+                    // others, counting from column A.
+                    Range bA2 = worksheet.Cells[curRow + periodCount + 1, Math.Max(4, 2 + arc + snc + trc) + bakbu];
 
                     Range r = worksheet.get_Range(aA1, bA2);
                     r.Value2 = arr;

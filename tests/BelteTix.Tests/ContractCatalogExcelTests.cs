@@ -151,6 +151,25 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheRoomPriceListOfARoomWithDoubleSingleAndTripleKeepsItsLastAccommodationsColumn()
+        {
+            var season = Catalogue((s, c) => c.ContractRoomTypes[0].AccommodationTypes.Add(new AccommodationType { Adult = 3, Multiplier = 1.2 }));
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 9;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            var ws = book.Worksheet("SUN");
+            Assert.Equal(new[] { "FROM", "TILL", "DBL", "SNG", "TRP", "DBL+1CHD(2-12)" }, Enumerable.Range(1, 6).Select(c => ws.Cell(3, c).GetString()));
+            Assert.Equal(new[] { "100", "80", "120", "150" }, Enumerable.Range(3, 4).Select(c => ws.Cell(4, c).GetString()));
+            Assert.Equal(new[] { "120", "96", "144", "180" }, Enumerable.Range(3, 4).Select(c => ws.Cell(5, c).GetString()));
+        }
+
+        [Fact]
         public void TheCatalogueOfFormat7WritesEachPeriodsReleaseAndTheHotelsDayPromotion()
         {
             var season = Catalogue((s, c) =>
