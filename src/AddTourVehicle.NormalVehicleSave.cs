@@ -451,11 +451,11 @@ namespace BelteTix
                     {
                         BelteTixMain.Splash.CloseWaitForm();
                     }
-                    if (OpenedForm.GetType() == typeof(TourOperation))
+                    if (OpenedForm?.GetType() == typeof(TourOperation))
                     {
                         ((TourOperation)OpenedForm).BulusmaGuncelle(c.RecId, islem, new List<TicketShop>(), new List<TicketCharge>(), new List<TourVehicleTicket>());
                     }
-                    if (OpenedForm.GetType() == typeof(TourOperation2))
+                    if (OpenedForm?.GetType() == typeof(TourOperation2))
                     {
                         ((TourOperation2)OpenedForm).BulusmaGuncelle(c.RecId, islem, new List<TicketShop>(), new List<TicketCharge>(), new List<TourVehicleTicket>());
                     }

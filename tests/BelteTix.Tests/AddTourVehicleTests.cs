@@ -57,8 +57,9 @@ namespace BelteTix.Tests
         }
 
         /// <summary>Lists the day on the tour operation screen, selects its tickets and clicks Araç Ekle; the
-        /// card that opens is filled through its shown editors (route only when given) and saved. Answers the messages shown with the answer.</summary>
-        static List<string> AddVehicle(TourOperation screen, bool withRoute, DialogResult answer, Action<Form> more = null)
+        /// card that opens is filled through its shown editors (route only when given) and saved. Answers the messages shown with the answer.
+        /// With <paramref name="alone"/> the card is opened for the day and the selected tickets without naming the screen as its opener.</summary>
+        static List<string> AddVehicle(TourOperation screen, bool withRoute, DialogResult answer, Action<Form> more = null, bool alone = false)
         {
             screen.beginDateEdit.DateTime = Day;
             screen.endDateEdit.DateTime = Day;
@@ -77,7 +78,12 @@ namespace BelteTix.Tests
                 more?.Invoke(card);
                 ReportScreen.Click(card, "barButtonItem1");
                 if (card.Visible) card.Close();
-            }).Answer(answer, () => screen.newVehicleItem.PerformClick());
+            }).Answer(answer, alone ? (Action)(() =>
+            {
+                var tickets = screen.ticketView.GetSelectedRows().Select(h => screen.ticketView.GetRow(h)).OfType<Ticket>().ToList();
+                using (var card = new AddTourVehicle { Odate = date, fromDate = Day, EklenecekBiletler = tickets })
+                    card.Show(0, islemTipi.Yeni, null);
+            }) : () => screen.newVehicleItem.PerformClick());
         }
 
         [Fact]
@@ -96,6 +102,18 @@ namespace BelteTix.Tests
                 Assert.Equal((5, 1, 2, 6), (vehicle.Adult, vehicle.Child, vehicle.TourType, vehicle.TaskType));
                 // The screen read its vehicles again and focused the new one.
                 Assert.Equal(vehicle.RecId, ((TourVehicle)screen.vehicleView.GetFocusedRow()).RecId);
+            }
+        }
+
+        [Fact]
+        public void A_card_opened_without_an_operation_screen_stores_the_vehicle_and_shows_no_error()
+        {
+            Setup(typeMax: 20);
+            using (var screen = new TourOperation())
+            {
+                screen.Show();
+                Assert.Equal(new[] { "Kaydı onaylıyormusunuz?" }, AddVehicle(screen, withRoute: true, DialogResult.Yes, alone: true));
+                Assert.Equal(bus.RecId, BelteTixMain.rClient.GetTourVehiclesOfDate(date.RecId).Single().VehicleId);
             }
         }
 
