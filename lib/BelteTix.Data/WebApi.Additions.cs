@@ -56,5 +56,6 @@ namespace BelteTix.Data
     public enum ConfigType
     {
         Offer,
+        Contract,
     }
 }

@@ -254,8 +254,7 @@ namespace BelteTix.Integrations
         {
             var notification = new NotificationForWeb();
 
-            var  integrationConfig = new IntegrationConfig() { AppName = "BG", BaseUrl = "http://integration.example:4502/api", Username = "<username>", Password = "<password>" }; 
-            // The config is built just above, so this branch never runs.
+            var integrationConfig = BelteTixMain.rClient.GetServiceAddress(recId, ConfigType.Contract);
             if (integrationConfig == null)
             {
                 notification.IsSuccess = false;

@@ -39,5 +39,15 @@ namespace BelteTix.Tests
             var e = Assert.Throws<Exception>(() => builder.CreateProvider(new IntegrationConfig { AppName = "Unknown" }));
             Assert.Equal("nesne bulunamadı", e.Message);
         }
+
+        [Fact]
+        public void A_contract_with_no_connection_stored_for_it_is_not_sent()
+        {
+            ContractsData.Start();
+            var contract = ContractsData.StoreContract(ContractsData.StoreSunset());
+            var answer = new IntegrationBuilder().CreateContract(contract.RecId);
+            Assert.False(answer.IsSuccess);
+            Assert.Equal("Bu kontrat için bağlantı bilgisi bulunamadı", answer.Errors.Single().Description);
+        }
     }
 }
