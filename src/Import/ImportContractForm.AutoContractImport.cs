@@ -59,10 +59,11 @@ namespace BelteTix.Import
 
             if (contract != null)
             {
-                // An existing contract needs its room types and releases loaded first. The steps
-                // below mark those loaded rows as deleted or updated.
+                // An existing contract needs its room types, releases and minimum stays loaded
+                // first. The steps below mark those loaded rows as deleted or updated.
                 contract.ContractRoomTypes = BelteTixMain.rClient.GetContractRoomType(contract.RecId);
                 contract.ContractReleases = BelteTixMain.rClient.GetContractReleaseList(contract.RecId);
+                contract.ContractMinStays = BelteTixMain.rClient.GetContractMinStays(contract.RecId);
                 contract.State = State.Updated;
                 contract.UpdateDate = DateTime.Now;
                 contract.UpdateUser = BelteTixMain.bizimUser.UserCode;

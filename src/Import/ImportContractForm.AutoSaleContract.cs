@@ -62,10 +62,11 @@ namespace BelteTix.Import
             if (buyContractInfo != null && buyContractInfo.Any())
             {
                 newContract = BelteTixMain.rClient.GetContract(buyContractInfo[0].RecId);
-                // The existing room types and releases are loaded so that they can be matched by
-                // room type or marked deleted below.
+                // The existing room types, releases and minimum stays are loaded so that they can
+                // be matched by room type or marked deleted below.
                 newContract.ContractRoomTypes = BelteTixMain.rClient.GetContractRoomType(newContract.RecId);
                 newContract.ContractReleases = BelteTixMain.rClient.GetContractReleaseList(newContract.RecId);
+                newContract.ContractMinStays = BelteTixMain.rClient.GetContractMinStays(newContract.RecId);
                 newContract.State = State.Updated;
                 newContract.UpdateDate = DateTime.Now;
                 newContract.UpdateUser = BelteTixMain.bizimUser.UserCode;

@@ -97,10 +97,11 @@ namespace BelteTix.Import
             BelteTix.Data.Contract importContract = BelteTixMain.rClient.GetContractBySourceId(bc.RecId);
             if (importContract!=null)
             {
-                // Room types and releases of the existing contract are loaded so they can be
-                // reused or marked Deleted below.
+                // Room types, releases and minimum stays of the existing contract are loaded so
+                // they can be reused or marked Deleted below.
                 importContract.ContractRoomTypes = BelteTixMain.rClient.GetContractRoomType(importContract.RecId);
                 importContract.ContractReleases = BelteTixMain.rClient.GetContractReleaseList(importContract.RecId);
+                importContract.ContractMinStays = BelteTixMain.rClient.GetContractMinStays(importContract.RecId);
                 importContract.State = State.Modified;
                 importContract.UpdateDate = DateTime.Now;
                 importContract.UpdateUser = BelteTixMain.bizimUser.UserCode ;
