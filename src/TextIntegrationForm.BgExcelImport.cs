@@ -130,10 +130,10 @@ namespace BelteTix
                         return;
                     }
                     List<int> ALI = new List<int>();
-                    // Retries the remote call until it succeeds. A persistent failure loops
-                    // forever and keeps logging through AddError. The same pattern is repeated for
-                    // every remote call below.
-                    while (true)
+                    // Tries the remote call up to three times: a failure is logged through
+                    // AddError and retried, and the third one ends the import with its error. The
+                    // same pattern is repeated for every remote call below.
+                    for (int deneme = 1; ; deneme++)
                     {
                         try
                         {
@@ -144,7 +144,7 @@ namespace BelteTix
                                 Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, Orez.CheckInDate.Value, 
                                 Orez.CheckOutDate.Value, Orez.SatisTarihi.Value);
                         }
-                        catch (Exception exc)
+                        catch (Exception exc) when (deneme < 3)
                         {
                             try
                             {
@@ -176,13 +176,13 @@ namespace BelteTix
                     // later checks then rely on SaleControl alone to proceed.
                     if (!SaleControl)
                     {
-                        while (true)
+                        for (int deneme = 1; ; deneme++)
                         {
                             try
                             {
                                 SAT = BelteTixMain.rClient.GetContractId(0, Orez.OperatorId.Value, Orez.RezervasyonMusteri[0].CrossBoardId, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value);
                             }
-                            catch (Exception exc)
+                            catch (Exception exc) when (deneme < 3)
                             {
                                 try
                                 {
@@ -224,13 +224,13 @@ namespace BelteTix
                         bool Sonuc = false;
                         if (!SaleControl)
                         {
-                            while (true)
+                            for (int deneme = 1; ; deneme++)
                             {
                                 try
                                 {
                                     CalcAge = BelteTixMain.rClient.GetContractCalcAge(SAT[0]);
                                 }
-                                catch (Exception exc)
+                                catch (Exception exc) when (deneme < 3)
                                 {
                                     try
                                     {
@@ -318,7 +318,7 @@ namespace BelteTix
                                 foreach (int kt in SAT)
                                 {
                                     Hata = "(Err8)";
-                                    while (true)
+                                    for (int deneme = 1; ; deneme++)
                                     {
                                         try
                                         {
@@ -333,7 +333,7 @@ namespace BelteTix
                                                     Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                             }
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception exc) when (deneme < 3)
                                         {
                                             try
                                             {
@@ -393,7 +393,7 @@ namespace BelteTix
                                     CHD = YasHesapla(Cocuklar);
                                 }
                             }
-                            while (true)
+                            for (int deneme = 1; ; deneme++)
                             {
                                 try
                                 {
@@ -405,7 +405,7 @@ namespace BelteTix
                                             Sonuc = BelteTixMain.rClient.CheckContractAccState(Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Orez.SatisTarihi.Value, Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, kt, Adults.GetValueOrDefault(), Chds.GetValueOrDefault() + BabyS.GetValueOrDefault(), CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                     }
                                 }
-                                catch (Exception exc)
+                                catch (Exception exc) when (deneme < 3)
                                 {
                                     try
                                     {
@@ -573,7 +573,7 @@ namespace BelteTix
                         List<int> SAT = new List<int>();
                         if (!SaleControl)
                         {
-                            while (true)
+                            for (int deneme = 1; ; deneme++)
                             {
                                 try
                                 {
@@ -581,7 +581,7 @@ namespace BelteTix
                                         Orez.RezervasyonMusteri[0].CrossHotelId, Orez.RezervasyonMusteri[0].CrossRoomTypeId, Orez.CheckInDate.Value, 
                                         Orez.CheckOutDate.Value, Orez.SatisTarihi.Value);
                                 }
-                                catch (Exception exc)
+                                catch (Exception exc) when (deneme < 3)
                                 {
                                     try
                                     {
@@ -615,13 +615,13 @@ namespace BelteTix
                             int? CalcAge = 0;
                             if (!SaleControl)
                             {
-                                while (true)
+                                for (int deneme = 1; ; deneme++)
                                 {
                                     try
                                     {
                                         CalcAge = BelteTixMain.rClient.GetContractCalcAge(Odet.ContractId.Value);
                                     }
-                                    catch
+                                    catch when (deneme < 3)
                                     {
                                         continue;
                                     }
@@ -743,13 +743,13 @@ namespace BelteTix
                         }
 
                         List<int> Contractors = new List<int>();
-                        while (true)
+                        for (int deneme = 1; ; deneme++)
                         {
                             try
                             {
                                 Contractors = BelteTixMain.rClient.GetContractId(1, Orez.OperatorId.Value, Odet.BoardId.Value, Odet.HotelId.Value, Odet.RoomTypeId.Value, Odet.CheckinDate.Value, Odet.CheckOutDate.Value, Odet.BuySaleDate.Value);
                             }
-                            catch
+                            catch when (deneme < 3)
                             {
                                 continue;
                             }
@@ -943,7 +943,7 @@ namespace BelteTix
                         {
                             if (!SaleControl)
                             {
-                                while (true)
+                                for (int deneme = 1; ; deneme++)
                                 {
                                     try
                                     {
@@ -951,7 +951,7 @@ namespace BelteTix
                                         // ContractId2. Empty CHD slots are passed as -1.
                                         AlisPrice = BelteTixMain.rClient.SearchHotels(Orez.OperatorId.Value, 0, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Odet.HotelId.Value, new List<int>(), Odet.Adult.Value, Odet.Child.GetValueOrDefault() + Odet.Baby.GetValueOrDefault(), new List<int>() { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, Odet.RoomTypeId.Value, 0, 0, Odet.BuySaleDate.Value, Odet.ContractId.GetValueOrDefault(), 0, 0, del, dep, Odet.ContractId2.GetValueOrDefault(0), Orez.SatisTarihi.Value, 0, Odet.BoardId.Value, stopbarEditItem2.EditValue.ToBoolean(), RelebarEditItem3.EditValue.ToBoolean(), qbarEditItem1.EditValue.ToBoolean(), false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, packetCode, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false,false);
                                     }
-                                    catch
+                                    catch when (deneme < 3)
                                     {
                                         continue;
                                     }
@@ -1037,13 +1037,13 @@ namespace BelteTix
                                     Odet.SaleInvContractId2 = Contractors[1];
                                 }
                                 int? CalcAgeSat = 0;
-                                while (true)
+                                for (int deneme = 1; ; deneme++)
                                 {
                                     try
                                     {
                                         CalcAgeSat = BelteTixMain.rClient.GetContractCalcAge(Odet.SaleContractId.Value);
                                     }
-                                    catch
+                                    catch when (deneme < 3)
                                     {
                                         continue;
                                     }
@@ -1068,7 +1068,7 @@ namespace BelteTix
                                 Orez.ResInfo += "Satış Kontratı Bulunamadı";
                                 Aktarilmayanlar.Add(Orez);
                             }
-                            while (true)
+                            for (int deneme = 1; ; deneme++)
                             {
                                 try
                                 {
@@ -1077,7 +1077,7 @@ namespace BelteTix
                                     // a zero contract id is sent.
                                     SearchPrice = BelteTixMain.rClient.SearchHotels(Orez.OperatorId.Value, 0, Orez.CheckInDate.Value, Orez.CheckOutDate.Value, Odet.HotelId.Value, new List<int>(), Odet.Adult.Value, Odet.Child.GetValueOrDefault() + Odet.Baby.GetValueOrDefault(), new List<int>() { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, Odet.RoomTypeId.Value, 1, 0, Odet.BuySaleDate.Value, Odet.SaleInvContractId.GetValueOrDefault(), 0, 0, del, dep, Odet.SaleInvContractId2.GetValueOrDefault(0), Orez.SatisTarihi.Value, 0, Odet.BoardId.Value, stopbarEditItem2.EditValue.ToBoolean(), RelebarEditItem3.EditValue.ToBoolean(), qbarEditItem1.EditValue.ToBoolean(), false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, packetCode, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false,false);
                                 }
-                                catch
+                                catch when (deneme < 3)
                                 {
                                     continue;
                                 }

@@ -799,6 +799,22 @@ namespace BelteTix.Tests
             Assert.Equal(new DateTime?[] { new DateTime(2025, 7, 7), new DateTime(2025, 7, 8) }, stored.ReservationCustomers.Select(g => g.TrgTransferDate));
         }
 
+        [Fact]
+        public void A_BG_row_the_service_keeps_refusing_ends_the_import_with_its_error_and_frees_the_file()
+        {
+            var op = Setup();
+            Crossed(op, "AI");
+            // a guest row whose check-out cell is empty: the service refuses the contract search of its stay
+            var row = new object[31];
+            (row[0], row[13], row[14], row[16], row[19], row[20], row[22], row[25], row[29], row[30]) = ("Y", 7, new DateTime(2025, 7, 1), "SEA", "AI", 1, "SCHMIDT ANNA", 1, "B-1", new DateTime(2025, 6, 1));
+            string file = TransferOperationListTests.VehicleBook(new string[31], row);
+            using (var frm = Open(38, op, file))
+                Assert.Throws<ArgumentOutOfRangeException>(() => Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+
+            BelteTixMain.rClient.UserName = "OTHER";
+            Assert.Equal(0, BelteTixMain.rClient.UpdateTextName(file, true).ErrorType);
+        }
+
         /// <summary>A Prime sheet (type 31): a row a voucher of one guest at our hotel's codes (SEA, DBL, AI), its
         /// operator by the name in column 7 that the cross records map.</summary>
         static string PrimeFile(params (string Voucher, string Operator)[] vouchers)
