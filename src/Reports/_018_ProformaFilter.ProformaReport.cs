@@ -443,15 +443,14 @@ namespace BelteTix.Reports
                         tmpRep.DataSource = laststep.OrderBy(c => c.HotelName).ToList();
                     }
                     // With option "10" but not "9", the TL row is taken out of every reservation's
-                    // detail totals. FindIndex returns -1 when a reservation has no TL row, and
-                    // RemoveAt(-1) throws, which ends the whole run in the catch.
+                    // detail totals. A reservation without a TL row keeps its totals as they are.
                     if (Convert.ToString(checkedComboBoxEdit1.EditValue).Trim().Contains("10"))
                     {
                         // The test uses the char '9', so any option id containing that digit, such
                         // as "19", also keeps the TL row.
                         if (!Convert.ToString(checkedComboBoxEdit1.EditValue).Trim().Contains('9'))
                         {
-                            laststep.ForEach(p => p.ProformaDetTotals.RemoveAt(p.ProformaDetTotals.FindIndex(c => c.Currency == "TL")));
+                            laststep.ForEach(p => p.ProformaDetTotals.Remove(p.ProformaDetTotals.Find(c => c.Currency == "TL")));
                             tmpRep.DataSource = laststep.OrderBy(c => c.HotelName).ToList();
                         }
                     }
@@ -1238,7 +1237,7 @@ namespace BelteTix.Reports
                     }
                     tmpRep.DataSource = laststep.OrderBy(c => c.HotelName).ToList();
                     // Options "10" and "9" act on the detail totals the same way as on the
-                    // purchase side, including the throw when a TL row is missing.
+                    // purchase side.
                     if (!Convert.ToString(checkedComboBoxEdit1.EditValue).Trim().Contains("10"))
                     {
                         laststep.ForEach(p => p.ProformaDetTotals = new List<ProformaDetailTotals>());
@@ -1248,7 +1247,7 @@ namespace BelteTix.Reports
                     {
                         if (!Convert.ToString(checkedComboBoxEdit1.EditValue).Trim().Contains('9'))
                         {
-                            laststep.ForEach(p => p.ProformaDetTotals.RemoveAt(p.ProformaDetTotals.FindIndex(c => c.Currency == "TL")));
+                            laststep.ForEach(p => p.ProformaDetTotals.Remove(p.ProformaDetTotals.Find(c => c.Currency == "TL")));
                             tmpRep.DataSource = laststep.OrderBy(c => c.HotelName).ToList();
                         }
                     }
