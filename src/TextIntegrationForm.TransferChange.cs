@@ -157,10 +157,10 @@ namespace BelteTix
 
                 List<string> Vouchers = new List<string>();
                 Vouchers.Add(item);
-                // The voucher lookup is repeated until the service call returns without throwing;
-                // each failure is logged against the voucher and the loop does not move to the
-                // next voucher until then.
-                while (true)
+                // The voucher lookup is repeated until the service call returns without throwing,
+                // at most three times; each failure is logged against the voucher, and the third
+                // one ends the transfer change with its error.
+                for (int deneme = 1; ; deneme++)
                 {
                     try
                     {
@@ -169,7 +169,7 @@ namespace BelteTix
                         voucher = BelteTixMain.rClient.GetVoucher(Vouchers.GroupBy(p => p).Select(p => p.Key).ToList());
                         break;
                     }
-                    catch (Exception k)
+                    catch (Exception k) when (deneme < 3)
                     {
                         try
                         {
@@ -186,7 +186,7 @@ namespace BelteTix
                 var orez = new Reservation();
                 if (voucher.Count > 0)
                 {
-                    while (true)
+                    for (int deneme = 1; ; deneme++)
                     {
                         try
                         {
@@ -210,10 +210,10 @@ namespace BelteTix
 
                             break;
                         }
-                        catch (Exception k)
+                        catch (Exception k) when (deneme < 3)
                         {
                             // As with the voucher call, a failure here is logged under the RecId
-                            // and the fetch is retried with no limit.
+                            // and the fetch is retried, and the third one ends the transfer change.
                             var st = new StackTrace(k, true);
 
                             AddError(voucher[0].RecId.ToString(), st.ToString());
@@ -715,13 +715,14 @@ namespace BelteTix
                 // that is never saved is not written to the text log below.
                 var omes = new returnMessage() { ErrorType = 0, Message = "" };
                 bool kaydedildi = false;
-                while (true)
+                for (int deneme = 1; ; deneme++)
                 {
                     try
                     {
                         // Up to three save attempts are made, and a successful save ends the loop
-                        // early. An exception restarts the whole while loop, and with it a new set
-                        // of three attempts.
+                        // early. An exception restarts the whole loop, and with it a new set of
+                        // three attempts, at most three times; after the third the voucher stays
+                        // recorded as failed.
                         for (int i = 0; i < 3; i++)
                         {
                             // A reservation marked Added passes that state down to every detail
@@ -811,7 +812,8 @@ namespace BelteTix
                         {
 
                         }
-                        continue;
+                        if (deneme < 3)
+                            continue;
                     }
                     break;
                 }
