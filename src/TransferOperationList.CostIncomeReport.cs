@@ -261,9 +261,8 @@ namespace BelteTix
                       CIFT_YON = cl.TOTAL_PAX == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal((cl.TRANSFER - cl.COST) / cl.TOTAL_PAX), 4)),
                       DOVIZ = cl.ArrTransferCurr
                   }).ToList();
-            // CIFT_YON in the grand total is the sum of the per-row margins, not total net divided
-            // by total pax. For example, rows 5.0 and 3.0 give 8.0.
-            var g1 = new ExportObject() { TO = "GENEL TOPLAM", ARR_PAX = expobj.Sum(P => P.ARR_PAX), DEP_PAX = expobj.Sum(P => P.DEP_PAX), COST = expobj.Sum(P => P.COST), TOTAL_PAX = expobj.Sum(P => P.TOTAL_PAX), INCOME = expobj.Sum(P => P.INCOME), KALAN_NET = expobj.Sum(P => P.KALAN_NET), CIFT_YON = Convert.ToDouble(Math.Round(Convert.ToDecimal(expobj.Sum(P => P.CIFT_YON)), 4)) };
+            // CIFT_YON in the grand total is the total net divided by the total pax, as on each row.
+            var g1 = new ExportObject() { TO = "GENEL TOPLAM", ARR_PAX = expobj.Sum(P => P.ARR_PAX), DEP_PAX = expobj.Sum(P => P.DEP_PAX), COST = expobj.Sum(P => P.COST), TOTAL_PAX = expobj.Sum(P => P.TOTAL_PAX), INCOME = expobj.Sum(P => P.INCOME), KALAN_NET = expobj.Sum(P => P.KALAN_NET), CIFT_YON = expobj.Sum(P => P.TOTAL_PAX) == 0 ? 0 : Convert.ToDouble(Math.Round(Convert.ToDecimal(expobj.Sum(P => P.KALAN_NET) / expobj.Sum(P => P.TOTAL_PAX)), 4)) };
             expobj.Add(g1);
             ExportExcelTool.ExportDocument(this, expobj, "xls");
 

@@ -589,6 +589,39 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_income_reports_grand_total_gives_the_net_per_passenger_of_all_its_groups()
+        {
+            TestSession.Start();
+            BelteTixMain.rClient.UpdateBank(new Bank { Code = "B1" });
+            BelteTixMain.BankList = BelteTixMain.rClient.GetBanklist();
+            int eur = TourData.Euro().RecId;
+            Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
+            foreach (var (name, op) in new[] { ("TUI GRUP", tui), ("JET GRUP", jet) })
+                BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör Operasyon ", GroupName = name, FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = op.RecId } } });
+            var flight = Flight("XQ100");
+            TransferData.Travelling(tui, ReportData.Hotel("Lara"), "V1", Day, flight, Day.AddDays(7), flight, "Ali Kaya", "Ayse Kaya");
+            TransferData.Travelling(jet, ReportData.Hotel("Side"), "V2", Day, flight, Day.AddDays(7), flight, "Can Er");
+            foreach (var voucher in new[] { "V1", "V2" })
+                TransferData.SalePrices(voucher, Day, eur, 100, 60);
+            var job = BelteTixMain.rClient.GetTourVehicle(Job("FIRST"));
+            (job.Cost, job.CostCurrencyId) = (45, eur);
+            BelteTixMain.rClient.UpdateTourVehicle(job);
+            TransferData.OnVehicle(job.RecId, Day, 1);
+            TransferData.OnVehicle(Job("BACK"), Day.AddDays(7), 2);
+            using (var screen = Open())
+            {
+                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
+                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
+                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day.AddDays(7);
+                var started = DateTime.Now.AddSeconds(-1);
+                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem42").PerformClick());
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["TOTAL_PAX"], l["KALAN_NET"], l["CIFT_YON"])).OrderBy(l => l).ToArray();
+                // 115 over 4 and 115 over 2 passengers; 230 over all 6
+                Assert.Equal(new[] { ("GENEL TOPLAM", "6", "230", "38,3333"), ("JET GRUP", "2", "115", "57,5"), ("TUI GRUP", "4", "115", "28,75") }, lines);
+            }
+        }
+
+        [Fact]
         public void The_income_report_gives_each_sale_currency_of_an_operator_group_its_vehicles_cost_in_that_currency()
         {
             TestSession.Start();
