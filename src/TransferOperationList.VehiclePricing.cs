@@ -530,7 +530,7 @@ namespace BelteTix
                             }
                             else
                             {
-                                vehicleCode = excelObject.Data[i, codeColumn].ToString().Trim();
+                                vehicleCode = Convert.ToString(excelObject.Data[i, codeColumn]).Trim();
                                 // The record number must parse as an integer, or Convert throws
                                 // and the import stops partway, keeping the rows already saved. A
                                 // value of 0 or less skips the row.
@@ -541,7 +541,7 @@ namespace BelteTix
                                     if (tourVehicle != null)
                                     {
                                         // The sheet's "No" value is looked up against the cached
-                                        // vehicle codes. Rows with an unknown code are skipped
+                                        // vehicle codes. Rows with an unknown or empty code are skipped
                                         // without any message.
                                         Vehicle vehicle = BelteTixMain.VehicleList.FirstOrDefault((Vehicle r) => r.Code == vehicleCode);
                                         if (vehicle == null)

@@ -211,6 +211,20 @@ namespace BelteTix.Tests
             Assert.Equal(("V1", "07 V1"), (stored.OperationCode, BelteTixMain.rClient.GetVehicle(stored.VehicleId.GetValueOrDefault()).Plate));
         }
 
+        [Fact]
+        public void A_workbook_row_without_its_vehicle_is_skipped_and_the_rows_after_it_are_stored()
+        {
+            Start();
+            int first = ReadyJob(Day, "V1"), second = ReadyJob(Day, "V2");
+            int vehicle = BelteTixMain.rClient.GetTourVehicle(first).VehicleId.Value;
+            string file = VehicleBook(VehicleColumns, new object[] { null, first, "07 NEW 1" }, new object[] { "V1", second, "07 NEW 99" });
+            using (var screen = Open())
+                Assert.Equal(new[] { "Araç güncellemesi tamamlandı" }, ImportVehicles(screen, file));
+            Assert.Equal("V1", BelteTixMain.rClient.GetTourVehicle(first).OperationCode);
+            var stored = BelteTixMain.rClient.GetTourVehicle(second);
+            Assert.Equal(("V1", vehicle, "07 NEW 99"), (stored.OperationCode, stored.VehicleId.Value, BelteTixMain.rClient.GetVehicle(vehicle).Plate));
+        }
+
         /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver
         /// (what <paramref name="more"/> then changes on the card).</summary>
         static List<string> BulkChange(TransferOperationList screen, Action<Form> more = null)
