@@ -712,7 +712,7 @@ namespace BelteTix
                 crossOperator.CrossTransferPriceID = result.RecId;
                 crossOperator.BuySale = oTransfer.BuySale;
                 // The reverse direction swaps From and To. Arrival and departure remarks, regions,
-                // subregions and region lists are swapped the same way below.
+                // subregions, region lists and hotels are swapped the same way below.
                 crossOperator.FromId = oTransfer.ToId;
                 crossOperator.ToId = oTransfer.FromId;
 
@@ -850,7 +850,7 @@ namespace BelteTix
                         State = State.New
                     });
                 }
-                foreach (var item in oTransfer.TransferDepartureHotels)
+                foreach (var item in oTransfer.TransferArrivalHotels)
                 {
                     crossOperator.TransferDepartureHotels.Add(new TransferDepartureHotel()
                     {
@@ -860,7 +860,7 @@ namespace BelteTix
                         State = State.New
                     });
                 }
-                foreach (var item in oTransfer.TransferArrivalHotels)
+                foreach (var item in oTransfer.TransferDepartureHotels)
                 {
                     crossOperator.TransferArrivalHotels.Add(new TransferArrivalHotel()
                     {

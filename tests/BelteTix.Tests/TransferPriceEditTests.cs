@@ -192,6 +192,27 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_reverse_of_a_price_to_a_hotel_comes_from_that_hotel()
+        {
+            Setup();
+            var lara = ReportData.Hotel("Lara Palace");
+            using (var list = new TransferPriceList())
+            {
+                list.Show();
+                Assert.Empty(NewPrice(list, 1, belek, new[] { "BLK" }, card =>
+                {
+                    Field<RadioGroup>(card, "radioGroup2").SelectedIndex = 2;
+                    var hotels = Field<GridControl>(card, "gridControl1");
+                    GridUser.Tick(hotels, GridUser.Row(hotels, "Code", "LAR"), "Check");
+                }, reverse: true));
+                var back = BelteTixMain.rClient.GetTransferPrice(BelteTixMain.rClient.GetTransferPriceList(1).OrderBy(p => p.RecId).Last().RecId);
+                Assert.Equal(("LAR", "BLK"), (back.ArrivalRegionRemark, back.DepartureRegionRemark));
+                Assert.Equal(new[] { lara.RecId }, back.TransferArrivalHotels.Select(h => h.HotelId));
+                Assert.Empty(back.TransferDepartureHotels);
+            }
+        }
+
+        [Fact]
         public void A_pax_range_deleted_on_a_stored_price_is_gone_after_the_save()
         {
             Setup();
