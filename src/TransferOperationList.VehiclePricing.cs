@@ -556,9 +556,8 @@ namespace BelteTix
                                             if (storedVehicle != null)
                                             {
                                                 storedVehicle.State = State.Modified;
-                                                // The plate cell is read with ToString, so an empty
-                                                // plate cell throws here.
-                                                storedVehicle.Plate = excelObject.Data[i, plateColumn].ToString().Trim();
+                                                // An empty plate cell stores an empty plate.
+                                                storedVehicle.Plate = Convert.ToString(excelObject.Data[i, plateColumn]).Trim();
                                                 returnMessage returnMessage = BelteTixMain.rClient.UpdateVehicle(storedVehicle);
                                                 // The tour vehicle is reassigned only after the
                                                 // vehicle's plate update succeeds. A failed plate

@@ -225,6 +225,20 @@ namespace BelteTix.Tests
             Assert.Equal(("V1", vehicle, "07 NEW 99"), (stored.OperationCode, stored.VehicleId.Value, BelteTixMain.rClient.GetVehicle(vehicle).Plate));
         }
 
+        [Fact]
+        public void A_workbook_row_without_a_plate_puts_its_vehicle_on_the_job_with_no_plate()
+        {
+            Start();
+            int job = ReadyJob(Day, "V1");
+            int vehicle = BelteTixMain.rClient.UpdateVehicle(new Vehicle { Code = "V2", Plate = "07 OLD 1" }).RecId;
+            BelteTixMain.VehicleList = BelteTixMain.rClient.GetVehiclelist();
+            string file = VehicleBook(VehicleColumns, new object[] { "V2", job, null });
+            using (var screen = Open())
+                Assert.Equal(new[] { "Araç güncellemesi tamamlandı" }, ImportVehicles(screen, file));
+            var stored = BelteTixMain.rClient.GetTourVehicle(job);
+            Assert.Equal(("V2", vehicle, ""), (stored.OperationCode, stored.VehicleId.Value, BelteTixMain.rClient.GetVehicle(vehicle).Plate));
+        }
+
         /// <summary>The bulk change of the selected transfers, saved with the first route, meeting place, vehicle and driver
         /// (what <paramref name="more"/> then changes on the card).</summary>
         static List<string> BulkChange(TransferOperationList screen, Action<Form> more = null)
