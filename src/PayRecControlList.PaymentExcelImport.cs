@@ -52,9 +52,8 @@ namespace BelteTix
 			var rows = 1;
 			var emptycount = 0;
 			Excel.Range headerRange = worksheet.Cells[rows, 1];
-			// A1 must hold text. Value2 is dynamic, so a numeric A1 reaches IsNullOrEmpty as a
-			// double and throws instead of being treated as empty.
-			if (string.IsNullOrEmpty(headerRange.Value2))
+			// A1 must not be empty; Value2 is dynamic, so a number there is taken as its text.
+			if (string.IsNullOrEmpty(Convert.ToString(headerRange.Value2)))
 			{
 				try
 				{
@@ -78,7 +77,7 @@ namespace BelteTix
 				try
 				{
 					headerRange = worksheet.Cells[rows, 1];
-					if (!string.IsNullOrEmpty(headerRange.Value2))
+					if (!string.IsNullOrEmpty(Convert.ToString(headerRange.Value2)))
 						emptycount = 0;
 					else
 					{

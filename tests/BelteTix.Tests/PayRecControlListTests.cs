@@ -359,6 +359,19 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_Renlator_workbook_numbering_its_rows_with_numbers_stores_its_payments()
+        {
+            var op = Store();
+            WithScreen(op, (screen, view) =>
+            {
+                int v100 = Stay(op, "V100");
+                var file = Workbook("Renlator", new[] { 1, 3, 16, 17, 18, 19, 20, 21 }, new[] { new ClosedXML.Excel.XLCellValue[] { 1, v100, "RN-1", "NORMAL", "Banka", new DateTime(2025, 7, 3).ToOADate(), "EUR", 300 } });
+                Assert.Equal(new[] { "", "RN-1", v100.ToString(), "" }, Import(screen, file)[0]);
+                Assert.Equal(new[] { ("RN-1", 300d) }, Paid(Row(view, "V100").RecId).Select(p => (p.DocumentNo, p.Amount)));
+            });
+        }
+
+        [Fact]
         public void A_Prime_workbook_stores_one_payment_a_row_also_where_rows_share_a_line()
         {
             var op = Store();
