@@ -219,18 +219,18 @@ namespace BelteTix
                     // below.
                     if (cust.ArrivalFlight != null)
                     {
-                        // First() throws when the flight code is absent from FlightList. A region
-                        // id with no match only leaves the cell empty. A null MeetingPlaceId is
-                        // looked up as region 0.
-                        sheet.Cells[row, 43] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.ArrivalFlight).Select(s => s.FromId).First()).Select(r => r.RegionCode).FirstOrDefault();
-                        sheet.Cells[row, 44] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.ArrivalFlight).Select(s => s.ToId).First()).Select(r => r.RegionCode).FirstOrDefault();
-                        sheet.Cells[row, 45] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.ArrivalFlight).Select(s => s.MeetingPlaceId).First().GetValueOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
+                        // A flight code absent from FlightList (a flight made passive since), like
+                        // a region id with no match, only leaves the cell empty. A null
+                        // MeetingPlaceId is looked up as region 0.
+                        sheet.Cells[row, 43] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.ArrivalFlight).Select(s => s.FromId).FirstOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
+                        sheet.Cells[row, 44] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.ArrivalFlight).Select(s => s.ToId).FirstOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
+                        sheet.Cells[row, 45] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.ArrivalFlight).Select(s => s.MeetingPlaceId).FirstOrDefault().GetValueOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
                     }
                     if (cust.DepartureFlight != null)
                     {
-                        sheet.Cells[row, 46] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.DepartureFlight).Select(s => s.FromId).First()).Select(r => r.RegionCode).FirstOrDefault();
-                        sheet.Cells[row, 47] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.DepartureFlight).Select(s => s.ToId).First()).Select(r => r.RegionCode).FirstOrDefault();
-                        sheet.Cells[row, 48] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.DepartureFlight).Select(s => s.MeetingPlaceId).First().GetValueOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
+                        sheet.Cells[row, 46] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.DepartureFlight).Select(s => s.FromId).FirstOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
+                        sheet.Cells[row, 47] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.DepartureFlight).Select(s => s.ToId).FirstOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
+                        sheet.Cells[row, 48] = regions.Where(p => p.RecId == flights.Where(f => f.FlightCode == cust.DepartureFlight).Select(s => s.MeetingPlaceId).FirstOrDefault().GetValueOrDefault()).Select(r => r.RegionCode).FirstOrDefault();
                     }
                     sheet.Cells[row, 49] = "N";
                     sheet.Cells[row, 50] = "Y";

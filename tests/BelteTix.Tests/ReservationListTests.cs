@@ -163,6 +163,29 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_operations_workbook_takes_a_guest_whose_flight_is_no_longer_in_the_active_flights_list()
+        {
+            TestSession.Start();
+            var (muc, ayt) = (ReportData.Region("MUC", "München"), ReportData.Region("AYT", "Antalya"));
+            BelteTixMain.flightRegions = BelteTixMain.regionList;
+            Flight Flight(string code, Region from, Region to, int passive) { var f = new Flight { FlightCode = code, FromId = from.RecId, ToId = to.RecId, Passive = passive, BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 12, 31) }; f.RecId = BelteTixMain.rClient.UpdateFlight(f).RecId; return f; }
+            var (arrival, departure) = (Flight("XQ 140", muc, ayt, 0), Flight("XQ 141", ayt, muc, 1));
+            // the departure flight was made passive after the guest was booked on it: the active flights list lacks it
+            BelteTixMain.FlightList = BelteTixMain.rClient.GetFlightList("", 0).Where(s => s.Passive == 0).ToList();
+            var guest = ReportData.Guest("Anna", "Huber");
+            guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
+            var june5 = new DateTime(2031, 6, 5);
+            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", june5, 7, more: d => d.ReservationDetailCustomers = new List<ReservationDetailCustomer>
+                { new ReservationDetailCustomer { CustomerId = guest.RecId, SrcFlightId = arrival.RecId, TrgFlightId = departure.RecId, SrcTransferDate = june5, TrgTransferDate = june5.AddDays(7) } });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                var row = ReportScreen.Excel(() => Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "btnExcelOperasyon").PerformClick()))).Worksheets.First().Row(2);
+                // the arrival's airports by their codes; the departure's, not in the list, left empty
+                Assert.Equal(new[] { "V1", "Huber,Anna", "XQ 140", "XQ 141", "MUC", "AYT", "", "", "" }, new[] { 2, 6, 10, 12, 43, 44, 46, 47, 48 }.Select(c => row.Cell(c).GetString()).ToArray());
+            }
+        }
+
+        [Fact]
         public void An_empty_tab_is_exported_to_a_pdf_of_its_column_headers()
         {
             TestSession.Start();
