@@ -101,8 +101,8 @@ namespace BelteTix
                 XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, "Bilgisayarınız da Excel Yüklü Değil"), BelteTixMain.kelimeKontrol(Name, "Dikkat"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            // From here on, every early return must close the splash and reset the cursor itself,
-            // as the missing-flight branch below does.
+            // From here on, every early return must close the splash, reset the cursor and quit
+            // the hidden Excel itself, as the missing-flight branch below does.
             Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
             BelteTixMain.Splash.ShowWaitForm();
@@ -204,10 +204,13 @@ namespace BelteTix
                     sheet.Cells[row, 40] = gridView4.GetRowCellDisplayText(i, colTransferRemark);
 
                     // Both flights are required. The first customer lacking either one stops the
-                    // whole export, with this row partly written. Because UpdateExportState runs
-                    // only after the loop, no booking is reported as exported.
+                    // whole export, with this row partly written, and quits the hidden Excel
+                    // unsaved. Because UpdateExportState runs only after the loop, no booking is
+                    // reported as exported.
                     if (cust.ArrivalFlight == null || cust.DepartureFlight == null)
                     {
+                        xlexcel.DisplayAlerts = false;
+                        xlexcel.Quit();
                         BelteTixMain.Splash.CloseWaitForm();
                         Cursor = System.Windows.Forms.Cursors.Default;
                         XtraMessageBox.Show(BelteTixMain.kelimeKontrol(Name, $@"Uçuş yok düzeltiniz! Voucher:{gridView4.GetRowCellDisplayText(i, colReservation)} CustomerId={cust.RecId}"));
