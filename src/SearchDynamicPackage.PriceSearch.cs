@@ -183,9 +183,9 @@ namespace BelteTix
             int rateId = 0;
 
 
-            // In detail mode the search is narrowed to the row the user clicked, so the result
-            // should describe that one offer. rateId is filled from the row but is not placed in
-            // the request.
+            // In detail mode the search is narrowed to the row the user clicked. rateId, board and
+            // room type are filled from the row but are not placed in the request, which has no
+            // field for them: the double click picks the row's offer from the result.
             if (detail)
             {
                 PriceList justClicked = (PriceList)grdFlightPrices.GetFocusedRow();
@@ -298,12 +298,13 @@ namespace BelteTix
         private void gridView1_DoubleClick(object sender, EventArgs e)
         {
             // A double click on a row runs a full priced search in detail mode and opens the
-            // detail form with the first offer returned. Nothing opens if validation fails or no
-            // offer comes back.
+            // detail form with the first offer returned for the row's board and room type (the
+            // request carries neither). Nothing opens if validation fails or no such offer comes
+            // back.
             PriceList row = (PriceList)grdFlightPrices.GetFocusedRow();
             if (row != null)
             {
-                var result = ReturnPrice(true);
+                var result = ReturnPrice(true).Where(r => r.BoardId == row.BoardId && r.HotelRoomTypeId == row.HotelRoomTypeId).ToList();
                 if (result.Any())
                 {
                     SearchDetail f = new SearchDetail();
