@@ -307,8 +307,10 @@ namespace BelteTix
                     }
                 }
 
-                // The grid is refreshed once, after the loop, so the new flags show together.
+                // The grid is refreshed once, after the loop, so the new flags show together; the
+                // wait form, still open when no row reached the server, is closed.
                 gridControlReservationDetail.RefreshDataSource();
+                if (BelteTixMain.Splash.IsSplashFormVisible) BelteTixMain.Splash.CloseWaitForm();
             }
         }
 

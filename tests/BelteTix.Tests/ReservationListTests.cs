@@ -186,6 +186,22 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_stay_whose_invoice_is_closed_keeps_its_handling_fee_and_the_wait_form_closes()
+        {
+            TestSession.Start();
+            // its buy accommodation line is locked, as an invoice closing leaves it
+            Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", new DateTime(2031, 6, 5), 7, more: d => d.InvoiceCalcControls = new List<InvoiceCalcControl> { new InvoiceCalcControl { ServiceType = 1, BuySale = 0, Lock = true } });
+            using (var list = ResDailyDetailListTests.ListStays(new DateTime(2031, 6, 1), new DateTime(2031, 6, 30)))
+            {
+                Field<GridView>(list, "gridView4").SelectRow(0);
+                var shown = Dialogs.Answer(DialogResult.Yes, () => Field<BarButtonItem>(list, "barButtonItem61").PerformClick());
+                Assert.Equal(new[] { "Seçili Rezervasyonların Handing Fee kaldırılacaktır, devam edilsin mi?", "V1: Bu Rezervasyon için Fatura kapatma yapılmış!" }, shown);
+                Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+                Assert.NotEqual(true, ((ReservationDetailInfo)Field<GridView>(list, "gridView4").GetRow(0)).RemoveHandlingFee);
+            }
+        }
+
+        [Fact]
         public void An_empty_tab_is_exported_to_a_pdf_of_its_column_headers()
         {
             TestSession.Start();
