@@ -557,39 +557,7 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void The_income_report_sums_each_operator_groups_passengers_transfer_income_and_net_of_its_vehicles()
-        {
-            TestSession.Start();
-            BelteTixMain.rClient.UpdateBank(new Bank { Code = "B1" });
-            BelteTixMain.BankList = BelteTixMain.rClient.GetBanklist();
-            int eur = TourData.Euro().RecId;
-            Operator tui = ReportData.Operator("Tui"), jet = ReportData.Operator("Jet");
-            BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör Operasyon ", GroupName = "TUI GRUP", FormGroupDetails = new List<FormGroupDetail> { new FormGroupDetail { FormId = tui.RecId } } });
-            Hotel lara = ReportData.Hotel("Lara");
-            var flight = Flight("XQ100");
-            TransferData.Travelling(tui, lara, "V1", Day, flight, Day.AddDays(7), flight, "Ali Kaya", "Ayse Kaya");
-            TransferData.Travelling(jet, ReportData.Hotel("Side"), "V2", Day, flight, Day.AddDays(7), flight, "Can Er");
-            foreach (var voucher in new[] { "V1", "V2" })
-                TransferData.SalePrices(voucher, Day, eur, 100, 60);
-            var job = BelteTixMain.rClient.GetTourVehicle(Job("FIRST"));
-            (job.Cost, job.CostCurrencyId) = (45, eur);
-            BelteTixMain.rClient.UpdateTourVehicle(job);
-            TransferData.OnVehicle(job.RecId, Day, 1, lara.RecId);
-            TransferData.OnVehicle(Job("BACK"), Day.AddDays(7), 2, lara.RecId);
-            using (var screen = Open())
-            {
-                Field<RadioGroup>(screen, "ServisradioGroup2").SelectedIndex = 1;
-                Field<DateEdit>(screen, "dtTransferBegin").EditValue = Day;
-                Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day.AddDays(7);
-                var started = DateTime.Now.AddSeconds(-1);
-                Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem42").PerformClick());
-                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["ARR_PAX"], l["DEP_PAX"], l["INCOME"], l["KALAN_NET"], l["DOVIZ"])).ToArray();
-                Assert.Equal(new[] { ("TUI GRUP", "2", "2", "160", "115", "EUR"), ("GENEL TOPLAM", "2", "2", "160", "115", "") }, lines);
-            }
-        }
-
-        [Fact]
-        public void The_income_reports_grand_total_gives_the_net_per_passenger_of_all_its_groups()
+        public void The_income_report_sums_each_operator_groups_passengers_transfer_income_and_net_of_its_vehicles_and_totals_them()
         {
             TestSession.Start();
             BelteTixMain.rClient.UpdateBank(new Bank { Code = "B1" });
@@ -615,9 +583,9 @@ namespace BelteTix.Tests
                 Field<DateEdit>(screen, "dtTransferEnd").EditValue = Day.AddDays(7);
                 var started = DateTime.Now.AddSeconds(-1);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonItem42").PerformClick());
-                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["TOTAL_PAX"], l["KALAN_NET"], l["CIFT_YON"])).OrderBy(l => l).ToArray();
-                // 115 over 4 and 115 over 2 passengers; 230 over all 6
-                Assert.Equal(new[] { ("GENEL TOPLAM", "6", "230", "38,3333"), ("JET GRUP", "2", "115", "57,5"), ("TUI GRUP", "4", "115", "28,75") }, lines);
+                var lines = OperationControlEditTests.LastExport("xls", started).Select(l => (l["TO"], l["ARR_PAX"], l["DEP_PAX"], l["TOTAL_PAX"], l["INCOME"], l["KALAN_NET"], l["CIFT_YON"], l["DOVIZ"])).OrderBy(l => l).ToArray();
+                // the net per passenger: 115 over 4 and 115 over 2 passengers; in the grand total 230 over all 6
+                Assert.Equal(new[] { ("GENEL TOPLAM", "3", "3", "6", "320", "230", "38,3333", ""), ("JET GRUP", "1", "1", "2", "160", "115", "57,5", "EUR"), ("TUI GRUP", "2", "2", "4", "160", "115", "28,75", "EUR") }, lines);
             }
         }
 
