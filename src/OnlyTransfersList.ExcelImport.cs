@@ -43,11 +43,26 @@ namespace BelteTix.Transport.TransportForms
             }
             dynamic app = new Microsoft.Office.Interop.Excel.Application();
             dynamic wb = app.Workbooks.Add(true);
-            wb = app.Workbooks.Open(
-                excelYolu, 0, true, 5, "", "",
-                true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t",
-                false, false, 0, true
-            );
+            try
+            {
+                wb = app.Workbooks.Open(
+                    excelYolu, 0, true, 5, "", "",
+                    true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t",
+                    false, false, 0, true
+                );
+            }
+            catch (Exception ex)
+            {
+                // A locked, corrupt or non-workbook file: the hidden Excel started above is ended.
+                app.DisplayAlerts = false;
+                app.Quit();
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                {
+                    BelteTixMain.Splash.CloseWaitForm();
+                }
+                XtraMessageBox.Show("Bir Hata Oluştu!\r\n" + ex.Message);
+                return;
+            }
 
             Excel.Worksheet excelSheyt1 = wb.Worksheets[1];
             // Records created here get temporary negative ids counting up from int.MinValue, taken

@@ -141,6 +141,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_file_that_is_not_a_workbook_ends_the_fenriro_import_with_a_message_and_closes_its_wait_form()
+        {
+            TestSession.Start();
+            ReportData.Operator("TUI");
+            string file = System.IO.Path.Combine(TestSession.Folder, "not-a-workbook.xlsx");
+            System.IO.File.WriteAllText(file, "Operator;Voucher");
+            using (var list = Open())
+            {
+                Field<BarButtonItem>(list, "barButtonItem55").PerformClick();
+                GridUser.Pick(Field<LookUpEdit>(list, "CsvOpId"), "TUI");
+                var shown = Dialogs.Answer(DialogResult.OK, () => Field<SimpleButton>(list, "CsvSelectDate").PerformClick(), dialog => Dialogs.PickFile(dialog, file));
+                Assert.Contains(shown, t => t.StartsWith("Bir Hata Oluştu!"));
+                Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+            }
+        }
+
+        [Fact]
         public void A_listed_booking_shows_its_voucher_operator_days_and_record_user()
         {
             TestSession.Start();
