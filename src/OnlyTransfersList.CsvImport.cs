@@ -581,30 +581,10 @@ namespace BelteTix.Transport.TransportForms
                             continue;
                         }
 
-                        // The old record is deleted and saved before the replacement is built. If
-                        // this save fails, nothing is added and the row is listed with the service
-                        // message.
-                        yOnlyTransfer.State = State.Deleted;
-                        var xSave = BelteTixMain.rClient.UpdateOnlyTransfer(yOnlyTransfer);
-
-                        if (xSave.ErrorType != 0)
-                        {
-                            DataRow trw = tablo.NewRow();
-                            trw["Tip"] = "Değişiklik";
-                            trw["Voucher"] = row.Field<string>("Booking Reference").ToString();
-                            trw["AlanAdı"] = "";
-                            trw["Hata"] = BelteTixMain.kelimeKontrol(Name, xSave.Message, false);
-
-                            tablo.Rows.Add(trw);
-                            continue;
-                        }
-
-                        yOnlyTransfer.State = State.Unchanged;
-
                         #region Yeni Transfer Ekleme
 
                         // The replacement is built from the file row in the same way as a new
-                        // booking, under the same Booking Reference as the deleted record.
+                        // booking, under the same Booking Reference as the stored record it replaces.
                         var xTr = new OnlyTransfer();
                         xTr.State = State.Added;
 
@@ -762,9 +742,8 @@ namespace BelteTix.Transport.TransportForms
                             }
                         }
 
-                        // By this point the previous record for this voucher has already been
-                        // deleted. A failure here leaves the voucher with no record, and only the
-                        // error row in the list shows it.
+                        // The previous record for this voucher is still stored, so a failure
+                        // here keeps it and the row is listed with the service message.
                         var xSaveYeni = BelteTixMain.rClient.UpdateOnlyTransfer(xTr);
 
                         if (xSaveYeni.ErrorType != 0)
@@ -782,6 +761,26 @@ namespace BelteTix.Transport.TransportForms
                         xTr.State = State.Unchanged;
 
                         #endregion Yeni Transfer Ekleme
+
+                        // The old record is deleted only once its replacement is saved. If this
+                        // delete fails, both records stay and the row is listed with the service
+                        // message.
+                        yOnlyTransfer.State = State.Deleted;
+                        var xSave = BelteTixMain.rClient.UpdateOnlyTransfer(yOnlyTransfer);
+
+                        if (xSave.ErrorType != 0)
+                        {
+                            DataRow trw = tablo.NewRow();
+                            trw["Tip"] = "Değişiklik";
+                            trw["Voucher"] = row.Field<string>("Booking Reference").ToString();
+                            trw["AlanAdı"] = "";
+                            trw["Hata"] = BelteTixMain.kelimeKontrol(Name, xSave.Message, false);
+
+                            tablo.Rows.Add(trw);
+                            continue;
+                        }
+
+                        yOnlyTransfer.State = State.Unchanged;
                     }
                     #endregion
 
