@@ -418,9 +418,9 @@ namespace BelteTix.ExcelImport
                         accommodationData.Multiplier = 1;
 
                         // When the age label names more children than it describes ages for, the
-                        // first child's age range is copied to fill the gap. This needs at least
-                        // one ChildInfo entry, or the index 0 read fails.
-                        if (accommodationData.Child != acct.ChildInfo.Count)
+                        // first child's age range is copied to fill the gap. A label with no age
+                        // range leaves its children without ages.
+                        if (accommodationData.Child != acct.ChildInfo.Count && acct.ChildInfo.Count > 0)
                         {
                          int dif= accommodationData.Child- acct.ChildInfo.Count;
                             for (int x=0;x< dif;x++)

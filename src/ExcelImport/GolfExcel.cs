@@ -289,7 +289,7 @@ namespace BelteTix.ExcelImport
                         ad.Multiplier = 1.0;
 
                         //child info kontrol
-                        if (ad.Child != accomodation.ChildInfo.Count)
+                        if (ad.Child != accomodation.ChildInfo.Count && accomodation.ChildInfo.Count > 0)
                         {
                             int chCount = ad.Child - accomodation.ChildInfo.Count;
                             for (int f = 0; f < chCount; f++)

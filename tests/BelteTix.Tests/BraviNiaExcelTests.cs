@@ -123,6 +123,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_child_row_without_an_age_range_gives_the_child_without_ages()
+        {
+            ReportData.Operator("Tui");
+            BelteTixMain.RoomTypeList = new List<RoomType> { new RoomType { RecId = 7, Code = "DBL", Remark = "Double" } };
+            BelteTixMain.AdultTypeList = new List<AdultType> { new AdultType(2, "DBL") };
+            BelteTixMain.FamAdultTypeList = new List<AdultType> { new AdultType(2, "FAM") };
+            var path = Sheet("Yaz 2031", "Sun Hotel", "AI", "Euro", ws =>
+            {
+                ws.Cell(9, 5).Value = "TUI";
+                ws.Cell(15, 3).Value = new DateTime(2031, 5, 1); ws.Cell(15, 4).Value = new DateTime(2031, 5, 31);
+                ws.Cell(17, 1).Value = "Double";
+                ws.Cell(19, 3).Value = 100;     // base price
+                ws.Cell(20, 1).Value = "2 AD+1CHD"; ws.Cell(20, 3).Value = 250;
+                ws.Cell(22, 1).Value = "Release"; ws.Cell(22, 3).Value = 7;
+                ws.Cell(24, 1).Value = "NOTE";
+            });
+
+            var data = ExcelProvider.Create(ExcelProvider.ExcelCustomerFormat.BraviNia).ImportContract(path);
+
+            Assert.Equal(0, (int)data.Message.ErrorType);
+            var child = Assert.Single(Assert.Single(Assert.Single(data.Contracts).Rooms).Accommodations);
+            Assert.Equal((2, 1, 0, 0), ((int)child.Adult, (int)child.Child, child.Child1Begin, child.Child1End));
+        }
+
+        [Fact]
         public void A_sheet_without_a_board_or_naming_an_unknown_hotel_currency_season_or_board_is_refused()
         {
             Assert.Equal("pansiyon  Bulunamadı ", Import(Sheet("Yaz 2031", "Sun Hotel", null, "Euro")).Text);

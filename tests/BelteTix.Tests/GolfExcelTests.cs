@@ -130,6 +130,23 @@ namespace BelteTix.Tests
             Assert.Empty(data.Contracts);
         }
 
+        [Fact]
+        public void A_child_label_without_an_age_range_gives_the_child_without_ages()
+        {
+            var path = PriceSheet(ws =>
+            {
+                Block(ws, 1, "Sun Golf Resort (5*) Double (DBL)",
+                    new object[] { Period(May1, May31), "AI", "EUR", "Base", 100.0, 200.0, 250.0, 260.0, 7.0 });
+                ws.Cell(3, 8).Value = "2A+1C";
+            });
+
+            var data = ExcelProvider.Create(ExcelProvider.ExcelCustomerFormat.Golf).ImportContract(path);
+
+            Assert.Equal(0, data.Message.ErrorType);
+            var child = data.Contracts[0].Rooms[0].Accommodations[2];
+            Assert.Equal((2, 1, 0, 0), ((int)child.Adult, (int)child.Child, child.Child1Begin, child.Child1End));
+        }
+
         /// <summary>A golf package sheet: row 1 the header, then one row per package game period.</summary>
         string PackageSheet(params object[][] rows)
         {
@@ -175,5 +192,6 @@ namespace BelteTix.Tests
             Assert.Equal((sun.RecId, (DateTime?)sale1, (DateTime?)sale2), (packet.HotelId.Value, packet.SalesDateBegin, packet.SalesDateEnd));
             Assert.Equal(new[] { (May1, hole18.RecId, 450.0), (Jun1, hole9.RecId, 300.0) }, packet.GolfPacketPeriods.Select(g => (g.GameDateBegin, g.GameTypeId, g.Price)));
         }
+
     }
 }
