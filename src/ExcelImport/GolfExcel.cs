@@ -1000,13 +1000,13 @@ namespace BelteTix.ExcelImport
                 string tt = (excelBase.Data[satir, 9].ToString());
                 if (!string.IsNullOrEmpty(tt))
                 {
-                    // A tee time such as "8-12" becomes hours 8 and 12. A value without a dash has
-                    // no second part.
+                    // A tee time such as "8-12" becomes hours 8 and 12. A value without a dash,
+                    // such as "9", begins and ends at that hour.
                     var tArray = tt.Split('-');
                     if (tArray.Count() > 0)
                     {
                         packetTmp.TeeTimeBegin = Convert.ToInt32(tArray[0]);
-                        packetTmp.TeeTimeEnd = Convert.ToInt32(tArray[1]);
+                        packetTmp.TeeTimeEnd = Convert.ToInt32(tArray[tArray.Length - 1]);
                     }
                 }
 

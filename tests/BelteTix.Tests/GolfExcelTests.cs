@@ -193,5 +193,16 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { (May1, hole18.RecId, 450.0), (Jun1, hole9.RecId, 300.0) }, packet.GolfPacketPeriods.Select(g => (g.GameDateBegin, g.GameTypeId, g.Price)));
         }
 
+        [Fact]
+        public void A_tee_time_of_a_single_hour_begins_and_ends_at_that_hour()
+        {
+            DateTime sale1 = new DateTime(2031, 1, 1), sale2 = new DateTime(2031, 4, 30);
+            var path = PackageSheet(new object[] { 1, sale1, sale2, May1, May31, "Golf week", "G7", "SUN", "9", "18H", 450.0, "var", "TUI" });
+
+            var data = ExcelProvider.Create(ExcelProvider.ExcelCustomerFormat.Golf).ImportSpo(path);
+
+            var period = Assert.Single(Assert.Single(data.Packets).GolfPackets);
+            Assert.Equal((9, 9), (period.TeeTimeBegin.Hour, period.TeeTimeEnd.Hour));
+        }
     }
 }
