@@ -280,15 +280,15 @@ namespace BelteTix.Reports
 						// changes the contract object itself.
 						if (contract.MinStays == null) contract.MinStays = new List<XmlMinStay>();
 						contract.MinStays = contract.MinStays.OrderBy(p => p.BeginDate).ToList();
+						// Minimum-stay columns follow the periods of this contract's rooms, not
+						// those of the hotel's other contracts.
+						var stayPeriods = contract.Accommodations.Where(p => p.Child == 0).GroupBy(cl => new { cl.PeriodBegin, cl.PeriodEnd }).Select(g => new { Begin = g.Key.PeriodBegin }).OrderBy(o => o.Begin).ToList();
 						for (int i = 0; i < 17; i++)
 						{
 							myRange = ws.Range[ws.Cells[cI, rI], ws.Cells[cI, rI]];
-							// Minimum-stay columns follow the hotel-wide INDEX periods (ar), not
-							// this room's periods. Values can therefore sit under different dates
-							// than the prices above them.
-							if (i < ar.Count())
+							if (i < stayPeriods.Count())
 							{
-								var period = ar[i];
+								var period = stayPeriods[i];
 								if (period != null)
 								{
 									// A minimum stay is matched only on an exact begin date. A

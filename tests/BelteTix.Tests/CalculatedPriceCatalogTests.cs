@@ -19,8 +19,8 @@ namespace BelteTix.Tests
         /// <summary>The hotel of ContractsData.StoreSunset, in Antalya (main region) / Kemer (sub-region), with a sale
         /// contract of the season for the operator: the double room on AI of ContractCatalogExcelTests.PricedRoom (periods
         /// of May, base 100, and June, base 120, for one adult x0.8, two adults x1 and two adults and a child x1.5), a
-        /// minimum stay of 3 nights in May.</summary>
-        static (Season season, Operator op) Catalogue()
+        /// minimum stay of 3 nights in May; then what <paramref name="more"/> stores for the hotel.</summary>
+        static (Season season, Operator op) Catalogue(Action<ContractsData.Sunset> more = null)
         {
             var s = ContractsData.StoreSunset();
             var op = ReportData.Operator("Sun Tours");
@@ -30,13 +30,23 @@ namespace BelteTix.Tests
                 contract.ContractMinStays = new List<ContractMinStay> { new ContractMinStay { BeginDate = May, EndDate = May.AddDays(30), MinStay = 3 } };
                 contract.ContractRoomTypes = new List<ContractRoomType> { ContractCatalogExcelTests.PricedRoom(s) };
             });
+            more?.Invoke(s);
             return (s.Season, op);
         }
 
         [Fact]
         public void TheCatalogueListsEachRoomsPricesByPeriodUnderItsRegionAndHotel()
         {
-            var (season, op) = Catalogue();
+            // a second sale contract of the hotel: the double for two adults in July (base 140), a minimum stay of 5 nights
+            var july = new DateTime(2025, 7, 1);
+            var (season, op) = Catalogue(s => ContractsData.StoreContract(s, contract =>
+            {
+                contract.BuySale = 1;
+                contract.ContractMinStays = new List<ContractMinStay> { new ContractMinStay { BeginDate = july, EndDate = july.AddDays(30), MinStay = 5 } };
+                contract.ContractRoomTypes = new List<ContractRoomType> { new ContractRoomType { HotelRoomTypeId = s.Room.RecId,
+                    AccommodationTypes = new List<AccommodationType> { new AccommodationType { Adult = 2, Multiplier = 1 } },
+                    ContractPeriods = new List<ContractPeriod> { new ContractPeriod { BeginDate = july, EndDate = july.AddDays(30), BasicRoomPrice = 140 } } } };
+            }));
 
             ClosedXML.Excel.XLWorkbook book = null;
             var shown = ReportData.Modal(new _066_CalculatedPriceCatalog(), f =>
@@ -64,6 +74,10 @@ namespace BelteTix.Tests
             Assert.Equal(new[] { "2AD", 1.0.ToString("0.00"), "100", "120" }, Enumerable.Range(2, 4).Select(c => ws.Cell(13, c).GetString()));
             Assert.Equal(new[] { "2AD+1CHD", 1.5.ToString("0.00"), "150", "180" }, Enumerable.Range(2, 4).Select(c => ws.Cell(14, c).GetString()));
             Assert.Equal(new[] { "MINIMUM STAY", "", "3", "" }, Enumerable.Range(2, 4).Select(c => ws.Cell(15, c).GetString()));
+            // the second contract's block below the first one's minimum stay: its July column, its price, its minimum stay
+            Assert.Equal(new[] { "01.07.2025", "" }, new[] { ws.Cell(16, 4).GetString(), ws.Cell(16, 5).GetString() });
+            Assert.Equal(new[] { "2AD", 1.0.ToString("0.00"), "140" }, Enumerable.Range(2, 3).Select(c => ws.Cell(19, c).GetString()));
+            Assert.Equal(new[] { "MINIMUM STAY", "", "5", "", "" }, Enumerable.Range(2, 5).Select(c => ws.Cell(20, c).GetString()));
         }
 
         [Fact]
