@@ -231,7 +231,7 @@ namespace BelteTix.Transport.TransportForms
 				smsbody += ",";
 				smsbody +=  BelteTixMain.MeetingPlaceList.Where(p => p.MeetingPlaceCode == Convert.ToString(gridView1.GetFocusedRowCellValue(colMeetingPlace))).Select(s => s.Remark).FirstOrDefault();
 				smsbody += ",";
-				smsbody += gridView1.GetFocusedRowCellValue(colGuide).ToString();
+				smsbody += (gridView1.GetFocusedRowCellValue(colGuide) ?? "").ToString();
 				smsbody += ",";
 				smsbody +=  BelteTixMain.RoutePlanningList.Where(p => p.RecId == Convert.ToInt32(gridView1.GetFocusedRowCellValue(colRouteId)??0)).Select(s => s.Remark).FirstOrDefault();
 				smsbody += ",";
@@ -343,7 +343,7 @@ namespace BelteTix.Transport.TransportForms
 								smsbody += ",";
 								smsbody += BelteTixMain.MeetingPlaceList.Where(p => p.MeetingPlaceCode == Convert.ToString(gridView1.GetRowCellValue(jobRowHandle, colMeetingPlace))).Select(s => s.Remark).FirstOrDefault();
 								smsbody += ",";
-								smsbody += gridView1.GetRowCellValue(jobRowHandle, colGuide).ToString();
+								smsbody += (gridView1.GetRowCellValue(jobRowHandle, colGuide) ?? "").ToString();
 								smsbody += ",";
 								smsbody += BelteTixMain.RoutePlanningList.Where(p => p.RecId == Convert.ToInt32(gridView1.GetRowCellValue(jobRowHandle, colRouteId) ?? 0)).Select(s => s.Remark).FirstOrDefault();
 								smsbody += ",";

@@ -246,6 +246,30 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_job_without_a_guide_opens_the_SMS_form_with_its_job_and_is_sent_to_its_driver()
+        {
+            var d = Setup();
+            var job = new TransportVehicle { TransportDate = Day, MeetingTime = "11:00", DriverId = d.Ali.RecId, MeetingPlace = "LOBI", Adult = 2 };
+            job.RecId = BelteTixMain.rClient.UpdateTransportVehicle(job).RecId;
+            string account = "firma" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            (BelteTixMain.RenlatorParamater.SMSUser, BelteTixMain.RenlatorParamater.SMSPassword) = (account, "gizli");
+            string today = DateTime.Today.ToString("dd.MM.yyyy");
+            using (var screen = Open())
+            {
+                Choose(screen, job);
+                string phone = null, text = null;
+                Assert.Empty(Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "SMSSend"), sms =>
+                {
+                    (phone, text) = (((SMSForm)sms).textEdit1.Text, ((SMSForm)sms).textBox1.Text);
+                    sms.Close();
+                }));
+                Assert.Equal((d.Ali.Phone, today + " 11:00,,,,,"), (phone, text));
+                Assert.Equal(new[] { "İşlem tamamlandı" }, Dialogs.Answer(DialogResult.OK, () => ReportScreen.Click(screen, "AllSMS")));
+            }
+            Assert.Equal(new[] { ("5321112233", " 1.is " + today + " 11:00,,,,,") }, Outbox(account));
+        }
+
+        [Fact]
         public void The_rows_of_a_workbook_are_listed_for_import_and_stored_as_jobs()
         {
             var d = Setup();
