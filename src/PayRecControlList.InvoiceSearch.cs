@@ -147,16 +147,16 @@ namespace BelteTix
                             oInvoiceList[index2].Child = null;
                             oInvoiceList[index2].Baby = null;
 
-                            if (oInvoiceList[index2].HandlingAmount > 0)
+                            bool firstOfGroup = oInvoiceList.FindIndex(c => c.OnlyTransferId == item.OnlyTransferId) == index2;
+                            if (firstOfGroup && oInvoiceList[index2].HandlingAmount > 0)
                             {
                                 // Every row sharing this OnlyTransferId has its handling halved,
-                                // and this runs once for each such row whose group holds more than
-                                // one passenger-carrying service, so a group handling of 40
-                                // becomes 20 after one pass and 10 after a second.
+                                // once, on the group's first row, however many passenger-carrying
+                                // services the group holds, so a group handling of 40 becomes 20.
                                 oInvoiceList.Where(c => c.OnlyTransferId == item.OnlyTransferId).ToList().ForEach(c => c.HandlingAmount = c.HandlingAmount / 2);
                             }
 
-                            if (oInvoiceList[index2].HandlingLocalAmount > 0)
+                            if (firstOfGroup && oInvoiceList[index2].HandlingLocalAmount > 0)
                             {
                                 oInvoiceList.Where(c => c.OnlyTransferId == item.OnlyTransferId).ToList().ForEach(c => c.HandlingLocalAmount = c.HandlingLocalAmount / 2);
                             }
