@@ -219,9 +219,9 @@ namespace BelteTix
 				{
 					// The invoice controls of the import's side (payrec: 0 buy, 1 sale) are fetched
 					// once per distinct record id and shared by every row that has that id.
-					List<InvoiceCalcControl> iccs = BelteTixMain.rClient.GetInvoiceCalcControl(detail).Where(i => i.BuySale == payrec).ToList();
 					try
 					{
+						List<InvoiceCalcControl> iccs = BelteTixMain.rClient.GetInvoiceCalcControl(detail).Where(i => i.BuySale == payrec).ToList();
 						var imports = importList.Where(i => i.DetailId == detail).ToList();
 						foreach (var imp in imports)
 						{
@@ -398,7 +398,18 @@ namespace BelteTix
 					var cps = collectPayments.Where(x => x.CollectPaymentId == i).ToList();
 					// One save call is made for each CollectPaymentId group. A failure marks only
 					// that group back to New, taking Id and Code1 from the returned object.
-					var oMessage = BelteTixMain.rClient.UpdateCollectPaymentList(cps, 0);
+					BelteTix.Framework.returnMessage oMessage;
+					try
+					{
+						oMessage = BelteTixMain.rClient.UpdateCollectPaymentList(cps, 0);
+					}
+					catch (Exception ex)
+					{
+						if (BelteTixMain.Splash.IsSplashFormVisible)
+							BelteTixMain.Splash.CloseWaitForm();
+						DevExpress.XtraEditors.XtraMessageBox.Show("Bir Hata Oluştu!KayıtNo:" + cps[0].Code1 + "\r\n" + ex.Message);
+						return;
+					}
 					if (oMessage.ErrorType != spResult.Success)
 					{
 						collectPayments.Where(x => x.CollectPaymentId == i).ToList().ForEach(x => { x.State = State.None; x.Id = oMessage.AppObject.Id; x.Code1 = oMessage.AppObject.Code1; });

@@ -227,9 +227,9 @@ namespace BelteTix
                         var detaillist = okList.GroupBy(p => p.DetailId).Select(s => s.Key).ToList();
                         foreach (var detail in detaillist)
                         {
-                            var inCont = BelteTixMain.rClient.GetInvoiceCalcControl(detail);
                             try
                             {
+                                var inCont = BelteTixMain.rClient.GetInvoiceCalcControl(detail);
                                 var data = okList.Where(p => p.DetailId == detail).ToList();
                                 foreach (var excel in data)
                                 {
@@ -363,7 +363,18 @@ namespace BelteTix
                             // Filters by CollectPaymentId, so payments from different Excel rows
                             // that map to the same control are saved in one call.
                             var ds = invoiceSaveList.Where(p => p.CollectPaymentId == i).ToList();
-                            var resultMessage = BelteTixMain.rClient.UpdateCollectPaymentList(ds, 0);
+                            BelteTix.Framework.returnMessage resultMessage;
+                            try
+                            {
+                                resultMessage = BelteTixMain.rClient.UpdateCollectPaymentList(ds, 0);
+                            }
+                            catch (Exception ex)
+                            {
+                                if (BelteTixMain.Splash.IsSplashFormVisible)
+                                    BelteTixMain.Splash.CloseWaitForm();
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Bir Hata Oluştu!KayıtNo:" + ds[0].Code1 + "\r\n" + ex.Message);
+                                return;
+                            }
                             if (resultMessage.ErrorType != 0)
                             {
                                 invoiceSaveList.Where(p => p.CollectPaymentId == i).ToList().ForEach(p => p.Remark = resultMessage.Message);
