@@ -44,7 +44,20 @@ namespace BelteTix
 				BelteTixMain.Splash.ShowWaitForm();
 			Excel.Application app = (Excel.Application)new Microsoft.Office.Interop.Excel.Application();
 			var workbook = app.Workbooks.Add(true);
-			workbook = app.Workbooks.Open(filePath, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true);
+			// A file that cannot be opened ends the import with its error, Excel quit and the wait
+			// form closed.
+			try
+			{
+				workbook = app.Workbooks.Open(filePath, 0, true, 5, "", "", true, Excel.XlPlatform.xlWindows, "\t", false, false, 0, true);
+			}
+			catch (Exception ex)
+			{
+				app.Quit();
+				if (BelteTixMain.Splash.IsSplashFormVisible)
+					BelteTixMain.Splash.CloseWaitForm();
+				DevExpress.XtraEditors.XtraMessageBox.Show("Bir Hata Oluştu!\r\n" + ex.Message);
+				return;
+			}
 			Excel._Worksheet worksheet = (Excel._Worksheet)workbook.Worksheets[1];
 			// Temporary RecIds start at int.MinValue and count up, so each new record in this run
 			// gets a distinct negative id.

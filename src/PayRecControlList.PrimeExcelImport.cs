@@ -33,10 +33,22 @@ namespace BelteTix
             Microsoft.Office.Interop.Excel.Application excelapp = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook workbook = excelapp.Workbooks.Add(true);
             // Opens the file read-only (third argument true). The workbook from Workbooks.Add is
-            // replaced by this reference.
-            workbook = excelapp.Workbooks.Open(moduleloc, 0, true, 5, "", "",
-                true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t",
-                false, false, 0, true, Type.Missing, Type.Missing);
+            // replaced by this reference. A file that cannot be opened ends the import with its
+            // error, Excel quit and the wait form closed.
+            try
+            {
+                workbook = excelapp.Workbooks.Open(moduleloc, 0, true, 5, "", "",
+                    true, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "\t",
+                    false, false, 0, true, Type.Missing, Type.Missing);
+            }
+            catch (Exception ex)
+            {
+                excelapp.Quit();
+                if (BelteTixMain.Splash.IsSplashFormVisible)
+                    BelteTixMain.Splash.CloseWaitForm();
+                DevExpress.XtraEditors.XtraMessageBox.Show("Bir Hata Oluştu!\r\n" + ex.Message);
+                return;
+            }
 
             var sayfa = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];
             int filerecid = int.MinValue;

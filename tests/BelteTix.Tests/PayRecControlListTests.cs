@@ -387,6 +387,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_file_that_is_no_workbook_is_refused_by_both_payment_imports_and_the_wait_form_closes()
+        {
+            var op = Store();
+            var file = System.IO.Path.Combine(TestSession.Folder, "payments.txt");
+            System.IO.File.WriteAllText(file, "Renlator");
+            WithScreen(op, (screen, view) =>
+            {
+                foreach (var item in new[] { "bbi_Import", "bbi_RenlatorImport" })
+                {
+                    var shown = Dialogs.Answer(DialogResult.OK, () => Field<BarItem>(screen, item).PerformClick(), d => Dialogs.PickFile(d, file));
+                    Assert.StartsWith("Bir Hata Oluştu!", Assert.Single(shown));
+                    Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+                }
+            });
+        }
+
+        [Fact]
         public void A_transfer_only_booking_is_listed_as_the_booking_kind_chosen_and_takes_a_collection()
         {
             var op = Store();
