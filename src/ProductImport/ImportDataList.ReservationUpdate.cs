@@ -65,19 +65,26 @@ namespace BelteTix.ProductImport
             Task<NotificationForWeb> task = this.UpdateBoardTask();
             task.ContinueWith(delegate (Task<NotificationForWeb> x)
             {
-                // IsCompleted is also true for a faulted task, in which case reading Result
-                // throws.
+                // IsCompleted is also true for a faulted task, whose error is listed in place of
+                // its result.
                 if (x.IsCompleted)
                 {
                     BelteTixMain.oProgressBar.Close();
-                    foreach (WebMessage webMessage in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        this.ReservationErrors.Add(new ReservationPriceCalcError
+                        {
+                            Description = x.Exception.GetBaseException().Message
+                        });
+                    }
+                    else foreach (WebMessage webMessage in x.Result.Errors)
                     {
                         this.ReservationErrors.Add(new ReservationPriceCalcError
                         {
                             Description = webMessage.Description
                         });
                     }
-                    if (x.Result.Errors.Any())
+                    if (this.ReservationErrors.Any())
                     {
                         new ResCalcErros
                         {
@@ -139,14 +146,21 @@ namespace BelteTix.ProductImport
                 if (x.IsCompleted)
                 {
                     BelteTixMain.oProgressBar.Close();
-                    foreach (WebMessage webMessage in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        this.ReservationErrors.Add(new ReservationPriceCalcError
+                        {
+                            Description = x.Exception.GetBaseException().Message
+                        });
+                    }
+                    else foreach (WebMessage webMessage in x.Result.Errors)
                     {
                         this.ReservationErrors.Add(new ReservationPriceCalcError
                         {
                             Description = webMessage.Description
                         });
                     }
-                    if (x.Result.Errors.Any())
+                    if (this.ReservationErrors.Any())
                     {
                         new ResCalcErros
                         {
@@ -405,14 +419,21 @@ namespace BelteTix.ProductImport
                 if (x.IsCompleted)
                 {
                     BelteTixMain.oProgressBar.Close();
-                    foreach (WebMessage webMessage in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        this.ReservationErrors.Add(new ReservationPriceCalcError
+                        {
+                            Description = x.Exception.GetBaseException().Message
+                        });
+                    }
+                    else foreach (WebMessage webMessage in x.Result.Errors)
                     {
                         this.ReservationErrors.Add(new ReservationPriceCalcError
                         {
                             Description = webMessage.Description
                         });
                     }
-                    if (x.Result.Errors.Any())
+                    if (this.ReservationErrors.Any())
                     {
                         new ResCalcErros
                         {

@@ -300,13 +300,17 @@ namespace BelteTix.ProductImport
                 {
                     BelteTixMain.oProgressBar.Close();
 
-                    foreach (WebMessage item in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        ReservationErrors.Add(new ReservationPriceCalcError { Description = x.Exception.GetBaseException().Message });
+                    }
+                    else foreach (WebMessage item in x.Result.Errors)
                     {
                         ReservationErrors.Add(new ReservationPriceCalcError { Description = item.Description });
                     }
 
 
-                    if (x.Result.Errors.Any())
+                    if (ReservationErrors.Any())
                     {
                         ResCalcErros frm = new ResCalcErros();
                         frm.Owner = this;
@@ -446,13 +450,17 @@ namespace BelteTix.ProductImport
                 {
                     BelteTixMain.oProgressBar.Close();
 
-                    foreach (WebMessage item in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        ReservationErrors.Add(new ReservationPriceCalcError { Description = x.Exception.GetBaseException().Message });
+                    }
+                    else foreach (WebMessage item in x.Result.Errors)
                     {
                         ReservationErrors.Add(new ReservationPriceCalcError { Description = item.Description });
                     }
 
 
-                    if (x.Result.Errors.Any())
+                    if (ReservationErrors.Any())
                     {
                         ResCalcErros frm = new ResCalcErros();
                         frm.Owner = this;
@@ -493,13 +501,17 @@ namespace BelteTix.ProductImport
                 {
                     BelteTixMain.oProgressBar.Close();
 
-                    foreach (WebMessage item in x.Result.Errors)
+                    if (x.IsFaulted)
+                    {
+                        ReservationErrors.Add(new ReservationPriceCalcError { Description = x.Exception.GetBaseException().Message });
+                    }
+                    else foreach (WebMessage item in x.Result.Errors)
                     {
                         ReservationErrors.Add(new ReservationPriceCalcError { Description = item.Description });
                     }
 
 
-                    if (x.Result.Errors.Any())
+                    if (ReservationErrors.Any())
                     {
                         ResCalcErros frm = new ResCalcErros();
                         frm.Owner = this;

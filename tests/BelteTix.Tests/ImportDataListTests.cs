@@ -161,6 +161,32 @@ namespace BelteTix.Tests
             Assert.Equal("Sunset Beach", book.Worksheet("MAIN").Cell(6, 2).GetString());
         }
 
+        /// <summary>A reservation transfer that the old database fails partway (its guests' table gone after the list)
+        /// shows the server's error in the transfer's error list.</summary>
+        [Fact]
+        public void A_reservation_transfer_the_database_fails_shows_the_servers_error()
+        {
+            TestSession.Start();
+            TestSession.Grant("Reservations");
+            using (var server = new AgencyDatabase.TdsServer(0, Path.Combine(TestSession.Folder, "Agency.db")))
+            using (var screen = new ImportDataList())
+            {
+                Fill(server.ConnectionString);
+                using (var c = new SqlConnection(server.ConnectionString))
+                {
+                    c.Open();
+                    new SqlCommand("drop table MusteriUrun", c).ExecuteNonQuery();
+                }
+                screen.Show();
+                TestSession.Field<DbOperation>(screen, "cmd").ConnectionString = server.ConnectionString;
+                Assert.Equal(new[] { "V1001", "V1002" },
+                    ListAndTake(screen, "xtraTabPage5", "simpleButton10", "simpleButton9", TestSession.Field<GridView>(screen, "bandedGridView1"), "Voucher"));
+                using (var errors = Application.OpenForms.OfType<ResCalcErros>().Single())
+                    Assert.Contains(((System.Collections.IEnumerable)TestSession.Field<DevExpress.XtraGrid.GridControl>(errors, "gridControl1").DataSource).Cast<ReservationPriceCalcError>(),
+                        r => r.Description.Contains("no such table: MusteriUrun"));
+            }
+        }
+
         /// <summary>A query that fails on the old database (here on a table it lacks) comes back as the server's error,
         /// which the list's click throws for the program's exception dialog; the grid stays empty.</summary>
         [Fact]
