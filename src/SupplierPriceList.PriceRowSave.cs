@@ -38,8 +38,7 @@ namespace BelteTix
 
 
             // Convert.ToInt32 turns a null cell into 0, so BoardId and ProductId are never null
-            // here. A stored row with a null BoardId or ProductId therefore never matches in the
-            // overlap search.
+            // here; the overlap search reads a stored row's null BoardId or ProductId as 0 too.
             int? BoardId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.RowHandle, colBoardId));
             int? ProductId = Convert.ToInt32(bandedGridView1.GetRowCellValue(e.RowHandle, colProductId));
 
@@ -151,7 +150,7 @@ namespace BelteTix
                         // begin falls inside the other range, this end falls inside it, or this
                         // range encloses it entirely. Null ids on stored rows are read as 0, so an
                         // empty key matches an empty key.
-                        SupplierPrice CheckList = SupplierPricelist.Where(cl => cl.BoardId == BoardId && cl.ProductId == ProductId && (((ldBeginDate) >= cl.ValidDateBegin && (ldBeginDate) <= cl.ValidDateEnd) || ((ldEndDate) >= cl.ValidDateBegin && (ldEndDate) <= cl.ValidDateEnd) || ((ldBeginDate) <= cl.ValidDateBegin && (ldEndDate) >= cl.ValidDateEnd)) && (((slBeginDate) >= cl.SaleDateBegin && (slBeginDate) <= cl.SaleDateEnd) || ((slEndDate) >= cl.SaleDateBegin && (slEndDate) <= cl.SaleDateEnd) || ((slBeginDate) <= cl.SaleDateBegin && (slEndDate) >= cl.SaleDateEnd)) && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId && cl.CurrencyType == liCurrency && (cl.ServiceId ?? 0) == LiServiceId && (cl.OperatorId ?? 0) == LiOperaTor && (cl.SubregionId ?? 0) == LiRegion && (cl.TransferRegion ?? 0) == LiTrRegion && (cl.TransferRegionGroupId ?? 0) == LiTrRegionGroup && (cl.OtelId ?? 0) == LiOtelId && (cl.PaketId ?? 0) == LiPacket && (cl.OperatorGroupId ?? 0) == liOpGroupId).FirstOrDefault();
+                        SupplierPrice CheckList = SupplierPricelist.Where(cl => (cl.BoardId ?? 0) == BoardId && (cl.ProductId ?? 0) == ProductId && (((ldBeginDate) >= cl.ValidDateBegin && (ldBeginDate) <= cl.ValidDateEnd) || ((ldEndDate) >= cl.ValidDateBegin && (ldEndDate) <= cl.ValidDateEnd) || ((ldBeginDate) <= cl.ValidDateBegin && (ldEndDate) >= cl.ValidDateEnd)) && (((slBeginDate) >= cl.SaleDateBegin && (slBeginDate) <= cl.SaleDateEnd) || ((slEndDate) >= cl.SaleDateBegin && (slEndDate) <= cl.SaleDateEnd) || ((slBeginDate) <= cl.SaleDateBegin && (slEndDate) >= cl.SaleDateEnd)) && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId && cl.CurrencyType == liCurrency && (cl.ServiceId ?? 0) == LiServiceId && (cl.OperatorId ?? 0) == LiOperaTor && (cl.SubregionId ?? 0) == LiRegion && (cl.TransferRegion ?? 0) == LiTrRegion && (cl.TransferRegionGroupId ?? 0) == LiTrRegionGroup && (cl.OtelId ?? 0) == LiOtelId && (cl.PaketId ?? 0) == LiPacket && (cl.OperatorGroupId ?? 0) == liOpGroupId).FirstOrDefault();
                         if (CheckList != null)
                         {
 
@@ -165,7 +164,7 @@ namespace BelteTix
                         // An edited row is compared on the validity range only, and the operator
                         // group id is not part of the key here. The RecId filter keeps the row
                         // from matching its own stored copy.
-                        SupplierPrice CheckList = SupplierPricelist.Where(cl => cl.BoardId == BoardId && cl.ProductId == ProductId && (((ldBeginDate) >= cl.ValidDateBegin && (ldBeginDate) <= cl.ValidDateEnd) || ((ldEndDate) >= cl.ValidDateBegin && (ldEndDate) <= cl.ValidDateEnd) || ((ldBeginDate) <= cl.ValidDateBegin && (ldEndDate) >= cl.ValidDateEnd))  && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId && cl.CurrencyType == liCurrency && (cl.ServiceId ?? 0) == LiServiceId && (cl.OperatorId ?? 0) == LiOperaTor && (cl.SubregionId ?? 0) == LiRegion && (cl.TransferRegion ?? 0) == LiTrRegion && (cl.TransferRegionGroupId ?? 0) == LiTrRegionGroup && (cl.OtelId ?? 0) == LiOtelId && (cl.PaketId ?? 0) == LiPacket).FirstOrDefault();
+                        SupplierPrice CheckList = SupplierPricelist.Where(cl => (cl.BoardId ?? 0) == BoardId && (cl.ProductId ?? 0) == ProductId && (((ldBeginDate) >= cl.ValidDateBegin && (ldBeginDate) <= cl.ValidDateEnd) || ((ldEndDate) >= cl.ValidDateBegin && (ldEndDate) <= cl.ValidDateEnd) || ((ldBeginDate) <= cl.ValidDateBegin && (ldEndDate) >= cl.ValidDateEnd))  && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId && cl.CurrencyType == liCurrency && (cl.ServiceId ?? 0) == LiServiceId && (cl.OperatorId ?? 0) == LiOperaTor && (cl.SubregionId ?? 0) == LiRegion && (cl.TransferRegion ?? 0) == LiTrRegion && (cl.TransferRegionGroupId ?? 0) == LiTrRegionGroup && (cl.OtelId ?? 0) == LiOtelId && (cl.PaketId ?? 0) == LiPacket).FirstOrDefault();
                         if (CheckList != null)
                         {
 

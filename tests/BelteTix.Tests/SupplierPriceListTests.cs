@@ -108,7 +108,9 @@ namespace BelteTix.Tests
                     Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist").All(p => p.RecId > 0) && !BelteTixMain.Splash.IsSplashFormVisible);
                     Assert.Equal(new[] { 20, 30 }, rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Select(p => p.AdultPrice).OrderBy(a => a));
 
-                    Enter(Day(2, 1), Day(5, 31), 40);
+                    // a price over a stored one with no board or product, refused on leaving its row; the user drops the row
+                    Assert.Contains(Enter(Day(2, 1), Day(5, 31), 40), m => m.Contains("Girilen Tarih Aralığında Esnaf Fiyat Kaydı Mevcuttur"));
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => view.DeleteRow(view.FocusedRowHandle)));
                     Assert.Contains(Enter(Day(7, 1), Day(9, 30), 0), m => m.Contains("Fiyat Giriniz"));
                     Assert.Equal(2, rc.GetSupplierPricelistBySupplier(supplier.RecId, 0).Count);
                 }
