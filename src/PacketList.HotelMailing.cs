@@ -94,9 +94,8 @@ namespace BelteTix
                             exceptionList.Add(hotel.HotelName + ": " + BelteTixMain.kelimeKontrol(base.Name, "Email yok", false));
                             continue;
                         }
-                        // If IsConnected returns false, the hotel is skipped without any entry in
-                        // the error list, so neither the error file nor the success message
-                        // mentions it.
+                        // If IsConnected returns false, the hotel is not mailed and only adds a line
+                        // to the error list.
                         if (IsConnected())
                         {
                             try
@@ -226,6 +225,10 @@ namespace BelteTix
                             {
                                 exceptionList.Add(hotel.HotelName + ": " + exc.Message);
                             }
+                        }
+                        else
+                        {
+                            exceptionList.Add(hotel.HotelName + ": " + BelteTixMain.kelimeKontrol(base.Name, "İnternet bağlantısı yok", false));
                         }
                     }
                     this.pc_Mail.Hide();
