@@ -402,18 +402,18 @@ namespace BelteTix
                     }
 
                     // A single period is sized as if there were three, and then two rows are
-                    // added. This sets the block height and the gap to the next block. With 2
-                    // periods the value becomes 4, so the next block starts 6 rows lower.
+                    // added. This sets the gap to the next block. With 2 periods the value
+                    // becomes 4, so the next block starts 6 rows lower.
                     if (periodCount == 1)
                         periodCount = 3;
                     periodCount += 2;
 
                     Range aA1 = worksheet.Cells[curRow, 1];
 
-                    // The target range runs from curRow to curRow + periodCount + 1 and spans FROM,
+                    // The target range has the array's rows, from curRow on, and spans FROM,
                     // TILL, the DBL/SNG/TRP columns (two, or three when all are present) and the bakbu
                     // others, counting from column A.
-                    Range bA2 = worksheet.Cells[curRow + periodCount + 1, Math.Max(4, 2 + arc + snc + trc) + bakbu];
+                    Range bA2 = worksheet.Cells[curRow + arr.GetLength(0) - 1, Math.Max(4, 2 + arc + snc + trc) + bakbu];
 
                     Range r = worksheet.get_Range(aA1, bA2);
                     r.Value2 = arr;
