@@ -161,8 +161,8 @@ namespace BelteTix
 
         /// <summary>
         /// Maps a column number to a spreadsheet column name, with 65 meaning "A". Values 65 to 90
-        /// become single letters by casting to char, and 91 to 140 come from the table below. For
-        /// example, 91 gives "AA", 115 gives "AZ" and 116 gives "BA". Any value over 140 returns an
+        /// become single letters by casting to char, and 91 to 142 come from the table below. For
+        /// example, 91 gives "AA", 116 gives "AZ" and 117 gives "BA". Any value over 142 returns an
         /// empty string, and values under 65 return non-letter characters.
         /// </summary>
         string GetColumn(byte Harf)
@@ -206,74 +206,78 @@ namespace BelteTix
             else if (Harf == 105)
                 yazi = "AO";
             else if (Harf == 106)
-                yazi = "AQ";
+                yazi = "AP";
             else if (Harf == 107)
-                yazi = "AR";
+                yazi = "AQ";
             else if (Harf == 108)
-                yazi = "AS";
+                yazi = "AR";
             else if (Harf == 109)
-                yazi = "AT";
+                yazi = "AS";
             else if (Harf == 110)
-                yazi = "AU";
+                yazi = "AT";
             else if (Harf == 111)
-                yazi = "AV";
+                yazi = "AU";
             else if (Harf == 112)
-                yazi = "AW";
+                yazi = "AV";
             else if (Harf == 113)
-                yazi = "AX";
+                yazi = "AW";
             else if (Harf == 114)
-                yazi = "AY";
+                yazi = "AX";
             else if (Harf == 115)
-                yazi = "AZ";
+                yazi = "AY";
             else if (Harf == 116)
-                yazi = "BA";
+                yazi = "AZ";
             else if (Harf == 117)
-                yazi = "BB";
+                yazi = "BA";
             else if (Harf == 118)
-                yazi = "BC";
+                yazi = "BB";
             else if (Harf == 119)
-                yazi = "BD";
+                yazi = "BC";
             else if (Harf == 120)
-                yazi = "BE";
+                yazi = "BD";
             else if (Harf == 121)
-                yazi = "BF";
+                yazi = "BE";
             else if (Harf == 122)
-                yazi = "BG";
+                yazi = "BF";
             else if (Harf == 123)
-                yazi = "BH";
+                yazi = "BG";
             else if (Harf == 124)
-                yazi = "BI";
+                yazi = "BH";
             else if (Harf == 125)
-                yazi = "BJ";
+                yazi = "BI";
             else if (Harf == 126)
-                yazi = "BK";
+                yazi = "BJ";
             else if (Harf == 127)
-                yazi = "BL";
+                yazi = "BK";
             else if (Harf == 128)
-                yazi = "BM";
+                yazi = "BL";
             else if (Harf == 129)
-                yazi = "BN";
+                yazi = "BM";
             else if (Harf == 130)
-                yazi = "BO";
+                yazi = "BN";
             else if (Harf == 131)
-                yazi = "BQ";
+                yazi = "BO";
             else if (Harf == 132)
-                yazi = "BR";
+                yazi = "BP";
             else if (Harf == 133)
-                yazi = "BS";
+                yazi = "BQ";
             else if (Harf == 134)
-                yazi = "BT";
+                yazi = "BR";
             else if (Harf == 135)
-                yazi = "BU";
+                yazi = "BS";
             else if (Harf == 136)
-                yazi = "BV";
+                yazi = "BT";
             else if (Harf == 137)
-                yazi = "BW";
+                yazi = "BU";
             else if (Harf == 138)
-                yazi = "BX";
+                yazi = "BV";
             else if (Harf == 139)
-                yazi = "BY";
+                yazi = "BW";
             else if (Harf == 140)
+                yazi = "BX";
+            else if (Harf == 141)
+                yazi = "BY";
+            else if (Harf == 142)
                 yazi = "BZ";
             // Callers get an empty string for any value the table does not cover, so they must
             // check for it themselves.

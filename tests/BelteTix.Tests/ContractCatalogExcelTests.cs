@@ -170,6 +170,42 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void TheRoomPriceListsIndexPutsEachSubRegionFourColumnsAfterTheOneBefore()
+        {
+            var season = Catalogue();
+            // ten more hotels of the season, each in a sub-region of its own, so the eleventh block starts at column AP
+            var main = BelteTixMain.MainregionList.Single();
+            foreach (var n in Enumerable.Range(1, 10))
+            {
+                var sub = new SubRegion { Code = "S" + n, Remark = "Bölge " + n, MainRegionId = main.RecId };
+                sub.RecId = BelteTixMain.rClient.UpdateSubRegion(sub).RecId;
+                var region = new Region { RegionCode = "R" + n, RegionName = "Merkez " + n, MainRegionId = main.RecId, SubRegionId = sub.RecId };
+                region.RecId = BelteTixMain.rClient.UpdateRegion(region).RecId;
+                var s = new ContractsData.Sunset { Board = BelteTixMain.BoardList.Single(), Usd = BelteTixMain.currencyList.Single(), Season = season,
+                    Hotel = new Hotel { HotelName = "Otel " + n, HotelCode = "H" + n, RegionId = region.RecId, SubRegionId = sub.RecId, HotelCategoryId = BelteTixMain.HotelCategoryList.Single().RecId } };
+                s.Hotel.RecId = BelteTixMain.rClient.UpdateHotel(s.Hotel).RecId;
+                s.Room = new HotelRoomType { HotelId = s.Hotel.RecId, RoomTypeId = BelteTixMain.rClient.GetRoomTypelist().Single().RecId, Remark = "Double" };
+                s.Room.RecId = BelteTixMain.rClient.UpdateHotelRoomType(s.Room).RecId;
+                ContractsData.StoreContract(s, c => { (c.StayDateBegin, c.StayDateEnd) = (May, June.AddDays(29)); c.ContractRoomTypes = new List<ContractRoomType> { PricedRoom(s) }; });
+            }
+            BelteTixMain.SubregionList = BelteTixMain.rClient.GetSubRegionlist();
+            BelteTixMain.regionList = BelteTixMain.rClient.GetRegionlist();
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 9;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            // the tenth sub-region at AL with its spacer at AO, the eleventh at AP with its hotel at AR
+            var index = book.Worksheet("Index");
+            Assert.Equal(new[] { "Bölge 9", "Bölge 10", "Otel 10" }, new[] { "AL5", "AP5", "AR7" }.Select(a => index.Cell(a).GetString()));
+        }
+
+        [Fact]
         public void TheCatalogueOfFormat7WritesEachPeriodsReleaseAndTheHotelsDayPromotion()
         {
             var season = Catalogue((s, c) =>
