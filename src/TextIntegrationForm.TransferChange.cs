@@ -532,6 +532,7 @@ namespace BelteTix
                             #region Tarih
                             var trdate = new DateTime(Convert.ToDateTime(val.Tarih).Year, Convert.ToDateTime(val.Tarih).Month, Convert.ToDateTime(val.Tarih).Day, 0, 0, 0);
                             #endregion
+                            opr = BelteTixMain.operatorList.Where(p => p.Name == val.Operator).FirstOrDefault();
                             var transferTypeId = opr?.TransferType ?? 0;
                             var index = to.ReservationDetailCustomers.Where(cr => mus.Contains(cr.CustomerId.GetValueOrDefault())).Select(cr => cr.RecId).ToList();
                             if (!string.IsNullOrEmpty(val.Private))

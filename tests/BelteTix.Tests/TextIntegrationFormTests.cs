@@ -675,18 +675,22 @@ namespace BelteTix.Tests
             }
         }
 
+        /// <summary>The operator's reservation of the voucher as the reservation card sends a new one: its guest Anna
+        /// Schmidt's customer under a temporary id, on the reservation and its stay of 1 to 8 July.</summary>
+        static void TransferBooked(Operator op, string voucher) => BelteTixMain.rClient.UpdateReservation(new Reservation
+        {
+            OperatorId = op.RecId, Voucher = voucher, BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 8), State = State.Added,
+            ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = -1, Customer = new Customer { Titler = "Mrs", FirstName = "Anna", LastName = "Schmidt" }, State = State.Added } },
+            ReservationDetails = new List<ReservationDetail> { new ReservationDetail { CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), Adult = 1, ReservationStatus = 1, State = State.Added,
+                ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = -1, State = State.Added } } } },
+        });
+
         [Fact]
         public void The_transfer_change_finds_the_booked_guest_a_row_names_and_not_one_the_reservation_lacks()
         {
             var op = Setup();
             // the guest as the reservation card sends a new one: its customer under a temporary id, on the reservation and its stay
-            BelteTixMain.rClient.UpdateReservation(new Reservation
-            {
-                OperatorId = op.RecId, Voucher = "X-1", BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 8), State = State.Added,
-                ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = -1, Customer = new Customer { Titler = "Mrs", FirstName = "Anna", LastName = "Schmidt" }, State = State.Added } },
-                ReservationDetails = new List<ReservationDetail> { new ReservationDetail { CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), Adult = 1, ReservationStatus = 1, State = State.Added,
-                    ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = -1, State = State.Added } } } },
-            });
+            TransferBooked(op, "X-1");
             // the SLR file's (type 18) arrival transfer rows of the voucher: its guest's and a guest's it lacks
             TrList Row(string first, string last) => new TrList
             {
@@ -707,13 +711,7 @@ namespace BelteTix.Tests
         public void The_transfer_change_marks_a_row_whose_operator_is_not_known()
         {
             var op = Setup();
-            BelteTixMain.rClient.UpdateReservation(new Reservation
-            {
-                OperatorId = op.RecId, Voucher = "X-1", BeginDate = new DateTime(2025, 7, 1), EndDate = new DateTime(2025, 7, 8), State = State.Added,
-                ReservationCustomers = new List<ReservationCustomer> { new ReservationCustomer { CustomerId = -1, Customer = new Customer { Titler = "Mrs", FirstName = "Anna", LastName = "Schmidt" }, State = State.Added } },
-                ReservationDetails = new List<ReservationDetail> { new ReservationDetail { CheckinDate = new DateTime(2025, 7, 1), CheckOutDate = new DateTime(2025, 7, 8), Adult = 1, ReservationStatus = 1, State = State.Added,
-                    ReservationDetailCustomers = new List<ReservationDetailCustomer> { new ReservationDetailCustomer { CustomerId = -1, State = State.Added } } } },
-            });
+            TransferBooked(op, "X-1");
             var row = new TrList
             {
                 Voucher = "X-1", Yonu = "D", Ucus = "XQ100", From = "FRA", To = "AYT", Tarih = new DateTime(2025, 7, 1), Saat = "08:30", VarisSaati = "12:30",
@@ -728,6 +726,37 @@ namespace BelteTix.Tests
                 Dialogs.Answer(DialogResult.OK, () => typeof(TextIntegrationForm).GetMethod("TransferDegistir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
             }
             Assert.Equal(("NO", "Operatör Bulunamadı"), (row.Statu, row.error));
+        }
+
+        [Fact]
+        public void A_transfer_change_row_of_the_A_direction_alone_takes_its_own_operators_transfer_type_not_the_one_of_the_rows_before()
+        {
+            var op = Setup();
+            op.TransferType = (int)BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "PRV", SType = 1 }).RecId;
+            BelteTixMain.rClient.UpdateOperator(op);
+            var moon = ReportData.Operator("Moon Travel");
+            moon.TransferType = (int)BelteTixMain.rClient.UpdateServiceType(new ServiceType { Code = "VIP", SType = 1 }).RecId;
+            BelteTixMain.rClient.UpdateOperator(moon);
+            BelteTixMain.operatorList = BelteTixMain.rClient.GetOperatorlist();
+            TransferBooked(moon, "X-1");
+            TransferBooked(op, "X-2");
+            // the SLR file's (type 18) rows: Moon's voucher in both directions, then Sunny's voucher with an A row alone
+            TrList Row(string voucher, string yonu, Operator o) => new TrList
+            {
+                Voucher = voucher, Yonu = yonu, Ucus = "XQ100", From = "FRA", To = "AYT", Tarih = new DateTime(2025, 7, yonu == "D" ? 1 : 8), Saat = "08:30", VarisSaati = "12:30",
+                isim = "Anna", Soyisim = "Schmidt", Operator = o.OperatorName, SaSrSr = "T", Private = "", Statu = "", error = "",
+            };
+            var rows = new List<TrList> { Row("X-1", "D", moon), Row("X-1", "A", moon), Row("X-2", "A", op) };
+            using (var frm = new TextIntegrationForm { recr = new ResCrossMain { Type = 18, OperatorRecId = op.RecId, Name = "SLR" }, opr = op })
+            {
+                Dialogs.Answer(DialogResult.OK, () => frm.Show());
+                TestSession.Field<Timer>(frm, "timer1").Stop();
+                TestSession.Field<List<TrList>>(frm, "olist").AddRange(rows);
+                Dialogs.Answer(DialogResult.OK, () => typeof(TextIntegrationForm).GetMethod("TransferDegistir", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
+            }
+            Assert.All(rows, r => Assert.Equal("OK", r.Statu));
+            var guest = BelteTixMain.rClient.GetReservationForText(new List<int> { BelteTixMain.rClient.GetVoucher(new List<string> { "X-2" }).Single().RecId }).Single().ReservationDetails.Single().ReservationDetailCustomers.Single();
+            Assert.Equal(op.TransferType, guest.TrgTransferType);
         }
 
         [Fact]
