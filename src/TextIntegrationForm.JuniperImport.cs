@@ -95,10 +95,11 @@ namespace BelteTix
                 #region Sözleşme  Fiyat Aramaları
 
                 var satisKontratlari = new List<int>();
-                // Retries until the call returns. A failure is logged through AddError and the
-                // same request is sent again, so a call that keeps failing keeps this loop
-                // running.
-                while (true)
+                // Tries the call up to three times: a failure is logged through AddError and the
+                // same request is sent again, and the third one ends the import with its error
+                // (in the voucher loop further down, it marks that voucher's rows instead). The
+                // same pattern is repeated for every remote call below.
+                for (int deneme = 1; ; deneme++)
                 {
                     try
                     {
@@ -108,7 +109,7 @@ namespace BelteTix
                         // for the whole row.
                         satisKontratlari = BelteTixMain.rClient.GetContractId(1, reservationRow.OperatorId.Value, reservationRow.RezervasyonMusteri[0].CrossBoardId, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value);
                     }
-                    catch (Exception ex)
+                    catch (Exception ex) when (deneme < 3)
                     {
                         try
                         {
@@ -135,13 +136,13 @@ namespace BelteTix
                 // alisKontratlari stays empty for the rest of this row.
                 if (!SaleControl)
                 {
-                    while (true)
+                    for (int deneme = 1; ; deneme++)
                     {
                         try
                         {
                             alisKontratlari = BelteTixMain.rClient.GetContractId(0, reservationRow.OperatorId.Value, reservationRow.RezervasyonMusteri[0].CrossBoardId, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value);
                         }
-                        catch (Exception ex)
+                        catch (Exception ex) when (deneme < 3)
                         {
                             try
                             {
@@ -180,13 +181,13 @@ namespace BelteTix
                     if (!SaleControl)
                     {
                         int? alisCalcAge = 0;
-                        while (true)
+                        for (int deneme = 1; ; deneme++)
                         {
                             try
                             {
                                 alisCalcAge = BelteTixMain.rClient.GetContractCalcAge(alisKontratlari[0]);
                             }
-                            catch (Exception ex)
+                            catch (Exception ex) when (deneme < 3)
                             {
                                 try
                                 {
@@ -239,7 +240,7 @@ namespace BelteTix
                             // ends true only when every contract in the list passed.
                             foreach (int contractId in alisKontratlari)
                             {
-                                while (true)
+                                for (int deneme = 1; ; deneme++)
                                 {
                                     try
                                     {
@@ -255,7 +256,7 @@ namespace BelteTix
                                             fiyatVar = BelteTixMain.rClient.CheckContractAccState(reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, contractId, adult, child, CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                         }
                                     }
-                                    catch (Exception ex)
+                                    catch (Exception ex) when (deneme < 3)
                                     {
                                         try
                                         {
@@ -285,17 +286,17 @@ namespace BelteTix
                     }
 
                     // The calc age is read per sales contract, and the child order is rebuilt
-                    // before each rate check. Like the other lookups, this call is retried until
-                    // it returns.
+                    // before each rate check. Like the other lookups, this call is tried up to
+                    // three times.
                     foreach (int contractId in satisKontratlari)
                     {
-                        while (true)
+                        for (int deneme = 1; ; deneme++)
                         {
                             try
                             {
                                 CalcAgeSat = BelteTixMain.rClient.GetContractCalcAge(contractId);
                             }
-                            catch (Exception ex)
+                            catch (Exception ex) when (deneme < 3)
                             {
                                 try
                                 {
@@ -322,7 +323,7 @@ namespace BelteTix
                                 cocuklar = cocuklar.Take(reservationRow.AccomChildCount.Value).ToList();
                             CHD = YasHesapla(cocuklar);
                         }
-                        while (true)
+                        for (int deneme = 1; ; deneme++)
                         {
                             try
                             {
@@ -333,7 +334,7 @@ namespace BelteTix
                                     fiyatVar = BelteTixMain.rClient.CheckContractAccState(reservationRow.CheckInDate.Value, reservationRow.CheckOutDate.Value, reservationRow.SatisTarihi.Value, reservationRow.RezervasyonMusteri[0].CrossHotelId, reservationRow.RezervasyonMusteri[0].CrossRoomTypeId, contractId, adult, child, CHD[0].Value, CHD[1].Value, CHD[2].Value, CHD[3].Value, CHD[4].Value, CHD[5].Value);
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception ex) when (deneme < 3)
                             {
                                 try
                                 {
@@ -446,7 +447,7 @@ namespace BelteTix
                         if (vcVouchers.Count > 0)
                         {
                             bool rsvYok = false;
-                            while (true)
+                            for (int deneme = 1; ; deneme++)
                             {
                                 try
                                 {
@@ -483,7 +484,7 @@ namespace BelteTix
                                         Orez.ReservationDetails.ForEach(x => { x.ReservationType = 3; });
                                     }
                                 }
-                                catch (Exception ex)
+                                catch (Exception ex) when (deneme < 3)
                                 {
                                     AddError(vcVouchers[0].RecId.ToString(), new StackTrace(ex, true).ToString());
                                     continue;
@@ -743,13 +744,13 @@ namespace BelteTix
                             bool CurrencyControl1 = false;
                             if (!SaleControl)
                             {
-                                while (true)
+                                for (int deneme = 1; ; deneme++)
                                 {
                                     try
                                     {
                                         buyContractIds = BelteTixMain.rClient.GetContractId(0, (int)Orez.OperatorId, (int)item.RezervasyonMusteri[0].CrossBoardId, (int)item.RezervasyonMusteri[0].CrossHotelId, (int)item.RezervasyonMusteri[0].CrossRoomTypeId, (DateTime)item.CheckInDate, (DateTime)item.CheckOutDate, (DateTime)item.SatisTarihi);
                                     }
-                                    catch
+                                    catch when (deneme < 3)
                                     {
                                         continue;
                                     }
@@ -779,13 +780,13 @@ namespace BelteTix
                                 int? CalcAge = 0;
                                 if (!SaleControl)
                                 {
-                                    while (true)
+                                    for (int deneme = 1; ; deneme++)
                                     {
                                         try
                                         {
                                             CalcAge = BelteTixMain.rClient.GetContractCalcAge((int)Detay.ContractId);
                                         }
-                                        catch
+                                        catch when (deneme < 3)
                                         {
                                             continue;
                                         }
@@ -910,13 +911,13 @@ namespace BelteTix
                                     Detay.Quata = 3;
                                 }
                                 var saleContractIds = new List<int>();
-                                while (true)
+                                for (int deneme = 1; ; deneme++)
                                 {
                                     try
                                     {
                                         saleContractIds = BelteTixMain.rClient.GetContractId(1, (int)item.OperatorId, (int)Detay.BoardId, Detay.HotelId.Value, Detay.RoomTypeId.Value, (DateTime)Detay.CheckinDate, (DateTime)Detay.CheckOutDate, (DateTime)Detay.BuySaleDate);
                                     }
-                                    catch (Exception ex)
+                                    catch (Exception ex) when (deneme < 3)
                                     {
                                         try
                                         {
@@ -956,7 +957,7 @@ namespace BelteTix
                                 if (SaleControl) CurrencyControl1 = false;
                                 if (CurrencyControl1)
                                 {
-                                    while (true)
+                                    for (int deneme = 1; ; deneme++)
                                     {
                                         try
                                         {
@@ -971,7 +972,7 @@ namespace BelteTix
                                             }
                                             prices = BelteTixMain.rClient.SearchHotels((int)item.OperatorId, 0, (DateTime)item.CheckInDate, (DateTime)item.CheckOutDate, (int)Detay.HotelId, new List<int>(), (int)Detay.Adult, Detay.Child.GetValueOrDefault() + Detay.Baby.GetValueOrDefault(), new List<int> { CHD[0] ?? -1, CHD[1] ?? -1, CHD[2] ?? -1, CHD[3] ?? -1, CHD[4] ?? -1, CHD[5] ?? -1 }, true, (int)Detay.RoomTypeId, 0, 0, (DateTime)Detay.BuySaleDate, Detay.ContractId.GetValueOrDefault(), 0, 0, CHDa, ekListe, Detay.ContractId2 ?? 0, (DateTime)item.SatisTarihi, 0, (int)Detay.BoardId, (bool)stopbarEditItem2.EditValue, (bool)RelebarEditItem3.EditValue, (bool)qbarEditItem1.EditValue, false, 0, false, false, false, 0, 0, 0, new List<int>(), true, new List<int>(), null, false, 0, 0, string.Empty, string.Empty, false, 0, 0, new List<int>(), 0, false, false, false, false, false);
                                         }
-                                        catch
+                                        catch when (deneme < 3)
                                         {
                                             continue;
                                         }

@@ -283,6 +283,24 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void Accepting_a_Juniper_booking_the_service_sends_without_its_end_date_ends_with_its_error()
+        {
+            var op = Setup();
+            Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2), end: "");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+            using (var frm = OpenJuniper(op))
+            {
+                // the row that stands for the booking, with no operator or stay: its contract search fails each time
+                Assert.Equal("Xml Hatalı Id:1001", Rows(frm).Single().ErrorMessage);
+                Assert.Throws<InvalidOperationException>(() => Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem1").PerformClick()));
+                BelteTixMain.Splash.CloseWaitForm(); // the error leaves the import's wait form up
+            }
+            Assert.Equal(0, BelteTixMain.rClient.GetAllTempJuniper().Single().Status);
+        }
+
+        [Fact]
         public void A_Juniper_booking_changed_again_replaces_its_pending_record_and_a_refused_login_lists_nothing()
         {
             var op = Setup();
