@@ -110,8 +110,8 @@ namespace BelteTix
                                 if (costCurr == "TRY") costCurr = "TL";
                                 if (sellCurr == "TRY") sellCurr = "TL";
 
-                                // If price parsing fails, the error is swallowed and both prices
-                                // stay 0, so the rooms are still imported, just with zero amounts.
+                                // A price that is missing or fails to parse is thrown on, like any
+                                // other missing element, and the reservation takes the retry path below.
                                 try
                                 {
                                     string rbuyPrice = line.Element("CostBaseLine").Value;
@@ -148,7 +148,7 @@ namespace BelteTix
                                 }
                                 catch (Exception)
                                 {
-
+                                    throw;
                                 }
 
                                 // The remark is prefixed with the per-room cost and its currency,
@@ -416,7 +416,7 @@ namespace BelteTix
                                     }
                                     catch (Exception)
                                     {
-
+                                        throw;
                                     }
                                     string hotelRemark = "";
                                     try

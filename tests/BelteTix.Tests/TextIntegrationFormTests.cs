@@ -283,6 +283,21 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_Juniper_booking_without_its_selling_price_is_listed_as_unreadable_not_with_zero_amounts()
+        {
+            var op = Setup();
+            Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2));
+            var booking = XElement.Load(Path.Combine(folder, "1001.xml"));
+            booking.Descendants("SellingPrice").Remove();
+            booking.Save(Path.Combine(folder, "1001.xml"));
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+            using (var frm = OpenJuniper(op))
+                Assert.Equal(new[] { "Xml Hatalı Id:1001" }, Rows(frm).Select(r => r.ErrorMessage));
+        }
+
+        [Fact]
         public void Accepting_a_Juniper_booking_the_service_sends_without_its_end_date_ends_with_its_error()
         {
             var op = Setup();
