@@ -186,7 +186,7 @@ namespace BelteTix
                             YETISKIN = cl.Adult,
                             COCUK = cl.Child,
                             BEBE = cl.Baby,
-                            OPSIYON = cl.Opsiyonlu == 0 ? "O" : ""
+                            OPSIYON = cl.Opsiyonlu == 1 ? "O" : ""
                         }).ToList().OrderBy(o => o.VOUCHER).ThenBy(f => f.CI).ThenBy(y => y.CO).ToList();
 
                         // Type 0 shows the rows in an on-screen grid, and every other type writes

@@ -283,6 +283,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void The_export_of_the_listed_bookings_marks_the_on_request_one_as_an_option_and_not_the_other()
+        {
+            var op = Setup();
+            Crossed(op);
+            var folder = Path.Combine(TestSession.Folder, "Juniper");
+            JuniperBooking(folder, 1001, "JV-1", DateTime.Now.AddHours(-2));
+            JuniperBooking(folder, 1002, "JV-2", DateTime.Now.AddHours(-1), "RQ");
+            BelteTixMain.rClient.UpdateIntegrationServiceConfig(new IntegrationServiceConfig { Name = "Juniper", Config = folder, Username = "agency", Password = "secret" });
+            using (var frm = OpenJuniper(op))
+            {
+                Dialogs.Answer(DialogResult.OK, () => TestSession.Field<DevExpress.XtraBars.BarButtonItem>(frm, "barButtonItem11").PerformClick());
+                var view = (GridView)((DevExpress.XtraGrid.GridControl)frm.Controls.Find("ExportGridControl", true).Single()).MainView;
+                Assert.Equal(new[] { ("JV-1", ""), ("JV-2", "O") }, Enumerable.Range(0, view.RowCount).Select(h => ((string)view.GetRowCellValue(h, "VOUCHER"), (string)view.GetRowCellValue(h, "OPSIYON"))));
+            }
+        }
+
+        [Fact]
         public void A_Juniper_booking_without_its_selling_price_is_listed_as_unreadable_not_with_zero_amounts()
         {
             var op = Setup();
