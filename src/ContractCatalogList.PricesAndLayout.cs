@@ -246,9 +246,10 @@ namespace BelteTix
                 foreach (ReservationDetailInfo Detail in detailInfo.Breakdown)
                     if (day == count)
                     {
-                        // Each added day first removes the row currently at the top of the list.
-                        // Insert below then puts the new row at position 0.
-                        contractCatalogResponseBindingSource.Remove(contractCatalogResponseBindingSource.List[0]);
+                        // Each added day first removes the hotel's row of that day that an earlier
+                        // pass added, if the list holds one. Insert below then puts the new row at
+                        // position 0.
+                        contractCatalogResponseBindingSource.Remove(contractCatalogResponseBindingSource.List.OfType<ContractCatalogResponse>().FirstOrDefault(x => x.HotelId == Detail.HotelId && x.RecordSource == (byte)RecordSource.FRKLC && x.BeginDate == Detail.CheckinDate));
                         ContractCatalogResponse catalogResponse = new ContractCatalogResponse();
                         catalogResponse.HotelId = Detail.HotelId.GetValueOrDefault();
                         catalogResponse.Ctype = Detail.BoardPrice;

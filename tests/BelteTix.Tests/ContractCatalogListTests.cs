@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BelteTix.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using Renlator.WebApiClient;
 using Xunit;
 using static BelteTix.Tests.ContractsData;
 
@@ -41,6 +43,30 @@ namespace BelteTix.Tests
         {
             Field<SearchLookUpEdit>(screen, "searchLookUpEdit1").EditValue = hotelId;
             Field<SimpleButton>(screen, "simpleButton1").PerformClick();
+        }
+
+        /// <summary>The library's session on this store, as its price and check calls read it.</summary>
+        static void Library()
+        {
+            AppData.AuthUser = new AuthUser(BelteTixMain.rClient, "admin", "Admin");
+            AppData.Company = new Company();
+            Currency.CurrencyEUR = new Currency { CurencyCode = "EUR" };
+        }
+
+        [Fact]
+        public void A_day_the_recalculation_adds_leaves_the_other_hotels_rows_listed()
+        {
+            var (hotel, contract) = Store();
+            var other = BelteTixMain.hotelList.Single(h => h.HotelCode == "GNS");
+            Library();
+            WithScreen(screen =>
+            {
+                List(screen, hotel.RecId);
+                var night = new ReservationDetailInfo { HotelId = other.RecId, CheckinDate = new DateTime(2030, 7, 1), IsBuy = true, BuyAmount = 50, Currency = new Currency(), Market = new Market() };
+                typeof(ContractCatalogList).GetMethod("AddCatalogByDayToGrid", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(screen, new object[] { new[] { new ReservationDetailInfo { Breakdown = new List<ReservationDetailInfo> { night } } }, 0 });
+                Assert.Equal(new[] { other.RecId, hotel.RecId }, Field<BindingSource>(screen, "contractCatalogResponseBindingSource").List.Cast<ContractCatalogResponse>().Select(r => r.HotelId));
+            });
         }
 
         [Fact]
