@@ -552,6 +552,7 @@ namespace BelteTix
                   
                 }
             }
+            if (mes != "") MessageBox.Show(mes, "Error");
             return messageS;
         }
         private decimal insErt(decimal prices)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +67,21 @@ namespace BelteTix.Tests
                 typeof(ContractCatalogList).GetMethod("AddCatalogByDayToGrid", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(screen, new object[] { new[] { new ReservationDetailInfo { Breakdown = new List<ReservationDetailInfo> { night } } }, 0 });
                 Assert.Equal(new[] { other.RecId, hotel.RecId }, Field<BindingSource>(screen, "contractCatalogResponseBindingSource").List.Cast<ContractCatalogResponse>().Select(r => r.HotelId));
+            });
+        }
+
+        [Fact]
+        public void A_stay_that_no_contract_prices_is_named_to_the_user()
+        {
+            var (hotel, contract) = Store();
+            Library();
+            WithScreen(screen =>
+            {
+                var stay = new ReservationDetailInfo { HotelId = hotel.RecId, CheckinDate = new DateTime(2030, 6, 1), CheckOutDate = new DateTime(2030, 6, 4), ReservationStatus = 1, ChildAges = new int[0] };
+                List<ReservationDetailInfo> priced = null;
+                var shown = Dialogs.Answer(DialogResult.OK, () => priced = screen.CalculateDayContractPriceToReservationDetail(new BindingList<ReservationDetailInfo> { stay }));
+                Assert.Empty(priced);
+                Assert.Contains("Hotel : DNZ", Assert.Single(shown));
             });
         }
 
