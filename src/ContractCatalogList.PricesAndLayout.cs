@@ -801,7 +801,7 @@ namespace BelteTix
 
         /// <summary>
         /// With an end date the text gives a from-to range, otherwise a single "until" date. The
-        /// HTML is set on a new RichEditBuilderDialog's browser.
+        /// HTML is set on a new RichEditBuilderDialog's browser, shown until the user closes it.
         /// </summary>
         void ButtomMessage(string start, string end, bool Oldden, bool Newden, Hotel hote)
         {
@@ -811,8 +811,11 @@ namespace BelteTix
                 + "</span>"
                 :
                 "<span style=' color: darkred;font:bold'>  Until the date of " + start + " There is " + start + "" + " a period where the catalog of the hotel( " + hote.HotelName + " ) is missing. " + "</span>"  ;
-            RichEditBuilderDialog RE = new RichEditBuilderDialog(AppData.AuthUser);
-            RE.webBrowser1.DocumentText = heder;
+            using (RichEditBuilderDialog RE = new RichEditBuilderDialog(AppData.AuthUser))
+            {
+                RE.webBrowser1.DocumentText = heder;
+                RE.ShowDialog();
+            }
         }
 
         private void InitializeComponent()

@@ -86,6 +86,23 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_gap_between_a_hotels_catalogue_periods_is_shown()
+        {
+            var (hotel, contract) = Store();
+            contract.ContractCatalogs.Add(new ContractCatalog { BeginDate = new DateTime(2030, 7, 4), EndDate = new DateTime(2030, 7, 31), CPercent = 5 });
+            BelteTixMain.rClient.UpdateContract(contract);
+            Library();
+            WithScreen(screen =>
+            {
+                List(screen, hotel.RecId);
+                var dialogs = new List<Form>();
+                Dialogs.Answer(DialogResult.OK, () => typeof(ContractCatalogList).GetMethod("checkAllContracts", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, null),
+                    f => { dialogs.Add(f); f.Close(); });
+                Assert.IsType<RichEditBuilderDialog>(Assert.Single(dialogs));
+            });
+        }
+
+        [Fact]
         public void The_chosen_hotels_catalogue_is_listed_and_exported()
         {
             var (hotel, contract) = Store();
