@@ -873,10 +873,9 @@ namespace BelteTix
 
                     foreach (var explain in explains)
                     {
-                        // The explanation texts go into column B, starting at excelRow, which is
-                        // the release row written above. Each distinct Remark2 takes one row, null
-                        // included.
-                        _range2 = excelsheet.Cells[excelRow, 2];
+                        // The explanation texts go into column B, starting at excelRow + 2, beside
+                        // the Explains label. Each distinct Remark2 takes one row, null included.
+                        _range2 = excelsheet.Cells[excelRow + 2, 2];
                         _range2.Value2 = explain;
                         excelRow++;
                     }

@@ -210,6 +210,7 @@ namespace BelteTix.Tests
         {
             var season = Catalogue((s, c) =>
             {
+                c.ContractRoomTypes[0].AccommodationTypes.Add(new AccommodationType { Adult = 3, Multiplier = 1.2 });
                 c.ContractReleases = new List<ContractRelease> { new ContractRelease { BeginDate = May, EndDate = May.AddDays(30), DayNumber = 7 },
                     new ContractRelease { BeginDate = June, EndDate = June.AddDays(29), DayNumber = 3 } };
                 BelteTixMain.rClient.UpdatePacket(new Packet
@@ -232,8 +233,9 @@ namespace BelteTix.Tests
             Assert.Empty(shown);
 
             var ws = book.Worksheet("SUN");
-            // the release row under the prices: the release days of each period's column
-            Assert.Equal(new[] { "End", "7", "3" }, new[] { "A8", "C8", "D8" }.Select(a => ws.Cell(a).GetString()));
+            // the last price row keeps its pax, then the release row: the release days of each period's column
+            Assert.Equal(new[] { "DBE", "3", "120", "144" }, new[] { "A8", "B8", "C8", "D8" }.Select(a => ws.Cell(a).GetString()));
+            Assert.Equal(new[] { "End", "7", "3" }, new[] { "A9", "C9", "D9" }.Select(a => ws.Cell(a).GetString()));
             // the promotions' list: the day promotion's free days ("7-10=3" as "7=4") and room; the early booking names no room
             var reductions = book.Worksheet("REDUCTIONS LIST");
             Assert.Equal(new[] { "DAY PROMOTION(DP)", "7=4,", "Double" }, new[] { "B2", "E2", "K2" }.Select(a => reductions.Cell(a).GetString()));
