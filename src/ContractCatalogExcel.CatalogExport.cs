@@ -779,9 +779,9 @@ namespace BelteTix
                 {
                     xlApp.Visible = true;
                     xlApp.Columns.AutoFit();
-                    OtelListesi.Clear();
-                    oteller.Clear();
                 }
+                OtelListesi.Clear();
+                oteller.Clear();
 
             }
             if (Convert.ToString(comboBoxEdit1.SelectedIndex).Trim().Contains("3") || Convert.ToString(comboBoxEdit1.SelectedIndex).Trim().Contains("4"))

@@ -103,6 +103,33 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void AnExportAfterOneWithExcelShownStillGivesEachHotelItsSheet()
+        {
+            // a second room of the hotel, so its block finds the hotel's sheet already made
+            var season = Catalogue((s, c) =>
+            {
+                var family = new HotelRoomType { HotelId = s.Hotel.RecId, RoomTypeId = s.Room.RoomTypeId, Remark = "Family" };
+                var room = PricedRoom(s);
+                room.HotelRoomTypeId = BelteTixMain.rClient.UpdateHotelRoomType(family).RecId;
+                c.ContractRoomTypes.Add(room);
+            });
+
+            ClosedXML.Excel.XLWorkbook book = null;
+            ReportData.Modal(new ContractCatalogExcel(), f =>
+            {
+                TestSession.Find<ComboBoxEdit>(f, "comboBoxEdit1").SelectedIndex = 0;
+                GridUser.Pick(TestSession.Find<LookUpEdit>(f, "SeasonlookUpEdit1"), season.Code);
+                var show = TestSession.Find<CheckEdit>(f, "HidecheckEdit1");
+                show.Checked = true;
+                ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+                show.Checked = false;
+                book = ReportScreen.Excel(() => ReportScreen.Click(f, "barButtonItem3"));
+            });
+
+            Assert.Equal("Sunset Beach", book.Worksheet("SUN").Cell(1, 2).GetString());
+        }
+
+        [Fact]
         public void TheCataloguesOfFormats1And2KeepEachPriceAndReleaseRowWithThePromotionsBelowTheHotel()
         {
             var season = Catalogue((s, c) => c.ContractReleases = new List<ContractRelease> { new ContractRelease { BeginDate = May, EndDate = June.AddDays(29), DayNumber = 7 } });
