@@ -286,9 +286,8 @@ namespace BelteTix
                     ws.Cells[i2, 2] = item.Titler;
                     ws.Cells[i2, 3] = item.FirstName;
                     ws.Cells[i2, 4] = item.LastName;
-                    // The age is a plain year difference and ignores whether this year's birthday
-                    // has passed. A missing birth date falls back to 1900-01-01.
-                    ws.Cells[i2, 5] = DateTime.Today.Year - (item.BirthDate ?? new DateTime(1900, 1, 1)).Year;
+                    // The age in whole years today. A missing birth date falls back to 1900-01-01.
+                    ws.Cells[i2, 5] = BelteTixMain.AgeCalc(DateTime.Today, item.BirthDate ?? new DateTime(1900, 1, 1));
                     ws.Cells[i2, 6] = (item.BirthDate ?? new DateTime(1900, 1, 1)).ToString("dd.MM.yyyy");
                     ws.Cells[i2, 7] = item.PassNo;
                     // The cell is left blank when no hotel matches.

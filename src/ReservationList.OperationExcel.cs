@@ -165,10 +165,8 @@ namespace BelteTix
                     sheet.Cells[row, 4] = detailCus;
                     sheet.Cells[row, 5] = cust.Titler;
                     sheet.Cells[row, 6] = cust.LastName + "," + cust.FirstName;
-                    // Age is a difference of calendar years only. Someone born on 31 December of
-                    // the year before last shows as 2 on 1 January. A missing birth date gives
-                    // years since 1900.
-                    sheet.Cells[row, 7] = DateTime.Today.Year - (cust.BirthDate ?? new DateTime(1900, 1, 1)).Year;
+                    // Age in whole years today. A missing birth date gives years since 1900.
+                    sheet.Cells[row, 7] = BelteTixMain.AgeCalc(DateTime.Today, cust.BirthDate ?? new DateTime(1900, 1, 1));
                     sheet.Cells[row, 8] = (cust.BirthDate ?? new DateTime(1900, 1, 1)).ToString("dd.MM.yyyy");
                     sheet.Cells[row, 9] = "U";
                     sheet.Cells[row, 10] = cust.ArrivalFlight;

@@ -148,7 +148,8 @@ namespace BelteTix.Tests
             Flight Flight(string code) { var f = new Flight { FlightCode = code, BeginDate = new DateTime(2031, 1, 1), EndDate = new DateTime(2031, 12, 31) }; f.RecId = BelteTixMain.rClient.UpdateFlight(f).RecId; return f; }
             var (arrival, departure) = (Flight("XQ 140"), Flight("XQ 141"));
             BelteTixMain.FlightList = new List<Flight> { arrival, departure };
-            var guest = ReportData.Guest("Anna", "Huber");
+            // her 30th birthday is tomorrow: both guest workbooks give her age today as 29
+            var guest = ReportData.Guest("Anna", "Huber", DateTime.Today.AddYears(-30).AddDays(1));
             guest.RecId = BelteTixMain.rClient.UpdateCustomer(guest).RecId;
             var june5 = new DateTime(2031, 6, 5);
             Reserve(ReportData.Operator("TUI"), ReportData.Hotel("Sun Beach"), "V1", june5, 7, more: d => { (d.OrderNumber, d.HotelRemark, d.TransferRemark) = (2, "Deniz manzarası", "Geç uçuş"); d.ReservationDetailCustomers = new List<ReservationDetailCustomer>
@@ -158,7 +159,8 @@ namespace BelteTix.Tests
                 Assert.Equal(new[] { "2", "Deniz manzarası", "Geç uçuş" }, new[] { "colOrderNumber", "colHotelRemark", "colTransferRemark" }
                     .Select(c => Field<GridView>(list, "gridView4").GetRowCellDisplayText(0, Field<DevExpress.XtraGrid.Columns.GridColumn>(list, c))).ToArray());
                 var row = ReportScreen.Excel(() => Assert.Empty(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(list, "btnExcelOperasyon").PerformClick()))).Worksheets.First().Row(2);
-                Assert.Equal(new[] { "V1", "2", "Huber,Anna", "XQ 140", "XQ 141", "05.06.2031", "12.06.2031", "Geç uçuş" }, new[] { 2, 3, 6, 10, 12, 33, 34, 40 }.Select(c => row.Cell(c).GetString()).ToArray());
+                Assert.Equal(new[] { "V1", "2", "Huber,Anna", "29", "XQ 140", "XQ 141", "05.06.2031", "12.06.2031", "Geç uçuş" }, new[] { 2, 3, 6, 7, 10, 12, 33, 34, 40 }.Select(c => row.Cell(c).GetString()).ToArray());
+                Assert.Equal("29", ReportScreen.Excel(() => Field<BarButtonItem>(list, "barButtonItem65").PerformClick()).Worksheets.First().Cell(2, 5).GetString());
             }
         }
 
