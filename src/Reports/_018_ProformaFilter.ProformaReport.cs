@@ -398,10 +398,9 @@ namespace BelteTix.Reports
                                     odeme.Percent = 100;
                                     odeme.PaymentType = "Other Services:";
                                     odeme.Type = "Transfer";
-                                    // FirstOrDefault returns null when no detail line has the
-                                    // reservation's RecId, and reading ServiceTypeCode then
-                                    // throws. The ?? only covers a null code.
-                                    Detay.ServiceTypeCode = oRez.ProformaDetailList.Where(p => p.RecId == oRez.RecId).FirstOrDefault().ServiceTypeCode ?? "";
+                                    // With no detail line of the reservation's RecId the code
+                                    // is empty.
+                                    Detay.ServiceTypeCode = oRez.ProformaDetailList.Where(p => p.RecId == oRez.RecId).FirstOrDefault()?.ServiceTypeCode ?? "";
                                     oRez.ProformaPaymentList.Add(odeme);
                                 }
                             }
