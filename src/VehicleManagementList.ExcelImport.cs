@@ -233,8 +233,7 @@ namespace BelteTix.VehicleOperation
             }
 
             // The selection is reused as the success set: each row the service accepts is
-            // selected, and a row that throws is unselected. A row the service rejects without
-            // throwing keeps whatever selection it had before.
+            // selected, and a row it rejects or that throws is unselected.
             List<int> hataliler = new List<int>();
             for (int i = 0; i < gridView2.RowCount; i++)
             {
@@ -322,6 +321,10 @@ namespace BelteTix.VehicleOperation
                     if (response.ErrorType == 0)
                     {
                         gridView2.SelectRow(i);
+                    }
+                    else
+                    {
+                        gridView2.UnselectRow(i);
                     }
 
                 }
