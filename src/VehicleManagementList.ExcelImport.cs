@@ -108,21 +108,31 @@ namespace BelteTix.VehicleOperation
                 connection.Close();
 
                 // DataColumnCollection.Remove throws if a name is absent, so a sheet missing any
-                // of these headers aborts the import with an unhandled exception.
-                dt.Columns.Remove("Bölge");
-                dt.Columns.Remove("Hat");
-                dt.Columns.Remove("Default Görev Kodu");
-                dt.Columns.Remove("Uçuş No");
-                dt.Columns.Remove("Depar");
-                dt.Columns.Remove("Gurup");
-                dt.Columns.Remove("Görev Kodu");
-                dt.Columns.Remove("Rehber");
-                dt.Columns.Remove("Transfer Açıklama");
-                dt.Columns.Remove("Mesafe");
-                dt.Columns.Remove("Firma");
-                dt.Columns.Remove("Kapasite");
-                dt.Columns.Remove("Rehber Kodu");
-                dt.Columns.Remove("Açıklama");
+                // of these headers ends the import with that error and Excel quit.
+                try
+                {
+                    dt.Columns.Remove("Bölge");
+                    dt.Columns.Remove("Hat");
+                    dt.Columns.Remove("Default Görev Kodu");
+                    dt.Columns.Remove("Uçuş No");
+                    dt.Columns.Remove("Depar");
+                    dt.Columns.Remove("Gurup");
+                    dt.Columns.Remove("Görev Kodu");
+                    dt.Columns.Remove("Rehber");
+                    dt.Columns.Remove("Transfer Açıklama");
+                    dt.Columns.Remove("Mesafe");
+                    dt.Columns.Remove("Firma");
+                    dt.Columns.Remove("Kapasite");
+                    dt.Columns.Remove("Rehber Kodu");
+                    dt.Columns.Remove("Açıklama");
+                }
+                catch (ArgumentException ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    excelApp.Quit();
+                    return;
+                }
                 // Holds the vehicle RecId, edited through the lookup below that shows Plate but
                 // stores RecId.
                 dt.Columns.Add("Vehicle");

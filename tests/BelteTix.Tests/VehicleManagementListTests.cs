@@ -268,6 +268,10 @@ namespace BelteTix.Tests
             var (screen, view) = Open(Day);
             using (screen)
             {
+                // a sheet without the columns the import drops is refused, naming the first one missing
+                string bare = TransferOperationListTests.VehicleBook(new[] { "Güzergah Kodu" }, new object[] { "G1" });
+                Assert.Contains("Bölge", Assert.Single(Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonExcelImport").PerformClick(), dialog => Dialogs.PickFile(dialog, bare))));
+                Assert.Equal(Cursors.Default, screen.Cursor);
                 Dialogs.Answer(DialogResult.OK, () => Field<BarButtonItem>(screen, "barButtonExcelImport").PerformClick(), dialog => Dialogs.PickFile(dialog, file));
                 var import = Field<GridView>(screen, "gridView2");
                 Assert.Equal(new[] { "08:30", "10:15" }, Enumerable.Range(0, import.RowCount).Select(i => import.GetRowCellValue(i, "Buluşma Saati")));
