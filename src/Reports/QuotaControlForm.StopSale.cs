@@ -123,19 +123,18 @@ namespace BelteTix.Reports
                 {
                     rowHandle = c.RowHandle;
                     RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId")));
-                    // Only the first cell reached for each row change is checked for markers;
-                    // other cells of that row are not inspected.
-                    var text = bandedGridView1.GetRowCellValue(rowHandle.Value, c.Column.FieldName).ToString();
-                    // A "/x" marker means a request already exists for that date, and the whole
-                    // action stops.
-                    if (text.Contains("/x"))
-                    {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Daha önce talep geçilmiş tarihler var"));
-                        return;
-                    }
-                    if (text.Contains("/z") || text.Contains("/r") || text.Contains("/b") || text.Contains("/y"))
-                        salableRoom = true;
                 }
+                // Each chosen cell is checked for markers.
+                var text = bandedGridView1.GetRowCellValue(rowHandle.Value, c.Column.FieldName).ToString();
+                // A "/x" marker means a request already exists for that date, and the whole
+                // action stops.
+                if (text.Contains("/x"))
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(BelteTixMain.kelimeKontrol(this.Name, "Daha önce talep geçilmiş tarihler var"));
+                    return;
+                }
+                if (text.Contains("/z") || text.Contains("/r") || text.Contains("/b") || text.Contains("/y"))
+                    salableRoom = true;
 
             }
 

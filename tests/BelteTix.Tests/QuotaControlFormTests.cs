@@ -69,23 +69,23 @@ namespace BelteTix.Tests
                 Assert.Equal("DBL", row["RoomTypeCode"]);
                 Assert.Equal(new object[] { "1/5", "1/5", "0/5" }, new object[] { row[Col(Day)], row[Col(Day.AddDays(1))], row[Col(Day.AddDays(2))] });
 
-                // a request for two more rooms on the first two days, through the request dialog
-                Choose(form, Day, Day.AddDays(1));
+                // a request for two more rooms on the last two days, through the request dialog
+                Choose(form, Day.AddDays(1), Day.AddDays(2));
                 var shown = Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => ReportScreen.Click(form, "barButtonItem3"), d =>
                 {
-                    Assert.Equal(Day, ((QuotaControlEdit)d).BeginDateEditor.EditValue);
-                    Assert.Equal(Day.AddDays(1), ((QuotaControlEdit)d).EndDateEditor.EditValue);
+                    Assert.Equal(Day.AddDays(1), ((QuotaControlEdit)d).BeginDateEditor.EditValue);
+                    Assert.Equal(Day.AddDays(2), ((QuotaControlEdit)d).EndDateEditor.EditValue);
                     TestSession.Find<SpinEdit>(d, "roomSpinEdit").EditValue = 2m;
                     TestSession.Find<SimpleButton>(d, "saveButton").PerformClick();
                 });
                 Assert.Empty(shown);
                 var request = BelteTixMain.rClient.GetTempQuotaList(new TempQuotaRequest { HotelId = hotel.RecId, QuotaDateBegin = Day, QuotaDateEnd = Day.AddDays(2), OnlyWaiting = true }).Single();
-                Assert.Equal((room.RecId, Day, Day.AddDays(1), 2), (request.RoomTypeId, request.BeginDate, request.EndDate, request.Extra));
+                Assert.Equal((room.RecId, Day.AddDays(1), Day.AddDays(2), 2), (request.RoomTypeId, request.BeginDate, request.EndDate, request.Extra));
 
                 row = Chart(form);
-                Assert.Equal(new object[] { "1/5/x", "1/5/x", "0/5" }, new object[] { row[Col(Day)], row[Col(Day.AddDays(1))], row[Col(Day.AddDays(2))] });
-                // a second request on those days is refused
-                Choose(form, Day);
+                Assert.Equal(new object[] { "1/5", "1/5/x", "0/5/x" }, new object[] { row[Col(Day)], row[Col(Day.AddDays(1))], row[Col(Day.AddDays(2))] });
+                // a second request that takes in one of those days is refused
+                Choose(form, Day, Day.AddDays(1));
                 Assert.Equal(new[] { "Daha önce talep geçilmiş tarihler var" }, Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => ReportScreen.Click(form, "barButtonItem3")));
             }
         }
