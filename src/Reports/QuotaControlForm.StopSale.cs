@@ -118,11 +118,12 @@ namespace BelteTix.Reports
             foreach (var c in selectedCells)
             {
                 // Because the list is sorted by column, not row, a row can be visited again after
-                // another row; then its room type id is added a second time.
+                // another row; its room type id is added only once.
                 if (rowHandle == -1 || rowHandle != c.RowHandle)
                 {
                     rowHandle = c.RowHandle;
-                    RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId")));
+                    if (!RoomTypeIds.Contains(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId"))))
+                        RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId")));
                 }
                 // Each chosen cell is checked for markers.
                 var text = bandedGridView1.GetRowCellValue(rowHandle.Value, c.Column.FieldName).ToString();
@@ -203,7 +204,7 @@ namespace BelteTix.Reports
                 if (rowHandle == -1 || rowHandle != c.RowHandle)
                 {
                     rowHandle = c.RowHandle;
-                    // Room type ids are kept unique here, unlike the booking request handler.
+                    // Room type ids are kept unique, as in the booking request handler.
                     if (!RoomTypeIds.Contains(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId"))))
                     {
                         RoomTypeIds.Add(Convert.ToInt32(bandedGridView1.GetRowCellValue(rowHandle.Value, "RoomTypeId")));

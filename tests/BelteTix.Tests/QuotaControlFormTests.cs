@@ -91,6 +91,31 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void ARequestOverTwoRoomTypesAndTwoDaysIsStoredOnceForEachRoomType()
+        {
+            var (hotel, room, op) = Quota();
+            var twin = new HotelRoomType { HotelId = hotel.RecId, RoomTypeId = BelteTixMain.rClient.UpdateRoomType(new RoomType { Code = "TWN", Remark = "Twin" }).RecId, Remark = "Twin" };
+            twin.RecId = BelteTixMain.rClient.UpdateHotelRoomType(twin).RecId;
+            BelteTixMain.rClient.UpdateContract(new Contract { HotelId = hotel.RecId, ContractQuotas = new List<ContractQuota> { new ContractQuota { BeginDate = Day, EndDate = Day.AddDays(2), Quota = 3,
+                ContQuotaRooms = new List<ContQuotaRoom> { new ContQuotaRoom { RoomTypeId = twin.RecId } } } } });
+            using (var form = Open(hotel, op))
+            {
+                TestSession.Find<SimpleButton>(form, "SearchButton").PerformClick();
+                var view = ReportScreen.Field<BandedGridView>(form, "bandedGridView1");
+                view.ClearSelection();
+                foreach (var r in new[] { 0, 1 })
+                    foreach (var d in new[] { Day, Day.AddDays(1) }) view.SelectCell(r, view.Columns[Col(d)]);
+                Dialogs.Answer(System.Windows.Forms.DialogResult.OK, () => ReportScreen.Click(form, "barButtonItem3"), d =>
+                {
+                    TestSession.Find<SpinEdit>(d, "roomSpinEdit").EditValue = 1m;
+                    TestSession.Find<SimpleButton>(d, "saveButton").PerformClick();
+                });
+                var requests = BelteTixMain.rClient.GetTempQuotaList(new TempQuotaRequest { HotelId = hotel.RecId, QuotaDateBegin = Day, QuotaDateEnd = Day.AddDays(2), OnlyWaiting = true });
+                Assert.Equal(new[] { room.RecId, twin.RecId }.OrderBy(i => i), requests.Select(q => q.RoomTypeId).OrderBy(i => i));
+            }
+        }
+
+        [Fact]
         public void SalableRoomsTypedForAChosenDayAreStoredAndMarkTheDay()
         {
             var (hotel, room, op) = Quota();
