@@ -376,11 +376,12 @@ namespace BelteTix
                     {
                         #region Yeni Kayıt
 
-                        // Two rows clash when every key matches and their date ranges overlap. A
-                        // null key counts as 0, so a null key and a 0 key match. The overlap test
-                        // catches a start inside the other range, an end inside it, or a range
-                        // that encloses it. For example, 5–15 June clashes with 1–10 June because
-                        // 5 June falls inside the existing range.
+                        // Two rows clash when every key matches and both their validity and their
+                        // sale ranges overlap, as the row's validation has it. A null key counts as
+                        // 0, so a null key and a 0 key match. The overlap test catches a start
+                        // inside the other range, an end inside it, or a range that encloses it.
+                        // For example, 5–15 June clashes with 1–10 June because 5 June falls inside
+                        // the existing range.
                         var ls = SupplierPricelist.Where(cl =>
                         (cl.BoardId ?? 0) == (oTP.BoardId ?? 0)
                         && (cl.ProductId ?? 0) == (oTP.ProductId ?? 0)
@@ -396,6 +397,11 @@ namespace BelteTix
                         && (cl.TransferRegion ?? 0) == LiTrRegion
                         && (cl.OtelId ?? 0) == LiOtelId
                         && (cl.PaketId ?? 0) == LiPacket
+                        && ((oTP.SaleDateBegin >= cl.SaleDateBegin && oTP.SaleDateBegin <= cl.SaleDateEnd)
+                        || (oTP.SaleDateEnd >= cl.SaleDateBegin && oTP.SaleDateEnd <= cl.SaleDateEnd)
+                        || (oTP.SaleDateBegin <= cl.SaleDateBegin && oTP.SaleDateEnd >= cl.SaleDateEnd))
+                        && (cl.TransferRegionGroupId ?? 0) == (oTP.TransferRegionGroupId ?? 0)
+                        && (cl.OperatorGroupId ?? 0) == (oTP.OperatorGroupId ?? 0)
                        ).FirstOrDefault();
 
                         #endregion
@@ -428,6 +434,9 @@ namespace BelteTix
                              && (cl.TransferRegion ?? 0) == LiTrRegion
                              && (cl.OtelId ?? 0) == LiOtelId
                              && (cl.PaketId ?? 0) == LiPacket
+                             && ((oTP.SaleDateBegin >= cl.SaleDateBegin && oTP.SaleDateBegin <= cl.SaleDateEnd) || (oTP.SaleDateEnd >= cl.SaleDateBegin && oTP.SaleDateEnd <= cl.SaleDateEnd) || (oTP.SaleDateBegin <= cl.SaleDateBegin && oTP.SaleDateEnd >= cl.SaleDateEnd))
+                             && (cl.TransferRegionGroupId ?? 0) == (oTP.TransferRegionGroupId ?? 0)
+                             && (cl.OperatorGroupId ?? 0) == (oTP.OperatorGroupId ?? 0)
                            ).FirstOrDefault();
 
                             if (l != null)

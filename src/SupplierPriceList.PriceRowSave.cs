@@ -161,10 +161,9 @@ namespace BelteTix
                     }
                     if (liRecId != 0)
                     {
-                        // An edited row is compared on the validity range only, and the operator
-                        // group id is not part of the key here. The RecId filter keeps the row
-                        // from matching its own stored copy.
-                        SupplierPrice CheckList = SupplierPricelist.Where(cl => (cl.BoardId ?? 0) == BoardId && (cl.ProductId ?? 0) == ProductId && (((ldBeginDate) >= cl.ValidDateBegin && (ldBeginDate) <= cl.ValidDateEnd) || ((ldEndDate) >= cl.ValidDateBegin && (ldEndDate) <= cl.ValidDateEnd) || ((ldBeginDate) <= cl.ValidDateBegin && (ldEndDate) >= cl.ValidDateEnd))  && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId && cl.CurrencyType == liCurrency && (cl.ServiceId ?? 0) == LiServiceId && (cl.OperatorId ?? 0) == LiOperaTor && (cl.SubregionId ?? 0) == LiRegion && (cl.TransferRegion ?? 0) == LiTrRegion && (cl.TransferRegionGroupId ?? 0) == LiTrRegionGroup && (cl.OtelId ?? 0) == LiOtelId && (cl.PaketId ?? 0) == LiPacket).FirstOrDefault();
+                        // An edited row is compared as a new one is, on the same key and both
+                        // ranges. The RecId filter keeps the row from matching its own stored copy.
+                        SupplierPrice CheckList = SupplierPricelist.Where(cl => (cl.BoardId ?? 0) == BoardId && (cl.ProductId ?? 0) == ProductId && (((ldBeginDate) >= cl.ValidDateBegin && (ldBeginDate) <= cl.ValidDateEnd) || ((ldEndDate) >= cl.ValidDateBegin && (ldEndDate) <= cl.ValidDateEnd) || ((ldBeginDate) <= cl.ValidDateBegin && (ldEndDate) >= cl.ValidDateEnd)) && (((slBeginDate) >= cl.SaleDateBegin && (slBeginDate) <= cl.SaleDateEnd) || ((slEndDate) >= cl.SaleDateBegin && (slEndDate) <= cl.SaleDateEnd) || ((slBeginDate) <= cl.SaleDateBegin && (slEndDate) >= cl.SaleDateEnd)) && (cl.GroupId ?? 0) == liGroupId && cl.RecId != liRecId && cl.CurrencyType == liCurrency && (cl.ServiceId ?? 0) == LiServiceId && (cl.OperatorId ?? 0) == LiOperaTor && (cl.SubregionId ?? 0) == LiRegion && (cl.TransferRegion ?? 0) == LiTrRegion && (cl.TransferRegionGroupId ?? 0) == LiTrRegionGroup && (cl.OtelId ?? 0) == LiOtelId && (cl.PaketId ?? 0) == LiPacket && (cl.OperatorGroupId ?? 0) == liOpGroupId).FirstOrDefault();
                         if (CheckList != null)
                         {
 

@@ -155,8 +155,34 @@ namespace BelteTix.Tests
             finally { list.Dispose(); SynchronizationContext.SetSynchronizationContext(testContext); }
         }
 
-        /// <summary>Opens the price list on two prices of one supplier, on the window's synchronization context.</summary>
-        static (SupplierPriceList, BandedGridView, SynchronizationContext) OpenTwoPrices()
+        [Fact]
+        public void A_price_changed_over_the_days_of_another_that_it_sells_in_other_days_or_to_an_operator_group_is_stored()
+        {
+            var (list, view, testContext) = OpenTwoPrices(() => BelteTixMain.rClient.UpdateFormGroup(new FormGroup { FormName = "Operatör", GroupCode = "ALM", GroupName = "Almanya" }));
+            try
+            {
+                var second = (SupplierPrice)view.GetRow(1);
+                void Type(string column, object value) { view.FocusedColumn = Field<GridColumn>(list, column); view.ShowEditor(); view.EditingValue = value; view.CloseEditor(); }
+                List<string> Leave() { var shown = Dialogs.Answer(DialogResult.Yes, () => view.FocusedRowHandle = 0); Pump(() => !BelteTixMain.Splash.IsSplashFormVisible); view.FocusedRowHandle = 1; return shown; }
+                view.FocusedRowHandle = 1;
+                // over the first price's days, sold a year earlier
+                Type("colValidDateBegin", new DateTime(2031, 2, 1));
+                Type("colSaleDateBegin", new DateTime(2030, 1, 1));
+                Type("colSaleDateEnd", new DateTime(2030, 12, 31));
+                Assert.Equal(new[] { "Kaydı Değiştirmeyi Onaylıyor Musunuz?" }, Leave());
+                // sold in the first price's days again, to an operator group
+                Type("colSaleDateBegin", new DateTime(2031, 1, 1));
+                Type("colSaleDateEnd", new DateTime(2031, 12, 31));
+                GridUser.Pick(view, "colOperatorGroupId", "Almanya");
+                Assert.Equal(new[] { "Kaydı Değiştirmeyi Onaylıyor Musunuz?" }, Leave());
+                var stored = BelteTixMain.rClient.GetSupplierPrice(second.RecId);
+                Assert.Equal((new DateTime(2031, 2, 1), new DateTime(2031, 1, 1), true), (stored.ValidDateBegin, stored.SaleDateBegin, stored.OperatorGroupId > 0));
+            }
+            finally { list.Dispose(); SynchronizationContext.SetSynchronizationContext(testContext); }
+        }
+
+        /// <summary>Opens the price list on two prices of one supplier (and what `before` stores), on the window's synchronization context.</summary>
+        static (SupplierPriceList, BandedGridView, SynchronizationContext) OpenTwoPrices(Action before = null)
         {
             TestSession.Start();
             TestSession.Grant("Suppliers");
@@ -171,6 +197,7 @@ namespace BelteTix.Tests
                     ValidDateBegin = new DateTime(2031, month, 1), ValidDateEnd = new DateTime(2031, month + 2, 28), SaleDateBegin = new DateTime(2031, 1, 1), SaleDateEnd = new DateTime(2031, 12, 31), State = State.Added });
             var testContext = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            before?.Invoke();
             var list = new SupplierPriceList();
             list.Show();
             Pump(() => Field<List<SupplierPrice>>(list, "SupplierPricelist")?.Count == 2);
