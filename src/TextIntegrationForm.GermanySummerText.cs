@@ -253,8 +253,8 @@ namespace BelteTix
             string ts;
             while ((ts = file.ReadLine()) != null)
             {
-                // A summer guest line has exactly 27 fields. Two of them (indices 16 and 21) are
-                // skipped by the extra increments below.
+                // A summer guest line has exactly 27 fields. One of them (index 16) is skipped by
+                // the extra increment below; index 21 is the departure flight's time.
                 if (ts.Split(';').Count() == 27)
                 {
                     string[] detay = ts.Split(';');
@@ -289,7 +289,7 @@ namespace BelteTix
                     dt.RoomNumber = detay[i].Trim(); i++;
                     dt.FlightNumberDeparture = detay[i].Trim(); i++;
                     dt.DepartureDate = detay[i].Trim(); i++;
-                    i++;
+                    dt.DepToTime = detay[i].Trim(); i++;
                     dt.DepTo = detay[i].Trim(); i++;
                     dt.DepFrom = detay[i].Trim(); i++;
                     dt.SalesDate = detay[i].Trim(); i++;

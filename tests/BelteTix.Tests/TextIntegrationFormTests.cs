@@ -600,6 +600,17 @@ namespace BelteTix.Tests
         }
 
         [Fact]
+        public void A_summer_texts_guest_is_listed_with_the_times_of_both_flights()
+        {
+            var op = Setup();
+            var file = Path.Combine(TestSession.Folder, "summer.txt");
+            // voucher;title;name;age;hotel;room;board;in;out;nights;flight;day;departs;lands;from;to;;option;rooms;return flight;day;departs;to;from;sold;guest;status
+            File.WriteAllText(file, "S-1;FRAU;SCHMIDT, ANNA;35;SEA;DBL;AI;01.07.2025;08.07.2025;7;XQ100;01.07.25;08:30;12:30;FRA;AYT;;;1;XQ101;08.07.25;18:45;AYT;FRA;01.06.25;1;BN\n");
+            using (var frm = Open(11, op, file))
+                Assert.Equal(("S-1", "08:30", "XQ101", "18:45"), frm.riList.Select(r => (r.VoucherNumber, r.GidisUcusSaati, r.DonusUcagiKodu, r.VarisUcusSaati)).Single());
+        }
+
+        [Fact]
         public void An_Atcore_file_is_listed_and_without_its_file_nothing_is_read()
         {
             var op = Setup();
