@@ -241,7 +241,7 @@ namespace BelteTix
 
             // A single accommodation carries the whole party. The casts to short wrap values above
             // 32767.
-            searchParam.Accommodations.Add(new AccommodationRequest { Adult = (short)pax, Child = (short)childs});
+            searchParam.Accommodations.Add(new AccommodationRequest { Adult = (short)pax, Child = (short)childs, ChildAges = childage1 });
             return searchParam;
         }
 

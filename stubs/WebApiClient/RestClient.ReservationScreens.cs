@@ -19,7 +19,7 @@ namespace BelteTix.WebApiClient
 
         /// <summary>The flexible hotel price search: the stays of the hotels of the place asked (a hotel, a region,
         /// a sub-region as the city, a country; none: every hotel) that begin on each day of the window and last
-        /// each of the stay lengths asked, priced from the contracts of the side for the party.</summary>
+        /// each of the stay lengths asked, priced from the contracts of the side for the party (its adults, and children of the ages asked).</summary>
         public List<PriceList> GetFlexibleHotelPrice(PriceRequest r)
         {
             Func<Hotel, bool> inPlace = h => r.PlaceId <= 0
@@ -30,7 +30,7 @@ namespace BelteTix.WebApiClient
             foreach (var hotel in All<Hotel>().Where(inPlace))
                 for (var checkIn = r.BeginDate.Date; checkIn <= r.EndDate.Date; checkIn = checkIn.AddDays(1))
                     for (int nights = Math.Max(1, r.BeginStayDay); nights <= Math.Max(r.BeginStayDay, r.EndStayDay); nights++)
-                        prices.AddRange(StayPrices(hotel.RecId, 0, 0, 0, party.Adult, party.Child, checkIn, checkIn.AddDays(nights), r.BuySale, r.OperatorId));
+                        prices.AddRange(StayPrices(hotel.RecId, 0, 0, 0, party.Adult, party.Child, checkIn, checkIn.AddDays(nights), r.BuySale, r.OperatorId, childAges: party.ChildAges));
             return prices;
         }
 

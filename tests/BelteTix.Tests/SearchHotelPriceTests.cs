@@ -41,6 +41,18 @@ namespace BelteTix.Tests
                 Assert.All(found, p => Assert.Equal(hotel.RecId, p.HotelId));
                 // the price's currency by its code, its hotel and operator
                 Assert.Equal(new[] { "EUR", "Deniz Otel", "TUI" }, GridUser.Shown(Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridView1"), 0, "Döviz", "Otel", "Operatör"));
+
+                // with a child: the contract prices a child of up to 6 years, none older
+                int roomId = BelteTixMain.rClient.GetContractRoomType(BelteTixMain.rClient.GetContractsOfHotels(new List<int> { hotel.RecId }).Single().RecId).Single().RecId;
+                BelteTixMain.rClient.updateAccommodationType(new AccommodationType { ContractRoomTypeId = roomId, Adult = 2, Child = 1, Child1Begin = 0, Child1End = 6, Multiplier = 2.5, State = State.Added });
+                Field<CalcEdit>(search, "childsCalcEdit").EditValue = 1;
+                int Found(int age)
+                {
+                    Field<CalcEdit>(search, "childAge1CalcEdit").EditValue = age;
+                    Assert.Empty(Dialogs.Answer(DialogResult.OK, () => TestSession.Find<SimpleButton>(search, "simpleButton1").PerformClick()));
+                    return ((IEnumerable<PriceList>)Field<BindingSource>(search, "priceListBindingSource").DataSource).Count();
+                }
+                Assert.Equal((4, 0), (Found(5), Found(9)));
             }
         }
 
