@@ -76,16 +76,25 @@ namespace BelteTix
                             }
                             // One file per hotel per day, named after the hotel and today's date,
                             // e.g. "HotelA_05_03_2024.xlsx" in the temp folder. Any older file of
-                            // the same name is deleted so the export starts from a fresh file.
+                            // the same name is deleted so the export starts from a fresh file. A
+                            // file that cannot be replaced or written adds a line to the error list.
                             path = Path.GetTempPath() + hotel.HotelName + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".xlsx";
-                            if (File.Exists(path))
+                            try
                             {
-                                File.Delete(path);
+                                if (File.Exists(path))
+                                {
+                                    File.Delete(path);
+                                }
+                                // gridControl3 is used only as an export surface; its columns define
+                                // the sheet layout, and it is rebound for every hotel.
+                                this.gridControl3.DataSource = exps;
+                                this.gridControl3.ExportToXlsx(path);
                             }
-                            // gridControl3 is used only as an export surface; its columns define
-                            // the sheet layout, and it is rebound for every hotel.
-                            this.gridControl3.DataSource = exps;
-                            this.gridControl3.ExportToXlsx(path);
+                            catch (Exception exc)
+                            {
+                                exceptionList.Add(hotel.HotelName + ": " + exc.Message);
+                                continue;
+                            }
                         }
                         else
                         {

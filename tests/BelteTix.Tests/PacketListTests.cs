@@ -258,6 +258,22 @@ namespace BelteTix.Tests
             Assert.Contains("Yeni indirimler", mail);
             Assert.Contains("Deniz Otel_" + DateTime.Now.ToString("dd_MM_yyyy") + ".xlsx", mail);
             Assert.True(BelteTixMain.rClient.GetPacket(packet.RecId).SendSpoMail);
+
+            // a hotel whose workbook of the day cannot be written (a folder holds its name) is listed as an error, and the wait form closes
+            var kum = new Hotel { HotelCode = "KUM", HotelName = "Kum Otel", Email2 = "sales@kum.test" };
+            kum.RecId = BelteTixMain.rClient.UpdateHotel(kum).RecId;
+            BelteTixMain.hotelList = BelteTixMain.rClient.GetHotellist();
+            StorePacket(new EarlyEditTests.Setup { Hotel = kum, Contract = s.Contract }, "Kum");
+            string taken = System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath() + "Kum Otel_" + DateTime.Now.ToString("dd_MM_yyyy") + ".xlsx").FullName;
+            using (var list = Listed(kum))
+            {
+                Enter(list, "templateSelect", BelteTixMain.rClient.GetEmailTemplateList().Single().RecId);
+                // the error list is handed to the desktop to open, which a machine without one refuses
+                Record.Exception(() => Field<DevExpress.XtraEditors.SimpleButton>(list, "CsvSelectDate").PerformClick());
+                Assert.False(BelteTixMain.Splash.IsSplashFormVisible);
+            }
+            System.IO.Directory.Delete(taken);
+            Assert.StartsWith("Kum Otel: ", System.IO.File.ReadAllText(System.IO.Path.GetTempPath() + "mailerrors.txt"));
         }
 
         [Fact]
