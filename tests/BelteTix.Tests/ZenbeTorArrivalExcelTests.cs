@@ -146,10 +146,12 @@ namespace BelteTix.Tests
         }
 
         [Fact]
-        public void An_empty_workbook_gives_no_rows()
+        public void An_empty_workbook_or_a_list_without_passenger_rows_gives_no_rows()
         {
             var path = Workbook(ws => ws.Cell(1, 1).Clear());
             Assert.Empty(new ZenbeTorArrivalExcel().GetTransfers(path));
+            Assert.Empty(new ZenbeTorArrivalExcel().GetTransfers(Workbook(ws => ws.Cell(8, 8).Value = "Name/Title")));
+            Assert.Empty(new ZenbeTorArrivalExcel().GetDepartureTransfer(Workbook(ws => ws.Cell(1, 2).Value = "06.07.2024")));
         }
     }
 }

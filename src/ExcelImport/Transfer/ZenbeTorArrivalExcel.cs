@@ -95,7 +95,7 @@ namespace BelteTix.ExcelImport.Transfer
           
             int j = 1;
 
-            bool rowsControl = true;
+            bool rowsControl = (excelObject.Count < i ? false : true);
 
 
             while (rowsControl)
@@ -203,7 +203,7 @@ namespace BelteTix.ExcelImport.Transfer
 
             int excelRowId = i;
 
-            bool rowsControl = true;
+            bool rowsControl = (excelObject.Count < i ? false : true);
 
             int realRowId = i;
 
